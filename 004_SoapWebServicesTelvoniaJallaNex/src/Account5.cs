@@ -1,0 +1,13 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDVoidRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Account", Namespace="http://eltatra.com/flx/EMDVoidRS", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Account5 {
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

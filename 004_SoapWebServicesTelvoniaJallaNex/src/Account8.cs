@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System.Xml.Serialization;
+
+
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FareSearchRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Account", Namespace="http://eltatra.com/flx/FareSearchRQ", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Account8
+    {
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }    
+}

@@ -1,0 +1,48 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ProfileReplaceRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Address", Namespace = "http://eltatra.com/flx/ProfileReplaceRQ", IsNullable = false)]
+    public class Address5
+    {
+        public string OptionalName;
+
+        [System.Xml.Serialization.XmlElementAttribute("AddressLine")]
+        public string[] AddressLine;
+
+        public string City;
+
+        public string PostalCode;
+
+        public string StateProvinceCode;
+
+        public string CountryName;
+
+        public string CountryCode;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public TravelerAction1 Action;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ActionSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public PriorityLinesTextProfSource1 ProfSource;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ProfSourceSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string LineRef;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public AddressUse1 Use;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UseSpecified;
+
+    }
+}

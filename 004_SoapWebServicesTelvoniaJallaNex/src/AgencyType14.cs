@@ -1,0 +1,22 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketImageRS")]
+    [System.Xml.Serialization.XmlRootAttribute("AgencyType", Namespace="http://eltatra.com/flx/TicketImageRS", IsNullable=false)]
+    public class AgencyType14 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public AgencyTypeQFees14 QFees;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool QFeesSpecified;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

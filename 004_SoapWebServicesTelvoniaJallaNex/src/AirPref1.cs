@@ -1,0 +1,19 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+
+    
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ProfileReplaceRQ")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlRootAttribute("AirPref", Namespace="http://eltatra.com/flx/ProfileReplaceRQ", IsNullable=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [global::System.Serializable()]
+    public class AirPref1 {
+        
+        [global::System.Xml.Serialization.XmlElementAttribute("BasicPreference")]
+        public AirPrefBasicPreference2[] BasicPreference;
+        
+        [global::System.Xml.Serialization.XmlElementAttribute("MarketPreference")]
+        public AirPrefMarketPreference2[] MarketPreference;
+    }
+}

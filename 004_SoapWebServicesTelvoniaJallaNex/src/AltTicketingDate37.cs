@@ -1,0 +1,12 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/FrequentFlyerInfoRS")]
+    [System.Xml.Serialization.XmlRoot("AltTicketingDate", Namespace="http://eltatra.com/flx/FrequentFlyerInfoRS", IsNullable=false)]
+    public class AltTicketingDate37 {
+        [System.Xml.Serialization.XmlElement(DataType="date")]
+        public System.DateTime Date;
+    }
+}

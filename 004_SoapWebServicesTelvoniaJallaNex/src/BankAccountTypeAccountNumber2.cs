@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[Serializable]
+[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/BoardingPassRQ")]
+public class BankAccountTypeAccountNumber2
+{
+    [XmlText]
+    public string Value;
+}

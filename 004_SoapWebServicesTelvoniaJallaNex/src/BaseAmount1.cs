@@ -1,0 +1,20 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/PNRCreateRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("BaseAmount", Namespace = "http://eltatra.com/flx/PNRCreateRQ", IsNullable = false)]
+    public partial class BaseAmount1
+    {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public BaseAmountType1 Type;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

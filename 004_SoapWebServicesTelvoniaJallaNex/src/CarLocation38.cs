@@ -1,0 +1,23 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="CarLocation", Namespace="http://eltatra.com/flx/FSNCancelRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("CarLocation", Namespace="http://eltatra.com/flx/FSNCancelRQ", IsNullable=true)]
+    public class CarLocation38 {
+        /// <remarks/>
+        public string CityCode;
+        
+        /// <remarks/>
+        public string Category;
+        
+        /// <remarks/>
+        public string Number;
+    }
+}

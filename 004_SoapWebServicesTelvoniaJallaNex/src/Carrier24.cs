@@ -1,0 +1,15 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/TicketEMDVoidRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Carrier", Namespace = "http://eltatra.com/flx/TicketEMDVoidRS", IsNullable = false)]
+    public class Carrier24 : TicketingCarrierType9
+    {
+    }
+}

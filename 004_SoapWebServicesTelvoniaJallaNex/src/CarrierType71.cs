@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.JallaNex;
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="CarrierType", Namespace="http://eltatra.com/flx/ProfileRetrieveRQ")]
+[System.Xml.Serialization.XmlRootAttribute("CarrierType", Namespace="http://eltatra.com/flx/ProfileRetrieveRQ", IsNullable=true)]
+public partial class CarrierType71 {
+    
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string AirlineDesigCode;
+    
+    public bool DuplicateDesigInd;
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool DuplicateDesigIndSpecified;
+    
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string Name;
+}

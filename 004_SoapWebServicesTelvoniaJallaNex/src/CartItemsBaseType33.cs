@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(TypeName = "CartItemsBaseType", Namespace = "http://eltatra.com/flx/FlightInformationRS")]
+    [System.Xml.Serialization.XmlRootAttribute("CartItemsBaseType", Namespace = "http://eltatra.com/flx/FlightInformationRS", IsNullable = true)]
+    public class CartItemsBaseType33
+    {
+        [System.Xml.Serialization.XmlElementAttribute("CartItem")]
+        public CartItemsBaseTypeCartItem33[] CartItem;
+    }
+}

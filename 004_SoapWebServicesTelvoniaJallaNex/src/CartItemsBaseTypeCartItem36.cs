@@ -1,0 +1,10 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/FrequentFlyerInfoRQ")]
+    public class CartItemsBaseTypeCartItem36 {
+        public CartItemRefBaseType36 CartItemRef;
+    }
+}

@@ -1,0 +1,16 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+
+    
+    [global::System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ProfileReplaceRQ")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlRootAttribute("Characteristic", Namespace="http://eltatra.com/flx/ProfileReplaceRQ", IsNullable=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [global::System.Serializable()]
+    public class Characteristic3 {
+        
+        [global::System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

@@ -1,0 +1,13 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System.Xml.Serialization;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+    [System.Xml.Serialization.XmlRootAttribute("CheckIn", Namespace="http://eltatra.com/flx/MIRDownloadRS", IsNullable=false)]
+    public class CheckIn5 : AirlineCodeType5 {
+    }
+}

@@ -1,0 +1,16 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/PNRCreateRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Commission", Namespace = "http://eltatra.com/flx/PNRCreateRQ", IsNullable = false)]
+    public partial class Commission4 : CommissionType56
+    {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string RuleCode;
+    }
+}

@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("CountryCode", Namespace="http://eltatra.com/flx/FlightPriceRQ", IsNullable=false)]
+    public class CountryCode46 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string TaxDesignator;
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/TicketRefundRS")]
+    [XmlRootAttribute("CurrencyCode", Namespace = "http://eltatra.com/flx/TicketRefundRS", IsNullable = false)]
+    public class CurrencyCode95 : CurrencyCodeType97 {
+    }
+}

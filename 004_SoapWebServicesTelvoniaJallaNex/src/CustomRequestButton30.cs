@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System.Xml.Serialization;
+
+
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FareSearchRS")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CustomRequestButton30
+    {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ButtonLabel;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Validate;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string MouseOverText;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Width;
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRChangeRQ")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CustomRequestButton50 {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ButtonLabel;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Validate;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string MouseOverText;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Width;
+    }
+}

@@ -1,0 +1,18 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [Serializable]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/PNRCreateRQ")]
+    [XmlRoot("CustomerIdentification", Namespace = "http://eltatra.com/flx/PNRCreateRQ", IsNullable = false)]
+    public partial class CustomerIdentification1
+    {
+        public string Text { get; set; } = null!;
+    }
+}

@@ -1,0 +1,22 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("DayOfWeek", Namespace="http://eltatra.com/flx/FlightPriceRS", IsNullable=false)]
+    public class DayOfWeek6 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public DayOfWeekDay6 Day;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute(DataType="integer")]
+        public string Value;
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    [XmlRootAttribute("Departure", Namespace="http://eltatra.com/flx/PNRRetrieveRQ", IsNullable=false)]
+    public partial class Departure56 {
+        
+        /// <remarks/>
+        public string AirportCode;
+        
+        /// <remarks/>
+        [XmlElementAttribute(DataType="date")]
+        public System.DateTime Date;
+        
+        /// <remarks/>
+        [XmlIgnoreAttribute()]
+        public bool DateSpecified;
+        
+        /// <remarks/>
+        public string Time;
+        
+        /// <remarks/>
+        public string Terminal;
+        
+        /// <remarks/>
+        public string AirportName;
+    }
+}

@@ -1,0 +1,21 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ProfileReplaceRQ")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class DerivationTypeCertificateHolder69 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OwnerID;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string IATA;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string CorpID;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string FQTVNumber;
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRS")]
+    public class DerivationTypeDiscount97 {
+        
+        public string DiscountID;
+        
+        public string TicketDesignator;
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRChangeRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Diagnostics", Namespace="http://eltatra.com/flx/PNRChangeRQ", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Diagnostics52 {
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string ID;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

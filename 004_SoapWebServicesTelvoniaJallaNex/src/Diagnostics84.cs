@@ -1,0 +1,24 @@
+#pragma warning disable 1591
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Diagnostics", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=false)]
+    public partial class Diagnostics84 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string ID;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}
+
+#pragma warning restore 1591

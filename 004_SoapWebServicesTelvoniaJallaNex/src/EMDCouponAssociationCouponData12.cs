@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable()]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough()]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketIssueRS")]
+public partial class EMDCouponAssociationCouponData12
+{
+    [XmlElement("Flight")]
+    public EMDCouponAssociationCouponDataFlight12[]? Flight { get; set; }
+
+    [XmlAttribute(DataType="integer")]
+    public string? CouponNumber { get; set; }
+
+    [XmlAttribute()]
+    public string? BoardingPoint { get; set; }
+
+    [XmlAttribute()]
+    public string? OFFPoint { get; set; }
+}

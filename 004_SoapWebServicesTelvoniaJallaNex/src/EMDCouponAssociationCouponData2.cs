@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDRefundRQ")]
+    public partial class EMDCouponAssociationCouponData2 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Flight")]
+        public EMDCouponAssociationCouponDataFlight2[] Flight;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string CouponNumber;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string BoardingPoint;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OFFPoint;
+    }
+}

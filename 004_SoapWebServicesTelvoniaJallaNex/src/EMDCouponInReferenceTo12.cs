@@ -1,0 +1,23 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable()]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough()]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketIssueRS")]
+public partial class EMDCouponInReferenceTo12
+{
+    [XmlElement(DataType="integer")]
+    public string? DocNumber { get; set; }
+
+    public string? DocIssuePlace { get; set; }
+
+    [XmlElement(DataType="date")]
+    public System.DateTime DocIssueDate { get; set; }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable()]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough()]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketIssueRS")]
+public partial class EMDCouponServicePriceTaxesTax12
+{
+    public string? Designator { get; set; }
+
+    public string? Description { get; set; }
+
+    [XmlAttribute(DataType="integer")]
+    public string? Amount { get; set; }
+
+    [XmlAttribute()]
+    public EMDCouponServicePriceTaxesTaxRefundable12 Refundable { get; set; }
+
+    [XmlIgnore()]
+    public bool RefundableSpecified { get; set; }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable()]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough()]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketIssueRS")]
+public partial class EMDCouponValidity12
+{
+    [XmlElement(DataType="date")]
+    public System.DateTime NBDA { get; set; }
+
+    [XmlIgnore()]
+    public bool NBDASpecified { get; set; }
+
+    [XmlElement(DataType="date")]
+    public System.DateTime NADA { get; set; }
+
+    [XmlIgnore()]
+    public bool NADASpecified { get; set; }
+}

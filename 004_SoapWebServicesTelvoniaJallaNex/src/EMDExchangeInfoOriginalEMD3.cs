@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDRefundRQ")]
+    public partial class EMDExchangeInfoOriginalEMD3 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("DocNumber")]
+        public EMDExchangeInfoOriginalEMDDocNumber3[] DocNumber;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime OriginalIssueDate;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OriginalIssueDateSpecified;
+        
+        public string OriginalIssuePlace;
+        
+        public string IATA;
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/TicketAutoRefundQuoteRQ")]
+    public class EMDImageEMDTotalTaxTotalTax6
+    {
+        public string Designator;
+
+        public string Description;
+
+        [XmlAttribute(DataType = "integer")]
+        public string Amount;
+
+        [XmlAttribute()]
+        public EMDImageEMDTotalTaxTotalTaxRefundable6 Refundable;
+
+        [XmlIgnore()]
+        public bool RefundableSpecified;
+    }
+}

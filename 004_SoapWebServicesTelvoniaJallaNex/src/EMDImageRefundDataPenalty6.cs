@@ -1,0 +1,23 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/TicketAutoRefundQuoteRQ")]
+    public class EMDImageRefundDataPenalty6
+    {
+        public object PenaltyAmount;
+
+        [XmlElement("Tax")]
+        public TaxType10[] Tax;
+
+        public EMDImageRefundDataPenaltyPenaltyCommission6 PenaltyCommission;
+    }
+}

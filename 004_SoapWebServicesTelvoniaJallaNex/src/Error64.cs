@@ -1,0 +1,45 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    [XmlRootAttribute("Error", Namespace="http://eltatra.com/flx/PNRRetrieveRQ", IsNullable=false)]
+    public partial class Error64 {
+        
+        /// <remarks/>
+        public string Code;
+        
+        /// <remarks/>
+        [XmlElementAttribute("Text")]
+        public string[] Text;
+
+        public CustomRequest112 CustomRequest;
+
+        public PaymentProcessingSummary67 PaymentProcessingSummary;
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string ErrorType;
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string Source;
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string SourceRef;
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string SegmentIDRef;
+    }
+}

@@ -1,0 +1,27 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "ErrorType", Namespace = "http://eltatra.com/flx/ServicePriceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("ErrorType", Namespace = "http://eltatra.com/flx/ServicePriceRS", IsNullable = true)]
+    public partial class ErrorType1
+    {
+        public string Code;
+
+        [System.Xml.Serialization.XmlElementAttribute("Text")]
+        public string[] Text;
+
+        public CustomRequestType2 CustomRequest;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string Source;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string SourceRef;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ErrorType;
+    }
+}

@@ -1,0 +1,33 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRS")]
+    public class FareComponentBaseFareSurchargesSurcharge6 {
+        
+        /// <remarks/>
+        public string Designator;
+        
+        /// <remarks/>
+        public string Description;
+        
+        /// <remarks/>
+        public FiledCurrencyCode35 FiledCurrencyCode;
+        
+        /// <remarks/>
+        public FiledAmount35 FiledAmount;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Amount;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Segment;
+    }
+}

@@ -1,0 +1,34 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System.Xml.Schema;
+    using System.ComponentModel;
+    using SimpleSOAPClient;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Feature", Namespace="http://eltatra.com/flx/TicketRefundRS", IsNullable=false)]
+    public class Feature14 {
+        
+        /// <remarks/>
+        public string Code;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CustomPrice")]
+        public CustomPrice14[] CustomPrice;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SSR")]
+        public string[] SSR;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ZENBEVIA")]
+        public string[] ZENBEVIA;
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    [Serializable()]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/BoardingPassRQ")]
+    [XmlRoot("FiledAmount", Namespace="http://eltatra.com/flx/BoardingPassRQ", IsNullable=false)]
+    public class FiledAmount2 {
+        
+        private string valueField;
+        
+        [XmlText(DataType="integer")]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+	using System.Xml.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/RouteListRQ")]
+	[System.Xml.Serialization.XmlRootAttribute("FiledAmount", Namespace="http://eltatra.com/flx/RouteListRQ", IsNullable=false)]
+	public class FiledAmount77 {
+		
+		[System.Xml.Serialization.XmlTextAttribute(DataType="integer")]
+		public string Value;
+		
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    [Serializable()]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/BoardingPassRQ")]
+    public class FiledInAmount2 {
+        
+        private string bulkMaskField;
+        
+        private string valueField;
+        
+        [XmlAttribute()]
+        public string BulkMask {
+            get {
+                return this.bulkMaskField;
+            }
+            set {
+                this.bulkMaskField = value;
+            }
+        }
+        
+        [XmlText(DataType="integer")]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Xml.Serialization;
+using System.Diagnostics;
+using System.ComponentModel;
+using System;
+
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    public class FiledInNUCAmount56 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ROE;
+        
+        [System.Xml.Serialization.XmlTextAttribute(DataType="integer")]
+        public string Value;
+    }
+}

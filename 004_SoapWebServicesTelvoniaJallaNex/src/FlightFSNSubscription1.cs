@@ -1,0 +1,24 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+	using System.Xml.Serialization;
+
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRSplitRS")]
+	public class FlightFSNSubscription1 {
+		
+		/// <remarks/>
+		public TravelerElementNumber23 TravelerElementNumber;
+		
+		/// <remarks/>
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public object ConfirmationID;
+		
+		/// <remarks/>
+		[System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+		public object TransactionID;
+	}
+}

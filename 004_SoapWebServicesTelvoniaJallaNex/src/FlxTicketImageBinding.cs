@@ -1,0 +1,52 @@
+using WebLogBase;
+using SimpleSOAPClient;
+using SimpleSOAPClient.Models;
+using SimpleSOAPClient.Helpers;
+using SimpleSOAPClient.Logging;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <summary>
+    /// SERVICE TICKET_IMAGE_SERVICE
+    ///  PORT FLX_TRANSACTION_PORT (URL: http://localhost:8880/xmlts, BINDING: flx_s:FlxTransactionPortSoap11)
+    ///   OPERATION flxTransaction
+    ///    SoapAction: TicketImageRQ
+    ///     SOAP INPUT: http://eltatra.com/flx/TicketImageRQ
+    ///     SOAP_OUTPUT: http://eltatra.com/flx/TicketImageRS
+    /// </summary>
+    public class FlxTicketImageBinding
+    {
+        /// <summary>
+        /// Lookup name for this binding; SendAsync is never passed it, so changing it does not
+        /// alter the request sent.
+        /// </summary>
+        public const string FlxTransactionServiceName = "FlxTicketImageService";
+        /// <summary>
+        /// Sent as the SOAP action. The server selects the ticket image operation by this exact
+        /// value.
+        /// </summary>
+        public const string FlxTransactionSoapActionName = "TicketImageRQ";
+
+        /// <summary>
+        /// Public field defaulting to a local endpoint; callers set it per instance before sending.
+        /// </summary>
+        public string Url = "http://localhost:8880/xmlts";
+
+        /// <summary>
+        /// Fetches a ticket image and returns the parsed body, or null when no matching body
+        /// element comes back.
+        /// </summary>
+        public async Task<FlxTransactionResponse47?> FlxTransactionAsync(SoapClient client, FlxTransaction55 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct)
+        {
+            // The transaction header travels with every request.
+            SoapHeader[] headers = { transactionControl };
+            var requestEnvelope = 
+                SoapEnvelope.Prepare()
+                           .Body(request)
+                           .WithHeaders(headers);
+            // ConfigureAwait(false) keeps the continuation off the caller's context.
+            var responseEnvelope = await client.SendAsync(Url, FlxTransactionSoapActionName, requestEnvelope, logItem, state, ct).ConfigureAwait(false);
+            return responseEnvelope.Body<FlxTransactionResponse47>();
+        } // End Of Function FlxTransactionAsync
+    } // End Of Class FlxTicketImageBinding
+} // End Of Namespace

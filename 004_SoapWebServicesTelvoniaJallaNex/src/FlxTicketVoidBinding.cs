@@ -1,0 +1,52 @@
+using WebLogBase;
+using SimpleSOAPClient;
+using SimpleSOAPClient.Models;
+using SimpleSOAPClient.Helpers;
+using SimpleSOAPClient.Logging;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <summary>
+    /// SERVICE TICKET_VOID_SERVICE
+    ///  PORT FLX_TRANSACTION_PORT (URL: http://localhost:8880/xmlts, BINDING: flx_s:FlxTransactionPortSoap11)
+    ///   OPERATION flxTransaction
+    ///    SoapAction: TicketVoidRQ
+    ///     SOAP INPUT: http://eltatra.com/flx/TicketVoidRQ
+    ///     SOAP_OUTPUT: http://eltatra.com/flx/TicketVoidRS
+    /// </summary>
+    public class FlxTicketVoidBinding
+    {
+        /// <summary>
+        /// Lookup name for this binding; SendAsync is never passed it, so changing it does not
+        /// alter the request sent.
+        /// </summary>
+        public const string FlxTransactionServiceName = "FlxTicketVoidService";
+        /// <summary>
+        /// Sent as the SOAP action. The server selects the ticket void operation by this exact
+        /// value.
+        /// </summary>
+        public const string FlxTransactionSoapActionName = "TicketVoidRQ";
+
+        /// <summary>
+        /// Public field defaulting to a local endpoint; callers set it per instance before sending.
+        /// </summary>
+        public string Url = "http://localhost:8880/xmlts";
+
+        /// <summary>
+        /// Voids a ticket and returns the parsed body, or null when no matching body element comes
+        /// back.
+        /// </summary>
+        public async Task<FlxTransactionResponse51?> FlxTransactionAsync(SoapClient client, FlxTransaction59 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct)
+        {
+            // The transaction header travels with every request.
+            SoapHeader[] headers = { transactionControl };
+            var requestEnvelope = 
+                SoapEnvelope.Prepare()
+                           .Body(request)
+                           .WithHeaders(headers);
+            // ConfigureAwait(false) keeps the continuation off the caller's context.
+            var responseEnvelope = await client.SendAsync(Url, FlxTransactionSoapActionName, requestEnvelope, logItem, state, ct).ConfigureAwait(false);
+            return responseEnvelope.Body<FlxTransactionResponse51>();
+        } // End Of Function FlxTransactionAsync
+    } // End Of Class FlxTicketVoidBinding
+} // End Of Namespace

@@ -1,0 +1,31 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRCreateRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("ForInfo", Namespace="http://eltatra.com/flx/PNRCreateRQ", IsNullable=false)]
+    public class ForInfo62 {
+        
+        /// <remarks/>
+        public string Code;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Text")]
+        public string[] Text;
+        
+        /// <remarks/>
+        public PaymentProcessingSummary63 PaymentProcessingSummary;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Source;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SourceRef;
+    }
+}

@@ -1,0 +1,22 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/PNRCreateRQ")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://eltatra.com/flx/PNRCreateRQ", IsNullable = false)]
+    public partial class HiddenRemark
+    {
+        /// <remarks/>
+        public TravelerIDRef TravelerIDRef;
+
+        /// <remarks/>
+        public string Text;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PseudoCityCode")]
+        public string[] PseudoCityCode;
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    [XmlRootAttribute("HistoricalPricingInfo", Namespace="http://eltatra.com/flx/PNRRetrieveRQ", IsNullable=false)]
+    public partial class HistoricalPricingInfo56 {
+        
+        /// <remarks/>
+        [XmlElementAttribute("RecordLocator", typeof(string))]
+        [XmlElementAttribute("ReservationDateTime", typeof(HistoricalPricingInfoReservationDateTime56))]
+        [XmlElementAttribute("TicketedDateTime", typeof(HistoricalPricingInfoTicketedDateTime56))]
+        public object[] Items;
+    }
+}

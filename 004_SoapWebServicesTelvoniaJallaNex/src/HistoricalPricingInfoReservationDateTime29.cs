@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough()]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FareRulesRS")]
+public class HistoricalPricingInfoReservationDateTime29 {
+    
+    [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+    public System.DateTime Date;
+    
+    public string Time;
+}

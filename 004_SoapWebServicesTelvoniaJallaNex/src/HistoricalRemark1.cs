@@ -1,0 +1,15 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/PNRCreateRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("HistoricalRemark", Namespace = "http://eltatra.com/flx/PNRCreateRQ", IsNullable = false)]
+    public partial class HistoricalRemark1
+    {
+        /// <remarks/>
+        public string Text;
+    }
+}

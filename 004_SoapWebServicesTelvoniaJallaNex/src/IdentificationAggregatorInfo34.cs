@@ -1,0 +1,21 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRQ")]
+    public class IdentificationAggregatorInfo34 {
+        
+        public IdentificationAggregatorInfoSourceInfo34 SourceInfo;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AggregatorID;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AggregatorPW;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AggregatorType;
+    }
+}

@@ -1,0 +1,21 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ProfileReplaceRS")]
+    public partial class IdentificationAggregatorInfo70
+    {
+        public IdentificationAggregatorInfoSourceInfo70 SourceInfo { get; set; }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AggregatorID { get; set; }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AggregatorPW { get; set; }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AggregatorType { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+#pragma warning disable 1591
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
+    public partial class IdentificationAggregatorInfo82 {
+        
+        public IdentificationAggregatorInfoSourceInfo82 SourceInfo;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AggregatorID;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AggregatorPW;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AggregatorType;
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRQ")]
+    public class IdentificationRequestorInfoAccountInfoAccountUserInfo34 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AccountUserID;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

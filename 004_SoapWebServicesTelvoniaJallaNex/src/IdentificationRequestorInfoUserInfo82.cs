@@ -1,0 +1,44 @@
+#pragma warning disable 1591
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
+    public partial class IdentificationRequestorInfoUserInfo82 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string UserID;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string UserRole;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string UserPW;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string DutyCode;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SignOn;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string LNIATA;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string DepartmentCode;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified, DataType="integer")]
+        public string Department;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}
+
+#pragma warning restore 1591

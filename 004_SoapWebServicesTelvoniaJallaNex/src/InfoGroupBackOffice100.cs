@@ -1,0 +1,18 @@
+using System;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRChangeRQ")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class InfoGroupBackOffice100 {
+        [System.Xml.Serialization.XmlArrayItemAttribute("Service", IsNullable=false)]
+        public InfoGroupBackOfficeService50[] Services;
+        
+        public string MerchTxnRef;
+        
+        public string ReceiptNo;
+    }
+}

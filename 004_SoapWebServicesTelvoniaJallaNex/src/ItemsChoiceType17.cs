@@ -1,0 +1,20 @@
+#pragma warning disable
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/DocumentListRQ", IncludeInSchema=false)]
+[System.SerializableAttribute()]
+public enum ItemsChoiceType17 {
+    
+    Account,
+    
+    Certificate,
+    
+    Contract,
+    
+    Discount,
+    
+    PromoCode,
+    
+    TourCode,
+}

@@ -1,0 +1,16 @@
+#pragma warning disable
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/PNRCancelRQ", IncludeInSchema=false)]
+[System.SerializableAttribute()]
+public enum ItemsChoiceType220 {
+    
+    CardholderFirstName,
+    
+    CardholderFullName,
+    
+    CardholderIDRef,
+    
+    CardholderLastName,
+}

@@ -1,0 +1,22 @@
+#pragma warning disable
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/PNRViewRS", IncludeInSchema=false)]
+[System.SerializableAttribute()]
+public enum ItemsChoiceType226 {
+    
+    ActionCode,
+    
+    NativeElementText,
+    
+    NumberInParty,
+    
+    Purchase,
+    
+    ServiceDate,
+    
+    Text,
+    
+    VendorCode,
+}

@@ -1,0 +1,24 @@
+#pragma warning disable
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/PNRCreateRQ", IncludeInSchema=false)]
+[System.SerializableAttribute()]
+public enum ItemsChoiceType233 {
+    
+    BaggageAllowance,
+    
+    Cabin,
+    
+    ClassOfService,
+    
+    NVA,
+    
+    NVB,
+    
+    RelatedSegment,
+    
+    SegmentIDRef,
+    
+    StopOverIndicator,
+}

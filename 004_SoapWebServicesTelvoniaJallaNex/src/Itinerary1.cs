@@ -1,0 +1,21 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDImageRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Itinerary", Namespace="http://eltatra.com/flx/EMDImageRS", IsNullable=false)]
+    public partial class Itinerary1 {
+        [System.Xml.Serialization.XmlElementAttribute("TicketCoupon")]
+        public ItineraryTicketCoupon1[] TicketCoupon;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Source;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SourceRef;
+    }
+}

@@ -1,0 +1,21 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDImageRS")]
+    public partial class ItineraryTicketCouponARNK1 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreviousArrival;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string NextDeparture;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

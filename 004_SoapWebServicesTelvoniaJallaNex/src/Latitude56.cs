@@ -1,0 +1,30 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    [XmlRootAttribute("Latitude", Namespace="http://eltatra.com/flx/PNRRetrieveRQ", IsNullable=false)]
+    public partial class Latitude56 {
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public LatitudeSign56 Sign;
+        
+        /// <remarks/>
+        [XmlIgnoreAttribute()]
+        public bool SignSpecified;
+        
+        /// <remarks/>
+        [XmlTextAttribute()]
+        public decimal Value;
+    }
+}

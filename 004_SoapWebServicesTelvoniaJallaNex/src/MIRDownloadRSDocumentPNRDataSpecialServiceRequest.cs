@@ -1,0 +1,51 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public class MIRDownloadRSDocumentPNRDataSpecialServiceRequest {
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+        public ElementNumber6 ElementNumber;
+        
+        [System.Xml.Serialization.XmlElementAttribute("SegmentElementNumber", Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+        public SegmentElementNumber9[] SegmentElementNumber;
+        
+        [System.Xml.Serialization.XmlArrayAttribute(Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+        [System.Xml.Serialization.XmlArrayItemAttribute("TravelerElementNumber", IsNullable=false)]
+        public TravelerElementNumber5[] Association;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+        public string SSRCode;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+        public string ActionCode;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+        public string AirlineCode;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+        public string AirlineName;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+        public string Text;
+        
+        [System.Xml.Serialization.XmlElementAttribute("NumberOfServices", typeof(string), Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="integer")]
+        [System.Xml.Serialization.XmlElementAttribute("NumberInParty", typeof(string), Namespace="http://eltatra.com/flx/MIRDownloadRS", DataType="integer")]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public string Item;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType16 ItemElementName;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Source;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SourceRef;
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRChangeRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("MarketingData", Namespace="http://eltatra.com/flx/PNRChangeRQ", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class MarketingData51 {
+        public MarketingDataMediaContent153 MediaContent;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Text", typeof(string), IsNullable=false)]
+        public string[] Message;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Source;
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRChangeRQ")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class MarketingDataMediaContent153 {
+        [System.Xml.Serialization.XmlArrayItemAttribute("Image", IsNullable=false)]
+        public MarketingDataMediaContentImage102[] Images;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Link", IsNullable=false)]
+        public MarketingDataMediaContentLink51[] MediaLinks;
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+
+
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    public partial class MarketingDataMediaContent171 {
+        
+        /// <remarks/>
+        [XmlArrayItemAttribute("Image", IsNullable=false)]
+        public MarketingDataMediaContentImage114[] Images;
+        
+        /// <remarks/>
+        [XmlArrayItemAttribute("Link", IsNullable=false)]
+        public MarketingDataMediaContentLink57[] MediaLinks;
+    }
+}

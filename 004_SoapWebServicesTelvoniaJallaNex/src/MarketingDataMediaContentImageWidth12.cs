@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CorporateCodeInfoRQ")]
+public class MarketingDataMediaContentImageWidth12
+{
+    [XmlAttribute]
+    public string Unit;
+
+    [XmlText]
+    public int Value;
+}

@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CorporateCodeInfoRQ")]
+public class MarketingDataMediaContentLink12
+{
+    [XmlAttribute]
+    public string LinkID;
+
+    [XmlAttribute]
+    public string Caption;
+
+    [XmlAttribute]
+    public string Type;
+
+    [XmlText(DataType = "anyURI")]
+    public string Value;
+}

@@ -1,0 +1,33 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    public partial class MarketingDataMediaContentLink57 {
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string LinkID;
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string Caption;
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string Type;
+        
+        /// <remarks/>
+        [XmlTextAttribute(DataType="anyURI")]
+        public string Value;
+    }
+}

@@ -1,0 +1,23 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+
+[Serializable]
+[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[DebuggerStepThroughAttribute()]
+[DesignerCategoryAttribute("code")]
+[XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRClaimRQ")]
+public partial class MarketingDataTypeMediaContent153
+{
+    [XmlArrayItemAttribute("Image", IsNullable=false)]
+    public MarketingDataTypeMediaContentImage102[] Images;
+
+    [XmlArrayItemAttribute("Link", IsNullable=false)]
+    public MarketingDataTypeMediaContentLink51[] MediaLinks;
+}
+}

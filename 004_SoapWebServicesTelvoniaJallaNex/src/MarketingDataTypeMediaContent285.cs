@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/TicketIssueRS")]
+    [Serializable]
+    public class MarketingDataTypeMediaContent285
+    {
+        [XmlArrayItem("Image", IsNullable = false)]
+        public MarketingDataTypeMediaContentImage186[] Images;
+        [XmlArrayItem("Link", IsNullable = false)]
+        public MarketingDataTypeMediaContentLink93[] MediaLinks;
+    }
+}

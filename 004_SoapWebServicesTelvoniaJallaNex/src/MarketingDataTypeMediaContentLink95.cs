@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRS")]
+    public class MarketingDataTypeMediaContentLink95 {
+        
+        [XmlAttributeAttribute()]
+        public string LinkID;
+        
+        [XmlAttributeAttribute()]
+        public string Caption;
+        
+        [XmlAttributeAttribute()]
+        public string Type;
+    }
+}

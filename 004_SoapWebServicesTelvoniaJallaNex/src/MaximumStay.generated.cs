@@ -1,0 +1,28 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System.Xml.Schema;
+    using System.ComponentModel;
+    using SimpleSOAPClient;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRS")]
+    [System.Xml.Serialization.XmlRootAttribute("MaximumStay", Namespace="http://eltatra.com/flx/TicketRefundRS", IsNullable=false)]
+    public class MaximumStay19 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("DayOfWeek", typeof(DayOfWeek18))]
+        [System.Xml.Serialization.XmlElementAttribute("Value", typeof(Value17))]
+        public object Item;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Text")]
+        public string[] Text;
+    }
+}

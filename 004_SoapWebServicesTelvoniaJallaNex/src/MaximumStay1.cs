@@ -1,0 +1,20 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDImageRS")]
+    [System.Xml.Serialization.XmlRootAttribute("MaximumStay", Namespace="http://eltatra.com/flx/EMDImageRS", IsNullable=false)]
+    public partial class MaximumStay1 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("DayOfWeek", typeof(DayOfWeek1))]
+        [System.Xml.Serialization.XmlElementAttribute("Value", typeof(Value1))]
+        public object Item;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Text")]
+        public string[] Text;
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRS")]
+    public class MediaTypeHeight95 {
+        
+        [XmlAttributeAttribute()]
+        public MediaSizeUnitType95 Unit;
+        
+        [XmlTextAttribute()]
+        public int Value;
+    }
+}

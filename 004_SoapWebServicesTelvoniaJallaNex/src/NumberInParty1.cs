@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+	using System.Xml.Serialization;
+
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRSplitRS")]
+	[System.Xml.Serialization.XmlRootAttribute("NumberInParty", Namespace="http://eltatra.com/flx/PNRSplitRS", IsNullable=false)]
+	public class NumberInParty1 {
+		
+		/// <remarks/>
+		[System.Xml.Serialization.XmlTextAttribute(DataType="integer")]
+		public string Value;
+	}
+}

@@ -1,0 +1,23 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("OperatingCarrierDisclosure", Namespace="http://eltatra.com/flx/FlightPriceRS", IsNullable=false)]
+    public class OperatingCarrierDisclosure35 {
+        
+        /// <remarks/>
+        public string AirlineCode;
+        
+        /// <remarks/>
+        public string AirlineName;
+        
+        /// <remarks/>
+        public FlightNumber35 FlightNumber;
+    }
+}

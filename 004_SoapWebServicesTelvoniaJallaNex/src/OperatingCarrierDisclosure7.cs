@@ -1,0 +1,22 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CCReverseAuthorizationRS")]
+[XmlRoot("OperatingCarrierDisclosure", Namespace="http://eltatra.com/flx/CCReverseAuthorizationRS", IsNullable=false)]
+public class OperatingCarrierDisclosure7 {
+    
+    public string AirlineCode;
+    
+    public string AirlineName;
+    
+    public FlightNumber7 FlightNumber;
+}

@@ -1,0 +1,15 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ProfileReplaceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("OperatingCarrierDisclosure", Namespace = "http://eltatra.com/flx/ProfileReplaceRS", IsNullable = false)]
+    public partial class OperatingCarrierDisclosure70
+    {
+        public string AirlineCode { get; set; }
+        public string AirlineName { get; set; }
+        public FlightNumber70 FlightNumber { get; set; }
+    }
+}

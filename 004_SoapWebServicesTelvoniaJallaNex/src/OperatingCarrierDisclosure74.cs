@@ -1,0 +1,22 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/QueueRS")]
+    [System.Xml.Serialization.XmlRootAttribute("OperatingCarrierDisclosure", Namespace="http://eltatra.com/flx/QueueRS", IsNullable=false)]
+    public partial class OperatingCarrierDisclosure74 {
+        
+        /// <remarks/>
+        public string AirlineCode;
+        
+        /// <remarks/>
+        public string AirlineName;
+        
+        /// <remarks/>
+        public FlightNumber74 FlightNumber;
+    }
+}

@@ -1,0 +1,21 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "OtherMembershipsType", Namespace = "http://eltatra.com/flx/ServicePriceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("OtherMembershipsType", Namespace = "http://eltatra.com/flx/ServicePriceRS", IsNullable = true)]
+    public partial class OtherMembershipsType1
+    {
+        public string AssociationCode;
+
+        public string IDNumber;
+
+        public string ProgramName;
+
+        public string Surname;
+
+        public string GivenName;
+    }
+}

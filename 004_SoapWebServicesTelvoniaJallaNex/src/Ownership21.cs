@@ -1,0 +1,19 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundVoidRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Ownership", Namespace="http://eltatra.com/flx/TicketRefundVoidRS", IsNullable=false)]
+    public class Ownership21
+    {    
+        public string CRSID;
+        
+        public string Agency;
+        
+        public string PseudoCityCode;
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/TicketAutoRefundQuoteRQ")]
+    public class PNRIdentificationEMDInfoCommission6
+    {
+        [XmlAttribute()]
+        public PNRIdentificationEMDInfoCommissionType6 Type;
+
+        [XmlIgnore()]
+        public bool TypeSpecified;
+
+        [XmlAttribute(DataType = "integer")]
+        public string NumberOfDecimals;
+
+        [XmlText()]
+        public string Value;
+    }
+}

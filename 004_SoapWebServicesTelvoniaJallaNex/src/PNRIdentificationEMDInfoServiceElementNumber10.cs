@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketExchangeRQ")]
+    public class PNRIdentificationEMDInfoServiceElementNumber10 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string DocumentNumber;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Coupon;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute(DataType="integer")]
+        public string Value;
+    }
+}

@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRSplitRS")]
+    public class PNRIdentificationSource1 {
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public PNRIdentificationSourcePNRIdentification1 PNRIdentification;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string name;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string title;
+    }
+}

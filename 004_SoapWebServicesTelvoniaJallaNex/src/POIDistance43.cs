@@ -1,0 +1,25 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.ComponentModel;
+namespace SoapWebServices.Telvonia.JallaNex {
+	/// <remarks/>
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/MileageRS")]
+	[System.Xml.Serialization.XmlRootAttribute("POIDistance", Namespace="http://eltatra.com/flx/MileageRS", IsNullable=false)]
+	public class POIDistance43 {
+		/// <remarks/>
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public POIDistancePOIType43 POIType;
+		/// <remarks/>
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string POIName;
+		/// <remarks/>
+		[System.Xml.Serialization.XmlTextAttribute()]
+		public decimal Value;
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    [XmlRootAttribute("POIDistance", Namespace="http://eltatra.com/flx/PNRRetrieveRQ", IsNullable=false)]
+    public partial class POIDistance56 {
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public POIDistancePOIType56 POIType;
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string POIName;
+        
+        /// <remarks/>
+        [XmlTextAttribute()]
+        public decimal Value;
+    }
+}

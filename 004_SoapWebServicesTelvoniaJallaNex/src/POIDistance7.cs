@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CCReverseAuthorizationRS")]
+[XmlRoot("POIDistance", Namespace="http://eltatra.com/flx/CCReverseAuthorizationRS", IsNullable=false)]
+public class POIDistance7 {
+    
+    [XmlAttribute()]
+    public POIDistancePOIType7 POIType;
+    
+    [XmlAttribute()]
+    public string POIName;
+    
+    [XmlTextAttribute()]
+    public decimal Value;
+}

@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ProfileReplaceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("POIDistance", Namespace = "http://eltatra.com/flx/ProfileReplaceRS", IsNullable = false)]
+    public partial class POIDistance70
+    {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public POIDistancePOIType70 POIType { get; set; }
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string POIName { get; set; }
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public decimal Value { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentCard2Type", Namespace="http://eltatra.com/flx/EMDIssueRS")]
+    [System.Xml.Serialization.XmlRootAttribute("PaymentCard2Type", Namespace="http://eltatra.com/flx/EMDIssueRS", IsNullable=true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class PaymentCard2Type18 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string CardBrandCode;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string CardIssuingCountryCode;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string CardProductTypeCode;
+        
+        /// <remarks/>
+        public string CardTypeText;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SecurePaymentAuthenticationVersion")]
+        public SecurePaymentAuthenticationVersionType18[] SecurePaymentAuthenticationVersion;
+        
+        /// <remarks/>
+        public bool VerificationInd;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool VerificationIndSpecified;
+    }
+}

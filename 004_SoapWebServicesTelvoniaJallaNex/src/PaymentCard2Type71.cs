@@ -1,0 +1,33 @@
+namespace SoapWebServices.Telvonia.JallaNex;
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentCard2Type", Namespace="http://eltatra.com/flx/ProfileRetrieveRQ")]
+[System.Xml.Serialization.XmlRootAttribute("PaymentCard2Type", Namespace="http://eltatra.com/flx/ProfileRetrieveRQ", IsNullable=true)]
+public partial class PaymentCard2Type71 {
+    
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string CardBrandCode;
+    
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string CardIssuingCountryCode;
+    
+    [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+    public string CardProductTypeCode;
+    
+    public string CardTypeText;
+    
+    [System.Xml.Serialization.XmlElementAttribute("SecurePaymentAuthenticationVersion")]
+    public SecurePaymentAuthenticationVersionType71[] SecurePaymentAuthenticationVersion;
+    
+    public bool VerificationInd;
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool VerificationIndSpecified;
+}

@@ -1,0 +1,42 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+
+
+    using System.Diagnostics;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentCard2Type", Namespace="http://eltatra.com/flx/TicketEMDIssueRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("PaymentCard2Type", Namespace="http://eltatra.com/flx/TicketEMDIssueRQ", IsNullable=true)]
+    public class PaymentCard2Type85 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string CardBrandCode;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string CardIssuingCountryCode;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string CardProductTypeCode;
+        
+        /// <remarks/>
+        public string CardTypeText;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SecurePaymentAuthenticationVersion")]
+        public SecurePaymentAuthenticationVersionType85[] SecurePaymentAuthenticationVersion;
+        
+        /// <remarks/>
+        public bool VerificationInd;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool VerificationIndSpecified;
+    }
+}

@@ -1,0 +1,36 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentCard3Type", Namespace="http://eltatra.com/flx/TrustedPCCAddRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("PaymentCard3Type", Namespace="http://eltatra.com/flx/TrustedPCCAddRQ", IsNullable=true)]
+    public partial class PaymentCard3Type100 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+        public string IssuerIdentificationNumber;
+        
+        /// <remarks/>
+        public string Last4DigitsText;
+        
+        /// <remarks/>
+        public SecurePaymentVersion2Type100 SecurePaymentVersion2;
+        
+        /// <remarks/>
+        public SecureProgramType100 SecureProgram;
+        
+        /// <remarks/>
+        public bool SellerOwnCardInd;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SellerOwnCardIndSpecified;
+
+        public string CardBrandText;
+    }
+}

@@ -1,0 +1,32 @@
+using System.Xml.Serialization;
+using System.Diagnostics;
+using System.ComponentModel;
+using System;
+
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentCardCriteriaType", Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("PaymentCardCriteriaType", Namespace="http://eltatra.com/flx/PNRRetrieveRQ", IsNullable=true)]
+    public class PaymentCardCriteriaType56 {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string CardBrandCode;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string CardIssuingCountryCode;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string CardProductTypeCode;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+        public string IssuerIdentificationNumber;
+        
+        public SecurePaymentAuthenticationVersionType56 SecurePaymentAuthenticationVersion;
+    }
+}

@@ -1,0 +1,53 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketExchangeRQ")]
+    public class PaymentInfoServiceDetailsServiceReferences13 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("FlightReferences")]
+        public PaymentInfoServiceDetailsServiceReferencesFlightReferences12[] FlightReferences;
+        
+        /// <remarks/>
+        public string ServiceLocation;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime ServiceDate;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ServiceDateSpecified;
+        
+        /// <remarks/>
+        public string Description;
+        
+        /// <remarks/>
+        public string DescriptionVariable;
+        
+        /// <remarks/>
+        public ServicePrice22 ServicePrice;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string TrxRefKey;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string DocumentNumber;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Coupon;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PymtRef;
+    }
+}

@@ -1,0 +1,31 @@
+using System.Xml.Serialization;
+using System.Diagnostics;
+using System.ComponentModel;
+using System;
+
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentMethodCriteriaType", Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("PaymentMethodCriteriaType", Namespace="http://eltatra.com/flx/PNRRetrieveRQ", IsNullable=true)]
+    public class PaymentMethodCriteriaType56 {
+        
+        public PaymentCardCriteriaType56 PaymentCardCriteria;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string PaymentCardRefKey;
+        
+        public OwnershipTypeCodeType56 PaymentInstrumentOwnershipCode;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PaymentInstrumentOwnershipCodeSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string TypeCode;
+    }
+}

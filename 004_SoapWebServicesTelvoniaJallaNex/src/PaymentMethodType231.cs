@@ -1,0 +1,19 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "PaymentMethodType2", Namespace = "http://eltatra.com/flx/FareSearchRS")]
+    [System.Xml.Serialization.XmlRootAttribute("PaymentMethodType2", Namespace = "http://eltatra.com/flx/FareSearchRS", IsNullable = true)]
+    public partial class PaymentMethodType231
+    {
+
+        /// <remarks/>
+        public PaymentCard3Type31 PaymentCard;
+    }
+}

@@ -1,0 +1,16 @@
+namespace SoapWebServices.Telvonia.JallaNex;
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentMethodType2", Namespace="http://eltatra.com/flx/ProfileRetrieveRQ")]
+[System.Xml.Serialization.XmlRootAttribute("PaymentMethodType2", Namespace="http://eltatra.com/flx/ProfileRetrieveRQ", IsNullable=true)]
+public partial class PaymentMethodType271 {
+
+    public PaymentCard3Type71 PaymentCard;
+}

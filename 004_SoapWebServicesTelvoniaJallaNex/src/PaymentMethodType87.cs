@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+	using System.Xml.Serialization;
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentMethodType", Namespace="http://eltatra.com/flx/RouteListRQ")]
+	[System.Xml.Serialization.XmlRootAttribute("PaymentMethodType", Namespace="http://eltatra.com/flx/RouteListRQ", IsNullable=true)]
+	public class PaymentMethodType87 {
+		
+		public PaymentCardType77 PaymentCard;
+	}
+}

@@ -1,0 +1,27 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ServicePriceRS")]
+    public partial class PenaltyCoreTypeChange1
+    {
+        [System.Xml.Serialization.XmlElementAttribute("Amount")]
+        public PenaltyCoreTypeChangeAmount1[] Amount;
+
+        [System.Xml.Serialization.XmlElementAttribute("Text")]
+        public string[] Text;
+
+        public TaxesType1 Taxes;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Application;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "integer")]
+        public string Total;
+
+        [System.Xml.Serialization.XmlAttributeAttribute("Amount", DataType = "integer")]
+        public string Amount1;
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CorporateCodeInfoRQ")]
+public class RedemptionRedeemCurrencyConversion11
+{
+    [XmlAttribute]
+    public string From;
+
+    [XmlAttribute]
+    public string To;
+
+    [XmlAttribute]
+    public decimal Rate;
+
+    [XmlIgnore]
+    public bool RateSpecified;
+}

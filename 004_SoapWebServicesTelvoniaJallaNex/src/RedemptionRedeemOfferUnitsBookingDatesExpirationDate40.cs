@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+/// <summary>
+/// End of the booking window. Time is a separate string attribute.
+/// </summary>
+[Serializable,
+    GeneratedCode("wsdl4core", "1.0.0.0"),
+    DebuggerStepThrough,
+    DesignerCategory("code"),
+    XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/FSNCreateRQ")]
+public class RedemptionRedeemOfferUnitsBookingDatesExpirationDate40
+{
+    [XmlAttribute]
+    public string Time;
+
+    /// <summary>
+    /// Only the date part is serialized.
+    /// </summary>
+    [XmlText(DataType = "date")]
+    public DateTime Value;
+}

@@ -1,0 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CorporateCodeInfoRQ")]
+public class RedemptionRedeemOfferUnitsTravelDates11
+{
+    public RedemptionRedeemOfferUnitsTravelDatesEffectiveDate11 EffectiveDate;
+
+    public RedemptionRedeemOfferUnitsTravelDatesExpirationDate11 ExpirationDate;
+}

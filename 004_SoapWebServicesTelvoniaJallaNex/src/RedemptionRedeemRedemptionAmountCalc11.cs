@@ -1,0 +1,22 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CorporateCodeInfoRQ")]
+public class RedemptionRedeemRedemptionAmountCalc11
+{
+    [XmlElement("SegmentIDRef")]
+    public RedemptionRedeemRedemptionAmountCalcSegmentIDRef11[] SegmentIDRef;
+
+    public RedemptionRedeemRedemptionAmountCalcOperation22 Operation;
+
+    public string Description;
+}

@@ -1,0 +1,29 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/CCReportingDataRS")]
+    public partial class RedemptionRedeemRedemptionAmountCalcOperationAdjustment5 {
+        
+        [XmlAttributeAttribute()]
+        public string Input;
+        
+        [XmlAttributeAttribute()]
+        public string Result;
+        
+        [XmlAttributeAttribute()]
+        public decimal Percentage;
+        
+        [XmlIgnoreAttribute()]
+        public bool PercentageSpecified;
+        
+        [XmlTextAttribute(DataType="integer")]
+        public string Value;
+    }
+}

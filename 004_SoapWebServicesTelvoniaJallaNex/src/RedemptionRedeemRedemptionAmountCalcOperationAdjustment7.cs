@@ -1,0 +1,30 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CCReverseAuthorizationRS")]
+public class RedemptionRedeemRedemptionAmountCalcOperationAdjustment7 {
+    
+    [XmlAttribute()]
+    public string Input;
+    
+    [XmlAttribute()]
+    public string Result;
+    
+    [XmlAttribute()]
+    public decimal Percentage;
+    
+    [XmlIgnore()]
+    public bool PercentageSpecified;
+    
+    [XmlTextAttribute(DataType="integer")]
+    public string Value;
+}

@@ -1,0 +1,32 @@
+#pragma warning disable 1591
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
+    public partial class RedemptionRedeemRedemptionAmountCalcOperationAdjustment82 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Input;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Result;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal Percentage;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PercentageSpecified;
+        
+        [System.Xml.Serialization.XmlTextAttribute(DataType="integer")]
+        public string Value;
+    }
+}
+
+#pragma warning restore 1591

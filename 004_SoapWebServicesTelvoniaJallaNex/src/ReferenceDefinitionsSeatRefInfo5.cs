@@ -1,0 +1,23 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/CCReportingDataRS")]
+    public partial class ReferenceDefinitionsSeatRefInfo5 {
+        
+        public TravelerIDRef8 TravelerIDRef;
+        
+        public SegmentIDRef15 SegmentIDRef;
+        
+        public string SeatLocation;
+        
+        [XmlAttributeAttribute()]
+        public string AssociationID;
+    }
+}

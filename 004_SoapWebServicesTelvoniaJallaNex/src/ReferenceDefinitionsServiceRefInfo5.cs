@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/CCReportingDataRS")]
+    public partial class ReferenceDefinitionsServiceRefInfo5 {
+        
+        public string ReasonCode;
+        
+        public string SubCode;
+        
+        public TravelerIDRef8 TravelerIDRef;
+        
+        [XmlElementAttribute("SegmentIDRef")]
+        public SegmentIDRef15[] SegmentIDRef;
+        
+        [XmlAttributeAttribute()]
+        public string AssociationID;
+    }
+}

@@ -1,0 +1,21 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDImageRS")]
+    public partial class ReplaceAmount1 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ReplaceAmountUnit1 Unit;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UnitSpecified;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex {
+	[Serializable()]
+	[GeneratedCode("wsdl4core", "1.0.0.0")]
+	[DebuggerStepThrough()]
+	[DesignerCategory("code")]
+	[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRSplitRS")]
+	[XmlRoot("ReviewBookingQueue", Namespace="http://eltatra.com/flx/PNRSplitRS", IsNullable=false)]
+	public class ReviewBookingQueue2 {
+		
+		public string ElementNumber;
+		
+		[XmlElement(DataType="date")]
+		public System.DateTime Date;
+
+		[XmlIgnore()]
+		public bool DateSpecified;
+
+		[XmlElement(DataType="integer")]
+		public string QueueNumber;
+		
+		public string PseudoCityCode;
+		
+		public string Time;
+		
+		public string Text;
+
+		[XmlAttribute()]
+		public string Source;
+
+		[XmlAttribute()]
+		public string SourceRef;
+	}
+}

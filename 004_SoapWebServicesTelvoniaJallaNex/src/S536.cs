@@ -1,0 +1,12 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/FrequentFlyerInfoRQ")]
+    [System.Xml.Serialization.XmlRoot("S5", Namespace="http://eltatra.com/flx/FrequentFlyerInfoRQ", IsNullable=false)]
+    public class S536 {
+        [System.Xml.Serialization.XmlAttribute(DataType="integer")]
+        public string uid;
+    }
+}

@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRClaimRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("S5", Namespace="http://eltatra.com/flx/PNRClaimRQ", IsNullable=false)]
+    public class S551 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string uid;
+    }
+}

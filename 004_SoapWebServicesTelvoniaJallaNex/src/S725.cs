@@ -1,0 +1,22 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDVoidRS")]
+    [System.Xml.Serialization.XmlRootAttribute("S7", Namespace="http://eltatra.com/flx/EMDVoidRS", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class S725 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string uid;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string seq;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string excess_first;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string excess_last;
+    }
+}

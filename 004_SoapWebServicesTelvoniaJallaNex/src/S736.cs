@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/FrequentFlyerInfoRQ")]
+    [System.Xml.Serialization.XmlRoot("S7", Namespace="http://eltatra.com/flx/FrequentFlyerInfoRQ", IsNullable=false)]
+    public class S736 {
+        [System.Xml.Serialization.XmlAttribute(DataType="integer")]
+        public string uid;
+        [System.Xml.Serialization.XmlAttribute(DataType="integer")]
+        public string seq;
+        [System.Xml.Serialization.XmlAttribute(DataType="integer")]
+        public string excess_first;
+        [System.Xml.Serialization.XmlAttribute(DataType="integer")]
+        public string excess_last;
+    }
+}

@@ -1,0 +1,22 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/MIRDownloadRS")]
+    [System.Xml.Serialization.XmlRootAttribute("S7", Namespace="http://eltatra.com/flx/MIRDownloadRS", IsNullable=false)]
+    public partial class S744 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string uid;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string seq;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string excess_first;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string excess_last;
+    }
+}

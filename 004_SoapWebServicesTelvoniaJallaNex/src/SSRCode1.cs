@@ -1,0 +1,15 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ProfileReplaceRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("SSRCode", Namespace = "http://eltatra.com/flx/ProfileReplaceRQ", IsNullable = false)]
+    public class SSRCode1
+    {
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+
+    }
+}

@@ -1,0 +1,29 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRClaimRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("SaleInfo", Namespace="http://eltatra.com/flx/PNRClaimRQ", IsNullable=false)]
+    public class SaleInfo51 {
+        
+        /// <remarks/>
+        public string CityCode;
+        
+        /// <remarks/>
+        public CountryCode62 CountryCode;
+        
+        /// <remarks/>
+        public SaleInfoCurrencyCode51 CurrencyCode;
+        
+        /// <remarks/>
+        public Identification51 Identification;
+        
+        /// <remarks/>
+        public string Channel;
+    }
+}

@@ -1,0 +1,30 @@
+namespace SoapWebServices.Telvonia.JallaNex{
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Serializable()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    public enum RestrictionsAdvance13 {
+        
+        /// <remarks/>
+        Y,
+        
+        /// <remarks/>
+        N,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Serializable()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    public enum RestrictionsPenalty13 {
+        
+        /// <remarks/>
+        Y,
+        
+        /// <remarks/>
+        N,
+    }
+}

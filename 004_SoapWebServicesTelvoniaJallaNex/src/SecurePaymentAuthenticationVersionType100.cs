@@ -1,0 +1,22 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="SecurePaymentAuthenticationVersionType", Namespace="http://eltatra.com/flx/TrustedPCCAddRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("SecurePaymentAuthenticationVersionType", Namespace="http://eltatra.com/flx/TrustedPCCAddRQ", IsNullable=true)]
+    public partial class SecurePaymentAuthenticationVersionType100 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CardEnrollmentVersionText")]
+        public string[] CardEnrollmentVersionText;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SupportedVersionText")]
+        public string[] SupportedVersionText;
+    }
+}

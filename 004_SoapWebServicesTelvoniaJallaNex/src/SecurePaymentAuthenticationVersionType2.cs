@@ -1,0 +1,22 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[Serializable]
+[XmlType(TypeName = "SecurePaymentAuthenticationVersionType", Namespace = "http://eltatra.com/flx/BoardingPassRQ")]
+[XmlRoot("SecurePaymentAuthenticationVersionType", Namespace = "http://eltatra.com/flx/BoardingPassRQ", IsNullable = true)]
+public class SecurePaymentAuthenticationVersionType2
+{
+    [XmlElement("CardEnrollmentVersionText")]
+    public string[] CardEnrollmentVersionText;
+
+    [XmlElement("SupportedVersionText")]
+    public string[] SupportedVersionText;
+}

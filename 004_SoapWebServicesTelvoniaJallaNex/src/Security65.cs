@@ -1,0 +1,40 @@
+namespace SoapWebServices.Telvonia.JallaNex;
+
+using System.Xml.Serialization;
+
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ProfileInsertRQ")]
+[System.Xml.Serialization.XmlRootAttribute("Security", Namespace="http://eltatra.com/flx/ProfileInsertRQ", IsNullable=false)]
+[System.Serializable()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class Security65 {
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+    public string IATA;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+    public string HomeIATA;
+    
+    /// <remarks/>
+    public string PseudoCityCode;
+    
+    /// <remarks/>
+    public string HomeAgencyCode;
+    
+    /// <remarks/>
+    public string LNIATA;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+    public string ERSP;
+    
+    /// <remarks/>
+    public string Department;
+    
+    /// <remarks/>
+    public string DepartmentCode;
+}

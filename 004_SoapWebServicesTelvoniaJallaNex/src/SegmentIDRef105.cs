@@ -1,0 +1,24 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(TypeName = "SegmentIDRef", Namespace = "http://eltatra.com/flx/TicketIssueRS")]
+    [XmlRoot("SegmentIDRef", Namespace = "http://eltatra.com/flx/TicketIssueRS", IsNullable = true)]
+    [Serializable]
+    public class SegmentIDRef105
+    {
+        [XmlAttribute]
+        public string OFFPoint;
+        [XmlAttribute]
+        public string ONPoint;
+        [XmlAttribute]
+        public string RefType;
+    }
+}

@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDVoidRS")]
+    [System.Xml.Serialization.XmlRootAttribute("ServicePrice", Namespace="http://eltatra.com/flx/EMDVoidRS", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ServicePrice8 {
+        
+        public ServicePriceBasePrice6 BasePrice;
+        
+        public ServicePriceTaxes6 Taxes;
+    }
+}

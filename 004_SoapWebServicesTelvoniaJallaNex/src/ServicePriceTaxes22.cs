@@ -1,0 +1,20 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/TicketIssueRS")]
+    public class ServicePriceTaxes22
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Tax")]
+        public ServicePriceTaxesTax22[] Tax;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Amount;
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [XmlType(Namespace="http://eltatra.com/flx/TicketExchangeRQ", AnonymousType=true)]
+    [XmlRoot(Namespace="http://eltatra.com/flx/TicketExchangeRQ", IsNullable=false, ElementName="OperatingCarrier")]
+    public class OperatingCarrier22 : TicketingCarrierType10 {
+        #region Public Fields
+        public string Comment;
+        #endregion
+        
+        #region Constructors
+        public OperatingCarrier22() {
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [XmlType(Namespace="http://eltatra.com/flx/TicketExchangeRQ", AnonymousType=true)]
+    [XmlRoot(Namespace="http://eltatra.com/flx/TicketExchangeRQ", IsNullable=false, ElementName="AgencyData")]
+    public class AgencyData13 {
+        #region Public Fields
+        public string SignOn;
+        
+        public string DutyCode;
+        
+        public string IATA;
+        #endregion
+        
+        #region Constructors
+        public AgencyData13() {
+        }
+        #endregion
+    }
+}

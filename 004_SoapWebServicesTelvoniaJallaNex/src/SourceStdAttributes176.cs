@@ -1,0 +1,13 @@
+namespace SoapWebServices.Telvonia.JallaNex;
+
+using System.Xml.Serialization;
+
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ProfileInsertRQ")]
+[System.Xml.Serialization.XmlRootAttribute("SourceStdAttributes", Namespace="http://eltatra.com/flx/ProfileInsertRQ", IsNullable=false)]
+[System.Serializable()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class SourceStdAttributes176 : SourceStdAttributes66 {
+}

@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ProfileReplaceRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("SpecialServiceRequests", Namespace = "http://eltatra.com/flx/ProfileReplaceRQ", IsNullable = false)]
+    public class SpecialServiceRequests1
+    {
+        [System.Xml.Serialization.XmlElementAttribute("Regular")]
+        public Regular1[] Regular;
+
+        [System.Xml.Serialization.XmlElementAttribute("APIS")]
+        public APIS1[] APIS;
+
+    }
+}

@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/FlightInformationRS")]
+    [System.Xml.Serialization.XmlRootAttribute("TIVA", Namespace = "http://eltatra.com/flx/FlightInformationRS", IsNullable = false)]
+    public class TIVA33
+    {
+
+        [System.Xml.Serialization.XmlAttribute()]
+        public string Currency;
+
+        [System.Xml.Serialization.XmlTextAttribute(DataType = "integer")]
+        public string Value;
+    }
+}

@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/FrequentFlyerInfoRQ")]
+    [System.Xml.Serialization.XmlRoot("TIVA", Namespace="http://eltatra.com/flx/FrequentFlyerInfoRQ", IsNullable=false)]
+    public class TIVA36 {
+        [System.Xml.Serialization.XmlAttribute()]
+        public string Currency;
+        [System.Xml.Serialization.XmlText(DataType="integer")]
+        public string Value;
+    }
+}

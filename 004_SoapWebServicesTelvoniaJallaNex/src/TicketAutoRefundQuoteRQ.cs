@@ -1,0 +1,72 @@
+using System.Xml.Serialization;
+namespace SoapWebServices.Telvonia.JallaNex {
+	/// <remarks />
+	[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketAutoRefundQuoteRQ")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	public enum TicketImageFareGroupTravelerGroupPriceAddCollectInd6 {
+		/// <remarks />
+		[System.Xml.Serialization.XmlEnumAttribute("NO ADC")]
+		NOADC,
+		/// <remarks />
+		A,
+		/// <remarks />
+		Y,
+		/// <remarks />
+		N,
+	}
+	/// <remarks />
+	[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketAutoRefundQuoteRQ")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	public enum TicketImageFareGroupTravelerGroupPricingInfoBestPricing6 {
+		/// <remarks />
+		Y,
+		/// <remarks />
+		C,
+		/// <remarks />
+		N,
+	}
+	/// <remarks />
+	[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketAutoRefundQuoteRQ")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	public enum TicketImageFareGroupTravelerGroupPricingInfoCabin6 {
+		/// <remarks />
+		C,
+		/// <remarks />
+		F,
+		/// <remarks />
+		P,
+		/// <remarks />
+		W,
+		/// <remarks />
+		Y,
+	}
+	/// <remarks />
+	[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketAutoRefundQuoteRQ")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	public enum TicketImageFareGroupTravelerGroupPricingInfoConnectionSelection6 {
+		/// <remarks />
+		Y,
+		/// <remarks />
+		N,
+	}
+	/// <remarks />
+	[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketAutoRefundQuoteRQ")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	public enum TicketImageFareGroupTravelerGroupPricingInfoFareType6 {
+		/// <remarks />
+		NEGO,
+		/// <remarks />
+		PUBL,
+		/// <remarks />
+		BOTH,
+		/// <remarks />
+		ATPC,
+		/// <remarks />
+		OPT,
+	}
+}

@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketVoidRS")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class TicketImageFareGroupTravelerGroupCommissionGroup16 {
+        [System.Xml.Serialization.XmlElementAttribute("Commission")]
+        public TicketImageFareGroupTravelerGroupCommissionGroupCommission16[] Commission;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Amount;
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/EMDRefundRQ")]
+public class TicketImageFareGroupTravelerGroupFareRulesFareInfoAdvancePurchase2
+{
+    [XmlAttribute]
+    [DefaultValue(TicketImageFareGroupTravelerGroupFareRulesFareInfoAdvancePurchaseUnit2.D)]
+    public TicketImageFareGroupTravelerGroupFareRulesFareInfoAdvancePurchaseUnit2 Unit { get; set; } = TicketImageFareGroupTravelerGroupFareRulesFareInfoAdvancePurchaseUnit2.D;
+
+    [XmlAttribute]
+    public TicketImageFareGroupTravelerGroupFareRulesFareInfoAdvancePurchasePermitted2 Permitted { get; set; }
+
+    [XmlText]
+    public string Value { get; set; }
+}

@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketImageRS")]
+    public class TicketImageFareGroupTravelerGroupFeeGroup11 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Fee")]
+        public TicketImageFareGroupTravelerGroupFeeGroupFee22[] Fee;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Amount;
+    }
+}

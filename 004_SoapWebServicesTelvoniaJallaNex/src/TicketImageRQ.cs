@@ -1,0 +1,3 @@
+using System.Xml.Serialization;
+namespace SoapWebServices.Telvonia.JallaNex {
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/PNRViewRS", IsNullable=false)]
+    public partial class TourSegment {
+        
+        /// <remarks/>
+        public string ElementNumber;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("TravelerElementNumber")]
+        public TravelerElementNumber21[] TravelerElementNumber;
+        
+        /// <remarks/>
+        public string VendorCode;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime StartDate;
+        
+        /// <remarks/>
+        public string CityCode;
+        
+        /// <remarks/>
+        public string ActionCode;
+
+        /// <remarks/>
+        public NumberInParty NumberInParty;
+        
+        /// <remarks/>
+        public string TourName;
+        
+        /// <remarks/>
+        public string TourCode;
+        
+        /// <remarks/>
+        public string RoomCode;
+        
+        /// <remarks/>
+        public string ServiceInformation;
+        
+        /// <remarks/>
+        public string ConfirmationNumber;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Text")]
+        public string[] Text;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Source;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SourceRef;
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CCReverseAuthorizationRS")]
+[XmlRoot("TravelerIDRef", Namespace="http://eltatra.com/flx/CCReverseAuthorizationRS", IsNullable=false)]
+public class TravelerIDRef10 {
+    
+    [XmlAttribute()]
+    public string RefType;
+    
+    [XmlTextAttribute()]
+    public string Value;
+}

@@ -1,0 +1,22 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.JallaNex;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/CorporateCodeInfoRQ")]
+[XmlRoot("TravelerIDRef", Namespace="http://eltatra.com/flx/CorporateCodeInfoRQ", IsNullable=false)]
+public class TravelerIDRef14
+{
+    [XmlAttribute]
+    public string RefType;
+
+    [XmlText]
+    public string Value;
+}

@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ProfileReplaceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("TravelerIDRef", Namespace = "http://eltatra.com/flx/ProfileReplaceRS", IsNullable = false)]
+    public partial class TravelerIDRef72
+    {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string RefType { get; set; }
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value { get; set; }
+    }
+}

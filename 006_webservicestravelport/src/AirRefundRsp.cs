@@ -1,0 +1,24 @@
+namespace webservices.travelport;
+
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/air_v53_0")]
+[System.Xml.Serialization.XmlRootAttribute("AirRefundRsp", Namespace="http://www.travelport.com/schema/air_v53_0", IsNullable=false)]
+public partial class AirRefundRsp : BaseRsp1 {
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("ETR")]
+    public ETR[] ETR;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("TCR")]
+    public TCR[] TCR;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("RefundFailureInfo")]
+    public typeTicketFailureInfo[] RefundFailureInfo;
+}

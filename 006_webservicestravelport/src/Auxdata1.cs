@@ -1,0 +1,30 @@
+namespace webservices.travelport {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/common_v53_0")]
+    [System.Xml.Serialization.XmlRootAttribute("Auxdata", Namespace="http://www.travelport.com/schema/common_v53_0", IsNullable=false)]
+    public partial class Auxdata1 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Entry")]
+        public AuxdataEntry1[] Entry;
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/common_v53_0")]
+    public partial class AuxdataEntry1 {
+        
+        /// <remarks/>
+        public string Reason;
+        
+        /// <remarks/>
+        public string Description;
+    }
+}

@@ -1,0 +1,41 @@
+namespace webservices.travelport {
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/common_v32_0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/common_v32_0", IsNullable=false)]
+    public class DeliveryInfo {
+        
+        /// <remarks/>
+        public DeliveryInfoShippingAddress ShippingAddress;
+        
+        /// <remarks/>
+        public PhoneNumber PhoneNumber;
+        
+        /// <remarks/>
+        public Email Email;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("GeneralRemark")]
+        public GeneralRemark[] GeneralRemark;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ProviderReservationInfoRef")]
+        public ProviderReservationInfoRef[] ProviderReservationInfoRef;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Type;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SignatureRequired;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string TrackingNumber;
+    }
+}

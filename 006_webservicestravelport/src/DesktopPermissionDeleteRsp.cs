@@ -1,0 +1,15 @@
+namespace webservices.travelport;
+
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+
+/// <remarks />
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[DebuggerStepThrough()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/security_v32_0")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/security_v32_0", IsNullable=false)]
+public class DesktopPermissionDeleteRsp : BaseRsp {
+}

@@ -1,0 +1,36 @@
+namespace webservices.travelport {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace = "http://www.travelport.com/schema/air_v53_0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.travelport.com/schema/air_v53_0", IsNullable=false)]
+    public partial class FareRestriction {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("FareRestrictionDaysOfWeek")]
+        public FareRestrictionDaysOfWeek[] FareRestrictionDaysOfWeek;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("FareRestrictionDate")]
+        public FareRestrictionDate[] FareRestrictionDate;
+        
+        /// <remarks/>
+        public FareRestrictionSaleDate FareRestrictionSaleDate;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("FareRestrictionSeasonal")]
+        public FareRestrictionSeasonal[] FareRestrictionSeasonal;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public typeFareRestrictionType FareRestrictiontype;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool FareRestrictiontypeSpecified;
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.travelport;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/air_v53_0")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/air_v53_0", IsNullable=false)]
+public class FareRestrictionDate {
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public typeFareDirectionality Direction;
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool DirectionSpecified;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string StartDate;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string EndDate;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public FareRestrictionDateEndDateIndicator EndDateIndicator;
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool EndDateIndicatorSpecified;
+
+    public FareRestrictionDate() {
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.travelport;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/air_v53_0")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/air_v53_0", IsNullable=false)]
+public class FareRestrictionSeasonal {
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Comment;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string VariationByTravelDates;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SeasonalRange1Ind;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SeasonalRange1StartDate;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SeasonalRange1EndDate;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SeasonalRange2Ind;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SeasonalRange2StartDate;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SeasonalRange2EndDate;
+
+    public FareRestrictionSeasonal() {
+    }
+}

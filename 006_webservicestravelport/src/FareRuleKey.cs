@@ -1,0 +1,24 @@
+using System.Xml.Serialization;
+
+namespace webservices.travelport;
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.travelport.com/schema/air_v53_0")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.travelport.com/schema/air_v53_0", IsNullable = false)]
+public class FareRuleKey
+{
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string FareInfoRef;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ProviderCode;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTextAttribute()]
+    public string Value;
+}

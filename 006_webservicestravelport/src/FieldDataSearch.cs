@@ -1,0 +1,23 @@
+using System.Xml.Serialization;
+
+namespace webservices.travelport;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/uprofile_v37_0")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/uprofile_v37_0", IsNullable=false)]
+public class FieldDataSearch {
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string FieldID;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Name;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Value;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string FieldGroupID;
+}

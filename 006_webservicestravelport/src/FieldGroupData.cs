@@ -1,0 +1,21 @@
+using System.Xml.Serialization;
+
+namespace webservices.travelport;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/uprofile_v37_0")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/uprofile_v37_0", IsNullable=false)]
+public class FieldGroupData : typeKeyTaggedElement {
+    
+    [System.Xml.Serialization.XmlElementAttribute("FieldData")]
+    public FieldData[] FieldData;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string FieldGroupID;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+    public string OwnerID;
+}

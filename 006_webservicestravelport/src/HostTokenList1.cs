@@ -1,0 +1,17 @@
+namespace webservices.travelport {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace = "http://www.travelport.com/schema/air_v53_0")]
+    [System.Xml.Serialization.XmlRootAttribute("HostTokenList", Namespace = "http://www.travelport.com/schema/air_v53_0", IsNullable=false)]
+    public partial class HostTokenList1 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("HostToken", Namespace = "http://www.travelport.com/schema/common_v53_0")]
+        public HostToken1[] HostToken;
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using SimpleSOAPClient;
+using SimpleSOAPClient.Handlers;
+using SimpleSOAPClient.Helpers;
+using SimpleSOAPClient.Models;
+
+namespace webservices.travelport {
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://www.travelport.com/schema/universal_v53_0")]
+    public class HotelCreateReservationRspHotelRateChangedInfo {
+
+        [XmlElement(Namespace = "http://www.travelport.com/schema/hotel_v53_0")]
+        public HotelProperty HotelProperty;
+        [XmlElement(Namespace = "http://www.travelport.com/schema/hotel_v53_0")]
+        public HotelRateDetail HotelRateDetail;
+        [XmlAttribute]
+        public string Reason;
+
+        public HotelCreateReservationRspHotelRateChangedInfo()
+        {
+        }
+    }
+}

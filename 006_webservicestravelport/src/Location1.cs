@@ -1,0 +1,12 @@
+using System.Xml.Serialization;
+
+namespace webservices.travelport;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="Location", Namespace="http://www.travelport.com/schema/common_v53_0")]
+[System.Xml.Serialization.XmlRootAttribute("Location", Namespace="http://www.travelport.com/schema/common_v53_0", IsNullable=true)]
+public class Location1 {
+}

@@ -1,0 +1,31 @@
+namespace webservices.travelport {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/util_v53_0")]
+    [System.Xml.Serialization.XmlRootAttribute("MCOIssueRsp", Namespace="http://www.travelport.com/schema/util_v53_0", IsNullable=false)]
+    public partial class MCOIssueRsp : BaseRsp1 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("FareNum")]
+        public string[] FareNum;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("MCO")]
+        public MCO2[] MCO;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string IssueInd;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string TransType;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ProviderLocatorCode;
+    }
+}

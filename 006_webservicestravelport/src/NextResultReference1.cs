@@ -1,0 +1,17 @@
+using System.Xml.Serialization;
+
+namespace webservices.travelport;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/common_v53_0")]
+[System.Xml.Serialization.XmlRootAttribute("NextResultReference", Namespace="http://www.travelport.com/schema/common_v53_0", IsNullable=false)]
+public class NextResultReference1 {
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ProviderCode;
+    
+    [System.Xml.Serialization.XmlTextAttribute()]
+    public string Value;
+}

@@ -1,0 +1,53 @@
+namespace webservices.travelport;
+
+using global::System;
+using global::System.Linq;
+using global::System.Collections.Generic;
+using global::System.Xml.Serialization;
+using global::System.Threading;
+using global::System.Threading.Tasks;
+using global::System.Diagnostics;
+using global::SimpleSOAPClient.Helpers;
+using global::SimpleSOAPClient.Models;
+using global::SimpleSOAPClient;
+using global::WebLogBase;
+
+/// <summary>
+/// Binds profile field creation to the profile service endpoint. Unlike the air and passive
+/// bindings, it sends no SOAP header.
+/// </summary>
+public class ProfileCreateFieldBinding
+{
+    /// <summary>
+    /// The address can be overridden per instance. The SOAP action stays the constant below.
+    /// </summary>
+    public string Url = "http://localhost:8080/kestrel/UProfileService";
+
+    public const string ServiceServiceName = "UProfileService";
+    public const string ServiceSoapActionName = "http://localhost:8080/kestrel/UProfileService";
+    
+
+    public ProfileCreateFieldRsp Service(SoapClient client, ProfileCreateFieldReq request, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state)
+    {
+      // The envelope carries only the request body, with no supported-versions header.
+      var requestEnvelope = SoapEnvelope.Prepare()
+                                .Body(request);
+      var responseEnvelope = client.Send(Url, ServiceSoapActionName, requestEnvelope, logItem, state);
+
+      var response = responseEnvelope.Body<ProfileCreateFieldRsp>();
+
+      return response;
+    }
+
+    public async Task<ProfileCreateFieldRsp> ServiceAsync(SoapClient client, ProfileCreateFieldReq request, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state, CancellationToken ct)
+    {
+      var requestEnvelope = SoapEnvelope.Prepare()
+                                .Body(request);
+      // ConfigureAwait(false) keeps the continuation off the caller's synchronisation context.
+      var responseEnvelope = await client.SendAsync(Url, ServiceSoapActionName, requestEnvelope, logItem, state, ct)
+                                         .ConfigureAwait(false);
+
+      return responseEnvelope.Body<ProfileCreateFieldRsp>();
+    }
+
+}

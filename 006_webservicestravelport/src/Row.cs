@@ -1,0 +1,29 @@
+namespace webservices.travelport {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace = "http://www.travelport.com/schema/air_v53_0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.travelport.com/schema/air_v53_0", IsNullable=false)]
+    public partial class Row {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Facility")]
+        public Facility[] Facility;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Characteristic")]
+        public Characteristic4[] Characteristic;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Number;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SearchTravelerRef;
+    }
+}

@@ -1,0 +1,33 @@
+using System.Xml.Serialization;
+
+namespace webservices.travelport;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/uprofile_v37_0")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/uprofile_v37_0", IsNullable=false)]
+public class TravelerIdentityInformation : typeKeyElement {
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SecondaryIdCode;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public typeMasked MaskSecondaryIdCode;
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool MaskSecondaryIdCodeSpecified;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SecurityQuestion1;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SecurityAnswer1;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SecurityQuestion2;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SecurityAnswer2;
+}

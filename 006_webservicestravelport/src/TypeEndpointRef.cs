@@ -1,0 +1,19 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/uprofile_v37_0")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(typeEditableEndpoint))]
+    [System.Xml.Serialization.XmlRootAttribute("typeEndpointRef", Namespace="http://www.travelport.com/schema/uprofile_v37_0", IsNullable=true)]
+    public partial class typeEndpointRef {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string ID;
+    }
+}

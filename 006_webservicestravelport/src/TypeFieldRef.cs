@@ -1,0 +1,21 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/uprofile_v37_0")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(typeEditableCustomField))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(typeCommonEditableGroup))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(typeCommonEditableField))]
+    [System.Xml.Serialization.XmlRootAttribute("typeFieldRef", Namespace="http://www.travelport.com/schema/uprofile_v37_0", IsNullable=true)]
+    public partial class typeFieldRef {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ID;
+    }
+}

@@ -1,0 +1,21 @@
+namespace webservices.travelport;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace =  "http://www.travelport.com/schema/vehicle_v53_0")]
+[System.Xml.Serialization.XmlRoot(Namespace =  "http://www.travelport.com/schema/vehicle_v53_0", IsNullable = false)]
+public class VehicleWithMediaItems {
+    
+    public Vehicle Vehicle;
+    
+    /// <summary>
+    /// Image information
+    /// </summary>
+    [System.Xml.Serialization.XmlElement("MediaItem", Namespace =  "http://www.travelport.com/schema/common_v53_0")]
+    public MediaItem1[] MediaItem;
+    
+    [System.Xml.Serialization.XmlElement("MediaResultMessage")]
+    public typeResultMessage[] MediaResultMessage;
+}

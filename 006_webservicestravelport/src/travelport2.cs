@@ -1,0 +1,5 @@
+using System.Xml.Serialization;
+
+namespace webservices.travelport
+{
+}

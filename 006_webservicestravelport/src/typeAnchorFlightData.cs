@@ -1,0 +1,23 @@
+using System.Xml.Serialization;
+
+namespace webservices.travelport;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v53_0")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/air_v53_0", IsNullable=true)]
+public class typeAnchorFlightData {
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string AirlineCode;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string FlightNumber;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public bool ConnectionIndicator;
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool ConnectionIndicatorSpecified;
+}

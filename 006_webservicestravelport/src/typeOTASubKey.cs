@@ -1,0 +1,25 @@
+namespace webservices.travelport {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.travelport.com/schema/common_v53_0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.travelport.com/schema/common_v53_0", IsNullable = true)]
+    public partial class typeOTASubKey {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Text")]
+        public string[] Text;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="positiveInteger")]
+        public string Name;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Description;
+    }
+}

@@ -1,0 +1,26 @@
+namespace webservices.amadeus;
+
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+[Serializable]
+[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlTypeAttribute(TypeName = "ExcessBaggageDetailsTypeI", Namespace = "http://xml.amadeus.com/TPPVGQ_19_2_1A")]
+[XmlRootAttribute("ExcessBaggageDetailsTypeI", Namespace = "http://xml.amadeus.com/TPPVGQ_19_2_1A", IsNullable = true)]
+public class ExcessBaggageDetailsTypeI1
+{
+    /// <remarks/>
+    public string currency;
+
+    /// <remarks/>
+    public Decimal amount;
+
+    /// <remarks/>
+    [XmlIgnore]
+    public bool amountSpecified;
+}

@@ -1,0 +1,22 @@
+namespace webservices.amadeus;
+
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+[Serializable]
+[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlTypeAttribute(TypeName = "ReferencingDetailsType_260461C", Namespace = "http://xml.amadeus.com/TPPVGQ_19_2_1A")]
+[XmlRootAttribute("ReferencingDetailsType_260461C", Namespace = "http://xml.amadeus.com/TPPVGQ_19_2_1A", IsNullable = true)]
+public class ReferencingDetailsType_260461C2
+{
+    /// <remarks/>
+    public string type;
+
+    /// <remarks/>
+    public string value;
+}

@@ -1,0 +1,22 @@
+namespace webservices.amadeus;
+
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+[Serializable]
+[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlTypeAttribute(Namespace = "http://xml.amadeus.com/TPPVGQ_19_2_1A")]
+[XmlRootAttribute(Namespace = "http://xml.amadeus.com/TPPVGQ_19_2_1A", IsNullable = true)]
+public class SequenceInformationTypeU_205631C
+{
+    /// <remarks/>
+    public string number;
+
+    /// <remarks/>
+    public string identificationCode;
+}

@@ -1,0 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public enum AccountInfoTypeMemberPreferencesAwardsPreference {
+        
+        /// <remarks/>
+        Points,
+        
+        /// <remarks/>
+        Miles,
+    }
+}

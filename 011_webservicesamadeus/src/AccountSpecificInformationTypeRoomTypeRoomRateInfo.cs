@@ -1,0 +1,25 @@
+namespace webservices.amadeus
+{
+    using System;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public class AccountSpecificInformationTypeRoomTypeRoomRateInfo
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Rate", IsNullable=false)]
+        public RateTypeRate[] Rates;
+
+        /// <remarks/>
+        public FormattedTextTextType1 RoomRateDescription;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Commission")]
+        public CommissionType1[] Commission;
+    }
+}

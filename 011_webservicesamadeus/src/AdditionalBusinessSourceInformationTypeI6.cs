@@ -1,0 +1,18 @@
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "AdditionalBusinessSourceInformationTypeI", Namespace = "http://xml.amadeus.com/TSRIRR_11_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("AdditionalBusinessSourceInformationTypeI", Namespace = "http://xml.amadeus.com/TSRIRR_11_1_1A", IsNullable = true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class AdditionalBusinessSourceInformationTypeI6
+    {
+
+        public SourceTypeDetailsTypeI6 sourceType;
+
+        public OriginatorIdentificationDetailsTypeI18 originatorDetails;
+    }
+}

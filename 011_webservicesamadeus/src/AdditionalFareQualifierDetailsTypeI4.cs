@@ -1,0 +1,32 @@
+namespace webservices.amadeus {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TPLPRR_18_1_1A", TypeName="AdditionalFareQualifierDetailsTypeI")]
+    [System.Xml.Serialization.XmlRootAttribute("AdditionalFareQualifierDetailsTypeI", Namespace="http://xml.amadeus.com/TPLPRR_18_1_1A", IsNullable=true)]
+    public class AdditionalFareQualifierDetailsTypeI4 : IFareBasisDetails {
+        
+        public string primaryCode;
+        
+        public string fareBasisCode;
+        
+        public string ticketDesignator;
+        
+        public string discTktDesignator;
+
+        string IFareBasisDetails.primaryCode => this.primaryCode;
+
+        string IFareBasisDetails.fareBasisCode => this.fareBasisCode;
+
+        string IFareBasisDetails.ticketDesignator => this.ticketDesignator;
+
+        string IFareBasisDetails.discTktDesignator => this.discTktDesignator;
+    }
+}

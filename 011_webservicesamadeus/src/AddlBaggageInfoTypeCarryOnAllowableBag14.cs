@@ -1,0 +1,23 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [Serializable()]
+    [XmlType(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1")]
+    public class AddlBaggageInfoTypeCarryOnAllowableBag14
+    {
+        [XmlAttribute()]
+        public string DeterminingCarrierCode;
+        [XmlAttribute()]
+        public string Type;
+        [XmlAttribute(DataType="integer")]
+        public string Number;
+    }
+}

@@ -1,0 +1,36 @@
+namespace webservices.amadeus {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace=@"http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+    public class AddlBaggageInfoTypeCarryOnChargeableBag13 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Embargo")]
+        public AddlBaggageInfoTypeCarryOnChargeableBagEmbargo13[] Embargo;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Type;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Amount;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string CurrencyCode;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string MaxBagDim;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string MaxBagWght;
+    }
+}

@@ -1,0 +1,16 @@
+namespace webservices.amadeus;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+public class AddressesTypeAddress : AddressInfoType1 {
+    [System.Xml.Serialization.XmlAttribute]
+    public bool Removal;
+    [System.Xml.Serialization.XmlIgnore]
+    public bool RemovalSpecified;
+
+    [System.Xml.Serialization.XmlAttribute]
+    public string ID;
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus
+{
+	using System.Xml.Serialization;
+
+	[System.Serializable]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+	[System.Xml.Serialization.XmlRootAttribute("AdvancePurchase", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable=false)]
+	public class AdvancePurchase11
+	{
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string Context;
+
+		[System.Xml.Serialization.XmlTextAttribute(DataType="duration")]
+		public string Value;
+	}
+}

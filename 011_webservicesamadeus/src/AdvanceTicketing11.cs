@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+	using System.Xml.Serialization;
+
+    [System.Serializable]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+	[System.Xml.Serialization.XmlRootAttribute("AdvanceTicketing", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable=false)]
+	public class AdvanceTicketing11
+	{
+		public AdvanceTicketingAdvanceReservation11 AdvanceReservation;
+		public AdvanceTicketingAdvanceDeparture11 AdvanceDeparture;
+	}
+}

@@ -1,0 +1,19 @@
+using System.Xml.Serialization;
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace webservices.amadeus {
+    
+    
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(TypeName="AgentUserMsgPartyCoreType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    [XmlIncludeAttribute(typeof(AgentUserSenderType3))]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlRootAttribute("AgentUserMsgPartyCoreType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1", IsNullable=true)]
+    public partial class AgentUserMsgPartyCoreType3 : AgentUserType3 {
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("AirlineIssuanceType", Namespace=@"http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("AirlineIssuanceType", Namespace=@"http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable=true)]
+    public class AirlineIssuanceType13 {
+        
+        /// <remarks/>
+        public string AirlineName;
+        
+        /// <remarks/>
+        public string Place;
+    }
+}

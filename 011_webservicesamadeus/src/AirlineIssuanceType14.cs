@@ -1,0 +1,20 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [Serializable()]
+    [XmlType(TypeName="AirlineIssuanceType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1")]
+    [XmlRoot("AirlineIssuanceType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1", IsNullable=true)]
+    public class AirlineIssuanceType14
+    {
+        public string AirlineName;
+        public string Place;
+    }
+}

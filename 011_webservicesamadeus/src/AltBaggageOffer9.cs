@@ -1,0 +1,16 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus {
+    [Serializable]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_OrderRetrieveRQ_v1")]
+    [XmlRootAttribute("AltBaggageOffer", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderRetrieveRQ_v1", IsNullable=false)]
+    public class AltBaggageOffer9: AltBaggageV172_OfferType9 {
+    }
+}

@@ -1,0 +1,17 @@
+namespace webservices.amadeus;
+
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName="AltBaggageV172_OfferType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCreateRQ_v1")]
+public class AltBaggageV172_OfferType5 : BaggageOfferCoreType6 {
+    
+    public MultiAssociationType5 Associations;
+}

@@ -1,0 +1,13 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+      
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("AltSeatOffer", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable=false)]
+    public class AltSeatOffer11 : AltSeatV172_OfferType11 {
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public partial class AmountTypeDiscount : DiscountType {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public AmountTypeDiscountAppliesTo AppliesTo;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AppliesToSpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ItemRPH;
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.amadeus {
+	using System.Xml.Serialization;
+	
+	
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(TypeName="ApplicationErrorDetailTypeI", Namespace="http://xml.amadeus.com/TATRES_15_2_1A")]
+	[System.Xml.Serialization.XmlRootAttribute("ApplicationErrorDetailTypeI", Namespace="http://xml.amadeus.com/TATRES_15_2_1A", IsNullable=true)]
+	public partial class ApplicationErrorDetailTypeI1 {
+		
+		/// <remarks/>
+		public string errorCode;
+		
+		/// <remarks/>
+		public string errorCategory;
+		
+		/// <remarks/>
+		public string errorCodeOwner;
+	}
+}

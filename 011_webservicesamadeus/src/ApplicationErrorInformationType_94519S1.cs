@@ -1,0 +1,18 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+
+namespace webservices.amadeus;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "ApplicationErrorInformationType_94519S", Namespace = "http://xml.amadeus.com/PNRACC_17_1_1A")]
+[XmlRoot("ApplicationErrorInformationType_94519S", Namespace = "http://xml.amadeus.com/PNRACC_17_1_1A", IsNullable = true)]
+public class ApplicationErrorInformationType_94519S1
+{
+    public ApplicationErrorDetailType16 errorDetails;
+}

@@ -1,0 +1,17 @@
+namespace webservices.amadeus {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("ApplicationType", Namespace="http://xml.amadeus.com/2010/06/AppMdw_CommonTypes_v3")]
+    [System.Xml.Serialization.XmlRootAttribute("ApplicationType", Namespace="http://xml.amadeus.com/2010/06/AppMdw_CommonTypes_v3", IsNullable=true)]
+    public class ApplicationType7 {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ApplicationLabel;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string IndexNumber;
+    }
+
+}

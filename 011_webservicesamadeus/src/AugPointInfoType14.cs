@@ -1,0 +1,18 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AugPointInfoType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("AugPointInfoType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1", IsNullable=true)]
+    public class AugPointInfoType14 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("AugPoint")]
+        public AugPointType14[] AugPoint;
+        
+        public AugPointListType14 Lists;
+    }
+}

@@ -1,0 +1,29 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1")]
+    public class AugPointListTypeList14 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("AugPointAssoc")]
+        public AugPointListTypeListAugPointAssoc14[] AugPointAssoc;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("NamedAssoc", IsNullable=false)]
+        public NamedAssocTypeNamedAssoc14[] NamedAssocs;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+        public string ListKey;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ListName;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Owner;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Seq;
+    }
+}

@@ -1,0 +1,29 @@
+#pragma warning disable CS1591
+
+namespace webservices.amadeus
+{
+    using System;
+    
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AugPointType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("AugPointType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable=true)]
+    public class AugPointType13 {
+        
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement Any;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+        public string Key;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Owner;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Seq;
+    }
+}

@@ -1,0 +1,31 @@
+namespace webservices.amadeus;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+public class AvailStatusMessageTypeDelta {
+    [System.Xml.Serialization.XmlAttribute]
+    public decimal Amount;
+    [System.Xml.Serialization.XmlIgnore]
+    public bool AmountSpecified;
+
+    [System.Xml.Serialization.XmlAttribute]
+    public string CurrencyCode;
+
+    [System.Xml.Serialization.XmlAttribute]
+    public long DecimalPlaces;
+    [System.Xml.Serialization.XmlIgnore]
+    public bool DecimalPlacesSpecified;
+
+    [System.Xml.Serialization.XmlAttribute]
+    public long Ceiling;
+    [System.Xml.Serialization.XmlIgnore]
+    public bool CeilingSpecified;
+
+    [System.Xml.Serialization.XmlAttribute]
+    public long MaxSold;
+    [System.Xml.Serialization.XmlIgnore]
+    public bool MaxSoldSpecified;
+}

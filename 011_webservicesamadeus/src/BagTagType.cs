@@ -1,0 +1,25 @@
+using System;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[Serializable]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[XmlType(Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1")]
+[XmlRoot(Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1", IsNullable=true)]
+public class BagTagType {
+  [XmlElement(DataType="token")]
+  public string BagTagID;
+  public bool TagFallbackInd;
+  [XmlIgnore]
+  public bool TagFallbackIndSpecified;
+  public bool TagInterlineInd;
+  [XmlIgnore]
+  public bool TagInterlineIndSpecified;
+  public bool TagExpediteInd;
+  [XmlIgnore]
+  public bool TagExpediteIndSpecified;
+  public CarrierType IssuingCarrier;
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+public class BaseInvCountTypeInvCountInvBlockCutoff {
+    [System.Xml.Serialization.XmlAttribute]
+    public string AbsoluteCutoff;
+
+    [System.Xml.Serialization.XmlAttribute(DataType = "duration")]
+    public string OffsetDuration;
+
+    [System.Xml.Serialization.XmlAttribute]
+    public BookingRulesTypeBookingRuleOffsetCalculationMode OffsetCalculationMode;
+    [System.Xml.Serialization.XmlIgnore]
+    public bool OffsetCalculationModeSpecified;
+}

@@ -1,0 +1,22 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(TypeName = "CabinColumnType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1")]
+    [XmlRoot("CabinColumnType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1", IsNullable = true)]
+    public class CabinColumnType7
+    {
+        [XmlElement(DataType = "token")]
+        public string ColumnID;
+        [XmlElement(DataType = "token")]
+        public string CharacteristicCode;
+    }
+}

@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute("CabinType", Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1", IsNullable=false)]
+    public class CabinType2 : CodesetType1
+    {
+        
+        /// <remarks/>
+        public string Name;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("OriginDestinationReferences", DataType="token")]
+        public string[] OriginDestinationReferences;
+    }
+}

@@ -1,0 +1,19 @@
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+		[System.SerializableAttribute()]
+		[System.Diagnostics.DebuggerStepThroughAttribute()]
+		[System.ComponentModel.DesignerCategoryAttribute("code")]
+		[System.Xml.Serialization.XmlTypeAttribute(TypeName = "CabinTypeType", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+		[System.Xml.Serialization.XmlRootAttribute("CabinTypeType", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable = true)]
+		public partial class CabinTypeType11
+		{
+			[System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+			public string CabinTypeCode;
+
+			[System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+			public string CabinTypeName;
+		}
+	}

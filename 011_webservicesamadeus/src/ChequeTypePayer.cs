@@ -1,0 +1,4 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+namespace webservices.amadeus {
+}

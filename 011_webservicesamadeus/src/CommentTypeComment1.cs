@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public class CommentTypeComment1 : ParagraphType1
+    {
+        [XmlAttribute]
+        public string CommentOriginatorCode;
+
+        [XmlAttribute]
+        public bool GuestViewable;
+
+        [XmlIgnore]
+        public bool GuestViewableSpecified;
+    }
+}

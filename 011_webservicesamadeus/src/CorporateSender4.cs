@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+namespace webservices.amadeus
+{
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://xml.amadeus.com/2010/06/Travel_OrderChangeRQ_v1", AnonymousType=true)]
+    [XmlRootAttribute("CorporateSender", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderChangeRQ_v1", IsNullable=false)]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    public partial class CorporateSender4
+    {
+        
+        public string Name;
+        
+        public string ID;
+        
+        public string CorporateCode;
+        
+        public string IATA_Number;
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlType(TypeName = "CountryProximityType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRQ_v1")]
+    [XmlRootAttribute("CountryProximityType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRQ_v1", IsNullable = true)]
+    public class CountryProximityType2 : LocationProximityType2
+    {
+        public CountryCode2 CountryCode;
+    }
+}

@@ -1,0 +1,25 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="DatePeriodRepType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("DatePeriodRepType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1", IsNullable=true)]
+    public class DatePeriodRepType14 {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime Effective;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool EffectiveSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime Expiration;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ExpirationSpecified;
+    }
+}

@@ -1,0 +1,31 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.Xml;
+
+
+namespace webservices.amadeus {
+
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(TypeName="DatePeriodType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    [XmlRoot(ElementName="DatePeriodType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable=true)]
+    public partial class DatePeriodType11 {
+        
+        [XmlAttribute(DataType="date")]
+        public global::System.DateTime Effective;
+        
+        [XmlIgnore()]
+        public bool EffectiveSpecified;
+        
+        [XmlAttribute(DataType="date")]
+        public global::System.DateTime Expiration;
+        
+        [XmlIgnore()]
+        public bool ExpirationSpecified;
+    }
+}

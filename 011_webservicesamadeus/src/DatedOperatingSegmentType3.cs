@@ -1,0 +1,33 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+
+
+namespace webservices.amadeus
+{
+	[GeneratedCode("wsdl4core", "1.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCreateRQ_v1", TypeName = "DatedOperatingSegmentType")]
+	[XmlRoot("DatedOperatingSegmentType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCreateRQ_v1", IsNullable = true)]
+	public class DatedOperatingSegmentType3
+	{
+    		[XmlElement(DataType = "token")]
+    		public string CarrierDesigCode;
+    
+    		[XmlElement(DataType = "token")]
+    		public string CarrierName;
+    
+    		public string OperatingCarrierFlightNumberText;
+    
+    		public string RBD_Code;
+    
+    		public string OperationalSuffixText;
+    
+    		public DisclosureType3 Disclosure;
+	}
+}

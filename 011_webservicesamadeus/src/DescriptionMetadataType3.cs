@@ -1,0 +1,36 @@
+#pragma warning disable 1591
+
+namespace webservices.amadeus {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="DescriptionMetadataType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("DescriptionMetadataType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1", IsNullable=true)]
+    public class DescriptionMetadataType3 : MetadataObjectBaseType3 {
+        
+        public string Application;
+        
+        public string Topic;
+        
+        public string Hint;
+        
+        public string Copyright;
+        
+        public long Sequence;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SequenceSpecified;
+
+        public DescriptionMetadataType3() {
+        }
+    }
+}
+
+#pragma warning restore 1591

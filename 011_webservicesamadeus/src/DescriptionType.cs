@@ -1,0 +1,28 @@
+namespace webservices.amadeus;
+
+using System.Xml.Serialization;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A", IsNullable=true)]
+public partial class DescriptionType : ParagraphType1 {
+	/// <remarks/>
+	[System.Xml.Serialization.XmlAttributeAttribute()]
+	public bool Location;
+
+	/// <remarks/>
+	[System.Xml.Serialization.XmlIgnoreAttribute()]
+	public bool LocationSpecified;
+
+	/// <remarks/>
+	[System.Xml.Serialization.XmlAttributeAttribute()]
+	public bool RefDirectionTo;
+
+	/// <remarks/>
+	[System.Xml.Serialization.XmlIgnoreAttribute()]
+	public bool RefDirectionToSpecified;
+}

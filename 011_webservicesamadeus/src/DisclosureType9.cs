@@ -1,0 +1,19 @@
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+		[System.SerializableAttribute()]
+		[System.Diagnostics.DebuggerStepThroughAttribute()]
+		[System.ComponentModel.DesignerCategoryAttribute("code")]
+		[System.Xml.Serialization.XmlTypeAttribute(TypeName = "DisclosureType", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+		[System.Xml.Serialization.XmlRootAttribute("DisclosureType", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable = true)]
+		public partial class DisclosureType9
+		{
+			[System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+			public string DisclosureID;
+
+			[System.Xml.Serialization.XmlElementAttribute("Desc")]
+			public DescType10[] Desc;
+		}
+	}

@@ -1,0 +1,17 @@
+namespace webservices.amadeus {
+	using System.Xml.Serialization;
+	
+	
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(TypeName="DocumentInformationDetailsTypeI", Namespace="http://xml.amadeus.com/TATRES_15_2_1A")]
+	[System.Xml.Serialization.XmlRootAttribute("DocumentInformationDetailsTypeI", Namespace="http://xml.amadeus.com/TATRES_15_2_1A", IsNullable=true)]
+	public partial class DocumentInformationDetailsTypeI5 {
+		
+		/// <remarks/>
+		public DocumentDetailsTypeI9 documentDetails;
+	}
+}

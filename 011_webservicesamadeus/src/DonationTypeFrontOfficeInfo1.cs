@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public class DonationTypeFrontOfficeInfo1
+    {
+        [XmlAttribute]
+        public string ProductName;
+
+        [XmlAttribute]
+        public string ProductVersion;
+
+        [XmlAttribute]
+        public string OfficeID;
+
+        [XmlAttribute]
+        public string CorporateID;
+    }
+}

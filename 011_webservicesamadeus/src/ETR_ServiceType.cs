@@ -1,0 +1,71 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    using System;
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/2010/06/ETR_Types_v4")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/2010/06/ETR_Types_v4", IsNullable=true)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    public partial class ETR_ServiceType {
+        
+        public ProviderType1 serviceProvider;
+        
+        [System.Xml.Serialization.XmlElementAttribute("text")]
+        public ETR_ServiceTypeText[] text;
+        
+        public ETR_ServiceTypeStart start;
+        
+        public ETR_ServiceTypeEnd end;
+        
+        public CreationType creation;
+        
+        public ModificationType modification;
+        
+        public ConfirmationType confirmation;
+        
+        [System.Xml.Serialization.XmlElementAttribute("descriptions")]
+        public ETR_TransferTypeDescriptions[] descriptions;
+        
+        public BookingChannelType bkgChannel;
+        
+        public FullOriginSystemType creationChannel;
+        
+        public ExternalSystemType externalSystem;
+        
+        public SystemInformation creator;
+        
+        public string properties;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string code;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string description;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string NIP;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string status;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string overrideStatus;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string rfic;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string rfisc;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool chargeable;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool chargeableSpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string pricingMode;
+    }
+}

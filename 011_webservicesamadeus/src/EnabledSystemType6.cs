@@ -1,0 +1,22 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="EnabledSystemType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderRetrieveRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("EnabledSystemType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderRetrieveRQ_v1", IsNullable=true)]
+    public class EnabledSystemType6 {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string SystemID;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string Name;
+        
+        [System.Xml.Serialization.XmlElementAttribute("ContactInfo")]
+        public ContactInfoType9[] ContactInfo;
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+
+
+namespace webservices.amadeus
+{
+	[GeneratedCode("wsdl4core", "1.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCreateRQ_v1", TypeName = "EntitlementDocType")]
+	[XmlRoot("EntitlementDocType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCreateRQ_v1", IsNullable = true)]
+	public class EntitlementDocType1
+	{
+    		public string DocumentType;
+    
+    		public string Number;
+    
+    		public CountryType4 Country;
+    
+    		public string SubDocumentType;
+    
+    		public string LocationCode;
+    
+    		public string CommunityCode;
+    
+    		public OwnerVerificationType1 OwnerVerification;
+	}
+}

@@ -1,0 +1,14 @@
+namespace webservices.amadeus {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ErrorsType", Namespace="http://www.opentravel.org/OTA/2003/05/OTA2010B")]
+    [System.Xml.Serialization.XmlRootAttribute("ErrorsType", Namespace="http://www.opentravel.org/OTA/2003/05/OTA2010B", IsNullable=true)]
+    public class ErrorsType1 {
+        [System.Xml.Serialization.XmlElementAttribute("Error")]
+        public ErrorType1[] Error;
+    }
+
+}

@@ -1,0 +1,15 @@
+using System.ComponentModel;
+
+namespace webservices.amadeus {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A", IsNullable=true)]
+    public partial class EventType {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Event")]
+        public EventTypeEvent[] Event;
+    }
+}

@@ -1,0 +1,27 @@
+namespace webservices.amadeus {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public partial class EventTypeEventEventInfoContact : ContactPersonType1 {
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Amenity", IsNullable=false)]
+        public RoomAmenityPrefType[] Amenities;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Comment", IsNullable=false)]
+        public ParagraphType1[] Comments;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool VIP_Indicator;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool VIP_IndicatorSpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ArrivalDate;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string DepartureDate;
+    }
+}

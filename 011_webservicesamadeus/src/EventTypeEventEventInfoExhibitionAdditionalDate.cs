@@ -1,0 +1,24 @@
+namespace webservices.amadeus {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public partial class EventTypeEventEventInfoExhibitionAdditionalDate {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Start;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Duration;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string End;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public EventTypeEventEventInfoExhibitionAdditionalDateType Type;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TypeSpecified;
+    }
+}

@@ -1,0 +1,25 @@
+namespace webservices.amadeus;
+
+using System.Xml.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/2010/06/AppMdw_CommonTypes_v3")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/2010/06/AppMdw_CommonTypes_v3", IsNullable=true)]
+[System.Xml.Serialization.XmlIncludeAttribute(typeof(FTP_TypeWithLayoutType))]
+public class FTP_Type {
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Filename;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Path;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string FileHash;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string FTPID;
+}

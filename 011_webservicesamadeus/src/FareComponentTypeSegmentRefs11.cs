@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+        
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    public class FareComponentTypeSegmentRefs11
+    {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ON_Point;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OFF_Point;
+        
+        [System.Xml.Serialization.XmlTextAttribute(DataType="token")]
+        public string Value;
+    }
+}

@@ -1,0 +1,26 @@
+namespace webservices.amadeus;
+
+using GeneratedCode = System.CodeDom.Compiler.GeneratedCodeAttribute;
+using DebuggerStepThrough = System.Diagnostics.DebuggerStepThroughAttribute;
+using DesignerCategory = System.ComponentModel.DesignerCategoryAttribute;
+using Serializable = System.SerializableAttribute;
+using XmlElement = System.Xml.Serialization.XmlElementAttribute;
+using XmlRoot = System.Xml.Serialization.XmlRootAttribute;
+using XmlType = System.Xml.Serialization.XmlTypeAttribute;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "FareFamilyType", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A")]
+[XmlRoot("FareFamilyType", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A", IsNullable = true)]
+public class FareFamilyType10 {
+
+  public string fareFamilyname;
+
+  [XmlElement(DataType = "integer")]
+  public string hierarchy;
+
+  [XmlElement("commercialFamilyDetails")]
+  public FareFamilyDetailsType10[] commercialFamilyDetails;
+}

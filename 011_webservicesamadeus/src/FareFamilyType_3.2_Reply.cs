@@ -1,0 +1,45 @@
+namespace webservices.amadeus {
+    using System;
+    using System.Diagnostics;
+    using System.Linq;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("FareFamilyType", Namespace="http://xml.amadeus.com/TPLPRR_18_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("FareFamilyType", Namespace="http://xml.amadeus.com/TPLPRR_18_1_1A", IsNullable=true)]
+    public class FareFamilyType6 : IFareFamily {
+        
+        public string fareFamilyname;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+        public string hierarchy;
+        
+        [System.Xml.Serialization.XmlElementAttribute("commercialFamilyDetails")]
+        public FareFamilyDetailsType6[] commercialFamilyDetails;
+        #region Interface Members
+
+        string IFareFamily.fareFamilyname => fareFamilyname;
+        string IFareFamily.hierarchy => hierarchy;
+        IFareFamilyDetails[] IFareFamily.commercialFamilyDetails => commercialFamilyDetails?.OfType<IFareFamilyDetails>().ToArray();
+        #endregion
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("TransportIdentifierType", Namespace="http://xml.amadeus.com/TIPNRR_18_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("TransportIdentifierType", Namespace="http://xml.amadeus.com/TIPNRR_18_1_1A", IsNullable=true)]
+    public class TransportIdentifierType2 : IFareFamilyOwner {
+        
+        public CompanyIdentificationTypeI_222513C companyIdentification;
+        #region Interface Members
+
+        ICompanyIdentification IFareFamilyOwner.companyIdentification => companyIdentification;
+        #endregion
+    }
+}

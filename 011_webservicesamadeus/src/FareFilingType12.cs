@@ -1,0 +1,42 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Xml;
+using System.ComponentModel;
+using System.Xml.Serialization;
+namespace webservices.amadeus {
+using System.Xml.Serialization;
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="FareFilingType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1")]
+[System.Xml.Serialization.XmlRootAttribute("FareFilingType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1", IsNullable=true)]
+public class FareFilingType12 {
+
+    /// <remarks/>
+    public CurrencyAmountOptType12 BaseAmount;
+
+    /// <remarks/>
+    public decimal NUC_Amount;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool NUC_AmountSpecified;
+
+    /// <remarks/>
+    public string ExchangeRate;
+
+    /// <remarks/>
+    public string TicketBulkMask;
+
+    /// <remarks/>
+    public FiledFare12 FiledFare;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+    public string refs;
+}
+}

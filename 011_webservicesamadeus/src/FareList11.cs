@@ -1,0 +1,41 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [Serializable]
+    [DebuggerStepThrough]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    [XmlRoot("FareList", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable = false)]
+    public class FareList11
+    {
+
+        [XmlElement("FareGroup")]
+        public FareListFareGroup11[] FareGroup;
+    }
+
+    [Serializable]
+    [DebuggerStepThrough]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    public class FareListFareGroup11
+    {
+
+        public FareListFareGroupFare11 Fare;
+
+        public FareListFareGroupFareBasisCode11 FareBasisCode;
+
+        [XmlAttribute(DataType = "token")]
+        public string refs;
+
+        [XmlAttribute(DataType = "token")]
+        public string ListKey;
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+	[Serializable()]
+	[DebuggerStepThrough()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[XmlType(Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1")]
+	[XmlRoot(Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1", IsNullable = true)]
+	public partial class FareQualifierType
+	{
+		public AirlineID AirlineID;
+
+		public FareQualifierTypeCompanyIndex CompanyIndex;
+
+		[XmlElement("Account", typeof(FareQualifierTypeAccount))]
+		[XmlElement("Contract", typeof(FareQualifierTypeContract))]
+		public object Item;
+
+		[XmlAttribute(DataType = "token")]
+		public string refs;
+	}
+}

@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    public class FareRulesTypeTicketing22
+    {
+        public bool TicketlessInd;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TicketlessIndSpecified;
+
+        public string InstantPurchase;
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("Endorsement", IsNullable=false)]
+        public string[] Endorsements;
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+	[Serializable()]
+	[DebuggerStepThrough()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[XmlType(TypeName = "FareType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1")]
+	[XmlRoot("FareType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1", IsNullable = true)]
+	public partial class FareType3
+	{
+		public string FareCode;
+
+		public FareDetail FareDetail;
+
+		[XmlAttribute(DataType = "token")]
+		public string refs;
+	}
+}

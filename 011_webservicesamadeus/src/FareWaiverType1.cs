@@ -1,0 +1,21 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "FareWaiverType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("FareWaiverType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1", IsNullable=true)]
+    public class FareWaiverType1 {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string FareRuleWaiverCode;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string FareWaiverTypeCode;
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus {
+   using System.Xml.Serialization;
+
+   /// <remarks/>
+   [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+   [System.SerializableAttribute()]
+   [System.Diagnostics.DebuggerStepThroughAttribute()]
+   [System.ComponentModel.DesignerCategoryAttribute("code")]
+   [System.Xml.Serialization.XmlTypeAttribute(TypeName="FareWaiverType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+   [System.Xml.Serialization.XmlRootAttribute("FareWaiverType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+   public class FareWaiverType2 {
+      
+      /// <remarks/>
+      [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+      public string FareRuleWaiverCode;
+      
+      /// <remarks/>
+      [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+      public string FareWaiverTypeCode;
+   }
+}

@@ -1,0 +1,24 @@
+namespace webservices.amadeus;
+
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCreateRQ_v1")]
+public class FlightCabin_CoreTypeCabinDesignator5 {
+    
+    [XmlAttribute]
+    public bool AllCabins;
+    
+    [XmlIgnore]
+    public bool AllCabinsSpecified;
+    
+    [XmlText]
+    public string Value;
+}

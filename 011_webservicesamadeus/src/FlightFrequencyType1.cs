@@ -1,0 +1,18 @@
+#pragma warning disable CS1591
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="FlightFrequencyType", Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class FlightFrequencyType1
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

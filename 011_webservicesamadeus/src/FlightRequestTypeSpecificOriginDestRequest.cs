@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1")]
+    public partial class FlightRequestTypeSpecificOriginDestRequest {
+        
+        /// <remarks/>
+        public string OriginStationCode;
+        
+        /// <remarks/>
+        public string DestStationCode;
+        
+        /// <remarks/>
+        public PaxJourneyType5 PaxJourney;
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.amadeus
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "FltPriceReqParamsType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("FltPriceReqParamsType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable = true)]
+    public class FltPriceReqParamsType11 : MessageParamsBaseType21
+    {
+        /// <remarks/>
+        public FltPriceReqParamsTypeServiceFilters11 ServiceFilters;
+
+        /// <remarks/>
+        public FltPriceReqParamsTypePricing11 Pricing;
+    }
+}

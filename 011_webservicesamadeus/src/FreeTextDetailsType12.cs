@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "FreeTextDetailsType", Namespace = "http://xml.amadeus.com/TMRERR_13_1_1A")]
+[XmlRoot("FreeTextDetailsType", Namespace = "http://xml.amadeus.com/TMRERR_13_1_1A", IsNullable = true)]
+public class FreeTextDetailsType12
+{
+    public string textSubjectQualifier;
+    public string language;
+    public string source;
+    public string encoding;
+}

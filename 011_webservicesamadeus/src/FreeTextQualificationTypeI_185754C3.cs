@@ -1,0 +1,20 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[Serializable]
+[XmlType(TypeName = "FreeTextQualificationTypeI_185754C", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A")]
+[XmlRoot("FreeTextQualificationTypeI_185754C", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A", IsNullable = true)]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+public class FreeTextQualificationTypeI_185754C3
+{
+    public string textSubjectQualifier;
+    public string informationType;
+    public string companyId;
+}

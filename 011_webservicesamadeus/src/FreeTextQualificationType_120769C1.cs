@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [XmlType(TypeName = "FreeTextQualificationType_120769C", Namespace = "http://xml.amadeus.com/FMPTBR_24_1_1A")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlRoot(Namespace = "http://xml.amadeus.com/FMPTBR_24_1_1A", IsNullable = true, ElementName = "FreeTextQualificationType_120769C")]
+    public class FreeTextQualificationType_120769C1
+    {
+        public string textSubjectQualifier;
+        public string informationType;
+        public string language;
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+
+#pragma warning disable CS8618
+namespace webservices.amadeus;
+
+[Serializable()]
+[DesignerCategory("code")]
+[DebuggerStepThrough()]
+[XmlInclude(typeof(V172_WarningType13))]
+[XmlInclude(typeof(V172_ErrorType13))]
+[XmlType(TypeName = "FreeTextType", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+[XmlRoot("FreeTextType", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable = true)]
+[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+public class FreeTextType16
+{
+    [XmlAttribute(DataType = "language")]
+    public string Language;
+
+    [XmlText]
+    public string Value;
+}

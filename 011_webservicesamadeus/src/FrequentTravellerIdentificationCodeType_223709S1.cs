@@ -1,0 +1,20 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [XmlType(TypeName = "FrequentTravellerIdentificationCodeType_223709S", Namespace = "http://xml.amadeus.com/FMPTBQ_24_1_1A")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlRoot(Namespace = "http://xml.amadeus.com/FMPTBQ_24_1_1A", IsNullable = true, ElementName = "FrequentTravellerIdentificationCodeType_223709S")]
+    public class FrequentTravellerIdentificationCodeType_223709S1
+    {
+        [XmlElement("frequentTravellerDetails")]
+        public FrequentTravellerIdentificationType_306885C1[] frequentTravellerDetails;
+    }
+}

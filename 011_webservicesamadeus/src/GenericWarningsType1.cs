@@ -1,0 +1,21 @@
+namespace webservices.amadeus;
+
+using System.Xml.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="GenericWarningsType", Namespace="http://xml.amadeus.com/2010/06/Types_v3")]
+[System.Xml.Serialization.XmlRootAttribute("GenericWarningsType", Namespace="http://xml.amadeus.com/2010/06/Types_v3", IsNullable=true)]
+public class GenericWarningsType1 {
+    
+    [System.Xml.Serialization.XmlArrayItemAttribute("Warning", IsNullable=false)]
+    public ErrorType3[] Warnings;
+
+    [System.Xml.Serialization.XmlElementAttribute("Warnings", Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public Warnings2 Warnings1;
+    
+    [System.Xml.Serialization.XmlElementAttribute("Warnings", Namespace="http://www.iata.org/IATA/2007/00/IATA2010.1")]
+    public Warnings1 Warnings2;
+}

@@ -1,0 +1,15 @@
+namespace webservices.amadeus;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+[System.Xml.Serialization.XmlRoot("GeoSpecCode", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable=false)]
+public class GeoSpecCode13
+{
+	[System.Xml.Serialization.XmlAttribute]
+	public GeoSpecCodeGeoSpecCodeType8 GeoSpecCodeType;
+	[System.Xml.Serialization.XmlText]
+	public string Value;
+}

@@ -1,0 +1,21 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public partial class HotelAdditionalChargesTypeAdditionalCharge {
+        
+        public TotalType1 Amount;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string RoomAmenityCode;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public long Quantity;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool QuantitySpecified;
+    }
+}

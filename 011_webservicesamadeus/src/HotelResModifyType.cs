@@ -1,0 +1,20 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A", IsNullable=true)]
+    public class HotelResModifyType {
+        
+        [System.Xml.Serialization.XmlElementAttribute("HotelResModify")]
+        public HotelResModifyTypeHotelResModify[] HotelResModify;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("RoutingHop", IsNullable=false)]
+        public RoutingHopTypeRoutingHop[] RoutingHops;
+        
+        public WrittenConfInstType1 WrittenConfInst;
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [Serializable()]
+    [XmlType(TypeName="InConnectionWithType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1")]
+    [XmlRoot("InConnectionWithType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1", IsNullable=true)]
+    public class InConnectionWithType22
+    {
+        public string InConnectionDocNbr;
+        [XmlElementAttribute(DataType="integer")]
+        public string InConnectonCpnNbr;
+        [XmlAttribute()]
+        public bool AssociateInd;
+        [XmlIgnore()]
+        public bool AssociateIndSpecified;
+    }
+}

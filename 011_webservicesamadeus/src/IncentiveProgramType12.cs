@@ -1,0 +1,30 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+namespace webservices.amadeus {
+
+	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategoryAttribute("code")]
+	[XmlType(TypeName = "IncentiveProgramType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1")]
+	[XmlRootAttribute("IncentiveProgramType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1", IsNullable = true)]
+	public class IncentiveProgramType12 {
+		public string Name;
+
+		public IncentiveProgramTypeAccountID12 AccountID;
+
+		public AirlineID12 AirlineID;
+
+		public IncentiveProgramTypeMemberStatus12 MemberStatus;
+
+		[XmlAttribute(DataType = "token")]
+		public string refs;
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using SimpleSOAPClient;
+using SimpleSOAPClient.Helpers;
+
+namespace webservices.amadeus
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    public enum InsCoverageDetailTypeType {
+        
+        SingleTrip,
+        
+        MultiTrip,
+        
+        Other,
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.amadeus;
+
+using GeneratedCode = System.CodeDom.Compiler.GeneratedCodeAttribute;
+using DebuggerStepThrough = System.Diagnostics.DebuggerStepThroughAttribute;
+using DesignerCategory = System.ComponentModel.DesignerCategoryAttribute;
+using Serializable = System.SerializableAttribute;
+using XmlElement = System.Xml.Serialization.XmlElementAttribute;
+using XmlRoot = System.Xml.Serialization.XmlRootAttribute;
+using XmlType = System.Xml.Serialization.XmlTypeAttribute;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "InteractiveFreeTextTypeI", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A")]
+[XmlRoot("InteractiveFreeTextTypeI", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A", IsNullable = true)]
+public class InteractiveFreeTextTypeI6 {
+
+  public FreeTextQualificationTypeI_185754C3 freeTextQualification;
+
+  [XmlElement("freeText")]
+  public string[] freeText;
+}

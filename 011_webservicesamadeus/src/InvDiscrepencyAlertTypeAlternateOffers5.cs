@@ -1,0 +1,23 @@
+namespace webservices.amadeus;
+
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCreateRQ_v1")]
+public class InvDiscrepencyAlertTypeAlternateOffers5 {
+    
+    [XmlElement(DataType="positiveInteger")]
+    public string TotalOfferQuantity;
+    
+    public AirlineID_Type5 Owner;
+    
+    [XmlElement("AlternateOffer")]
+    public InvDiscrepencyAlertTypeAlternateOffersAlternateOffer5[] AlternateOffer;
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+	[Serializable()]
+	[DebuggerStepThrough()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1")]
+	public partial class ListOfServiceBundleTypeServiceBundle
+	{
+		[XmlElement(DataType = "positiveInteger")]
+		public string ItemCount;
+
+		public ListOfServiceBundleTypeServiceBundleAssociations Associations;
+
+		public ListOfServiceBundleTypeServiceBundleSelection Selection;
+
+		public ListOfServiceBundleTypeServiceBundleBundleID BundleID;
+
+		[XmlElement("Price")]
+		public ServicePriceType[] Price;
+
+		public string BundleName;
+
+		[XmlAttribute(DataType = "token")]
+		public string refs;
+
+		[XmlAttribute(DataType = "token")]
+		public string ListKey;
+	}
+}

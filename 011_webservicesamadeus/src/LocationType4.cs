@@ -1,0 +1,23 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+namespace webservices.amadeus;
+
+[Serializable()]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough()]
+[DesignerCategory("code")]
+[XmlType(TypeName = "LocationType", Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2010B")]
+[XmlRoot("LocationType", Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2010B", IsNullable = true)]
+public class LocationType4
+{
+    [XmlAttribute]
+    public string LocationCode;
+
+    [XmlAttribute]
+    public string CodeContext;
+
+    [XmlText]
+    public string Value;
+}

@@ -1,0 +1,22 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(TypeName = "MarketingCarrierType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    [XmlRootAttribute("MarketingCarrierType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1", IsNullable = true)]
+    public partial class MarketingCarrierType3 : AirlineCoreRepType3
+    {
+
+        /// <remarks/>
+        public FlightNumber3 FlightNumber;
+    }
+}

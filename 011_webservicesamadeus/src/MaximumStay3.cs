@@ -1,0 +1,17 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("MaximumStay", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1", IsNullable = false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    public class MaximumStay3
+    {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("DayOfWeek", typeof(string), DataType = "positiveInteger")]
+        [System.Xml.Serialization.XmlElementAttribute("DayQuantity", typeof(MaximumStayDayQuantity3))]
+        public object Item;
+    }
+}

@@ -1,0 +1,25 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.CodeDom.Compiler;
+
+namespace webservices.amadeus
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(TypeName = "MessageDocType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1")]
+    [XmlRoot("MessageDocType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1", IsNullable = true)]
+    public class MessageDocType12
+    {
+        [XmlElement(DataType = "token")]
+        public string Name;
+
+        public decimal RefVersionNumber;
+
+        [XmlIgnore()]
+        public bool RefVersionNumberSpecified;
+    }
+}

@@ -1,0 +1,17 @@
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[System.Diagnostics.DebuggerStepThrough]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Serializable]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/PayIssueTypes_v1")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class MethodOfPaymentTypeCardMagneticTrack {
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public TrackType Type;
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool TypeSpecified;
+    [System.Xml.Serialization.XmlTextAttribute()]
+    public String? Value;
+}

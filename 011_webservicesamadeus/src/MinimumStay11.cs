@@ -1,0 +1,17 @@
+namespace webservices.amadeus
+{
+	using System.Xml.Serialization;
+
+	[System.Serializable]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+	[System.Xml.Serialization.XmlRootAttribute("MinimumStay", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable=false)]
+	public class MinimumStay11
+	{
+		[System.Xml.Serialization.XmlElementAttribute("DayOfWeek", typeof(string), DataType="positiveInteger")]
+		[System.Xml.Serialization.XmlElementAttribute("DayQuantity", typeof(MinimumStayDayQuantity11))]
+		public object Item;
+	}
+}

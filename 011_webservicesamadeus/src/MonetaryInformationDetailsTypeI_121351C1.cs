@@ -1,0 +1,20 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+
+namespace webservices.amadeus;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "MonetaryInformationDetailsTypeI_121351C", Namespace = "http://xml.amadeus.com/PNRACC_17_1_1A")]
+[XmlRoot("MonetaryInformationDetailsTypeI_121351C", Namespace = "http://xml.amadeus.com/PNRACC_17_1_1A", IsNullable = true)]
+public class MonetaryInformationDetailsTypeI_121351C1
+{
+    public string typeQualifier;
+    public string amount;
+    public string currency;
+}

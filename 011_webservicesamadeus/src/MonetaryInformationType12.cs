@@ -1,0 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "MonetaryInformationType", Namespace = "http://xml.amadeus.com/TMRERR_13_1_1A")]
+[XmlRoot("MonetaryInformationType", Namespace = "http://xml.amadeus.com/TMRERR_13_1_1A", IsNullable = true)]
+public class MonetaryInformationType12
+{
+    [XmlElement("monetaryDetails")]
+    public MonetaryInformationDetailsType10[] monetaryDetails;
+}

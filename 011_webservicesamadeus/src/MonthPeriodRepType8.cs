@@ -1,0 +1,17 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="MonthPeriodRepType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("MonthPeriodRepType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class MonthPeriodRepType8 : object {
+        
+        public webservices.amadeus.MonthRepType8 Effective;
+        
+        public webservices.amadeus.MonthRepType8 Expiration;
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus; 
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A", IsNullable=true)]
+public partial class NoShowFeeType {
+    /// <remarks/>
+    public NoShowFeeTypeDeadline Deadline;
+    /// <remarks/>
+    public NoShowFeeTypeGracePeriod GracePeriod;
+    /// <remarks/>
+    public NoShowFeeTypeFeeAmount FeeAmount;
+    /// <remarks/>
+    public FormattedTextTextType1 Description;
+}

@@ -1,0 +1,20 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "NumberOfUnitDetailsType", Namespace = "http://xml.amadeus.com/TMRERR_13_1_1A")]
+[XmlRoot("NumberOfUnitDetailsType", Namespace = "http://xml.amadeus.com/TMRERR_13_1_1A", IsNullable = true)]
+public class NumberOfUnitDetailsType6
+{
+    [XmlElement(DataType = "integer")]
+    public string numberOfUnit;
+    public string unitQualifier;
+}

@@ -1,0 +1,20 @@
+namespace webservices.amadeus; 
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A", IsNullable=true)]
+public partial class OffLocationServiceType : OffLocationServiceCoreType {
+    /// <remarks/>
+    public PersonNameType2 PersonName;
+    /// <remarks/>
+    public OffLocationServiceTypeTelephone Telephone;
+    /// <remarks/>
+    public UniqueID_Type2 TrackingID;
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SpecInstructions;
+}

@@ -1,0 +1,17 @@
+namespace webservices.amadeus;
+
+using System.Xml.Serialization;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="OfferItemTimeLimitSetType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+[System.Xml.Serialization.XmlRootAttribute("OfferItemTimeLimitSetType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+public class OfferItemTimeLimitSetType8 {
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("TimeLimit")]
+    public OfferItemTimeLimitSetTypeTimeLimit8[]? TimeLimit;
+}

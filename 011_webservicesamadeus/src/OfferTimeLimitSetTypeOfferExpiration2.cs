@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRQ_v1")]
+    public class OfferTimeLimitSetTypeOfferExpiration2 : CoreDateGrpType2
+    {
+        /// <remarks/>
+        [XmlAttribute(DataType = "token")]
+        public string refs;
+
+        /// <remarks/>
+        [XmlAttribute(DataType = "token")]
+        public string ObjectKey;
+    }
+}

@@ -1,0 +1,17 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="OrderItemTimeLimitsType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("OrderItemTimeLimitsType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1", IsNullable=true)]
+    public class OrderItemTimeLimitsType3 : OrderTimeLimitsType3 {
+        
+        public PriceGuaranteeTimeLimits3 PriceGuaranteeTimeLimits;
+        
+        public TicketingTimeLimits3 TicketingTimeLimits;
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "OrgType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("OrgType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1", IsNullable=true)]
+    public class OrgType6 {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string OrgID;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "token")]
+        public string Name;
+        
+        public ContactInfoType7 ContactInfo;
+    }
+}

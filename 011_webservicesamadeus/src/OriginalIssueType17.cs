@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [Serializable()]
+    [XmlType(TypeName="OriginalIssueType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1")]
+    [XmlRoot("OriginalIssueType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRS_v1", IsNullable=true)]
+    public class OriginalIssueType17
+    {
+        public string IssuingAgentID;
+        [XmlElementAttribute(DataType="date")]
+        public System.DateTime DateOfIssue;
+        [XmlIgnore()]
+        public bool DateOfIssueSpecified;
+        public string LocationCode;
+        public string TicketDocumentNbr;
+    }
+}

@@ -1,0 +1,19 @@
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "OriginatorIdentificationDetailsTypeI", Namespace = "http://xml.amadeus.com/TSRIRR_11_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("OriginatorIdentificationDetailsTypeI", Namespace = "http://xml.amadeus.com/TSRIRR_11_1_1A", IsNullable = true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class OriginatorIdentificationDetailsTypeI18
+    {
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "integer")]
+        public string originatorId;
+
+        public string inHouseIdentification1;
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus;
+
+using GeneratedCode = System.CodeDom.Compiler.GeneratedCodeAttribute;
+using DebuggerStepThrough = System.Diagnostics.DebuggerStepThroughAttribute;
+using DesignerCategory = System.ComponentModel.DesignerCategoryAttribute;
+using Serializable = System.SerializableAttribute;
+using XmlType = System.Xml.Serialization.XmlTypeAttribute;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A")]
+public class PNR_ReplyDcsDataLegSectionDcsLegInfoAccregReason3 {
+
+  public CodedAttributeType_127279S3 reasons;
+
+  public InteractiveFreeTextTypeI6 deliveryInformation;
+}

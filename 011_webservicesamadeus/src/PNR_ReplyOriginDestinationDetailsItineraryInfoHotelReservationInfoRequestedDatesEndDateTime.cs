@@ -1,0 +1,37 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRACC_10_1_1A")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class PNR_ReplyOriginDestinationDetailsItineraryInfoHotelReservationInfoRequestedDatesEndDateTime {
+        
+        public decimal year;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool yearSpecified;
+        
+        public decimal month;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool monthSpecified;
+        
+        public decimal day;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool daySpecified;
+        
+        public decimal hour;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool hourSpecified;
+        
+        public decimal minutes;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool minutesSpecified;
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+
+namespace webservices.amadeus
+{
+    [Serializable()]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType=true, Namespace=@"http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1")]
+    public class PassengerMetadataTypeNameDetail1
+    {
+        [XmlElement("GivenNamePrefix")]
+        public string[] GivenNamePrefix;
+        
+        [XmlElement("TitleSuffix")]
+        public string[] TitleSuffix;
+
+        public string SurnamePrefix;
+        
+        [XmlElement("SurnameSuffix")]
+        public string[] SurnameSuffix;
+    }
+}

@@ -1,0 +1,32 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PhoneType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderRetrieveRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("PhoneType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderRetrieveRQ_v1", IsNullable=true)]
+    public class PhoneType8 {
+        
+        public string LabelText;
+        
+        public string CountryDialingCode;
+        
+        public decimal AreaCodeNumber;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AreaCodeNumberSpecified;
+        
+        public decimal PhoneNumber;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PhoneNumberSpecified;
+        
+        public decimal ExtensionNumber;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ExtensionNumberSpecified;
+    }
+}

@@ -1,0 +1,20 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace webservices.amadeus
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1")]
+    public class PinPhraseQuestionTypeChallenge1
+    {
+        [XmlElementAttribute("Parameters", typeof(PinPhraseQuestionTypeChallengeParameters2))]
+        [XmlElementAttribute("SourceURL", typeof(string), DataType = "anyURI")]
+        public object Item;
+    }
+}

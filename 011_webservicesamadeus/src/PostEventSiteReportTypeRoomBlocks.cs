@@ -1,0 +1,27 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.ComponentModel;
+
+namespace webservices.amadeus {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public class PostEventSiteReportTypeRoomBlocks {
+        
+        [System.Xml.Serialization.XmlElementAttribute("RoomBlock")]
+        public PostEventSiteReportTypeRoomBlocksRoomBlock[] RoomBlock;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Comment", IsNullable=false)]
+        public ParagraphType1[] Comments;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public long TotalBlockQuantity;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TotalBlockQuantitySpecified;
+    }
+}

@@ -1,0 +1,30 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System;
+
+namespace webservices.amadeus
+{
+    [System.Xml.Serialization.XmlRootAttribute("PricingInfoType", Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PricingInfoType", Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class PricingInfoType1 {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime Date;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DateSpecified;
+        
+        public string Time;
+        
+        public string LocationCode;
+        
+        public CountryCode CountryCode;
+    }
+}

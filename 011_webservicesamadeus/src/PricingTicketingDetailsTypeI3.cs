@@ -1,0 +1,19 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+
+namespace webservices.amadeus;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "PricingTicketingDetailsTypeI", Namespace = "http://xml.amadeus.com/PNRACC_17_1_1A")]
+[XmlRoot("PricingTicketingDetailsTypeI", Namespace = "http://xml.amadeus.com/PNRACC_17_1_1A", IsNullable = true)]
+public class PricingTicketingDetailsTypeI3
+{
+    public PricingTicketingInformationTypeI2 priceTicketDetails;
+    public string priceTariffType;
+}

@@ -1,0 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[Serializable]
+[XmlType(TypeName = "ProductInformationTypeI_76271S", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A")]
+[XmlRoot("ProductInformationTypeI_76271S", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A", IsNullable = true)]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+public class ProductInformationTypeI_76271S3
+{
+    [XmlElement("bookingClassDetails")]
+    public ProductDetailsTypeI8[] bookingClassDetails;
+}

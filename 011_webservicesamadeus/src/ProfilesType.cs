@@ -1,0 +1,14 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A", IsNullable=true)]
+    public class ProfilesType {
+        [System.Xml.Serialization.XmlElementAttribute("ProfileInfo")]
+        public ProfilesTypeProfileInfo[] ProfileInfo;
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.amadeus
+{
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PromotionIssuerType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("PromotionIssuerType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1", IsNullable=true)]
+    public partial class PromotionIssuerType4 {
+        
+        /// <remarks/>
+        public CarrierType6 Carrier;
+        
+        /// <remarks/>
+        public OrgType6 Org;
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [XmlType(TypeName = "ProviderPerTransportation", Namespace = "http://xml.amadeus.com/FMPTBR_24_1_1A")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlRoot(Namespace = "http://xml.amadeus.com/FMPTBR_24_1_1A", IsNullable = true, ElementName = "ProviderPerTransportation")]
+    public class ProviderPerTransportation1
+    {
+        public string carbonEmissionProviderCd;
+
+        [XmlElement("transportationModeType")]
+        public string[] transportationModeType;
+    }
+}

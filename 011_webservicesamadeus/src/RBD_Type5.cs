@@ -1,0 +1,19 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.CodeDom.Compiler;
+
+namespace webservices.amadeus
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(TypeName = "RBD_Type", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1")]
+    [XmlRoot("RBD_Type", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1", IsNullable = true)]
+    public class RBD_Type5
+    {
+        public string RBD_Code;
+    }
+}

@@ -1,0 +1,29 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public class RFP_RequestSegmentsTypeRFP_RequestSegmentEventBlockEventDaysEventDayEventDayFunctionAudioVisualReq {
+        
+        public ParagraphType1 Comments;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Code;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public PreferLevelType1 AudioVisualPref;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AudioVisualPrefSpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public long Quantity;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool QuantitySpecified;
+    }
+}

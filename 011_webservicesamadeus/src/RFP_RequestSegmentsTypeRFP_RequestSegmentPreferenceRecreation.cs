@@ -1,0 +1,21 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public class RFP_RequestSegmentsTypeRFP_RequestSegmentPreferenceRecreation {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Code;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public PreferLevelType1 PreferLevel;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PreferLevelSpecified;
+    }
+}

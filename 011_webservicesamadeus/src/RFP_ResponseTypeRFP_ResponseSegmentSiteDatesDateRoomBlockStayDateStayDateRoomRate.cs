@@ -1,0 +1,38 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public class RFP_ResponseTypeRFP_ResponseSegmentSiteDatesDateRoomBlockStayDateStayDateRoomRate {
+        
+        public TaxesType5 Taxes;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Fee", IsNullable=false)]
+        public FeeType1[] Fees;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal Amount;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AmountSpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string CurrencyCode;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public long DecimalPlaces;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DecimalPlacesSpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public RFP_ResponseTypeRFP_ResponseSegmentSiteDatesDateRoomBlockStayDateStayDateRoomRateOccupancyRate OccupancyRate;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OccupancyRateSpecified;
+    }
+}

@@ -1,0 +1,17 @@
+namespace webservices.amadeus {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public partial class RFP_ResponseTypeRFP_ResponseSegmentSiteInsuranceInfos {
+        
+        [System.Xml.Serialization.XmlElementAttribute("InsuranceInfo")]
+        public RFP_ResponseTypeRFP_ResponseSegmentSiteInsuranceInfosInsuranceInfo[] InsuranceInfo;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Comments")]
+        public ParagraphType1[] Comments;
+    }
+}

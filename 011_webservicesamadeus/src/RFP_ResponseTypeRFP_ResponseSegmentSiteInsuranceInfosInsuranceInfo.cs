@@ -1,0 +1,27 @@
+namespace webservices.amadeus {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public partial class RFP_ResponseTypeRFP_ResponseSegmentSiteInsuranceInfosInsuranceInfo {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string InsuranceTypeCode;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal Amount;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AmountSpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string CurrencyCode;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public long DecimalPlaces;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DecimalPlacesSpecified;
+    }
+}

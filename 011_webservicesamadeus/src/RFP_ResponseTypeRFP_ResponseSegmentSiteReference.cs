@@ -1,0 +1,29 @@
+namespace webservices.amadeus {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public partial class RFP_ResponseTypeRFP_ResponseSegmentSiteReference : ContactPersonType1 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string MeetingName;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string MeetingHost;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string MeetingType;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Start;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Duration;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string End;
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+
+
+namespace webservices.amadeus
+{
+	[GeneratedCode("wsdl4core", "1.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCreateRQ_v1", TypeName = "RedressProgramType")]
+	[XmlRoot("RedressProgramType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCreateRQ_v1", IsNullable = true)]
+	public class RedressProgramType2
+	{
+    		[XmlElement(DataType = "token")]
+    		public string RedressID;
+    
+    		[XmlElement(DataType = "token")]
+    		public string ProgramName;
+    
+    		public CountryCodeType CountryCode;
+	}
+}

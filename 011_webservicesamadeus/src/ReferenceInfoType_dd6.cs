@@ -1,0 +1,48 @@
+using System;
+using System.Net.Http;
+using System.Xml;
+using System.Security;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System.Diagnostics;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlRootAttribute("ReferenceInfoType", Namespace = "http://xml.amadeus.com/TTKTIQ_15_1_1A", IsNullable = true)]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "ReferenceInfoType", Namespace = "http://xml.amadeus.com/TTKTIQ_15_1_1A")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ReferenceInfoType1
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("referenceDetails")]
+        public ReferencingDetailsType_269946C[] referenceDetails;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Dummy.NET")]
+        public object DummyNET;
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://xml.amadeus.com/TTKTIQ_15_1_1A", IsNullable = true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://xml.amadeus.com/TTKTIQ_15_1_1A")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ReferencingDetailsType_269946C
+    {
+
+        /// <remarks/>
+        public string type;
+
+        /// <remarks/>
+        public string value;
+    }
+}

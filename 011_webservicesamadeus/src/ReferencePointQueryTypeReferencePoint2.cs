@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRQ_v1")]
+    public class ReferencePointQueryTypeReferencePoint2
+    {
+        [XmlAttribute()]
+        public string PreferencesLevel;
+
+        [XmlAttribute()]
+        public string PreferencesContext;
+
+        [XmlText()]
+        public string Value;
+    }
+}

@@ -1,0 +1,13 @@
+namespace webservices.amadeus;
+
+[System.Diagnostics.DebuggerStepThrough]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Serializable]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/2010/06/ETR_Types_v4")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/2010/06/ETR_Types_v4", IsNullable=true)]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class ReferralType {
+    public ReferralTypePartner? partner;
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public String? onlineFlow;
+}

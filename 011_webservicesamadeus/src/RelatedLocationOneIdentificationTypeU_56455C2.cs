@@ -1,0 +1,17 @@
+namespace webservices.amadeus {
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="RelatedLocationOneIdentificationTypeU_56455C", Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("RelatedLocationOneIdentificationTypeU_56455C", Namespace="http://xml.amadeus.com/PNRACC_21_1_1A", IsNullable=true)]
+    public partial class RelatedLocationOneIdentificationTypeU_56455C2 {
+
+        /// <remarks/>
+        public string code;
+
+        /// <remarks/>
+        public string qualifier;
+    }
+}

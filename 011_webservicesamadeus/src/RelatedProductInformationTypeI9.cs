@@ -1,0 +1,18 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+
+
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="RelatedProductInformationTypeI", Namespace="http://xml.amadeus.com/TNLRES_00_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("RelatedProductInformationTypeI", Namespace="http://xml.amadeus.com/TNLRES_00_1_1A", IsNullable=true)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class RelatedProductInformationTypeI9 {
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+        public string quantity;
+
+        public string status;
+    }
+}

@@ -1,0 +1,18 @@
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+		[System.SerializableAttribute()]
+		[System.Diagnostics.DebuggerStepThroughAttribute()]
+		[System.ComponentModel.DesignerCategoryAttribute("code")]
+		[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+		public partial class RequestTypeOriginDest1
+		{
+			public string OriginStationCode;
+
+			public string DestStationCode;
+
+			public PaxJourneyType10 PaxJourney;
+		}
+	}

@@ -1,0 +1,24 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.ComponentModel;
+
+#pragma warning disable 1591
+
+namespace webservices.amadeus {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="RequestedServiceType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("RequestedServiceType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+    public class RequestedServiceType8 {
+        
+        public string ServiceDefinitionID;
+        
+        [System.Xml.Serialization.XmlElementAttribute("SelectedService")]
+        public RequestedServiceType8[] SelectedService;
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,23 @@
+namespace webservices.amadeus {
+	using System.Xml.Serialization;
+	
+	
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(TypeName="ReservationControlInformationDetailsTypeI", Namespace="http://xml.amadeus.com/TATRES_15_2_1A")]
+	[System.Xml.Serialization.XmlRootAttribute("ReservationControlInformationDetailsTypeI", Namespace="http://xml.amadeus.com/TATRES_15_2_1A", IsNullable=true)]
+	public partial class ReservationControlInformationDetailsTypeI20 {
+		
+		/// <remarks/>
+		public string companyId;
+		
+		/// <remarks/>
+		public string controlNumber;
+		
+		/// <remarks/>
+		public string controlType;
+	}
+}

@@ -1,0 +1,20 @@
+namespace webservices.amadeus {
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ReservationControlInformationDetailsTypeU", Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("ReservationControlInformationDetailsTypeU", Namespace="http://xml.amadeus.com/PNRACC_21_1_1A", IsNullable=true)]
+    public partial class ReservationControlInformationDetailsTypeU2 {
+
+        /// <remarks/>
+        public string tourOperatorCode;
+
+        /// <remarks/>
+        public string reservationControlNumberQual;
+
+        /// <remarks/>
+        public string reservationControlNumber;
+    }
+}

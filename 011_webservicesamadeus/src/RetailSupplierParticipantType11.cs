@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System;
+
+namespace webservices.amadeus
+{
+    [Serializable]
+    [XmlType(TypeName = "RetailSupplierParticipantType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    [XmlRoot("RetailSupplierParticipantType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable = true)]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class RetailSupplierParticipantType11 : RetailerMsgPartyCoreType11
+    {
+        [XmlAttribute(DataType = "positiveInteger")]
+        public string SequenceNumber;
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/" +
+        "Travel_ServiceListRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("RetailerID", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable = false)]
+    public partial class RetailerID13 : RetailerID_Type13
+    {
+        #region Constructors
+        public RetailerID13()
+        {
+        }
+        #endregion
+    }
+}

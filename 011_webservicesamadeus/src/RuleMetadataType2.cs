@@ -1,0 +1,28 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+
+namespace webservices.amadeus
+{
+    [Serializable()]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace=@"http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1", TypeName=@"RuleMetadataType")]
+    public class RuleMetadataType2 : MetadataObjectBaseType1
+    {
+        public RuleMetadataTypeRuleID1 RuleID;
+        
+        public string Name;
+        
+        public RuleMetadataTypeStatus1 Status;
+        
+        [XmlArrayItem("Value", IsNullable=false)]
+        public RuleMetadataTypeValue1[] Values;
+        
+        public Remarks1 Remarks;
+    }
+}

@@ -1,0 +1,23 @@
+#pragma warning disable 1591
+
+namespace webservices.amadeus {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="SeatAvailReqMetadataType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatAvailReqMetadataType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+    public partial class SeatAvailReqMetadataType9 {
+        
+        /// <remarks/>
+        public SeatAvailReqMetadataTypeShopping8 Shopping;
+        
+        /// <remarks/>
+        public SeatAvailReqMetadataTypePassenger8 Passenger;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("OtherMetadata", IsNullable=false)]
+        public SeatAvailReqMetadataTypeOtherMetadata8[] Other;
+    }
+}

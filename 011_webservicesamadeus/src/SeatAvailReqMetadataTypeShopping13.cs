@@ -1,0 +1,13 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+    public class SeatAvailReqMetadataTypeShopping13 {
+        
+        public ShopMetadataGroup13 ShopMetadataGroup;
+    }
+}

@@ -1,0 +1,23 @@
+#pragma warning disable 1591
+
+namespace webservices.amadeus {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="SeatAvailResMetadataType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatAvailResMetadataType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+    public partial class SeatAvailResMetadataType9 {
+        
+        /// <remarks/>
+        public SeatAvailResMetadataTypeShopping8 Shopping;
+        
+        /// <remarks/>
+        public SeatAvailResMetadataTypePassenger8 Passenger;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("OtherMetadata", IsNullable=false)]
+        public SeatAvailResMetadataTypeOtherMetadata8[] Other;
+    }
+}

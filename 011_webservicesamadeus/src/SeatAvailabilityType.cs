@@ -1,0 +1,34 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    [XmlRoot(Namespace = "http://www.opentravel.org/OTA/2003/05/OTA2011A", IsNullable = true)]
+    public class SeatAvailabilityType
+    {
+        public ChargesType Charges;
+
+        [XmlAttribute]
+        public string Code;
+
+        [XmlAttribute]
+        public string CodeContext;
+
+        [XmlAttribute(DataType = "anyURI")]
+        public string URI;
+
+        [XmlAttribute]
+        public long Quantity;
+
+        [XmlIgnore]
+        public bool QuantitySpecified;
+    }
+}

@@ -1,0 +1,13 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+        
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("SeatCharacteristicType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatCharacteristicType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable=true)]
+    public class SeatCharacteristicType11 {
+    }
+}

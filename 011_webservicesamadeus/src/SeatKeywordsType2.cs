@@ -1,0 +1,22 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.CodeDom.Compiler;
+
+namespace webservices.amadeus
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(TypeName = "SeatKeywordsType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1")]
+    [XmlRoot("SeatKeywordsType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1", IsNullable = true)]
+    public class SeatKeywordsType2
+    {
+        public string KeywordText;
+
+        [XmlElement("KeywordValueText")]
+        public string[] KeywordValueText;
+    }
+}

@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+        
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("SeatLocationType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatLocationType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable=true)]
+    public class SeatLocationType21 {
+        
+        public string Column;
+        
+        public SeatLocationTypeRow11 Row;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Characteristic", IsNullable=false)]
+        public SeatLocationTypeCharacteristic11[] Characteristics;
+        
+        public Associations11 Associations;
+    }
+}

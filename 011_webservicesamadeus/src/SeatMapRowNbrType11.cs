@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+        
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute("SeatMapRowNbrType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatMapRowNbrType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable=true)]
+    public class SeatMapRowNbrType11 {
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

@@ -1,0 +1,16 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="SeatProfileType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatProfileType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable=true)]
+    public class SeatProfileType10 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("CharacteristicCode", DataType="token")]
+        public string[] CharacteristicCode;
+    }
+}

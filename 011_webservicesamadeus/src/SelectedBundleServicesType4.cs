@@ -1,0 +1,23 @@
+namespace webservices.amadeus
+{
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="SelectedBundleServicesType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("SelectedBundleServicesType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1", IsNullable=true)]
+    public partial class SelectedBundleServicesType4 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string SelectedServiceRefID;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SelectedServiceDefinitionRefID", DataType="token")]
+        public string[] SelectedServiceDefinitionRefID;
+    }
+}

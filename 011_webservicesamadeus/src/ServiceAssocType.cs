@@ -1,0 +1,28 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+	[Serializable()]
+	[DebuggerStepThrough()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[XmlType(Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1")]
+	[XmlRoot(Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1", IsNullable = true)]
+	public partial class ServiceAssocType
+	{
+		public ServiceAssocTypePassenger Passenger;
+
+		public ServiceAssocTypeFlight Flight;
+
+		[XmlArrayItem("OfferReferences", DataType = "token", IsNullable = false)]
+		public string[] Offer;
+
+		[XmlArrayItem("OtherAssociation", IsNullable = false)]
+		public ServiceOtherAssocTypeOtherAssociation[] OtherAssociations;
+
+		[XmlElement(DataType = "token")]
+		public string SeatReference;
+	}
+}

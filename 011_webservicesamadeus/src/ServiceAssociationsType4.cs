@@ -1,0 +1,24 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus {
+   using System.Xml.Serialization;
+
+   /// <remarks/>
+   [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+   [System.SerializableAttribute()]
+   [System.Diagnostics.DebuggerStepThroughAttribute()]
+   [System.ComponentModel.DesignerCategoryAttribute("code")]
+   [System.Xml.Serialization.XmlTypeAttribute(TypeName="ServiceAssociationsType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+   [System.Xml.Serialization.XmlRootAttribute("ServiceAssociationsType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+   public class ServiceAssociationsType4 {
+      [System.Xml.Serialization.XmlElementAttribute("PaxJourneyRefID", typeof(string), DataType="token")]
+      [System.Xml.Serialization.XmlElementAttribute("SeatAssignment", typeof(SeatAssignmentType1))]
+      [System.Xml.Serialization.XmlElementAttribute("ServiceDefinitionRef", typeof(ServiceDefinitionRefType4))]
+      public object[] Items;
+   }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+	[Serializable()]
+	[DebuggerStepThrough()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1")]
+	public partial class ServiceCoreTypeBookingInstructions
+	{
+		[XmlElement("SSRCode")]
+		public string[] SSRCode;
+
+		[XmlElement("ZENBEVIAText")]
+		public string[] ZENBEVIAText;
+
+		public string Method;
+
+		public ServiceCoreTypeBookingInstructionsUpgradeMethod UpgradeMethod;
+
+		[XmlElement("Text")]
+		public string[] Text;
+
+		public string Equipment;
+	}
+}

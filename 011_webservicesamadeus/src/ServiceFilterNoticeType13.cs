@@ -1,0 +1,23 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    /// <remarks />
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(TypeName = "ServiceFilterNoticeType", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+    [XmlRoot("ServiceFilterNoticeType", Namespace="http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable=true)]
+    public class ServiceFilterNoticeType13 : TrxProcessObjectBaseType13
+    {
+        /// <remarks />
+        [XmlElement("Query", typeof(ServiceFilterNoticeTypeQuery13))]
+        [XmlElement("Results", typeof(ServiceFilterNoticeTypeResults26))]
+        public object Item;
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+namespace webservices.amadeus;
+
+
+///<remarks/>
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+public class ServiceFilterNoticeTypeResultsAppliedFilterAssociations8 
+{
+    /// <remarks/>
+    [XmlElement("Offer", typeof(ServiceFilterNoticeTypeResultsAppliedFilterAssociationsOffer8))]
+    [XmlElement("Order", typeof(OrderItemAssociationType9))]
+    public object Item { get; set; }
+}

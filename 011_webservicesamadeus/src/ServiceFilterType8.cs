@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+namespace webservices.amadeus;
+
+
+///<remarks/>
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "ServiceFilterType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+[XmlRoot("ServiceFilterType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable = true)]
+public class ServiceFilterType8 
+{
+    /// <remarks/>
+    public ServiceFilterTypeGroupCode8 GroupCode { get; set; }
+
+    /// <remarks/>
+    [XmlElement("SubGroupCode")]
+    public ServiceFilterTypeSubGroupCode8[] SubGroupCode { get; set; }
+
+    /// <remarks/>
+    [XmlAttribute(DataType = "token")]
+    public string refs { get; set; }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+	[Serializable()]
+	[DebuggerStepThrough()]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRQ_v1")]
+	public partial class ServicePriceTypeDetailsSubTotal
+	{
+		[XmlElement("AwardPricing", typeof(AwardPricing))]
+		[XmlElement("CombinationPricing", typeof(CombinationPricing))]
+		[XmlElement("DetailCurrencyPrice", typeof(DetailCurrencyPrice))]
+		[XmlElement("EncodedCurrencyPrice", typeof(EncodedCurrencyPrice))]
+		[XmlElement("SimpleCurrencyPrice", typeof(SimpleCurrencyPrice))]
+		public object Item;
+	}
+}

@@ -1,0 +1,14 @@
+namespace webservices.amadeus
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ServiceType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("ServiceType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1", IsNullable=true)]
+    public class ServiceType6 {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string ServiceID;
+    }
+}

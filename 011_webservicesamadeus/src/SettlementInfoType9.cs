@@ -1,0 +1,17 @@
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+		[System.SerializableAttribute()]
+		[System.Diagnostics.DebuggerStepThroughAttribute()]
+		[System.ComponentModel.DesignerCategoryAttribute("code")]
+		[System.Xml.Serialization.XmlTypeAttribute(TypeName = "SettlementInfoType", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1")]
+		[System.Xml.Serialization.XmlRootAttribute("SettlementInfoType", Namespace = "http://xml.amadeus.com/2010/06/Travel_ServiceListRQ_v1", IsNullable = true)]
+		public partial class SettlementInfoType9
+		{
+			public string MethodCode;
+
+			public AmountType14 SettlementAmount;
+		}
+	}

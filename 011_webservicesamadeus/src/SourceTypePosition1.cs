@@ -1,0 +1,23 @@
+namespace webservices.amadeus;
+
+using System.Xml.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.iata.org/IATA/2007/00/IATA2010.1")]
+public class SourceTypePosition1 {
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Latitude;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Longitude;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Altitude;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string AltitudeUnitOfMeasureCode;
+}

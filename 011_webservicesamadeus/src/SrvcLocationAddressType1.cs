@@ -1,0 +1,21 @@
+namespace webservices.amadeus;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1")]
+[System.Xml.Serialization.XmlRoot("OtherFulfillmentLocation", Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1", IsNullable=false)]
+public class OtherFulfillmentLocation1 : SrvcLocationAddressType1
+{
+}
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(TypeName="SrvcLocationAddressType", Namespace="http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1")]
+public class SrvcLocationAddressType1
+{
+    public Address1 Address;
+}

@@ -1,0 +1,20 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlType(TypeName = "StateProvCodeType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRQ_v1")]
+    [XmlRootAttribute("StateProvCodeType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRQ_v1", IsNullable = true)]
+    public class StateProvCodeType2
+    {
+        [XmlText()]
+        public string Value;
+    }
+}

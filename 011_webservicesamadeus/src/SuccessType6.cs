@@ -1,0 +1,13 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="SuccessType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("SuccessType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1", IsNullable=true)]
+    public class SuccessType6 {
+    }
+}

@@ -1,0 +1,34 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+
+namespace webservices.amadeus
+{
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/TTR_Types_v3")]
+    public class TTR_ActorTypeContactPhone
+    {
+        [XmlAttributeAttribute()]
+        public string label;
+
+        [XmlAttributeAttribute()]
+        public string purpose;
+
+        [XmlAttributeAttribute()]
+        public string overseasCode;
+
+        [XmlAttributeAttribute()]
+        public string countryCode;
+
+        [XmlAttributeAttribute(DataType="normalizedString")]
+        public string addresseeName;
+
+        [XmlTextAttribute()]
+        public string Value;
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1")]
+    public class TaxDetailTypeBreakdown7
+    {
+        /// <remarks/>
+        [XmlElement("Tax")]
+        public TaxDetailTypeBreakdownTax7[] Tax;
+
+        /// <remarks/>
+        [XmlAttribute(DataType = "token")]
+        public string refs;
+
+    }
+}

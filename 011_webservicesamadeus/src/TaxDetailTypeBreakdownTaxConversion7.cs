@@ -1,0 +1,26 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1")]
+    public class TaxDetailTypeBreakdownTaxConversion7
+    {
+        /// <remarks/>
+        [XmlElement("CurrencyAmount")]
+        public CurrencyAmount7[] CurrencyAmount;
+
+        /// <remarks/>
+        [XmlElement(DataType = "date")]
+        public DateTime ConversionRate;
+
+    }
+}

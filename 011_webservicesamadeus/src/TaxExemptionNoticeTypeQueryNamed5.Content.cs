@@ -1,0 +1,25 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace webservices.amadeus
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OfferPriceRS_v1")]
+    public class TaxExemptionNoticeTypeQueryNamed5
+    {
+        [XmlArrayItemAttribute("CountryCode", IsNullable = false)]
+        public CountryCode1[] Countries;
+        [XmlArrayItemAttribute("Entity", IsNullable = false)]
+        public string[] Entities;
+        [XmlArrayItemAttribute("Territory", IsNullable = false)]
+        public string[] Territories;
+        [XmlArrayItemAttribute("TaxCode", IsNullable = false)]
+        public TaxExemptionNoticeTypeQueryNamedTaxCode1[] TaxCodes;
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRQ_v1")]
+public class TaxExemptionNoticeTypeResults2
+{
+    [XmlElement("TaxExemption")]
+    public TaxExemptionNoticeTypeResultsTaxExemption2[] TaxExemption;
+
+    [XmlAttribute]
+    public bool ExemptionAppliedInd;
+
+    [XmlIgnore]
+    public bool ExemptionAppliedIndSpecified;
+}

@@ -1,0 +1,18 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.CodeDom.Compiler;
+
+namespace webservices.amadeus
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(TypeName = "TermsListType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1")]
+    [XmlRoot("TermsListType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1", IsNullable = true)]
+    public class TermsListType3
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Net.Http;
+using System.Xml;
+using System.Security;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System.Diagnostics;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlRootAttribute("TicketAgentInfoTypeI", Namespace = "http://xml.amadeus.com/TTKTIQ_15_1_1A", IsNullable = true)]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "TicketAgentInfoTypeI", Namespace = "http://xml.amadeus.com/TTKTIQ_15_1_1A")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class TicketAgentInfoTypeI1
+    {
+
+        /// <remarks/>
+        public InternalIDDetailsTypeI1 internalIdDetails;
+    }
+}

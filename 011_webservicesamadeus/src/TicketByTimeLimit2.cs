@@ -1,0 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRQ_v1")]
+    [XmlRoot("TicketByTimeLimit", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRQ_v1", IsNullable = false)]
+    public class TicketByTimeLimit2 : TicketByTimeLimitType2
+    {
+    }
+}

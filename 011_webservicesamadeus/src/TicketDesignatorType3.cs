@@ -1,0 +1,27 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(TypeName = "TicketDesignatorType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    [XmlRootAttribute("TicketDesignatorType", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1", IsNullable = true)]
+    public partial class TicketDesignatorType3
+    {
+
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string Application;
+
+        /// <remarks/>
+        [XmlTextAttribute()]
+        public string Value;
+    }
+}

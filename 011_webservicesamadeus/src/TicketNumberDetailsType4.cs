@@ -1,0 +1,21 @@
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "TicketNumberDetailsType", Namespace = "http://xml.amadeus.com/TSRIRR_11_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("TicketNumberDetailsType", Namespace = "http://xml.amadeus.com/TSRIRR_11_1_1A", IsNullable = true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class TicketNumberDetailsType4
+    {
+
+        public string number;
+
+        public string type;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "integer")]
+        public string numberOfBooklets;
+    }
+}

@@ -1,0 +1,21 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TTSTRR_15_1_1A")]
+    public class Ticket_DisplayTSTReplyFareListFareComponentDetailsGroupCouponDetailsGroup : ICouponDetails
+    {
+        public Ticket_DisplayTSTReplyFareListFareComponentDetailsGroupCouponDetailsGroupProductId productId;
+
+        public Ticket_DisplayTSTReplyFareListFareComponentDetailsGroupCouponDetailsGroupFlightConnectionType flightConnectionType;
+
+        IReferenceInfo ICouponDetails.productId { get { return this.productId; } }
+
+        IIxteLixoductInformation ICouponDetails.flightConnectionType { get { return this.flightConnectionType; } }
+
+        ICouponTaxDetails[] ICouponDetails.couponTaxDetailsGroup { get { return null; } }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Xml.Serialization;
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace webservices.amadeus {
+    
+    
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(TypeName="TravelAgencyParticipantType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlRootAttribute("TravelAgencyParticipantType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1", IsNullable=true)]
+    public partial class TravelAgencyParticipantType3 : TrvlAgencyMsgPartyCoreType3 {
+        
+        [XmlAttributeAttribute()]
+        public string SequenceNumber;
+    }
+}

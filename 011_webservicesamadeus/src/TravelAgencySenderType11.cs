@@ -1,0 +1,18 @@
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System;
+
+namespace webservices.amadeus
+{
+    [Serializable]
+    [XmlType(TypeName = "TravelAgencySenderType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    [XmlRoot("TravelAgencySenderType", Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1", IsNullable = true)]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    public partial class TravelAgencySenderType11 : TrvlAgencyMsgPartyCoreType11
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus {
+   using System.Xml.Serialization;
+
+   /// <remarks/>
+   [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+   [System.SerializableAttribute()]
+   [System.Diagnostics.DebuggerStepThroughAttribute()]
+   [System.ComponentModel.DesignerCategoryAttribute("code")]
+   [System.Xml.Serialization.XmlTypeAttribute(TypeName="TravelerFQTV_Type", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+   [System.Xml.Serialization.XmlRootAttribute("TravelerFQTV_Type", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+   public class TravelerFQTV_Type8 {
+      
+      /// <remarks/>
+      public AirlineID8 AirlineID;
+      
+      /// <remarks/>
+      public TravelerFQTV_TypeAccount8 Account;
+      
+      /// <remarks/>
+      public string ProgramID;
+      
+      /// <remarks/>
+      [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+      public string refs;
+   }
+}

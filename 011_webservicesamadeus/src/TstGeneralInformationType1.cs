@@ -1,0 +1,18 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+
+namespace webservices.amadeus;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "TstGeneralInformationType", Namespace = "http://xml.amadeus.com/PNRACC_17_1_1A")]
+[XmlRoot("TstGeneralInformationType", Namespace = "http://xml.amadeus.com/PNRACC_17_1_1A", IsNullable = true)]
+public class TstGeneralInformationType1
+{
+    public TstGeneralInformationDetailsType1 generalInformation;
+}

@@ -1,0 +1,17 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus {
+
+  [GeneratedCode("wsdl4core", "1.0.0.0")]
+  [Serializable]
+  [XmlType(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/QuotationTypes_v2")]
+  public enum TypedContextTypeState {
+    Original,
+    Current,
+    
+    [XmlEnum("")]
+    Item,
+  }
+}

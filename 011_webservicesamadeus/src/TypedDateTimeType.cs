@@ -1,0 +1,23 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+
+namespace webservices.amadeus
+{
+    [Serializable]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [XmlTypeAttribute(Namespace="http://xml.amadeus.com/2010/06/QuotationTypes_v2")]
+    [XmlRootAttribute(Namespace="http://xml.amadeus.com/2010/06/QuotationTypes_v2", IsNullable=true)]
+    public class TypedDateTimeType
+    {
+        [XmlAttributeAttribute()]
+        public TypedDateTimeTypeType Type;
+
+        [XmlTextAttribute()]
+        public System.DateTime Value;
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus {
+
+  [GeneratedCode("wsdl4core", "1.0.0.0")]
+  [Serializable]
+  [XmlType(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/QuotationTypes_v2")]
+  public enum TypedLocationTypeType {
+    From,
+    To,
+    Connexion,
+    
+    [XmlEnum("")]
+    Item,
+  }
+}

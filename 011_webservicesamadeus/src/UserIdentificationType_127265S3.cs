@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[Serializable]
+[XmlType(TypeName = "UserIdentificationType_127265S", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A")]
+[XmlRoot("UserIdentificationType_127265S", Namespace = "http://xml.amadeus.com/PNRACC_17_2_1A", IsNullable = true)]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+public class UserIdentificationType_127265S3
+{
+    public string originatorTypeCode;
+}

@@ -1,0 +1,34 @@
+namespace webservices.amadeus
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRQ_v1")]
+    public class V172_DataListTypeFlight11
+    {
+        /// <remarks/>
+        public TotalJourneyType11 Journey;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SegmentReferences")]
+        public SegmentReferences11[] SegmentReferences;
+
+        /// <remarks/>
+        public V172_DataListTypeFlightSettlement11 Settlement;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "token")]
+        public string refs;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "token")]
+        public string FlightKey;
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Xml;
+using System.ComponentModel;
+using System.Xml.Serialization;
+namespace webservices.amadeus {
+using System.Xml.Serialization;
+/// <remarks/>
+[System.SerializableAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="V172_DiscountType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1")]
+[System.Xml.Serialization.XmlRootAttribute("V172_DiscountType", Namespace="http://xml.amadeus.com/2010/06/Travel_SeatAvailabilityRS_v1", IsNullable=true)]
+public class V172_DiscountType12 {
+
+    /// <remarks/>
+    public DiscountAmount12 DiscountAmount;
+
+    /// <remarks/>
+    public int DiscountPercent;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool DiscountPercentSpecified;
+
+    /// <remarks/>
+    public string Application;
+
+    /// <remarks/>
+    public string Description;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+    public string refs;
+}
+}

@@ -1,0 +1,17 @@
+namespace webservices.amadeus;
+
+using System.Xml.Serialization;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="V172_OrderItemType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+[System.Xml.Serialization.XmlRootAttribute("V172_OrderItemType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+public class V172_OrderItemType8 {
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("OrderItem")]
+    public V172_OrderItemTypeOrderItem8[]? OrderItem;
+}

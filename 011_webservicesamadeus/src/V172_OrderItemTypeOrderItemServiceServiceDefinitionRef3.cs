@@ -1,0 +1,18 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    public class V172_OrderItemTypeOrderItemServiceServiceDefinitionRef3 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+        public string SegmentRef;
+        
+        [System.Xml.Serialization.XmlTextAttribute(DataType="token")]
+        public string Value;
+    }
+}

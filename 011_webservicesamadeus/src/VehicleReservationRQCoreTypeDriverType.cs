@@ -1,0 +1,29 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public class VehicleReservationRQCoreTypeDriverType {
+        
+        [System.Xml.Serialization.XmlAttribute(DataType="integer")]
+        public string Age;
+        
+        [System.Xml.Serialization.XmlAttribute()]
+        public string Code;
+        
+        [System.Xml.Serialization.XmlAttribute()]
+        public string CodeContext;
+        
+        [System.Xml.Serialization.XmlAttribute(DataType="anyURI")]
+        public string URI;
+
+        [System.Xml.Serialization.XmlAttribute()]
+        public long Quantity;
+        
+        [System.Xml.Serialization.XmlIgnore()]
+        public bool QuantitySpecified;
+    }
+}

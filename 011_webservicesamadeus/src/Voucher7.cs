@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlType(AnonymousType = true, Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1")]
+    [XmlRoot("Voucher", Namespace = "http://xml.amadeus.com/2010/06/Travel_OrderReshopRQ_v1", IsNullable = false)]
+    public class Voucher7
+    {
+        /// <remarks/>
+        public string Number;
+
+        /// <remarks/>
+        public VoucherEffectiveExpireDate7 EffectiveExpireDate;
+
+        /// <remarks/>
+        public VoucherName7 Name;
+
+    }
+}

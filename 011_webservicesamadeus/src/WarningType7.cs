@@ -1,0 +1,48 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus {
+   using System.Xml.Serialization;
+
+   /// <remarks/>
+   [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+   [System.SerializableAttribute()]
+   [System.Diagnostics.DebuggerStepThroughAttribute()]
+   [System.ComponentModel.DesignerCategoryAttribute("code")]
+   [System.Xml.Serialization.XmlTypeAttribute(TypeName="WarningType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1")]
+   [System.Xml.Serialization.XmlRootAttribute("WarningType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderReshopRS_v1", IsNullable=true)]
+   public class WarningType7 {
+      
+      /// <remarks/>
+      [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+      public string Code;
+      
+      /// <remarks/>
+      public string DescText;
+      
+      /// <remarks/>
+      public string LanguageCode;
+      
+      /// <remarks/>
+      [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+      public string OwnerName;
+      
+      /// <remarks/>
+      public string StatusText;
+      
+      /// <remarks/>
+      public string TagText;
+      
+      /// <remarks/>
+      [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+      public string TypeCode;
+      
+      /// <remarks/>
+      [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI")]
+      public string URL;
+   }
+}

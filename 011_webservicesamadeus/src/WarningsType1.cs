@@ -1,0 +1,14 @@
+namespace webservices.amadeus {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="WarningsType", Namespace="http://www.opentravel.org/OTA/2003/05/OTA2010B")]
+    [System.Xml.Serialization.XmlRootAttribute("WarningsType", Namespace="http://www.opentravel.org/OTA/2003/05/OTA2010B", IsNullable=true)]
+    public class WarningsType1 {
+        [System.Xml.Serialization.XmlElementAttribute("Warning")]
+        public WarningType1[] Warning;
+    }
+
+}

@@ -1,0 +1,16 @@
+namespace webservices.amadeus {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="WarningsType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1")]
+    [System.Xml.Serialization.XmlRootAttribute("WarningsType", Namespace="http://xml.amadeus.com/2010/06/Travel_OrderCancelRS_v1", IsNullable=true)]
+    public class WarningsType8 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Warning")]
+        public V172_WarningType3[] Warning;
+    }
+}

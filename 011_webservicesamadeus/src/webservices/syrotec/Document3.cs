@@ -1,0 +1,16 @@
+namespace webservices.syrotec;
+
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.Xml.Schema;
+using System.ComponentModel;
+
+[Serializable()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.syrotec.com/2010/06/Travel_OrderCancelRS_v1")]
+[System.Xml.Serialization.XmlRootAttribute("Document", Namespace="http://xml.syrotec.com/2010/06/Travel_OrderCancelRS_v1", IsNullable=false)]
+public class Document3 : MsgDocumentType3 {
+}

@@ -1,0 +1,35 @@
+namespace webservices.syrotec;
+
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.Xml.Schema;
+using System.ComponentModel;
+
+[Serializable()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="EncSchemeType", Namespace="http://xml.syrotec.com/2010/06/Travel_OrderCancelRS_v1")]
+[System.Xml.Serialization.XmlRootAttribute("EncSchemeType", Namespace="http://xml.syrotec.com/2010/06/Travel_OrderCancelRS_v1", IsNullable=true)]
+public class EncSchemeType3 {
+    
+    public EncSchemeTypeDetail3 Detail;
+    
+    public EncSchemeTypeMetadata3 Metadata;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+    public string Key;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string OwnerCode;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string OwnerType;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string OwnerName;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SchemeToken;
+}

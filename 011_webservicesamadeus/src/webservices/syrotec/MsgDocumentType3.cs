@@ -1,0 +1,28 @@
+namespace webservices.syrotec;
+
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.Xml.Schema;
+using System.ComponentModel;
+
+[Serializable()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="MsgDocumentType", Namespace="http://xml.syrotec.com/2010/06/Travel_OrderCancelRS_v1")]
+[System.Xml.Serialization.XmlRootAttribute("MsgDocumentType", Namespace="http://xml.syrotec.com/2010/06/Travel_OrderCancelRS_v1", IsNullable=true)]
+public class MsgDocumentType3 {
+    
+    public MetaBaseType3 Metadata;
+    
+    public string Name;
+    
+    public string ReferenceVersion;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+    public string id;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="token")]
+    public string refs;
+}

@@ -1,0 +1,23 @@
+namespace webservices.syrotec
+{
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.syrotec.com/2010/06/Travel_OrderReshopRQ_v1")]
+    public partial class TaxExemptionNoticeTypeResults7
+    {
+        [System.Xml.Serialization.XmlElementAttribute("TaxExemption")]
+        public TaxExemptionNoticeTypeResultsTaxExemption7[] TaxExemption;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool ExemptionAppliedInd;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ExemptionAppliedIndSpecified;
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.syrotec
+{
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.syrotec.com/2010/06/Travel_OrderReshopRQ_v1")]
+    public partial class TaxExemptionNoticeTypeResultsTaxExemptionRuleID7
+    {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Context;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Name;
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

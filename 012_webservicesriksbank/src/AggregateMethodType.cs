@@ -1,0 +1,23 @@
+namespace webservices.riksbank {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://swea.riksbank.se/xsd")]
+    [System.SerializableAttribute()]
+    public enum AggregateMethodType {
+        
+        /// <remarks/>
+        D,
+        
+        /// <remarks/>
+        W,
+        
+        /// <remarks/>
+        M,
+        
+        /// <remarks/>
+        Q,
+        
+        /// <remarks/>
+        Y,
+    }
+}

@@ -1,0 +1,48 @@
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using System.Linq;
+namespace FenvaTo.RestClient.Models {
+    /// <summary>
+    /// Build From Offer list response from SearchAncillaryOfferings call
+    /// </summary>
+    [GeneratedCode("Kiota", "1.0.0")]
+    #pragma warning disable CS1591
+    public partial class AncillaryOfferingsBuildFromOfferList : AncillaryOfferings, IParsable 
+    #pragma warning restore CS1591
+    {
+        /// <summary>Build from offer request.</summary>
+        /// <remarks>Build from offer request</remarks>
+        public BuildFromOfferList? BuildFromOfferList { get; set; }
+#nullable restore
+#pragma warning disable CS1591
+        public static new AncillaryOfferingsBuildFromOfferList CreateFromDiscriminatorValue(IParseNode parseNode)
+#pragma warning restore CS1591
+        {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            return new AncillaryOfferingsBuildFromOfferList();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public override IDictionary<string, Action<IParseNode>> GetFieldDeserializers()
+        {
+            return new Dictionary<string, Action<IParseNode>>(base.GetFieldDeserializers())
+            {
+                { "BuildFromOfferList", n => { BuildFromOfferList = n.GetObjectValue<BuildFromOfferList>(FenvaTo.RestClient.Models.BuildFromOfferList.CreateFromDiscriminatorValue); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public override void Serialize(ISerializationWriter writer)
+        {
+            if (writer == null) throw new ArgumentNullException(nameof(writer));
+            base.Serialize(writer);
+            writer.WriteObjectValue<BuildFromOfferList>("BuildFromOfferList", BuildFromOfferList);
+        }
+    }
+}

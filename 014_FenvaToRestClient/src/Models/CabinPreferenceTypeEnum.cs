@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+namespace FenvaTo.RestClient.Models {
+    #pragma warning disable CS1591
+    /// <summary>
+    /// The serialized text equals the member names. Prohibited appears in this list alongside the
+    /// preference levels.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Kiota", "1.0.0")]
+    public enum CabinPreferenceTypeEnum {
+        [EnumMember(Value = "Preferred")]
+        Preferred,
+        [EnumMember(Value = "Permitted")]
+        Permitted,
+        [EnumMember(Value = "PreferredWithUpgrade")]
+        PreferredWithUpgrade,
+        [EnumMember(Value = "Prohibited")]
+        Prohibited,
+    }
+    #pragma warning restore CS1591
+}

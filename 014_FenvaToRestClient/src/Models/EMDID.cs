@@ -1,0 +1,87 @@
+using Microsoft.Kiota.Abstractions.Serialization;
+using global::System.Collections.Generic;
+using global::System.Runtime.Serialization;
+using global::System;
+namespace FenvaTo.RestClient.Models
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    public partial class EMDID : global::Microsoft.Kiota.Abstractions.Serialization.IAdditionalDataHolder, global::Microsoft.Kiota.Abstractions.Serialization.IParsable
+    {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>The EMDRef property</summary>
+        public string? EMDRef { get; set; }
+        /// <summary>The id property</summary>
+        public string? Id { get; set; }
+        /// <summary>The Identifier property</summary>
+        public global::FenvaTo.RestClient.Models.Identifier? Identifier { get; set; }
+        /// <summary>The type property</summary>
+        public string? Type { get; set; }
+        /// <summary>
+        /// Instantiates a new <see cref="global::TravelPort.RestClient.Models.EMDID"/> and sets the default values.
+        /// </summary>
+        public EMDID()
+        {
+            AdditionalData = new Dictionary<string, object>();
+        }
+#if NETSTANDARD2_1_OR_GREATER || !(NETFRAMEWORK || NETCOREAPP3_0_OR_GREATER) && !(NETFRAMEWORK || NETSTANDARD2_1_OR_GREATER || NETCOREAPP2_2_OR_GREATER)
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="global::TravelPort.RestClient.Models.EMDID"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+#else
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="global::TravelPort.RestClient.Models.EMDID"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+#endif
+        public static global::FenvaTo.RestClient.Models.EMDID CreateFromDiscriminatorValue(global::Microsoft.Kiota.Abstractions.Serialization.IParseNode parseNode)
+        {
+            _ = parseNode ?? throw new global::System.ArgumentNullException(nameof(parseNode));
+            var mappingValue = parseNode.GetChildNode("@type")?.GetStringValue();
+            return mappingValue switch
+            {
+                "EMD" => new global::FenvaTo.RestClient.Models.EMD(),
+                "EMDSummary" => new global::FenvaTo.RestClient.Models.EMDSummary(),
+                _ => new global::FenvaTo.RestClient.Models.EMDID(),
+            };
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+#if NETSTANDARD2_1_OR_GREATER || !(NETFRAMEWORK || NETCOREAPP3_0_OR_GREATER) && !(NETFRAMEWORK || NETSTANDARD2_1_OR_GREATER || NETCOREAPP2_2_OR_GREATER)
+        public virtual global::System.Collections.Generic.IDictionary<string, global::System.Action<global::Microsoft.Kiota.Abstractions.Serialization.IParseNode>> GetFieldDeserializers()
+#else
+        public virtual global::System.Collections.Generic.IDictionary<string, global::System.Action<global::Microsoft.Kiota.Abstractions.Serialization.IParseNode>> GetFieldDeserializers()
+#endif
+        {
+            return new global::System.Collections.Generic.Dictionary<string, global::System.Action<global::Microsoft.Kiota.Abstractions.Serialization.IParseNode>>
+            {
+                { "EMDRef", n => { EMDRef = n.GetStringValue(); } },
+                { "id", n => { Id = n.GetStringValue(); } },
+                { "Identifier", n => { Identifier = n.GetObjectValue<global::FenvaTo.RestClient.Models.Identifier>(global::FenvaTo.RestClient.Models.Identifier.CreateFromDiscriminatorValue); } },
+                { "@type", n => { Type = n.GetStringValue(); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+#if NETSTANDARD2_1_OR_GREATER || !(NETFRAMEWORK || NETCOREAPP3_0_OR_GREATER) && !(NETFRAMEWORK || NETSTANDARD2_1_OR_GREATER || NETCOREAPP2_2_OR_GREATER)
+        public virtual void Serialize(global::Microsoft.Kiota.Abstractions.Serialization.ISerializationWriter writer)
+#else
+        public virtual void Serialize(global::Microsoft.Kiota.Abstractions.Serialization.ISerializationWriter writer)
+#endif
+        {
+            _ = writer ?? throw new global::System.ArgumentNullException(nameof(writer));
+            writer.WriteStringValue("EMDRef", EMDRef);
+            writer.WriteStringValue("id", Id);
+            writer.WriteObjectValue<global::FenvaTo.RestClient.Models.Identifier>("Identifier", Identifier);
+            writer.WriteStringValue("@type", Type);
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}

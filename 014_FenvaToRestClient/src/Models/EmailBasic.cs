@@ -1,0 +1,68 @@
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace FenvaTo.RestClient.Models
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    public partial class EmailBasic : global::Microsoft.Kiota.Abstractions.Serialization.IAdditionalDataHolder, global::Microsoft.Kiota.Abstractions.Serialization.IParsable
+    {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>The value property</summary>
+        public string? Value { get; set; }
+        /// <summary>
+        /// Instantiates a new <see cref="global::TravelPort.RestClient.Models.EmailBasic"/> and sets the default values.
+        /// </summary>
+        public EmailBasic()
+        {
+            AdditionalData = new Dictionary<string, object>();
+        }
+#if NETSTANDARD2_1_OR_GREATER || !(NETFRAMEWORK || NETCOREAPP3_0_OR_GREATER) && !(NETFRAMEWORK || NETSTANDARD2_1_OR_GREATER || NETCOREAPP2_2_OR_GREATER)
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="global::TravelPort.RestClient.Models.EmailBasic"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+#else
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="global::TravelPort.RestClient.Models.EmailBasic"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+#endif
+        public static global::FenvaTo.RestClient.Models.EmailBasic CreateFromDiscriminatorValue(global::Microsoft.Kiota.Abstractions.Serialization.IParseNode parseNode)
+        {
+            _ = parseNode ?? throw new global::System.ArgumentNullException(nameof(parseNode));
+            return new global::FenvaTo.RestClient.Models.EmailBasic();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+#if NETSTANDARD2_1_OR_GREATER || !(NETFRAMEWORK || NETCOREAPP3_0_OR_GREATER) && !(NETFRAMEWORK || NETSTANDARD2_1_OR_GREATER || NETCOREAPP2_2_OR_GREATER)
+        public virtual global::System.Collections.Generic.IDictionary<string, global::System.Action<global::Microsoft.Kiota.Abstractions.Serialization.IParseNode>> GetFieldDeserializers()
+#else
+        public virtual global::System.Collections.Generic.IDictionary<string, global::System.Action<global::Microsoft.Kiota.Abstractions.Serialization.IParseNode>> GetFieldDeserializers()
+#endif
+        {
+            return new global::System.Collections.Generic.Dictionary<string, global::System.Action<global::Microsoft.Kiota.Abstractions.Serialization.IParseNode>>
+            {
+                { "value", n => { Value = n.GetStringValue(); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+#if NETSTANDARD2_1_OR_GREATER || !(NETFRAMEWORK || NETCOREAPP3_0_OR_GREATER) && !(NETFRAMEWORK || NETSTANDARD2_1_OR_GREATER || NETCOREAPP2_2_OR_GREATER)
+        public virtual void Serialize(global::Microsoft.Kiota.Abstractions.Serialization.ISerializationWriter writer)
+#else
+        public virtual void Serialize(global::Microsoft.Kiota.Abstractions.Serialization.ISerializationWriter writer)
+#endif
+        {
+            _ = writer ?? throw new global::System.ArgumentNullException(nameof(writer));
+            writer.WriteStringValue("value", Value);
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using Microsoft.Kiota.Abstractions.Serialization;
+using System.Collections.Generic;
+using System;
+namespace FenvaTo.RestClient.Models {
+    [System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    public class FormOfPaymentDocument : FormOfPaymentID, IParsable {
+        /// <summary>Document identifier with types and info</summary>
+        public DocumentNumber DocumentNumber { get; set; }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public new static FormOfPaymentDocument CreateFromDiscriminatorValue(IParseNode parseNode) {
+            if(parseNode == null) throw new ArgumentNullException(nameof(parseNode));
+            return new FormOfPaymentDocument();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        public override IDictionary<string, Action<IParseNode>> GetFieldDeserializers() {
+            return new Dictionary<string, Action<IParseNode>>(base.GetFieldDeserializers()) {
+                {"DocumentNumber", n => { DocumentNumber = n.GetObjectValue<DocumentNumber>(FenvaTo.RestClient.Models.DocumentNumber.CreateFromDiscriminatorValue); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        public override void Serialize(ISerializationWriter writer) {
+            if(writer == null) throw new ArgumentNullException(nameof(writer));
+            base.Serialize(writer);
+            writer.WriteObjectValue<DocumentNumber>("DocumentNumber", DocumentNumber);
+        }
+    }
+}

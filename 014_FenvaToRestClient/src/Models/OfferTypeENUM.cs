@@ -1,0 +1,12 @@
+using Microsoft.Kiota.Abstractions.Serialization;
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+namespace FenvaTo.RestClient.Models {
+    [GeneratedCode("Kiota", "1.0.0")]
+    public enum OfferTypeENUM {
+        [EnumMember(Value = "AgencyCalculatedExchange")]
+        AgencyCalculatedExchange,
+        [EnumMember(Value = "AgencyCalculatedRefund")]
+        AgencyCalculatedRefund,
+    }
+}

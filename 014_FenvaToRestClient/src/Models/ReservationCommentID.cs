@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using Microsoft.Kiota.Abstractions.Serialization;
+namespace FenvaTo.RestClient.Models {
+    [GeneratedCode("Kiota", "1.0.0")]
+    public class ReservationCommentID : IAdditionalDataHolder, IParsable {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>The id property</summary>
+        public string? Id { get; set; }
+        /// <summary>The @type property</summary>
+        public string? Type { get; set; }
+        /// <summary>
+        /// Instantiates a new <see cref="ReservationCommentID"/> and sets the default values.
+        /// </summary>
+        public ReservationCommentID() {
+            AdditionalData = new Dictionary<string, object>();
+        }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="ReservationCommentID"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static ReservationCommentID CreateFromDiscriminatorValue(IParseNode parseNode) {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            var mappingValueNode = parseNode.GetChildNode("@type");
+            var mappingValue = mappingValueNode?.GetStringValue();
+            return mappingValue switch {
+                "ReservationComment" => new ReservationComment(),
+                _ => new ReservationCommentID(),
+            };
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers() {
+            return new Dictionary<string, Action<IParseNode>> {
+                {"id", n => { Id = n.GetStringValue(); } },
+                {"@type", n => { Type = n.GetStringValue(); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public virtual void Serialize(ISerializationWriter writer) {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            writer.WriteStringValue("id", Id);
+            writer.WriteStringValue("@type", Type);
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using Microsoft.Kiota.Abstractions.Serialization;
+namespace FenvaTo.RestClient.Models {
+    [GeneratedCode("Kiota", "1.0.0")]
+    public class ReservationCommentListResponseWrapper : IAdditionalDataHolder, IParsable {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>The ReservationCommentListResponse property</summary>
+        public ReservationCommentListResponse? ReservationCommentListResponse { get; set; }
+        /// <summary>
+        /// Instantiates a new <see cref="ReservationCommentListResponseWrapper"/> and sets the default values.
+        /// </summary>
+        public ReservationCommentListResponseWrapper() {
+            AdditionalData = new Dictionary<string, object>();
+        }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="ReservationCommentListResponseWrapper"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static ReservationCommentListResponseWrapper CreateFromDiscriminatorValue(IParseNode parseNode) {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            return new ReservationCommentListResponseWrapper();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers() {
+            return new Dictionary<string, Action<IParseNode>> {
+                {"ReservationCommentListResponse", n => { ReservationCommentListResponse = n.GetObjectValue<ReservationCommentListResponse>(FenvaTo.RestClient.Models.ReservationCommentListResponse.CreateFromDiscriminatorValue); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public virtual void Serialize(ISerializationWriter writer) {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            writer.WriteObjectValue<ReservationCommentListResponse>("ReservationCommentListResponse", ReservationCommentListResponse);
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}

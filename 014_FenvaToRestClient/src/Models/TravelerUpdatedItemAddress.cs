@@ -1,0 +1,52 @@
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace FenvaTo.RestClient.Models
+{
+    // Change item that carries an address; chosen when the tag is "TravelerUpdatedItemAddress".
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    #pragma warning disable CS1591
+    public class TravelerUpdatedItemAddress : TravelerUpdatedItem, IParsable
+    #pragma warning restore CS1591
+    {
+        /// <summary>Gets or sets a traveler's Address.</summary>
+        public Address? Address { get; set; }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="TravelerUpdatedItemAddress"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static new TravelerUpdatedItemAddress CreateFromDiscriminatorValue(IParseNode parseNode)
+        {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            // No tag is read here; calling this directly always gives this subtype, whatever the
+            // JSON says.
+            return new TravelerUpdatedItemAddress();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public override IDictionary<string, Action<IParseNode>> GetFieldDeserializers()
+        {
+            // The base keys come first and the "Address" key is added to them, so the flags, the
+            // ID and "@type" are still read.
+            return new Dictionary<string, Action<IParseNode>>(base.GetFieldDeserializers())
+            {
+                { "Address", n => { Address = n.GetObjectValue<Address>(Address.CreateFromDiscriminatorValue); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public override void Serialize(ISerializationWriter writer)
+        {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            // The base fields are written before the address, so the tag and flags come first in
+            // the output.
+            base.Serialize(writer);
+            writer.WriteObjectValue<Address>("Address", Address);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace FenvaTo.RestClient.Models
+{
+    // Change item that carries email details; chosen when the tag is "TravelerUpdatedItemEmail".
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    #pragma warning disable CS1591
+    public class TravelerUpdatedItemEmail : TravelerUpdatedItem, IParsable
+    #pragma warning restore CS1591
+    {
+        /// <summary>Gets or sets the traveler's email information.</summary>
+        public Email? Email { get; set; }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <returns>A <see cref="TravelerUpdatedItemEmail"/></returns>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        public static new TravelerUpdatedItemEmail CreateFromDiscriminatorValue(IParseNode parseNode)
+        {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            // No tag is read here; calling this directly always gives this subtype, whatever the
+            // JSON says.
+            return new TravelerUpdatedItemEmail();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public override IDictionary<string, Action<IParseNode>> GetFieldDeserializers()
+        {
+            // The base keys come first and the "Email" key is added, so the shared flags, ID and
+            // tag are still read.
+            return new Dictionary<string, Action<IParseNode>>(base.GetFieldDeserializers())
+            {
+                { "Email", n => { Email = n.GetObjectValue<Email>(Email.CreateFromDiscriminatorValue); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public override void Serialize(ISerializationWriter writer)
+        {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            // The base fields are written before the email, so the tag and flags come first in the
+            // output.
+            base.Serialize(writer);
+            writer.WriteObjectValue<Email>("Email", Email);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Threading.Tasks;
+using System;
+using EVDEFEN.SkyDesk.Chat.Entries;
+using BrivoLio;
+using System.Threading;
+using EVDEFEN.Web.Services.Agent;
+
+namespace EVDEFEN.SkyDesk.Chat.Entries
+{
+    /// <summary>
+    /// Описывает обработчик команды чата
+    /// </summary>
+    public interface IChatProcessor
+    {
+        /// <summary>
+        /// True if command execution requires opened GDS session
+        /// </summary>
+        Boolean NeedGdsSession { get;}
+
+        /// <summary>
+        /// Executes the entry, all UI actions should be handled here
+        /// </summary>
+        Task<ChatEntry> HandleAsync(ChatEntry entry,Guid chatId,WorkContext workContext,String bookingId,DataContext context,CancellationToken ct);
+    }
+}

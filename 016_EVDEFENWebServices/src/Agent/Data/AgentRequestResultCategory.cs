@@ -1,0 +1,11 @@
+namespace EVDEFEN.Web.Services.Agent.Data;
+
+/// <summary>
+/// Numbering starts at 1, so a default (0) value matches no category.
+/// </summary>
+public enum AgentRequestResultCategory
+{
+	Info = 1,
+	Error,
+	Service,
+}

@@ -1,0 +1,12 @@
+namespace EVDEFEN.Web.Services.Data;
+
+public enum SendToEnum
+{
+	/// <summary>
+	/// Email is 0, so an unset target reads as Email.
+	/// </summary>
+	Email = 0,
+	Client = 1,
+	Agent = 2,
+	ClientSSR = 3
+}

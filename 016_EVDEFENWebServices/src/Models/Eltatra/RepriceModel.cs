@@ -1,0 +1,63 @@
+using System;
+
+using BelbeRix;
+
+
+namespace EVDEFEN.Web.Services.Models.Eltatra
+{
+  /// <summary>
+  /// View model for <code>EVDEFEN.API.Eltatra###RepriceController.Post</code> action method.
+  /// </summary>
+  public class RepriceModel : ActionViewModel
+  {
+    /// <summary>
+    /// GDS that will be used for add/removal remarks.
+    /// </summary>
+    public string Gds { get; set; }
+
+
+    /// <summary>
+    /// PCC for specified PNR.
+    /// </summary>
+    public string Pcc { get; set; }
+
+
+    /// <summary>
+    /// An order identifier of an order in which ServiceListID (<see cref="EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcServiceListResult.ServiceOffer"/> 
+    /// or <see cref="EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcSeatAvailabilityResult.SeatOffer"/> service will be added.
+    /// </summary>
+    public string PNR { get; set; }
+
+
+    /// <summary>
+    /// A workItem identifier to log Booking events.
+    /// </summary>
+    public string WorkItemId
+    {
+      get;
+      set;
+    }
+
+
+    /// <summary>
+    /// A reprice acts on an existing order, so Gds, Pcc, PNR and WorkItemId are all required and
+    /// are checked in this order.
+    /// </summary>
+    public override void ValidateModel()
+    {
+      base.ValidateModel();
+
+      if (Gds.IsEmpty())
+        throw new ArgumentNullException(nameof(Gds));
+
+      if (Pcc.IsEmpty())
+        throw new ArgumentNullException(nameof(Pcc));
+
+      if (PNR.IsEmpty())
+        throw new ArgumentNullException(nameof(PNR));
+
+      if (WorkItemId.IsEmpty())
+        throw new ArgumentNullException(nameof(WorkItemId));
+    }
+  }
+}

@@ -1,0 +1,13 @@
+namespace EVDEFEN.Web.Services.Schemes.Data;
+
+public enum SchemeHistoryEventType
+{
+	/// <summary>
+	/// Unknown is 0, so an unset event type is Unknown.
+	/// </summary>
+	Unknown = 0,
+	Draft = 1,
+	Enabled = 2,
+	Disabled = 3,
+	Activated = 4
+}

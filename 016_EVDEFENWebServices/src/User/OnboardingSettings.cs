@@ -1,0 +1,13 @@
+using BrivoLio;
+using BrivoLio.Helpers;
+using BrivoLio.Tools;
+
+namespace EVDEFEN.Web.Services.User;
+
+/// <summary>
+/// Holds per-user onboarding state.
+/// </summary>
+public class OnboardingSettings
+{
+	public bool NavigationShown { get; set; }
+}

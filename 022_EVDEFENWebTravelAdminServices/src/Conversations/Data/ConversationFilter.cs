@@ -1,0 +1,34 @@
+namespace EVDEFEN.Web.TravelAdmin.Services.Conversations.Data
+{
+    public enum Logical3State { NoMatter, Yes, No }
+
+    public enum AssignedType { All, MineOnly, MineAndUnassigned, UnassignedOnly, NotMine, SpecificUser }
+
+    public enum ConversationType { All, Mine, NotMine }
+
+    /// <summary>
+    /// Each criterion defaults to its first enum value: NoMatter, or All for assignment, which
+    /// applies no restriction.
+    /// </summary>
+    public class ConversationFilter
+    {
+
+        public Logical3State Closed { get; set; }
+
+        public Logical3State Answered { get; set; }
+
+        public Logical3State Read { get; set; }
+
+        public Logical3State Locked { get; set; }
+
+        public Logical3State Deleted { get; set; }
+
+        public AssignedType Assigned { get; set; }
+
+        /// <summary>
+        /// Used with the SpecificUser assignment choice.
+        /// </summary>
+        public string AssignedUserName { get; set; }
+
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using EVDEFEN.Travel.HtmlGenerators.Timetable;
+
+namespace EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers
+{
+    public interface IGdsResponseParser
+    {
+        /// <summary>
+        /// Extracts flight segments from raw reservation-system content.
+        /// </summary>
+        IList<GdsSegmentInfo> ParseSegments(string content);
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Xml.Linq;
+using NodaTime;
+using Serilog;
+using SimpleSOAPClient;
+using SimpleSOAPClient.Handlers;
+using SimpleSOAPClient.Helpers;
+using SimpleSOAPClient.Models;
+using EVDEFEN.API.Internal;
+using BrivoLio;
+using BelbeRix;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Processor.Actions;
+using webservices.sabre;
+
+namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
+{
+    public partial class SabreSession: GdsSessionOptimization, IGdsSessionCaching<TravelItineraryReadRS>
+    {
+        private readonly ILogger _logger = Log.ForContext<SabreSession>();
+        private readonly HashSet<string> _commonResponseActions = new HashSet<string>(new [] {"OTA_PingRS", "SessionCreateRS", "ContextChangeLLSRS"});
+
+        private Task OnSoapEnvelopeResponseActionAsync(ISoapClient soapClient1, OnSoapEnvelopeResponseArguments onSoapEnvelopeResponseArguments, CancellationToken cancellationToken)
+        {
+            var security2 = onSoapEnvelopeResponseArguments.Envelope.Header<Security2>(SoapSecurityHeaderXName);
+            // A reply without a security header keeps the token from the last reply that had one.
+            if (security2 != null)
+            {
+                BinarySecurityToken = security2.BinarySecurityToken;
+            }
+
+            // The test clock moves only while a test id is set, so live sessions never touch it.
+            if (!string.IsNullOrEmpty(UnitTestHelpers.TestId))
+            {
+                var messageHeader = onSoapEnvelopeResponseArguments.Envelope.Header<MessageHeader>(SoapMessageHeaderXName);
+                // Replies with no action or timestamp, and ping, session-create and context-change
+                // replies, leave the test clock as it is.
+                if (!string.IsNullOrEmpty(messageHeader?.Action) &&
+                    !_commonResponseActions.Contains(messageHeader.Action) &&
+                    !string.IsNullOrEmpty(messageHeader.MessageData?.Timestamp))
+                {
+                    var t = SabreDataHelper.ToDateTimeInPast(messageHeader.MessageData.Timestamp);
+                    UnitTestHelpers.OverrideUtcNow(t);
+                }
+            }
+
+            // All work here is synchronous, so a finished task is returned.
+            return Task.CompletedTask;
+        }
+        
+        // Sabre namespaces
+        private static readonly XName SoapSecurityHeaderXName = XName.Get("Security", "http://schemas.xmlsoap.org/ws/2002/12/secext");
+        private static readonly XName SoapMessageHeaderXName = XName.Get("MessageHeader", "http://www.ebxml.org/namespaces/messageHeader");
+
+        /// <summary>
+        /// Fails on first use if no backend is named Sabre (any case) or the match is not a
+        /// SabreBackend. Lazy caches that exception, so every later access throws it again.
+        /// </summary>
+        private static readonly Lazy<SabreBackend> _lazyBackend = new Lazy<SabreBackend>(
+            () =>
+            ObjectFabric.Backends.First(b => string.Equals("Sabre", b.Name, StringComparison.OrdinalIgnoreCase)) as SabreBackend ??
+                throw new ApplicationException("Cannot get backend with name \"Sabre\""));
+        private static readonly object RegexLock = new object();
+        private static readonly string[] ScheduleChangeNewSegmentStatuses = new[] { "TK", "HK", "SC" };
+        private static readonly string[] _okSegmentStatuses = new[] { "SS", "HK" };
+
+        private ConcurrentDictionary<string, bool> _vctResults = new ConcurrentDictionary<string, bool>();
+
+        private class LastPricing
+        {
+            public LastPricing(DateTime time, IGdsPricing pricing, bool maskCreate)
+            {
+                Time = time;
+                Pricing = pricing;
+                MaskCreate = maskCreate;
+            }
+
+            public DateTime Time { get; }
+            public IGdsPricing Pricing { get; }
+            public bool MaskCreate { get; }
+        }
+
+        private readonly List<GdsEvaluation> _lastEvaluations = new List<GdsEvaluation>();
+
+        public readonly struct AirRuleIndex
+        {
+            /// <summary>
+            /// Mark defaults to null when only an index is given.
+            /// </summary>
+            public AirRuleIndex(int index, string mark = null)
+            {
+                Index = index;
+                Mark = mark;
+            }           
+            public int Index { get; }
+            public string Mark { get; }
+        }  
+    }
+}

@@ -1,0 +1,35 @@
+using BrivoLio;
+using EVDEFEN.Travel.DataFabric.Gds;
+
+using webservices.travelport;
+
+namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
+
+/// <summary>
+/// Sends an availability search request that PrepareRequest fills; the optional session context
+/// goes to the binding as is and may be null.
+/// </summary>
+public class AvailabilitySearchFunction : UapiFunctionBase<AvailabilitySearchRsp>
+{
+    private readonly SessionContext? _sessionContext;
+
+    public AvailabilitySearchFunction(UapiSessionBase session, SessionContext? sessionContext = null) : base(
+        "AvailabilitySearch", GdsFunctionTypeEnum.Availability, session)
+    {
+        _sessionContext = sessionContext;
+    }
+
+    protected override Task<AvailabilitySearchRsp> CallServiceAsync(DataContext context)
+    {
+        var reqEnv = new AvailabilitySearchReq();
+        reqEnv.PrepareRequest(UapiSession);
+        // Only the last path segment ("AirService") is appended to the backend base URL.
+        var bnd = new AirAvailabilitySearchBinding()
+        {
+            Url = UapiSession.Backend.BaseUrl +
+                  "http://localhost:8080/kestrel/AirService".Split('/').Last()
+        };
+        return bnd.ServiceAsync(UapiSession.SessionSoapClient, reqEnv,
+            _sessionContext, GetLogItem(context), null, CancellationToken.None);
+    }
+}

@@ -1,0 +1,7 @@
+#nullable disable
+
+namespace EVDEFEN.Travel.Travelport.DataFabric.Gds {
+
+	public static partial class UniversalRecordProcessor {
+	}
+}

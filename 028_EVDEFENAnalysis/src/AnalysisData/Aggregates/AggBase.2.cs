@@ -1,0 +1,8 @@
+namespace EVDEFEN.Analysis.AnalysisData.Aggregates;
+
+/// <summary>
+/// No members.
+/// </summary>
+public class AggBase
+{
+}

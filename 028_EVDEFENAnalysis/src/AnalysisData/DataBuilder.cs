@@ -1,0 +1,9 @@
+namespace EVDEFEN.Analysis.AnalysisData;
+
+/// <summary>
+/// No members.
+/// </summary>
+public class DataBuilder
+{
+
+}

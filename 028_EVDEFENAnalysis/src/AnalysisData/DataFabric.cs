@@ -1,0 +1,8 @@
+namespace EVDEFEN.Analysis.AnalysisData;
+
+/// <summary>
+/// No members.
+/// </summary>
+public class DataFabric
+{
+}

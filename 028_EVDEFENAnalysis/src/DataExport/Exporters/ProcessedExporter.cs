@@ -1,0 +1,20 @@
+using System.Data.Common;
+using System.Diagnostics.CodeAnalysis;
+using EVDEFEN.Analysis.DataExport.DataTypes;
+using BrivoLio.Specific;
+#nullable enable
+
+namespace EVDEFEN.Analysis.DataExport.Exporters;
+
+/// <summary>
+/// Exporter пересчитанных данных бронирований (основные атрибуты)
+/// </summary>
+[SuppressMessage("Usage", "CA1861:Avoid constant arrays as arguments")]
+public class ProcessedExporter : ClickhouseExporterBase<ProcessedData>
+{
+	/// <inheritdoc />
+    public ProcessedExporter(string clickhouseConnectionString) : base(clickhouseConnectionString) { }
+
+    /// <inheritdoc cref="ExporterBase.IsEnabled"/>
+    public override bool IsEnabled => BrivoLio.Settings.AnalysisDataExportSettings.Processed && base.IsEnabled;
+}

@@ -1,0 +1,9 @@
+namespace EVDEFEN.DictSync.Dictionary.CodeTranscriptions;
+
+public enum TranscriptionTypeEnum
+{
+    /// <summary>
+    /// Appending values keeps existing numbers stable.
+    /// </summary>
+    AirStatus
+};

@@ -1,0 +1,6 @@
+namespace EVDEFEN.FareRule.Parser.Tokens
+{
+	public class TicketingAfterMetaTokenFabric : MetaTokenFabricBase<TicketingAfterMetaToken, DateToken>
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace EVDEFEN.FareRule.Results;
+
+/// <summary>
+/// This is the only member, so the zero default is always PaidMinusOneWay.
+/// </summary>
+public enum PenaltyCalculationTypeEnum
+{
+    PaidMinusOneWay
+}

@@ -1,0 +1,4 @@
+namespace EVDEFEN.Reports.V2.GdsFunctionCallStat;
+
+public class GdsFunctionCallStatParameters(GdsFunctionCallStatTemplate reportTemplate, GdsFunctionCallStatConfiguration config)
+	: ReportParameterBase<GdsFunctionCallStatConfiguration>(reportTemplate, config);

@@ -1,0 +1,13 @@
+using BrivoLio;
+using OfficeOpenXml;
+using EVDEFEN.Travel.Fenneren;
+using System.Text.Json;
+using OfficeOpenXml.ConditionalFormatting;
+using BrivoLio.Static.Data;
+
+namespace EVDEFEN.Reports.V2.LostProfit
+{
+    public partial class LostProfitMainPart : ReportPartBase
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace EVDEFEN.Reports.V2.LostProfit;
+
+public partial class LostProfitMainPart : ReportPartBase
+{
+}

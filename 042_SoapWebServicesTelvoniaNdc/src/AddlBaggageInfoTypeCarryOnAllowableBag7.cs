@@ -1,0 +1,45 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRS")]
+    public class AddlBaggageInfoTypeCarryOnAllowableBag7 {
+        
+        private string determiningCarrierCodeField;
+        
+        private string typeField;
+        
+        private string numberField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string DeterminingCarrierCode {
+            get {
+                return this.determiningCarrierCodeField;
+            }
+            set {
+                this.determiningCarrierCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Number {
+            get {
+                return this.numberField;
+            }
+            set {
+                this.numberField = value;
+            }
+        }
+    }
+}

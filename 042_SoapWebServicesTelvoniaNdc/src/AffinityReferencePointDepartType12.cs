@@ -1,0 +1,28 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AffinityReferencePointDepartType", Namespace="http://eltatra.com/flx/OrderListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("AffinityReferencePointDepartType", Namespace="http://eltatra.com/flx/OrderListRS", IsNullable=true)]
+    public partial class AffinityReferencePointDepartType12
+    {
+        private ReferencePointQueryType22 departureField;
+
+        /// <remarks/>
+        public ReferencePointQueryType22 Departure
+        {
+            get
+            {
+                return this.departureField;
+            }
+            set
+            {
+                this.departureField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderRetrieveRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("AgencyID", Namespace = "http://eltatra.com/flx/OrderRetrieveRQ", IsNullable = false)]
+    public partial class AgencyID15 : AgencyID_Type15
+    {
+    }
+}

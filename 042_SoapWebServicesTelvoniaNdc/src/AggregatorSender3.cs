@@ -1,0 +1,17 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRQ")]
+    [XmlRootAttribute("AggregatorSender", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=false)]
+    public class AggregatorSender3 : AggregatorSenderType3
+    {
+    }
+}

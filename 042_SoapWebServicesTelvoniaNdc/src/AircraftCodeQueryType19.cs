@@ -1,0 +1,37 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AircraftCodeQueryType", Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("AircraftCodeQueryType", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=true)]
+    public class AircraftCodeQueryType19 {
+        
+        private AircraftCode19[] aircraftCodeField;
+        
+        private string refsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("AircraftCode")]
+        public AircraftCode19[] AircraftCode {
+            get {
+                return this.aircraftCodeField;
+            }
+            set {
+                this.aircraftCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

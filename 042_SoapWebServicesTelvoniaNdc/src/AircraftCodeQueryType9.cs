@@ -1,0 +1,36 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+
+    [System.Serializable()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AircraftCodeQueryType", Namespace="http://eltatra.com/flx/OrderViewRS")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute("AircraftCodeQueryType", Namespace="http://eltatra.com/flx/OrderViewRS", IsNullable=true)]
+    public class AircraftCodeQueryType9 {
+        private AircraftCode9[] aircraftCodeField;
+        
+        private string refsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("AircraftCode")]
+        public AircraftCode9[] AircraftCode {
+            get {
+                return this.aircraftCodeField;
+            }
+            set {
+                this.aircraftCodeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AircraftCodeType", Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("AircraftCodeType", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=true)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class AircraftCodeType19 {
+        
+        private string refsField;
+        
+        private string objectMetaReferencesField;
+        
+        private string valueField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string ObjectMetaReferences {
+            get {
+                return this.objectMetaReferencesField;
+            }
+            set {
+                this.objectMetaReferencesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AircraftFeaturesQueryType", Namespace="http://eltatra.com/flx/ServiceListRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("AircraftFeaturesQueryType", Namespace="http://eltatra.com/flx/ServiceListRQ", IsNullable=true)]
+    public partial class AircraftFeaturesQueryType18 {
+        
+        private AircraftFeaturesQueryTypeFeature18[] featureField;
+        
+        private string refsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Feature")]
+        public AircraftFeaturesQueryTypeFeature18[] Feature {
+            get {
+                return this.featureField;
+            }
+            set {
+                this.featureField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DesignerCategory("code")]
+[DebuggerStepThrough]
+[XmlType(AnonymousType = true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
+public partial class AirlineOffersSnapshotTypeLowest14 {
+    private object itemField;
+    
+    private string refsField;
+    
+    [XmlElement("AwardPricing", typeof(AwardPricing14))]
+    [XmlElement("EncodedCurrencyPrice", typeof(EncodedCurrencyPrice14))]
+    public object Item {
+        get {
+            return this.itemField;
+        }
+        set {
+            this.itemField = value;
+        }
+    }
+    
+    [XmlAttribute(DataType="IDREFS")]
+    public string refs {
+        get {
+            return this.refsField;
+        }
+        set {
+            this.refsField = value;
+        }
+    }
+}
+}

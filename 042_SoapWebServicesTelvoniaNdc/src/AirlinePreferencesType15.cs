@@ -1,0 +1,119 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using SoapWebServices;
+
+// Dieser Quellcode wurde automatisch generiert von wsdl4core.
+namespace SoapWebServices.Telvonia.Ndc {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AirlinePreferencesType", Namespace="http://eltatra.com/flx/OrderRetrieveRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("AirlinePreferencesType", Namespace="http://eltatra.com/flx/OrderRetrieveRQ", IsNullable=true)]
+    public class AirlinePreferencesType15 {
+        
+        private AirlinePreferencesTypeAirline15[] airlineField;
+
+        private string refsField;
+
+        [System.Xml.Serialization.XmlElementAttribute("Airline")]
+        public AirlinePreferencesTypeAirline15[] Airline {
+            get {
+                return this.airlineField;
+            }
+            set {
+                this.airlineField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderRetrieveRQ")]
+    public class AirlinePreferencesTypeAirline15 {
+        
+        private AirlineID15 airlineIDField;
+
+        private string geoIndicatorTypeField;
+
+        private string flightHaulLengthField;
+
+        private string refsField;
+
+        private string preferencesLevelField;
+
+        private string preferencesContextField;
+
+        public AirlineID15 AirlineID {
+            get {
+                return this.airlineIDField;
+            }
+            set {
+                this.airlineIDField = value;
+            }
+        }
+
+        public string GeoIndicatorType {
+            get {
+                return this.geoIndicatorTypeField;
+            }
+            set {
+                this.geoIndicatorTypeField = value;
+            }
+        }
+
+        public string FlightHaulLength {
+            get {
+                return this.flightHaulLengthField;
+            }
+            set {
+                this.flightHaulLengthField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesLevel {
+            get {
+                return this.preferencesLevelField;
+            }
+            set {
+                this.preferencesLevelField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesContext {
+            get {
+                return this.preferencesContextField;
+            }
+            set {
+                this.preferencesContextField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/OfferPriceRQ")]
+[XmlRoot("AssociatedService", Namespace = "http://eltatra.com/flx/OfferPriceRQ", IsNullable = false)]
+[Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+public class AssociatedService4 : ServiceInfoAssocType4
+{
+}

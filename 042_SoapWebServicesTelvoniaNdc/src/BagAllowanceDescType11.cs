@@ -1,0 +1,72 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+namespace SoapWebServices.Telvonia.Ndc {
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+  [System.SerializableAttribute()]
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.ComponentModel.DesignerCategoryAttribute("code")]
+  [System.Xml.Serialization.XmlTypeAttribute(TypeName="BagAllowanceDescType", Namespace="http://eltatra.com/flx/OrderListRQ")]
+  [System.Xml.Serialization.XmlRootAttribute("BagAllowanceDescType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
+  public class BagAllowanceDescType11 {
+    
+    private string applicablePartyField;
+    
+    private string applicableBagField;
+    
+    private Description11[] descriptionsField;
+    
+    private string refsField;
+    
+    private string conceptField;
+
+    public string ApplicableParty {
+      get {
+        return this.applicablePartyField;
+      }
+      set {
+        this.applicablePartyField = value;
+      }
+    }
+    
+    public string ApplicableBag {
+      get {
+        return this.applicableBagField;
+      }
+      set {
+        this.applicableBagField = value;
+      }
+    }
+    
+    [System.Xml.Serialization.XmlArrayItemAttribute("Description", IsNullable=false)]
+    public Description11[] Descriptions {
+      get {
+        return this.descriptionsField;
+      }
+      set {
+        this.descriptionsField = value;
+      }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+    public string refs {
+      get {
+        return this.refsField;
+      }
+      set {
+        this.refsField = value;
+      }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Concept {
+      get {
+        return this.conceptField;
+      }
+      set {
+        this.conceptField = value;
+      }
+    }
+  }
+}

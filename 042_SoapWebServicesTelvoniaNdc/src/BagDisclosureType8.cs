@@ -1,0 +1,64 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="BagDisclosureType", Namespace="http://eltatra.com/flx/OrderChangeRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("BagDisclosureType", Namespace="http://eltatra.com/flx/OrderChangeRQ", IsNullable=true)]
+    public partial class BagDisclosureType8 {
+        
+        private string bagRuleField;
+        
+        private Description8[] descriptionsField;
+        
+        private Remarks8 remarksField;
+        
+        private string refsField;
+        
+        /// <remarks/>
+        public string BagRule {
+            get {
+                return this.bagRuleField;
+            }
+            set {
+                this.bagRuleField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Description", IsNullable=false)]
+        public Description8[] Descriptions {
+            get {
+                return this.descriptionsField;
+            }
+            set {
+                this.descriptionsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Remarks8 Remarks {
+            get {
+                return this.remarksField;
+            }
+            set {
+                this.remarksField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

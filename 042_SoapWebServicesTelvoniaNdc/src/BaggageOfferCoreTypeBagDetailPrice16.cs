@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+  [System.SerializableAttribute()]
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.ComponentModel.DesignerCategoryAttribute("code")]
+  [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+  public class BaggageOfferCoreTypeBagDetailPrice16 {
+    
+    private object itemField;
+    
+    [System.Xml.Serialization.XmlElementAttribute("AwardPricing", typeof(AwardPriceUnitType16))]
+    [System.Xml.Serialization.XmlElementAttribute("CombinationPricing", typeof(CombinationPriceType16))]
+    [System.Xml.Serialization.XmlElementAttribute("DetailCurrencyPrice", typeof(DetailCurrencyPriceType16))]
+    [System.Xml.Serialization.XmlElementAttribute("EncodedCurrencyPrice", typeof(EncodedPriceType16))]
+    [System.Xml.Serialization.XmlElementAttribute("SimpleCurrencyPrice", typeof(SimpleCurrencyPriceType16))]
+    public object Item {
+      get {
+        return this.itemField;
+      }
+      set {
+        this.itemField = value;
+      }
+    }
+  }
+}

@@ -1,0 +1,71 @@
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="BaseFareTransactionType", Namespace="http://eltatra.com/flx/OrderListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("BaseFareTransactionType", Namespace="http://eltatra.com/flx/OrderListRS", IsNullable=true)]
+    public class BaseFareTransactionType12 {
+        
+        private BaseFareTransactionTypeAmount12 amountField;
+        
+        private FareAmountType12 amountTypeField;
+        
+        private bool amountTypeFieldSpecified;
+        
+        private CouponPurposeListType12 purposeField;
+        
+        private bool purposeFieldSpecified;
+
+        public BaseFareTransactionTypeAmount12 Amount {
+            get {
+                return this.amountField;
+            }
+            set {
+                this.amountField = value;
+            }
+        }
+
+        public FareAmountType12 AmountType {
+            get {
+                return this.amountTypeField;
+            }
+            set {
+                this.amountTypeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AmountTypeSpecified {
+            get {
+                return this.amountTypeFieldSpecified;
+            }
+            set {
+                this.amountTypeFieldSpecified = value;
+            }
+        }
+
+        public CouponPurposeListType12 Purpose {
+            get {
+                return this.purposeField;
+            }
+            set {
+                this.purposeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PurposeSpecified {
+            get {
+                return this.purposeFieldSpecified;
+            }
+            set {
+                this.purposeFieldSpecified = value;
+            }
+        }
+    }
+}

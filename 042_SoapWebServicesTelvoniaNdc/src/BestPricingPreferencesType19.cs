@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="BestPricingPreferencesType", Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("BestPricingPreferencesType", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=true)]
+    public partial class BestPricingPreferencesType19 {
+        
+        private BestPricingPreferencesTypeBestPricingOption19 bestPricingOptionField;
+        
+        /// <remarks/>
+        public BestPricingPreferencesTypeBestPricingOption19 BestPricingOption {
+            get {
+                return this.bestPricingOptionField;
+            }
+            set {
+                this.bestPricingOptionField = value;
+            }
+        }
+    }
+}

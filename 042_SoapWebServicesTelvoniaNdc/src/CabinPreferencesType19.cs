@@ -1,0 +1,39 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="CabinPreferencesType", Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("CabinPreferencesType", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=true)]
+    public partial class CabinPreferencesType19 {
+        
+        private CabinType19[] cabinTypeField;
+        
+        private string refsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CabinType")]
+        public CabinType19[] CabinType {
+            get {
+                return this.cabinTypeField;
+            }
+            set {
+                this.cabinTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

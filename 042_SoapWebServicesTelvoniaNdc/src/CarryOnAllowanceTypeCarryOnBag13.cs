@@ -1,0 +1,71 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRQ")]
+    public class CarryOnAllowanceTypeCarryOnBag13 {
+        private WeightAllowance13 weightAllowanceField;
+        private PieceAllowance13[] pieceAllowanceField;
+        private DimensionAllowance13 dimensionAllowanceField;
+        private AllowanceDescription13 allowanceDescriptionField;
+        private BaggageDeterminingCarrierType13 baggageDeterminingCarrierField;
+        private string bDC_AnalysisResultField;
+        private string refsField;
+
+        /// <remarks/>
+        public WeightAllowance13 WeightAllowance
+        {
+            get { return this.weightAllowanceField; }
+            set { this.weightAllowanceField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PieceAllowance")]
+        public PieceAllowance13[] PieceAllowance
+        {
+            get { return this.pieceAllowanceField; }
+            set { this.pieceAllowanceField = value; }
+        }
+
+        /// <remarks/>
+        public DimensionAllowance13 DimensionAllowance
+        {
+            get { return this.dimensionAllowanceField; }
+            set { this.dimensionAllowanceField = value; }
+        }
+
+        /// <remarks/>
+        public AllowanceDescription13 AllowanceDescription
+        {
+            get { return this.allowanceDescriptionField; }
+            set { this.allowanceDescriptionField = value; }
+        }
+
+        /// <remarks/>
+        public BaggageDeterminingCarrierType13 BaggageDeterminingCarrier
+        {
+            get { return this.baggageDeterminingCarrierField; }
+            set { this.baggageDeterminingCarrierField = value; }
+        }
+
+        /// <remarks/>
+        public string BDC_AnalysisResult
+        {
+            get { return this.bDC_AnalysisResultField; }
+            set { this.bDC_AnalysisResultField = value; }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs
+        {
+            get { return this.refsField; }
+            set { this.refsField = value; }
+        }
+    }
+}

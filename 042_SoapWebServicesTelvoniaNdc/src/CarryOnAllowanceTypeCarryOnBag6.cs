@@ -1,0 +1,91 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRQ")]
+    public class CarryOnAllowanceTypeCarryOnBag6 {
+        
+        private WeightAllowance6 weightAllowanceField;
+        
+        private PieceAllowance6[] pieceAllowanceField;
+        
+        private DimensionAllowance6 dimensionAllowanceField;
+        
+        private AllowanceDescription6 allowanceDescriptionField;
+        
+        private BaggageDeterminingCarrierType6 baggageDeterminingCarrierField;
+        
+        private string bDC_AnalysisResultField;
+        
+        private string refsField;
+        
+        public WeightAllowance6 WeightAllowance {
+            get {
+                return this.weightAllowanceField;
+            }
+            set {
+                this.weightAllowanceField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("PieceAllowance")]
+        public PieceAllowance6[] PieceAllowance {
+            get {
+                return this.pieceAllowanceField;
+            }
+            set {
+                this.pieceAllowanceField = value;
+            }
+        }
+        
+        public DimensionAllowance6 DimensionAllowance {
+            get {
+                return this.dimensionAllowanceField;
+            }
+            set {
+                this.dimensionAllowanceField = value;
+            }
+        }
+        
+        public AllowanceDescription6 AllowanceDescription {
+            get {
+                return this.allowanceDescriptionField;
+            }
+            set {
+                this.allowanceDescriptionField = value;
+            }
+        }
+        
+        public BaggageDeterminingCarrierType6 BaggageDeterminingCarrier {
+            get {
+                return this.baggageDeterminingCarrierField;
+            }
+            set {
+                this.baggageDeterminingCarrierField = value;
+            }
+        }
+        
+        public string BDC_AnalysisResult {
+            get {
+                return this.bDC_AnalysisResultField;
+            }
+            set {
+                this.bDC_AnalysisResultField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

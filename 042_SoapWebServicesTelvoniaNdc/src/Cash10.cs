@@ -1,0 +1,49 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.ComponentModel;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType =true, Namespace ="http://eltatra.com/flx/OrderCreateRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Cash", Namespace="http://eltatra.com/flx/OrderCreateRQ", IsNullable=false)]
+    public class Cash10
+    {
+
+        private bool cashIndField;
+
+        private bool cashIndFieldSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool CashInd
+        {
+            get
+            {
+                return this.cashIndField;
+            }
+            set
+            {
+                this.cashIndField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CashIndSpecified
+        {
+            get
+            {
+                return this.cashIndFieldSpecified;
+            }
+            set
+            {
+                this.cashIndFieldSpecified = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,30 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("CodesetMetadatas", Namespace = "http://eltatra.com/flx/ServiceListRS", IsNullable = false)]
+    [DesignerCategory("code")]
+    public class CodesetMetadatas13
+    {
+        private CodesetMetadata13[] codesetMetadataField;
+        [System.Xml.Serialization.XmlElementAttribute("CodesetMetadata")]
+        public CodesetMetadata13[] CodesetMetadata
+        {
+            get
+            {
+                return codesetMetadataField;
+            }
+            set
+            {
+                codesetMetadataField = value;
+            }
+        }
+    }
+}

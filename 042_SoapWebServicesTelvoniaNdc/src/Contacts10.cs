@@ -1,0 +1,31 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[System.SerializableAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderCreateRQ")]
+[System.Xml.Serialization.XmlRootAttribute("Contacts", Namespace = "http://eltatra.com/flx/OrderCreateRQ", IsNullable = false)]
+public class Contacts10
+{
+
+    private ContactsContact10[] contactField;
+
+    [System.Xml.Serialization.XmlElementAttribute("Contact")]
+    public ContactsContact10[] Contact
+    {
+        get
+        {
+            return this.contactField;
+        }
+        set
+        {
+            this.contactField = value;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/AirShoppingRQ")]
+    public class CouponEffectiveTypeEffectiveDateTimePeriod : DateTimePeriodRepType
+    {
+
+        private string durationField;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "duration")]
+        public string Duration
+        {
+            get
+            {
+                return this.durationField;
+            }
+            set
+            {
+                this.durationField = value;
+            }
+        }
+    }
+}

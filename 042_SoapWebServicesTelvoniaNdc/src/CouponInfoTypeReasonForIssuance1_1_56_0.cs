@@ -1,0 +1,45 @@
+namespace SoapWebServices.Telvonia.Ndc;
+
+using System.Xml.Serialization;
+
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
+public partial class CouponInfoTypeReasonForIssuance1 {
+    
+    private string rFICField;
+    
+    private string codeField;
+    
+    private string descriptionField;
+    
+    public string RFIC {
+        get {
+            return this.rFICField;
+        }
+        set {
+            this.rFICField = value;
+        }
+    }
+    
+    public string Code {
+        get {
+            return this.codeField;
+        }
+        set {
+            this.codeField = value;
+        }
+    }
+    
+    public string Description {
+        get {
+            return this.descriptionField;
+        }
+        set {
+            this.descriptionField = value;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ComponentModel;
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderListRS")]
+    [System.Serializable()]
+    public partial class CouponInfoTypeResFlightNumber12
+    {
+        
+        private string valueField;
+
+        [XmlText()]
+        public string Value
+        {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="CurrencyCodeType", Namespace="http://eltatra.com/flx/OrderViewRS")]
+    [System.Xml.Serialization.XmlRootAttribute("CurrencyCodeType", Namespace="http://eltatra.com/flx/OrderViewRS", IsNullable=true)]
+    public class CurrencyCodeType10 {
+        
+        private string refsField;
+        
+        private string objectMetaReferencesField;
+        
+        private string valueField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string ObjectMetaReferences {
+            get {
+                return this.objectMetaReferencesField;
+            }
+            set {
+                this.objectMetaReferencesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Departure", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Departure20 : FlightDepartureType19 {
+    }
+}

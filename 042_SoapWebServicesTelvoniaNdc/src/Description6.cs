@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Description", Namespace="http://eltatra.com/flx/OrderCancelRQ", IsNullable=false)]
+    public class Description6 : DescriptionType6 {
+        
+        private string[] originDestinationReferenceField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("OriginDestinationReference", DataType="IDREF")]
+        public string[] OriginDestinationReference {
+            get {
+                return this.originDestinationReferenceField;
+            }
+            set {
+                this.originDestinationReferenceField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("DetailedFlightItem", Namespace="http://eltatra.com/flx/OrderReshopRQ", IsNullable=false)]
+    public class DetailedFlightItem13 : FlightItemType13 {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRQ")]
+[System.Xml.Serialization.XmlRootAttribute("DimensionAllowance", Namespace="http://eltatra.com/flx/OrderCancelRQ", IsNullable=false)]
+public class DimensionAllowance6 : BagAllowanceDimensionType6 {
+}

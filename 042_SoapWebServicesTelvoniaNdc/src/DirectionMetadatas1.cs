@@ -1,0 +1,29 @@
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/AirShoppingRS")]
+    [System.Xml.Serialization.XmlRootAttribute("DirectionMetadatas", Namespace = "http://eltatra.com/flx/AirShoppingRS", IsNullable = false)]
+    public class DirectionMetadatas1
+    {
+
+        private DirectionMetadata1[] directionMetadataField;
+
+        [System.Xml.Serialization.XmlElementAttribute("DirectionMetadata")]
+        public DirectionMetadata1[] DirectionMetadata
+        {
+            get
+            {
+                return this.directionMetadataField;
+            }
+            set
+            {
+                this.directionMetadataField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("DisclosureMetadatas", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=false)]
+    public class DisclosureMetadatas6 {
+
+        private DisclosureMetadata6[] disclosureMetadataField;
+
+        [System.Xml.Serialization.XmlElementAttribute("DisclosureMetadata")]
+        public DisclosureMetadata6[] DisclosureMetadata {
+            get {
+                return this.disclosureMetadataField;
+            }
+            set {
+                this.disclosureMetadataField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("DiscountMetadatas", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=false)]
+    public class DiscountMetadatas6 {
+
+        private DiscountMetadata6[] discountMetadataField;
+
+        [System.Xml.Serialization.XmlElementAttribute("DiscountMetadata")]
+        public DiscountMetadata6[] DiscountMetadata {
+            get {
+                return this.discountMetadataField;
+            }
+            set {
+                this.discountMetadataField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRQ")]
+    public partial class ET_FareInfoTypeDetail13 {
+        
+        private string netReportingCodeField;
+        
+        private string statisticalCodeField;
+        
+        private string tourCodeField;
+        
+        private CountryCode13 countryCodeField;
+        
+        private string pricingSystemCodeField;
+        
+        public string NetReportingCode {
+            get {
+                return this.netReportingCodeField;
+            }
+            set {
+                this.netReportingCodeField = value;
+            }
+        }
+        
+        public string StatisticalCode {
+            get {
+                return this.statisticalCodeField;
+            }
+            set {
+                this.statisticalCodeField = value;
+            }
+        }
+        
+        public string TourCode {
+            get {
+                return this.tourCodeField;
+            }
+            set {
+                this.tourCodeField = value;
+            }
+        }
+        
+        public CountryCode13 CountryCode {
+            get {
+                return this.countryCodeField;
+            }
+            set {
+                this.countryCodeField = value;
+            }
+        }
+        
+        public string PricingSystemCode {
+            get {
+                return this.pricingSystemCodeField;
+            }
+            set {
+                this.pricingSystemCodeField = value;
+            }
+        }
+    }
+}

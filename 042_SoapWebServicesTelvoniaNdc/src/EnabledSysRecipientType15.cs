@@ -1,0 +1,10 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="EnabledSysRecipientType", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("EnabledSysRecipientType", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=true)]
+    public class EnabledSysRecipientType15 : EnabledSysMsgPartyCoreType15 {
+    }
+}

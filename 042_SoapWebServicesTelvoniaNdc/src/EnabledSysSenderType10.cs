@@ -1,0 +1,16 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "EnabledSysSenderType", Namespace = "http://eltatra.com/flx/OrderListRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("EnabledSysSenderType", Namespace = "http://eltatra.com/flx/OrderListRQ", IsNullable = true)]
+    public partial class EnabledSysSenderType10 : EnabledSysMsgPartyCoreType10
+    {
+    }
+}

@@ -1,0 +1,15 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    /// <summary>
+    /// EquipmentEntity : Details about the aircraft
+    /// </summary>
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Equipment", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Equipment20 : AircraftSummaryType19 {
+    }
+}

@@ -1,0 +1,71 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="EquivFareTransactionType", Namespace="http://eltatra.com/flx/OrderListRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("EquivFareTransactionType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
+    public partial class EquivFareTransactionType11 {
+        
+        private EquivFareTransactionTypeAmount11 amountField;
+        
+        private CouponPurposeListType11 purposeField;
+        
+        private bool purposeFieldSpecified;
+        
+        private decimal equivRateField;
+        
+        private bool equivRateFieldSpecified;
+        
+        public EquivFareTransactionTypeAmount11 Amount {
+            get {
+                return this.amountField;
+            }
+            set {
+                this.amountField = value;
+            }
+        }
+        
+        public CouponPurposeListType11 Purpose {
+            get {
+                return this.purposeField;
+            }
+            set {
+                this.purposeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PurposeSpecified {
+            get {
+                return this.purposeFieldSpecified;
+            }
+            set {
+                this.purposeFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal EquivRate {
+            get {
+                return this.equivRateField;
+            }
+            set {
+                this.equivRateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool EquivRateSpecified {
+            get {
+                return this.equivRateFieldSpecified;
+            }
+            set {
+                this.equivRateFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderListRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("ExistingOrderQualifier", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=false)]
+    public partial class ExistingOrderQualifier15 : OrderQualiferType11 {
+        
+        private string passengerReferencesField;
+        
+        private BookingReference11 bookingReferenceField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREFS")]
+        public string PassengerReferences {
+            get {
+                return this.passengerReferencesField;
+            }
+            set {
+                this.passengerReferencesField = value;
+            }
+        }
+        
+        public BookingReference11 BookingReference {
+            get {
+                return this.bookingReferenceField;
+            }
+            set {
+                this.bookingReferenceField = value;
+            }
+        }
+    }
+}

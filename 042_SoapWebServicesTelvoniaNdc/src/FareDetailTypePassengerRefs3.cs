@@ -1,0 +1,31 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/FareRulesRS")]
+    public class FareDetailTypePassengerRefs3
+    {
+        private string valueField;
+
+        [XmlText(DataType = "IDREFS")]
+        public string Value
+        {
+            get
+            {
+                return this.valueField;
+            }
+            set
+            {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+using System;
+
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FareRulesRS")]
+    [System.Xml.Serialization.XmlRootAttribute("FarePreferences", Namespace="http://eltatra.com/flx/FareRulesRS", IsNullable=false)]
+    public partial class FarePreferences3 : FarePreferencesType4 {
+    }
+}

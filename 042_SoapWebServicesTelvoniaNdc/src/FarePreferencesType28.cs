@@ -1,0 +1,114 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="FarePreferencesType", Namespace="http://eltatra.com/flx/ServiceListRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("FarePreferencesType", Namespace="http://eltatra.com/flx/ServiceListRQ", IsNullable=true)]
+    public partial class FarePreferencesType28 {
+        
+        private FarePreferencesTypeType18[] typesField;
+        
+        private FarePreferencesTypeFareCodes18 fareCodesField;
+        
+        private FarePreferencesTypeTicketDesigs18 ticketDesigsField;
+        
+        private FarePreferencesTypeExclusion18 exclusionField;
+        
+        private GroupFarePreferencesType18 groupFareField;
+        
+        private string preferencesLevelField;
+        
+        private string preferencesContextField;
+        
+        private string refsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Type", IsNullable=false)]
+        public FarePreferencesTypeType18[] Types {
+            get {
+                return this.typesField;
+            }
+            set {
+                this.typesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public FarePreferencesTypeFareCodes18 FareCodes {
+            get {
+                return this.fareCodesField;
+            }
+            set {
+                this.fareCodesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public FarePreferencesTypeTicketDesigs18 TicketDesigs {
+            get {
+                return this.ticketDesigsField;
+            }
+            set {
+                this.ticketDesigsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public FarePreferencesTypeExclusion18 Exclusion {
+            get {
+                return this.exclusionField;
+            }
+            set {
+                this.exclusionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public GroupFarePreferencesType18 GroupFare {
+            get {
+                return this.groupFareField;
+            }
+            set {
+                this.groupFareField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesLevel {
+            get {
+                return this.preferencesLevelField;
+            }
+            set {
+                this.preferencesLevelField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesContext {
+            get {
+                return this.preferencesContextField;
+            }
+            set {
+                this.preferencesContextField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FareRulesRQ")]
+    public class FarePreferencesTypeFareCodes2 {
+        private FarePreferencesTypeFareCodesCode2[] codeField;
+        private string preferencesLevelField;
+        private string preferencesContextField;
+
+        [System.Xml.Serialization.XmlElementAttribute("Code")]
+        public FarePreferencesTypeFareCodesCode2[] Code {
+            get {
+                return this.codeField;
+            }
+            set {
+                this.codeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesLevel {
+            get {
+                return this.preferencesLevelField;
+            }
+            set {
+                this.preferencesLevelField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesContext {
+            get {
+                return this.preferencesContextField;
+            }
+            set {
+                this.preferencesContextField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRS")]
+    public class FarePreferencesTypeFareCodesCode5 : FareBasisCodeType5 {
+        
+        private string preferencesLevelField;
+        
+        private string preferencesContextField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesLevel {
+            get {
+                return this.preferencesLevelField;
+            }
+            set {
+                this.preferencesLevelField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesContext {
+            get {
+                return this.preferencesContextField;
+            }
+            set {
+                this.preferencesContextField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderListRQ")]
+    public class FarePreferencesTypeTicketDesigs11 {
+
+        private FarePreferencesTypeTicketDesigsTicketDesig11[] ticketDesigField;
+
+        private string preferencesLevelField;
+
+        private string preferencesContextField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("TicketDesig")]
+        public FarePreferencesTypeTicketDesigsTicketDesig11[] TicketDesig {
+            get {
+                return this.ticketDesigField;
+            }
+            set {
+                this.ticketDesigField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesLevel {
+            get {
+                return this.preferencesLevelField;
+            }
+            set {
+                this.preferencesLevelField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesContext {
+            get {
+                return this.preferencesContextField;
+            }
+            set {
+                this.preferencesContextField = value;
+            }
+        }
+    }
+}

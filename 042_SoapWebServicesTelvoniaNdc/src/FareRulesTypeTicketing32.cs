@@ -1,0 +1,58 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    public class FareRulesTypeTicketing32 {
+
+        private bool ticketlessIndField;
+
+        private bool ticketlessIndFieldSpecified;
+
+        private string instantPurchaseField;
+
+        private string[] endorsementsField;
+
+        public bool TicketlessInd {
+            get {
+                return this.ticketlessIndField;
+            }
+            set {
+                this.ticketlessIndField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TicketlessIndSpecified {
+            get {
+                return this.ticketlessIndFieldSpecified;
+            }
+            set {
+                this.ticketlessIndFieldSpecified = value;
+            }
+        }
+
+        public string InstantPurchase {
+            get {
+                return this.instantPurchaseField;
+            }
+            set {
+                this.instantPurchaseField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("Endorsement", IsNullable=false)]
+        public string[] Endorsements {
+            get {
+                return this.endorsementsField;
+            }
+            set {
+                this.endorsementsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRS")]
+    [System.Xml.Serialization.XmlRootAttribute("FareTextInd", Namespace="http://eltatra.com/flx/OrderCancelRS", IsNullable=false)]
+    public enum FareTextInd7
+    {
+        
+        FullText,
+        
+        MiniRule,
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.Diagnostics;
+namespace SoapWebServices.Telvonia.Ndc
+{
+    
+    
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute(), DebuggerStepThroughAttribute(), DesignerCategoryAttribute("code"), XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderViewRS")]
+    public partial class FlightCOS_CoreTypeMarketingName9 {
+        
+        private string cabinDesignatorField;
+        
+        private string valueField;
+        
+        /// <remarks/>
+        [XmlAttributeAttribute()]
+        public string CabinDesignator {
+            get {
+                return this.cabinDesignatorField;
+            }
+            set {
+                this.cabinDesignatorField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [XmlTextAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("FlightMileage", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=false)]
+    public class FlightMileage16 : FlightMileageType16 {
+    }
+}

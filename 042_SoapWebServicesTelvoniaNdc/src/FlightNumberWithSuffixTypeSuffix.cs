@@ -1,0 +1,20 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ndc.eltatra.com/aug")]
+    public enum FlightNumberWithSuffixTypeSuffix
+    {
+        
+        A,
+        
+        B,
+        
+        C,
+        
+        D,
+    }
+}

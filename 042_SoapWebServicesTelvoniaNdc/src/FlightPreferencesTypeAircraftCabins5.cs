@@ -1,0 +1,38 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRS")]
+    public class FlightPreferencesTypeAircraftCabins5 {
+        
+        private FlightPreferencesTypeAircraftCabinsCabin5[] cabinField;
+        
+        private string refsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Cabin")]
+        public FlightPreferencesTypeAircraftCabinsCabin5[] Cabin {
+            get {
+                return this.cabinField;
+            }
+            set {
+                this.cabinField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRS")]
+    public class FlightPreferencesTypeAircraftSeats5 {
+        
+        private FlightPreferencesTypeAircraftSeatsCharacteristic5[] characteristicField;
+        
+        private FlightPreferencesTypeAircraftSeatsPosition5 positionField;
+        
+        private string refsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Characteristic")]
+        public FlightPreferencesTypeAircraftSeatsCharacteristic5[] Characteristic {
+            get {
+                return this.characteristicField;
+            }
+            set {
+                this.characteristicField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public FlightPreferencesTypeAircraftSeatsPosition5 Position {
+            get {
+                return this.positionField;
+            }
+            set {
+                this.positionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+
+    [System.Serializable()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderViewRS")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class FlightPreferencesTypeAircraftSeats9 {
+        private FlightPreferencesTypeAircraftSeatsCharacteristic9[] characteristicField;
+        
+        private FlightPreferencesTypeAircraftSeatsPosition9 positionField;
+        
+        private string refsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Characteristic")]
+        public FlightPreferencesTypeAircraftSeatsCharacteristic9[] Characteristic {
+            get {
+                return this.characteristicField;
+            }
+            set {
+                this.characteristicField = value;
+            }
+        }
+        
+        public FlightPreferencesTypeAircraftSeatsPosition9 Position {
+            get {
+                return this.positionField;
+            }
+            set {
+                this.positionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Xml.Serialization;
+namespace SoapWebServices.Telvonia.Ndc {
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+public partial class FlightPreferencesTypeWaitListing16 {
+    
+    private FlightPreferencesTypeWaitListingWaitListPreferences16 waitListPreferencesField;
+    
+    private string refsField;
+    
+    public FlightPreferencesTypeWaitListingWaitListPreferences16 WaitListPreferences {
+        get {
+            return this.waitListPreferencesField;
+        }
+        set {
+            this.waitListPreferencesField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+    public string refs {
+        get {
+            return this.refsField;
+        }
+        set {
+            this.refsField = value;
+        }
+    }
+}
+}

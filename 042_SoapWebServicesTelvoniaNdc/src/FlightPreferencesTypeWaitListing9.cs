@@ -1,0 +1,36 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderViewRS")]
+    public class FlightPreferencesTypeWaitListing9 : object {
+
+        private FlightPreferencesTypeWaitListingWaitListPreferences9 waitListPreferencesField;
+
+        private string refsField;
+
+        public FlightPreferencesTypeWaitListingWaitListPreferences9 WaitListPreferences {
+            get {
+                return this.waitListPreferencesField;
+            }
+            set {
+                this.waitListPreferencesField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

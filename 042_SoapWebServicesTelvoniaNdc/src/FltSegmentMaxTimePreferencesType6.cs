@@ -1,0 +1,58 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="FltSegmentMaxTimePreferencesType", Namespace="http://eltatra.com/flx/OrderCancelRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("FltSegmentMaxTimePreferencesType", Namespace="http://eltatra.com/flx/OrderCancelRQ", IsNullable=true)]
+    public class FltSegmentMaxTimePreferencesType6 {
+        
+        private FltSegmentMaxTimePreferencesTypeMaxFlightTime6 maxFlightTimeField;
+        
+        private string preferencesLevelField;
+        
+        private string preferencesContextField;
+        
+        private string refsField;
+        
+        public FltSegmentMaxTimePreferencesTypeMaxFlightTime6 MaxFlightTime {
+            get {
+                return this.maxFlightTimeField;
+            }
+            set {
+                this.maxFlightTimeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesLevel {
+            get {
+                return this.preferencesLevelField;
+            }
+            set {
+                this.preferencesLevelField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesContext {
+            get {
+                return this.preferencesContextField;
+            }
+            set {
+                this.preferencesContextField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRQ")]
+    public enum FltSegmentMaxTimePreferencesTypeMaxFlightTimeUOM4
+    {
+        
+        Days,
+        
+        Hours,
+        
+        Minutes,
+    }
+}

@@ -1,0 +1,36 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ServiceListRS")]
+    public class FulfillmentPartnerTypeFulfillmentOfferValidDates19
+    {
+        private FulfillmentPartnerTypeFulfillmentOfferValidDatesStart19 startField;
+        private FulfillmentPartnerTypeFulfillmentOfferValidDatesEnd19 endField;
+        public FulfillmentPartnerTypeFulfillmentOfferValidDatesStart19 Start
+        {
+            get
+            {
+                return startField;
+            }
+            set
+            {
+                startField = value;
+            }
+        }
+        public FulfillmentPartnerTypeFulfillmentOfferValidDatesEnd19 End
+        {
+            get
+            {
+                return endField;
+            }
+            set
+            {
+                endField = value;
+            }
+        }
+    }
+}

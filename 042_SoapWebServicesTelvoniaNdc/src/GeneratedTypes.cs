@@ -1,0 +1,947 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType132 {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:AliasCVV")]
+        AliasCVV,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Amex")]
+        Amex,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:BaggageAllowance")]
+        BaggageAllowance,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CCApprovalCode")]
+        CCApprovalCode,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ClassOfService")]
+        ClassOfService,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Combinability")]
+        Combinability,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CompanyIndex")]
+        CompanyIndex,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CurrencyCode")]
+        CurrencyCode,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CustomParams")]
+        CustomParams,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Diagnostics")]
+        Diagnostics,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:DiscountDesignator")]
+        DiscountDesignator,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:DisplayFareComponentPenalty")]
+        DisplayFareComponentPenalty,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:DisplayFareComponentPrice")]
+        DisplayFareComponentPrice,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FareCodePriceIndicator")]
+        FareCodePriceIndicator,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FareRefKey")]
+        FareRefKey,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FeeGroup")]
+        FeeGroup,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FullCalendarOffer")]
+        FullCalendarOffer,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:IATA_EasyPay")]
+        IATA_EasyPay,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:IndividualIDs")]
+        IndividualIDs,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:LoyaltyAccrual")]
+        LoyaltyAccrual,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:MediaChannel")]
+        MediaChannel,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:NumberOfSegments")]
+        NumberOfSegments,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OnTimePerformance")]
+        OnTimePerformance,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OrderCommission")]
+        OrderCommission,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OriginalPriceCalendar")]
+        OriginalPriceCalendar,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OtherServiceInformation")]
+        OtherServiceInformation,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:PaymentPlanInfo")]
+        PaymentPlanInfo,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:RUC")]
+        RUC,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Redemption")]
+        Redemption,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ReferenceKey")]
+        ReferenceKey,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ReferenceNumber")]
+        ReferenceNumber,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ReshopDifferential")]
+        ReshopDifferential,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:SellerFollowUpAction")]
+        SellerFollowUpAction,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:SpecialServiceRequest")]
+        SpecialServiceRequest,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TIVA")]
+        TIVA,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TicketingDateTime")]
+        TicketingDateTime,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TourCode")]
+        TourCode,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TrackID")]
+        TrackID,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:UATPReportingData")]
+        UATPReportingData,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:UserInput")]
+        UserInput,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:VoucherPin")]
+        VoucherPin,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Vouchers")]
+        Vouchers,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:WaiverCode")]
+        WaiverCode,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType133 {
+
+        /// <remarks/>
+        AllFlightInd,
+
+        /// <remarks/>
+        AllOriginDestinationInd,
+
+        /// <remarks/>
+        AllSegmentInd,
+
+        /// <remarks/>
+        OriginDestinationReferences,
+
+        /// <remarks/>
+        SegmentReferences,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType134 {
+
+        /// <remarks/>
+        Countries,
+
+        /// <remarks/>
+        Entities,
+
+        /// <remarks/>
+        Tax,
+
+        /// <remarks/>
+        Territories,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType135 {
+
+        /// <remarks/>
+        Keywords,
+
+        /// <remarks/>
+        SeatPitchLow,
+
+        /// <remarks/>
+        SeatWidthLow,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType136 {
+
+        /// <remarks/>
+        MaximumQuantity,
+
+        /// <remarks/>
+        MinimumQuantity,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType137 {
+
+        /// <remarks/>
+        AllFlightInd,
+
+        /// <remarks/>
+        AllOriginDestinationInd,
+
+        /// <remarks/>
+        AllSegmentInd,
+
+        /// <remarks/>
+        OriginDestinationReferences,
+
+        /// <remarks/>
+        SegmentReferences,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType138 {
+
+        /// <remarks/>
+        Maximum,
+
+        /// <remarks/>
+        Minimum,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType139 {
+
+        /// <remarks/>
+        DirectionalIndicator,
+
+        /// <remarks/>
+        OfferDestinationPoint,
+
+        /// <remarks/>
+        OfferOriginPoint,
+
+        /// <remarks/>
+        TravelWithin,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/AirShoppingRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType14 {
+
+        /// <remarks/>
+        Countries,
+
+        /// <remarks/>
+        Entities,
+
+        /// <remarks/>
+        Tax,
+
+        /// <remarks/>
+        Territories,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType140 {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:AliasCVV")]
+        AliasCVV,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Amex")]
+        Amex,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:BaggageAllowance")]
+        BaggageAllowance,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CCApprovalCode")]
+        CCApprovalCode,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ClassOfService")]
+        ClassOfService,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Combinability")]
+        Combinability,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CompanyIndex")]
+        CompanyIndex,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CurrencyCode")]
+        CurrencyCode,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CustomParams")]
+        CustomParams,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Diagnostics")]
+        Diagnostics,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:DiscountDesignator")]
+        DiscountDesignator,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:DisplayFareComponentPenalty")]
+        DisplayFareComponentPenalty,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:DisplayFareComponentPrice")]
+        DisplayFareComponentPrice,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FareCodePriceIndicator")]
+        FareCodePriceIndicator,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FareRefKey")]
+        FareRefKey,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FeeGroup")]
+        FeeGroup,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FullCalendarOffer")]
+        FullCalendarOffer,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:IATA_EasyPay")]
+        IATA_EasyPay,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:IndividualIDs")]
+        IndividualIDs,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:LoyaltyAccrual")]
+        LoyaltyAccrual,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:MediaChannel")]
+        MediaChannel,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:NumberOfSegments")]
+        NumberOfSegments,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OnTimePerformance")]
+        OnTimePerformance,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OrderCommission")]
+        OrderCommission,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OriginalPriceCalendar")]
+        OriginalPriceCalendar,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OtherServiceInformation")]
+        OtherServiceInformation,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:PaymentPlanInfo")]
+        PaymentPlanInfo,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:RUC")]
+        RUC,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Redemption")]
+        Redemption,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ReferenceKey")]
+        ReferenceKey,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ReferenceNumber")]
+        ReferenceNumber,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ReshopDifferential")]
+        ReshopDifferential,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:SellerFollowUpAction")]
+        SellerFollowUpAction,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:SpecialServiceRequest")]
+        SpecialServiceRequest,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TIVA")]
+        TIVA,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TicketingDateTime")]
+        TicketingDateTime,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TourCode")]
+        TourCode,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TrackID")]
+        TrackID,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:UATPReportingData")]
+        UATPReportingData,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:UserInput")]
+        UserInput,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:VoucherPin")]
+        VoucherPin,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Vouchers")]
+        Vouchers,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:WaiverCode")]
+        WaiverCode,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType141 {
+
+        /// <remarks/>
+        AllFlightInd,
+
+        /// <remarks/>
+        AllOriginDestinationInd,
+
+        /// <remarks/>
+        AllSegmentInd,
+
+        /// <remarks/>
+        OriginDestinationReferences,
+
+        /// <remarks/>
+        SegmentReferences,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType142 {
+
+        /// <remarks/>
+        Countries,
+
+        /// <remarks/>
+        Entities,
+
+        /// <remarks/>
+        Tax,
+
+        /// <remarks/>
+        Territories,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType143 {
+
+        /// <remarks/>
+        Keywords,
+
+        /// <remarks/>
+        SeatPitchLow,
+
+        /// <remarks/>
+        SeatWidthLow,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType144 {
+
+        /// <remarks/>
+        MaximumQuantity,
+
+        /// <remarks/>
+        MinimumQuantity,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType145 {
+
+        /// <remarks/>
+        AllFlightInd,
+
+        /// <remarks/>
+        AllOriginDestinationInd,
+
+        /// <remarks/>
+        AllSegmentInd,
+
+        /// <remarks/>
+        OriginDestinationReferences,
+
+        /// <remarks/>
+        SegmentReferences,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType146 {
+
+        /// <remarks/>
+        Maximum,
+
+        /// <remarks/>
+        Minimum,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType147 {
+
+        /// <remarks/>
+        DirectionalIndicator,
+
+        /// <remarks/>
+        OfferDestinationPoint,
+
+        /// <remarks/>
+        OfferOriginPoint,
+
+        /// <remarks/>
+        TravelWithin,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/ServiceListRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType148 {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:AliasCVV")]
+        AliasCVV,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Amex")]
+        Amex,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:BaggageAllowance")]
+        BaggageAllowance,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CCApprovalCode")]
+        CCApprovalCode,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ClassOfService")]
+        ClassOfService,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Combinability")]
+        Combinability,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CompanyIndex")]
+        CompanyIndex,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CurrencyCode")]
+        CurrencyCode,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:CustomParams")]
+        CustomParams,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Diagnostics")]
+        Diagnostics,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:DiscountDesignator")]
+        DiscountDesignator,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:DisplayFareComponentPenalty")]
+        DisplayFareComponentPenalty,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:DisplayFareComponentPrice")]
+        DisplayFareComponentPrice,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FareCodePriceIndicator")]
+        FareCodePriceIndicator,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FareRefKey")]
+        FareRefKey,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FeeGroup")]
+        FeeGroup,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:FullCalendarOffer")]
+        FullCalendarOffer,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:IATA_EasyPay")]
+        IATA_EasyPay,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:IndividualIDs")]
+        IndividualIDs,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:LoyaltyAccrual")]
+        LoyaltyAccrual,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:MediaChannel")]
+        MediaChannel,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:NumberOfSegments")]
+        NumberOfSegments,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OnTimePerformance")]
+        OnTimePerformance,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OrderCommission")]
+        OrderCommission,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OriginalPriceCalendar")]
+        OriginalPriceCalendar,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:OtherServiceInformation")]
+        OtherServiceInformation,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:PaymentPlanInfo")]
+        PaymentPlanInfo,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:RUC")]
+        RUC,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Redemption")]
+        Redemption,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ReferenceKey")]
+        ReferenceKey,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ReferenceNumber")]
+        ReferenceNumber,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:ReshopDifferential")]
+        ReshopDifferential,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:SellerFollowUpAction")]
+        SellerFollowUpAction,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:SpecialServiceRequest")]
+        SpecialServiceRequest,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TIVA")]
+        TIVA,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TicketingDateTime")]
+        TicketingDateTime,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TourCode")]
+        TourCode,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:TrackID")]
+        TrackID,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:UATPReportingData")]
+        UATPReportingData,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:UserInput")]
+        UserInput,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:VoucherPin")]
+        VoucherPin,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:Vouchers")]
+        Vouchers,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("http://ndc.eltatra.com/aug:WaiverCode")]
+        WaiverCode,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/ServiceListRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType149 {
+
+        /// <remarks/>
+        AllFlightInd,
+
+        /// <remarks/>
+        AllOriginDestinationInd,
+
+        /// <remarks/>
+        AllSegmentInd,
+
+        /// <remarks/>
+        OriginDestinationReferences,
+
+        /// <remarks/>
+        SegmentReferences,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/AirShoppingRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType15 {
+
+        /// <remarks/>
+        Keywords,
+
+        /// <remarks/>
+        SeatPitchLow,
+
+        /// <remarks/>
+        SeatWidthLow,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/ServiceListRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType150 {
+
+        /// <remarks/>
+        Countries,
+
+        /// <remarks/>
+        Entities,
+
+        /// <remarks/>
+        Tax,
+
+        /// <remarks/>
+        Territories,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/ServiceListRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType151 {
+
+        /// <remarks/>
+        Keywords,
+
+        /// <remarks/>
+        SeatPitchLow,
+
+        /// <remarks/>
+        SeatWidthLow,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/ServiceListRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType152 {
+
+        /// <remarks/>
+        MaximumQuantity,
+
+        /// <remarks/>
+        MinimumQuantity,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/ServiceListRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType153 {
+
+        /// <remarks/>
+        AllFlightInd,
+
+        /// <remarks/>
+        AllOriginDestinationInd,
+
+        /// <remarks/>
+        AllSegmentInd,
+
+        /// <remarks/>
+        OriginDestinationReferences,
+
+        /// <remarks/>
+        SegmentReferences,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/ServiceListRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType154 {
+
+        /// <remarks/>
+        Maximum,
+
+        /// <remarks/>
+        Minimum,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/ServiceListRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType155 {
+
+        /// <remarks/>
+        DirectionalIndicator,
+
+        /// <remarks/>
+        OfferDestinationPoint,
+
+        /// <remarks/>
+        OfferOriginPoint,
+
+        /// <remarks/>
+        TravelWithin,
+    }
+}

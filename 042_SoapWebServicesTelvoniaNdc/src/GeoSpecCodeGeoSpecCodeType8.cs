@@ -1,0 +1,24 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderChangeRQ")]
+    public enum GeoSpecCodeGeoSpecCodeType8
+    {
+        
+        A,
+        
+        S,
+        
+        Z,
+        
+        C,
+        
+        P,
+        
+        N,
+    }
+}

@@ -1,0 +1,21 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="GroupBudgetType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS")]
+    [System.Xml.Serialization.XmlRootAttribute("GroupBudgetType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IsNullable=true)]
+    public partial class GroupBudgetType17 {
+        
+        private GroupBudgetTypeAmount17 amountField;
+
+        public GroupBudgetTypeAmount17 Amount {
+            get {
+                return this.amountField;
+            }
+            set {
+                this.amountField = value;
+            }
+        }
+    }
+}

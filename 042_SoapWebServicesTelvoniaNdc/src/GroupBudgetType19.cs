@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="GroupBudgetType", Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("GroupBudgetType", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=true)]
+    public partial class GroupBudgetType19 {
+        
+        private GroupBudgetTypeAmount19 amountField;
+        
+        /// <remarks/>
+        public GroupBudgetTypeAmount19 Amount {
+            get {
+                return this.amountField;
+            }
+            set {
+                this.amountField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRQ")]
+    public partial class GroupFarePreferencesTypeGroupFare18 {
+        
+        private GroupFarePreferencesTypeGroupFareFareBasis18[] fareBasisField;
+        
+        private string pTCField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("FareBasis")]
+        public GroupFarePreferencesTypeGroupFareFareBasis18[] FareBasis {
+            get {
+                return this.fareBasisField;
+            }
+            set {
+                this.fareBasisField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string PTC {
+            get {
+                return this.pTCField;
+            }
+            set {
+                this.pTCField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    /// <summary>
+    /// Stop count, kept as text.
+    /// </summary>
+    public interface IFlightDetailTypeStops {
+        string StopQuantity { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    public interface IServiceDefinitionTypeName {
+        string Value { get; set; }
+    }
+}

@@ -1,0 +1,69 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="IncentiveProgramType", Namespace="http://eltatra.com/flx/OrderCancelRS")]
+    [System.Xml.Serialization.XmlRootAttribute("IncentiveProgramType", Namespace="http://eltatra.com/flx/OrderCancelRS", IsNullable=true)]
+    public partial class IncentiveProgramType7 {
+        
+        private string nameField;
+        
+        private IncentiveProgramTypeAccountID7 accountIDField;
+        
+        private AirlineID7 airlineIDField;
+        
+        private IncentiveProgramTypeMemberStatus7 memberStatusField;
+        
+        private string refsField;
+        
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+        
+        public IncentiveProgramTypeAccountID7 AccountID {
+            get {
+                return this.accountIDField;
+            }
+            set {
+                this.accountIDField = value;
+            }
+        }
+        
+        public AirlineID7 AirlineID {
+            get {
+                return this.airlineIDField;
+            }
+            set {
+                this.airlineIDField = value;
+            }
+        }
+        
+        public IncentiveProgramTypeMemberStatus7 MemberStatus {
+            get {
+                return this.memberStatusField;
+            }
+            set {
+                this.memberStatusField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

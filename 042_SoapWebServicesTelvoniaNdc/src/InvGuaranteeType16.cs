@@ -1,0 +1,71 @@
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="InvGuaranteeType", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("InvGuaranteeType", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=true)]
+    public class InvGuaranteeType16 {
+        
+        private InvGuaranteeTypeInvGuaranteeTimeLimit16 invGuaranteeTimeLimitField;
+        
+        private string invGuaranteeIDField;
+        
+        private string offerReferencesField;
+        
+        private string refsField;
+        
+        public InvGuaranteeTypeInvGuaranteeTimeLimit16 InvGuaranteeTimeLimit
+        {
+            get
+            {
+                return this.invGuaranteeTimeLimitField;
+            }
+            set
+            {
+                this.invGuaranteeTimeLimitField = value;
+            }
+        }
+        
+        public string InvGuaranteeID
+        {
+            get
+            {
+                return this.invGuaranteeIDField;
+            }
+            set
+            {
+                this.invGuaranteeIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREFS")]
+        public string OfferReferences
+        {
+            get
+            {
+                return this.offerReferencesField;
+            }
+            set
+            {
+                this.offerReferencesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs
+        {
+            get
+            {
+                return this.refsField;
+            }
+            set
+            {
+                this.refsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using Sys = System;
+    
+    
+    /// <remarks/>
+    [Sys.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [Sys.SerializableAttribute()]
+    [Sys.Xml.Serialization.XmlTypeAttribute(Namespace = "http://eltatra.com/flx/OfferPriceRQ", IncludeInSchema = false)]
+    public enum ItemsChoiceType39 {
+        
+        /// <remarks/>
+        Keywords,
+        
+        /// <remarks/>
+        SeatPitchLow,
+        
+        /// <remarks/>
+        SeatWidthLow,
+    }
+}

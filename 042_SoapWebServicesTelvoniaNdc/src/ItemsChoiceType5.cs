@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using Sys = System;
+    
+    
+    /// <remarks/>
+    [Sys.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [Sys.SerializableAttribute()]
+    [Sys.Xml.Serialization.XmlTypeAttribute(Namespace = "http://eltatra.com/flx/AirShoppingRQ", IncludeInSchema = false)]
+    public enum ItemsChoiceType5 {
+        
+        /// <remarks/>
+        AllFlightInd,
+        
+        /// <remarks/>
+        AllOriginDestinationInd,
+        
+        /// <remarks/>
+        AllSegmentInd,
+        
+        /// <remarks/>
+        OriginDestinationReferences,
+        
+        /// <remarks/>
+        SegmentReferences,
+    }
+}

@@ -1,0 +1,23 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using Sys = System;
+    
+    
+    /// <remarks/>
+    [Sys.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [Sys.SerializableAttribute()]
+    [Sys.Xml.Serialization.XmlTypeAttribute(Namespace = "http://eltatra.com/flx/OfferPriceRS", IncludeInSchema = false)]
+    public enum ItemsChoiceType51 {
+        
+        /// <remarks/>
+        DirectionalIndicator,
+        
+        /// <remarks/>
+        OfferDestinationPoint,
+        
+        /// <remarks/>
+        OfferOriginPoint,
+            
+        /// <remarks/>
+        TravelWithin,
+    }
+}

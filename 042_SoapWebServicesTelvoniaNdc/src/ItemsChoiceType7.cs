@@ -1,0 +1,15 @@
+namespace SoapWebServices.Telvonia.Ndc {
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://eltatra.com/flx/OrderReshopRS", IncludeInSchema = false)]
+    public enum ItemsChoiceType7 {
+
+        /// <remarks/>
+        SelectedSeat,
+
+        /// <remarks/>
+        ServiceDefinitionRef,
+    }
+}

@@ -1,0 +1,40 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ItineraryType", Namespace="http://eltatra.com/flx/AirShoppingRS")]
+    [System.Xml.Serialization.XmlRootAttribute("ItineraryType", Namespace="http://eltatra.com/flx/AirShoppingRS", IsNullable=true)]
+    public partial class ItineraryType1 {
+        
+        private ItineraryTypeFlight1[] flightField;
+        
+        private string refsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Flight")]
+        public ItineraryTypeFlight1[] Flight {
+            get {
+                return this.flightField;
+            }
+            set {
+                this.flightField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

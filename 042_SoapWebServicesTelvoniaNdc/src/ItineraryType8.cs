@@ -1,0 +1,38 @@
+namespace SoapWebServices.Telvonia.Ndc {
+	using System.Xml.Serialization;
+
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(TypeName="ItineraryType", Namespace="http://eltatra.com/flx/OrderChangeRQ")]
+	[System.Xml.Serialization.XmlRootAttribute("ItineraryType", Namespace="http://eltatra.com/flx/OrderChangeRQ", IsNullable=true)]
+	public class ItineraryType8 {
+		
+		private ItineraryTypeFlight8[] flightField;
+		
+		private string refsField;
+
+        /// <remarks/>
+		[System.Xml.Serialization.XmlElementAttribute("Flight")]
+		public ItineraryTypeFlight8[] Flight {
+			get {
+				return this.flightField;
+			}
+			set {
+				this.flightField = value;
+			}
+		}
+        /// <remarks/>
+		[System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+		public string refs {
+			get {
+				return this.refsField;
+			}
+			set {
+				this.refsField = value;
+			}
+		}
+	}
+}

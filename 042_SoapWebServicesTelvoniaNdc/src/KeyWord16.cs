@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+/// <remarks/>
+[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[Serializable()]
+[DebuggerStepThroughAttribute()]
+[DesignerCategoryAttribute("code")]
+[XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/SeatAvailabilityRQ")]
+[XmlRootAttribute("KeyWord", Namespace = "http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable = false)]
+public partial class KeyWord16 : KeyWordType16
+{
+}

@@ -1,0 +1,17 @@
+#pragma warning disable 1591
+
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCreateRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("LanguageCode", Namespace="http://eltatra.com/flx/OrderCreateRQ", IsNullable=false)]
+    public class LanguageCode10 : LanguageCodeType10 {
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,12 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("LanguageCode", Namespace="http://eltatra.com/flx/OrderListRS", IsNullable=false)]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class LanguageCode12 : LanguageCodeType12
+    {
+    }
+}

@@ -1,0 +1,51 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRQ")]
+    public partial class ListOfDisclosureTypeDisclosures4 {
+        
+        private DescriptionType4[] descriptionField;
+        
+        private string refsField;
+        
+        private string listKeyField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Description")]
+        public DescriptionType4[] Description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="ID")]
+        public string ListKey {
+            get {
+                return this.listKeyField;
+            }
+            set {
+                this.listKeyField = value;
+            }
+        }
+    }
+}

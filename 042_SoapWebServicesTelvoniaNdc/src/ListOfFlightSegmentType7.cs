@@ -1,0 +1,251 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.Serializable()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ListOfFlightSegmentType", Namespace="http://eltatra.com/flx/OrderCancelRS")]
+    [System.Xml.Serialization.XmlRootAttribute("ListOfFlightSegmentType", Namespace="http://eltatra.com/flx/OrderCancelRS", IsNullable=true)]
+    public class ListOfFlightSegmentType7 {
+        
+        private Departure8 departureField;
+        
+        private Arrival8 arrivalField;
+        
+        private MarketingCarrierFlightType7 marketingCarrierField;
+        
+        private ListOfFlightSegmentTypeOperatingCarrier7 operatingCarrierField;
+        
+        private Equipment8 equipmentField;
+        
+        private ClassOfService8 classOfServiceField;
+        
+        private FlightDetailType7 flightDetailField;
+        
+        private OnTimePerformance8 onTimePerformanceField;
+        
+        private ListOfFlightSegmentTypeSettlement7 settlementField;
+        
+        private string refsField;
+        
+        private string segmentKeyField;
+        
+        private bool connectIndField;
+        
+        private bool connectIndFieldSpecified;
+        
+        private bool electronicTicketIndField;
+        
+        private bool electronicTicketIndFieldSpecified;
+        
+        private bool ticketlessIndField;
+        
+        private bool ticketlessIndFieldSpecified;
+        
+        private bool secureFlightField;
+        
+        private bool secureFlightFieldSpecified;
+        
+        /// <remarks/>
+        public Departure8 Departure {
+            get {
+                return this.departureField;
+            }
+            set {
+                this.departureField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Arrival8 Arrival {
+            get {
+                return this.arrivalField;
+            }
+            set {
+                this.arrivalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public MarketingCarrierFlightType7 MarketingCarrier {
+            get {
+                return this.marketingCarrierField;
+            }
+            set {
+                this.marketingCarrierField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ListOfFlightSegmentTypeOperatingCarrier7 OperatingCarrier {
+            get {
+                return this.operatingCarrierField;
+            }
+            set {
+                this.operatingCarrierField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Equipment8 Equipment {
+            get {
+                return this.equipmentField;
+            }
+            set {
+                this.equipmentField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ClassOfService8 ClassOfService {
+            get {
+                return this.classOfServiceField;
+            }
+            set {
+                this.classOfServiceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public FlightDetailType7 FlightDetail {
+            get {
+                return this.flightDetailField;
+            }
+            set {
+                this.flightDetailField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public OnTimePerformance8 OnTimePerformance {
+            get {
+                return this.onTimePerformanceField;
+            }
+            set {
+                this.onTimePerformanceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ListOfFlightSegmentTypeSettlement7 Settlement {
+            get {
+                return this.settlementField;
+            }
+            set {
+                this.settlementField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="ID")]
+        public string SegmentKey {
+            get {
+                return this.segmentKeyField;
+            }
+            set {
+                this.segmentKeyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool ConnectInd {
+            get {
+                return this.connectIndField;
+            }
+            set {
+                this.connectIndField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ConnectIndSpecified {
+            get {
+                return this.connectIndFieldSpecified;
+            }
+            set {
+                this.connectIndFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool ElectronicTicketInd {
+            get {
+                return this.electronicTicketIndField;
+            }
+            set {
+                this.electronicTicketIndField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ElectronicTicketIndSpecified {
+            get {
+                return this.electronicTicketIndFieldSpecified;
+            }
+            set {
+                this.electronicTicketIndFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool TicketlessInd {
+            get {
+                return this.ticketlessIndField;
+            }
+            set {
+                this.ticketlessIndField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TicketlessIndSpecified {
+            get {
+                return this.ticketlessIndFieldSpecified;
+            }
+            set {
+                this.ticketlessIndFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool SecureFlight {
+            get {
+                return this.secureFlightField;
+            }
+            set {
+                this.secureFlightField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SecureFlightSpecified {
+            get {
+                return this.secureFlightFieldSpecified;
+            }
+            set {
+                this.secureFlightFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRQ")]
+    public partial class ListOfFlightSegmentTypeOperatingCarrier4 : OperatingCarrierFlightType4 {
+        
+        private Disclosures4 disclosuresField;
+        
+        /// <remarks/>
+        public Disclosures4 Disclosures {
+            get {
+                return this.disclosuresField;
+            }
+            set {
+                this.disclosuresField = value;
+            }
+        }
+    }
+}

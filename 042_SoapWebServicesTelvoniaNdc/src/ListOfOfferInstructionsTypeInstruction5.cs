@@ -1,0 +1,41 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OfferPriceRS")]
+    public class ListOfOfferInstructionsTypeInstruction5 : OfferInstructionType5
+    {
+        private string refsField;
+        private string listKeyField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "IDREFS")]
+        public string refs
+        {
+            get
+            {
+                return refsField;
+            }
+            set
+            {
+                refsField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "ID")]
+        public string ListKey
+        {
+            get
+            {
+                return listKeyField;
+            }
+            set
+            {
+                listKeyField = value;
+            }
+        }
+    }
+}

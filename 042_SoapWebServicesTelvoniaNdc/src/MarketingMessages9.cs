@@ -1,0 +1,26 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [Serializable()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderViewRS")]
+    [XmlRootAttribute("MarketingMessages", Namespace = "http://eltatra.com/flx/OrderViewRS", IsNullable = false)]
+    public partial class MarketingMessages9
+    {
+        private MarketingMessagesMarketMessage9[] marketMessageField;
+
+        [XmlElement("MarketMessage")]
+        public MarketingMessagesMarketMessage9[] MarketMessage
+        {
+            get { return marketMessageField; }
+            set { marketMessageField = value; }
+        }
+    }
+}

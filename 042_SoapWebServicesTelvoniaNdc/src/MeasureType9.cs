@@ -1,0 +1,3 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+}

@@ -1,0 +1,133 @@
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ndc.eltatra.com/aug")]
+    public partial class MediaChannelResponseMediaInfoMediaAttributesAmenitiesSeat {
+        
+        private string idField;
+        
+        private string display_textField;
+        
+        private string qualityField;
+        
+        private string legroomField;
+        
+        private string pitchField;
+        
+        private string widthField;
+        
+        private string flatnessField;
+        
+        private string typeField;
+        
+        private string updated_atField;
+        
+        private References referencesField;
+        
+        /// <remarks/>
+        public string id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string display_text {
+            get {
+                return this.display_textField;
+            }
+            set {
+                this.display_textField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string quality {
+            get {
+                return this.qualityField;
+            }
+            set {
+                this.qualityField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string legroom {
+            get {
+                return this.legroomField;
+            }
+            set {
+                this.legroomField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string pitch {
+            get {
+                return this.pitchField;
+            }
+            set {
+                this.pitchField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string width {
+            get {
+                return this.widthField;
+            }
+            set {
+                this.widthField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string flatness {
+            get {
+                return this.flatnessField;
+            }
+            set {
+                this.flatnessField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string updated_at {
+            get {
+                return this.updated_atField;
+            }
+            set {
+                this.updated_atField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public References References {
+            get {
+                return this.referencesField;
+            }
+            set {
+                this.referencesField = value;
+            }
+        }
+    }
+}

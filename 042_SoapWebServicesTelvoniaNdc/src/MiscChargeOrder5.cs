@@ -1,0 +1,27 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("MiscChargeOrder", Namespace="http://eltatra.com/flx/OfferPriceRS", IsNullable=false)]
+    public partial class MiscChargeOrder5 {
+        
+        private string ticketNumberField;
+        
+        /// <remarks/>
+        public string TicketNumber {
+            get {
+                return this.ticketNumberField;
+            }
+            set {
+                this.ticketNumberField = value;
+            }
+        }
+    }
+}

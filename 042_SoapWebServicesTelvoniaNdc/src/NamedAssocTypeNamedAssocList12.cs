@@ -1,0 +1,63 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderListRS")]
+    public partial class NamedAssocTypeNamedAssocList12
+    {
+        
+        private string listKeyRefField;
+        
+        private string tokenRefField;
+        
+        private string seqField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string ListKeyRef
+        {
+            get
+            {
+                return this.listKeyRefField;
+            }
+            set
+            {
+                this.listKeyRefField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string TokenRef
+        {
+            get
+            {
+                return this.tokenRefField;
+            }
+            set
+            {
+                this.tokenRefField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Seq
+        {
+            get
+            {
+                return this.seqField;
+            }
+            set
+            {
+                this.seqField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/ServiceListRQ")]
+[XmlRoot("NodePath", Namespace = "http://eltatra.com/flx/ServiceListRQ", IsNullable = false)]
+public class NodePath18 : NodePathType18
+{
+}

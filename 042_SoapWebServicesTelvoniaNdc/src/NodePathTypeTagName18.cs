@@ -1,0 +1,24 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/ServiceListRQ")]
+public class NodePathTypeTagName18
+{
+    private string valueField;
+
+    [XmlText]
+    public string Value
+    {
+        get => valueField;
+        set => valueField = value;
+    }
+}

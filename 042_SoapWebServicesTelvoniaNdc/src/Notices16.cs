@@ -1,0 +1,28 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Notices", Namespace = "http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable = false)]
+    public partial class Notices16
+    {
+        private NoticesNotice16[] noticeField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Notice")]
+        public NoticesNotice16[] Notice
+        {
+            get
+            {
+                return this.noticeField;
+            }
+            set
+            {
+                this.noticeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ServiceListRS")]
+    public class OfferAssociationsTypePriceClass19
+    {
+        private string priceClassReferenceField;
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "IDREF")]
+        public string PriceClassReference
+        {
+            get
+            {
+                return priceClassReferenceField;
+            }
+            set
+            {
+                priceClassReferenceField = value;
+            }
+        }
+    }
+}

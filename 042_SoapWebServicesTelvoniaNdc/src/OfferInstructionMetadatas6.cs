@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("OfferInstructionMetadatas", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=false)]
+    public class OfferInstructionMetadatas6 {
+
+        private OfferInstructionMetadata6[] offerInstructionMetadataField;
+
+        [System.Xml.Serialization.XmlElementAttribute("OfferInstructionMetadata")]
+        public OfferInstructionMetadata6[] OfferInstructionMetadata {
+            get {
+                return this.offerInstructionMetadataField;
+            }
+            set {
+                this.offerInstructionMetadataField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("OfferPenaltyMetadatas", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=false)]
+    public class OfferPenaltyMetadatas6 {
+
+        private OfferPenaltyMetadata6[] offerPenaltyMetadataField;
+
+        [System.Xml.Serialization.XmlElementAttribute("OfferPenaltyMetadata")]
+        public OfferPenaltyMetadata6[] OfferPenaltyMetadata {
+            get {
+                return this.offerPenaltyMetadataField;
+            }
+            set {
+                this.offerPenaltyMetadataField = value;
+            }
+        }
+    }
+}

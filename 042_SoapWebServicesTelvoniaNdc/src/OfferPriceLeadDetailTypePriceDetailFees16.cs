@@ -1,0 +1,9 @@
+namespace SoapWebServices.Telvonia.Ndc {
+  [System.SerializableAttribute()]
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.ComponentModel.DesignerCategoryAttribute("code")]
+  [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+  public class OfferPriceLeadDetailTypePriceDetailFees16 : FeeSurchargeType26 {
+  }
+}

@@ -1,0 +1,27 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+using System.Xml;
+
+namespace SoapWebServices.Telvonia.Ndc {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderListRQ")]
+    public class OfferPriceLeadTypeRequestedDate11 : OfferPriceLeadDetailType11 {
+        
+        private PricedFlightOfferAssocType11[] associationsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Associations")]
+        public PricedFlightOfferAssocType11[] Associations {
+            get {
+                return this.associationsField;
+            }
+            set {
+                this.associationsField = value;
+            }
+        }
+    }
+}

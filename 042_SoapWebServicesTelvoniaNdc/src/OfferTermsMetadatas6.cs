@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("OfferTermsMetadatas", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=false)]
+    public class OfferTermsMetadatas6 {
+
+        private OfferTermsMetadata6[] offerTermsMetadataField;
+
+        [System.Xml.Serialization.XmlElementAttribute("OfferTermsMetadata")]
+        public OfferTermsMetadata6[] OfferTermsMetadata {
+            get {
+                return this.offerTermsMetadataField;
+            }
+            set {
+                this.offerTermsMetadataField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace SoapWebServices.Telvonia.Ndc {
+  [System.SerializableAttribute()]
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.ComponentModel.DesignerCategoryAttribute("code")]
+  [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+  public class OfferTimeLimitSetTypeOfferExpiration16 : CoreDateGrpType16 {
+    
+    private string refsField;
+    
+    private string objectKeyField;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+    public string refs {
+      get {
+        return this.refsField;
+      }
+      set {
+        this.refsField = value;
+      }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="ID")]
+    public string ObjectKey {
+      get {
+        return this.objectKeyField;
+      }
+      set {
+        this.objectKeyField = value;
+      }
+    }
+  }
+}

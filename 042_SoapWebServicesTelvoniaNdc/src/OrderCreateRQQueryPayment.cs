@@ -1,0 +1,30 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[System.SerializableAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderCreateRQ")]
+public class OrderCreateRQQueryPayment : OrderPaymentFormType10
+{
+
+    private OrderCreateRQQueryPaymentOffer[] offersField;
+
+    [System.Xml.Serialization.XmlArrayItemAttribute("Offer", IsNullable = false)]
+    public OrderCreateRQQueryPaymentOffer[] Offers
+    {
+        get
+        {
+            return this.offersField;
+        }
+        set
+        {
+            this.offersField = value;
+        }
+    }
+}

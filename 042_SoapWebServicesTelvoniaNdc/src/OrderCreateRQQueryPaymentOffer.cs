@@ -1,0 +1,75 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[System.SerializableAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderCreateRQ")]
+public class OrderCreateRQQueryPaymentOffer
+{
+
+    private string[] offerItemIDField;
+
+    private string offerIDField;
+
+    private string ownerField;
+
+    private string responseIDField;
+
+    [System.Xml.Serialization.XmlElementAttribute("OfferItemID")]
+    public string[] OfferItemID
+    {
+        get
+        {
+            return this.offerItemIDField;
+        }
+        set
+        {
+            this.offerItemIDField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string OfferID
+    {
+        get
+        {
+            return this.offerIDField;
+        }
+        set
+        {
+            this.offerIDField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Owner
+    {
+        get
+        {
+            return this.ownerField;
+        }
+        set
+        {
+            this.ownerField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ResponseID
+    {
+        get
+        {
+            return this.responseIDField;
+        }
+        set
+        {
+            this.responseIDField = value;
+        }
+    }
+}

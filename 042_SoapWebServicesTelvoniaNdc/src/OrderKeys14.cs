@@ -1,0 +1,18 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderReshopRS")]
+    [XmlRoot("OrderKeys", Namespace = "http://eltatra.com/flx/OrderReshopRS", IsNullable = false)]
+    public partial class OrderKeys14 : OrderKeysType24
+    {
+    }
+}

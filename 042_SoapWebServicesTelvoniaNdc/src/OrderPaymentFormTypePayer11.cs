@@ -1,0 +1,24 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderListRQ")]
+    public partial class OrderPaymentFormTypePayer11 {
+        
+        private string contactInfoRefsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREFS")]
+        public string ContactInfoRefs {
+            get {
+                return this.contactInfoRefsField;
+            }
+            set {
+                this.contactInfoRefsField = value;
+            }
+        }
+    }
+}

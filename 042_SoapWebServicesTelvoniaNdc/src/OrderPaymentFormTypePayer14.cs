@@ -1,0 +1,31 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [Serializable()]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderReshopRS")]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    public class OrderPaymentFormTypePayer14
+    {
+        private string contactInfoRefsField;
+
+        [XmlElementAttribute(DataType="IDREFS")]
+        public string ContactInfoRefs
+        {
+            get
+            {
+                return this.contactInfoRefsField;
+            }
+            set
+            {
+                this.contactInfoRefsField = value;
+            }
+        }
+    }
+}

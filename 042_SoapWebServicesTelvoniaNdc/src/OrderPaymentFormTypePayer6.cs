@@ -1,0 +1,28 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderCancelRQ")]
+    public class OrderPaymentFormTypePayer6
+    {
+
+        private string contactInfoRefsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "IDREFS")]
+        public string ContactInfoRefs
+        {
+            get
+            {
+                return this.contactInfoRefsField;
+            }
+            set
+            {
+                this.contactInfoRefsField = value;
+            }
+        }
+    }
+}

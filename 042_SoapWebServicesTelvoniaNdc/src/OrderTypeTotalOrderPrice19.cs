@@ -1,0 +1,27 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class OrderTypeTotalOrderPrice19 {
+        
+        private object itemField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("AwardPricing", typeof(AwardPricing19))]
+        [System.Xml.Serialization.XmlElementAttribute("CombinationPricing", typeof(CombinationPricing19))]
+        [System.Xml.Serialization.XmlElementAttribute("DetailCurrencyPrice", typeof(DetailCurrencyPrice19))]
+        [System.Xml.Serialization.XmlElementAttribute("EncodedCurrencyPrice", typeof(EncodedCurrencyPrice19))]
+        [System.Xml.Serialization.XmlElementAttribute("SimpleCurrencyPrice", typeof(SimpleCurrencyPrice19))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+}

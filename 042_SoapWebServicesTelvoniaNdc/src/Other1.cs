@@ -1,0 +1,26 @@
+using WebLogBase;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Other", Namespace="http://eltatra.com/flx/AirShoppingRS", IsNullable=false)]
+    public partial class Other1 {
+        
+        private Remarks1 remarksField;
+        
+        /// <remarks/>
+        public Remarks1 Remarks {
+            get {
+                return this.remarksField;
+            }
+            set {
+                this.remarksField = value;
+            }
+        }
+    }
+}

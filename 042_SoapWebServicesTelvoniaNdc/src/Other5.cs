@@ -1,0 +1,27 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Other", Namespace="http://eltatra.com/flx/OfferPriceRS", IsNullable=false)]
+    public partial class Other5 {
+        
+        private Remarks5 remarksField;
+        
+        /// <remarks/>
+        public Remarks5 Remarks {
+            get {
+                return this.remarksField;
+            }
+            set {
+                this.remarksField = value;
+            }
+        }
+    }
+}

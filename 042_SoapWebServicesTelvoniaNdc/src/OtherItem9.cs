@@ -1,0 +1,15 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.Diagnostics;
+namespace SoapWebServices.Telvonia.Ndc
+{
+    
+    
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute(), DebuggerStepThroughAttribute(), DesignerCategoryAttribute("code"), XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderViewRS"), XmlRootAttribute("OtherItem", Namespace="http://eltatra.com/flx/OrderViewRS", IsNullable=false)]
+    public partial class OtherItem9 : OtherItemType9 {
+    }
+}

@@ -1,0 +1,30 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="POA_AirlineParticipantType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS")]
+    [System.Xml.Serialization.XmlRootAttribute("POA_AirlineParticipantType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IsNullable=true)]
+    public class POA_AirlineParticipantType16 : AirlineMsgPartyCoreType17 {
+        
+        private string sequenceNumberField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="positiveInteger")]
+        public string SequenceNumber {
+            get {
+                return this.sequenceNumberField;
+            }
+            set {
+                this.sequenceNumberField = value;
+            }
+        }
+        
+        public POA_AirlineParticipantType16() {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OfferPriceRQ")]
+    [XmlRootAttribute("POA_Sender", Namespace = "http://eltatra.com/flx/OfferPriceRQ", IsNullable = false)]
+    public class POA_Sender3 : POA_AirlineSenderType3
+    {
+    }
+}

@@ -1,0 +1,45 @@
+namespace SoapWebServices.Telvonia.Ndc;
+
+#pragma warning disable
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRS")]
+public class PaymentCardMethodTypeEffectiveExpireDate7 {
+    
+    private string effectiveField;
+    
+    private string expirationField;
+    
+    private string refsField;
+    
+    public string Effective {
+        get {
+            return this.effectiveField;
+        }
+        set {
+            this.effectiveField = value;
+        }
+    }
+    
+    public string Expiration {
+        get {
+            return this.expirationField;
+        }
+        set {
+            this.expirationField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+    public string refs {
+        get {
+            return this.refsField;
+        }
+        set {
+            this.refsField = value;
+        }
+    }
+}

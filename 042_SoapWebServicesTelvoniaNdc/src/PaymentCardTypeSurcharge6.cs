@@ -1,0 +1,61 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderCancelRQ")]
+    public class PaymentCardTypeSurcharge6
+    {
+
+        private CurrencyAmountOptType6 amountField;
+
+        private decimal percentageValueField;
+
+        private bool percentageValueFieldSpecified;
+
+        /// <remarks/>
+        public CurrencyAmountOptType6 Amount
+        {
+            get
+            {
+                return this.amountField;
+            }
+            set
+            {
+                this.amountField = value;
+            }
+        }
+
+        /// <remarks/>
+        public decimal PercentageValue
+        {
+            get
+            {
+                return this.percentageValueField;
+            }
+            set
+            {
+                this.percentageValueField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PercentageValueSpecified
+        {
+            get
+            {
+                return this.percentageValueFieldSpecified;
+            }
+            set
+            {
+                this.percentageValueFieldSpecified = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/ServiceListRQ")]
+[XmlRoot("PaymentForm", Namespace = "http://eltatra.com/flx/ServiceListRQ", IsNullable = false)]
+public class PaymentForm18 : AcceptedPaymentFormType18
+{
+}

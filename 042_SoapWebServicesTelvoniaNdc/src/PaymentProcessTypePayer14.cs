@@ -1,0 +1,27 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+[Serializable]
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[DesignerCategory("code")]
+[DebuggerStepThrough]
+[XmlType(AnonymousType = true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
+public partial class PaymentProcessTypePayer14 {
+    private string contactInfoRefsField;
+    
+    [XmlElement(DataType="IDREFS")]
+    public string ContactInfoRefs {
+        get {
+            return this.contactInfoRefsField;
+        }
+        set {
+            this.contactInfoRefsField = value;
+        }
+    }
+}
+}

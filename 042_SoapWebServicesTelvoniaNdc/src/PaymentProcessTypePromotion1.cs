@@ -1,0 +1,27 @@
+#pragma warning disable 1591
+
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
+    public partial class PaymentProcessTypePromotion1 : PromotionType1 {
+        
+        private Associations1 associationsField;
+        
+        public Associations1 Associations {
+            get {
+                return this.associationsField;
+            }
+            set {
+                this.associationsField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentRulesNoticeType", Namespace="http://eltatra.com/flx/OrderReshopRS")]
+    [System.Xml.Serialization.XmlRootAttribute("PaymentRulesNoticeType", Namespace="http://eltatra.com/flx/OrderReshopRS", IsNullable=true)]
+    public partial class PaymentRulesNoticeType14 : TrxProcessObjectBaseType14 {
+        
+        private PaymentRulesNoticeTypeFormOfPayment14 formOfPaymentField;
+        
+        /// <remarks/>
+        public PaymentRulesNoticeTypeFormOfPayment14 FormOfPayment {
+            get {
+                return this.formOfPaymentField;
+            }
+            set {
+                this.formOfPaymentField = value;
+            }
+        }
+    }
+}

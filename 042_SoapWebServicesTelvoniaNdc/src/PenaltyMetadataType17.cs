@@ -1,0 +1,16 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[SerializableAttribute()]
+[DebuggerStepThroughAttribute()]
+[DesignerCategoryAttribute("code")]
+[XmlTypeAttribute(TypeName="PenaltyMetadataType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS")]
+[XmlRootAttribute("PenaltyMetadataType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IsNullable=true)]
+public class PenaltyMetadataType17 : MetadataObjectBaseType17 {
+}

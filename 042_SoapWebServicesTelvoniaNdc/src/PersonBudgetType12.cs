@@ -1,0 +1,28 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PersonBudgetType", Namespace="http://eltatra.com/flx/OrderListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("PersonBudgetType", Namespace="http://eltatra.com/flx/OrderListRS", IsNullable=true)]
+    public partial class PersonBudgetType12
+    {
+        private PersonBudgetTypeAmount12 amountField;
+
+        /// <remarks/>
+        public PersonBudgetTypeAmount12 Amount
+        {
+            get
+            {
+                return this.amountField;
+            }
+            set
+            {
+                this.amountField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PersonBudgetType", Namespace="http://eltatra.com/flx/ServiceListRS")]
+    [System.Xml.Serialization.XmlRootAttribute("PersonBudgetType", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=true)]
+    public partial class PersonBudgetType19 {
+        
+        private PersonBudgetTypeAmount19 amountField;
+        
+        /// <remarks/>
+        public PersonBudgetTypeAmount19 Amount {
+            get {
+                return this.amountField;
+            }
+            set {
+                this.amountField = value;
+            }
+        }
+    }
+}

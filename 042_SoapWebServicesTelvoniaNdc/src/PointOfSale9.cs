@@ -1,0 +1,18 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [Serializable()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderViewRS")]
+    [XmlRootAttribute("PointOfSale", Namespace = "http://eltatra.com/flx/OrderViewRS", IsNullable = false)]
+    public partial class PointOfSale9 : PointOfSaleType9
+    {
+    }
+}

@@ -1,0 +1,28 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Policies", Namespace = "http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable = false)]
+    public partial class Policies16
+    {
+        private PoliciesPolicy16[] policyField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Policy")]
+        public PoliciesPolicy16[] Policy
+        {
+            get
+            {
+                return this.policyField;
+            }
+            set
+            {
+                this.policyField = value;
+            }
+        }
+    }
+}

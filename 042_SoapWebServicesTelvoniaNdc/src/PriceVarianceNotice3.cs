@@ -1,0 +1,18 @@
+using System.Xml.Serialization;
+using System;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderViewRS")]
+    [XmlRootAttribute("PriceVarianceNotice", Namespace = "http://eltatra.com/flx/OrderViewRS", IsNullable = false)]
+    public class PriceVarianceNotice3 : PriceVarianceRuleNoticeType9
+    {
+    }
+}

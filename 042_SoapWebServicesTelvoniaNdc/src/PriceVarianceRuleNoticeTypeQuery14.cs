@@ -1,0 +1,51 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
+    public partial class PriceVarianceRuleNoticeTypeQuery14 {
+
+        private PriceVarianceRuleNoticeTypeQueryPriceVarianceRule14[] priceVarianceRuleField;
+
+        private bool varianceRuleIndField;
+
+        private bool varianceRuleIndFieldSpecified;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("PriceVarianceRule")]
+        public PriceVarianceRuleNoticeTypeQueryPriceVarianceRule14[] PriceVarianceRule {
+            get {
+                return this.priceVarianceRuleField;
+            }
+            set {
+                this.priceVarianceRuleField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool VarianceRuleInd {
+            get {
+                return this.varianceRuleIndField;
+            }
+            set {
+                this.varianceRuleIndField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool VarianceRuleIndSpecified {
+            get {
+                return this.varianceRuleIndFieldSpecified;
+            }
+            set {
+                this.varianceRuleIndFieldSpecified = value;
+            }
+        }
+    }
+}

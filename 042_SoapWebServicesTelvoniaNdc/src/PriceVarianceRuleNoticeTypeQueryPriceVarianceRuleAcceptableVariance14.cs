@@ -1,0 +1,36 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
+    public partial class PriceVarianceRuleNoticeTypeQueryPriceVarianceRuleAcceptableVariance14 {
+        
+        private CurrencyAmountValue14 currencyAmountValueField;
+        
+        private decimal percentageValueField;
+        
+        /// <remarks/>
+        public CurrencyAmountValue14 CurrencyAmountValue {
+            get {
+                return this.currencyAmountValueField;
+            }
+            set {
+                this.currencyAmountValueField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal PercentageValue {
+            get {
+                return this.percentageValueField;
+            }
+            set {
+                this.percentageValueField = value;
+            }
+        }
+    }
+}

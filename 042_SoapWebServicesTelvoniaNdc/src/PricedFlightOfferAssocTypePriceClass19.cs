@@ -1,0 +1,24 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
+    public partial class PricedFlightOfferAssocTypePriceClass19 {
+        
+        private string priceClassReferenceField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREF")]
+        public string PriceClassReference {
+            get {
+                return this.priceClassReferenceField;
+            }
+            set {
+                this.priceClassReferenceField = value;
+            }
+        }
+    }
+}

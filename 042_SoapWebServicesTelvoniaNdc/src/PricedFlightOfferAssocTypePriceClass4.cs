@@ -1,0 +1,27 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/OfferPriceRQ")]
+[Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+public class PricedFlightOfferAssocTypePriceClass4
+{
+	private string priceClassReferenceField;
+
+	[XmlElement(DataType = "IDREF")]
+	public string PriceClassReference
+	{
+		get
+		{
+			return priceClassReferenceField;
+		}
+		set
+		{
+			priceClassReferenceField = value;
+		}
+	}
+}

@@ -1,0 +1,93 @@
+namespace SoapWebServices.Telvonia.Ndc {
+  [System.SerializableAttribute()]
+  [System.Xml.Serialization.XmlIncludeAttribute(typeof(AltPricedFlightOfferType16))]
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.ComponentModel.DesignerCategoryAttribute("code")]
+  [System.Xml.Serialization.XmlTypeAttribute(TypeName="PricedFlightOfferCoreType", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+  [System.Xml.Serialization.XmlRootAttribute("PricedFlightOfferCoreType", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=true)]
+  public class PricedFlightOfferCoreType16 {
+    
+    private PricedFlightOfferCoreTypeOfferPrice16 offerPriceField;
+    
+    private FareDetail16 fareDetailField;
+    
+    private bool leadPricedIndField;
+    
+    private bool leadPricedIndFieldSpecified;
+    
+    private bool leadPricingIncIndField;
+    
+    private bool leadPricingIncIndFieldSpecified;
+    
+    private string refsField;
+    
+    public PricedFlightOfferCoreTypeOfferPrice16 OfferPrice {
+      get {
+        return this.offerPriceField;
+      }
+      set {
+        this.offerPriceField = value;
+      }
+    }
+    
+    public FareDetail16 FareDetail {
+      get {
+        return this.fareDetailField;
+      }
+      set {
+        this.fareDetailField = value;
+      }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public bool LeadPricedInd {
+      get {
+        return this.leadPricedIndField;
+      }
+      set {
+        this.leadPricedIndField = value;
+      }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool LeadPricedIndSpecified {
+      get {
+        return this.leadPricedIndFieldSpecified;
+      }
+      set {
+        this.leadPricedIndFieldSpecified = value;
+      }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public bool LeadPricingIncInd {
+      get {
+        return this.leadPricingIncIndField;
+      }
+      set {
+        this.leadPricingIncIndField = value;
+      }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool LeadPricingIncIndSpecified {
+      get {
+        return this.leadPricingIncIndFieldSpecified;
+      }
+      set {
+        this.leadPricingIncIndFieldSpecified = value;
+      }
+    }
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+    public string refs {
+      get {
+        return this.refsField;
+      }
+      set {
+        this.refsField = value;
+      }
+    }
+  }
+}

@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Pricing", Namespace="http://eltatra.com/flx/OrderCancelRS", IsNullable=false)]
+    public partial class Pricing11 {
+        
+        private DiscountMetadatas11[] itemsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("DiscountMetadatas")]
+        public DiscountMetadatas11[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+    }
+}

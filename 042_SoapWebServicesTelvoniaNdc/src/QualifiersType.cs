@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/AirShoppingRQ")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/AirShoppingRQ", IsNullable=true)]
+    public partial class QualifiersType {
+        
+        private QualifiersTypeQualifier[] qualifierField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Qualifier")]
+        public QualifiersTypeQualifier[] Qualifier {
+            get {
+                return this.qualifierField;
+            }
+            set {
+                this.qualifierField = value;
+            }
+        }
+    }
+}

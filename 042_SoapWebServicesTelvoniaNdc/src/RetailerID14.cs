@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.Ndc {
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderRetrieveRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("RetailerID", Namespace = "http://eltatra.com/flx/OrderRetrieveRQ", IsNullable = false)]
+    public partial class RetailerID14 : RetailerID_Type15
+    {
+    }
+}

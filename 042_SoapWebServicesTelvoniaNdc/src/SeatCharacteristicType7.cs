@@ -1,0 +1,18 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(TypeName = "SeatCharacteristicType", Namespace = "http://eltatra.com/flx/OrderCancelRS")]
+    [XmlRootAttribute("SeatCharacteristicType", Namespace = "http://eltatra.com/flx/OrderCancelRS", IsNullable = true)]
+    public class SeatCharacteristicType7
+    {
+    }
+}

@@ -1,0 +1,29 @@
+#pragma warning disable 1591
+
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="SeatMetadataType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatMetadataType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
+    public class SeatMetadataType4 : MetadataObjectBaseType4 {
+        
+        private string seatStatusField;
+        
+        public string SeatStatus {
+            get {
+                return this.seatStatusField;
+            }
+            set {
+                this.seatStatusField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

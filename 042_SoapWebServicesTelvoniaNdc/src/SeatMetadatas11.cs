@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRS")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatMetadatas", Namespace="http://eltatra.com/flx/OrderCancelRS", IsNullable=false)]
+    public partial class SeatMetadatas11 {
+        
+        private SeatMetadata11[] seatMetadataField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("SeatMetadata")]
+        public SeatMetadata11[] SeatMetadata {
+            get {
+                return this.seatMetadataField;
+            }
+            set {
+                this.seatMetadataField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatQualifier", Namespace="http://eltatra.com/flx/AirShoppingRS", IsNullable=false)]
+    public partial class SeatQualifier1 {
+
+        private SeatQualifierAssignment1[] assignmentField;
+
+        [System.Xml.Serialization.XmlElementAttribute("Assignment")]
+        public SeatQualifierAssignment1[] Assignment {
+            get {
+                return this.assignmentField;
+            }
+            set {
+                this.assignmentField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System.Xml.Serialization;
+using System;
+
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FareRulesRS")]
+    [System.Xml.Serialization.XmlRootAttribute("SeatQualifier", Namespace="http://eltatra.com/flx/FareRulesRS", IsNullable=false)]
+    public partial class SeatQualifier3 {
+        
+        private SeatQualifierAssignment3[] assignmentField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Assignment")]
+        public SeatQualifierAssignment3[] Assignment {
+            get {
+                return this.assignmentField;
+            }
+            set {
+                this.assignmentField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Xml.Serialization;
+using System;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderViewRS")]
+    public class SecurePaymentPaxInfoTypeStopLocation9
+    {
+
+        private AirportCode9 airportCodeField;
+
+        public AirportCode9 AirportCode
+        {
+            get => this.airportCodeField;
+            set => this.airportCodeField = value;
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/OrderCreateRQ")]
+public class ServiceCoreTypeName10
+{
+  private string valueField;
+
+  [XmlText]
+  public string Value
+  {
+    get
+    {
+      return valueField;
+    }
+    set
+    {
+      valueField = value;
+    }
+  }
+}

@@ -1,0 +1,24 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/AirShoppingRQ")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/AirShoppingRQ", IsNullable=true)]
+    public partial class ServiceOtherAssocType {
+        
+        private ServiceOtherAssocTypeOtherAssociation[] otherAssociationField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("OtherAssociation")]
+        public ServiceOtherAssocTypeOtherAssociation[] OtherAssociation {
+            get {
+                return this.otherAssociationField;
+            }
+            set {
+                this.otherAssociationField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRQ")]
+    public class ServicePriceTypeRefundableValue18 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Amount", typeof(CurrencyAmountOptType18))]
+        [System.Xml.Serialization.XmlElementAttribute("Percentage", typeof(decimal))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+        
+        private object itemField;
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc;
+
+/// <summary>
+/// Named element form of SimpleAddrType; it adds no members.
+/// </summary>
+[Serializable]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/AirShoppingRQ")]
+[XmlRoot(Namespace = "http://eltatra.com/flx/AirShoppingRQ", IsNullable = false)]
+public class SimpleAddress : SimpleAddrType
+{
+}

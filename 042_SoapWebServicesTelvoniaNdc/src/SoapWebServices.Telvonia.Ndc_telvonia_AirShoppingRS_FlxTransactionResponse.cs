@@ -1,0 +1,35 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/AirShoppingRS")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://eltatra.com/flx/AirShoppingRS", IsNullable = false)]
+    public class FlxTransactionResponse {
+
+        private string contextField;
+
+        private AirShoppingRS airShoppingRSField;
+
+        /// <remarks/>
+        public string Context {
+            get {
+                return this.contextField;
+            }
+            set {
+                this.contextField = value;
+            }
+        }
+
+        /// <remarks/>
+        public AirShoppingRS AirShoppingRS {
+            get {
+                return this.airShoppingRSField;
+            }
+            set {
+				this.airShoppingRSField = value;
+            }
+        }
+    }
+}

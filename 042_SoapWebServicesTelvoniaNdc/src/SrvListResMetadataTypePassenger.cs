@@ -1,0 +1,28 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/ServiceListRS")]
+    [DesignerCategory("code")]
+    public class SrvListResMetadataTypePassenger
+    {
+        private PassengerMetadata11 passengerMetadataField;
+        public PassengerMetadata11 PassengerMetadata
+        {
+            get
+            {
+                return passengerMetadataField;
+            }
+            set
+            {
+                passengerMetadataField = value;
+            }
+        }
+    }
+}

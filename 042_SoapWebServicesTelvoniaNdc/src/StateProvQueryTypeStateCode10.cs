@@ -1,0 +1,43 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCreateRQ")]
+    public class StateProvQueryTypeStateCode10 : StateProvCodeType10
+    {
+
+        private string preferencesLevelField;
+
+        private string preferencesContextField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesLevel
+        {
+            get
+            {
+                return this.preferencesLevelField;
+            }
+            set
+            {
+                this.preferencesLevelField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesContext
+        {
+            get
+            {
+                return this.preferencesContextField;
+            }
+            set
+            {
+                this.preferencesContextField = value;
+            }
+        }
+    }
+}

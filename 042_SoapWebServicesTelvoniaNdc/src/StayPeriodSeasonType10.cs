@@ -1,0 +1,64 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="StayPeriodSeasonType", Namespace="http://eltatra.com/flx/OrderCreateRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("StayPeriodSeasonType", Namespace="http://eltatra.com/flx/OrderCreateRQ", IsNullable=true)]
+    public partial class StayPeriodSeasonType10 {
+        
+        private object[] itemsField;
+        
+        private string minimumStayField;
+        
+        private string maximumStayField;
+        
+        private string refsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Month", typeof(Month10))]
+        [System.Xml.Serialization.XmlElementAttribute("QuarterPeriod", typeof(QuarterPeriod10))]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="duration")]
+        public string MinimumStay {
+            get {
+                return this.minimumStayField;
+            }
+            set {
+                this.minimumStayField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="duration")]
+        public string MaximumStay {
+            get {
+                return this.maximumStayField;
+            }
+            set {
+                this.maximumStayField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREFS")]
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
+    }
+}

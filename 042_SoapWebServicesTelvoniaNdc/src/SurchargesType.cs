@@ -1,0 +1,35 @@
+using System.Xml.Serialization;
+namespace SoapWebServices.Telvonia.Ndc;
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://ndc.eltatra.com/aug")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://ndc.eltatra.com/aug", IsNullable = true)]
+[System.Serializable()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public class SurchargesType
+{
+    private SurchargeType[] surchargeField;
+    private string amountField;
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("Surcharge")]
+    public SurchargeType[] Surcharge {
+        get {
+            return this.surchargeField;
+        }
+        set {
+            this.surchargeField = value;
+        }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType = "integer")]
+    public string Amount {
+        get {
+            return this.amountField;
+        }
+        set {
+            this.amountField = value;
+        }
+    }
+}

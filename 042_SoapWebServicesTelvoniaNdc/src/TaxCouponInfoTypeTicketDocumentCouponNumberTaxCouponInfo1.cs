@@ -1,0 +1,37 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
+    public class TaxCouponInfoTypeTicketDocumentCouponNumberTaxCouponInfo1 {
+        
+        private string cabinField;
+        
+        private string airEquipTypeField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Cabin {
+            get {
+                return this.cabinField;
+            }
+            set {
+                this.cabinField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AirEquipType {
+            get {
+                return this.airEquipTypeField;
+            }
+            set {
+                this.airEquipTypeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketDocumentType", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("TicketDocumentType", Namespace="http://eltatra.com/flx/SeatAvailabilityRQ", IsNullable=true)]
+    public class TicketDocumentType26
+    {
+        private string ticketDocNbrField;
+        private string typeField;
+        private string[] cpnNbrsField;
+
+        public string TicketDocNbr
+        {
+            get
+            {
+                return this.ticketDocNbrField;
+            }
+            set
+            {
+                this.ticketDocNbrField = value;
+            }
+        }
+
+        public string Type
+        {
+            get
+            {
+                return this.typeField;
+            }
+            set
+            {
+                this.typeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("CpnNbr", DataType="integer", IsNullable=false)]
+        public string[] CpnNbrs
+        {
+            get
+            {
+                return this.cpnNbrsField;
+            }
+            set
+            {
+                this.cpnNbrsField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
+    public class TransferPreferencesTypePricing19 {
+        
+        private bool connectionPricingIndField;
+        
+        private bool connectionPricingIndFieldSpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool ConnectionPricingInd {
+            get {
+                return this.connectionPricingIndField;
+            }
+            set {
+                this.connectionPricingIndField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ConnectionPricingIndSpecified {
+            get {
+                return this.connectionPricingIndFieldSpecified;
+            }
+            set {
+                this.connectionPricingIndFieldSpecified = value;
+            }
+        }
+    }
+}

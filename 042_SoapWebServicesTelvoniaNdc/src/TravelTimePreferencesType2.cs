@@ -1,0 +1,108 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "TravelTimePreferencesType", Namespace = "http://eltatra.com/flx/FareRulesRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("TravelTimePreferencesType", Namespace = "http://eltatra.com/flx/FareRulesRQ", IsNullable = true)]
+    public class TravelTimePreferencesType2
+    {
+        private decimal timeAmountField;
+
+        private string applicationField;
+
+        private string preferencesLevelField;
+
+        private string preferencesContextField;
+
+        private string uOMField;
+
+        private string refsField;
+
+        /// <remarks/>
+        public decimal TimeAmount
+        {
+            get
+            {
+                return this.timeAmountField;
+            }
+            set
+            {
+                this.timeAmountField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Application
+        {
+            get
+            {
+                return this.applicationField;
+            }
+            set
+            {
+                this.applicationField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesLevel
+        {
+            get
+            {
+                return this.preferencesLevelField;
+            }
+            set
+            {
+                this.preferencesLevelField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PreferencesContext
+        {
+            get
+            {
+                return this.preferencesContextField;
+            }
+            set
+            {
+                this.preferencesContextField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "duration")]
+        public string UOM
+        {
+            get
+            {
+                return this.uOMField;
+            }
+            set
+            {
+                this.uOMField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "IDREFS")]
+        public string refs
+        {
+            get
+            {
+                return this.refsField;
+            }
+            set
+            {
+                this.refsField = value;
+            }
+        }
+    }
+}

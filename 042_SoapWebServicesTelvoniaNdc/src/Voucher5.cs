@@ -1,0 +1,51 @@
+using System;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Voucher", Namespace="http://eltatra.com/flx/OfferPriceRS", IsNullable=false)]
+    public partial class Voucher5 {
+        
+        private string numberField;
+        
+        private VoucherEffectiveExpireDate5 effectiveExpireDateField;
+        
+        private VoucherName5 nameField;
+        
+        /// <remarks/>
+        public string Number {
+            get {
+                return this.numberField;
+            }
+            set {
+                this.numberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public VoucherEffectiveExpireDate5 EffectiveExpireDate {
+            get {
+                return this.effectiveExpireDateField;
+            }
+            set {
+                this.effectiveExpireDateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public VoucherName5 Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+    }
+}

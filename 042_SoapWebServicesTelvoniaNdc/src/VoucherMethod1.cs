@@ -1,0 +1,18 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/AirShoppingRS")]
+    [XmlRoot("VoucherMethod", Namespace = "http://eltatra.com/flx/AirShoppingRS", IsNullable = false)]
+    public class VoucherMethod1 : VoucherMethodType1
+    {
+    }
+}

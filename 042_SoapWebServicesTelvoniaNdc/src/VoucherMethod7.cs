@@ -1,0 +1,12 @@
+namespace SoapWebServices.Telvonia.Ndc;
+
+#pragma warning disable
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRS")]
+[System.Xml.Serialization.XmlRootAttribute("VoucherMethod", Namespace="http://eltatra.com/flx/OrderCancelRS", IsNullable=false)]
+public class VoucherMethod7 : VoucherMethodType7 {
+}

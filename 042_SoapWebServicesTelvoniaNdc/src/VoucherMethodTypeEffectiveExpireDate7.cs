@@ -1,0 +1,59 @@
+namespace SoapWebServices.Telvonia.Ndc;
+
+#pragma warning disable
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRS")]
+public class VoucherMethodTypeEffectiveExpireDate7 {
+    
+    private System.DateTime effectiveField;
+    
+    private bool effectiveFieldSpecified;
+    
+    private System.DateTime expirationField;
+    
+    private bool expirationFieldSpecified;
+    
+    [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+    public System.DateTime Effective {
+        get {
+            return this.effectiveField;
+        }
+        set {
+            this.effectiveField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool EffectiveSpecified {
+        get {
+            return this.effectiveFieldSpecified;
+        }
+        set {
+            this.effectiveFieldSpecified = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+    public System.DateTime Expiration {
+        get {
+            return this.expirationField;
+        }
+        set {
+            this.expirationField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool ExpirationSpecified {
+        get {
+            return this.expirationFieldSpecified;
+        }
+        set {
+            this.expirationFieldSpecified = value;
+        }
+    }
+}

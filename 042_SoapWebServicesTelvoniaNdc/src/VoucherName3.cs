@@ -1,0 +1,76 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace SoapWebServices.Telvonia.Ndc
+{
+	[GeneratedCode("wsdl4core", "1.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(AnonymousType = true, Namespace = "http://eltatra.com/flx/FareRulesRS")]
+	public class VoucherName3
+	{
+		private VoucherNameSurname3 surnameField;
+
+		private VoucherNameGiven3[] givenField;
+
+		private string titleField;
+
+		private object surnameSuffixField;
+
+		private VoucherNameMiddle3[] middleField;
+
+		private string refsField;
+
+		private string objectMetaReferencesField;
+
+		public VoucherNameSurname3 Surname
+		{
+			get { return this.surnameField; }
+			set { this.surnameField = value; }
+		}
+
+		[XmlElement("Given")]
+		public VoucherNameGiven3[] Given
+		{
+			get { return this.givenField; }
+			set { this.givenField = value; }
+		}
+
+		public string Title
+		{
+			get { return this.titleField; }
+			set { this.titleField = value; }
+		}
+
+		public object SurnameSuffix
+		{
+			get { return this.surnameSuffixField; }
+			set { this.surnameSuffixField = value; }
+		}
+
+		[XmlElement("Middle")]
+		public VoucherNameMiddle3[] Middle
+		{
+			get { return this.middleField; }
+			set { this.middleField = value; }
+		}
+
+		[XmlAttribute(DataType = "IDREFS")]
+		public string refs
+		{
+			get { return this.refsField; }
+			set { this.refsField = value; }
+		}
+
+		[XmlAttribute(DataType = "IDREFS")]
+		public string ObjectMetaReferences
+		{
+			get { return this.objectMetaReferencesField; }
+			set { this.objectMetaReferencesField = value; }
+		}
+	}
+}

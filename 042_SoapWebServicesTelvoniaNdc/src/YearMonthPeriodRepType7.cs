@@ -1,0 +1,37 @@
+namespace SoapWebServices.Telvonia.Ndc
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="YearMonthPeriodRepType", Namespace="http://eltatra.com/flx/OrderCancelRS")]
+    [System.Xml.Serialization.XmlRootAttribute("YearMonthPeriodRepType", Namespace="http://eltatra.com/flx/OrderCancelRS", IsNullable=true)]
+    public partial class YearMonthPeriodRepType7 {
+        
+        private string effectiveField;
+        
+        private string expirationField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="gYearMonth")]
+        public string Effective {
+            get {
+                return this.effectiveField;
+            }
+            set {
+                this.effectiveField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="gYearMonth")]
+        public string Expiration {
+            get {
+                return this.expirationField;
+            }
+            set {
+                this.expirationField = value;
+            }
+        }
+    }
+}

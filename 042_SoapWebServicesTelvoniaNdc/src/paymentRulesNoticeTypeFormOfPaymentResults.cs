@@ -1,0 +1,56 @@
+namespace SoapWebServices.Telvonia.Ndc;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRQ")]
+public class PaymentRulesNoticeTypeFormOfPaymentResults {
+    private string codeField;
+    private Associations associationsField;
+    private bool paymentFailureIndField;
+    private bool paymentFailureIndFieldSpecified;
+    
+    /// <remarks/>
+    public string Code {
+        get {
+            return this.codeField;
+        }
+        set {
+            this.codeField = value;
+        }
+    }
+    
+    /// <remarks/>
+    public Associations Associations {
+        get {
+            return this.associationsField;
+        }
+        set {
+            this.associationsField = value;
+        }
+    }
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public bool PaymentFailureInd {
+        get {
+            return this.paymentFailureIndField;
+        }
+        set {
+            this.paymentFailureIndField = value;
+        }
+    }
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool PaymentFailureIndSpecified {
+        get {
+            return this.paymentFailureIndFieldSpecified;
+        }
+        set {
+            this.paymentFailureIndFieldSpecified = value;
+        }
+    }
+}

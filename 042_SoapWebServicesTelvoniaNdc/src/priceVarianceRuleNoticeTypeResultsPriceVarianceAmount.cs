@@ -1,0 +1,34 @@
+namespace SoapWebServices.Telvonia.Ndc;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRQ")]
+public class PriceVarianceRuleNoticeTypeResultsPriceVarianceAmount {
+    
+    private CurrencyAmountValue currencyAmountValueField;
+    
+    private decimal percentageValueField;
+    
+    /// <remarks/>
+    public CurrencyAmountValue CurrencyAmountValue {
+        get {
+            return this.currencyAmountValueField;
+        }
+        set {
+            this.currencyAmountValueField = value;
+        }
+    }
+    
+    /// <remarks/>
+    public decimal PercentageValue {
+        get {
+            return this.percentageValueField;
+        }
+        set {
+            this.percentageValueField = value;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace EVDEFEN.Support
+{
+	/// <summary>
+	/// Message.Rate stores members by name, so renaming one breaks existing ratings.
+	/// </summary>
+	public enum SupportRateEnum
+	{
+		Good,
+		Bad
+	}
+}

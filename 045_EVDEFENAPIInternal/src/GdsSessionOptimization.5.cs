@@ -1,0 +1,7 @@
+using EVDEFEN.Travel.DataFabric.Gds;
+
+namespace EVDEFEN.API.Internal;
+
+public abstract partial class GdsSessionOptimization : GdsSession
+{
+}

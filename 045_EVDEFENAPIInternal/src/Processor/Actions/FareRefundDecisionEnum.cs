@@ -1,0 +1,12 @@
+namespace EVDEFEN.API.Internal.Processor.Actions
+{
+    /// <summary>
+    /// How a fare's refundability is decided: by its fare rule or forced either way.
+    /// </summary>
+    public enum FareRefundDecisionEnum
+    {
+        AccordingFareRule,
+        Refundable,
+        NonRefundable
+    }
+}

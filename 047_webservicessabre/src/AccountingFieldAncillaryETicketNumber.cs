@@ -1,0 +1,19 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/res/or/v1_14")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://services.sabre.com/res/or/v1_14", IsNullable=true)]
+    public class AccountingFieldAncillaryETicketNumber {
+        
+        public string ETicketNumber;
+        
+        public string ETicketCoupon;
+        
+        public AccountingFieldAncillaryETicketNumber() {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class AccountingTransactionAmountWithRuleRuleSet2
+    {
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong RuleId;
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool RuleIdSpecified;
+    }
+}

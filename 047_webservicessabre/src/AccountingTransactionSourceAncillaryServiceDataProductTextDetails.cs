@@ -1,0 +1,17 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/res/or/v1_14")]
+    public class AccountingTransactionSourceAncillaryServiceDataProductTextDetails {
+        
+        [System.Xml.Serialization.XmlElementAttribute("ProductTextDetailsItem")]
+        public AccountingTransactionSourceAncillaryServiceDataProductTextDetailsProductTextDetailsItem[] ProductTextDetailsItem;
+        
+        public AccountingTransactionSourceAncillaryServiceDataProductTextDetails() {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/res/or/v1_14")]
+    public class AccountingTransactionSourceAncillaryServiceDataRuleSet {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong RuleId;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool RuleIdSpecified;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+        
+        public AccountingTransactionSourceAncillaryServiceDataRuleSet() {
+        }
+    }
+}

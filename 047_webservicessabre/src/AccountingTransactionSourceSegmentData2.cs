@@ -1,0 +1,18 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class AccountingTransactionSourceSegmentData2
+    {
+        public FareComponent2 FareComponent;
+
+        [System.Xml.Serialization.XmlElementAttribute("Segments")]
+        public SegmentOrTravelPortion2[] Segments;
+    }
+}

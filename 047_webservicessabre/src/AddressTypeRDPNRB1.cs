@@ -1,0 +1,14 @@
+namespace webservices.sabre{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AddressType.RD.PNRB", Namespace="http://services.sabre.com/STL/v01")]
+    public enum AddressTypeRDPNRB1 {
+        
+        R,
+        
+        D,
+    }
+}

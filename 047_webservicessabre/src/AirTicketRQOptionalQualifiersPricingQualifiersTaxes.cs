@@ -1,0 +1,22 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+    public class AirTicketRQOptionalQualifiersPricingQualifiersTaxes
+    {
+        public AirTicketRQOptionalQualifiersPricingQualifiersTaxesNoTax NoTax;
+
+        [XmlElement("TaxExempt")]
+        public AirTicketRQOptionalQualifiersPricingQualifiersTaxesTaxExempt[] TaxExempt;
+    }
+}

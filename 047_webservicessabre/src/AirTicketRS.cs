@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+    [XmlRoot(Namespace = "http://webservices.sabre.com/sabreXML/2011/10", IsNullable = false)]
+    public class AirTicketRS
+    {
+        [XmlElement(Namespace = "http://services.sabre.com/STL/v01")]
+        public ApplicationResults1 ApplicationResults;
+
+        [XmlElement("Text")]
+        public string[] Text;
+
+        [XmlAttribute]
+        public string Version;
+    }
+}

@@ -1,0 +1,30 @@
+namespace webservices.sabre
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    public class AirTypeCabin
+    {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Code;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SabreCode;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Name;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ShortName;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Lang;
+    }
+}

@@ -1,0 +1,17 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "AncillaryPrice", Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class AncillaryPrice2
+    {
+        public decimal Price;
+
+        public string Currency;
+    }
+}

@@ -1,0 +1,24 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class AncillaryServiceDataRuleSet2
+    {
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong RuleId;
+
+        public string RuleName;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool RuleIdSpecified;
+
+        public AncillaryServiceDataRuleSetDeal2 Deal;
+    }
+}

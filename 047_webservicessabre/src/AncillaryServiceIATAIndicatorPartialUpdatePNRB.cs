@@ -1,0 +1,16 @@
+namespace webservices.sabre {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AncillaryServiceIATAIndicatorPartialUpdate.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    [System.Xml.Serialization.XmlRootAttribute("AncillaryServiceIATAIndicatorPartialUpdate.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=true)]
+    public class AncillaryServiceIATAIndicatorPartialUpdatePNRB {
+        
+        public string RefundIndicator;
+        
+        public string CommisionIndicator;
+        
+        public string InterlineIndicator;
+    }
+}

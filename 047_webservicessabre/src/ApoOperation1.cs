@@ -1,0 +1,16 @@
+namespace webservices.sabre{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ApoOperation", Namespace="http://services.sabre.com/res/or/v1_14")]
+    public enum ApoOperation1 {
+        
+        CREATE,
+        
+        UPDATE,
+        
+        DELETE,
+    }
+}

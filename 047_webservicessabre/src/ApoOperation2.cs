@@ -1,0 +1,16 @@
+namespace webservices.sabre{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ApoOperation", Namespace="http://services.sabre.com/sp/pd/v3_5")]
+    public enum ApoOperation2 {
+        
+        CREATE,
+        
+        UPDATE,
+        
+        DELETE,
+    }
+}

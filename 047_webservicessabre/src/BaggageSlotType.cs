@@ -1,0 +1,18 @@
+namespace webservices.sabre{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/res/or/v1_14")]
+    public enum BaggageSlotType {
+        
+        STANDARD_PIECE,
+        
+        NON_STANDARD_PIECE,
+        
+        NOT_APPLICABLE,
+        
+        UNKNOWN,
+    }
+}

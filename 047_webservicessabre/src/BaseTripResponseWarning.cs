@@ -1,0 +1,15 @@
+namespace webservices.sabre
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://webservices.sabre.com/triprecord")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class BaseTripResponseWarning
+    {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ShortText;
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

@@ -1,0 +1,34 @@
+namespace webservices.sabre{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="CabinNameType", Namespace="http://services.sabre.com/res/or/v1_14")]
+    public enum CabinNameType1 {
+        
+        PremiumFirst,
+        
+        First,
+        
+        PremiumBusiness,
+        
+        Business,
+        
+        PremiumEconomy,
+        
+        Economy,
+        
+        Y,
+        
+        S,
+        
+        C,
+        
+        J,
+        
+        F,
+        
+        P,
+    }
+}

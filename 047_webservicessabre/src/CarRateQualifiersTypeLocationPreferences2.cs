@@ -1,0 +1,23 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough()]
+[DesignerCategory("code")]
+[XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/sp/eab/v3_10")]
+public class CarRateQualifiersTypeLocationPreferences2
+{
+    [XmlAttribute]
+    public string? locationCode;
+
+    [XmlAttribute]
+    public CarRateQualifiersTypeLocationPreferencesCityLocation2 cityLocation;
+
+    [XmlIgnore()]
+    public bool cityLocationSpecified;
+}

@@ -1,0 +1,15 @@
+namespace webservices.sabre
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://webservices.sabre.com/triprecord")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://webservices.sabre.com/triprecord", IsNullable = false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Carbon_CalculatorRQ : BaseTripRequest
+    {
+        [System.Xml.Serialization.XmlElementAttribute("Reservation", typeof(Reservation))]
+        [System.Xml.Serialization.XmlElementAttribute("Segments", typeof(Carbon_CalculatorRQSegments))]
+        public object Item;
+    }
+}

@@ -1,0 +1,18 @@
+namespace webservices.sabre{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="Code.DuplicateDocumentResponseType", Namespace="http://www.sabre.com/ns/Ticketing/DC")]
+    public enum CodeDuplicateDocumentResponseType {
+        
+        ERROR,
+        
+        WARNING,
+        
+        SUMMARY,
+        
+        ALL,
+    }
+}

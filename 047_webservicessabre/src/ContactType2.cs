@@ -1,0 +1,21 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ContactType", Namespace="http://services.sabre.com/res/or/v1_11")]
+    public class ContactType2 {
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Phone;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Mobile;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Fax;
+    }
+}

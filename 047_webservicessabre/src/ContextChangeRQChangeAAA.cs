@@ -1,0 +1,19 @@
+namespace webservices.sabre
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ContextChangeRQChangeAAA
+    {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AccountingCity;
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AccountingCode;
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OfficeStationCode;
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PseudoCityCode;
+    }
+}

@@ -1,0 +1,39 @@
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="CreditCard.Misc", Namespace="http://services.sabre.com/STL/v01")]
+[System.Xml.Serialization.XmlRootAttribute("CreditCard.Misc", Namespace="http://services.sabre.com/STL/v01", IsNullable=true)]
+public partial class CreditCardMisc {
+    
+    /// <remarks/>
+    public string Code;
+    
+    /// <remarks/>
+    public string Number;
+    
+    /// <remarks/>
+    public string ExpiryDate;
+    
+    /// <remarks/>
+    public string SecurityCode;
+    
+    /// <remarks/>
+    public string ApprovalCode;
+    
+    /// <remarks/>
+    public string ExtendedPayCode;
+    
+    /// <remarks/>
+    public string EffectiveDate;
+    
+    /// <remarks/>
+    public string CompressedNumber;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string transactionID;
+}

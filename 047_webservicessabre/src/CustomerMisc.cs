@@ -1,0 +1,23 @@
+namespace webservices.sabre
+{
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(TypeName = "Customer.Misc", Namespace = "http://services.sabre.com/STL/v01")]
+	[System.Xml.Serialization.XmlRootAttribute("Customer.Misc", Namespace = "http://services.sabre.com/STL/v01", IsNullable = true)]
+	public partial class CustomerMisc
+	{
+		/// <remarks/>
+		public CustomerDetailsMisc CustomerDetails;
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string lastName;
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlAttributeAttribute()]
+		public string firstName;
+	}
+}

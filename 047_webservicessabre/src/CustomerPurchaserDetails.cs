@@ -1,0 +1,28 @@
+namespace webservices.sabre
+{
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(TypeName = "Customer.Purchaser.Details", Namespace = "http://www.sabre.com/ns/Ticketing/DC")]
+	[System.Xml.Serialization.XmlRootAttribute("Customer.Purchaser.Details", Namespace = "http://www.sabre.com/ns/Ticketing/DC", IsNullable = true)]
+	public partial class CustomerPurchaserDetails
+	{
+		/// <remarks/>
+		public string Name;
+
+		/// <remarks/>
+		public string FirstName;
+
+		/// <remarks/>
+		public string LastName;
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlElementAttribute("Contact")]
+		public TicketingDocumentCustomerContact[] Contact;
+
+		/// <remarks/>
+		public string CompanyName;
+	}
+}

@@ -1,0 +1,27 @@
+namespace webservices.sabre
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://webservices.sabre.com/sabreXML/2011/10", IsNullable = false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class DailyEMD_ReportRQ
+    {
+        public DailyEMD_ReportRQEMD_Report EMD_Report;
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool ReturnHostCommand;
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ReturnHostCommandSpecified;
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public System.DateTime TimeStamp;
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TimeStampSpecified;
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Version;
+        public DailyEMD_ReportRQ()
+        {
+            this.Version = "2.1.0";
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Web.Services;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Diagnostics.CodeAnalysis;
+using WebLogBase;
+namespace webservices.sabre
+{
+	/// <remarks/>
+	[XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/sp/eab/v3_10")]
+	[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+	[Serializable()]
+	public enum EnhancedAirBookRQOTA_AirPriceRQPriceRequestInformationOptionalQualifiersPricingQualifiersSpanishLargeFamilyDiscountLevel
+	{
+
+		/// <remarks/>
+		[XmlEnum("1")]
+		Item1,
+
+		/// <remarks/>
+		[XmlEnum("2")]
+		Item2,
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Web.Services;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Diagnostics.CodeAnalysis;
+using WebLogBase;
+namespace webservices.sabre
+{
+	/// <remarks/>
+	[XmlType(Namespace = "http://opentravel.org/common/v02")]
+	[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+	[Serializable()]
+	public enum Enum_CodelistSource_Base
+	{
+
+		/// <remarks/>
+		IATA,
+
+		/// <remarks/>
+		OpenTravel,
+
+		/// <remarks/>
+		Other_,
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Web.Services;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Diagnostics.CodeAnalysis;
+using WebLogBase;
+namespace webservices.sabre
+{
+	/// <remarks/>
+	[XmlType(Namespace = "http://services.sabre.com/merch/products/v03")]
+	[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+	[Serializable()]
+	public enum Enum_ElectronicMiscDocType
+	{
+
+		/// <remarks/>
+		STANDALONE,
+
+		/// <remarks/>
+		FLIGHT_COUPON_ASSOCIATED,
+
+		/// <remarks/>
+		STANDALONE_TICKET_ASSOCIATED,
+
+		/// <remarks/>
+		OTHER_THAN_EMD,
+
+		/// <remarks/>
+		ETICKET,
+	}
+}

@@ -1,0 +1,38 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://opentravel.org/common/message/v02")]
+    public enum Enum_ProcessingCondition {
+        
+        Advisory,
+        
+        ApplicationError,
+        
+        AuthenticalModel,
+        
+        Authentication,
+        
+        AuthenticationTimeout,
+        
+        Authorization,
+        
+        BusinessRule,
+        
+        NoImplementation,
+        
+        ProcessingException,
+        
+        ProtocolViolation,
+        
+        RequiredFieldMissing,
+        
+        TransactionModel,
+        
+        Unknown,
+        
+        Other_,
+    }
+}

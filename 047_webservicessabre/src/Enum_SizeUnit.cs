@@ -1,0 +1,26 @@
+namespace webservices.sabre
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/res/or/v1_14")]
+    public enum Enum_SizeUnit {
+        
+        /// <remarks/>
+        INCH,
+        
+        /// <remarks/>
+        CM,
+        
+        /// <remarks/>
+        MT,
+        
+        /// <remarks/>
+        FEET,
+    }
+}

@@ -1,0 +1,47 @@
+namespace webservices.sabre
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/STL/v02")]
+    public enum Enum_TravelSector {
+        
+        /// <remarks/>
+        Air,
+        
+        /// <remarks/>
+        Car,
+        
+        /// <remarks/>
+        Cruise,
+        
+        /// <remarks/>
+        Excursion,
+        
+        /// <remarks/>
+        Ferry,
+        
+        /// <remarks/>
+        Golf,
+        
+        /// <remarks/>
+        GroundTransport,
+        
+        /// <remarks/>
+        Hotel,
+        
+        /// <remarks/>
+        Insurance,
+        
+        /// <remarks/>
+        Rail,
+        
+        /// <remarks/>
+        Tour,
+    }
+}

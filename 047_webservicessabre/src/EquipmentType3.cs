@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre {
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(TypeName = "EquipmentType", Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class EquipmentType3 {
+
+        public string Code;
+
+        public string Type;
+
+        public string Description;
+    }
+}

@@ -1,0 +1,29 @@
+namespace webservices.sabre
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ErrorStatus.Misc", Namespace="http://services.sabre.com/STL/v01")]
+    public enum ErrorStatusMisc {
+        
+        /// <remarks/>
+        TransportError,
+        
+        /// <remarks/>
+        InterfaceError,
+        
+        /// <remarks/>
+        ApplicationError,
+        
+        /// <remarks/>
+        BusinessLogicError,
+        
+        /// <remarks/>
+        Success,
+    }
+}

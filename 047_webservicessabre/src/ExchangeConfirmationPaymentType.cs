@@ -1,0 +1,26 @@
+namespace webservices.sabre
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.sabre.com/ns/Ticketing/ExchangeRefund/1.0")]
+    public enum ExchangeConfirmationPaymentType {
+        
+        /// <remarks/>
+        CA,
+        
+        /// <remarks/>
+        CK,
+        
+        /// <remarks/>
+        CC,
+        
+        /// <remarks/>
+        VCN,
+    }
+}

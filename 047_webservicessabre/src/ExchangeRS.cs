@@ -1,0 +1,22 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.sabre.com/ns/Ticketing/ExchangeRefund/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.sabre.com/ns/Ticketing/ExchangeRefund/1.0", IsNullable=true)]
+    public class ExchangeRS {
+        
+        public HeaderRS Header;
+        
+        public ExchangeResponseTransactionInfo TransactionInfo;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Diagnostic")]
+        public Diagnostic3[] Diagnostic;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string version;
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace webservices.sabre {
+
+    [Serializable]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2003/07")]
+    public class FareComponentFareInternationalConstructionAddonFare {
+        public FareComponentFareInternationalConstructionAddonFareAmount Amount;
+
+        [XmlAttribute()]
+        public string FareClass;
+
+        [XmlAttribute()]
+        public string RoutingNumber;
+
+        [XmlAttribute()]
+        public OWRTType TripType;
+
+        [XmlIgnore()]
+        public bool TripTypeSpecified;
+
+        [XmlAttribute()]
+        public string AddonTariffCode;
+
+        [XmlAttribute()]
+        public string FootNote1;
+
+        [XmlAttribute()]
+        public string FootNote2;
+    }
+}

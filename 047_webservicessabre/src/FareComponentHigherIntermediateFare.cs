@@ -1,0 +1,22 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace webservices.sabre {
+
+    [Serializable]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2003/07")]
+    public class FareComponentHigherIntermediateFare {
+        public FareComponentHigherIntermediateFareDeparture Departure;
+
+        public FareComponentHigherIntermediateFareArrival Arrival;
+
+        [XmlAttribute()]
+        public string ConstructedCityCode;
+    }
+}

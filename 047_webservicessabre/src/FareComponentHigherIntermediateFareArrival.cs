@@ -1,0 +1,18 @@
+using System;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+
+namespace webservices.sabre {
+
+    [Serializable]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2003/07")]
+    public class FareComponentHigherIntermediateFareArrival {
+        [XmlAttribute()]
+        public string CityCode;
+    }
+}

@@ -1,0 +1,12 @@
+namespace webservices.sabre;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
+public partial class FareRSYY_FareMessage {
+    
+    [System.Xml.Serialization.XmlElementAttribute("Text")]
+    public string[] Text;
+}

@@ -1,0 +1,22 @@
+namespace webservices.sabre;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://services.sabre.com/sp/pd/v3_5")]
+public partial class FareTaxInfoAirport1 {
+    
+    public FareTaxInfoAirportAmount1 Amount;
+    
+    public string AirportCode;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public int pfcBreakDownType;
+    
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool pfcBreakDownTypeSpecified;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string code;
+}

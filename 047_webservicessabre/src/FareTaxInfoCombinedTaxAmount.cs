@@ -1,0 +1,18 @@
+namespace webservices.sabre;
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+public partial class FareTaxInfoCombinedTaxAmount {
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string currencyCode;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+    public string decimalPlace;
+    
+    [System.Xml.Serialization.XmlTextAttribute()]
+    public decimal Value;
+}

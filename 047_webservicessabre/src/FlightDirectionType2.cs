@@ -1,0 +1,17 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="FlightDirectionType", Namespace="http://services.sabre.com/sp/pd/v3_5")]
+    [System.SerializableAttribute()]
+    public enum FlightDirectionType2 {
+        
+        /// <remarks/>
+        D,
+        
+        /// <remarks/>
+        A,
+    }
+}

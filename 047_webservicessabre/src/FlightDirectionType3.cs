@@ -1,0 +1,17 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="FlightDirectionType", Namespace="http://services.sabre.com/res/or/v1_11")]
+    [System.SerializableAttribute()]
+    public enum FlightDirectionType3 {
+        
+        /// <remarks/>
+        D,
+        
+        /// <remarks/>
+        A,
+    }
+}

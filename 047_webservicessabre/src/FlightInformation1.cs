@@ -1,0 +1,15 @@
+namespace webservices.sabre;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(
+    TypeName = "FlightInformation",
+    Namespace = "http://services.sabre.com/res/or/v1_11")]
+public partial class FlightInformation1
+{
+    public string Carrier;
+
+    public string FlightNumber;
+}

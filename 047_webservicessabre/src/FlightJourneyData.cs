@@ -1,0 +1,20 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+
+	[GeneratedCode("wsdl4core", "1.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(AnonymousType = true, Namespace = "http://stl.sabre.com/Merchandising/v8")]
+	[XmlRoot(Namespace = "http://stl.sabre.com/Merchandising/v8", IsNullable = false)]
+	public class FlightJourneyData : Flight_Segment_Journey_data
+	{
+	}
+
+}

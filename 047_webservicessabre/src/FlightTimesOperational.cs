@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+
+	[GeneratedCode("wsdl4core", "1.0.0.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(TypeName = "FlightTimes.Operational", Namespace = "http://services.sabre.com/STL/v01")]
+	[XmlRoot("FlightTimes.Operational", Namespace = "http://services.sabre.com/STL/v01", IsNullable = true)]
+	public class FlightTimesOperational
+	{
+		public FlightTimesOperationalBlockOff BlockOff;
+
+		public FlightTimesOperationalTakeOff TakeOff;
+
+		public FlightTimesOperationalTouchDown TouchDown;
+
+		public FlightTimesOperationalBlockOn BlockOn;
+	}
+
+}

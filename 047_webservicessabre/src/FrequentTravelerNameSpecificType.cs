@@ -1,0 +1,23 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+namespace webservices.sabre
+{
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlType(Namespace = "http://webservices.sabre.com/pnrbuilder/v1_19")]
+    [XmlRootAttribute(Namespace = "http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable = true)]
+    public class FrequentTravelerNameSpecificType : FlightBasicData
+    {
+        public string FrequentTravelerAirline;
+        public string FrequentTravelerNumber;
+        public string FreeText;
+        public string SSRPreference;
+        public string SeatPreference;
+        public string PassengerName;
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+namespace webservices.sabre
+{
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [XmlRoot("Fulfillment.TicketDetails.Segment.ValidityDates", Namespace = "http://www.sabre.com/ns/Ticketing/ExchangeRefund/1.0", IsNullable = true)]
+    [XmlType(TypeName = "Fulfillment.TicketDetails.Segment.ValidityDates", Namespace = "http://www.sabre.com/ns/Ticketing/ExchangeRefund/1.0")]
+    public class FulfillmentTicketDetailsSegmentValidityDates
+    {
+        [XmlAttribute("notValidBefore")]
+        public string notValidBefore;
+        [XmlAttribute("notValidAfter")]
+        public string notValidAfter;
+    }
+}

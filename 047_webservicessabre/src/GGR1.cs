@@ -1,0 +1,30 @@
+namespace webservices.sabre
+{
+    using System;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="GGR", Namespace="http://services.sabre.com/res/or/v1_14")]
+    [System.Xml.Serialization.XmlRootAttribute("GGR", Namespace="http://services.sabre.com/res/or/v1_14", IsNullable=true)]
+    public partial class GGR1
+    {
+        
+        /// <remarks/>
+        public string Type;
+        
+        /// <remarks/>
+        public string WarrantCode;
+        
+        /// <remarks/>
+        public string DebtorCode;
+        
+        /// <remarks/>
+        public string ObjectCode;
+    }
+}

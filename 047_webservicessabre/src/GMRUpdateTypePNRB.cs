@@ -1,0 +1,24 @@
+using System;
+using System.Xml.Serialization;
+using webservices.sabre;
+using System.ComponentModel;
+using System.Diagnostics;
+
+#pragma warning disable 1591
+
+namespace webservices.sabre
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "GMRUpdateType.PNRB", Namespace = "http://webservices.sabre.com/pnrbuilder/v1_19")]
+    [System.Xml.Serialization.XmlRootAttribute("GMRUpdateType.PNRB", Namespace = "http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable = true)]
+    public partial class GMRUpdateTypePNRB
+    {
+        public string GMRRecordLocator;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "integer")]
+        public string NbrOfSeats;
+    }
+}

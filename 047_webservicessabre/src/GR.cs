@@ -1,0 +1,23 @@
+namespace webservices.sabre
+{
+    using System;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/sp/eab/v3_10")]
+    public partial class GR
+    {
+        
+        /// <remarks/>
+        public GGR GGR;
+        
+        /// <remarks/>
+        public string Information;
+    }
+}

@@ -1,0 +1,18 @@
+namespace webservices.sabre
+{
+    using System;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.sabre.com/ns/Ticketing/DC")]
+    [System.Xml.Serialization.XmlRootAttribute("GetTicketingDocumentRQ", Namespace="http://www.sabre.com/ns/Ticketing/DC", IsNullable=false)]
+    public partial class GetTicketingDocumentRQ1 : GetTicketingDocumentRQ
+    {
+    }
+}

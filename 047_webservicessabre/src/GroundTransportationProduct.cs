@@ -1,0 +1,18 @@
+namespace webservices.sabre
+{
+    using System;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+    [System.Xml.Serialization.XmlRootAttribute("GroundTransportationProduct", Namespace="http://services.sabre.com/sp/eab/v3_10", IsNullable=false)]
+    public partial class GroundTransportationProduct : GroundTransportationType
+    {
+    }
+}

@@ -1,0 +1,15 @@
+namespace webservices.sabre;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(
+    AnonymousType = true,
+    Namespace = "http://services.sabre.com/res/or/v1_11")]
+public partial class GuestsGuest1 : ResponseGuestInformation1
+{
+    [System.Xml.Serialization.XmlAttributeAttribute()] public int Type;
+
+    [System.Xml.Serialization.XmlIgnoreAttribute()] public bool TypeSpecified;
+}

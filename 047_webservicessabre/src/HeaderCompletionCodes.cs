@@ -1,0 +1,23 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="Header.CompletionCodes", Namespace="http://www.sabre.com/ns/Ticketing/TTL/1.0")]
+    [System.SerializableAttribute()]
+    public enum HeaderCompletionCodes {
+        
+        /// <remarks/>
+        Complete,
+        
+        /// <remarks/>
+        Incomplete,
+        
+        /// <remarks/>
+        NotProcessed,
+        
+        /// <remarks/>
+        Unknown,
+    }
+}

@@ -1,0 +1,15 @@
+namespace webservices.sabre {
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/res/or/v1_14")]
+    public enum HotelInfoTypeCodeContext {
+
+        /// <remarks/>
+        SABRE,
+
+        /// <remarks/>
+        GLOBAL,
+    }
+}

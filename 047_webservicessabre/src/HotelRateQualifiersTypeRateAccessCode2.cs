@@ -1,0 +1,20 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough()]
+[DesignerCategory("code")]
+[XmlType(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+public class HotelRateQualifiersTypeRateAccessCode2
+{
+    [XmlAttribute]
+    public string code;
+
+    [XmlText]
+    public string Value;
+}

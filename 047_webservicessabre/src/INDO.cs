@@ -1,0 +1,17 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/STL/v01")]
+    [System.SerializableAttribute()]
+    public enum INDO {
+        
+        /// <remarks/>
+        I,
+        
+        /// <remarks/>
+        D,
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="InsuranceOptOut", Namespace="http://services.sabre.com/res/or/v1_11")]
+    [System.Xml.Serialization.XmlRootAttribute("InsuranceOptOut", Namespace="http://services.sabre.com/res/or/v1_11", IsNullable=true)]
+    public partial class InsuranceOptOut4 {
+        
+        /// <remarks/>
+        public string VendorCode;
+        
+        /// <remarks/>
+        public string QuoteID;
+        
+        /// <remarks/>
+        public string ReasonCode;
+        
+        /// <remarks/>
+        public string ReasonText;
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/res/or/v1_14", IncludeInSchema=false)]
+    [System.SerializableAttribute()]
+    public enum ItemChoiceType4 {
+        
+        /// <remarks/>
+        CustomerAccountCode,
+        
+        /// <remarks/>
+        Id,
+        
+        /// <remarks/>
+        Index,
+    }
+}

@@ -1,0 +1,22 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/res/or/v1_14")]
+    public partial class LodgingPaymentInformationFormOfPaymentReference {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()] public string @ref;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()] public string newRef;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()] public string deploymentId;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()] public string strongCustomerAuthenticationRef;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()] public string cardSecurityCode;
+    }
+}

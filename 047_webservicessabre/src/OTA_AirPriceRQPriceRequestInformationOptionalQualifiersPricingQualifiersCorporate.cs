@@ -1,0 +1,25 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+
+namespace webservices.sabre {
+    using System.CodeDom.Compiler;
+    using S = System.Xml.Serialization;
+    
+    
+    [SerializableAttribute()]
+    [S.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    public class OTA_AirPriceRQPriceRequestInformationOptionalQualifiersPricingQualifiersCorporate {
+        
+        [S.XmlElementAttribute("ID")]
+        public string[] ID;
+        
+        [S.XmlAttributeAttribute()]
+        public string Force;
+    }
+}

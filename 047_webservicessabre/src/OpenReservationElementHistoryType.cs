@@ -1,0 +1,27 @@
+#pragma warning disable 1591
+
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=true)]
+    public class OpenReservationElementHistoryType : OpenReservationElementType1 {
+        
+        public string HistoryAction;
+        
+        public System.DateTime HistoryTimestamp;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool HistoryTimestampSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OpenReservationElementId;
+    }
+}
+#pragma warning restore 1591

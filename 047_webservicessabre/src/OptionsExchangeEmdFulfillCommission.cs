@@ -1,0 +1,16 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="Options.ExchangeEmd.Fulfill.Commission", Namespace="http://www.sabre.com/ns/Ticketing/ExchangeRefund/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute("Options.ExchangeEmd.Fulfill.Commission", Namespace="http://www.sabre.com/ns/Ticketing/ExchangeRefund/1.0", IsNullable=true)]
+    public class OptionsExchangeEmdFulfillCommission {
+        
+        public FulfillmentCommissionType Commission;
+        
+        public Amount7 NewTicketFullCommission;
+    }
+}

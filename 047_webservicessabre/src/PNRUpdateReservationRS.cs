@@ -1,0 +1,22 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    [System.Xml.Serialization.XmlRootAttribute("PNRUpdateReservationRS", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=true)]
+    public partial class PNRUpdateReservationRS {
+        
+        /// <remarks/>
+        public ReservationPNRB Reservation;
+        
+        /// <remarks/>
+        public POS_TypePNRB POS;
+        
+        /// <remarks/>
+        public string RecordLocator;
+    }
+}

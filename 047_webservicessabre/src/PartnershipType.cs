@@ -1,0 +1,17 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [XmlType(Namespace = "http://webservices.sabre.com/triprecord")]
+    public enum PartnershipType
+    {
+
+        PARTNER,
+
+        SERVICE,
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [XmlType(Namespace = "http://services.sabre.com/res/or/v1_11")]
+    public enum PassengerStatusEnumType
+    {
+
+        R,
+
+        E,
+
+        N,
+    }
+}

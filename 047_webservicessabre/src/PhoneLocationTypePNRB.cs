@@ -1,0 +1,35 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PhoneLocationType.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    public enum PhoneLocationTypePNRB
+    {
+        /// <remarks/>
+        A,
+
+        /// <remarks/>
+        H,
+
+        /// <remarks/>
+        B,
+
+        /// <remarks/>
+        C,
+
+        /// <remarks/>
+        M,
+
+        /// <remarks/>
+        F,
+
+        /// <remarks/>
+        O,
+
+        /// <remarks/>
+        HTL,
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.Diagnostics;
+
+#pragma warning disable 1591
+
+namespace webservices.sabre
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "PhoneNumberPartialUpdate.PNRB", Namespace = "http://webservices.sabre.com/pnrbuilder/v1_19")]
+    [System.Xml.Serialization.XmlRootAttribute("PhoneNumberPartialUpdate.PNRB", Namespace = "http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable = true)]
+    public partial class PhoneNumberPartialUpdatePNRB
+    {
+        [System.Xml.Serialization.XmlArrayItemAttribute("NameAssociationTag", IsNullable = false)]
+        public NameAssociationTagPNRB[] NameAssociationList;
+
+        public PhoneNumberPartialUpdatePNRBPhoneTextUpdate PhoneTextUpdate;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string id;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public OperationTypePNRB op;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool opSpecified;
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://webservices.sabre.com/pnrbuilder/v1_19")]
+    public partial class PhoneNumberPartialUpdatePNRBPhoneTextUpdate
+    {
+        [System.Xml.Serialization.XmlElementAttribute("PhoneText")]
+        public string Item;
+    }
+}

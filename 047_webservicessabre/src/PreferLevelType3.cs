@@ -1,0 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [Serializable]
+    [XmlType(TypeName = "PreferLevelType", Namespace = "http://services.sabre.com/sp/eab/v3_10")]
+    public enum PreferLevelType3
+    {
+
+        Only,
+
+        Unacceptable,
+
+        Preferred,
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PreferLevelType", Namespace="http://services.sabre.com/res/or/v1_11")]
+    public enum PreferLevelType5
+    {
+        /// <remarks/>
+        Only,
+
+        /// <remarks/>
+        Unacceptable,
+
+        /// <remarks/>
+        Preferred,
+    }
+}

@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+
+namespace webservices.sabre;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/res/or/v1_11")]
+[System.Xml.Serialization.XmlRootAttribute("PriceQuote", Namespace="http://services.sabre.com/res/or/v1_11", IsNullable=false)]
+public class PriceQuote4 : PriceQuoteType2
+{
+}

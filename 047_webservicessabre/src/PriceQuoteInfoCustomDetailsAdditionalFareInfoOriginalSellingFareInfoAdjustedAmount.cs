@@ -1,0 +1,17 @@
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class PriceQuoteInfoCustomDetailsAdditionalFareInfoOriginalSellingFareInfoAdjustedAmount {
+    
+    /// <remarks/>
+    public Amount Amount;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("GSTTax")]
+    public PriceQuoteInfoCustomDetailsAdditionalFareInfoOriginalSellingFareInfoAdjustedAmountGSTTax[] GSTTax;
+}

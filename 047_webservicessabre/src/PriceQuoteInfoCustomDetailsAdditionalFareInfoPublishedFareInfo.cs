@@ -1,0 +1,31 @@
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class PriceQuoteInfoCustomDetailsAdditionalFareInfoPublishedFareInfo {
+    
+    /// <remarks/>
+    public PriceQuoteInfoCustomDetailsAdditionalFareInfoPublishedFareInfoBaseFare BaseFare;
+    
+    /// <remarks/>
+    public PriceQuoteInfoCustomDetailsAdditionalFareInfoPublishedFareInfoEquivalentFare EquivalentFare;
+    
+    /// <remarks/>
+    public PriceQuoteInfoCustomDetailsAdditionalFareInfoPublishedFareInfoTotalTax TotalTax;
+    
+    /// <remarks/>
+    public PriceQuoteInfoCustomDetailsAdditionalFareInfoPublishedFareInfoTotalFare TotalFare;
+    
+    /// <remarks/>
+    public FareTaxInfo TaxInfo;
+    
+    /// <remarks/>
+    public PriceQuoteInfoCustomDetailsAdditionalFareInfoPublishedFareInfoFareCalculation FareCalculation;
+    
+    /// <remarks/>
+    public PriceQuoteInfoCustomDetailsAdditionalFareInfoPublishedFareInfoCommission Commission;
+}

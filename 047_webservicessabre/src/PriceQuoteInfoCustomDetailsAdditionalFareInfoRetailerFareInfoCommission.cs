@@ -1,0 +1,24 @@
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class PriceQuoteInfoCustomDetailsAdditionalFareInfoRetailerFareInfoCommission {
+    
+    /// <remarks/>
+    public PriceQuoteInfoCustomDetailsAdditionalFareInfoRetailerFareInfoCommissionAmount Amount;
+    
+    /// <remarks/>
+    public PriceQuoteInfoCustomDetailsAdditionalFareInfoRetailerFareInfoCommissionCommissionVerification CommissionVerification;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string source;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string provider;
+}

@@ -1,0 +1,44 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+    public enum PriceQuoteInfoCustomDetailsMessageInfoRemarksType
+    {
+        /// <remarks/>
+        ENS,
+
+        /// <remarks/>
+        END,
+
+        /// <remarks/>
+        ENO,
+
+        /// <remarks/>
+        EO1,
+
+        /// <remarks/>
+        EO2,
+
+        /// <remarks/>
+        EOD,
+
+        /// <remarks/>
+        RES,
+
+        /// <remarks/>
+        ERR,
+
+        /// <remarks/>
+        RTE,
+
+        /// <remarks/>
+        MSK,
+
+        /// <remarks/>
+        RMK,
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+    public enum PriceQuoteInfoDetailsFeeInfoChangeFeeCollectionMethod
+    {
+        /// <remarks/>
+        Tax,
+
+        /// <remarks/>
+        EMD,
+
+        /// <remarks/>
+        OtherDoc,
+
+        /// <remarks/>
+        InTotal,
+    }
+}

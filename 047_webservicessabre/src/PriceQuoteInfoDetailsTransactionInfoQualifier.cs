@@ -1,0 +1,23 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+    public partial class PriceQuoteInfoDetailsTransactionInfoQualifier
+    {
+        public string ActionCode;
+        
+        public string Data;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool mergeAllowed;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool mergeAllowedSpecified;
+    }
+}

@@ -1,0 +1,29 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PriceQuoteStatus.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    public enum PriceQuoteStatusPNRB
+    {
+        /// <remarks/>
+        A,
+
+        /// <remarks/>
+        D,
+
+        /// <remarks/>
+        I,
+
+        /// <remarks/>
+        X,
+
+        /// <remarks/>
+        M,
+
+        /// <remarks/>
+        H,
+    }
+}

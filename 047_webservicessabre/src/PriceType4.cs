@@ -1,0 +1,22 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PriceType", Namespace="http://services.sabre.com/res/or/v1_11")]
+    [System.Xml.Serialization.XmlRootAttribute("PriceType", Namespace="http://services.sabre.com/res/or/v1_11", IsNullable=true)]
+        public partial class PriceType4 {
+            
+            /// <remarks/>
+            [System.Xml.Serialization.XmlAttributeAttribute()]
+            public string currencyCode;
+            
+            /// <remarks/>
+            [System.Xml.Serialization.XmlTextAttribute()]
+            public string Value;
+        }
+}

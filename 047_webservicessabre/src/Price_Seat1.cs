@@ -1,0 +1,14 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://stl.sabre.com/Merchandising/v8")]
+    [System.Xml.Serialization.XmlRootAttribute("Price_Seat", Namespace="http://stl.sabre.com/Merchandising/v8", IsNullable=false)]
+        public partial class Price_Seat1 : Price_Seat {
+        }
+}

@@ -1,0 +1,31 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://stl.sabre.com/Merchandising/v8")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://stl.sabre.com/Merchandising/v8", IsNullable=true)]
+    public partial class Price_Tax {
+            
+            /// <remarks/>
+            public Amount1 Tax;
+            
+            /// <remarks/>
+            [System.Xml.Serialization.XmlElementAttribute(DataType="IDREFS")]
+            public string TaxTypeRef;
+        }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://stl.sabre.com/Merchandising/v8")]
+    [System.Xml.Serialization.XmlRootAttribute("Price_Tax", Namespace="http://stl.sabre.com/Merchandising/v8", IsNullable=false)]
+        public partial class Price_Tax1 : Price_Tax {
+        }
+}

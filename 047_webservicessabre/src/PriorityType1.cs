@@ -1,0 +1,20 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre {
+    
+
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(TypeName="PriorityType", Namespace="http://services.sabre.com/res/or/v1_14")]
+    public partial class PriorityType1 {
+
+        [XmlAttributeAttribute()]
+        public int priority;
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre {
+    
+
+    [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(TypeName="ProblemInformation", Namespace="http://services.sabre.com/STL_Payload/v02_00")]
+    [XmlRootAttribute("ProblemInformation", Namespace="http://services.sabre.com/STL_Payload/v02_00", IsNullable=true)]
+    public partial class ProblemInformation3 {
+
+        [XmlElementAttribute("SystemSpecificResults")]
+        public SystemSpecificResults2[] SystemSpecificResults;
+
+        [XmlAttributeAttribute()]
+        public ErrorType2 type;
+
+        [XmlIgnoreAttribute()]
+        public bool typeSpecified;
+
+        [XmlAttributeAttribute()]
+        public System.DateTime timeStamp;
+
+        [XmlIgnoreAttribute()]
+        public bool timeStampSpecified;
+    }
+}

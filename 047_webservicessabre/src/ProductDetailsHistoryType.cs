@@ -1,0 +1,28 @@
+using System;
+using System.Xml.Serialization;
+
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://webservices.sabre.com/pnrbuilder/v1_19")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable = true)]
+public partial class ProductDetailsHistoryType : ProductDetailsType1
+{
+    /// <remarks/>
+    public string HistoryAction;
+
+    /// <remarks/>
+    public System.DateTime HistoryTimestamp;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool HistoryTimestampSpecified;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ProductId;
+}

@@ -1,0 +1,17 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/pd/v3_5")]
+    public enum ProductDetailsTypeLodgingResGlobalInfoHotelInfoCodeContext
+    {
+        /// <remarks/>
+        SABRE,
+
+        /// <remarks/>
+        GLOBAL,
+    }
+}

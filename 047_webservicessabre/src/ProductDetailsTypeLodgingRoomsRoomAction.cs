@@ -1,0 +1,20 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/pd/v3_5")]
+    public enum ProductDetailsTypeLodgingRoomsRoomAction
+    {
+        /// <remarks/>
+        CREATE,
+
+        /// <remarks/>
+        CANCEL,
+
+        /// <remarks/>
+        MODIFY,
+    }
+}

@@ -1,0 +1,57 @@
+namespace webservices.sabre
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class ProductDetailsTypeLodgingRoomsRoomRatePlanRateInfoAdditionalDetail
+    {
+        [System.Xml.Serialization.XmlElementAttribute("Text")]
+        public string[] Text;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int Code;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CodeSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal Amount;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AmountSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string CurrencyCode;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int GuestCount;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool GuestCountSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "date")]
+        public System.DateTime StartDate;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool StartDateSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "date")]
+        public System.DateTime EndDate;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool EndDateSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int NumberOfNights;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NumberOfNightsSpecified;
+    }
+}

@@ -1,0 +1,30 @@
+namespace webservices.sabre
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class ProductDetailsTypeLodgingRoomsRoomRatePlanRateInfoCancelPenaltyDeadline
+    {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public System.DateTime AbsoluteDeadline;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AbsoluteDeadlineSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OffsetDropTime;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OffsetTimeUnit;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OffsetUnitMultiplier;
+    }
+}

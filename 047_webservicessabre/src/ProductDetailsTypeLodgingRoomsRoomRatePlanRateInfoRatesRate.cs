@@ -1,0 +1,42 @@
+namespace webservices.sabre
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class ProductDetailsTypeLodgingRoomsRoomRatePlanRateInfoRatesRate
+    {
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "date")]
+        public System.DateTime StartDate;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool StartDateSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "date")]
+        public System.DateTime EndDate;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool EndDateSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal AmountBeforeTax;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AmountBeforeTaxSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public decimal AmountAfterTax;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool AmountAfterTaxSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string CurrencyCode;
+    }
+}

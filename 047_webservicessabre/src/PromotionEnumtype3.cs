@@ -1,0 +1,17 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PromotionEnumtype", Namespace="http://services.sabre.com/res/or/v1_11")]
+    public enum PromotionEnumtype3
+    {
+        /// <remarks/>
+        C,
+
+        /// <remarks/>
+        L,
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
+    public enum QueueAccessRQNavigationDirectionAction
+    {
+        /// <remarks/>
+        E,
+
+        /// <remarks/>
+        I,
+
+        /// <remarks/>
+        L,
+
+        /// <remarks/>
+        U,
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Xml.Serialization;
+
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="RailFareType", Namespace="http://services.sabre.com/res/or/v1_11")]
+[System.Xml.Serialization.XmlRootAttribute("RailFareType", Namespace="http://services.sabre.com/res/or/v1_11", IsNullable=true)]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public class RailFareType3 {
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("Fare")]
+    public RailFareTypeFare9[] Fare;
+}

@@ -1,0 +1,29 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="Relationships.Personal", Namespace="http://services.sabre.com/STL/v01")]
+    public enum RelationshipsPersonal
+    {
+        /// <remarks/>
+        Spouse,
+
+        /// <remarks/>
+        Parent,
+
+        /// <remarks/>
+        Family,
+
+        /// <remarks/>
+        Employer,
+
+        /// <remarks/>
+        TravelCompanion,
+
+        /// <remarks/>
+        Other,
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+namespace webservices.sabre
+{
+    [Serializable()]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(TypeName = "Remark.DetailsWithHeader", Namespace = "http://www.sabre.com/ns/Ticketing/EDoc")]
+    [XmlRoot("Remark.DetailsWithHeader", Namespace = "http://www.sabre.com/ns/Ticketing/EDoc", IsNullable = true)]
+    public class RemarkDetailsWithHeader1
+    {
+        [XmlAttribute(DataType = "integer")]
+        public string sequence;
+        [XmlAttribute()]
+        public string header;
+        [XmlText()]
+        public string Value;
+
+        public RemarkDetailsWithHeader1()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="RemarkLines.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+[System.Xml.Serialization.XmlRootAttribute("RemarkLines.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=true)]
+public class RemarkLinesPNRB
+{
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("RemarkLine")]
+    public RemarkLinePNRB[] RemarkLine;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string lang;
+}

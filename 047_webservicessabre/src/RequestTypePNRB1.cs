@@ -1,0 +1,17 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="RequestType.PNRB", Namespace="http://services.sabre.com/STL/v01")]
+    public enum RequestTypePNRB1
+    {
+        /// <remarks/>
+        A,
+
+        /// <remarks/>
+        G,
+    }
+}

@@ -1,0 +1,24 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/res/or/v1_11")]
+    public class ResGlobalInfoTypeStayDateRange1 {
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="date")]
+        public System.DateTime StartDate;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool StartDateSpecified;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="date")]
+        public System.DateTime EndDate;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool EndDateSpecified;
+    }
+}

@@ -1,0 +1,22 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/res/or/v1_14")]
+    public partial class RoomExtra {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()] public int Type;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()] public int Quantity;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool QuantitySpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()] public decimal Amount;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool AmountSpecified;
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
+    public enum SabreCommandLLSRQRequestOutput
+    {
+        /// <remarks/>
+        SCREEN,
+
+        /// <remarks/>
+        SDS,
+
+        /// <remarks/>
+        SDSXML,
+    }
+}

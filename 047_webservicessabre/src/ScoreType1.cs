@@ -1,0 +1,23 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ScoreType", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    public enum ScoreType1
+    {
+        /// <remarks/>
+        TDW,
+
+        /// <remarks/>
+        AL,
+
+        /// <remarks/>
+        MTO,
+
+        /// <remarks/>
+        CE,
+    }
+}

@@ -1,0 +1,17 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/STL/v01")]
+    public enum SectorPortionIndicator
+    {
+        /// <remarks/>
+        S,
+
+        /// <remarks/>
+        P,
+    }
+}

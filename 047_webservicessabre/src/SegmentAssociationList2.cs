@@ -1,0 +1,19 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "SegmentAssociationList", Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class SegmentAssociationList2
+    {
+        [System.Xml.Serialization.XmlElementAttribute("SegmentAssociationTag")]
+        public SegmentAssociationTag2[] SegmentAssociationTag;
+
+        [System.Xml.Serialization.XmlElementAttribute("SegmentAssociationId")]
+        public int[] SegmentAssociationId;
+    }
+}

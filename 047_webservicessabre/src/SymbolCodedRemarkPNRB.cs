@@ -1,0 +1,42 @@
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="SymbolCodedRemark.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+[System.Xml.Serialization.XmlRootAttribute("SymbolCodedRemark.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=true)]
+public class SymbolCodedRemarkPNRB
+{
+
+    /// <remarks/>
+    public RemarkLinesPNRB RemarkLines;
+
+    /// <remarks/>
+    public RemarkPrintCodePNRB Print;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool PrintSpecified;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+    public string index;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string id;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public OperationTypePNRB op;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool opSpecified;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string RPH;
+}

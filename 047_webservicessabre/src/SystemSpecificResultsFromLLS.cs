@@ -1,0 +1,36 @@
+using System;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://services.sabre.com/STL/v01")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://services.sabre.com/STL/v01", IsNullable = true)]
+    public partial class SystemSpecificResultsFromLLS
+    {
+
+        public HostCommand HostCommand;
+
+        [System.Xml.Serialization.XmlElementAttribute("Message")]
+        public MessageCondition2[] Message;
+
+        public string ShortText;
+
+        public string Element;
+
+        public string RecordID;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "anyURI")]
+        public string DocURL;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public System.DateTime timeStamp;
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool timeStampSpecified;
+    }
+
+}

@@ -1,0 +1,34 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough()]
+[DesignerCategory("code")]
+[XmlType(Namespace="http://webservices.sabre.com/sabreXML/2003/07")]
+public class TaxDetailType 
+{
+    public TaxDetailTypeAmount Amount;
+
+    [XmlAttribute]
+    public string Code;
+
+    [XmlAttribute]
+    public string StationCode;
+
+    [XmlAttribute]
+    public string Description;
+
+    [XmlAttribute]
+    public string NationCode;
+
+    [XmlAttribute]
+    public string AirlineCode;
+
+    [XmlAttribute]
+    public string Type;
+}

@@ -1,0 +1,22 @@
+namespace webservices.sabre
+{
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketingDocument.Customer.Contact", Namespace="http://www.sabre.com/ns/Ticketing/DC")]
+    [System.Xml.Serialization.XmlRootAttribute("TicketingDocument.Customer.Contact", Namespace="http://www.sabre.com/ns/Ticketing/DC", IsNullable=true)]
+    public class TicketingDocumentCustomerContact {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Address")]
+        public string[] Address;
+        
+        public string Phone;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string location;
+    }
+}

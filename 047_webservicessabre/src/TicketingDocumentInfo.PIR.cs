@@ -1,0 +1,19 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketingDocumentInfo.Pir", Namespace="http://www.sabre.com/ns/Ticketing/DC")]
+    [System.Xml.Serialization.XmlRootAttribute("TicketingDocumentInfo.Pir", Namespace="http://www.sabre.com/ns/Ticketing/DC", IsNullable=true)]
+    public partial class TicketingDocumentInfoPir {
+        
+        public TicketingAgentPir Agent;
+        
+        public TicketingDocumentInfoPirTicket Ticket;
+        
+        public TicketingDocumentEMDPir ElectronicMiscDocument;
+    }
+}

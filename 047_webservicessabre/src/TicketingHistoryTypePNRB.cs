@@ -1,0 +1,15 @@
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketingHistoryType.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+[System.Xml.Serialization.XmlRootAttribute("TicketingHistoryType.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=true)]
+public class TicketingHistoryTypePNRB : TicketingHistory
+{
+
+    /// <remarks/>
+    public string HistoryText;
+}

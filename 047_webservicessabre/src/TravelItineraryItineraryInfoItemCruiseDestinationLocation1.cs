@@ -1,0 +1,31 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class TravelItineraryItineraryInfoItemCruiseDestinationLocation1
+    {
+        [XmlElement("ArrivalDate")]
+        public string[] ArrivalDate;
+
+        [XmlElement("ArrivalTime")]
+        public string[] ArrivalTime;
+
+        [XmlElement("Point")]
+        public string[] Point;
+
+        [XmlAttribute]
+        public string LocationCode;
+
+        [XmlAttribute]
+        public string LocationName;
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class TravelItineraryItineraryInfoItemFlightSegmentCabin1
+    {
+        [XmlAttribute]
+        public string Code;
+
+        [XmlAttribute]
+        public string SabreCode;
+
+        [XmlAttribute]
+        public string Name;
+
+        [XmlAttribute]
+        public string ShortName;
+
+        [XmlAttribute]
+        public string Lang;
+    }
+}

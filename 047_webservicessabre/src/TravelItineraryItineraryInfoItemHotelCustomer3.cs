@@ -1,0 +1,28 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class TravelItineraryItineraryInfoItemHotelCustomer3
+    {
+        [XmlArrayItem("ID", IsNullable = false)]
+        public string[] Corporate;
+
+        [XmlElement("CustLoyalty")]
+        public TravelItineraryItineraryInfoItemHotelCustomerCustLoyalty1[] CustLoyalty;
+
+        [XmlArrayItem("Number", IsNullable = false)]
+        public string[] ID;
+
+        [XmlElement("ReserveUnderName")]
+        public string[] ReserveUnderName;
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [Serializable]
+    [GeneratedCode("wsdl4core", "1.0.0.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/sp/pd/v3_5")]
+    public class TravelItineraryItineraryInfoItemHotelRoomRatesRateAdditionalGuestAmounts1
+    {
+        [XmlElement("NumCribs")]
+        public string[] NumCribs;
+
+        [XmlElement("NumExtraPersons")]
+        public string[] NumExtraPersons;
+
+        [XmlElement("NumRollaways")]
+        public string[] NumRollaways;
+    }
+}

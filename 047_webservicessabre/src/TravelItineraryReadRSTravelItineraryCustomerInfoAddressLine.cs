@@ -1,0 +1,18 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/res/tir/v3_10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class TravelItineraryReadRSTravelItineraryCustomerInfoAddressLine
+{
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Id;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string type;
+    
+    [System.Xml.Serialization.XmlTextAttribute()]
+    public string Value;
+}

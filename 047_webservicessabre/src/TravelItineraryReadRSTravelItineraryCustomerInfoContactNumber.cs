@@ -1,0 +1,24 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/res/tir/v3_10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class TravelItineraryReadRSTravelItineraryCustomerInfoContactNumber
+{
+    [System.Xml.Serialization.XmlElementAttribute("PersonName")]
+    public TravelItineraryReadRSTravelItineraryCustomerInfoContactNumberPersonName[] PersonName;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string LocationCode;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Phone;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string RPH;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Id;
+}

@@ -1,0 +1,26 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/res/tir/v3_10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class TravelItineraryReadRSTravelItineraryCustomerInfoPersonNameGroupInfo
+{
+    public TravelItineraryReadRSTravelItineraryCustomerInfoPersonNameGroupInfoAssociatedReferenceInformation AssociatedReferenceInformation;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Name;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string OriginalNumberOfSeats;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string GroupNameNumber;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string NumSeatsRemaining;
+    
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SoldNumberOfSeats;
+}

@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+  [Serializable()]
+  [DebuggerStepThrough()]
+  [DesignerCategory("code")]
+  [XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/res/tir/v3_10")]
+  [GeneratedCode("wsdl4core", "1.0.0.0")]
+  public class TravelItineraryReadRSTravelItineraryItineraryInfoItemHotelCustomer
+  {
+    [XmlArrayItem("ID", IsNullable = false)]
+    public string[] Corporate;
+    [XmlElement("CustLoyalty")]
+    public TravelItineraryReadRSTravelItineraryItineraryInfoItemHotelCustomerCustLoyalty[] CustLoyalty;
+    [XmlArrayItem("Number", IsNullable = false)]
+    public string[] ID;
+    [XmlElement("ReserveUnderName")]
+    public string[] ReserveUnderName;
+  }
+}

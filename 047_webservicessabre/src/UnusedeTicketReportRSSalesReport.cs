@@ -1,0 +1,18 @@
+using System;
+
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public class UnusedeTicketReportRSSalesReport {
+    
+    /// <remarks/>
+    public UnusedeTicketReportRSSalesReportCreationDetails CreationDetails;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlArrayItemAttribute("Ticketing", IsNullable=false)]
+    public UnusedeTicketReportRSSalesReportTicketing[] TicketingInfo;
+}

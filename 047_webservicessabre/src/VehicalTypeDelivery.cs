@@ -1,0 +1,29 @@
+namespace webservices.sabre
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    public class VehicalTypeDelivery
+    {
+        
+        public string Name;
+        
+        public string City;
+        
+        public string Country;
+        
+        public string State;
+        
+        public string ZipCode;
+        
+        public string Phone;
+        
+        public string Address;
+    }
+}

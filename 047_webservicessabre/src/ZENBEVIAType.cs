@@ -1,0 +1,21 @@
+namespace webservices.sabre;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=true)]
+public class ZENBEVIAType
+{
+
+    /// <remarks/>
+    public string ValidatingCarrier;
+
+    /// <remarks/>
+    public string TypeOfZENBEVIA;
+
+    /// <remarks/>
+    public string TicketNumber;
+}

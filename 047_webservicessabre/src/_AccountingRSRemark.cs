@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.sabre.com/ns/Ticketing/AsrServices/1.0")]
+    public partial class _AccountingRSRemark
+    {
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "integer")]
+        public string sequenceNumber;
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+
+}

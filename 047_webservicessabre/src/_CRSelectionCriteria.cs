@@ -1,0 +1,22 @@
+using System.Xml.Serialization;
+
+namespace webservices.sabre
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.sabre.com/ns/Ticketing/AsrServices/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.sabre.com/ns/Ticketing/AsrServices/1.0", IsNullable = true)]
+    public partial class _CRSelectionCriteria
+    {
+
+        public string TicketingProvider;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "integer")]
+        public string reportId;
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "integer")]
+        public string chunkNumber;
+    }
+}

@@ -1,0 +1,24 @@
+namespace webservices.sabre {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.sabre.com/ns/Ticketing/AsrServices/1.0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.sabre.com/ns/Ticketing/AsrServices/1.0", IsNullable=true)]
+    public class _DRFeeInfo {
+
+        public MiscMoney AddCollectAmount;
+
+        public MiscMoney CancelPenaltyAmount;
+
+        public MiscMoney OtherFeeAmount;
+
+        [System.Xml.Serialization.XmlElementAttribute("OBFeeAmount")]
+        public _DROBFee[] OBFeeAmount;
+
+        public MiscMoney OBFeeTotalAmount;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string cancelPenaltyExclusion;
+    }
+}

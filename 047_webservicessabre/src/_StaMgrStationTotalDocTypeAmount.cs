@@ -1,0 +1,15 @@
+namespace webservices.sabre {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.sabre.com/ns/Ticketing/AsrServices/1.0")]
+    public class _StaMgrStationTotalDocTypeAmount : MiscMoney {
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string documentType;
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string numDocs;
+    }
+}

@@ -1,0 +1,31 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+    public partial class PriceQuoteInfoCustomDetailsHistoryInfo {
+        
+        /// <remarks/>
+        public PriceQuoteInfoCustomDetailsHistoryInfoAgentInfo AgentInfo;
+        
+        /// <remarks/>
+        public PriceQuoteInfoCustomDetailsHistoryInfoTransactionInfo TransactionInfo;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("ManualPricing", IsNullable=false)]
+        public PriceQuoteInfoCustomDetailsHistoryInfoManualPricing[] ModificationDetails;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string sequence;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string type;
+    }
+}

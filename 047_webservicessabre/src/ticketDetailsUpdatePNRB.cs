@@ -1,0 +1,23 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketDetailsUpdate.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    [System.Xml.Serialization.XmlRootAttribute("TicketDetailsUpdate.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=true)]
+    public class TicketDetailsUpdatePNRB {
+        
+        public string TicketDetails;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string id;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public OperationTypePNRB op;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool opSpecified;
+    }
+}

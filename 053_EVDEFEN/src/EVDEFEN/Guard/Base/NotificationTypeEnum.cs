@@ -1,0 +1,11 @@
+namespace EVDEFEN.Guard.Base;
+
+/// <summary>
+/// Target format for rendering problem and exception text.
+/// </summary>
+public enum NotificationTypeEnum
+{
+    Email,
+    Web,
+    Telegram
+}

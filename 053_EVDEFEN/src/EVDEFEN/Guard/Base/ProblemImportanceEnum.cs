@@ -1,0 +1,17 @@
+namespace EVDEFEN.Guard.Base;
+
+/// <summary>
+/// One bit per level, with Emergency the lowest bit and Debug the highest, so values line up with
+/// ProblemImportanceFilterEnum.
+/// </summary>
+public enum ProblemImportanceEnum : byte
+{
+    Emergency = 0b00000001,
+    Critical  = 0b00000010,
+    Fail      = 0b00000100,
+    Error     = 0b00001000,
+    Warning   = 0b00010000,
+    Info      = 0b00100000,
+    Annoying  = 0b01000000,
+    Debug     = 0b10000000
+}

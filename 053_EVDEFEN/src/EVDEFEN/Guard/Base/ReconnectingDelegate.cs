@@ -1,0 +1,6 @@
+namespace EVDEFEN.Guard.Base;
+
+/// <summary>
+/// Raised when a reconnect attempt starts.
+/// </summary>
+public delegate void ReconnectingDelegate(object sender);

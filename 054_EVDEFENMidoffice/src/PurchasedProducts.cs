@@ -1,0 +1,13 @@
+using System;
+
+namespace EVDEFEN.Midoffice
+{
+    public class PurchasedProducts
+    {
+        public PurchasedProducts()
+        {
+        }
+
+        public Guid UserId { get; protected set; }
+    }
+}

@@ -1,0 +1,595 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using Serilog;
+using Serilog.Core;
+using BrivoLio;
+using BelbeRix;
+using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Gds;
+using webservices.amadeus;
+using BaggageAppliesToQualifierEnum = EVDEFEN.Travel.DataFabric.Gds.BaggageAppliesToQualifierEnum;
+using DeliverySourceEnum = EVDEFEN.Travel.DataFabric.Gds.DeliverySourceEnum;
+using GdsActionCode = EVDEFEN.Travel.DataFabric.Gds.GdsActionCode;
+using GdsBooking = EVDEFEN.Travel.DataFabric.GdsBooking;
+using GdsBookingPartEnum = EVDEFEN.Travel.DataFabric.Gds.GdsBookingPartEnum;
+using GdsFixedPQ = EVDEFEN.Travel.DataFabric.GdsFixedPQ;
+using GdsFlightSegment = EVDEFEN.Travel.DataFabric.GdsFlightSegment;
+using GdsPassenger = EVDEFEN.Travel.DataFabric.GdsPassenger;
+using GdsPassengerNameRef = EVDEFEN.Travel.DataFabric.GdsPassengerNameRef;
+using GdsPaxAssociation = EVDEFEN.Travel.DataFabric.GdsPaxAssociation;
+using GdsSsr = EVDEFEN.Travel.DataFabric.GdsSsr;
+using GdsTicket = EVDEFEN.Travel.DataFabric.GdsTicket;
+using GenericCodeCredit = webservices.amadeus.GenericCodeCredit;
+using ItineraryHistory = EVDEFEN.Travel.DataFabric.Gds.ItineraryHistory;
+using ScenarioStatus = EVDEFEN.Travel.DataFabric.Gds.ScenarioStatus;
+using SupplierRef = EVDEFEN.Travel.DataFabric.SupplierRef;
+
+namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
+{
+  public partial class ReplyProcessor
+
+  {
+    public async Task<FillDataResult> ProcessBookReplyAsync(
+      AmadeusContext context,
+      AmadeusSession session,
+      GdsBooking book,
+      PNR_Reply reply,
+      GdsBookingPartEnum readParts = GdsBookingPartEnum.All,
+      DateTime? overrideReadTime = null,
+      bool disableRealGdsAccess = false,
+      bool oldUseStateful = false,
+      PNR_DisplayHistoryReply itineraryHistoryReply = null,
+      PNR_DisplayHistoryReply parentItineraryHistoryReply = null,
+      FaHistoryInfo faHistoryReply = null,
+      Ticket_DisplayTSTReply tstReply = null,
+      AMA_TravelOrderViewRS orderReply = null,
+      MiniRule_GetFromPricingRecReply miniRulesReply = null,
+      IDictionary<string, string> tstCreationCommands = null,
+      Ticket_DisplayTSMPReply[] tsmReplies = null,
+      CancellationToken? ct = null)
+    {
+      ILogger logger3 = Log.ForContext("SourceContext", "1A:ProcessBookReply", false);
+      logger3.Verbose("Start for booking {Pnr}", book.PNR);
+      if (reply != null)
+      {
+        string firstPnr = (reply.pnrHeader ?? Array.Empty<PNR_ReplyPnrHeader6>()).SelectMany<
+          PNR_ReplyPnrHeader6, ReservationControlInformationDetailsType6>(
+          (Func<PNR_ReplyPnrHeader6, IEnumerable<ReservationControlInformationDetailsType6>>)(h => h.reservationInfo)).FirstOrDefault<ReservationControlInformationDetailsType6>(
+          (Func<ReservationControlInformationDetailsType6, bool>)(ri => ri.companyId == "1A"))?.controlNumber;
+        // A mismatch is checked only when the reply carries a "1A" control number. A reply without
+        // one goes through unchecked.
+        if (firstPnr != null && firstPnr != book.PNR)
+        {
+          string replyText = $"Amadeus returned a PNR ({firstPnr}) " +
+                             $"different from the one expected ({book.PNR}).\n" +
+                             "The session is completely broken. " +
+                             "This should not happen and appears to be an Amadeus glitch. \n" +
+                             "This issue is likely temporary and should resolve after some time.";
+          await book.SetSyncResultAsync(context, SyncStateEnum.BookNotFoundInGds, replyText, ct).ConfigureAwait(false);
+          session.SetLastCommandError((string)null,
+            AnalyzeErrorResult.Terminate(replyText, (string)null, (string)null));
+          // The status is Success, but the sync state and the Terminate error set on the session
+          // carry the failure. Callers must check those, not the status.
+          FillDataResult fillDataResult = new FillDataResult(FillDataResultStatusEnum.Success, replyText);
+          return fillDataResult;
+        }
+      }
+
+      // Cached before anything else so that the ticket-history steps below find it through
+      // GetCachedFaHistory and make no extra GDS call.
+      if (faHistoryReply != null)
+        AmadeusSession.SetCachedFaHistory(context, book.PNR, new FaHistoryInfo(faHistoryReply));
+      List<BookCommission> bookCommissions = new List<BookCommission>();
+      // The reply is cached even when null.
+      session.SetCachedBookResponse(context, book.PNR, reply);
+      if (reply == null)
+      {
+        // Only these two error texts purge the booking. Any other failure leaves the booking in
+        // place and returns InternalError.
+        if (!string.IsNullOrEmpty(session.LastCommandError) &&
+            (session.LastCommandError.IndexOf("INVALID RECORD LOCATOR", StringComparison.Ordinal) >= 0 ||
+             session.LastCommandError.IndexOf("NO MATCH FOR RECORD LOCATOR", StringComparison.Ordinal) >= 0))
+        {
+          logger3.Debug("Purge booking. LastCommandError={LastCommandError}", session.LastCommandError);
+          book.SetPurgeDate(UnitTestHelpers.UtcNow, autoSave: true);
+          await book.SaveAsync(context, book.EditMode, ct).ConfigureAwait(false);
+          await book.SetSyncResultAsync(context, SyncStateEnum.BookNotFound,
+            session.LastAnalyzedError?.ErrorMsg, ct).ConfigureAwait(false);
+          FillDataResult fillDataResult = new FillDataResult(FillDataResultStatusEnum.AccessDenied,
+            session.LastCommandError ?? "Cannot load reservation");
+          return fillDataResult;
+        }
+
+        if (!string.IsNullOrWhiteSpace(session.LastAnalyzedError?.ErrorMsg))
+        {
+          await book.SetSyncResultAsync(context, SyncStateEnum.BookNotFoundInGds,
+            session.LastAnalyzedError?.ErrorMsg, ct).ConfigureAwait(false);
+        }
+
+        FillDataResult fillDataResult1 = new FillDataResult(FillDataResultStatusEnum.InternalError,
+          session.LastAnalyzedError?.ErrorMsg ?? "Cannot load reservation");
+        return fillDataResult1;
+      }
+
+      // The TST read below runs only when the PassengerNameRecord flag is set. So a TTL request,
+      // or a booking with no TTL yet, widens readParts to include it.
+      if (!readParts.HasFlag((Enum)GdsBookingPartEnum.PassengerNameRecord) &&
+          (readParts.HasFlag((Enum)GdsBookingPartEnum.TktTimeLimit) ||
+           !book.TicketingTimeLimit.HasValue))
+      {
+        readParts |= GdsBookingPartEnum.PassengerNameRecord;
+        logger3.Debug("Request TST read due {ExtendReason}. ReadParts flags:{ReadParts}",
+          readParts.HasFlag((Enum)GdsBookingPartEnum.TktTimeLimit) ? "TTL read request" : "no TTL data",
+          readParts);
+      }
+
+      // Stateful mode stays on only while parts that need the open PNR are read. Every exit path
+      // below restores oldUseStateful.
+      session.IsStatefull = oldUseStateful ||
+                                (readParts &
+                                 (GdsBookingPartEnum.PassengerNameRecord | GdsBookingPartEnum.Ssr |
+                                  GdsBookingPartEnum.FrequentFlyer | GdsBookingPartEnum.Ticketable)) != (GdsBookingPartEnum)0;
+
+      if (!session.IsStatefull)
+      {
+        logger3.Debug("session.IsStatefull == false. readParts={ReadParts}", readParts);
+      }
+
+      // The version number is cleared when the sequence number is missing or not numeric. A
+      // cleared value forces the history reread below, since it never equals a stored PnrVersion.
+      string pnrText = reply.technicalData?.enveloppeNumberData?.sequenceDetails?.number;
+      long elapsedTicks;
+      if (!string.IsNullOrEmpty(pnrText) && long.TryParse(pnrText, CultureInfo.InvariantCulture, out elapsedTicks))
+        book.VersionNumber = new long?(elapsedTicks);
+      else
+        book.VersionNumber = new long?();
+
+      if (reply.pnrHeaderTag != null && reply.pnrHeaderTag.Any<StatusDetailsType_311686C1>(
+            (Func<StatusDetailsType_311686C1, bool>)(x => x?.indicator == "NDC")))
+      {
+        book.UseNdc = true;
+        // The context key is always overwritten, so an order view left over from an earlier call
+        // is never reused. One is fetched only when the caller passed none.
+        context["GdsNdcOrderResponse"] = (object)orderReply;
+        if (!(context["GdsNdcOrderResponse"] is AMA_TravelOrderViewRS))
+          context["GdsNdcOrderResponse"] =
+            (object)(await session.NdcRetrieveOrderAsync(context, book.PNR, ct: ct).ConfigureAwait(false));
+        AMA_TravelOrderViewRS orderView =
+          context["GdsNdcOrderResponse"] as AMA_TravelOrderViewRS;
+        ResponseType3 orderResponse = orderView?.Items != null
+          ? ((IEnumerable<object>)orderView.Items).OfType<ResponseType3>()
+            .FirstOrDefault<ResponseType3>()
+          : (ResponseType3)null;
+        if (orderResponse != null)
+        {
+          OrderType6 orderType = orderResponse.Order?.FirstOrDefault<OrderType6>(
+            (Func<OrderType6, bool>)(o => o.OwnerCode == "1A"));
+          // When no "1A" order is present, NdcOrderId and NdcOrderOwner are reset to null rather
+          // than kept.
+          if (orderType == null)
+            Serilog.Log.ForContext<AmadeusSession>().Warning<string>(
+              "NDC order not found in OrderView response for PNR {PNR}.", book.PNR);
+          book.NdcOrderId = orderType?.OrderID;
+          book.NdcOrderOwner = orderType?.OwnerCode;
+        }
+      }
+
+      DateTime bookingDate =
+        AmadeusDateHelper.GetDateTime(reply.securityInformation.secondRpInformation.creationDate,
+          reply.securityInformation.secondRpInformation.creationTime);
+      // A stored booking date whose day differs from the GDS creation date means this locator now
+      // points to a different reservation. The year-2 floor skips placeholder dates near
+      // DateTime.MinValue.
+      if (book.BookDate != DateTime.MinValue && book.BookDateUtc.Date != bookingDate.Date &&
+          book.BookDateUtc > new DateTime(2, 1, 1))
+      {
+        string orderId = $"Purge booking as Amadeus returns another new one. Requested book date:{book.BookDateUtc:yyyy-MM-dd}. GDS returns: {bookingDate:yyyy-MM-dd}.";
+        session.SetLastCommandError((string)null,
+          AnalyzeErrorResult.ReportNoObjectInGds(orderId, (string)null, (string)null));
+        // Purge and save only once. A second read of an already purged booking just re-reports the
+        // conflict.
+        if (!((PersistentObject)book).IsPurged(context))
+        {
+          logger3.Debug("{Msg}", orderId);
+          book.SetPurgeDate(UnitTestHelpers.UtcNow, autoSave: true);
+          await book.SetSyncResultAsync(context,
+            SyncStateEnum.BookFirstConflictError2, orderId, ct).ConfigureAwait(false);
+          await book.SaveAsync(context, book.EditMode, ct).ConfigureAwait(false);
+        }
+
+        // Without IgnoreDateErrors the read stops here with AccessDenied. With it, the method goes
+        // on and fills a new booking.
+        if (!context.BackendHints.HasFlag((Enum)BookingRequestContextBackendHintsEnum.IgnoreDateErrors))
+        {
+          FillDataResult fillDataResult = new FillDataResult(FillDataResultStatusEnum.AccessDenied, orderId);
+          return fillDataResult;
+        }
+
+        // Covers the already-purged case, where the block above was skipped and the state may
+        // still read as refreshed.
+        if (book.SyncState == SyncStateEnum.BookRefreshOk)
+        {
+          await book.SetSyncResultAsync(context, SyncStateEnum.BookFirstConflictError2, (string)null, ct)
+            .ConfigureAwait(false);
+          await book.SaveAsync(context, book.EditMode, ct).ConfigureAwait(false);
+        }
+
+        logger3.Warning(
+          "It is search request so fill and return new GdsBooking");
+        // From here on `book` is a fresh object for the new reservation. The stale booking has
+        // already been purged and saved above, and the caller receives the new one through
+        // fillResult.
+        book = new GdsBooking(true,
+          GdsBooking.EncodeId(book.PNR, new DateTime?(), GdsEnum.Amadeus, (string)null));
+        await book.SetSyncResultAsync(context, SyncStateEnum.BookRefreshOk, (string)null, ct).ConfigureAwait(false);
+      }
+
+      // With no parts requested, only the access and date checks run. Initial data is seeded only
+      // when the book date is unset (MinValue or MaxValue).
+      if (readParts == GdsBookingPartEnum.None)
+      {
+        if (book.BookDateUtc == DateTime.MinValue || book.BookDateUtc == DateTime.MaxValue)
+          book.SetBookInitialData(context,
+            AmadeusDateHelper.GetDateTime(reply.securityInformation.secondRpInformation.creationDate,
+              reply.securityInformation.secondRpInformation.creationTime), book.CreationPcc, book.HomePCC,
+            reply.sbrCreationPosDetails.sbrSystemDetails.deliveringSystem.locationId);
+        logger3.Debug("CheckAccessAndDateOnly");
+        return new FillDataResult((IPersistentObject)book);
+      }
+
+      // Hash of the flight segments before the reply is applied. It is compared after
+      // SetPnrReplyAsync to tell whether the itinerary changed.
+      string passengerName = EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptorHelper.GetStringHash(
+        (IEnumerable<GdsFlightSegment>)book.GetAllFlightSegments(context, false));
+      if (!await ReplyProcessor.SetPnrReplyAsync(context, session, book, reply, readParts,
+            bookCommissions, ct).ConfigureAwait(false))
+      {
+        logger3.Debug("Finish for booking {Pnr}:  SetPnrReplyAsync failed", book.PNR);
+        FillDataResult fillDataResult = new FillDataResult(true,
+          session.LastCommandError ?? "Cannot load reservation.");
+        return fillDataResult;
+      }
+
+      // True when the segment hash changed. Supplier refs are then reread even if some are already
+      // stored.
+      bool hasTickets = passengerName !=
+                                EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptorHelper.GetStringHash(
+                                  (IEnumerable<GdsFlightSegment>)book.GetAllFlightSegments(context, false));
+      if (!disableRealGdsAccess && (book.SupplierRefs.Length == 0 || hasTickets))
+      {
+        book.SupplierRefs = await session.GetSupplierRefsAsync(context, book, ct).ConfigureAwait(false);
+      }
+
+      FillDataResult fillResult = new FillDataResult((IPersistentObject)book);
+      if (readParts.HasFlag((Enum)GdsBookingPartEnum.PassengerNameRecord) && reply.pnrHeaderTag != null &&
+          reply.pnrHeaderTag.Any<StatusDetailsType_311686C1>(
+            (Func<StatusDetailsType_311686C1, bool>)(x => x.indicator == "TST")))
+      {
+        if (!disableRealGdsAccess && tstReply == null)
+          tstReply = await session.DisplayTstAsync(context, ct).ConfigureAwait(false);
+        if (tstReply == null)
+        {
+          session.IsStatefull = oldUseStateful;
+        }
+        else
+        {
+          context["GdsBookResponseExt"] = (object)tstReply;
+          // For error 2090, every stored quote except "--" tattoos is marked SegmentCollapse and
+          // no TST data is applied.
+          if (tstReply.errorGroup?.errorOrWarningCodeDetails?.errorDetails?.errorCode == "2090")
+          {
+            session.IsStatefull = oldUseStateful;
+            GdsFixedPQ[] fixedPricingQuotes = book.GetPQs(context, false);
+            if (((IEnumerable<GdsFixedPQ>)fixedPricingQuotes).Any<GdsFixedPQ>())
+            {
+              foreach (GdsFixedPQ pricingQuote in ((IEnumerable<GdsFixedPQ>)fixedPricingQuotes).Where<GdsFixedPQ>(
+                         (Func<GdsFixedPQ, bool>)(p => ((EVDEFEN.Travel.DataFabric.GdsPQ)p).Tattoo != "--")))
+              {
+                pricingQuote.Status = GdsPQStatusEnum.SegmentCollapse;
+              }
+
+              book.SetPQs(context, (IEnumerable<GdsFixedPQ>)fixedPricingQuotes, false);
+            }
+
+            fillResult = new FillDataResult((IPersistentObject)book);
+          }
+          else
+          {
+            if (ReplyProcessor.SetPqsFromTst(context, book, reply, tstReply,
+                  bookCommissions,
+                  await session.GetCurrentPlaceAsync(context, ct)))
+              fillResult = new FillDataResult((IPersistentObject)book);
+            // A null result counts as no matched quotes. Stored quotes with the "--" tattoo are
+            // then dropped, so only matched ones persist.
+            GdsFixedPQ[] matchedQuotes =
+              await ReplyProcessor.FillFareBaggageAsync(context, book, ct).ConfigureAwait(false) ??
+              Array.Empty<GdsFixedPQ>();
+            GdsFixedPQ[] unmatchedQuotes = book.GetPQs(context, false);
+            if (((IEnumerable<GdsFixedPQ>)unmatchedQuotes).Any<GdsFixedPQ>(
+                  (Func<GdsFixedPQ, bool>)(p => p.Tattoo == "--")))
+              book.SetPQs(context,
+                ((IEnumerable<GdsFixedPQ>)unmatchedQuotes).Where<GdsFixedPQ>(
+                  (Func<GdsFixedPQ, bool>)(p => p.Tattoo != "--")), false);
+            Command_CrypticTqtFunction tqtCommand = new Command_CrypticTqtFunction(session);
+            // Only quotes without a creation command are filled. The caller's map keyed by tattoo
+            // is tried first, then a cryptic TQT read, and the read only runs while the session is
+            // open.
+            for (int quoteIndex = 0; quoteIndex < matchedQuotes.Length; ++quoteIndex)
+            {
+              GdsFixedPQ currentQuote = matchedQuotes[quoteIndex];
+              if (!string.IsNullOrWhiteSpace(currentQuote.CreationCommand))
+                continue;
+              string commandText = (string)null;
+              string parsedText;
+              if (tstCreationCommands != null && currentQuote.Tattoo != null &&
+                  tstCreationCommands.TryGetValue(currentQuote.Tattoo, out parsedText))
+                commandText = parsedText;
+              if (commandText == null && !session.IsClosed)
+              {
+                Command_CrypticTqtFunction.ParseResult parseResult = currentQuote.Tattoo != null
+                  ? await tqtCommand.ReadTstCreationCommandAsync(context, currentQuote.Tattoo, ct).ConfigureAwait(false)
+                  : (Command_CrypticTqtFunction.ParseResult)null;
+                commandText = parseResult?.CreationCommand;
+                // The creation time is replaced only when the calendar day differs, so a more
+                // precise stored time on the same day is kept.
+                if (parseResult?.CreationDate.HasValue == true &&
+                    currentQuote.Created?.Date != parseResult.CreationDate.Value.Date)
+                  currentQuote.Created = parseResult.CreationDate;
+                if (parseResult?.Paxes?.Length > 0)
+                {
+                  GdsPassenger[] passengers =
+                    await book.GetPassengersAsync(context, ct: ct).ConfigureAwait(false);
+                  for (int passengerIndex = 0; passengerIndex < passengers.Length; ++passengerIndex)
+                  {
+                    GdsPassenger pax = passengers[passengerIndex];
+                    // A cryptic index that is already set is never overwritten. The index is the
+                    // text before the first '.' of the first entry starting with PrintName, so
+                    // "ABC.DEF" gives "ABC". An entry with no '.' or a leading '.' leaves it
+                    // unset.
+                    if (string.IsNullOrWhiteSpace(pax.PaxIndexCryptic))
+                    {
+                      string ticketNumber = pax.PrintName == null
+                        ? (string)null
+                        : ((IEnumerable<string>)parseResult.Paxes).FirstOrDefault<string>(
+                          (Func<string, bool>)(s => s.StartsWith(pax.PrintName)));
+                      if (ticketNumber != null)
+                      {
+                        int ticketIndex = ticketNumber.IndexOf('.');
+                        if (ticketIndex > 0)
+                          pax.PaxIndexCryptic = ticketNumber.Substring(0, ticketIndex);
+                      }
+                    }
+                  }
+                }
+              }
+
+              if (commandText != null)
+              {
+                currentQuote.CreationCommand = commandText;
+                ReplyProcessor.ParseTstCreationCommand(context, currentQuote,
+                  book.GetRealFlightSegments(context, false),
+                  await book.GetPassengersAsync(context, ct: ct)
+                    .ConfigureAwait(false));
+              }
+            }
+
+            // Mini rules are fetched once for all TSTs, and only when the caller supplied none and
+            // some matched quote still lacks penalties.
+            if (miniRulesReply == null && !disableRealGdsAccess &&
+                ((IEnumerable<GdsFixedPQ>)matchedQuotes).Any<GdsFixedPQ>(
+                  (Func<GdsFixedPQ, bool>)(x =>
+                    x.Penalties == null || x.Penalties.Length == 0)))
+              miniRulesReply =
+                await session.GetMiniRulesForAllTstAsync(context, ct).ConfigureAwait(false);
+            if (miniRulesReply != null)
+              ReplyProcessor.ProcessMiniRulesReply(context, book, miniRulesReply);
+          }
+        }
+      }
+
+      try
+      {
+        // History is reread only for SSR or frequent-flyer reads, and only when forced or when the
+        // stored history version differs from the current PNR version.
+        if ((readParts.HasFlag((Enum)GdsBookingPartEnum.Ssr) ||
+             readParts.HasFlag((Enum)GdsBookingPartEnum.FrequentFlyer)) &&
+            itineraryHistoryReply == null && !disableRealGdsAccess &&
+            (readParts.HasFlag((Enum)GdsBookingPartEnum.ForceReadItineraryHistory) ||
+             book.ItineraryHistory?.PnrVersion == null ||
+             book.VersionNumber != book.ItineraryHistory.PnrVersion))
+        {
+          itineraryHistoryReply =
+            await session.GetPnrDisplayHistoryReply(context, book, ct).ConfigureAwait(false);
+        }
+
+        if (itineraryHistoryReply != null)
+        {
+          ItineraryHistory itineraryHistory = await ReplyProcessor
+            .GetCompleteItineraryHistoryAsync(context, disableRealGdsAccess, book, itineraryHistoryReply,
+              parentItineraryHistoryReply, ct).ConfigureAwait(false);
+          await book.SetItineraryHistoryAsync(context, itineraryHistory, ct).ConfigureAwait(false);
+        }
+
+        // Failures in the ticket search never abort the read. Cancellation is dropped without a
+        // log entry, other errors are logged.
+        try
+        {
+          FaHistoryInfo faHistory = AmadeusSession.GetCachedFaHistory(context, book.PNR);
+          if (faHistory == null && !disableRealGdsAccess)
+            faHistory = await session.GetFaHistoryAsync(context, book, ct).ConfigureAwait(false);
+          if (faHistory != null)
+            await ReplyProcessor.SearchTicketsInHistoryAsync(context, book, faHistory, ct).ConfigureAwait(false);
+        }
+        catch (OperationCanceledException)
+        {
+        }
+        catch (Exception caughtException)
+        {
+          logger3.Warning(caughtException, "SearchTicketsInHistoryAsync");
+        }
+      }
+      catch (NoBookingException noBookingException)
+      {
+        logger3.Warning((Exception)noBookingException, "Amadeus history NoBookingException exception");
+      }
+
+      try
+      {
+        if (readParts.HasFlag((Enum)GdsBookingPartEnum.Ssr))
+        {
+          // Only tickets whose issue time is unknown are kept: no issue date, or an issue date at
+          // exactly midnight. Refunded ("RFND") tickets with no refund date are also kept.
+          GdsTicketTiny[] ticketsSnapshot = (await book.GetTicketsAsync(context, ct, false).ConfigureAwait(false))
+            .Where<GdsTicketTiny>((Func<GdsTicketTiny, bool>)(t =>
+            {
+              if (t.Issued.HasValue && !(t.Issued.Value.TimeOfDay == TimeSpan.Zero))
+                return t.StatusString == "RFND" && !t.Refunded.HasValue;
+              return true;
+            })).ToArray<GdsTicketTiny>();
+          if (ticketsSnapshot.Length != 0)
+          {
+            try
+            {
+              FaHistoryInfo faInfo = AmadeusSession.GetCachedFaHistory(context, book.PNR);
+              if (faInfo == null && !disableRealGdsAccess)
+                faInfo = await session.GetFaHistoryAsync(context, book, ct).ConfigureAwait(false);
+              if (faInfo != null)
+                ReplyProcessor.UpdateTicketsDates(
+                  (IList<GdsTicketTiny>)ticketsSnapshot, faInfo);
+            }
+            catch (OperationCanceledException)
+            {
+            }
+            catch (Exception pendingError)
+            {
+              logger3.Warning(pendingError, "Ticket issue time detection");
+            }
+          }
+        }
+      }
+      catch (NoBookingException pendingNoBookingError)
+      {
+        logger3.Warning((Exception)pendingNoBookingError, "Amadeus history NoBookingException exception");
+      }
+
+      // Split history is read only while some split source still lacks SplitBy, either the parent
+      // PNR or any split fact.
+      if (!disableRealGdsAccess &&
+          (readParts.HasFlag((Enum)GdsBookingPartEnum.PassengerNameRecord) ||
+           readParts.HasFlag((Enum)GdsBookingPartEnum.Ssr)) &&
+          ((!string.IsNullOrWhiteSpace(book.SplitFromPnr) && string.IsNullOrWhiteSpace(book.SplitBy)) ||
+           book.SplitFacts.Any<SplitFact>(
+             (Func<SplitFact, bool>)(x => string.IsNullOrWhiteSpace(x.SplitBy)))))
+      {
+        try
+        {
+          PNR_DisplayHistoryReply displayHistoryReply =
+            await session.GetPnrSplitHistoryReply(context, book, ct).ConfigureAwait(false);
+          if (displayHistoryReply?.pnrHistory?.Length > 1)
+          {
+            if (!string.IsNullOrWhiteSpace(book.SplitFromPnr) && string.IsNullOrWhiteSpace(book.SplitBy))
+            {
+              // The entry whose text equals "IN PNR " plus the first six characters of the related
+              // locator gives the record number. The first entry with that number then supplies
+              // the text to parse.
+              int? recordNumber = displayHistoryReply.pnrHistory
+                .Select(x => x.pnrHistoryData).FirstOrDefault<PNR_DisplayHistoryReplyPnrHistoryPnrHistoryData>
+                  (d => string.Compare(d.textInformation, "IN PNR " + book.SplitFromPnr.Substring(0, 6),
+                    StringComparison.InvariantCultureIgnoreCase) == 0)?.currentRecord;
+              if (recordNumber.HasValue)
+              {
+                string pnrSearchText = displayHistoryReply.pnrHistory
+                  .Select(x => x.pnrHistoryData).FirstOrDefault<PNR_DisplayHistoryReplyPnrHistoryPnrHistoryData>
+                  (h => h.currentRecord == recordNumber)?.textInformation;
+                if (pnrSearchText != null)
+                {
+                  Match pnrMatch = RegexCollection.HistoryActionZDateRegex().Match(pnrSearchText);
+                  if (pnrMatch.Success)
+                  {
+                    // A split time already known to the minute is kept. Only a missing time or one
+                    // at exactly midnight is replaced from the history.
+                    if (!book.SplitDate.HasValue || book.SplitDate.Value.TimeOfDay == TimeSpan.Zero)
+                    {
+                      string matchedPnr = pnrMatch.Groups["date"].Value;
+                      string remainder = pnrMatch.Groups["time"].Value;
+                      book.SplitDate = new DateTime?(AmadeusDateHelper.GetDateTime(matchedPnr, remainder,
+                        book.BookDateUtc));
+                    }
+
+                    // SplitBy is the text before the date match, trimmed.
+                    book.SplitBy = pnrSearchText.Substring(0, pnrMatch.Groups["date"].Index).Trim();
+                  }
+                  else
+                    Log.ForContext<ReplyProcessor>()
+                      .Error<string>("Cannot parse action Z text \"{Text}\"", pnrSearchText);
+                }
+              }
+            }
+
+            foreach (SplitFact splitFact in book.SplitFacts.Where<SplitFact>(
+                       (Func<SplitFact, bool>)(x => string.IsNullOrWhiteSpace(x.SplitBy))))
+            {
+              int? recordNumber = displayHistoryReply.pnrHistory
+                .Select(x => x.pnrHistoryData).FirstOrDefault<PNR_DisplayHistoryReplyPnrHistoryPnrHistoryData>
+                (d => string.Compare(d.textInformation, "IN PNR " + splitFact.Pnr.Substring(0, 6),
+                  StringComparison.InvariantCultureIgnoreCase) == 0)?.currentRecord;
+              if (recordNumber.HasValue)
+              {
+                string splitPnr = displayHistoryReply.pnrHistory
+                  .Select(x => x.pnrHistoryData).FirstOrDefault<PNR_DisplayHistoryReplyPnrHistoryPnrHistoryData>
+                  (h => h.currentRecord == recordNumber)?.textInformation;
+                if (splitPnr == null)
+                  continue;
+                Match splitMatch = RegexCollection.HistoryActionZDateRegex().Match(splitPnr);
+                if (splitMatch.Success)
+                {
+                  if (!splitFact.SplitTime.HasValue || splitFact.SplitTime.Value.TimeOfDay == TimeSpan.Zero)
+                  {
+                    string splitText = splitMatch.Groups["date"].Value;
+                    string splitRemainder = splitMatch.Groups["time"].Value;
+                    splitFact.SplitTime = new DateTime?(AmadeusDateHelper.GetDateTime(splitText,
+                      splitRemainder, book.BookDateUtc));
+                  }
+
+                  splitFact.SplitBy = splitPnr.Substring(0, splitMatch.Groups["date"].Index).Trim();
+                }
+                else
+                  Log.ForContext<ReplyProcessor>()
+                    .Error<string>("Cannot parse action Z text \"{Text}\"", splitPnr);
+              }
+            }
+          }
+        }
+        catch (Exception splitException)
+        {
+          logger3.Warning(splitException, "Amadeus split history exception");
+        }
+      }
+      // Restored before the TSM read, which therefore runs with the caller's original mode.
+      session.IsStatefull = oldUseStateful;
+      // Fetched replies replace any the caller passed, and the fetch only happens when the header
+      // shows a TSM tag.
+      if (readParts.HasFlag((Enum)GdsBookingPartEnum.Ticketable) && reply.pnrHeaderTag != null &&
+          reply.pnrHeaderTag.Any<StatusDetailsType_311686C1>(
+            (Func<StatusDetailsType_311686C1, bool>)(x => x.indicator == "TSM")) && !disableRealGdsAccess)
+      {
+        tsmReplies =
+          await session.GetTsmRepliesAsync(context, book, ct).ConfigureAwait(false);
+      }
+
+      if (tsmReplies != null && tsmReplies.Length != 0)
+        await ReplyProcessor.ProcessTsmRepliesAsync(context, book, tsmReplies, ct).ConfigureAwait(false);
+      session.AfterBookingRead(context, book);
+      logger3.Debug("Finish for booking {Pnr}: {Result}", book.PNR, fillResult);
+      // Reports readParts as widened above, not the caller's original flags.
+      session.ProcessedBookingParts(readParts);
+      return fillResult;
+    }
+  }
+}

@@ -1,0 +1,20 @@
+using BrivoLio;
+
+namespace EVDEFEN.Travel
+{
+	public static class DataContextExtender
+	{
+		/// <summary>
+		/// Returns null when the key is absent or holds something other than a string.
+		/// </summary>
+		public static string GetSchemeProcessingPcc(this DataContext context)
+		{
+			return context["SchemeProcessingPcc"] as string;
+		}
+
+		public static void SetSchemeProcessingPcc(this DataContext context, string operationalPcc)
+		{
+			context["SchemeProcessingPcc"] = operationalPcc;
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using System.ComponentModel;
+
+namespace EVDEFEN.Travel.DataFabric.Backoffice.TicketMatching.Data;
+
+/// <summary>
+/// Undefined is zero and carries no label, unlike the other states.
+/// </summary>
+public enum BackofficeMatchingState
+{
+    Undefined = default,
+
+    [Description(@"Сопоставление")]
+    InProcess,
+
+    [Description(@"Сопоставлен")]
+    Matched,
+
+    [Description(@"Не Сопоставлен")]
+    NotMatched,
+
+    [Description(@"Не найден")]
+    NotFound,
+
+    [Description(@"Не сопоставлен из-за ошибки")]
+    Failed,
+}

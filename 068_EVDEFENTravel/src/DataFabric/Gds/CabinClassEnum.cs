@@ -1,0 +1,30 @@
+using System.ComponentModel;
+
+namespace EVDEFEN.Travel.DataFabric.Gds;
+
+/// <summary>
+/// Unspecified is zero, so an unset cabin reads as not given. The other members rise by class.
+/// </summary>
+public enum CabinClassEnum
+{
+    [Description("Не указан")]
+    Unspecified,
+
+    [Description("Эконом")]
+    Economy,
+
+    [Description("Премиум Эконом")]
+    PremiumEconomy,
+
+    [Description("Бизнес")]
+    Business,
+
+    [Description("Премиум Бизнес")]
+    PremiumBusiness,
+
+    [Description("Первый")]
+    First,
+
+    [Description("Премиум Первый")]
+    PremiumFirst,
+}

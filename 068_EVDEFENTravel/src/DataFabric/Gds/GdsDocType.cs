@@ -1,0 +1,15 @@
+using System.ComponentModel;
+
+namespace EVDEFEN.Travel.DataFabric.Gds;
+
+/// <summary>
+/// Document kind: a ticket or an ancillary revenue document.
+/// </summary>
+public enum GdsDocType
+{
+    [Description("Ticket")]
+    Ticket,
+
+    [Description("Ancillary Revenue Document")]
+    Emd,
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Concurrent;
+using Serilog;
+using BrivoLio;
+using BrivoLio.Structure;
+using BrivoLio.Translate;
+using EVDEFEN.Guard.Base;
+using BelbeRix;
+using BelbeRix.Diagnostics;
+using EVDEFEN.Security;
+using WebLogBase;
+
+namespace EVDEFEN.Travel.DataFabric.Gds
+{
+    public abstract partial class GdsSession : IDataContextToken, IExternalSessionDescriptor, IDataContextAsyncDisposable, IAsyncDisposable
+    {
+        /// <summary>
+        /// Ok is the first member, so it is also the default value of any unassigned field of this
+        /// type.
+        /// </summary>
+        public enum RevalidationResultEnum
+        {
+            Ok,
+            Error,
+            ErrorBreakForCarrier,
+            NotImplemented,
+        }
+    }
+}

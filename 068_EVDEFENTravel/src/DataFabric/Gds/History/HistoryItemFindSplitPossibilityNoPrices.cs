@@ -1,0 +1,94 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.Configuration;
+using BrivoLio.History;
+using BrivoLio.Translate;
+using BrivoLio.Travel.References;
+using EVDEFEN.Processor;
+using EVDEFEN.Processor.History;
+
+namespace EVDEFEN.Travel.DataFabric.Gds.History
+{
+    /// <summary>
+    /// History entry for a split-repricing attempt that answered but carried no values. It is
+    /// classed as an unexpected result.
+    /// </summary>
+    public class HistoryItemFindSplitPossibilityNoPrices : HistoryItemBase
+    {
+        #region Registration
+
+        /// <summary>
+        /// The constructor and RecordAsync share this constant, so one edit changes both together.
+        /// </summary>
+        private const int Id = 4201;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UnexpectedResult;
+
+        /// <summary>
+        /// Register history record data.
+        /// </summary>
+        public HistoryItemFindSplitPossibilityNoPrices() : base(Id, ItemClass) { }
+
+        #endregion
+
+        #region Data
+
+        /// <summary>
+        /// Stores the booking's key rather than the booking. ShowDetails looks the booking up again
+        /// by Gds, Pnr and BookDate.
+        /// </summary>
+        public class Data
+        {
+            // Generic booking info
+            public GdsEnum Gds { get; set; }
+            public string Pnr { get; set; }
+            public DateTime BookDate { get; set; }
+            // Generic search preset
+            public GdsSplitCheckPricing Pricing { get; set; }
+            // History record specific data
+            public string Error { get; set; }
+        }
+
+        /// <summary>
+        /// Record the fact that repricing attempt did not return values
+        /// </summary>
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsBooking book, GdsSplitCheckPricing pricing, string error, CancellationToken ct)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                // Generic booking info
+                Gds = book.GdsType,
+                Pnr = book.PNR,
+                BookDate = book.BookDate,
+                // Generic search preset
+                Pricing = pricing,
+                // History record specific data
+                Error = error
+            }, ct);
+        }
+
+        #endregion
+
+        #region Formatting
+
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            // Without data the enum falls back to 0 and the quoted PCC comes out empty.
+            return GdsSession.PccName(data?.Gds ?? 0) + " '" + data?.Pricing.PCC + "': Attempt to split did not return values in response.";
+        }
+
+        public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            if (data is null) return null;
+            var book = GdsBooking.GetBooking(context, data.Gds, data.Pnr, data.BookDate);
+            // A null pricing yields an empty first part, which leaves only a newline and the
+            // error.
+            return data.Pricing?.ToString(context, book) + "\n" + data.Error;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+
+namespace EVDEFEN.Travel.DataFabric.Gds;
+
+/// <summary>
+/// The EnumMember values are the short codes stored in queue history.
+/// </summary>
+public enum QueueHistoryActionEnum
+{
+    [EnumMember(Value = "P")]
+    Place,
+
+    [EnumMember(Value = "R")]
+    Remove,
+
+    [EnumMember(Value = "DP")]
+    DupPlace,
+}

@@ -1,0 +1,21 @@
+using System.ComponentModel;
+
+namespace EVDEFEN.Travel.DataFabric.Gds;
+
+/// <summary>
+/// State of a remark after changes; Original is zero.
+/// </summary>
+public enum RemarkChangeEnum
+{
+    [Description("Оставлен")]
+    Original,
+
+    [Description("Добавлен")]
+    Added,
+
+    [Description("Удален")]
+    Deleted,
+
+    [Description("Измен╦н")]
+    Updated,
+}

@@ -1,0 +1,15 @@
+using BrivoLio;
+using EVDEFEN.Travel.DataFabric.Backoffice;
+
+namespace EVDEFEN.Travel.DataFabric;
+
+public static class GdsBookingExtention
+{
+    /// <summary>
+    /// Resolves the owning agency from the booking's home PCC.
+    /// </summary>
+    public static TgAgency GetAgent(this GdsBooking booking, DataContext context)
+    {
+        return booking.HomePCC.GetObject<TgAgency>(context);
+    }
+}

@@ -1,0 +1,15 @@
+namespace EVDEFEN.Travel.Processor.Actions;
+
+/// <summary>
+/// ToString yields these four-letter names as written; CKIN is 0.
+/// </summary>
+public enum AddSsrTypeEnum
+{
+    CKIN,
+
+    SEMN,
+
+    CLID,
+
+    CTCE
+}

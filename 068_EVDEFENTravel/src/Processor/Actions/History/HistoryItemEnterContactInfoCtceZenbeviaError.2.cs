@@ -1,0 +1,56 @@
+namespace EVDEFEN.Travel.Processor.Actions.History
+{
+    /// <summary>
+    /// Audit entry for a failure to write a CTCE ZENBEVIA remark for one email; logged as a critical
+    /// error.
+    /// </summary>
+    public class HistoryItemEnterContactInfoCtceZenbeviaError : EVDEFEN.Processor.History.HistoryItemBase
+    {
+        private const int Id = 5164;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.CriticalError;
+
+        public HistoryItemEnterContactInfoCtceZenbeviaError()
+            : base(5164, BrivoLio.History.WorkHistoryItemClassEnum.CriticalError, BrivoLio.History.SpecialIndicatorEnum.None)
+        {
+        }
+
+        /// <summary>
+        /// The parameter is named phone but holds the email address; it is stored in Email and
+        /// shown as the email in the title.
+        /// </summary>
+        public static void Record(BrivoLio.DataContext context, EVDEFEN.Travel.DataFabric.Gds.GdsSession gdsSession, string phone, EVDEFEN.Travel.DataFabric.Gds.GdsSession.GdsFunctionResult result)
+        {
+            EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
+                context,
+                5164,
+                BrivoLio.History.WorkHistoryItemClassEnum.CriticalError,
+                (WebLogBase.IExternalSessionDescriptor)gdsSession,
+                new HistoryItemEnterContactInfoCtceZenbeviaError.Data()
+                {
+                    Email = phone,
+                    Error = result.PrepareErrors(gdsSession.LastCommandError)
+                }
+            );
+        }
+
+        public override string ShowTitle(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        {
+            // With no data the title ends after "email " with nothing, because the concatenation
+            // treats null as empty.
+            var data = EVDEFEN.Processor.History.HistoryItemBase.GetData<HistoryItemEnterContactInfoCtceZenbeviaError.Data>(historyEvent);
+            return "Cannot write CTCE ZENBEVIA to the reservation for the email " + data?.Email;
+        }
+
+        public override string ShowDetails(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        {
+            var data = EVDEFEN.Processor.History.HistoryItemBase.GetData<HistoryItemEnterContactInfoCtceZenbeviaError.Data>(historyEvent);
+            return data?.Error;
+        }
+
+        public class Data
+        {
+            public string Email { get; set; }
+            public string Error { get; set; }
+        }
+    }
+}

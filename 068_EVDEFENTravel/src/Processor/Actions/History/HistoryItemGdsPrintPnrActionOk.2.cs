@@ -1,0 +1,66 @@
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric.Gds;
+
+namespace EVDEFEN.Travel.Processor.Actions.History
+{
+    /// <summary>
+    /// Information about successfully executing action GDS print PNR
+    /// </summary>
+    /// <remarks>
+    /// Action name: <see cref="GdsPrintPnrActionOk"/>
+    /// </remarks>
+    public class HistoryItemGdsPrintPnrActionOk :HistoryItemBase
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Entries are created through the static Record method; this constructor only fixes id and
+        /// class.
+        /// </summary>
+        public HistoryItemGdsPrintPnrActionOk()
+            : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+        {
+        }
+
+        #endregion
+
+        #region Identification
+
+        /// <summary>
+        /// Stored history refers to entries by this id, so it must stay unique and unchanged.
+        /// </summary>
+        private const int Id = 5040;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Success;
+
+        #endregion
+
+        #region Recording
+
+        public static void Record(DataContext context, GdsSession gdsSession)
+        {
+            // No parameters are kept; the entry alone records that printing was sent.
+            FastRecord(context, Id, ItemClass, gdsSession, new Data());
+        }
+
+        #endregion
+
+        #region Details
+
+        /// <summary>
+        /// Internal data structure containing specific parameters
+        /// </summary>
+        public class Data
+        {
+        }
+
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+        {
+            // The title is fixed text because the payload holds nothing to show.
+            return "PNR sent for printing.";
+        }
+
+        #endregion
+    }
+}

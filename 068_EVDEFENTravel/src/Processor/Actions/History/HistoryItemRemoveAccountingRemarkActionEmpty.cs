@@ -1,0 +1,39 @@
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Gds;
+
+namespace EVDEFEN.Travel.Processor.Actions.History
+{
+    /// <summary>
+    /// Logged when the reservation holds no remarks to remove. It stores no payload.
+    /// </summary>
+    public class HistoryItemRemoveAccountingRemarkActionEmpty : HistoryItemBase
+    {
+        private const int Id = 5207;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+
+        public HistoryItemRemoveAccountingRemarkActionEmpty() : base(Id, ItemClass)
+        {
+        }
+        /// <summary>
+        /// An empty Data is still stored, keeping the payload shape consistent.
+        /// </summary>
+        public static void Record(DataContext context, GdsSession gdsSession)
+		{
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+			{
+			});
+		}
+
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+		{
+			return "There are no remarks to be removed from the reservation.";
+		}
+
+		public class Data
+        {
+        }
+    }
+}

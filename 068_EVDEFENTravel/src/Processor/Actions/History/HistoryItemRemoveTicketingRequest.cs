@@ -1,0 +1,28 @@
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+
+namespace EVDEFEN.Travel.Processor.Actions.History
+{
+	/// <summary>
+	/// Entry with no session and no data; the title is fixed, so nothing needs to be read back.
+	/// </summary>
+	public class HistoryItemRemoveTicketingRequest : HistoryItemBase
+	{
+		const int Id = 5072;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.info;
+
+		public HistoryItemRemoveTicketingRequest() : base( Id, WorkHistoryItemClassEnum.info, SpecialIndicatorEnum.None ) { }
+	
+		public static void Record( DataContext context )
+		{
+			// Null session and null data are passed, so this entry is not tied to any GDS session.
+			FastRecord( context, Id, ItemClass, null, null );
+		}
+
+		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )
+		{
+			return "Ticketing request has been deleted.";
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+
+
+namespace EVDEFEN.Travel.Processor.Actions.History
+{
+	/// <summary>
+	/// NoData entry for a reservation with no EMDs; it stores no payload, so only the title is
+	/// shown.
+	/// </summary>
+	public class HistoryItemStartTicketSchemeNoEmds : HistoryItemBase
+	{
+		private const int Id = 5346;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoData;
+
+
+		public HistoryItemStartTicketSchemeNoEmds()
+			: base(Id, ItemClass, SpecialIndicatorEnum.None)
+		{
+		}
+
+
+        /// <summary>
+        /// Passes a null session and null data, so there is nothing for details to read.
+        /// </summary>
+        public static HistoryEvent Record(DataContext context)
+		{
+			return Record(context, Id, ItemClass, null, null);
+		}
+
+
+		public override string ShowTitle (DataContext context, HistoryEvent historyEvent)
+		{
+			return "There are no EMDs in the reservation.";
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric.Gds;
+
+namespace EVDEFEN.Travel.Processor.Actions.History;
+
+/// <summary>
+/// Recorded as an allowed outcome, not an error, when the void action finds no tickets to void.
+/// </summary>
+public class HistoryItemVoidTicketActionNothingToVoid : HistoryItemBase
+{
+    private const int Id = 5047;
+
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessAllowed;
+
+    public HistoryItemVoidTicketActionNothingToVoid()
+        : base(5047, WorkHistoryItemClassEnum.AccessAllowed, SpecialIndicatorEnum.None)
+    {
+    }
+
+    public static void Record(DataContext context, GdsSession gdsSession)
+    {
+        FastRecord(context, 5047, WorkHistoryItemClassEnum.AccessAllowed, gdsSession,
+            new Data
+            {
+            }
+        );
+    }
+
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "No tickets to void.";
+    }
+
+    /// <summary>
+    /// Data has no members. The title alone carries the message, and no details are shown.
+    /// </summary>
+    public class Data
+    {
+    }
+}

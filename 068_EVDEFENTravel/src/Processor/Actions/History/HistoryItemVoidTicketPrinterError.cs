@@ -1,0 +1,141 @@
+using System.Text;
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric.Gds;
+using WebLogBase;
+
+namespace EVDEFEN.Travel.Processor.Actions.History;
+
+/// <summary>
+/// History entry for a printer designation that failed during a ticket void. The printer settings
+/// and the error are copied into Data when the entry is recorded.
+/// </summary>
+public class HistoryItemVoidTicketPrinterError : HistoryItemBase
+{
+    private const int Id = 5113;
+
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessDenied;
+
+    public HistoryItemVoidTicketPrinterError()
+        : base(5113, WorkHistoryItemClassEnum.AccessDenied, SpecialIndicatorEnum.None)
+    {
+    }
+
+    /// <summary>
+    /// Only the GDS type comes from the session. All printer fields are snapshotted from printers
+    /// at the moment of recording.
+    /// </summary>
+    public static HistoryEvent Record(DataContext context, GdsSession session, PrintersContext printers)
+    {
+        return Record(context, 5113, WorkHistoryItemClassEnum.AccessDenied, null, new Data
+        {
+            Gds = session.GDSType,
+            TicketPrinterCountryCode = printers.TicketPrinterCountryCode,
+            TicketPrinterAddress = printers.TicketPrinterAddress,
+            IsTicketPrinterSet = printers.IsTicketPrinterSet,
+            HardCopyPrinterAddress = printers.HardcopyPrinterAddress,
+            IsHardcopyPrinterSet = printers.IsHardcopyPrinterSet,
+            InvoiceItineraryPrinterAddress = printers.InvoiceItineraryPrinterAddress,
+            IsInvoicePrinterSet = printers.IsInvoicePrinterSet,
+            Error = printers.Error
+        });
+    }
+
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "Unable to designate one of the printers.";
+    }
+
+    public override string? ShowDetails(DataContext context, HistoryEvent historyEvent)
+    {
+        var data = GetData<Data>(historyEvent);
+        if (data == null) return null;
+        var sb = new StringBuilder();
+        var errorShown = false;
+        // The ticket printer block appears only when a country code or an address is present. Its
+        // status line follows either one.
+        if (!string.IsNullOrWhiteSpace(data.TicketPrinterCountryCode)
+            || !string.IsNullOrWhiteSpace(data.TicketPrinterAddress))
+        {
+            if (!string.IsNullOrWhiteSpace(data.TicketPrinterCountryCode))
+            {
+                sb.AppendFormat("Ticket printer country: {0}", data.TicketPrinterCountryCode);
+            }
+
+            if (!string.IsNullOrWhiteSpace(data.TicketPrinterAddress))
+            {
+                // The line break is added only after existing text, so there is no leading empty
+                // line.
+                if (sb.Length > 0) sb.AppendLine();
+                sb.AppendFormat("Ticket printer address: {0}", data.TicketPrinterAddress);
+            }
+
+            // Status lines start with a newline and a tab so they are indented under their printer
+            // line.
+            if (data.IsTicketPrinterSet) sb.Append("\n\tOK");
+            else
+            {
+                sb.AppendFormat("\n\tError: {0}", data.Error);
+                // Data has one Error for all printers, so it is printed only at the first failure.
+                // Later printers show their address with no status line.
+                errorShown = true;
+            }
+        }
+
+        if (!string.IsNullOrWhiteSpace(data.HardCopyPrinterAddress))
+        {
+            if (sb.Length > 0) sb.AppendLine();
+            sb.AppendFormat("Hard copy printer address: {0}", data.HardCopyPrinterAddress);
+            // Example: if the ticket printer failed, the hard copy printer shows its address only,
+            // even if it was set.
+            if (!errorShown)
+            {
+                if (data.IsHardcopyPrinterSet) sb.Append("\n\tOK");
+                else
+                {
+                    sb.AppendFormat("\n\tError: {0}", data.Error);
+                    errorShown = true;
+                }
+            }
+        }
+
+        if (!string.IsNullOrWhiteSpace(data.InvoiceItineraryPrinterAddress))
+        {
+            if (sb.Length > 0) sb.AppendLine();
+            sb.AppendFormat("Invoice itinerary printer address: {0}", data.InvoiceItineraryPrinterAddress);
+            if (!errorShown)
+            {
+                if (data.IsInvoicePrinterSet) sb.Append("\n\tOK");
+                else
+                {
+                    // This is the final block, so errorShown is not updated here.
+                    sb.AppendFormat("\n\tError: {0}", data.Error);
+                }
+            }
+        }
+
+        return sb.ToString();
+    }
+
+    public class Data
+    {
+        public GdsEnum Gds { get; set; }
+
+        public string? TicketPrinterCountryCode { get; set; }
+
+        public string? TicketPrinterAddress { get; set; }
+
+        public string? HardCopyPrinterAddress { get; set; }
+
+        public string? InvoiceItineraryPrinterAddress { get; set; }
+
+        public string? Error { get; set; }
+
+        public bool IsTicketPrinterSet { get; set; }
+
+        public bool IsHardcopyPrinterSet { get; set; }
+
+        public bool IsInvoicePrinterSet { get; set; }
+    }
+}

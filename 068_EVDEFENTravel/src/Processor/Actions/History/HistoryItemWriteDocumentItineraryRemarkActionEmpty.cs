@@ -1,0 +1,50 @@
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric.Gds;
+
+namespace EVDEFEN.Travel.Processor.Actions.History;
+
+/// <summary>
+/// Recorded when the Document Itinerary remark turns out empty. Text keeps the template that
+/// produced it.
+/// </summary>
+public class HistoryItemWriteDocumentItineraryRemarkActionEmpty : HistoryItemBase
+{
+    private const int Id = 5440;
+
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessDenied;
+
+    public HistoryItemWriteDocumentItineraryRemarkActionEmpty()
+        : base(5440, WorkHistoryItemClassEnum.AccessDenied, SpecialIndicatorEnum.None)
+    {
+    }
+
+    public static void Record(DataContext context, GdsSession gdsSession, string text)
+    {
+        FastRecord(context, 5440, WorkHistoryItemClassEnum.AccessDenied, gdsSession,
+            new Data
+            {
+                Text = text,
+            }
+        );
+    }
+
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "Cannot add empty Document Itinerary remark.";
+    }
+
+    public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+    {
+        var data = GetData<Data>(historyEvent);
+        if (data == null) return null;
+        // The quotes make an empty or whitespace-only template visible. A null Text shows as ''.
+        return "Remark text template: '" + data.Text + "'";
+    }
+
+    public class Data
+    {
+        public string? Text { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace EVDEFEN.Travel.Processor.Actions
+{
+	public partial class IssueTicketAction : GdsActionBase
+	{
+	}
+}

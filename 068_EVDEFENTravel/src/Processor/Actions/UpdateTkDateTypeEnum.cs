@@ -1,0 +1,16 @@
+namespace EVDEFEN.Travel.Processor.Actions
+{
+	/// <summary>
+	/// ExactDateTime is 0, so it is the default update type.
+	/// </summary>
+	public enum UpdateTkDateTypeEnum
+	{
+		ExactDateTime,
+
+		Ttl,
+
+		FromCurrentDate,
+
+        DaysBeforeDeparture
+	}
+}

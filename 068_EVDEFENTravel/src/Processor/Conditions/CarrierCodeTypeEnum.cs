@@ -1,0 +1,15 @@
+namespace EVDEFEN.Travel.Processor.Conditions;
+
+/// <summary>
+/// Any is 0, so it is the default carrier code type.
+/// </summary>
+public enum CarrierCodeTypeEnum
+{
+    Any,
+
+    Marketing,
+
+    OperatedBy,
+
+    TicketIssuer
+}

@@ -1,0 +1,39 @@
+namespace EVDEFEN.Travel.Processor.Conditions
+{
+    /// <summary>
+    /// Turns timing reference points into readable labels.
+    /// </summary>
+    public static class FactTypeEnumHelper
+    {
+        public static string ToHumanString(this FactTypeEnum value)
+        {
+            switch (value)
+            {
+                case FactTypeEnum.CurrentTime:
+                    return "Current time";
+                case FactTypeEnum.BookingDeparture:
+                    return "Original departure";
+                case FactTypeEnum.NextSegmentDeparture:
+                    return "First coming flight segment";
+                case FactTypeEnum.FirstScheduleChange:
+                    return "First coming schedule change";
+                case FactTypeEnum.FirstNonHkSegment:
+                    return "First coming non-HK segment";
+                case FactTypeEnum.ReturnTravel:
+                    return "Return travel";
+                case FactTypeEnum.Ttl:
+                    return "Ticketing Time Limit";
+                case FactTypeEnum.LastTicketIssued:
+                    return "Last reservation ticket was issued";
+                case FactTypeEnum.TravelPeriod:
+                    return "Travel period for all of the segment";
+                case FactTypeEnum.TravelPeriodOneSegment:
+                    return "Travel period for one of the segments";
+                // Values without a label fall back to the enum member name, so adding a member
+                // never throws here.
+                default:
+                    return value.ToString();
+            }
+        }
+    }
+}

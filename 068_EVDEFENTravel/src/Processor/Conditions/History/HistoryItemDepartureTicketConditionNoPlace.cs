@@ -1,0 +1,71 @@
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Processor.History.Conditions;
+using EVDEFEN.Travel.Processor.Conditions.TicketConditions;
+
+namespace EVDEFEN.Travel.Processor.Conditions.History
+	{
+	/// <summary>
+	/// Recorded when a ticket gives a departure place code but no place matches it. Compare with
+	/// the NoPlaceCode item, where no code was read at all.
+	/// </summary>
+	public class HistoryItemDepartureTicketConditionNoPlace: HistoryItemConditionBase
+		{
+		#region Constants
+
+		private const int Id=5276;
+		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.EMD;
+
+		#endregion
+
+		#region Construction/disposition
+
+		public HistoryItemDepartureTicketConditionNoPlace(): base(Id, ItemClass)
+			{
+			}
+
+		#endregion
+
+		#region I/O
+
+		public class Data: DataBase
+			{
+			public string TicketNo { get; set; }
+			public string Code { get; set; }
+			}
+
+		#endregion
+
+		#region Recording
+
+		/// <summary>
+		/// ticketNo and code are stored as given, with no null check here.
+		/// </summary>
+		public static Task RecordAsync(DataContext context, DepartureTicketCondition condition, string ticketNo, string code, CancellationToken ct)
+			{
+			return FastRecordAsync(context, Id, ItemClass, null,
+				new Data 
+					{
+					ConditionId=condition.Id,
+					TicketNo=ticketNo, 
+					Code=code
+					}, 
+					ct);
+			}
+
+		#endregion
+
+		#region History item display
+
+		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+			{
+			var data=GetData<Data>(historyEvent);
+			// A null payload leaves both placeholders empty in the title.
+			return $"Cannot obtain departure place by code {data?.Code} for ticket {data?.TicketNo}.";
+			}
+		#endregion
+		}
+	}

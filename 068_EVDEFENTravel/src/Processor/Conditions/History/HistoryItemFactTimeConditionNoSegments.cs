@@ -1,0 +1,67 @@
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Processor.History.Conditions;
+
+namespace EVDEFEN.Travel.Processor.Conditions.History
+	{
+	/// <summary>
+	/// Recorded when a fact-time condition has no segments to take a time from.
+	/// </summary>
+	public class HistoryItemFactTimeConditionNoSegments: HistoryItemConditionBase
+		{
+		#region Constants
+
+		private const int Id=7040;
+		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.EMD;
+
+		#endregion
+
+		#region Construction/disposition
+
+		public HistoryItemFactTimeConditionNoSegments() : base(Id, ItemClass)
+			{
+			}
+
+		#endregion
+
+		#region I/O
+		public class Data: DataBase
+			{
+			}
+		#endregion
+
+		#region Recording
+
+		public static Task RecordAsync(DataContext context, FactTimeCondition condition, CancellationToken ct)
+			{
+			return FastRecordAsync(context, Id, ItemClass, null,
+				new Data 
+					{
+					ConditionId=condition.Id
+					}, 
+					ct);
+			}
+
+		#endregion
+
+		#region History item display
+
+		/// <summary>
+		/// The text is fixed, so only ConditionId from the payload matters.
+		/// </summary>
+		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+			{
+			return "No segments.";
+			}
+
+		public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+			{
+			return "The condition cannot be verified.";
+			}
+		#endregion
+		}
+	}

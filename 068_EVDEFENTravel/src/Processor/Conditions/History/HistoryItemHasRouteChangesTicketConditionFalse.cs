@@ -1,0 +1,91 @@
+using System;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Processor.History.Conditions;
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Processor.Conditions.TicketConditions;
+using WebLogBase;
+
+namespace EVDEFEN.Travel.Processor.Conditions.History;
+
+/// <summary>
+/// Background entry recorded when the ticket route check finds no change. Unlike the True entries,
+/// its results are stored unfiltered, so matching segments are kept as well.
+/// </summary>
+public class HistoryItemHasRouteChangesTicketConditionFalse : HistoryItemConditionBase
+  {
+    private const int Id = 7095;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Background;
+
+    public class Data : DataBase
+    {
+      public ComparedCouponParametersEnum ComparedParameters { get; set; }
+      public HasRouteChangesCondition.Difference[] Results { get; set; }
+    }
+
+    public HistoryItemHasRouteChangesTicketConditionFalse() : base(Id, ItemClass)
+    {
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession,
+      HasRouteChangesTicketCondition condition, HasRouteChangesCondition.Difference[] results, CancellationToken ct)
+    {
+      return FastRecordAsync(context, Id, ItemClass,
+        gdsSession, new Data
+        {
+          ConditionId = condition.Id,
+          ComparedParameters = condition.ComparedParameters,
+          Results = results
+        }, ct);
+    }
+
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+      return $"Reservation route has not changed in the specified parameters.";
+    }
+
+    public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+    {
+      var data = GetData<Data>(historyEvent);
+
+      if (data == null)
+        return null;
+
+      var sb = new StringBuilder();
+
+      sb.AppendLine("Checked parameters:");
+      if (data.ComparedParameters == ComparedCouponParametersEnum.Undefined)
+      {
+        sb.AppendLine("\tundefined.");
+      }
+      else
+      {
+        foreach (ComparedCouponParametersEnum value in Enum.GetValues(typeof(ComparedCouponParametersEnum)))
+        {
+          if (value == ComparedCouponParametersEnum.All ||
+            value == ComparedCouponParametersEnum.Undefined)
+          {
+            continue;
+          }
+          // A member is listed only when all of its bits are present. A multi-bit member that is
+          // only partly set is left out.
+          if ((value & data.ComparedParameters) != value)
+          {
+            continue;
+          }
+          sb.Append("\t- ");
+          sb.AppendLine(
+            ComparedCouponParametersEnumHelper.DifferencesToHumanString(value, ", "));
+        }
+      }
+
+      HistoryItemHasRouteChangesConditionResult.AppendCompareResults(data.Results, sb);
+
+      return sb.ToString();
+    }
+  }

@@ -1,0 +1,17 @@
+namespace EVDEFEN.Travel.Processor.Conditions;
+
+/// <summary>
+/// Any is 0; Tomorrow and Today follow the month-day members, with values 3 and 4.
+/// </summary>
+public enum MonthDayTypeEnum
+{
+    Any,
+
+    FirstDayOfMonth,
+
+    LastDayOfMonth,
+
+	Tomorrow,
+
+	Today
+}

@@ -1,0 +1,41 @@
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Processor.History.Conditions;
+using EVDEFEN.Travel.Processor.Conditions;
+
+namespace EVDEFEN.Travel.Processor.History;
+
+/// <summary>
+/// Recorded when the condition is skipped because the reservation is already ticketed; it carries
+/// only the condition id.
+/// </summary>
+public class HistoryItemTomorrowValueTicketed : HistoryItemConditionBase
+{
+	private new const int Id = 5056;
+
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckInfo;
+
+	public class Data : DataBase
+	{
+	}
+
+	public HistoryItemTomorrowValueTicketed()
+		: base(5056, WorkHistoryItemClassEnum.CheckInfo)
+	{
+	}
+
+	public static void Record(DataContext context, TomorrowValueCondition condition)
+	{
+		Data data = new Data
+		{
+			ConditionId = condition.Id
+		};
+		FastRecord(context, 5056, WorkHistoryItemClassEnum.CheckInfo, null, data);
+	}
+
+	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+	{
+		return "\"Tomorrow's PNR value prediction\" cannot be checked for ticketed reservation.";
+	}
+}

@@ -1,0 +1,58 @@
+using BrivoLio;
+using BrivoLio.History;
+using BrivoLio.Variables;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Processor.History.Conditions;
+
+namespace EVDEFEN.Travel.Processor.History;
+
+/// <summary>
+/// Warning entry about a problem with a variable source, keyed by the parent variable name.
+/// </summary>
+public class HistoryItemVariableSourceWarning : HistoryItemConditionBase
+{
+	private new const int Id = 5507;
+
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warn;
+
+	public class Data : DataBase
+	{
+		public string? Name { get; set; }
+
+		public string? Description { get; set; }
+	}
+
+	public HistoryItemVariableSourceWarning()
+		: base(5507, WorkHistoryItemClassEnum.Warn)
+	{
+	}
+
+	public static void Record(DataContext context, IVariableSource variableSource, string description)
+	{
+		Data data = new Data
+		{
+			Name = variableSource?.ParentVariableName,
+			Description = description
+		};
+		FastRecord(context, 5507, WorkHistoryItemClassEnum.Warn, null, data);
+	}
+
+	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+	{
+		Data? data = GetData<Data>(historyEvent);
+		// A blank or whitespace-only name uses the generic title rather than printing an empty
+		// name.
+		if (string.IsNullOrWhiteSpace(data?.Name))
+		{
+			return "Problem with variable.";
+		}
+
+		return "Problem with variable " + data.Name + ".";
+	}
+
+	public override string? ShowDetails(DataContext context, HistoryEvent historyEvent)
+	{
+		Data? data = GetData<Data>(historyEvent);
+		return data?.Description;
+	}
+}

@@ -1,0 +1,22 @@
+namespace EVDEFEN.Travel.Processor.SchemeMeta
+{
+	/// <summary>
+	/// MoveFromQueue is 4 here but 5 in MetaSchemeOfficeRelationTypeEnum.
+	/// </summary>
+	public enum MetaSchemeQueueRelationTypeEnum
+    {
+        SourceRemove,
+
+        SourceRead,
+
+        Place,
+
+        Remove,
+
+        MoveFromQueue,
+
+        MoveToQueue,
+
+        ErrorQueue
+    }
+}

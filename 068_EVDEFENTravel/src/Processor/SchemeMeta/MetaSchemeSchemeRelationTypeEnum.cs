@@ -1,0 +1,15 @@
+namespace EVDEFEN.Travel.Processor.SchemeMeta;
+
+/// <summary>
+/// Start is 0, so it is the default scheme relation.
+/// </summary>
+public enum MetaSchemeSchemeRelationTypeEnum
+{
+    Start,
+
+    Stop,
+
+    Starter,
+
+    Breaker
+}

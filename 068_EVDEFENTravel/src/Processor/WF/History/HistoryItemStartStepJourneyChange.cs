@@ -1,0 +1,51 @@
+namespace EVDEFEN.Travel.Processor.WF.History;
+
+using DataFabric;
+using DataFabric.History;
+using Processor.WF;
+using Travel.DataFabric;
+using Travel.DataFabric.Gds;
+using Processor;
+using Processor.History.WF;
+using Processor.History;
+
+/// <summary>
+/// PR-class event recording that the journey text differs from the previously stored one.
+/// </summary>
+public class HistoryItemStartStepJourneyChange: HistoryItemStepBase
+{
+    private const int Id = 3034;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PR;
+
+    public HistoryItemStartStepJourneyChange(): base(Id, ItemClass)
+    {}
+
+    public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsStartStep step, string previousJourney, string currentJourney)
+    {
+        return Record(context, Id, ItemClass, gdsSession, new Data
+        {
+            StepId = step.Id,
+            Previous = previousJourney,
+            Current = currentJourney,
+        });
+    }
+
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "Change of journey has been detected.";
+    }
+
+    public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+    {
+        var data = GetData<Data>(historyEvent);
+        // Unlike the other events, data is dereferenced without a null check, so stored data is
+        // expected to exist.
+        return $"Previous journey\n{data.Previous}\nhas been changed to \n{data.Current}.";
+    }
+
+    public class Data: DataBase
+    {
+        public string Previous { get; set; }
+        public string Current { get; set; }
+    }
+}

@@ -1,0 +1,55 @@
+using System.Linq;
+using BrivoLio;
+using BrivoLio.History;
+using BelbeRix;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Processor.WF;
+using EVDEFEN.Processor.History.WF;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Gds;
+
+namespace EVDEFEN.Travel.Processor.WF.History
+{
+    /// <summary>
+    /// Error entry written when reservation changes could not be committed before the void; Errors
+    /// holds the messages returned.
+    /// </summary>
+    public class HistoryItemStepGdsVoidTicketsNoCommitBefore : HistoryItemStepBase
+    {
+        private const int Id = 3061;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepError;
+
+        public class Data : DataBase
+        {
+            public string[] Errors { get; set; }
+        }
+
+        public HistoryItemStepGdsVoidTicketsNoCommitBefore()
+            : base(Id, ItemClass)
+        {
+        }
+
+        public static void Record(DataContext context, GdsSession gdsSession, GdsActionStepBase step, string[] errors)
+        {
+            // FastRecord returns nothing here, so callers get no event handle for this entry.
+            FastRecord(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id, Errors = errors });
+        }
+
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            var title = data?.GetTitle(historyEvent.GetScheme(context));
+            return title + ": Cannot commit reservation changes before ticket void.";
+        }
+
+        public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            if (data == null)
+                return null;
+            // Errors is joined one message per line; a null array throws, so callers should pass
+            // at least an empty array.
+            return string.Join("\r\n", data.Errors);
+        }
+    }
+}

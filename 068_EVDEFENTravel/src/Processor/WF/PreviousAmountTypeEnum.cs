@@ -1,0 +1,16 @@
+namespace EVDEFEN.Travel.Processor.WF
+{
+    /// <summary>
+    /// LastPQ is 0 and comes before FirstPQ, so it is the default.
+    /// </summary>
+    public enum PreviousAmountTypeEnum
+    {
+        LastPQ,
+
+        FirstPQ,
+
+        Previous,
+
+        Reference
+    }
+}

@@ -1,0 +1,20 @@
+namespace EVDEFEN.Travel.Services.Data
+{
+    public enum FilterPeriodType : int
+    {
+        /// <summary>
+        /// Implicit values; None is 0 and means no period filter.
+        /// </summary>
+        None,
+
+        Started,
+        LastAttempt,
+        NextAttempt,
+
+        LastTicketing,
+        Ticketed,
+        Optimized,
+
+        Departure,
+    }
+}

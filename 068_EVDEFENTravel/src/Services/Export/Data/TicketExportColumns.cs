@@ -1,0 +1,29 @@
+namespace EVDEFEN.Travel.Services.Export.Data
+{
+	/// <summary>
+	/// The members are consts, so they are read as TicketExportColumns.Status without creating an
+	/// instance.
+	/// </summary>
+	public struct TicketExportColumns
+	{
+		//first sheet columns
+		public const string CarrierNumber = "Carrier";
+		public const string TicketNumber = "Ticket number";
+		public const string DocumentType = "Type";
+		public const string Status = "Status";
+		public const string IssueDate = "Issue date";
+		public const string PNR = "PNR";
+		public const string GDS = "GDS";
+		public const string IATA = "IATA";
+		public const string Started = "Started";
+		public const string LastAttempt = "Last attempt";
+		public const string NextAttempt = "Next attempt";
+		/// <summary>
+		/// This column is separate from CarrierNumber, whose header text is just Carrier.
+		/// </summary>
+		public const string CarrierCode = "Carrier code";
+		public const string SchemeName = "Scheme name";
+		public const string Tags = "Tags";
+		public const string LastError = "Last error";
+	}
+}

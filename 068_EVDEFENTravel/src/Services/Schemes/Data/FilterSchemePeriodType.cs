@@ -1,0 +1,13 @@
+namespace EVDEFEN.Travel.Services.Schemes.Data
+{
+    public enum FilterSchemePeriodType : int
+    {
+        /// <summary>
+        /// Implicit values; None is 0 and means no period filter.
+        /// </summary>
+        None,
+
+        Created,
+        LastUpdated,
+    }
+}

@@ -1,0 +1,13 @@
+namespace EVDEFEN.Travel.Services.Schemes.Data
+{
+    public enum SchemeMainItemEntity : int
+    {
+        /// <summary>
+        /// Unknown is 0, the value of an unset entity.
+        /// </summary>
+        Unknown,
+        Booking,
+        Ticket,
+        EMD,
+    }
+}

@@ -1,0 +1,2 @@
+namespace EVDEFEN.Travel.Variables {
+}

@@ -1,0 +1,37 @@
+using BelbeRix;
+using System.Diagnostics;
+using EVDEFEN.DbAccess;
+
+namespace BrivoLio.History
+{
+    /// <summary>
+    /// Values are explicit from NoResult = 0, so an unset result reads as NoResult, and reordering
+    /// keeps stored numbers.
+    /// </summary>
+    public enum ProcessingResultEnum
+    {
+        NoResult = 0,
+        Completed = 1, // Normal event, something succeeded, processing finished
+        Repeat = 2, // Event completed because the process is not important, should use repeatWithDelay and complete actual event
+        Pause = 3, // Event completed because the process cannot be a part of data provider business logic (for example master service unavailable)
+        PostponeError = 4, // Event completed because the process unable to sucess because of error
+        PostponeInterrupt = 5, // Event completed because the process unable to sucess because of interrupt
+        FatalPostpones = 6, // Event completed because of error or interrupt because of too many tries
+        FatalError = 7 // Event completed because of error which is known that have to be fixed manually 
+    }
+
+    /// <summary>
+    /// Lower byte values are more severe. A filter such as &lt;= Warning (10) keeps Fatal, Error
+    /// and Warning, but also Unclassified at 0.
+    /// </summary>
+    public enum WorkHistoryItemClassEnum : byte
+    {
+        Unclassified = 0,
+        Fatal = 1,
+        Error = 2,
+        Warning = 10,
+        Info = 50,
+        Trace = 100,
+        Debug = 255
+    }
+}

@@ -1,0 +1,31 @@
+using Serilog;
+using System.Security.Cryptography;
+using EVDEFEN.DbAccess;
+using BelbeRix;
+
+namespace BrivoLio.MagicUrl
+{
+    /// <summary>
+    /// Defines type of specific MagicUrl purpose. IMPORTANT: NEVER change EXISTING ITEMS !!!
+    /// </summary>
+    public enum MagicUrlTypeEnum
+    {
+        ResetPassword = 0, // ResetPassword, extra field is user name    
+        EnterAsClient = 1, // Direct login for user, extra field is user login,         
+        GdsBooking = 2,    // Direct login for user and redirect to ticket queue, extra fields are user name and data,
+
+        Billing = 3, // Direct login for user and redirect to billing page, extra fields are user name and data,
+
+        DataEnter = 4,//Direct login for user and redirect to data enter page, extra fields are user name and data,
+        ClientRegistration = 5,//First time client login.
+        /// <summary>
+        /// Shares the value 5 with ClientRegistration, so both names parse to one member and
+        /// ToString of 5 may return either name.
+        /// </summary>
+        ClientRegisration = 5,
+        /// <summary>
+        /// New purposes take the next unused number; 5 is already held by both registration names.
+        /// </summary>
+        WithHandler = 6, // MagicUrl where URL begins with user accessible handler name and is processed by predefined handler function.
+    }
+}

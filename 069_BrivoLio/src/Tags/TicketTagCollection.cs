@@ -1,0 +1,17 @@
+using System;
+
+namespace BrivoLio.Tags
+{
+    [Serializable]
+    public class TicketTagCollection : TagCollection
+    {
+        public override EntityType Type
+
+        {
+            get
+            {
+                return EntityType.Ticket;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+namespace BrivoLio.TextTemplates;
+
+/// <summary>
+/// Defines where a variable can be used. Scopes can be combined with the bitwise OR operator.
+/// </summary>
+[Flags]
+[SettingAllowedValues()]
+public enum VariableScope
+{
+    /// <summary>
+    /// No scope defined. The variable's usage scope is indeterminate.
+    /// </summary>
+    Undefined = 0x000,
+    /// <summary>
+    /// Variable usable in email templates. As a type, identifies the variable as an email address.
+    /// </summary>
+    Email = 0x001,
+    /// <summary>
+    /// Variable usable in remark templates. As a type, identifies the variable as remark text.
+    /// </summary>
+    Remark = 0x002,
+    /// <summary>
+    /// Variable usable in support templates. As a type, identifies the variable as plain text support data.
+    /// </summary>
+    Support = 0x004,
+    /// <summary>
+    /// Variable usable in HTTP notification templates. As a type, identifies the variable as an HTTP notification value.
+    /// </summary>
+    HttpNotification = 0x008,
+    /// <summary>
+    /// Variable usable in export templates.
+    /// </summary>
+    Export = 0x010,
+    /// <summary>
+    /// Variable usable in reporting segments.
+    /// </summary>
+    Segments = 0x020
+}

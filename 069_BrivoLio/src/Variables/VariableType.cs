@@ -1,0 +1,18 @@
+namespace BrivoLio.Variables;
+
+[SettingAllowedValues()]
+public enum VariableType
+{
+    /// <summary>
+    /// Undefined is 0, so it is the value of a field that has never been assigned.
+    /// </summary>
+    Undefined,
+    Object,
+    String,
+    Number,
+    Currency,
+    Date,
+    Time,
+    DateTime,
+    Email
+}

@@ -1,0 +1,52 @@
+namespace BrivoLio.WorkdaysCalendar;
+
+/// <summary>
+/// Contains the possible types of a calendar day
+/// </summary>
+public enum CalendarDayTypeEnum
+{
+    /// <summary>
+    /// Unspecified Holiday
+    /// </summary>
+    UnspecifiedHoliday = 0,
+
+    /// <summary>
+    /// Special workday
+    /// </summary>
+    SpecialWorkday = 1,
+
+    /// <summary>
+    /// Special Holiday
+    /// </summary>
+    SpecialHoliday = 2,
+
+    /// <summary>
+    /// Year special day  
+    /// </summary>
+    InheritedSpecialHoliday = 3,
+
+    /// <summary>
+    /// Year special day  
+    /// </summary>
+    InheritedSpecialWorkday = 4,
+
+    /// <summary>
+    /// Week holiday
+    /// </summary>
+    WeekHoliday = 5,
+
+    /// <summary>
+    /// Week workday
+    /// </summary>
+    WeekWorkday = 6,
+
+    /// <summary>
+    /// Year special day
+    /// </summary>
+    InheritedWeekHoliday = 7,
+
+    /// <summary>
+    /// Year special day
+    /// </summary>
+    InheritedWeekWorkday = 8
+}

@@ -1,0 +1,11 @@
+using BrivoLio;
+
+namespace EVDEFEN.SkyDesk.Services.Helpers;
+
+/// <summary>
+/// Creates data contexts for reads, keyed by business context and user.
+/// </summary>
+public interface IDataContextHelper
+{
+    DataContext GetFastReadDataContext(string businessContext, string userName);
+}

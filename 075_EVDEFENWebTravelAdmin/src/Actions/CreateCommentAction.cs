@@ -1,0 +1,7 @@
+namespace EVDEFEN.Web.TravelAdmin.Actions
+{
+    public class CreateCommentAction
+    {
+        public string Content { get; set; }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging;
+using System.Threading.Tasks;
+using MivoNix.Client;
+using MivoNix.Common;
+using BrivoLio;
+using EVDEFEN.Messaging;
+using EVDEFEN.Processor;
+
+namespace EVDEFEN.AnalysisExporter;
+
+/// <summary>
+/// Waits on a control-core mutex so that only one instance does export work at a time. After each
+/// pass it waits for a finished-work notification before trying again.
+/// </summary>
+public class AnalysisDataExportWorker : BackgroundService
+{
+    private const string workerMutexName = "AnalysisDataExportWorker";
+
+    private readonly IHostApplicationLifetime _hostApplicationLifetime;
+    private readonly ILogger<AnalysisDataExportWorker> _logger;
+    private readonly CoreConnection _coreConnection;
+    private readonly List<AnalysisDataProcessor> _workers = new List<AnalysisDataProcessor>();
+    private readonly CancellationTokenSource _stoppingSource;
+
+    /// <summary>
+    ///     Initializes a new instance of the <see cref="AnalysisDataExportWorker" /> class.
+    /// </summary>
+    /// <param name="hostApplicationLifetime">The applications lifetime object.</param>
+    /// <param name="logger">the generic logger for logging messages during this worker..</param>
+    /// <param name="coreConnection">The connection used to create the control core client.</param>
+    public AnalysisDataExportWorker(IHostApplicationLifetime hostApplicationLifetime,
+        ILogger<AnalysisDataExportWorker> logger, CoreConnection coreConnection)
+    {
+        _hostApplicationLifetime = hostApplicationLifetime;
+        _logger = logger;
+        _coreConnection = coreConnection;
+
+        _stoppingSource = new CancellationTokenSource();
+
+        // Stopping the application also cancels the linked token below, including when another
+        // hosted service asked for the stop.
+        hostApplicationLifetime.ApplicationStopping.Register(() => _stoppingSource.Cancel());
+    }
+
+    protected override async Task ExecuteAsync(CancellationToken stoppingToken)
+    {
+        _logger.LogDebug("ExecuteAsync started");
+        using var cts = CancellationTokenSource.CreateLinkedTokenSource(stoppingToken, _stoppingSource.Token);
+        var ct = cts.Token;
+        using ( SemaphoreSlim waitEvent = new SemaphoreSlim( 0 ) )
+        {
+            try
+            {
+                await using var dataContext = new DataContext(null);
+                var coreClient = dataContext.CoreClient = _coreConnection.CreateCoreClient();
+                // Connecting first means every mutex request below goes through this client.
+                await coreClient.ConnectAsync( OwnerTypeEnum.None, dataContext.ContextStrongId,
+                    "AnalysisDataExportWorker", ct );
+
+
+                var waitCounter = waitEvent;
+                using var receiver = new WorkItemFinishedEvent();
+                // Each notification adds one count, so notifications raised during a pass are not
+                // lost; each one later wakes the loop once.
+                receiver.EventRaised += ( sender, args ) => waitCounter.Release();
+                
+                while ( !ct.IsCancellationRequested )
+                {
+                    MutexLock mutexLock = null;
+                    try
+                    {
+                        // A zero timeout makes this a single attempt. When another instance holds
+                        // the mutex, the loop falls through to waiting.
+                        mutexLock = await dataContext.CoreClient.WaitMutexAsync( workerMutexName, 0, ct, false, true);
+                    }
+                    catch ( Exception e )
+                    {
+                        // Failing to get the lock is expected when another instance holds it, so
+                        // this is logged only at trace level.
+                        _logger.LogTrace( e, "Cannot obtain {MutexName} mutex", workerMutexName );
+                    }
+
+                    if ( mutexLock != null )
+                    {
+                    
+                        try
+                        {
+                        }
+                        finally
+                        {
+                            // The lock is released as soon as a pass ends, so another instance can
+                            // take the next turn.
+                            if ( mutexLock != null ) await mutexLock.DisposeAsync();
+                        }
+                    }
+
+                    if ( ct.IsCancellationRequested ) break;
+
+                    // A timeout of -1 waits without limit; only a notification or cancellation
+                    // ends the wait.
+                    await waitCounter.WaitAsync( -1, ct );
+                   
+                }
+            }
+            catch ( OperationCanceledException )
+            {
+            }
+            catch ( Exception e )
+            {
+                _logger.LogCritical(e, "ExecuteAsync");
+            }
+            finally
+            {
+                // Whatever the reason the loop ends, the whole host is stopped, not just this
+                // worker.
+                _hostApplicationLifetime.StopApplication();
+            }
+            _logger.LogDebug("ExecuteAsync end");
+        }
+    }
+}

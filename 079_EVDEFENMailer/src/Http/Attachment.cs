@@ -1,0 +1,15 @@
+using MimeKit.Utils;
+using EVDEFEN.Mail;
+
+namespace EVDEFEN.Mailer.Http
+{
+    /// <summary>
+    /// An attachment entry in the JSON envelope. The file body travels as Base64 text.
+    /// </summary>
+    public class Attachment
+    {
+        public string FileName { get; set; }
+
+        public string Base64Content { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EVDEFEN.Agent.Schemes.Data;
+
+/// <summary>
+/// A step as returned in a response, given by id and title.
+/// </summary>
+public class ResponseSchemeStep {
+  public string Id { get; set; }
+  public string Title { get; set; }
+}

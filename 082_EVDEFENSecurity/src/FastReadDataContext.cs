@@ -1,0 +1,20 @@
+using Microsoft.Extensions.Configuration;
+using BrivoLio;
+
+namespace EVDEFEN.Security
+{
+	/// <summary>
+	/// This data context instantiates all dependency
+	/// </summary>
+	public class FastReadDataContext : DiDataContext
+	{
+		public FastReadDataContext()
+		{
+			// Read-only context: it neither returns nor saves cache entries, uses the read-only
+			// connection and forbids writes.
+			CacheUse = CacheUseHint.NoCacheReturnOrSave | CacheUseHint.NoFlush;
+			BackendHints = BackendHintEnum.NoSqlReplication | BackendHintEnum.OnExceptionCacheError | BackendHintEnum.UseReadOnlyConnection | BackendHintEnum.NoWriteAccess | BackendHintEnum.NoIndexingRequired | BackendHintEnum.NoCompositionType;
+		}
+
+	}
+}

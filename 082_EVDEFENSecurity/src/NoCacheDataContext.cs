@@ -1,0 +1,18 @@
+using Microsoft.Extensions.Configuration;
+using BrivoLio;
+
+namespace EVDEFEN.Security
+{
+	/// <summary>
+	/// This data context instantiates all dependency
+	/// </summary>
+	public class NoCacheDataContext : DiDataContext
+	{
+		public NoCacheDataContext()
+		{
+			// Neither reads from nor fills the cache. Like FastReadDataContext, it is read-only.
+			CacheUse = CacheUseHint.NoCacheNoReturn | CacheUseHint.NoCache;
+			BackendHints = BackendHintEnum.NoSqlReplication | BackendHintEnum.OnExceptionCacheError | BackendHintEnum.UseReadOnlyConnection | BackendHintEnum.NoWriteAccess | BackendHintEnum.NoIndexingRequired | BackendHintEnum.NoCompositionType;
+		}
+	}
+}

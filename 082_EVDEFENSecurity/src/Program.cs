@@ -1,0 +1,12 @@
+namespace EVDEFEN.Security
+{
+	public class Program
+	{
+		/// <summary>
+		/// Empty entry point; running it does nothing.
+		/// </summary>
+		public static void Main(string[] args)
+		{
+		}
+	}
+}

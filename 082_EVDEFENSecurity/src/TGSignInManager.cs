@@ -1,0 +1,88 @@
+using System;
+using System.Security.Claims;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Authentication;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Identity;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Options;
+using BrivoLio;
+using BelbeRix;
+
+namespace EVDEFEN.Security
+{
+#pragma warning disable CS1998
+
+	/// <summary>
+	/// Tags each session as support or client in the shared data context and records successful
+	/// password logins.
+	/// </summary>
+	public class TGSignInManager : SignInManager<ApplicationUser>
+	{
+		private readonly DataContext _context;
+
+		public TGSignInManager(DiDataContext context, UserManager<ApplicationUser> userManager, IHttpContextAccessor contextAccessor, IUserClaimsPrincipalFactory<ApplicationUser> claimsFactory, IOptions<IdentityOptions> optionsAccessor, ILogger<SignInManager<ApplicationUser>> logger, IAuthenticationSchemeProvider authenticationSchemeProvider, IUserConfirmation<ApplicationUser> confirmation) : base(userManager, contextAccessor, claimsFactory, optionsAccessor, logger, authenticationSchemeProvider, confirmation)
+		{
+			_context = context;
+		}
+
+		public override Task SignInAsync(ApplicationUser user, bool isPersistent, string authenticationMethod = null)
+		{
+			if (user != null)
+			{
+				// Any role with the TGAdmin flag counts as support, whatever other flags it
+				// carries.
+				if ((user.ApplicationUserRole & ApplicationUserRoleEnum.TGAdmin) == ApplicationUserRoleEnum.TGAdmin)
+					_context["SupportSource"] = SourceEnum.Support;
+				else
+					_context["SupportSource"] = SourceEnum.Client;
+			} else
+			{
+				// A null user clears the tag and returns without signing in.
+				_context["SupportSource"] = null;
+				return Task.CompletedTask;
+			}
+
+			return base.SignInAsync(user, isPersistent, authenticationMethod);
+		}
+
+		// Returns SignInStatus.Success if the specified identity exists and the specified password is correct and does not indicate that two-factor authentication is required.
+		// Returns SignInStatus.RequiresTwoFactorAuthentication if the specified identity exists, the password is correct, and tfa is required
+		// Returns SignInStatus.Failure if the user was not found or the password was incorrect
+		// Returns SignInStatus.LockedOut if the user was locked out
+		public override Task<SignInResult> CheckPasswordSignInAsync(ApplicationUser user, string password, bool lockoutOnFailure)
+		{
+			return base.CheckPasswordSignInAsync(user, password, lockoutOnFailure);
+		}
+
+
+		// Returns SignInStatus.Success if the specified identity exists and the specified password is correct and does not indicate that two-factor authentication is required.
+		// Returns SignInStatus.RequiresTwoFactorAuthentication if the specified identity exists, the password is correct, and tfa is required
+		// Returns SignInStatus.Failure if the user was not found or the password was incorrect
+		// Returns SignInStatus.LockedOut if the user was locked out
+		public override async Task<SignInResult> PasswordSignInAsync(ApplicationUser user, string password, bool isPersistent, bool lockoutOnFailure)
+		{
+			// Claims are added through UserManager before the password is checked, so they are
+			// stored whatever the result.
+			await UserManager.AddClaimAsync(user, new Claim("tg_pnr", "*")).ConfigureAwait(false);
+			await UserManager.AddClaimAsync(user, new Claim("tg_password_auth", true.ToString())).ConfigureAwait(false);
+			// On success the base class signs in through SignInAsync above, which sets the support
+			// tag.
+			var result = await base.PasswordSignInAsync(user, password, isPersistent, lockoutOnFailure).ConfigureAwait(false);
+			if (result.Succeeded)
+			{
+				// The login time is recorded only on success and saved through the injected
+				// context, which keeps edit mode.
+				user.LastLoginDateUtc = DateTime.UtcNow;
+				user.Save(_context, true);
+			}
+
+			return result;
+		}
+
+		public override async Task SignOutAsync()
+		{
+			await base.SignOutAsync().ConfigureAwait(false);
+		}
+	}
+}

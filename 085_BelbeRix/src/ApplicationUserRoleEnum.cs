@@ -1,0 +1,55 @@
+using System;
+
+namespace BelbeRix
+{
+    /// <summary>
+    /// Backed by long so roles can use bits above 31. Each role is one bit, so roles combine with
+    /// |, e.g. CustomerService | MonitorManager = 5.
+    /// </summary>
+    [Flags]
+    public enum ApplicationUserRoleEnum : long
+    {
+        /// <summary>
+        /// No roles. HasFlag(None) is always true, so test for an empty set by comparing with None.
+        /// </summary>
+        None = 0,
+        CustomerService = 1,
+        MonitorUser = 2,
+        MonitorManager = 4,
+        SchemeEditor = 8,
+        QueueProcessorManager = 16,
+        UserManager = 32,
+        SystemSettings = 64,
+        Statistics = 128,
+        CalendarManager = 256,
+        CorporateCardManager = 512,
+        BackofficeManager = 1024,
+        AmadeusManager = 2048,
+        SabreManager = 4096,
+        WorldspanManager = 8192,
+        LogManager = 16384,
+        UnusedTicketManager = 32768,
+        GalileoManager = 65536,
+        GdsConsoleManager = 131072,
+        ApolloManager = 262144,
+        PassengerManager = 524288,
+        TicketManager = 1048576,
+        TemplateUser = 2097152,
+        TemplateManager = 4194304,
+        VariableUser = 8388608,
+        VariableManager = 16777216,
+        Developer = 33554432,
+        ReportManager = 67108864,
+        TelvoniaManager = 134217728,
+        ReportUser = 268435456,
+        Agent = 536870912,
+        NDC1FManager = 1073741824,
+        // max for int32 is 2147483647 and it & int64 is -2147483648 with -1 value 
+        TicketUser = int.MinValue,
+        /// <summary>
+        /// Bit 32. It fits only because the underlying type is long.
+        /// </summary>
+        GalileoNDCManager = 4294967296,
+    }
+
+}

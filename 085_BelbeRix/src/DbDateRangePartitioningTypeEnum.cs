@@ -1,0 +1,13 @@
+namespace BelbeRix
+{
+    /// <summary>
+    /// Default is the value 3. default(DbDateRangePartitioningTypeEnum) is Year, not Default.
+    /// </summary>
+    public enum DbDateRangePartitioningTypeEnum
+    {
+        Year,
+        Month,
+        Day,
+        Default
+    }
+}

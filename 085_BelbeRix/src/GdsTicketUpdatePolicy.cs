@@ -1,0 +1,25 @@
+namespace BelbeRix;
+
+/// <summary>
+/// Always is 0 and meant for debugging, so an unset value falls back to that debugging mode.
+/// </summary>
+public enum GdsTicketUpdatePolicy
+{
+    /// <summary>
+    /// Всегда.
+    /// ИСПОЛЬЗОВАТЬ ДЛЯ ОТЛАДКИ.
+    /// </summary>
+    Always          = 0,
+    /// <summary>
+    /// При считывании времени окончания сегментов.
+    /// </summary>
+    OnSegmentTimes,
+    /// <summary>
+    /// Периодически: посылать каждый час.
+    /// </summary>
+    Periodicaly,
+    /// <summary>
+    /// Вручную.
+    /// </summary>
+    Manual,
+}

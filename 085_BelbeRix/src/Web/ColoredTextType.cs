@@ -1,0 +1,11 @@
+namespace BelbeRix.Web
+{
+    /// <summary>
+    /// Numbering starts at 1, so default(ColoredTextType), which is 0, matches no member.
+    /// </summary>
+    public enum ColoredTextType
+    {
+        FareRules = 1,
+        SchemeRunHistory = 2,
+    }
+}

@@ -1,0 +1,14 @@
+namespace EVDEFEN.Processor
+{
+    /// <summary>
+    /// Before / after comparison operation.
+    /// </summary>
+    public enum BeforeAfterCompareOperationEnum
+    {
+        /// <summary>
+        /// Later is zero, so a default value means Later.
+        /// </summary>
+        Later = 0,
+        Earlier = 1
+    }
+}

@@ -1,0 +1,63 @@
+using BrivoLio;
+using BrivoLio.History;
+using WebLogBase;
+
+namespace EVDEFEN.Processor.History;
+
+/// <summary>
+/// Marks the close of a history session. The data is empty; the entry is tied only to the external
+/// session.
+/// </summary>
+public class HistoryItemHistorySessionClose : HistoryItemBase
+{
+    public class Data
+    { }
+
+    #region Static
+
+    private const int Id = 1103;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+
+    public static void Record(DataContext context, IExternalSessionDescriptor gdsSession)
+    {
+        FastRecord(context, Id, ItemClass, gdsSession, new Data());
+    }
+
+    #endregion
+
+    public HistoryItemHistorySessionClose() : base(Id, ItemClass) { }
+
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "History session closed.";
+    }
+}
+
+/// <summary>
+/// Marks the reopening of a history session, with empty data written in the same way as the close
+/// entry.
+/// </summary>
+public class HistoryItemHistorySessionReopen : HistoryItemBase
+{
+    public class Data
+    { }
+
+    #region Static
+
+    private const int Id = 1108;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+
+    public static void Record(DataContext context, IExternalSessionDescriptor gdsSession)
+    {
+        FastRecord(context, Id, ItemClass, gdsSession, new Data());
+    }
+
+    #endregion
+
+    public HistoryItemHistorySessionReopen() : base(Id, ItemClass) { }
+
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "History session reopened.";
+    }
+}

@@ -1,0 +1,126 @@
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.History;
+using BelbeRix;
+using EVDEFEN.Processor.WF;
+
+namespace EVDEFEN.Processor.History;
+
+/// <summary>
+/// Debug-only item holding the exception chain of a BreakProcessingException, written after
+/// HistoryItemProcessingBreakException.
+/// </summary>
+public class HistoryItemProcessingBreakExceptionDebug : HistoryItemBase
+{
+    private const int Id = 1086;
+
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItemDebugOnly;
+
+    public class Data
+    {
+        public required  string ExceptionType    { get; set; }
+        public           string Source           { get; set; }
+        public required  string Message          { get; set; }
+        public           string Stack            { get; set; }
+
+        public Data InnerExceptionData { get; set; }
+    }
+
+    public HistoryItemProcessingBreakExceptionDebug() : base(Id, ItemClass) {}
+
+    /// <summary>
+    /// Builds the same linked chain as HistoryItemProcessingBreakException, where each inner
+    /// exception becomes InnerExceptionData of the previous entry.
+    /// </summary>
+    public static Task RecordAsync(DataContext context, BreakProcessingException ex, CancellationToken ct)
+    {
+        Data idata;
+
+        var data = new Data
+                       {
+                           ExceptionType  = ex.GetType().Name,
+                           Source         = ex.Source,
+                           Message        = ex.Message, 
+                           Stack          = ex.StackTrace,
+                       };
+
+        var iex = ex.InnerException;
+
+        idata = data;
+
+        while(iex is not null)
+        {
+            idata.InnerExceptionData = new Data
+                                       {
+                                           ExceptionType  = iex.GetType().Name,
+                                           Source         = iex.Source,
+                                           Message        = iex.Message,
+                                           Stack          = iex.StackTrace
+                                       };
+
+            iex   = iex.InnerException;
+            idata = idata.InnerExceptionData;
+        }
+
+        return FastRecordAsync(context, Id, ItemClass, data, ct);
+    }
+
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "Technical details of the exception.";
+    }
+
+    public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+    {
+        var data = GetData<Data>(historyEvent);
+        var sb   = new StringBuilder();
+
+        if(data is null)
+            return null;
+
+        // level is the depth in the chain, and each level indents by four spaces. Lines at level 2
+        // start with 8 spaces.
+        var level = 0;
+
+        while (data is not null)
+        {
+            ud(data, level);
+
+            level ++;
+            data = data.InnerExceptionData;
+        }
+
+        return sb.ToString();
+
+        // Writes one entry: the source if set, then type and message, then the stack if it is not
+        // blank.
+        void ud(Data data1, int level)
+        {
+            if(data1.Source is not null)
+            {
+                if(level > 0)
+                    sb.Append(' ', 4*level);
+
+                sb.Append("Source: ").AppendLine(data1.Source);
+            }
+
+            if(level>0)
+                sb.Append(' ', 4*level);
+
+            sb.Append(data1.ExceptionType).Append(": ").AppendLine(data1.Message);
+
+            if(!string.IsNullOrWhiteSpace(data1.Stack))
+            {
+                if(level > 0)
+                    sb.Append(' ', 4*level);
+
+                sb.AppendLine("Stack:");
+                // Stack lines get the same 4*level indent as the entry header, so 4 spaces for the
+                // first inner exception.
+                sb.AppendLine(data1.Stack.IndentAllLines(4*level, ' '));
+            }
+        }
+    }
+}

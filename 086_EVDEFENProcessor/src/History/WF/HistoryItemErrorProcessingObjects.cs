@@ -1,0 +1,36 @@
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.History;
+
+namespace EVDEFEN.Processor.History.WF;
+
+/// <summary>
+/// Derives from HistoryItemBase, not HistoryItemStepBase, so it carries no step id. Its Data is
+/// empty.
+/// </summary>
+public class HistoryItemErrorProcessingObjects : HistoryItemBase
+{
+	private const int Id = 1064;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+
+	public HistoryItemErrorProcessingObjects() : base(Id, ItemClass)
+	{
+	}
+
+	public static Task<HistoryEvent> RecordAsync(DataContext context, CancellationToken ct = default)
+	{
+		var data = new Data();
+		
+		return RecordAsync(context, Id, ItemClass, null, data, ct);
+	}
+
+	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+	{
+		return "Impossible to prepare objects for processing.";
+	}
+
+	public class Data
+	{
+	}
+}

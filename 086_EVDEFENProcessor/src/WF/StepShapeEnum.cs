@@ -1,0 +1,19 @@
+using System.Runtime.Serialization;
+
+namespace EVDEFEN.Processor.WF
+{
+    /// <summary>
+    /// Step shape
+    /// </summary>
+    [DataContract]
+    public enum StepShapeEnum
+    {
+        /// <summary>
+        /// Numbers are explicit and out of declaration order; Rectangle is 3, and default 0 is not
+        /// a defined shape.
+        /// </summary>
+        [EnumMember(Value = "Rectangle")] Rectangle = 3,
+        [EnumMember(Value = "Ellipse")] Ellipse = 1,
+        [EnumMember(Value = "Rhombus")] Rhombus = 2
+    }
+}

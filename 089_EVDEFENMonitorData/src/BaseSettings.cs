@@ -1,0 +1,6 @@
+namespace EVDEFEN.MonitorData;
+
+public class BaseSettings
+{
+    public string[] Modules { get; set; } = Array.Empty<string>();
+}

@@ -1,0 +1,8 @@
+namespace EVDEFEN.MonitorData;
+
+public class CommandLineOptions
+{
+    public string Show { get; set; }
+
+    public string Value { get; set; }
+}

@@ -1,0 +1,19 @@
+using Microsoft.Extensions.Logging;
+using EVDEFEN.DictSync.DataAccess;
+using Microsoft.Extensions.DependencyInjection;
+using BrivoLio.Settings.Data;
+using EVDEFEN.Control.Data.Repositories;
+using BelbeRix;
+
+namespace EVDEFEN.Control.Data.Dictionary.SysSettings;
+
+/// <summary>
+/// The processor is bound to the keyed AmadeusErrors descriptions, so it only includes their ids
+/// and uploads only to their upload targets.
+/// </summary>
+public class AmadeusErrorsProcessor(
+    IServiceProvider serviceProvider, IDbConnectionFabric connectionFabric, IDbStorage storage,
+    [FromKeyedServices(nameof(AmadeusErrors))]ISysSettingsDescriptions amadeusErrors,
+    ILogger<SysSettingsProcessor> logger)
+    : SysSettingsProcessor(serviceProvider: serviceProvider, connectionFabric: connectionFabric, storage: storage, logger,
+        includeKeys: amadeusErrors.GetAllIds(), dataUploadTargets: amadeusErrors.GetUploadIds());

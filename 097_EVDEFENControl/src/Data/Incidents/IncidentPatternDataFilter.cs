@@ -1,0 +1,17 @@
+using System.Data;
+
+using BootstrapBlazor.Components;
+
+using EVDEFEN.Blazor.Components.Extensions;
+
+namespace EVDEFEN.Control.Data.Incidents;
+
+/// <summary>
+/// Data filter over pattern data rows, matching ipd.datakey and comparing ipd.datavalue as a
+/// string.
+/// </summary>
+public class IncidentPatternDataFilter: DataFilter
+{
+	public IncidentPatternDataFilter(string key, string title) : base(key, title, DbType.String, "ipd.datakey", "ipd.datavalue")
+	{}
+}

@@ -1,0 +1,23 @@
+namespace EVDEFEN.Web.TravelClient.Models
+{
+    /// <summary>
+    /// Тип маршрута
+    /// </summary>
+    public enum RouteTypeEnum
+    {
+        /// <summary>
+        /// в один конец
+        /// </summary>
+        OneWay = 0,
+
+        /// <summary>
+        /// туда обратно
+        /// </summary>
+        RoundTrip = 1,
+
+        /// <summary>
+        /// сложный маршрут
+        /// </summary>
+        Complex = 2
+    }
+}

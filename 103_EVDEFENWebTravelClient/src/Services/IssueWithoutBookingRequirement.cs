@@ -1,0 +1,7 @@
+using Microsoft.AspNetCore.Authorization;
+
+namespace EVDEFEN.Web.TravelClient.Services
+{
+    public class IssueWithoutBookingRequirement : IAuthorizationRequirement
+    { }
+}
