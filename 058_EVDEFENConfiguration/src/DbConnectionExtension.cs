@@ -73,7 +73,7 @@ namespace EVDEFEN.Configuration
 		/// and tags the connection with the calling process. Null or blank input is returned
 		/// unchanged.
 		/// </summary>
-		public static string FixPostgreeConnectionString(string connectionString)
+		public static string FixPostgreeConnectionString(this string connectionString)
 		{
 			if (string.IsNullOrWhiteSpace(connectionString))
 				return connectionString;

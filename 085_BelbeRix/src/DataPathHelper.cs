@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using EVDEFEN;
 
 /// <summary>
 /// Resolves the data folder once, lazily, and caches the result; a failed lookup throws from

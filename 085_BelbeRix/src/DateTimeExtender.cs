@@ -2,6 +2,7 @@ namespace BelbeRix
 {
   using NodaTime;
   using NodaTimeHelper;
+  using I18n = EVDEFEN.I18n;
   using System;
   using System.Globalization;
 

@@ -116,7 +116,7 @@ public static class DbConnectionExtension
         return conn1;
     }
 
-    public static string FixPostgreeConnectionString(string connectionString, bool disablePooling = false)
+    public static string FixPostgreeConnectionString(this string connectionString, bool disablePooling = false)
     {
         // Null, empty or whitespace-only input comes back unchanged.
         if (string.IsNullOrWhiteSpace(connectionString)) return connectionString;

@@ -1,0 +1,41 @@
+using NodaTime;
+
+namespace BelbeRix;
+
+/// <summary>
+/// Back-office time: the wall-clock time of the back office's time zone (UTC until set). Back-office
+/// DateTime values carry DateTimeKind.Local.
+/// </summary>
+public static class DateTimeHelper
+{
+	private static DateTimeZone _backOfficeTimeZone = DateTimeZone.Utc;
+
+	public static DateTimeZone BackOfficeTimeZone
+	{
+		get => _backOfficeTimeZone;
+		set => _backOfficeTimeZone = value ?? DateTimeZone.Utc;
+	}
+
+	public static DateTime BackOfficeNow => UtcToBackOfficeTime(DateTime.UtcNow);
+
+	/// <summary>
+	/// The UTC moment as back-office wall-clock time (Kind Local); Unspecified input is read as UTC.
+	/// </summary>
+	public static DateTime UtcToBackOfficeTime(DateTime utcTime) =>
+		DateTime.SpecifyKind(utcTime.UtcToTz(BackOfficeTimeZone), DateTimeKind.Local);
+
+	/// <summary>
+	/// The back-office wall-clock time as UTC; times in a DST gap or overlap resolve leniently.
+	/// </summary>
+	public static DateTime BackOfficeTimeToUtc(DateTime backOfficeTime) =>
+		DateTime.SpecifyKind(backOfficeTime, DateTimeKind.Unspecified).TzToUtc(BackOfficeTimeZone);
+
+	/// <summary>
+	/// Midnight of the first day of the week holding dateTime, e.g. Monday for firstDayOfWeek Monday.
+	/// </summary>
+	public static DateTime StartOfWeek(DateTime dateTime, DayOfWeek firstDayOfWeek)
+	{
+		int diff = (7 + (dateTime.DayOfWeek - firstDayOfWeek)) % 7;
+		return dateTime.Date.AddDays(-diff);
+	}
+}

@@ -1,0 +1,225 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+
+namespace BelbeRix;
+
+/// <summary>
+/// Null-tolerant string helpers.
+/// </summary>
+public static class StringExtender
+{
+	/// <summary>
+	/// Splitters used by SplitToArray() when none are given.
+	/// </summary>
+	public static readonly char[] DefaultSplitters = [',', ';'];
+
+	/// <summary>
+	/// Every separator a list may be written with: commas, semicolons and white space.
+	/// </summary>
+	public static readonly char[] AllSplitters = [',', ';', ' ', '\t', '\r', '\n'];
+
+	/// <summary>
+	/// True for null, empty or white-space-only text.
+	/// </summary>
+	public static bool IsEmpty(this string? value) => string.IsNullOrWhiteSpace(value);
+
+	public static bool IsNotEmpty(this string? value) => !string.IsNullOrWhiteSpace(value);
+
+	public static bool IsNullOrWhiteSpace(this string? value) => string.IsNullOrWhiteSpace(value);
+
+	/// <summary>
+	/// Trimmed text, or null for null.
+	/// </summary>
+	public static string? SafeTrim(this string? value) => value?.Trim();
+
+	public static string? ToSafeUpper(this string? value) => value?.ToUpperInvariant();
+
+	public static string? ToSafeLower(this string? value) => value?.ToLowerInvariant();
+
+	/// <summary>
+	/// The value, or defaultValue when the value is empty (see IsEmpty).
+	/// </summary>
+	public static string IfEmpty(this string? value, string defaultValue) => value.IsEmpty() ? defaultValue : value!;
+
+	public static string FormatWith(this string format, params object?[] args) => string.Format(format, args);
+
+	/// <summary>
+	/// Splits on the given characters (by default ',' and ';'), trims the parts and drops empty
+	/// ones; null gives an empty array.
+	/// </summary>
+	public static string[] SplitToArray(this string? value, params char[] splitters)
+	{
+		if (value == null) return [];
+		if (splitters == null || splitters.Length == 0) splitters = DefaultSplitters;
+		return value.Split(splitters, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+	}
+
+	/// <summary>
+	/// Replaces oldValue until none is left, so ReplaceAll("  ", " ") collapses any run of spaces.
+	/// When newValue itself contains oldValue, a single pass is made.
+	/// </summary>
+	public static string? ReplaceAll(this string? value, string oldValue, string? newValue)
+	{
+		if (string.IsNullOrEmpty(value) || string.IsNullOrEmpty(oldValue)) return value;
+		newValue ??= string.Empty;
+		if (newValue.Contains(oldValue, StringComparison.Ordinal)) return value.Replace(oldValue, newValue, StringComparison.Ordinal);
+		while (value.Contains(oldValue, StringComparison.Ordinal))
+			value = value.Replace(oldValue, newValue, StringComparison.Ordinal);
+		return value;
+	}
+
+	/// <summary>
+	/// Replaces each of the characters with newChar.
+	/// </summary>
+	public static string? ReplaceAll(this string? value, char[] oldChars, char newChar)
+	{
+		if (string.IsNullOrEmpty(value)) return value;
+		var sb = new StringBuilder(value);
+		for (int i = 0; i < sb.Length; i++)
+			if (Array.IndexOf(oldChars, sb[i]) >= 0) sb[i] = newChar;
+		return sb.ToString();
+	}
+
+	public static string EnsureStartsWith(this string? value, string prefix) =>
+		value == null ? prefix : value.StartsWith(prefix, StringComparison.Ordinal) ? value : prefix + value;
+
+	public static string EnsureEndsWith(this string? value, string suffix) =>
+		value == null ? suffix : value.EndsWith(suffix, StringComparison.Ordinal) ? value : value + suffix;
+
+	/// <summary>
+	/// Removes every leading occurrence of prefix.
+	/// </summary>
+	public static string? EnsureNotStartsWith(this string? value, string prefix)
+	{
+		if (value == null || string.IsNullOrEmpty(prefix)) return value;
+		while (value.StartsWith(prefix, StringComparison.Ordinal)) value = value.Substring(prefix.Length);
+		return value;
+	}
+
+	/// <summary>
+	/// Removes every trailing occurrence of suffix.
+	/// </summary>
+	public static string? EnsureNotEndsWith(this string? value, string suffix)
+	{
+		if (value == null || string.IsNullOrEmpty(suffix)) return value;
+		while (value.EndsWith(suffix, StringComparison.Ordinal)) value = value.Substring(0, value.Length - suffix.Length);
+		return value;
+	}
+
+	/// <summary>
+	/// First letter upper case, the rest unchanged.
+	/// </summary>
+	public static string? ToCapitalize(this string? value) =>
+		string.IsNullOrEmpty(value) ? value : char.ToUpper(value[0], CultureInfo.CurrentCulture) + value.Substring(1);
+
+	/// <summary>
+	/// "CamelCaseName" gives "Camel Case Name", "HTMLPage" gives "HTML Page"; underscores become
+	/// spaces.
+	/// </summary>
+	public static string? CamelCaseToFriendlyName(this string? value)
+	{
+		if (string.IsNullOrEmpty(value)) return value;
+		var sb = new StringBuilder(value.Length + 8);
+		for (int i = 0; i < value.Length; i++)
+		{
+			var c = value[i];
+			if (c == '_')
+			{
+				if (sb.Length > 0 && sb[^1] != ' ') sb.Append(' ');
+				continue;
+			}
+			if (i > 0 && char.IsUpper(c) && sb.Length > 0 && sb[^1] != ' ')
+			{
+				var prev = value[i - 1];
+				var nextIsLower = i + 1 < value.Length && char.IsLower(value[i + 1]);
+				if (char.IsLower(prev) || char.IsDigit(prev) || (char.IsUpper(prev) && nextIsLower)) sb.Append(' ');
+			}
+			sb.Append(c);
+		}
+		return sb.ToString().Trim();
+	}
+
+	/// <summary>
+	/// The enum member named by the text (ignoring case), or defaultValue.
+	/// </summary>
+	public static T ToEnumDef<T>(this string? value, T defaultValue) where T : struct =>
+		!string.IsNullOrWhiteSpace(value) && Enum.TryParse<T>(value.Trim(), true, out var result) ? result : defaultValue;
+
+	/// <summary>
+	/// Converts the text (invariant culture) to T; false, with default(T), if it cannot.
+	/// </summary>
+	public static bool TryParse<T>(this string? value, out T result)
+	{
+		result = default!;
+		if (value == null) return false;
+		try
+		{
+			var type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+			if (type.IsEnum)
+			{
+				if (!Enum.TryParse(type, value.Trim(), true, out var e)) return false;
+				result = (T)e!;
+				return true;
+			}
+			var converter = TypeDescriptor.GetConverter(type);
+			if (!converter.CanConvertFrom(typeof(string))) return false;
+			result = (T)converter.ConvertFromString(null, CultureInfo.InvariantCulture, value.Trim())!;
+			return true;
+		}
+		catch (Exception ex) when (ex is FormatException or ArgumentException or NotSupportedException or OverflowException || ex.InnerException is FormatException or OverflowException)
+		{
+			result = default!;
+			return false;
+		}
+	}
+
+	/// <summary>
+	/// Converts the text (invariant culture) to T, throwing FormatException if it cannot.
+	/// </summary>
+	public static T Parse<T>(this string? value) =>
+		value.TryParse<T>(out var result) ? result : throw new FormatException($"Cannot convert '{value}' to {typeof(T).Name}");
+
+	/// <summary>
+	/// JSON text to an object, through JsonHelper.JsonToObject.
+	/// </summary>
+	public static T? Deserialize<T>(this string? json, JsonHelperSettings? customSettings = null) =>
+		JsonHelper.JsonToObject<T>(json, customSettings);
+
+	private static string[] SplitLines(string? value) => (value ?? string.Empty).Replace("\r", "").Split('\n');
+
+	/// <summary>
+	/// Number of lines ("" is one line, "a\nb" two).
+	/// </summary>
+	public static int Lines(this string? value) => SplitLines(value).Length;
+
+	/// <summary>
+	/// Number of lines without the empty lines at the end, at least one.
+	/// </summary>
+	public static int LinesWithoutLastEmpty(this string? value)
+	{
+		var lines = SplitLines(value);
+		var n = lines.Length;
+		while (n > 1 && lines[n - 1].Length == 0) n--;
+		return n;
+	}
+
+	/// <summary>
+	/// Width of the widest line, a tab counting tabSize characters.
+	/// </summary>
+	public static int Width(this string? value, int tabSize) =>
+		SplitLines(value).Max(l => l.Length + l.Count(c => c == '\t') * (tabSize - 1));
+
+	/// <summary>
+	/// Centres the text in totalWidth characters; an odd spare space goes to the right.
+	/// </summary>
+	public static string PadCenter(this string? value, int totalWidth)
+	{
+		value ??= string.Empty;
+		if (value.Length >= totalWidth) return value;
+		var left = (totalWidth - value.Length) / 2;
+		return value.PadLeft(value.Length + left).PadRight(totalWidth);
+	}
+}
