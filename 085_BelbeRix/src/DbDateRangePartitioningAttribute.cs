@@ -9,7 +9,7 @@ namespace BelbeRix
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false, Inherited = true)]
     public class DbDateRangePartitioningAttribute : Attribute
     {
-        public DbDateRangePartitioningAttribute(int order, DbDateRangePartitioningTypeEnum partitioningType)
+        public DbDateRangePartitioningAttribute(int order, DbDateRangePartitioningTypeEnum partitioningType = DbDateRangePartitioningTypeEnum.Year)
         {
             Order = order;
             PartitioningType = partitioningType;

@@ -37,4 +37,69 @@ public static class ReflectionFinder
 		}
 		return null;
 	}
+	/// <summary>
+	/// Every loaded class whose full name starts with one of the prefixes and that is assignable
+	/// to baseType (a subclass or an implementation of an interface), except baseType itself.
+	/// Abstract classes and interfaces are skipped. Each type is listed once, even when its
+	/// assembly is loaded twice.
+	/// </summary>
+	public static TypeInfo[] CollectAllSubclassTypeInfo(string[] prefixes, Type baseType)
+	{
+		var result = new List<TypeInfo>();
+		var seen = new HashSet<string>();
+		foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+		{
+			if (assembly.IsDynamic) continue;
+			Type?[] types;
+			try
+			{
+				types = assembly.GetTypes();
+			}
+			catch (ReflectionTypeLoadException ex)
+			{
+				types = ex.Types;
+			}
+			foreach (var type in types)
+			{
+				if (type == null || type == baseType || !type.IsClass || type.IsAbstract || type.ContainsGenericParameters)
+					continue;
+				var fullName = type.FullName;
+				if (fullName == null || !prefixes.Any(p => fullName.StartsWith(p, StringComparison.Ordinal)))
+					continue;
+				if (!baseType.IsAssignableFrom(type) || !seen.Add(type.AssemblyQualifiedName ?? fullName))
+					continue;
+				result.Add(type.GetTypeInfo());
+			}
+		}
+		return result.ToArray();
+	}
+
+	public static TypeInfo[] CollectAllSubclassTypeInfo<T>(string prefix) =>
+		CollectAllSubclassTypeInfo([prefix], typeof(T));
+
+	/// <summary>
+	/// One new instance of every type CollectAllSubclassTypeInfo finds, made with its public
+	/// parameterless constructor; types without one, and the excluded types, are skipped.
+	/// </summary>
+	public static object[] CollectAllSubclassTypes(string[] prefixes, Type baseType, Type[]? excludedTypes)
+	{
+		var result = new List<object>();
+		foreach (var typeInfo in CollectAllSubclassTypeInfo(prefixes, baseType))
+		{
+			if (excludedTypes != null && excludedTypes.Contains(typeInfo.AsType()))
+				continue;
+			if (typeInfo.GetConstructor(Type.EmptyTypes) == null)
+				continue;
+			result.Add(Activator.CreateInstance(typeInfo.AsType())!);
+		}
+		return result.ToArray();
+	}
+
+	public static object[] CollectAllSubclassTypes(string prefix, Type baseType) =>
+		CollectAllSubclassTypes([prefix], baseType, null);
+
+	public static T[] CollectAllSubclassTypes<T>(string prefix) =>
+		CollectAllSubclassTypes([prefix], typeof(T), null).Cast<T>().ToArray();
+
+	public static T[] CollectAllSubclasses<T>(string prefix) => CollectAllSubclassTypes<T>(prefix);
 }

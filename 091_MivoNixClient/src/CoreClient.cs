@@ -471,7 +471,7 @@ namespace MivoNix.Client
         // register owned license for internal control
         internal CoreLicense RegisterLicense(LicenseDescriptionMsg licenseDescriptionMsg, CoreLicenseStateEnum licenseState, bool autoRelease)
         {
-            var licenseType = licenseDescriptionMsg.LicenseType;
+            var licenseType = (LicenseTypeEnum)licenseDescriptionMsg.LicenseType;
             lock (_allLicenses)
             {
                 var license = _allLicenses.FirstOrDefault(x => x.Token == licenseDescriptionMsg.LicenseToken) ?? new CoreLicense(this, licenseType,
@@ -1592,7 +1592,7 @@ namespace MivoNix.Client
                 // The counters are requested for this machine, identified by
                 // Environment.MachineName.
                 var result = await _licenseClient.GetCountersAsync(new GetCountersRequest { OwnerToken = clientToken, LicenseType = licenseType, Host = Environment.MachineName }, GetMetadata(_metadataBase), null, ct).ConfigureAwait(false);
-                if (result.ResultCase == LicenseCountersMsg.ResultOneofCase.Data)
+                if (result.ResultCase == LicenseCountersMsg.ResultOneofCase.Counters)
                 {
                     return new Counters(result.Counters.Total, result.Counters.Used, result.Counters.Offline);
                 }

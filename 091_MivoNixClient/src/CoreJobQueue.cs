@@ -4,7 +4,7 @@ using Microsoft.Extensions.Logging;
 using MivoNix.Client.Exceptions;
 using MivoNix.Common;
 using MivoNix.Grpc.Proto;
-using MivoNix.Grpc.Proto.Jobs;
+using static MivoNix.Grpc.Proto.Jobs;
 using Timestamp = Google.Protobuf.WellKnownTypes.Timestamp;
 
 namespace MivoNix.Client;
@@ -73,7 +73,7 @@ public sealed class CoreJobQueue : IAsyncDisposable, IDisposable
                 // A licence is registered as InUse only when the response carries one whose type
                 // is not None. A missing licence and a None licence both leave the job without
                 // one.
-                if (result.JobResponse.License is {LicenseType: not LicenseTypeEnum.None})
+                if (result.JobResponse.License is {LicenseType: not LICENSE_TYPE.None})
                 {
                     license = _coreClient.RegisterLicense(result.JobResponse.License, CoreLicenseStateEnum.InUse, true);
                 }
@@ -420,7 +420,7 @@ public sealed class CoreJobQueue : IAsyncDisposable, IDisposable
             if (result.ResultCase == WaitJobResponse2.ResultOneofCase.JobResponse)
             {
                 CoreLicense? license = null;
-                if (result.JobResponse.License is {LicenseType: not LicenseTypeEnum.None})
+                if (result.JobResponse.License is {LicenseType: not LICENSE_TYPE.None})
                 {
                     license = _coreClient.RegisterLicense(result.JobResponse.License, CoreLicenseStateEnum.InUse, true);
                 }

@@ -1,7 +1,7 @@
 using Grpc.Core;
 using MivoNix.Client.Exceptions;
 using MivoNix.Common;
-using MivoNix.Grpc.Proto.Licenses;
+using static MivoNix.Grpc.Proto.Licenses;
 
 namespace MivoNix.Client;
 

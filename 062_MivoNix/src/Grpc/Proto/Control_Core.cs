@@ -234,6 +234,8 @@ public enum CORE_REQUEST {
     ///  살아 있음 지시. 라이센스 서버가 클라이언트의 생존을 확인하기 위해 쓰인다.
     /// </summary>
     [pbr::OriginalName(@"CORE_REQUEST_ALIVE")] Alive = 0,
+    [pbr::OriginalName(@"CORE_REQUEST_REQUEST_ALIVE_CONFIRM", PreferredAlias = false)] RequestAliveConfirm = 0,
+    [pbr::OriginalName(@"CORE_REQUEST_PING", PreferredAlias = false)] Ping = 0,
     /// <summary>
     ///  서비스 셧다운
     /// </summary>
@@ -248,6 +250,7 @@ public enum JOB_TYPE {
     ///  스킴 인스턴스 분석 작업
     /// </summary>
     [pbr::OriginalName(@"JOB_TYPE_SCHEME_INSTANCE")] SchemeInstance = 0,
+    [pbr::OriginalName(@"JOB_TYPE_DATA_PROCESSING", PreferredAlias = false)] DataProcessing = 0,
     /// <summary>
     ///  특정 스킴 인스턴스의 태스크 요청 작업
     /// </summary>

@@ -1,0 +1,13 @@
+namespace MivoNix.Common;
+
+/// <summary>
+/// What an inspector has to do with a license handed out for inspection. The numbers are the wire numbers of
+/// <see cref="MivoNix.Grpc.Proto.INSPECT_LICENSE_ACTION"/>.
+/// </summary>
+public enum InspectionActionEnum
+{
+	/// <summary>Check the license.</summary>
+	Check = 0,
+	/// <summary>Destroy the license.</summary>
+	Destroy = 1,
+}
