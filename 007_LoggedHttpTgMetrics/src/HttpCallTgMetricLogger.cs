@@ -67,7 +67,7 @@ public class HttpCallTgMetricLogger : IWebLogger
             soapActionName,
             logItem.FunctionName,
             new DateTimeOffset(logItem.AccessTime, TimeSpan.Zero)
-                .AddMilliseconds(logItem.CallDuration));
+                .AddMilliseconds(logItem.CallDuration), CancellationToken.None);
     }
 
     private static void SendErrorMetric(IWebLoggingItem logItem)
@@ -78,7 +78,7 @@ public class HttpCallTgMetricLogger : IWebLogger
             soapActionName,
             logItem.FunctionName,
             new DateTimeOffset(logItem.AccessTime, TimeSpan.Zero)
-                .AddMilliseconds(logItem.CallDuration));
+                .AddMilliseconds(logItem.CallDuration), CancellationToken.None);
     }
 
     private static string ExtractAction(string soapAction)

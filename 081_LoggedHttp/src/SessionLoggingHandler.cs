@@ -141,7 +141,7 @@ namespace LoggedHttp
 
 			// The restart makes CallDuration measure only the wire call.
 			sw.Restart();
-			using var _ = Serilog.Log.Logger.StartActivity(Serilog.Events.LogEventLevel.Debug, "{Method} {FunctionName} {RequestId}", request.Method.ToString(), logItem?.FunctionName, requestId.ToString("N"));
+			using var activity = Serilog.Log.Logger.StartActivity(Serilog.Events.LogEventLevel.Debug, "{Method} {FunctionName} {RequestId}", request.Method.ToString(), logItem?.FunctionName, requestId.ToString("N"));
 
 			HttpResponseMessage response;
 			try

@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
 namespace Teldalio {
-    using Torvevex;
+    using Torvevex = Teldalio;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -1,5 +1,4 @@
 using Microsoft.Kiota.Abstractions;
-using Microsoft.Kiota.Abstractions.Methods;
 using Microsoft.Kiota.Abstractions.Serialization;
 using Microsoft.Kiota.Abstractions.Store;
 using System.Collections.Generic;

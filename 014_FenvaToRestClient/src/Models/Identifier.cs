@@ -1,0 +1,62 @@
+using Microsoft.Kiota.Abstractions.Extensions;
+using Microsoft.Kiota.Abstractions.Serialization;
+using System;
+using System.Collections.Generic;
+namespace FenvaTo.RestClient.Models
+{
+    /// <summary>
+    /// Extendable type to hold final Identifier for this response
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCode("Kiota", "1.0.0")]
+    #pragma warning disable CS1591
+    public partial class Identifier : IAdditionalDataHolder, IParsable
+    #pragma warning restore CS1591
+    {
+        /// <summary>Stores additional data not described in the OpenAPI description found when deserializing. Can be used for serialization as well.</summary>
+        public IDictionary<string, object> AdditionalData { get; set; }
+        /// <summary>The authority that issued the identifier</summary>
+        public string? Authority { get; set; }
+        /// <summary>The identifier value</summary>
+        public string? Value { get; set; }
+        /// <summary>
+        /// Instantiates a new <see cref="global::FenvaTo.RestClient.Models.Identifier"/> and sets the default values.
+        /// </summary>
+        public Identifier()
+        {
+            AdditionalData = new Dictionary<string, object>();
+        }
+        /// <summary>
+        /// Creates a new instance of the appropriate class based on discriminator value
+        /// </summary>
+        /// <param name="parseNode">The parse node to use to read the discriminator value and create the object</param>
+        /// <returns>A <see cref="global::FenvaTo.RestClient.Models.Identifier"/></returns>
+        public static global::FenvaTo.RestClient.Models.Identifier CreateFromDiscriminatorValue(IParseNode parseNode)
+        {
+            _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
+            return new global::FenvaTo.RestClient.Models.Identifier();
+        }
+        /// <summary>
+        /// The deserialization information for the current model
+        /// </summary>
+        /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
+        public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers()
+        {
+            return new Dictionary<string, Action<IParseNode>>
+            {
+                { "authority", n => { Authority = n.GetStringValue(); } },
+                { "value", n => { Value = n.GetStringValue(); } },
+            };
+        }
+        /// <summary>
+        /// Serializes information the current object
+        /// </summary>
+        /// <param name="writer">Serialization writer to use to serialize this model</param>
+        public virtual void Serialize(ISerializationWriter writer)
+        {
+            _ = writer ?? throw new ArgumentNullException(nameof(writer));
+            writer.WriteStringValue("authority", Authority);
+            writer.WriteStringValue("value", Value);
+            writer.WriteAdditionalData(AdditionalData);
+        }
+    }
+}
