@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using BelbeRix;
-using BelbeRix.Values;
 
 namespace EVDEFEN.Guard.Base.Docker;
 
