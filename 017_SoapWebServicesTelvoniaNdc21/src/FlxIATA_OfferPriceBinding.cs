@@ -25,7 +25,7 @@ namespace SoapWebServices.Telvonia.Ndc21 {
         /// </summary>
         public string Url = "http://localhost:8880/xmlts";
 
-        public async Task<FlxTransactionResponse1> FlxTransactionAsync(SoapClient client, FlxTransaction1 request, TransactionControl transactionControl, SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state, CancellationToken ct) {
+        public async Task<FlxTransactionResponse1> FlxTransactionAsync(SoapClient client, FlxTransaction1 request, TransactionControl transactionControl, SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state, CancellationToken ct = default) {
             var headers = new SoapHeader[] {
                 transactionControl,
             };

@@ -27,7 +27,7 @@ namespace SoapWebServices.Telvonia.Ndc21 {
         /// <summary>
         /// Takes a FlxTransaction3 body and reads the reply as FlxTransactionResponse2.
         /// </summary>
-        public async Task<FlxTransactionResponse2> FlxTransactionAsync(SoapClient client, FlxTransaction3 request, TransactionControl transactionControl, SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state, CancellationToken ct) {
+        public async Task<FlxTransactionResponse2> FlxTransactionAsync(SoapClient client, FlxTransaction3 request, TransactionControl transactionControl, SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state, CancellationToken ct = default) {
             var headers = new SoapHeader[] {
                 transactionControl,
             };

@@ -21,6 +21,8 @@ namespace SoapWebServices.Telvonia.Ndc21 {
         
         public OrderCreateRequestType Request;
         
+        public DataListsType DataLists;
+        
         public DigitalSignatureType Signature;
     }
 }

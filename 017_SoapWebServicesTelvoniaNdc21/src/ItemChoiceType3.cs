@@ -1,0 +1,32 @@
+namespace SoapWebServices.Telvonia.Ndc21 {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.iata.org/IATA/2015/EASD/00/IATA_OffersAndOrdersCommonTypes", IncludeInSchema=false)]
+    public enum ItemChoiceType3 {
+        
+        /// <remarks/>
+        AcceptCancelledOffer,
+        
+        /// <remarks/>
+        AcceptChange,
+        
+        /// <remarks/>
+        AcceptOrderItemList,
+        
+        /// <remarks/>
+        AcceptRepricedOrder,
+        
+        /// <remarks/>
+        AcceptSelectedQuotedOfferList,
+        
+        /// <remarks/>
+        CancelUnpaidOrder,
+        
+        /// <remarks/>
+        UpdatePax,
+    }
+}

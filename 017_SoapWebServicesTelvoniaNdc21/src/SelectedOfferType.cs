@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.Ndc21 {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.iata.org/IATA/2015/EASD/00/IATA_OffersAndOrdersCommonTypes")]
+    public partial class SelectedOfferType {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string OfferRefID;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
+        public string OwnerCode;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SelectedOfferItem")]
+        public SelectedOfferItemType[] SelectedOfferItem;
+    }
+}

@@ -1,0 +1,8 @@
+using System.Text.Json.Serialization;
+
+namespace webservices.sabre.ndc.Offers
+{
+    public class SeatCharacteristicDetail
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System.Text.Json.Serialization;
+
+namespace webservices.sabre.ndc.Request
+{
+    public class ReshopPriceRequest
+    {
+        [JsonPropertyName("request")]
+        public ReshopPriceRequestBody? Request { get; set; }
+    }
+}
