@@ -21,6 +21,16 @@ public static class DiagnosticHelper
 	public static int ProcessId => Environment.ProcessId;
 
 	/// <summary>
+	/// The operating system's name of the current process, e.g. "dotnet" or "MyService".
+	/// </summary>
+	public static string CurrentProcessName => Process.GetCurrentProcess().ProcessName;
+
+	/// <summary>
+	/// The stack of the caller of GetCallStack, one frame a line, with file and line where known.
+	/// </summary>
+	public static string GetCallStack() => new StackTrace(1, true).ToString();
+
+	/// <summary>
 	/// "machine:app:pid", e.g. "HOST:MyService:4212".
 	/// </summary>
 	public static string CurrentProcessFullName => _currentProcessFullName.Value;

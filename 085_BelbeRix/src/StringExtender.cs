@@ -22,6 +22,21 @@ public static class StringExtender
 	public static readonly char[] AllSplitters = [',', ';', ' ', '\t', '\r', '\n'];
 
 	/// <summary>
+	/// The separators of a list written on one line: AllSplitters without the line breaks.
+	/// </summary>
+	public static readonly char[] OneLineSplitters = [',', ';', ' ', '\t'];
+
+	/// <summary>
+	/// Line breaks; "\r\n" gives an empty entry between its two characters unless empty
+	/// entries are removed.
+	/// </summary>
+	public static readonly char[] MultiLineSplitters = ['\r', '\n'];
+
+	public static readonly char[] CommaSplitter = [','];
+
+	public static readonly char[] SpaceSplitter = [' '];
+
+	/// <summary>
 	/// True for null, empty or white-space-only text.
 	/// </summary>
 	public static bool IsEmpty(this string? value) => string.IsNullOrWhiteSpace(value);
