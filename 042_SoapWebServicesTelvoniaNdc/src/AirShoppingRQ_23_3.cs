@@ -796,25 +796,4 @@ namespace SoapWebServices.Telvonia.Ndc {
             }
         }
     }
-
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/AirShoppingRQ")]
-    [System.Serializable()]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/AirShoppingRQ", IsNullable=true)]
-    public class OrderItemType {
-        
-        private OrderItemTypeOrderItem[] orderItemField;
-        
-        [System.Xml.Serialization.XmlElementAttribute("OrderItem")]
-        public OrderItemTypeOrderItem[] OrderItem {
-            get {
-                return this.orderItemField;
-            }
-            set {
-                this.orderItemField = value;
-            }
-        }
-    }
 }

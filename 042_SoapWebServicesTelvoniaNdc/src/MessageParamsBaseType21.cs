@@ -16,7 +16,7 @@ namespace SoapWebServices.Telvonia.Ndc
 	{
 		private LanguageCode11[] languagesField= null;
 		private MessageParamsBaseTypeFiledInCurrency11[] currCodesField= null;
-		private MeasurementTypeListType11 measurementSystemField= null;
+		private MeasurementTypeListType11 measurementSystemField;
 		private bool measurementSystemFieldSpecified=false;
 		private string refsField= null;
 		[XmlArrayItem("LanguageCode" , IsNullable=false)]

@@ -985,38 +985,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderViewRS")]
-    public enum CouponTicketDocTypeReportingType {
-        
-        /// <remarks/>
-        BSP,
-        
-        /// <remarks/>
-        ARC,
-        
-        /// <remarks/>
-        Airline,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderViewRS")]
-    public enum CouponTicketDocTypeReportingType1 {
-        
-        /// <remarks/>
-        BSP,
-        
-        /// <remarks/>
-        ARC,
-        
-        /// <remarks/>
-        Airline,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="DistanceUnitListType", Namespace="http://eltatra.com/flx/OrderViewRS")]
     public enum DistanceUnitListType9 {
         

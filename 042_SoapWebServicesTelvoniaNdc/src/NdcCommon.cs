@@ -833,22 +833,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false, Namespace="http://eltatra.com/flx/AirShoppingRQ")]
-    public enum ItemsChoiceType7 {
-        
-        /// <remarks/>
-        Keywords,
-        
-        /// <remarks/>
-        SeatPitchLow,
-        
-        /// <remarks/>
-        SeatWidthLow,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
-    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false, Namespace="http://eltatra.com/flx/OrderChangeRQ")]
     public enum ItemsChoiceType70 {
         

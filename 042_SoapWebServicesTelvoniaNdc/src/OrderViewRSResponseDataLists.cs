@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using SoapWebServices.Common.Schemas.Ndc;
 namespace SoapWebServices.Telvonia.Ndc {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

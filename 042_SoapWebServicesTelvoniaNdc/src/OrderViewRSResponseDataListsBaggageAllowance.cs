@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using SoapWebServices.Common.Schemas.Ndc;
 namespace SoapWebServices.Telvonia.Ndc {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
 
-using NDC.Interfaces;
 
 namespace SoapWebServices.Telvonia.Ndc
 {

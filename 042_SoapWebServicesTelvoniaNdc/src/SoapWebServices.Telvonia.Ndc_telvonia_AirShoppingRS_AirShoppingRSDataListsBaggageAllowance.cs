@@ -1,4 +1,3 @@
-using NDC.Interfaces;
 
 using System;
 

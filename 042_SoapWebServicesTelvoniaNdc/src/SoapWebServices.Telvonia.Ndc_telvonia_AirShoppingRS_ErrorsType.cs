@@ -1,4 +1,3 @@
-using NDC.Interfaces;
 
 namespace SoapWebServices.Telvonia.Ndc
 {

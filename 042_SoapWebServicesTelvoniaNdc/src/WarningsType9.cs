@@ -1,4 +1,3 @@
-using SoapWebServices.Common.Schemas.Ndc;
 using System.Xml.Serialization;
 namespace SoapWebServices.Telvonia.Ndc {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("BaggagePricingQualifier", Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IsNullable=false)]
+    public partial class BaggagePricingQualifier17 {
+        
+        private string[] baggageOptionField;
+        
+        /// <remarks/>
+        public string[] BaggageOption {
+            get {
+                return this.baggageOptionField;
+            }
+            set {
+                this.baggageOptionField = value;
+            }
+        }
+    }
+}

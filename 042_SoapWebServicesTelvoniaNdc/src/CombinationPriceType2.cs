@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="CombinationPriceType", Namespace="http://eltatra.com/flx/FareRulesRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("CombinationPriceType", Namespace="http://eltatra.com/flx/FareRulesRQ", IsNullable=true)]
+    public partial class CombinationPriceType2 {
+    }
+}

@@ -1,0 +1,37 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
+    public partial class FareComponentTypeFareBasisCabinType14 : IFareComponentTypeFareBasisCabinType {
+        
+        private string cabinTypeCodeField;
+        
+        private string cabinTypeNameField;
+        
+        /// <remarks/>
+        public string CabinTypeCode {
+            get {
+                return this.cabinTypeCodeField;
+            }
+            set {
+                this.cabinTypeCodeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CabinTypeName {
+            get {
+                return this.cabinTypeNameField;
+            }
+            set {
+                this.cabinTypeNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("FlxTransaction", Namespace="http://eltatra.com/flx/OrderCancelRQ", IsNullable=false)]
+    public partial class FlxTransaction3 {
+        
+        private OrderCancelRQ orderCancelRQField;
+        
+        /// <remarks/>
+        public OrderCancelRQ OrderCancelRQ {
+            get {
+                return this.orderCancelRQField;
+            }
+            set {
+                this.orderCancelRQField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    /// <summary>
+    /// Air shopping response; the common members are on INdcRS.
+    /// </summary>
+    public interface IAirShoppingRS {
+    }
+}

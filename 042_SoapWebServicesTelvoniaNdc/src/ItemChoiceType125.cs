@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/OrderRetrieveRQ", IncludeInSchema=false)]
+    public enum ItemChoiceType125 {
+        
+        /// <remarks/>
+        BundleReference,
+        
+        /// <remarks/>
+        ServiceReferences,
+    }
+}

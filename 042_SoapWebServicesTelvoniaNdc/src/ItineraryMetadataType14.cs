@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ItineraryMetadataType", Namespace="http://eltatra.com/flx/OrderReshopRS")]
+    [System.Xml.Serialization.XmlRootAttribute("ItineraryMetadataType", Namespace="http://eltatra.com/flx/OrderReshopRS", IsNullable=true)]
+    public partial class ItineraryMetadataType14 : AugmentationPoint14 {
+    }
+}

@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="OperatingCarrierParticipantType", Namespace="http://eltatra.com/flx/OrderChangeRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("OperatingCarrierParticipantType", Namespace="http://eltatra.com/flx/OrderChangeRQ", IsNullable=true)]
+    public partial class OperatingCarrierParticipantType7 : RetailerType7 {
+    }
+}

@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderRetrieveRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Party", Namespace="http://eltatra.com/flx/OrderRetrieveRQ", IsNullable=false)]
+    public partial class Party15 {
+        
+        private MsgPartiesTypeSender15 senderField;
+        
+        /// <remarks/>
+        public MsgPartiesTypeSender15 Sender {
+            get {
+                return this.senderField;
+            }
+            set {
+                this.senderField = value;
+            }
+        }
+    }
+}

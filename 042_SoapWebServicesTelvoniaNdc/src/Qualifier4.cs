@@ -1,0 +1,26 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Qualifier", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=false)]
+    public partial class Qualifier4 {
+        
+        private PaymentCardQualifiers4[] paymentCardQualifiersField;
+        
+        /// <remarks/>
+        public PaymentCardQualifiers4[] PaymentCardQualifiers {
+            get {
+                return this.paymentCardQualifiersField;
+            }
+            set {
+                this.paymentCardQualifiersField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
+    [System.Xml.Serialization.XmlRootAttribute("ResDateTime", Namespace="http://eltatra.com/flx/OrderReshopRS", IsNullable=false)]
+    public partial class ResDateTime14 : IResDateTime {
+        
+        private object itemField;
+        
+        /// <remarks/>
+        [XmlElement("Date", typeof(ResDateTimeDate14))]
+        [XmlElement("Timestamp", typeof(System.DateTime))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+}

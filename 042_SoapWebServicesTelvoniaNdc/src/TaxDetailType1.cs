@@ -1,0 +1,42 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TaxDetailType", Namespace="http://eltatra.com/flx/AirShoppingRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("TaxDetailType", Namespace="http://eltatra.com/flx/AirShoppingRQ", IsNullable=true)]
+    public partial class TaxDetailType1 : ITaxDetailType {
+        
+        private TaxDetailTypeBreakdown1 breakdownField;
+        
+        private TaxDetailTypeTotal1 totalField;
+        
+        /// <remarks/>
+        public TaxDetailTypeBreakdown1 Breakdown {
+            get {
+                return this.breakdownField;
+            }
+            set {
+                this.breakdownField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TaxDetailTypeTotal1 Total {
+            get {
+                return this.totalField;
+            }
+            set {
+                this.totalField = value;
+            }
+        }
+
+        ITaxDetailTypeBreakdown ITaxDetailType.Breakdown => this.Breakdown;
+
+        ICurrencyAmountOptType ITaxDetailType.Total => this.Total;
+    }
+}

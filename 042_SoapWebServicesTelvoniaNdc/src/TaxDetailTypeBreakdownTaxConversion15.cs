@@ -1,0 +1,40 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
+    public partial class TaxDetailTypeBreakdownTaxConversion15 : ITaxDetailTypeBreakdownTaxConversion {
+        
+        private decimal conversionRateField;
+        
+        private CurrencyAmount14[] currencyAmountField;
+        
+        /// <remarks/>
+        public decimal ConversionRate {
+            get {
+                return this.conversionRateField;
+            }
+            set {
+                this.conversionRateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CurrencyAmount")]
+        public CurrencyAmount14[] CurrencyAmount {
+            get {
+                return this.currencyAmountField;
+            }
+            set {
+                this.currencyAmountField = value;
+            }
+        }
+
+        ICurrencyAmountOptType[] ITaxDetailTypeBreakdownTaxConversion.CurrencyAmount => this.CurrencyAmount;
+    }
+}

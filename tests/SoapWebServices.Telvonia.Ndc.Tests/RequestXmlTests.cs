@@ -1,0 +1,55 @@
+using System.IO;
+using System.Xml.Serialization;
+using SoapWebServices.Telvonia.Ndc;
+using Xunit;
+
+namespace SoapWebServices.Telvonia.Ndc.Tests;
+
+public class RequestXmlTests
+{
+    [Fact]
+    public void OrderReshopRequestSurvivesXmlRoundTrip()
+    {
+        var request = new FlxTransaction7
+        {
+            OrderReshopRQ = new OrderReshopRQ
+            {
+                Version = "17.2",
+                TransactionIdentifier = "T-42",
+                Document = new Document13 { ReferenceVersion = "1.0" },
+                Party = new Party13
+                {
+                    Sender = new MsgPartiesTypeSender13
+                    {
+                        Item = new TravelAgencySender12
+                        {
+                            PseudoCity = new AgencyCoreRepTypePseudoCity12 { Value = "MOWR2" },
+                            AgencyID = new AgencyID13 { Value = "92212345" },
+                        },
+                    },
+                },
+                Query = new OrderReshopRQQuery
+                {
+                    OrderID = "ORD-1",
+                    Item = new OrderReshopRQQueryReshop(),
+                },
+            },
+        };
+
+        var serializer = new XmlSerializer(typeof(FlxTransaction7));
+        var writer = new StringWriter();
+        serializer.Serialize(writer, request);
+        string xml = writer.ToString();
+
+        var back = (FlxTransaction7)serializer.Deserialize(new StringReader(xml))!;
+
+        Assert.Contains("http://eltatra.com/flx/OrderReshopRQ", xml);
+        Assert.Equal("17.2", back.OrderReshopRQ.Version);
+        Assert.Equal("ORD-1", back.OrderReshopRQ.Query.OrderID);
+        Assert.IsType<OrderReshopRQQueryReshop>(back.OrderReshopRQ.Query.Item);
+        var sender = Assert.IsType<TravelAgencySender12>(back.OrderReshopRQ.Party.Sender.Item);
+        Assert.Equal("MOWR2", sender.PseudoCity.Value);
+        Assert.Equal("92212345", sender.AgencyID.Value);
+    }
+}
+
