@@ -4,10 +4,10 @@ using EVDEFEN.Guard.Base;
 
 namespace EVDEFEN.Guard.Core;
 
-public abstract class CronPassiveDetectorBase<TCronPassiveDetectorConfig>(
+public abstract class CronPassiveDetectorBase<TCronPassiveDetectorConfig, TProblemPresenter>(
 	IProblemRegistrar problemRegistrar,
-	string executionContextName) : PassiveDetectorBase<TCronPassiveDetectorConfig>(problemRegistrar, executionContextName) 
-	where TCronPassiveDetectorConfig : CronPassiveDetectorConfigBase, new()
+	string executionContextName) : PassiveDetectorBase<TCronPassiveDetectorConfig, TProblemPresenter>(problemRegistrar, executionContextName) 
+	where TCronPassiveDetectorConfig : CronPassiveDetectorConfigBase, new() where TProblemPresenter : IProblemPresenter, new()
 {
 	public override DateTime NextCheckUtc
 	{

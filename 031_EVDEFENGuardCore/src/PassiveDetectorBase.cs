@@ -158,7 +158,12 @@ public abstract class PassiveDetectorBase<TPassiveDetectorConfig, TProblemPresen
     protected virtual Task<CheckProblemResult> GetTestProblemResultAsync(CancellationToken ct)
     {
         // default: generic test problem
-        return Task.FromResult(new CheckProblemResult("This is a test alert."));
+        return Task.FromResult(GetTestProblemResult());
+    }
+
+    protected virtual CheckProblemResult GetTestProblemResult()
+    {
+        return new CheckProblemResult("This is a test alert.");
     }
 }
 
@@ -173,4 +178,6 @@ public abstract class PassiveDetectorConfigBase : DetectorConfigBase
     protected PassiveDetectorConfigBase()
     {
     }
+
+    public bool IsTestModeActivated => IsTestActivated;
 }

@@ -176,7 +176,7 @@ public sealed class RepairOrchestratorService : BackgroundService
     _notificationQueue.Enqueue(new RepairNotificationItem(new()
     {
       ProblemId         = problem.Id,
-      Phase             = RepairPhase.Repairing,
+      Phase             = RepairPhase.Started,
       ActionDescription = "Trying to repair problem.",
     }));
 
@@ -215,7 +215,7 @@ public sealed class RepairOrchestratorService : BackgroundService
     _notificationQueue.Enqueue(new RepairNotificationItem(new()
     {
       ProblemId         = problem.Id,
-      Phase             = success ? RepairPhase.Repaired : RepairPhase.FailedToRepair,
+      Phase             = success ? RepairPhase.Completed : RepairPhase.Failed,
       ActionDescription = success
                           ? "Repair completed successfully."
                           : "Repair failed.",

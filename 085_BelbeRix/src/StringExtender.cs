@@ -12,6 +12,11 @@ namespace BelbeRix;
 public static class StringExtender
 {
 	/// <summary>
+	/// Ordinal comparison ignoring case; two nulls are equal.
+	/// </summary>
+	public static bool EqualsIgnoreCase(this string value, string other) => string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
+
+	/// <summary>
 	/// Splitters used by SplitToArray() when none are given.
 	/// </summary>
 	public static readonly char[] DefaultSplitters = [',', ';'];

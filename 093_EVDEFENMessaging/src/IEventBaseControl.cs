@@ -18,5 +18,10 @@ namespace EVDEFEN.Messaging
         /// Starts consuming the event's queue; false if that was not possible.
         /// </summary>
         bool StartReceive(CancellationToken ct);
+
+        /// <summary>
+        /// The name of the exchange the event is published to.
+        /// </summary>
+        string MqExchangeName { get; }
     }
 }

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using OpenAI.Chat;
-using EVDEFEN.Agent.Constants;
 using EVDEFEN.Agent.Data;
 using EVDEFEN.Agent.Exceptions;
 using EVDEFEN.Agent.Helpers;

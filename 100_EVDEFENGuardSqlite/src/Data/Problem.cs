@@ -247,7 +247,7 @@ order by Id desc
 
             // The attachment body argument is always null here, which keeps list queries light.
             // The path is still filled in.
-            var problem = new Problem(
+            var problem = new EVDEFEN.Guard.Core.Problem(
                 id,
                 problemDetectorId,
                 importance,
