@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="AgentUserRecipientType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("AgentUserRecipientType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class AgentUserRecipientType10 {
+    public partial class AgentUserRecipientType10 : TrvlAgencyMsgPartyCoreType10 {
     }
 }

@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="AgentUserRecipientType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
     [System.Xml.Serialization.XmlRootAttribute("AgentUserRecipientType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
-    public partial class AgentUserRecipientType3 {
+    public partial class AgentUserRecipientType3 : TrvlAgencyMsgPartyCoreType3 {
     }
 }

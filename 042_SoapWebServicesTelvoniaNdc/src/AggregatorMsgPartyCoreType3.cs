@@ -7,8 +7,8 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AggregatorMsgPartyCoreType", Namespace="http://eltatra.com/flx/FareRulesRS")]
-    [System.Xml.Serialization.XmlRootAttribute("AggregatorMsgPartyCoreType", Namespace="http://eltatra.com/flx/FareRulesRS", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AggregatorMsgPartyCoreType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("AggregatorMsgPartyCoreType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
     public partial class AggregatorMsgPartyCoreType3 : AggregatorType3 {
     }
 }

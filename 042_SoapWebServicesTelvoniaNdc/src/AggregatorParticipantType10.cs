@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="AggregatorParticipantType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("AggregatorParticipantType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class AggregatorParticipantType10 {
+    public partial class AggregatorParticipantType10 : AggregatorMsgPartyCoreType10 {
     }
 }

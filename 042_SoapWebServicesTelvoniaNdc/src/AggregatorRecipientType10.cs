@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="AggregatorRecipientType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("AggregatorRecipientType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class AggregatorRecipientType10 {
+    public partial class AggregatorRecipientType10 : AggregatorMsgPartyCoreType10 {
     }
 }

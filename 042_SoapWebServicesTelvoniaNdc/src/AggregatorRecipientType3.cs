@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="AggregatorRecipientType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
     [System.Xml.Serialization.XmlRootAttribute("AggregatorRecipientType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
-    public partial class AggregatorRecipientType3 {
+    public partial class AggregatorRecipientType3 : AggregatorMsgPartyCoreType3 {
     }
 }

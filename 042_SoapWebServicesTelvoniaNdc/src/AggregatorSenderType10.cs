@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="AggregatorSenderType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("AggregatorSenderType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class AggregatorSenderType10 {
+    public partial class AggregatorSenderType10 : AggregatorMsgPartyCoreType10 {
     }
 }

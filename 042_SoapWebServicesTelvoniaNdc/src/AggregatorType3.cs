@@ -7,8 +7,8 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AggregatorType", Namespace="http://eltatra.com/flx/FareRulesRS")]
-    [System.Xml.Serialization.XmlRootAttribute("AggregatorType", Namespace="http://eltatra.com/flx/FareRulesRS", IsNullable=true)]
-    public partial class AggregatorType3 : IntermediaryCoreRepType2 {
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="AggregatorType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("AggregatorType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
+    public partial class AggregatorType3 : IntermediaryCoreRepType3 {
     }
 }

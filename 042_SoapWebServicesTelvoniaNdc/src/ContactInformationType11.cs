@@ -23,8 +23,6 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         private PostalAddressType11[] postalAddressField;
         
-        private System.Collections.Generic.IEnumerable<IContactInformationTypeContactProvided> contactProvidedField;
-        
         /// <remarks/>
         [XmlAttributeAttribute(DataType = "ID")]
         public string ContactID {
@@ -92,18 +90,10 @@ namespace SoapWebServices.Telvonia.Ndc {
             }
         }
         
-        /// <remarks/>
-        public System.Collections.Generic.IEnumerable<IContactInformationTypeContactProvided> ContactProvided {
-            get {
-                return this.contactProvidedField;
-            }
-            set {
-                this.contactProvidedField = value;
-            }
-        }
-
         IOtherAddressType[] IContactInformationType.OtherAddress => this.OtherAddress;
 
         IPostalAddressType[] IContactInformationType.PostalAddress => this.PostalAddress;
+
+        System.Collections.Generic.IEnumerable<IContactInformationTypeContactProvided> IContactInformationType.ContactProvided => this.Items?.OfType<IContactInformationTypeContactProvided>();
     }
 }

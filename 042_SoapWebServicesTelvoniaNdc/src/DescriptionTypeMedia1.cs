@@ -12,6 +12,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         private object itemField;
         
+        private ItemChoiceType9 itemElementNameField;
+        
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("AttachmentID", typeof(MediaID_Type1))]
         [System.Xml.Serialization.XmlElementAttribute("MediaLink", typeof(MediaLink1))]
@@ -23,6 +25,17 @@ namespace SoapWebServices.Telvonia.Ndc {
             }
             set {
                 this.itemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType9 ItemElementName {
+            get {
+                return this.itemElementNameField;
+            }
+            set {
+                this.itemElementNameField = value;
             }
         }
     }

@@ -8,6 +8,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
-    public partial class OfferValidPeriodTypeEarliest1 {
+    public partial class OfferValidPeriodTypeEarliest1 : CoreDateGrpType1 {
     }
 }

@@ -8,6 +8,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderViewRS")]
-    public partial class OfferValidPeriodTypeEarliest9 {
+    public partial class OfferValidPeriodTypeEarliest9 : CoreDateGrpType9 {
     }
 }

@@ -8,6 +8,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
-    public partial class OfferValidPeriodTypeLatest1 {
+    public partial class OfferValidPeriodTypeLatest1 : CoreDateGrpType1 {
     }
 }

@@ -8,6 +8,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCreateRQ")]
-    public partial class OfferValidPeriodTypeLatest10 {
+    public partial class OfferValidPeriodTypeLatest10 : CoreDateGrpType10 {
     }
 }

@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="RetailSupplierParticipantType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("RetailSupplierParticipantType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class RetailSupplierParticipantType10 {
+    public partial class RetailSupplierParticipantType10 : RetailerMsgPartyCoreType10 {
     }
 }

@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="RetailSupplierParticipantType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
     [System.Xml.Serialization.XmlRootAttribute("RetailSupplierParticipantType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
-    public partial class RetailSupplierParticipantType3 {
+    public partial class RetailSupplierParticipantType3 : RetailerMsgPartyCoreType3 {
     }
 }

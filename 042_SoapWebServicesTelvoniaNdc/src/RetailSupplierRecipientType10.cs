@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="RetailSupplierRecipientType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("RetailSupplierRecipientType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class RetailSupplierRecipientType10 {
+    public partial class RetailSupplierRecipientType10 : RetailerMsgPartyCoreType10 {
     }
 }

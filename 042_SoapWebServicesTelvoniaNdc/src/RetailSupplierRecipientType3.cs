@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="RetailSupplierRecipientType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
     [System.Xml.Serialization.XmlRootAttribute("RetailSupplierRecipientType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
-    public partial class RetailSupplierRecipientType3 {
+    public partial class RetailSupplierRecipientType3 : RetailerMsgPartyCoreType3 {
     }
 }

@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="RetailSupplierSenderType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("RetailSupplierSenderType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class RetailSupplierSenderType10 {
+    public partial class RetailSupplierSenderType10 : RetailerMsgPartyCoreType10 {
     }
 }

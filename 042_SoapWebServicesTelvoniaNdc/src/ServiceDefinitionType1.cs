@@ -21,7 +21,7 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         private object itemField;
         
-        private ItemChoiceType10 itemElementNameField;
+        private ItemChoiceType174 itemElementNameField;
         
         private ServiceDefinitionTypeName1 nameField;
         
@@ -87,7 +87,7 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemChoiceType10 ItemElementName {
+        public ItemChoiceType174 ItemElementName {
             get {
                 return this.itemElementNameField;
             }

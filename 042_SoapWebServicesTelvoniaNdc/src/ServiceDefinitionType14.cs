@@ -21,7 +21,7 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         private object itemField;
         
-        private ItemChoiceType172 itemElementNameField;
+        private ItemChoiceType175 itemElementNameField;
         
         private ServiceDefinitionTypeName14 nameField;
         
@@ -87,7 +87,7 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemChoiceType172 ItemElementName {
+        public ItemChoiceType175 ItemElementName {
             get {
                 return this.itemElementNameField;
             }

@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="TravelAgencyParticipantType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("TravelAgencyParticipantType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class TravelAgencyParticipantType10 {
+    public partial class TravelAgencyParticipantType10 : TrvlAgencyMsgPartyCoreType10 {
     }
 }

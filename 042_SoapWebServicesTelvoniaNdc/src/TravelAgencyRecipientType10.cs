@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="TravelAgencyRecipientType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("TravelAgencyRecipientType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class TravelAgencyRecipientType10 {
+    public partial class TravelAgencyRecipientType10 : TrvlAgencyMsgPartyCoreType10 {
     }
 }

@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="TravelAgencyRecipientType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
     [System.Xml.Serialization.XmlRootAttribute("TravelAgencyRecipientType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
-    public partial class TravelAgencyRecipientType3 {
+    public partial class TravelAgencyRecipientType3 : TrvlAgencyMsgPartyCoreType3 {
     }
 }

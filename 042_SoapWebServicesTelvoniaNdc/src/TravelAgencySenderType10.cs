@@ -9,7 +9,7 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="TravelAgencySenderType", Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("TravelAgencySenderType", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=true)]
-    public partial class TravelAgencySenderType10 {
+    public partial class TravelAgencySenderType10 : TrvlAgencyMsgPartyCoreType10 {
         
         private AgencyCoreRepTypePseudoCity10 pseudoCityField;
         

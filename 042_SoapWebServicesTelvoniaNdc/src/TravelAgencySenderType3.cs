@@ -9,7 +9,7 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="TravelAgencySenderType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
     [System.Xml.Serialization.XmlRootAttribute("TravelAgencySenderType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
-    public partial class TravelAgencySenderType3 {
+    public partial class TravelAgencySenderType3 : TrvlAgencyMsgPartyCoreType3 {
         
         private AgencyID4 agencyIDField;
         

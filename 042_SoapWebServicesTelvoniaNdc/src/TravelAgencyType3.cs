@@ -7,8 +7,8 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TravelAgencyType", Namespace="http://eltatra.com/flx/FareRulesRS")]
-    [System.Xml.Serialization.XmlRootAttribute("TravelAgencyType", Namespace="http://eltatra.com/flx/FareRulesRS", IsNullable=true)]
-    public partial class TravelAgencyType3 : AgencyCoreRepType3 {
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TravelAgencyType", Namespace="http://eltatra.com/flx/OfferPriceRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("TravelAgencyType", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=true)]
+    public partial class TravelAgencyType3 : AgencyCoreRepType4 {
     }
 }

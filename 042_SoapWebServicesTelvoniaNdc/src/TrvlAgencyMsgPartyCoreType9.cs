@@ -9,6 +9,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="TrvlAgencyMsgPartyCoreType", Namespace="http://eltatra.com/flx/OrderCreateRQ")]
     [System.Xml.Serialization.XmlRootAttribute("TrvlAgencyMsgPartyCoreType", Namespace="http://eltatra.com/flx/OrderCreateRQ", IsNullable=true)]
-    public partial class TrvlAgencyMsgPartyCoreType9 : TravelAgencyType10 {
+    public partial class TrvlAgencyMsgPartyCoreType9 : TravelAgencyType9 {
     }
 }
