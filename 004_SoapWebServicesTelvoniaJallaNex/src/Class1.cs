@@ -1,7 +1,6 @@
 using System;
 using SimpleSOAPClient;
 using SimpleSOAPClient.Helpers;
-using WebServiceLogger;
 using System.Xml;
 using System.Xml.Serialization;
 using System.CodeDom.Compiler;

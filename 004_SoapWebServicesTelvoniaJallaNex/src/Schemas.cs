@@ -68,6 +68,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         TR,
     }
     
+#if false // repeats: these enums stand again in Models.4.cs and Enum.e380405a.cs, same members, in the namespaces their users carry
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -253,6 +254,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         /// <remarks/>
         TR,
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -378,6 +380,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         TR,
     }
     
+#if false // repeats: these enums stand again in Models.4.cs and Enum.e380405a.cs, same members, in the namespaces their users carry
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -594,6 +597,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         /// <remarks/>
         TR,
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -7,7 +7,6 @@ using SimpleSOAPClient.Models;
 using SimpleSOAPClient.Helpers;
 using SimpleSOAPClient;
 using WebLogBase;
-using WebLogBase.Security;
 
 namespace SoapWebServices.Telvonia.JallaNex
 {

@@ -38,4 +38,10 @@ public static class DateTimeHelper
 		int diff = (7 + (dateTime.DayOfWeek - firstDayOfWeek)) % 7;
 		return dateTime.Date.AddDays(-diff);
 	}
+
+	/// <summary>
+	/// A UTC time as short text: date, hours and minutes (seconds only when not zero), then "UTC".
+	/// </summary>
+	public static string ToSmartStringUtc(this DateTime utcTime, System.Globalization.CultureInfo culture = null) =>
+		utcTime.ToString(utcTime.Second == 0 ? "d MMM yyyy HH:mm" : "d MMM yyyy HH:mm:ss", culture ?? System.Globalization.CultureInfo.InvariantCulture) + " UTC";
 }

@@ -308,7 +308,7 @@ namespace BelbeRix
             return cmd;
         }
 
-        public static DbParameter CreateParameter(DbCommand cmd, string parameterName, object? value)
+        public static DbParameter CreateParameter(this DbCommand cmd, string parameterName, object? value)
         {
             var param = cmd.CreateParameter();
             param.ParameterName = parameterName;

@@ -8,7 +8,7 @@ namespace BelbeRix;
 
 public static class DbConnectionExtension
 {
-    public static DbCommand CreateBaseCommand(DbConnection conn, DbTransaction? tran = null)
+    public static DbCommand CreateBaseCommand(this DbConnection conn, DbTransaction? tran = null)
     {
         var cmd = conn.CreateCommand();
         // 300 seconds, for long-running statements and procedures.

@@ -43,7 +43,7 @@ public static class DiagnosticHelper
 	/// <summary>
 	/// The type name without namespace; nested types keep their declaring types ("Outer+Inner").
 	/// </summary>
-	public static string ShortName(Type type) =>
+	public static string ShortName(this Type type) =>
 		type.DeclaringType != null && !type.IsGenericParameter ? ShortName(type.DeclaringType) + "+" + type.Name : type.Name;
 
 	/// <summary>

@@ -361,7 +361,7 @@ namespace BelbeRix
       return stringWriter.ToString();
     }
 
-    public static T? JsonToObject<T>(string? json, JsonHelperSettings? customSettings = null)
+    public static T? JsonToObject<T>(this string? json, JsonHelperSettings? customSettings = null)
     {
       // Null, empty or whitespace input returns default(T) without parsing: null for reference
       // types, zero values for structs.
@@ -671,7 +671,7 @@ namespace BelbeRix
     /// survive the copy. A null original gives null JSON and so throws. The clone also passes
     /// through AfterDeserialize, so its marked non-UTC dates are converted.
     /// </summary>
-    public static T CloneViaJson<T>(T original) =>
+    public static T CloneViaJson<T>(this T original) =>
         JsonToObject<T>(ObjectToJson(original, TypedSettings), TypedSettings)
         ?? throw new ApplicationException("Cannot clone " + original?.GetType().Name + " as a JSON object");
 

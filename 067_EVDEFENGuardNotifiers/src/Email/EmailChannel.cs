@@ -32,6 +32,14 @@ namespace EVDEFEN.Guard.Notifiers.Email
 
         private SmtpSender _smtpSender;
 
+        public EmailChannel(ILogger<EmailChannel> logger, IStorage storage, IEnumerable<IProblemDetector> problemDetectors,
+            Microsoft.Extensions.Hosting.IHostApplicationLifetime hostApplicationLifetime, IExceptionDetector exceptionDetector, ILoggerFactory loggerFactory)
+            : base(logger, storage, hostApplicationLifetime, problemDetectors)
+        {
+            _exceptionDetector = exceptionDetector;
+            _loggerFactory = loggerFactory;
+        }
+
         /// <inheritdoc />
         protected override ValueTask<bool> OnInitAsync(CancellationToken ct)
         {
@@ -276,7 +284,7 @@ namespace EVDEFEN.Guard.Notifiers.Email
             table.Add("Execution context:", problem.ExecutionContext);
             table.Add("Fail counter:", problem.FailCount.ToString());
             table.Add("Duration:", problem.Duration.ToHumanString(true, CultureInfo.InvariantCulture));
-            table.PrintHtml(text, hasHeaderRow: false, fistColumnHasCommonHeader: false, applyDefaultStyles: true, tableStyleFlags: 0, cssClass: "hs-table");
+            table.PrintHtml(text, classes: "hs-table");
 
             builder.HtmlBody = text.ToString();
 
@@ -327,7 +335,7 @@ namespace EVDEFEN.Guard.Notifiers.Email
             table.Add("Detector:", problem.ProblemDetectorId);
             table.Add("Problem ID:", problem.Id.ToString());
             table.Add("Repair phase:", notification.RepairPhase.ToString()!);
-            table.PrintHtml(text, hasHeaderRow: false, fistColumnHasCommonHeader: false, applyDefaultStyles: true, tableStyleFlags: 0, cssClass: "hs-table");
+            table.PrintHtml(text, classes: "hs-table");
 
             builder.HtmlBody = text.ToString();
             return builder.ToMessageBody();

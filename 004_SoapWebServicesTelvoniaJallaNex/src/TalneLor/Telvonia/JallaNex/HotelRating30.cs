@@ -1,5 +1,6 @@
 namespace TalneLor.Telvonia.JallaNex {
    using System.Xml.Serialization;
+   using SoapWebServices.Telvonia.JallaNex;
    
    
    /// <remarks/>

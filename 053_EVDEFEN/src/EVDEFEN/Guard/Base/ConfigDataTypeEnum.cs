@@ -14,5 +14,8 @@ public enum ConfigDataTypeEnum
     Integer,
     Enum,
     TelegramChatId,
-    Double
+    Double,
+    Password,
+    Number = Integer,
+    ChatId = TelegramChatId
 }

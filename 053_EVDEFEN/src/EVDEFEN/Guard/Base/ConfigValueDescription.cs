@@ -10,7 +10,7 @@ public class ConfigValueDescription
    /// JSON keys are matched to parameter names, and omitted optional keys take the defaults shown.
    /// </summary>
    [JsonConstructor]
-   public ConfigValueDescription(string key, ConfigDataTypeEnum dataType, string title, string description, bool descriptionIsHtml = false, EnumItemDescription[] enumDescriptions = null, int order = 0)
+   public ConfigValueDescription(string key, ConfigDataTypeEnum dataType, string title, string description = null, bool descriptionIsHtml = false, EnumItemDescription[] enumDescriptions = null, int order = 0, bool secret = false)
    {
       Key = key;
       DataType = dataType;
@@ -19,6 +19,7 @@ public class ConfigValueDescription
       Title = title;
       EnumDescriptions = enumDescriptions;
       Order = order;
+      Secret = secret;
    }
   
    
@@ -35,6 +36,11 @@ public class ConfigValueDescription
    public EnumItemDescription[] EnumDescriptions { get; set;} 
    
    public int Order { get; set; }
+
+   /// <summary>
+   /// The value is a secret (a password, a token) and is not shown back.
+   /// </summary>
+   public bool Secret { get; }
 
    public struct EnumItemDescription
    {

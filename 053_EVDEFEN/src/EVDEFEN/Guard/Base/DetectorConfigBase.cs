@@ -50,12 +50,40 @@ public abstract class DetectorConfigBase : IProblemDetectorConfig
     }
 
     /// <summary>
-    /// Applies stored settings. Null data means nothing is stored yet and the defaults stay.
+    /// What the detector watches for, for operators; null when the detector has a presenter.
+    /// </summary>
+    public virtual string Explanation => null;
+
+    /// <summary>
+    /// Short title of a problem from its data; by default the data itself.
+    /// </summary>
+    public virtual string ShowProblemTitle(string data) => data;
+
+    /// <summary>
+    /// Details of a problem from its data; by default the data itself.
+    /// </summary>
+    public virtual string ShowProblemDetails(string data, NotificationTypeEnum notificationType) => data;
+
+    /// <summary>
+    /// Fills the stored settings of a detector that has none yet. It starts from the current
+    /// enabled flag and importance; overrides set their own values and then call the base.
+    /// </summary>
+    protected virtual void OnSetDefaultValues(ProblemDetectorData data)
+    {
+        data.Data ??= new Dictionary<string, string>();
+    }
+
+    /// <summary>
+    /// Applies stored settings. Null data means nothing is stored yet, so the defaults from
+    /// OnSetDefaultValues are applied.
     /// </summary>
     public virtual bool SetData(ProblemDetectorData data)
     {
         if (data == null)
-            return true;
+        {
+            data = new ProblemDetectorData(Importance, Enabled, new Dictionary<string, string>());
+            OnSetDefaultValues(data);
+        }
         Enabled = data.Enabled;
         Importance = data.Importance;
         Data = data.Data != null ? new Dictionary<string, string>(data.Data) : new Dictionary<string, string>();

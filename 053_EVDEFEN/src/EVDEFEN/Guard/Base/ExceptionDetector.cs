@@ -22,6 +22,11 @@ public class ExceptionDetector : ActiveDetectorBase<ExceptionDetectorConfig, Exc
         return ReportProblemAsync(executionContext, data, ct);
     }
 
+    public Task<bool> ClearExceptionAsync(string executionContext, CancellationToken ct)
+    {
+        return CloseProblemAsync(executionContext, ct);
+    }
+
     /// <summary>
     /// Reads the exception back from problem data; empty or unreadable data gives null.
     /// </summary>

@@ -10,4 +10,8 @@ namespace EVDEFEN.Guard.Base;
 public interface IExceptionDetector
 {
     Task<long> ReportExceptionAsync(Exception exception, string executionContext, CancellationToken ct);
+    /// <summary>
+    /// Closes the problem reported earlier for this context, once the failing action works again.
+    /// </summary>
+    Task<bool> ClearExceptionAsync(string executionContext, CancellationToken ct);
 }

@@ -42,4 +42,13 @@ public class Notification
     public string ActionDescription { get; }
 
     public bool IsRepairNotification => RepairPhase.HasValue;
+
+    /// <summary>
+    /// Gives up on the message: the error is kept and no attempts are left, so it is not sent again.
+    /// </summary>
+    public void FinalError(string error)
+    {
+        Error = error;
+        AttemptCount = MaxAttemptCount;
+    }
 }

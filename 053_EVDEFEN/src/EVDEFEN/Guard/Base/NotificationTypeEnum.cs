@@ -7,5 +7,6 @@ public enum NotificationTypeEnum
 {
     Email,
     Web,
-    Telegram
+    Telegram,
+    Html = Web
 }

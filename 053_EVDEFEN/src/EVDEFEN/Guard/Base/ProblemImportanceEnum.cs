@@ -13,5 +13,11 @@ public enum ProblemImportanceEnum : byte
     Warning   = 0b00010000,
     Info      = 0b00100000,
     Annoying  = 0b01000000,
-    Debug     = 0b10000000
+    Debug     = 0b10000000,
+    // names the notification channels use for the same levels
+    ErrorMajor  = Fail,
+    ErrorMinor  = Error,
+    Information = Info,
+    Performance = Annoying,
+    Repair      = Debug
 }

@@ -10,7 +10,7 @@ namespace EVDEFEN.Guard.Base;
 [Flags]
 [DataContract]
 [JsonConverter(typeof(ProblemImportanceFilterEnumJsonConverter))]
-public enum ProblemImportanceFilterEnum : byte
+public enum ProblemImportanceFilterEnum : ushort
 {
     None      = 0b00000000,
     Emergency = 0b00000001,
@@ -22,4 +22,8 @@ public enum ProblemImportanceFilterEnum : byte
     Annoying  = 0b01000000,
     Debug     = 0b10000000,
     All       = 0b11111111,
+    ErrorMinor = Error,
+    AlertAll  = All,
+    /// <summary>No message when a problem is resolved.</summary>
+    WithoutResolved = 0b1_00000000,
 }

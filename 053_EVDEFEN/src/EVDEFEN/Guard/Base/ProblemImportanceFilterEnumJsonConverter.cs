@@ -10,7 +10,7 @@ public class ProblemImportanceFilterEnumJsonConverter : JsonConverter<ProblemImp
     /// </summary>
     public override void WriteJson(JsonWriter writer, ProblemImportanceFilterEnum value, JsonSerializer serializer)
     {
-        writer.WriteValue((byte)value);
+        writer.WriteValue((ushort)value);
     }
 
     public override ProblemImportanceFilterEnum ReadJson(JsonReader reader, Type objectType, ProblemImportanceFilterEnum existingValue, bool hasExistingValue, JsonSerializer serializer)
@@ -30,7 +30,7 @@ public class ProblemImportanceFilterEnumJsonConverter : JsonConverter<ProblemImp
 
                 // Numeric text such as "3" is tried before names, and names match
                 // case-insensitively.
-                if (byte.TryParse(stringValue, out var value))
+                if (ushort.TryParse(stringValue, out var value))
                 {
                     return (ProblemImportanceFilterEnum)value;
                 }
@@ -45,7 +45,7 @@ public class ProblemImportanceFilterEnumJsonConverter : JsonConverter<ProblemImp
                 if (reader.Value == null) return ProblemImportanceFilterEnum.None;
                 // The reader boxes integers as long, so the value is unboxed as long before
                 // narrowing to byte.
-                return (ProblemImportanceFilterEnum)(byte)(long)reader.Value;
+                return (ProblemImportanceFilterEnum)(ushort)(long)reader.Value;
             }
         }
         catch (Exception ex)

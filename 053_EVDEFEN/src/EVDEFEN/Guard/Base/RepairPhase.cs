@@ -10,5 +10,7 @@ public enum RepairPhase
     Started,
     InProcess,
     Completed,
-    Failed
+    Failed,
+    Start = Started,
+    ActionInProgress = InProcess
 }

@@ -1,0 +1,11 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ChangeCarType", Namespace="http://eltatra.com/flx/PNRChangeRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("ChangeCarType", Namespace="http://eltatra.com/flx/PNRChangeRQ", IsNullable=true)]
+    public partial class ChangeCarType {
+    }
+}

@@ -1,0 +1,11 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="DerivationType", Namespace="http://eltatra.com/flx/TicketEMDIssueRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("DerivationType", Namespace="http://eltatra.com/flx/TicketEMDIssueRQ", IsNullable=true)]
+    public partial class DerivationType87 {
+    }
+}

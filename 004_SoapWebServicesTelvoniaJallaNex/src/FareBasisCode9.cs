@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
+    [System.Xml.Serialization.XmlRootAttribute("FareBasisCode", Namespace="http://eltatra.com/flx/PNRViewRS", IsNullable=false)]
+    public partial class FareBasisCode9 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Code;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

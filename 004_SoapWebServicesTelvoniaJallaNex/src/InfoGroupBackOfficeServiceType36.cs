@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FrequentFlyerInfoRS")]
+    public enum InfoGroupBackOfficeServiceType36 {
+        
+        CDA,
+        
+        CDD,
+        
+        BSD,
+        
+        BSA,
+        
+        STPC,
+    }
+}

@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/PNRCreateRQ", IncludeInSchema=false)]
+    public enum ItemChoiceType29 {
+        
+        Issued,
+        
+        Native,
+        
+        Prepaid,
+    }
+}

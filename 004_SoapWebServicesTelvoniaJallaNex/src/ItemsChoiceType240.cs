@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/PNRRetrieveRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType240 {
+        
+        AirportCode,
+        
+        GivenName,
+        
+        NameListReference,
+        
+        RecordLocator,
+        
+        Surname,
+    }
+}

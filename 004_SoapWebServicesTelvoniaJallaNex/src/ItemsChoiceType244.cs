@@ -1,0 +1,22 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/PNRSplitRS", IncludeInSchema=false)]
+    public enum ItemsChoiceType244 {
+        
+        NativeElementText,
+        
+        ActionCode,
+        
+        NumberInParty,
+        
+        Purchase,
+        
+        ServiceDate,
+        
+        Text,
+        
+        VendorCode,
+    }
+}

@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/ProfileReplaceRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType265 {
+        
+        CardholderFirstName,
+        
+        CardholderFullName,
+        
+        CardholderLastName,
+    }
+}

@@ -1,0 +1,20 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/TicketIssueRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType312 {
+        
+        AliasCC,
+        
+        AliasCVV,
+        
+        CCCode,
+        
+        CCNumber,
+        
+        ReferenceNumber,
+        
+        TokenizedCardNumber,
+    }
+}

@@ -1,0 +1,14 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/TrustedPCCRetrieveRQ", IncludeInSchema=false)]
+    public enum ItemsChoiceType336 {
+        
+        Date,
+        
+        Time,
+        
+        TimeStamp,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="OptionListType", Namespace="http://eltatra.com/flx/ServicePriceRS")]
+    [System.Xml.Serialization.XmlRootAttribute("OptionListType", Namespace="http://eltatra.com/flx/ServicePriceRS", IsNullable=true)]
+    public partial class OptionListType1 {
+    }
+}

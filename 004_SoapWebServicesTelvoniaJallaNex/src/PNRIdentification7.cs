@@ -1,0 +1,27 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
+    [System.Xml.Serialization.XmlRootAttribute("PNRIdentification", Namespace="http://eltatra.com/flx/PNRViewRS", IsNullable=false)]
+    public partial class PNRIdentification7 {
+        
+        public string RecordLocator;
+        
+        public string CreationAgent;
+        
+        public string CreationPseudoCityCode;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime CreationDate;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CreationDateSpecified;
+        
+        public string CreationTime;
+        
+        public Ownership10 Ownership;
+    }
+}

@@ -1,0 +1,30 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum PNRViewRSAPISPictureIDDocType1 {
+        
+        A,
+        
+        C,
+        
+        P,
+        
+        F,
+        
+        M,
+        
+        N,
+        
+        V,
+        
+        DB,
+        
+        I,
+        
+        IP,
+        
+        AC,
+    }
+}

@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentTrxChannelCodeType", Namespace="http://eltatra.com/flx/FlightInformationRS")]
+    public enum PaymentTrxChannelCodeType33 {
+        
+        EC,
+        
+        FA,
+        
+        MO,
+        
+        NS,
+        
+        TO,
+    }
+}

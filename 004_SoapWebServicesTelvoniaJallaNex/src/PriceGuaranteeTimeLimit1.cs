@@ -1,0 +1,23 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
+    [System.Xml.Serialization.XmlRootAttribute("PriceGuaranteeTimeLimit", Namespace="http://eltatra.com/flx/PNRViewRS", IsNullable=false)]
+    public partial class PriceGuaranteeTimeLimit1 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="date")]
+        public System.DateTime UTCDate;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UTCDateSpecified;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="time")]
+        public System.DateTime UTCTime;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UTCTimeSpecified;
+    }
+}

@@ -1,0 +1,13 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRQ")]
+    public enum PricingInfoBestPricing {
+        
+        N,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("2")]
+        Item2,
+    }
+}

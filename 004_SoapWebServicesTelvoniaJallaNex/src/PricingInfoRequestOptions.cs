@@ -1,0 +1,13 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRQ")]
+    public enum PricingInfoRequestOptions {
+        
+        N,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("1")]
+        Item1,
+    }
+}

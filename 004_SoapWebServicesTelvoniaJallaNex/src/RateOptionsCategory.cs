@@ -1,0 +1,34 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRCreateRQ")]
+    public enum RateOptionsCategory {
+        
+        A,
+        
+        B,
+        
+        C,
+        
+        G,
+        
+        I,
+        
+        K,
+        
+        L,
+        
+        P,
+        
+        R,
+        
+        S,
+        
+        U,
+        
+        V,
+        
+        X,
+    }
+}

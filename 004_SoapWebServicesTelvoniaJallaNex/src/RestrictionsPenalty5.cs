@@ -1,0 +1,15 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FareSearchRQ")]
+    public enum RestrictionsPenalty5 {
+        
+        Y,
+        
+        N,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("No penalty requirement")]
+        No_penalty_requirement,
+    }
+}

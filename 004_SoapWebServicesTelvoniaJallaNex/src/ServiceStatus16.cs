@@ -1,0 +1,36 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketIssueRS")]
+    public enum ServiceStatus16 {
+        
+        HK,
+        
+        NN,
+        
+        HS,
+        
+        XX,
+        
+        UN,
+        
+        UC,
+        
+        KD,
+        
+        KK,
+        
+        NO,
+        
+        HX,
+        
+        SD,
+        
+        HD,
+        
+        HI,
+        
+        HN,
+    }
+}

@@ -1,0 +1,16 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketAutoRefundQuoteRSItineraryTicketNumberTicketCouponFlightMarriedSegment", Namespace="http://eltatra.com/flx/TicketAutoRefundQuoteRS")]
+    public enum TicketAutoRefundQuoteRSItineraryTicketNumberTicketCouponFlightMarriedSegment {
+        
+        B,
+        
+        I,
+        
+        E,
+        
+        S,
+    }
+}

@@ -1,0 +1,36 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketExchangeRQ")]
+    public enum TicketImageFareGroupFareType10 {
+        
+        NEGO,
+        
+        PUBL,
+        
+        UNDF,
+        
+        A35F,
+        
+        CA35,
+        
+        CNFR,
+        
+        DDFR,
+        
+        A15F,
+        
+        CA15,
+        
+        CDDF,
+        
+        LCCB,
+        
+        LCCI,
+        
+        BOTH,
+        
+        MANU,
+    }
+}

@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketVoidRS")]
+    public enum TicketImageFareGroupTravelerGroupPriceAddCollectInd16 {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("NO ADC")]
+        NOADC,
+        
+        A,
+        
+        Y,
+        
+        N,
+    }
+}

@@ -1,0 +1,11 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketText", Namespace="http://eltatra.com/flx/EMDImageRS")]
+    public enum TicketText1 {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
+    }
+}

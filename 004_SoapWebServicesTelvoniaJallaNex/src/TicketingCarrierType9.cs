@@ -1,0 +1,11 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketingCarrierType", Namespace="http://eltatra.com/flx/TicketEMDVoidRS")]
+    [System.Xml.Serialization.XmlRootAttribute("TicketingCarrierType", Namespace="http://eltatra.com/flx/TicketEMDVoidRS", IsNullable=true)]
+    public partial class TicketingCarrierType9 {
+    }
+}
