@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using SimpleSOAPClient.Helpers;
 using System.Net.Http.Headers;
 using WebLogBase;
-using webservices.amadeus.Helpers;
 using System.Diagnostics;
 
 namespace webservices.amadeus

@@ -14,9 +14,6 @@ using SimpleSOAPClient.Models;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using webservices.amadeus.TransactionFlowLink_2;
-using webservices.amadeus.Security_2;
-using webservices.amadeus.Session_2;
 using webservices.amadeus;
 
 namespace webservices.amadeus

@@ -3,7 +3,6 @@ namespace webservices.amadeus;
 using GeneratedCode = System.CodeDom.Compiler.GeneratedCodeAttribute;
 using DebuggerStepThrough = System.Diagnostics.DebuggerStepThroughAttribute;
 using DesignerCategory = System.ComponentModel.DesignerCategoryAttribute;
-using Serializable = System.SerializableAttribute;
 using XmlArrayItem = System.Xml.Serialization.XmlArrayItemAttribute;
 using XmlType = System.Xml.Serialization.XmlTypeAttribute;
 

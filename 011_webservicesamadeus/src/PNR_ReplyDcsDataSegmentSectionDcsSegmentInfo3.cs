@@ -3,7 +3,6 @@ namespace webservices.amadeus;
 using GeneratedCode = System.CodeDom.Compiler.GeneratedCodeAttribute;
 using DebuggerStepThrough = System.Diagnostics.DebuggerStepThroughAttribute;
 using DesignerCategory = System.ComponentModel.DesignerCategoryAttribute;
-using Serializable = System.SerializableAttribute;
 using XmlType = System.Xml.Serialization.XmlTypeAttribute;
 
 [GeneratedCode("wsdl4core", "1.0.0.0")]

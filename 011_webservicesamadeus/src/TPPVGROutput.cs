@@ -10,7 +10,6 @@ using System.Xml.Schema;
 
 using System.Xml.Serialization;
 
-using webservices.amadeus.Proxies;
 
 
 

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using webservices.amadeus.Proxies;
 
 # pragma warning disable 1591
 

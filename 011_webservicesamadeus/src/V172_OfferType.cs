@@ -31,7 +31,7 @@ namespace webservices.amadeus
         [XmlElement]
         public OfferV172_PenaltyType Penalty;
         [XmlElement]
-        public Match Match;
+        public Match1 Match;
         [XmlAttribute(DataType = "token")]
         public string OfferID;
         [XmlAttribute]

@@ -1,0 +1,18 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/QCSDRQ_13_1_1A")]
+    public partial class AdditionalBusinessSourceInformationTypeI2
+    {
+
+        /// <remarks/>
+        public OriginatorIdentificationDetailsTypeI1 originatorDetails;
+
+        /// <remarks/>
+        public SourceTypeDetailsTypeI2 sourceType;
+    }
+}

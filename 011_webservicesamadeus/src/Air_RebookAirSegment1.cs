@@ -1,0 +1,13 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/ARBKUQ_03_2_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("Air_RebookAirSegment", Namespace="http://xml.amadeus.com/ARBKUQ_03_2_1A", IsNullable=false)]
+    public partial class Air_RebookAirSegment1
+    {
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/ARBKUQ_14_1_1A")]
+    public partial class Air_RebookAirSegmentOriginDestinationDetails
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("itineraryInfo")]
+        public Air_RebookAirSegmentOriginDestinationDetailsItineraryInfo[] itineraryInfo;
+
+        /// <remarks/>
+        public Air_RebookAirSegmentOriginDestinationDetailsOriginDestination originDestination;
+    }
+}

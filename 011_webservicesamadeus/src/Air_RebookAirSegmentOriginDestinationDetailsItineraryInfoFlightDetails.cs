@@ -1,0 +1,27 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/ARBKUQ_14_1_1A")]
+    public partial class Air_RebookAirSegmentOriginDestinationDetailsItineraryInfoFlightDetails
+    {
+
+        /// <remarks/>
+        public Air_RebookAirSegmentOriginDestinationDetailsItineraryInfoFlightDetailsBoardPointDetails boardPointDetails;
+
+        /// <remarks/>
+        public Air_RebookAirSegmentOriginDestinationDetailsItineraryInfoFlightDetailsCompanyDetails companyDetails;
+
+        /// <remarks/>
+        public Air_RebookAirSegmentOriginDestinationDetailsItineraryInfoFlightDetailsFlightDate flightDate;
+
+        /// <remarks/>
+        public Air_RebookAirSegmentOriginDestinationDetailsItineraryInfoFlightDetailsFlightIdentification flightIdentification;
+
+        /// <remarks/>
+        public Air_RebookAirSegmentOriginDestinationDetailsItineraryInfoFlightDetailsOffpointDetails offpointDetails;
+    }
+}

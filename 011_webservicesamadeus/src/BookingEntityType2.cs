@@ -1,0 +1,17 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/2010/06/Travel_OrderChangeRQ_v1")]
+    public partial class BookingEntityType2
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Carrier", typeof(CarrierType3))]
+        [System.Xml.Serialization.XmlElementAttribute("Org", typeof(OrgType3))]
+        public object Item;
+    }
+}

@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/PNRACC_22_1_1A")]
+    public partial class DateAndTimeInformationType_32722S
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute()]
+        public DateAndTimeDetailsTypeI_56946C dateAndTimeDetails;
+    }
+}

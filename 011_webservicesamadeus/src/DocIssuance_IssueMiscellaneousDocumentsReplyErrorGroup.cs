@@ -1,0 +1,18 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TMDSIR_08_2_1A")]
+    public partial class DocIssuance_IssueMiscellaneousDocumentsReplyErrorGroup
+    {
+
+        /// <remarks/>
+        public DocIssuance_IssueMiscellaneousDocumentsReplyErrorGroupErrorOrWarningCodeDetails errorOrWarningCodeDetails;
+
+        /// <remarks/>
+        public DocIssuance_IssueMiscellaneousDocumentsReplyErrorGroupErrorWarningDescription errorWarningDescription;
+    }
+}

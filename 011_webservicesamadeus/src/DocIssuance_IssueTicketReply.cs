@@ -1,0 +1,19 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TTKTIR_15_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/TTKTIR_15_1_1A", IsNullable=false)]
+    public partial class DocIssuance_IssueTicketReply
+    {
+
+        /// <remarks/>
+        public DocIssuance_IssueTicketReplyErrorGroup errorGroup;
+
+        /// <remarks/>
+        public DocIssuance_IssueTicketReplyProcessingStatus processingStatus;
+    }
+}

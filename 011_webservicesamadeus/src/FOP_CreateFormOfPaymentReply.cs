@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TFOPCR_19_2_1A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/TFOPCR_19_2_1A", IsNullable=false)]
+    public partial class FOP_CreateFormOfPaymentReply
+    {
+
+        /// <remarks/>
+        public FOP_CreateFormOfPaymentReplyTransmissionError transmissionError;
+    }
+}

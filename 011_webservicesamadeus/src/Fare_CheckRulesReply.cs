@@ -1,0 +1,21 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/FARQNR_07_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/FARQNR_07_1_1A", IsNullable=false)]
+    public partial class Fare_CheckRulesReply
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("flightDetails")]
+        public Fare_CheckRulesReplyFlightDetails[] flightDetails;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("tariffInfo")]
+        public Fare_CheckRulesReplyTariffInfo[] tariffInfo;
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/FARQNR_07_1_1A")]
+    public partial class Fare_CheckRulesReplyTariffInfo
+    {
+
+        /// <remarks/>
+        public Fare_CheckRulesReplyTariffInfoFareRuleInfo fareRuleInfo;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("fareRuleText")]
+        public Fare_CheckRulesReplyTariffInfoFareRuleText[] fareRuleText;
+    }
+}

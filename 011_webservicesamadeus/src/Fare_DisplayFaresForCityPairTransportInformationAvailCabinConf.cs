@@ -1,0 +1,19 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/FQDREQ_12_1_1A")]
+    public partial class Fare_DisplayFaresForCityPairTransportInformationAvailCabinConf
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("bookingClassDetails")]
+        public Fare_DisplayFaresForCityPairTransportInformationAvailCabinConfBookingClassDetails[] bookingClassDetails;
+
+        /// <remarks/>
+        public string productDetailsQualifier;
+    }
+}

@@ -1,0 +1,29 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TIPNRR_18_1_1A")]
+    public partial class Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroup
+    {
+
+        /// <remarks/>
+        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupAdditionalInformation additionalInformation;
+
+        /// <remarks/>
+        public string baggageAllowance;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("cabinGroup")]
+        public string[] cabinGroup;
+
+        /// <remarks/>
+        public string fareBasis;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("segmentInformation")]
+        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupSegmentInformation[] segmentInformation;
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TPCBRR_18_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute("Fare_PricePNRWithBookingClassReply", Namespace="http://xml.amadeus.com/TPCBRR_18_1_1A", IsNullable=false)]
+    public partial class Fare_PricePNRWithBookingClassReply1
+    {
+
+        /// <remarks/>
+        public Fare_PricePNRWithBookingClassReplyApplicationError applicationError;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("fareList")]
+        public Fare_PricePNRWithBookingClassReplyFareList[] fareList;
+    }
+}

@@ -1,0 +1,11 @@
+namespace webservices.amadeus
+{
+    /// <summary>
+    /// Read-only view shared by the generated classes that implement it.
+    /// </summary>
+    public interface IAttributeDetails
+    {
+        string attributeDescription { get; }
+        string attributeType { get; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace webservices.amadeus
+{
+    /// <summary>
+    /// Read-only view shared by the generated classes that implement it.
+    /// </summary>
+    public interface IDataInformation
+    {
+        string indicator { get; }
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TMRQRR_11_1_1A")]
+    public partial class ItemReferencesAndVersionsType1
+    {
+
+        /// <remarks/>
+        public string referenceType;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElement(DataType = "integer")]
+        public string uniqueReference;
+    }
+}

@@ -1,0 +1,28 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/2010/06/Travel_OrderViewRS_v1")]
+    public enum ItemsChoiceType98
+    {
+
+        /// <remarks/>
+        Account,
+
+        /// <remarks/>
+        Certificate,
+
+        /// <remarks/>
+        Contract,
+
+        /// <remarks/>
+        Discount,
+
+        /// <remarks/>
+        PromoCode,
+
+        /// <remarks/>
+        TourCode,
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
+    public partial class LongFreeTextType5
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute()]
+        public FreeTextQualificationType freetextDetail;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute()]
+        public string longFreetext;
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TMRCRR_11_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/TMRCRR_11_1_1A", IsNullable=false)]
+    public partial class MiniRule_GetFromPricingReply
+    {
+
+        /// <remarks/>
+        public ErrorGroupType2 errorWarningGroup;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("mnrByFareRecommendation")]
+        public MiniRule_GetFromPricingReplyMnrByFareRecommendation[] mnrByFareRecommendation;
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TMRQRR_11_1_1A")]
+    public partial class MiniRulesRegulPropertiesType1
+    {
+
+        /// <remarks/>
+        public CategDescrType mnrCatInfo;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElement("mnrMonInfoGrp")]
+        public MiniRulesRegulPropertiesTypeMnrMonInfoGrp1[] mnrMonInfoGrp;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElement("mnrRestriAppInfoGrp")]
+        public MiniRulesRegulPropertiesTypeMnrRestriAppInfoGrp1[] mnrRestriAppInfoGrp;
+    }
+}

@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TMRQRR_11_1_1A")]
+    public partial class MiniRulesRegulPropertiesTypeMnrRestriAppInfoGrp1
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItem("statusInformation", IsNullable = false)]
+        public StatusDetailsType[] mnrRestriAppInfo;
+    }
+}

@@ -1,0 +1,27 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TIPNRR_18_1_1A")]
+    public partial class MonetaryInformationDetailsType1 : IMonetaryInformationDetails
+    {
+
+        /// <remarks/>
+        public string typeQualifier;
+
+        /// <remarks/>
+        public string amount;
+
+        /// <remarks/>
+        public string currency;
+
+        string IMonetaryInformationDetails.typeQualifier => this.typeQualifier;
+
+        string IMonetaryInformationDetails.amount => this.amount;
+
+        string IMonetaryInformationDetails.currency => this.currency;
+    }
+}

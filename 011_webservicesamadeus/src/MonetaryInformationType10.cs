@@ -1,0 +1,23 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TPLFRR_18_1_1A")]
+    public partial class MonetaryInformationType10 : IMonetaryInformation
+    {
+
+        /// <remarks/>
+        public MonetaryInformationDetailsType2 monetaryDetails;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("otherMonetaryDetails")]
+        public MonetaryInformationDetailsType2[] otherMonetaryDetails;
+
+        IMonetaryInformationDetails IMonetaryInformation.monetaryDetails => this.monetaryDetails;
+
+        IMonetaryInformationDetails[] IMonetaryInformation.otherMonetaryDetails => this.otherMonetaryDetails;
+    }
+}

@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TIPNRR_18_1_1A")]
+    public partial class MonetaryInformationTypeI
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElement("monetaryDetails")]
+        public MonetaryInformationDetailsTypeI_65141C[] monetaryDetails;
+    }
+}

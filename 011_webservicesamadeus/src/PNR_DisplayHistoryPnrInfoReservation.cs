@@ -1,0 +1,25 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PHIDRQ_16_1_1A")]
+    public partial class PNR_DisplayHistoryPnrInfoReservation
+    {
+
+        /// <remarks/>
+        public string controlNumber;
+
+        /// <remarks/>
+        public string date;
+
+        /// <remarks/>
+        public decimal time;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool timeSpecified;
+    }
+}

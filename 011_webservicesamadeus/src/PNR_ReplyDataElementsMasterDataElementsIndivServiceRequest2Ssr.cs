@@ -1,0 +1,28 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
+    public partial class PNR_ReplyDataElementsMasterDataElementsIndivServiceRequest2Ssr
+    {
+
+        /// <remarks/>
+        public string companyId;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("freeText")]
+        public string[] freeText;
+
+        /// <remarks/>
+        public decimal quantity;
+
+        /// <remarks/>
+        public string status;
+
+        /// <remarks/>
+        public string type;
+    }
+}

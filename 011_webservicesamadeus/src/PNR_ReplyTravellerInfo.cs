@@ -1,0 +1,20 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRACC_22_1_1A")]
+    public partial class PNR_ReplyTravellerInfo
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute()]
+        public ElementManagementSegmentType1 elementManagementPassenger;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("passengerData")]
+        public PNR_ReplyTravellerInfoPassengerData[] passengerData;
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRRET_21_1_1A")]
+    public partial class PNR_RetrieveRetrievalFacts
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("reservationOrProfileIdentifier")]
+        public ReservationControlInformationDetailsType8[] reservationOrProfileIdentifier;
+
+        /// <remarks/>
+        public RetrievePNRType retrieve;
+    }
+}

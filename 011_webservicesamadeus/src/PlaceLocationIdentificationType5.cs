@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TPLPRR_18_1_1A")]
+    public partial class PlaceLocationIdentificationType5 : IPlaceLocationIdentification
+    {
+
+        /// <remarks/>
+        public string locationType;
+
+        /// <remarks/>
+        public LocationIdentificationBatchType4 locationDescription;
+
+        string IPlaceLocationIdentification.locationType => this.locationType;
+
+        ILocationIdentificationBatch IPlaceLocationIdentification.locationDescription => this.locationDescription;
+    }
+}

@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TIPNRR_18_1_1A")]
+    public partial class PricingOrTicketingSubsequentTypeFareBasisDetails : IRateTariffClassInformation
+    {
+
+        /// <remarks/>
+        public string rateTariffClass;
+
+        /// <remarks/>
+        public string otherRateTariffClass;
+
+        string IRateTariffClassInformation.rateTariffClass => this.rateTariffClass;
+
+        string IRateTariffClassInformation.otherRateTariffClass => this.otherRateTariffClass;
+    }
+}

@@ -1,0 +1,15 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TKTRES_04_1_IA")]
+    public partial class ProductDateTimeTypeI_52035C
+    {
+
+        /// <remarks/>
+        public string departureDate;
+    }
+}

@@ -1,0 +1,18 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/QDQLRR_11_1_1A")]
+    public partial class Queue_ListReplyErrorReturn
+    {
+
+        /// <remarks/>
+        public Queue_ListReplyErrorReturnErrorDefinition errorDefinition;
+
+        /// <remarks/>
+        public Queue_ListReplyErrorReturnErrorText errorText;
+    }
+}

@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/QUQMUR_03_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/QUQMUR_03_1_1A", IsNullable=false)]
+    public partial class Queue_MoveItemReply
+    {
+
+        /// <remarks/>
+        public Queue_MoveItemReplyErrorReturn errorReturn;
+    }
+}

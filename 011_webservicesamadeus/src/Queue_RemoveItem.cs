@@ -1,0 +1,20 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/QUQMDQ_03_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/QUQMDQ_03_1_1A", IsNullable=false)]
+    public partial class Queue_RemoveItem
+    {
+
+        /// <remarks/>
+        public Queue_RemoveItemRemovalOption removalOption;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("targetDetails")]
+        public Queue_RemoveItemTargetDetails[] targetDetails;
+    }
+}

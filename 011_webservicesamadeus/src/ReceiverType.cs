@@ -1,0 +1,15 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://wsdl.amadeus.com/2010/06/ws/Link_v1")]
+    public partial class ReceiverType
+    {
+
+        /// <remarks/>
+        public string ServerID;
+    }
+}

@@ -1,0 +1,24 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
+    public partial class ReservationControlInformationDetailsTypeI7
+    {
+
+        /// <remarks/>
+        public string changeInd;
+
+        /// <remarks/>
+        public string classOfService;
+
+        /// <remarks/>
+        public string companyId;
+
+        /// <remarks/>
+        public string status;
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TIPNRQ_18_1_1A")]
+    public partial class SegmentRepetitionControlDetailsTypeI1
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElement(DataType = "integer")]
+        public string numberOfUnits;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElement(DataType = "integer")]
+        public string quantity;
+    }
+}

@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TPLPRR_18_1_1A")]
+    public partial class StructuredDateTimeInformationType8 : ILastTktDate
+    {
+
+        /// <remarks/>
+        public string businessSemantic;
+
+        /// <remarks/>
+        public StructuredDateTimeType10 dateTime;
+
+        string ILastTktDate.businessSemantic => this.businessSemantic;
+
+        IDateTime ILastTktDate.dateTime => this.dateTime;
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TPLPRR_18_1_1A")]
+    public partial class TaxDetailsType3 : ITaxDetails
+    {
+
+        /// <remarks/>
+        public string countryCode;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("type")]
+        public string[] type;
+
+        string ITaxDetails.countryCode => this.countryCode;
+
+        string[] ITaxDetails.type => this.type;
+    }
+}

@@ -1,0 +1,18 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TARUPR_12_1_1A")]
+    public partial class Ticket_AutomaticUpdateReplyErrorGroup
+    {
+
+        /// <remarks/>
+        public Ticket_AutomaticUpdateReplyErrorGroupErrorOrWarningCodeDetails errorOrWarningCodeDetails;
+
+        /// <remarks/>
+        public Ticket_AutomaticUpdateReplyErrorGroupErrorWarningDescription errorWarningDescription;
+    }
+}

@@ -1,0 +1,17 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TAUTCR_04_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/TAUTCR_04_1_1A", IsNullable=false)]
+    public partial class Ticket_CreateTSTFromPricingReply
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("tstList")]
+        public string[] tstList;
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TTSTRQ_15_1_1A")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/TTSTRQ_15_1_1A", IsNullable=false)]
+    public partial class Ticket_DisplayTST
+    {
+
+        /// <remarks/>
+        public Ticket_DisplayTSTDisplayMode displayMode;
+
+        /// <remarks/>
+        public Ticket_DisplayTSTScrollingInformation scrollingInformation;
+    }
+}

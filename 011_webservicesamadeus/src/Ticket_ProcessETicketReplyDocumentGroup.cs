@@ -1,0 +1,48 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TKTRES_04_1_IA")]
+    public partial class Ticket_ProcessETicketReplyDocumentGroup
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("fareInfo")]
+        public MonetaryInformationDetailsTypeI1[] fareInfo;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("fop")]
+        public FormOfPaymentDetailsTypeI1[] fop;
+
+        /// <remarks/>
+        public OriginatorOfRequestDetailsTypeI1 originatorInfo;
+
+        /// <remarks/>
+        public Ticket_ProcessETicketReplyDocumentGroupPassenger passenger;
+
+        /// <remarks/>
+        public PricingTicketingSubsequentTypeI pricingInfo;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("reservationInfo")]
+        public string[] reservationInfo;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("taxInfo")]
+        public Ticket_ProcessETicketReplyDocumentGroupTaxInfo[] taxInfo;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("textData")]
+        public Ticket_ProcessETicketReplyDocumentGroupTextData[] textData;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ticketInfoGroup")]
+        public Ticket_ProcessETicketReplyDocumentGroupTicketInfoGroup[] ticketInfoGroup;
+
+        /// <remarks/>
+        public TourInformationTypeI tourInfo;
+    }
+}

@@ -1,0 +1,20 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/PNRACC_22_1_1A")]
+    public partial class TravellerInformationType_185946S
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("passenger")]
+        public TravellerDetailsType_260694C[] passenger;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute()]
+        public TravellerSurnameInformationType_260693C4 traveller;
+    }
+}

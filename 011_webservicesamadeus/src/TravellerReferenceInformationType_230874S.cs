@@ -1,0 +1,18 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/FMPTBQ_24_6_1A")]
+    public partial class TravellerReferenceInformationType_230874S
+    {
+
+        /// <remarks/>
+        public string ptc;
+
+        /// <remarks/>
+        public TravellerSurnameInformationType_260693C traveller;
+    }
+}

@@ -1,0 +1,16 @@
+namespace webservices.syrotec
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.opentravel.org/OTA/2003/05/OTA2010B")]
+    public enum CustomerTypeCustLoyaltyMemberPreferencesOfferType
+    {
+
+        /// <remarks/>
+        Partner,
+
+        /// <remarks/>
+        Loyalty,
+    }
+}

@@ -1,0 +1,31 @@
+namespace webservices.syrotec
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public enum DayOfWeekType1
+    {
+
+        /// <remarks/>
+        Mon,
+
+        /// <remarks/>
+        Tue,
+
+        /// <remarks/>
+        Wed,
+
+        /// <remarks/>
+        Thu,
+
+        /// <remarks/>
+        Fri,
+
+        /// <remarks/>
+        Sat,
+
+        /// <remarks/>
+        Sun,
+    }
+}

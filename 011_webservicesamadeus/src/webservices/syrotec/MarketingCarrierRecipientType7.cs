@@ -1,0 +1,12 @@
+namespace webservices.syrotec
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.syrotec.com/2010/06/Travel_OrderReshopRQ_v1")]
+    public partial class MarketingCarrierRecipientType7 : AirlineCoreRepType7
+    {
+    }
+}

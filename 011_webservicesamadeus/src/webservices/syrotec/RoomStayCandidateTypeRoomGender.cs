@@ -1,0 +1,22 @@
+namespace webservices.syrotec
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public enum RoomStayCandidateTypeRoomGender
+    {
+
+        /// <remarks/>
+        Male,
+
+        /// <remarks/>
+        Female,
+
+        /// <remarks/>
+        MaleAndFemale,
+
+        /// <remarks/>
+        Unknown,
+    }
+}

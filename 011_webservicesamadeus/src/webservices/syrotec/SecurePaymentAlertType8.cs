@@ -1,0 +1,13 @@
+namespace webservices.syrotec
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SecurePaymentAlert7))]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.syrotec.com/2010/06/Travel_OrderReshopRQ_v1")]
+    public partial class SecurePaymentAlertType8 : TrxProcessObjectBaseType7
+    {
+    }
+}

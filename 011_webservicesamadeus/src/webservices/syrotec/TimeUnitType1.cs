@@ -1,0 +1,34 @@
+namespace webservices.syrotec
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public enum TimeUnitType1
+    {
+
+        /// <remarks/>
+        Year,
+
+        /// <remarks/>
+        Month,
+
+        /// <remarks/>
+        Week,
+
+        /// <remarks/>
+        Day,
+
+        /// <remarks/>
+        Hour,
+
+        /// <remarks/>
+        Second,
+
+        /// <remarks/>
+        FullDuration,
+
+        /// <remarks/>
+        Minute,
+    }
+}

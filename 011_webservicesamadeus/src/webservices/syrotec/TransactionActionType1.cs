@@ -1,0 +1,43 @@
+namespace webservices.syrotec
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
+    public enum TransactionActionType1
+    {
+
+        /// <remarks/>
+        Book,
+
+        /// <remarks/>
+        Quote,
+
+        /// <remarks/>
+        Hold,
+
+        /// <remarks/>
+        Initiate,
+
+        /// <remarks/>
+        Ignore,
+
+        /// <remarks/>
+        Modify,
+
+        /// <remarks/>
+        Commit,
+
+        /// <remarks/>
+        Cancel,
+
+        /// <remarks/>
+        CommitOverrideEdits,
+
+        /// <remarks/>
+        VerifyPrice,
+
+        /// <remarks/>
+        Ticket,
+    }
+}

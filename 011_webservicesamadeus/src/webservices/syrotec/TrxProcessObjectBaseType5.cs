@@ -1,0 +1,16 @@
+namespace webservices.syrotec
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(PaymentRulesNoticeType5))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(PriceVarianceRuleNoticeType5))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(PricingParametersNoticeType5))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ServiceFilterNoticeType5))]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.syrotec.com/2010/06/Travel_OrderCreateRQ_v1")]
+    public partial class TrxProcessObjectBaseType5
+    {
+    }
+}
