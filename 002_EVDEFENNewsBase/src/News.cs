@@ -88,7 +88,7 @@ public class News : PersistentObject
     /// Rows are selected by exact match on the Id column.
     /// </summary>
     public override List<BackendParameter> GetSelectParameters(string tableName) {
-        return new List<BackendParameter>() { new BackendParameter("Id", NewsId, BackendParameterCompareEnum.Equal) };
+        return new List<BackendParameter>() { new BackendParameter("Id", NewsId, BackendParameterCompareEnum.EQ) };
     }
 
     [JsonIgnore]
@@ -103,18 +103,18 @@ public class News : PersistentObject
 
     [JsonProperty("created")]
     [DataMember(Name = "created")]
-    [DbBackendColumn("Created", DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc, Order = 1)]
+    [DbBackendColumn("Created", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 1)]
     public DateTime CreatedUtc { get; set; }
 
     [JsonProperty("updated")]
     [DataMember(Name = "updated")]
-    [DbBackendColumn("Updated", DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc, Order = 2)]
-    [DbIndex("_1", direction: 1)] 
+    [DbBackendColumn("Updated", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 2)]
+    [DbIndex("_1", order: 1)] 
     public DateTime UpdatedUtc { get; set; }
 
     [JsonProperty("deleted")]
     [DataMember(Name = "deleted")]
-    [DbBackendColumn("DeletedUtc", DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc, Order = 3)]
+    [DbBackendColumn("DeletedUtc", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 3)]
     public DateTime? DeletedUtc { get; set; }
 
     [DataMember]
@@ -146,18 +146,18 @@ public class News : PersistentObject
     /// </summary>
     [JsonProperty("publishBegin")]
     [DataMember(Name = "publishBegin")]
-    [DbBackendColumn("PublishBegin", DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc, Order = 8)]
+    [DbBackendColumn("PublishBegin", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 8)]
     [CustomValidation(typeof(NewsValidator), method: "ValidatePublishDates")]
     public DateTime? PublishBeginUtc { get; set; }
 
     [JsonProperty("publishEnd")]
     [DataMember(Name = "publishEnd")]
-    [DbBackendColumn("PublishEnd", DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc, Order = 9)]
+    [DbBackendColumn("PublishEnd", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 9)]
     [CustomValidation(typeof(NewsValidator), method: "ValidatePublishDates")]
     public DateTime? PublishEndUtc { get; set; }
 
     [JsonProperty("resolved")]
     [DataMember(Name = "resolved")]
-    [DbBackendColumn("Resolved", DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc, Order = 9)]
+    [DbBackendColumn("Resolved", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 9)]
     public DateTime? ResolvedUtc { get; set; }
 }

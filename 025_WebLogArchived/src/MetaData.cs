@@ -189,7 +189,7 @@ public class MetaData
         return GetFileNamePrefix(baseDir) + ".protobuf";
     }
 
-    public string GetRequestFileName(string baseDir, string host = null)
+    public string GetRequestFileName(string baseDir = null, string host = null)
     {
         // Only a null extension is searched for on disk. Once a lookup finds one, it is kept and
         // the disk is not searched again.
@@ -197,7 +197,7 @@ public class MetaData
         return GetFileNamePrefix(baseDir, host) + "-RQ" + RequestExt;
     }
 
-    public string GetResponseFileName(string baseDir, string host = null)
+    public string GetResponseFileName(string baseDir = null, string host = null)
     {
         ResponseExt ??= FindUnknownExtension(GetFileNamePrefix(baseDir, host) + "-RS");
         return GetFileNamePrefix(baseDir, host) + "-RS" + ResponseExt;

@@ -101,12 +101,12 @@ public class WebLogManager
             var usagePercentage2 = GetDiskUsagePercentage(_settings.LogBasePath);
             _logger.Debug("Disk usage: {DiskUsage:F1}% Delta: {Delta:F1}%", usagePercentage2, usagePercentage2 - usagePercentage1);
 
-            if (hourlyTaskResult.ResultCode != RequestResultCode.Ok || archiveError || s3Error2 || cleanError)
-                return new SingletonFunctionBase.SingletonFunctionResult(SingleFunctionResultEnum.Fail,
-                    resultMessage:
+            if (hourlyTaskResult.ResultCode != SingleFunctionResultEnum.Ok || archiveError || s3Error2 || cleanError)
+                return new SingletonFunctionBase.SingletonFunctionResult(SingleFunctionResultEnum.Error,
+                    result:
                     $"hourlyTaskResult:{hourlyTaskResult}, archiveError={archiveError}, s3Error1={s3Error1}, s3Error2={s3Error2}, cleanError={cleanError}");
 
-            return new SingletonFunctionBase.SingletonFunctionResult(SingleFunctionResultEnum.Success);
+            return new SingletonFunctionBase.SingletonFunctionResult(SingleFunctionResultEnum.Ok);
         }
         finally
         {
@@ -138,8 +138,8 @@ public class WebLogManager
             ct.ThrowIfCancellationRequested();
 
             return hasError
-                ? new SingletonFunctionBase.SingletonFunctionResult(SingleFunctionResultEnum.Fail)
-                : new SingletonFunctionBase.SingletonFunctionResult(SingleFunctionResultEnum.Success);
+                ? new SingletonFunctionBase.SingletonFunctionResult(SingleFunctionResultEnum.Error)
+                : new SingletonFunctionBase.SingletonFunctionResult(SingleFunctionResultEnum.Ok);
         }
         finally
         {
@@ -153,7 +153,7 @@ public class WebLogManager
         var me = hostsInfo.FirstOrDefault(x => string.Equals(x.Host, Environment.MachineName, StringComparison.OrdinalIgnoreCase));
         if (me is not null) return;
 
-        var apiKey = (await BrivoLio.ApiKeys.ApiKey.GetOrGenerateKeyAsync("log_access", ct: ct))?.Key;
+        var apiKey = (await BrivoLio.ApiKeys.ApiKey.GetOrGenerateKeyAsync("log_access", network: null, ct: ct))?.Key;
 
         me = new GlobalSettings.RemoteWebLogHost()
         {

@@ -70,8 +70,8 @@ public class WsLogItem : PersistentObject
     public int ProcessId { get; set; }
 
     [DataMember]
-    [DbBackendColumn("AccessTime", IsKey = true, Order = 4, DateTimeKindProcessing = DateTimeKindProcessingEnum.SetUtc)]
-    [DbDateRangePartitioning]
+    [DbBackendColumn("AccessTime", IsKey = true, Order = 4, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
+    [DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.Day)]
     public DateTime AccessTime { get; set; }
 
     /// <summary>
@@ -111,7 +111,7 @@ public class WsLogItem : PersistentObject
     public string CallContextId { get; set; }
     
     [DataMember]
-    [DbBackendColumn("ShelfDate", Order = 16, DateTimeKindProcessing = DateTimeKindProcessingEnum.SetUtc)]
+    [DbBackendColumn("ShelfDate", Order = 16, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     public DateTime? ShelfDate { get; set; }
 
     [DataMember]

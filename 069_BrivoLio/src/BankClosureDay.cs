@@ -112,7 +112,7 @@ namespace BrivoLio
       // Descending order plus Top 1 yields the single latest date.
       pars.Add(new BackendParameter(nameof(Date), "DESC", BackendParameterCompareEnum.Order));
       pars.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Top));
-      var res = ObjectFabric.SearchObjects(typeof(BankClosureDay), pars, context).OfType<BankClosureDay>().FirstOrDefault();
+      var res = ObjectFabric.SearchObjects(typeof(BankClosureDay), pars, context, false).OfType<BankClosureDay>().FirstOrDefault();
       return res?.Date;
     }
 
@@ -127,7 +127,7 @@ namespace BrivoLio
       // Ascending order plus Top 1 yields the single earliest date.
       pars.Add(new BackendParameter(nameof(Date), "ASC", BackendParameterCompareEnum.Order));
       pars.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Top));
-      var res = ObjectFabric.SearchObjects(typeof(BankClosureDay), pars, context).OfType<BankClosureDay>().FirstOrDefault();
+      var res = ObjectFabric.SearchObjects(typeof(BankClosureDay), pars, context, false).OfType<BankClosureDay>().FirstOrDefault();
       return res?.Date;
     }
 

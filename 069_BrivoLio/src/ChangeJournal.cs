@@ -79,7 +79,7 @@ public class ChangeJournal : PersistentObject
   [DbBackendColumn("UserName", Order = 13)]
   public string UserName { get; set; }
 
-  [DbBackendColumn("EventTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcOnly, Order = 14)]
+  [DbBackendColumn("EventTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 14)]
   public DateTime EventTimeUtc { get; set; }
 
   /// <summary>
@@ -231,14 +231,14 @@ public class ChangeJournal : PersistentObject
     if (ChangeType == ObjectChangeTypeEnum.Deleted)
     {
       return displayObjectName
-        ? $"{EventTimeUtc:u}: {objectValue.GetNameDisplay(hp)} deleted by {UserName}"
+        ? $"{EventTimeUtc:u}: {objectValue.GetNameDisplay(hp, null)} deleted by {UserName}"
         : $"{EventTimeUtc:u}: Deleted by {UserName}";
     }
 
-    if (ChangeType == ObjectChangeTypeEnum.Created)
+    if (ChangeType == ObjectChangeTypeEnum.Added)
     {
       return displayObjectName
-        ? $"{EventTimeUtc:u}: {objectValue.GetNameDisplay(hp)} created by {UserName}"
+        ? $"{EventTimeUtc:u}: {objectValue.GetNameDisplay(hp, null)} created by {UserName}"
         : $"{EventTimeUtc:u}: Created by {UserName}";
     }
 
@@ -253,7 +253,7 @@ public class ChangeJournal : PersistentObject
 
     res.Append(EventTimeUtc.ToString("u")).Append(": ");
     if (displayObjectName)
-      res.Append(objectValue.GetNameDisplay(hp)).Append(" changed by ");
+      res.Append(objectValue.GetNameDisplay(hp, null)).Append(" changed by ");
     else
       res.Append("Changed by ");
     res.Append(UserName).AppendLine();

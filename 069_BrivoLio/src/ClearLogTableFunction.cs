@@ -46,7 +46,7 @@ namespace BrivoLio
 
 			// PostgreSQL stores logs in daily child tables named logtable_yyyyMMdd, so it gets
 			// partition-aware handling; other dialects hit the single LogTable.
-			if (db.SqlDialect == SqlDialectEnum.PostgreeSql) return await
+			if (db.SqlDialect == SqlDialectEnum.PostgreSql) return await
 				DeleteRecordsFromPostgreeSqlAsync(conn, dateThreshold, level, ct).ConfigureAwait(false);
 			else return await
 				DeleteRecordsFromCommonSqlAsync(conn, dateThreshold, level, ct).ConfigureAwait(false);

@@ -42,7 +42,7 @@ public class ClearProcessingTraceFunction: DbMaintenanceFunctionBase
         Logger.Debug("Drop tracing information before {DropDate:yyyy-MM-dd}", dropBorderDate);
         SingletonFunctionResult dropResult;
         // PostgreSQL drops whole date partitions. Other dialects delete the rows one by one.
-        if (conn.SqlDialect() == SqlDialectEnum.PostgreSQL)
+        if (conn.SqlDialect() == SqlDialectEnum.PostgreSql)
         {
             dropResult = await DropInfoPostgreeAsync(conn, dropBorderDate, ct).ConfigureAwait(false);
         }
@@ -119,7 +119,7 @@ public class ClearProcessingTraceFunction: DbMaintenanceFunctionBase
             return new SingletonFunctionResult(SingleFunctionResultEnum.Postpone, "DB backup in progress. Postpone drops of tables", null);
         }
         
-        var dbHelper = DbService.Helpers.DbHelperFabric.DbHelper(SqlDialectEnum.PostgreSQL);
+        var dbHelper = DbService.Helpers.DbHelperFabric.DbHelper(SqlDialectEnum.PostgreSql);
         // Partitions are selected by start date only. The default partition holds rows of any
         // date, so it is never dropped; phase 2 cleans it.
         var partitions = (await dbHelper.FindTablePartitionsAsync(conn, null, "processingtrace", ct).ConfigureAwait(false))
@@ -168,14 +168,14 @@ public class ClearProcessingTraceFunction: DbMaintenanceFunctionBase
     private async Task<SingletonFunctionResult> CleanDefaultPartitionsAsync(DbConnection conn, DateTime dropBorderDate, CancellationToken ct)
     {
         // Other dialects return Ok so the caller still builds its combined message.
-        if (conn.SqlDialect() != SqlDialectEnum.PostgreSQL)
+        if (conn.SqlDialect() != SqlDialectEnum.PostgreSql)
         {
             return new SingletonFunctionResult(SingleFunctionResultEnum.Ok, "Default partitions cleanup is only for PostgreSQL", null);
         }
                 
         Logger.Debug("Cleaning DEFAULT partition");
         var result = new List<string>();
-        var dbHelper = DbService.Helpers.DbHelperFabric.DbHelper(SqlDialectEnum.PostgreSQL);
+        var dbHelper = DbService.Helpers.DbHelperFabric.DbHelper(SqlDialectEnum.PostgreSql);
         
         // The list is read again after phase 1, so dropped tables are not in it. The default
         // partition is still in it, and the list is reused to find target partitions.
@@ -189,7 +189,7 @@ public class ClearProcessingTraceFunction: DbMaintenanceFunctionBase
         }
 
         // Quoted because the name goes into literal SQL text.
-        var defaultTable = defaultPartition.PartitionTableName.QuoteReservedWord(SqlDialectEnum.PostgreSQL);
+        var defaultTable = defaultPartition.PartitionTableName.QuoteReservedWord(SqlDialectEnum.PostgreSql);
         
         // ********Part 1: Delete old data from DEFAULT that will be dropped soon anyway
         var deleteOldDataSql =
@@ -279,7 +279,7 @@ public class ClearProcessingTraceFunction: DbMaintenanceFunctionBase
             {
                 // Move data using INSERT ... SELECT with WHERE-filter
                 var moveSql =
-                    $"INSERT INTO {targetPartition.PartitionTableName.QuoteReservedWord(SqlDialectEnum.PostgreSQL)}\n" +
+                    $"INSERT INTO {targetPartition.PartitionTableName.QuoteReservedWord(SqlDialectEnum.PostgreSql)}\n" +
                     $"SELECT * FROM {defaultTable}\n" +
                     $"WHERE tracestartdate >= '{targetPartition.FromDate:yyyy-MM-dd HH:mm:ss}+00' \n" +
                     $"  AND tracestartdate < '{targetPartition.ToDate:yyyy-MM-dd HH:mm:ss}+00'\n" +

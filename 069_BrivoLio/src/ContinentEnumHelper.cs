@@ -17,13 +17,13 @@ public static class ContinentEnumHelper
         // localized text.
         return value switch
         {
-            ContinentEnum.Africa => Localize("Africa"),
-            ContinentEnum.Asia => Localize("Asia"),
-            ContinentEnum.Europe => Localize("Europe"),
-            ContinentEnum.NorthAmerica => Localize("North America"),
-            ContinentEnum.Oceania => Localize("Oceania"),
-            ContinentEnum.SouthAmerica => Localize("South America"),
-            ContinentEnum.Antarctica => Localize("Antarctica"),
+            ContinentEnum.Africa => "Africa".Localize(),
+            ContinentEnum.Asia => "Asia".Localize(),
+            ContinentEnum.Europe => "Europe".Localize(),
+            ContinentEnum.NorthAmerica => "North America".Localize(),
+            ContinentEnum.Oceania => "Oceania".Localize(),
+            ContinentEnum.SouthAmerica => "South America".Localize(),
+            ContinentEnum.Antarctica => "Antarctica".Localize(),
             _ => $"{value}"
         };
     }

@@ -157,13 +157,13 @@ public class Currency : PersistentObject
     /// Returns a collection of currencies.
     /// </summary>
     public static List<Currency> GetAllCurrencies(DataContext context)
-        => ObjectFabric.SearchObjects<Currency>(new List<BackendParameter>(), context);
+        => ObjectFabric.SearchObjects<Currency>(new List<BackendParameter>(), context, false);
 
     /// <summary>
     /// An empty parameter list selects every currency.
     /// </summary>
     public static async Task<List<Currency>> GetAllCurrenciesAsync(DataContext context, CancellationToken ct)
-        => await ObjectFabric.SearchObjectsAsync<Currency>(new List<BackendParameter>(), context, ct: ct).ConfigureAwait(false);
+        => await ObjectFabric.SearchObjectsAsync<Currency>(new List<BackendParameter>(), context, false, ct).ConfigureAwait(false);
 
     #endregion
 }

@@ -39,7 +39,7 @@ namespace BrivoLio
                 , new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
             };
 
-            CurrencyRate rate = ObjectFabric.SearchObjects(typeof(CurrencyRate), searchParameters, context).OfType<CurrencyRate>().FirstOrDefault();
+            CurrencyRate rate = ObjectFabric.SearchObjects(typeof(CurrencyRate), searchParameters, context, false).OfType<CurrencyRate>().FirstOrDefault();
 
             if (rate != null)
             {

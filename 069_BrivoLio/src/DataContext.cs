@@ -213,7 +213,7 @@ public class DataContext : IDisposable, IAsyncDisposable
                     );
 
                     var license = CoreConnection.Default.ProcessLicenseType;
-                    if (license != LicenseTypeEnum.Unknown)
+                    if (license != LicenseTypeEnum.None)
                     {
                         // During work of the application with the core license may expire.
                         _coreClient.GetProcessLicense(license, 10000);
@@ -1364,7 +1364,7 @@ public class DataContext : IDisposable, IAsyncDisposable
         var errors = SystemErrors.LastOrDefault();
         // Consecutive errors with the same ContextName are merged into the last entry while it is
         // still unprocessed (Processed is Unknown). Otherwise a new entry is started.
-        if (errors == null || errors.ContextName != error.ContextName || errors.Processed != SystemErrorProcessorEnum.Unknown)
+        if (errors == null || errors.ContextName != error.ContextName || errors.Processed != SystemErrorProcessorEnum.None)
             SystemErrors.Add(error);
         else
         {

@@ -37,7 +37,7 @@ namespace BrivoLio
                     try
                     {
                         // The row itself is unused; only whether the query throws matters.
-                        var obj = ObjectFabric.SearchObjects(type, commands, context).FirstOrDefault();
+                        var obj = ObjectFabric.SearchObjects(type, commands, context, false).FirstOrDefault();
                         Log.ForContext(typeof(DatabaseHelper)).Information("{TypeName} entity is passed", type.Name);
                         var passed = @"{0} entity is passed.".FormatWith(type.Name);
                         result.Add(passed);

@@ -11,9 +11,7 @@ using NodaTime;
 using NodaTime.TimeZones;
 using Npgsql;
 using Serilog;
-using BrivoLio.Helpers;
 using BelbeRix;
-using BelbeRix.Util;
 
 namespace BrivoLio
 {

@@ -26,7 +26,7 @@ namespace BrivoLio
             searchParameters = searchParameters != null ? searchParameters : new List<BackendParameter>();
 
             // The map tells FillObject how reader columns correspond to object members.
-            var map = await Obj2DbMap.CreateObj2DbMapAsync(context, conn, objectType, Name, false, AllowCreateTable, cancellationToken: ct).ConfigureAwait(false);
+            var map = await Obj2DbMap.CreateObj2DbMapAsync(context, conn, objectType, Name, false, AllowCreateTable, ct: ct).ConfigureAwait(false);
 
             IPersistentObject obj = null;
 
@@ -107,7 +107,7 @@ namespace BrivoLio
         public DbConnection CreateConnectionForContext(DataContext context)
         {
             string key = DataContext.DbConnectionContextKey(Name);
-            var conn = context.GetObject(key, part_key: true) as DbConnection;
+            var conn = context.GetObject(key, searchInParentContexts: true) as DbConnection;
             // A cached connection is reused only when it reports Open; anything else is dropped.
             // When the underlying connection is not an NpgsqlConnection, the State check alone
             // decides.
@@ -172,7 +172,7 @@ namespace BrivoLio
         public async Task<DbConnection> CreateConnectionForContextAsync(DataContext context, CancellationToken ct)
         {
             string key = DataContext.DbConnectionContextKey(Name);
-            var conn = context.GetObject(key, part_key: true) as DbConnection;
+            var conn = context.GetObject(key, searchInParentContexts: true) as DbConnection;
             if (conn != null && conn.State == ConnectionState.Open)
             {
                 var cn = conn.RealConnection() as NpgsqlConnection;
@@ -226,7 +226,7 @@ namespace BrivoLio
         public async Task<DbConnection?> CreateReadOnlyConnectionForContextAsync(DataContext context, CancellationToken ct)
         {
             string key = DataContext.DbReadOnlyConnectionContextKey(Name);
-            var conn = context.GetObject(key, part_key: true) as DbConnection;
+            var conn = context.GetObject(key, searchInParentContexts: true) as DbConnection;
             if (conn != null && conn.State == ConnectionState.Open)
             {
                 var cn = conn.RealConnection() as NpgsqlConnection;
@@ -452,6 +452,18 @@ namespace BrivoLio
         #endregion
 
           #region Delete
+        private delegate void InternalFunctionBase(
+            DataContext context,
+            DbConnection conn,
+            DbTransaction? tran
+        );
+
+        private delegate Task InternalFunctionBaseAsync(
+            DataContext context,
+            DbConnection conn,
+            DbTransaction? tran
+        );
+
         /// <summary>
         /// Runs action on the context's connection and transaction. When the context is disposed, a
         /// private connection is opened and closed around the call. A context connection is left
@@ -617,7 +629,7 @@ namespace BrivoLio
             try
             {
                 var map = await Obj2DbMap.CreateObj2DbMapAsync(context, conn, objectType, Name, false, AllowCreateTable,
-                    cancellationToken: ct).ConfigureAwait(false);
+                    ct: ct).ConfigureAwait(false);
                 var obj = CreatePersistentObject(objectType, objectId, false);
                 if (map.TableName == null)
                     throw new InvalidOperationException("map.TableName should not be null");
@@ -689,7 +701,7 @@ namespace BrivoLio
             try
             {
                 var map = await Obj2DbMap.CreateObj2DbMapAsync(context, conn, obj.GetType(), Name, false, AllowCreateTable,
-                    cancellationToken: ct).ConfigureAwait(false);
+                    ct: ct).ConfigureAwait(false);
                 if (map.TableName == null)
                     throw new InvalidOperationException("map.TableName should not be null");
 
@@ -780,7 +792,7 @@ namespace BrivoLio
         private async Task<FillDataResult> InternalFillDataAsync(DataContext context, IPersistentObject obj, DbConnection conn, DbTransaction? tran, bool forEdit, CancellationToken ct)
         {
             Type objType = obj.GetType();
-            var map = await Obj2DbMap.CreateObj2DbMapAsync(context, conn, objType, Name, false, AllowCreateTable, cancellationToken: ct).ConfigureAwait(false);
+            var map = await Obj2DbMap.CreateObj2DbMapAsync(context, conn, objType, Name, false, AllowCreateTable, ct: ct).ConfigureAwait(false);
 
             if (map.TableName == null)
                 throw new InvalidOperationException("map.TableName should not be null");

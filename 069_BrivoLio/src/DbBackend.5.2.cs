@@ -14,8 +14,6 @@ using Npgsql;
 using Newtonsoft.Json.Linq;
 using BrivoLio;
 
-using Guard;
-using EVDEFEN.Core;
 
 namespace BrivoLio
 {

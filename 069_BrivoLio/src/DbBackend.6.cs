@@ -5,10 +5,10 @@ using System.Diagnostics;
 using Npgsql;
 using NpgsqlTypes;
 using Serilog;
-using EVDEFEN.Configuration;
+using ConnectionStringConfiguration = EVDEFEN.Configuration.ConnectionStringConfiguration;
+using Manager = EVDEFEN.Configuration.Manager;
 using BelbeRix;
 using BelbeRix.Reliable;
-using BelbeRix.SqlLib;
 
 namespace BrivoLio;
 
@@ -367,7 +367,7 @@ public partial class DbBackend : BackendBase
             // level and reported as false.
             try
             {
-                if (SqlDialect == SqlDialectEnum.PostgreSQL)
+                if (SqlDialect == SqlDialectEnum.PostgreSql)
                 {
                     var map = await Obj2DbMap.CreateObj2DbMapAsync(context, conn, objectType, Name, AllowCreateTable, AllowCreateTable, null, ct).ConfigureAwait(false);
                     var cmd = conn.Command("SELECT relname FROM pg_class where relname ilike @relName")
@@ -423,7 +423,7 @@ public partial class DbBackend : BackendBase
             if (TableExists.Contains(objectType)) return true;
             try
             {
-                if (SqlDialect == SqlDialectEnum.PostgreSQL)
+                if (SqlDialect == SqlDialectEnum.PostgreSql)
                 {
                     var map = Obj2DbMap.CreateObj2DbMap(context, conn, objectType, Name, AllowCreateTable, AllowCreateTable, null);
                     using var cmd = conn.Command("SELECT relname FROM pg_class where relname ilike @relName")
@@ -529,13 +529,13 @@ public partial class DbBackend : BackendBase
                 // For PostgreSQL, NpgsLocalTimestampISO values are always read as local time and
                 // converted to UTC. NpgsUnspecifiedTimestampISO values are converted only when the
                 // time of day is not midnight, so a value at 00:00:00 keeps its date unchanged.
-                if (map.SqlDialect == SqlDialectEnum.PostgreSQL && val is DateTime)
+                if (map.SqlDialect == SqlDialectEnum.PostgreSql && val is DateTime)
                 {
                     dt = (DateTime)val;
                     needToUtc = objectMemberMap.DateTimeKindProcessing ==
-                                DateTimeKindProcessingEnum.NpgsLocalTimestampISO ||
+                                DateTimeKindProcessingEnum.Local ||
                                 (objectMemberMap.DateTimeKindProcessing ==
-                                 DateTimeKindProcessingEnum.NpgsUnspecifiedTimestampISO
+                                 DateTimeKindProcessingEnum.UtcZeroTimeAsUnspecified
                                  && dt.TimeOfDay != TimeSpan.Zero);
                 }
                 if (needToUtc)

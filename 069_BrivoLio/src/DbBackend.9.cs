@@ -202,7 +202,7 @@ public partial class DbBackend : BackendBase
     /// <param name="objectType">The System.Type of object.</param>
     public async Task EnsureTableExistsAsync(DataContext context, Type objectType, CancellationToken ct)
     {
-        await CallInternalFunctionAsync(context, async (ctx, conn, _) => await TryToCreateTableAsync(ctx, objectType, conn, ct)
+        await CallInternalFunctionAsync(context, async (ctx, conn, _) => await TryToCreateTableAsync(ctx, objectType, ct)
             .ConfigureAwait(false), ct)
             .ConfigureAwait(false);
     }
@@ -215,7 +215,7 @@ public partial class DbBackend : BackendBase
     /// <returns>Result of filling the object.</returns>
     public async Task<FillDataResult> FillDataAsync(DataContext context, IPersistentObject obj, bool forEdit, CancellationToken ct)
     {
-        var result = FillDataResult.NotFilled;
+        var result = new FillDataResult(FillDataResultStatusEnum.NoData, null);
 
         await CallInternalFunctionAsync(context, async (ctx, conn, tran) =>
         {

@@ -13,9 +13,7 @@ using Npgsql;
 using BelbeRix;
 using EVDEFEN.Incidents;
 using BrivoLio.Configuration;
-using static BrivoLio.util.DbReservedWord;
-using static BelbeRix.ReflectionHelper;
-using static BelbeRix.ReflectionHelperCached;
+using static BelbeRix.DbReservedWord;
 using static BelbeRix.ObjectExtension;
 using static BelbeRix.DbConnectionExtension;
 
@@ -97,7 +95,7 @@ public partial class DbBackend : BackendBase
         {
             await using var cmd = conn.CreateBaseCommand(tran);
             cmd.CommandText =
-                $"INSERT INTO {map.TableName} \n({string.Join(",", withValue.Select(i => QuoteReservedWord(i.ColumnName, SqlDialectEnum.Sqlite)))}) \nVALUES ({string.Join(",", withValue.Select(i => "@" + i.ColumnName))})";
+                $"INSERT INTO {map.TableName} \n({string.Join(",", withValue.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialectEnum.SqLite)))}) \nVALUES ({string.Join(",", withValue.Select(i => "@" + i.ColumnName))})";
             var pgCmd = cmd.RealCommand();
             foreach (var mi in withValue)
                 cmd.Parameters.Add(mi.CreateParameter(pgCmd, obj));
@@ -230,15 +228,15 @@ public partial class DbBackend : BackendBase
 WITH upsert AS 
 (UPDATE {map.TableName} SET {string.Join(",", nonKeys.Select(i =>
     i.LazyLoadImplemented && !i.HasValueToInsert(obj) ? null
-    : !i.IsNullable || i.HasValueToInsert(obj) ? QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName
-        : QuoteReservedWord(i.ColumnName, SqlDialect)+"=NULL").Where(s=>s!=null))}
+    : !i.IsNullable || i.HasValueToInsert(obj) ? DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName
+        : DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+"=NULL").Where(s=>s!=null))}
 WHERE {string.Join(" AND ", keys.Select(i =>
-                !i.IsNullable || i.HasValueToInsert(obj) ? QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName
-                    : QuoteReservedWord(i.ColumnName, SqlDialect)+" IS NULL"))} RETURNING *)
-INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => QuoteReservedWord(i.ColumnName, SqlDialect)))}) SELECT {string.Join(",", withValue.Select(i => "@" + i.ColumnName))} WHERE NOT EXISTS (SELECT * FROM upsert);
+                !i.IsNullable || i.HasValueToInsert(obj) ? DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName
+                    : DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+" IS NULL"))} RETURNING *)
+INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}) SELECT {string.Join(",", withValue.Select(i => "@" + i.ColumnName))} WHERE NOT EXISTS (SELECT * FROM upsert);
 SELECT * FROM {map.TableName} WHERE {string.Join(" AND ", keys.Select(i =>
-                    !i.IsNullable || i.HasValueToInsert(obj) ? QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName
-                        : QuoteReservedWord(i.ColumnName, SqlDialect)+" IS NULL"))}
+                    !i.IsNullable || i.HasValueToInsert(obj) ? DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName
+                        : DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+" IS NULL"))}
 ";
                 // A parameter is added only where the SQL uses an @ placeholder: for non-nullable
                 // members, or members with a value. Members written as literal NULL get none.
@@ -257,9 +255,9 @@ SELECT * FROM {map.TableName} WHERE {string.Join(" AND ", keys.Select(i =>
                     var parameter = colMap.CreatePostgreeParameter(pgCmd, obj);
                     updateParameters.Add(parameter);
                     if (!colMap.IsNullable || colMap.HasValueToInsert(obj))
-                        updateFields.Add(QuoteReservedWord(colMap.ColumnName, SqlDialect)+"=@" + colMap.ColumnName);
+                        updateFields.Add(DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect)+"=@" + colMap.ColumnName);
                     else 
-                        updateFields.Add(QuoteReservedWord(colMap.ColumnName, SqlDialect)+"=NULL");
+                        updateFields.Add(DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect)+"=NULL");
                 }
 
                 // Every non-key column was a lazy-loaded member without a value, so there is
@@ -275,8 +273,8 @@ SELECT * FROM {map.TableName} WHERE {string.Join(" AND ", keys.Select(i =>
                     $@"
 WITH upsert AS 
 (UPDATE {map.TableName} SET {string.Join(",", updateFields)}
-WHERE {string.Join(" AND ", keys.Select(i => !i.IsNullable || i.HasValueToInsert(obj) ? QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName : QuoteReservedWord(i.ColumnName, SqlDialect)+" IS NULL"))} RETURNING *)
-INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => QuoteReservedWord(i.ColumnName, SqlDialect)))}) SELECT {string.Join(",", withValue.Select(i => "@" + i.ColumnName))} WHERE NOT EXISTS (SELECT * FROM upsert);
+WHERE {string.Join(" AND ", keys.Select(i => !i.IsNullable || i.HasValueToInsert(obj) ? DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName : DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+" IS NULL"))} RETURNING *)
+INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}) SELECT {string.Join(",", withValue.Select(i => "@" + i.ColumnName))} WHERE NOT EXISTS (SELECT * FROM upsert);
 ";
                 cmd.Parameters.AddRange(updateParameters.ToArray());
                 foreach (var mi in withValue)
@@ -334,8 +332,8 @@ INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => QuoteReserv
         // implementation.
         var r = SqlDialect switch
         {
-            SqlDialectEnum.Postgree => InternalSaveObjectCorePostgree(context, obj, conn, tran),
-            SqlDialectEnum.MsSql => InternalSaveObjectCoreMsSql(context, obj, conn, tran),
+            SqlDialectEnum.PostgreSql => InternalSaveObjectCorePostgree(context, obj, conn, tran),
+            SqlDialectEnum.MSSql => InternalSaveObjectCoreMsSql(context, obj, conn, tran),
             _ => InternalSaveObjectCoreCommon(context, obj, conn, tran)
         };
         // Resets the hint after every dialect's save, including those that do not reset it
@@ -351,9 +349,9 @@ INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => QuoteReserv
         // get the argument error first.
         if (columnNames == null) throw new ArgumentNullException(nameof(columnNames));
         if (columnNames.Length == 0) throw new ArgumentException("No column names to update", nameof(columnNames));
-        if (SqlDialect == SqlDialectEnum.Postgree)
+        if (SqlDialect == SqlDialectEnum.PostgreSql)
             return InternalUpdateObjectCorePostgree(context, obj, columnNames, conn, tran);
-        if (SqlDialect == SqlDialectEnum.MsSql)
+        if (SqlDialect == SqlDialectEnum.MSSql)
             throw new NotImplementedException("InternalUpdateObjectCore for MSSQL");
         return InternalUpdateObjectCoreCommon(context, obj, columnNames, conn, tran);
     }
@@ -362,9 +360,9 @@ INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => QuoteReserv
     {
         if (columnNames == null) throw new ArgumentNullException(nameof(columnNames));
         if (columnNames.Length == 0) throw new ArgumentException("No column names to update", nameof(columnNames));
-        if (SqlDialect == SqlDialectEnum.Postgree)
+        if (SqlDialect == SqlDialectEnum.PostgreSql)
             return InternalUpdateObjectCorePostgreeAsync(context, obj, columnNames, conn, tran, ct);
-        if (SqlDialect == SqlDialectEnum.MsSql)
+        if (SqlDialect == SqlDialectEnum.MSSql)
             throw new NotImplementedException("InternalUpdateObjectCore for MSSQL");
         return InternalUpdateObjectCoreCommonAsync(context, obj, columnNames, conn, tran, ct);
     }
@@ -375,9 +373,9 @@ INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => QuoteReserv
         if (columnName == null) throw new ArgumentNullException(nameof(columnName));
         // Empty and whitespace-only names are rejected after the separate null check.
         if (string.IsNullOrWhiteSpace(columnName)) throw new ArgumentException("No column name to update", nameof(columnName));
-        if (SqlDialect == SqlDialectEnum.Postgree)
+        if (SqlDialect == SqlDialectEnum.PostgreSql)
             return this.InternalSafeUpdateObjectFieldCorePostgree(context, obj, columnName, oldValue, newValue, conn, tran);
-        if (SqlDialect == SqlDialectEnum.MsSql)
+        if (SqlDialect == SqlDialectEnum.MSSql)
             throw new NotImplementedException("InternalSafeUpdateObjectFieldCore for MSSQL");
         return this.InternalSafeUpdateObjectFieldCoreCommon(context, obj, columnName, oldValue, newValue, conn, tran);
     }
@@ -387,9 +385,9 @@ INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => QuoteReserv
         // Async dispatch, unlike the sync version, sends SQLite to its own implementation.
         var r = SqlDialect switch
         {
-            SqlDialectEnum.Postgree => await InternalSaveObjectCorePostgreeAsync(context, obj, conn, tran, ct).ConfigureAwait(false),
-            SqlDialectEnum.MsSql => await InternalSaveObjectCoreMsSqlAsync(context, obj, conn, tran, ct).ConfigureAwait(false),
-            SqlDialectEnum.Sqlite => await InternalSaveObjectCoreSqLiteAsync(context, obj, conn, tran, ct).ConfigureAwait(false),
+            SqlDialectEnum.PostgreSql => await InternalSaveObjectCorePostgreeAsync(context, obj, conn, tran, ct).ConfigureAwait(false),
+            SqlDialectEnum.MSSql => await InternalSaveObjectCoreMsSqlAsync(context, obj, conn, tran, ct).ConfigureAwait(false),
+            SqlDialectEnum.SqLite => await InternalSaveObjectCoreSqLiteAsync(context, obj, conn, tran, ct).ConfigureAwait(false),
             _ => await InternalSaveObjectCoreCommonAsync(context, obj, conn, tran, ct).ConfigureAwait(false)
         };
         obj.SaveHint = PersistentObjectSaveHint.None;
@@ -424,7 +422,7 @@ INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => QuoteReserv
         if (conString.ProviderName ==  "Npgsql")
         {
             {
-                SqlDialect = SqlDialectEnum.Postgree;  
+                SqlDialect = SqlDialectEnum.PostgreSql;  
                 ConnectionString = ConnectionString.FixPostgreeConnectionString(false);
                 // Super-user and read-only connection strings are loaded only for the
                 // ApplicationServices connection. For other names they keep whatever value they
@@ -459,10 +457,10 @@ INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => QuoteReserv
             // "SQLite" anywhere in the provider name.
             if (factory is System.Data.SqlClient.SqlClientFactory)
             {
-                SqlDialect = SqlDialectEnum.MsSql;
+                SqlDialect = SqlDialectEnum.MSSql;
 
             } else if (conString.ProviderName.Contains("SQLite", StringComparison.OrdinalIgnoreCase))
-                SqlDialect = SqlDialectEnum.Sqlite;
+                SqlDialect = SqlDialectEnum.SqLite;
             // An existing common data source is kept, and only created when none is set yet.
             if (_commonDbDataSource == null)
                 _commonDbDataSource = factory.CreateDataSource(ConnectionString);

@@ -381,7 +381,7 @@ public partial class DbBackend : BackendBase
                 // no-op); other dialects throw, and the catch below turns that into a Fatal log
                 // entry.
                 using (context.CoreClient?.WaitMutex(CreateTableMutexName, WaitLockerMs) ??
-                       (SqlDialect == SqlDialectEnum.SQLite ? null : throw new ApplicationException("No lock to create table")))
+                       (SqlDialect == SqlDialectEnum.SqLite ? null : throw new ApplicationException("No lock to create table")))
                 {
                     Logger.Warning("Creating table for '{ClassName}'", objectType.FullName);
                     // A type-supplied creation method that returns true replaces the generated
@@ -438,7 +438,7 @@ public partial class DbBackend : BackendBase
             await using var locker = context.CoreClient == null
                 ? null
                 : await context.CoreClient.WaitMutexAsync(CreateTableMutexName, WaitLockerMs, ct).ConfigureAwait(false);
-            if (locker == null && SqlDialect != SqlDialectEnum.SQLite)
+            if (locker == null && SqlDialect != SqlDialectEnum.SqLite)
                 throw new ApplicationException("No lock to create table");
 
             Logger.Warning("Creating table for '{ClassName}'", objectType.FullName);

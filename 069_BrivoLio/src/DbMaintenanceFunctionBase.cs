@@ -16,6 +16,11 @@ namespace BrivoLio
 	public abstract class DbMaintenanceFunctionBase : MaintenanceFunctionBase
 	
 	{
+		protected DbMaintenanceFunctionBase(string functionName, TimeSpan? period, TimeSpan? pollingInterval = null, TimeSpan? retryInterval = null)
+			: base(functionName, SingletonFunctionScopeEnum.Global, period, pollingInterval, retryInterval)
+		{
+		}
+
 		protected abstract Task<SingletonFunctionResult> OnDbMaintenanceAsync(DataContext context, DbConnection conn,
 			DbConnection? superConn, bool forcedStart, string? dataCustomData, CancellationToken ct);
 
@@ -90,7 +95,7 @@ namespace BrivoLio
 
 			// Backup and autovacuum checks apply only to PostgreSQL; other dialects can be blocked
 			// only by the window.
-			if (conn.SqlDialect() == SqlDialectEnum.Pg)
+			if (conn.SqlDialect() == SqlDialectEnum.PostgreSql)
 			{
 				if (await IsPgBackupInProgressAsync(conn, ct).ConfigureAwait(false))
 					result |= MaintenanceBlockFactorEnum.BackupInProgress;

@@ -139,7 +139,7 @@ public abstract class DictionaryPersistentObject : PersistentObject
             // of the same type.
             lockObj = await LockForSync<T>(context, ct).ConfigureAwait(false);
 
-            var o = await ObjectFabric.GetObjectAsync<T>(id, context, cancellationToken: ct).ConfigureAwait(false);
+            var o = await ObjectFabric.GetObjectAsync<T>(id, context, false, ct).ConfigureAwait(false);
             return o;
         }
         catch (Exception e)
@@ -163,7 +163,7 @@ public abstract class DictionaryPersistentObject : PersistentObject
             // await using releases the lock after the search, including when the search throws.
             await using var lockObj = await LockForSync<T>(context, ct).ConfigureAwait(false);
 
-            var o = await ObjectFabric.SearchObjectsAsync<T>(parameters, context, cancellationToken: ct).ConfigureAwait(false);
+            var o = await ObjectFabric.SearchObjectsAsync<T>(parameters, context, false, ct).ConfigureAwait(false);
             return o;
         }
         catch (Exception e)

@@ -68,7 +68,7 @@ public abstract class DispatcherWorkerBase : BackgroundService
             await using var contextDisposable = context.ConfigureAwait(false);
             context.CoreClient = _coreConnection.CreateCoreClient();
             var coreClient = context.CoreClient;
-            await coreClient.ConnectAsync(OwnerTypeEnum.Application, context.ContextStrongId, GetType().Name, ct: ct).ConfigureAwait(false);
+            await coreClient.ConnectAsync(OwnerTypeEnum.Daemon, context.ContextStrongId, GetType().Name, ct: ct).ConfigureAwait(false);
             await coreClient.GetProcessLicenseAsync(_processLicenseType, ct: ct).ConfigureAwait(false);
 
 

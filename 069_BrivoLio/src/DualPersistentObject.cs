@@ -26,7 +26,7 @@ public abstract class DualPersistentObject : PersistentObject, IDualObject
 	{
 	}
 
-	[DbBackendColumn("LastSynced", DateTimeKindProcessing = DateTimeKindProcessingEnum.AsUtc, Order = 100001)]
+	[DbBackendColumn("LastSynced", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 100001)]
 	protected virtual DateTime? LastSyncedProtected { get; set; }
 
 	[DataMember]

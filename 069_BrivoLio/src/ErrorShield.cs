@@ -230,10 +230,10 @@ public class ErrorShield : PersistentObject
 				new("ObjectType", objectType != null ? objectType.AssemblyQualifiedShortName() : "null",
 					BackendParameterCompareEnum.EQ),
 				new("ObjectId", objectId, BackendParameterCompareEnum.EQ),
-				new("FirstOccurence", nameof(SortOrderEnum.ASC), BackendParameterCompareEnum.Order),
+				new("FirstOccurence", "ASC", BackendParameterCompareEnum.Order),
 				new(null, 1, BackendParameterCompareEnum.Top)
 			};
-			var result = ObjectFabric.SearchObjects<ErrorShield>(searchParameters, context).FirstOrDefault();
+			var result = ObjectFabric.SearchObjects<ErrorShield>(searchParameters, context, false).FirstOrDefault();
 
 			if (result == null)
 			{
@@ -418,7 +418,7 @@ public class ErrorShield : PersistentObject
 						BackendParameterCompareEnum.EQ),
 					new("ObjectId", objectId, BackendParameterCompareEnum.EQ)
 				};
-				var result = ObjectFabric.SearchObjects<ErrorShield>(searchParameters, context).FirstOrDefault();
+				var result = ObjectFabric.SearchObjects<ErrorShield>(searchParameters, context, false).FirstOrDefault();
 				return result?.FirstOccurence;
 			}
 			catch (Exception ex)

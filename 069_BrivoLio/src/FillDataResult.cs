@@ -30,7 +30,7 @@ public class FillDataResult
     /// </summary>
     public FillDataResult(bool isError, string errorMessage)
     {
-        Status = isError ? FillDataResultStatusEnum.Error : FillDataResultStatusEnum.NotFound;
+        Status = isError ? FillDataResultStatusEnum.Error : FillDataResultStatusEnum.NoData;
         ErrorMessage = errorMessage;
         ErrorSign = errorMessage;
     } 

@@ -17,10 +17,15 @@ public enum GdsEnum
     Galileo = 30,
     [StringIdent("Ixtarel",Truncatable=true)]
     Ixtarel = 40,
+    /// <summary>
+    /// Used when we need neutral DictSync service account, for C# Nuget environments mostly.
+    /// </summary>
     [StringIdent("Test")]
     Test = 50,
+    [Obsolete("Support removed, #13858.")]
     [StringIdent("Worldspan")]
     Worldspan = 60,
+    [Obsolete("Support removed, #13858.")]
     [StringIdent("Apollo")]
     Apollo = 70,
     [StringIdent("Telvonia")]

@@ -54,16 +54,16 @@ public static class GdsEnumExtender
     {
         return gds switch
         {
-            GdsEnum.Unknown     => LicenseTypeEnum.Fma_PrimaryLicense,
-            GdsEnum.Amadeus     => LicenseTypeEnum.Fma_AmadeusEnterpriseSession,
-            GdsEnum.Sabre       => LicenseTypeEnum.Fma_SabreEnterpriseSession,
-            GdsEnum.Galileo     => LicenseTypeEnum.Fma_GalileoEnterpriseSession,
-            GdsEnum.Ixtarel       => LicenseTypeEnum.Fma_IxtarelEnterpriseSession,
-            GdsEnum.Test        => LicenseTypeEnum.Fma_PrimaryLicense,
-            GdsEnum.Telvonia     => LicenseTypeEnum.Fma_TelvoniaEnterpriseSession,
-            GdsEnum.NDC1F       => LicenseTypeEnum.Fma_NDC1FEnterpriseSession,
-            GdsEnum.FLX1F       => LicenseTypeEnum.Fma_FLX1FEnterpriseSession,
-            GdsEnum.GalileoNDC  => LicenseTypeEnum.Fma_GalileoNDCEnterpriseSession,
+            GdsEnum.Unknown     => LicenseTypeEnum.TestGdsConnection,
+            GdsEnum.Amadeus     => LicenseTypeEnum.AmadeusConnection,
+            GdsEnum.Sabre       => LicenseTypeEnum.SabreConnection,
+            GdsEnum.Galileo     => LicenseTypeEnum.GalileoConnection,
+            GdsEnum.Ixtarel       => LicenseTypeEnum.IxtarelConnection,
+            GdsEnum.Test        => LicenseTypeEnum.TestGdsConnection,
+            GdsEnum.Telvonia     => LicenseTypeEnum.TelvoniaConnection,
+            GdsEnum.NDC1F       => LicenseTypeEnum.TelvoniaNdcConnection,
+            GdsEnum.FLX1F       => LicenseTypeEnum.TelvoniaFlxConnection,
+            GdsEnum.GalileoNDC  => LicenseTypeEnum.GalileoConnection,
             _                   => throw new ArgumentOutOfRangeException(nameof(gds), gds, null)
         };
     }
@@ -75,15 +75,14 @@ public static class GdsEnumExtender
     {
         return licenseType switch
                {
-                   LicenseTypeEnum.Fma_PrimaryLicense => GdsEnum.Test,
-                   LicenseTypeEnum.Fma_AmadeusEnterpriseSession => GdsEnum.Amadeus,
-                   LicenseTypeEnum.Fma_GalileoEnterpriseSession => GdsEnum.Galileo,
-                   LicenseTypeEnum.Fma_SabreEnterpriseSession => GdsEnum.Sabre,
-                   LicenseTypeEnum.Fma_IxtarelEnterpriseSession => GdsEnum.Ixtarel,
-                   LicenseTypeEnum.Fma_TelvoniaEnterpriseSession => GdsEnum.Telvonia, 
-                   LicenseTypeEnum.Fma_NDC1FEnterpriseSession => GdsEnum.NDC1F,
-                   LicenseTypeEnum.Fma_FLX1FEnterpriseSession => GdsEnum.FLX1F,
-                   LicenseTypeEnum.Fma_GalileoNDCEnterpriseSession => GdsEnum.GalileoNDC,
+                   LicenseTypeEnum.TestGdsConnection => GdsEnum.Test,
+                   LicenseTypeEnum.AmadeusConnection => GdsEnum.Amadeus,
+                   LicenseTypeEnum.GalileoConnection => GdsEnum.Galileo,
+                   LicenseTypeEnum.SabreConnection => GdsEnum.Sabre,
+                   LicenseTypeEnum.IxtarelConnection => GdsEnum.Ixtarel,
+                   LicenseTypeEnum.TelvoniaConnection => GdsEnum.Telvonia, 
+                   LicenseTypeEnum.TelvoniaNdcConnection => GdsEnum.NDC1F,
+                   LicenseTypeEnum.TelvoniaFlxConnection => GdsEnum.FLX1F,
                    _ => GdsEnum.Unknown
                };
     }

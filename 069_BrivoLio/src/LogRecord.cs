@@ -22,7 +22,7 @@ namespace BrivoLio
 		{
 			// Returning false for other dialects leaves table creation to the default path, which
 			// uses the column and index attributes below.
-			if (dbBackend.SqlDialect != SqlDialectEnum.PostgreeSql) return false;
+			if (dbBackend.SqlDialect != SqlDialectEnum.PostgreSql) return false;
 			try
 			{
 				// The trigger function must exist before the CREATE TRIGGER inside the table
@@ -116,7 +116,7 @@ BEGIN
 						$$
 					LANGUAGE plpgsql;";
 
-		[DbBackendCreateTableSqlMethod(SqlDialectEnum.PostgreeSql)]
+		[DbBackendCreateTableSqlMethod(SqlDialectEnum.PostgreSql)]
 		public static string CreateTableSql() => CreateTriggerFunctionSql() + "\n" + CreateTablePartSql();
 		#region Indentity Info
 		[DataMember]

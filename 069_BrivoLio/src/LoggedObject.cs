@@ -31,7 +31,7 @@ namespace BrivoLio
         public string EditorName { get; set; }
 
         [DataMember]
-        [DbBackendColumn("Created", DateTimeKindProcessing = DateTimeKindProcessingEnum.AsUTC, Order = 100002)]
+        [DbBackendColumn("Created", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 100002)]
         public DateTime? CreatedUtc { get; set; }
 
         [DataMember]
@@ -151,12 +151,12 @@ namespace BrivoLio
             // on without a reference.
             if (_reference == null && mainClass.HasDbRecord)
             {
-                using var newContext = new DataContext(context, forceNew: true, isPureNew: true);
+                using var newContext = new DataContext(context, isolateFromParent: true);
                 newContext.CacheUse = CacheUseHint.UseFastReadOnly;
                 newContext.BackendHints = BackendHintEnum.DisableGdsAccess;
                 try
                 {
-                    _reference = ObjectFabric.GetObject(mainClass.FullId, newContext) as T;
+                    _reference = ObjectFabric.GetObject(mainClass.FullId, newContext, false) as T;
                 }
                 catch (Exception ex)
                 {
@@ -211,10 +211,10 @@ namespace BrivoLio
                 {
                     ChangeJournal change;
                     if (changes is ObjectChange objectChange)
-                        change = new ChangeJournal(mainClass, ObjectChangeTypeEnum.Change, objectChange,
+                        change = new ChangeJournal(mainClass, ObjectChangeTypeEnum.Changed, objectChange,
                             context.UserName ?? mainClass.EditorName ?? DiagnosticHelper.AppName, _eventTime);
                     else
-                        change = new ChangeJournal(mainClass, ObjectChangeTypeEnum.Create, null,
+                        change = new ChangeJournal(mainClass, ObjectChangeTypeEnum.Added, null,
                             context.UserName ?? mainClass.CreatorName ?? mainClass.EditorName ?? DiagnosticHelper.AppName, _eventTime);
                     // Journal failures are logged and swallowed, so the object's own save still
                     // returns true.
@@ -238,7 +238,7 @@ namespace BrivoLio
         {
             try
             {
-                var change = new ChangeJournal(mainClass, ObjectChangeTypeEnum.Delete, null,
+                var change = new ChangeJournal(mainClass, ObjectChangeTypeEnum.Deleted, null,
                     context.UserName ?? DiagnosticHelper.AppName, _eventTime);
                 change.Save(context, false);
             }

@@ -12,6 +12,12 @@ namespace BrivoLio
     /// </summary>
     public abstract class MaintenanceFunctionBase : SingletonFunctionBase
     {
+        protected MaintenanceFunctionBase(string functionName, SingletonFunctionScopeEnum scope, TimeSpan? period = null,
+            TimeSpan? pollingInterval = null, TimeSpan? retryInterval = null)
+            : base(functionName, scope, period, pollingInterval, retryInterval)
+        {
+        }
+
         protected override DateTime AdjustToNextValidStartTime(DateTime proposedTime)
         {
             var backofficeTimeZone = GlobalSettings.BackofficeTimezone;

@@ -35,8 +35,8 @@ public partial class Obj2DbMap
   private static readonly Dictionary<string, bool> _functionExist = new Dictionary<string, bool>();
   
   public static async Task<Obj2DbMap> CreateObj2DbMapAsync(DataContext? context, DbConnection? conn, Type objType,
-    string? backendName, bool createMapForTableCreation, bool allowTableCreation, string? tableName, 
-    CancellationToken ct)
+    string? backendName, bool createMapForTableCreation, bool allowTableCreation, string? tableName = null, 
+    CancellationToken ct = default)
   {
     // Key example: type Customer, backend "main" and no table name give
     // "CreateObj2DbMap_Customer|main|". Only the short type name is used.
@@ -188,7 +188,7 @@ public partial class Obj2DbMap
   /// Same steps, keys and lock as CreateObj2DbMapAsync, with blocking calls.
   /// </summary>
   public static Obj2DbMap CreateObj2DbMap(DataContext? context, DbConnection? conn, Type objType,
-    string? backendName, bool createMapForTableCreation, bool allowTableCreation, string? tableName)
+    string? backendName, bool createMapForTableCreation, bool allowTableCreation, string? tableName = null)
   {
     string mapKey = $"CreateObj2DbMap_{objType.Name}|{backendName}|{tableName}";
     ConcurrentDictionary<string, Obj2DbMap> maps = createMapForTableCreation? _objMapsStrong : _objMaps;
@@ -685,11 +685,11 @@ public partial class Obj2DbMap
     var sb = new StringBuilder("SELECT ");
     // The one-row limit goes after WHERE for PostgreSQL and after SELECT for SQL Server; SQLite
     // gets no limit.
-    if (SqlDialect == SqlDialectEnum.Postgres)
+    if (SqlDialect == SqlDialectEnum.PostgreSql)
     {
       suffix+=$"LIMIT 1 ";
     }
-    else if (SqlDialect == SqlDialectEnum.SqlServer)
+    else if (SqlDialect == SqlDialectEnum.MSSql)
     {
       sb.Append($"TOP 1 ");
     }
@@ -806,7 +806,7 @@ public partial class Obj2DbMap
         {
           var columnMap =
             MembersMap.FirstOrDefault(m => m.ColumnName.Equals(searchParameter.Name, StringComparison.OrdinalIgnoreCase));
-          if (SqlDialect == SqlDialectEnum.Postgres)
+          if (SqlDialect == SqlDialectEnum.PostgreSql)
           {
             // On PostgreSQL, DictionaryOrder on a string column sorts with the en_US collation; on
             // any other column type it is a plain order.
@@ -882,11 +882,11 @@ public partial class Obj2DbMap
       {
         // Value must be a boxed int; a long or a string fails the cast.
         int topValue = (int)(topParameter.Value ?? throw new InvalidOperationException($"Value should be int for CompareOp={topParameter.CompareOp}"));
-        if (SqlDialect == SqlDialectEnum.Postgres || SqlDialect == SqlDialectEnum.Sqlite)
+        if (SqlDialect == SqlDialectEnum.PostgreSql || SqlDialect == SqlDialectEnum.SqLite)
         {
           suffix += $"LIMIT {topValue}\r\n";
         }
-        else if (SqlDialect == SqlDialectEnum.SqlServer)
+        else if (SqlDialect == SqlDialectEnum.MSSql)
         {
           // SQL Server's TOP must come right after SELECT, so it is written here, before the
           // column loop below adds the columns.
@@ -901,7 +901,7 @@ public partial class Obj2DbMap
       {
         int skipValue = (int)(skipParameter.Value ?? throw new InvalidOperationException($"Value should be int for CompareOp={skipParameter.CompareOp}"));
         // Skip is supported only on PostgreSQL; other dialects throw.
-        if (SqlDialect == SqlDialectEnum.Postgres)
+        if (SqlDialect == SqlDialectEnum.PostgreSql)
         {
           suffix += $"OFFSET {skipValue}\r\n"; 
         }
@@ -1676,7 +1676,7 @@ public partial class Obj2DbMap
     var alterConn = (DbConnection)ctor.Invoke([conn.ConnectionString]);
     try
     {
-      if (SqlDialect == SqlDialectEnum.Postgres)
+      if (SqlDialect == SqlDialectEnum.PostgreSql)
       {
         string sql = $"ALTER TABLE {TableName} ADD COLUMN {DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect)} {colMap.DbTypeName}";
         if (!colMap.IsNullable) sql += " NOT NULL";
@@ -1702,7 +1702,7 @@ public partial class Obj2DbMap
         return colMap;
       }
 
-      if (SqlDialect == SqlDialectEnum.Sqlite)
+      if (SqlDialect == SqlDialectEnum.SqLite)
       {
         string sql = $"ALTER TABLE {TableName} ADD COLUMN {DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect)} {colMap.DbTypeName}";
         if (!colMap.IsNullable) sql += " NOT NULL";
@@ -1743,7 +1743,7 @@ public partial class Obj2DbMap
     )!;
     using (var alterConn = (DbConnection)ctor.Invoke([conn.ConnectionString]))
     {
-      if (SqlDialect == SqlDialectEnum.Postgres)
+      if (SqlDialect == SqlDialectEnum.PostgreSql)
       {
         string sql = $"ALTER TABLE {TableName} ADD COLUMN {DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect)} {colMap.DbTypeName}";
         if (!colMap.IsNullable) sql += " NOT NULL";
@@ -1767,7 +1767,7 @@ public partial class Obj2DbMap
         return colMap;
       }
 
-      if (SqlDialect == SqlDialectEnum.Sqlite)
+      if (SqlDialect == SqlDialectEnum.SqLite)
       {
         string sql = $"ALTER TABLE {TableName} ADD COLUMN {DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect)} {colMap.DbTypeName}";
         if (!colMap.IsNullable) sql += " NOT NULL";
@@ -1803,7 +1803,7 @@ public partial class Obj2DbMap
   {
     ObjMember2DbColumn colMap = GetObjMember2DbColumnForCreation(member, conn, TableName) 
                                 ?? throw new ApplicationException("No ObjMember2DbColumn found for " + member.Name);
-    if (SqlDialect == SqlDialectEnum.Postgres)
+    if (SqlDialect == SqlDialectEnum.PostgreSql)
     {
       string sql = $"ALTER TABLE {TableName} ALTER COLUMN {DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect)} TYPE {colMap.DbTypeName}";
       sql += ";COMMIT;";
@@ -1836,7 +1836,7 @@ public partial class Obj2DbMap
   {
     ObjMember2DbColumn colMap = GetObjMember2DbColumnForCreation(member, conn, TableName) 
                                 ?? throw new ApplicationException("No ObjMember2DbColumn found for " + member.Name);
-    if (SqlDialect == SqlDialectEnum.Postgres)
+    if (SqlDialect == SqlDialectEnum.PostgreSql)
     {
       string sql = $"ALTER TABLE {TableName} ALTER COLUMN {DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect)} TYPE {colMap.DbTypeName}";
       sql += ";COMMIT;";
@@ -2008,10 +2008,10 @@ public partial class Obj2DbMap
      DateTimeKindProcessingEnum  dateTimeKindProcessing, out NpgsqlDbType nativeDbType)
   {
     nativeDbType = default;
-    if (sqlDialect == SqlDialectEnum.Postgres)
+    if (sqlDialect == SqlDialectEnum.PostgreSql)
       return PostgresqlDbTypeName(dataType, isDbAutogenerate, maxLength, fixedLength, dateTimeKindProcessing,
         out nativeDbType);
-    if (sqlDialect == SqlDialectEnum.Sqlite)
+    if (sqlDialect == SqlDialectEnum.SqLite)
       return SqLiteDbTypeName(dataType, isKey, isDbAutogenerate, maxLength, fixedLength);
     return CommonDbTypeName(dataType, isDbAutogenerate, maxLength, fixedLength);
   }
@@ -2068,14 +2068,14 @@ public partial class Obj2DbMap
     {
       // Both UTC-normalising modes store timestamp with time zone, PostgreSqlDateOnly stores date,
       // and anything else stores timestamp without time zone.
-      if (dateTimeKindProcessing == DateTimeKindProcessingEnum.PostgreSqlZonedDateTimeFreeAndNormalizeToUtc ||
-          dateTimeKindProcessing == DateTimeKindProcessingEnum.PostgreSqlZonedDateTimeAndNormalizeToUtc)
+      if (dateTimeKindProcessing == DateTimeKindProcessingEnum.Utc ||
+          dateTimeKindProcessing == DateTimeKindProcessingEnum.Utc)
       {
         nativeDbType = NpgsqlDbType.TimestampTz;
         return "timestamp with time zone";
       }
 
-      if (dateTimeKindProcessing == DateTimeKindProcessingEnum.PostgreSqlDateOnly)
+      if (dateTimeKindProcessing == DateTimeKindProcessingEnum.DateOnly)
       {
         nativeDbType = NpgsqlDbType.Date;
         return "date";
@@ -2371,7 +2371,7 @@ public partial class Obj2DbMap
   {
     // Only an open PostgreSQL connection is probed; for any other connection the answer is false
     // and nothing is cached.
-    if (!(conn != null && conn.State == ConnectionState.Open && conn.SqlDialect() == SqlDialectEnum.Postgres))
+    if (!(conn != null && conn.State == ConnectionState.Open && conn.SqlDialect() == SqlDialectEnum.PostgreSql))
       return false;
 
     // One cached answer per database and server, e.g. "unicode_remove_diacritics:sales@dbhost".

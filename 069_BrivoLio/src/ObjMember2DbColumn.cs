@@ -172,7 +172,7 @@ namespace BrivoLio
 
                 // ConvertToDate keeps the date part; for example 2020-05-01 17:30 is sent as
                 // 2020-05-01 00:00.
-                if (DateTimeKindProcessing == DateTimeKindProcessingEnum.ConvertToDate)
+                if (DateTimeKindProcessing == DateTimeKindProcessingEnum.DateOnly)
                     value = dateTimeValue.Date;
             }
 
@@ -566,16 +566,16 @@ namespace BrivoLio
             {
                 switch (DateTimeKindProcessing)
                 {
-                    case DateTimeKindProcessingEnum.LikeUnspecified:
+                    case DateTimeKindProcessingEnum.Unspecified:
                         cfunc = ConvertToDateTime_Unspecified;
                         break;
-                    case DateTimeKindProcessingEnum.LikeUtc:
+                    case DateTimeKindProcessingEnum.Utc:
                         cfunc = ConvertToDateTime_Utc;
                         break;
-                    case DateTimeKindProcessingEnum.LikeLocal:
+                    case DateTimeKindProcessingEnum.Local:
                         cfunc = ConvertToDateTime_Local;
                         break;
-                    case DateTimeKindProcessingEnum.LikeUnspecified_AndZeroUtcTime_ConvertedForDb:
+                    case DateTimeKindProcessingEnum.UtcZeroTimeAsUnspecified:
                         cfunc = ConvertToDateTime_UtcZeroTimeAsUnspecified;
                         break;
                     default:

@@ -115,7 +115,7 @@ namespace BrivoLio
         /// the attribute could change the mapping that LastSave relies on, so overrides should keep
         /// the same column.
         /// </summary>
-        [DbBackendColumn("LastSave", DateTimeKindProcessing = DateTimeKindProcessingEnum.ConvertToUtc, Order = 100000)]
+        [DbBackendColumn("LastSave", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 100000)]
         protected virtual DateTime? LastSaveProtected { get; set; }
 
         /// <summary> Last save timestamp. </summary>
@@ -818,6 +818,17 @@ namespace BrivoLio
 
         /// <inheritdoc/>
         public virtual bool SaveWithTransaction => false;
+
+        /// <inheritdoc/>
+        [Newtonsoft.Json.JsonIgnore]
+        [System.Text.Json.Serialization.JsonIgnore]
+        [IgnoreDataMember]
+        public IPersistentObject Parent { get; set; }
+
+        /// <inheritdoc/>
+        public virtual object ToDump() =>
+            new PersistentObjectDump(TypeName, Id, FullId, LockId, LastSave, EditMode, IsCacheDisabled, HasDbRecord,
+                IsSteady, IsStaticFabric, SaveWithTransaction, SaveHint);
         #endregion
     }
 }

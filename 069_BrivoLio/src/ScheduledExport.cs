@@ -119,7 +119,7 @@ namespace BrivoLio
 		[DbBackendColumn(Order = 80)]
 		public bool IsActive { get; set; }
 
-		[DbBackendColumn(Order = 90, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.SpecifyUtc)]
+		[DbBackendColumn(Order = 90, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
 		public DateTime? LastRunAt { get; set; }
 
 		[DbBackendColumn(Order = 100)]
@@ -165,19 +165,19 @@ namespace BrivoLio
 		private string _filtersSnapshotJson;
 		private string _deliveryEmailsJson;
 
-		[DbBackendColumn(Order = 130, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.SpecifyUtc)]
+		[DbBackendColumn(Order = 130, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
 		public DateTime? Created { get; set; }
 
 		[DbBackendColumn(Order = 140, MaxLength = 250)]
 		public string CreatedBy { get; set; }
 
-		[DbBackendColumn(Order = 150, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.SpecifyUtc)]
+		[DbBackendColumn(Order = 150, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
 		public DateTime? Modified { get; set; }
 
 		[DbBackendColumn(Order = 160, MaxLength = 250, IsNullable = true)]
 		public string ModifiedBy { get; set; }
 
-		[DbBackendColumn("Deleted", Order = 170, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.SpecifyUtc)]
+		[DbBackendColumn("Deleted", Order = 170, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
 		public DateTime? Deleted { get; set; }
 
 		[DbBackendColumn("DeletedBy", Order = 180, IsNullable = true, MaxLength = 250)]

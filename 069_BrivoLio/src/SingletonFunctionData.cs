@@ -152,14 +152,14 @@ public class SingletonFunctionData : PersistentObject
 		private set;
 	}
 
-	[DbBackendColumn("NextStart", Order = 2, DateTimeKindProcessing = DateTimeKindProcessingEnum.StoreAsUtc)]
+	[DbBackendColumn("NextStart", Order = 2, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
 	public DateTime? NextStart
 	{
 		get;
 		set;
 	}
 
-	[DbBackendColumn("LastStart", Order = 3, DateTimeKindProcessing = DateTimeKindProcessingEnum.StoreAsUtc)]
+	[DbBackendColumn("LastStart", Order = 3, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
 	public DateTime? LastStart
 	{
 		get;
@@ -173,7 +173,7 @@ public class SingletonFunctionData : PersistentObject
 		private set;
 	}
 
-	[DbBackendColumn("LastFinish", Order = 5, DateTimeKindProcessing = DateTimeKindProcessingEnum.StoreAsUtc)]
+	[DbBackendColumn("LastFinish", Order = 5, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
 	public DateTime? LastFinish
 	{
 		get;
@@ -293,7 +293,7 @@ public class SingletonFunctionData : PersistentObject
 			logger.Debug("RequestStartAsync for {FunctionName}. Timeout. Cannot obtain mutex {MutexName}", functionName, lockId);
 			return false;
 		}
-		catch (ControlCore.Client.Exceptions.GettingMutexException ex)
+		catch (MivoNix.Client.Exceptions.GettingMutexException ex)
 		{
 			logger.Debug(ex, "RequestStartAsync for {FunctionName}. Cannot obtain mutex {MutexName}", functionName, lockId);
 			return false;

@@ -2,6 +2,8 @@ namespace BrivoLio
 {
 	/// <summary>
 	/// Object synchronization state
+	/// Values are explicit, so members may be reordered without changing stored numbers.
+	/// Unsynchronized is 0 and therefore the default of an unset field.
 	/// </summary>
 	public enum SyncStateEnum
 	{

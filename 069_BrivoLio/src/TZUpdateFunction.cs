@@ -19,8 +19,8 @@ namespace BrivoLio
             // the base class.
             return new SingletonFunctionResult(
                     await TZ.CheckAndUpdateTimeZoneDescriptionsAsync() 
-                    ? SingleFunctionResultEnum.Success 
-                    : SingleFunctionResultEnum.Fail,null,null);
+                    ? SingleFunctionResultEnum.Ok 
+                    : SingleFunctionResultEnum.Error,null,null);
 
         }
     }

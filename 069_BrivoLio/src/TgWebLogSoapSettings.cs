@@ -1,5 +1,4 @@
 using System;
-using EVDEFEN.Names;
 using BelbeRix;
 using EVDEFEN.I18n;
 using Serilog;

@@ -208,7 +208,7 @@ namespace BrivoLio
         {
             var result = new ConcurrentDictionary<string, Type>();
             // The collected items are used only for their Name and runtime type.
-            var allTypes = Helpers.ReflectionFinder.CollectAllSubclassTypes("EVDEFEN", typeof(Variable)).OfType<Variable>();
+            var allTypes = ReflectionFinder.CollectAllSubclassTypes("EVDEFEN", typeof(Variable)).OfType<Variable>();
             foreach (var variable in allTypes)
             {
                 // TryAdd keeps the first type for a name. A later subclass with the same name,

@@ -1,5 +1,4 @@
 using System;
-using BrivoLio.NameResources;
 using BelbeRix;
 using BelbeRix.Similar;
 

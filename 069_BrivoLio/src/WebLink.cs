@@ -13,7 +13,6 @@ using BrivoLio;
 using BelbeRix;
 using System.Diagnostics.CodeAnalysis;
 using BelbeRix.Similar;
-using EVDEFEN.Names;
 using Newtonsoft.Json;
 using System.Text.Json.Serialization;
 using EVDEFEN.I18n;
@@ -26,7 +25,7 @@ namespace BrivoLio
     /// </summary>
     [DataContract]
     [DbBackendTable]
-    [ChangesPrintHelper(typeof(Similar.WebLinkChangePrinter))]
+    [ChangesPrintHelper(typeof(WebLinkChangePrinter))]
     public class WebLink : LoggedObject
     {
         /// <summary>

@@ -37,7 +37,7 @@ public static class TgInitializationHelper
         builder = builder
             .UseSystemd()
             .UseConsoleLifetime()
-            .UseTgInstanceFile(doNotHasInstanceId:doNotConnectToDB)
+            .UseTgInstanceFile(doNotConnectToDB)
             .ConfigureAppConfiguration((hostingContext, configurationBuilder) =>
             {
                 var environmentName = hostingContext.HostingEnvironment;

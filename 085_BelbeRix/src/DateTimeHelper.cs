@@ -44,4 +44,17 @@ public static class DateTimeHelper
 	/// </summary>
 	public static string ToSmartStringUtc(this DateTime utcTime, System.Globalization.CultureInfo culture = null) =>
 		utcTime.ToString(utcTime.Second == 0 ? "d MMM yyyy HH:mm" : "d MMM yyyy HH:mm:ss", culture ?? System.Globalization.CultureInfo.InvariantCulture) + " UTC";
+
+	/// <summary>
+	/// Like ToSmartStringUtc without the zone: a time of 00:00 shows the date only.
+	/// </summary>
+	public static string ToSmartString(this DateTime time, System.Globalization.CultureInfo culture = null) =>
+		time.ToString(time.TimeOfDay == TimeSpan.Zero ? "d MMM yyyy" : time.Second == 0 ? "d MMM yyyy HH:mm" : "d MMM yyyy HH:mm:ss", culture ?? System.Globalization.CultureInfo.InvariantCulture);
+
+	/// <summary>
+	/// A UTC value at exactly midnight is a date, so it is given Unspecified kind; any other value
+	/// is returned unchanged.
+	/// </summary>
+	public static DateTime UtcZeroTimeAsUnspecifiedKind(DateTime value) =>
+		value.Kind == DateTimeKind.Utc && value.TimeOfDay == TimeSpan.Zero ? DateTime.SpecifyKind(value, DateTimeKind.Unspecified) : value;
 }

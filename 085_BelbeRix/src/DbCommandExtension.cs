@@ -439,7 +439,7 @@ namespace BelbeRix
         /// PostgreSQL variant of SetParameterValue; dbTypeName is the column type name and changes
         /// how jsonb, timestamptz and timestamp values are bound.
         /// </summary>
-        public static NpgsqlParameter CreatePostgreeParameter(NpgsqlCommand cmd, string parameterName, object? value, string? dbTypeName)
+        public static NpgsqlParameter CreatePostgreeParameter(this NpgsqlCommand cmd, string parameterName, object? value, string? dbTypeName)
         {
             var param = cmd.CreateParameter();
             param.ParameterName = parameterName;

@@ -242,4 +242,69 @@ public static class StringExtender
 		var left = (totalWidth - value.Length) / 2;
 		return value.PadLeft(value.Length + left).PadRight(totalWidth);
 	}
+
+	/// <summary>
+	/// First letter upper case and the rest lower case, e.g. "sMITH" gives "Smith". Null stays null.
+	/// </summary>
+	public static string? Capitalize(this string? value)
+	{
+		if (string.IsNullOrEmpty(value)) return value;
+		return char.ToUpperInvariant(value[0]) + value.Substring(1).ToLowerInvariant();
+	}
+
+	/// <summary>
+	/// Every word capitalized, e.g. "NEW YORK city" gives "New York City". Null stays null.
+	/// </summary>
+	public static string? Proper(this string? value)
+	{
+		if (string.IsNullOrEmpty(value)) return value;
+		return CultureInfo.InvariantCulture.TextInfo.ToTitleCase(value.ToLowerInvariant());
+	}
+
+	/// <summary>
+	/// The text without accents and other combining marks, e.g. "Zürich" gives "Zurich".
+	/// </summary>
+	public static string? RemoveDiacritics(this string? value)
+	{
+		if (string.IsNullOrEmpty(value)) return value;
+		var normalized = value.Normalize(NormalizationForm.FormD);
+		var sb = new StringBuilder(normalized.Length);
+		foreach (var c in normalized)
+			if (CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark)
+				sb.Append(c);
+		return sb.ToString().Normalize(NormalizationForm.FormC);
+	}
+	/// <summary>
+	/// string.Format with the invariant culture, so numbers and dates in SQL or keys do not depend
+	/// on the thread culture.
+	/// </summary>
+	public static string InvariantFormatWith(this string format, params object?[] args) => string.Format(CultureInfo.InvariantCulture, format, args);
+
+	private static readonly System.Text.RegularExpressions.Regex HtmlBreaks = new(@"<\s*(br|/p|/div|/tr|/h[1-6]|/li)\b[^>]*>", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled);
+	private static readonly System.Text.RegularExpressions.Regex HtmlDrop = new(@"<\s*(script|style|head)\b.*?<\s*/\s*\1\s*>", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.Compiled);
+	private static readonly System.Text.RegularExpressions.Regex HtmlTags = new(@"<[^>]*>", System.Text.RegularExpressions.RegexOptions.Compiled);
+
+	/// <summary>
+	/// Plain text of an HTML fragment: line breaks where lines, paragraphs, blocks and rows end,
+	/// tags, scripts and styles removed, entities decoded, runs of blank lines collapsed.
+	/// </summary>
+	public static string? HtmlToText(this string? html)
+	{
+		if (string.IsNullOrEmpty(html)) return html;
+		var text = HtmlDrop.Replace(html, string.Empty);
+		text = HtmlBreaks.Replace(text, "\n");
+		text = HtmlTags.Replace(text, string.Empty);
+		text = System.Net.WebUtility.HtmlDecode(text);
+		var lines = text.Replace("\r", string.Empty).Split('\n').Select(l => l.Trim());
+		var sb = new StringBuilder();
+		var blank = false;
+		foreach (var line in lines)
+		{
+			if (line.Length == 0) { blank = sb.Length > 0; continue; }
+			if (sb.Length > 0) sb.Append(blank ? "\n\n" : "\n");
+			sb.Append(line);
+			blank = false;
+		}
+		return sb.ToString();
+	}
 }

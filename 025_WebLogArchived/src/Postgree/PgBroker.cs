@@ -5,7 +5,6 @@ using System.Text;
 using Npgsql;
 using NpgsqlTypes;
 using Serilog;
-using EVDEFEN.Configuration;
 using BelbeRix;
 using WebLogBase;
 
@@ -733,7 +732,7 @@ public sealed class PgBroker: IDbBroker
             // AccessTime is relabeled as UTC, not converted, because Npgsql only writes
             // DateTimeKind.Utc values to timestamptz. A local time is therefore stored with the
             // same clock value, read as UTC.
-            cmd.Parameters.AddWithValue( "@accesstime", NpgsqlDbType.TimestampTZ,
+            cmd.Parameters.AddWithValue( "@accesstime", NpgsqlDbType.TimestampTz,
                 storedData.AccessTime.SetKind( DateTimeKind.Utc ) );
             cmd.Parameters.AddWithValue( "@appendage", NpgsqlDbType.Integer, storedData.Appendage );
             // The "N" format writes the GUID as 32 hex digits without hyphens.
@@ -741,7 +740,7 @@ public sealed class PgBroker: IDbBroker
                 storedData.RequestId?.ToString( "N" ) ?? ( object )DBNull.Value );
             cmd.Parameters.AddWithValue( "@traceidentifier", NpgsqlDbType.Varchar,
                 storedData.TraceIdentifier ?? ( object )DBNull.Value );
-            cmd.Parameters.AddWithValue( "@shelfdate", NpgsqlDbType.TimestampTZ,
+            cmd.Parameters.AddWithValue( "@shelfdate", NpgsqlDbType.TimestampTz,
                 storedData.ShelfDate?.SetKind( DateTimeKind.Utc ) as object ?? DBNull.Value );
             cmd.Parameters.AddWithValue( "@url", NpgsqlDbType.Varchar, storedData.Url ?? ( object )DBNull.Value );
             cmd.Parameters.AddWithValue( "@functionname", NpgsqlDbType.Varchar,
@@ -792,11 +791,11 @@ public sealed class PgBroker: IDbBroker
             cmd.Parameters.AddWithValue("@host", NpgsqlDbType.Varchar, storedData.Host);
             cmd.Parameters.AddWithValue("@application", NpgsqlDbType.Varchar, storedData.Application);
             cmd.Parameters.AddWithValue("@processid", NpgsqlDbType.Integer, storedData.ProcessId);
-            cmd.Parameters.AddWithValue("@accesstime", NpgsqlDbType.TimestampTZ, storedData.AccessTime.SetKind(DateTimeKind.Utc));
+            cmd.Parameters.AddWithValue("@accesstime", NpgsqlDbType.TimestampTz, storedData.AccessTime.SetKind(DateTimeKind.Utc));
             cmd.Parameters.AddWithValue("@appendage", NpgsqlDbType.Integer, storedData.Appendage);
             cmd.Parameters.AddWithValue("@requestid", NpgsqlDbType.Varchar, storedData.RequestId?.ToString("N") ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@traceidentifier", NpgsqlDbType.Varchar, storedData.TraceIdentifier ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@shelfdate", NpgsqlDbType.TimestampTZ, storedData.ShelfDate?.SetKind(DateTimeKind.Utc) as object ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@shelfdate", NpgsqlDbType.TimestampTz, storedData.ShelfDate?.SetKind(DateTimeKind.Utc) as object ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@url", NpgsqlDbType.Varchar, storedData.Url ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@functionname", NpgsqlDbType.Varchar, storedData.FunctionName ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@callcontextid", NpgsqlDbType.Varchar, storedData.CallContextId ?? (object)DBNull.Value);
@@ -833,7 +832,7 @@ public sealed class PgBroker: IDbBroker
             cmd.Parameters.AddWithValue("@host", NpgsqlDbType.Varchar, storedData.Host);
             cmd.Parameters.AddWithValue("@application", NpgsqlDbType.Varchar, storedData.Application);
             cmd.Parameters.AddWithValue("@processid", NpgsqlDbType.Integer, storedData.ProcessId);
-            cmd.Parameters.AddWithValue("@accesstime", NpgsqlDbType.TimestampTZ, storedData.AccessTime.SetKind(DateTimeKind.Utc));
+            cmd.Parameters.AddWithValue("@accesstime", NpgsqlDbType.TimestampTz, storedData.AccessTime.SetKind(DateTimeKind.Utc));
             cmd.Parameters.AddWithValue("@appendage", NpgsqlDbType.Integer, storedData.Appendage);
             cmd.Parameters.AddWithValue("@archivename", NpgsqlDbType.Varchar, storedData.ArchiveFileName);
 
@@ -958,8 +957,8 @@ public sealed class PgBroker: IDbBroker
             // The range covers the whole UTC day of date, as a half-open interval. For example,
             // 2024-03-05 14:00 selects rows from 03-05 00:00 up to, but not including, 03-06
             // 00:00.
-            cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTZ, date.Date);
-            cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTZ, date.Date.AddDays(1));
+            cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTz, date.Date);
+            cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTz, date.Date.AddDays(1));
 
             return await cmd.ExecuteNonQueryAsync(ct).ConfigureAwait(false);
         }
@@ -995,9 +994,9 @@ public sealed class PgBroker: IDbBroker
             // this host logged.
             cmd.Parameters.AddWithValue("@host", NpgsqlDbType.Varchar, Environment.MachineName);
             cmd.Parameters.AddWithValue("@application", NpgsqlDbType.Varchar, appName);
-            cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTZ, archiveDate.Date);
-            cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTZ, archiveDate.Date.AddDays(1));
-            cmd.Parameters.AddWithValue("@shelfdate", NpgsqlDbType.TimestampTZ, shelfTimeUtc );
+            cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTz, archiveDate.Date);
+            cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTz, archiveDate.Date.AddDays(1));
+            cmd.Parameters.AddWithValue("@shelfdate", NpgsqlDbType.TimestampTz, shelfTimeUtc );
 
             return await cmd.ExecuteNonQueryAsync().ConfigureAwait(false) > 0;
         }
@@ -1043,13 +1042,13 @@ public sealed class PgBroker: IDbBroker
         if (from.HasValue)
         {
             sql.AppendLine(" AND accesstime >= @from");
-            cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTZ, from.Value.SetKind(DateTimeKind.Utc));
+            cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTz, from.Value.SetKind(DateTimeKind.Utc));
         }
 
         if (to.HasValue)
         {
             sql.AppendLine(" AND accesstime < @to");
-            cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTZ, to.Value.SetKind(DateTimeKind.Utc));
+            cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTz, to.Value.SetKind(DateTimeKind.Utc));
         }
 
         sql.AppendLine(" ORDER BY accesstime, appendage");
@@ -1125,6 +1124,53 @@ public sealed class PgBroker: IDbBroker
         return retVal.ToArray();
     }
 
+    public DbStoredData[] GetHistoryWebLog(long historyId, DateOnly startDate, DateTime startUtc, DateTime finishUtc, int[] onlyHistoryEventIds)
+    {
+        if (_settings == null)
+            return [];
+
+        using var cmd = _dataSource.CreateCommand(null);
+        PrepareHistoryCommand(historyId, startDate, startUtc, finishUtc, onlyHistoryEventIds, cmd);
+
+        var retVal = new List<DbStoredData>();
+
+        using var reader = cmd.ExecuteReader(CommandBehavior.Default);
+        while (reader.Read())
+            retVal.Add(new DbStoredData(reader, _settings));
+
+        return retVal.ToArray();
+    }
+
+    public async Task<DbStoredData[]> GetHistoryWebLogAsync(long historyId, DateOnly startDate, DateTime startUtc, DateTime finishUtc, int[] onlyHistoryEventIds, CancellationToken ct)
+    {
+        if (_settings == null)
+            return [];
+
+        await using var cmd = _dataSource.CreateCommand(null);
+        PrepareHistoryCommand(historyId, startDate, startUtc, finishUtc, onlyHistoryEventIds, cmd);
+
+        var retVal = new List<DbStoredData>();
+
+        await using var reader = await cmd.ExecuteReaderAsync(ct).ConfigureAwait(false);
+        while (await reader.ReadAsync(ct).ConfigureAwait(false))
+            retVal.Add(new DbStoredData(reader, _settings));
+
+        return retVal.ToArray();
+    }
+
+    // Without event ids the rows are matched by the sequence range of each history event,
+    // otherwise by the listed event numbers.
+    private static void PrepareHistoryCommand(long historyId, DateOnly startDate, DateTime startUtc, DateTime finishUtc, int[] onlyHistoryEventIds, NpgsqlCommand cmd)
+    {
+        cmd.CommandText = onlyHistoryEventIds is { Length: > 0 }
+            ? PgSqlStatements.GetForHistoryAndEventsSql(onlyHistoryEventIds)
+            : PgSqlStatements.GetForHistorySql;
+        cmd.Parameters.AddWithValue("@historysessionid", NpgsqlDbType.Bigint, historyId);
+        cmd.Parameters.AddWithValue("@startdate", NpgsqlDbType.Date, startDate);
+        cmd.Parameters.AddWithValue("@start", NpgsqlDbType.TimestampTz, startUtc.SetKind(DateTimeKind.Utc));
+        cmd.Parameters.AddWithValue("@finish", NpgsqlDbType.TimestampTz, finishUtc.SetKind(DateTimeKind.Utc));
+    }
+
     private static bool PrepareGetCommand(IEnumerable<string> dataContextIds,  IEnumerable<string> sessionIds,  DateTime? from,  DateTime? to, NpgsqlCommand cmd)
     {
         var cmdText = PgSqlStatements.GetBaseSql;
@@ -1168,8 +1214,8 @@ public sealed class PgBroker: IDbBroker
             hasWhere =  true;
             cmdText += "(accesstime >= @from and accesstime < @to)";
 
-            cmd.Parameters.AddWithValue( "@from", NpgsqlDbType.TimestampTZ, from );
-            cmd.Parameters.AddWithValue( "@to",   NpgsqlDbType.TimestampTZ, to );
+            cmd.Parameters.AddWithValue( "@from", NpgsqlDbType.TimestampTz, from );
+            cmd.Parameters.AddWithValue( "@to",   NpgsqlDbType.TimestampTz, to );
         }
 
         cmd.CommandText = cmdText;
@@ -1275,7 +1321,7 @@ public sealed class PgBroker: IDbBroker
                     if (from.HasValue)
                     {
                         cmdText.Append("accesstime >= @from");
-                        cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTZ, from.Value.SetKind(DateTimeKind.Utc));
+                        cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTz, from.Value.SetKind(DateTimeKind.Utc));
                     }
 
                     if (to.HasValue)
@@ -1284,7 +1330,7 @@ public sealed class PgBroker: IDbBroker
                             cmdText.Append(" AND ");
 
                         cmdText.Append("accesstime < @to");
-                        cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTZ, to.Value.SetKind(DateTimeKind.Utc));
+                        cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTz, to.Value.SetKind(DateTimeKind.Utc));
                     }
                 }
 
@@ -1334,7 +1380,7 @@ public sealed class PgBroker: IDbBroker
                         sql.Append("accesstime >= @from");
                         cmd.Parameters.AddWithValue(
                             "@from",
-                            NpgsqlDbType.TimestampTZ,
+                            NpgsqlDbType.TimestampTz,
                             from.Value.SetKind(DateTimeKind.Utc));
                     }
 
@@ -1346,7 +1392,7 @@ public sealed class PgBroker: IDbBroker
                         sql.Append("accesstime < @to");
                         cmd.Parameters.AddWithValue(
                             "@to",
-                            NpgsqlDbType.TimestampTZ,
+                            NpgsqlDbType.TimestampTz,
                             to.Value.SetKind(DateTimeKind.Utc));
                     }
                 }
@@ -1493,7 +1539,7 @@ public sealed class PgBroker: IDbBroker
         cmd.Parameters.AddWithValue("@host", NpgsqlDbType.Varchar, machineName);
         cmd.Parameters.AddWithValue("@application", NpgsqlDbType.Varchar, application);
         cmd.Parameters.AddWithValue("@processid", NpgsqlDbType.Integer, processId);
-        cmd.Parameters.AddWithValue("@accesstime", NpgsqlDbType.TimestampTZ, accessTime);
+        cmd.Parameters.AddWithValue("@accesstime", NpgsqlDbType.TimestampTz, accessTime);
         cmd.Parameters.AddWithValue("@appendage", NpgsqlDbType.Integer, appendage);
 
         using var reader = cmd.ExecuteReader(CommandBehavior.SingleRow);
@@ -1512,8 +1558,8 @@ public sealed class PgBroker: IDbBroker
         cmd.CommandText = PgSqlStatements.HasUnarchivedSql;
         cmd.Parameters.AddWithValue("@host", NpgsqlDbType.Varchar, host);
         cmd.Parameters.AddWithValue("@application", NpgsqlDbType.Varchar, appName);
-        cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTZ, date.Date);
-        cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTZ, date.Date.AddDays(1));
+        cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTz, date.Date);
+        cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTz, date.Date.AddDays(1));
 
         return true;
     }
@@ -1526,8 +1572,8 @@ public sealed class PgBroker: IDbBroker
         cmd.CommandText = PgSqlStatements.GetUnarchivedSql;
         cmd.Parameters.AddWithValue("@host", NpgsqlDbType.Varchar, host);
         cmd.Parameters.AddWithValue("@application", NpgsqlDbType.Varchar, appName);
-        cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTZ, date.Date);
-        cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTZ, date.Date.AddDays(1));
+        cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTz, date.Date);
+        cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTz, date.Date.AddDays(1));
 
         return true;
     }
@@ -1540,8 +1586,8 @@ public sealed class PgBroker: IDbBroker
         cmd.CommandText = PgSqlStatements.GetForDateSql;
         cmd.Parameters.AddWithValue("@host", NpgsqlDbType.Varchar, host);
         cmd.Parameters.AddWithValue("@application", NpgsqlDbType.Varchar, appName);
-        cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTZ, date.Date);
-        cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTZ, date.Date.AddDays(1));
+        cmd.Parameters.AddWithValue("@from", NpgsqlDbType.TimestampTz, date.Date);
+        cmd.Parameters.AddWithValue("@to", NpgsqlDbType.TimestampTz, date.Date.AddDays(1));
 
         return true;
     }

@@ -82,7 +82,7 @@ public class CardForFop : CardBase
 				{
 					if (_dbPassword is null)
 					{
-						var cfg = Manager.Default.GetConfiguration("CardForFop") as VCard.Configuration.CardForFopConfiguration;
+						var cfg = Manager.Default.GetConfiguration("CardForFop") as global::VCard.Configuration.CardForFopConfiguration;
 						if (cfg is not null)
 						{
 							_dbPassword = cfg.Password;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using Serilog;
 using EVDEFEN.Configuration;
-using EVDEFEN.Configuration.Custom;
 using VCard.Configuration;
 
 namespace VCard;

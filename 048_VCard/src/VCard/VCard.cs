@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using EVDEFEN.Configuration;
-using EVDEFEN.Configuration.Custom;
 using BrivoLio;
 using BelbeRix;
 using VCard.Configuration;
@@ -179,7 +178,7 @@ public class CorporateCard : CardBase
     {
         var ret = new List<BackendParameter>
         {
-            new("Id", CardId, BackendParameterCompareEnum.Equal)
+            new("Id", CardId, BackendParameterCompareEnum.EQ)
         };
 
         return ret;
@@ -218,7 +217,7 @@ public class CorporateCard : CardBase
 
     [DataMember]
     [DbBackendColumn("Name", Order = 11, MaxLength = 20, IsCaseSensitive = false)]
-    [DbIndex("_name")]
+    [DbIndex("_name", 1)]
     public string Name { get; set; }
 
     [DataMember]
@@ -236,19 +235,19 @@ public class CorporateCard : CardBase
 
     public static CorporateCard GetCardById(DataContext context, Guid id)
     {
-        return ObjectFabric.GetObject<CorporateCard>(id.ToString(), context);
+        return ObjectFabric.GetObject<CorporateCard>(id.ToString(), context, false);
     }
 
     public static CorporateCard GetCardByName(DataContext context, string name)
     {
         return ObjectFabric.SearchObjects<CorporateCard>([
             new ("Name", name)
-        ], context).FirstOrDefault();
+        ], context, false).FirstOrDefault();
     }
 
     public static CorporateCard[] GetAllCards(DataContext context)
     {
-        return ObjectFabric.SearchObjects<CorporateCard>(null, context).ToArray();
+        return ObjectFabric.SearchObjects<CorporateCard>(null, context, false).ToArray();
     }
 
     public static bool DeleteCard(DataContext context, Guid id)

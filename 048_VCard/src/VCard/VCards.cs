@@ -98,7 +98,7 @@ namespace VCard
         {
             var parameters = new List<BackendParameter>();
             // Only the key column is used, so a select finds at most the one row for this card.
-            parameters.Add(new BackendParameter("Id", CardId, BackendParameterCompareEnum.EqualTo));
+            parameters.Add(new BackendParameter("Id", CardId, BackendParameterCompareEnum.EQ));
 
             return parameters;
         } // GetSelectParameters
@@ -333,7 +333,7 @@ namespace VCard
             // If several cards share the reference, only the first found is returned.
             return ObjectFabric.SearchObjects<VirtualCard>(new List<BackendParameter>()
             {
-                new BackendParameter("ProviderReference", providerCardReference, BackendParameterCompareEnum.EqualTo)
+                new BackendParameter("ProviderReference", providerCardReference, BackendParameterCompareEnum.EQ)
             }, context, true).FirstOrDefault();
         } // GetCardByProviderCardReference
 

@@ -10,4 +10,8 @@ public enum InspectionActionEnum
 	Check = 0,
 	/// <summary>Destroy the license.</summary>
 	Destroy = 1,
+	/// <summary>Server-side name of <see cref="Check"/>: the inspector confirms the license is still alive.</summary>
+	QueryAlive = Check,
+	/// <summary>Server-side name of <see cref="Destroy"/>: the inspector returns the license data, or none to destroy it.</summary>
+	QueryData = Destroy,
 }

@@ -13,4 +13,6 @@ public enum JobPriorityEnum
 	High = 4,
 	Urgent = 5,
 	Immediately = 6,
+	/// <summary>Priority of jobs the core queues itself (reserved jobs); the top queue, with an overflow queue above it.</summary>
+	Internal = Immediately,
 }

@@ -13,4 +13,10 @@ public enum LicenseStateEnum
 	/// <summary>Its owner is gone; the license waits to be reclaimed.</summary>
 	Orphaned = 3,
 	Destroyed = 4,
+	/// <summary>Server-side names of <see cref="Valid"/>: issued to, owned and actively used by an owner.</summary>
+	Issued = Valid,
+	Active = Valid,
+	Owned = Valid,
+	/// <summary>Server-side name of <see cref="Pooled"/>: kept with its data but not in use.</summary>
+	Inactive = Pooled,
 }

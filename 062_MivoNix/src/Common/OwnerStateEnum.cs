@@ -14,4 +14,12 @@ public enum OwnerStateEnum
 	Unregistered = 2,
 	/// <summary>Disconnected for a while and may come back.</summary>
 	Offline = 3,
+	/// <summary>Server-side name of <see cref="Alive"/>: confirmed online.</summary>
+	Online = Alive,
+	/// <summary>Server-side name of <see cref="Unregistered"/>: stopped by its own unregistration.</summary>
+	Stopped = Unregistered,
+	/// <summary>Server-side name of <see cref="Dead"/> as seen from its licenses: they are left without a live owner.</summary>
+	Orphaned = Dead,
+	/// <summary>Server-side name of <see cref="Dead"/> as seen from its licenses and mutexes: the owner is gone for good.</summary>
+	Destroyed = Dead,
 }

@@ -98,7 +98,7 @@ public class DbApiKeyStorage : IApiKeyStorage
         if (key == null) return false;
         var context = new DataContext();
         await using var contextDisposal = context.ConfigureAwait(false);
-        if (await key.DeleteAsync(context).ConfigureAwait(false))
+        if (await key.DeleteAsync(context, CancellationToken.None).ConfigureAwait(false))
         {
             _logger.LogInformation("API Key {KeyId} for {Owner} removed", key.Id, key.Owner);
             // The cache entry is dropped only after the database delete succeeds, so a failed

@@ -1,5 +1,4 @@
 using System;
-using EVDEFEN.DbAccess;
 using BrivoLio;
 
 namespace BrivoLio.DbService

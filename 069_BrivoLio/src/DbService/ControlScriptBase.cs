@@ -41,7 +41,7 @@ namespace BrivoLio.DbService
         {
             // A script with dialect None applies to every database; a version of zero or less is
             // never applied to any dialect.
-            return (SqlDialect == SqlDialectEnum.None || SqlDialect == target) && Version > 0;
+            return (SqlDialect == SqlDialectEnum.CommonSql || SqlDialect == target) && Version > 0;
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace BrivoLio.DbService
                         ctrl.Version = Version;
                     // The version is saved only after the script succeeds, so a failure leaves the
                     // old version and the script is retried.
-                    await ctrl.SaveAsync(context).ConfigureAwait(false);
+                    await ctrl.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false);
                     return count.HasValue
                         ? $"Script \"{Name}\" v.{Version} applied. Completed in {sw.ElapsedMilliseconds}ms. Processed: {count.Value}"
                         : $"Script \"{Name}\" v.{Version} applied. Completed in {sw.ElapsedMilliseconds}ms.";

@@ -66,6 +66,12 @@ namespace BrivoLio.DbService
         /// </summary>
         public DbDateRangePartitioningTypeEnum? PartitioningType { get; }
 
+        /// <summary>
+        /// The DEFAULT partition of a table, which takes the rows no dated partition covers.
+        /// </summary>
+        public static DbDateRangePartitionSchema CreateDefault(string tableSchema, string tableName) =>
+            new(tableSchema, tableName, tableName + "_default", DateTime.MinValue, DateTime.MaxValue, DbDateRangePartitioningTypeEnum.Default);
+
         public static DbDateRangePartitionSchema CreateForMoment(string tableSchema, string tableName,
             DbDateRangePartitioningTypeEnum partitioningType, DateTime moment)
         {

@@ -62,7 +62,7 @@ namespace BrivoLio.DbService
                 SqlDialect = sqlDialect;
                 // PostgreSQL names are stored in lower case, so "OrderId" becomes "orderid" and
                 // matches the catalog names.
-                ColumnName = sqlDialect == SqlDialectEnum.Postgresql
+                ColumnName = sqlDialect == SqlDialectEnum.PostgreSql
                     ? columnName.ToLowerInvariant()
                     : columnName;
                 RuntimeValueType = runtimeValueType;

@@ -296,8 +296,8 @@ public sealed partial class DbIndexSchema
 		return IsUnique == other.IsUnique &&
 			   Columns?.Length == other.Columns.Length &&
 			   Columns.All(x => other.Columns.Any(y =>
-				   dbSchemaDialect == SqlDialectEnum.PgSql ? x.Equals(y) : dbSchemaDialect != SqlDialectEnum.PgSql && x.WeakEquals(y)))
-			   && (dbSchemaDialect != SqlDialectEnum.PgSql || string.Equals(IndexCondition, other.IndexCondition, StringComparison.OrdinalIgnoreCase));
+				   dbSchemaDialect == SqlDialectEnum.PostgreSql ? x.Equals(y) : dbSchemaDialect != SqlDialectEnum.PostgreSql && x.WeakEquals(y)))
+			   && (dbSchemaDialect != SqlDialectEnum.PostgreSql || string.Equals(IndexCondition, other.IndexCondition, StringComparison.OrdinalIgnoreCase));
 	}
 
 	/// <summary>

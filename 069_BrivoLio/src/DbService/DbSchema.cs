@@ -1,6 +1,6 @@
 using Npgsql;
-using QuickGraph;
-using QuickGraph.Algorithms;
+using QuikGraph;
+using QuikGraph.Algorithms;
 using System.Collections.Immutable;
 using BelbeRix;
 

@@ -8,10 +8,10 @@ namespace BrivoLio.DbService {
     /// Snapshot of one schema comparison. The constructor copies every input sequence into an
     /// array, so later changes to the caller's collections do not show here.
     /// </summary>
-    public class DbSchemaComparisionResult {
-        public DbSchemaComparisionResult(SqlDialectEnum dialect, IEnumerable<DbTableSchema> missedTables,
+    public class DbSchemaComparisonResult {
+        public DbSchemaComparisonResult(SqlDialectEnum dialect, IEnumerable<DbTableSchema> missedTables,
             IEnumerable<UnequalFields> missedFields, IEnumerable<WrongFieldType> wrongFieldTypes,
-            IEnumerable<UnequalPrimaryKey> missedPrimaryKeys, IEnumerable<UnequalForeignKeys> missedForeignKeys,
+            IEnumerable<UnequalPrimaryKey> missedPrimaryKeys, IEnumerable<UnequalPrimaryKey> wrongPrimaryKeys, IEnumerable<UnequalForeignKeys> missedForeignKeys,
             List<UnequalTableIndexes> missedIndexes, IEnumerable<DbTableSchema> extraTables,
             IEnumerable<UnequalFields> extraFields, IEnumerable<UnequalForeignKeys> extraForeignKeys,
             List<UnequalTableIndexes> extraIndexes, List<IControlScript> unAppliedScripts,
@@ -24,6 +24,7 @@ namespace BrivoLio.DbService {
             MissedTables = missedTables.ToArray();
             MissedFields = missedFields.ToArray();
             MissedPrimaryKeys = missedPrimaryKeys.ToArray();
+            WrongPrimaryKeys = wrongPrimaryKeys.ToArray();
             MissedForeignKeys = missedForeignKeys.ToArray();
             MissedIndexes = missedIndexes.ToArray();
             ExtraTables = extraTables.ToArray();
@@ -31,7 +32,7 @@ namespace BrivoLio.DbService {
             ExtraForeignKeys = extraForeignKeys.ToArray();
             ExtraIndexes = extraIndexes.ToArray();
             UnAppliedScripts = unAppliedScripts.ToArray();
-            PartitionedTables = partitionedTables.ToArray();
+            PartitionTables = partitionedTables.ToArray();
         }
 
         public SqlDialectEnum Dialect { get; }
@@ -40,6 +41,7 @@ namespace BrivoLio.DbService {
         public UnequalFields[] MissedFields { get; }
         public WrongFieldType[] WrongFieldTypes { get; }
         public UnequalPrimaryKey[] MissedPrimaryKeys { get; }
+        public UnequalPrimaryKey[] WrongPrimaryKeys { get; }
         public UnequalForeignKeys[] MissedForeignKeys { get; }
         public UnequalTableIndexes[] MissedIndexes { get; }
         public DbTableSchema[] ExtraTables { get; }
@@ -47,7 +49,7 @@ namespace BrivoLio.DbService {
         public UnequalForeignKeys[] ExtraForeignKeys { get; }
         public UnequalTableIndexes[] ExtraIndexes { get; }
         public IControlScript[] UnAppliedScripts { get; }
-        public DbDateRangePartitionSchema[] PartitionedTables { get; }
+        public DbDateRangePartitionSchema[] PartitionTables { get; }
 
         /// <summary>
         /// Builds one text table per kind of difference. A section is skipped when its array is
@@ -102,7 +104,7 @@ namespace BrivoLio.DbService {
                     "note");
                 // Chooses the helper for this dialect, so that two spellings the dialect treats as
                 // the same DB type are not reported as a change.
-                var helper = DataFabric.DbService.Helpers.DbHelperFabric.DbHelper(Dialect);
+                var helper = Helpers.DbHelperFabric.DbHelper(Dialect);
 
                 foreach (var s in WrongFieldTypes) {
                     var disabled = AllowedDbOperation.IsDisabled(s.Table.TableName,
@@ -150,9 +152,9 @@ namespace BrivoLio.DbService {
                 if (table.GetRowCount() > 0) table.Print(sb, true);
             }
             // Partition rows carry no disabled note.
-            if (PartitionedTables?.Length > 0 && allowedOperations.Value.HasFlag(OperationEnum.CreatePartitions)) {
+            if (PartitionTables?.Length > 0 && allowedOperations.Value.HasFlag(OperationEnum.CreatePartitions)) {
                 var table = new TextTable(" Table partitions ", "Base table", "Partition");
-                foreach (var x in PartitionedTables) {
+                foreach (var x in PartitionTables) {
                     table.Add(x.BaseTableName, x.GetPartitionName());
                 }
                 if (table.GetRowCount() > 0) table.Print(sb);
@@ -302,17 +304,19 @@ namespace BrivoLio.DbService {
         /// table already has. The key field array is kept as passed, not copied.
         /// </summary>
         public class UnequalPrimaryKey {
-            public UnequalPrimaryKey(string tableName, string keyName, DbFieldSchema[] keyFields, string existKeyName) {
+            public UnequalPrimaryKey(string tableName, string keyName, DbFieldSchema[] keyFields, string existKeyName, DbFieldSchema[] existKeyFields) {
                 TableName = tableName;
                 KeyName = keyName;
                 KeyFields = keyFields;
                 ExistKeyName = existKeyName;
+                ExistKeyFields = existKeyFields;
             }
 
             public string TableName { get; }
             public string KeyName { get; }
             public DbFieldSchema[] KeyFields { get; }
             public string ExistKeyName { get; }
+            public DbFieldSchema[] ExistKeyFields { get; }
         }
 
         /// <summary>
@@ -353,6 +357,7 @@ namespace BrivoLio.DbService {
 
             public DbTableSchema Table { get; }
             public string TableOwner { get; }
+            public bool Fixed { get; set; }
         }
         
         /// <summary>
@@ -361,10 +366,15 @@ namespace BrivoLio.DbService {
         /// <value>
         /// <c>true</c> if the database schema comparison result has differences; otherwise, <c>false</c>.
         /// </value>
-        public bool HasDifferences => MissedTables?.Length > 0 || MissedFields?.Length > 0 ||
-                                      WrongFieldTypes?.Length > 0 || MissedForeignKeys?.Length > 0 ||
-                                      MissedIndexes?.Length > 0 || ExtraForeignKeys?.Length > 0 ||
-                                      ExtraIndexes?.Length > 0 || FixTableOwners?.Length > 0 ||
-                                      PartitionedTables?.Length > 0;
+        public bool HasDifferences(OperationEnum? allowedOperations = null) {
+            var ops = allowedOperations ?? OperationEnum.All;
+            return MissedTables?.Length > 0 && ops.HasFlag(OperationEnum.CreateMissedTable) || MissedFields?.Length > 0 && ops.HasFlag(OperationEnum.CreateMissedColumn) ||
+                                      WrongFieldTypes?.Length > 0 && ops.HasFlag(OperationEnum.ChangeColumnType) || MissedForeignKeys?.Length > 0 && ops.HasFlag(OperationEnum.CreateMissedForeignKey) ||
+                                      MissedIndexes?.Length > 0 && ops.HasFlag(OperationEnum.CreateMissedIndex) || ExtraForeignKeys?.Length > 0 && ops.HasFlag(OperationEnum.DropExtraForeignKey) ||
+                                      ExtraIndexes?.Length > 0 && ops.HasFlag(OperationEnum.DropExtraIndex) || FixTableOwners?.Length > 0 && ops.HasFlag(OperationEnum.CreateMissedTable) ||
+                                      PartitionTables?.Length > 0 && ops.HasFlag(OperationEnum.CreatePartitions) || WrongPrimaryKeys?.Length > 0 && ops.HasFlag(OperationEnum.ChangePrimaryKeys);
+        }
+
+        public void Report(StringBuilder sb, OperationEnum? allowedOperations) => sb.Append(Report(allowedOperations));
     }
 }

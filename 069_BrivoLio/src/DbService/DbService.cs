@@ -64,9 +64,9 @@ public static class DbService
 					var cols = new DbIndexSchema.ColumnDef[indexAttr.Columns.Length];
 					for(int ix = 0; ix < indexAttr.Columns.Length; ix++)
 					{
-						cols[ix] = new DbIndexSchema.ColumnDef(ix, indexAttr.Columns[ix], null);
+						cols[ix] = new DbIndexSchema.ColumnDef(ix, indexAttr.Columns[ix], null, null, false);
 					}
-					dbIndexes.Add(new DbIndexSchema(indexName, false, cols, null, indexAttr.Method, IsVirtual: true));
+					dbIndexes.Add(new DbIndexSchema(indexName, false, cols, null, indexAttr.Method));
 				}
 
 				ReflectIndexes(dbIndexes, reflectedFields, tableName, dbFields);
@@ -149,7 +149,7 @@ public static class DbService
 			}
 		}
 
-		var dbStructure = new DbSchema(SqlDialectEnum.MsSql, dbTables.OrderBy(x=>x.TableName), "Code reflection", controlScripts.OrderBy(x => $"{x.Order:000}{x.Name}").ToArray(), null, notes.Count==0 ? null : notes.ToArray());
+		var dbStructure = new DbSchema(SqlDialectEnum.MSSql, dbTables.OrderBy(x=>x.TableName), "Code reflection", controlScripts.OrderBy(x => $"{x.Order:000}{x.Name}").ToArray(), null, notes.Count==0 ? null : notes.ToArray());
 		return dbStructure;
 	}
 
@@ -169,7 +169,7 @@ public static class DbService
 
 			if (indexAttr == null) continue;
 			var field = fields.First(x => x.RuntimeMemberName == member.Name);
-			dbPartitionRangeFields.Add(new DbIndexSchema.ColumnDef(indexAttr.Order, field.ColumnName, null));
+			dbPartitionRangeFields.Add(new DbIndexSchema.ColumnDef(indexAttr.Order, field.ColumnName, null, null, false));
 			dateRangePartitioningType = indexAttr.PartitioningType;
 		}
 
@@ -219,14 +219,14 @@ public static class DbService
 				var existingIndex = indexes.FirstOrDefault(x => x.IndexName == indexName);
 				if (existingIndex == null)
 					indexes.Add(new(indexName, indexAttr.IsUnique, [
-						new DbIndexSchema.ColumnDef(indexAttr.Order, fld.ColumnName, indexAttr.IsDescendant, indexAttr.Collate, IsCaseSensitive:!caseAsIs)
+						new DbIndexSchema.ColumnDef(indexAttr.Order, fld.ColumnName, indexAttr.IsDescendant, indexAttr.Collate, useUpperCase:!caseAsIs)
 					], indexAttr.IndexCondition, indexAttr.Method));
 				else if (existingIndex.Columns.All(x => x.Name != fld.ColumnName))
 				{
 					indexes.Remove(existingIndex);
 					indexes.Add(new DbIndexSchema(indexName, existingIndex.IsUnique || indexAttr.IsUnique,
 						existingIndex.Columns.Concat([
-							new DbIndexSchema.ColumnDef(indexAttr.Order, fld.ColumnName, indexAttr.IsDescendant, indexAttr.Collate, IsCaseSensitive:!caseAsIs)
+							new DbIndexSchema.ColumnDef(indexAttr.Order, fld.ColumnName, indexAttr.IsDescendant, indexAttr.Collate, useUpperCase:!caseAsIs)
 						]).OrderBy(x => $"{x.Order:000}{x.Name}").ToArray(),
 						existingIndex.IndexCondition ?? indexAttr.IndexCondition,
 						existingIndex.Method ?? indexAttr.Method));
@@ -326,19 +326,19 @@ public static class DbService
 				int futurePartitions = 0;
 				switch(refTable.DateRangePartitioningType)
 				{
-					case DbDateRangePartitioningTypeEnum.YearRange:
+					case DbDateRangePartitioningTypeEnum.Year:
 						if(DateTime.UtcNow.Month == 12)
 							futurePartitions = 1;
 						break;
-					case DbDateRangePartitioningTypeEnum.MonthRange:
+					case DbDateRangePartitioningTypeEnum.Month:
 						futurePartitions = 1; 
 						break;
-					case DbDateRangePartitioningTypeEnum.TenDaysRange:
+					case DbDateRangePartitioningTypeEnum.Day:
 						futurePartitions = 7;
 						break;
 				}
 				var existPartition = dbSchema.Tables.FirstOrDefault(x =>
-					x.TableType == TableTypeEnum.Partition && x.DateRangePartitioningType == DbDateRangePartitioningTypeEnum.Combination && x.InheritedFrom?.Length==1 &&
+					x.TableType == TableTypeEnum.Partition && x.DateRangePartitioningType == DbDateRangePartitioningTypeEnum.Default && x.InheritedFrom?.Length==1 &&
 					refTable.TableName.Equals(x.InheritedFrom[0], StringComparison.OrdinalIgnoreCase));
 				if (existPartition == null)
 				{

@@ -6,7 +6,6 @@ using BelbeRix;
 using System.ComponentModel;
 using Newtonsoft.Json;
 using EVDEFEN.Guard.Base;
-using EVDEFEN.I18n.Diagnostics;
 
 namespace BrivoLio.Diagnostic
 {

@@ -192,7 +192,7 @@ namespace BrivoLio.Diagnostic
                 // Without a CoreClient no lock is taken and that guarantee is lost.
                 await using var @lock = context.CoreClient == null
                     ? null
-                    : await context.CoreClient.WaitMutexAsync(MutexName, cancellationToken: ct).ConfigureAwait(false);
+                    : await context.CoreClient.WaitMutexAsync(MutexName, ct: ct).ConfigureAwait(false);
                 
                 DiscoveredProblem? problem;
                 
@@ -300,7 +300,7 @@ namespace BrivoLio.Diagnostic
 
                 // Same rule as the async path: the named mutex covers search, merge and save
                 // together. When CoreClient is null, @lock is null and nothing is serialized.
-                using var @lock = context.CoreClient?.WaitMutex(MutexName, cancellationToken: ct);
+                using var @lock = context.CoreClient?.WaitMutex(MutexName, ct: ct);
 
                 DiscoveredProblem? problem;
                 
@@ -626,7 +626,7 @@ namespace BrivoLio.Diagnostic
             {
                 // The lock makes the read, append and save one step, so concurrent notifications
                 // are not lost when the array is rewritten.
-                await using var @lock = (await context.CoreClient.WaitMutexAsync(MutexName, cancellationToken: ct)
+                await using var @lock = (await context.CoreClient.WaitMutexAsync(MutexName, ct: ct)
                     .ConfigureAwait(false)).ConfigureAwait(false);
 
                 // Notifications are forced to load before the append, otherwise the array would be

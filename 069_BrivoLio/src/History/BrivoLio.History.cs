@@ -1,6 +1,5 @@
 using BelbeRix;
 using System.Diagnostics;
-using EVDEFEN.DbAccess;
 
 namespace BrivoLio.History
 {

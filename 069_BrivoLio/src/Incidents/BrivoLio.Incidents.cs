@@ -1,7 +1,6 @@
 using BelbeRix;
 using System.Data.SqlClient;
 using EVDEFEN.Guard.Base;
-using EVDEFEN.DbAccess;
 
 namespace BrivoLio.Incidents
 {

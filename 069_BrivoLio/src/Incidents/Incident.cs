@@ -3,9 +3,6 @@ using System.Net.Mail;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
-using EVDEFEN.Configuration;
-using BrivoLio.Actions;
-using BrivoLio.SystemBackend;
 using EVDEFEN.Guard;
 using BelbeRix;
 using EVDEFEN.Incidents;
@@ -28,8 +25,8 @@ public class Incident :
 #region Date of Incident
 	[DataMember]
 	[DbBackendColumn("IncidentDate", IsKey = true, IsNullable = false, Order = 22,
-		DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcToUnspecified)]
-	[DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.Monthly)]
+		DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcZeroTimeAsUnspecified)]
+	[DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.Month)]
 	public DateOnly IncidentDate {
 		// IncidentDate is always derived from Moment, and the setter discards whatever is
 		// assigned. The key and monthly partition therefore follow Moment, so a Moment late on a
@@ -416,12 +413,12 @@ public class IncidentBatch
 		// unfiltered.
 		if (notified != null) 
 			searchParameters.Add(new BackendParameter("NotificationsDone",
-				null, notified.Value ? BackendParameterCompareEnum.NotNull : BackendParameterCompareEnum.Null
+				null, notified.Value ? BackendParameterCompareEnum.IsNotNull : BackendParameterCompareEnum.IsNull
 			));
 
 		if (uploaded != null) 
 			searchParameters.Add(new BackendParameter("UploadDone",
-				null, uploaded.Value ? BackendParameterCompareEnum.NotNull : BackendParameterCompareEnum.Null
+				null, uploaded.Value ? BackendParameterCompareEnum.IsNotNull : BackendParameterCompareEnum.IsNull
 			));
 
 		var incidents = await ObjectFabric.SearchObjectsAsync<Incident>(searchParameters, context, false, ct).ConfigureAwait(false);

@@ -22,7 +22,7 @@ public class IncidentDataStorage : PersistentObject, IStoredIncidentData
     public long IncidentIndex { get; set; }
 
     [DataMember]
-    [DbBackendColumn("IncidentDate", IsKey = true, IsNullable = false, Order = 2, DateTimeKindProcessing = DateTimeKindProcessingEnum.UTC)]
+    [DbBackendColumn("IncidentDate", IsKey = true, IsNullable = false, Order = 2, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     [DbDateRangePartitioning(1)]
     [DbForeignKey("_id", typeof(Incident), "IncidentDate")]
     public DateOnly IncidentDate { get; set; }

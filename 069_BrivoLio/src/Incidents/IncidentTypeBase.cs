@@ -1,6 +1,5 @@
 using System.Reflection;
 using NodaTime;
-using EVDEFEN.Guard.Base.Extensions;
 using BelbeRix;
 using EVDEFEN.Incidents;
 
@@ -43,6 +42,11 @@ public abstract class IncidentTypeBase<T, TData>(IncidentTypeEnum incidentTypeId
         List<IPersistentObject> list, IncidentDataBase incidentData, CancellationToken ct);
 
     public virtual IncidentPatternTemplateBase[] GetDefaultPatternTemplates() => [];
+
+    /// <summary>
+    /// Keys whose values are masked when shown; none unless a type overrides this.
+    /// </summary>
+    public virtual IEnumerable<string> DataKeysThatShouldBeMasked => [];
 
     /// <inheritdoc />
     public object? GetRealValue(string key, IStoredIncidentData[] storedIncidentData)
@@ -285,7 +289,7 @@ public abstract class IncidentTypeBase<T, TData>(IncidentTypeEnum incidentTypeId
     {
         using var rdc = new DataContext(context, false);
         var incident = new Incident(Default, data);
-        return incident.Save(rdc) ? incident : null;
+        return incident.Save(rdc, false) ? incident : null;
     }
 
 
@@ -302,7 +306,7 @@ public abstract class IncidentTypeBase<T, TData>(IncidentTypeEnum incidentTypeId
             var dataAttr = prop.GetCustomAttribute<IncidentDataAttribute>();
             if (dataAttr == null)
                 continue;
-            returnValue.Add(new DataDescription(prop.Name, dataAttr.Title, dataAttr.DataType, dataAttr.Description, dataAttr.HideFromSearch, dataAttr.IsPacked, dataAttr.DisplayOrder, dataAttr.DisplayColumnsAmount));
+            returnValue.Add(new DataDescription(prop.Name, dataAttr.Title, dataAttr.DataType, dataAttr.Description, dataAttr.HideFromSearch, dataAttr.IsPacked, dataAttr.DisplayOrder, dataAttr.DisplayColumnsAmount, dataAttr.AutoWidth, dataAttr.ShowAsError));
         }
         return returnValue.OrderBy(d => d.DisplayOrder).ToArray();
     }

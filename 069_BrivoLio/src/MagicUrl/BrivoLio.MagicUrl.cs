@@ -1,6 +1,5 @@
 using Serilog;
 using System.Security.Cryptography;
-using EVDEFEN.DbAccess;
 using BelbeRix;
 
 namespace BrivoLio.MagicUrl

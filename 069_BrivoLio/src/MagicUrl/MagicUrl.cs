@@ -163,14 +163,14 @@ namespace BrivoLio.MagicUrl
             {
                 if (!Is_olddataLoaded)
                 {
-                    this.FillLazyLoadProperty(nameof(_olddata));
+                    ObjectFabric.FillLazyLoadProperty(this, nameof(_olddata));
                     Is_olddataLoaded = true;
                 }
                 var type = HandlerType is null ? null : Type.GetType(HandlerType);
                 if (type != null)
-                    return _olddata.JsonToObject(type, JsonHelperSettings.DbSaveSettings);
+                    return JsonHelper.JsonToObject(_olddata, type, JsonHelperSettings.DbSaveSettings);
                 else
-                    return _olddata.JsonToObject(JsonHelperSettings.DbSaveSettings);
+                    return _olddata.JsonToObject<object>(JsonHelperSettings.DbSaveSettings);
             }
             set { }
         }
@@ -189,13 +189,13 @@ namespace BrivoLio.MagicUrl
             {
                 if (!Is_newdataLoaded)
                 {
-                    this.FillLazyLoadProperty(nameof(_newdata));
+                    ObjectFabric.FillLazyLoadProperty(this, nameof(_newdata));
                     Is_newdataLoaded = true;
                 }
                 if (string.IsNullOrWhiteSpace(_newdata))
                     return OldData;
                 else
-                    return _newdata.JsonToObject(_jsonSettings);
+                    return JsonHelper.JsonToObject<object>(_newdata, _jsonSettings);
             }
             set
             {
@@ -244,7 +244,7 @@ namespace BrivoLio.MagicUrl
 
         public static MagicUrl GetMagicUrlByGuid(DataContext context, Guid guid, bool enanbledonly = true)
         {
-            var ret = ObjectFabric.GetObject<MagicUrl>(guid.ToString(), context);
+            var ret = ObjectFabric.GetObject<MagicUrl>(guid.ToString(), context, false);
             // When enanbledonly is true, disabled links return null, the same as links that are
             // not found.
             if (ret is not null)

@@ -17,7 +17,7 @@ namespace BrivoLio.Settings
 	/// property name, so renaming such a property moves it to a new key and the old stored value is
 	/// no longer read. Keys written as literals leave the property free to be renamed.
 	/// </summary>
-	[AuthorizeSetting(ApplicationUserRoleEnum.ApiBackendStateless)]
+	[AuthorizeSetting(ApplicationUserRoleEnum.AmadeusManager)]
 	public class AmadeusSettings : SettingsBaseT<SysSetting>
 	{
 		[EditableSetting(Group = "General")]
@@ -343,7 +343,7 @@ namespace BrivoLio.Settings
 		/// null value is written as an empty string, because ToString on an empty nullable returns
 		/// one.
 		/// </summary>
-		public static CancelledPricingOptionEnum? CancelledPricingOptions { get { var cpo = GetEnumSetting<CancelledPricingOptionEnum>("GdsCancelledPricingOptionsAmadeus", CancelledPricingOptionEnum.Default); return cpo != CancelledPricingOptionEnum.Default ? cpo : null; } set { SetSetting("GdsCancelledPricingOptionsAmadeus", value.ToString()); } }
+		public static CancelledPricingOptionEnum? CancelledPricingOptions { get { var cpo = GetEnumSetting<CancelledPricingOptionEnum>("GdsCancelledPricingOptionsAmadeus", CancelledPricingOptionEnum.None); return cpo != CancelledPricingOptionEnum.None ? cpo : null; } set { SetSetting("GdsCancelledPricingOptionsAmadeus", value.ToString()); } }
 
 		[EditableSetting(Group = "Amadeus error response handling")]
 		[Display(Name = "Amadeus responses to reopen PNR.")]

@@ -11,7 +11,7 @@ namespace BrivoLio.Settings
     /// <summary>
     /// Класс настроек для Apollo GDS
     /// </summary>
-    [AuthorizeSetting(ApplicationUserRoleEnum.sys_gds)]
+    [AuthorizeSetting(ApplicationUserRoleEnum.ApolloManager)]
     public class ApolloSettings : SettingsBaseT<SysSetting>
     {
         /// <summary>

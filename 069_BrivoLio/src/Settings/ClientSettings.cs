@@ -8,7 +8,7 @@ namespace BrivoLio.Settings;
 /// <summary>
 /// Only administrators may view or change these web client settings.
 /// </summary>
-[AuthorizeSetting(ApplicationUserRoleEnum.Administrator)]
+[AuthorizeSetting(ApplicationUserRoleEnum.SystemSettings)]
 public class ClientSettings : SettingsBaseT<SysSetting>
 {
     [EditableSetting]

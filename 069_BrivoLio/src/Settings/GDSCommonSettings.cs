@@ -359,11 +359,11 @@ namespace BrivoLio.Settings
                 // Sabre maps to an empty short name by default.
                 var v = GetSetting(nameof(GdsSpecialShortCodes), new Dictionary<string, string>
                 {
-                    { nameof(NamedGds.Amadeus), "Am" },
-                    { nameof(NamedGds.Sabre), "" },
-                    { nameof(NamedGds.Apollo), "A" },
-                    { nameof(NamedGds.Worldspan), "W" },
-                    { nameof(NamedGds.Galileo), "G" }
+                    { nameof(GdsEnum.Amadeus), "Am" },
+                    { nameof(GdsEnum.Sabre), "" },
+                    { nameof(GdsEnum.Apollo), "A" },
+                    { nameof(GdsEnum.Worldspan), "W" },
+                    { nameof(GdsEnum.Galileo), "G" }
 
                 });
 
@@ -414,7 +414,7 @@ namespace BrivoLio.Settings
         [Display(ResourceType = typeof(GlobalStrings), Name = nameof(GlobalStrings.SettingNames_GdsBookingUpdateSettings))]
         public static GdsBookingUpdatePolicy GdsBookingUpdateSettings
         {
-            get => GetEnumSetting(nameof(GdsBookingUpdateSettings), GdsBookingUpdatePolicy.AfterCancellationCheck);
+            get => GetEnumSetting(nameof(GdsBookingUpdateSettings), GdsBookingUpdatePolicy.Periodicaly);
             set => SetSetting(nameof(GdsBookingUpdateSettings), value);
         }
 
@@ -439,7 +439,7 @@ namespace BrivoLio.Settings
         [Display(ResourceType = typeof(GlobalStrings), Name = nameof(GlobalStrings.SettingNames_TicketInformationUpdateSettings))]
         public static GdsTicketUpdatePolicy TicketInformationUpdateSettings
         {
-            get => GetEnumSetting(nameof(TicketInformationUpdateSettings), GdsTicketUpdatePolicy.AfterIssueAndTimeLimit);
+            get => GetEnumSetting(nameof(TicketInformationUpdateSettings), GdsTicketUpdatePolicy.OnSegmentTimes);
             set => SetSetting(nameof(TicketInformationUpdateSettings), value);
         }
 

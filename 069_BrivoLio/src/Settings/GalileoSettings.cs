@@ -11,7 +11,7 @@ using EVDEFEN.I18n;
 
 namespace BrivoLio.Settings;
 
-[AuthorizeSetting(ApplicationUserRoleEnum.SysAdmins)]
+[AuthorizeSetting(ApplicationUserRoleEnum.GalileoManager)]
 public class GalileoSettings : SettingsBaseT<SysSetting>
 {
     /// <summary>

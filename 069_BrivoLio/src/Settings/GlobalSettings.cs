@@ -9,7 +9,6 @@ using BrivoLio.Services.AgentConsole.Data;
 using BrivoLio.Services.Folders.Data;
 using BrivoLio.Settings.Data;
 using EVDEFEN.Guard;
-using EVDEFEN.Guard.Helpers;
 using BelbeRix;
 using NodaTimeHelper;
 
@@ -263,7 +262,7 @@ namespace BrivoLio.Settings
 		/// Used for showing Sandbox mode in front end UI. With exception for dev admin.
 		/// </summary>
 		public static bool UISandboxMode => SandboxMode && (!PrincipalDomain.Current.IsAuthenticated 
-			|| !PrincipalDomain.Current.IsInRole(ApplicationUserRoleEnum.DeveloperAdmin));
+			|| !PrincipalDomain.Current.IsInRole(ApplicationUserRoleEnum.Developer));
 
 		/// <summary>
 		/// Gets or sets the UseOnlineTranslator
@@ -558,7 +557,7 @@ namespace BrivoLio.Settings
         {
 			// A missing or unparsable value yields an empty array, so callers can iterate without
 			// a null check.
-			get => JsonHelper.JsonToObject<RemoteWebLogHost[]>(GetStringSetting("RemoteWebLogHosts"), null) ?? Array.Empty<RemoteWebLogHost>();
+			get => JsonHelper.JsonToObject<RemoteWebLogHost[]>(GetStringSetting("RemoteWebLogHosts")) ?? Array.Empty<RemoteWebLogHost>();
 			// Written with DbSaveSettings, unlike the JSON objects saved through SetObjectAsJson.
 			set => SetSetting("RemoteWebLogHosts", JsonHelper.ObjectToJson(value, JsonHelperSettings.DbSaveSettings, Formatting.None));
 		}

@@ -6,7 +6,7 @@ using GlobalStrings = EVDEFEN.I18n.GlobalStrings;
 
 namespace BrivoLio.Settings
 {
-    [AuthorizeSetting(ApplicationUserRoleEnum.Sys_MidofficeConfigure)]
+    [AuthorizeSetting(ApplicationUserRoleEnum.BackofficeManager)]
     public class MidOfficeSettings : SettingsBaseT<SysSetting>
     {
         [EditableSetting(Group = "General")]

@@ -8,7 +8,7 @@ using GlobalStrings = EVDEFEN.I18n.GlobalStrings;
 
 namespace BrivoLio.Settings
 {
-    [AuthorizeSetting(ApplicationUserRoleEnum.Sys_NDCConfigure)]
+    [AuthorizeSetting(ApplicationUserRoleEnum.NDC1FManager)]
     public class NDC1FSettings : SettingsBaseT<SysSetting>
     {
         [EditableSetting(Group = "General")]

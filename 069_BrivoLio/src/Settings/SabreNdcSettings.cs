@@ -9,7 +9,7 @@ namespace BrivoLio.Settings;
 /// Only users with the Sabre NDC management role may edit these settings. Each property reads its
 /// stored value on every access, so edits apply without a restart.
 /// </summary>
-[AuthorizeSetting(ApplicationUserRoleEnum.ROLE_Sabre_NDC_Management)]
+[AuthorizeSetting(ApplicationUserRoleEnum.SabreManager)]
 public class SabreNdcSettings : SettingsBaseT<SysSetting>
 {
 	[EditableSetting(Group = "General")]
@@ -18,15 +18,15 @@ public class SabreNdcSettings : SettingsBaseT<SysSetting>
 
 	[EditableSetting(Group = "General")]
 	[Display(Name = "Dry run mode — no commits, read-only operations")]
-	public static bool SabreNdcDryRun { get => bool.Parse(GetStringSetting(defaultValue: bool.FalseString)); set => SetSetting(key: "SabreNdcDryRun", value: value.ToString()); }
+	public static bool SabreNdcDryRun { get => bool.Parse(GetStringSetting("SabreNdcDryRun", bool.FalseString)); set => SetSetting(key: "SabreNdcDryRun", value: value.ToString()); }
 
 	[EditableSetting(Group = "Connection")]
 	[Display(Name = "Sabre NDC REST API base URL (overrides backend config if set)")]
-	public static string SabreNdcRestApiBaseUrl { get => GetStringSetting(); set => SetSetting(key: "SabreNdcRestApiBaseUrl", value: value); }
+	public static string SabreNdcRestApiBaseUrl { get => GetStringSetting("SabreNdcRestApiBaseUrl"); set => SetSetting(key: "SabreNdcRestApiBaseUrl", value: value); }
 
 	[EditableSetting(Group = "Connection")]
 	[Display(Name = "Sabre NDC OAuth2 token endpoint URL (overrides backend config if set)")]
-	public static string SabreNdcAuthTokenEndpoint { get => GetStringSetting(); set => SetSetting(key: "SabreNdcAuthTokenEndpoint", value: value); }
+	public static string SabreNdcAuthTokenEndpoint { get => GetStringSetting("SabreNdcAuthTokenEndpoint"); set => SetSetting(key: "SabreNdcAuthTokenEndpoint", value: value); }
 
 	[EditableSetting(Group = "Connection")]
 	[Display(Name = "HTTP request timeout in seconds")]

@@ -10,7 +10,7 @@ using EVDEFEN.I18n;
 
 namespace BrivoLio.Settings;
 
-[AuthorizeSetting(ApplicationUserRoleEnum.systemSuperAdmin)]
+[AuthorizeSetting(ApplicationUserRoleEnum.SabreManager)]
 public class SabreSettings : SettingsBaseT<SysSetting>
 {
     #region Defaults
@@ -301,20 +301,20 @@ public class SabreSettings : SettingsBaseT<SysSetting>
     /// </summary>
     private static readonly GdsErrorPostponeSetting[] _postponeBuiltInResponses =
     [
-        new ("ERR.SWS.CLIENT.VALIDATION_FAILED", minDelaySec: 60, maxDelaySec: 120),
-        new ("Action specified in EbxmlMessage does not exist", minDelaySec: 120),
-        new ("ETR UNAVAILABLE - RETRY LATER", minDelaySec: 300, maxDelaySec: 60), // https://www.sabre.com/files/Ticketing_Decision_Tables.pdf paragraph 8.8
-        new ("NOT ALLOWED THIS CITY", minDelaySec: 300),
-        new ("LINK UNAVAILABLE", minDelaySec: 60),
-        new ("INVALID FLIGHT NUMBER FOR SEGMENT", minDelaySec: 1800),
-        new ("CARRIER NOT RESPONDING-RETRY LATER", minDelaySec: 300, maxDelaySec: 60),
+        new ("ERR.SWS.CLIENT.VALIDATION_FAILED", postponeSeconds: 60, maxPostponeMinutes: 120),
+        new ("Action specified in EbxmlMessage does not exist", postponeSeconds: 120),
+        new ("ETR UNAVAILABLE - RETRY LATER", postponeSeconds: 300, maxPostponeMinutes: 60), // https://www.sabre.com/files/Ticketing_Decision_Tables.pdf paragraph 8.8
+        new ("NOT ALLOWED THIS CITY", postponeSeconds: 300),
+        new ("LINK UNAVAILABLE", postponeSeconds: 60),
+        new ("INVALID FLIGHT NUMBER FOR SEGMENT", postponeSeconds: 1800),
+        new ("CARRIER NOT RESPONDING-RETRY LATER", postponeSeconds: 300, maxPostponeMinutes: 60),
 
         // simultaneous changes https://www.sabre.com/files/Ticketing_Decision_Tables.pdf
-        new ("SIMULTANEOUS CHANGE", minDelaySec: 180),
-        new ("PNR MODIFICATION IN PROGRESS", minDelaySec: 180),
-        new ("PNR IGNORED AND REDISPLAYED DUE TO SIMULTANEOUS CHANGE", minDelaySec: 180),
+        new ("SIMULTANEOUS CHANGE", postponeSeconds: 180),
+        new ("PNR MODIFICATION IN PROGRESS", postponeSeconds: 180),
+        new ("PNR IGNORED AND REDISPLAYED DUE TO SIMULTANEOUS CHANGE", postponeSeconds: 180),
 
-        new ("ASSIGN HARDCOPY PRINTER FOR ETR DOCUMENTS-USE PTR", minDelaySec: 90, maxDelaySec: 30),
+        new ("ASSIGN HARDCOPY PRINTER FOR ETR DOCUMENTS-USE PTR", postponeSeconds: 90, maxPostponeMinutes: 30),
     ];
 
     #endregion
@@ -342,7 +342,7 @@ public class SabreSettings : SettingsBaseT<SysSetting>
         // empty array, never null.
         get => GetStringSetting("SabreHostWorkersLimits").JsonToObject<HostWorkersMaxLimit[]>() ?? [];
         // The value is saved as compact JSON with no indentation.
-        set => SetSetting("SabreHostWorkersLimits", value.ObjectToJson(formatting: Newtonsoft.Json.Formatting.None));
+        set => SetSetting("SabreHostWorkersLimits", value.ObjectToJson(format: Newtonsoft.Json.Formatting.None));
     }
 
     [EditableSetting(Group = "General")]
@@ -484,7 +484,7 @@ public class SabreSettings : SettingsBaseT<SysSetting>
     [EditableSetting(Group = "Sabre error response handling")]
     [Display(Name = "List of predefined system responses when last Sabre entry should be repeated after large delay", Description = "These system responses are stored within the application.<br>Please contact your account manager in order to request any modifications.")]
     [SysSettingKey("SabreBuiltInResponsesToRepeatWithDelay")]
-    public static string[] ToRepeatWithLargeDelayBuiltInResponses => GetStringsSetting(name: "SabreBuiltInResponsesToRepeatWithDelay", _toRepeatWithLargeDelayBuiltInResponses);
+    public static string[] ToRepeatWithLargeDelayBuiltInResponses => GetStringsSetting(key: "SabreBuiltInResponsesToRepeatWithDelay", _toRepeatWithLargeDelayBuiltInResponses);
 
     [EditableSetting(Group = "Sabre error response handling", IsChild = true)]
     [Display(ResourceType = typeof(GlobalStrings), Name = nameof(GlobalStrings.SettingNames_SabreResponsesRepeats))]
@@ -865,9 +865,9 @@ public class SabreSettings : SettingsBaseT<SysSetting>
         get
         {
             // NONE is read as "no option chosen" and exposed as null.
-            var str = GetEnumSetting<CancelledPricingOptionEnum>("GdsCancelledPricingOptionsSabre");
+            var str = GetEnumSetting<CancelledPricingOptionEnum>("GdsCancelledPricingOptionsSabre", CancelledPricingOptionEnum.None);
 
-            if (str == CancelledPricingOptionEnum.NONE)
+            if (str == CancelledPricingOptionEnum.None)
             {
                 return null;
             }

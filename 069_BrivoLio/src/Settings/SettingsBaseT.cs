@@ -123,6 +123,13 @@ namespace BrivoLio.Settings
 		/// Stored lists use one entry per line. Blank lines are dropped, and an empty result yields
 		/// defaultValue.
 		/// </summary>
+		/// <summary>
+		/// Short forms whose key is the name of the calling property.
+		/// </summary>
+		protected static int GetIntSetting(int defaultValue, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = "") => GetIntSetting(propertyName, defaultValue);
+
+		protected static string[] GetStringsSetting(string key) => GetStringsSetting(key, []);
+
 		protected static string[] GetStringsSetting(string key, string[] defaultValue)
         {
             string[] returnValue = GetStringSetting(key, "")!.Split(_multilineSplitters, StringSplitOptions.RemoveEmptyEntries);
@@ -154,7 +161,7 @@ namespace BrivoLio.Settings
             TEnum? returnValue = defaultValue;
             if (!string.IsNullOrWhiteSpace(settingValue))
             {
-                StringExtender.TryParse(settingValue, ref returnValue);
+                StringExtender.TryParse(settingValue, out returnValue);
             }
             return returnValue ?? defaultValue;
         }
@@ -231,7 +238,7 @@ namespace BrivoLio.Settings
 				context.PushBusinessContext($"Getting '{key}'");
 				key = key.ToUpper();
 
-                T? obj = ObjectFabric.GetObject<T>(key, context);
+                T? obj = ObjectFabric.GetObject<T>(key, context, false);
                 if (obj == null)
                 {
                     CacheSet(key, null);
@@ -282,7 +289,7 @@ namespace BrivoLio.Settings
 
                 // Locks the record for the write. A missing record gives null rather than an
                 // exception.
-                T? system = ObjectFabric.GetObject<T>(key, context, throwExceptionIfNotFound: false, lockObject: true);
+                T? system = ObjectFabric.GetObject<T>(key, context, true);
                 string? prevValue = system?.ToString();
 
                 // The cache is updated before the save. If the save fails, this process keeps the
@@ -316,7 +323,7 @@ namespace BrivoLio.Settings
 							system.CreatorName = user;
 						system.EditorName = user;
 					}
-					bool result = system.Save(context);
+					bool result = system.Save(context, false);
 					if (result)
 					{
 						CacheSet(key, system.Text);

@@ -63,7 +63,7 @@ namespace BrivoLio.Settings
             {
                 // An empty stored value deserializes to null, which becomes an empty collection.
                 string? s = GetStringSetting(CategoriesKey, string.Empty);
-                return JsonHelper.JsonToObject<TagCollection>(s) ?? [];
+                return JsonHelper.JsonToObject<TagCollection>(s) ?? new TagCollection();
             }
             set
             {

@@ -95,7 +95,7 @@ namespace BrivoLio.Settings
 
             ChangeJournal lastChange = ChangeJournal.FindLastChange(context, [typeof(SysSetting)], settingKey);
 
-            SysSetting lastEdit = ObjectFabric.GetObject<SysSetting>(settingKey, context);
+            SysSetting lastEdit = ObjectFabric.GetObject<SysSetting>(settingKey, context, false);
 
             DateTime? editedUtc = lastChange?.EventTimeUtc;
             string editor = lastChange?.UserName;

@@ -4,9 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using EVDEFEN.Autoloads;
 using BrivoLio.Attributes;
-using BrivoLio.Jobs;
 using BrivoLio.Settings.Data;
 using BelbeRix;
 using EVDEFEN.I18n;
@@ -168,7 +166,7 @@ public class TaskSchedulerSettings : SettingsBaseT<SysSetting>
 		Group         = nameof(TaskScheduleEditableSetting.DuplicateTicketAlert),
 		GroupOrder    = "02",
 		EditType      = EditableSettingTypeEnum.TagList,
-		Constraints   = nameof(TB.ComponentModel.TagType.Ticket)
+		Constraints   = nameof(EntityType.Ticket)
 	)]
 	[Display(Name = "Tag duplicate tickets as")]
 	public static int[]? TaskSchedulerSettings_LoadTicketSalesFromGds_DuplicateTicketsTags
@@ -253,7 +251,7 @@ public class TaskSchedulerSettings : SettingsBaseT<SysSetting>
 		Group         = nameof(TaskScheduleEditableSetting.UnattachedTicketAlert),
 		GroupOrder    = "03",
 		EditType      = EditableSettingTypeEnum.TagList,
-		Constraints   = nameof(TB.ComponentModel.TagType.Ticket)
+		Constraints   = nameof(EntityType.Ticket)
 	)]
 	[Display(Name = "Tag unattached ticket as")]
 	public static int[]? TaskSchedulerSettings_LoadTicketSalesFromGds_GhostTicketTags

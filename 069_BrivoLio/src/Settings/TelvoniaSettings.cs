@@ -19,7 +19,7 @@ namespace BrivoLio.Settings
     /// Every property in this class is static and read or written through the settings base, so
     /// values are shared process-wide. Only system administrators may edit them.
     /// </summary>
-    [AuthorizeSetting(ApplicationUserRoleEnum.SystemAdmin)]
+    [AuthorizeSetting(ApplicationUserRoleEnum.TelvoniaManager)]
     public class TelvoniaSettings : SettingsBaseT<SysSetting>
     {
         [EditableSetting(Group = "General")]
@@ -39,7 +39,7 @@ namespace BrivoLio.Settings
             // The limits are stored as compact JSON under a key that differs from the property
             // name. A null result from the helper becomes an empty array.
             get => JsonHelper.JsonToObject<HostWorkersMaxLimit[]>(GetStringSetting("TelvoniaHostWorkersLimits")) ?? [];
-            set => SetSetting("TelvoniaHostWorkersLimits", JsonHelper.ObjectToJson(value, formatting: Formatting.None));
+            set => SetSetting("TelvoniaHostWorkersLimits", JsonHelper.ObjectToJson(value, format: Formatting.None));
         }
 
         [EditableSetting(Group = "General")]
@@ -641,7 +641,7 @@ Processing will be restarted after an error."
                 // The list is stored as compact JSON with no indentation. The getter reads it back
                 // from the same key, taken from nameof, so renaming the property changes the
                 // storage key.
-                string val = JsonHelper.ObjectToJson(value, formatting: Formatting.None);
+                string val = JsonHelper.ObjectToJson(value, format: Formatting.None);
                 SetSetting(nameof(TelvoniaCarrierConnections), val);
             }
         }

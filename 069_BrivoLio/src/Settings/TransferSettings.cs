@@ -10,7 +10,7 @@ namespace BrivoLio.Settings
 	/// Only the system operator role may edit these settings; the getters and setters are static,
 	/// so every caller shares one stored value per key.
 	/// </summary>
-	[AuthorizeSetting(ApplicationUserRoleEnum.SysOperator)]
+	[AuthorizeSetting(ApplicationUserRoleEnum.SystemSettings)]
 	public class TransferSettings : SettingsBaseT<SysSetting>
 	{
 		/// <summary>

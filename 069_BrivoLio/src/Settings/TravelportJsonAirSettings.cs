@@ -8,7 +8,7 @@ namespace BrivoLio.Settings;
 /// <summary>
 /// Only users with the Travelport JsonAir management role may edit these settings.
 /// </summary>
-[AuthorizeSetting(ApplicationUserRoleEnum.ROLE_Travelport_JsonAir_Management)]
+[AuthorizeSetting(ApplicationUserRoleEnum.GalileoManager)]
 public class TravelportJsonAirSettings : SettingsBaseT<SysSetting>
 {
 	/// <summary>
@@ -32,7 +32,7 @@ public class TravelportJsonAirSettings : SettingsBaseT<SysSetting>
 	/// </summary>
 	[EditableSetting(Group = "General")]
 	[Display(Name = "Run all schemes in test mode without committing changes in TPJsonAir")]
-	public static bool GdsDryRunTPJsonAir { get => bool.Parse(GetStringSetting(defaultValue: bool.TrueString)); set => SetSetting(key: "GdsDryRunTPJsonAir", value: value.ToString()); }
+	public static bool GdsDryRunTPJsonAir { get => bool.Parse(GetStringSetting("GdsDryRunTPJsonAir", bool.TrueString)); set => SetSetting(key: "GdsDryRunTPJsonAir", value: value.ToString()); }
 
 	/// <summary>
 	/// This is a read-only text view of PostponeBuiltInResponses, one ToString per entry. It

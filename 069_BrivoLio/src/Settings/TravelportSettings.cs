@@ -11,7 +11,7 @@ namespace BrivoLio.Settings
 	/// Three roles may edit these settings, more than the single role allowed for transfer
 	/// settings.
 	/// </summary>
-	[AuthorizeSetting(ApplicationUserRoleEnum.SysOperator, ApplicationUserRoleEnum.Supervisor, ApplicationUserRoleEnum.Commercial)]
+	[AuthorizeSetting(ApplicationUserRoleEnum.GalileoManager, ApplicationUserRoleEnum.ApolloManager, ApplicationUserRoleEnum.WorldspanManager)]
 	public class TravelportSettings : SettingsBaseT<SysSetting>
 	{
 		[EditableSetting(Group = "Travelport error response handling", IsChild = true)]

@@ -146,6 +146,6 @@ public class UserSetting : PersistentObject
 		// If the stored type name no longer resolves to a type, the value reads as null instead of
 		// throwing.
 		var type = Type.GetType(_valueTypeName);
-		return type == null ? null : _serializedValue?.Deserialize(type);
+		return type == null ? null : JsonHelper.JsonToObject(_serializedValue, type);
 	}
 }

@@ -27,7 +27,7 @@ namespace BrivoLio.Settings
 				new("UserName", userName, BackendParameterCompareEnum.EQ)
 			};
 			// All settings for the user are loaded in one query and then matched by name.
-			var values = ObjectFabric.SearchObjects<UserSetting>(parameters, dataContext);
+			var values = ObjectFabric.SearchObjects<UserSetting>(parameters, dataContext, false);
 			SettingsPropertyValueCollection rv = new();
 			foreach (SettingsProperty property in collection)
 			{
@@ -78,7 +78,7 @@ namespace BrivoLio.Settings
 					continue;
 				}
 
-				us.Save(dataContext);
+				us.Save(dataContext, false);
 			}
 		}
 	}

@@ -67,7 +67,7 @@ public abstract class ImageVariable : SpotVariable
         // The object and plain-text forms always use imageUrl and ignore imageDataBase64, so an
         // image that has only inline data comes out with an empty URL here.
         return outType == OutputTypeEnum.Object
-            ? image.Select(x => new h<string, string, string>(x.altText, x.imageSize, x.imageUrl))
+            ? image.Select(x => new Tuple<string, string, string>(x.altText, x.imageSize, x.imageUrl))
             : string.Join(" ", image.Select(img => $"[{img.altText}:{img.imageUrl}]"));
     }
 
@@ -98,7 +98,7 @@ public abstract class ImageVariable : SpotVariable
 
         if (outType == OutputTypeEnum.Object)
         {
-            return images.Select(x => new h<string, string, string>(x.altText, x.imageSize, x.imageUrl));
+            return images.Select(x => new Tuple<string, string, string>(x.altText, x.imageSize, x.imageUrl));
         }
 
         return string.Join(" ", images.Select(img => $"[{img.altText}:{img.imageUrl}]"));

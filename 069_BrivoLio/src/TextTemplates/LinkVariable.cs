@@ -1,4 +1,3 @@
-using EVDEFEN.Core;
 using BrivoLio.Settings;
 using BelbeRix;
 
@@ -13,13 +12,13 @@ public abstract class LinkVariable : Variable
     protected LinkVariable(
         string group, string name, string title, string description,
         bool isDeterministic, string order)
-        : base(group, name, title, description, isDeterministic, isEditable: true, order)
+        : base(group, name, title, description, isDeterministic, hasCloseTag: true, order)
     {
     }
 
     protected LinkVariable(string[] groups, string name, string title, string description,
         bool isDeterministic, string order)
-        : base(groups, name, title, description, isDeterministic, isEditable: true, order)
+        : base(groups, name, title, description, isDeterministic, hasCloseTag: true, order)
     {
     }
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 
 using MivoNix.Client;
-using EVDEFEN.Core;
 
 namespace BrivoLio.TextTemplates;
 

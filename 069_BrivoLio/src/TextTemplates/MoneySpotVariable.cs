@@ -1,4 +1,3 @@
-using EVDEFEN.Core;
 using BrivoLio.TextTemplates;
 
 namespace BrivoLio.TextTemplates;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml;
-using BrivoLio.Data;
 using BrivoLio.TextTemplates;
 
 namespace BrivoLio.Variables;

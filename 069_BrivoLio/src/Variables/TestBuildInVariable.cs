@@ -5,7 +5,7 @@ public class TestBuildInVariable :BuildInVariableBase
   /// <summary>
   /// The built-in variable is backed by a string source whose value starts out as an empty string.
   /// </summary>
-  public TestBuildInVariable() : base("TestBuildInVariable", new DefaultStringVariableSource(""))
+  public TestBuildInVariable() : base("TestBuildInVariable", new DefaultStringVariableSource(""), BrivoLio.TextTemplates.VariableScope.Undefined, VariableType.String)
   {
   }
 

@@ -19,5 +19,18 @@ namespace BelbeRix.Web
                 ex = ex.InnerException;
             return ex.Message;
         }
+
+        /// <summary>
+        /// How many items to work on at once: the processor count, but no more than max.
+        /// </summary>
+        public static int GetDegreeOfParallelism(int max) => Math.Max(1, Math.Min(max, Environment.ProcessorCount));
+        /// <summary>
+        /// Name for a copy: "Copy of " before the name, cut to maxLength.
+        /// </summary>
+        public static string GetCloneName(string name, int maxLength)
+        {
+            var clone = "Copy of " + name;
+            return clone.Length <= maxLength ? clone : clone.Substring(0, maxLength);
+        }
     }
 }

@@ -906,7 +906,7 @@ public class JobQueue : StoredItemsBase
 		var maxWait = firstPlanned == long.MaxValue ? 0 : (int)DateTime.UtcNow.Subtract(new DateTime(firstPlanned)).TotalSeconds;
 		return new QueuesStat
 		{
-			JobType = _jobType,
+			JobType = (JOB_TYPE)_jobType,
 			Total = total,
 			InProcess = processing,
 			Queued = queued,

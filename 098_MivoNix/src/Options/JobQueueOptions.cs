@@ -13,7 +13,7 @@ public class JobQueueOptions
     /// Используемый алгоритм диспетчеризации заданий
     /// (0 - по приоритету, 1 - алоритм Блэка-Скоулса <seealso cref="Common.AiryAlgorithm"/>
     /// </summary>
-    public byte DequeueAlgorithm { get; set; } = 0;
+    public DequeueAlgorithmEnum DequeueAlgorithm { get; set; } = 0;
 
     /// <summary>
     /// Новый механизм диспетчеризации (не влияет на выбор конкретного алгоритма

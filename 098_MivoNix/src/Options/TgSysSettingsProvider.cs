@@ -215,7 +215,7 @@ namespace MivoNix.Options
         {            
             // Invalid JSON that yields null becomes an empty array, so the total stays 0 rather
             // than falling back to the default.
-            var hostLimits = ((hostLimitsValue != null) ? (JsonHelper.JsonToObject<HostWorkersMaxLimit[]>(hostLimitsValue, null) ?? Array.Empty<BrivoLio.Settings.HostWorkersMaxLimit>()) : [new BrivoLio.Settings.HostWorkersMaxLimit { HostName = "*", WorkersMax = defaultWorkerMax }]);
+            var hostLimits = ((hostLimitsValue != null) ? (JsonHelper.JsonToObject<HostWorkersMaxLimit[]>(hostLimitsValue, (JsonHelperSettings?)null) ?? Array.Empty<BrivoLio.Settings.HostWorkersMaxLimit>()) : [new BrivoLio.Settings.HostWorkersMaxLimit { HostName = "*", WorkersMax = defaultWorkerMax }]);
             int totalMax = 0;
             for (int i = 0; i < hostLimits.Length; i++)
             {

@@ -5,7 +5,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class ArrayAccumAggregator: ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
     public override string Name => "array_accum";
     public override int Version => 1;
     public override DbControlPriorityEnum Priority => DbControlPriorityEnum.Latest;

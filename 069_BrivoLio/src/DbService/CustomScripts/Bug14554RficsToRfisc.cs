@@ -4,7 +4,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class Bug14554RficsToRfisc: ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Mssql;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.MSSql;
     public override string Name => "Fix for Bug #14554";
 
     public override int Version => 1;

@@ -4,7 +4,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class C2cFunction: ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
     public override string Name => "c2c";
     public override int Version => 1;
     public override DbControlPriorityEnum Priority => DbControlPriorityEnum.Latest;

@@ -4,7 +4,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class CleanConfidenceFromTicketsPg: ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
     public override string Name => "GdsTicket_DropConfidence";
     public override int Version => -1;
     public override DbControlPriorityEnum Priority => DbControlPriorityEnum.Latest;

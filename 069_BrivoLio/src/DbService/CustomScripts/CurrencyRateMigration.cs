@@ -1,7 +1,7 @@
 namespace BrivoLio.DbService.CustomScripts;
 public class CurrencyRateMigration : ControlScriptBase
 {
-    protected override BelbeRix.SqlDialectEnum SqlDialect => BelbeRix.SqlDialectEnum.SqlServer;
+    protected override BelbeRix.SqlDialectEnum SqlDialect => BelbeRix.SqlDialectEnum.MSSql;
     public override string Name => nameof(CurrencyRateMigration);
     public override int Version => 1;
     public override bool Disabled => true;

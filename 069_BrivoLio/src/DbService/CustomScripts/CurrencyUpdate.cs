@@ -7,7 +7,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class CurrencyUpdate: ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Mssql;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.MSSql;
     public override string Name => "CurrencyUpdate";
 
     public override int Version => 2;
@@ -52,7 +52,7 @@ public class CurrencyUpdate: ControlScriptBase
                 
                 // Each save is separate, so a failure partway leaves earlier currencies created;
                 // rerunning skips them.
-                await currency.SaveAsync(dataContext, cancellationToken: ct);
+                await currency.SaveAsync(dataContext, false, ct);
                 logger.Information("Created currency record for {CurrencyCode}", currencyData.Code);
             }
         }

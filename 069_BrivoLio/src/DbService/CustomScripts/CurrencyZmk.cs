@@ -6,7 +6,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class CurrencyZmk: ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Mssql;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.MSSql;
     public override string Name => "CurrencyZmk";
 
     public override int Version => 1;

@@ -28,7 +28,7 @@ namespace BrivoLio.DbService.CustomScripts
         public override DbControlPriorityEnum Priority => DbControlPriorityEnum.MaintenancePeriod;
         public override int Order => 10;
 
-        protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, CancellationToken ct)
+        protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
         {
             DateTime dt = new(2024, 3, 1);
             // Built once and reused for every slice; only the parameter values change. A session
@@ -61,6 +61,7 @@ namespace BrivoLio.DbService.CustomScripts
                 }
                 dt = dt.Add(_step);
             }
+            return null;
         }
     }
 }

@@ -4,7 +4,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class DeleteSabreCurrencyRates: ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Mssql;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.MSSql;
 
     public override string Name => "DeleteSabreCurrencyRates";
 

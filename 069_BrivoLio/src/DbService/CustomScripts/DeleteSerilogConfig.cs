@@ -4,7 +4,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class DeleteSerilogConfig: ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Mssql;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.MSSql;
         
     public override string Name => "DeleteSerilogConfig";
     public override int Version => -1;

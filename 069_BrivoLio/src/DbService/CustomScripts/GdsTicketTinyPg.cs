@@ -9,7 +9,7 @@ namespace BrivoLio.DbService.CustomScripts
 	/// </summary>
 	public class GdsTicketTinyPg : ControlScriptBase
 	{
-		protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+		protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
 		/// <summary>
 		///	Script Name

@@ -9,7 +9,7 @@ namespace BrivoLio.DbService.CustomScripts;
 /// </summary>
 public class HistoryPartitionAttachExisting : ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSQL;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
     
     public override string Name => "HistoryPartitionAttachExisting";
     public override int Version => 1;

@@ -6,7 +6,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class Issue13376FactCurrency : ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect { get; } = SqlDialectEnum.Transact;
+    protected override SqlDialectEnum SqlDialect { get; } = SqlDialectEnum.MSSql;
 
     public override string Name => "Issue13376FactCurrency";
 

@@ -10,7 +10,7 @@ namespace BrivoLio.DbService.CustomScripts;
 /// </summary>
 public class RemoveGdsErrorsSettings : ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect { get; } = SqlDialectEnum.Transact;
+    protected override SqlDialectEnum SqlDialect { get; } = SqlDialectEnum.MSSql;
 
     public override string Name => "RemoveClientGdsErrorsSettings";
 

@@ -6,7 +6,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class RemoveObjPccAndPlace : ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect { get; } = SqlDialectEnum.Transact;
+    protected override SqlDialectEnum SqlDialect { get; } = SqlDialectEnum.MSSql;
 
     public override string Name => "RemoveObjPccAndPlace"; 
 

@@ -4,7 +4,7 @@ namespace BrivoLio.DbService.CustomScripts;
 
 public class UnicodeRemoveDiacriticsFunction : ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PGSQL;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
     public override bool RequireSuperUser => true;
     

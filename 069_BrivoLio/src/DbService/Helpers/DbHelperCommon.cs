@@ -16,7 +16,7 @@ public class DbControlScriptInfo : IControlScript {
 	SqlDialectEnum SqlDialect { get; }
 
 	public bool ShouldApplyTo(SqlDialectEnum target)
-		=> (SqlDialect == SqlDialectEnum.Unknown || SqlDialect == target) && Version > 0;
+		=> (SqlDialect == SqlDialectEnum.CommonSql || SqlDialect == target) && Version > 0;
 
 	public string Name { get; }
 	
@@ -28,7 +28,7 @@ public class DbControlScriptInfo : IControlScript {
 }
 
 public class DbHelperCommon : IDbHelper {
-	const SqlDialectEnum Dialect = SqlDialectEnum.Unknown;
+	const SqlDialectEnum Dialect = SqlDialectEnum.CommonSql;
 
 	/// <summary>
 	/// Only "text" and names containing "varchar" count as variable length. Every other type,
@@ -223,7 +223,7 @@ public class DbHelperCommon : IDbHelper {
 	                    var clrDataType = GetClrType(dataType, isNullable);
 	                    dataType = GetDbTypeName(clrDataType,
 	                        isKey, isDbGenerated, maximumLength, fixedLength,
-	                        numericPrecision, numericScale, DateTimeKindProcessingEnum.None
+	                        numericPrecision, numericScale, DateTimeKindProcessingEnum.Unspecified
 	                    );
 	                    int order = (int)columnRow[orderIdx];
 						fields.Add(new DbFieldSchema(
@@ -236,30 +236,20 @@ public class DbHelperCommon : IDbHelper {
 	                        numericPrecision, numericScale, isDbGenerated,
 	                        order,
 	                        defaultValue,
-	                        ConvertTo: null,
-	                        DbDataType: dataType
+	                        convertTo: null,
+	                        dbDataType: dataType
 
 	                    ));
 					}
 				}
 
 				tables.Add(new DbTableSchema(
-					DatabaseType: null,
-					SchemaName:  tableSchema,
-					TableName: tableName,
-					Fields: fields,
-					PrimaryKeyName: null,
-					BackendPrimaryKey: null,
-					BackendTable: null,
-					IsPrimaryKeyNameUnknown: false,
-					DefaultForeignKeyBackend: null,
-					TableType: TableTypeEnum.Ordinary,
-					ForeignKeys: null,
-					Indexes: null,
-					DbDateRangePartitioningType: null,
-					DbDateRangePartitioningFrom: null,
-					DbDateRangePartitioningTo: null,
-					partitionFrom: null
+					persistentType: null,
+					tableSchema:  tableSchema,
+					tableName: tableName,
+					fields: fields,
+					foreignKeys: null,
+					tableType: TableTypeEnum.Ordinary
 				));
 			}
 
@@ -284,9 +274,8 @@ public class DbHelperCommon : IDbHelper {
         }
 		return new(Dialect, 
 			tables,
-			name: conn.Database + "@" + conn.DataSource,
-			customScripts.ToArray(),
-            migrationsMode: null, updateDbToDotnetTypesMigrationMode: null
+			conn.Database + "@" + conn.DataSource,
+			customScripts.ToArray()
         );
 	}
 
@@ -531,6 +520,9 @@ public class DbHelperCommon : IDbHelper {
 	public string[]? AttachPartitions(DbTableSchema[] partitionTableNames) => null;
 
 	public string[]? DetachPartitions(DbTableSchema[] partitionTableNames) => null;
+	public Task<DbDateRangePartitionSchema[]> FindTablePartitionsAsync(DbConnection conn, string baseTableSchema, string baseTableName, CancellationToken ct) => Task.FromResult(Array.Empty<DbDateRangePartitionSchema>());
+	public Task<bool> DropPartitionAsync(DbConnection conn, DbDateRangePartitionSchema partition, CancellationToken ct) => Task.FromResult(false);
+	public string? AttachPartitionSql(DbDateRangePartitionSchema partition) => null;
 
 	public string RenameTableWithSuffix(DbTableSchema table, string tableSuffix) {
 		return $"alter table {table.TableName} rename to {table.TableName}{tableSuffix};";
@@ -558,7 +550,7 @@ public class DbHelperCommon : IDbHelper {
 			dbFieldAttr.Order,
 			dbFieldAttr.Default,
 			dbFieldAttr.ConvertTo,
-			DbDataType: GetDbTypeName(
+			dbDataType: GetDbTypeName(
 				dbFieldAttr.ConvertTo ?? runtimeValueType, dbFieldAttr.IsKey, dbFieldAttr.IsDbAutogenerate, 
                 dbFieldAttr.MaxLength, dbFieldAttr.FixedLength, null, null, dbFieldAttr.DateTimeKindProcessing
 			)

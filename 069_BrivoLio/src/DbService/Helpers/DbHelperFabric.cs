@@ -8,9 +8,9 @@ public static class DbHelperFabric {
 	/// use, and then shared.
 	/// </summary>
 	public static IDbHelper DbHelper(SqlDialectEnum sqlDialect) => sqlDialect switch {
-		SqlDialectEnum.Unknown => _dbHelperCommon.Value,
-		SqlDialectEnum.Postgres => _dbHelperPostgree.Value	,
-		SqlDialectEnum.Sqlite => _dbHelperSqlite.Value	,
+		SqlDialectEnum.CommonSql => _dbHelperCommon.Value,
+		SqlDialectEnum.PostgreSql => _dbHelperPostgree.Value	,
+		SqlDialectEnum.SqLite => _dbHelperSqlite.Value	,
 		_ => _dbHelperCommon.Value
 	};
 	

@@ -93,7 +93,7 @@ public partial class DbHelperPostgree : IDbHelper
 
 
 
-    private const SqlDialectEnum Dialect = SqlDialectEnum.Postgresql;
+    private const SqlDialectEnum Dialect = SqlDialectEnum.PostgreSql;
 
     /// <summary>
     /// Rewrites type spellings into the form compared by EqualDbTypes. A bare "varchar" maps to
@@ -860,7 +860,7 @@ ORDER BY tc.table_name, kcu.ordinal_position;";
         {
             // Utc and ConvertToUtc give timestamptz. DateOnly gives date, and any other kind gives
             // timestamp without time zone.
-            if (dateTimeKindProcessing == DateTimeKindProcessingEnum.Utc || dateTimeKindProcessing == DateTimeKindProcessingEnum.ConvertToUtc)
+            if (dateTimeKindProcessing == DateTimeKindProcessingEnum.Utc || dateTimeKindProcessing == DateTimeKindProcessingEnum.Utc)
             {
                 nativeDbType = NpgsqlDbType.TimestampTz;
                 return "timestamp with time zone";
@@ -1273,7 +1273,7 @@ order by pg_namespace.nspname, r1.relname, p1.relname;";
                 // Partition. A parent with relkind 'r' uses plain inheritance, and its child is
                 // marked InheritedPartition.
                 if (parent != null)
-                    parent.TableType = relKind == 'p' ? TableTypeEnum.Partitioned : TableTypeEnum.Inherited;
+                    parent.TableType = relKind == 'p' ? TableTypeEnum.Partitioned : TableTypeEnum.HasSubTables;
                 if (relative != null)
                 {
                     // A table with several parents collects all of them, in the query's
@@ -1282,7 +1282,7 @@ order by pg_namespace.nspname, r1.relname, p1.relname;";
                         ? new[] { parentName } 
                         : relative.InheritedFrom.Concat(new[] { parentName }).ToArray();
 
-                    relative.TableType = relKind == 'p' ? TableTypeEnum.Partition : TableTypeEnum.InheritedPartition;
+                    relative.TableType = relKind == 'p' ? TableTypeEnum.Partition : TableTypeEnum.SubTable;
                 }
             }
         }
@@ -1463,20 +1463,20 @@ where base_tb.oid = @tableName::regclass;";
             && fromDate.Hour == toDate.Hour
             && fromDate.Minute == toDate.Minute
             && fromDate.Second == toDate.Second
-           ) partitioningType = DbDateRangePartitioningTypeEnum.Daily;
+           ) partitioningType = DbDateRangePartitioningTypeEnum.Day;
         else if (diff <= TimeSpan.FromDays(31)
                  && fromDate.Day == toDate.Day
                  && fromDate.Hour == toDate.Hour
                  && fromDate.Minute == toDate.Minute
                  && fromDate.Second == toDate.Second
-                ) partitioningType = DbDateRangePartitioningTypeEnum.Monthly;
+                ) partitioningType = DbDateRangePartitioningTypeEnum.Month;
         else if (diff <= TimeSpan.FromDays(366)
                  && fromDate.Month == toDate.Month
                  && fromDate.Day == toDate.Day
                  && fromDate.Hour == toDate.Hour
                  && fromDate.Minute == toDate.Minute
                  && fromDate.Second == toDate.Second
-                ) partitioningType = DbDateRangePartitioningTypeEnum.Yearly;
+                ) partitioningType = DbDateRangePartitioningTypeEnum.Year;
 
         return partitioningType;
     }

@@ -13,7 +13,7 @@ namespace BrivoLio.DbService.Helpers
 {
 	public class DbHelperSqlite : IDbHelper
 	{
-		private const SqlDialectEnum Dialect = SqlDialectEnum.Sqlite;
+		private const SqlDialectEnum Dialect = SqlDialectEnum.SqLite;
 		private static readonly Dictionary<string, Type> ClrTypesMap;
 		private static readonly Dictionary<string, Type> ClrTypesMapNullable;
 		private DbHelperCommon _commonHelper;
@@ -327,7 +327,7 @@ namespace BrivoLio.DbService.Helpers
 							{
 								foreach (Capture c in pkMatch.Groups["field"].Captures)
 								{
-									var pkFieldName = DbReservedWord.UnQuoteReservedWord(c.Value.Trim(), SqlDialectEnum.Sqlite);
+									var pkFieldName = DbReservedWord.UnQuoteReservedWord(c.Value.Trim(), SqlDialectEnum.SqLite);
 									var pkField = fields.FirstOrDefault(x => x.ColumnName.Equals(pkFieldName, StringComparison.OrdinalIgnoreCase));
 									if (pkField != null) pkField.IsKey = true;
 									else System.Diagnostics.Debugger.Break();
@@ -336,7 +336,7 @@ namespace BrivoLio.DbService.Helpers
 							
 							if (pkMatch.Groups["fieldlast"].Success)
 							{
-								var pkFieldName = DbReservedWord.UnQuoteReservedWord(pkMatch.Groups["fieldlast"].Value.Trim(), SqlDialectEnum.Sqlite);
+								var pkFieldName = DbReservedWord.UnQuoteReservedWord(pkMatch.Groups["fieldlast"].Value.Trim(), SqlDialectEnum.SqLite);
 								var pkField = fields.FirstOrDefault(x => x.ColumnName.Equals(pkFieldName, StringComparison.OrdinalIgnoreCase));
 								if (pkField != null) pkField.IsKey = true;
 								else System.Diagnostics.Debugger.Break();
@@ -393,7 +393,7 @@ namespace BrivoLio.DbService.Helpers
 							}
 							else
 							{
-								fk.AddPair(parentField: null, dependentField: name);
+								fk.AddPair(parentFieldColumnName: null, ownFieldColumnName: name);
 							}
 						}
 						else
@@ -443,7 +443,7 @@ namespace BrivoLio.DbService.Helpers
 					// Precision, scale and generation are not read from the CREATE text.
 					bool isDbGenerated = false;
 
-					var field = new DbFieldSchema(SqlDialectEnum.Sqlite, name, clrType, null, isPk, nullable, maxLength, IsFixedLength(type), numericPrecision, numericScale, isDbGenerated, order, defaultValue, null, type);
+					var field = new DbFieldSchema(SqlDialectEnum.SqLite, name, clrType, null, isPk, nullable, maxLength, IsFixedLength(type), numericPrecision, numericScale, isDbGenerated, order, defaultValue, null, type);
 					fields.Add(field);
 				}
 
@@ -553,7 +553,7 @@ where type='index' and sql is not NULL and tbl_name=@tableName").Parameter("tabl
 		private static void FieldDescriptionSql(StringBuilder sb, string tableName, DbFieldSchema field, bool oneFieldPk,
 			ICollection<string> primaryKeyColumns)
 		{
-			var fieldName = DbReservedWord.QuoteReservedWord(field.ColumnName, SqlDialectEnum.Sqlite);
+			var fieldName = DbReservedWord.QuoteReservedWord(field.ColumnName, SqlDialectEnum.SqLite);
 			sb.AppendFormat("{0} ", fieldName);
 
 			sb.Append(field.DbDataType);

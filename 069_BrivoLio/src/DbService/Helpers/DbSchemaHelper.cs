@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using BrivoLio.Sql.TableDesigner;
 
 namespace BrivoLio.DbService.Helpers;
 

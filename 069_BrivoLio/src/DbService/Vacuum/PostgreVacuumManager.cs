@@ -142,7 +142,7 @@ public class PostgreVacuumManager
 				// vacuum fails or the process dies.
 				await candidate.SaveAsync(context, true, ct).ConfigureAwait(false);
 			
-				await using var cmd = conn.Command($"VACUUM (FULL, ANALYZE) {candidate.TableName}").ConfigureAwait(false);
+				await using var cmd = conn.Command($"VACUUM (FULL, ANALYZE) {candidate.TableName}");
 				// 0 means no timeout; VACUUM FULL rewrites the whole table and can run far longer
 				// than the default.
 				cmd.CommandTimeout = 0;
@@ -365,7 +365,7 @@ public class PostgreVacuumManager
 	{
 		string sql = $"ALTER TABLE {candidate.ParentTableName} DETACH PARTITION {candidate.TableName};";
 		
-		await using var cmd = conn.Command(sql).ConfigureAwait(false);
+		await using var cmd = conn.Command(sql);
 		await cmd.ExecuteNonQueryAsync(ct).ConfigureAwait(false);
 	}
 	
@@ -386,7 +386,7 @@ public class PostgreVacuumManager
 	{
 		string sql = $"ALTER TABLE {candidate.TableName} NO INHERIT {candidate.ParentTableName};";
 		
-		await using var cmd = conn.Command(sql).ConfigureAwait(false);
+		await using var cmd = conn.Command(sql);
 		await cmd.ExecuteNonQueryAsync(ct).ConfigureAwait(false);
 	}
 
@@ -413,7 +413,7 @@ public class PostgreVacuumManager
 				                  inner join pg_stat_user_tables st on t.schemaname = st.schemaname and st.relname = t.tablename
 				         where tablename=@tableName;
 				         """)
-				.Parameter("@tableName",candidate.TableName).ConfigureAwait(false);
+				.Parameter("@tableName",candidate.TableName);
 		
 		
 		await using var reader = await cmd.ExecuteReaderAsync(ct).ConfigureAwait(false);
@@ -476,7 +476,7 @@ public class PostgreVacuumManager
 				          INNER JOIN pg_class p1 ON (i.inhparent = p1.oid) and p1.relkind in ('r','p')
 				         where pt.relname =@tableName;
 				         """)
-				    .Parameter("@tableName", tableName).ConfigureAwait(false);
+				    .Parameter("@tableName", tableName);
 
 		await using var reader = await cmd.ExecuteReaderAsync(CommandBehavior.SingleRow, ct).ConfigureAwait(false);
 		if (await reader.ReadAsync(ct).ConfigureAwait(false))

@@ -41,7 +41,7 @@ public class VacuumFunction : DbMaintenanceFunctionBase
 		}
 			
 		// A forced start ignores the ManualStart block factor; scheduled runs ignore no blocks.
-		PostgreVacuumManager manager=new PostgreVacuumManager(forcedStart?MaintenanceBlockFactorEnum.ManualStart:MaintenanceBlockFactorEnum.None,Logger);
+		PostgreVacuumManager manager=new PostgreVacuumManager(forcedStart?MaintenanceBlockFactorEnum.OutOfInterval:MaintenanceBlockFactorEnum.None,Logger);
 			
 		await manager.VacuumAllAsync(context, superConn, ct).ConfigureAwait(false);
 

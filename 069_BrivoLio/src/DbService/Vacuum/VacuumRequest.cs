@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Serilog;
 using BelbeRix;
-using EVDEFEN.IO;
 
 namespace BrivoLio.DbService.Vacuum
 {
@@ -116,6 +115,21 @@ namespace BrivoLio.DbService.Vacuum
                    candidates.FirstOrDefault();
         }
 
+        /// <summary>
+        /// Requests whose table could not be reattached after its vacuum: the error holds a
+        /// "RESTORE:" part and was not marked "OK:" since. The newest request of a table comes first.
+        /// </summary>
+        public static async Task<IReadOnlyList<VacuumRequest>> GetCandidatesToRestoreAsync(DataContext context, CancellationToken ct)
+        {
+            List<BackendParameter> parameters =
+            [
+                new BackendParameter("Error", "%RESTORE:%", BackendParameterCompareEnum.Like),
+                new BackendParameter("Requested", "DESC", BackendParameterCompareEnum.Order)
+            ];
+            var candidates = await ObjectFabric.SearchObjectsAsync<VacuumRequest>(parameters, context, true, ct).ConfigureAwait(false);
+            return candidates.Where(x => x.Error != null && !x.Error.StartsWith("OK:", StringComparison.Ordinal)).ToList();
+        }
+
         public static async Task MarkCompletedAsync(DataContext context, VacuumRequest candidate, CancellationToken ct)
         {
             var utcNow = DateTime.UtcNow;
@@ -146,11 +160,11 @@ namespace BrivoLio.DbService.Vacuum
                 new BackendParameter(nameof(TableName), tableName, BackendParameterCompareEnum.EQ),
                 new BackendParameter("Processed", null, BackendParameterCompareEnum.EQ),
             ];
-            var existing = ObjectFabric.SearchObjects<VacuumRequest>(parameters, context);
+            var existing = ObjectFabric.SearchObjects<VacuumRequest>(parameters, context, false);
             if (existing.Count > 0)
                 return false;
             var request = new VacuumRequest(tableName);
-            return request.Save(context);
+            return request.Save(context, false);
         }
         public static bool Request(string tableName)
         {

@@ -7,7 +7,7 @@ using EVDEFEN.Guard.Base;
 using BelbeRix;
 using EVDEFEN.Messaging.Systemd;
 
-namespace BrivoLio.Diagnostic.InternalProblem;
+namespace EVDEFEN.Guard.Base.Watchdog;
 
 /// <summary>
 /// Watchdog per rilevare condizioni critiche nell'applicazione

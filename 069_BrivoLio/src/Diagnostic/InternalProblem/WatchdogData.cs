@@ -8,7 +8,7 @@ using EVDEFEN.Guard.Base;
 using BelbeRix;
 using BelbeRix.Html;
 
-namespace BrivoLio.Diagnostic.InternalProblem;
+namespace EVDEFEN.Guard.Base.Watchdog;
 
 /// <summary>
 /// Snapshot of one frozen watchdog, serialized to JSON as the problem data and rendered back for
@@ -73,7 +73,7 @@ public class WatchdogData
         switch (notificationType)
         {
             // Unknown is rendered as HTML like Email. Any other value gets plain text.
-            case NotificationTypeEnum.Unknown:
+            case NotificationTypeEnum.Web:
                 DisplayHtml(sb);
                 break;
             case NotificationTypeEnum.Email:

@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 using EVDEFEN.Guard.Base;
 using BelbeRix;
 
-namespace BrivoLio.Diagnostic.InternalProblem;
+namespace EVDEFEN.Guard.Base.Watchdog;
 
 /// <summary>
 /// Reports watchdog freezes as problems keyed by watchdog name. The payload is the JSON form of

@@ -1,7 +1,7 @@
 using System;
 using EVDEFEN.Guard.Base;
 
-namespace BrivoLio.Diagnostic.InternalProblem;
+namespace EVDEFEN.Guard.Base.Watchdog;
 
 public class WatchdogDetectorConfig: ActiveDetectorConfigBase
 {
@@ -10,7 +10,7 @@ public class WatchdogDetectorConfig: ActiveDetectorConfigBase
     /// </summary>
     public WatchdogDetectorConfig(): base(TimeSpan.FromHours(24))
     {
-        Importance = ProblemImportanceEnum.NotInteresting;
+        Importance = ProblemImportanceEnum.Debug;
         Enabled = true;
     }
 
@@ -24,7 +24,7 @@ public class WatchdogDetectorConfig: ActiveDetectorConfigBase
     protected override void OnSetDefaultValues(ProblemDetectorData data)
     {
         data.Enabled = true;
-        data.Importance = ProblemImportanceEnum.NotInteresting;
+        data.Importance = ProblemImportanceEnum.Debug;
         base.OnSetDefaultValues(data);
     }
 

@@ -74,7 +74,7 @@ namespace BrivoLio.Services.EmailTemplates
 		{
 			// Throws on an id that is not a GUID.
 			var newId = Guid.Parse(emailTemplateId);
-			return EmailTemplate.Get(context, newId);
+			return EmailTemplate.Get(context, newId, false);
 		}
 
 		public static EmailTemplate GetDetails(DataContext context, string emailTemplateId)
@@ -110,7 +110,7 @@ namespace BrivoLio.Services.EmailTemplates
 			emailTemplate.Name = Utils.GetCloneName(emailTemplate.Name, MaxNameLength);
 			emailTemplate.Author = userName;
 
-			var result = emailTemplate.Save(context);
+			var result = emailTemplate.Save(context, false);
 			if (!result)
 				throw new Exception("Saving of cloned email template is failed: \"Save\" method returns \"false\".");
 

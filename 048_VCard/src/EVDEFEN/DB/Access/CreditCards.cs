@@ -2,7 +2,6 @@ using System.Data.Common;
 using Serilog;
 using Serilog.Context;
 using BrivoLio;
-using EVDEFEN.DB.Access.Helpers;
 using BelbeRix;
 using System.Text.RegularExpressions;
 

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using Nito.AsyncEx;
 using Serilog;
 using Serilog.Core;
-using EVDEFEN.DbAccess;
 using BelbeRix;
 
 namespace BrivoLio.Services.Folders.Data

@@ -97,7 +97,7 @@ namespace BrivoLio.Services.Folders.Data
 			{
 				new BackendParameter("FolderType", (int) folderType)
 			};
-			return ObjectFabric.SearchObjects<FolderItem>(searchParameters, context);
+			return ObjectFabric.SearchObjects<FolderItem>(searchParameters, context, false);
 		}
 
 		public static async Task<List<FolderItem>> GetFolderItemsAsync(DataContext context, FolderType folderType, CancellationToken ct)
@@ -106,13 +106,13 @@ namespace BrivoLio.Services.Folders.Data
 			{
 				new BackendParameter("FolderType", (int) folderType)
 			};
-			return await ObjectFabric.SearchObjectsAsync<FolderItem>(searchParameters, context, token: ct).ConfigureAwait(false);
+			return await ObjectFabric.SearchObjectsAsync<FolderItem>(searchParameters, context, false, ct).ConfigureAwait(false);
 		}
 
 		public static async Task<List<FolderItem>> GetFolderItemsAsync(DataContext context, FolderType folderType, int folderId, CancellationToken ct)
 		{
 			var searchParameters = GetFolderItemParams(folderType, folderId);
-			return await ObjectFabric.SearchObjectsAsync<FolderItem>(searchParameters, context, token: ct).ConfigureAwait(false);
+			return await ObjectFabric.SearchObjectsAsync<FolderItem>(searchParameters, context, false, ct).ConfigureAwait(false);
 		}
 
 		private static List<BackendParameter> GetFolderItemParams(FolderType folderType, int folderId)
@@ -135,7 +135,7 @@ namespace BrivoLio.Services.Folders.Data
 				new BackendParameter("FolderType", (int) folderType),
 				new BackendParameter("ItemId", itemId)
 			};
-			var folderItems = await ObjectFabric.SearchObjectsAsync<FolderItem>(searchParameters, context, token: ct).ConfigureAwait(false);
+			var folderItems = await ObjectFabric.SearchObjectsAsync<FolderItem>(searchParameters, context, false, ct).ConfigureAwait(false);
 			return folderItems.FirstOrDefault();
 		}
 
@@ -146,7 +146,7 @@ namespace BrivoLio.Services.Folders.Data
 				new BackendParameter("FolderType", (int) folderType),
 				new BackendParameter("ItemId", itemId)
 			};
-			return ObjectFabric.SearchObjects<FolderItem>(searchParameters, context).FirstOrDefault();
+			return ObjectFabric.SearchObjects<FolderItem>(searchParameters, context, false).FirstOrDefault();
 		}
 
 		/// <summary>
@@ -204,7 +204,7 @@ namespace BrivoLio.Services.Folders.Data
 
 		public static async Task SaveFolderItemAsync(DataContext context, FolderItem folderItem, string author, CancellationToken ct)
 		{
-			var result = await folderItem.SaveAsync(context, token: ct).ConfigureAwait(false);
+			var result = await folderItem.SaveAsync(context, false, ct).ConfigureAwait(false);
 			if (!result)
 				throw new Exception($"Unable to save folder item {folderItem.FolderItemId}: \"SaveAsync\" returns \"false\".");
 

@@ -1,4 +1,3 @@
-using EVDEFEN.DbAccess;
 
 namespace BrivoLio.Services.Journal.Data
 {

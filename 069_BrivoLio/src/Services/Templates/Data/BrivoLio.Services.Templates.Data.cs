@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Nito.AsyncEx;
 using Serilog;
-using EVDEFEN.DbAccess;
 using BelbeRix;
 
 namespace BrivoLio.Services.Templates.Data

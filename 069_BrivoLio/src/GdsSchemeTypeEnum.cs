@@ -1,0 +1,10 @@
+namespace BrivoLio;
+
+/// <summary>
+/// Kinds of GDS objects a scheme can process.
+/// </summary>
+public enum GdsSchemeTypeEnum
+{
+    GdsBooking,
+    GdsTicket,
+}

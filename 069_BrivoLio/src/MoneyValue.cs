@@ -1,0 +1,162 @@
+using System.Globalization;
+using System.Text.RegularExpressions;
+
+namespace BrivoLio;
+
+/// <summary>
+/// An amount of money in a currency. Either part may be missing: Empty has neither, Zero has an
+/// amount of 0 and no currency. Values are immutable and compare by amount and currency code
+/// (ignoring case). The text form is the invariant amount followed by the currency code, for
+/// example "1234.50 USD", which Parse reads back.
+/// </summary>
+public sealed class MoneyValue : IEquatable<MoneyValue>
+{
+    private static readonly Regex ParseRegex = new(
+        @"^\s*(?:(?<cur1>[A-Za-z]{3})\s*)?(?<amount>[-+]?\d[\d,]*(?:\.\d+)?|[-+]?\.\d+)(?:\s*(?<cur2>[A-Za-z]{3}))?\s*$",
+        RegexOptions.Compiled | RegexOptions.CultureInvariant);
+
+    private static readonly Dictionary<string, string> Symbols = new(StringComparer.OrdinalIgnoreCase)
+    {
+        ["USD"] = "$", ["EUR"] = "€", ["GBP"] = "£", ["JPY"] = "¥", ["CNY"] = "¥", ["RUB"] = "₽", ["INR"] = "₹",
+        ["KRW"] = "₩", ["ILS"] = "₪", ["TRY"] = "₺", ["UAH"] = "₴", ["KZT"] = "₸", ["PLN"] = "zł", ["CHF"] = "CHF",
+    };
+
+    private static readonly Dictionary<string, int> IsoDecimals = new(StringComparer.OrdinalIgnoreCase)
+    {
+        ["JPY"] = 0, ["KRW"] = 0, ["CLP"] = 0, ["ISK"] = 0, ["VND"] = 0, ["XAF"] = 0, ["XOF"] = 0, ["PYG"] = 0,
+        ["UGX"] = 0, ["BHD"] = 3, ["KWD"] = 3, ["OMR"] = 3, ["JOD"] = 3, ["TND"] = 3, ["LYD"] = 3, ["IQD"] = 3,
+    };
+
+    public static readonly MoneyValue Empty = new(null, null);
+
+    public static readonly MoneyValue Zero = new(0m, null);
+
+    public MoneyValue(decimal? amount, string? currency)
+    {
+        Amount = amount;
+        Currency = string.IsNullOrWhiteSpace(currency) ? null : currency.Trim().ToUpperInvariant();
+    }
+
+    public decimal? Amount { get; }
+
+    public string? Currency { get; }
+
+    public bool IsEmpty => Amount is null && Currency is null;
+
+    /// <summary>
+    /// Reads the text form: an invariant amount with the currency code before or after it, or an
+    /// amount alone. Empty text gives Empty; other text that is not money throws FormatException.
+    /// </summary>
+    public static MoneyValue Parse(string? text)
+    {
+        if (string.IsNullOrWhiteSpace(text))
+            return Empty;
+        if (TryParse(text, out var value))
+            return value;
+        throw new FormatException($"'{text}' is not a money value");
+    }
+
+    public static bool TryParse(string? text, out MoneyValue value)
+    {
+        value = Empty;
+        if (string.IsNullOrWhiteSpace(text))
+            return true;
+        var trimmed = text.Trim();
+        if (trimmed.Length == 3 && trimmed.All(char.IsLetter))
+        {
+            value = new MoneyValue(null, trimmed);
+            return true;
+        }
+        var m = ParseRegex.Match(trimmed);
+        if (!m.Success)
+            return false;
+        var amount = decimal.Parse(m.Groups["amount"].Value.Replace(",", ""), NumberStyles.Number, CultureInfo.InvariantCulture);
+        var currency = m.Groups["cur1"].Success ? m.Groups["cur1"].Value : m.Groups["cur2"].Success ? m.Groups["cur2"].Value : null;
+        value = new MoneyValue(amount, currency);
+        return true;
+    }
+
+    public override string ToString()
+    {
+        if (Amount is null)
+            return Currency ?? string.Empty;
+        var amount = Amount.Value.ToString(CultureInfo.InvariantCulture);
+        return Currency is null ? amount : amount + " " + Currency;
+    }
+
+    public string ToMoneyString() => ToMoneyString(MoneyStyles.None);
+
+    /// <summary>
+    /// Text for people. decimals above 0 fixes the number of decimals; otherwise two are used, or
+    /// the currency's ISO count with UseIsoDecimals. Zero decimals are dropped unless
+    /// ShowZeroDecimals is set. With no amount the result is empty (or 0 with NoValueIsZero).
+    /// </summary>
+    public string ToMoneyString(MoneyStyles styles, int decimals = 0, CultureInfo? culture = null)
+    {
+        culture ??= CultureInfo.InvariantCulture;
+        var amount = Amount;
+        if (amount is null)
+        {
+            if (!styles.HasFlag(MoneyStyles.NoValueIsZero))
+                return string.Empty;
+            amount = 0m;
+        }
+        if (amount == 0m && styles.HasFlag(MoneyStyles.HideZero))
+            return string.Empty;
+
+        var digits = decimals > 0 ? decimals
+            : styles.HasFlag(MoneyStyles.UseIsoDecimals) && Currency != null && IsoDecimals.TryGetValue(Currency, out var iso) ? iso
+            : 2;
+        if (styles.HasFlag(MoneyStyles.Round))
+            digits = 0;
+        var rounded = Math.Round(amount.Value, digits, MidpointRounding.AwayFromZero);
+        if (!styles.HasFlag(MoneyStyles.ShowZeroDecimals) && rounded == decimal.Truncate(rounded))
+            digits = 0;
+        var number = rounded.ToString((styles.HasFlag(MoneyStyles.Thousands) ? "N" : "F") + digits, culture);
+
+        if (styles.HasFlag(MoneyStyles.AmountOnly) || Currency is null)
+            return number;
+        if (styles.HasFlag(MoneyStyles.UseSymbol) && Symbols.TryGetValue(Currency, out var symbol))
+            return symbol + number;
+        return number + " " + Currency;
+    }
+
+    private static string? CommonCurrency(MoneyValue a, MoneyValue b)
+    {
+        if (a.Currency != null && b.Currency != null && !string.Equals(a.Currency, b.Currency, StringComparison.OrdinalIgnoreCase))
+            throw new InvalidOperationException($"Cannot combine {a.Currency} and {b.Currency} amounts");
+        return a.Currency ?? b.Currency;
+    }
+
+    /// <summary>
+    /// Adds two amounts of the same currency; a missing amount counts as nothing.
+    /// </summary>
+    public static MoneyValue operator +(MoneyValue a, MoneyValue b)
+    {
+        if (a is null || a.Amount is null) return b ?? Empty;
+        if (b is null || b.Amount is null) return a;
+        return new MoneyValue(a.Amount + b.Amount, CommonCurrency(a, b));
+    }
+
+    public static MoneyValue operator -(MoneyValue a, MoneyValue b)
+    {
+        if (b is null || b.Amount is null) return a ?? Empty;
+        if (a is null || a.Amount is null) return new MoneyValue(-b.Amount, b.Currency);
+        return new MoneyValue(a.Amount - b.Amount, CommonCurrency(a, b));
+    }
+
+    public static MoneyValue operator *(MoneyValue a, decimal factor) => new(a.Amount * factor, a.Currency);
+
+    public static MoneyValue operator /(MoneyValue a, decimal divisor) => new(a.Amount / divisor, a.Currency);
+
+    public bool Equals(MoneyValue? other) =>
+        other is not null && Amount == other.Amount && string.Equals(Currency, other.Currency, StringComparison.OrdinalIgnoreCase);
+
+    public override bool Equals(object? obj) => Equals(obj as MoneyValue);
+
+    public override int GetHashCode() => HashCode.Combine(Amount, Currency?.ToUpperInvariant());
+
+    public static bool operator ==(MoneyValue? a, MoneyValue? b) => a is null ? b is null : a.Equals(b);
+
+    public static bool operator !=(MoneyValue? a, MoneyValue? b) => !(a == b);
+}

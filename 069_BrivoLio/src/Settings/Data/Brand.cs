@@ -1,0 +1,65 @@
+namespace BrivoLio.Settings.Data;
+
+/// <summary>
+/// A brand shown on documents and messages: name, logo and contacts, and which source (creating
+/// office, responsible office or remark) selects it.
+/// </summary>
+public class Brand
+{
+    public enum BrandSourceTypeEnum
+    {
+        Office,
+        HomeOffice,
+        Remark,
+    }
+
+    public Brand()
+    {
+    }
+
+    public Brand(long brandId, BrandSourceTypeEnum sourceType, string[]? sources, string? name, string? logoDataBase64,
+        string? logoDataBase64Type, int? logoSize, string? address, string? cityName, string? countryName,
+        string? webSiteUrl, string? email, string? phone, bool? isRegEx, string? customText1, string? customText2,
+        string? customText3, string? customText4, string? customText5)
+    {
+        BrandId = brandId;
+        SourceType = sourceType;
+        Sources = sources;
+        Name = name;
+        LogoDataBase64 = logoDataBase64;
+        LogoDataBase64Type = logoDataBase64Type;
+        LogoSize = logoSize;
+        Address = address;
+        CityName = cityName;
+        CountryName = countryName;
+        WebSiteUrl = webSiteUrl;
+        Email = email;
+        Phone = phone;
+        IsRegEx = isRegEx ?? false;
+        CustomText1 = customText1;
+        CustomText2 = customText2;
+        CustomText3 = customText3;
+        CustomText4 = customText4;
+        CustomText5 = customText5;
+    }
+
+    public long BrandId { get; set; }
+    public BrandSourceTypeEnum SourceType { get; set; }
+    public string[]? Sources { get; set; }
+    public string? Name { get; set; }
+    public string? LogoDataBase64 { get; set; }
+    public string? LogoDataBase64Type { get; set; }
+    public int? LogoSize { get; set; }
+    public string? Address { get; set; }
+    public string? CityName { get; set; }
+    public string? CountryName { get; set; }
+    public string? WebSiteUrl { get; set; }
+    public string? Email { get; set; }
+    public string? Phone { get; set; }
+    public bool IsRegEx { get; set; }
+    public string? CustomText1 { get; set; }
+    public string? CustomText2 { get; set; }
+    public string? CustomText3 { get; set; }
+    public string? CustomText4 { get; set; }
+    public string? CustomText5 { get; set; }
+}
