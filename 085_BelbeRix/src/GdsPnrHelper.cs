@@ -4,7 +4,7 @@ namespace BelbeRix;
 public static class GdsPnrHelper
 {
 	[return: NotNullIfNotNull(nameof(pnr))]
-	public static string? DisplayPnr(string? gdsName, string? pnr)
+	public static string? DisplayPnr(this string? gdsName, string? pnr)
 	{
 		// A null or blank pnr, or a blank gdsName, returns pnr unchanged.
 		if (string.IsNullOrWhiteSpace(pnr) || string.IsNullOrWhiteSpace(gdsName))

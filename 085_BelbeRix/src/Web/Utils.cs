@@ -8,6 +8,11 @@ namespace BelbeRix.Web
     public static class Utils
     {
         /// <summary>
+        /// The name of the running application.
+        /// </summary>
+        public static string GetAppName() => DiagnosticHelper.AppName;
+
+        /// <summary>
         /// The message of the innermost exception, which names the original cause rather than the
         /// wrappers around it.
         /// </summary>
