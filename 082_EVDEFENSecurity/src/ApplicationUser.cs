@@ -343,7 +343,7 @@ namespace EVDEFEN.Security
 		{
 			var paras = new List<BackendParameter>
 				            {
-					            new BackendParameter("Id", UserId, BackendParameterCompareEnum.Equal)
+					            new BackendParameter("Id", UserId, BackendParameterCompareEnum.EQ)
 				            };
 			return paras;
 		}

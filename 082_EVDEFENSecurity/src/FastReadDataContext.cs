@@ -12,8 +12,8 @@ namespace EVDEFEN.Security
 		{
 			// Read-only context: it neither returns nor saves cache entries, uses the read-only
 			// connection and forbids writes.
-			CacheUse = CacheUseHint.NoCacheReturnOrSave | CacheUseHint.NoFlush;
-			BackendHints = BackendHintEnum.NoSqlReplication | BackendHintEnum.OnExceptionCacheError | BackendHintEnum.UseReadOnlyConnection | BackendHintEnum.NoWriteAccess | BackendHintEnum.NoIndexingRequired | BackendHintEnum.NoCompositionType;
+			CacheUse = CacheUseHint.UseFastReadOnly | CacheUseHint.DataContextCacheDisabled;
+			BackendHints = BackendHintEnum.None;
 		}
 
 	}

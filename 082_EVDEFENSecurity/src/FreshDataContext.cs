@@ -20,10 +20,9 @@ namespace EVDEFEN.Security
 		public FreshDataContext(DataContext parentContext = null) : base(parentContext)
 		{
 			// Reads skip cached results but refresh the cache, so callers see the database state.
-			CacheUse = CacheUseHint.FullCacheUpdate | CacheUseHint.FlushThirstyCaches |
-			           CacheUseHint.NoCacheReturn;
-			BackendHints = BackendHintEnum.NoSqlReplication | BackendHintEnum.NoCompositionType |
-			               BackendHintEnum.NoIndexingRequired;
+			CacheUse = CacheUseHint.UseFreshData | CacheUseHint.IgnoreCacheRead |
+			           CacheUseHint.DataContextCacheDisabled;
+			BackendHints = BackendHintEnum.None;
 		}
 	}
 }

@@ -11,8 +11,8 @@ namespace EVDEFEN.Security
 		public NoCacheDataContext()
 		{
 			// Neither reads from nor fills the cache. Like FastReadDataContext, it is read-only.
-			CacheUse = CacheUseHint.NoCacheNoReturn | CacheUseHint.NoCache;
-			BackendHints = BackendHintEnum.NoSqlReplication | BackendHintEnum.OnExceptionCacheError | BackendHintEnum.UseReadOnlyConnection | BackendHintEnum.NoWriteAccess | BackendHintEnum.NoIndexingRequired | BackendHintEnum.NoCompositionType;
+			CacheUse = CacheUseHint.IgnoreCacheRead | CacheUseHint.UseFastReadOnly | CacheUseHint.MemoryCacheDisabled | CacheUseHint.DataContextCacheDisabled;
+			BackendHints = BackendHintEnum.None;
 		}
 	}
 }

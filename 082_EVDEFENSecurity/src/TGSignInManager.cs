@@ -32,7 +32,7 @@ namespace EVDEFEN.Security
 			{
 				// Any role with the TGAdmin flag counts as support, whatever other flags it
 				// carries.
-				if ((user.ApplicationUserRole & ApplicationUserRoleEnum.TGAdmin) == ApplicationUserRoleEnum.TGAdmin)
+				if ((user.ApplicationUserRole & ApplicationUserRoleEnum.CustomerService) == ApplicationUserRoleEnum.CustomerService)
 					_context["SupportSource"] = SourceEnum.Support;
 				else
 					_context["SupportSource"] = SourceEnum.Client;

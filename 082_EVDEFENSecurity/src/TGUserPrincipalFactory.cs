@@ -35,7 +35,7 @@ namespace EVDEFEN.Security
 			// set.
 			id.AddClaim(new Claim("tg_email_unconfirmed", true.ToString()));
 			// Any role with the TGAdmin flag gets the admin claim.
-			if ((user.ApplicationUserRole & ApplicationUserRoleEnum.TGAdmin) == ApplicationUserRoleEnum.TGAdmin)
+			if ((user.ApplicationUserRole & ApplicationUserRoleEnum.CustomerService) == ApplicationUserRoleEnum.CustomerService)
 			{
 				id.AddClaim(new Claim("tg_customer_service_admin", true.ToString()));
 			}

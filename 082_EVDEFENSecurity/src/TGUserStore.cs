@@ -102,7 +102,7 @@ namespace EVDEFEN.Security
             using var inContext = new DataContext(_context, false, false);
             _logger.LogTrace("FindByUsername {UserName}", username);
             // A null name returns null before any context is created. Deleted users never match.
-            return ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter> { new BackendParameter("username", username), new BackendParameter("IsDeleted", false) }, inContext).FirstOrDefault();
+            return ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter> { new BackendParameter("username", username), new BackendParameter("IsDeleted", false) }, inContext, false).FirstOrDefault();
         }
         public ApplicationUser GetByUsername(string username)
         {
@@ -229,7 +229,7 @@ namespace EVDEFEN.Security
                 await using var editContext = new DataContext((string?)null);
                 // The cache is bypassed so the copy is read from the store and not from a cached
                 // instance.
-                editContext.CacheUse = BrivoLio.CacheUseHint.NoCache;
+                editContext.CacheUse = BrivoLio.CacheUseHint.IgnoreCacheRead;
                 // This throws if no stored user has this Id any more.
                 user = await ObjectFabric.GetObjectAsync<ApplicationUser>(user.Id, editContext, true, CancellationToken.None).ConfigureAwait(false) ?? 
                     throw new InvalidOperationException("Could not reload user data from DB");

@@ -21,8 +21,8 @@ public sealed class NotificationEvent
    [
       new (NotificationsEnum.WriteDataToTransferFieldActionEmail, "Can't update Db fields in Transfer", NotificationMethodTypeEnum.Email, NotificationCategoryEnum.System, ApplicationUserRoleEnum.Developer),
       new (NotificationsEnum.AgentNotFound, "Agent not found", NotificationMethodTypeEnum.Email, NotificationCategoryEnum.System, ApplicationUserRoleEnum.Developer),
-      new (NotificationsEnum.TaskInstanceStoppedSystemEmail,"Processing of Task has been stopped.", NotificationMethodTypeEnum.Email, NotificationCategoryEnum.System, ApplicationUserRoleEnum.TaskRegular),
-      new (NotificationsEnum.SchemeInstanceStopped,"Scheme instance stopped", NotificationMethodTypeEnum.Email, NotificationCategoryEnum.System, ApplicationUserRoleEnum.Administrator)
+      new (NotificationsEnum.TaskInstanceStoppedSystemEmail,"Processing of Task has been stopped.", NotificationMethodTypeEnum.Email, NotificationCategoryEnum.System, ApplicationUserRoleEnum.SchemeEditor),
+      new (NotificationsEnum.SchemeInstanceStopped,"Scheme instance stopped", NotificationMethodTypeEnum.Email, NotificationCategoryEnum.System, ApplicationUserRoleEnum.SchemeEditor)
    ];
 
    private NotificationEvent(NotificationsEnum evnt, string name, NotificationMethodTypeEnum supportedMethodTypes, NotificationCategoryEnum category, ApplicationUserRoleEnum userRoles, NotificationLevelEnum level = NotificationLevelEnum.Info)

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
-using EVDEFEN.Messaging.Extensions;
 
 namespace EVDEFEN.Mail.System;
 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Security.Notifications
             {
                 using (var context = new DataContext())
                 {
-                    var user = ObjectFabric.GetObject<ApplicationUser>(ApplicationUser.ToString(), context);
+                    var user = ObjectFabric.GetObject<ApplicationUser>(ApplicationUser.ToString(), context, false);
                     return user?.Email;
                 }
             }

@@ -10,7 +10,7 @@ using EVDEFEN.Security.TextTemplates;
 
 namespace EVDEFEN.Security.SystemEmail
 {
-    public class AuthTokenEmail : SystemEmail
+    public class AuthTokenEmail : EVDEFEN.Mail.System.SystemEmail
     {
         public AuthTokenEmail() : base(Serilog.Log.ForContext<AuthTokenEmail>()) { }
 

@@ -31,10 +31,10 @@ namespace EVDEFEN.Security.TextTemplates
 
                 // Each render saves a new enabled link record that expires MagicUrlLifeHours after
                 // now in UTC.
-                MagicUrl magicUrl = new MagicUrl(MagicUrlTypeEnum.Client, clientLoginPageUrl, user.Email);
+                MagicUrl magicUrl = new MagicUrl(MagicUrlTypeEnum.EnterAsClient, clientLoginPageUrl, user.Email);
                 magicUrl.IsEnabled = true;
                 magicUrl.ExpireDate = DateTime.UtcNow.AddHours(SupportSettings.MagicUrlLifeHours);
-                magicUrl.Save(context);
+                magicUrl.Save(context, false);
 
                 clientLoginPageUrl = magicUrl.GetMagicUrlPath();
                 if(clientLoginPageUrl == null)

@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Net;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using MimeKit;
+using Serilog;
+using BrivoLio;
+using BrivoLio.Services.EmailTemplates;
+using BrivoLio.Settings;
+using BrivoLio.TextTemplates;
+using BelbeRix;
+
+namespace EVDEFEN.Mail;
+
+/// <summary>
+/// An e-mail in the sending queue. Send builds the message from the e-mail template named after
+/// the sending class (or the given template name), fills the "[Key]" placeholders from the
+/// dictionary and stores the message; the mailer program picks up stored messages and delivers
+/// them.
+/// </summary>
+[DbBackendTable("Email")]
+[DataContract]
+public class Email : PersistentObject
+{
+    /// <summary>
+    /// Logger of the sending class.
+    /// </summary>
+    protected readonly ILogger _logger;
+
+    public Email() : this(true)
+    {
+    }
+
+    public Email(bool editMode) : base(editMode)
+    {
+        _logger = Log.ForContext(GetType());
+    }
+
+    protected Email(ILogger logger) : base(true, logger)
+    {
+        _logger = logger;
+    }
+
+    protected Email(DataContext context, ILogger logger) : this(logger)
+    {
+    }
+
+    public override string Id
+    {
+        get => EmailId.ToString(CultureInfo.InvariantCulture);
+        // An empty id stands for a record the database has not numbered yet.
+        protected set => EmailId = string.IsNullOrWhiteSpace(value) ? 0 : long.Parse(value, CultureInfo.InvariantCulture);
+    }
+
+    public override List<BackendParameter> GetSelectParameters(string tableName)
+    {
+        return new List<BackendParameter> { new BackendParameter("Id", EmailId) };
+    }
+
+    [DataMember]
+    [DbBackendColumn("Id", IsKey = true, IsDbAutogenerate = true, Order = 0)]
+    public long EmailId { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("Created", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 1)]
+    public DateTime Created { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("Creator", MaxLength = 100, Order = 2)]
+    public string Creator { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("EmailType", ConvertTo = typeof(int), Order = 3)]
+    public EmailTypeEnum EmailType { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("Template", MaxLength = 250, Order = 4)]
+    public string Template { get; set; }
+
+    /// <summary>
+    /// Key that the safe interval counts repeats by; the subject unless the sender gives one.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("SafeGroup", MaxLength = 250, Order = 5)]
+    public string SafeGroup { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("FromName", MaxLength = 250, Order = 6)]
+    public string FromName { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("FromEmail", MaxLength = 250, Order = 7)]
+    public string FromEmail { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("AddressTo", Order = 8)]
+    public string To { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("AddressCC", Order = 9)]
+    public string CC { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("AddressBCC", Order = 10)]
+    public string BCC { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("Subject", Order = 11)]
+    public string Subject { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("HtmlBody", Order = 12)]
+    public string HtmlBody { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("Priority", ConvertTo = typeof(string), MaxLength = 10, Order = 13)]
+    public MessageImportance Priority { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("BookingId", MaxLength = 100, Order = 14)]
+    public string BookingId { get; set; }
+
+    /// <summary>
+    /// Earliest time the mailer may send the message.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("SendTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 15)]
+    public DateTime? SendTime { get; set; }
+
+    /// <summary>
+    /// After this time the mailer rejects the message instead of sending it.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("TermTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 16)]
+    public DateTime? TermTime { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("IsSent", Order = 17)]
+    public bool IsSent { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("SendCount", Order = 18)]
+    public int SendCount { get; set; }
+
+    public virtual Email Send(DataContext context
+        , string subject
+        , Dictionary<string, string> context_pre
+        , int safe_interval = 30
+        , string safe_group = null
+        , MessageImportance priority = MessageImportance.High
+        , string externalSendCc = null
+        , string externalSendBcc = null
+        , EmailAttachment[] attachments = null
+        , EmailTypeEnum emailType = EmailTypeEnum.Regular)
+    {
+        return Send(context, subject, context_pre, null, null, null, null, safe_interval, null, priority,
+            externalSendCc, externalSendBcc, attachments, safe_group, emailType);
+    }
+
+    /// <summary>
+    /// Sends to the given address instead of the template's or the system address.
+    /// </summary>
+    public Email Send(DataContext context, string subject, Dictionary<string, string> context_pre, string to, int safe_interval)
+    {
+        return Send(context, subject, context_pre, null, to, null, null, safe_interval, null);
+    }
+
+    public Email Send(DataContext context
+        , string subject
+        , Dictionary<string, string> context_pre
+        , string creator
+        , string to
+        , string cc
+        , string bcc
+        , int safe_interval
+        , string templateName
+        , EmailAttachment[] attachments
+        , EmailTypeEnum emailType = EmailTypeEnum.Regular)
+    {
+        return Send(context, subject, context_pre, creator, to, cc, bcc, safe_interval, templateName,
+            MessageImportance.High, null, null, attachments, null, emailType);
+    }
+
+    /// <summary>
+    /// Blank to, cc and bcc are taken from the template, and a blank to from the system address.
+    /// Returns null when the same template and group were already queued within safe_interval
+    /// minutes, or when the recipients are in the stop list; throws ArgumentException when no
+    /// recipient is left.
+    /// </summary>
+    public Email Send(DataContext context
+        , string subject
+        , Dictionary<string, string> context_pre
+        , string creator
+        , string to
+        , string cc
+        , string bcc
+        , int safe_interval
+        , string templateName
+        , MessageImportance priority = MessageImportance.High
+        , string externalSendCc = null
+        , string externalSendBcc = null
+        , EmailAttachment[] attachments = null
+        , string safe_group = null
+        , EmailTypeEnum emailType = EmailTypeEnum.Regular
+        , string sendFromName = null
+        , string sendFromAddress = null)
+    {
+        templateName = string.IsNullOrWhiteSpace(templateName) ? GetType().Name : templateName;
+        EmailTemplate template = EmailTemplateService.Find(templateName, context);
+        string culture = CultureInfo.CurrentUICulture.Name;
+        EmailTemplatePart part = template?.SelectPart(ref culture);
+
+        to = to.IfEmpty(template?.To).IfEmpty(EmailSettings.SystemEmailAddressTo);
+        cc = JoinAddresses(cc.IfEmpty(template?.CC), externalSendCc);
+        bcc = JoinAddresses(bcc.IfEmpty(template?.BCC), externalSendBcc);
+        if (string.IsNullOrWhiteSpace(to))
+            throw new ArgumentException($"No recipient for e-mail \"{subject}\" ({templateName})", nameof(to));
+
+        if (EmailStopListRecord.IsInStopList(context, emailType, to))
+        {
+            _logger.Information("E-mail {Template} to {AddressTo} is not sent: the address is in the stop list", templateName, to);
+            return null;
+        }
+
+        var values = context_pre ?? new Dictionary<string, string>();
+        string group = safe_group ?? subject ?? string.Empty;
+        if (safe_interval > 0 && WasQueuedRecently(context, templateName, group, safe_interval))
+        {
+            _logger.Debug("E-mail {Template} {Group} is not sent: already queued within {Minutes} minutes", templateName, group, safe_interval);
+            return null;
+        }
+
+        Creator = creator.IfEmpty(DiagnosticHelper.AppName);
+        EmailType = emailType;
+        Template = templateName;
+        SafeGroup = group;
+        Priority = priority;
+        To = to;
+        CC = cc;
+        BCC = bcc;
+        Subject = subject.IfEmpty(Fill(part?.Subject?.TemplateString, values, false));
+        HtmlBody = string.IsNullOrWhiteSpace(part?.Body?.TemplateString)
+            ? DefaultBody(values)
+            : Fill(part.Body.TemplateString, values, true);
+        FromName = sendFromName.IfEmpty(template?.SendFromName?.TemplateString).IfEmpty(EmailSettings.SendEmailNameFrom);
+        FromEmail = sendFromAddress.IfEmpty(template?.SendFromEmail?.TemplateString).IfEmpty(EmailSettings.SendEmailFrom);
+        Created = DateTime.UtcNow;
+        SendTime = Created;
+        IsSent = false;
+        SendCount = 0;
+
+        if (!Save(context, false))
+        {
+            _logger.Error("E-mail {Template} to {AddressTo} could not be queued", templateName, to);
+            return null;
+        }
+
+        foreach (var attachment in attachments ?? [])
+        {
+            attachment.EmailId = EmailId;
+            attachment.Save(context, false);
+        }
+
+        return this;
+    }
+
+    /// <summary>
+    /// Queues the e-mail on the thread pool; failures are only logged.
+    /// </summary>
+    public virtual void SendAsyncFire(DataContext context
+        , string subject
+        , Dictionary<string, string> context_pre
+        , int safe_interval = 30
+        , string safe_group = null
+        , MessageImportance priority = MessageImportance.Normal
+        , string externalSendCc = null
+        , string externalSendBcc = null)
+    {
+        _ = Task.Run(() =>
+        {
+            try
+            {
+                Send(context, subject, context_pre, safe_interval, safe_group, priority, externalSendCc, externalSendBcc);
+            }
+            catch (Exception ex)
+            {
+                _logger.Error(ex, "SendAsyncFire {Subject}", subject);
+            }
+        });
+    }
+
+    public virtual Task<Email> SendAsync(DataContext context
+        , string subject
+        , Dictionary<string, string> context_pre
+        , int safe_interval = 30
+        , string safe_group = null
+        , MessageImportance priority = MessageImportance.Normal
+        , string externalSendCc = null
+        , string externalSendBcc = null
+        , EmailAttachment[] attachments = null
+        , EmailTypeEnum emailType = EmailTypeEnum.Regular
+        , CancellationToken cancellationToken = default)
+    {
+        cancellationToken.ThrowIfCancellationRequested();
+        return Task.Run(() => Send(context, subject, context_pre, safe_interval, safe_group, priority,
+            externalSendCc, externalSendBcc, attachments, emailType), cancellationToken);
+    }
+
+    private static bool WasQueuedRecently(DataContext context, string templateName, string group, int safeIntervalMinutes)
+    {
+        var from = safeIntervalMinutes == int.MaxValue ? DateTime.MinValue : DateTime.UtcNow.AddMinutes(-safeIntervalMinutes);
+        return ObjectFabric.IsExist(typeof(Email), new List<BackendParameter>
+        {
+            new BackendParameter("Template", templateName),
+            new BackendParameter("SafeGroup", group),
+            new BackendParameter("Created", from, BackendParameterCompareEnum.GE)
+        }, context);
+    }
+
+    private static string JoinAddresses(string first, string second)
+    {
+        var parts = new[] { first, second }.Where(x => !string.IsNullOrWhiteSpace(x)).ToArray();
+        return parts.Length == 0 ? null : string.Join(";", parts);
+    }
+
+    /// <summary>
+    /// Replaces each "[Key]" of the dictionary in the text. In HTML, values of keys ending with
+    /// "_Pre]" are encoded and kept preformatted, other values are inserted as they are.
+    /// </summary>
+    public static string Fill(string text, Dictionary<string, string> values, bool html)
+    {
+        if (string.IsNullOrEmpty(text))
+            return text;
+        var result = new StringBuilder(text);
+        foreach (var pair in values)
+            result.Replace(pair.Key, html ? HtmlValue(pair.Key, pair.Value) : pair.Value ?? string.Empty);
+        return result.ToString();
+    }
+
+    /// <summary>
+    /// Body for a missing template: one line with each placeholder name and value.
+    /// </summary>
+    private static string DefaultBody(Dictionary<string, string> values)
+    {
+        var body = new StringBuilder("<html><body>");
+        foreach (var pair in values)
+            body.Append("<p><b>").Append(WebUtility.HtmlEncode(pair.Key.Trim('[', ']'))).Append(":</b> ")
+                .Append(HtmlValue(pair.Key, pair.Value)).Append("</p>");
+        return body.Append("</body></html>").ToString();
+    }
+
+    private static string HtmlValue(string key, string value)
+    {
+        return key.EndsWith("_Pre]", StringComparison.Ordinal)
+            ? "<pre>" + WebUtility.HtmlEncode(value ?? string.Empty) + "</pre>"
+            : value ?? string.Empty;
+    }
+}

@@ -1,0 +1,6 @@
+namespace EVDEFEN.Mail.Notifications;
+
+public enum NotificationLevelEnum
+{
+   Info
+}
