@@ -4,6 +4,7 @@ namespace webservices.sabre
     using System.Xml;
     using System.Xml.Serialization;
 
+#if false // repeats: ActionPNRB stands again in _AddRemark-classes.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -50,6 +51,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool opSpecified;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

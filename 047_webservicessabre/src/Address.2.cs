@@ -25,6 +25,7 @@ namespace webservices.sabre {
         public string PostalCode;
     }
 
+#if false // repeats: Building2 stands again in OTA_TypesAndMessages.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -42,6 +43,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

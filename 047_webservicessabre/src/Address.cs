@@ -2,6 +2,7 @@ using System.Xml.Serialization;
 
 namespace webservices.sabre;
 
+#if false // repeats: Address stands again in _AddRemark-classes.cs, where it is built
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
@@ -50,7 +51,9 @@ public class Address {
     [System.Xml.Serialization.XmlIgnoreAttribute()]
     public bool roleSpecified;
 }
+#endif
 
+#if false // repeats: Building stands again in OTA_TypesAndMessages.cs, where it is built
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
@@ -72,6 +75,7 @@ public class Building {
     [System.Xml.Serialization.XmlTextAttribute()]
     public string Value;
 }
+#endif
 
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

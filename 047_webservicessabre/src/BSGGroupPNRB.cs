@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 using System;
 
 namespace webservices.sabre {
+#if false // repeats: BSGGroupPNRB stands again in OTA_TypesAndMessages.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -23,7 +24,9 @@ namespace webservices.sabre {
         [XmlIgnoreAttribute()]
         public bool opSpecified;
     }
+#endif
 
+#if false // repeats: BSGAssociatedReferenceInformation stands again in OTA_TypesAndMessages.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -38,6 +41,7 @@ namespace webservices.sabre {
         [XmlArrayItemAttribute("AssociatedPNRSummary", IsNullable = false)]
         public AssociatedPNRSummaryPNRB[] AssociatedPNRSummaries;
     }
+#endif
 
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]

@@ -25,6 +25,7 @@ namespace webservices.sabre
         public AmountCurrency Total;
     }
 
+#if false // BaseFareInfoTaxes stands again in ExchangeEmdRS.2.cs (another copy of the schema type under the same name); built once, from there
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -48,4 +49,5 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public int decimalPlaces;
     }
+#endif
 }

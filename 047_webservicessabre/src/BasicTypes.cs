@@ -177,6 +177,7 @@ namespace webservices.sabre
 		public string OtherSystem;
 	}
 
+#if false // repeats: ReservationDetailsEdd stands again in IssueTickets.cs, where it is built
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[System.SerializableAttribute()]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -189,6 +190,7 @@ namespace webservices.sabre
 		
 		public IdentifierReservation OtherSystem;
 	}
+#endif
 
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[System.SerializableAttribute()]
@@ -235,6 +237,7 @@ namespace webservices.sabre
 		public string RPH;
 	}
 
+#if false // repeats: ReservationHistoryPNRB stands again in PNRCreateReservationRQ.cs, where it is built
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[System.SerializableAttribute()]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -246,6 +249,7 @@ namespace webservices.sabre
 		[System.Xml.Serialization.XmlElementAttribute("HistoryTransaction")]
 		public HistoryTransactionPNRB[] HistoryTransaction;
 	}
+#endif
 
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[System.SerializableAttribute()]
@@ -441,6 +445,7 @@ namespace webservices.sabre
 		public string DisplayLine;
 	}
 
+#if false // repeats: ReservationSearchType stands again in Services.TicketingDocument.50.cs, where it is built
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[System.SerializableAttribute()]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -466,6 +471,7 @@ namespace webservices.sabre
 		[System.Xml.Serialization.XmlAttributeAttribute()]
 		public string workLocation;
 	}
+#endif
 
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[System.SerializableAttribute()]

@@ -60,6 +60,7 @@ namespace webservices.sabre {
         public MinMaxType2 Total;
     }
 
+#if false // repeats: MinMaxType2 stands again in webservices.sabre.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -82,7 +83,9 @@ namespace webservices.sabre {
         [XmlTextAttribute()]
         public decimal Value;
     }
+#endif
 
+#if false // repeats: MoneyType2 stands again in MiscSegmentSell_1_1_25_LLS.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -96,4 +99,5 @@ namespace webservices.sabre {
         [XmlTextAttribute()]
         public decimal Value;
     }
+#endif
 }

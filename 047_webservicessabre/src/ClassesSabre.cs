@@ -312,6 +312,7 @@ namespace webservices.sabre {
         public string Sequence;
     }
     
+#if false // repeats: CabinType4 stands again in OTA_TypesAndMessages.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -334,6 +335,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string lang;
     }
+#endif
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

@@ -22,6 +22,7 @@ namespace webservices.sabre {
         public CompletionCodes2 status;
     }
 
+#if false // ProblemInformationFromLLS1 stands again in ProblemInformationFromLLS1.cs (another copy of the schema type under the same name); built once, from there
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -45,6 +46,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool timeStampSpecified;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

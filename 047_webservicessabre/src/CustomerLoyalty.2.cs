@@ -12,6 +12,7 @@ namespace webservices.sabre;
 public class CustomerLoyaltySubGrp : webservices.sabre.Loyalty {
 }
 
+#if false // CustomerLoyalty2 stands again in CustomerLoyalty2.cs (another copy of the schema type under the same name); built once, from there
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
@@ -21,6 +22,7 @@ public class CustomerLoyaltySubGrp : webservices.sabre.Loyalty {
 [System.Xml.Serialization.XmlRootAttribute("CustomerLoyalty", Namespace="http://services.sabre.com/STL/v02", IsNullable=false)]
 public class CustomerLoyalty2 : webservices.sabre.Loyalty {
 }
+#endif
 
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -2,6 +2,7 @@ namespace webservices.sabre
 {
     using System.Xml.Serialization;
 
+#if false // repeats: DescriptiveBillingInfoPNRB stands again in DesignatePrinterRQ.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -30,7 +31,9 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool opSpecified;
     }
+#endif
 
+#if false // repeats: DescriptiveBillingInfoPNRBNameAssociation stands again in DesignatePrinterRQ.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -41,6 +44,7 @@ namespace webservices.sabre
 
         public string AssociatedName;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

@@ -47,6 +47,7 @@ namespace webservices.sabre
     	public string AssociatedName;
 	}
 
+#if false // repeats: DescriptiveBillingInformationPNRB stands again in PNRReply.cs, where it is built
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
 	[DebuggerStepThroughAttribute()]
@@ -58,6 +59,7 @@ namespace webservices.sabre
     	[XmlElementAttribute("DescriptiveBillingInfo")]
     	public DescriptiveBillingInfoPNRB[] DescriptiveBillingInfo;
 	}
+#endif
 
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]

@@ -88,6 +88,7 @@ namespace webservices.sabre
     	public ExtendedCityCode1 CityCode;
 	}
 
+#if false // repeats: DetailType1 stands again in OpenReservationCreateRQ.cs, where it is built
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
 	[DebuggerStepThroughAttribute()]
@@ -108,6 +109,7 @@ namespace webservices.sabre
     	public DetailType1() {
     	}
     }
+#endif
 
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
@@ -130,6 +132,7 @@ namespace webservices.sabre
     	}
     }
     
+#if false // repeats: Diagnostic1 stands again in Services.TicketingDocument.50.cs, where it is built
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
 	[DebuggerStepThroughAttribute()]
@@ -148,6 +151,7 @@ namespace webservices.sabre
     	public Diagnostic1() {
     	}
     }
+#endif
     
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
@@ -168,6 +172,7 @@ namespace webservices.sabre
     	}
     }
 
+#if false // repeats: Diagnostic3 stands again in TP_Tax_Types.cs, where it is built
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
 	[DebuggerStepThroughAttribute()]
@@ -186,6 +191,7 @@ namespace webservices.sabre
     	public Diagnostic3() {
     	}
     }
+#endif
 
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
@@ -204,6 +210,7 @@ namespace webservices.sabre
     	}
     }
     
+#if false // repeats: DiagnosticDataXML1 stands again in Services.TicketingDocument.50.cs, where it is built
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
 	[DebuggerStepThroughAttribute()]
@@ -217,6 +224,7 @@ namespace webservices.sabre
     	[XmlAnyAttributeAttribute()]
     	public XmlAttribute[] AnyAttr;
 	}
+#endif
 
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
@@ -232,6 +240,7 @@ namespace webservices.sabre
     	public XmlAttribute[] AnyAttr;
 	}
 
+#if false // repeats: DiagnosticDataXML3 stands again in TP_Tax_Types.cs, where it is built
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]
 	[DebuggerStepThroughAttribute()]
@@ -245,6 +254,7 @@ namespace webservices.sabre
     	[XmlAnyAttributeAttribute()]
     	public XmlAttribute[] AnyAttr;
 	}
+#endif
 		
 	[GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[SerializableAttribute]

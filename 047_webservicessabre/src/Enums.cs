@@ -20,6 +20,7 @@ public class Enum_AddressUse {
     public Enum_AddressUse_Base Value;
 }
 
+#if false // Flight_Identifier stands again in Flight_Identifier.cs (another copy of the schema type under the same name); built once, from there
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
@@ -49,6 +50,7 @@ public class Flight_Identifier {
     [System.Xml.Serialization.XmlTextAttribute()]
     public string Value;
 }
+#endif
 
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -238,6 +238,7 @@ namespace webservices.sabre
         public string RPH;
     }
     
+#if false // repeats: GenericSpecialRequestsPNRB stands again in PNRCreateReservationRQ.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -250,6 +251,7 @@ namespace webservices.sabre
         /// <remarks/>
         public GenericSpecialRequestPNRB GenericSpecialRequest;
     }
+#endif
 
     /// <remarks/>
     public partial class GetAncillaryOffersBinding

@@ -13,6 +13,7 @@ using System.Xml.Serialization;
 
 namespace webservices.sabre
 {
+#if false // repeats: GetElectronicDocumentRQ stands again in WSDL_Complex_Types.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -45,7 +46,9 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string requestType;
     }
+#endif
     
+#if false // repeats: GetElectronicDocumentRQ1 stands again in WSDL_Complex_Types.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -55,6 +58,7 @@ namespace webservices.sabre
     [System.Xml.Serialization.XmlRootAttribute("GetElectronicDocumentRQ", Namespace="http://www.sabre.com/ns/Ticketing/EDoc", IsNullable=false)]
     public partial class GetElectronicDocumentRQ1 : GetElectronicDocumentRQ {
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

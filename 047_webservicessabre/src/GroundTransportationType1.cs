@@ -16,6 +16,7 @@ namespace webservices.sabre
     {
     }
     
+#if false // GroundTransportationType1 stands again in ProductType1.cs (another copy of the schema type under the same name); built once, from there
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -72,4 +73,5 @@ namespace webservices.sabre
         /// <remarks/>
         public ChargesType1 Charges;
     }
+#endif
 }

@@ -98,6 +98,7 @@ namespace webservices.sabre {
         public string WaiverCode;
     }
 
+#if false // repeats: MiscMoneyWithCurrency stands again in MiscSegmentSell_1_1_25_LLS.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -118,6 +119,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlTextAttribute()]
         public decimal Value;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -190,6 +192,7 @@ namespace webservices.sabre {
         public IdentifierPOS POS;
     }
 
+#if false // repeats: IdentifierPOS stands again in Ignorecon.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -216,7 +219,9 @@ namespace webservices.sabre {
         
         public string IataNumber;
     }
+#endif
 
+#if false // repeats: IdentifierLocationPOS stands again in Ignorecon.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -237,4 +242,5 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
     }
+#endif
 }

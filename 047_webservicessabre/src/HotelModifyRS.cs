@@ -641,6 +641,7 @@ namespace webservices.sabre {
         public MinMaxType3 Total;
     }
 
+#if false // repeats: MinMaxType3 stands again in webservices.sabre.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -670,6 +671,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlTextAttribute()]
         public decimal Value;
     }
+#endif
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

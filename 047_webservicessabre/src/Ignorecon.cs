@@ -353,6 +353,7 @@ namespace webservices.sabre {
         public string Value;
     }
     
+#if false // IdentifierSystem3 stands again in TicketingDocumentServiceCouponEMDValidationRS.cs (another copy of the schema type under the same name); built once, from there
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute("Identifier.System", Namespace="http://services.sabre.com/STL/v01")]
@@ -373,6 +374,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
     }
+#endif
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -576,6 +578,7 @@ namespace webservices.sabre {
         }
     }
     
+#if false // repeats: IndDefaultFalseType3 stands again in AirPriceQualifiersType3.cs, where it is built
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute("IndDefaultFalseType", Namespace="http://services.sabre.com/res/or/v1_11")]
@@ -590,6 +593,7 @@ namespace webservices.sabre {
             this.ind = false;
         }
     }
+#endif
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -608,6 +612,7 @@ namespace webservices.sabre {
         public IndRequiredType1 TravelPolicy;
     }
     
+#if false // repeats: IndicatorsType3 stands again in AirPriceQualifiersType3.cs, where it is built
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute("IndicatorsType", Namespace="http://services.sabre.com/res/or/v1_11")]
@@ -624,6 +629,7 @@ namespace webservices.sabre {
 
         public IndRequiredType3 TravelPolicy;
     }
+#endif
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -635,6 +641,7 @@ namespace webservices.sabre {
         public bool ind;
     }
     
+#if false // repeats: IndRequiredType3 stands again in AirPriceQualifiersType3.cs, where it is built
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute("IndRequiredType", Namespace="http://services.sabre.com/res/or/v1_11")]
@@ -644,6 +651,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool ind;
     }
+#endif
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -658,6 +666,7 @@ namespace webservices.sabre {
         public bool indSpecified;
     }
     
+#if false // repeats: IndType3 stands again in AirPriceQualifiersType3.cs, where it is built
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute("IndType", Namespace="http://services.sabre.com/res/or/v1_11")]
@@ -670,6 +679,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool indSpecified;
     }
+#endif
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

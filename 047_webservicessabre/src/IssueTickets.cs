@@ -393,6 +393,7 @@ namespace webservices.sabre
         public bool fareFocusExcludeSpecified;
     }
 
+#if false // repeats: BrandType stands again in OTA_TypesAndMessages.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -407,6 +408,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

@@ -71,6 +71,7 @@ namespace webservices.sabre {
         StationNumber,
     }
     
+#if false // ItemChoiceType13 stands again in ItemChoiceType13.cs (another copy of the schema type under the same name); built once, from there
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -85,7 +86,9 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlEnumAttribute("STL_SampleMessage.RS")]
         STL_SampleMessageRS,
     }
+#endif
     
+#if false // ItemChoiceType14 stands again in ItemChoiceType14.cs (another copy of the schema type under the same name); built once, from there
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -100,6 +103,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlEnumAttribute("http://services.sabre.com/STL/v01:STL_SampleMessage.RS")]
         STL_SampleMessageRS,
     }
+#endif
 
 
 

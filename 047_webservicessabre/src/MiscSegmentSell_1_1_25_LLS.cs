@@ -606,6 +606,7 @@ namespace webservices.sabre {
         public decimal Value;
     }
     
+#if false // repeats: MoneyType3 stands again in HotelModifyRS.cs, where it is built
     [System.Serializable]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -622,7 +623,9 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlTextAttribute()]
         public decimal Value;
     }
+#endif
 
+#if false // repeats: MultilineTextType1 stands again in OpenReservationCreateRQ.cs, where it is built
     [System.Serializable]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -635,6 +638,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlElementAttribute("TextLine")]
         public string[] TextLine;
     }
+#endif
     
     [System.Serializable]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -158,6 +158,7 @@ public partial class ErrorsType {
   public ErrorType2[] Error;
 }
 
+#if false // ErrorType2 stands again in STL_StatusList_1_00_00.cs (another copy of the schema type under the same name); built once, from there
 [GeneratedCode("wsdl4core", "1.0.0.0")]
 [Serializable, DebuggerStepThrough, System.ComponentModel.DesignerCategory("code")]
 [XmlType(TypeName = "ErrorType", Namespace = "http://www.opentravel.org/OTA/2003/05")]
@@ -187,6 +188,7 @@ public partial class ErrorType2 : FreeTextType {
   [XmlAttribute()]
   public string NodeList;
 }
+#endif
 
 [GeneratedCode("wsdl4core", "1.0.0.0")]
 [Serializable, DebuggerStepThrough, System.ComponentModel.DesignerCategory("code")]

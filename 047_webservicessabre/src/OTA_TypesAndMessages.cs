@@ -340,6 +340,7 @@ namespace webservices.sabre
     public class CabinFacility : Cabin_Facilities {
     }
     
+#if false // repeats: CabinPrefType1 stands again in OpenReservationCreateRQ.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -361,6 +362,7 @@ namespace webservices.sabre
             this.preferLevel = PreferLevelType1.Preferred;
         }
     }
+#endif
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -407,6 +409,7 @@ namespace webservices.sabre
         public string lang;
     }
 
+#if false // CabinType1 stands again in ProductType1.cs (another copy of the schema type under the same name); built once, from there
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -429,6 +432,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string lang;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

@@ -62,6 +62,7 @@ namespace webservices.sabre {
         
     }
     
+#if false // repeats: POS11 stands again in Services.TicketingDocument.50.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -72,6 +73,7 @@ namespace webservices.sabre {
     public partial class POS11 : POS3 {
         
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -217,6 +219,7 @@ namespace webservices.sabre {
         public ClientContext4 ClientContext;
     }
     
+#if false // repeats: POSInfoType stands again in tripupdate_types.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -290,6 +293,7 @@ namespace webservices.sabre {
             this.Action = UpdateActions.None;
         }
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -370,6 +374,7 @@ namespace webservices.sabre {
         public SourceType3 Source;
     }
     
+#if false // repeats: POSType3 stands again in HotelModifyRS.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -382,4 +387,5 @@ namespace webservices.sabre {
         /// <remarks/>
         public SourceType4 Source;
     }
+#endif
 }

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 
 namespace webservices.sabre {
+#if false // repeats: POSType2 stands again in POS.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -14,6 +15,7 @@ namespace webservices.sabre {
 
         public SourceType3 Source;
     }
+#endif
 
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]

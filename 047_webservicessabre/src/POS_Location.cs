@@ -66,6 +66,7 @@ namespace webservices.sabre {
         public string Value;
     }
     
+#if false // repeats: POS_TypePNRB stands again in POS_TypePNRB.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -90,4 +91,5 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string InhibitCode;
     }
+#endif
 }

@@ -2,6 +2,7 @@ namespace webservices.sabre {
     using System.Xml.Serialization;
     
     
+#if false // repeats: PQFilterType stands again in IssueTickets.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -35,6 +36,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool eTktSpecified;
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -238,6 +240,7 @@ namespace webservices.sabre {
         public bool opSpecified;
     }
     
+#if false // repeats: PreReservedSeatsPNRB stands again in PNRCreateReservationRQ.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -251,6 +254,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlElementAttribute("PreReservedSeat")]
         public PreReservedSeatPNRB[] PreReservedSeat;
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

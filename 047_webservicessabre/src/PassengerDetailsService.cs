@@ -927,6 +927,7 @@ namespace webservices.sabre
 		public bool isPastSpecified;
 	}
 
+#if false // repeats: CabinType2 stands again in OTA_TypesAndMessages.cs, where it is built
 	[global::System.Serializable()]
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 	[global::System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -954,6 +955,7 @@ namespace webservices.sabre
 		[global::System.Xml.Serialization.XmlAttributeAttribute()]
 		public string lang;
 	}
+#endif
 
 	[global::System.Serializable()]
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 
 namespace webservices.sabre {
+#if false // repeats: PassengerPNRB stands again in pnrbuilder.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -87,6 +88,7 @@ namespace webservices.sabre {
         [XmlAttributeAttribute()]
         public string RPH;
     }
+#endif
 
     /// <summary>
     /// Unicode Name

@@ -1,6 +1,7 @@
 namespace webservices.sabre {
     using System.Xml.Serialization;
     
+#if false // repeats: PassengerReservationPNRB stands again in pnrbuilder.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -25,6 +26,7 @@ namespace webservices.sabre {
         /// <remarks/>
         public ItineraryPricingPNRB ItineraryPricing;
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -438,6 +438,7 @@ namespace webservices.sabre {
         public string LastDateTimeToPurchase;
     }
     
+#if false // repeats: MinimumStayDataType stands again in webservices.sabre.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -454,6 +455,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string MinimumStayLocation;
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

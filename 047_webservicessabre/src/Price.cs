@@ -44,6 +44,7 @@ namespace webservices.sabre {
         }
     }
     
+#if false // repeats: PriceCache stands again in model.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -64,7 +65,9 @@ namespace webservices.sabre {
         /// <remarks/>
         public System.Xml.XmlElement ProviderResponse;
     }
+#endif
     
+#if false // repeats: PriceCache1 stands again in model.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -75,6 +78,7 @@ namespace webservices.sabre {
     public partial class PriceCache1 : PriceCache {
         
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

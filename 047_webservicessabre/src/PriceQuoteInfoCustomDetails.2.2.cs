@@ -6,6 +6,7 @@ using webservices.sabre;
 
 namespace webservices.sabre;
 
+#if false // PriceQuoteInfoCustomDetails1 stands again in PriceQuoteInfoCustomDetails1.cs (another copy of the schema type under the same name); built once, from there
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
@@ -151,6 +152,7 @@ public class PriceQuoteInfoCustomDetails1
     [System.Xml.Serialization.XmlAttributeAttribute()]
     public string previousStatus;
 }
+#endif
 
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -365,6 +367,7 @@ public class PriceQuoteInfoCustomDetailsOrderInfo1
     public IdentifierNDC2 SabreOrderItemID;
 }
 
+#if false // repeats: IdentifierNDC2 stands again in Ignorecon.cs, where it is built
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
@@ -382,6 +385,7 @@ public class IdentifierNDC2
     [System.Xml.Serialization.XmlTextAttribute(DataType = "token")]
     public string Value;
 }
+#endif
 
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -618,6 +622,7 @@ public class PriceQuoteInfoCustomDetailsSegmentInfoFlightArrivalCityCode1
     public string Value;
 }
 
+#if false // repeats: IdentifierFlight1 stands again in Ignorecon.cs, where it is built
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
@@ -639,6 +644,7 @@ public class IdentifierFlight1
     [System.Xml.Serialization.XmlTextAttribute()]
     public string Value;
 }
+#endif
 
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -157,6 +157,7 @@ namespace webservices.sabre {
             public bool netFaresUsedSpecified;
         }
     
+#if false // repeats: PriceRequestOptionsType3 stands again in AirPriceQualifiersType3.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -311,4 +312,5 @@ namespace webservices.sabre {
             [System.Xml.Serialization.XmlIgnoreAttribute()]
             public bool netFaresUsedSpecified;
         }
+#endif
 }

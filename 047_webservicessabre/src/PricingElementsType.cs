@@ -21,6 +21,7 @@ namespace webservices.sabre {
             public PricingElementsTypePayment Payment;
         }
     
+#if false // repeats: PricingElementsType1 stands again in complextypes.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -40,6 +41,7 @@ namespace webservices.sabre {
             /// <remarks/>
             public PricingElementsTypePayment1 Payment;
         }
+#endif
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

@@ -19,6 +19,7 @@ namespace webservices.sabre {
             public decimal Value;
         }
     
+#if false // PricingElementsTypePayment1 stands again in complextypes.cs (another copy of the schema type under the same name); built once, from there
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -36,6 +37,7 @@ namespace webservices.sabre {
             [System.Xml.Serialization.XmlTextAttribute()]
             public decimal Value;
         }
+#endif
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

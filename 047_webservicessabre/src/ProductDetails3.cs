@@ -14,6 +14,7 @@ public partial class ProductDetails3 : ProductDetailsType3
 {
 }
 
+#if false // repeats: ProductDetailsType3 stands again in ClassesSabre.cs, where it is built
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
@@ -123,3 +124,4 @@ public partial class ProductDetailsType3
     [System.Xml.Serialization.XmlAttributeAttribute()]
     public string supplierCode;
 }
+#endif

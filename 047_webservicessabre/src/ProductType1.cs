@@ -101,6 +101,7 @@ namespace webservices.sabre {
     public partial class ProductBase1 : ProductBaseType1 {
     }
     
+#if false // ProductBaseType1 stands again in ProductBaseType1.cs (another copy of the schema type under the same name); built once, from there
     /// <remarks/>
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ProductBaseHistoryType))]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="ProductBaseType", Namespace="http://services.sabre.com/res/or/v1_14")]
@@ -128,6 +129,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public ItemsChoiceType7[] ItemsElementName;
     }
+#endif
     
     /// <remarks/>
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]

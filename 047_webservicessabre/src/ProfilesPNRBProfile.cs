@@ -26,6 +26,7 @@ namespace webservices.sabre {
         public string id;
     }
 
+#if false // CustomerLoyalty stands again in CustomerLoyalty.cs (another copy of the schema type under the same name); built once, from there
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -43,4 +44,5 @@ namespace webservices.sabre {
         [XmlIgnoreAttribute()]
         public bool VendorTypeSpecified;
     }
+#endif
 }

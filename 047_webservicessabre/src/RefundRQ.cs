@@ -41,6 +41,7 @@ namespace webservices.sabre {
         public RefundTransactionInfoRequestType requestType;
     }
     
+#if false // repeats: ReservationRequest stands again in BasicTypes.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -53,6 +54,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
         public string DisplayLine;
     }
+#endif
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

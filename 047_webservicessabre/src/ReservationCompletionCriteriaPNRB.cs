@@ -8,6 +8,7 @@ using System.Diagnostics;
 
 namespace webservices.sabre
 {
+#if false // repeats: ReservationCompletionCriteriaPNRB stands again in BasicTypes.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -26,6 +27,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool returnReservationSpecified;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

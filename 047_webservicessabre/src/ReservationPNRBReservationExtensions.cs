@@ -3,6 +3,7 @@ namespace webservices.sabre
     using System.Xml;
     using System.Xml.Serialization;
 
+#if false // repeats: ReservationPNRBReservationExtensions stands again in BasicTypes.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -14,7 +15,9 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlAnyElementAttribute()]
         public System.Xml.XmlElement[] Any;
     }
+#endif
 
+#if false // repeats: ReservationPNRBHistoryTransaction stands again in BasicTypes.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -52,6 +55,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlElementAttribute("TravelPolicyHistory", typeof(TravelPolicyHistoryType))]
         public object[] Items;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -154,6 +158,7 @@ namespace webservices.sabre
         public string Content;
     }
 
+#if false // repeats: BSGHistoryType stands again in OTA_TypesAndMessages.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -167,7 +172,9 @@ namespace webservices.sabre
         [XmlElement("BSGReference", typeof(BSGRefHistoryType))]
         public object Item;
     }
+#endif
 
+#if false // repeats: BSGCounterHistoryType stands again in OTA_TypesAndMessages.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -204,4 +211,5 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool TotalItemCountSpecified;
     }
+#endif
 }

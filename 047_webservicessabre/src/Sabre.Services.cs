@@ -1,4 +1,5 @@
 namespace webservices.sabre {
+#if false // repeats: PassengerDetailsRQTravelItineraryAddInfoRQCustomerInfoPersonNameGroupInfo stands again in PassengerDetailsRQRQ.cs, where it is built
     /// <remarks/>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -18,6 +19,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
         public string NumSeatsRemaining;
     }
+#endif
     
     /// <remarks/>
     [System.Diagnostics.DebuggerStepThroughAttribute()]

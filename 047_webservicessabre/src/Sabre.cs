@@ -701,6 +701,7 @@ namespace webservices.sabre
         public string journeyType;
     }
 
+#if false // repeats: MiscellaneousIndicators stands again in webservices.sabre.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -723,6 +724,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool taxExemptSpecified;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

@@ -67,6 +67,7 @@ namespace webservices.sabre
         public string RPH;
     }
     
+#if false // repeats: SeatRequestsPNRB stands again in PNRCreateReservationRQ.cs, where it is built
     /// <remarks/>
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="SeatRequests.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
     [System.Xml.Serialization.XmlRootAttribute("SeatRequests.PNRB", Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=true)]
@@ -81,6 +82,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlElementAttribute("SeatRequest")]
         public SeatRequestPNRB[] SeatRequest;
     }
+#endif
     
     /// <remarks/>
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]

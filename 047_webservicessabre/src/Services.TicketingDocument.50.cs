@@ -87,6 +87,7 @@ public class TrackingID1 {
 }
 
 
+#if false // repeats: MessagingRecords stands again in webservices.sabre.cs, where it is built
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -105,8 +106,10 @@ public class MessagingRecords {
     [System.Xml.Serialization.XmlElementAttribute("ResponseProxies")]
     public MessagingSystemRecord[] ResponseProxies;
 }
+#endif
 
 
+#if false // repeats: MessagingSystemRecord stands again in webservices.sabre.cs, where it is built
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -130,6 +133,7 @@ public class MessagingSystemRecord {
     [System.Xml.Serialization.XmlTextAttribute()]
     public string Value;
 }
+#endif
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -227,6 +231,7 @@ public class Success {
 }
 
 
+#if false // IdentifierSystem1 stands again in Ignorecon.cs (another copy of the schema type under the same name); built once, from there
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -247,6 +252,7 @@ public class IdentifierSystem1 {
     [System.Xml.Serialization.XmlTextAttribute()]
     public string Value;
 }
+#endif
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -281,6 +287,7 @@ public class POS11: POS1 {
 }
 
 
+#if false // POS1 stands again in POS.cs (another copy of the schema type under the same name); built once, from there
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -308,6 +315,7 @@ public class POS1 {
     
     public string Lniata;
 }
+#endif
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -417,6 +425,7 @@ public class TicketingDocumentSearchParameters {
 }
 
 
+#if false // repeats: IdentifierProviderBasic stands again in Ignorecon.cs, where it is built
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
 [System.SerializableAttribute()]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -431,6 +440,7 @@ public class IdentifierProviderBasic {
     [System.Xml.Serialization.XmlTextAttribute()]
     public string Value;
 }
+#endif
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

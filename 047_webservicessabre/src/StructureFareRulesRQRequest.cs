@@ -247,6 +247,7 @@ namespace webservices.sabre {
         }
     }
     
+#if false // repeats: PassengerResidenceStatusType stands again in pnrbuilder.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -266,6 +267,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string CityCode;
     }
+#endif
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

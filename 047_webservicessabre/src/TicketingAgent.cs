@@ -78,6 +78,7 @@ namespace webservices.sabre
         public string ordinal;
     }
 
+#if false // repeats: IdentifierProvider stands again in Ignorecon.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
     [DebuggerStepThrough()]
@@ -99,6 +100,7 @@ namespace webservices.sabre
         [XmlText()]
         public string Value;
     }
+#endif
 
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]

@@ -40,6 +40,7 @@ namespace webservices.sabre {
         public IdentifierNDC SabreOrderItemID;
     }
     
+#if false // repeats: ReservationDetailsPir stands again in BasicTypes.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -50,4 +51,5 @@ namespace webservices.sabre {
         
         public IdentifierReservation Sabre;
     }
+#endif
 }

@@ -165,6 +165,7 @@ namespace webservices.sabre
         public bool totalActiveEntitlementsSpecified;
     }
 
+#if false // repeats: ReservationDetails stands again in BasicTypes.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
     [DebuggerStepThrough()]
@@ -177,7 +178,9 @@ namespace webservices.sabre
         
         public IdentifierReservation OtherSystem;
     }
+#endif
 
+#if false // repeats: IdentifierReservation stands again in Ignorecon.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
     [DebuggerStepThrough()]
@@ -204,6 +207,7 @@ namespace webservices.sabre
         [XmlText()]
         public string Value;
     }
+#endif
 
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]

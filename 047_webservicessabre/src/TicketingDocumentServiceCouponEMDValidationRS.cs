@@ -371,6 +371,7 @@ namespace webservices.sabre
         public AmountBasic FarePaid;
     }
 
+#if false // repeats: IdentifierPersonalIdentification stands again in Ignorecon.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -388,6 +389,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
     }
+#endif
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -554,6 +556,7 @@ namespace webservices.sabre
         public string PostalCode;
     }
 
+#if false // repeats: Building1 stands again in OTA_TypesAndMessages.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -575,6 +578,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
     }
+#endif
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

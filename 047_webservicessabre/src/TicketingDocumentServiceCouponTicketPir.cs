@@ -73,6 +73,7 @@ namespace webservices.sabre
         public string type;
     }
 
+#if false // repeats: CabinDetailsPir stands again in OTA_TypesAndMessages.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -93,6 +94,7 @@ namespace webservices.sabre
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
     }
+#endif
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

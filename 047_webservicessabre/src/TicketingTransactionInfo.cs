@@ -58,6 +58,7 @@ namespace webservices.sabre
         public string ID;
     }
 
+#if false // repeats: MiscTransInfo stands again in MiscSegmentSell_1_1_25_LLS.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
     [DebuggerStepThrough()]
@@ -69,6 +70,7 @@ namespace webservices.sabre
         [XmlAttribute()]
         public TransactionCodeMisc code;
     }
+#endif
 
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]

@@ -494,6 +494,7 @@ namespace webservices.sabre {
         public decimal Value;
     }
 
+#if false // repeats: IdentifierPaymentAccount stands again in Ignorecon.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -508,6 +509,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
     }
+#endif
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -6,6 +6,7 @@ namespace webservices.sabre {
     using System.Threading.Tasks;
     using System.Xml.Serialization;
 
+#if false // repeats: UpdateServiceCouponRQ stands again in TaxSws.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
@@ -35,7 +36,9 @@ namespace webservices.sabre {
         public string Version;
         
     }
+#endif
 
+#if false // repeats: UpdateServiceCouponRQ1 stands again in TaxSws.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
@@ -45,7 +48,9 @@ namespace webservices.sabre {
     [XmlRoot("UpdateServiceCouponRQ", Namespace = "http://www.sabre.com/ns/Ticketing/DC", IsNullable = false)]
     public partial class UpdateServiceCouponRQ1 : UpdateServiceCouponRQ {
     }
+#endif
 
+#if false // repeats: UpdateServiceCouponRS stands again in TaxSws.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
@@ -71,7 +76,9 @@ namespace webservices.sabre {
         public string Version;
         
     }
+#endif
 
+#if false // repeats: UpdateServiceCouponRS1 stands again in TaxSws.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
@@ -81,6 +88,7 @@ namespace webservices.sabre {
     [XmlRoot("UpdateServiceCouponRS", Namespace = "http://www.sabre.com/ns/Ticketing/DC", IsNullable = false)]
     public partial class UpdateServiceCouponRS1 : UpdateServiceCouponRS {
     }
+#endif
 
     /// <remarks/>
     public partial class UpdateServiceCouponSoapBinding {

@@ -6,6 +6,7 @@ namespace webservices.sabre {
     using System.Threading.Tasks;
     using System.Xml.Serialization;
 
+#if false // repeats: UpdateTicketingDocumentRQ stands again in TaxSws.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
@@ -35,7 +36,9 @@ namespace webservices.sabre {
         public string Version;
         
     }
+#endif
 
+#if false // repeats: UpdateTicketingDocumentRQ1 stands again in TaxSws.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
@@ -45,6 +48,7 @@ namespace webservices.sabre {
     [XmlRoot("UpdateTicketingDocumentRQ", Namespace = "http://www.sabre.com/ns/Ticketing/DC", IsNullable = false)]
     public partial class UpdateTicketingDocumentRQ1 : UpdateTicketingDocumentRQ {
     }
+#endif
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -76,6 +80,7 @@ namespace webservices.sabre {
         
     }
 
+#if false // repeats: UpdateTicketingDocumentRS1 stands again in TaxSws.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
@@ -85,6 +90,7 @@ namespace webservices.sabre {
     [XmlRoot("UpdateTicketingDocumentRS", Namespace = "http://www.sabre.com/ns/Ticketing/DC", IsNullable = false)]
     public partial class UpdateTicketingDocumentRS1 : UpdateTicketingDocumentRS {
     }
+#endif
 
     /// <remarks/>
     public partial class UpdateTicketingDocumentSoapBinding {

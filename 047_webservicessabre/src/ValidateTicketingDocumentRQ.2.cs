@@ -94,6 +94,7 @@ public class TicketingDocumentMiscellaneousValidation
     public TicketingDocumentMiscellaneousAncillaryValidation[] Ancillary;
 }
 
+#if false // repeats: ReservationType stands again in BasicTypes.cs, where it is built
 [Serializable]
 [DebuggerStepThrough]
 [DesignerCategory("code")]
@@ -111,6 +112,7 @@ public class ReservationType
     [XmlText]
     public string Value;
 }
+#endif
 
 [Serializable]
 [DebuggerStepThrough]
@@ -276,6 +278,7 @@ public class TicketDetailsValidation
     public bool LocalIssueDateSpecified;
 }
 
+#if false // repeats: ReservationValidation stands again in BasicTypes.cs, where it is built
 [Serializable]
 [DebuggerStepThrough]
 [DesignerCategory("code")]
@@ -286,6 +289,7 @@ public class ReservationValidation
 {
     public string Sabre;
 }
+#endif
 
 [Serializable]
 [DebuggerStepThrough]
@@ -414,6 +418,7 @@ public class RelatedSegmentValidation
     public bool bookingDateTimeSpecified;
 }
 
+#if false // repeats: PreferencesValidate stands again in PQFilterType.cs, where it is built
 [Serializable]
 [DebuggerStepThrough]
 [DesignerCategory("code")]
@@ -435,6 +440,7 @@ public class PreferencesValidate
     [DefaultValue(true)]
     public bool allowOADocumentExchange;
 }
+#endif
 
 [Serializable]
 [DebuggerStepThrough]

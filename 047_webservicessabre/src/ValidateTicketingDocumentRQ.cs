@@ -4,6 +4,7 @@ namespace webservices.sabre {
     using System.Diagnostics;
     using System.Xml.Serialization;
 
+#if false // repeats: ValidateTicketingDocumentRQ stands again in ValidateTicketingDocumentRQ.2.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
@@ -33,6 +34,7 @@ namespace webservices.sabre {
         public string Version;
         
     }
+#endif
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

@@ -6,6 +6,7 @@ using System;
 
 namespace webservices.sabre;
 
+#if false // repeats: ValidateTicketingDocumentRS stands again in ValidateTicketingDocumentRS.cs, where it is built
 [Serializable]
 [DebuggerStepThrough]
 [DesignerCategory("code")]
@@ -28,6 +29,7 @@ public class ValidateTicketingDocumentRS
     [XmlAttribute]
     public string Version;
 }
+#endif
 
 [Serializable]
 [DebuggerStepThrough]

@@ -93,6 +93,7 @@ namespace webservices.sabre
         }
     }
 
+#if false // repeats: ActionsPNRB stands again in PNRCreateReservationRQ.cs, where it is built
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -109,6 +110,7 @@ namespace webservices.sabre
         {
         }
     }
+#endif
 
     [GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [SerializableAttribute()]

@@ -109,6 +109,7 @@ namespace webservices.sabre {
         public MinMaxType1 Total;
     }
     
+#if false // repeats: MinMaxType1 stands again in webservices.sabre.cs, where it is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThrough()]
@@ -127,6 +128,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlTextAttribute()]
         public decimal Value;
     }
+#endif
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

@@ -27,6 +27,7 @@ namespace webservices.sabre {
     public class PassengerItinerary {
     }
     
+#if false // repeats: PassengerMetaDataPNRB stands again in PNRCreateReservationRQ.cs, where it is built
     /// <remarks/>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -42,6 +43,7 @@ namespace webservices.sabre {
         /// <remarks/>
         public string DateOfBirth;
     }
+#endif
     
     /// <remarks/>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -475,6 +477,7 @@ namespace webservices.sabre {
         public bool ProfileScoreSpecified;
     }
     
+#if false // repeats: PassengerQuantity stands again in ItineraryPricingPNRB.cs, where it is built
     /// <remarks/>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -489,7 +492,9 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlElementAttribute("PassengerTypeQuantity")]
         public PassengerQuantityPassengerTypeQuantity[] PassengerTypeQuantity;
     }
+#endif
     
+#if false // repeats: PassengerQuantityPassengerTypeQuantity stands again in ItineraryPricingPNRB.cs, where it is built
     /// <remarks/>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
@@ -506,6 +511,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
         public string Quantity;
     }
+#endif
     
     /// <remarks/>
     [System.Diagnostics.DebuggerStepThroughAttribute()]

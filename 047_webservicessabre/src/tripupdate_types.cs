@@ -210,6 +210,7 @@ namespace webservices.sabre
         }
     }
 
+#if false // repeats: PassengerNameType stands again in pnrbuilder.cs, where it is built
     [GeneratedCode("wsdl4core", "1.0.0.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -252,6 +253,7 @@ namespace webservices.sabre
             Action = UpdateActions.None;
         }
     }
+#endif
 
     [GeneratedCode("wsdl4core", "1.0.0.0")]
     [Serializable]
@@ -591,6 +593,7 @@ namespace webservices.sabre
         public bool CreateDateSpecified;
     }
 
+#if false // repeats: ModificationTimestampType stands again in MiscSegmentSell_1_1_25_LLS.cs, where it is built
     [GeneratedCode("wsdl4core", "1.0.0.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -601,4 +604,5 @@ namespace webservices.sabre
         [XmlAttribute]
         public DateTime Timestamp;
     }
+#endif
 }

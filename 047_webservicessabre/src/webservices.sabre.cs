@@ -58,6 +58,7 @@ namespace webservices.sabre {
         public string Value;
     }
 
+#if false // MessageCondition3 stands again in CompanyResults.cs (another copy of the schema type under the same name); built once, from there
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="Message.Condition", Namespace="http://services.sabre.com/STL/v01")]
     [System.Xml.Serialization.XmlRootAttribute("Message.Condition", Namespace="http://services.sabre.com/STL/v01", IsNullable=true)]
     [System.SerializableAttribute()]
@@ -72,6 +73,7 @@ namespace webservices.sabre {
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
     }
+#endif
 
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="Message.Condition", Namespace="http://www.sabre.com/ns/Ticketing/EDocStl")]
     [System.Xml.Serialization.XmlRootAttribute("Message.Condition", Namespace="http://www.sabre.com/ns/Ticketing/EDocStl", IsNullable=true)]

@@ -1,0 +1,30 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/gdsQueue_v53_0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/gdsQueue_v53_0", IsNullable=false)]
+    public partial class GdsQueuePlaceReq : BaseReq1 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("QueueSelector")]
+        public QueueSelector1[] QueueSelector;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PseudoCityCode;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ProviderLocatorCode;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ProviderCode;
+    }
+}

@@ -1,0 +1,17 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/util_v53_0", IncludeInSchema=false)]
+    public enum ItemChoiceType19 {
+        
+        /// <remarks/>
+        Code,
+        
+        /// <remarks/>
+        Name,
+    }
+}

@@ -1,0 +1,23 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v32_0", IncludeInSchema=false)]
+    public enum ItemChoiceType2 {
+        
+        /// <remarks/>
+        AirSegmentRef,
+        
+        /// <remarks/>
+        HotelReservationRef,
+        
+        /// <remarks/>
+        PassiveSegmentRef,
+        
+        /// <remarks/>
+        VehicleReservationRef,
+    }
+}

@@ -1,0 +1,29 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/uprofile_v37_0", IncludeInSchema=false)]
+    public enum ItemChoiceType24 {
+        
+        /// <remarks/>
+        AlphaNumericRestriction,
+        
+        /// <remarks/>
+        DecimalRestriction,
+        
+        /// <remarks/>
+        FreeformTextRestriction,
+        
+        /// <remarks/>
+        PercentageRestriction,
+        
+        /// <remarks/>
+        TextRestriction,
+        
+        /// <remarks/>
+        WholeNumberRestriction,
+    }
+}

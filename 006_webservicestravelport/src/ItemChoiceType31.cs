@@ -1,0 +1,20 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/sharedBooking_v53_0", IncludeInSchema=false)]
+    public enum ItemChoiceType31 {
+        
+        /// <remarks/>
+        AddTraveler,
+        
+        /// <remarks/>
+        DeleteTraveler,
+        
+        /// <remarks/>
+        UpdateTraveler,
+    }
+}

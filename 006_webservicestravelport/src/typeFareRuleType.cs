@@ -1,0 +1,17 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v53_0")]
+    public enum typeFareRuleType {
+        
+        /// <remarks/>
+        none,
+        
+        /// <remarks/>
+        long_Renamed,
+    }
+}

@@ -1,0 +1,22 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/merch/ancillary/v03")]
+    public partial class AncillaryFee {
+        
+        /// <remarks/>
+        public AncillaryFeeTotalTaxes TotalTaxes;
+        
+        /// <remarks/>
+        public AncillaryFeeBase Base;
+        
+        /// <remarks/>
+        public AncillaryFeeTTL_Price TTL_Price;
+    }
+}

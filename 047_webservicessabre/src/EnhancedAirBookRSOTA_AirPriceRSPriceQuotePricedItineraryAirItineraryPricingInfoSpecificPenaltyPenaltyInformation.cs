@@ -1,0 +1,29 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
+    public partial class EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoSpecificPenaltyPenaltyInformation {
+        
+        /// <remarks/>
+        public string Currency;
+        
+        /// <remarks/>
+        public decimal Amount;
+        
+        /// <remarks/>
+        public string NotApplicable;
+        
+        /// <remarks/>
+        public string Type;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool NotApplicableSpecified;
+    }
+}

@@ -1,0 +1,17 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/sp/pd/v3_5", IncludeInSchema=false)]
+    public enum ItemChoiceType34 {
+        
+        /// <remarks/>
+        Amount,
+        
+        /// <remarks/>
+        MaxAmount,
+    }
+}

@@ -1,0 +1,14 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/sp/pd/v3_5")]
+    public enum PassengerDetailsRQMiscSegmentSellRQMiscSegmentType {
+        
+        /// <remarks/>
+        Item2,
+    }
+}

@@ -1,0 +1,17 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/pd/v3_5")]
+    public partial class PassengerDetailsRQSpecialReqDetailsAddRemarkRQRemarkInfo {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("FOP_Remark")]
+        public PassengerDetailsRQSpecialReqDetailsAddRemarkRQRemarkInfoFOP_Remark[] FOP_Remark;
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/pd/v3_5")]
+    public partial class PassengerDetailsRQSpecialReqDetailsAddRemarkRQRemarkInfoFOP_Remark {
+        
+        /// <remarks/>
+        public PassengerDetailsRQSpecialReqDetailsAddRemarkRQRemarkInfoFOP_RemarkCC_Info CC_Info;
+        
+        /// <remarks/>
+        public string Type;
+    }
+}

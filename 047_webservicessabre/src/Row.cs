@@ -1,0 +1,20 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://stl.sabre.com/Merchandising/v8")]
+    public partial class Row {
+        
+        /// <remarks/>
+        public string RowNumber;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Seat")]
+        public Seat[] Seat;
+    }
+}

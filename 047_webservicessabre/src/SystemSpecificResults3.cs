@@ -1,0 +1,19 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.sabre.com/ns/Ticketing/EDocStl")]
+    public partial class SystemSpecificResults3 {
+        
+        /// <remarks/>
+        public string ShortText;
+        
+        /// <remarks/>
+        public SystemSpecificResults3ErrorMessage ErrorMessage;
+    }
+}

@@ -1,0 +1,22 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.sabre.com/ns/Ticketing/EDoc")]
+    public partial class TicketingDocumentCustomerEDTraveler {
+        
+        /// <remarks/>
+        public string ExternalNumber;
+        
+        /// <remarks/>
+        public string LastName;
+        
+        /// <remarks/>
+        public string FirstName;
+    }
+}

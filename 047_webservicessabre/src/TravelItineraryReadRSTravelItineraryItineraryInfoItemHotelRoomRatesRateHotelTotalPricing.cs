@@ -1,0 +1,29 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/res/tir/v3_10")]
+    public partial class TravelItineraryReadRSTravelItineraryItineraryInfoItemHotelRoomRatesRateHotelTotalPricing {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Disclaimer;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string HotelTotalPricing;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ApproximateTotal;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("RateChange")]
+        public TravelItineraryReadRSTravelItineraryItineraryInfoItemHotelRoomRatesRateHotelTotalPricingRateChange[] RateChange;
+    }
+}

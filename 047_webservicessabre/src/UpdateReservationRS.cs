@@ -1,0 +1,21 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/pnrbuilder/v1_19")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://webservices.sabre.com/pnrbuilder/v1_19", IsNullable=false)]
+    public partial class UpdateReservationRS {
+        
+        /// <remarks/>
+        public object Success;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Error", IsNullable=false)]
+        public ErrorsPNRBError[] Errors;
+    }
+}
