@@ -74,7 +74,7 @@ namespace EVDEFEN.Processor
         /// </summary>
         public override List<BackendParameter> GetSelectParameters(string tableName) => new List<BackendParameter>
         {
-            new BackendParameter("MainItemFullId", MainItemFullId, BackendParameterCompareEnum.Equal)
+            new BackendParameter("MainItemFullId", MainItemFullId, BackendParameterCompareEnum.EQ)
         };
 
         [DataMember()]
@@ -126,7 +126,7 @@ namespace EVDEFEN.Processor
             {
                 var par = new List<BackendParameter>()
                 {
-                    new("MainItemFullId", mainItemFullId, BackendParameterCompareEnum.Equal)
+                    new("MainItemFullId", mainItemFullId, BackendParameterCompareEnum.EQ)
                 };
 
                 var items = ObjectFabric.SearchObjects<BlackListItem>(par, context, false);

@@ -15,7 +15,7 @@ namespace EVDEFEN.Processor;
 public class CheckDisabledSchemesFunction : SingletonFunctionBase
 {
     /// <inheritdoc />
-    public CheckDisabledSchemesFunction(): base("CheckDisabledSchemes", SingletonFunctionScopeEnum.Default, timeSpan: TimeSpan.FromMinutes(3))
+    public CheckDisabledSchemesFunction(): base("CheckDisabledSchemes", SingletonFunctionScopeEnum.Global, period: TimeSpan.FromMinutes(3))
     {
     }
 
@@ -67,7 +67,7 @@ public class CheckDisabledSchemesFunction : SingletonFunctionBase
 
         // DataChanged is reported on every run, even when the summary is empty.
         return new SingletonFunctionResult(
-            SingleFunctionResultEnum.DataChanged,
+            SingleFunctionResultEnum.Ok,
             string.Join("\n", attractedIndexes),
             null
             );
@@ -81,9 +81,9 @@ public class CheckDisabledSchemesFunction : SingletonFunctionBase
         await SingletonFunctionData.RequestStartAsync(
             context,
             DiagnosticHelper.AssemblyQualifiedShortName(typeof(CheckDisabledSchemesFunction)),
-            SingletonFunctionData.GetProcessMarker(SingletonFunctionScopeEnum.Default),
+            SingletonFunctionData.GetProcessMarker(SingletonFunctionScopeEnum.Global),
             Log.ForContext<CheckDisabledSchemesFunction>(), 
             ct, 
-            delayIfLockFail: 10 * 1000 // you're allow to wait a little time
+            waitTimeoutMilliseconds: 10 * 1000 // you're allow to wait a little time
         );
 }

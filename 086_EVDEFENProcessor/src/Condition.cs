@@ -214,10 +214,10 @@ namespace EVDEFEN.Processor
 					// id stays null and the tag is recorded as having no instance.
 					string? entityObjectId = tag.EntityType switch
 					{
-						EntityType.TicketInstance => instance.MainItemTypeName?.Contains("GdsTicket", StringComparison.Ordinal) == true ? instance.MainItemId : null,
-						EntityType.WorkItem => instance.Id,
-						EntityType.EmdInstance => instance.MainItemTypeName?.Contains("GdsEmd", StringComparison.Ordinal) == true ? instance.MainItemId : null,
-						EntityType.BookingServiceInstance => instance.MainItemTypeName?.Contains("GdsBooking", StringComparison.Ordinal) == true ? instance.MainItemId : null,
+						EntityType.Ticket => instance.MainItemTypeName?.Contains("GdsTicket", StringComparison.Ordinal) == true ? instance.MainItemId : null,
+						EntityType.SchemeInstance => instance.Id,
+						EntityType.EMD => instance.MainItemTypeName?.Contains("GdsEmd", StringComparison.Ordinal) == true ? instance.MainItemId : null,
+						EntityType.Booking => instance.MainItemTypeName?.Contains("GdsBooking", StringComparison.Ordinal) == true ? instance.MainItemId : null,
 						_ => null
 					};
 
@@ -256,10 +256,10 @@ namespace EVDEFEN.Processor
 
 					string? entityObjectId = tag.EntityType switch
 					{
-						EntityType.TicketInstance => instance.MainItemTypeName?.Contains("GdsTicket", StringComparison.Ordinal) == true ? instance.MainItemId : null,
-						EntityType.WorkItem => instance.Id,
-						EntityType.EmdInstance => instance.MainItemTypeName?.Contains("GdsEmd", StringComparison.Ordinal) == true ? instance.MainItemId : null,
-						EntityType.BookingServiceInstance => instance.MainItemTypeName?.Contains("GdsBooking", StringComparison.Ordinal) == true ? instance.MainItemId : null,
+						EntityType.Ticket => instance.MainItemTypeName?.Contains("GdsTicket", StringComparison.Ordinal) == true ? instance.MainItemId : null,
+						EntityType.SchemeInstance => instance.Id,
+						EntityType.EMD => instance.MainItemTypeName?.Contains("GdsEmd", StringComparison.Ordinal) == true ? instance.MainItemId : null,
+						EntityType.Booking => instance.MainItemTypeName?.Contains("GdsBooking", StringComparison.Ordinal) == true ? instance.MainItemId : null,
 						_ => null
 					};
 

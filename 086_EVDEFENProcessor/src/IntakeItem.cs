@@ -77,8 +77,8 @@ namespace EVDEFEN.Processor
             // composite Id.
             return new List<BackendParameter>
             {
-                new("Id", IntakeItemId, BackendParameterCompareEnum.Equal),
-                new("TaskInstanceId", TaskInstanceId, BackendParameterCompareEnum.Equal),
+                new("Id", IntakeItemId, BackendParameterCompareEnum.EQ),
+                new("TaskInstanceId", TaskInstanceId, BackendParameterCompareEnum.EQ),
             };
         }
 

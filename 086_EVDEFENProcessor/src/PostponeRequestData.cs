@@ -25,21 +25,21 @@ public class PostponeRequestData
     /// Relative form: leaves RequestNextRun null so the interval counts from the time of
     /// calculation.
     /// </summary>
-    public PostponeRequestData(string source, TimeSpan postponeInterval, TimeSpan maxPostponeTime, string gdsSessionId, string stackTrace)
+    public PostponeRequestData(string source, TimeSpan postponeInterval, TimeSpan maxPostponeTime, string sessionId = null, string stackTrace = null)
     {
         Source = source;
         PostponeInterval = postponeInterval;
         MaxPostponeTime = maxPostponeTime;
-        GdsSessionId = gdsSessionId;
+        GdsSessionId = sessionId;
         StackTrace = stackTrace;
     }
 
-    public PostponeRequestData(string source, DateTime requestNextRun, TimeSpan maxPostponeTime, string gdsSessionId, string stackTrace)
+    public PostponeRequestData(string source, DateTime requestNextRun, TimeSpan maxPostponeTime, string sessionId = null, string stackTrace = null)
     {
         Source = source;
         RequestNextRun = requestNextRun;
         MaxPostponeTime = maxPostponeTime;
-        GdsSessionId = gdsSessionId;
+        GdsSessionId = sessionId;
         StackTrace = stackTrace;
     }
 

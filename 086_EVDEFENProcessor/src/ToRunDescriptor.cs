@@ -59,7 +59,7 @@ namespace EVDEFEN.Processor
         {
             // An item needing no licence is always ready; otherwise a null list means no licences
             // are available.
-            return RequiredLicense == LicenseTypeEnum.NONE
+            return RequiredLicense == LicenseTypeEnum.None
                 || (
                     availableLicenses != null
                     && availableLicenses.Any(x => x == RequiredLicense)

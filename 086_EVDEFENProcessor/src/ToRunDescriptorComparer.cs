@@ -52,14 +52,14 @@ namespace EVDEFEN.Processor
 
         static Dictionary<WorkItemStateEnum, int> _map = new Dictionary<WorkItemStateEnum, int>()
         {
-            {WorkItemStateEnum.Pending, 1 },
-            {WorkItemStateEnum.Staled, 10 },
-            {WorkItemStateEnum.Scheduled, 1 },
-            {WorkItemStateEnum.Microbatch, 1 },
-            {WorkItemStateEnum.Invalid, 0 },
-            {WorkItemStateEnum.Working, 5 },
-            {WorkItemStateEnum.Expired, 10 },
-            {WorkItemStateEnum.Empty, 3},
+            {WorkItemStateEnum.Paused, 1 },
+            {WorkItemStateEnum.Exception, 10 },
+            {WorkItemStateEnum.Completed, 1 },
+            {WorkItemStateEnum.Loading, 1 },
+            {WorkItemStateEnum.Disabled, 0 },
+            {WorkItemStateEnum.Running, 5 },
+            {WorkItemStateEnum.FatalError, 10 },
+            {WorkItemStateEnum.Unknown, 3},
         };
     }
 }

@@ -17,19 +17,14 @@ using MivoNix.Common;
 using BrivoLio;
 using BrivoLio.History;
 using BrivoLio.Settings;
-using BrivoLio.Summing;
 using EVDEFEN.Guard.Base;
 using BelbeRix;
-using BelbeRix.Description;
-using BelbeRix.Diagnostics;
 using BelbeRix.Errors;
 using EVDEFEN.I18n;
 using EVDEFEN.Mail;
 using EVDEFEN.Metrics;
 using EVDEFEN.Processor.Actions;
-using EVDEFEN.Processor.Configuration.Settings;
 using EVDEFEN.Processor.History;
-using EVDEFEN.Processor.Query.Base;
 using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor
@@ -38,7 +33,7 @@ namespace EVDEFEN.Processor
   /// Processor is searched by LIKE prefix and compared case-insensitively. This PostgreSQL index
   /// supports that pattern.
   /// </summary>
-  [DbIndexEx("_proc", SqlDialectEnum.PsqlOnly, "UPPER(processor) text_pattern_ops")]
+  [DbIndexEx("_proc", SqlDialectEnum.PostgreSql, ["UPPER(processor) text_pattern_ops"])]
   public abstract class WorkItem : PersistentObject, IDataContextToken, IHistoryWorkItem
   {
     #region Members
@@ -56,7 +51,7 @@ namespace EVDEFEN.Processor
     #region Properties
 
     [Obsolete("#13742 Try to use MainItemTypeName and MainItemId instead of FullId")]
-    [DbIndex("MainItem")]
+    [DbIndex("MainItem", 1)]
     [DbBackendColumn("MainItem", MaxLength = 250, Order = 17)]
     public string MainItemFullId => ObjectFabric.MakeFullId(MainItemTypeName, MainItemId);
 
@@ -64,7 +59,7 @@ namespace EVDEFEN.Processor
     [DbIndex("_3", 1)]
     public string ParentId { get; protected set; } = string.Empty;
 
-    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Specify, Order = 2)]
+    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 2)]
     [DbIndex("_3", 2, IsDescendant = true)]
     public DateTime Created
     {
@@ -92,7 +87,7 @@ namespace EVDEFEN.Processor
       }
     }
 
-    [DbBackendColumn("NextRun", DateTimeKindProcessing = DateTimeKindProcessingEnum.Specify, Order = 6)]
+    [DbBackendColumn("NextRun", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 6)]
 
     [DbIndex("_2", 1)]
     [DbIndex("_4", 2)]
@@ -105,20 +100,20 @@ namespace EVDEFEN.Processor
 
     public TimeSpan? NextForcedStartDelay { get; private set; }
 
-    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Specify, Order = 5)]
+    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 5)]
 
     [DbIndex("_1", 2)]
-    [DbIndex("_started")]
+    [DbIndex("_started", 1)]
     [DbIndex("_4", 3)]
     public DateTime? Started { get; private set; }
 
     [DbBackendColumn("MainItemType", Order = 17)]
-    [DbIndex("_mit")]
+    [DbIndex("_mit", 1)]
     private string _mainItemTypeName;
     private Type _mainItemType;
 
     [DbBackendColumn("MainItemId", Order = 17)]
-    [DbIndex("_miid")]
+    [DbIndex("_miid", 1)]
     private string _mainItemId;
 
     public string GetMainItemError { get; set; }
@@ -138,7 +133,7 @@ namespace EVDEFEN.Processor
 
     [DbBackendColumn("State", Order = 4, ConvertTo = typeof(byte))]
 
-    [DbIndex("_1")]
+    [DbIndex("_1", 1)]
     [DbIndex("_4", 4)]
     public WorkItemStateEnum State { get; protected set; }
 
@@ -153,18 +148,18 @@ namespace EVDEFEN.Processor
 
     [DbBackendColumn("QueuePriority", Order = 4, MaxLength = 20, ConvertTo = typeof(string))]
 
-    [DbIndex("_4")]
-    public JobPriorityEnum? QueuePriority { get => _queuePriority.GetValueOrDefault(JobPriorityEnum.Regular); 
+    [DbIndex("_4", 1)]
+    public JobPriorityEnum? QueuePriority { get => _queuePriority.GetValueOrDefault(JobPriorityEnum.Normal); 
       // The getter never yields null. An unset value reads as Regular, although the stored column
       // can hold null.
       set => _queuePriority = value; }
     private JobPriorityEnum? _queuePriority;
 
     [DbBackendColumn("DefaultQueuePriority", Order = 4, MaxLength = 20, ConvertTo = typeof(string))]
-    public JobPriorityEnum? DefaultQueuePriority { get => _defaultQueuePriority.GetValueOrDefault(JobPriorityEnum.Regular); set => _defaultQueuePriority = value; }
+    public JobPriorityEnum? DefaultQueuePriority { get => _defaultQueuePriority.GetValueOrDefault(JobPriorityEnum.Normal); set => _defaultQueuePriority = value; }
     private JobPriorityEnum? _defaultQueuePriority;
 
-    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Specify, Order = 7)]
+    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 7)]
     public DateTime? Finished { get; protected set; }
 
     [DbBackendColumn(Order = 8)]
@@ -257,7 +252,7 @@ namespace EVDEFEN.Processor
 
       Memory = new WorkItemMemory(this);
 
-      DefaultQueuePriority = JobPriorityEnum.Regular;
+      DefaultQueuePriority = JobPriorityEnum.Normal;
     }
 
     protected WorkItem(string parentId,
@@ -418,7 +413,7 @@ namespace EVDEFEN.Processor
         // The run starts out successful. The error and fatal paths clear this, and
         // OnRunIsFinishedAsync reports it.
         SuccessfullyCompleted = true;
-        ProcessingResult = ProcessingResultEnum.Run;
+        ProcessingResult = ProcessingResultEnum.NoResult;
 
         using (new CultureDomain(GlobalSettings.BackofficeCulture))
         {
@@ -981,7 +976,7 @@ namespace EVDEFEN.Processor
       State = WorkItemStateEnum.Loading;
 
       BeforePreRunProcessingResult = ProcessingResult;
-      ProcessingResult = ProcessingResultEnum.Run;
+      ProcessingResult = ProcessingResultEnum.NoResult;
       Started = DateTime.UtcNow;
 
       BeforePreRunIsForcedStart = ForcedStartPending;
@@ -1066,7 +1061,7 @@ namespace EVDEFEN.Processor
       ErrorText = null;
 
       State = WorkItemStateEnum.Running;
-      ProcessingResult = ProcessingResultEnum.Run;
+      ProcessingResult = ProcessingResultEnum.NoResult;
       NextRun = null;
       Started = DateTime.UtcNow;
       PostponedUntil = null;
@@ -1106,7 +1101,7 @@ namespace EVDEFEN.Processor
       _ = StopRunCounter();
       State = WorkItemStateEnum.Finished;
 
-      ProcessingResult = ProcessingResultEnum.Finished;
+      ProcessingResult = ProcessingResultEnum.Completed;
 
       ResultSource = source;
 
@@ -1169,8 +1164,8 @@ namespace EVDEFEN.Processor
       State = WorkItemStateEnum.Paused;
 
       if (HistorySession != null)
-        HistorySession.ProcessingResult = ProcessingResultEnum.Paused;
-      ProcessingResult = ProcessingResultEnum.Paused;
+        HistorySession.ProcessingResult = ProcessingResultEnum.Pause;
+      ProcessingResult = ProcessingResultEnum.Pause;
 
       NextRun = nextRun.Round(NextRunAndPostponeTimesRoundInterval);
 
@@ -1229,7 +1224,7 @@ namespace EVDEFEN.Processor
       State = WorkItemStateEnum.FatalError;
       // PostponeCountOver, set by PostponeAsync just before calling here, is kept so the cause of
       // the stop stays visible.
-      if (ProcessingResult != ProcessingResultEnum.PostponeCountOver)
+      if (ProcessingResult != ProcessingResultEnum.FatalPostpones)
         ProcessingResult = ProcessingResultEnum.FatalError;
 
       // Keeps the original start time. It is set only when the item never started.
@@ -1274,7 +1269,7 @@ namespace EVDEFEN.Processor
             // get an email, and only if that address is configured.
             if (await AlternativeFatalStopNotificationAsync(context, source, fatalHistoryEvent))
             {
-              if (DataFabric.Settings.EmailSettings.IsWfTerminationEmailAddressFilled)
+              if (BrivoLio.Settings.EmailSettings.IsWfTerminationEmailAddressFilled)
               {
                 var email = WriteFatalStopEmail(context, source, problem, fatalHistoryEvent, null, true);
                 if (email != null)
@@ -1428,7 +1423,7 @@ namespace EVDEFEN.Processor
       if (State != WorkItemStateEnum.FatalError)
       {
         State = WorkItemStateEnum.Exception;
-        ProcessingResult = ProcessingResultEnum.Exception;
+        ProcessingResult = ProcessingResultEnum.PostponeError;
         LastError = errorHistoryEvent.GetTitleAndDetails(context);
         NextRun = nextRun;
       }
@@ -1508,8 +1503,8 @@ namespace EVDEFEN.Processor
       // search picks them up again.
       State = WorkItemStateEnum.Completed;
 
-      if (ProcessingResult != ProcessingResultEnum.Postponed)
-        ProcessingResult = ProcessingResultEnum.Exception;
+      if (ProcessingResult != ProcessingResultEnum.PostponeError)
+        ProcessingResult = ProcessingResultEnum.PostponeError;
 
       PostponeReason = shield?.ErrorSign ?? "No shield";
 
@@ -1552,13 +1547,13 @@ namespace EVDEFEN.Processor
       }
     }
 
-    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Specify, Order = 19)]
+    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 19)]
     public DateTime? PostponedUntil { get; set; }
 
-    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Specify, Order = 20)]
+    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 20)]
     public DateTime? FirstPostpone { get; set; }
 
-    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Specify, Order = 21)]
+    [DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 21)]
     public DateTime? LastSuccess { get; set; }
 
     /// <summary>
@@ -1636,9 +1631,9 @@ namespace EVDEFEN.Processor
           alphaError = errorHistoryEvent?.GetTitle(context);
 
         context.AddSystemError(
-          new SystemError("Processing postponed", alphaError ?? errorSign, errorHistoryEvent?.GetDetails(context)));
+          new SystemError("Processing postponed", alphaError ?? errorSign, errorHistoryEvent?.GetDetails(context), null, null));
         // Set before FatalAsync, which keeps this value instead of replacing it with FatalError.
-        ProcessingResult = ProcessingResultEnum.PostponeCountOver;
+        ProcessingResult = ProcessingResultEnum.FatalPostpones;
         var fatalEvent = await HistoryItemPostponeLimitFatal.RecordAsync(context, shield, errorHistoryEvent, postponeRequestData);
         await FatalAsync(context, "Postpone", "Processing is constantly postponed.", fatalEvent);
       }
@@ -2486,19 +2481,19 @@ namespace EVDEFEN.Processor
       var searchParams = new List<BackendParameter>
       {
         new BackendParameter(nameof(State), WorkItemStateEnum.Disabled,
-          BackendParameterCompareEnum.NotEquals)
+          BackendParameterCompareEnum.NEQ)
       };
 
-      if (priority == JobPriorityEnum.Regular)
+      if (priority == JobPriorityEnum.Normal)
         searchParams.Add(new BackendParameter(null, new List<BackendParameter>
         {
           new BackendParameter(nameof(QueuePriority), priority.ToString(),
-            BackendParameterCompareEnum.Equals),
-          new BackendParameter(nameof(QueuePriority), null, BackendParameterCompareEnum.Equals)
-        }, BackendParameterCompareEnum.Or));
+            BackendParameterCompareEnum.EQ),
+          new BackendParameter(nameof(QueuePriority), null, BackendParameterCompareEnum.EQ)
+        }, BackendParameterCompareEnum.CombineOR));
       else
         searchParams.Add(new BackendParameter(nameof(QueuePriority), priority.ToString(),
-          BackendParameterCompareEnum.Equals));
+          BackendParameterCompareEnum.EQ));
 
       // Avoid get created the same time as the last run last time work item
       if (nextRunAfter.HasValue)
@@ -2507,10 +2502,10 @@ namespace EVDEFEN.Processor
         searchParams.Add(new BackendParameter(null, new List<BackendParameter>
         {
           new BackendParameter(nameof(NextRun), nextRunAfter.Value,
-            BackendParameterCompareEnum.GreaterOrEquals),
+            BackendParameterCompareEnum.GE),
           new BackendParameter(nameof(Created), nextRunAfter.Value,
-            BackendParameterCompareEnum.GreaterOrEquals)
-        }, BackendParameterCompareEnum.Or));
+            BackendParameterCompareEnum.GE)
+        }, BackendParameterCompareEnum.CombineOR));
       }
 
       var orCriteria = new List<BackendParameter>
@@ -2518,24 +2513,24 @@ namespace EVDEFEN.Processor
         // Not Started || Started in the past or never
         new BackendParameter(null, new List<BackendParameter>
           {
-            new BackendParameter(nameof(NextRun), startTime, BackendParameterCompareEnum.LessOrEquals),
-            new BackendParameter(nameof(State), WorkItemStateEnum.Loading, BackendParameterCompareEnum.NotEquals),
-            new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.NotEquals)
+            new BackendParameter(nameof(NextRun), startTime, BackendParameterCompareEnum.LE),
+            new BackendParameter(nameof(State), WorkItemStateEnum.Loading, BackendParameterCompareEnum.NEQ),
+            new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.NEQ)
           }
-          , BackendParameterCompareEnum.And),
+          , BackendParameterCompareEnum.CombineAND),
         // Awaiting start
         new BackendParameter(null, new List<BackendParameter>
           {
-            new BackendParameter(nameof(State), WorkItemStateEnum.Unknown, BackendParameterCompareEnum.Equals),
-            new BackendParameter(nameof(NextRun), null, BackendParameterCompareEnum.Equals),
-            new BackendParameter(nameof(Started), null, BackendParameterCompareEnum.Equals)
+            new BackendParameter(nameof(State), WorkItemStateEnum.Unknown, BackendParameterCompareEnum.EQ),
+            new BackendParameter(nameof(NextRun), null, BackendParameterCompareEnum.EQ),
+            new BackendParameter(nameof(Started), null, BackendParameterCompareEnum.EQ)
           }
-          , BackendParameterCompareEnum.And)
+          , BackendParameterCompareEnum.CombineAND)
       };
 
       // The stale-run branch is appended below after orCriteria was wrapped. It still takes part
       // in the query because the wrapper holds the same list instance.
-      searchParams.Add(new BackendParameter(null, orCriteria, BackendParameterCompareEnum.Or));
+      searchParams.Add(new BackendParameter(null, orCriteria, BackendParameterCompareEnum.CombineOR));
 
       // Only a positive limit adds the branch for runs that have been Running or Loading longer
       // than maxWorkTimeMinutes.
@@ -2545,18 +2540,18 @@ namespace EVDEFEN.Processor
           {
             new BackendParameter(null, new List<BackendParameter>
             {
-              new BackendParameter(nameof(State), WorkItemStateEnum.Loading, BackendParameterCompareEnum.Equals),
-              new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.Equals)
-            }, BackendParameterCompareEnum.Or),
-            new BackendParameter(nameof(Started), now.AddMinutes(maxWorkTimeMinutes * -1), BackendParameterCompareEnum.LessOrEquals)
+              new BackendParameter(nameof(State), WorkItemStateEnum.Loading, BackendParameterCompareEnum.EQ),
+              new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.EQ)
+            }, BackendParameterCompareEnum.CombineOR),
+            new BackendParameter(nameof(Started), now.AddMinutes(maxWorkTimeMinutes * -1), BackendParameterCompareEnum.LE)
           }
-          , BackendParameterCompareEnum.And));
+          , BackendParameterCompareEnum.CombineAND));
       }
 
       searchParams.Add(new BackendParameter(null, topCount, BackendParameterCompareEnum.Top));
-      searchParams.Add(new BackendParameter(nameof(NextRun), "ASC", BackendParameterCompareEnum.OrderBy));
+      searchParams.Add(new BackendParameter(nameof(NextRun), "ASC", BackendParameterCompareEnum.Order));
       // ReSharper disable once StringLiteralTypo
-      searchParams.Add(new BackendParameter(nameof(Created), "ASC", BackendParameterCompareEnum.ThenBy));
+      searchParams.Add(new BackendParameter(nameof(Created), "ASC", BackendParameterCompareEnum.Order));
       return searchParams;
     }
 
@@ -2572,7 +2567,7 @@ namespace EVDEFEN.Processor
       var searchParams = new List<BackendParameter>
       {
         new BackendParameter(nameof(State), WorkItemStateEnum.Disabled,
-          BackendParameterCompareEnum.NotEquals)
+          BackendParameterCompareEnum.NEQ)
       };
 
       if (parentIdPrefixes is { Length: > 0 })
@@ -2584,7 +2579,7 @@ namespace EVDEFEN.Processor
         }
 
         searchParams.Add(new BackendParameter(null, idParams,
-          BackendParameterCompareEnum.Or));
+          BackendParameterCompareEnum.CombineOR));
       }
 
       if (nextRunAfter.HasValue)
@@ -2592,10 +2587,10 @@ namespace EVDEFEN.Processor
         searchParams.Add(new BackendParameter(null, new List<BackendParameter>
         {
           new BackendParameter(nameof(NextRun), nextRunAfter.Value,
-            BackendParameterCompareEnum.GreaterOrEquals),
+            BackendParameterCompareEnum.GE),
           new BackendParameter(nameof(Created), nextRunAfter.Value,
-            BackendParameterCompareEnum.GreaterOrEquals)
-        }, BackendParameterCompareEnum.Or));
+            BackendParameterCompareEnum.GE)
+        }, BackendParameterCompareEnum.CombineOR));
       }
 
       searchParams.Add(new BackendParameter(null, new List<BackendParameter>
@@ -2603,40 +2598,40 @@ namespace EVDEFEN.Processor
           // Not Started || Started in the past or never
           new BackendParameter(null, new List<BackendParameter>
             {
-              new BackendParameter(nameof(NextRun), startTime, BackendParameterCompareEnum.LessOrEquals),
-              new BackendParameter(nameof(State), WorkItemStateEnum.Loading, BackendParameterCompareEnum.NotEquals),
-              new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.NotEquals)
+              new BackendParameter(nameof(NextRun), startTime, BackendParameterCompareEnum.LE),
+              new BackendParameter(nameof(State), WorkItemStateEnum.Loading, BackendParameterCompareEnum.NEQ),
+              new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.NEQ)
             }
-            , BackendParameterCompareEnum.And),
+            , BackendParameterCompareEnum.CombineAND),
           // Awaiting start
           new BackendParameter(null, new List<BackendParameter>
             {
-              new BackendParameter(nameof(State), WorkItemStateEnum.Unknown, BackendParameterCompareEnum.Equals),
-              new BackendParameter(nameof(NextRun), null, BackendParameterCompareEnum.Equals),
-              new BackendParameter(nameof(Started), null, BackendParameterCompareEnum.Equals)
+              new BackendParameter(nameof(State), WorkItemStateEnum.Unknown, BackendParameterCompareEnum.EQ),
+              new BackendParameter(nameof(NextRun), null, BackendParameterCompareEnum.EQ),
+              new BackendParameter(nameof(Started), null, BackendParameterCompareEnum.EQ)
             }
-            , BackendParameterCompareEnum.And),
+            , BackendParameterCompareEnum.CombineAND),
           new BackendParameter(null, new List<BackendParameter>
             {
-              new BackendParameter(nameof(State), WorkItemStateEnum.Loading, BackendParameterCompareEnum.Equals),
+              new BackendParameter(nameof(State), WorkItemStateEnum.Loading, BackendParameterCompareEnum.EQ),
               new BackendParameter(nameof(Started), now.AddMinutes(DaemonsSettings.MaximumProcessorDaemonWorkerTime * -1),
-                BackendParameterCompareEnum.LessOrEquals)
+                BackendParameterCompareEnum.LE)
             }
-            , BackendParameterCompareEnum.And),
+            , BackendParameterCompareEnum.CombineAND),
           new BackendParameter(null, new List<BackendParameter>
             {
-              new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.Equals),
+              new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.EQ),
               new BackendParameter(nameof(Started), now.AddMinutes(DaemonsSettings.MaximumProcessorDaemonWorkerTime * -1),
-                BackendParameterCompareEnum.LessOrEquals)
+                BackendParameterCompareEnum.LE)
             }
-            , BackendParameterCompareEnum.And)
+            , BackendParameterCompareEnum.CombineAND)
         }
-        , BackendParameterCompareEnum.Or));
+        , BackendParameterCompareEnum.CombineOR));
 
       if (topCount != null) searchParams.Add(new BackendParameter(null, topCount.Value, BackendParameterCompareEnum.Top));
-      searchParams.Add(new BackendParameter(nameof(NextRun), "ASC", BackendParameterCompareEnum.OrderBy));
+      searchParams.Add(new BackendParameter(nameof(NextRun), "ASC", BackendParameterCompareEnum.Order));
       // ReSharper disable once StringLiteralTypo
-      searchParams.Add(new BackendParameter(nameof(Created), "ASC", BackendParameterCompareEnum.ThenBy));
+      searchParams.Add(new BackendParameter(nameof(Created), "ASC", BackendParameterCompareEnum.Order));
       return searchParams;
     }
 
@@ -2682,10 +2677,10 @@ namespace EVDEFEN.Processor
           Environment.MachineName + "%",BackendParameterCompareEnum.Like),
         new BackendParameter(null, new List<BackendParameter>
         {
-          new BackendParameter(nameof(State), WorkItemStateEnum.Loading,BackendParameterCompareEnum.Equals),
-          new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.Equals)
-        }, BackendParameterCompareEnum.Or),
-        new BackendParameter(nameof(Started), now.AddMinutes(-2), BackendParameterCompareEnum.LessOrEquals),
+          new BackendParameter(nameof(State), WorkItemStateEnum.Loading,BackendParameterCompareEnum.EQ),
+          new BackendParameter(nameof(State), WorkItemStateEnum.Running, BackendParameterCompareEnum.EQ)
+        }, BackendParameterCompareEnum.CombineOR),
+        new BackendParameter(nameof(Started), now.AddMinutes(-2), BackendParameterCompareEnum.LE),
         new BackendParameter(nameof(Processor), Environment.MachineName + "%",
           BackendParameterCompareEnum.Like)
       };
@@ -2740,7 +2735,7 @@ namespace EVDEFEN.Processor
             case nameof(SchemeInstance):
               maxWorkTimeMinutes = DaemonsSettings.MaximumProcessorDaemonWorkerTime + 2;
               break;
-            case nameof(TaskInstance):
+            case "TaskInstance":
               maxWorkTimeMinutes = DaemonsSettings.MaximumTaskDaemonWorkerTime + 2;
               break;
             default:
@@ -2857,7 +2852,7 @@ namespace EVDEFEN.Processor
           workItemContext.CacheUse = CacheUseHint.NoSaveNoValidate;
           workItemContext.BackendHints = BackendHintEnum.NoReturnCachedObjects;
 
-          var descriptor = new ToRunDescriptor(wi.ParentId, wi.QueuePriority.GetValueOrDefault(JobPriorityEnum.Regular),
+          var descriptor = new ToRunDescriptor(wi.ParentId, wi.QueuePriority.GetValueOrDefault(JobPriorityEnum.Normal),
             wi.GuidId, wi.NextRun ?? now, wi.State, wi.RequiredLicenseType(workItemContext));
 
           bool isHanging = (wi.State == WorkItemStateEnum.Loading || wi.State == WorkItemStateEnum.Running) &&
@@ -2926,14 +2921,14 @@ namespace EVDEFEN.Processor
     {
       using var context = new DataContext();
       var log = new WorkItemTag(GuidId, tagName, true, author);
-      log.Save(context);
+      log.Save(context, false);
     }
 
     public void ClearTag(string tagName, string author)
     {
       using var context = new DataContext();
       var log = new WorkItemTag(GuidId, tagName, false, author);
-      log.Save(context);
+      log.Save(context, false);
     }
 
     public WorkItemTag GetLastTag(string tagName)

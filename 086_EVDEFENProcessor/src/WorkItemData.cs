@@ -15,7 +15,7 @@ namespace EVDEFEN.Processor;
 public class WorkItemData : PersistentObject
 {
     [DbBackendColumn("Item", IsKey = true, Order = 0, MaxLength = 255)]
-    [DbIndex("_item")]
+    [DbIndex("_item", 1)]
     public string ItemFullId { get; set; } = string.Empty;
 
     private readonly SemaphoreSlim _itemLock = new(1, 1);

@@ -10,7 +10,7 @@ namespace EVDEFEN.Processor;
 /// <summary>
 /// Bus event broadcast when a work item finishes, naming the objects it created.
 /// </summary>
-public class WorkItemFinishedEvent : BusEventBase<WorkItemFinishedEvent, WorkItemFinishedEventData>
+public class WorkItemFinishedEvent : EventBase<WorkItemFinishedEvent, WorkItemFinishedEventData>
 {
     private static readonly ILogger Log = Serilog.Log.ForContext<WorkItemFinishedEvent>();
     private const string ExchangeName = "tg_workitem_finished";

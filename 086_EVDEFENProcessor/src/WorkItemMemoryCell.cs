@@ -45,7 +45,7 @@ namespace EVDEFEN.Processor
             new("Key", CellKey)
         ];
 
-        [DbBackendColumn("WorkItemId", IsKey = true, Order = 1, AggregateToParentProperty = nameof(GuidId))]
+        [DbBackendColumn("WorkItemId", IsKey = true, Order = 1, AggregateToParentProperty = nameof(WorkItem.GuidId))]
         public Guid WorkItemId { get; private set; }
 
         [DbBackendColumn("Data", Order = 10, LazyLoadImplemented = true)]

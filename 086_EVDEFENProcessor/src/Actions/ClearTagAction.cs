@@ -1,7 +1,7 @@
 namespace EVDEFEN.Processor.Actions;
 
 using DataFabric;
-using DataFabric.Settings;
+using BrivoLio.Settings;
 using System.Data.Common;
 using History.Actions;
 using WF;
@@ -65,8 +65,8 @@ public class ClearTagAction : ActionBase
 
         }
 
-        if (okTags.Any()) await HistoryItemClearTagRemoved.RecordAsync(context, Title, EntityType.Reservation, okTags.ToArray(), ct);
-        if (errTags.Any()) await HistoryItemClearTagNoTag.RecordAsync(context, Title, EntityType.Reservation, errTags.ToArray(), ct);
+        if (okTags.Any()) await HistoryItemClearTagRemoved.RecordAsync(context, Title, EntityType.Booking, okTags.ToArray(), ct);
+        if (errTags.Any()) await HistoryItemClearTagNoTag.RecordAsync(context, Title, EntityType.Booking, errTags.ToArray(), ct);
 
         // Complete is returned even if no tag was removed, and also for an empty TagsId.
         return ActionStateEnum.Complete;

@@ -12,10 +12,7 @@ using BrivoLio.Variables;
 using BelbeRix;
 using EVDEFEN.Mail;
 using EVDEFEN.Processor.DataFabric;
-using EVDEFEN.Processor.Helpers;
 using EVDEFEN.Processor.History.Actions;
-using EVDEFEN.Processor.History.Abstract;
-using EVDEFEN.Processor.Helpers;
 using LoggedHttp;
 using LoggedHttp.Handlers;
 using WebLog.Archived;
@@ -97,7 +94,7 @@ public class HttpServerNotificationAction
             throw new InvalidOperationException("TemplateId not set");
         }
 
-        return Template = await ObjectFabric.GetObjectAsync<HttpNotificationTemplate>(TemplateId.ToString(), context, 
+        return Template = await ObjectFabric.GetObjectAsync<HttpNotificationTemplate>(TemplateId.ToString(), context, false, 
             ct: ct);;
     }
 
@@ -342,7 +339,7 @@ public class HttpServerNotificationAction
                             //не сохранять сообщение в историю
                             HistoryItemHttpServerNotificationSent.Record(context, Title, strUrl, objects.Keys.ToArray(),
                                 responseString, httpMessage.StatusCode, httpSession);
-                            result.WorkItem.RaiseProcessingEvent(context, PersistentObjectEventTypeEnum.Sended,
+                            result.WorkItem.RaiseProcessingEvent(context, PersistentObjectEventTypeEnum.HttpNotification,
                                 DateTime.UtcNow);
 
                             return ActionStateEnum.Complete;
@@ -558,7 +555,7 @@ public class HttpServerNotificationAction
                 // as a type name, and that type needs a public parameterless constructor.
                 if (item.Any(x=>x == '|'))
                 {
-                    var customVar = await ObjectFabric.GetObjectAsync(item, context, ct: ct).ConfigureAwait(false);
+                    var customVar = await ObjectFabric.GetObjectAsync(item, context, false, ct: ct).ConfigureAwait(false);
                     ivar = customVar;
                 }
                 else

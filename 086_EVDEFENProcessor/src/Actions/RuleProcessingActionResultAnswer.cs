@@ -1,4 +1,3 @@
-using EVDEFEN.Messaging.Actions;
 
 namespace EVDEFEN.Processor.Actions;
 

@@ -6,23 +6,16 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.AuxTypes;
-using BrivoLio.Billing;
-using BrivoLio.Collections;
-using BrivoLio.ModuleSecurity;
 using BrivoLio.Settings;
 using BrivoLio.TextTemplates;
 using BelbeRix;
-using BelbeRix.Email;
 using EVDEFEN.I18n;
 using EVDEFEN.Mail;
 using EVDEFEN.Mail.System;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Actions;
-using EVDEFEN.Processor.JornalController;
 using EVDEFEN.Processor.WF;
 using Serilog;
-using EVDEFEN.Processor.Utility;
 using WebLog;
 
 namespace EVDEFEN.Processor.Actions
@@ -119,9 +112,9 @@ namespace EVDEFEN.Processor.Actions
                     context["VariablesTimeZone"] = template.TimeZoneForDateTimeVariables;
 
                     templateLocation = new EmailTemplateLocation(
-                        templateId: template.GuidId.ToString(),
+                        emailTemplateId: template.GuidId.ToString(),
                         parentStepId: ParentStepId?.ToString(),
-                        itemId: item.Id);
+                        instance: item.Id);
 
                     // With SendOnlyOnce set, any e-mail already attached to the item from a
                     // similar template location counts as sent. The step then records that and
@@ -278,7 +271,7 @@ namespace EVDEFEN.Processor.Actions
                                 // divider object or the e-mail itself.
                                 var newEmail = new Email(true)
                                 {
-                                    SaveHint = PersistentObjectSaveHint.SaveOnlyOneObject,
+                                    SaveHint = PersistentObjectSaveHint.None,
                                     SendTime = DateTime.MaxValue,
                                     ToClient = template.SendToClientAddress,
                                     Priority = template.Priority,
@@ -509,8 +502,8 @@ namespace EVDEFEN.Processor.Actions
                                         foreach (var file in files ?? new List<(string FileName, string Content)>())
                                             attachments.Add(new EmailAttachment
                                             {
-                                                Body = Encoding.UTF8.GetBytes(file.Content),
-                                                Name = file.FileName?.Length > 140 ? file.FileName.Substring(0, 140) : file.FileName
+                                                Body = Encoding.UTF8.GetBytes(file.fileBody),
+                                                Name = file.fileName?.Length > 140 ? file.fileName.Substring(0, 140) : file.fileName
                                             });
                                     }
 

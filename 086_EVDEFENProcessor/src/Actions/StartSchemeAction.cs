@@ -104,9 +104,9 @@ public class StartSchemeAction : ActionBase
 
             // A new instance waits StartDelay and is queued one priority level above the scheme's
             // own queue priority.
-            targetInstance = new SchemeInstance(scheme, sourceItemType, sourceItemShortId, StartDelay, true, scheme.QueuePriority.OneLevelUp(), null);
+            targetInstance = new SchemeInstance(scheme, sourceItemType, sourceItemShortId, StartDelay, true, scheme.QueuePriority.OneLevelUp());
 
-            if (!await targetInstance.SaveAsync(context, ct: ct).ConfigureAwait(false))
+            if (!await targetInstance.SaveAsync(context, false, ct: ct).ConfigureAwait(false))
             {
                 await HistoryItemCreateOtherSchemeInstanceProblem.RecordAsync(context, scheme, sourceItemTypeName, 
                     sourceItemShortId, "Save to DB problem.", ct);
@@ -208,7 +208,7 @@ public class StartSchemeAction : ActionBase
 
         // The instance is saved only after a successful request; any failure is recorded and
         // returns Complete_NoChanges rather than Fatal.
-        if (requestResult.IsOk && await targetInstance.SaveAsync(context, ct: ct).ConfigureAwait(false))
+        if (requestResult.IsOk && await targetInstance.SaveAsync(context, false, ct: ct).ConfigureAwait(false))
         {
             await HistoryItemRequestImmediateRunOtherSchemeInstance.RecordAsync(context, targetInstance, delay, ct);
 

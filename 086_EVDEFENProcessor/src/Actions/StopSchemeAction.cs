@@ -1,6 +1,7 @@
 using Serilog;
 using BrivoLio;
 using EVDEFEN.I18n;
+using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Actions;
 using EVDEFEN.Processor.WF;
 

@@ -1,6 +1,6 @@
 namespace EVDEFEN.Processor.Attributes;
 
-using Helpers;
+using BelbeRix;
 using I18n;
 
 /// <summary>Signify that any derived class belongs to a specific group of actions.</summary>

@@ -41,7 +41,7 @@ public abstract class CheckMarkerConditionBase : Condition
 
             if (res && DropMarkerAfterCheck)
             {
-                var markerRemoveRes = await item.RemoveMarkerAsync(context, DisplayName, DiagnosticHelper.AppName, markerName, ct: ct).ConfigureAwait(false);
+                var markerRemoveRes = await item.RemoveMarkerAsync(context, DisplayName, DiagnosticHelper.AppName, markerName, true, ct).ConfigureAwait(false);
                 markerRemoveRes.Push();
             }
         }

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.Arguments;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor.Attributes;

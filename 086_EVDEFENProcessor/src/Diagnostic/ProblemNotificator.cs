@@ -16,7 +16,7 @@ namespace EVDEFEN.Processor.Diagnostic
 		/// <summary>
 		/// Runs with server scope on a one-hour interval; the one-hour lookback below matches it.
 		/// </summary>
-		public ProblemNotificator() : base("ProblemNotificator", SingletonFunctionScopeEnum.Server, TimeSpan.FromHours(1)) { }
+		public ProblemNotificator() : base("ProblemNotificator", SingletonFunctionScopeEnum.Machine, TimeSpan.FromHours(1)) { }
 
 		protected override async Task<SingletonFunctionResult> OnRunAsync(DataContext context, bool forcedStart, string? dataCustomData, CancellationToken ct)
 		{
@@ -25,17 +25,17 @@ namespace EVDEFEN.Processor.Diagnostic
 			{
 				// Retention depends on status: resolved 2 days, active 7 days, suppressed 14 days.
 				TimeSpan gap = TimeSpan.FromDays(2);
-				var deleted = await DiscoveredProblem.DeleteProblemsAsync(context, notificationTypes: null, statuses: [ProblemStatusEnum.Resolved], gap, ct);
+				var deleted = await DiscoveredProblem.DeleteProblemsAsync(context, problemTypes: null, problemStatuses: [ProblemStatusEnum.Resolved], gap, ct);
 				if (deleted.Length > 0)
 					_logger.Debug("Deleted {Count} resolved problems from DB older than {Gap}", deleted.Length, gap);
 
 				gap = TimeSpan.FromDays(7);
-				deleted = await DiscoveredProblem.DeleteProblemsAsync(context, notificationTypes: null, statuses: [ProblemStatusEnum.Active], gap, ct);
+				deleted = await DiscoveredProblem.DeleteProblemsAsync(context, problemTypes: null, problemStatuses: [ProblemStatusEnum.Active], gap, ct);
 				if (deleted.Length > 0)
 					_logger.Debug("Deleted {Count} active problems from DB older than {Gap}", deleted.Length, gap);
 
 				gap = TimeSpan.FromDays(14);
-				deleted = await DiscoveredProblem.DeleteProblemsAsync(context, notificationTypes: null, statuses: [ProblemStatusEnum.Suppressed], gap, ct);
+				deleted = await DiscoveredProblem.DeleteProblemsAsync(context, problemTypes: null, problemStatuses: [ProblemStatusEnum.Suppressed], gap, ct);
 				if (deleted.Length > 0)
 					_logger.Debug("Deleted {Count} suppressed problems from DB older than {Gap}", deleted.Length, gap);
 			}
@@ -44,11 +44,11 @@ namespace EVDEFEN.Processor.Diagnostic
 				_logger.Error(e, "Error on deleting old problems");
 			}
 
-			DiscoveredProblem[] problems = await DiscoveredProblem.GetProblemsAsync(context, statuses: [ProblemStatusEnum.Active], fromUtc: DateTime.UtcNow.Subtract(TimeSpan.FromHours(1)), ct: ct);
+			DiscoveredProblem[] problems = await DiscoveredProblem.GetProblemsAsync(context, null, [ProblemStatusEnum.Active], DateTime.UtcNow.Subtract(TimeSpan.FromHours(1)), null, null, ct);
 			if (problems.Length == 0)
 			{
 				_logger.Verbose("No problems");
-				return new SingletonFunctionResult(SingleFunctionResultEnum.Success, "No problems");
+				return new SingletonFunctionResult(SingleFunctionResultEnum.Ok, "No problems");
 			}
 
 			List<string> result = new List<string>();
@@ -112,7 +112,7 @@ namespace EVDEFEN.Processor.Diagnostic
 				}
 			}
 
-			return new SingletonFunctionResult(SingleFunctionResultEnum.Success, string.Join("\n", result));
+			return new SingletonFunctionResult(SingleFunctionResultEnum.Ok, string.Join("\n", result));
 		}
 
 		private async Task SendEmailNotificationAsync(DataContext context, DiscoveredProblem problem, string summaryHtml, string descriptionHtml, CancellationToken ct)

@@ -56,7 +56,7 @@ namespace EVDEFEN.Processor.Diagnostic
 			HistorySessionIndex = historySessionIndex;
 			ItemId = itemId;
 			Result = result;
-			SaveHint = PersistentObjectSaveHint.AsNewWithId;
+			SaveHint = PersistentObjectSaveHint.InsertNewObject;
 		}
 
 		/// <summary>

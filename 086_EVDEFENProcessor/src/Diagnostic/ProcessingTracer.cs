@@ -25,7 +25,7 @@ namespace EVDEFEN.Processor.Diagnostic
 		{
 			ProcessingTraceData data = new ProcessingTraceData(_traceStartDate,
 				_schemeId, _historySessionIndex,
-				step.Id, link == null ? TraceResultEnum.NoResult : link.IsOk ? TraceResultEnum.Success : TraceResultEnum.Failed);
+				step.Id, link == null ? TraceResultEnum.Error : link.IsOk ? TraceResultEnum.Ok : TraceResultEnum.Fail);
 
 			await data.SaveAsync(context, false, ct).ConfigureAwait(false);
 		}
@@ -34,7 +34,7 @@ namespace EVDEFEN.Processor.Diagnostic
 		{
 			ProcessingTraceData data = new ProcessingTraceData(_traceStartDate,
 				_schemeId, _historySessionIndex,
-				result.Condition.Id, result.Result == true ? TraceResultEnum.Success : TraceResultEnum.Failed);
+				result.Condition.Id, result.Result == true ? TraceResultEnum.Ok : TraceResultEnum.Fail);
 
 			await data.SaveAsync(context, false, ct).ConfigureAwait(false);
 		}

@@ -70,7 +70,7 @@ public static class ProcessingTracerHelper
 			prms.Add(new BackendParameter(nameof(ProcessingTraceData.Result), result.Value.ToString()));
 
 		if (limit.HasValue)
-			prms.Add(new BackendParameter(null, limit.Value, BackendParameterCompareEnum.Limit));
+			prms.Add(new BackendParameter(null, limit.Value, BackendParameterCompareEnum.Top));
 
 		return ObjectFabric.SearchObjectsAsync<ProcessingTraceData>(prms, context, false, ct);
 	}

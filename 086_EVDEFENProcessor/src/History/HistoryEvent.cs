@@ -77,7 +77,7 @@ namespace EVDEFEN.Processor.History
   /// </remarks>
   [DataContract]
   [DbBackendTable("HistoryEvent")]
-  [DbIndexEx("_data_json_error", SqlDialectEnum.Postgres, [ "((data ->> 'Error'::text)) gin_trgm_ops" ], method: "gin")]
+  [DbIndexEx("_data_json_error", SqlDialectEnum.PostgreSql, [ "((data ->> 'Error'::text)) gin_trgm_ops" ], method: "gin")]
   public sealed class HistoryEvent : PersistentObject, IHistoryEvent
   {
     #region  backend mapping 
@@ -88,7 +88,7 @@ namespace EVDEFEN.Processor.History
     public override List<BackendParameter> GetSelectParameters(string tableName)
     {
       return [
-        new("Id", Index, BackendParameterCompareEnum.Equal)
+        new("Id", Index, BackendParameterCompareEnum.EQ)
       ];
     }
 
@@ -99,7 +99,7 @@ namespace EVDEFEN.Processor.History
     /// </summary>
     [DbBackendColumn("SessionStartDate", IsKey = true, 
       Order = 0, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, IsNullable = false)]
-    [DbDateRangePartitioning()] // defaults partition to 1 month
+    [DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.Month)] // defaults partition to 1 month
     [DbIndex("_fk", 1)]
     [DbForeignKey("_startdate_id", typeof(HistorySession), nameof(HistorySession.StartDate), DbConstraintRuleEnum.Cascade, DbConstraintRuleEnum.Cascade)]
     public DateOnly SessionStartDate { get; set; }
@@ -142,7 +142,7 @@ namespace EVDEFEN.Processor.History
     /// UTC. Any value assigned elsewhere should therefore already be UTC.
     /// </summary>
     [DataMember]
-    [DbBackendColumn("EventTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified | DateTimeKindProcessingEnum.AddUtcKindToUnspecified, Order = 5)]
+    [DbBackendColumn("EventTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 5)]
     [DbIndex("_eventtime", 1)]
     public DateTime EventTimeUtc { get; set; }
 
@@ -230,7 +230,7 @@ namespace EVDEFEN.Processor.History
       ContextId = contextId;
       Data = data;
       // New events are saved as inserts, never as updates.
-      SaveHint = PersistentObjectSaveHint.Insert;
+      SaveHint = PersistentObjectSaveHint.InsertNewObject;
     }
 
     /// <summary>
@@ -504,7 +504,7 @@ namespace EVDEFEN.Processor.History
     {
       // Lookup is by session index alone. A null result is not cached, so later calls retry.
       if (_historySession == null && HistorySessionIndex > 0)
-        _historySession = ObjectFabric.GetObject<HistorySession>(HistorySessionIndex.ToString(), context);
+        _historySession = ObjectFabric.GetObject<HistorySession>(HistorySessionIndex.ToString(), context, false);
 
       return _historySession;
     }
@@ -523,15 +523,15 @@ namespace EVDEFEN.Processor.History
 
     public bool IsCostReduce => (SpecialIndicator & SpecialIndicatorEnum.CostReduce) == SpecialIndicatorEnum.CostReduce;
 
-    public bool IsVoid => (SpecialIndicator & SpecialIndicatorEnum.Void) == SpecialIndicatorEnum.Void;
+    public bool IsVoid => (SpecialIndicator & SpecialIndicatorEnum.TicketVoid) == SpecialIndicatorEnum.TicketVoid;
 
-    public bool IsIssueTicket => (SpecialIndicator & SpecialIndicatorEnum.IssueTicket) == SpecialIndicatorEnum.IssueTicket;
+    public bool IsIssueTicket => (SpecialIndicator & SpecialIndicatorEnum.IssuedTicket) == SpecialIndicatorEnum.IssuedTicket;
 
     public bool IsNewTicketDetected => (SpecialIndicator & SpecialIndicatorEnum.NewTicketDetected) == SpecialIndicatorEnum.NewTicketDetected;
 
-    public bool HasHxRecovery => SpecialIndicator.HasFlag(SpecialIndicatorEnum.HostRecoveryHistoryItem);
+    public bool HasHxRecovery => SpecialIndicator.HasFlag(SpecialIndicatorEnum.HasHxRecovery);
 
-    public bool HasHttpCall => SpecialIndicator.HasFlag(SpecialIndicatorEnum.HttpCall);
+    public bool HasHttpCall => SpecialIndicator.HasFlag(SpecialIndicatorEnum.HasHttpCall);
 
     public string ToHtmlString(DataContext context)
     {
@@ -563,7 +563,7 @@ namespace EVDEFEN.Processor.History
 
     public static HistoryEvent? Get(DataContext? context, long historyEventId)
     {
-      return ObjectFabric.GetObject<HistoryEvent>(historyEventId.ToString(), context);
+      return ObjectFabric.GetObject<HistoryEvent>(historyEventId.ToString(), context, false);
     }
 
     public static async Task<HistoryEvent?> GetAsync(DataContext? context, long historyEventId, 

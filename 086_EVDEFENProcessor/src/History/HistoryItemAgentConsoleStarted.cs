@@ -13,7 +13,7 @@ namespace EVDEFEN.Processor.History
   {
     #region static data
     private const int Id = 1300;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DataSession;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     #endregion
 
     public HistoryItemAgentConsoleStarted() : base(Id, ItemClass, SpecialIndicatorEnum.None)

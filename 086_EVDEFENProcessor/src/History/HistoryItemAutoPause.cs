@@ -15,11 +15,30 @@ namespace EVDEFEN.Processor.History
   {
     #region static data
     private const int Id = 1106;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Processing;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     #endregion
 
     public HistoryItemAutoPause() : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
+    }
+
+    public static void Record(DataContext context, ErrorShield errorShield, HistoryEvent errorHistoryEvent, PostponeRequestData postponeRequestData)
+    {
+        // A missing error event stores index 0, which ShowDetails treats as "no reason event" and
+        // skips; postponeRequestData itself must not be null.
+        var data =
+            new Data
+            {
+                HistoryEventIndex = errorHistoryEvent?.Index ?? 0,
+                Shield = errorShield,
+                PostponeSource = postponeRequestData.Source
+            };
+
+        FastRecord(context,
+                   Id,
+                   ItemClass,
+                   null,
+                   data);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
@@ -43,7 +62,7 @@ namespace EVDEFEN.Processor.History
         // If the referenced event cannot be loaded, only its number is shown; otherwise its full
         // title and details appear.
         string? reason = $"History event: #{data.HistoryEventIndex}";
-        HistoryEvent? who = ObjectFabric.GetObject<HistoryEvent>(data.HistoryEventIndex.ToString(), context);
+        HistoryEvent? who = ObjectFabric.GetObject<HistoryEvent>(data.HistoryEventIndex.ToString(), context, false);
         if (who != null) reason = who.ToString(context);
         details.AppendLine("Re-execution reason:");
         details.AppendLine(reason).AppendLine();

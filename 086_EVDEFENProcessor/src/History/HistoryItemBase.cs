@@ -11,7 +11,6 @@ using EVDEFEN.Mail.System;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using WebLogBase;
-using BrivoLio.Common;
 
 namespace EVDEFEN.Processor.History;
 
@@ -125,7 +124,10 @@ public abstract class HistoryItemBase
         Internal_FastRecord(context, eventNumber, eventClass, gdsSession, session, data);
     }
 
-    protected static Task FastRecordAsync(DataContext context, int eventNumber, WorkHistoryItemClassEnum eventClass, IExternalSessionDescriptor gdsSession, dynamic data, CancellationToken ct = default)
+    protected static Task FastRecordAsync(DataContext context, int eventNumber, WorkHistoryItemClassEnum eventClass, object data, CancellationToken ct) =>
+        FastRecordAsync(context, eventNumber, eventClass, null, data, ct);
+
+    protected static Task FastRecordAsync(DataContext context, int eventNumber, WorkHistoryItemClassEnum eventClass, IExternalSessionDescriptor gdsSession = null, dynamic data = null, CancellationToken ct = default)
     {
         gdsSession ??= context.LastGdsSessionDescriptor;
 
@@ -149,6 +151,16 @@ public abstract class HistoryItemBase
 
         // dynamic particilly works
         Internal_FastRecord(context, eventNumber, eventClass, gdsSession, session, data);
+    }
+
+    protected static Task FastRecordAsync(DataContext context, int eventNumber, WorkHistoryItemClassEnum eventClass, IExternalSessionDescriptor gdsSession, WorkItem instance, dynamic data, CancellationToken ct = default)
+    {
+        gdsSession ??= context.LastGdsSessionDescriptor;
+
+        // An explicit work item's session takes priority over the context session.
+        HistorySession session = instance.HistorySession as HistorySession ?? context.HistorySession as HistorySession;
+
+        return InternalFastRecordAsync(context, eventNumber, eventClass, gdsSession, session, data, ct);
     }
 
     protected static HistoryEvent Record(DataContext context, int eventNumber, WorkHistoryItemClassEnum eventClass, IExternalSessionDescriptor gdsSession, dynamic data)
@@ -197,7 +209,7 @@ public abstract class HistoryItemBase
             // Index 0 marks a session not yet stored; it is saved first so the event below can
             // point at a persisted session.
             if (historySession.Index == 0) historySession.Save(context, true);
-            evt.Save(context); // no logging
+            evt.Save(context, false); // no logging
             // Save does not return the new key, so the Id is looked up afterwards by session,
             // event number, class and time, newest first, limited to one row. Two identical events
             // stored within the same time tick resolve to the later Id.
@@ -243,7 +255,7 @@ public abstract class HistoryItemBase
             // Fast recording skips the Id lookup, so the saved event's Index is never read back
             // and no event is returned.
             var evt = new HistoryEvent(historySession, eventNumber, eventClass, gdsSession, context.EntityId, context.ContextId != historySession.DataContextId ? context.ContextId : null, data);
-            evt.Save(context); // no logging
+            evt.Save(context, false); // no logging
             historySession.AddedEvent(context, evt);
         }
     }
@@ -274,15 +286,15 @@ public abstract class HistoryItemBase
     {
         var searchParameters = new List<BackendParameter>
         {
-            new BackendParameter("HistorySession", evt.HistorySessionId, BackendParameterCompareEnum.Equal),
-            new BackendParameter("EventNumber", evt.EventNumber, BackendParameterCompareEnum.Equal),
-            new BackendParameter("EventClass", (byte)evt.EventClass, BackendParameterCompareEnum.Equal),
-            new BackendParameter("EventTime", evt.EventTimeUtc, BackendParameterCompareEnum.Equal),
+            new BackendParameter("HistorySession", evt.HistorySessionId, BackendParameterCompareEnum.EQ),
+            new BackendParameter("EventNumber", evt.EventNumber, BackendParameterCompareEnum.EQ),
+            new BackendParameter("EventClass", (byte)evt.EventClass, BackendParameterCompareEnum.EQ),
+            new BackendParameter("EventTime", evt.EventTimeUtc, BackendParameterCompareEnum.EQ),
             new BackendParameter("Id", "DESC", BackendParameterCompareEnum.Order),
-            new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+            new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
         };
 
-        var id = ObjectFabric.SearchIds(typeof(HistoryEvent), searchParameters, context: context, noLogging: true).FirstOrDefault();
+        var id = ObjectFabric.SearchIds(typeof(HistoryEvent), searchParameters, context, false).FirstOrDefault();
         // When nothing matches or the Id is not numeric, Index keeps whatever value it had;
         // callers must not assume the Id was filled.
         if (long.TryParse(id, out var index))
@@ -293,21 +305,21 @@ public abstract class HistoryItemBase
     {
         var searchParameters = new List<BackendParameter>
         {
-            new BackendParameter("HistorySession", evt.HistorySessionId, BackendParameterCompareEnum.Equal),
-            new BackendParameter("EventNumber", evt.EventNumber, BackendParameterCompareEnum.Equal),
-            new BackendParameter("EventClass", (byte)evt.EventClass, BackendParameterCompareEnum.Equal),
-            new BackendParameter("EventTime", evt.EventTimeUtc, BackendParameterCompareEnum.Equal),
+            new BackendParameter("HistorySession", evt.HistorySessionId, BackendParameterCompareEnum.EQ),
+            new BackendParameter("EventNumber", evt.EventNumber, BackendParameterCompareEnum.EQ),
+            new BackendParameter("EventClass", (byte)evt.EventClass, BackendParameterCompareEnum.EQ),
+            new BackendParameter("EventTime", evt.EventTimeUtc, BackendParameterCompareEnum.EQ),
             new BackendParameter("Id", "DESC", BackendParameterCompareEnum.Order),
-            new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+            new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
         };
 
-        var id = (await ObjectFabric.SearchIdsAsync(typeof(HistoryEvent), searchParameters, context: context, noLogging: true, ct)).FirstOrDefault();
+        var id = (await ObjectFabric.SearchIdsAsync(typeof(HistoryEvent), searchParameters, context, false, ct)).FirstOrDefault();
         if (long.TryParse(id, out var index))
             evt.Index = index;
     }
 
     protected static HistoryEvent Event(DataContext context, int eventNumber, WorkHistoryItemClassEnum eventClass, WorkItem workItem,
-        Type eventSourceType, string eventSourceId, string eventSourceName, IExternalSessionDescriptor gdsSession, dynamic data)
+        Type eventSourceType, string eventSourceId, string eventSourceName, IExternalSessionDescriptor gdsSession = null, dynamic data = null)
     {
         // Event history sessions are short-lived: a new one is created when the work item has
         // none, when the stored session belongs to another work item, or when an event session is
@@ -328,7 +340,7 @@ public abstract class HistoryItemBase
 
         var evt = new HistoryEvent(session, eventNumber, eventClass, gdsSession, context.EntityId, context.ContextId != session.DataContextId ? context.ContextId : null, data);
 
-        evt.Save(context); // no logging
+        evt.Save(context, false); // no logging
         ReadEventId(context, evt);
 
         session.AddedEvent(context, evt);
@@ -379,7 +391,10 @@ public abstract class HistoryItemBase
         return Task.FromResult(false);
     }
 
-    protected static Task<HistoryEvent> RecordAsync(DataContext context, int eventNumber, WorkHistoryItemClassEnum eventClass, IExternalSessionDescriptor gdsSession, dynamic data, CancellationToken ct)
+    protected static Task<HistoryEvent> RecordAsync(DataContext context, int eventNumber, WorkHistoryItemClassEnum eventClass, object data, CancellationToken ct) =>
+        RecordAsync(context, eventNumber, eventClass, null, data, ct);
+
+    protected static Task<HistoryEvent> RecordAsync(DataContext context, int eventNumber, WorkHistoryItemClassEnum eventClass, IExternalSessionDescriptor gdsSession = null, dynamic data = null, CancellationToken ct = default)
     {
         gdsSession ??= context.LastGdsSessionDescriptor;
 

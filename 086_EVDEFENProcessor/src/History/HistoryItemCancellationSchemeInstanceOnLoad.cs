@@ -14,7 +14,7 @@ public class HistoryItemCancellationSchemeInstanceOnLoad : HistoryItemBase
   /// The same Id and class go to the base constructor and to every event this class records.
   /// </summary>
   private const int Id = 1073;
-  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
   #region construction
 

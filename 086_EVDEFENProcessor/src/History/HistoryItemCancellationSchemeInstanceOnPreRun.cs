@@ -13,7 +13,7 @@ public class HistoryItemCancellationSchemeInstanceOnPreRun : HistoryItemBase
   /// The same Id and class go to the base constructor and to every event this class records.
   /// </summary>
   private const int Id = 1013;
-  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
   #region construction
 

@@ -12,7 +12,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemCandidateSelectorCancelled : HistoryItemBase
 {
   private const int Id = 1204;
-  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
   #region construction
 

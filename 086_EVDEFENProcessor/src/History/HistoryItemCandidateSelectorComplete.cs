@@ -12,7 +12,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemCandidateSelectorComplete : HistoryItemBase
 {
   private const int Id = 1202;
-  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
   #region construction
 

@@ -15,7 +15,7 @@ public class HistoryItemCandidateSelectorCompleteDetails : HistoryItemBase
   /// <summary>
   /// Filed under SourceData rather than Process, unlike the other candidate selector records.
   /// </summary>
-  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SourceData;
+  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
   #region construction
 
@@ -104,7 +104,7 @@ public class HistoryItemCandidateSelectorCompleteDetails : HistoryItemBase
       foreach(var tuple in data.Counters.RunList)
       {
         // All run requests share one line, each followed by a space.
-        sb.Append(tuple.itemId).Append(" with instanceId: ").Append(tuple.instanceId.ToString()).Append(" ");
+        sb.Append(tuple.mainItemFullId).Append(" with instanceId: ").Append(tuple.schemeInstance.ToString()).Append(" ");
       }
      
       // A single line break closes the run list. The created list below ends with "; " and no line
@@ -118,7 +118,7 @@ public class HistoryItemCandidateSelectorCompleteDetails : HistoryItemBase
     {
       foreach(var tuple in data.Counters.CreatedList)
       {
-        sb.Append(tuple.itemId).Append(" with instanceId: ").Append(tuple.instanceId.ToString()).Append("; ");
+        sb.Append(tuple.mainItemFullId).Append(" with instanceId: ").Append(tuple.schemeInstance.ToString()).Append("; ");
       }
     }
 

@@ -55,6 +55,21 @@ public class HistoryItemCandidateSelectorMainItemLoadError : HistoryItemBase
   #region overrides
 
   /// <summary>
+  /// Recording.
+  /// </summary>
+  public static void Record(DataContext context, WorkItem item, string error)
+  {
+      // The item must not be null. The Data members are required, which only forces them to
+      // be assigned; a null error or item id is still stored.
+      FastRecord(context, Id, ItemClass, null, new Data()
+      {
+          InstanceId = item.GuidId,
+          MainItemId = item.MainItemFullId,
+          Error = error
+      });
+  }
+
+  /// <summary>
   /// Выполняет интерпретацию детальной части записи истории
   /// </summary>
   /// <param name="context">Контекст выполнения</param>

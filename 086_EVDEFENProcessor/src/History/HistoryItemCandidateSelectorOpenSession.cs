@@ -14,7 +14,7 @@ public class HistoryItemCandidateSelectorOpenSession : HistoryItemBase
   /// <summary>
   /// Filed under the Session class.
   /// </summary>
-  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Session;
+  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
   #region construction
 

@@ -14,7 +14,7 @@ public class HistoryItemCandidateSelectorStart : HistoryItemBase
   /// Filed under the Session class, unlike the Process-class completed and cancelled records.
   /// </summary>
   private const int Id = 1200;
-  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Session;
+  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
   #region construction
 

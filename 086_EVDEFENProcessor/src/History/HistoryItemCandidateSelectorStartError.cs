@@ -27,7 +27,7 @@ public class HistoryItemCandidateSelectorStartError: HistoryItemBase
 	/// Only ids and the version number are stored, not names, so the title shows the scheme as it
 	/// can be loaded at display time.
 	/// </summary>
-	public static Task RecordAsync(DataContext context, WF.Scheme scheme, WF.CandidateSelector selector, string error, DateTime? nextRun, CancellationToken ct) =>
+	public static Task RecordAsync(DataContext context, Processor.WF.Scheme scheme, Processor.WF.CandidateSelector selector, string error, DateTime? nextRun, CancellationToken ct) =>
 		FastRecordAsync(context, Id, ItemClass, null, new Data
 			{
 				SchemeGuid = scheme.SchemeGuid,
@@ -56,7 +56,7 @@ public class HistoryItemCandidateSelectorStartError: HistoryItemBase
 
 		// If the scheme version or selector can no longer be found, the title falls back to the
 		// selector Guid and leaves the scheme name and version blank.
-		var scheme = WF.Scheme.Get(context, data.SchemeGuid, data.SchemeVersion);
+		var scheme = Processor.WF.Scheme.Get(context, data.SchemeGuid, data.SchemeVersion);
 		var selector = scheme?.CandidateSelectors?.FirstOrDefault(x => x.Id == data.SelectorGuid);
 
 		return $"Candidate selector \"{selector?.DisplayName ?? data.SelectorGuid.ToString()}\" of scheme \"{scheme?.Name}\" v.{scheme?.VersionNumber} ould not starts processing";

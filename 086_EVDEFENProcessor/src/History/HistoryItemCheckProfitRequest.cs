@@ -7,7 +7,7 @@ public class HistoryItemCheckProfitRequest: HistoryItemBase
 {
 	private const int Id = 1098;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TaskPlanning;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemCheckProfitRequest(): base(Id, ItemClass)
 	{
@@ -17,7 +17,7 @@ public class HistoryItemCheckProfitRequest: HistoryItemBase
 	/// Writes synchronously, using the processor type, id and name from the current history
 	/// session. With no session, all three are passed as null.
 	/// </summary>
-	public static void Event(DataContext context, WF.SchemeInstance instance, string[] ticketNumbers)
+	public static void Event(DataContext context, Processor.WF.SchemeInstance instance, string[] ticketNumbers)
 	{
 		Event(context, Id, ItemClass, instance, context.HistorySession?.ProcessorType, context.HistorySession?.ProcessorId, context.HistorySession?.ProcessorName,
 			null, new Data

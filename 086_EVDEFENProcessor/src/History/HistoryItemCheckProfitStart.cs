@@ -11,7 +11,7 @@ public class HistoryItemCheckProfitStart : HistoryItemBase
 {
 	private const int Id = 1097;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TaskPlanning;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemCheckProfitStart(): base(Id, ItemClass)
 	{

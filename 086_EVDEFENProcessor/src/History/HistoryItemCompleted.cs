@@ -10,7 +10,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemCompleted: HistoryItemBase
 {
 	private const int Id = 1043;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TaskPlanning;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemCompleted(): base(Id, ItemClass)
 	{

@@ -9,7 +9,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemCreateInstanceForSplit : HistoryItemBase
 {
 	private const int Id = 1056;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TaskPlanning;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemCreateInstanceForSplit(): base(Id, ItemClass)
 	{
@@ -25,7 +25,7 @@ public class HistoryItemCreateInstanceForSplit : HistoryItemBase
 	/// <summary>
 	/// Ties the new instance to the split PNR. The instance is identified by its Guid.
 	/// </summary>
-	public static Task RecordAsync(DataContext context, WF.SchemeInstance instance, string pnr, CancellationToken ct = default) =>
+	public static Task RecordAsync(DataContext context, Processor.WF.SchemeInstance instance, string pnr, CancellationToken ct = default) =>
 		FastRecordAsync(context, Id, ItemClass, null, new Data
 			{
 				Pnr = pnr,

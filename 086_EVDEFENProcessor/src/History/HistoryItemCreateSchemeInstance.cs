@@ -12,7 +12,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemCreateSchemeInstance : HistoryItemBase
 {
 	private const int Id = 1000;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TaskPlanning;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemCreateSchemeInstance(): base(Id, ItemClass)
 	{

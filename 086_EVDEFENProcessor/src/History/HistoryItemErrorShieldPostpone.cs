@@ -17,7 +17,7 @@ namespace EVDEFEN.Processor.History
 	{
 		private const int Id = 1027;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Postpone;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemErrorShieldPostpone(): base(Id, ItemClass)
 		{
@@ -139,7 +139,7 @@ namespace EVDEFEN.Processor.History
 			// its own HTML title and details are nested one level in.
 			if (errorHistoryEvent == null)
 			{
-				sb.LineStart().Append("History event: ").TextStart(HistoryHtmlStyleEnum.Monotype).Append('#').Append(data.HistoryEventIndex).TextEnd().LineEnd();
+				sb.LineStart().Append("History event: ").TextStart(HistoryHtmlStyleEnum.MonoType).Append('#').Append(data.HistoryEventIndex).TextEnd().LineEnd();
 			}
 			else
 			{

@@ -13,7 +13,7 @@ namespace EVDEFEN.Processor.History
 	{
 		private const int Id = 1028;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debugging;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public HistoryItemErrorShieldRegister(): base(Id, ItemClass)
 		{

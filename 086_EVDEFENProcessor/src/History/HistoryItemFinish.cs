@@ -23,6 +23,11 @@ public class HistoryItemFinish : HistoryItemBase
         FastRecord(context, Id, ItemClass, null, new Data { Source = source });
     }
 
+    public static Task RecordAsync(DataContext context, string source, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, Id, ItemClass, null, new Data { Source = source }, ct);
+    }
+
     #endregion
 
     public HistoryItemFinish() : base(Id, ItemClass) { }

@@ -16,11 +16,16 @@ public class HistoryItemHistorySessionClose : HistoryItemBase
     #region Static
 
     private const int Id = 1103;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
     public static void Record(DataContext context, IExternalSessionDescriptor gdsSession)
     {
         FastRecord(context, Id, ItemClass, gdsSession, new Data());
+    }
+
+    public static Task RecordAsync(DataContext context, IExternalSessionDescriptor gdsSession, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data(), ct);
     }
 
     #endregion
@@ -45,11 +50,16 @@ public class HistoryItemHistorySessionReopen : HistoryItemBase
     #region Static
 
     private const int Id = 1108;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
     public static void Record(DataContext context, IExternalSessionDescriptor gdsSession)
     {
         FastRecord(context, Id, ItemClass, gdsSession, new Data());
+    }
+
+    public static Task RecordAsync(DataContext context, IExternalSessionDescriptor gdsSession, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data(), ct);
     }
 
     #endregion

@@ -15,7 +15,7 @@ public class HistoryItemLoadItemsError : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1059;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RunError;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 	#endregion
 

@@ -13,7 +13,7 @@ public class HistoryItemLongPreRun : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1104;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RunError;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 	#endregion
 

@@ -14,7 +14,7 @@ public class HistoryItemMainItemNoLock : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1019;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 

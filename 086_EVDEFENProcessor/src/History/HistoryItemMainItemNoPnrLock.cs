@@ -13,7 +13,7 @@ public class HistoryItemMainItemNoPnrLock : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1111;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 

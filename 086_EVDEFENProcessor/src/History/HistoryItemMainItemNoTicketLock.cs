@@ -13,7 +13,7 @@ public class HistoryItemMainItemNoTicketLock : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1110;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 

@@ -9,7 +9,7 @@ public class HistoryItemMarkCompleted : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1001;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 
@@ -31,6 +31,11 @@ public class HistoryItemMarkCompleted : HistoryItemBase
 		{
 			UserName = null
 		});
+	}
+
+	public static Task RecordAsync(DataContext context, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, null, new Data { UserName = null }, ct);
 	}
 
 	public static void Event(DataContext context, WorkItem workItem, string? sourceName, string userName)

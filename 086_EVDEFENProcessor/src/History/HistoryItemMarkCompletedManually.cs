@@ -9,7 +9,7 @@ public class HistoryItemMarkCompletedManually : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1004;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 

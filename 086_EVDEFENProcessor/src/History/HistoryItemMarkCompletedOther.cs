@@ -9,7 +9,7 @@ public class HistoryItemMarkCompletedOther : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1002;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 
@@ -32,6 +32,11 @@ public class HistoryItemMarkCompletedOther : HistoryItemBase
 		{
 			StoppedProcessorName = stoppedProcessorName
 		});
+	}
+
+	public static Task RecordAsync(DataContext context, string stoppedProcessorName, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, null, new Data { StoppedProcessorName = stoppedProcessorName }, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

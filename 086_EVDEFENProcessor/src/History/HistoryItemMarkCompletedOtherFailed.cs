@@ -12,7 +12,7 @@ public class HistoryItemMarkCompletedOtherFailed : HistoryItemBase
 	/// <summary>
 	/// This is classed as Failed, unlike the Administration-class success entry.
 	/// </summary>
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Failed;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 	#endregion
 
@@ -33,6 +33,11 @@ public class HistoryItemMarkCompletedOtherFailed : HistoryItemBase
 		{
 			StoppedProcessorName = stoppedProcessorName
 		});
+	}
+
+	public static Task RecordAsync(DataContext context, string stoppedProcessorName, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, null, new Data { StoppedProcessorName = stoppedProcessorName }, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -8,7 +8,7 @@ public class HistoryItemMarkRemovedManually : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1039;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 

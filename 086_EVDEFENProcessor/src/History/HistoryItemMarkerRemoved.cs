@@ -8,7 +8,7 @@ public class HistoryItemMarkerRemoved : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1038;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 
@@ -31,6 +31,11 @@ public class HistoryItemMarkerRemoved : HistoryItemBase
 			UserName = null,
 			Marker = marker
 		});
+	}
+
+	public static Task RecordAsync(DataContext context, string marker, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, null, new Data { UserName = null, Marker = marker }, ct);
 	}
 
 	public static void Event(DataContext context, WorkItem workItem, string? sourceName, string userName,

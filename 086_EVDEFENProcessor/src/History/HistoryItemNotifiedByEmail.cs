@@ -12,7 +12,7 @@ public class HistoryItemNotifiedByEmail : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1067;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 
@@ -22,7 +22,7 @@ public class HistoryItemNotifiedByEmail : HistoryItemBase
 	/// Конструктор по умолчанию
 	/// </summary>
 	public HistoryItemNotifiedByEmail()
-		: base(Id, ItemClass, SpecialIndicatorEnum.ErrorResolved)
+		: base(Id, ItemClass, SpecialIndicatorEnum.None)
 	{
 	}
 
@@ -61,6 +61,11 @@ public class HistoryItemNotifiedByEmail : HistoryItemBase
 
 		// The optional external session is attached to the entry along with the title and id.
 		FastRecord(context, Id, ItemClass, gdsSession, data);
+	}
+
+	public static Task RecordAsync(DataContext context, IExternalSessionDescriptor? gdsSession, string title, long emailId, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Title = title, EmailId = emailId }, ct);
 	}
 
 	#endregion

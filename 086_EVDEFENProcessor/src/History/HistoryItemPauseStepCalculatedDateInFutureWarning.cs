@@ -15,7 +15,7 @@ public class HistoryItemPauseStepCalculatedDateInFutureWarning : HistoryItemBase
 	/// <summary>
 	/// This entry is classed as Failed, although the name ends in Warning.
 	/// </summary>
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Failed;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 	#endregion
 

@@ -9,7 +9,7 @@ public class HistoryItemPaused : HistoryItemBase
 	#region Constants
 
 	private const int Id = 1044;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Administration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#endregion
 
@@ -31,6 +31,11 @@ public class HistoryItemPaused : HistoryItemBase
 			Source = source,
 			NextRunUtc = nextRunUtc
 		});
+	}
+
+	public static Task RecordAsync(DataContext context, string source, DateTime nextRunUtc, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, null, new Data { Source = source, NextRunUtc = nextRunUtc }, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Indexing;
 using BelbeRix;
 using EVDEFEN.Messaging;
 
@@ -16,7 +15,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemPostpone : HistoryItemBase
 {
     private const int Id = 1025;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessControlWarning;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public class Data
     {
@@ -58,7 +57,7 @@ public class HistoryItemPostpone : HistoryItemBase
 
             // If the referenced event cannot be loaded, the plain "#index" text is kept as the
             // reason.
-            var he = ObjectFabric.GetObject<HistoryEvent>(data.HistoryEventIndex.ToString(), context);
+            var he = ObjectFabric.GetObject<HistoryEvent>(data.HistoryEventIndex.ToString(), context, false);
 
             if(he != null)
                 ets = he.ToString(context);

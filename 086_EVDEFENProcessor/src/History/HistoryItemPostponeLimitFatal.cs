@@ -2,7 +2,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Indexing;
 using BelbeRix;
 using EVDEFEN.Processor.History;
 
@@ -16,7 +15,7 @@ public class HistoryItemPostponeLimitFatal : HistoryItemBase
 {
     private const int Id = 1026;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessControlFatalError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
     public class Data
     {
@@ -46,6 +45,21 @@ public class HistoryItemPostponeLimitFatal : HistoryItemBase
 
     public HistoryItemPostponeLimitFatal() : base(Id, ItemClass) { }
 
+    /// <summary>
+    /// Создает и записывает в БД новый экземпляр <see cref="HistoryItemPostponeLimitFatal"/>
+    /// </summary>
+    public static HistoryEvent Record(DataContext context, ErrorShield errorShield, HistoryEvent? errorHistoryEvent, PostponeRequestData postponeRequestData)
+    {
+    	var data = new Data
+    	{
+    		HistoryEventIndex = errorHistoryEvent?.Index ?? 0,
+    		Shield = errorShield,
+    		PostponeSource = postponeRequestData?.Source,
+    	};
+    	// The event is returned so the caller can refer to this fatal entry after it is written.
+    	return Record(context, Id, ItemClass, null, data);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         var data = GetData<Data>(historyEvent);
@@ -68,7 +82,7 @@ public class HistoryItemPostponeLimitFatal : HistoryItemBase
         {
             ets = $"History event: #{data.HistoryEventIndex}";
 
-            var he = ObjectFabric.GetObject<HistoryEvent>(data.HistoryEventIndex.ToString(), context);
+            var he = ObjectFabric.GetObject<HistoryEvent>(data.HistoryEventIndex.ToString(), context, false);
 
             if(he != null)
                 ets = he.ToString(context);

@@ -15,7 +15,7 @@ public class HistoryItemPostponeRequest : HistoryItemBase
 {
     private const    int Id = 1065;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessControlCommand;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

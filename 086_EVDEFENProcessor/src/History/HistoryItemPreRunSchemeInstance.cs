@@ -22,7 +22,7 @@ public class HistoryItemPreRunSchemeInstance : HistoryItemBase
 
     private const    int Id = 1007;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessControlInfo;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemPreRunSchemeInstance() : base(Id, ItemClass) {}
 

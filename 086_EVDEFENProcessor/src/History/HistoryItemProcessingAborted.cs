@@ -12,7 +12,7 @@ public class HistoryItemProcessingAborted : HistoryItemBase
 {
     private const int Id = 1088;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessControlWarning;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public class Data
     {

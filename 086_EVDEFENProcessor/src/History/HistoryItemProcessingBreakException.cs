@@ -14,7 +14,7 @@ public class HistoryItemProcessingBreakException : HistoryItemBase
 {
     private const int Id = 1035;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessControlFatalException;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public class Data
     {

@@ -16,7 +16,7 @@ public class HistoryItemProcessingBreakExceptionDebug : HistoryItemBase
 {
     private const int Id = 1086;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItemDebugOnly;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public class Data
     {

@@ -14,7 +14,7 @@ public class HistoryItemProcessingErrorStub : HistoryItemBase
 {
     private const    int Id = 1069;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessControlFatalException;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public class Data
     {

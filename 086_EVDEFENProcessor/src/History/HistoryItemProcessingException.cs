@@ -16,7 +16,7 @@ public class HistoryItemProcessingException : HistoryItemBase
 {
     private const int Id = 1033;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessControlFatalException;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public class Data
     {
@@ -67,7 +67,7 @@ public class HistoryItemProcessingException : HistoryItemBase
 
         await HistoryItemProcessingExceptionDebug.RecordAsync(context, ex, processingContext, ct);
 
-        ProcessingExceptionIncident.ReportIncident(context, ex, workItem, processingContext, hev.Index);
+        ProcessingExceptionIncident.ReportIncident(context, ex, processingContext, hev.Index);
 
         return hev;
     }

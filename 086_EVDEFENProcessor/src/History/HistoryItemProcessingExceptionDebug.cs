@@ -16,7 +16,7 @@ public class HistoryItemProcessingExceptionDebug : HistoryItemBase
 {
     private const int Id = 1087;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItemDebugOnly;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public class Data
     {

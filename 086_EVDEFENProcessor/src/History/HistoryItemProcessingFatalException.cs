@@ -14,7 +14,7 @@ public class HistoryItemProcessingFatalException : HistoryItemBase
 {
     private const int Id = 1034;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessControlFatalException;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public class Data
     {

@@ -12,7 +12,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemProcessingFatalExceptionDebug : HistoryItemBase
 {
     public HistoryItemProcessingFatalExceptionDebug()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 

@@ -6,7 +6,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemProcessingInterrupted : HistoryItemBase
 {
     public HistoryItemProcessingInterrupted()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 

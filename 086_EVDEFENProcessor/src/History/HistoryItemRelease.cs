@@ -14,7 +14,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRelease : HistoryItemBase
 {
     public HistoryItemRelease()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 

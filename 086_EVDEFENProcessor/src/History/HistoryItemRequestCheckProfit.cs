@@ -10,12 +10,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestCheckProfit : HistoryItemBase
 {
     public HistoryItemRequestCheckProfit()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.FirstCommon + 62;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
     {

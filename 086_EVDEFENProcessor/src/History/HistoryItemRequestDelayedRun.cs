@@ -12,12 +12,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestDelayedRun : HistoryItemBase
 {
     public HistoryItemRequestDelayedRun()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.First + 2;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public static void Event(DataContext context, WorkItem workItem, string sourceName, string? userName, CandidateSelector? selector)
     {

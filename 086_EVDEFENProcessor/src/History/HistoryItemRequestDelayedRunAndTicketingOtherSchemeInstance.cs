@@ -7,12 +7,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestDelayedRunAndTicketingOtherSchemeInstance : HistoryItemBase
 {
     public HistoryItemRequestDelayedRunAndTicketingOtherSchemeInstance()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.FirstCommon + 20;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Records that another scheme instance will launch and issue tickets later. A given

@@ -7,12 +7,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestDelayedRunManually : HistoryItemBase
 {
     public HistoryItemRequestDelayedRunManually()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.First + 3;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public static void Event(DataContext context, WorkItem workItem, string sourceName, string? userName)
     {

@@ -12,12 +12,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestDelayedRunOtherSchemeInstance : HistoryItemBase
 {
     public HistoryItemRequestDelayedRunOtherSchemeInstance()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.FirstCommon + 47;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public static Task RecordAsync(DataContext context, SchemeInstance otherInstance, DateTime? processingTime, CancellationToken ct)
     {

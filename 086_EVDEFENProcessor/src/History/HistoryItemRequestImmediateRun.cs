@@ -11,12 +11,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestImmediateRun : HistoryItemBase
 {
     public HistoryItemRequestImmediateRun()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.First + 0;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public static void Event(DataContext context, WorkItem workItem, string sourceName, string? userName, CandidateSelector? selector)
     {

@@ -1,6 +1,5 @@
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Schedule;
 using BelbeRix;
 using EVDEFEN.Processor.WF;
 
@@ -13,12 +12,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestImmediateRunAlreadyScheduled : HistoryItemBase
 {
     public HistoryItemRequestImmediateRunAlreadyScheduled()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.FirstCommon + 46;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// instanceState is passed separately and stored as given, next to the instance's own next run.

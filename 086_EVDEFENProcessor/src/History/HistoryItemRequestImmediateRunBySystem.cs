@@ -10,12 +10,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestImmediateRunBySystem : HistoryItemBase
 {
     public HistoryItemRequestImmediateRunBySystem()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.FirstCommon + 73;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public static void Event(DataContext context, WorkItem workItem, string sourceName, string name, string? requestRunInfo)
     {

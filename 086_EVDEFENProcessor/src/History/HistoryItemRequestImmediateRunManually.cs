@@ -9,12 +9,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestImmediateRunManually : HistoryItemBase
 {
     public HistoryItemRequestImmediateRunManually()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.First + 1;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public static void Event(DataContext context, WorkItem workItem, string sourceName, string userName)
     {

@@ -11,12 +11,12 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemRequestImmediateRunOtherSchemeInstance : HistoryItemBase
 {
     public HistoryItemRequestImmediateRunOtherSchemeInstance()
-        : base(Id, ItemClass, SpecialIndicatorEnum.Default)
+        : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
     private const int Id = HistoryItemsDefinedRange.First + 4;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hint;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// startDelay is stored as is; only whether it is zero changes the wording.

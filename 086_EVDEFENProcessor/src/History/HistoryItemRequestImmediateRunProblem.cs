@@ -7,6 +7,7 @@ using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     /// <summary>
     /// History entry for an instance that already exists but could not be started immediately. It
     /// is recorded with the Important class.
@@ -14,7 +15,7 @@ namespace EVDEFEN.Processor.History
     public class HistoryItemRequestImmediateRunProblem : HistoryItemBase
     {
         private const int Id = 1037;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         /// <summary>
         /// The instance's state and next run are captured when this is called, so the entry shows

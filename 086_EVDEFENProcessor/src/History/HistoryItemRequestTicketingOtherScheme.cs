@@ -4,6 +4,7 @@ using BrivoLio.History;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     /// <summary>
     /// Entry noting that ticket issuing for a booking is left to another scheme, optionally not
     /// before a given time.
@@ -11,7 +12,7 @@ namespace EVDEFEN.Processor.History
     public class HistoryItemRequestTicketingOtherScheme : HistoryItemBase
     {
         private const int Id = 1053;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RefundProcessing;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public static Task RecordAsync(DataFabric.DataContext context, string bookingId, DateTime? processingTime, CancellationToken ct)
         {

@@ -5,10 +5,11 @@ using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     public class HistoryItemRequestTicketingOtherSchemeProblem : HistoryItemBase
     {
         private const int Id = 1054;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         /// <summary>
         /// otherInstance may be null. SchemeName then stays null and the title omits the scheme.

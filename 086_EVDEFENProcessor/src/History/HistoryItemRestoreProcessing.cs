@@ -4,10 +4,11 @@ using WebLogBase;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     public class HistoryItemRestoreProcessing : HistoryItemBase
     {
         private const int Id = 1055;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BackgroundProcessing;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Builds the event without saving it. The processor name comes from the history session

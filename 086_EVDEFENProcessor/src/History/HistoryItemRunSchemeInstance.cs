@@ -5,10 +5,11 @@ using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     public class HistoryItemRunSchemeInstance : HistoryItemBase
     {
         private const int Id = 1008;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RefundProcessing;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public static Task RecordAsync(DataFabric.DataContext context, SchemeInstance instance, CancellationToken ct)
         {
@@ -25,6 +26,21 @@ namespace EVDEFEN.Processor.History
 
         public HistoryItemRunSchemeInstance() : base(Id, ItemClass)
         {
+        }
+
+        /// <summary>
+        /// A missing scheme is still recorded: the name is null, the version is -1 and the guid is
+        /// Guid.Empty, so readers can tell "no scheme" from a real version.
+        /// </summary>
+        public static void Record(DataContext context, SchemeInstance instance)
+        {
+            Scheme? scheme = instance.GetScheme(context);
+            FastRecord(context, Id, ItemClass, null, new Data
+            {
+                SchemeName = scheme?.Name,
+                SchemeVersion = scheme != null ? scheme.VersionNumber : -1,
+                SchemeGuid = scheme?.SchemeGuid ?? Guid.Empty
+            });
         }
 
         public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)

@@ -5,13 +5,14 @@ using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     /// <summary>
     /// Entry for a start attempt made while the instance is already running.
     /// </summary>
     public class HistoryItemSchemeInstanceAlreadyRun : HistoryItemBase
     {
         private const int Id = 1076;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RefundProcessing;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public static Task RecordAsync(DataFabric.DataContext context, SchemeInstance instance, DateTime nowUtc, CancellationToken ct)
         {

@@ -9,6 +9,7 @@ using WebLogBase;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     /// <summary>
     /// Entry for an instance stopped because its scheme was deactivated, optionally naming the user
     /// and the stop time.
@@ -16,7 +17,7 @@ namespace EVDEFEN.Processor.History
     public class HistoryItemSchemeInstanceDisableByScheme : HistoryItemBase
     {
         private const int Id = 1100;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RefundProcessing;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public static Task RecordAsync(DataFabric.DataContext context, EVDEFEN.Processor.WF.SchemeInstance instance, string userName, DateTime? schemeStopTimeUtc, CancellationToken ct)
         {
@@ -30,6 +31,20 @@ namespace EVDEFEN.Processor.History
 
         public HistoryItemSchemeInstanceDisableByScheme() : base(Id, ItemClass)
         {
+        }
+
+        /// <summary>
+        /// Attaches the entry to the instance itself, unlike the scheme-only records. A null userName
+        /// means the stop was not tied to a user.
+        /// </summary>
+        public static void Record(DataContext context, SchemeInstance instance, string? userName,
+            DateTime? schemeStopTimeUtc)
+        {
+            FastRecord(context, Id, ItemClass, null, instance, new Data()
+            {
+                UserName = userName,
+                SchemeStopTime = schemeStopTimeUtc
+            });
         }
 
         public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
@@ -46,7 +61,7 @@ namespace EVDEFEN.Processor.History
             // user matches, the raw user name is printed.
             var usr = DataFabric.ObjectFabric.SearchObjects<Security.ApplicationUser>(new List<DataFabric.BackendParameter>
                 {
-                    new DataFabric.BackendParameter("UserName", data.UserName, DataFabric.BackendParameterCompareEnum.Equal)
+                    new DataFabric.BackendParameter("UserName", data.UserName, DataFabric.BackendParameterCompareEnum.EQ)
                 }, context, false)
                 ?.FirstOrDefault();
 
@@ -83,7 +98,7 @@ namespace EVDEFEN.Processor.History
             // The stop time appears twice: first as back-office time, then as the raw value in "u"
             // format.
             if (data.SchemeStopTime != null)
-                sb.Append(" on ").Append(data.SchemeStopTime.Value.ToBackOfficeTime().ToCultureGeneralShortString()).Append(" (").Append(data.SchemeStopTime.Value.ToString("u")).Append(')');
+                sb.Append(" on ").Append(data.SchemeStopTime.Value.ToBackOfficeTime().ToCCGeneralShortString()).Append(" (").Append(data.SchemeStopTime.Value.ToString("u")).Append(')');
 
             return sb.ToString();
         }

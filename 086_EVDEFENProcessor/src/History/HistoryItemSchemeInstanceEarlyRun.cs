@@ -5,13 +5,14 @@ using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     /// <summary>
     /// Entry for a run attempt made before the instance's scheduled time.
     /// </summary>
     public class HistoryItemSchemeInstanceEarlyRun : HistoryItemBase
     {
         private const int Id = 1075;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public static Task RecordAsync(DataFabric.DataContext context, SchemeInstance instance, DateTime nowUtc, CancellationToken ct)
         {

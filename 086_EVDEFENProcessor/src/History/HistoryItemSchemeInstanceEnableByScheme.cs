@@ -7,10 +7,11 @@ using WebLogBase;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     public class HistoryItemSchemeInstanceEnableByScheme : HistoryItemBase
     {
         private const int Id = 1101;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RefundProcessing;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Saves the resume event synchronously. The source reads "User action " followed by the
@@ -20,7 +21,7 @@ namespace EVDEFEN.Processor.History
         {
             var usr = DataFabric.ObjectFabric.SearchObjects<Security.ApplicationUser>(new List<DataFabric.BackendParameter>
                 {
-                    new DataFabric.BackendParameter("UserName", userName, DataFabric.BackendParameterCompareEnum.Equal)
+                    new DataFabric.BackendParameter("UserName", userName, DataFabric.BackendParameterCompareEnum.EQ)
                 }, context, false)
                 ?.FirstOrDefault();
 
@@ -59,7 +60,7 @@ namespace EVDEFEN.Processor.History
             // name saved with the event.
             var usr = DataFabric.ObjectFabric.SearchObjects<Security.ApplicationUser>(new List<DataFabric.BackendParameter>
                 {
-                    new DataFabric.BackendParameter("UserName", data.UserName, DataFabric.BackendParameterCompareEnum.Equal)
+                    new DataFabric.BackendParameter("UserName", data.UserName, DataFabric.BackendParameterCompareEnum.EQ)
                 }, context, false)
                 ?.FirstOrDefault();
 
@@ -94,7 +95,7 @@ namespace EVDEFEN.Processor.History
             }
 
             if (data.SchemeStartTimeUtc != null)
-                sb.Append(" on ").Append(data.SchemeStartTimeUtc.Value.ToBackOfficeTime().ToCultureGeneralShortString()).Append(" (").Append(data.SchemeStartTimeUtc.Value.ToString("u")).Append(')');
+                sb.Append(" on ").Append(data.SchemeStartTimeUtc.Value.ToBackOfficeTime().ToCCGeneralShortString()).Append(" (").Append(data.SchemeStartTimeUtc.Value.ToString("u")).Append(')');
 
             return sb.ToString();
         }

@@ -5,13 +5,14 @@ using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     /// <summary>
     /// Entry recorded when no lock could be obtained for an instance.
     /// </summary>
     public class HistoryItemSchemeInstanceNoLock : HistoryItemBase
     {
         private const int Id = 1074;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public static Task RecordAsync(DataFabric.DataContext context, SchemeInstance instance, CancellationToken ct)
         {

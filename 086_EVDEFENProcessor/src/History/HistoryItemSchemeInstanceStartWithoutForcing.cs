@@ -5,13 +5,14 @@ using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     /// <summary>
     /// Entry for a start on an instance when there is no request forcing processing to start.
     /// </summary>
     public class HistoryItemSchemeInstanceStartWithoutForcing : HistoryItemBase
     {
         private const int Id = 1077;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public static Task RecordAsync(DataFabric.DataContext context, SchemeInstance instance, CancellationToken ct)
         {

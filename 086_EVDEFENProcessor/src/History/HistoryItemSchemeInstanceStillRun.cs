@@ -5,6 +5,7 @@ using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor.History
 {
+    using DataFabric = BrivoLio;
     /// <summary>
     /// Entry for an instance found still running at a check. It is classed as background
     /// processing, unlike the already-running entry.
@@ -12,7 +13,7 @@ namespace EVDEFEN.Processor.History
     public class HistoryItemSchemeInstanceStillRun : HistoryItemBase
     {
         private const int Id = 1096;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BackgroundProcessing;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public static Task RecordAsync(DataFabric.DataContext context, SchemeInstance instance, DateTime nowUtc, CancellationToken ct)
         {

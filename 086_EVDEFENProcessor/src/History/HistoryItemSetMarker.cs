@@ -16,7 +16,7 @@ namespace EVDEFEN.Processor.History
         /// </summary>
         private const int Id = 1011;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkItem;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <inheritdoc />
         public HistoryItemSetMarker() : base(Id, ItemClass)

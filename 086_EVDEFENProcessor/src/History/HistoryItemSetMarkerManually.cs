@@ -10,7 +10,7 @@ namespace EVDEFEN.Processor.History
     {
         private const int Id = 1012;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkItem;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <inheritdoc />
         public HistoryItemSetMarkerManually() : base(Id, ItemClass)

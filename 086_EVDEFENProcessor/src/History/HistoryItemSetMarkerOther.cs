@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Events;
 using BrivoLio.History;
 using EVDEFEN.Processor.WF;
 
@@ -15,7 +14,7 @@ namespace EVDEFEN.Processor.History
     {
         private const int Id = 1040;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkItem;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <inheritdoc />
         public HistoryItemSetMarkerOther() : base(Id, ItemClass)

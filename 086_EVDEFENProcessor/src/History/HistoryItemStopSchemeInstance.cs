@@ -15,7 +15,7 @@ namespace EVDEFEN.Processor.History
     {
         private const int Id = 1009;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Job;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <inheritdoc />
         public HistoryItemStopSchemeInstance() : base(Id, ItemClass)

@@ -19,7 +19,7 @@ namespace EVDEFEN.Processor.History
         /// </summary>
         private const int Id = 1010;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Job;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <inheritdoc />
         public HistoryItemSuccessfulStopSchemeInstance() : base(Id, ItemClass)

@@ -17,7 +17,7 @@ namespace EVDEFEN.Processor.History
         /// <summary>
         /// Uses class Any, unlike the WorkItem and Job types in this folder.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Any;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <inheritdoc />
         public HistoryItemTracingStarted() : base(Id, ItemClass)

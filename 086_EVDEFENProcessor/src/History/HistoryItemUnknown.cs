@@ -14,7 +14,7 @@ namespace EVDEFEN.Processor.History
     public class HistoryItemUnknown : HistoryItemBase
     {
         /// <inheritdoc />
-        public HistoryItemUnknown() : base(0, WorkHistoryItemClassEnum.None)
+        public HistoryItemUnknown() : base(0, WorkHistoryItemClassEnum.Unclassified)
         {
         }
 

@@ -12,7 +12,7 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemWatchdogFrozen : HistoryItemBase
 {
     private const int Id = 1089;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorSession;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <inheritdoc/>
     public HistoryItemWatchdogFrozen() : base(Id, ItemClass)

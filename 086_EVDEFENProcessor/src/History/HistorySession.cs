@@ -8,12 +8,9 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using BelbeRix;
-using BelbeRix.Nullable;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.RepoDbView.Reports;
 using WebLog.Archived;
 using WebLogBase;
-using WebLogCore.Model;
 
 
 namespace EVDEFEN.Processor.History
@@ -47,7 +44,7 @@ namespace EVDEFEN.Processor.History
         /// Part of the key and the partition column. It is set by the StartUtc setter and the Id
         /// setter, so it always stays the UTC date of StartUtc.
         /// </summary>
-        [DbBackendColumn("StartDate", Order = 1, DateTimeKindProcessing = DateTimeKindProcessingEnum.UseUnspecified, IsKey = true, IsNullable = false)]
+        [DbBackendColumn("StartDate", Order = 1, DateTimeKindProcessing = DateTimeKindProcessingEnum.DateOnly, IsKey = true, IsNullable = false)]
         [DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.Month)]
         public DateOnly StartDate { get; set; }
 
@@ -76,7 +73,7 @@ namespace EVDEFEN.Processor.History
         }
 
         [DataMember]
-        [DbBackendColumn("Start", DateTimeKindProcessing = DateTimeKindProcessingEnum.UseUTC, Order = 5)]
+        [DbBackendColumn("Start", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 5)]
         [DbIndex("_start", 1, false, false, null, null, "brin")]
         [DbIndex("_workitem_start", 2)]
         public DateTime StartUtc
@@ -88,7 +85,7 @@ namespace EVDEFEN.Processor.History
         }
 
         [DataMember]
-        [DbBackendColumn("Finish", DateTimeKindProcessing = DateTimeKindProcessingEnum.UseUTC, Order = 6)]
+        [DbBackendColumn("Finish", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 6)]
         public DateTime FinishUtc { get; set; }
 
         [DataMember]
@@ -119,7 +116,7 @@ namespace EVDEFEN.Processor.History
                 return null;
             try
             {
-                return ObjectFabric.GetObject<Scheme>(ProcessorId, context);
+                return ObjectFabric.GetObject<Scheme>(ProcessorId, context, false);
             }
             catch (Exception ex)
             {
@@ -310,7 +307,7 @@ namespace EVDEFEN.Processor.History
             HostName = Environment.MachineName;
             ApplicationName = DiagnosticHelper.AppName;
             // finish creation
-            SaveHint = PersistentObjectSaveHint.LocalCreation;
+            SaveHint = PersistentObjectSaveHint.InsertNewObject;
             _inSession = true;
         }
 
@@ -364,8 +361,8 @@ namespace EVDEFEN.Processor.History
             {
                 new BackendParameter("WorkItem", (object)workItem.GuidId),
                 new BackendParameter("WorkItemType", workItem.ItemType.GetFullName()),
-                new BackendParameter("Start", "DESC", BackendParameterCompareEnum.OrderDescend),
-                new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+                new BackendParameter("Start", "DESC", BackendParameterCompareEnum.Order),
+                new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
             };
 
             var session = ObjectFabric.SearchObjects<HistorySession>(searchParameters, dataContext, true).FirstOrDefault();
@@ -399,7 +396,7 @@ namespace EVDEFEN.Processor.History
             {
                 new BackendParameter("WorkItem", (object)workItem.GuidId),
                 new BackendParameter("WorkItemType", workItem.ItemType.GetFullName()),
-                new BackendParameter("Start", "DESC", BackendParameterCompareEnum.OrderDescend),
+                new BackendParameter("Start", "DESC", BackendParameterCompareEnum.Order),
             };
 
             List<HistorySession> sessions = ObjectFabric.SearchObjects<HistorySession>(searchParameters, dataContext, true);
@@ -605,7 +602,7 @@ namespace EVDEFEN.Processor.History
             // Resolving have (a) long time between checking and saving.
             var existSearchParameters = new List<BackendParameter>
             {
-                new BackendParameter(nameof(HistoryEvent.HistorySession), Index),
+                new BackendParameter("HistorySession", Index),
                 new BackendParameter(nameof(HistoryEvent.SessionStartDate), StartDate),
             };
             // Cached, so the database is asked at most once per instance.
@@ -627,7 +624,7 @@ namespace EVDEFEN.Processor.History
             // Resolving have (a) long time between checking and saving.
             var existSearchParameters = new List<BackendParameter>
             {
-                new BackendParameter(nameof(HistoryEvent.HistorySession), Index),
+                new BackendParameter("HistorySession", Index),
                 new BackendParameter(nameof(HistoryEvent.SessionStartDate), StartDate)
             };
             _hasEvents = await ObjectFabric.IsExistAsync(typeof(HistoryEvent), existSearchParameters, context, ct).ConfigureAwait(false);
@@ -675,13 +672,13 @@ namespace EVDEFEN.Processor.History
             {
                 new BackendParameter("HistorySession", Index),
                 new BackendParameter("SessionStartDate", StartDate),
-                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GreaterThanOrEqual),
-                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.OrderAscend),
+                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GE),
+                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.Order),
             };
 
             // The upper time bound is added only once a real finish time exists.
             if (FinishUtc >= StartUtc)
-                searchParameters.Add(new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LessThanOrEqual));
+                searchParameters.Add(new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LE));
 
             var altBackendHints = context.BackendHints;
             try
@@ -721,12 +718,12 @@ namespace EVDEFEN.Processor.History
             {
                 new BackendParameter("HistorySession", Index),
                 new BackendParameter("SessionStartDate", StartDate),
-                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GreaterThanOrEqual),
-                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.OrderAscend),
+                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GE),
+                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.Order),
             };
 
             if (FinishUtc >= StartUtc)
-                searchParameters.Add(new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LessThanOrEqual));
+                searchParameters.Add(new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LE));
 
             var altBackendHints = context.BackendHints;
             try
@@ -760,12 +757,12 @@ namespace EVDEFEN.Processor.History
             {
                 new BackendParameter("HistorySession", Index),
                 new BackendParameter("SessionStartDate", StartDate),
-                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GreaterThanOrEqual),
-                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.OrderAscend),
+                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GE),
+                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.Order),
             };
 
             if (FinishUtc >= StartUtc)
-                searchParameters.Add(new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LessThanOrEqual));
+                searchParameters.Add(new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LE));
 
             return (await ObjectFabric.SearchObjectsAsync<HistoryEvent>(searchParameters, context, true, ct).ConfigureAwait(false)).ToArray();
         }
@@ -776,13 +773,13 @@ namespace EVDEFEN.Processor.History
             {
                 new BackendParameter("HistorySession", Index),
                 new BackendParameter("SessionStartDate", StartDate),
-                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GreaterThanOrEqual),
+                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GE),
                 new BackendParameter("EventNumber", eventNumber),
-                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.OrderAscend),
+                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.Order),
             };
 
             if (FinishUtc >= StartUtc)
-                searchParameters.Add(new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LessThanOrEqual));
+                searchParameters.Add(new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LE));
 
             return (await ObjectFabric.SearchObjectsAsync<HistoryEvent>(searchParameters, context, false, ct).ConfigureAwait(false)).ToArray();
         }
@@ -858,22 +855,22 @@ namespace EVDEFEN.Processor.History
         {
             List<BackendParameter> backendParameters = new List<BackendParameter>
             {
-                new BackendParameter(nameof(HistoryEvent.HistorySession), Index),
+                new BackendParameter("HistorySession", Index),
                 new BackendParameter(nameof(HistoryEvent.SessionStartDate), StartDate),
-                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GreaterThanOrEqual),
-                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.OrderAscend),
+                new BackendParameter("EventTime", StartUtc, BackendParameterCompareEnum.GE),
+                new BackendParameter("Id", "ASC", BackendParameterCompareEnum.Order),
                 new BackendParameter(null, new List<BackendParameter>
                 {
-                    new BackendParameter(nameof(HistoryEvent.GdsSessionId), null, BackendParameterCompareEnum.NotEqual),
-                    new BackendParameter(nameof(HistoryEvent.ContextId), null, BackendParameterCompareEnum.NotEqual),
-                }, BackendParameterCompareEnum.LogicOrOp),
-                FinishUtc >= StartUtc ? new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LessThanOrEqual) : new BackendParameter("EventTime", StartUtc.AddMinutes(10), BackendParameterCompareEnum.LessThanOrEqual),
+                    new BackendParameter(nameof(HistoryEvent.GdsSessionId), null, BackendParameterCompareEnum.NEQ),
+                    new BackendParameter(nameof(HistoryEvent.ContextId), null, BackendParameterCompareEnum.NEQ),
+                }, BackendParameterCompareEnum.CombineOR),
+                FinishUtc >= StartUtc ? new BackendParameter("EventTime", FinishUtc, BackendParameterCompareEnum.LE) : new BackendParameter("EventTime", StartUtc.AddMinutes(10), BackendParameterCompareEnum.LE),
             };
 
             // Without GDS calls, only the event numbers in HttpHistoryEventIds are kept.
             if (!showGdsCalls)
             {
-                backendParameters.Add(new BackendParameter(null, _lazyHttpHistoryEventIdsParameters.Value, BackendParameterCompareEnum.LogicOrOp));
+                backendParameters.Add(new BackendParameter(null, _lazyHttpHistoryEventIdsParameters.Value, BackendParameterCompareEnum.CombineOR));
             }
 
             return backendParameters;
@@ -946,7 +943,7 @@ namespace EVDEFEN.Processor.History
                 };
             // Only sessions started since UTC midnight one month back are cleared. Older rows keep
             // their ProcessingId, and each matched session is saved separately.
-            backendParameters.Add(new BackendParameter("Start", DateTime.UtcNow.AddMonths(-1).Date, BackendParameterCompareEnum.GreaterThanOrEqual));
+            backendParameters.Add(new BackendParameter("Start", DateTime.UtcNow.AddMonths(-1).Date, BackendParameterCompareEnum.GE));
             var sessions = ObjectFabric.SearchObjects<HistorySession>(backendParameters, context, true);
             foreach (var session in sessions)
             {

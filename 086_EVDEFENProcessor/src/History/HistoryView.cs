@@ -25,9 +25,9 @@ public static class HistoryView
 		{
 			new BackendParameter(nameof(WorkItem), workItemGuid),
 			// force order by Id to guarantee correct date order
-			new BackendParameter(fieldName: nameof(HistorySession.Id), "DESC", BackendParameterCompareEnum.SortOrder)
+			new BackendParameter(nameof(HistorySession.Id), "DESC", BackendParameterCompareEnum.Order)
 		};
-		return ObjectFabric.SearchObjects<HistorySession>(searchParameters, context).ToArray();
+		return ObjectFabric.SearchObjects<HistorySession>(searchParameters, context, false).ToArray();
 	}
 
 	public static async Task<IHistorySession[]> GetHistorySessionsAsync(DataContext context, Guid workItemGuid, CancellationToken ct, DateTime? fromTimeUtc = null)
@@ -36,21 +36,21 @@ public static class HistoryView
 		{
 			new BackendParameter(nameof(WorkItem), workItemGuid),
 			// force order by Id to guarantee correct date order
-			new BackendParameter(fieldName: nameof(HistorySession.Id), "DESC", BackendParameterCompareEnum.SortOrder)
+			new BackendParameter(nameof(HistorySession.Id), "DESC", BackendParameterCompareEnum.Order)
 		};
 
 		// With no fromTimeUtc, this returns the same sessions as the synchronous overload.
 		if (fromTimeUtc.HasValue)
 		{
-			searchParameters.Add(new BackendParameter(fieldName: nameof(HistorySession.Start), fromTimeUtc.Value, BackendParameterCompareEnum.GreaterOrEqual));
+			searchParameters.Add(new BackendParameter("Start", fromTimeUtc.Value, BackendParameterCompareEnum.GE));
 
 			// The StartDate bound keeps only the calendar day of fromTimeUtc, so it never excludes
 			// a row that passes the Start bound. Both conditions must hold.
 			var fromDate = DateOnly.FromDateTime(fromTimeUtc.Value);
-			searchParameters.Add(new BackendParameter(fieldName: nameof(HistorySession.StartDate), fromDate, BackendParameterCompareEnum.GreaterOrEqual));
+			searchParameters.Add(new BackendParameter(nameof(HistorySession.StartDate), fromDate, BackendParameterCompareEnum.GE));
 		}
 
-		var sessions = await ObjectFabric.SearchObjectsAsync<HistorySession>(searchParameters, context, ct: ct)
+		var sessions = await ObjectFabric.SearchObjectsAsync<HistorySession>(searchParameters, context, false, ct: ct)
 			.ConfigureAwait(false);
 
 		return sessions.ToArray();
@@ -64,12 +64,12 @@ public static class HistoryView
 		var searchParameters = new List<BackendParameter>
 		{
 			new BackendParameter(nameof(WorkItem), workItem.GuidId),
-			new BackendParameter(fieldName: nameof(HistorySession.Start), workItem.Created, BackendParameterCompareEnum.Greater),
+			new BackendParameter("Start", workItem.Created, BackendParameterCompareEnum.GT),
 			// force order by Id to guarantee correct date order
-			new BackendParameter(fieldName: nameof(HistorySession.Id), "DESC", BackendParameterCompareEnum.SortOrder)
+			new BackendParameter(nameof(HistorySession.Id), "DESC", BackendParameterCompareEnum.Order)
 		};
 
-		var sessions = await ObjectFabric.SearchObjectsAsync<HistorySession>(searchParameters, context, ct: ct)
+		var sessions = await ObjectFabric.SearchObjectsAsync<HistorySession>(searchParameters, context, false, ct: ct)
 			.ConfigureAwait(false);
 		
 		return sessions.ToArray();
@@ -77,7 +77,7 @@ public static class HistoryView
 
 	public static HistorySession GetHistorySession(DataContext context, string sessionId)
 	{
-		return ObjectFabric.GetObject<HistorySession>(sessionId, context);
+		return ObjectFabric.GetObject<HistorySession>(sessionId, context, false);
 	}
 
 	public static async Task<IHistorySession> GetHistorySessionAsync(DataContext context, string sessionId, CancellationToken ct)
@@ -85,7 +85,7 @@ public static class HistoryView
 		// The synchronous GetHistorySession passes sessionId straight through, without this check.
 		ArgumentNullException.ThrowIfNull(sessionId, nameof(sessionId));
 
-		var session = await ObjectFabric.GetObjectAsync<HistorySession>(sessionId, context, ct: ct)
+		var session = await ObjectFabric.GetObjectAsync<HistorySession>(sessionId, context, false, ct: ct)
 			.ConfigureAwait(false);
 
 		return session;
@@ -100,11 +100,11 @@ public static class HistoryView
 		var searchParameters = new List<BackendParameter>
 		{
 			new BackendParameter(nameof(WorkItem), workItemGuid),
-			new BackendParameter(nameof(WorkItemType), workItemType.GetFullName()),
+			new BackendParameter(nameof(HistorySession.WorkItemType), workItemType.GetFullName()),
 			new BackendParameter(nameof(DataContext), dataContextId)
 		};
 		
-		return ObjectFabric.SearchObjects<HistorySession>(searchParameters, context).FirstOrDefault();
+		return ObjectFabric.SearchObjects<HistorySession>(searchParameters, context, false).FirstOrDefault();
 	}
 
 	public static HistorySession FindFirstNonEventSession(DataContext context, Guid workItemGuid, Type workItemType)
@@ -113,22 +113,22 @@ public static class HistoryView
 		// counts as a non-event session.
 		var andSubParam = new BackendParameter(null, new List<BackendParameter>()
 		{
-			new BackendParameter(nameof(HistorySession.EventSession), null),
-			new BackendParameter(nameof(HistorySession.EventSession), false),
-		}, BackendParameterCompareEnum.OrSubgroup);
+			new BackendParameter("EventSession", null),
+			new BackendParameter("EventSession", false),
+		}, BackendParameterCompareEnum.CombineOR);
 
 		// Start ascending with Top 1 selects the earliest matching session. FirstOrDefault gives
 		// null when there is none.
 		var searchParameters = new List<BackendParameter>
 		{
 			new BackendParameter(nameof(WorkItem), workItemGuid),
-			new BackendParameter(nameof(WorkItemType), workItemType.GetFullName()),
+			new BackendParameter(nameof(HistorySession.WorkItemType), workItemType.GetFullName()),
 			andSubParam, // skip events, because they have no children history on scheme run, only on actual call.
-			new BackendParameter(fieldName: nameof(HistorySession.Start), "ASC", BackendParameterCompareEnum.SortOrder),
+			new BackendParameter("Start", "ASC", BackendParameterCompareEnum.Order),
 			new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
 		};
 
-		return ObjectFabric.SearchObjects<HistorySession>(searchParameters, context).FirstOrDefault();
+		return ObjectFabric.SearchObjects<HistorySession>(searchParameters, context, false).FirstOrDefault();
 	}
 
 	/// <summary>
@@ -139,13 +139,13 @@ public static class HistoryView
 		var searchParameters = new List<BackendParameter>
 		{
 			new BackendParameter(nameof(WorkItem), workItemGuid),
-			new BackendParameter(nameof(WorkItemType), workItemType.GetFullName()),
+			new BackendParameter(nameof(HistorySession.WorkItemType), workItemType.GetFullName()),
 			new BackendParameter(nameof(HistorySession.HasCostReduce), true),
-			new BackendParameter(fieldName: nameof(HistorySession.Finish), "DESC", BackendParameterCompareEnum.SortOrder),
+			new BackendParameter("Finish", "DESC", BackendParameterCompareEnum.Order),
 			new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
 		};
 
-		return ObjectFabric.SearchObjects<HistorySession>(searchParameters, context).FirstOrDefault();
+		return ObjectFabric.SearchObjects<HistorySession>(searchParameters, context, false).FirstOrDefault();
 	}
 
 	/// <summary>

@@ -35,7 +35,7 @@ namespace EVDEFEN.Processor.Incidents
                 ? null
                 : (context.GetObjects<SchemeInstance>()
                        .FirstOrDefault(x => x.GuidId == data.InstanceId)
-                   ?? await SchemeInstance.GetAsync(context, data.InstanceId.Value, ct: ct).ConfigureAwait(false));
+                   ?? await SchemeInstance.GetAsync(context, data.InstanceId.Value, false, ct: ct).ConfigureAwait(false));
 
             if (instance != null)
             {
@@ -81,7 +81,7 @@ namespace EVDEFEN.Processor.Incidents
                 incident = new Incident(Default!, incidentData);
                 // The incident is saved through its own DataContext built from the caller's and
                 // disposed afterwards. A failed save yields null.
-                return incident.Save(incidentDataContext) ? incident : null;
+                return incident.Save(incidentDataContext, false) ? incident : null;
             }
             catch (Exception ex)
             {
@@ -97,7 +97,7 @@ namespace EVDEFEN.Processor.Incidents
         {
             // A required reservation system from the restriction is preferred over the context
             // default.
-            var currentGdsType = context.GetGdsRestriction("***")?.RequiredGds ?? context.GetGdsToUse();
+            var currentGdsType = context.GetGdsRestriction("***")?.RequiredGds ?? context.GetGdsToUse("***");
             var workItem = context.GetObjects<WorkItem>().FirstOrDefault();
 
             string? pnrNumber = null, ticketNumber = null, emdNumber = null;
@@ -122,7 +122,7 @@ namespace EVDEFEN.Processor.Incidents
                 try { dynamic descriptor = context.LastGdsSessionDescriptor; if (descriptor.GDSType != null) { currentGdsType = descriptor.GDSType; } } catch (Microsoft.CSharp.RuntimeBinder.RuntimeBinderException) { }
             }
 
-            var incidentData = new ProcessingExceptionIncidentData(exception.Message, exception.Source, GetStackTraceHash(exception),
+            var incidentData = new ProcessingExceptionIncidentData(exception.Message, exception.Source, exception.StackTrace, GetStackTraceHash(exception),
                 currentGdsType, workItem?.GuidId, pnrNumber, ticketNumber, emdNumber, processingContext ?? context.BusinessContextsToString, historyEventIndex);
 
             var incident = ReportIncident(context, incidentData);

@@ -2,7 +2,7 @@ namespace EVDEFEN.Processor.Notifications;
 
 using System;
 using DataFabric;
-using Incidents;
+using EVDEFEN.Incidents;
 
 /// <summary>
 /// Notifiers for fatal stops of one booking scheme.
@@ -13,7 +13,7 @@ public class BookingFatalStopSchemeNotifiersPackage : SchemeNotifiersPackage<Boo
     {
         // The incident type is fixed at construction; callers of Get still pass one to build the
         // stored id.
-        IncidentType = IncidentTypeEnum.BookingFatalStopSchemeIssue;
+        IncidentType = IncidentTypeEnum.FatalStopBooking;
     }
 
     // Use this method for retrieving the object in order for the editMode to get passed on

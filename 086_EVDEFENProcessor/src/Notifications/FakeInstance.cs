@@ -115,6 +115,6 @@ public class FakeInstance: WorkItem
     {
         // The session is built around this instance and stored on the context, so history can be
         // recorded against it.
-        context.SetHistorySession(HistorySession.CreateHistorySession(context, this, null, null, null, null, true));
+        context.SetHistorySession(History.HistorySession.CreateHistorySession(context, this, null, null, null, null, true));
     }
 }

@@ -77,9 +77,9 @@ public abstract class NotifierBase(bool editMode, NotifierTypeEnum notifierType)
     {
         return new List<BackendParameter>
         {
-            new("NotifierPackageId", NotifierPackageId, BackendParameterCompareEnum.Equal),
-            new("IncidentType", (long)IncidentType, BackendParameterCompareEnum.Equal),
-            new("NotifierOrder", Order, BackendParameterCompareEnum.Equal),
+            new("NotifierPackageId", NotifierPackageId, BackendParameterCompareEnum.EQ),
+            new("IncidentType", (long)IncidentType, BackendParameterCompareEnum.EQ),
+            new("NotifierOrder", Order, BackendParameterCompareEnum.EQ),
         };
     }
 
@@ -156,6 +156,6 @@ public abstract class NotifierBase(bool editMode, NotifierTypeEnum notifierType)
     public NotifierResult GetResult(DataContext context, NotifiersPackage notifiersPackage, Incident incident)
     {
         return ObjectFabric.GetObject<NotifierResult>(
-            NotifierResult.BuildId(notifiersPackage.Id, incident.IncidentTypeId, Order, incident.Index), context);
+            NotifierResult.BuildId(notifiersPackage.Id, incident.IncidentTypeId, Order, incident.Index), context, false);
     }
 }

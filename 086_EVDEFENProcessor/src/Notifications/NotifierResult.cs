@@ -83,10 +83,10 @@ public class NotifierResult : PersistentObject
     {
         return new List<BackendParameter>
         {
-            new("NotifierPackageId", NotifierPackageId, BackendParameterCompareEnum.Equal),
-            new("IncidentType", (long)IncidentType, BackendParameterCompareEnum.Equal),
-            new("NotifierOrder", NotifierOrder, BackendParameterCompareEnum.Equal),
-            new("IncidentId", IncidentId, BackendParameterCompareEnum.Equal),
+            new("NotifierPackageId", NotifierPackageId, BackendParameterCompareEnum.EQ),
+            new("IncidentType", (long)IncidentType, BackendParameterCompareEnum.EQ),
+            new("NotifierOrder", NotifierOrder, BackendParameterCompareEnum.EQ),
+            new("IncidentId", IncidentId, BackendParameterCompareEnum.EQ),
         };
     }
 }

@@ -54,8 +54,8 @@ public class NotifiersPackage : PersistentObject
     {
         return new List<BackendParameter>
         {
-            new("Id", InternalId, BackendParameterCompareEnum.Equal),
-            new("IncidentType", (long)IncidentType, BackendParameterCompareEnum.Equal),
+            new("Id", InternalId, BackendParameterCompareEnum.EQ),
+            new("IncidentType", (long)IncidentType, BackendParameterCompareEnum.EQ),
         };
     }
 
@@ -93,15 +93,15 @@ public class NotifiersPackage : PersistentObject
         var notifiers = new List<NotifierBase>();
         var searchParameters = new List<BackendParameter>
         {
-            new(nameof(NotifierBase.NotifierPackageId), InternalId, BackendParameterCompareEnum.Equal),
-            new(nameof(NotifierBase.IncidentType), (long)IncidentType, BackendParameterCompareEnum.Equal),
+            new(nameof(NotifierBase.NotifierPackageId), InternalId, BackendParameterCompareEnum.EQ),
+            new(nameof(NotifierBase.IncidentType), (long)IncidentType, BackendParameterCompareEnum.EQ),
             new("NotifierOrder", "ASC", BackendParameterCompareEnum.Order)
         };
         foreach (var type in NotifierTypes)
         {
             // Searches use each found type's DeclaringType, so types without one are skipped.
             if (type.DeclaringType == null) continue;
-            var objs = ObjectFabric.SearchObjects(type.DeclaringType, searchParameters, context);
+            var objs = ObjectFabric.SearchObjects(type.DeclaringType, searchParameters, context, false);
             var notifs = objs?.OfType<NotifierBase>();
             if (notifs != null)
                 notifiers.AddRange(notifs);
@@ -118,8 +118,8 @@ public class NotifiersPackage : PersistentObject
     {
         var searchParameters = new List<BackendParameter>
         {
-            new(nameof(NotifierBase.NotifierPackageId), InternalId, BackendParameterCompareEnum.Equal),
-            new(nameof(NotifierBase.IncidentType), (long)IncidentType, BackendParameterCompareEnum.Equal),
+            new(nameof(NotifierBase.NotifierPackageId), InternalId, BackendParameterCompareEnum.EQ),
+            new(nameof(NotifierBase.IncidentType), (long)IncidentType, BackendParameterCompareEnum.EQ),
             new("NotifierOrder", "ASC", BackendParameterCompareEnum.Order)
         };
 
@@ -214,10 +214,10 @@ public class NotifiersPackage : PersistentObject
     {
         var searchParameters = new List<BackendParameter>
         {
-            new("IncidentType", (long)incidentType, BackendParameterCompareEnum.Equal)
+            new("IncidentType", (long)incidentType, BackendParameterCompareEnum.EQ)
         };
         if (onlyEnabled)
-            searchParameters.Add(new BackendParameter("Enabled", true, BackendParameterCompareEnum.Equal));
+            searchParameters.Add(new BackendParameter("Enabled", true, BackendParameterCompareEnum.EQ));
         var packages = await ObjectFabric.SearchObjectsAsync<NotifiersPackage>(searchParameters, context, true, ct);
         // A null search result becomes an empty array.
         return packages?.ToArray() ?? [];

@@ -2,8 +2,8 @@ namespace EVDEFEN.Processor.Notifications;
 
 using System;
 using DataFabric;
-using DataFabric.Incidents;
-using Incidents;
+using BrivoLio.Incidents;
+using EVDEFEN.Incidents;
 
 /// <summary>
 /// T is the concrete package type, so Get returns that type from the fabric.

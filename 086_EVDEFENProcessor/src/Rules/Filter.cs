@@ -23,7 +23,7 @@ namespace EVDEFEN.Processor.Rules
         @"A list of conditions combined by ""AND"" or ""OR"". The list of conditions is stored in the ""Conditions"" property. The conditions from the list are combined depending on the value of the ""Operation"" property. An object of type ""Filter"" itself can be used as a condition. This allows to create complex conditions consisting of conditions groups.")]
     public class Filter : Condition
     {
-        public Filter() : base()
+        public Filter() : base(null)
         {
             Conditions = new List<Condition>();
         }

@@ -2,7 +2,7 @@ namespace EVDEFEN.Processor.Rules
 {
     using System;
     using System.Runtime.Serialization;
-    using Helpers.Similar;
+    using BelbeRix.Similar;
 
     [DataContract]
     public abstract class Rule : ISimilarity

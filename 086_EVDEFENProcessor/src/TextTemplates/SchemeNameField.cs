@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Scenarios.Conditions;
 using BrivoLio.TextTemplates;
 using BelbeRix;
 using EVDEFEN.Processor.WF;

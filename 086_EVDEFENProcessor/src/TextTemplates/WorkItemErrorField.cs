@@ -32,12 +32,12 @@ namespace EVDEFEN.Processor.TextTemplates
                     string? sessionId = ObjectFabric.SearchIds(typeof(HistorySession), new List<BackendParameter>
                     {
                         new BackendParameter("WorkItem", wi.Id),
-                        new BackendParameter("Start", "DESC", BackendParameterCompareEnum.OrderBy),
-                        new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+                        new BackendParameter("Start", "DESC", BackendParameterCompareEnum.Order),
+                        new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                     }, context, false)?.FirstOrDefault();
                     if (!string.IsNullOrWhiteSpace(sessionId))
                     {
-                        session = ObjectFabric.GetObject<HistorySession>(sessionId, context);
+                        session = ObjectFabric.GetObject<HistorySession>(sessionId, context, false);
                     }
                 }
             }
@@ -45,7 +45,7 @@ namespace EVDEFEN.Processor.TextTemplates
             {
                 // Takes the latest record at warning level or worse, excluding None; this relies
                 // on more severe classes having lower values.
-                IHistoryEvent? e = session.GetRecords(context).OrderByDescending(x => x.EventTimeUtc).FirstOrDefault(x => x.EventClass <= EventEnum.Warning && x.EventClass != EventEnum.None);
+                IHistoryEvent? e = session.GetRecords(context).OrderByDescending(x => x.EventTimeUtc).FirstOrDefault(x => x.EventClass <= WorkHistoryItemClassEnum.Warning && x.EventClass != WorkHistoryItemClassEnum.Unclassified);
                 // Null when the session has no such record.
                 ret = e != null ? e.GetDetails(context) : null;
             }

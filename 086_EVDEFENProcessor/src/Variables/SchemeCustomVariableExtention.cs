@@ -18,7 +18,7 @@ namespace EVDEFEN.Processor.Variables
             List<Scheme> activeSchemes = await ObjectFabric.SearchObjectsAsync<Scheme>(new List<BackendParameter>
             {
                 new BackendParameter("deleted", false),
-                new BackendParameter("activated", null, BackendParameterCompareEnum.IsNot),
+                new BackendParameter("activated", null, BackendParameterCompareEnum.IsNotNull),
             }, context, false, ct).ConfigureAwait(false);
             foreach (Scheme scheme in activeSchemes)
             {
@@ -36,7 +36,7 @@ namespace EVDEFEN.Processor.Variables
                     }
                     catch (Exception ex)
                     {
-                        string reason = Helpers.Web.Utils.GetOriginalExceptionMessage(ex);
+                        string reason = BelbeRix.Web.Utils.GetOriginalExceptionMessage(ex);
                         Serilog.Log.ForContext(typeof(SchemeCustomVariableExtention)).Debug("Unable to check if custom variable used by step {StepId} of scheme {SchemeId}: {Reason}", step.Id, scheme?.Id, reason);
                     }
                 }

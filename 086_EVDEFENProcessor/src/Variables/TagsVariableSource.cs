@@ -72,17 +72,17 @@ namespace EVDEFEN.Processor.Variables
             return await GetTagsAsync(context, ct).ConfigureAwait(false);
         }
 
-        protected override string OnToHumanString(DataContext context, PersistentObject persistentObject, OutputTypeEnum outType = OutputTypeEnum.Text)
+        protected override string OnToHumanString(DataContext context, PersistentObject persistentObject, OutputTypeEnum outType = OutputTypeEnum.PlainText)
         {
             // Joins a single value, so the delimiter never appears in the result.
             return string.Join(VariableSourceBase<PersistentObject, object>.GetLineDelimiter(outType), new object[] { GetValue(context, persistentObject, false) });
         }
 
-        protected override async Task<string> OnToHumanStringAsync(DataContext context, PersistentObject persistentObject, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.Text)
+        protected override async Task<string> OnToHumanStringAsync(DataContext context, PersistentObject persistentObject, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.PlainText)
         {
             TagTypeCollection[] tags = await GetTagsAsync(context, ct).ConfigureAwait(false);
 
-            string ret = Helpers.JsonHelper.ObjectToJson(tags);
+            string ret = BelbeRix.JsonHelper.ObjectToJson(tags);
 
             // JsonConvert.ToString escapes and quotes the text; trimming the quotes leaves an
             // escaped body to place inside an existing JSON string.
@@ -116,7 +116,7 @@ namespace EVDEFEN.Processor.Variables
         }
 
         [Newtonsoft.Json.JsonIgnore]
-        public override VariableUpdateStyleEnum UpdateStyle => VariableUpdateStyleEnum.Trigger;
+        public override VariableUpdateStyleEnum UpdateStyle => VariableUpdateStyleEnum.Always;
         public override Task OnCheckAsync(DataContext context, CancellationToken ct)
         {
             return Task.CompletedTask;

@@ -22,7 +22,7 @@ public abstract class ActionStep : Step
     {
         return new[]
         {
-            new StepLink(null, ExitPositionEnum.Bottom, visible: true,
+            new StepLink(null, ExitPositionEnum.Bottom, isOk: true,
                 null)
         };
     }

@@ -18,7 +18,6 @@ using BrivoLio.Diagnostic;
 using BrivoLio.History;
 using BrivoLio.Settings;
 using BelbeRix;
-using BelbeRix.Diagnostics;
 using BelbeRix.Similar;
 using EVDEFEN.Incidents;
 using EVDEFEN.Processor.Diagnostic;
@@ -86,7 +85,7 @@ namespace EVDEFEN.Processor.WF
 		{
 			if (_tagValidationResult != null)
 				return _tagValidationResult;
-			var tagValidator = new TagValidator(EntityType.LoanCase);
+			var tagValidator = new TagValidator(EntityType.SchemeInstance);
 			_tagValidationResult = tagValidator.ValidateTags(SetTagIds, ClearTagIds, StrictTagCheckMode);
 			return _tagValidationResult;
 		}
@@ -758,9 +757,9 @@ namespace EVDEFEN.Processor.WF
                     }
                 }
                 if(okTags.Count > 0)
-                    await HistoryItemClearTagRemoved.RecordAsync(context, DisplayName, EntityType.LoanCase, okTags.ToArray(), ct);
+                    await HistoryItemClearTagRemoved.RecordAsync(context, DisplayName, EntityType.SchemeInstance, okTags.ToArray(), ct);
 				if (errTags.Count > 0)
-					await HistoryItemClearTagNoTag.RecordAsync(context, DisplayName, EntityType.LoanCase, errTags.ToArray(), ct);
+					await HistoryItemClearTagNoTag.RecordAsync(context, DisplayName, EntityType.SchemeInstance, errTags.ToArray(), ct);
 
 				foreach (var tagId in vr.ApprovedTagsToSet)
                 {
@@ -769,7 +768,7 @@ namespace EVDEFEN.Processor.WF
                         string tagName = DashboardSettings.Tags.Tags.FirstOrDefault(x => x.Id == tagId)?.Name ?? $"#{tagId}";
                         var entityTag = await instance.SetEntityTagAsync(context, tagId, DisplayName, true, ct).ConfigureAwait(false);
                         assignedTags.Add(tagId);
-						await HistoryItemSetTag.RecordAsync(context, DisplayName, EntityType.LoanCase, tagId, tagName, DisplayName, ct);
+						await HistoryItemSetTag.RecordAsync(context, DisplayName, EntityType.SchemeInstance, tagId, tagName, DisplayName, ct);
 					}
                     catch (Exception e)
                     {

@@ -82,7 +82,7 @@ public class CandidateSelectorData : PersistentObject
     public static CandidateSelectorData GetData(DataContext context, Scheme scheme, CandidateSelector selector)
     {
         CandidateSelectorData selectorData =
-            ObjectFabric.GetObject<CandidateSelectorData>(GetId(scheme.SchemeGuid, selector.Id), context);
+            ObjectFabric.GetObject<CandidateSelectorData>(GetId(scheme.SchemeGuid, selector.Id), context, false);
         return selectorData;
     }
 

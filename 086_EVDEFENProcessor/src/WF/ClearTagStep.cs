@@ -54,9 +54,9 @@ namespace EVDEFEN.Processor.WF
 
                 // Both specific names start with "Gds", so they must be tested before the prefix
                 // check.
-                if (schemeTypeName == nameof(GdsTktSchemeType))
+                if (schemeTypeName == "GdsTktSchemeType")
                     Title = TagsId.Length == 1 ? $"Remove tag {strTags} from ticket instance" : $"Remove tags {strTags} from ticket instance";
-                else if (schemeTypeName == nameof(GdsEmdSchemeType))
+                else if (schemeTypeName == "GdsEmdSchemeType")
                     Title = TagsId.Length == 1 ? $"Remove tag {strTags} from EMD instance" : $"Remove tags {strTags} from EMD instance";
                 else if (schemeTypeName?.StartsWith("Gds", StringComparison.Ordinal) ?? false)
                     Title = TagsId.Length == 1 ? $"Remove tag {strTags} from reservation instance" : $"Remove tags {strTags} from reservation instance";
@@ -65,9 +65,9 @@ namespace EVDEFEN.Processor.WF
             }
             else
             {
-                if (schemeTypeName == nameof(GdsTktSchemeType))
+                if (schemeTypeName == "GdsTktSchemeType")
                     Title = "Remove tags from ticket instance";
-                else if (schemeTypeName == nameof(GdsEmdSchemeType))
+                else if (schemeTypeName == "GdsEmdSchemeType")
                     Title = "Remove tags from EMD instance";
                 else if (schemeTypeName?.StartsWith("Gds", StringComparison.Ordinal) ?? false)
                     Title = "Remove tags from reservation instance";

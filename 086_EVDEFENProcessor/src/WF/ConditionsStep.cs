@@ -89,7 +89,7 @@ public abstract class ConditionsStep : Step
     {
         // Each exit narrows the traced condition: the OK exit assumes the filter was true and the
         // Fail exit assumes it was false.
-        return Filter.EmulateCondition(possibleCondition, exit.IsOk ? EmulatedEnum.True : EmulatedEnum.False);
+        return Filter.EmulateCondition(possibleCondition, exit.IsOk ? EmulatedEnum.MustBeTrue : EmulatedEnum.MustBeFalse);
     }
 
     protected override void OnTraceCheck(DataContext context, TraceCheckData traceCheckData)

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
-using BelbeRix.Exceptions;
 using BelbeRix.Similar;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.DataFabric;
@@ -51,7 +50,7 @@ public class HttpServerNotificationActionStep : ActionStep
 
     [DataMember]
     [Similar]
-    public HttpAuthenticationMethodEnum? AuthMethod { get; set; }
+    public Actions.HttpAuthenticationMethodEnum? AuthMethod { get; set; }
 
     [DataMember]
     [Similar]
@@ -165,13 +164,13 @@ public class HttpServerNotificationActionStep : ActionStep
         else if (NumbersOfAttempts > 10)
             NumbersOfAttempts = 10;
 
-        if (AuthMethod == HttpAuthenticationMethodEnum.Basic && (string.IsNullOrWhiteSpace(UserName) ||
+        if (AuthMethod == Actions.HttpAuthenticationMethodEnum.Basic && (string.IsNullOrWhiteSpace(UserName) ||
             string.IsNullOrWhiteSpace(Password)))
         {
             Error.AddError("User name and password have to be filled when Authentication Method set to Basic");
         }
         // Bearer needs a fixed token or a URL to get one; only both blank is an error.
-        if (AuthMethod == HttpAuthenticationMethodEnum.BearerToken && string.IsNullOrWhiteSpace(Token) && string.IsNullOrWhiteSpace(BearerAuthEndpointUrl))
+        if (AuthMethod == Actions.HttpAuthenticationMethodEnum.BearerToken && string.IsNullOrWhiteSpace(Token) && string.IsNullOrWhiteSpace(BearerAuthEndpointUrl))
         {
             Error.AddError("Token or Authenticate Url have to be filled when Authentication Method set to Bearer");
         }

@@ -1,4 +1,3 @@
-using BelbeRix.Exceptions;
 
 namespace EVDEFEN.Processor.WF;
 

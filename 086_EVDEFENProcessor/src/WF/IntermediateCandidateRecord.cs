@@ -104,12 +104,12 @@ public class IntermediateCandidateRecord : PersistentObject
         {
             new BackendParameter("Scheme", schemeId),
             new BackendParameter("Instance", null),
-            new BackendParameter("ObserveTime", "ASC", BackendParameterCompareEnum.OrderBy),
-            new BackendParameter(null, 1, BackendParameterCompareEnum.Count)
+            new BackendParameter("ObserveTime", "ASC", BackendParameterCompareEnum.Order),
+            new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
         };
         if (lastSeenObserveTime != null)
         {
-            searchParameters.Add(new BackendParameter("ObserveTime", lastSeenObserveTime, BackendParameterCompareEnum.GreaterThan));
+            searchParameters.Add(new BackendParameter("ObserveTime", lastSeenObserveTime, BackendParameterCompareEnum.GT));
         }
 
         return searchParameters;
@@ -134,7 +134,7 @@ public class IntermediateCandidateRecord : PersistentObject
         var observeTimeValue = DateTime.UtcNow.AddDays(-3);
         var searchParameters = new List<BackendParameter>
         {
-            new BackendParameter("ObserveTime", observeTimeValue, BackendParameterCompareEnum.LessThan)
+            new BackendParameter("ObserveTime", observeTimeValue, BackendParameterCompareEnum.LT)
         };
         var result = ObjectFabric.DeleteObjects(typeof(IntermediateCandidateRecord), searchParameters, context);
         GlobalSettings.LastClearIntermediateCandidateRecords = DateTime.UtcNow;
@@ -150,7 +150,7 @@ public class IntermediateCandidateRecord : PersistentObject
         var observeTimeValue = DateTime.UtcNow.AddDays(-3);
         var searchParameters = new List<BackendParameter>
         {
-            new BackendParameter("ObserveTime", observeTimeValue, BackendParameterCompareEnum.LessThan)
+            new BackendParameter("ObserveTime", observeTimeValue, BackendParameterCompareEnum.LT)
         };
         int result = await ObjectFabric.DeleteObjectsAsync(typeof(IntermediateCandidateRecord), searchParameters, context, ct).ConfigureAwait(false);
         GlobalSettings.LastClearIntermediateCandidateRecords = DateTime.UtcNow;

@@ -42,7 +42,7 @@ public class ManualIntakeCandidateSelector : CandidateSelector
     }
 
     public ManualIntakeCandidateSelector(string sourceName, string[] ids, int[]? tags = null,
-        EntityType entityType = EntityType.Undefined, JobPriorityEnum? startPriority = null, bool fastRun = false)
+        EntityType entityType = EntityType.Unspecified, JobPriorityEnum? startPriority = null, bool fastRun = false)
     {
         // This constructor leaves WriteResultToDb false and TaskInstanceId empty, so the skip,
         // create and start handlers store no IntakeItem results.
@@ -67,9 +67,9 @@ public class ManualIntakeCandidateSelector : CandidateSelector
     public TagCollection? AllTags => EntityType switch
     {
         EntityType.Ticket => DashboardSettings.Tags,
-        EntityType.API => DashboardSettings.BookingTags,
-        EntityType.Example => DashboardSettings.TicketTags,
-        EntityType.UserActivity => DashboardSettings.TicketTags,
+        EntityType.Booking => DashboardSettings.BookingTags,
+        EntityType.EMD => DashboardSettings.TicketTags,
+        EntityType.UnusedTicket => DashboardSettings.TicketTags,
         _ => null
     };
 
@@ -148,7 +148,7 @@ public class ManualIntakeCandidateSelector : CandidateSelector
             {
                 var intakedItem = await ObjectFabric
                     .GetObjectAsync<IntakeItem>(IntakeItem.EncodeId(mainItemId, TaskInstanceId),
-                        context)
+                        context, false, CancellationToken.None)
                     .ConfigureAwait(false);
                 // A missing IntakeItem is logged and the skip is not recorded, with no exception.
                 if (intakedItem != null)
@@ -156,7 +156,7 @@ public class ManualIntakeCandidateSelector : CandidateSelector
                     intakedItem.Processed = DateTime.UtcNow;
                     intakedItem.SkipReason = reason;
                     intakedItem.Result = IntakeItem.IntakeResultEnum.Skip;
-                    await intakedItem.SaveAsync(context).ConfigureAwait(false);
+                    await intakedItem.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false);
                 }
                 else
                 {
@@ -182,14 +182,14 @@ public class ManualIntakeCandidateSelector : CandidateSelector
         var id = originalMainItemId;
         var intakedItem = await ObjectFabric
             .GetObjectAsync<IntakeItem>(IntakeItem.EncodeId(id, TaskInstanceId),
-                context)
+                context, false, CancellationToken.None)
             .ConfigureAwait(false);
         if (intakedItem != null)
         {
             intakedItem.Processed = DateTime.UtcNow;
             intakedItem.Result = IntakeItem.IntakeResultEnum.Create;
             intakedItem.SchemeInstanceId = instance.GuidId;
-            await intakedItem.SaveAsync(context).ConfigureAwait(false);
+            await intakedItem.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false);
         }
         else _logger.Error("Could not get IntakeItem for mainItemId {MainItemId}", originalMainItemId);
     }
@@ -202,7 +202,7 @@ public class ManualIntakeCandidateSelector : CandidateSelector
         var id = originalMainItemId;
         var intakedItem = await ObjectFabric
             .GetObjectAsync<IntakeItem>(IntakeItem.EncodeId(id, TaskInstanceId),
-                context)
+                context, false, CancellationToken.None)
             .ConfigureAwait(false);
         if (intakedItem != null)
         {
@@ -210,7 +210,7 @@ public class ManualIntakeCandidateSelector : CandidateSelector
             intakedItem.TriedToRun = true;
             intakedItem.Result = IntakeItem.IntakeResultEnum.Run;
             intakedItem.SchemeInstanceId = instance.GuidId;
-            await intakedItem.SaveAsync(context).ConfigureAwait(false);
+            await intakedItem.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false);
         }
         else _logger.Error("Could not get IntakeItem for mainItemId {MainItemId}", originalMainItemId);
     }

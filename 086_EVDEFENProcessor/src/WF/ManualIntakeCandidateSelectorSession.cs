@@ -77,7 +77,7 @@ public class ManualIntakeCandidateSelectorSession : CandidateSelectorSession
                     new List<BackendParameter>
                     {
                         new BackendParameter("TaskInstanceId", candidateSelector.TaskInstanceId),
-                        new BackendParameter("Processed")
+                        new BackendParameter("Processed", null)
                     },
                     context, false, ct)
                 .ConfigureAwait(false);
@@ -188,7 +188,7 @@ public class ManualIntakeCandidateSelectorSession : CandidateSelectorSession
 
         switch (entityType)
         {
-            case EntityType.Document or EntityType.Order or EntityType.ClientProfile:
+            case EntityType.Ticket or EntityType.Booking or EntityType.EMD:
                 entityObjectsIds = (await instance.GetAllObjectsAsync(context, ct))
                     .OfType<DualPersistentObject>()
                     .Where(x => x.EntityType == entityType)

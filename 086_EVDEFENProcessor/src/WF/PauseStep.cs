@@ -105,7 +105,7 @@ public class PauseStep : TerminateStep
 
     protected override StepLink[] OnBuildExits()
     {
-        return [new StepLink(exitPosition: ExitPositionEnum.Bottom)];
+        return [new StepLink(null, ExitPositionEnum.Bottom, true)];
     }
 
     protected override async Task OnCheckAsync(DataContext context, CheckData checkData, CancellationToken ct)

@@ -1,12 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using EvidentData;
-using EVDEFEN.Messaging.Admin;
-using EVDEFEN.Messaging.Auth;
-using EVDEFEN.Messaging.Messages;
-using EVDEFEN.Messaging.Messages.Attachments;
-using EVDEFEN.Messaging.Session;
 using Newtonsoft.Json;
 
 namespace EVDEFEN.Processor.WF;

@@ -17,6 +17,7 @@ using EVDEFEN.Processor.History.WF;
 
 namespace EVDEFEN.Processor.WF
 {
+	using DataFabric = BrivoLio;
 	/// <summary>
 	/// Repeat step.
 	/// </summary>

@@ -116,7 +116,7 @@ namespace EVDEFEN.Processor.WF
 		/// Successful result constructor.
 		/// </summary>
 		public RunSchemeInstanceResultExt(SchemeInstance instance, bool created, int[] appliedTags, int[] removedTags, TagValidationResult tagValidation)
-			: base(created ? RunSchemeInstanceResultEnum.NewInstance : RunSchemeInstanceResultEnum.ExistingInstance, instance.GuidId, appliedTags, removedTags, tagValidation)
+			: base(created ? RunSchemeInstanceResultEnum.Created : RunSchemeInstanceResultEnum.Started, instance.GuidId, appliedTags, removedTags, tagValidation)
 		{
 			// The status is derived from created: true gives NewInstance, false gives
 			// ExistingInstance, so this type never reports Queued on success.
@@ -126,7 +126,7 @@ namespace EVDEFEN.Processor.WF
 		/// <summary>
 		/// Error result constructor.
 		/// </summary>
-		public RunSchemeInstanceResultExt(string error, TagValidationResult tagValidation, Guid? instanceId)
+		public RunSchemeInstanceResultExt(string error, TagValidationResult tagValidation, Guid? instanceId = null)
 			: base(error, tagValidation, false, instanceId)
 		{
 		}

@@ -173,7 +173,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 		set => SchemeType = SchemeType.Create(SchemeTypeName, value) ?? new DummySchemeType();
 	}
 
-	[DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.DateTimeUtc, Order = 10)]
+	[DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 10)]
 	[DataMember(Name = "created")]
 	public DateTime Created { get; private set; }
 
@@ -185,7 +185,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	[DataMember(Name = "author")]
 	public string? Author { get; private set; }
 
-	[DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.DateTimeUtc, Order = 14)]
+	[DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 14)]
 	[DataMember(Name = "activatedsince")]
 	public DateTime? Activated { get; private set; }
 
@@ -193,7 +193,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	[DataMember(Name = "activatedby")]
 	public string? ActivatedBy { get; private set; }
 
-	[DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.DateTimeUtc, Order = 16)]
+	[DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 16)]
 	[DataMember(Name = "enabledsince")]
 	public DateTime? Enabled { get; private set; }
 
@@ -201,7 +201,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	[DataMember(Name = "enabledby")]
 	public string? EnabledBy { get; private set; }
 
-	[DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.DateTimeUtc, Order = 18)]
+	[DbBackendColumn(DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 18)]
 	[DataMember(Name = "disabledsince")]
 	public DateTime? Disabled { get; private set; }
 
@@ -212,6 +212,14 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	[DbBackendColumn(Order = 20, MaxLength = 255)]
 	[DataMember(Name = "disabledbyusername")]
 	public string? DisabledByUserName { get; private set; }
+
+	/// <summary>
+	/// Runs of the scheme are traced step by step (ProcessingTraceData) until this UTC time; null or
+	/// a past time means no tracing.
+	/// </summary>
+	[DbBackendColumn("TracingEnd", IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 46)]
+	[DataMember(Name = "tracingend")]
+	public DateTime? TracingEndUtc { get; set; }
 
 	[DbBackendColumn(LazyLoadImplemented = true, Order = 21)]
 	[DataMember(Name = "whatsnew")]
@@ -404,7 +412,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	public bool? Archived { get; set; }
 
 	[DataMember]
-	[DbBackendColumn("ArchiveTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.DateTimeUtc)]
+	[DbBackendColumn("ArchiveTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
 	public DateTime? ArchiveTime { get; set; }
 
 	[DataMember]
@@ -701,7 +709,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 			if (await SaveAsync(context, false, ct))
 			{
 				Log.ForContext<Scheme>().Warning("Scheme {SchemeName} [{SchemeGuid}] enabled by {UserName}", Name, SchemeGuid, userName);
-				await JournalService.AddAsync(JournalEventType.SchemeEnable, Id, Name,
+				await JournalService.AddAsync(JournalEventType.SchemeStateChanged, Id, Name,
 					SchemeStateEnum.Activated.ToString(), SchemeStateEnum.Enabled.ToString(), userName, context, ct).ConfigureAwait(false);
 				// Processing is re-enabled only after the save succeeds and the journal entry is
 				// written.
@@ -726,7 +734,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 				Log.ForContext<Scheme>().Warning("Scheme {SchemeName} [{SchemeGuid}] disabled by {UserFullName}({UserName})", Name, SchemeGuid, userFullName, userName);
 				// The journal records disabling under the same event type as enabling; the from
 				// and to states tell them apart.
-				await JournalService.AddAsync(JournalEventType.SchemeEnable, Id, Name,
+				await JournalService.AddAsync(JournalEventType.SchemeStateChanged, Id, Name,
 					SchemeStateEnum.Enabled.ToString(), SchemeStateEnum.Activated.ToString(), userName, context, ct).ConfigureAwait(false);
 				return true;
 			}
@@ -1271,17 +1279,17 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
 			new(null, new List<BackendParameter>
 			{
-				new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.Equal),
-				new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal)
-			}, BackendParameterCompareEnum.Union),
-			new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+				new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.EQ),
+				new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ)
+			}, BackendParameterCompareEnum.CombineOR),
+			new("Version", "DESC", BackendParameterCompareEnum.Order),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
-		Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context).OfType<Scheme>().FirstOrDefault();
+		Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>().FirstOrDefault();
 		return scheme;
 	}
 
@@ -1289,17 +1297,17 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
 			new(null, new List<BackendParameter>
 			{
-				new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.Equal),
-				new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal)
-			}, BackendParameterCompareEnum.Union),
-			new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+				new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.EQ),
+				new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ)
+			}, BackendParameterCompareEnum.CombineOR),
+			new("Version", "DESC", BackendParameterCompareEnum.Order),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
 		if (!searchInDeleted)
-			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal));
+			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
 
 		var results = await ObjectFabric.SearchObjectsAsync<Scheme>(searchParams, context, false, ct).ConfigureAwait(false);
 		return results.FirstOrDefault();
@@ -1309,12 +1317,12 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("Version", "DESC", BackendParameterCompareEnum.Order),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
-		Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context).OfType<Scheme>().FirstOrDefault();
+		Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>().FirstOrDefault();
 		return scheme;
 	}
 
@@ -1336,17 +1344,17 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ)
 		};
 		if (exceptDeleted)
-			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal));
+			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
 		if (version is not null)
-			searchParams.Add(new BackendParameter("Version", version, BackendParameterCompareEnum.Equal));
+			searchParams.Add(new BackendParameter("Version", version, BackendParameterCompareEnum.EQ));
 		else
-			searchParams.Add(new BackendParameter("Version", "DESC", BackendParameterCompareEnum.OrderBy));
-		searchParams.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Limit));
+			searchParams.Add(new BackendParameter("Version", "DESC", BackendParameterCompareEnum.Order));
+		searchParams.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Top));
 
-		Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context).OfType<Scheme>().FirstOrDefault();
+		Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>().FirstOrDefault();
 		return scheme;
 	}
 
@@ -1354,20 +1362,20 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
-			new("Version", version, BackendParameterCompareEnum.Equal),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+			new("Version", version, BackendParameterCompareEnum.EQ),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
-		return ObjectFabric.SearchObjects<Scheme>(searchParams, context).FirstOrDefault();
+		return ObjectFabric.SearchObjects<Scheme>(searchParams, context, false).FirstOrDefault();
 	}
 
 	public static async Task<Scheme?> GetAsync(DataContext? context, Guid schemeGuid, int version, CancellationToken ct)
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
-			new("Version", version, BackendParameterCompareEnum.Equal),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+			new("Version", version, BackendParameterCompareEnum.EQ),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
 		return (await ObjectFabric.SearchObjectsAsync<Scheme>(searchParams, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
 	}
@@ -1387,16 +1395,16 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ)
 		};
 		if (exceptDeleted)
-			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal));
+			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
 		if (version is not null)
-			searchParams.Add(new BackendParameter("Version", version, BackendParameterCompareEnum.Equal));
+			searchParams.Add(new BackendParameter("Version", version, BackendParameterCompareEnum.EQ));
 		else
-			searchParams.Add(new BackendParameter("Version", "DESC", BackendParameterCompareEnum.OrderBy));
+			searchParams.Add(new BackendParameter("Version", "DESC", BackendParameterCompareEnum.Order));
 
-		searchParams.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Limit));
+		searchParams.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Top));
 
 		var scheme = (await ObjectFabric.SearchObjectsAsync<Scheme>(searchParams, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
 		return scheme;
@@ -1406,13 +1414,13 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
-			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("Version", "DESC", BackendParameterCompareEnum.Order),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
-		Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context).OfType<Scheme>().FirstOrDefault();
+		Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>().FirstOrDefault();
 		return scheme;
 	}
 
@@ -1420,24 +1428,24 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
-			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("Version", "DESC", BackendParameterCompareEnum.Order),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
-		return ObjectFabric.SearchObjects<Scheme>(searchParams, context).FirstOrDefault();
+		return ObjectFabric.SearchObjects<Scheme>(searchParams, context, false).FirstOrDefault();
 	}
 
 	public static async Task<Scheme?> GetLaunchedAsync(Guid schemeGuid, DataContext? context, CancellationToken ct)
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
-			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("Version", "DESC", BackendParameterCompareEnum.Order),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
 		return (await ObjectFabric.SearchObjectsAsync<Scheme>(searchParams, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
 	}
@@ -1446,11 +1454,11 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Name", schemeName, BackendParameterCompareEnum.Equal),
-			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+			new("Name", schemeName, BackendParameterCompareEnum.EQ),
+			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("Version", "DESC", BackendParameterCompareEnum.Order),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
 		return (await ObjectFabric.SearchObjectsAsync<Scheme>(searchParams, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
 	}
@@ -1459,13 +1467,13 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
-			new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.Equal),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+			new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.EQ),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("Version", "DESC", BackendParameterCompareEnum.Order),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
-		var scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context).OfType<Scheme>().FirstOrDefault();
+		var scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>().FirstOrDefault();
 		return scheme;
 	}
 
@@ -1473,11 +1481,11 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
-			new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.Equal),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-			new(null, 1, BackendParameterCompareEnum.Limit)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+			new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.EQ),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("Version", "DESC", BackendParameterCompareEnum.Order),
+			new(null, 1, BackendParameterCompareEnum.Top)
 		};
 		return (await ObjectFabric.SearchObjectsAsync<Scheme>(searchParams, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
 	}
@@ -1486,7 +1494,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = GetBackendParametersForEnabledOrLastActivated(schemeGuid);
 
-		return ObjectFabric.SearchObjects<Scheme>(searchParams, context).FirstOrDefault();
+		return ObjectFabric.SearchObjects<Scheme>(searchParams, context, false).FirstOrDefault();
 	}
 
 	public static async Task<Scheme?> GetEnabledOrLastActivatedAsync(Guid schemeGuid, DataContext? context, CancellationToken ct)
@@ -1501,17 +1509,17 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var result = new List<BackendParameter>
 		{
-			new("Id", schemeGuid, BackendParameterCompareEnum.Equal)
+			new("Id", schemeGuid, BackendParameterCompareEnum.EQ)
 		};
 		var subList = new List<BackendParameter>
 		{
-			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal),
-			new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.Equal)
+			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ),
+			new("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.EQ)
 		};
-		result.Add(new BackendParameter(null, subList, BackendParameterCompareEnum.Union));
-		result.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal));
-		result.Add(new BackendParameter("Version", "DESC", BackendParameterCompareEnum.OrderBy));
-		result.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Limit));
+		result.Add(new BackendParameter(null, subList, BackendParameterCompareEnum.CombineOR));
+		result.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
+		result.Add(new BackendParameter("Version", "DESC", BackendParameterCompareEnum.Order));
+		result.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Top));
 
 		return result;
 	}
@@ -1529,10 +1537,10 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 
 			var searchParams = new List<BackendParameter>
 			{
-				new("Id", SchemeGuid, BackendParameterCompareEnum.Equal),
-				new("State", SchemeStateEnum.Draft, BackendParameterCompareEnum.Equal),
-				new("Deleted", false, BackendParameterCompareEnum.Equal),
-				new(null, 1, BackendParameterCompareEnum.Limit)
+				new("Id", SchemeGuid, BackendParameterCompareEnum.EQ),
+				new("State", SchemeStateEnum.Draft, BackendParameterCompareEnum.EQ),
+				new("Deleted", false, BackendParameterCompareEnum.EQ),
+				new(null, 1, BackendParameterCompareEnum.Top)
 			};
 			// Any existing draft is deleted and replaced, keeping its version number. Without a
 			// draft, the version is one above the latest non-deleted version, or this version plus
@@ -1591,11 +1599,11 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 
 			var searchParams = new List<BackendParameter>
 			{
-				new("Id", schemeGuid, BackendParameterCompareEnum.Equal),
-				new("State", SchemeStateEnum.Draft, BackendParameterCompareEnum.Equal),
-				new("Deleted", false, BackendParameterCompareEnum.Equal),
-				new("LastSave", "DESC", BackendParameterCompareEnum.OrderBy),
-				new(null, 1, BackendParameterCompareEnum.Limit)
+				new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+				new("State", SchemeStateEnum.Draft, BackendParameterCompareEnum.EQ),
+				new("Deleted", false, BackendParameterCompareEnum.EQ),
+				new("LastSave", "DESC", BackendParameterCompareEnum.Order),
+				new(null, 1, BackendParameterCompareEnum.Top)
 			};
 			Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, true).OfType<Scheme>().FirstOrDefault();
 			Scheme? lastActivated = LoadLast(schemeGuid, context);
@@ -1650,7 +1658,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>();
 		if (!includeDeleted)
-			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal));
+			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
 		var guidList = ObjectFabric.SearchDistinctIds(typeof(Scheme), searchParams, ["Id"], context);
 		var schemes = new List<Scheme>();
 		if (guidList.Length == 0) return schemes;
@@ -1669,10 +1677,10 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var strictParams = new List<BackendParameter>
 		{
-			new("Activated", null, BackendParameterCompareEnum.NotEqual)
+			new("Activated", null, BackendParameterCompareEnum.NEQ)
 		};
 		if (!includeDeleted)
-			strictParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal));
+			strictParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
 		var guidList = ObjectFabric.SearchDistinctIds(typeof(Scheme), strictParams, ["Id"], context);
 		var schemes = new List<Scheme>();
 		if (guidList.Length == 0) return schemes;
@@ -1680,15 +1688,15 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 		{
 			var searchParams = new List<BackendParameter>
 			{
-				new("Id", (Guid)guidMass[0], BackendParameterCompareEnum.Equal),
-				new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal),
-				new("Activated", null, BackendParameterCompareEnum.NotEqual),
-				new("Version", "DESC", BackendParameterCompareEnum.OrderBy),
-				new(null, 1, BackendParameterCompareEnum.Limit)
+				new("Id", (Guid)guidMass[0], BackendParameterCompareEnum.EQ),
+				new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ),
+				new("Activated", null, BackendParameterCompareEnum.NEQ),
+				new("Version", "DESC", BackendParameterCompareEnum.Order),
+				new(null, 1, BackendParameterCompareEnum.Top)
 			};
 			if (!includeDeleted)
-				searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal));
-			Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context).OfType<Scheme>().FirstOrDefault();
+				searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
+			Scheme? scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>().FirstOrDefault();
 			if (scheme is not null)
 				schemes.Add(scheme);
 		}
@@ -1699,10 +1707,10 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	public static List<Scheme> GetAllEnabled(DataContext? context)
 	{
 		var searchParams = new List<BackendParameter>();
-		searchParams.Add(new BackendParameter("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal));
-		searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal));
-		searchParams.Add(new BackendParameter("Activated", null, BackendParameterCompareEnum.NotEqual));
-		var schemes = new List<Scheme>(ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context).OfType<Scheme>());
+		searchParams.Add(new BackendParameter("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ));
+		searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
+		searchParams.Add(new BackendParameter("Activated", null, BackendParameterCompareEnum.NEQ));
+		var schemes = new List<Scheme>(ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>());
 		return schemes;
 	}
 
@@ -1711,27 +1719,27 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		List<BackendParameter> searchParams =
 		[
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("State", SchemeStateEnum.Draft, BackendParameterCompareEnum.NotEqual)
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("State", SchemeStateEnum.Draft, BackendParameterCompareEnum.NEQ)
 		];
-		return ObjectFabric.SearchObjects<Scheme>(searchParams, context).ToList();
+		return ObjectFabric.SearchObjects<Scheme>(searchParams, context, false).ToList();
 	}
 
 	public static async Task<List<Scheme>> GetAllEnabledAsync(DataContext? context, CancellationToken ct, DateTime? enabledAfter = null)
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.Equal),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("Activated", null, BackendParameterCompareEnum.NotEqual)
+			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.EQ),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("Activated", null, BackendParameterCompareEnum.NEQ)
 		};
 		if (enabledAfter is not null)
 		{
 			//New versions: Activated and Enabled
-			searchParams.Add(new BackendParameter("Activated", enabledAfter, BackendParameterCompareEnum.GreaterThanOrEqual));
+			searchParams.Add(new BackendParameter("Activated", enabledAfter, BackendParameterCompareEnum.GE));
 			// With enabledAfter, only versions activated at or after that time and enabled at or
 			// before it are returned.
-			searchParams.Add(new BackendParameter("Enabled", enabledAfter, BackendParameterCompareEnum.LessThanOrEqual));
+			searchParams.Add(new BackendParameter("Enabled", enabledAfter, BackendParameterCompareEnum.LE));
 		}
 
 		var schemes = new List<Scheme>(await ObjectFabric.SearchObjectsAsync<Scheme>(searchParams, context, false, ct).ConfigureAwait(false));
@@ -1743,13 +1751,13 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 		var searchParams = new List<BackendParameter>
 		{
 			//Disabled only
-			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.NotEqual),
-			new("Deleted", false, BackendParameterCompareEnum.Equal),
-			new("Enabled", "Disabled", BackendParameterCompareEnum.NotEqualColumn),
-			new("Enabled", null, BackendParameterCompareEnum.NotEqual)
+			new("State", SchemeStateEnum.Enabled, BackendParameterCompareEnum.NEQ),
+			new("Deleted", false, BackendParameterCompareEnum.EQ),
+			new("Enabled", "Disabled", BackendParameterCompareEnum.LT_Field),
+			new("Enabled", null, BackendParameterCompareEnum.NEQ)
 		};
 		if (disabledAfter is not null)
-			searchParams.Add(new BackendParameter("Disabled", disabledAfter.Value, BackendParameterCompareEnum.GreaterThanOrEqual));
+			searchParams.Add(new BackendParameter("Disabled", disabledAfter.Value, BackendParameterCompareEnum.GE));
 
 
 		var schemes = new List<Scheme>(await ObjectFabric.SearchObjectsAsync<Scheme>(searchParams, context, false, ct).ConfigureAwait(false));
@@ -1760,10 +1768,10 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("Deleted", true, BackendParameterCompareEnum.Equal),
+			new("Deleted", true, BackendParameterCompareEnum.EQ),
 		};
 		if (deletedAfter is not null)
-			searchParams.Add(new BackendParameter("DeletedSince", deletedAfter.Value, BackendParameterCompareEnum.GreaterThanOrEqual));
+			searchParams.Add(new BackendParameter("DeletedSince", deletedAfter.Value, BackendParameterCompareEnum.GE));
 
 
 		var schemes = new List<Scheme>(await ObjectFabric.SearchObjectsAsync<Scheme>(searchParams, context, false, ct).ConfigureAwait(false));
@@ -1774,8 +1782,8 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 	{
 		var searchParams = new List<BackendParameter>();
 		if (!withDeleted)
-			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal));
-		var schemes = new List<Scheme>(ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context).OfType<Scheme>());
+			searchParams.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
+		var schemes = new List<Scheme>(ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>());
 		return schemes;
 	}
 
@@ -1841,7 +1849,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 		{
 			processingContext.BackendHints |= BackendHintEnum.GetInstanceCandidates;
 
-			HistorySession.CreateHistorySession(processingContext, candidateSelector, typeof(Scheme), Id, Name);
+			HistorySession.CreateHistorySession(processingContext, candidateSelector, typeof(Scheme), Id, Name, processingContext.LastGdsSessionDescriptor, true);
 			try
 			{
 				processingContext.PushBusinessContext($"Prepare new instances for scheme '{Name}' with candidate selector '{candidateSelector.DisplayName}'. Scheme id: {Id}");
@@ -1851,7 +1859,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 
 				if (candidateSelector.MuteSchemeSourceErrorProblem)
 				{
-					processingContext.IgnoreProblem(ProblemTypeEnum.SchemeSource);
+					processingContext.IgnoreProblem(ProblemTypeEnum.SchemeSourceError);
 				}
 
 				// A non-null start error ends this selector's run at once with empty counters; the
@@ -1945,7 +1953,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 
 				if (ct.IsCancellationRequested is false)
 				{
-					TimeSpan duration = candidateSelector.RunComplete(processingContext, this, counters);
+					TimeSpan duration = await candidateSelector.RunCompleteAsync(processingContext, this, counters, ct).ConfigureAwait(false);
 					// process diagnostic problem
 					if ((nextSourceRunTime > candidateSelector.StopTime && nextSourceRunTime < DateTime.UtcNow) ||
 					    duration.TotalMinutes > DiagnosticSettings.MaxSourceWorkTimeThresholdMinutes)
@@ -1958,25 +1966,25 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 					}
 					else
 					{
-						await DiscoveredProblem.ResolveProblemAsync(processingContext, ProblemTypeEnum.SchemeSource,
+						await DiscoveredProblem.ResolveProblemAsync(processingContext, ProblemTypeEnum.SchemeSourceError,
 							SchemeSourceProblem.GetId(SchemeGuid, candidateSelector.Id), ct);
 					}
 				}
 				else
 				{
-					candidateSelector.RunCancelled(processingContext, this, counters);
+					await candidateSelector.RunCancelledAsync(processingContext, this, counters, ct).ConfigureAwait(false);
 					Logger.Verbose("Cancellation request while processing {SelectorName}", candidateSelector.DisplayName);
 				}
 			}
 			catch (OperationCanceledException)
 			{
-				candidateSelector.RunCancelled(processingContext, this, counters);
+				await candidateSelector.RunCancelledAsync(processingContext, this, counters, ct).ConfigureAwait(false);
 				Logger.Verbose("Cancellation request while processing {SelectorName}", candidateSelector.DisplayName);
 			}
 			catch (PostponeNeededException e)
 			{
 				Logger.Fatal(e, "{SelectorName}", candidateSelector.DisplayName);
-				candidateSelector.RunErrorStop(processingContext, this, counters, e.Message, e.PostponeTime);
+				await candidateSelector.RunErrorStopAsync(processingContext, this, counters, e.Message, e.PostponeTime).ConfigureAwait(false);
 				DiscoveredProblem? problem = await DiscoveredProblem.WriteProblemAsync(processingContext,
 					new SchemeSourceProblem(SchemeGuid, candidateSelector.Id, new SchemeSourceProblem.ErrorData(
 						candidateSelector.StartTime,
@@ -1988,7 +1996,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 			}
 			catch (Exception e)
 			{
-				candidateSelector.RunErrorStop(processingContext, this, counters, e.Message, null);
+				await candidateSelector.RunErrorStopAsync(processingContext, this, counters, e.Message, null).ConfigureAwait(false);
 				DiscoveredProblem? problem = await DiscoveredProblem.WriteProblemAsync(processingContext,
 					new SchemeSourceProblem(SchemeGuid, candidateSelector.Id, new SchemeSourceProblem.ErrorData(
 						candidateSelector.StartTime,
@@ -2088,7 +2096,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 						{
 							externalContext.CacheUse = CacheUseHint.OverwriteCache;
 							externalContext.BackendHints |= BackendHintEnum.CommunicationIssueImportant | BackendHintEnum.GetFromGdsIfItIsNotInBackend;
-							if(candidateSelector is {GdsOffice.Length:>0,Gds:not GdsEnum.None})
+							if(candidateSelector is {GdsOffice.Length:>0,Gds:not GdsEnum.Unknown})
 								externalContext.SetGdsRestriction(mainItemId, candidateSelector.Gds, candidateSelector.GdsOffice);
 							mainItem = await ObjectFabric.GetObjectAsync(mainItemType, mainItemId, externalContext, false, ct).ConfigureAwait(false)
 							           ?? throw new InvalidOperationException($"Could not load Main Item {mainItemId}. {externalContext.LastFillResult?.ErrorMessage}");
@@ -2123,7 +2131,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 						}
 
 						FillDataResult? fillResult = externalContext.LastFillResult;
-						if (fillResult?.Status == FillDataResultStatusEnum.GdsError)
+						if (fillResult?.Status == FillDataResultStatusEnum.Error)
 						{
 							externalContext.Remove(mainItem);
 							await candidateSelector.SkipAsync(mainItemFullId, $"Cannot retrieve from GDS. {externalContext.LastFillResult.ErrorMessage}").ConfigureAwait(false);
@@ -2173,7 +2181,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 					{
 						// During a boost period the new instance starts with no delay at the
 						// highest priority, ignoring the selector's delay and priority.
-						instance = new SchemeInstance(this, mainItemType, mainItemId, TimeSpan.Zero, candidateSelector.UseForcedStart || candidateSelector.ConfidentInExistence, JobPriorityEnum.Highest);
+						instance = new SchemeInstance(this, mainItemType, mainItemId, TimeSpan.Zero, candidateSelector.UseForcedStart || candidateSelector.ConfidentInExistence, JobPriorityEnum.Immediately);
 					}
 					else
 					{

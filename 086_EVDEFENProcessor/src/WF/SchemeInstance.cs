@@ -25,9 +25,7 @@ using EVDEFEN.Mail;
 using EVDEFEN.Metrics;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.WF;
-using EVDEFEN.Processor.Settings;
 using EVDEFEN.Security;
-using EVDEFEN.Security.Guard;
 
 #pragma warning disable 618
 
@@ -40,8 +38,8 @@ namespace EVDEFEN.Processor.WF {
     /// characters, the Guid itself.
     /// </summary>
     [DbBackendTable("SchemeInstance")]
-    [DbIndexEx("_parentid1", SqlDialectEnum.Postgres, new[] { "\"substring\"((parentid)::text, 0, 37)" }, null)]
-    [DbIndexEx("_parentid2", SqlDialectEnum.Postgres, new[] { "\"substring\"((parentid)::text, 0, 37)", "created" }, null)]// по времени создания
+    [DbIndexEx("_parentid1", SqlDialectEnum.PostgreSql, new[] { "\"substring\"((parentid)::text, 0, 37)" }, null)]
+    [DbIndexEx("_parentid2", SqlDialectEnum.PostgreSql, new[] { "\"substring\"((parentid)::text, 0, 37)", "created" }, null)]// по времени создания
     public class SchemeInstance : WorkItem {
         // This is persisted through the field. Change it only through SetProcessingId, so that a
         // replaced id gets dropped.
@@ -170,7 +168,7 @@ namespace EVDEFEN.Processor.WF {
             // GetSchemeAsync.
             if (_scheme is null) {
                 try {
-                    _scheme = ObjectFabric.GetObject<Scheme>(ParentId, context);
+                    _scheme = ObjectFabric.GetObject<Scheme>(ParentId, context, false);
                 } catch { /* */ }
                 // The fallback runs only when ParentId is a bare 36-character Guid. It prefers the
                 // launched version, then the last activated one.
@@ -249,7 +247,7 @@ namespace EVDEFEN.Processor.WF {
                 var jobQueue = context.CoreClient.CreateJobQueue();
                 await using var queue = jobQueue.ConfigureAwait(false);
                 await jobQueue.AddJobAsync(
-                    JobTypeEnum.ProcessingJob,
+                    JobTypeEnum.SchemeInstance,
                     this.GuidId.ToString(),
                     this.QueuePriority.Value,
                     this.NextRun ?? DateTime.UtcNow,
@@ -302,7 +300,7 @@ namespace EVDEFEN.Processor.WF {
 
         public override LicenseTypeEnum RequiredLicenseType(DataContext context) {
             // With no launched version, the default license type is used.
-            return GetSchemeForRun(context)?.RequiredLicenseType(context) ?? LicenseTypeEnum.Standard2024;
+            return GetSchemeForRun(context)?.RequiredLicenseType(context) ?? LicenseTypeEnum.SchemeProcessor;
         }
 
         protected override bool OnIsPossibleSetMarker(DataContext context, string marker, out string reason) {
@@ -466,7 +464,7 @@ namespace EVDEFEN.Processor.WF {
                             await PostponeAsync(context, historyEvent1, new PostponeRequestData(pause.Title, TimeSpan.FromSeconds(5), TimeSpan.FromHours(1))).ConfigureAwait(false);
                             return;
                         } else {
-                            if(context.HistorySession != null) context.HistorySession.ProcessingResult = ProcessingResultEnum.Success;
+                            if(context.HistorySession != null) context.HistorySession.ProcessingResult = ProcessingResultEnum.Completed;
                             RunningStep = st;
                             CurrentStepId = null;
                             HistoryItemPauseRestore.Record(context, pause);
@@ -494,7 +492,7 @@ namespace EVDEFEN.Processor.WF {
                             // After a successful restore the auto-pause memory is cleared. The
                             // same step runs again rather than its successor.
                             Memory.SetData(context, "AutoPause", null);
-                            if (context.HistorySession != null) context.HistorySession.ProcessingResult = ProcessingResultEnum.Success;
+                            if (context.HistorySession != null) context.HistorySession.ProcessingResult = ProcessingResultEnum.Completed;
                             RunningStep = step;
                             CurrentStepId = null;
                             HistoryItemPauseRestore.Record(context, step);
@@ -733,7 +731,7 @@ namespace EVDEFEN.Processor.WF {
             // Past the postpone limit, the instance becomes Dead and stops fatally, unless the
             // shield's sign is "NonError". With no shield it always goes on to pause.
             if (shield?.IsAfterPostponeLimit == true && shield.ErrorSign != "NonError") {
-                ProcessingResult = ProcessingResultEnum.Dead;
+                ProcessingResult = ProcessingResultEnum.FatalError;
                 var fatalEvent = HistoryItemPostponeLimitFatal.Record(context, shield, errorHistoryEvent, postponeRequestData);
                 await FatalAsync(context, "AutoPause", 
                     $"The delayed re-execution of the\"{step.Title}\" stage has exceeded its deadline.", fatalEvent).ConfigureAwait(false);
@@ -747,8 +745,8 @@ namespace EVDEFEN.Processor.WF {
             StopRunCounter();
             State = WorkItemStateEnum.Paused;
 
-            if (HistorySession is not null) HistorySession.ProcessingResult = ProcessingResultEnum.Failed;
-            ProcessingResult = ProcessingResultEnum.Failed;
+            if (HistorySession is not null) HistorySession.ProcessingResult = ProcessingResultEnum.FatalError;
+            ProcessingResult = ProcessingResultEnum.FatalError;
 
             // NextRun comes from the request's own calculation, rounded to 1 second, not from the
             // adjusted shield time.
@@ -763,7 +761,7 @@ namespace EVDEFEN.Processor.WF {
             // the instance, and a change event is sent only when the instance save reports true.
             Memory.SetData(context, "AutoPause", data);
             await Memory.SaveAsync(context).ConfigureAwait(false);
-            if(await SaveWithoutChildrenAsync(context).ConfigureAwait(false))
+            if(await SaveWithoutChildrenAsync(context, CancellationToken.None).ConfigureAwait(false))
                 ObjectChangeEvent.Send(GetType(), Id, State);
         }
 
@@ -773,16 +771,16 @@ namespace EVDEFEN.Processor.WF {
             var parameters = new List<BackendParameter>() {
                 new ("ParentId", schemeId + "%", BackendParameterCompareEnum.Like),
                 new (null, new List<BackendParameter>() {
-                    new ("NextRun", null, BackendParameterCompareEnum.NotEqual),
-                    new ("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.Equal)
-                }, BackendParameterCompareEnum.Or)
+                    new ("NextRun", null, BackendParameterCompareEnum.NEQ),
+                    new ("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.EQ)
+                }, BackendParameterCompareEnum.CombineOR)
             };
             return (int)ObjectFabric.GetCount(typeof(SchemeInstance), parameters, context);
         }
         public static int GetRunningCount(string schemeId, DataContext context) {
             var parameters = new List<BackendParameter>() {
                 new ("ParentId", schemeId + "%", BackendParameterCompareEnum.Like),
-                new ("State", WorkItemStateEnum.Running, BackendParameterCompareEnum.Equal),
+                new ("State", WorkItemStateEnum.Running, BackendParameterCompareEnum.EQ),
             };
             return (int)ObjectFabric.GetCount(typeof(SchemeInstance), parameters, context);
         }
@@ -791,10 +789,10 @@ namespace EVDEFEN.Processor.WF {
             var parameters = new List<BackendParameter>() {
                 new ("ParentId", schemeId + "%", BackendParameterCompareEnum.Like),
                 new (null, new List<BackendParameter>() {
-                    new ("NextRun", null, BackendParameterCompareEnum.NotEqual),
-                    new ("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.Equal),
-                    new ("State", WorkItemStateEnum.Running, BackendParameterCompareEnum.Equal)
-                }, BackendParameterCompareEnum.Or),
+                    new ("NextRun", null, BackendParameterCompareEnum.NEQ),
+                    new ("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.EQ),
+                    new ("State", WorkItemStateEnum.Running, BackendParameterCompareEnum.EQ)
+                }, BackendParameterCompareEnum.CombineOR),
             };
             return (int)ObjectFabric.GetCount(typeof(SchemeInstance), parameters, context);
         }
@@ -825,13 +823,13 @@ namespace EVDEFEN.Processor.WF {
                 }
             }
             var searchParams = new List<BackendParameter>() {
-                new("SchemeId", schemeId, BackendParameterCompareEnum.Equal),
-                new("MainItemType", mainItemTypeName, BackendParameterCompareEnum.Equal),
-                new("Created", "DESC", BackendParameterCompareEnum.OrderBy),
+                new("SchemeId", schemeId, BackendParameterCompareEnum.EQ),
+                new("MainItemType", mainItemTypeName, BackendParameterCompareEnum.EQ),
+                new("Created", "DESC", BackendParameterCompareEnum.Order),
             };
             if(incompleteMainItemId != null)
                 searchParams.Add(new("MainItemId", incompleteMainItemId, BackendParameterCompareEnum.Like));
-            else searchParams.Add(new("MainItemId", mainItemId, BackendParameterCompareEnum.Equal));
+            else searchParams.Add(new("MainItemId", mainItemId, BackendParameterCompareEnum.EQ));
             var instances = await ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, editMode, ct).ConfigureAwait(false);
             if (instances.Count == 0) return null;
             // Rows are picked in this order. First comes a stored row whose own id holds a
@@ -872,12 +870,12 @@ namespace EVDEFEN.Processor.WF {
                 }
             }
             var searchParams = new List<BackendParameter>() {
-                new("SchemeId", schemeId, BackendParameterCompareEnum.Equal),
-                new("Created", "DESC", BackendParameterCompareEnum.OrderBy),
+                new("SchemeId", schemeId, BackendParameterCompareEnum.EQ),
+                new("Created", "DESC", BackendParameterCompareEnum.Order),
             };
             if(incompleteMainItemFullId != null)
                 searchParams.Add(new("MainItem", incompleteMainItemFullId, BackendParameterCompareEnum.Like));
-            else searchParams.Add(new("MainItem", mainItemFullId, BackendParameterCompareEnum.Equal));
+            else searchParams.Add(new("MainItem", mainItemFullId, BackendParameterCompareEnum.EQ));
             var instances = await ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, editMode, ct).ConfigureAwait(false);
             if (instances.Count == 0) return null;
             return
@@ -906,13 +904,13 @@ namespace EVDEFEN.Processor.WF {
                 }
             }
             var searchParams = new List<BackendParameter>() {
-                new("SchemeId", schemeId, BackendParameterCompareEnum.Equal),
-                new("MainItemType", DiagnosticHelper.AssemblyQualifiedShortName(mainItemType), BackendParameterCompareEnum.Equal),
-                new("Created", "DESC", BackendParameterCompareEnum.OrderBy),
+                new("SchemeId", schemeId, BackendParameterCompareEnum.EQ),
+                new("MainItemType", DiagnosticHelper.AssemblyQualifiedShortName(mainItemType), BackendParameterCompareEnum.EQ),
+                new("Created", "DESC", BackendParameterCompareEnum.Order),
             };
             if (incompleteMainItemId != null)
                 searchParams.Add(new("MainItemId", incompleteMainItemId, BackendParameterCompareEnum.Like));
-            else searchParams.Add(new("MainItemId", mainItemId, BackendParameterCompareEnum.Equal));
+            else searchParams.Add(new("MainItemId", mainItemId, BackendParameterCompareEnum.EQ));
             var instances = await ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, editMode, ct).ConfigureAwait(false);
             if (instances.Count == 0) return null;
             return
@@ -924,17 +922,17 @@ namespace EVDEFEN.Processor.WF {
         [Obsolete("#13472. Use method with Type Name and Id instead")]
         public static IList<SchemeInstance> Find(DataContext context, string mainItemFullId) {
             var searchParams = new List<BackendParameter>() {
-                new("MainItem", mainItemFullId, BackendParameterCompareEnum.Equal),
-                new("Started", "DESC", BackendParameterCompareEnum.OrderBy),
+                new("MainItem", mainItemFullId, BackendParameterCompareEnum.EQ),
+                new("Started", "DESC", BackendParameterCompareEnum.Order),
             };
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
         }
 
         public static IList<SchemeInstance> Find(DataContext context, string mainItemTypeName, string mainItemId) {
             var searchParams = new List<BackendParameter>() {
-                new("MainItemType", mainItemTypeName, BackendParameterCompareEnum.Equal),
-                new("MainItemId", mainItemId, BackendParameterCompareEnum.Equal),
-                new("Started", "DESC", BackendParameterCompareEnum.OrderBy),
+                new("MainItemType", mainItemTypeName, BackendParameterCompareEnum.EQ),
+                new("MainItemId", mainItemId, BackendParameterCompareEnum.EQ),
+                new("Started", "DESC", BackendParameterCompareEnum.Order),
             };
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
         }
@@ -942,17 +940,17 @@ namespace EVDEFEN.Processor.WF {
         [Obsolete("#13472. Use method with Type Name and Id instead")]
         public static async Task<IList<SchemeInstance>> FindAsync(DataContext context, string mainItemFullId, CancellationToken ct) {
             var searchParams = new List<BackendParameter>() {
-                new("MainItem", mainItemFullId, BackendParameterCompareEnum.Equal),
-                new("Started", "DESC", BackendParameterCompareEnum.OrderBy),
+                new("MainItem", mainItemFullId, BackendParameterCompareEnum.EQ),
+                new("Started", "DESC", BackendParameterCompareEnum.Order),
             };
             return await ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, false, ct).ConfigureAwait(false);
         }
 
         public static async Task<IList<SchemeInstance>> FindAsync(DataContext context, string mainItemTypeName, string mainItemId, CancellationToken ct) {
             var searchParams = new List<BackendParameter>() {
-                new("MainItemType", mainItemTypeName, BackendParameterCompareEnum.Equal),
-                new("MainItemId", mainItemId, BackendParameterCompareEnum.Equal),
-                new("Started", "DESC", BackendParameterCompareEnum.OrderBy),
+                new("MainItemType", mainItemTypeName, BackendParameterCompareEnum.EQ),
+                new("MainItemId", mainItemId, BackendParameterCompareEnum.EQ),
+                new("Started", "DESC", BackendParameterCompareEnum.Order),
             };
             return await ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, false, ct).ConfigureAwait(false);
         }
@@ -960,19 +958,19 @@ namespace EVDEFEN.Processor.WF {
         [Obsolete("#13472. Use method with Type Name and Id instead")]
         public static List<SchemeInstance> Find(DataContext context, Guid schemeId, String mainItemFullId) {
             var searchParams = new List<BackendParameter>() {
-                new("SchemeId", schemeId, BackendParameterCompareEnum.Equal),
-                new("MainItem", mainItemFullId, BackendParameterCompareEnum.Equal),
-                new("Started", "DESC", BackendParameterCompareEnum.OrderBy),
+                new("SchemeId", schemeId, BackendParameterCompareEnum.EQ),
+                new("MainItem", mainItemFullId, BackendParameterCompareEnum.EQ),
+                new("Started", "DESC", BackendParameterCompareEnum.Order),
             };
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
         }
 
         public static List<SchemeInstance> Find(DataContext context, Guid schemeId, string mainItemTypeName, string mainItemId) {
             var searchParams = new List<BackendParameter>() {
-                new("SchemeId", schemeId, BackendParameterCompareEnum.Equal),
-                new("MainItemType", mainItemTypeName, BackendParameterCompareEnum.Equal),
-                new("MainItemId", mainItemId, BackendParameterCompareEnum.Equal),
-                new("Started", "DESC", BackendParameterCompareEnum.OrderBy),
+                new("SchemeId", schemeId, BackendParameterCompareEnum.EQ),
+                new("MainItemType", mainItemTypeName, BackendParameterCompareEnum.EQ),
+                new("MainItemId", mainItemId, BackendParameterCompareEnum.EQ),
+                new("Started", "DESC", BackendParameterCompareEnum.Order),
             };
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
         }
@@ -988,13 +986,13 @@ namespace EVDEFEN.Processor.WF {
             // The PNR is matched as the prefix before "/", so '%' or '_' inside it act as LIKE
             // wildcards. Each excluded id adds its own NotEqual condition.
             var searchParams = new List<BackendParameter>() {
-                new("Created", bookedAfter, BackendParameterCompareEnum.GreaterEqual),
-                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.Equal),
+                new("Created", bookedAfter, BackendParameterCompareEnum.GE),
+                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.EQ),
                 new("MainItemId", pnr + "/%", BackendParameterCompareEnum.Like)
             };
             if(except?.Length > 0) {
                 foreach (Guid i in except) {
-                    searchParams.Add(new("Id", i, BackendParameterCompareEnum.NotEqual));
+                    searchParams.Add(new("Id", i, BackendParameterCompareEnum.NEQ));
                 }
             }
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
@@ -1002,10 +1000,10 @@ namespace EVDEFEN.Processor.WF {
 
         public static Task<List<SchemeInstance>> FindBookProcessingByPnrAsync(DataContext context, String pnr, Guid? schemeId, CancellationToken ct) {
             var searchParams = new List<BackendParameter>() {
-                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.Equal),
+                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.EQ),
                 new("MainItemId", pnr + "/%", BackendParameterCompareEnum.Like)
             };
-            if(schemeId.HasValue) searchParams.Add(new("SchemeId", schemeId.Value, BackendParameterCompareEnum.Equal));
+            if(schemeId.HasValue) searchParams.Add(new("SchemeId", schemeId.Value, BackendParameterCompareEnum.EQ));
             return ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, false, ct);
         }
         
@@ -1018,11 +1016,11 @@ namespace EVDEFEN.Processor.WF {
         /// <param name="except">Ids for filter</param>
         public static Task<List<SchemeInstance>> FindBookProcessingByPnrAsync(DataContext context, DateTime? bookedAfter, string pnr, Guid[] except, CancellationToken ct) {
             var searchParams = new List<BackendParameter>() {
-                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.Equal),
+                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.EQ),
                 new("MainItemId", pnr + "/%", BackendParameterCompareEnum.Like)
             };
-            if (bookedAfter.HasValue) searchParams.Add(new("Created", bookedAfter.Value, BackendParameterCompareEnum.GreaterEqual));
-            if (except?.Length>0) searchParams.AddRange(except.Select(x => new BackendParameter("Id", x, BackendParameterCompareEnum.NotEqual)));
+            if (bookedAfter.HasValue) searchParams.Add(new("Created", bookedAfter.Value, BackendParameterCompareEnum.GE));
+            if (except?.Length>0) searchParams.AddRange(except.Select(x => new BackendParameter("Id", x, BackendParameterCompareEnum.NEQ)));
             return ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, false, ct);
         }
 
@@ -1035,8 +1033,8 @@ namespace EVDEFEN.Processor.WF {
         /// <returns></returns>
         public static List<SchemeInstance> FindBookProcessingByPnr(DataContext context, Guid schemeId, string pnr) {
             var searchParams = new List<BackendParameter>() {
-                new("SchemeId", schemeId, BackendParameterCompareEnum.Equal),
-                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.Equal),
+                new("SchemeId", schemeId, BackendParameterCompareEnum.EQ),
+                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.EQ),
                 new("MainItemId", pnr + "/%", BackendParameterCompareEnum.Like)
             };
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
@@ -1052,8 +1050,8 @@ namespace EVDEFEN.Processor.WF {
         public static List<SchemeInstance> FindTicketProcessingByTicketNo(DataContext context, Guid schemeId, string ticketNo) {
             // No separator follows the number, so "123" also matches "1234…".
             var searchParams = new List<BackendParameter>() {
-                new("SchemeId", schemeId, BackendParameterCompareEnum.Equal),
-                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsTicket, EVDEFEN.Travel", BackendParameterCompareEnum.Equal),
+                new("SchemeId", schemeId, BackendParameterCompareEnum.EQ),
+                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsTicket, EVDEFEN.Travel", BackendParameterCompareEnum.EQ),
                 new("MainItemId", ticketNo + '%', BackendParameterCompareEnum.Like)
             };
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
@@ -1069,8 +1067,8 @@ namespace EVDEFEN.Processor.WF {
         public static List<SchemeInstance> FindEmdProcessingByEmdNo(DataContext context, Guid schemeId, string emdNo) {
             // This is the same prefix rule as the ticket search: "123" also matches "1234…".
             var searchParams = new List<BackendParameter>() {
-                new("SchemeId", schemeId, BackendParameterCompareEnum.Equal),
-                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsEmd, EVDEFEN.Travel", BackendParameterCompareEnum.Equal),
+                new("SchemeId", schemeId, BackendParameterCompareEnum.EQ),
+                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsEmd, EVDEFEN.Travel", BackendParameterCompareEnum.EQ),
                 new("MainItemId", emdNo + '%', BackendParameterCompareEnum.Like)
             };
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
@@ -1085,9 +1083,9 @@ namespace EVDEFEN.Processor.WF {
         /// <returns></returns>
         public static List<SchemeInstance> FindBookProcessingByBookId(DataContext context, Guid schemeId, string bookId) {
             var searchParams = new List<BackendParameter>() {
-                new("SchemeId", schemeId, BackendParameterCompareEnum.Equal),
-                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.Equal),
-                new("MainItemId", bookId, BackendParameterCompareEnum.Equal)
+                new("SchemeId", schemeId, BackendParameterCompareEnum.EQ),
+                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.EQ),
+                new("MainItemId", bookId, BackendParameterCompareEnum.EQ)
             };
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
         }
@@ -1096,17 +1094,17 @@ namespace EVDEFEN.Processor.WF {
         public static List<SchemeInstance> FindActiveBookProcessingByPnr(DataContext context, string pnr, Guid? schemeId)
         {
             var searchParams = new List<BackendParameter>() {
-                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.Equal),
+                new("MainItemType", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel", BackendParameterCompareEnum.EQ),
                 new("MainItemId", pnr + "/%", BackendParameterCompareEnum.Like)
             };
             var taskParams = new List<BackendParameter>() {
-                new("NextRun", null, BackendParameterCompareEnum.NotEqual),
-                new("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.Equal),
-                new("State", WorkItemStateEnum.Running, BackendParameterCompareEnum.Equal)
+                new("NextRun", null, BackendParameterCompareEnum.NEQ),
+                new("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.EQ),
+                new("State", WorkItemStateEnum.Running, BackendParameterCompareEnum.EQ)
             };
 
-            searchParams.Add(new(null, taskParams, BackendParameterCompareEnum.Or));
-            if(schemeId.HasValue) searchParams.Add(new("SchemeId", schemeId.Value, BackendParameterCompareEnum.Equal));
+            searchParams.Add(new(null, taskParams, BackendParameterCompareEnum.CombineOR));
+            if(schemeId.HasValue) searchParams.Add(new("SchemeId", schemeId.Value, BackendParameterCompareEnum.EQ));
             return ObjectFabric.SearchObjects<SchemeInstance>(searchParams, context, false);
         }
 
@@ -1118,14 +1116,14 @@ namespace EVDEFEN.Processor.WF {
                 new("MainItem", "EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel|"+pnr+"/%", BackendParameterCompareEnum.Like)
             };
             var taskParams = new List<BackendParameter>() {
-                new("NextRun", null, BackendParameterCompareEnum.NotEqual),
-                new("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.Equal),
-                new("State", WorkItemStateEnum.Running, BackendParameterCompareEnum.Equal)
+                new("NextRun", null, BackendParameterCompareEnum.NEQ),
+                new("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.EQ),
+                new("State", WorkItemStateEnum.Running, BackendParameterCompareEnum.EQ)
             };
 
-            searchParams.Add(new(null, taskParams, BackendParameterCompareEnum.Or));
+            searchParams.Add(new(null, taskParams, BackendParameterCompareEnum.CombineOR));
             if (schemeId.HasValue) 
-                searchParams.Add(new("SchemeId", schemeId.Value, BackendParameterCompareEnum.Equal));
+                searchParams.Add(new("SchemeId", schemeId.Value, BackendParameterCompareEnum.EQ));
             return ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, false, ct);
         }
 
@@ -1158,19 +1156,19 @@ namespace EVDEFEN.Processor.WF {
             return GetScheme(context)?.SchemeType.EmailType ?? EmailTypeEnum.Unknown;
         }
 
-        protected override void WritePreRunTrace(DataContext context) {
+        protected override async Task WritePreRunTraceAsync(DataContext context) {
             // The priority is refreshed from the cached scheme and becomes null when there is
             // none.
             QueuePriority = GetScheme(context)?.QueuePriority;
-            HistoryItemPreRunSchemeInstance.Record(context, this);
+            await HistoryItemPreRunSchemeInstance.RecordAsync(context, this);
         }
 
-        protected override void WriteRunTrace(DataContext context) {
+        protected override async Task WriteRunTraceAsync(DataContext context) {
         }
 
-        protected override void WriteStopTrace(DataContext context, bool successfulStop) {
-            if (successfulStop) HistoryItemSuccessfulStopSchemeInstance.Record(context, this);
-            else HistoryItemStopSchemeInstance.Record(context, this);
+        protected override async Task WriteStopTraceAsync(DataContext context, bool successfulStop) {
+            if (successfulStop) await HistoryItemSuccessfulStopSchemeInstance.RecordAsync(context, this);
+            else await HistoryItemStopSchemeInstance.RecordAsync(context, this);
             // Analytics export needs both enabled flags, plus either "all data" or the
             // AnalyticalData token on the context.
             if(AnalysisDataExportSettings.AnalysisDataExportEnabled && AnalysisDataExportSettings.EventExportEnabled && (AnalysisDataExportSettings.EventAllData || context.HasToken("AnalyticalData", false))) {
@@ -1247,7 +1245,7 @@ namespace EVDEFEN.Processor.WF {
             var jobQueue = context.CoreClient.CreateJobQueue();
             await using var queue = jobQueue.ConfigureAwait(false);
             try {
-                bool result = await jobQueue.IsLockedAsync(JobTypeEnum.ProcessingJob, GuidId.ToString(), ct).ConfigureAwait(false);
+                bool result = await jobQueue.IsLockedAsync(JobTypeEnum.SchemeInstance, GuidId.ToString(), ct).ConfigureAwait(false);
                 if(result) {
                     Log.ForContext<SchemeInstance>().Warning("SchemeInstance {InstanceId} processing since {Started:u} and it is still locked", GuidId, Started);
                 }
@@ -1284,16 +1282,16 @@ namespace EVDEFEN.Processor.WF {
             var oldCacheUse = context.CacheUse;
             var oldHints = context.BackendHints;
             try {
-                context.CacheUse = CacheUseHint.SkipCache;
-                context.BackendHints = BackendHintEnum.NoSingletonLock;
+                context.CacheUse = CacheUseHint.IgnoreCacheRead;
+                context.BackendHints = BackendHintEnum.NotLock;
                 
                 var now = DateTime.UtcNow;
 
                 var searchParams = new List<BackendParameter>() {
-                    new("ProfitCheckDate", now, BackendParameterCompareEnum.LessEqual),
-                    new("State", (int)WorkItemStateEnum.Multiple, BackendParameterCompareEnum.NotEqual),
-                    new("State", (int)WorkItemStateEnum.Paused, BackendParameterCompareEnum.NotEqual),
-                    new ("ProfitCheckDate", "ASC", BackendParameterCompareEnum.OrderBy)
+                    new("ProfitCheckDate", now, BackendParameterCompareEnum.LE),
+                    new("State", (int)WorkItemStateEnum.Disabled, BackendParameterCompareEnum.NEQ),
+                    new("State", (int)WorkItemStateEnum.Paused, BackendParameterCompareEnum.NEQ),
+                    new ("ProfitCheckDate", "ASC", BackendParameterCompareEnum.Order)
                 };
                 if (topCount.HasValue)
                     searchParams.Add(new BackendParameter(null, topCount.Value, BackendParameterCompareEnum.Top));
@@ -1320,9 +1318,9 @@ namespace EVDEFEN.Processor.WF {
                     // priority and the time at which the search started.
                     var workItemContext = new DataContext(context, false, false);
                     await using var itemContext = workItemContext.ConfigureAwait(false);
-                    workItemContext.CacheUse = CacheUseHint.SkipCache;
-                    workItemContext.BackendHints = BackendHintEnum.NoSingletonLock;
-                    var descriptor = new ToRunDescriptor(instance.ParentId, JobPriorityEnum.Standard, instance.GuidId, now, instance.State, instance.RequiredLicenseType(workItemContext));
+                    workItemContext.CacheUse = CacheUseHint.IgnoreCacheRead;
+                    workItemContext.BackendHints = BackendHintEnum.NotLock;
+                    var descriptor = new ToRunDescriptor(instance.ParentId, JobPriorityEnum.Normal, instance.GuidId, now, instance.State, instance.RequiredLicenseType(workItemContext));
                     result.Add(descriptor);
                 }
                 return result.ToArray();
@@ -1440,7 +1438,7 @@ namespace EVDEFEN.Processor.WF {
             // The Guid plus "%" matches all version ids of the scheme.
             var searchParams = new List<BackendParameter>() {
                 new("ParentId", new String(schemeGuid.ToString() + "%"), BackendParameterCompareEnum.Like),
-                new("State", WorkItemStateEnum.Disabled, BackendParameterCompareEnum.Equal),
+                new("State", WorkItemStateEnum.Disabled, BackendParameterCompareEnum.EQ),
             };
             return ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, true, ct);
         }
@@ -1448,7 +1446,7 @@ namespace EVDEFEN.Processor.WF {
         private static long CountDisabledInstances(DataContext context, Guid schemeGuid) {
             var searchParams = new List<BackendParameter>() {
                 new("ParentId", new String(schemeGuid.ToString() + "%"), BackendParameterCompareEnum.Like),
-                new("State", WorkItemStateEnum.Disabled, BackendParameterCompareEnum.Equal),
+                new("State", WorkItemStateEnum.Disabled, BackendParameterCompareEnum.EQ),
             };
             return ObjectFabric.GetCount(typeof(SchemeInstance), searchParams, context);
         }
@@ -1456,11 +1454,11 @@ namespace EVDEFEN.Processor.WF {
         private static Task<List<SchemeInstance>> GetActiveInstancesAsync(DataContext context, Guid schemeGuid, CancellationToken ct) {
             var searchParams = new List<BackendParameter>() {
                 new("ParentId", new String(schemeGuid.ToString() + "%"), BackendParameterCompareEnum.Like),
-                new("State", WorkItemStateEnum.Disabled, BackendParameterCompareEnum.NotEqual),
+                new("State", WorkItemStateEnum.Disabled, BackendParameterCompareEnum.NEQ),
                 new(null, new List<BackendParameter>() {
-                    new("NextRun", null, BackendParameterCompareEnum.NotEqual),
-                    new("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.Equal)
-                }, BackendParameterCompareEnum.Or)
+                    new("NextRun", null, BackendParameterCompareEnum.NEQ),
+                    new("State", WorkItemStateEnum.Unknown, BackendParameterCompareEnum.EQ)
+                }, BackendParameterCompareEnum.CombineOR)
             };
             return ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, true, ct);
         }

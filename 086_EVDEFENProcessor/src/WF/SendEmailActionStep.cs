@@ -10,16 +10,11 @@ using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
-using EVDEFEN.BT.Common;
 using BrivoLio;
-using BrivoLio.Bookings;
 using BrivoLio.Extensions;
-using BrivoLio.GDS;
 using BrivoLio.Settings;
-using BrivoLio.Text;
 using BrivoLio.TextTemplates;
 using BrivoLio.Variables;
-using BrivoLio.Work;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;
@@ -27,7 +22,6 @@ using EVDEFEN.Mail;
 using EVDEFEN.Messaging;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.History.WF;
-using EVDEFEN.Processor.Tasks;
 using EVDEFEN.Security;
 
 namespace EVDEFEN.Processor.WF
@@ -125,7 +119,7 @@ namespace EVDEFEN.Processor.WF
             // the linked template is validated and used for the sender check below.
             if (EmailTemplateId != null)
             {
-                template = EmailTemplate.Get(context, EmailTemplateId.Value);
+                template = EmailTemplate.Get(context, EmailTemplateId.Value, false);
                 if (template is null)
                     Error.AddError("Cannot load e-mail template");
                 else if (template.Check(context) == false)

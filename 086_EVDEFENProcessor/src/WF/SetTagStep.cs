@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.Settings;
 using BrivoLio.Tags;
-using BrivoLio.Work;
 using EVDEFEN.Processor.Actions;
 
 namespace EVDEFEN.Processor.WF

@@ -6,9 +6,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
-using EVDEFEN.BT.Common;
 using BrivoLio;
-using BrivoLio.Work;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;
@@ -96,7 +94,7 @@ namespace EVDEFEN.Processor.WF
         {
             return new[]
             {
-                new StepLink(null, ExitPositionEnum.Bottom, hasArrow: true)
+                new StepLink(null, ExitPositionEnum.Bottom, isOk: true)
             };
         }
 
@@ -159,7 +157,7 @@ namespace EVDEFEN.Processor.WF
 
             // Two steps are similar when base data match and both selector arrays are null, or
             // both are present and similar; one null and one set is never similar.
-            return base.IsSimilar(otherItem) && ((CandidateSelectors == null && si.CandidateSelectors == null) || (CandidateSelectors != null && CandidateSelectors.IsSimilar(si.CandidateSelectors)));
+            return base.IsSimilar(otherItem) && ((CandidateSelectors == null && si.CandidateSelectors == null) || (CandidateSelectors != null && si.CandidateSelectors != null && CandidateSelectors.Length == si.CandidateSelectors.Length && CandidateSelectors.Zip(si.CandidateSelectors).All(p => p.First.IsSimilar(p.Second))));
         }
 
         public override string[] GetDifferences(object otherItem)

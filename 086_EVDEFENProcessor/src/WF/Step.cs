@@ -241,7 +241,7 @@ namespace EVDEFEN.Processor.WF
                     if (link != null && CanBreakProcessingAfterStep && ct.IsCancellationRequested)
                     {
                         if (context.HistorySession != null)
-                            context.HistorySession.ProcessingResult = ProcessingResultEnum.Interrupted;
+                            context.HistorySession.ProcessingResult = ProcessingResultEnum.PostponeInterrupt;
                         var historyEvent = HistoryItemProcessingStepInterrupted.Record(context, this);
                         // A random 0 to 9 second delay spreads out resumption when many instances
                         // are interrupted together.

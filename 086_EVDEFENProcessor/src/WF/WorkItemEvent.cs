@@ -100,7 +100,7 @@ public class WorkItemEvent : PersistentObject
         {
             new BackendParameter("WorkItem", workItemId)
         };
-        return ObjectFabric.SearchObjects<WorkItemEvent>(parameters, context);
+        return ObjectFabric.SearchObjects<WorkItemEvent>(parameters, context, false);
     }
 
     public static Task<List<WorkItemEvent>> GetEventsAsync(DataContext context, Guid workItemId, CancellationToken ct)
@@ -109,6 +109,6 @@ public class WorkItemEvent : PersistentObject
         {
             new BackendParameter("WorkItem", workItemId)
         };
-        return ObjectFabric.SearchObjectsAsync<WorkItemEvent>(parameters, context, cancellationToken: ct);
+        return ObjectFabric.SearchObjectsAsync<WorkItemEvent>(parameters, context, false, ct);
     }
 }

@@ -6,13 +6,13 @@ namespace EVDEFEN.Processor.DataFabric.DbService
 	public class HistoryEventTrigger
 		: ControlScriptBase
 	{
-		protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+		protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
 		public override string Name => "HistoryEventTrigger";
 
 		public override int Version => 1;
 
-		public override DbControlPriorityEnum Priority => DbControlPriorityEnum.Critical;
+		public override DbControlPriorityEnum Priority => DbControlPriorityEnum.First;
 
 		/// <summary>
 		/// Installed after HistorySessionTrigger, whose Order is 1.

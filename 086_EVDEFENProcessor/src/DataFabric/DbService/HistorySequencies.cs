@@ -6,7 +6,7 @@ namespace EVDEFEN.Processor.DataFabric.DbService
 	public class HistorySequencies
 		: ControlScriptBase
 	{
-		protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+		protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
 		public override string Name => "HistorySequencies";
 
@@ -14,7 +14,7 @@ namespace EVDEFEN.Processor.DataFabric.DbService
 
 		public override bool Disabled => true;
 
-		public override DbControlPriorityEnum Priority => DbControlPriorityEnum.Critical;
+		public override DbControlPriorityEnum Priority => DbControlPriorityEnum.First;
 
 		public override int Order => 20;
 		public override int CommandTimeout => 600;

@@ -6,13 +6,13 @@ namespace EVDEFEN.Processor.DataFabric.DbService
 	public class HistorySessionTrigger
 		: ControlScriptBase
 	{
-		protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+		protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
 		public override string Name => "HistorySessionTrigger";
 
 		public override int Version => 1;
 
-		public override DbControlPriorityEnum Priority => DbControlPriorityEnum.Critical;
+		public override DbControlPriorityEnum Priority => DbControlPriorityEnum.First;
 
 		public override int Order => 1;
 

@@ -22,7 +22,7 @@ public class MoveHistoryDataFromDefaultPartitions : ControlScriptBase
 
 	public override string Sql => null;
 
-	public override DbControlPriorityEnum Priority => DbControlPriorityEnum.Seldom;
+	public override DbControlPriorityEnum Priority => DbControlPriorityEnum.MaintenancePeriod;
 	public override int Order => 2000;
 
 	private const int FutureDaysToCreate = 3;

@@ -1,11 +1,4 @@
 using BrivoLio.DbService;
-using static BrivoLio.SetupHelpers.DbSetupExtension;
-using static BrivoLio.DataDefHelpers;
-using static BrivoLio.SetupHelpers.ConstraintExtension;
-using static BrivoLio.SetupHelpers.DynamicSqlExtension;
-using static BrivoLio.SetupHelpers.FunctionExtension;
-using static BrivoLio.SetupHelpers.IndexExtension;
-using static BrivoLio.SetupHelpers.TableExtension;
 using static BelbeRix.DbCommandExtension;
 using BelbeRix;
 using System.Diagnostics;
@@ -18,12 +11,12 @@ namespace EVDEFEN.Processor.DataFabric.DbService;
 /// </summary>
 public class SetHistorySessionStartDate : ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgre;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
     public override string Name => "SetHistorySessionStartDate";
     public override int Version => 1;
     public override string Sql => null;
-    public override DbControlPriorityEnum Priority => DbControlPriorityEnum.OptionalStartup;
+    public override DbControlPriorityEnum Priority => DbControlPriorityEnum.Latest;
     public override int Order => 10;
 
 

@@ -126,7 +126,7 @@ public class DefaultEmailSenderReference:
         return "System settings: " +
                "<a href=\"" + urlGenerator.GetSystemSettingsUrl("Email",
 	               "CustomEmailSettings",
-	               notificationType != NotificationTypeEnum.Portal) + "\" " +
+	               notificationType != NotificationTypeEnum.Web) + "\" " +
                "target=\"_blank\">Default e-mail sender address</a>.";
 	}
 }
@@ -168,7 +168,7 @@ public class SystemEmailSenderReference:
         return "System settings: " +
 		    "<a href=\"" + urlGenerator.GetSystemSettingsUrl("Email", 
 			    "SystemEmailSettings",
-			    notificationType != NotificationTypeEnum.Portal) + "\" " +
+			    notificationType != NotificationTypeEnum.Web) + "\" " +
 		    "target=\"_blank\">System e-mail sender e-mail address</a>.";
     }
 }
@@ -244,7 +244,7 @@ public class SchemeErrorEmailSenderReference:
 	{
 		var urlGenerator = new UrlGenerator();
 		
-		return $"Scheme <a href=\"{urlGenerator.GetSchemeViewUrl(SchemeId, SchemeVersion, notificationType != NotificationTypeEnum.Portal)}\" target=\"_blank\">" +
+		return $"Scheme <a href=\"{urlGenerator.GetSchemeViewUrl(SchemeId, SchemeVersion, notificationType != NotificationTypeEnum.Web)}\" target=\"_blank\">" +
 		       $"\"{WebUtility.HtmlEncode(SchemeName)}\"</a> properties: Error email sender.";
 	}
 
@@ -335,7 +335,7 @@ public class SendEmailSenderStepReference:
 	public override string GetHtml(DataContext context, NotificationTypeEnum notificationType)
 	{
 		var urlGenerator = new UrlGenerator();
-		var schemeUrl = notificationType != NotificationTypeEnum.Portal;
+		var schemeUrl = notificationType != NotificationTypeEnum.Web;
 
         return $"Scheme <a href=\"{urlGenerator.GetSchemeViewUrl(SchemeId, SchemeVersion, schemeUrl)}\" target=\"_blank\">" +
                $"\"{WebUtility.HtmlEncode(SchemeName)}\"</a>: Field \"Sender's email address\" in the " +
@@ -397,6 +397,14 @@ public class SenderInfo
 public class TestEmailsCreator:
 	SingletonFunctionBase
 {
+	/// <summary>
+	/// Runs hourly on one machine of the installation; the test interval itself comes from
+	/// EmailSettings.TestEmailEveryHours.
+	/// </summary>
+	public TestEmailsCreator() : base(nameof(TestEmailsCreator), SingletonFunctionScopeEnum.Global, TimeSpan.FromHours(1))
+	{
+	}
+
 	protected override async Task<SingletonFunctionResult> OnRunAsync(DataContext context, bool forcedStart, 
 		string? dataCustomData, CancellationToken ct)
 	{
@@ -406,7 +414,7 @@ public class TestEmailsCreator:
 		ServerInfoBase[] smtpSettings = EmailSettings.SmtpServers;
 		if (smtpSettings.Length == 0)
 		{
-			return new SingletonFunctionResult(SingleFunctionResultEnum.Skipped, "No SMTP servers.");
+			return new SingletonFunctionResult(SingleFunctionResultEnum.Cancelled, "No SMTP servers.");
 		}
 
 		var senderList = new List<SenderInfo>();
@@ -471,7 +479,7 @@ public class TestEmailsCreator:
 
 		if (senderList.Count == 0)
 		{
-			return new SingletonFunctionResult(SingleFunctionResultEnum.Finished, "Sender list is empty.");
+			return new SingletonFunctionResult(SingleFunctionResultEnum.Ok, "Sender list is empty.");
 		}
 		
 		if (smtpSettings.OfType<HttpServerInfo>().Any())
@@ -589,7 +597,7 @@ public class TestEmailsCreator:
 			test.Complete(context);
 		}
 
-		return new SingletonFunctionResult(SingleFunctionResultEnum.Finished);
+		return new SingletonFunctionResult(SingleFunctionResultEnum.Ok);
 
 		void AddItem(string sendEmailFrom, EmailSenderReference emailSenderReference)
 		{
@@ -617,5 +625,5 @@ public class TestEmailsCreator:
 		if(deleted > 0)_logger.Debug("Deleted {Count} old email delivery test data", deleted);
 	}
 
-	private readonly ILogger _logger = TraceLog.ForContext(nameof(TestEmailsCreator));
+	private readonly ILogger _logger = Log.ForContext(Serilog.Core.Constants.SourceContextPropertyName, nameof(TestEmailsCreator));
 }

@@ -31,7 +31,7 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
         {
             // Both private constructors mark a new object in edit mode, the state PrepareEmail
             // relies on for its first save.
-            SaveHint = PersistentObjectSaveHint.N;
+            SaveHint = PersistentObjectSaveHint.None;
 
             FromEmail = fromEmail;
             ToEmail = toEmail;
@@ -42,7 +42,7 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
 
         EmailDeliveryTest(string fromEmail, string toEmail, EmailSenderReference[] references) : base(true)
         {
-            SaveHint = PersistentObjectSaveHint.N;
+            SaveHint = PersistentObjectSaveHint.None;
 
             FromEmail = fromEmail;
             ToEmail = toEmail;
@@ -152,11 +152,11 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
             {
                 new (nameof(FromEmail), fromEmail),
                 new (nameof(ToEmail), toEmail),
-                new ("Created", "DESC", BackendParameterCompareEnum.OrderBy),
-                new (null, 1, BackendParameterCompareEnum.LastRecords),
+                new ("Created", "DESC", BackendParameterCompareEnum.Order),
+                new (null, 1, BackendParameterCompareEnum.Top),
             };
 
-            return ObjectFabric.SearchObjects<EmailDeliveryTest>(args, context)?.FirstOrDefault();
+            return ObjectFabric.SearchObjects<EmailDeliveryTest>(args, context, false)?.FirstOrDefault();
         }
 
         public static bool HasSenderProblem(DataContext context, string fromEmail)
@@ -167,10 +167,10 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
             var args = new List<BackendParameter>
             {
                 new (nameof(FromEmail), fromEmail),
-                new ("Created", DateTime.UtcNow.Subtract(TimeSpan.FromHours(EmailSettings.TestEmailEveryHours)), BackendParameterCompareEnum.GreaterThan),
+                new ("Created", DateTime.UtcNow.Subtract(TimeSpan.FromHours(EmailSettings.TestEmailEveryHours)), BackendParameterCompareEnum.GT),
             };
 
-            var q = ObjectFabric.SearchObjects<EmailDeliveryTest>(args, context) ?? new List<EmailDeliveryTest>();
+            var q = ObjectFabric.SearchObjects<EmailDeliveryTest>(args, context, false) ?? new List<EmailDeliveryTest>();
             // A single unconfirmed test in the window is enough, even if later ones were
             // confirmed. No tests at all means no problem.
             return q.Any(x => x.ConfirmedUtc == null);
@@ -183,11 +183,11 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
             var args = new List<BackendParameter>
             {
                 new ("Completed", null),
-                new ("Created", createdBeforeUtc, BackendParameterCompareEnum.LessThan),
+                new ("Created", createdBeforeUtc, BackendParameterCompareEnum.LT),
             };
 
-            var q = ObjectFabric.SearchObjects<EmailDeliveryTest>(args, context);
-            return q ?? Array.Empty<EmailDeliveryTest>();
+            var q = ObjectFabric.SearchObjects<EmailDeliveryTest>(args, context, false);
+            return q?.ToArray() ?? Array.Empty<EmailDeliveryTest>();
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
         {
             var args = new List<BackendParameter>
             {
-                new ("Created", DateTime.UtcNow.Subtract(TimeSpan.FromHours(keepHours)), BackendParameterCompareEnum.LessThan)
+                new ("Created", DateTime.UtcNow.Subtract(TimeSpan.FromHours(keepHours)), BackendParameterCompareEnum.LT)
             };
 
             return ObjectFabric.DeleteObjectsAsync(typeof(EmailDeliveryTest), args, context, ct);
@@ -206,7 +206,7 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
 
         public static EmailDeliveryTest Get(DataContext context, long emailDeliveryTestId)
         {
-            return ObjectFabric.GetObject<EmailDeliveryTest>(emailDeliveryTestId.ToString(), context);
+            return ObjectFabric.GetObject<EmailDeliveryTest>(emailDeliveryTestId.ToString(), context, false);
         }
 
         public static EmailDeliveryTest Create(DataContext context, string toAddress, string fromEmail, string fromName, string description)
@@ -244,7 +244,7 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
             // No send time is set on the message.
             email.SendTime = null;
 
-            email.Save(context);
+            email.Save(context, false);
 
             // Second save stores the link to the created Email; OnDelete uses EmailId to remove
             // that message along with the test.
@@ -305,7 +305,7 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
         public bool Complete(DataContext context)
         {
             CompletedUtc = DateTime.UtcNow;
-            return Save(context);
+            return Save(context, false);
         }
 
         // confirms that the email was delivered
@@ -314,11 +314,11 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
             // Confirmation also finishes the test, so a confirmed test never shows up in
             // GetUncompleted.
             ConfirmedUtc = CompletedUtc = DateTime.UtcNow;
-            if (!await SaveAsync(context, ct: ct)) return false;
+            if (!await SaveAsync(context, false, ct: ct)) return false;
 
             // sender working
             if(FromEmail != null) 
-                await DiscoveredProblem.ResolveProblemAsync(context, ProblemTypeEnum.EmailSender, EmailDeliveryProblem.GetId(FromEmail), ct);
+                await DiscoveredProblem.ResolveProblemAsync(context, ProblemTypeEnum.EmailDelivery, EmailDeliveryProblem.GetId(FromEmail), ct);
 
             return true;
         }

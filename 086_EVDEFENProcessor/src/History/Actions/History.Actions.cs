@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using BrivoLio;
-using BrivoLio.Events;
 using BrivoLio.History;
 
 using EVDEFEN.Processor.Actions;
@@ -93,7 +92,7 @@ public class HistoryItemActionDryRun : HistoryItemBase
 public class HistoryItemActionError : HistoryItemBase
 {
     private const int Id = 5254;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SubError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemActionError() : base(Id, ItemClass)
     {

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.Processor.Service.Attributes;
 
 namespace EVDEFEN.Processor.History.Actions;
 
@@ -14,7 +13,7 @@ namespace EVDEFEN.Processor.History.Actions;
 public class HistoryItemClearTagRemoved : HistoryItemBase
 {
     private const int Id = 5012;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Calculation;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemClearTagRemoved()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.Processor.Service.Attributes;
 using EVDEFEN.Processor.WF;
 
 
@@ -12,7 +11,7 @@ namespace EVDEFEN.Processor.History.Actions;
 public class HistoryItemCreateOtherSchemeInstance : HistoryItemBase
 {
     private const int Id = 5020;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Calculation;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemCreateOtherSchemeInstance()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

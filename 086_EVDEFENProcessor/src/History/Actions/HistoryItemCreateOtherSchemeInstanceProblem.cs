@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.Processor.Service.Attributes;
 using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Processor.History.Actions;

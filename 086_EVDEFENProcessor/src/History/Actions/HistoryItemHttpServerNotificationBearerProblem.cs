@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using LoggedHttp;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.Processor.Service.Attributes;
 using WebLogBase;
 
 namespace EVDEFEN.Processor.History.Actions;
@@ -19,7 +18,7 @@ public class HistoryItemHttpServerNotificationBearerProblem : HistoryItemBase
     /// is Info even though it reports an authorization problem.
     /// </summary>
     public HistoryItemHttpServerNotificationBearerProblem()
-        : base(Id, ItemClass, SpecialIndicatorEnum.IncludedInMessageFilterExclusion)
+        : base(Id, ItemClass, SpecialIndicatorEnum.HasHttpCall)
     {
     }
 

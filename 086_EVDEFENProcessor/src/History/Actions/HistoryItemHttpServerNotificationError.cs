@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using LoggedHttp;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.Processor.Service.Attributes;
 using WebLogBase;
 
 namespace EVDEFEN.Processor.History.Actions;
@@ -16,7 +15,7 @@ public class HistoryItemHttpServerNotificationError : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemHttpServerNotificationError()
-        : base(Id, ItemClass, indicators: SpecialIndicatorEnum.IncludedInMessageFilterExclusion)
+        : base(Id, ItemClass, specialIndicator: SpecialIndicatorEnum.HasHttpCall)
     {
     }
 
@@ -81,6 +80,54 @@ public class HistoryItemHttpServerNotificationError : HistoryItemBase
     protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)
     {
         return "HTTP notification error";
+    }
+
+    /// <summary>
+    /// Reads the response body synchronously by blocking on the task; a null response or null
+    /// content leaves status, reason and content empty.
+    /// </summary>
+    public static HistoryEvent Record(DataContext context, string title, string url, HttpResponseMessage response, string[] objectKeys, IExternalSessionDescriptor session)
+		{
+			var data = new Data
+			{
+				Title = title,
+				ResponseStatusCode = response?.StatusCode,
+				ResponseReasonPhrase = response?.ReasonPhrase,
+				ResponseContent = response?.Content?.ReadAsStringAsync()?.Result,
+				ObjectKeys = objectKeys,
+				Url = url,
+			};
+			return Record(context, Id, ItemClass, session, data);
+		}
+
+    /// <summary>
+    /// Used when no HTTP response exists, for example when the request itself failed;
+    /// externalError switches the wording to point at the receiving server.
+    /// </summary>
+    public static HistoryEvent Record(DataContext context, string title, string url, string[] objectKeys, string error, IExternalSessionDescriptor session, bool externalError = false)
+    {
+    	var data = new Data
+    	{
+    		Title = title,
+    		ObjectKeys = objectKeys,
+    		Url = url,
+    		Error = error,
+    		IsExternalError = externalError
+    	};
+    	return Record(context, Id, ItemClass, session, data);
+    }
+
+    /// <summary>
+    /// Minimal form without URL or keys; details then show only the error text.
+    /// </summary>
+    public static void Record(DataContext context, string title, string error, IExternalSessionDescriptor session)
+    {
+    	var data = new Data
+    	{
+    		Title = title,
+    		Error = error,
+    	};
+    	FastRecord(context, Id, ItemClass, session, data);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

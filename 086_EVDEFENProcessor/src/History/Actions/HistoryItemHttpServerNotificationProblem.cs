@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.Processor.Service.Attributes;
 
 namespace EVDEFEN.Processor.History.Actions;
 

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.Processor.Service.Attributes;
 using WebLogBase;
 
 namespace EVDEFEN.Processor.History.Actions;
@@ -15,10 +14,10 @@ namespace EVDEFEN.Processor.History.Actions;
 public class HistoryItemHttpServerNotificationSent : HistoryItemBase
 {
     public const int Id = 5010;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Calculation;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHttpServerNotificationSent()
-        : base(Id, ItemClass, indicators: SpecialIndicatorEnum.IncludedInMessageFilterExclusion)
+        : base(Id, ItemClass, specialIndicator: SpecialIndicatorEnum.HasHttpCall)
     {
     }
 
@@ -38,6 +37,19 @@ public class HistoryItemHttpServerNotificationSent : HistoryItemBase
             HttpStatusCode = httpStatusCode
         };
         return FastRecordAsync(context, Id, ItemClass, session, data, ct);
+    }
+
+    public static void Record(DataContext context, string title, string url, string[] objectKeys, string responseString, HttpStatusCode httpStatusCode, IExternalSessionDescriptor session)
+    {
+       var data = new Data
+       {
+          Title = title,
+          ObjectKeys = objectKeys,
+          ResponseString = responseString,
+          Url = url,
+          HttpStatusCode = httpStatusCode
+       };
+       FastRecord(context, Id, ItemClass, session, data);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

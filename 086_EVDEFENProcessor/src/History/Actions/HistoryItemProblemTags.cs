@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using BrivoLio.Tags;
-using EVDEFEN.Processor.Service.Attributes;
 
 namespace EVDEFEN.Processor.History.Actions;
 

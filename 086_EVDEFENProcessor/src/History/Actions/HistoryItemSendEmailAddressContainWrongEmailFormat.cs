@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using BrivoLio.TextTemplates;
-using EVDEFEN.Processor.Service.Attributes;
 
 namespace EVDEFEN.Processor.History.Actions;
 
@@ -35,6 +34,23 @@ public class HistoryItemSendEmailAddressContainWrongEmailFormat : HistoryItemBas
         };
 
         return RecordAsync(context, Id, ItemClass, null, data, ct);
+    }
+
+    /// <summary>
+    /// Returns the created event so the caller can reference it; template must not be null.
+    /// </summary>
+    public static HistoryEvent Record(DataContext context, string title, EmailTemplate template, string to, string cc, string bcc)
+    {
+    	var res = new Data
+    	{
+    		Title = title,
+    		TemplateId = template.Id,
+    		TemplateName = template.Name,
+    		To = to,
+    		Cc = cc,
+    		Bcc = bcc
+    	};
+    	return Record(context, Id, ItemClass, null, res);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using BrivoLio.TextTemplates;
-using EVDEFEN.Processor.Service.Attributes;
 
 namespace EVDEFEN.Processor.History.Actions;
 
@@ -14,7 +13,7 @@ namespace EVDEFEN.Processor.History.Actions;
 public class HistoryItemSendEmailAlreadySent : HistoryItemBase
 {
     private const int Id = 5016;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Calculation;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemSendEmailAlreadySent()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)
@@ -29,6 +28,18 @@ public class HistoryItemSendEmailAlreadySent : HistoryItemBase
         };
 
         return FastRecordAsync(context, Id, ItemClass, null, data, ct);
+    }
+
+    /// <summary>
+    /// Records only a title; there are no details for this event type.
+    /// </summary>
+    public static void Record(DataContext context, string title)
+    {
+       var data = new Data
+       {
+          Title = title,
+       };
+       FastRecord(context, Id, ItemClass, null, data);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

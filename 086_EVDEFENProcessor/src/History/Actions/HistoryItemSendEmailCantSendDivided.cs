@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using BrivoLio.TextTemplates;
-using EVDEFEN.Processor.Service.Attributes;
 
 namespace EVDEFEN.Processor.History.Actions;
 
@@ -50,7 +49,7 @@ public class HistoryItemSendEmailCantSendDivided : HistoryItemBase
 
         // The lookup runs at display time. If the object is missing or is not a WorkItem, the id
         // in the message renders empty.
-        WorkItem? baseWorkItem = ObjectFabric.GetObject(data.WorkItemFullId, context) as WorkItem;
+        WorkItem? baseWorkItem = ObjectFabric.GetObject(data.WorkItemFullId, context, false) as WorkItem;
 
         // Shows the looked-up item's MainItemFullId, not the stored WorkItemFullId.
         return

@@ -59,6 +59,17 @@ public class HistoryItemSendEmailNoAddress : HistoryItemBase
 
     protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)
         => "No TO email";
+    public static HistoryEvent Record(DataContext context, string title, EmailTemplate template)
+    {
+       var data = new Data
+       {
+          Title = title,
+          TemplateId = template.Id,
+          TemplateName = template.Name,
+       };
+       return Record(context, Id, ItemClass, null, data);
+    }
+
     public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         Data? data = GetData<Data>(historyEvent);

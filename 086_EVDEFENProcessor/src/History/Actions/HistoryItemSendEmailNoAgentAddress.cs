@@ -61,6 +61,22 @@ public class HistoryItemSendEmailNoAgentAddress : HistoryItemBase
 
     protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)
         => "No agent email";
+    /// <summary>
+    /// Returns the created event; the agent id is stored as given and may be null.
+    /// </summary>
+    public static HistoryEvent Record(DataContext context, string title, EmailTemplate template, WorkItem workItem, string agentId)
+    {
+    	var data = new Data
+    	{
+    		Title = title,
+    		TemplateId = template.Id,
+    		TemplateName = template.Name,
+    		WorkItemFullId = workItem.FullId,
+    		AgentId = agentId
+    	};
+    	return Record(context, Id, ItemClass, null, data);
+    }
+
     public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         Data? data = GetData<Data>(historyEvent);
@@ -74,7 +90,7 @@ public class HistoryItemSendEmailNoAgentAddress : HistoryItemBase
             return null;
         // The work item is looked up at display time. A missing object, or one that is not a
         // WorkItem, gives null via 'as', leaving the item id blank in the text.
-        WorkItem? workItem = ObjectFabric.GetObject(data.WorkItemFullId, context) as WorkItem;
+        WorkItem? workItem = ObjectFabric.GetObject(data.WorkItemFullId, context, false) as WorkItem;
 
         return $"E-mail template '{data.TemplateName}' [{data.TemplateId}] requires to send e-mail to agent '{data.AgentId}' which cannot be determined for processing item: {workItem?.MainItemFullId}.";
     }

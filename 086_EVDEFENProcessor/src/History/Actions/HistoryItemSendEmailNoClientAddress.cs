@@ -59,6 +59,22 @@ public class HistoryItemSendEmailNoClientAddress : HistoryItemBase
 
     protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)
         => "No client email";
+    /// <summary>
+    /// Unlike the other history items here, this one uses Record rather than FastRecord and
+    /// returns the created event to the caller.
+    /// </summary>
+    public static HistoryEvent Record(DataContext context, string title, EmailTemplate template, WorkItem workItem)
+    {
+        Data data = new Data
+        {
+            Title = title,
+            TemplateId = template.Id,
+            TemplateName = template.Name,
+            WorkItemFullId = workItem.FullId,
+        };
+        return Record(context, Id, ItemClass, null, data);
+    }
+
     public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         Data? data = GetData<Data>(historyEvent);
@@ -73,7 +89,7 @@ public class HistoryItemSendEmailNoClientAddress : HistoryItemBase
             return null;
         // A result that is not a WorkItem becomes null via 'as', so the processing-item id then
         // prints empty.
-        WorkItem? workItem = ObjectFabric.GetObject(data.WorkItemFullId, context) as WorkItem;
+        WorkItem? workItem = ObjectFabric.GetObject(data.WorkItemFullId, context, false) as WorkItem;
 
         return $"E-mail template '{data.TemplateName}' [{data.TemplateId}] requires to send e-mail to client but it cannot be determined for processing item: {workItem?.MainItemFullId}.";
 

@@ -16,13 +16,13 @@ public class HistoryItemSendEmailToAddress : HistoryItemBase
     #region Definition
 
     private const int Id                                  = 5014;
-    private const WorkHistoryItemClassEnum ItemClass      = WorkHistoryItemClassEnum.Financial;
+    private const WorkHistoryItemClassEnum ItemClass      = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// The e-mail indicator marks this entry as one about an e-mail, unlike the error entries for
     /// missing addresses.
     /// </summary>
-    public HistoryItemSendEmailToAddress() : base(Id, ItemClass, SpecialIndicatorEnum.Email)
+    public HistoryItemSendEmailToAddress() : base(Id, ItemClass, SpecialIndicatorEnum.SendEmail)
     {
     }
 
@@ -58,6 +58,16 @@ public class HistoryItemSendEmailToAddress : HistoryItemBase
 
     #region Display
 
+    public static void Record(DataContext context, string title, long emailId)
+    {
+        Data data = new Data
+        {
+            Title = title,
+            EmailId = emailId,
+        };
+        FastRecord(context, Id, ItemClass, null, data);
+    }
+
     public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         Data? data = GetData<Data>(historyEvent);
@@ -72,7 +82,7 @@ public class HistoryItemSendEmailToAddress : HistoryItemBase
 
         // The e-mail is read by the string form of its id at display time, so details show what is
         // stored then. If none is found, no details are shown.
-        Email? email = ObjectFabric.GetObject<Mail.Email>(data.EmailId.ToString(), context);
+        Email? email = ObjectFabric.GetObject<Mail.Email>(data.EmailId.ToString(), context, false);
         if (email == null)
             return null;
 

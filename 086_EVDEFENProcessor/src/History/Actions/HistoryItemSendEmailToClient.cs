@@ -14,13 +14,13 @@ public class HistoryItemSendEmailToClient : HistoryItemBase
     #region Definition
 
     private const int Id                                  = 5015;
-    private const WorkHistoryItemClassEnum ItemClass      = WorkHistoryItemClassEnum.Financial;
+    private const WorkHistoryItemClassEnum ItemClass      = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Same shape as HistoryItemSendEmailToAddress, differing only in Id and in the wording of the
     /// details.
     /// </summary>
-    public HistoryItemSendEmailToClient() : base(Id, ItemClass, SpecialIndicatorEnum.Email)
+    public HistoryItemSendEmailToClient() : base(Id, ItemClass, SpecialIndicatorEnum.SendEmail)
     {
     }
 
@@ -56,6 +56,16 @@ public class HistoryItemSendEmailToClient : HistoryItemBase
 
     #region Display
 
+    public static void Record(DataContext context, string title, long emailId)
+    {
+        Data data = new Data
+        {
+            Title = title,
+            EmailId = emailId,
+        };
+        FastRecord(context, Id, ItemClass, null, data);
+    }
+
     public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         Data? data = GetData<Data>(historyEvent);
@@ -70,7 +80,7 @@ public class HistoryItemSendEmailToClient : HistoryItemBase
 
         // The id is converted to a string for the lookup. An e-mail that cannot be found yields no
         // details rather than an error.
-        Email? email = ObjectFabric.GetObject<Mail.Email>(data.EmailId.ToString(), context);
+        Email? email = ObjectFabric.GetObject<Mail.Email>(data.EmailId.ToString(), context, false);
         if (email == null)
             return null;
 

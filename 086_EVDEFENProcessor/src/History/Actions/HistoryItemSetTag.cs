@@ -13,7 +13,7 @@ public class HistoryItemSetTag : HistoryItemBase
 {
     #region Definition
     private const int Id                                  = 5019;
-    private const WorkHistoryItemClassEnum ItemClass      = WorkHistoryItemClassEnum.Financial;
+    private const WorkHistoryItemClassEnum ItemClass      = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemSetTag() : base(Id, ItemClass)
     {

@@ -10,7 +10,7 @@ public class HistoryItemSetTags : HistoryItemBase
 {
     #region Definition
     private const int Id                                  = 5181;
-    private const WorkHistoryItemClassEnum ItemClass      = WorkHistoryItemClassEnum.Financial;
+    private const WorkHistoryItemClassEnum ItemClass      = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemSetTags() : base(Id, ItemClass)
     {

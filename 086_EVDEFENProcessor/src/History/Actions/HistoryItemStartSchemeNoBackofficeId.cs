@@ -14,7 +14,7 @@ public class HistoryItemStartSchemeNoBackofficeId : HistoryItemBase
     #region Definition
 
     private const int Id                                 = 5505;
-    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Process;
+    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartSchemeNoBackofficeId() : base(Id, ItemClass)
     {

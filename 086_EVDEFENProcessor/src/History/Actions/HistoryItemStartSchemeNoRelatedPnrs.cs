@@ -13,7 +13,7 @@ public class HistoryItemStartSchemeNoRelatedPnrs : HistoryItemBase
     #region Definition
 
     private const int Id                                 = 5506;
-    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Process;
+    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartSchemeNoRelatedPnrs() : base(Id, ItemClass)
     {

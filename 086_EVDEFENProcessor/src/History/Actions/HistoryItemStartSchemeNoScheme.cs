@@ -15,7 +15,7 @@ public class HistoryItemStartSchemeNoScheme : HistoryItemBase
     #region Definition
 
     private const int Id                                 = 5028;
-    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Process;
+    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartSchemeNoScheme() : base(Id, ItemClass)
     {

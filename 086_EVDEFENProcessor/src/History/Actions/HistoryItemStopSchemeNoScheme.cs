@@ -15,7 +15,7 @@ public class HistoryItemStopSchemeNoScheme : HistoryItemBase
     #region Definition
 
     private const int Id                                 = 5011;
-    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Process;
+    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStopSchemeNoScheme() : base(Id, ItemClass)
     {

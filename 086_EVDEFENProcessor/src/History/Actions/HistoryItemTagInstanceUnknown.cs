@@ -14,7 +14,7 @@ public class HistoryItemTagInstanceUnknown : HistoryItemBase
     #region Definition
 
     private const int Id                                 = 5180;
-    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Process;
+    private const WorkHistoryItemClassEnum ItemClass     = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemTagInstanceUnknown() : base(Id, ItemClass)
     {

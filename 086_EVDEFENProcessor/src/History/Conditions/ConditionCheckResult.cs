@@ -19,7 +19,7 @@ public class ConditionCheckResult
 	private const int TruncateLength = 80;
 
 	[JsonConstructor]
-	public ConditionCheckResult(Guid conditionId, string? conditionFullName, bool? checkResult, ConditionCheckResult[]? nestedResults, EVDEFEN.Processor.Rules.LogicOperationEnum? nestedOperation)
+	public ConditionCheckResult(Guid conditionId, string? conditionFullName, bool? checkResult, ConditionCheckResult[]? nestedResults = null, EVDEFEN.Processor.Rules.LogicOperationEnum? nestedOperation = null)
 	{
 		ConditionId = conditionId;
 		ConditionFullName = conditionFullName;

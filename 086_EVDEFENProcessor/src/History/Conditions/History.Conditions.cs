@@ -6,13 +6,11 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using BrivoLio;
-using BrivoLio.Events;
 using BrivoLio.History;
 
 using BelbeRix;
 using BelbeRix.Html;
 
-using EVDEFEN.Processor.Filters;
 using EVDEFEN.Processor.Rules;
 using EVDEFEN.Processor.WF;
 
@@ -28,7 +26,7 @@ namespace EVDEFEN.Processor.History.Conditions;
 public class HistoryItemConditionResultEx : HistoryItemConditionBase
 {
     private const int Id = 5026;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Value;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemConditionResultEx() : base(Id, ItemClass)
     {

@@ -15,7 +15,7 @@ namespace EVDEFEN.Processor.History.Conditions;
 public class HistoryEventHasEntityTagConditionFound : HistoryItemConditionBase
 {
 	private const Int32 Id = 7054;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 	/// <summary>
 	///   Создает экземпляр класса <see cref = "HistoryEventHasEntityTagConditionFound" />.
@@ -27,7 +27,7 @@ public class HistoryEventHasEntityTagConditionFound : HistoryItemConditionBase
 	[Obsolete("Obsolete")]
 	public static void Record(DataContext context, HasEntityTagCondition condition, EntityTag[] found, SchemeInstanceTagCollection allTags)
 	{
-		FastRecord(context, Id, itemClass: ItemClass, gdsSessionId: null, new Data
+		FastRecord(context, Id, eventClass: ItemClass, gdsSession: null, new Data
 		{
 			ConditionId = condition.Id, Found = found.Select(x => new FoundTag(x.TagId, allTags.Tags.FirstOrDefault(y => y.Id == x.TagId)?.Name ?? ("#" + x.TagId))).ToArray()
 		});

@@ -12,7 +12,7 @@ namespace EVDEFEN.Processor.History.Conditions;
 public class HistoryEventHasEntityTagConditionNoTags : HistoryItemConditionBase
 {
 	private const Int32 Id = 7052;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 	/// <summary>
 	///   Создает экземпляр класса <see cref = "HistoryEventHasEntityTagConditionNoTags" />.
@@ -24,7 +24,7 @@ public class HistoryEventHasEntityTagConditionNoTags : HistoryItemConditionBase
 	[Obsolete("Obsolete")]
 	public static void Record(DataContext context, HasEntityTagCondition condition)
 	{
-		FastRecord(context, Id, itemClass: ItemClass, gdsSessionId: null, new Data()
+		FastRecord(context, Id, eventClass: ItemClass, gdsSession: null, new Data()
 		{
 			ConditionId = condition.Id,
 		});

@@ -14,7 +14,7 @@ namespace EVDEFEN.Processor.History.Conditions;
 public class HistoryEventHasEntityTagConditionNoTagsFound : HistoryItemConditionBase
 {
 	private const Int32 Id = 7053;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 	/// <summary>
 	///   Создает экземпляр класса <see cref = "HistoryEventHasEntityTagConditionNoTagsFound" />.
@@ -26,7 +26,7 @@ public class HistoryEventHasEntityTagConditionNoTagsFound : HistoryItemCondition
 	[Obsolete("Obsolete")]
 	public static void Record(DataContext context, HasEntityTagCondition condition)
 	{
-		FastRecord(context, Id, itemClass: ItemClass, gdsSessionId: null, new Data()
+		FastRecord(context, Id, eventClass: ItemClass, gdsSession: null, new Data()
 		{
 			ConditionId = condition.Id,
 		});

@@ -15,7 +15,7 @@ namespace EVDEFEN.Processor.History.Conditions;
 public class HistoryEventProcessedByAnotherConditionFiltered : HistoryItemConditionBase
 {
 	private const Int32 Id = 7062;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.All;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	/// <summary>
 	///   Создает экземпляр класса <see cref = "HistoryEventProcessedByAnotherConditionFiltered" />.
@@ -26,7 +26,7 @@ public class HistoryEventProcessedByAnotherConditionFiltered : HistoryItemCondit
 
 	public static void Record(DataContext context, ProcessedByAnotherCondition condition, IEnumerable<SchemeInstance> instances, string filter)
 	{
-		FastRecord(context, Id, itemClass: ItemClass, gdsSessionId: null, new Data()
+		FastRecord(context, Id, eventClass: ItemClass, gdsSession: null, new Data()
 		{
 			ConditionId = condition.Id,
 			Filter = filter,

@@ -17,7 +17,7 @@ public class HistoryEventProcessedByAnotherConditionFound() :
 	HistoryItemConditionBase(Id, ItemClass)
 {
 	private const int Id = 7063;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.All;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public static Task RecordAsync(DataContext context, ProcessedByAnotherCondition condition, SchemeInstance[] instances, CancellationToken ct)
 	{

@@ -11,7 +11,7 @@ public class HistoryEventProcessedByAnotherConditionNotSchemeInstance() :
 	HistoryItemConditionBase(Id, ItemClass)
 {
 	private const int Id = 7061;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	/// <summary>
 	/// Logged when the item handled elsewhere check cannot run because the item is not a scheme

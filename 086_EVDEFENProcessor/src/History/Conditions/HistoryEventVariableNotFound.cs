@@ -12,7 +12,7 @@ public class HistoryEventVariableNotFound() :
 	HistoryItemConditionBase(Id, ItemClass)
 {
 	private const int Id = 7033;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.User;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public static Task RecordAsync(DataContext context, string variableName, CheckCustomVariableCondition condition, CancellationToken ct)
 	{

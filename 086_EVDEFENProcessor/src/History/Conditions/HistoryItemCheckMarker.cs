@@ -17,7 +17,7 @@ public class HistoryItemCheckMarker() :
 	HistoryItemConditionBase(Id, ItemClass)
 {
 	private const int Id = 5022;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.All;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public static Task RecordAsync(DataContext context, CheckMarkerConditionBase condition, string[] foundMarkers, CancellationToken ct)
 	{
@@ -33,6 +33,24 @@ public class HistoryItemCheckMarker() :
 		};
 		
 		return FastRecordAsync(context, Id, ItemClass, null, data, ct);
+	}
+
+	/// <summary>
+	/// Добавить запись о проверке маркеров.
+	/// </summary>
+	public static void Record(DataContext context, CheckMarkerConditionBase condition, string[] foundMarkers)
+	{
+	    // Title is stored only when the condition cannot be found uniquely in the current
+	    // scheme, so a later display can still name a condition that has since been removed.
+	    FastRecord(context, Id, ItemClass, null,
+	        new Data
+	        {
+	            ConditionId = condition.Id,
+	            Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(),
+	            Markers = foundMarkers,
+	            LookupMarkers = condition.MarkerNames,
+	            Delete = condition.DropMarkerAfterCheck
+	        });
 	}
 
 	public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
@@ -72,7 +90,7 @@ public class HistoryItemCheckMarker() :
 		}
 		else
 		{
-			var tt = new Helpers.TextTable(null, "", "");
+			var tt = new BelbeRix.TextTable(null, "", "");
 			tt.Add("Instance markers:", string.Join("", data.Markers.Select(
 				m => MarkerHtml(condition, m))));
 			

@@ -12,7 +12,7 @@ public class HistoryItemConditionForcedResult()
 	: HistoryItemConditionBase(Id, ItemClass)
 {
 	private const int Id = 5027;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 	
 	/// <summary>
 	/// Logged when a disabled condition is given a fixed result instead of being checked.

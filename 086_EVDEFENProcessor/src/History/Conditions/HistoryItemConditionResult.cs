@@ -21,7 +21,7 @@ public class HistoryItemConditionResult() :
 	HistoryItemConditionBase(Id, ItemClass)
 {
 	private const int Id = 5023;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Log | WorkHistoryItemClassEnum.System;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug | WorkHistoryItemClassEnum.Info;
 
 	/// <summary>
 	/// Only builds the data and does not record it. The checked results are mapped into a tree that

@@ -18,7 +18,7 @@ namespace EVDEFEN.Processor.History.WF;
 public class HistoryItemConditionsStepResult : HistoryItemStepBase
 {
 	private const int Id = 3141;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ConditionsCheckFulfilled;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemConditionsStepResult() : base(Id, ItemClass)
 	{
@@ -52,6 +52,13 @@ public class HistoryItemConditionsStepResult : HistoryItemStepBase
 		};
 
 		return stepData;
+	}
+
+	public static void Record(DataContext context, ConditionsStep step, ConditionResultEx result)
+	{
+	    Data data = MakeData(context, step, result);
+	    // Unlike most items here, this one is tied to the context's LastGdsSessionDescriptor.
+	    FastRecord(context, Id, ItemClass, context.LastGdsSessionDescriptor, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

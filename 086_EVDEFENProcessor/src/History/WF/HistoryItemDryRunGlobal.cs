@@ -13,7 +13,7 @@ namespace EVDEFEN.Processor.History.WF;
 public class HistoryItemDryRunGlobal : HistoryItemStepBase
 {
 	private const int Id = 3002;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Note;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemDryRunGlobal() : base(Id, ItemClass)
 	{
@@ -25,6 +25,14 @@ public class HistoryItemDryRunGlobal : HistoryItemStepBase
 	public static Task RecordAsync(DataContext context, Step step, CancellationToken ct)
 	{
 		return FastRecordAsync(context, Id, ItemClass, null, new Data { StepId = step.Id }, ct);
+	}
+
+	public static void Record(DataContext context, Step step)
+	{
+	    FastRecord(context, Id, ItemClass, null, new Data
+	    {
+	        StepId = step.Id
+	    });
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

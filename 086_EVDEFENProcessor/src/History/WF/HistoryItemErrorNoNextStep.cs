@@ -33,6 +33,18 @@ public class HistoryItemErrorNoNextStep : HistoryItemStepBase
 		return RecordAsync(context, Id, ItemClass, null, data, ct);
 	}
 
+	public static HistoryEvent Record(DataContext context, Step step, StepLink? link = null, string? info = null)
+	{
+	    // A null step is stored as Guid.Empty; the link fields stay null when no link is given.
+	    return Record(context, Id, ItemClass, null, new Data
+	    {
+	        StepId = step?.Id ?? Guid.Empty,
+	        LinkLabel = link?.Label,
+	        NextStepId = link?.NextStepId,
+	        Info = info,
+	    });
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);

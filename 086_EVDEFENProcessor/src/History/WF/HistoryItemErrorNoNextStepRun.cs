@@ -32,6 +32,14 @@ public class HistoryItemErrorNoNextStepRun : HistoryItemStepBase
 		return RecordAsync(context, Id, ItemClass, null, data, ct);
 	}
 
+	public static HistoryEvent Record(DataContext context, Step step)
+	{
+	    return Record(context, Id, ItemClass, null, new Data
+	    {
+	        StepId = step.Id
+	    });
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);

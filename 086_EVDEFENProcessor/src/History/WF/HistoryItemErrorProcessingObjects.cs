@@ -25,6 +25,12 @@ public class HistoryItemErrorProcessingObjects : HistoryItemBase
 		return RecordAsync(context, Id, ItemClass, null, data, ct);
 	}
 
+	public static HistoryEvent Record(DataContext context)
+	{
+	    // Stores an empty Data object; the title never reads it.
+	    return Record(context, Id, ItemClass, null, new Data());
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		return "Impossible to prepare objects for processing.";

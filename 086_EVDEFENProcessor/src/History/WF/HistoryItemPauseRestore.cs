@@ -12,7 +12,7 @@ namespace EVDEFEN.Processor.History.WF;
 public class HistoryItemPauseRestore : HistoryItemStepBase
 {
 	private const int Id = 1061;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Note;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemPauseRestore() : base(Id, ItemClass)
 	{
@@ -22,6 +22,14 @@ public class HistoryItemPauseRestore : HistoryItemStepBase
 	{
 		// step must not be null.
 		return FastRecordAsync(context, Id, ItemClass, null, new Data { StepId = step.Id }, ct);
+	}
+
+	public static void Record(DataContext context, Step step)
+	{
+	    FastRecord(context, Id, ItemClass, null, new Data
+	    {
+	        StepId = step.Id
+	    });
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -26,6 +26,14 @@ public class HistoryItemPauseRestoreError : HistoryItemStepBase
 		return RecordAsync(context, Id, ItemClass, null, new Data { StepId = step.Id }, ct);
 	}
 
+	public static HistoryEvent Record(DataContext context, Step step)
+	{
+	    return Record(context, Id, ItemClass, null, new Data
+	    {
+	        StepId = step.Id
+	    });
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);

@@ -24,6 +24,18 @@ public class HistoryItemPauseRestoreFatal : HistoryItemStepBase
 		return RecordAsync(context, Id, ItemClass, null, new Data { StepId = stepId, ProcessedItem = processedItem }, ct);
 	}
 
+	/// <summary>
+	/// ProcessedItem may be null; the title then drops the object name.
+	/// </summary>
+	public static HistoryEvent Record(DataContext context, Guid stepId, string? processedItem)
+	{
+	    return Record(context, Id, ItemClass, null, new Data
+	    {
+	        StepId = stepId,
+	        ProcessedItem = processedItem
+	    });
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);
@@ -38,7 +50,7 @@ public class HistoryItemPauseRestoreFatal : HistoryItemStepBase
 	{
 		// The text depends on the stored event class. Failure means automatic processing was
 		// terminated. Any other class means the scheme restarts from its start stage.
-		return historyEvent.EventClass == WorkHistoryItemClassEnum.Failure ?
+		return historyEvent.EventClass == WorkHistoryItemClassEnum.Error ?
 			"The scheme was edited and the pause step was removed while the processing was paused.\n" +
 			"Further automatic processing has been terminated due to serious error on the scheme.\n\n" +
 			"You can restart processing from the Start stage of the scheme by force run in the dashboard."

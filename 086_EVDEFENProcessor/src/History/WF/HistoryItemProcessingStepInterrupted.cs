@@ -13,7 +13,7 @@ namespace EVDEFEN.Processor.History.WF;
 public class HistoryItemProcessingStepInterrupted : HistoryItemStepBase
 {
 	private const int Id = 1036;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Interrupted;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemProcessingStepInterrupted() : base(Id, ItemClass)
 	{
@@ -24,6 +24,14 @@ public class HistoryItemProcessingStepInterrupted : HistoryItemStepBase
 		// A null step is stored as Guid.Empty.
 		var data = new Data { StepId = step?.Id ?? Guid.Empty };
 		return RecordAsync(context, Id, ItemClass, null, data, ct);
+	}
+
+	public static HistoryEvent Record(DataContext context, Step step)
+	{
+	    return Record(context, Id, ItemClass, null, new Data
+	    {
+	        StepId = step?.Id ?? Guid.Empty,
+	    });
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

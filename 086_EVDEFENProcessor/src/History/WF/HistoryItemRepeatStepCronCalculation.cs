@@ -12,7 +12,7 @@ namespace EVDEFEN.Processor.History.WF;
 public class HistoryItemRepeatStepCronCalculation : HistoryItemStepBase
 {
     private const int Id = 3153;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DevInfo;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     /// <summary>
     /// Indicator of the event class.

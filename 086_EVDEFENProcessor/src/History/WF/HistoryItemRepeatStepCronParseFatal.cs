@@ -47,7 +47,7 @@ public class HistoryItemRepeatStepCronParseFatal : HistoryItemStepBase
 	{
 		// Only the step id and the raw expression text are stored; the step title is looked up
 		// from the scheme when the entry is shown.
-		return Record(context: context, Id, itemClass: ItemClass, null, new Data() { StepId = step.Id, CronRepeat = cronRepeat });
+		return Record(context: context, Id, eventClass: ItemClass, null, new Data() { StepId = step.Id, CronRepeat = cronRepeat });
 	}
 
 	public new class Data : HistoryItemStepBase.DataBase

@@ -36,7 +36,7 @@ public class HistoryItemRepeatStepNextInPast : HistoryItemStepBase
 	{
 		// The time is stored as it was passed; the field name and the formatter expect a UTC
 		// value.
-		return Record(context: context, Id, itemClass: ItemClass, null, new Data() { StepId = step.Id, NextUtc = nextUtc });
+		return Record(context: context, Id, eventClass: ItemClass, null, new Data() { StepId = step.Id, NextUtc = nextUtc });
 	}
 
 	public new class Data : HistoryItemStepBase.DataBase

@@ -53,7 +53,7 @@ public class HistoryItemRepeatStepPostpone : HistoryItemStepBase
 			MaxPostponeTime = step.MaximumPostpone,
 			NextRun = nextRun
 		};
-		return Record(context: context, Id, itemClass: ItemClass, null, dataItem);
+		return Record(context: context, Id, eventClass: ItemClass, null, dataItem);
 	}
 
 	public new class Data : HistoryItemStepBase.DataBase

@@ -17,7 +17,7 @@ namespace EVDEFEN.Processor.History.WF;
 public class HistoryItemStepFinish : HistoryItemStepBase
 {
 	private const Int32 Id = 1006;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 	/// <summary>
 	///   Создает экземпляр класса <see cref = "HistoryItemStepFinish" />.
@@ -30,9 +30,9 @@ public class HistoryItemStepFinish : HistoryItemStepBase
 	{
 		// Pending system errors of the scheduler session are drained here and attached to this
 		// finish entry.
-		var errors = context.ProcessSystemError(SystemErrorProcessorEnum.WorkSchedulerSession);
+		var errors = context.ProcessSystemError(SystemErrorProcessorEnum.History);
 
-		FastRecord(context, Id, itemClass: ItemClass, gdsSession, new Data
+		FastRecord(context, Id, eventClass: ItemClass, gdsSession, new Data
 		{
 			StepId = step.Id,
 			ExitLabel = link == null ? null : step.Exits?.Length == 1 ? string.Empty : (link.Label ?? link.Position.ToString()),

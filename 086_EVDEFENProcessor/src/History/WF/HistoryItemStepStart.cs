@@ -12,7 +12,7 @@ namespace EVDEFEN.Processor.History.WF;
 public class HistoryItemStepStart : HistoryItemStepBase
 {
 	private const Int32 Id = 1005;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 	/// <summary>
 	///   Создает экземпляр класса <see cref = "HistoryItemStepStart" />.

@@ -10,7 +10,7 @@ public class BookingFatalStopSchemeNotifiersPackage : SchemeNotifiersPackage<Boo
 {
     public BookingFatalStopSchemeNotifiersPackage(Guid schemeId) : base(schemeId)
     {
-        IncidentType = IncidentTypeEnum.BookingFatalStop;
+        IncidentType = IncidentTypeEnum.FatalStopBooking;
     }
     /// <summary>
     /// The incidentType argument is passed through unchanged and is not checked against

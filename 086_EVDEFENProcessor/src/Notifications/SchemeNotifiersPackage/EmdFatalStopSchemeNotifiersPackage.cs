@@ -12,7 +12,7 @@ public class EmdFatalStopSchemeNotifiersPackage : SchemeNotifiersPackage<EmdFata
 
     public EmdFatalStopSchemeNotifiersPackage(Guid schemeId) : base(schemeId)
     {
-        IncidentType = IncidentTypeEnum.EmdFatalStop;
+        IncidentType = IncidentTypeEnum.FatalStopEmd;
     }
 
     /// <summary>

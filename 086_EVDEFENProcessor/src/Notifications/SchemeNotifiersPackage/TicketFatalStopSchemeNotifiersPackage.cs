@@ -10,7 +10,7 @@ public class TicketFatalStopSchemeNotifiersPackage :SchemeNotifiersPackage<Ticke
 {
     public TicketFatalStopSchemeNotifiersPackage(Guid schemeId) : base(schemeId)
     {
-        IncidentType = IncidentTypeEnum.TicketFatalStop;
+        IncidentType = IncidentTypeEnum.FatalStopTicket;
     }
 
     /// <summary>
