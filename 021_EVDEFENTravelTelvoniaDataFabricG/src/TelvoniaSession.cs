@@ -23,7 +23,6 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 		public HttpClientHandler _httpHandler;
 		private static WeakReference<TelvoniaBackend> _backendRef;
 
-		public override GdsEnum GDSType => GdsEnum.Telvonia;
 
 		public async Task<ItineraryHistory> On_TEST_GetItineraryHistoryAsync(DataContext context, GdsBooking book, CancellationToken ct, PNRViewRS viewRS = null)
 		{

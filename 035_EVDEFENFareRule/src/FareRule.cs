@@ -12,6 +12,7 @@ using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.FareRule;
+using EVDEFEN.FareRule.Results;
 namespace EVDEFEN.FareRule;
 /// <summary>
 /// Parsed refund and change conditions for one fare basis. It is persisted as JSON, so both JSON

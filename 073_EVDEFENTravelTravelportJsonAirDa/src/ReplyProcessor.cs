@@ -9,7 +9,7 @@ using FenvaTo.RestClient.Models;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds;
 
-public static class ReplyProcessor
+public static partial class ReplyProcessor
 {
     /// <summary>
     /// Builds passengers plus their phones and e-mails, each tagged with the passenger reference. A

@@ -30,10 +30,6 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 { 
     public partial class TravelportJsonAirSession : GdsSessionOptimization
     {
-        /// <summary>
-        /// Shared by every session instance because the field is static.
-        /// </summary>
-        private static object _backendLock = new ();
 
         public static Travel.Telvonia.DataFabric.Gds.OrderReshopForRefundResult ProcessOrderReshopRS_Refund(OfferListResponseWrapper orderReshopRS, bool isPaid)
         {
@@ -136,13 +132,6 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             }
             catch (ApplicationException) { throw; }
             catch (Exception exc) { throw new ApplicationException("Unexpected Exception: " + exc.Message, exc); }
-        }
-
-        public async Task<ReservationResponseWrapper> GetBookByPnrAsync(DataContext context, string pnr, CancellationToken ct, GdsBookingPartEnum readBookParts = GdsBookingPartEnum.Default, bool mandatoryLock = false)
-        {
-            // If the shared lookup returns another type, the as cast yields null rather than
-            // throwing.
-            return await GetBookResponseByPnrAsync(context, pnr, ct, readBookParts, mandatoryLock) as ReservationResponseWrapper;
         }
     }
 }

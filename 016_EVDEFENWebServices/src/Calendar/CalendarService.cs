@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Extensions.DependencyInjection;
 using BrivoLio;
-using BrivoLio.Lists.Simple;
 using BrivoLio.WorkdaysCalendar;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;

@@ -22,7 +22,6 @@ using EVDEFEN.Web.Services.Neuromediator.Helpers;
 using EVDEFEN.Web.Services.Neuromediator.ObjectScheme;
 using EVDEFEN.Web.Services.Neuromediator.ObjectScheme.Providers;
 using EVDEFEN.Web.Services.Processor;
-using EVDEFEN.Web.Services.Scheme;
 using EVDEFEN.Web.Services.SchemeStep;
 
 namespace EVDEFEN.Web.Services.Neuromediator;

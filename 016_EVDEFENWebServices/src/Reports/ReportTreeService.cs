@@ -14,7 +14,6 @@ using BrivoLio.Settings;
 using BelbeRix;
 using BelbeRix.Web;
 using EVDEFEN.Reports.V2.DataFabric;
-using EVDEFEN.Reports.V2.ReportInstanceState;
 using EVDEFEN.Web.Services.Reports.Data;
 using EVDEFEN.Web.Services.User;
 using static BrivoLio.SqlHelper;

@@ -163,7 +163,7 @@ public class ScheduledExportService : IScheduledExportService
     /// Weekly and day of month only for Monthly; other types store null so stale values cannot leak
     /// into the cron.
     /// </summary>
-    private static void ApplySchedule(DataFabric.ScheduledExport entity, ScheduleSettingsDto schedule)
+    private static void ApplySchedule(BrivoLio.ScheduledExport entity, ScheduleSettingsDto schedule)
     {
         var type = schedule.Type!.Value;
 
@@ -178,7 +178,7 @@ public class ScheduledExportService : IScheduledExportService
         entity.BuildCron = ScheduledExportCronBuilder.Build(type, schedule.TimeOfDay, entity.ScheduleDaysOfWeek, entity.ScheduleDayOfMonth);
     }
 
-    private static ScheduledExportListItemDto ToListItem(DataFabric.ScheduledExport e)
+    private static ScheduledExportListItemDto ToListItem(BrivoLio.ScheduledExport e)
     {
         var type = (ScheduledExportScheduleType)e.ScheduleType;
         return new ScheduledExportListItemDto
@@ -193,7 +193,7 @@ public class ScheduledExportService : IScheduledExportService
         };
     }
 
-    private static ScheduledExportDetailsDto ToDetails(DataFabric.ScheduledExport e)
+    private static ScheduledExportDetailsDto ToDetails(BrivoLio.ScheduledExport e)
     {
         var type = (ScheduledExportScheduleType)e.ScheduleType;
         return new ScheduledExportDetailsDto

@@ -5,7 +5,6 @@ using System.ComponentModel.Design;
 using System.Linq;
 using EVDEFEN.API.Internal.Processor.Conditions.TicketConditions;
 using EVDEFEN.API.Internal.Processor.WF;
-using EVDEFEN.Data.SqlLite;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Processor;
@@ -15,8 +14,6 @@ using EVDEFEN.Travel.Processor.Conditions.EmdConditions;
 using EVDEFEN.Travel.Processor.Conditions.TicketConditions;
 using EVDEFEN.Travel.Processor.WF;
 using EVDEFEN.Travel.Services.Schemes;
-using EVDEFEN.Travel.Services.Tagging;
-using EVDEFEN.Tasks.BaseEntities;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Processor.WF.Actions;
 using EmdCondition = EVDEFEN.Travel.Processor.Conditions.EmdConditions.EmdCondition;
@@ -31,7 +28,6 @@ using EVDEFEN.Web.Services.SchemeStep.Data;
 using ConditionGroup = EVDEFEN.Web.Services.Processor.Data.ConditionGroup;
 using Scheme = EVDEFEN.Processor.WF.Scheme;
 using EVDEFEN.Travel.Data;
-using EVDEFEN.Travel.Data.SqlLite;
 using GdsStartStep = EVDEFEN.Travel.Processor.WF.GdsStartStep;
 
 namespace EVDEFEN.Web.Services.SchemeStep

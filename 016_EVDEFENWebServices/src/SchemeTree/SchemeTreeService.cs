@@ -14,7 +14,6 @@ namespace EVDEFEN.Web.Services.SchemeTree
     using BelbeRix;
     using EVDEFEN.Processor.WF;
     using EVDEFEN.Travel.DataFabric;
-    using EVDEFEN.Travel.DataFabric.Functions;
     using EVDEFEN.Travel.Extensions;
     using EVDEFEN.Travel.Processor.WF;
     using EVDEFEN.Travel.Services.Data;

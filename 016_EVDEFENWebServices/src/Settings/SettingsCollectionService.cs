@@ -9,7 +9,7 @@ namespace EVDEFEN.Web.Services.Settings;
 
 public static class SettingsCollectionService
 {
-    public static IList<ITypeahead> GetTypeaheads(ApplicationUserRoleEnum[] roles, DataFabric.DataContext context)
+    public static IList<ITypeahead> GetTypeaheads(ApplicationUserRoleEnum[] roles, BrivoLio.DataContext context)
     {
         var categories = SettingsService.GetCategoryList("system", roles).ToArray();
 

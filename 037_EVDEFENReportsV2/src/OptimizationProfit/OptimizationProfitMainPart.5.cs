@@ -81,5 +81,4 @@ public partial class OptimizationProfitMainPart : ReportPartBase
 
 	protected sealed record DailyOptStat(double Sum, int Count, int NewCount);
 
-	protected sealed record GeoCounts(int DomCount, int RegCount, int IntCount);
 }

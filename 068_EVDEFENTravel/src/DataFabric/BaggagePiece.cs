@@ -299,6 +299,21 @@ public class BaggagePiece
         return new BaggagePiece(1, BaggageMeasureType.Places, restriction,  
             BagDescriptionTypeEnumHelper.ParseSubgroupCode(rfisc.SubGroupCode));
     }
+
+    /// <summary>
+    /// Always one piece. A subcode that does not resolve to a baggage RFISC under group "C"
+    /// gives an unknown restriction and an Unknown bag type instead of failing.
+    /// </summary>
+    public static BaggagePiece FromBaggageRficSubcode(DataContext context, string rficSubcode)
+    {
+        var baggageRfisc = Rfisc.Default.GetRfisc("C", rficSubcode, context) as BaggageRfisc;
+        if (baggageRfisc == null)
+        {
+            return new BaggagePiece(1, BaggageMeasureType.Places, BaggagePieceRestriction.Unknown, BagDescriptionTypeEnum.Unknown);
+        }
+
+        return new BaggagePiece(1, BaggageMeasureType.Places, new BaggagePieceRestriction(baggageRfisc), BagDescriptionTypeEnumHelper.ParseSubgroupCode(baggageRfisc.SubGroupCode));
+    }
 }
 
 /// <summary>

@@ -179,4 +179,32 @@ public class BaggagePieceRestriction
         if (left is null) return true;
         return !left.Equals(right);
     }
+
+    [JsonConstructor]
+    public BaggagePieceRestriction(int? maxWeightKg, int? maxWeightLbs, int? maxLengthCm, int? maxLengthIn, string note, int? minWeightKg, int? minWeightLbs, int? minLengthCm, int? minLengthIn)
+    {
+        MaxWeightKg = maxWeightKg;
+        MaxWeightLbs = maxWeightLbs;
+        MaxLengthCm = maxLengthCm;
+        MaxLengthIn = maxLengthIn;
+        Note = note;
+        MinWeightKg = minWeightKg;
+        MinWeightLbs = minWeightLbs;
+        MinLengthCm = minLengthCm;
+        MinLengthIn = minLengthIn;
+    }
+
+    public BaggagePieceRestriction(BaggageRfisc baggageRfisc)
+    {
+        MaxWeightKg = baggageRfisc.MaxWeightKg;
+        MaxWeightLbs = baggageRfisc.MaxWeightLbs;
+        MaxLengthCm = baggageRfisc.MaxLengthCm;
+        MaxLengthIn = baggageRfisc.MaxLengthIn;
+        // The note holds the RFISC commercial name.
+        Note = baggageRfisc.CommercialName;
+        MinWeightKg = baggageRfisc.MinWeightKg;
+        MinWeightLbs = baggageRfisc.MinWeightLbs;
+        MinLengthCm = baggageRfisc.MinLengthCm;
+        MinLengthIn = baggageRfisc.MinLengthIn;
+    }
 }

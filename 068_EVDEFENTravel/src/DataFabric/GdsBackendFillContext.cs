@@ -40,4 +40,10 @@ public class GdsBackendFillContext
 		}
 		_objects[newObj.LockId] = newObj;
 	}
+
+	public void ReplaceProcessingObject(IPersistentObject obj)
+	{
+		// Overwrites or inserts unconditionally, unlike AddProcessingObject.
+		_objects[obj.LockId] = obj;
+	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -570,5 +571,11 @@ namespace EVDEFEN.Travel.DataFabric
 
 			ApElements = final.ToArray();
 		}
+
+		/// <summary>
+		/// Matches leading digits with an optional decimal part, e.g. "12.3" in "12.3ABC".
+		/// </summary>
+		[GeneratedRegex(@"^\d+(\.\d+)?")]
+		private static partial Regex DigitPaxPrefixRegex();
 	}
 }

@@ -61,8 +61,6 @@ namespace EVDEFEN.Travel.DataFabric
         [DataMember]
         public GdsSsr[] SpecialServiceRequests { get; private set; } = Array.Empty<GdsSsr>();
 
-        public MoneyValue TomorrowBookingValue { get; set; }
-
         public GdsFlxAlert[] FlxAlerts { get; protected set; } = Array.Empty<GdsFlxAlert>();
 
         [DataMember]
@@ -690,6 +688,97 @@ namespace EVDEFEN.Travel.DataFabric
         private DateTime? _splitDate;
 
         private string _ndcMarker;
+
+        /// <summary>
+        /// Gets or sets the date of booking.
+        /// </summary>
+        /// <value>
+        /// The book date.
+        /// </value>
+        [DbIndex("_pnr_1", 2)]
+        [DbIndex("_pnr_2", 2)]
+        [DbIndex("_pnr_3", 2)]
+        [DbIndex("_pnr_4", 2)]
+        [DbIndex("_pnr_5", 2)]
+        [DbIndex("_pnr_6", 2)]
+        [DbIndex("_pnr_7", 2)]
+        [DbBackendColumn("BookDate", Order = 2, IsNullable = false, DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcWithNoConversion)]
+        [DataMember]
+        public DateTime BookDateKey { get; set; }
+
+        /// <summary>
+        /// Clamps the booking moment so it is never later than now. It sets the office codes, finds
+        /// the local booking date and then saves the record without its children.
+        /// </summary>
+        public void SetBookInitialData(DataContext context, DateTime bookDateTimeUtc, string creationPcc, string homePcc,
+            string homePlaceCode = null, string creationPlaceCode = null, DateOnly? bookDate = null)
+        {
+            if (bookDateTimeUtc > UnitTestHelpers.UtcNow)
+            {
+                // A timestamp in the future becomes one second before the current moment.
+                var newValue = UnitTestHelpers.UtcNow.AddSeconds(-1);
+                _logger.Information("BookDateUtc corrected to current moment from {OldValue} to {NewValue}", bookDateTimeUtc, newValue);
+                bookDateTimeUtc = newValue;
+            }
+
+            // SpecifyKind only relabels the Kind and does not shift the ticks, so a non-UTC input
+            // is taken to already hold UTC.
+            BookDateUtc = bookDateTimeUtc.Kind == DateTimeKind.Utc ? bookDateTimeUtc : DateTime.SpecifyKind(bookDateTimeUtc, DateTimeKind.Utc);
+
+            if (homePcc is not null)
+                HomePCC = homePcc;
+
+            if (creationPcc is not null)
+                CreationPcc = creationPcc;
+
+            // The problem is ignored here only if the caller had not already ignored it. The
+            // finally block cancels only what this method added, so a caller's own ignore stays in
+            // place.
+            var ignoreOfficeProblem = !context.IsProblemIgnored(ProblemTypeEnum.OfficeIdNotInDictionary);
+            if (ignoreOfficeProblem)
+                context.IgnoreProblem(ProblemTypeEnum.OfficeIdNotInDictionary);
+
+            try
+            {
+                if (string.IsNullOrWhiteSpace(homePlaceCode))
+                {
+                    var officeInfo = GdsOfficeInfo.GetOfficeInfo(context, GdsType, HomePCC, false);
+                    if (officeInfo is not null)
+                        HomePlaceCode = officeInfo.HomeCityCode;
+                }
+
+                // A missing creation city falls back to the city of the creation office.
+                if (creationPlaceCode is null)
+                {
+                    var cob = GdsOfficeInfo.GetOfficeInfo(context, GdsType, CreationPcc, false);
+                    if (cob is not null)
+                        creationPlaceCode = cob.HomeCityCode;
+                }
+            }
+            finally
+            {
+                if (ignoreOfficeProblem)
+                    context.CancelProblemIgnore(ProblemTypeEnum.OfficeIdNotInDictionary);
+            }
+
+            // An explicit local date takes priority. It also seeds BookDateKey when the key has no
+            // date yet.
+            if (bookDate != null)
+            {
+                _bookDate = bookDate.Value.ToDateTime(TimeOnly.MinValue);
+                if (BookDateKey == DateTime.MinValue)
+                    BookDateKey = _bookDate.Value;
+            }
+            else if (bookDateTimeUtc != DateTime.MinValue && bookDateTimeUtc != DateTime.MaxValue && bookDateTimeUtc.TimeOfDay != TimeSpan.Zero)
+            {
+                var place = Place.FindOrCreatePlaceByIataCode(creationPlaceCode ?? HomePlaceCode, 'C', context);
+                _bookDate = (place?.UtcToLocalTime(context, bookDateTimeUtc) ?? DateTimeHelper.UtcToBackOfficeTime(bookDateTimeUtc)).Date;
+            }
+            else
+                _bookDate = bookDateTimeUtc.Date;
+
+            SaveWithoutChildren(context);
+        }
     }
 
 }

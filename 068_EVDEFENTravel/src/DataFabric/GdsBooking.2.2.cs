@@ -499,19 +499,5 @@ namespace EVDEFEN.Travel.DataFabric
 
             return null;
         }
-
-        /// <summary>
-        /// Найти дату-время возвращения
-        /// </summary>
-        public DateTime? GetReturnDateTimeUtc(DataContext context)
-        {
-            var flightSeg = GetAllFlightSegments(context, false).OrderBy(fseg => fseg.GetDepartureDateTimeUtc(context)).ToList();
-            // Same lookup as GetReturnDateTime, but the result is in UTC.
-            var arvFlightSegIndex = flightSeg.FindIndex(fseg => fseg.ArrivalCode == DestinationCode);
-            if (arvFlightSegIndex >= 0 && arvFlightSegIndex + 1 < flightSeg.Count)
-                return flightSeg[arvFlightSegIndex + 1].GetDepartureDateTimeUtc(context);
-
-            return null;
-        }
     }
 }

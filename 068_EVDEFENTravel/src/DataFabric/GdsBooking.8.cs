@@ -508,4 +508,143 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
     }
   }
   #endregion OptionalService
+
+  public void SetOptionalServices(DataContext context, IEnumerable<GdsOptionalService> gdsOptionalServices) {
+      _propertyLock.Wait();
+      try {
+          // Null input becomes an empty array, so later steps never see null services.
+          _optionalServices = gdsOptionalServices as GdsOptionalService[] ?? gdsOptionalServices?.ToArray() ?? Array.Empty<GdsOptionalService>();
+          _saveOptionalServices = true;
+
+          //Save immediately if booking was stored into DB.
+          if (HasDbRecord) {
+              // The pending-save flag clears only if the aggregated save succeeds; otherwise
+              // the services stay marked for a later save.
+              if (SaveAggregated(new[] { typeof(GdsOptionalService) }, _optionalServices, context, true)) _saveOptionalServices = false;
+          }
+      }
+      finally {
+          _propertyLock.Release();
+      }
+
+      //Copy optional service attributes to EMDs while the EMD<->Service link is fresh
+      var services = _optionalServices.Where(x => !x.IsMissed && string.IsNullOrWhiteSpace(x.EmdNumbersString)).ToArray();
+      var linkedServices = _optionalServices.Where(x => !x.IsMissed && !string.IsNullOrWhiteSpace(x.EmdNumbersString)).ToArray();
+      //Preload relevant EMDs in one shot to avoid N+1 round-trips per service
+      GdsEmd[] allEmds = GetEmds(context);
+      // EMD numbers not found among the booking's EMDs are dropped silently.
+      GdsEmd[] emds = linkedServices.SelectMany(x => x.EmdNumbers).Distinct().Select(x => allEmds.FirstOrDefault(e => e.EmdNumber == x)).OfType<GdsEmd>().ToArray();
+      foreach (GdsEmd emd in emds) {
+          // EMDs already carrying both RFIC codes are left as they are; only incomplete ones
+          // are filled from their service.
+          if (!string.IsNullOrWhiteSpace(emd.RficCode) && !string.IsNullOrWhiteSpace(emd.RficSubcode)) continue;
+
+          GdsOptionalService optionalService = linkedServices.FirstOrDefault(x => x.HasEmd(emd.EmdNumber));
+          if (optionalService == null) continue;
+
+          emd.RficCode = optionalService.RficCode;
+          emd.RficSubcode = optionalService.RficSubcode;
+          if (string.IsNullOrWhiteSpace(emd.PaxIndex)) emd.AddPaxReference(optionalService.PaxIndex);
+          if ((emd.Coupons == null || emd.Coupons.Length == 0) && optionalService.Coupons?.Length > 0) {
+              emd.Coupons = optionalService.Coupons;
+          }
+          // Prices copy only where the EMD value is null or zero, never overwriting a real
+          // amount.
+          if (emd.BasePrice == null || emd.BasePrice.IsZero) emd.BasePrice = optionalService.BasePrice;
+          if (emd.Taxes == null || emd.Taxes.IsZero) emd.Taxes = optionalService.Taxes;
+          if (emd.TotalPrice == null || emd.TotalPrice.IsZero) emd.TotalPrice = optionalService.TotalPrice;
+
+          emd.Save(context, emd.EditMode);
+      }
+
+      //Calculate total EMD price
+      CurrentEmdValue = emds.Length == 0 ? MoneyValue.Empty : emds.Where(x => x.IsActual).Sum(x => x.TotalPrice ?? MoneyValue.Empty);
+
+      //Calculate total of other services
+      CurrentOptionalServicesValue = services.Length == 0 ? MoneyValue.Empty : services.Sum(x => x.TotalPrice ?? MoneyValue.Empty);
+
+      //Modify pax baggage - 6K service could arrive before segment
+      List<PassengerBaggage> baggageMaps = GetAllBaggage(context, true).ToList();
+      List<PaxOnSegment> pxSegmentMap = PaxOnSegment.GetAllCombinations(context, this, null);
+      foreach (PaxOnSegment pxSegToFind in pxSegmentMap) {
+          PassengerBaggage map = baggageMaps.FirstOrDefault(x => x.EqualPaxSegment(pxSegToFind));
+          if (map == null) {
+              map = new PassengerBaggage(Id, pxSegToFind.PaxIndex, pxSegToFind.SegmentDescriptor.GetStringHash());
+              baggageMaps.Add(map);
+          }
+
+          // Only active baggage or carry-on EMDs for this passenger and segment feed the
+          // map; voided or missed EMDs are ignored, so their pieces stay as last written.
+          GdsEmd[] segmentEmds = emds.Where(x => !x.IsMissed && !x.Voided.HasValue && x.GetOptionalServiceType() is OptionalServiceTypeEnum.Baggage or OptionalServiceTypeEnum.CarryOn && x.SamePaxAndSegment(pxSegToFind)).ToArray();
+          // When no EMD covers the segment, pieces come from services with RFIC "C" that are
+          // not declined, keyed by coupon number with no EMD number yet.
+          if (segmentEmds.Length == 0) {
+              IEnumerable<GdsOptionalService> noEmdServices = _optionalServices.Where(x => !x.IsMissed && x.RficCode == "C" && x.SamePaxAndSegment(pxSegToFind) && x.Status != GdsOptionalServiceStatusEnum.Declined);
+              foreach (GdsOptionalService service in noEmdServices) {
+                  GdsOptionalServiceCoupon svcCpn = service.Coupons.FirstOrDefault(x => x.Equals(pxSegToFind.SegmentDescriptor));
+                  if (svcCpn == null) continue;
+
+                  BaggagePiece[] mixedPieces = service.GetBaggagePieces(context) ?? Array.Empty<BaggagePiece>();
+                  if (map.ExtraBaggage == null || map.ExtraBaggage.Length == 0) {
+                      map.ExtraBaggage = new[] { new ExtraBaggageAllowance(mixedPieces, svcCpn.EmdNo, Convert.ToByte(svcCpn.Number)) };
+                  }
+                  else {
+                      ExtraBaggageAllowance bagParam = map.ExtraBaggage.FirstOrDefault(x => x.EmdNumber == null && x.EmdCoupon == Convert.ToByte(svcCpn.Number));
+                      if (bagParam == null) {
+                          map.ExtraBaggage = map.ExtraBaggage.Concat(new[] { new ExtraBaggageAllowance(mixedPieces, svcCpn.EmdNo, Convert.ToByte(svcCpn.Number)) }).ToArray();
+                      }
+                      else {
+                          var pieces = new List<BaggagePiece>(bagParam.BaggagePieces);
+                          foreach (BaggagePiece newPiece in mixedPieces) {
+                              // Pieces merge by description type and sameness, so re-running
+                              // with the same service data leaves the list unchanged.
+                              if (pieces.Any(x => x.BagDescriptionType.GetValueOrDefault() == newPiece.BagDescriptionType.GetValueOrDefault() && x.Same(newPiece))) continue;
+
+                              pieces.Add(newPiece);
+                          }
+                          bagParam.BaggagePieces = pieces.ToArray();
+                          // Reappearing in the service data clears a missed flag on an
+                          // existing allowance.
+                          bagParam.IsMissed = false;
+                      }
+                  }
+              }
+          }
+
+          foreach (GdsEmd emd in segmentEmds) {
+              GdsOptionalServiceCoupon emdCpn = emd.Coupons.FirstOrDefault(x => x.Equals(pxSegToFind.SegmentDescriptor));
+              if (emdCpn == null) continue;
+
+              if (map.ExtraBaggage == null || map.ExtraBaggage.Length == 0) {
+                  map.ExtraBaggage = new[] { new ExtraBaggageAllowance(emd.GetBaggagePieces(context), emd.EmdNumber, Convert.ToByte(emdCpn.Number)) };
+              }
+              else {
+                  //Remove old ones. EMD should not produce coupon data without EMD number.
+                  BaggagePiece[] emdBaggagePieces = emd.GetBaggagePieces(context) ?? Array.Empty<BaggagePiece>();
+                  // An entry without an EMD number matching this coupon (or coupon 0) with
+                  // the same pieces was made from the service before its EMD arrived;
+                  // dropping it keeps the bags from being counted twice.
+                  ExtraBaggageAllowance bagParamNoEmd = map.ExtraBaggage.FirstOrDefault(x => x.EmdNumber == null && (x.EmdCoupon == 0 || x.EmdCoupon == Convert.ToByte(emdCpn.Number)) && x.BaggagePieces.Same(emdBaggagePieces));
+                  if (bagParamNoEmd != null) {
+                      map.ExtraBaggage = map.ExtraBaggage.Except(new[] { bagParamNoEmd }).ToArray();
+                  }
+
+                  //Actualize data for EMD parameters
+                  ExtraBaggageAllowance bagParam = map.ExtraBaggage.FirstOrDefault(x => x.EmdNumber == emd.EmdNumber && x.EmdCoupon == Convert.ToByte(emdCpn.Number));
+                  if (bagParam == null) {
+                      map.ExtraBaggage = map.ExtraBaggage.Concat(new[] { new ExtraBaggageAllowance(emdBaggagePieces, emd.EmdNumber, Convert.ToByte(emdCpn.Number)) }).ToArray();
+                  }
+                  else {
+                      bagParam.BaggagePieces = emdBaggagePieces;
+                      bagParam.IsMissed = false;
+                  }
+              }
+          }
+      }
+      // All maps, including untouched ones, are written back together.
+      SetAllBaggage(context, baggageMaps);
+
+      LookupEmdCommercialName(allEmds, _optionalServices);
+      _logger.Debug("Optional services set to:\n{@Services}", _optionalServices);
+  }
 }

@@ -917,4 +917,14 @@ public sealed class GdsOptionalService : PersistentObject
         String? Taxes,
         String? OriginalTotal,
         String? ReissuePrice);
+
+    /// <summary>
+    /// Возвращает BaggagePiece если только RficCode = C
+    /// </summary>
+    /// <param name="context"></param>
+    /// <returns></returns>
+    public BaggagePiece[] GetBaggagePieces(DataContext context)
+    {
+        return RficCode != "C" || string.IsNullOrWhiteSpace(RficSubcode) ? Array.Empty<BaggagePiece>() : new[] { BaggagePiece.FromBaggageRficSubcode(context, RficSubcode) };
+    }
 }

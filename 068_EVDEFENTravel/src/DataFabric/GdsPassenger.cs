@@ -755,4 +755,39 @@ public partial class GdsPassenger : GdsPersistentObject
             ReservedSeatNumbers: seats
         );
     }
+
+    public DateTime? GetBirthDayAndFillFromSecureInfoIfEmpty(DataContext context, GdsBooking book)
+    {
+        // Returns at once when a birthday is already known or no provider is configured. Otherwise
+        // it looks up secure-flight data by PNR and names, records each outcome in history, and
+        // swallows every exception after recording it. The found birthday goes into PersonInfo,
+        // never into DateOfBirth.
+        if (DateOfBirth.HasValue || PersonInfo?.Birthday.HasValue == true || GdsPersonInfo.ProviderNames.Count == 0)
+            return DateOfBirth ?? PersonInfo?.Birthday;
+        var oldInfo = PersonInfo;
+        try
+        {
+            HistoryItemFillSecureFlightFind.Record(context, null, this);
+            var gdsPersonInfo = GdsPersonInfo.FindInfo(context, book.PNR, LastName, FirstName, GdsPersonInfoCompletenessEnum.SecureFlight);
+            if (gdsPersonInfo == null)
+                HistoryItemFillSecureFlightNoResponse.Record(context, null, this, "Empty response", GdsPersonInfo.ProviderNames);
+            else if(gdsPersonInfo.Completeness == GdsPersonInfoCompletenessEnum.Nothing)
+                HistoryItemFillSecureFlightNoData.Record(context, null, this, "No info", GdsPersonInfoCompletenessEnum.SecureFlight, gdsPersonInfo);
+            else
+                HistoryItemFillSecureFlightData.Record(context, null, this, gdsPersonInfo);
+            // With no earlier info, the lookup result is taken as is, even when null.
+            if (oldInfo == null)
+                PersonInfo = gdsPersonInfo;
+            else
+            {
+                if (oldInfo.Update(gdsPersonInfo))
+                    PersonInfo = oldInfo;
+            }
+        }
+        catch (Exception ex)
+        {
+            var h = HistoryItemFillSecureFlightException.Record(context, null, this, ex, GdsPersonInfo.ProviderNames);
+        }
+        return PersonInfo?.Birthday;
+    }
 }

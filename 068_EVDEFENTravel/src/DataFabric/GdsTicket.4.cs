@@ -468,8 +468,6 @@ namespace EVDEFEN.Travel.DataFabric
         }
 
         public override EntityType EntityType => EntityType.Ticket;
-        string _realPnr;
-
         /// <summary>
         ///     This may be normalized PNR, since we may have decorated our PNR. If so, we can get the original PNR only from
         ///     GdsBookingId
@@ -491,8 +489,6 @@ namespace EVDEFEN.Travel.DataFabric
                 return _realPnr;
             }
         }
-
-        GdsOfficeInfo _issueOffice;
 
         /// <summary>
         ///     Retrieves the office configuration that was used to issue this ticket.

@@ -13,7 +13,6 @@ using System.Text;
 using BelbeRix.Html;
 using BrivoLio.Translate;
 using EVDEFEN.I18n;
-using EVDEFEN.Travel.Text;
 using Serilog;
 using EVDEFEN.Travel.Tasks.Common;
 using MivoNix.Common;

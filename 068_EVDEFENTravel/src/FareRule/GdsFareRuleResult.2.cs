@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 
 using BelbeRix;
 using BrivoLio;
-using EVDEFEN.Travel.DataFabric.Parsing;
 
 namespace EVDEFEN.Travel.FareRule
 {

@@ -289,58 +289,58 @@ namespace EVDEFEN.Travel.Incidents
         }
 
         [IncidentDataAttribute("GDS type", DbType.String, "Name of GDS used", 
-            isVisible: false, isHidden: false, group: 3, groupOrder: 12, hasCustomName: true)]
+            hideFromSearch: false, displayOrder: 3, displayColumnsAmount: 12)]
         public GdsEnum Gds { get; set; }
         [IncidentDataAttribute("Scheme name", DbType.String, 
-            isVisible: false, isHidden: false, group: 10, groupOrder: 4)]
+            hideFromSearch: false, displayOrder: 10, displayColumnsAmount: 4)]
         public string SchemeName { get; set; } = string.Empty;
         [IncidentDataAttribute("Scheme ID", DbType.Guid, "Scheme identifier (GUID)", 
-            isVisible: false, isHidden: false, group: 100, groupOrder: 4)]
+            hideFromSearch: false, displayOrder: 100, displayColumnsAmount: 4)]
         public Guid SchemeId { get; set; }
         [IncidentDataAttribute("Scheme version", DbType.Int32, 
-            isVisible: false, isHidden: false, group: 100, groupOrder: 2)]
+            hideFromSearch: false, displayOrder: 100, displayColumnsAmount: 2)]
         public int SchemeVersion { get; set; }
         [IncidentDataAttribute("Scheme instance ID", DbType.Guid, "Scheme instance identifier (GUID)", 
-            isVisible: false, isHidden: false, group: 100, groupOrder: 5)]
+            hideFromSearch: false, displayOrder: 100, displayColumnsAmount: 5)]
         public Guid InstanceId { get; set; }
         [IncidentDataAttribute("Step ID", DbType.Guid, "Scheme step identifier (GUID)", 
-            isVisible: false, isHidden: false, group: 100, groupOrder: 4)]
+            hideFromSearch: false, displayOrder: 100, displayColumnsAmount: 4)]
         public Guid? StepId { get; set; }
         [IncidentDataAttribute("Step type", DbType.String, "Type of step on which fatal stop occured", 
-            isVisible: false, isHidden: false, group: 11, groupOrder: 4)]
+            hideFromSearch: false, displayOrder: 11, displayColumnsAmount: 4)]
         public string? StepType { get; set; }
         [IncidentDataAttribute("Error context", DbType.String, 
-            isVisible: false, isHidden: false, group: 4, groupOrder: 12)]
+            hideFromSearch: false, displayOrder: 4, displayColumnsAmount: 12)]
         public string? ErrorContext { get; set; }
         /// <summary>
         /// Packed message list read back by Error.
         /// </summary>
         [IncidentDataAttribute("Errors list", DbType.String, "Errors text", 
-            isVisible: true, isHidden: false, group: 6, groupOrder: 12)]
+            hideFromSearch: false, displayOrder: 6, displayColumnsAmount: 12)]
         public string Errors { get; set; } = string.Empty;
         /// <summary>
         /// Joins the distinct unpacked message values with line feeds. For example, "X","Y","X"
         /// becomes "X\nY".
         /// </summary>
         [IncidentDataAttribute("Error", DbType.String, "Error text", 
-            isVisible: false, isHidden: false, group: 5, groupOrder: 12)]
+            hideFromSearch: false, displayOrder: 5, displayColumnsAmount: 12)]
         public string Error => 
             string.Join('\n', CompactStringsHelper.UnpackStrings(this.Errors)
                 .Select(x => x.Value).Distinct());
         [IncidentDataAttribute("Error details", DbType.String, "Detailed error text", 
-            isVisible: true, isHidden: false, group: 7, groupOrder: 12)]
+            hideFromSearch: false, displayOrder: 7, displayColumnsAmount: 12)]
         public string? ErrorDetails { get; set; }
         [IncidentDataAttribute("Error description", DbType.String, 
-            isVisible: true, isHidden: false, group: 8, groupOrder: 12)]
+            hideFromSearch: false, displayOrder: 8, displayColumnsAmount: 12)]
         public string? ErrorDescription { get; set; }
         [IncidentDataAttribute("Problem", DbType.String, 
-            isVisible: false, isHidden: false, group: 9, groupOrder: 12)]
+            hideFromSearch: false, displayOrder: 9, displayColumnsAmount: 12)]
         public string? Problem { get; set; } = default!;
         [IncidentDataAttribute("Ticket number", DbType.String,
-            isVisible: false, isHidden: false, group: 1, groupOrder: 12, hasCustomName: true)]
+            hideFromSearch: false, displayOrder: 1, displayColumnsAmount: 12)]
         public string TicketNo { get; set; } = string.Empty;
         [IncidentDataAttribute("History Event ID", DbType.Int64, "Unique HistoryEventId of error history record", 
-            isVisible: false, isHidden: true, group: 2, groupOrder: 12, hasCustomName: true)]
+            hideFromSearch: true, displayOrder: 2, displayColumnsAmount: 12)]
         public long? EventId { get; set; }
     }
 }

@@ -37,91 +37,91 @@ namespace EVDEFEN.Travel.Incidents
         /// <summary>
         /// GDS type
         /// </summary>
-        [IncidentData("GDS type", DbType.String, "Name of GDS used", primaryKey: false, masked: false, priority: 3, groupPriority: 12, filtered: true)]
+        [IncidentData("GDS type", DbType.String, "Name of GDS used", displayOrder: 3, displayColumnsAmount: 12)]
         public GdsEnum Gds { get; set; }
 
         /// <summary>
         /// Scheme identifier (GUID)
         /// </summary>
-        [IncidentData("Scheme ID", DbType.Guid, "Scheme identifier (GUID)", primaryKey: false, masked: false, priority: 100, groupPriority: 4)]
+        [IncidentData("Scheme ID", DbType.Guid, "Scheme identifier (GUID)", displayOrder: 100, displayColumnsAmount: 4)]
         public Guid SchemeId { get; set; }
 
         /// <summary>
         /// Scheme name
         /// </summary>
-        [IncidentData("Scheme name", DbType.String, null, primaryKey: false, masked: false, priority: 10, groupPriority: 4)]
+        [IncidentData("Scheme name", DbType.String, null, displayOrder: 10, displayColumnsAmount: 4)]
         public string SchemeName { get; set; } = string.Empty;
 
         /// <summary>
         /// Scheme version
         /// </summary>
-        [IncidentData("Scheme version", DbType.Int32, null, primaryKey: false, masked: false, priority: 100, groupPriority: 2)]
+        [IncidentData("Scheme version", DbType.Int32, null, displayOrder: 100, displayColumnsAmount: 2)]
         public int SchemeVersion { get; set; }
 
         /// <summary>
         /// Processing instance identifier (GUID)
         /// </summary>
-        [IncidentData("Scheme instance ID", DbType.Guid, "Scheme instance identifier (GUID)", primaryKey: false, masked: false, priority: 100, groupPriority: 5)]
+        [IncidentData("Scheme instance ID", DbType.Guid, "Scheme instance identifier (GUID)", displayOrder: 100, displayColumnsAmount: 5)]
         public Guid InstanceId { get; set; }
 
         /// <summary>
         /// Scheme step identifier (GUID)
         /// </summary>
-        [IncidentData("Step ID", DbType.Guid, "Scheme step identifier (GUID)", primaryKey: false, masked: false, priority: 100, groupPriority: 4)]
+        [IncidentData("Step ID", DbType.Guid, "Scheme step identifier (GUID)", displayOrder: 100, displayColumnsAmount: 4)]
         public Guid? StepId { get; set;	}
 
         /// <summary>
         /// Type of step on which fatal stop occured
         /// </summary>
-        [IncidentData("Step type", DbType.String, "Type of step on which fatal stop occured", primaryKey: false, masked: false, priority: 11, groupPriority: 4)]
+        [IncidentData("Step type", DbType.String, "Type of step on which fatal stop occured", displayOrder: 11, displayColumnsAmount: 4)]
 		public string StepType { get; set; }
 
         /// <summary>
         /// The context name taken from the packed system error. It is null when the incident was
         /// raised without system errors.
         /// </summary>
-        [IncidentData("Error context", DbType.String, null, primaryKey: false, masked: false, priority: 4, groupPriority: 12)]
+        [IncidentData("Error context", DbType.String, null, displayOrder: 4, displayColumnsAmount: 12)]
         public string ErrorContext { get; set; }
 
         /// <summary>
         /// Errors list
         /// </summary>
-        [IncidentData("Errors list", DbType.String, "Errors text", primaryKey: false, masked: false, priority: 6, groupPriority: 12, longText: true)]
+        [IncidentData("Errors list", DbType.String, "Errors text", displayOrder: 6, displayColumnsAmount: 12)]
         public string Errors { get; set; } = string.Empty;
 
         /// <summary>
         /// Error text
         /// </summary>
-        [IncidentData("Error", DbType.String, "Error text", primaryKey: false, masked: false, priority: 5, groupPriority: 12)]
+        [IncidentData("Error", DbType.String, "Error text", displayOrder: 5, displayColumnsAmount: 12)]
         public string Error => string.Join("\n",
 			CompactStringsHelper.UnpackStrings(Errors).Select(x => x.Value).Distinct());
 
         /// <summary>
         /// Detailed error text
         /// </summary>
-        [IncidentData("Error details", DbType.String, "Detailed error text", primaryKey: false, masked: false, priority: 7, groupPriority: 12, longText: true)]
+        [IncidentData("Error details", DbType.String, "Detailed error text", displayOrder: 7, displayColumnsAmount: 12)]
         public string ErrorDetails { get; set; }
 
-        [IncidentData("Error description", DbType.String, null, primaryKey: false, masked: false, priority: 8, groupPriority: 12, longText: true)]
+        [IncidentData("Error description", DbType.String, null, displayOrder: 8, displayColumnsAmount: 12)]
         public string ErrorDescription { get; set; }
 
         /// <summary>
         /// Problem text supplied by the reporting step.
         /// </summary>
-        [IncidentData("Problem", DbType.String, null, primaryKey: false, masked: false, priority: 9, groupPriority: 12)]
+        [IncidentData("Problem", DbType.String, null, displayOrder: 9, displayColumnsAmount: 12)]
         public string Problem { get; set; }
 
         /// <summary>
         /// PNR locator
         /// </summary>
-        [IncidentData("PNR", DbType.String, "PNR locator", primaryKey: false, masked: false, priority: 1, groupPriority: 12, filtered: true)]
+        [IncidentData("PNR", DbType.String, "PNR locator", displayOrder: 1, displayColumnsAmount: 12)]
         public string Pnr { get; set; } = string.Empty;
 
         /// <summary>
         /// This is the only key field in the record. It stays null when no history record exists,
         /// and then no history event is loaded.
         /// </summary>
-        [IncidentData("History Event ID", DbType.Int64, "Unique HistoryEventId of error history record", primaryKey: true, masked: false, priority: 2, groupPriority: 12, filtered: true)]
+        [IncidentData("History Event ID", DbType.Int64, "Unique HistoryEventId of error history record", displayOrder: 2, displayColumnsAmount: 12)]
         public long? EventId { get; set; }
 
         #endregion
@@ -380,32 +380,32 @@ namespace EVDEFEN.Travel.Incidents
         /// <summary>
         /// Name of GDS used
         /// </summary>
-        [IncidentData("GDS type", DbType.String, "Name of GDS used", primaryKey: false, masked: false, priority: 3, groupPriority: 12, filtered: true)]
+        [IncidentData("GDS type", DbType.String, "Name of GDS used", displayOrder: 3, displayColumnsAmount: 12)]
         public GdsEnum Gds { get; set; }
 
         /// <summary>
         /// Processing instance identifier (GUID)
         /// </summary>
-        [IncidentData("Instance ID", DbType.Guid, "Processing instance identifier (GUID)", primaryKey: false, masked: false, priority: 100, groupPriority: 5)]
+        [IncidentData("Instance ID", DbType.Guid, "Processing instance identifier (GUID)", displayOrder: 100, displayColumnsAmount: 5)]
         public Guid? InstanceId { get; set; }
 
         /// <summary>
         /// PNR locator
         /// </summary>
-        [IncidentData("PNR", DbType.String, "PNR locator", primaryKey: false, masked: false, priority: 1, groupPriority: 12, filtered: true)]
+        [IncidentData("PNR", DbType.String, "PNR locator", displayOrder: 1, displayColumnsAmount: 12)]
         public string Pnr { get; set; }
 
         /// <summary>
         /// The ticket whose records were compared. It defaults to empty when the record is built
         /// without arguments.
         /// </summary>
-        [IncidentData("Ticket number", DbType.String, null, primaryKey: false, masked: false, priority: 1, groupPriority: 12, filtered: true)]
+        [IncidentData("Ticket number", DbType.String, null, displayOrder: 1, displayColumnsAmount: 12)]
         public string TicketNo { get; set; } = string.Empty;
 
         /// <summary>
         /// Error text
         /// </summary>
-        [IncidentData("Error", DbType.String, "Error text", primaryKey: false, masked: false, priority: 5, groupPriority: 12)]
+        [IncidentData("Error", DbType.String, "Error text", displayOrder: 5, displayColumnsAmount: 12)]
         public string Error { get; set; } = string.Empty;
 
         #endregion
@@ -602,67 +602,67 @@ namespace EVDEFEN.Travel.Incidents
         /// <summary>
         /// Name of GDS used
         /// </summary>
-        [IncidentData("GDS type", DbType.String, "Name of GDS used", primaryKey: false, masked: false, priority: 3, groupPriority: 12, filtered: true)]
+        [IncidentData("GDS type", DbType.String, "Name of GDS used", displayOrder: 3, displayColumnsAmount: 12)]
         public GdsEnum Gds { get; set; }
 
         /// <summary>
         /// Scheme identifier (GUID)
         /// </summary>
-        [IncidentData("Scheme ID", DbType.Guid, "Scheme identifier (GUID)", primaryKey: false, masked: false, priority: 100, groupPriority: 4)]
+        [IncidentData("Scheme ID", DbType.Guid, "Scheme identifier (GUID)", displayOrder: 100, displayColumnsAmount: 4)]
         public Guid? SchemeId { get; set; }
 
-        [IncidentData("Scheme name", DbType.String, null, primaryKey: false, masked: false, priority: 10, groupPriority: 4)]
+        [IncidentData("Scheme name", DbType.String, null, displayOrder: 10, displayColumnsAmount: 4)]
         public string SchemeName { get; set; } = string.Empty;
 
-        [IncidentData("Scheme version", DbType.Int32, null, primaryKey: false, masked: false, priority: 100, groupPriority: 2)]
+        [IncidentData("Scheme version", DbType.Int32, null, displayOrder: 100, displayColumnsAmount: 2)]
         public int SchemeVersion { get; set; }
 
         /// <summary>
         /// Processing instance identifier (GUID)
         /// </summary>
-        [IncidentData("Instance ID", DbType.Guid, "Processing instance identifier (GUID)", primaryKey: false, masked: false, priority: 100, groupPriority: 5)]
+        [IncidentData("Instance ID", DbType.Guid, "Processing instance identifier (GUID)", displayOrder: 100, displayColumnsAmount: 5)]
         public Guid? InstanceId { get; set; }
 
         /// <summary>
         /// Scheme step identifier (GUID)
         /// </summary>
-        [IncidentData("Step ID", DbType.Guid, "Scheme step identifier (GUID)", primaryKey: false, masked: false, priority: 100, groupPriority: 4)]
+        [IncidentData("Step ID", DbType.Guid, "Scheme step identifier (GUID)", displayOrder: 100, displayColumnsAmount: 4)]
         public Guid? StepId { get; set; }
 
         /// <summary>
         /// Type of step on which error occured
         /// </summary>
-        [IncidentData("Step type", DbType.String, "Type of step on which error occured", primaryKey: false, masked: false, priority: 11, groupPriority: 4)]
+        [IncidentData("Step type", DbType.String, "Type of step on which error occured", displayOrder: 11, displayColumnsAmount: 4)]
         public string StepType { get; set; }
 
         /// <summary>
         /// PNR locator
         /// </summary>
-        [IncidentData("PNR", DbType.String, "PNR locator", primaryKey: false, masked: false, priority: 1, groupPriority: 12, filtered: true)]
+        [IncidentData("PNR", DbType.String, "PNR locator", displayOrder: 1, displayColumnsAmount: 12)]
         public string Pnr { get; set; }
 
-        [IncidentData("Ticket number", DbType.String, null, primaryKey: false, masked: false, priority: 1, groupPriority: 12, filtered: true)]
+        [IncidentData("Ticket number", DbType.String, null, displayOrder: 1, displayColumnsAmount: 12)]
         public string TicketNo { get; set; } = string.Empty;
 
         /// <summary>
         /// Error text
         /// </summary>
-        [IncidentData("Error", DbType.String, "Error text", primaryKey: false, masked: false, priority: 5, groupPriority: 12)]
+        [IncidentData("Error", DbType.String, "Error text", displayOrder: 5, displayColumnsAmount: 12)]
         public string Error { get; set; } = string.Empty;
 
         /// <summary>
         /// SSR code of the EMD service. It is null when the caller has none.
         /// </summary>
-        [IncidentData("SSR code", DbType.String, null, primaryKey: false, masked: false, priority: 1, groupPriority: 1)]
+        [IncidentData("SSR code", DbType.String, null, displayOrder: 1, displayColumnsAmount: 1)]
         public string SsrCode { get; set; }
 
-        [IncidentData("Service name", DbType.String, "Commercial service name", primaryKey: false, masked: false, priority: 1, groupPriority: 3)]
+        [IncidentData("Service name", DbType.String, "Commercial service name", displayOrder: 1, displayColumnsAmount: 3)]
         public string CommercialName { get; set; }
 
         /// <summary>
         /// This is the only key field. It is null when the caller passes no history event index.
         /// </summary>
-        [IncidentData("History Event ID", DbType.Int64, "Unique HistoryEventId of error history record", primaryKey: true, masked: false, priority: 2, groupPriority: 12, filtered: true)]
+        [IncidentData("History Event ID", DbType.Int64, "Unique HistoryEventId of error history record", displayOrder: 2, displayColumnsAmount: 12)]
         public long? EventId { get; set; }
 
         #endregion

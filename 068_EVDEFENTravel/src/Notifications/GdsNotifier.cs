@@ -8,7 +8,6 @@ using BelbeRix;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.Notifications;
 using EVDEFEN.Processor.Notifications.Result;
-using EVDEFEN.Processor.Persistent;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -96,7 +96,7 @@ public class BaggageRfisc : RfiscBase
 
         // An explicit size type from the row wins. Otherwise any of the four length limits marks
         // the item as Linear, and none at all gives Unknown.
-        SizeType = sizeType ?? (minLengthCm is null && minLengthIn is null && maxLengthCm is null && maxLengthIn is null ? SizeTypeEnum.Unknown : SizeTypeEnum.Linear);
+        SizeType = sizeType ?? (minLengthCm is null && minLengthIn is null && maxLengthCm is null && maxLengthIn is null ? SizeTypeEnum.None : SizeTypeEnum.Linear);
 
     }
 

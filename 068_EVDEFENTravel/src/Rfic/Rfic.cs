@@ -1,4 +1,5 @@
 using EVDEFEN.DictSync.Dictionary.RFIC;
+using EVDEFEN.Travel.DataFabric;
 
 namespace EVDEFEN.Travel.Rfic;
 

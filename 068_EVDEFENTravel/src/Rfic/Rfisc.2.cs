@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Rfic;
 /// <remarks>
 /// The class will convert all the relevant <c>.csv</c> files to classes and return the RFISC code based on the MSC and RFIC.
 /// </remarks>
-public class Rfisc
+public partial class Rfisc
 {
     /// <summary>
     /// Store a value between RFIC and the file that describes it
@@ -27,6 +27,7 @@ public class Rfisc
     /// Default instance of the Rfisc class.
     /// </summary>
     public static Rfisc Default { get; } = new();
+    private Rfisc() { }
 
     /// <summary>
     /// Method to get the RFISC code based on the MSC and RFIC.

@@ -7,7 +7,7 @@ namespace EVDEFEN.Travel.Rfic;
 /// Reason-for-issuance subcode with related group, subgroup and descriptions loaded lazily and kept
 /// on this instance.
 /// </summary>
-public sealed class Rfisc
+public sealed partial class Rfisc
 {
     private Group? _group;
     private SubGroup? _subGroup;

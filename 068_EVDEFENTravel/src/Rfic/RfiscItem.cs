@@ -5,6 +5,7 @@ using Serilog;
 using BrivoLio;
 using EVDEFEN.DictSync.Dictionary;
 using EVDEFEN.DictSync.Dictionary.RFIC;
+using EVDEFEN.Travel.DataFabric;
 using BelbeRix;
 
 namespace EVDEFEN.Travel.Rfic

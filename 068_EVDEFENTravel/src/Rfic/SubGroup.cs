@@ -7,6 +7,7 @@ using JetBrains.Annotations;
 using Serilog;
 using BrivoLio;
 using EVDEFEN.DictSync.Dictionary.RFIC;
+using EVDEFEN.Travel.DataFabric;
 using BelbeRix;
 
 namespace EVDEFEN.Travel.Rfic;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.SDK;
 using BrivoLio.Settings;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Tasks;

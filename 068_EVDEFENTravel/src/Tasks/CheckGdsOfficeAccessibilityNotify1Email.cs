@@ -5,8 +5,8 @@ using BrivoLio.Settings;
 namespace EVDEFEN.Travel.Tasks;
 
 using System.Collections.Generic;
-using Mail;
-using Mail.System;
+using EVDEFEN.Mail;
+using EVDEFEN.Mail.System;
 using I18n;
 using Serilog;
 

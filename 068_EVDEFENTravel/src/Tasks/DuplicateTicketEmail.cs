@@ -13,7 +13,6 @@ using EVDEFEN.Mail;
 using EVDEFEN.Mail.System;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Security.Client;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 

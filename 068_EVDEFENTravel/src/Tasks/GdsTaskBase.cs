@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Composer;
 using EVDEFEN.Processor;
 using EVDEFEN.Tasks;
 using EVDEFEN.Translate;
@@ -38,10 +37,10 @@ public abstract class GdsTaskBase : TaskBase
     /// The booking is stored by its persistent id and reloaded through ObjectFabric each time it is
     /// needed.
     /// </summary>
-    [TaskActionMapping(name: "Booking", ObjStoreType = TaskActionMappingAttribute.ObjStoreTypeEnum.PersistentId)]
+    [TaskActionMapping("Booking", ObjStoreType = TaskActionMappingAttribute.ObjStoreTypeEnum.Id)]
     public string BookingId { get; set; }
 
-    [TaskActionMapping(name: "PrefferedPcc")]
+    [TaskActionMapping("PrefferedPcc")]
     public string PrefferedPcc { get; set; }
 
     public override async Task<string> GetClientEmailAsync(DataContext context, WorkItem wi, bool useSsrForClientEmail, CancellationToken ct)

@@ -18,7 +18,6 @@ using EVDEFEN.Tasks;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.TicketCoupon;
 using EVDEFEN.Travel.Tasks.History;
 
 namespace EVDEFEN.Travel.Tasks

@@ -9,7 +9,6 @@ using BrivoLio.Sort;
 using BrivoLio.TextTemplates;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
-using EVDEFEN.Travel.DataFabric.Segments;
 
 namespace EVDEFEN.Travel.TextTemplates
 { 

@@ -6,13 +6,11 @@ using System.Reflection;
 using System.Xml;
 using BrivoLio;
 using BrivoLio.TextTemplates;
-using BrivoLio.TextTemplates.Base;
 using BrivoLio.Translate;
 using BelbeRix;
 using EVDEFEN.I18n;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataInterfaces;
 using CharacterEncodingValuesEnum = BrivoLio.TextTemplates.CharacterEncodingValuesEnum;
 
 namespace EVDEFEN.Travel.TextTemplates

@@ -2,18 +2,12 @@ using BrivoLio;
 using BrivoLio.TextTemplates;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Services.Apis;
-using EVDEFEN.Travel.Services.Apis.Gds;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Collections.Generic;
 using BelbeRix;
-using EVDEFEN.Travel.Services.Apis.Gds.Amadeus;
-using EVDEFEN.Travel.Services.Apis.Gds.CB;
-using EVDEFEN.Travel.Services.Apis.Gds.Galileo;
-using EVDEFEN.Travel.Services.Apis.Gds.Sabre;
 
 namespace EVDEFEN.Travel.TextTemplates
 {

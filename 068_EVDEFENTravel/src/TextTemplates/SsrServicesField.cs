@@ -8,7 +8,6 @@ using System.Text;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
 using System.Linq;
-using BrivoLio.Operators;
 using EVDEFEN.Security;
 using System.Threading;
 using System.Threading.Tasks;

@@ -3,7 +3,6 @@ using System;
 using EVDEFEN.Configuration;
 using BrivoLio;
 using BrivoLio.Common;
-using BrivoLio.DataTransfer;
 using BrivoLio.TextTemplates;
 using System.Globalization;
 using EVDEFEN.Travel.DataFabric;
@@ -14,7 +13,6 @@ using BelbeRix;
 using BrivoLio.Extensions;
 using System.Text.Json;
 using EVDEFEN.Travel.DataFabric.Gds;
-using BrivoLio.TextTemplates.TextTemplateBuilders;
 using Newtonsoft.Json;
 using EVDEFEN.I18n;
 

@@ -14,7 +14,6 @@ using Serilog;
 
 using EVDEFEN.Travel.DataFabric.Gds;
 using BrivoLio;
-using BrivoLio.SchemaDefinitions;
 using BrivoLio.TextTemplates;
 using BrivoLio.Variables;
 using BrivoLio.Exceptions;

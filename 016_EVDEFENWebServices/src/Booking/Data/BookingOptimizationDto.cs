@@ -11,17 +11,10 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.Services.Carriers;
 using EVDEFEN.Travel.Services.Carriers.Data;
-using EVDEFEN.Travel.Services.CharterSeatRequests.Data;
-using EVDEFEN.Travel.Services.CodeLists.Data;
-using EVDEFEN.Travel.Services.Flights;
-using EVDEFEN.Travel.Services.Flights.Data;
-using EVDEFEN.Travel.Services.Itineraries.Data;
-using EVDEFEN.Travel.Services.Optimization.Data;
 using EVDEFEN.Travel.Services.SchemeInstances;
 using EVDEFEN.Travel.Services.SchemeInstances.Data;
 using EVDEFEN.Travel.Services.Tickets;
 using EVDEFEN.Travel.Services.Tickets.Data;
-using EVDEFEN.Travel.Services.Tickets.Queries;
 
 namespace EVDEFEN.Web.Services.Booking.Data
 {

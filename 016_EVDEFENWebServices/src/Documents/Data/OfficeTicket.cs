@@ -15,7 +15,7 @@ public class OfficeTicket
     /// whenever ticketTiny is null.
     /// </summary>
     public static OfficeTicket Create(EVDEFEN.Travel.DataFabric.GdsTicket ticket, EVDEFEN.Travel.DataFabric.GdsTicketTiny ticketTiny, EVDEFEN.Travel.DataFabric.Backoffice.TicketMatching.GdsTicketBackofficeMatchingDetail matchingDetails,
-        DataFabric.DataContext context)
+        BrivoLio.DataContext context)
     {
         var resp = new OfficeTicket()
         {

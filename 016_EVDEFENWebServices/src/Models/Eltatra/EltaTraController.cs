@@ -8,17 +8,12 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Net.Http;
 using EVDEFEN.API.Internal;
-using BrivoLio.Facade.AirProvider;
-using BrivoLio.Facade.PreSales;
 using BelbeRix;
 using EVDEFEN.News.Client;
 using EVDEFEN.Processor;
-using EVDEFEN.Processor.Email;
 using EVDEFEN.Tasks;
-using EVDEFEN.Travel.Telvonia.DataFabric.Const;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Ndc;
-using EVDEFEN.Web.EmailSupport;
 using EVDEFEN.Web.Services.Eltatra.Data;
 
 namespace EVDEFEN.Web.Services.Models.Eltatra

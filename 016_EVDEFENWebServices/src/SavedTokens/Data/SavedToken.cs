@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using BrivoLio;
 using BelbeRix;
+using JetBrains.Annotations;
 
 namespace EVDEFEN.Web.Services.SavedTokens.Data
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using EVDEFEN.HttpLog;
 
 namespace EVDEFEN.Web.Services.SchemeInstanceHistory.Data
 {

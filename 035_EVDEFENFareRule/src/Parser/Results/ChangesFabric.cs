@@ -102,8 +102,8 @@ namespace EVDEFEN.FareRule.Parser.Results
             var penaltySelection = ResultFabricBase.CalculatePenaltySelection(sentence, tokens);
             // Preconditions and procedure start at None here; SaturateResults adds them later from
             // their own markers.
-            var preconditions = Results.PreconditionEnum.None;
-            var changeProcedure = Results.ChangeProcedureEnum.None;
+            var preconditions = PreconditionEnum.None;
+            var changeProcedure = ChangeProcedureEnum.None;
             var changeType = CalculateChangeType(sentence, tokens);
             return
                 new LinkedResult[]
@@ -118,8 +118,8 @@ namespace EVDEFEN.FareRule.Parser.Results
             var _penaltyPercent = new EVDEFEN.FareRule.Results.PenaltyPercent(penaltyPercent.Percent);
             var penaltyAppliesTo = ResultFabricBase.CalculatePenaltyAppliesTo(sentence, tokens);
             var penaltySelection = ResultFabricBase.CalculatePenaltySelection(sentence, tokens);
-            var preconditions = Results.PreconditionEnum.None;
-            var changeProcedure = Results.ChangeProcedureEnum.None;
+            var preconditions = PreconditionEnum.None;
+            var changeProcedure = ChangeProcedureEnum.None;
             var changeType = CalculateChangeType(sentence, tokens);
             return
                 new LinkedResult[]
@@ -134,8 +134,8 @@ namespace EVDEFEN.FareRule.Parser.Results
             var penalty = new EVDEFEN.FareRule.Results.PenaltyAmountAndPercent(amountAndPercent.Amounts, amountAndPercent.Percent, amountAndPercent.Choose);
             var penaltyAppliesTo = ResultFabricBase.CalculatePenaltyAppliesTo(sentence, tokens);
             var penaltySelection = ResultFabricBase.CalculatePenaltySelection(sentence, tokens);
-            var preconditions = Results.PreconditionEnum.None;
-            var changeProcedure = Results.ChangeProcedureEnum.None;
+            var preconditions = PreconditionEnum.None;
+            var changeProcedure = ChangeProcedureEnum.None;
             var changeType = CalculateChangeType(sentence, tokens);
             return
                 new LinkedResult[]
@@ -214,8 +214,8 @@ namespace EVDEFEN.FareRule.Parser.Results
             var penaltyAppliesTo = ResultFabricBase.CalculatePenaltyAppliesTo(sentence, tokens);
             var penaltySelection = ResultFabricBase.CalculatePenaltySelection(sentence, tokens);           
             var changeType = CalculateChangeType(sentence, tokens);
-            var preconditions = Results.PreconditionEnum.None;
-            var changeProcedure = Results.ChangeProcedureEnum.None;
+            var preconditions = PreconditionEnum.None;
+            var changeProcedure = ChangeProcedureEnum.None;
 
             return
                 new LinkedResult[]
@@ -248,7 +248,7 @@ namespace EVDEFEN.FareRule.Parser.Results
             }
 
             var preconditions = CalculatePreconditions(sentence, tokens);
-            if (preconditions != Results.PreconditionEnum.None)
+            if (preconditions != PreconditionEnum.None)
             {
                 // Flags go to every Changes result found up and down from the sentence, not only
                 // the closest one.
@@ -259,7 +259,7 @@ namespace EVDEFEN.FareRule.Parser.Results
             }
 
             var changeProcedure = CalculateChangeProcedure(sentence, tokens);
-            if (changeProcedure != Results.ChangeProcedureEnum.None)
+            if (changeProcedure != ChangeProcedureEnum.None)
             {
                 var changesListon = sentence.GetResults(ContextDirectionEnum.Up).Union(sentence.GetResults(ContextDirectionEnum.Down)).Select(x => x.Result).OfType<EVDEFEN.FareRule.Results.Changes>();
 

@@ -261,5 +261,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                 Commands: AdditionalCommands?.Select(c => c.Name).ToArray()
             );
         }
+
+        /// <summary>
+        /// One shared instance is returned on every access, and its properties have public setters,
+        /// so changing it changes every later user of Unknown.
+        /// </summary>
+        public static AnalyzeErrorResult Unknown { get; } =
+        new AnalyzeErrorResult("Unknown error." , "Unknown error.", AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat, LogLevelEnum.Error);
     }
 }

@@ -187,5 +187,109 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                 return JsonToPolicies(json);
             }
         }
+
+        /// <summary>
+        /// Рассчитывает время задержки, с учетом всех условий.
+        /// </summary>
+        /// <param name="context"></param>
+        /// <param name="book"></param>
+        /// <param name="op"></param>
+        /// <returns></returns>
+        public int GetDelay(DataContext context, GdsBooking book, GdsOperationType op) {
+          // An AllPausable policy covers any requested operation. Otherwise the operation must match
+          // exactly, or there is no delay.
+          if(Operation != GdsOperationType.AllPausable && op != Operation)
+            return 0;
+
+          // With no carrier codes, the delay applies to every booking.
+          if(CarrierCodes.Count == 0)
+            return DelaySeconds;
+
+          switch(CarrierType) {
+            // Any matches either the marketing or the operating carrier. An unlisted CarrierType falls
+            // through to zero.
+            case CarrierCodeTypeEnum.Any:
+              var fss = book.GetRealFlightSegments(context);
+              if(fss.Any(fs =>
+                   CarrierCodes.Any(c => c == fs.MarketingCarrierCode) || fs.IsOperatedByAnyOfCarrier(CarrierCodes)
+                 ))
+                return DelaySeconds;
+              break;
+            case CarrierCodeTypeEnum.TicketIssuer:
+              var pqs = book.GetLastPQs(context);
+              if(CarrierCodes.Any(c => pqs.Any(pq => pq.CarrierCode == c)))
+                return DelaySeconds;
+              break;
+            case CarrierCodeTypeEnum.Marketing:
+              fss = book.GetRealFlightSegments(context);
+              if(fss.Any(fs => CarrierCodes.Any(c => c == fs.MarketingCarrierCode)))
+                return DelaySeconds;
+              break;
+            case CarrierCodeTypeEnum.OperatedBy:
+              fss = book.GetRealFlightSegments(context);
+              if(fss.Any(fs => fs.IsOperatedByAnyOfCarrier(CarrierCodes)))
+                return DelaySeconds;
+              break;
+          }
+
+          // политика не прошла
+
+          return 0;
+        }
+
+        /// <summary>
+        /// This overload ignores CarrierType and compares the given codes directly with the policy codes.
+        /// </summary>
+        private int GetDelay(DataContext context, IEnumerable<string> carrierCodes, GdsOperationType op) {
+          if(Operation != GdsOperationType.AllPausable && op != Operation)
+            return 0;
+
+          if(CarrierCodes.Count == 0)
+            return DelaySeconds;
+
+          if(carrierCodes.Any(x => CarrierCodes.Any(c => c == x))) 
+            return DelaySeconds;
+
+          return 0;
+        }
+
+        /// <summary>
+        /// Получает итоговое значение паузы для операции <paramref name="op"/>, учитывая все политики.
+        /// </summary>
+        /// <param name="book"></param>
+        /// <param name="op"></param>
+        /// <returns></returns>
+        public static int GetTotalDelay(DataContext context, GdsBooking book, GdsOperationType op) {
+          // Policies are re-parsed from settings on every call. The result is the largest matching
+          // delay: policies of 30 and 120 give 120, and no match gives 0.
+          var ps = GdsPausePolicies;
+          if(ps.Count == 0)
+            return 0;
+          else
+            return ps.Max(p => p.GetDelay(context, book, op));
+
+        }
+
+        public static int GetTotalDelay(
+          DataContext context, 
+          IEnumerable<string> carrierCodes, 
+          GdsOperationType op) {
+          var ps = GdsPausePolicies;
+          if(ps.Count == 0)
+            return 0;
+          else
+            return ps.Max(p => p.GetDelay(context, carrierCodes, op));
+        }
+
+        public static int GetTotalDelay(
+          DataContext context, 
+          string carrierCode, 
+          GdsOperationType op) {
+          var ps = GdsPausePolicies;
+          if(ps.Count == 0)
+            return 0;
+          else
+            return ps.Max(p => p.GetDelay(context, new[] { carrierCode }, op));
+        }
     }
 }

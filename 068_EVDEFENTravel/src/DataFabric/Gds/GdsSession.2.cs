@@ -646,5 +646,444 @@ requested combinations are: {string.Concat(allBaggage != null ? string.Join(";" 
             // No winning grouping yields an empty array, never null.
             return result ?? Array.Empty<T>();
         }
+
+        /// <summary>
+        /// Filters a dataset of prices by many criteria.
+        /// </summary>
+        public static T[] FilterPrices<T>(DataContext context, GdsBooking book, T[] list,
+            CheckBaggageConditionEnum? checkBaggage, bool checkBookingClass, FlightSegmentDescriptor[] segmentDescriptors, // null - не проверять 
+            string[]? paxIndexes, AnalyzeErrorResult errorResult, bool keepFarebasises = false, bool keepBrands = false, bool do_not_use_this_parameter_groupByNdcReshopOffer = false, bool groupByTelvoniaOffer = false, bool keepCabins = false)
+            where T : GdsPQ
+        {
+            // Keeping fare bases only makes sense when booking classes match, so it switches on the
+            // class check as well.
+            checkBookingClass |= keepFarebasises;
+
+            var logger = Log.ForContext<GdsSession>();
+
+            logger.Debug("Filter with \ncheckBookingClass: {CheckBookingClass}\ncheckBaggage: {CheckBaggage}\nkeepFarebasises: {KeepFarebasises}\nkeepBrands: {KeepBrands}\npaxIndexes: {@PaxIndexes}\nfrom prices:\n{Prices}", checkBookingClass, checkBaggage, keepFarebasises, keepBrands, paxIndexes,
+                string.Join("\r\n", list.Select(p => p.Display(GdsPQ.DisplayFlags.Pax | GdsPQ.DisplayFlags.Farebasis | GdsPQ.DisplayFlags.Tattoo | GdsPQ.DisplayFlags.OneLine | GdsPQ.DisplayFlags.NoCaptions))));
+
+            // Dump booking prices
+            if (book.GdsType.IsEltatraGds())
+            {
+                // The price dump is only for logging, so a failure to read the booking quotes must not
+                // stop the filtering.
+                try
+                {
+                    GdsFixedPQ[] currentPQsOf = book.GetLastPQs(context, false);
+                    logger.Debug("Filter booking PQs:\n{Pq}", string.Join("\r\n", currentPQsOf.Select(p => p.Display(GdsPQ.DisplayFlags.All))));
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            // Filter empty
+            if (list.Length == 0)
+            {
+                errorResult.ErrorMsg = "No prices to filter";
+                errorResult.ErrorLogLevel = LogLevelEnum.Error;
+                return list;
+            }
+
+            // When every quote has an infinite total, no price can be chosen, and the distinct quote
+            // remarks are reported as the reason.
+            if (list.All(pq => pq.Total.IsInfinity))
+            {
+                var remarks = string.Join("\r\n", list.Select(pq => pq.Remark).Distinct());
+                errorResult.ErrorMsg = $"Current reservation value cannot be calculated.\r\n{remarks}";
+                errorResult.ErrorLogLevel = LogLevelEnum.Error;
+                return list;
+            }
+
+            // Global filters list
+            List<T[]> globalNewPQs = new List<T[]>();
+
+            // Quotes with infinite totals are removed before any other filtering.
+            T[] listWithoutInfinitePrice = list.Where(pq => !pq.Total.IsInfinity).ToArray();
+
+            // Фильтрация по бронируемых классам
+            if ((checkBookingClass || keepFarebasises || keepBrands || keepCabins) && listWithoutInfinitePrice.Length > 0 && listWithoutInfinitePrice.All(pq => pq.Total != null && !pq.Total.IsInfinity))
+            {
+                var segs = book.GetRealFlightSegments(context, false);
+                string lostInfo = string.Empty;
+                // The class check is evaluated again on the full list. Infinite-total quotes are let
+                // back in here, because this runs on list and not on the already filtered array.
+                listWithoutInfinitePrice = list.Where(pq =>
+                {
+                    // A quote passes only if every booked segment finds a match in it. An empty
+                    // segment list lets every quote pass.
+                    if (!segs.All(seg =>
+                        {
+                            GdsFlightSegment[] foundSegments = [];
+                            // A flown segment is matched by reference to a booked segment or by
+                            // IsSame. An unflown one is matched by flight number plus booking class.
+                            if (seg.IsFlown)
+                            {
+                                foundSegments = pq.FlightSegmentValuedDescriptors.OfType<GdsFlightSegment>().Where(s => segs.Any(s2 => s2 == s) || s.IsSame(seg)).ToArray();
+                            }
+                            else
+                            {
+                                // Класс бронирования и номер рейса однозначно задают сегмент
+                                foundSegments = pq.FlightSegmentValuedDescriptors.OfType<GdsFlightSegment>().Where(s => s.FlightNumber == seg.FlightNumber && s.ReservationClassCode == seg.ReservationClassCode).ToArray();
+                            }
+
+                            bool pqHasClassForOneSeg = foundSegments.Any();
+
+                            // When fare bases are kept, the matched segment must also have the same
+                            // fare component as the booked one.
+                            if (keepFarebasises && pqHasClassForOneSeg)
+                                pqHasClassForOneSeg &= foundSegments.Any(s => s.FareComponent == seg.FareComponent);
+
+                            // Брэнды нет смысла проверять, так как, если уж совпал класс бронирования, то брэнд исходит именно из него
+
+                            if (pqHasClassForOneSeg)
+                            {
+                                logger.Verbose("Found segment PQ: {Segment}. ReservationClass: {SegClass}. PQ:\r\n{PQ}.\r\n", seg.ToHumanString(), seg.ReservationClassCode, pq.Display(GdsPQ.DisplayFlags.All, 24));
+                            }
+                            else
+                            {
+                                lostInfo += $"Not found segment PQ: {seg.ToHumanString()}. ReservationClass: {seg.ReservationClassCode}. PQ:\r\n{pq.Display(GdsPQ.DisplayFlags.All, 24)}.\r\n\n";
+                            }
+
+                            return pqHasClassForOneSeg;
+                        }))
+                    {
+                        return false;
+                    }
+
+                    if (!keepCabins)
+                        return true;
+
+                    FlightSegmentValuedDescriptor[] cabinAviaSegs = pq.GetCabinAviaSegments();
+
+                    if (cabinAviaSegs.Length == 0)
+                    {
+                        logger.Verbose("No aviasegs found in PQ: {PriceQuote}", pq.Remark);
+                        return false;
+                    }
+
+                    CabinEnum[] cabins;
+
+                    try
+                    {
+                        cabins = GdsSession.GetCabins(book.GdsType, cabinAviaSegs, logger);
+                    }
+                    catch (Exception e)
+                    {
+                        logger.Verbose("Impossible to determine cabins in PQ: {PriceQuote} due to error \"{Error}\"", pq.Remark, e.Message);
+                        return false;
+                    }
+
+                    // Each booked segment is repeated once per seat, and its booking class is prefixed
+                    // with the cabin, one entry per seat. The result must equal the quote's class
+                    // codes in order. For example, two seats in Y on a segment give "cabinY","cabinY".
+                    var checkFlightSegmentsWithReservationClassesForDublicate = cabins.Zip(
+                        segs.OfType<GdsFlightSegment>().SelectMany(g => Enumerable.Repeat(g, (int)g.SeatCount)).
+                        Select(s => s.ReservationClassCode).OfType<string>(), (c, rbd) => $"{c}{rbd}");
+
+                    // On a mismatch, the cabins are worked out again without the segment booking
+                    // class, and the booking code is compared in place of the reservation class.
+                    if(!checkFlightSegmentsWithReservationClassesForDublicate.SequenceEqual(cabinAviaSegs.OfType<BasicFlightSegment>().Select(s => s.ReservationClassCode)))
+                    {
+                        logger.Verbose("PQ: {PriceQuote} not corresponding to booked segments, trying to do everything again, ignoring booking numbers", pq.Remark);
+                        cabins = GdsSession.GetCabins(book.GdsType, cabinAviaSegs, logger, useSegReservationClassCode: false);
+
+                        checkFlightSegmentsWithReservationClassesForDublicate = cabins.Zip(
+                                segs.OfType<GdsFlightSegment>().SelectMany(g => Enumerable.Repeat(g, (int)g.SeatCount)).
+                                    Select(s => s.BookingCode).OfType<string>(), (c, rbd) => $"{c}{rbd}");
+                    }
+
+                    bool result = checkFlightSegmentsWithReservationClassesForDublicate.SequenceEqual(cabinAviaSegs.OfType<BasicFlightSegment>().Select(s => s.ReservationClassCode));
+
+                    if(result)
+                        logger.Verbose("Pre-filtered by booking classes and cabins");
+                    else
+                        logger.Verbose("Pre-filtered by booking classes and cabins failed");
+
+                    return result;
+                }).ToArray();
+
+                if (!book.GdsType.IsEltatraGds())
+                {
+                    logger.Verbose("Pre-filtered by booking classes {Classes}:\r\n{Prices}", string.Join(" ", segs.Select(s => s.ReservationClassCode)), string.Join("\r\n", listWithoutInfinitePrice.Select(p => p.Display(GdsPQ.DisplayFlags.Pax | GdsPQ.DisplayFlags.Farebasis | GdsPQ.DisplayFlags.Tattoo | GdsPQ.DisplayFlags.OneLine | GdsPQ.DisplayFlags.NoCaptions))));
+                }
+                else
+                {
+                    logger.Debug("Pre-filtered by booking classes {Classes}:\r\n{Prices}", string.Join(" ", segs.Select(s => s.ReservationClassCode)), string.Join("\r\n",
+                        listWithoutInfinitePrice.Select(p => p.Display(GdsPQ.DisplayFlags.Pax | GdsPQ.DisplayFlags.Farebasis | GdsPQ.DisplayFlags.Tattoo | GdsPQ.DisplayFlags.OneLine | GdsPQ.DisplayFlags.NoCaptions) +
+                        string.Join("|", p.FlightSegmentValuedDescriptors.Select(d => d.BrandCode)))));
+                }
+
+                // When no quote fits the booked classes, lostInfo lists every segment that failed, for
+                // each quote.
+                if (listWithoutInfinitePrice.Length == 0)
+                {
+                    string errorResultDescr = $"Cannot find prices with requested parameters.\nBooked segments:\n{string.Join("\r\n", segs.Select(s => s.ToHumanString(false)))}\n\n{lostInfo}";
+                    errorResult.ErrorMsg = errorResultDescr;
+                    errorResult.ErrorLogLevel = LogLevelEnum.Error;
+                    listWithoutInfinitePrice = [];
+                    return listWithoutInfinitePrice;
+                }
+            }
+
+            GdsPassenger[] foundPassengers = book.GetPassengers(context, false);
+            // An empty or null index list keeps all passengers. A passenger matches by reference id or
+            // by index.
+            if (paxIndexes != null && paxIndexes.Length != 0)
+            {
+                foundPassengers = foundPassengers.Where(pax =>
+                {
+                    var result = paxIndexes.Contains(pax.PaxRefId) || paxIndexes.Contains(pax.PaxIndex);
+                    logger.Verbose("Does {PaxIndex}(RefId {RefId}) present among {PaxIndexes}: {Result}", pax.PaxIndex, pax.PaxRefId, paxIndexes, result);
+                    return result;
+                }).ToArray();
+            }
+
+            PassengerBaggage[]? currentPassengerBaggage = null;
+
+            T[] curPQs = listWithoutInfinitePrice;
+
+            int paxCount = foundPassengers.Length;
+
+            StringBuilder errorDetailStringBuilder = new StringBuilder();
+
+            // Фильтрация по багажным условиям
+            if (checkBaggage.HasValue && !keepFarebasises)
+            {
+                currentPassengerBaggage = book.GetAllBaggage(context, false);
+
+                if (currentPassengerBaggage == null || currentPassengerBaggage.Length == 0)
+                {
+                    logger.Debug("Baggage condition check is disabled as no current baggage conditions");
+                }
+                else if (currentPassengerBaggage.All(c => c?.RequiredFareBaggage == null || c.RequiredFareBaggage.IsZero))
+                {
+                    logger.Debug("No required fare baggage in current conditions. So there is no need to check\n{@Baggage}", currentPassengerBaggage);
+                }
+                else
+                {
+                    logger.Debug("Current baggage conditions:\n{@Baggage}", currentPassengerBaggage);
+
+                    T[] filtedPrices = curPQs
+                        .Where(pq =>
+                        {
+                            var flights = pq.FlightSegmentValuedDescriptors.Where(d => d.Type == FlightSegmentDescriptorType.FlightSegment).ToArray();
+                            var res = PassengerBaggageHelper.CompareBaggageIndexes(pq.PassengerBaggages, currentPassengerBaggage, out string errorDetail, pq.GdsType, flights, paxCount, checkBaggage.Value);
+
+                            logger.Verbose("Validate PQ(filter): {PQ} with Current Baggage: {ResultCurrentBag} compared as {Result}", pq.Display(GdsPQ.DisplayFlags.Pax | GdsPQ.DisplayFlags.Segments | GdsPQ.DisplayFlags.Baggage), string.Join('/', currentPassengerBaggage.Select(cb => cb.Display())), res);
+
+                            errorDetailStringBuilder.Append(errorDetail);
+
+                            // The result is stored on the quote itself, so callers can see which
+                            // quotes failed the baggage filter.
+                            pq.IsPassedBaggageFilter = res;
+
+                            return res;
+                        })
+                        .ToArray();
+
+                    logger.Debug("Filtered by baggage condition. Required fare baggage:\r\n{Baggage}\r\nFiltering result is:\r\n{Prices}",
+                        string.Join("\r\n\t", currentPassengerBaggage.Select(x => x.RequiredFareBaggage)),
+                        string.Join("\r\n", filtedPrices.Select(p => p.Display(GdsPQ.DisplayFlags.Pax | GdsPQ.DisplayFlags.Segments | GdsPQ.DisplayFlags.Farebasis | GdsPQ.DisplayFlags.Total | GdsPQ.DisplayFlags.Tattoo | GdsPQ.DisplayFlags.ProblemBaggage)))
+                    );
+
+                    curPQs = filtedPrices;
+                }
+
+                // A single quote that covers all selected passengers ends the filtering early,
+                // skipping grouping and segment coverage.
+                if (curPQs.Length == 1 && curPQs[0].PaxCount == paxCount)
+                {
+                    return curPQs;
+                }
+
+                if (curPQs.Length == 0)
+                {
+                    string errorResultDescr;
+
+                    if (currentPassengerBaggage != null)
+                    {
+                        errorResultDescr = $"No fare with the requested luggage conditions was detected during the processing of the returned evaluation {(listWithoutInfinitePrice.Length == 1 ? "option" : "options")}:\n{errorDetailStringBuilder}\nCurrent baggage conditions:\n{string.Join("\r\n", new[] { currentPassengerBaggage.CurrentBaggageToHumanString(context, book) })}";
+                    }
+                    else
+                    {
+                        errorResultDescr = $"No fare with the luggage was detected during the processing of the returned evaluation {(listWithoutInfinitePrice.Length == 1 ? "option" : "options")}:\n{errorDetailStringBuilder}";
+                    }
+                    errorResult.ErrorMsg = errorResultDescr;
+                    errorResult.ErrorLogLevel = LogLevelEnum.Error;
+                    return curPQs;
+                }
+            }
+
+            // Each distinct sequence of booking classes defines one group of quotes. For example,
+            // quotes with classes Y,Y and Y,B form two groups, and they are filtered separately below.
+            string[][] pqSegClasses = curPQs
+                .Select(pq => pq.FlightSegmentValuedDescriptors.Select(si => si.ReservationClassCode).ToArray())
+                .Distinct(ArrayComparer<string>.Default)
+                .ToArray();
+
+            if (do_not_use_this_parameter_groupByNdcReshopOffer)
+            {
+                // Grouping by offer needs an id on every quote. A single quote without one stops the
+                // whole filter.
+                if (list.Any(e => string.IsNullOrWhiteSpace(e.NdcReshopOfferId)))
+                    throw new Exception("All GdsPQs should have ReshopOfferId = null or all of them should have filled ReshopOfferId value");
+
+                // This grouping reads the unfiltered list, so the booking-class and baggage filters
+                // above have no effect on this branch.
+                IGrouping<string, T>[] grouped = list.GroupBy(e => e.NdcReshopOfferId!).ToArray();
+
+                var addInfo = grouped.Select(g =>
+                {
+                    var key = g.Key;
+                    var pqs = g.ToArray();
+                    var sum = g.Sum(pq => pq.CleanGrandTotal());
+                    return new { Key = key, PQs = pqs, Value = sum };
+                }).ToArray();
+
+                // The offer with the lowest summed clean grand total is taken. On a tie, the first
+                // group in list order is kept.
+                var minimumSum = addInfo.Min(v => v.Value);
+                var addInfo2 = addInfo.FirstOrDefault(v => v.Value == minimumSum);
+
+                if (addInfo2 != null)
+                    globalNewPQs.Add(addInfo2.PQs);
+            }
+            else
+            {
+                if (groupByTelvoniaOffer)
+                {
+                    // Quotes without an offer id are grouped together here under a null key.
+                    string[] offerIds = curPQs.Select(p => p.NdcReshopOfferId).Distinct().ToArray();
+
+                    foreach (var offerId in offerIds)
+                    {
+                        var offers = curPQs.Where(pq => pq.NdcReshopOfferId == offerId).ToArray();
+                        GetByFilter(context, book, checkBaggage, checkBookingClass, errorResult, keepFarebasises, logger, globalNewPQs, foundPassengers, currentPassengerBaggage, null, offers);
+                    }
+                }
+                else
+                {
+                    foreach (var segClasses in pqSegClasses)
+                    {
+                        T[] filteredPQs = curPQs
+                            .Where(pq => pq.FlightSegmentValuedDescriptors.Select(si => si.ReservationClassCode).SequenceEqual(segClasses))
+                            .ToArray();
+
+                        GetByFilter(context, book, checkBaggage, checkBookingClass, errorResult, keepFarebasises, logger, globalNewPQs, foundPassengers,
+                            currentPassengerBaggage, segClasses, filteredPQs);
+                    }
+                }
+            }
+
+            // Empty sets added by GetByFilter are dropped before grouping, because the lookup below
+            // reads element 0 of each set.
+            globalNewPQs.RemoveAll(p => p.Length == 0);
+
+            // Фильтрация по элементам списка данных маршрута!!! 
+            var allPqFlightSegments = book
+                .GetRealFlightSegments(context, false)
+                .Where(s => s.SegmentNumber != 0)
+                .Select(s => new FlightSegmentDescriptor(s))
+                .ToArray();
+
+            // Every quote in every kept set becomes one candidate group of segment descriptors.
+            // Identical groups coming from different quotes appear once per quote.
+            FlightSegmentDescriptor[][] pqSegmentDescriptorGroups = globalNewPQs.SelectMany(pqs => pqs.Select(pq =>
+                pq.FlightSegmentValuedDescriptors.OfType<FlightSegmentDescriptor>().ToArray()))
+                .ToArray();
+
+            List<FlightSegmentDescriptor[][]> allPossibleDescriptorGroupings = CollectAllPossibleDescriptorGroupings(allPqFlightSegments, pqSegmentDescriptorGroups,
+                0, null);
+
+            T[]? currentMinimum = null;
+            foreach (var variant in allPossibleDescriptorGroupings)
+            {
+                var filteredList = new List<T>();
+                foreach (var descriptor in variant)
+                {
+                    // For each group in the variant, the price set whose first quote carries the same
+                    // descriptors is chosen, and among several such sets the one with the lowest
+                    // summed grand total wins. When no set matches, MinBy returns null and AddRange
+                    // throws.
+                    var byMin = globalNewPQs.Where(pqa => pqa[0].FlightSegmentValuedDescriptors.GetStringHash() == descriptor.GetStringHash()).MinBy(pqa => pqa.Sum(pq => pq.GrandTotal()));
+                    filteredList.AddRange(byMin);
+                }
+
+                // The strict comparison keeps the first variant found when two variants have equal
+                // totals.
+                if (currentMinimum == null || currentMinimum.Sum(pq => pq.GrandTotal()) > filteredList.Sum(pq => pq.GrandTotal()))
+                {
+                    currentMinimum = filteredList.ToArray();
+                }
+            }
+
+            logger.Debug("Filter result: {Prices}",
+                currentMinimum == null || !currentMinimum.Any()
+                    ? "-"
+                    : string.Join("\r\n", currentMinimum.Select(p => p.Display(GdsPQ.DisplayFlags.All, 0))));
+
+            // When no variant covers all booked segments, the result is an empty array, not null.
+            return currentMinimum ?? Array.Empty<T>();
+        }
+
+        /// <summary>
+        /// Returns every set of non-overlapping descriptor groups whose union equals the full list of
+        /// booked descriptors. The result is empty when no combination covers all of them.
+        /// </summary>
+        private static List<FlightSegmentDescriptor[][]>
+            CollectAllPossibleDescriptorGroupings(IEnumerable<FlightSegmentDescriptor> allDescriptors, FlightSegmentDescriptor[][] possibleGroups, int startIndex,  FlightSegmentDescriptor[][]? startGrouping)
+        {
+            var result = new List<FlightSegmentDescriptor[][]>();
+            for(int i = startIndex; i < possibleGroups.Length; ++i)
+            {
+                List<FlightSegmentDescriptor[]> variant = new(startGrouping ?? []);
+                if (variant.SelectMany(g => g).Intersect(possibleGroups[i]).Any())
+                    continue;
+
+                variant.Add(possibleGroups[i]);
+                var coveredByVariant = variant.SelectMany(g => g).ToArray();
+
+                var coveredArray = allDescriptors as FlightSegmentDescriptor[] ?? allDescriptors.ToArray();
+                // A variant is kept only when the groups together cover exactly the booked segments,
+                // with no gap and no extra segment.
+                if (coveredArray.IsEqualSets(coveredByVariant))
+                {
+                    result.Add(variant.ToArray());
+                    // A complete variant is not extended further, since any group added to it would
+                    // overlap or bring extra segments.
+                    continue;
+                }
+
+                if (i + 1 >= possibleGroups.Length)
+                    continue;
+
+                // Recursion starts after i, so each combination is built once in index order and
+                // permutations of the same groups are not repeated. With n groups the number of tried
+                // combinations can grow up to 2^n.
+                var sub = CollectAllPossibleDescriptorGroupings(coveredArray, possibleGroups, i + 1, variant.ToArray());
+                if(sub.Count > 0)
+                    result.AddRange(sub);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Filters by total.
+        /// </summary>
+        /// <param name="actualTotal"> Actual total. </param>
+        /// <param name="results"> PQ resuilts array. </param>
+        /// <returns> Filtrated by total array. </returns>
+        protected GdsPricingResultSet[] FilterSolutionsByTotal(MoneyValue actualTotal, GdsPricingResultSet[] results)
+        {
+            // Only sets strictly cheaper than the actual total are kept. A set with an equal total is
+            // dropped.
+            return results
+                .Where(result => result.GrandTotal < actualTotal)
+                .ToArray();
+        }
     }
 }

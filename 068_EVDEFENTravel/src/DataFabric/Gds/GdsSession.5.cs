@@ -327,5 +327,238 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             );
             return result;
         }
+
+        /// <summary>
+        /// Picks the office that stores price quotes. A single listed office wins outright.
+        /// Otherwise the order is the ticketing office, then the pricing office if it can ticket,
+        /// then the default, then the first listed. Each candidate must be in PqPccs when that list
+        /// is non-empty. Rejections are recorded even when muteHistory is set; only selections are
+        /// muted.
+        /// </summary>
+        protected string GetPqPcc(DataContext context, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, bool muteHistory = false)
+        {
+            if (pricingOfficeInfo == null)
+            {
+                // With no office info, the first listed office is used, falling back to the
+                // default.
+                return conditions.PqPccs?.FirstOrDefault() ?? conditions.DefaultPcc;
+            }
+
+            string pqPcc = null;
+
+            // Exactly one listed office is used without looking at the office info.
+            if (conditions.PqPccs?.Length == 1)
+            {
+                pqPcc = conditions.PqPccs[0];
+                if (!muteHistory) HistoryItemGetPriceStoreOfficeRequested.Record(context, this, pqPcc);
+            }
+            else
+            {
+                // 1) Tickerting
+
+                if (!string.IsNullOrWhiteSpace(pricingOfficeInfo.TicketingPcc))
+                {
+                    pqPcc = pricingOfficeInfo.TicketingPcc;
+
+                    if (conditions.PqPccs?.Length > 0 && conditions.PqPccs.All(x => x != pqPcc))
+                    {
+                        HistoryItemGetPriceStoreOfficeRejectSettings.Record(context, this, pqPcc, pricingOfficeInfo.OfficeId);
+                        pqPcc = null;
+                    }
+                    else
+                    {
+                        if (!muteHistory) HistoryItemGetPriceStoreOfficeUseTicketing.Record(context, this, pqPcc, pricingOfficeInfo.OfficeId);
+                    }
+                }
+
+                // 2) Default
+
+                if (pqPcc == null && pricingOfficeInfo.CanTicketing)
+                {
+                    pqPcc = pricingOfficeInfo.OfficeId;
+
+                    if (conditions.PqPccs?.Length > 0 && conditions.PqPccs.All(x => x != pqPcc))
+                    {
+                        HistoryItemGetPriceStoreOfficeRejectNotListed.Record(context, this, pqPcc);
+                        pqPcc = null;
+                    }
+                    else
+                    {
+                        if (!muteHistory) HistoryItemGetPriceStoreOfficePricingSelected.Record(context, this, pqPcc);
+                    }
+                }
+
+                // 3) PQs
+
+                if (pqPcc == null)
+                {
+                    // When PqPccs is null or empty, the default is accepted unchecked, so the
+                    // result can be null if no default is set. Step 4 is reached only with a
+                    // non-empty list.
+                    pqPcc = conditions.DefaultPcc;
+
+                    if (conditions.PqPccs?.Length > 0 && conditions.PqPccs.All(x => x != pqPcc))
+                    {
+                        HistoryItemGetPriceStoreOfficeRejectDefault.Record(context, this, pqPcc, pricingOfficeInfo.OfficeId);
+                        pqPcc = null;
+                    }
+                    else
+                    {
+                        if (!muteHistory) HistoryItemGetPriceStoreOfficeDefaultSelected.Record(context, this, pqPcc, pricingOfficeInfo.OfficeId);
+                    }
+                }
+
+                // 4) First
+
+                if (pqPcc == null && conditions.PqPccs?.Length > 0)
+                {
+                    pqPcc = conditions.PqPccs[0];
+                    if (!muteHistory) HistoryItemGetPriceStoreOfficeFirstSelected.Record(context, this, pqPcc);
+                }
+            }
+
+            return pqPcc;
+        }
+
+        /// <summary>
+        /// Returns one limitation for each category and condition pair where the proposed penalties
+        /// are stricter than the original ones. An empty result means the proposal is no stricter.
+        /// Every enum value pair is checked, so new enum members are covered automatically.
+        /// </summary>
+        public static GdsPenaltyLimitation[] ComparePenalties(GdsPenalty[] original, GdsPenalty[] proposed)
+        {
+            var rc = new List<GdsPenaltyLimitation>();
+
+            foreach (var penaltyCategory in (PenaltyCategoryEnum[])Enum.GetValues(typeof(PenaltyCategoryEnum)))
+            {
+                foreach (var penaltyCondition in (PenaltyConditionEnum[])Enum.GetValues(typeof(PenaltyConditionEnum)))
+                {
+                    var porig = original.Where(x => x.PenaltyCategory == penaltyCategory && x.PenaltyCondition == penaltyCondition).ToArray();
+                    var pprop = proposed.Where(x => x.PenaltyCategory == penaltyCategory && x.PenaltyCondition == penaltyCondition).ToArray();
+
+                    // With no original penalties for this pair there is nothing to compare
+                    // against, so the proposal is never flagged for it.
+                    if (porig.Length == 0)
+                    {
+                        // Оригинал не содержит информацию о штрафах - не сравниваем
+                    }
+                    else if (porig.Length == 0 && pprop.Any(x => x.PenaltyType != PenaltyTypeEnum.PossibleWithoutPenalty))
+                    {
+                        // Оригинал разрешает изменения без штрафа
+                        // Предложенный вариант запрещает без штрафа либо вообще нельзя
+                        rc.Add(new GdsPenaltyLimitation(null, pprop.First(x => x.PenaltyType != PenaltyTypeEnum.PossibleWithoutPenalty)));
+                    }
+                    else if (pprop.Length == 0 && porig.Any(x => x.PenaltyType != PenaltyTypeEnum.Impossible))
+                    {
+                        // Оригинал разрешает изменения с любым штрафом (в том числе без штрафа)
+                        // Предложенный вариант вообще запрещает такие изменения
+                        rc.Add(new GdsPenaltyLimitation(porig.First(x => x.PenaltyType != PenaltyTypeEnum.Impossible), null));
+                    }
+                    else
+                    {
+                        // If the original already forbids the change, no proposal can be stricter,
+                        // so the pair is skipped.
+                        if (porig.Any(x => x.PenaltyType == PenaltyTypeEnum.Impossible))
+                        {
+                            // Оригинал запрещает любые такие изменения - не сравниваем
+                            continue;
+                        }
+                        if (porig.All(x => x.PenaltyType != PenaltyTypeEnum.Impossible) && pprop.Any(x => x.PenaltyType == PenaltyTypeEnum.Impossible))
+                        {
+                            // По оригиналу штраф возможен, по предложенному - нельзя
+                            rc.Add(new GdsPenaltyLimitation(porig.First(), pprop.First(x => x.PenaltyType == PenaltyTypeEnum.Impossible)));
+                        }
+                        else if (porig.All(x => x.PenaltyType == PenaltyTypeEnum.PossibleWithoutPenalty) && pprop.Any(x => x.PenaltyType != PenaltyTypeEnum.PossibleWithoutPenalty))
+                        {
+                            // По оригиналу штрафа нет, по предложенному - есть
+                            rc.Add(new GdsPenaltyLimitation(porig.First(), pprop.First(x => x.PenaltyType != PenaltyTypeEnum.PossibleWithoutPenalty)));
+                        }
+                        else
+                        {
+                            // Max uses the ordering of GdsPenalty, and a limitation is added only
+                            // when the proposed maximum ranks strictly above the original one.
+                            // Equal maxima pass.
+                            var m1 = porig.Max();
+                            var m2 = pprop.Max();
+                            if (m2 > m1) rc.Add(new GdsPenaltyLimitation(m1, m2));
+                        }
+                    }
+                }
+            }
+
+            return rc.ToArray();
+        }
+
+        /// <summary>
+        /// Returns false at the first price whose penalties are stricter in any enabled check. When
+        /// no check is enabled it returns true without loading anything.
+        /// </summary>
+        protected bool CheckPenalties(DataContext context, GdsBooking book, IGdsPricing pricing, FindBetterValueConditions conditions, GdsEvaluation[] prices)
+        {
+            var pqs = book.GetLastPQs(context, false);
+            var isCheck = conditions.CheckChangeBeforeDeparturePenalty ||
+                          conditions.CheckChangeAfterDeparturePenalty ||
+                          conditions.CheckRefundBeforeDeparturePenalty ||
+                          conditions.CheckRefundAfterDeparturePenalty;
+            if (!isCheck) return true;
+
+            foreach (var price in prices)
+            {
+                // The original penalties are merged from every stored quote on the same segments
+                // that shares at least one passenger with this price.
+                var q = pqs.Where(x => x.SameSegments(price.FlightSegmentValuedDescriptors) && x.HasOneOfPaxes(price.PaxIndexes)).ToArray();
+                var orig = q.Where(x=>x.Penalties != null).SelectMany(x =>x.Penalties ?? Array.Empty<GdsPenalty>()).ToArray();
+                var prop = price.Penalties ?? Array.Empty<GdsPenalty>();
+                var comp = ComparePenalties(orig, prop);
+                var CountryCode = GdsOfficeInfo.GetOfficeInfo(context, book.GdsType, pricing.PCC, false)?.GetCountryCode(context);
+                // The comparison is recorded for every price checked, including prices that pass.
+                HistoryItemFindBetterValuePenaltyCheckResults.Record(context, this, pricing.PCC, CountryCode, comp);
+                if (comp.Length == 0) continue;
+
+                // The checks run in a fixed order, and only the first failing check is recorded
+                // before returning.
+                if (conditions.CheckChangeBeforeDeparturePenalty)
+                {
+                    var pr = comp.Where(x => x.PenaltyCategory == PenaltyCategoryEnum.Change && x.PenaltyCondition == PenaltyConditionEnum.BeforeDeparture).ToArray();
+                    if (pr.Length > 0)
+                    {
+                        HistoryItemFindBetterValueNoChangeBeforeDeparture.Record(context, this, pricing.PCC,CountryCode, pr);
+                        return false;
+                    }
+                }
+
+                if (conditions.CheckChangeAfterDeparturePenalty)
+                {
+                    var pr = comp.Where(x => x.PenaltyCategory == PenaltyCategoryEnum.Change && x.PenaltyCondition == PenaltyConditionEnum.AfterDeparture).ToArray();
+                    if (pr.Length > 0)
+                    {
+                        HistoryItemFindBetterValueNoChangeAfterDeparture.Record(context, this, pricing.PCC, CountryCode, pr);
+                        return false;
+                    }
+                }
+
+                if (conditions.CheckRefundBeforeDeparturePenalty)
+                {
+                    var pr = comp.Where(x => x.PenaltyCategory == PenaltyCategoryEnum.Refund && x.PenaltyCondition == PenaltyConditionEnum.BeforeDeparture).ToArray();
+                    if (pr.Length > 0)
+                    {
+                        HistoryItemFindBetterValueNoRefundBeforeDeparture.Record(context, this, pricing.PCC, CountryCode, pr);
+                        return false;
+                    }
+                }
+
+                if (conditions.CheckRefundAfterDeparturePenalty)
+                {
+                    var pr = comp.Where(x => x.PenaltyCategory == PenaltyCategoryEnum.Refund && x.PenaltyCondition == PenaltyConditionEnum.AfterDeparture).ToArray();
+                    if (pr.Length > 0)
+                    {
+                        HistoryItemFindBetterValueNoRefundAfterDeparture.Record(context, this, pricing.PCC, CountryCode, pr);
+                        return false;
+                    }
+                }
+            }
+
+            return true;
+        }
     }
 }

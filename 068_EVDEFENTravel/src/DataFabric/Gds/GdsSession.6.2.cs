@@ -747,5 +747,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         {
             return Task.CompletedTask;
         }
+
+        public string FixAddSsrText(AddSsrTypeEnum ssrType, string freeText)
+        {
+            string text = ssrType == AddSsrTypeEnum.CTCE ?
+                FixCtceSsrText(freeText.Trim()).ToUpperInvariant() :
+                FixCkinSsrText(freeText);
+            return text;
+        }
     }
 }

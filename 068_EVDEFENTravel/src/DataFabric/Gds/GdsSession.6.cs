@@ -666,4 +666,339 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
     {
         throw new NotImplementedException();
     }
+
+    /// <summary>
+    /// Real segments are read before the empty check, so the booking is read even when the
+    /// result is null.
+    /// </summary>
+    public static Task<string[]> PrepareSegmentNumbersAsync(DataContext context, GdsBooking book,
+        GdsTicket ticket, HasMismatchedCouponsCondition.Difference[] toExchangeDifferences, CancellationToken ct)
+    {
+        // Получаем действительные на данный момент сегменты (у перелётов, о которых нужно перепрайсить номера сегментов)
+
+        GdsFlightSegment[] realSegs = book.GetRealFlightSegments(context);
+
+        // На всякий случай
+        if (toExchangeDifferences is null || toExchangeDifferences.Length == 0)
+            return Task.FromResult<string[]>(null);
+
+        IEnumerable<GdsFlightSegment> GetSegsFromDiff(HasMismatchedCouponsCondition.Difference d)
+        {
+            // The compare segment, if present, comes before the candidates.
+            IEnumerable<IFlightSegment> incDifEnumerable = d.CompareSegment is null
+                ? d.CandidateSegments ?? Array.Empty<IFlightSegment>()
+                : new[] { d.CompareSegment }.Concat(d.CandidateSegments ?? Array.Empty<IFlightSegment>());
+
+            return incDifEnumerable.Select(x =>
+            {
+                // A segment that is not a booking segment is replaced by the real segment that
+                // is Same as it. With no such segment it becomes null and is dropped by the
+                // status filter below.
+                if (x is GdsFlightSegment seg)
+                    return seg;
+                else
+                    foreach (GdsFlightSegment realSeg in realSegs)
+                        if (realSeg.Same(x))
+                            return realSeg;
+                return null;
+            });
+        }
+
+        return Task.FromResult(
+            toExchangeDifferences
+                .SelectMany(GetSegsFromDiff)                                                    // из каждой пары берём сегмент с договорного PNR
+                .Where(x => x?.Status == "HK")                                              // на всякий случай фильтруем по статусу OK
+                .Select(x => x.SegmentNumber.ToString())                                    // переводим всё в string
+                .Distinct()                                                                 // благодаря Distinct убираем повторы
+                .ToArray());
+    }
+
+    /// <summary>
+    /// Сохранение PNR с добавление ремарки о дате в бронирование
+    /// </summary>
+    /// <param name="context"></param>
+    /// <param name="book"></param>
+    /// <param name="useDestinationCityCode"></param>
+    /// <param name="retentionSegmentDate"></param>
+    /// <param name="text"></param>
+    /// <param name="useCryptic"></param>
+    /// <param name="doNotAddAfter"></param>
+    /// <param name="ct"></param>
+    /// <returns></returns>
+    public async Task<RetentionSegmentAddingResult> AddRetentionSegmentAndCommitAsync(DataContext context,
+        GdsBooking book, bool useDestinationCityCode, DateTime retentionSegmentDate, string text, bool useCryptic,
+        DateTime? doNotAddAfter, CancellationToken ct)
+    {
+        GdsOfficeInfo officeInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, CurrentPCC, false, ct)
+            .ConfigureAwait(false);
+
+        string cityCode = officeInfo.HomeCityCode;
+
+        // The destination replaces the office home city only when requested and when the
+        // booking has a non-blank destination.
+        if (useDestinationCityCode && !string.IsNullOrWhiteSpace(book.DestinationCode))
+        {
+            cityCode = book.DestinationCode;
+        }
+
+        BookingChangedParts |= GdsBookingPartEnum.MainPart | GdsBookingPartEnum.Segments;
+
+        RetentionSegmentAddingResult result = await OnAddRetentionSegmentAndCommitAsync(context, book, cityCode,
+            retentionSegmentDate, text, useCryptic, doNotAddAfter, ct).ConfigureAwait(false);
+
+        // IsOk is nullable, and null counts as failure here.
+        if (result.IsOk == true)
+            return result;
+
+        // Read the failing command and its analysed error before the reread, because
+        // IgnoreAndRereadAsync issues its own commands and can replace both values.
+        string lastErrorCmd = LastCommand + ": " + LastCommandError;
+        AnalyzeErrorResult lastError = LastAnalyzedError;
+
+        await IgnoreAndRereadAsync(context, book, ct).ConfigureAwait(false);
+
+        // Restore the captured error so the caller sees why adding the retention segment
+        // failed, not the state left by the reread. The reread's own result is ignored.
+        SetLastCommandError(lastErrorCmd, lastError);
+
+        return result;
+    }
+
+    /// <summary>
+    /// Возвращает индекс текущего сегмента (если есть возможность его определить)
+    /// </summary>
+    /// <param name="context"></param>
+    /// <param name="book"></param>
+    /// <param name="ticket"></param>
+    /// <param name="cpn"></param>
+    /// <param name="ct"></param>
+    /// <returns></returns>
+    public async Task<GdsFlightSegment> FindCurrentSegmentAsync(DataContext context, GdsBooking book,
+        GdsTicket ticket, GdsTicketCoupon cpn, CancellationToken ct)
+    {
+        // The history already loaded on the booking is used first. It is loaded only when
+        // missing.
+        ItineraryHistory itineraryHistory = book.ItineraryHistory
+                                            ?? await GetItineraryHistoryAsync(context, book, ct)
+                                                .ConfigureAwait(false);
+
+        // Without itinerary history no segment can be matched.
+        if (itineraryHistory == null)
+            return null;
+
+        GdsFlightSegment[] realFlightSegments = book.GetRealFlightSegments(context);
+
+        // Pass 1 needs both departure and arrival to match the coupon. The first booking
+        // segment that matches wins.
+        foreach (GdsFlightSegment segment in realFlightSegments)
+        {
+            GdsTinyFlightSegment flightSegment = itineraryHistory.FindHistoryFlightSegment(segment.DepartureCode,
+                segment.ArrivalCode, segment.MarketingCarrierCode, segment.FlightNumber,
+                segment.DepartureDateTime, segment.Status, cpn.CarrierCode, cpn.FlightNo);
+
+            if (flightSegment == null)
+            {
+                continue;
+            }
+
+            // Фильтр по обоим кодам
+            if (flightSegment.DepartureCode != cpn.DepartureCode || flightSegment.ArrivalCode != cpn.ArrivalCode)
+                continue;
+
+            return segment;
+        }
+
+        // Pass 2 accepts one matching code but needs the same departure date. If the coupon
+        // has no date, this pass accepts the same segments as pass 3.
+        foreach (GdsFlightSegment segment in realFlightSegments)
+        {
+            GdsTinyFlightSegment flightSegment = itineraryHistory.FindHistoryFlightSegment(segment.DepartureCode,
+                segment.ArrivalCode, segment.MarketingCarrierCode, segment.FlightNumber,
+                segment.DepartureDateTime, segment.Status, cpn.CarrierCode, cpn.FlightNo);
+
+            if (flightSegment == null)
+            {
+                continue;
+            }
+
+            // Фильтрация по датам
+            if ((flightSegment.DepartureCode != cpn.DepartureCode && flightSegment.ArrivalCode != cpn.ArrivalCode) ||
+                cpn.DepartureDateTime.HasValue && flightSegment.DepartureDateTime.Date != cpn.DepartureDateTime.Value.Date)
+                continue;
+
+            return segment;
+        }
+
+        // Pass 3 is the loosest: one matching code is enough. Passes run from strict to loose,
+        // so a segment that matches exactly beats an earlier one that matches partly.
+        foreach (GdsFlightSegment segment in realFlightSegments)
+        {
+            GdsTinyFlightSegment flightSegment = itineraryHistory.FindHistoryFlightSegment(segment.DepartureCode,
+                segment.ArrivalCode, segment.MarketingCarrierCode, segment.FlightNumber,
+                segment.DepartureDateTime, segment.Status, cpn.CarrierCode, cpn.FlightNo);
+
+            if (flightSegment == null)
+            {
+                continue;
+            }
+
+            // Фильтрация по кодам
+            if (flightSegment.DepartureCode != cpn.DepartureCode && flightSegment.ArrivalCode != cpn.ArrivalCode)
+                continue;
+
+            return segment;
+        }
+
+        return null;
+    }
+
+    /// <summary>
+    /// Возвращает индекс текущего сегмента с кодом сегмента (если есть возможность его определить)
+    /// </summary>
+    /// <param name="context"></param>
+    /// <param name="book"></param>
+    /// <param name="segment"></param>
+    /// <param name="ct"></param>
+    /// <returns></returns>
+    public async Task<GdsFlightSegment> FindCurrentSegmentAsync(DataContext context, GdsBooking book,
+        GdsTinyFlightSegment segment, CancellationToken ct)
+    {
+        ItineraryHistory itineraryHistory = book.ItineraryHistory
+                                            ?? await GetItineraryHistoryAsync(context, book, ct)
+                                                .ConfigureAwait(false);
+
+        if (itineraryHistory == null)
+            return null;
+
+        GdsFlightSegment[] realFlightSegments = book.GetRealFlightSegments(context);
+
+        foreach (GdsFlightSegment realSegment in realFlightSegments)
+        {
+            GdsTinyFlightSegment flightSegment = itineraryHistory.FindHistoryFlightSegment(
+                realSegment.DepartureCode, realSegment.ArrivalCode, realSegment.MarketingCarrierCode,
+                realSegment.FlightNumber,
+                realSegment.DepartureDateTime, realSegment.Status, segment.MarketingCarrierCode,
+                segment.FlightNumber);
+
+            if (flightSegment == null)
+            {
+                continue;
+            }
+
+            // Фильтр по обоим кодам
+            if (flightSegment.DepartureCode != segment.DepartureCode ||
+                flightSegment.ArrivalCode != segment.ArrivalCode)
+                continue;
+
+            return realSegment;
+        }
+
+        // Unlike the coupon overload, the date is always compared here, because the tiny
+        // segment always carries a departure date.
+        foreach (GdsFlightSegment realSegment in realFlightSegments)
+        {
+            GdsTinyFlightSegment flightSegment = itineraryHistory.FindHistoryFlightSegment(
+                realSegment.DepartureCode, realSegment.ArrivalCode, realSegment.MarketingCarrierCode,
+                realSegment.FlightNumber,
+                realSegment.DepartureDateTime, realSegment.Status, segment.MarketingCarrierCode,
+                segment.FlightNumber);
+
+            if (flightSegment == null)
+            {
+                continue;
+            }
+
+            // Фильтрация по датам
+            if ((flightSegment.DepartureCode != segment.DepartureCode &&
+                flightSegment.ArrivalCode != segment.ArrivalCode) ||
+                flightSegment.DepartureDateTime.Date != segment.DepartureDateTime.Date)
+                continue;
+
+            return realSegment;
+        }
+
+        foreach (GdsFlightSegment realSegment in realFlightSegments)
+        {
+            GdsTinyFlightSegment flightSegment = itineraryHistory.FindHistoryFlightSegment(
+                realSegment.DepartureCode, realSegment.ArrivalCode, realSegment.MarketingCarrierCode,
+                realSegment.FlightNumber,
+                realSegment.DepartureDateTime, realSegment.Status, segment.MarketingCarrierCode,
+                segment.FlightNumber);
+
+            if (flightSegment == null)
+            {
+                continue;
+            }
+
+            // Фильтрация по кодам
+            if (flightSegment.DepartureCode != segment.DepartureCode &&
+                flightSegment.ArrivalCode != segment.ArrivalCode)
+                continue;
+
+            return realSegment;
+        }
+
+        return null;
+    }
+
+    /// <summary>
+    /// Минимизация запроса сессии
+    /// </summary>
+    /// <param name="context"></param>
+    /// <returns></returns>
+    public static bool IsMinimizedAccess(DataContext context)
+    {
+        return context.BackendHints.HasFlag(BackendHintEnum.MinimizedGdsFact);
+    }
+
+    /// <summary>
+    /// Использовать минимизированный набор данных с прогрузкой только даты бронирования
+    /// </summary>
+    /// <param name="context"></param>
+    /// <returns></returns>
+    public static bool CheckAccessAndDateOnly(DataContext context)
+    {
+        return context.BackendHints.HasFlag(BackendHintEnum.MinimizedGdsFactOnlyDate);
+    }
+
+    /// <summary>
+    /// Отправлена нотификация о фатальной ошибке
+    /// </summary>
+    /// <param name="context"></param>
+    /// <param name="gdsType"></param>
+    /// <param name="schemeInstance"></param>
+    /// <param name="errorQueuePcc"></param>
+    /// <param name="errorQueueNumber"></param>
+    /// <param name="errorQueueCategoryNumber"></param>
+    /// <param name="errorRemark"></param>
+    /// <returns></returns>
+    public static async Task<bool> FatalStopNotificationAsync(DataContext context, GdsEnum gdsType,
+        SchemeInstance schemeInstance, string errorQueuePcc, int errorQueueNumber, int? errorQueueCategoryNumber, string errorRemark)
+    {
+        // The booking is looked up by the scheme instance's main item id among objects already
+        // in the context.
+        GdsBooking book = context.GetObjects<GdsBooking>().FirstOrDefault(b => b.Id == schemeInstance.MainItemId);
+
+        if (book is null)
+        {
+            // Without a booking, a history item is recorded and false is returned. No session
+            // is opened.
+            HistoryItemFatalStopNotificationErrorNoBook.Record(context);
+            return false;
+        }
+
+        GdsSessionCreationResult sessionCreationResult =
+            GetOrCreateOpenedSession(context, gdsType, historyMethod: 20000);
+
+        // Session failure is recorded with its message, and no notification is sent.
+        if (!sessionCreationResult.Ok)
+        {
+            HistoryItemFatalStopNotificationErrorSession.Record(context, sessionCreationResult.Error.ErrorMsg);
+            return false;
+        }
+
+        GdsSession session = sessionCreationResult.Session;
+
+        return await session.OnFatalStopNotificationAsync(context, schemeInstance, book, errorQueuePcc, errorQueueNumber, errorQueueCategoryNumber, errorRemark).ConfigureAwait(false);
+    }
 }

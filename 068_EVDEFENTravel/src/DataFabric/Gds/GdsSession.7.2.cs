@@ -539,4 +539,252 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
             _logger.Fatal(ex, "Error in inspector");
         }
     }
+
+    /// <summary>
+    /// Returns true at the first changed or unmatched new segment and records a single history
+    /// item. Only the new segments are walked, so a segment that exists only in the booking is
+    /// not reported. An empty array gives false.
+    /// </summary>
+    public async Task<bool> HasSegmentChangeAsync(DataContext context, GdsBooking book, GdsFlightSegment[] newSegments, CancellationToken ct)
+    {
+        var segments = book.GetAllFlightSegments(context);
+        foreach (var newSegment in newSegments)
+        {
+            var segment =
+                segments.FirstOrDefault(x => newSegment.Same(x, true, true));
+            // Skips a new segment only when it matches an existing one by identity and
+            // departure, arrival and flight number are all equal. Any other new segment counts
+            // as a change.
+            if (segment != null && !(segment.DepartureDateTime != newSegment.DepartureDateTime) &&
+                !(segment.ArrivalDateTime != newSegment.ArrivalDateTime) && FlightNumberComparer.Default.Equals(segment.FlightNumber,newSegment.FlightNumber))
+                continue;
+            await HistoryItemFindBetterValueChangedSegment.RecordAsync(context, this, CurrentPCC, segments, newSegments, ct).ConfigureAwait(false);
+            return true;
+        }
+
+        return false;
+    }
+
+    public Task<GdsSeatMap> GetSeatMapAsync(DataContext context, GdsBooking book, List<GdsFlightSegment> flightSegments, List<string> paxIndexes, CancellationToken ct)
+    {
+        return OnGetSeatMapAsync(context, book, flightSegments, paxIndexes, ct);
+    }
+
+    protected virtual Task<GdsSeatMap> OnGetSeatMapAsync(DataContext context, GdsBooking book, List<GdsFlightSegment> flightSegments, List<string> paxIndexes, CancellationToken ct)
+    {
+        throw new NotImplementedException($"Getting Seat Map is not implemented for {GDSType}");
+    }
+
+    public Task<TakeSeatResult[]> TakeSeatsAsync(DataContext context, GdsBooking book, IEnumerable<TakeSeatRequest> seatsToTake, GdsSeatMap? seatMap, CancellationToken ct)
+    {
+        // In test mode each request gets its own failed result and the hook is not called, so
+        // callers still receive one result per request.
+        if (IsDryRun(context))
+        {
+            return Task.FromResult(seatsToTake.Select(x => new TakeSeatResult(x, "Test mode. Cannot take seats")).ToArray());
+        }
+
+        return OnTakeSeatsAsync(context, book, seatsToTake, seatMap, ct);
+    }
+
+    protected virtual Task<TakeSeatResult[]> OnTakeSeatsAsync(DataContext context, GdsBooking book, IEnumerable<TakeSeatRequest> seatsToTake, GdsSeatMap? seatMap, CancellationToken ct)
+    {
+        throw new NotImplementedException($"Taking seats is not implemented for {GDSType}");
+    }
+
+    public async Task<TakeSeatResults> RestoreSeatsAsync(DataContext context, GdsBooking book, IEnumerable<BookedSeat> seatsToTake, CancellationToken ct)
+    {
+        // Test mode returns no seat results. It only records a history event, which the caller
+        // receives with the empty array.
+        if (IsDryRun(context))
+        {
+            var result = Array.Empty<TakeSeatResult>();
+            var historyEvent = await HistoryItemDryRunRestoreSeats.RecordAsync(context, this, ct).ConfigureAwait(false);
+            return new TakeSeatResults(result, historyEvent);
+        }
+
+        return await OnRestoreSeatsAsync(context, book, seatsToTake, ct).ConfigureAwait(false);
+    }
+
+    protected virtual Task<TakeSeatResults> OnRestoreSeatsAsync(DataContext context, GdsBooking book, IEnumerable<BookedSeat> seatsToTake, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Restoration of booked seats is not implemented for {GDSType}");
+    }
+
+    public Task<GdsOptionalServicesOffers> GetOptionalServicesOffersAsync(DataContext context, GdsBooking book, string[] supplierCodes, CancellationToken ct)
+    {
+        return OnGetOptionalServicesOffersAsync(context, book, supplierCodes, ct);
+    }
+
+    protected virtual Task<GdsOptionalServicesOffers> OnGetOptionalServicesOffersAsync(DataContext context, GdsBooking book, string[] supplierCodes, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Getting optional services offers is not implemented for {GDSType}");
+    }
+
+    public Task<TakeOptionalServiceResult[]> TakeOptionalServicesAsync(DataContext context, GdsBooking book, IEnumerable<TakeOptionalServiceRequest> optionalServicesToTake, GdsOptionalServicesOffers? offers, CancellationToken ct)
+    {
+        // Same test-mode rule as for seats: one failed result per requested service, hook not
+        // called.
+        if (IsDryRun(context))
+        {
+            return Task.FromResult(optionalServicesToTake.Select(x => new TakeOptionalServiceResult(x, "Test mode. Cannot take seats")).ToArray());
+        }
+
+        return OnTakeOptionalServicesAsync(context, book, optionalServicesToTake, offers, ct);
+    }
+
+    protected virtual Task<TakeOptionalServiceResult[]> OnTakeOptionalServicesAsync(DataContext context,
+        GdsBooking book, IEnumerable<TakeOptionalServiceRequest> optionalServicesToTake,
+        GdsOptionalServicesOffers? offers, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Taking optional services is not implemented for {GDSType}");
+    }
+
+    public async Task<TakeOptionalServiceResults> RestoreOptionalServicesAsync(DataContext context, GdsBooking book,
+        IEnumerable<BookedAncillaryService> servicesToRestore, CancellationToken ct)
+    {
+        if (IsDryRun(context))
+        {
+            // Services share the seat dry-run history item. The result list is empty.
+            var historyEvent = await HistoryItemDryRunRestoreSeats.RecordAsync(context, this, ct).ConfigureAwait(false);
+            return new TakeOptionalServiceResults(Array.Empty<TakeOptionalServiceResult>(), historyEvent);
+        }
+
+        return await OnRestoreOptionalServicesAsync(context, book, servicesToRestore, ct).ConfigureAwait(false);
+    }
+
+    protected virtual Task<TakeOptionalServiceResults> OnRestoreOptionalServicesAsync(DataContext context,
+        GdsBooking book, IEnumerable<BookedAncillaryService> servicesToRestore, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Restoration of booked optional services is not implemented for {GDSType}");
+    }
+
+    public async Task<GdsPricingResult[]?> CalculatePricingAsync(DataContext context, GdsBooking book, GdsPricingSolution pricingSolution, string? pricingPcc, int useCachedAgeMinutes, FareTypeEnum fareType, bool fareTypeFromCommand, CancellationToken ct = default)
+    {
+        if (!IsReady) throw new BreakProcessingException(MethodBase.GetCurrentMethod()?.Name ?? nameof(GdsSession), "Closed session");
+
+        ClearLastCommandError();
+
+        var newPricingSolution = pricingSolution;
+        // Every pricing is added to, and saved with, the lowest-prices solution rather than
+        // the one passed in.
+        if (pricingSolution.SolutionType != GdsPricingSolutionTypeEnum.Lowest)
+        {
+            newPricingSolution = await GdsPricingSolution.GetOrBuildLowestPricesSolutionAsync(context, book, pricingSolution, fareType, fareTypeFromCommand, ct).ConfigureAwait(false);
+        }
+
+        var pricings = await CombinePricingParametersAsync(context, this, book, newPricingSolution, pricingPcc, true, fareTypeFromCommand, ct).ConfigureAwait(false);
+
+        var result = new List<GdsPricingResult>();
+
+        if (pricings != null)
+        {
+            var cancelPricingOptions = PricingExperiments.GetCancelledPricingOptions(GDSType);
+
+            foreach (var pricing in pricings)
+            {
+                var checkPricing = pricing;
+
+                // Plain pricings are replaced by the solution's test pricing, with cancelled
+                // experiment options removed. Results and the solution entry then refer to
+                // that test pricing.
+                if (checkPricing is GdsPricing checkTestPricing)
+                {
+                    var testPricing = await newPricingSolution.GetOrCreateTestPricingAsync(context, checkTestPricing, pricingPcc, ct: ct).ConfigureAwait(false);
+                    checkPricing = testPricing;
+                    GdsPricing.CancelPricingOptions(testPricing, cancelPricingOptions);
+                }
+
+                // This check depends only on the booking, so every pricing gets the same
+                // waitlist message and none of them is sent to the GDS.
+                var remainingSegments = book.GetAllFlightSegments(context, updateOnly: false).Where(x => x.IsWaitlistedOnGds(context)).ToArray();
+                if (remainingSegments.Length > 0)
+                {
+                    result.Add(new GdsPricingResult($"Evaluation is not carried out due to the segment on the waiting list.\n{string.Join("\n", remainingSegments.Select(x => x.ToHumanString(printPricingRef: false)))}") { PricingId = checkPricing.Index });
+                    continue;
+                }
+
+                if (useCachedAgeMinutes > 0)
+                {
+                    var officeInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, checkPricing.PCC, updateFromProfile: false, ct).ConfigureAwait(false);
+                    var homeCity = officeInfo != null ? await officeInfo.HomeCityAsync(context, ct).ConfigureAwait(false) : null;
+
+                    var cachedResult = checkPricing.GetLowestResult(context);
+
+                    // A cached result is reused only if it is younger than useCachedAgeMinutes
+                    // and was priced on the same local date in the office's home city as now.
+                    // For example, a result priced at 23:50 local is not reused at 00:10 the
+                    // next day, even though it is only 20 minutes old. When no home city is
+                    // found, both sides are null and compare equal, so only the age limit
+                    // applies.
+                    var getCurrentResultIfDateEqualsCached = (cachedResult != null)
+                                                             && (cachedResult.ResultAge.TotalMinutes < useCachedAgeMinutes)
+                                                             && homeCity?.UtcToLocalTime(context, cachedResult.Priced).Date == homeCity?.UtcToLocalTime(context, UnitTestHelpers.UtcNow).Date;
+
+                    if (getCurrentResultIfDateEqualsCached)
+                    {
+                        _logger.Information("Use cached result for pricing:\n{Pricing}\n\nResult:\n{PricingResult}", checkPricing.ToString(context, book), cachedResult?.ToString());
+                        result.Add(cachedResult!);
+                        continue;
+                    }
+                }
+
+                // An empty PCC keeps the current office. A failed switch produces a result
+                // without a PricingId, and it is not stored as the lowest result.
+                if (CurrentPCC != checkPricing.PCC && !string.IsNullOrWhiteSpace(checkPricing.PCC) && !await SwitchPccAsync(context, checkPricing.PCC, ct: ct).ConfigureAwait(false))
+                {
+                    var message = $"Cannot switch PCC for method FindLowestValue from {CurrentPCC} to {checkPricing.PCC}";
+                    result.Add(new GdsPricingResult(message));
+                    continue;
+                }
+
+                GdsPricingResult priceResult = null!;
+
+                try
+                {
+                    priceResult = await OnFindLowestValueAsync(context, book, checkPricing, ct).ConfigureAwait(false) ?? new GdsPricingResult("Cannot get lowest value") { PricingId = checkPricing.Index };
+                }
+                catch (BreakProcessingException ex)
+                {
+                    priceResult = await (ex._InnerException != null ? new GdsPricingResult(ex._InnerException.Message) : new GdsPricingResult(ex.Message)).SelfValidateAsync(context, ct).ConfigureAwait(false);
+
+                    // A closed session aborts the whole loop. Results gathered so far are lost
+                    // and the solution is not saved.
+                    if (!IsReady) throw;
+                }
+                catch (FatalFunctionCallException ex)
+                {
+                    priceResult = await new GdsPricingResult(ex.Message).SelfValidateAsync(context, ct).ConfigureAwait(false);
+
+                    if (!IsReady) throw;
+                    // Frozen GDS access is rethrown even while the session is still ready.
+                    if (ex.IsGdsAccessFrozen) throw;
+                }
+
+                result.Add(priceResult);
+                checkPricing.SetLowestResult(priceResult);
+
+                if (checkPricing is GdsPricing pricing1)
+                {
+                    newPricingSolution.AddPricing(context, pricing1);
+                }
+            }
+        }
+
+        // The solution is saved even when no pricings were combined.
+        await newPricingSolution.SaveAsync(context, newPricingSolution.EditMode, ct).ConfigureAwait(false);
+
+        return result.ToArray();
+    }
+
+    public async Task EnsureSessionLicenseAsync(DataContext context, string? pcc, int waitTimeoutMs, CancellationToken ct = default)
+    {
+        // Active or Warning licences are kept. Any other state, or no licence, requests a new
+        // one.
+        if (SessionLicense?.State == CoreLicenseStateEnum.Active || SessionLicense?.State == CoreLicenseStateEnum.Warning) return;
+
+        if (context.CoreClient == null) throw new NullReferenceException("context.CoreClient must be specified to obtain a GDS session license.");
+
+        SessionLicense = await context.CoreClient.GetGdsConnectionLicenseAsync(GDSType.ToLicenseType(), null, GetPccDataSearch(pcc), toRequestAvailable: true, waitTimeouot: waitTimeoutMs, ct).ConfigureAwait(false);
+    }
 }

@@ -88,6 +88,38 @@ namespace EVDEFEN.Travel.DataFabric.History
 
             public string Error { get; set; }
         }
+
+        /// <summary>
+        /// Marked obsolete with error = true, so any new call fails to compile. The class stays so
+        /// that events already stored can still be displayed.
+        /// </summary>
+        [Obsolete("Use HistoryItemGdsOfficeInfoAddCarrierToBlackListEx", true)]
+        public static HistoryEvent Record(
+            DataContext context,
+            GdsEnum gds,
+            string pcc,
+            string pccCountryCode,
+            string carrier,
+            string[] blacklist,
+            string error)
+        {
+            // The carrier code is stored in upper case. A null carrier throws before anything is
+            // recorded.
+            return Record(
+                          context,
+                          Id,
+                          ItemClass,
+                          null,
+                          new Data
+                          {
+                              Gds = gds,
+                              Pcc = pcc,
+                              Country = pccCountryCode,
+                              Carrier = carrier.ToUpperInvariant(),
+                              BlackList = blacklist,
+                              Error = error
+                          });
+        }
     }
 
     /// <summary>
@@ -151,6 +183,25 @@ namespace EVDEFEN.Travel.DataFabric.History
             public GdsEnum Gds { get; set; }
 
             public BanVisualizer Ban { get; set; }
+        }
+
+        public static HistoryEvent Record(
+            DataContext context,
+            GdsEnum gds,
+            CarrierOptimizationBan ban)
+        {
+            // The ban is converted to a BanVisualizer when recorded, so display later uses that
+            // stored form.
+            return Record(
+                          context,
+                          Id,
+                          ItemClass,
+                          null,
+                          new Data
+                          {
+                              Gds = gds,
+                              Ban = BanVisualizer.Create(ban)
+                          });
         }
     }
 }

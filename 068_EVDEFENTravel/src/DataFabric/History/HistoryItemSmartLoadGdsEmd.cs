@@ -49,6 +49,26 @@ namespace EVDEFEN.Travel.DataFabric.History
 
             public string Pcc { get; set; }
         }
+
+        public static void Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string emdNo)
+        {
+            // Logged before the retrieval attempt; the PCC is the one the session is in at that
+            // moment.
+            FastRecord(
+                context,
+                Id,
+                HistoryItemBase.DefaultItemClass,
+                gdsSession,
+                new Data
+                {
+                    Gds = gdsSession.GDSType,
+                    EmdNo = emdNo,
+                    Pcc = gdsSession.CurrentPCC
+                });
+        }
     }
 
     /// <summary>
@@ -96,6 +116,28 @@ namespace EVDEFEN.Travel.DataFabric.History
             public string Pcc { get; set; }
 
             public bool RestorePcc { get; set; }
+        }
+
+        public static void Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string emdNo,
+            bool restorePcc)
+        {
+            // Recorded with HistoryItemBase.DefaultItemClass; the PCC is captured from the session
+            // at the time of the call.
+            FastRecord(
+                context,
+                Id,
+                HistoryItemBase.DefaultItemClass,
+                gdsSession,
+                new Data
+                {
+                    Gds = gdsSession.GDSType,
+                    EmdNo = emdNo,
+                    Pcc = gdsSession.CurrentPCC,
+                    RestorePcc = restorePcc
+                });
         }
     }
 }

@@ -49,6 +49,25 @@ namespace EVDEFEN.Travel.DataFabric.History
 
             public string Pcc { get; set; }
         }
+
+        public static void Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string ticketNo)
+        {
+            // Logged before the ticket retrieval attempt, together with the session's current PCC.
+            FastRecord(
+                context,
+                Id,
+                HistoryItemBase.DefaultItemClass,
+                gdsSession,
+                new Data
+                    {
+                        Gds = gdsSession.GDSType,
+                        TicketNo = ticketNo,
+                        Pcc = gdsSession.CurrentPCC
+                    });
+        }
     }
 
     /// <summary>
@@ -96,6 +115,28 @@ namespace EVDEFEN.Travel.DataFabric.History
             public string Pcc { get; set; }
 
             public bool RestorePcc { get; set; }
+        }
+
+        public static void Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string ticketNo,
+            bool restorePcc)
+        {
+            // Recorded with HistoryItemBase.DefaultItemClass; the PCC is captured from the session
+            // when recorded.
+            FastRecord(
+                context,
+                Id,
+                HistoryItemBase.DefaultItemClass,
+                gdsSession,
+                new Data
+                    {
+                        Gds = gdsSession.GDSType,
+                        TicketNo = ticketNo,
+                        Pcc = gdsSession.CurrentPCC,
+                        RestorePcc = restorePcc
+                    });
         }
     }
 }

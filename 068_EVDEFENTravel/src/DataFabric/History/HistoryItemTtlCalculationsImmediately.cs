@@ -55,5 +55,33 @@ namespace EVDEFEN.Travel.DataFabric.History
 
             public string Keyword { get; set; }
         }
+
+        /// <summary>
+        /// Record
+        /// </summary>
+        /// <param name="context">DataContext</param>
+        /// <param name="ttlContext">Where the keyword was found</param>
+        /// <param name="keyword">Keyword found</param>
+        /// <param name="text">Text containing the keyword</param>
+        public static void Record(
+            DataContext context,
+            TtlContextEnum ttlContext,
+            string keyword,
+            string text)
+        {
+            // Attached to the context's last GDS session descriptor rather than to a session
+            // passed in by the caller.
+            FastRecord(
+                context,
+                Id,
+                ItemClass,
+                context.LastGdsSessionDescriptor,
+                new Data
+                {
+                    TtlContext = ttlContext, 
+                    Text = text, 
+                    Keyword = keyword
+                });
+        }
     }
 }

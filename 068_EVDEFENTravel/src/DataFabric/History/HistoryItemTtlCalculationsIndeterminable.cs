@@ -53,5 +53,19 @@ namespace EVDEFEN.Travel.DataFabric.History
 
             public string Keyword { get; set; }
         }
+
+        /// <summary>
+        /// Takes the session descriptor from the context's last GDS session, so the entry is tied
+        /// to whichever session ran most recently.
+        /// </summary>
+        public static void Record(BrivoLio.DataContext context, TtlContextEnum ttlContext, String keyword, String text)
+        {
+            EVDEFEN.Processor.History.HistoryItemBase.FastRecord(context, Id, ItemClass, context.LastGdsSessionDescriptor, new Data()
+            {
+                TtlContext = ttlContext,
+                Text = text,
+                Keyword = keyword,
+            });
+        }
     }
 }

@@ -64,7 +64,7 @@ public class GdsGetBetterValueAction : GdsActionBase
         bool ignoreRelatedOptionalServices,
         bool ignoreActiveEmd,
         bool disableFareRuleValidation,
-        CheckFareRulesCriteria checkFareRulesCriteria,
+        CheckFareRulesCriteriaEnum checkFareRulesCriteria,
         bool checkLastTicketingDate)
         : base(typeof(GdsRebookData), false, "Find lower fare")
     {
@@ -122,7 +122,7 @@ public class GdsGetBetterValueAction : GdsActionBase
         bool ignoreActiveEmd,
         bool disableFareRuleValidation,
         bool paxTypeFromPqForYthOptimization,
-        CheckFareRulesCriteria checkFareRulesCriteria,
+        CheckFareRulesCriteriaEnum checkFareRulesCriteria,
         bool checkLastTicketingDate)
         : base(typeof(GdsRebookData), false, "Find lower fare")
     {
@@ -183,7 +183,7 @@ public class GdsGetBetterValueAction : GdsActionBase
     public bool ShouldBeAdtAcc { get; set; }
     public bool DisableFareRuleValidation { get; set; }
     public bool PaxTypeFromPqForYthOptimization { get; set; }
-    public CheckFareRulesCriteria CheckFareRulesCriteria { get; set; }
+    public CheckFareRulesCriteriaEnum CheckFareRulesCriteria { get; set; }
     public bool CheckLastTicketingDate { get; set; }
 
     protected override async Task<ActionStateEnum> OnDoAsync(

@@ -44,35 +44,35 @@ public class GdsSendForExternalTicketingAction : GdsActionBase
     }
 
     [DataMember]
-    [Similar.Similar]
+    [BelbeRix.Similar.Similar]
     public string OfficeId { get; set; }
 
     [DataMember]
-    [Similar.Similar]
+    [BelbeRix.Similar.Similar]
     public OfficeIdSourceEnum OfficeIdSource { get; set;}
 
     [DataMember]
-    [Similar.Similar]
+    [BelbeRix.Similar.Similar]
     public int? QueueNumber { get; set; }
 
     [DataMember]
-    [Similar.Similar]
+    [BelbeRix.Similar.Similar]
     public string CategoryId { get; set; }
 
     [DataMember]
-    [Similar.Similar]
+    [BelbeRix.Similar.Similar]
     public string DateRange { get; set; }
 
     [DataMember]
-    [Similar.Similar]
+    [BelbeRix.Similar.Similar]
     public bool UseOptionElements { get; set; }
     
     [DataMember]
-    [Similar.Similar]
+    [BelbeRix.Similar.Similar]
     public RequestOtherTicketingModeEnum RequestOtherTicketingMode { get; set; }
     
     [DataMember]
-    [Similar.Similar]
+    [BelbeRix.Similar.Similar]
     public TimeSpan RequestOtherTicketingDelay { get; set; }
 
     public override bool HasProperties => true;

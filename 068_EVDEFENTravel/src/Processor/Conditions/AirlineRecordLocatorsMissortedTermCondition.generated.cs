@@ -47,7 +47,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
 		#region Generated Methods
 
-		protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+		protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
 		{
             WorkItemTag tag = item.GetLastTag(WorkItemTag.MissAirlineRecordLocator);
             // No tag, or a tag that is currently cleared, means the locator is not reported

@@ -101,7 +101,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
 		#region Generated Methods
 
-		protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+		protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {            
             // With no price quotes, Any gives false for "at least one passenger" while All gives
             // true for "all passengers", so an unpriced booking passes in the default mode.

@@ -72,7 +72,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
 		#region Generated Methods
 
-		protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession _, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+		protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession _, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
 		{
 			var now = UnitTestHelpers.UtcNow;
 			// Departure date is the default event; cases that do not replace it, including
@@ -211,7 +211,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			return TrueFalse(acceptable);
 		}
 
-		protected override async Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+		protected override async Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
 		{			
 			var now = UnitTestHelpers.UtcNow;
 			DateTime eventDateUtc;

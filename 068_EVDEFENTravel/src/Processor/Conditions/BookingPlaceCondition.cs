@@ -117,7 +117,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 		public bool IsPartOfRoute
 		{set; get;}
 
-		protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession _, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+		protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession _, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
 		{
 			switch (this.BookingRoutingType)
 			{
@@ -138,7 +138,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			}
 		}
 
-		protected override async Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+		protected override async Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
 		{
 			// The ticket check receives every setting through the string properties, which parse
 			// them again. A new setting must be copied here too, or ticket checks ignore it.

@@ -55,7 +55,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         /// True when any car segment's company code is in the list. The match is exact and
         /// case-sensitive. No car segments or no codes gives false.
         /// </summary>
-        protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+        protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             var carSegs = book.GetSegments(context).OfType<GdsCarSegment>();
             return Task.FromResult(TrueFalse(carSegs.Any(seg => _supplierCodesList.Contains(seg.CompanyCode))));

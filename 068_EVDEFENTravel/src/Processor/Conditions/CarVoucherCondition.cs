@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         [Similar]
         public bool OnlyFuture { get; set; }
 
-        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             var carSegments = (await book.GetSegmentsAsync(context, ct, true).ConfigureAwait(false)).OfType<GdsCarSegment>().ToArray();
             // A booking with no car segments never passes; this is recorded as "no segments", not

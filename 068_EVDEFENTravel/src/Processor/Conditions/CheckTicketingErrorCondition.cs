@@ -58,7 +58,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         public override string Description => "Allows to check exactly what error occurred when issuing a ticket by \"Issue ticket\" step.";
 
 
-        protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+        protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             // No answer in the context, for example when the issue step has not run, means false.
             var ans = IssueTicketAction.GetAnswerFromContext(context);

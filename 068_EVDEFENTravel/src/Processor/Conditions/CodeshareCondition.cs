@@ -120,13 +120,13 @@ namespace EVDEFEN.Travel.Processor.Conditions
             return snapshotSegments ?? Array.Empty<IFlightSegment>();
         }
 
-        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             var allSegments = await GetFlightSegmentsAsync(context, book, ct).ConfigureAwait(false);
             return await CheckSegmentsAsync(context, allSegments, ct).ConfigureAwait(false);
         }
 
-        protected override async Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+        protected override async Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             // In ticket mode, only segments that one of the ticket's coupons refers to are
             // checked.

@@ -112,7 +112,7 @@ public class IsYthHasBetterValueCondition : GdsBookingCondition
 
 	[DataMember]
 	[Similar]
-	public CheckFareRulesCriteria CheckFareRulesCriteria { get; set; }
+	public CheckFareRulesCriteriaEnum CheckFareRulesCriteria { get; set; }
 
 	[DataMember]
 	[Similar]

@@ -166,7 +166,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         /// The result starts as false. It becomes true only after a successful pricing and the
         /// threshold check in ApplyDeltaResult.
         /// </summary>
-        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             var expireMinutes = GDSCommonSettings.LowestPriceCacheMinutes;
             GdsLowestPriceConditionResult result = new GdsLowestPriceConditionResult(this, false);

@@ -47,7 +47,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         public override string Description =>
             "Allows to check if at least one passenger has an assigned optional service.";
 
-        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession _, DataContext context,
+        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession _, DataContext context,
             List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             // lastOnly: false takes optional services from every record, not just the latest.

@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         public override string Description =>
             "Allows to check if at least one passenger has an assigned seat.";
 
-        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession _, DataContext context,
+        protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession _, DataContext context,
             List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             // Only seats from the latest record that are not marked deleted are checked.
@@ -67,7 +67,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             return await CheckSeatsAsync( context , book , seats, ct ).ConfigureAwait( false );
         }
 
-        protected override async Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, Gds.GdsSession session,
+        protected override async Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session,
             DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             // Segments are loaded once, outside the seat filter, and looked up by tattoo for each

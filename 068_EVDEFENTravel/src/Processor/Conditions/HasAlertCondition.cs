@@ -188,17 +188,17 @@ namespace EVDEFEN.Travel.Processor.Conditions
         /// <summary>
         /// Booking, ticket and document checks all inspect the same booking alerts.
         /// </summary>
-        protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+        protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             return this.CheckBookingSsrsAsync(context, item, book, ct);
         }
 
-        protected override Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+        protected override Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             return this.CheckBookingSsrsAsync(context, item, book, ct);
         }
 
-        protected override Task<ConditionResultEx> OnIsAcceptEmdAsync(WorkItem item, GdsEmd emd, GdsBooking book, Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
+        protected override Task<ConditionResultEx> OnIsAcceptEmdAsync(WorkItem item, GdsEmd emd, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             return this.CheckBookingSsrsAsync(context, item, book, ct);
         }
@@ -207,7 +207,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         {
             var internalSsrTexts = this.SsrTextRegexes.ToList();
             var ssrAlerts = book.FlxSSRAlerts;
-            Gds.GdsSsr[] specialServiceRequests = ssrAlerts;
+            EVDEFEN.Travel.DataFabric.Gds.GdsSsr[] specialServiceRequests = ssrAlerts;
 
             Data lastData = null;
             if (this.CheckNewOnly)
@@ -299,7 +299,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             return this.True;
         }
 
-        private Gds.GdsSsr[] FilterByTypes(Gds.GdsSsr[] specialServiceRequests)
+        private EVDEFEN.Travel.DataFabric.Gds.GdsSsr[] FilterByTypes(EVDEFEN.Travel.DataFabric.Gds.GdsSsr[] specialServiceRequests)
         {
             if (this.SSRTypes == null || this.SSRTypes.Count == 0)
                 return specialServiceRequests;
@@ -309,7 +309,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             return specialServiceRequests.Where(x => this.SSRTypes.Any(t => x.SsrTypeCode == t)).ToArray();
         }
 
-        private Gds.GdsSsr[] FilterByText(Gds.GdsSsr[] specialServiceRequests, List<Regex> ssrRegexes)
+        private EVDEFEN.Travel.DataFabric.Gds.GdsSsr[] FilterByText(EVDEFEN.Travel.DataFabric.Gds.GdsSsr[] specialServiceRequests, List<Regex> ssrRegexes)
         {
             if (ssrRegexes.Count == 0)
                 return specialServiceRequests;
@@ -319,7 +319,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             return specialServiceRequests.Where(x => x.TextString != null && ssrRegexes.Any(r => r.IsMatch(x.TextString))).ToArray();
         }
 
-        private Gds.GdsSsr[] FilterByStatuses(Gds.GdsSsr[] specialServiceRequests)
+        private EVDEFEN.Travel.DataFabric.Gds.GdsSsr[] FilterByStatuses(EVDEFEN.Travel.DataFabric.Gds.GdsSsr[] specialServiceRequests)
         {
             var statuses = this.StatusesArray;
             if (statuses.Length == 0)
@@ -331,7 +331,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 .ToArray();
         }
 
-        private async Task SaveDataAsync(DataContext context, WorkItem item, Gds.GdsSsr[] specialServiceRequests, CancellationToken ct)
+        private async Task SaveDataAsync(DataContext context, WorkItem item, EVDEFEN.Travel.DataFabric.Gds.GdsSsr[] specialServiceRequests, CancellationToken ct)
         {
             var schemeInstance = item as SchemeInstance;
             // LastSeen is the latest Detected time among the new alerts, or the current UTC time

@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
         protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item,
             GdsBooking book,
-            Gds.GdsSession session,
+            EVDEFEN.Travel.DataFabric.Gds.GdsSession session,
             DataContext context,
             List<ConditionRestriction> restrictions,
             CancellationToken ct)

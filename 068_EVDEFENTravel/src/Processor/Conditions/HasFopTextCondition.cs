@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
         protected override Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item,
             GdsBooking book,
-            Gds.GdsSession session,
+            EVDEFEN.Travel.DataFabric.Gds.GdsSession session,
             DataContext context,
             List<ConditionRestriction> restrictions,
             CancellationToken ct)
@@ -112,7 +112,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         protected override Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item,
             GdsTicket tkt,
             GdsBooking book,
-            Gds.GdsSession session,
+            EVDEFEN.Travel.DataFabric.Gds.GdsSession session,
             DataContext context,
             List<ConditionRestriction> restrictions,
             CancellationToken ct)

@@ -51,7 +51,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
         protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item,
             GdsBooking book,
-            Gds.GdsSession _,
+            EVDEFEN.Travel.DataFabric.Gds.GdsSession _,
             DataContext context,
             List<ConditionRestriction> restrictions,
             CancellationToken ct)

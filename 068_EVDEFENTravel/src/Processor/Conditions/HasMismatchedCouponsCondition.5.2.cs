@@ -85,6 +85,36 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 
                 CandidateSegments = (CandidateSegments ?? []).OrderBy(x => x.GetDepartureDateTimeUtc(context)).ToArray();
             }
+            /// <summary>
+            /// Null candidate or result arrays are reported as zero counts, but Coupons must be
+            /// non-null.
+            /// </summary>
+            public DifferenceDump ToDump() =>
+                new DifferenceDump(DifferenceFilter,
+                                   DifferenceType,
+                                   FilteredDifferenceType,
+                                   DepartureShift,
+                                   Coupons.Length,
+                                   MinCouponNo,
+                                   CandidateSegments?.Length ?? 0,
+                                   DetailedResults?.Length ?? 0,
+                                   Coupons.Select(c => c.ToString()).ToArray(),
+                                   CandidateSegments?.Select(s => s.ToSegmentDump()).ToArray() ?? []);
+
+            
+            public readonly record struct DifferenceDump(
+                ComparedCouponParametersEnum DifferenceFilter,
+                ComparedCouponParametersEnum DifferenceType,
+                ComparedCouponParametersEnum FilteredDifferenceType,
+                TimeSpan? DepartureShift,
+                int CouponsCount,
+                byte MinCouponNo,
+                int CandidateSegmentsCount,
+                int DetailedResultsCount,
+                string[] CouponSummaries,
+                SegmentDump[] CandidateSegments)
+            {
+            }
         }
         
         public class Difference

@@ -14,7 +14,6 @@ using EVDEFEN.Travel.SegmentEvolution;
 
 namespace EVDEFEN.Travel.Processor.Conditions;
 
-[ConditionGroup(Group = "Schedule changes", Order = 7)]
 public partial class HasMismatchedCouponsCondition : GdsBookingCondition
 {
     /// <summary>

@@ -25,7 +25,6 @@ using EVDEFEN.Travel.Processor.Conditions.Condition;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {
-	[ConditionGroup(Group = "Schedule changes", Order = 7)]
 	public partial class HasMismatchedCouponsCondition : GdsBookingCondition
 	{
 		/// <summary>

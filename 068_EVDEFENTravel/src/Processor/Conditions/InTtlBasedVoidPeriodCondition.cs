@@ -64,7 +64,7 @@ public class InTtlBasedVoidPeriodCondition : GdsBookingCondition
 	}
 
 
-	protected override async Task<ConditionResultEx?> OnIsAcceptAsync(WorkItem item, GdsBooking book,Gds.GdsSession? session, DataContext context, List<ConditionRestriction>? restrictions, CancellationToken ct)
+	protected override async Task<ConditionResultEx?> OnIsAcceptAsync(WorkItem item, GdsBooking book,EVDEFEN.Travel.DataFabric.Gds.GdsSession? session, DataContext context, List<ConditionRestriction>? restrictions, CancellationToken ct)
 	{
 		var instance = (SchemeInstance)item;
 

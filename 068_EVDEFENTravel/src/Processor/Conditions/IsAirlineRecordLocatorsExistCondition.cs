@@ -38,7 +38,7 @@ public class IsAirlineRecordLocatorsExistCondition : GdsBookingCondition
 		}
 	}
 
-	protected override Task<ConditionResultEx?> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession? a,
+	protected override Task<ConditionResultEx?> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession? a,
 		DataContext context, List<ConditionRestriction>? restrictions, CancellationToken ct)
 	{
 		// All returns true for an empty sequence, so a booking with no real flight segments is

@@ -25,7 +25,7 @@ public class IsGroupBookingCondition : GdsBookingCondition
 
 	public override bool HasProperties => false;
 
-	protected override Task<ConditionResultEx?> OnIsAcceptAsync(WorkItem item, GdsBooking book, Gds.GdsSession? session,
+	protected override Task<ConditionResultEx?> OnIsAcceptAsync(WorkItem item, GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession? session,
 		DataContext context, List<ConditionRestriction>? restrictions, CancellationToken ct)
 	{
 		// An unknown group flag (null) is treated as not a group booking, so the condition returns

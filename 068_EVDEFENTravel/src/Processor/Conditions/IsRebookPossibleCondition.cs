@@ -106,7 +106,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 		[DataMember, Similar] public bool DisableFareRuleValidation { get; set; }
 
 		[DataMember, Similar]
-		public CheckFareRulesCriteria CheckFareRulesCriteria { get; set; }
+		public CheckFareRulesCriteriaEnum CheckFareRulesCriteria { get; set; }
 
 		[DataMember, Similar]
 		public bool CheckLastTicketingDate { get; set; }

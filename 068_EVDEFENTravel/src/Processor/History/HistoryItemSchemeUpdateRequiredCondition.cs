@@ -53,6 +53,18 @@ public class HistoryItemSchemeUpdateRequiredCondition : HistoryItemConditionBase
     }
 
     /// <summary>
+    /// Title is stored only when the condition cannot be found in the scheme. It is cut to 75
+    /// characters.
+    /// </summary>
+    public static Task<HistoryEvent> RecordAsync(BrivoLio.DataContext context, Condition condition, Scheme scheme, string message, CancellationToken ct = default)
+        => RecordAsync(context, Id, ItemClass, null, new Data
+        {
+            ConditionId = condition.Id,
+            Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),
+            Message = message,
+        }, ct);
+
+    /// <summary>
     /// Собирает заголовок для отображения.
     /// </summary>
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

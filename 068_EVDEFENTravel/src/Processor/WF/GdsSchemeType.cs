@@ -88,7 +88,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			var sb = new StringBuilder();
 			var pcc = this.GetOperationalPcc();
 			if (pcc != null)
-				sb.AppendFormat("Operational {0}: {1}", Gds.GdsSession.PccName(GdsType), pcc);
+				sb.AppendFormat("Operational {0}: {1}", EVDEFEN.Travel.DataFabric.Gds.GdsSession.PccName(GdsType), pcc);
 			// "OBJECTPCC" is a placeholder rather than a real office code, so no office lookup is
 			// made for it.
 			if (pcc != null && pcc != "OBJECTPCC")
@@ -321,7 +321,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			else if (string.IsNullOrWhiteSpace(pcc))
 			{
 				if (!GdsType.IsEltatraGds())
-					Error.AddError(("Operational " + Gds.GdsSession.PccName(GdsType) + " is not declared").Localize());
+					Error.AddError(("Operational " + EVDEFEN.Travel.DataFabric.Gds.GdsSession.PccName(GdsType) + " is not declared").Localize());
 			}
 			else
 			{
@@ -331,23 +331,23 @@ namespace EVDEFEN.Travel.Processor.WF
 				var info = await GdsOfficeInfo.GetOfficeInfoAsync(context, GdsType, pcc, false, ct).ConfigureAwait(false);
 				if (info == null)
 				{
-					Error.AddError($"{Gds.GdsSession.PccName(GdsType)} {pcc} in Scheme settings is not in the list of {Gds.GdsSession.PccName(GdsType)}s for {GdsType}.".Localize());
+					Error.AddError($"{EVDEFEN.Travel.DataFabric.Gds.GdsSession.PccName(GdsType)} {pcc} in Scheme settings is not in the list of {EVDEFEN.Travel.DataFabric.Gds.GdsSession.PccName(GdsType)}s for {GdsType}.".Localize());
 				}
 				else if (info.IsAutoCreated)
 				{
-					Error.AddError($"{Gds.GdsSession.PccName(GdsType)} {pcc} does not declared as operational in the list of {Gds.GdsSession.PccName(GdsType)}s for {GdsType}.".Localize());
+					Error.AddError($"{EVDEFEN.Travel.DataFabric.Gds.GdsSession.PccName(GdsType)} {pcc} does not declared as operational in the list of {EVDEFEN.Travel.DataFabric.Gds.GdsSession.PccName(GdsType)}s for {GdsType}.".Localize());
 				}
 				else
 				{
 					try
 					{
-						string checkError = await Gds.GdsSession.CheckOfficeAvailabilityAsync(context, GdsType, pcc, ct).ConfigureAwait(false);
+						string checkError = await EVDEFEN.Travel.DataFabric.Gds.GdsSession.CheckOfficeAvailabilityAsync(context, GdsType, pcc, ct).ConfigureAwait(false);
 						if (checkError != null)
-							Error.AddError($"{Gds.GdsSession.PccName(GdsType)} {pcc} is not accessible.\n{checkError}");
+							Error.AddError($"{EVDEFEN.Travel.DataFabric.Gds.GdsSession.PccName(GdsType)} {pcc} is not accessible.\n{checkError}");
 					}
 					catch (Exception ex)
 					{
-						Error.AddError($"Cannot check accessibility of the declared operational {Gds.GdsSession.PccName(GdsType)} {pcc}.\n{ex.Message}");
+						Error.AddError($"Cannot check accessibility of the declared operational {EVDEFEN.Travel.DataFabric.Gds.GdsSession.PccName(GdsType)} {pcc}.\n{ex.Message}");
 					}
 				}
 			}
@@ -571,12 +571,12 @@ namespace EVDEFEN.Travel.Processor.WF
 
 			if (this.MainItemType == typeof(GdsBooking))
 			{
-				Gds.GdsSession session = null;
+				EVDEFEN.Travel.DataFabric.Gds.GdsSession session = null;
 				var book = (GdsBooking)mainItem;
 				var pcc = this.GetErrorOfficeId(book);
 				try
 				{
-					var sessionCreationResult = await Gds.GdsSession.GetOrCreateOpenedSessionAsync(context, GdsType, pcc, ct, 20000).ConfigureAwait(false);
+					var sessionCreationResult = await EVDEFEN.Travel.DataFabric.Gds.GdsSession.GetOrCreateOpenedSessionAsync(context, GdsType, pcc, ct, 20000).ConfigureAwait(false);
 					if (!sessionCreationResult.Ok)
 					{
 						Log.ForContext<GdsSchemeType>().Error("AlternativeFatalStopNotification: SessionData == null");
@@ -654,7 +654,7 @@ namespace EVDEFEN.Travel.Processor.WF
 		{
 			// Every GDS session in the context is ignored and flushed at run end, whatever its GDS
 			// type.
-			var gdsSessions = context.GetObjects<Gds.GdsSession>(false);
+			var gdsSessions = context.GetObjects<EVDEFEN.Travel.DataFabric.Gds.GdsSession>(false);
 			if (gdsSessions?.Length > 0)
 			{
 				foreach (var gdsSession in gdsSessions)
@@ -928,7 +928,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			context.SetGdsRestriction(schemeInstance.MainItemId, GdsType, pcc, false, OperationalPccSelector == OperationalPccSelectorEnum.BackupByObjectPcc);
 			context.AppendGdsRestriction("***", GdsType);
 			// if session is already exist it has priority
-			var gdsSessions = context.GetObjects<Gds.GdsSession>(false);
+			var gdsSessions = context.GetObjects<EVDEFEN.Travel.DataFabric.Gds.GdsSession>(false);
 			foreach (var gdsSession in gdsSessions)
 			{
 				// Sessions for another GDS type and sessions whose AAA is full are left on their

@@ -15,8 +15,7 @@ using EVDEFEN.Travel.Processor.Workflow;
 
 namespace EVDEFEN.Travel.Processor.WF
 {
-    [DataContract]
-    public class GdsStartStep : GdsStartStepBase
+    public partial class GdsStartStep : GdsStartStepBase
     {
         /// <summary>
         /// Stores fare quotes for the booking and returns false after recording history and

@@ -137,7 +137,7 @@ namespace EVDEFEN.Travel.Processor.WF
 		public bool DisableFareRuleValidation { get; set; }
 
 		[DataMember, Similar]
-		public CheckFareRulesCriteria CheckFareRulesCriteria { get; set; }
+		public CheckFareRulesCriteriaEnum CheckFareRulesCriteria { get; set; }
 
 		[DataMember, Similar]
 		public bool CheckLastTicketingDate { get; set; }

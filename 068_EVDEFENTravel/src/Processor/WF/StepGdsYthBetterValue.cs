@@ -156,7 +156,7 @@ namespace EVDEFEN.Travel.Processor.WF
 		
 		[DataMember]
 		[Similar]
-		public CheckFareRulesCriteria CheckFareRulesCriteria { get; set; }
+		public CheckFareRulesCriteriaEnum CheckFareRulesCriteria { get; set; }
 
 		[DataMember]
 		[Similar]

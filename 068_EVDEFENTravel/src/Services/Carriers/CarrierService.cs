@@ -17,6 +17,8 @@ using EVDEFEN.I18n;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.Conditions.TicketConditions;
 using EVDEFEN.Travel.Services.Carriers.Data;
+using EVDEFEN.Web.Services.Carriers.Data;
+using CarrierSuggestion = EVDEFEN.Travel.Services.Carriers.Data.CarrierSuggestion;
 using EVDEFEN.Travel.Services.Data;
 
 namespace EVDEFEN.Travel.Services.Carriers

@@ -10,7 +10,6 @@ using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Travel.I18n;
-using EVDEFEN.Travel.Monitors;
 
 namespace EVDEFEN.Travel.Services.Data {
     /// <summary>

@@ -4,7 +4,6 @@ using OfficeOpenXml.Drawing.Vml;
 using OfficeOpenXml.Style;
 using Serilog;
 using BrivoLio;
-using BrivoLio.DataContexts;
 using BrivoLio.Extensions;
 using BrivoLio.Services.Folders.Data;
 using BrivoLio.Settings;

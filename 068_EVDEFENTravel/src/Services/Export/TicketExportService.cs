@@ -14,7 +14,6 @@ using EVDEFEN.Travel.Services.Export.Data;
 using EVDEFEN.Travel.Services.SchemeInstances;
 using EVDEFEN.Travel.Services.SchemeInstances.Data;
 using EVDEFEN.Travel.Services.TicketSchemeInstances.Data;
-using EVDEFEN.Travel.Services.TicketSchemeInstances.Data.Enums;
 
 namespace EVDEFEN.Travel.Services.Export;
 
@@ -189,7 +188,7 @@ public static class TicketExportService
                 break;
 
             case Columns.TicketType:
-                if (ticket.MainItemType != TicketSchemeInstanceType.Undefined)
+                if (ticket.MainItemType != SchemeInstanceMainItemType.Unknown)
                     cell.Value = ticket.MainItemType;
                 break;
 

@@ -5,7 +5,6 @@ using OfficeOpenXml.Style;
 using EVDEFEN.Configuration;
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Migrations;
 using BrivoLio.Query;
 using BelbeRix;
 using EVDEFEN.Security.Entities;

@@ -13,6 +13,7 @@ using EVDEFEN.I18n;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Services.Carriers;
 using EVDEFEN.Travel.Services.Carriers.Data;
+using EVDEFEN.Web.Services.Carriers.Data;
 using EVDEFEN.Travel.Services.Data;
 using EVDEFEN.Travel.Services.Taxes.Data;
 

@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using BelbeRix;
 using EVDEFEN.Processor.Rules;
 using EVDEFEN.Travel.Services.Carriers.Data;
+using EVDEFEN.Web.Services.Carriers.Data;
 
 namespace EVDEFEN.Travel.Services.Taxes
 {

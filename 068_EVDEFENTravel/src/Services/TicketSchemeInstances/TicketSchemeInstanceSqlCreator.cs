@@ -6,8 +6,6 @@ using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Processor.Rules;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.WfDemo.SchemeActions.Amadeus;
-using EVDEFEN.Travel.Scheme.FillFields.Timy;
 using EVDEFEN.Travel.Services.Carriers;
 using EVDEFEN.Travel.Services.Data;
 using EVDEFEN.Travel.Services.TicketSchemeInstances.Data;

@@ -4,14 +4,11 @@ using EVDEFEN.Processor.Actions;
 using EVDEFEN.Tasks;
 using MivoNix.Common;
 using BelbeRix;
-using EVDEFEN.Messaging.WebService.Responses;
 using System.Threading;
-using MivoNix.Temporal;
 using System.Threading.Tasks;
 using System.Linq;
 using Newtonsoft.Json;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.Tasks.Responses;
 using Object = BrivoLio.Object;
 
 // ReSharper disable CheckNamespace
@@ -31,7 +28,7 @@ namespace EVDEFEN.Travel.Tasks.Common
             get { return "Check accessibility of GDS office."; }
         }
 
-        public static Guid StartCheck(DataContext context, GdsEnum gds, string pcc, string sourceName, string userName, JobPriorityEnum taskPriority = JobPriorityEnum.UserInteractive)
+        public static Guid StartCheck(DataContext context, GdsEnum gds, string pcc, string sourceName, string userName, JobPriorityEnum taskPriority = JobPriorityEnum.High)
         {
             var officeInfo = GdsOfficeInfo.GetOfficeInfo(context, gds, pcc);
             // An unknown office yields Guid.Empty, so callers cannot tell it apart from a failed
@@ -41,7 +38,7 @@ namespace EVDEFEN.Travel.Tasks.Common
             return StartCheck(context, officeInfo, sourceName, userName, taskPriority);
         }
 
-        public static Guid StartCheck(DataContext context, GdsOfficeInfo officeInfo, string sourceName, string userName, JobPriorityEnum taskPriority = JobPriorityEnum.UserInteractive)
+        public static Guid StartCheck(DataContext context, GdsOfficeInfo officeInfo, string sourceName, string userName, JobPriorityEnum taskPriority = JobPriorityEnum.High)
         {
             // An existing job for this office is reused instead of queuing a second one; its
             // GuidId is returned even though the result of the run-now request is not checked.
@@ -63,7 +60,7 @@ namespace EVDEFEN.Travel.Tasks.Common
         }
 
         public static async Task<Guid> StartCheckAsync(DataContext context, GdsEnum gds, string pcc, string sourceName, string userName,
-            CancellationToken ct, JobPriorityEnum taskPriority = JobPriorityEnum.UserInteractive)
+            CancellationToken ct, JobPriorityEnum taskPriority = JobPriorityEnum.High)
         {
             var officeInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, gds, pcc, false, ct);
             if (officeInfo == null)
@@ -72,7 +69,7 @@ namespace EVDEFEN.Travel.Tasks.Common
         }
 
         public static async Task<Guid> StartCheckAsync(DataContext context, GdsOfficeInfo officeInfo, string sourceName, string userName, 
-            CancellationToken ct, JobPriorityEnum taskPriority = JobPriorityEnum.UserInteractive)
+            CancellationToken ct, JobPriorityEnum taskPriority = JobPriorityEnum.High)
         {
             // Same reuse-or-create rule as the synchronous overload, so both paths return the same
             // job for one office.

@@ -25,7 +25,7 @@ public class UpdateGdsQueuesAndCategoriesTask : TaskBase
     string sourceName,
     string userName,
     CancellationToken ct,
-    JobPriorityEnum taskPriority = JobPriorityEnum.NoPriority)
+    JobPriorityEnum taskPriority = JobPriorityEnum.Normal)
   {
     var officeInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context,
       gds,
@@ -51,7 +51,7 @@ public class UpdateGdsQueuesAndCategoriesTask : TaskBase
     string sourceName,
     string userName,
     CancellationToken ct,
-    JobPriorityEnum taskPriority = JobPriorityEnum.NoPriority)
+    JobPriorityEnum taskPriority = JobPriorityEnum.Normal)
   {
     // An existing task for this office is rerun instead of creating a second one.
     var lastTaskInstance = await TaskInstance.GetLastWorkItemWithMainItemExistsAsync(

@@ -48,6 +48,17 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			if (data == null) return null;
 			return $"Previous segments:\n{data.OldSegmentDescriptors.ToHumanString(true, "\r\n", false, data.Gds, false, false)}\nCurrent segments:\n{data.NewSegmentDescriptors.ToHumanString(true, "\r\n", false, data.Gds, false, false)}\n\nThe booking is probably being processed by someone else at the same time.";
 		}
+
+		public static void Record(DataContext context, GdsSession gdsSession, FlightSegmentDescriptor[] oldSegmentDescriptors,
+			FlightSegmentDescriptor[] newSegmentDescriptors)
+		{
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession.GDSType,
+				OldSegmentDescriptors = oldSegmentDescriptors,
+				NewSegmentDescriptors = newSegmentDescriptors
+			});
+		}
 	}
 
 	public class HistoryItemBookTicketsChanged : HistoryItemBase
@@ -107,6 +118,19 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			sb.AppendLine().Append("The booking is probably being processed by someone else at the same time.");
 			return sb.ToString();
 		}
+
+		public static void Record(DataContext context, GdsSession gdsSession, string[] oldActualTicketNumbers,
+			string[] newActualTicketNumbers)
+		{
+			// Blank and whitespace ticket numbers are dropped before storing, so the details never
+			// list empty entries; a null input array throws here.
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession.GDSType,
+				OldActualTicketNumbers = oldActualTicketNumbers.Where(x => !string.IsNullOrWhiteSpace(x)).ToArray(),
+				NewActualTicketNumbers = newActualTicketNumbers.Where(x => !string.IsNullOrWhiteSpace(x)).ToArray()
+			});
+		}
 	}
 
 	public class HistoryItemDryRunCommit : HistoryItemBase
@@ -140,6 +164,14 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			return data.IsDirty
 				? "Saving changes to the GDS should have been done, but was ignored due to dry run mode.\nThere is a flag about the presence of changes, it will be reset."
 				: "Saving changes to the GDS should have been done, but was ignored due to dry run mode.\nThere is no sign of changes.";
+		}
+
+		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, bool isDirty)
+		{
+			return Record(context, Id, ItemClass, gdsSession, new Data
+			{
+				IsDirty = isDirty
+			});
 		}
 	}
 
@@ -335,6 +367,40 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 				}
 			}
 		}
+
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, string emdNumber, Exception ex)
+		{
+			Data data = new()
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				EmdNumber = emdNumber,
+				ExceptionType = ex.GetType().Name,
+				Source = ex.Source,
+				Message = ex.Message,
+				Stack = ex.StackTrace
+			};
+			// Each inner exception becomes a nested DataBase, so the whole cause chain survives
+			// serialization after the exception object is gone.
+			var iex = ex.InnerException;
+			DataBase outer = data;
+			// Ends at the first null InnerException; an AggregateException keeps only its first inner
+			// exception.
+			while (iex != null)
+			{
+				outer.InnerExceptionData = new DataBase
+				{
+					ExceptionType = iex.GetType().Name,
+					Source = iex.Source,
+					Message = iex.Message,
+					Stack = iex.StackTrace
+				};
+				outer = outer.InnerExceptionData;
+				iex = iex.InnerException;
+			}
+
+			FastRecord(context, Id, ItemClass, gdsSession, data);
+		}
 	}
 	
 	public class HistoryItemEmdIssuanceStoppedOnOptionalServicesDuplicates : HistoryItemBase
@@ -449,6 +515,18 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			if (hasChanges) hasChanges = await historyEvent.SaveAsync(context, saveRevision: false, ct: ct).ConfigureAwait(false);
 			return hasChanges;
 		}
+
+		/// <summary>
+		/// Events written now fill only Dups; Duplicates is read only so older stored events still
+		/// render.
+		/// </summary>
+		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsBooking book, IEnumerable<GdsOptionalService> duplicates)
+		{
+			return Record(context, Id, ItemClass, gdsSession, new Data
+			{
+				Dups = OptionalServicesVisualizer.Create(context, duplicates, book)
+			});
+		}
 	}
 
 	public class HistoryItemErrorCommitReread : HistoryItemBase
@@ -487,6 +565,20 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			// together with the stored last command error.
 			return data?.Result.PrepareErrors(data.Error);
 		}
+
+		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsSession.GdsFunctionResult result)
+		{
+			// PCC, PNR and the last command error are taken from the session at the moment of
+			// recording, not passed in by the caller.
+			return Record(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = gdsSession.CurrentPCC,
+				Pnr = gdsSession.CurrentPNR,
+				Result = result,
+				Error = gdsSession.LastCommandError
+			});
+		}
 	}
 
 	public class HistoryItemErrorCrypticSessionCommit : HistoryItemBase
@@ -522,6 +614,18 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			// Unlike the other items, this never returns null. Missing data still gives the PCC
 			// label for GdsEnum.Unknown, followed by empty PCC and error text.
 			return $"{GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)}: {data?.Pcc}\n{data?.Error}";
+		}
+
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, string pnr, string error)
+		{
+			// This item takes PCC and PNR from the caller, not from the session's current values.
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				Pnr = pnr,
+				Error = error
+			});
 		}
 	}
 
@@ -562,6 +666,17 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			// Missing data still produces text, with the label for GdsEnum.Unknown and empty
 			// fields.
 			return $"{GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)}: {data?.Pcc}\n{data?.Error}";
+		}
+
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, string pnr, string error)
+		{
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				Pnr = pnr,
+				Error = error
+			});
 		}
 	}
 }

@@ -84,5 +84,15 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			}
 		}
 		#endregion // Available properties
+
+		public static void Record(DataContext context, GdsSession gdsSession, string error)
+		{
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = gdsSession.CurrentPCC,
+				Error = error ?? "Unknown error/"
+			});
+		}
 	}
 }

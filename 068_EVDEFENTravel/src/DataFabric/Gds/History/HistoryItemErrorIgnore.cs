@@ -105,5 +105,17 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			}
 		}
 		#endregion // Available properties
+
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, string pnr, GdsSession.GdsFunctionResult ignoreResult, string lastError)
+		{
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				Pnr = pnr,
+				IgnoreResult = ignoreResult,
+				Error = lastError
+			});
+		}
 	}
 }

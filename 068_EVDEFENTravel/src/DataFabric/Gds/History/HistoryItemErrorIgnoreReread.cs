@@ -93,5 +93,20 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		}
 		#endregion // Available properties
 
+
+		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsSession.GdsFunctionResult ignoreResult)
+		{
+			// PCC, PNR and the last command error are read from the session at record time, so call
+			// this before the session moves on.
+			return Record(context, Id, ItemClass, gdsSession,
+				new Data
+				{
+					Gds = gdsSession.GDSType,
+					Pcc = gdsSession.CurrentPCC,
+					Pnr = gdsSession.CurrentPNR,
+					IgnoreResult = ignoreResult,
+					Error = gdsSession.LastCommandError
+				});
+		}
 	}
 }

@@ -85,5 +85,20 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			}
 		}
 		#endregion // Available properties
+
+		/// <summary>
+		/// The PCC is passed in rather than read from the session, because no session context was
+		/// established.
+		/// </summary>
+		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string pcc, string error)
+		{
+			return Record(context, Id, ItemClass, gdsSession,
+				new Data
+				{
+					Gds = gdsSession.GDSType,
+					Pcc = pcc,
+					Error = error
+				});
+		}
 	}
 }

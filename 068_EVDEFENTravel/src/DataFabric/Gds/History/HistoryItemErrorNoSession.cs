@@ -82,5 +82,19 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			}
 		}
 		#endregion // Available properties
+
+		public static void Record(DataContext context, GdsSession gdsSession,
+			string pcc, string error)
+		{
+			// FastRecord returns nothing, so callers get no event back, unlike the Record overloads
+			// that return one.
+			FastRecord(context, Id, ItemClass, gdsSession,
+				new Data
+				{
+					Gds = gdsSession.GDSType,
+					Pcc = pcc,
+					Error = error
+				});
+		}
 	}
 }

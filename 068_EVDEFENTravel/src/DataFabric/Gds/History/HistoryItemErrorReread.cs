@@ -92,5 +92,20 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			}
 		}
 		#endregion // Available properties
+
+		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsSession.GdsFunctionResult result)
+		{
+			// Values are snapshotted from the session now; later session changes do not alter the
+			// stored event.
+			return Record(context, Id, ItemClass, gdsSession,
+				new Data
+				{
+					Gds = gdsSession.GDSType,
+					Pcc = gdsSession.CurrentPCC,
+					Pnr = gdsSession.CurrentPNR,
+					Result = result,
+					Error = gdsSession.LastCommandError
+				});
+		}
 	}
 }

@@ -107,5 +107,18 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		}
 		#endregion // Available properties
 
+
+		public static void Record(DataContext context, GdsSession gdsSession,
+			string pcc, string currentPcc, string error)
+		{
+			FastRecord(context, Id, ItemClass, gdsSession,
+				new Data
+				{
+					Gds = gdsSession.GDSType,
+					Pcc = pcc,
+					CurrentPcc = currentPcc,
+					Error = error
+				});
+		}
 	}
 }

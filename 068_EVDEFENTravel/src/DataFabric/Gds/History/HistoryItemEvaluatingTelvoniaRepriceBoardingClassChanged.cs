@@ -164,5 +164,25 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			}
 		}
 		#endregion // Available properties
+
+		/// <summary>
+		/// numberOfFlightSegments and bookPaxes are stored so the pricing can be rendered later without
+		/// the booking.
+		/// </summary>
+		public static void Record(DataContext context, GdsSession gdsSession,
+			DateTime? priceDate, GdsPricing pricing,
+			int numberOfFlightSegments, GdsPassenger[] bookPaxes, string sessionError)
+		{
+			FastRecord(context, Id, ItemClass, gdsSession,
+				new Data
+				{
+					Gds = gdsSession.GDSType,
+					PriceDate = priceDate,
+					Pricing = pricing,
+					NumberOfFlightSegments = numberOfFlightSegments,
+					Paxes = bookPaxes,
+					Error = sessionError
+				});
+		}
 	}
 }

@@ -163,5 +163,18 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		}
 		#endregion // Available properties
 
+
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, GdsEvaluation[] prices, string titlePrefix)
+		{
+			// The session may be null here; the system then falls back to the zero enum value.
+			FastRecord(context, Id, ItemClass, gdsSession,
+				new Data
+				{
+					Gds = gdsSession?.GDSType ?? 0,
+					Pcc = pcc,
+					Prices = prices,
+					TitlePrefix = titlePrefix
+				});
+		}
 	}
 }

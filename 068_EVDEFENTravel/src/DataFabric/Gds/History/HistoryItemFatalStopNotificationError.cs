@@ -91,5 +91,19 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			}
 		}
 		#endregion // Available properties
+
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, int queueNumber, string queueCategoryId, System.Exception ex)
+		{
+			// The reservation system is not stored for this event, only the queue target and the
+			// exception.
+			FastRecord(context, Id, ItemClass, gdsSession,
+				new Data
+				{
+					Pcc = pcc,
+					QueueNumber = queueNumber,
+					QueueCategoryId = queueCategoryId,
+					Exception = ex
+				});
+		}
 	}
 }

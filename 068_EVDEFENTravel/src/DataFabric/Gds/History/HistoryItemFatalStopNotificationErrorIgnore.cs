@@ -48,5 +48,11 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			var r = GetData<Data>(historyEvent);
 			return r.Error;
 		}
+
+		public static void Record(DataContext context, GdsSession gdsSession, string error)
+		{
+			// Only the error text is kept; title is fixed.
+			FastRecord(context, Id, ItemClass, gdsSession, new Data { Error = error });
+		}
 	}
 }

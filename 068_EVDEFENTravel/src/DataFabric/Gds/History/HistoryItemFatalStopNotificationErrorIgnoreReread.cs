@@ -44,5 +44,11 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			// A missing payload yields null details instead of an exception.
 			return r?.Error;
 		}
+
+		public static void Record(DataContext context, GdsSession gdsSession, string error)
+		{
+			// Only the error text is stored; the title needs no payload.
+			FastRecord(context, Id, ItemClass, gdsSession, new Data { Error = error });
+		}
 	}
 }

@@ -45,5 +45,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			// Returns null details when the stored payload cannot be read.
 			return r?.Error;
 		}
+
+		public static void Record(DataContext context, GdsSession gdsSession, string error)
+		{
+			// Stored with the fixed Id 4222 so it is reported separately from the other
+			// stop-notification errors.
+			FastRecord(context, Id, ItemClass, gdsSession, new Data { Error = error });
+		}
 	}
 }

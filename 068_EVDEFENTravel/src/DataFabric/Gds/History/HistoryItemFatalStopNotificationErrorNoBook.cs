@@ -29,5 +29,11 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		{
 			return "Cannot get reservation from state context.";
 		}
+
+		public static void Record(DataContext context)
+		{
+			// Both session and payload are null, so the title is the only text this event carries.
+			FastRecord(context, Id, ItemClass, null, null);
+		}
 	}
 }

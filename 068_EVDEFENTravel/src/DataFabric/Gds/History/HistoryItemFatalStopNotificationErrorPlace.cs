@@ -50,5 +50,27 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			var r = GetData<Data>(historyEvent);
 			return r?.Error;
 		}
+
+		/// <summary>
+		/// Record history item on the moment in the stack.
+		/// </summary>
+		/// <param name="context">Database context.</param>
+		/// <param name="gdsSession">GDS session descriptor.</param>
+		/// <param name="pcc">Pcc code.</param>
+		/// <param name="queueNumber">Queue number.</param>
+		/// <param name="queueCategoryId">Queue's category ID.</param>
+		/// <param name="error">Stop reason.</param>
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, int queueNumber, string queueCategoryId, string error)
+		{
+			// The Data object is stored with the event and read back by GetData in the Show
+			// methods, so its property names must stay stable for old events to display.
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+				{
+					Pcc = pcc,
+					QueueNumber = queueNumber,
+					QueueCategoryId = queueCategoryId,
+					Error = error
+				});
+		}
 	}
 }

@@ -40,5 +40,20 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			// A null payload gives null details.
 			return r?.Error;
 		}
+
+		/// <summary>
+		/// Record history item on the moment in the stack.
+		/// </summary>
+		/// <param name="context">Database context.</param>
+		/// <param name="error">Stop reason.</param>
+		public static void Record(DataContext context, string error)
+		{
+			// No GDS session is passed because this item records that the session itself could not
+			// be reached.
+			FastRecord(context, Id, ItemClass, null, new Data
+				{
+					Error = error
+				});
+		}
 	}
 }

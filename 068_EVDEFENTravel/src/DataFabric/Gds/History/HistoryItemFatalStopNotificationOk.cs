@@ -44,5 +44,25 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			if (r == null) return "Fatal stop notification is done through queue.";
 			return $"Fatal stop notification is done through queue{r.Pcc}/{r.QueueNumber}:{r.QueueCategoryId}.";
 		}
+
+		/// <summary>
+		/// Record history item on the moment in the stack.
+		/// </summary>
+		/// <param name="context">Database context.</param>
+		/// <param name="gdsSession">GDS session descriptor.</param>
+		/// <param name="pcc">Pcc code.</param>
+		/// <param name="queueNumber">Queue number.</param>
+		/// <param name="queueCategoryId">Queue's category ID.</param>
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, int queueNumber, string queueCategoryId)
+		{
+			// Only the queue address is stored; this item has no ShowDetails override, so its
+			// details come from the base class.
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+				{
+					Pcc = pcc,
+					QueueNumber = queueNumber,
+					QueueCategoryId = queueCategoryId,
+				});
+		}
 	}
 }

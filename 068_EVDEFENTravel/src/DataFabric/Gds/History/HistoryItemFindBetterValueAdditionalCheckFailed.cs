@@ -88,5 +88,29 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 
 			return s.ToString();
 		}
+
+		/// <summary>
+		/// Record history item on the moment in the stack.
+		/// </summary>
+		/// <param name="context">Database context.</param>
+		/// <param name="gdsSession">GDS session descriptor.</param>
+		/// <param name="pcc">Pcc code.</param>
+		/// <param name="problemEvaluations">PNR pricing that did not pass one or more additional checks.</param>
+		/// <param name="titleMessage">The message for the history item title.</param>
+		/// <param name="error">Full text of the error.</param>
+		/// <returns>Historical event.</returns>
+		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string pcc, GdsEvaluation[] problemEvaluations, string titleMessage, string error)
+		{
+			// Unlike FastRecord in the other items, this returns the created event to the caller.
+			// gdsSession must not be null, since its GDSType is read here.
+			return Record(context, Id, ItemClass, gdsSession, new Data
+				{
+					Gds = gdsSession.GDSType,
+					Pcc = pcc,
+					ProblemEvaluations = problemEvaluations,
+					TitleMessage = titleMessage,
+					Error = error
+				});
+		}
 	}
 }

@@ -47,5 +47,25 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			// duration: ms".
 			return $"First pricing duration: {r?.PricingDuration}ms\nThe first pricing request did not return the better value for reservation.";
 		}
+
+		/// <summary>
+		/// Record history item on the moment in the stack.
+		/// </summary>
+		/// <param name="context">Database context.</param>
+		/// <param name="gdsSession">GDS session descriptor.</param>
+		/// <param name="dryRun">True if dry run is performed. The reservation is not updated.</param>
+		/// <param name="pricingDuration">Duration of the first pricing.</param>
+		/// <returns>Session history event descriptor.</returns>
+		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, bool dryRun, long pricingDuration)
+		{
+			// gdsSession must not be null, since its GDSType is read; the created event is
+			// returned to the caller.
+			return Record(context, Id, ItemClass, gdsSession, new Data
+				{
+					Gds = gdsSession.GDSType,
+					DryRun = dryRun,
+					PricingDuration = pricingDuration
+				});
+		}
 	}
 }

@@ -52,5 +52,27 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			// success entry. The HTML form passes true there.
 			return $"Rebook is successfully committed with new classes for following segments:\n{r.Rebooked.ToString(true, true, true, false)}\n\nWaiting {r.Delay} seconds before creating new {GdsSession.PqName(r.Gds)}s in the {r.PqPcc} ({countrySource}).";
 		}
+
+		/// <summary>
+		/// Record history item on the moment in the stack.
+		/// </summary>
+		/// <param name="context">Database context.</param>
+		/// <param name="gdsSession">GDS session descriptor.</param>
+		/// <param name="pcc">Pcc code.</param>
+		/// <param name="pqPcc">Pcc of PQ.</param>
+		/// <param name="rebooked">Rebooked segments.</param>
+		/// <param name="delay">Delay in sec. between commit and creating PQs.</param>
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, string pqPcc, GdsSegmentRebookList rebooked, int delay)
+		{
+			// Delay is in seconds, the wait between the commit and creating PQs in PqPcc.
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+				{
+					Gds = gdsSession.GDSType,
+					Pcc = pcc,
+					PqPcc = pqPcc,
+					Rebooked = rebooked,
+					Delay = delay
+				});
+		}
 	}
 }

@@ -117,5 +117,38 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			if (r.Markup != null && !r.Markup.IsZero) s.LineStart().Append("Costs are indicated without the markup of ").Append(r.Markup.ToMoneyString(MoneyStyles.PriceCurrencyZeroas0, 0, null)).Append('.').LineEnd();
 			return s.ToString();
 		}
+
+		/// <summary>
+		/// Record history item on the moment in the stack.
+		/// </summary>
+		/// <param name="context">Database context.</param>
+		/// <param name="gdsSession">GDS session descriptor.</param>
+		/// <param name="pcc">Pcc code.</param>
+		/// <param name="pqPcc">Pcc of PQ.</param>
+		/// <param name="rebooked">Rebooked segments.</param>
+		/// <param name="oldTotal">Previous value of reservation.</param>
+		/// <param name="newTotal">New value of reservation.</param>
+		/// <param name="newPqTotal">Value of the reservation in a new pnr copy.</param>
+		/// <param name="profit">Profit.</param>
+		/// <param name="markup">Markup value of the change.</param>
+		public static void Record(DataContext context, GdsSession gdsSession, string pcc, string pqPcc, GdsSegmentRebookList rebooked, MoneyValue oldTotal, MoneyValue newTotal, MoneyValue newPqTotal, MoneyValue profit, MoneyValue markup)
+		{
+			// The money values are kept as given: OldTotal is before the rebook, NewTotal after
+			// it, NewPqTotal is the value in the new PQ copy.
+			FastRecord(
+				context, Id, ItemClass, gdsSession,
+				new Data
+					{
+						Gds = gdsSession.GDSType,
+						Pcc = pcc,
+						PqPcc = pqPcc,
+						Rebooked = rebooked,
+						OldTotal = oldTotal,
+						NewTotal = newTotal,
+						NewPqTotal = newPqTotal,
+						Profit = profit,
+						Markup = markup,
+					});
+		}
 	}
 }

@@ -150,5 +150,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItem;
 
         #endregion
+
+        public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string pcc, string pqPcc, bool keepTry, GdsSegmentRebookList rebooked, GdsFlightSegment[] segments) {
+            return Record(context, Id, keepTry ? WorkHistoryItemClassEnum.Warning : WorkHistoryItemClassEnum.Error, gdsSession, 
+                new Data { Gds = gdsSession.GDSType, Pcc = pcc, PqPcc = pqPcc, KeepTry = keepTry, Rebooked = rebooked, Segments = segments });
+        }
     }
 }

@@ -105,5 +105,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItem;
 
         #endregion
+
+        public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string[] pqPccs, GdsSegmentRebookList rebooked) {
+            return Record(context, Id, ItemClass, gdsSession,
+                new Data {Gds = gdsSession.GDSType, PqPccs = pqPccs, Rebooked = rebooked});
+        }
     }
 }

@@ -166,5 +166,36 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItem;
 
         #endregion
+
+        public static HistoryEvent Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string pcc,
+            string pqPcc,
+            bool keepTry,
+            GdsSegmentRebookList rebooked,
+            MoneyValue currentTotal,
+            MoneyValue receivedTotal,
+            MoneyValue markup)
+        {
+            // When keepTry is set the event is raised from Warning to Error, even though the
+            // constructor registers the class as Warning.
+            return Record(
+                context,
+                Id,
+                keepTry ? WorkHistoryItemClassEnum.Error : ItemClass,
+                gdsSession,
+                new Data
+                {
+                    Gds = gdsSession.GDSType,
+                    Pcc = pcc,
+                    PqPcc = pqPcc,
+                    KeepTry = keepTry,
+                    Rebooked = rebooked,
+                    Current = currentTotal,
+                    Received = receivedTotal,
+                    Markup = markup
+                });
+        }
     }
 }

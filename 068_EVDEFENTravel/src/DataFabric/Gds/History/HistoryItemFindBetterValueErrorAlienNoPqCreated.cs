@@ -158,5 +158,31 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItem;
 
         #endregion
+
+        public static HistoryEvent Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string pcc,
+            string pqPcc,
+            bool keepTry,
+            GdsSegmentRebookList rebooked,
+            string error)
+        {
+            // KeepTry raises the event class from Warning to Error.
+            return Record(
+                context,
+                Id,
+                keepTry ? WorkHistoryItemClassEnum.Error : ItemClass,
+                gdsSession,
+                new Data
+                {
+                    Gds = gdsSession.GDSType,
+                    Pcc = pcc,
+                    PqPcc = pqPcc,
+                    KeepTry = keepTry,
+                    Rebooked = rebooked,
+                    Error = error
+                });
+        }
     }
 }

@@ -154,5 +154,31 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItem;
 
         #endregion
+
+        public static HistoryEvent Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string pcc,
+            string pqPcc,
+            bool keepTry,
+            GdsSegmentRebookList rebooked,
+            string lastError)
+        {
+            // Setting keepTry records the event as Error instead of the registered Warning class.
+            return Record(
+                context,
+                Id,
+                keepTry ? WorkHistoryItemClassEnum.Error : ItemClass,
+                gdsSession,
+                new Data
+                {
+                    Gds = gdsSession.GDSType,
+                    Pcc = pcc,
+                    PqPcc = pqPcc,
+                    KeepTry = keepTry,
+                    Rebooked = rebooked,
+                    LastError = lastError
+                });
+        }
     }
 }

@@ -117,4 +117,33 @@ Rebook:
         public GdsSession.GdsFunctionResult CommitResult { get; set; }
         public string LastError { get; set; }
     }
+
+    public static HistoryEvent Record(
+        DataContext context,
+        GdsSession gdsSession,
+        string pcc,
+        string pqPcc,
+        bool keepTry,
+        GdsSegmentRebookList rebooked,
+        GdsSession.GdsFunctionResult commitResult,
+        string? lastError)
+    {
+        // keepTry raises the class to Error. CommitResult is stored with the event so that its
+        // errors can be rendered later.
+        return Record(
+            context,
+            Id,
+            keepTry ? WorkHistoryItemClassEnum.Error : ItemClass,
+            gdsSession,
+            new Data
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                PqPcc = pqPcc,
+                KeepTry = keepTry,
+                Rebooked = rebooked,
+                CommitResult = commitResult,
+                LastError = lastError
+            });
+    }
 }

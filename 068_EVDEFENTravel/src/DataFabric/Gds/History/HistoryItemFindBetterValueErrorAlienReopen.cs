@@ -114,4 +114,30 @@ Rebook:
         public GdsSegmentRebookList Rebooked { get; set; }
         public string LastError { get; set; }
     }
+
+    public static HistoryEvent Record(
+        DataContext context,
+        GdsSession gdsSession,
+        string pcc,
+        string pqPcc,
+        bool keepTry,
+        GdsSegmentRebookList rebooked,
+        string lastError)
+    {
+        // keepTry raises the class from Warning to Error.
+        return Record(
+            context,
+            Id,
+            keepTry ? WorkHistoryItemClassEnum.Error : ItemClass,
+            gdsSession,
+            new Data
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                PqPcc = pqPcc,
+                KeepTry = keepTry,
+                Rebooked = rebooked,
+                LastError = lastError
+            });
+    }
 }

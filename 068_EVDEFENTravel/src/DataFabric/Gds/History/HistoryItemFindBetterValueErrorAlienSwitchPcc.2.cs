@@ -91,5 +91,22 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             public string LastError { get; set; }
             public Data() : base() { }
         }
+
+        /// <summary>
+        /// A background class is used when keepTry is true, since the search continues in another
+        /// office. Otherwise it is a real-time error. The Id must match the base constructor value.
+        /// </summary>
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string pqPcc, bool keepTry, GdsSegmentRebookList rebooked, string lastError, CancellationToken ct = default)
+        {
+            return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.RealTimeErrorBackground : WorkHistoryItemClassEnum.RealTimeError, gdsSession, new Data
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                PqPcc = pqPcc,
+                KeepTry = keepTry,
+                Rebooked = rebooked,
+                LastError = lastError
+            }, ct);
+        }
     }
 }

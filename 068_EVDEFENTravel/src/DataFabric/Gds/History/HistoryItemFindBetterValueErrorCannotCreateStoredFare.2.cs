@@ -49,5 +49,16 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             public string Error { get; set; }
             public Data() : base() { }
         }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string error, CancellationToken ct = default)
+        {
+            // The class is always background here, unlike the entries that switch class by keepTry.
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                Error = error
+            }, ct);
+        }
     }
 }

@@ -58,5 +58,20 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             public DateTime? BanTime { get; set; }
             public Data() : base() { }
         }
+
+        /// <summary>
+        /// Goes through FastRecordAsync and returns a plain Task, so callers get no HistoryEvent. ct
+        /// has no default. banTimeUtc is null when no ban applies.
+        /// </summary>
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string error, DateTime? banTimeUtc, CancellationToken ct)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                Error = error,
+                BanTime = banTimeUtc,
+            }, ct);
+        }
     }
 }

@@ -54,5 +54,19 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             public string Error { get; set; }
             public Data() : base() { }
         }
+
+        /// <summary>
+        /// fop is stored so the details can show which value failed to be restored.
+        /// </summary>
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string fop, string error, CancellationToken ct = default)
+        {
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                Fop = fop,
+                Error = error
+            }, ct);
+        }
     }
 }

@@ -53,5 +53,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             public GdsSegmentRebookList Rebooked { get; set; }
             public Data() : base() { }
         }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string error, GdsSegmentRebookList rebooked, 
+            System.Threading.CancellationToken ct)
+        {
+            Data d = new Data() { Gds = gdsSession.GDSType, Pcc = pcc, Error = error, Rebooked = rebooked };
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, d, ct);
+        }
     }
 }

@@ -57,5 +57,16 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             public string NewClass { get; set; }
             public Data() : base() { }
         }
+
+        /// <summary>
+        /// Departure, arrival and the new class are stored as given and are shown only in the
+        /// details.
+        /// </summary>
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, 
+            string departure, string arrival, string newClass, System.Threading.CancellationToken ct)
+        {
+            var d = new Data() { Gds = gdsSession.GDSType, Pcc = pcc, Departure = departure, Arrival = arrival, NewClass = newClass };
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, d, ct);
+        }
     }
 }

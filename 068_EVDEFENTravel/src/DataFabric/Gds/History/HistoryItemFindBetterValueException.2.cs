@@ -75,5 +75,40 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             public Data InnerExceptionData { get; set; }
             public Data() : base() { }
         }
+
+        /// <summary>
+        /// Copies the type name, source, message and stack of the exception and of every inner
+        /// exception into a chain of Data objects.
+        /// </summary>
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, Exception ex, System.Threading.CancellationToken ct)
+        {
+            var d = new Data()
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                ExceptionType = ex.GetType().Name,
+                Source = ex.Source,
+                Message = ex.Message,
+                Stack = ex.StackTrace,
+            };
+            var inner = ex.InnerException;
+            var nextData = d;
+            // Walks the whole InnerException chain. Only the outer entry carries Gds and Pcc.
+            while (inner != null)
+            {
+                nextData.InnerExceptionData = new Data()
+                {
+                    ExceptionType = inner.GetType().Name,
+                    Source = inner.Source,
+                    Message = inner.Message,
+                    Stack = inner.StackTrace,
+                };
+                // nextData always points at the deepest copied entry, so the next inner exception
+                // is attached below it.
+                nextData = nextData.InnerExceptionData;
+                inner = inner.InnerException;
+            }
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, d, ct);
+        }
     }
 }

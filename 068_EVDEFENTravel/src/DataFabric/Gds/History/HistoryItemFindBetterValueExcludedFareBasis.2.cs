@@ -53,5 +53,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             public string Mask { get; set; }
             public Data() : base() { }
         }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsEvaluation price, FlightSegmentValuedDescriptor descriptor, 
+            string farebasisMask, System.Threading.CancellationToken ct)
+        {
+            // Pcc comes from price.PCC, not from the session.
+            var d = new Data() { Gds = gdsSession.GDSType, Pcc = price.PCC, Descriptor = descriptor, Mask = farebasisMask };
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, d, ct);
+        }
     }
 }

@@ -56,5 +56,14 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             public string Error { get; set; }
             public Data() : base() { }
         }
+
+        public static Task<EVDEFEN.Processor.History.HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string errorMessage, 
+            System.Threading.CancellationToken ct)
+        {
+            var d = new Data() { Gds = gdsSession.GDSType, Pcc = pcc, Error = errorMessage };
+            // RecordAsync is used instead of FastRecordAsync so the caller gets the created
+            // HistoryEvent back.
+            return RecordAsync(context, Id, ItemClass, gdsSession, d, ct);
+        }
     }
 }

@@ -81,5 +81,14 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
                     Append("Keep trying to create new ").Append(GdsSession.PqName(d.Gds)).Append(" in another ").Append(GdsSession.PccName(d.Gds)).Append('.'));
             return sb.ToString();
         }
+
+        /// <summary>
+        /// When lastTry is true the event is stored as Warning instead of Solve, so the same Id can
+        /// show up at two severity levels.
+        /// </summary>
+        public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string pcc, bool lastTry)
+        {
+            return Record(context, Id, lastTry ? WorkHistoryItemClassEnum.Warning : ItemClass, gdsSession, new Data { Gds = gdsSession.GDSType, Pcc = pcc, LastTry = lastTry });
+        }
     }
 }

@@ -94,5 +94,21 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         }
 
         #endregion
+
+        /// <summary>
+        /// The booking is reduced to system, record locator and book date, and details look it up again
+        /// from these.
+        /// </summary>
+        public static void Record(DataContext context, GdsSession gdsSession, GdsBooking book, GdsSplitCheckPricing pricing, string error)
+        {
+            FastRecord(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = book.GdsType,
+                Pnr = book.PNR,
+                BookDate = book.BookDate,
+                Pricing = pricing,
+                Error = error
+            });
+        }
     }
 }

@@ -121,5 +121,24 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         }
 
         #endregion
+
+        /// <summary>
+        /// The message is optional and is printed only when it has visible text.
+        /// </summary>
+        public static void Record(DataContext context, GdsSession gdsSession, GdsBooking book, GdsSplitCheckPricing pricing, MoneyValue currentValue, MoneyValue pricedValue, decimal? percentThreshold, decimal? absoluteThreshold, string message = null)
+        {
+            FastRecord(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = book.GdsType,
+                Pnr = book.PNR,
+                BookDate = book.BookDate,
+                Pricing = pricing,
+                Current = currentValue,
+                Priced = pricedValue,
+                PercentThreshold = percentThreshold,
+                AbsoluteThreshold = absoluteThreshold,
+                Message = message
+            });
+        }
     }
 }

@@ -97,5 +97,20 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         }
 
         #endregion
+
+        public static void Record(DataContext context, GdsSession gdsSession, GdsBooking book, GdsSplitCheckPricing pricing, GdsEvaluation[] foundPrices)
+        {
+            // Current values are captured from the pricing when recording, so details show what the
+            // booking held at that time rather than at viewing time.
+            FastRecord(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = book.GdsType,
+                Pnr = book.PNR,
+                BookDate = book.BookDate,
+                Pricing = pricing,
+                Actuals = pricing.GetActuals(context, book),
+                FoundPrices = foundPrices
+            });
+        }
     }
 }

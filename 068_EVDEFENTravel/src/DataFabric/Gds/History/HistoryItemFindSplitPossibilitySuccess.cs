@@ -97,5 +97,23 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         }
 
         #endregion
+
+        /// <summary>
+        /// The old total comes before the new one in the parameters, the reverse of the payload order;
+        /// callers must keep that order.
+        /// </summary>
+        public static void Record(DataContext context, GdsSession gdsSession, GdsBooking book, GdsSplitCheckPricing pricing, MoneyValue oldTotal, MoneyValue newTotal, MoneyValue profit)
+        {
+            FastRecord(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = book.GdsType,
+                Pnr = book.PNR,
+                BookDate = book.BookDate,
+                Pricing = pricing,
+                NewTotal = newTotal,
+                OldTotal = oldTotal,
+                Profit = profit
+            });
+        }
     }
 }

@@ -72,5 +72,18 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         }
 
         #endregion
+
+        /// <summary>
+        /// Argument order is default office first, then the original office; swapping them swaps the
+        /// wording in the details.
+        /// </summary>
+        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, string defaultPcc, string pcc)
+            => FastRecord(context, Id, ItemClass, gdsSession,
+                new Data
+                {
+                    Gds = gdsSession.GDSType,
+                    Pcc = pcc,
+                    DefaultPcc = defaultPcc
+                });
     }
 }

@@ -45,4 +45,12 @@ public class HistoryItemGetPriceStoreOfficeFirstSelected : HistoryItemBase
 		public GdsEnum Gds { get; set; }
 		public string? Pcc { get; set; }
 	}
+
+	public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, string pcc)
+		=> FastRecord(context, Id, ItemClass, gdsSession,
+			new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+			});
 }

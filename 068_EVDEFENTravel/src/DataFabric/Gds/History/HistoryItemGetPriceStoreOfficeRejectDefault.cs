@@ -55,4 +55,16 @@ public class HistoryItemGetPriceStoreOfficeRejectDefault : HistoryItemBase
 		public string? Pcc { get; set; }
 		public string? RejectedPcc { get; set; }
 	}
+
+	/// <summary>
+	/// Takes the rejected default office first and the original office second.
+	/// </summary>
+	public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, string rejectedPcc, string pcc)
+	  => FastRecord(context, Id, ItemClass, gdsSession,
+			new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				RejectedPcc = rejectedPcc,
+			});
 }

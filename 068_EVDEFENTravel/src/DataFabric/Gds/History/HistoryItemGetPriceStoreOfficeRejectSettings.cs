@@ -55,4 +55,16 @@ public class HistoryItemGetPriceStoreOfficeRejectSettings : HistoryItemBase
 		public string? Pcc { get; set; }
 		public string? RejectedPcc { get; set; }
 	}
+
+	/// <summary>
+	/// Takes the rejected ticketing office first, then the office holding the setting.
+	/// </summary>
+	public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, string rejectedPcc, string pcc)
+	  => FastRecord(context, Id, ItemClass, gdsSession,
+			new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				RejectedPcc = rejectedPcc,
+			});
 }

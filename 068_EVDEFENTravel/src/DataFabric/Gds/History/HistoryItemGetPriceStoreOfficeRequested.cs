@@ -53,4 +53,12 @@ public class HistoryItemGetPriceStoreOfficeRequested : HistoryItemBase
 		public GdsEnum Gds { get; set; }
 		public string? Pcc { get; set; }
 	}
+
+	public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, string pcc)
+		=> FastRecord(context, Id, ItemClass, gdsSession,
+			new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+			});
 }

@@ -56,4 +56,16 @@ public class HistoryItemGetPriceStoreOfficeUseTicketing : HistoryItemBase
 		public string? Pcc { get; set; }
 		public string? TicketingPcc { get; set; }
 	}
+
+	/// <summary>
+	/// Takes the ticketing office first, then the office holding the setting.
+	/// </summary>
+	public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, string ticketingPcc, string pcc)
+	  => FastRecord(context, Id, ItemClass, gdsSession,
+			new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				TicketingPcc = ticketingPcc,
+			});
 }

@@ -55,4 +55,17 @@ public class HistoryItemMarkupDifferentCurrencies : HistoryItemBase
 		/// </summary>
 		public MoneyValue Markup { get; set; } = null!;
 	}
+
+	/// <summary>
+	/// The office currency goes into Currency; the markup keeps its own amount and currency.
+	/// </summary>
+	public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, string pcc, string officeCurrency, BrivoLio.MoneyValue markup)
+		=> FastRecord(context, Id, ItemClass, gdsSession,
+			new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				Currency = officeCurrency,
+				Markup = markup,
+			});
 }

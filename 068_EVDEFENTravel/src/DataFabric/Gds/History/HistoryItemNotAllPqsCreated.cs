@@ -95,4 +95,17 @@ public class HistoryItemNotAllPqsCreated : HistoryItemBase
 		public PaxInfo[] Paxes { get; set; } = null!;
 		
 	}
+
+	/// <summary>
+	/// A repeat attempt is logged as Error; a first miss only as Debug, whatever ItemClass says.
+	/// </summary>
+	public static EVDEFEN.Processor.History.HistoryEvent Record(BrivoLio.DataContext context, GdsSession gdsSession, bool repeat, PaxOnSegment[] missed, GdsPassenger[] passengers)
+		=> Record(context, Id, repeat ? BrivoLio.History.WorkHistoryItemClassEnum.Error : BrivoLio.History.WorkHistoryItemClassEnum.Debug, gdsSession,
+			new Data
+			{
+				Gds = gdsSession.GDSType,
+				Repeat = repeat,
+				Missed = missed,
+				Paxes = passengers.Where(pax => missed.Any(x => EVDEFEN.Travel.DataFabric.Comparer.PaxTattoosComparer.Default.Equals(pax.PaxIndex, x.PaxIndex))).Select(x => new PaxInfo(x.PaxIndex, x.FullName)).ToArray()
+			});
 }

@@ -44,4 +44,16 @@ public class HistoryItemOptimizationQuarantine : HistoryItemBase
 		public string? Carrier { get; set; }
 		public DateTime Term { get; set; }
 	}
+
+	/// <summary>
+	/// Not tied to a session; the quarantine supplies the reservation system and carrier.
+	/// </summary>
+	public static void Record(BrivoLio.DataContext context, OptimizationQuarantine quarantine)
+		=> FastRecord(context, Id, ItemClass,
+			data: new Data
+			{
+				Gds = quarantine.Gds,
+				Carrier = quarantine.CarrierCode,
+				Term = quarantine.Term,
+			});
 }

@@ -54,4 +54,9 @@ public class HistoryItemPauseAfterCommit : HistoryItemBase
 		public string? Pcc { get; set; }
 		public int Delay { get; set; }
 	}
+
+	/// <summary>
+	/// No details; office is stored but not shown.
+	/// </summary>
+	public override string ShowDetails(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent) => null;
 }

@@ -61,5 +61,20 @@ namespace EVDEFEN.Travel.DataFabric.History.Conditions
 
             public string[] Pccs { get; set; }
         }
+
+        public static void Record(DataContext context, GdsSession gdsSession, Processor.Conditions.GdsLowestPriceCondition condition,
+            DateTime bookDate)
+        {
+            // The PNR comes from the session's current PNR, and the list of offices to check is copied
+            // from the condition so the entry shows which offices were in scope.
+            FastRecord(context, Id, ItemClass, sessionDescriptor: gdsSession, new Data()
+            {
+                ConditionId = condition.Id,
+                Gds = gdsSession.GDSType,
+                Pnr = gdsSession.CurrentPNR,
+                BookDate = bookDate,
+                Pccs = condition.CheckOnSeveralPCCs,
+            });
+        }
     }
 }

@@ -40,7 +40,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// exists must not be null; noSsrs may be null or empty and is then stored as an empty
         /// array.
         /// </summary>
-        public static void Record(DataFabric.DataContext context, GdsSession gdsSession, GdsBooking book, AddSsrTypeEnum ssrType,
+        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, GdsBooking book, AddSsrTypeEnum ssrType,
             List<GdsSsr> exists, List<PaxOnSegment> noSsrs)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data
@@ -53,7 +53,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             });
         }
 
-        public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // No existing SSRs means nothing was found; this is checked first, so PoS is not
@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             return $"The PNR already contains all required SSR {data?.SsrType ?? AddSsrTypeEnum.CKIN} records.";
         }
 
-        public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             if (data == null) return null;

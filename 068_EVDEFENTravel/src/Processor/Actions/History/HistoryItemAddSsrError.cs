@@ -30,7 +30,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             public string Error { get; set; }
         }
 
-        public static void Record(DataFabric.DataContext context, GdsSession gdsSession, AddSsrTypeEnum ssrType, string text, GdsSession.GdsFunctionResult result)
+        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, AddSsrTypeEnum ssrType, string text, GdsSession.GdsFunctionResult result)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data
             {
@@ -40,14 +40,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             });
         }
 
-        public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // An entry without SsrType still renders, with CKIN used as the default type.
             return $"Cannot write SSR {data?.SsrType ?? AddSsrTypeEnum.CKIN} to the reservation";
         }
 
-        public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // data is known to be non-null past the check, so the later ?. only keeps the fallback

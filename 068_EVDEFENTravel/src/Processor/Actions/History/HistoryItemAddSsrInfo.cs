@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             public GdsActionEndEnum ActionEnd { get; set; }
         }
 
-        public static void Record(DataFabric.DataContext context, GdsSession gdsSession, AddSsrTypeEnum ssrType, string text, GdsActionEndEnum actionEnd)
+        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, AddSsrTypeEnum ssrType, string text, GdsActionEndEnum actionEnd)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data
             {
@@ -39,7 +39,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             });
         }
 
-        public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // ActionEnd None means the PNR was not ended, so the title warns that the change is

@@ -35,7 +35,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             public string Error { get; set; }
         }
 
-        public static void Record(DataFabric.DataContext context, GdsSession gdsSession, List<GdsSession.WriteSsrData> toWrite, GdsSession.GdsFunctionResult result)
+        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, List<GdsSession.WriteSsrData> toWrite, GdsSession.GdsFunctionResult result)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data
             {
@@ -44,14 +44,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             });
         }
 
-        public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // Title becomes plural only for more than one SSR; zero or one gives "SSR".
             return "Cannot write SSR" + (data?.ToWrite.Length > 1 ? "s" :"") + " to the reservation";
         }
 
-        public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             if (data == null) return null;
@@ -80,7 +80,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// Same content as ShowDetails, but the error text is HTML-encoded because it comes from
         /// the GDS response.
         /// </summary>
-        public override string? ShowHtmlDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowHtmlDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             if (data == null) return null;

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             public DateTime? Ticketed { get; set; }
         }
 
-        public static void Record(DataFabric.DataContext context, GdsBooking booking)
+        public static void Record(BrivoLio.DataContext context, GdsBooking booking)
         {
             // Recorded without a GDS session, as it depends only on the booking's stored state.
             FastRecord(context, Id, ItemClass, null, new Data
@@ -39,13 +39,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             });
         }
 
-        public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             return "Impossible to update TK element. Booking already ticketed";
         }
 
-        public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             if (data == null) return null;

@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             public CarSegmentVisualizer Visualizer { get; set; }
         }
 
-        public static void Record(DataFabric.DataContext context, 
+        public static void Record(BrivoLio.DataContext context, 
             GdsSession session, GdsBooking book, GdsCarSegment[] allCarSegments)
         {
             // The visualizer is built at record time, so the details show the segments as they
@@ -44,7 +44,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             });
         }
 
-        public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // Singular title only for exactly one segment; zero, several or a missing visualizer
@@ -54,7 +54,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             return "Voucher issuance for car segments has been successfully completed.";
         }
 
-        public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             if (data?.Visualizer == null) return null;
@@ -64,7 +64,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             return sb.ToString();
         }
 
-        public override string? ShowHtmlDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowHtmlDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             if (data?.Visualizer == null) return null;

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// <summary>
         /// Returns the event so the caller can keep it; EMD numbers are stored in display form.
         /// </summary>
-        public static HistoryEvent Record(DataFabric.DataContext context, GdsEmd[] emds)
+        public static HistoryEvent Record(BrivoLio.DataContext context, GdsEmd[] emds)
         {
             return Record(context, Id, ItemClass, null, new Data
             {
@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             });
         }
 
-        public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // Singular wording only for exactly one number; zero, many or a missing payload use
@@ -47,7 +47,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             return "The reservation contains EMDs issued by carrier. The system cannot process that EMDs.";
         }
 
-        public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // Each number goes on its own tab-indented line, starting with a line break so the

@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             public string[] TicketNos { get; set; }
         }
 
-        public static HistoryEvent Record(DataFabric.DataContext context, GdsTicket[] tkts)
+        public static HistoryEvent Record(BrivoLio.DataContext context, GdsTicket[] tkts)
         {
             return Record(context, Id, ItemClass, null, new Data
             {
@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// Overload for the reduced ticket type; both store only display ticket numbers, so the
         /// entries render identically.
         /// </summary>
-        public static HistoryEvent Record(DataFabric.DataContext context, GdsTicketTiny[] tkts)
+        public static HistoryEvent Record(BrivoLio.DataContext context, GdsTicketTiny[] tkts)
         {
             return Record(context, Id, ItemClass, null, new Data
             {
@@ -45,7 +45,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             });
         }
 
-        public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // Singular wording only for exactly one ticket; a missing payload falls through to the
@@ -55,7 +55,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             return "The reservation contains tickets issued by carrier. The system cannot process that tickets.";
         }
 
-        public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             // Returns null when no numbers were stored, so no empty details block is shown.

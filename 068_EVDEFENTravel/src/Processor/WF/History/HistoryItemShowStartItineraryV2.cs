@@ -36,7 +36,7 @@ public class HistoryItemShowStartItineraryV2: HistoryItemStepBase
     /// All visualizers are built here at record time, so later changes to the booking do not alter
     /// what this entry shows.
     /// </summary>
-    public static async Task RecordAsync(DataFabric.DataContext context, GdsSession gdsSession, Step step, GdsBooking book, string? operationalPcc, CancellationToken ct)
+    public static async Task RecordAsync(BrivoLio.DataContext context, GdsSession gdsSession, Step step, GdsBooking book, string? operationalPcc, CancellationToken ct)
     {
         var data = new Data
         {
@@ -64,10 +64,10 @@ public class HistoryItemShowStartItineraryV2: HistoryItemStepBase
         ).ConfigureAwait(false);
     }
 
-    public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent) => 
+    public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent) => 
         $"Current state of reservation {GetData<Data>(historyEvent)?.Pnr}";
 
-    public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+    public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
     {
         var data = GetData<Data>(historyEvent);
         if (data == null)
@@ -146,7 +146,7 @@ public class HistoryItemShowStartItineraryV2: HistoryItemStepBase
         return sb.ToString();
     }
 
-    public override string? ShowHtmlDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+    public override string? ShowHtmlDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
     {
         var data = GetData<Data>(historyEvent);
         if (data == null)
@@ -221,7 +221,7 @@ public class HistoryItemShowStartItineraryV2: HistoryItemStepBase
     /// Each part's cleanup result is ignored; the return value is only the outcome of saving the
     /// event.
     /// </summary>
-    public override async Task<bool> CleanupPersonalDataAsync(DataFabric.DataContext context, HistoryEvent historyEvent, List<DestroyedPaxData> destroyed, CancellationToken ct)
+    public override async Task<bool> CleanupPersonalDataAsync(BrivoLio.DataContext context, HistoryEvent historyEvent, List<DestroyedPaxData> destroyed, CancellationToken ct)
     {
         if (historyEvent.Data is not Data data)
             return false;

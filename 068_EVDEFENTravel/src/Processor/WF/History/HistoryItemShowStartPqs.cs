@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// pqs may be null, which is treated like an empty set; one visualizer is built per PQ, in
         /// the same order.
         /// </summary>
-        public static async Task RecordAsync(DataFabric.DataContext context, GdsSession gdsSession, GdsBooking book, MoneyValue total, GdsFixedPQ[] pqs, CancellationToken ct)
+        public static async Task RecordAsync(BrivoLio.DataContext context, GdsSession gdsSession, GdsBooking book, MoneyValue total, GdsFixedPQ[] pqs, CancellationToken ct)
         {
             var pqVisualizers = new List<PqVisualizer>();
             if (pqs != null)
@@ -63,7 +63,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
             }, ct).ConfigureAwait(false);
         }
 
-        public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             if (data == null)
@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
             return data.IsActual.GetValueOrDefault() ? $"Total of valid {pq}s before start of processing is {data.Total.ToMoneyString()}:" : $"Total of non-valid {pq}s before start of processing is {data.Total.ToMoneyString()}:";
         }
 
-        public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             if (data == null)
@@ -127,7 +127,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
             return sb.ToString();
         }
 
-        private static string? ShowDetailsOldData(DataFabric.DataContext context, Data data)
+        private static string? ShowDetailsOldData(BrivoLio.DataContext context, Data data)
         {
             if (data.Pqs == null || data.Pqs.Length == 0)
                 return null;
@@ -135,7 +135,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
             return string.Join("\r\n\r\n", data.Pqs.Select(x => x.Display(GdsPQ.DisplayFlags.All)));
         }
 
-        public override string? ShowHtmlDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+        public override string? ShowHtmlDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
             if (data == null)
@@ -149,7 +149,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
             return GetDetailsString(data, true);
         }
 
-        private static string? ShowHtmlDetailsOldData(DataFabric.DataContext context, Data data)
+        private static string? ShowHtmlDetailsOldData(BrivoLio.DataContext context, Data data)
         {
             if (data?.Pqs == null || data.Pqs.Length == 0)
                 return null;
@@ -159,7 +159,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// <summary>
         /// Stops at the first fare whose cleanup fails and returns false without saving the event.
         /// </summary>
-        public override async Task<bool> CleanupPersonalDataAsync(DataFabric.DataContext context, HistoryEvent historyEvent, List<DestroyedPaxData> destroyed, CancellationToken ct)
+        public override async Task<bool> CleanupPersonalDataAsync(BrivoLio.DataContext context, HistoryEvent historyEvent, List<DestroyedPaxData> destroyed, CancellationToken ct)
         {
             if (historyEvent.Data is not Data data)
                 return false;

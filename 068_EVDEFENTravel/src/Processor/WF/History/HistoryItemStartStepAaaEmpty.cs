@@ -25,7 +25,7 @@ public class HistoryItemStartStepAaaEmpty: HistoryItemStepBase
     /// Uses RecordAsync rather than FastRecordAsync and returns the event it created; the error
     /// text is stored exactly as given.
     /// </summary>
-    public static Task<HistoryEvent> RecordAsync(DataFabric.DataContext context, GdsSession gdsSession, GdsStartStepBase step, string error, CancellationToken ct = default)
+    public static Task<HistoryEvent> RecordAsync(BrivoLio.DataContext context, GdsSession gdsSession, GdsStartStepBase step, string error, CancellationToken ct = default)
     {
         var data = new Data
         {
@@ -36,14 +36,14 @@ public class HistoryItemStartStepAaaEmpty: HistoryItemStepBase
         return RecordAsync(context, Id, ItemClass, gdsSession, data, ct);
     }
 
-    public override string ShowTitle(DataFabric.DataContext context, HistoryEvent historyEvent)
+    public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
     {
         var data = GetData<Data>(historyEvent);
         // Missing data falls back to a generic title without naming the GDS.
         return data == null ? "Cannot load PNR into the GDS session." : $"Cannot load PNR into the {data.Gds} session.";
     }
 
-    public override string? ShowDetails(DataFabric.DataContext context, HistoryEvent historyEvent)
+    public override string? ShowDetails(BrivoLio.DataContext context, HistoryEvent historyEvent)
     {
         var data = GetData<Data>(historyEvent);
         if (data == null)

@@ -7,7 +7,8 @@ using Processor.WF;
 using Travel.DataFabric;
 using Travel.DataFabric.Gds;
 using Processor;
-using Processor.History.WF;
+using EVDEFEN.Processor.History.WF;
+using BrivoLio.History;
 using Processor.History;
 
 /// <summary>

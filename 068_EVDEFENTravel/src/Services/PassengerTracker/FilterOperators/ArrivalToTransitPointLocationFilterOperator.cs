@@ -30,7 +30,7 @@ public class ArrivalToTransitPointLocationFilterOperator:BaseLocationFilterOpera
     /// </summary>
     protected override string _havingSql => @"min(fs.ArrivalDateTimeUtc) < '{1:yyyy-MM-dd HH:mm:ss}' and '{0:yyyy-MM-dd HH:mm:ss}' < max(fs.ArrivalDateTimeUtc)";
     
-    protected override IList<(GdsFlightSegment firstSegment, GdsFlightSegment lastSegment)> GetMatchSegments(GdsBooking gdsBooking, GdsFlightSegment[] segments, 
+    protected override IList<(GdsFlightSegment DestinationSegment, GdsFlightSegment DepartureSegment)> GetMatchSegments(GdsBooking gdsBooking, GdsFlightSegment[] segments, 
         DateTime startTimeUtc, DateTime endTimeUtc, IList<string> locations, DataContext context)
     {
         var (cityCodes, countryCodes)=PassengerTrackerService.GetLocationCodes(locations);

@@ -22,7 +22,7 @@ public class DepartureFromTransitPointLocationFilterOperator : BaseLocationFilte
 
     protected override string _havingSql => "min(fs.DepartureDateTimeUtc) < '{1:yyyy-MM-dd HH:mm:ss}' and '{0:yyyy-MM-dd HH:mm:ss}' < max(fs.DepartureDateTimeUtc)";
 
-    protected override IList<(GdsFlightSegment first, GdsFlightSegment second)> GetMatchSegments(GdsBooking gdsBooking,
+    protected override IList<(GdsFlightSegment DestinationSegment, GdsFlightSegment DepartureSegment)> GetMatchSegments(GdsBooking gdsBooking,
         GdsFlightSegment[] segments, DateTime startTimeUtc, DateTime endTimeUtc, IList<string> locations, BrivoLio.DataContext context)
     {
         (var cityCodes, var countryCodes) = PassengerTrackerService.GetLocationCodes(locations);

@@ -27,7 +27,7 @@ public class DestinationArrivalLocationFilterOperator : BaseLocationFilterOperat
     /// </summary>
     protected override string _havingSql => "min(fs.ArrivalDateTimeUtc) < '{1:yyyy-MM-dd HH:mm:ss}' and '{0:yyyy-MM-dd HH:mm:ss}' < max(fs.ArrivalDateTimeUtc)";
 
-    protected override IList<(GdsFlightSegment first, GdsFlightSegment second)> GetMatchSegments(GdsBooking gdsBooking,
+    protected override IList<(GdsFlightSegment DestinationSegment, GdsFlightSegment DepartureSegment)> GetMatchSegments(GdsBooking gdsBooking,
         GdsFlightSegment[] segments, DateTime startTimeUtc, DateTime endTimeUtc, IList<string> locations, BrivoLio.DataContext context)
     {
         // Without a final destination, no arrival can be matched.

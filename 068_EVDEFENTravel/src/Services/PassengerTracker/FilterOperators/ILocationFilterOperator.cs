@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using EVDEFEN.Travel.Data.Geo;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Services.PassengerTracker.Data;
 using EVDEFEN.Travel.Services.PassengerTracker.Filter;

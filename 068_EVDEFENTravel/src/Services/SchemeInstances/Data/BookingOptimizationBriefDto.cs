@@ -13,7 +13,6 @@ using BrivoLio.Settings;
 using BrivoLio.Tags;
 using BrivoLio.Tags.Data;
 using BelbeRix;
-using BelbeRix.Excel;
 using BelbeRix.Web;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;

@@ -4,7 +4,6 @@ using JetBrains.Annotations;
 using Newtonsoft.Json;
 using EVDEFEN.Configuration;
 using BelbeRix;
-using EVDEFEN.Messaging.Entities.Messages;
 using EVDEFEN.Security.Entities;
 using EVDEFEN.Travel.Services;
 using EVDEFEN.Travel.Services.Search;

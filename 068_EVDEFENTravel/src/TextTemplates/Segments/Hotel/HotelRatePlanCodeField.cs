@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.TextTemplates;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.TextTemplates;
 
 namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
 {

@@ -6,7 +6,6 @@ using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.Extensions.DependencyInjection;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.Object;
 using EVDEFEN.Security;
 using EVDEFEN.Security.Extensions;
 using EVDEFEN.Travel.DataFabric;

@@ -1,0 +1,22 @@
+namespace EVDEFEN.FareRule.Results;
+
+/// <summary>
+/// A refund, change or no-show result: the main statements of a rule, ordered by importance.
+/// </summary>
+public abstract class MainResultBase : Result
+{
+    protected MainResultBase(ActionTypeEnum actionType, RuleContextEnum ruleContext, Penalty penalty, PenaltyAppliesToEnum? appliesTo, PenaltySelectionLogicEnum? selectionLogic)
+        : base(ruleContext, penalty, appliesTo, selectionLogic)
+    {
+        ActionType = actionType;
+    }
+
+    public ActionTypeEnum ActionType { get; }
+
+    /// <summary>
+    /// Higher values win when results of one kind compete.
+    /// </summary>
+    protected abstract int ImportanceValue { get; }
+
+    public int Importance => ImportanceValue;
+}

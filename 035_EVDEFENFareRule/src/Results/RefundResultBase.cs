@@ -1,0 +1,21 @@
+using BrivoLio;
+
+namespace EVDEFEN.FareRule.Results;
+
+/// <summary>
+/// A result about refunds. The Return* amounts are the refundable parts of the matched ticket,
+/// filled when the rule is applied to a real ticket or PQ.
+/// </summary>
+public abstract class RefundResultBase : MainResultBase
+{
+    protected RefundResultBase(RuleContextEnum ruleContext, Penalty penalty, PenaltyAppliesToEnum? appliesTo, PenaltySelectionLogicEnum? selectionLogic)
+        : base(ActionTypeEnum.Refund, ruleContext, penalty, appliesTo, selectionLogic)
+    {
+    }
+
+    public MoneyValue ReturnBaseFare { get; set; }
+
+    public MoneyValue ReturnTaxTotal { get; set; }
+
+    public MoneyValue ReturnTotal { get; set; }
+}

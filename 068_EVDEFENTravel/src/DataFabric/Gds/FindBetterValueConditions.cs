@@ -1,0 +1,5 @@
+namespace EVDEFEN.Travel.DataFabric.Gds;
+
+public class FindBetterValueConditions
+{
+}

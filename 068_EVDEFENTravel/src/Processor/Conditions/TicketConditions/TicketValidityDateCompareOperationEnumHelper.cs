@@ -1,0 +1,26 @@
+namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
+{
+    public static class TicketValidityDateCompareOperationEnumHelper
+    {
+        /// <summary>
+        /// Text for the UI. Expired and Today are full sentences, while MoreThan and LessThan are
+        /// fragments that need a value after them.
+        /// </summary>
+        public static string ToHumanString(this TicketValidityDateCompareOperationEnum value)
+        {
+            switch (value)
+            {
+                case TicketValidityDateCompareOperationEnum.Expired:
+                    return "Ticket has already expired.";
+                case TicketValidityDateCompareOperationEnum.MoreThan:
+                    return "More than";
+                case TicketValidityDateCompareOperationEnum.LessThan:
+                    return "Less than";
+                case TicketValidityDateCompareOperationEnum.Today:
+                    return "Ticket validity expires today.";
+                default:
+                    return value.ToString();
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.TextTemplates;
+using EVDEFEN.Travel.DataFabric;
+using BelbeRix;
+
+namespace EVDEFEN.Travel.TextTemplates.Segments.Car
+{
+    /// <summary>
+    /// Template variable that inserts the drop-off location fax of the chosen car segment as stored.
+    /// </summary>
+    public class CarDropoffFaxField : SegmentVariableBase<GdsCarSegment>
+    {
+        public CarDropoffFaxField() : 
+            base("CarDropoffFax", "Car drop off location fax")
+        {
+        }
+
+        public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
+        public override VariableScope Scope => VariableScope.Segment;
+        public override string Example => "+1234567890";
+
+        /// <inheritdoc />
+        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
+            GdsCarSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct)
+        {
+            // If no car segment is chosen, a completed task holding null is returned.
+            var segment = ChooseOneSegment(segments);
+            if (segment == null)
+                return Task.FromResult<object>(null);
+
+            // The fax is passed through unformatted, so its format follows the segment data.
+            return Task.FromResult<object>(segment.DropoffFax);
+        }
+    }
+}
