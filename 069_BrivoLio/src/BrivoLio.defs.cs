@@ -200,6 +200,10 @@ namespace BrivoLio
         GdsQueuePlaced,
         GdsQueueScheduled,
         GdsQueueMoved,
+        Create,
+        Save,
+        Delete,
+        Notification,
     }
 
     public enum SingletonFunctionStartEnum

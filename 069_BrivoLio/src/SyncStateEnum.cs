@@ -46,6 +46,11 @@ namespace BrivoLio
 		/// Sync object is not trusted and any operation is forbidden because it has low quality data
 		/// </summary>
 		UntrustedState = 7,
+
+		/// <summary>
+		/// The object was found under another id than the one it was asked for
+		/// </summary>
+		DataIdHasBeenChanged = 8,
 	}
 
 	public static class SyncStateEnumExtender

@@ -1,4 +1,6 @@
+using System.Text;
 using BelbeRix.Errors;
+using BelbeRix.HtmlHistory;
 
 namespace BrivoLio;
 
@@ -39,6 +41,42 @@ public class SystemError
     public void PushError(SystemError error)
     {
         Errors.AddRange(error.Errors);
+    }
+
+    /// <summary>
+    /// Writes the error as plain text: the context name at the given indent (tabs), then each entry
+    /// with its description and detailed text one level deeper.
+    /// </summary>
+    public void PrintPlain(StringBuilder sb, int indent)
+    {
+        sb.Append('\t', Math.Max(indent, 0)).AppendLine(ContextName);
+        foreach (var item in Errors)
+        {
+            sb.Append('\t', Math.Max(indent + 1, 0)).Append(item.Moment.ToString("u")).Append(' ').AppendLine(item.AlphaErrorText);
+            AppendPlainLines(sb, indent + 2, item.ErrorDescription);
+            AppendPlainLines(sb, indent + 2, item.DetailedErrorText);
+        }
+    }
+
+    /// <summary>
+    /// Writes the error as history HTML lines (encoded), indented like <see cref="PrintPlain"/>.
+    /// </summary>
+    public void PrintHtml(StringBuilder sb, int indent)
+    {
+        sb.Line(ContextName, indent, HistoryHtmlStyleEnum.Important);
+        foreach (var item in Errors)
+        {
+            sb.Line(item.Moment.ToString("u") + " " + item.AlphaErrorText, indent + 1);
+            if (!string.IsNullOrEmpty(item.ErrorDescription)) sb.Line(item.ErrorDescription, indent + 2);
+            if (!string.IsNullOrEmpty(item.DetailedErrorText)) sb.Line(item.DetailedErrorText, indent + 2, HistoryHtmlStyleEnum.MonoType);
+        }
+    }
+
+    private static void AppendPlainLines(StringBuilder sb, int indent, string? text)
+    {
+        if (string.IsNullOrEmpty(text)) return;
+        foreach (var line in text.Split('\n'))
+            sb.Append('\t', Math.Max(indent, 0)).AppendLine(line.TrimEnd('\r'));
     }
 
     public record SystemErrorItem(DateTime Moment, string AlphaErrorText, string? DetailedErrorText, string? ErrorDescription, Exception? Exception);

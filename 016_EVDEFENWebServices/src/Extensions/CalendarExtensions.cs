@@ -1,5 +1,6 @@
 using BrivoLio;
 using BrivoLio.WorkdaysCalendar;
+using Calendar = BrivoLio.WorkdaysCalendar.Calendar;
 using EVDEFEN.Web.TravelAdmin.Services.Users;
 using BrivoLio.Settings;
 using EVDEFEN.Security.Extensions;

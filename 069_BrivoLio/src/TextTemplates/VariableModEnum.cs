@@ -7,7 +7,8 @@ public enum OutputTypeEnum
 {
     PlainText,
     Html,
-    Object
+    Object,
+    Json
 }
 
 /// <summary>

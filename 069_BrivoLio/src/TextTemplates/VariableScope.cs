@@ -34,5 +34,17 @@ public enum VariableScope
     /// <summary>
     /// Variable usable in reporting segments.
     /// </summary>
-    Segments = 0x020
+    Segments = 0x020,
+    /// <summary>
+    /// Variable that describes a scheme instance (its scheme, its notification).
+    /// </summary>
+    SchemeInstance = 0x040,
+    /// <summary>
+    /// Variable that describes the processed object itself.
+    /// </summary>
+    Object = 0x080,
+    /// <summary>
+    /// Variable that describes the work item being processed.
+    /// </summary>
+    WorkItem = 0x100
 }

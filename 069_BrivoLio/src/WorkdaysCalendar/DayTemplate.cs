@@ -24,6 +24,8 @@ public abstract class DayTemplate
 
     public TimeSpan? WorkEnd { get; set; }
 
+    public List<DayInterval> Intervals { get; set; } = new();
+
     public bool IsWorkTime(TimeSpan timeOfDay)
     {
         if (!IsWorkDay) return false;

@@ -6,6 +6,7 @@ using System.Text;
 using BrivoLio;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Travel.Processor.Actions;
+using Newtonsoft.Json;
 
 namespace EVDEFEN.Travel.DataFabric.Gds;
 
@@ -44,6 +45,11 @@ public class FindBetterValueConditions
     /// </summary>
     private static string[] SplitList(string value) =>
         value?.Split([',', ';', ' ', '\t', '\r', '\n'], StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries) ?? [];
+
+    [JsonConstructor]
+    private FindBetterValueConditions()
+    {
+    }
 
     public FindBetterValueConditions(GdsStoredPqBase[] lastResults, MoneyValue currentTotal, MoneyValue currentTotalMarkup, MoneyValue baseTotal,
         bool dryRun, string defaultPcc, string[] pccCheckList, CheckBaggageConditionEnum? baggageCheck,
@@ -84,99 +90,133 @@ public class FindBetterValueConditions
             optimizationQuarantines, applyPaxTypes, refundLoss, disableSegmentChange);
     }
 
-    public bool DryRun { get; }
+    [JsonProperty]
+    public bool DryRun { get; private set; }
 
     /// <summary>
     /// The office the booking is handled in; used to store price quotes when no other is listed.
     /// </summary>
-    public string DefaultPcc { get; }
+    [JsonProperty]
+    public string DefaultPcc { get; private set; }
 
     /// <summary>
     /// The offices to search a better value in.
     /// </summary>
-    public string[] PccCheckList { get; }
+    [JsonProperty]
+    public string[] PccCheckList { get; private set; }
 
-    public CheckBaggageConditionEnum? BaggageCheck { get; }
+    [JsonProperty]
+    public CheckBaggageConditionEnum? BaggageCheck { get; private set; }
 
-    public bool CheckChangeBeforeDeparturePenalty { get; }
+    [JsonProperty]
+    public bool CheckChangeBeforeDeparturePenalty { get; private set; }
 
-    public bool CheckChangeAfterDeparturePenalty { get; }
+    [JsonProperty]
+    public bool CheckChangeAfterDeparturePenalty { get; private set; }
 
-    public bool CheckRefundBeforeDeparturePenalty { get; }
+    [JsonProperty]
+    public bool CheckRefundBeforeDeparturePenalty { get; private set; }
 
-    public bool CheckRefundAfterDeparturePenalty { get; }
+    [JsonProperty]
+    public bool CheckRefundAfterDeparturePenalty { get; private set; }
 
     /// <summary>
     /// The least improvement, in percent of the current total, a new price must give.
     /// </summary>
-    public decimal? PercentThreshold { get; }
+    [JsonProperty]
+    public decimal? PercentThreshold { get; private set; }
 
     /// <summary>
     /// The least improvement, in ComparisonCurrency, a new price must give.
     /// </summary>
-    public decimal? AbsoluteThreshold { get; }
+    [JsonProperty]
+    public decimal? AbsoluteThreshold { get; private set; }
 
-    public string ComparisonCurrency { get; }
+    [JsonProperty]
+    public string ComparisonCurrency { get; private set; }
 
     /// <summary>
     /// The offices price quotes may be stored in; null or empty for any.
     /// </summary>
-    public string[] PqPccs { get; }
+    [JsonProperty]
+    public string[] PqPccs { get; private set; }
 
-    public FindBetterValueReturn.OutcastRebook[] OutcastRebookSuggestions { get; }
+    [JsonProperty]
+    public FindBetterValueReturn.OutcastRebook[] OutcastRebookSuggestions { get; private set; }
 
-    public bool RebookAlwaysAllSegments { get; }
+    [JsonProperty]
+    public bool RebookAlwaysAllSegments { get; private set; }
 
     /// <summary>
     /// Whether splitting the booking is to be considered as an improvement too.
     /// </summary>
-    public bool ConsiderSplit { get; }
+    [JsonProperty]
+    public bool ConsiderSplit { get; private set; }
 
-    public GdsRebookingFact[] RebookingFacts { get; }
+    [JsonProperty]
+    public GdsRebookingFact[] RebookingFacts { get; private set; }
 
-    public string[] ExcludeFarebasisMasks { get; }
+    [JsonProperty]
+    public string[] ExcludeFarebasisMasks { get; private set; }
 
-    public string[] ExcludeFarebasisCarriers { get; }
+    [JsonProperty]
+    public string[] ExcludeFarebasisCarriers { get; private set; }
 
-    public bool KeepBrands { get; }
+    [JsonProperty]
+    public bool KeepBrands { get; private set; }
 
-    public bool KeepCabins { get; }
+    [JsonProperty]
+    public bool KeepCabins { get; private set; }
 
-    public CheckFareRulesCriteria? CheckFareRulesCriteria { get; }
+    [JsonProperty]
+    public CheckFareRulesCriteria? CheckFareRulesCriteria { get; private set; }
 
-    public PqDecision[] FareRulePqDecisions { get; }
+    [JsonProperty]
+    public PqDecision[] FareRulePqDecisions { get; private set; }
 
-    public string CheckLastTicketingDate { get; }
+    [JsonProperty]
+    public string CheckLastTicketingDate { get; private set; }
 
     /// <summary>
     /// The booking's price quotes in effect in the office being checked.
     /// </summary>
+    [JsonProperty]
     public GdsStoredPqBase[] LastResults { get; private set; } = [];
 
+    [JsonProperty]
     public MoneyValue CurrentTotal { get; private set; }
 
+    [JsonProperty]
     public MoneyValue CurrentTotalMarkup { get; private set; }
 
+    [JsonProperty]
     public MoneyValue BaseTotal { get; private set; }
 
+    [JsonProperty]
     public bool HasReservedSeats { get; private set; }
 
+    [JsonProperty]
     public bool HasOptionalServices { get; private set; }
 
+    [JsonProperty]
     public bool HasEmds { get; private set; }
 
+    [JsonProperty]
     public OptimizationQuarantine[] OptimizationQuarantines { get; private set; } = [];
 
     /// <summary>
     /// The passenger types of the booking changed, so they are to be applied when pricing.
     /// </summary>
+    [JsonProperty]
     public bool ApplyPaxTypes { get; private set; }
 
     /// <summary>
     /// What would be lost on refunding the current tickets; a new price must cover it.
     /// </summary>
+    [JsonProperty]
     public MoneyValue RefundLoss { get; private set; }
 
+    [JsonProperty]
     public bool DisableSegmentChange { get; private set; }
 
     /// <summary>
@@ -210,36 +250,58 @@ public class FindBetterValueConditions
         !string.IsNullOrWhiteSpace(sr.BookingClassNew) &&
         OptimizationQuarantines.Any(x => string.Equals(sr.MarketingCarrierCode, x.CarrierCode, StringComparison.OrdinalIgnoreCase));
 
+    /// <summary>
+    /// A copy to be kept in the history: the conditions without the booking's price quotes,
+    /// rebooking facts, fare rule decisions and quarantines.
+    /// </summary>
+    public FindBetterValueConditions CopyForHistory()
+    {
+        var copy = (FindBetterValueConditions)MemberwiseClone();
+        copy.LastResults = [];
+        copy.RebookingFacts = [];
+        copy.FareRulePqDecisions = [];
+        copy.OptimizationQuarantines = [];
+        return copy;
+    }
+
+    /// <summary>
+    /// The conditions that are set, as name and value.
+    /// </summary>
+    private IEnumerable<(string Name, string Value)> Describe()
+    {
+        IEnumerable<(string, object)> all =
+        [
+            ("Dry run", DryRun),
+            ("Default PCC", DefaultPcc),
+            ("PCCs to check", PccCheckList?.Length > 0 ? string.Join(", ", PccCheckList) : null),
+            ("PQ PCCs", PqPccs?.Length > 0 ? string.Join(", ", PqPccs) : null),
+            ("Baggage check", BaggageCheck),
+            ("Check change penalty before departure", CheckChangeBeforeDeparturePenalty),
+            ("Check change penalty after departure", CheckChangeAfterDeparturePenalty),
+            ("Check refund penalty before departure", CheckRefundBeforeDeparturePenalty),
+            ("Check refund penalty after departure", CheckRefundAfterDeparturePenalty),
+            ("Percent threshold", PercentThreshold),
+            ("Absolute threshold", AbsoluteThreshold == null ? null : $"{AbsoluteThreshold} {ComparisonCurrency}"),
+            ("Rebook always all segments", RebookAlwaysAllSegments),
+            ("Consider split", ConsiderSplit),
+            ("Keep brands", KeepBrands),
+            ("Keep cabins", KeepCabins),
+            ("Excluded fare basis masks", ExcludeFarebasisMasks?.Length > 0 ? string.Join(", ", ExcludeFarebasisMasks) : null),
+            ("Excluded fare basis carriers", ExcludeFarebasisCarriers?.Length > 0 ? string.Join(", ", ExcludeFarebasisCarriers) : null),
+            ("Check last ticketing date", CheckLastTicketingDate),
+            ("Current total", CurrentTotal),
+            ("Current markup", CurrentTotalMarkup),
+            ("Refund loss", RefundLoss),
+            ("Disable segment change", DisableSegmentChange)
+        ];
+        return all.Where(x => x.Item2 != null).Select(x => (x.Item1, x.Item2.ToString()));
+    }
+
     public void PrintHtml(StringBuilder sb, int indentLevel = 0)
     {
-        void Line(string name, object value)
-        {
-            if (value == null) return;
-            sb.ParagraphStart(indentLevel).Append(WebUtility.HtmlEncode(name)).Append(": ")
-                .Append(WebUtility.HtmlEncode(value is IEnumerable<string> list ? string.Join(", ", list) : value.ToString())).ParagraphEnd();
-        }
-
-        Line("Dry run", DryRun);
-        Line("Default PCC", DefaultPcc);
-        Line("PCCs to check", PccCheckList);
-        Line("PQ PCCs", PqPccs);
-        Line("Baggage check", BaggageCheck);
-        Line("Check change penalty before departure", CheckChangeBeforeDeparturePenalty);
-        Line("Check change penalty after departure", CheckChangeAfterDeparturePenalty);
-        Line("Check refund penalty before departure", CheckRefundBeforeDeparturePenalty);
-        Line("Check refund penalty after departure", CheckRefundAfterDeparturePenalty);
-        Line("Percent threshold", PercentThreshold);
-        Line("Absolute threshold", AbsoluteThreshold == null ? null : $"{AbsoluteThreshold} {ComparisonCurrency}");
-        Line("Rebook always all segments", RebookAlwaysAllSegments);
-        Line("Consider split", ConsiderSplit);
-        Line("Keep brands", KeepBrands);
-        Line("Keep cabins", KeepCabins);
-        Line("Excluded fare basis masks", ExcludeFarebasisMasks.Length == 0 ? null : ExcludeFarebasisMasks);
-        Line("Excluded fare basis carriers", ExcludeFarebasisCarriers.Length == 0 ? null : ExcludeFarebasisCarriers);
-        Line("Check last ticketing date", CheckLastTicketingDate);
-        Line("Current total", CurrentTotal);
-        Line("Current markup", CurrentTotalMarkup);
-        Line("Refund loss", RefundLoss);
-        Line("Disable segment change", DisableSegmentChange);
+        foreach (var (name, value) in Describe())
+            sb.ParagraphStart(indentLevel).Append(WebUtility.HtmlEncode(name)).Append(": ").Append(WebUtility.HtmlEncode(value)).ParagraphEnd();
     }
+
+    public override string ToString() => string.Join("\n", Describe().Select(x => $"{x.Name}: {x.Value}"));
 }

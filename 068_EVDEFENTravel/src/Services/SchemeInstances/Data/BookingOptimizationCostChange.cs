@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using BrivoLio;
 using BrivoLio.Metadata;
 using BrivoLio.Metadata.Attributes;
+using DisplayAttribute = BrivoLio.Metadata.Attributes.DisplayAttribute;
+using DateTimeFormat = BrivoLio.Metadata.DateTimeFormat;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 

@@ -1,6 +1,7 @@
 using BrivoLio;
 using BrivoLio.Metadata;
 using BrivoLio.Metadata.Attributes;
+using DisplayAttribute = BrivoLio.Metadata.Attributes.DisplayAttribute;
 using EVDEFEN.Travel.DataFabric;
 
 namespace EVDEFEN.Travel.Services.SchemeInstances.Data

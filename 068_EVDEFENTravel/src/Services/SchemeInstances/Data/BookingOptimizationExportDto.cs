@@ -8,6 +8,7 @@ using Serilog;
 using BrivoLio;
 using BrivoLio.Metadata;
 using BrivoLio.Metadata.Attributes;
+using DisplayAttribute = BrivoLio.Metadata.Attributes.DisplayAttribute;
 using BrivoLio.Security;
 using BrivoLio.Services.Tags;
 using BrivoLio.Settings;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using BrivoLio.Metadata;
 using BrivoLio.Metadata.Attributes;
+using DisplayAttribute = BrivoLio.Metadata.Attributes.DisplayAttribute;
 
 namespace EVDEFEN.Travel.Services.SchemeInstances.Data
 {
