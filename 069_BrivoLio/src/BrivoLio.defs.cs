@@ -460,4 +460,127 @@ namespace BrivoLio
 
     #endregion // Other interfaces
 
+#if false // repeat of RegionEnum.cs, which is built
+    public enum RegionEnum
+    {
+        /// <summary>
+        /// Your region should be defined here, else decode exact country specified via Timezone, for example {"Lat":21.0,"Lon":-72.0,"Timezone":"America/Port-au-Prince","CountryCode":"HT"}.
+        /// </summary>
+        Unknown,
+
+        /// <summary>
+        /// Malawi, Mozambique, Munion Islands, South Africa
+        /// </summary>
+        Africa,
+        
+        /// <summary>
+        /// Anguilla, Antigua, Aruba, Bahamas, Barbados, British Virgin Islands, Cayman Islands, Cuba, Curacao, Dominica, Domhick Republic, Grenada, Guadeloupe, Haiti, Jamaica, 
+        /// Martinique, Montserrat, Puerto Rico, Saint Barthelemy, Saint Kitts, Saint Lucia, Saint Martin, Saint Vincent, Sint Maarten, Trinidad and Tobago, Turks and Caicos Islands
+        /// </summary>
+        Caribbean,
+
+        /// <summary>
+        /// Belize, Costa Rica, El Salvador, Guatemala, Honduras, Mexico, Nicaragua, Panama
+        /// </summary>
+        CentralAmerica,
+
+        /// <summary>
+        /// Austria, Belgium, Bulgaria, Croatia, Cyprus, Czechia, Denmark, Estonia, Faroe Islands, Finland, France, Germany, Greece, Hungary, Iceland, Ireland, Italy, Kosovo, Latvia, Lithuania, Luxembourg, Malta, Monaco, Netherlands, Norway, Poland,
+        /// Portugal, Romania, Slovakia, Slovenia, Spain, Svalbard, Sweden, United Kingdom
+        /// </summary>
+        Europe,
+
+        /// <summary>
+        /// Japan, Korea
+        /// </summary>       
+        JapanAndKorea,
+
+        /// <summary>
+        /// Bahrain, Egypt, Israel, Jordan, Oman, Qatar, Saudi Arabia, UAE
+        /// </summary>
+        MiddleEast,
+
+        /// <summary>
+        /// Canada, United States
+        /// </summary>
+        NorthAmerica,
+        
+        /// <summary>
+        /// Bangladesh, India, Maldives, Nepal, Pakistan, Sri Lanka
+        /// </summary>
+        SouthAsianSubcontinen,
+        
+        /// <summary>
+        /// Brunei, Cambodia, Indonesia, Laos, Malaysia, Philippines, 
+        /// Singapore, Thailand, Vietnam
+        /// </summary>
+        SouthEastAsia,
+        
+        /// <summary>
+        /// Argentina, Bolivia, Brazil, Chile, Colombia, Ecuador, Paraguay, Peru, Suriname, Uruguay
+        /// </summary>
+        SouthAmerica,
+
+        /// <summary>
+        /// American Samoa, Australia, Christmas Island, Cook Islands, Fiji, French Polynesia, French Southern and Antarctic Lands, Guam, Kiribati, Marshall Islands, Micronesia, New Caledonia, New Zealand, Northern Mariana Islands, Palau, Papua New Guinea, Pitcairn Islands, Samoa, Solomon Islands, Timor-Leste, Tonga, Tuvalu, Vanuatu, Wallis and Futuna
+        /// </summary>       
+        SouthWestPacific,
+    }
+#endif
+
+#if false // repeat of RefundableTaxEnum.cs, which is built
+    public enum RefundableTaxEnum
+    {
+        Unknown,
+        Refundable,
+        NonRefundable,
+    }
+#endif
+
+#if false // repeat of GdsEnum.cs, which is built
+    /// <summary>
+    /// Values are implicit, so the obsolete Worldspan (3) and Apollo (5) keep Galileo at 4 and
+    /// Ixtarel at 6. Deleting Worldspan would turn Galileo into 3. Their Obsolete marks only warn, so
+    /// references still compile.
+    /// </summary>
+    public enum GdsEnum
+    {
+        Unknown = 0,
+        Amadeus,
+        Sabre,
+        [Obsolete("Support removed, #13858.")]
+        Worldspan,
+        Galileo,
+        [Obsolete("Support removed, #13858.")]
+        Apollo,
+        Ixtarel,
+        Telvonia,
+        NDC1F,
+        FLX1F,
+
+        /// <summary>
+        /// Used when we need neutral DictSync service account, for C# Nuget environments mostly.
+        /// </summary>
+        Test,
+    }
+#endif
+
+#if false // repeat of SyncStateEnum.cs, which is built
+    /// <summary>
+    /// Values are explicit, so members may be reordered without changing stored numbers.
+    /// Unsynchronized is 0 and therefore the default of an unset field.
+    /// </summary>
+    public enum SyncStateEnum
+    {
+        Unsynchronized = 0,
+        Synchronized = 1,
+        NotExists = 2,
+        Finalized = 3,
+        Error = 4,
+        OnSynchronization = 5,
+        FatalError = 6,
+        UntrustedState = 7,
+    }
+#endif
+
 }
