@@ -45,8 +45,8 @@ namespace EVDEFEN.Search
 			CollectionsMarshal.SetCount(parameters, 2);
 			Span<BackendParameter> sqlParameters = CollectionsMarshal.AsSpan(parameters);
 			int i = 0;
-			sqlParameters[i++] = new BackendParameter("Year", Year, BackendParameterCompareEnum.Equal);
-			sqlParameters[i++] = new BackendParameter("Month", Month, BackendParameterCompareEnum.Equal);
+			sqlParameters[i++] = new BackendParameter("Year", Year, BackendParameterCompareEnum.EQ);
+			sqlParameters[i++] = new BackendParameter("Month", Month, BackendParameterCompareEnum.EQ);
 			return parameters;
 		}
 

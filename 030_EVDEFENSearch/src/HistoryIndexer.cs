@@ -111,7 +111,7 @@ public class HistoryIndexer
 			if (rebuild || !historyIndex.Completed.HasValue || im?.MaxEventId > historyIndex.DocIdMax)
 			{
 				_logger.Information("Build Manticore index for {TableDate:yyyy-MM}", tableDate);
-				Task<bool> task = historyIndex.BuildIndexAsync(context, ct, full: rebuild);
+				Task<bool> task = historyIndex.BuildIndexAsync(context, ct, rebuild: rebuild);
 				tasks.Add(task);
 				// Once the pool is full, finished tasks are collected and their failures recorded.
 				// If none have finished, the loop waits for one before queuing more.
@@ -155,7 +155,7 @@ public class HistoryIndexer
 	{
 		return dialect switch
 		{
-			SqlDialectEnum.Postgresql => """
+			SqlDialectEnum.PostgreSql => """
 			                             select
 			                                 EXTRACT(YEAR FROM eventtime)::int as year,
 			                                 EXTRACT(MONTH FROM eventtime)::int as month,
@@ -165,7 +165,7 @@ public class HistoryIndexer
 			                                 EXTRACT(YEAR FROM eventtime),
 			                                 EXTRACT(MONTH FROM eventtime);
 			                             """,
-			SqlDialectEnum.Sqlite => """
+			SqlDialectEnum.SqLite => """
 			                         SELECT
 			                             CAST(STRFTIME('%Y', eventtime) AS INTEGER) as year,
 			                             CAST(STRFTIME('%m', eventtime) AS INTEGER) as month,
@@ -174,16 +174,17 @@ public class HistoryIndexer
 			                         GROUP BY
 			                             year, month;
 			                         """,
-			SqlDialectEnum.Mysql => """
-			                        select
-			                            STRFTIME('%Y', eventtime) as year,
-			                            STRFTIME('%m', eventtime) as month,
-			                            max(id) as maxid
-			                        from historyevent
-			                        GROUP BY
-			                            STRFTIME('%Y', eventtime),
-			                            STRFTIME('%m', eventtime);
-			                        """,
+			// SqlDialectEnum (BelbeRix) has no Mysql member: this arm is kept as a comment.
+//			SqlDialectEnum.Mysql => """
+//			                        select
+//			                            STRFTIME('%Y', eventtime) as year,
+//			                            STRFTIME('%m', eventtime) as month,
+//			                            max(id) as maxid
+//			                        from historyevent
+//			                        GROUP BY
+//			                            STRFTIME('%Y', eventtime),
+//			                            STRFTIME('%m', eventtime);
+//			                        """,
 			_ => null
 		};
 	}

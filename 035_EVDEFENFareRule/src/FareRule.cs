@@ -399,7 +399,7 @@ public class FareRule
 				{
 					try
 					{
-						var retVal=Helpers.JsonHelper.JsonToObject<FareRule>(json: gdsFareRuleResult.ParsedRuleJson,settings: Helpers.JsonHelper.TypedSettings);
+						var retVal=JsonHelper.JsonToObject<FareRule>(json: gdsFareRuleResult.ParsedRuleJson,customSettings: JsonHelper.TypedSettings);
 						// A stored parse is reused only when it was written by the same parser
 						// assembly file version. Otherwise, or if deserialization throws, the
 						// category 16 text is parsed again and the stored JSON is overwritten.
@@ -465,7 +465,7 @@ public class FareRule
 				// The parse is stored with typed JSON settings so that polymorphic Result subtypes
 				// round-trip through JsonToObject above. A serialization failure throws and is
 				// turned into a null return by the catch.
-				gdsFareRuleResult.ParsedRuleJson=Helpers.JsonHelper.ObjectToJson(obj: retVal2,settings: Helpers.JsonHelper.TypedSettings)??throw new InvalidOperationException("Could not serialize FareRule to JSON");
+				gdsFareRuleResult.ParsedRuleJson=JsonHelper.ObjectToJson(value: retVal2,customSettings: JsonHelper.TypedSettings)??throw new InvalidOperationException("Could not serialize FareRule to JSON");
 				_=await gdsFareRuleResult.SaveAsync(savedObjectsCollection: context,forced: false,ct: ct).ConfigureAwait(false);
 				component.FareRuleId??=gdsFareRule.Id;
 			}

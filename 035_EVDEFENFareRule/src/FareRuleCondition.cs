@@ -24,6 +24,11 @@ public abstract class FareRuleCondition : FareRuleComponent
     [Newtonsoft.Json.JsonIgnore]
     public string Text { get; }
 
+    /// <summary>
+    /// Text of the rule that still needs a human look to settle this condition; null when none.
+    /// </summary>
+    public string NeedsClarification { get; set; }
+
     public abstract bool IsMatch(DataContext context, GdsBooking book, GdsTicket tkt, GdsFareComponent fareComponent);
 
     /// <summary>

@@ -85,7 +85,7 @@ namespace VCard.Ixaris
                     if (Enum.TryParse<CardTypeEnum>(_cardType, true, out var t)) return t;
                 }
 
-                var ret = CardTypeEnum.Master;
+                var ret = CardTypeEnum.Mastercard;
                 // The match is case-sensitive, so a factory name containing "VISA" still gives
                 // Master.
                 if (_cardFactoryName.Contains("visa")) ret = CardTypeEnum.Visa;
@@ -101,7 +101,7 @@ namespace VCard.Ixaris
         protected override async Task<CardIssuanceResult> OnIssueCardAsync(DataContext context, string reference, string bookingId, string pnr, decimal amount,
             DateTime validFrom, DateTime validTo, bool multiuse, string accountId, Dictionary<string, object> paymentRegistartionParameters, CancellationToken ct)
         {
-            CardIssuanceResultEnum ret = CardIssuanceResultEnum.GeneralError;
+            CardIssuanceResultEnum ret = CardIssuanceResultEnum.Error;
             VirtualCard card = null;
             string errorInfo = null;
 
@@ -205,11 +205,11 @@ namespace VCard.Ixaris
                     // delete succeeded.
                     card = null;
 
-                    return new CardIssuanceResult(CardIssuanceResultEnum.GeneralError, card, errorInfo);
+                    return new CardIssuanceResult(CardIssuanceResultEnum.Error, card, errorInfo);
                 }
                 Log.ForContext<IxarisVCardProvider>().Information("IxarisVCardProvider.OnIssueCard Card created and saved. Reference={Reference}; CardId={CardId}", reference, card.CardId);
 
-                return new CardIssuanceResult(CardIssuanceResultEnum.Success, card, errorInfo);
+                return new CardIssuanceResult(CardIssuanceResultEnum.Issued, card, errorInfo);
             }
             catch (IxarisException err)
             {
@@ -233,7 +233,7 @@ namespace VCard.Ixaris
 
         public override async Task<CardCancelResult> CancelCardAsync(DataContext context, VirtualCard card, VCardCancellationReason reason, CancellationToken ct)
         {
-            CardCancelResultEnum ret = CardCancelResultEnum.GeneralError;
+            CardCancelResultEnum ret = CardCancelResultEnum.Error;
             string errorInfo = null;
             try
             {
@@ -256,7 +256,7 @@ namespace VCard.Ixaris
                     await card.SaveAsync(context, false, ct).ConfigureAwait(false);
                     // Success needs both the provider delete and the local save; a failed save
                     // leaves GeneralError with no errorInfo.
-                    ret = CardCancelResultEnum.Success;
+                    ret = CardCancelResultEnum.Cancelled;
                 }
                 catch (Exception ex)
                 {
@@ -290,7 +290,7 @@ namespace VCard.Ixaris
 
             // The token may be null before the first login; ExecuteWithLogin logs in and replaces
             // this header.
-            request.AddHeader("authorization", _token);
+            request.AddHeader("authorization", _token ?? "");
 
             if (!ExecuteWithLogin(client, request, out var reponse, out var content))
                 throw new IxarisException("GetCardDetails", reponse, content);
@@ -309,7 +309,7 @@ namespace VCard.Ixaris
             var request = new RestRequest("", Method.Post);
             request.AddHeader("Content-Type", "application/x-www-form-urlencoded");
 
-            request.AddHeader("authorization", _token);
+            request.AddHeader("authorization", _token ?? "");
             // The body is one form-encoded string, and its values are inserted as they are,
             // without URL encoding; the amount is always written with two decimals and a dot, e.g.
             // 12.5 becomes "12.50".
@@ -338,7 +338,7 @@ namespace VCard.Ixaris
             var request = new RestRequest("", Method.Post);
             request.AddHeader("Content-Type", "application/x-www-form-urlencoded");
 
-            request.AddHeader("authorization", _token);
+            request.AddHeader("authorization", _token ?? "");
 
             if (!ExecuteWithLogin(client, request, out var reponse, out var content))
                 throw new IxarisException("DeleteCard", reponse, content);
@@ -481,7 +481,7 @@ namespace VCard.Ixaris
             // The token is replaced for every instance; other calls are kept out by the semaphore.
             _token = loginResponse.response.body.ToObject<LoginBody>()?.securityToken;
 
-            outRequest?.AddOrUpdateParameter("authorization", _token);
+            outRequest?.AddOrUpdateHeader("authorization", _token);
         }
     }
 }

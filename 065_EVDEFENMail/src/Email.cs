@@ -147,6 +147,116 @@ public class Email : PersistentObject
     [DbBackendColumn("SendCount", Order = 18)]
     public int SendCount { get; set; }
 
+    /// <summary>
+    /// Plain-text body, sent beside the HTML body.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("PlainBody", Order = 19)]
+    public string PlainBody { get; set; }
+
+    /// <summary>
+    /// The message goes to the client (not to an agent or a system address).
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("ToClient", Order = 20)]
+    public bool ToClient { get; set; }
+
+    /// <summary>
+    /// The document attached to the message itself (a rendered PDF, for one); further files are
+    /// EmailAttachment rows.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("Attachment", Order = 21)]
+    public byte[] Attachment { get; set; }
+
+    [DataMember]
+    [DbBackendColumn("AttachmentFileName", MaxLength = 150, Order = 22)]
+    public string AttachmentFileName { get; set; }
+
+    /// <summary>
+    /// When the mailer handed the message over; null while it is not sent.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("Sent", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 23)]
+    public DateTime? Sent { get; set; }
+
+    /// <summary>
+    /// The mailer gave up on the message.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("Failed", Order = 24)]
+    public bool Failed { get; set; }
+
+    /// <summary>
+    /// Attachments loaded by GetAttachmentsAsync; ones added to the list are stored with the next
+    /// save of the e-mail.
+    /// </summary>
+    private List<EmailAttachment> _attachments;
+
+    public static Task<Email> GetEmailAsync(DataContext context, long emailId, CancellationToken ct)
+    {
+        return ObjectFabric.GetObjectAsync<Email>(emailId.ToString(CultureInfo.InvariantCulture), context, false, ct);
+    }
+
+    /// <summary>
+    /// The e-mail's attachment rows (an unsaved e-mail has none yet). The list is kept: attachments
+    /// added to it are saved with the e-mail's next save.
+    /// </summary>
+    public async Task<List<EmailAttachment>> GetAttachmentsAsync(DataContext context, CancellationToken ct)
+    {
+        if (_attachments != null) return _attachments;
+        _attachments = EmailId == 0
+            ? new List<EmailAttachment>()
+            : await ObjectFabric.SearchObjectsAsync<EmailAttachment>(
+                new List<BackendParameter> { new BackendParameter("EmailId", EmailId) }, context, false, ct).ConfigureAwait(false);
+        return _attachments;
+    }
+
+    public override async ValueTask<bool> OnAfterSaveAsync(BackendBase backend, DataContext context, bool keepEdit, bool saveWithoutChildren, CancellationToken ct)
+    {
+        var result = await base.OnAfterSaveAsync(backend, context, keepEdit, saveWithoutChildren, ct).ConfigureAwait(false);
+        foreach (var attachment in _attachments ?? [])
+        {
+            if (attachment.EmailAttachId != 0) continue;
+            attachment.EmailId = EmailId;
+            result &= await attachment.SaveAsync(context, false, ct).ConfigureAwait(false);
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Checks the sender address against the domains allowed for the e-mail type: the domains of
+    /// SMTP server 1 or 2 when the type is listed for that server, else the general FromDomains.
+    /// An empty list allows any sender. On a mismatch allowedDomains lists the accepted domains,
+    /// e.g. "a.com", "b.org".
+    /// </summary>
+    public static bool CheckEmailFromForDomains(string address, EmailTypeEnum? emailType, out string allowedDomains)
+    {
+        allowedDomains = null;
+        string typeName = emailType?.ToString();
+        string[] domains =
+            typeName != null && EmailSettings.SmtpEmailTypesServer1.Contains(typeName, StringComparer.OrdinalIgnoreCase) ? EmailSettings.FromDomainsServer1
+            : typeName != null && EmailSettings.SmtpEmailTypesServer2.Contains(typeName, StringComparer.OrdinalIgnoreCase) ? EmailSettings.FromDomainsServer2
+            : EmailSettings.FromDomains;
+        domains = (domains ?? []).Where(x => !string.IsNullOrWhiteSpace(x)).Select(x => x.Trim()).ToArray();
+        if (domains.Length == 0) return true;
+
+        string host = null;
+        try
+        {
+            host = new global::System.Net.Mail.MailAddress(address?.Trim() ?? string.Empty).Host;
+        }
+        catch (FormatException)
+        {
+        }
+
+        if (host != null && domains.Any(x => string.Equals(x, host, StringComparison.OrdinalIgnoreCase)))
+            return true;
+
+        allowedDomains = string.Join(", ", domains.Select(x => $"\"{x}\""));
+        return false;
+    }
+
     public virtual Email Send(DataContext context
         , string subject
         , Dictionary<string, string> context_pre

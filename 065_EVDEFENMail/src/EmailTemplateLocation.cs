@@ -34,4 +34,22 @@ public class EmailTemplateLocation
     {
         return EmailTemplateId == other?.EmailTemplateId && ParentStepId == other?.ParentStepId && Instance == other?.Instance;
     }
+
+    /// <summary>
+    /// The form kept in Email.Template: "templateId|parentStepId|instance". A text without '|'
+    /// (a plain template name) reads as a location with only the template id.
+    /// </summary>
+    public static implicit operator string?(EmailTemplateLocation? location) =>
+        location == null ? null : $"{location.EmailTemplateId}|{location.ParentStepId}|{location.Instance}";
+
+    public static implicit operator EmailTemplateLocation?(string? text)
+    {
+        if (text == null) return null;
+        var parts = text.Split('|');
+        return parts.Length == 3
+            ? new EmailTemplateLocation(NullIfEmpty(parts[0]), NullIfEmpty(parts[1]), NullIfEmpty(parts[2]))
+            : new EmailTemplateLocation(text, null, null);
+    }
+
+    private static string? NullIfEmpty(string value) => value.Length == 0 ? null : value;
 }

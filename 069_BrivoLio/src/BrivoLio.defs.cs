@@ -83,6 +83,7 @@ namespace BrivoLio
         DisableSmartLoad = 256,
         LoadLazyFields = 512,
         DisableGdsAccess = 1024,
+        DbBatchMode = 2048,
     }
 
     [Flags]
@@ -101,6 +102,7 @@ namespace BrivoLio
         ForcedRead = 32,
         MemoryCacheDisabled = 64,
         DataContextCacheDisabled = 128,
+        Disable = IgnoreCacheRead | MemoryCacheDisabled | DataContextCacheDisabled,
     }
 
     /// <summary>

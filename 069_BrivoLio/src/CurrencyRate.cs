@@ -80,4 +80,45 @@ public class CurrencyRate : PersistentObject
 
     public override string ToString() =>
         $"{Date:yyyy-MM-dd} {CountryCode}: 1 {FromCurrencyCode} = {Rate.ToString(CultureInfo.InvariantCulture)} {ToCurrencyCode} ({Source})";
+
+    /// <summary>
+    /// Rates of the given pairs (from and to code written together, e.g. "EURUSD"), sources and
+    /// countries dated fromDateInclude &lt;= date &lt; toDateExclude, oldest first. A null or empty
+    /// list does not filter.
+    /// </summary>
+    public static List<CurrencyRate> GetRates(DataContext context, IEnumerable<string> pairs, IEnumerable<string> sources,
+        IEnumerable<string> countries, DateTime fromDateInclude, DateTime toDateExclude) =>
+        ObjectFabric.SearchObjects(typeof(CurrencyRate), RatesFilter(pairs, sources, countries, fromDateInclude, toDateExclude), context, false)
+            .OfType<CurrencyRate>().ToList();
+
+    public static async Task<List<CurrencyRate>> GetRatesAsync(DataContext context, IEnumerable<string> pairs, IEnumerable<string> sources,
+        IEnumerable<string> countries, DateTime fromDateInclude, DateTime toDateExclude, CancellationToken ct = default) =>
+        (await ObjectFabric.SearchObjectsAsync(typeof(CurrencyRate), RatesFilter(pairs, sources, countries, fromDateInclude, toDateExclude), context, false, ct)
+            .ConfigureAwait(false)).OfType<CurrencyRate>().ToList();
+
+    private static List<BackendParameter> RatesFilter(IEnumerable<string> pairs, IEnumerable<string> sources,
+        IEnumerable<string> countries, DateTime fromDateInclude, DateTime toDateExclude)
+    {
+        var pars = new List<BackendParameter>
+        {
+            new BackendParameter("RateDate", fromDateInclude.Date, BackendParameterCompareEnum.GE),
+            new BackendParameter("RateDate", toDateExclude.Date, BackendParameterCompareEnum.LT),
+        };
+        AddAnyOf(pars, pairs?.Select(p => new BackendParameter(null, new List<BackendParameter>
+        {
+            new BackendParameter("FromCurrency", p.Substring(0, 3)),
+            new BackendParameter("ToCurrency", p.Substring(3, 3)),
+        }, BackendParameterCompareEnum.CombineAND)));
+        AddAnyOf(pars, sources?.Select(s => new BackendParameter("Source", s)));
+        AddAnyOf(pars, countries?.Select(c => new BackendParameter("Country", c)));
+        pars.Add(new BackendParameter("RateDate", "ASC", BackendParameterCompareEnum.Order));
+        return pars;
+    }
+
+    private static void AddAnyOf(List<BackendParameter> pars, IEnumerable<BackendParameter> anyOf)
+    {
+        var list = anyOf?.ToList();
+        if (list?.Count > 0)
+            pars.Add(new BackendParameter(null, list, BackendParameterCompareEnum.CombineOR));
+    }
 }

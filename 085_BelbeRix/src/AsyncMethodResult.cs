@@ -19,5 +19,14 @@ namespace BelbeRix
         /// call.
         /// </summary>
         public static readonly AsyncMethodResult Ok = new AsyncMethodResult(true, null);
+
+        /// <summary>
+        /// Passes a problem on to the log (warning); a success is left alone. Returns the result.
+        /// </summary>
+        public AsyncMethodResult Push()
+        {
+            if (!IsOk) Serilog.Log.ForContext<AsyncMethodResult>().Warning("{Problem}", Message);
+            return this;
+        }
     }
 }

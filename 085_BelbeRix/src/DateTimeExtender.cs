@@ -182,5 +182,11 @@ namespace BelbeRix
       && dt1.Hour == dt2.Hour
       && dt1.Minute == dt2.Minute
       && dt1.Second == dt2.Second;
+
+    /// <summary>
+    /// The date and long time in the current culture's general format ("G"), e.g. 5/1/2024 2:05:09 PM.
+    /// </summary>
+    public static string ToCultureGeneralLongString(this DateTime value) =>
+        value.ToString("G", System.Globalization.CultureInfo.CurrentCulture);
   }
 }

@@ -50,4 +50,40 @@ public static class DiagnosticHelper
 	/// "Namespace.Type, Assembly", without version, culture or key.
 	/// </summary>
 	public static string AssemblyQualifiedShortName(this Type type) => type.GetFullName();
+
+	/// <summary>
+	/// Version of the running program: the entry assembly's informational version, else its
+	/// assembly version.
+	/// </summary>
+	public static string GetMyVersion()
+	{
+		var assembly = System.Reflection.Assembly.GetEntryAssembly() ?? typeof(DiagnosticHelper).Assembly;
+		return assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyInformationalVersionAttribute), false)
+				   .OfType<System.Reflection.AssemblyInformationalVersionAttribute>().FirstOrDefault()?.InformationalVersion
+			   ?? assembly.GetName().Version?.ToString() ?? "unknown";
+	}
+
+	/// <summary>
+	/// Writes the message and the caller's stack to the log (debug level).
+	/// </summary>
+	public static void LogCallStack(string message) =>
+		Serilog.Log.ForContext(typeof(DiagnosticHelper)).Debug("{Message}\n{CallStack}", message, new StackTrace(1, true).ToString());
+
+	/// <summary>
+	/// Splits a name written by CurrentProcessFullName ("machine:app:pid"); false when the text
+	/// does not have that form.
+	/// </summary>
+	public static bool ParseProcessFullName(string? processFullName, out string machineName, out string appName, out int processId)
+	{
+		machineName = appName = string.Empty;
+		processId = 0;
+		if (string.IsNullOrEmpty(processFullName)) return false;
+		int first = processFullName.IndexOf(':');
+		int last = processFullName.LastIndexOf(':');
+		if (first <= 0 || last <= first) return false;
+		if (!int.TryParse(processFullName.AsSpan(last + 1), System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out processId)) return false;
+		machineName = processFullName.Substring(0, first);
+		appName = processFullName.Substring(first + 1, last - first - 1);
+		return true;
+	}
 }

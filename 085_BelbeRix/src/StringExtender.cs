@@ -307,4 +307,61 @@ public static class StringExtender
 		}
 		return sb.ToString();
 	}
+
+	/// <summary>
+	/// At most maxLength characters, cut without an ellipsis (callers strip dots before cutting).
+	/// With expandIfSingleWord a text with no whitespace (one long word or id) is kept whole.
+	/// </summary>
+	public static string? Truncate(this string? value, int maxLength = 75, bool expandIfSingleWord = false)
+	{
+		if (value == null || value.Length <= maxLength) return value;
+		if (expandIfSingleWord && !value.Any(char.IsWhiteSpace)) return value;
+		return value.Substring(0, Math.Max(maxLength, 0)).TrimEnd();
+	}
+
+	/// <summary>
+	/// The first length characters (the whole text when shorter); null stays null.
+	/// </summary>
+	public static string? Left(this string? value, int length) =>
+		value == null || value.Length <= length ? value : value.Substring(0, Math.Max(length, 0));
+
+	/// <summary>
+	/// The text without any of the given characters.
+	/// </summary>
+	public static string? RemoveCharacters(this string? value, params char[] characters)
+	{
+		if (string.IsNullOrEmpty(value) || characters == null || characters.Length == 0) return value;
+		var sb = new StringBuilder(value.Length);
+		foreach (var c in value)
+			if (Array.IndexOf(characters, c) < 0) sb.Append(c);
+		return sb.ToString();
+	}
+
+	/// <summary>
+	/// Puts count copies of indentChar before every line; line breaks are kept as they were.
+	/// </summary>
+	public static string? IndentAllLines(this string? value, int count, char indentChar = ' ')
+	{
+		if (string.IsNullOrEmpty(value) || count <= 0) return value;
+		var indent = new string(indentChar, count);
+		return indent + System.Text.RegularExpressions.Regex.Replace(value, "(\r\n|\n|\r)", "$1" + indent.Replace("$", "$$"));
+	}
+
+	/// <summary>
+	/// Regex replace of pattern with replacement (which may use $1 groups).
+	/// </summary>
+	public static string? ReplaceWith(this string? value, string pattern, string replacement, System.Text.RegularExpressions.RegexOptions options = System.Text.RegularExpressions.RegexOptions.None) =>
+		value == null ? null : System.Text.RegularExpressions.Regex.Replace(value, pattern, replacement, options);
+
+	/// <summary>
+	/// Like SplitToArray, as a list: trimmed parts, empty ones dropped; null gives an empty list.
+	/// </summary>
+	public static System.Collections.Generic.List<string> SplitToList(this string? value, params char[] splitters) =>
+		SplitToArray(value, splitters).ToList();
+
+	/// <summary>
+	/// Every run of whitespace (line breaks included) becomes one space; the ends are trimmed.
+	/// </summary>
+	public static string? NormalizeSpaces(this string? value) =>
+		value == null ? null : System.Text.RegularExpressions.Regex.Replace(value, "\\s+", " ").Trim();
 }

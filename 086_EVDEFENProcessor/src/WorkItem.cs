@@ -502,10 +502,11 @@ namespace EVDEFEN.Processor
           return true;
 
         var oldHints = context.BackendHints;
+        var oldCacheUse = context.CacheUse;
         try
         {
           // ForceReload is set only for this load, and the previous hints are restored in finally.
-          context.BackendHints |= BackendHintEnum.ForceReload;
+          context.CacheUse |= CacheUseHint.ForcedRead;
 
           _workItemDataList = WorkItemData.GetList(GuidId, context, EditMode);
 
@@ -516,8 +517,7 @@ namespace EVDEFEN.Processor
             var item = await workItemData.GetItemAsync(context, ct, null);
             // A missing item, or a dual object whose sync state is not Mix, PushComplete or
             // PullComplete, counts as not loaded.
-            if (item == null || item is IDualObject dualItem && dualItem.SyncState != SyncStateEnum.Mix &&
-                dualItem.SyncState != SyncStateEnum.PushComplete && dualItem.SyncState != SyncStateEnum.PullComplete)
+            if (item == null || item is IDualObject dualItem && dualItem.SyncState != SyncStateEnum.Synchronized)
               loaded = false; // Нет полного набора вариантов
           }
 
@@ -526,6 +526,7 @@ namespace EVDEFEN.Processor
         finally
         {
           context.BackendHints = oldHints;
+          context.CacheUse = oldCacheUse;
         }
       }
 
@@ -584,7 +585,7 @@ namespace EVDEFEN.Processor
               {
                 bool needToSave = false;
                 var dual = mainItem as IDualObject;
-                if (dual is not { SyncState: SyncStateEnum.PullComplete })
+                if (dual is not { SyncState: SyncStateEnum.Synchronized })
                 {
                   if (MainItemId != mainItem.Id)
                   {
@@ -2646,8 +2647,8 @@ namespace EVDEFEN.Processor
 
       try
       {
-        context.CacheUse = CacheUseHint.NoSaveNoValidate;
-        context.BackendHints = BackendHintEnum.NoReturnCachedObjects;
+        context.CacheUse = CacheUseHint.DataContextCacheDisabled | CacheUseHint.IgnoreCacheRead;
+        context.BackendHints = BackendHintEnum.IsSearch;
 
         var searchParams = PrepareSearchParametersToStart(parentIdPrefixes, startTime, topCount, nextRunAfter);
 
@@ -2719,8 +2720,8 @@ namespace EVDEFEN.Processor
 
       try
       {
-        context.CacheUse = CacheUseHint.NoSaveNoValidate;
-        context.BackendHints = BackendHintEnum.NoReturnCachedObjects;
+        context.CacheUse = CacheUseHint.DataContextCacheDisabled | CacheUseHint.IgnoreCacheRead;
+        context.BackendHints = BackendHintEnum.IsSearch;
 
         await ClearAbandonedProcessingsAsync<T>(context, ct);
 
@@ -2760,8 +2761,8 @@ namespace EVDEFEN.Processor
           // Each candidate gets its own child context, disposed at the end of the iteration.
           var workItemContext = new DataContext(context, false);
           await using var workItemContextDisposable = workItemContext.ConfigureAwait(false);
-          workItemContext.CacheUse = CacheUseHint.NoSaveNoValidate;
-          workItemContext.BackendHints = BackendHintEnum.NoReturnCachedObjects;
+          workItemContext.CacheUse = CacheUseHint.DataContextCacheDisabled | CacheUseHint.IgnoreCacheRead;
+          workItemContext.BackendHints = BackendHintEnum.IsSearch;
           ToRunDescriptor descriptor = new ToRunDescriptor(wi.ParentId, wi.QueuePriority.GetValueOrDefault(priority), wi.GuidId,
             wi.NextRun ?? now, wi.State, wi.RequiredLicenseType(workItemContext));
           // A run is hanging when it is Running or Loading, started before the limit, and has no
@@ -2827,8 +2828,8 @@ namespace EVDEFEN.Processor
 
       try
       {
-        context.CacheUse = CacheUseHint.NoSaveNoValidate;
-        context.BackendHints = BackendHintEnum.NoReturnCachedObjects;
+        context.CacheUse = CacheUseHint.DataContextCacheDisabled | CacheUseHint.IgnoreCacheRead;
+        context.BackendHints = BackendHintEnum.IsSearch;
 
         await ClearAbandonedProcessingsAsync<T>(context, ct);
 
@@ -2849,8 +2850,8 @@ namespace EVDEFEN.Processor
 
           var workItemContext = new DataContext(context, false);
           await using var workItemContextDisposable = workItemContext.ConfigureAwait(false);
-          workItemContext.CacheUse = CacheUseHint.NoSaveNoValidate;
-          workItemContext.BackendHints = BackendHintEnum.NoReturnCachedObjects;
+          workItemContext.CacheUse = CacheUseHint.DataContextCacheDisabled | CacheUseHint.IgnoreCacheRead;
+          workItemContext.BackendHints = BackendHintEnum.IsSearch;
 
           var descriptor = new ToRunDescriptor(wi.ParentId, wi.QueuePriority.GetValueOrDefault(JobPriorityEnum.Normal),
             wi.GuidId, wi.NextRun ?? now, wi.State, wi.RequiredLicenseType(workItemContext));

@@ -1625,12 +1625,13 @@ namespace MivoNix.Client
         /// <param name="ct">Cancellation token</param>
         /// <param name="disableReEntry">Disable reentry for the mutex</param>
         /// <param name="mutexAutoRelease">Mutex auto release</param>
+        /// <param name="acceptDisconnectedMode">While the client is not registered with the core, take the mutex in this process only instead of failing</param>
         /// <returns>Mutex lock object</returns>
-        public Task<MutexLock> WaitMutexAsync(string name, int waitTimeoutMilliseconds = -1, CancellationToken ct = default, bool disableReEntry = false, bool mutexAutoRelease = true)
+        public Task<MutexLock> WaitMutexAsync(string name, int waitTimeoutMilliseconds = -1, CancellationToken ct = default, bool disableReEntry = false, bool mutexAutoRelease = true, bool acceptDisconnectedMode = false)
         {
             CoreMutex mutex = GetMutex(name, disableReEntry, mutexAutoRelease);
 
-            return mutex.WaitAsync(waitTimeoutMilliseconds, ct);
+            return mutex.WaitAsync(waitTimeoutMilliseconds, ct, acceptDisconnectedMode);
         }
 
         /// <summary>

@@ -212,7 +212,7 @@ namespace MivoNix.Client
         /// <summary>
         /// Asynchronous form of Wait with the same ownership and semaphore rules.
         /// </summary>
-        public async Task<MutexLock> WaitAsync(int waitTimeoutMilliseconds = -1, CancellationToken ct = default)
+        public async Task<MutexLock> WaitAsync(int waitTimeoutMilliseconds = -1, CancellationToken ct = default, bool acceptDisconnectedMode = false)
         {
             var sw = Stopwatch.StartNew();
             while (true)
@@ -283,6 +283,16 @@ namespace MivoNix.Client
                 {
                     if (_coreClient.ClientToken is null)
                     {
+                        // Disconnected mode: the lock holds in this process only (no token, so its
+                        // release asks nothing of the core).
+                        if (acceptDisconnectedMode)
+                        {
+                            Logger.LogWarning("WaitAsync: {MutexName} taken locally, the client is not registered", Name);
+                            var localLock = new MutexLock(this);
+                            lock (_lockList)
+                                _lockList.Add(localLock);
+                            return localLock;
+                        }
                         if (IsReEntryDisabled)
                             _semaphoreSlim.Release();
                         if (_coreClient.DisconnectException != null)

@@ -506,7 +506,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.DataSources
 		//******************************************************************************
 
 		public long[] GetSiblingTopicIdList(
-			string gdsBookingId, long issueIdToIgnore, DataFabric.DataContext context
+			string gdsBookingId, long issueIdToIgnore, DataContext context
 		){
 			//Checks...
 			if (gdsBookingId.IsEmpty())

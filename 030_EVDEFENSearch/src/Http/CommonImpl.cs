@@ -3,6 +3,7 @@ using Serilog;
 
 namespace EVDEFEN.Search.Http
 {
+    using Configuration = ManticoreSearch.Client.Configuration;
     internal class CommonImpl : ICommonImpl
     {
         private readonly Serilog.ILogger _logger = Log.ForContext<CommonImpl>();
@@ -70,7 +71,7 @@ namespace EVDEFEN.Search.Http
                     // Each raw result is converted with the compact serializer settings; a result
                     // that does not convert to TableResponse contributes no names.
                     TableResponse? tableResponse = queryResult.ToObject(typeof(TableResponse),
-                        Newtonsoft.Json.JsonSerializer.Create(Helpers.JsonHelper.CompactSerializerSettings)) as TableResponse;
+                        Newtonsoft.Json.JsonSerializer.Create(BelbeRix.JsonHelper.CompactSerializerSettings)) as TableResponse;
 
                     foreach (Dictionary<string, string> record in tableResponse?.Data ?? Array.Empty<Dictionary<string, string>>())
                     {
@@ -103,7 +104,7 @@ namespace EVDEFEN.Search.Http
             return use;
         }
 
-        bool UseManticore => DataFabric.Settings.GlobalSettings.UseManticore;
+        bool UseManticore => BrivoLio.Settings.GlobalSettings.UseManticore;
 
 
         public async Task<bool> IsManticoreRunningAsync(CancellationToken ct = default)

@@ -426,7 +426,7 @@ namespace EVDEFEN.Search.Http
             // timestamp column.
             Dictionary<string, object> doc = new()
             {
-                { "historysession", historyEvent.HistorySessionId },
+                { "historysession", historyEvent.HistorySessionIndex },
                 { "eventnumber", historyEvent.EventNumber },
                 { "eventclass", (int)historyEvent.EventClass },
                 { "eventtime", historyEvent.EventTimeUtc.ToUnixSeconds() },

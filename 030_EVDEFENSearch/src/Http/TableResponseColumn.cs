@@ -1,3 +1,4 @@
+using Newtonsoft.Json.Linq;
 namespace EVDEFEN.Search.Http;
 
 /// <summary>

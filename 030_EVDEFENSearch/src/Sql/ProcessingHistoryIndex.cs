@@ -306,7 +306,7 @@ values (@id, @historysession, @eventnumber, @eventclass, @eventtime, @workitem,
 @processortype, @processorid, @processorname,
 @title, @body)")
                                  .Parameter("@id", historyEvent.Index)
-                                 .Parameter("@historysession", historyEvent.HistorySessionId)
+                                 .Parameter("@historysession", historyEvent.HistorySessionIndex)
                                  .Parameter("@eventnumber", historyEvent.EventNumber)
                                  .Parameter("@eventclass", (int) historyEvent.EventClass)
                                  .Parameter("@eventtime",
@@ -359,7 +359,7 @@ values (@id, @historysession, @eventnumber, @eventclass, @eventtime, @workitem,
 @processortype, @processorid, @processorname,
 @title, @body)")
                                  .Parameter("@id", historyEvent.Index)
-                                 .Parameter("@historysession", historyEvent.HistorySessionId)
+                                 .Parameter("@historysession", historyEvent.HistorySessionIndex)
                                  .Parameter("@eventnumber", historyEvent.EventNumber)
                                  .Parameter("@eventclass", (int) historyEvent.EventClass)
                                  .Parameter("@eventtime",

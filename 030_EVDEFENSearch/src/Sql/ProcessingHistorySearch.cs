@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 using BrivoLio.History;
 using BelbeRix;
 using EVDEFEN.Search;
-using static BrivoLio.History.Helper;
+// using static BrivoLio.History.Helper;  (no such class in the tree; Parameter() comes from BelbeRix.DbCommandExtension)
 
 public class ProcessingHistorySearch : IProcessingHistorySearch
 {

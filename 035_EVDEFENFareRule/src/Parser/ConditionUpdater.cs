@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using EVDEFEN.FareRule.Parser.Tokens;
 using EVDEFEN.FareRule.Results;
-using EVDEFEN.FareRule.Results.Conditions;
+using EVDEFEN.FareRule.Conditions;
 
 namespace EVDEFEN.FareRule.Parser
 {

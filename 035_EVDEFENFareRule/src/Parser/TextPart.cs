@@ -63,7 +63,7 @@ public class TextPart
     /// an item kept before it, unless it is longer, in which case it replaces that item. So the
     /// earlier item wins between matches of the same length.
     /// </summary>
-    public static void FilterList(List<RegexCollectionResult> list)
+    public static void FilterList(List<RegexCollection.RegexCollectionResult> list)
     {
         FilterList(list, x => x.TextPart);
     }

@@ -39,7 +39,7 @@ namespace EVDEFEN.FareRule.Results
             get
             {
                 var r = new System.Text.StringBuilder();
-                if (TicketCase != TicketCaseEnum.Undefined) r.Append(TicketCase);
+                if (TicketCase != TicketCaseEnum.Unknown) r.Append(TicketCase);
                 if (Taxes != null && Taxes.Length > 0)
                 {
                     r.Append(' ');
@@ -85,7 +85,7 @@ namespace EVDEFEN.FareRule.Results
         [Newtonsoft.Json.JsonProperty("ticketCase", Order = 10)]
         public TicketCaseEnum TicketCase { get; }
 
-        public bool ShouldSerializeTicketCase() => TicketCase != TicketCaseEnum.Undefined;
+        public bool ShouldSerializeTicketCase() => TicketCase != TicketCaseEnum.Unknown;
 
         /// <summary>
         /// Sealed so that subclasses extend matching only through the overloads that also see

@@ -3,7 +3,7 @@ using System.Text;
 using System.Threading;
 using BelbeRix;
 using EVDEFEN.Messaging;
-using EVDEFEN.Support.Contracts.Enums;
+using EVDEFEN.Support.IPC;
 
 namespace EVDEFEN.Support.IPC
 {

@@ -102,4 +102,70 @@ public abstract class SystemEmail : Email
       );
    }
    #endregion
+
+   /// <summary>
+   /// Sends a system message with the sender and recipients given (blank ones come from the
+   /// template and settings as in Email.Send). repeatCount is how many identical messages (same
+   /// template and subject) may already be queued within the last 30 minutes; with 0 a repeat is
+   /// dropped. expires sets the time after which the mailer rejects the message, and a
+   /// preQueueFilePath file is attached before the message is queued.
+   /// </summary>
+   public Email Send(DataContext context
+      , string subject
+      , Dictionary<string, string> context_pre
+      , string source
+      , string to
+      , string cc
+      , string bcc
+      , int repeatCount = 0
+      , global::System.DateTime? expires = null
+      , MimeKit.MessageImportance importance = MimeKit.MessageImportance.High
+      , string fromName = null
+      , string fromAddress = null
+      , EmailAttachment[] attachments = null
+      , string preQueueFilePath = null
+      , EmailTypeEnum emailType = EmailTypeEnum.Regular)
+   {
+      const int repeatIntervalMinutes = 30;
+      string templateName = GetType().Name;
+      long queued = ObjectFabric.GetCount(typeof(Email), new List<BackendParameter>
+      {
+         new BackendParameter("Template", templateName),
+         new BackendParameter("SafeGroup", subject ?? string.Empty),
+         new BackendParameter("Created", global::System.DateTime.UtcNow.AddMinutes(-repeatIntervalMinutes), BackendParameterCompareEnum.GE)
+      }, context);
+      if (queued > global::System.Math.Max(repeatCount, 0))
+         return null;
+
+      if (!string.IsNullOrWhiteSpace(preQueueFilePath))
+      {
+         var file = new EmailAttachment(true)
+         {
+            Name = global::System.IO.Path.GetFileName(preQueueFilePath).Left(150),
+            Body = global::System.IO.File.ReadAllBytes(preQueueFilePath)
+         };
+         attachments = [.. attachments ?? [], file];
+      }
+
+      var email = Send(context, subject, context_pre, source, to, cc, bcc, 0, templateName, importance,
+         null, null, attachments, subject, emailType, fromName, fromAddress);
+      if (email != null && expires.HasValue)
+      {
+         email.TermTime = expires.Value.ToUniversalTime();
+         email.Save(context, false);
+      }
+      return email;
+   }
+
+   /// <summary>
+   /// Pre-formatted text (an error, a stack, a cryptic GDS answer) as HTML: the text is encoded,
+   /// line breaks become &lt;br/&gt;, tabs four spaces, and runs of spaces keep their width.
+   /// </summary>
+   public static string PreformattedToHtml(string text)
+   {
+      if (string.IsNullOrEmpty(text)) return text ?? string.Empty;
+      var encoded = global::System.Net.WebUtility.HtmlEncode(text.Replace("\t", "    "));
+      encoded = encoded.Replace("  ", "&nbsp; ");
+      return encoded.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", "<br/>\n");
+   }
 }

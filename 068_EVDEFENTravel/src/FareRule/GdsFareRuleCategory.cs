@@ -62,13 +62,13 @@ public class GdsFareRuleCategory : GdsPersistentObject {
 	/// <summary>
 	/// Gets or sets an index of the parent <see cref="GdsFareRule"/>.
 	/// </summary>
-	[DbBackendColumn("RuleId", IsKey = true, Order = 1), DbForeignKey("_1", typeof(GdsFareRuleResult), nameof(GdsFareRuleResult.GdsFareRuleIndex), DbConstraintRuleEnum.Cascade, DbConstraintRuleEnum.None), DataMember]
+	[DbBackendColumn("RuleId", IsKey = true, Order = 1), DbForeignKey("_1", typeof(GdsFareRuleResult), nameof(GdsFareRuleResult.GdsFareRuleIndex), DbConstraintRuleEnum.Cascade, DbConstraintRuleEnum.NoAction), DataMember]
 	public long GdsFareRuleIndex { get; set; }
 
 	/// <summary>
 	/// Gets or sets an index of the parent <see cref="GdsFareRuleResult"/>.
 	/// </summary>
-	[DbBackendColumn("ResultId", IsKey = true, Order = 2), DbForeignKey("_1", typeof(GdsFareRuleResult), nameof(GdsFareRuleResult.Index), DbConstraintRuleEnum.Cascade, DbConstraintRuleEnum.None), DataMember]
+	[DbBackendColumn("ResultId", IsKey = true, Order = 2), DbForeignKey("_1", typeof(GdsFareRuleResult), nameof(GdsFareRuleResult.Index), DbConstraintRuleEnum.Cascade, DbConstraintRuleEnum.NoAction), DataMember]
 	public int ResultIndex { get; set; }
 
 	/// <summary>

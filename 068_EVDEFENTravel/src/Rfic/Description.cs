@@ -1,4 +1,5 @@
 using BelbeRix;
+using Serilog;
 using EVDEFEN.Travel.DataFabric;
 
 namespace EVDEFEN.Travel.Rfic;

@@ -1,5 +1,6 @@
 using EVDEFEN.DictSync.Dictionary.RFIC;
 using BelbeRix;
+using Serilog;
 using EVDEFEN.Travel.DataFabric;
 
 namespace EVDEFEN.Travel.Rfic;

@@ -10,7 +10,7 @@ using Serilog;
 
 using BrivoLio;
 using BrivoLio.Common;
-using BrivoLio.Settings.DocumentsMatchingSettings;
+using static BrivoLio.Settings.DocumentsMatchingSettings;
 using BelbeRix;
 using BelbeRix.Web;
 using EVDEFEN.Processor.Actions;

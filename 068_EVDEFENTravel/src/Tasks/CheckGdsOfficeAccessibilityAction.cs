@@ -12,6 +12,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using DataFabric;
 using Processor.Actions;
+using EVDEFEN.Processor.Actions;
 using Serilog;
 
 /// <summary>

@@ -9,6 +9,7 @@ using BrivoLio.TextTemplates;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
+using Gds = EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.TextTemplates;
 

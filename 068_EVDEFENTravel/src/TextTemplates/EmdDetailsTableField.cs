@@ -6,26 +6,26 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
-using static EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.TextTemplates
 {
-    public class EmdDetailsTableField : DataFabric.TextTemplates.TableVariable
+    public class EmdDetailsTableField : TableVariable
     {
         /// <summary>
         /// Each column returns one or more cells for a segment group. i is the 1-based row number,
         /// and lines is the group's coupon count, used as the row span.
         /// </summary>
-        private delegate List<DataFabric.TextTemplates.TableVariable.TableCell> GetFlightSegmentValueDelegate(DataContext context, GdsBooking booking, GdsPassenger pax, IGrouping<EmdGroup, (GdsEmd emd, GdsOptionalServiceCoupon cpn)> emds, int i, int lines);
+        private delegate List<TableVariable.TableCell> GetFlightSegmentValueDelegate(DataContext context, GdsBooking booking, GdsPassenger pax, IGrouping<EmdGroup, (GdsEmd emd, GdsOptionalServiceCoupon cpn)> emds, int i, int lines);
         private delegate bool ShowColumnDelegate(DataContext context, GdsBooking booking, GdsPassenger pax);
 
         private readonly Dictionary<string, Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>> _columns = new()
         {
             // sort field
-            { "999", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("", (context, booking, pax, emds, i, lines) => { return new List<DataFabric.TextTemplates.TableVariable.TableCell> { new DataFabric.TextTemplates.TableVariable.TableCell(null, lines, DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, "0" ) }; }, "0", null)},
+            { "999", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("", (context, booking, pax, emds, i, lines) => { return new List<TableVariable.TableCell> { new TableVariable.TableCell(null, lines, TableVariable.TableCell.Algin.Left, "0" ) }; }, "0", null)},
             
             // display fields
-            { "0", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("#", (context, booking, pax, emds, i, lines) => { return new List<DataFabric.TextTemplates.TableVariable.TableCell> { new DataFabric.TextTemplates.TableVariable.TableCell($"<small>{i}</small>", lines, DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, "4%" ) }; }, "4%", null)}, 
+            { "0", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("#", (context, booking, pax, emds, i, lines) => { return new List<TableVariable.TableCell> { new TableVariable.TableCell($"<small>{i}</small>", lines, TableVariable.TableCell.Algin.Left, "4%" ) }; }, "4%", null)}, 
 
             { "1", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("Flight", (context, booking, pax, emds, i, lines) => {
 
@@ -33,12 +33,12 @@ namespace EVDEFEN.Travel.TextTemplates
                 // "0123" renders as "XX&nbsp;123".
                 var flightInfo = string.Format("{0}&nbsp;{1}", emds.Key.Carrier, emds.Key.FlightNumber?.TrimStart('0'));
 
-                return new List<DataFabric.TextTemplates.TableVariable.TableCell> { new DataFabric.TextTemplates.TableVariable.TableCell(flightInfo, lines, DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, null ) }; }, null, null)},
+                return new List<TableVariable.TableCell> { new TableVariable.TableCell(flightInfo, lines, TableVariable.TableCell.Algin.Left, null ) }; }, null, null)},
 
             { "2", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("Date", (context, booking, pax, emds, i, lines) => {
-                return new List<DataFabric.TextTemplates.TableVariable.TableCell>
+                return new List<TableVariable.TableCell>
                 {
-                    new DataFabric.TextTemplates.TableVariable.TableCell(emds.Key.DepartureDateTime <= new DateTime(2000, 1, 1) ? "" : emds.Key.DepartureDateTime.ToCCShortDateString(), lines, DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, autoWrap: true)
+                    new TableVariable.TableCell(emds.Key.DepartureDateTime <= new DateTime(2000, 1, 1) ? "" : emds.Key.DepartureDateTime.ToCCShortDateString(), lines, TableVariable.TableCell.Algin.Left, autoWrap: true)
                 }; }, null, null)},
 
             { "3", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("Route", (context, booking, pax, emds, i, lines) => {
@@ -50,9 +50,9 @@ namespace EVDEFEN.Travel.TextTemplates
                 var arrCity = Travel.DataFabric.Place.FindOrCreatePlaceByIataCode(emds.Key.ArrivalCode, 'A', context);
                 var arrPlace = arrCity.GetCity(context);
 
-                return new List<DataFabric.TextTemplates.TableVariable.TableCell>
+                return new List<TableVariable.TableCell>
                 {
-                    new DataFabric.TextTemplates.TableVariable.TableCell($"{depPlace?.GetTranslatedName(context) ?? depCity.GetTranslatedName(context)} - {arrPlace?.GetTranslatedName(context) ?? arrCity.GetTranslatedName(context)}", lines, DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, autoWrap: true)
+                    new TableVariable.TableCell($"{depPlace?.GetTranslatedName(context) ?? depCity.GetTranslatedName(context)} - {arrPlace?.GetTranslatedName(context) ?? arrCity.GetTranslatedName(context)}", lines, TableVariable.TableCell.Algin.Left, autoWrap: true)
                 }; }, null, null)},
 
             { "4", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("Passenger", (context, booking, pax, emds, i, lines) => {
@@ -82,18 +82,18 @@ namespace EVDEFEN.Travel.TextTemplates
                 });
 
 
-                var ret = new List<DataFabric.TextTemplates.TableVariable.TableCell>();
+                var ret = new List<TableVariable.TableCell>();
 
                 foreach (var group in grouped)
                 {
-                    ret.Add(new DataFabric.TextTemplates.TableVariable.TableCell(group.Key, group.Count(), DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, autoWrap: true));
+                    ret.Add(new TableVariable.TableCell(group.Key, group.Count(), TableVariable.TableCell.Algin.Left, autoWrap: true));
                 }
                 return ret;
             }, null, null)},
 
             { "5", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("Service name", (context, booking, pax, emds, i, lines) => {
 
-                var ret = new List<DataFabric.TextTemplates.TableVariable.TableCell>();
+                var ret = new List<TableVariable.TableCell>();
 
                 // Columns 5, 6 and 7 all order by DisplayEmdNumber, so the nth cell in each column
                 // describes the same coupon. Change this ordering in all three at once.
@@ -101,25 +101,25 @@ namespace EVDEFEN.Travel.TextTemplates
                 
                 foreach (var item in serviceNames)
                 {
-                    ret.Add(new DataFabric.TextTemplates.TableVariable.TableCell( item, alignment: DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, autoWrap: true));
+                    ret.Add(new TableVariable.TableCell( item, alignment: TableVariable.TableCell.Algin.Left, autoWrap: true));
                 }
                 return ret; }, null, null)},
 
             { "6", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("EMD number", (context, booking, pax, emds, i, lines) => {
 
-                var ret = new List<DataFabric.TextTemplates.TableVariable.TableCell>();
+                var ret = new List<TableVariable.TableCell>();
 
                 var serviceEMDs = emds.OrderBy(cpn => cpn.emd?.DisplayEmdNumber).Select(cpn => cpn.emd?.DisplayEmdNumber);
                 
                 foreach (var item in serviceEMDs)
                 {
-                    ret.Add(new DataFabric.TextTemplates.TableVariable.TableCell(item, alignment: DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, autoWrap: true));
+                    ret.Add(new TableVariable.TableCell(item, alignment: TableVariable.TableCell.Algin.Left, autoWrap: true));
                 }
                 return ret; }, null, null)},
 
             { "7", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("Notes", (context, booking, pax, emds, i, lines) => {
 
-                var ret = new List<DataFabric.TextTemplates.TableVariable.TableCell>();
+                var ret = new List<TableVariable.TableCell>();
 
                 // A coupon with no indicators produces an empty note cell rather than no cell, so
                 // the row count still matches columns 5 and 6.
@@ -128,7 +128,7 @@ namespace EVDEFEN.Travel.TextTemplates
 
                 foreach (var item in notes)
                 {
-                    ret.Add(new DataFabric.TextTemplates.TableVariable.TableCell(item, alignment: DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, autoWrap: true));
+                    ret.Add(new TableVariable.TableCell(item, alignment: TableVariable.TableCell.Algin.Left, autoWrap: true));
                 }
                 return ret; }, null, null)},
         };
@@ -154,7 +154,7 @@ namespace EVDEFEN.Travel.TextTemplates
             public string Carrier { get; set; }
         }
 
-        protected override async Task<List<Dictionary<string, (bool isHead, List<DataFabric.TextTemplates.TableVariable.TableCell> cols)>>> OnGetTableAsync(DataContext context, object[] data, System.Threading.CancellationToken ct)
+        protected override async Task<List<Dictionary<string, (bool, List<TableVariable.TableCell>)>>> OnGetTableAsync(DataContext context, object[] data, System.Threading.CancellationToken ct)
         {
             var booking = DataFabric.TextTemplates.Variable.FindObject(typeof(GdsBooking), data) as GdsBooking;
             if (booking == null) return null;
@@ -236,9 +236,9 @@ namespace EVDEFEN.Travel.TextTemplates
             // status filter, instead of a table with only a header.
             if (groupedEmds.Any())
             {
-                var ret = new List<Dictionary<string, (bool isHead, List<DataFabric.TextTemplates.TableVariable.TableCell> cols)>>();
+                var ret = new List<Dictionary<string, (bool isHead, List<TableVariable.TableCell> cols)>>();
 
-                var header = new Dictionary<string, (bool isHead, List<DataFabric.TextTemplates.TableVariable.TableCell> cols)>();
+                var header = new Dictionary<string, (bool isHead, List<TableVariable.TableCell> cols)>();
 
                 var colOrder = parameters;
                 foreach (var par in colOrder)
@@ -247,9 +247,9 @@ namespace EVDEFEN.Travel.TextTemplates
                     // a parameter is repeated, the header cell is written again, while the row key
                     // stays the same.
                     if (_columns.ContainsKey(par) && (_columns[par].Item4 == null || _columns[par].Item4(context, booking, pax)))
-                        header[_columns[par].Item1] = (true, new List<DataFabric.TextTemplates.TableVariable.TableCell>()
+                        header[_columns[par].Item1] = (true, new List<TableVariable.TableCell>()
                         {
-                            new DataFabric.TextTemplates.TableVariable.TableCell(_columns[par].Item1.Localize(), DataFabric.TextTemplates.TableVariable.TableCell.Algin.Left, _columns[par].Item3 )
+                            new TableVariable.TableCell(_columns[par].Item1.Localize(), TableVariable.TableCell.Algin.Left, _columns[par].Item3 )
                         });
                 }
                 ret.Add(header);
@@ -264,7 +264,7 @@ namespace EVDEFEN.Travel.TextTemplates
                     // cells in columns 5–7.
                     int emdCount = emdGroup.Count();
 
-                    var row = new Dictionary<string, (bool isHead, List<DataFabric.TextTemplates.TableVariable.TableCell> cols)>();
+                    var row = new Dictionary<string, (bool isHead, List<TableVariable.TableCell> cols)>();
 
                     foreach (var par in colOrder)
                     {

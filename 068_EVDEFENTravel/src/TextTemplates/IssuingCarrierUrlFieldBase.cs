@@ -22,7 +22,7 @@ public abstract class IssuingCarrierUrlFieldBase : LinkVariable
         _linkKey = linkKey;
     }
 
-    protected override async Task<(LinkVariableUrl[] Urls, string InnerText)> OnGetUrlAsync(DataContext context, object[] data, CancellationToken ct, string innerText)
+    protected override async Task<(LinkVariableUrl[] urls, string innerTextResolved)> OnGetUrlAsync(DataContext context, object[] data, CancellationToken ct, string innerText)
     {
         GdsTicket tkt = null;
         var result = new List<LinkVariableUrl>();

@@ -117,12 +117,12 @@ public class AccountingRemarkVariableSource : VariableSourceBase<GdsBooking, str
 		return retval.ToArray();
 	}
 
-	protected override string OnToHumanString(DataContext context, GdsBooking book, OutputTypeEnum outType = OutputTypeEnum.Normal)
+	protected override string OnToHumanString(DataContext context, GdsBooking book, OutputTypeEnum outType = OutputTypeEnum.PlainText)
 	{
 		return string.Join(GetLineDelimiter(outType), GetValue(context, book, false));
 	}
 
-	protected override async Task<string?> OnToHumanStringAsync(DataContext context, GdsBooking? book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.Normal)
+	protected override async Task<string?> OnToHumanStringAsync(DataContext context, GdsBooking? book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.PlainText)
 	{
 		var ret = await GetValueAsync(context, book, ct, false).ConfigureAwait(false);
 		if (ret == null)

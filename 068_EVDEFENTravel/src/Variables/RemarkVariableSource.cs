@@ -138,7 +138,7 @@ namespace EVDEFEN.Travel.Variables
         }
 
         /// <inheritdoc />
-        protected override string? OnToHumanString(DataContext context, GdsBooking? book, OutputTypeEnum outType = OutputTypeEnum.HTML)
+        protected override string? OnToHumanString(DataContext context, GdsBooking? book, OutputTypeEnum outType = OutputTypeEnum.Html)
         {
             var values = base.GetValue(context, book, false);
             if (values == null) return null;
@@ -148,7 +148,7 @@ namespace EVDEFEN.Travel.Variables
         }
 
         /// <inheritdoc />
-        protected override async Task<string?> OnToHumanStringAsync(DataContext context, GdsBooking book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.HTML)
+        protected override async Task<string?> OnToHumanStringAsync(DataContext context, GdsBooking book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.Html)
         {
             var ret = await base.GetValueAsync(context, book, ct, false).ConfigureAwait(false);
             if (ret == null) return null;

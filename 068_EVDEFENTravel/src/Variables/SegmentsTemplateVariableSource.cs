@@ -42,7 +42,7 @@ public class SegmentsTemplateVariableSource : VariableSourceBase<GdsBooking, str
 
     public bool OnlyFutureSegments { get; set; } 
 
-    public override async Task<string> OnToHumanStringForTemplateAsync(DataContext context, GdsBooking book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.Template, string innerText = null)
+    public override async Task<string> OnToHumanStringForTemplateAsync(DataContext context, GdsBooking book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.Html, string innerText = null)
     {
         var pax = FindObject<GdsPassenger>(Data);
         var ticket = FindObject<GdsTicket>(Data);

@@ -82,7 +82,7 @@ public partial class TicketsInfoSource : VariableSourceBase<GdsBooking, string[]
     protected override string OnToHumanString(
         DataContext context,
         GdsBooking? book,
-        OutputTypeEnum outType = OutputTypeEnum.HtmlLineBreaks)
+        OutputTypeEnum outType = OutputTypeEnum.Html)
     {
         return AsyncHelpers.RunSync(() => OnToHumanStringAsync(context, book, CancellationToken.None, outType));
     }
@@ -94,21 +94,21 @@ public partial class TicketsInfoSource : VariableSourceBase<GdsBooking, string[]
         DataContext context,
         GdsBooking? book,
         CancellationToken ct,
-        OutputTypeEnum outType = OutputTypeEnum.HtmlLineBreaks)
+        OutputTypeEnum outType = OutputTypeEnum.Html)
     {
         var ret = await GetValueAsync(context, book, ct).ConfigureAwait(false);
         // Output types other than these three return null, even when lines exist.
-        if (ret != null && outType == OutputTypeEnum.LineBreaks)
+        if (ret != null && outType == OutputTypeEnum.PlainText)
         {
             return string.Join("\n", ret);
         }
 
-        if (ret != null && outType == OutputTypeEnum.HtmlLineBreaks)
+        if (ret != null && outType == OutputTypeEnum.Html)
         {
             return string.Join("<br />", ret);
         }
 
-        if (ret != null && outType == OutputTypeEnum.JsonBody)
+        if (ret != null && outType == OutputTypeEnum.Json)
         {
             return JsonHelper.ObjectToJson(ret, JsonHelper.ShowSettings, Formatting.None);
         }

@@ -179,7 +179,7 @@ public class HttpServerNotificationAction
         {
             // Clears ReadThrough so template filling reads only cached objects. The finally block
             // puts the previous value back.
-            context.CacheUse &= ~CacheUseHint.ReadThrough;        // disable cache-miss retrieval from DB
+            context.CacheUse = (context.CacheUse & ~CacheUseHint.IgnoreCacheRead) | CacheUseHint.UseFastReadOnly;        // disable cache-miss retrieval from DB
 
             if (_workItemObjects.Length is 0)
                 _workItemObjects = await result.WorkItem.GetAllObjectsAsync(context, ct);

@@ -103,8 +103,8 @@ public class HistoryItemCandidateSelectorCancelled : HistoryItemBase
     table.Add("Created:", data.Created.ToString());
     table.Add("Run requests:", data.Run.ToString());
     table.Add("Skipped:", data.Skipped.ToString());
-    table.Print(builder, useHeaders: false, useHeaderDelimeter: false, useCounter: false,
-      useMargins: true);
+    table.Print(builder, skipRepeatColumns: false, drawBottomLine: false,
+      drawUnderHeaderLine: false);
 
     return builder.ToString();
   }

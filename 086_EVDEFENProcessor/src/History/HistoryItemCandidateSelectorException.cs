@@ -109,8 +109,8 @@ public class HistoryItemCandidateSelectorException : HistoryItemBase
     table.Add("Created:", data.Created.ToString());
     table.Add("Run requests:", data.Run.ToString());
     table.Add("Skipped:", data.Skipped.ToString());
-    table.Print(builder, useHeaders: false, useHeaderDelimeter: false, useCounter: false,
-      useMargins: true);
+    table.Print(builder, skipRepeatColumns: false, drawBottomLine: false,
+      drawUnderHeaderLine: false);
 
     return builder.ToString();
   }

@@ -638,7 +638,7 @@ namespace EVDEFEN.Processor.History
             // sent as a key value.
             var baseParameters = new List<BackendParameter>
             {
-                new BackendParameter(null, null, BackendParameterCompareEnum.UseRange),
+                // (a UseRange marker stood here; BrivoLio's backend has no such compare operation)
                 new BackendParameter("Id", Index)
             };
             if (StartDate.Year > 2000)
@@ -685,7 +685,7 @@ namespace EVDEFEN.Processor.History
             {
                 // The previous hints are restored in the finally block, even when the search
                 // throws.
-                context.BackendHints |= BackendHintEnum.ReadOnly_NoHint;
+                context.BackendHints |= BackendHintEnum.NotLock;
                 HistoryEvent[] records = ObjectFabric.SearchObjects<HistoryEvent>(searchParameters, context, false).ToArray();
                 // The database sorts by Id; re-sorting by event time with the stable OrderBy keeps
                 // Id order for equal times.
@@ -728,7 +728,7 @@ namespace EVDEFEN.Processor.History
             var altBackendHints = context.BackendHints;
             try
             {
-                context.BackendHints |= BackendHintEnum.ReadOnly_NoHint;
+                context.BackendHints |= BackendHintEnum.NotLock;
                 HistoryEvent[] records = (await ObjectFabric.SearchObjectsAsync<HistoryEvent>(searchParameters, context, false, ct).ConfigureAwait(false)).ToArray();
                 IHistoryEvent[] allEvents = records.OrderBy(x => x.EventTimeUtc).ToArray();
                 if (BuildIndicators(allEvents))

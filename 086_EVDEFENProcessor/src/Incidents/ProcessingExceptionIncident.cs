@@ -77,7 +77,7 @@ namespace EVDEFEN.Processor.Incidents
 
             try
             {
-                using var incidentDataContext = new DataContext(context, forceApplyMap: false, canBeUsedInBusiness: true);
+                using var incidentDataContext = new DataContext(context);
                 incident = new Incident(Default!, incidentData);
                 // The incident is saved through its own DataContext built from the caller's and
                 // disposed afterwards. A failed save yields null.

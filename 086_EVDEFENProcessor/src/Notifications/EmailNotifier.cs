@@ -136,7 +136,7 @@ public class EmailNotifier
       // address it stays saved in that state.
       var message = new Email(true)
       {
-        SaveHint = PersistentObjectSaveHint.SaveAndDeny,
+        SaveHint = PersistentObjectSaveHint.None,
         SendTime = DateTime.MaxValue,
         ToClient = template.SendToClientAddress,
         Priority = template.Priority,

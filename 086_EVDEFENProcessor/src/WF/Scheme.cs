@@ -969,7 +969,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 		string? emailDomains = null;
 		// A sender address outside the allowed domains counts as an error when domain checking is
 		// enforced, and as a warning otherwise.
-		if (!string.IsNullOrWhiteSpace(SendErrorsEmailFromAddress) && !Email.CheckEmailFromForDomains(SendErrorsEmailFromAddress, SchemeType.EmailType, ref emailDomains))
+		if (!string.IsNullOrWhiteSpace(SendErrorsEmailFromAddress) && !Email.CheckEmailFromForDomains(SendErrorsEmailFromAddress, SchemeType.EmailType, out emailDomains))
 		{
 			if (EmailSettings.CheckFromDomains)
 			{
@@ -1847,7 +1847,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 		var processingContext = new DataContext(context, true);
 		try
 		{
-			processingContext.BackendHints |= BackendHintEnum.GetInstanceCandidates;
+			processingContext.BackendHints |= BackendHintEnum.IsSearch;
 
 			HistorySession.CreateHistorySession(processingContext, candidateSelector, typeof(Scheme), Id, Name, processingContext.LastGdsSessionDescriptor, true);
 			try
@@ -2094,10 +2094,10 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 						IPersistentObject mainItem;
 						try
 						{
-							externalContext.CacheUse = CacheUseHint.OverwriteCache;
-							externalContext.BackendHints |= BackendHintEnum.CommunicationIssueImportant | BackendHintEnum.GetFromGdsIfItIsNotInBackend;
+							externalContext.CacheUse = CacheUseHint.UseFreshData;
+							externalContext.BackendHints &= ~BackendHintEnum.DisableGdsAccess;
 							if(candidateSelector is {GdsOffice.Length:>0,Gds:not GdsEnum.Unknown})
-								externalContext.SetGdsRestriction(mainItemId, candidateSelector.Gds, candidateSelector.GdsOffice);
+								externalContext.SetGdsRestriction(mainItemId, candidateSelector.Gds, candidateSelector.GdsOffice, false, false);
 							mainItem = await ObjectFabric.GetObjectAsync(mainItemType, mainItemId, externalContext, false, ct).ConfigureAwait(false)
 							           ?? throw new InvalidOperationException($"Could not load Main Item {mainItemId}. {externalContext.LastFillResult?.ErrorMessage}");
 						}

@@ -125,7 +125,7 @@ namespace EVDEFEN.Processor.WF
                 // When the scheme is unknown, priority defaults to High and the sender name and
                 // address are left to the base class.
                 return email.Send(dataContext, subjectMessage, parameters, source: source2, to: to, cc: cc, bcc: bcc, 
-                    errorsEmailPriority: scheme?.ErrorsEmailPriority ?? MimeKit.MessageImportance.High,
+                    importance: scheme?.ErrorsEmailPriority ?? MimeKit.MessageImportance.High,
                     fromName: scheme?.SendErrorsEmailFromName, fromAddress: scheme?.SendErrorsEmailFromAddress
                     );
             }

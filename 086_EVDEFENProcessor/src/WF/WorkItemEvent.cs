@@ -30,7 +30,7 @@ public class WorkItemEvent : PersistentObject
         NotifyTimeUtc = DateTime.UtcNow;
         EventType = eventType;
         Description = description;
-        this.SaveHint = PersistentObjectSaveHint.Async;
+        this.SaveHint = PersistentObjectSaveHint.InsertNewObject;
     }
 
     [DataMember]

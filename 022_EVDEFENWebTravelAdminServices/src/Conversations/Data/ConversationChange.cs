@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using EVDEFEN.Support.SupportIssueChangeReceiver;
+using static EVDEFEN.Support.SupportIssueChangeReceiver;
 
 namespace EVDEFEN.Web.TravelAdmin.Services.Conversations.Data
 {

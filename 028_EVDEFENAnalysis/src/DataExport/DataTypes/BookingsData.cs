@@ -14,11 +14,11 @@ namespace EVDEFEN.Analysis.DataExport.DataTypes
         /// <summary>
         /// Booking date is part of the key and drives the 24-month retention of exported data.
         /// </summary>
-        [OlapDataBind(20, NpgsqlDbType.TimestampTZ , IsKey = true, DataDateRetentionMonths = 24)]
+        [OlapDataBind(20, NpgsqlDbType.TimestampTz , IsKey = true, DataDateRetentionMonths = 24)]
         public DateTime? bookdate { get; set; }
         [OlapDataBind(30, NpgsqlDbType.Varchar, IsKey = true)]
         public string gds { get; set; }
-        [OlapDataBind(40, NpgsqlDbType.TimestampTZ  )]
+        [OlapDataBind(40, NpgsqlDbType.TimestampTz  )]
         public DateTime? bookdatetime_utc { get; set; }
         [OlapDataBind(50, NpgsqlDbType.Array  , ArrayType = "String")]
         public string[] issuing_carriers { get; set; }

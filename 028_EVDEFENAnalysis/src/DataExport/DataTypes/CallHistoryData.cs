@@ -8,7 +8,7 @@ namespace EVDEFEN.Analysis.DataExport.DataTypes
         /// <summary>
         /// Access time, host and function name form the replacing key; retention is 13 months.
         /// </summary>
-        [OlapDataBind(10, NpgsqlDbType.TimestampTZ , IsKey = true, DataDateRetentionMonths = 13)]
+        [OlapDataBind(10, NpgsqlDbType.TimestampTz , IsKey = true, DataDateRetentionMonths = 13)]
         public DateTime accesstime { get; set; }
         [OlapDataBind(20, NpgsqlDbType.Varchar, IsKey = true)]
         public string host { get; set; }

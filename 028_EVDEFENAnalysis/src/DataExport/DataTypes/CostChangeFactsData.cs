@@ -16,7 +16,7 @@ namespace EVDEFEN.Analysis.DataExport.DataTypes
         public string gds { get; set; }
         [OlapDataBind(40, NpgsqlDbType.Varchar )]
         public string bookingid { get; set; }
-        [OlapDataBind(50, NpgsqlDbType.TimestampTZ  , DataDateRetentionMonths = 24)]
+        [OlapDataBind(50, NpgsqlDbType.TimestampTz  , DataDateRetentionMonths = 24)]
         public DateTime? changed { get; set; }
         [OlapDataBind(60, NpgsqlDbType.Varchar )]
         public string changetype { get; set; }

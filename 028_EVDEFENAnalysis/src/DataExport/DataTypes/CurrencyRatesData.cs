@@ -8,7 +8,7 @@ namespace EVDEFEN.Analysis.DataExport.DataTypes
     [ClickhouseObjectBind("ReplacingMergeTree()", DataName = "CurrencyRates")]
     public class CurrencyRatesData:OlapDataBase
     {
-        [OlapDataBind(10, NpgsqlDbType.TimestampTZ , IsKey = true)]
+        [OlapDataBind(10, NpgsqlDbType.TimestampTz , IsKey = true)]
         public DateTime Date { get; set; }
         [OlapDataBind(20, 3 , IsKey = true)]
         public string fromcurrency { get; set; }

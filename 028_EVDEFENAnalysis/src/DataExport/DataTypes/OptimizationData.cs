@@ -11,13 +11,13 @@ namespace EVDEFEN.Analysis.DataExport.DataTypes;
 [ClickhouseObjectBind("ReplacingMergeTree()", DataName = "OptimizationData")]
 public class OptimizationData : OlapDataBase
 {
-	[OlapDataBind(10, NpgsqlDbType.TimestampTZ, IsKey = true)]
+	[OlapDataBind(10, NpgsqlDbType.TimestampTz, IsKey = true)]
 	public DateTime Date { get; set; }
 
 	[OlapDataBind(20, NpgsqlDbType.Varchar, IsKey = true)]
 	public string Pnr { get; set; }
 
-	[OlapDataBind(30, NpgsqlDbType.TimestampTZ, IsKey = true)]
+	[OlapDataBind(30, NpgsqlDbType.TimestampTz, IsKey = true)]
 	public DateTime Bookdate { get; set; }
 
 	[OlapDataBind(40, NpgsqlDbType.Varchar, IsKey = true)]
@@ -81,13 +81,13 @@ public class OptimizationData : OlapDataBase
 	[OlapDataBind(200, NpgsqlDbType.Boolean)]
 	public bool? Is_Optimizable { get; set; }
 
-	[OlapDataBind(210, NpgsqlDbType.TimestampTZ)]
+	[OlapDataBind(210, NpgsqlDbType.TimestampTz)]
 	public DateTime BookDatetime { get; set; }
 
-	[OlapDataBind(220, NpgsqlDbType.TimestampTZ)]
+	[OlapDataBind(220, NpgsqlDbType.TimestampTz)]
 	public DateTime Ttl { get; set; }
 
-	[OlapDataBind(230, NpgsqlDbType.TimestampTZ)]
+	[OlapDataBind(230, NpgsqlDbType.TimestampTz)]
 	public DateTime Ticketed { get; set; }
 
 	[OlapDataBind(240, NpgsqlDbType.Integer, Unsigned = true)]

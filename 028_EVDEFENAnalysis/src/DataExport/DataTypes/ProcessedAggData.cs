@@ -11,7 +11,7 @@ namespace EVDEFEN.Analysis.DataExport.DataTypes;
 [ClickhouseObjectBind("ReplacingMergeTree()", DataName = "ProcessedAggregated")]
 public class ProcessedAggData : OlapDataBase
 {
-	[OlapDataBind(10, NpgsqlDbType.TimestampTZ, IsKey = true)]
+	[OlapDataBind(10, NpgsqlDbType.TimestampTz, IsKey = true)]
 	public DateTime date { get; set; }
 
 	[OlapDataBind(20, NpgsqlDbType.Varchar, IsKey = true)]

@@ -14,9 +14,9 @@ public class ProcessedData : OlapDataBase
 	/// Only this column carries DataDateRetentionMonths, so it is the date the retention of 18
 	/// months is measured on.
 	/// </summary>
-	[OlapDataBind(20, NpgsqlDbType.TimestampTZ, DataDateRetentionMonths = 18)]
+	[OlapDataBind(20, NpgsqlDbType.TimestampTz, DataDateRetentionMonths = 18)]
 	public DateTime? start { get; set; }
-	[OlapDataBind(30, NpgsqlDbType.TimestampTZ)]
+	[OlapDataBind(30, NpgsqlDbType.TimestampTz)]
 	public DateTime? finish { get; set; }
     /// <summary>
     /// Seconds between start and finish, or null when either end is null or infinite.

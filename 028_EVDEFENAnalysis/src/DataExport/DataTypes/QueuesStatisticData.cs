@@ -11,7 +11,7 @@ public class QueuesStatisticData : OlapDataBase
 	[OlapDataBind(1, NpgsqlDbType.Bigint, IsKey = true)]
 	public long Id { get; set; }
 
-	[OlapDataBind(10, NpgsqlDbType.TimestampTZ)]
+	[OlapDataBind(10, NpgsqlDbType.TimestampTz)]
 	public DateTime eventtime { get; set; }
 
 	[OlapDataBind(20, NpgsqlDbType.Varchar)]

@@ -23,7 +23,7 @@ public class SchemesData : OlapDataBase
 	[OlapDataBind(45, NpgsqlDbType.Varchar)]
 	public string schemetype { get; set; }
 
-	[OlapDataBind(50, NpgsqlDbType.TimestampTZ)]
+	[OlapDataBind(50, NpgsqlDbType.TimestampTz)]
 	public DateTime? lastsave { get; set; }
 
 	/// <summary>

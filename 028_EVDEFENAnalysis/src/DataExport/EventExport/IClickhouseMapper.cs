@@ -32,7 +32,7 @@ namespace EVDEFEN.Analysis.DataExport.EventExport
 
         string[] GetFieldNames();
 
-        (string DateField, int Months)? GetDataDateRetention();
+        (string Column, int Months)? GetDataDateRetention();
 
         Task<IReadOnlyList<OlapDataBase>> ExtractRowsBaseAsync(
             PersistentObject source,

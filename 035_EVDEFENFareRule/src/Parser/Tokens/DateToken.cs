@@ -5,12 +5,12 @@ namespace EVDEFEN.FareRule.Parser.Tokens;
 /// </summary>
 public class DateToken : TokenBase
 {
-    public DateToken(int sentenceId, TextPart textPart, Helpers.Date date) : base(sentenceId, textPart)
+    public DateToken(int sentenceId, TextPart textPart, Date date) : base(sentenceId, textPart)
     {
         Date = date;
     }
 
-    public Helpers.Date Date { get; }
+    public Date Date { get; }
 
     public override string ToString()
     {

@@ -106,7 +106,7 @@ public class DateTokenFabric : TokenFabric<DateToken>
                     if (int.TryParse(match.Groups["day"].Value, out int d)) day = d;
                 }
 
-                Helpers.Date date = new Helpers.Date(year, month, day);
+                Date date = new Date(year, month, day);
 
                 result.Add(new DateToken(sentence.Id, tp, date));
             }

@@ -2,7 +2,7 @@ namespace EVDEFEN.FareRule.Parser.Tokens;
 
 using System.Linq;
 using System.Text.RegularExpressions;
-using Helpers;
+using BelbeRix;
 
 /// <summary>
 /// Builds meta tokens around unused tokens of one kind. Pattern lines are sorted by placeholder:

@@ -13,7 +13,6 @@ using EVDEFEN.Travel.TravelUtils;
 using EVDEFEN.Travel.Processor.Actions.TVL;
 using EVDEFEN.Travel.Processor.Actions.History;
 using EVDEFEN.Processor;
-using EVDEFEN.Travel.Processor.Gds;
 
 namespace EVDEFEN.Travel.Processor.Actions
 {

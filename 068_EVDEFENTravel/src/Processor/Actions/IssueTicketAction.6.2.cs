@@ -14,7 +14,6 @@ using EVDEFEN.Travel.Gds;
 using EVDEFEN.Travel.Mail;
 using EVDEFEN.Travel.Processor.Commissions;
 using EVDEFEN.Travel.Processor.Conditions;
-using EVDEFEN.Travel.Processor.Gds;
 using EVDEFEN.Travel.Processor.Options;
 using EVDEFEN.Travel.Sabre;
 using VCard;
@@ -24,8 +23,6 @@ using EVDEFEN.Travel.DataFabric.Pnr;
 using Gds = EVDEFEN.Travel.DataFabric.Gds.Gds;
 using GdsPassenger = EVDEFEN.Travel.DataFabric.GdsPassenger;
 using GdsReference = EVDEFEN.Travel.DataFabric.Gds.GdsReference;
-using StorageGdsCardSettingHelper = EVDEFEN.Travel.Processor.Gds.GdsCardSettingHelper;
-using SettingsGdsCardSettingHelper = BrivoLio.Settings.GdsCardSettingHelper;
 using SettingsDataContext = BrivoLio.Settings.ReadOnlyDataContext;
 
 namespace EVDEFEN.Travel.Processor.Actions;

@@ -24,7 +24,7 @@ public class HistoryItemCreateSchemeInstanceFromQueue : HistoryItemBase
     /// <summary>
     /// Категория события. Создан экземпляр сценария из очереди GDS.
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Gds;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Создает экземпляр события.

@@ -33,7 +33,7 @@ public class HistoryItemCreateSchemeInstanceFromQueue : HistoryItemBase
     /// class.
     /// </summary>
     private const int Id = 1207;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkflowDebug;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemCreateSchemeInstanceFromQueue() : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
     {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.History;
 public class HistoryItemCurrencyRateVariableResultInfo : HistoryItemBase
 {
     private const int Id = 6103;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Backoffice;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Создает экземпляр события.

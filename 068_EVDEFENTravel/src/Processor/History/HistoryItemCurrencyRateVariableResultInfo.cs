@@ -31,7 +31,7 @@ public class HistoryItemCurrencyRateVariableResultInfo : HistoryItemBase
     }
 
     private const int Id = 6103;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Variables;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemCurrencyRateVariableResultInfo() : base(Id, ItemClass)
     {

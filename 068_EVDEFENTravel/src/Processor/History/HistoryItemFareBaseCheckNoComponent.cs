@@ -26,7 +26,7 @@ public class HistoryItemFareBaseCheckNoComponent : HistoryItemBase
     /// <summary>
     /// Категория события - Компонент для проверки FarebasisCode не определен.
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
     /// <summary>
     /// Создает экземпляр события.

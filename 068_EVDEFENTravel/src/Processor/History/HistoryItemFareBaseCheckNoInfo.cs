@@ -19,7 +19,7 @@ public class HistoryItemFareBaseCheckNoInfo : HistoryItemBase
     /// <summary>
     /// Категория события - Критическое событие системы.
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
     /// <summary>
     /// Создает экземпляр события.

@@ -26,7 +26,7 @@ public class HistoryItemFoundBrand : HistoryItemBase
     /// <summary>
     /// Категория события - По коду FarebasisCode определен код Brand.
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Gds;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Создает экземпляр события.

@@ -20,7 +20,7 @@ public class HistoryItemFoundCachedBrand : HistoryItemBase
     /// <summary>
     /// Категория события - Код Brand определен по информации из кеша.
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Backoffice;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Создает экземпляр события.

@@ -19,7 +19,7 @@ public class HistoryItemFoundCommission : HistoryItemBase
     /// <summary>
     /// Категория события - Комиссия найдена для авиакомпании (к билету/запросу).
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Gds;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Создает экземпляр события.

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemFoundInGdsFareBrand : HistoryItemBase
 {
     private const int Id = 1051;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Informative_100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public HistoryItemFoundInGdsFareBrand() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.History
    public class HistoryItemFoundRefundableTicket : HistoryItemBase
 {
     private const int Id = 1080;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoActivity_50;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFoundRefundableTicket() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 

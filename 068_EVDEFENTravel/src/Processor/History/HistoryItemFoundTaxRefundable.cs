@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemFoundTaxRefundable : HistoryItemBase
     {
         private const int Id = 1090;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Informative_100;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
         public HistoryItemFoundTaxRefundable() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemFrozenGds : HistoryItemBase
     {
         private const int Id = 1057;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoActivity_50;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemFrozenGds() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 

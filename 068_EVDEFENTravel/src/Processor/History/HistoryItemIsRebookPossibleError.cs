@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemIsRebookPossibleError : HistoryItemConditionBase
 {
     private const int Id = 5051;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Processing_2;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemIsRebookPossibleError() : base(Id, ItemClass) { }
 

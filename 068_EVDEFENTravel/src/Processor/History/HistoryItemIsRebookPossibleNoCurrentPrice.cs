@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemIsRebookPossibleNoCurrentPrice : HistoryItemConditionBase
 {
     private const int Id = 5049;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Informative_100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public HistoryItemIsRebookPossibleNoCurrentPrice() : base(Id, ItemClass) { }
 

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemIsRebookPossiblePossibleImprovements : HistoryItemConditionBase
 {
     private const int Id = 5050;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unknown_255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemIsRebookPossiblePossibleImprovements() : base(Id, ItemClass) { }
 

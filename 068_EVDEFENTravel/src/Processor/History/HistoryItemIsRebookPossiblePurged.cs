@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemIsRebookPossiblePurged : HistoryItemConditionBase
 {
     private const int Id = 5048;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Informative_100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public HistoryItemIsRebookPossiblePurged() : base(Id, ItemClass) { }
 

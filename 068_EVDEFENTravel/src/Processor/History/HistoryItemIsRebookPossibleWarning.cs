@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemIsRebookPossibleWarning : HistoryItemConditionBase
 {
     private const int Id = 5052;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Recoverable_10;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemIsRebookPossibleWarning() : base(Id, ItemClass) { }
 

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemIsYthOptimizationPossibleError : HistoryItemConditionBase
 {
     private const int Id = 5154;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Processing_2;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemIsYthOptimizationPossibleError() : base(Id, ItemClass) { }
 

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemIsYthOptimizationPossibleImprovements : HistoryItemConditionBase
     {
         private const int Id = 5152;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unknown_255;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemIsYthOptimizationPossibleImprovements() : base(Id, ItemClass) { }
 

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.History
         /// class; it must stay unique among history items.
         /// </summary>
         private const int Id = 1107;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemNoSegmentsForComponent()
             :base(Id, ItemClass)

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemNotFoundCommission : HistoryItemBase
     {
         private const int Id = 1093;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Internal;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemNotFoundCommission()
             :base(Id, ItemClass)

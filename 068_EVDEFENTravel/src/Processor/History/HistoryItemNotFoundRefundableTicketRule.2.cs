@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemNotFoundRefundableTicketRule : HistoryItemBase
     {
         private const int Id = 1082;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemNotFoundRefundableTicketRule()
             : base(Id, ItemClass)

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.History
 		/// written here are shown by this class. Change them together.
 		/// </summary>
 		const int Id = 1082;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Task;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <inheritdoc />
         public HistoryItemNotFoundRefundableTicketRule()

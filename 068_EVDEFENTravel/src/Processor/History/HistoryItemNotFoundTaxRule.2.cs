@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemNotFoundTaxRule : HistoryItemBase
     {
         private const int Id = 1092;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemNotFoundTaxRule()
             : base(Id, ItemClass)

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.History
         /// in step.
         /// </summary>
         const int Id = 1092;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Task;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         
         /// <inheritdoc />
         public HistoryItemNotFoundTaxRule()

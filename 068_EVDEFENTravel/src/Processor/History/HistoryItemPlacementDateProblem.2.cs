@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemPlacementDateProblem : HistoryItemBase
     {
         private const int Id = 1301;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemPlacementDateProblem()
             : base(Id, ItemClass)

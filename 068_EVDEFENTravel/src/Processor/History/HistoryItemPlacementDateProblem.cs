@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.History
 	public class HistoryItemPlacementDateProblem : HistoryItemBase
 	{
 		const int Id = 1301;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Task;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <inheritdoc />
 		public HistoryItemPlacementDateProblem() 

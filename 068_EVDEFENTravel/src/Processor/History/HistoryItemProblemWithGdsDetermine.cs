@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.History
         /// <summary>
         /// This item is recorded as a processor message, not a task.
         /// </summary>
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorMessage;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <inheritdoc />
         public HistoryItemProblemWithGdsDetermine() 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemReservationPurged : HistoryItemBase
 	{
 		const int Id = 1031;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorMessage;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <inheritdoc />
 		public HistoryItemReservationPurged() 

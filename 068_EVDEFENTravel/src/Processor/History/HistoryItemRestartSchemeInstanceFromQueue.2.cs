@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemRestartSchemeInstanceFromQueue : HistoryItemBase
     {
         private const int Id = 1208;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Technical;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRestartSchemeInstanceFromQueue()
             :base(Id, ItemClass)
@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.History
             Event(
                 context,
                 Id,
-                WorkHistoryItemClassEnum.Internal,
+                WorkHistoryItemClassEnum.Info,
                 instance,
                 scheme.GetType(),
                 scheme.Id,

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.History
 	public class HistoryItemRestartSchemeInstanceFromQueue : HistoryItemBase
 	{
 		const int Id = 1208;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <inheritdoc />
 		public HistoryItemRestartSchemeInstanceFromQueue() 
@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.History
 		{
 			// The event is written with the Restart class, not the System class given to the base
 			// constructor.
-			Event(context, Id, WorkHistoryItemClassEnum.Restart, instance, scheme.GetType(), scheme.Id, scheme.Name, null, new Data
+			Event(context, Id, WorkHistoryItemClassEnum.Info, instance, scheme.GetType(), scheme.Id, scheme.Name, null, new Data
 			{
 				SchemeName = scheme?.Name,
 				SchemeVersion = scheme?.VersionNumber ?? -1,

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.History;
 public class HistoryItemRestoreSeatsAndOptionalServicesData : HistoryItemBase
 {
     private const int Id = 5611;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Checkpoint_3p;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemRestoreSeatsAndOptionalServicesData() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 

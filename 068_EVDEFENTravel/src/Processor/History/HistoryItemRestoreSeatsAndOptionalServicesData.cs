@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.History
 	public class HistoryItemRestoreSeatsAndOptionalServicesData : HistoryItemBase
 	{
 		const int Id = 5611;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <inheritdoc />
 		public HistoryItemRestoreSeatsAndOptionalServicesData() 

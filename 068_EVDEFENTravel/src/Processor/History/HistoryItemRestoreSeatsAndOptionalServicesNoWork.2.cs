@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.History;
 public class HistoryItemRestoreSeatsAndOptionalServicesNoWork : HistoryItemBase
 {
     private const int Id = 5605;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Status;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
     public HistoryItemRestoreSeatsAndOptionalServicesNoWork() : base(Id, ItemClass)

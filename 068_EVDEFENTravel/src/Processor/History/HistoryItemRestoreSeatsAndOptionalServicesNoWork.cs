@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.History;
 public class HistoryItemRestoreSeatsAndOptionalServicesNoWork : HistoryItemBase
 {
 	private const int Id = 5605;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PassengerRelated_ClearTktNotInInvoice;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public class Data
 	{ }

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.History;
 public class HistoryItemRestoreSeatsAndOptionalServicesOk : HistoryItemBase
 {
     private const int Id = 5609;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Status;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
     public HistoryItemRestoreSeatsAndOptionalServicesOk() : base(Id, ItemClass)

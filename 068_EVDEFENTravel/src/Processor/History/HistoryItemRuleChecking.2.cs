@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemRuleChecking : HistoryItemBase
     {
         private const int Id = 1083;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Technical;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRuleChecking()
             : base(Id, ItemClass)

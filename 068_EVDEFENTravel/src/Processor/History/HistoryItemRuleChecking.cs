@@ -22,7 +22,7 @@ public class HistoryItemRuleChecking : HistoryItemBase
 	}
 	private const int Id = 1083;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Nothing;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
 	public HistoryItemRuleChecking()
 		: base( Id, ItemClass)

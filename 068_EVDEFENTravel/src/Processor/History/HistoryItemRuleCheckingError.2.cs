@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemRuleCheckingError : HistoryItemBase
     {
         private const int Id = 1095;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.History;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRuleCheckingError() : base(Id, ItemClass)
         {

@@ -23,7 +23,7 @@ public class HistoryItemSchemeUpdateRequiredCondition : HistoryItemConditionBase
     /// <summary>
     /// Категория события - Изменено поведение условия и требуется обновление сценария.
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Default;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Создает экземпляр события.

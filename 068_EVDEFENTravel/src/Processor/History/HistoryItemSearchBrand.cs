@@ -19,7 +19,7 @@ public class HistoryItemSearchBrand : HistoryItemBase
 	}
 	private const int Id = 1045;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Nothing;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
 	public HistoryItemSearchBrand()
 		: base( Id, ItemClass)

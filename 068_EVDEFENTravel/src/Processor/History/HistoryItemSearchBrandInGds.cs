@@ -18,7 +18,7 @@ public class HistoryItemSearchBrandInGds : HistoryItemBase
 	}
 	private const int Id = 1047;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Nothing;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
 	public HistoryItemSearchBrandInGds()
 		: base( Id, ItemClass)

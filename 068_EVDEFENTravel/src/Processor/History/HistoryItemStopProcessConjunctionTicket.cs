@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemStopProcessConjunctionTicket : HistoryItemBase
     {
         private const int Id = 8004;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.History;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStopProcessConjunctionTicket()
             : base(Id, ItemClass)

@@ -28,7 +28,7 @@ public class HistoryItemTakeOptionalServicesOk :
     /// Stored entries are matched to this type by id, so it must stay unique and fixed.
     /// </summary>
     const Int32 Id = 5606;
-    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionCompleted;
+    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemTakeOptionalServicesOk() : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
     {

@@ -29,7 +29,7 @@ public class HistoryItemTakeSeatsOk :
     /// it.
     /// </summary>
     const Int32 Id = 5600;
-    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionCompleted;
+    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemTakeSeatsOk() : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
     {

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemTicketsSyncError : HistoryItemBase
     {
         private const int Id = 1030;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Tktt;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTicketsSyncError() 
             : base(Id, ItemClass)

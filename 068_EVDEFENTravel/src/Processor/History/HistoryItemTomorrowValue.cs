@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemTomorrowValue : HistoryItemBase
     {
         private const int Id = 5058;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Pricing;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTomorrowValue()
             : base(Id, ItemClass)

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.History
     public class HistoryItemTomorrowValueCheck : HistoryItemConditionBase
     {
         private const int Id = 5060;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Condition;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTomorrowValueCheck()
             : base(Id, ItemClass)

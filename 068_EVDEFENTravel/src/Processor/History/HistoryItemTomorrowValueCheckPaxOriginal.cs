@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.History;
 public class HistoryItemTomorrowValueCheckPaxOriginal : HistoryItemConditionBase
 {
     private const int Id = 5339;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Condition;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemTomorrowValueCheckPaxOriginal() : base(Id, ItemClass)
     {
@@ -67,7 +67,7 @@ public class HistoryItemTomorrowValueCheckPaxOriginal : HistoryItemConditionBase
             }
         }
 
-        await FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Condition, null, new Data()
+        await FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, new Data()
         {
             ConditionId = condition.Id,
             Gds = book.GdsType,

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.History;
 public class HistoryItemTomorrowValueCheckPaxReference : HistoryItemConditionBase
 {
     private const int Id = 5394;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Condition;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemTomorrowValueCheckPaxReference() : base(Id, ItemClass)
     {
@@ -63,7 +63,7 @@ public class HistoryItemTomorrowValueCheckPaxReference : HistoryItemConditionBas
             }
         }
 
-        await FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Condition, null, new Data()
+        await FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, new Data()
         {
             ConditionId = condition.Id,
             Gds = book.GdsType,

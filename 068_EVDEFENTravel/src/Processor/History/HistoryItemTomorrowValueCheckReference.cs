@@ -18,7 +18,7 @@ public class HistoryItemTomorrowValueCheckReference : HistoryItemConditionBase
 {
 	private new const int Id = 5395;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DetailInfo;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	public class Data : DataBase
 	{
@@ -46,7 +46,7 @@ public class HistoryItemTomorrowValueCheckReference : HistoryItemConditionBase
 	}
 
 	public HistoryItemTomorrowValueCheckReference()
-		: base(5395, WorkHistoryItemClassEnum.DetailInfo)
+		: base(5395, WorkHistoryItemClassEnum.Trace)
 	{
 	}
 
@@ -78,7 +78,7 @@ public class HistoryItemTomorrowValueCheckReference : HistoryItemConditionBase
 			}
 		}
 
-		await FastRecordAsync(context, 5395, WorkHistoryItemClassEnum.DetailInfo, null, new Data
+		await FastRecordAsync(context, 5395, WorkHistoryItemClassEnum.Trace, null, new Data
 		{
 			ConditionId = condition.Id,
 			Currency = currency,

@@ -13,7 +13,7 @@ public class HistoryItemTomorrowValueError : HistoryItemBase
 {
 	private new const int Id = 5094;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DetailInfo;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	public class Data
 	{
@@ -21,7 +21,7 @@ public class HistoryItemTomorrowValueError : HistoryItemBase
 	}
 
 	public HistoryItemTomorrowValueError()
-		: base(5094, WorkHistoryItemClassEnum.DetailInfo)
+		: base(5094, WorkHistoryItemClassEnum.Trace)
 	{
 	}
 
@@ -31,7 +31,7 @@ public class HistoryItemTomorrowValueError : HistoryItemBase
 		{
 			Error = error
 		};
-		FastRecord(context, 5094, WorkHistoryItemClassEnum.DetailInfo, gdsSession, data);
+		FastRecord(context, 5094, WorkHistoryItemClassEnum.Trace, gdsSession, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

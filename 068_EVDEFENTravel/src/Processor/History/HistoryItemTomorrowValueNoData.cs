@@ -14,14 +14,14 @@ public class HistoryItemTomorrowValueNoData : HistoryItemConditionBase
 {
 	private new const int Id = 5059;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckInfo;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public class Data : DataBase
 	{
 	}
 
 	public HistoryItemTomorrowValueNoData()
-		: base(5059, WorkHistoryItemClassEnum.CheckInfo)
+		: base(5059, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -31,7 +31,7 @@ public class HistoryItemTomorrowValueNoData : HistoryItemConditionBase
 		{
 			ConditionId = condition.Id
 		};
-		FastRecord(context, 5059, WorkHistoryItemClassEnum.CheckInfo, null, data);
+		FastRecord(context, 5059, WorkHistoryItemClassEnum.Info, null, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -14,14 +14,14 @@ public class HistoryItemTomorrowValueTicketed : HistoryItemConditionBase
 {
 	private new const int Id = 5056;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckInfo;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public class Data : DataBase
 	{
 	}
 
 	public HistoryItemTomorrowValueTicketed()
-		: base(5056, WorkHistoryItemClassEnum.CheckInfo)
+		: base(5056, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -31,7 +31,7 @@ public class HistoryItemTomorrowValueTicketed : HistoryItemConditionBase
 		{
 			ConditionId = condition.Id
 		};
-		FastRecord(context, 5056, WorkHistoryItemClassEnum.CheckInfo, null, data);
+		FastRecord(context, 5056, WorkHistoryItemClassEnum.Info, null, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -13,7 +13,7 @@ public class HistoryItemTomorrowValueTravelDatePast : HistoryItemConditionBase
 {
 	private new const int Id = 5057;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckInfo;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public class Data : DataBase
 	{
@@ -21,7 +21,7 @@ public class HistoryItemTomorrowValueTravelDatePast : HistoryItemConditionBase
 	}
 
 	public HistoryItemTomorrowValueTravelDatePast()
-		: base(5057, WorkHistoryItemClassEnum.CheckInfo)
+		: base(5057, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -32,7 +32,7 @@ public class HistoryItemTomorrowValueTravelDatePast : HistoryItemConditionBase
 			ConditionId = condition.Id,
 			TravelDate = travelDate
 		};
-		FastRecord(context, 5057, WorkHistoryItemClassEnum.CheckInfo, null, data);
+		FastRecord(context, 5057, WorkHistoryItemClassEnum.Info, null, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

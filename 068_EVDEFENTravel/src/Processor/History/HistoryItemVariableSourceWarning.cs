@@ -13,7 +13,7 @@ public class HistoryItemVariableSourceWarning : HistoryItemConditionBase
 {
 	private new const int Id = 5507;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warn;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public class Data : DataBase
 	{
@@ -23,7 +23,7 @@ public class HistoryItemVariableSourceWarning : HistoryItemConditionBase
 	}
 
 	public HistoryItemVariableSourceWarning()
-		: base(5507, WorkHistoryItemClassEnum.Warn)
+		: base(5507, WorkHistoryItemClassEnum.Warning)
 	{
 	}
 
@@ -34,7 +34,7 @@ public class HistoryItemVariableSourceWarning : HistoryItemConditionBase
 			Name = variableSource?.ParentVariableName,
 			Description = description
 		};
-		FastRecord(context, 5507, WorkHistoryItemClassEnum.Warn, null, data);
+		FastRecord(context, 5507, WorkHistoryItemClassEnum.Warning, null, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

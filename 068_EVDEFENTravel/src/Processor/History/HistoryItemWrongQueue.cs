@@ -13,7 +13,7 @@ public class HistoryItemWrongQueue : HistoryItemBase
 {
 	private new const int Id = 1058;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BaseInfo;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public class Data
 	{
@@ -31,7 +31,7 @@ public class HistoryItemWrongQueue : HistoryItemBase
 	}
 
 	public HistoryItemWrongQueue()
-		: base(1058, WorkHistoryItemClassEnum.BaseInfo)
+		: base(1058, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -51,7 +51,7 @@ public class HistoryItemWrongQueue : HistoryItemBase
 		};
 		// Unlike the other items, this uses Record rather than FastRecord and returns the created
 		// event to the caller.
-		return Record(context, 1058, WorkHistoryItemClassEnum.BaseInfo, null, data);
+		return Record(context, 1058, WorkHistoryItemClassEnum.Info, null, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.History;
 public class HistoryItemSchemeUpdateRequiredCondition : HistoryItemConditionBase
 {
     const int Id = 7080;
-    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.flow;
+    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemSchemeUpdateRequiredCondition() : base(Id, ItemClass) { }
 

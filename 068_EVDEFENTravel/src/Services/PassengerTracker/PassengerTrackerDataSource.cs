@@ -34,6 +34,13 @@ public static class PassengerTrackerDataSource
 			await using var cmd = connection.Command(sql);
 			// A five minute timeout, as the filters can make the query slow.
 			cmd.CommandTimeout = 300;
+			foreach (var (name, value) in filters.List.SelectMany(n => n.SqlParameters).DistinctBy(n => n.Key))
+			{
+				var parameter = cmd.CreateParameter();
+				parameter.ParameterName = name;
+				parameter.Value = value;
+				cmd.Parameters.Add(parameter);
+			}
 			await using var reader = await cmd.ExecuteReaderAsync(ct).ConfigureAwait(false);
 			while (await reader.ReadAsync(ct).ConfigureAwait(false))
 				bookingIdList.Add(reader.GetString(0));

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Tasks.History
         /// group.
         /// </summary>
         const int Id = 6101;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemTaskGdsActionNoBooking()
             : base(Id, ItemClass, SpecialIndicatorEnum.None)

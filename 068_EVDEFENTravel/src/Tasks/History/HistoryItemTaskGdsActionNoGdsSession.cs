@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Tasks.History
     public class HistoryItemTaskGdsActionNoGdsSession : HistoryItemBase
     {
         const int Id = 6102;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemTaskGdsActionNoGdsSession()
             : base(Id, ItemClass, SpecialIndicatorEnum.None)

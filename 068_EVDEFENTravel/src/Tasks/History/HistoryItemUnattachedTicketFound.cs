@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Tasks.History
     public class HistoryItemUnattachedTicketFound : HistoryItemBase
     {
         const int Id = 6100;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Metadata;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemUnattachedTicketFound()
             : base(Id, ItemClass, SpecialIndicatorEnum.None)

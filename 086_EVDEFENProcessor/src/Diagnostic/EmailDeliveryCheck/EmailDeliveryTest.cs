@@ -229,7 +229,7 @@ namespace EVDEFEN.Processor.Diagnostic.EmailDeliveryCheck
             // PrepareTestBody writes test.Index into the message; with Index 0 the reply could
             // never be matched back by ParseTestBody.
             if(Index == 0)
-                Save(context, force: true); // self creation with description and assignment to the ID
+                Save(context, keepEdit: true); // self creation with description and assignment to the ID
             
             var email = new Email(editMode: true);
 

@@ -329,7 +329,7 @@ public class HistoryItemConditionResultEx : HistoryItemConditionBase
                 // The tabs keep the nesting depth in the markup, while the off-screen position
                 // keeps them out of view.
                 sb.SpanStart(style: "position:absolute;left:-1000px;");
-                sb.InsertTab(innerLevel).SpanEnd();
+                sb.InsertTabs(innerLevel).SpanEnd();
             }
             ccr.WriteConditionDisplayNameHtml(sb, scheme);
 

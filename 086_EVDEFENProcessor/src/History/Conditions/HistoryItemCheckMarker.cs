@@ -104,7 +104,7 @@ public class HistoryItemCheckMarker() :
 			if (data.Delete)
 				tt.Add("Drop marker after check.", "");
 			
-			tt.PrintHtml(sb, false, false, tableClass: "hs-table");
+			tt.PrintHtml(sb, false, false, classes: "hs-table");
 		}
 		return sb.ToString();
 	}

@@ -5,7 +5,7 @@ using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.GdsPQ;
+using static EVDEFEN.Travel.DataFabric.GdsPQ;
 
 namespace EVDEFEN.Travel.Processor.Actions.History;
 

@@ -17,7 +17,7 @@ public class HistoryAddRetentionSegmentError: HistoryItemBase
     /// unique and unchanged.
     /// </summary>
     private new const int Id = 5238;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ClassError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryAddRetentionSegmentError(): base(Id, ItemClass)
     {

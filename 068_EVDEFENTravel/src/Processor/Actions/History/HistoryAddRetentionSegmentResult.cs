@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// items.
         /// </summary>
         private const int Id = 5237;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryAddRetentionSegmentResult() : base(Id, ItemClass)
         {

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemAcceptScheduleChangesOk: HistoryItemBase
     {
         private const int Id = 5125;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemAcceptScheduleChangesOk() : base(Id, ItemClass) { }
 

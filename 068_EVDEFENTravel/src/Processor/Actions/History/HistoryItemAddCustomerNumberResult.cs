@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemAddCustomerNumberResult: HistoryItemBase
     {
         private const int Id = 5259;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemAddCustomerNumberResult() : base(Id, ItemClass) { }
 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemAddRetentionSegmentDryRun: HistoryItemBase
     {
         private const int Id = 5176;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemAddRetentionSegmentDryRun() : base(Id, ItemClass) { }
 

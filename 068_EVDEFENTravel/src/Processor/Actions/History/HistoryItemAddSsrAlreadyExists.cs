@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemAddSsrAlreadyExists : HistoryItemBase
     {
         private const int Id = 5204;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.OnlyOperator;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemAddSsrAlreadyExists()
             : base(Id, ItemClass)

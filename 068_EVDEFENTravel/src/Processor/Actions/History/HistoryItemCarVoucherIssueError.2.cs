@@ -36,7 +36,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		}
 
 		private const int Id = 5525;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
 		public static HistoryEvent Record(DataContext context, GdsSession session, GdsBooking book, GdsCarSegment carSegment, GdsSession.GdsFunctionResult result)
 		{

@@ -31,7 +31,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         }
 
         private const int Id = 5525;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
         public HistoryItemCarVoucherIssueError() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 

@@ -38,7 +38,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		}
 
 		private const int Id = 5524;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Progress;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public static void Record(DataContext context, GdsSession session, GdsBooking book, GdsCarSegment[] allCarSegments, string workPcc)
 		{

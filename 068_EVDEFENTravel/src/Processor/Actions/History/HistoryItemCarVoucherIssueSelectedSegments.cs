@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         }
 
         private const int Id = 5524;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Progress;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemCarVoucherIssueSelectedSegments() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemCarriersEmdsFound : HistoryItemBase
     {
         private const int Id = 3183;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemCarriersEmdsFound()
             : base(Id, ItemClass)

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		}
 
 		private const int Id = 4091;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Progress;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public static HistoryEvent Record(DataContext context, GdsSession session, GdsSession.GdsFunctionResult result)
 		{

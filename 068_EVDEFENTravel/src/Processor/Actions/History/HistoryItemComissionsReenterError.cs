@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         }
 
         private const int Id = 4091;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Progress;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemComissionsReenterError() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 

@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		}
 
 		private const int Id = 4090;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Progress;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public static void Record(DataContext context, GdsSession session)
 		{

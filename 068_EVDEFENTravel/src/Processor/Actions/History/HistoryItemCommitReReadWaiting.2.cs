@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		}
 
 		private const int Id = 5081;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Progress;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public static void Record(DataContext context, GdsSession session, int delay)
 		{

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         }
 
         private const int Id = 5081;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Progress;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemCommitReReadWaiting() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 

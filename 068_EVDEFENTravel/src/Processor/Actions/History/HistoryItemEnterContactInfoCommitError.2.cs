@@ -7,10 +7,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEnterContactInfoCommitError : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 5167;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.CriticalError;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Fatal;
 
         public HistoryItemEnterContactInfoCommitError()
-            : base(5167, BrivoLio.History.WorkHistoryItemClassEnum.CriticalError, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(5167, BrivoLio.History.WorkHistoryItemClassEnum.Fatal, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             return EVDEFEN.Processor.History.HistoryItemBase.Record(
                 context,
                 5167,
-                BrivoLio.History.WorkHistoryItemClassEnum.CriticalError,
+                BrivoLio.History.WorkHistoryItemClassEnum.Fatal,
                 (WebLogBase.IExternalSessionDescriptor)gdsSession,
                 new HistoryItemEnterContactInfoCommitError.Data() { Error = gdsSession.LastCommandError }
             );

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// item.
         /// </summary>
         private const int Id = 5162;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelTrouble;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemEnterContactInfoCtcZenbeviaError() : base(Id, ItemClass) { }
 

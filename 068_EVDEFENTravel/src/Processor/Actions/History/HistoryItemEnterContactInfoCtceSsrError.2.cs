@@ -6,10 +6,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEnterContactInfoCtceSsrError : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 5165;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.CriticalError;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Fatal;
 
         public HistoryItemEnterContactInfoCtceSsrError()
-            : base(5165, BrivoLio.History.WorkHistoryItemClassEnum.CriticalError, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(5165, BrivoLio.History.WorkHistoryItemClassEnum.Fatal, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
                 context,
                 5165,
-                BrivoLio.History.WorkHistoryItemClassEnum.CriticalError,
+                BrivoLio.History.WorkHistoryItemClassEnum.Fatal,
                 (WebLogBase.IExternalSessionDescriptor)gdsSession,
                 new HistoryItemEnterContactInfoCtceSsrError.Data()
                 {

@@ -7,10 +7,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEnterContactInfoCtceZenbeviaError : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 5164;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.CriticalError;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Fatal;
 
         public HistoryItemEnterContactInfoCtceZenbeviaError()
-            : base(5164, BrivoLio.History.WorkHistoryItemClassEnum.CriticalError, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(5164, BrivoLio.History.WorkHistoryItemClassEnum.Fatal, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
                 context,
                 5164,
-                BrivoLio.History.WorkHistoryItemClassEnum.CriticalError,
+                BrivoLio.History.WorkHistoryItemClassEnum.Fatal,
                 (WebLogBase.IExternalSessionDescriptor)gdsSession,
                 new HistoryItemEnterContactInfoCtceZenbeviaError.Data()
                 {

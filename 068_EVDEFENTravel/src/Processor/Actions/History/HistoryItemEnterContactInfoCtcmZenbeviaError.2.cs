@@ -7,10 +7,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEnterContactInfoCtcmZenbeviaError : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 5162;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.CriticalError;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Fatal;
 
         public HistoryItemEnterContactInfoCtcmZenbeviaError()
-            : base(5162, BrivoLio.History.WorkHistoryItemClassEnum.CriticalError, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(5162, BrivoLio.History.WorkHistoryItemClassEnum.Fatal, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
                 context,
                 5162,
-                BrivoLio.History.WorkHistoryItemClassEnum.CriticalError,
+                BrivoLio.History.WorkHistoryItemClassEnum.Fatal,
                 (WebLogBase.IExternalSessionDescriptor)gdsSession,
                 new HistoryItemEnterContactInfoCtcmZenbeviaError.Data()
                 {

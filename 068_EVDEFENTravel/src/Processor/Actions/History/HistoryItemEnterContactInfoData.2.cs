@@ -10,10 +10,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEnterContactInfoData : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 5160;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Default;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 
         public HistoryItemEnterContactInfoData()
-            : base(5160, BrivoLio.History.WorkHistoryItemClassEnum.Default, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(5160, BrivoLio.History.WorkHistoryItemClassEnum.Info, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
                 context,
                 5160,
-                BrivoLio.History.WorkHistoryItemClassEnum.Default,
+                BrivoLio.History.WorkHistoryItemClassEnum.Info,
                 (WebLogBase.IExternalSessionDescriptor)null,
                 new HistoryItemEnterContactInfoData.Data()
                 {

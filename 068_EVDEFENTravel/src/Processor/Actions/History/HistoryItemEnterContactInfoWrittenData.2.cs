@@ -9,10 +9,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEnterContactInfoWrittenData : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 5161;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Information;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 
         public HistoryItemEnterContactInfoWrittenData()
-            : base(5161, BrivoLio.History.WorkHistoryItemClassEnum.Information, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(5161, BrivoLio.History.WorkHistoryItemClassEnum.Info, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
                 context,
                 5161,
-                BrivoLio.History.WorkHistoryItemClassEnum.Information,
+                BrivoLio.History.WorkHistoryItemClassEnum.Info,
                 (WebLogBase.IExternalSessionDescriptor)null,
                 new HistoryItemEnterContactInfoWrittenData.Data()
                 {

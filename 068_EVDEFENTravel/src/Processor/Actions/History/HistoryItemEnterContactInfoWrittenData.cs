@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemEnterContactInfoWrittenData() : HistoryItemBase(Id, ItemClass){
 
 	private const int Id = 5161;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ImportantInfo;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public class Data
 	{

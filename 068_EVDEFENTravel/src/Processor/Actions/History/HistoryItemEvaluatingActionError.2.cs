@@ -15,10 +15,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvaluatingActionError : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 5004;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.CriticalError;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Fatal;
 
         public HistoryItemEvaluatingActionError()
-            : base(5004, BrivoLio.History.WorkHistoryItemClassEnum.CriticalError, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(5004, BrivoLio.History.WorkHistoryItemClassEnum.Fatal, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
                 context,
                 5004,
-                downgradeErrorLevel ? (isRefCost ? BrivoLio.History.WorkHistoryItemClassEnum.Default : BrivoLio.History.WorkHistoryItemClassEnum.Information) : BrivoLio.History.WorkHistoryItemClassEnum.CriticalError,
+                downgradeErrorLevel ? (isRefCost ? BrivoLio.History.WorkHistoryItemClassEnum.Info : BrivoLio.History.WorkHistoryItemClassEnum.Info) : BrivoLio.History.WorkHistoryItemClassEnum.Fatal,
                 (WebLogBase.IExternalSessionDescriptor)gdsSession,
                 new HistoryItemEvaluatingActionError.Data()
                 {

@@ -58,7 +58,7 @@ public class HistoryItemEvaluatingActionError() : HistoryItemBase(Id, ItemClass)
 
 		// Error normally; when downgradeErrorLevel is set, Info inside a reference-cost run and
 		// ImportantInfo otherwise.
-		FastRecord(context, Id, downgradeErrorLevel ? isRefCost ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.ImportantInfo : ItemClass, gdsSession, new Data
+		FastRecord(context, Id, downgradeErrorLevel ? isRefCost ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Info : ItemClass, gdsSession, new Data
 		{
 			Gds = gdsSession.GDSType,
 			PriceDate = priceDate,

@@ -7,10 +7,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvaluatingActionRestoreBrandNoCarrier : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 5005;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.MicroError;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
 
         public HistoryItemEvaluatingActionRestoreBrandNoCarrier()
-            : base(5005, BrivoLio.History.WorkHistoryItemClassEnum.MicroError, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(5005, BrivoLio.History.WorkHistoryItemClassEnum.Error, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
                 context,
                 5005,
-                BrivoLio.History.WorkHistoryItemClassEnum.MicroError,
+                BrivoLio.History.WorkHistoryItemClassEnum.Error,
                 (WebLogBase.IExternalSessionDescriptor)null,
                 new HistoryItemEvaluatingActionRestoreBrandNoCarrier.Data()
             );

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemEvaluatingActionRestoreBrandNoCarrier() : HistoryItemBase(Id, ItemClass){
 
 	private const int Id = 5005;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.InternalUseOnly;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 	public static Task RecordAsync(DataContext context, CancellationToken ct)
 	{

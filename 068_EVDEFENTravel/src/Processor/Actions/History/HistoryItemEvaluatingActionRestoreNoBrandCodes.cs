@@ -7,10 +7,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvaluatingActionRestoreNoBrandCodes : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 5006;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.MicroError;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
 
         public HistoryItemEvaluatingActionRestoreNoBrandCodes()
-            : base(5006, BrivoLio.History.WorkHistoryItemClassEnum.MicroError, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(5006, BrivoLio.History.WorkHistoryItemClassEnum.Error, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
                 context,
                 5006,
-                BrivoLio.History.WorkHistoryItemClassEnum.MicroError,
+                BrivoLio.History.WorkHistoryItemClassEnum.Error,
                 (WebLogBase.IExternalSessionDescriptor)null,
                 new HistoryItemEvaluatingActionRestoreNoBrandCodes.Data()
                 {

@@ -10,7 +10,7 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.GdsPQ;
+using static EVDEFEN.Travel.DataFabric.GdsPQ;
 
 namespace EVDEFEN.Travel.Processor.Actions.History
 {

@@ -15,9 +15,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Business;
-using EVDEFEN.Travel.Processor.Business.Visualize;
-using EVDEFEN.Travel.Processor.Gds;
 using DisplayFlags = EVDEFEN.Travel.DataFabric.GdsPQ.DisplayFlags;
 
 namespace EVDEFEN.Travel.Processor.Actions.History

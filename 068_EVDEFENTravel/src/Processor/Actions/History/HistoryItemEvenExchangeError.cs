@@ -3,7 +3,6 @@ using BrivoLio;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Business;
 using static EVDEFEN.Travel.DataFabric.XStringConstant;
 using WorkHistoryItemClassEnum = BrivoLio.History.WorkHistoryItemClassEnum;
 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemEvenExchangeInvalidPairs: HistoryItemBase
 {
     private const int Id = 5106;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
     public HistoryItemEvenExchangeInvalidPairs()
         : base(Id, ItemClass)

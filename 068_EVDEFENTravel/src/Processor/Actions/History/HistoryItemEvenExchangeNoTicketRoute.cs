@@ -4,7 +4,6 @@ using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Tickets;
-using EVDEFEN.Travel.Processor.Business;
 using WorkHistoryItemClassEnum = BrivoLio.History.WorkHistoryItemClassEnum;
 
 namespace EVDEFEN.Travel.Processor.Actions.History;
@@ -16,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemEvenExchangeNoTicketRoute : HistoryItemBase
 {
     private const int Id = 5461;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
     public HistoryItemEvenExchangeNoTicketRoute()
         : base(Id, ItemClass)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemEvenExchangeNoTickets: HistoryItemBase
 {
     private const int Id = 5105;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
     public HistoryItemEvenExchangeNoTickets()
         : base(Id, ItemClass)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemEvenExchangeNoTicketsAfterFilter: HistoryItemBase
 {
     private const int Id = 5116;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
     public HistoryItemEvenExchangeNoTicketsAfterFilter()
         : base(Id, ItemClass)

@@ -4,9 +4,7 @@ using BrivoLio;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Business;
 using EVDEFEN.Travel.Processor.Conditions.History;
-using EVDEFEN.Travel.Processor.Gds;
 using WorkHistoryItemClassEnum = BrivoLio.History.WorkHistoryItemClassEnum;
 using TicketResult = EVDEFEN.Travel.Processor.Conditions.HasMismatchedCouponsCondition.TicketResult;
 
@@ -19,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemEvenExchangeNoWork: HistoryItemBase
 {
     private const int Id = 5107;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
     public HistoryItemEvenExchangeNoWork()
         : base(Id, ItemClass)

@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvenExchangeNoWorkV2 : HistoryItemBase
     {
         private const int Id = 5501;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RefundCriticalGood | WorkHistoryItemClassEnum.Problem;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning | WorkHistoryItemClassEnum.Warning;
 
 
         public HistoryItemEvenExchangeNoWorkV2() : base(Id, ItemClass) { }

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvenExchangeOfficeError : HistoryItemBase
     {
         private const int Id = 5111;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Meta;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
         public HistoryItemEvenExchangeOfficeError() : base(Id, ItemClass) { }

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvenExchangePricingSessionError : HistoryItemBase
     {
         private const int Id = 5367;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Meta;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
         public HistoryItemEvenExchangePricingSessionError() : base(Id, ItemClass) { }

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvenExchangePrinterError : HistoryItemBase
     {
         private const int Id = 5112;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Meta;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
         public HistoryItemEvenExchangePrinterError() : base(Id, ItemClass) { }

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvenExchangeRemovedSegments : HistoryItemBase
     {
         private const int Id = 5530;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RefundCriticalYellow;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 
         public HistoryItemEvenExchangeRemovedSegments() : base(Id, ItemClass) { }

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvenExchangeResult : HistoryItemBase
     {
         private const int Id = 5110;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RefundCriticalGood | WorkHistoryItemClassEnum.Problem;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning | WorkHistoryItemClassEnum.Warning;
 
 
         public HistoryItemEvenExchangeResult() : base(Id, ItemClass) { }

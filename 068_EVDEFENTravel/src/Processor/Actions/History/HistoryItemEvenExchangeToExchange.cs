@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
   public class HistoryItemEvenExchangeToExchange : HistoryItemBase
   {
     private const int Id = 5108;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ReadyToTicket;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemEvenExchangeToExchange() : base(Id, ItemClass, SpecialIndicatorEnum.Null) { }
 
@@ -136,7 +136,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
   public class HistoryItemEvenExchangeToExchangeV2 : HistoryItemBase
   {
     private const int Id = 5502;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ReadyToTicket;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemEvenExchangeToExchangeV2() : base(Id, ItemClass, SpecialIndicatorEnum.Null) { }
 

@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		/// <summary>
 		/// Work history item class.
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Scopus;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		#endregion
 

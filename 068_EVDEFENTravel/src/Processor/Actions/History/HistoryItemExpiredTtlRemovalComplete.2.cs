@@ -58,7 +58,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		/// <summary>
 		/// Work history item class.
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		#endregion
 

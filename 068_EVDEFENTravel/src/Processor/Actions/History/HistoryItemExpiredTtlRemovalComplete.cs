@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
   public class HistoryItemExpiredTtlRemovalComplete : HistoryItemBase
   {
     private const int Id = 5486;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessHorizon;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemExpiredTtlRemovalComplete() : base(Id, ItemClass, SpecialIndicatorEnum.Null) { }
 

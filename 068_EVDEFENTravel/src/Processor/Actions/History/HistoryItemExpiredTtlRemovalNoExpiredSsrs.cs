@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
   public class HistoryItemExpiredTtlRemovalNoExpiredSsrs : HistoryItemBase
   {
     private const int Id = 5484;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessHorizon;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemExpiredTtlRemovalNoExpiredSsrs() : base(Id, ItemClass, SpecialIndicatorEnum.Null) { }
 

@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
   public class HistoryItemExpiredTtlRemovalNoSsrs : HistoryItemBase
   {
     private const int Id = 5483;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessCurrent;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemExpiredTtlRemovalNoSsrs() : base(Id, ItemClass, SpecialIndicatorEnum.Null) { }
 

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemExpiredTtlRemovalTtlOk: HistoryItemBase
     {
         private const int Id = 5481;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Intervention;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
         
         public class Data
         {

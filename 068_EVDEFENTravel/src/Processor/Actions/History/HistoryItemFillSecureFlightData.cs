@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemFillSecureFlightData: HistoryItemBase
     {
         private const int Id = 5135;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Change;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data
         {

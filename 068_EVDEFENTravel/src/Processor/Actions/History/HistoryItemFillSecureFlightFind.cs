@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemFillSecureFlightFind: HistoryItemBase
     {
         private const int Id = 5130;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Intervention;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public class Data
         {

@@ -43,7 +43,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		#region Private data
 
 		private const int Id = 5138;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ImportantError;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		#endregion Private data
 	}

@@ -19,7 +19,7 @@ public class HistoryItemGdsCancelItineraryCanceled: HistoryItemBase
 	/// Persisted with each entry, so changing it leaves existing entries under the old id.
 	/// </summary>
 	private const int Id = 5224;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHistoryItem;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGdsCancelItineraryCanceled(): base(Id, ItemClass)
 	{

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsCancelItineraryNoToCancel: HistoryItemBase
 {
 	private const int Id = 5221;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHistoryItem;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGdsCancelItineraryNoToCancel(): base(Id, ItemClass)
 	{

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsCancelItineraryNoToCancelFiltered: HistoryItemBase
 {
 	private const int Id = 5226;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHistoryItem;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGdsCancelItineraryNoToCancelFiltered(): base(Id, ItemClass)
 	{

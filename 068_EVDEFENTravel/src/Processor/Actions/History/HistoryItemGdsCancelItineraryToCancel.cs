@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsCancelItineraryToCancel: HistoryItemBase
 {
 	private const int Id = 5223;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AllTypes;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGdsCancelItineraryToCancel(): base(Id, ItemClass)
 	{

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsCancelItineraryWholeItinerary: HistoryItemBase
 {
 	private const int Id = 5220;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHistoryItem;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGdsCancelItineraryWholeItinerary(): base(Id, ItemClass)
 	{

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsCancelItineraryWholeItinerary : HistoryItemBase
 {
     private const int Id = 5220;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking50;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsCommitActionOk : HistoryItemBase
 {
     private const int Id = 5326;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.OkSuccess100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public class Data
     {

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsCommitAndRereadActionError : HistoryItemBase
 {
     private const int Id = 5329;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Problem2;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public class Data
     {

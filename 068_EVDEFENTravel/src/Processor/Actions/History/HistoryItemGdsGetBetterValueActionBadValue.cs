@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsGetBetterValueActionBadValue : HistoryItemBase
 {
     private const int Id = 5150;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.OkSuccess100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public class Data
     {

@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// Stored history refers to entries by this id, so it must stay unique and unchanged.
         /// </summary>
         private const int Id = 5151;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Operational;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         #endregion
 

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsIgnoreActionOk : HistoryItemBase
 {
     private const int Id = 5355;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.OkSuccess100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public class Data;
         

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsPrintPnrActionError : HistoryItemBase
 {
     private const int Id = 5041;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Problem2;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public class Data
     {

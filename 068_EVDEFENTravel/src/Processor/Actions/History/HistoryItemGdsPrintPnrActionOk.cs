@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGdsPrintPnrActionOk : HistoryItemBase
 {
     private const int Id = 5040;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking50;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data;
         

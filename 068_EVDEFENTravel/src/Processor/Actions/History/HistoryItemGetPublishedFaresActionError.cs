@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGetPublishedFaresActionError : HistoryItemBase
 {
     private const int Id = 5319;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Problem2;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public class Data
     {

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemGetPublishedFaresActionOk : HistoryItemBase
 {
     private const int Id = 5318;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking50;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

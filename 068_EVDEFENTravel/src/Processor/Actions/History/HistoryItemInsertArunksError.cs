@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemInsertArunksError : HistoryItemBase
 {
     private const int Id = 5542;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Problem2;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public class Data
     {

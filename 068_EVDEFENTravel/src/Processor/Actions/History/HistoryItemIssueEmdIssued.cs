@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemIssueEmdIssued : HistoryItemBase
 {
     private const int Id = 5267;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking50;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

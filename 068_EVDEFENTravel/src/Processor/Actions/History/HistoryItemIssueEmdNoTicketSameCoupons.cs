@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueEmdNoTicketSameCoupons : HistoryItemBase
 	{
 		private const int Id = 5263;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkOrder;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemIssueEmdNoTicketSameCoupons() : base(Id, ItemClass, SpecialIndicatorEnum.None)
 		{

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueEmdNotIssue : HistoryItemBase
 	{
 		private const int Id = 5393;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.OptionalService;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemIssueEmdNotIssue() : base(Id, ItemClass, SpecialIndicatorEnum.None)
 		{

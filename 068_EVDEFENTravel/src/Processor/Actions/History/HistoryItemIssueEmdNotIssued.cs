@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueEmdNotIssued : HistoryItemBase
 	{
 		private const int Id = 5268;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkOrder;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemIssueEmdNotIssued() : base(Id, ItemClass, SpecialIndicatorEnum.None)
 		{

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemIssueEmdResult : HistoryItemBase
     {
         private const int Id = 5350;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         public HistoryItemIssueEmdResult() : base(Id, ItemClass)
         {
         }
@@ -60,7 +60,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // A service counts as not issued only when its EMD number string is null, empty or
             // whitespace, whatever the array holds.
             var notIssued = OptionalServicesVisualizer.Create(context, services.Where(x => string.IsNullOrWhiteSpace(x.EmdNumbersString)), book);
-            var historyEvent = HistoryItemBase.Record(context, Id, notIssued?.Count() > 0 ? WorkHistoryItemClassEnum.Error : WorkHistoryItemClassEnum.Information, session, new Data() { Emds = emdVisualizers.ToArray(), Services = notIssued });
+            var historyEvent = HistoryItemBase.Record(context, Id, notIssued?.Count() > 0 ? WorkHistoryItemClassEnum.Error : WorkHistoryItemClassEnum.Info, session, new Data() { Emds = emdVisualizers.ToArray(), Services = notIssued });
             return historyEvent;
         }
 

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueEmdResult : HistoryItemBase
 	{
 		const int Id = 5350;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SBP_Sales;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		public HistoryItemIssueEmdResult() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
 
 		public class Data
@@ -55,7 +55,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			var svcVisualizer = OptionalServicesVisualizer.Create(context, services.Where(x => string.IsNullOrWhiteSpace(x.EmdNumbersString)), book);
 			// A null visualizer counts as zero not-issued services, so the entry is filed as
 			// Sales.
-			return Record(context, Id, (svcVisualizer?.Count() ?? 0) == 0 ? WorkHistoryItemClassEnum.SBP_Sales : WorkHistoryItemClassEnum.SBP_Errors, session,
+			return Record(context, Id, (svcVisualizer?.Count() ?? 0) == 0 ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Error, session,
 				new Data { Emds = issuedEmds.ToArray(), Services = svcVisualizer });
 		}
 

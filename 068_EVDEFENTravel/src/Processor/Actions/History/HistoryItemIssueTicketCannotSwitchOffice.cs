@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketCannotSwitchOffice : HistoryItemBase
 	{
 		const int Id = 5067;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SBP_Errors;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 		public HistoryItemIssueTicketCannotSwitchOffice() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
 
 		public class Data
@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// Reads the session's last command error at call time, so it must be recorded before
 			// another command runs.
-			await FastRecordAsync(context, Id, WorkHistoryItemClassEnum.SBP_Errors, session, new Data
+			await FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Error, session, new Data
 			{
 				Gds = session.GDSType,
 				FromPcc = fromPcc,

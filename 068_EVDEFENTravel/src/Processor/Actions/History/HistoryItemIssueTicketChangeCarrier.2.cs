@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemIssueTicketChangeCarrier : HistoryItemBase
     {
         private const int Id = 5084;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
         public HistoryItemIssueTicketChangeCarrier() : base(Id, ItemClass)
         {
         }

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketChangeCarrier : HistoryItemBase
 	{
 		const int Id = 5084;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SBP_Info;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		public HistoryItemIssueTicketChangeCarrier() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
 
 		public class Data
@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		public static async Task RecordAsync(DataContext context, string fromCarrier, string toCarrier, CancellationToken ct)
 		{
-			await FastRecordAsync(context, Id, WorkHistoryItemClassEnum.SBP_Info, data: new Data
+			await FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, data: new Data
 			{
 				OldCarrier = fromCarrier,
 				Carrier = toCarrier

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemIssueTicketDisabledFarebasisChange : HistoryItemBase
 {
 	const int Id = 5078;
-	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SBP_Errors;
+	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 	public HistoryItemIssueTicketDisabledFarebasisChange() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
 
 	public class Data

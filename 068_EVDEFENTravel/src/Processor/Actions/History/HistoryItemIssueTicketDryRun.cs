@@ -11,12 +11,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketDryRun : HistoryItemBase
 	{
 		const int Id = 5064;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SBP_Warnings;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 		public HistoryItemIssueTicketDryRun() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
 		
 		public static async Task<HistoryEvent> RecordAsync(DataContext context, CancellationToken ct = default)
 		{
-			return await RecordAsync(context, Id, WorkHistoryItemClassEnum.SBP_Warnings, ct: ct).ConfigureAwait(false);
+			return await RecordAsync(context, Id, WorkHistoryItemClassEnum.Warning, ct: ct).ConfigureAwait(false);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent) { return "Processing is in read-only mode. Cannot issue tickets."; }

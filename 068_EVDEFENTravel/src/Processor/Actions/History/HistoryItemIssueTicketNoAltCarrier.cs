@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketNoAltCarrier : HistoryItemBase
 	{
 		private const int Id = 5086;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckNeeded;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemIssueTicketNoAltCarrier()
 			: base(Id, ItemClass) { }

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketNotIssued : HistoryItemBase
 	{
 		private const int Id = 5119;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckNeeded;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemIssueTicketNotIssued()
 			: base(Id, ItemClass, SpecialIndicatorEnum.Ticket) { }

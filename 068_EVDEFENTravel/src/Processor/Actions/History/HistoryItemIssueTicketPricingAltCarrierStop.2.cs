@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketPricingAltCarrierStop : HistoryItemBase
 	{
 		private const int Id = 5090;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fail;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public class Data
 		{

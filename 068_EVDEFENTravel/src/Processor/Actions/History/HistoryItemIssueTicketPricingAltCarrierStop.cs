@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketPricingAltCarrierStop : HistoryItemBase
 	{
 		private const int Id = 5090;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
 		public HistoryItemIssueTicketPricingAltCarrierStop()
 			: base(Id, ItemClass) { }

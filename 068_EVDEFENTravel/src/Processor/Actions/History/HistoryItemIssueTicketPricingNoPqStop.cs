@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketPricingNoPqStop : HistoryItemBase
 	{
 		private const int Id = 5156;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
 		public HistoryItemIssueTicketPricingNoPqStop()
 			: base(Id, ItemClass) { }

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketPricingNoTodayStop : HistoryItemBase
 	{
 		private const int Id = 5089;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fail;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public class Data
 		{

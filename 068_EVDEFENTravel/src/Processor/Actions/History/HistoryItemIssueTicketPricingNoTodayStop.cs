@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemIssueTicketPricingNoTodayStop : HistoryItemBase
 	{
 		private const int Id = 5089;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
 		public HistoryItemIssueTicketPricingNoTodayStop()
 			: base(Id, ItemClass) { }

@@ -21,7 +21,7 @@ public class HistoryItemIssueTicketPricingTargets: HistoryItemBase
 
 
 	private const int Id = 5068; //fast
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Gds;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemIssueTicketPricingTargets(): base(Id, ItemClass)
 	{

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemIssueTicketRegisterCardPaymentError : HistoryItemBase
     {
         private const int Id = 5071;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Alert;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemIssueTicketRegisterCardPaymentError()
             : base(Id, ItemClass)

@@ -25,7 +25,7 @@ public class HistoryItemIssueTicketRegisterCardPaymentError: HistoryItemBase
 
 
 	private const int Id = 5071;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Payment;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemIssueTicketRegisterCardPaymentError(): base(Id, ItemClass)
 	{

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemIssueTicketRegisterCardPaymentOk : HistoryItemBase
     {
         private const int Id = 5070;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Billable;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemIssueTicketRegisterCardPaymentOk()
             : base(Id, ItemClass)

@@ -24,7 +24,7 @@ public class HistoryItemIssueTicketRegisterCardPaymentOk: HistoryItemBase
 
 
 	private const int Id = 5070;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.LifeCycleMainTransition;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemIssueTicketRegisterCardPaymentOk(): base(Id, ItemClass)
 	{

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemIssueTicketUnissued : HistoryItemBase
     {
         private const int Id = 5073;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Alert;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="HistoryItemIssueTicketUnissued" /> class.

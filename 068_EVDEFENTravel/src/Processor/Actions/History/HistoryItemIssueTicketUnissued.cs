@@ -26,7 +26,7 @@ public class HistoryItemIssueTicketUnissued: HistoryItemBase
 
 
 	private const int Id = 5073;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Payment;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemIssueTicketUnissued(): base(Id, ItemClass)
 	{

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id = 5157;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Success;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemIssueTicketUsePqs()
 			: base(Id, ItemClass, SpecialIndicatorEnum.None)

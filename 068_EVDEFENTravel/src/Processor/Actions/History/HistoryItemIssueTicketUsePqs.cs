@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemIssueTicketUsePqs : HistoryItemBase
 {
     private const int Id = 5157;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Session;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemIssueTicketUsePqs()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id = 5075;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Low;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemIssueTicketWaiting()
 			: base(Id, ItemClass, SpecialIndicatorEnum.None)

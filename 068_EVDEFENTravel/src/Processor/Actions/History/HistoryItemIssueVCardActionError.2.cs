@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id = 5322;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemIssueVCardActionError()
@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// The class is chosen from the issuance result rather than the constant: an OK result
 			// with an error is logged as Normal, any other result as Error.
-			return Record(context, Id, cardIssuance.Result == CardIssuanceResultEnum.OK ? WorkHistoryItemClassEnum.Normal : WorkHistoryItemClassEnum.Error, null,
+			return Record(context, Id, cardIssuance.Result == CardIssuanceResultEnum.OK ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Error, null,
 				new Data { Provider = action.ProviderName, BookingId = action.BookingId, Pnr = action.PNR, Error = error });
 		}
 

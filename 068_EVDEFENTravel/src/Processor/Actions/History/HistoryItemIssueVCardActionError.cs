@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemIssueVCardActionError : HistoryItemBase
 {
     private const int Id = 5322;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemIssueVCardActionError()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)
@@ -37,7 +37,7 @@ public class HistoryItemIssueVCardActionError : HistoryItemBase
                        Error = error,
                    };
 
-        return RecordAsync(context, Id, cardIssuance.Result is CardIssuanceResultEnum.ProviderNotAvailable ? WorkHistoryItemClassEnum.Information : WorkHistoryItemClassEnum.Error, null, data, ct);
+        return RecordAsync(context, Id, cardIssuance.Result is CardIssuanceResultEnum.ProviderNotAvailable ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Error, null, data, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id         = 5321;
 
-		private const WorkHistoryItemClassEnum ItemClass  = WorkHistoryItemClassEnum.Normal;
+		private const WorkHistoryItemClassEnum ItemClass  = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemIssueVCardActionNoProvider()

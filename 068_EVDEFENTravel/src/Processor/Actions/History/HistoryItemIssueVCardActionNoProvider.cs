@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemIssueVCardActionNoProvider : HistoryItemBase
 {
     private const int Id = 5321;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemIssueVCardActionNoProvider()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id = 5320;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Success;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemIssueVCardActionOk()

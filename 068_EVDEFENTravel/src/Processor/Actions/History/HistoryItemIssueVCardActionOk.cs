@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemIssueVCardActionOk : HistoryItemBase
 {
     private const int Id = 5320;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Session;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemIssueVCardActionOk()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)
@@ -36,7 +36,7 @@ public class HistoryItemIssueVCardActionOk : HistoryItemBase
                        Amount = card == null ? null : new MoneyValue(card.CardLimit, card.CardCurrency),
                    };
 
-        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Session, null, data, ct);
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, data, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

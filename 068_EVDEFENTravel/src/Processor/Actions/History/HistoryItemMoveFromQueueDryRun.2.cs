@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id = 5312;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Success;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemMoveFromQueueDryRun()

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemMoveFromQueueDryRun : HistoryItemBase
 {
     private const int Id = 5312;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Session;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemMoveFromQueueDryRun()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id = 5313;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemMoveFromQueueFail()

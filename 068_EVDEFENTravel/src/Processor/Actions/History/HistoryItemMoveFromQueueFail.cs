@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemMoveFromQueueFail : HistoryItemBase
 {
     private const int Id = 5313;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemMoveFromQueueFail()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

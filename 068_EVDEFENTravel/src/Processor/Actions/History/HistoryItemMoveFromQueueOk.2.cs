@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id = 5311;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Success;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemMoveFromQueueOk()

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemMoveFromQueueOk : HistoryItemBase
 {
     private const int Id = 5311;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Session;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemMoveFromQueueOk()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id         = 5369;
 
-		private const WorkHistoryItemClassEnum ItemClass  = WorkHistoryItemClassEnum.Success;
+		private const WorkHistoryItemClassEnum ItemClass  = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemNoTicketsForRefund()
 			: base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemNoTicketsForRefund : HistoryItemBase
 {
     private const int Id = 5369;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Session;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemNoTicketsForRefund()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		private const int Id = 5308;
 
-		private const WorkHistoryItemClassEnum ItemClass  = WorkHistoryItemClassEnum.Normal;
+		private const WorkHistoryItemClassEnum ItemClass  = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemNotImplementedAction()

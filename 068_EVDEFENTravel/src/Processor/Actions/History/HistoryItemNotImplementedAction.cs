@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemNotImplementedAction : HistoryItemBase
 {
     private const int Id = 5308;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemNotImplementedAction()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemPlaceToQueueActionFallback : HistoryItemBase
     {
         private const int Id = 5143;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Configuration;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemPlaceToQueueActionFallback() : base(Id, ItemClass, SpecialIndicatorEnum.Default)
         {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemPlaceToQueueAgencyNotFound : HistoryItemBase
     {
         private const int Id = 5508;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.General;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemPlaceToQueueAgencyNotFound() : base(Id, ItemClass, SpecialIndicatorEnum.Default)
         {

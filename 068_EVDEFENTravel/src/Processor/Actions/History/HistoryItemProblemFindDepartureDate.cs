@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemProblemFindDepartureDate : HistoryItemBase
     {
         private const int Id = 5365;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Configuration;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemProblemFindDepartureDate() : base(Id, ItemClass, SpecialIndicatorEnum.Default)
         {

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemProblemTkDateCalculation : HistoryItemBase
     {
 private const int Id = 5364;
-private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Configuration;
+private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemProblemTkDateCalculation() : base(Id, ItemClass, SpecialIndicatorEnum.Default)
         {

@@ -13,9 +13,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemReValidationError : HistoryItemBase
 	{
 		const int Id = 5103;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.error;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
-		public HistoryItemReValidationError () : base( Id, WorkHistoryItemClassEnum.error, SpecialIndicatorEnum.None ) { }
+		public HistoryItemReValidationError () : base( Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None ) { }
 	
 		public class Data
 		{

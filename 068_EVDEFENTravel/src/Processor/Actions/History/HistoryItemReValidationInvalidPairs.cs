@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// once events exist.
         /// </summary>
         const int Id = 5100;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RevalidationWork;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         
         public HistoryItemReValidationInvalidPairs ()
             : base (Id, ItemClass)

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// Separate id from the first form so events of both forms can still be rendered.
         /// </summary>
         const int Id = 5503;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RevalidationWork;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         
         public HistoryItemReValidationInvalidPairsV2 ()
             : base (Id, ItemClass)

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemReValidationNoTickets : HistoryItemBase
     {
         const int Id = 5099;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RevalidationWork;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemReValidationNoTickets()
             : base (Id, ItemClass)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemReValidationNoTicketsAfterFilter : HistoryItemBase
     {
         const int Id = 5115;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RevalidationWork;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemReValidationNoTicketsAfterFilter()
             : base (Id, ItemClass)

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemReValidationNoWork : HistoryItemBase
     {
         const int Id = 5101;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RevalidationWork;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         
         public HistoryItemReValidationNoWork ()
             : base (Id, ItemClass)

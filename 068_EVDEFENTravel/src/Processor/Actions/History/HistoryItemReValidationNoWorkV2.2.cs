@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// Separate id from the first form so existing events keep their original renderer.
         /// </summary>
         const int Id = 5504;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RevalidationWork;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         
         public HistoryItemReValidationNoWorkV2 ()
             : base (Id, ItemClass)

@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// type and the recorded events stay in step.
         /// </summary>
         private const int                        Id        = 5504;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.IxteLixocessor;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemReValidationNoWorkV2() : base(Id, ItemClass) { }
 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRevalidationResult : HistoryItemBase
     {
         private const int                        Id        = 5104;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.IxteLixocessor;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRevalidationResult() : base(Id, ItemClass) { }
 

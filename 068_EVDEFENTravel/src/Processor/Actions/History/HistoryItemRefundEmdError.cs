@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdError : HistoryItemBase
     {
         private const int Id = 5409;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.General;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdError() : base(Id, ItemClass, SpecialIndicatorEnum.Default)
         {

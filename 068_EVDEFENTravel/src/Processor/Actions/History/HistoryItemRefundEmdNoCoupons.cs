@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdNoCoupons : HistoryItemBase
     {
         private const int Id = 5403;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Master_Pax;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdNoCoupons()
             : base (Id, ItemClass)

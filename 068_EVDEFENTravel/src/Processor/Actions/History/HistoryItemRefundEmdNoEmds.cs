@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdNoEmds : HistoryItemBase
     {
         private const int Id = 5400;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Master_Pax;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdNoEmds()
             : base (Id, ItemClass)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdNoWork : HistoryItemBase
     {
         private const int Id = 5402;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Master_Pax;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdNoWork()
             : base (Id, ItemClass)

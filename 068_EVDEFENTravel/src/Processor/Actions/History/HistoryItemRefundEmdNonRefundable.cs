@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdNonRefundable : HistoryItemBase
     {
         private const int Id = 5404;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Master_Pax;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdNonRefundable()
             : base (Id, ItemClass)

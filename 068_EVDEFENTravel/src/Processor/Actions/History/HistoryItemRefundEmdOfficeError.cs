@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdOfficeError : HistoryItemBase
     {
         private const int Id = 5405;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDSQueue;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdOfficeError()
             : base(Id, ItemClass)

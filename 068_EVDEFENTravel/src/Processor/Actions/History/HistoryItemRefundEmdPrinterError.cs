@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdPrinterError : HistoryItemBase
     {
         private const int Id = 5408;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDSQueue;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdPrinterError()
             : base (Id, ItemClass)

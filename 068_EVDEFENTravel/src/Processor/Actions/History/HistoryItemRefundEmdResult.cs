@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdResult : HistoryItemBase
     {
         private const int Id = 5410;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Master_Pax;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdResult()
             : base (Id, ItemClass)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdSwitchOfficeError : HistoryItemBase
     {
         private const int Id = 5407;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDSQueue;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdSwitchOfficeError()
             : base (Id, ItemClass)

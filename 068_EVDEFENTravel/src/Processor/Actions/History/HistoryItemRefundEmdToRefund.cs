@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundEmdToRefund : HistoryItemBase
     {
         private const int Id = 5406;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDS;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundEmdToRefund()
             : base(Id, ItemClass)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundNonRefundableEmd : HistoryItemBase
     {
         private const int Id = 5347;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SecurityQueue;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundNonRefundableEmd()
             : base (Id, ItemClass)

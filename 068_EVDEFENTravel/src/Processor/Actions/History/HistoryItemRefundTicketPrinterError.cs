@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemRefundTicketPrinterError : HistoryItemBase
 {
     private const int Id = 5234;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SpecialWarning;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemRefundTicketPrinterError()
         : base(Id, ItemClass, SpecialIndicatorEnum.NormalWarning)

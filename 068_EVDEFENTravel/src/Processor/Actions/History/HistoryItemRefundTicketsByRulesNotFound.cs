@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemRefundTicketsByRulesNotFound : HistoryItemBase
 {
     private const int Id = 5338;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessingWarning;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemRefundTicketsByRulesNotFound()
         : base(Id, ItemClass, SpecialIndicatorEnum.NormalWarning)

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemRefundTicketsError : HistoryItemBase
 {
     private const int Id = 5235;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SpecialWarning;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemRefundTicketsError()
         : base(Id, ItemClass, SpecialIndicatorEnum.NormalWarning)

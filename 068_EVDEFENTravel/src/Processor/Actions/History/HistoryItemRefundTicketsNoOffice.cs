@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemRefundTicketsNoOffice : HistoryItemBase
 {
     private const int Id = 5379;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SpecialWarning;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemRefundTicketsNoOffice()
         : base(Id, ItemClass, SpecialIndicatorEnum.NormalWarning)

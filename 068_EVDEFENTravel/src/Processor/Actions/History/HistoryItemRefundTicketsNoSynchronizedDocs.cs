@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemRefundTicketsNoSynchronizedDocs : HistoryItemBase
 {
     private const int Id = 5361;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessingWarning;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemRefundTicketsNoSynchronizedDocs()
         : base(Id, ItemClass, SpecialIndicatorEnum.NormalWarning)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemRefundTicketsNoTickets : HistoryItemBase
 {
     private const int Id = 5230;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RecordNote;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemRefundTicketsNoTickets()
         : base(Id, ItemClass, SpecialIndicatorEnum.NormalWarning)

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemRefundTicketsNoTicketsAfterFilter : HistoryItemBase
 {
     private const int Id = 5239;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RecordNote;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemRefundTicketsNoTicketsAfterFilter()
         : base(Id, ItemClass, SpecialIndicatorEnum.NormalWarning)

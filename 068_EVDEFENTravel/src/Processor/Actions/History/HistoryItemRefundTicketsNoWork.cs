@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemRefundTicketsNoWork : HistoryItemBase
 {
     private const int Id = 5231;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RecordNote;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemRefundTicketsNoWork()
         : base(Id, ItemClass, SpecialIndicatorEnum.NormalWarning)

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundTicketsOfficeError : HistoryItemBase
     {
         private const int Id = 5232;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ToResolve;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemRefundTicketsOfficeError() : base(Id, ItemClass)
         {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundTicketsResult : HistoryItemBase
     {
         private const int Id = 5236;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
         public HistoryItemRefundTicketsResult() : base(Id, ItemClass)
         {

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundTicketsSwitchOfficeError : HistoryItemBase
     {
         private const int Id = 5335;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ToResolve;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemRefundTicketsSwitchOfficeError() : base(Id, ItemClass)
         {

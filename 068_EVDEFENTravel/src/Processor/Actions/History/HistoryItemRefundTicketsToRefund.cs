@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRefundTicketsToRefund : HistoryItemBase
     {
         private const int Id = 5233;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Success;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundTicketsToRefund() : base(Id, ItemClass)
         {

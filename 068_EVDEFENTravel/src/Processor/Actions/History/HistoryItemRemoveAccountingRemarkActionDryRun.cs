@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRemoveAccountingRemarkActionDryRun : HistoryItemBase
     {
         private const int Id = 5205;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
         public HistoryItemRemoveAccountingRemarkActionDryRun() : base(Id, ItemClass)
         {

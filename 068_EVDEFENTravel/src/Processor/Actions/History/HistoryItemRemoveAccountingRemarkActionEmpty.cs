@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRemoveAccountingRemarkActionEmpty : HistoryItemBase
     {
         private const int Id = 5207;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
         public HistoryItemRemoveAccountingRemarkActionEmpty() : base(Id, ItemClass)
         {

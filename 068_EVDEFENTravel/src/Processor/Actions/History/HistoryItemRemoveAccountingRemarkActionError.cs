@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRemoveAccountingRemarkActionError : HistoryItemBase
     {
         private const int Id = 5208;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ToResolve;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemRemoveAccountingRemarkActionError() : base(Id, ItemClass)
         {

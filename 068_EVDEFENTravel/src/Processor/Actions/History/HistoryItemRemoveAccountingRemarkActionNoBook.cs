@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRemoveAccountingRemarkActionNoBook : HistoryItemBase
     {
         private const int Id = 5209;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ToResolve;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemRemoveAccountingRemarkActionNoBook() : base(Id, ItemClass)
         {

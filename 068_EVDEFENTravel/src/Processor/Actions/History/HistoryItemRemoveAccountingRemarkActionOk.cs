@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRemoveAccountingRemarkActionOk : HistoryItemBase
     {
         private const int Id = 5206;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
         public HistoryItemRemoveAccountingRemarkActionOk() : base(Id, ItemClass)
         {

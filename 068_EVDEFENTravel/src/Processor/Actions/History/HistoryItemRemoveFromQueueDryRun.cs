@@ -13,9 +13,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemRemoveFromQueueDryRun:HistoryItemBase
 	{
 		const int Id = 5095;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.info;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-		public HistoryItemRemoveFromQueueDryRun () : base( Id, WorkHistoryItemClassEnum.info, SpecialIndicatorEnum.None ) { }
+		public HistoryItemRemoveFromQueueDryRun () : base( Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None ) { }
 	
 		/// <summary>
 		/// A null array stores null Queues, which ShowTitle renders with the generic wording rather

@@ -13,9 +13,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemRemoveFromQueueError : HistoryItemBase
 	{
 		const int Id = 5097;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.warning;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
-		public HistoryItemRemoveFromQueueError() : base( Id, WorkHistoryItemClassEnum.warning, SpecialIndicatorEnum.None ) { }
+		public HistoryItemRemoveFromQueueError() : base( Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None ) { }
 	
 		public static void Record( DataContext context, GdsSession session, GdsQueueHistoryItem[] removeFrom )
 		{

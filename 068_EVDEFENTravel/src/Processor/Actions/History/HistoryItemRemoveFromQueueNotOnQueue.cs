@@ -16,9 +16,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemRemoveFromQueueNotOnQueue : HistoryItemBase
 	{
 		const int Id = 5114;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.info;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-		public HistoryItemRemoveFromQueueNotOnQueue() : base( Id, WorkHistoryItemClassEnum.info, SpecialIndicatorEnum.None ) { }
+		public HistoryItemRemoveFromQueueNotOnQueue() : base( Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None ) { }
 	
 		/// <summary>
 		/// Fills only Remove; the other overload fills only Removes, and ShowTitle tells them apart

@@ -9,9 +9,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemRemoveFromQueueResult : HistoryItemBase
 	{
 		const int Id = 5096;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.info;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-		public HistoryItemRemoveFromQueueResult () : base( Id, WorkHistoryItemClassEnum.info, SpecialIndicatorEnum.None ) { }
+		public HistoryItemRemoveFromQueueResult () : base( Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None ) { }
 	
 		public static void Record( DataContext context, GdsSession session, GdsQueueHistoryItem[] removeFrom )
 		{

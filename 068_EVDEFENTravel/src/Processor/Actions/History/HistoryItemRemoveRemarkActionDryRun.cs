@@ -18,9 +18,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		}
 
 		const int Id = 5174;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.info;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-		public HistoryItemRemoveRemarkActionDryRun() : base( Id, WorkHistoryItemClassEnum.info, SpecialIndicatorEnum.None ) { }
+		public HistoryItemRemoveRemarkActionDryRun() : base( Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None ) { }
 
 		public static void Record( DataContext context, GdsSession gdsSession, string[] text )
 		{

@@ -14,9 +14,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{ }
 
 		const int Id = 5171;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.info;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-		public HistoryItemRemoveRemarkActionEmpty() : base( Id, WorkHistoryItemClassEnum.info, SpecialIndicatorEnum.None ) { }
+		public HistoryItemRemoveRemarkActionEmpty() : base( Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None ) { }
 
 		public static void Record( DataContext context, GdsSession gdsSession )
 		{

@@ -18,9 +18,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		}
 
 		const int Id = 5173;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.error;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
-		public HistoryItemRemoveRemarkActionError() : base( Id, WorkHistoryItemClassEnum.error, SpecialIndicatorEnum.None ) { }
+		public HistoryItemRemoveRemarkActionError() : base( Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None ) { }
 
 		public static void Record( DataContext context, GdsSession gdsSession, string[] text, string error )
 		{

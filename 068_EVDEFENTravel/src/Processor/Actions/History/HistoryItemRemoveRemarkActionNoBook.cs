@@ -16,9 +16,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		}
 
 		const int Id = 5170;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.error;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
-		public HistoryItemRemoveRemarkActionNoBook() : base( Id, WorkHistoryItemClassEnum.error, SpecialIndicatorEnum.None ) { }
+		public HistoryItemRemoveRemarkActionNoBook() : base( Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None ) { }
 
 		public static void Record( DataContext context, GdsSession gdsSession, string pnr )
 		{

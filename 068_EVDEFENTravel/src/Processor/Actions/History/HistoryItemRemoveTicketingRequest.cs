@@ -10,9 +10,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemRemoveTicketingRequest : HistoryItemBase
 	{
 		const int Id = 5072;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.info;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-		public HistoryItemRemoveTicketingRequest() : base( Id, WorkHistoryItemClassEnum.info, SpecialIndicatorEnum.None ) { }
+		public HistoryItemRemoveTicketingRequest() : base( Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None ) { }
 	
 		public static void Record( DataContext context )
 		{

@@ -22,8 +22,8 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		/// <summary>
 		/// Класс записи истории
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GatherProcess |
-		                                                   WorkHistoryItemClassEnum.Communication;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info |
+		                                                   WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemRevalidationResult() : base(Id, ItemClass)
 		{

@@ -20,9 +20,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		/// <summary>
 		/// Класс записи истории
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GatherProcess |
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info |
 		                                                   WorkHistoryItemClassEnum.Info |
-		                                                   WorkHistoryItemClassEnum.Communication;
+		                                                   WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemRevalidationToRevalidate() : base(Id, ItemClass)
 		{

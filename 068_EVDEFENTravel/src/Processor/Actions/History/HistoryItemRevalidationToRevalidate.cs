@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemRevalidationToRevalidate : HistoryItemBase
     {
         private const int                        Id        = 5102;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Technical;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRevalidationToRevalidate() : base(Id, ItemClass) { }
         

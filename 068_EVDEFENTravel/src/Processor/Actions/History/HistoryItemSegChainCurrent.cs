@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemSegChainCurrent : HistoryItemBase
     {
         private const int                        Id        = 5540;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Technical;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemSegChainCurrent() : base(Id, ItemClass)
         {

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemSegChainInserted : HistoryItemBase
     {
         private const int                        Id        = 5541;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.IxteLixocessor;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemSegChainInserted() : base(Id, ItemClass)
         {

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemSegChainNotInserted : HistoryItemBase
     {
         private const int                        Id        = 5544;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.IxteLixocessor;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemSegChainNotInserted() : base(Id, ItemClass)
         {

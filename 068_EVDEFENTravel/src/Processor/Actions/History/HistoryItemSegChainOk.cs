@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemSegChainOk : HistoryItemBase
     {
         private const int                        Id        = 5543;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Technical;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemSegChainOk() : base(Id, ItemClass)
         {

@@ -19,8 +19,8 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		/// <summary>
 		/// Класс записи истории
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GatherProcess |
-		                                                   WorkHistoryItemClassEnum.Communication;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info |
+		                                                   WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemSendImrFileOk() : base(Id, ItemClass)
 		{

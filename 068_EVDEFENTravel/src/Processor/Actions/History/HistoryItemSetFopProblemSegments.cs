@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		/// <summary>
 		/// Класс записи истории
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Result;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemSetFopProblemSegments() : base(Id, ItemClass)
 		{

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemSsrInfAddError : HistoryItemBase
 	{
 		private const int Id = 5083;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemSsrInfAddError()

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemSsrInfAdded : HistoryItemBase
 	{
 		private const Int32 Id = 5082;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GatherProcess | WorkHistoryItemClassEnum.Communication;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info | WorkHistoryItemClassEnum.Info;
 		public HistoryItemSsrInfAdded() : base(Id, ItemClass)
 		{
 		}

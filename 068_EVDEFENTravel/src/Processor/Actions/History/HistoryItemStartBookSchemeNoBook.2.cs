@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemStartBookSchemeNoBook : HistoryItemBase
 	{
 		private const int Id = 5334;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoData;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemStartBookSchemeNoBook()

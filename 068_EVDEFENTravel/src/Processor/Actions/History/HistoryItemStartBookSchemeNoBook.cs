@@ -14,7 +14,7 @@ public class HistoryItemStartBookSchemeNoBook : HistoryItemBase
 {
     private const int Id = 5334;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NotCompletelyCompleted;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemStartBookSchemeNoBook()
         : base(Id, ItemClass)

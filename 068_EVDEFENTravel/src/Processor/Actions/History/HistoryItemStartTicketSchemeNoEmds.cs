@@ -14,7 +14,7 @@ public class HistoryItemStartTicketSchemeNoEmds : HistoryItemBase
 {
     private const int Id = 5346;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NotCompletelyCompleted;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemStartTicketSchemeNoEmds()
         : base(Id, ItemClass)

@@ -14,7 +14,7 @@ public class HistoryItemStartTicketSchemeNoEmdsAfterFilter : HistoryItemBase
 {
     private const int Id = 5447;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NotCompletelyCompleted;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemStartTicketSchemeNoEmdsAfterFilter()
         : base(Id, ItemClass)

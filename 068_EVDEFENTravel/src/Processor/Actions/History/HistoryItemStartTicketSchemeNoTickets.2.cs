@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemStartTicketSchemeNoTickets : HistoryItemBase
 	{
 		private const int Id = 5332;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoData;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemStartTicketSchemeNoTickets()

@@ -14,7 +14,7 @@ public class HistoryItemStartTicketSchemeNoTickets : HistoryItemBase
 {
     private const int Id = 5332;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NotCompletelyCompleted;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemStartTicketSchemeNoTickets()
         : base(Id, ItemClass)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemStartTicketSchemeNoTicketsAfterFilter : HistoryItemBase
 	{
 		private const int Id = 5333;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoData;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemStartTicketSchemeNoTicketsAfterFilter()

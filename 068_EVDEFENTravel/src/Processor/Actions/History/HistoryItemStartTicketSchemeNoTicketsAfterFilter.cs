@@ -14,7 +14,7 @@ public class HistoryItemStartTicketSchemeNoTicketsAfterFilter : HistoryItemBase
 {
     private const int Id = 5333;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NotCompletelyCompleted;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemStartTicketSchemeNoTicketsAfterFilter()
         : base(Id, ItemClass)

@@ -25,7 +25,7 @@ public class HistoryItemStorePricingsNoResult : HistoryItemBase
 	}
 
 	private const Int32 Id = 5382;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BookingPstn;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStorePricingsNoResult() : base(Id, ItemClass)
 	{

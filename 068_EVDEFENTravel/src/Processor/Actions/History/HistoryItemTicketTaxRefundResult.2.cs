@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemTicketTaxRefundResult : HistoryItemBase
 	{
 		private const int Id = 5375;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoData;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemTicketTaxRefundResult()

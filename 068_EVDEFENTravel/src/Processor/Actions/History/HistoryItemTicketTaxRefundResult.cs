@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemTicketTaxRefundResult : HistoryItemBase
 {
     private const int Id = 5375;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NotCompletelyCompleted;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemTicketTaxRefundResult()
         : base(Id, ItemClass)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemTicketsRefundRestart : HistoryItemBase
 	{
 		private const int Id = 5377;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 		public HistoryItemTicketsRefundRestart()

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		/// event can be matched back to this type.
 		/// </summary>
 		private const Int32 Id = 5363;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessingError;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		/// <summary>
 		/// Data.

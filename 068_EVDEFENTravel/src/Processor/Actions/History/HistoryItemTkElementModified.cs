@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemTkElementModified : HistoryItemBase
 	{
 		private const Int32 Id = 5362;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessingSystemOperation;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Data.

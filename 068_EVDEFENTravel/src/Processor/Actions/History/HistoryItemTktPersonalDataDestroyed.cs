@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemTktPersonalDataDestroyed : HistoryItemBase
 {
 	private const int Id = 5201;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessingSystemOperation;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public class Data
 	{

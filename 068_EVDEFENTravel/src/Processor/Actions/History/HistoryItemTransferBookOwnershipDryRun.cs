@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemTransferBookOwnershipDryRun: HistoryItemBase
 	{
 		private const Int32 Id = 5315;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessingSystemOperation;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Data.

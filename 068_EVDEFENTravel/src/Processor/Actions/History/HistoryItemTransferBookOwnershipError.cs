@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemTransferBookOwnershipError: HistoryItemBase
 	{
 		private const Int32 Id = 5317;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsProcessingError;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		/// <summary>
 		/// Data.

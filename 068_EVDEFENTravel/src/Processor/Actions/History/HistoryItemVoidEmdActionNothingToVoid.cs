@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemVoidEmdActionNothingToVoid: HistoryItemBase
 	{
 		private const int Id = 5145;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessingSystemOperation;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Data.

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemVoidEmdActionSuccess: HistoryItemBase
 	{
 		private const int Id = 5147;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessingSystemOperation;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Data.

@@ -16,10 +16,10 @@ public class HistoryItemVoidEmdPrinterError : HistoryItemBase
 {
     private const int Id = 5144;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessDenied;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemVoidEmdPrinterError()
-        : base(5144, WorkHistoryItemClassEnum.AccessDenied, SpecialIndicatorEnum.None)
+        : base(5144, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
@@ -29,7 +29,7 @@ public class HistoryItemVoidEmdPrinterError : HistoryItemBase
     /// </summary>
     public static HistoryEvent Record(DataContext context, GdsSession session, PrintersContext printers)
     {
-        return Record(context, 5144, WorkHistoryItemClassEnum.AccessDenied, null, new Data
+        return Record(context, 5144, WorkHistoryItemClassEnum.Error, null, new Data
         {
             Gds = session.GDSType,
             TicketPrinterCountryCode = printers.TicketPrinterCountryCode,

@@ -12,16 +12,16 @@ public class HistoryItemVoidTicketActionNothingToVoid : HistoryItemBase
 {
     private const int Id = 5047;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessAllowed;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemVoidTicketActionNothingToVoid()
-        : base(5047, WorkHistoryItemClassEnum.AccessAllowed, SpecialIndicatorEnum.None)
+        : base(5047, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession)
     {
-        FastRecord(context, 5047, WorkHistoryItemClassEnum.AccessAllowed, gdsSession,
+        FastRecord(context, 5047, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
             }

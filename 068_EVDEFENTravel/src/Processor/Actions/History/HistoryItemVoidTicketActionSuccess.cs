@@ -14,17 +14,17 @@ public class HistoryItemVoidTicketActionSuccess : HistoryItemBase
 {
     private const int Id = 5038;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessAllowed;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemVoidTicketActionSuccess()
-        : base(5038, WorkHistoryItemClassEnum.AccessAllowed, SpecialIndicatorEnum.RoundShadow)
+        : base(5038, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.RoundShadow)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string[] voided)
     {
         // A null list is stored as an empty array.
-        FastRecord(context, 5038, WorkHistoryItemClassEnum.AccessAllowed, gdsSession,
+        FastRecord(context, 5038, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 Voided = voided ?? Array.Empty<string>()

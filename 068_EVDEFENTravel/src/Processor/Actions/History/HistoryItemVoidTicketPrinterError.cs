@@ -15,10 +15,10 @@ public class HistoryItemVoidTicketPrinterError : HistoryItemBase
 {
     private const int Id = 5113;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessDenied;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemVoidTicketPrinterError()
-        : base(5113, WorkHistoryItemClassEnum.AccessDenied, SpecialIndicatorEnum.None)
+        : base(5113, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
@@ -28,7 +28,7 @@ public class HistoryItemVoidTicketPrinterError : HistoryItemBase
     /// </summary>
     public static HistoryEvent Record(DataContext context, GdsSession session, PrintersContext printers)
     {
-        return Record(context, 5113, WorkHistoryItemClassEnum.AccessDenied, null, new Data
+        return Record(context, 5113, WorkHistoryItemClassEnum.Error, null, new Data
         {
             Gds = session.GDSType,
             TicketPrinterCountryCode = printers.TicketPrinterCountryCode,

@@ -13,16 +13,16 @@ public class HistoryItemWriteDocumentItineraryRemarkActionEmpty : HistoryItemBas
 {
     private const int Id = 5440;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessDenied;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemWriteDocumentItineraryRemarkActionEmpty()
-        : base(5440, WorkHistoryItemClassEnum.AccessDenied, SpecialIndicatorEnum.None)
+        : base(5440, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string text)
     {
-        FastRecord(context, 5440, WorkHistoryItemClassEnum.AccessDenied, gdsSession,
+        FastRecord(context, 5440, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 Text = text,

@@ -15,16 +15,16 @@ public class HistoryItemWriteDocumentItineraryRemarkActionError : HistoryItemBas
 {
     private const int Id = 5441;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessDenied;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemWriteDocumentItineraryRemarkActionError()
-        : base(5441, WorkHistoryItemClassEnum.AccessDenied, SpecialIndicatorEnum.None)
+        : base(5441, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string text, string error)
     {
-        FastRecord(context, 5441, WorkHistoryItemClassEnum.AccessDenied, gdsSession,
+        FastRecord(context, 5441, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 Text = text,

@@ -13,16 +13,16 @@ public class HistoryItemWriteDocumentItineraryRemarkActionNoBook : HistoryItemBa
 {
     private const int Id = 5443;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessDenied;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemWriteDocumentItineraryRemarkActionNoBook()
-        : base(5443, WorkHistoryItemClassEnum.AccessDenied, SpecialIndicatorEnum.None)
+        : base(5443, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string pnr)
     {
-        FastRecord(context, 5443, WorkHistoryItemClassEnum.AccessDenied, gdsSession,
+        FastRecord(context, 5443, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 Pnr = pnr

@@ -14,17 +14,17 @@ public class HistoryItemWriteDocumentItineraryRemarkActionOk : HistoryItemBase
 {
     private const int Id = 5442;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessAllowed;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemWriteDocumentItineraryRemarkActionOk()
-        : base(5442, WorkHistoryItemClassEnum.AccessAllowed, SpecialIndicatorEnum.None)
+        : base(5442, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string text,
         GdsActionEndEnum actionEnd)
     {
-        FastRecord(context, 5442, WorkHistoryItemClassEnum.AccessAllowed, gdsSession,
+        FastRecord(context, 5442, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 Text = text,

@@ -13,16 +13,16 @@ public class HistoryItemWriteDocumentItineraryRemarkAlreadyExist : HistoryItemBa
 {
     private const int Id = 5444;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Failed;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemWriteDocumentItineraryRemarkAlreadyExist()
-        : base(5444, WorkHistoryItemClassEnum.Failed, SpecialIndicatorEnum.None)
+        : base(5444, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string remarkType, string remark)
     {
-        FastRecord(context, 5444, WorkHistoryItemClassEnum.Failed, gdsSession,
+        FastRecord(context, 5444, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 RemarkType = remarkType,

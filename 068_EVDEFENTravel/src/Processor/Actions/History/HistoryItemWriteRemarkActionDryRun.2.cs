@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         }
 
         private const int Id = 5175;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Action;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemWriteRemarkActionDryRun() : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {

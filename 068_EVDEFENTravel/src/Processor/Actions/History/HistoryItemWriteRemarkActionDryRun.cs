@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemWriteRemarkActionDryRun : HistoryItemBase
 {
     private const int Id = 5175;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WriteRemarkAction;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemWriteRemarkActionEmpty : HistoryItemBase
 {
     private const int Id = 5046;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.JobData;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemWriteRemarkActionError : HistoryItemBase
 {
     private const int Id = 5045;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.JobData;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

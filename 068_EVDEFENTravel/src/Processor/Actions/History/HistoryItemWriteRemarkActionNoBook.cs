@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemWriteRemarkActionNoBook : HistoryItemBase
 {
     private const int Id = 5117;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.JobData;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

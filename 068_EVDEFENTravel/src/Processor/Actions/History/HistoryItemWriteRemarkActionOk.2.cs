@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         }
 
         private const int Id = 5044;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Action;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemWriteRemarkActionOk() : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         }
 
         private const int Id = 5491;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Action;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemWriteVendorRemarkDryRun() : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemWriteVendorRemarkDryRun : HistoryItemBase
 {
     private const int Id = 5491;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WriteRemarkAction;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

@@ -16,7 +16,7 @@ public class HistoryItemWriteVendorRemarkMarketingCarriersNotFound : HistoryItem
     /// This is recorded under TicketingCarrierData, unlike the other vendor remark entries.
     /// </summary>
     private const int Id = 5490;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TicketingCarrierData;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemWriteVendorRemarkMarketingCarriersNotFound() : base(Id, ItemClass)
     {

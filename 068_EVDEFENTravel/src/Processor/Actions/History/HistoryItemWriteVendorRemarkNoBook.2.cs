@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemWriteVendorRemarkNoBook : HistoryItemBase
 {
     private const int Id = 5494;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Sabre;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemWriteVendorRemarkNoBook()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemWriteVendorRemarkNoBook : HistoryItemBase
 {
     private const int Id = 5494;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.JobData;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemWriteVendorRemarkOk : HistoryItemBase
 {
     private const int Id = 5493;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.VendorRemark;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemWriteVendorRemarkOk()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

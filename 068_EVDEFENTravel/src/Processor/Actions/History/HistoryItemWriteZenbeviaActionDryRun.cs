@@ -13,10 +13,10 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
 {
     private const int Id = 5392;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AccessAllowed;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemWriteZenbeviaActionDryRun()
-        : base(5392, WorkHistoryItemClassEnum.AccessAllowed, SpecialIndicatorEnum.None)
+        : base(5392, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
     {
     }
 
@@ -26,7 +26,7 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
     public static void Record(DataContext context, GdsSession gdsSession, string carrierCode, string text,
         GdsActionEndEnum actionEnd)
     {
-        FastRecord(context, 5392, WorkHistoryItemClassEnum.AccessAllowed, gdsSession,
+        FastRecord(context, 5392, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 CarrierCode = carrierCode,
@@ -43,7 +43,7 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
     public static void Record(DataContext context, GdsSession gdsSession, string[] carrierCodes, string text,
         GdsActionEndEnum actionEnd)
     {
-        FastRecord(context, 5392, WorkHistoryItemClassEnum.AccessAllowed, gdsSession,
+        FastRecord(context, 5392, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 CarrierCodes = carrierCodes,

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         }
 
         private const int Id = 5042;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Action;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemWriteZenbeviaActionOk() : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {

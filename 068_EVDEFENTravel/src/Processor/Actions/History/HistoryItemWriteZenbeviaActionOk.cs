@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemWriteZenbeviaActionOk : HistoryItemBase
 {
     private const int Id = 5042;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WriteRemarkAction;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

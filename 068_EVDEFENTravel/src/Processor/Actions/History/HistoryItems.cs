@@ -22,16 +22,16 @@ public class HistoryItemIssueTicketExists : HistoryItemBase
 	/// </summary>
 	private const int Id = 5062;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NormalWorkUrgentNotFinished;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemIssueTicketExists()
-		: base(5062, WorkHistoryItemClassEnum.NormalWorkUrgentNotFinished, SpecialIndicatorEnum.None)
+		: base(5062, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static void Record(DataContext context, GdsTicketTiny[] tickets)
 	{
-		FastRecord(context, 5062, WorkHistoryItemClassEnum.NormalWorkUrgentNotFinished, null, new Data
+		FastRecord(context, 5062, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			Info = tickets.Select((GdsTicketTiny x) => new TicketInfo(x.DisplayTicketNo, x.GetStatusString(context), x.GetPassenger(context)?.PrintName)).ToArray()
 		});
@@ -193,16 +193,16 @@ public class HistoryItemIssueTicketForceCarrier : HistoryItemBase
 {
 	private const int Id = 5085;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NormalWorkUrgentNotFinished;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemIssueTicketForceCarrier()
-		: base(5085, WorkHistoryItemClassEnum.NormalWorkUrgentNotFinished, SpecialIndicatorEnum.None)
+		: base(5085, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static void Record(DataContext context, string carrier)
 	{
-		FastRecord(context, 5085, WorkHistoryItemClassEnum.NormalWorkUrgentNotFinished, null, new Data
+		FastRecord(context, 5085, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			Carrier = carrier
 		});
@@ -229,10 +229,10 @@ public class HistoryItemIssueTicketIgnoredNonToday : HistoryItemBase
 {
 	private const int Id = 5155;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Marked1;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Error;
 
 	public HistoryItemIssueTicketIgnoredNonToday()
-		: base(5155, WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Marked1, SpecialIndicatorEnum.None)
+		: base(5155, WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
 	{
 	}
 
@@ -244,7 +244,7 @@ public class HistoryItemIssueTicketIgnoredNonToday : HistoryItemBase
 			// Quotes are shown one by one in order, so Pqs keeps the order of the input array.
 			list.Add(await PqVisualizer.CreateAsync(context, book, pq, ct, false, false, false));
 		}
-		FastRecord(context, 5155, WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Marked1, null, new Data
+		FastRecord(context, 5155, WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Error, null, new Data
 		{
 			Gds = gds,
 			Pqs = list.ToArray()
@@ -344,16 +344,16 @@ public class HistoryItemIssueTicketInfo : HistoryItemBase
 {
 	private const int Id = 5061;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NormalWorkUrgentNotFinished;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemIssueTicketInfo()
-		: base(5061, WorkHistoryItemClassEnum.NormalWorkUrgentNotFinished, SpecialIndicatorEnum.None)
+		: base(5061, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static void Record(DataContext context, GdsEnum gds, string defaultPcc, GdsOfficeInfo defaultOffice, string pqPcc, GdsOfficeInfo pqOffice, string pqCurrency, string opPcc, GdsOfficeInfo opOffice, string ticketPcc, GdsOfficeInfo ticketOffice, string ticketCurrency, bool needPricing)
 	{
-		FastRecord(context, 5061, WorkHistoryItemClassEnum.NormalWorkUrgentNotFinished, null, new Data
+		FastRecord(context, 5061, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			Gds = gds,
 			DefaultPcc = defaultPcc,
@@ -618,16 +618,16 @@ public class HistoryItemIssueTicketIssued : HistoryItemBase
 {
 	private const int Id = 5074;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NeedAttention;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemIssueTicketIssued()
-		: base(5074, WorkHistoryItemClassEnum.NeedAttention, SpecialIndicatorEnum.TicketIssued)
+		: base(5074, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.TicketIssued)
 	{
 	}
 
 	public static void Record(DataContext context, GdsTicketTiny[] tickets)
 	{
-		FastRecord(context, 5074, WorkHistoryItemClassEnum.NeedAttention, null, new Data
+		FastRecord(context, 5074, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			TicketNumbers = tickets.Select((GdsTicketTiny x) => x.DisplayTicketNo).ToArray(),
 			PaxNames = tickets.Select((GdsTicketTiny x) => string.IsNullOrWhiteSpace(x.PaxLastName) ? null : (x.PaxLastName + "/" + x.PaxFirstName)).ToArray()

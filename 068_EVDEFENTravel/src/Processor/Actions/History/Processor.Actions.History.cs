@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// <summary>
         /// Тип записи.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exclamation;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemRefundTicketPrinterError() : base(Id, ItemClass)
         { }
@@ -155,7 +155,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// <summary>
         /// Тип записи.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Rule;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundTicketsByRulesNotFound() : base(Id, ItemClass)
         { }
@@ -208,7 +208,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// <summary>
         /// Тип записи.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exclamation;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemRefundTicketsError() : base(Id, ItemClass)
         { }
@@ -267,7 +267,7 @@ CancellationToken ct = default(CancellationToken))
         /// <summary>
         /// Тип записи.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exclamation;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemRefundTicketsNoOffice() : base(Id, ItemClass)
         { }
@@ -339,7 +339,7 @@ CancellationToken ct = default(CancellationToken))
         /// <summary>
         /// Тип записи.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Rule;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRefundTicketsNoSynchronizedDocs() : base(Id, ItemClass)
         { }
@@ -435,7 +435,7 @@ CancellationToken ct = default(CancellationToken))
         /// <summary>
         /// Тип записи.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Stop;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemRefundTicketsNoTickets() : base(Id, ItemClass)
         { }
@@ -470,7 +470,7 @@ CancellationToken ct = default(CancellationToken))
         /// <summary>
         /// Тип записи.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Stop;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemRefundTicketsNoTicketsAfterFilter() : base(Id, ItemClass)
         { }

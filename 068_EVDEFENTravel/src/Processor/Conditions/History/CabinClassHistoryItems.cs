@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCabinClassConditionNoSegments : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase
     {
         private const int Id = 5396;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debugging;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemCabinClassConditionNoSegments()
             : base(Id, ItemClass)
@@ -39,7 +39,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCabinClassConditionSegments : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase
     {
         private const int Id = 5397;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debugging;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemCabinClassConditionSegments()
            : base(Id, ItemClass)

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCancelledWithoutAltFalse : HistoryItemConditionBase
     {
         private const int Id = 5349;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Checking;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 
         public HistoryItemCancelledWithoutAltFalse()
             : base(Id, ItemClass)
@@ -53,7 +53,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCancelledWithoutAltTrue : HistoryItemConditionBase
     {
         private const int Id = 5305;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Checking;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 
         public HistoryItemCancelledWithoutAltTrue()
             : base(Id, ItemClass)
@@ -105,7 +105,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCancelledWithoutAltActiveSchCh : HistoryItemConditionBase
     {
         private const int Id = 5304;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.High;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemCancelledWithoutAltActiveSchCh()
             : base(Id, ItemClass)
@@ -189,7 +189,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCancelledWithoutAltNoSchCh : HistoryItemConditionBase
     {
         private const int Id = 5303;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debugging;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemCancelledWithoutAltNoSchCh()
             : base(Id, ItemClass)
@@ -238,7 +238,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCancelledWithoutAltNoSchChToCheck : HistoryItemConditionBase
     {
         private const int Id = 5306;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debugging;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemCancelledWithoutAltNoSchChToCheck()
             : base(Id, ItemClass)

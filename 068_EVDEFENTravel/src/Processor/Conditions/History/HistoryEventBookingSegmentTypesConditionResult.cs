@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryEventBookingSegmentTypesConditionResult : HistoryItemConditionBase
 {
     private const int Id = 7107;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelItem;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryEventBookingSegmentTypesConditionResult()
         : base(Id, ItemClass)

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 
 		// ReSharper disable once InconsistentNaming
 		// ReSharper disable once StaticMemberInGenericType
-		private new const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Condition;
+		private new const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Базовый конструктор.

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryEventHasEntityTagsConditionFound: HistoryItemConditionBase
 {
     private const int Id = 7088;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Checks;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryEventHasEntityTagsConditionFound(): base(Id, ItemClass)
     {

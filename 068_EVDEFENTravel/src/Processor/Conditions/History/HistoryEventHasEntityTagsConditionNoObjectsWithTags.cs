@@ -19,7 +19,7 @@ public class HistoryEventHasEntityTagsConditionNoObjectsWithTags : HistoryItemCo
     /// must change together.
     /// </summary>
     private const int Id = 7091;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Checks;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryEventHasEntityTagsConditionNoObjectsWithTags(): base(Id, ItemClass)
     {

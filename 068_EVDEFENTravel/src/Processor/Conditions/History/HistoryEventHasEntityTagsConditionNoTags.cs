@@ -20,7 +20,7 @@ public class HistoryEventHasEntityTagsConditionNoTags: HistoryItemConditionBase
     /// must change together.
     /// </summary>
     private const int Id = 7089;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Checks;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryEventHasEntityTagsConditionNoTags(): base(Id, ItemClass)
     {

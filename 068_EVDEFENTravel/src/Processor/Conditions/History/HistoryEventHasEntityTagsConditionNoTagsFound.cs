@@ -20,7 +20,7 @@ public class HistoryEventHasEntityTagsConditionNoTagsFound: HistoryItemCondition
     /// must change together.
     /// </summary>
     private const int Id = 7090;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Checks;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryEventHasEntityTagsConditionNoTagsFound(): base(Id, ItemClass)
     {

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemArrivalCouponConditionNoPlace: HistoryItemConditionBase
 {
     private const int Id = 5294;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemArrivalCouponConditionNoPlace() : base(Id, ItemClass)
     {

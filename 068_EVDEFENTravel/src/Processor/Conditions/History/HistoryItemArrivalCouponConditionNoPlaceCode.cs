@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemArrivalCouponConditionNoPlaceCode: HistoryItemConditionBase
 {
     private const int Id = 5293;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemArrivalCouponConditionNoPlaceCode() : base(Id, ItemClass)
     {

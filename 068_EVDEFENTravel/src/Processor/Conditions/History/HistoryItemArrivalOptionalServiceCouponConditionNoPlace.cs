@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemArrivalOptionalServiceCouponConditionNoPlace: HistoryItemConditionBase
 {
     private const int Id = 5460;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemArrivalOptionalServiceCouponConditionNoPlace() : base(Id, ItemClass)
     {

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemArrivalOptionalServiceCouponConditionNoPlaceCode: HistoryItemConditionBase
 {
     private const int Id = 5459;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemArrivalOptionalServiceCouponConditionNoPlaceCode() : base(Id, ItemClass)
     {

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemArrivalTicketConditionNoPlace: HistoryItemConditionBase
 {
     private const int Id = 5278;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemArrivalTicketConditionNoPlace() : base(Id, ItemClass)
     {

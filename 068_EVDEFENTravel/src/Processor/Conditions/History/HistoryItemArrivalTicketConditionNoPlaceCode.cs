@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemArrivalTicketConditionNoPlaceCode: HistoryItemConditionBase
 {
     private const int Id = 5279;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemArrivalTicketConditionNoPlaceCode() : base(Id, ItemClass)
     {

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBeforeDepartureIntervalConditionResult: HistoryItemConditionBase
 {
     private const int Id = 5285;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessingItemData;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBeforeDepartureIntervalConditionResult(): base(Id, ItemClass)
     {

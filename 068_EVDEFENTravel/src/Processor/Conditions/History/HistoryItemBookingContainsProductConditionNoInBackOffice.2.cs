@@ -4,7 +4,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemBookingContainsProductConditionNoInBackOffice: Processor.History.Conditions.HistoryItemConditionBase
 	{
 		const int Id = 5296;
-		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Travel;
+		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemBookingContainsProductConditionNoInBackOffice() : base(Id, ItemClass)
 		{

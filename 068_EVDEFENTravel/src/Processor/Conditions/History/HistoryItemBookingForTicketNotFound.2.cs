@@ -4,7 +4,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemBookingForTicketNotFound : Processor.History.Conditions.HistoryItemConditionBase
 	{
 		const int Id = 7081;
-		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Travel;
+		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemBookingForTicketNotFound() : base(Id, ItemClass)
 		{

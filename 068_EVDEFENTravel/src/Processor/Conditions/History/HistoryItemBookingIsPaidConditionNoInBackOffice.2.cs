@@ -4,7 +4,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemBookingIsPaidConditionNoInBackOffice: Processor.History.Conditions.HistoryItemConditionBase
 	{
 		const int Id = 5297;
-		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Travel;
+		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemBookingIsPaidConditionNoInBackOffice() : base(Id, ItemClass)
 		{

@@ -8,7 +8,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemBookingPlaceConditionDestinationResult : Processor.History.Conditions.HistoryItemConditionBase
 	{
 		const int Id = 5288;
-		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.System;
+		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemBookingPlaceConditionDestinationResult() : base(Id, ItemClass)
 		{

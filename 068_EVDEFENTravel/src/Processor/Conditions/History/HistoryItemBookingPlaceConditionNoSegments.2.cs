@@ -4,7 +4,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemBookingPlaceConditionNoSegments : Processor.History.Conditions.HistoryItemConditionBase
 	{
 		const int Id = 5289;
-		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.System;
+		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemBookingPlaceConditionNoSegments() : base(Id, ItemClass)
 		{

@@ -8,7 +8,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemBookingPlaceConditionResult : Processor.History.Conditions.HistoryItemConditionBase
 	{
 		const int Id = 5462;
-		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.System;
+		const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemBookingPlaceConditionResult() : base(Id, ItemClass)
 		{

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBookingPlaceConditionSnapshotSegments : HistoryItemConditionBase
 {
 	private const int Id = 7000 + 43;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBookingPlaceConditionSnapshotSegments() : base(Id, ItemClass)
 	{

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBookingTTLConditionCheckIntervalResult : HistoryItemConditionBase
 {
     private const int Id = 7025;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBookingTTLConditionCheckIntervalResult() : base(Id, ItemClass)
     {

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBookingTTLConditionCheckIntervalResult : HistoryItemConditionBase
 {
 	private const int Id = 7000 + 25;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Result;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBookingTTLConditionCheckIntervalResult() : base(Id, ItemClass)
 	{

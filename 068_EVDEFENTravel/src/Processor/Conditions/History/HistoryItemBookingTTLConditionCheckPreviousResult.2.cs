@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBookingTTLConditionCheckPreviousResult : HistoryItemConditionBase
 {
     private const int Id = 7026;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBookingTTLConditionCheckPreviousResult() : base(Id, ItemClass)
     {

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBookingTTLConditionCheckPreviousResult : HistoryItemConditionBase
 {
 	private const int Id = 7000 + 26;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Result;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBookingTTLConditionCheckPreviousResult() : base(Id, ItemClass)
 	{

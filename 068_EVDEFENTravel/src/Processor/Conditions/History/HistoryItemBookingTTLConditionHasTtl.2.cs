@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBookingTTLConditionHasTtl : HistoryItemConditionBase
 {
     private const int Id = 7027;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBookingTTLConditionHasTtl() : base(Id, ItemClass)
     {

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBookingTTLConditionHasTtl : HistoryItemConditionBase
 {
 	private const int Id = 7000 + 27;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Result;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBookingTTLConditionHasTtl() : base(Id, ItemClass)
 	{

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBookingTTLConditionNoTtl : HistoryItemConditionBase
 {
     private const int Id = 7024;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBookingTTLConditionNoTtl() : base(Id, ItemClass)
     {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBookingTTLConditionNoTtl : HistoryItemConditionBase
 {
 	private const int Id = 7000 + 24;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Result;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBookingTTLConditionNoTtl() : base(Id, ItemClass)
 	{

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBrokenConnectionConditionFail : HistoryItemConditionBase
 {
     private const int Id = 7035;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBrokenConnectionConditionFail() : base(Id, ItemClass)
     {

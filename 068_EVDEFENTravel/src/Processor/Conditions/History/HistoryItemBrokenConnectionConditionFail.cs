@@ -17,7 +17,7 @@ public class HistoryItemBrokenConnectionConditionFail : HistoryItemConditionBase
 	/// Result entry for a rejected check. Id is 7000 + 35 = 7035.
 	/// </summary>
 	private const int Id = 7000 + 35;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Result;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBrokenConnectionConditionFail() : base(Id, ItemClass)
 	{

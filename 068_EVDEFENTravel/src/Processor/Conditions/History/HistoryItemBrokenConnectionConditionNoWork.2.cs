@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBrokenConnectionConditionNoWork : HistoryItemConditionBase
 {
     private const int Id = 7068;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemBrokenConnectionConditionNoWork() : base(Id, ItemClass)
     {

@@ -20,7 +20,7 @@ public class HistoryItemBrokenConnectionConditionNoWork : HistoryItemConditionBa
 	/// 7068.
 	/// </summary>
 	private const int Id = 7000 + 68;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Compare;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBrokenConnectionConditionNoWork() : base(Id, ItemClass)
 	{

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBrokenConnectionConditionOk : HistoryItemConditionBase
 {
     private const int Id = 7036;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBrokenConnectionConditionOk() : base(Id, ItemClass)
     {

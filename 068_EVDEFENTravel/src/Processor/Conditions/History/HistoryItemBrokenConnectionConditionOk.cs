@@ -17,7 +17,7 @@ public class HistoryItemBrokenConnectionConditionOk : HistoryItemConditionBase
 	/// Result entry for a satisfied check. Id is 7000 + 36 = 7036.
 	/// </summary>
 	private const int Id = 7000 + 36;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Result;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBrokenConnectionConditionOk() : base(Id, ItemClass)
 	{

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBrokenConnectionConditionToCheck : HistoryItemConditionBase
 {
     private const int Id = 7066;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBrokenConnectionConditionToCheck() : base(Id, ItemClass)
     {

@@ -15,7 +15,7 @@ public class HistoryItemBrokenConnectionConditionToCheck : HistoryItemConditionB
 	/// Result entry listing the part of the itinerary the check covers. Id is 7000 + 66 = 7066.
 	/// </summary>
 	private const int Id = 7000 + 66;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Result;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBrokenConnectionConditionToCheck() : base(Id, ItemClass)
 	{

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBrokenConnectionTicketConditionFail : HistoryItemConditionBase
 {
     private const int Id = 7102;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBrokenConnectionTicketConditionFail() : base(Id, ItemClass)
     {

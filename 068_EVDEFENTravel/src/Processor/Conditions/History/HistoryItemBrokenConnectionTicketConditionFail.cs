@@ -18,7 +18,7 @@ public class HistoryItemBrokenConnectionTicketConditionFail : HistoryItemConditi
 	/// Rejection entry for BrokenConnectionTicketCondition. Id is 7000 + 102 = 7102.
 	/// </summary>
 	private const int Id = 7000 + 102;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Result;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemBrokenConnectionTicketConditionFail() : base(Id, ItemClass)
 	{

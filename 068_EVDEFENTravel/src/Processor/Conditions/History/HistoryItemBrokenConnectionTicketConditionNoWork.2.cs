@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBrokenConnectionTicketConditionNoWork : HistoryItemConditionBase
 {
     private const int Id = 7104;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemBrokenConnectionTicketConditionNoWork() : base(Id, ItemClass)
     {

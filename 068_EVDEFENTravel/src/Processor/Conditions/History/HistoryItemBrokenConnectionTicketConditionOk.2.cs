@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemBrokenConnectionTicketConditionOk : HistoryItemConditionBase
 {
     private const int Id = 7103;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemBrokenConnectionTicketConditionOk() : base(Id, ItemClass)
     {

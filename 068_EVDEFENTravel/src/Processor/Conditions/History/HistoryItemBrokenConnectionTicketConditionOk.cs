@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		HistoryItemConditionBase
 	{
 		private const int Id = 7103;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorMessage; // worth to see
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info; // worth to see
 
 		public HistoryItemBrokenConnectionTicketConditionOk() :
 			base(Id, ItemClass)

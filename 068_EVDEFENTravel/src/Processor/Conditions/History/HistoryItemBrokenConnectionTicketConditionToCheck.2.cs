@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemBrokenConnectionTicketConditionToCheck : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase
     {
         private const int Id = 7101;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debugging;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemBrokenConnectionTicketConditionToCheck() 
             : base(Id, ItemClass)

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		HistoryItemConditionBase
 	{
 		private const int Id = 7101;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorMessage; // worth to see
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info; // worth to see
 
 		public HistoryItemBrokenConnectionTicketConditionToCheck() :
 			base(Id, ItemClass)

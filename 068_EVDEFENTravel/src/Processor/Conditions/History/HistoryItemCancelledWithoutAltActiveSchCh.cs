@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		HistoryItemConditionBase
 	{
 		private const int Id = 5304;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorInformationred; // does not worth mentioning
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info; // does not worth mentioning
 
 		public HistoryItemCancelledWithoutAltActiveSchCh() :
 			base(Id, ItemClass)

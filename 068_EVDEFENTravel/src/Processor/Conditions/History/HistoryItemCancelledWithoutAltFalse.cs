@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		HistoryItemConditionBase
 	{
 		private const int Id = 5349;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorSuccesses;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemCancelledWithoutAltFalse() :
 			base(Id, ItemClass)

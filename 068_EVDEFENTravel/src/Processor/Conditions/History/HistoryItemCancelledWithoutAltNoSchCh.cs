@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		HistoryItemConditionBase
 	{
 		private const int Id = 5303;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorMessage; // worth to see
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info; // worth to see
 
 		public HistoryItemCancelledWithoutAltNoSchCh() :
 			base(Id, ItemClass)

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		HistoryItemConditionBase
 	{
 		private const int Id = 5306;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorMessage; // worth to see
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info; // worth to see
 
 		public HistoryItemCancelledWithoutAltNoSchChToCheck() :
 			base(Id, ItemClass)

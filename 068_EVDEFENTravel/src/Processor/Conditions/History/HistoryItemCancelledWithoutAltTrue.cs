@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		HistoryItemConditionBase
 	{
 		private const int Id = 5305;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorSuccesses; // nice catch, but let's not spam
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info; // nice catch, but let's not spam
 
 		public HistoryItemCancelledWithoutAltTrue() :
 			base(Id, ItemClass)

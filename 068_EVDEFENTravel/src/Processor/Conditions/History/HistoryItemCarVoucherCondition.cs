@@ -27,7 +27,7 @@ public class HistoryItemCarVoucherConditionNoSegments : HistoryItemConditionBase
     /// </summary>
     private const int Id = 5351;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Data_Processing_Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {
@@ -86,7 +86,7 @@ public class HistoryItemCarVoucherConditionSegmentsTrue : HistoryItemConditionBa
 {
     private const int Id = 5352;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Data_Processing_Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {
@@ -149,7 +149,7 @@ public class HistoryItemCarVoucherConditionSegmentsFalse : HistoryItemConditionB
 {
     private const int Id = 5353;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Data_Processing_Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCarVoucherConditionNoSegments : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase
     {
         private const int Id = 5351;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debugging;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemCarVoucherConditionNoSegments()
             : base(Id, ItemClass)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCarrierCodeChecks : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase
     {
         private const int Id = 5466;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.High;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemCarrierCodeChecks()
             : base(Id, ItemClass)

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		HistoryItemConditionBase
 	{
 		private const int Id = 5466;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorInformationred; // does not worth mentioning
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info; // does not worth mentioning
 
 		public HistoryItemCarrierCodeChecks() :
 			base(Id, ItemClass)

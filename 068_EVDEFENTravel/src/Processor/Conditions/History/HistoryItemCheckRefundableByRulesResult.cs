@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
         private const int Id = 5345;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Registration_Work;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemCheckRefundableByRulesResult() : base(Id, ItemClass) { }
 

@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 
 
         private const int Id = 7125;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Data_Processing_Work;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemCheckTicketValidityDateData() : base(Id, ItemClass)
         {

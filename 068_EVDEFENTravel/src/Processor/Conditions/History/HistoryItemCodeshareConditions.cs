@@ -14,7 +14,7 @@ public class HistoryItemCodeshareConditionNoSegments : HistoryItemConditionBase
 {
     private const int Id = 7134;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Correctly_Ended;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {
@@ -48,7 +48,7 @@ public class HistoryItemCodeshareConditionNoCodeshareSegments : HistoryItemCondi
 {
     private const int Id = 7135;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Correctly_Ended;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// recorder and the renderer are matched by this Id.
         /// </summary>
         private const int Id = 5353;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Information;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
         public HistoryItemCarVoucherConditionSegmentsFalse() : base(Id, ItemClass) { }
         public static void Record(BrivoLio.DataContext context, CarVoucherCondition condition, EVDEFEN.Travel.DataFabric.GdsBooking book, EVDEFEN.Travel.DataFabric.GdsCarSegment[] segments, bool wrongStatus = false)
         {
@@ -95,7 +95,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             public EVDEFEN.Travel.Processor.WF.History.CarSegmentVisualizer Segments { get; set; }
         }
         private const int Id = 5352;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Information;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
         public HistoryItemCarVoucherConditionSegmentsTrue() : base(Id, ItemClass) { }
         public static void Record(BrivoLio.DataContext context, CarVoucherCondition condition, EVDEFEN.Travel.DataFabric.GdsBooking book, EVDEFEN.Travel.DataFabric.GdsCarSegment[] segments)
         {

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             public string? CarrierCode { get; set; }
         }
         private const int Id = 7125;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Information;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
         public HistoryItemCheckTicketValidityDateData() : base(Id, ItemClass) { }
         public static void Record(BrivoLio.DataContext context, EVDEFEN.Travel.Processor.Conditions.TicketConditions.CheckTicketValidityDateTicketCondition condition, string? ticketNo, string? carrierCode, EVDEFEN.Travel.DataFabric.TicketValidityInfo validityInfo, DateTime currentDay)
         {

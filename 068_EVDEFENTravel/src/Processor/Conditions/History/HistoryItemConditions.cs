@@ -38,7 +38,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// display stay on the same item identity. Each item type here uses a different number.
         /// </summary>
         private const int                       Id        = 7071;
-        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.DeveloperError;
+        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemLastPqCurrencyResult() : base(Id, ItemClass) { }
 
@@ -102,7 +102,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         }
 
         private const int                       Id        = 7019;
-        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.DeveloperError;
+        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemLastTotalIncreaseCheckResult() : base(Id, ItemClass) { }
 
@@ -171,7 +171,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         }
 
         private const int                       Id        = 7055;
-        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.DeveloperError;
+        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemNeedToIssueEmdConditionNoServices() : base(Id, ItemClass) { }
 
@@ -203,7 +203,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         }
 
         private const int                       Id        = 7056;
-        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.DeveloperError;
+        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemNeedToIssueEmdConditionNoServicesToIssue() : base(Id, ItemClass) { }
 
@@ -319,7 +319,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         }
 
         private const int                       Id        = 7057;
-        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.DeveloperError;
+        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemNeedToIssueEmdConditionTrue() : base(Id, ItemClass) { }
 
@@ -419,7 +419,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         }
 
         private const int                       Id        = 7160;
-        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.DeveloperError;
+        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemNoImprovementProposals() : base(Id, ItemClass) { }
 
@@ -451,7 +451,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         }
 
         private const int                       Id        = 7049;
-        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.DeveloperError;
+        private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemOfficeOrUserNameConditionValues() : base(Id, ItemClass) { }
 

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCouponConditionForcedResult : HistoryItemConditionBase
     {
         private const int Id = 5299;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exception;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemCouponConditionForcedResult() : base(Id, ItemClass)
         {

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCouponConditionResult : HistoryItemConditionBase
     {
         private const int Id = 5290;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Condition;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemCouponConditionResult() : base(Id, ItemClass)
         {

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCouponConditionResultEx : HistoryItemConditionBase
     {
         private const int Id = 5298;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Condition;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemCouponConditionResultEx() : base(Id, ItemClass)
         {

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemDepartureCouponConditionNoPlace : HistoryItemConditionBase
     {
         private const int Id = 5292;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exception;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemDepartureCouponConditionNoPlace() : base(Id, ItemClass)
         {

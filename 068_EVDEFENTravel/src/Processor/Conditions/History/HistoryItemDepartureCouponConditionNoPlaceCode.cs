@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemDepartureCouponConditionNoPlaceCode : HistoryItemConditionBase
     {
         private const int Id = 5291;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exception;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemDepartureCouponConditionNoPlaceCode() : base(Id, ItemClass)
         {

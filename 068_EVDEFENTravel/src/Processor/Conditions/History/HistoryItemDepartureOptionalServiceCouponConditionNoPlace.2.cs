@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemDepartureOptionalServiceCouponConditionNoPlace : HistoryItemConditionBase
     {
         private const int Id = 5458;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exception;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemDepartureOptionalServiceCouponConditionNoPlace() : base(Id, ItemClass)
         {

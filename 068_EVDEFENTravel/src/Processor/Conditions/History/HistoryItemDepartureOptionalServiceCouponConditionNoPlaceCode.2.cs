@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemDepartureOptionalServiceCouponConditionNoPlaceCode : HistoryItemConditionBase
     {
         private const int Id = 5457;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exception;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemDepartureOptionalServiceCouponConditionNoPlaceCode() : base(Id, ItemClass)
         {

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// step.
 		/// </summary>
 		private const int Id=5457;
-		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.EMD;
+		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.Info;
 
 		#endregion
 

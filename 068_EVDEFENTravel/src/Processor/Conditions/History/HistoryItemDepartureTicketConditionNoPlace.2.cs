@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemDepartureTicketConditionNoPlace : HistoryItemConditionBase
     {
         private const int Id = 5276;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exception;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemDepartureTicketConditionNoPlace() : base(Id, ItemClass)
         {

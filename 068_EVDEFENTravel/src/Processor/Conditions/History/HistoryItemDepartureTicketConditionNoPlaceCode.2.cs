@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemDepartureTicketConditionNoPlaceCode : HistoryItemConditionBase
     {
         private const int Id = 5277;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exception;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemDepartureTicketConditionNoPlaceCode() : base(Id, ItemClass)
         {

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		#region Constants
 
 		private const int Id=5277;
-		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.EMD;
+		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.Info;
 
 		#endregion
 

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemDestinationTicketConditionNoPlace : HistoryItemConditionBase
     {
         private const int Id = 5281;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exception;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemDestinationTicketConditionNoPlace() : base(Id, ItemClass)
         {

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemDestinationTicketConditionNoPlaceCode : HistoryItemConditionBase
     {
         private const int Id = 5280;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Exception;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemDestinationTicketConditionNoPlaceCode() : base(Id, ItemClass)
         {

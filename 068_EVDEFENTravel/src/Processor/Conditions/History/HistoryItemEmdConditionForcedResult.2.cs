@@ -27,7 +27,7 @@ public class HistoryItemEmdConditionForcedResult : HistoryItemConditionBase
     /// The class and Id are passed to the base and to FastRecord together, so every entry of this
     /// type carries the same pair.
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FullDetails;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     #region Данные этого события
     public class Data: DataBase

@@ -26,7 +26,7 @@ public class HistoryItemEmdConditionResultEx: HistoryItemConditionBase
 	#endregion
 
 	private const int Id = 5451; //"EVDEFEN.Travel.Processor.Conditions.History.HistoryItemEmdConditionResultEx"
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AllPrice;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	#region Данные этого события
 	public class Data: DataBase

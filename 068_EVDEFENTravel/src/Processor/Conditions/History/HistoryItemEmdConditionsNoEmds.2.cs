@@ -19,7 +19,7 @@ public class HistoryItemEmdConditionsNoEmds : HistoryItemConditionBase
     #endregion
 
     private const int Id = 5452; //"EVDEFEN.Travel.Processor.Conditions.History.HistoryItemEmdConditionsNoEmds"
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AllPrice;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     #region Данные этого события
     public class Data: DataBase

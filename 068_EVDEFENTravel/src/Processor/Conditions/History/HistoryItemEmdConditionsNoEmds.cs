@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		#region Constants
 
 		private const int Id=5452;
-		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.CompareDetails;
+		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.Trace;
 
 		#endregion
 

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		#region Constants
 
 		private const int Id=7042;
-		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.Any;
+		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.Info;
 
 		#endregion
 

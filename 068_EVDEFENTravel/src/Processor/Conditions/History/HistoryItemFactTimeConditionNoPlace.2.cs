@@ -21,7 +21,7 @@ public class HistoryItemFactTimeConditionNoPlace : HistoryItemConditionBase
     #endregion
 
     private const int Id = 7039; //"EVDEFEN.Travel.Processor.Conditions.History.HistoryItemFactTimeConditionNoPlace"
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FullDetails;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     #region Данные этого события
     public class Data: DataBase

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		#region Constants
 
 		private const int Id=7039;
-		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.EMD;
+		private const WorkHistoryItemClassEnum ItemClass=WorkHistoryItemClassEnum.Info;
 
 		#endregion
 

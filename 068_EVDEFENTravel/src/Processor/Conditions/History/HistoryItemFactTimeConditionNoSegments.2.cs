@@ -20,7 +20,7 @@ public class HistoryItemFactTimeConditionNoSegments : HistoryItemConditionBase
     #endregion
 
     private const int Id = 7040; //"EVDEFEN.Travel.Processor.Conditions.History.HistoryItemFactTimeConditionNoSegments"
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FullDetails;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     #region Данные этого события
     public class Data: DataBase

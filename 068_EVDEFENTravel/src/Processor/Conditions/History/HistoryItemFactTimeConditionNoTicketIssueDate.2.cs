@@ -21,7 +21,7 @@ public class HistoryItemFactTimeConditionNoTicketIssueDate : HistoryItemConditio
     #endregion
 
     private const int Id = 7038; //"EVDEFEN.Travel.Processor.Conditions.History.HistoryItemFactTimeConditionNoTicketIssueDate"
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FullDetails;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     #region Данные этого события
     public class Data: DataBase

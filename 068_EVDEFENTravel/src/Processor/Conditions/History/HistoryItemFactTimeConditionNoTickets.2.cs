@@ -21,7 +21,7 @@ public class HistoryItemFactTimeConditionNoTickets : HistoryItemConditionBase
     #endregion
 
     private const int Id = 7037; //"EVDEFEN.Travel.Processor.Conditions.History.HistoryItemFactTimeConditionNoTickets"
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FullDetails;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     #region Данные этого события
     public class Data: DataBase

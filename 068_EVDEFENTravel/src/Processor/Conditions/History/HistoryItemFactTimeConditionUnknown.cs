@@ -19,7 +19,7 @@ public class HistoryItemFactTimeConditionUnknown : HistoryItemConditionBase
     //Это позволит избежать проблем во время разбора истории!
 
     private const int Id = 7028; //"EVDEFEN.Travel.Processor.Conditions.History.HistoryItemFactTimeConditionUnknown"
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FullDetails;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     #region Данные этого события
     public class Data: DataBase

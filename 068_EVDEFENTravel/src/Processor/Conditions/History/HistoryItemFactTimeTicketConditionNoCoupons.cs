@@ -21,7 +21,7 @@ public class HistoryItemFactTimeTicketConditionNoCoupons : HistoryItemConditionB
     #endregion
 
     private const int Id = 5273; //"EVDEFEN.Travel.Processor.Conditions.History.HistoryItemFactTimeTicketConditionNoCoupons"
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FullDetails;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     #region Данные этого события
     public class Data: DataBase

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// unique among history item types and unchanged once events exist.
 		/// </summary>
 		private const int Id = 5371;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.InnerWarning;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		/// <summary>
 		/// Constructor.

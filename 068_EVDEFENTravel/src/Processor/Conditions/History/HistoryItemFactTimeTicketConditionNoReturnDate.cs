@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// stable for stored events.
 		/// </summary>
 		private const int Id = 5344;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.InternalData;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Constructor.

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemFactTimeTicketConditionVoidPeriodResult : HistoryItemConditionBase
 	{
 		private const int Id = 5372;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Activity;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Constructor.

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// Stored events refer to this id; it must stay unique and unchanged.
 		/// </summary>
 		private const int Id = 7138;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Activity;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Constructor.

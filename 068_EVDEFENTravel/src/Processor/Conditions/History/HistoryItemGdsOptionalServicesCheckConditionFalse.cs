@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemGdsOptionalServicesCheckConditionFalse : HistoryItemConditionBase
 {
     private const int Id = 5529;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Travel;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemGdsOptionalServicesCheckConditionFalse() : base(Id, ItemClass) { }
 
      /// <summary>

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemGdsOptionalServicesCheckConditionTrue : HistoryItemConditionBase
 {
     private const int Id = 5528;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Travel;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemGdsOptionalServicesCheckConditionTrue() : base(Id, ItemClass) { }
 
     /// <summary>

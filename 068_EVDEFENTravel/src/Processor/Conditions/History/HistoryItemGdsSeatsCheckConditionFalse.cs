@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// class, so it must stay fixed.
 		/// </summary>
 		private const int Id = 5283;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsChange;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemGdsSeatsCheckConditionFalse() : base(Id, ItemClass)
 		{

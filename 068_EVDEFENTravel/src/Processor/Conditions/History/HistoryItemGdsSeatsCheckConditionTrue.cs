@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// Stored history item id; it must stay fixed for events already recorded.
 		/// </summary>
 		private const int Id = 5282;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsChange;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemGdsSeatsCheckConditionTrue() : base(Id, ItemClass)
 		{

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// Stored history item id; it must stay fixed for events already recorded.
 		/// </summary>
 		private const int Id = 707;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsChange;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemHasAccountingRemarkTextConditionValues() : base(Id, ItemClass)
 		{

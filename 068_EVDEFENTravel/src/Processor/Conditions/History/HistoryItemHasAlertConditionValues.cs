@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasAlertConditionValues : HistoryItemConditionBase
     {
         private const int Id = 7140;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.A4;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasAlertConditionValues()
             : base(Id, ItemClass)

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasApElementsTextConditionResult : HistoryItemConditionBase
     {
         private const int Id = 7106;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.A4;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasApElementsTextConditionResult()
             : base(Id, ItemClass)

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasApplicableProposal : HistoryItemConditionBase
     {
         private const int Id = 7161;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.A4;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasApplicableProposal()
             : base(Id, ItemClass)

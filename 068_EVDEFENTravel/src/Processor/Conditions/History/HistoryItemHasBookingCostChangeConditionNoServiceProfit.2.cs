@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemHasBookingCostChangeConditionNoServiceProfit : HistoryItemConditionBase
 	{
 		private const int Id = 7120;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.A4;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemHasBookingCostChangeConditionNoServiceProfit()
 			: base(Id, ItemClass)

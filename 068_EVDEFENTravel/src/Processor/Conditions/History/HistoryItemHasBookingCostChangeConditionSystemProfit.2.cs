@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemHasBookingCostChangeConditionSystemProfit : HistoryItemConditionBase
 	{
 		private const int Id = 7121;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.A4;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemHasBookingCostChangeConditionSystemProfit()
 			: base(Id, ItemClass)

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasBrokenHistory : HistoryItemBase
     {
         private const int Id = 7108;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.A1;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
         public HistoryItemHasBrokenHistory()
             : base(Id, ItemClass)

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasItineraryConditionDetails : HistoryItemConditionBase
     {
         private const int Id = 5336;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Universal;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasItineraryConditionDetails() : base(Id, ItemClass) { }
 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasMismatchedCouponsConditionFalse : HistoryItemConditionBase
     {
         private const int Id = 7002;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UniversalError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemHasMismatchedCouponsConditionFalse() : base(Id, ItemClass) { }
 

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasMismatchedCouponsConditionFalseV2 : HistoryItemConditionBase
     {
         private const int Id = 7116;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UniversalError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemHasMismatchedCouponsConditionFalseV2() : base(Id, ItemClass) { }
 

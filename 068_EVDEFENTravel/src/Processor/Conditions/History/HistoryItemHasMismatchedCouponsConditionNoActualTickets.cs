@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasMismatchedCouponsConditionNoActualTickets : HistoryItemConditionBase
     {
         private const int Id = 7123;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UniversalError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemHasMismatchedCouponsConditionNoActualTickets() : base(Id, ItemClass) { }
 

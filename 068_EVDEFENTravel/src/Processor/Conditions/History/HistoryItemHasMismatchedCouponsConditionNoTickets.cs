@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasMismatchedCouponsConditionNoTickets : HistoryItemConditionBase
     {
         private const int Id = 7003;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UniversalError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemHasMismatchedCouponsConditionNoTickets() : base(Id, ItemClass) { }
 

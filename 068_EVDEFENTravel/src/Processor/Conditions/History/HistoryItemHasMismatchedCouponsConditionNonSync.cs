@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasMismatchedCouponsConditionNonSync : HistoryItemConditionBase
     {
         private const int Id = 7004;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UniversalError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemHasMismatchedCouponsConditionNonSync() : base(Id, ItemClass) { }
 

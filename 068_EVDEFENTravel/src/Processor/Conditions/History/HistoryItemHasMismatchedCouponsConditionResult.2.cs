@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemHasMismatchedCouponsConditionResult : HistoryItemConditionBase
     {
         private const int Id = 7000;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Universal;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasMismatchedCouponsConditionResult() : base(Id, ItemClass) { }
 

@@ -49,7 +49,7 @@ public class HistoryItemHasMismatchedCouponsConditionResultV2 : HistoryItemCondi
     /// rendered events carry the same pair. Each class in this file uses its own Id.
     /// </summary>
     private const int Id = 7114;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Tech | WorkHistoryItemClassEnum.User;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info | WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMismatchedCouponsConditionResultV2() : base(Id, ItemClass)
     {
@@ -218,7 +218,7 @@ public class HistoryItemHasMismatchedCouponsConditionTrue : HistoryItemCondition
     }
 
     private const int Id = 7001;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Tech;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMismatchedCouponsConditionTrue() : base(Id, ItemClass)
     {
@@ -274,7 +274,7 @@ public class HistoryItemHasMismatchedCouponsConditionTrueV2 : HistoryItemConditi
     }
 
     private const int Id = 7115;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Tech;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMismatchedCouponsConditionTrueV2() : base(Id, ItemClass)
     {
@@ -364,7 +364,7 @@ public class HistoryItemHasMismatchedCouponsTicketConditionFalseV2 : HistoryItem
     }
 
     private const int Id = 7119;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Tech;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMismatchedCouponsTicketConditionFalseV2() : base(Id, ItemClass)
     {
@@ -460,7 +460,7 @@ public class HistoryItemHasMismatchedCouponsTicketConditionResultV2 : HistoryIte
     }
 
     private const int Id = 7117;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Tech | WorkHistoryItemClassEnum.User;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info | WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMismatchedCouponsTicketConditionResultV2() : base(Id, ItemClass)
     {

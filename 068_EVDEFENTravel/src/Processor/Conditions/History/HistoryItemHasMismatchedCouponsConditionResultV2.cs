@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasMismatchedCouponsConditionResultV2 : HistoryItemConditionBase
 {
     private const int Id = 7114;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.V5IndividualLevel;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMismatchedCouponsConditionResultV2(): base(Id, ItemClass) {}
 

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasMismatchedCouponsConditionTrue : HistoryItemConditionBase
 {
     private const int Id = 7001;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.V4DetailsLevel;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public HistoryItemHasMismatchedCouponsConditionTrue() : base(Id, ItemClass)
     {

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasMismatchedCouponsConditionTrueV2 : HistoryItemConditionBase
 {
     private const int Id = 7115;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.V4DetailsLevel;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public HistoryItemHasMismatchedCouponsConditionTrueV2() : base(Id, ItemClass)
     {

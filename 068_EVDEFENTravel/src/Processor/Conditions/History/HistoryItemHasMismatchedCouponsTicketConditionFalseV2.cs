@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasMismatchedCouponsTicketConditionFalseV2 : HistoryItemConditionBase
 {
     private const int Id = 7119;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.V4DetailsLevel;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public HistoryItemHasMismatchedCouponsTicketConditionFalseV2() : base(Id, ItemClass)
     {

@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// must not change once events exist.
         /// </summary>
         const int Id = 7117;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Reservation;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Initializes metadata for the HistoryItemHasMismatchedCouponsTicketConditionResultV2 class.

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Unique history item id; stored events resolve to this class by it.
         /// </summary>
         const int Id = 7118;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Initializes metadata for the HistoryItemHasMismatchedCouponsTicketConditionTrueV2 class.

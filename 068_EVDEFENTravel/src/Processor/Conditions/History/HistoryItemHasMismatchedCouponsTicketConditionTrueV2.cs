@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasMismatchedCouponsTicketConditionTrueV2 : HistoryItemConditionBase
 {
     private const int Id = 7118;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelPq;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMismatchedCouponsTicketConditionTrueV2() : base(Id, ItemClass)
     {

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Unique history item id; changing it orphans stored events.
         /// </summary>
         const int Id = 5474;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Initializes the history item.

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasMultiTicketsConditionFalse : HistoryItemConditionBase
 {
     private const int Id = 5474;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelPq;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMultiTicketsConditionFalse() : base(Id, ItemClass)
     {

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Unique history item id; events already stored depend on it.
         /// </summary>
         const int Id = 5472;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Initializes the history item.

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasMultiTicketsConditionNoLastPqs : HistoryItemConditionBase
 {
     private const int Id = 5472;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelPq;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMultiTicketsConditionNoLastPqs() : base(Id, ItemClass)
     {

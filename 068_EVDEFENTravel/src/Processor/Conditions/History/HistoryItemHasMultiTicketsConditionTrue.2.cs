@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Unique history item id tied to stored events.
         /// </summary>
         const int Id = 5473;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Initializes the history item.

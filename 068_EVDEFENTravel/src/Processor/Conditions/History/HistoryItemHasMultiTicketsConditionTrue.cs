@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasMultiTicketsConditionTrue : HistoryItemConditionBase
 {
     private const int Id = 5473;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelPq;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasMultiTicketsConditionTrue() : base(Id, ItemClass)
     {

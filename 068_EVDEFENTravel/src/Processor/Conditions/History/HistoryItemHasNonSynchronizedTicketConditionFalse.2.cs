@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Unique history item id; must not change once events exist.
         /// </summary>
         const int Id = 5325;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Initializes the history item.

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasNonSynchronizedTicketConditionFalse : HistoryItemConditionBase
 {
     private const int Id = 5325;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelPq;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasNonSynchronizedTicketConditionFalse() : base(Id, ItemClass)
     {

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Unique history item id; stored events resolve to this class by it.
         /// </summary>
         const int Id = 5323;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Initializes the history item.

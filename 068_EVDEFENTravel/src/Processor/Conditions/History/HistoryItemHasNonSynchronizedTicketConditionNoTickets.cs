@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasNonSynchronizedTicketConditionNoTickets : HistoryItemConditionBase
 {
     private const int Id = 5323;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelPq;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasNonSynchronizedTicketConditionNoTickets() : base(Id, ItemClass)
     {

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Unique history item id tied to stored events.
         /// </summary>
         const int Id = 5324;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Initializes the history item.

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasNonSynchronizedTicketConditionTrue : HistoryItemConditionBase
 {
     private const int Id = 5324;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelPq;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasNonSynchronizedTicketConditionTrue() : base(Id, ItemClass)
     {

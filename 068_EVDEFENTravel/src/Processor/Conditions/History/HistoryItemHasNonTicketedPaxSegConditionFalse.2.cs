@@ -14,7 +14,7 @@ public class HistoryItemHasNonTicketedPaxSegConditionFalse : EVDEFEN.Processor.H
 {
 	private const int Id = 7018;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemHasNonTicketedPaxSegConditionFalse() : base(Id, ItemClass)
 	{ }

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasNonTicketedPaxSegConditionFalse : HistoryItemConditionBase
 {
     private const int Id = 7018;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelPq;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasNonTicketedPaxSegConditionFalse() : base(Id, ItemClass)
     {

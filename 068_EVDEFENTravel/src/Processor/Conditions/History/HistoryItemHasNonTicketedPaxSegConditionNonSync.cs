@@ -12,7 +12,7 @@ public class HistoryItemHasNonTicketedPaxSegConditionNonSync : EVDEFEN.Processor
 {
 	private const int Id = 7016;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemHasNonTicketedPaxSegConditionNonSync() : base(Id, ItemClass)
 	{ }

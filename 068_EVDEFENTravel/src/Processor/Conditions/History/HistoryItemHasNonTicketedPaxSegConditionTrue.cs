@@ -13,7 +13,7 @@ public class HistoryItemHasNonTicketedPaxSegConditionTrue : EVDEFEN.Processor.Hi
 {
 	private const int Id = 7017;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemHasNonTicketedPaxSegConditionTrue() : base(Id, ItemClass)
 	{ }

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 7162;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemHasNotApplicableProposal() : base(Id, ItemClass)
 		{ }

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 7141;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemHasPricingParameterConditionNoPqs() : base(Id, ItemClass)
 		{ }

@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// recorded.
         /// </summary>
         private const int Id = 7142; // HasPricingParameterCondition
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItemWorkflow;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasPricingParameterConditionResult()
             : base(Id, ItemClass)

@@ -39,7 +39,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// recorded.
         /// </summary>
         private const int Id = 7069; // HasRemarkTextCondition
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItemWorkflow;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasRemarkTextConditionResult()
             : base(Id, ItemClass)
@@ -180,7 +180,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// A separate id from the result class, so entries of the two kinds stay distinct.
         /// </summary>
         private const int Id = 7051; // HasRemarkTextCondition
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItemWorkflow;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasRemarkTextConditionValues()
             : base(Id, ItemClass)

@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// recorded.
         /// </summary>
         private const int Id = 7085; // HasRouteChangesCondition
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItemWorkflow;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasRouteChangesConditionFalse()
             : base(Id, ItemClass)

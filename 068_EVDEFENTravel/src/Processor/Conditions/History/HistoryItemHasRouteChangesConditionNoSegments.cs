@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// recorded.
         /// </summary>
         private const int Id = 7082; // HasRouteChangesCondition
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItemWorkflow;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasRouteChangesConditionNoSegments()
             : base(Id, ItemClass)

@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Unlike the other route entries, this one is filed under transaction condition checks.
         /// </summary>
         private const int Id = 7083; // HasRouteChangesCondition
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TransactionConditionChecks;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemHasRouteChangesConditionResult()
             : base(Id, ItemClass)

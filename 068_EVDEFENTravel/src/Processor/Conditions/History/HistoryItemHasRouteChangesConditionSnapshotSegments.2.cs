@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// FastRecord, so stored entries keep resolving to this class.
 		/// </summary>
 		private const int Id = 7086;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Other;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemHasRouteChangesConditionSnapshotSegments()
 			: base(Id, ItemClass)

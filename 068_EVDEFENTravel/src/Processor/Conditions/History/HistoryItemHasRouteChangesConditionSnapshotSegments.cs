@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasRouteChangesConditionSnapshotSegments : HistoryItemConditionBase
   {
     private const int Id = 7086;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Details;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public class Data : DataBase
     {

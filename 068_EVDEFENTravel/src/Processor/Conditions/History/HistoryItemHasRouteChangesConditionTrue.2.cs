@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemHasRouteChangesConditionTrue : HistoryItemConditionBase
 	{
 		private const int Id = 7084;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemHasRouteChangesConditionTrue()
 			: base(Id, ItemClass)

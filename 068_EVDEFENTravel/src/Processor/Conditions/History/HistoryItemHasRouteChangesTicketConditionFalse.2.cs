@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemHasRouteChangesTicketConditionFalse : HistoryItemConditionBase
 	{
 		private const int Id = 7095;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemHasRouteChangesTicketConditionFalse()
 			: base(Id, ItemClass)

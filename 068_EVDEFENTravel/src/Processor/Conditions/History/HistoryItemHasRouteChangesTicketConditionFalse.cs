@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasRouteChangesTicketConditionFalse : HistoryItemConditionBase
   {
     private const int Id = 7095;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Background;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// the condition id.
 		/// </summary>
 		private const int Id = 7092;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemHasRouteChangesTicketConditionNoSegments()
 			: base(Id, ItemClass)

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasRouteChangesTicketConditionNoSegments : HistoryItemConditionBase
   {
     private const int Id = 7092;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Background;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

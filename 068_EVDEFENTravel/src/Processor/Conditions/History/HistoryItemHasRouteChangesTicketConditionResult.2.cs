@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemHasRouteChangesTicketConditionResult : HistoryItemConditionBase
 	{
 		private const int Id = 7093;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Other;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemHasRouteChangesTicketConditionResult()
 			: base(Id, ItemClass)

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasRouteChangesTicketConditionResult : HistoryItemConditionBase
   {
     private const int Id = 7093;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Details;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public class Data : DataBase
     {

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// route checks.
 		/// </summary>
 		private const int Id = 7094;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemHasRouteChangesTicketConditionTrue()
 			: base(Id, ItemClass)

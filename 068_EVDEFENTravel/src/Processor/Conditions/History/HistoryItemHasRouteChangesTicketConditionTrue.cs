@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasRouteChangesTicketConditionTrue : HistoryItemConditionBase
   {
     private const int Id = 7094;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Background;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

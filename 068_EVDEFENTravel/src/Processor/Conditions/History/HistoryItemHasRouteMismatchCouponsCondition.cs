@@ -26,7 +26,7 @@ public class HistoryItemHasRouteMismatchCouponsConditionNoTickets : HistoryItemC
 {
     private const int Id = 7072;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorFeeless;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Each history class passes its own Id and ItemClass to the base. Stored entries are tied to
@@ -63,7 +63,7 @@ public class HistoryItemHasRouteMismatchCouponsConditionResult : HistoryItemCond
 {
     private const int Id = 7074;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorAll;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasRouteMismatchCouponsConditionResult() : base(Id, ItemClass)
     {
@@ -281,7 +281,7 @@ public class HistoryItemHasRouteMismatchCouponsConditionResultV2 : HistoryItemCo
 {
     private const int Id = 7110;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorAll;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasRouteMismatchCouponsConditionResultV2() : base(Id, ItemClass)
     {
@@ -482,7 +482,7 @@ public class HistoryItemHasRouteMismatchCouponsConditionTrue : HistoryItemCondit
 {
     private const int Id = 7075;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorFeeless;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasRouteMismatchCouponsConditionTrue() : base(Id, ItemClass)
     {

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemHasRouteMismatchCouponsConditionFalse : HistoryItemConditionBase
 	{
 		private const int Id = 7076;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemHasRouteMismatchCouponsConditionFalse()
 			: base(Id, ItemClass)

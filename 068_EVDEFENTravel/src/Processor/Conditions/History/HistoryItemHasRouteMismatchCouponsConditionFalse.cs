@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasRouteMismatchCouponsConditionFalse : HistoryItemConditionBase
   {
     private const int Id = 7076;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Background;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemHasRouteMismatchCouponsConditionFalseV2: HistoryItemConditionBase
 	{
 		private const int Id = 7112;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemHasRouteMismatchCouponsConditionFalseV2()
 			: base(Id, ItemClass)

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemHasRouteMismatchCouponsConditionFalseV2 : HistoryItemConditionBase
   {
     private const int Id = 7112;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Background;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

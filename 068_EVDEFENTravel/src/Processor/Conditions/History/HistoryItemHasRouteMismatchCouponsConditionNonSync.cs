@@ -18,7 +18,7 @@ public class HistoryItemHasRouteMismatchCouponsConditionNonSync : HistoryItemCon
 {
     private const int Id = 7073;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ProcessorFeeless;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasRouteMismatchCouponsConditionNonSync() : base(Id, ItemClass)
     {

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
         const int Id = 7111;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Condition;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

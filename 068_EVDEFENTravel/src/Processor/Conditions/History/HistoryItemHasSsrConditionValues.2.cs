@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
         const int Id = 7050;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Condition;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

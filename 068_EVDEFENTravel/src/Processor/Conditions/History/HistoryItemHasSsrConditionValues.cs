@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 7050;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ReservationCondition;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemHasSsrConditionValues() : base(Id, ItemClass)
 		{

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
         const int Id = 7029;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.OperationMask;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

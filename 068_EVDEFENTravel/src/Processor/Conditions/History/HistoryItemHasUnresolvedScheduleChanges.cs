@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 7029;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Verbose;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemHasUnresolvedScheduleChanges() : base(Id, ItemClass)
 		{

@@ -12,7 +12,7 @@ public class HistoryItemHasZenbeviaConditionValues : EVDEFEN.Processor.History.C
 {
 	private const int Id = 7122;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemHasZenbeviaConditionValues() : base(Id, ItemClass)
 	{ }

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 7157;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Verbose;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemIsInGdsQueueConditionFutureHistory() : base(Id, ItemClass)
 		{

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
         const int Id = 5454;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.OperationMask;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

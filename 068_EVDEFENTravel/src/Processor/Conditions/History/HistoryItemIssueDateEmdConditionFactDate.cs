@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 5454;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Verbose;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemIssueDateEmdConditionFactDate() : base(Id, ItemClass)
 		{

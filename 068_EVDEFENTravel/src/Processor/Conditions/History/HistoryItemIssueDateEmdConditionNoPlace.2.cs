@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
         const int Id = 5453;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.EventDecision;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 5453;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Errors;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public HistoryItemIssueDateEmdConditionNoPlace() : base(Id, ItemClass)
 		{

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
         const int Id = 5448;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Condition;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

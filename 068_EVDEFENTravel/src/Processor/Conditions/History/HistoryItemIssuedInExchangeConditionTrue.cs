@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 5448;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ReservationCondition;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemIssuedInExchangeConditionTrue() : base(Id, ItemClass)
 		{

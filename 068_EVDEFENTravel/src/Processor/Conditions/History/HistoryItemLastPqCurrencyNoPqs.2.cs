@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
         const int Id = 7070;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Start;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 7070;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warnings;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemLastPqCurrencyNoPqs() : base(Id, ItemClass)
 		{

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	{
 		private const int Id = 7071;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ReservationCondition;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemLastPqCurrencyResult() : base(Id, ItemClass)
 		{

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemLastTotalIncreaseCheckResult: HistoryItemConditionBase
 	{
 		private const int Id = 7019;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		public HistoryItemLastTotalIncreaseCheckResult(): base(Id, ItemClass)
 		{
 		}

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemNeedToIssueEmdConditionNoServices: HistoryItemConditionBase
 	{
 		private const int Id = 7055;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		public HistoryItemNeedToIssueEmdConditionNoServices(): base(Id, ItemClass)
 		{
 		}

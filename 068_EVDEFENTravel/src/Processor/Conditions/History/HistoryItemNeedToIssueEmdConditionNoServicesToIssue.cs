@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemNeedToIssueEmdConditionNoServicesToIssue: HistoryItemConditionBase
 	{
 		private const int Id = 7056;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		public HistoryItemNeedToIssueEmdConditionNoServicesToIssue(): base(Id, ItemClass)
 		{
 		}

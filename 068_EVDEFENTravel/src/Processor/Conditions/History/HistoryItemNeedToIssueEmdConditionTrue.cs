@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemNeedToIssueEmdConditionTrue: HistoryItemConditionBase
 	{
 		private const int Id = 7057;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		public HistoryItemNeedToIssueEmdConditionTrue(): base(Id, ItemClass)
 		{
 		}

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemNoFlightSegmentChanges: HistoryItemConditionBase
 {
 	private const int Id = 7143;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 	public HistoryItemNoFlightSegmentChanges(): base(Id, ItemClass)
 	{
 	}

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemNoImprovementProposals: HistoryItemConditionBase
 	{
 		private const int Id = 7160;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		public HistoryItemNoImprovementProposals(): base(Id, ItemClass)
 		{
 		}

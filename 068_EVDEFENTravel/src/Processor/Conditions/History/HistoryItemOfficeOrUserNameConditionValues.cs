@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemOfficeOrUserNameConditionValues: HistoryItemConditionBase
 	{
 		private const int Id = 7049;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Process;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		public HistoryItemOfficeOrUserNameConditionValues(): base(Id, ItemClass)
 		{
 		}

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemOptionalServiceCouponConditionForcedResult: HistoryItemConditionBase
 	{
 		private const int Id = 5455;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.OptionalServiceCoupon;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		public HistoryItemOptionalServiceCouponConditionForcedResult(): base(Id, ItemClass)
 		{
 		}

@@ -24,7 +24,7 @@ public class HistoryItemOptionalServiceCouponConditionResultEx : HistoryItemCond
 	/// entries to this type. Changing either value leaves existing entries without this renderer.
 	/// </summary>
 	private const Int32 Id = 5456;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DetailedInformation;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	public class Data : DataBase
 	{
@@ -112,7 +112,7 @@ public class HistoryItemOptionalServiceCouponConditionResultEx : HistoryItemCond
 public class HistoryItemOptionalServiceCouponConditionForcedResult : HistoryItemConditionBase
 {
 	private const Int32 Id = 5455;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkflowEngine;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public class Data : DataBase
 	{

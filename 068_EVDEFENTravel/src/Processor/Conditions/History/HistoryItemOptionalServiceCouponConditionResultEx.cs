@@ -26,7 +26,7 @@ public class HistoryItemOptionalServiceCouponConditionResultEx : HistoryItemCond
     /// </summary>
     private const int Id = 5456;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     /// <summary>
     /// Данные, записываемые в HistoryEvent.

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemOutsideWorkingDaysConditionNoTtl : HistoryItemConditionBase
 {
 	private const Int32 Id = 7153;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.MissingDataProblem;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public class Data : DataBase
 	{
@@ -87,7 +87,7 @@ public class HistoryItemOutsideWorkingDaysConditionNoCalendar : HistoryItemCondi
 public class HistoryItemOutsideWorkingDaysConditionResult : HistoryItemConditionBase
 {
 	private const Int32 Id = 7155;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DetailedInformation;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	public class Data : DataBase
 	{

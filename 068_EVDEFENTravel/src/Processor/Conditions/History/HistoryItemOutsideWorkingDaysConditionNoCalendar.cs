@@ -17,7 +17,7 @@ public class HistoryItemOutsideWorkingDaysConditionNoCalendar : HistoryItemCondi
 {
     private const int Id = 7154;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BusinessProcessDescription;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

@@ -19,7 +19,7 @@ public class HistoryItemOutsideWorkingDaysConditionResult : HistoryItemCondition
 {
     private const int Id = 7155;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

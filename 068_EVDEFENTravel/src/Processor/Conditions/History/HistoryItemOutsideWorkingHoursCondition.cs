@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemOutsideWorkingHoursConditionNoTtl : HistoryItemConditionBase
 {
 	private const Int32 Id = 7150;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.MissingDataProblem;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public class Data : DataBase
 	{
@@ -86,7 +86,7 @@ public class HistoryItemOutsideWorkingHoursConditionNoCalendar : HistoryItemCond
 public class HistoryItemOutsideWorkingHoursConditionResult : HistoryItemConditionBase
 {
 	private const Int32 Id = 7152;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DetailedInformation;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	public class Data : DataBase
 	{

@@ -17,7 +17,7 @@ public class HistoryItemOutsideWorkingHoursConditionNoCalendar : HistoryItemCond
 {
     private const int Id = 7151;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BusinessProcessDescription;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public class Data : DataBase
     {
         public Guid? CalendarId { get; set; }

@@ -19,7 +19,7 @@ public class HistoryItemOutsideWorkingHoursConditionResult : HistoryItemConditio
 {
     private const int Id = 7152;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemPassengerAgeCheckResult : HistoryItemConditionBase
 {
 	private const Int32 Id = 5468;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DetailedInformation;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	public class Data : DataBase
 	{

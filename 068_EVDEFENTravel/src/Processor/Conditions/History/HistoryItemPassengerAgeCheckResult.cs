@@ -30,7 +30,7 @@ public class HistoryItemPassengerAgeCheckResult : HistoryItemConditionBase
     /// </summary>
     private const int Id = 5468;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data : DataBase
     {

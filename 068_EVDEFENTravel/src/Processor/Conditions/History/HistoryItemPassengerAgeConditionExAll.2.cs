@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemPassengerAgeConditionExAll : HistoryItemConditionBase
 {
 	private const Int32 Id = 5465;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DetailedInformation;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	public struct PaxAge
 	{

@@ -25,7 +25,7 @@ public class HistoryItemPassengerAgeConditionExAll : HistoryItemConditionBase
     /// </summary>
     private const int Id = 5465;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public struct PaxAge
     {

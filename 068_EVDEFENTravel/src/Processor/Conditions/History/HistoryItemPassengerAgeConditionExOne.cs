@@ -9,7 +9,6 @@ using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Processor.SchemeEditor.Conditions;
-using EVDEFEN.Travel.Processor.Schemes;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History
 {
@@ -26,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// this type.
         /// </summary>
         private const int Id = 5464; // ##RECORD_ID
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionStep;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         #endregion
 

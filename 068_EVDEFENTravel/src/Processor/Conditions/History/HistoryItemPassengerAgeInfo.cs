@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         #region Constants
 
         private const int Id = 5467; // ##RECORD_ID
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoClass;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
         #endregion
 

@@ -12,7 +12,6 @@ using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Processor.SchemeEditor.Conditions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Extensions;
-using EVDEFEN.Travel.Processor.Schemes;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History
 {
@@ -25,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         #region Constants
 
         private const int Id = 7127; // ##RECORD_ID
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoClass;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
         #endregion
 

@@ -12,7 +12,6 @@ using EVDEFEN.Processor.SchemeEditor.Conditions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.Processor.Actions.History;
-using EVDEFEN.Travel.Processor.Schemes;
 using System.Collections.Generic;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History
@@ -26,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         #region Constants
 
         private const int Id = 7129; // ##RECORD_ID
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NoClass;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
         #endregion
 

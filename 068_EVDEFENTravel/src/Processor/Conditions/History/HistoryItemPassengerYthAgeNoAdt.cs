@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         #region Constants
 
         private const int Id = 5469; // ##RECORD_ID
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionStep;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         #endregion
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemScheduleChangeConditionInput : HistoryItemConditionBase
     {
         private const int Id = 7020;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.None;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
         public HistoryItemScheduleChangeConditionInput() : base(Id, ItemClass) { }
 

@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		/// stay in step for recorded events to be shown by this class.
 		/// </summary>
 		private const int Id = 5387;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Console;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketAmountConditionError()
 			: base(Id, ItemClass)

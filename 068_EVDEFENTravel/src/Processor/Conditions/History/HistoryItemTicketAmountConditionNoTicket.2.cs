@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 5384;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Cache;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketAmountConditionNoTicket()
 			: base(Id, ItemClass)

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 5385;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Cache;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketAmountConditionNoTotal()
 			: base(Id, ItemClass)

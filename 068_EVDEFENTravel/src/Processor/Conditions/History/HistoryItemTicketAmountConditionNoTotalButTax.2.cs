@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 5389;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Cache;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketAmountConditionNoTotalButTax()
 			: base(Id, ItemClass)

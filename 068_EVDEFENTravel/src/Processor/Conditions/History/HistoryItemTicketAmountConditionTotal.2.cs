@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 5386;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Conditions;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketAmountConditionTotal()
 			: base(Id, ItemClass)

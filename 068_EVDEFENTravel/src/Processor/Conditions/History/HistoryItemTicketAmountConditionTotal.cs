@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketAmountConditionTotal : HistoryItemConditionBase
 	{
 		private const int Id = 5386; // ~HI: Ticket Amount,
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public HistoryItemTicketAmountConditionTotal() : base(Id, ItemClass)
 		{

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 5287;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Cache;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketConditionForcedResult()
 			: base(Id, ItemClass)

@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 5270;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Conditions;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketConditionResult()
 			: base(Id, ItemClass)

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketConditionResult : HistoryItemConditionBase
 	{
 		private const int Id = 5270; // ~HI: Ticket Condition Result
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public HistoryItemTicketConditionResult() : base(Id, ItemClass)
 		{

@@ -31,7 +31,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 5269;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Conditions;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketConditionResultEx()
 			: base(Id, ItemClass)

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketConditionResultEx : HistoryItemConditionBase
 	{
 		private const int Id = 5269; // ~HI: Ticket Condition ResultEx, ConditionEx, Ex, CondEx, ConditionResultEx
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public HistoryItemTicketConditionResultEx() : base(Id, ItemClass)
 		{

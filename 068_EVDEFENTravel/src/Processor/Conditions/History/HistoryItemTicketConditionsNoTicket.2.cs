@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 5272;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Cache;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketConditionsNoTicket()
 			: base(Id, ItemClass)

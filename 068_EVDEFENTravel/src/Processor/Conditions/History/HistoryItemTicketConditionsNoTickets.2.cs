@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 5271;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Conditions;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketConditionsNoTickets()
 			: base(Id, ItemClass)

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketConditionsNoTickets : HistoryItemConditionBase
 	{
 		private const int Id = 5271; // ~HI: NoTickets, TicketsNo
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Detail;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public HistoryItemTicketConditionsNoTickets() : base(Id, ItemClass)
 		{

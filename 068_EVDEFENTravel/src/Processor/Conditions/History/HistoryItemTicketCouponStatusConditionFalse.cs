@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 		}
 
 		private const int Id = 7009;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Conditions;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketCouponStatusConditionFalse()
 			: base(Id, ItemClass)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketCouponStatusConditionNoTickets : HistoryItemConditionBase
 	{
 		private const int Id = 7005;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelOfficeInteraction;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTicketCouponStatusConditionNoTickets() : base(Id, ItemClass) { }
 

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketCouponStatusConditionNonSync : HistoryItemConditionBase
 	{
 		private const int Id = 7006;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelOfficeInteraction;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTicketCouponStatusConditionNonSync() : base(Id, ItemClass) { }
 

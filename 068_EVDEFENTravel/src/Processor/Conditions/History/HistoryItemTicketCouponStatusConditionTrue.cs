@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketCouponStatusConditionTrue : HistoryItemConditionBase
 	{
 		private const int Id = 7008;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelOfficeInteraction;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTicketCouponStatusConditionTrue() : base(Id, ItemClass) { }
 

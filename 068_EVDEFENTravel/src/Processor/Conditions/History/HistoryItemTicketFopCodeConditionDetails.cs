@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketFopCodeConditionDetails : HistoryItemConditionBase
 	{
 		private const int Id = 7078;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AnyEvent;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTicketFopCodeConditionDetails() : base(Id, ItemClass) { }
 

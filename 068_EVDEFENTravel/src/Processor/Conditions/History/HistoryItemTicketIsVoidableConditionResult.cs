@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketIsVoidableConditionResult : HistoryItemConditionBase
 	{
 		private const int Id = 5376;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelOfficeInteraction;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTicketIsVoidableConditionResult() : base(Id, ItemClass) { }
 

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemTicketValidForFlightConditionAllFalse : HistoryItemConditionBase
     {
         private const int Id = 7015;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelOfficeInteraction;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTicketValidForFlightConditionAllFalse() : base(Id, ItemClass) { }
 

@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// recorded under the old value.
         /// </summary>
         private const int Id    = 0x1bc9;       // 7113
-        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.general;
+        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.Info;
 
 
         public HistoryItemTicketValidForFlightConditionAllFalseV2() : base(Id, ItemClass) { }

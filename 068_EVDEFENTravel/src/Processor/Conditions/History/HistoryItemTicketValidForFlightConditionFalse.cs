@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Stored events are looked up by this id; keep it stable.
         /// </summary>
         private const int Id    = 0x1b66;       // 7014
-        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.general;
+        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.Info;
 
 
         public HistoryItemTicketValidForFlightConditionFalse() : base(Id, ItemClass) { }

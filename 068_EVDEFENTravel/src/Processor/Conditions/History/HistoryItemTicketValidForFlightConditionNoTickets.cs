@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Stored events are looked up by this id; keep it stable.
         /// </summary>
         private const int Id    = 0x1b62;       // 7010
-        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.general;
+        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.Info;
 
 
         public HistoryItemTicketValidForFlightConditionNoTickets() : base(Id, ItemClass) { }

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Stored events are looked up by this id; keep it stable.
         /// </summary>
         private const int Id    = 0x1b63;       // 7011
-        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.general;
+        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.Info;
 
 
         public HistoryItemTicketValidForFlightConditionNonSync() : base(Id, ItemClass) { }

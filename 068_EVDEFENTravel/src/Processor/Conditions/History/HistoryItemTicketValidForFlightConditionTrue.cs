@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// Stored events are looked up by this id; keep it stable.
         /// </summary>
         private const int Id    = 0x1b65;       // 7013
-        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.general;
+        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.Info;
 
 
         public HistoryItemTicketValidForFlightConditionTrue() : base(Id, ItemClass) { }

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 	public class HistoryItemTicketingRequestConditionHasFuture : HistoryItemConditionBase
 	{
 		private const int Id = 7023;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TravelOfficeInteraction;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		
 		public HistoryItemTicketingRequestConditionHasFuture() : base(Id, ItemClass) { }
 

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemTtlBasedInVoidPeriodResult : HistoryItemConditionBase
     {
         private const int Id    = 0x14fd;       // 5373
-        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.general;
+        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTtlBasedInVoidPeriodResult() : base(Id, ItemClass) { }
 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemUseSnapshotSegments : HistoryItemBase
     {
         private const int Id    = 0x1baf;       // 7087
-        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.lookup;
+        private const WorkHistoryItemClassEnum ItemClass    = WorkHistoryItemClassEnum.Info;
 
 
         public HistoryItemUseSnapshotSegments() : base(Id, ItemClass) { }

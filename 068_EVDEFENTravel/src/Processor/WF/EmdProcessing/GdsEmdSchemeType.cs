@@ -30,7 +30,7 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Processor.WorkItem;
+using static EVDEFEN.Processor.WorkItem;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Backoffice;
 using EVDEFEN.Travel.DataFabric.Gds;

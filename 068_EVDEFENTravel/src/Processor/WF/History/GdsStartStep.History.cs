@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// as constants keeps the two in step.
 		/// </summary>
 		private const int Id = 3007;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Working;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		
 		public class Data : HistoryItemStepBase.DataBase
 		{
@@ -60,7 +60,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStartStepRouteChange : HistoryItemStepBase
 	{
 		private const int Id = 3033;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Working;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 		
 		public class Data : HistoryItemStepBase.DataBase
 		{
@@ -106,7 +106,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// Id and in the Impossible class, plus the stop note in its details.
 		/// </summary>
 		private const int Id = 3106;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Impossible;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public class Data : HistoryItemStepBase.DataBase
 		{
@@ -190,7 +190,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStartStepShowTickets : HistoryItemStepBase
 	{
 		private const int Id = 3008;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public class Data : HistoryItemStepBase.DataBase
 		{
@@ -280,7 +280,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStartStepNoPq : HistoryItemStepBase
 	{
 		private const int Id = 3045;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Impossible;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public class Data : HistoryItemStepBase.DataBase
 		{
@@ -350,7 +350,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// StepId. Its Data is empty.
 		/// </summary>
 		private const int Id = 3096;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public class Data
 		{
@@ -379,7 +379,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStartStepPriceChangePq : HistoryItemStepBase
 	{
 		private const int Id = 3022;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public class Data : HistoryItemStepBase.DataBase
 		{
@@ -456,7 +456,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStartStepOfficeChangePq : HistoryItemStepBase
 	{
 		private const int Id = 3023;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 		
 		public class Data : HistoryItemStepBase.DataBase
 		{

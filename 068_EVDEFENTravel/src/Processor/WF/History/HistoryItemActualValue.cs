@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemActualValue : HistoryItemBase
 {
     private const int Id = 3081;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.InformationCheckWorkResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemActualValue() : base(Id, ItemClass)
     {
     }

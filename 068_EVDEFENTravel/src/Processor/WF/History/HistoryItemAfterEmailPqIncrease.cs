@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemAfterEmailPqIncrease : HistoryItemBase
 {
     private const int Id = 3055;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.InformationCheckWorkResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemAfterEmailPqIncrease() : base(Id, ItemClass)
     {
     }

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemCheckProfitChangeTime : HistoryItemBase
 {
     private const int Id = 3170;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.InformationCheckWorkResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemCheckProfitChangeTime() : base(Id, ItemClass)
     {
     }

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemCheckProfitError : HistoryItemBase
 {
     private const int Id = 3087;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.NotificationInformationHistory;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemCheckProfitError() : base(Id, ItemClass)
     {
     }

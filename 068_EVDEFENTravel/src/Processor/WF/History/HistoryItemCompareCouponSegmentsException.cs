@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemCompareCouponSegmentsException : HistoryItemBase
 {
     private const int Id = 3159;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AirRefusedToBookElectronicTicketByExceptionDuringChecking;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
     public HistoryItemCompareCouponSegmentsException() : base(Id, ItemClass)
     {
     }

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemCurrencyIncrease : HistoryItemBase
 {
     private const int Id = 3052;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.InformationCheckWorkResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemCurrencyIncrease() : base(Id, ItemClass)
     {
     }

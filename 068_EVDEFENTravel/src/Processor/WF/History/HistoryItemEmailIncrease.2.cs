@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemEmailIncrease : HistoryItemBase
 {
     private const int Id = 3053;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.InformationCheckWorkResult;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemEmailIncrease() : base(Id, ItemClass)
     {
     }

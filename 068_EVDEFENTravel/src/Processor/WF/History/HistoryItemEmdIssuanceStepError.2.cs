@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemEmdIssuanceStepError : HistoryItemStepBase
     {
         private const int Id = 3091;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckFail;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemEmdIssuanceStepError() : base(Id, ItemClass) { }
 

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemFareChangeIncrease : HistoryItemBase
     {
         private const int Id = 3086;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Changed;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemFareChangeIncrease() : base(Id, ItemClass) { }
 

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemFatalStopQueueNotified : HistoryItemBase
     {
         private const int Id = 3138;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Changed;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemFatalStopQueueNotified() : base(Id, ItemClass) { }
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemFatalStopQueueNotified : HistoryItemBase
     {
         private const int Id = 3138;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Heartbeat;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemFatalStopQueueNotified() : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemFatalStopQueueNotifyException : HistoryItemBase
     {
         private const int Id = 3139;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckFail;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemFatalStopQueueNotifyException() : base(Id, ItemClass) { }
 

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemGdsActionStepNoBooking : HistoryItemStepBase
     {
         private const int Id = 3122;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckFail;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemGdsActionStepNoBooking() : base(Id, ItemClass) { }
 

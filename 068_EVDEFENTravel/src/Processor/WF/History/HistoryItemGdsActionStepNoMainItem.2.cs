@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemGdsActionStepNoMainItem : HistoryItemStepBase
     {
         private const int Id = 3140;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckFail;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemGdsActionStepNoMainItem() : base(Id, ItemClass) { }
 

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemGdsActionStepNoOptimizationData : HistoryItemStepBase
     {
         private const int Id = 3124;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckFail;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemGdsActionStepNoOptimizationData() : base(Id, ItemClass) { }
 

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemGdsActionStepNoSession : HistoryItemStepBase
     {
         private const int Id = 3123;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckFail;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemGdsActionStepNoSession() : base(Id, ItemClass) { }
 

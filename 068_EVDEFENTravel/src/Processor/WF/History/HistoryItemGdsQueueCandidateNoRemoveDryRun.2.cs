@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemGdsQueueCandidateNoRemoveDryRun : HistoryItemBase
     {
         private const int Id = 3125;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DataGdsWorkQueue;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemGdsQueueCandidateNoRemoveDryRun() : base(Id, ItemClass) { }
 

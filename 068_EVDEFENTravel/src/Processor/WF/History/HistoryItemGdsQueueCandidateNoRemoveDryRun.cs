@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemGdsQueueCandidateNoRemoveDryRun : HistoryItemBase
     {
         private const int Id = 3125;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Routine;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemGdsQueueCandidateNoRemoveDryRun() : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemGdsQueueCandidateRemoveError : HistoryItemBase
     {
         private const int Id = 3127;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CheckFail;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemGdsQueueCandidateRemoveError() : base(Id, ItemClass) { }
 

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemGdsQueueCandidateRemoveOk : HistoryItemBase
     {
         private const int Id = 3126;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Ok;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemGdsQueueCandidateRemoveOk() : base(Id, ItemClass) { }
 

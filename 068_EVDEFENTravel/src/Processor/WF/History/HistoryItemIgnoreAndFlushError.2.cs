@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemIgnoreAndFlushError : HistoryItemBase
     {
         private const int Id = 3134;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DataGdsWorkQueue;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemIgnoreAndFlushError() : base(Id, ItemClass) { }
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemIgnoreAndFlushError : HistoryItemBase
     {
         private const int Id = 3134;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Routine;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemIgnoreAndFlushError() : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {

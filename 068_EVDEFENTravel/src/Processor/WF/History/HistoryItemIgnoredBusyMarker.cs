@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemIgnoredBusyMarker : HistoryItemBase
     {
         private const int Id = 3158;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Heartbeat;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemIgnoredBusyMarker() : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {

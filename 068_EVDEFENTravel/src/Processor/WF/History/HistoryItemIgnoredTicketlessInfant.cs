@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// event and this renderer refer to the same kind and class.
 		/// </summary>
 		private const int Id = 3109;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hidden;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public HistoryItemIgnoredTicketlessInfant()
 			: base(Id, ItemClass)

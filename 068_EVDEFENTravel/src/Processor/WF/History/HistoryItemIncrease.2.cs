@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemIncrease : HistoryItemBase
     {
         private const int Id = 3057;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Changed;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemIncrease() : base(Id, ItemClass) { }
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemIssueTicketStepCurrencyChangeIncrease : HistoryItemStepBase
     {
         private const int Id = 3093;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Changed;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemIssueTicketStepCurrencyChangeIncrease() : base(Id, ItemClass) { }
 

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemIssueTicketStepCurrencyChangeIncrease : HistoryItemStepBase
 	{
 		private const int Id = 3093;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BookingHighlight;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public class Data : DataBase
 		{

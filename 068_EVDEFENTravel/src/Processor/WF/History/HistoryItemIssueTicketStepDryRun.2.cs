@@ -15,7 +15,7 @@ public class HistoryItemIssueTicketStepDryRun : HistoryItemStepBase
     /// items and must not change once events have been recorded with it.
     /// </summary>
     private const int Id                         = 3083;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDSError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemIssueTicketStepDryRun() : base(Id, ItemClass) { }
 

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemIssueTicketStepDryRun : HistoryItemStepBase
 	{
 		private const int Id = 3083;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Dump;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public class Data : DataBase
 		{

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemIssueTicketStepError : HistoryItemStepBase
 {
     private const int Id                         = 3089;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.MainError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemIssueTicketStepError() : base(Id, ItemClass) { }
 

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemIssueTicketStepError : HistoryItemStepBase
 	{
 		private const int Id = 3089;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public class Data : DataBase
 		{

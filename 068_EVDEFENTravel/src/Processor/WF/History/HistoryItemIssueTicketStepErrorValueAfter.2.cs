@@ -15,7 +15,7 @@ public class HistoryItemIssueTicketStepErrorValueAfter : HistoryItemStepBase
     /// id so the two failures stay apart in the history.
     /// </summary>
     private const int Id                         = 3088;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.MainError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemIssueTicketStepErrorValueAfter() : base(Id, ItemClass) { }
 

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemIssueTicketStepErrorValueAfter : HistoryItemStepBase
 	{
 		private const int Id = 3088;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public class Data : DataBase
 		{

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemIssueTicketStepPqIncrease : HistoryItemStepBase
 {
     private const int Id                         = 3094;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Money;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemIssueTicketStepPqIncrease() : base(Id, ItemClass) { }
 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemIssueTicketStepTicketCost : HistoryItemStepBase
 	{
 		private const int Id = 3092;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BookingHighlight;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public class TicketInfo
 		{

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemIssueTicketStepWrongSegments : HistoryItemStepBase
 {
     private const int Id                         = 3084;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Ticketing;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemIssueTicketStepWrongSegments() : base(Id, ItemClass) { }
 

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// <summary>
 		/// Hidden class; the stop variant records the same data as an attention entry.
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Hidden;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public class Data : DataBase
 		{

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemIssueTicketStepWrongSegmentsStop : HistoryItemStepBase
 {
     private const int Id = 3085;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.MainError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemIssueTicketStepWrongSegmentsStop() : base(Id, ItemClass) { }
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemIssueTicketStepWrongSegmentsStop : HistoryItemStepBase
 	{
 		private const int Id = 3085;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Attention;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public class Data : DataBase
 		{

@@ -8,7 +8,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemLoadPnrError : HistoryItemBase
 {
     private const int Id = 3135;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDSError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemLoadPnrError() : base(Id, ItemClass) { }
 

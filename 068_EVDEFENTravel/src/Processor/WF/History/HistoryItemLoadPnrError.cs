@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemLoadPnrError : HistoryItemBase
 	{
 		private const int Id = 3135;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Dump;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public class Data
 		{

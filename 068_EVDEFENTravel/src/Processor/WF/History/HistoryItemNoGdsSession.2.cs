@@ -8,7 +8,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemNoGdsSession : HistoryItemBase
 {
     private const int Id = 3133;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDSError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemNoGdsSession() : base(Id, ItemClass) { }
 

@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemNoGdsSession : HistoryItemBase
 	{
 		private const int Id = 3133;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Dump;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public class Data
 		{

@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemNoMainItemInContext : HistoryItemBase
 {
     private const int Id = 3132;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDSError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemNoMainItemInContext() : base(Id, ItemClass) { }
 

@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemOfficeIncrease : HistoryItemBase
 {
     private const int Id = 3051;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Money;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemOfficeIncrease() : base(Id, ItemClass) { }
 

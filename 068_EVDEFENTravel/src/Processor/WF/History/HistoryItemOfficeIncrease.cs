@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3051;						// Hardcoded history event id
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Booking;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		#endregion
 

@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemOfflineNoChanges : HistoryItemBase
 {
 	const int Id = 3024;
-	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Undefined;
+	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Unclassified;
 
 	public HistoryItemOfflineNoChanges()
 		: base(Id, ItemClass)
@@ -19,7 +19,7 @@ public class HistoryItemOfflineNoChanges : HistoryItemBase
 	{
 		// A null title records the item under the Undefined class. Any non-null title, even an
 		// empty one, records it as GdsHost.
-		FastRecord(context, Id, historyTitle == null ? ItemClass : WorkHistoryItemClassEnum.GdsHost, gdsSession, new Data
+		FastRecord(context, Id, historyTitle == null ? ItemClass : WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			HistoryTitle = historyTitle,
 			Gds = gdsSession.GDSType,

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemOfflineSplit : HistoryItemStepBase
 {
 	const int Id = 3025;
-	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHost;
+	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemOfflineSplit()
 		: base(Id, ItemClass)

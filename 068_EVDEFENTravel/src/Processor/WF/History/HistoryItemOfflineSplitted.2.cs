@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemOfflineSplitted : HistoryItemStepBase
 {
 	const int Id = 3082;
-	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHost;
+	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemOfflineSplitted()
 		: base(Id, ItemClass)

@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemOperatorIncrease : HistoryItemBase
 {
 	const int Id = 3054;
-	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHost;
+	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemOperatorIncrease()
 		: base(Id, ItemClass)

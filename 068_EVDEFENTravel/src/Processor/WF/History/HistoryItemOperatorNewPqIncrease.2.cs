@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemOperatorNewPqIncrease : HistoryItemBase
 {
 	const int Id = 3056;
-	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHost;
+	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemOperatorNewPqIncrease()
 		: base(Id, ItemClass)

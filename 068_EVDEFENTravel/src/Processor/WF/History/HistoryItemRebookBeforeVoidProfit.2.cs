@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemRebookBeforeVoidProfit : HistoryItemBase
 {
 	const int Id = 3152;
-	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHost;
+	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemRebookBeforeVoidProfit()
 		: base(Id, ItemClass)

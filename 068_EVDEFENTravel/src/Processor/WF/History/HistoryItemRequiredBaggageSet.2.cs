@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemRequiredBaggageSet: HistoryItemBase
 {
 	const int Id = 3156;
-	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsHost;
+	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemRequiredBaggageSet() : base(Id, ItemClass)
 	{

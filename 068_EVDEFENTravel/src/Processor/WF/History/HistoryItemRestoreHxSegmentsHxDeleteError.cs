@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemRestoreHxSegmentsHxDeleteError : HistoryItemBase
 {
     private const int Id = 3165;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DebugLog;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemRestoreHxSegmentsHxDeleteError():base(Id, ItemClass, SpecialIndicatorEnum.None)
     {

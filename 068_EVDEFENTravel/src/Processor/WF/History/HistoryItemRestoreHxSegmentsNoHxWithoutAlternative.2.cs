@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemRestoreHxSegmentsNoHxWithoutAlternative : HistoryItemBase
     {
         private const int Id = 3163;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RestoreHxSegments;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRestoreHxSegmentsNoHxWithoutAlternative() : base(Id, ItemClass, 0) {}
 

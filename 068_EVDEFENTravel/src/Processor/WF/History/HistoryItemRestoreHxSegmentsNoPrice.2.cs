@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemRestoreHxSegmentsNoPrice : HistoryItemBase
 {
 	private const int Id = 3166;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BookSegment;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 

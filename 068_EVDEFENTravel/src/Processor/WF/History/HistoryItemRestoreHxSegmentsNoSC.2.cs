@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemRestoreHxSegmentsNoSC : HistoryItemBase
     {
         private const int Id = 3161;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RestoreHxSegments;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRestoreHxSegmentsNoSC() : base(Id, ItemClass, 0) {}
 

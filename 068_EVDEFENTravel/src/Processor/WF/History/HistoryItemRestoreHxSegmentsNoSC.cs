@@ -8,7 +8,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemRestoreHxSegmentsNoSC : HistoryItemBase
 {
     private const int Id = 3161;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsData;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemRestoreHxSegmentsNoSC():base(Id, ItemClass)
     {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemRestoreHxSegmentsNoScWithoutAlternative : HistoryItemBase
     {
         private const int Id = 3162;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RestoreHxSegments;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRestoreHxSegmentsNoScWithoutAlternative() : base(Id, ItemClass, 0) {}
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemRestoreHxSegmentsRecoverySuccess : HistoryItemBase
     {
         private const int Id = 3160;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Book;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         private const SpecialIndicatorEnum Indicator = SpecialIndicatorEnum.Recovery;
 
         public HistoryItemRestoreHxSegmentsRecoverySuccess() : base(Id, ItemClass, Indicator) {}

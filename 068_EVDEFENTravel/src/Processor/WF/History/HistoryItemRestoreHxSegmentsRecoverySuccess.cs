@@ -8,7 +8,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemRestoreHxSegmentsRecoverySuccess : HistoryItemBase
 {
     private const int Id = 3160;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SecurityMonitor;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemRestoreHxSegmentsRecoverySuccess():base(Id, ItemClass,SpecialIndicatorEnum.Green)
     {

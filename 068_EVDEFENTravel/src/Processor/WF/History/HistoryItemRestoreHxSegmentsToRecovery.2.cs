@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemRestoreHxSegmentsToRecovery : HistoryItemBase
     {
         private const int Id = 3164;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Book;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemRestoreHxSegmentsToRecovery() : base(Id, ItemClass, 0) {}
 

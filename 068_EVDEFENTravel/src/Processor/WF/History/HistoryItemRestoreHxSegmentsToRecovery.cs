@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemRestoreHxSegmentsToRecovery : HistoryItemBase
 {
     private const int Id = 3164;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SecurityMonitor;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemRestoreHxSegmentsToRecovery():base(Id, ItemClass)
     {

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemShowItineraryHistory : HistoryItemBase
     {
         private const int Id = 3168;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Produce;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemShowItineraryHistory() : base(Id, ItemClass, 0) {}
 

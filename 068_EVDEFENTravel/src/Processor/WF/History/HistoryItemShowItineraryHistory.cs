@@ -8,7 +8,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemShowItineraryHistory:HistoryItemBase
 {
     private const int Id = 3168;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsDisplay;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
     public HistoryItemShowItineraryHistory() : base(Id, ItemClass)

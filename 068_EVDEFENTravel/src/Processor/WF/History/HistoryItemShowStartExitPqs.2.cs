@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemShowStartExitPqs : HistoryItemBase
 {
 	private const int Id = 3005;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Book;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemShowStartExitPqs : HistoryItemBase
 {
     private const int Id = 3005;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SecurityMonitor;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

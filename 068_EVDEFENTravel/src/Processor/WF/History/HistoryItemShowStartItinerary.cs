@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	{
 		private const int Id = 3075;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Details;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemShowStartItinerary()
 			: base(Id, ItemClass)

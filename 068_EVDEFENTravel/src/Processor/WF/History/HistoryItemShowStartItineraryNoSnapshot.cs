@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemShowStartItineraryNoSnapshot : HistoryItemStepBase
 	{
 		private const int Id = 3078;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
 		public HistoryItemShowStartItineraryNoSnapshot()
 			: base(Id, ItemClass)

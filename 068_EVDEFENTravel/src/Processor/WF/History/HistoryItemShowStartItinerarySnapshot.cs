@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	{
 		private const int Id = 3077;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Details;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemShowStartItinerarySnapshot()
 			: base(Id, ItemClass)

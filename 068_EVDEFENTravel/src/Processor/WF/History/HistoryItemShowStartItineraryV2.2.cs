@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	{
 		private const int Id = 3173;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Details;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemShowStartItineraryV2()
 			: base(Id, ItemClass)

@@ -25,7 +25,7 @@ public class HistoryItemShowStartItineraryV2: HistoryItemStepBase
     /// stable for stored events.
     /// </summary>
     private const int Id = 3173;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepCommandOp;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     
     public HistoryItemShowStartItineraryV2()
         : base(Id, ItemClass)

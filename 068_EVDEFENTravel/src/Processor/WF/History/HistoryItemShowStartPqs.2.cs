@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemShowStartPqs: HistoryItemBase
     {
         private const int Id = 3004;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CostCalculationInGds;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemShowStartPqs()
             : base(Id, ItemClass)

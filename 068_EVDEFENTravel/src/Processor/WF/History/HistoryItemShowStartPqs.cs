@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     {
         private const int Id = 3004;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepCommandOp;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemShowStartPqs()
             : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -116,7 +116,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     {
         private const int Id = 3048;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNoItinerary() : base(Id, ItemClass)
         {
@@ -189,7 +189,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     {
         private const int Id = 3167;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Segments;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNonTicketedOnRestoreTicketing() : base(Id, ItemClass)
         {
@@ -328,7 +328,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     {
         private const int Id = 3096;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Segments;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNoValueChange() : base(Id, ItemClass)
         {
@@ -358,7 +358,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     {
         private const int Id = 3023;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Segments;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepOfficeChangePq() : base(Id, ItemClass)
         {
@@ -410,7 +410,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     {
         private const int Id = 3022;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Segments;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepPriceChangePq() : base(Id, ItemClass)
         {
@@ -489,7 +489,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     {
         private const int Id = 3007;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepRestoreFirstRunMode() : base(Id, ItemClass)
         {
@@ -527,7 +527,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     {
         private const int Id = 3033;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Itinerary;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepRouteChange() : base(Id, ItemClass)
         {
@@ -615,7 +615,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     {
         private const int Id = 3032;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Invisible;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemStartStepSearchBrand() : base(Id, ItemClass)
         {

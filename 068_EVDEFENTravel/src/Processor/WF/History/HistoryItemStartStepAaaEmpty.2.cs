@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepAaaEmpty: HistoryItemStepBase
     {
         private const int Id = 3006;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsTask;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepAaaEmpty()
             : base(Id, ItemClass)

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepAaaEmpty: HistoryItemStepBase
 {
     private const int Id = 3006;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Automatic;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepAaaEmpty() 
         : base(Id, ItemClass)

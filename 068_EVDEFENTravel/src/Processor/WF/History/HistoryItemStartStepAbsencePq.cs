@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepAbsencePq: HistoryItemStepBase
     {
         private const int Id = 3020;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CostCalculationInGds;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepAbsencePq()
             : base(Id, ItemClass)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepCannotCalculateCurrentValue: HistoryItemStepBase
     {
         private const int Id = 3014;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CostCalculationInGds;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepCannotCalculateCurrentValue()
             : base(Id, ItemClass)

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepCannotChangePcc: HistoryItemStepBase
     {
         private const int Id = 3050;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsTask;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepCannotChangePcc()
             : base(Id, ItemClass)

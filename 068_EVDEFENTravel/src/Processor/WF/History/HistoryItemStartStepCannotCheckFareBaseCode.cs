@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepCannotCheckFareBaseCode: HistoryItemStepBase
     {
         private const int Id = 3072;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsTask;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepCannotCheckFareBaseCode()
             : base(Id, ItemClass)

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepCannotChoosePcc: HistoryItemStepBase
     {
         private const int Id = 3155;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsTask;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepCannotChoosePcc()
             : base(Id, ItemClass)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepCannotSaveMask: HistoryItemStepBase
     {
         private const int Id = 3058;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsTask;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepCannotSaveMask()
             : base(Id, ItemClass)

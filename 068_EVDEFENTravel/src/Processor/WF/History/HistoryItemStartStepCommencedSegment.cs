@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepCommencedSegment: HistoryItemStepBase
     {
         private const int Id = 3147;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsTask;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepCommencedSegment()
             : base(Id, ItemClass)

@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepCurrentValue : HistoryItemStepBase
     {
         private const int Id = 3013;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Gds;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Serialized payload; the short JSON names "T", "E" and "G" are the stored keys, so

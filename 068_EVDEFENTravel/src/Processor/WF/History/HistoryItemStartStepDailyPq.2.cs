@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepDailyPq : HistoryItemStepBase
     {
         private const int Id = 3016;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Gds;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// call, so they always agree.
         /// </summary>
         private const int Id = 1301 + 1715; // HistoryItemStartStepDailyPq
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepInformation;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Older events carry only Pqs. Newer ones carry NewPqs, and ShowDetails and

@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// Evaluates to 3010.
         /// </summary>
         private const int Id = 1301 + 1709; // HistoryItemStartStepDisabledFarebasisChange 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepWarning;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
         public HistoryItemStartStepDisabledFarebasisChange() : base(Id, ItemClass) { }
 
         public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, GdsEvaluation[] evaluations,

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     /// Evaluates to 3059.
     /// </summary>
     private const int Id = 1301 + 1758; // HistoryItemStartStepDryRunSaveMask 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepWarning;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
     public HistoryItemStartStepDryRunSaveMask() : base(Id, ItemClass) { }
 
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, GdsEvaluation[] prices, CancellationToken ct)

@@ -42,7 +42,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		}
 
 		private const int Id = 3011;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepEnforceIssuingCarrier() : base(Id, ItemClass) { }
 

@@ -40,7 +40,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     /// Evaluates to 3011.
     /// </summary>
     private const int Id = 1301 + 1710; // HistoryItemStartStepEnforceIssuingCarrier 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepInformation;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemStartStepEnforceIssuingCarrier() : base(Id, ItemClass) { }
 
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, string previousCarrier, GdsPricing pricing, int numberOfFlightSegments, GdsPassenger[] bookPaxes, CancellationToken ct)

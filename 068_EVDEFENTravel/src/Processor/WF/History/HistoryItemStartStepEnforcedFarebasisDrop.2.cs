@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepEnforcedFarebasisDrop : HistoryItemBase
     {
         private const int Id = 3107;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Gds;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepEnforcedFarebasisDrop()
             : base(Id, ItemClass)

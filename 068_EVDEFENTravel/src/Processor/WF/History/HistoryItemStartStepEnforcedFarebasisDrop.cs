@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// Evaluates to 3107.
         /// </summary>
         private const int Id = 1301 + 1806; // HistoryItemStartStepEnforcedFarebasisDrop
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepInformation;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         public HistoryItemStartStepEnforcedFarebasisDrop() : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {
         }

@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		}
 
 		private const int Id = 3108;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepEnforcedFarebasisDroppedPq(): base(Id, ItemClass)
 		{ }

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// Evaluates to 3108.
         /// </summary>
         private const int Id = 1301 + 1807; // HistoryItemStartStepEnforcedFarebasisDroppedPq
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepInformation;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         public HistoryItemStartStepEnforcedFarebasisDroppedPq() : base(Id, ItemClass) { }
 
         /// <summary>

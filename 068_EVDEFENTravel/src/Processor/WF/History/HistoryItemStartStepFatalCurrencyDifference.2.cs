@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		}
 
 		private const int Id = 3012;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FinalError;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public HistoryItemStartStepFatalCurrencyDifference(): base(Id, ItemClass)
 		{ }

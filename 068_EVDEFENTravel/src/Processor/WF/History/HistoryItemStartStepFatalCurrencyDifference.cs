@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// Evaluates to 3012.
         /// </summary>
         private const int Id = 1301 + 1711; // HistoryItemStartStepFatalCurrencyDifference 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FatalError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
         public HistoryItemStartStepFatalCurrencyDifference() : base(Id, ItemClass) { }
 
         public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, string currency, GdsPQ[] actuals,

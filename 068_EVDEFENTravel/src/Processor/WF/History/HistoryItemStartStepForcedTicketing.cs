@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// Evaluates to 3049.
 		/// </summary>
 		private const int Id = 1301 + 1748; // HistoryItemStartStepForcedTicketing 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepWarning;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 		public HistoryItemStartStepForcedTicketing() : base(Id, ItemClass) { }
 
 		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, CancellationToken ct = default)

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		}
 
 		private const int Id = 3079;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Event;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepGroupBooking(): base(Id, ItemClass)
 		{ }

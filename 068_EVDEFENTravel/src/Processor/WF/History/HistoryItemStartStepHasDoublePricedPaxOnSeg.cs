@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		}
 
 		private const int Id = 3071;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FinalError;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public HistoryItemStartStepHasDoublePricedPaxOnSeg() : base(Id, ItemClass) { }
 		

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		}
 
 		private const int Id = 3041;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FinalError;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public HistoryItemStartStepHasExchangedTickets(): base(Id, ItemClass)
 		{ }

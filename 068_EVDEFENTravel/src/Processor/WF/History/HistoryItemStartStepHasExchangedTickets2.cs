@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// unchanged once events exist.
         /// </summary>
         private const Int32 Id = 3129;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionRequired;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemStartStepHasExchangedTickets2()
             : base(Id, ItemClass)

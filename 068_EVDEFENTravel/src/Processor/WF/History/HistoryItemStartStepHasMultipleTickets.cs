@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepHasMultipleTickets : HistoryItemStepBase
     {
         private const Int32 Id = 3038;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionRequired;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemStartStepHasMultipleTickets()
             : base(Id, ItemClass)

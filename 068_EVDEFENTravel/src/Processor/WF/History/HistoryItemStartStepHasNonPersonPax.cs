@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepHasNonPersonPax : HistoryItemStepBase
     {
         private const Int32 Id = 3066;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionRequired;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemStartStepHasNonPersonPax()
             : base(Id, ItemClass)

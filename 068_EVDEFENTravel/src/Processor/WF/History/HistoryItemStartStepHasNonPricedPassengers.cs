@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepHasNonPricedPassengers : HistoryItemStepBase
     {
         private const Int32 Id = 3037;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionRequired;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemStartStepHasNonPricedPassengers()
             : base(Id, ItemClass)

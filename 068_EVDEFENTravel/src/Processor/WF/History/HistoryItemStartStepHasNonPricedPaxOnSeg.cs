@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepHasNonPricedPaxOnSeg : HistoryItemStepBase
     {
         private const Int32 Id = 3070;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionRequired;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemStartStepHasNonPricedPaxOnSeg()
             : base(Id, ItemClass)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepHasNonPricedSegments : HistoryItemStepBase
     {
         private const Int32 Id = 3036;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ActionRequired;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         public HistoryItemStartStepHasNonPricedSegments()
             : base(Id, ItemClass)

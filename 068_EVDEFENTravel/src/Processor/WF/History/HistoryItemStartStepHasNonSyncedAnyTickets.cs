@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// <summary>
         /// Uses the Default item class, unlike the other start-step events, which require action.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Default;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepHasNonSyncedAnyTickets() : base(Id, ItemClass)
         {

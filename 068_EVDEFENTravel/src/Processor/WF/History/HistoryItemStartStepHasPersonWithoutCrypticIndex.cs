@@ -18,7 +18,7 @@ using Processor.History;
 public class HistoryItemStartStepHasPersonWithoutCrypticIndex: HistoryItemStepBase
 {
     private const int Id = 3146;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDS;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepHasPersonWithoutCrypticIndex(): base(Id, ItemClass)
     {}

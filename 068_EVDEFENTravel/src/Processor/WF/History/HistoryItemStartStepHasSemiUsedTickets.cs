@@ -18,7 +18,7 @@ using Processor.History;
 public class HistoryItemStartStepHasSemiUsedTickets: HistoryItemStepBase
 {
     private const int Id = 3067;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDS;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepHasSemiUsedTickets(): base(Id, ItemClass)
     {}

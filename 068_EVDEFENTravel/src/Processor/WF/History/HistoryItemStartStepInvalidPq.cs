@@ -17,7 +17,7 @@ using Processor.History;
 public class HistoryItemStartStepInvalidPq: HistoryItemStepBase
 {
     private const int Id = 3021;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Work;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepInvalidPq(): base(Id, ItemClass)
     {}

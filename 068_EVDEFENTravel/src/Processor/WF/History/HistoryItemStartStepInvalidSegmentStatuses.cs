@@ -17,7 +17,7 @@ using Processor.History;
 public class HistoryItemStartStepInvalidSegmentStatuses: HistoryItemStepBase
 {
     private const int Id = 3035;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PR;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepInvalidSegmentStatuses(): base(Id, ItemClass)
     {}

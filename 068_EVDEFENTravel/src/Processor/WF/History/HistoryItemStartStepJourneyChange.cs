@@ -16,7 +16,7 @@ using Processor.History;
 public class HistoryItemStartStepJourneyChange: HistoryItemStepBase
 {
     private const int Id = 3034;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PR;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepJourneyChange(): base(Id, ItemClass)
     {}

@@ -22,7 +22,7 @@ using Processor.History;
 public class HistoryItemStartStepMismatchNumberOfPax: HistoryItemStepBase
 {
     private const int Id = 3044;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PR;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepMismatchNumberOfPax(): base(Id, ItemClass)
     {}

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3044;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Pricing;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepMismatchNumberOfPax()
             : base(Id, ItemClass)

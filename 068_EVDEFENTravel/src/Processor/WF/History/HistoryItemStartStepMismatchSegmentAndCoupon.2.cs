@@ -18,7 +18,7 @@ using Travel.Processor.Conditions.History;
 public class HistoryItemStartStepMismatchSegmentAndCoupon: HistoryItemStepBase
 {
     private const int Id = 3098;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Schedule;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepMismatchSegmentAndCoupon(): base(Id, ItemClass)
     {}

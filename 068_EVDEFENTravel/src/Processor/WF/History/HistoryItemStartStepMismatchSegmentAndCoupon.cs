@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3098;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Tickets;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepMismatchSegmentAndCoupon()
             : base(Id, ItemClass)

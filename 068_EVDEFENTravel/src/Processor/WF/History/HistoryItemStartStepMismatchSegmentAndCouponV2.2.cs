@@ -20,7 +20,7 @@ using Conditions.History;
 public class HistoryItemStartStepMismatchSegmentAndCouponV2: HistoryItemStepBase
 {
     private const int Id = 3172;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Schedule;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepMismatchSegmentAndCouponV2(): base(Id, ItemClass)
     {}

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
         private const int Id = 3172;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Tickets;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepMismatchSegmentAndCouponV2()
             : base(Id, ItemClass)

@@ -13,7 +13,7 @@ using Processor.History;
 public class HistoryItemStartStepNdcStop: HistoryItemStepBase
 {
     private const int Id = 3157;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDS;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepNdcStop(): base(Id, ItemClass)
     {}

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3157;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Common;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNdcStop()
             : base(Id, ItemClass)

@@ -15,7 +15,7 @@ using Processor.History;
 public class HistoryItemStartStepNoActualPq: HistoryItemStepBase
 {
     private const int Id = 3046;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDS;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepNoActualPq(): base(Id, ItemClass)
     {}

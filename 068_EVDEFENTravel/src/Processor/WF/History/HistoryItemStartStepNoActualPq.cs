@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3046;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Common;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNoActualPq()
             : base(Id, ItemClass)

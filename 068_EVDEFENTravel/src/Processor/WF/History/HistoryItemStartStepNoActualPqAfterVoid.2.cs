@@ -16,7 +16,7 @@ using Processor.History;
 public class HistoryItemStartStepNoActualPqAfterVoid: HistoryItemStepBase
 {
     private const int Id = 3068;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GDS;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepNoActualPqAfterVoid(): base(Id, ItemClass)
     {}

@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3068;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Common;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNoActualPqAfterVoid()
             : base(Id, ItemClass)

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3009;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Pricing;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNoCurrentValue()
             : base(Id, ItemClass)

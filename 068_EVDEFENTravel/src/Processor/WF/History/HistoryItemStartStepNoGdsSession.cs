@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3143;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Pricing;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNoGdsSession()
             : base(Id, ItemClass)

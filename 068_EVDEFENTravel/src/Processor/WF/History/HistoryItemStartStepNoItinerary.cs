@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3048;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Tickets;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNoItinerary() : base(Id, ItemClass)
         {
@@ -40,7 +40,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
             // Tickets otherwise. The ItemClass constant reaches only the constructor's base call.
             return RecordAsync(context,
                 Id,
-                step.OutOfItineraryIsFatal ? WorkHistoryItemClassEnum.Common : WorkHistoryItemClassEnum.Tickets, 
+                step.OutOfItineraryIsFatal ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Info, 
                 gdsSession,
                 new Data
                 {

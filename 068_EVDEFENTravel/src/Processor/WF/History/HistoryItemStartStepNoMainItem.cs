@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3073;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Pricing;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNoMainItem()
             : base(Id, ItemClass)

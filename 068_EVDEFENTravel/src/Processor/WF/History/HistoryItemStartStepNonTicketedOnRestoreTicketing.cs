@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         // ReSharper disable InconsistentNaming
         private const int Id = 3167;
 
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TicketPqs;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepNonTicketedOnRestoreTicketing()
             : base(Id, ItemClass)

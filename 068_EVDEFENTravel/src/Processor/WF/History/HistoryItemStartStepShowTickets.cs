@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepShowTickets : HistoryItemStepBase
 {
     private const int Id = 3008;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical50;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         
     public HistoryItemStartStepShowTickets() : base(Id, ItemClass)
     {

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepSkipThresholdsActualPq : HistoryItemStepBase
 {
     private const int Id = 3192;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Special255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemStartStepSkipThresholdsActualPq() : base(Id, ItemClass)
     {

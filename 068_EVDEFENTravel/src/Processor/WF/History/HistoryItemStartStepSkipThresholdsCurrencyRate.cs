@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepSkipThresholdsCurrencyRate : HistoryItemStepBase
 {
     private const int Id = 3191;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Special255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemStartStepSkipThresholdsCurrencyRate() : base(Id, ItemClass)
     {

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepSkipThresholdsNoActualPq : HistoryItemStepBase
 {
     private const int Id = 3193;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Special255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemStartStepSkipThresholdsNoActualPq() : base(Id, ItemClass)
     {

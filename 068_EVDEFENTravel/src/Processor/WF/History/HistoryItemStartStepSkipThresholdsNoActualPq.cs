@@ -20,7 +20,7 @@ public class HistoryItemStartStepSkipThresholdsNoActualPq
 	}
 
 	private const int						Id					        = 3193;
-	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.A255high;
+	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.Debug;
 
 	public HistoryItemStartStepSkipThresholdsNoActualPq()
 		: base(Id, ItemClass)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepSkipThresholdsNotCurrencyRate : HistoryItemStepBase
 {
     private const int Id = 3190;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Special255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemStartStepSkipThresholdsNotCurrencyRate() : base(Id, ItemClass)
     {

@@ -19,7 +19,7 @@ public class HistoryItemStartStepSkipThresholdsNotCurrencyRate
 	}
 
 	private const int						Id					        = 3190;
-	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.A255high;
+	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.Debug;
 
 	public HistoryItemStartStepSkipThresholdsNotCurrencyRate()
 		: base(Id, ItemClass)

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepSkipThresholdsWithOriginal : HistoryItemStepBase
 {
     private const int Id = 3095;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warn10;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemStartStepSkipThresholdsWithOriginal() : base(Id, ItemClass)
     {

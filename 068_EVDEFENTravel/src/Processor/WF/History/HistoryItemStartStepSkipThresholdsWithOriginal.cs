@@ -19,7 +19,7 @@ public class HistoryItemStartStepSkipThresholdsWithOriginal
 	}
 
 	private const int						Id					        = 3095;
-	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.A10debug;
+	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemStartStepSkipThresholdsWithOriginal()
 		: base(Id, ItemClass)

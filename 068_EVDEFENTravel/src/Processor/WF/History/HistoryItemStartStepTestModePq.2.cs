@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepTestModePq : HistoryItemStepBase
 {
     private const int Id = 3027;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical50;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         
     public HistoryItemStartStepTestModePq() : base(Id, ItemClass)
     {

@@ -22,7 +22,7 @@ public class HistoryItemStartStepTestModePq
 	}
 
 	private const int						Id					        = 3027;
-	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.A50debug;
+	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStartStepTestModePq()
 		: base(Id, ItemClass)

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepThresholds : HistoryItemStepBase
 {
     private const int Id = 3018;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical50;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemStartStepThresholds() : base(Id, ItemClass)
     {

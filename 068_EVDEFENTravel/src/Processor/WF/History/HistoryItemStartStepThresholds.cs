@@ -28,7 +28,7 @@ public class HistoryItemStartStepThresholds
 	}
 
 	private const int						Id					        = 3018;
-	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.A50debug;
+	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStartStepThresholds()
 		: base(Id, ItemClass)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepThresholdsIgnore : HistoryItemStepBase
 {
     private const int Id = 3080;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warn10;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public HistoryItemStartStepThresholdsIgnore() : base(Id, ItemClass)
     {

@@ -19,7 +19,7 @@ public class HistoryItemStartStepThresholdsIgnore
 	}
 
 	private const int						Id					        = 3080;
-	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.A10debug;
+	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemStartStepThresholdsIgnore()
 		: base(Id, ItemClass)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepThresholdsNoPqAndTicketing : HistoryItemStepBase
 {
     private const int Id = 3019;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warn10;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
         
     public HistoryItemStartStepThresholdsNoPqAndTicketing() : base(Id, ItemClass)
     {

@@ -21,7 +21,7 @@ public class HistoryItemStartStepThresholdsNoPqAndTicketing
 	}
 
 	private const int						  Id					        = 3019;
-	private const WorkHistoryItemClassEnum	  ItemClass			            = WorkHistoryItemClassEnum.A10debug;
+	private const WorkHistoryItemClassEnum	  ItemClass			            = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemStartStepThresholdsNoPqAndTicketing()
 		: base(Id, ItemClass)

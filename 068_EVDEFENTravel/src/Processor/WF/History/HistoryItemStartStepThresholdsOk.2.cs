@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStartStepThresholdsOk : HistoryItemStepBase
 {
     private const int Id = 3015;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Success100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public HistoryItemStartStepThresholdsOk() : base(Id, ItemClass)
     {

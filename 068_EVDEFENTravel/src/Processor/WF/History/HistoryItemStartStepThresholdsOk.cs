@@ -20,7 +20,7 @@ public class HistoryItemStartStepThresholdsOk
 	}
 
 	private const int						Id					        = 3015;
-	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.A100trace;
+	private const WorkHistoryItemClassEnum	ItemClass			        = WorkHistoryItemClassEnum.Trace;
 
 	public HistoryItemStartStepThresholdsOk()
 		: base(Id, ItemClass)

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	{
 		private const int Id = 3029;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Dangerous;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemStartStepTomorrowError()
 			: base(Id, ItemClass)

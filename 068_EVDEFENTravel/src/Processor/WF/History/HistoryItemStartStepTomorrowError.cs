@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStartStepTomorrowError : HistoryItemStepBase
 	{
 		private const int Id = 3029;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Reservation;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepTomorrowError()
 			: base(Id, ItemClass) { }

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	{
 		private const int Id = 3028;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Primary;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepTomorrowValue()
 			: base(Id, ItemClass)

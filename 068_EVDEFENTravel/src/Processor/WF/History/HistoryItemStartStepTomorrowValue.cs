@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStartStepTomorrowValue : HistoryItemStepBase
 	{
 		private const int Id = 3028;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Measurement;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepTomorrowValue()
 			: base(Id, ItemClass) { }

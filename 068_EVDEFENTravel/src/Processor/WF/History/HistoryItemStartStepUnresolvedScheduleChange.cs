@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepUnresolvedScheduleChange : HistoryItemStepBase
     {                
         private const int Id = 3030;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkflowProcess;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStartStepUnresolvedScheduleChange() : base(Id, ItemClass) { }
 

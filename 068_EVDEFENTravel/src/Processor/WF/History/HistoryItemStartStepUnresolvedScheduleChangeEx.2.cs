@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	{
 		private const int Id = 3090;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SchemeChanges;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepUnresolvedScheduleChangeEx()
 			: base(Id, ItemClass)

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStartStepUnresolvedScheduleChangeEx : HistoryItemStepBase
 	{
 		private const int Id = 3090;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BookingChangeDetected;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepUnresolvedScheduleChangeEx()
 			: base(Id, ItemClass) { }

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	{
 		private const int Id = 3148;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SchemeChanges;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepWaitListPostpone()
 			: base(Id, ItemClass)

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStartStepWaitListPostpone : HistoryItemStepBase
 	{
 		private const int Id = 3148;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BookingChangeDetected;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStartStepWaitListPostpone()
 			: base(Id, ItemClass) { }

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// entry and its display type agree.
 		/// </summary>
 		private const int Id = 3043;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
 		/// <summary>
 		/// Constructor of activator

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepCancelVCardClearFopOk : HistoryItemStepBase
     {
         private const int Id = 3103;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Stage;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStepCancelVCardClearFopOk() : base(Id, ItemClass)
         {

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStepCancelVCardClearFopOk : HistoryItemStepBase
 	{
 		private const int Id = 3103;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fine;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Constructor of activator

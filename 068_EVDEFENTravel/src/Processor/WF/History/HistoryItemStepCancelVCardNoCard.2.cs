@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepCancelVCardNoCard : HistoryItemStepBase
     {
         private const int Id = 3105;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Stage;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
         public HistoryItemStepCancelVCardNoCard() : base(Id, ItemClass)
         {
         }

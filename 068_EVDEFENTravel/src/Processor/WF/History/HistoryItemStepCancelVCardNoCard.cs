@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// <summary>
 		/// Having no cards to cancel is classed as Fine, not as an error.
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fine;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Constructor of activator

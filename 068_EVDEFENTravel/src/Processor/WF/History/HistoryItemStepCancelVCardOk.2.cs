@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepCancelVCardOk : HistoryItemStepBase
     {
         private const int Id = 3100;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Stage;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStepCancelVCardOk() : base(Id, ItemClass)
         {

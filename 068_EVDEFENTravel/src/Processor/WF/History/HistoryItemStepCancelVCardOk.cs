@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStepCancelVCardOk : HistoryItemStepBase
 	{
 		private const int Id = 3100;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fine;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Constructor of activator

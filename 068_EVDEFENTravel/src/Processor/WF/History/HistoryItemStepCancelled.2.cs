@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepCancelled : HistoryItemStepBase
     {
         private const int Id = 3076;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Stage;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStepCancelled() : base(Id, ItemClass)
         {

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// <summary>
 		/// An external interruption is classed as Fine, not as an error.
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fine;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Constructor of activator

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepGdsVoidEmdCannotSwitch : HistoryItemStepBase
     {
         private const int Id = 3184;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Blocking;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
 
         public HistoryItemStepGdsVoidEmdCannotSwitch() : base(Id, ItemClass)
         {

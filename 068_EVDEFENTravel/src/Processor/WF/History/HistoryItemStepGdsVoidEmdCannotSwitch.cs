@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStepGdsVoidEmdCannotSwitch : HistoryItemStepBase
 	{
 		private const int Id = 3184;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TimeExpansionWarn;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		/// <summary>
 		/// Constructor of activator

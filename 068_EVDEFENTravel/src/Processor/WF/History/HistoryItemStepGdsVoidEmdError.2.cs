@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepGdsVoidEmdError : HistoryItemStepBase
     {
         private const int Id = 3186;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Blocking;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
 
         public HistoryItemStepGdsVoidEmdError() : base(Id, ItemClass)
         {

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 	public class HistoryItemStepGdsVoidEmdError : HistoryItemStepBase
 	{
 		private const int Id = 3186;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TimeExpansionWarn;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		/// <summary>
 		/// Constructor of activator

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// <summary>
 		/// It is classed as TimeExpansionWarn, like the other EMD void failures.
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TimeExpansionWarn;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		/// <summary>
 		/// Constructor of activator

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepGdsVoidEmdNoIgnoreBefore : HistoryItemStepBase
     {
         private const int Id = 3188;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Blocking;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
 
         public HistoryItemStepGdsVoidEmdNoIgnoreBefore() : base(Id, ItemClass)
         {

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         private const int Id = 3185;
 
         // success -> 50
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Success;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemStepGdsVoidEmdSuccess()
             : base(Id, ItemClass)

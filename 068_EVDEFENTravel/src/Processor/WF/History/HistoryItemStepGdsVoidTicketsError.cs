@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepGdsVoidTicketsError : HistoryItemStepBase
     {
         private const int Id = 3064;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public class Data : DataBase
         {

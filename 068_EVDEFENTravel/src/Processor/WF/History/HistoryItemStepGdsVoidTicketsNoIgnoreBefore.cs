@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepGdsVoidTicketsNoIgnoreBefore : HistoryItemStepBase
     {
         private const int Id = 3062;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public class Data : DataBase
         {

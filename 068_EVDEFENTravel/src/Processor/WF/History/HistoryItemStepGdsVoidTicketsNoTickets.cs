@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepGdsVoidTicketsNoTickets : HistoryItemStepBase
     {
         private const int Id = 3150;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepGdsVoidTicketsNothing : HistoryItemStepBase
     {
         private const int Id = 3060;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepGdsVoidTicketsSuccess : HistoryItemStepBase
     {
         private const int Id = 3065;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.StepResult;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

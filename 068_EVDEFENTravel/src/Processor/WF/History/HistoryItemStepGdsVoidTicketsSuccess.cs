@@ -22,16 +22,16 @@ public class HistoryItemStepGdsVoidTicketsSuccess : HistoryItemStepBase
 
 	private const int Id = 3065;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Successful;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepGdsVoidTicketsSuccess()
-		: base(3065, WorkHistoryItemClassEnum.Successful)
+		: base(3065, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsActionStepBase step, string[] voided, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3065, WorkHistoryItemClassEnum.Successful, gdsSession, new Data
+		return FastRecordAsync(context, 3065, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id,
 			Voided = voided

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepIssueVCardCancelError : HistoryItemStepBase
     {
         private const int Id = 3121;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStepIssueVCardCancelImpossible : HistoryItemStepBase
     {
         private const int Id = 3120;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data : DataBase
         {

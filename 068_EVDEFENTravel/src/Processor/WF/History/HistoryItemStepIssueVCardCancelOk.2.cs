@@ -24,10 +24,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3119;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ValueChange;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStepIssueVCardCancelOk()
-			: base(3119, WorkHistoryItemClassEnum.ValueChange)
+			: base(3119, WorkHistoryItemClassEnum.Info)
 		{
 		}
 
@@ -39,7 +39,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		{
 			// The id and class literals repeat the constants above; changing one without the other
 			// splits recorded and displayed events.
-			FastRecord(context, 3119, WorkHistoryItemClassEnum.ValueChange, gdsSession, new Data
+			FastRecord(context, 3119, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 			{
 				StepId = step.Id,
 				MaskedNumber = card.MaskedCardNumber,

@@ -14,10 +14,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3110;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SystemError;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public HistoryItemStepIssueVCardDryRun()
-			: base(3110, WorkHistoryItemClassEnum.SystemError)
+			: base(3110, WorkHistoryItemClassEnum.Error)
 		{
 		}
 
@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		public static void Record(DataContext context, GdsSession gdsSession, Step step)
 		{
 			// Recorded as a system error, not a manual-out, although no provider call was made.
-			FastRecord(context, 3110, WorkHistoryItemClassEnum.SystemError, gdsSession, new Data
+			FastRecord(context, 3110, WorkHistoryItemClassEnum.Error, gdsSession, new Data
 			{
 				StepId = step.Id
 			});

@@ -15,10 +15,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3114;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ValueChange;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStepIssueVCardExist()
-			: base(3114, WorkHistoryItemClassEnum.ValueChange)
+			: base(3114, WorkHistoryItemClassEnum.Info)
 		{
 		}
 
@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// </summary>
 		public static void Record(DataContext context, GdsSession gdsSession, StepIssueVCard step, VirtualCard card)
 		{
-			FastRecord(context, 3114, WorkHistoryItemClassEnum.ValueChange, gdsSession, new Data
+			FastRecord(context, 3114, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 			{
 				StepId = step.Id,
 				Card = card.ToString()

@@ -15,10 +15,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3118;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SystemError;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public HistoryItemStepIssueVCardFopError()
-			: base(3118, WorkHistoryItemClassEnum.SystemError)
+			: base(3118, WorkHistoryItemClassEnum.Error)
 		{
 		}
 
@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// </summary>
 		public static EVDEFEN.Processor.History.HistoryEvent Record(DataContext context, GdsSession gdsSession, Step step, string error)
 		{
-			return EVDEFEN.Processor.History.HistoryItemBase.Record(context, 3118, WorkHistoryItemClassEnum.SystemError, gdsSession, new Data
+			return EVDEFEN.Processor.History.HistoryItemBase.Record(context, 3118, WorkHistoryItemClassEnum.Error, gdsSession, new Data
 			{
 				StepId = step.Id,
 				Error = error ?? gdsSession.LastCommandError

@@ -14,10 +14,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3117;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ValueChange;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStepIssueVCardFopOk()
-			: base(3117, WorkHistoryItemClassEnum.ValueChange)
+			: base(3117, WorkHistoryItemClassEnum.Info)
 		{
 		}
 
@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// </summary>
 		public static void Record(DataContext context, GdsSession gdsSession, Step step)
 		{
-			FastRecord(context, 3117, WorkHistoryItemClassEnum.ValueChange, gdsSession, new Data
+			FastRecord(context, 3117, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 			{
 				StepId = step.Id
 			});

@@ -21,16 +21,16 @@ public class HistoryItemStepIssueVCardFopOk : HistoryItemStepBase
 
 	private const int Id = 3117;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Successful;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepIssueVCardFopOk()
-		: base(3117, WorkHistoryItemClassEnum.Successful)
+		: base(3117, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, Step step, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3117, WorkHistoryItemClassEnum.Successful, gdsSession, new Data
+		return FastRecordAsync(context, 3117, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id
 		}, ct);

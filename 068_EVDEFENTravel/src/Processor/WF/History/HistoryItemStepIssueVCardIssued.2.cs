@@ -23,10 +23,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3116;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ValueChange;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStepIssueVCardIssued()
-			: base(3116, WorkHistoryItemClassEnum.ValueChange)
+			: base(3116, WorkHistoryItemClassEnum.Info)
 		{
 		}
 
@@ -35,7 +35,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// </summary>
 		public static void Record(DataContext context, GdsSession gdsSession, StepIssueVCard step, VirtualCard card)
 		{
-			FastRecord(context, 3116, WorkHistoryItemClassEnum.ValueChange, gdsSession, new Data
+			FastRecord(context, 3116, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 			{
 				StepId = step.Id,
 				MaskedNumber = card.MaskedCardNumber,

@@ -17,7 +17,7 @@ public class HistoryItemStepIssueVCardIssued : HistoryItemStepBase
 {
     private const int Id = 3116;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data: HistoryItemStepBase.DataBase {
         public string MaskedNumber { get; set; }

@@ -14,10 +14,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3111;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkFlowManout;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStepIssueVCardNoProvider()
-			: base(3111, WorkHistoryItemClassEnum.WorkFlowManout)
+			: base(3111, WorkHistoryItemClassEnum.Info)
 		{
 		}
 
@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// </summary>
 		public static void Record(DataContext context, GdsSession gdsSession, StepIssueVCard step)
 		{
-			FastRecord(context, 3111, WorkHistoryItemClassEnum.WorkFlowManout, gdsSession, new Data
+			FastRecord(context, 3111, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 			{
 				StepId = step.Id,
 				Provider = step.VCardProviderName

@@ -15,10 +15,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3113;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkFlowManout;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStepIssueVCardNoValue()
-			: base(3113, WorkHistoryItemClassEnum.WorkFlowManout)
+			: base(3113, WorkHistoryItemClassEnum.Info)
 		{
 		}
 
@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// </summary>
 		public static void Record(DataContext context, GdsSession gdsSession, Step step, MoneyValue value)
 		{
-			FastRecord(context, 3113, WorkHistoryItemClassEnum.WorkFlowManout, gdsSession, new Data
+			FastRecord(context, 3113, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 			{
 				StepId = step.Id,
 				Value = value

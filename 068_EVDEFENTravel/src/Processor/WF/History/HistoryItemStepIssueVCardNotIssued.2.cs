@@ -18,10 +18,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3115;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkFlowManout;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemStepIssueVCardNotIssued()
-			: base(3115, WorkHistoryItemClassEnum.WorkFlowManout)
+			: base(3115, WorkHistoryItemClassEnum.Info)
 		{
 		}
 
@@ -31,14 +31,14 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// </summary>
 		public static void Record(DataContext context, GdsSession gdsSession, StepIssueVCard step, IssueVCardActionAnswer issueCardResult)
 		{
-			WorkHistoryItemClassEnum itemClass = WorkHistoryItemClassEnum.WorkFlowManout;
+			WorkHistoryItemClassEnum itemClass = WorkHistoryItemClassEnum.Info;
 			if (issueCardResult.State == ActionStateEnum.Failure)
 			{
-				itemClass = WorkHistoryItemClassEnum.SystemError;
+				itemClass = WorkHistoryItemClassEnum.Error;
 			}
 			else if (issueCardResult.State == ActionStateEnum.Warning)
 			{
-				itemClass = WorkHistoryItemClassEnum.ValueChange;
+				itemClass = WorkHistoryItemClassEnum.Info;
 			}
 			FastRecord(context, 3115, itemClass, gdsSession, new Data
 			{

@@ -30,9 +30,9 @@ public class HistoryItemStepIssueVCardNotIssued : HistoryItemStepBase
         var historyItemClass = ItemClass;
         
         if (issueCardResult.State == ActionStateEnum.Error)
-            historyItemClass = WorkHistoryItemClassEnum.Caution;
+            historyItemClass = WorkHistoryItemClassEnum.Warning;
         else if (issueCardResult.State == ActionStateEnum.Warning)
-            historyItemClass = WorkHistoryItemClassEnum.Information;
+            historyItemClass = WorkHistoryItemClassEnum.Info;
         
         return FastRecordAsync(context, Id, historyItemClass, gdsSession, new Data {
             StepId = step.Id, 

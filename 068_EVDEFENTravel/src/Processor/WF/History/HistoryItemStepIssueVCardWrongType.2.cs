@@ -21,10 +21,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3112;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SystemError;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		public HistoryItemStepIssueVCardWrongType()
-			: base(3112, WorkHistoryItemClassEnum.SystemError)
+			: base(3112, WorkHistoryItemClassEnum.Error)
 		{
 		}
 
@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// </summary>
 		public static void Record(DataContext context, GdsSession gdsSession, StepIssueVCard step, Carrier carrier, CardTypeEnum cardType)
 		{
-			FastRecord(context, 3112, WorkHistoryItemClassEnum.SystemError, gdsSession, new Data
+			FastRecord(context, 3112, WorkHistoryItemClassEnum.Error, gdsSession, new Data
 			{
 				StepId = step.Id,
 				CarrierName = carrier.Name,

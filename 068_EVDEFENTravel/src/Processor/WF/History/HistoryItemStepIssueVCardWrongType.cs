@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemStepIssueVCardWrongType : HistoryItemStepBase
 {
     private const int Id = 3112;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Caution;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public class Data: DataBase {
         public string CarrierName { get; set; }

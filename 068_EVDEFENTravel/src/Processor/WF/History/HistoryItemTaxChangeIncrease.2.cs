@@ -19,10 +19,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3099;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ValueChange;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTaxChangeIncrease()
-			: base(3099, WorkHistoryItemClassEnum.ValueChange)
+			: base(3099, WorkHistoryItemClassEnum.Info)
 		{
 		}
 
@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// </summary>
 		public static void Record(DataContext context, GdsSession gdsSession, string historyTitle, MoneyValue totalIncrease)
 		{
-			FastRecord(context, 3099, WorkHistoryItemClassEnum.ValueChange, gdsSession, new Data
+			FastRecord(context, 3099, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 			{
 				HistoryTitle = historyTitle,
 				TotalIncrease = totalIncrease

@@ -18,7 +18,7 @@ public class HistoryItemTaxChangeIncrease: HistoryItemBase
     }
 
     private const int Id = 3099;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemTaxChangeIncrease() : base(Id, ItemClass)
     {

@@ -16,10 +16,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 3175;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TraceAndDebug;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemThresholdCheck()
-			: base(3175, WorkHistoryItemClassEnum.TraceAndDebug)
+			: base(3175, WorkHistoryItemClassEnum.Trace)
 		{
 		}
 
@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 			// joined by spaces, so WAW→LHR and LHR→JFK give "WAWLHR LHRJFK". No segments gives
 			// null, not an empty string.
 			string flights = ((segmentValuedDescriptors == null || segmentValuedDescriptors.Length == 0) ? null : string.Join(" ", segmentValuedDescriptors.Select((FlightSegmentValuedDescriptor x) => x.DepartureCode + x.ArrivalCode)));
-			return HistoryItemBase.Record(context, 3175, WorkHistoryItemClassEnum.TraceAndDebug, gdsSession, new Data
+			return HistoryItemBase.Record(context, 3175, WorkHistoryItemClassEnum.Trace, gdsSession, new Data
 			{
 				Threshold = new ThresholdVisualizer(hasActualTodayPq, amountChangeType, usedThreshold, comparedAmounts, previousAmountType, isAltToReferenceUsed, previousValue, currentValue, increaseAbsolute, increasePercentage, action, currency, triggered, paxType, flights, message)
 			});

@@ -25,10 +25,10 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 		private const int Id = 5212;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkFlowManout;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemVoidTicketDisabledFarebasisChange()
-			: base(5212, WorkHistoryItemClassEnum.WorkFlowManout)
+			: base(5212, WorkHistoryItemClassEnum.Info)
 		{
 		}
 
@@ -44,7 +44,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 				Evaluations = evaluations,
 				StoredLastPQs = storedLastPQs
 			};
-			FastRecord(context, 5212, WorkHistoryItemClassEnum.WorkFlowManout, gdsSession, param);
+			FastRecord(context, 5212, WorkHistoryItemClassEnum.Info, gdsSession, param);
 		}
 
 		protected override string OnGetShortError(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemVoidTicketNoMaskExit: HistoryItemBase
 {
     private const int Id = 5210;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Resolution;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

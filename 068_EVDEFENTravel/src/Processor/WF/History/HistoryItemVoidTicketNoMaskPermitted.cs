@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemVoidTicketNoMaskPermitted: HistoryItemBase
 {
     private const int Id = 5216;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Caution;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     public class Data
     {

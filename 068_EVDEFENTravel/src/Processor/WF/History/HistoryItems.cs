@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// other item Ids.
         /// </summary>
         private const int Id = 3042;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BusinessLogicError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public class Data : DataBase
         {
@@ -94,7 +94,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepHasNonSyncedTicketsNoTotal : HistoryItemStepBase
     {
         private const int Id = 3097;        
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BusinessLogicError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public class Data : DataBase
         {
@@ -163,7 +163,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepHasNonTicketed : HistoryItemStepBase
     {
         private const int Id = 3040;        
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BusinessLogicError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         /// <summary>
         /// This is the legacy per-passenger record. JsonConstructor lets stored events deserialize
@@ -321,7 +321,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepHasNonTicketedAndNonPriced : HistoryItemStepBase
 	{
 		private const int Id = 3039;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkflowError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		/// <summary>
 		/// This is the legacy per-passenger record. JsonConstructor lets stored events deserialize
@@ -473,7 +473,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemStartStepHasOverPricedPaxOnSeg : HistoryItemStepBase
     {
         private const int Id = 3144;        
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WorkflowError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public class Data : DataBase
         {

@@ -30,7 +30,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
     public class HistoryItemOfflineChanges : HistoryItemBase
     {
         const int Id = 3026;
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WarningGotoFolder;
+        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
         public HistoryItemOfflineChanges()
             : base(Id, ItemClass)
         {

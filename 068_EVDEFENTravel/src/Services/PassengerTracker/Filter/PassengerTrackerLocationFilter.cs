@@ -100,7 +100,8 @@ namespace EVDEFEN.Travel.Services.PassengerTracker.Filter
                        Locations = Locations,
                        LocationType = locationType,
                        StartTime = StartTime,
-                       EndTime = EndTime
+                       EndTime = EndTime,
+                       SqlParameters = SqlParameters
                    };
         }
     }

@@ -16,6 +16,7 @@ namespace EVDEFEN.Travel.Services.PassengerTracker.FilterOperators
 	/// the location's airports in cte), the having clause on the time window ({0} start, {1} end)
 	/// and the in-memory match, which returns pairs of the segment leaving the location and the
 	/// segment arriving at it (the same segment for a single flight). Each pair becomes one track.
+	/// The location codes go to the query as parameters kept on the filter (see AddSqlParameter).
 	/// </summary>
 	public abstract class BaseLocationFilterOperator : BaseFilterOperator, ILocationFilterOperator
 	{
@@ -52,9 +53,9 @@ namespace EVDEFEN.Travel.Services.PassengerTracker.FilterOperators
 			var (cityCodes, countryCodes) = PassengerTrackerService.GetLocationCodes(LocationFilter.Locations);
 			var placeConditions = new List<string>();
 			if (cityCodes.Count > 0)
-				placeConditions.Add("p.CityCode in (" + ToSqlList(cityCodes) + ")");
+				placeConditions.Add("p.CityCode = any(" + _filter.AddSqlParameter("CityCodes", cityCodes.ToArray()) + ")");
 			if (countryCodes.Count > 0)
-				placeConditions.Add("p.CountryCode in (" + ToSqlList(countryCodes) + ")");
+				placeConditions.Add("p.CountryCode = any(" + _filter.AddSqlParameter("CountryCodes", countryCodes.ToArray()) + ")");
 			// Without locations the cte is empty, so no segment can match.
 			var placeWhere = placeConditions.Count > 0 ? string.Join(" or ", placeConditions) : "false";
 
@@ -110,14 +111,6 @@ namespace EVDEFEN.Travel.Services.PassengerTracker.FilterOperators
 			}
 
 			return tracks;
-		}
-
-		/// <summary>
-		/// Codes are quoted for SQL with embedded quotes doubled.
-		/// </summary>
-		protected static string ToSqlList(IEnumerable<string> values)
-		{
-			return string.Join(",", values.Select(v => "'" + v.Replace("'", "''") + "'"));
 		}
 	}
 }

@@ -23,7 +23,8 @@ namespace EVDEFEN.Travel.Services.PassengerTracker.FilterOperators
 			var codes = CarrierFilter.IssuingCarrierCodes;
 			if (codes == null || codes.Count == 0)
 				return "true";
-			return "b.IssuingCarrierCode in (" + string.Join(",", codes.Select(c => "'" + c.Replace("'", "''") + "'")) + ")";
+			// The codes go to the query as a text array parameter.
+			return "b.IssuingCarrierCode = any(" + _filter.AddSqlParameter("IssuingCarrierCodes", codes.ToArray()) + ")";
 		}
 
 		public override bool Match(GdsBooking gdsBooking, GdsFlightSegment[] segments, DataContext context)

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History;
 public class HistoryItemShowStartTicket : HistoryItemStepBase
 {
     private const int Id = 8001;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemShowStartTicket() : base(Id, ItemClass)
     {

@@ -27,10 +27,10 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
     public class HistoryItemShowStartTicket : HistoryItemStepBase
     {
         private const int Id = 8001;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ControlCore;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemShowStartTicket()
-          : base(8001, WorkHistoryItemClassEnum.ControlCore)
+          : base(8001, WorkHistoryItemClassEnum.Info)
         {
         }
 
@@ -64,7 +64,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 Gds = gdsSession.GDSType,
                 OpPcc = operationalPcc
             };
-            return FastRecordAsync(context, 8001, WorkHistoryItemClassEnum.ControlCore, gdsSession, data, ct);
+            return FastRecordAsync(context, 8001, WorkHistoryItemClassEnum.Info, gdsSession, data, ct);
         }
 
         public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History;
 public class HistoryItemTktShowStartItinerary : HistoryItemStepBase
 {
     private const int                     Id        = 8005;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemTktShowStartItinerary() : base(Id, ItemClass)
     {

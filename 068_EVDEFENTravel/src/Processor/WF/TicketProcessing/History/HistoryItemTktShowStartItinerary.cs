@@ -22,10 +22,10 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
     public class HistoryItemTktShowStartItinerary : HistoryItemStepBase
     {
         private const int Id = 8005;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ControlCore;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktShowStartItinerary()
-          : base(8005, WorkHistoryItemClassEnum.ControlCore)
+          : base(8005, WorkHistoryItemClassEnum.Info)
         {
         }
 
@@ -48,7 +48,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 Segments = book.GetSegments(context).ToArray()
             };
 
-            return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.ControlCore, gdsSession, historyItemData, ct);
+            return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, historyItemData, ct);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History;
 public class HistoryItemTktStartNoBookLock : HistoryItemBase
 {
     private const int Id = 8007;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Failed;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemTktStartNoBookLock() : base(Id, ItemClass)
     {

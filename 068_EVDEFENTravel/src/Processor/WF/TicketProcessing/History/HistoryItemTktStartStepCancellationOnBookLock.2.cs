@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History;
 public class HistoryItemTktStartStepCancellationOnBookLock : HistoryItemBase
 {
     private const int Id = 8006;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemTktStartStepCancellationOnBookLock() : base(Id, ItemClass)
     {

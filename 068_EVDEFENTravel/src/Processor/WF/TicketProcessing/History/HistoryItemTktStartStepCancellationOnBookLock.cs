@@ -16,10 +16,10 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
     public class HistoryItemTktStartStepCancellationOnBookLock : HistoryItemBase
     {
         private const int Id = 8006;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ControlCore;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepCancellationOnBookLock()
-          : base(8006, WorkHistoryItemClassEnum.ControlCore, SpecialIndicatorEnum.None)
+          : base(8006, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
         {
         }
 
@@ -52,7 +52,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 MainItemId = instance.MainItemId,
                 BookLockId = bookLockId
             };
-            return RecordAsync(context, 8006, WorkHistoryItemClassEnum.ControlCore, null, data, ct);
+            return RecordAsync(context, 8006, WorkHistoryItemClassEnum.Info, null, data, ct);
         }
 
         public override string? ShowTitle(DataContext context, HistoryEvent historyEvent) => "Cancellation request received while getting a booking lock.";

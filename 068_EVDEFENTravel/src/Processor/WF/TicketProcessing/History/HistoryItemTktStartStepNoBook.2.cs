@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History;
 public class HistoryItemTktStartStepNoBook : HistoryItemStepBase
 {
     private const int Id = 8003;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Blocked;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemTktStartStepNoBook() : base(Id, ItemClass)
     {

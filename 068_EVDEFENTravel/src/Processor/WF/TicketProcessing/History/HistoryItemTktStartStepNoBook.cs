@@ -17,10 +17,10 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
     public class HistoryItemTktStartStepNoBook : HistoryItemStepBase
     {
         private const int Id = 8003;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SystemOperations;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepNoBook()
-          : base(8003, WorkHistoryItemClassEnum.SystemOperations)
+          : base(8003, WorkHistoryItemClassEnum.Info)
         {
         }
 
@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 Pnr = ticket.PNR,
                 SyncError = syncError
             };
-            return RecordAsync(context, 8003, WorkHistoryItemClassEnum.SystemOperations, null, data, ct);
+            return RecordAsync(context, 8003, WorkHistoryItemClassEnum.Info, null, data, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

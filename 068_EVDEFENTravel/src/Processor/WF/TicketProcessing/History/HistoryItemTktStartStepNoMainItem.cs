@@ -17,10 +17,10 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
     public class HistoryItemTktStartStepNoMainItem : HistoryItemStepBase
     {
         private const int Id = 8000;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.LoadError;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemTktStartStepNoMainItem()
-          : base(8000, WorkHistoryItemClassEnum.LoadError)
+          : base(8000, WorkHistoryItemClassEnum.Error)
         {
         }
 
@@ -36,7 +36,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 StepId = step.Id,
                 MainItemId = instance.MainItemId
             };
-            return RecordAsync(context, 8000, WorkHistoryItemClassEnum.LoadError, null, data, ct);
+            return RecordAsync(context, 8000, WorkHistoryItemClassEnum.Error, null, data, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent) => "Cannot get main item of type GdsTicket for scheme instance.";

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History;
 public class HistoryItemTktStartStepNoPnr : HistoryItemStepBase
 {
     private const int Id = 8002;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Blocked;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemTktStartStepNoPnr() : base(Id, ItemClass)
     {

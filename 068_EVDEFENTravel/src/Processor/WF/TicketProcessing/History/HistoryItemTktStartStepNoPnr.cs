@@ -17,10 +17,10 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
     public class HistoryItemTktStartStepNoPnr : HistoryItemStepBase
     {
         private const int Id = 8002;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SystemOperations;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepNoPnr()
-          : base(8002, WorkHistoryItemClassEnum.SystemOperations)
+          : base(8002, WorkHistoryItemClassEnum.Info)
         {
         }
 
@@ -36,7 +36,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 StepId = step.Id,
                 TicketNo = ticket.DisplayTicketNo
             };
-            return RecordAsync(context, Id, WorkHistoryItemClassEnum.SystemOperations, null, data, ct);
+            return RecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, data, ct);
         }
 
         public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)

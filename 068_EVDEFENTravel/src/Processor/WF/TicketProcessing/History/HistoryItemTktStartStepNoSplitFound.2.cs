@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History;
 public class HistoryItemTktStartStepNoSplitFound : HistoryItemStepBase
 {
     private const int Id = 8009;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Blocked;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemTktStartStepNoSplitFound() : base(Id, ItemClass)
     {

@@ -17,10 +17,10 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
     public class HistoryItemTktStartStepNoSplitFound : HistoryItemStepBase
     {
         private const int Id = 8009;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SystemOperations;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepNoSplitFound()
-          : base(8009, WorkHistoryItemClassEnum.SystemOperations)
+          : base(8009, WorkHistoryItemClassEnum.Info)
         {
         }
 
@@ -38,7 +38,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 TicketNo = ticket.DisplayTicketNo,
                 Pnr = ticket.PNR
             };
-            return RecordAsync(context, Id, WorkHistoryItemClassEnum.SystemOperations, null, data, ct);
+            return RecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, data, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History;
 public class HistoryItemTktStartStepNoTicketInPnr : HistoryItemStepBase
 {
     private const int Id = 8008;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Blocked;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemTktStartStepNoTicketInPnr() : base(Id, ItemClass)
     {

@@ -16,10 +16,10 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
     public class HistoryItemTktStartStepNoTicketInPnr : HistoryItemStepBase
     {
         private const int Id = 8008;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.SystemOperations;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepNoTicketInPnr()
-          : base(8008, WorkHistoryItemClassEnum.SystemOperations)
+          : base(8008, WorkHistoryItemClassEnum.Info)
         {
         }
 
@@ -43,7 +43,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 Pnr = book.PNR,
                 Deleted = tktTiny?.IsDeletedFromPnr == true
             };
-            return RecordAsync(context, Id, WorkHistoryItemClassEnum.SystemOperations, null, data, ct);
+            return RecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, data, ct);
         }
 
         public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)

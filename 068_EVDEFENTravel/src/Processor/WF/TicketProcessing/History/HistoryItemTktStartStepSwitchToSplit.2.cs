@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History;
 public class HistoryItemTktStartStepSwitchToSplit : HistoryItemStepBase
 {
     private const int Id = 8010;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemTktStartStepSwitchToSplit() : base(Id, ItemClass)
     {

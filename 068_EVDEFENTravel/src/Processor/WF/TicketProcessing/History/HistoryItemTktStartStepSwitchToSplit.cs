@@ -17,10 +17,10 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
     public class HistoryItemTktStartStepSwitchToSplit : HistoryItemStepBase
     {
         private const int Id = 8010;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ControlCore;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepSwitchToSplit()
-          : base(8010, WorkHistoryItemClassEnum.ControlCore)
+          : base(8010, WorkHistoryItemClassEnum.Info)
         {
         }
 
@@ -44,7 +44,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 Pnr = ticket.PNR,
                 SplitPnr = pnr
             };
-            return RecordAsync(context, Id, WorkHistoryItemClassEnum.ControlCore, null, data, ct);
+            return RecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, data, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

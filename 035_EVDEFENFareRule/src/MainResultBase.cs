@@ -1,4 +1,6 @@
-namespace EVDEFEN.FareRule.Results;
+using EVDEFEN.FareRule.Results;
+
+namespace EVDEFEN.FareRule;
 
 /// <summary>
 /// A refund, change or no-show result: the main statements of a rule, ordered by importance.
@@ -16,7 +18,7 @@ public abstract class MainResultBase : Result
     /// <summary>
     /// Higher values win when results of one kind compete.
     /// </summary>
-    protected abstract int ImportanceValue { get; }
+    protected virtual int ImportanceValue => 0;
 
     public int Importance => ImportanceValue;
 }

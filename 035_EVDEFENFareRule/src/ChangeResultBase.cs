@@ -1,6 +1,8 @@
 using EVDEFEN.FareRule.Parser;
 
-namespace EVDEFEN.FareRule.Results;
+using EVDEFEN.FareRule.Results;
+
+namespace EVDEFEN.FareRule;
 
 /// <summary>
 /// A result about changes: the kind of change, what must hold before it and how the fare

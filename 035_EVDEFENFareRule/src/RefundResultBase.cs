@@ -1,6 +1,8 @@
 using BrivoLio;
 
-namespace EVDEFEN.FareRule.Results;
+using EVDEFEN.FareRule.Results;
+
+namespace EVDEFEN.FareRule;
 
 /// <summary>
 /// A result about refunds. The Return* amounts are the refundable parts of the matched ticket,
@@ -12,6 +14,11 @@ public abstract class RefundResultBase : MainResultBase
         : base(ActionTypeEnum.Refund, ruleContext, penalty, appliesTo, selectionLogic)
     {
     }
+
+    /// <summary>
+    /// The waiver code the rule text gives for the refund; null when none.
+    /// </summary>
+    public string WaiverCode { get; set; }
 
     public MoneyValue ReturnBaseFare { get; set; }
 

@@ -1,0 +1,7 @@
+namespace VCard.Ixaris
+{
+    public class DeleteCardBody
+    {
+        public string transactionReference { get; set; }
+    }
+}

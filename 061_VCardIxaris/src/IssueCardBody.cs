@@ -1,0 +1,7 @@
+namespace VCard.Ixaris
+{
+    public class IssueCardBody
+    {
+        public string cardReference { get; set; }
+    }
+}

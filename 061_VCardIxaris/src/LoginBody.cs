@@ -1,0 +1,7 @@
+namespace VCard.Ixaris
+{
+    public class LoginBody
+    {
+        public string securityToken { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace EVDEFEN.Travel.DataFabric;
+
+public class GdsSplitCheckPricing
+{
+}

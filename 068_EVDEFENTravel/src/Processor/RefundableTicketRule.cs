@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Processor.Conditions.TicketConditions;
+
+namespace EVDEFEN.Travel.Processor;
+
+/// <summary>
+/// Carrier rule telling whether the tickets its ticket filter accepts are refundable, with one
+/// result per GDS.
+/// </summary>
+[DataContract]
+public class RefundableTicketRule : CarrierRuleBase
+{
+    public RefundableTicketRule() : this(false)
+    {
+    }
+
+    /// <summary>
+    /// Starts with an empty ticket filter and no GDS results.
+    /// </summary>
+    public RefundableTicketRule(bool isActive) : base(new TicketFilter())
+    {
+        IsActive = isActive;
+        RefundableResults = new Dictionary<GdsEnum, CarrierRulesRefundableResult>();
+    }
+
+    /// <summary>
+    /// The rule's filter as the ticket filter it is.
+    /// </summary>
+    public new TicketFilter Filter
+    {
+        get => base.Filter as TicketFilter;
+        set => base.Filter = value;
+    }
+
+    /// <summary>
+    /// Refundability per GDS; a GDS without an entry counts as not refundable.
+    /// </summary>
+    [DataMember]
+    public Dictionary<GdsEnum, CarrierRulesRefundableResult> RefundableResults { get; set; }
+}

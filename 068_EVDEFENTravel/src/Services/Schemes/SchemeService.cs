@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using EVDEFEN.Processor.WF;
+using EVDEFEN.Travel.Services.Schemes.Data;
+
+namespace EVDEFEN.Travel.Services.Schemes
+{
+	/// <summary>
+	/// Loads scheme versions. A scheme is stored once per version, keyed by its Guid ("Id") and
+	/// version number ("Version").
+	/// </summary>
+	public static class SchemeService
+	{
+		/// <summary>
+		/// Loads one scheme version by its version id, read-only; null when there is none.
+		/// </summary>
+		public static Scheme Load(string schemeVersionId, DataContext context)
+		{
+			return Scheme.Load(schemeVersionId, context, false, null);
+		}
+
+		/// <summary>
+		/// The scheme by id: "&lt;guid&gt;-&lt;version&gt;" gives that version, a plain Guid the
+		/// newest one; null when there is none.
+		/// </summary>
+		public static Scheme GetScheme(DataContext context, string schemeId)
+		{
+			return Scheme.Get(schemeId, context);
+		}
+
+		public static Scheme GetDraft(Guid schemeGuid, string author, DataContext context)
+		{
+			return Scheme.GetDraft(schemeGuid, author, context);
+		}
+
+		public static Scheme LoadLastActivated(Guid schemeGuid, DataContext context)
+		{
+			return Scheme.LoadLastActivated(schemeGuid, context);
+		}
+
+		public static Task<Scheme> LoadLastActivatedAsync(Guid schemeGuid, DataContext context, CancellationToken ct)
+		{
+			return Scheme.LoadLastActivatedAsync(schemeGuid, context, ct);
+		}
+
+		/// <summary>
+		/// The given version of the scheme; a version that does not exist throws.
+		/// </summary>
+		public static Scheme GetVersion(Guid schemeGuid, int version, DataContext context)
+		{
+			var searchParams = new List<BackendParameter>
+			{
+				new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+				new("Version", version, BackendParameterCompareEnum.EQ)
+			};
+			var scheme = ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>().FirstOrDefault();
+			return scheme ?? throw new Exception($"Unable to get version {version} of scheme \"{schemeGuid}\".");
+		}
+
+		/// <summary>
+		/// The newest version older than the given one, deleted versions included; null when the
+		/// given version is the first.
+		/// </summary>
+		public static Scheme FindPreviousVersion(Guid schemeGuid, int version, DataContext context)
+		{
+			var searchParams = new List<BackendParameter>
+			{
+				new("Id", schemeGuid, BackendParameterCompareEnum.EQ),
+				new("Version", version, BackendParameterCompareEnum.LT),
+				new("Version", "DESC", BackendParameterCompareEnum.Order),
+				new(null, 1, BackendParameterCompareEnum.Top)
+			};
+			return ObjectFabric.SearchObjects(typeof(Scheme), searchParams, context, false).OfType<Scheme>().FirstOrDefault();
+		}
+
+		/// <summary>
+		/// As FindPreviousVersion, but a missing previous version throws.
+		/// </summary>
+		public static Scheme GetPreviousVersion(Guid schemeGuid, int version, DataContext context)
+		{
+			return FindPreviousVersion(schemeGuid, version, context)
+				?? throw new Exception($"Scheme \"{schemeGuid}\" has no version before {version}.");
+		}
+
+		/// <summary>
+		/// Where a scheme version stands against the scheme's last activated version: a deleted
+		/// version is Deleted and a draft Draft; the last activated version itself is Active when
+		/// enabled and Disabled otherwise; any other version is Old.
+		/// </summary>
+		public static SchemeVersionState GetSchemeState(Scheme scheme, Scheme actualScheme)
+		{
+			if (scheme.IsDeleted)
+				return SchemeVersionState.Deleted;
+			if (scheme.State == SchemeStateEnum.Draft)
+				return SchemeVersionState.Draft;
+			if (actualScheme != null && actualScheme.SchemeGuid == scheme.SchemeGuid && actualScheme.VersionNumber == scheme.VersionNumber)
+				return actualScheme.State == SchemeStateEnum.Enabled ? SchemeVersionState.Active : SchemeVersionState.Disabled;
+			return SchemeVersionState.Old;
+		}
+
+		/// <summary>
+		/// The names of the given schemes (newest version of each), by the id given. Ids of schemes
+		/// that are not found are left out.
+		/// </summary>
+		public static IDictionary<string, string> GetSchemeNames(IEnumerable<string> schemeIds, DataContext context)
+		{
+			var result = new Dictionary<string, string>();
+			foreach (var schemeId in schemeIds.Where(n => !string.IsNullOrWhiteSpace(n)).Distinct())
+			{
+				if (!Guid.TryParse(schemeId.Length > 36 ? schemeId.Substring(0, 36) : schemeId, out _))
+					continue;
+				var scheme = Scheme.Get(schemeId, context);
+				if (scheme != null)
+					result[schemeId] = scheme.Name;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The display name of every scheme type, by type name.
+		/// </summary>
+		public static IDictionary<string, string> GetSchemeTypeNames()
+		{
+			return SchemeType.AllSchemeTypes.ToDictionary(n => n.Name, n => n.DisplayName);
+		}
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BelbeRix;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Services.Tickets.Data;
+
+namespace EVDEFEN.Travel.Services.Tickets
+{
+	public static class TicketService
+	{
+		/// <summary>
+		/// Loads the ticket by its number; a ticket that cannot be loaded throws.
+		/// </summary>
+		public static async Task<GdsTicket> GetAsync(string ticketNo, DataContext context, CancellationToken ct)
+		{
+			var ticket = await GdsTicket.GetTicketAsync(ticketNo, context, ct).ConfigureAwait(false);
+			return ticket ?? throw new Exception($"Unable to get ticket \"{ticketNo}\".");
+		}
+
+		/// <summary>
+		/// Finds the stored ticket summary by number, skipping summaries deleted from the PNR; null
+		/// when there is none.
+		/// </summary>
+		public static async Task<GdsTicketTiny> FindDetailsAsync(string ticketNo, DataContext context, CancellationToken ct)
+		{
+			var searchParameters = new List<BackendParameter>
+			{
+				new("TicketNo", ticketNo, BackendParameterCompareEnum.EQ)
+			};
+			var tickets = await ObjectFabric.SearchObjectsAsync<GdsTicketTiny>(searchParameters, context, false, ct).ConfigureAwait(false);
+			return tickets.FirstOrDefault(n => !n.IsDeletedFromPnr);
+		}
+
+		/// <summary>
+		/// The ticket summaries of a booking, ordered by ticket number.
+		/// </summary>
+		public static async Task<IList<GdsTicketTiny>> GetBookingTicketsAsync(string bookingId, DataContext context, CancellationToken ct)
+		{
+			var searchParameters = new List<BackendParameter>
+			{
+				new("GdsBookingId", bookingId, BackendParameterCompareEnum.EQ),
+				new("TicketNo", "ASC", BackendParameterCompareEnum.Order)
+			};
+			var tickets = await ObjectFabric.SearchObjectsAsync<GdsTicketTiny>(searchParameters, context, false, ct).ConfigureAwait(false);
+			return tickets.ToList();
+		}
+
+		/// <summary>
+		/// One item per ticket tax, in the ticket's order. The parts of a tax are its detail lines
+		/// summed per origin airport (or country when no airport is given); a tax without detail
+		/// lines has itself as its only part.
+		/// </summary>
+		public static List<TicketDetailedTax> GetTicketTaxes_v2(GdsTicket ticket, DataContext context)
+		{
+			var result = new List<TicketDetailedTax>();
+			foreach (var tax in ticket?.Taxes ?? new List<GdsTax>())
+			{
+				var parts = new Dictionary<string, MoneyValue>();
+				if (tax.TaxDetails is { Length: > 0 })
+				{
+					foreach (var detail in tax.TaxDetails)
+					{
+						var key = detail.OriginAirport.IsNullOrWhiteSpace() ? detail.CountryCode ?? "" : detail.OriginAirport;
+						parts[key] = parts.TryGetValue(key, out var sum) ? sum + detail.Amount : detail.Amount;
+					}
+				}
+				else
+				{
+					parts[tax.TaxCode ?? ""] = tax.Amount;
+				}
+
+				result.Add(new TicketDetailedTax { TaxCode = tax.TaxCode, Amount = tax.Amount, Taxes = parts });
+			}
+			return result;
+		}
+	}
+}
