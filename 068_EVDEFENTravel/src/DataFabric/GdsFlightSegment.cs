@@ -53,8 +53,8 @@ public class GdsFlightSegment : GdsSegment, IFlightSegment
     /// Stored and serialized under the name DepartureDateTimeUtc. It is read through the getter
     /// methods, which may fill it from the departure place.
     /// </summary>
-    [DataMember(Name = nameof(DepartureDateTimeUtc))]
-    [DbBackendColumn(nameof(DepartureDateTimeUtc), Order = 16,
+    [DataMember(Name = "DepartureDateTimeUtc")]
+    [DbBackendColumn("DepartureDateTimeUtc", Order = 16,
         DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     protected DateTime? PrivateDepartureDateTimeUtc;
 
@@ -93,8 +93,8 @@ public class GdsFlightSegment : GdsSegment, IFlightSegment
         PrivateDepartureDateTimeUtc = value;
     }
 
-    [DataMember(Name = nameof(ArrivalDateTimeUtc))]
-    [DbBackendColumn(nameof(ArrivalDateTimeUtc), Order = 17,
+    [DataMember(Name = "ArrivalDateTimeUtc")]
+    [DbBackendColumn("ArrivalDateTimeUtc", Order = 17,
         DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     protected DateTime? PrivateArrivalDateTimeUtc;
 

@@ -45,6 +45,16 @@ namespace EVDEFEN.Travel.DataFabric
                 serviceIndicator, emdStatus);
         }
 
+        /// <summary>
+        /// A copy of the coupon, issued on the given EMD.
+        /// </summary>
+        public GdsOptionalServiceCoupon(GdsOptionalServiceCoupon source, string emdNo)
+            : base(source)
+        {
+            SetCoupon(emdNo, source.EmdCoupon, source.Number, source.SegmentTattoo, source.Status, source.SsrTattoo,
+                source.SsrStatus, source.SsrText, source.Description, source.ServiceIndicators, source.CouponStatus);
+        }
+
         private void SetCoupon(string emdNo, string emdCoupon, string serviceIndex, string segmentTattoo, string status,
             string tattoo, string statusInfo, string ssrComment, string rfiCommentText,
             GdsOptionalServiceIndicatorEnum[] serviceIndicator, EmdStatusEnum? emdStatus)
@@ -119,5 +129,12 @@ namespace EVDEFEN.Travel.DataFabric
         /// The status of the EMD coupon, when the service was issued on an EMD.
         /// </summary>
         public EmdStatusEnum? CouponStatus { get; set; }
+
+        /// <summary>
+        /// The status to show: the EMD coupon status when the service was issued, else the status
+        /// of the service.
+        /// </summary>
+        [JsonIgnore]
+        public string GeneralizedStatus => CouponStatus?.ToHumanString() ?? Status;
     }
 }

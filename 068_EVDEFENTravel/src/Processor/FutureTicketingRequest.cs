@@ -74,7 +74,7 @@ public class FutureTicketingRequest : PersistentObject
     public DateTime? Ticketed { get; set; }
 
     [DbBackendColumn("ProcessingTime", Order = 7,
-        DateTimeKindProcessing = DateTimeKindProcessingEnum.ConvertToUtcIfNeeds)]
+        DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     [DataMember]
     public DateTime? ProcessingTime { get; set; }
 

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
     /// ComparedValues starts as Unknown, so OnCheckAsync reports an error until a comparison type
     /// is chosen.
     /// </summary>
-    [Processor.Attributes.ConditionGroup(Group = "Fare", Order = 2)]
+    [EVDEFEN.Processor.Attributes.ConditionGroup(Group = "Fare", Order = 2)]
     public class GdsLowestPriceCondition : GdsBookingCondition
     {
         public GdsLowestPriceCondition() : base("Fare", true)

@@ -18,7 +18,7 @@ using EVDEFEN.Travel.DataFabric.History;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {
-    [Processor.Attributes.ConditionGroup(Group = "PnrElements", Order = 5)]
+    [EVDEFEN.Processor.Attributes.ConditionGroup(Group = "PnrElements", Order = 5)]
     public class GdsOptionalServicesCheckCondition : GdsBookingCondition
     {
         public GdsOptionalServicesCheckCondition() : base("PNR_Elements", false)

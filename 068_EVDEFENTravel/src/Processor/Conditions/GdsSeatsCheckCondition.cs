@@ -16,7 +16,7 @@ using BelbeRix;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {
-    [Processor.Attributes.ConditionGroup(Group = "PnrElements", Order = 5)]
+    [EVDEFEN.Processor.Attributes.ConditionGroup(Group = "PnrElements", Order = 5)]
     public class GdsSeatsCheckCondition : GdsBookingCondition
     {
         public GdsSeatsCheckCondition() : base("PNR_Elements", false)

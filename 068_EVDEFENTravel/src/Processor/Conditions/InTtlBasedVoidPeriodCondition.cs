@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions;
 /// Accepts a booking only when its ticketing time limit, converted to the office's local time,
 /// still lets a ticket be voided for the issuing carrier whose void window closes first.
 /// </summary>
-[EVDEFEN.Processor.Attributes.ConditionGroup(Order = 10, Roles = [ApplicationUserRoleEnum.Test], Group = "Test")]
+[EVDEFEN.Processor.Attributes.ConditionGroup(Order = 10, Roles = [ApplicationUserRoleEnum.Developer], Group = "Test")]
 public class InTtlBasedVoidPeriodCondition : GdsBookingCondition
 {
 	public InTtlBasedVoidPeriodCondition() : base("Test", false)

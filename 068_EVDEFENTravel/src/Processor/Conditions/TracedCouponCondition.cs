@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using BelbeRix;
+using EVDEFEN.Travel.Processor.Conditions.EmdConditions;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {

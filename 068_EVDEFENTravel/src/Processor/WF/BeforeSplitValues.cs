@@ -78,7 +78,7 @@ namespace EVDEFEN.Travel.Processor.WF
         /// </summary>
         [DbBackendColumn("GdsBookingId", IsKey = true, Order = 0, MaxLength = 50)]
         [DbForeignKey("_bid", typeof(GdsBooking), nameof(GdsBooking.GdsBookingId), DbConstraintRuleEnum.Cascade, DbConstraintRuleEnum.Cascade)]
-        [DbIndex("_bookid", Clustered = true)]
+        [DbIndex("_bookid", 1)]
         [DataMember]
         public string GdsBookingId { get; set; }
 
@@ -96,7 +96,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
         /// <summary>Date of creation</summary>
         [DataMember]
-        [DbBackendColumn("Created", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.UTC)]
+        [DbBackendColumn("Created", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
         public DateTime CreatedUtc { get; set; }
 
         

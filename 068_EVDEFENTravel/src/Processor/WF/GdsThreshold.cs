@@ -50,7 +50,7 @@ namespace EVDEFEN.Travel.Processor.WF
             DataContext context,
             GdsBooking book,
             GdsBookingOptimizationData data, bool infiniteActualPrice,
-            ThresholdCheckTypeEnum checkType = ThresholdCheckTypeEnum.CapCheck,
+            ThresholdCheckTypeEnum checkType = ThresholdCheckTypeEnum.Increase,
             CancellationToken ct = default)
         {
             // The office is used only for its country code when converting booking-level totals.

@@ -12,12 +12,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemErrorGetBook : HistoryItemBase
 	{
 		const int Id = (int)HistoryItemCodeEnum.ErrorGetBook;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ErrorItem;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		#region Construction
 
 		public HistoryItemErrorGetBook()
-		: base((HistoryItemCodeEnum)Id, ItemClass)
+		: base(Id, ItemClass)
 		{
 
 		}

@@ -13,12 +13,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemErrorIgnoreReread : HistoryItemBase
 	{
 		const int Id = (int)HistoryItemCodeEnum.ErrorIgnoreReread;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ErrorItem;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		#region Construction
 
 		public HistoryItemErrorIgnoreReread()
-		: base((HistoryItemCodeEnum)Id, ItemClass)
+		: base(Id, ItemClass)
 		{
 
 		}

@@ -13,12 +13,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemErrorNoCrypticSession : HistoryItemBase
 	{
 		const int Id = (int)HistoryItemCodeEnum.ErrorNoCrypticSession;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ErrorItem;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		#region Construction
 
 		public HistoryItemErrorNoCrypticSession()
-		: base((HistoryItemCodeEnum)Id, ItemClass)
+		: base(Id, ItemClass)
 		{
 
 		}

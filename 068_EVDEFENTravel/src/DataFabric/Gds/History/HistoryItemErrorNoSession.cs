@@ -13,12 +13,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemErrorNoSession : HistoryItemBase
 	{
 		const int Id = (int)HistoryItemCodeEnum.ErrorNoSession;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ErrorItem;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		#region Construction
 
 		public HistoryItemErrorNoSession()
-		: base((HistoryItemCodeEnum)Id, ItemClass)
+		: base(Id, ItemClass)
 		{
 
 		}

@@ -16,12 +16,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemErrorSwitchPccCryptic : HistoryItemBase
 	{
 		const int Id = (int)HistoryItemCodeEnum.ErrorSwitchPccCryptic;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ErrorItem;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		#region Construction
 
 		public HistoryItemErrorSwitchPccCryptic()
-		: base((HistoryItemCodeEnum)Id, ItemClass)
+		: base(Id, ItemClass)
 		{
 
 		}

@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		#region Construction
 
 		public HistoryItemEvaluatingTelvoniaRepriceBoardingClassChanged()
-		: base((HistoryItemCodeEnum)Id, ItemClass)
+		: base(Id, ItemClass)
 		{
 
 		}

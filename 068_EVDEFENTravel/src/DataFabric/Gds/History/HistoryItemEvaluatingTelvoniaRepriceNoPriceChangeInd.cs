@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		#region Construction
 
 		public HistoryItemEvaluatingTelvoniaRepriceNoPriceChangeInd()
-		: base((HistoryItemCodeEnum)Id, ItemClass)
+		: base(Id, ItemClass)
 		{
 
 		}

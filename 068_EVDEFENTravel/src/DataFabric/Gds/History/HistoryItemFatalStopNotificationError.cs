@@ -14,12 +14,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemFatalStopNotificationError : HistoryItemBase
 	{
 		const int Id = (int)HistoryItemCodeEnum.FatalStopNotificationError;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ErrorItem;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		#region Construction
 
 		public HistoryItemFatalStopNotificationError()
-		: base((HistoryItemCodeEnum)Id, ItemClass)
+		: base(Id, ItemClass)
 		{
 
 		}

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions;
 public class EmdFilter : EmdCondition
 {
     [Similar]
-    public Processor.Rules.LogicOperationEnum Operation { get; set; }
+    public EVDEFEN.Processor.Rules.LogicOperationEnum Operation { get; set; }
 
     [Similar]
     public List<EmdCondition> Conditions { get; set; }

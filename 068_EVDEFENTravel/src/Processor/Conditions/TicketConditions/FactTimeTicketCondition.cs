@@ -7,6 +7,7 @@ using BrivoLio;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;
+using EVDEFEN.Processor;
 using EVDEFEN.Processor.Conditions;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
 using BelbeRix.Similar;
+using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.Conditions.History;

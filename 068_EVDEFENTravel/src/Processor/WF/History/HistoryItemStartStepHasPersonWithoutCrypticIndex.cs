@@ -9,7 +9,7 @@ using Travel.DataFabric.Gds;
 using Processor;
 using EVDEFEN.Processor.History.WF;
 using BrivoLio.History;
-using Processor.History;
+using EVDEFEN.Processor.History;
 
 /// <summary>
 /// History event raised when a start step finds passengers without a cryptic session index; the

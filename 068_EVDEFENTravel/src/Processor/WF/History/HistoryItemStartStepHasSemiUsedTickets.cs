@@ -9,7 +9,7 @@ using Travel.DataFabric.Gds;
 using Processor;
 using EVDEFEN.Processor.History.WF;
 using BrivoLio.History;
-using Processor.History;
+using EVDEFEN.Processor.History;
 
 /// <summary>
 /// History event for tickets whose coupons block pricing because a coupon status is invalid or the

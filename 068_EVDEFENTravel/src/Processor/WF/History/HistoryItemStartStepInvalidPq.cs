@@ -8,7 +8,7 @@ using Travel.DataFabric.Gds;
 using Processor;
 using EVDEFEN.Processor.History.WF;
 using BrivoLio.History;
-using Processor.History;
+using EVDEFEN.Processor.History;
 
 /// <summary>
 /// Work-class event noting that a new price quote replaced an invalid one; the stored quotes are

@@ -9,7 +9,7 @@ using Travel.DataFabric.Gds;
 using Processor;
 using EVDEFEN.Processor.History.WF;
 using BrivoLio.History;
-using Processor.History;
+using EVDEFEN.Processor.History;
 
 /// <summary>
 /// PR-class event that cancels evaluation because segments have unaccepted statuses.

@@ -8,7 +8,7 @@ using Travel.DataFabric.Gds;
 using Processor;
 using EVDEFEN.Processor.History.WF;
 using BrivoLio.History;
-using Processor.History;
+using EVDEFEN.Processor.History;
 
 /// <summary>
 /// PR-class event recording that the journey text differs from the previously stored one.

@@ -8,7 +8,7 @@ using Travel.DataFabric.Gds;
 using Processor;
 using EVDEFEN.Processor.History.WF;
 using BrivoLio.History;
-using Processor.History;
+using EVDEFEN.Processor.History;
 using Processor.Conditions;
 using Travel.Processor.Conditions.History;
 

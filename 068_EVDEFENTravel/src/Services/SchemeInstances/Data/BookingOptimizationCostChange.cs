@@ -7,6 +7,7 @@ using DisplayAttribute = BrivoLio.Metadata.Attributes.DisplayAttribute;
 using DateTimeFormat = BrivoLio.Metadata.DateTimeFormat;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Travel.Services.SchemeInstances.Data
 {
