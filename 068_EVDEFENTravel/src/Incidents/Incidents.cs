@@ -14,7 +14,6 @@ using Serilog;
 using EVDEFEN.Configuration;
 using BrivoLio;
 using BelbeRix.Errors;
-using BelbeRix.Diagnostics;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.WF;

@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Serilog;
 
 using BrivoLio;
-using BrivoLio.Common;
 using static BrivoLio.Settings.DocumentsMatchingSettings;
 using BelbeRix;
 using BelbeRix.Web;

@@ -3,7 +3,6 @@ using System.Runtime.ExceptionServices;
 using System.Text.Json;
 using Serilog;
 using BrivoLio;
-using BrivoLio.Expressions;
 using BrivoLio.Settings;
 using BrivoLio.Tags;
 using BelbeRix;

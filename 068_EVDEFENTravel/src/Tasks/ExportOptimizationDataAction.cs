@@ -1,4 +1,3 @@
-using DataFabric.DataSource.Backend.ColumnBasedBackend;
 using NodaTime.Text;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using EVDEFEN.Mail;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Tasks;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Translate;
 
 namespace EVDEFEN.Travel.Tasks;
 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Processor;
 using EVDEFEN.Tasks;
-using EVDEFEN.Translate;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Backoffice;
 

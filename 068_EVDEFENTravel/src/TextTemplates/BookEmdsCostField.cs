@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Sort;
 using BrivoLio.TextTemplates;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;

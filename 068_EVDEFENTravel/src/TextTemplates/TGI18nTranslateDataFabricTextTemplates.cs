@@ -2,7 +2,6 @@ using Newtonsoft.Json.Linq;
 using System;
 using EVDEFEN.Configuration;
 using BrivoLio;
-using BrivoLio.Common;
 using BrivoLio.TextTemplates;
 using System.Globalization;
 using EVDEFEN.Travel.DataFabric;

@@ -16,7 +16,6 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using BrivoLio;
 using BrivoLio.TextTemplates;
 using BrivoLio.Variables;
-using BrivoLio.Exceptions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Exceptions;
 using EVDEFEN.Travel.Processor.History;

@@ -9,7 +9,6 @@ using EVDEFEN.Processor.Rules;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Helpers;
-using EVDEFEN.Travel.I18n;
 
 namespace EVDEFEN.Travel.Services.Data {
     /// <summary>

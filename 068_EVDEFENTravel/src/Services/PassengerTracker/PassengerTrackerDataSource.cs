@@ -11,9 +11,7 @@ using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Extensions;
-using EVDEFEN.Travel.I18n;
 using EVDEFEN.Travel.Services.PassengerTracker.Filter;
-using EVDEFEN.Travel.Services.Search;
 
 namespace EVDEFEN.Travel.Services.PassengerTracker;
 

@@ -5,12 +5,9 @@ using OfficeOpenXml.Style;
 using EVDEFEN.Configuration;
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Query;
 using BelbeRix;
-using EVDEFEN.Security.Entities;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Extensions;
-using EVDEFEN.Travel.I18n;
 using EVDEFEN.Travel.Services.Export.Data;
 using EVDEFEN.Travel.Services.PassengerTracker.Data;
 

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Linq;
 using Newtonsoft.Json;
 using EVDEFEN.Travel.DataFabric;
-using Object = BrivoLio.Object;
 
 // ReSharper disable CheckNamespace
 namespace EVDEFEN.Travel.Tasks.Common

@@ -9,7 +9,6 @@ using BrivoLio;
 using BrivoLio.Metadata;
 using BrivoLio.Metadata.Attributes;
 using DisplayAttribute = BrivoLio.Metadata.Attributes.DisplayAttribute;
-using BrivoLio.Security;
 using BrivoLio.Services.Tags;
 using BrivoLio.Settings;
 using BrivoLio.Tags;

@@ -1,6 +1,5 @@
 using System;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.I18n;
 using EVDEFEN.Travel.Services.Schemes.Data;
 
 namespace EVDEFEN.Travel.Services.SchemeInstances.Data

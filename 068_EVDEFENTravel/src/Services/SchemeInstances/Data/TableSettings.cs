@@ -4,9 +4,7 @@ using JetBrains.Annotations;
 using Newtonsoft.Json;
 using EVDEFEN.Configuration;
 using BelbeRix;
-using EVDEFEN.Security.Entities;
 using EVDEFEN.Travel.Services;
-using EVDEFEN.Travel.Services.Search;
 
 namespace EVDEFEN.Travel.Services.SchemeInstances.Data
 {

@@ -1,0 +1,35 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using BrivoLio;
+using BelbeRix;
+
+namespace EVDEFEN.Travel.Services.Countries
+{
+	public static class CountryService
+	{
+		/// <summary>
+		/// The countries with these ISO codes (two or three letters), in the order given; codes of
+		/// no known country are left out.
+		/// </summary>
+		public static IList<Country> GetList(IEnumerable<string> countryCodes, DataContext context)
+		{
+			return countryCodes
+				.Where(n => !n.IsNullOrWhiteSpace())
+				.Select(n => Country.GetByCode(context, n.Trim().ToUpperInvariant()))
+				.Where(n => n != null)
+				.ToList();
+		}
+
+		/// <summary>
+		/// The country with this ISO code; an unknown code throws.
+		/// </summary>
+		public static Country GetDetails(string countryCode, DataContext context, bool editMode)
+		{
+			var country = countryCode?.Length == 2
+				? ObjectFabric.GetObject(typeof(Country), countryCode, context, editMode) as Country
+				: Country.GetByCode(context, countryCode);
+			return country ?? throw new Exception($"Unable to get country \"{countryCode}\".");
+		}
+	}
+}
