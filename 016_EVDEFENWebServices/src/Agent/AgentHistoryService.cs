@@ -25,9 +25,9 @@ public class AgentHistoryService : IAgentHistoryService
 	/// <param name="userName">The user name.</param>
 	/// <param name="ct"><see cref="CancellationToken" />.</param>
 	/// <returns>
-	/// The ID of the work item.
+	/// The work item.
 	/// </returns>
-	public async Task<string> CreateHistorySessionAsync(string pnr, GdsEnum gds, DataContext context, string userName, CancellationToken ct)
+	public async Task<AgentWorkItem> CreateHistorySessionAsync(string pnr, GdsEnum gds, DataContext context, string userName, CancellationToken ct)
 	{
 		// Reuses any existing item for this PNR and GDS; otherwise creates and saves one.
 		var workItem = await EnsureWorkItemAsync(pnr, gds, context, ct).ConfigureAwait(false);
@@ -36,7 +36,7 @@ public class AgentHistoryService : IAgentHistoryService
 
         await HistoryItemAgentConsoleStarted.RecordAsync(context, gds, pnr, userName, ct);
         
-		return workItem.Id;
+		return workItem;
 	}
 
 	/// <summary>
@@ -140,7 +140,7 @@ public class AgentHistoryService : IAgentHistoryService
 		return workItem ?? throw new Exception($"Unable to get agent work item \"{workItemId}\".");
 	}
 
-	private static async Task<AgentWorkItem> EnsureWorkItemAsync(string pnr, GdsEnum gds, DataContext context, CancellationToken ct)
+	public async Task<AgentWorkItem> EnsureWorkItemAsync(string pnr, GdsEnum gds, DataContext context, CancellationToken ct)
 	{
 		var searchParams = new List<BackendParameter>
 		{

@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Serilog;
 using BrivoLio;
-using BrivoLio.Gds;
 using BrivoLio.Services.Tags;
 using BrivoLio.Settings;
 using BrivoLio.Tags;
@@ -31,7 +30,7 @@ using EVDEFEN.Web.Services.Documents.Data;
 using EVDEFEN.Web.Services.Offices;
 using EVDEFEN.Web.Services.Offices.Data;
 
-using EVDEFEN.Travel.Services.EmdSchemeInstances;
+using EVDEFEN.Travel.Services.TicketSchemeInstances;
 using EVDEFEN.Travel.Services.SchemeInstances;
 
 namespace EVDEFEN.Web.Services.Documents

@@ -7,6 +7,8 @@ using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
+using NdcAirShoppingResult = EVDEFEN.Travel.Amadeus.DataFabric.Gds.NdcAirShoppingResult;
+using NdcOfferPriceUpsellResult = EVDEFEN.Travel.Amadeus.DataFabric.Gds.NdcOfferPriceUpsellResult;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Web.Services.Eltatra.Data;

@@ -8,6 +8,7 @@ using EVDEFEN.Security.Extensions;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace EVDEFEN.Web.Services.Extensions;
+using Calendar = BrivoLio.WorkdaysCalendar.Calendar;
 
 public static class CalendarExtensions
 {

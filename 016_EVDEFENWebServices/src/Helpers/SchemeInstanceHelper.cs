@@ -6,7 +6,7 @@ using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.Services.Bookings;
-using EVDEFEN.Travel.Services.EmdSchemeInstances;
+using EVDEFEN.Travel.Services.TicketSchemeInstances;
 using EVDEFEN.Travel.Services.TicketSchemeInstances;
 
 namespace EVDEFEN.Web.Services.Helpers;

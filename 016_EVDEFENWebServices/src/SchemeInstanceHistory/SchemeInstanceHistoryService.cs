@@ -13,6 +13,7 @@ using NodaTime;
 using Serilog;
 using BrivoLio;
 using BrivoLio.History;
+using WebLogBase;
 using BrivoLio.Settings;
 using BelbeRix;
 using BelbeRix.Web;

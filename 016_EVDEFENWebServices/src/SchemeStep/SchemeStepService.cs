@@ -21,7 +21,7 @@ using CouponCondition = EVDEFEN.Travel.Processor.Conditions.EmdConditions.Coupon
 using OriginalFopCodeTicketCondition = EVDEFEN.Travel.Processor.Conditions.TicketConditions.OriginalFopCodeTicketCondition;
 using TicketCondition = EVDEFEN.Processor.ICondition;
 using EVDEFEN.Travel.Processor.Conditions;
-using EVDEFEN.Processor.Condition;
+using static EVDEFEN.Processor.Condition;
 using EVDEFEN.Web.Services.Processor.Data;
 using EVDEFEN.Web.Services.Processor;
 using EVDEFEN.Web.Services.SchemeStep.Data;

@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Logging;
-using Serilog.Extensions.Logging;
 using EVDEFEN.API.Internal;
 using EVDEFEN.API.Internal.Refunds;
 using EVDEFEN.API.Internal.Refunds.v3;

@@ -3,7 +3,6 @@ using Microsoft.Extensions.DependencyInjection;
 using BrivoLio;
 using BrivoLio.Settings;
 using BrivoLio.Tags;
-using BrivoLio.Tools;
 using BelbeRix;
 using EVDEFEN.Security;
 using EVDEFEN.Security.Extensions;

@@ -1,6 +1,4 @@
 using BrivoLio;
-using BrivoLio.Helpers;
-using BrivoLio.Tools;
 
 namespace EVDEFEN.Web.Services.User;
 

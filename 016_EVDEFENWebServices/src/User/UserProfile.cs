@@ -1,5 +1,4 @@
 using BrivoLio;
-using BrivoLio.Helpers;
 using BrivoLio.Settings;
 using BelbeRix;
 

@@ -8,7 +8,7 @@ using EVDEFEN.Security;
 using EVDEFEN.Security.Extensions;
 using EVDEFEN.Web.Services.Code;
 using EVDEFEN.Web.TravelAdmin.Services.Users;
-using static BrivoLio.Settings;
+using BrivoLio.Settings;
 using EVDEFEN.Web.Services.User;
 
 

@@ -72,15 +72,15 @@ namespace EVDEFEN.Web.Services.Agent.History
             return Gds.ToLicenseType();
         }
 
-        protected override void WritePreRunTrace(DataContext context)
+        protected override async Task WritePreRunTraceAsync(DataContext context)
         {
         }
 
-        protected override void WriteRunTrace(DataContext context)
+        protected override async Task WriteRunTraceAsync(DataContext context)
         {
         }
 
-        protected override void WriteStopTrace(DataContext context, bool successfulStop)
+        protected override async Task WriteStopTraceAsync(DataContext context, bool successfulStop)
         {
         }
 
@@ -144,6 +144,18 @@ namespace EVDEFEN.Web.Services.Agent.History
                 _logger.Error(ex, nameof(OnEnqueueToProcessingQueueAsync));
             }
         }
+
+        /// <summary>
+        /// An agent item is worked by hand and has no client or agent of its own to mail, so these
+        /// give null, as for an item without a task.
+        /// </summary>
+        public override Task<string> GetClientEmailAddressAsync(DataContext context, bool useSsrForClientEmail, CancellationToken ct) => Task.FromResult<string>(null);
+
+        public override Task<string> GetAgentEmailAddressAsync(DataContext context, CancellationToken ct) => Task.FromResult<string>(null);
+
+        public override Task<string> GetAgentCommonIdAsync(DataContext context, CancellationToken ct) => Task.FromResult<string>(null);
+
+        public override Task<string> GetClientCultureIdAsync(DataContext context, CancellationToken ct) => Task.FromResult<string>(null);
 
         public override void StartHistorySession(DataContext context) => HistorySession.CreateHistorySession(context, this);
     }

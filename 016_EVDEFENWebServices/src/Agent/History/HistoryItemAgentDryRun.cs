@@ -12,7 +12,7 @@ namespace EVDEFEN.Web.Services.Agent.History;
 /// </summary>
 public class HistoryItemAgentDryRun : HistoryItemBase {
 	private const int Id = 17002;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AgentInfo;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemAgentDryRun() : base(Id, ItemClass) { }
 

@@ -12,7 +12,7 @@ namespace EVDEFEN.Web.Services.Agent.History;
 /// </summary>
 public class HistoryItemAgentNoGdsBookingLock : HistoryItemBase {
 	private const int Id = 17001;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AgentError;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 	public HistoryItemAgentNoGdsBookingLock() : base(Id, ItemClass) { }
 

@@ -12,7 +12,7 @@ namespace EVDEFEN.Web.Services.Agent.History;
 /// </summary>
 public class HistoryItemAgentNoGdsSession : HistoryItemBase {
 	private const int Id = 17000;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AgentError;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 	public HistoryItemAgentNoGdsSession() : base(Id, ItemClass) { }
 

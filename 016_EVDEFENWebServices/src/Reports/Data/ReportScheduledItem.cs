@@ -53,7 +53,7 @@ namespace EVDEFEN.Web.Services.Reports.Data
         public bool IsActive { get; set; }
 
         [JsonProperty("lastReportState")]
-        public Processor.WorkItemStateEnum LastReportState { get; set; }
+        public EVDEFEN.Processor.WorkItemStateEnum LastReportState { get; set; }
 
         [JsonProperty("lastReportStarted")]
         public DateTime? LastReportStarted { get; set; }

@@ -11,6 +11,7 @@ using System;
 using EVDEFEN.Reports.V2.Delivery;
 using EVDEFEN.Reports.V2.DataFabric;
 using EVDEFEN.Web.Services.Reports.Data;
+using ReportDelivery = EVDEFEN.Web.Services.Reports.Data.ReportDelivery;
 using EVDEFEN.Reports.V2;
 
 namespace EVDEFEN.Web.Services.Reports.Extensions

@@ -14,7 +14,7 @@ using EVDEFEN.Web.Services.Administration.Data;
 using EVDEFEN.Web.Services.Data;
 using EVDEFEN.Web.TravelAdmin.Services.Security;
 using EVDEFEN.Web.TravelAdmin.Services.Users;
-using static BrivoLio.Settings;
+using BrivoLio.Settings;
 using EVDEFEN.Web.Services.User;
 
 namespace EVDEFEN.Web.Admin.Services.Administration
