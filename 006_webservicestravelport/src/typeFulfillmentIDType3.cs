@@ -7,5 +7,8 @@ namespace webservices.travelport {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/common_v37_0")]
     public enum typeFulfillmentIDType3 {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }

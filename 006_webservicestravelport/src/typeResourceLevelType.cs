@@ -7,5 +7,8 @@ namespace webservices.travelport {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/security_v32_0")]
     public enum typeResourceLevelType {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }

@@ -7,5 +7,8 @@ namespace webservices.sabre {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
     public enum DesignatePrinterRQPrintersHardcopySpacing {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }

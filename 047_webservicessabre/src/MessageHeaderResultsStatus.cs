@@ -7,5 +7,8 @@ namespace webservices.sabre {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://opentravel.org/common/message/v02")]
     public enum MessageHeaderResultsStatus {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }

@@ -7,5 +7,8 @@ namespace webservices.sabre {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/sp/pd/v3_5")]
     public enum OptionalIndicator2 {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }

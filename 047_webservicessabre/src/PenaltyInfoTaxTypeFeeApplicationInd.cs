@@ -7,5 +7,8 @@ namespace webservices.sabre {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://webservices.sabre.com/sabreXML/2003/07")]
     public enum PenaltyInfoTaxTypeFeeApplicationInd {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }
