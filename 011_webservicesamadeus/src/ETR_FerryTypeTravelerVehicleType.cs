@@ -6,5 +6,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/ETR_Types_v4")]
     public enum ETR_FerryTypeTravelerVehicleType
     {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }

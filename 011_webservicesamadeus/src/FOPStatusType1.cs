@@ -6,5 +6,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/2010/06/PayIssueTypes_v1")]
     public enum FOPStatusType1
     {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }

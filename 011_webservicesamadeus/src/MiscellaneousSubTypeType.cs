@@ -6,5 +6,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/2010/06/FOP_Types_v6")]
     public enum MiscellaneousSubTypeType
     {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }

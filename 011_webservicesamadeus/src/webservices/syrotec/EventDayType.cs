@@ -6,5 +6,8 @@ namespace webservices.syrotec
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.opentravel.org/OTA/2003/05/OTA2011A")]
     public enum EventDayType
     {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("")]
+        Item,
     }
 }
