@@ -28,7 +28,7 @@ public class FindBetterValueConditions
         decimal? percentThreshold, decimal? absoluteThreshold, string comparisonCurrency, string[] pqPccs,
         FindBetterValueReturn.OutcastRebook[] outcastRebookSuggestions, bool rebookAlwaysAllSegments, bool considerSplit,
         IEnumerable<GdsRebookingFact> rebookingFacts, string excludeFarebasisMasks, string excludeFarebasisCarriers,
-        string keepBrands, CheckFareRulesCriteria? checkFareRulesCriteria, PqDecision[] fareRulePqDecisions, bool keepCabins,
+        string keepBrands, CheckFareRulesCriteriaEnum? checkFareRulesCriteria, PqDecision[] fareRulePqDecisions, bool keepCabins,
         string checkLastTicketingDate)
         : this([], null, null, null, dryRun, defaultPcc, pccCheckList, baggageCheck,
             checkChangeBeforeDeparturePenalty, checkChangeAfterDeparturePenalty,
@@ -60,7 +60,7 @@ public class FindBetterValueConditions
         bool hasReservedSeats, bool hasOptionalServices, bool hasEmds, bool considerSplit,
         IEnumerable<GdsRebookingFact> rebookingFacts, OptimizationQuarantine[] optimizationQuarantines,
         string[] excludeFarebasisMasks, string[] excludeFarebasisCarriers, bool keepBrands, bool applyPaxTypes,
-        MoneyValue refundLoss, bool disableSegmentChange, CheckFareRulesCriteria? checkFareRulesCriteria,
+        MoneyValue refundLoss, bool disableSegmentChange, CheckFareRulesCriteriaEnum? checkFareRulesCriteria,
         PqDecision[] fareRulePqDecisions, bool keepCabins, string checkLastTicketingDate)
     {
         DryRun = dryRun;
@@ -169,7 +169,7 @@ public class FindBetterValueConditions
     public bool KeepCabins { get; private set; }
 
     [JsonProperty]
-    public CheckFareRulesCriteria? CheckFareRulesCriteria { get; private set; }
+    public CheckFareRulesCriteriaEnum? CheckFareRulesCriteria { get; private set; }
 
     [JsonProperty]
     public PqDecision[] FareRulePqDecisions { get; private set; }

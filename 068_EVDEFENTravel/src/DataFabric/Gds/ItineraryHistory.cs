@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BrivoLio;
+
+namespace EVDEFEN.Travel.DataFabric.Gds;
+
+/// <summary>
+/// The history of a booking's itinerary as the booking system gives it: the records (who changed
+/// what and when), oldest first. The last history read for a PNR is kept in the data context, so
+/// one processing run reads it from the booking system once.
+/// </summary>
+public class ItineraryHistory
+{
+    private const string ContextKeyPrefix = "ItineraryHistory:";
+
+    /// <summary>
+    /// Statuses of a confirmed (holding) segment.
+    /// </summary>
+    private static readonly string[] HkStatuses = ["HK", "KK", "HS", "RR"];
+
+    public ItineraryHistory(string pnr, IEnumerable<ItineraryHistoryRecord> records, long? pnrVersion = null)
+    {
+        Pnr = pnr;
+        Records = records?.Where(x => x != null).ToArray() ?? Array.Empty<ItineraryHistoryRecord>();
+        PnrVersion = pnrVersion;
+    }
+
+    public string Pnr { get; }
+
+    /// <summary>
+    /// The version of the PNR the history was read at; null when the booking system has none.
+    /// </summary>
+    public long? PnrVersion { get; }
+
+    /// <summary>
+    /// The records, oldest first.
+    /// </summary>
+    public ItineraryHistoryRecord[] Records { get; }
+
+    /// <summary>
+    /// Time of the first record (the creation of the booking); null for an empty history.
+    /// </summary>
+    public DateTime? FirstRecordTimeUtc => Records.Length == 0 ? null : Records[0].RecordTimeUtc;
+
+    /// <summary>
+    /// Office of the first record (the office that created the booking); null for an empty
+    /// history or an unknown office.
+    /// </summary>
+    public string FirstRecordPcc => Records.Length == 0 || string.IsNullOrWhiteSpace(Records[0].Pcc) ? null : Records[0].Pcc;
+
+    /// <summary>
+    /// Records that change at least one segment.
+    /// </summary>
+    public ItineraryHistoryRecord[] RecordsWithRealChanges =>
+        Records.Where(r => r.Changes?.Any(c => c.ChangeType != SegmentChangeEnum.Original) == true).ToArray();
+
+    /// <summary>
+    /// Records that hold at least one segment, newest first.
+    /// </summary>
+    public ItineraryHistoryRecord[] RealSegmentsRecords =>
+        Records.Where(r => r.Changes?.Any(c => c.Segment != null) == true)
+            .OrderByDescending(r => r.RecordTimeUtc).ToArray();
+
+    /// <summary>
+    /// A history without records.
+    /// </summary>
+    public static ItineraryHistory EmptyHistory(string pnr)
+    {
+        return new ItineraryHistory(pnr, Array.Empty<ItineraryHistoryRecord>());
+    }
+
+    /// <summary>
+    /// A new history with the record added in time order; this history is not changed.
+    /// </summary>
+    public ItineraryHistory AddRecord(ItineraryHistoryRecord record)
+    {
+        if (record == null) return this;
+        return new ItineraryHistory(Pnr, Records.Append(record).OrderBy(x => x.RecordTimeUtc), PnrVersion);
+    }
+
+    /// <summary>
+    /// True for the status of a confirmed segment (HK, KK, HS, RR).
+    /// </summary>
+    public static bool IsHkStatus(string status)
+    {
+        return !string.IsNullOrWhiteSpace(status) && HkStatuses.Contains(status.Trim().ToUpperInvariant());
+    }
+
+    /// <summary>
+    /// The segments that leave (in UTC) within the gap from the given time.
+    /// </summary>
+    public static List<GdsTinyFlightSegment> GdsCloseDateSegments(DataContext context, IEnumerable<GdsTinyFlightSegment> segments, DateTime fromUtc, TimeSpan gap)
+    {
+        var toUtc = fromUtc + gap;
+        return segments?.Where(x =>
+        {
+            var dep = x.GetDepartureDateTimeUtcAsync(context).GetAwaiter().GetResult();
+            return dep >= fromUtc && dep < toUtc;
+        }).ToList() ?? new List<GdsTinyFlightSegment>();
+    }
+
+    /// <summary>
+    /// Finds in the history the segment a booking segment came from that was booked with the
+    /// given carrier and flight number (for example, the one a ticket coupon was issued for
+    /// before a schedule change). The history is walked back from the newest record: the booking
+    /// segment is found first (same route, carrier, flight and date), then the latest earlier
+    /// segment with the wanted flight that shares its departure or arrival. Null when there is
+    /// none.
+    /// </summary>
+    public GdsTinyFlightSegment FindHistoryFlightSegment(string departureCode, string arrivalCode, string carrierCode, string flightNumber,
+        DateTime departureDateTime, string status, string wantedCarrierCode, string wantedFlightNumber)
+    {
+        var segments = Records
+            .OrderByDescending(r => r.RecordTimeUtc)
+            .SelectMany(r => r.Changes ?? Array.Empty<SegmentChange>())
+            .Select(c => c.Segment)
+            .Where(s => s != null)
+            .ToArray();
+
+        int start = Array.FindIndex(segments, s =>
+            s.DepartureCode == departureCode && s.ArrivalCode == arrivalCode &&
+            s.MarketingCarrierCode == carrierCode && SameFlightNumber(s.FlightNumber, flightNumber) &&
+            s.DepartureDateTime.Date == departureDateTime.Date);
+        if (start < 0) return null;
+
+        var current = segments[start];
+        if (current.MarketingCarrierCode == wantedCarrierCode && SameFlightNumber(current.FlightNumber, wantedFlightNumber))
+            return current;
+
+        return segments.Skip(start + 1).FirstOrDefault(s =>
+            s.MarketingCarrierCode == wantedCarrierCode && SameFlightNumber(s.FlightNumber, wantedFlightNumber) &&
+            (s.DepartureCode == departureCode || s.ArrivalCode == arrivalCode));
+    }
+
+    /// <summary>
+    /// Flight numbers match without their leading zeros, so "0123" is "123".
+    /// </summary>
+    private static bool SameFlightNumber(string a, string b)
+    {
+        return string.Equals(a?.TrimStart('0'), b?.TrimStart('0'), StringComparison.OrdinalIgnoreCase);
+    }
+
+    /// <summary>
+    /// The history of the PNR kept in the context; null when none was read in this context.
+    /// </summary>
+    public static ItineraryHistory GetFromContext(DataContext context, string pnr)
+    {
+        if (context == null || string.IsNullOrWhiteSpace(pnr)) return null;
+        return context.GetObject<ItineraryHistory>(ContextKeyPrefix + pnr, true);
+    }
+
+    /// <summary>
+    /// Keeps the history in the context under its PNR; a null history does nothing.
+    /// </summary>
+    public static void SetToContext(DataContext context, ItineraryHistory history)
+    {
+        if (context == null || history == null || string.IsNullOrWhiteSpace(history.Pnr)) return;
+        context[ContextKeyPrefix + history.Pnr] = history;
+    }
+
+    /// <summary>
+    /// Drops every history kept in the context.
+    /// </summary>
+    public static void ClearFromContext(DataContext context)
+    {
+        context?.RemoveByPrefix(ContextKeyPrefix);
+    }
+}
