@@ -133,7 +133,7 @@ namespace EVDEFEN.Reports.V2
         // By default returns False (=> Report NoNeedToBuild). 
         // Report that need to check for an updates should provide their own implementation of this method 
         // and override the virtual method.
-        public virtual Task<(bool result, string message)> NeedBuildReportAsync(DataContext context, CancellationToken ct) => Task.FromResult((false, (string)null));
+        public virtual Task<(bool bNeedAnythig, string reasonMessage)> NeedBuildReportAsync(DataContext context, CancellationToken ct) => Task.FromResult((false, (string)null));
 
         /// <summary>
         /// Allow some pre-load actions before fetching data.

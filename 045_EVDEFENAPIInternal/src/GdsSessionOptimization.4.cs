@@ -1300,11 +1300,6 @@ public abstract partial class GdsSessionOptimization : GdsSession
     public abstract bool CanFindBetterValueInTicketingOfficeForGdsPricing { get; }
     public abstract bool CanFindBetterValueInTicketingOfficeForGdsCombinedPricing { get; }
 
-    public abstract Task<FindBetterValueReturn?> OnFindBetterValueOnNonTicketingPccAsync(DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data, GdsPricing found, GdsOfficeInfo office, FindBetterValueConditions validationResult, CancellationToken ct);
-    public abstract Task<FindBetterValueReturn?> OnFindBetterValueOnTicketingPccAsync(DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data, GdsPricing found, GdsOfficeInfo office, FindBetterValueConditions validationResult, CancellationToken ct);
-
-    public abstract Task<FindBetterValueReturn?> OnFindBetterValueOnNonTicketingPccAsync(DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data, GdsCombinedPricing found, GdsOfficeInfo office, FindBetterValueConditions validationResult, CancellationToken ct);
-    public abstract Task<FindBetterValueReturn?> OnFindBetterValueOnTicketingPccAsync(DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data, GdsCombinedPricing found, GdsOfficeInfo office, FindBetterValueConditions validationResult, CancellationToken ct);
 
     #endregion
 

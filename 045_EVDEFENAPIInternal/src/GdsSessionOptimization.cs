@@ -20,6 +20,7 @@ using EVDEFEN.API.Internal.WCF;
 using MivoNix;
 using BrivoLio;
 using EVDEFEN.Processor;
+using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;

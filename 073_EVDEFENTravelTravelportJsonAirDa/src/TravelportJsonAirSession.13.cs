@@ -5,6 +5,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Ndc;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors;
 using FenvaTo.RestClient.Models;
+using BaggageAllowance = FenvaTo.RestClient.Models.BaggageAllowance;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds;
 

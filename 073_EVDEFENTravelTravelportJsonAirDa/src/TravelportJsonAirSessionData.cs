@@ -59,12 +59,21 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 		}
 
 		/// <summary>
+		/// A regenerated session starts without the workbench opened in the old one.
+		/// </summary>
+		protected override void OnRegenerateSession()
+		{
+			WorkbenchId = null;
+		}
+
+		/// <summary>
 		/// Serializes the TravelportJsonAirSessionData into a base64 string.
 		/// </summary>
 		/// <returns>A base64 string containing the serialized data.</returns>
 		public override string Serialize()
 		{
 			using MemoryStream outStream = new();
+			_model.Serialize(outStream, this);
 
 			// GetBuffer can return more bytes than were written, so only the first Length bytes
 			// are encoded.

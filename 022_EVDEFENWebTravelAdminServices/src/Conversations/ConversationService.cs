@@ -24,7 +24,6 @@ using EVDEFEN.Travel.Services.Bookings;
 using EVDEFEN.Web.TravelAdmin.Services.Conversations.Data;
 using EVDEFEN.Web.TravelAdmin.Services.DataSources;
 using EVDEFEN.Web.TravelAdmin.Services.Extensions;
-using EVDEFEN.Web.TravelAdmin.Services.Files.Data;
 using EVDEFEN.Web.TravelAdmin.Services.Helpers;
 using EVDEFEN.Web.TravelAdmin.Services.Notifications;
 using EVDEFEN.Web.TravelAdmin.Services.Security;

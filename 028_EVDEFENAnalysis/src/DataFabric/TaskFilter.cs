@@ -1,5 +1,4 @@
 using ClickHouse.Ado;
-using EVDEFEN.Analysis.DataFabric.DataSets;
 
 namespace EVDEFEN.Analysis.DataFabric;
 

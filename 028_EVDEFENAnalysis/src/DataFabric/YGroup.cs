@@ -29,5 +29,31 @@ namespace EVDEFEN.Analysis.DataFabric
         /// The enum member name, not a column name; each source maps it to its own column.
         /// </summary>
         public string FieldName => Field.ToString();
+
+        /// <summary>
+        /// The column of the field, taken from the mapping of the source the enum belongs to.
+        /// </summary>
+        public string DbFieldName => Field switch
+        {
+            GdsObjectsProcessed.GroupFieldsEnum f => GdsObjectsProcessed.GroupFieldsEnumExtender.ToGdsObjectsProcessedFieldName(f),
+            QueueUsage.GroupFieldsEnum f => QueueUsage.GroupFieldsEnumExtender.ToQueueUsageFieldName(f),
+            CallStatistic.GroupFieldsEnum f => CallStatistic.GroupFieldsEnumExtender.ToCallStatisticFieldName(f),
+            CostChangeFacts.GroupFieldsEnum f => CostChangeFacts.GroupFieldsEnumExtender.ToOptimizationFieldName(f),
+            Optimization.GroupFieldsEnum f => Optimization.GroupFieldsEnumExtender.ToOptimizationFieldName(f),
+            _ => throw new NotSupportedException($"No column mapping for {typeof(TFieldsEnum).FullName}")
+        };
+
+        /// <summary>
+        /// True when the source reads the field from a joined table.
+        /// </summary>
+        public bool IsOtherTable => Field switch
+        {
+            GdsObjectsProcessed.GroupFieldsEnum f => GdsObjectsProcessed.GroupFieldsEnumExtender.IsGdsObjectsProcessedFromOtherTable(f),
+            QueueUsage.GroupFieldsEnum f => QueueUsage.GroupFieldsEnumExtender.IsQueueUsageFromOtherTable(f),
+            CallStatistic.GroupFieldsEnum f => CallStatistic.GroupFieldsEnumExtender.IsCallStatisticFromOtherTable(f),
+            CostChangeFacts.GroupFieldsEnum f => CostChangeFacts.GroupFieldsEnumExtender.IsOptimizationFromOtherTable(f),
+            Optimization.GroupFieldsEnum f => Optimization.GroupFieldsEnumExtender.IsOptimizationFromOtherTable(f),
+            _ => false
+        };
     }
 }

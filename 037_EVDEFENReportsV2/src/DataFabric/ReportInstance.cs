@@ -502,19 +502,32 @@ public class ReportInstance : WorkItem
 
 	private static ILogger _logger = Log.Logger.ForContext(typeof(ReportInstance));
 
-	protected override void WritePreRunTrace(DataContext context)
+	protected override Task WritePreRunTraceAsync(DataContext context)
 	{
-
+		return Task.CompletedTask;
 	}
 
-	protected override void WriteRunTrace(DataContext context)
+	protected override Task WriteRunTraceAsync(DataContext context)
 	{
-
+		return Task.CompletedTask;
 	}
 
-	protected override void WriteStopTrace(DataContext context, bool successfulStop)
+	protected override Task WriteStopTraceAsync(DataContext context, bool successfulStop)
 	{
 		ReportInstanceHistory.StopInstance(context, this, successfulStop);
+		return Task.CompletedTask;
+	}
+
+	protected override bool OnIsPossibleSetMarker(DataContext context, string marker, out string reason)
+	{
+		// Report instances carry no markers.
+		reason = "Markers are not supported";
+		return false;
+	}
+
+	protected override Task<PossibilityAnswer> OnIsPossibleSetMarkerAsync(DataContext context, string marker, CancellationToken ct)
+	{
+		return Task.FromResult(PossibilityAnswer.Impossible("Markers are not supported", true));
 	}
 
 	public override Task<string> GetClientEmailAddressAsync(DataContext context, bool useSsrForClientEmail, CancellationToken ct)

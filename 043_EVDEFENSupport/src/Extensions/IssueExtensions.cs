@@ -10,7 +10,6 @@ using EVDEFEN.Support.DataFabric;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Travel.Services.Bookings;
-using EVDEFEN.Travel.Services.Users;
 
 namespace EVDEFEN.Support.Extensions
 {

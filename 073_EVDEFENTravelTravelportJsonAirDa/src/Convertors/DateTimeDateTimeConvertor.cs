@@ -1,4 +1,5 @@
 using Microsoft.Kiota.Abstractions;
+using Date = Microsoft.Kiota.Abstractions.Date;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors;
 

@@ -21,6 +21,14 @@ public class MyException500 : Exception {
 /// Typed answer plus the errors, warnings and status taken from the generalized response.
 /// </summary>
 public class FunctionResultEx<TAnswer> where TAnswer : class, IAdditionalDataHolder, new() {
+    /// <summary>
+    /// An empty result: no answer, no errors or warnings, and AllGood, as for a reply without Result.
+    /// </summary>
+    public FunctionResultEx() {
+        ResultErrors = [];
+        ResultWarnings = [];
+        ResultStatusEx = ResultStatusEnum.AllGood;
+    }
     public FunctionResultEx(FunctionResultEx<TAnswer> other) {
         Answer = other.Answer;
         ErrorResponse = other.ErrorResponse;

@@ -2,7 +2,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using ClickHouse.Ado;
 using EVDEFEN.Analysis.DataExport.DataTypes;
-using EVDEFEN.Analysis.DataFabric.DataSets;
 
 namespace EVDEFEN.Analysis.DataFabric.Optimization;
 
