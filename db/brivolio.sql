@@ -468,6 +468,17 @@ Created timestamp without time zone NULL,
 CreatorName varchar(250) NULL,
 PRIMARY KEY (ObjectId,LinkKey));
 
+-- BrivoLio.WorkdaysCalendar.Calendar (written by hand from its mapping: week and special days
+-- are JSON text)
+CREATE TABLE Calendar (
+CalendarGuid uuid NOT NULL,
+Name varchar(255) NULL,
+BaseCalendar uuid NULL,
+Week text NULL,
+SpecialDays text NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (CalendarGuid));
+
 -- Configuration rows (name, value); read by EVDEFEN.Configuration and BrivoLio's DbService.
 CREATE TABLE tgconfiguration (
 name varchar(250) NOT NULL,
@@ -535,3 +546,14 @@ SystemCreator bool NULL,
 Deleted timestamp without time zone NULL,
 DeletedBy varchar(250) NULL,
 PRIMARY KEY (EntityTagId));
+
+-- Translations (EVDEFEN.I18n's ResourceManager creates this table on first use with the same
+-- columns); BrivoLio.Translate.Translation reads and writes it in plain SQL.
+CREATE TABLE IF NOT EXISTS Resources (
+ResourceKey character varying(1000) NOT NULL,
+LanguageCode character(2) NOT NULL,
+Value character varying(1000),
+Source character(25),
+LastUsage timestamp without time zone,
+Modified timestamp without time zone,
+CONSTRAINT PK_Resources PRIMARY KEY (ResourceKey, LanguageCode));

@@ -96,6 +96,46 @@ public class CurrencyRate : PersistentObject
         (await ObjectFabric.SearchObjectsAsync(typeof(CurrencyRate), RatesFilter(pairs, sources, countries, fromDateInclude, toDateExclude), context, false, ct)
             .ConfigureAwait(false)).OfType<CurrencyRate>().ToList();
 
+    /// <summary>
+    /// Days looked back from the conversion date for the latest published rate.
+    /// </summary>
+    private const int ConvertLookBackDays = 31;
+
+    /// <summary>
+    /// The value in toCurrency at the latest rate published on or before date (today, UTC, when
+    /// null) within ConvertLookBackDays, or null when no rate is found. A value already in
+    /// toCurrency (or a blank toCurrency, or a value without amount or currency) comes back as it
+    /// is. Rates of the country and of the source named gds (the rate source, e.g. the GDS name)
+    /// are preferred when given, then any country and source; an inverse rate (toCurrency into the
+    /// value's currency) is used as 1 / rate when no direct one is found.
+    /// </summary>
+    public static MoneyValue Convert(DataContext context, MoneyValue value, string toCurrency, string countryCode = null,
+        DateTime? date = null, string gds = null)
+    {
+        if (value == null || value.Amount == null || string.IsNullOrWhiteSpace(value.Currency)
+            || string.IsNullOrWhiteSpace(toCurrency) || string.Equals(value.Currency, toCurrency, StringComparison.OrdinalIgnoreCase))
+            return value;
+
+        var from = value.Currency.ToUpperInvariant();
+        var to = toCurrency.ToUpperInvariant();
+        // rates are stored under three-letter ISO codes
+        if (from.Length != 3 || to.Length != 3) return null;
+        var day = (date ?? DateTime.UtcNow).Date;
+        var rates = GetRates(context, [from + to, to + from], null, null, day.AddDays(-ConvertLookBackDays), day.AddDays(1));
+
+        var best = rates
+            .Where(r => r.Rate != 0)
+            .OrderByDescending(r => r.FromCurrencyCode == from)
+            .ThenByDescending(r => !string.IsNullOrWhiteSpace(countryCode) && string.Equals(r.CountryCode, countryCode, StringComparison.OrdinalIgnoreCase))
+            .ThenByDescending(r => !string.IsNullOrWhiteSpace(gds) && string.Equals(r.Source, gds, StringComparison.OrdinalIgnoreCase))
+            .ThenByDescending(r => r.Date)
+            .FirstOrDefault();
+        if (best == null) return null;
+
+        var rate = best.FromCurrencyCode == from ? best.Rate : 1m / best.Rate;
+        return new MoneyValue(value.Amount.Value * rate, to);
+    }
+
     private static List<BackendParameter> RatesFilter(IEnumerable<string> pairs, IEnumerable<string> sources,
         IEnumerable<string> countries, DateTime fromDateInclude, DateTime toDateExclude)
     {

@@ -44,6 +44,33 @@ public sealed class MoneyValue : IEquatable<MoneyValue>
     public bool IsEmpty => Amount is null && Currency is null;
 
     /// <summary>
+    /// No money: the amount is zero or missing.
+    /// </summary>
+    public bool IsZero => Amount.GetValueOrDefault() == 0m;
+
+    /// <summary>
+    /// A value that stands for "no price" (e.g. a fare that cannot be had): the largest amount,
+    /// which every real amount is below. Compare it with IsInfinity; do not calculate with it.
+    /// </summary>
+    public static MoneyValue PlusInfinity(string? currency) => new(decimal.MaxValue, currency);
+
+    /// <summary>
+    /// True for PlusInfinity (and for the smallest amount as its negative counterpart).
+    /// </summary>
+    public bool IsInfinity => Amount is decimal.MaxValue or decimal.MinValue;
+
+    /// <summary>
+    /// part as a percentage of whole, e.g. 30.00 of 200.00 gives 15. A zero or missing whole, or a
+    /// missing part, gives 0; amounts of different currencies throw InvalidOperationException.
+    /// </summary>
+    public static decimal Percent(MoneyValue part, MoneyValue whole)
+    {
+        if (part?.Amount is null || whole is null || whole.IsZero) return 0m;
+        CommonCurrency(part, whole);
+        return part.Amount.Value * 100m / whole.Amount!.Value;
+    }
+
+    /// <summary>
     /// Reads the text form: an invariant amount with the currency code before or after it, or an
     /// amount alone. Empty text gives Empty; other text that is not money throws FormatException.
     /// </summary>

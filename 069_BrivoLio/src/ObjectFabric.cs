@@ -535,6 +535,17 @@ public class ObjectFabric
 	/// The cast throws InvalidCastException if the stored object is not a T; a null result becomes
 	/// default(T).
 	/// </summary>
+	/// <summary>
+	/// GetObject for reading: the object is not in edit mode.
+	/// </summary>
+	public static T GetObject<T>(string objectId, DataContext context) => GetObject<T>(objectId, context, false);
+
+	/// <summary>
+	/// GetObject for reading: the object is not in edit mode.
+	/// </summary>
+	public static IPersistentObject GetObject(Type objectType, string objectId, DataContext context) =>
+		GetObject(objectType, objectId, context, false);
+
 	public static T GetObject<T>(string objectId, DataContext context, bool editMode, bool useErrorShield = false,
 		bool createInAbsence = false, object[] additionalParameters = null)
 	{
@@ -736,6 +747,12 @@ public class ObjectFabric
 			.ConfigureAwait(false);
 		return res;
 	}
+
+	/// <summary>
+	/// SearchObjects for reading: the objects are not in edit mode.
+	/// </summary>
+	public static List<T> SearchObjects<T>(List<BackendParameter> searchParameters, DataContext context) =>
+		SearchObjects<T>(searchParameters, context, false);
 
 	public static List<T> SearchObjects<T>(List<BackendParameter> searchParameters, DataContext context, bool editMode)
 	{

@@ -211,6 +211,11 @@ namespace BrivoLio
             Logger.Debug("{Id}:Switch to dangerous self edit mode", Id);
         }
 
+        /// <summary>
+        /// Save(context, keepEdit: false): the object leaves edit mode after the save.
+        /// </summary>
+        public bool Save(DataContext context) => Save(context, false);
+
         /// <summary>Save in current context object</summary>
         /// <remarks>If you call this method you must provide data context. We recommend you to surround save + context disposable in using() clause.
         /// Note that save() method sets edit mode permanently, so if you need further saving of this object with this property multiple times

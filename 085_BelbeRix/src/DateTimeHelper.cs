@@ -57,4 +57,66 @@ public static class DateTimeHelper
 	/// </summary>
 	public static DateTime UtcZeroTimeAsUnspecifiedKind(DateTime value) =>
 		value.Kind == DateTimeKind.Utc && value.TimeOfDay == TimeSpan.Zero ? DateTime.SpecifyKind(value, DateTimeKind.Unspecified) : value;
+
+	/// <summary>
+	/// The current wall-clock time of the time zone.
+	/// </summary>
+	public static DateTime CurrentTZTime(DateTimeZone timeZone) => DateTime.UtcNow.UtcToTz(timeZone);
+
+	/// <summary>
+	/// The offset of the time zone from UTC at the (UTC) moment, in minutes, e.g. 60 for
+	/// Europe/Stockholm in winter.
+	/// </summary>
+	public static int TimeDifference(DateTime utcTime, DateTimeZone timeZone) =>
+		(int)timeZone.GetUtcOffset(Instant.FromDateTimeUtc(DateTime.SpecifyKind(utcTime, DateTimeKind.Utc))).ToTimeSpan().TotalMinutes;
+
+	/// <summary>
+	/// A value with no time of day (exactly midnight) is taken as a date whose time is not known.
+	/// </summary>
+	public static bool IsTimeUndefined(DateTime value) => value.TimeOfDay == TimeSpan.Zero;
+
+	/// <summary>
+	/// Same month and day, in any year.
+	/// </summary>
+	public static bool EqualDateWithoutYear(DateTime a, DateTime b) => a.Month == b.Month && a.Day == b.Day;
+
+	/// <summary>
+	/// Whether the spans [start1, end1) and [start2, end2) share any time.
+	/// </summary>
+	public static bool IsOverlap(DateTime start1, DateTime end1, DateTime start2, DateTime end2) => start1 < end2 && start2 < end1;
+
+	/// <summary>
+	/// The week of the year of date, weeks starting on firstDayOfWeek, the first week being the
+	/// first with four days in the year (as ISO 8601 for Monday); weekYear is the year the week
+	/// belongs to, e.g. 1 January 2027 (a Friday) is in week 53 of 2026 for Monday.
+	/// </summary>
+	public static int GetWeekNumber(DateTime date, DayOfWeek firstDayOfWeek, out int weekYear)
+	{
+		// a week belongs to the year that holds its fourth day
+		var fourthDay = StartOfWeek(date, firstDayOfWeek).AddDays(3);
+		weekYear = fourthDay.Year;
+		return (fourthDay.DayOfYear - 1) / 7 + 1;
+	}
+
+	/// <summary>
+	/// A date stored as text in the database (ISO form, e.g. "2026-12-13 08:30:00"), read
+	/// invariantly; the kind is left Unspecified.
+	/// </summary>
+	public static DateTime FromDbString(string value) =>
+		DateTime.SpecifyKind(DateTime.Parse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AllowWhiteSpaces), DateTimeKind.Unspecified);
+
+	/// <summary>
+	/// The short date ("d") in the current culture.
+	/// </summary>
+	public static string ToCultureShortDateString(DateTime value) => value.ToString("d", System.Globalization.CultureInfo.CurrentCulture);
+
+	/// <summary>
+	/// The short time ("t") in the current culture.
+	/// </summary>
+	public static string ToCultureShortTimeString(DateTime value) => value.ToString("t", System.Globalization.CultureInfo.CurrentCulture);
+
+	/// <summary>
+	/// Date and long time ("G") in the current culture.
+	/// </summary>
+	public static string ToCultureGeneralLongString(DateTime value) => value.ToString("G", System.Globalization.CultureInfo.CurrentCulture);
 }

@@ -26,6 +26,13 @@ namespace BelbeRix
             Method = method;
         }
 
+        /// <summary>
+        /// A one-column index: its column is the first (order 1).
+        /// </summary>
+        public DbIndexAttribute(string indexSuffix) : this(indexSuffix, 1)
+        {
+        }
+
         public string IndexSuffix { get; }
 
         public int Order { get; }

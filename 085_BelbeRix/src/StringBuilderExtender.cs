@@ -66,8 +66,8 @@ namespace BelbeRix {
         /// <summary>
         /// A count of zero or less appends nothing.
         /// </summary>
-        public static StringBuilder InsertTabs(this StringBuilder sb, int numberOfTabs) {
-            for (int i = 0 ; i < numberOfTabs ; i++) { sb.Append('\t'); }
+        public static StringBuilder InsertTabs(this StringBuilder sb, int levelsCount) {
+            for (int i = 0 ; i < levelsCount ; i++) { sb.Append('\t'); }
             return sb;
         }
 

@@ -364,4 +364,43 @@ public static class StringExtender
 	/// </summary>
 	public static string? NormalizeSpaces(this string? value) =>
 		value == null ? null : System.Text.RegularExpressions.Regex.Replace(value, "\\s+", " ").Trim();
+
+	/// <summary>
+	/// Null for a null or empty string, the string itself otherwise (white space is kept).
+	/// </summary>
+	public static string? NullIfEmpty(this string? value) => string.IsNullOrEmpty(value) ? null : value;
+
+	/// <summary>
+	/// The items joined with the separator (null items as empty text); a null sequence gives null.
+	/// </summary>
+	public static string? JoinString<T>(this System.Collections.Generic.IEnumerable<T>? items, string separator) =>
+		items == null ? null : string.Join(separator, items);
+
+	/// <summary>
+	/// The time zone of an IANA (or Windows) id, or null when the id is empty or unknown.
+	/// </summary>
+	public static NodaTime.DateTimeZone? GetTzOrNull(this string? id) => NodaTimeHelper.TZ.GetTzOrNull(id!);
+
+	/// <summary>
+	/// The counterpart of Capitalize: the first letter in lower case, the rest unchanged.
+	/// </summary>
+	public static string? ToLoweralize(this string? value) =>
+		string.IsNullOrEmpty(value) ? value : char.ToLowerInvariant(value[0]) + value.Substring(1);
+
+	/// <summary>
+	/// The items as a list in prose: "a, b and c" for lastSeparator " and "; one item alone, an
+	/// empty (or null) sequence gives "".
+	/// </summary>
+	public static string JoinLiterary<T>(System.Collections.Generic.IEnumerable<T>? items, string lastSeparator, string separator = ", ")
+	{
+		var list = items?.Select(i => i?.ToString() ?? "").ToList() ?? new System.Collections.Generic.List<string>();
+		if (list.Count <= 1) return list.FirstOrDefault() ?? "";
+		return string.Join(separator, list.Take(list.Count - 1)) + lastSeparator + list[^1];
+	}
+
+	/// <summary>
+	/// The string cut to at most maxLength characters; null stays null.
+	/// </summary>
+	public static string? TrimToMaxLength(this string? value, int maxLength) =>
+		value == null || value.Length <= maxLength ? value : value.Substring(0, Math.Max(maxLength, 0));
 }

@@ -26,5 +26,6 @@ namespace BrivoLio.MagicUrl
         /// New purposes take the next unused number; 5 is already held by both registration names.
         /// </summary>
         WithHandler = 6, // MagicUrl where URL begins with user accessible handler name and is processed by predefined handler function.
+        OneTime = 7, // Link meant for a single use within its expiry, extra field is the e-mail address(es) it was sent to.
     }
 }

@@ -46,5 +46,13 @@ public enum VariableScope
     /// <summary>
     /// Variable that describes the work item being processed.
     /// </summary>
-    WorkItem = 0x100
+    WorkItem = 0x100,
+    /// <summary>
+    /// Variable that describes the booking being processed.
+    /// </summary>
+    Booking = 0x200,
+    /// <summary>
+    /// Variable that describes a user (the client or agent addressed).
+    /// </summary>
+    User = 0x400
 }

@@ -139,6 +139,12 @@ public class SimilarAttribute : Attribute
 		return changes.Count == 0 ? null : new SetChange(ElementTypeShortName(newItems ?? oldItems), changes.ToArray());
 	}
 
+	/// <summary>
+	/// Whether two values are similar as member values are compared: ISimilarity, marked members,
+	/// collections in order, dictionaries by key, Equals otherwise.
+	/// </summary>
+	public static bool AreSimilar(object? x, object? y) => ValuesSimilar(x, y, false);
+
 	private static ChangeBase? SimpleChange(object? newValue, object? oldValue) =>
 		newValue == null && oldValue == null ? null : new ReplacementChange(oldValue, newValue);
 
