@@ -357,7 +357,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                     ticket = new GdsTicket(rsTicketNumberTrimed);
                                     await using (var dataContext = new DataContext(_context))
                                     {
-                                        dataContext.CacheUse = CacheUseHint.NoCache;
+                                        dataContext.CacheUse = CacheUseHint.Disable;
                                         dataContext.BackendHints = BackendHintEnum.TransactionalTicket;
                                         // The stored ticket is read past the cache so that it
                                         // reflects the current persisted state before it is

@@ -26,8 +26,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 var backendParameters = new List<BackendParameter>(new BackendParameter[] {
                         new BackendParameter(nameof(GdsNdcOrderInfo.Gds), GDSType),
                         new BackendParameter(nameof(GdsNdcOrderInfo.State), GdsNdcOrderInfo.StateEnum.SessionCreated),
-                        new BackendParameter(nameof(GdsNdcOrderInfo.OfficeId), "ASC", BackendParameterCompareEnum.OrderBy),
-                        new BackendParameter(nameof(GdsNdcOrderInfo.OrderCreationDate), "ASC", BackendParameterCompareEnum.OrderBy)
+                        new BackendParameter(nameof(GdsNdcOrderInfo.OfficeId), "ASC", BackendParameterCompareEnum.Order),
+                        new BackendParameter(nameof(GdsNdcOrderInfo.OrderCreationDate), "ASC", BackendParameterCompareEnum.Order)
                     }
                 );
 

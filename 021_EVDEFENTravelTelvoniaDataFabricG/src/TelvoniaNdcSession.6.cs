@@ -23,8 +23,8 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<Or
             {
                 new("Gds", GDSType),
                 new("State", GdsNdcOrderInfo.StateEnum.Fresh),
-                new("OfficeId", "ASC", BackendParameterCompareEnum.OrderBy),
-                new("OrderCreationDate", "ASC", BackendParameterCompareEnum.OrderBy),
+                new("OfficeId", "ASC", BackendParameterCompareEnum.Order),
+                new("OrderCreationDate", "ASC", BackendParameterCompareEnum.Order),
             };
             var objectIds = await ObjectFabric.SearchIdsAsync(typeof(GdsNdcOrderInfo), parameters, context,
                 true, ct);

@@ -57,7 +57,7 @@ namespace EVDEFEN.Support
                 if(_userActionType == null && UserActionTypeId.HasValue)
                 {
                     var parameters = new List<BackendParameter>();
-                    parameters.Add(new BackendParameter("Id", UserActionTypeId, BackendParameterCompareEnum.Equal));
+                    parameters.Add(new BackendParameter("Id", UserActionTypeId, BackendParameterCompareEnum.EQ));
                     _userActionType = ObjectFabric.SearchObjects(typeof(UserActionType), parameters).OfType<UserActionType>().FirstOrDefault();
                 }
                 return _userActionType;
@@ -76,7 +76,7 @@ namespace EVDEFEN.Support
         public static List<UserAction> GetActionsForRequest(long requestId)
         {
             var parameters = new List<BackendParameter>();
-            parameters.Add(new BackendParameter("RequestId", requestId, BackendParameterCompareEnum.Equal));
+            parameters.Add(new BackendParameter("RequestId", requestId, BackendParameterCompareEnum.EQ));
             var result = ObjectFabric.SearchObjects(typeof(UserAction), parameters).OfType<UserAction>().OrderBy(x => x.Issued).ToList();
             return result;
         }

@@ -49,7 +49,7 @@ public partial class TravelportJsonAirSession: GdsSessionOptimization
                 context.BackendHints = BackendHintEnum.CreateOnly | BackendHintEnum.SuppressDeferred;
                 var gdsBookBefore = await GdsBooking.GetBookingAsync(context, GdsEnum.Unknown, pnr, default, false, ct, pcc);
                 if (gdsBookBefore == null || gdsBookBefore.SyncState == SyncStateEnum.Error ||
-                    (checkForApprovedStatus && gdsBookBefore.SyncState != SyncStateEnum.Synced))
+                    (checkForApprovedStatus && gdsBookBefore.SyncState != SyncStateEnum.Synchronized))
                     throw new ApplicationException($"Cannot retrieve PNR {pnr} from GDS, Error: {LastCommandError}");
                 gdsServicesBefore = gdsBookBefore.GetOptionalServices(context, false);
                 gdsSeatsBefore = gdsBookBefore.GetSeats(context);
@@ -73,7 +73,7 @@ public partial class TravelportJsonAirSession: GdsSessionOptimization
 
             var gdsBook = await GdsBooking.GetBookingAsync(context, GdsEnum.Unknown, pnr, default, false, ct, pcc);
             if (gdsBook == null || gdsBook.SyncState == SyncStateEnum.Error ||
-                (checkForApprovedStatus && gdsBook.SyncState != SyncStateEnum.Synced))
+                (checkForApprovedStatus && gdsBook.SyncState != SyncStateEnum.Synchronized))
                 throw new ApplicationException($"Cannot retrieve PNR {pnr} from GDS, Error: {LastCommandError}");
 
             GdsOptionalService[] gdsServices = null;
@@ -203,7 +203,7 @@ public partial class TravelportJsonAirSession: GdsSessionOptimization
                 // It requires the Synced state even when checkForApprovedStatus is false.
                 context.BackendHints = BackendHintEnum.DontCreate;
                 var gdsBookToReturn = await GdsBooking.GetBookingAsync(context, GdsEnum.TJNdc, pnr, default, false, ct, pcc);
-                if (gdsBookToReturn == null || gdsBookToReturn.SyncState != SyncStateEnum.Synced)
+                if (gdsBookToReturn == null || gdsBookToReturn.SyncState != SyncStateEnum.Synchronized)
                     throw new ApplicationException($"Cannot retrieve PNR {pnr} from GDS, Error: {LastCommandError}");
 
                 var gdsServicesToReturn = gdsBookToReturn.GetOptionalServices(context, false);

@@ -154,7 +154,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 			context.BackendHints = BackendHintEnum.DisableLockOnPNR;
 			var book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
 			// Only a booking read back as synchronized can be quoted.
-			if (book == null || book.SyncState != SyncStateEnum.SYNCHRONIZED)
+			if (book == null || book.SyncState != SyncStateEnum.Synchronized)
 				throw new ApplicationException($"{nameof(Telvonia.DataFabric.Gds.TelvoniaSession.NdcProcessItineraryReadAsync)} GdsBooking(s) not found for " +
 					$"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 
@@ -292,7 +292,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 				context.CacheUse = CacheUseHint.ReloadFetch;
 				context.BackendHints = BackendHintEnum.DisableLockOnPNR;
 				book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
-				if (book == null || book.SyncState != SyncStateEnum.SYNCHRONIZED)
+				if (book == null || book.SyncState != SyncStateEnum.Synchronized)
 					throw new ApplicationException($"{nameof(Telvonia.DataFabric.Gds.TelvoniaSession.NdcProcessItineraryReadAsync)} GdsBooking(s) not found for " +
 												   $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 			}
@@ -312,7 +312,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 				// The reread uses the booking's own GDS type, book date and home PCC rather than
 				// the session's current PCC.
 				var readBooking = await GdsBooking.GetBookingAsync(context, book.GdsType, book.PNR, book.BookDate, false, ct, book.HomePCC);
-				if (readBooking == null || readBooking.SyncState != SyncStateEnum.SYNCHRONIZED)
+				if (readBooking == null || readBooking.SyncState != SyncStateEnum.Synchronized)
 				{
 					throw new ApplicationException($"{nameof(OnAcceptScheduleChangesAsync)} cannot retrieve from GDS (and save into DB) updated {nameof(GdsBooking)} for PNR {pnr}");
 				}
@@ -340,7 +340,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 				// The booking is loaded before accepting so that its PNR, GDS type, book date and
 				// home PCC are still known for the reread afterwards.
 				book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
-				if (book == null || book.SyncState != SyncStateEnum.SYNCHRONIZED)
+				if (book == null || book.SyncState != SyncStateEnum.Synchronized)
 					throw new ApplicationException($"{nameof(NdcAcceptOrderReshopForCancelationAsync)} GdsBooking(s) not found for " +
 												   $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 			}
@@ -367,7 +367,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 				context.CacheUse = CacheUseHint.LoadUpdate;
 				context.BackendHints = BackendHintEnum.LowPriority;
 				var readBooking = await GdsBooking.GetBookingAsync(context, book.GdsType, book.PNR, book.BookDate, false, ct, book.HomePCC);
-				if (readBooking == null || readBooking.SyncState != SyncStateEnum.SYNCHRONIZED)
+				if (readBooking == null || readBooking.SyncState != SyncStateEnum.Synchronized)
 				{
 					throw new ApplicationException($"{nameof(NdcAcceptOrderReshopForCancelationAsync)} cannot retrieve from GDS (and save into DB) created {nameof(GdsBooking)} for PNR {book.PNR}");
 				}

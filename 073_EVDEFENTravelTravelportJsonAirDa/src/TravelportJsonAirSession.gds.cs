@@ -66,7 +66,7 @@ carrierCodes);
             // thrown. The context changes below are made inside that scope.
             using var __contextSave = new DataContextSave(context);
             
-            context.CacheUse = CacheUseHint.NoCache;
+            context.CacheUse = CacheUseHint.Disable;
             context.BackendHints = BackendHintEnum.IgnoreQueryClass1;
             var gbi = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, cancellationToken: ct, pcc: CurrentPCC);
             var currentGB = gbi;

@@ -400,11 +400,11 @@ namespace EVDEFEN.Web.Services.Agent
                 new BackendParameter(
                     "Created",
                     "DESC",
-                    BackendParameterCompareEnum.OrderBy),
+                    BackendParameterCompareEnum.Order),
                 new BackendParameter(
                     null,
                     1,
-                    BackendParameterCompareEnum.Limit)
+                    BackendParameterCompareEnum.Top)
             };
 
             var result = (await ObjectFabric.SearchObjectsAsync<AgentWorkItem>(searchParams, context, true, ct)

@@ -144,7 +144,7 @@ public class AgentHistoryService : IAgentHistoryService
 	{
 		var searchParams = new List<BackendParameter>
 		{
-			new("MainItemId", $"{pnr}/%@{gds}", BackendParameterCompareEnum.LIKE)
+			new("MainItemId", $"{pnr}/%@{gds}", BackendParameterCompareEnum.Like)
 		};
 
 		// No ordering is given, so when several items match, the first one the search returns is

@@ -136,11 +136,11 @@ namespace EVDEFEN.Web.Services.Brands
         {
             var searchParameters = new List<BackendParameter>
             {
-                new BackendParameter(nameof(Brand.Name), name, BackendParameterCompareEnum.Equal)
+                new BackendParameter(nameof(Brand.Name), name, BackendParameterCompareEnum.EQ)
             };
 
             // On update, the brand's own row is excluded so it can keep its name.
-            if (idToExcept != 0) searchParameters.Add(new BackendParameter(nameof(Brand.BrandId), idToExcept.ToString(), BackendParameterCompareEnum.NotEqual));
+            if (idToExcept != 0) searchParameters.Add(new BackendParameter(nameof(Brand.BrandId), idToExcept.ToString(), BackendParameterCompareEnum.NEQ));
 
             var brands = await ObjectFabric.SearchObjectsAsync<Brand>(searchParameters, context, wait: false, ct: ct).ConfigureAwait(false);
 
@@ -151,8 +151,8 @@ namespace EVDEFEN.Web.Services.Brands
         {
             var searchParameters = new List<BackendParameter>
                                    {
-                                       new BackendParameter(nameof(Brand.OrdinalPlace), "DESC", BackendParameterCompareEnum.OrderBy),
-                                       new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+                                       new BackendParameter(nameof(Brand.OrdinalPlace), "DESC", BackendParameterCompareEnum.Order),
+                                       new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                                    };
 
             var lastBrand = (await ObjectFabric.SearchObjectsAsync<Brand>(searchParameters, context, wait: false, ct: ct).ConfigureAwait(false))

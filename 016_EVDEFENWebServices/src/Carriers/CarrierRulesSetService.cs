@@ -27,11 +27,11 @@ namespace EVDEFEN.Web.Services.Carriers
             sp.AddRange(GetOrderSearchParams(sortField, isDescending));
             // Carrier code is a tie-breaker after the requested sort, so the "++" and "--" sets
             // keep a fixed relative order.
-            sp.Add(new BackendParameter("CarrierCode", "ASC", BackendParameterCompareEnum.OrderBy));
+            sp.Add(new BackendParameter("CarrierCode", "ASC", BackendParameterCompareEnum.Order));
 
             List<BackendParameter> dataParams = new List<BackendParameter>();
-            dataParams.Add(new BackendParameter("CarrierCode", "++", BackendParameterCompareEnum.Equal));
-            dataParams.Add(new BackendParameter("CarrierCode", "--", BackendParameterCompareEnum.Equal));
+            dataParams.Add(new BackendParameter("CarrierCode", "++", BackendParameterCompareEnum.EQ));
+            dataParams.Add(new BackendParameter("CarrierCode", "--", BackendParameterCompareEnum.EQ));
             // The two equality checks are placed in one group, which forms the "++ or --"
             // alternative within the overall filter.
             sp.Add(new BackendParameter(null, dataParams, BackendParameterCompareEnum.Group));
@@ -48,8 +48,8 @@ namespace EVDEFEN.Web.Services.Carriers
         public static IList<CarrierRulesSet> GetList(DataContext context, string rulesType, string searchQuery, string sortField, bool isDescending, int page, int pageSize, out int totalItems)
         {
             List<BackendParameter> sp = GetWhereSearchParams(rulesType, searchQuery);
-            sp.Add(new BackendParameter("CarrierCode", "++", BackendParameterCompareEnum.NotEqual));
-            sp.Add(new BackendParameter("CarrierCode", "--", BackendParameterCompareEnum.NotEqual));
+            sp.Add(new BackendParameter("CarrierCode", "++", BackendParameterCompareEnum.NEQ));
+            sp.Add(new BackendParameter("CarrierCode", "--", BackendParameterCompareEnum.NEQ));
             // The count is taken before the paging and ordering parameters are added, so
             // totalItems is the full number of matches, not the size of one page.
             totalItems = (int)ObjectFabric.GetCount(typeof(CarrierRulesSet), sp, context);
@@ -64,7 +64,7 @@ namespace EVDEFEN.Web.Services.Carriers
         private static List<BackendParameter> GetWhereSearchParams(string rulesType, string searchQuery)
         {
             List<BackendParameter> sp = new List<BackendParameter>();
-            sp.Add(new BackendParameter("Type", rulesType, BackendParameterCompareEnum.Equal));
+            sp.Add(new BackendParameter("Type", rulesType, BackendParameterCompareEnum.EQ));
             // A query that fits neither pattern adds no filter at all, so it returns every set of
             // the type rather than none.
             if (searchQuery.IsNotEmpty())
@@ -72,7 +72,7 @@ namespace EVDEFEN.Web.Services.Carriers
                 List<BackendParameter> searchCodes = new List<BackendParameter>();
                 // A two-character query is taken as a carrier code, compared in upper case. A
                 // two-digit query matches both patterns, and the group then accepts either match.
-                if (searchQuery.Length == 2) searchCodes.Add(new BackendParameter("CarrierCode", searchQuery.ToUpper(), BackendParameterCompareEnum.Equal));
+                if (searchQuery.Length == 2) searchCodes.Add(new BackendParameter("CarrierCode", searchQuery.ToUpper(), BackendParameterCompareEnum.EQ));
                 // Numeric queries of up to 8 digits are matched as a substring of the stored agent
                 // IATA codes. For example, "123" matches any set whose code string contains 123.
                 if (searchQuery.IsNumber() && searchQuery.Length <= 8) searchCodes.Add(new BackendParameter("AgentIataCodes", "%" + searchQuery + "%", BackendParameterCompareEnum.Like));
@@ -83,10 +83,10 @@ namespace EVDEFEN.Web.Services.Carriers
         private static List<BackendParameter> GetOrderSearchParams(string sortField, bool isDescending)
         {
             List<BackendParameter> sp = new List<BackendParameter>();
-            sp.Add(new BackendParameter(sortField, isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.OrderBy));
+            sp.Add(new BackendParameter(sortField, isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order));
             // Agent IATA codes get a second key, AgentIataCodesSort, so sets with the same codes
             // text still come out in a set order.
-            if (sortField.EqualsIgnoreCase("AgentIataCodes")) sp.Add(new BackendParameter("AgentIataCodesSort", isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.OrderBy));
+            if (sortField.EqualsIgnoreCase("AgentIataCodes")) sp.Add(new BackendParameter("AgentIataCodesSort", isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order));
             return sp;
         }
         private static List<BackendParameter> GetPageSearchParams(int page, int pageSize)

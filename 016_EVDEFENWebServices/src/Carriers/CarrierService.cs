@@ -184,10 +184,10 @@ public static class CarrierService
         var orParams = new List<BackendParameter>();
         foreach (var carrierCode in carrierCodes)
         {
-            orParams.Add(new BackendParameter("Code", carrierCode.ToUpper(), BackendParameterCompareEnum.Equals));
+            orParams.Add(new BackendParameter("Code", carrierCode.ToUpper(), BackendParameterCompareEnum.EQ));
         }
 
-        searchParams.Add(new BackendParameter(null, orParams, BackendParameterCompareEnum.OR));
+        searchParams.Add(new BackendParameter(null, orParams, BackendParameterCompareEnum.CombineOR));
 
         return ObjectFabric.SearchObjects<Carrier>(searchParams, context);
     }
@@ -196,9 +196,9 @@ public static class CarrierService
     {
         if (!carrierCodes.Any()) return new List<CarrierDetails>();
         var searchParams = new List<BackendParameter>();
-        var orParams = carrierCodes.Select(carrierCode => new BackendParameter("Code", carrierCode.ToUpper(), BackendParameterCompareEnum.Equals)).ToList();
+        var orParams = carrierCodes.Select(carrierCode => new BackendParameter("Code", carrierCode.ToUpper(), BackendParameterCompareEnum.EQ)).ToList();
 
-        searchParams.Add(new BackendParameter(null, orParams, BackendParameterCompareEnum.OR));
+        searchParams.Add(new BackendParameter(null, orParams, BackendParameterCompareEnum.CombineOR));
 
         return ObjectFabric.SearchObjects<CarrierDetails>(searchParams, context);
     }
@@ -461,7 +461,7 @@ public static class CarrierService
     {
         var searchParams = new List<BackendParameter>();
         // The code is compared as given, without upper-casing, unlike the list lookups above.
-        searchParams.Add(new BackendParameter("Code", code, BackendParameterCompareEnum.Equals));
+        searchParams.Add(new BackendParameter("Code", code, BackendParameterCompareEnum.EQ));
         var ids = ObjectFabric.SearchIds(typeof(Carrier), searchParams, dataContext);
         return ids is { Length: > 0 };
     }
@@ -491,7 +491,7 @@ public static class CarrierService
     {
         var searchParams = new List<BackendParameter>
         {
-            new("DigitCode", digitCode, BackendParameterCompareEnum.Equals)
+            new("DigitCode", digitCode, BackendParameterCompareEnum.EQ)
         };
         var carriers = await ObjectFabric.SearchObjectsAsync<Carrier>(searchParams, context, ct: ct).ConfigureAwait(false);
         return carriers.Count > 0 ? carriers[0] : null;
@@ -503,11 +503,11 @@ public static class CarrierService
         var searchParams = new List<BackendParameter>();
         foreach (var carrierCode in carrierCodes)
         {
-            searchParams.Add(new BackendParameter("Code", carrierCode, BackendParameterCompareEnum.Equals));
+            searchParams.Add(new BackendParameter("Code", carrierCode, BackendParameterCompareEnum.EQ));
         }
 
         var orParams = new List<BackendParameter>();
-        orParams.Add(new BackendParameter(null, searchParams, BackendParameterCompareEnum.OR));
+        orParams.Add(new BackendParameter(null, searchParams, BackendParameterCompareEnum.CombineOR));
 
         return ObjectFabric.SearchObjects(typeof(Carrier), orParams, dataContext).OfType<Carrier>().ToList();
     }
@@ -543,19 +543,19 @@ public static class CarrierService
         }
         else if (query.Length == 2)
         {
-            orParams.Add(new BackendParameter("Code", query.ToUpper(), BackendParameterCompareEnum.Equals));
+            orParams.Add(new BackendParameter("Code", query.ToUpper(), BackendParameterCompareEnum.EQ));
         }
 
         // A numeric query also matches the carrier number, e.g. "57" finds number 57.
         if (int.TryParse(query, out var digitCode))
         {
-            orParams.Add(new BackendParameter("DigitCode", digitCode, BackendParameterCompareEnum.Equals));
+            orParams.Add(new BackendParameter("DigitCode", digitCode, BackendParameterCompareEnum.EQ));
         }
 
         // The name is always searched as a substring, so every query length can return results.
         orParams.Add(new BackendParameter("Name", "%" + query + "%", BackendParameterCompareEnum.Like));
 
-        searchParams.Add(new BackendParameter(null, orParams, BackendParameterCompareEnum.OR));
+        searchParams.Add(new BackendParameter(null, orParams, BackendParameterCompareEnum.CombineOR));
         searchParams.Add(new BackendParameter("Name", "ASC", BackendParameterCompareEnum.OrderByPart));
 
         using var context = new DataContext();
@@ -604,7 +604,7 @@ public static class CarrierService
                 searchParams.Add(new BackendParameter("Code", ("%" + query.ToUpper() + "%")!, BackendParameterCompareEnum.Like));
                 break;
             case 2:
-                searchParams.Add(new BackendParameter("Code", query.ToUpper(), BackendParameterCompareEnum.Equals));
+                searchParams.Add(new BackendParameter("Code", query.ToUpper(), BackendParameterCompareEnum.EQ));
                 break;
         }
         searchParams.Add(new BackendParameter("Code", "ASC", BackendParameterCompareEnum.OrderByPart));

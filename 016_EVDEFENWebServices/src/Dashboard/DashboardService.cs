@@ -20,7 +20,7 @@ public static class DashboardService
             throw new Exception($"Unsupported widget type: {widget.Type} ({nameof(FatalErrorsDashboardWidget)} expected).");
 
         var priceOptimizerMonitorFilters = PriceOptimizerMonitorFilters.GetEmpty();
-        priceOptimizerMonitorFilters.ErrorType = WorkHistoryItemClassEnum.FatalError;
+        priceOptimizerMonitorFilters.ErrorType = WorkHistoryItemClassEnum.Fatal;
         priceOptimizerMonitorFilters.PeriodType = FilterPeriodType.RelativeDate;
         // Only these four periods map to a date range; any other period throws.
         priceOptimizerMonitorFilters.PeriodTimeLimit = fatalErrorsDashboardWidget.Period switch

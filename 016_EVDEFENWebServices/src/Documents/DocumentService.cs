@@ -429,7 +429,7 @@ namespace EVDEFEN.Web.Services.Documents
                     var item = new DocumentSummaryRawItem
                     {
                         Iata = reader.IsDBNull(0) ? string.Empty : reader.GetString(0),
-                        Gds = reader.IsDBNull(1) ? GdsEnum.Undefined : reader.GetString(1).Parse(GdsEnum.Undefined),
+                        Gds = reader.IsDBNull(1) ? GdsEnum.Unknown : reader.GetString(1).Parse(GdsEnum.Unknown),
                         Pcc = reader.GetString(2),
                         Total = reader.IsDBNull(3) ? MoneyValue.Empty : reader.GetString(3),
                         Pnr = reader.IsDBNull(4) ? string.Empty : reader.GetString(4),
@@ -722,7 +722,7 @@ namespace EVDEFEN.Web.Services.Documents
 
         private static async Task<OfficeDocument?> OfficeEmdCreatorAsync(string emdNo, DataContext context, CancellationToken ct)
         {
-            var emd = await GdsEmd.GetEmdAsync(context, emdNo, GdsEnum.Undefined, ct);
+            var emd = await GdsEmd.GetEmdAsync(context, emdNo, GdsEnum.Unknown, ct);
             var ticket = string.IsNullOrWhiteSpace(emd.TicketNumber) ? null : await GdsTicket.GetTicketAsync(emd.TicketNumber, context, ct).ConfigureAwait(false);
             var matchingDetails = await GetMatchingDetailsAsync(emdNo, context, ct).ConfigureAwait(false);
             var salesInfo = await GdsDocSaleInfo.GetAsync(context, emdNo, ct, true).ConfigureAwait(false);
@@ -772,7 +772,7 @@ namespace EVDEFEN.Web.Services.Documents
             GdsTicketBackofficeMatchingDetail? matchingDetails = null;
             try
             {
-                emd = await GdsEmd.GetEmdAsync(context, emdNumber, GdsEnum.Undefined, ct);
+                emd = await GdsEmd.GetEmdAsync(context, emdNumber, GdsEnum.Unknown, ct);
                 ticket = string.IsNullOrWhiteSpace(emd?.TicketNumber) ? null : await GdsTicket.GetTicketAsync(emd.TicketNumber, context, ct).ConfigureAwait(false);
                 saleInfo = await GdsDocSaleInfo.GetAsync(context, emdNumber, ct, true).ConfigureAwait(false);
                 matchingDetails = await GetMatchingDetailsAsync(emdNumber, context, ct).ConfigureAwait(false);
@@ -797,7 +797,7 @@ namespace EVDEFEN.Web.Services.Documents
 
         public static async Task UpdateEmdNotesAsync(string emdNumber, string notes, DataContext context, CancellationToken ct)
         {
-            var emd = await GdsEmd.GetEmdAsync(context, emdNumber, GdsEnum.Undefined, ct);
+            var emd = await GdsEmd.GetEmdAsync(context, emdNumber, GdsEnum.Unknown, ct);
             // A missing EMD is reported before its notes are touched.
             if (emd is null) throw new Exception("Unable to get EMD \"" + emdNumber + "\".");
             emd.Notes = notes;
@@ -1005,10 +1005,10 @@ namespace EVDEFEN.Web.Services.Documents
         {
             var searchParams = new List<BackendParameter>
             {
-                new BackendParameter(nameof(GdsOfficeInfo.IncludeInSummaryReport), true, BackendParameterCompareEnum.Equal)
+                new BackendParameter(nameof(GdsOfficeInfo.IncludeInSummaryReport), true, BackendParameterCompareEnum.EQ)
             };
             var officeInfoList = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(searchParams, context, false, ct).ConfigureAwait(false);
-            var gdsList = officeInfoList.Where(n => n.GdsType != GdsEnum.Undefined).Select(n => n.GdsType).Distinct().OrderBy(n => n.ToString()).ToArray();
+            var gdsList = officeInfoList.Where(n => n.GdsType != GdsEnum.Unknown).Select(n => n.GdsType).Distinct().OrderBy(n => n.ToString()).ToArray();
             var officeList = officeInfoList.Where(n => !string.IsNullOrEmpty(n.OfficeId)).Select(n => n.OfficeId!).Distinct().OrderBy(n => n).ToArray();
             var iataList = officeInfoList.Where(n => !string.IsNullOrEmpty(n.AgentIataCode)).Select(n => n.AgentIataCode!).Distinct().OrderBy(n => n).ToArray();
 

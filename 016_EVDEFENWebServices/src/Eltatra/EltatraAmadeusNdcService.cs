@@ -74,7 +74,7 @@ public static class EltatraAmadeusNdcService
 
 		// Apply pagination and ordering
 		var firstRecord = (page - 1) * pageSize;
-		backendParameters.Add(new BackendParameter("BookDate", "DESC", BackendParameterCompareEnum.ORDERBY));
+		backendParameters.Add(new BackendParameter("BookDate", "DESC", BackendParameterCompareEnum.Order));
 		backendParameters.Add(new BackendParameter(null, firstRecord, BackendParameterCompareEnum.FIRSTRECORD));
 		backendParameters.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.PAGINATION));
 

@@ -664,7 +664,7 @@ namespace EVDEFEN.Web.Services.Issues
         {
             var searchParams = new List<BackendParameter>() {
                 new BackendParameter(nameof(Email.EmailType), (int)EmailTypeEnum.ReFileNotification),
-                new BackendParameter(nameof(Email.SendCount), 0, BackendParameterCompareEnum.NotEqual),
+                new BackendParameter(nameof(Email.SendCount), 0, BackendParameterCompareEnum.NEQ),
                 new BackendParameter(nameof(Email.BookingId), $"{issueId}/%", BackendParameterCompareEnum.Like),
                 new BackendParameter(nameof(Email.BookingId), "ASC", BackendParameterCompareEnum.Sort)
             };
@@ -678,7 +678,7 @@ namespace EVDEFEN.Web.Services.Issues
         {
             var searchParams = new List<BackendParameter>() {
                 new BackendParameter(nameof(Email.EmailType), (int)EmailTypeEnum.ReFileNotification),
-                new BackendParameter(nameof(Email.BookingId), SupportIssueHelper.GetIssueNoteKey(issueId, noteId), BackendParameterCompareEnum.Equal),
+                new BackendParameter(nameof(Email.BookingId), SupportIssueHelper.GetIssueNoteKey(issueId, noteId), BackendParameterCompareEnum.EQ),
                 new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
             };
             string[] idList = await ObjectFabric.SearchIdsAsync(typeof(Email), searchParams, context, false, ct).ConfigureAwait(false);

@@ -58,7 +58,7 @@ namespace EVDEFEN.Web.Services.Journal
             var parameters = new List<BackendParameter>
             {
                 new BackendParameter("eventType", 4,
-                    BackendParameterCompareEnum.Equal),
+                    BackendParameterCompareEnum.EQ),
                 new BackendParameter("entityId", $"{schemeGuid}_%", BackendParameterCompareEnum.Like),
                 new BackendParameter(nameof(JournalEvent.JournalEventId), "DESC", BackendParameterCompareEnum.OrderByDesc)
             };

@@ -36,7 +36,7 @@ namespace EVDEFEN.Web.Services.Logs
                 // every match rather than one page.
                 totalItems = ObjectFabric.SearchIds(typeof(LogRecord), backendSearchCriteria, context, false).Count();
 
-                backendSearchCriteria.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.Limit));
+                backendSearchCriteria.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.Top));
                 // Id is added before Date, so it is the first sort key given to the back end.
                 backendSearchCriteria.Add(new BackendParameter("Id", isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order)); // ensure result records ordered by id.
                 backendSearchCriteria.Add(new BackendParameter("Date", isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order));
@@ -64,7 +64,7 @@ namespace EVDEFEN.Web.Services.Logs
             var processFilterIsCompact = server is not null && process is not null && processId is not null;
             if (processFilterIsCompact)
             {
-                backendSearchCriteria.Add(new BackendParameter(nameof(LogRecord.Process), $"{server.Item2}:{process.Item2}:{processId.Item2}", BackendParameterCompareEnum.Equal));
+                backendSearchCriteria.Add(new BackendParameter(nameof(LogRecord.Process), $"{server.Item2}:{process.Item2}:{processId.Item2}", BackendParameterCompareEnum.EQ));
             }
 
             foreach (var crit in searchCriteria)
@@ -116,7 +116,7 @@ namespace EVDEFEN.Web.Services.Logs
                         break;
 
                     case "threadid":
-                        backendSearchCriteria.Add(new BackendParameter(nameof(LogRecord.Thread), crit.Item2, BackendParameterCompareEnum.Equal));
+                        backendSearchCriteria.Add(new BackendParameter(nameof(LogRecord.Thread), crit.Item2, BackendParameterCompareEnum.EQ));
                         break;
 
                     case "level":
@@ -129,7 +129,7 @@ namespace EVDEFEN.Web.Services.Logs
                         foreach (LogLevelEnum level in Enum.GetValues(typeof(LogLevelEnum)))
                         {
                             string levelStr = level.ToString();
-                            subsetLevels.Add(new BackendParameter(nameof(LogRecord.Level), level.ToString(), BackendParameterCompareEnum.Equal));
+                            subsetLevels.Add(new BackendParameter(nameof(LogRecord.Level), level.ToString(), BackendParameterCompareEnum.EQ));
                             if (levelStr.EqualsIgnoreCase(crit.Item2))
                             {
                                 break;
@@ -137,7 +137,7 @@ namespace EVDEFEN.Web.Services.Logs
                         }
 
                         // The collected levels are joined by OR so any one of them matches.
-                        backendSearchCriteria.Add(new BackendParameter(null, subsetLevels, BackendParameterCompareEnum.Or));
+                        backendSearchCriteria.Add(new BackendParameter(null, subsetLevels, BackendParameterCompareEnum.CombineOR));
 
                         break;
 

@@ -79,8 +79,8 @@ namespace EVDEFEN.Web.Services.News
         {
             var searchParams = new List<BackendParameter>
             {
-                new BackendParameter(nameof(NewsUserChoice.NewsId), newsId, BackendParameterCompareEnum.Equal),
-                new BackendParameter(nameof(NewsUserChoice.UserId), userName, BackendParameterCompareEnum.Equal)
+                new BackendParameter(nameof(NewsUserChoice.NewsId), newsId, BackendParameterCompareEnum.EQ),
+                new BackendParameter(nameof(NewsUserChoice.UserId), userName, BackendParameterCompareEnum.EQ)
             };
 
             // Loaded in edit mode so the found choice can be saved back; if several match, only

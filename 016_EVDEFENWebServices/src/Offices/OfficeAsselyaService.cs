@@ -157,7 +157,7 @@ public static class OfficeAsselyaService
         if (!officeIdList.Any()) return new Dictionary<string, OfficeInfoExTelvonia>();
 
         var filterList = new List<BackendParameter>();
-        var bps = officeIdList.Select(officeId => new BackendParameter("pcc", officeId, BackendParameterCompareEnum.Equal)).ToList();
+        var bps = officeIdList.Select(officeId => new BackendParameter("pcc", officeId, BackendParameterCompareEnum.EQ)).ToList();
         filterList.Add(new BackendParameter(null, bps, BackendParameterCompareEnum.BracketOr));
         // Results are keyed by OfficeId, and duplicate ids in the result would throw.
         return ObjectFabric.SearchObjects<OfficeInfoExTelvonia>(filterList, context, false).ToDictionary(n => n.OfficeId);

@@ -173,7 +173,7 @@ namespace EVDEFEN.Web.Services.Reports
 		{
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter(sort, order, BackendParameterCompareEnum.OrderBy),
+				new BackendParameter(sort, order, BackendParameterCompareEnum.Order),
 				new BackendParameter(null, limit, BackendParameterCompareEnum.PagingBatchSize),
 				new BackendParameter(null, offset, BackendParameterCompareEnum.PagingOffset),
 			};
@@ -253,13 +253,13 @@ namespace EVDEFEN.Web.Services.Reports
 		{
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("ReportInstanceId", reportInstanceId.ToString(), BackendParameterCompareEnum.Equal),
+				new BackendParameter("ReportInstanceId", reportInstanceId.ToString(), BackendParameterCompareEnum.EQ),
 			};
 
 			if (renderType.HasValue)
 			{
 				searchParams.Add(
-					new BackendParameter("RenderType", renderType.Value, BackendParameterCompareEnum.Equal));
+					new BackendParameter("RenderType", renderType.Value, BackendParameterCompareEnum.EQ));
 			}
 
 			var renderedReports = await ObjectFabric.SearchObjectsAsync<RenderedReport>(

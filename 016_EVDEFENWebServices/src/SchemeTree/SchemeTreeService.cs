@@ -688,15 +688,15 @@ group by substring(ParentId from 1 for {sqlGuidLength})";
         {
             var backendParameters = new List<BackendParameter>
                 {
-                    new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal),
+                    new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ),
                     new BackendParameter("Archived", false, BackendParameterCompareEnum.ArchivedNotFalse),
                     new BackendParameter("State", SchemeStateEnum.Draft)
                 };
             if (schemeTypes.Length > 0)
             {
                 var schemeTypesBackendParams = schemeTypes.Select(schemeType =>
-                    new BackendParameter("SchemeType", schemeType, BackendParameterCompareEnum.Equal)).ToList();
-                backendParameters.Add(new BackendParameter(null, schemeTypesBackendParams, BackendParameterCompareEnum.Or));
+                    new BackendParameter("SchemeType", schemeType, BackendParameterCompareEnum.EQ)).ToList();
+                backendParameters.Add(new BackendParameter(null, schemeTypesBackendParams, BackendParameterCompareEnum.CombineOR));
             }
 
             if (search.IsNotEmpty())

@@ -277,7 +277,7 @@ public static partial class SchemeAnalysisService
         foreach (SchemeDependencies scheme in dependencies)
         {
             // Schemes with no GDS get no labels but still receive reservation counts below.
-            if (scheme.Gds != GdsEnum.Undefined)
+            if (scheme.Gds != GdsEnum.Unknown)
             {
                 foreach (SchemeDependency dependency in scheme.Dependencies)
                 {
@@ -410,7 +410,7 @@ public static partial class SchemeAnalysisService
 
         // Undefined passes through, as does any GDS in the allowed set; any other GDS yields an
         // empty list without querying offices.
-        if (gds != GdsEnum.Undefined && !allowedGds.Contains(gds))
+        if (gds != GdsEnum.Unknown && !allowedGds.Contains(gds))
         {
             return Array.Empty<OfficeDto>();
         }
@@ -492,9 +492,9 @@ public static partial class SchemeAnalysisService
     {
         List<BackendParameter> searchParams = new List<BackendParameter>
         {
-            new BackendParameter("Deleted", false, BackendParameterCompareEnum.Equal),
-            new BackendParameter("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.NotEqual),
-            new BackendParameter("Archived", true, BackendParameterCompareEnum.NotEquals),
+            new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ),
+            new BackendParameter("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.NEQ),
+            new BackendParameter("Archived", true, BackendParameterCompareEnum.NEQ),
             new BackendParameter("Name", "ASC", BackendParameterCompareEnum.Sort)
         };
 

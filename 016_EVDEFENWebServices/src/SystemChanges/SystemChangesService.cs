@@ -69,13 +69,13 @@ public static class SystemChangesService
         // The search text is an exact match on the object id, not a text search.
         if (search.IsNotEmpty())
             filterParams.Add(new BackendParameter(nameof(ChangeJournal.ObjectId), search,
-                BackendParameterCompareEnum.Equal));
+                BackendParameterCompareEnum.EQ));
         if (userName.IsNotEmpty())
             filterParams.Add(new BackendParameter(nameof(ChangeJournal.UserName), userName,
-                BackendParameterCompareEnum.Equal));
+                BackendParameterCompareEnum.EQ));
         if (typeName.IsNotEmpty())
             filterParams.Add(new BackendParameter(nameof(ChangeJournal.TypeName), typeName,
-                BackendParameterCompareEnum.Equal));
+                BackendParameterCompareEnum.EQ));
 
         // Paging and ordering are added only here, so the total count uses the filters alone and
         // covers every page. Newest changes come first.
@@ -83,7 +83,7 @@ public static class SystemChangesService
         [
             ..filterParams,
             new BackendParameter(nameof(ChangeJournal.EventTime), "DESC", BackendParameterCompareEnum.ORDER_BY),
-            new BackendParameter(null, pageSize , BackendParameterCompareEnum.LIMIT),
+            new BackendParameter(null, pageSize , BackendParameterCompareEnum.Top),
             new BackendParameter(null, ( (page-1) * pageSize) , BackendParameterCompareEnum.OFFSET)
         ];
 

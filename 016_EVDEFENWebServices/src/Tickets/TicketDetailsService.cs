@@ -24,7 +24,7 @@ namespace EVDEFEN.Web.Services.Tickets
             var refreshContext = new DataContext(context);
             try
             {
-                refreshContext.CacheUse = CacheUseHint.NoCache;
+                refreshContext.CacheUse = CacheUseHint.Disable;
                 // The first lookup skips the cache entirely and forces a fresh read from the GDS.
                 refreshContext.BackendHints = BackendHintEnum.ReadFreshObjects | BackendHintEnum.ForceRefreshFromGds;
 

@@ -76,7 +76,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Security
 		{
 			var searchParams = new List<DataFabric.BackendParameter>()
 			{
-				new BackendParameter(nameof(ApplicationUser.IsDeleted), false, BackendParameterCompareEnum.Equal)
+				new BackendParameter(nameof(ApplicationUser.IsDeleted), false, BackendParameterCompareEnum.EQ)
 			};
 
 			return ObjectFabric.SearchObjects(typeof(ApplicationUser), searchParams, context)

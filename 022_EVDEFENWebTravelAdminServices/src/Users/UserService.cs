@@ -88,7 +88,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
         {
             var searchParams = new List<BackendParameter>
                 {
-                    new BackendParameter("Id", userId, BackendParameterCompareEnum.Equals)
+                    new BackendParameter("Id", userId, BackendParameterCompareEnum.EQ)
                 };
 
             // The ID lookup has no IsDeleted filter, so soft-deleted users are still found.
@@ -122,8 +122,8 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
         {
             var searchParams = new List<BackendParameter>
 				{
-					new BackendParameter("UserName", userName, BackendParameterCompareEnum.Equals),
-					new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.Equals)
+					new BackendParameter("UserName", userName, BackendParameterCompareEnum.EQ),
+					new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.EQ)
 				};
 
             // The login is matched exactly, and deleted users are never returned.
@@ -157,8 +157,8 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
         {
             var searchParams = new List<BackendParameter>
 				{
-					new BackendParameter("email", userEmail.ToLower(), BackendParameterCompareEnum.Equals),
-					new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.Equals)
+					new BackendParameter("email", userEmail.ToLower(), BackendParameterCompareEnum.EQ),
+					new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.EQ)
 				};
 
             return ObjectFabric.SearchObjects<ApplicationUser>(searchParams, context).FirstOrDefault();
@@ -331,7 +331,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
         {
             var searchParams = new List<BackendParameter>
             {
-                new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.Equals)
+                new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.EQ)
             };
 
             // The result is never null.
@@ -388,7 +388,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
             (ApplicationUserRoleEnum.Amadeus, GdsEnum.Amadeus.ToString()),
             (ApplicationUserRoleEnum.Sabre, GdsEnum.Sabre.ToString()),
             (ApplicationUserRoleEnum.KoreaGDS, GdsEnum.KoreaGDS.ToString()),
-            (ApplicationUserRoleEnum.WorldSpan, GdsEnum.WorldSpan.ToString()),
+            (ApplicationUserRoleEnum.WorldSpan, GdsEnum.Worldspan.ToString()),
             (ApplicationUserRoleEnum.CrisTravel, GdsEnum.CrisTravel.ToString()),
             (ApplicationUserRoleEnum.Galileo, GdsEnum.Galileo.ToString()),
             (ApplicationUserRoleEnum.Apollo, GdsEnum.Apollo.ToString()),
@@ -475,7 +475,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
             // role mask. A name that is not a valid role member fails to parse before any query
             // runs.
             searchParams.Add(new BackendParameter("ApplicationUserRole", (int)role.Parse<ApplicationUserRoleEnum>(), BackendParameterCompareEnum.BitAnd));
-            searchParams.Add(new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.Equals));
+            searchParams.Add(new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.EQ));
 
             return ObjectFabric.SearchObjects<ApplicationUser>(searchParams, context).ToList();
         }
@@ -590,7 +590,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
             {
                 var param = new List<BackendParameter>
                 {
-                    new BackendParameter("UserName", userName, BackendParameterCompareEnum.Equals)
+                    new BackendParameter("UserName", userName, BackendParameterCompareEnum.EQ)
                 };
                 // This lookup ignores IsDeleted, so a deleted user can still be sent a reset link.
                 // ChangePasswordByClientPasswordResetEmail uses FindUserByLogin, which skips
@@ -793,9 +793,9 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
         {
             var searchParams = new List<BackendParameter>
             {
-                new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.Equals),
-                new BackendParameter("IsApproved", true, BackendParameterCompareEnum.Equals),
-                new BackendParameter("IsBackOfficeUser", true, BackendParameterCompareEnum.Equals),
+                new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.EQ),
+                new BackendParameter("IsApproved", true, BackendParameterCompareEnum.EQ),
+                new BackendParameter("IsBackOfficeUser", true, BackendParameterCompareEnum.EQ),
             };
             // An empty or blank query adds no email filter, so every approved, active back-office
             // user is returned.
@@ -815,9 +815,9 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
         {
             var searchParams = new List<BackendParameter>
             {
-                new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.Equals),
-                new BackendParameter("IsApproved", true, BackendParameterCompareEnum.Equals),
-                new BackendParameter("IsBackOfficeUser", true, BackendParameterCompareEnum.Equals),
+                new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.EQ),
+                new BackendParameter("IsApproved", true, BackendParameterCompareEnum.EQ),
+                new BackendParameter("IsBackOfficeUser", true, BackendParameterCompareEnum.EQ),
             };
             if (query.SafeTrim().IsNotEmpty())
             {
@@ -830,7 +830,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
                 
                 // The three LIKE terms are joined with OR, and that group is combined with the
                 // fixed filters above.
-                searchParams.Add(new BackendParameter(null, queryParams, BackendParameterCompareEnum.Or));
+                searchParams.Add(new BackendParameter(null, queryParams, BackendParameterCompareEnum.CombineOR));
             }
             
             var users = await ObjectFabric.SearchObjectsAsync<ApplicationUser>(searchParams, context, false, ct).ConfigureAwait(false);

@@ -121,7 +121,7 @@ public class BackofficeMismatchesMainPart : ReportPartBase
                     .ConfigureAwait(false);
                 // A ticket that cannot be found, or is not synced, is marked checked and saved, so
                 // later runs will not try it again.
-                if (gdsObjs.ticket == null || gdsObjs.ticket.SyncState != SyncStateEnum.Synced)
+                if (gdsObjs.ticket == null || gdsObjs.ticket.SyncState != SyncStateEnum.Synchronized)
                 {
                     tktData.MismatchesChecked = true;
                     await tktData.SaveAsync(context, false, ct).ConfigureAwait(false);

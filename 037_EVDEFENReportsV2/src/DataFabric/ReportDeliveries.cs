@@ -59,7 +59,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
         {
             var result = new List<BackendParameter>();
             // Rows are selected by primary key only; the table name is not used.
-            result.Add(new BackendParameter("Id", DeliveryId, BackendParameterCompareEnum.Equal));
+            result.Add(new BackendParameter("Id", DeliveryId, BackendParameterCompareEnum.EQ));
             return result;
         }
 
@@ -147,7 +147,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
         public override List<BackendParameter> GetSelectParameters(string tableName)
         {
             var result = new List<BackendParameter>();
-            result.Add(new BackendParameter("Id", DeliveryId, BackendParameterCompareEnum.Equal));
+            result.Add(new BackendParameter("Id", DeliveryId, BackendParameterCompareEnum.EQ));
             return result;
         }
 

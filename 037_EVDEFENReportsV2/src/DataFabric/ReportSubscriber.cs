@@ -106,9 +106,9 @@ namespace EVDEFEN.Reports.V2.DataFabric
         public override List<BackendParameter> GetSelectParameters(string tableName)
         {
             List<BackendParameter> parameters = new List<BackendParameter>();
-            parameters.Add(new BackendParameter("ReportId", ReportId, BackendParameterCompareEnum.EqualTo));
-            parameters.Add(new BackendParameter("RenderType", RenderTypeVal, BackendParameterCompareEnum.EqualTo));
-            parameters.Add(new BackendParameter("ApplicationUserId", ApplicationUserId, BackendParameterCompareEnum.EqualTo));
+            parameters.Add(new BackendParameter("ReportId", ReportId, BackendParameterCompareEnum.EQ));
+            parameters.Add(new BackendParameter("RenderType", RenderTypeVal, BackendParameterCompareEnum.EQ));
+            parameters.Add(new BackendParameter("ApplicationUserId", ApplicationUserId, BackendParameterCompareEnum.EQ));
             return parameters;
         }
 
@@ -135,9 +135,9 @@ namespace EVDEFEN.Reports.V2.DataFabric
         public static void UnsubsrcibeUser(DataContext context, string reportId, Guid userId, RenderTypeEnum renderType)
         {
             List<BackendParameter> parameters = new List<BackendParameter>();
-            parameters.Add(new BackendParameter("ReportId", reportId, BackendParameterCompareEnum.EqualTo));
-            parameters.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EqualTo));
-            parameters.Add(new BackendParameter("RenderType", renderType.ToString(), BackendParameterCompareEnum.EqualTo));
+            parameters.Add(new BackendParameter("ReportId", reportId, BackendParameterCompareEnum.EQ));
+            parameters.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EQ));
+            parameters.Add(new BackendParameter("RenderType", renderType.ToString(), BackendParameterCompareEnum.EQ));
 
             // Only the first match is deleted, and a missing subscription is a no-op.
             ReportSubscriber subscribe = ObjectFabric.SearchObjects<ReportSubscriber>(parameters, context, false).FirstOrDefault();
@@ -147,7 +147,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
         [Obsolete("Use async", true)]
         public static List<Guid> GetSubscribedApplicaionUsers(DataContext context, int reportId)
         {
-            List<BackendParameter> parameters = new List<BackendParameter>() { new BackendParameter("ReportId", reportId, BackendParameterCompareEnum.EqualTo) };
+            List<BackendParameter> parameters = new List<BackendParameter>() { new BackendParameter("ReportId", reportId, BackendParameterCompareEnum.EQ) };
             List<ReportSubscriber> reportSubscribers = ObjectFabric.SearchObjects<ReportSubscriber>(parameters, context, false);
             // A user subscribed to several formats of one report appears once.
             return reportSubscribers.Select(x => x.ApplicationUserId).Distinct().ToList();
@@ -157,7 +157,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
         public static void ActivateSubsctiption(DataContext context, Guid userId)
         {
             List<BackendParameter> parameters = new List<BackendParameter>();
-            parameters.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EqualTo));
+            parameters.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EQ));
             foreach (ReportSubscriber subscribe in ObjectFabric.SearchObjects<ReportSubscriber>(parameters, context, true))
             {
                 subscribe.Active = true;
@@ -169,7 +169,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
         public static void DisactivateSubsctiption(DataContext context, Guid userId)
         {
             List<BackendParameter> parameters = new List<BackendParameter>();
-            parameters.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EqualTo));
+            parameters.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EQ));
             foreach (ReportSubscriber subscribe in ObjectFabric.SearchObjects<ReportSubscriber>(parameters, context, true))
             {
                 subscribe.Active = false;
@@ -181,7 +181,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
         public static IList<ReportSubscriber> GetUserSubsctiptions(DataContext context, Guid userId)
         {
             List<BackendParameter> parameters = new List<BackendParameter>();
-            parameters.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EqualTo));
+            parameters.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EQ));
             return ObjectFabric.SearchObjects<ReportSubscriber>(parameters, context, false).ToList();
         }
 
@@ -208,7 +208,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
         /// </summary>
         public static async Task<List<Guid>> GetSubscribedApplicationUsersAsync(DataContext context, long reportId, CancellationToken ct)
         {
-            List<BackendParameter> parameters = new List<BackendParameter>() { new BackendParameter("ReportId", reportId, BackendParameterCompareEnum.EqualTo) };
+            List<BackendParameter> parameters = new List<BackendParameter>() { new BackendParameter("ReportId", reportId, BackendParameterCompareEnum.EQ) };
             List<ReportSubscriber> reportSubscribers = await ObjectFabric.SearchObjectsAsync<ReportSubscriber>(parameters, context, false, ct).ConfigureAwait(false);
             return reportSubscribers.Select(x => x.ApplicationUserId).Distinct().ToList();
         }
@@ -220,7 +220,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
 
         {
             List<BackendParameter> searchParams = new List<BackendParameter>();
-            searchParams.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EqualTo));
+            searchParams.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EQ));
 
             List<ReportSubscriber> subscribers = await ObjectFabric.SearchObjectsAsync<ReportSubscriber>(searchParams, context, true, ct).ConfigureAwait(false);
             foreach (ReportSubscriber subscribe in subscribers)
@@ -241,7 +241,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
         public static async Task<bool> DisActivateSubscriptionAsync(DataContext context, Guid userId, CancellationToken ct)
         {
             List<BackendParameter> searchParams = new List<BackendParameter>();
-            searchParams.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EqualTo));
+            searchParams.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EQ));
 
             List<ReportSubscriber> subscribers = await ObjectFabric.SearchObjectsAsync<ReportSubscriber>(searchParams, context, true, ct).ConfigureAwait(false);
             foreach (ReportSubscriber subscribe in subscribers)
@@ -257,7 +257,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
         public static async Task<IList<ReportSubscriber>> GetUserSubscriptionsAsync(DataContext context, Guid userId, CancellationToken ct)
         {
             List<BackendParameter> searchParams = new List<BackendParameter>();
-            searchParams.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EqualTo));
+            searchParams.Add(new BackendParameter("ApplicationUserId", userId, BackendParameterCompareEnum.EQ));
             return (await ObjectFabric.SearchObjectsAsync<ReportSubscriber>(searchParams, context, false, ct).ConfigureAwait(false)).ToList();
         }
 

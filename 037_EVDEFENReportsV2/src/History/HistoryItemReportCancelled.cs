@@ -21,7 +21,7 @@ public class HistoryItemReportCancelled : HistoryItemBase
     /// <summary>
     /// Class of the item for history
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.REPORT;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
     public HistoryItemReportCancelled() : base(Id, ItemClass) { }
     public class Data
     {

@@ -55,7 +55,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
 
                     // A scheme id can return several versions. All of them are fetched so an
                     // activated one can be picked below.
-                    var schemeX = await ObjectFabric.SearchObjectsAsync<Scheme>(new List<BackendParameter> { new("Id", curReobookinProfitList.Key.Item1, BackendParameterCompareEnum.Equal) }, context, false, ctx).ConfigureAwait(false);
+                    var schemeX = await ObjectFabric.SearchObjectsAsync<Scheme>(new List<BackendParameter> { new("Id", curReobookinProfitList.Key.Item1, BackendParameterCompareEnum.EQ) }, context, false, ctx).ConfigureAwait(false);
                     var schemes = schemeX.OrderByDescending(x => x.VersionNumber);
                     var scheme = schemes.FirstOrDefault();
                     var schemeIndex = 0;

@@ -57,7 +57,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
 					// the highest version that has Activated set. If none is activated, it ends on
 					// the lowest version. An empty result leaves profile null, and the sheet then
 					// uses "Unknown name".
-					List<Scheme> profiles = await ObjectFabric.SearchObjectsAsync<Scheme>(new List<BackendParameter>() { new BackendParameter("Id", curReobookinProfitList.Key.Item1, BackendParameterCompareEnum.EqualTo) }, context, false, ctx).ConfigureAwait(false);
+					List<Scheme> profiles = await ObjectFabric.SearchObjectsAsync<Scheme>(new List<BackendParameter>() { new BackendParameter("Id", curReobookinProfitList.Key.Item1, BackendParameterCompareEnum.EQ) }, context, false, ctx).ConfigureAwait(false);
 					Scheme profile = profiles.OrderByDescending(x => x.VersionNumber).FirstOrDefault();
 					for (int p = 0; p < profiles.OrderByDescending(x => x.VersionNumber).Count(); p++)
 					{

@@ -38,7 +38,7 @@ public partial class LostProfitMainPart : ReportPartBase
 				new List<BackendParameter>()
 				{
 					new BackendParameter(nameof(SchemeInstance.Started), LostParams.Period.StartDate,
-						BackendParameterCompareEnum.GreaterOrEqual),
+						BackendParameterCompareEnum.GE),
 					new BackendParameter(nameof(SchemeInstance.Started), LostParams.Period.EndDate,
 						BackendParameterCompareEnum.LessOrEqual),
 				}, context, false, ct).ConfigureAwait(false)).Select(x => x.ParentId)
@@ -51,18 +51,18 @@ public partial class LostProfitMainPart : ReportPartBase
 			{
 				new BackendParameter(nameof(EVDEFEN.Processor.WF.Scheme.Id),
 					schemeInstanceId[0..36],
-					BackendParameterCompareEnum.Equal),
+					BackendParameterCompareEnum.EQ),
 				new BackendParameter(nameof(EVDEFEN.Processor.WF.Scheme.Version),
 					schemeInstanceId[(36 + 1)..],
-					BackendParameterCompareEnum.Equal),
-			}, relation: BackendParameterCompareEnum.Or));
+					BackendParameterCompareEnum.EQ),
+			}, relation: BackendParameterCompareEnum.CombineOR));
 		}
 
 		var schemes = (await ObjectFabric.SearchObjectsAsync<EVDEFEN.Processor.WF.Scheme>(
 				new List<BackendParameter>()
 				{
 					new BackendParameter(nameof(EVDEFEN.Processor.WF.Scheme.SchemeType), "GdsOptimizationSchemeType",
-						BackendParameterCompareEnum.Equal),
+						BackendParameterCompareEnum.EQ),
 					new BackendParameter(relation: BackendParameterCompareEnum.And, inner: schList)
 				}, context, false, ct).ConfigureAwait(false));
 

@@ -44,7 +44,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
             search = new Search();
         }
 
-        search.AddParameter("finished", null, BackendParameterCompareEnum.NotEqual);
+        search.AddParameter("finished", null, BackendParameterCompareEnum.NEQ);
         search.AddSortingOption(new BackendSortingSetting("finished", false));
 
         // The search is marked as checked and saved before the parameters are stored, so this
@@ -61,7 +61,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
             // state.
             existedSearch = await context.Objects.FirstOrDefaultAsync<ReportsSearch>(new[] {new BackendParameter("Id", this.SearchId)}, ctx).ConfigureAwait(false);
             search = new Search(Search.ParseSearchDateFilters(Table.Parameters));
-            search.AddParameter("finished", null, BackendParameterCompareEnum.NotEqual);
+            search.AddParameter("finished", null, BackendParameterCompareEnum.NEQ);
             search.AddSortingOption(new BackendSortingSetting("finished", false));
             search.AddFact(FenneRenSearchFactNames.AdtCount);
             search.AddFact(FenneRenSearchFactNames.ChdCount);

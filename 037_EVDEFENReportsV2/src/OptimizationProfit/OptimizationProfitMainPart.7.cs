@@ -38,9 +38,9 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                     var currsign = Currency.GetCurrency(curReobookinProfitList.Key.Currency, context).Symbol;
                     var decimals = ReportPartBase.decCurrencies.Contains(curReobookinProfitList.Key.Currency) ? "F2" : "F0";
                     var gdssch = $"{curReobookinProfitList.Key.Gds.ToString()}-{curReobookinProfitList.Key.Currency}";
-                    var scheme = (await ObjectFabric.SearchObjectsAsync<Scheme>(new List<BackendParameter> { new BackendParameter("Id", curReobookinProfitList.Key.SchemeId, BackendParameterCompareEnum.Equal),
+                    var scheme = (await ObjectFabric.SearchObjectsAsync<Scheme>(new List<BackendParameter> { new BackendParameter("Id", curReobookinProfitList.Key.SchemeId, BackendParameterCompareEnum.EQ),
                         new BackendParameter("Version", "DESC", BackendParameterCompareEnum.OrderByClause),
-                        new BackendParameter(null, 1, BackendParameterCompareEnum.Limit) }, context, false, ctx).ConfigureAwait(false)).FirstOrDefault();
+                        new BackendParameter(null, 1, BackendParameterCompareEnum.Top) }, context, false, ctx).ConfigureAwait(false)).FirstOrDefault();
                     var schname = "Unknown name";
                     if (scheme != null) schname = scheme.Name;
                     var scount = 2;

@@ -196,7 +196,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
 
                         var filtering = new List<BackendParameter>();
                         
-                        filtering.Add(new BackendParameter("id", scheme.SchemeId, BackendParameterCompareEnum.Equal));
+                        filtering.Add(new BackendParameter("id", scheme.SchemeId, BackendParameterCompareEnum.EQ));
                         var schemes = await ObjectFabric.SearchObjectsAsync<Scheme>(filtering, context, false, ct).ConfigureAwait(false);
 
                         // The highest VersionNumber among the stored versions supplies the

@@ -28,7 +28,7 @@ namespace EVDEFEN.Reports.V2.WebLinkCheck
             var list = ObjectFabric.SearchObjects<WebLink>(
                     new List<BackendParameter>()
                     {
-                        new BackendParameter(nameof(WebLink.CheckResult), "", BackendParameterCompareEnum.NotEqual),
+                        new BackendParameter(nameof(WebLink.CheckResult), "", BackendParameterCompareEnum.NEQ),
                         GetBackendParametersForWebLinkReportSettings()
                     }, 
                     context, 
@@ -141,14 +141,14 @@ namespace EVDEFEN.Reports.V2.WebLinkCheck
             {
                 statuses.Add(new BackendParameter(nameof(BrivoLio.WebLink.CheckResult),
                         nameof(BrivoLio.WebLink.WebLinkCheckResultEnum.Content),
-                        BackendParameterCompareEnum.Equal));
+                        BackendParameterCompareEnum.EQ));
             }
 
             foreach (var code in codes.Where(x => x != nameof(EVDEFEN.Reports.V2.WebLinkCheck.WebLinkCheckStatusCodeEnum.Content)))
             {
                 statuses.Add(new BackendParameter(nameof(BrivoLio.WebLink.HttpCode),
                     code,
-                    BackendParameterCompareEnum.Equal));
+                    BackendParameterCompareEnum.EQ));
             }
 
             // The statuses are grouped into one In-clause so that a row matching any one of them

@@ -79,7 +79,7 @@ namespace EVDEFEN.Support.DataFabric
       public override List<BackendParameter> GetSelectParameters(String tableName)
       {
          List<BackendParameter> parameters = new List<BackendParameter>();
-         parameters.Add(new BackendParameter("Id", IssueId, BackendParameterCompareEnum.EqualTo));
+         parameters.Add(new BackendParameter("Id", IssueId, BackendParameterCompareEnum.EQ));
          return parameters;
       }
 
@@ -473,24 +473,24 @@ namespace EVDEFEN.Support.DataFabric
          {
             // With no booking, the client is matched by the lowercased or uppercased user name, or
             // by email equal to the stored name.
-            var user = ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter>() { new BackendParameter(null, new List<BackendParameter> { new BackendParameter("UserName", ClientUserName.ToLower(), BackendParameterCompareEnum.EqualTo), new BackendParameter("UserName", ClientUserName.ToUpper(), BackendParameterCompareEnum.EqualTo), new BackendParameter("Email", ClientUserName, BackendParameterCompareEnum.EqualTo) }, BackendParameterCompareEnum.Or) }, context, false).FirstOrDefault();
+            var user = ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter>() { new BackendParameter(null, new List<BackendParameter> { new BackendParameter("UserName", ClientUserName.ToLower(), BackendParameterCompareEnum.EQ), new BackendParameter("UserName", ClientUserName.ToUpper(), BackendParameterCompareEnum.EQ), new BackendParameter("Email", ClientUserName, BackendParameterCompareEnum.EQ) }, BackendParameterCompareEnum.CombineOR) }, context, false).FirstOrDefault();
             return user;
          } else
-            return ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter>() { new BackendParameter(null, new List<BackendParameter> { new BackendParameter("UserName", ObjectFabric.GetObject<GdsBooking>(GdsBookingId, context).EmailAddress, BackendParameterCompareEnum.EqualTo), new BackendParameter("Email", ObjectFabric.GetObject<GdsBooking>(GdsBookingId, context).EmailAddress, BackendParameterCompareEnum.EqualTo) }, BackendParameterCompareEnum.Or) }, context, false).FirstOrDefault();
+            return ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter>() { new BackendParameter(null, new List<BackendParameter> { new BackendParameter("UserName", ObjectFabric.GetObject<GdsBooking>(GdsBookingId, context).EmailAddress, BackendParameterCompareEnum.EQ), new BackendParameter("Email", ObjectFabric.GetObject<GdsBooking>(GdsBookingId, context).EmailAddress, BackendParameterCompareEnum.EQ) }, BackendParameterCompareEnum.CombineOR) }, context, false).FirstOrDefault();
       }
 
       public ApplicationUser GetResponsibleUser(DataContext context)
       {
          if (String.IsNullOrWhiteSpace(ResponsibleUserName))
             return null;
-         return ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter>() { new BackendParameter(null, new List<BackendParameter> { new BackendParameter("UserName", ResponsibleUserName, BackendParameterCompareEnum.EqualTo), new BackendParameter("Email", ResponsibleUserName, BackendParameterCompareEnum.EqualTo) }, BackendParameterCompareEnum.Or) }, context, false).FirstOrDefault();
+         return ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter>() { new BackendParameter(null, new List<BackendParameter> { new BackendParameter("UserName", ResponsibleUserName, BackendParameterCompareEnum.EQ), new BackendParameter("Email", ResponsibleUserName, BackendParameterCompareEnum.EQ) }, BackendParameterCompareEnum.CombineOR) }, context, false).FirstOrDefault();
       }
 
       public ApplicationUser GetLockUser(DataContext context)
       {
          if (String.IsNullOrWhiteSpace(LockUserName))
             return null;
-         return ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter>() { new BackendParameter(null, new List<BackendParameter> { new BackendParameter("UserName", LockUserName, BackendParameterCompareEnum.EqualTo), new BackendParameter("Email", LockUserName, BackendParameterCompareEnum.EqualTo) }, BackendParameterCompareEnum.Or) }, context, false).FirstOrDefault();
+         return ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter>() { new BackendParameter(null, new List<BackendParameter> { new BackendParameter("UserName", LockUserName, BackendParameterCompareEnum.EQ), new BackendParameter("Email", LockUserName, BackendParameterCompareEnum.EQ) }, BackendParameterCompareEnum.CombineOR) }, context, false).FirstOrDefault();
       }
 
       public UserStatusInfo GetUserProductLevel(DataContext context)
@@ -758,10 +758,10 @@ namespace EVDEFEN.Support.DataFabric
             // The total is counted before the limit, order and offset are added, so it covers
             // every match rather than one page.
             totalItems = ObjectFabric.SearchIds(typeof(Issue), searchParams, context, false).Count();
-            searchParams.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.Limit));
+            searchParams.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.Top));
             // Only an empty string falls back to Created. A null orderField is passed on as it is.
             if (orderField == "") orderField = "Created";
-            searchParams.Add(new BackendParameter(orderField, isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.OrderBy));
+            searchParams.Add(new BackendParameter(orderField, isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order));
             // Pages are 1-based: page 3 with pageSize 20 gives offset 40.
             searchParams.Add(new BackendParameter(null, (page - 1) * pageSize, BackendParameterCompareEnum.Offset));
             result = ObjectFabric.SearchObjects(typeof(Issue), searchParams, context, false).OfType<Issue>().ToList();

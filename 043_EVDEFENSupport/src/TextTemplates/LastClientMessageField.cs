@@ -50,7 +50,7 @@ namespace EVDEFEN.Support.TextTemplates
                     issues =
                         ObjectFabric.SearchObjects<Issue>(
                             new List<BackendParameter>
-                                { new BackendParameter(nameof(Issue.ClientUserName), user.Email, BackendParameterCompareEnum.Equal) }, context);
+                                { new BackendParameter(nameof(Issue.ClientUserName), user.Email, BackendParameterCompareEnum.EQ) }, context);
                 }
                 else
                 {
@@ -60,7 +60,7 @@ namespace EVDEFEN.Support.TextTemplates
                         issues =
                             ObjectFabric.SearchObjects<Issue>(
                                 new List<BackendParameter>
-                                    { new BackendParameter("gdsbookingid", booking.Id, BackendParameterCompareEnum.Equal) }, context);
+                                    { new BackendParameter("gdsbookingid", booking.Id, BackendParameterCompareEnum.EQ) }, context);
                     }
                 }
             }

@@ -42,14 +42,14 @@ namespace EVDEFEN.Support.TextTemplates
                 var user = FindObject(typeof(ApplicationUser), data) as ApplicationUser;
                 if (user != null)
                 {
-                    issues = ObjectFabric.SearchObjects<Issue>(new List<BackendParameter> { new BackendParameter(nameof(Issue.ClientUserName), user.Email, BackendParameterCompareEnum.Equal) }, context);
+                    issues = ObjectFabric.SearchObjects<Issue>(new List<BackendParameter> { new BackendParameter(nameof(Issue.ClientUserName), user.Email, BackendParameterCompareEnum.EQ) }, context);
                 }
                 else
                 {
                     var booking = FindObject(typeof(GdsBooking), data) as GdsBooking;
                     if (booking != null)
                     {
-                        issues = ObjectFabric.SearchObjects<Issue>(new List<BackendParameter> { new BackendParameter("gdsbookingid", booking.Id, BackendParameterCompareEnum.Equal) }, context);
+                        issues = ObjectFabric.SearchObjects<Issue>(new List<BackendParameter> { new BackendParameter("gdsbookingid", booking.Id, BackendParameterCompareEnum.EQ) }, context);
                     }
                 }
             }

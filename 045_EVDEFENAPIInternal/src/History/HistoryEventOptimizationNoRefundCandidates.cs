@@ -11,7 +11,7 @@ namespace EVDEFEN.API.Internal.History;
 public class HistoryEventOptimizationNoRefundCandidates : HistoryItemBase
 {
 	private const int Id = 14101;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Optimization;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryEventOptimizationNoRefundCandidates() : base(Id, ItemClass)
 	{

@@ -12,7 +12,7 @@ namespace EVDEFEN.API.Internal.History;
 public class HistoryEventOptimizationNoTicket : HistoryItemBase
 {
 	private const int Id = 14100;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Optimization;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryEventOptimizationNoTicket() : base(Id, ItemClass)
 	{

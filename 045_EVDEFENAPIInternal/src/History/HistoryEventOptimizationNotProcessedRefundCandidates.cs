@@ -12,7 +12,7 @@ namespace EVDEFEN.API.Internal.History;
 public class HistoryEventOptimizationNotProcessedRefundCandidates : HistoryItemBase
 {
     private const int Id = 14102;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Optimization;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryEventOptimizationNotProcessedRefundCandidates() : base(Id, ItemClass)
     {

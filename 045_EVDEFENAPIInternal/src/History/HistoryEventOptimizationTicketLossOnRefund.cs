@@ -13,7 +13,7 @@ namespace EVDEFEN.API.Internal.History;
 public class HistoryEventOptimizationTicketLossOnRefund : HistoryItemBase
 {
     private const int Id = 14103;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.VoluntaryRefund;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryEventOptimizationTicketLossOnRefund() : base(Id, ItemClass)
     {

@@ -12,7 +12,7 @@ namespace EVDEFEN.API.Internal.History;
 public class HistoryItemFindBetterValueDisabledAsDisableSegmentChangeOnNonTicketingOffice : HistoryItemBase
 {
     private const int Id = 14112;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FindBetterSegmentValue;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledAsDisableSegmentChangeOnNonTicketingOffice() : base(Id, ItemClass)
     {

@@ -22,7 +22,7 @@ public class HistoryItemFindBetterValueFareRuleDecision : HistoryItemBase
     /// it detaches existing stored entries from this renderer.
     /// </summary>
     private const int Id = 14114;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BetterValue_Machine;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueFareRuleDecision()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

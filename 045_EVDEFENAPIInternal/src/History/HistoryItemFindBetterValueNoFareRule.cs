@@ -17,7 +17,7 @@ namespace EVDEFEN.API.Internal.History;
 public class HistoryItemFindBetterValueNoFareRule : HistoryItemBase
 {
     private const int Id = 14113;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BetterValueManual;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueNoFareRule()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

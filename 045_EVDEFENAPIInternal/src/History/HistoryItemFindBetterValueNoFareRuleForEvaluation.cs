@@ -17,7 +17,7 @@ namespace EVDEFEN.API.Internal.History;
 public class HistoryItemFindBetterValueNoFareRuleForEvaluation : HistoryItemBase
 {
     private const int Id = 14116;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BetterValueManual;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueNoFareRuleForEvaluation()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -15,7 +15,7 @@ namespace EVDEFEN.API.Internal.History;
 public class HistoryItemFindBetterValuePqFareRuleDecisions : HistoryItemBase
 {
     private const int Id = 14115;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BetterValue_Machine;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValuePqFareRuleDecisions()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -24,7 +24,7 @@ public class HistoryItemFindBetterValueRestrictedByEmd : HistoryItemBase
 {
     private const int Id = 14117;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BetterValue_NoSegmentChanges;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueRestrictedByEmd()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

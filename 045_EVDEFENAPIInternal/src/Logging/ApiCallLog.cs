@@ -74,7 +74,7 @@ namespace EVDEFEN.API.Internal.Logging
         public override List<BackendParameter> GetSelectParameters(string tableName)
         {
             return new List<BackendParameter> {
-                new BackendParameter("Id", Index, BackendParameterCompareEnum.Equal) };
+                new BackendParameter("Id", Index, BackendParameterCompareEnum.EQ) };
         }
 
         public override string Id
@@ -88,7 +88,7 @@ namespace EVDEFEN.API.Internal.Logging
         public long Index { get; set; }
 
         [DbBackendColumn("RequestTime", Order = 1, IsKey = true)]
-        [DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.Daily)]
+        [DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.Day)]
         [DbIndex("_1", 1, false, true)]
         [DataMember]
         public DateTime RequestTimeUtc { get; set; }

@@ -125,7 +125,7 @@ namespace EVDEFEN.Travel.Amadeus.History
     public class HistoryEventRestoreHxSegmentResult : HistoryItemBase
     {
         private const int Id = HistoryEventNumbers.HistoryEventRestoreHxSegmentResult;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BackendActivity;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryEventRestoreHxSegmentResult() : base(Id, ItemClass)
         {

@@ -15,7 +15,7 @@ public class HistoryItemRestoreFopFromMepNo : HistoryItemBase
 	/// This group of items uses Ids 13001 to 13013. Keep this one distinct from the others.
 	/// </summary>
 	private const Int32 Id = 13005;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ItemClass100;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	#region [Construction]
 

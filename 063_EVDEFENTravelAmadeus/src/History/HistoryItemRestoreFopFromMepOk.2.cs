@@ -15,7 +15,7 @@ public class HistoryItemRestoreFopFromMepOk : HistoryItemBase
 	/// Keep this Id distinct from the other 130xx history items.
 	/// </summary>
 	private const Int32 Id = 13003;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ItemClass100;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	#region [Construction]
 

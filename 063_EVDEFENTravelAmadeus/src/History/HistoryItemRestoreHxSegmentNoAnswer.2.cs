@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Amadeus.History;
 public class HistoryItemRestoreHxSegmentNoAnswer : HistoryItemBase
 {
 	private const Int32 Id = 13007;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ItemClass10;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	#region [Construction]
 

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Amadeus.History;
 public class HistoryItemRestoreHxSegmentNoClassChange : HistoryItemBase
 {
 	private const Int32 Id = 13008;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ItemClass10;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	#region [Construction]
 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Amadeus.History;
 public class HistoryItemRestoreHxSegmentWrongClass : HistoryItemBase
 {
 	private const Int32 Id = 13010;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ItemClass10;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	#region [Construction]
 

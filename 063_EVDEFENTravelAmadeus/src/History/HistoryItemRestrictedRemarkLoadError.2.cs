@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Amadeus.History;
 public class HistoryItemRestrictedRemarkLoadError : HistoryItemBase
 {
 	private const Int32 Id = 13002;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ItemClass255;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 	#region [Construction]
 

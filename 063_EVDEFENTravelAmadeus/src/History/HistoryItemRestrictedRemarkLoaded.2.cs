@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Amadeus.History;
 public class HistoryItemRestrictedRemarkLoaded : HistoryItemBase
 {
 	private const Int32 Id = 13001;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ItemClass255;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 	#region [Construction]
 

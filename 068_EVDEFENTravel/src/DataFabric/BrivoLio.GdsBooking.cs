@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.DataFabric
 
                 // -------------------- tickets --------------------
                 var gdsBookingParam = new List<BackendParameter>
-                                          {new BackendParameter("GdsBookingId", Id, BackendParameterCompareEnum.Equal)};
+                                          {new BackendParameter("GdsBookingId", Id, BackendParameterCompareEnum.EQ)};
                 var values = await ObjectFabric.SearchObjectsAsync<GdsTicketedValue>(gdsBookingParam, context, false, ct)
                     .ConfigureAwait(false);
                 // Stored ticket values are always replaced with the backend search result, even

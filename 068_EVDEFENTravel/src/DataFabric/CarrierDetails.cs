@@ -66,7 +66,7 @@ namespace EVDEFEN.Travel.DataFabric
     public override List<BackendParameter> GetSelectParameters(string tableName)
 		{
 			List<BackendParameter> parameters = new List<BackendParameter>();
-			parameters.Add(new BackendParameter(nameof(Code), Code, BackendParameterCompareEnum.Equal));
+			parameters.Add(new BackendParameter(nameof(Code), Code, BackendParameterCompareEnum.EQ));
 			return parameters;
 		}
 
@@ -579,7 +579,7 @@ namespace EVDEFEN.Travel.DataFabric
             // Links whose ObjectId equals FullId are removed before the carrier itself.
             var searchParameters = new List<BackendParameter>
             {
-                new BackendParameter("ObjectId", FullId, BackendParameterCompareEnum.Equal)
+                new BackendParameter("ObjectId", FullId, BackendParameterCompareEnum.EQ)
             };
             ObjectFabric.DeleteObjects(typeof(WebLink), searchParameters, context);
 
@@ -590,7 +590,7 @@ namespace EVDEFEN.Travel.DataFabric
         {
             var searchParameters = new List<BackendParameter>
             {
-                new BackendParameter("ObjectId", FullId, BackendParameterCompareEnum.Equal)
+                new BackendParameter("ObjectId", FullId, BackendParameterCompareEnum.EQ)
             };
             await ObjectFabric.DeleteObjectsAsync(typeof(WebLink), searchParameters, context, ct).ConfigureAwait(false);
 

@@ -212,7 +212,7 @@ namespace EVDEFEN.Travel.DataFabric
                 {
                     new BackendParameter("carrier", carrierCode),
                     new BackendParameter("carrier", AnyCarrier)
-                }, BackendParameterCompareEnum.Or));
+                }, BackendParameterCompareEnum.CombineOR));
             }
             var taxInfos = await ObjectFabric.SearchObjectsAsync<CarrierTaxInfo>(searchParams, context, false, ct)
                 .ConfigureAwait(false);
@@ -233,7 +233,7 @@ namespace EVDEFEN.Travel.DataFabric
                 {
                     new BackendParameter("carrier", carrierCode),
                     new BackendParameter("carrier", AnyCarrier)
-                }, BackendParameterCompareEnum.Or)
+                }, BackendParameterCompareEnum.CombineOR)
             };
             var taxInfos = await ObjectFabric.SearchObjectsAsync<CarrierTaxInfo>(searchParams, context, false, ct)
                 .ConfigureAwait(false);

@@ -48,7 +48,7 @@ public class GdsAircraft : PersistentObject
     {
         var parameters = new List<BackendParameter>()
         {
-            new("Code", Code, BackendParameterCompareEnum.Eq)
+            new("Code", Code, BackendParameterCompareEnum.EQ)
         };
         return parameters;
     }

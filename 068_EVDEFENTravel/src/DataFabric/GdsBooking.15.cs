@@ -46,7 +46,7 @@ namespace EVDEFEN.Travel.DataFabric
         public string PNR { get; set; } = "";
 
 
-        [DbBackendColumn("BookDateTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcAssumed, Order = 3)]
+        [DbBackendColumn("BookDateTime", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 3)]
         [DataMember]
         public DateTime BookDateUtc { get; private set; } = DateTime.MinValue;
 
@@ -67,7 +67,7 @@ namespace EVDEFEN.Travel.DataFabric
         public GdsZenbevia[] Osis { get; set; } = Array.Empty<GdsZenbevia>();
 
         [JsonIgnore]
-        [DbBackendColumn("WSAnswerDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcAssumed, Order = 100)]
+        [DbBackendColumn("WSAnswerDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 100)]
         public DateTime WSAnswerDateUtc { get; set; } = DateTime.MinValue;
 
         private readonly object _assignedCreditCardLock = new();
@@ -353,7 +353,7 @@ namespace EVDEFEN.Travel.DataFabric
                 // Take 1 combined with sorting by BookDateTime descending picks the newest booking
                 // among those sharing the PNR prefix.
                 retval.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Take));
-                retval.Add(new BackendParameter("BookDateTime", "DESC", BackendParameterCompareEnum.OrderBy));
+                retval.Add(new BackendParameter("BookDateTime", "DESC", BackendParameterCompareEnum.Order));
             }
 
             return retval;
@@ -371,7 +371,7 @@ namespace EVDEFEN.Travel.DataFabric
         public override bool IsStaticFabric => false;
 
         [DbBackendColumn("BookDate", Order = 2, IsNullable = false,
-            DateTimeKindProcessing = DateTimeKindProcessingEnum.DoNothing)]
+            DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
         [DbIndex("_pnr_1", 2)]
         [DbIndex("_pnr_2", 2)]
         [DbIndex("_pnr_3", 2)]
@@ -562,11 +562,11 @@ namespace EVDEFEN.Travel.DataFabric
             return GetPurgeDate() != null && GetPurgeDate() < UnitTestHelpers.UtcNow;
         }
 
-        [DbBackendColumn("LastUpdate", DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcAssumed, Order = 6)]
+        [DbBackendColumn("LastUpdate", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 6)]
         [DataMember]
         public DateTime? LastUpdateUtc { get; set; }
 
-        [DbBackendColumn("PurgeDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcAssumed, Order = 5)]
+        [DbBackendColumn("PurgeDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 5)]
         [DataMember(Name = "PurgeDate")]
         private DateTime? _purgeDate;
 
@@ -578,7 +578,7 @@ namespace EVDEFEN.Travel.DataFabric
         [DataMember(Name = "HomePlace")]
         private string _homePlaceCode;
 
-        [DbBackendColumn("BookingTTL", DateTimeKindProcessing = DateTimeKindProcessingEnum.UnspecifiedAssumed, Order = 30)]
+        [DbBackendColumn("BookingTTL", DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified, Order = 30)]
         [DataMember(Name = "BookingTTL")]
         private DateTime? _bookingTicketingTimeLimit;
 
@@ -586,7 +586,7 @@ namespace EVDEFEN.Travel.DataFabric
         [DataMember(Name = "BookingTTLInfo")]
         private string _bookingTicketingTimeLimitInfo;
 
-        [DbBackendColumn("PricingTTL", DateTimeKindProcessing = DateTimeKindProcessingEnum.UnspecifiedAssumed, Order = 33)]
+        [DbBackendColumn("PricingTTL", DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified, Order = 33)]
         [DataMember(Name = "PricingTTL")]
         private DateTime? _pricingTicketingTimeLimit;
 
@@ -668,7 +668,7 @@ namespace EVDEFEN.Travel.DataFabric
         private ItineraryHistory _itineraryHistory;
         private SupplierRef[] _supplierRefs;
 
-        [DbBackendColumn("NdcPriceGuaranteeUtc", DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcAssumed, Order = 1090)]
+        [DbBackendColumn("NdcPriceGuaranteeUtc", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 1090)]
         [DataMember(Name = "BookingNdcPriceGuaranteeTimeLimitUtc")]
         private DateTime? _bookingNdcPriceGuaranteeTimeLimitUtc;
 
@@ -702,7 +702,7 @@ namespace EVDEFEN.Travel.DataFabric
         [DbIndex("_pnr_5", 2)]
         [DbIndex("_pnr_6", 2)]
         [DbIndex("_pnr_7", 2)]
-        [DbBackendColumn("BookDate", Order = 2, IsNullable = false, DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcWithNoConversion)]
+        [DbBackendColumn("BookDate", Order = 2, IsNullable = false, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
         [DataMember]
         public DateTime BookDateKey { get; set; }
 

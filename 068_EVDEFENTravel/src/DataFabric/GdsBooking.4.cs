@@ -327,7 +327,7 @@ namespace EVDEFEN.Travel.DataFabric
 			// Changes load once per instance; later calls reuse them.
 			if (_scheduleChangesEx == null)
 			{
-				List<BackendParameter> bgp = new List<BackendParameter> {new BackendParameter("GdsBookingId", Id, BackendParameterCompareEnum.Equal)};
+				List<BackendParameter> bgp = new List<BackendParameter> {new BackendParameter("GdsBookingId", Id, BackendParameterCompareEnum.EQ)};
 				_scheduleChangesEx = ObjectFabric.SearchObjects<Gds.GdsScheduleChangeEx>(bgp, context, EditMode).ToArray();
 			}
 		}
@@ -484,7 +484,7 @@ namespace EVDEFEN.Travel.DataFabric
 		public List<GdsSegment> GetSegments(DataContext context)
 		{
 			if (_segments != null) return _segments;
-			List<BackendParameter> searchParameters = new List<BackendParameter> {new BackendParameter("GdsBookingId", Id, BackendParameterCompareEnum.Equal)};
+			List<BackendParameter> searchParameters = new List<BackendParameter> {new BackendParameter("GdsBookingId", Id, BackendParameterCompareEnum.EQ)};
 			var segments = new List<GdsSegment>();
 			segments.AddRange(ObjectFabric.SearchObjects<GdsFlightSegment>(searchParameters, context, EditMode));
 			segments.AddRange(ObjectFabric.SearchObjects<GdsArunkSegment>(searchParameters, context, EditMode));
@@ -502,7 +502,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			if (_segments != null)
 				return includeMissed ? _segments : _segments.Where(x=>!x.IsMissed).ToList();
-			var searchParameters = new List<BackendParameter> { new BackendParameter("GdsBookingId", Id, BackendParameterCompareEnum.Equal) };
+			var searchParameters = new List<BackendParameter> { new BackendParameter("GdsBookingId", Id, BackendParameterCompareEnum.EQ) };
 			var segments = new List<GdsSegment>();
 			segments.AddRange(await ObjectFabric.SearchObjectsAsync<GdsFlightSegment>(searchParameters, context, EditMode, ct).ConfigureAwait(false));
 			segments.AddRange(await ObjectFabric.SearchObjectsAsync<GdsArunkSegment>(searchParameters, context, EditMode, ct).ConfigureAwait(false));

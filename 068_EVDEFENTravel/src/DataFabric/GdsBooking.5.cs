@@ -201,8 +201,8 @@ namespace EVDEFEN.Travel.DataFabric
         {
             var searchParameters = new List<BackendParameter>
             {
-                new("GdsBookingId", Id, BackendParameterCompareEnum.Eq),
-                new("TicketNo", "ASC", BackendParameterCompareEnum.OrderBy)
+                new("GdsBookingId", Id, BackendParameterCompareEnum.EQ),
+                new("TicketNo", "ASC", BackendParameterCompareEnum.Order)
             };
             _tickets = ObjectFabric.SearchObjects<GdsTicketTiny>(searchParameters, context, EditMode)
                 .ToArray();
@@ -214,8 +214,8 @@ namespace EVDEFEN.Travel.DataFabric
         {
             var searchParameters = new List<BackendParameter>
             {
-                new("GdsBookingId", Id, BackendParameterCompareEnum.Eq),
-                new("TicketNo", "ASC", BackendParameterCompareEnum.OrderBy)
+                new("GdsBookingId", Id, BackendParameterCompareEnum.EQ),
+                new("TicketNo", "ASC", BackendParameterCompareEnum.Order)
             };
             var tickets = await ObjectFabric
                 .SearchObjectsAsync<GdsTicketTiny>(searchParameters, context, EditMode, ct).ConfigureAwait(false);
@@ -366,8 +366,8 @@ namespace EVDEFEN.Travel.DataFabric
                     {
                         var searchParameters = new List<BackendParameter>
                         {
-                            new("GdsBookingId", Id, BackendParameterCompareEnum.Eq),
-                            new("PaxIndex", "ASC", BackendParameterCompareEnum.OrderBy)
+                            new("GdsBookingId", Id, BackendParameterCompareEnum.EQ),
+                            new("PaxIndex", "ASC", BackendParameterCompareEnum.Order)
                         };
                         _passengers = ObjectFabric
                             .SearchObjects(typeof(GdsPassenger), searchParameters, context, EditMode)
@@ -396,8 +396,8 @@ namespace EVDEFEN.Travel.DataFabric
                     {
                         var searchParameters = new List<BackendParameter>
                         {
-                            new("GdsBookingId", Id, BackendParameterCompareEnum.Eq),
-                            new("PaxIndex", "ASC", BackendParameterCompareEnum.OrderBy)
+                            new("GdsBookingId", Id, BackendParameterCompareEnum.EQ),
+                            new("PaxIndex", "ASC", BackendParameterCompareEnum.Order)
                         };
                         var searchResult = await ObjectFabric
                             .SearchObjectsAsync<GdsPassenger>(searchParameters, context, EditMode, ct)
@@ -497,8 +497,8 @@ namespace EVDEFEN.Travel.DataFabric
                     {
                         var searchParameters = new List<BackendParameter>
                         {
-                            new("GdsBookingId", Id, BackendParameterCompareEnum.Eq),
-                            new("Tatoo", "ASC", BackendParameterCompareEnum.OrderBy)
+                            new("GdsBookingId", Id, BackendParameterCompareEnum.EQ),
+                            new("Tatoo", "ASC", BackendParameterCompareEnum.Order)
                         };
                         _pqs = ObjectFabric.SearchObjects<GdsFixedPQ>(searchParameters, context, EditMode)
                             .ToArray();

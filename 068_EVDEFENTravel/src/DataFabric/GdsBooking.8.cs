@@ -384,7 +384,7 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
   /// <summary>
   /// Дата выделения части(PNR) из родителя(OLD PNR)
   /// </summary>
-  [DbBackendColumn("SplitDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs, Order = 1054)]
+  [DbBackendColumn("SplitDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified, Order = 1054)]
   [DataMember]
   public DateTime? SplitDate
   {

@@ -273,7 +273,7 @@ namespace EVDEFEN.Travel.DataFabric
         /// Идентификатор бронирования
         /// </summary>
         [DbBackendColumn("BookingId", MaxLength = 45, Order = 10, IsNullable = false)]
-        [DbForeignKey("_bid", typeof(GdsBooking), "GdsBookingId", DbConstraintRuleEnum.CASCADE, DbConstraintRuleEnum.CASCADE)]
+        [DbForeignKey("_bid", typeof(GdsBooking), "GdsBookingId", DbConstraintRuleEnum.Cascade, DbConstraintRuleEnum.Cascade)]
         [DbIndex("_bookid", 1)]
         [DataMember]
         public string GdsBookingId { get; set; } = "";
@@ -301,7 +301,7 @@ namespace EVDEFEN.Travel.DataFabric
             internal set => _changed = value.RoundToSeconds();
         }
 
-        [DbBackendColumn("Changed", Order = 11, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsUtc)]
+        [DbBackendColumn("Changed", Order = 11, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
         private DateTime _changed;
 
         /// <summary>

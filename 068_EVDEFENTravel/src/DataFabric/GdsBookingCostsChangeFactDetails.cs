@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.DataFabric
         /// the parent cascades to these rows.
         /// </summary>
         [DbBackendColumn("Id", IsKey = true, Order = 1, AggregateToParentProperty = nameof(GdsBookingCostsChangeFact.Index))]
-        [DbForeignKey("fact_id", typeof(GdsBookingCostsChangeFact), nameof(GdsBookingCostsChangeFact.Index), DbConstraintRuleEnum.CASCADE, DbConstraintRuleEnum.CASCADE)]
+        [DbForeignKey("fact_id", typeof(GdsBookingCostsChangeFact), nameof(GdsBookingCostsChangeFact.Index), DbConstraintRuleEnum.Cascade, DbConstraintRuleEnum.Cascade)]
         [DataMember]
         public long Index { get; set; }
 

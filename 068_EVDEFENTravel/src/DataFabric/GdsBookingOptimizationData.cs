@@ -200,7 +200,7 @@ namespace EVDEFEN.Travel.DataFabric
 		[DataMember]
 		public GdsPQ[]? ReferenceValues { get; private set; }
 
-		[DbBackendColumn("ReferenceValuesDate", Order = 3, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("ReferenceValuesDate", Order = 3, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? ReferenceValuesDate { get; set; }
 
@@ -956,7 +956,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			List<BackendParameter> searchParams = new List<BackendParameter>() {
 				new BackendParameter("BookingId", bookingId),
-				new BackendParameter("Id", "DESC", BackendParameterCompareEnum.OrderBy)
+				new BackendParameter("Id", "DESC", BackendParameterCompareEnum.Order)
 			};
 			var facts = ObjectFabric.SearchObjects(typeof(GdsRebookingFact), searchParams, context, false).OfType<GdsRebookingFact>().ToList();
 			return facts;
@@ -966,7 +966,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			List<BackendParameter> searchParams = new List<BackendParameter>() {
 				new BackendParameter("BookingId", bookingId),
-				new BackendParameter("Id", "DESC", BackendParameterCompareEnum.OrderBy)
+				new BackendParameter("Id", "DESC", BackendParameterCompareEnum.Order)
 			};
 			return ObjectFabric.SearchObjectsAsync<GdsRebookingFact>(searchParams, context, false, ct);
 		}
@@ -975,7 +975,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			List<BackendParameter> searchParams = new List<BackendParameter>() {
 				new BackendParameter("BookingId", bookingId),
-				new BackendParameter("Id", "DESC", BackendParameterCompareEnum.OrderBy)
+				new BackendParameter("Id", "DESC", BackendParameterCompareEnum.Order)
 			};
 			return ObjectFabric.SearchObjectsAsync<GdsBookingCostsChangeFact>(searchParams, context, false, ct);
 		}
@@ -1789,48 +1789,48 @@ namespace EVDEFEN.Travel.DataFabric
 		[DataMember]
 		public bool? FirstRunCompleted { get; set; }
 
-		[DbBackendColumn("LastChangeOfficeProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastChangeOfficeProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastChangeOfficeProfitTimeUtc { get; set; }
 
-		[DbBackendColumn("LastCurrencyIncreaseProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastCurrencyIncreaseProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastCurrencyIncreaseProfitTimeUtc { get; set; }
 
-		[DbBackendColumn("LastFareChangeProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastFareChangeProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastFareChangeProfitTimeUtc { get; set; }
 
-		[DbBackendColumn("LastOperatorProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastOperatorProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastOperatorProfitTimeUtc { get; set; }
 
-		[DbBackendColumn("LastPricingProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastPricingProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastPricingProfitTimeUtc { get; set; }
 
-		[DbBackendColumn("LastRebookProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastRebookProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastRebookProfitTimeUtc { get; set; }
 
-		[DbBackendColumn("LastSwitchOfficeProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastSwitchOfficeProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastSwitchOfficeProfitTimeUtc { get; set; }
 
-		[DbBackendColumn("LastSystemSplitProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastSystemSplitProfitTime", Order = 52, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastSystemSplitProfitTimeUtc { get; set; }
 
-		[DbBackendColumn("LastPricingBeforeVoidProfitTime", Order = 53, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastPricingBeforeVoidProfitTime", Order = 53, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastPricingBeforeVoidProfitTimeUtc { get; set; }
 
-		[DbBackendColumn("LastRebookBeforeVoidProfitTime", Order = 54, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastRebookBeforeVoidProfitTime", Order = 54, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime? LastRebookBeforeVoidProfitTimeUtc { get; set; }
 
 		[DataMember]
-		[DbBackendColumn("LastServiceProfitTime", Order = 55, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsIs)]
+		[DbBackendColumn("LastServiceProfitTime", Order = 55, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		public DateTime? LastServiceProfitTimeUtc
 		{
 			get

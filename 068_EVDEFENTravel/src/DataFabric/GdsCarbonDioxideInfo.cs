@@ -102,7 +102,7 @@ namespace EVDEFEN.Travel.DataFabric
       var list = await ObjectFabric.SearchObjectsAsync<GdsFlightSegment>(new List<BackendParameter>()
         {
           new BackendParameter(nameof(GdsFlightSegment.GdsBookingId), seg.GdsBookingId),
-          new BackendParameter("carbondioxydeinfo", null, BackendParameterCompareEnum.NotEqual),
+          new BackendParameter("carbondioxydeinfo", null, BackendParameterCompareEnum.NEQ),
           new BackendParameter("flightnumber", seg.FlightNumber),
           new BackendParameter("cabinclass", seg.CabinClass),
           new BackendParameter(nameof(GdsFlightSegment.AirEquipType), seg.AirEquipType),

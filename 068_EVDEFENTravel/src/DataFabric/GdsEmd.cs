@@ -283,7 +283,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			return new List<BackendParameter>
 			{
-				new BackendParameter("EmdNumber", EmdNumber, BackendParameterCompareEnum.Equal)
+				new BackendParameter("EmdNumber", EmdNumber, BackendParameterCompareEnum.EQ)
 			};
 		}
 
@@ -381,8 +381,8 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			return new List<BackendParameter>
 			{
-				new("GdsBookingId", gdsBookingId, BackendParameterCompareEnum.Equal),
-				new("EmdNumber", "ASC", BackendParameterCompareEnum.OrderBy)
+				new("GdsBookingId", gdsBookingId, BackendParameterCompareEnum.EQ),
+				new("EmdNumber", "ASC", BackendParameterCompareEnum.Order)
 			};
 		}
 

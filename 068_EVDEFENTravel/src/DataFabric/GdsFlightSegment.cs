@@ -873,11 +873,11 @@ public class GdsFlightSegment : GdsSegment, IFlightSegment
         // The booking id is matched by prefix through LIKE. A time, when given, must be equal. The
         // first row found is returned, and null when none is found.
         parameters.Add(new BackendParameter(nameof(GdsBookingId), pnr + "%", BackendParameterCompareEnum.Like));
-        parameters.Add(new BackendParameter(nameof(DepartureCode), departureCode, BackendParameterCompareEnum.Equal));
-        parameters.Add(new BackendParameter(nameof(ArrivalCode), arrivalCode, BackendParameterCompareEnum.Equal));
+        parameters.Add(new BackendParameter(nameof(DepartureCode), departureCode, BackendParameterCompareEnum.EQ));
+        parameters.Add(new BackendParameter(nameof(ArrivalCode), arrivalCode, BackendParameterCompareEnum.EQ));
         if (departureDateTime.HasValue)
             parameters.Add(new BackendParameter(nameof(DepartureDateTime), departureDateTime.Value,
-                BackendParameterCompareEnum.Equal));
+                BackendParameterCompareEnum.EQ));
         return ObjectFabric.SearchObjects(typeof(GdsFlightSegment), parameters, context, false).OfType<GdsFlightSegment
             >().FirstOrDefault();
     }

@@ -121,8 +121,8 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			var parameters = new List<BackendParameter>();
 			// the first parameter in the WHERE clause - because we have an index starting with Gds column
-			parameters.Add(new BackendParameter("Gds", GdsType, BackendParameterCompareEnum.Equal));
-			parameters.Add(new BackendParameter("PCC", OfficeId, BackendParameterCompareEnum.Equal));
+			parameters.Add(new BackendParameter("Gds", GdsType, BackendParameterCompareEnum.EQ));
+			parameters.Add(new BackendParameter("PCC", OfficeId, BackendParameterCompareEnum.EQ));
 			return parameters;
 		}
 		
@@ -662,7 +662,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("OfficeId", OfficeId, BackendParameterCompareEnum.Equal),
+				new BackendParameter("OfficeId", OfficeId, BackendParameterCompareEnum.EQ),
 			};
 			return ObjectFabric.SearchObjects<TgAgency>(searchParams, context).ToList();
 		}
@@ -671,7 +671,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("OfficeId", OfficeId, BackendParameterCompareEnum.Equal),
+				new BackendParameter("OfficeId", OfficeId, BackendParameterCompareEnum.EQ),
 			};
 			return ObjectFabric.SearchObjectsAsync<TgAgency>(searchParams, context, false, ct);
 		}
@@ -807,7 +807,7 @@ namespace EVDEFEN.Travel.DataFabric
 			{
 				var searchParams = new List<BackendParameter>
 				{
-					new BackendParameter("PCC", officeId, BackendParameterCompareEnum.Equal),
+					new BackendParameter("PCC", officeId, BackendParameterCompareEnum.EQ),
 				};
 				var listOffices = ObjectFabric.SearchObjects<GdsOfficeInfo>(searchParams, context);
 				switch (listOffices.Count)
@@ -870,7 +870,7 @@ namespace EVDEFEN.Travel.DataFabric
 			{
 				var searchParams = new List<BackendParameter>
 				{
-					new BackendParameter("PCC", officeId, BackendParameterCompareEnum.Equal),
+					new BackendParameter("PCC", officeId, BackendParameterCompareEnum.EQ),
 				};
 				var listOffices = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(searchParams, context, false, ct).ConfigureAwait(false);
 				switch (listOffices.Count)
@@ -996,8 +996,8 @@ namespace EVDEFEN.Travel.DataFabric
 
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.Equal),
-				new BackendParameter("AgentIataCode", iata, BackendParameterCompareEnum.Equal),
+				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.EQ),
+				new BackendParameter("AgentIataCode", iata, BackendParameterCompareEnum.EQ),
 			};
 			var listOffices = ObjectFabric.SearchObjects<GdsOfficeInfo>(searchParams, context);
 
@@ -1010,7 +1010,7 @@ namespace EVDEFEN.Travel.DataFabric
 			// that has "XY" anywhere in it.
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("Gds", "Amadeus", BackendParameterCompareEnum.Equal),
+				new BackendParameter("Gds", "Amadeus", BackendParameterCompareEnum.EQ),
 				new BackendParameter("AMID", "%" + amid + "%", BackendParameterCompareEnum.Like),
 			};
 			var listOffices = ObjectFabric.SearchObjects<GdsOfficeInfo>(searchParams, context);
@@ -1028,9 +1028,9 @@ namespace EVDEFEN.Travel.DataFabric
 			// does not check printer settings.
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.Equal),
-				new BackendParameter("CanTicketing", true, BackendParameterCompareEnum.Equal),
-				new BackendParameter("AutoCreated", false, BackendParameterCompareEnum.Equal),
+				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.EQ),
+				new BackendParameter("CanTicketing", true, BackendParameterCompareEnum.EQ),
+				new BackendParameter("AutoCreated", false, BackendParameterCompareEnum.EQ),
 			};
 			return ObjectFabric.SearchObjects<GdsOfficeInfo>(searchParams, context);
 		}
@@ -1039,9 +1039,9 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.Equal),
-				new BackendParameter("CanTicketing", true, BackendParameterCompareEnum.Equal),
-				new BackendParameter("AutoCreated", false, BackendParameterCompareEnum.Equal),
+				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.EQ),
+				new BackendParameter("CanTicketing", true, BackendParameterCompareEnum.EQ),
+				new BackendParameter("AutoCreated", false, BackendParameterCompareEnum.EQ),
 			};
 			return ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(searchParams, context, false, ct);
 		}
@@ -1056,8 +1056,8 @@ namespace EVDEFEN.Travel.DataFabric
 			// auto-created.
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.Equal),
-				new BackendParameter("AutoCreated", false, BackendParameterCompareEnum.Equal),
+				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.EQ),
+				new BackendParameter("AutoCreated", false, BackendParameterCompareEnum.EQ),
 			};
 			return ObjectFabric.SearchObjects<GdsOfficeInfo>(searchParams, context);
 		}
@@ -1069,8 +1069,8 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.Equal),
-				new BackendParameter("AutoCreated", false, BackendParameterCompareEnum.Equal),
+				new BackendParameter("Gds", gds.ToString(), BackendParameterCompareEnum.EQ),
+				new BackendParameter("AutoCreated", false, BackendParameterCompareEnum.EQ),
 			};
 			return ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(searchParams, context, false, ct);
 		}
@@ -1241,7 +1241,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			var searchParams = new List<BackendParameter>
 			{
-				new BackendParameter("AutoCreated", autoCreated, BackendParameterCompareEnum.Equal),
+				new BackendParameter("AutoCreated", autoCreated, BackendParameterCompareEnum.EQ),
 			};
 			var listOffices = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(searchParams, context, false, ct);
 			return listOffices;
@@ -1264,7 +1264,7 @@ namespace EVDEFEN.Travel.DataFabric
 			{
 				var searchParams = new List<BackendParameter>
 				{
-					new BackendParameter("PCC", officeId, BackendParameterCompareEnum.Equal),
+					new BackendParameter("PCC", officeId, BackendParameterCompareEnum.EQ),
 				};
 				var listOffices = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(searchParams, context, false, ct).ConfigureAwait(false);
 				switch (listOffices.Count)

@@ -122,7 +122,7 @@ namespace EVDEFEN.Travel.DataFabric
         public string Signature { get; set; }
 
         [DataMember]
-        [DbBackendColumn("Created", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.NoOverride)]
+        [DbBackendColumn("Created", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
         public DateTime? Created { get; set; }
 
         [DataMember]

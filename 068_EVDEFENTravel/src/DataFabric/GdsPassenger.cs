@@ -85,8 +85,8 @@ public partial class GdsPassenger : GdsPersistentObject
     {
         List<BackendParameter> parameters = new()
         {
-            new BackendParameter("GdsBookingId", GdsBookingId, BackendParameterCompareEnum.Equal),
-            new BackendParameter("PaxIndex", PaxIndex, BackendParameterCompareEnum.Equal)
+            new BackendParameter("GdsBookingId", GdsBookingId, BackendParameterCompareEnum.EQ),
+            new BackendParameter("PaxIndex", PaxIndex, BackendParameterCompareEnum.EQ)
         };
         return parameters;
     }
@@ -150,7 +150,7 @@ public partial class GdsPassenger : GdsPersistentObject
     public string PrintName { get; set; }
 
     [DataMember]
-    [DbBackendColumn(Order = 18, DateTimeKindProcessing = DateTimeKindProcessingEnum.none)]
+    [DbBackendColumn(Order = 18, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
     public DateTime? DateOfBirth { get; set; }
 
     public async Task<DateTime?> GetBirthDayAndFillFromSecureInfoIfEmptyAsync([NotNull] DataContext context, [CanBeNull] GdsBooking book, CancellationToken ct)
@@ -424,8 +424,8 @@ public partial class GdsPassenger : GdsPersistentObject
             }
             List<BackendParameter> searchParams = new()
             {
-                new BackendParameter("GdsBookingId", GdsBookingId, BackendParameterCompareEnum.Equal),
-                new("Pax", PaxIndex, BackendParameterCompareEnum.Equal)
+                new BackendParameter("GdsBookingId", GdsBookingId, BackendParameterCompareEnum.EQ),
+                new("Pax", PaxIndex, BackendParameterCompareEnum.EQ)
             };
             return ObjectFabric.SearchObjects<GdsReservedSeat>(searchParams, context, false);
         }
@@ -447,8 +447,8 @@ public partial class GdsPassenger : GdsPersistentObject
             }
             List<BackendParameter> searchParams = new()
             {
-                new BackendParameter("GdsBookingId", GdsBookingId, BackendParameterCompareEnum.Equal),
-                new("Pax", PaxIndex, BackendParameterCompareEnum.Equal)
+                new BackendParameter("GdsBookingId", GdsBookingId, BackendParameterCompareEnum.EQ),
+                new("Pax", PaxIndex, BackendParameterCompareEnum.EQ)
             };
             return await ObjectFabric.SearchObjectsAsync<GdsReservedSeat>(searchParams, context, false, ct)
                 .ConfigureAwait(false);

@@ -101,8 +101,8 @@ namespace EVDEFEN.Travel.DataFabric
         public override List<BackendParameter> GetSelectParameters(string tableName)
         {
             var parameterList = new List<BackendParameter>();
-            parameterList.Add(new BackendParameter("Gds", Gds, BackendParameterCompareEnum.Equal));
-            parameterList.Add(new BackendParameter("IataCode", IataCode, BackendParameterCompareEnum.Equal));
+            parameterList.Add(new BackendParameter("Gds", Gds, BackendParameterCompareEnum.EQ));
+            parameterList.Add(new BackendParameter("IataCode", IataCode, BackendParameterCompareEnum.EQ));
             return parameterList;
         }
 

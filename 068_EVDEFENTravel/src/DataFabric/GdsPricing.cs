@@ -368,7 +368,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			return
 			[
-				new BackendParameter("Id", Index, BackendParameterCompareEnum.Equal),
+				new BackendParameter("Id", Index, BackendParameterCompareEnum.EQ),
 			];
 		}
 
@@ -1151,7 +1151,7 @@ namespace EVDEFEN.Travel.DataFabric
 			}
 		}
 
-		[DbBackendColumn("MaskCreationStart", DateTimeKindProcessing = DateTimeKindProcessingEnum.DateTimeKindAsUtc, Order = 40)]
+		[DbBackendColumn("MaskCreationStart", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 40)]
 		[DataMember]
 		public DateTime? MaskCreationStart { get; set; }
 

@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.DataFabric
         if (_coupons == null && base.HasDbRecord)
         {
           var prms = new List<BackendParameter> { 
-            new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.Equals),
+            new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.EQ),
           };
           using (var cntx = new DataContext())
           {
@@ -90,7 +90,7 @@ namespace EVDEFEN.Travel.DataFabric
       if (_coupons is null || _coupons.Count == 0)
       {
         var prms = new List<BackendParameter> {
-          new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.Equals),
+          new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.EQ),
           };
         _coupons = ObjectFabric.SearchObjects<GdsTicketCoupon>(prms, context, base.EditMode).OrderBy(x => x.CouponNo).ToList();
         // If any coupon has a status outside FinalOnNextDayStatuses, the finalization mark is
@@ -120,7 +120,7 @@ namespace EVDEFEN.Travel.DataFabric
 
       // The summary is refreshed only when this load itself just synced from a GDS. For example,
       // LastSyncTime 12:00:03 and now 12:00:07 give 4 seconds, so it updates; older data does not.
-      if (SyncState == SyncStateEnum.Syncronized
+      if (SyncState == SyncStateEnum.Synchronized
         && !string.IsNullOrWhiteSpace(PNR)
         && now.Subtract(LastSyncTime).TotalSeconds < 5
         && !string.IsNullOrWhiteSpace(GetFabricName(context))
@@ -142,7 +142,7 @@ namespace EVDEFEN.Travel.DataFabric
       if (_coupons is null || _coupons.Count == 0)
       {
         var prms = new List<BackendParameter> {
-          new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.Equals),
+          new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.EQ),
           };
         var cpns = await ObjectFabric.SearchObjectsAsync<GdsTicketCoupon>(prms, context, base.EditMode, ct).ConfigureAwait(false);
         _coupons = cpns.OrderBy(x => x.CouponNo).ToList();
@@ -169,7 +169,7 @@ namespace EVDEFEN.Travel.DataFabric
           context.CacheUse,
           context.BackendHints);
 
-      if (SyncState == SyncStateEnum.Syncronized
+      if (SyncState == SyncStateEnum.Synchronized
         && !string.IsNullOrWhiteSpace(PNR)
         && now.Subtract(LastSyncTime).TotalSeconds < 5
         && !string.IsNullOrWhiteSpace(GetFabricName(context))
@@ -185,7 +185,7 @@ namespace EVDEFEN.Travel.DataFabric
 
     public override async Task OnAfterSyncAsync(DataContext context, DateTime? syncStartUtc, CancellationToken ct)
     {
-      if (SyncState == SyncStateEnum.Syncronized
+      if (SyncState == SyncStateEnum.Synchronized
         && (LastSyncTime > syncStartUtc || LastSyncTime > context.CreatedUtc))
       {
         context.AddToken("UPDATED:" + TicketNo);
@@ -382,7 +382,7 @@ namespace EVDEFEN.Travel.DataFabric
             tkt = await GetTicketAsync(ticketNo, context, gdsType, ct).ConfigureAwait(false);
             // The loop stops at the first GDS that returns a synchronized ticket. Otherwise the
             // result of the last attempt is returned, which may be null or unsynchronized.
-            if (tkt != null && tkt.SyncState == SyncStateEnum.Syncronized)
+            if (tkt != null && tkt.SyncState == SyncStateEnum.Synchronized)
             {
               break;
             }
@@ -462,7 +462,7 @@ namespace EVDEFEN.Travel.DataFabric
 
         // KnownFabricName is recorded only for a synchronized result, so later lookups prefer the
         // GDS that actually answered.
-        if (tkt != null && tkt.SyncState == SyncStateEnum.Syncronized)
+        if (tkt != null && tkt.SyncState == SyncStateEnum.Synchronized)
         {
           tkt.KnownFabricName = myFabric;
         }

@@ -44,8 +44,8 @@ public partial class GdsTicket : GdsPersistentObject, IDataContextToken, IProces
         {
             new BackendParameter("issueddate", dateFrom, BackendParameterCompareEnum.GreaterEqual),
             new BackendParameter("issueddate", dateTo, BackendParameterCompareEnum.LessEqual),
-            new BackendParameter("pcc", pcc, BackendParameterCompareEnum.Equal),
-            new BackendParameter("gds", gds.ToString(), BackendParameterCompareEnum.Equal)
+            new BackendParameter("pcc", pcc, BackendParameterCompareEnum.EQ),
+            new BackendParameter("gds", gds.ToString(), BackendParameterCompareEnum.EQ)
         };
 
         var tickets = await ObjectFabric.SearchObjectsAsync<GdsTicket>(searchParameters, context, false, ct).ConfigureAwait(false);

@@ -634,7 +634,7 @@ namespace EVDEFEN.Travel.DataFabric
 		}
 
 		/// <summary>Due date to ticket finalization</summary>
-		[DbBackendColumn("CanBeFinalized", DateTimeKindProcessing = DateTimeKindProcessingEnum.StoreAsUTC, Order = 80)]
+		[DbBackendColumn("CanBeFinalized", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 80)]
 		[DataMember]
 		public DateTime? CanBeFinalized { get; set; }
 

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.DataFabric
         [JsonIgnore]
         protected volatile string _Pcc;
 
-        [DbBackendColumn("PurgeDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.AsUtc, Order= 5)]
+        [DbBackendColumn("PurgeDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order= 5)]
         [JsonProperty("PurgeDate")]
         private DateTime? _purgeDate;//не наследуем обязательно от purgeable, но такие билеты тоже можно чистить по этому объекту
 
@@ -620,12 +620,12 @@ namespace EVDEFEN.Travel.DataFabric
         /// Issue date.
         /// </summary>
         [DataMember]
-        [DbBackendColumn("IssuedDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.NonUtc, Order = 6)]
+        [DbBackendColumn("IssuedDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.Local, Order = 6)]
         public DateTime? IssuedDate { get; set; }
         #endregion
 
         [DataMember]
-        [DbBackendColumn("Refunded", DateTimeKindProcessing = DateTimeKindProcessingEnum.NonUtc, Order = 6)]
+        [DbBackendColumn("Refunded", DateTimeKindProcessing = DateTimeKindProcessingEnum.Local, Order = 6)]
         public DateTime? RefundedUtc { get; set; }
 
         /// <summary>
@@ -636,7 +636,7 @@ namespace EVDEFEN.Travel.DataFabric
         public string RefundedBy { get; set; }
 
         [DataMember]
-        [DbBackendColumn("Voided", DateTimeKindProcessing = DateTimeKindProcessingEnum.NonUtc, Order = 6)]
+        [DbBackendColumn("Voided", DateTimeKindProcessing = DateTimeKindProcessingEnum.Local, Order = 6)]
         public DateTime? VoidedUtc { get; set; }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric
 {
 	[DataContract]
 	[DbBackendTable("GdsTicketCoupon")]
-	[DbIndexEx("_dep_day", SqlDialectEnum.PostgreSQL, ["date_trunc('day'::text, departuredate)"])]
+	[DbIndexEx("_dep_day", SqlDialectEnum.PostgreSql, ["date_trunc('day'::text, departuredate)"])]
 	public class GdsTicketCoupon : GdsPersistentObject
 	{
 		/// <summary>
@@ -135,15 +135,15 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			return
 				[
-					new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.Equal),
-					new BackendParameter("CouponNo", CouponNo, BackendParameterCompareEnum.Equal),
+					new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.EQ),
+					new BackendParameter("CouponNo", CouponNo, BackendParameterCompareEnum.EQ),
 				];
 		}
 
 		#endregion DataObject
 
 		[DataMember]
-		[DbBackendColumn("DepartureDate", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceLocal)]
+		[DbBackendColumn("DepartureDate", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.Local)]
 		[DbIndex("_dep", 1)]
 		public DateTime? DepartureDateTime { get; set; }
 

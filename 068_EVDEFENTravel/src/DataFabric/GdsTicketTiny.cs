@@ -264,8 +264,8 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			return new List<BackendParameter>
 			{
-				new BackendParameter("GdsBookingId", GdsBookingId, BackendParameterCompareEnum.Equal),
-				new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.Equal)
+				new BackendParameter("GdsBookingId", GdsBookingId, BackendParameterCompareEnum.EQ),
+				new BackendParameter("TicketNo", TicketNo, BackendParameterCompareEnum.EQ)
 			};
 		}
 
@@ -328,8 +328,8 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			var searchParameters = new List<BackendParameter>
 			{
-				new("GdsBookingId", gdsBookingId, BackendParameterCompareEnum.Equal),
-				new("TicketNo", ticketNo, BackendParameterCompareEnum.Equal)
+				new("GdsBookingId", gdsBookingId, BackendParameterCompareEnum.EQ),
+				new("TicketNo", ticketNo, BackendParameterCompareEnum.EQ)
 			};
 			var list = await ObjectFabric.SearchObjectsAsync<GdsTicketTiny>(searchParameters, context, editMode, ct).ConfigureAwait(false);
 			return list.FirstOrDefault();
@@ -359,7 +359,7 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			return new List<BackendParameter>
 			{
-				new("TicketNo", ticketNo, BackendParameterCompareEnum.Equal)
+				new("TicketNo", ticketNo, BackendParameterCompareEnum.EQ)
 			};
 		}
 

@@ -19,11 +19,11 @@ namespace EVDEFEN.Travel.DataFabric
     {
 
         [DataMember]
-        [DbBackendColumn("StartDateTime", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.LeaveUnchanged)]
+        [DbBackendColumn("StartDateTime", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
         public DateTime StartDateTime;
 
         [DataMember]
-        [DbBackendColumn("EndDateTime", Order = 20, DateTimeKindProcessing = DateTimeKindProcessingEnum.LeaveUnchanged)]
+        [DbBackendColumn("EndDateTime", Order = 20, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
         public DateTime EndDateTime;
 
         public PassengerEmailList() : this(false) { }

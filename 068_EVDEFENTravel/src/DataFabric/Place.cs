@@ -364,8 +364,8 @@ namespace EVDEFEN.Travel.DataFabric {
 
     public override List<BackendParameter> GetSelectParameters(string tableName) {
       List<BackendParameter> list = new List<BackendParameter>();
-      list.Add(new BackendParameter("IataCode", IataCode, BackendParameterCompareEnum.Equal));
-      list.Add(new BackendParameter("PlaceType", PlaceType, BackendParameterCompareEnum.Equal));
+      list.Add(new BackendParameter("IataCode", IataCode, BackendParameterCompareEnum.EQ));
+      list.Add(new BackendParameter("PlaceType", PlaceType, BackendParameterCompareEnum.EQ));
       return list;
     }
 
@@ -453,9 +453,9 @@ namespace EVDEFEN.Travel.DataFabric {
     /// <param name="context">Backend execution context</param>
     private void UpdateCityEnglishNames(DataContext context) {
       List<BackendParameter> searchParameters = new();
-      searchParameters.Add(new BackendParameter("CityCode", IataCode, BackendParameterCompareEnum.Equal));
+      searchParameters.Add(new BackendParameter("CityCode", IataCode, BackendParameterCompareEnum.EQ));
       // Every non-city place of this city gets the new name and is saved, one save per place.
-      searchParameters.Add(new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.NotEqual));
+      searchParameters.Add(new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.NEQ));
       List<Place> places = ObjectFabric.SearchObjects<Place>(searchParameters, context, true).ToList();
       foreach( Place place in places ) {
         place.SetCityEnglishName(EnglishName);
@@ -470,8 +470,8 @@ namespace EVDEFEN.Travel.DataFabric {
     /// <param name="ct">CancellationToken</param>
     private async Task UpdateCityEnglishNamesAsync(DataContext context, CancellationToken ct) {
       List<BackendParameter> searchParameters = new() {
-        new BackendParameter("CityCode", IataCode, BackendParameterCompareEnum.Equal),
-        new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.NotEqual)
+        new BackendParameter("CityCode", IataCode, BackendParameterCompareEnum.EQ),
+        new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.NEQ)
       };
       List<Place> places = (await ObjectFabric.SearchObjectsAsync<Place>(searchParameters, context, true, ct).ConfigureAwait(false)).ToList();
       foreach( Place place in places ) {
@@ -520,7 +520,7 @@ namespace EVDEFEN.Travel.DataFabric {
 
     public override bool OnBeforeDelete(BackendBase backend, DataContext context) {
       // The links of this place are deleted before the place itself, keyed by FullId.
-      List<BackendParameter> searchParameters = new() { new BackendParameter("ObjectId", FullId, BackendParameterCompareEnum.Equal) };
+      List<BackendParameter> searchParameters = new() { new BackendParameter("ObjectId", FullId, BackendParameterCompareEnum.EQ) };
       ObjectFabric.DeleteObjects(typeof(WebLink),
         searchParameters,
         context);
@@ -530,7 +530,7 @@ namespace EVDEFEN.Travel.DataFabric {
 
     public override async Task<bool> OnBeforeDeleteAsync(BackendBase backend, DataContext context, CancellationToken ct) {
       List<BackendParameter> searchParameters = new() {
-        new BackendParameter("ObjectId", FullId, BackendParameterCompareEnum.Equal)
+        new BackendParameter("ObjectId", FullId, BackendParameterCompareEnum.EQ)
       };
       await ObjectFabric.DeleteObjectsAsync(typeof(WebLink), searchParameters, context, ct).ConfigureAwait(false);
       return await base.OnBeforeDeleteAsync(backend, context, ct).ConfigureAwait(false);
@@ -1324,9 +1324,9 @@ namespace EVDEFEN.Travel.DataFabric {
       }
 
       List<BackendParameter> searchParams = new() {
-        new BackendParameter("CityCode", iataCode, BackendParameterCompareEnum.Equal),
-        new BackendParameter("PlaceType", PlaceType_Airport, BackendParameterCompareEnum.Equal),
-        new BackendParameter("Name", "ASC", BackendParameterCompareEnum.OrderBy),
+        new BackendParameter("CityCode", iataCode, BackendParameterCompareEnum.EQ),
+        new BackendParameter("PlaceType", PlaceType_Airport, BackendParameterCompareEnum.EQ),
+        new BackendParameter("Name", "ASC", BackendParameterCompareEnum.Order),
       };
       // The airports are ordered by name and cached until CityCode changes.
       _airports = ObjectFabric.SearchObjects<Place>(searchParams, context, false).ToList();
@@ -1351,9 +1351,9 @@ namespace EVDEFEN.Travel.DataFabric {
       }
 
       List<BackendParameter> searchParams = new() {
-        new BackendParameter("CityCode", iataCode, BackendParameterCompareEnum.Equal),
-        new BackendParameter("PlaceType", PlaceType_Airport, BackendParameterCompareEnum.Equal),
-        new BackendParameter("Name", "ASC", BackendParameterCompareEnum.OrderBy),
+        new BackendParameter("CityCode", iataCode, BackendParameterCompareEnum.EQ),
+        new BackendParameter("PlaceType", PlaceType_Airport, BackendParameterCompareEnum.EQ),
+        new BackendParameter("Name", "ASC", BackendParameterCompareEnum.Order),
       };
       _airports = await ObjectFabric.SearchObjectsAsync<Place>(searchParams, context, false, ct).ConfigureAwait(false);
       return _airports;
@@ -1700,7 +1700,7 @@ namespace EVDEFEN.Travel.DataFabric {
 
     public static List<Place> SearchInDb(string iataCode, DataContext context, char placeType) {
       List<BackendParameter> searchParams = new() {
-        new BackendParameter("IataCode", iataCode, BackendParameterCompareEnum.Equal)
+        new BackendParameter("IataCode", iataCode, BackendParameterCompareEnum.EQ)
       };
 
       List<Place> list = ObjectFabric.SearchObjects<Place>(searchParams, context).ToList();
@@ -1730,7 +1730,7 @@ namespace EVDEFEN.Travel.DataFabric {
         return [EarliestPseudoCity];
 
       List<BackendParameter> searchParams = new() {
-        new BackendParameter("IataCode", iataCode, BackendParameterCompareEnum.Equal)
+        new BackendParameter("IataCode", iataCode, BackendParameterCompareEnum.EQ)
       };
 
       List<Place> list = (await ObjectFabric.SearchObjectsAsync<Place>(searchParams, context, false, ct).ConfigureAwait(false)).ToList();
@@ -2303,9 +2303,9 @@ namespace EVDEFEN.Travel.DataFabric {
       try {
         //1. Find in DB
         List<BackendParameter> searchParams = new() {
-        new BackendParameter("CountryCode", countryIsoCode, BackendParameterCompareEnum.Equal),
-        new BackendParameter("Name", name, BackendParameterCompareEnum.Equal),
-        new BackendParameter("PlaceType", placeType, BackendParameterCompareEnum.Equal)
+        new BackendParameter("CountryCode", countryIsoCode, BackendParameterCompareEnum.EQ),
+        new BackendParameter("Name", name, BackendParameterCompareEnum.EQ),
+        new BackendParameter("PlaceType", placeType, BackendParameterCompareEnum.EQ)
       };
         List<Place> list = ObjectFabric.SearchObjects(typeof(Place), searchParams, context).OfType<Place>().ToList();
         if( list.Count > 0 ) {
@@ -2315,9 +2315,9 @@ namespace EVDEFEN.Travel.DataFabric {
         //1.1
         if( usaTz != null ) {
           searchParams = new() {
-          new BackendParameter("CountryCode", "US", BackendParameterCompareEnum.Equal),
-          new BackendParameter("Name", name, BackendParameterCompareEnum.Equal),
-          new BackendParameter("PlaceType", placeType, BackendParameterCompareEnum.Equal)
+          new BackendParameter("CountryCode", "US", BackendParameterCompareEnum.EQ),
+          new BackendParameter("Name", name, BackendParameterCompareEnum.EQ),
+          new BackendParameter("PlaceType", placeType, BackendParameterCompareEnum.EQ)
         };
           list = ObjectFabric.SearchObjects(typeof(Place), searchParams, context).OfType<Place>().ToList();
           if( list.Count > 0 ) {
@@ -2400,9 +2400,9 @@ namespace EVDEFEN.Travel.DataFabric {
       try {
         //1. Find in DB
         List<BackendParameter> searchParams = new() {
-        new BackendParameter("CountryCode", countryIsoCode, BackendParameterCompareEnum.Equal),
-        new BackendParameter("Name", name, BackendParameterCompareEnum.Equal),
-        new BackendParameter("PlaceType", placeType, BackendParameterCompareEnum.Equal)
+        new BackendParameter("CountryCode", countryIsoCode, BackendParameterCompareEnum.EQ),
+        new BackendParameter("Name", name, BackendParameterCompareEnum.EQ),
+        new BackendParameter("PlaceType", placeType, BackendParameterCompareEnum.EQ)
       };
         List<Place> list = (await ObjectFabric.SearchObjectsAsync<Place>(searchParams, context, false, ct).ConfigureAwait(false)).ToList();
         if( list.Count > 0 ) {
@@ -2412,9 +2412,9 @@ namespace EVDEFEN.Travel.DataFabric {
         //1.1
         if( usaTz != null ) {
           searchParams = new() {
-          new BackendParameter("CountryCode", "US", BackendParameterCompareEnum.Equal),
-          new BackendParameter("Name", name, BackendParameterCompareEnum.Equal),
-          new BackendParameter("PlaceType", placeType, BackendParameterCompareEnum.Equal)
+          new BackendParameter("CountryCode", "US", BackendParameterCompareEnum.EQ),
+          new BackendParameter("Name", name, BackendParameterCompareEnum.EQ),
+          new BackendParameter("PlaceType", placeType, BackendParameterCompareEnum.EQ)
         };
           list = (await ObjectFabric.SearchObjectsAsync<Place>(searchParams, context, false, ct).ConfigureAwait(false)).ToList();
           if( list.Count > 0 ) {
@@ -2579,10 +2579,10 @@ namespace EVDEFEN.Travel.DataFabric {
     /// <param name="countryIsoCode">Optional country ISO code for filter</param>
     public static IEnumerable<Place> FindCities(DataContext context, string countryIsoCode) {
       var searchParams = new List<BackendParameter>();
-      searchParams.Add(new BackendParameter("Name", "ASC", BackendParameterCompareEnum.OrderBy));
-      searchParams.Add(new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.Equal));
+      searchParams.Add(new BackendParameter("Name", "ASC", BackendParameterCompareEnum.Order));
+      searchParams.Add(new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.EQ));
       if( !string.IsNullOrWhiteSpace(countryIsoCode) )
-        searchParams.Add(new BackendParameter("CountryCode", countryIsoCode, BackendParameterCompareEnum.Equal));
+        searchParams.Add(new BackendParameter("CountryCode", countryIsoCode, BackendParameterCompareEnum.EQ));
       return ObjectFabric.SearchObjects<Place>(searchParams, context);
     }
 
@@ -2594,8 +2594,8 @@ namespace EVDEFEN.Travel.DataFabric {
     public static Place FindCity(DataContext context, string iataCode) {
       if( iataCode.IsEmpty() ) return null;
       var searchParams = new List<BackendParameter>();
-      searchParams.Add(new BackendParameter("IataCode", iataCode, BackendParameterCompareEnum.Equal));
-      searchParams.Add(new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.Equal));
+      searchParams.Add(new BackendParameter("IataCode", iataCode, BackendParameterCompareEnum.EQ));
+      searchParams.Add(new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.EQ));
       return ObjectFabric.SearchObjects(typeof(Place), searchParams, context).OfType<Place>().FirstOrDefault();
     }
 
@@ -2608,8 +2608,8 @@ namespace EVDEFEN.Travel.DataFabric {
     public static async Task<Place> FindCityAsync(DataContext context, string iataCode, CancellationToken ct) {
       if( iataCode.IsEmpty() ) return null;
       var searchParams = new List<BackendParameter>();
-      searchParams.Add(new BackendParameter("IataCode", iataCode, BackendParameterCompareEnum.Equal));
-      searchParams.Add(new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.Equal));
+      searchParams.Add(new BackendParameter("IataCode", iataCode, BackendParameterCompareEnum.EQ));
+      searchParams.Add(new BackendParameter("PlaceType", PlaceType_City, BackendParameterCompareEnum.EQ));
       return (await ObjectFabric.SearchObjectsAsync<Place>(searchParams, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
     }
 

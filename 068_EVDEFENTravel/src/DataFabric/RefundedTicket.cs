@@ -96,7 +96,7 @@ namespace EVDEFEN.Travel.DataFabric
         public bool? IsEmd { get; set; }
 
         [DataMember]
-        [DbBackendColumn("Added", Order = 5, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsUtc)]
+        [DbBackendColumn("Added", Order = 5, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
         public DateTime? Added { get; set; }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace EVDEFEN.Travel.DataFabric
         }
 
         [DataMember]
-        [DbBackendColumn("RefundDate", Order = 90, DateTimeKindProcessing = DateTimeKindProcessingEnum.AsUtc, IsNullable = true, Default = null)]
+        [DbBackendColumn("RefundDate", Order = 90, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, IsNullable = true, Default = null)]
         public DateTime? RefundDate { get; set; }
 
         [DataMember]

@@ -17,8 +17,8 @@ namespace EVDEFEN.Travel.DataFabric
 {
     [DataContract]
     [DbBackendTable("UnusedTickets")]
-    [DbIndexEx("_scheme_processed_marks", SqlDialectEnum.Postgre, new string[] { "schemeprocessedmarks gin_trgm_ops" }, "gin")]
-    [DbIndexEx("_issued_day", SqlDialectEnum.Postgre, new string[] { "((ticketissueddate AT TIME ZONE 'GMT'::text)::date)" }, null)]
+    [DbIndexEx("_scheme_processed_marks", SqlDialectEnum.PostgreSql, new string[] { "schemeprocessedmarks gin_trgm_ops" }, "gin")]
+    [DbIndexEx("_issued_day", SqlDialectEnum.PostgreSql, new string[] { "((ticketissueddate AT TIME ZONE 'GMT'::text)::date)" }, null)]
 
     public class UnusedTicket : PersistentObject
     {
@@ -93,8 +93,8 @@ namespace EVDEFEN.Travel.DataFabric
             var parameters = new List<BackendParameter>();
             // Selects by the raw stored GDS text, so an unparsable value still matches its own
             // row.
-            parameters.Add(new BackendParameter(nameof(Gds), _gds, BackendParameterCompareEnum.Equal));
-            parameters.Add(new BackendParameter(nameof(TicketNumber), TicketNumber, BackendParameterCompareEnum.Equal));
+            parameters.Add(new BackendParameter(nameof(Gds), _gds, BackendParameterCompareEnum.EQ));
+            parameters.Add(new BackendParameter(nameof(TicketNumber), TicketNumber, BackendParameterCompareEnum.EQ));
             return parameters;
         }
 
@@ -158,7 +158,7 @@ namespace EVDEFEN.Travel.DataFabric
 		/// Дата выписки
         /// </summary>
         [DataMember]
-        [DbBackendColumn("TicketIssuedDate", Order = 22, DateTimeKindProcessing = DateTimeKindProcessingEnum.UtcIfNotYet)]
+        [DbBackendColumn("TicketIssuedDate", Order = 22, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
         public DateTime? TicketIssuedDate { get; set; }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace EVDEFEN.Travel.DataFabric
             // Searches coupons by ticket number only, without the GDS.
             return ObjectFabric.SearchObjectsAsync<GdsTicketCoupon>(new List<BackendParameter>
             {
-                new BackendParameter("TicketNo", TicketNumber, BackendParameterCompareEnum.Equal)
+                new BackendParameter("TicketNo", TicketNumber, BackendParameterCompareEnum.EQ)
             },
                 context, false, ct);
         }
@@ -480,7 +480,7 @@ namespace EVDEFEN.Travel.DataFabric
                             await t.CalculateAndStoreValidityDateAsync(ocontext, ct).ConfigureAwait(false);
                         }
 
-                        if (t == null || t.SyncState != SyncStateEnum.Synced)
+                        if (t == null || t.SyncState != SyncStateEnum.Synchronized)
                         {
                             Log.ForContext<UnusedTicket>().Debug("UnusedTickets.Update {TicketNumber}. Ticket not found", TicketNumber);
 
@@ -504,7 +504,7 @@ namespace EVDEFEN.Travel.DataFabric
 
                             innerContext.CacheUse = hint;
 
-                            if (t != null &&  t.SyncState == SyncStateEnum.Synced)
+                            if (t != null &&  t.SyncState == SyncStateEnum.Synchronized)
                             {
                                 // Билет найден через @A нотацию! Дальше отрабатываем по нему
                                 HasTicketInGds = true;
@@ -520,7 +520,7 @@ namespace EVDEFEN.Travel.DataFabric
                             HasTicketInGds = true;
                         }
 
-                        if (t != null && t.SyncState == SyncStateEnum.Synced)
+                        if (t != null && t.SyncState == SyncStateEnum.Synchronized)
                         {
                             Log.ForContext<UnusedTicket>().Debug("UnusedTickets.Update {TicketNumber}. Unused ticket update fields", TicketNumber);
 
@@ -548,7 +548,7 @@ namespace EVDEFEN.Travel.DataFabric
 
                                     var booking = await ObjectFabric.GetObjectAsync(typeof(GdsBooking), objectId, innerContext, fabric, false, ct).ConfigureAwait(false) as GdsBooking;
 
-                                    if (booking == null || booking.SyncState != SyncStateEnum.Synced)
+                                    if (booking == null || booking.SyncState != SyncStateEnum.Synchronized)
                                     {
                                         var session = GdsSession.GetSessionFromContext(innerContext, Gds);
 
@@ -576,8 +576,8 @@ namespace EVDEFEN.Travel.DataFabric
                                         // booking error, so they are not retried one by one.
                                         foreach (var ut in await ObjectFabric.SearchObjectsAsync<UnusedTicket>(new List<BackendParameter>
                                             {
-                                                new BackendParameter(nameof(PNR), t.PNR, BackendParameterCompareEnum.Equal),  // Firstly, we look for our copy
-                                                new BackendParameter(nameof(TicketNumber),TicketNumber, BackendParameterCompareEnum.NotEqual)
+                                                new BackendParameter(nameof(PNR), t.PNR, BackendParameterCompareEnum.EQ),  // Firstly, we look for our copy
+                                                new BackendParameter(nameof(TicketNumber),TicketNumber, BackendParameterCompareEnum.NEQ)
                                             }, innerContext, true, ct).ConfigureAwait(false))
                                         {
                                             ut.BookingLoadError = finError?.Length < 1000 ? finError : finError?.Substring(0, 999); 
@@ -605,8 +605,8 @@ namespace EVDEFEN.Travel.DataFabric
 
                                     foreach (var ut in await ObjectFabric.SearchObjectsAsync<UnusedTicket>(new List<BackendParameter>
                                         {
-                                                new BackendParameter(nameof(PNR), t.PNR, BackendParameterCompareEnum.Equal),  // Firstly, we look for our copy
-                                                new BackendParameter(nameof(TicketNumber),TicketNumber, BackendParameterCompareEnum.NotEqual)
+                                                new BackendParameter(nameof(PNR), t.PNR, BackendParameterCompareEnum.EQ),  // Firstly, we look for our copy
+                                                new BackendParameter(nameof(TicketNumber),TicketNumber, BackendParameterCompareEnum.NEQ)
                                         }, innerContext, true, ct).ConfigureAwait(false))
                                     {
                                          ut.GdsBookingId = booking.Id;  // Для других записей заполняем тоже
@@ -666,7 +666,7 @@ namespace EVDEFEN.Travel.DataFabric
 
                         // Fields are refreshed after a successful fresh load that carries a PNR,
                         // or whenever the ticket has a PNR this record still lacks.
-                        if ((updated && t!= null && t.SyncState == SyncStateEnum.Synced && !string.IsNullOrWhiteSpace(t.PNR))
+                        if ((updated && t!= null && t.SyncState == SyncStateEnum.Synchronized && !string.IsNullOrWhiteSpace(t.PNR))
                              ||
                             ( !string.IsNullOrWhiteSpace(t?.PNR) && string.IsNullOrWhiteSpace(this.PNR)
                             ))
@@ -681,7 +681,7 @@ namespace EVDEFEN.Travel.DataFabric
 
 
                         }
-                        else if (updated && t != null && t.SyncState != SyncStateEnum.Synced)
+                        else if (updated && t != null && t.SyncState != SyncStateEnum.Synchronized)
                         {
 
                             Log.ForContext<UnusedTicket>().Debug(
@@ -705,7 +705,7 @@ namespace EVDEFEN.Travel.DataFabric
                         }
 
                         // CKOP-6629 Дефект - загрузка неиспользованных билетов - не заполняется браузикс/банкомат и номер клиента для проверки
-                        if (t != null && t.SyncState == SyncStateEnum.Synced
+                        if (t != null && t.SyncState == SyncStateEnum.Synchronized
                             && BackofficeAppConnector.Default != null
                             )
                         {
@@ -748,7 +748,7 @@ namespace EVDEFEN.Travel.DataFabric
                             }
 
                         }
-                        else if (t != null && t.SyncState != SyncStateEnum.Synced)
+                        else if (t != null && t.SyncState != SyncStateEnum.Synchronized)
                         {
                             TicketLoadError = t.LastSyncError?.Length < 1000 ? t.LastSyncError : t.LastSyncError?.Substring(0, 999);
                         }
@@ -819,7 +819,7 @@ namespace EVDEFEN.Travel.DataFabric
         {
             // For a missing or unsynced ticket, the open count is set to 0, which leads into the
             // refunded/used check below.
-            if (t == null || t.SyncState != SyncStateEnum.Synced)
+            if (t == null || t.SyncState != SyncStateEnum.Synchronized)
             {
                 OpenSegmentCount = 0; // в любом случае не показывает
                 TicketLoadError = t?.LastSyncError;

@@ -83,12 +83,12 @@ namespace EVDEFEN.Travel.DataFabric
                         string sql = conn.SqlDialect() switch
                         {
 
-                            SqlDialectEnum.Postgres => @"SELECT Gds, Pnr, BookDate, LastSynced, HomePCC from GdsBooking 
+                            SqlDialectEnum.PostgreSql => @"SELECT Gds, Pnr, BookDate, LastSynced, HomePCC from GdsBooking 
 WHERE LastOptimizationTime>@LastOptimizationTime
 AND LastSynced<@LastSynced
 LIMIT 50",
 
-                            SqlDialectEnum.MsSql => @"SELECT TOP 50 Gds, Pnr, BookDate, LastSynced, HomePCC from GdsBooking 
+                            SqlDialectEnum.MSSql => @"SELECT TOP 50 Gds, Pnr, BookDate, LastSynced, HomePCC from GdsBooking 
 WHERE LastOptimizationTime>@LastOptimizationTime
 AND LastSynced<@LastSynced",
                             _ => @"SELECT Gds, Pnr, BookDate, LastSynced, HomePCC from GdsBooking 

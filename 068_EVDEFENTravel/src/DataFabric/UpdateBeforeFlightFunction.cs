@@ -73,14 +73,14 @@ namespace EVDEFEN.Travel.DataFabric
                         // no row limit.
                         string sql = conn.SqlDialect() switch
                         {
-                            SqlDialectEnum.Postgres => $@"SELECT DISTINCT GdsBookingId FROM GdsFlightSegment
+                            SqlDialectEnum.PostgreSql => $@"SELECT DISTINCT GdsBookingId FROM GdsFlightSegment
 WHERE DepartureDateTimeUtc<@departureEdgeUtc
   AND Missed=false
   AND ArrivalDateTimeUtc>@now
   AND DepartureDateTimeUtc - LastSynced > interval '{gap} minutes'
 LIMIT 50",
 
-                            SqlDialectEnum.MsSql => $@"SELECT DISTINCT TOP 50 GdsBookingId FROM GdsFlightSegment
+                            SqlDialectEnum.MSSql => $@"SELECT DISTINCT TOP 50 GdsBookingId FROM GdsFlightSegment
 WHERE DepartureDateTimeUtc<@departureEdgeUtc
 AND Missed=0
 AND ArrivalDateTimeUtc>@now

@@ -294,7 +294,7 @@ namespace EVDEFEN.Travel.FareRule
                 new ("RuleId", GdsFareRuleIndex),
                 new ("ResultId", Index),
                 new ("Code", categoryCode),
-                new (null, 1, BackendParameterCompareEnum.Limit)
+                new (null, 1, BackendParameterCompareEnum.Top)
             };
 
             return ObjectFabric.SearchObjects<GdsFareRuleCategory>(searchParameters, context).FirstOrDefault();
@@ -316,7 +316,7 @@ namespace EVDEFEN.Travel.FareRule
                 new ("RuleId", GdsFareRuleIndex),
                 new ("ResultId", Index),
                 new ("Code", categoryCode),
-                new (null, 1, BackendParameterCompareEnum.Limit)
+                new (null, 1, BackendParameterCompareEnum.Top)
             };
 
             return (await ObjectFabric.SearchObjectsAsync<GdsFareRuleCategory>(searchParameters, context, false, ct).ConfigureAwait(false)).FirstOrDefault();

@@ -88,7 +88,7 @@ namespace EVDEFEN.Travel.Processor
 		public override List<BackendParameter> GetSelectParameters(string tableName)
 		{
 			var ret = new List<BackendParameter>();
-			ret.Add(new BackendParameter("Id", CarrierRulesId, BackendParameterCompareEnum.Equals));
+			ret.Add(new BackendParameter("Id", CarrierRulesId, BackendParameterCompareEnum.EQ));
 			return ret;
 		}
 
@@ -358,17 +358,17 @@ namespace EVDEFEN.Travel.Processor
 			// Get agent-specific rules sets
 			var iataCodesParams = new List<BackendParameter>()
 			{
-				new("AgentIataCodes", null, BackendParameterCompareEnum.Equals),
-				new("AgentIataCodes", String.Empty, BackendParameterCompareEnum.Equals)
+				new("AgentIataCodes", null, BackendParameterCompareEnum.EQ),
+				new("AgentIataCodes", String.Empty, BackendParameterCompareEnum.EQ)
 			};
 			if (iataCode.IsNotEmpty())
 				iataCodesParams.Add(new BackendParameter(nameof(AgentIataCodes), $"%{iataCode}%", BackendParameterCompareEnum.Like));
 
 			ret.AddRange((await ObjectFabric.SearchObjectsAsync<CarrierRulesSet>(new List<BackendParameter>
 			{
-				new(null, iataCodesParams, BackendParameterCompareEnum.Or),
-				new(nameof(CarrierCode), carrierCode, BackendParameterCompareEnum.Equals),
-				new("Type", type, BackendParameterCompareEnum.Equals)
+				new(null, iataCodesParams, BackendParameterCompareEnum.CombineOR),
+				new(nameof(CarrierCode), carrierCode, BackendParameterCompareEnum.EQ),
+				new("Type", type, BackendParameterCompareEnum.EQ)
 			}, context, ct: ct).ConfigureAwait(false)).Where(a => a.IsActive &&
 			                                                      (a.ValidFrom == null || a.ValidFrom < (end ?? DateTime.MaxValue)) && (a.ValidTo == null || a.ValidTo > (start ?? DateTime.MinValue)))
 			                                               .OrderBy(a => a.ValidFrom).ToList());
@@ -386,9 +386,9 @@ namespace EVDEFEN.Travel.Processor
 				return null;
 			List<BackendParameter> @params = new()
 			{
-				new BackendParameter(null, new List<BackendParameter> { new(nameof(AgentIataCodes), $"%{iataCode}%", BackendParameterCompareEnum.Like), new(nameof(AgentIataCodes), null, BackendParameterCompareEnum.Equals), new(nameof(AgentIataCodes), string.Empty, BackendParameterCompareEnum.Equals) }, BackendParameterCompareEnum.Or),
-				new(nameof(CarrierCode), carrierCode, BackendParameterCompareEnum.Equals),
-				new(nameof(Type), type.GetFullName(), BackendParameterCompareEnum.Equals)
+				new BackendParameter(null, new List<BackendParameter> { new(nameof(AgentIataCodes), $"%{iataCode}%", BackendParameterCompareEnum.Like), new(nameof(AgentIataCodes), null, BackendParameterCompareEnum.EQ), new(nameof(AgentIataCodes), string.Empty, BackendParameterCompareEnum.EQ) }, BackendParameterCompareEnum.CombineOR),
+				new(nameof(CarrierCode), carrierCode, BackendParameterCompareEnum.EQ),
+				new(nameof(Type), type.GetFullName(), BackendParameterCompareEnum.EQ)
 			};
 			var rulesSets = (await ObjectFabric.SearchObjectsAsync<CarrierRulesSet>(@params, context, ct: ct).ConfigureAwait(false))?.ToArray()
 				?.Where(a => inactiveToo || a.IsActive && (a.ValidFrom == null || a.ValidFrom <= DateTime.UtcNow) && (a.ValidTo == null || a.ValidTo >= DateTime.UtcNow)).OrderBy(a => a.ValidFrom)

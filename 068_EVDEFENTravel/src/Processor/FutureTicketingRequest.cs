@@ -95,7 +95,7 @@ public class FutureTicketingRequest : PersistentObject
         {
             new("Pnr", pnr),
             new("Gds", gds.ToString()),
-            new("Id", "ASC", BackendParameterCompareEnum.OrderBy)
+            new("Id", "ASC", BackendParameterCompareEnum.Order)
         };
 
         // A request whose ProcessingTime is still in the future is hidden unless

@@ -36,7 +36,7 @@ public class ScheduledExportDispatcherAction : ActionBase
                 List<ScheduledExport> exports = await ObjectFabric.SearchObjectsAsync<ScheduledExport>(
                     new List<BackendParameter>
                     {
-                        new BackendParameter("Deleted", null, BackendParameterCompareEnum.Equal),
+                        new BackendParameter("Deleted", null, BackendParameterCompareEnum.EQ),
                         new BackendParameter("IsActive", true),
                     },
                     context,

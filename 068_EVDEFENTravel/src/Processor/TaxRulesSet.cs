@@ -72,7 +72,7 @@ namespace EVDEFEN.Travel.Processor
 	    public override List<BackendParameter> GetSelectParameters(string tableName)
         {
             var par = new List<BackendParameter>();
-            par.Add(new BackendParameter(nameof(TaxCode), TaxCode, BackendParameterCompareEnum.Eq));
+            par.Add(new BackendParameter(nameof(TaxCode), TaxCode, BackendParameterCompareEnum.EQ));
 
             return par;
         }

@@ -316,7 +316,7 @@ public partial class Rfisc
         if ((pnr is not null || ticketNumber is not null || emdNumber is not null))
         {
             //with gds, pnr and tickets or EMDs
-            IncidentUnknownRfisc.ReportIncident(context, gdsType ?? GdsEnum.Undefined,
+            IncidentUnknownRfisc.ReportIncident(context, gdsType ?? GdsEnum.Unknown,
                     rfic, rfisc,
                     workItem.GuidId, pnr, ticketNumber, emdNumber, null);                
         }        

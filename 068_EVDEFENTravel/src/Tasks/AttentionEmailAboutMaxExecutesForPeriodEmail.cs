@@ -97,11 +97,11 @@ public class AttentionEmailAboutMaxExecutesForPeriodEmail : SystemEmail
     List<Email> sentEmails = await ObjectFabric.SearchObjectsAsync<Email>(new List<BackendParameter>
     {
       new BackendParameter("subject", sentSearchLike, BackendParameterCompareEnum.Like),
-      new BackendParameter("EmailType", (int) EmailTypeEnum.System, BackendParameterCompareEnum.Equal),
-      new BackendParameter("ToAddress", scheme.ErrorsEmailTo, BackendParameterCompareEnum.Equal),
+      new BackendParameter("EmailType", (int) EmailTypeEnum.System, BackendParameterCompareEnum.EQ),
+      new BackendParameter("ToAddress", scheme.ErrorsEmailTo, BackendParameterCompareEnum.EQ),
       new BackendParameter("created", DateTime.UtcNow.AddHours(-safeHours), BackendParameterCompareEnum.GreatherThan),
-      new BackendParameter("created", "DESC", BackendParameterCompareEnum.OrderBy),
-      new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+      new BackendParameter("created", "DESC", BackendParameterCompareEnum.Order),
+      new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
     }, context, false, ct).ConfigureAwait(false);
 
     if (ct.IsCancellationRequested) return null;

@@ -40,8 +40,8 @@ public class BackofficeDataLoadForMismatchCheckAction : ActionBase
     // Fetches only the newest stored record by issue date, to find where loading should resume.
     var ticketInfo = await ObjectFabric.SearchObjectsAsync<BackofficeTicketData>(new List<BackendParameter>
       {
-        new BackendParameter("issued", "DESC", BackendParameterCompareEnum.OrderBy),
-        new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+        new BackendParameter("issued", "DESC", BackendParameterCompareEnum.Order),
+        new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
       }, context, false, ct).ConfigureAwait(false);
 
     BackofficeTicketData lastLoaded = ticketInfo?.FirstOrDefault();

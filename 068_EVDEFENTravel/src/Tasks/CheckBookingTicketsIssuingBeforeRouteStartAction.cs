@@ -62,7 +62,7 @@ namespace EVDEFEN.Travel.Tasks
 							List<BrivoLio.BackendParameter> bparams = new List<BrivoLio.BackendParameter>
 							{
 								new BrivoLio.BackendParameter(nameof(GdsDocSaleInfo.FullyTicketedChecked), false),
-								new BrivoLio.BackendParameter("pnr", null, BackendParameterCompareEnum.NotEqual),
+								new BrivoLio.BackendParameter("pnr", null, BackendParameterCompareEnum.NEQ),
 								new BrivoLio.BackendParameter(nameof(GdsDocSaleInfo.DocType), GdsDocType.Ticket),
 								new BrivoLio.BackendParameter(nameof(GdsDocSaleInfo.Loaded), DateTime.UtcNow.AddDays(-1), BackendParameterCompareEnum.Greater)
 							};

@@ -447,13 +447,13 @@ namespace EVDEFEN.Travel.Tasks
 					}
 				}
 
-				if (filters.ErrorType != WorkHistoryItemClassEnum.None)
+				if (filters.ErrorType != WorkHistoryItemClassEnum.Unclassified)
 				{
 					var errorCaption = filters.ErrorType switch
 					{
 						WorkHistoryItemClassEnum.Warning => "warnings",
 						WorkHistoryItemClassEnum.Error => "errors",
-						WorkHistoryItemClassEnum.Critical => "critical errors",
+						WorkHistoryItemClassEnum.Fatal => "critical errors",
 						_ => filters.ErrorType.ToString(),
 					};
 

@@ -549,7 +549,7 @@ group by  coalesce(sub.tkts,sub.docno), coalesce(sub.pnrs, sub.pnr)
         if (duplicates?.Any() == true)
         {
             // Ticket numbers are combined with OR, so any matching document is selected.
-            parameters.Add(new BackendParameter(null, duplicates.Select(x => new BackendParameter("docno", x)).ToList(), BackendParameterCompareEnum.Or));
+            parameters.Add(new BackendParameter(null, duplicates.Select(x => new BackendParameter("docno", x)).ToList(), BackendParameterCompareEnum.CombineOR));
         }
 
         if (!parameters.Any())

@@ -73,7 +73,7 @@ namespace EVDEFEN.Travel.Tasks
 						new("GhostChecked", false),
 						new("DocType", GdsDocType.Ticket),
 						new("Loaded", DateTime.UtcNow.AddDays(-30), BackendParameterCompareEnum.Greater),
-						new(null, new List<BackendParameter> { new ("BlockUpdate", false), new("BlockUpdate", null) }, BackendParameterCompareEnum.Or),
+						new(null, new List<BackendParameter> { new ("BlockUpdate", false), new("BlockUpdate", null) }, BackendParameterCompareEnum.CombineOR),
 					};
 					// An OfficeId of the form "PCC@Gds" narrows the search to one office.
 					// Enum.Parse throws on an unknown GDS name, and the outer catch handles that.

@@ -134,7 +134,7 @@ namespace EVDEFEN.Travel.Tasks
                                     var lastLoaded = (await ObjectFabric.SearchObjectsAsync<GdsDocSaleInfo>(
                                         new List<BackendParameter>() {
                                             new(nameof(GdsDocSaleInfo.OfficeId), office.OfficeId),
-                                            new(nameof(GdsDocSaleInfo.Loaded), "DESC", BackendParameterCompareEnum.orderby),
+                                            new(nameof(GdsDocSaleInfo.Loaded), "DESC", BackendParameterCompareEnum.Order),
                                             new((string?)null, 1, BackendParameterCompareEnum.take)
                                         },
                                         innercontext, false, token: ct).ConfigureAwait(false))?.FirstOrDefault();
@@ -335,7 +335,7 @@ namespace EVDEFEN.Travel.Tasks
             var gdsContext = new DataContext(context, false, false);
             try
             {
-                gdsContext.CacheUse = CacheUseHint.NoCache;
+                gdsContext.CacheUse = CacheUseHint.Disable;
                 gdsContext.BackendHints |= BackendHintEnum.NoCheckBackendTimezone;
 
                 GdsSession? session = null;

@@ -73,7 +73,7 @@ namespace EVDEFEN.Travel.Tasks
                                 {
                                     new BackendParameter("TicketNumber", RefundedTicket.EmptyTicketNumber(office.OfficeId)),
                                     new BackendParameter("RefundDate", null, BackendParameterCompareEnum.Null)
-                                }, BackendParameterCompareEnum.Or),
+                                }, BackendParameterCompareEnum.CombineOR),
 
                                 new BackendParameter("Added", "DESC", BackendParameterCompareEnum.OrderByDesc),
                                 new BackendParameter(null, 1, BackendParameterCompareEnum.Limitation),
@@ -109,10 +109,10 @@ namespace EVDEFEN.Travel.Tasks
                                     new BackendParameter("Total", "%000.000",
                                         BackendParameterCompareEnum.NotLike),
                                     new BackendParameter("added", DateTime.Now.AddMonths(-2),
-                                        BackendParameterCompareEnum.Gt),
-                                    new BackendParameter("refunddate", null, BackendParameterCompareEnum.Equal),
+                                        BackendParameterCompareEnum.GT),
+                                    new BackendParameter("refunddate", null, BackendParameterCompareEnum.EQ),
                                     new BackendParameter("foundinofficeid", office.OfficeId,
-                                        BackendParameterCompareEnum.Equal),
+                                        BackendParameterCompareEnum.EQ),
                                     new BackendParameter("added", "DESC", BackendParameterCompareEnum.OrderByDesc),
                                 }, context, true, ct).ConfigureAwait(false);
 

@@ -30,7 +30,7 @@ namespace EVDEFEN.Travel.TextTemplates
         {
         }
 
-        public override VariableScope Scope => VariableScope.Booking | VariableScope.Client | VariableScope.Workitem | VariableScope.Employee;
+        public override VariableScope Scope => VariableScope.Booking | VariableScope.Client | VariableScope.WorkItem | VariableScope.Employee;
 
         protected override async Task<dynamic> OnGetMoneyValueAsync(DataContext context, object[] data, OutputTypeEnum outType, CancellationToken ct)
         {

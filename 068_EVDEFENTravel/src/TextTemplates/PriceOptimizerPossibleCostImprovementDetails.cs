@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.TextTemplates
         {
         }
 
-        public override VariableScope Scope => VariableScope.Booking | VariableScope.Workitem;
+        public override VariableScope Scope => VariableScope.Booking | VariableScope.WorkItem;
 
         public override async Task<dynamic> OnGetValueAsync(DataContext context, object[] data, OutputTypeEnum outType, CancellationToken ct)
         {

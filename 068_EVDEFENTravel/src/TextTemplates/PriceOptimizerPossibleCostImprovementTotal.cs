@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.TextTemplates
         {
         }
 
-        public override VariableScope Scope => VariableScope.Booking | VariableScope.Workitem;
+        public override VariableScope Scope => VariableScope.Booking | VariableScope.WorkItem;
 
         public override dynamic OnGetValue(DataContext context, object[] data, OutputTypeEnum outType)
         {

@@ -44,7 +44,7 @@ namespace EVDEFEN.Web.Services.Agent.History
         {
             // Rows are selected by the Guid key alone, which matches Id below.
             return [
-                new BackendParameter("Id", GuidId, BackendParameterCompareEnum.Equal)
+                new BackendParameter("Id", GuidId, BackendParameterCompareEnum.EQ)
             ];
         }
 

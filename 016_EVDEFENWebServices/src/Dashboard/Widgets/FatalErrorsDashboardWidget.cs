@@ -42,7 +42,7 @@ public class FatalErrorsDashboardWidget : DashboardWidget
         {
             new("Started", null!, BackendParameterCompareEnum.NotNull),
 
-            new("Started", period.Item1, BackendParameterCompareEnum.GreaterOrEqual),
+            new("Started", period.Item1, BackendParameterCompareEnum.GE),
             new("Started", period.Item2, BackendParameterCompareEnum.LowerOrEqual),
 
             new("LastError", null!, BackendParameterCompareEnum.NotNull)

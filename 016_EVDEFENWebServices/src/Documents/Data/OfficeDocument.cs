@@ -51,7 +51,7 @@ public class OfficeDocument
         
         // Falls back to the tiny record's GDS only when the ticket's own value is UNKNOWN;
         // ticketTiny may be null here.
-        if (officeTicket.Gds == GdsEnum.UNKNOWN)
+        if (officeTicket.Gds == GdsEnum.Unknown)
             officeTicket.Gds = ticketTiny.GetGds();
         
         officeTicket.Status = ticket.GetStatus();

@@ -24,10 +24,10 @@ namespace EVDEFEN.Web.Services.SchemeInstanceHistory.Data
                 // serious class first; an empty or all-Undefined group yields Undefined. Items
                 // must not be null here, unlike the flag properties above.
                 var mins = Items
-                    .Where(n => n.MostImportantEventClass != WorkHistoryItemClassEnum.Undefined)
+                    .Where(n => n.MostImportantEventClass != WorkHistoryItemClassEnum.Unclassified)
                     .Select(n => n.MostImportantEventClass)
                     .ToArray();
-                return mins.Any() ? mins.Min(n => n) : WorkHistoryItemClassEnum.Undefined;
+                return mins.Any() ? mins.Min(n => n) : WorkHistoryItemClassEnum.Unclassified;
             }
         }
 
@@ -36,7 +36,7 @@ namespace EVDEFEN.Web.Services.SchemeInstanceHistory.Data
             get
             {
                 var max = MostImportantEventClass;
-                return max == WorkHistoryItemClassEnum.Exception || max == WorkHistoryItemClassEnum.Error;
+                return max == WorkHistoryItemClassEnum.Error || max == WorkHistoryItemClassEnum.Error;
             }
         }
     }
@@ -106,7 +106,7 @@ namespace EVDEFEN.Web.Services.SchemeInstanceHistory.Data
                 switch (Session.MostImportantEventClass)
                 {
                     case WorkHistoryItemClassEnum.Error:
-                    case WorkHistoryItemClassEnum.Exception:
+                    case WorkHistoryItemClassEnum.Error:
                         return true;
                 }
 

@@ -15,8 +15,8 @@ namespace EVDEFEN.Support.Services.Issues
       var par = new List<BackendParameter>
       {
          new BackendParameter("GdsBookingId", null, BackendParameterCompareEnum.IsNotNull),
-         new BackendParameter("LastMessage", "DESC", BackendParameterCompareEnum.OrderBy),
-         new BackendParameter(null, count, BackendParameterCompareEnum.Limit),
+         new BackendParameter("LastMessage", "DESC", BackendParameterCompareEnum.Order),
+         new BackendParameter(null, count, BackendParameterCompareEnum.Top),
       };
 
       // Rows are ordered by latest message first, so DistinctBy keeps the most recent issue for
@@ -41,8 +41,8 @@ namespace EVDEFEN.Support.Services.Issues
       // Matches booking ids that begin with the upper-cased PNR and a slash. For example, "abc123"
       // becomes "ABC123/%".
       par.Add(new BackendParameter("GdsBookingId", "{0}/%".FormatWith(pnr.ToUpper()), BackendParameterCompareEnum.Like));
-      par.Add(new BackendParameter("LastMessage", "DESC", BackendParameterCompareEnum.OrderBy));
-      par.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Limit));
+      par.Add(new BackendParameter("LastMessage", "DESC", BackendParameterCompareEnum.Order));
+      par.Add(new BackendParameter(null, 1, BackendParameterCompareEnum.Top));
 
       return ObjectFabric
         .SearchObjects(typeof(Issue), par, context, false)

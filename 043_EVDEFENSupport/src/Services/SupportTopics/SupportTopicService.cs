@@ -49,7 +49,7 @@ namespace EVDEFEN.Support.Services.SupportTopics
             // Pages start at 1: page 3 with size 20 gives offset 40. Page 0 would give a negative
             // offset.
             int firstItemIndex = (page - 1) * pageSize;
-            parameters.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.Limit));
+            parameters.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.Top));
             parameters.Add(new BackendParameter(null, firstItemIndex, BackendParameterCompareEnum.Offset));
 
             // Unknown or null sort fields fall back to Name, so only the two mapped fields ever
@@ -64,7 +64,7 @@ namespace EVDEFEN.Support.Services.SupportTopics
                     sortField = NameField;
                     break;
             }
-            parameters.Add(new BackendParameter(sortField, isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.OrderBy));
+            parameters.Add(new BackendParameter(sortField, isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order));
 
             var searchObjects = ObjectFabric.SearchObjects(typeof(IssueCategory), parameters, context).OfType<IssueCategory>();
 
@@ -75,11 +75,11 @@ namespace EVDEFEN.Support.Services.SupportTopics
         {
             var parameters = new List<BackendParameter>();
 
-            parameters.Add(new BackendParameter(NameField, topicName, BackendParameterCompareEnum.Equal));
+            parameters.Add(new BackendParameter(NameField, topicName, BackendParameterCompareEnum.EQ));
             // An id of empty or "0" means a new topic, so no record is excluded. Otherwise the
             // topic may keep its own name.
             if (topicId.IsNotEmpty() && topicId != "0")
-                parameters.Add(new BackendParameter(nameof(IssueCategory.Id), topicId, BackendParameterCompareEnum.NotEqual));
+                parameters.Add(new BackendParameter(nameof(IssueCategory.Id), topicId, BackendParameterCompareEnum.NEQ));
 
             var existed = ObjectFabric.SearchObjects(typeof(IssueCategory), parameters, context).OfType<IssueCategory>().ToList();
 

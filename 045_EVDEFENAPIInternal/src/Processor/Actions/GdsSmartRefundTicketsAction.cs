@@ -78,12 +78,12 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
 
         // Only synced tickets go on; if any are left out, the unsynced current ones are recorded,
         // but the run continues.
-        var tinyTickets = tinyTicketsAll.Where(x => x.SyncState == SyncStateEnum.Synced).ToArray();
+        var tinyTickets = tinyTicketsAll.Where(x => x.SyncState == SyncStateEnum.Synchronized).ToArray();
 
         if (tinyTickets.Length != tinyTicketsAll.Length)
         {
             result.HistoryEvent = HistoryItemRefundTicketsNoSynchronizedDocs.Record(context, session,
-                tinyTicketsAll.Where(x => x.IsActual && x.SyncState != SyncStateEnum.Synced).ToArray());
+                tinyTicketsAll.Where(x => x.IsActual && x.SyncState != SyncStateEnum.Synchronized).ToArray());
         }
 
         // The original hints are restored in finally so the cache-only mode does not leak into
@@ -600,7 +600,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
                 
                 // Full refund
                 var filteredTicketsToRefund = ticketsToRefund.Where(x => !x.NothingToRefund && 
-                                                                         x.TicketSyncState == SyncStateEnum.Synced &&
+                                                                         x.TicketSyncState == SyncStateEnum.Synchronized &&
                                                                          x.DetermineRefundPcc(context, gdsSession.GDSType, pccScope.ScopeEnterPcc) == office.OfficeId);
                 foreach (var toRefund in filteredTicketsToRefund)
                 {
@@ -764,7 +764,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
         result.HistoryEvent = HistoryItemRefundTicketsResult.Record(context, gdsSession, ticketsToRefund, tickets);
         if (ticketsToRefund.Length == 0 ||
             ticketsToRefund.All(x =>  x.NothingToRefund ||
-                                     !x.TicketSyncState.Equals(SyncStateEnum.Synced)))
+                                     !x.TicketSyncState.Equals(SyncStateEnum.Synchronized)))
         {
             result.HistoryEvent = HistoryItemRefundTicketsNoWork.Record(context, gdsSession, tickets, ticketsToRefund);
             result.ErrorInfo    = result.HistoryEvent?.ToString(context);
@@ -816,7 +816,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
         var osis = ticketsToRefund.Where(x => !string.IsNullOrWhiteSpace(x.ZenbeviaMessage) &&
                                               !x.NothingToRefund &&
                                               !x.ZenbeviaSent &&
-                                              x.TicketSyncState == SyncStateEnum.Synced)
+                                              x.TicketSyncState == SyncStateEnum.Synchronized)
                                   .GroupBy(x => x.TicketCarrierCode);
         
         // Send only when all tickets were processed and some of them refunded, or when forced.
@@ -882,7 +882,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
         var remarks = ticketsToRefund.Where(x => !string.IsNullOrWhiteSpace(x.Remark) &&
                                                  !x.RemarkWrote &&
                                                  string.IsNullOrWhiteSpace(x.Error) &&
-                                                 x.TicketSyncState == SyncStateEnum.Synced &&
+                                                 x.TicketSyncState == SyncStateEnum.Synchronized &&
                                                  x.Refunded.GetValueOrDefault())
                                      .GroupBy(x => x.Remark);
 

@@ -157,8 +157,8 @@ public class VoluntaryRefundResult : PersistentObject {
     /// </summary>
     public override List<BackendParameter> GetSelectParameters(string tableName) {
         return new() {
-            new BackendParameter("TicketNo", this.TicketNo, BackendParameterCompareEnum.Equals),
-            new BackendParameter("RefundedMonth", this.RefundedDate.Date, BackendParameterCompareEnum.Equals)
+            new BackendParameter("TicketNo", this.TicketNo, BackendParameterCompareEnum.EQ),
+            new BackendParameter("RefundedMonth", this.RefundedDate.Date, BackendParameterCompareEnum.EQ)
         };
     }
     
@@ -170,7 +170,7 @@ public class VoluntaryRefundResult : PersistentObject {
     /// and share the partition.
     /// </summary>
     [DbBackendColumn("RefundedMonth", IsKey = true, Order = 2, DateTimeKindProcessing = DateTimeKindProcessingEnum.CutToMinutePrecision),
-     DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.CalendarMonthFromUtc), DataMember]
+     DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.Month), DataMember]
     internal DateTime RefundedDate { get; set; }
 
     /// <summary>
@@ -270,7 +270,7 @@ public class VoluntaryRefundResult : PersistentObject {
             // Matched on TicketNo only, so taxes from every month partition of this ticket are
             // returned.
             var parameters = new List<BackendParameter> {
-                new("TicketNo", this.TicketNo, BackendParameterCompareEnum.Equals)
+                new("TicketNo", this.TicketNo, BackendParameterCompareEnum.EQ)
             };
             // An empty array is cached when nothing is found, so no search is repeated.
             this._taxes = ObjectFabric.SearchObjects<VoluntaryRefundTax>(parameters, context, false)?.ToArray() ?? Array.Empty<VoluntaryRefundTax>();
@@ -289,7 +289,7 @@ public class VoluntaryRefundResult : PersistentObject {
             if (this._taxes != null) return this._taxes;
 
             var parameters = new List<BackendParameter> {
-                new("TicketNo", this.TicketNo, BackendParameterCompareEnum.Equals)
+                new("TicketNo", this.TicketNo, BackendParameterCompareEnum.EQ)
             };
             this._taxes = (await ObjectFabric.SearchObjectsAsync<VoluntaryRefundTax>(parameters, context, false, ct))?.ToArray()
                           ?? Array.Empty<VoluntaryRefundTax>();

@@ -24,7 +24,7 @@ public class VoluntaryRefundTax : PersistentObject {
     /// Copied from the parent's RefundedDate on save, so it lands in the same monthly partition.
     /// </summary>
     [DbBackendColumn("RefundedMonth", IsKey = true, Order = 2, AggregateToParentProperty = nameof(VoluntaryRefundResult.RefundedDate)),
-     DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.CalendarMonthFromUtc), DataMember,
+     DbDateRangePartitioning(1, DbDateRangePartitioningTypeEnum.Month), DataMember,
      DbForeignKey("_1", typeof(VoluntaryRefundResult), nameof(VoluntaryRefundResult.RefundedDate),
                   DbConstraintRuleEnum.Cascade, DbConstraintRuleEnum.Cascade)]
     private DateTime RefundedDate { get; set; }
@@ -82,8 +82,8 @@ public class VoluntaryRefundTax : PersistentObject {
     /// </summary>
     public override List<BackendParameter> GetSelectParameters(string tableName) {
         return new() {
-            new BackendParameter("TicketNo", this.TicketNo, BackendParameterCompareEnum.Equals),
-            new BackendParameter("TaxCode", this.TaxCode, BackendParameterCompareEnum.Equals)
+            new BackendParameter("TicketNo", this.TicketNo, BackendParameterCompareEnum.EQ),
+            new BackendParameter("TaxCode", this.TaxCode, BackendParameterCompareEnum.EQ)
         };
     }
 }

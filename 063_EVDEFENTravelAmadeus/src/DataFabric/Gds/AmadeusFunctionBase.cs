@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         protected override GdsSpecialCommandSymptom[] SpecialCommandBuiltInResponses => new[] {
             new GdsSpecialCommandSymptom(new[] { "FINISH OR IGNORE", "31|Application" },
             (errorText, a, errorShortMessage, errorDescription) => AnalyzeErrorResult.CallSpecialCommand(
-                    errorText, AnalyzeErrorResultEnum.Sucess, LogLevelEnum.Info, new IgnoreCommand(), errorShortMessage, errorDescription))
+                    errorText, AnalyzeErrorResultEnum.Sucess, LogLevelEnum.INFO, new IgnoreCommand(), errorShortMessage, errorDescription))
         };
 
         protected override string[] BrokenConnectionBuiltinResponses => AmadeusSettings.BrokenConnectionBuiltInResponses;

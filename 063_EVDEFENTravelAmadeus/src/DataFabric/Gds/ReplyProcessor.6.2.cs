@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         {
           // A stored office is used only when the IATA number maps to exactly one office. With
           // zero or several matches the agent from the reply stays.
-          var iataOffices = GdsOfficeInfo.GetOfficeInfoByIata(context, GdsEnum.SABRE, tkt.Iata);
+          var iataOffices = GdsOfficeInfo.GetOfficeInfoByIata(context, GdsEnum.Sabre, tkt.Iata);
           if (iataOffices.Length == 1)
             tkt.PCC = iataOffices[0].OfficeId;
         }

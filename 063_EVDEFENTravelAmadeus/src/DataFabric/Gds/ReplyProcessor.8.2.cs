@@ -139,7 +139,7 @@ public partial class ReplyProcessor
                     // stop here with a command error.
                     if ((context.BackendHints & BackendHintEnum.Search) == BackendHintEnum.Search)
                     {
-                        if (book.SyncState == SyncStateEnum.Synced)
+                        if (book.SyncState == SyncStateEnum.Synchronized)
                         {
                             await book.SetSyncResultAsync(context, SyncStateEnum.SoftSynced, null, ct).ConfigureAwait(false);
                             await book.SaveAsync(context, book.EditMode, ct).ConfigureAwait(false);
@@ -147,7 +147,7 @@ public partial class ReplyProcessor
 
                         log.Debug(@"It is search request so fill and return new GdsBooking");
                         book = new GdsBooking(true, GdsBooking.EncodeId(book.PNR));
-                        await book.SetSyncResultAsync(context, SyncStateEnum.Synced, null, ct).ConfigureAwait(false);
+                        await book.SetSyncResultAsync(context, SyncStateEnum.Synchronized, null, ct).ConfigureAwait(false);
                     }
                     else
                         return new FillDataResult(FillDataResultStatusEnum.CommandError, msg);

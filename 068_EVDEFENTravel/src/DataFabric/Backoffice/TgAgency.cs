@@ -113,8 +113,8 @@ namespace EVDEFEN.Travel.DataFabric.Backoffice
 		{
 			return new List<BackendParameter>
 			{
-				new BackendParameter("OfficeId", OfficeId, BackendParameterCompareEnum.Equal),
-				new BackendParameter("AgentId", AgentId, BackendParameterCompareEnum.Equal),
+				new BackendParameter("OfficeId", OfficeId, BackendParameterCompareEnum.EQ),
+				new BackendParameter("AgentId", AgentId, BackendParameterCompareEnum.EQ),
 			};
 		}
 

@@ -7,7 +7,7 @@ namespace EVDEFEN.Travel.DataFabric.DbService
     public class CleanNdcMarker : ControlScriptBase
     {
 
-        protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PgSql;
+        protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
         public override string Name => "CleanNdcMarker";
 

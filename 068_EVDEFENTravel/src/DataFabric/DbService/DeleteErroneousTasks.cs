@@ -6,7 +6,7 @@ namespace EVDEFEN.Travel.DataFabric.DbService
 {
     public class DeleteErroneousTasks : ControlScriptBase
     {
-        protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PgSql;
+        protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
         public override string Name => "DeleteErroneousTasks";
 

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric.DbService;
 /// </summary>
 public class FixCaseSensitiveBug : ControlScriptBase
 {
-	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
 	public override string Name => "FixCaseSensitiveBug";
 

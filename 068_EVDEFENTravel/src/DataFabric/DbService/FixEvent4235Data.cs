@@ -5,7 +5,7 @@ namespace EVDEFEN.Travel.DataFabric.DbService;
 
 public class FixEvent4235Data : ControlScriptBase
 {
-	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 
 	public override string Name => "FixEvent4235Data";
 

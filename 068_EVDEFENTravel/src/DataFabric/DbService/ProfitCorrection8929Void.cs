@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.DataFabric.DbService;
 /// </summary>
 public class ProfitCorrection8929Void : ControlScriptBase
 {
-	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.MsSql;
+	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.MSSql;
 
 	public override string Name => "ProfitCorrection8929Void";
 
@@ -46,9 +46,9 @@ public class ProfitCorrection8929Void : ControlScriptBase
 			//increase: zero
 			var searchParameters = new List<BackendParameter>()
 			{
-				new("Changed", new DateTime(2023, 10, 10, 0, 0, 0, DateTimeKind.Utc),BackendParameterCompareEnum.GreaterOrEqual),
-				new("ChangeType", BookingCostsChangeTypeEnum.VirtualRebook.ToString(),BackendParameterCompareEnum.Equal),
-				new("Increase", 0,BackendParameterCompareEnum.Equal)
+				new("Changed", new DateTime(2023, 10, 10, 0, 0, 0, DateTimeKind.Utc),BackendParameterCompareEnum.GE),
+				new("ChangeType", BookingCostsChangeTypeEnum.VirtualRebook.ToString(),BackendParameterCompareEnum.EQ),
+				new("Increase", 0,BackendParameterCompareEnum.EQ)
 			};
 			factsToCheck = await ObjectFabric.SearchObjectsAsync<GdsBookingCostsChangeFact>(searchParameters, context, true, ct);
 		}

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.DbService;
 
 public class ProfitCorrection9009 : ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PgSql;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
     public override string Name => nameof(ProfitCorrection9009);
     public override int Version => -1;
     public override string? Sql => null;

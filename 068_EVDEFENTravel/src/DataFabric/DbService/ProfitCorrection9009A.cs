@@ -32,7 +32,7 @@ public class ProfitCorrection9009A: ControlScriptBase
 		public string FullBookingId => ObjectFabric.MakeFullId(typeof(GdsBooking), BookingId);
 	};
 
-	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 	public override string Name => nameof(ProfitCorrection9009A);
 	public override int Version => -1;
 

@@ -37,7 +37,7 @@ public class ProfitCorrection9169: ControlScriptBase
 		public string FullBookingId => ObjectFabric.MakeFullId(typeof(GdsBooking), BookingId);
 	};
 
-	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Postgres;
+	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 	public override string Name => nameof(ProfitCorrection9169);
 	public override int Version => -1;
 

@@ -75,7 +75,7 @@ public class ProfitCorrection9174_2 : ControlScriptBase
 
             context1.BackendHints = BackendHintEnum.TransactionIsolationReadCommittedOverride |
                                     BackendHintEnum.PqLoadRequired;
-            context1.CacheUse = CacheUseHint.NoCache;
+            context1.CacheUse = CacheUseHint.Disable;
 
             var instance = await SchemeInstance.GetAsync(context1, d.InstanceId, false, ct);
             if (instance is null)

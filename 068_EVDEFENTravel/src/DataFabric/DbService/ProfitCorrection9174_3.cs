@@ -41,7 +41,7 @@ public class ProfitCorrection9174_3 : ControlScriptBase
 		{
 			var searchParams = new List<BackendParameter>
 			{
-				new ("ChangeType", BookingCostsChangeTypeEnum.Pricing.ToString(), BackendParameterCompareEnum.Equal),
+				new ("ChangeType", BookingCostsChangeTypeEnum.Pricing.ToString(), BackendParameterCompareEnum.EQ),
 				new ("Changed", new DateTime(2023, 11, 1), BackendParameterCompareEnum.GreaterThan),
 				new ("Increase", 0, BackendParameterCompareEnum.Greater),
 				new ("InstanceId", null, BackendParameterCompareEnum.Greater)

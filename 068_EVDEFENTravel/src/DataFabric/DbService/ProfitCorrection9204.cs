@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric.DbService;
 /// </summary>
 public class ProfitCorrection9204 : ControlScriptBase
 {
-	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.POSTGRE;
+	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 	public override string Name => nameof(ProfitCorrection9204);
 	public override int Version => -1;
 	public override string? Sql => null;

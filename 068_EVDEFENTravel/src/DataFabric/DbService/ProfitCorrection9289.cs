@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.DataFabric.DbService;
 /// </summary>
 public class ProfitCorrection9289 : ControlScriptBase
 {
-	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.POSTGRE;
+	protected override SqlDialectEnum SqlDialect => SqlDialectEnum.PostgreSql;
 	public override string Name => nameof(ProfitCorrection9289);
 	public override int Version => -1;
 	public override string? Sql => null;
@@ -92,7 +92,7 @@ and changed> '2023-12-01';"))
 				// one session is required. Zero or several matches skip the booking.
 				var searchParameters = new List<BackendParameter>
 				{
-					new(nameof(HistorySession.Start), changeFact.Changed, BackendParameterCompareEnum.GreaterOrEquals),
+					new(nameof(HistorySession.Start), changeFact.Changed, BackendParameterCompareEnum.GE),
 					new(nameof(HistorySession.Finish), changeFact.Changed.AddSeconds(-2), BackendParameterCompareEnum.Less),
 					new(nameof(HistorySession.WorkItem), schemeInstance.Id)
 				};

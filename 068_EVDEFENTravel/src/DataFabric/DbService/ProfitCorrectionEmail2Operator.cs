@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.DataFabric.DbService;
 
 public class ProfitCorrectionEmail2Operator : ControlScriptBase
 {
-    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.MSSQL;
+    protected override SqlDialectEnum SqlDialect => SqlDialectEnum.MSSql;
 
     public override string Name => "ProfitCorrectionEmail2Operator";
 

@@ -32,35 +32,35 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// </summary>
         public static AnalyzeErrorResult Repeat(string errorMsg, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error, LogLevelEnum.Debug) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error, LogLevelEnum.DEBUG) { ErrorDescription = errorDescription };
         }
 
         public static AnalyzeErrorResult Error(string errorMsg, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error, LogLevelEnum.Error) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error, LogLevelEnum.ERROR) { ErrorDescription = errorDescription };
         }
         public static AnalyzeErrorResult Repeat(string errorMsg, TimeSpan repeatDelay, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error, LogLevelEnum.Debug) { Delay = repeatDelay, ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error, LogLevelEnum.DEBUG) { Delay = repeatDelay, ErrorDescription = errorDescription };
         }
         public static AnalyzeErrorResult NoRepeat(string errorMsg, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat, LogLevelEnum.Warning) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat, LogLevelEnum.WARN) { ErrorDescription = errorDescription };
         }
 
         public static AnalyzeErrorResult NoRepeatInfo(string errorMsg, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat, LogLevelEnum.Debug) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat, LogLevelEnum.DEBUG) { ErrorDescription = errorDescription };
         }
 
         public static AnalyzeErrorResult Break(string errorMsg, bool logAsWarning = false, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Break, logAsWarning ? LogLevelEnum.Warning : LogLevelEnum.Error) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Break, logAsWarning ? LogLevelEnum.WARN : LogLevelEnum.ERROR) { ErrorDescription = errorDescription };
         }
 
         public static AnalyzeErrorResult ReportNoObjectInGds(string errorMsg, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.NoInfoInGds, LogLevelEnum.Warning) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.NoInfoInGds, LogLevelEnum.WARN) { ErrorDescription = errorDescription };
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             string errorShortMsg = null, string errorDescription = null
         )
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Break, LogLevelEnum.Debug) { PostponeDelay = postponeDelay, PostponeToFatalStopInterval = postponeToFatalStopInterval, ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Break, LogLevelEnum.DEBUG) { PostponeDelay = postponeDelay, PostponeToFatalStopInterval = postponeToFatalStopInterval, ErrorDescription = errorDescription };
         }
 
         public static AnalyzeErrorResult CallSpecialCommand(string errorMsg, AnalyzeErrorResultEnum errorResult, LogLevelEnum logLevel, IAdditionalGdsCommand[] commands, string errorShortMsg = null, string errorDescription = null, TimeSpan repeatDelay = default)
@@ -93,7 +93,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
         public static AnalyzeErrorResult StopFurtherProcessing(string errorMsg, bool logAsWarning, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.NoFurtherProcessing, logAsWarning ? LogLevelEnum.Warning : LogLevelEnum.Error) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.NoFurtherProcessing, logAsWarning ? LogLevelEnum.WARN : LogLevelEnum.ERROR) { ErrorDescription = errorDescription };
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// </summary>
         public static AnalyzeErrorResult Freeze(string errorMsg, TimeSpan postponeDelay, TimeSpan? postponeToFatalStopInterval = default, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.FreezeGDS, LogLevelEnum.Debug) { FreezeGdsAccess = postponeDelay, PostponeDelay = postponeDelay, PostponeToFatalStopInterval = postponeToFatalStopInterval, ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.FreezeGDS, LogLevelEnum.DEBUG) { FreezeGdsAccess = postponeDelay, PostponeDelay = postponeDelay, PostponeToFatalStopInterval = postponeToFatalStopInterval, ErrorDescription = errorDescription };
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             if (reaction.FreezeTime != null)
                 result |= AnalyzeErrorResultEnum.FreezeGDS;
 
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, result, LogLevelEnum.Debug)
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, result, LogLevelEnum.DEBUG)
             {
                 FreezeGdsAccess = reaction.FreezeTime ?? TimeSpan.Zero,
                 Delay = reaction.RepeatPause ?? TimeSpan.Zero,
@@ -133,22 +133,22 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
         public static AnalyzeErrorResult Terminate(string errorMsg, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.TerminateSession, LogLevelEnum.Error) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.TerminateSession, LogLevelEnum.ERROR) { ErrorDescription = errorDescription };
         }
 
         public static AnalyzeErrorResult BrokenConnection(string errorMsg, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.TerminateSession | AnalyzeErrorResultEnum.BrokenConnection, LogLevelEnum.Error) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.TerminateSession | AnalyzeErrorResultEnum.BrokenConnection, LogLevelEnum.ERROR) { ErrorDescription = errorDescription };
         }
 
         public static AnalyzeErrorResult ReOpenPnr(string errorMsg, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.ReopenPnr, LogLevelEnum.Error) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.ReopenPnr, LogLevelEnum.ERROR) { ErrorDescription = errorDescription };
         }
 
         public static AnalyzeErrorResult SimultaneousChanges(string errorMsg, string errorShortMsg = null, string errorDescription = null)
         {
-            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.SimultaneousChanges, LogLevelEnum.Error) { ErrorDescription = errorDescription };
+            return new AnalyzeErrorResult(errorMsg, errorShortMsg, AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat | AnalyzeErrorResultEnum.SimultaneousChanges, LogLevelEnum.ERROR) { ErrorDescription = errorDescription };
         }
 
 
@@ -164,7 +164,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             ErrorLogLevel = LogLevelEnum.Ignore;
         }
 
-        private AnalyzeErrorResult(string errorMsg, string errorShortMsg, AnalyzeErrorResultEnum errorResult, LogLevelEnum logLevel = LogLevelEnum.Error)
+        private AnalyzeErrorResult(string errorMsg, string errorShortMsg, AnalyzeErrorResultEnum errorResult, LogLevelEnum logLevel = LogLevelEnum.ERROR)
         {
             ErrorMsg = errorMsg;
             ErrorShortMsg = errorShortMsg;
@@ -267,6 +267,6 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// so changing it changes every later user of Unknown.
         /// </summary>
         public static AnalyzeErrorResult Unknown { get; } =
-        new AnalyzeErrorResult("Unknown error." , "Unknown error.", AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat, LogLevelEnum.Error);
+        new AnalyzeErrorResult("Unknown error." , "Unknown error.", AnalyzeErrorResultEnum.Error | AnalyzeErrorResultEnum.NoRepeat, LogLevelEnum.ERROR);
     }
 }

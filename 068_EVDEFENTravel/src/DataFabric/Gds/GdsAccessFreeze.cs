@@ -64,7 +64,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 		/// <summary>
 		/// Stored as given and compared with DateTime.UtcNow, so the value must be UTC.
 		/// </summary>
-		[DbBackendColumn("Frozen", Order = 5, DateTimeKindProcessing = DateTimeKindProcessingEnum.LeaveAsIs)]
+		[DbBackendColumn("Frozen", Order = 5, DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified)]
 		[DataMember]
 		public DateTime FrozenUntilUtc { get; set; }
 

@@ -54,8 +54,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         {
             var searchParameters = new List<BackendParameter>
             {
-                new BackendParameter("GDS", Gds, BackendParameterCompareEnum.Equal),
-                new BackendParameter("PNR", Pnr, BackendParameterCompareEnum.Equal),
+                new BackendParameter("GDS", Gds, BackendParameterCompareEnum.EQ),
+                new BackendParameter("PNR", Pnr, BackendParameterCompareEnum.EQ),
             };
             return searchParameters;
         }
@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         [DbBackendColumn("PNR", IsKey = true, Order = 1, MaxLength = 15)]
         public string Pnr { get; set; }
 
-        [DbBackendColumn("Created", DateTimeKindProcessing = DateTimeKindProcessingEnum.ConvertToUniversalTime,
+        [DbBackendColumn("Created", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc,
             Order = 5)]
         [DataMember]
         public DateTime CreatedUtc { get; set; }

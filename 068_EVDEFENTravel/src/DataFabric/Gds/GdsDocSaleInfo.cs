@@ -286,14 +286,14 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
     [DbIndex("_3", 3)]
     public string OfficeId { get; set; }
 
-    [DbBackendColumn("Loaded", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc)]
+    [DbBackendColumn("Loaded", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     [DbIndex("_1", 2, isDescending: true)]
     [DbIndex("_2", 2)]
     [DbIndex("_3", 4)]
     public DateTime Loaded { get; protected set; }
 
     [DbBackendColumn("DocDataUpdated", Order = 20, Default = null,
-        DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc)]
+        DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     [DbIndex("_2", 3)]
     public DateTime? DocDataUpdated { get; set; }
 
@@ -361,7 +361,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
     public string Pnr { get; set; }
 
     [DbBackendColumn("Issued", Order = 140, Default = null,
-        DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc)]
+        DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     public DateTime? Issued { get; set; }
 
     [DbBackendColumn("CarrierCode", Order = 150, MaxLength = 5)]
@@ -1351,7 +1351,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
         {
             new("Gds", gds.ToString()),
             new("Scope", officeid),
-            new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.Gt),
+            new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GT),
             new(null, 1, BackendParameterCompareEnum.Funct),
         };
         var officeBans = await ObjectFabric.SearchObjectsAsync<GdsFunctionBan>(parameters, context, false, ct)
@@ -1518,7 +1518,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                 new(kBlockUpdate, false),
             }, BackendParameterCompareEnum.OrAnd),
             new(kLoaded, DateTime.UtcNow.AddDays(TaskSchedulerSettings.UpdateMaximumGdsObjects ? -365 : -2),
-                BackendParameterCompareEnum.Ge),
+                BackendParameterCompareEnum.GE),
             new(kLoaded, "desc", BackendParameterCompareEnum.Other)
         };
         if (gds is not null and not 0)
@@ -1548,7 +1548,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                 new(kBlockUpdate),
                 new(kBlockUpdate, false),
             }, BackendParameterCompareEnum.OrAnd),
-            new(kLoaded, DateTime.UtcNow.AddDays(-1), BackendParameterCompareEnum.Ge),
+            new(kLoaded, DateTime.UtcNow.AddDays(-1), BackendParameterCompareEnum.GE),
         };
         if (gds is not null and not 0)
         {

@@ -70,7 +70,7 @@ public class GdsDocSalesDuplicatesInfo : PersistentObject
   [DbBackendColumn("docNo", IsKey = true, MaxLength = 17, Order = 0)]
   public string DocNo { get; set; }
 
-  [DbBackendColumn("ResultDate", IsKey = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.ConvertToUtc,
+  [DbBackendColumn("ResultDate", IsKey = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc,
     Order = 10)]
   public DateTime ResultDate { get; protected set; }
 

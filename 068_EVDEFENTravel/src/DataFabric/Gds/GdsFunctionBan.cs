@@ -71,11 +71,11 @@ public class GdsFunctionBan : PersistentObject
   [DataMember]
   public GdsEnum Gds { get; set; }
 
-  [DbBackendColumn("BanStart", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.ConvertToUtc)]
+  [DbBackendColumn("BanStart", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
   [DataMember]
   public DateTime BanStartUtc { get; set; }
 
-  [DbBackendColumn("BanEnd", Order = 11, DateTimeKindProcessing = DateTimeKindProcessingEnum.ConvertToUtc)]
+  [DbBackendColumn("BanEnd", Order = 11, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
   [DataMember]
   public DateTime BanEndUtc { get; set; }
 
@@ -88,7 +88,7 @@ public class GdsFunctionBan : PersistentObject
     var searchParameters = new System.Collections.Generic.List<BackendParameter>
     {
       new("Gds", gds.ToString()), new("CallName", functionName.Truncate(50)), new("Scope", scope.Truncate(50)),
-      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GreateOrEqual), new(null, 1, BackendParameterCompareEnum.SortDown)
+      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GE), new(null, 1, BackendParameterCompareEnum.SortDown)
     };
     var ban = ObjectFabric.SearchObjects<GdsFunctionBan>(searchParameters, context, false).FirstOrDefault();
     // The end time is checked again against a fresh UtcNow, so a ban ending between the query and
@@ -101,7 +101,7 @@ public class GdsFunctionBan : PersistentObject
     var searchParameters = new System.Collections.Generic.List<BackendParameter>
     {
       new("Gds", gds.ToString()), new("CallName", functionName.Truncate(50)), new("Scope", scope.Truncate(50)),
-      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GreateOrEqual), new(null, 1, BackendParameterCompareEnum.SortDown)
+      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GE), new(null, 1, BackendParameterCompareEnum.SortDown)
     };
     var ban = (await ObjectFabric.SearchObjectsAsync<GdsFunctionBan>(searchParameters, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
     return ban?.BanEndUtc > DateTime.UtcNow;
@@ -112,7 +112,7 @@ public class GdsFunctionBan : PersistentObject
     var searchParameters = new System.Collections.Generic.List<BackendParameter>
     {
       new("Gds", gds.ToString()), new("CallName", functionName.Truncate(50)), new("Scope", scope.Truncate(50)),
-      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GreateOrEqual), new(null, 1, BackendParameterCompareEnum.SortDown)
+      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GE), new(null, 1, BackendParameterCompareEnum.SortDown)
     };
     var ban = (await ObjectFabric.SearchObjectsAsync<GdsFunctionBan>(searchParameters, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
 
@@ -133,7 +133,7 @@ public class GdsFunctionBan : PersistentObject
   {
     // Returns all active bans for the key, unsorted.
     var searchParameters = new System.Collections.Generic.List<BackendParameter> { new("Gds", gds.ToString()), new("CallName", functionName.Truncate(50)), new("Scope", scope.Truncate(50)),
-      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GreateOrEqual) };
+      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GE) };
     return (await ObjectFabric.SearchObjectsAsync<T>(searchParameters, context, false, ct).ConfigureAwait(false)).ToArray();
   }
 
@@ -142,7 +142,7 @@ public class GdsFunctionBan : PersistentObject
     // The prefix is matched with LIKE and is not truncated; '%' or '_' inside the prefix act as
     // wildcards.
     var searchParameters = new System.Collections.Generic.List<BackendParameter> { new("Gds", gds.ToString()), new("CallName", functionPrefix + '%', BackendParameterCompareEnum.Like), new("Scope", scope.Truncate(50)),
-      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GreateOrEqual) };
+      new("BanEnd", DateTime.UtcNow, BackendParameterCompareEnum.GE) };
     return (await ObjectFabric.SearchObjectsAsync<T>(searchParameters, context, false, ct).ConfigureAwait(false)).ToArray();
   }
 }

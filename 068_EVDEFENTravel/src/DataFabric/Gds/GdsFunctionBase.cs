@@ -1858,8 +1858,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds
       // never writes an Error event.
       var level = AnalyzedError.ErrorLogLevel switch
       {
-        LogLevelEnum.Error => LogEventLevel.Warning,
-        LogLevelEnum.Warning => LogEventLevel.Warning,
+        LogLevelEnum.ERROR => LogEventLevel.Warning,
+        LogLevelEnum.WARN => LogEventLevel.Warning,
         LogLevelEnum.Information => LogEventLevel.Debug,
         LogLevelEnum.Verbose => LogEventLevel.Debug,
         LogLevelEnum.Success => LogEventLevel.Debug,

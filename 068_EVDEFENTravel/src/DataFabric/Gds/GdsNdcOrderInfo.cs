@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 {
   [DataContract]
   [DbBackendTable("GdsNdcOrdersInfo")]
-  [DbIndexEx("_scheme_processed_marks", SqlDialectEnum.PgSql, new[] { "schemeprocessedmarks gin_trgm_ops" }, "gin")]
+  [DbIndexEx("_scheme_processed_marks", SqlDialectEnum.PostgreSql, new[] { "schemeprocessedmarks gin_trgm_ops" }, "gin")]
   public class GdsNdcOrderInfo : GdsPersistentObject, IAsyncDisposable
   {
     private static ILogger _logger = Log.ForContext<GdsNdcOrderInfo>();
@@ -219,9 +219,9 @@ namespace EVDEFEN.Travel.DataFabric.Gds
     {
       return new List<BackendParameter>
       {
-        new BackendParameter("Gds", Gds, BackendParameterCompareEnum.Equal),
-        new BackendParameter("OrderId", OrderId, BackendParameterCompareEnum.Equal),
-        new BackendParameter("OrderCreationDate", OrderCreationDate, BackendParameterCompareEnum.Equal)
+        new BackendParameter("Gds", Gds, BackendParameterCompareEnum.EQ),
+        new BackendParameter("OrderId", OrderId, BackendParameterCompareEnum.EQ),
+        new BackendParameter("OrderCreationDate", OrderCreationDate, BackendParameterCompareEnum.EQ)
       };
     }
 

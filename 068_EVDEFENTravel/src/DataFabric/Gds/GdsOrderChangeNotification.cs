@@ -38,7 +38,7 @@ public class GdsOrderChangeNotification : BrivoLio.PersistentObject
     {
         return new List<BrivoLio.BackendParameter>()
         {
-            new("Id", Index, BrivoLio.BackendParameterCompareEnum.Equals)
+            new("Id", Index, BrivoLio.BackendParameterCompareEnum.EQ)
         };
     }
 

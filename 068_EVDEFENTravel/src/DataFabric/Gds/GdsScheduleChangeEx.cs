@@ -81,7 +81,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         public long Index { get; set; }
 
         [DataMember]
-        [DbBackendColumn(Order = 5, DateTimeKindProcessing = DateTimeKindProcessingEnum.AlwaysUtc)]
+        [DbBackendColumn(Order = 5, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
         public DateTime ChangeTimeUtc { get; private set; }
 
         [JsonIgnore]
@@ -97,7 +97,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         public GdsTinyFlightSegment[] NewSegments { get; private set; }
 
         [DataMember]
-        [DbBackendColumn(Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.AlwaysUtc)]
+        [DbBackendColumn(Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
         public DateTime? Resolved { get; set; }
 
         [DataMember]

@@ -91,7 +91,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// <summary>
         /// Time when the quarantine is over
         /// </summary>
-        [DbBackendColumn("Term", DateTimeKindProcessing = DateTimeKindProcessingEnum.SimpleUtcTimestamp, Order = 5)]
+        [DbBackendColumn("Term", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 5)]
         [DataMember]
         public DateTime Term { get; set; }
 
@@ -123,7 +123,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             var searchParameters = new List<BackendParameter>
             {
                 new ("Gds", gds.ToString()),
-                new (null, marketingCarrierCodes.Select(x=>new BackendParameter("Carrier", x)).ToList(), BackendParameterCompareEnum.Or)
+                new (null, marketingCarrierCodes.Select(x=>new BackendParameter("Carrier", x)).ToList(), BackendParameterCompareEnum.CombineOR)
             };
             // Expired quarantines stay in storage. They are filtered out here against a single
             // time taken once.

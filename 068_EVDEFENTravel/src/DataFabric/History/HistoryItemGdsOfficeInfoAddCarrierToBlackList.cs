@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.DataFabric.History
         /// this class.
         /// </summary>
         private const int Id = 5000;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Gds;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 #pragma warning restore CS0169
 
         public HistoryItemGdsOfficeInfoAddCarrierToBlackList()
@@ -130,7 +130,7 @@ namespace EVDEFEN.Travel.DataFabric.History
     {
 #pragma warning disable CS0169
         private const int Id = 5029;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Gds;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 #pragma warning restore CS0169
 
         public HistoryItemGdsOfficeInfoAddCarrierToBlackListEx()

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.DataFabric.History
     {
 #pragma warning disable CS0169
         private const int Id = 4230;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Smart;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 #pragma warning restore CS0169
 
         public HistoryItemSmartLoadGdsTicketTry()
@@ -88,7 +88,7 @@ namespace EVDEFEN.Travel.DataFabric.History
         /// is written with class Smart rather than ItemClass.
         /// </summary>
         public static Task RecordAsync(DataContext context, GdsSession gdsSession, string ticketNo, bool restorePcc, CancellationToken ct)
-            => FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Smart, gdsSession, new Data
+            => FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
             {
                 Gds = gdsSession.GDSType,
                 TicketNo = ticketNo,

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.DataFabric.History
     {
 #pragma warning disable CS0169
         private const int Id = 4110;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Smart;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 #pragma warning restore CS0169
 
         public HistoryItemTtlCalculationsIndeterminable()

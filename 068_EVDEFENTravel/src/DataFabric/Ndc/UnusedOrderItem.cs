@@ -20,8 +20,8 @@ namespace EVDEFEN.Travel.DataFabric.Ndc;
 /// </summary>
 [DataContract]
 [DbBackendTable("UnusedOrderItems")]
-[DbIndexEx("_scheme_processed_marks", SqlDialectEnum.Postgres, new[] { "schemeprocessedmarks gin_trgm_ops" }, "gin")]
-[DbIndexEx("_issued_day", SqlDialectEnum.Postgres, new[]
+[DbIndexEx("_scheme_processed_marks", SqlDialectEnum.PostgreSql, new[] { "schemeprocessedmarks gin_trgm_ops" }, "gin")]
+[DbIndexEx("_issued_day", SqlDialectEnum.PostgreSql, new[]
 {
     "((ticketissueddate AT TIME ZONE 'GMT'::text)::date)",
 })]
@@ -99,8 +99,8 @@ public class UnusedOrderItem : PersistentObject
     {
         var ret = new List<BackendParameter>
         {
-            new BackendParameter(nameof(Gds), _gds, BackendParameterCompareEnum.Equal),
-            new BackendParameter(nameof(OrderItemId), OrderItemId, BackendParameterCompareEnum.Equal),
+            new BackendParameter(nameof(Gds), _gds, BackendParameterCompareEnum.EQ),
+            new BackendParameter(nameof(OrderItemId), OrderItemId, BackendParameterCompareEnum.EQ),
         };
         return ret;
     }
@@ -112,7 +112,7 @@ public class UnusedOrderItem : PersistentObject
         get
         {
             // Null or unrecognised text reads as Undefined rather than throwing.
-            return Enum.TryParse<GdsEnum>(_gds, out var ret) ? ret : GdsEnum.Undefined;
+            return Enum.TryParse<GdsEnum>(_gds, out var ret) ? ret : GdsEnum.Unknown;
         }
 
         set => _gds = value.ToString();
@@ -138,7 +138,7 @@ public class UnusedOrderItem : PersistentObject
 
     [DataMember]
 
-    [DbBackendColumn("TicketIssuedDate", Order = 22, DateTimeKindProcessing = DateTimeKindProcessingEnum.ForceUtc)]
+    [DbBackendColumn("TicketIssuedDate", Order = 22, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     public DateTime? TicketIssuedDate { get; set; }
 
     [DataMember]
@@ -476,7 +476,7 @@ public class UnusedOrderItem : PersistentObject
                                     foreach (var ut in await ObjectFabric.SearchObjectsAsync<UnusedOrderItem>(
                                                  new List<BackendParameter> {
                                                          new(nameof(GdsTicket.PNR), t.PNR),
-                                                         new(nameof(UnusedOrderItem.OrderItemId), this.OrderItemId, BackendParameterCompareEnum.NotEqual)},
+                                                         new(nameof(UnusedOrderItem.OrderItemId), this.OrderItemId, BackendParameterCompareEnum.NEQ)},
                                                  innerContext, true, ct).ConfigureAwait(false))
                                     {
                                         ut.BookingLoadError = finError is not { Length: >= 1000 } ? finError : finError.Substring(0, 999);
@@ -499,7 +499,7 @@ public class UnusedOrderItem : PersistentObject
                                     OrderId = booking.Id;
                                     foreach (var ut in await ObjectFabric.SearchObjectsAsync<UnusedOrderItem>(
                                                  new List<BackendParameter>
-                                                     { new(nameof(GdsTicket.PNR), t.PNR), new(nameof(UnusedOrderItem.OrderItemId), this.OrderItemId, BackendParameterCompareEnum.NotEqual) },
+                                                     { new(nameof(GdsTicket.PNR), t.PNR), new(nameof(UnusedOrderItem.OrderItemId), this.OrderItemId, BackendParameterCompareEnum.NEQ) },
                                                  innerContext, true, ct).ConfigureAwait(false))
                                     {
                                         ut.OrderId = booking.Id;

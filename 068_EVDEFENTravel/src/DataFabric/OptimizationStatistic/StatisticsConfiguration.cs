@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.DataFabric.OptimizationStatistic
 		{
 			return new List<BackendParameter>
 			       {
-				       new BackendParameter("Id", StatisticsConfigId, BackendParameterCompareEnum.Equal)
+				       new BackendParameter("Id", StatisticsConfigId, BackendParameterCompareEnum.EQ)
 			       };
 		}
 
@@ -105,25 +105,25 @@ namespace EVDEFEN.Travel.DataFabric.OptimizationStatistic
 			List<BackendParameter> orSet = new List<BackendParameter>
 			                               {
 				                               new BackendParameter("ConfigType", StatisticsConfigurationType.System,
-				                                                    BackendParameterCompareEnum.Equal),
+				                                                    BackendParameterCompareEnum.EQ),
 				                               new BackendParameter("ConfigType", StatisticsConfigurationType.Public,
-				                                                    BackendParameterCompareEnum.Equal)
+				                                                    BackendParameterCompareEnum.EQ)
 			                               };
 
 			List<BackendParameter> privateSet = new List<BackendParameter>
 			                                    {
 				                                    new BackendParameter
 					                                    ("ConfigType", StatisticsConfigurationType.Private,
-					                                     BackendParameterCompareEnum.Equal),
+					                                     BackendParameterCompareEnum.EQ),
 				                                    new BackendParameter
-					                                    ("Editor", userName, BackendParameterCompareEnum.Equal)
+					                                    ("Editor", userName, BackendParameterCompareEnum.EQ)
 			                                    };
 
 			// The Private type and the user match are combined with And and nested as one more
 			// branch of the OR set. This gives: System OR Public OR (Private AND Editor = user).
 			orSet.Add(new BackendParameter(null, privateSet, BackendParameterCompareEnum.And));
 
-			parameters.Add(new BackendParameter(null, orSet, BackendParameterCompareEnum.OR));
+			parameters.Add(new BackendParameter(null, orSet, BackendParameterCompareEnum.CombineOR));
 
 			parameters.Add(new BackendParameter("ConfigType", "ASC", BackendParameterCompareEnum.Order));
 			parameters.Add(new BackendParameter("Name", "ASC", BackendParameterCompareEnum.Order));

@@ -722,7 +722,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             try
             {
                 context.BackendHints |= BackendHintEnum.NoFilterFromDatabase;
-                context.CacheUse = CacheUseHint.NoCache;
+                context.CacheUse = CacheUseHint.Disable;
                 session.RequestRead(GdsBookingPartEnum.Tickets);
                 // res is never assigned before this point, so the reread always runs. Tickets are
                 // read with no cache and no database filter, so newly issued tickets are seen.

@@ -386,7 +386,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 					// Caches are bypassed so the check reads the booking from the backend. The
 					// caller's settings are restored in the finally block.
 					context.BackendHints |= BackendHintEnum.SkipCaches;
-					context.CacheUse = CacheUseHint.NoRead | CacheUseHint.NoCache | CacheUseHint.NoUpdate | CacheUseHint.InvalidateOnSave;
+					context.CacheUse = CacheUseHint.NoRead | CacheUseHint.Disable | CacheUseHint.NoUpdate | CacheUseHint.InvalidateOnSave;
 					// A fresh re-read is issued only when no commit and re-read succeeded after a
 					// refund. The null set before the office loop keeps the pre-refund commit from
 					// being reused as proof.

@@ -90,7 +90,7 @@ public class GdsCommissionAgreement : PersistentObject
     public override List<BackendParameter> GetSelectParameters(string tableName)
     {
         var ret = new List<BackendParameter>();
-        ret.Add(new BackendParameter("Id", AgreementId, BackendParameterCompareEnum.Equal));
+        ret.Add(new BackendParameter("Id", AgreementId, BackendParameterCompareEnum.EQ));
         return ret;
     }
 

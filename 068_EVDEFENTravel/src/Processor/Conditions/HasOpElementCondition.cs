@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             await base.OnCheckAsync(context, checkData, ct).ConfigureAwait(false);
 
             // A scheme without a GDS variable reads as Undefined and so also gets the error.
-            GdsEnum gds = checkData.GetValue(SchemeCheckVariableEnum.Gds, GdsEnum.Undefined);
+            GdsEnum gds = checkData.GetValue(SchemeCheckVariableEnum.Gds, GdsEnum.Unknown);
 
             // Amadeus is the only GDS this condition accepts at scheme check time; any other GDS
             // adds an error.

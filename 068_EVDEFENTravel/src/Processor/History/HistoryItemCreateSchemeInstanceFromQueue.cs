@@ -35,7 +35,7 @@ public class HistoryItemCreateSchemeInstanceFromQueue : HistoryItemBase
     private const int Id = 1207;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
-    public HistoryItemCreateSchemeInstanceFromQueue() : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+    public HistoryItemCreateSchemeInstanceFromQueue() : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 

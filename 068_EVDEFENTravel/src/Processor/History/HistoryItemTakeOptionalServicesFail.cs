@@ -30,7 +30,7 @@ public class HistoryItemTakeOptionalServicesFail :
     const Int32 Id = 5607;
     const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
-    public HistoryItemTakeOptionalServicesFail() : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+    public HistoryItemTakeOptionalServicesFail() : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
         // no-op 
     }

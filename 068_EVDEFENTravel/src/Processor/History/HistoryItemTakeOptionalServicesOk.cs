@@ -30,7 +30,7 @@ public class HistoryItemTakeOptionalServicesOk :
     const Int32 Id = 5606;
     const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-    public HistoryItemTakeOptionalServicesOk() : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+    public HistoryItemTakeOptionalServicesOk() : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
         // no-op 
     }

@@ -29,7 +29,7 @@ public class HistoryItemTakeSeatsFail :
     const Int32 Id = 5601;
     const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
-    public HistoryItemTakeSeatsFail() : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+    public HistoryItemTakeSeatsFail() : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
         // no-op 
     }

@@ -31,7 +31,7 @@ public class HistoryItemTakeSeatsOk :
     const Int32 Id = 5600;
     const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-    public HistoryItemTakeSeatsOk() : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+    public HistoryItemTakeSeatsOk() : base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
         // no-op 
     }

@@ -493,7 +493,7 @@ namespace EVDEFEN.Travel.Processor.SchemeMeta
                 {
                     new BackendParameter("SchemeId", schemeGuid),
                     new BackendParameter("Version", "DESC", BackendParameterCompareEnum.ORDER_DESC),
-                    new BackendParameter(null, 1, BackendParameterCompareEnum.LIMIT)
+                    new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                 };
 
             return (await ObjectFabric.SearchObjectsAsync<MetaScheme>(searchParameters, context, false, ct)).FirstOrDefault();

@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.WF
             if (_selector == null)
                 throw new Exception("NdcOrdersCandidateSelectorSession.Selector is not of expected NdcOrdersCandidateSelector type");
 
-            if (_selector.Gds == GdsEnum.Undefined)
+            if (_selector.Gds == GdsEnum.Unknown)
                 throw new Exception("NdcOrdersCandidateSelector.Gds property is not initialized");
             _gds = _selector.Gds;
 
@@ -170,7 +170,7 @@ namespace EVDEFEN.Travel.Processor.WF
             var gds = sel.Gds; // value can not be undefined at this point
             // Copy bookings are searched under the Amadeus GDS value.
             if (gds == GdsEnum.Copy) gds = GdsEnum.Amadeus; // Copy - should be processed as Amadeus 
-            backendParameters.Add(new BackendParameter("gds", gds, BackendParameterCompareEnum.Equal));
+            backendParameters.Add(new BackendParameter("gds", gds, BackendParameterCompareEnum.EQ));
 
             // OOOfficeId parameter, generally csv list of text
             if (string.IsNullOrWhiteSpace(sel.PCC))
@@ -219,10 +219,10 @@ namespace EVDEFEN.Travel.Processor.WF
                     var innerParams = new List<BackendParameter>();
                     foreach (var item in list)
                     {
-                        innerParams.Add(new BackendParameter(fieldName, item.ToUpper(), BackendParameterCompareEnum.Equal));
+                        innerParams.Add(new BackendParameter(fieldName, item.ToUpper(), BackendParameterCompareEnum.EQ));
                     }
 
-                    backendParameters.Add(new BackendParameter(null, innerParams, BackendParameterCompareEnum.Or));
+                    backendParameters.Add(new BackendParameter(null, innerParams, BackendParameterCompareEnum.CombineOR));
                 }
             }
         }

@@ -103,7 +103,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 Gds = GdsActionStepBase.GetGdsTypeFromSchemeType(schemeType);
             }
 
-            if(Gds == GdsEnum.Undefined )
+            if(Gds == GdsEnum.Unknown )
             {
                 // if scheme type is null or scheme type does not allow to define schedule change gds type - no session to open
                 Log.ForContext<GdsNdcScheduleChangeCandidateSelector>().Debug("No Gds name found from schemeType");

@@ -231,8 +231,8 @@ namespace EVDEFEN.Travel.Processor.WF
 			
 			// These ordering parameters are never added to the list, so they do not affect the
 			// query.
-			BackendParameter _ = new BackendParameter(nameof(GdsOrderChangeNotification.Pcc), "ASC", BackendParameterCompareEnum.OrderBy);
-			_ = new BackendParameter(nameof(GdsOrderChangeNotification.NotificationDate), "ASC", BackendParameterCompareEnum.OrderBy);
+			BackendParameter _ = new BackendParameter(nameof(GdsOrderChangeNotification.Pcc), "ASC", BackendParameterCompareEnum.Order);
+			_ = new BackendParameter(nameof(GdsOrderChangeNotification.NotificationDate), "ASC", BackendParameterCompareEnum.Order);
 			
 			// Skip notifications already processed by this scheme
 			backendParameters.Add(new BackendParameter(nameof(GdsOrderChangeNotification.SchemeProcessedMarks), "%" + schemeGuid + "%", BackendParameterCompareEnum.NotSimilarTo));
@@ -252,7 +252,7 @@ namespace EVDEFEN.Travel.Processor.WF
 					var group = new List<BackendParameter>();
 					foreach (var value in values)
 						group.Add(new BackendParameter(fieldName, value.ToUpper(), BackendParameterCompareEnum.Similar));
-					backendParameters.Add(new BackendParameter(null, group, BackendParameterCompareEnum.Or));
+					backendParameters.Add(new BackendParameter(null, group, BackendParameterCompareEnum.CombineOR));
 				}
 			}
 		}

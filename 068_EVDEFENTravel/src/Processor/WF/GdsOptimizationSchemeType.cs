@@ -404,7 +404,7 @@ namespace EVDEFEN.Travel.Processor.WF
 		protected override async Task OnCheckAsync(DataContext context, CheckData checkData, CancellationToken ct)
 		{
 			await base.OnCheckAsync(context, checkData, ct).ConfigureAwait(false);
-			if (GdsType == GdsEnum.Undefined)
+			if (GdsType == GdsEnum.Unknown)
 			{
 				Error?.AddError(GlobalStrings.GdsStartStep_NoGds);
 			}

@@ -803,11 +803,11 @@ namespace EVDEFEN.Travel.Processor.WF
 				var searchParams = new List<BackendParameter>
 				{
 					new BackendParameter("pnr", pnr),
-					new BackendParameter("gds", this.GdsType, BackendParameterCompareEnum.NotEqual),
+					new BackendParameter("gds", this.GdsType, BackendParameterCompareEnum.NEQ),
 					new BackendParameter("syncstate", SyncStateEnum.Unchanged),
 					new BackendParameter("purgedate", DateTime.UtcNow, BackendParameterCompareEnum.LessThanOrEqual),
 					new BackendParameter(nameof(GdsBooking.BookDateTime), DateTime.UtcNow.AddYears(-1), BackendParameterCompareEnum.GreaterThanOrEqual),
-					new BackendParameter(nameof(GdsBooking.BookDateTime), "DESC", BackendParameterCompareEnum.OrderBy),
+					new BackendParameter(nameof(GdsBooking.BookDateTime), "DESC", BackendParameterCompareEnum.Order),
 					new BackendParameter(null, 1, BackendParameterCompareEnum.ResultCount),
 				};
 

@@ -188,8 +188,8 @@ namespace EVDEFEN.Travel.Processor.WF
             //
             // Аналитика может быть только по конкретной ГРС, параллелить этот процесс по ГРС нельзя
             //
-            backendParameters.Add(new BackendParameter("gds", sel.Gds, BackendParameterCompareEnum.Equal));
-            backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.DocType), GdsDocType.Ticket, BackendParameterCompareEnum.Equal));
+            backendParameters.Add(new BackendParameter("gds", sel.Gds, BackendParameterCompareEnum.EQ));
+            backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.DocType), GdsDocType.Ticket, BackendParameterCompareEnum.EQ));
 
             // Коды перевозчиков
             AddCsvParameter(backendParameters, "CarrierCode", sel.CarrierCodes);
@@ -221,10 +221,10 @@ namespace EVDEFEN.Travel.Processor.WF
                 case TicketingPeriodEnum.Today:
                     // Issued-date bounds are UTC day or month starts converted to back-office
                     // time.
-                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.UtcToBackOfficeTime(), BackendParameterCompareEnum.GreaterOrEqual));
+                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.UtcToBackOfficeTime(), BackendParameterCompareEnum.GE));
                     break;
                 case TicketingPeriodEnum.Yesterday:
-                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.AddDays(-1).UtcToBackOfficeTime(), BackendParameterCompareEnum.GreaterOrEqual));
+                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.AddDays(-1).UtcToBackOfficeTime(), BackendParameterCompareEnum.GE));
                     // The upper bound is inclusive, so a record issued exactly at the start of
                     // today also matches.
                     backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.UtcToBackOfficeTime(), BackendParameterCompareEnum.LowerOrEqual));
@@ -233,29 +233,29 @@ namespace EVDEFEN.Travel.Processor.WF
                 case TicketingPeriodEnum.Last7:
                     // Six days back plus today make seven calendar days; Last30 and Last90 follow
                     // the same rule with 29 and 89.
-                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.AddDays(-6).UtcToBackOfficeTime(), BackendParameterCompareEnum.GreaterOrEqual));
+                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.AddDays(-6).UtcToBackOfficeTime(), BackendParameterCompareEnum.GE));
 
                     break;
                 case TicketingPeriodEnum.Last30:
-                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.AddDays(-29).UtcToBackOfficeTime(), BackendParameterCompareEnum.GreaterOrEqual));
+                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.AddDays(-29).UtcToBackOfficeTime(), BackendParameterCompareEnum.GE));
                     break;
                 case TicketingPeriodEnum.Last90:
-                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.AddDays(-89).UtcToBackOfficeTime(), BackendParameterCompareEnum.GreaterOrEqual));
+                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTime.UtcNow.Date.AddDays(-89).UtcToBackOfficeTime(), BackendParameterCompareEnum.GE));
                     break;
                 case TicketingPeriodEnum.ThisMonth:
-                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), new DateTime(DateTime.UtcNow.Year, DateTime.UtcNow.Month, 1).UtcToBackOfficeTime(), BackendParameterCompareEnum.GreaterOrEqual));
+                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), new DateTime(DateTime.UtcNow.Year, DateTime.UtcNow.Month, 1).UtcToBackOfficeTime(), BackendParameterCompareEnum.GE));
 
                     break;
                 case TicketingPeriodEnum.ThisWeek:
-                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTimeHelper.StartOfWeek(DateTime.UtcNow, GlobalSettings.BackofficeCulture.DateTimeFormat.FirstDayOfWeek).UtcToBackOfficeTime(), BackendParameterCompareEnum.GreaterOrEqual));
+                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTimeHelper.StartOfWeek(DateTime.UtcNow, GlobalSettings.BackofficeCulture.DateTimeFormat.FirstDayOfWeek).UtcToBackOfficeTime(), BackendParameterCompareEnum.GE));
                     break;
                 case TicketingPeriodEnum.LastMonth:
-                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), new DateTime(DateTime.UtcNow.Year, DateTime.UtcNow.Month, 1).AddMonths(-1).UtcToBackOfficeTime(), BackendParameterCompareEnum.GreaterOrEqual));
+                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), new DateTime(DateTime.UtcNow.Year, DateTime.UtcNow.Month, 1).AddMonths(-1).UtcToBackOfficeTime(), BackendParameterCompareEnum.GE));
                     // Inclusive upper bound at the first instant of the current month.
                     backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), new DateTime(DateTime.UtcNow.Year, DateTime.UtcNow.Month, 1).UtcToBackOfficeTime(), BackendParameterCompareEnum.LowerOrEqual));
                     break;
                 case TicketingPeriodEnum.LastWeek:
-                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTimeHelper.StartOfWeek(DateTime.UtcNow.AddDays(-7), GlobalSettings.BackofficeCulture.DateTimeFormat.FirstDayOfWeek).UtcToBackOfficeTime(), BackendParameterCompareEnum.GreaterOrEqual));
+                    backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTimeHelper.StartOfWeek(DateTime.UtcNow.AddDays(-7), GlobalSettings.BackofficeCulture.DateTimeFormat.FirstDayOfWeek).UtcToBackOfficeTime(), BackendParameterCompareEnum.GE));
                     // The upper bound is the start of this week, included, seven days after the
                     // start of last week.
                     backendParameters.Add(new BackendParameter(nameof(GdsDocSaleInfo.Issued), DateTimeHelper.StartOfWeek(DateTime.UtcNow.AddDays(-7), GlobalSettings.BackofficeCulture.DateTimeFormat.FirstDayOfWeek).AddDays(7).UtcToBackOfficeTime(), BackendParameterCompareEnum.LowerOrEqual));
@@ -275,12 +275,12 @@ namespace EVDEFEN.Travel.Processor.WF
                     var innerParameters = new List<BackendParameter>();
                     foreach (var value in values)
                     {
-                        innerParameters.Add(new BackendParameter(fieldName, value.ToUpper(), BackendParameterCompareEnum.Equal));
+                        innerParameters.Add(new BackendParameter(fieldName, value.ToUpper(), BackendParameterCompareEnum.EQ));
                     }
 
                     // The values are joined with OR into one condition, which is ANDed with the
                     // other parameters.
-                    backendParameters.Add(new BackendParameter(null, innerParameters, BackendParameterCompareEnum.Or));
+                    backendParameters.Add(new BackendParameter(null, innerParameters, BackendParameterCompareEnum.CombineOR));
                 }
             }
         }

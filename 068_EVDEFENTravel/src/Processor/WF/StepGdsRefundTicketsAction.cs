@@ -189,9 +189,9 @@ namespace EVDEFEN.Travel.Processor.WF
       // even when the state is Success.
       if (
           result.State == ActionStateEnum.NoWork
-          || ((result.TicketsToRefund?.Count(x => x.TicketSyncState == SyncStateEnum.Synced) ?? 0) > 0)
+          || ((result.TicketsToRefund?.Count(x => x.TicketSyncState == SyncStateEnum.Synchronized) ?? 0) > 0)
              && result.TicketsToRefund
-                      .Where(x => x.TicketSyncState == SyncStateEnum.Synced)
+                      .Where(x => x.TicketSyncState == SyncStateEnum.Synchronized)
                       .All(x => (x.Refunded.GetValueOrDefault() && x.NotRealRefund) || x.NothingToRefund))
       {
         _logger.Debug("NoWorkBehaviour exit");
@@ -224,7 +224,7 @@ namespace EVDEFEN.Travel.Processor.WF
         // true for an empty set.
         if (result.TicketsToRefund is {Length: > 0}
             && result.TicketsToRefund
-                     .Where(x => x.TicketSyncState == SyncStateEnum.Synced)
+                     .Where(x => x.TicketSyncState == SyncStateEnum.Synchronized)
                      .All(x => !x.Refunded.GetValueOrDefault() || !string.IsNullOrWhiteSpace(x.Error)))
         {
           return Exits[1];

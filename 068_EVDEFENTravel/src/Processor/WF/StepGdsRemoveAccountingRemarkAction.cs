@@ -120,7 +120,7 @@ namespace EVDEFEN.Travel.Processor.WF
 				return;
 			}
 
-			GdsEnum gds = checkData.GetValue(SchemeCheckVariableEnum.GDS, GdsEnum.Undefined);
+			GdsEnum gds = checkData.GetValue(SchemeCheckVariableEnum.GDS, GdsEnum.Unknown);
 			// Any GDS other than Sabre, including Undefined when the check data has no GDS, is
 			// rejected.
 			if (gds != GdsEnum.Sabre)

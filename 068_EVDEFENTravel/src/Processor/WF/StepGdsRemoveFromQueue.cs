@@ -132,7 +132,7 @@ namespace EVDEFEN.Travel.Processor.WF
 		{
 			await base.OnCheckAsync(context, checkData, ct).ConfigureAwait(false);
 
-			GdsEnum gds = checkData.GetValue(SchemeCheckVariableEnum.GDS, GdsEnum.Undefined);
+			GdsEnum gds = checkData.GetValue(SchemeCheckVariableEnum.GDS, GdsEnum.Unknown);
 			bool checkOfficeId = !string.IsNullOrWhiteSpace(OfficeId);
 			// The office ID is flagged only when set and not found for the agency; the label is
 			// OID for Galileo and PCC for other systems.

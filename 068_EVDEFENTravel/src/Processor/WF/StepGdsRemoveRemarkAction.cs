@@ -117,7 +117,7 @@ namespace EVDEFEN.Travel.Processor.WF
 				return;
 			}
 
-			GdsEnum gds = checkData.GetValue(SchemeCheckVariableEnum.GDS, GdsEnum.Undefined);
+			GdsEnum gds = checkData.GetValue(SchemeCheckVariableEnum.GDS, GdsEnum.Unknown);
 			if (gds.IsEltatraGds())
 			{
 				// Eltatra accepts only no end action or ER.

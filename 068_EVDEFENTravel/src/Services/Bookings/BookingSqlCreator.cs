@@ -58,7 +58,7 @@ namespace EVDEFEN.Travel.Services.Bookings
 				hs.Start >= '{{0:yyyy-MM-dd HH:mm:ss}}' and
 				hs.Finish < '{{1:yyyy-MM-dd HH:mm:ss}}' and
 				hs.WorkItem = si.id and
-				hs.MinItemClass in ('{WorkHistoryItemClassEnum.CaughtException}', '{WorkHistoryItemClassEnum.Error}'))";
+				hs.MinItemClass in ('{WorkHistoryItemClassEnum.Error}', '{WorkHistoryItemClassEnum.Error}'))";
 
 		private static readonly string _sqlWarningsWithoutSearchTemplate = $@"si.Id in (
 			select hs.WorkItem
@@ -550,7 +550,7 @@ namespace EVDEFEN.Travel.Services.Bookings
 					condition.Add("si.LastError IS NOT NULL");
 				}
 			}
-			else if (filters.ErrorType == WorkHistoryItemClassEnum.CaughtException && filters.ErrorSearch.IsEmpty())
+			else if (filters.ErrorType == WorkHistoryItemClassEnum.Error && filters.ErrorSearch.IsEmpty())
 			{
 				// History sessions are searched only within the chosen period, so a concrete range
 				// is required.
@@ -568,7 +568,7 @@ namespace EVDEFEN.Travel.Services.Bookings
 					.InvariantFormatWith(startDate.Value.BackOfficeTimeToUtc(), endDate.Value.BackOfficeTimeToUtc());
 				condition.Add(warningCondition);
 			}
-			else if (filters.ErrorType == WorkHistoryItemClassEnum.CaughtException ||
+			else if (filters.ErrorType == WorkHistoryItemClassEnum.Error ||
 				filters.ErrorType == WorkHistoryItemClassEnum.Warning)
 			{
 				if (!startDate.HasValue || !endDate.HasValue) throw new Exception("Date range period is required if warnings or errors criteria is specified.");

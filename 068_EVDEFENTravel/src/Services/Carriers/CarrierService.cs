@@ -273,7 +273,7 @@ namespace EVDEFEN.Travel.Services.Carriers
 
             // The per-code conditions are grouped with OR, so a carrier matching any one code is
             // returned.
-            parameters.Add(new BackendParameter(null, nameParameters, BackendParameterCompareEnum.Or));
+            parameters.Add(new BackendParameter(null, nameParameters, BackendParameterCompareEnum.CombineOR));
 
             return BrivoLio.ObjectFabric.SearchObjects<Carrier>(parameters, context);
         }
@@ -641,7 +641,7 @@ namespace EVDEFEN.Travel.Services.Carriers
             }
             List<BackendParameter> parameters = new ()
             {
-                new BackendParameter(null, nameParameters, BackendParameterCompareEnum.Or),
+                new BackendParameter(null, nameParameters, BackendParameterCompareEnum.CombineOR),
             };
             return ObjectFabric.SearchObjects(typeof(Carrier), parameters, dataContext).OfType<Carrier>().ToList();
         }
@@ -694,8 +694,8 @@ namespace EVDEFEN.Travel.Services.Carriers
             }
 
             nameParameters.Add(new BackendParameter("Name", "%" + query + "%", BackendParameterCompareEnum.Like));
-            searchParams.Add(new BackendParameter(null, nameParameters, BackendParameterCompareEnum.Or));
-            searchParams.Add(new BackendParameter("Name", "ASC", BackendParameterCompareEnum.OrderBy));
+            searchParams.Add(new BackendParameter(null, nameParameters, BackendParameterCompareEnum.CombineOR));
+            searchParams.Add(new BackendParameter("Name", "ASC", BackendParameterCompareEnum.Order));
 
             using (DataContext dataContext = new ())
             {

@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Services.Commissions
                 var innerfilters = new List<BackendParameter>();
                 if (searchQuery.Length == 2)
                 {
-                    innerfilters.Add(new BackendParameter("CarrierCode", searchQuery.ToUpper(), BackendParameterCompareEnum.EqualTo));
+                    innerfilters.Add(new BackendParameter("CarrierCode", searchQuery.ToUpper(), BackendParameterCompareEnum.EQ));
                 }
                 if ( searchQuery.IsNumber() && searchQuery.Length <= 8 )
                 {
@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.Services.Commissions
             totalItems = (int)ObjectFabric.GetCount(typeof(CarrierRulesSet), filters, context);
             // Pages are one-based: page 3 with pageSize 20 skips 40 rows.
             int start = (page-1) * pageSize;
-            filters.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.Limit));
+            filters.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.Top));
             filters.Add(new BackendParameter(null, start, BackendParameterCompareEnum.Offset));
             filters.Add(new BackendParameter(sortField, isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.OrderByIn));
             // This secondary ordering on AgentIataCodesSort is appended after the requested sort

@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.Services.Data {
             GDSTypes = new List<GdsEnum>();
             SchemeTypes = new List<string>();
             SelectedSchemes = new List<string>();
-            HistoryLevel = WorkHistoryItemClassEnum.All;
+            HistoryLevel = WorkHistoryItemClassEnum.Info;
             HistoryDateRange = DateRangeType.All;
             MessageSource = FilterMessageSource.Remarks;
             MessageOperator = LogicOperationEnum.And;
@@ -60,7 +60,7 @@ namespace EVDEFEN.Travel.Services.Data {
                 GDSTypes.Count == GdsBackendBase.PossibleGdsTypes.Length &&
                 SchemeTypes.Count == SchemeHelper.GetDashboardSchemeTypes().Count &&
                 SelectedSchemes.Count() == 0 &&
-                ErrorType == WorkHistoryItemClassEnum.None &&
+                ErrorType == WorkHistoryItemClassEnum.Unclassified &&
                 TagIdList.Count() == 0 &&
                 NotTagIdList.Count() == 0 &&
                 BookingTagIdList.Count() == 0 &&

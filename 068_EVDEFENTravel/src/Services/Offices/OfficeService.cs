@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.Services.Offices
                 var gdsTypeList = new List<BackendParameter>();
                 foreach (var gdsType in gdsTypes)
                     gdsTypeList.Add(new BackendParameter("Gds", gdsType));
-                searchParams.Add(new BackendParameter(null, gdsTypeList, BackendParameterCompareEnum.Or));
+                searchParams.Add(new BackendParameter(null, gdsTypeList, BackendParameterCompareEnum.CombineOR));
             }
 
             if (query.SafeTrim().IsNotEmpty())
@@ -52,7 +52,7 @@ namespace EVDEFEN.Travel.Services.Offices
                 // are ORed.
                 orGroup.Add(new BackendParameter("PCC", "%" + query.Trim().ToUpper().ToSafeLike() + "%", BackendParameterCompareEnum.Like));
                 orGroup.Add(new BackendParameter("Description", "%" + query.Trim().ToSafeLike() + "%", BackendParameterCompareEnum.Like));
-                searchParams.Add(new BackendParameter(null, orGroup, BackendParameterCompareEnum.Or));
+                searchParams.Add(new BackendParameter(null, orGroup, BackendParameterCompareEnum.CombineOR));
             }
 
             if (operationalOnly)
@@ -126,7 +126,7 @@ namespace EVDEFEN.Travel.Services.Offices
         {
             var searchParams = new List<BackendParameter>();
             // Only offices that have an agent IATA code take part in the country lookup.
-            searchParams.Add(new BackendParameter("AgentIataCode", null, BackendParameterCompareEnum.NotEqual));
+            searchParams.Add(new BackendParameter("AgentIataCode", null, BackendParameterCompareEnum.NEQ));
 
             var officeData = ObjectFabric
                 .SearchObjects(typeof(GdsOfficeInfo), searchParams, context, false)
@@ -231,7 +231,7 @@ namespace EVDEFEN.Travel.Services.Offices
             var searchParams = new List<BackendParameter>
             {
                 new BackendParameter("IncludeInSummaryReport", true),
-                new BackendParameter("SummaryGroup", null, BackendParameterCompareEnum.NotEqual)
+                new BackendParameter("SummaryGroup", null, BackendParameterCompareEnum.NEQ)
             };
 
             var rows = ObjectFabric.SearchObjects(typeof(GdsOfficeInfo), searchParams, context, false).OfType<GdsOfficeInfo>()
@@ -523,8 +523,8 @@ namespace EVDEFEN.Travel.Services.Offices
                 var searchParams = new List<BackendParameter>();
 
                 searchParams.Add(new BackendParameter("AutoCreated", false));
-                searchParams.Add(new BackendParameter("AgentIataCode", null, BackendParameterCompareEnum.NotEqual));
-                searchParams.Add(new BackendParameter("AgentIataCode", string.Empty, BackendParameterCompareEnum.NotEqual));
+                searchParams.Add(new BackendParameter("AgentIataCode", null, BackendParameterCompareEnum.NEQ));
+                searchParams.Add(new BackendParameter("AgentIataCode", string.Empty, BackendParameterCompareEnum.NEQ));
                 if (ticketableOnly)
                     searchParams.Add(new BackendParameter("CanTicketing", true));
 
@@ -536,7 +536,7 @@ namespace EVDEFEN.Travel.Services.Offices
                     var orgroup = new List<BackendParameter>();
                     orgroup.Add(new BackendParameter("AgentIataCode", "%" + query + "%", BackendParameterCompareEnum.Like));
                     orgroup.Add(new BackendParameter("PCC", "%" + query + "%", BackendParameterCompareEnum.Like));
-                    searchParams.Add(new BackendParameter(null, orgroup, BackendParameterCompareEnum.Or));
+                    searchParams.Add(new BackendParameter(null, orgroup, BackendParameterCompareEnum.CombineOR));
                 }
 
                 var list = GetIataSuggestions(searchParams, context);
@@ -560,7 +560,7 @@ namespace EVDEFEN.Travel.Services.Offices
             {
                 var searchParams = new List<BackendParameter>();
 
-                searchParams.Add(new BackendParameter("AgentIataCode", null, BackendParameterCompareEnum.NotEqual));
+                searchParams.Add(new BackendParameter("AgentIataCode", null, BackendParameterCompareEnum.NEQ));
 
                 var list = GetIataSuggestions(searchParams, context);
 

@@ -82,7 +82,7 @@ public static class PassengerTrackerDataSource
 	{
 		var searchParameters = new List<BackendParameter>
 		{
-			new(nameof(GdsFlightSegment.GdsBookingId), bookingId, BackendParameterCompareEnum.Equal)
+			new(nameof(GdsFlightSegment.GdsBookingId), bookingId, BackendParameterCompareEnum.EQ)
 		};
 		var segments = await ObjectFabric.SearchObjectsAsync
 			<GdsFlightSegment>(searchParameters, context, false, ct).ConfigureAwait(false);
@@ -97,7 +97,7 @@ public static class PassengerTrackerDataSource
 	{
 		var searchParameters = new List<BackendParameter>
 		{
-			new(nameof(GdsFlightSegment.GdsBookingId), bookingId, BackendParameterCompareEnum.Equal), 
+			new(nameof(GdsFlightSegment.GdsBookingId), bookingId, BackendParameterCompareEnum.EQ), 
 			new(nameof(GdsPassenger.PaxIndex), "ASC", BackendParameterCompareEnum.SortOrder)
 		};
 		var passengers = await ObjectFabric.SearchObjectsAsync

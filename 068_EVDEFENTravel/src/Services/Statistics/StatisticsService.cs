@@ -630,7 +630,7 @@ namespace EVDEFEN.Travel.Services.Statistics
         /// </summary>
         private static StatisticsConfiguration FindConfigurationByName(DataContext context, string name)
         {
-            var parameters = new List<BackendParameter> { new BackendParameter("Name", name, BackendParameterCompareEnum.Equal) };
+            var parameters = new List<BackendParameter> { new BackendParameter("Name", name, BackendParameterCompareEnum.EQ) };
 
             var list = ObjectFabric.SearchObjects(typeof(StatisticsConfiguration), parameters, context, false).OfType<StatisticsConfiguration>().ToArray();
             if (list.Length > 1) throw new Exception(@"More then one statistics configuration with name ""{0}"" are found.".FormatWith(name));

@@ -208,7 +208,7 @@ namespace EVDEFEN.Travel.Services.Taxes
             }
             // The codes are wrapped in one OR group, so a carrier matching any listed code is
             // returned.
-            searchParams.Add(new BackendParameter(null, orList, BackendParameterCompareEnum.OR));
+            searchParams.Add(new BackendParameter(null, orList, BackendParameterCompareEnum.CombineOR));
 
             return ObjectFabric.SearchObjects<Carrier>(searchParams, context, false);
         }
@@ -559,7 +559,7 @@ namespace EVDEFEN.Travel.Services.Taxes
             {
                 orList.Add(new BackendParameter(nameof(Carrier.Code), code));
             }
-            searchParams.Add(new BackendParameter(null, orList, BackendParameterCompareEnum.OR));
+            searchParams.Add(new BackendParameter(null, orList, BackendParameterCompareEnum.CombineOR));
 
             return ObjectFabric.SearchObjects(typeof(Carrier), searchParams, dataContext).OfType<Carrier>().ToList();
         }
@@ -605,7 +605,7 @@ namespace EVDEFEN.Travel.Services.Taxes
             
             orList.Add(new BackendParameter(nameof(Tax.ShortName), "%" + query.ToSafeLike() + "%", BackendParameterCompareEnum.Like));
             
-            searchParams.Add(new BackendParameter(null, orList, BackendParameterCompareEnum.OR));
+            searchParams.Add(new BackendParameter(null, orList, BackendParameterCompareEnum.CombineOR));
             searchParams.Add(new BackendParameter(nameof(Tax.Code), "ASC", BackendParameterCompareEnum.OrderIgnoreCase));
 
             using (var context = new DataContext())

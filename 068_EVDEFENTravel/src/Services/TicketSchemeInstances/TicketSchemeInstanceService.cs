@@ -232,7 +232,7 @@ namespace EVDEFEN.Travel.Services.TicketSchemeInstances
 				{
 					new BackendParameter("MainItem", mainItem + "%", BackendParameterCompareEnum.LikeStartWith),
 					new BackendParameter("Started", null, BackendParameterCompareEnum.IsNotNull),
-					new BackendParameter("Started", "DESC", BackendParameterCompareEnum.OrderBy)
+					new BackendParameter("Started", "DESC", BackendParameterCompareEnum.Order)
 				};
 				// The range is half-open: from is inclusive, to is exclusive.
 				if (from != null) parameters.Add(new BackendParameter("Started", from.Value, BackendParameterCompareEnum.GreaterThanOrEqual));

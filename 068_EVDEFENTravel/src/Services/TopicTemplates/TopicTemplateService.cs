@@ -104,7 +104,7 @@ namespace EVDEFEN.Travel.Services.TopicTemplates
 		{
 			// Filters to the system category in the backend query; the name match is then done in
 			// memory without regard to case.
-			var systemNameParameter = new BackendParameter("CategoryId", SystemCategoryId, BackendParameterCompareEnum.Equal);
+			var systemNameParameter = new BackendParameter("CategoryId", SystemCategoryId, BackendParameterCompareEnum.EQ);
 			return ObjectFabric.SearchObjects<TopicTemplate>(new List<BackendParameter>() { systemNameParameter }, context, false).FirstOrDefault(n => n.Name.EqualsIgnoreCase(templateName));
 		}
 

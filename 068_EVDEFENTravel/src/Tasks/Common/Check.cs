@@ -112,7 +112,7 @@ namespace EVDEFEN.Travel.Tasks.Common
             {
                 // These GDS types are never asked for currency rates; only the remaining ones with
                 // a registered backend count.
-                if (gds == GdsEnum.Hotel || gds == GdsEnum.TJQGdsApi || gds == GdsEnum.Booking || gds == GdsEnum.Agoda || gds == GdsEnum.Rakuten || gds == GdsEnum.Undefined)
+                if (gds == GdsEnum.Hotel || gds == GdsEnum.TJQGdsApi || gds == GdsEnum.Booking || gds == GdsEnum.Agoda || gds == GdsEnum.Rakuten || gds == GdsEnum.Unknown)
                     continue;
                 var gdsBackend = ObjectFabric.Backends.OfType<GdsBackendBase>().FirstOrDefault(x => x.GdsType == gds);
                 if (gdsBackend == null)

@@ -143,7 +143,7 @@ namespace EVDEFEN.Travel.TextTemplates.Json
                         // A ticketed price is only reported when both the ticket and the stored
                         // value are synced; a missing ticket counts as not synced. Such entries
                         // are logged and skipped rather than failing the whole result.
-                        if (tkt?.SyncState != SyncStateEnum.Synced || tktValue.SyncState != SyncStateEnum.Synced)
+                        if (tkt?.SyncState != SyncStateEnum.Synchronized || tktValue.SyncState != SyncStateEnum.Synchronized)
                         {
                             Log.ForContext<BookCurrentCostField>().Warning("BookCurrentCostField GdsTicketedValue fill problem. Ticket {TicketNo} or PQ not accessible", t?.DisplayTicketNo);
                             continue;

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
         public SegmentArrivalCityField() : base("SegmentArrivalCity", "Arrival city", true) { }
 
         public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail };
-        public override VariableScope Scope => VariableScope.Segment;
+        public override VariableScope Scope => VariableScope.Segments;
         public override string? Example => "Madrid";
 
         public override async Task<object?> OnGetValueForSegmentsAsync(DataContext context, GdsBooking? book,

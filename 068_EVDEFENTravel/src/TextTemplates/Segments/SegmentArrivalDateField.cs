@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 
         public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail };
 
-        public override VariableScope Scope => VariableScope.Segment;
+        public override VariableScope Scope => VariableScope.Segments;
 
         /// <summary>
         /// The example is produced by the same formatter as the real value, so it follows whatever

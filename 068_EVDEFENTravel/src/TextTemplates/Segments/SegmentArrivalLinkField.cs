@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 
         public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail };
 
-        public override VariableScope Scope => VariableScope.Segment;
+        public override VariableScope Scope => VariableScope.Segments;
 
         public override string? Example => "<a href=\"https://maps.google.com/maps?ll=40.49181,-3.56948&z=13&q=Madrid–Barajas Airport\">Madrid–Barajas Airport</a>";
 

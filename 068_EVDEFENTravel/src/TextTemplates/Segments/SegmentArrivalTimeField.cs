@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 
         public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail };
 
-        public override VariableScope Scope => VariableScope.Segment;
+        public override VariableScope Scope => VariableScope.Segments;
 
         public override string Example => new System.DateTime(2023, 11, 12, 13, 45, 0).ToCCShortTimeString()!;
 

@@ -17,7 +17,7 @@ public class SegmentCarrierLogoField : SegmentVariableBase<GdsFlightSegment>
 
    public override SegmentTypeEnum[] SegmentTypes => new[] {SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail};
 
-   public override VariableScope Scope => VariableScope.Segment;
+   public override VariableScope Scope => VariableScope.Segments;
    public override string Example => "TorbeTra Logo";
 
    public override Task<object> OnGetValueForSegmentsAsync( DataContext context, GdsBooking book, GdsFlightSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct = default )

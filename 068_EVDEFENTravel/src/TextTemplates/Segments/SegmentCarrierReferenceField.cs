@@ -12,7 +12,7 @@ public class SegmentCarrierReferenceField : SegmentVariableBase<GdsFlightSegment
 
    public override SegmentTypeEnum[] SegmentTypes => new[] {SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail};
 
-   public override VariableScope Scope => VariableScope.Segment;
+   public override VariableScope Scope => VariableScope.Segments;
    public override string Example => "XXXXXX";
 
    public override Task<object> OnGetValueForSegmentsAsync( DataContext context, GdsBooking book, GdsFlightSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct = default )

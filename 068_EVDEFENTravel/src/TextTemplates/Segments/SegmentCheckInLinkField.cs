@@ -16,7 +16,7 @@ public class SegmentCheckInLinkField : SegmentLinkVariableBase<GdsFlightSegment>
 
    public override SegmentTypeEnum[] SegmentTypes => new[] {SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail};
 
-   public override VariableScope Scope => VariableScope.Segment;
+   public override VariableScope Scope => VariableScope.Segments;
    public override string Example => @"<a href=""https://www.torbetra.us/US/en/common/reservation-vol/services/enregistrement-en-ligne.htm"">TorbeTra online check-in</a>";
 
 

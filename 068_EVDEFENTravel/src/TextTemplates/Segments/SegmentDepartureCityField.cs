@@ -16,7 +16,7 @@ public class SegmentDepartureCityField : SegmentVariableBase<GdsFlightSegment>
 
    public override SegmentTypeEnum[] SegmentTypes => new[] {SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail};
 
-   public override VariableScope Scope => VariableScope.Segment;
+   public override VariableScope Scope => VariableScope.Segments;
    public override string Example => "Paris";
 
    public override async Task<object> OnGetValueForSegmentsAsync( DataContext context, GdsBooking book, GdsFlightSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct = default )

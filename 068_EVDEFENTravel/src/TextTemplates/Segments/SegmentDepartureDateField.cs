@@ -15,7 +15,7 @@ public class SegmentDepartureDateField : SegmentVariableBase<GdsFlightSegment>
       {
       }
 
-   public override VariableScope Scope => VariableScope.Segment;
+   public override VariableScope Scope => VariableScope.Segments;
    /// <summary>
    /// The example is formatted the same way as real values, so it shows in the current short date
    /// format.

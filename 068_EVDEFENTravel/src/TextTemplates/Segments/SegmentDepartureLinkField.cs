@@ -17,7 +17,7 @@ public class SegmentDepartureLinkField : SegmentLinkVariableBase<GdsFlightSegmen
 
    public override SegmentTypeEnum[] SegmentTypes => new[] {SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail};
 
-   public override VariableScope Scope => VariableScope.Segment;
+   public override VariableScope Scope => VariableScope.Segments;
    public override string Example => @"<a href=""https://maps.google.com/maps"">Paris Orly Airport</a>";
 
 

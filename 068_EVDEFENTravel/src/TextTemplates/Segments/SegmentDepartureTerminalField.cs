@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 
 		public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail];
 
-		public override VariableScope Scope => VariableScope.Segment;
+		public override VariableScope Scope => VariableScope.Segments;
 
 		public override string Example => "3";
 

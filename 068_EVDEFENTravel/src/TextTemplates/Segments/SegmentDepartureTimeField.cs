@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 	{
 		public SegmentDepartureTimeField() : base("SegmentDepartureTime", "Departure time", true) { }
 
-		public override VariableScope Scope => VariableScope.Segment;
+		public override VariableScope Scope => VariableScope.Segments;
 
 		public override string Example => new DateTime(2023, 11, 12, 11, 34, 0).ToCCShortTimeString();
 

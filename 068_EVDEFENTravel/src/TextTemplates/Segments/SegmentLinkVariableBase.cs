@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 
 		public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail];
 
-		public override VariableScope Scope => VariableScope.Segment;
+		public override VariableScope Scope => VariableScope.Segments;
 
 		public override string Example => "https://maps.google.com/maps?ll=49.01278,2.55&z=13&q=Paris Charles de Gaulle Airport";
 

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 				SegmentTypeEnum.Rail
 				}; 
 
-		public override VariableScope Scope => VariableScope.Segment | VariableScope.SegmentListSeats;
+		public override VariableScope Scope => VariableScope.Segments | VariableScope.SegmentListSeats;
 
 		public override string Example => "12B";
 

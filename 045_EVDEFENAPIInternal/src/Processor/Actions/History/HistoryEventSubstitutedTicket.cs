@@ -12,7 +12,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions.History;
 public class HistoryEventSubstitutedTicket : HistoryItemBase
 {
     private const int Id = 14009;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Internal;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

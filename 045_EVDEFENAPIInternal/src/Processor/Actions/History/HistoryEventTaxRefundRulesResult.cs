@@ -16,7 +16,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions.History;
 public class HistoryEventTaxRefundRulesResult : HistoryItemBase
 {
     private const int Id = 14003;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Internal;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

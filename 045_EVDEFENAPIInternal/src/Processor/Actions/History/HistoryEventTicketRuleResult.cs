@@ -16,7 +16,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions.History;
 public class HistoryEventTicketRuleResult : HistoryItemBase
 {
     private const int Id = 14004;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Internal;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

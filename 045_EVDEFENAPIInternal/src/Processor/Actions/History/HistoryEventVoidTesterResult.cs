@@ -14,7 +14,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions.History;
 public class HistoryEventVoidTesterResult : HistoryItemBase
 {
     private const int Id = 14002;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Internal;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

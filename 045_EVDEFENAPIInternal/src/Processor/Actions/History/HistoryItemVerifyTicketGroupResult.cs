@@ -14,7 +14,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions.History;
 public class HistoryItemVerifyTicketGroupResult : HistoryItemBase
 {
     private const int Id = 14011;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ObjectCreate;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

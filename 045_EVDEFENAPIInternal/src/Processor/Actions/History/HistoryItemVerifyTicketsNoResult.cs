@@ -13,7 +13,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions.History;
 public class HistoryItemVerifyTicketsNoResult : HistoryItemBase
 {
     private const int Id = 14001;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Internal;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

@@ -18,7 +18,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions.History
     {
         private const int Id = 14000;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Request;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemVerifyTicketsResult()
             : base(Id, ItemClass)

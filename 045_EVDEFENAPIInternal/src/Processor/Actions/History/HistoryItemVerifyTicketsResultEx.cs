@@ -22,7 +22,7 @@ public class HistoryItemVerifyTicketsResultEx : HistoryItemBase
 {
 	private const int Id = 14005;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.API;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public class Data
 	{
@@ -30,13 +30,13 @@ public class HistoryItemVerifyTicketsResultEx : HistoryItemBase
 	}
 
 	public HistoryItemVerifyTicketsResultEx()
-		: base(14005, WorkHistoryItemClassEnum.API)
+		: base(14005, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
 	public static void Record(DataContext context, GdsSession gdsSession, VerifiedTickets[] verifiedTickets)
 	{
-		FastRecord(context, 14005, WorkHistoryItemClassEnum.API, gdsSession, new Data
+		FastRecord(context, 14005, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			Tickets = verifiedTickets
 		});

@@ -15,7 +15,7 @@ public class HistoryItemVerifyTicketsResultSummary : HistoryItemBase
 {
     private const int Id = 14010;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.API;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {
@@ -23,13 +23,13 @@ public class HistoryItemVerifyTicketsResultSummary : HistoryItemBase
     }
 
     public HistoryItemVerifyTicketsResultSummary()
-        : base(14010, WorkHistoryItemClassEnum.API)
+        : base(14010, WorkHistoryItemClassEnum.Info)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, VerifiedTickets[] verifiedTickets)
     {
-        FastRecord(context, 14010, WorkHistoryItemClassEnum.API, gdsSession, new Data
+        FastRecord(context, 14010, WorkHistoryItemClassEnum.Info, gdsSession, new Data
         {
             TicketsSummary = VerifiedTicketsSummaryVisualizer.Create(verifiedTickets)
         });

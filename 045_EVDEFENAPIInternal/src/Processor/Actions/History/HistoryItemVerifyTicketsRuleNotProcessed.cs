@@ -31,16 +31,16 @@ public class HistoryItemVerifyTicketsRuleNotProcessed : HistoryItemBase
 
     private const int Id = 14008;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RawMessages;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemVerifyTicketsRuleNotProcessed()
-        : base(14008, WorkHistoryItemClassEnum.RawMessages)
+        : base(14008, WorkHistoryItemClassEnum.Debug)
     {
     }
 
     public static HistoryEvent Record(DataContext context, GdsSession gdsSession, VerifiedTickets[] withRulesProblem)
     {
-        return Record(context, 14008, WorkHistoryItemClassEnum.RawMessages, gdsSession, new Data
+        return Record(context, 14008, WorkHistoryItemClassEnum.Debug, gdsSession, new Data
         {
             Problems = (from x in withRulesProblem
                        select new TicketBlock

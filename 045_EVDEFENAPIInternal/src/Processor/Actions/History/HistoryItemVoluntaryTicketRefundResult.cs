@@ -22,7 +22,7 @@ public class HistoryItemVoluntaryTicketRefundResult : HistoryItemBase
 {
     private const int Id = 14006;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.API;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {
@@ -30,13 +30,13 @@ public class HistoryItemVoluntaryTicketRefundResult : HistoryItemBase
     }
 
     public HistoryItemVoluntaryTicketRefundResult()
-        : base(14006, WorkHistoryItemClassEnum.API)
+        : base(14006, WorkHistoryItemClassEnum.Info)
     {
     }
 
     public static void Record(DataContext context, IExternalSessionDescriptor gdsSession, GdsTicket[] refundedTickets)
     {
-        FastRecord(context, 14006, WorkHistoryItemClassEnum.API, gdsSession, new Data
+        FastRecord(context, 14006, WorkHistoryItemClassEnum.Info, gdsSession, new Data
         {
             Tickets = refundedTickets?.Where((GdsTicket x) => x != null).Select((GdsTicket t) => TicketVisualizer.Create(t, true, true)).ToArray()
         });

@@ -650,7 +650,7 @@ public class Fare_PricePNRWithBookingClassFunction : AmadeusFunctionBase<Fare_Pr
             IsInfiniteCosts = true;
             InfiniteCostsError = errorText;
             result.ErrorResult = AnalyzeErrorResultEnum.Done;
-            result.ErrorLogLevel = LogLevelEnum.Warning;
+            result.ErrorLogLevel = LogLevelEnum.WARN;
         }
 
         // Results not marked Done are flagged WithInformation.

@@ -15,8 +15,8 @@ public class OrphanAddress : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from address\n  where gdsbookingid is not null and\n  not exists(select * from gdsbooking where gdsbooking.gdsbookingid=address.gdsbookingid)\n  and lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from Address\nwhere GdsBookingId is not null and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=Address.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from address\n  where gdsbookingid is not null and\n  not exists(select * from gdsbooking where gdsbooking.gdsbookingid=address.gdsbookingid)\n  and lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from Address\nwhere GdsBookingId is not null and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=Address.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from Address\nwhere GdsBookingId is not null and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=Address.GdsBookingId)\nand lastsave < @till",
         };
     }

@@ -19,8 +19,8 @@ public class OrphanBeforeSplitValues : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from beforesplitvalues\n  where gdsbookingid is not null and\n  not exists(select * from gdsbooking where gdsbooking.gdsbookingid=beforesplitvalues.gdsbookingid)\n  and lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from BeforeSplitValues\nwhere GdsBookingId is not null and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=BeforeSplitValues.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from beforesplitvalues\n  where gdsbookingid is not null and\n  not exists(select * from gdsbooking where gdsbooking.gdsbookingid=beforesplitvalues.gdsbookingid)\n  and lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from BeforeSplitValues\nwhere GdsBookingId is not null and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=BeforeSplitValues.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from BeforeSplitValues\nwhere GdsBookingId is not null and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=BeforeSplitValues.GdsBookingId)\nand lastsave < @till",
         };
     }

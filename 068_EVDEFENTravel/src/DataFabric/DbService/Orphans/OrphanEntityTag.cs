@@ -140,8 +140,8 @@ public sealed class OrphanEntityTag : ControlScriptBase
     // The fallback dialect has no row limit, so one batch can return every matching tag.
     return sqlDialect switch
            {
-             SqlDialectEnum.PostgreSQL => $"select entityid from entitytag\n  where entitytype=7 and\n  not exists(select * from gdsbooking where gdsbooking.gdsbookingid=entityid)\n  and lastsave < @till\nlimit {Limit};",
-             SqlDialectEnum.MsSQL => $"select top {Limit} EntityId from EntityTag\nwhere EntityType=7 and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=EntityId)\nand LastSave < @till",
+             SqlDialectEnum.PostgreSql => $"select entityid from entitytag\n  where entitytype=7 and\n  not exists(select * from gdsbooking where gdsbooking.gdsbookingid=entityid)\n  and lastsave < @till\nlimit {Limit};",
+             SqlDialectEnum.MSSql => $"select top {Limit} EntityId from EntityTag\nwhere EntityType=7 and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=EntityId)\nand LastSave < @till",
              _ => "select EntityId from EntityTag\nwhere EntityType=7 and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=EntityId)\nand LastSave < @till"
            };
   }
@@ -208,8 +208,8 @@ public sealed class OrphanEntityTag : ControlScriptBase
     // The literal 3 must match the integer value of EntityType.SchemeInstance bound in the delete.
     return sqlDialect switch
            {
-             SqlDialectEnum.PostgreSQL => $"select entityid from entitytag\n  where entitytype=3 and\n  not exists(select * from schemeinstance where schemeinstance.id=entityid::uuid)\n  and lastsave < @till\nlimit {Limit};",
-             SqlDialectEnum.MsSQL => $"select top {Limit} EntityId from EntityTag\nwhere EntityType=3 and\nnot exists(select * from SchemeInstance where SchemeInstance.Id=CAST(EntityId AS UNIQUEIDENTIFIER))\nand LastSave < @till",
+             SqlDialectEnum.PostgreSql => $"select entityid from entitytag\n  where entitytype=3 and\n  not exists(select * from schemeinstance where schemeinstance.id=entityid::uuid)\n  and lastsave < @till\nlimit {Limit};",
+             SqlDialectEnum.MSSql => $"select top {Limit} EntityId from EntityTag\nwhere EntityType=3 and\nnot exists(select * from SchemeInstance where SchemeInstance.Id=CAST(EntityId AS UNIQUEIDENTIFIER))\nand LastSave < @till",
              _ => "select EntityId from EntityTag\nwhere EntityType=3 and\nnot exists(select * from SchemeInstance where SchemeInstance.Id=EntityId)\nand LastSave < @till"
            };
   }
@@ -277,8 +277,8 @@ public sealed class OrphanEntityTag : ControlScriptBase
     // by TicketNo.
     return sqlDialect switch
            {
-             SqlDialectEnum.PostgreSQL => $"select entityid from entitytag\n  where entitytype=1 and\n  not exists(select * from gdsticket where gdsticket.ticketno=entityid)\n  and lastsave < @till\nlimit {Limit};",
-             SqlDialectEnum.MsSQL => $"select top {Limit} EntityId from EntityTag\n  where EntityType=1 and\n  not exists(select * from GdsTicket where GdsTicket.TicketNo=EntityId)\n  and LastSave < @till",
+             SqlDialectEnum.PostgreSql => $"select entityid from entitytag\n  where entitytype=1 and\n  not exists(select * from gdsticket where gdsticket.ticketno=entityid)\n  and lastsave < @till\nlimit {Limit};",
+             SqlDialectEnum.MSSql => $"select top {Limit} EntityId from EntityTag\n  where EntityType=1 and\n  not exists(select * from GdsTicket where GdsTicket.TicketNo=EntityId)\n  and LastSave < @till",
              _ => "select EntityId from EntityTag\n  where EntityType=1 and\n  not exists(select * from GdsTicket where GdsTicket.TicketNo=EntityId)\n  and LastSave < @till"
            };
   }

@@ -18,8 +18,8 @@ public class OrphanGdsArunkSegment : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from gdsarunksegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsarunksegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsArunkSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsArunkSegment.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from gdsarunksegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsarunksegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsArunkSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsArunkSegment.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsArunkSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsArunkSegment.GdsBookingId)\nand LastSave < @till",
         };
     }

@@ -23,8 +23,8 @@ public class OrphanGdsBookingCostsChangeFact : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select bookingid from gdsbookingcostschangefact\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsbookingcostschangefact.bookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsBookingCostsChangeFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsBookingCostsChangeFact.BookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select bookingid from gdsbookingcostschangefact\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsbookingcostschangefact.bookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsBookingCostsChangeFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsBookingCostsChangeFact.BookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsBookingCostsChangeFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsBookingCostsChangeFact.BookingId)\nand LastSave < @till",
         };
     }

@@ -18,8 +18,8 @@ public class OrphanGdsCarSegment : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from gdscarsegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdscarsegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsCarSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsCarSegment.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from gdscarsegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdscarsegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsCarSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsCarSegment.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsCarSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsCarSegment.GdsBookingId)\nand lastsave < @till",
         };
     }

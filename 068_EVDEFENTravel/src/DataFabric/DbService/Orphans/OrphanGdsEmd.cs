@@ -92,8 +92,8 @@ public class OrphanGdsEmd : ControlScriptBase
     // deleted.
     return sqlDialect switch
            {
-             SqlDialectEnum.PostgreSQL => $"select emdnumber from emd\nwhere (pcc is not null or openpcc is not null)\n  and not exists(select * from gdsofficeinfo where gdsofficeinfo.pcc=emd.pcc)\n  and not exists(select * from gdsofficeinfo where gdsofficeinfo.agentiatacode=emd.iata)\n  and not exists(select * from gdsofficeinfo where gdsofficeinfo.pcc=emd.openpcc)\nand lastsave < @till\nlimit {Limit};",
-             SqlDialectEnum.MsSQL => $"select top {Limit} EmdNumber from Emd\nwhere (PCC is not null or OpenPCC is not null)\n  and not exists(select * from GdsOfficeInfo where GdsOfficeInfo.PCC=Emd.PCC)\n  and not exists(select * from GdsOfficeInfo where GdsOfficeInfo.AgentIATACode=Emd.IATA)\n  and not exists(select * from GdsOfficeInfo where GdsOfficeInfo.PCC=Emd.OpenPCC)\nand LastSave < @till",
+             SqlDialectEnum.PostgreSql => $"select emdnumber from emd\nwhere (pcc is not null or openpcc is not null)\n  and not exists(select * from gdsofficeinfo where gdsofficeinfo.pcc=emd.pcc)\n  and not exists(select * from gdsofficeinfo where gdsofficeinfo.agentiatacode=emd.iata)\n  and not exists(select * from gdsofficeinfo where gdsofficeinfo.pcc=emd.openpcc)\nand lastsave < @till\nlimit {Limit};",
+             SqlDialectEnum.MSSql => $"select top {Limit} EmdNumber from Emd\nwhere (PCC is not null or OpenPCC is not null)\n  and not exists(select * from GdsOfficeInfo where GdsOfficeInfo.PCC=Emd.PCC)\n  and not exists(select * from GdsOfficeInfo where GdsOfficeInfo.AgentIATACode=Emd.IATA)\n  and not exists(select * from GdsOfficeInfo where GdsOfficeInfo.PCC=Emd.OpenPCC)\nand LastSave < @till",
              _ => "select EmdNumber from Emd\nwhere (PCC is not null or OpenPCC is not null)\n  and not exists(select * from GdsOfficeInfo where GdsOfficeInfo.PCC=Emd.PCC)\n  and not exists(select * from GdsOfficeInfo where GdsOfficeInfo.AgentIATACode=Emd.IATA)\n  and not exists(select * from GdsOfficeInfo where GdsOfficeInfo.PCC=Emd.OpenPCC)\nand LastSave < @till"
            };
   }

@@ -18,8 +18,8 @@ public class OrphanGdsFixedPQ : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"SET max_parallel_workers_per_gather = 0;\nSET enable_hashjoin = off;\nSET work_mem = '1GB';\nselect gdsbookingid from gdspq\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdspq.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsPQ\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsPQ.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"SET max_parallel_workers_per_gather = 0;\nSET enable_hashjoin = off;\nSET work_mem = '1GB';\nselect gdsbookingid from gdspq\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdspq.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsPQ\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsPQ.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsPQ\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsPQ.GdsBookingId)\nand lastsave < @till",
         };
     }

@@ -14,8 +14,8 @@ public class OrphanGdsFlightSegment : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from gdsflightsegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsflightsegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsFlightSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsFlightSegment.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from gdsflightsegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsflightsegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsFlightSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsFlightSegment.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsFlightSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsFlightSegment.GdsBookingId)\nand lastsave < @till",
         };
     }

@@ -17,8 +17,8 @@ public class OrphanGdsHotelSegment : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from gdshotelsegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdshotelsegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsHotelSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsHotelSegment.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from gdshotelsegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdshotelsegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsHotelSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsHotelSegment.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsHotelSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsHotelSegment.GdsBookingId)\nand lastsave < @till",
         };
     }

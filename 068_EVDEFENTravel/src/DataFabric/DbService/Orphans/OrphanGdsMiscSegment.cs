@@ -14,8 +14,8 @@ public class OrphanGdsMiscSegment : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from gdsmiscsegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsmiscsegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsMiscSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsMiscSegment.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from gdsmiscsegment\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsmiscsegment.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsMiscSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsMiscSegment.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsMiscSegment\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsMiscSegment.GdsBookingId)\nand lastsave < @till",
         };
     }

@@ -17,8 +17,8 @@ public class OrphanGdsOptionalService : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from optionalservice\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=optionalservice.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from OptionalService\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=OptionalService.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from optionalservice\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=optionalservice.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from OptionalService\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=OptionalService.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from OptionalService\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=OptionalService.GdsBookingId)\nand lastsave < @till",
         };
     }

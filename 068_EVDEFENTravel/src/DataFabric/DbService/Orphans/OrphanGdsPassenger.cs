@@ -17,8 +17,8 @@ public class OrphanGdsPassenger : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from gdspassenger\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdspassenger.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsPassenger\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsPassenger.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from gdspassenger\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdspassenger.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsPassenger\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsPassenger.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsPassenger\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsPassenger.GdsBookingId)\nand lastsave < @till",
         };
     }

@@ -32,7 +32,7 @@ public class OrphanGdsPricing : ControlScriptBase
     /// </summary>
     static string GetFindSql(SqlDialectEnum dialect) => dialect switch
     {
-        SqlDialectEnum.PostgreSQL => @"SET max_parallel_workers_per_gather = 0;
+        SqlDialectEnum.PostgreSql => @"SET max_parallel_workers_per_gather = 0;
 SET enable_hashjoin = off;
 SET work_mem = '1GB';
 select solutionid from gdspricing

@@ -17,8 +17,8 @@ public class OrphanGdsPricingSolution : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from gdspricingsolution\nwhere gdsbookingid is not null and\nnot exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdspricingsolution.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsPricingSolution\nwhere GdsBookingId is not null and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsPricingSolution.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from gdspricingsolution\nwhere gdsbookingid is not null and\nnot exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdspricingsolution.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsPricingSolution\nwhere GdsBookingId is not null and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsPricingSolution.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsPricingSolution\nwhere GdsBookingId is not null and\nnot exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsPricingSolution.GdsBookingId)\nand LastSave < @till",
         };
     }

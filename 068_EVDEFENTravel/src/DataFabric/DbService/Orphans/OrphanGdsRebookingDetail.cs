@@ -81,8 +81,8 @@ public class OrphanGdsRebookingDetail : ControlScriptBase
     
     string GetFindSql(SqlDialectEnum sqlDialect) => sqlDialect switch
     {
-        SqlDialectEnum.PostgreSQL => $"select factid from gdsrebookingdetail\nwhere not exists(select * from gdsrebookingfact where gdsrebookingfact.id=gdsrebookingdetail.factid)\nand lastsave < @till\nlimit {Limit};",
-        SqlDialectEnum.MsSql => $"select top {Limit} FactId from GdsRebookingDetail\nwhere not exists(select * from GdsRebookingFact where GdsRebookingFact.Id=GdsRebookingDetail.FactId)\nand LastSave < @till",
+        SqlDialectEnum.PostgreSql => $"select factid from gdsrebookingdetail\nwhere not exists(select * from gdsrebookingfact where gdsrebookingfact.id=gdsrebookingdetail.factid)\nand lastsave < @till\nlimit {Limit};",
+        SqlDialectEnum.MSSql => $"select top {Limit} FactId from GdsRebookingDetail\nwhere not exists(select * from GdsRebookingFact where GdsRebookingFact.Id=GdsRebookingDetail.FactId)\nand LastSave < @till",
         _ => "select FactId from GdsRebookingDetail\nwhere not exists(select * from GdsRebookingFact where GdsRebookingFact.Id=GdsRebookingDetail.FactId)\nand LastSave < @till"
     };
 }

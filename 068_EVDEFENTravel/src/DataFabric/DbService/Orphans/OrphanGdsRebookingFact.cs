@@ -20,8 +20,8 @@ public class OrphanGdsRebookingFact : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select bookingid from gdsrebookingfact\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsrebookingfact.bookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsRebookingFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsRebookingFact.BookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select bookingid from gdsrebookingfact\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsrebookingfact.bookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsRebookingFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsRebookingFact.BookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsRebookingFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsRebookingFact.BookingId)\nand lastsave < @till",
         };
     }

@@ -14,8 +14,8 @@ public class OrphanGdsScheduleChange : OrphanDeleteScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL => $"select gdsbookingid from gdsschedulechange\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsschedulechange.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MsSql => $"select top {Limit} GdsBookingId from GdsScheduleChange\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsScheduleChange.GdsBookingId)\nand LastSave < @till",
+            SqlDialectEnum.PostgreSql => $"select gdsbookingid from gdsschedulechange\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsschedulechange.gdsbookingid)\nand lastsave < @till\nlimit {Limit};",
+            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsScheduleChange\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsScheduleChange.GdsBookingId)\nand LastSave < @till",
             _ => "select GdsBookingId from GdsScheduleChange\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsScheduleChange.GdsBookingId)\nand lastsave < @till",
         };
     }

@@ -93,7 +93,7 @@ public class OrphanGdsTicket : ControlScriptBase
              and lastsave < @till
              limit {Limit};
              """,
-        SqlDialectEnum.MsSql =>
+        SqlDialectEnum.MSSql =>
             $"""
              select top {Limit} TicketNo from GdsTicket
              where (PCC is not null or OpenPCC is not null)

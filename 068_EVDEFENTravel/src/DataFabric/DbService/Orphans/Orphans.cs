@@ -113,7 +113,7 @@ public class OrphanSchemeInstance : ControlScriptBase
         // returns every match in one pass.
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL =>
+            SqlDialectEnum.PostgreSql =>
                 $"""
                  select id from schemeinstance
                  where 
@@ -125,7 +125,7 @@ public class OrphanSchemeInstance : ControlScriptBase
                  and lastsave < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.MSSQL =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} Id from SchemeInstance
                  where 
@@ -277,7 +277,7 @@ public class OrphanHistoryEvent : ControlScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL =>
+            SqlDialectEnum.PostgreSql =>
                 $"""
                  SET max_parallel_workers_per_gather = 0;
                  SET enable_hashjoin = off;
@@ -290,7 +290,7 @@ public class OrphanHistoryEvent : ControlScriptBase
                  and eventtime >= @from and eventtime < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.MSSQL =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} HistorySession from HistoryEvent
                  where not exists (select * from HistorySession 
@@ -442,7 +442,7 @@ public class OrphanHistorySession : ControlScriptBase
         // SchemeInstance row matches it.
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSQL =>
+            SqlDialectEnum.PostgreSql =>
                 $"""
                  SET max_parallel_workers_per_gather = 0;
                  SET enable_hashjoin = off;
@@ -453,7 +453,7 @@ public class OrphanHistorySession : ControlScriptBase
                      and lastsave < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.MSSQL =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} Id from HistorySession
                  where WorkItemType='EVDEFEN.Processor.WF.SchemeInstance, EVDEFEN.Processor'

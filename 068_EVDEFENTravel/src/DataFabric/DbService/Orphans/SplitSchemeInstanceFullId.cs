@@ -89,7 +89,7 @@ public class SplitSchemeInstanceFullId : ControlScriptBase
     private string GetFindSql(SqlDialectEnum sqlDialect) => sqlDialect switch
     {
         SqlDialectEnum.PostgreSql => "select mainitem from schemeinstance where mainitemid is null limit 500;",
-        SqlDialectEnum.MsSql => "select top 500 MainItem from SchemeInstance where MainItemId is null",
+        SqlDialectEnum.MSSql => "select top 500 MainItem from SchemeInstance where MainItemId is null",
         _ => "select MainItem from SchemeInstance where MainItemId is null"
     };
 }

@@ -17,12 +17,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemBookSegmentsChanged : HistoryItemBase
 	{
 		const int Id = 4207;
-		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.ExternalInteraction;
+		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 		/// <summary>
 		/// The literals passed to base must stay equal to Id and ItemClass above, because
 		/// RecordAsync records with the constants.
 		/// </summary>
-		public HistoryItemBookSegmentsChanged() : base(4207, BrivoLio.History.WorkHistoryItemClassEnum.ExternalInteraction) { }
+		public HistoryItemBookSegmentsChanged() : base(4207, BrivoLio.History.WorkHistoryItemClassEnum.Info) { }
 
 		public class Data
 		{
@@ -64,8 +64,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemBookTicketsChanged : HistoryItemBase
 	{
 		const int Id = 4208;
-		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.ExternalInteraction;
-		public HistoryItemBookTicketsChanged() : base(4208, BrivoLio.History.WorkHistoryItemClassEnum.ExternalInteraction) { }
+		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
+		public HistoryItemBookTicketsChanged() : base(4208, BrivoLio.History.WorkHistoryItemClassEnum.Info) { }
 
 		public class Data
 		{
@@ -260,8 +260,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemEmdFlxXmlParsingWarningUnexpectedException : HistoryItemBase
 	{
 		const int Id = 9008;
-		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.ExternalInteraction;
-		public HistoryItemEmdFlxXmlParsingWarningUnexpectedException() : base(9008, BrivoLio.History.WorkHistoryItemClassEnum.ExternalInteraction) { }
+		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
+		public HistoryItemEmdFlxXmlParsingWarningUnexpectedException() : base(9008, BrivoLio.History.WorkHistoryItemClassEnum.Info) { }
 
 		public class Data : DataBase
 		{
@@ -406,8 +406,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemEmdIssuanceStoppedOnOptionalServicesDuplicates : HistoryItemBase
 	{
 		const int Id = 4083;
-		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.ServerError;
-		public HistoryItemEmdIssuanceStoppedOnOptionalServicesDuplicates() : base(4083, BrivoLio.History.WorkHistoryItemClassEnum.ServerError) { }
+		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
+		public HistoryItemEmdIssuanceStoppedOnOptionalServicesDuplicates() : base(4083, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
 
 		public class Data
 		{
@@ -532,8 +532,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemErrorCommitReread : HistoryItemBase
 	{
 		const int Id = 4211;
-		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.ServerError;
-		public HistoryItemErrorCommitReread() : base(4211, BrivoLio.History.WorkHistoryItemClassEnum.ServerError) { }
+		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
+		public HistoryItemErrorCommitReread() : base(4211, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
 
 		public class Data
 		{
@@ -584,8 +584,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemErrorCrypticSessionCommit : HistoryItemBase
 	{
 		const int Id = 4106;
-		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.ServerError;
-		public HistoryItemErrorCrypticSessionCommit() : base(4106, BrivoLio.History.WorkHistoryItemClassEnum.ServerError) { }
+		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
+		public HistoryItemErrorCrypticSessionCommit() : base(4106, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
 
 		public class Data
 		{
@@ -632,8 +632,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemErrorCrypticSessionLoadPnr : HistoryItemBase
 	{
 		const int Id = 4105;
-		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.ServerError;
-		public HistoryItemErrorCrypticSessionLoadPnr() : base(4105, BrivoLio.History.WorkHistoryItemClassEnum.ServerError) { }
+		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
+		public HistoryItemErrorCrypticSessionLoadPnr() : base(4105, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
 
 		public class Data
 		{

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     /// records already saved.
     /// </summary>
     private const int Id = 4213;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Pnr;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public class Data
     {

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemEvaluatingTelvoniaRepriceBoardingClassChanged : HistoryItemBase
 	{
 		const int Id = (int)HistoryItemCodeEnum.EvaluatingTelvoniaRepriceBoardingClassChanged;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Evaluation;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		#region Construction
 

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemEvaluatingTelvoniaRepriceNoPriceChangeInd : HistoryItemBase
 	{
 		const int Id = (int)HistoryItemCodeEnum.EvaluatingTelvoniaRepriceNoPriceChangeInd;
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Evaluation;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		#region Construction
 

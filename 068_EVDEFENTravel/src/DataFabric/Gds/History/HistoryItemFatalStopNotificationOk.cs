@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		/// Classed as System, not Error like the failure entries beside it, because this entry
 		/// records a notification that was done.
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemFatalStopNotificationOk()
 		: base(Id, ItemClass)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		private const int Id = 4242;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemFindBetterValueAdditionalCheckFailed()
 		: base(Id, ItemClass)

@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		private const int Id = 4205;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemFindBetterValueAfterRepeat()
 		: base(Id, ItemClass)

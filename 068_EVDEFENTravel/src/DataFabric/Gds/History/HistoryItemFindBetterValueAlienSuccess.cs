@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		private const int Id = 4045;
 
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Positive is passed to the base here only. The other entries in this group pass no

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// </summary>
         private const int Id = 4018;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsBusiness;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="HistoryItemFindBetterValueBadBaggage"/> class.

@@ -25,7 +25,7 @@ public class HistoryItemFindBetterValueBadFarebasisChange : HistoryItemBase {
 	}
 
 	private const int Id = 4025;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsWork;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	[UsedImplicitly]
 	public HistoryItemFindBetterValueBadFarebasisChange() : base(

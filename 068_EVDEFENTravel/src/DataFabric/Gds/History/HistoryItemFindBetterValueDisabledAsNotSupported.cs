@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
   public class HistoryItemFindBetterValueDisabledAsNotSupported : HistoryItemBase
   {
     private const int Id = 4048;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.EmailReminder;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledAsNotSupported()
       : base(4048, ItemClass)

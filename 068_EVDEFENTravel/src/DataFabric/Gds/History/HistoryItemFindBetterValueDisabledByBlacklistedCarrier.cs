@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
   public class HistoryItemFindBetterValueDisabledByBlacklistedCarrier : HistoryItemBase
   {
     private const int Id = 4004;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.EmailReminder;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByBlacklistedCarrier()
       : base(4004, ItemClass)

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
   public class HistoryItemFindBetterValueDisabledByExtraBaggage : HistoryItemBase
   {
     private const int Id = 4073;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.EmailReminder;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByExtraBaggage()
       : base(4073, ItemClass)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
   public class HistoryItemFindBetterValueDisabledByManualFare : HistoryItemBase
   {
     private const int Id = 4059;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.EmailReminder;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByManualFare()
       : base(4059, ItemClass)

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
   public class HistoryItemFindBetterValueDisabledByNoBookingPrice : HistoryItemBase
   {
     private const int Id = 4006;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.EmailReminder;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByNoBookingPrice()
       : base(4006, ItemClass)

@@ -8,7 +8,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueDisabledByNoCurrentPrice : HistoryItemBase {
     private const int Id = 4005;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PriceOptimization;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByNoCurrentPrice()
         : base(Id, ItemClass) {

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueDisabledByNoFareComponents : HistoryItemBase {
     private const int Id = 4120;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Errors;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 
     public class Data {

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueDisabledByNoPriceStoreOffice : HistoryItemBase {
     private const int Id = 4007;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PriceOptimization;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
     public class Data {

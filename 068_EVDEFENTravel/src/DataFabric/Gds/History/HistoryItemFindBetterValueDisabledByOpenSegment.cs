@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueDisabledByOpenSegment : HistoryItemBase {
     private const int Id = 4072;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PriceOptimization;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
     public class Data {

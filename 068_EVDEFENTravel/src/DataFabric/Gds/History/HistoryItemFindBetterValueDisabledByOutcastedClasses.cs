@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueDisabledByOutcastedClasses : HistoryItemBase {
     private const int Id = 4008;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PriceOptimization;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 
     public class Data {

@@ -46,7 +46,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History {
         /// class fixed in the constructor.
         /// </summary>
         public static void Record(DataContext context, GdsSession gdsSession, string pnr, List<GdsOfficeInfo> checkList, List<string> noInfoList, List<string> nonOpList, List<PnrOptimizationBan> banList, bool isWarning) { 
-            FastRecord(context, Id, isWarning ? WorkHistoryItemClassEnum.Warning : WorkHistoryItemClassEnum.Watch, gdsSession, new Data {
+            FastRecord(context, Id, isWarning ? WorkHistoryItemClassEnum.Warning : WorkHistoryItemClassEnum.Warning, gdsSession, new Data {
                 Gds = gdsSession.GDSType,
                 Pnr = pnr,
                 PccCheckList = checkList == null || checkList.Count == 0 ? null : string.Join(", ", checkList.Select(x => x.OfficeId)),

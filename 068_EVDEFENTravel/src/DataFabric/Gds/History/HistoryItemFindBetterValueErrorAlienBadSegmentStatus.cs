@@ -46,7 +46,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         {
             // keepTry true records the event as Info. False records it as HistoryItem, the same
             // class the constructor registers.
-            return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.HistoryItem, gdsSession,
+            return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Info, gdsSession,
                 new Data()
                 {
                     Gds = gdsSession.GDSType,
@@ -134,7 +134,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         #region Constructor
 
         public HistoryItemFindBetterValueErrorAlienBadSegmentStatus()
-            : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+            : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {
         }
 
@@ -147,7 +147,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// </summary>
         private const int Id = 4042;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItem;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         #endregion
 

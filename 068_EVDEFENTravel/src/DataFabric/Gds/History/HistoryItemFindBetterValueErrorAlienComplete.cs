@@ -89,7 +89,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         #region Constructor
 
         public HistoryItemFindBetterValueErrorAlienComplete()
-            : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+            : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {
         }
 
@@ -102,7 +102,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// </summary>
         private const int Id = 4068;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItem;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         #endregion
 

@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             CancellationToken ct = default)
         {
             // keepTry true records the event as Info. False records it as HistoryItem.
-            return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.HistoryItem, gdsSession,
+            return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Info, gdsSession,
                 new Data()
                 {
                     Gds = gdsSession.GDSType,
@@ -150,7 +150,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         #region Constructor
 
         public HistoryItemFindBetterValueErrorAlienNoLowerPrice()
-            : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+            : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {
         }
 
@@ -163,7 +163,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// </summary>
         private const int Id = 4040;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItem;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         #endregion
 

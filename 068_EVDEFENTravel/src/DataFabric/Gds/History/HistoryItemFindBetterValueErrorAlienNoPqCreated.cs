@@ -43,7 +43,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             CancellationToken ct = default)
         {
             // keepTry true records the event as Info. False records it as HistoryItem.
-            return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.HistoryItem, gdsSession,
+            return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Info, gdsSession,
                 new Data()
                 {
                     Gds = gdsSession.GDSType,
@@ -142,7 +142,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         #region Constructor
 
         public HistoryItemFindBetterValueErrorAlienNoPqCreated()
-            : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+            : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {
         }
 
@@ -155,7 +155,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// </summary>
         private const int Id = 4043;
 
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryItem;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         #endregion
 

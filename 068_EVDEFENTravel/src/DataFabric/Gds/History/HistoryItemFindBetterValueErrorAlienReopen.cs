@@ -17,7 +17,7 @@ public class HistoryItemFindBetterValueErrorAlienReopen : HistoryItemBase
     /// <summary>
     /// This is only the default class. Each record call chooses its class from keepTry.
     /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RealTimeError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemFindBetterValueErrorAlienReopen()
         : base(Id, ItemClass)
@@ -30,7 +30,7 @@ public class HistoryItemFindBetterValueErrorAlienReopen : HistoryItemBase
     /// </summary>
     public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string pqPcc, bool keepTry, GdsSegmentRebookList rebooked, string lastError, CancellationToken ct = default)
     {
-        return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.RealTimeErrorBackground : WorkHistoryItemClassEnum.RealTimeError, gdsSession, new Data
+        return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.Error : WorkHistoryItemClassEnum.Error, gdsSession, new Data
         {
             Gds = gdsSession.GDSType,
             Pcc = pcc,

@@ -17,14 +17,14 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// detaches entries already stored.
         /// </summary>
         private const int Id = 4037;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BlockingErrors;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
         public HistoryItemFindBetterValueErrorAlienSwitchPcc() : base(Id, ItemClass) { }
 
         public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string pcc, string pqPcc, bool keepTry, GdsSegmentRebookList rebooked, string lastError)
         {
             // A keepTry attempt is stored under the recoverable class instead of BlockingErrors,
             // so the same Id can carry two classes.
-            return Record(context, Id, keepTry ? WorkHistoryItemClassEnum.CannotCreateStoredFareRecoverable : ItemClass, gdsSession, new Data
+            return Record(context, Id, keepTry ? WorkHistoryItemClassEnum.Warning : ItemClass, gdsSession, new Data
             {
                 Gds = gdsSession.GDSType,
                 Pcc = pcc,
@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// </summary>
         public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string pqPcc, bool keepTry, GdsSegmentRebookList rebooked, string lastError, CancellationToken ct = default)
         {
-            return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.RealTimeErrorBackground : WorkHistoryItemClassEnum.RealTimeError, gdsSession, new Data
+            return RecordAsync(context, Id, keepTry ? WorkHistoryItemClassEnum.Error : WorkHistoryItemClassEnum.Error, gdsSession, new Data
             {
                 Gds = gdsSession.GDSType,
                 Pcc = pcc,

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueErrorCannotCreateStoredFare : HistoryItemBase
     {
         private const int Id = 4051;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CannotCreateStoredFare;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
         public HistoryItemFindBetterValueErrorCannotCreateStoredFare() : base(Id, ItemClass) { }
 
         public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string pcc, string error)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueErrorCannotReadPnrAfterOptimization : HistoryItemBase
     {
         private const int Id = 4118;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BlockingErrors;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
         public HistoryItemFindBetterValueErrorCannotReadPnrAfterOptimization() : base(Id, ItemClass) { }
 
         public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string pcc, string error)

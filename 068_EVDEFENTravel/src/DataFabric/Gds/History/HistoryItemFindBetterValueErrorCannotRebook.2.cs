@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueErrorCannotRebook : HistoryItemBase
     {
         private const int Id = 4049;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CannotCreateStoredFare;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
         public HistoryItemFindBetterValueErrorCannotRebook() : base(Id, ItemClass) { }
 
         /// <summary>

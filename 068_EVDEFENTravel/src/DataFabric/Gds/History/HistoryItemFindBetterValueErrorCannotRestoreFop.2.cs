@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueErrorCannotRestoreFop : HistoryItemBase
     {
         private const int Id = 4052;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CannotCreateStoredFare;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
         public HistoryItemFindBetterValueErrorCannotRestoreFop() : base(Id, ItemClass) { }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueErrorReassignClasses : HistoryItemBase
     {
         private const int Id = 4057;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WarningErrors;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
         public HistoryItemFindBetterValueErrorReassignClasses() : base(Id, ItemClass) { }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueErrorUnplannedRebook : HistoryItemBase
     {
         private const int Id = 4050;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CannotCreateStoredFare;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
         public HistoryItemFindBetterValueErrorUnplannedRebook() : base(Id, ItemClass) { }
 
         /// <summary>

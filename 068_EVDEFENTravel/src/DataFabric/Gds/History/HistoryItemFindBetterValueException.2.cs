@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueException : HistoryItemBase
     {
         private const int Id = 4011;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.CannotCreateStoredFare;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
         public HistoryItemFindBetterValueException() : base(Id, ItemClass) { }
 
         public static void Record(DataContext context, GdsSession gdsSession, string pcc, Exception ex)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueExcludedFareBasis : HistoryItemBase
     {
         private const int Id = 4058;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.WarningErrors;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
         public HistoryItemFindBetterValueExcludedFareBasis() : base(Id, ItemClass) { }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueFilterBlock : HistoryItemBase
     {
         private const int Id = 4087;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Informative;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
         public HistoryItemFindBetterValueFilterBlock() : base(Id, ItemClass) { }
 
         /// <summary>

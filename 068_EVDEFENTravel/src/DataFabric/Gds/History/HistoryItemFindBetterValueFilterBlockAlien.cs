@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueFilterBlockAlien : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 0x0FF9;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.MinorSuccess;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 
         public class Data
         {
@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         {
             var d = new Data() { Gds = gdsSession.GDSType, Pcc = pcc, LastTry = lastTry };
             // A last try is stored under ApplicationDetails. Earlier tries keep MinorSuccess.
-            return RecordAsync(context, Id, lastTry ? BrivoLio.History.WorkHistoryItemClassEnum.ApplicationDetails : ItemClass, gdsSession, d, ct);
+            return RecordAsync(context, Id, lastTry ? BrivoLio.History.WorkHistoryItemClassEnum.Trace : ItemClass, gdsSession, d, ct);
         }
 
         public override string ShowTitle(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueFilterBlockDetails : HistoryItemBase
 {
     private const int Id = 4088;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DetailsHidden;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     /// <summary>
     /// The fields shown for each rejected evaluation; both the text and the HTML output use this

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueFoundAfterRouteAndBoardFiltering : EVDEFEN.Processor.History.HistoryItemBase
     {
         private const int Id = 0x0FEE;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.MinorSuccess;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 
         public class Data
         {

@@ -17,7 +17,7 @@ public class HistoryItemFindBetterValueFoundPrices : HistoryItemBase
 
     private const int Id = 4076;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Solve;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     #endregion
 

@@ -24,7 +24,7 @@ public class HistoryItemFindBetterValueHasLinkedEmd : HistoryItemBase
 
     private const int Id = 4092;
 
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Important;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     #endregion
 

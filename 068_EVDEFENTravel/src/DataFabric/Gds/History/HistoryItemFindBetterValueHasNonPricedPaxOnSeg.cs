@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		/// </summary>
 		const int Id = 4117;
 
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.DefaultMailAlert;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		/// <summary>
 		/// Constructor: for detailinterpretation.

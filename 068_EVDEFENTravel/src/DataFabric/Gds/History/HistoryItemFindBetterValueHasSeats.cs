@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		/// </summary>
 		const int Id = 4085;
 
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.FindBetterValue;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Constructor: for detailinterpretation.

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		/// </summary>
 		const int Id = 4053;
 
-		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.PqNeedSplit;
+		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		/// <summary>
 		/// Constructor: for detailinterpretation.

@@ -24,7 +24,7 @@ public class HistoryItemFindBetterValueNewPriceTelvoniaOfferInfo : HistoryItemBa
     /// recorded under the old value.
     /// </summary>
     private const int Id = 4243;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     #region Implementation of abstract members
     public HistoryItemFindBetterValueNewPriceTelvoniaOfferInfo() : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueNoAnswer : HistoryItemBase
 {
     private const int Id = 4014;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HardError;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     #region Implementation of abstract members
     public HistoryItemFindBetterValueNoAnswer() : base(Id, ItemClass, SpecialIndicatorEnum.None)

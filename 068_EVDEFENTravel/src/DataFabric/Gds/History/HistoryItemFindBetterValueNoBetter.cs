@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueNoBetter : HistoryItemBase
 {
     private const int Id = 4017;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Successful;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     #region Implementation of abstract members
     public HistoryItemFindBetterValueNoBetter() : base(Id, ItemClass, SpecialIndicatorEnum.None)

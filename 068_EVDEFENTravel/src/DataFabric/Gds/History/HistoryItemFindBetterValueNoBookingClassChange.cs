@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueNoBookingClassChange : HistoryItemBase
 {
     private const int Id = 4023;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Successful;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     #region Implementation of abstract members
     public HistoryItemFindBetterValueNoBookingClassChange() : base(Id, ItemClass, SpecialIndicatorEnum.None)

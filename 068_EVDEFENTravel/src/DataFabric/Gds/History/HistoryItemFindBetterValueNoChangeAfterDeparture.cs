@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueNoChangeAfterDeparture : HistoryItemFindBetterValuePenaltyBase
 {
     private const int Id = 4020;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Successful;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     #region Implementation of abstract members
     public HistoryItemFindBetterValueNoChangeAfterDeparture() : base(Id, ItemClass)

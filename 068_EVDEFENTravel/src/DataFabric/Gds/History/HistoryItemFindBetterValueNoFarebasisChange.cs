@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueNoFarebasisChange : HistoryItemBase
 {
     private const int Id = 4054;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Successful;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     #region Implementation of abstract members
     public HistoryItemFindBetterValueNoFarebasisChange() : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemFindBetterValueNoNewBookingClasses : HistoryItemBase
 {
     private const int Id = 4031;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Successful;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     #region Implementation of abstract members
     public HistoryItemFindBetterValueNoNewBookingClasses() : base(Id, ItemClass, SpecialIndicatorEnum.None)

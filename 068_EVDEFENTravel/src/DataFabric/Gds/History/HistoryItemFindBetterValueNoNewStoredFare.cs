@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// their item by this number.
         /// </summary>
         private const int Id = 4024;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
         public HistoryItemFindBetterValueNoNewStoredFare() : base(Id, ItemClass)
         {

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueNoPriceStoreOffice : HistoryItemBase
     {
         private const int Id = 4032;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
         public HistoryItemFindBetterValueNoPriceStoreOffice() : base(Id, ItemClass)
         {

@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueNoPrices : HistoryItemBase
     {
         private const int Id = 4015;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Judgement;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemFindBetterValueNoPrices() : base(Id, ItemClass)
         {

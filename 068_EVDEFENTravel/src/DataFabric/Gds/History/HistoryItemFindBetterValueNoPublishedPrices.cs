@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueNoPublishedPrices : HistoryItemBase
     {
         private const int Id = 4030;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Judgement;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemFindBetterValueNoPublishedPrices() : base(Id, ItemClass)
         {

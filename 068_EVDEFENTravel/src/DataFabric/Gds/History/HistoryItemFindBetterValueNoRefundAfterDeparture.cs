@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValueNoRefundAfterDeparture : HistoryItemFindBetterValuePenaltyBase
     {
         private const int Id = 4022;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
 		public HistoryItemFindBetterValueNoRefundAfterDeparture() : base(Id, ItemClass)
 		{

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	public class HistoryItemFindBetterValueNoRefundBeforeDeparture : HistoryItemFindBetterValuePenaltyBase
 	{
 		private const int Id = 4021;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Critical;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
 
 		public HistoryItemFindBetterValueNoRefundBeforeDeparture() : base(Id, ItemClass)
 		{

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// Personal-data class, because the pricing snapshot may refer to booking details that
         /// CleanupPersonalDataAsync later removes.
         /// </summary>
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.InformationalPersonalData;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemFindBetterValueParameters() : base(Id, ItemClass)
         {

@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemFindBetterValuePenaltyCheckResults : HistoryItemBase
     {
         private const int Id = 4067;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Judgement;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemFindBetterValuePenaltyCheckResults() : base(Id, ItemClass)
         {

@@ -32,7 +32,7 @@ public class HistoryItemFindBetterValuePossibleAlien : HistoryItemBase
     /// once entries exist.
     /// </summary>
     private const int                     Id = 4035;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fare;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValuePossibleAlien ()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

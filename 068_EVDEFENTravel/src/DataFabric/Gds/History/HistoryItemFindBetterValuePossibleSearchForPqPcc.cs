@@ -24,7 +24,7 @@ public class HistoryItemFindBetterValuePossibleSearchForPqPcc : HistoryItemBase
     /// Stored events are matched to this type by this number, so it must stay unique and unchanged.
     /// </summary>
     private const int                       Id = 4033;
-    private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.Asr;
+    private const WorkHistoryItemClassEnum  ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValuePossibleSearchForPqPcc ()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

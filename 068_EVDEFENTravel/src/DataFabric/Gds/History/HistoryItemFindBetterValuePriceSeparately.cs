@@ -21,7 +21,7 @@ public class HistoryItemFindBetterValuePriceSeparately : HistoryItemBase
     }
 
     private const int                      Id = 4084;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Asr;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValuePriceSeparately ()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -207,7 +207,7 @@ public class HistoryItemFindBetterValuePricingParameters : HistoryItemBase
     /// Stored events are matched to this type by this number, so it must stay unique and unchanged.
     /// </summary>
     private const int                      Id = 4116;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.General;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValuePricingParameters ()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)

@@ -20,13 +20,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		/// <summary>
 		/// Class
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Uncontrolled;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		/// <summary>
 		/// Constructor
 		/// </summary>
 		public HistoryItemFindBetterValueUncontrolledException()
-			: base(Id, WorkHistoryItemClassEnum.Uncontrolled)
+			: base(Id, WorkHistoryItemClassEnum.Error)
 		{
 		}
 
@@ -67,7 +67,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 
 			// The stored class is the Uncontrolled literal, matching the constructor, rather than
 			// the ItemClass constant.
-			FastRecord(context, Id, WorkHistoryItemClassEnum.Uncontrolled, gdsSession, data);
+			FastRecord(context, Id, WorkHistoryItemClassEnum.Error, gdsSession, data);
 		}
 
 		/// <summary>

@@ -19,13 +19,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		/// <summary>
 		/// Class
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Uncontrolled;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 		/// <summary>
 		/// Constructor
 		/// </summary>
 		public HistoryItemFindLowestValueException()
-			: base(Id, WorkHistoryItemClassEnum.Uncontrolled)
+			: base(Id, WorkHistoryItemClassEnum.Error)
 		{
 		}
 
@@ -62,7 +62,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 				innerExeption = innerExeption.InnerException;
 			}
 
-			FastRecord(context, Id, WorkHistoryItemClassEnum.Uncontrolled, gdsSession, data);
+			FastRecord(context, Id, WorkHistoryItemClassEnum.Error, gdsSession, data);
 		}
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// aligned.
         /// </summary>
         private const int Id = 4200;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UnexpectedResult;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         /// <summary>
         /// Register history record data.

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         /// The constructor and RecordAsync share this constant, so one edit changes both together.
         /// </summary>
         private const int Id = 4201;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UnexpectedResult;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         /// <summary>
         /// Register history record data.

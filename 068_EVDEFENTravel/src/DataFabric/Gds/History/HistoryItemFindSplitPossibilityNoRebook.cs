@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         #region Registration
 
         private const int Id = 4206;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UnexpectedResult;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         /// <summary>
         /// Register history record data.

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         #region Registration
 
         private const int Id = 4204;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.OperationProgress;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Register history record data.

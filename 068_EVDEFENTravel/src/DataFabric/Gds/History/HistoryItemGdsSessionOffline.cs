@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         #region Registration
 
         private const int Id = 4237;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Any;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Register history record data.

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         #region Registration
 
         private const int Id = 4235;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Any;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         /// <summary>
         /// Register history record data.

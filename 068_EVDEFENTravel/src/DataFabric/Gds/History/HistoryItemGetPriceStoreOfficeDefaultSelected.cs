@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         #region Registration
 
         private const int Id = 4065;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.UnexpectedResult;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
         /// <summary>
         /// Register history record data.

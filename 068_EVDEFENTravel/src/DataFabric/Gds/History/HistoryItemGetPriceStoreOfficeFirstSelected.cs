@@ -15,10 +15,10 @@ public class HistoryItemGetPriceStoreOfficeFirstSelected : HistoryItemBase
 	/// </summary>
 	private const int Id = 4066;
 
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGetPriceStoreOfficeFirstSelected() : base(4066, 
-		WorkHistoryItemClassEnum.Normal, SpecialIndicatorEnum.NotSpecified)
+		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}
 

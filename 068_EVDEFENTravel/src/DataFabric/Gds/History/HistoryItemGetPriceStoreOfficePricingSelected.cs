@@ -14,10 +14,10 @@ public class HistoryItemGetPriceStoreOfficePricingSelected : HistoryItemBase
 	/// Must stay equal to the 4063 passed to the base constructor.
 	/// </summary>
 	private const int Id = 4063;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGetPriceStoreOfficePricingSelected() : base(4063, 
-		WorkHistoryItemClassEnum.Normal, SpecialIndicatorEnum.NotSpecified)
+		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}
 

@@ -11,10 +11,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemGetPriceStoreOfficeRejectNotListed : HistoryItemBase
 {
 	private const int Id = 4075;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGetPriceStoreOfficeRejectNotListed() : base(4075,
-		WorkHistoryItemClassEnum.Normal, SpecialIndicatorEnum.NotSpecified)
+		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}
 

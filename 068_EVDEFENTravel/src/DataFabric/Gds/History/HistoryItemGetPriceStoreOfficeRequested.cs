@@ -11,10 +11,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemGetPriceStoreOfficeRequested : HistoryItemBase
 {
 	private const int Id = 4060;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGetPriceStoreOfficeRequested() : base(4060,
-		WorkHistoryItemClassEnum.Normal, SpecialIndicatorEnum.NotSpecified)
+		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}
 

@@ -11,10 +11,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemGetPriceStoreOfficeUseTicketing : HistoryItemBase
 {
 	private const int Id = 4062;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemGetPriceStoreOfficeUseTicketing() : base(4062,
-		WorkHistoryItemClassEnum.Normal, SpecialIndicatorEnum.NotSpecified)
+		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}
 

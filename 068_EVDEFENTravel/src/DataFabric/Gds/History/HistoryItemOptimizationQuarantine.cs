@@ -10,10 +10,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemOptimizationQuarantine : HistoryItemBase
 {
 	private const int Id = 4071;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Information;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemOptimizationQuarantine() : base(4071,
-		WorkHistoryItemClassEnum.Information, SpecialIndicatorEnum.NotSpecified)
+		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}
 

@@ -7,10 +7,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemPauseAfterAcceptingScheduleChanges : HistoryItemBase
 {
 	private const int Id = 4119;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemPauseAfterAcceptingScheduleChanges() : base(4119,
-		WorkHistoryItemClassEnum.Normal, SpecialIndicatorEnum.NotSpecified)
+		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}
 

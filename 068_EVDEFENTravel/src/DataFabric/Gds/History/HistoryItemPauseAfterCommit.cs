@@ -7,10 +7,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemPauseAfterCommit : HistoryItemBase
 {
 	private const int Id = 4101;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemPauseAfterCommit() : base(4101,
-		WorkHistoryItemClassEnum.Normal, SpecialIndicatorEnum.NotSpecified)
+		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}
 

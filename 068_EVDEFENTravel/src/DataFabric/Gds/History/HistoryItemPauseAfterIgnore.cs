@@ -7,10 +7,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemPauseAfterIgnore : HistoryItemBase
 {
 	private const int Id = 4114;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Normal;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemPauseAfterIgnore() : base(4114,
-		WorkHistoryItemClassEnum.Normal, SpecialIndicatorEnum.NotSpecified)
+		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}
 

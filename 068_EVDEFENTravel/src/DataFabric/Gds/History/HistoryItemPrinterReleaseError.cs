@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemPrinterReleaseError : HistoryItemBase
     {
         private const int Id = 4216;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.ExclusiveErr;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public class Data
         {

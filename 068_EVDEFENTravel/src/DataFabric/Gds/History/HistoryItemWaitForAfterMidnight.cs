@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     public class HistoryItemWaitForAfterMidnight : HistoryItemBase
     {
         private const int Id = 4108;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TimeOutInfo;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data
         {

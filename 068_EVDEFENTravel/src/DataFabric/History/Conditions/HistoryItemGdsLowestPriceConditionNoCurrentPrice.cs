@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.DataFabric.History.Conditions
     {
 #pragma warning disable CS0169
         private const int Id = 5001;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsCondition;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 #pragma warning restore CS0169
 
         public HistoryItemGdsLowestPriceConditionNoCurrentPrice()

@@ -12,7 +12,7 @@ public class HistoryItemGdsLowestPriceConditionParameters : EVDEFEN.Processor.Hi
 {
     private const Int32 Id = 5024;
 
-    private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.All;
+    private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemGdsLowestPriceConditionParameters()
         : base(Id, ItemClass)
@@ -38,7 +38,7 @@ public class HistoryItemGdsLowestPriceConditionParameters : EVDEFEN.Processor.Hi
 
         FastRecord(context,
                    id: Id,
-                   itemClass: String.IsNullOrWhiteSpace(sessionError) ? ItemClass : WorkHistoryItemClassEnum.GdsSessionError,
+                   itemClass: String.IsNullOrWhiteSpace(sessionError) ? ItemClass : WorkHistoryItemClassEnum.Error,
                    sessionDescriptor: gdsSession,
                    new Data()
         {

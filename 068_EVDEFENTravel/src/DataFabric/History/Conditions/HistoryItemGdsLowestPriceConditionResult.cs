@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.History.Conditions;
 public class HistoryItemGdsLowestPriceConditionResult : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase
 {
     private const Int32 Id = 5025;
-    private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.GdsDataChecks;
+    private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemGdsLowestPriceConditionResult()
         : base(Id, ItemClass)

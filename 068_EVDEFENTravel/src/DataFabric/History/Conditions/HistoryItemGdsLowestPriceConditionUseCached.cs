@@ -21,7 +21,7 @@ public class HistoryItemGdsLowestPriceConditionUseCached : HistoryItemConditionB
     /// once entries exist.
     /// </summary>
     private const int Id = 5002;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryWorkOther;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     [SuppressMessage("ReSharper", "RedundantArgumentDefaultValue")]
     public HistoryItemGdsLowestPriceConditionUseCached() : base(Id, ItemClass)

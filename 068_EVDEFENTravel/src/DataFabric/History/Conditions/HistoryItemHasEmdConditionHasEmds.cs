@@ -25,7 +25,7 @@ public class HistoryItemHasEmdConditionHasEmds : HistoryItemConditionBase
     /// Id 5149 pairs with 5148 for the no-EMD outcome of the same condition.
     /// </summary>
     private const int Id = 5149;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryWorkGdsAssyst;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasEmdConditionHasEmds() : base(Id, ItemClass)
     {

@@ -16,7 +16,7 @@ public class HistoryItemHasEmdConditionNoEmds : HistoryItemConditionBase
     /// Id 5148 is the no-EMD counterpart of 5149 and must stay stable for stored entries.
     /// </summary>
     private const int Id = 5148;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryWorkGdsAssyst;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasEmdConditionNoEmds() : base(Id, ItemClass)
     {

@@ -21,7 +21,7 @@ public class HistoryItemHasTicketConditionIgnoredTicketlessInfant : HistoryItemC
     /// Id 5036 belongs to the HasTicketCondition family, 5030 through 5036.
     /// </summary>
     private const int Id = 5036;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryWorkGdsAssyst;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasTicketConditionIgnoredTicketlessInfant() : base(Id, ItemClass)
     {

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.DataFabric.History.Conditions;
 public class HistoryItemHasTicketConditionIssuedLessThan : HistoryItemConditionBase
 {
     private const int Id = 5035;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryWorkGdsAssyst;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasTicketConditionIssuedLessThan() : base(Id, ItemClass)
     {

@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.DataFabric.History.Conditions;
 public class HistoryItemHasTicketConditionIssuedMoreThan : HistoryItemConditionBase
 {
     private const int Id = 5034;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryWorkGdsAssyst;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasTicketConditionIssuedMoreThan() : base(Id, ItemClass)
     {

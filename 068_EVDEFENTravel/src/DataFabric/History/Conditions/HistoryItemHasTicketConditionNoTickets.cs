@@ -17,7 +17,7 @@ public class HistoryItemHasTicketConditionNoTickets : HistoryItemConditionBase
     /// Id 5030 starts the HasTicketCondition range and must not be reused by another entry type.
     /// </summary>
     private const int Id = 5030;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryWorkGdsAssyst;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasTicketConditionNoTickets() : base(Id, ItemClass)
     {

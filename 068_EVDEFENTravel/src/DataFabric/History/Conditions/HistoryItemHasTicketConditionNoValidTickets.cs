@@ -18,7 +18,7 @@ public class HistoryItemHasTicketConditionNoValidTickets : HistoryItemConditionB
     /// stored entries.
     /// </summary>
     private const int Id = 5031;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryWorkGdsAssyst;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasTicketConditionNoValidTickets() : base(Id, ItemClass)
     {

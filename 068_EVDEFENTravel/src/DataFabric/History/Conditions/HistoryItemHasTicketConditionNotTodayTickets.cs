@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.DataFabric.History.Conditions;
 public class HistoryItemHasTicketConditionNotTodayTickets : HistoryItemConditionBase
 {
     private const int Id = 5033;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.HistoryWorkGdsAssyst;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemHasTicketConditionNotTodayTickets() : base(Id, ItemClass)
     {

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// class.
         /// </summary>
         public HistoryItemIssueEmdManyTicketSameCoupons()
-            : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+            : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {
         }
 

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// class.
         /// </summary>
         public HistoryItemIssueEmdNoService()
-            : base(Id, ItemClass, SpecialIndicatorEnum.Normal)
+            : base(Id, ItemClass, SpecialIndicatorEnum.None)
         {
         }
 

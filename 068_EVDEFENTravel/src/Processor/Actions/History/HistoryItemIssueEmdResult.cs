@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	{
 		const int Id = 5350;
 		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
-		public HistoryItemIssueEmdResult() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
+		public HistoryItemIssueEmdResult() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 
 		public class Data
 		{

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	{
 		const int Id = 5266;
 		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
-		public HistoryItemIssueEmdToIssue() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
+		public HistoryItemIssueEmdToIssue() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 
 		public class Data
 		{

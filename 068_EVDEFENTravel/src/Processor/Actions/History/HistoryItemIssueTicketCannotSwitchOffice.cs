@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	{
 		const int Id = 5067;
 		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
-		public HistoryItemIssueTicketCannotSwitchOffice() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
+		public HistoryItemIssueTicketCannotSwitchOffice() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 
 		public class Data
 		{

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	{
 		const int Id = 5084;
 		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
-		public HistoryItemIssueTicketChangeCarrier() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
+		public HistoryItemIssueTicketChangeCarrier() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 
 		public class Data
 		{

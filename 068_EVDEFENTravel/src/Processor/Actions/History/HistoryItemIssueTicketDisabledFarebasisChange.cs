@@ -17,7 +17,7 @@ public class HistoryItemIssueTicketDisabledFarebasisChange : HistoryItemBase
 {
 	const int Id = 5078;
 	const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
-	public HistoryItemIssueTicketDisabledFarebasisChange() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
+	public HistoryItemIssueTicketDisabledFarebasisChange() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 
 	public class Data
 	{

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	{
 		const int Id = 5064;
 		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
-		public HistoryItemIssueTicketDryRun() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
+		public HistoryItemIssueTicketDryRun() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 		
 		public static async Task<HistoryEvent> RecordAsync(DataContext context, CancellationToken ct = default)
 		{

@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	{
 		const int Id = 5088;
 		const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
-		public HistoryItemIssueTicketErrorClassification() : base(Id, ItemClass, SpecialIndicatorEnum.Normal) { }
+		public HistoryItemIssueTicketErrorClassification() : base(Id, ItemClass, SpecialIndicatorEnum.None) { }
 
 		public class Data
 		{

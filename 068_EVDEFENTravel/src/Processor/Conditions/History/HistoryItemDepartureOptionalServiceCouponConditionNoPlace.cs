@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 					{
 					ConditionId=condition.Id,
 					EmdNo=coupon.EmdNo, 
-					Coupon=coupon.ToString(false, false, GdsEnum.Undefined, false, false, null, false, null), 
+					Coupon=coupon.ToString(false, false, GdsEnum.Unknown, false, false, null, false, null), 
 					Code=code
 					}, 
 					ct);

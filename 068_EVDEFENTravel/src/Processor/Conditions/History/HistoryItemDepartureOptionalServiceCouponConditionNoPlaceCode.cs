@@ -54,7 +54,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 				new Data 
 					{
 					ConditionId=condition.Id,
-					Coupon=coupon.ToString(false, false, GdsEnum.Undefined, false, false, null, false, null), 
+					Coupon=coupon.ToString(false, false, GdsEnum.Unknown, false, false, null, false, null), 
 					EmdNo=coupon.EmdNo
 					}, 
 					ct);

@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             Coupons = ticket.Coupons?.ToArray()??[];
             // Both Synced and ManualChecked count as synced; IsSynced stays null in the other
             // constructors.
-            IsSynced = ticket.SyncState==BrivoLio.SyncStateEnum.Synced || ticket.SyncState == BrivoLio.SyncStateEnum.ManualChecked;
+            IsSynced = ticket.SyncState==BrivoLio.SyncStateEnum.Synchronized || ticket.SyncState == BrivoLio.SyncStateEnum.ManualChecked;
         }
 
 		public bool? IsSynced { get; set; }

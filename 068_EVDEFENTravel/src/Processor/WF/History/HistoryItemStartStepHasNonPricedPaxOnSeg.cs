@@ -86,7 +86,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
             }
 
             // Always ends with the pricing hint, even when the data cannot be read.
-            sb.AppendFormat("Please make and store new pricing in {0}, then restart PNR processing.", GdsSession.PqName(data?.Gds ?? GdsEnum.Undefined));
+            sb.AppendFormat("Please make and store new pricing in {0}, then restart PNR processing.", GdsSession.PqName(data?.Gds ?? GdsEnum.Unknown));
 
             var details = sb.ToString();
 

@@ -235,8 +235,8 @@ namespace EVDEFEN.Travel.Services.SchemeInstances.Data
 					result.SchemePCC = booking.CreationPcc;
 
 			// When the scheme gives no GDS type, the instance's own type is used instead.
-			result.GdsType = scheme?.GetGdsType() ?? GdsEnum.Undefined;
-			if (result.GdsType == GdsEnum.Undefined)
+			result.GdsType = scheme?.GetGdsType() ?? GdsEnum.Unknown;
+			if (result.GdsType == GdsEnum.Unknown)
 				result.GdsType = schemeInstance.GetGdsType();
 			// A currency is reported only for optimization scheme types; an empty currency becomes
 			// null.

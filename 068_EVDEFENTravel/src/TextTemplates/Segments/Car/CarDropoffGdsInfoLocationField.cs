@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
         }
 
         public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
-        public override VariableScope Scope => VariableScope.Segment;
+        public override VariableScope Scope => VariableScope.Segments;
         /// <summary>
         /// The example is put through Proper so template authors see the expected letter case.
         /// </summary>

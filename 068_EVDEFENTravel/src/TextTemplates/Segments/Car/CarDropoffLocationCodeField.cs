@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
         }
 
         public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
-        public override VariableScope Scope => VariableScope.Segment;
+        public override VariableScope Scope => VariableScope.Segments;
         public override string Example => "MAD";
 
         /// <inheritdoc />

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
         }
 
         public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
-        public override VariableScope Scope => VariableScope.Segment;
+        public override VariableScope Scope => VariableScope.Segments;
         /// <summary>
         /// The example is built with the same formatter as the real value, so template authors see
         /// the same output format.

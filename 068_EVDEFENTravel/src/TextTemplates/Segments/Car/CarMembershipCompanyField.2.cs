@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
         }
         
         public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
-        public override VariableScope Scope => VariableScope.Segment;
+        public override VariableScope Scope => VariableScope.Segments;
         public override string Example => "COMPANY NAME";
 
         /// <inheritdoc />

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
         }
 
         public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
-        public override VariableScope Scope => VariableScope.Segment;
+        public override VariableScope Scope => VariableScope.Segments;
         /// <summary>
         /// The example uses the same short date formatter as the real value, so template authors
         /// see the real format.

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
 		public override SegmentTypeEnum[] SegmentTypes
 			=> new[] { SegmentTypeEnum.Car };
 
-		public override VariableScope Scope => VariableScope.Segment;
+		public override VariableScope Scope => VariableScope.Segments;
 		public override string Example => new DateTime(2023, 11, 13, 12, 45, 0).ToCCShortTimeString();
 
 		public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsCarSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct)

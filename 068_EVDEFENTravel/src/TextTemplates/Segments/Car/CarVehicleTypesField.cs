@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
 		public override SegmentTypeEnum[] SegmentTypes
 			=> new[] { SegmentTypeEnum.Car };
 
-		public override VariableScope Scope => VariableScope.Segment;
+		public override VariableScope Scope => VariableScope.Segments;
 		public override string Example => "Compact\n4-5 Door\nManual Unspecified Drive\nUnspecified Fuel/Power With Air";
 		public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsCarSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct)
 		{

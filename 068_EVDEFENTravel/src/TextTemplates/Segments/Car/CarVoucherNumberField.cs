@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
 		public override SegmentTypeEnum[] SegmentTypes
 			=> new[] { SegmentTypeEnum.Car };
 
-		public override VariableScope Scope => VariableScope.Segment;
+		public override VariableScope Scope => VariableScope.Segments;
 		public override string Example => @"1111111111111";
 
 		public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsCarSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct)

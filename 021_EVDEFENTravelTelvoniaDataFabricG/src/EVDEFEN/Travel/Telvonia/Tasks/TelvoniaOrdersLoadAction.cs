@@ -63,7 +63,7 @@ public class TelvoniaOrdersLoadAction : WatchdogActionBase
             var gdsOfficeInfos = new List<GdsOfficeInfo>();
             var telvoniaOffices = await ObjectFabric
                 .SearchObjectsAsync<GdsOfficeInfo>(
-                    [new BackendParameter("gds", GdsEnum.Telvonia, BackendParameterCompareEnum.Equal)],
+                    [new BackendParameter("gds", GdsEnum.Telvonia, BackendParameterCompareEnum.EQ)],
                     context, cacheResult: false, ct: ct).ConfigureAwait(false);
             foreach (var telvoniaOffice in telvoniaOffices)
                 gdsOfficeInfos.Add(telvoniaOffice);

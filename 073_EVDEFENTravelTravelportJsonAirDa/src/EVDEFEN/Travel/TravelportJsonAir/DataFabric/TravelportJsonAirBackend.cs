@@ -218,7 +218,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric
                     // The search runs synchronously inside this async method and returns stored
                     // optional services with an equal EMD number.
                     var searchParameters = new List<BackendParameter>()
-                        { new BackendParameter("emdnumbers", emdNo, BackendParameterCompareEnum.Equal) };
+                        { new BackendParameter("emdnumbers", emdNo, BackendParameterCompareEnum.EQ) };
                     var response = ObjectFabric.SearchObjects<GdsOptionalService>(searchParameters, context, false).ToArray();
                     var tiny = response.FirstOrDefault(t =>
                     {

@@ -1,0 +1,114 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.FareRule;
+
+namespace EVDEFEN.Travel.DataFabric;
+
+/// <summary>
+/// The GDS-specific part each GDS backend gives: its type and PCC, its configuration, and the
+/// reads of each object type through a GDS session. A read this GDS does not support gives an
+/// error result saying so.
+/// </summary>
+public abstract partial class GdsBackendBase
+{
+    protected GdsBackendBase(GdsEnum gdsType)
+    {
+        GdsType = gdsType;
+    }
+
+    public GdsEnum GdsType { get; }
+
+    /// <summary>
+    /// The backend's own PCC (office id), set by each backend from its configuration.
+    /// </summary>
+    public string IPCC { get; protected set; }
+
+    /// <summary>
+    /// Ticket errors after which the ticket is read again in another PCC.
+    /// </summary>
+    protected virtual string[] RepeatGetTicketInAnotherPccErrors => [];
+
+    /// <summary>
+    /// Ticket errors after which the ticket is read again from the split booking.
+    /// </summary>
+    protected virtual string[] RepeatGetTicketFromSplittedBookingErrors => [];
+
+    /// <summary>
+    /// Ticket errors after which the PCC is banned for this ticket.
+    /// </summary>
+    protected virtual string[] BanTicketPccErrors => [];
+
+    /// <summary>
+    /// Ticket errors that end the loop over PCCs.
+    /// </summary>
+    protected virtual string[] BreakTicketPccCycleErrors => [];
+
+    /// <summary>
+    /// Booking errors that end the loop over PCCs.
+    /// </summary>
+    public virtual string[] BreakBookingPccCycleErrors => [];
+
+    /// <summary>
+    /// True when a fare rule may be read again with another passenger type.
+    /// </summary>
+    protected virtual bool CanTryFillGdsFareRuleWithPaxType => false;
+
+    /// <summary>
+    /// The configuration the GDS sessions of this backend are created with.
+    /// </summary>
+    protected abstract GdsConfiguration OnGetConfiguration();
+
+    /// <summary>
+    /// The home place (city/airport code) of a PCC; null when this GDS does not tell it.
+    /// </summary>
+    public virtual string OnGetHomePlaceCode(string pcc)
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// Reads the booking through the opened session; every GDS backend reads bookings.
+    /// </summary>
+    protected abstract Task<FillDataResult> OnFillBookingAsync(DataContext context, GdsBooking book, GdsSession session, CancellationToken ct, GdsBookingPartEnum requestRead = GdsBookingPartEnum.All);
+
+    protected virtual Task<FillDataResult> OnFillTicketAsync(DataContext context, GdsTicket ticket, GdsSession session, CancellationToken ct)
+    {
+        return Task.FromResult(new FillDataResult(true, $"Reading of tickets is not supported for {GdsType}"));
+    }
+
+    protected virtual Task<FillDataResult> OnFillEmdAsync(DataContext context, GdsEmd emd, GdsSession session, CancellationToken ct)
+    {
+        return Task.FromResult(new FillDataResult(true, $"Reading of EMD is not supported for {GdsType}"));
+    }
+
+    protected virtual Task<FillDataResult> OnFillCarrierAsync(DataContext context, Carrier carrier, CancellationToken ct)
+    {
+        return Task.FromResult(new FillDataResult(true, $"Reading of carriers is not supported for {GdsType}"));
+    }
+
+    protected virtual Task<FillDataResult> OnFillGdsPlaceAsync(DataContext context, GdsPlace gdsPlace, CancellationToken ct)
+    {
+        return Task.FromResult(new FillDataResult(true, $"Reading of places is not supported for {GdsType}"));
+    }
+
+    protected virtual Task<FillDataResult> OnFillGdsFareRuleAsync(DataContext context, GdsFareRule gdsFareRule, GdsFareRuleModifiers modifiers, string[] requestCategories, CancellationToken ct)
+    {
+        return Task.FromResult(new FillDataResult(true, $"Reading of fare rules is not supported for {GdsType}"));
+    }
+
+    /// <summary>
+    /// The aircraft of an equipment code; null when this GDS does not give it.
+    /// </summary>
+    protected virtual GdsAircraft OnGetAircraft(DataContext context, string airEquipType)
+    {
+        return null;
+    }
+
+    protected virtual Task<GdsAircraft> OnGetAircraftAsync(DataContext context, string airEquipType, CancellationToken ct)
+    {
+        return Task.FromResult(OnGetAircraft(context, airEquipType));
+    }
+}

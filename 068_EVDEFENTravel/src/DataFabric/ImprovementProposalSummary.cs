@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using BrivoLio;
+using BelbeRix;
+
+namespace EVDEFEN.Travel.DataFabric
+{
+	/// <summary>
+	/// One improvement proposal found for a booking (a rebooking, a better price or a split): the
+	/// current and the proposed totals with the profit, the proposed evaluations, and the times it
+	/// was detected. A proposal stays active until it is closed (realized or missed). Stored in the
+	/// ImprovementProposalSummary table by booking id.
+	/// </summary>
+	[DataContract]
+	[DbBackendTable("ImprovementProposalSummary")]
+	public class ImprovementProposalSummary : PersistentObject
+	{
+		/// <summary>
+		/// One detection of the proposal: when it was found and by which scheme run.
+		/// </summary>
+		public record DetectedRecord(DateTime Detected, string? InstanceId = null);
+
+		/// <summary>
+		/// The scheme run a proposal is detected in.
+		/// </summary>
+		public class Instance
+		{
+			public Instance(Guid guidId, string? schemeId)
+			{
+				GuidId = guidId;
+				SchemeId = schemeId;
+			}
+
+			public Guid GuidId { get; }
+
+			public string? SchemeId { get; }
+		}
+
+		public ImprovementProposalSummary() : this(false)
+		{
+		}
+
+		public ImprovementProposalSummary(bool editMode) : base(editMode)
+		{
+		}
+
+		/// <summary>
+		/// The text form of <see cref="Index"/>; setting a non-numeric string throws.
+		/// </summary>
+		public override string Id
+		{
+			get => Index.ToString();
+			protected set => Index = long.Parse(value);
+		}
+
+		public override List<BackendParameter> GetSelectParameters(string tableName)
+		{
+			return new List<BackendParameter>
+			{
+				new BackendParameter("Id", Index, BackendParameterCompareEnum.EQ)
+			};
+		}
+
+		// Assigned by the database on insert.
+		[DataMember]
+		[DbBackendColumn("Id", IsKey = true, IsDbAutogenerate = true, Order = 1)]
+		public long Index { get; set; }
+
+		[DataMember]
+		[DbBackendColumn("BookingId", MaxLength = 50, Order = 2, IsNullable = false)]
+		[DbIndex("_bid", 1)]
+		public string BookingId { get; set; } = "";
+
+		/// <summary>
+		/// The scheme whose run found the proposal, if any.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("SchemeId", MaxLength = 50, Order = 3, IsNullable = true)]
+		public string? SchemeId { get; set; }
+
+		[DataMember]
+		[DbBackendColumn("ImprovementType", ConvertTo = typeof(string), MaxLength = 20, Order = 4)]
+		public ImprovementEnum ImprovementType { get; set; }
+
+		[DataMember]
+		[DbBackendColumn("Created", Order = 5, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
+		public DateTime Created { get; set; }
+
+		/// <summary>
+		/// When the proposal stopped being active (realized or missed); null while active.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("Closed", Order = 6, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
+		public DateTime? Closed { get; set; }
+
+		/// <summary>
+		/// True when the proposal was closed by being carried out, false when it was missed.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("Realized", Order = 12, Default = false)]
+		public bool Realized { get; set; }
+
+		/// <summary>
+		/// The pricing the proposal was found for.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("PricingId", Order = 13)]
+		public long PricingId { get; set; }
+
+		/// <summary>
+		/// The office the proposed prices were found in, the office to store quotes in, and the
+		/// office the booking was in before.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("PCC", MaxLength = 15, Order = 14, IsNullable = true)]
+		public string? Pcc { get; set; }
+
+		[DataMember]
+		[DbBackendColumn("PqPCC", MaxLength = 15, Order = 15, IsNullable = true)]
+		public string? PqPcc { get; set; }
+
+		[DataMember]
+		[DbBackendColumn("PreviousPCC", MaxLength = 15, Order = 16, IsNullable = true)]
+		public string? PreviousPcc { get; set; }
+
+		[DataMember]
+		[DbBackendColumn("ExistingTotal", ConvertTo = typeof(string), MaxLength = 39, Order = 7)]
+		public MoneyValue ExistingTotal { get; set; }
+
+		[DataMember]
+		[DbBackendColumn("ProposedTotal", ConvertTo = typeof(string), MaxLength = 39, Order = 8)]
+		public MoneyValue ProposedTotal { get; set; }
+
+		[DataMember]
+		[DbBackendColumn("Profit", ConvertTo = typeof(string), MaxLength = 39, Order = 9)]
+		public MoneyValue Profit { get; set; }
+
+		[DbBackendColumn("Detected", Order = 10, IsNullable = true)]
+		[JsonIgnore]
+		protected string? DetectedJson
+		{
+			get => Detected == null || Detected.Count == 0 ? null : JsonHelper.ObjectToJson(Detected);
+			set => Detected = string.IsNullOrWhiteSpace(value) ? new List<DetectedRecord>() : JsonHelper.JsonToObject<List<DetectedRecord>>(value);
+		}
+
+		/// <summary>
+		/// Every detection of the proposal, oldest first.
+		/// </summary>
+		[DataMember]
+		public List<DetectedRecord> Detected { get; set; } = new();
+
+		[DbBackendColumn("ProposedEvaluations", Order = 11, IsNullable = true)]
+		[JsonIgnore]
+		protected string? ProposedEvaluationsJson
+		{
+			get => ProposedEvaluations == null ? null : JsonHelper.ObjectToJson(ProposedEvaluations, JsonHelper.TypedSettings);
+			set => ProposedEvaluations = string.IsNullOrWhiteSpace(value) ? null : JsonHelper.JsonToObject<GdsEvaluation[]>(value, JsonHelper.TypedSettings);
+		}
+
+		/// <summary>
+		/// The prices the proposal would give, one per passenger group.
+		/// </summary>
+		[DataMember]
+		public GdsEvaluation[]? ProposedEvaluations { get; set; }
+
+		public bool IsActive => Closed == null;
+
+		/// <summary>
+		/// A rebooking proposal suggests changing segments, not only the price.
+		/// </summary>
+		public bool HasRebookSuggestion => ImprovementType == ImprovementEnum.Rebook;
+
+		/// <summary>
+		/// True when one of the proposed evaluations prices the passenger with this tattoo.
+		/// </summary>
+		public bool HasPaxImprovement(string tattoo) =>
+			!string.IsNullOrWhiteSpace(tattoo) &&
+			ProposedEvaluations?.Any(x => x.PaxIndexes?.Contains(tattoo) == true) == true;
+
+		/// <summary>
+		/// True when one of the proposed evaluations prices passengers of this type.
+		/// </summary>
+		public bool HasPaxTypeImprovement(string paxType) =>
+			ProposedEvaluations?.Any(x => string.Equals(x.PaxType, paxType, StringComparison.OrdinalIgnoreCase)) == true;
+
+		public bool HasAdultImprovement => HasPaxTypeImprovement("ADT");
+
+		/// <summary>
+		/// True when the proposal was active at some moment between the two times: made by the end
+		/// and not closed before the start.
+		/// </summary>
+		public bool ActiveOnTimeInterval(DateTime fromUtc, DateTime toUtc) =>
+			Created <= toUtc && (Closed == null || Closed >= fromUtc);
+
+		static List<BackendParameter> GetBookingParameters(string bookingId, bool activeOnly)
+		{
+			var parameters = new List<BackendParameter>
+			{
+				new BackendParameter("BookingId", bookingId, BackendParameterCompareEnum.EQ)
+			};
+			if (activeOnly)
+				parameters.Add(new BackendParameter("Closed", null, BackendParameterCompareEnum.IsNull));
+			parameters.Add(new BackendParameter("Id", "ASC", BackendParameterCompareEnum.SortOrder));
+			return parameters;
+		}
+
+		/// <summary>
+		/// The active proposals of the booking, oldest first.
+		/// </summary>
+		public static ImprovementProposalSummary[] GetActiveProposals(DataContext context, GdsBooking book) =>
+			ObjectFabric.SearchObjects<ImprovementProposalSummary>(GetBookingParameters(book.GdsBookingId, true), context, false).ToArray();
+
+		public static async Task<ImprovementProposalSummary[]> GetActiveProposalsAsync(DataContext context, GdsBooking book, CancellationToken ct) =>
+			(await ObjectFabric.SearchObjectsAsync<ImprovementProposalSummary>(GetBookingParameters(book.GdsBookingId, true), context, false, ct).ConfigureAwait(false)).ToArray();
+
+		/// <summary>
+		/// Every proposal of the booking, active or closed, oldest first.
+		/// </summary>
+		public static async Task<ImprovementProposalSummary[]> GetAllProposalsAsync(DataContext context, GdsBooking book, CancellationToken ct) =>
+			(await ObjectFabric.SearchObjectsAsync<ImprovementProposalSummary>(GetBookingParameters(book.GdsBookingId, false), context, false, ct).ConfigureAwait(false)).ToArray();
+
+		public static bool HasActiveProposals(DataContext context, string bookingId) =>
+			ObjectFabric.IsExist(typeof(ImprovementProposalSummary), new List<BackendParameter>
+			{
+				new BackendParameter("BookingId", bookingId, BackendParameterCompareEnum.EQ),
+				new BackendParameter("Closed", null, BackendParameterCompareEnum.IsNull)
+			}, context);
+	}
+}
