@@ -89,7 +89,7 @@ public static class ImprovementProposalOperations
 	/// </summary>
 	public static Task RealizeAsync(DataContext context, GdsBooking book, SchemeInstance? instance, GdsPricingSolution solution,
 		CancellationToken ct) =>
-		CloseAsync(context, book, x => x.PricingId != 0 && solution != null && x.PricingSolutionId == solution.Index, true, ct);
+		CloseAsync(context, book, x => solution != null && x.PricingSolutionId != 0 && x.PricingSolutionId.ToString() == solution.Id, true, ct);
 
 	/// <summary>
 	/// Closes the active split proposals of the (parent) booking as realized, with the given
@@ -108,7 +108,7 @@ public static class ImprovementProposalOperations
 		CancellationToken ct)
 	{
 		var gdsPricing = pricing as GdsPricing;
-		var currency = gdsPricing?.Currency;
+		var currency = gdsPricing?.Currency ?? GdsPQ.PreferPrimaryCurrency;
 		var existingTotal = MoneyValue.Empty;
 		if (gdsPricing != null)
 			foreach (var pq in gdsPricing.GetActuals(context, book))
@@ -132,7 +132,8 @@ public static class ImprovementProposalOperations
 				PricingSolutionId = pricing.PricingSolutionId
 			};
 
-		proposal.SchemeId ??= instance?.SchemeId;
+		if (instance != null && instance.SchemeId != Guid.Empty)
+			proposal.SchemeId ??= instance.SchemeId.ToString();
 		proposal.Pcc = pcc;
 		proposal.PqPcc = pqPcc;
 		proposal.PreviousPcc = previousPcc;

@@ -113,6 +113,13 @@ namespace EVDEFEN.Travel.DataFabric
 		public long PricingId { get; set; }
 
 		/// <summary>
+		/// The pricing solution of that pricing.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("SolutionId", Order = 17)]
+		public long PricingSolutionId { get; set; }
+
+		/// <summary>
 		/// The office the proposed prices were found in, the office to store quotes in, and the
 		/// office the booking was in before.
 		/// </summary>

@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
     public abstract partial class GdsSession : IDataContextToken, IExternalSessionDescriptor, IDataContextAsyncDisposable, IAsyncDisposable
     {
         #region On functions
-        protected abstract Task<GdsFunctionResult> OnWriteSsrAsync(DataContext context, GdsBooking book, string carrierCode, string ssrType, string ssrText, string paxIndex, GdsActionEndEnum actionEnd, CancellationToken ct);
+        protected virtual Task<GdsFunctionResult> OnWriteSsrAsync(DataContext context, GdsBooking book, string carrierCode, string ssrType, string ssrText, string paxIndex, GdsActionEndEnum actionEnd, CancellationToken ct) => throw new NotSupportedException($"Writing {ssrType} SSR not supported for {GDSType}");
         #endregion
 
         public async Task<ItineraryHistory> GetItineraryHistoryAsync(DataContext context, GdsBooking book, CancellationToken ct)

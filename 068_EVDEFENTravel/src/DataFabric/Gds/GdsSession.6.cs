@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds;
 
 public abstract partial class GdsSession : IDataContextToken, IExternalSessionDescriptor, IDataContextAsyncDisposable, IAsyncDisposable
 {
-    protected abstract bool CanGetFareBasisBrand(BrandIdentityTypeEnum brandIdentityType);
+    protected virtual bool CanGetFareBasisBrand(BrandIdentityTypeEnum brandIdentityType) => false;
 
     public static async Task<string[]> TestCommandsAsync(GdsEnum gds, string pnr, string pcc, string[] commands,
         CancellationToken ct)

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.Settings;
+using BrivoLio.Settings.Data;
+using BelbeRix;
+using EVDEFEN.Travel.Processor.Actions;
+using EVDEFEN.Travel.Processor.WF;
+using EVDEFEN.Travel.FareRule;
+using VCard;
+
+namespace EVDEFEN.Travel.DataFabric.Gds;
+
+/// <summary>
+/// More session functions a GDS may or may not have (itinerary changes, queues, ownership, fare
+/// rules, currency). Unless a session type overrides them they are not supported
+/// (NotSupportedException); the synchronous forms block on the async ones.
+/// </summary>
+public partial class GdsSession
+{
+    /// <summary>
+    /// True when this GDS can evaluate a booking for a buy date of tomorrow.
+    /// </summary>
+    public virtual bool SupportsTomorrowEvaluation => false;
+
+    /// <summary>
+    /// Carriers matching these are blacklisted for this GDS; none by default.
+    /// </summary>
+    protected virtual IEnumerable<Regex> BlacklistCarrierRegexes => [];
+
+    /// <summary>
+    /// PCC switch answers after which the PCC is banned; none by default.
+    /// </summary>
+    protected virtual GdsErrorBanSetting[] BanSwitchPccResponses => [];
+
+    /// <summary>
+    /// True when the signature is this session's own signature.
+    /// </summary>
+    protected virtual bool OnIsMineSignature(string signature)
+    {
+        return !string.IsNullOrEmpty(signature) && string.Equals(signature, MineSignature, StringComparison.OrdinalIgnoreCase);
+    }
+
+    protected virtual Task<bool> OnCheckConnectionAsync(DataContext context, CancellationToken ct, TimeSpan? requiredSessionIdleTime = null)
+    {
+        throw new NotSupportedException($"Checking of the connection is not supported for {GDSType}");
+    }
+
+    protected virtual Task<GdsFunctionResult> OnDeleteSegmentsAsync(DataContext context, GdsBooking book, GdsSegment[] segments, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Deleting of segments is not supported for {GDSType}");
+    }
+
+    protected virtual Task<GdsFunctionResult> OnCancelEntireItineraryAsync(DataContext context, GdsBooking book, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Cancelling of the entire itinerary is not supported for {GDSType}");
+    }
+
+    protected virtual Task<GdsFunctionResult> OnWriteCustomerNumberAsync(DataContext context, GdsBooking book, string customerNumber, GdsActionEndEnum actionEnd, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Writing of the customer number is not supported for {GDSType}");
+    }
+
+    protected virtual Task<bool> OnTransferOwnershipAsync(DataContext context, string toOffice, BookOwnershipTypeEnum ownershipType, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Transferring of booking ownership is not supported for {GDSType}");
+    }
+
+    protected virtual Task<GdsFunctionResult> OnMoveFromQueueAsync(DataContext context, GdsBooking book, GdsQueuePlacementId fromQueue, GdsQueuePlacementId[] toQueues, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Moving between queues is not supported for {GDSType}");
+    }
+
+    protected virtual Task<GdsQueueInfo[]> OnGetAllQueuesAsync(DataContext context, string pcc, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Reading of queues is not supported for {GDSType}");
+    }
+
+    protected virtual Task<GdsQueueCategoryInfo[]> OnGetQueueCategoriesAsync(DataContext context, string pcc, int queueNumber, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Reading of queue categories is not supported for {GDSType}");
+    }
+
+    protected virtual Task<GdsQueuePlacementId> OnQueueNextAsync(DataContext context, bool doCommit, bool doRemove, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Queue navigation is not supported for {GDSType}");
+    }
+
+    protected virtual Task<GdsQueueHistoryItem[]> OnGetQueueingHistoryAsync(DataContext context, string pnr, DateTime pnrCreationDate, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Reading of the queueing history is not supported for {GDSType}");
+    }
+
+    public virtual GdsQueueHistoryItem[] ParseQueueingHistory(object bookReply)
+    {
+        throw new NotSupportedException($"Parsing of the queueing history is not supported for {GDSType}");
+    }
+
+    protected virtual Task<object> OnGetFareRulesAsync(DataContext context, string fareIndexOrKey, string[] ruleSectionIds, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Reading of fare rules is not supported for {GDSType}");
+    }
+
+    protected virtual object OnGetFareRules(DataContext context, string fareIndexOrKey, string[] ruleSectionIds)
+    {
+        return AsyncHelpers.RunSync(() => OnGetFareRulesAsync(context, fareIndexOrKey, ruleSectionIds, CancellationToken.None));
+    }
+
+    protected virtual Task<List<CurrencyRate>> OnGetCurrencyRatesAsync(DataContext context, DateTime? rateDate, string toCurrency, string sourceName, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Reading of currency rates is not supported for {GDSType}");
+    }
+
+    protected virtual List<CurrencyRate> OnGetCurrencyRates(DataContext context, DateTime? rateDate, string toCurrency, string sourceName)
+    {
+        return AsyncHelpers.RunSync(() => OnGetCurrencyRatesAsync(context, rateDate, toCurrency, sourceName, CancellationToken.None));
+    }
+
+    protected virtual Task<MoneyValue> OnConvertMoneyValueAsync(DataContext context, MoneyValue value, string toCurrency, ConversionTypeEnum conversionType, DateTime? conversionDate, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Converting of money values is not supported for {GDSType}");
+    }
+
+    protected virtual Task<bool> OnAddInfantSsrAsync(DataContext context, GdsBooking book, GdsPassenger infant, GdsFlightSegment[] forSegments, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Adding of infant SSR is not supported for {GDSType}");
+    }
+
+    protected virtual Task<GdsFunctionResult> OnApplyPaxSecureFlightInfoAsync(DataContext context, GdsBooking book, string carrierCode, GdsActionEndEnum actionEnd, int delayBeforeReread, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Secure flight information is not supported for {GDSType}");
+    }
+
+    protected virtual GdsFunctionResult OnApplyPaxSecureFlightInfo(DataContext context, GdsBooking book, string carrierCode, GdsActionEndEnum actionEnd, int delayBeforeReread)
+    {
+        return AsyncHelpers.RunSync(() => OnApplyPaxSecureFlightInfoAsync(context, book, carrierCode, actionEnd, delayBeforeReread, CancellationToken.None));
+    }
+
+    protected virtual Task<GdsFunctionResult> OnApplyPaxSecureFlightInfoAsync(DataContext context, GdsBooking book, IEnumerable<PaxCarrierPair> requiredDocs, GdsActionEndEnum actionEnd,
+        int delayBeforeReread, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Secure flight information is not supported for {GDSType}");
+    }
+
+    protected virtual Task<bool> OnEmdIssueAsync(DataContext context, GdsBooking book, GdsOptionalService[] services, bool useTicketPcc, CardBase card, string plainFop, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Issuing of EMD is not supported for {GDSType}");
+    }
+
+    protected virtual Task<object> OnGetFaresAsync(DataContext context, DateTime ticketDate, string carrierCode, string originCode, string destinationCode, DateTime departureDate,
+        string fareBaseCode, string bookingClass, GdsFareRuleModifiers modifiers, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Reading of fares is not supported for {GDSType}");
+    }
+
+    protected virtual Task<List<string>> OnGetTicketDailySalesAsync(DataContext context, DateTime? startDateTime, DateTime? endDateTime, int? lastGdsLine, CancellationToken ct)
+    {
+        throw new NotSupportedException($"Reading of the daily sales report is not supported for {GDSType}");
+    }
+}
