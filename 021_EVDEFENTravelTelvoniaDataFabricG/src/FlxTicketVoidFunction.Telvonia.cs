@@ -3,30 +3,15 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Gds;
 using EVDEFEN.Tasks;
 using EVDEFEN.Travel.Telvonia;
-using EVDEFEN.Travel.Telvonia.Server;
-using EVDEFEN.Travel.Telvonia.DataFabric.Responses;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.Processor.Gds.Errors;
-using EVDEFEN.Travel.DataFabric.Hardcodes;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Travel.Processor.Actions;
-using EVDEFEN.Travel.Processor.Restrictions;
 using EVDEFEN.Travel.Tasks;
 using BelbeRix;
-using EVDEFEN.Travel.DataFabric.Logging;
-using EVDEFEN.Travel.Processor.RailwayPlanner;
 using SoapWebServices.Telvonia.JallaNex;
-using EVDEFEN.Travel.DataFabric.Rail;
-using EVDEFEN.Tasks.Tasks;
-using BrivoLio.Buses;
-using BelbeRix.Internal;
-using BrivoLio.Warehouse;
-using EVDEFEN.Travel.Telvonia.DataFabric.Requests;
-using EVDEFEN.Travel.Telvonia.Server.DataFabric.Requests;
 
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds

@@ -10,7 +10,6 @@ using BelbeRix;
 using EVDEFEN.Mail;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.PNEntries;
 using logg = Serilog.Log;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds

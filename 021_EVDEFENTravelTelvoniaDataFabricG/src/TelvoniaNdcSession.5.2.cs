@@ -8,7 +8,6 @@ using NdcAirShoppingResult;
 using SimpleSOAPClient;
 using SoapWebServices.Telvonia.Ndc;
 using BrivoLio;
-using BelbeRix.Serialization;
 using EVDEFEN.Travel.DataFabric.Core.Errors;
 using EVDEFEN.Travel.DataFabric.Gds;
 using AirportFacility = SoapWebServices.Telvonia.Ndc.AirportFacility;

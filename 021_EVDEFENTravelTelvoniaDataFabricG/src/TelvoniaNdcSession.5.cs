@@ -5,13 +5,10 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
     using System.Data;
     using System.Linq;
     using System.Text.RegularExpressions;
-    using EVDEFEN.Data.Access;
     using BelbeRix;
     using EVDEFEN.Travel.DataFabric.Gds;
     using EVDEFEN.Travel.DataFabric.Ndc;
-    using EVDEFEN.Travel.DataFabric.Ndc.Belledex;
     using SoapWebServices.Telvonia.Ndc;
-    using EVDEFEN.Travel.Telvonia.Ndc;
     using DataFabric = BrivoLio;
     #endregion using
 

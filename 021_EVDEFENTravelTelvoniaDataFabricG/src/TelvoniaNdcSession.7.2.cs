@@ -11,16 +11,9 @@ using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Mail.System;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
-using EVDEFEN.Travel.Telvonia.DataFabric.System;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.FareSearchFormat.Item;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Function.ChangeFop;
-using EVDEFEN.Travel.DataFabric.Gds.Function.ClearingTst;
 using EVDEFEN.Travel.DataFabric.Gds.Function.FillData;
-using EVDEFEN.Travel.DataFabric.Gds.Function.Issuing;
-using EVDEFEN.Travel.DataFabric.Gds.Function.OrderChange;
-using EVDEFEN.Travel.DataFabric.Gds.Function.OrderCreate;
 using EVDEFEN.Travel.DataFabric.Gds.History;
 using static EVDEFEN.Travel.DataFabric.Gds.FindBetterValueReturn;
 

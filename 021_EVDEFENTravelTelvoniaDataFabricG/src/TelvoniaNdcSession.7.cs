@@ -15,8 +15,6 @@ using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.History;
-using EVDEFEN.Travel.DataFabric.Gds.Logic;
-using EVDEFEN.Travel.DataFabric.PublicTransport;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {

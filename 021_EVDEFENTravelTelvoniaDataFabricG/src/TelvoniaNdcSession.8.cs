@@ -8,16 +8,11 @@ using System.Xml.Serialization;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Mapper;
-using EVDEFEN.Processor.Properties.ExtMessages;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
 using SoapWebServices.Telvonia.Ndc;
 using Serilog;
 using EVDEFEN.Travel.DataFabric.Ndc;
-using EVDEFEN.Travel.Properties;
-using EVDEFEN.DictSync.DBNames;
 using EVDEFEN.Travel.Processor.Actions;
-using EVDEFEN.Travel.Utils;
 using static EVDEFEN.Travel.DataFabric.Gds.GdsSession;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds

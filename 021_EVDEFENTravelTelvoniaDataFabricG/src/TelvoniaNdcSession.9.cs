@@ -7,28 +7,18 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.Diagnostics;
 using EVDEFEN.Processor;
-using EVDEFEN.Processor.EXPack;
-using EVDEFEN.Processor.EXPack.Vendors.N1;
-using EVDEFEN.Processor.EXPack.Vendors.T4;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Travel.Telvonia.Configuration;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
-using EVDEFEN.Travel.Telvonia.DataFabric.Gds.SoapXml;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Actual;
-using EVDEFEN.Travel.DataFabric.Gds.AncillaryServices;
 using EVDEFEN.Travel.DataFabric.Gds.History;
 using EVDEFEN.Travel.DataFabric.Ndc;
 using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Travel.Processor.Actions;
-using EVDEFEN.Travel.UPP;
 using SoapWebServices.Telvonia.Ndc;
 using SoapWebServices.Telvonia.Ndc.FareBasis;
-using EVDEFEN.Travel.DataFabric.Profit;
 using IPaxRequest = EVDEFEN.Travel.DataFabric.Ndc.IPaxRequest;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds

@@ -7,8 +7,6 @@ using System.Linq.Expressions;
 using System.ServiceModel;
 
 using BelbeRix;
-using BelbeRix.Diagnostics;
-using EVDEFEN.Travel.Telvonia.Hosts;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
@@ -16,16 +14,11 @@ using EVDEFEN.Travel.DataFabric.Ndc;
 using MivoNix;
 using MivoNix.Client;
 
-using EVDEFEN.Processor.Connectivity.WcfExtensions;
-using EVDEFEN.Processor.Connectivity.Telvonia;
-using EVDEFEN.Processor.Connectivity.Common;
 
-using EVDEFEN.Travel.Telvonia.Hosts.NDC21;
 using Challenger.Abacus.Telvonia.ACH.Common.RQRS;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
 using System.ComponentModel.Design;
 using Microsoft.Extensions.Logging.Abstractions;
-using BrivoLio.Function;
 using System.Diagnostics;
 using System.Threading;
 using SoapWebServices.Telvonia.Ndc;
@@ -33,7 +26,6 @@ using static SoapWebServices.Telvonia.AccoBaggageInfo;
 using System.Security.Cryptography;
 using static EVDEFEN.Travel.DataFabric.Ndc.INdcOfferItem;
 using Challenger.Abacus.Telvonia.ACH.Common.RQRS.ACHNDCEDI;
-using BelbeRix.StringExtenderNDCv21;
 using static EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental.NdcExpOrderReshopFunction;
 using Challenger.Abacus.Telvonia.ACH.Common.RQRS.ACHNDCShared.Response.OrderCreateRS;
 using static EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExpOrderReadAsyncFunction_OrderViewRS;

@@ -2,11 +2,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {
     using BrivoLio;
     using System.Linq;
-    using EVDEFEN.Remote;
     using System.ServiceModel;
     using EVDEFEN.Travel.DataFabric;
     using EVDEFEN.Travel.DataFabric.Gds;
-    using EVDEFEN.Travel.DataFabric.Gds.Booking;
     using SoapWebServices.Telvonia.JallaNex;
     using System;
     using BookingMethods;
@@ -15,12 +13,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
     using Helpers;
     using Consolidator;
     using Travel2.Matrix;
-    using EVDEFEN.Travel.DataFabric.Gds.Command;
-    using EVDEFEN.Travel.DataFabric.Gds.Results;
-    using BrivoLio.Objects;
-    using BrivoLio.Security;
     using FPDESCRIPTOR = BrivoLio.FDESCRIPTOR;
-    using EVDEFEN.Travel.DataFabric.Gds.Responses;
     using EVDEFEN.API.Internal;
     using MM = Travel2.Matrix.MatrixMethods;
     using TRACKER = BrivoLio.TRACKER;

@@ -6,29 +6,22 @@ using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using EVDEFEN.API.Internal;
 using BrivoLio;
-using BrivoLio.Gds;
 using BelbeRix;
-using EVDEFEN.Service.Internal.Local.Utility;
 using EVDEFEN.Travel.DataFabric;
 using SoapWebServices.Telvonia.JallaNex;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Helpers.FlightSegment;
 using EVDEFEN.Travel.Tasks;
 using EVDEFEN.API.Internal;
 using BrivoLio;
 using SoapWebServices.Telvonia.JallaNex;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Amadeus;
-using EVDEFEN.Travel.Messaging.Messages;
 using Envelope = SoapWebServices.Telvonia.JallaNex.Envelope;
 using EVDEFEN.Travel.Processor;
-using SsrType = EVDEFEN.Travel.Helpers.FlightSegment.SsrType;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Processor.Conditions;
 using EVDEFEN.Travel.Tasks;
 using GdsPNRSource = EVDEFEN.Travel.DataFabric.GdsPNRSource;
-using BelbeRix.Math;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {

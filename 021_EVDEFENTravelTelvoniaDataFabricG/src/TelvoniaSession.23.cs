@@ -15,16 +15,12 @@ using Serilog;
 using SoapWebServices.Telvonia.JallaNex;
 
 using EVDEFEN.API.Internal;
-using EVDEFEN.Api.Shared.FareSearch;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Processor;
-using EVDEFEN.Processor.Task.XseresFareSearch;
-using EVDEFEN.ProcessorExtensions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.DataFabric;
 
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds

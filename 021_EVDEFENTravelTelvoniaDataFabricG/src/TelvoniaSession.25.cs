@@ -13,7 +13,6 @@ using BelbeRix;
 using EVDEFEN.API.Internal;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.TtlCalculations;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {

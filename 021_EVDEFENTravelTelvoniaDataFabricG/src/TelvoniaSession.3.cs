@@ -9,12 +9,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
-using EVDEFEN.Travel.Telvonia.Extensions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using Serilog;
 using EVDEFEN.API.Internal;
-using EVDEFEN.Travel.DataFabric.DTO;
 using EVDEFEN.Travel.DataFabric.Gds;
 using FlxMax = SoapWebServices.Telvonia.JallaNex;
 

@@ -4,12 +4,10 @@ using System.Diagnostics;
 using System.Linq;
 
 using XmlSign = SimpleSOAPClient.XmlElSign;
-using EVDEFEN.Travel.Lufthansa;
 using IO.WebLogBase;
 using System.Linq.Expressions;
 using EVDEFEN.Travel;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Settings;
 using BrivoLio.Settings;
 using CreditCard = EVDEFEN.Travel.DataFabric.CreditCard;
 using EVDEFEN.Travel.DataFabric.Gds;

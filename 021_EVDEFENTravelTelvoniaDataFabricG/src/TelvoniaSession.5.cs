@@ -6,14 +6,11 @@ using System.Linq;
 using System.Xml;
 using EVDEFEN.API.Internal;
 using BrivoLio;
-using BrivoLio.GdsServices;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Processor;
-using EVDEFEN.Processor.Tasks;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.CrossSelling;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {

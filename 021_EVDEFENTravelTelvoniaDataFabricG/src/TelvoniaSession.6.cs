@@ -13,7 +13,6 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Processor.Conditions;
-using EVDEFEN.Travel.Processor.GdsCommands.Telvonia;
 using EVDEFEN.Travel.Tasks;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds

@@ -9,7 +9,6 @@ using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Baggage;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.History;
 using EVDEFEN.Travel.Processor.Actions;

@@ -2,7 +2,6 @@ using System.Net.Mail;
 using Serilog;
 using EVDEFEN.API.Internal;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.DataAccess;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {

@@ -4,14 +4,10 @@ using System.Diagnostics.Eventing.Reader;
 
 using Serilog;
 
-using BrivoLio.Exceptions;
 using BelbeRix;
 using EVDEFEN.Travel;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Ticketing;
-using EVDEFEN.Travel.DataFabric.GdsHelpers;
-using EVDEFEN.Travel.DataFabric.Warnings;
 
 using SoapWebServices.Telvonia.JallaNex;
 

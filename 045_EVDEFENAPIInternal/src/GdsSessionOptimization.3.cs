@@ -2,22 +2,17 @@ using System.Diagnostics;
 using System.Globalization;
 using Serilog;
 using Serilog.Events;
-using EVDEFEN.API.Internal.Definitions;
 using EVDEFEN.API.Internal.History;
-using EVDEFEN.API.Internal.Proxies;
 using MivoNix.Client;
 using MivoNix.Common;
 using BrivoLio;
 using BelbeRix;
-using EVDEFEN.Processor.Common;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions;
-using EVDEFEN.Travel.Processor.EltaTra;
 using EVDEFEN.FareRule;
 using EVDEFEN.Travel.FareRule;
 using EVDEFEN.Travel.Processor;
-using EVDEFEN.Travel.Ticketing.Actions;
 
 namespace EVDEFEN.API.Internal;
 

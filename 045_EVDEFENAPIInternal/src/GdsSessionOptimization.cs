@@ -11,12 +11,9 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using EVDEFEN;
-using EVDEFEN.API.Internal.Controllers.Api;
 using EVDEFEN.API.Internal.Refunds;
 using EVDEFEN.API.Internal.Refunds.v3;
-using EVDEFEN.API.Internal.Services;
 using EVDEFEN.API.Internal.Processor.Actions;
-using EVDEFEN.API.Internal.WCF;
 using MivoNix;
 using BrivoLio;
 using EVDEFEN.Processor;
@@ -24,7 +21,6 @@ using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Sql;
 using EVDEFEN.Travel.Processor.Actions;
 
 namespace EVDEFEN.API.Internal

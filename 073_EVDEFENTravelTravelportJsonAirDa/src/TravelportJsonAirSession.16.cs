@@ -12,11 +12,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 
 using LoggedHttp;
-using EVDEFEN.Logging;
 using BelbeRix;
-using BelbeRix.Date;
-using BelbeRix.Diagnostics;
-using BelbeRix.TLV422.Components.CP;
 
 using MoreLinq;
 using MoreLinq.Extensions;
@@ -27,39 +23,25 @@ using System.Runtime.InteropServices.Marshalling;
 using Microsoft.Kiota.Abstractions;
 using Microsoft.Extensions.Options;
 using EVDEFEN.API.Internal;
-using EVDEFEN.Api.Telvonia.Data.Order.Create;
 using ProtoBuf.Grpc.Configuration;
-using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Serialization;
 using VCard;
-using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Serialization;
-using Payment = EVDEFEN.Api.Telvonia.Data.Order.Create.Payment;
 using TravelportJsonAirKT;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function;
 
-using EVDEFEN.Serialization;
 
 using EVDEFEN.Web;
-using EVDEFEN.Net;
-using EVDEFEN.Resources;
 using EVDEFEN.Processor;
-using BelbeRix.TLV422;
 
 using EVDEFEN.Travel.Telvonia.DataFabric;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Accounting;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Ndc;
 using static EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function.AirWorkbenchSearchAncillaryFunction;
 
-using EVDEFEN.Travel.DataFabric.Booking;
-using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Converters;
-using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Messages;
 using EVDEFEN.Travel.DataFabric.Ndc;
 using static System.Runtime.CompilerServices.RuntimeHelpers;
 
-using MivoNix.Client.Gds.Models;
 using ApplicationExceptionGds = EVDEFEN.Travel.DataFabric.Gds.ApplicationException;
 using ApplicationException = System.ApplicationException;
 

@@ -5,7 +5,6 @@ using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors;
 using FenvaTo.RestClient;
 using FenvaTo.RestClient.Models;
-using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.ModelsEx;
 
 // ReSharper disable once CheckNamespace
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds;

@@ -15,7 +15,6 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.Transport;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function;
-using EVDEFEN.Travel.Processor.Queues;
 using EVDEFEN.Travel.Processor.WF;
 using VCard;
 

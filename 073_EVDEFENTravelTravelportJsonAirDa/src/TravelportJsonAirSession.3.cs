@@ -14,8 +14,6 @@ using EVDEFEN.Travel.Processor;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.AirlinesNative.DataFabric.Gds.Timatic.Soap;
-using EVDEFEN.Travel.Timatic.Json.DataFabric;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 {

@@ -4,21 +4,13 @@ using System.Threading;
 using System.Threading.Tasks;
 using EVDEFEN.API.Internal;
 using BrivoLio;
-using BrivoLio.Core;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.Telvonia;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Telvonia;
 using EVDEFEN.Travel.TravelportJsonAir;
-using EVDEFEN.Travel.TravelportJsonAir.Authentication;
-using EVDEFEN.Travel.TravelportJsonAir.Availability;
-using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Core;
-using EVDEFEN.Travel.TravelportJsonAir.Fares;
-using EVDEFEN.Travel.TravelportJsonAir.RoutingAndScheduling;
 using KT = webservices.TravelportJsonAirKT;
 using Serilog;
-using EVDEFEN.Travel.DataFabric.Telvonia.Gds;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds;
 

@@ -5,7 +5,6 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EMD = FenvaTo.RestClient.Models.EMD;
 using Task = System.Threading.Tasks.Task;
 using XmlSerializer = System.Xml.Serialization.XmlSerializer;
-using GdsDataAccessObject = EVDEFEN.Travel.DataAccess.TravelportJsonAir.TravelportJsonAirDataAccess;
 using GetBookByPnrRQ = FenvaTo.RestClient.Models.AirReservationQueryReq;
 using GetBookByPnrRS = FenvaTo.RestClient.Models.AirReservationQueryResponse;
 using static EVDEFEN.Travel.Conversions.TravelportJsonAir.TravelportJsonAirConversions;

@@ -8,21 +8,14 @@ using Newtonsoft.Json;
 using LoggedHTTP;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using EVDEFEN.API.Internal;
-using EVDEFEN.Blob;
 using MivoNix.Client;
 using BrivoLio;
-using BrivoLio.LongRuntime;
-using BrivoLio.ProgressState;
-using BrivoLio.Search;
 using EVDEFEN.DictSync;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Security;
-using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Configuration;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors;
 
 using IdentityModel;
 using Microsoft.Extensions.DependencyInjection;
-using EVDEFEN.Travel.Telvonia.DataFabric.Gds.PassengerReconcileFunction;
 using FenvaTo.RestClient.Models;
 using OrderReshopFunction = EVDEFEN.Travel.Telvonia.DataFabric.Gds.OrderReshopFunction;
 

@@ -16,7 +16,6 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function;
-using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Ndc;
 using FenvaTo.RestClient.Models;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds

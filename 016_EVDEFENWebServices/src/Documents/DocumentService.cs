@@ -13,7 +13,6 @@ using BrivoLio;
 using BrivoLio.Services.Tags;
 using BrivoLio.Settings;
 using BrivoLio.Tags;
-using EVDEFEN.Documents.BackofficeMatching;
 using BelbeRix;
 using EVDEFEN.Mail;
 using EVDEFEN.Processor.WF;

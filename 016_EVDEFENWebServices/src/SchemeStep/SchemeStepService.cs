@@ -15,7 +15,6 @@ using EVDEFEN.Travel.Processor.Conditions.TicketConditions;
 using EVDEFEN.Travel.Processor.WF;
 using EVDEFEN.Travel.Services.Schemes;
 using EVDEFEN.Travel.Processor.Actions;
-using EVDEFEN.Travel.Processor.WF.Actions;
 using EmdCondition = EVDEFEN.Travel.Processor.Conditions.EmdConditions.EmdCondition;
 using CouponCondition = EVDEFEN.Travel.Processor.Conditions.EmdConditions.CouponCondition;
 using OriginalFopCodeTicketCondition = EVDEFEN.Travel.Processor.Conditions.TicketConditions.OriginalFopCodeTicketCondition;
@@ -27,7 +26,6 @@ using EVDEFEN.Web.Services.Processor;
 using EVDEFEN.Web.Services.SchemeStep.Data;
 using ConditionGroup = EVDEFEN.Web.Services.Processor.Data.ConditionGroup;
 using Scheme = EVDEFEN.Processor.WF.Scheme;
-using EVDEFEN.Travel.Data;
 using GdsStartStep = EVDEFEN.Travel.Processor.WF.GdsStartStep;
 
 namespace EVDEFEN.Web.Services.SchemeStep

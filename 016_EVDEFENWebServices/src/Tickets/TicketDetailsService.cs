@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Documents.BackofficeMatching;
 using EVDEFEN.Travel.Services.Bookings;
 using EVDEFEN.Travel.Services.Tickets;
 using EVDEFEN.Web.Services.Tickets.Data;

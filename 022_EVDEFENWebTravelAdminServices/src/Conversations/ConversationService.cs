@@ -11,7 +11,6 @@ using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Security;
-using EVDEFEN.Security.Extensions.User;
 using EVDEFEN.Support;
 using EVDEFEN.Support.DataFabric;
 using EVDEFEN.Support.Extensions;

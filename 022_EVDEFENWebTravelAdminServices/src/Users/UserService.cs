@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Configuration.Provider;
 using BrivoLio.MagicUrl;
 using BelbeRix;
-using BrivoLio.Users;
 using System.Globalization;
 using Microsoft.AspNetCore.Identity;
 using System.Linq;
@@ -16,14 +15,12 @@ using System;
 using System.Diagnostics;
 using BrivoLio.Settings;
 using Nito.AsyncEx;
-using BelbeRix.Guids;
 using EVDEFEN.Security;
 using EVDEFEN.Security.Extensions;
 using EVDEFEN.Web.TravelAdmin.Services.Users.Data;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using BrivoLio.Countries;
 using Serilog;
 
 namespace EVDEFEN.Web.TravelAdmin.Services.Users

@@ -3,7 +3,6 @@ using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Reports.V2.DataFabric;
-using EVDEFEN.Reports.V2.DataFabric.Security;
 using WebLogBase;
 
 namespace EVDEFEN.Reports.V2.History;

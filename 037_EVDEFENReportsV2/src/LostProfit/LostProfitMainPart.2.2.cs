@@ -3,7 +3,6 @@ using OfficeOpenXml;
 using EVDEFEN.Travel.Fenneren;
 using System.Text.Json;
 using OfficeOpenXml.ConditionalFormatting;
-using BrivoLio.Static.Data;
 
 namespace EVDEFEN.Reports.V2.LostProfit
 {

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Reports.V2.MvcCommon;
 using BrivoLio.Settings;
 using EVDEFEN.Travel;
 using EVDEFEN.Travel.DataFabric;

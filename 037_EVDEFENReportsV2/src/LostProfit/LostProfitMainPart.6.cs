@@ -8,7 +8,6 @@ using BelbeRix;
 using EVDEFEN.Travel.Fenneren;
 using System.Data;
 using EVDEFEN;
-using EVDEFEN.Reports.V2.Models;
 
 namespace EVDEFEN.Reports.V2.LostProfit
 {

@@ -8,8 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Xml;
 using BrivoLio;
-using EVDEFEN.Reports.TravelReports.OptimalParams;
-using EVDEFEN.Reports.V2.Generators.Epplus;
 using EVDEFEN.Reports.V2.Renders.Epplus;
 
 namespace EVDEFEN.Reports.V2.OptimizationProfit

@@ -10,20 +10,11 @@ using TEMP.Response;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.I18n;
-using EVDEFEN.Infrastructure.Messaging;
-using EVDEFEN.LanguageTravelFacades.Editing;
-using EVDEFEN.LanguageTravelFacades.FlightStatus;
 using EVDEFEN.Processor;
-using EVDEFEN.Reports.V2.ReservationDiff;
-using EVDEFEN.Reports.V2.ReservationService;
-using EVDEFEN.Reports.V2.ReservationService.Hydrators;
 using EVDEFEN.Security;
-using EVDEFEN.Security.Permissions;
-using EVDEFEN.Security.Protocol;
 using EVDEFEN.Travel;
 using EVDEFEN.Travel.Fenneren;
 using ILogger = Serilog.ILogger;
-using PnrData = EVDEFEN.Reports.V2.ReservationDiff.PnrData;
 using ReservationDifferenceType =
 	EVDEFEN.Reports.V2.ReservationDiff.ReservationDifferenceType;
 

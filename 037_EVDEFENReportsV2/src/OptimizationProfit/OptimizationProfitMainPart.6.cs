@@ -8,23 +8,10 @@ using Newtonsoft.Json.Linq;
 using Serilog;
 using BrivoLio;
 using EVDEFEN.Messaging;
-using EVDEFEN.Messaging.DTO;
-using EVDEFEN.Messaging.DTO.Command;
-using EVDEFEN.Messaging.DTO.Container;
-using EVDEFEN.Messaging.DTO.Request;
 using EVDEFEN.Processor;
-using EVDEFEN.Reports.TGAnalpitics;
-using EVDEFEN.Reports.V2.Common;
-using EVDEFEN.Reports.V2.Common.Summary;
-using EVDEFEN.Rebooking;
 using EVDEFEN.Travel;
-using EVDEFEN.Travel.Temp;
-using _ScheduleFlight = EVDEFEN.Messaging.DTO.ScheduleFlight;
 using Color = System.Drawing.Color;
-using EVDEFEN.RebookingManager.Optimization;
 using Location = BrivoLio.Location;
-using EVDEFEN.Messaging.DTO.RBSPNRTracking;
-using EVDEFEN.Core.Log;
 
 namespace EVDEFEN.Reports.V2.OptimizationProfit
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using EVDEFEN.Reports.V2.Core;
 using EVDEFEN.Travel.DataFabric;
 
 using Column = OfficeOpenXml.Table.PivotTable.ExcelPivotTableField;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BrivoLio.Settings;
 using EVDEFEN.Reports.V2.DataFabric;
-using EVDEFEN.Reports.V2.Helpers;
 
 namespace EVDEFEN.Reports.V2.OptimizationProfit;
 

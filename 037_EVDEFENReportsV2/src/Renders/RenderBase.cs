@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using EVDEFEN.Common.ReportItems;
 using BrivoLio;
 using BelbeRix;
 

@@ -9,10 +9,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using OfficeOpenXml;
 using Serilog;
-using MivoNix.Common.Report.V2.Chapters;
-using MivoNix.Common.Report.V2.Chapters.TextChapters;
 using BrivoLio;
-using BrivoLio.Enums;
 
 namespace EVDEFEN.Reports.V2.Statistic
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EVDEFEN.Common.ReportItems;
 using BrivoLio;
 using EVDEFEN.Reports.V2.Renders;
 using EVDEFEN.Reports.V2.Renders.Epplus;

@@ -2,7 +2,6 @@ namespace EVDEFEN.API.Internal.Refunds;
 
 using Newtonsoft.Json;
 using BrivoLio;
-using BrivoLio.MoneyForms;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.Tax;
 

@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using System.Net.Mail;
 
 using BrivoLio;
-using BrivoLio.Backend;
 using BelbeRix;
 using EVDEFEN.Mail;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -8,8 +8,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
-using BrivoLio.IncidentManager;
-using BrivoLio.Validation;
 using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -5,7 +5,6 @@ using EVDEFEN.Messaging;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Security;
-using EVDEFEN.Security.Core;
 
 namespace EVDEFEN.Travel.DataFabric
 {

@@ -10,19 +10,15 @@ using System.Threading;
 using System.Threading.Tasks;
 using Antlr4.Runtime;
 using Antlr4.Runtime.Misc;
-using EVDEFEN.AntlrParser;
 using BrivoLio;
 using BrivoLio.Settings;
-using BrivoLio.Translations;
 using BelbeRix;
 using EVDEFEN.I18n;
 using EVDEFEN.Incidents;
 using EVDEFEN.Processor;
 using EVDEFEN.Security;
 using EVDEFEN.Security.Authentication;
-using EVDEFEN.Security.Authorization;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.KeyCodings;
 
 namespace EVDEFEN.Travel.DataFabric
 {

@@ -9,11 +9,8 @@ using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.DataProcessing;
 using EVDEFEN.Processor;
-using EVDEFEN.Travel.DataFabric.Net.Remote;
 using System.Runtime.Serialization;
-using EVDEFEN.Primitives;
 using VCard;
 namespace EVDEFEN.Travel.DataFabric
 {

@@ -6,21 +6,7 @@ using EVDEFEN.Security;
 using BrivoLio;
 using EVDEFEN.DictSync;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Parsers;
-using EVDEFEN.Travel.DataFabric.Gds.Universal;
-using EVDEFEN.Travel.DataFabric.Itinerary;
-using EVDEFEN.Travel.DataFabric.Locations;
-using EVDEFEN.Travel.LogitSync;
-using EVDEFEN.Travel.DataFabric.Gds.Normalization;
-using EVDEFEN.Travel.DataFabric.InvoiceItems;
-using EVDEFEN.Travel.DataFabric.Support;
-using EVDEFEN.Travel.DataFabric.Types;
 using EVDEFEN.Travel.DataFabric.Comparer;
-using EVDEFEN.Travel.Eltatra;
-using EVDEFEN.Travel.Eltatra.LogitAgreement;
-using EVDEFEN.Travel.GdsMonitoring;
-using EVDEFEN.Travel.Utils;
-using EVDEFEN.Travel.DataFabric.Gds.ScheduleChange;
 
 namespace EVDEFEN.Travel.DataFabric
 {

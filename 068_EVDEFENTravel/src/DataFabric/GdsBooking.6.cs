@@ -6,12 +6,10 @@ using Serilog;
 using EVDEFEN.Configuration;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.Diagnostics;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor;
 using EVDEFEN.Security;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.GdsSearch;
 using EVDEFEN.Travel.Helpers;
 
 namespace EVDEFEN.Travel.DataFabric;

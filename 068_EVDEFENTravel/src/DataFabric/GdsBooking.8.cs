@@ -11,7 +11,6 @@ using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Translate;
 using Serilog;
 
 namespace EVDEFEN.Travel.DataFabric;

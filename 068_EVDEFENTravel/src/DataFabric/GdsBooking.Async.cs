@@ -12,12 +12,7 @@ using System;
 using System.Linq.Expressions;
 using EVDEFEN.Processor;
 using EVDEFEN.DictSync;
-using BrivoLio.Logic;
-using EVDEFEN.DictSync.Sync;
-using BrivoLio.Tracking.Logic;
-using BrivoLio.Tracking;
 using EVDEFEN.Security;
-using BelbeRix.Diagnostics;
 using System.Diagnostics;
 using VCard;
 

@@ -7,13 +7,11 @@ using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Mail;
-using EVDEFEN.Mail.Core.Serialization;
 using EVDEFEN.Mail.System;
 using EVDEFEN.Messaging;
 using EVDEFEN.Travel.Processor.WF;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Security.Core;
 
 namespace EVDEFEN.Travel.DataFabric
 {

@@ -6,11 +6,9 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using EVDEFEN.Travel.DataFabric.Base;
 using EVDEFEN.Travel.DataFabric.Gds;
 using BrivoLio;
 using BelbeRix;
-using EVDEFEN.Travel.DataFabric.Interfaces;
 using VCard;
 using static EVDEFEN.Travel.DataFabric.Gds.CommandParserBase;
 

@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.Diagnostics;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.Processor.Actions.History;

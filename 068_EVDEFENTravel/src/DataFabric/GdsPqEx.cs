@@ -11,25 +11,16 @@ using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 
 
-using EVDEFEN.Security.Permissions.Annotations;
 using BrivoLio;
 using BrivoLio.Translate;
 using BelbeRix.Similar;
-using BrivoLio.Serializing;
 using BrivoLio.Settings;
  
-using BelbeRix.Async;
 
 
 using Serilog.Events;
 
-using EVDEFEN.Configuration.Common;
-using MivoNix.Common.Security;
-using BrivoLio.ORM;
 using BelbeRix;
-using BelbeRix.RegularExpresions;
-using BelbeRix.Similar.Common;
-using EVDEFEN.Messaging.Common;
 
 
 namespace EVDEFEN.Travel.DataFabric

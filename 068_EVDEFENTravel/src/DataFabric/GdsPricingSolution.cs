@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
 using BelbeRix;
-using EVDEFEN.Travel.GDSIntegration.CommonContracts;
 
 namespace EVDEFEN.Travel.DataFabric
 {

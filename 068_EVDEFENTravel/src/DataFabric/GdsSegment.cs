@@ -10,9 +10,6 @@ using BelbeRix;
 using BelbeRix.Html;
 using BelbeRix.Similar;
 using EVDEFEN.Security;
-using EVDEFEN.Travel.DataFabric.Bookings;
-using EVDEFEN.Travel.DataFabric.Customers;
-using EVDEFEN.Travel.Utilities;
 using VCardLibrary;
 
 namespace EVDEFEN.Travel.DataFabric;

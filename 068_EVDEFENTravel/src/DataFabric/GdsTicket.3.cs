@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Processor;
-using BelbeRix.Diagnostics;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
 using BrivoLio.Settings;

@@ -7,10 +7,7 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.WorkdaysCalendar;
 using BelbeRix;
-using BelbeRix.Extensions;
 using EVDEFEN.Processor;
-using EVDEFEN.Travel.DataFabric.Lookups;
-using EVDEFEN.Travel.Helpers.Extensions;
 using EVDEFEN.Travel.Processor.Conditions;
 using EVDEFEN.Travel.Processor.Conditions.TicketConditions;
 

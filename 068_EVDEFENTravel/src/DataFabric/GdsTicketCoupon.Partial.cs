@@ -9,11 +9,8 @@ using Antlr4.Runtime;
 using Antlr4.Runtime.Misc;
 using MoreLinq;
 using Newtonsoft.Json;
-using EVDEFEN.AntlrParser.FareParser;
 using BrivoLio;
-using BrivoLio.GroupingEngine;
 using BelbeRix;
-using EVDEFEN.Messaging.Travel.DataFabric.Enums;
 
 namespace EVDEFEN.Travel.DataFabric
 {

@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EVDEFEN.Travel.Helpers;
 using Newtonsoft.Json;
-using MivoNix.Common.Helpers;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric.Comparer;

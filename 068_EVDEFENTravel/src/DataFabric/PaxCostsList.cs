@@ -6,9 +6,7 @@ using System.Text;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric.Comparer;
-using EVDEFEN.Travel.DataFabric.Fare;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Passengers;
 
 // ReSharper disable once CheckNamespace
 namespace EVDEFEN.Travel.DataFabric

@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
-using BelbeRix.Extension;
 
 namespace EVDEFEN.Travel.DataFabric
 {

@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.Extension;
 
 namespace EVDEFEN.Travel.DataFabric
 {

@@ -6,7 +6,6 @@ using Serilog;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
-using BelbeRix.Diagnostics;
 
 namespace EVDEFEN.Travel.DataFabric;
 

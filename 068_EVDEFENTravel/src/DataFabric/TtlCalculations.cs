@@ -4,12 +4,10 @@ using System.Text.RegularExpressions;
 using Serilog;
 using BrivoLio;
 using BrivoLio.Settings;
-using BrivoLio.UserSettings;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric.History;
 using EVDEFEN.Travel.DataFabric.Gds;
 using System.Linq;
-using BelbeRix.Generators;
 using System;
 
 

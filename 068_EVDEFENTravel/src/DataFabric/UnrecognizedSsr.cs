@@ -5,8 +5,6 @@ using System;
 using BrivoLio;
 using EVDEFEN.Processor;
 using BelbeRix;
-using BelbeRix.DataFabric;
-using BelbeRix.Models;
 
 namespace EVDEFEN.Travel.DataFabric
 {

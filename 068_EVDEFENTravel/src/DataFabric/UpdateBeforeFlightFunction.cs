@@ -6,11 +6,8 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using EVDEFEN.Common;
-using EVDEFEN.Common.ProcessCommon;
 using EVDEFEN.Configuration;
 using BrivoLio;
-using BrivoLio.Language;
 using BrivoLio.Settings;
 using BelbeRix;
 

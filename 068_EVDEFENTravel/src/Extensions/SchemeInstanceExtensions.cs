@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using NodaTime;
-using EVDEFEN.AntlrParser;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Processor.WF;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using BelbeRix;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Travel.Model;
 using EVDEFEN.Travel.Processor.WF;
 using EVDEFEN.Travel.Processor.WF.EmdProcessing;
 using EVDEFEN.Travel.Processor.WF.TicketProcessing;

@@ -17,7 +17,6 @@ using BrivoLio;
 using BrivoLio.TextTemplates;
 using BrivoLio.Variables;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Exceptions;
 using EVDEFEN.Travel.Processor.History;
 
 #endregion

@@ -1,7 +1,6 @@
 using BrivoLio;
 using BrivoLio.TextTemplates;
 using BrivoLio.Variables;
-using EVDEFEN.Travel.DataFabric.Exceptions;
 using EVDEFEN.Travel.DataFabric;
 using System.Threading.Tasks;
 using System.Threading;

@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.TextTemplates;
 using BrivoLio.Variables;
-using EVDEFEN.EntityTypes.Common.CodeContracts;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.TextTemplates;
 using BrivoLio.Variables;
-using EVDEFEN.EntityTypes.Common.CodeContracts;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 

@@ -15,7 +15,6 @@ using EVDEFEN.Guard.Base;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Models;
 
 namespace EVDEFEN.Travel.Variables;
 

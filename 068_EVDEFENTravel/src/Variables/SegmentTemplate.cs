@@ -6,7 +6,6 @@ using BrivoLio.TextTemplates;
 using BrivoLio.Variables;
 using BelbeRix;
 using BelbeRix.Similar;
-using EVDEFEN.ProcessLogger;
 using EVDEFEN.Security;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -9,7 +9,6 @@ using BrivoLio.MagicUrl;
 using BrivoLio.Settings;
 using BrivoLio.TextTemplates;
 using BrivoLio.Variables;
-using EVDEFEN.ProcessLogger;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -5,7 +5,6 @@ using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.Convertors;
-using EVDEFEN.Travel.TravelportJsonAir.Models;
 using FenvaTo.RestClient.Models;
 using VCard;
 

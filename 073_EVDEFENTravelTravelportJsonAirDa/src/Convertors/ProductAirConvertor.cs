@@ -1,6 +1,5 @@
 using MoreLinq;
 using BrivoLio;
-using EVDEFEN.Travel.Data;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using FenvaTo.RestClient.Models;

@@ -5,13 +5,11 @@ using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
 using Microsoft.Kiota.Abstractions; //RequestConfiguration, DefaultQueryParameters
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
-using EVDEFEN.Travel.TelvoniaModels.NDC161;
 using BelbeRix;
 using Microsoft.Kiota.Serialization.Json;
 using Newtonsoft.Json;
 using FenvaTo.RestClient;
 using FenvaTo.RestClient.Air.Ticket.Tickets.Item.WithIdentifierItemRequestBuilder;
-using EVDEFEN.Travel.Model;
 using FenvaTo.RestClient.Models;
 using PaxTypeEnum = EVDEFEN.Travel.Telvonia.DataFabric.Gds.PaxTypeEnum;
 

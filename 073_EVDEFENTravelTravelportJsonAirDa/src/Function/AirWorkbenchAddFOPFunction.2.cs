@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Results;
 using FenvaTo.RestClient;
 using FenvaTo.RestClient.Air.Payment.Reservationworkbench.Item.Formofpayment;
 using FenvaTo.RestClient.Models;

@@ -1,6 +1,5 @@
 using Microsoft.Kiota.Abstractions;
 
-using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Common;
 using FenvaTo.RestClient;
 using FenvaTo.RestClient.Models;
 

@@ -5,7 +5,6 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
     using System.Threading.Tasks;
     using BrivoLio;
     using EVDEFEN.Travel.DataFabric.Gds;
-    using EVDEFEN.Travel.TravelportJsonAir.Clients;
     using FenvaTo.RestClient;
     using FenvaTo.RestClient.Models;
     using Microsoft.Kiota.Abstractions;

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using FenvaTo.RestClient;
 using FenvaTo.RestClient.Models;
 using BrivoLio;
-using EVDEFEN.Travel.DataFabric.Gds.Function;
 using Microsoft.Kiota.Abstractions;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function

@@ -6,7 +6,6 @@ using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Security;
 using EVDEFEN.Security.Extensions;
-using EVDEFEN.Web.Services.Code;
 using EVDEFEN.Web.TravelAdmin.Services.Users;
 using BrivoLio.Settings;
 using EVDEFEN.Web.Services.User;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Nand;
 using SoapWebServices.Telvonia.Ndc;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental

@@ -9,7 +9,6 @@ using FlxISS = SoapWebServices.Telvonia.Ndc21.FlxIATA_OfferPriceBinding;
 
 using SoapWebServices.Telvonia.Ndc21;
 using BelbeRix;
-using EVDEFEN.Travel.RealGdsNdc21.Function;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 {

@@ -2,7 +2,6 @@ using System.Text.RegularExpressions;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Travel.Helpers;
-using EVDEFEN.Travel.HtmlGenerators.Timetable;
 using EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers.Data;
 using EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers.Exceptions;
 

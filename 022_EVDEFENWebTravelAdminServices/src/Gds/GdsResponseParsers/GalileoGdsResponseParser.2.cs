@@ -2,7 +2,6 @@ using System.Text.RegularExpressions;
 
 using BelbeRix;
 using BrivoLio;
-using EVDEFEN.Travel.HtmlGenerators.Timetable;
 using EVDEFEN.Travel.Helpers;
 
 using EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers.Exceptions;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using EVDEFEN.Travel.HtmlGenerators.Timetable;
 
 namespace EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers
 {

@@ -1,6 +1,5 @@
 using BrivoLio;
 using BelbeRix;
-using EVDEFEN.Travel.HtmlGenerators.Timetable;
 using EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers.Exceptions;
 
 namespace EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers

@@ -12,7 +12,6 @@ using MoreLinq;
 using Npgsql;
 using NpgsqlTypes;
 using EVDEFEN.Analysis.DataExport.DataTypes;
-using BrivoLio.Specific;
 using BelbeRix;
 using DataContext = BrivoLio.DataContext;
 

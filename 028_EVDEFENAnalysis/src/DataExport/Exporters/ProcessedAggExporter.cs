@@ -1,7 +1,6 @@
 using System.Data.Common;
 using System.Diagnostics.CodeAnalysis;
 using EVDEFEN.Analysis.DataExport.DataTypes;
-using BrivoLio.Specific;
 #nullable enable
 
 namespace EVDEFEN.Analysis.DataExport.Exporters;

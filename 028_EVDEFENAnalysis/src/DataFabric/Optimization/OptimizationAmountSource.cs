@@ -2,7 +2,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using ClickHouse.Ado;
-using BrivoLio.DataTypes;
 
 namespace EVDEFEN.Analysis.DataFabric.Optimization;
 

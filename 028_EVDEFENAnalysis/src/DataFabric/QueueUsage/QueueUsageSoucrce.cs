@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using ClickHouse.Ado;
 using Npgsql;
-using BrivoLio.DataTypes;
 
 namespace EVDEFEN.Analysis.DataFabric.QueueUsage;
 

@@ -1,5 +1,3 @@
-using EVDEFEN.Adapter.GdsAdapter.Answers;
-using EVDEFEN.FareRule.Services;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -6,18 +6,13 @@ using System.Threading;
 using Newtonsoft.Json;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.Amadeus.DataFabric.Spi;
-using EVDEFEN.Travel.DataFabric.Search;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Configuration;
 using SimpleSOAPClient.Handlers;
 using SimpleSOAPClient;
-using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Extractors;
-using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Filtering;
 using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
 using Serilog;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
-using PaxPricedSegment = EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcAirShoppingResult.Offer.PricedSegment;
 using System.Xml.Serialization;
 
 

@@ -9,22 +9,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using EVDEFEN.API.Internal;
 using BrivoLio;
-using BrivoLio.Constants;
-using BrivoLio.Network;
 using BrivoLio.Settings;
-using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Api.Great_Elephant;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions;
-using EVDEFEN.Travel.Processor.Backend;
 using EVDEFEN.Travel.Processor.Queues;
 using EVDEFEN.Travel.Processor.WF;
 using VCard;
 using webservices.amadeus;
 using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
 using System.Runtime.CompilerServices;
-using BrivoLio.Resolve;
-using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function.ReservationFare;
 using Serilog;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds

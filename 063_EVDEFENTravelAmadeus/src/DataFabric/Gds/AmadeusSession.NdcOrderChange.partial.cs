@@ -1,16 +1,11 @@
-using EVDEFEN.Notification;
 using System.Threading.Channels;
 using Serilog;
 using BrivoLio;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using static EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcOfferPriceUpsellResult;
 using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
-using EVDEFEN.Travel.Amadeus.Helpers;
-using EVDEFEN.Travel.Amadeus.Helpers.Guard;
-using EVDEFEN.Travel.Amadeus.Models.Fare;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Models;
 using Body = webservices.amadeus.Fare_MasterPricerTravelBoardSearchReply.BodyType;
 using HostItem11 = webservices.amadeus.POS_102152_KeepAliveReply.HostItemType11;
 using File = webservices.amadeus.POS_102152_KeepAliveReply.OriginatorReferenceType;

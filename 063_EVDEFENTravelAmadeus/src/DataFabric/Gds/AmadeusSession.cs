@@ -11,7 +11,6 @@ using BrivoLio.Diagnostic;
 using BrivoLio.Settings;
 using BrivoLio.Settings.Data;
 using BelbeRix;
-using EVDEFEN.Mail.Api;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Diagnostic;

@@ -9,7 +9,6 @@ using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.TtlCalculations;
 using webservices.amadeus;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds;

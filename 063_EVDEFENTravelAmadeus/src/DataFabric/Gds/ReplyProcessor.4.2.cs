@@ -13,9 +13,6 @@ using EVDEFEN.Travel.Amadeus.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Settings;
-using EVDEFEN.Travel.DataFabric.Itinerary;
-using EVDEFEN.Travel.DataFabric.TtlCalculations;
 using webservices.amadeus;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds

@@ -8,11 +8,9 @@ using System.Threading.Tasks;
 using JetBrains.Annotations;
 using BrivoLio;
 using BrivoLio.Settings;
-using BrivoLio.Views;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.TtlCalculations;
 using Serilog;
 using webservices.amadeus;
 

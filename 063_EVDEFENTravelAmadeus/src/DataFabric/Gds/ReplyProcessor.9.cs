@@ -7,16 +7,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using Serilog;
 using BrivoLio;
-using BrivoLio.Globalization;
-using BrivoLio.MappedDbBackends;
-using BrivoLio.Proxied;
 using BrivoLio.Settings;
-using BrivoLio.Utility;
 using EVDEFEN.DictSync.Dictionary.RFIC;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.TtlCalculations;
 using webservices.amadeus;
 using NCrontab.Advanced;
 

@@ -10,8 +10,6 @@ using Serilog;
 using BrivoLio;
 using BrivoLio.Json;
 using BelbeRix;
-using BelbeRix.I18n;
-using BelbeRix.Location;
 using EVDEFEN.Travel.DataFabric.Comparer;
 
 namespace EVDEFEN.Travel.DataFabric.Gds

@@ -10,14 +10,12 @@ using Serilog;
 using MivoNix.Client;
 using BrivoLio;
 using BrivoLio.Diagnostic;
-using BrivoLio.Session;
 using BrivoLio.Translate;
 using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Tasks;
-using EVDEFEN.Travel.DataFabric.Comm.Air;
 using EVDEFEN.Travel.Processor.WF;
 
 namespace EVDEFEN.Travel.DataFabric.Gds

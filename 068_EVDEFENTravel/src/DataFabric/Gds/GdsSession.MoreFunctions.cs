@@ -44,6 +44,15 @@ public partial class GdsSession
         return !string.IsNullOrEmpty(signature) && string.Equals(signature, MineSignature, StringComparison.OrdinalIgnoreCase);
     }
 
+    /// <summary>
+    /// Restores the session data saved with a session license; a session type that can be
+    /// restored reads its own data here.
+    /// </summary>
+    protected virtual GdsSessionData DeserializeSessionData(string data)
+    {
+        throw new NotSupportedException($"Restoring of session data is not supported for {GDSType}");
+    }
+
     protected virtual Task<bool> OnCheckConnectionAsync(DataContext context, CancellationToken ct, TimeSpan? requiredSessionIdleTime = null)
     {
         throw new NotSupportedException($"Checking of the connection is not supported for {GDSType}");

@@ -22,7 +22,7 @@ public partial class GdsSession
         public void AddMessage(string message)
         {
             if (string.IsNullOrEmpty(message)) return;
-            Message = string.IsNullOrEmpty(Message) ? message : Message + Environment.NewLine + message;
+            Message = string.IsNullOrEmpty(Message) ? message : Message + global::System.Environment.NewLine + message;
         }
     }
 }

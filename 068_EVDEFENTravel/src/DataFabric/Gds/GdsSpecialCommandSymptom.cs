@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using BrivoLio.Structure;
 using BrivoLio;
 using WebLogBase;
 

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using BrivoLio;
-using BrivoLio.Time;
 
 namespace EVDEFEN.Travel.DataFabric.Gds;
 

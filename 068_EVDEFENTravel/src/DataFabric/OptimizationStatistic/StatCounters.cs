@@ -1,6 +1,5 @@
 using System;
 using BrivoLio;
-using EVDEFEN.Processor.I18n;
 
 namespace EVDEFEN.Travel.DataFabric.OptimizationStatistic
 {

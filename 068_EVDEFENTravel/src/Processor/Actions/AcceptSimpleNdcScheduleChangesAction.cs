@@ -2,7 +2,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Processor.Actions;
-using EVDEFEN.Translations;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 

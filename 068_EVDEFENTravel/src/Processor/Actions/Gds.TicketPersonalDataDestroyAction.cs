@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Xml.Linq;
 using System;
 using System.Linq;
 using System.Linq.Expressions;

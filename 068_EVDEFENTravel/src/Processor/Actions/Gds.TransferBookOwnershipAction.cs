@@ -1,7 +1,6 @@
 using EVDEFEN.I18n;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.WF;
-using EVDEFEN.Xml.Linq;
 using System;
 using System.Linq;
 using System.Linq.Expressions;

@@ -6,11 +6,8 @@ using EVDEFEN.Processor.Actions;
 using BrivoLio;
 using EVDEFEN.Messaging;
 using EVDEFEN.Security;
-using EVDEFEN.Security.DataFabric;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.TravelUtils;
-using EVDEFEN.Travel.Processor.Actions.TVL;
 using EVDEFEN.Travel.Processor.Actions.History;
 using EVDEFEN.Processor;
 

@@ -9,7 +9,6 @@ using EVDEFEN.Travel.Processor.Actions.History;
 using EVDEFEN.Messaging;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Security;
-using EVDEFEN.Security.DataFabric;
 using BrivoLio;
 
 namespace EVDEFEN.Travel.Processor.Actions

@@ -4,7 +4,6 @@ using System.Threading;
 using EVDEFEN.Security;
 using EVDEFEN.Messaging;
 using EVDEFEN.Processor.Actions;
-using EVDEFEN.Security.DataFabric;
 using EVDEFEN.Travel.Processor.Actions.History;
 using EVDEFEN.I18n;
 using BrivoLio;

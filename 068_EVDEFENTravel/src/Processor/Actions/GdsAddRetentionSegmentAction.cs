@@ -6,12 +6,8 @@ using BrivoLio;
 using System.Linq;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.TravelUtils;
 using BelbeRix;
-using EVDEFEN.Travel.TravelUtils.SegmentLoadingAndSummarization;
-using EVDEFEN.Travel.Processor.Actions.Utils;
 using EVDEFEN.Travel.Processor.Actions.History;
-using BelbeRix.Extensions;
 
 namespace EVDEFEN.Travel.Processor.Actions
 {

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Serilog;
 using BrivoLio;
-using BrivoLio.Common;
 using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;

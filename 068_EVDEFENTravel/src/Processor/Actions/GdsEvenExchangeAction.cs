@@ -11,8 +11,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Actions;
-using EVDEFEN.Processor.JobProcessor.Jobs;
-using EVDEFEN.Processor.Settings;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.History;
@@ -20,12 +18,10 @@ using EVDEFEN.Travel.Processor.Actions.History;
 using EVDEFEN.Travel.Processor.Conditions;
 using static EVDEFEN.Travel.Processor.Conditions.HasMismatchedCouponsCondition;
 using EVDEFEN.Travel.Processor.Conditions.TicketConditions;
-using EVDEFEN.Travel.Processor.WorkingState;
 using ActionStateEnum = EVDEFEN.Processor.Actions.ActionStateEnum;
 
 using System.Threading;
 using System.Threading.Tasks;
-using EVDEFEN.Travel.DataFabric.Gds.Repositories;
 
 namespace EVDEFEN.Travel.Processor.Actions
 {

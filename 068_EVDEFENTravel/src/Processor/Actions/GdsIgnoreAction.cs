@@ -2,8 +2,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Processor.Actions;
-using EVDEFEN.Processor.Utils;
-using EVDEFEN.Processor.WF.Actions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;

@@ -3,16 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BrivoLio;
-using BrivoLio.OperationalData;
 using BelbeRix;
 using EVDEFEN.Processor.Actions;
-using EVDEFEN.Processor.WF.Actions;
-using EVDEFEN.Travel.DataFabric.Extensions;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.WF;
 using EVDEFEN.Travel.Processor.WF.History;
 using EVDEFEN.I18n;
-using BrivoLio.Contexts;
 using EVDEFEN.Processor.WF;
 using History = EVDEFEN.Travel.Processor.Actions.History;
 

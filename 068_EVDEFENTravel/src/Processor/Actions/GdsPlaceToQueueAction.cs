@@ -1,5 +1,4 @@
 namespace EVDEFEN.Travel.Processor.Actions {
-	using llog = BelbeRix.Diagnostics.BaseLog;
 
 	using EVDEFEN.Configuration;
 	using BrivoLio;

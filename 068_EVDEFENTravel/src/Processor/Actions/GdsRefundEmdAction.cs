@@ -9,11 +9,9 @@ using BrivoLio.Settings;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.History;
-using EVDEFEN.Processor.Settings;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.History;
-using EVDEFEN.Travel.DataFabric.Settings;
 using EVDEFEN.Travel.Processor.Actions.History;
 using EVDEFEN.Travel.Processor.Conditions.EmdConditions;
 

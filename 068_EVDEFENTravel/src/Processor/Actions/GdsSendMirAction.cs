@@ -6,8 +6,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Settings;
-using EVDEFEN.Travel.PriceMarkup.Contracts;
 using EVDEFEN.Travel.Processor.Actions.History;
 using EVDEFEN.Travel.Processor.WF;
 

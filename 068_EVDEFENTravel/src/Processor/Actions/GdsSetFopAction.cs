@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BelbeRix.Diagnostics;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;

@@ -6,15 +6,11 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
-using BelbeRix.IO;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;
-using EVDEFEN.Travel.Processor.Formats;
-using EVDEFEN.Travel.Processor.Helpers.Ttp.GdsCancel;
-using EVDEFEN.Travel.Processor.Helpers.Ttp.GdsDecode;
 
 namespace EVDEFEN.Travel.Processor.Actions
 {

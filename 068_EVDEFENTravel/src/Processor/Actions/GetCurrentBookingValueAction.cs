@@ -6,7 +6,6 @@ using BrivoLio;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Travel.Processor.Actions.Pricing;
 using EVDEFEN.Travel.Processor.Actions.History;
 
 namespace EVDEFEN.Travel.Processor.Actions;

@@ -11,14 +11,11 @@
     using BrivoLio;
     using BrivoLio.Settings;
     using EVDEFEN.Mail;
-    using EVDEFEN.Messaging.Client;
     using EVDEFEN.Processor;
     using EVDEFEN.Processor.Actions;
     using EVDEFEN.Travel.DataFabric;
     using EVDEFEN.Travel.DataFabric.Gds;
     using EVDEFEN.Travel.Processor.Actions.History;
-    using EVDEFEN.Travel.BookingController.Services;
-    using EVDEFEN.Configuration.Client;
     using VCard;
 
     using GdsSession = EVDEFEN.Travel.DataFabric.Gds.GdsSession;

@@ -14,15 +14,10 @@ using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.History;
 using BelbeRix;
 using EVDEFEN.Mail;
-using EVDEFEN.Processor.Actions.History.DataFabricMeta;
-using EVDEFEN.Processor.WorkItems;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
-using EVDEFEN.Travel.DataFabric.Editors;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;
-using EVDEFEN.Travel.Processor.Actions.History.DataFabricMeta;
-using EVDEFEN.Travel.Processor.Actions.History.Translate;
 using DataFabricHelper = EVDEFEN.Travel.DataFabric.DataFabricHelper;
 using Order = EVDEFEN.Travel.DataFabric.Order;
 

@@ -13,18 +13,14 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 
 using EVDEFEN.Processor;
-using EVDEFEN.Travel.Processor.Transactions;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.Processor.Actions.History;
-using EVDEFEN.Travel.Processor.Profiles;
 
 using ILogger = Serilog.ILogger;
 
 namespace EVDEFEN.Travel.Processor.Actions
 {
 	using BrivoLio.Settings;
-	using EVDEFEN.Travel.DataFabric.ExtNDC;
-	using EVDEFEN.Travel.DataFabric.NameProcessing;
 
 	public partial class IssueTicketAction : GdsActionBase
 	{

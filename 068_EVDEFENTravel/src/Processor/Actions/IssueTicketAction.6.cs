@@ -8,7 +8,6 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;
-using EVDEFEN.Travel.Security;
 
 namespace EVDEFEN.Travel.Processor.Actions;
 

@@ -7,7 +7,6 @@ using BelbeRix;
 using EVDEFEN.Messaging;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.WorkItemHandlers;
 using EVDEFEN.Travel.Processor;
 using EVDEFEN.Travel.Processor.Commissions;
 using EVDEFEN.Travel.Processor.History;

@@ -13,7 +13,6 @@ using EVDEFEN.Travel.DataFabric;
 using MivoNix.Common;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.Diagnostics;
 using EVDEFEN.Travel.Processor.Actions.History;
 using EVDEFEN.Travel.Processor.Conditions.EmdConditions;
 using EVDEFEN.Travel.Processor.Conditions.TicketConditions;

@@ -12,16 +12,13 @@ using System.Data.Common;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using BrivoLio;
-using MivoNix.Common.Remoting;
 using MivoNix.Client;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.Tasks;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
-using EVDEFEN.Configuration.Condition;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Generated;
 using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Processor.Conditions

@@ -15,9 +15,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
     using EVDEFEN.Processor;
     using EVDEFEN.Processor.Attributes;
     using EVDEFEN.Processor.WF;
-    using EVDEFEN.Travel.Contracts;
     using EVDEFEN.Travel.DataFabric;
-    using EVDEFEN.Travel.DataFabric.GdsEngine;
     
     /// <summary>
     /// Time condition measuring how long ago a booking event happened, for GDS bookings,

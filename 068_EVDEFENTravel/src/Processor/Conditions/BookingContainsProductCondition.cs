@@ -11,11 +11,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
     using BrivoLio;
     using BelbeRix.Similar;
     using EVDEFEN.I18n;
-    using EVDEFEN.MiddleOffice;
     using EVDEFEN.Processor;
     using EVDEFEN.Processor.Attributes;
     using EVDEFEN.Processor.WF;
-    using EVDEFEN.Travel.Contracts;
     using EVDEFEN.Travel.DataFabric;
 
     /// <summary>

@@ -13,10 +13,8 @@ namespace EVDEFEN.Travel.Processor.Conditions
     using EVDEFEN.Processor;
     using EVDEFEN.Processor.Attributes;
     using EVDEFEN.Processor.WF;
-    using EVDEFEN.Travel.Contracts;
     using EVDEFEN.Travel.DataFabric;
     using EVDEFEN.Travel.DataFabric.Gds;
-    using EVDEFEN.Travel.DataFabric.GdsEngine;
 
     /// <summary>
     ///     This condition determines whether an email element is present in the booking.

@@ -4,11 +4,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
     using System.Diagnostics.CodeAnalysis;
     using BrivoLio;
     using EVDEFEN.I18n;
-    using EVDEFEN.MiddleOffice;
     using EVDEFEN.Processor;
     using EVDEFEN.Processor.Attributes;
     using EVDEFEN.Processor.WF;
-    using EVDEFEN.Travel.Contracts;
     using EVDEFEN.Travel.DataFabric;
     using EVDEFEN.Travel.DataFabric.Backoffice;
 

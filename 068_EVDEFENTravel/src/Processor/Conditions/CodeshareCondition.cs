@@ -8,10 +8,8 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Extensions;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Conditions.History;
-using EVDEFEN.Travel.Processor.Extensions;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {

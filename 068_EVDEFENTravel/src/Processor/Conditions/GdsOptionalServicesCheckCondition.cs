@@ -9,8 +9,6 @@ using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Conditions.History;
-using EVDEFEN.Travel.Processor.Updaters.GdsHistory;
-using BelbeRix.Diagnostics;
 using EVDEFEN.Travel.DataFabric.History.Conditions;
 using System.Threading;
 using System.Threading.Tasks;

@@ -11,7 +11,6 @@ using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Conditions.History;
-using EVDEFEN.Travel.Processor.Updaters.GdsHistory;
 using BelbeRix;
 
 namespace EVDEFEN.Travel.Processor.Conditions

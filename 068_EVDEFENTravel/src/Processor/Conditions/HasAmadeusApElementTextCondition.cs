@@ -12,12 +12,10 @@ using BelbeRix.Similar;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Processor.Conditions;
-using EVDEFEN.Processor.ConnectionFlow;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Conditions.History;
-using EVDEFEN.Travel.Processor.Interfaces;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {

@@ -11,7 +11,6 @@ using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Conditions.History;
-using EVDEFEN.Travel.Processor.Interfaces;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {

@@ -5,7 +5,6 @@ using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
-using EVDEFEN.Processor.Prototypes;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.Conditions.History;

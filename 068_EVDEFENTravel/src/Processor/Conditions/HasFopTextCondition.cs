@@ -13,7 +13,6 @@ using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.IL;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {

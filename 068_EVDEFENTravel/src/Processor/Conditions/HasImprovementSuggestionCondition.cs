@@ -9,7 +9,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.IL;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {

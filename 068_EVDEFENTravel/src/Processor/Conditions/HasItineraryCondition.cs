@@ -12,7 +12,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.IL;
 using EVDEFEN.Travel.Processor.Conditions.History;
 
 namespace EVDEFEN.Travel.Processor.Conditions

@@ -3,18 +3,11 @@ using Microsoft.Extensions.Caching.Memory;
 using Serilog;
 using SerilogTracing;
 using BrivoLio;
-using BrivoLio.Messaging;
 using BelbeRix;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor.Attributes;
-using EVDEFEN.Processor.Data;
-using EVDEFEN.Travel.Calculating;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Communications;
-using EVDEFEN.Travel.DataFabric.Gds.FareCalculation;
-using EVDEFEN.Travel.Processor.Data;
-using EVDEFEN.Travel.Processor.Models;
 using VCard.Enumarations;
 using ComparedCouponParametersEnum = EVDEFEN.Travel.DataFabric.ComparedCouponParametersEnum;
 

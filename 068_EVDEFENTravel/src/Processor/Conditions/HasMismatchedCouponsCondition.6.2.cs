@@ -8,17 +8,11 @@ using System.Threading.Tasks;
 using NodaTime;
 
 using BrivoLio;
-using BrivoLio.Common;
-using BrivoLio.Localization;
 using BelbeRix;
 using EVDEFEN.Processor.Attributes;
-using EVDEFEN.Processor.ProcessEntity;
-using EVDEFEN.Service.DataFabric.Client.TransportModel.Parameters;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Tickets;
-using EVDEFEN.Travel.DataFabric.Gds.Tickets.Impl;
 using EVDEFEN.Travel.DataFabric.History;
 using EVDEFEN.Travel.Processor.Conditions.History;
 using EVDEFEN.Travel.Processor.WF.History;

@@ -17,11 +17,9 @@ using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Helpers;
-using EVDEFEN.Travel.Processor.Workflow;
 using EVDEFEN.Travel.SegmentEvolution;
 
 using Coupon = EVDEFEN.Travel.SegmentEvolution.Coupon;
-using EVDEFEN.Travel.Processor.Conditions.Condition;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {

@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.Collections;
 using BelbeRix.Similar;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
@@ -16,7 +15,6 @@ using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Conditions.History;
-using EVDEFEN.Travel.Processor.Functions.Helpers;
 using EVDEFEN.Travel.Processor.History;
 
 namespace EVDEFEN.Travel.Processor.Conditions

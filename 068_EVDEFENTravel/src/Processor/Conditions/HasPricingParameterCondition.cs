@@ -6,7 +6,6 @@ using System.Threading;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using BrivoLio;
-using EVDEFEN.Executing;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;

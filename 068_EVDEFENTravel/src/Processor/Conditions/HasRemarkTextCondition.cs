@@ -15,7 +15,6 @@ using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Processor.Conditions;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Fields.Common;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Conditions.History;
 using WebLogBase.Objects;

@@ -6,21 +6,13 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Message;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
-using EVDEFEN.Processor.Utils;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
-using EVDEFEN.Travel.DataFabric.Configuration;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.SabreGds;
-using EVDEFEN.Travel.DataFabric.ScheduleChangeMessage;
-using EVDEFEN.Travel.DataFabric.ScheduleChangeMessage.SsimChange;
-using EVDEFEN.Travel.DataFabric.ScheduleChangeMessage.SuprnChange;
-using EVDEFEN.Travel.DataFabric.ScheduleChangeResolve;
 using EVDEFEN.Travel.Processor.Conditions.History;
 
 namespace EVDEFEN.Travel.Processor.Conditions

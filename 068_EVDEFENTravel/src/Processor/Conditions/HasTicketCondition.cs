@@ -5,18 +5,15 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Query;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Travel.Api.ApiDataSource;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.History.Conditions;
-using EVDEFEN.Travel.DataFabric.Travel;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {

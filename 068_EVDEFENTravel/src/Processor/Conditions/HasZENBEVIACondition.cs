@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
-using EVDEFEN.Executing;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.Processor;
@@ -18,7 +17,6 @@ using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.GdsConnectors.Queries.BookingBuilder;
 using EVDEFEN.Travel.Processor.Conditions.History;
 
 namespace EVDEFEN.Travel.Processor.Conditions {

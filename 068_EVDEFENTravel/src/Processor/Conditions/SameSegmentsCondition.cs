@@ -6,7 +6,6 @@ using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Travel.Common;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -4,7 +4,6 @@ using BrivoLio.History;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
-using EVDEFEN.Processor.OptionalService;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;

@@ -1,12 +1,10 @@
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Internal;
 using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Processor.WF.Element;
 
 namespace EVDEFEN.Travel.Processor.History;
 

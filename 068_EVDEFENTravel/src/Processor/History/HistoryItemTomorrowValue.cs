@@ -4,8 +4,6 @@ using BrivoLio.History;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
-using EVDEFEN.Processor.History.HtmlHistory;
-using EVDEFEN.Processor.Shared;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;

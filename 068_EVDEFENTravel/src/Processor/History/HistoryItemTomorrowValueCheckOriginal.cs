@@ -8,7 +8,6 @@ using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.History;
-using EVDEFEN.Travel.DataFabric.Translate;
 using EVDEFEN.Travel.Processor.Actions.History;
 using EVDEFEN.Travel.Processor.Conditions;
 

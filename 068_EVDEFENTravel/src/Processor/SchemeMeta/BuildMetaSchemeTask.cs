@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using MivoNix.Common;
 using BrivoLio;
-using EVDEFEN.Messaging.Logging;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Tasks;
 

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Serilog;
 using BrivoLio;
-using BrivoLio.Backends;
 using BrivoLio.Translate;
 using BelbeRix;
 using EVDEFEN.Processor.WF;

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using BrivoLio;
-using BrivoLio.Backends;
-using BrivoLio.Query;
 using BrivoLio.Translate;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Queues;
 using EVDEFEN.Travel.Processor.WF.History;
 using Serilog;
 using EVDEFEN.Processor;

@@ -5,7 +5,6 @@ using System;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Helpers;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Actions;

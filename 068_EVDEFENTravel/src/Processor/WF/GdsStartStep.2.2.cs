@@ -11,7 +11,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Search;
 using EVDEFEN.Travel.Processor.Conditions;
 using EVDEFEN.Travel.Processor.Conditions.History;
 using EVDEFEN.Travel.Processor.WF.History;

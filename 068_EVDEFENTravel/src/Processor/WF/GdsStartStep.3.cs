@@ -7,21 +7,15 @@ using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Gds8x;
 using BelbeRix;
-using BelbeRix.Diagnostics;
 using BelbeRix.Errors;
-using BelbeRix.Numbers;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Processor.WF.Repricing;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds8x;
 using EVDEFEN.Travel.Processor.WF.History;
-using EVDEFEN.Travel.Tools.Translate;
 
 namespace EVDEFEN.Travel.Processor.WF;
 

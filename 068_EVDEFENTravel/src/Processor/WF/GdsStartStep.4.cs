@@ -10,21 +10,13 @@ using Nito.AsyncEx;
 using Serilog;
 using BrivoLio;
 using BelbeRix;
-using BelbeRix.Data;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.Configuration;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Booking;
 using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Travel.Processor.WF.History;
-using EVDEFEN.Travel.Revision;
-using EVDEFEN.Travel.Throw;
-using EVDEFEN.Travel.DataFabric.Gds.Travelport;
-using BrivoLio.Extension;
-using EVDEFEN.Travel.DataFabric.GdsFareVerification;
-using EVDEFEN.Travel.DataFabric.Gds.Amadeus;
 
 namespace EVDEFEN.Travel.Processor.WF {
     public partial class GdsStartStep : GdsStartStepBase {

@@ -9,7 +9,6 @@ namespace EVDEFEN.Travel.Processor.WF
 
 	using BrivoLio;
 	using BelbeRix;
-	using EVDEFEN.Translate;
 
 	using EVDEFEN.Travel.DataFabric;
 	using EVDEFEN.Travel.DataFabric.Gds;
@@ -18,7 +17,6 @@ namespace EVDEFEN.Travel.Processor.WF
 
 	using EVDEFEN.Processor;
 	using EVDEFEN.Processor.Actions;
-	using EVDEFEN.Processor.ImportExport;
 	using EVDEFEN.Processor.WF;
 
 	/// <summary>

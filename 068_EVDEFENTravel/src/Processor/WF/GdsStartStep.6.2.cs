@@ -1,17 +1,13 @@
 using System.Runtime.Serialization;
 using Serilog;
-using EVDEFEN.Common;
 using BrivoLio;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Travel.Common;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.TST;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Processor.WF.History;
-using EVDEFEN.Travel.Processor.Workflow;
 
 namespace EVDEFEN.Travel.Processor.WF
 {

@@ -3,11 +3,9 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using EVDEFEN.Travel.Common;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.WF.History;
-using EVDEFEN.Travel.Utils;
 
 namespace EVDEFEN.Travel.Processor.WF
 {

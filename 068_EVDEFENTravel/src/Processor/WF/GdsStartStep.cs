@@ -15,9 +15,7 @@ using EVDEFEN.Processor.WF.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Parsing.Gds.Instructions;
 using EVDEFEN.Travel.Processor.Conditions;
-using EVDEFEN.Travel.Processor.Extensions;
 using EVDEFEN.Travel.Processor.WF.History;
 using ThreadTask = System.Threading.Tasks.Task;
 

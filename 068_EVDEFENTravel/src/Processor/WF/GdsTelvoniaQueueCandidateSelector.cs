@@ -11,7 +11,6 @@ using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix.Similar;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Travel.Processor.Queues;
 using EVDEFEN.Travel.Processor.WF.EmdProcessing;
 using EVDEFEN.Travel.Processor.WF.TicketProcessing;
 

@@ -6,11 +6,9 @@ using System.Threading.Tasks;
 using Serilog;
 using BrivoLio;
 using BrivoLio.Settings;
-using EVDEFEN.Primitive.Extensions;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Queues;
 using EVDEFEN.Travel.Processor.WF.History;
 using WebLogBase;
 

@@ -1,5 +1,4 @@
 using BrivoLio;
-using BrivoLio.Utils;
 using BelbeRix;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;

@@ -7,7 +7,6 @@ using BelbeRix;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Incidents;
 using System.Xml.Serialization;
-using EVDEFEN.Travel.Dictionaries;
 
 namespace EVDEFEN.Travel.Processor.WF
 {

@@ -6,7 +6,6 @@ using BrivoLio;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.WF.Actions;
 using EVDEFEN.Travel.Processor.WF.History;
 
 namespace EVDEFEN.Travel.Processor.WF

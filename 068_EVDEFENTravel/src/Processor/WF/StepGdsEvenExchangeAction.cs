@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
-using BrivoLio.DMC.Message;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor;

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BelbeRix.Attributes;
 using BelbeRix.Similar;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

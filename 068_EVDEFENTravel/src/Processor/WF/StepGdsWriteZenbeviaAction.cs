@@ -2,7 +2,6 @@ using Serilog;
 using System;
 using System.Runtime.Serialization;
 using BrivoLio;
-using BrivoLio.Normalization;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
-using BrivoLio.DataObject;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor;
@@ -18,7 +17,6 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Processor.Conditions;
-using EVDEFEN.Travel.Processor.Scheme;
 using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Travel.Processor.WF

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
-using BrivoLio.Exceptions;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor.Actions;

@@ -1,5 +1,4 @@
 using System;
-using BrivoLio.DataTypes;
 
 namespace EVDEFEN.Analysis.DataFabric.Widgets.Data;
 

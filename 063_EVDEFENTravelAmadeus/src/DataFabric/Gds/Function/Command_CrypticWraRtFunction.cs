@@ -2,8 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Threading;
 using BrivoLio;
-using BrivoLio.Configuration.d365;
-using BrivoLio.Logic.Logging;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -3,8 +3,6 @@ using System.Threading.Tasks;
 using System.Threading;
 using System.Linq;
 using BrivoLio;
-using BrivoLio.Configuration.d365;
-using BrivoLio.Logic.Logging;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;

@@ -4,8 +4,6 @@ using System.Threading;
 using System.Collections.Generic;
 using System.Linq;
 using BrivoLio;
-using BrivoLio.Configuration.d365;
-using BrivoLio.Logic.Logging;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;

@@ -1,4 +1,3 @@
-using EVDEFEN.Travel.Amadeus.Extensions;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using webservices.amadeus;
 

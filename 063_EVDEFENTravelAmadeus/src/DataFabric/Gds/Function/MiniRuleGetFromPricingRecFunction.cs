@@ -8,7 +8,6 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
     using webservices.amadeus;
     using BrivoLio;
     using EVDEFEN.Travel.DataFabric.Gds;
-    using EVDEFEN.Travel.DataFabric.Gds.Function;
 
     #endregion
 

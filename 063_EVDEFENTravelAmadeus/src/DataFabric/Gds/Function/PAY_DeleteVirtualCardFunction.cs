@@ -10,7 +10,6 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
     using System.Threading.Tasks;
     using BrivoLio;
     using EVDEFEN.Travel.DataFabric.Gds;
-    using EVDEFEN.Travel.DataFabric.Gds.Function;
     using VCard;
     using webservices.amadeus;
 

@@ -1,6 +1,5 @@
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.TravelService.FuncLogging;
 using webservices.amadeus;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;

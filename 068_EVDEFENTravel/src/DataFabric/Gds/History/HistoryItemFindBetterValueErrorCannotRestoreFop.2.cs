@@ -1,7 +1,6 @@
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
-using EVDEFEN.Travel.DataFabric.Gds.PriceSearch;
 using WebLogBase;
 
 namespace EVDEFEN.Travel.DataFabric.Gds.History

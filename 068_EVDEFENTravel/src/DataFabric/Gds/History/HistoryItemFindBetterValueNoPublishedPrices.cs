@@ -3,7 +3,6 @@ using BrivoLio.History;
 using EVDEFEN.Guard;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor.History;
-using EVDEFEN.Translate;
 
 namespace EVDEFEN.Travel.DataFabric.Gds.History
 {

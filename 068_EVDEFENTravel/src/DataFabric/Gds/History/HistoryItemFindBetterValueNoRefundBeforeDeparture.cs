@@ -4,7 +4,6 @@ using BrivoLio.History;
 using EVDEFEN.Guard;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor.History;
-using EVDEFEN.Translate;
 
 namespace EVDEFEN.Travel.DataFabric.Gds.History
 {

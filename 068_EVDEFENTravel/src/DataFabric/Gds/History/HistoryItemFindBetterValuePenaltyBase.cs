@@ -6,7 +6,6 @@ using EVDEFEN.Guard;
 using BelbeRix;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor.History;
-using EVDEFEN.Translate;
 
 namespace EVDEFEN.Travel.DataFabric.Gds.History
 {

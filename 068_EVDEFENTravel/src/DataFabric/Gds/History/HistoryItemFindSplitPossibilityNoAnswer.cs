@@ -5,7 +5,6 @@ using BrivoLio;
 using BrivoLio.Configuration;
 using BrivoLio.History;
 using BrivoLio.Translate;
-using BrivoLio.Travel.References;
 using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;

@@ -7,7 +7,6 @@ using BrivoLio;
 using BrivoLio.Configuration;
 using BrivoLio.History;
 using BrivoLio.Translate;
-using BrivoLio.Travel.References;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 

@@ -5,7 +5,6 @@ using BrivoLio.History;
 using Newtonsoft.Json;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric.Comparer;
-using EVDEFEN.Travel.DataFabric.QuarantineDomain;
 
 namespace EVDEFEN.Travel.DataFabric.Gds.History;
 

@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Dto;
 using BelbeRix;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;

@@ -2,7 +2,6 @@ using System;
 using BrivoLio;
 using BrivoLio.History;
 using BrivoLio.Settings;
-using EVDEFEN.LLUi;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric.Gds;
 using WebLogBase;

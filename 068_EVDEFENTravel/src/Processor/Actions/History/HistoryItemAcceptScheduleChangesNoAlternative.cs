@@ -2,7 +2,6 @@ using System.Text;
 using BrivoLio;
 using BrivoLio.History;
 using BelbeRix.HtmlHistory;
-using EVDEFEN.LLUi;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric.Gds;
 using WebLogBase;

@@ -1,7 +1,6 @@
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.LLUi;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

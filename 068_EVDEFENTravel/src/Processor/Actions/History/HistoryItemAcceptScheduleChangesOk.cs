@@ -4,7 +4,6 @@ using System.Text;
 using BrivoLio;
 using BrivoLio.History;
 using BelbeRix.HtmlHistory;
-using EVDEFEN.LLUi;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -1,6 +1,5 @@
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.LLUi;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric.Gds;
 using WebLogBase;

@@ -1,7 +1,6 @@
 using System;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.LLUi;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric.Gds;
 using WebLogBase;

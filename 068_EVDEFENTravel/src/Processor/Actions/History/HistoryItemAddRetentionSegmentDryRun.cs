@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.LLUi;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric.Gds;
 using WebLogBase;

@@ -1,9 +1,7 @@
 using System.Text;
 using BrivoLio;
 using EVDEFEN.Processor.History;
-using EVDEFEN.Processor.Profile;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Tickets;
 using EVDEFEN.Travel.Processor.Conditions;
 using EVDEFEN.Travel.Processor.Conditions.History;
 using WorkHistoryItemClassEnum = BrivoLio.History.WorkHistoryItemClassEnum;

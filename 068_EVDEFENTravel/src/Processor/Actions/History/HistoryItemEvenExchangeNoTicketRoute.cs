@@ -3,7 +3,6 @@ using BrivoLio;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Tickets;
 using WorkHistoryItemClassEnum = BrivoLio.History.WorkHistoryItemClassEnum;
 
 namespace EVDEFEN.Travel.Processor.Actions.History;

@@ -8,14 +8,11 @@ using System.Collections.Generic;
 using BrivoLio;
 using BrivoLio.History;
 using BelbeRix.HtmlHistory;
-using BelbeRix.Threading.Rx;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Decon;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Conditions;
-using EVDEFEN.Travel.Processor.Conditions.FareFamily;
 using WebLogBase;
 using static EVDEFEN.Travel.Processor.Conditions.HasMismatchedCouponsCondition;
 

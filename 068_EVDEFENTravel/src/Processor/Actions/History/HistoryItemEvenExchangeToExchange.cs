@@ -9,7 +9,6 @@ using BrivoLio.History;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Ticketing;
 using EVDEFEN.Travel.Processor.Conditions;
 using EVDEFEN.Travel.Processor.Conditions.History;
 // ReSharper disable InconsistentNaming

@@ -17,9 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
   using BelbeRix.HtmlHistory;
   using EVDEFEN.Processor.History;
   using EVDEFEN.Travel.DataFabric;
-  using EVDEFEN.Travel.DataFabric.Online;
   using EVDEFEN.Travel.DataFabric.Gds;
-  using EVDEFEN.Travel.DataFabric.Ticketing;
 
   /// <summary>
   /// Records the TTL before and after SSRs with expired TTLs were excluded. OldTtl is always set;

@@ -14,9 +14,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
   using BelbeRix;
   using BelbeRix.HtmlHistory;
   using EVDEFEN.Processor.History;
-  using EVDEFEN.Travel.DataFabric.Online;
   using EVDEFEN.Travel.DataFabric.Gds;
-  using EVDEFEN.Travel.DataFabric.Ticketing;
 
   /// <summary>
   /// Unlike the other TTL-removal entries, this one is classed ProcessCurrent.

@@ -4,7 +4,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Helpers;
 using WebLogBase;
 
 namespace EVDEFEN.Travel.Processor.Actions.History;

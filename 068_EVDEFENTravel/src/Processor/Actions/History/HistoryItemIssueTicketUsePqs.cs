@@ -2,7 +2,6 @@ using System.Text;
 using JetBrains.Annotations;
 using BrivoLio;
 using BrivoLio.History;
-using BelbeRix.Diagnostics;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.LookupServices;
 using BelbeRix.Similar;
 using EVDEFEN.Processor;
-using EVDEFEN.Processor.Conditions.BasicFilters;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 

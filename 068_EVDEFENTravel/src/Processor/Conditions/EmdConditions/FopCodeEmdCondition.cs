@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.LookupServices;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.Processor;

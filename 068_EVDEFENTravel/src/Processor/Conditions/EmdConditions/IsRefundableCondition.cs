@@ -2,7 +2,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.LookupServices;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.DataFabric;
 

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Objects;
 using BrivoLio.Tags;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;

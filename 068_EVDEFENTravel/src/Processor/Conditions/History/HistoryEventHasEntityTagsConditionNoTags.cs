@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Objects;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.Processor.Conditions.TicketConditions;

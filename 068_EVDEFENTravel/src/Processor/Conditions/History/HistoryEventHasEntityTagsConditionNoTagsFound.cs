@@ -2,7 +2,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Objects;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.Processor.Conditions.TicketConditions;

@@ -2,7 +2,6 @@ using BrivoLio.History;
 using BrivoLio;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Processor.History;
-using BelbeRix.Collections;
 using BelbeRix.HtmlHistory;
 using BelbeRix;
 using System.Threading.Tasks;

@@ -1,9 +1,7 @@
 using System.Linq;
 using Newtonsoft.Json;
 using BrivoLio;
-using BrivoLio.CheckScheme;
 using BrivoLio.History;
-using BrivoLio.Query;
 using BelbeRix;
 using BelbeRix.Html;
 using EVDEFEN.Processor;

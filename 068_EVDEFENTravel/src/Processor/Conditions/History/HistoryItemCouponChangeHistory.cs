@@ -1,9 +1,7 @@
 using System.Text;
 using Newtonsoft.Json;
 using BrivoLio;
-using BrivoLio.CheckScheme;
 using BrivoLio.History;
-using BrivoLio.Query;
 using BelbeRix.HtmlHistory;
 using BelbeRix.Html;
 using BelbeRix;

@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using BrivoLio;
-using BrivoLio.CheckScheme;
 using BrivoLio.History;
-using BrivoLio.Query;
 using BelbeRix;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;

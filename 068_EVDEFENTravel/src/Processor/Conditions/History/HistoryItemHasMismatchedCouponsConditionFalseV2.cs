@@ -6,8 +6,6 @@ using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;
-using EVDEFEN.Travel.Processor.Conditions.Data;
-using EVDEFEN.Travel.Processor.Conditions.Domain;
 using static EVDEFEN.Travel.Processor.Conditions.Domain.HasMismatchedCouponsCondition;
 
 using WebLogBase;

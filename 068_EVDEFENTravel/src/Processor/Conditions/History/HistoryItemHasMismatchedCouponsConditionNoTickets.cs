@@ -3,8 +3,6 @@ using BrivoLio.History;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Conditions.Data;
-using EVDEFEN.Travel.Processor.Conditions.Domain;
 
 using WebLogBase;
 

@@ -6,9 +6,6 @@ using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Conditions.Data;
-using EVDEFEN.Travel.Processor.Conditions.Domain;
-using EVDEFEN.Travel.Processor.Conditions.Domain.SegmentMatcher;
 
 using WebLogBase;
 

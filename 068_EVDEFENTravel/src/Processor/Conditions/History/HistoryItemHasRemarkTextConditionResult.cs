@@ -10,7 +10,6 @@ using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Conditions.Actions;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History
 {

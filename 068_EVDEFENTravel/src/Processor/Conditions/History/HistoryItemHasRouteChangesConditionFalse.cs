@@ -6,7 +6,6 @@ using BrivoLio.History;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Conditions.Actions;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History
 {

@@ -7,7 +7,6 @@ using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Conditions.Actions;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History
 {

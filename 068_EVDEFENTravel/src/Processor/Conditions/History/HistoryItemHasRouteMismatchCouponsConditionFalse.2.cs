@@ -1,5 +1,4 @@
 using BrivoLio;
-using BrivoLio.Gds;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;

@@ -2,11 +2,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Scheme.NormalForm;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Scheme.NormalForm;
 using EVDEFEN.Travel.Processor.WF;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History

@@ -2,13 +2,11 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EVDEFEN.Controls.EntireTripManagement.Configurations.Conditions;
 using BrivoLio;
 using BrivoLio.History;
 using BelbeRix;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
-using EVDEFEN.Travel.Processor.Conditions.BookingConditions;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History
 {

@@ -4,8 +4,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.GdsData;
-using BrivoLio.GdsOrder;
 using BrivoLio.History;
 using BelbeRix;
 using BelbeRix.Html;
@@ -15,7 +13,6 @@ using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Processor.Rules;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Rule;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History;
 

@@ -8,7 +8,6 @@ using BrivoLio.History;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
-using EVDEFEN.Processor.SchemeEditor.Conditions;
 
 namespace EVDEFEN.Travel.Processor.Conditions.History
 {

@@ -6,7 +6,6 @@ using BrivoLio.History;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
-using EVDEFEN.Processor.SchemeEditor.Conditions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Processor.Actions.History;

@@ -9,7 +9,6 @@ using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
-using EVDEFEN.Processor.SchemeEditor.Conditions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Extensions;
 

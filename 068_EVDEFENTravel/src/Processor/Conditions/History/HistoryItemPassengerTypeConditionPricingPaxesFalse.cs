@@ -8,7 +8,6 @@ using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
-using EVDEFEN.Processor.SchemeEditor.Conditions;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.Processor.Actions.History;

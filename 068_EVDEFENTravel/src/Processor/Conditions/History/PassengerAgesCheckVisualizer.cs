@@ -8,7 +8,6 @@ using BrivoLio;
 using BelbeRix;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;
-using EVDEFEN.Security.Security;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 

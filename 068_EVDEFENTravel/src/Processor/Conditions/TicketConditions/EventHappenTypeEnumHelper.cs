@@ -4,7 +4,6 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.Conditions.History;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.ProfileDtd;
 
 namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions;
 

@@ -6,9 +6,7 @@ using BelbeRix.Similar;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Translate;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.ProfileDtd;
 using EVDEFEN.Travel.Processor.Conditions.History;
 
 namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions;

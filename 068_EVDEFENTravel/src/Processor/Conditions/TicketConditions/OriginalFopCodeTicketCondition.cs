@@ -9,7 +9,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.Conditions.History;
-using EVDEFEN.ViewLogic;
 using Error = EVDEFEN.Processor.Error;
 
 namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions;

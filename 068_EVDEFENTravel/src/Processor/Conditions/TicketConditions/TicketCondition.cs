@@ -13,7 +13,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.ProfileDtd;
 
 namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions;
 

@@ -6,10 +6,8 @@ using BelbeRix.Similar;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Translate;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.ProfileDtd;
 using EVDEFEN.Travel.Processor.Conditions.History;
 
 namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions;

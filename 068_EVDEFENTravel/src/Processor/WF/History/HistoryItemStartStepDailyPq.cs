@@ -13,10 +13,8 @@ using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.WF;
-using EVDEFEN.Processor.PNR;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Actions.Gds;
 using EVDEFEN.Travel.DataFabric.Gds;
 using WebLogBase;
 

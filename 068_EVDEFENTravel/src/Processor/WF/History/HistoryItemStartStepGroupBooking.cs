@@ -4,7 +4,6 @@ using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.WF;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.Processor.WF.Step;
 
 namespace EVDEFEN.Travel.Processor.WF.History
 {

@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Gds;
 using BrivoLio.History;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;

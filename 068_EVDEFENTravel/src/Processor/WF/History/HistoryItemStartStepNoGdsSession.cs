@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Gds;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.WF;

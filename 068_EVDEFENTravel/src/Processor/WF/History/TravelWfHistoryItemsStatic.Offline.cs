@@ -17,7 +17,6 @@ using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using BrivoLio.History;
-using EVDEFEN.Travel.DataFabric.Emd;
 using WebLogBase;
 
 namespace EVDEFEN.Travel.Processor.WF.History

@@ -11,7 +11,6 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.Helpers;
-using EVDEFEN.Travel.Services.Bookings.Helpers;
 using EVDEFEN.Travel.Services.Carriers;
 using EVDEFEN.Travel.Services.Carriers.Data;
 

@@ -6,14 +6,11 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using BrivoLio;
 using TPMicroKt = webservices.TravelportJsonAirKT;
-using BrivoLio.CodeGeneration;
 using BrivoLio.Configuration;
-using BrivoLio.Linq;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.MilitaryOrder.DataFabric;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds;
 using EVDEFEN.Travel.FareRule;
 
