@@ -14,6 +14,7 @@ namespace EVDEFEN.Travel.DataFabric;
 /// a session: a fill goes to the Fill*/On*Fill* method of the object's type. Nothing is stored
 /// field by field in the GDS, so updates report success without writing (as the backends' saves
 /// do), and deletes, delayed fields, distinct ids and aggregated ids have nothing to act on.
+/// Counts and object searches are built on the backend's id search (OnSearchIds).
 /// </summary>
 public abstract partial class GdsBackendBase
 {
@@ -127,5 +128,49 @@ public abstract partial class GdsBackendBase
     protected override Task<string[]> OnGetAggregatedObjectIdsAsync(DataContext context, Type objectType, PersistentObject parentObj, bool editMode, CancellationToken ct)
     {
         return Task.FromResult(Array.Empty<string>());
+    }
+
+    /// <summary>
+    /// The number of objects the GDS search finds.
+    /// </summary>
+    public override long GetCount(Type objectType, List<BackendParameter> searchParameters, DataContext context)
+    {
+        return OnSearchIds(objectType, searchParameters, context, false)?.Length ?? 0;
+    }
+
+    public override bool IsExist(Type objectType, List<BackendParameter> searchParameters, DataContext context)
+    {
+        return GetCount(objectType, searchParameters, context) > 0;
+    }
+
+    public override async Task<bool> IsExistAsync(Type objectType, List<BackendParameter> searchParameters, DataContext context, CancellationToken ct)
+    {
+        var ids = await OnSearchIdsAsync(objectType, searchParameters, context, false, ct).ConfigureAwait(false);
+        return (ids?.Length ?? 0) > 0;
+    }
+
+    /// <summary>
+    /// The objects of the ids the GDS search finds, each read from the GDS; an object that cannot
+    /// be read is left out.
+    /// </summary>
+    protected override IPersistentObject[] OnSearchObjects(Type objectType, List<BackendParameter> searchParameters, DataContext context, bool editMode)
+    {
+        var ids = OnSearchIds(objectType, searchParameters, context, editMode) ?? [];
+        return ids
+            .Select(id => FillData(CreatePersistentObject(objectType, id, editMode), context, editMode, []).FilledObject)
+            .Where(o => o != null)
+            .ToArray();
+    }
+
+    protected override async Task<IPersistentObject[]> OnSearchObjectsAsync(Type objectType, List<BackendParameter> searchParameters, DataContext context, bool editMode, CancellationToken ct)
+    {
+        var ids = await OnSearchIdsAsync(objectType, searchParameters, context, editMode, ct).ConfigureAwait(false) ?? [];
+        var result = new List<IPersistentObject>();
+        foreach (var id in ids)
+        {
+            var filled = (await FillDataAsync(CreatePersistentObject(objectType, id, editMode), context, editMode, [], ct).ConfigureAwait(false)).FilledObject;
+            if (filled != null) result.Add(filled);
+        }
+        return result.ToArray();
     }
 }
