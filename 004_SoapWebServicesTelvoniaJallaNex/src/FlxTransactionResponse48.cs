@@ -7,5 +7,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketIssueRS")]
     [System.Xml.Serialization.XmlRootAttribute("FlxTransactionResponse", Namespace="http://eltatra.com/flx/TicketIssueRS", IsNullable=false)]
     public partial class FlxTransactionResponse48 {
+        
+        public string Context;
+        
+        public TicketIssueRS TicketIssueRS;
     }
 }

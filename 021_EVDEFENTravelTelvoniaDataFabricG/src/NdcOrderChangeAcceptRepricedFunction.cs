@@ -1,3 +1,5 @@
+using EVDEFEN.Travel.DataFabric;
+using SoapWebServices.Telvonia.Ndc;
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {
 	public class NdcOrderChangeAcceptRepricedFunction : NdcOrderChangeRQFunction

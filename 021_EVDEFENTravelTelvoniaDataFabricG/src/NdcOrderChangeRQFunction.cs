@@ -1,3 +1,5 @@
+using EVDEFEN.Travel.DataFabric;
+using SoapWebServices.Telvonia.Ndc;
 using SimpleSOAPClient.Exceptions;
 
 using BrivoLio;

@@ -1,3 +1,4 @@
+using EVDEFEN.Travel.DataFabric;
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 
 public class NdcReShopOrderResult

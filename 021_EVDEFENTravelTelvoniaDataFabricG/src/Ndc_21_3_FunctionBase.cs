@@ -1,3 +1,5 @@
+using SoapWebServices.Telvonia.Ndc21;
+using EVDEFEN.Travel.DataFabric.Gds;
 using BrivoLio;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds

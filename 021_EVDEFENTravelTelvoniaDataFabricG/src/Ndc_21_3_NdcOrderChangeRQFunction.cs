@@ -1,4 +1,5 @@
 using SoapWebServices.Telvonia.Ndc21;
+using Ndc_IATA_OrderViewRS21_3 = SoapWebServices.Telvonia.Ndc21.IATA_OrderViewRS;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,3 +1,5 @@
+using EVDEFEN.Travel.Processor.Conditions;
+using EVDEFEN.Travel.DataFabric;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,3 +1,4 @@
+using EVDEFEN.API.Internal;
 using CommonObjectsFramework;
 using CommonObjectsFramework.Data.Settings;
 using CommonObjectsFramework.TgCommon;

@@ -67,7 +67,7 @@ internal class CommonServicesAction : ActionBase
       // Returns before the business context is pushed, so the finally block never pops a context
       // that was not pushed.
       if (_serviceTask == null)
-         return ActionStateEnum.Failed;
+         return ActionStateEnum.Error;
 
       context.PushBusinessContext($"Common task(\"{_serviceTask.Name}\") execution. Instance type=\"{result.WorkItem.GetType().Name}\"; InstranceId=\"{result.WorkItem.Id}\"");
       MemoryStream? memstrres = null;
@@ -84,7 +84,7 @@ internal class CommonServicesAction : ActionBase
                .Warning("serviceTask == null TaskName={ServiceTaskName}; DeliveryList={ResultSendEmailTo}",
                   ServiceTaskName, ResultSendEmailTo);
             SendEmailAboutProblem(context, result, "Unknown service task. " + _serviceTaskClass);
-            return ActionStateEnum.Failed;
+            return ActionStateEnum.Error;
          }
 
          // An empty To list is a failure and triggers a problem mail instead of running the
@@ -95,7 +95,7 @@ internal class CommonServicesAction : ActionBase
                .Warning("string.IsNullOrWhiteSpace(ResultSendEmail) TaskName={ServiceTaskName}; DeliveryList={ResultSendEmailTo}",
                   ServiceTaskName, ResultSendEmailTo);
             SendEmailAboutProblem(context, result, "Email list is empty. " + _serviceTaskClass);
-            return ActionStateEnum.Failed;
+            return ActionStateEnum.Error;
          }
 
          var (resultFileName, resultType, res, parametersAreEmpty) = await _serviceTask.GetResultAsync(context, CommonData, ct).ConfigureAwait(false);
@@ -138,7 +138,7 @@ internal class CommonServicesAction : ActionBase
 			</html>
 ",
                PlainBody = ServiceTaskName,
-               EmailType = EmailTypeEnum.Report
+               EmailType = EmailTypeEnum.SystemReport
             };
             
             // The second argument is passed as false here; what it controls is defined by
@@ -156,7 +156,7 @@ internal class CommonServicesAction : ActionBase
             Log.ForContext<CommonServicesAction>().Information("Empty result TaskName={ServiceTaskName}; Email not sent!", ServiceTaskName);
          }
 
-         return ActionStateEnum.Done;
+         return ActionStateEnum.Complete;
       }
       catch (Exception e)
       {
@@ -166,7 +166,7 @@ internal class CommonServicesAction : ActionBase
          {
             Log.ForContext<CommonServicesAction>().Warning(e, "CommonServicesAction.Exception TaskName={ServiceTaskName}; DeliveryList={ResultSendEmailTo}", ServiceTaskName, ResultSendEmailTo);
             (result as TaskActionResultAnswer)!.NextRun = DateTime.UtcNow.AddMinutes(1);
-            return ActionStateEnum.Sleep;
+            return ActionStateEnum.Complete_NoChanges;
          }
 
          Log.ForContext<CommonServicesAction>().Error(e, "CommonServicesAction.Exception TaskName={ServiceTaskName}; DeliveryList={ResultSendEmailTo}", ServiceTaskName, ResultSendEmailTo);
@@ -181,7 +181,7 @@ internal class CommonServicesAction : ActionBase
             await memstrres.DisposeAsync();
       }
 
-      return ActionStateEnum.Failed;
+      return ActionStateEnum.Error;
    }
 
    void SendEmailAboutProblem(DataContext context, ActionResultAnswer result, Exception exception)

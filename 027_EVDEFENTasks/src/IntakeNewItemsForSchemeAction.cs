@@ -7,7 +7,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Security;
-using EVDEFEN.Tasks.TasksNofify;
 using Serilog;
 using System.Threading;
 using System.Threading.Tasks;
@@ -52,7 +51,7 @@ namespace EVDEFEN.Tasks
          context.PushBusinessContext("Intake new instances task");
          // Loaded first so the "scheme not found" mail can still list the items.
          var allItems = await ObjectFabric.SearchObjectsAsync<IntakeItem>(new List<BackendParameter>
-            { new("TaskInstanceId", result.WorkItem.Id) }, context).ConfigureAwait(false);
+            { new("TaskInstanceId", result.WorkItem.Id) }, context, false, ct).ConfigureAwait(false);
          
 
          var scheme = await Scheme.GetEnabledOrLastActivatedAsync(SchemeId, context, ct).ConfigureAwait(false);
@@ -61,13 +60,13 @@ namespace EVDEFEN.Tasks
             result.ErrorInfo = $"Scheme {SchemeId} not found";
             Log.Logger.ForContext(typeof(IntakeNewItemsForSchemeAction)).Fatal("Scheme {SchemeId} not found", SchemeId);
 
-            if (NotificationType != IntakeNewInstancesNotificationTypeEnum.Never &&
+            if (NotificationType != IntakeNewInstancesNotificationTypeEnum.None &&
                 !string.IsNullOrWhiteSpace(NotificationEmail))
             {
                var email = NotifyAboutProblem(context, null, allItems, "Scheme not found");
                result.WorkItem.AttachEmail(context, email);
             }
-            return ActionStateEnum.Failed;
+            return ActionStateEnum.Error;
          }
 
          try
@@ -82,7 +81,7 @@ namespace EVDEFEN.Tasks
                   {
                      DisplayId = id
                   };
-                  await item.SaveAsync(context).ConfigureAwait(false);
+                  await item.SaveAsync(context, false, ct).ConfigureAwait(false);
                }
             }
 
@@ -99,7 +98,7 @@ namespace EVDEFEN.Tasks
                         {
                            new("email", email),
                            new("IsDeleted", false)
-                        }, context)
+                        }, context, false)
                         .FirstOrDefault();
 
                      return user?.FirstName.Capitalize() + " " + user?.LastName.Capitalize();
@@ -122,7 +121,7 @@ namespace EVDEFEN.Tasks
             Log.Logger.ForContext(typeof(IntakeNewItemsForSchemeAction)).Debug("Processed {Count} items", procResult.Processed);
 
             allItems = await ObjectFabric.SearchObjectsAsync<IntakeItem>(new List<BackendParameter>
-               { new("TaskInstanceId", result.WorkItem.Id) }, context).ConfigureAwait(false);
+               { new("TaskInstanceId", result.WorkItem.Id) }, context, false, ct).ConfigureAwait(false);
             Log.Logger.ForContext(typeof(IntakeNewItemsForSchemeAction)).Debug("NonProcessed {Count} items",
                allItems.Count(x => !x.Processed.HasValue));
 
@@ -131,10 +130,10 @@ namespace EVDEFEN.Tasks
             if (allItems.All(x => x.Processed.HasValue))
             {
                //notification
-               if (NotificationType == IntakeNewInstancesNotificationTypeEnum.Always &&
+               if (NotificationType == IntakeNewInstancesNotificationTypeEnum.All &&
                    !string.IsNullOrWhiteSpace(NotificationEmail) ||
-                   allItems.Any(x => x.Result == IntakeItem.IntakeResultEnum.AddToSchemeFatalError) &&
-                   NotificationType != IntakeNewInstancesNotificationTypeEnum.Never)
+                   allItems.Any(x => x.Result == IntakeItem.IntakeResultEnum.Skip) &&
+                   NotificationType != IntakeNewInstancesNotificationTypeEnum.None)
                {
                   var email = NotifyAboutEndOfProcess(context, scheme, allItems);
                   result.WorkItem.AttachEmail(context, email);
@@ -145,15 +144,15 @@ namespace EVDEFEN.Tasks
                await ObjectFabric.DeleteObjectsAsync(typeof(IntakeItem),
                   new List<BackendParameter>
                   {
-                     new("added", DateTime.UtcNow.AddDays(-30), BackendParameterCompareEnum.LessThen)
-                  }, context).ConfigureAwait(false);
+                     new("added", DateTime.UtcNow.AddDays(-30), BackendParameterCompareEnum.LT)
+                  }, context, ct).ConfigureAwait(false);
                
-               return ActionStateEnum.Done;
+               return ActionStateEnum.Complete;
             }
 
             // A partial-progress mail goes out on every unfinished pass unless cancellation has
             // been requested.
-            if (NotificationType != IntakeNewInstancesNotificationTypeEnum.Never &&
+            if (NotificationType != IntakeNewInstancesNotificationTypeEnum.None &&
                 !string.IsNullOrWhiteSpace(NotificationEmail) && ct.IsCancellationRequested == false)
             {
                var email = NotifyAboutProblem(context, scheme, allItems);
@@ -165,16 +164,16 @@ namespace EVDEFEN.Tasks
             if(result is TaskActionResultAnswer tskResult)
                tskResult.NextRun = DateTime.UtcNow.AddMinutes(5);
             else
-               return ActionStateEnum.Failed;
-            return ActionStateEnum.Done;
+               return ActionStateEnum.Error;
+            return ActionStateEnum.Complete;
          }
          catch (OperationCanceledException)
          {
             if(result is TaskActionResultAnswer tskResult)
                tskResult.NextRun = DateTime.UtcNow.AddMinutes(5);
             else
-               return ActionStateEnum.Sleep;
-            return ActionStateEnum.Done;
+               return ActionStateEnum.Complete_NoChanges;
+            return ActionStateEnum.Complete;
          }
          catch (AggregateException ae)
          {
@@ -187,8 +186,8 @@ namespace EVDEFEN.Tasks
                   if(result is TaskActionResultAnswer tskResult)
                      tskResult.NextRun = DateTime.UtcNow.AddMinutes(5);
                   else
-                     return ActionStateEnum.Sleep;
-                  return ActionStateEnum.Done;
+                     return ActionStateEnum.Complete_NoChanges;
+                  return ActionStateEnum.Complete;
                }
             }
          }
@@ -197,7 +196,7 @@ namespace EVDEFEN.Tasks
             Log.Logger.ForContext(typeof(IntakeNewItemsForSchemeAction)).Error(e, "IntakeNewItemsForSchemeAction exception");
             // Any other exception is logged and reported by mail unless the type is Never, then
             // the run fails.
-            if (NotificationType != IntakeNewInstancesNotificationTypeEnum.Never &&
+            if (NotificationType != IntakeNewInstancesNotificationTypeEnum.None &&
                 !string.IsNullOrWhiteSpace(NotificationEmail))
             {
                var email = NotifyAboutProblem(context, scheme, allItems, "Exception: " + e.Message);
@@ -210,7 +209,7 @@ namespace EVDEFEN.Tasks
 
          }
 
-         return ActionStateEnum.Failed;
+         return ActionStateEnum.Error;
       }
 
 
@@ -218,7 +217,7 @@ namespace EVDEFEN.Tasks
       {
          
          // A fatal item error picks the problem mail over the normal end-of-process mail.
-         if(items.Any(x=>x.Result==IntakeItem.IntakeResultEnum.AddToSchemeFatalError))
+         if(items.Any(x=>x.Result==IntakeItem.IntakeResultEnum.Skip))
             return IntakeProblemEmail.Send(context, scheme, NotificationEmail, NameForNotify,GetItemName(scheme.SchemeTypeName), items);
          else
             return IntakeResultEndOfProcessEmail.Send(context, scheme, NotificationEmail, NameForNotify,GetItemName(scheme.SchemeTypeName), items);

@@ -10,7 +10,6 @@ using BrivoLio.Settings;
 using EVDEFEN.Mail;
 using EVDEFEN.Security;
 using EVDEFEN.Mail.System;
-using BrivoLio.ServiceTasks;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Processor;
 
@@ -48,9 +47,9 @@ namespace EVDEFEN.Tasks
                     .Select(email => ObjectFabric.SearchObjects<ApplicationUser>(
                             new List<BackendParameter>
                             {
-                                new BackendParameter("email", email, BackendParameterCompareEnum.Equal),
-                                new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.Equal)
-                            }, context).FirstOrDefault()?.FirstName.Capitalize()));
+                                new BackendParameter("email", email, BackendParameterCompareEnum.EQ),
+                                new BackendParameter("IsDeleted", false, BackendParameterCompareEnum.EQ)
+                            }, context, false).FirstOrDefault()?.FirstName.Capitalize()));
             }
 
             // Falls back to a fixed greeting when neither the supplied name nor the user lookup
@@ -70,17 +69,17 @@ namespace EVDEFEN.Tasks
                 { "[UserFirstName]", name },
                 {"[Processing]",  items?.Count.ToString() ?? ""},
                 {"[Subject]",  title},
-                {"[CreatedCount]", items == null || !items.Any(x => x.Result == IntakeItem.IntakeResultEnum.OK) ? string.Empty : items.Count(x => x.Result == IntakeItem.IntakeResultEnum.OK).ToString()},
-                {"[RunCount]", items == null || !items.Any(x => x.Result == IntakeItem.IntakeResultEnum.UsedForRun) ? string.Empty : items.Count(x => x.Result == IntakeItem.IntakeResultEnum.UsedForRun).ToString()},
-                {"[NotProcessedCount]", items == null || !items.Any(x => x.Result == IntakeItem.IntakeResultEnum.NotProcessed) ? string.Empty : items.Count(x => x.Result == IntakeItem.IntakeResultEnum.NotProcessed).ToString()},
-                {"[FailedCount]", items == null || !items.Any(x => x.Result == IntakeItem.IntakeResultEnum.Failed) ? string.Empty : items.Count(x => x.Result == IntakeItem.IntakeResultEnum.Failed).ToString()},
+                {"[CreatedCount]", items == null || !items.Any(x => x.Result == IntakeItem.IntakeResultEnum.Create) ? string.Empty : items.Count(x => x.Result == IntakeItem.IntakeResultEnum.Create).ToString()},
+                {"[RunCount]", items == null || !items.Any(x => x.Result == IntakeItem.IntakeResultEnum.Run) ? string.Empty : items.Count(x => x.Result == IntakeItem.IntakeResultEnum.Run).ToString()},
+                {"[NotProcessedCount]", items == null || !items.Any(x => x.Result == IntakeItem.IntakeResultEnum.None) ? string.Empty : items.Count(x => x.Result == IntakeItem.IntakeResultEnum.None).ToString()},
+                {"[FailedCount]", items == null || !items.Any(x => x.Result == IntakeItem.IntakeResultEnum.Skip) ? string.Empty : items.Count(x => x.Result == IntakeItem.IntakeResultEnum.Skip).ToString()},
             };
 
             // The queued-items label is pluralised on the NotProcessed count alone, not the total
             // count.
-            if (items?.Any(x => x.Result == IntakeItem.IntakeResultEnum.NotProcessed) ?? false)
+            if (items?.Any(x => x.Result == IntakeItem.IntakeResultEnum.None) ?? false)
             {
-                dic.Add("[QueuedItemName]", items.Count(x => x.Result == IntakeItem.IntakeResultEnum.NotProcessed) > 1 ? itemName + "s" : itemName);
+                dic.Add("[QueuedItemName]", items.Count(x => x.Result == IntakeItem.IntakeResultEnum.None) > 1 ? itemName + "s" : itemName);
             }
             else
             {
@@ -94,7 +93,7 @@ namespace EVDEFEN.Tasks
                 notifyEmail, "", "ops.alpha@vendor.example;ops.beta@vendor.example", 
                 0, "IntakeResultEndOfProcessEmail", MessageImportance.Normal,
                 EmailSettings.SendEmailNameFrom, EmailSettings.SendEmailFrom,
-                null, null, EmailTypeEnum.Marketing);
+                null, null, EmailTypeEnum.SystemReport);
         }
         #endregion
     }

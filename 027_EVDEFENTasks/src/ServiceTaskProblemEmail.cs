@@ -45,7 +45,7 @@ namespace EVDEFEN.Tasks
                 "Service Task",
                 EmailSettings.SystemEmailAddressTo, EmailSettings.SystemEmailAddressCc,
                 EmailSettings.SystemEmailAddressBcc,
-                0, "ServiceTaskProblemEmail", null, EmailTypeEnum.Marketing);
+                0, "ServiceTaskProblemEmail", null, EmailTypeEnum.System);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace EVDEFEN.Tasks
                 "Service Task",
                 EmailSettings.SystemEmailAddressTo, EmailSettings.SystemEmailAddressCc,
                 EmailSettings.SystemEmailAddressBcc,
-                0, "ServiceTaskProblemEmail", null, EmailTypeEnum.Marketing);
+                0, "ServiceTaskProblemEmail", null, EmailTypeEnum.System);
         }
         #endregion
     }

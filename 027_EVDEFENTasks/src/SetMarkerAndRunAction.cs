@@ -4,7 +4,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.ServiceTasks;
 using BelbeRix;
 using EVDEFEN.Processor.Actions;
 using Serilog;
@@ -44,32 +43,32 @@ public class SetMarkerAndRunAction : ActionBase
         {
             IPersistentObject workItemInst = await ObjectFabric.GetObjectAsync(InstanceFullId, context, true, ct).ConfigureAwait(false);
             // Also true when the lookup returns null; the log then shows a null type name.
-            if (workItemInst is not Processor.WorkItem)
+            if (workItemInst is not EVDEFEN.Processor.WorkItem)
             {
                 _logger.Error("InstanceFullId = {InstanceFullId} is not WorkItem (is {InstanceTypeName})",
                     InstanceFullId, workItemInst?.GetType().GetFullName());
                     
-                    return ActionStateEnum.Failed;
+                    return ActionStateEnum.Error;
                 }
                      
                 // A mounted item that started within the allowed worker time is still busy, so the
                 // action retries later. Minutes are rounded up, so 30.2 minutes counts as 31; a
                 // missing start time counts as zero minutes.
-                if (((Processor.WorkItem)workItemInst).State == Processor.WorkItemStateEnum.Mounted && 
-                    Math.Ceiling(DateTime.UtcNow.Subtract(((Processor.WorkItem)workItemInst).Started ?? DateTime.UtcNow).TotalMinutes) <= Settings.DaemonsSettings.MaximumProcessorDaemonWorkerTime)
+                if (((EVDEFEN.Processor.WorkItem)workItemInst).State == EVDEFEN.Processor.WorkItemStateEnum.Running && 
+                    Math.Ceiling(DateTime.UtcNow.Subtract(((EVDEFEN.Processor.WorkItem)workItemInst).Started ?? DateTime.UtcNow).TotalMinutes) <= Settings.DaemonsSettings.MaximumProcessorDaemonWorkerTime)
                 {
-                    return ActionStateEnum.Restart;
+                    return ActionStateEnum.PostponeRequested;
                 }
 
                 // An empty or whitespace marker means a plain run request with no marker.
                 if (!string.IsNullOrWhiteSpace(Marker))
                 { //marker can be null
-                 Processor.WorkItem.PossibilityAnswer possible =
-                     await ((Processor.WorkItem)workItemInst).IsPossibleSetMarkerAndRunAsync(context, Marker, ct).ConfigureAwait(false);
+                 EVDEFEN.Processor.WorkItem.PossibilityAnswer possible =
+                     await ((EVDEFEN.Processor.WorkItem)workItemInst).IsPossibleSetMarkerAndRunAsync(context, Marker, ct).ConfigureAwait(false);
                  
                  if (possible.IsPossible)
                  {
-                     AsyncMethodResult result1 = await ((Processor.WorkItem)workItemInst).SetMarkerAndRunAsync(context, Title, UserName, Marker, ct).ConfigureAwait(false);
+                     AsyncMethodResult result1 = await ((EVDEFEN.Processor.WorkItem)workItemInst).SetMarkerAndRunAsync(context, Title, UserName, Marker, ct).ConfigureAwait(false);
                      if (result1.IsOk)
                      {
                          _logger.Information("Successfully set marker and run {InstanceFullId}", InstanceFullId);
@@ -80,7 +79,7 @@ public class SetMarkerAndRunAction : ActionBase
                          _logger.Error("Cannot SetMarkerAndRunAsync on InstanceFullId {InstanceFullId}", InstanceFullId);
                          // A failed set-and-run after a positive check is treated as temporary and
                          // retried.
-                         return ActionStateEnum.Restart;
+                         return ActionStateEnum.PostponeRequested;
                      }
                  }
                  else
@@ -90,7 +89,7 @@ public class SetMarkerAndRunAction : ActionBase
                      if (possible.PersistentAnswer)
                      {
                          _logger.Information("Cannot SetMarkerAndRun instance {InstanceFullId} permanently. {Reason}", InstanceFullId, possible.Reason);
-                         return ActionStateEnum.CompleteWithoutResult;
+                         return ActionStateEnum.Complete_NoChanges;
                      }
                      else
                      {
@@ -100,7 +99,7 @@ public class SetMarkerAndRunAction : ActionBase
                 }
                 else
                 {
-                    var runAsyncResult = await ((Processor.WorkItem) workItemInst).RequestRunNowAsync(context, Title, UserName, ct, true, false).ConfigureAwait(false);
+                    var runAsyncResult = await ((EVDEFEN.Processor.WorkItem) workItemInst).RequestRunNowAsync(context, Title, UserName, ct, true, false).ConfigureAwait(false);
                     if (runAsyncResult.IsOk)
                     {
                         _logger.Information("Successfully run {InstanceFullId}", InstanceFullId);
@@ -114,7 +113,7 @@ public class SetMarkerAndRunAction : ActionBase
 
                 // Reached only when a marker was refused temporarily or a plain run could not
                 // start now.
-                return ActionStateEnum.Restart;
+                return ActionStateEnum.PostponeRequested;
         }
         catch (Exception ex)
         {

@@ -4,7 +4,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.ServiceTasks;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.WF;
 

@@ -53,21 +53,21 @@ public abstract class TaskActionBase : ActionBase
     /// Returns null when there is no parent id; the cast throws if the object found is not a
     /// WorkItem.
     /// </summary>
-    public static Processor.WorkItem? GetParentWorkItem(DataContext context, TaskInstance? ti)
+    public static EVDEFEN.Processor.WorkItem? GetParentWorkItem(DataContext context, TaskInstance? ti)
     {
         if (string.IsNullOrWhiteSpace(ti?.ProcessTask?.ParentWorkItemFullId))
             return null;
 
-        var parentWorkItem = (Processor.WorkItem?) ObjectFabric.GetObject(ti.ProcessTask.ParentWorkItemFullId, context, false);
+        var parentWorkItem = (EVDEFEN.Processor.WorkItem?) ObjectFabric.GetObject(ti.ProcessTask.ParentWorkItemFullId, context, false);
         return parentWorkItem;
     }
 
-    public static async Task<Processor.WorkItem?> GetParentWorkItemAsync(DataContext context, TaskInstance? ti, CancellationToken ct)
+    public static async Task<EVDEFEN.Processor.WorkItem?> GetParentWorkItemAsync(DataContext context, TaskInstance? ti, CancellationToken ct)
     {
         if (string.IsNullOrWhiteSpace(ti?.ProcessTask?.ParentWorkItemFullId))
             return null;
 
-        var parentWorkItem = (Processor.WorkItem?) await ObjectFabric.GetObjectAsync(ti.ProcessTask.ParentWorkItemFullId, context, false, ct).ConfigureAwait(false);
+        var parentWorkItem = (EVDEFEN.Processor.WorkItem?) await ObjectFabric.GetObjectAsync(ti.ProcessTask.ParentWorkItemFullId, context, false, ct).ConfigureAwait(false);
         return parentWorkItem;
     }
 }

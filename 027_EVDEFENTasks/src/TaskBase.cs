@@ -8,14 +8,12 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using BrivoLio;
-using BrivoLio.Mapping;
 using EVDEFEN.Guard.Base.Watchdog;
 using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Actions;
-using EVDEFEN.Processor.Mapping;
 using EVDEFEN.Processor.WF;
 using Serilog;
 using MivoNix.Common;
@@ -99,7 +97,7 @@ namespace EVDEFEN.Tasks
 
             taskInstance.QueuePriority = priority;
 
-            var result = await taskInstance.RequestRunNowAsync(context, Name, userName, ct, checkWorkItemExists: true, priority: priority);
+            var result = await taskInstance.RequestRunNowAsync(context, Name, userName, ct, queuePriority: priority);
             if (result.IsOk)
                 return taskInstance;
 
@@ -118,11 +116,11 @@ namespace EVDEFEN.Tasks
                     new BackendParameter("ParentId", GetType().GetFullName()),
                     new BackendParameter("data", data),
                     new BackendParameter("Created", "DESC", BackendParameterCompareEnum.Order),
-                    new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+                    new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                 };
                     
 
-            return (await ObjectFabric.SearchObjectsAsync<TaskInstance>(searchParameters, context, ct: ct).ConfigureAwait(false)).FirstOrDefault();
+            return (await ObjectFabric.SearchObjectsAsync<TaskInstance>(searchParameters, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
         }
 
         public async Task<TaskInstance> RunAsync(DataContext context, string userName, string mainItemFullId, CancellationToken ct, JobPriorityEnum? priority = null)
@@ -137,7 +135,7 @@ namespace EVDEFEN.Tasks
 
             taskInstance.QueuePriority = priority;
             
-            var result = await taskInstance.RequestRunNowAsync(context, Name, userName, ct, checkWorkItemExists: true, priority: priority);
+            var result = await taskInstance.RequestRunNowAsync(context, Name, userName, ct, queuePriority: priority);
             if (result.IsOk)
                 return taskInstance;
 
@@ -154,11 +152,11 @@ namespace EVDEFEN.Tasks
                     new BackendParameter("ParentId", taskType.GetFullName()),
                     new BackendParameter("MainItem", mainItemFullId),
                     new BackendParameter("Created", "DESC", BackendParameterCompareEnum.Order),
-                    new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+                    new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                 };
 
 
-            return (await ObjectFabric.SearchObjectsAsync<TaskInstance>(searchParameters, context, ct: ct).ConfigureAwait(false)).FirstOrDefault();
+            return (await ObjectFabric.SearchObjectsAsync<TaskInstance>(searchParameters, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
         }
 
         /// <summary>
@@ -171,7 +169,7 @@ namespace EVDEFEN.Tasks
                 ParentWorkItemFullId = parent.FullId;
 
             var task = new TaskInstance(GetType().GetFullName()) { BlockRun = blockRun, ProcessTask = this };
-            if (!task.Save(context, newID: true))
+            if (!task.Save(context, false))
                 return null;
 
             return task;
@@ -183,7 +181,7 @@ namespace EVDEFEN.Tasks
                 ParentWorkItemFullId = parent.FullId;
 
             var task = new TaskInstance(GetType().GetFullName()) { BlockRun = blockRun, ProcessTask = this };
-            if (!await task.SaveAsync(context, newID: true, ct).ConfigureAwait(false))
+            if (!await task.SaveAsync(context, false, ct).ConfigureAwait(false))
                 return null;
 
             return task;
@@ -200,7 +198,7 @@ namespace EVDEFEN.Tasks
         {
             var task = new TaskInstance(GetType().GetFullName()) { BlockRun = blockRun, Label = label, ProcessTask = this };
 
-            if (!task.Save(context, newID: true))
+            if (!task.Save(context, false))
                 return null;
 
             return task;
@@ -210,7 +208,7 @@ namespace EVDEFEN.Tasks
         {
             var task = new TaskInstance(GetType().GetFullName()) { BlockRun = blockRun, Label = label, ProcessTask = this };
 
-            if (!await task.SaveAsync(context, newID: true, ct).ConfigureAwait(false))
+            if (!await task.SaveAsync(context, false, ct).ConfigureAwait(false))
                 return null;
 
             return task;
@@ -226,7 +224,7 @@ namespace EVDEFEN.Tasks
                 ParentWorkItemFullId = parent.FullId;
 
             var instance = new TaskInstance(GetType().GetFullName()) { BlockRun = blockRun, ProcessTask = this };
-            var ret = instance.RequestRunLater(context, runAfter: runDateTime); // отправит уведомление планировщику
+            var ret = instance.RequestRunLater(context, Name, null, runDateTime); // отправит уведомление планировщику
 
             if (!ret.IsOk)
             {
@@ -246,7 +244,7 @@ namespace EVDEFEN.Tasks
                 ParentWorkItemFullId = parent.FullId;
 
             var instance = new TaskInstance(GetType().GetFullName()) { ProcessTask = this };
-            var ret = await instance.RequestRunLaterAsync(context, runAfter: runDateTime, ct: ct, checkWorkItemExists: true).ConfigureAwait(false); // отправит уведомление планировщику
+            var ret = await instance.RequestRunLaterAsync(context, Name, null, runDateTime, ct).ConfigureAwait(false); // отправит уведомление планировщику
             
             if (!ret.IsOk)
             {
@@ -291,26 +289,26 @@ namespace EVDEFEN.Tasks
                     var taskActionResultAnswer = result as TaskActionResultAnswer;
                     switch (result.State)
                     {
-                        case ActionStateEnum.Postpone:
-                            var historyPostpone = HistoryItemActionRequestPostpone.Record(context, action);
+                        case ActionStateEnum.PostponeRequested:
+                            var historyPostpone = await HistoryItemActionRequestPostpone.RecordAsync(context, action, ct);
                             // An action that asks to postpone without giving a NextRun is retried
                             // one minute from now in UTC. The global postpone hours setting limits
                             // how long postponing may go on before the item turns fatal.
                             await item.PostponeAsync(context, historyPostpone, new PostponeRequestData(action.Title, taskActionResultAnswer?.NextRun ?? DateTime.UtcNow.AddMinutes(1), TimeSpan.FromHours(DaemonsSettings.GlobalFatalAfterPostponeHours))).ConfigureAwait(false);
                             break;
-                        case ActionStateEnum.FinishedSuccess:
-                        case ActionStateEnum.FinishedSkipActions:
-                        case ActionStateEnum.FinishedWarnings:
+                        case ActionStateEnum.Complete:
+                        case ActionStateEnum.Complete_NoChanges:
+                        case ActionStateEnum.Complete_EndChain:
                             // A success that carries NextRun completes the item with a rerun time.
                             // Otherwise the item is finished only from InProcess, Postponed or
                             // Created, and other states are left as they are.
                             if (result is TaskActionResultAnswer && taskActionResultAnswer.NextRun.HasValue)
                                 await item.CompleteAsync(context, "TaskInstanceId: " + item.Id, taskActionResultAnswer.NextRun.Value).ConfigureAwait(false);
-                            else if (item.State == WorkItemStateEnum.InProcess || item.State == WorkItemStateEnum.Postponed || item.State == WorkItemStateEnum.Created)
+                            else if (item.State == WorkItemStateEnum.Running || item.State == WorkItemStateEnum.Paused || item.State == WorkItemStateEnum.Unknown)
                                 await item.FinishAsync(context, "TaskInstanceId: " + item.Id).ConfigureAwait(false);
                             break;
                         case ActionStateEnum.Error:
-                            var history = HistoryItemActionError.Record(context, action, result.ErrorInfo);
+                            var history = await HistoryItemActionError.RecordAsync(context, action, result.ErrorInfo, ct);
                             // An error with NextRun is treated as a retry at that time under the
                             // same postpone limit. Without NextRun it is a plain error.
                             if (taskActionResultAnswer?.NextRun != null)
@@ -319,7 +317,7 @@ namespace EVDEFEN.Tasks
                                 await item.ErrorAsync(context, history).ConfigureAwait(false);
                             break;
                         case ActionStateEnum.Fatal:
-                            var history2 = HistoryItemActionFatal.Record(context, action, result.ErrorInfo);
+                            var history2 = await HistoryItemActionFatal.RecordAsync(context, action, result.ErrorInfo, ct);
                             await item.FatalAsync(context, action.Title, result.ErrorInfo, history2).ConfigureAwait(false);
                             break;
                     }
@@ -327,7 +325,7 @@ namespace EVDEFEN.Tasks
             }
             finally
             {
-                await item.SaveAsync(context, false).ConfigureAwait(false);
+                await item.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false);
             }
 
             return result;
@@ -362,7 +360,7 @@ namespace EVDEFEN.Tasks
                         // With the Id store type the task property holds an object id. Its string
                         // form is loaded through ObjectFabric, and a null value gives a null id.
                         if (mappingAttribute.ObjStoreType == TaskActionMappingAttribute.ObjStoreTypeEnum.Id)
-                            actionPropInfo.SetValue(action, ObjectFabric.GetObject(eventPropInfo.GetValue(this)?.ToString(), context));
+                            actionPropInfo.SetValue(action, ObjectFabric.GetObject(eventPropInfo.GetValue(this)?.ToString(), context, false));
                         else
                             actionPropInfo.SetValue(action, eventPropInfo.GetValue(this));
                     }
@@ -408,7 +406,7 @@ namespace EVDEFEN.Tasks
         public List<string> WorkItemDataFullIdList { get; set; }
 
         [JsonIgnore]
-        public virtual CacheUseHint TaskCacheUseHint => CacheUseHint.Any;
+        public virtual CacheUseHint TaskCacheUseHint => CacheUseHint.Default;
 
         public virtual Task<string> GetClientEmailAsync(DataContext context, WorkItem wi, bool useSsrForClientEmail, CancellationToken ct) => throw new NotImplementedException();
         public virtual Task<string> GetAgentEmailAsync(DataContext context, WorkItem wi, CancellationToken ct) => throw new NotImplementedException();
@@ -463,10 +461,10 @@ namespace EVDEFEN.Tasks
                 {
                     new BackendParameter("parentid", type.GetFullName()),
                     new BackendParameter("created", "DESC", BackendParameterCompareEnum.Order),
-                    new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+                    new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                 };
 
-            var top = (await ObjectFabric.SearchObjectsAsync<TaskInstance>(searchParameters, context, ct: ct).ConfigureAwait(false))?.FirstOrDefault();
+            var top = (await ObjectFabric.SearchObjectsAsync<TaskInstance>(searchParameters, context, false, ct).ConfigureAwait(false))?.FirstOrDefault();
             if (top != null)
             {
                 return top.Created;

@@ -28,7 +28,7 @@ namespace EVDEFEN.Tasks
         public override List<BackendParameter> GetSelectParameters(string tableName)
         {
             List<BackendParameter> p = new List<BackendParameter>();
-            p.Add(new BackendParameter("Id", TaskId, BackendParameterCompareEnum.Equal));
+            p.Add(new BackendParameter("Id", TaskId, BackendParameterCompareEnum.EQ));
             return p;
         }
 
@@ -41,7 +41,7 @@ namespace EVDEFEN.Tasks
         [DbBackendColumn("Action", Order = 3)]
         public string Action { get; set; }
 
-        [DbBackendColumn(name: "Postpone", Order = 4, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.AlwaysUSE)]
+        [DbBackendColumn("Postpone", Order = 4, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
         public DateTime? Postpone { get; set; }
 
         [DbBackendColumn("Task", Order = 5)]

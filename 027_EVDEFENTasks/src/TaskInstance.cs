@@ -216,6 +216,18 @@ namespace EVDEFEN.Tasks
                 return null;
         }
 
+        protected override bool OnIsPossibleSetMarker(DataContext context, string marker, out string reason)
+        {
+            // Task instances carry no markers; the reason is always filled for the caller.
+            reason = "Markers are not supported";
+            return false;
+        }
+
+        protected override Task<PossibilityAnswer> OnIsPossibleSetMarkerAsync(DataContext context, string marker, CancellationToken ct)
+        {
+            return Task.FromResult(PossibilityAnswer.Impossible("Markers are not supported", true));
+        }
+
         protected override async Task OnEnqueueToProcessingQueueAsync(DataContext context)
         {
             // Enqueue never throws: queue failures and all other exceptions are swallowed. The job
@@ -244,7 +256,7 @@ namespace EVDEFEN.Tasks
 
         public override LicenseTypeEnum RequiredLicenseType(DataContext context)
         {
-            return LicenseTypeEnum.NONE;
+            return LicenseTypeEnum.None;
         }
 
         protected override async Task WritePreRunTraceAsync(DataContext context)
@@ -333,10 +345,10 @@ namespace EVDEFEN.Tasks
         {
             List<BackendParameter> searchParams = new List<BackendParameter>
                 {
-                    new BackendParameter(nameof(WorkItem.ParentId), taskType.GetFullName(), BackendParameterCompareEnum.Equal),
-                    new BackendParameter(nameof(WorkItem.MainItem), mainItem.FullId, BackendParameterCompareEnum.Equal),
-                    new BackendParameter(nameof(WorkItem.Created), "DESC", BackendParameterCompareEnum.OrderByDesc),
-                    new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+                    new BackendParameter(nameof(WorkItem.ParentId), taskType.GetFullName(), BackendParameterCompareEnum.EQ),
+                    new BackendParameter(nameof(MainItem), mainItem.FullId, BackendParameterCompareEnum.EQ),
+                    new BackendParameter(nameof(WorkItem.Created), "DESC", BackendParameterCompareEnum.Order),
+                    new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                 };
             List<TaskInstance> instances = BrivoLio.ObjectFabric.SearchObjects<TaskInstance>(searchParams, context, editMode);
             return instances.FirstOrDefault();
@@ -347,10 +359,10 @@ namespace EVDEFEN.Tasks
         {
             List<BackendParameter> searchParams = new List<BackendParameter>
                 {
-                    new BackendParameter(nameof(WorkItem.ParentId), taskType.GetFullName(), BackendParameterCompareEnum.Equal),
-                    new BackendParameter(nameof(WorkItem.MainItem), mainItem.FullId, BackendParameterCompareEnum.Equal),
-                    new BackendParameter(nameof(WorkItem.Created), "DESC", BackendParameterCompareEnum.OrderByDesc),
-                    new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+                    new BackendParameter(nameof(WorkItem.ParentId), taskType.GetFullName(), BackendParameterCompareEnum.EQ),
+                    new BackendParameter(nameof(MainItem), mainItem.FullId, BackendParameterCompareEnum.EQ),
+                    new BackendParameter(nameof(WorkItem.Created), "DESC", BackendParameterCompareEnum.Order),
+                    new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                 };
             List<TaskInstance> instances = await BrivoLio.ObjectFabric.SearchObjectsAsync<TaskInstance>(searchParams, context, editMode, ct).ConfigureAwait(false);
             return instances.FirstOrDefault();

@@ -26,7 +26,7 @@ namespace EVDEFEN.Tasks
         {
             // A successful stop is recorded only when successfulStop is set and the state is
             // REPROCESSING or POSTPONED. In any other state a plain stop is recorded.
-            if (successfulStop && (instance.State == WorkItemStateEnum.REPROCESSING || instance.State == WorkItemStateEnum.POSTPONED))
+            if (successfulStop && (instance.State == WorkItemStateEnum.Completed || instance.State == WorkItemStateEnum.Paused))
                 await HistoryItemSuccessfulStopTaskInstance.RecordAsync(context, instance);
             else
                 await HistoryItemStopTaskInstance.RecordAsync(context, instance);

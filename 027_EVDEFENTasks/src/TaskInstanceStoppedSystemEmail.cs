@@ -109,7 +109,7 @@ namespace EVDEFEN.Tasks
                 Log.ForContext<TaskInstanceStoppedSystemEmail>().Debug($@"Notification.{nameof(TaskInstanceStoppedSystemEmail)} sending");
                 NotificationEvent ne = NotificationEvent.GetNotificationEvent(NotificationsEnum.SystemAdminNotifyTaskInstanceStopped);
 
-                var notificationMethodBases = ne.Notify(dataContext, parameters, new NotificationData { Subject = subject, SafeInterval = 300 });
+                var notificationMethodBases = ne.Notify(dataContext, parameters, new NotificationData { Subject = subject, SafeInterval = 300 }, false);
                 // Returns the result of the last system email method, or null if the event used
                 // none.
                 return notificationMethodBases.OfType<EVDEFEN.Mail.Notifications.SystemEmailMethod>().LastOrDefault()?.Result;

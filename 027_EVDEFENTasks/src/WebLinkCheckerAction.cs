@@ -54,7 +54,7 @@ namespace EVDEFEN.Tasks
                         await using var ctx = new DataContext();
                         
                         var res= await link.CheckAsync(ctx, ct).ConfigureAwait(false);
-                        if (res != WebLink.WebLinkCheckResultEnum.Success)
+                        if (res != WebLink.WebLinkCheckResultEnum.Ok)
                             Log.ForContext<WebLinkCheckerAction>().Information("Link problem \"{Url}\" - {HttpCode} - {CheckResult} - {CheckResultReason} - {NewUrl}",
                                 link.Url, link.HttpCode, res.ToString(), link.CheckResultReason, link.NewUrl);
                         
@@ -89,12 +89,12 @@ namespace EVDEFEN.Tasks
 
                 await Task.WhenAll(tasks).ConfigureAwait(false);
                 
-                ret = ActionStateEnum.Done;
+                ret = ActionStateEnum.Complete;
             }
             catch (OperationCanceledException)
             {
                 ((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(5);
-                return ActionStateEnum.Done;
+                return ActionStateEnum.Complete;
             }
             catch (Exception err)
             {

@@ -1,3 +1,4 @@
+using EVDEFEN.Travel.DataFabric;
 using System;
 using System.Linq;
 using System.Net.Http;

@@ -5,9 +5,9 @@ using System.Security.Authentication;
 
 namespace EVDEFEN.Mailer
 {
-	using DataFabric;
-	using DataFabric.Settings;
-	using Helpers;
+	using BrivoLio;
+	using BrivoLio.Settings;
+	using BelbeRix;
 	using Http;
 	using Mail;
 	using Mail.System;
@@ -60,7 +60,7 @@ namespace EVDEFEN.Mailer
 				if (!sendAddresses.IsOk)
 				{
 					email.SendCount = int.MaxValue;
-					await email.SaveWithoutChildrenAsync(context).ConfigureAwait(false);
+					await email.SaveWithoutChildrenAsync(context, ct).ConfigureAwait(false);
 					await sendAddresses.NotifyAsync(context, email, ct).ConfigureAwait(false);
 					return;
 				}
@@ -76,7 +76,7 @@ namespace EVDEFEN.Mailer
 				if (clientIndex == -2)
 				{
 					email.SendTime = DateTime.UtcNow.AddMinutes(10);
-					await email.SaveWithoutChildrenAsync(context).ConfigureAwait(false);
+					await email.SaveWithoutChildrenAsync(context, ct).ConfigureAwait(false);
 					return;
 				}
 
@@ -107,7 +107,7 @@ namespace EVDEFEN.Mailer
 						email.SendTime = DateTime.UtcNow.AddHours(1); // up to 1 hours of attempts no more often than 1 try per hour
 					}
 
-					await email.SaveWithoutChildrenAsync(context).ConfigureAwait(false);
+					await email.SaveWithoutChildrenAsync(context, ct).ConfigureAwait(false);
 					if (cleanUpTooLate)
 					{
 						return;
@@ -133,7 +133,7 @@ namespace EVDEFEN.Mailer
 
 				}
 
-				await email.SaveWithoutChildrenAsync(context).ConfigureAwait(false);
+				await email.SaveWithoutChildrenAsync(context, ct).ConfigureAwait(false);
 
 				if (email.SendSeparateEmails)
 				{
@@ -227,7 +227,7 @@ namespace EVDEFEN.Mailer
 
 						toItem.Sent = DateTime.UtcNow;
 						toItem.IsSent = true;
-						await toItem.SaveAsync(context, false).ConfigureAwait(false);
+						await toItem.SaveAsync(context, false, ct).ConfigureAwait(false);
 					}
 
 					if (emailToList.All(x => x.IsSent))
@@ -304,7 +304,7 @@ namespace EVDEFEN.Mailer
 				}
 			}
 
-			await email.SaveWithoutChildrenAsync(context).ConfigureAwait(false);
+			await email.SaveWithoutChildrenAsync(context, ct).ConfigureAwait(false);
 		}
 
 		async Task NotifyNoSmtpServerAsync(DataContext context, Email email, MimeMessage original, CancellationToken ct)
@@ -468,9 +468,9 @@ namespace EVDEFEN.Mailer
 					Content = new MimeContent(new MemoryStream(emailAttachment.Body), ContentEncoding.Default),
 					FileName = emailAttachment.Name
 				};
-				if (attachment.ContentDisposition.Parameters.TryGetValue("filename", out var parameter))
+				if (attachment.ContentDisposition.Parameters.TryGetValue("filename", out Parameter parameter))
 					parameter.EncodingMethod = ParameterEncodingMethod.Rfc2047;
-				if (attachment.ContentType.Parameters.TryGetValue("name", out var par))
+				if (attachment.ContentType.Parameters.TryGetValue("name", out Parameter par))
 					par.EncodingMethod = ParameterEncodingMethod.Rfc2047;
 				return attachment;
 			}).ToList();
@@ -485,9 +485,9 @@ namespace EVDEFEN.Mailer
 					Content = new MimeContent(new MemoryStream(emailAttachment.Body), ContentEncoding.Default),
 					FileName = emailAttachment.Name
 				};
-				if (attachment.ContentDisposition.Parameters.TryGetValue("filename", out var parameter))
+				if (attachment.ContentDisposition.Parameters.TryGetValue("filename", out Parameter parameter))
 					parameter.EncodingMethod = ParameterEncodingMethod.Rfc2047;
-				if (attachment.ContentType.Parameters.TryGetValue("name", out var par))
+				if (attachment.ContentType.Parameters.TryGetValue("name", out Parameter par))
 					par.EncodingMethod = ParameterEncodingMethod.Rfc2047;
 				return attachment;
 

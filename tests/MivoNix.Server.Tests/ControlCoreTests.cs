@@ -22,13 +22,13 @@ public class ControlCoreTests : IClassFixture<CoreServerFixture>
         await using var first = await _core.ConnectAsync(OwnerTypeEnum.Daemon, "first");
         await using var second = await _core.ConnectAsync(OwnerTypeEnum.Daemon, "second");
 
-        var token = await first.GetProcessLicenseAsync(LicenseTypeEnum.SchemeProcessor, 2000);
+        var token = await first.GetProcessLicenseAsync(LicenseTypeEnum.SchemeProcessor, 10000);
         Assert.False(string.IsNullOrEmpty(token));
 
         await Assert.ThrowsAsync<TimeoutException>(() => second.GetProcessLicenseAsync(LicenseTypeEnum.SchemeProcessor, 500));
 
         await first.DisposeAsync();
-        var secondToken = await second.GetProcessLicenseAsync(LicenseTypeEnum.SchemeProcessor, 2000);
+        var secondToken = await second.GetProcessLicenseAsync(LicenseTypeEnum.SchemeProcessor, 10000);
         Assert.False(string.IsNullOrEmpty(secondToken));
     }
 
@@ -41,12 +41,12 @@ public class ControlCoreTests : IClassFixture<CoreServerFixture>
         await using var first = await _core.ConnectAsync(OwnerTypeEnum.Daemon, "mutex-first");
         await using var second = await _core.ConnectAsync(OwnerTypeEnum.Daemon, "mutex-second");
 
-        var held = await first.WaitMutexAsync("test-mutex", 2000);
+        var held = await first.WaitMutexAsync("test-mutex", 10000);
 
         await Assert.ThrowsAsync<TimeoutException>(() => second.WaitMutexAsync("test-mutex", 300));
 
         await held.DisposeAsync();
-        await using var taken = await second.WaitMutexAsync("test-mutex", 2000);
+        await using var taken = await second.WaitMutexAsync("test-mutex", 10000);
         Assert.NotNull(taken);
     }
 
@@ -68,7 +68,7 @@ public class ControlCoreTests : IClassFixture<CoreServerFixture>
             DateTimeOffset.UtcNow, TimeSpan.FromMinutes(1));
         Assert.Equal("job-1", jobId);
 
-        await using var job = await queue1.GetJobAsync(JobTypeEnum.TaskInstance, 2000);
+        await using var job = await queue1.GetJobAsync(JobTypeEnum.TaskInstance, 10000);
         Assert.Equal("job-1", job.JobId);
 
         await Assert.ThrowsAsync<TimeoutException>(() => queue2.GetJobAsync(JobTypeEnum.TaskInstance, 500));

@@ -66,7 +66,7 @@ public class CheckVCardExpirationAction : ActionBase
 				}
 			}
 
-			return Task.FromResult(ActionStateEnum.Done);
+			return Task.FromResult(ActionStateEnum.Complete);
 		}
 		catch (Exception exception)
 		{
@@ -86,7 +86,7 @@ public class CheckVCardExpirationAction : ActionBase
 		// Saved only after Send returns, so if sending throws, the card will be tried again on the
 		// next run.
 		card.ExpirationEmailSent = DateTime.UtcNow;
-		card.Save(context);
+		card.Save(context, false);
 		return email.Id;
 	}
 }

@@ -47,9 +47,9 @@ public class CorporateCardExpirationWarningEmail : SystemEmail
 					GetSchemeManagers(dataContext).Select(x => x.Email)
 					);
 
-			return email.Send(dataContext, subject, macros, DiagnosticHelper.AppName, toEmail, "", "", priority: 30,
+			return email.Send(dataContext, subject, macros, DiagnosticHelper.AppName, toEmail, "", "", safe_interval: 30,
 				"CorporateCardExpirationWarningEmail", null,
-				emailType: EmailTypeEnum.CorporateCardExpirationWarning);
+				emailType: EmailTypeEnum.Attention);
 		}
 	}
 
@@ -58,7 +58,7 @@ public class CorporateCardExpirationWarningEmail : SystemEmail
 		// Picks users who have bit 8 set in their role flags and are not deleted.
 		var bp = new List<BackendParameter>
 					{
-						new BackendParameter("ApplicationUserRole", 8, BackendParameterCompareEnum.BitwiseAnd),
+						new BackendParameter("ApplicationUserRole", 8, BackendParameterCompareEnum.BitExists),
 						new BackendParameter("IsDeleted", false)
 					};
 		

@@ -16,9 +16,9 @@ public class HistoryItemStartTaskInstance: HistoryItemBase
     /// History item id for task starts; it must stay distinct from the stop item's 2011.
     /// </summary>
     const int Id = 2016;
-    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Instance;
+    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-    public HistoryItemStartTaskInstance():base(Id, ItemClass, SpecialIndicatorEnum.Standard)
+    public HistoryItemStartTaskInstance():base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
@@ -35,6 +35,14 @@ public class HistoryItemStartTaskInstance: HistoryItemBase
         // Snapshots state and next run at the time of recording; later changes to the instance do
         // not alter the entry.
         HistoryItemBase.FastRecord(context, Id, ItemClass,  null, new Data { State = instance.State, NextRun = instance.NextRun});
+    }
+
+    /// <summary>
+    /// Asynchronous form of Record: the same snapshot of state and next run.
+    /// </summary>
+    public static Task RecordAsync(DataContext context, TaskInstance instance, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, Id, ItemClass, (object)new Data { State = instance.State, NextRun = instance.NextRun }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,6 +1,5 @@
 using BrivoLio;
 using BrivoLio.History;
-using BrivoLio.Language;
 using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
@@ -17,9 +16,9 @@ public class HistoryItemStopTaskInstance : HistoryItemBase
     /// History item id for task stops; it must stay distinct from the start item's 2016.
     /// </summary>
     const int Id = 2011;
-    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Instance;
+    const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-    public HistoryItemStopTaskInstance():base(Id, ItemClass, SpecialIndicatorEnum.Standard)
+    public HistoryItemStopTaskInstance():base(Id, ItemClass, SpecialIndicatorEnum.None)
     {
     }
 
@@ -35,6 +34,14 @@ public class HistoryItemStopTaskInstance : HistoryItemBase
         
         // Stores state and next run as they are at stop time, independent of later edits.
         HistoryItemBase.FastRecord(context, Id, ItemClass,  null, new Data { State = instance.State, NextRun = instance.NextRun});
+    }
+
+    /// <summary>
+    /// Asynchronous form of Record: the same snapshot of state and next run.
+    /// </summary>
+    public static Task RecordAsync(DataContext context, TaskInstance instance, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, Id, ItemClass, (object)new Data { State = instance.State, NextRun = instance.NextRun }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

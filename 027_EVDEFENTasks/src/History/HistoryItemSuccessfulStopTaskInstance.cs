@@ -14,7 +14,7 @@ public class HistoryItemSuccessfulStopTaskInstance : HistoryItemBase
 	/// stay equal to the matching number and unique.
 	/// </summary>
 	private const int Id = 2012;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TaskAdministration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemSuccessfulStopTaskInstance(): base(Id, ItemClass)
 	{
@@ -33,6 +33,14 @@ public class HistoryItemSuccessfulStopTaskInstance : HistoryItemBase
 	public static void Record(DataContext context, TaskInstance instance)
 	{
 		FastRecord(context, Id, ItemClass, null, new {instance.State, NextRun = instance.NextRun});
+	}
+
+	/// <summary>
+	/// Asynchronous form of Record: the same snapshot of state and next run.
+	/// </summary>
+	public static Task RecordAsync(DataContext context, TaskInstance instance, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, (object)new Data { State = instance.State, NextRun = instance.NextRun }, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

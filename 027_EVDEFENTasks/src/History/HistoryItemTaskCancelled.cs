@@ -12,7 +12,7 @@ namespace EVDEFEN.Tasks.History
 		/// to this class.
 		/// </summary>
 		private const int Id = 2015;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TaskAdministration;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemTaskCancelled(): base(Id, ItemClass)
 		{
@@ -34,6 +34,14 @@ namespace EVDEFEN.Tasks.History
 						Task = task.GetType().AssemblyQualifiedName,
 					};
 			return Record(context, Id, ItemClass, null, data);
+		}
+
+		/// <summary>
+		/// Asynchronous form of Record, with the same data.
+		/// </summary>
+		public static Task<HistoryEvent> RecordAsync(DataContext context, TaskBase task, CancellationToken ct)
+		{
+			return RecordAsync(context, Id, ItemClass, (object)new Data { Task = task.GetType().AssemblyQualifiedName }, ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

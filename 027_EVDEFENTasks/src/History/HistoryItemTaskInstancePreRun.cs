@@ -13,7 +13,7 @@ public class HistoryItemTaskInstancePreRun : HistoryItemBase
 	/// Must stay 2018 and match the shared list, because it is saved with every pre-run event.
 	/// </summary>
 	private const int Id = 2018;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TaskAdministration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemTaskInstancePreRun() : base(Id, ItemClass)
 	{
@@ -36,6 +36,14 @@ public class HistoryItemTaskInstancePreRun : HistoryItemBase
 		                                         	State = instance.State,
 		                                         	NextRun = instance.NextRun,
 		                                         });
+	}
+
+	/// <summary>
+	/// Asynchronous form of Record: the same snapshot of state and next run.
+	/// </summary>
+	public static Task RecordAsync(DataContext context, TaskInstance instance, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, (object)new Data { State = instance.State, NextRun = instance.NextRun }, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -13,7 +13,7 @@ public class HistoryItemTaskInstanceRun : HistoryItemBase
 	/// Must stay 2017 and match the shared list, because it is saved with every run event.
 	/// </summary>
 	private const int Id = 2017;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.TaskAdministration;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemTaskInstanceRun(): base(Id, ItemClass)
 	{
@@ -36,6 +36,14 @@ public class HistoryItemTaskInstanceRun : HistoryItemBase
 		                                         	State = instance.State,
 		                                         	NextRun = instance.NextRun,
 		                                         });
+	}
+
+	/// <summary>
+	/// Asynchronous form of Record: the same snapshot of state and next run.
+	/// </summary>
+	public static Task RecordAsync(DataContext context, TaskInstance instance, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, (object)new Data { State = instance.State, NextRun = instance.NextRun }, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -13,7 +13,7 @@ namespace EVDEFEN.Tasks.History
 		/// Filed as an audit failure rather than task administration, so it falls in the failure
 		/// class of history.
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AuditFail;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemTaskNoAction() : base(Id, ItemClass)
 		{

@@ -13,7 +13,7 @@ namespace EVDEFEN.Tasks.History
 		/// request.
 		/// </summary>
 		private const int Id = 2014;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.AuditFail;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 		public HistoryItemTaskPostponeRequest() : base(Id, ItemClass)
 		{
@@ -36,6 +36,14 @@ namespace EVDEFEN.Tasks.History
 						Postpone = task.Postpone,
 					};
 			return Record(context, Id, ItemClass, null, data);
+		}
+
+		/// <summary>
+		/// Asynchronous form of Record, with the same data.
+		/// </summary>
+		public static Task<HistoryEvent> RecordAsync(DataContext context, TaskBase task, CancellationToken ct)
+		{
+			return RecordAsync(context, Id, ItemClass, (object)new Data { Task = task.GetType().AssemblyQualifiedName, Postpone = task.Postpone }, ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

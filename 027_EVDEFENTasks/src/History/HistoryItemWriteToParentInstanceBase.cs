@@ -23,7 +23,7 @@ public abstract class HistoryItemWriteToParentInstanceBase : HistoryItemBase
 		if (instance.ProcessTask?.Action is not TaskActionBase action)
 			return null;
 
-		var parentWorkItem = await TaskActionBase.GetParentWorkItemAsync(context, instance).ConfigureAwait(false);
+		var parentWorkItem = await TaskActionBase.GetParentWorkItemAsync(context, instance, CancellationToken.None).ConfigureAwait(false);
 		if (parentWorkItem == null)
 			return null;
 

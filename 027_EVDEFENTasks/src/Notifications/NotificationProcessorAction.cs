@@ -20,12 +20,20 @@ namespace EVDEFEN.Tasks.Notifications
 
         public override bool HasProperties => true;
 
+        protected override async Task<ActionStateEnum> OnDoCreateTaskAsync(ActionResultAnswer result, DataContext context, CancellationToken ct)
+        {
+            // Outside a task instance the action only queues a notifications processor task for
+            // the work item; the task then runs this action again as a task instance.
+            await new NotificationProcessorTask().SendAsync(context, ct, result.WorkItem).ConfigureAwait(false);
+            return ActionStateEnum.Complete;
+        }
+
         protected override async Task<ActionStateEnum> OnDoTaskAsync(ActionResultAnswer result, DataContext context, CancellationToken ct)
         {
             try
             {
                 // Does no work and always reports Done.
-                return ActionStateEnum.Done;
+                return ActionStateEnum.Complete;
             }
             catch (Exception e)
             {

@@ -33,7 +33,7 @@ namespace EVDEFEN.Tasks.Processor
             if (scheme == null)
             {
                 Log.ForContext<CheckDisabledSchemeAction>().Warning<string>("Scheme with Id {SchemeId} not found!",SchemeId);
-                return Task.FromResult(ActionStateEnum.Done);
+                return Task.FromResult(ActionStateEnum.Complete);
             }
 
             // A draft exists under CommonId plus the next version number, e.g. version 4 gives
@@ -45,7 +45,7 @@ namespace EVDEFEN.Tasks.Processor
                 // Not yet due; Pending keeps the item for a later pass.
                 if (result.WorkItem?.PostponedUntil > DateTime.UtcNow)
                 {
-                    return Task.FromResult(ActionStateEnum.Pending);
+                    return Task.FromResult(ActionStateEnum.Running);
                 }
 
                 // Both active and running instances count toward the total reported in the email.
@@ -55,14 +55,14 @@ namespace EVDEFEN.Tasks.Processor
                 // The email goes out only if the scheme is still disabled from the same moment the
                 // task was created for, compared to the second; a re-disable or re-enable in
                 // between makes the task stale.
-                if (schemeDraft == null && scheme.Deleted == null && scheme.State != SchemeStateEnum.Stopped
+                if (schemeDraft == null && scheme.Deleted == null && scheme.State != SchemeStateEnum.Draft
                     && scheme.Disabled.HasValue
                     && scheme.Disabled.Value.ToBackOfficeTime().RoundToSeconds() == DisableDateTime.RoundToSeconds()
                     && activeCount > 0)
                 {
                     DisabledSchemeEmail.Send(context, scheme, DisabledSchemeEmailType, activeCount);
 
-                    return Task.FromResult(ActionStateEnum.Done);
+                    return Task.FromResult(ActionStateEnum.Complete);
                 }
             }
             catch (Exception err)
@@ -74,7 +74,7 @@ namespace EVDEFEN.Tasks.Processor
                 if (result?.WorkItem?.PostponedUntil != null && (DateTime.UtcNow - result.WorkItem.PostponedUntil.Value).TotalMinutes <= 15)
                 {
                     ((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(5);
-                    return Task.FromResult(ActionStateEnum.Done);
+                    return Task.FromResult(ActionStateEnum.Complete);
                 }
 
                 return Task.FromResult(ActionStateEnum.Error);
@@ -84,7 +84,7 @@ namespace EVDEFEN.Tasks.Processor
                 context.PopBusinessContext();
             }
 
-            return Task.FromResult(ActionStateEnum.Done);
+            return Task.FromResult(ActionStateEnum.Complete);
         }
 
         protected override string DefaultTitle => "Check Disabled Scheme Action";

@@ -30,7 +30,7 @@ namespace EVDEFEN.Tasks.Processor
             {
                 // Two checks are queued: the disabler is mailed after one hour and scheme managers
                 // after three. Each rechecks state when it runs.
-                if (DataFabric.Settings.GlobalSettings.SendEmailIfSchemeDisabled)
+                if (Settings.GlobalSettings.SendEmailIfSchemeDisabled)
                 {
                     var tsk1 = new CheckDisabledSchemeTask(scheme.Id, scheme.Disabled,
                         DisabledSchemeTypeOfEmailEnum.First);

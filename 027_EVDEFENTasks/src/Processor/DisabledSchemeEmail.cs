@@ -21,7 +21,7 @@ namespace EVDEFEN.Tasks.Processor
         public static Email Send(DataContext dataContext, Scheme scheme, DisabledSchemeTypeOfEmailEnum emailType, int activeCount)
         {
             // Email text is rendered in the back-office culture, not the caller's.
-            using (new CultureDomain(DataFabric.Settings.GlobalSettings.BackofficeCulture))
+            using (new CultureDomain(Settings.GlobalSettings.BackofficeCulture))
             {
                 DisabledSchemeEmail mail = new DisabledSchemeEmail();
 
@@ -38,7 +38,7 @@ namespace EVDEFEN.Tasks.Processor
                 var disabler = ObjectFabric.SearchObjects<ApplicationUser>(new List<BackendParameter>
                 {
                     new BackendParameter("username", scheme.DisabledByUserName)
-                }, dataContext).FirstOrDefault();
+                }, dataContext, false).FirstOrDefault();
 
                 // With no matching user account the method returns null and no email is queued,
                 // including the Second email to managers.
@@ -70,21 +70,27 @@ namespace EVDEFEN.Tasks.Processor
                 
                 return mail.Send(dataContext, subject, variables, "Disabled scheme checker task",
                     to, "", "" ,
-                    priority:30, templateName: templateNamed, type: EmailTypeEnum.Queued);
+                    safe_interval: 30, templateName: templateNamed, attachments: null, emailType: EmailTypeEnum.System);
             }
         }
 
+
+        private void WriteError(string message)
+        {
+            // Logged only; no mail is queued for the missing user.
+            Log.ForContext<DisabledSchemeEmail>().Error(message);
+        }
 
         static List<ApplicationUser> GetSchemeManagers(DataContext context)
         {
             List<BackendParameter> parameters = new List<BackendParameter>
             {
-                new BackendParameter("ApplicationUserRole", (int)ApplicationUserRoleEnum.SchemeManager,
-                    BackendParameterCompareEnum.ContainsBitMask),
+                new BackendParameter("ApplicationUserRole", (int)ApplicationUserRoleEnum.SchemeEditor,
+                    BackendParameterCompareEnum.BitExists),
                 new BackendParameter("IsDeleted", false)
             };
 
-            return ObjectFabric.SearchObjects(typeof(ApplicationUser), parameters, context).OfType<ApplicationUser>().ToList();
+            return ObjectFabric.SearchObjects(typeof(ApplicationUser), parameters, context, false).OfType<ApplicationUser>().ToList();
         }
 
         private static readonly string[] _intWords =

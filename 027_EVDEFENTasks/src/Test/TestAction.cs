@@ -20,7 +20,7 @@ public class TestAction : ActionBase
         CancellationToken ct)
     {
         // Always Pending, so this action never finishes on its own.
-        return Task.FromResult(ActionStateEnum.Pending);
+        return Task.FromResult(ActionStateEnum.Running);
     }
 
     protected override string DefaultTitle => "TestAction";

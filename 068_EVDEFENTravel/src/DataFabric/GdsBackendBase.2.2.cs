@@ -8,7 +8,7 @@ using BrivoLio;
 using BrivoLio.Diagnostic;
 using BrivoLio.Translate;
 using BelbeRix;
-using QuickGraph;
+using QuikGraph;
 using Serilog;
 using EVDEFEN.Incidents.StorageLib;
 using EVDEFEN.Messaging.Client;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
-using QuickGraph;
+using QuikGraph;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Processor;

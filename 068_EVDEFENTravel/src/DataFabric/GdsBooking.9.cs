@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.XPath;
 using Newtonsoft.Json;
-using QuickGraph;
+using QuikGraph;
 using Serilog;
 using EVDEFEN.Configuration;
 using BrivoLio;

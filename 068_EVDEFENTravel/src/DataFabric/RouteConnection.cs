@@ -1,4 +1,4 @@
-using QuickGraph;
+using QuikGraph;
 using System;
 using System.Linq;
 using EVDEFEN.Travel.DataFabric.Gds;

@@ -1,3 +1,4 @@
+using EVDEFEN.Travel.DataFabric;
 using Microsoft.Kiota.Abstractions;
 
 

@@ -53,7 +53,7 @@ public class MailDeliveryCheckWorker : BackgroundService
         await using var parentContext = new DataContext();
         parentContext.CoreClient = _coreConnection.CreateCoreClient();
         var coreClient = parentContext.CoreClient;
-        await coreClient.ConnectAsync(OwnerTypeEnum.Local, parentContext.ContextStrongId, nameof(MailDeliveryCheckWorker), ct);
+        await coreClient.ConnectAsync(OwnerTypeEnum.Daemon, parentContext.ContextStrongId, nameof(MailDeliveryCheckWorker), ct);
 
         _logger.LogDebug("Main cycle started for {ClienName}", Manager.Default.InstanceDescriptor.ClientName);
         while (!ct.IsCancellationRequested)

@@ -8,6 +8,16 @@ namespace EVDEFEN.Mailer.Http
     /// </summary>
     public class Attachment
     {
+        public Attachment()
+        {
+        }
+
+        public Attachment(EmailAttachment attachment)
+        {
+            FileName = attachment.Name;
+            Base64Content = attachment.Body == null ? null : Convert.ToBase64String(attachment.Body);
+        }
+
         public string FileName { get; set; }
 
         public string Base64Content { get; set; }

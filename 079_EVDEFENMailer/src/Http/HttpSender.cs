@@ -16,7 +16,6 @@ using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Mail;
 using EVDEFEN.Mailer;
-using EVDEFEN.Mailer.Smtp;
 using System.Net.Http.Headers;
 
 using Newtonsoft.Json.Linq;

@@ -148,11 +148,11 @@ namespace EVDEFEN.Mailer.Pop3
         {
             List<BackendParameter> parameters = new()
             {
-                new BackendParameter("ServerId", this.ServerId, BackendParameterCompareEnum.EqualTo)
+                new BackendParameter("ServerId", this.ServerId, BackendParameterCompareEnum.EQ)
             };
 
             // Returns the MessageIds of rows stored for this ServerId.
-            return ObjectFabric.SearchIds(typeof(Pop3ServerMail), parameters, context);
+            return ObjectFabric.SearchIds(typeof(Pop3ServerMail), parameters, context, false);
         }
 
         [System.Diagnostics.CodeAnalysis.MemberNotNullWhen(true, nameof(_pop3Client))]

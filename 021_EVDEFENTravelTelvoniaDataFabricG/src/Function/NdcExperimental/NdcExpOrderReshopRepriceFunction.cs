@@ -1,3 +1,4 @@
+using EVDEFEN.Travel.DataFabric;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;

@@ -1,3 +1,5 @@
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.DataFabric;
 using SoapWebServices.Telvonia.Ndc21;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;

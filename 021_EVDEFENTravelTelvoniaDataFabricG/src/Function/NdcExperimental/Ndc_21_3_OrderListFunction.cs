@@ -1,3 +1,4 @@
+using EVDEFEN.Travel.DataFabric.Gds;
 using SoapWebServices.Telvonia.Ndc21;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;

@@ -162,7 +162,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
             LastReply = await commitFunc.CommitAndRetrieveAsync(context, ct).ConfigureAwait(false);
             if (LastReply is null) return false;
 
-            PNR_ReplyDataElementsMasterDataElementsIndiv6[]? fmElements = LastReply?.dataElementsMaster?.dataElementsIndiv?.Where(x => string.Equals(x.elementManagementData.segmentName, "FM")).ToArray();
+            PNR_ReplyDataElementsMasterDataElementsIndiv[]? fmElements = LastReply?.dataElementsMaster?.dataElementsIndiv?.Where(x => string.Equals(x.elementManagementData.segmentName, "FM")).ToArray();
             // Commission is rewritten unless some FM element applies to the whole booking, meaning
             // it has no ST segment references. When it is rewritten, existing FM elements are
             // cancelled and a single zero-commission element replaces them.
@@ -187,7 +187,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
             }
 
             _logger.Debug("Cashed FOPs = {FOPS}", string.Join("; ", _cachedFops?.Select(fop => $"{fop?.elementManagementData?.reference?.number} - {fop?.otherDataFreetext?.FirstOrDefault()?.longFreetext}, refs= {string.Join(", ", fop?.referenceForDataElement?.Select(r => r?.qualifier + "-" + r?.number) ?? Array.Empty<string>())} ").ToArray() ?? Array.Empty<string>())); 
-            PNR_ReplyDataElementsMasterDataElementsIndiv6[]? currentFops = CollectFops(LastReply);
+            PNR_ReplyDataElementsMasterDataElementsIndiv[]? currentFops = CollectFops(LastReply);
             _logger.Debug("Current FOPs = {FOPS}", string.Join("; ", currentFops?.Select(fop => $"{fop?.elementManagementData?.reference?.number} - {fop?.otherDataFreetext?.FirstOrDefault()?.longFreetext}, refs= {string.Join(", ", fop?.referenceForDataElement?.Select(r => r?.qualifier + "-" + r?.number) ?? Array.Empty<string>())} ").ToArray() ?? Array.Empty<string>())); 
             // The form of payment for this ticket is matched by comparing the element reference
             // number with the ticket RFIC, ignoring case.
@@ -233,7 +233,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
             // no further retry.
             if (!ret && exchFunction.NeedErrorProcessing && BrivoLio.Settings.AmadeusSettings.AmadeusResponsesTryToRemoveCommission.Any(x => exchFunction.ErrorDetail?.Contains(x) is true))
             {
-                PNR_ReplyDataElementsMasterDataElementsIndiv6[]? fmToRemoveElements = LastReply?.dataElementsMaster?.dataElementsIndiv?.Where(x =>
+                PNR_ReplyDataElementsMasterDataElementsIndiv[]? fmToRemoveElements = LastReply?.dataElementsMaster?.dataElementsIndiv?.Where(x =>
                         string.Equals(x.elementManagementData.segmentName, "FM")
                         && x.miscellaneousRemarks?.remarks?.Any(r => r.type == "RM" && string.Equals(r.freetext, TRY_TO_REMOVE_COMMISSION, StringComparison.Ordinal)) is true)
                     .ToArray();

@@ -1,3 +1,4 @@
+using EVDEFEN.Travel.DataFabric;
 using System;
 using System.Linq;
 using System.Numerics;
@@ -14,12 +15,6 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor;
 using EVDEFEN.Travel.Processor.Actions;
 using webservices.amadeus;
-using BaggageServices = webservices.amadeus.ServiceFareInformationReply2;
-using PriceFarePBToken = webservices.amadeus.PricePNRWithLowerFaresReply7;
-using PriceFareTicketPricing = webservices.amadeus.TicketPricePNRReply3;
-using Decoder = webservices.amadeus.TripParserPNRReply1;
-using DisplayTqt = webservices.amadeus.DisplayQualifiedTransportationTicketReply2;
-using TST_IndicToFareBasisType = webservices.amadeus.TST_IndicToFareBasisType1;
 using Serilog;
 using EVDEFEN.Guard.Base;
 using static EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function.Command_CrypticSegmentInfo;

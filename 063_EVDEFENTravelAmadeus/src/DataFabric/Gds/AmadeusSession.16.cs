@@ -5,10 +5,6 @@ using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using Body = webservices.amadeus.Fare_MasterPricerTravelBoardSearchReply.BodyType;
-using HostItem11 = webservices.amadeus.POS_102152_KeepAliveReply.HostItemType11;
-using File = webservices.amadeus.POS_102152_KeepAliveReply.OriginatorReferenceType;
-using AnswerTarget = webservices.amadeus.Fare_MasterPricerTravelBoardSearchReply.AnswerTargetType;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 {
@@ -18,7 +14,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
         private readonly Dictionary<string, string> _companyNames = new Dictionary<string, string>();
         private readonly List<string> _addedYyZenbevia = new List<string>();
-        private webservices.amadeus.PNR_ReplyDataElementsMasterDataElementsIndiv6[] _cachedFops = null;
+        private webservices.amadeus.PNR_ReplyDataElementsMasterDataElementsIndiv[] _cachedFops = null;
 
         /// <summary>
         /// Builds a form-of-payment remark prefixed "PAX O/" or "INF O/". Text already carrying one

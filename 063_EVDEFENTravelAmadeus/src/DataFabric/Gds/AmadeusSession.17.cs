@@ -326,7 +326,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         return x.ParentIndex == toExchange.Ticket.PaxTatoo;
       }
 
-      internal bool IsFopWithPaxReference(PNR_ReplyDataElementsMasterDataElementsIndiv6 x)
+      internal bool IsFopWithPaxReference(PNR_ReplyDataElementsMasterDataElementsIndiv x)
       {
         // Only FM elements count. An FM with no references at all is treated as applying to this
         // passenger. The PT matcher is cached in ptReferenceMatch after the first use.
@@ -339,7 +339,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         return r.qualifier == "PT" && r.number == toExchange.Ticket.PaxTatoo;
       }
 
-      internal bool IsFormOfPaymentApplicable(PNR_ReplyDataElementsMasterDataElementsIndiv6 fop)
+      internal bool IsFormOfPaymentApplicable(PNR_ReplyDataElementsMasterDataElementsIndiv fop)
       {
         ReferencingDetailsType24[] referenceForDataElement = fop.referenceForDataElement;
         bool flag;
@@ -381,7 +381,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         return session.LastCommandError?.IndexOf(s, StringComparison.OrdinalIgnoreCase) >= 0;
       }
 
-      internal bool IsFopPaxReferenced(PNR_ReplyDataElementsMasterDataElementsIndiv6 x)
+      internal bool IsFopPaxReferenced(PNR_ReplyDataElementsMasterDataElementsIndiv x)
       {
         // Same rule as IsFopWithPaxReference, but it caches its matcher in a separate field,
         // ptReferenceMatchAlt.

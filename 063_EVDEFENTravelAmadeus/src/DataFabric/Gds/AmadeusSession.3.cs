@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         {
             // Candidates are all "FM" elements whose first free text has type "11". The first free
             // text is read unguarded, so an "FM" element with no free text throws here.
-            PNR_ReplyDataElementsMasterDataElementsIndiv6[] oldCommissions =
+            PNR_ReplyDataElementsMasterDataElementsIndiv[] oldCommissions =
                 reply.dataElementsMaster.dataElementsIndiv
                     .Where(dEl =>
                            dEl.elementManagementData.segmentName == "FM" &&

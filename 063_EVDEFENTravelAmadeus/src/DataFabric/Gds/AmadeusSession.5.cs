@@ -218,7 +218,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             DateTime pnrCreationDate = AmadeusDateHelper.GetDateTime(reply.securityInformation.secondRpInformation.creationDate, reply.securityInformation.secondRpInformation.creationTime);
             List<GdsQueueHistoryItem> queueHistory = new List<GdsQueueHistoryItem>();
 
-            foreach (PNR_ReplyDataElementsMasterDataElementsIndiv6 di in reply.dataElementsMaster.dataElementsIndiv)
+            foreach (PNR_ReplyDataElementsMasterDataElementsIndiv di in reply.dataElementsMaster.dataElementsIndiv)
             {
                 if (di.elementManagementData.segmentName == "OP")
                 {

@@ -55,7 +55,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     try
                     {
                         //Check FOP exists
-                        PNR_ReplyDataElementsMasterDataElementsIndiv6[] fopElements = reply.dataElementsMaster.dataElementsIndiv
+                        PNR_ReplyDataElementsMasterDataElementsIndiv[] fopElements = reply.dataElementsMaster.dataElementsIndiv
                             .Where(dEl => dEl.elementManagementData?.segmentName == "FP" && dEl.otherDataFreetext is { Length: not 0 } && dEl.otherDataFreetext[0].freetextDetail.type == "16")
                             .ToArray();
 

@@ -1,3 +1,4 @@
+using EVDEFEN.API.Internal;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -73,7 +73,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 			}
 		}
 
-		private static void ProcessFdElement(DataContext context, GdsBooking book, PNR_ReplyDataElementsMasterDataElementsIndiv6 elementsIndiv)
+		private static void ProcessFdElement(DataContext context, GdsBooking book, PNR_ReplyDataElementsMasterDataElementsIndiv elementsIndiv)
 		{
 			// --- Guard ---
 			if (elementsIndiv?.otherDataFreetext == null) 
@@ -177,7 +177,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
 		}
 
-		private static void ProcessSsrDocs(DataContext context, GdsBooking book, PNR_ReplyDataElementsMasterDataElementsIndiv6 ssr)
+		private static void ProcessSsrDocs(DataContext context, GdsBooking book, PNR_ReplyDataElementsMasterDataElementsIndiv ssr)
 		{
 			if (ssr.serviceRequest?.ssr == null || ssr.serviceRequest.ssr.type != "DOCS")
 				return;

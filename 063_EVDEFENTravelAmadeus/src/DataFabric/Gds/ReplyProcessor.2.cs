@@ -164,7 +164,7 @@ public partial class ReplyProcessor
         if (reply == null) throw new ArgumentNullException("reply");
         if (reply.dataElementsMaster?.dataElementsIndiv == null) return;
 
-        foreach (webservices.amadeus.PNR_ReplyDataElementsMasterDataElementsIndiv6 ssr in reply.dataElementsMaster.dataElementsIndiv)
+        foreach (webservices.amadeus.PNR_ReplyDataElementsMasterDataElementsIndiv ssr in reply.dataElementsMaster.dataElementsIndiv)
         {
             // Elements other than SSR and FD are ignored.
             if (ssr.elementManagementData.segmentName == "SSR") ProcessSsrDocs(context, book, ssr);
@@ -172,7 +172,7 @@ public partial class ReplyProcessor
         }
     }
 
-    private static void ProcessFdElement(DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book, webservices.amadeus.PNR_ReplyDataElementsMasterDataElementsIndiv6 elementsIndiv)
+    private static void ProcessFdElement(DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book, webservices.amadeus.PNR_ReplyDataElementsMasterDataElementsIndiv elementsIndiv)
     {
         if (elementsIndiv?.otherDataFreetext == null)
             return;
@@ -254,7 +254,7 @@ public partial class ReplyProcessor
         }
     }
 
-    private static void ProcessSsrDocs(DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book, webservices.amadeus.PNR_ReplyDataElementsMasterDataElementsIndiv6 ssr)
+    private static void ProcessSsrDocs(DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book, webservices.amadeus.PNR_ReplyDataElementsMasterDataElementsIndiv ssr)
     {
         if (ssr.serviceRequest?.ssr == null || ssr.serviceRequest.ssr.type != "DOCS")
             return;

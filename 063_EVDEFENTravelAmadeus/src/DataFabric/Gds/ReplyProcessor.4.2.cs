@@ -196,7 +196,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         /// Unknown qualifiers are dropped. An infant reference adds "INF" to the passenger number,
         /// so "2" becomes "2INF". An element with no references gives an empty array.
         /// </summary>
-        internal static GdsReference[] BuildReferences(PNR_ReplyDataElementsMasterDataElementsIndiv6 el)
+        internal static GdsReference[] BuildReferences(PNR_ReplyDataElementsMasterDataElementsIndiv el)
         {
             var references = new List<GdsReference>();
             if(el.referenceForDataElement == null)

@@ -155,7 +155,7 @@ public partial class ReplyProcessor
         return resultList.ToArray();
     }
 
-    internal static GdsReference[] BuildReferences(PNR_ReplyDataElementsMasterDataElementsIndiv6 el)
+    internal static GdsReference[] BuildReferences(PNR_ReplyDataElementsMasterDataElementsIndiv el)
     {
         var res = new List<GdsReference>();
         // A null reference list gives an empty array. Qualifiers other than ST, PT, PI and OT are

@@ -24,7 +24,7 @@ public partial class ReplyProcessor
         /// call.
         /// </summary>
         internal void ProcessEmdTicket(string emdNo, GdsReference[] references, string tktType, Match m, bool isLightTicketing, DateTime tktIssued, MoneyValue tktTotal,
-            PNR_ReplyDataElementsMasterDataElementsIndiv6 dEl)
+            PNR_ReplyDataElementsMasterDataElementsIndiv dEl)
         {
             // Removes the number from the pending set before the early return below, so an EMD
             // without a booking reference is still counted as handled.

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
     {
         private sealed partial class ReplyScope
         {
-            internal async Task ApplyEmdTicket(string emdNo, GdsReference[] references, string tktType, Match m, bool isLightTicketing, DateTime tktIssued, MoneyValue tktTotal, PNR_ReplyDataElementsMasterDataElementsIndiv6 dEl)
+            internal async Task ApplyEmdTicket(string emdNo, GdsReference[] references, string tktType, Match m, bool isLightTicketing, DateTime tktIssued, MoneyValue tktTotal, PNR_ReplyDataElementsMasterDataElementsIndiv dEl)
             {
                 // This number is now handled as an EMD, so any ticket recorded under it is dropped
                 // first. This happens even if the method returns early below.

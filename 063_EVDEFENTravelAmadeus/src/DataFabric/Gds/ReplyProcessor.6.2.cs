@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
       /// replaces any stored copy on the booking. tktIssued and tktTotal only fill gaps; a null
       /// total keeps the stored amount.
       /// </summary>
-      internal async Task ProcessTicket(string ticketNo, PNR_ReplyDataElementsMasterDataElementsIndiv6 dEl, System.Text.RegularExpressions.Match m, DateTime tktIssued, MoneyValue? tktTotal, string tktType)
+      internal async Task ProcessTicket(string ticketNo, PNR_ReplyDataElementsMasterDataElementsIndiv dEl, System.Text.RegularExpressions.Match m, DateTime tktIssued, MoneyValue? tktTotal, string tktType)
       {
         // Removed first so this number no longer counts as unprocessed, even if a later step
         // throws.

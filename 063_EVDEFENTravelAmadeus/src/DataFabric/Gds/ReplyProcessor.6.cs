@@ -27,7 +27,7 @@ public partial class ReplyProcessor
         /// its stored record, then swapped for the new one, so the booking keeps one entry per
         /// ticket number.
         /// </summary>
-        internal async Task ProcessTicketRecord(string ticketNo, PNR_ReplyDataElementsMasterDataElementsIndiv6 dEl, Match m, DateTime tktIssued, MoneyValue tktTotal, string tktType)
+        internal async Task ProcessTicketRecord(string ticketNo, PNR_ReplyDataElementsMasterDataElementsIndiv dEl, Match m, DateTime tktIssued, MoneyValue tktTotal, string tktType)
         {
             // The number leaves the unprocessed set before the record type is checked, so a record
             // with an unsupported type still counts as handled.

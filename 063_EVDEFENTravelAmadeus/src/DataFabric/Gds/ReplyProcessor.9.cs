@@ -277,7 +277,7 @@ public partial class ReplyProcessor
                 var fopList = new List<string>();
                 var mepsData = new List<MepData>();
                 
-                foreach (PNR_ReplyDataElementsMasterDataElementsIndiv6 segment in reply.dataElementsMaster.dataElementsIndiv)
+                foreach (PNR_ReplyDataElementsMasterDataElementsIndiv segment in reply.dataElementsMaster.dataElementsIndiv)
                 {
                     if (segment.elementManagementData.segmentName == "FA")
                     {
@@ -767,7 +767,7 @@ public partial class ReplyProcessor
         // Stores or updates a partial-exchange or miscellaneous ticket. It is always non-actual,
         // and its type is ContractualExch for "CO" and Exchanged otherwise.
         async Task ApplyEmdTicket(string ticketNo, GdsReference[] refs, string type,
-            Match mp06, bool isMisc, DateTime dateTktPrint, MoneyValue? netValue, PNR_ReplyDataElementsMasterDataElementsIndiv6 segment)
+            Match mp06, bool isMisc, DateTime dateTktPrint, MoneyValue? netValue, PNR_ReplyDataElementsMasterDataElementsIndiv segment)
         {
             var gdsTicket = await book.ManageTickets(context)
                 .GetByTicketNoAsync(ticketNo, SearchTktReturnType.ReturnNullOnNotFound, ct).ConfigureAwait(false);
@@ -871,7 +871,7 @@ public partial class ReplyProcessor
 
         // Stores or updates a regular ticket. SegRefers collects both ST segment numbers and
         // passenger indexes resolved from PT references.
-        async Task ProcessTicketRecord(string ticketNo, PNR_ReplyDataElementsMasterDataElementsIndiv6 segment, Match mp06, DateTime dateTktPrint, MoneyValue? netValue, string type)
+        async Task ProcessTicketRecord(string ticketNo, PNR_ReplyDataElementsMasterDataElementsIndiv segment, Match mp06, DateTime dateTktPrint, MoneyValue? netValue, string type)
         {
             List<string> segRefs = [];
             var referenceForDataElements = segment.referenceForDataElement;

@@ -175,18 +175,18 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             return match.Groups["code"].Success ? match.Groups["code"].Value : null;
         }
 
-        private static string[] GetPaxTattoos(PNR_ReplyDataElementsMasterDataElementsIndiv6 item)
+        private static string[] GetPaxTattoos(PNR_ReplyDataElementsMasterDataElementsIndiv item)
         {
             // Returns an empty array, never null, so set comparisons always get an array.
             return item.referenceForDataElement?.Where(x => x.qualifier == "PT").Select(x => x.number).ToArray() ?? [];
         }
 
-        private static string[] GetSegmentTattoos(PNR_ReplyDataElementsMasterDataElementsIndiv6 item)
+        private static string[] GetSegmentTattoos(PNR_ReplyDataElementsMasterDataElementsIndiv item)
         {
             return item.referenceForDataElement?.Where(x => x.qualifier == "ST").Select(x => x.number).ToArray() ?? [];
         }
 
-        private static string GetRestrictionText(PNR_ReplyDataElementsMasterDataElementsIndiv6[] elements, string foundRestrictionText)
+        private static string GetRestrictionText(PNR_ReplyDataElementsMasterDataElementsIndiv[] elements, string foundRestrictionText)
         {
             if (foundRestrictionText == null) foundRestrictionText = string.Empty;
             var lines = foundRestrictionText.Split('\n');

@@ -21,6 +21,7 @@ using EVDEFEN.Travel.Processor.PnlChange.Empty;
 using EVDEFEN.Travel.Processor.PnlChange;
 using EVDEFEN.Travel.FareRule;
 using EVDEFEN.Travel.Processor.Actions;
+using EVDEFEN.Travel.Processor.OptionalService;
 using Serilog;
 using Serilog.Events;
 using WebLogBase;

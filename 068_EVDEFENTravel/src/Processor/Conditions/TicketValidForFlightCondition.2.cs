@@ -1,5 +1,5 @@
 using BrivoLio;
-using QuickGraph;
+using QuikGraph;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

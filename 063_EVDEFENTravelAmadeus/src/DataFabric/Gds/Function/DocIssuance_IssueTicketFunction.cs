@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
     {
         private string _issuingCarrier;
 
-        private PNR_ReplyDataElementsMasterDataElementsIndiv6 _ticketElement;
+        private PNR_ReplyDataElementsMasterDataElementsIndiv _ticketElement;
 
         private string[] _tstTattoos;
 
@@ -408,7 +408,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         /// Revalidates an existing ticket. The ticket element, segments and coupons go into the
         /// reference chain, and no TST or passenger reference is sent.
         /// </summary>
-        public async Task<bool> RevalidateTicketAsync(DataContext context, PNR_ReplyDataElementsMasterDataElementsIndiv6 ticketElement, string[] cpnNums, string[] segTatoos, CancellationToken ct)
+        public async Task<bool> RevalidateTicketAsync(DataContext context, PNR_ReplyDataElementsMasterDataElementsIndiv ticketElement, string[] cpnNums, string[] segTatoos, CancellationToken ct)
         {
             FunctionName = "DocIssuance_IssueTicket(Revalidate)";
             _tstTattoos = null;

@@ -1,3 +1,4 @@
+using EVDEFEN.Travel.DataFabric;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.amadeus;

@@ -1,3 +1,5 @@
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using webservices.amadeus;
 

@@ -1,3 +1,4 @@
+using EVDEFEN.Travel.DataFabric.Gds;
 using System;
 using System.Linq;
 using System.Threading;
