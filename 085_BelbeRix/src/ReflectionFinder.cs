@@ -20,16 +20,7 @@ public static class ReflectionFinder
 		if (_byShortName.TryGetValue(shortName, out var cached)) return cached;
 		foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
 		{
-			Type?[] types;
-			try
-			{
-				types = assembly.GetTypes();
-			}
-			catch (ReflectionTypeLoadException ex)
-			{
-				types = ex.Types;
-			}
-			foreach (var type in types)
+			foreach (var type in LoadableTypes(assembly))
 			{
 				if (type != null && DiagnosticHelper.ShortName(type) == shortName)
 					return _byShortName[shortName] = type;
@@ -37,6 +28,21 @@ public static class ReflectionFinder
 		}
 		return null;
 	}
+	/// <summary>
+	/// The types of an assembly that could be loaded; a type that failed to load stands as null.
+	/// </summary>
+	private static Type?[] LoadableTypes(Assembly assembly)
+	{
+		try
+		{
+			return assembly.GetTypes();
+		}
+		catch (ReflectionTypeLoadException ex)
+		{
+			return ex.Types;
+		}
+	}
+
 	/// <summary>
 	/// Every loaded class whose full name starts with one of the prefixes and that is assignable
 	/// to baseType (a subclass or an implementation of an interface), except baseType itself.
@@ -50,16 +56,7 @@ public static class ReflectionFinder
 		foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
 		{
 			if (assembly.IsDynamic) continue;
-			Type?[] types;
-			try
-			{
-				types = assembly.GetTypes();
-			}
-			catch (ReflectionTypeLoadException ex)
-			{
-				types = ex.Types;
-			}
-			foreach (var type in types)
+			foreach (var type in LoadableTypes(assembly))
 			{
 				if (type == null || type == baseType || !type.IsClass || type.IsAbstract || type.ContainsGenericParameters)
 					continue;
