@@ -15,6 +15,7 @@ using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.History;
+using History = EVDEFEN.Travel.DataFabric.Gds.History;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {

@@ -15,6 +15,7 @@ using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
 
 using SoapWebServices.Telvonia.Ndc;
+using History = EVDEFEN.Travel.DataFabric.Gds.History;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {

@@ -20,6 +20,7 @@ using EVDEFEN.Travel.Processor.Actions;
 using SoapWebServices.Telvonia.Ndc;
 using SoapWebServices.Telvonia.Ndc.FareBasis;
 using IPaxRequest = EVDEFEN.Travel.DataFabric.Ndc.IPaxRequest;
+using History = EVDEFEN.Travel.DataFabric.Gds.History;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {

@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 	/// Session type whose cached booking records are PNRViewRS responses from the JallaNex SOAP
 	/// service.
 	/// </summary>
-	public class TelvoniaSession : EVDEFEN.API.Internal.GdsSessionOptimization, EVDEFEN.Travel.DataFabric.Gds.IGdsSessionCaching<PNRViewRS>
+	public partial class TelvoniaSession : EVDEFEN.API.Internal.GdsSessionOptimization, EVDEFEN.Travel.DataFabric.Gds.IGdsSessionCaching<PNRViewRS>
 	{
 		/// <summary>
 		/// Sets no state of its own.

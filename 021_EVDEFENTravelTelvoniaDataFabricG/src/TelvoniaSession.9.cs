@@ -182,7 +182,7 @@ public partial class TelvoniaSession : EVDEFEN.API.Internal.GdsSessionOptimizati
         return converted;
     }
 
-    private static void LineTrace()
+    protected static void LineTrace()
     {
         // File info is requested so the caller's file name and line can be logged; frame 1 is the
         // method that called LineTrace.

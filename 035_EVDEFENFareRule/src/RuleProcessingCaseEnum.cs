@@ -20,6 +20,8 @@ namespace EVDEFEN.FareRule
 		RefundServiceFee,
 		PossibleNoShow,
 		MultiResult,
-		IncompleteFareComponentResults
+		IncompleteFareComponentResults,
+		// the names below are used by callers in this tree
+		ExceptionDuringProcessing = 15,
 	}
 }

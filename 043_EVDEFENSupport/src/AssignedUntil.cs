@@ -20,6 +20,22 @@ namespace EVDEFEN.Support
 		/// appended to keep stored numbers valid.
 		/// </summary>
 		Hour_3,
-		Hour_6
+		Hour_6,
+		// the names below are used by callers in this tree
+		OneHour = 15,
+		TwoHours = 16,
+		ThreeHours = 17,
+		SixHours = 18,
+		EightHours = 19,
+		TwelveHours = 20,
+		OneDay = 21,
+		TwoDays = 22,
+		ThreeDays = 23,
+		OneWeek = 24,
+		TwoWeeks = 25,
+		ThreeWeeks = 26,
+		OneMonth = 27,
+		TwoMonths = 28,
+		Undefined = 29,
 	}
 }

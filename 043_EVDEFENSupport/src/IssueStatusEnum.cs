@@ -10,6 +10,9 @@ namespace EVDEFEN.Support
 		Answered = 0x04,
 		Locked = 0x08,
 		Closed = 0x10,
-		Deleted = 0x20
+		Deleted = 0x20,
+		// the names below are used by callers in this tree
+		MarkedAsDeleted = 64,
+		Read = 128,
 	}
 }

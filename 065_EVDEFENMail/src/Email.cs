@@ -188,6 +188,49 @@ public class Email : PersistentObject
     public bool Failed { get; set; }
 
     /// <summary>
+    /// Error of the last sending attempt; null after a successful one.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("SendingErrorMsg", Order = 25)]
+    public string SendingErrorMsg { get; set; }
+
+    /// <summary>
+    /// What the mail server answered to the last successful attempt.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("ServerResponse", Order = 26)]
+    public string ServerResponse { get; set; }
+
+    /// <summary>
+    /// The mail server chosen for the message (its ServerInfoBase.SendingWith label).
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("SendingWith", MaxLength = 500, Order = 27)]
+    public string SendingWith { get; set; }
+
+    /// <summary>
+    /// The message goes to each address of the recipient list (EmailToList rows of ToListId) in a
+    /// message of its own.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("SendSeparateEmails", Order = 28)]
+    public bool SendSeparateEmails { get; set; }
+
+    /// <summary>
+    /// Key of the message's EmailToList rows.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("ToListId", Order = 29)]
+    public Guid ToListId { get; set; }
+
+    /// <summary>
+    /// A test message (sent by the e-mail settings check, for one).
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("IsTest", Order = 30)]
+    public bool IsTest { get; set; }
+
+    /// <summary>
     /// Attachments loaded by GetAttachmentsAsync; ones added to the list are stored with the next
     /// save of the e-mail.
     /// </summary>
@@ -212,9 +255,41 @@ public class Email : PersistentObject
         return _attachments;
     }
 
+    /// <summary>
+    /// The e-mail's attachment rows, loaded and kept as GetAttachmentsAsync does.
+    /// </summary>
+    public List<EmailAttachment> GetAttachments(DataContext context)
+    {
+        if (_attachments != null) return _attachments;
+        _attachments = EmailId == 0
+            ? new List<EmailAttachment>()
+            : ObjectFabric.SearchObjects<EmailAttachment>(
+                new List<BackendParameter> { new BackendParameter("EmailId", EmailId) }, context, false);
+        return _attachments;
+    }
+
+    /// <summary>
+    /// The document stored in the e-mail row itself (Attachment, AttachmentFileName) as an
+    /// attachment; none when there is no document.
+    /// </summary>
+    public EmailAttachment[] GetMainAttachments()
+    {
+        if (Attachment == null) return [];
+        return [new EmailAttachment { EmailId = EmailId, Name = AttachmentFileName, Body = Attachment }];
+    }
+
+    /// <summary>
+    /// The recipients of a message sent separately to each address (rows of ToListId).
+    /// </summary>
+    public List<EmailToListItem> GetToList(DataContext context)
+    {
+        return ToListId == Guid.Empty ? new List<EmailToListItem>() : GetAggregated<EmailToListItem>(context);
+    }
+
     public override async ValueTask<bool> OnAfterSaveAsync(BackendBase backend, DataContext context, bool keepEdit, bool saveWithoutChildren, CancellationToken ct)
     {
         var result = await base.OnAfterSaveAsync(backend, context, keepEdit, saveWithoutChildren, ct).ConfigureAwait(false);
+        if (saveWithoutChildren) return result;
         foreach (var attachment in _attachments ?? [])
         {
             if (attachment.EmailAttachId != 0) continue;

@@ -61,4 +61,9 @@ public enum EmailTypeEnum
     MayContainPersonalData,
     NonSyncTicketOnCondition,
     TgSystemicEmail,
+    // the names below are used by callers in this tree
+    Other = 56,
+    ResetUserPassword = 57,
+    Reports = 58,
+    Reservation = 59,
 }

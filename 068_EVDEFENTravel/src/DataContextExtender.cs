@@ -16,5 +16,13 @@ namespace EVDEFEN.Travel
 		{
 			context["SchemeProcessingPcc"] = operationalPcc;
 		}
+
+		/// <summary>
+		/// The office (PCC) of the given system, read-only; null when the PCC is blank or unknown.
+		/// </summary>
+		public static DataFabric.GdsOfficeInfo GetOfficeInfo(this DataContext context, GdsEnum gds, string pcc)
+		{
+			return DataFabric.GdsOfficeInfo.GetOfficeInfo(context, gds, pcc, false);
+		}
 	}
 }

@@ -87,7 +87,6 @@ namespace EVDEFEN.Security.ProtectedClient { }
 namespace EVDEFEN.Software { }
 namespace EVDEFEN.Tasks.W2 { }
 namespace EVDEFEN.Translate.Global.SchemaToSchema { }
-namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Session.AmadeusSession { }
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Transport { }
 namespace EVDEFEN.Travel.Api.GdsWorkflow { }
 namespace EVDEFEN.Travel.CodeTable { }

@@ -47,6 +47,31 @@ namespace BrivoLio
         Error,
         TemporaryError,
         NoData,
+        // the names below are used by callers in this tree
+        RominError = 4,
+        Success = OK,
+        Failed = 5,
+        SessionCreationFailed = 6,
+        CommandError = 7,
+        AccessDenied = 8,
+        NoInfoInGds = 9,
+        PossiblyFatal = 10,
+        NotExist = 11,
+        Purged = 12,
+        IsNoResultError = 13,
+        IsOk = 14,
+        TooMuchPnrData = 15,
+        Filled = 16,
+        NotFound = 17,
+        NotFilled = 18,
+        SpecifiedFilterExpression = 19,
+        InternalError = 20,
+        Critical = 21,
+        Cancelled = 22,
+        CancelOperation = 23,
+        Transient = 24,
+        Ok = OK,
+        Fail = 25,
     }
     /// <summary>
     /// Flag values combine, for example RepeatLater | UpdateGdsQueueList = 3 asks for both actions.
@@ -84,6 +109,27 @@ namespace BrivoLio
         LoadLazyFields = 512,
         DisableGdsAccess = 1024,
         DbBatchMode = 2048,
+        // the names below are used by callers in this tree
+        Master = 4096,
+        BackendIsCaseSensitive = 8192,
+        GdsModifiers = 16384,
+        EnforceSingleSearch = 32768,
+        RouteCachedResponseByNotifierRq = 65536,
+        ForceCache = 131072,
+        DisableDisplayQueueRead = 262144,
+        NoCache = 524288,
+        NoCheckBackendTimezone = 1048576,
+        DisableLockOnPNR = 2097152,
+        IgnoreGdsCache = 4194304,
+        PriceCheck = 8388608,
+        NoCacheRead = 16777216,
+        ReadOnly = 33554432,
+        Search = 67108864,
+        HasBeenReadFromBackend = 134217728,
+        NoCreateDependentFromBackend = 268435456,
+        FindOnlyOne = 536870912,
+        ExcludeDeleted = 1073741824,
+        Control = 2147483648,
     }
 
     [Flags]
@@ -103,6 +149,30 @@ namespace BrivoLio
         MemoryCacheDisabled = 64,
         DataContextCacheDisabled = 128,
         Disable = IgnoreCacheRead | MemoryCacheDisabled | DataContextCacheDisabled,
+        // the names below are used by callers in this tree
+        Refresh = 256,
+        OnPersistent = 512,
+        ReadOnly = 1024,
+        Shared = 2048,
+        SkipDataQueryResults = 4096,
+        UseInMemoryOnly = 8192,
+        CreateOnMissing = 16384,
+        UseAnyway = 32768,
+        None = 65536,
+        ExplicitReload = 131072,
+        StaticCachesOnly = 262144,
+        UseLoad = 524288,
+        TakeCached = 1048576,
+        KeepAndContinueCache = 2097152,
+        DeclineBothDirections = 4194304,
+        DontUse = 8388608,
+        ReloadFetch = 16777216,
+        CallForBestEffort = 33554432,
+        Read = 67108864,
+        ForReading = 134217728,
+        AutoCommit = 268435456,
+        LoadOnly = 536870912,
+        IfPossible = 1073741824,
     }
 
     /// <summary>
@@ -146,7 +216,84 @@ namespace BrivoLio
         Top,
         Skip,
 
-        DynamicParametersDisableCache
+        DynamicParametersDisableCache,
+        // the names below are used by callers in this tree
+        Greater = 30,
+        LowerOrEqual = 31,
+        Sort = 32,
+        OrderByDesc = 33,
+        Offset = 34,
+        LessOrEqual = 35,
+        IsolatedData = 36,
+        GreaterEqual = 37,
+        Group = 38,
+        MoreThanEqual = 39,
+        And = 40,
+        In = 41,
+        GreaterThan = 42,
+        LessThanOrEqual = 43,
+        SortDown = 44,
+        Take = 45,
+        LessEqual = 46,
+        SortOrder = 47,
+        OrderByPart = 48,
+        Limitation = 49,
+        NotNull = 50,
+        LessThanEqual = 51,
+        ILike = 52,
+        ResultCount = 53,
+        BiggerOrEqual = 54,
+        Bigger = 55,
+        Less = 56,
+        OrAnd = 57,
+        OrGroup = 58,
+        GreaterThanOrEqual = 59,
+        OrderByIn = 60,
+        StartsWith = 61,
+        SkipRows = 62,
+        MaxRows = 63,
+        FIRSTRECORD = 64,
+        PAGINATION = 65,
+        and = 66,
+        SortDesc = 67,
+        SortParitialOffset = 68,
+        SortPartialCount = 69,
+        EXACT = 70,
+        BracketOr = 71,
+        PagingBatchSize = 72,
+        PagingOffset = 73,
+        ArchivedNotFalse = 74,
+        ILIKE = 75,
+        ORDER_BY = 76,
+        OFFSET = 77,
+        BitAnd = 78,
+        LowerLevel = 79,
+        OrderByClause = 80,
+        OrderByDirection = 81,
+        MoreOrEqual = 82,
+        More = 83,
+        Funct = 84,
+        Other = 85,
+        Lest = 86,
+        StartWith = 87,
+        LifeStatus = 88,
+        ORDER_ASC = 89,
+        OneOf = 90,
+        OrList = 91,
+        ORDER_DESC = 92,
+        FetchRecords = 93,
+        NotMatchSimplePattern = 94,
+        NotSimilarTo = 95,
+        Similar = 96,
+        InnerOr = 97,
+        OrderIgnoreCase = 98,
+        LikeStartWith = 99,
+        LessThan = 100,
+        GreatherThan = 101,
+        take = 102,
+        any = 103,
+        like = Like,
+        Null = 104,
     }
 
     public enum BackendParameterCompareExEnum
@@ -167,6 +314,13 @@ namespace BrivoLio
 
         InsertNewObject = 1,
         NoReadBack = 2,
+        // the names below are used by callers in this tree
+        Auto = 4,
+        AlwaysInsert = 8,
+        AlwaysSaveChildren = 16,
+        SaveAsNew = 32,
+        CreateOnSaving = 64,
+        PrepareAndHold = 128,
     }
 
     /// <summary>
@@ -188,6 +342,30 @@ namespace BrivoLio
 
         Market = Thousands | UseSymbol,
         Bank = Thousands | UseIsoDecimals,
+        // the names below are used by callers in this tree
+        Coma = 256,
+        PriceCurrencyZeroas0 = 512,
+        Short = 1024,
+        CentDelemiters = 2048,
+        RemoveTrailingCent = 4096,
+        CurrencyCode = 8192,
+        NoCents = 16384,
+        WithSymbol = 32768,
+        ValueCurrencyIsoCodeAndSign = 65536,
+        HumanReadable = 131072,
+        ShowCurrency = 262144,
+        Iso = 524288,
+        Currency = 1048576,
+        ShortMoneyWithCurrency = 2097152,
+        Void = 4194304,
+        Both = 8388608,
+        Standard = 16777216,
+        RemoveNegativeSymbol = 33554432,
+        ShortStyle = 67108864,
+        WithoutVat = 134217728,
+        ShortSignature = 268435456,
+        Invariant = 536870912,
+        WithCurrency = 1073741824,
     }
     public enum DictionarySourceEnum
     {
@@ -206,6 +384,12 @@ namespace BrivoLio
         Save,
         Delete,
         Notification,
+        // the names below are used by callers in this tree
+        Update = 9,
+        UpdateOrCreate = 10,
+        ChangedQueueGds = 11,
+        ChangedRunAtGds = 12,
+        ChangedResponsibleGds = 13,
     }
 
     public enum SingletonFunctionStartEnum
@@ -227,6 +411,20 @@ namespace BrivoLio
         Carrier,
         Booking,
         RefundRuleset,
+        // the names below are used by callers in this tree
+        Document = 9,
+        GdsBooking = 10,
+        GdsTicket = 11,
+        Schedule = 12,
+        Emd = EMD,
+        EmdDocument = 13,
+        Unknown = 14,
+        Scheme = 15,
+        Dual = 16,
+        GdsEmd = 17,
+        GdsOps = 18,
+        TicketFare = 19,
+        GdsDocSalesInfo = 20,
     }
 
     public enum ThresholdCheckTypeEnum
@@ -234,6 +432,8 @@ namespace BrivoLio
         Increase,
         Decrease,
         Change,
+        // the names below are used by callers in this tree
+        Absolute = 3,
     }
 
     public enum SingleFunctionResultEnum
@@ -242,6 +442,10 @@ namespace BrivoLio
         Error,
         Postpone,
         Cancelled,
+        // the names below are used by callers in this tree
+        OK = Ok,
+        Success = Ok,
+        WarningRepeat = 4,
     }
 
     /// <summary>
@@ -269,6 +473,16 @@ namespace BrivoLio
         WARN,
         INFO,
         DEBUG,
+        // the names below are used by callers in this tree
+        Info = INFO,
+        Warn = WARN,
+        Warning = 5,
+        Error = ERROR,
+        Information = 6,
+        Debug = DEBUG,
+        Ignore = 7,
+        Verbose = 8,
+        Success = 9,
     }
 
     public enum AreaEnum

@@ -5,7 +5,7 @@ namespace BrivoLio;
 
 /// <summary>
 /// An amount of money in a currency. Either part may be missing: Empty has neither, Zero has an
-/// amount of 0 and no currency. Values are immutable and compare by amount and currency code
+/// amount of 0 (in the currency given, or none). Values are immutable and compare by amount and currency code
 /// (ignoring case). The text form is the invariant amount followed by the currency code, for
 /// example "1234.50 USD", which Parse reads back.
 /// </summary>
@@ -27,14 +27,50 @@ public sealed class MoneyValue : IEquatable<MoneyValue>
         ["UGX"] = 0, ["BHD"] = 3, ["KWD"] = 3, ["OMR"] = 3, ["JOD"] = 3, ["TND"] = 3, ["LYD"] = 3, ["IQD"] = 3,
     };
 
-    public static readonly MoneyValue Empty = new(null, null);
+    public static readonly MoneyValue Empty = new((decimal?)null, null);
 
-    public static readonly MoneyValue Zero = new(0m, null);
+    /// <summary>
+    /// An amount of 0 in the given currency (none when null).
+    /// </summary>
+    public static MoneyValue Zero(string? currency = null) => new(0m, currency);
+
+    /// <summary>
+    /// No amount and no currency, like Empty.
+    /// </summary>
+    public MoneyValue() : this((decimal?)null, null)
+    {
+    }
+
+    /// <summary>
+    /// The value read from its text form (see Parse): "1234.50 USD", "USD1234.50", "1234.50".
+    /// </summary>
+    public MoneyValue(string? text)
+    {
+        var value = Parse(text);
+        Amount = value.Amount;
+        Currency = value.Currency;
+    }
 
     public MoneyValue(decimal? amount, string? currency)
     {
         Amount = amount;
         Currency = string.IsNullOrWhiteSpace(currency) ? null : currency.Trim().ToUpperInvariant();
+    }
+
+    /// <summary>
+    /// A copy of value (Empty when null).
+    /// </summary>
+    public MoneyValue(MoneyValue? value) : this(value?.Amount, value?.Currency)
+    {
+    }
+
+    /// <summary>
+    /// An amount given as invariant text ("1234.50", "-12", "1,234.50") in the currency; blank
+    /// text gives no amount, other text that is not a number throws FormatException.
+    /// </summary>
+    public MoneyValue(string? amount, string? currency)
+        : this(string.IsNullOrWhiteSpace(amount) ? null : decimal.Parse(amount.Trim().Replace(",", ""), NumberStyles.Number, CultureInfo.InvariantCulture), currency)
+    {
     }
 
     public decimal? Amount { get; }
@@ -91,7 +127,7 @@ public sealed class MoneyValue : IEquatable<MoneyValue>
         var trimmed = text.Trim();
         if (trimmed.Length == 3 && trimmed.All(char.IsLetter))
         {
-            value = new MoneyValue(null, trimmed);
+            value = new MoneyValue((decimal?)null, trimmed);
             return true;
         }
         var m = ParseRegex.Match(trimmed);
@@ -171,6 +207,11 @@ public sealed class MoneyValue : IEquatable<MoneyValue>
         if (a is null || a.Amount is null) return new MoneyValue(-b.Amount, b.Currency);
         return new MoneyValue(a.Amount - b.Amount, CommonCurrency(a, b));
     }
+
+    /// <summary>
+    /// The same amount with the opposite sign, in the same currency.
+    /// </summary>
+    public static MoneyValue operator -(MoneyValue a) => a is null ? null! : new MoneyValue(-a.Amount, a.Currency);
 
     public static MoneyValue operator *(MoneyValue a, decimal factor) => new(a.Amount * factor, a.Currency);
 

@@ -273,6 +273,11 @@ namespace BrivoLio
         }
 
         /// <summary>
+        /// SaveAsync without keeping edit mode (like Save(context)).
+        /// </summary>
+        public Task<bool> SaveAsync(DataContext context, CancellationToken ct = default) => SaveAsync(context, false, ct);
+
+        /// <summary>
         /// SaveAsync IPersistentObject in Object Fabric and DataEngine Database
         /// </summary>
         /// <remarks>

@@ -4,7 +4,11 @@ namespace EVDEFEN.Security
     {
         Client,
         Support,
-        Robot
+        Robot,
+        // the names below are used by callers in this tree
+        Web = 3,
+        BackOffice = 4,
+        Backoffice = 5,
     }
 
     /// <summary>

@@ -11,6 +11,10 @@ namespace BelbeRix
         None = 0,
         PaxType = 1,
         Fop = 2,
-        AccountCodes = 4
+        AccountCodes = 4,
+        // the names below are used by callers in this tree
+        NoForcePaxTypes = 8,
+        NoFOP = 16,
+        NoAccountCodes = 32,
     }
 }

@@ -11,5 +11,13 @@ namespace BelbeRix
         Local,
         UtcZeroTimeAsUnspecified,
         DateOnly,
+        // the names below are used by callers in this tree
+        CutToMinutePrecision = 5,
+        RoundFractionalDigitsUse = 6,
+        DateTime = 7,
+        SqlServerLateFixTo = 8,
+        CorrectKind = 9,
+        SqlServerFixTo = 10,
+        ProcessNull = 11,
     }
 }

@@ -17,4 +17,7 @@ public enum GdsBookingUpdatePolicy
     /// Вручную.
     /// </summary>
     Manual,
+    // the names below are used by callers in this tree
+    ByChangeOnly = 3,
+    ByPeriod = 4,
 }

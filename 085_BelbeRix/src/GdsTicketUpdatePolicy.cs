@@ -22,4 +22,8 @@ public enum GdsTicketUpdatePolicy
     /// Вручную.
     /// </summary>
     Manual,
+    // the names below are used by callers in this tree
+    BeforeExecutionPeriod = 4,
+    BeforeFirstFlight = 5,
+    Period = 6,
 }

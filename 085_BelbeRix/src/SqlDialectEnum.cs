@@ -8,6 +8,12 @@ namespace BelbeRix
         CommonSql = 0,
         PostgreSql = 1,
         MSSql = 2,
-        SqLite = 3
+        SqLite = 3,
+        // the names below are used by callers in this tree
+        SqlServer = 4,
+        All = 5,
+        Any = 6,
+        Common = 7,
+        Sql = 8,
     }
 }

@@ -8,5 +8,8 @@ namespace BelbeRix
         Left,
         Center,
         Right,
+        // the names below are used by callers in this tree
+        NoTextAlign = 3,
+        RIGHT = Right,
     }
 }

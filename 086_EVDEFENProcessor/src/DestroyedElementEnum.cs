@@ -23,6 +23,20 @@ namespace EVDEFEN.Processor
         SsrCtc = 1024,
         CCardNo = 2048,
         CCardExpDate = 4096,
-        History = 8192
+        History = 8192,
+        // the names below are used by callers in this tree
+        Phones = 16384,
+        PaxFullNameInfo = 32768,
+        Emails = 65536,
+        DateOfBirth = 131072,
+        PaxPassportNumber = 262144,
+        PaxRedressNumber = 524288,
+        CardNumber = 1048576,
+        CardExpiration = 2097152,
+        DocSsrs = 4194304,
+        Ctcsm = 8388608,
+        Ctcse = 16777216,
+        CtcSsrs = 33554432,
+        HistoryItems = 67108864,
     }
 }

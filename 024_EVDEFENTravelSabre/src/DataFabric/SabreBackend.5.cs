@@ -14,6 +14,7 @@ using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds;
 using EVDEFEN.Travel.Sabre.Soap;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric;
 

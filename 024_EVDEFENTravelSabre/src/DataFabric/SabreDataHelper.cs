@@ -14,6 +14,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric
 {

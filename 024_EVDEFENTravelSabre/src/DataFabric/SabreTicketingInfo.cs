@@ -6,6 +6,7 @@ using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric
 {

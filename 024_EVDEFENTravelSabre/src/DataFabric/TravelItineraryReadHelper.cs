@@ -14,6 +14,7 @@ using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric
 {

@@ -1,6 +1,7 @@
 namespace EVDEFEN.Travel.Sabre.History {
 
-	using DataFabric;
+	using EVDEFEN.Travel.DataFabric;
+	using EVDEFEN.Travel.DataFabric.Gds;
 	using BrivoLio;
 	using Helpers;
 	using System.Threading;
@@ -17,7 +18,7 @@ namespace EVDEFEN.Travel.Sabre.History {
         /// same Id and class that this displayer is built with.
         /// </summary>
         private const int Id = 11015;
-        private const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Request;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Request;
 
         /// <summary>
         /// Payload that Record and RecordAsync store and ShowDetails reads back through GetData.
@@ -31,7 +32,7 @@ namespace EVDEFEN.Travel.Sabre.History {
         }
 
         public HistoryEventRemoveIrrelevantPqsOk()
-            : base(Id, ItemClass, DataFabric.History.SpecialIndicatorEnum.None)
+            : base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)
         { }
 
         /// <summary>

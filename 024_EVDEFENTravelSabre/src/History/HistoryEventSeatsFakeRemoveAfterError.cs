@@ -1,6 +1,7 @@
 namespace EVDEFEN.Travel.Sabre.History {
 
-	using DataFabric;
+	using EVDEFEN.Travel.DataFabric;
+	using EVDEFEN.Travel.DataFabric.Gds;
 	using BrivoLio;
 
 	/// <summary>
@@ -14,7 +15,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 		/// only the Id tells them apart.
 		/// </summary>
 		private const int Id = 11004;
-		private const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.CommandTransaction;
+		private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.CommandTransaction;
 
 		public class Data
 		{
@@ -30,7 +31,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 		}
 
 		public HistoryEventSeatsFakeRemoveAfterError()
-			: base(Id, ItemClass, DataFabric.History.SpecialIndicatorEnum.None)
+			: base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)
 		{ }
 
 		/// <summary>

@@ -1,6 +1,7 @@
 namespace EVDEFEN.Travel.Sabre.History {
 
-	using DataFabric;
+	using EVDEFEN.Travel.DataFabric;
+	using EVDEFEN.Travel.DataFabric.Gds;
 	using BrivoLio;
 
 	/// <summary>
@@ -14,7 +15,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 		/// no-segment case (11007), which has the same payload shape.
 		/// </summary>
 		private const int Id = 11008;
-		private const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.CommandTransaction;
+		private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.CommandTransaction;
 
 		/// <summary>
 		/// Same fields as the no-segment event. Only the Id and the title text differ between the
@@ -34,7 +35,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 		}
 
 		public HistoryEventSeatsRemoveAfterErrorNoSeats()
-			: base(Id, ItemClass, DataFabric.History.SpecialIndicatorEnum.None)
+			: base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)
 		{ }
 
 		/// <summary>

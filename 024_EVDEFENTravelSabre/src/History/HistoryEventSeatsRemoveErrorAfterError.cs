@@ -1,6 +1,7 @@
 namespace EVDEFEN.Travel.Sabre.History {
 
-	using DataFabric;
+	using EVDEFEN.Travel.DataFabric;
+	using EVDEFEN.Travel.DataFabric.Gds;
 	using BrivoLio;
 
 	/// <summary>
@@ -14,7 +15,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 		/// Filed under Exceptions, unlike the other seat-removal events, which use
 		/// CommandTransaction.
 		/// </summary>
-		private const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Exceptions;
+		private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Exceptions;
 
 		/// <summary>
 		/// Holds two separate errors. Error is the one that started the removal attempt, and
@@ -44,7 +45,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 		}
 
 		public HistoryEventSeatsRemoveErrorAfterError()
-			: base(Id, ItemClass, DataFabric.History.SpecialIndicatorEnum.None)
+			: base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)
 		{ }
 
 		/// <summary>

@@ -1,6 +1,7 @@
 namespace EVDEFEN.Travel.Sabre.History {
 
-	using DataFabric;
+	using EVDEFEN.Travel.DataFabric;
+	using EVDEFEN.Travel.DataFabric.Gds;
 	using BrivoLio;
 
 	/// <summary>
@@ -14,7 +15,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 		/// opposed to 11003 for a failed one.
 		/// </summary>
 		private const int Id = 11002;
-		private const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.CommandTransaction;
+		private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.CommandTransaction;
 
 		/// <summary>
 		/// Payload for a completed removal: the error that triggered it, the segment, and the seats
@@ -39,7 +40,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 		}
 
 		public HistoryEventSeatsRemovedAfterError()
-			: base(Id, ItemClass, DataFabric.History.SpecialIndicatorEnum.None)
+			: base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)
 		{ }
 
 		/// <summary>

@@ -1,8 +1,9 @@
 namespace EVDEFEN.Travel.Sabre.History {
 
-	using DataFabric;
+	using EVDEFEN.Travel.DataFabric;
+	using EVDEFEN.Travel.DataFabric.Gds;
 	using BrivoLio;
-	using Processor.History;
+	using EVDEFEN.Processor.History;
 
 	/// <summary>
 	/// PNR Mismatch.
@@ -23,7 +24,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 			: base(
 				Id,
 				ItemClass,
-				DataFabric.History.SpecialIndicatorEnum.None)
+				BrivoLio.History.SpecialIndicatorEnum.None)
 		{ }
 
 
@@ -31,7 +32,7 @@ namespace EVDEFEN.Travel.Sabre.History {
 		/// <summary>
 		/// Filed under Files, unlike the other events in this folder.
 		/// </summary>
-		private const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.Files;
+		private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Files;
 
 		public static System.Threading.Tasks.Task RecordAsync(
 			DataContext context,

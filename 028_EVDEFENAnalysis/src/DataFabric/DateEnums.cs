@@ -9,7 +9,16 @@ namespace EVDEFEN.Analysis.DataFabric
         LastWeekMonSun,
         LastWeekSunSat,
         LastMonth,
-        ThisYear
+        ThisYear,
+        // the names below are used by callers in this tree
+        Last7Days = 8,
+        Last15Minutes = 9,
+        LastHour = 10,
+        Last3Hours = 11,
+        Last24Hours = 12,
+        CurrentMonth = 13,
+        LAST_7_DAYS = 14,
+        TODAY = Today,
     }
 
     /// <summary>
@@ -25,6 +34,9 @@ namespace EVDEFEN.Analysis.DataFabric
         Week,
         Month,
         Quarter,
-        Year
+        Year,
+        // the names below are used by callers in this tree
+        BY_HOUR = 9,
+        BY_DAY = 10,
     }
 }

@@ -5,5 +5,7 @@ namespace EVDEFEN.FareRule.Results;
 /// </summary>
 public enum PenaltyCalculationTypeEnum
 {
-    PaidMinusOneWay
+    PaidMinusOneWay,
+    // the names below are used by callers in this tree
+    BorPenalty = 1,
 }

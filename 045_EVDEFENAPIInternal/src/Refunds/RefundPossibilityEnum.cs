@@ -12,6 +12,13 @@ namespace EVDEFEN.API.Internal.Refunds
         RefundWithPenalty,
         TaxRefund,
         NoRefund,
-        UnreliableResult
+        UnreliableResult,
+        // the names below are used by callers in this tree
+        None = 7,
+        Refundable = 8,
+        VoidOnly = 9,
+        RefundableFull = 10,
+        RefundableTaxesOnly = 11,
+        VoluntaryRefund = 12,
     }
 }

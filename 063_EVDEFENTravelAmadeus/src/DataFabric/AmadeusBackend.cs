@@ -741,7 +741,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
             return maxString[^2..];
         }
 
-        private static string CreateBaggageText(Ticket_ProcessETicketReplyDocumentGroupTicketInfoGroupCouponInfoGroupBaggageInfoBaggageDetails baggageDetails)
+        private static string CreateBaggageText(BaggageDetailsTypeI baggageDetails)
         {
             if (baggageDetails != null)
             {

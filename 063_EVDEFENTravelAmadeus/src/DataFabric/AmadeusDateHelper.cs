@@ -1947,7 +1947,7 @@ public static partial class AmadeusDateHelper
     /// Null details give null. Quantity code "N" means pieces; otherwise the allowance is followed
     /// by the unit qualifier as given.
     /// </summary>
-    public static string? CreateBaggageText(webservices.amadeus.Ticket_ProcessETicketReplyDocumentGroupTicketInfoGroupCouponInfoGroupBaggageInfoBaggageDetails? baggageDetails)
+    public static string? CreateBaggageText(webservices.amadeus.BaggageDetailsTypeI? baggageDetails)
     {
         if (baggageDetails != null)
         {

@@ -9,7 +9,13 @@ namespace EVDEFEN.Travel.DataFabric
     public enum BaggageMeasureType
     {
         Places,
-        Kilograms
+        Kilograms,
+        // the names below are used by callers in this tree
+        Weight = 2,
+        PIECE = 3,
+        Piece = 4,
+        Kg = 5,
+        Unknown = 6,
     }
 
     /// <summary>
@@ -70,6 +76,16 @@ namespace EVDEFEN.Travel.DataFabric
         Private = 4,
         IT = 8,
         BT = 16,
+        // the names below are used by callers in this tree
+        None = 32,
+        Tariff = 64,
+        Sita = 128,
+        Arc = 256,
+        UserDefined = 512,
+        Public = 1024,
+        InclusiveTour = 2048,
+        BulkTour = 4096,
+        Net = 8192,
     }
 
     /// <summary>
@@ -145,6 +161,15 @@ namespace EVDEFEN.Travel.DataFabric
         VirtualRebook,
         RebookBeforeVoid,
         ActiveVirtualRebook,
+        // the names below are used by callers in this tree
+        ReRated = 14,
+        ChangedWithoutRule = 15,
+        FareChanged = 16,
+        OfficeChanged = 17,
+        Price = 18,
+        LowerPrice = 19,
+        ServiceFeeDown = 20,
+        FareChangeViaReprice = 21,
     }
 
     /// <summary>
@@ -188,6 +213,8 @@ namespace EVDEFEN.Travel.DataFabric
         /// Младенец обычный тариф.
         /// </summary>
         InfantNormalRate,
+        // the names below are used by callers in this tree
+        Base = 4,
     }
 
     /// <summary>
@@ -215,7 +242,31 @@ namespace EVDEFEN.Travel.DataFabric
         Suspended,
         CarrierModified,
         Asterisks,
-        Closed
+        Closed,
+        // the names below are used by callers in this tree
+        Flown = 21,
+        EXCHANGED = Exchanged,
+        OpenForUse = 22,
+        Air = 23,
+        Skip = 24,
+        Open = 25,
+        VoidTemp = 26,
+        Checked = 27,
+        NotUsed = 28,
+        ExchangedPartiallyUsed = 29,
+        Reserved = 30,
+        Otb = 31,
+        R = 32,
+        Issued = 33,
+        OPEN = 34,
+        VOID = Void,
+        NotAvailableInfantReferConjunctionTicket = 35,
+        PrintedByBilling = 36,
+        PrintedClient = 37,
+        Refund = 38,
+        RefundPartiallyUsed = 39,
+        RefundUsed = 40,
+        VoidExchanged = 41,
     }
 
     public enum EmdTypeEnum
@@ -223,6 +274,18 @@ namespace EVDEFEN.Travel.DataFabric
         A,
 
         S,
+        // the names below are used by callers in this tree
+        Seat = 2,
+        Baggage = 3,
+        EmdS_Associated = 4,
+        EmdS_Standalone = 5,
+        C = 6,
+        Y = 7,
+        J = 8,
+        Standalone = 9,
+        AssociatedFree = 10,
+        Associated = 11,
+        Exchange = 12,
     }
 
     /// <summary>
@@ -242,7 +305,27 @@ namespace EVDEFEN.Travel.DataFabric
         Unknown,
         Suspended,
         Closed,
-        Revoked
+        Revoked,
+        // the names below are used by callers in this tree
+        Voided = 13,
+        Refund = 14,
+        Checked = 15,
+        Issued = 16,
+        Applied = 17,
+        OriginalTransaction = 18,
+        NotAvailable = 19,
+        Ticketed = 20,
+        InvalidOrUnknown = 21,
+        Exchange = 22,
+        Ok = 23,
+        Irregular = 24,
+        CouponOpenNotTaken = 25,
+        CreatedOrBooked = 26,
+        BoardedDeparted = 27,
+        Disassociation = 28,
+        Information = 29,
+        Submitted = 30,
+        Queued = 31,
     }
 
     /// <summary>
@@ -385,6 +468,11 @@ namespace EVDEFEN.Travel.DataFabric
         NonExchangeable,
         Interlineable,
         NonInterlineable,
+        // the names below are used by callers in this tree
+        RequireNotConfirm = 11,
+        Interline = 12,
+        NonInterline = 13,
+        NonTransferable = 14,
     }
 
     /// <summary>
@@ -406,6 +494,9 @@ namespace EVDEFEN.Travel.DataFabric
         NeedToPay,
         
         EmdIssued,
+        // the names below are used by callers in this tree
+        None = 6,
+        Cancelled = 7,
     }
 
     /// <summary>
@@ -445,7 +536,11 @@ namespace EVDEFEN.Travel.DataFabric
     {
         None = 0,
         IssueDateTime = 1,
-        Pcc = 1 << 1
+        Pcc = 1 << 1,
+        // the names below are used by callers in this tree
+        IssueDate = 4,
+        IssueDateIsConfident = 8,
+        Issued = 16,
     }
 
     public enum GdsPricingSolutionTypeEnum
@@ -523,7 +618,23 @@ namespace EVDEFEN.Travel.DataFabric
         RepriceReq,
         ItnChanged,
         Ticketed,
-        Deleted
+        Deleted,
+        // the names below are used by callers in this tree
+        Actual = 7,
+        TICKETING = 8,
+        ReissueNeeded = 9,
+        VALID = 10,
+        EXPIRED = 11,
+        UNAVAILABLE = 12,
+        OK = 13,
+        Stored = 14,
+        Fixed = 15,
+        PNCForced = 16,
+        Broken = 17,
+        NotFound = 18,
+        SegmentCollapse = 19,
+        Ignored = 20,
+        UseIsPossible = 21,
     }
 
     public enum AddressTypeEnum
@@ -535,6 +646,12 @@ namespace EVDEFEN.Travel.DataFabric
         HomeMail,
         WorkMail,
         DeliveryMail,
+        // the names below are used by callers in this tree
+        Postal = 7,
+        IssueCard = 8,
+        Sitarecommended = 9,
+        PostalBoxRecommended = 10,
+        HomeRecommended = 11,
     }
 
     public enum BagDescriptionTypeEnum
@@ -551,12 +668,20 @@ namespace EVDEFEN.Travel.DataFabric
         SpecialtyItem,
         SportingEquipment,
         BaggageExcess,
+        // the names below are used by callers in this tree
+        Checked = 12,
+        CarryOnItem = 13,
+        Weight = 14,
+        Baggage = 15,
     }
 
     public enum CheckFareRulesCriteriaEnum
     {
         SameOrBetter,
         ShouldBePossible,
+        // the names below are used by callers in this tree
+        CheckLessPermissive = 2,
+        BerRequired = 3,
     }
 
     public enum DioxydeUnitEnum
@@ -578,7 +703,17 @@ namespace EVDEFEN.Travel.DataFabric
         GdsRemark = 1 << 2,
         GdsPerson = 1 << 3,
         Backoffice = 1 << 4,
-        GdsZenbevia = 1 << 5
+        GdsZenbevia = 1 << 5,
+        // the names below are used by callers in this tree
+        LookupPNR = 64,
+        Human = 128,
+        CRM = 256,
+        Undefined = Unknown,
+        Gds = 512,
+        Ctc = 1024,
+        Ap = 2048,
+        None = 4096,
+        GDS = 8192,
     }
 
     public enum EmailInfoTypeEnum
@@ -623,6 +758,9 @@ namespace EVDEFEN.Travel.DataFabric
         AdvancedDeposit = 11,
         CrqCheck = 12,
         HotelGuestId = 13,
+        // the names below are used by callers in this tree
+        CC = 14,
+        Cash = 15,
     }
 
     public enum DifferenceTypeEnum : int

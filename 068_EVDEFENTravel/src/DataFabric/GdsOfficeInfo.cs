@@ -793,7 +793,7 @@ namespace EVDEFEN.Travel.DataFabric
 			}
 		}
 		
-		public static GdsOfficeInfo GetOfficeInfo(DataContext context, GdsEnum gds, string officeId, bool toEdit)
+		public static GdsOfficeInfo GetOfficeInfo(DataContext context, GdsEnum gds, string officeId, bool toEdit = false)
 		{
 			// The id is trimmed first, so " ABC1 " and "ABC1" resolve to the same office. Null or
 			// empty gives null.

@@ -7,5 +7,13 @@ public enum OptionalServiceSourceEnum
 {
     Ssr,
     Svc,
-    Unknown
+    Unknown,
+    // the names below are used by callers in this tree
+    Gds = 3,
+    Finance = 4,
+    PreRequest = 5,
+    Confirm = 6,
+    Booking = 7,
+    Amadeus_GFAX = 8,
+    Emd = 9,
 }

@@ -27,5 +27,20 @@ public enum OptionalServiceTypeEnum
     MusicalInstruments,
     EmbargoNoExcess,
     SpecialtyItem,
-    SportEquipment
+    SportEquipment,
+    // the names below are used by callers in this tree
+    None = 22,
+    Ancillary = 23,
+    NonBaggage = 24,
+    SeatSelection = 25,
+    ReservedSeat = 26,
+    BaggageAllowance = 27,
+    Prepaid = 28,
+    PrePurchase = 29,
+    Standalone = 30,
+    Service260 = 31,
+    PrepaidBaggage = 32,
+    SM_Seat = 33,
+    Generic = 34,
+    Any = 35,
 }

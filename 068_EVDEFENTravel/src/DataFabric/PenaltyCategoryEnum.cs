@@ -6,5 +6,10 @@ namespace EVDEFEN.Travel.DataFabric;
 public enum PenaltyCategoryEnum
 {
     Change,
-    Refund
+    Refund,
+    // the names below are used by callers in this tree
+    Refundable = 2,
+    Cancellation = 3,
+    Exchange = 4,
+    Unmaskable = 5,
 }

@@ -9,5 +9,12 @@ public enum PhoneTypeEnum
     Business,
     Mobile,
     Agency,
-    Other
+    Other,
+    // the names below are used by callers in this tree
+    Emergency = 5,
+    Handy = 6,
+    Telex = 7,
+    Landline = 8,
+    Fax = 9,
+    ALTERNATE_PHONE = 10,
 }

@@ -7,5 +7,12 @@ public enum ProhibitFarePenaltyTypeEnum
 {
     Both,
     Refund,
-    Change
+    Change,
+    // the names below are used by callers in this tree
+    Refundable = 3,
+    Changeable = 4,
+    Noop = 5,
+    EitherOr = 6,
+    Penalty = 7,
+    RefundableOnly = 8,
 }

@@ -11,5 +11,9 @@ public enum SegmentTypeEnum
     Rail,
     Bus,
     Car,
-    Hotel
+    Hotel,
+    // the names below are used by callers in this tree
+    Train = 7,
+    TrainSegment = 8,
+    BusSegment = 9,
 }

@@ -8,5 +8,12 @@ public enum SexEnum
     Unknown,
     Male,
     Female,
-    Undisclosed
+    Undisclosed,
+    // the names below are used by callers in this tree
+    F = 4,
+    U = 5,
+    M = 6,
+    MI = 7,
+    NONE = 8,
+    Undefined = Unknown,
 }

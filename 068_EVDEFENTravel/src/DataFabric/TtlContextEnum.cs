@@ -19,5 +19,15 @@ public enum TtlContextEnum
 
     SsrAdtk = SSR | ADTK,
     SsrOths = SSR | OTHS,
-    SsrTktl = SSR | TKTL
+    SsrTktl = SSR | TKTL,
+    // the names below are used by callers in this tree
+    Ssr = SSR,
+    Pq = PQ,
+    SabreAddTicketing = 1,
+    OtherSsr = 2,
+    SabreBookingTicketingInfo = 16,
+    SabreQueueAccessOPO = 128,
+    Remarks = 512,
+    OwnFormOfPayment = 4096,
+    OtherServiceInfo = 8192,
 }

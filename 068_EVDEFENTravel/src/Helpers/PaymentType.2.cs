@@ -14,5 +14,8 @@ public enum PaymentType
     Cash,
 
     [Description("Card")]
-    Card
+    Card,
+    // the names below are used by callers in this tree
+    CA = 3,
+    XP = 4,
 }

@@ -146,7 +146,7 @@ public static class GdsTicketRefundableCarrierRules
             // carrier set, which may be null.
             if (!foundAnyRuleSet)
             {
-                HistoryItemNotFoundRefundableTicketRule.Record(context, tkt, rulesSet);
+                await HistoryItemNotFoundRefundableTicketRule.RecordAsync(context, tkt, rulesSet, ct).ConfigureAwait(false);
                 return new GdsTicketRefundableCarrierRulesResult();
             }
 
@@ -154,7 +154,7 @@ public static class GdsTicketRefundableCarrierRules
             // such rule is recorded.
             if (outdatedRules.Any())
             {
-                HistoryItemNotFoundRefundableTicketRule.Record(context, tkt, outdatedRules.First());
+                await HistoryItemNotFoundRefundableTicketRule.RecordAsync(context, tkt, outdatedRules.First(), ct).ConfigureAwait(false);
             }
 
             return new GdsTicketRefundableCarrierRulesResult();
@@ -174,7 +174,7 @@ public static class GdsTicketRefundableCarrierRules
         {
             Log.ForContext<CarrierRulesSet>().Error(err, "CarrierRuleSet processing exception");
 
-            HistoryItemRuleCheckingError.Record(context, "Ticket refund ruleset", tkt, gds, ruleSetId, ruleSetTitle, err);
+            await HistoryItemRuleCheckingError.RecordAsync(context, "Ticket refund ruleset", tkt, gds, ruleSetId, ruleSetTitle, err, ct).ConfigureAwait(false);
 
             // When a rule set was identified, the error is wrapped with its id and title before
             // being sent and thrown; otherwise the original exception is rethrown.
@@ -206,9 +206,9 @@ public static class GdsTicketRefundableCarrierRules
 
             // Every rule checked is recorded along with whether it is currently in effect, before
             // its filter runs.
-            HistoryItemRuleChecking.Record(context, tkt, iataCode, carrierCode, rule,
+            await HistoryItemRuleChecking.RecordAsync(context, tkt, iataCode, carrierCode, rule,
                 (rule.ValidFrom is null || rule.ValidFrom <= DateTime.UtcNow) &&
-                (rule.ValidTo is null || rule.ValidTo >= DateTime.UtcNow) && rule.IsActive);
+                (rule.ValidTo is null || rule.ValidTo >= DateTime.UtcNow) && rule.IsActive, ct).ConfigureAwait(false);
 
             // The filter is evaluated even for inactive rules, so a matching stale rule can still
             // be reported.

@@ -22,7 +22,7 @@ public static class StatusHelpers
     /// <summary>
     /// Checks if a segment should be treated as passive (non-linking) based on NewStatus and OldStatus fields
     /// </summary>
-    public static bool IsPassiveSegment(GdsTinyFlightSegment? segment)
+    public static bool IsPassiveSegment(this GdsTinyFlightSegment? segment)
     {
         if (segment is null) return false;
 

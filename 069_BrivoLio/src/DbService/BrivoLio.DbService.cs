@@ -7,7 +7,21 @@ namespace BrivoLio.DbService
     {
         First = 0,
         Latest = 1,
-        MaintenancePeriod = 2
+        MaintenancePeriod = 2,
+        // the names below are used by callers in this tree
+        Low = 3,
+        Immediate = 4,
+        Late = 5,
+        AfterChanges = 6,
+        CpOnceForever = 7,
+        High = 8,
+        MaintenanceAdjusting = 9,
+        Test = 10,
+        Script = 11,
+        AppController = 12,
+        AppOverNormalWork = 13,
+        Begin = 14,
+        Critical = 15,
     }
 
     public enum TableTypeEnum

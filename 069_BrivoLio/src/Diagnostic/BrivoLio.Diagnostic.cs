@@ -13,7 +13,10 @@ namespace BrivoLio.Diagnostic
     {
         Active,
         Resolved,
-        Suppressed
+        Suppressed,
+        // the names below are used by callers in this tree
+        Discovered = 3,
+        Open = 4,
     }
 
     public interface IProblemData

@@ -16,7 +16,9 @@ namespace BrivoLio.History
         PostponeError = 4, // Event completed because the process unable to sucess because of error
         PostponeInterrupt = 5, // Event completed because the process unable to sucess because of interrupt
         FatalPostpones = 6, // Event completed because of error or interrupt because of too many tries
-        FatalError = 7 // Event completed because of error which is known that have to be fixed manually 
+        FatalError = 7, // Event completed because of error which is known that have to be fixed manually
+        // the names below are used by callers in this tree
+        Success = Completed,
     }
 
     /// <summary>

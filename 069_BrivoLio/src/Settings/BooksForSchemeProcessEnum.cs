@@ -21,4 +21,10 @@ public enum BooksForSchemeProcessEnum
     ExceptFirstCreated = 4,
     [Display(Name = "[{DISPLAY_EXCEPTLAST}]", Description = "[{DISPLAY_BOOKS_TO_PROCESS_EXCLUDING_LATEST_CREATED_DESC}]")]
     ExceptLastCreated = 5,
+    // the names below are used by callers in this tree
+    AllBooks = 10,
+    FirstBook = 11,
+    LastBook = 12,
+    SkipFirst = 13,
+    SkipLast = 14,
 }

@@ -10,4 +10,6 @@ public enum CheckDuplicatesInEnum
     OneGds = 2,
     [Display(Name = "[{DISPLAY_ALLGDS}]", Description = "[{DISPLAY_CHECK_DUPS_IN_ALLGDS_DESC}]")]
     AllGds = 3,
+    // the names below are used by callers in this tree
+    OnlyByTickets = 4,
 }

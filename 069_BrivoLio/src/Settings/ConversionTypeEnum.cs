@@ -14,5 +14,10 @@ public enum ConversionTypeEnum
     Truncated,
     [Display(Name = nameof(Resources.DisplayResources.DISPLAY_CONVERT_FARES), ResourceType = typeof(Resources.DisplayResources))]
     Fares,
-    [Display(Name = nameof(Resources.DisplayResources.DISPLAY_CONVERT_TAXES), ResourceType = typeof(Resources.DisplayResources))] Taxes
+    [Display(Name = nameof(Resources.DisplayResources.DISPLAY_CONVERT_TAXES), ResourceType = typeof(Resources.DisplayResources))] Taxes,
+    // the names below are used by callers in this tree
+    Cost = 3,
+    Sell = 4,
+    SellTotal = 5,
+    Standard = 6,
 }

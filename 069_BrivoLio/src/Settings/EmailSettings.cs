@@ -262,11 +262,11 @@ namespace BrivoLio.Settings
         }
 
         /// <summary>
-        /// The configured SMTP servers; none when nothing is stored.
+        /// The configured mail servers (SMTP or HTTP, told apart by the stored $type); none when nothing is stored.
         /// </summary>
-        public static SmtpServerInfo[] SmtpServers
+        public static ServerInfoBase[] SmtpServers
         {
-            get => GetSetting<SmtpServerInfo[]>(nameof(SmtpServers)) ?? [];
+            get => GetSetting<ServerInfoBase[]>(nameof(SmtpServers)) ?? [];
             set => SetSetting(nameof(SmtpServers), value.ObjectToJson(JsonHelper.DbSaveSettings), null);
         }
 

@@ -8,7 +8,23 @@ public enum OutputTypeEnum
     PlainText,
     Html,
     Object,
-    Json
+    Json,
+    // the names below are used by callers in this tree
+    List = 4,
+    Text = 5,
+    HTML = Html,
+    Screen = 6,
+    CSV = 7,
+    Mail = 8,
+    JSON = Json,
+    Number = 9,
+    OutputToDb = 10,
+    VariableType = 11,
+    FinalAfterPrepare = 12,
+    Output_HtmlFragment = 13,
+    AssignmentObject = 14,
+    Error = 15,
+    Plain = 16,
 }
 
 /// <summary>

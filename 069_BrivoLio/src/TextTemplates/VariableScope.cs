@@ -54,5 +54,27 @@ public enum VariableScope
     /// <summary>
     /// Variable that describes a user (the client or agent addressed).
     /// </summary>
-    User = 0x400
+    User = 0x400,
+    // the names below are used by callers in this tree
+    AllMailingAndPages = 2048,
+    StructForDateOrder = 4096,
+    SegmentVariable = 8192,
+    ProcessedData = 16384,
+    Passenger = 32768,
+    GLOBAL = 65536,
+    Mutable = 131072,
+    Stream = 262144,
+    Client = 524288,
+    Global = 1048576,
+    Generic = 2097152,
+    Public = 4194304,
+    UsedInSignaturesServiceChargeCalculation = 8388608,
+    Plan = 16777216,
+    Data = 33554432,
+    History = 67108864,
+    Ticket = 134217728,
+    BKGSegment = 268435456,
+    Unknown = Undefined,
+    Backend = 536870912,
+    Filter = 1073741824,
 }

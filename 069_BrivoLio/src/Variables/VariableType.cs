@@ -14,5 +14,9 @@ public enum VariableType
     Date,
     Time,
     DateTime,
-    Email
+    Email,
+    // the names below are used by callers in this tree
+    Unknown = Undefined,
+    Static = 9,
+    Perl = 10,
 }

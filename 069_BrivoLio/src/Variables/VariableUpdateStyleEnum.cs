@@ -13,5 +13,14 @@ public enum VariableUpdateStyleEnum
     /// <summary>
     /// The variable value is recalculated on every access.
     /// </summary>
-    Always
+    Always,
+    // the names below are used by callers in this tree
+    OnLoad = 2,
+    OnDemand = 3,
+    Direct = 4,
+    OnRead = 5,
+    Independent = 6,
+    Template = 7,
+    ByTrigger = 8,
+    CallValueEachTime = 9,
 }

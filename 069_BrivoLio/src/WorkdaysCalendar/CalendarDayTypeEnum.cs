@@ -48,5 +48,10 @@ public enum CalendarDayTypeEnum
     /// <summary>
     /// Year special day
     /// </summary>
-    InheritedWeekWorkday = 8
+    InheritedWeekWorkday = 8,
+    // the names below are used by callers in this tree
+    WorkDayWithAnotherIntervals = 9,
+    YearlyWorkDayWithAnotherIntervals = 10,
+    YearlyHoliday = 11,
+    Holiday = 12,
 }

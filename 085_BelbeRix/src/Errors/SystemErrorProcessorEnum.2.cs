@@ -19,4 +19,6 @@ public enum SystemErrorProcessorEnum
     /// Отображается в списке истории.
     /// </summary>
     History = 1 << 1,
+    // the names below are used by callers in this tree
+    AddToHistory = 4,
 }

@@ -7,5 +7,8 @@ namespace BelbeRix.Web
     {
         FareRules = 1,
         SchemeRunHistory = 2,
+        // the names below are used by callers in this tree
+        Cost = 3,
+        Rule = 4,
     }
 }

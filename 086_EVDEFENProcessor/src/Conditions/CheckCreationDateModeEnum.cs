@@ -11,6 +11,11 @@ namespace EVDEFEN.Processor.Conditions
         None = 0,
         Interval = 1,
         Today = 2,
-        Yesterday = 3
+        Yesterday = 3,
+        // the names below are used by callers in this tree
+        DoNotCheck = 4,
+        GeneralRule = 5,
+        AddedToday = 6,
+        AddedYesterday = 7,
     }
 }

@@ -15,6 +15,14 @@ namespace EVDEFEN.Processor.Conditions
         /// <summary>
         /// Regular expression match.
         /// </summary>
-        RegEx = 1
+        RegEx = 1,
+        // the names below are used by callers in this tree
+        Regex = RegEx,
+        RegularExpression = 2,
+        Keywords = 3,
+        Contains = 4,
+        Text = 5,
+        PlainText = 6,
+        Defined = 7,
     }
 }

@@ -48,6 +48,8 @@ namespace EVDEFEN.Processor.Conditions
         /// <summary>
         /// Saturday.
         /// </summary>
-        Saturday = 64
+        Saturday = 64,
+        // the names below are used by callers in this tree
+        Undefined = 128,
     }
 }

@@ -25,6 +25,9 @@ namespace EVDEFEN.Processor.Conditions
         Sep = 256,
         Oct = 512,
         Nov = 1024,
-        Dec = 2048
+        Dec = 2048,
+        // the names below are used by callers in this tree
+        Undefined = 4096,
+        Empty = 8192,
     }
 }

@@ -20,6 +20,10 @@ namespace EVDEFEN.Processor.Conditions
         /// <summary>
         /// Airport time zone, where passanger has been departed.
         /// </summary>
-        PnrHome = 2
+        PnrHome = 2,
+        // the names below are used by callers in this tree
+        GMT = 3,
+        PnrOffice = 4,
+        Homeplace = 5,
     }
 }

@@ -571,6 +571,11 @@ namespace EVDEFEN.Processor.History
     {
       return await ObjectFabric.GetObjectAsync<HistoryEvent>(historyEventId.ToString(), context, false, ct);
     }
+
+    /// <summary>
+    /// The event data as <typeparamref name="TData"/>; see <see cref="HistoryItemBase.GetData{TData}"/>.
+    /// </summary>
+    public TData GetData<TData>() where TData : class => HistoryItemBase.GetData<TData>(this);
   }
 #pragma warning restore CA1506 // ReSharper restore ExcessiveIndentation
 }

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -26,6 +28,11 @@ public class HistoryItemFirstRun : HistoryItemBase
     public static void Record(DataContext context, string pnr, string backofficeId)
     {
         FastRecord(context, Id, ItemClass, null, new Data { Pnr = pnr, BackOfficeId = backofficeId });
+    }
+
+    public static Task RecordAsync(DataContext context, string pnr, string backofficeId, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, Id, ItemClass, null, new Data { Pnr = pnr, BackOfficeId = backofficeId }, ct);
     }
 
     #endregion

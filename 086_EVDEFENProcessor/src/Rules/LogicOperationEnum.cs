@@ -8,5 +8,9 @@ namespace EVDEFEN.Processor.Rules
       And = 0,
       Or = 1,
       Not = 2,
+      // the names below are used by callers in this tree
+      AND = And,
+      OR = Or,
+      NOT = Not,
     }
 }

@@ -6,7 +6,8 @@ public enum ProcessingNotificationMoodEnum
 {
     Neutral,
     Bad,
-    Good
-
+    Good,
+    // the names below are used by callers in this tree
+    Standard = 3,
 }
 }

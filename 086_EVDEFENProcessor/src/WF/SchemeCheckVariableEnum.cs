@@ -8,6 +8,19 @@ namespace EVDEFEN.Processor.WF
         /// <summary>
         /// Code of GDS used in pnr retrieve or history decode session
         /// </summary>
-        Gds
+        Gds,
+        // the names below are used by callers in this tree
+        GDS = Gds,
+        GdsType = 1,
+        GdsWorkWith = 2,
+        Subscriber = 3,
+        GdsInCheckData = 4,
+        SourceGds = 5,
+        Booking_GDS = 6,
+        GdsTypes = 7,
+        GDSType = 8,
+        BookingSource = 9,
+        SupplierInterface = 10,
+        WorkingGds = 11,
     }
 }

@@ -7,6 +7,8 @@ namespace EVDEFEN.Processor.WF
     {
         Draft=0,
         Activated=1,
-        Enabled=2
+        Enabled=2,
+        // the names below are used by callers in this tree
+        Inactive = 3,
     }
 }

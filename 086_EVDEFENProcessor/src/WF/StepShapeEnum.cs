@@ -14,6 +14,10 @@ namespace EVDEFEN.Processor.WF
         /// </summary>
         [EnumMember(Value = "Rectangle")] Rectangle = 3,
         [EnumMember(Value = "Ellipse")] Ellipse = 1,
-        [EnumMember(Value = "Rhombus")] Rhombus = 2
+        [EnumMember(Value = "Rhombus")] Rhombus = 2,
+        // the names below are used by callers in this tree
+        Special = 4,
+        Question = 5,
+        State = 6,
     }
 }

@@ -12,6 +12,8 @@ namespace EVDEFEN.Web.Services.SchemeTree.Data
 		/// <summary>
 		/// The value 255 sets every bit of the low byte, so All covers Name, Description and Steps.
 		/// </summary>
-		All = 255
+		All = 255,
+		// the names below are used by callers in this tree
+		NoMatch = 256,
 	}
 }

@@ -9,5 +9,8 @@ public enum SchemeHistoryEventType
 	Draft = 1,
 	Enabled = 2,
 	Disabled = 3,
-	Activated = 4
+	Activated = 4,
+	// the names below are used by callers in this tree
+	UpdatedActivated = 5,
+	UpdatedDeleted = 6,
 }

@@ -8,6 +8,7 @@ using BrivoLio.Settings;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds.AdditionalCommands;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 {

@@ -32,6 +32,7 @@ using EVDEFEN.Travel.DataFabric.Gds.Validation;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 using GetPassengerTicketFunction = EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.GetPassengerTicketFunction;
 using TravelDoc = webservices.sabre.TravelDoc;
 using WF = EVDEFEN.Processor.WF;

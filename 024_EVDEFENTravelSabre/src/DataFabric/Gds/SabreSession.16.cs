@@ -67,6 +67,56 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             () =>
             ObjectFabric.Backends.First(b => string.Equals("Sabre", b.Name, StringComparison.OrdinalIgnoreCase)) as SabreBackend ??
                 throw new ApplicationException("Cannot get backend with name \"Sabre\""));
+
+        /// <summary>
+        /// The Sabre backend whose URLs and settings every Sabre session uses.
+        /// </summary>
+        public static SabreBackend Backend => _lazyBackend.Value;
+
+        private SabreSessionData MySessionData => SessionData as SabreSessionData;
+
+        /// <summary>
+        /// Token of the signed-in host session; kept in the session data so it survives a restore.
+        /// </summary>
+        private string BinarySecurityToken
+        {
+            get => MySessionData?.BinarySecurityToken;
+            set { if (MySessionData != null) MySessionData.BinarySecurityToken = value; }
+        }
+
+        /// <summary>
+        /// The wsse security header that carries the session token on every call.
+        /// </summary>
+        public Security4 GetSecurityHeader() => new Security4 { BinarySecurityToken = BinarySecurityToken };
+
+        /// <summary>
+        /// Name of the signed-in user, sent as received-from.
+        /// </summary>
+        public string UserName => MySessionData?.UserCredentials?.Name;
+
+        /// <summary>
+        /// Set when a booking was read by PNR, so the next received-from or ownership entry carries
+        /// the user name; cleared once it has been sent.
+        /// </summary>
+        public bool UseUserName { get; set; }
+
+        /// <summary>
+        /// History reply of the last booking whose history was read, and that booking's PNR.
+        /// </summary>
+        public TravelItineraryHistoryRS HistoryRs { get; set; }
+        public string HistoryRsPnr { get; set; }
+
+        private long _msgId;
+
+        /// <summary>
+        /// Counter per session with the thread id appended, for example "3[12]".
+        /// </summary>
+        public override string GenerateMessageId() => $"{Interlocked.Increment(ref _msgId)}[{Environment.CurrentManagedThreadId}]";
+
+        /// <summary>
+        /// Time stamp in the form the host expects, for example "2024-01-31T12:00:00Z".
+        /// </summary>
+        public string DateTimeAsTimestampString(DateTime utc) => utc.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ", System.Globalization.CultureInfo.InvariantCulture);
         private static readonly object RegexLock = new object();
         private static readonly string[] ScheduleChangeNewSegmentStatuses = new[] { "TK", "HK", "SC" };
         private static readonly string[] _okSegmentStatuses = new[] { "SS", "HK" };

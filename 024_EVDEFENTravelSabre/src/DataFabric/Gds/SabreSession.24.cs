@@ -12,6 +12,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.History;
 using EVDEFEN.Travel.Operations;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
 	partial class SabreSession {

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using EVDEFEN.Travel.DataFabric.Gds;
 using System.Collections.Generic;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 using Serilog;
 using EVDEFEN.API.Internal;
 using BrivoLio;

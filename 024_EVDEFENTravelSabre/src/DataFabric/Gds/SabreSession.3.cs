@@ -12,6 +12,7 @@ using EVDEFEN.Travel.Sabre.DataFabric.Gds;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Sabre.History;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds;
 

@@ -7,6 +7,9 @@ namespace EVDEFEN.API.Internal.Processor.Actions
     {
         AccordingFareRule,
         Refundable,
-        NonRefundable
+        NonRefundable,
+        // the names below are used by callers in this tree
+        Undefined = 3,
+        NotSet = 4,
     }
 }

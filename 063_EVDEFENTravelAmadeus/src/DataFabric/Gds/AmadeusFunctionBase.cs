@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         : GdsFunctionBase<TAnswer>
         where TAnswer : class, new()
     {
-        protected AmadeusFunctionBase(string functionName, GdsFunctionTypeEnum functionType, AmadeusSession session, GdsBookingPartEnum bookChangedPart)
+        protected AmadeusFunctionBase(string functionName, GdsFunctionTypeEnum functionType, AmadeusSession session, GdsBookingPartEnum bookChangedPart = GdsBookingPartEnum.Undefined)
             : base(functionName, null, null, functionType, session, bookChangedPart)
         {
         }

@@ -12,7 +12,7 @@ public partial class ReplyProcessor
     /// <summary>
     /// Returns this booking's history, with records of the parent it was split from merged in.
     /// </summary>
-    public async Task<ItineraryHistory?> GetCompleteItineraryHistoryAsync(DataContext context, bool disableRealGdsAccess, GdsBooking book, PNR_DisplayHistoryReply? itineraryHistoryReply, PNR_DisplayHistoryReply? parentItineraryHistoryReply, CancellationToken ct)
+    public static async Task<ItineraryHistory?> GetCompleteItineraryHistoryAsync(DataContext context, bool disableRealGdsAccess, GdsBooking book, PNR_DisplayHistoryReply? itineraryHistoryReply, PNR_DisplayHistoryReply? parentItineraryHistoryReply = null, CancellationToken ct = default)
     {
         var lSerilogLogger = Log.ForContext("SourceContext", "1A:GetCompleteItineraryHistoryAsync");
 

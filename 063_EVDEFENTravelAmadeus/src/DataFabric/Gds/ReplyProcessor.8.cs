@@ -35,15 +35,16 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
   public partial class ReplyProcessor
 
   {
-    public async Task<FillDataResult> ProcessBookReplyAsync(
-      AmadeusContext context,
-      AmadeusSession session,
+    public static async Task<FillDataResult> ProcessBookReplyAsync(
       GdsBooking book,
-      PNR_Reply reply,
+      AmadeusSession session,
+      bool oldUseStateful,
+      PNR_Reply6 reply,
+      DataContext context,
       GdsBookingPartEnum readParts = GdsBookingPartEnum.All,
+      CancellationToken ct = default,
       DateTime? overrideReadTime = null,
       bool disableRealGdsAccess = false,
-      bool oldUseStateful = false,
       PNR_DisplayHistoryReply itineraryHistoryReply = null,
       PNR_DisplayHistoryReply parentItineraryHistoryReply = null,
       FaHistoryInfo faHistoryReply = null,
@@ -51,8 +52,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
       AMA_TravelOrderViewRS orderReply = null,
       MiniRule_GetFromPricingRecReply miniRulesReply = null,
       IDictionary<string, string> tstCreationCommands = null,
-      Ticket_DisplayTSMPReply[] tsmReplies = null,
-      CancellationToken? ct = null)
+      Ticket_DisplayTSMPReply[] tsmReplies = null)
     {
       ILogger logger3 = Log.ForContext("SourceContext", "1A:ProcessBookReply", false);
       logger3.Verbose("Start for booking {Pnr}", book.PNR);

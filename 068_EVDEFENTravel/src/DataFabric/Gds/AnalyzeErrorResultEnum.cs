@@ -38,5 +38,30 @@ public enum AnalyzeErrorResultEnum
     [Description("Обязательно закрыть сессию")]
     FreezeGDS = Error | NoRepeat | BreakProcessing | TerminateSession,
     [Description("Не продолжать обработку")]
-    Break = Error | NoRepeat | BreakProcessing
+    Break = Error | NoRepeat | BreakProcessing,
+    // the names below are used by callers in this tree
+    Ok = OK,
+    RepeatWithoutError = 512,
+    NoError = 1024,
+    Normal = 2048,
+    Incorrect = 4096,
+    Stop = 8192,
+    Done = OK,
+    SpecialGdsCommand = 16384,
+    ReturnNoErrorToApplication = 32768,
+    TerminalFail = 65536,
+    HandleError = 131072,
+    NotError = 262144,
+    StopEvaluation = 524288,
+    PreventSessionReturn = 1048576,
+    RepeatFunction = 2097152,
+    IgnoreningError = 4194304,
+    TrySelf = 8388608,
+    RunOneAtaAttempt = 16777216,
+    ChangeGds = 33554432,
+    UndefinedError = 67108864,
+    WarningError = 134217728,
+    DisableEnhancedErrorHandling = 268435456,
+    SignOff = 536870912,
+    SessionLost = 1073741824,
 }

@@ -15,4 +15,13 @@ public enum AwaitedResultsEnum
     // ReSharper disable once BadEmptyBracesLineBreaks
     [Description(@"Только новые PQ")]
     NewPq = 1 << 0,
+    // the names below are used by callers in this tree
+    FQ = 2,
+    StoredPq = 4,
+    All = 8,
+    AirPrice = 16,
+    OverallPricingAnswer = 32,
+    OTA_AirPrice = 64,
+    MaskCommitted = 128,
+    ChangeBooking = 256,
 }

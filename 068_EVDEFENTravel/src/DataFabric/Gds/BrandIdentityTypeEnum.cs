@@ -11,5 +11,8 @@ public enum BrandIdentityTypeEnum
     BrandCode,
 
     [Description("Уровень транспортной услуги (Brand Tier)")]
-    BrandTier
+    BrandTier,
+    // the names below are used by callers in this tree
+    TierBased = 2,
+    BrandedLowCost = 3,
 }

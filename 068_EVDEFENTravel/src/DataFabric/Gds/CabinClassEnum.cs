@@ -27,4 +27,13 @@ public enum CabinClassEnum
 
     [Description("Премиум Первый")]
     PremiumFirst,
+    // the names below are used by callers in this tree
+    Unknown = 7,
+    None = 8,
+    NotSpecified = 9,
+    Busines = 10,
+    PremiumEcononmy = 11,
+    Comfort = 12,
+    Premium = 13,
+    Undefined = 14,
 }

@@ -35,5 +35,7 @@ public enum GdsActionEndUseEnum
     Fixed_IR = IR,
     Fixed_I = I,
 
-    Fixed_ER_IR = ER | IR
+    Fixed_ER_IR = ER | IR,
+    // the names below are used by callers in this tree
+    Ticketing = 16,
 }

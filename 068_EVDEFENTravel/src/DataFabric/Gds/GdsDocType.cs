@@ -12,4 +12,7 @@ public enum GdsDocType
 
     [Description("Ancillary Revenue Document")]
     Emd,
+    // the names below are used by callers in this tree
+    EMD = Emd,
+    Sales = 2,
 }

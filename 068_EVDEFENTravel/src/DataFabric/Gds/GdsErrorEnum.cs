@@ -24,5 +24,14 @@ public enum GdsErrorEnum
     [Description("Нет цены")]
     NoPrice = 1 << 5,
     [Description("Цена со сбором за ПТС")]
-    PricePtcSeparately = 1 << 6
+    PricePtcSeparately = 1 << 6,
+    // the names below are used by callers in this tree
+    Price_Valuation_Error = 128,
+    No_error = 256,
+    CarrierProhibit = 512,
+    EmptyCosts = 1024,
+    Unknown = 2048,
+    NoFares = 4096,
+    None = 8192,
+    NoError = 16384,
 }

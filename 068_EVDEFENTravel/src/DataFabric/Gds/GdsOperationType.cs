@@ -38,5 +38,24 @@ public enum GdsOperationType
     TicketExchange,
 
     [Description(@"Восстановление статусов"), Browsable(false)]
-    HxStatusRestore
+    HxStatusRestore,
+    // the names below are used by callers in this tree
+    Rebook = 11,
+    Transaction = 12,
+    ApplyPassport = 13,
+    Refund = 14,
+    Commit = 15,
+    RemovePq = 16,
+    AcceptScChanges = 17,
+    ChangeReservation = 18,
+    Itinerary = 19,
+    StorageRequest = 20,
+    CommitAndSendNotification = 21,
+    QueueAnotherPcc = 22,
+    SingleBooking = 23,
+    BeforeCommitBook = 24,
+    OtherLong = 25,
+    ETRfndAdd = 26,
+    Exchange = 27,
+    Pricing = 28,
 }

@@ -19,5 +19,26 @@ public enum GdsReferenceTypeEnum
     // ReSharper disable once BadEmptyBracesLineBreaks
     Svc,
     // ReSharper disable once BadEmptyBracesLineBreaks
-    Seat
+    Seat,
+    // the names below are used by callers in this tree
+    Passenger = 6,
+    Flight = 7,
+    Tattoo = 8,
+    GdsBook = 9,
+    TicketedFlight = 10,
+    PnrDate = 11,
+    IssueDate = 12,
+    pax = Pax,
+    segment = Segment,
+    FlightSegment = 13,
+    PaxRph = 14,
+    PaxNo = 15,
+    SegmentOrder = 16,
+    PassengerTattoo = 17,
+    OtherDataElements = 18,
+    GdsReference = 19,
+    Regular = 20,
+    ElementManagement = 21,
+    Itinerary = 22,
+    Pnr = 23,
 }

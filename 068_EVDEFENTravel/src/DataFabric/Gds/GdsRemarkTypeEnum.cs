@@ -14,4 +14,13 @@ public enum GdsRemarkTypeEnum
     ItineraryAndInvoice,
     Itinerary,
     MiniItinerary,
+    // the names below are used by callers in this tree
+    Other = 9,
+    NonFareType = 10,
+    Remark = 11,
+    Intern = 12,
+    GenInformation = 13,
+    Financial = 14,
+    Ticket = 15,
+    Billing = 16,
 }

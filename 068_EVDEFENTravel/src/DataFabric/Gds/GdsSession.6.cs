@@ -988,7 +988,7 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
         }
 
         GdsSessionCreationResult sessionCreationResult =
-            GetOrCreateOpenedSession(context, gdsType, historyMethod: 20000);
+            GetOrCreateOpenedSession(context, gdsType, waitTimeoutMs: 20000);
 
         // Session failure is recorded with its message, and no notification is sent.
         if (!sessionCreationResult.Ok)

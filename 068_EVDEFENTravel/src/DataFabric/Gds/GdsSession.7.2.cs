@@ -43,7 +43,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds;
 
 public abstract partial class GdsSession : IDataContextToken, IExternalSessionDescriptor, IDataContextAsyncDisposable
 {
-    private Serilog.ILogger _logger = Log.ForContext<GdsSession>();
+    protected Serilog.ILogger _logger = Log.ForContext<GdsSession>();
 
     protected volatile bool _terminated = true;
     private readonly SemaphoreSlim _terminateLocker = new(1, 1);

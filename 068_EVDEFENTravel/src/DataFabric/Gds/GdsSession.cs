@@ -381,7 +381,7 @@ public abstract partial class GdsSession :
         if (!CheckPccSyntax(pcc))
             return null;
 
-        GdsOfficeInfo? pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GdsEnum.None, pcc!, ct: ct).ConfigureAwait(false);
+        GdsOfficeInfo? pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, pcc!, ct: ct).ConfigureAwait(false);
         if (pccInfo == null || pccInfo.NeedToUpdate)
         {
             // Office info has not be loaded yet or needs updating

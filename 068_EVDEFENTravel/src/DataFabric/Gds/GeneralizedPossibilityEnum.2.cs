@@ -13,5 +13,10 @@ public enum GeneralizedPossibilityEnum
     [Description(@"Возможен с потерями"), Browsable(false)]
     WithLoss,
     [Description(@"Полный вариант")]
-    Full
+    Full,
+    // the names below are used by callers in this tree
+    No = 3,
+    Yes = 4,
+    Paid = 5,
+    Unknown = 6,
 }

@@ -17,5 +17,9 @@ public enum PaxTypeFlags
     [Description("CNN")]
     Children = 1 << 1,
     [Description("INF")]
-    Infant = 1 << 2
+    Infant = 1 << 2,
+    // the names below are used by callers in this tree
+    INF = 8,
+    ADT = 16,
+    CHD = 32,
 }

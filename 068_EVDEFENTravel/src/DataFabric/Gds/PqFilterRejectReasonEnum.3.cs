@@ -72,7 +72,21 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// <summary>
         /// Цена рассматриваемого варианта больше эталонной цены.
         /// </summary>
-        TotalGreaterReference =32768
+        TotalGreaterReference =32768,
+        // the names below are used by callers in this tree
+        ConditionSetDoNotSatisfyFareRule = 65536,
+        ReservationPqNotFound = 131072,
+        QuoteIsRejected = 262144,
+        DifferentLastTicketingDate = 524288,
+        NewQuoteMoreRestrictiveLastTicketingDate = 1048576,
+        ReservationSegmentNotFound = 2097152,
+        SegmentHasDifferentFareBasisCodes = 4194304,
+        SegmentHasDifferentBrand = 8388608,
+        SegmentHasDifferentCabin = 16777216,
+        SegmentHasDifferentReservationClass = 33554432,
+        RequestedBasisBaggageNotFound = 67108864,
+        RequestedBasisBaggageWorseThanRequired = 134217728,
+        OtherReasons = 268435456,
     }
     
     /// <summary>

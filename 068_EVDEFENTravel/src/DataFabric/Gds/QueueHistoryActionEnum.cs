@@ -15,4 +15,7 @@ public enum QueueHistoryActionEnum
 
     [EnumMember(Value = "DP")]
     DupPlace,
+    // the names below are used by callers in this tree
+    Add = 3,
+    PlaceDup = 4,
 }

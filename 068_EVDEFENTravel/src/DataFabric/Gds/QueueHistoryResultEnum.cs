@@ -21,4 +21,7 @@ public enum QueueHistoryResultEnum
     // ReSharper disable once BadEmptyBracesLineBreaks
     [EnumMember(Value = "NC")]
     NewCategory,
+    // the names below are used by callers in this tree
+    NoAdd = 4,
+    NewPit = 5,
 }

@@ -20,5 +20,10 @@ public enum QueueOperationEnum
     RemoveFromQueue,
 
     [Description(@"Убрать запланированное действие по очереди"), EnumMember(Value = "QRF1")] // Remove from future queue, not from system
-    RemoveFutureQueuePlacement
+    RemoveFutureQueuePlacement,
+    // the names below are used by callers in this tree
+    None = 5,
+    FutureQueueMove = 6,
+    Remove = 7,
+    Update = 8,
 }

@@ -15,4 +15,10 @@ public enum RefundStatusEnum
 
     [Description("Аннулирован")]
     Cancelled,
+    // the names below are used by callers in this tree
+    Approved = 3,
+    Wait = 4,
+    Confirmed = 5,
+    Empty = 6,
+    New = 7,
 }

@@ -27,4 +27,25 @@ public enum SegmentChangeEnum
 
     [Description("Обновлен")]
     Updated,
+    // the names below are used by callers in this tree
+    Created = 7,
+    WaitingUpgrade = 8,
+    NoChange = 9,
+    Other = 10,
+    Confirmed = 11,
+    None = 12,
+    NotRequested = 13,
+    Open = 14,
+    CariersRequestCancel = 15,
+    StatusChanged = 16,
+    Rebook = 17,
+    Booked = 18,
+    CariersNote = 19,
+    CariersRequestBook = 20,
+    Add = 21,
+    Sell = 22,
+    Canceled = Cancelled,
+    Cancel = Cancelled,
+    Confirm = 23,
+    New = 24,
 }

@@ -9,5 +9,10 @@ public enum AirShoppingBaggageOption
 
     CarryOn,
 
-    Checked = 3
+    Checked = 3,
+    // the names below are used by callers in this tree
+    N = 4,
+    NotSet = 5,
+    With = 6,
+    Without = 7,
 }

@@ -9,5 +9,11 @@ public enum AirShoppingBestPricingOption
 
     C,
 
-    N
+    N,
+    // the names below are used by callers in this tree
+    All = 3,
+    CombinationalBestPricing = 4,
+    CheapestAndMostConvenient = 5,
+    ALL_OFFERS = 6,
+    NotSet = 7,
 }

@@ -12,5 +12,18 @@ public enum AirShoppingCabinClassOption
     F = 1 << 0,
     C = 1 << 1,
     W = 1 << 2,
-    Y = 1 << 3
+    Y = 1 << 3,
+    // the names below are used by callers in this tree
+    Economy = 16,
+    Business = 32,
+    PremiumEconomy = 64,
+    First = 128,
+    NotSet = 256,
+    Premium = 512,
+    Undefined = 1024,
+    CabinClassOptionEnum_8 = 2048,
+    CabinClassOptionEnum_4 = 4096,
+    CabinClassOptionEnum_10 = 8192,
+    CabinClassOptionEnum_18 = 16384,
+    NoPreference = 32768,
 }

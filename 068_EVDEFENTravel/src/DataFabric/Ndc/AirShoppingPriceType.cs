@@ -10,4 +10,17 @@ public enum AirShoppingPriceType
     Public,
 
     Private,
+    // the names below are used by callers in this tree
+    Q = 3,
+    PrivateNegotiatedFare = 4,
+    SimplifiedPricing = 5,
+    Undefined = 6,
+    Published = 7,
+    Net = 8,
+    U = 9,
+    Negotiated = 10,
+    ALL = 11,
+    PublishedPrice = 12,
+    NotSet = 13,
+    ChangeableFares = 14,
 }

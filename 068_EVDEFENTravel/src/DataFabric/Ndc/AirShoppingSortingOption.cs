@@ -7,5 +7,10 @@ public enum AirShoppingSortingOption
 {
 	Default,
 
-	FlightNumbers
+	FlightNumbers,
+	// the names below are used by callers in this tree
+	None = 2,
+	PricePremium = 3,
+	Undefined = 4,
+	BestDealAsFareFamily = 5,
 }

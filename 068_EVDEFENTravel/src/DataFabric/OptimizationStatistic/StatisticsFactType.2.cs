@@ -25,4 +25,6 @@ public enum StatisticsFactType : byte
     // ReSharper disable once BadEmptyBracesLineBreaks
     [EnumMember(Value = @"ProcessingHistory")]
     ProcessingHistory = 3,
+    // the names below are used by callers in this tree
+    Processing = 4,
 }

@@ -11,5 +11,7 @@ public enum AddSsrTypeEnum
 
     CLID,
 
-    CTCE
+    CTCE,
+    // the names below are used by callers in this tree
+    SEAT = 4,
 }

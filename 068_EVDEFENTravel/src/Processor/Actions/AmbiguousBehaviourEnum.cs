@@ -9,6 +9,10 @@ namespace EVDEFEN.Travel.Processor.Actions
 
         Fail,
 
-        Fatal
+        Fatal,
+        // the names below are used by callers in this tree
+        AnotherWayExit = 3,
+        PassExit = 4,
+        FatalError = 5,
     }
 }

@@ -8,4 +8,12 @@ public enum CheckBaggageConditionEnum
     NotWorse,
 
     BaggageAllowed,
+    // the names below are used by callers in this tree
+    Exact = 2,
+    Uncertain = 3,
+    IfZeroUnknownTrue = 4,
+    Bagwise = 5,
+    Questionable = 6,
+    CheckBaggage = 7,
+    DoNotCheck = 8,
 }

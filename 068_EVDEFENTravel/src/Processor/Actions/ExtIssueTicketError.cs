@@ -23,4 +23,6 @@ public enum ExtIssueTicketError
     ReenterCommission,
     TryToRemoveCommission, // removal of commission entirely
     ItineraryProblem,
+    // the names below are used by callers in this tree
+    Auto = 17,
 }

@@ -13,5 +13,7 @@ public enum OfficeIdSourceEnum
 
     Creating,
 
-    Responsible
+    Responsible,
+    // the names below are used by callers in this tree
+    IataProfile = 5,
 }

@@ -16,5 +16,11 @@ public enum PrintRequestEnum
 
     InvoiceExtended = 4,
 
-    PassengerItineraryReceiptExtended = 8 // ITR & D/C not intersect
+    PassengerItineraryReceiptExtended = 8, // ITR & D/C not intersect
+    // the names below are used by callers in this tree
+    Email = 16,
+    Boarding = 32,
+    Itinerary = 64,
+    // the names below are used by callers in this tree
+    Email = 8,
 }

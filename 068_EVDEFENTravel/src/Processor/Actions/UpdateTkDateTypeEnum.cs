@@ -11,6 +11,9 @@ namespace EVDEFEN.Travel.Processor.Actions
 
 		FromCurrentDate,
 
-        DaysBeforeDeparture
+        DaysBeforeDeparture,
+        // the names below are used by callers in this tree
+        FixedDate = 4,
+        Date = 5,
 	}
 }

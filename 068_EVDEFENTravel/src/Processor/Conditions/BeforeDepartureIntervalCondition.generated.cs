@@ -82,7 +82,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 					var changes = book.GetScheduleChangesEx(context, true, false, false);
 					// The changes are recorded in history before any early exit, so empty results
 					// are logged as well.
-					HistoryItemBeforeDepartureIntervalConditionScheduleChanges.Record(context, this, changes);
+					await HistoryItemBeforeDepartureIntervalConditionScheduleChanges.RecordAsync(context, this, changes, ct).ConfigureAwait(false);
 					
 					if (changes.Length < 1)
 						return False;

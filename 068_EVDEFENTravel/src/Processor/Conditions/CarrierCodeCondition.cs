@@ -88,7 +88,7 @@ public class CarrierCodeCondition : GdsBookingCondition
 
     private async Task<bool> CheckFlightSegmentsAsync(DataContext context, List<IFlightSegment> segments, CancellationToken ct)
     {
-        HistoryItemCarrierCodeChecks.Record(context, this, segments);
+        await HistoryItemCarrierCodeChecks.RecordAsync(context, this, segments, ct).ConfigureAwait(false);
 
         if (segments != null && segments.Count > 0)
         {

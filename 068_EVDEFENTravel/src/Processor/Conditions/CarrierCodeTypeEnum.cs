@@ -11,5 +11,7 @@ public enum CarrierCodeTypeEnum
 
     OperatedBy,
 
-    TicketIssuer
+    TicketIssuer,
+    // the names below are used by callers in this tree
+    AnyOneFrom = 4,
 }

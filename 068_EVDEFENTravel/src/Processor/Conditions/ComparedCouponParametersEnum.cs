@@ -94,4 +94,12 @@ public enum ComparedCouponParametersEnum
 	/// falls outside All.
 	/// </summary>
 	All = 0xffffff,
+	// the names below are used by callers in this tree
+	None = 16777216,
+	ItineraryCompleteExtLogistics = 33554432,
+	ItineraryExtLogistics = 67108864,
+	SegmentsCountExtLogistics = 134217728,
+	ItineraryNew = 268435456,
+	TimeChanges = 536870912,
+	ItineraryNumber = 1073741824,
 }

@@ -93,7 +93,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 // history rather than treated as vacuously true.
                 if (emds.Length == 0)
                 {
-                    HistoryItemEmdConditionsNoEmds.Record(context, this);
+                    await HistoryItemEmdConditionsNoEmds.RecordAsync(context, this, ct).ConfigureAwait(false);
                     return False;
                 }
                 var innerResults = new List<ConditionResultEx>();

@@ -52,13 +52,13 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			// the condition false.
 			if (optimizationData.ServiceIncrease == null || optimizationData.ServiceIncrease.IsZero || !(optimizationData.ServiceIncrease.Amount > 0))
 			{
-				HistoryItemHasBookingCostChangeConditionNoServiceProfit.Record(context, session, this);
+				await HistoryItemHasBookingCostChangeConditionNoServiceProfit.RecordAsync(context, session, this, ct).ConfigureAwait(false);
 				return False;
 			}
 
 			// Only a positive increase reaches this point and is recorded as system profit with
 			// its optimization data.
-			HistoryItemHasBookingCostChangeConditionSystemProfit.Record(context, session, this, optimizationData);
+			await HistoryItemHasBookingCostChangeConditionSystemProfit.RecordAsync(context, session, this, optimizationData, ct).ConfigureAwait(false);
 
 			return True;
 		}

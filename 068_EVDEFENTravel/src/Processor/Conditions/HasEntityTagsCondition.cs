@@ -115,7 +115,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				GdsBooking[] books = allWorkItemObjects.Where(x => x is GdsBooking).OfType<GdsBooking>().ToArray();
 				if (!books.Any())
 				{
-					HistoryEventHasEntityTagsConditionNoObjectsWithTags.Record(context, this, EntityType);
+					await HistoryEventHasEntityTagsConditionNoObjectsWithTags.RecordAsync(context, this, EntityType, ct).ConfigureAwait(false);
 					return False;
 				}
 				List<EntityTag> booksTags = [];
@@ -148,7 +148,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				}
 				if (!tickets.Any())
 				{
-					HistoryEventHasEntityTagsConditionNoObjectsWithTags.Record(context, this, EntityType);
+					await HistoryEventHasEntityTagsConditionNoObjectsWithTags.RecordAsync(context, this, EntityType, ct).ConfigureAwait(false);
 					return False;
 				}
 				List<EntityTag> ticketsTags = [];
@@ -172,7 +172,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				}
 				if (!emds.Any())
 				{
-					HistoryEventHasEntityTagsConditionNoObjectsWithTags.Record(context, this, EntityType);
+					await HistoryEventHasEntityTagsConditionNoObjectsWithTags.RecordAsync(context, this, EntityType, ct).ConfigureAwait(false);
 					return False;
 				}
 				List<EntityTag> emdsTags = [];
@@ -181,14 +181,14 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			}
 			else
 			{
-				HistoryEventHasEntityTagsConditionNoTags.Record(context, this, EntityType);
+				await HistoryEventHasEntityTagsConditionNoTags.RecordAsync(context, this, EntityType, ct).ConfigureAwait(false);
 				return False;
 			}
 			// No tags at all is logged apart from "tags present but none chosen" so history tells
 			// the two cases apart.
 			if (tags.Length == 0)
 			{
-				HistoryEventHasEntityTagsConditionNoTags.Record(context, this, EntityType);
+				await HistoryEventHasEntityTagsConditionNoTags.RecordAsync(context, this, EntityType, ct).ConfigureAwait(false);
 				return False;
 			}
 			if (CombineByAND)
@@ -197,10 +197,10 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				// {1,2} with tags {1,3} fails; {1,2,5} passes.
 				if (TagIds?.Any(x => tags.All(y => x != y.TagId)) == true)
 				{
-					HistoryEventHasEntityTagsConditionNoTagsFound.Record(context, this, EntityType);
+					await HistoryEventHasEntityTagsConditionNoTagsFound.RecordAsync(context, this, EntityType, ct).ConfigureAwait(false);
 					return False;
 				}
-				HistoryEventHasEntityTagsConditionFound.Record(context, this, tags.Where(x => TagIds.Any(id => id == x.TagId)).ToArray(), EntityTags);
+				await HistoryEventHasEntityTagsConditionFound.RecordAsync(context, this, tags.Where(x => TagIds.Any(id => id == x.TagId)).ToArray(), EntityTags, ct).ConfigureAwait(false);
 				return True;
 			}
 			// OR mode: passes if at least one collected tag has a chosen id; with no chosen ids
@@ -208,10 +208,10 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			var found = tags.Where(x => TagIds?.Any(id => id == x.TagId) == true).ToArray();
 			if (found.Length == 0)
 			{
-				HistoryEventHasEntityTagsConditionNoTagsFound.Record(context, this, EntityType);
+				await HistoryEventHasEntityTagsConditionNoTagsFound.RecordAsync(context, this, EntityType, ct).ConfigureAwait(false);
 				return False;
 			}
-			HistoryEventHasEntityTagsConditionFound.Record(context, this, found, EntityTags);
+			await HistoryEventHasEntityTagsConditionFound.RecordAsync(context, this, found, EntityTags, ct).ConfigureAwait(false);
 			return True;
 		}
 	}

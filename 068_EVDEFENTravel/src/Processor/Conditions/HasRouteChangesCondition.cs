@@ -131,7 +131,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
             if (awaitedFails.Length > 0)
             {
-                HistoryItemHasRouteChangesConditionTrue.Record(context, session, this, awaitedFails);
+                await HistoryItemHasRouteChangesConditionTrue.RecordAsync(context, session, this, awaitedFails, ct).ConfigureAwait(false);
                 return True;
             }
 

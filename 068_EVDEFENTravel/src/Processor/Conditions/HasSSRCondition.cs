@@ -255,7 +255,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
             // The history record gets the SSR set after the new-only filter, together with the
             // previous stored state.
-            HistoryItemHasSsrConditionValues.Record(context, this, specialServiceRequests, data);
+            await HistoryItemHasSsrConditionValues.RecordAsync(context, this, specialServiceRequests, data, ct).ConfigureAwait(false);
 
             // Nothing new is still saved, which moves LastSeen forward to the current time.
             if (specialServiceRequests.Length == 0)

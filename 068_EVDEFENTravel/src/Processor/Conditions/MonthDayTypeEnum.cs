@@ -13,5 +13,8 @@ public enum MonthDayTypeEnum
 
 	Tomorrow,
 
-	Today
+	Today,
+	// the names below are used by callers in this tree
+	Undefined = 5,
+	Empty = 6,
 }

@@ -219,7 +219,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				// than treated as vacuously true.
 				if (tinyTickets == null || tinyTickets.Length == 0)
 				{
-					HistoryItemTicketConditionsNoTickets.Record(context, this);
+					await HistoryItemTicketConditionsNoTickets.RecordAsync(context, this, ct).ConfigureAwait(false);
 					return False;
 				}
 
@@ -352,7 +352,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			var nonSync = tickets.Where(x => x.SyncState != SyncStateEnum.Synchronized && x.SyncState != SyncStateEnum.Closed).ToArray();
 			var syncedTickets = tickets.Where(x => x.SyncState == SyncStateEnum.Synchronized || x.SyncState == SyncStateEnum.Closed).ToArray();
 
-			HistoryItemTicketCouponStatusConditionDebug.Record(context, this, tickets);
+			await HistoryItemTicketCouponStatusConditionDebug.RecordAsync(context, this, tickets, ct).ConfigureAwait(false);
 
 			// Arunk coupons are excluded before the status test, and a ticket with no coupons at
 			// all never matches. With ForAllCoupons, a ticket whose coupons are all arunk still

@@ -55,6 +55,23 @@ public class HistoryItemFareBaseCheckNoComponent : HistoryItemBase
         FastRecord(context, Id, ItemClass, gdsSession, data);
     }
 
+    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, GdsBooking book, GdsPricing pricing, CancellationToken ct)
+    {
+        // Actuals and passengers are taken without the flag the calls pass as false. Only the
+        // segment count is stored, not the segments themselves.
+        var data = new Data
+        {
+            Gds = gdsSession.GDSType,
+            Pricing = pricing,
+            Actuals = pricing.GetActuals(context, book, false),
+            NumberOfFlightSegments = book.GetAllFlightSegments(context, false).Length,
+            Paxes = book.GetPassengers(context, false)
+        };
+
+        // This is a Critical-class event tied to the GDS session.
+        await FastRecordAsync(context, Id, ItemClass, gdsSession, data, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         return "Cannot build fare component to check farebasis code.";

@@ -43,6 +43,18 @@ public class HistoryItemFareBaseCheckNoInfo : HistoryItemBase
         FastRecord(context, Id, ItemClass, gdsSession, data);
     }
 
+    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, GdsFareComponent component, CancellationToken ct)
+    {
+        // The whole fare component is stored so that the details can print it later.
+        var data = new Data
+        {
+            Gds = gdsSession.GDSType,
+            Component = component
+        };
+
+        await FastRecordAsync(context, Id, ItemClass, gdsSession, data, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         return "Unable to find the farebasis in the fare display.";

@@ -52,6 +52,20 @@ public class HistoryItemFoundBrand : HistoryItemBase
         FastRecord(context, Id, ItemClass, gdsSession, data);
     }
 
+    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, GdsBooking book, GdsPricing pricing, CancellationToken ct)
+    {
+        // Unlike the no-component event, no actuals are stored here.
+        var data = new Data
+        {
+            Gds = gdsSession.GDSType,
+            Pricing = pricing,
+            NumberOfFlightSegments = book.GetAllFlightSegments(context, false).Length,
+            Paxes = book.GetPassengers(context, false)
+        };
+
+        await FastRecordAsync(context, Id, ItemClass, gdsSession, data, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         return "Brand use verified for farebasis code.";

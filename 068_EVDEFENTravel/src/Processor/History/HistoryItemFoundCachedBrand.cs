@@ -49,6 +49,23 @@ public class HistoryItemFoundCachedBrand : HistoryItemBase
         FastRecord(context, Id, ItemClass, gdsSession, data);
     }
 
+    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, GdsFareBasisBrand fareBasisBrand,
+        FlightSegmentDescriptor[] flightSegmentDescriptors, CancellationToken ct)
+    {
+        // Each descriptor is copied through its copy constructor, so the event keeps a snapshot of
+        // the segments at the time it was recorded.
+        var data = new Data
+        {
+            Gds = gdsSession.GDSType,
+            FareBasisBrand = fareBasisBrand,
+            FlightSegmentDescriptors =
+                flightSegmentDescriptors.Select(x =>
+                    new FlightSegmentDescriptor(x)).ToArray()
+        };
+
+        await FastRecordAsync(context, Id, ItemClass, gdsSession, data, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         return "The use of a brand code is determined using the cached value.";

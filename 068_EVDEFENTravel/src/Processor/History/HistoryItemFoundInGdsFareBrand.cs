@@ -40,6 +40,18 @@ namespace EVDEFEN.Travel.Processor.History
           });
     }
 
+    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, GdsFareBasisBrand fareBasisBrand, FlightSegmentDescriptor[] flightSegmentDescriptors, CancellationToken ct)
+    {
+        // Each segment descriptor is copied through its copy constructor, so later changes to the
+        // caller's segments do not alter the stored entry.
+        await FastRecordAsync(context, Id, ItemClass, gdsSession, new Data()
+          {
+              Gds = gdsSession.GDSType,
+              FareBasisBrand = fareBasisBrand,
+              FlightSegmentDescriptors = flightSegmentDescriptors.Select(x => new FlightSegmentDescriptor(x)).ToArray(),
+          }, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         return "The use of a brand code is determined using the GDS value.";

@@ -47,6 +47,24 @@ namespace EVDEFEN.Travel.Processor.History
                 });
         }
 
+        public static async Task RecordAsync(DataContext context, GdsSession gdsSession, GdsFareComponent fareComponent, FlightSegmentDescriptor[] flightSegmentDescriptors, CancellationToken ct)
+        {
+            await FastRecordAsync(
+                context,
+                Id,
+                ItemClass,
+                gdsSession,
+                new Data
+                {
+                    Gds = gdsSession.GDSType,
+                    FareComponent = fareComponent,
+                    FlightSegmentDescriptors = 
+                        flightSegmentDescriptors
+                            .Select(x => new FlightSegmentDescriptor(x))
+                            .ToArray()
+                }, ct);
+        }
+
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             return "Cannot match flight segments wit fare component.";

@@ -54,6 +54,25 @@ public class HistoryItemWrongQueue : HistoryItemBase
 		return Record(context, 1058, WorkHistoryItemClassEnum.Info, null, data);
 	}
 
+	public static async Task<HistoryEvent> RecordAsync(DataContext context, SchemeInstance instance, string queueNumber, CancellationToken ct)
+	{
+		// The scheme may be null; then version is stored as -1 and the id as Guid.Empty, so the
+		// entry still records instance and queue.
+		Scheme scheme = instance.GetScheme(context);
+		Data? data = new Data
+		{
+			SchemeName = scheme?.Name,
+			SchemeVersion = ((scheme != null) ? scheme.VersionNumber : (-1)),
+			SchemeGuid = scheme?.SchemeGuid ?? Guid.Empty,
+			MainItemId = instance.MainItemId,
+			MainItemType = instance.MainItemTypeName,
+			QueueNumber = queueNumber
+		};
+		// Unlike the other items, this uses Record rather than FastRecord and returns the created
+		// event to the caller.
+		return await RecordAsync(context, 1058, WorkHistoryItemClassEnum.Info, null, data, ct);
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		return "Wrong queue";

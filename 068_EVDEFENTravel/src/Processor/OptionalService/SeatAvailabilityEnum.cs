@@ -21,5 +21,17 @@ public enum SeatAvailabilityEnum
 	,RBDRestriction
 	,Group
 	,NoSeat
-	,UnoccupiedButNotEligible
+	,UnoccupiedButNotEligible,
+	// the names below are used by callers in this tree
+	Unprefered = 16,
+	Unavailable = 17,
+	Price = 18,
+	AvailableBySegment = 19,
+	PreferredBySegment = 20,
+	Flight = 21,
+	Inoperative = 22,
+	Decline = 23,
+	Waitlist = 24,
+	AvailableByLeg = 25,
+	PriceDependent = 26,
 }

@@ -17,6 +17,8 @@ namespace EVDEFEN.Travel.Processor.SchemeMeta
 
         MoveToQueue,
 
-        ErrorQueue
+        ErrorQueue,
+        // the names below are used by callers in this tree
+        PlaceToQueue = 7,
     }
 }

@@ -11,5 +11,8 @@ public enum MetaSchemeSchemeRelationTypeEnum
 
     Starter,
 
-    Breaker
+    Breaker,
+    // the names below are used by callers in this tree
+    StartedBy = 4,
+    StoppedBy = 5,
 }

@@ -9,5 +9,15 @@ public enum TaxRefundableEnum
 
 	Refundable,
 
-	NonrefundableAsFare
+	NonrefundableAsFare,
+	// the names below are used by callers in this tree
+	NonRefundable = Nonrefundable,
+	DependsOnFare = 3,
+	Yes = 4,
+	YesIfFareRefundable = 5,
+	FareRefundableOnly = 6,
+	FullRefundable = 7,
+	No = 8,
+	Deny = 9,
+	Allow = 10,
 }

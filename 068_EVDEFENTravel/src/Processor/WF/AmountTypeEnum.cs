@@ -7,6 +7,11 @@ namespace EVDEFEN.Travel.Processor.WF
     {
         BookingTotal,
 
-        PAXTotal
+        PAXTotal,
+        // the names below are used by callers in this tree
+        AdtTotal = 2,
+        Total = 3,
+        Current = 4,
+        New = 5,
     }
 }

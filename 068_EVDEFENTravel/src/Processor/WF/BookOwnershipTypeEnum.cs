@@ -17,4 +17,9 @@ public enum BookOwnershipTypeEnum
     OptionElementId = 0x04,
 
     All = QueueingOffice | TicketingOffice | OptionElementId,
+    // the names below are used by callers in this tree
+    IncomingGateway = 8,
+    Undefined = 16,
+    Ticketing = 32,
+    Operation = 64,
 }

@@ -42,5 +42,10 @@ public enum GdsStartActionEnum : byte
     /// GotoNextStep: Next step for Email - - a/k from H to same queue - - ticketing again ! (options are empty!!!)==> CopletedNoTicket
     /// --> it wa cyucle:)))
     /// </summary>
-    StopProcess = 0x80 // [22] NoAbilityToGoNext
+    StopProcess = 0x80, // [22] NoAbilityToGoNext
+    // the names below are used by callers in this tree
+    DoNothing = 1,
+    StopFareDrop = 2,
+    // the names below are used by callers in this tree
+    DoNothing = 4,
 }

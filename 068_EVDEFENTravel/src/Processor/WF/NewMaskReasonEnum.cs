@@ -42,6 +42,8 @@ namespace EVDEFEN.Travel.Processor.WF
         /// </summary>
         OfficeChange,
 
-        EnforcedFarebasisDropped
+        EnforcedFarebasisDropped,
+        // the names below are used by callers in this tree
+        None = 8,
     }
 }

@@ -11,6 +11,8 @@ namespace EVDEFEN.Travel.Processor.WF
 
         Previous,
 
-        Reference
+        Reference,
+        // the names below are used by callers in this tree
+        Original = 4,
     }
 }

@@ -15,5 +15,12 @@ public enum SabreEmailNotificationTypeEnum
 
     EMX,
 
-    EMXP
+    EMXP,
+    // the names below are used by callers in this tree
+    MailWithAttachmentItinerary = 6,
+    MailWithAttachmentItineraryPdf = 7,
+    Mail = 8,
+    MailWithAttachmentEticket = 9,
+    MailWithAttachmentEticketPdf = 10,
+    MailWithAttachmentInvoice = 11,
 }

@@ -23,5 +23,7 @@ public enum TicketingPeriodEnum
 
     LastMonth,
 
-    LastWeek
+    LastWeek,
+    // the names below are used by callers in this tree
+    AllPeriods = 10,
 }

@@ -49,5 +49,11 @@ namespace EVDEFEN.Travel.Services.Data
         ThisMonth = 21,
 
         LastYear = 22,
+        // the names below are used by callers in this tree
+        Other = 29,
+        Last15Minutes = 30,
+        None = 31,
+        ExactDate = 32,
+        Unknown = 33,
     }
 }

@@ -14,6 +14,8 @@ namespace EVDEFEN.Travel.Services.Data
 
         Disabled = 4,
 
-        CompletedWithItinerary = 5
+        CompletedWithItinerary = 5,
+        // the names below are used by callers in this tree
+        Active = 6,
     }
 }

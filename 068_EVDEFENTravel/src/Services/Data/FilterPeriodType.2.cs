@@ -16,5 +16,8 @@ namespace EVDEFEN.Travel.Services.Data
         Optimized,
 
         Departure,
+        // the names below are used by callers in this tree
+        RelativeDate = 8,
+        Unknown = 9,
     }
 }

@@ -56,5 +56,33 @@ public enum ReportGenerationPeriodEnum
     /// <summary>
     /// Last week, using a calendar week starting on Sunday and ending on Saturday.
     /// </summary>
-    LastWeekSunSat = 11
+    LastWeekSunSat = 11,
+    // the names below are used by callers in this tree
+    Weekly = 12,
+    WeeklyMonToSun = 13,
+    WeeklySunToSat = 14,
+    Daily = 15,
+    OneWeek = 16,
+    OneMonth = 17,
+    OneYear = 18,
+    TwoYears = 19,
+    AroundOneMonth = 20,
+    AroundOneYear = 21,
+    AroundTwoYears = 22,
+    HalfYear = 23,
+    Month = 24,
+    None = 25,
+    Last28Day = 26,
+    Last7Day = 27,
+    Yesterday = 28,
+    Tomorrow = 29,
+    PreviousWeek = 30,
+    PreviousWeekStartingFromMonday = 31,
+    PreviousWeekStartingFromSunday = 32,
+    PreviousMonth = 33,
+    PreviousYear = 34,
+    PreviousHalfMonth = 35,
+    PreviousWeekByPeriod = 36,
+    PreviousMonthByPeriod = 37,
+    LastChristmasSeason = 38,
 }

@@ -11,4 +11,7 @@ public enum FlowchartNodeShape
     Process = 3,
     Decision = 4,
     GdsOperation = 5,
+    // the names below are used by callers in this tree
+    NestedScheme = 6,
+    Regular = 7,
 }

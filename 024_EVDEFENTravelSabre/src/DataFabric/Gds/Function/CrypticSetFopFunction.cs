@@ -1,6 +1,7 @@
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 

@@ -17,7 +17,9 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
             DesignateHardcopyPrinter,
             UndesignateHardcopyPrinter,
             DesignateInvoiceItineraryPrinter,
-            UndesignateInvoiceItineraryPrinter
+            UndesignateInvoiceItineraryPrinter,
+            // the names below are used by callers in this tree
+            Stateful = 6,
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
 {

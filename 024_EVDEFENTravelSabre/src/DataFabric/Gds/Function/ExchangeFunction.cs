@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function

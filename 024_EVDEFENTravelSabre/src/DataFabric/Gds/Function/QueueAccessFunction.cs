@@ -10,6 +10,7 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions;
 using webservices.sabre;
+using TimeSpan = System.TimeSpan;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 

@@ -11,7 +11,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.amadeus;
 using AmadeusWebServices = webservices.amadeus.AmadeusWebServicesBinding;
 using CrypticReply = webservices.amadeus.Command_CrypticReply;
-using AmadeusSession = EVDEFEN.Travel.Amadeus.DataFabric.Gds.Session.AmadeusSession;
+using AmadeusSession = EVDEFEN.Travel.Amadeus.DataFabric.Gds.AmadeusSession;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function {
 	public partial class Command_CrypticGetRefundedFunction : AmadeusFunctionBase<CrypticReply> {

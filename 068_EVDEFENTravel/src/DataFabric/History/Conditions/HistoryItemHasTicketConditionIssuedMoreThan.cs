@@ -35,6 +35,34 @@ public class HistoryItemHasTicketConditionIssuedMoreThan : HistoryItemConditionB
                    });
     }
 
+    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, HasTicketCondition condition, HasTicketCondition.TicketIssue[] ticketInfo, CancellationToken ct)
+    {
+        await FastRecordAsync(context,
+                   Id,
+                   ItemClass,
+                   gdsSession,
+                   new Data
+                   {
+                       ConditionId = condition.Id,
+                       IssueTimeSpan = condition.IssuedTime ?? TimeSpan.Zero,
+                       Tickets = ticketInfo
+                   }, ct);
+    }
+
+    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, HasTicketCondition condition, HasTicketCondition.TicketIssue[] ticketInfo, CancellationToken ct)
+    {
+        await FastRecordAsync(context,
+                   Id,
+                   ItemClass,
+                   gdsSession,
+                   new Data
+                   {
+                       ConditionId = condition.Id,
+                       IssueTimeSpan = condition.IssuedTime ?? TimeSpan.Zero,
+                       Tickets = ticketInfo
+                   }, ct);
+    }
+
     /// <summary>
     /// The singular wording is used only for exactly one ticket; a null Data or ticket list falls
     /// through to the plural text.

@@ -43,6 +43,16 @@ public class HistoryItemHasTicketConditionTicketless : HistoryItemConditionBase
         });
     }
 
+    public static async Task RecordAsync(DataContext context, GdsSession gdsSession,
+      Travel.Processor.Conditions.HasTicketCondition condition, Travel.Processor.Conditions.HasTicketCondition.Ticketless[] ticketless, CancellationToken ct)
+    {
+        await HistoryItemBase.FastRecordAsync(context, 5032, (WorkHistoryItemClassEnum)100, (IExternalSessionDescriptor)gdsSession, (object)new Data
+        {
+            ConditionId = condition.Id,
+            Ticketless = ticketless
+        }, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         return "Not all passengers have tickets.";

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -27,6 +29,12 @@ public class HistoryAddRetentionSegmentError: HistoryItemBase
     {
         // If no error text is given, the session's last command error is recorded instead.
         FastRecord(context, Id, ItemClass, gdsSession, new Data{Text = text, RetentionSegmentDate = retDate, Note = note, ErrorText = string.IsNullOrWhiteSpace(errorText) ? gdsSession.LastCommandError : errorText});
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string text, DateTime retDate, string errorText, string note=null, CancellationToken ct = default)
+    {
+        // If no error text is given, the session's last command error is recorded instead.
+        return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data{Text = text, RetentionSegmentDate = retDate, Note = note, ErrorText = string.IsNullOrWhiteSpace(errorText) ? gdsSession.LastCommandError : errorText}, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -28,6 +30,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         public static void Record(DataContext context, GdsSession gdsSession, string text, DateTime retDate, bool added = true, string note = null)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data {Text = text, RetentionSegmentDate = retDate, Note = note, Added = added});
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string text, DateTime retDate, bool added = true, string note = null, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data {Text = text, RetentionSegmentDate = retDate, Note = note, Added = added}, ct);
         }
 
         public class Data

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -21,6 +23,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // Reads LastCommandError now, so this must be called before another command overwrites
             // it.
             return Record(context, Id, ItemClass, gdsSession, new Data { Error = gdsSession.LastCommandError });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+        {
+            // Reads LastCommandError now, so this must be called before another command overwrites
+            // it.
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data { Error = gdsSession.LastCommandError }, ct);
         }
 
         public class Data

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -21,6 +23,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         public static void Record(DataContext context, GdsSession gdsSession, GdsFlightSegment[] flightSegments)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data{ FlightSegments = flightSegments});
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsFlightSegment[] flightSegments, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data{ FlightSegments = flightSegments}, ct);
         }
 
         public class Data

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -25,6 +27,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // Takes the generic session descriptor rather than a GdsSession, unlike the sibling
             // entries.
             FastRecord(context, Id, ItemClass, session, new Data {ReadyToFlightStatuses = readyToFlightStatuses, ScheduleChanges = scheduleChanges});
+        }
+
+        public static Task RecordAsync(DataContext context, IExternalSessionDescriptor session, string[] readyToFlightStatuses, GdsScheduleChangeEx[] scheduleChanges, CancellationToken ct = default)
+        {
+            // Takes the generic session descriptor rather than a GdsSession, unlike the sibling
+            // entries.
+            return FastRecordAsync(context, Id, ItemClass, session, new Data {ReadyToFlightStatuses = readyToFlightStatuses, ScheduleChanges = scheduleChanges}, ct);
         }
 
         public class Data

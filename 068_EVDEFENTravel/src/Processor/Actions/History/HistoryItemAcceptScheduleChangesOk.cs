@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using System.Text;
@@ -27,6 +29,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // New entries store only FS, with references and without extra details, so
             // FlightSegments stays null.
             FastRecord(context, Id, ItemClass, gdsSession, new Data { FS = FlightSegmentVisualizer.Create(flightSegments, withReferences: true, withExtraDetails: false)});
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsFlightSegment[] flightSegments, CancellationToken ct = default)
+        {
+            // New entries store only FS, with references and without extra details, so
+            // FlightSegments stays null.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { FS = FlightSegmentVisualizer.Create(flightSegments, withReferences: true, withExtraDetails: false)}, ct: ct);
         }
 
         public class Data

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -26,6 +28,18 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                     Error = error,
                     CustomerNumber = action.CustomerNumber
                 });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsAddCustomerNumberAction action, string error, CancellationToken ct = default)
+        {
+            // Only the number is copied from the action, so later changes to the action do not
+            // alter the entry.
+            return RecordAsync(context, Id, ItemClass, gdsSession, 
+                new Data
+                {
+                    Error = error,
+                    CustomerNumber = action.CustomerNumber
+                }, ct);
         }
 
         public class Data

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -20,6 +22,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsAddCustomerNumberAction action)
         {
             return Record(context, Id, ItemClass, gdsSession, new Data());
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsAddCustomerNumberAction action, CancellationToken ct = default)
+        {
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data(), ct);
         }
 
         public class Data

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -25,6 +27,16 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                     End = action.ActionEnd,
                     CustomerNumber = action.CustomerNumber,
                 });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsAddCustomerNumberAction action, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, 
+                new Data
+                {
+                    End = action.ActionEnd,
+                    CustomerNumber = action.CustomerNumber,
+                }, ct);
         }
 
         public class Data

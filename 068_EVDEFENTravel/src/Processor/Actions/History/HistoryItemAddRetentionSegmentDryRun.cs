@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Text;
 using BrivoLio;
@@ -29,6 +31,18 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                     UseCryptic = useCryptic,
                     Note = note,
                 });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, bool useDestinationAsCityCode, DateTime segmentDate, string freeText, bool useCryptic, string note, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                    UseDestinationAsCityCode = useDestinationAsCityCode,
+                    SegmentDate = segmentDate,
+                    FreeText = freeText,
+                    UseCryptic = useCryptic,
+                    Note = note,
+                }, ct);
         }
 
         public class Data

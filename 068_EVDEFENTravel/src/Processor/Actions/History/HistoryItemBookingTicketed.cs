@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -37,6 +39,16 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 Pnr = booking.PNR,
                 Ticketed = booking.Ticketed
             });
+        }
+
+        public static Task RecordAsync(BrivoLio.DataContext context, GdsBooking booking, CancellationToken ct = default)
+        {
+            // Recorded without a GDS session, as it depends only on the booking's stored state.
+            return FastRecordAsync(context, Id, ItemClass, null, new Data
+            {
+                Pnr = booking.PNR,
+                Ticketed = booking.Ticketed
+            }, ct);
         }
 
         public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)

@@ -44,6 +44,17 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             });
         }
 
+        public static Task RecordAsync(BrivoLio.DataContext context, 
+            GdsSession session, GdsBooking book, GdsCarSegment[] allCarSegments, CancellationToken ct = default)
+        {
+            // The visualizer is built at record time, so the details show the segments as they
+            // were then and not the current booking.
+            return FastRecordAsync(context, Id, ItemClass, session, new Data
+            {
+                Visualizer=CarSegmentVisualizer.Create(context, book, allCarSegments),
+            }, ct);
+        }
+
         public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);

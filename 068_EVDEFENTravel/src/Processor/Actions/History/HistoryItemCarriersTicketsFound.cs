@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -33,6 +35,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 TicketNos = tkts.Select(x => x.DisplayTicketNo).ToArray(),
             });
         }
+
+        public static Task<HistoryEvent> RecordAsync(BrivoLio.DataContext context, GdsTicket[] tkts, CancellationToken ct = default)
+        {
+            return RecordAsync(context, Id, ItemClass, null, new Data
+            {
+                TicketNos = tkts.Select(x => x.DisplayTicketNo).ToArray(),
+            }, ct);
+        }
         /// <summary>
         /// Overload for the reduced ticket type; both store only display ticket numbers, so the
         /// entries render identically.
@@ -43,6 +53,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             {
                 TicketNos = tkts.Select(x => x.DisplayTicketNo).ToArray(),
             });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(BrivoLio.DataContext context, GdsTicketTiny[] tkts, CancellationToken ct = default)
+        {
+            return RecordAsync(context, Id, ItemClass, null, new Data
+            {
+                TicketNos = tkts.Select(x => x.DisplayTicketNo).ToArray(),
+            }, ct);
         }
 
         public override string ShowTitle(BrivoLio.DataContext context, HistoryEvent historyEvent)

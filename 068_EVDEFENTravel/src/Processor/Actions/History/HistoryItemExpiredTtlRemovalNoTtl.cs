@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -27,6 +29,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // An empty Data object is still passed so this entry is stored the same way as its
             // sibling entries.
             FastRecord(context, Id, ItemClass, gdsSession, new Data());
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+        {
+            // An empty Data object is still passed so this entry is stored the same way as its
+            // sibling entries.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data(), ct);
         }
         
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

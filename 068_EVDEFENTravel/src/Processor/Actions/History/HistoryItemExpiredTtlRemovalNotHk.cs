@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -29,6 +31,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // The segments are captured in a visualizer when the entry is recorded, so the details
             // show the segments as they were at that moment.
             FastRecord(context, Id, ItemClass, gdsSession, new Data { Segnants = FlightSegmentVisualizer.Create(flightSegments) });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsFlightSegment[] flightSegments, CancellationToken ct = default)
+        {
+            // The segments are captured in a visualizer when the entry is recorded, so the details
+            // show the segments as they were at that moment.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Segnants = FlightSegmentVisualizer.Create(flightSegments) }, ct);
         }
         
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

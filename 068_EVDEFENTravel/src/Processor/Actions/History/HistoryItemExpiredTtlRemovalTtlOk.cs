@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -31,6 +33,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // Callers must only record this entry when TicketingTimeLimit has a value. The
             // null-forgiving Value throws otherwise.
             FastRecord(context, Id, ItemClass, gdsSession, new Data { Ttl = book.TicketingTimeLimit!.Value, TtlInfo = book.TicketingTimeLimitInfo });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsBooking book, CancellationToken ct = default)
+        {
+            // Callers must only record this entry when TicketingTimeLimit has a value. The
+            // null-forgiving Value throws otherwise.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Ttl = book.TicketingTimeLimit!.Value, TtlInfo = book.TicketingTimeLimitInfo }, ct);
         }
         
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Text;
 using BrivoLio;
@@ -40,6 +42,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // The SSRs are stored exactly as the caller passes them. The parameter name indicates
             // they are already masked, and nothing here masks them again.
             FastRecord(context, Id, ItemClass, gdsSession, new Data { OldTtl = oldTtl, OldInfo = oldTtlInfo, Ttl = book.TicketingTimeLimit, TtlInfo = book.TicketingTimeLimitInfo, Ssrs = maskedSsrs });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, DateTime oldTtl, string oldTtlInfo, GdsBooking book, GdsSsr[] maskedSsrs, CancellationToken ct = default)
+        {
+            // The SSRs are stored exactly as the caller passes them. The parameter name indicates
+            // they are already masked, and nothing here masks them again.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { OldTtl = oldTtl, OldInfo = oldTtlInfo, Ttl = book.TicketingTimeLimit, TtlInfo = book.TicketingTimeLimitInfo, Ssrs = maskedSsrs }, ct);
         }
         
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

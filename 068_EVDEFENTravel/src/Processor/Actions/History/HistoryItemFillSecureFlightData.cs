@@ -35,6 +35,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName, Completeness = info.Completeness, Provider = info.ProviderName });
         }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsPassenger pax, GdsPersonInfo info, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName, Completeness = info.Completeness, Provider = info.ProviderName }, ct);
+        }
         
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

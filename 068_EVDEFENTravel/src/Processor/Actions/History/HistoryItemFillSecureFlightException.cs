@@ -38,6 +38,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // without checking. Only the exception message is kept, not the stack trace.
             return Record(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName, Error = ex.Message, Providers = providers?.ToArray() ?? [] });
         }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsPassenger pax, Exception ex, IEnumerable<string>? providers, CancellationToken ct = default)
+        {
+            // A null providers list is stored as an empty array, so the details can always join it
+            // without checking. Only the exception message is kept, not the stack trace.
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName, Error = ex.Message, Providers = providers?.ToArray() ?? [] }, ct);
+        }
         
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

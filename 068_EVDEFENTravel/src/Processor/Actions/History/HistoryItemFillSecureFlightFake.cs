@@ -34,6 +34,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName, Info = info });
         }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsPassenger pax, GdsPersonInfo info, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName, Info = info }, ct);
+        }
         
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

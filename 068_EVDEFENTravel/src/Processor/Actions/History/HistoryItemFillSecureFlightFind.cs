@@ -33,6 +33,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName });
         }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsPassenger pax, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName }, ct);
+        }
         
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

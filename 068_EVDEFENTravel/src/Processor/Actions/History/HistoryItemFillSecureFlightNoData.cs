@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -25,6 +27,16 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				RequiredCompleteness = requiredCompleteness,
 				Completeness = info.Completeness
 			});
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsPassenger pax, string error, GdsPersonInfoCompletenessEnum requiredCompleteness, GdsPersonInfo info, CancellationToken ct = default) =>
+			RecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				PaxFullName = pax.FullName,
+				Error = error,
+				Provider = info.ProviderName,
+				RequiredCompleteness = requiredCompleteness,
+				Completeness = info.Completeness
+			}, ct);
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor;
@@ -17,6 +19,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsPassenger pax, string error) =>
 			Record(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax?.FullName, Error = error });
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsPassenger pax, string error, CancellationToken ct = default) =>
+			RecordAsync(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax?.FullName, Error = error }, ct);
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{

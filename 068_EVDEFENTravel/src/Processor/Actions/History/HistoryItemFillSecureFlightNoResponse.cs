@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor;
@@ -17,6 +19,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsPassenger pax, string error, IEnumerable<string> providers) =>
 			Record(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName, Error = error, Providers = providers?.ToArray() ?? [] });
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsPassenger pax, string error, IEnumerable<string> providers, CancellationToken ct = default) =>
+			RecordAsync(context, Id, ItemClass, gdsSession, new Data { PaxFullName = pax.FullName, Error = error, Providers = providers?.ToArray() ?? [] }, ct);
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -18,6 +20,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		/// </summary>
 		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string error) =>
 			Record(context, Id, ItemClass, gdsSession, new Data { Error = error });
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string error, CancellationToken ct = default) =>
+			RecordAsync(context, Id, ItemClass, gdsSession, new Data { Error = error }, ct);
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -15,6 +17,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		public static void Record(DataContext context, GdsSession gdsSession, int pause, string carrierCode) =>
 			FastRecord(context, Id, ItemClass, gdsSession, new Data { Pause = pause, CarrierCode = carrierCode });
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, int pause, string carrierCode, CancellationToken ct = default) =>
+			FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Pause = pause, CarrierCode = carrierCode }, ct);
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using BelbeRix;
@@ -15,6 +17,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		public static HistoryEvent Record(DataContext context, GdsActionBase action, Type[] supportedTypes) =>
 			Record(context, Id, ItemClass, null, new Data { Title = action.Title, SupportedTypeNames = supportedTypes.Select(t => t.ShortName()).ToArray() });
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsActionBase action, Type[] supportedTypes, CancellationToken ct = default) =>
+			RecordAsync(context, Id, ItemClass, null, new Data { Title = action.Title, SupportedTypeNames = supportedTypes.Select(t => t.ShortName()).ToArray() }, ct);
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{

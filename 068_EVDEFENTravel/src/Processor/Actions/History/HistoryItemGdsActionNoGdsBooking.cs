@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -13,6 +15,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
 		public static HistoryEvent Record(DataContext context, GdsActionBase action) =>
 			Record(context, Id, ItemClass, null, new Data { Title = action.Title });
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsActionBase action, CancellationToken ct = default) =>
+			RecordAsync(context, Id, ItemClass, null, new Data { Title = action.Title }, ct);
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{

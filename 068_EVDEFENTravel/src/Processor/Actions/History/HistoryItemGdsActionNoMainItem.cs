@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using BelbeRix;
@@ -15,6 +17,10 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		public static HistoryEvent Record(DataContext context, GdsActionBase action, object mainItem, Type[] supportedTypes) =>
 			Record(context, Id, ItemClass, null, new Data { Title = action.Title, 
 				SupportedTypeNames = supportedTypes.Select(t => t.ShortName()).ToArray(), MainItemType = mainItem?.GetType().ShortName() });
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsActionBase action, object mainItem, Type[] supportedTypes, CancellationToken ct = default) =>
+			RecordAsync(context, Id, ItemClass, null, new Data { Title = action.Title, 
+				SupportedTypeNames = supportedTypes.Select(t => t.ShortName()).ToArray(), MainItemType = mainItem?.GetType().ShortName() }, ct);
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -28,6 +30,11 @@ public class HistoryItemGdsCancelItineraryCanceled: HistoryItemBase
 	public static void Record(DataContext context, GdsSession gdsSession, GdsSegment[]? segments)
 	{
 		FastRecord(context, Id, ItemClass, gdsSession, new Data { SelectedSegments = segments });
+	}
+
+	public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsSegment[]? segments, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { SelectedSegments = segments }, ct);
 	}
 
 	/// <summary>

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -25,6 +27,12 @@ public class HistoryItemGdsCancelItineraryError : HistoryItemBase
 	{
 		// Uses Record rather than FastRecord so the created event is returned to the caller.
 		return Record(context, Id, ItemClass, gdsSession, new Data { SelectedSegments = segments, Error = error });
+	}
+
+	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsSegment[]? segments, string error, CancellationToken ct = default)
+	{
+		// Uses Record rather than FastRecord so the created event is returned to the caller.
+		return RecordAsync(context, Id, ItemClass, gdsSession, new Data { SelectedSegments = segments, Error = error }, ct);
 	}
 
 	public class Data

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -22,6 +24,11 @@ public class HistoryItemGdsCancelItineraryNoStatusParameter: HistoryItemBase
 	public static HistoryEvent Record(DataContext context, GdsSession gdsSession)
 	{
 		return Record(context, Id, ItemClass, gdsSession, null);
+	}
+
+	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+	{
+		return RecordAsync(context, Id, ItemClass, gdsSession, null, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -25,6 +27,11 @@ public class HistoryItemGdsCancelItineraryNoToCancel: HistoryItemBase
 	public static void Record(DataContext context, GdsSession gdsSession, GdsBooking book)
 	{
 		FastRecord(context, Id, ItemClass, gdsSession, new Data { Segments = book.GetAllFlightSegments(context, false) });
+	}
+
+	public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsBooking book, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Segments = book.GetAllFlightSegments(context, false) }, ct);
 	}
 
 	public class Data

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -27,6 +29,12 @@ public class HistoryItemGdsCancelItineraryNoToCancelFiltered: HistoryItemBase
 	{
 		// A null status string stays null, so the details mention only the departure filter.
 		FastRecord(context, Id, ItemClass, gdsSession, new Data { Segments = book.GetAllFlightSegments(context, false), Statuses = segmentStatuses?.SplitToArray() });
+	}
+
+	public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsBooking book, string? segmentStatuses, CancellationToken ct = default)
+	{
+		// A null status string stays null, so the details mention only the departure filter.
+		return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Segments = book.GetAllFlightSegments(context, false), Statuses = segmentStatuses?.SplitToArray() }, ct);
 	}
 
 	public class Data

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -27,6 +29,13 @@ public class HistoryItemGdsCancelItineraryToCancel: HistoryItemBase
 		// Only SelectedSegments is filled on new entries; Segments is kept so entries that stored
 		// it still render.
 		FastRecord(context, Id, ItemClass, gdsSession, new Data { SelectedSegments = segments });
+	}
+
+	public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsSegment[]? segments, CancellationToken ct = default)
+	{
+		// Only SelectedSegments is filled on new entries; Segments is kept so entries that stored
+		// it still render.
+		return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { SelectedSegments = segments }, ct);
 	}
 
 	public class Data

@@ -50,6 +50,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             FastRecord(context, Id, ItemClass, null, new Data {PaxIndex = pax?.PaxIndex, PaxName = pax?.FullName, Service = optionalService.ToString(true), TicketNumbers = ticketNumbers });
         }
 
+        public static Task RecordAsync(DataContext context, GdsPassenger pax, GdsOptionalService optionalService, string[] ticketNumbers, CancellationToken ct = default)
+        {
+            // The passenger may be null, but the service must not be, as it is formatted here
+            // without a check.
+            return FastRecordAsync(context, Id, ItemClass, null, new Data {PaxIndex = pax?.PaxIndex, PaxName = pax?.FullName, Service = optionalService.ToString(true), TicketNumbers = ticketNumbers }, ct);
+        }
+
         #endregion
 
         #region Details

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -38,6 +40,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         {
             // No session or parameters are stored; the entry alone records the warning.
             FastRecord(context, Id, ItemClass, null, new Data());
+        }
+
+        public static Task RecordAsync(DataContext context, CancellationToken ct = default)
+        {
+            // No session or parameters are stored; the entry alone records the warning.
+            return FastRecordAsync(context, Id, ItemClass, null, new Data(), ct);
         }
 
         #endregion

@@ -50,6 +50,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             FastRecord(context, Id, ItemClass, null, new Data {PaxIndex = pax?.PaxIndex, PaxName = pax?.FullName, Service = optionalService.ToString(true)});
         }
 
+        public static Task RecordAsync(DataContext context, GdsPassenger pax, GdsOptionalService optionalService, CancellationToken ct = default)
+        {
+            // The passenger may be null, but the service is formatted without a check and must be
+            // present.
+            return FastRecordAsync(context, Id, ItemClass, null, new Data {PaxIndex = pax?.PaxIndex, PaxName = pax?.FullName, Service = optionalService.ToString(true)}, ct);
+        }
+
         #endregion
 
         #region Details

@@ -45,6 +45,16 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			});
 		}
 
+		public static Task RecordAsync(DataContext context, GdsPassenger pax, GdsOptionalService optionalService, CancellationToken ct = default)
+		{
+			return FastRecordAsync(context, Id, ItemClass, null, new Data
+			{
+				PaxIndex = pax?.PaxIndex,
+				PaxName = pax?.FullName,
+				Service = optionalService.ToString(true, null),
+			}, ct);
+		}
+
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{
 			var data = GetData<Data>(historyEvent);

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using System.Text;
@@ -23,6 +25,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         public static void Record(DataContext context, GdsSession gdsSession, GdsQueuePlacementId[] toQueues)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data {ToQueues = toQueues});
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsQueuePlacementId[] toQueues, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data {ToQueues = toQueues}, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

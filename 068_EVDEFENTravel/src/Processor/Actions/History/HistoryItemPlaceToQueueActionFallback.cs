@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -24,6 +26,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // With no session the GDS defaults to the enum's zero value, and that value still
             // decides the PCC name shown.
             FastRecord(context, Id, ItemClass, gdsSession, new Data { Gds = gdsSession?.GDSType ?? 0, Pcc1 = previousPcc, Pcc2 = fallbackPcc, Error = error });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string previousPcc, string fallbackPcc, string error, CancellationToken ct = default)
+        {
+            // With no session the GDS defaults to the enum's zero value, and that value still
+            // decides the PCC name shown.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Gds = gdsSession?.GDSType ?? 0, Pcc1 = previousPcc, Pcc2 = fallbackPcc, Error = error }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using System.Text;
@@ -24,6 +26,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         public static void Record(DataContext context, GdsSession gdsSession, GdsQueuePlacementId[] toQueues, bool queueNumberFromAgent)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data {ToQueues = toQueues, QueueNumberFromAgent = queueNumberFromAgent});
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsQueuePlacementId[] toQueues, bool queueNumberFromAgent, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data {ToQueues = toQueues, QueueNumberFromAgent = queueNumberFromAgent}, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Text;
 using BrivoLio;
@@ -28,6 +30,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data {OfficeId = officeId, AgentName = agency.Name, Queue = agency.Queue,
                                                                      Category = agency.Category, AgentId = agency.AgentId});
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string officeId, TgAgency agency, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data {OfficeId = officeId, AgentName = agency.Name, Queue = agency.Queue,
+                                                                     Category = agency.Category, AgentId = agency.AgentId}, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

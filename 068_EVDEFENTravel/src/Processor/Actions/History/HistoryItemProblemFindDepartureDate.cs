@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -24,6 +26,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // No session is passed. A null segs array is stored as null and later shown as a count
             // of 0.
             FastRecord(context, Id, ItemClass, null, new Data {SegmentsInfo = segs?.Select(x => x.ToHumanString(false)).ToArray()});
+        }
+
+        public static Task RecordAsync(DataContext context, GdsFlightSegment[] segs, CancellationToken ct = default)
+        {
+            // No session is passed. A null segs array is stored as null and later shown as a count
+            // of 0.
+            return FastRecordAsync(context, Id, ItemClass, null, new Data {SegmentsInfo = segs?.Select(x => x.ToHumanString(false)).ToArray()}, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using System.Text;
@@ -35,6 +37,20 @@ private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info
                                                          Time = action.Time,
                                                          SegmentsInfo = booking?.GetRealFlightSegments(context, false)?.Select(x => x.ToHumanString(false)).ToArray()
                                                      });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsUpdateTkElementAction action, GdsBooking booking, CancellationToken ct = default)
+        {
+            // The action must not be null. A null booking, or null segments, leaves SegmentsInfo
+            // null, which the details show as a count of 0.
+            return FastRecordAsync(context, Id, ItemClass, null, new Data
+                                                     {
+                                                         UpdateTkDateType = action.UpdateTkDateType,
+                                                         Days = action.Days,
+                                                         DateTime = action.DateTime,
+                                                         Time = action.Time,
+                                                         SegmentsInfo = booking?.GetRealFlightSegments(context, false)?.Select(x => x.ToHumanString(false)).ToArray()
+                                                     }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -34,6 +36,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				ToReValidate = toReValidate,
 				CarrierBan = carrierBan
 			} );
+		}
+
+		public static Task<HistoryEvent> RecordAsync( DataContext context, GdsSession gdsSession, RevalidationPair[] toReValidate, string carrierBan, CancellationToken ct = default)
+		{
+			return RecordAsync( context, Id, ItemClass, gdsSession, new Data
+			{
+				ToReValidate = toReValidate,
+				CarrierBan = carrierBan
+			} , ct);
 		}
 
 		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )

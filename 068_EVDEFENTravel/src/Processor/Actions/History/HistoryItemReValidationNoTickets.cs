@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -23,6 +25,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         {
             // Null data is stored; the title is fixed, so nothing needs reading back.
             return Record (context, Id, ItemClass, gdsSession, null);
+        }
+
+        public static Task<HistoryEvent> RecordAsync(
+            DataContext context,
+            GdsSession gdsSession, CancellationToken ct = default)
+        {
+            // Null data is stored; the title is fixed, so nothing needs reading back.
+            return RecordAsync(context, Id, ItemClass, gdsSession, null, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -41,6 +43,19 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 ItemClass,
                 gdsSession,
                 new Data { Filter = filter.GetDisplayName(0) });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(
+            DataContext context,
+            GdsSession gdsSession,
+            TicketFilter filter, CancellationToken ct = default)
+        {
+            return RecordAsync(
+                context,
+                Id,
+                ItemClass,
+                gdsSession,
+                new Data { Filter = filter.GetDisplayName(0) }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

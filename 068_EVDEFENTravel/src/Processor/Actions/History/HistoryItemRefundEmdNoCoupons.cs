@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -30,6 +32,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             {
                 Numbers = emds.Select(x => x.Emd.DisplayEmdNumber).ToArray()
             });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, EmdToRefund[] emds, CancellationToken ct = default)
+        {
+            return HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Numbers = emds.Select(x => x.Emd.DisplayEmdNumber).ToArray()
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

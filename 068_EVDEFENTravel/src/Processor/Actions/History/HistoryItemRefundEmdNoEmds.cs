@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -23,6 +25,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             // An empty payload is still recorded, so the entry's data deserializes to an object
             // rather than null.
             return HistoryItemBase.Record(context, Id, ItemClass, gdsSession, new Data());
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+        {
+            // An empty payload is still recorded, so the entry's data deserializes to an object
+            // rather than null.
+            return HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession, new Data(), ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

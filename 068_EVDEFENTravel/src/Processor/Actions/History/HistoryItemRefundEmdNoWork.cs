@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -26,6 +28,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             {
                 ToRefund = emdsToRefund
             });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, EmdToRefund[] emdsToRefund, CancellationToken ct = default)
+        {
+            return HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                ToRefund = emdsToRefund
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

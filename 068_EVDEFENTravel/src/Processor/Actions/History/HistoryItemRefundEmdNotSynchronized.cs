@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using System.Text;
 using BrivoLio;
@@ -34,6 +36,21 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                     SyncError = x.Emd.LastSyncError,
                 }).ToArray()
             });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, EmdToRefund[] emds, CancellationToken ct = default)
+        {
+            // The state is copied into SyncInfo now so later syncs of the same EMD do not change
+            // what this entry shows.
+            return HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Info = emds.Select(x => new SyncInfo
+                {
+                    Number = x.Emd.DisplayEmdNumber,
+                    SyncState = x.Emd.SyncState,
+                    SyncError = x.Emd.LastSyncError,
+                }).ToArray()
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

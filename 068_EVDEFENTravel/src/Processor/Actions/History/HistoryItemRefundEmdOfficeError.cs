@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -31,6 +33,19 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 Office = office?.OfficeId,
                 ToRefunds = emdsToRefund
             });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsOfficeInfo office, EmdToRefund[] emdsToRefund, CancellationToken ct = default)
+        {
+            // gdsSession and office may be null; the GDS falls back to None and the office to
+            // null, which selects the title wording.
+            return HistoryItemBase.FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession?.GDSType ?? GdsEnum.None,
+                Pcc = pcc,
+                Office = office?.OfficeId,
+                ToRefunds = emdsToRefund
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

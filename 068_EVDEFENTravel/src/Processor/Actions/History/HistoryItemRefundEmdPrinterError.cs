@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -35,6 +37,24 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 IsInvoicePrinterSet = printers.IsInvoicePrinterSet,
                 Error = printers.Error
             });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession session, PrintersContext printers, CancellationToken ct = default)
+        {
+            // No GDS session is passed to the base record. The session is used only for its GDS
+            // type, so session and printers must be non-null.
+            return HistoryItemBase.RecordAsync(context, Id, ItemClass, null, new Data
+            {
+                Gds = session.GDSType,
+                TicketPrinterCountryCode = printers.TicketPrinterCountryCode,
+                TicketPrinterAddress = printers.TicketPrinterAddress,
+                IsTicketPrinterSet = printers.IsTicketPrinterSet,
+                HardCopyPrinterAddress = printers.HardcopyPrinterAddress,
+                IsHardcopyPrinterSet = printers.IsHardcopyPrinterSet,
+                InvoiceItineraryPrinterAddress = printers.InvoiceItineraryPrinterAddress,
+                IsInvoicePrinterSet = printers.IsInvoicePrinterSet,
+                Error = printers.Error
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -25,6 +27,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             {
                 ToRefund = toRefund
             });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, EmdToRefund[] toRefund, CancellationToken ct = default)
+        {
+            return HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                ToRefund = toRefund
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

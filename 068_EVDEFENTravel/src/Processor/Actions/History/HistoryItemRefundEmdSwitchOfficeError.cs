@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -29,6 +31,18 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 ChangePcc = changePcc,
                 Error = gdsSession?.LastCommandError
             });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string currentPcc, string changePcc, CancellationToken ct = default)
+        {
+            // gdsSession may be null; then the GDS is None and no error text is kept.
+            return HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession?.GDSType ?? GdsEnum.None,
+                CurrentPcc = currentPcc,
+                ChangePcc = changePcc,
+                Error = gdsSession?.LastCommandError
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -26,6 +28,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             {
                 ToRefunds = emdsToRefunds
             });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, EmdToRefund[] emdsToRefunds, CancellationToken ct = default)
+        {
+            return HistoryItemBase.FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                ToRefunds = emdsToRefunds
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -32,6 +34,15 @@ public class HistoryItemRefundTicketsNoWork : HistoryItemBase
         });
     }
 
+    public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, IEnumerable<GdsTicket> tickets, TicketToRefund[] ticketsToRefund, CancellationToken ct = default)
+    {
+        return RecordAsync(context, Id, ItemClass, gdsSession, new Data()
+        {
+            Tickets = tickets.Select(x=> new TicketCouponsInfo(x.DisplayTicketNo, x.Coupons)).ToArray(),
+            TicketsToRefund = ticketsToRefund
+        }, ct);
+    }
+
     public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsEmd[] emds, EmdToRefund[] emdsToRefund)
     {
         return Record(context, Id, ItemClass, gdsSession, new Data()
@@ -39,6 +50,15 @@ public class HistoryItemRefundTicketsNoWork : HistoryItemBase
             Emds = emds.ToDictionary(x => x.EmdNumber, y => y.Coupons.ToArray()),
             EmdsToRefund = emdsToRefund
         });
+    }
+
+    public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsEmd[] emds, EmdToRefund[] emdsToRefund, CancellationToken ct = default)
+    {
+        return RecordAsync(context, Id, ItemClass, gdsSession, new Data()
+        {
+            Emds = emds.ToDictionary(x => x.EmdNumber, y => y.Coupons.ToArray()),
+            EmdsToRefund = emdsToRefund
+        }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Linq;
 using BrivoLio;
@@ -35,6 +37,17 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			});
 		}
 
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsOfficeInfo office, IEnumerable<TicketToRefund> ticketsToRefund, CancellationToken ct = default)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession?.GDSType ?? GdsEnum.Unknown,
+				Pcc = pcc,
+				Office = office?.OfficeId,
+				ToRefunds = ticketsToRefund?.ToArray()
+			}, ct);
+		}
+
 		/// <summary>
 		/// EMD overload; the array is stored as passed, with no copy.
 		/// </summary>
@@ -47,6 +60,17 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				Office = office?.OfficeId,
 				EmdsToRefunds = emdsToRefund
 			});
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsOfficeInfo office, EmdToRefund[] emdsToRefund, CancellationToken ct = default)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession?.GDSType ?? GdsEnum.Unknown,
+				Pcc = pcc,
+				Office = office?.OfficeId,
+				EmdsToRefunds = emdsToRefund
+			}, ct);
 		}
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -28,6 +30,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			});
 		}
 
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, TicketToRefund[] toRefund, GdsTicket[] tickets, CancellationToken ct = default)
+        {
+			return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				ToRefund = toRefund,
+				Tickets = tickets
+			}, ct);
+		}
+
 		public static HistoryEvent Record(DataContext context, GdsSession gdsSession, EmdToRefund[] toRefund, GdsEmd[] emds)
 		{
 			return Record(context, Id, ItemClass, gdsSession, new Data
@@ -35,6 +46,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				EmdsToRefund = toRefund,
 				Emds = emds
 			});
+		}
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, EmdToRefund[] toRefund, GdsEmd[] emds, CancellationToken ct = default)
+		{
+			return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				EmdsToRefund = toRefund,
+				Emds = emds
+			}, ct);
 		}
 
 		/// <summary>

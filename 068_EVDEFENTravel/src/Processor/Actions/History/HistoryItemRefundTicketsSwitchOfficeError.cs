@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -31,6 +33,17 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				ChangePcc = changePcc,
 				Error = gdsSession?.LastCommandError
 			});
+		}
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string currentPcc, string changePcc, CancellationToken ct = default)
+        {
+			return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession?.GDSType ?? GdsEnum.Unknown,
+				CurrentPcc = currentPcc,
+				ChangePcc = changePcc,
+				Error = gdsSession?.LastCommandError
+			}, ct);
 		}
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -28,12 +30,28 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			});
 		}
 
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, TicketToRefund[] toRefunds, CancellationToken ct = default)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				ToRefunds = toRefunds
+			}, ct);
+		}
+
 		public static void Record(DataContext context, GdsSession gdsSession, EmdToRefund[] emdsToRefunds)
 		{
 			FastRecord(context, Id, ItemClass, gdsSession, new Data
 			{
 				EmdsToRefunds = emdsToRefunds
 			});
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, EmdToRefund[] emdsToRefunds, CancellationToken ct = default)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				EmdsToRefunds = emdsToRefunds
+			}, ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -25,6 +27,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			FastRecord(context, Id, ItemClass, gdsSession, new Data
 			{
 			});
+		}
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+        {
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+			}, ct);
 		}
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -24,6 +26,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				Text = text,
 				Error = error,
 			});
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] text, string error, CancellationToken ct = default)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				Text = text,
+				Error = error,
+			}, ct);
 		}
 
 		/// <summary>

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -28,6 +30,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				Text = text,
 				ActionEnd = actionEnd,
 			});
+		}
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] text, GdsActionEndEnum actionEnd, CancellationToken ct = default)
+        {
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				Text = text,
+				ActionEnd = actionEnd,
+			}, ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

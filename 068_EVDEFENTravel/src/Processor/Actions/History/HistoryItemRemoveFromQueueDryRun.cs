@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -29,6 +31,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			                                             	} );
 		}
 
+		public static Task RecordAsync( DataContext context, GdsSession session, GdsQueueHistoryItem[] removeFrom, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, session, new Data
+			                                             	{
+			                                             		Queues = removeFrom != null ? removeFrom.Select( x => x.ToString() ).ToArray() : null
+			                                             	} , ct);
+		}
+
 		/// <summary>
 		/// Single-placement overload wraps the one queue in a one-element array so ShowTitle picks
 		/// the singular wording.
@@ -39,6 +49,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			                                             	{
 			                                             		Queues = new[] { removeFrom.ToString() }
 			                                             	} );
+		}
+
+		public static Task RecordAsync( DataContext context, GdsSession session, GdsQueuePlacementId removeFrom, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, session, new Data
+			                                             	{
+			                                             		Queues = new[] { removeFrom.ToString() }
+			                                             	} , ct);
 		}
 
 		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -26,6 +28,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			                                             	} );
 		}
 
+		public static Task RecordAsync( DataContext context, GdsSession session, GdsQueueHistoryItem[] removeFrom, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, session, new Data
+			                                             	{
+			                                             		Queues = removeFrom != null ? removeFrom.Select( x => x.ToString() ).ToArray() : null,
+																Error = session.LastCommandError
+			                                             	} , ct);
+		}
+
 		public static void Record( DataContext context, GdsSession session, GdsQueuePlacementId removeFrom )
 		{
 			FastRecord( context, Id, ItemClass, session, new Data
@@ -33,6 +44,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			                                             		Queues = new[] { removeFrom.ToString() },
 																Error = session.LastCommandError
 			                                             	} );
+		}
+
+		public static Task RecordAsync( DataContext context, GdsSession session, GdsQueuePlacementId removeFrom, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, session, new Data
+			                                             	{
+			                                             		Queues = new[] { removeFrom.ToString() },
+																Error = session.LastCommandError
+			                                             	} , ct);
 		}
 
 		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,6 +35,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			                                             	} );
 		}
 
+		public static Task RecordAsync( DataContext context, GdsSession session, GdsQueuePlacementId removeFrom, GdsQueuePlacementId[] onQueues, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, session, new Data
+			                                             	{
+			                                             		OnQueues = onQueues != null ? onQueues.Select( x => x.ToString() ).ToArray() : null,
+																Remove = removeFrom.ToString()
+			                                             	} , ct);
+		}
+
 		/// <summary>
 		/// removeFrom must not be null, because Select is called on it with no null check, unlike
 		/// onQueues.
@@ -44,6 +55,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			                                             		OnQueues = onQueues != null ? onQueues.Select( x => x.ToString() ).ToArray() : null,
 																Removes = removeFrom.Select( x => x.ToString() ).ToArray()
 			                                             	} );
+		}
+
+		public static Task RecordAsync( DataContext context, GdsSession session, IEnumerable< GdsQueuePlacementId > removeFrom, GdsQueuePlacementId[] onQueues, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, session, new Data
+			                                             	{
+			                                             		OnQueues = onQueues != null ? onQueues.Select( x => x.ToString() ).ToArray() : null,
+																Removes = removeFrom.Select( x => x.ToString() ).ToArray()
+			                                             	} , ct);
 		}
 
 		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )

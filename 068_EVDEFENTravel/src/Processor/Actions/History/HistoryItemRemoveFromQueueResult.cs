@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -21,12 +23,28 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			                                             	} );
 		}
 
+		public static Task RecordAsync( DataContext context, GdsSession session, GdsQueueHistoryItem[] removeFrom, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, session, new Data
+			                                             	{
+			                                             		Queues = removeFrom != null ? removeFrom.Select( x => x.ToString() ).ToArray() : null
+			                                             	} , ct);
+		}
+
 		public static void Record( DataContext context, GdsSession session, GdsQueuePlacementId removeFrom )
 		{
 			FastRecord( context, Id, ItemClass, session, new Data
 			                                             	{
 			                                             		Queues = new[] { removeFrom.ToString() }
 			                                             	} );
+		}
+
+		public static Task RecordAsync( DataContext context, GdsSession session, GdsQueuePlacementId removeFrom, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, session, new Data
+			                                             	{
+			                                             		Queues = new[] { removeFrom.ToString() }
+			                                             	} , ct);
 		}
 
 		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )

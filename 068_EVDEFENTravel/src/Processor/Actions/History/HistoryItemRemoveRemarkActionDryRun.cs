@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using System.Text;
 using BrivoLio;
@@ -28,6 +30,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			{
 				Text = text
 			} );
+		}
+
+		public static Task RecordAsync( DataContext context, GdsSession gdsSession, string[] text, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, gdsSession, new Data
+			{
+				Text = text
+			} , ct);
 		}
 
 		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -23,6 +25,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			// Passes an empty Data rather than null, so a data object is always stored for this
 			// entry.
 			FastRecord( context, Id, ItemClass, gdsSession, new Data() );
+		}
+
+		public static Task RecordAsync( DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+		{
+			// Passes an empty Data rather than null, so a data object is always stored for this
+			// entry.
+			return FastRecordAsync( context, Id, ItemClass, gdsSession, new Data() , ct);
 		}
 
 		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )

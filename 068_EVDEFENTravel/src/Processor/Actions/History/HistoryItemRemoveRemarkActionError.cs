@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -29,6 +31,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				Text = text,
 				Error = error
 			} );
+		}
+
+		public static Task RecordAsync( DataContext context, GdsSession gdsSession, string[] text, string error, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, gdsSession, new Data
+			{
+				Text = text,
+				Error = error
+			} , ct);
 		}
 
 		protected override string OnGetShortError( DataContext context, HistoryEvent historyEvent )

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -26,6 +28,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			{
 				Pnr = pnr
 			} );
+		}
+
+		public static Task RecordAsync( DataContext context, GdsSession gdsSession, string pnr, CancellationToken ct = default)
+		{
+			return FastRecordAsync( context, Id, ItemClass, gdsSession, new Data
+			{
+				Pnr = pnr
+			} , ct);
 		}
 
 		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )

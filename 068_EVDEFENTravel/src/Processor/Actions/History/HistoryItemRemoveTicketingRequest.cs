@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -18,6 +20,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// Null session and null data are passed, so this entry is not tied to any GDS session.
 			FastRecord( context, Id, ItemClass, null, null );
+		}
+
+		public static Task RecordAsync( DataContext context, CancellationToken ct = default)
+		{
+			// Null session and null data are passed, so this entry is not tied to any GDS session.
+			return FastRecordAsync( context, Id, ItemClass, null, null , ct);
 		}
 
 		public override string ShowTitle( DataContext context, HistoryEvent historyEvent )

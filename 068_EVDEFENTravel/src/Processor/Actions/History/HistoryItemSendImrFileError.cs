@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -36,6 +38,19 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				{
 					Error = error
 				});
+		}
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, String error, CancellationToken ct = default)
+		{
+			return RecordAsync(
+				context,
+				Id,
+				ItemClass,
+				gdsSession,
+				new Data
+				{
+					Error = error
+				}, ct);
 		}
 
 		public override String ShowTitle(DataContext context, HistoryEvent historyEvent)

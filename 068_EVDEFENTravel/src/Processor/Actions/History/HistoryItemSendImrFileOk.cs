@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -38,6 +40,20 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				{
 					Gds = gdsSession.GDSType
 				});
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+		{
+			// gdsSession is read for its GDS type, so it must not be null here.
+			return FastRecordAsync(
+				context,
+				Id,
+				ItemClass,
+				gdsSession,
+				new Data
+				{
+					Gds = gdsSession.GDSType
+				}, ct);
 		}
 
 		public override String ShowTitle(DataContext context, HistoryEvent historyEvent)

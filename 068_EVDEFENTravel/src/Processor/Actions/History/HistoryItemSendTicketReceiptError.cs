@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -36,6 +38,18 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				ItemClass,
 				session,
 				new Data(){Gds = session.GDSType, Email = email, UseIep = useIep, Error = session.LastCommandError});
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession session, String email, Boolean useIep, CancellationToken ct = default)
+		{
+			// The error is taken from the session's last command, so this should be recorded right
+			// after the failing send.
+			return FastRecordAsync(
+				context,
+				Id,
+				ItemClass,
+				session,
+				new Data(){Gds = session.GDSType, Email = email, UseIep = useIep, Error = session.LastCommandError}, ct);
 		}
 
 		public override String ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -35,6 +37,17 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				ItemClass,
 				session,
 				new Data(){Gds = session.GDSType, Email = email, UseIep = useIep});
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession session, String email, Boolean useIep, CancellationToken ct = default)
+		{
+			// session is read for its GDS type, so it must not be null.
+			return FastRecordAsync(
+				context,
+				Id,
+				ItemClass,
+				session,
+				new Data(){Gds = session.GDSType, Email = email, UseIep = useIep}, ct);
 		}
 
 		public override String ShowTitle(DataContext context, HistoryEvent historyEvent)

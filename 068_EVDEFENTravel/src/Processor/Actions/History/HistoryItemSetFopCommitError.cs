@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -38,6 +40,21 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				{
 					Error = error ?? gdsSession.LastCommandError
 				});
+		}
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, String error, CancellationToken ct = default)
+		{
+			// An explicit error wins; otherwise the session's last command error is stored, so
+			// gdsSession must not be null.
+			return RecordAsync(
+				context,
+				Id,
+				ItemClass,
+				gdsSession,
+				new Data
+				{
+					Error = error ?? gdsSession.LastCommandError
+				}, ct);
 		}
 
 		public override String ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -37,6 +39,20 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 					Fop = !String.IsNullOrWhiteSpace(action.PlainFop) ? action.PlainFop : action.Card.ToString(),
 					Error = gdsSession.LastCommandError
 				});
+		}
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsSetFopAction action, CancellationToken ct = default)
+		{
+			return RecordAsync(
+				context,
+				Id,
+				ItemClass,
+				gdsSession,
+				new Data
+				{
+					Fop = !String.IsNullOrWhiteSpace(action.PlainFop) ? action.PlainFop : action.Card.ToString(),
+					Error = gdsSession.LastCommandError
+				}, ct);
 		}
 
 		public override String ShowTitle(DataContext context, HistoryEvent historyEvent)

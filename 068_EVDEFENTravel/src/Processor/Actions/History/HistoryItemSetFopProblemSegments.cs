@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using BrivoLio;
@@ -34,6 +36,16 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 							   Gds = gdsSession.GDSType,
 							   ToSetFop = toSetFop
 						   });
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, ToTicketDescriptor[] toSetFop, CancellationToken ct = default)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession,
+					   new Data
+						   {
+							   Gds = gdsSession.GDSType,
+							   ToSetFop = toSetFop
+						   }, ct);
 		}
 
 		public override String ShowTitle(DataContext context, HistoryEvent historyEvent)

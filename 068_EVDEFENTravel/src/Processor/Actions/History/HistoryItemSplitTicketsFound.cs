@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using BrivoLio;
@@ -30,6 +32,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// No GDS session is attached; tkts must not be null.
 			return Record(context, Id, ItemClass, null, new Data { TicketNos = tkts.Select(x => x.DisplayTicketNo).ToArray() });
+		}
+
+		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsTicket[] tkts, CancellationToken ct = default)
+		{
+			// No GDS session is attached; tkts must not be null.
+			return RecordAsync(context, Id, ItemClass, null, new Data { TicketNos = tkts.Select(x => x.DisplayTicketNo).ToArray() }, ct);
 		}
 
 		public override String ShowTitle(DataContext context, HistoryEvent historyEvent)

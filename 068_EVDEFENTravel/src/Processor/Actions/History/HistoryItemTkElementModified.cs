@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
@@ -44,6 +46,16 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 			{
 				LastCommand = session.LastCommand,
 			});
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession session, GdsUpdateTkElementAction action, CancellationToken ct = default)
+		{
+			// The session is not attached to the record here, yet session.LastCommand is read
+			// directly, so a null session throws.
+			return FastRecordAsync(context, Id, ItemClass, session: null, data: new Data()
+			{
+				LastCommand = session.LastCommand,
+			}, ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
@@ -37,6 +39,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// Recorded after a successful transfer, with the target office stored for the title.
 			FastRecord(context, Id, ItemClass, session: gdsSession, data: new Data { OfficeId = officeId });
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string officeId, CancellationToken ct = default)
+		{
+			// Recorded after a successful transfer, with the target office stored for the title.
+			return FastRecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data { OfficeId = officeId }, ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

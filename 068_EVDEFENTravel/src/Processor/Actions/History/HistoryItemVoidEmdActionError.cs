@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
@@ -39,6 +41,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// Null lists are stored as empty arrays so display code can compare their lengths.
 			FastRecord(context, Id, ItemClass, session: gdsSession, data: new Data { ToVoid = toVoid ?? [], Voided = voided ?? [], Error = error });
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] toVoid, string[] voided, string error, CancellationToken ct = default)
+		{
+			// Null lists are stored as empty arrays so display code can compare their lengths.
+			return FastRecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data { ToVoid = toVoid ?? [], Voided = voided ?? [], Error = error }, ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using BrivoLio;
@@ -32,6 +34,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// The data object is empty; the event itself carries the whole meaning.
 			FastRecord(context, Id, ItemClass, session: gdsSession, data: new Data());
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+		{
+			// The data object is empty; the event itself carries the whole meaning.
+			return FastRecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data(), ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using BrivoLio;
@@ -33,6 +35,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// A null list is stored as empty, which makes the details return null.
 			FastRecord(context, Id, ItemClass, session: gdsSession, data: new Data { Voided = voided ?? [] });
+		}
+
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] voided, CancellationToken ct = default)
+		{
+			// A null list is stored as empty, which makes the details return null.
+			return FastRecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data { Voided = voided ?? [] }, ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

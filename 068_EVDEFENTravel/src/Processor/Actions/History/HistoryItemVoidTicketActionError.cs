@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using System.Text;
@@ -35,6 +37,20 @@ public class HistoryItemVoidTicketActionError : HistoryItemBase
                 Error = error
             }
         );
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] toVoid,
+        string[] voided, string error, CancellationToken ct = default)
+    {
+        // Null arrays are stored as empty arrays.
+        return FastRecordAsync(context, 5037, WorkHistoryItemClassEnum.Error, gdsSession,
+            new Data
+            {
+                ToVoid = toVoid ?? Array.Empty<string>(),
+                Voided = voided ?? Array.Empty<string>(),
+                Error = error
+            }
+        , ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -26,6 +28,15 @@ public class HistoryItemVoidTicketActionNothingToVoid : HistoryItemBase
             {
             }
         );
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, 5047, WorkHistoryItemClassEnum.Info, gdsSession,
+            new Data
+            {
+            }
+        , ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -30,6 +32,17 @@ public class HistoryItemVoidTicketActionSuccess : HistoryItemBase
                 Voided = voided ?? Array.Empty<string>()
             }
         );
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] voided, CancellationToken ct = default)
+    {
+        // A null list is stored as an empty array.
+        return FastRecordAsync(context, 5038, WorkHistoryItemClassEnum.Info, gdsSession,
+            new Data
+            {
+                Voided = voided ?? Array.Empty<string>()
+            }
+        , ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

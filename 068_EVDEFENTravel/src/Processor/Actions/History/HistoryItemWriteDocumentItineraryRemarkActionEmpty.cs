@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -28,6 +30,16 @@ public class HistoryItemWriteDocumentItineraryRemarkActionEmpty : HistoryItemBas
                 Text = text,
             }
         );
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string text, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, 5440, WorkHistoryItemClassEnum.Error, gdsSession,
+            new Data
+            {
+                Text = text,
+            }
+        , ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Text;
 using BrivoLio;
@@ -31,6 +33,17 @@ public class HistoryItemWriteDocumentItineraryRemarkActionError : HistoryItemBas
                 Error = error
             }
         );
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string text, string error, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, 5441, WorkHistoryItemClassEnum.Error, gdsSession,
+            new Data
+            {
+                Text = text,
+                Error = error
+            }
+        , ct);
     }
 
     /// <summary>

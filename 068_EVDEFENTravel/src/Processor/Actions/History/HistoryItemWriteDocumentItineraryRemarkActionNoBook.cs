@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -28,6 +30,16 @@ public class HistoryItemWriteDocumentItineraryRemarkActionNoBook : HistoryItemBa
                 Pnr = pnr
             }
         );
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pnr, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, 5443, WorkHistoryItemClassEnum.Error, gdsSession,
+            new Data
+            {
+                Pnr = pnr
+            }
+        , ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

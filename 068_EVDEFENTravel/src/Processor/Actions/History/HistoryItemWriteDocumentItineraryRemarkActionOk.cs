@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -31,6 +33,18 @@ public class HistoryItemWriteDocumentItineraryRemarkActionOk : HistoryItemBase
                 ActionEnd = actionEnd
             }
         );
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string text,
+        GdsActionEndEnum actionEnd, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, 5442, WorkHistoryItemClassEnum.Info, gdsSession,
+            new Data
+            {
+                Text = text,
+                ActionEnd = actionEnd
+            }
+        , ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -29,6 +31,17 @@ public class HistoryItemWriteDocumentItineraryRemarkAlreadyExist : HistoryItemBa
                 Remark = remark
             }
         );
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string remarkType, string remark, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, 5444, WorkHistoryItemClassEnum.Error, gdsSession,
+            new Data
+            {
+                RemarkType = remarkType,
+                Remark = remark
+            }
+        , ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

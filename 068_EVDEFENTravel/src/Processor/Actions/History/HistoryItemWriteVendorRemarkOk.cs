@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Text;
 using BrivoLio;
@@ -34,6 +36,18 @@ public class HistoryItemWriteVendorRemarkOk : HistoryItemBase
                 Text = text,
                 ActionEnd = actionEnd
             });
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] carrierCodes, string text,
+        GdsActionEndEnum actionEnd, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, Id, ItemClass, gdsSession,
+            new Data
+            {
+                CarrierCodes = carrierCodes,
+                Text = text,
+                ActionEnd = actionEnd
+            }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using BrivoLio;
 using BrivoLio.History;
@@ -36,6 +38,19 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
         );
     }
 
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string carrierCode, string text,
+        GdsActionEndEnum actionEnd, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, 5392, WorkHistoryItemClassEnum.Info, gdsSession,
+            new Data
+            {
+                CarrierCode = carrierCode,
+                Text = text,
+                ActionEnd = actionEnd
+            }
+        , ct);
+    }
+
     /// <summary>
     /// This multi-carrier overload fills CarrierCodes only. The title reads whichever of the two
     /// was set.
@@ -51,6 +66,19 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
                 ActionEnd = actionEnd
             }
         );
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] carrierCodes, string text,
+        GdsActionEndEnum actionEnd, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, 5392, WorkHistoryItemClassEnum.Info, gdsSession,
+            new Data
+            {
+                CarrierCodes = carrierCodes,
+                Text = text,
+                ActionEnd = actionEnd
+            }
+        , ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -32,6 +34,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         public static void Record(DataContext context, Travel.DataFabric.Gds.GdsSession gdsSession, string carrierCode, string text, string error)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data { CarrierCode = carrierCode, Text = text, Error = error });
+        }
+
+        public static Task RecordAsync(DataContext context, Travel.DataFabric.Gds.GdsSession gdsSession, string carrierCode, string text, string error, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { CarrierCode = carrierCode, Text = text, Error = error }, ct);
         }
 
         protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)

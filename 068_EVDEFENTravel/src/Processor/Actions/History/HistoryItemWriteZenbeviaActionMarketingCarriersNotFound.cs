@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -22,6 +24,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         {
             // No payload is stored, so the display methods never read data.
             FastRecord(context, Id, ItemClass, gdsSession, null);
+        }
+
+        public static Task RecordAsync(DataContext context, Travel.DataFabric.Gds.GdsSession gdsSession, CancellationToken ct = default)
+        {
+            // No payload is stored, so the display methods never read data.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, null, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -26,6 +28,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         public static void Record(DataContext context, Travel.DataFabric.Gds.GdsSession gdsSession, string pnr)
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data { Pnr = pnr });
+        }
+
+        public static Task RecordAsync(DataContext context, Travel.DataFabric.Gds.GdsSession gdsSession, string pnr, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Pnr = pnr }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

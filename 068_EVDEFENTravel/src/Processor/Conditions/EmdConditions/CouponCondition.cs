@@ -114,7 +114,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
         {
             if (ForcedResult.HasValue)
             {
-                HistoryItemOptionalServiceCouponConditionForcedResult.Record(context, this, coupon, ForcedResult.Value);
+                await HistoryItemOptionalServiceCouponConditionForcedResult.RecordAsync(context, this, coupon, ForcedResult.Value, ct).ConfigureAwait(false);
                 return new ConditionResultEx(this, ForcedResult.Value);
             }
 
@@ -124,7 +124,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
             sw.Stop();
             result.ElapsedMilliseconds = sw.ElapsedMilliseconds;
             if (LogResult)
-                HistoryItemOptionalServiceCouponConditionResultEx.Record(context, this, coupon, result);
+                await HistoryItemOptionalServiceCouponConditionResultEx.RecordAsync(context, this, coupon, result, ct).ConfigureAwait(false);
             // The name is set after logging, so the logged result does not carry it. Example: EMD
             // "123" coupon 2 gives "123C2".
             if (!SuppressCheckedItemName)

@@ -52,7 +52,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
         {
             if (coupon.DepartureCode == null)
             {
-                HistoryItemDepartureOptionalServiceCouponConditionNoPlaceCode.Record(context, this, coupon);
+                await HistoryItemDepartureOptionalServiceCouponConditionNoPlaceCode.RecordAsync(context, this, coupon, ct).ConfigureAwait(false);
                 return False;
             }
             var codes = GetCodes();
@@ -69,7 +69,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
             Place departure = await coupon.GetDeparturePlaceAsync(context, ct).ConfigureAwait(false);
             if (departure == null)
             {
-                HistoryItemDepartureOptionalServiceCouponConditionNoPlace.Record(context, this, coupon, coupon.DepartureCode);
+                await HistoryItemDepartureOptionalServiceCouponConditionNoPlace.RecordAsync(context, this, coupon, coupon.DepartureCode, ct).ConfigureAwait(false);
                 return False;
             }
             return TrueFalse(countryCodes.Any(x => departure.CountryCode == x));

@@ -96,7 +96,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
             // LogResult is false.
             if (ForcedResult.HasValue)
             {
-                HistoryItemEmdConditionForcedResult.Record(context, this, emd.EmdNumber, ForcedResult.Value);
+                await HistoryItemEmdConditionForcedResult.RecordAsync(context, this, emd.EmdNumber, ForcedResult.Value, ct).ConfigureAwait(false);
                 return new ConditionResultEx(this, ForcedResult.Value);
             }
             Stopwatch sw = Stopwatch.StartNew();
@@ -104,7 +104,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
             sw.Stop();
             // The elapsed time covers only OnIsAcceptAsync, not the history recording.
             result.ElapsedMilliseconds = sw.ElapsedMilliseconds;
-            if (LogResult) HistoryItemEmdConditionResultEx.Record(context, this, emd.EmdNumber, result);
+            if (LogResult) await HistoryItemEmdConditionResultEx.RecordAsync(context, this, emd.EmdNumber, result, ct).ConfigureAwait(false);
             return result;
         }
 

@@ -181,7 +181,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
                     var issueCity = issueOffice != null ? await issueOffice.HomeCityAsync(context, ct).ConfigureAwait(false) : null;
                     if (issueCity == null)
                     {
-                        HistoryItemIssueDateEmdConditionNoPlace.Record(context, gds, this, pcc);
+                        await HistoryItemIssueDateEmdConditionNoPlace.RecordAsync(context, gds, this, pcc, ct).ConfigureAwait(false);
                         return False;
                     }
 
@@ -204,7 +204,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
                 return False;
             }
 
-            HistoryItemIssueDateEmdConditionFactDate.Record(context, this, factDateTime);
+            await HistoryItemIssueDateEmdConditionFactDate.RecordAsync(context, this, factDateTime, ct).ConfigureAwait(false);
 
             // Start - End
             if (StartDate.HasValue || EndDate.HasValue)

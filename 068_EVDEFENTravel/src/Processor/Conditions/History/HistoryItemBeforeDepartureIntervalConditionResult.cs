@@ -58,6 +58,26 @@ public class HistoryItemBeforeDepartureIntervalConditionResult: HistoryItemCondi
             }, ct: ct);
     }
 
+    /// <summary>
+    /// Записать событие у условию для FileProcessor-а.
+    /// </summary>
+    public static void Record(DataContext context, BeforeDepartureIntervalCondition condition,
+        DateTime eventDateUtc,
+        DateTime now,
+        bool result)
+    {
+        // Unlike the other entries here, this one is tied to the context's last GDS session
+        // descriptor rather than null. IsTicket is false to mark the FileProcessor path.
+        FastRecord(context, Id, ItemClass, context.LastGdsSessionDescriptor, new Data
+        {
+            ConditionId = condition.Id,
+            Result = result,
+            EventTime = eventDateUtc,
+            Now = now,
+            IsTicket = false
+        });
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         var data = GetData<Data>(historyEvent);

@@ -30,6 +30,17 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
       }, ct);
     }
 
+    public static void Record(DataContext context, BookingIsPaidCondition condition, string provider, string pnr)
+    {
+        FastRecord(context, Id, ItemClass, null, new Data
+            {
+                ConditionId = condition.Id,
+                Provider = provider,
+                Pnr = pnr
+            }
+        );
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
       Data data = GetData<Data>(historyEvent);

@@ -40,6 +40,17 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             });
         }
 
+        public static async Task RecordAsync(DataContext context, CodeshareCondition condition,SnapshotFlightSegment[] segments, CancellationToken ct)
+        {
+            // No session descriptor is passed, so the entry is not tied to a GDS session.
+            await FastRecordAsync(context, Id, ItemClass, null, new Data
+            {
+                ConditionId = condition.Id,
+                Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),
+                Segments = segments,
+            }, ct);
+        }
+
         public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);

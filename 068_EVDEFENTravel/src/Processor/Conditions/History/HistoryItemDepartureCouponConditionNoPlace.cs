@@ -39,6 +39,19 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             });
         }
 
+        public static async Task RecordAsync(DataContext context, DepartureCouponCondition condition, GdsTicketCoupon coupon, string code, CancellationToken ct)
+        {
+            // Unlike condition result entries, this one stores no title and passes no session
+            // descriptor.
+            await FastRecordAsync(context, Id, ItemClass, null, new Data
+            {
+                ConditionId = condition.Id,
+                TicketNo = coupon.TicketNo,
+                Coupon = coupon.ToString(false),
+                Code = code,
+            }, ct);
+        }
+
         public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);

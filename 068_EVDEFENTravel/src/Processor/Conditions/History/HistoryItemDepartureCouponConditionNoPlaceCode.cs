@@ -36,6 +36,16 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             });
         }
 
+        public static async Task RecordAsync(DataContext context, DepartureCouponCondition condition, GdsTicketCoupon coupon, CancellationToken ct)
+        {
+            await FastRecordAsync(context, Id, ItemClass, null, new Data
+            {
+                ConditionId = condition.Id,
+                Coupon = coupon.ToString(false),
+                TicketNo = coupon.TicketNo,
+            }, ct);
+        }
+
         public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);

@@ -50,6 +50,21 @@ public class HistoryItemFactTimeConditionScheduleChanges : HistoryItemConditionB
                 FromSnapshot = fromSnapshot
             });
     }
+
+    public static async Task RecordAsync(BrivoLio.DataContext context, FactTimeCondition condition, GdsScheduleChangeEx[] scheduleChanges, bool fromSnapshot, CancellationToken ct)
+    {
+        await FastRecordAsync(
+            context, 
+            Id, 
+            ItemClass, 
+            null, 
+            new Data
+            {
+                ConditionId = condition.Id,
+                ScheduleChanges = scheduleChanges,
+                FromSnapshot = fromSnapshot
+            }, ct);
+    }
     #endregion
 
     #region Визуализация

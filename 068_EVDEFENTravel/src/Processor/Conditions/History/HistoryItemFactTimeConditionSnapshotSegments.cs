@@ -53,6 +53,25 @@ public class HistoryItemFactTimeConditionSnapshotSegments : HistoryItemCondition
                 Segments = segments
             });
     }
+
+    public static async Task RecordAsync(BrivoLio.DataContext context, FactTimeCondition condition, EVDEFEN.Travel.DataFabric.Gds.SnapshotFlightSegment[] segments, CancellationToken ct)
+    {
+        // The title is stored only when the scheme no longer has the condition, cut to 75
+        // characters.
+        await FastRecordAsync(
+            context, 
+            Id, 
+            ItemClass, 
+            null, 
+            new Data
+            {
+                ConditionId = condition.Id,
+                Title = CanFindConditionInScheme(context, condition.Id)
+                    ? null
+                    : condition.DisplayName.Truncate(75),
+                Segments = segments
+            }, ct);
+    }
     #endregion
 
     #region Визуализация

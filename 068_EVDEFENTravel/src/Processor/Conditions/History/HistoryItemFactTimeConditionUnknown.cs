@@ -43,6 +43,19 @@ public class HistoryItemFactTimeConditionUnknown : HistoryItemConditionBase
                 ConditionId = condition.Id
             });
     }
+
+    public static async Task RecordAsync(BrivoLio.DataContext context, FactTimeCondition condition, CancellationToken ct)
+    {
+        await FastRecordAsync(
+            context, 
+            Id, 
+            ItemClass, 
+            null, 
+            new Data
+            {
+                ConditionId = condition.Id
+            }, ct);
+    }
     #endregion
 
     #region Визуализация

@@ -47,6 +47,20 @@ public class HistoryItemFactTimeTicketConditionNoCoupons : HistoryItemConditionB
                 TicketNo = ticketNo
             });
     }
+
+    public static async Task RecordAsync(BrivoLio.DataContext context, TicketCondition condition, string ticketNo, CancellationToken ct)
+    {
+        await FastRecordAsync(
+            context, 
+            Id, 
+            ItemClass, 
+            null,
+            new Data
+            {
+                ConditionId = condition.Id,
+                TicketNo = ticketNo
+            }, ct);
+    }
     #endregion
 
     #region Визуализация

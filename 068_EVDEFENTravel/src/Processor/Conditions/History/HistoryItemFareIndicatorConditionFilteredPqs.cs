@@ -45,6 +45,20 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			});
 		}
 
+		public static async Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, FareIndicatorCondition condition, GdsEnum gds, GdsFixedPQ[] all, GdsFixedPQ[] filter, bool result, CancellationToken ct)
+		{
+			// Only the two array lengths are kept, so neither array may be null; the quotes
+			// themselves are not stored.
+			return await HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				ConditionId = condition.Id,
+				Gds = gds,
+				TotalCount = all.Length,
+				FilteredCount = filter.Length,
+				Result = result,
+			}, ct);
+		}
+
 		/// <summary>
 		/// Constructs title.
 		/// </summary>

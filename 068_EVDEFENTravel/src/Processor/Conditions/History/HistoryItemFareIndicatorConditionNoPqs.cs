@@ -44,6 +44,18 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			});
 		}
 
+		public static async Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, FareIndicatorCondition condition, GdsEnum gds, CancellationToken ct)
+		{
+			// The NoPqBehaviour setting in force at recording time is stored, so details reflect
+			// that setting even if it changes later.
+			return await HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				ConditionId = condition.Id,
+				Gds = gds,
+				Behaviour = condition.NoPqBehaviour
+			}, ct);
+		}
+
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{
 			var data = historyEvent.GetData<Data>();

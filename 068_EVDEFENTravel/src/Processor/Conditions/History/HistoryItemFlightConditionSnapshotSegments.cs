@@ -43,6 +43,18 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			});
 		}
 
+		public static async Task RecordAsync(DataContext context, FlightCondition condition, SnapshotFlightSegment[] segments, CancellationToken ct)
+		{
+			// The display name is stored only when the condition cannot be found in the scheme, so
+			// the title can still be built later; it is cut to 75 characters.
+			await FastRecordAsync(context, Id, ItemClass, null, new Data
+			{
+				ConditionId = condition.Id,
+				Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75, true),
+				Segments = segments
+			}, ct);
+		}
+
 		/// <summary>
 		/// Constructs title for history event.
 		/// </summary>

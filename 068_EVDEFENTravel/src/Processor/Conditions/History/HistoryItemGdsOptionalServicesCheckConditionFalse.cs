@@ -85,6 +85,58 @@ public class HistoryItemGdsOptionalServicesCheckConditionFalse : HistoryItemCond
             });
     }
 
+    public static async Task RecordAsync(DataContext context, GdsOptionalServicesCheckCondition condition, GdsBooking book, GdsOptionalService[] allOptionalService, GdsOptionalService[] checkedOptionalService, CancellationToken ct)
+    {
+        List<SvcInfo> optionalServices = new List<SvcInfo>();
+        List<SvcInfo> checkedSvc = new List<SvcInfo>();
+
+        GdsPassenger[] passengers = book.GetPassengers(context);
+        GdsFlightSegment[] flightSegments = book.GetRealFlightSegments(context);
+
+        foreach (GdsPassenger pax in passengers)
+        {
+            // Only services whose PaxIndex matches this passenger, ordered by the departure of the
+            // first real segment any coupon points at. Services with no matching segment get a
+            // null key, and OrderBy puts those first.
+            GdsOptionalService[] serices = allOptionalService
+                .Where(s => PaxTattoosComparer.Default.Equals(s.PaxIndex, pax.PaxIndex))
+                .OrderBy(s => flightSegments
+                    .FirstOrDefault(seg => s.Coupons.Any(sc => SegmentTattoosComparer.Default.Equals(seg.Tattoo, sc.SegmentTattoo)))
+                    ?.GetDepartureDateTimeUtc(context)
+                )
+                .ToArray();
+            foreach (GdsOptionalService svc in serices)
+            {
+                optionalServices.Add(new SvcInfo(pax.FullName, GetSegmentHumanStrings(svc, flightSegments), svc.CommercialName ?? "-", svc.StatusCode, SreviceSourceToString(svc)));
+            }
+
+            serices = checkedOptionalService
+               .Where(s => PaxTattoosComparer.Default.Equals(s.PaxIndex, pax.PaxIndex))
+               .OrderBy(s => flightSegments
+                   .FirstOrDefault(seg => s.Coupons.Any(sc => SegmentTattoosComparer.Default.Equals(seg.Tattoo, sc.SegmentTattoo)))
+                   ?.GetDepartureDateTimeUtc(context)
+               )
+               .ToArray();
+            foreach (GdsOptionalService svc in serices)
+            {
+                checkedSvc.Add(new SvcInfo(pax.FullName, GetSegmentHumanStrings(svc, flightSegments), svc.CommercialName ?? "-", svc.StatusCode, SreviceSourceToString(svc)));
+            }
+        }
+
+        // Matching services are stored only when they add something: null when none matched or
+        // when the booking's count equals the matched count, so ShowDetails then prints the
+        // booking list alone.
+        await FastRecordAsync(context, Id, ItemClass, null,
+            new Data
+            {
+                ConditionId = condition.Id,
+                OptionalServices = optionalServices.ToArray(),
+                CheckedOptionalServices = checkedSvc.Count == 0 || optionalServices.Count == checkedOptionalService.Length
+                                            ? null
+                                            : checkedSvc.ToArray()
+            }, ct);
+    }
+
     /// <summary>
     /// Unknown source is shown as "UNK/EMD"; any other source is shown as its enum name in upper
     /// case.

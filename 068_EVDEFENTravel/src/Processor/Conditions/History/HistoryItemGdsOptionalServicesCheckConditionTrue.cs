@@ -83,6 +83,56 @@ public class HistoryItemGdsOptionalServicesCheckConditionTrue : HistoryItemCondi
             });
     }
 
+    public static async Task RecordAsync(DataContext context, GdsOptionalServicesCheckCondition condition, GdsBooking book, GdsOptionalService[] allOptionalService, GdsOptionalService[] checkedOptionalService, CancellationToken ct)
+    {
+        List<SvcInfo> optionalServices = new List<SvcInfo>();
+        List<SvcInfo> checkedSvc = new List<SvcInfo>();
+
+        GdsPassenger[] passengers = book.GetPassengers(context);
+        GdsFlightSegment[] flightSegments = book.GetRealFlightSegments(context);
+
+        foreach (GdsPassenger pax in passengers)
+        {
+            // Ordered by the departure of the first real segment a coupon refers to. A service
+            // with no known segment has a null key and sorts first.
+            GdsOptionalService[] serices = allOptionalService
+                .Where(s => PaxTattoosComparer.Default.Equals(s.PaxIndex, pax.PaxIndex))
+                .OrderBy(s => flightSegments
+                    .FirstOrDefault(seg => s.Coupons.Any(sc => SegmentTattoosComparer.Default.Equals(seg.Tattoo, sc.SegmentTattoo)))
+                    ?.GetDepartureDateTimeUtc(context)
+                )
+                .ToArray();
+            foreach (GdsOptionalService svc in serices)
+            {
+                optionalServices.Add(new SvcInfo(pax.FullName, GetSegmentHumanStrings(svc, flightSegments), svc.CommercialName ?? "-", svc.StatusCode, SreviceSourceToString(svc)));
+            }
+
+            serices = checkedOptionalService
+               .Where(s => PaxTattoosComparer.Default.Equals(s.PaxIndex, pax.PaxIndex))
+               .OrderBy(s => flightSegments
+                   .FirstOrDefault(seg => s.Coupons.Any(sc => SegmentTattoosComparer.Default.Equals(seg.Tattoo, sc.SegmentTattoo)))
+                   ?.GetDepartureDateTimeUtc(context)
+               )
+               .ToArray();
+            foreach (GdsOptionalService svc in serices)
+            {
+                checkedSvc.Add(new SvcInfo(pax.FullName, GetSegmentHumanStrings(svc, flightSegments), svc.CommercialName ?? "-", svc.StatusCode, SreviceSourceToString(svc)));
+            }
+        }
+
+        // Matching services are null when none matched or when the booking's count equals the
+        // matched count; in that case only the booking list is printed.
+        await FastRecordAsync(context, Id, ItemClass, null,
+            new Data
+            {
+                ConditionId = condition.Id,
+                OptionalServices = optionalServices.ToArray(),
+                CheckedOptionalServices = checkedSvc.Count == 0 || optionalServices.Count == checkedOptionalService.Length
+                                            ? null
+                                            : checkedSvc.ToArray()
+            }, ct);
+    }
+
     /// <summary>
     /// Unknown source prints as "UNK/EMD"; any other source prints as its upper-cased enum name.
     /// </summary>

@@ -75,6 +75,41 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			});
 		}
 
+		public static async Task RecordAsync(DataContext context,
+			GdsSeatsCheckCondition condition,
+			GdsBooking book,
+			GdsReservedSeat[] allSeats,
+			GdsReservedSeat[] checkedSeats, CancellationToken ct)
+		{
+			var seats = new List<SeatInfo>();
+			var checkedSeatsInfo = new List<SeatInfo>();
+			var passengers = book.GetPassengers(context);
+
+			foreach (var pax in passengers) {
+				// get all seats for passenger, ordered by segment departure date
+				var paxSeats = allSeats.Where(s => PaxTattoosComparer.Default.Equals(s.PaxTattoo, pax.PaxIndex)).OrderBy(s => book.GetRealFlightSegments(context).FirstOrDefault(seg => SegmentTattoosComparer.Default.Equals(seg.Tattoo, s.SegmentTattoo))?.GetDepartureDateTimeUtc(context)).ToArray();
+				foreach (var seat in paxSeats) {
+					// The passenger name is copied into the entry as text, which is why
+					// personal-data cleanup has to rewrite it later.
+					seats.Add(new SeatInfo(pax.FullName, seat.GetSegment(context, book)?.ToHumanString(), seat.SeatNumber, seat.Status));
+				}
+
+				paxSeats = checkedSeats.Where(s => PaxTattoosComparer.Default.Equals(s.PaxTattoo, pax.PaxIndex)).OrderBy(s => book.GetRealFlightSegments(context).FirstOrDefault(seg => SegmentTattoosComparer.Default.Equals(seg.Tattoo, s.SegmentTattoo))?.GetDepartureDateTimeUtc(context)).ToArray();
+				foreach (var seat in paxSeats) {
+					checkedSeatsInfo.Add(new SeatInfo(pax.FullName, seat.GetSegment(context, book)?.ToHumanString(), seat.SeatNumber, seat.Status));
+				}
+			}
+
+			// The matching list is stored only when it adds something. It is null when nothing
+			// matched, or when the raw checked array is as long as the recorded seat list.
+			// Example: 3 seats recorded and 3 checked means no separate matching list.
+			await HistoryItemBase.FastRecordAsync(context, Id, ItemClass, data: new Data {
+				ConditionId = condition.Id,
+				Seats = seats.ToArray(),
+				CheckedSeats = checkedSeatsInfo.Count == 0 || seats.Count == checkedSeats.Length ? null : checkedSeatsInfo.ToArray()
+			}, ct);
+		}
+
 		#endregion
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -68,6 +68,38 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			});
 		}
 
+		public static async Task RecordAsync(DataContext context,
+			GdsSeatsCheckCondition condition,
+			GdsBooking book,
+			GdsReservedSeat[] allSeats,
+			GdsReservedSeat[] checkedSeats, CancellationToken ct)
+		{
+			var seats = new List<SeatInfo>();
+			var checkedSeatsInfo = new List<SeatInfo>();
+			var passengers = book.GetPassengers(context);
+
+			foreach (var pax in passengers) {
+				// get all seats for passenger, ordered by segment departure date
+				var paxSeats = allSeats.Where(s => PaxTattoosComparer.Default.Equals(s.PaxTattoo, pax.PaxIndex)).OrderBy(s => book.GetRealFlightSegments(context).FirstOrDefault(seg => SegmentTattoosComparer.Default.Equals(seg.Tattoo, s.SegmentTattoo))?.GetDepartureDateTimeUtc(context)).ToArray();
+				foreach (var seat in paxSeats) {
+					seats.Add(new SeatInfo(pax.FullName, seat.GetSegment(context, book)?.ToHumanString(), seat.SeatNumber, seat.Status));
+				}
+
+				paxSeats = checkedSeats.Where(s => PaxTattoosComparer.Default.Equals(s.PaxTattoo, pax.PaxIndex)).OrderBy(s => book.GetRealFlightSegments(context).FirstOrDefault(seg => SegmentTattoosComparer.Default.Equals(seg.Tattoo, s.SegmentTattoo))?.GetDepartureDateTimeUtc(context)).ToArray();
+				foreach (var seat in paxSeats) {
+					checkedSeatsInfo.Add(new SeatInfo(pax.FullName, seat.GetSegment(context, book)?.ToHumanString(), seat.SeatNumber, seat.Status));
+				}
+			}
+
+			// The matching list is null when empty, or when the checked array length equals the
+			// recorded seat count, so the details then show only the full list.
+			await HistoryItemBase.FastRecordAsync(context, Id, ItemClass, data: new Data {
+				ConditionId = condition.Id,
+				Seats = seats.ToArray(),
+				CheckedSeats = checkedSeatsInfo.Count == 0 || seats.Count == checkedSeats.Length ? null : checkedSeatsInfo.ToArray()
+			}, ct);
+		}
+
 		#endregion
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

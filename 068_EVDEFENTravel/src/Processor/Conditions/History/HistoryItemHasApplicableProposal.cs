@@ -35,6 +35,19 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             });
         }
 
+        public static async Task RecordAsync(DataContext context, Guid conditionId, DataFabric.GdsBooking book, DataFabric.GdsTicket tkt, DataFabric.ImprovementProposalSummary proposal, CancellationToken ct)
+        {
+            // The ticket is captured as a visualizer at record time. The booking is kept only by
+            // id and loaded again when details are shown.
+            await FastRecordAsync(context: context, id: Id, itemClass: ItemClass, null, new Data
+            {
+                ConditionId = conditionId,
+                GdsBookingId = book.GdsBookingId,
+                Tkt = TicketVisualizer.Create(tkt, false),
+                Proposal = proposal
+            }, ct);
+        }
+
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             var data = historyEvent.GetData<Data>();

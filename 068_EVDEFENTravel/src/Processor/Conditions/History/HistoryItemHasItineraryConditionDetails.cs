@@ -48,6 +48,30 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             });
         }
 
+        public static async Task RecordAsync(DataContext context, HasItineraryCondition condition, GdsFlightSegment[] allFlightSegments, GdsFlightSegment[] activeFlightSegments, CancellationToken ct)
+        {
+            await FastRecordAsync(context, Id, ItemClass, null, new Data { 
+                ConditionId = condition.Id,
+                SegmentInactiveAfterArrivalHours = condition.SegmentInactiveAfterArrivalHours,
+                Segments = allFlightSegments.Select(x => new SegmentInfo
+                {
+                    Number = x.SegmentNumber,
+                    Carrier = x.MarketingCarrierCode,
+                    Flight = x.FlightNumber,
+                    Departure = x.DepartureCode,
+                    Arrival = x.ArrivalCode,
+                    Class = x.ReservationClassCode,
+                    DepartureLocal = x.DepartureDateTime,
+                    ArrivalLocal = x.ArrivalDateTime,
+                    DepartureUtc = x.GetDepartureDateTimeUtc(context),
+                    ArrivalUtc = x.GetArrivalDateTimeUtc(context),
+                    Status = x.Status,
+                    Tattoo = x.Tattoo,
+                    IsActive = activeFlightSegments.Any(x.Equals)
+                }).ToArray()
+            }, ct);
+        }
+
         public class SegmentInfo
         {
             public int Number { get; set; }

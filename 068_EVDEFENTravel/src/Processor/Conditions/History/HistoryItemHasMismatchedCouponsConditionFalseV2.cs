@@ -36,6 +36,17 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             });
         }
 
+        public static async Task RecordAsync(DataContext context, GdsSession gdsSession, HasMismatchedCouponsCondition condition, TicketResultV2[] results, CancellationToken ct)
+        {
+            await FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                ConditionId = condition.Id,
+                ComparedParameters = condition.ComparedParameters,
+
+                Results = CouponSegmentCompareResultVisualizer.Create(results, false, false),
+            }, ct);
+        }
+
         public class Data : DataBase
         {
             /// <summary>

@@ -26,6 +26,14 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             });
         }
 
+        public static async Task RecordAsync(DataContext context, GdsSession gdsSession, HasMismatchedCouponsCondition condition, CancellationToken ct)
+        {
+            await FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                ConditionId = condition.Id
+            }, ct);
+        }
+
         public class Data : DataBase
         {
         }

@@ -27,6 +27,14 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             });
         }
 
+        public static async Task RecordAsync(DataContext context, GdsSession gdsSession, HasMismatchedCouponsCondition condition, CancellationToken ct)
+        {
+            await FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                ConditionId = condition.Id
+            }, ct);
+        }
+
         /// <summary>
         /// Kept as its own type so the entry still carries the base data with the condition id.
         /// </summary>

@@ -35,6 +35,16 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             })!;
         }
 
+        public static async Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, HasMismatchedCouponsCondition condition, GdsTicket[] nonSync, CancellationToken ct)
+        {
+            return await RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                ConditionId = condition.Id,
+                NonSyncIsTrue = condition.NonSyncIsTrue,
+                Info = nonSync.Select(x => new NonSyncInfo(x.DisplayTicketNo, x.SyncState, x.LastSyncError, x.LastSyncTime)).ToArray(),
+            }, ct)!;
+        }
+
         public class Data : DataBase
         {
             public bool NonSyncIsTrue { get; set; }

@@ -38,6 +38,26 @@ public class HistoryItemHasNonTicketedPaxSegConditionTrue : EVDEFEN.Processor.Hi
 			});
 	}
 
+	public static async Task RecordAsync(DataContext context,
+		HasNonTicketedPaxSegCondition condition, Travel.DataFabric.GdsBooking book,
+		IEnumerable<PaxOnSegment> nonTicketed, CancellationToken ct)
+	{
+		var paxNames = new Dictionary<string, string>();
+		foreach (var pax in book.GetPassengers(context, false))
+		{
+			paxNames.Add(pax.PaxIndex, pax.FullName);
+		}
+
+		var allSegments = book.GetAllFlightSegments(context, false);
+		await EVDEFEN.Processor.History.HistoryItemBase.FastRecordAsync(context, Id, ItemClass, null,
+			new Data
+			{
+				ConditionId = condition.Id,
+				PaxNames = paxNames,
+				NonTicketed = nonTicketed.OrderBy(x => x.SegmentDescriptor.GetDepartureDateTimeUtc(context, allSegments)).ToArray(),
+			}, ct);
+	}
+
 	public override string? ShowTitle(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
 	{
 		var data = historyEvent.GetData<Data>();

@@ -33,6 +33,18 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 				});
 		}
 
+		public static async Task RecordAsync(DataContext context, Guid conditionId, Travel.DataFabric.GdsBooking book, Travel.DataFabric.GdsTicket tkt, Travel.DataFabric.ImprovementProposalSummary[] proposals, CancellationToken ct)
+		{
+			await EVDEFEN.Processor.History.HistoryItemBase.FastRecordAsync(context, Id, ItemClass, null
+				, new Data
+				{
+					ConditionId = conditionId,
+					GdsBookingId = book.GdsBookingId,
+					Tkt = TicketVisualizer.Create(tkt, false, false),
+					Proposals = proposals,
+				}, ct);
+		}
+
 		public override string? ShowTitle(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
 		{
 			var data = historyEvent.GetData<Data>()!;

@@ -42,6 +42,16 @@ public class HistoryItemHasRouteChangesConditionSnapshotSegments : HistoryItemCo
         }, ct);
     }
 
+    public static void Record(DataContext context, ICondition condition, SnapshotFlightSegment[] segments)
+    {
+        FastRecord(context, Id, ItemClass, null, new Data
+        {
+            ConditionId = condition.Id,
+            Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75, true),
+            Segments = segments
+        });
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
       var data = GetData<Data>(historyEvent);

@@ -45,6 +45,15 @@ public class HistoryItemHasRouteMismatchCouponsConditionNoTickets : HistoryItemC
             });
     }
 
+    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, HasRouteMismatchCouponsCondition condition, CancellationToken ct)
+    {
+        await FastRecordAsync(context, Id, ItemClass, gdsSession,
+            new Data
+            {
+                ConditionId = condition.Id
+            }, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         return "There are no tickets in the reservation.";
@@ -86,6 +95,25 @@ public class HistoryItemHasRouteMismatchCouponsConditionResult : HistoryItemCond
                 AllTickets = allTickets,
                 Results = awaitedFails
             });
+    }
+
+    public static async Task RecordAsync(
+        DataContext context,
+        GdsSession gdsSession,
+        HasRouteMismatchCouponsCondition condition,
+        GdsFlightSegment[] allSegments,
+        GdsTicket[] allTickets,
+        HasMismatchedCouponsCondition.TicketResult[] awaitedFails, CancellationToken ct)
+    {
+        await FastRecordAsync(context, Id, ItemClass, gdsSession,
+            new Data
+            {
+                ConditionId = condition.Id,
+                ComparedParameters = condition.ComparedParameters,
+                AllSegments = allSegments,
+                AllTickets = allTickets,
+                Results = awaitedFails
+            }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
@@ -309,6 +337,28 @@ public class HistoryItemHasRouteMismatchCouponsConditionResultV2 : HistoryItemCo
             });
     }
 
+    public static async Task RecordAsync(
+        DataContext context,
+        GdsSession gdsSession,
+        HasRouteMismatchCouponsCondition condition,
+        GdsFlightSegment[] allSegments,
+        GdsTicket[] allTickets,
+        HasMismatchedCouponsCondition.TicketResultV2[] awaitedFails, CancellationToken ct)
+    {
+        await FastRecordAsync(context, Id, ItemClass, gdsSession,
+            new Data
+            {
+                ConditionId = condition.Id,
+                ComparedParameters = condition.ComparedParameters,
+                Segments = FlightSegmentVisualizer.Create(allSegments, false, false),
+                AllTickets = allTickets
+                    .Where(x => x != null)
+                    .Select(x => TicketVisualizer.Create(x, false, false))
+                    .ToArray(),
+                Results = CouponSegmentCompareResultVisualizer.Create(awaitedFails, false, false)
+            }, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         return "Comparing ticket coupons to reservation flight segments.";
@@ -512,6 +562,32 @@ public class HistoryItemHasRouteMismatchCouponsConditionTrue : HistoryItemCondit
                     })
                     .ToArray() 
             });
+    }
+
+    public static async Task RecordAsync(
+        DataContext context, 
+        GdsSession gdsSession, 
+        HasRouteMismatchCouponsCondition condition, 
+        HasMismatchedCouponsCondition.TicketResult[] awaitedFails, CancellationToken ct)
+    {
+        await FastRecordAsync(context, Id, ItemClass, gdsSession,
+            new Data
+            {
+                ConditionId = condition.Id,
+                ComparedParameters = condition.ComparedParameters,
+                Results = awaitedFails
+                    .Select(x => new HasMismatchedCouponsCondition.TicketResult(x.DisplayTicketNos
+                        .Where(s => s != null).ToArray())
+                    {
+                        Differences = x.Differences
+                            .Where(y =>
+                                y.DifferenceType
+                                    != ComparedCouponParametersEnum
+                                        .Undefined) // выбрасываем все купоны которые считаются совпадающими
+                            .ToArray() // и только купоны с расхождениями оставляем в записи
+                    })
+                    .ToArray() 
+            }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

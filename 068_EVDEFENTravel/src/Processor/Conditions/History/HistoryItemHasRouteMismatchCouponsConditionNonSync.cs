@@ -40,6 +40,18 @@ public class HistoryItemHasRouteMismatchCouponsConditionNonSync : HistoryItemCon
         });
     }
 
+    public static async Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession,
+        HasRouteMismatchCouponsCondition condition, GdsTicket[] nonSync, CancellationToken ct)
+    {
+        return await RecordAsync(context, Id, ItemClass, gdsSession, new Data
+        {
+            ConditionId = condition.Id,
+            NonSyncIsTrue = condition.NonSyncIsTrue,
+            Info =
+                Array.ConvertAll(nonSync, x => new NonSyncInfo(x.DisplayTicketNo, x.SyncState, x.LastSyncError, x.LastSyncTime))
+        }, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         var data = GetData<Data>(historyEvent);

@@ -52,6 +52,20 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             });
         }
 
+        public static async Task RecordAsync(
+            DataContext context, GdsSession gdsSession, HasRouteMismatchCouponsCondition condition,
+            HasMismatchedCouponsCondition.TicketResultV2[] awaitedFails, CancellationToken ct)
+        {
+            // The GDS session is passed through here, unlike the sibling entries that record with
+            // null.
+            await FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                ConditionId = condition.Id,
+                ComparedParameters = condition.ComparedParameters,
+                Results = CouponSegmentCompareResultVisualizer.Create(awaitedFails, true, false)
+            }, ct);
+        }
+
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             return "Reservation has ticket coupons that do not correspond to segments by check parameters.";

@@ -39,6 +39,15 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 				}, ct);
 		}
 
+		public static void Record(DataContext context, HasUnresolvedScheduleChanges condition, GdsScheduleChangeEx[] scheduleChanges)
+		{
+		    FastRecord(context, Id, ItemClass, null, new Data
+		    {
+		        ConditionId = condition.Id,
+		        ScheduleChanges = scheduleChanges
+		    });
+		}
+
 		#endregion Recording methods
 
 		#region Displaying methods

@@ -27,6 +27,17 @@ public class HistoryItemHasZenbeviaConditionValues : EVDEFEN.Processor.History.C
 				ZenbeviaMessages = zenbeviaMessages
 			});
 	}
+
+	public static async Task RecordAsync(DataContext context, HasZENBEVIACondition condition, string[]? zenbeviaMessages, CancellationToken ct)
+	{
+		await EVDEFEN.Processor.History.HistoryItemBase.FastRecordAsync(context, Id, ItemClass, null
+			, new Data
+			{
+				ConditionId = condition.Id,
+				ZenbeviaText = condition.ZENBEVIAText,
+				ZenbeviaMessages = zenbeviaMessages
+			}, ct);
+	}
 	
 	public override string? ShowTitle(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
 	{

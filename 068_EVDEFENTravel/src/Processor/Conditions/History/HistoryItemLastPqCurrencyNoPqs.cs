@@ -37,6 +37,15 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 				}, ct);
 		}
 
+		public static void Record(DataContext context, LastPqCurrency condition, GdsEnum gds)
+		{
+		    FastRecord(context, Id, ItemClass, null, new Data
+		    {
+		        ConditionId = condition.Id,
+		        Gds = gds
+		    });
+		}
+
 		#endregion Recording methods
 
 		#region Displaying methods

@@ -43,6 +43,23 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 				}, ct);
 		}
 
+		/// <summary>
+		/// Copies the currency and the CheckAll mode from the condition when recording, so the
+		/// stored entry keeps the settings that were in force for that check.
+		/// </summary>
+		public static void Record(DataContext context, LastPqCurrency condition, GdsEnum gds, GdsFixedPQ[] pqs, bool found)
+		{
+		    FastRecord(context, Id, ItemClass, null, new Data
+		                                              {
+		                                                  ConditionId = condition.Id,
+		                                                  Gds         = gds,
+		                                                  Pqs         = pqs,
+		                                                  Found       = found,
+		                                                  Currency    = condition.Currency,
+		                                                  CheckAll    = condition.CheckAll
+		                                              });
+		}
+
 		#endregion Recording methods
 
 		#region Displaying methods

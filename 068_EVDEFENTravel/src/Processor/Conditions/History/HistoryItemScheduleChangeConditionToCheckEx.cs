@@ -55,6 +55,15 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
          });
       }
 
+      public static async Task RecordAsync(DataContext context, ScheduleChangeConditionEx condition, GdsScheduleChangeEx[] scheduleChanges, CancellationToken ct) {
+         // The selected changes are stored as given; the display later splits them by IsActive and
+         // ordering happens only when shown.
+         await FastRecordAsync(context, Id, ItemClass, null, new Data {
+            ConditionId = condition.Id,
+            ScheduleChanges = scheduleChanges
+         }, ct);
+      }
+
       /// <summary>
       /// Record option selected by user and passed to later conditions
       /// </summary>
@@ -63,6 +72,13 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
             ConditionId = condition.Id,
             ScheduleChanges = scheduleChanges
          });
+      }
+
+      public static async Task RecordAsync(DataContext context, ScheduleChangeTicketCondition condition, GdsScheduleChangeEx[] scheduleChanges, CancellationToken ct) {
+         await FastRecordAsync(context, Id, ItemClass, null, new Data {
+            ConditionId = condition.Id,
+            ScheduleChanges = scheduleChanges
+         }, ct);
       }
 
       /// <inheritdoc />

@@ -46,6 +46,14 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
          });
       }
 
+      public static async Task RecordAsync(DataContext context, SegmentStatusCondition condition, CancellationToken ct) {
+         // Only the flag is stored, so the title can say which filter left no segments.
+         await FastRecordAsync(context, Id, ItemClass, null, new Data {
+            ConditionId = condition.Id,
+            OnlyFutureSegments = condition.OnlyFutureSegments
+         }, ct);
+      }
+
       /// <inheritdoc />
       public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
          var data = historyEvent.GetData<Data>();

@@ -88,6 +88,17 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
          });
       }
 
+      public static async Task RecordAsync(DataContext context, SegmentStatusCondition condition, IFlightSegment[] segments, bool onlyFutureSegments, IFlightSegment[] filtered, bool result, CancellationToken ct) {
+         await FastRecordAsync(context, Id, ItemClass, null, new Data {
+            ConditionId = condition.Id,
+            Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),
+            OnlyFutureSegments = onlyFutureSegments,
+            AllSegments = FlightSegmentVisualizer.Create(segments),
+            FilteredSegments = filtered == null || filtered.Length == 0 ? null : FlightSegmentVisualizer.Create(filtered),
+            Result = result
+         }, ct);
+      }
+
       /// <inheritdoc />
       public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
          Data data = historyEvent.GetData<Data>();

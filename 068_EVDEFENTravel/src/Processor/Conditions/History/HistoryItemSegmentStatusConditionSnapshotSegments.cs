@@ -52,6 +52,14 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
          });
       }
 
+      public static async Task RecordAsync(DataContext context, SegmentStatusCondition condition, SnapshotFlightSegment[] segments, CancellationToken ct) {
+         await FastRecordAsync(context, Id, ItemClass, null, new Data {
+            ConditionId = condition.Id,
+            Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),
+            Segments = segments
+         }, ct);
+      }
+
       /// <inheritdoc />
       public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
          var data = historyEvent.GetData<Data>();

@@ -50,6 +50,13 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
          });
       }
 
+      public static async Task RecordAsync(DataContext context, SfAndApisCheck condition, Carrier[] carriers, CancellationToken ct) {
+         await FastRecordAsync(context, Id, ItemClass, null, new Data {
+            ConditionId = condition.Id,
+            Requirements = carriers.Select(x => $"{x.Name} ({x.Code}): {x.RequirePersonInfoCompleteness.ToHumanString()}").ToArray()
+         }, ct);
+      }
+
       /// <inheritdoc />
       public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
          var data = historyEvent.GetData<Data>();

@@ -50,6 +50,13 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
          });
       }
 
+      public static async Task RecordAsync(DataContext context, SfAndApisCheck condition, Country[] countries, CancellationToken ct) {
+         await FastRecordAsync(context, Id, ItemClass, null, new Data {
+            ConditionId = condition.Id,
+            Requirements = countries.Select(x => x.Name + ": " + x.RequirePersonInfoCompleteness().ToHumanString()).ToArray()
+         }, ct);
+      }
+
       /// <inheritdoc />
       public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
          var data = historyEvent.GetData<Data>();

@@ -85,6 +85,14 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
          });
       }
 
+      public static async Task RecordAsync(DataContext context, SfAndApisCheck condition, GdsPersonInfoCompletenessEnum required, GdsPassenger[] misses, CancellationToken ct) {
+         await FastRecordAsync(context, Id, ItemClass, null, new Data {
+            ConditionId = condition.Id,
+            Required = required,
+            Exist = misses.Select(x => new ExistInfo(x.FullName, x.PersonInfo.Completeness)).ToArray()
+         }, ct);
+      }
+
       /// <inheritdoc />
       public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
          return "Some required information is missing.";

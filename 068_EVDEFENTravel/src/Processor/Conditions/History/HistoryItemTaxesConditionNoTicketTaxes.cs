@@ -47,6 +47,17 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
          FastRecord(context, Id, ItemClass, context.LastGdsSessionDescriptor, data);
       }
 
+      public static async Task RecordAsync(DataContext context, TicketCondition condition, string ticketNo, CancellationToken ct) {
+         Data data = new Data {
+            TicketNo = ticketNo,
+            ConditionId = condition.Id
+         };
+
+         // The last GDS session is attached to show which session returned the ticket without
+         // taxes.
+         await FastRecordAsync(context, Id, ItemClass, context.LastGdsSessionDescriptor, data, ct);
+      }
+
       /// <inheritdoc />
       public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
          var data = historyEvent.GetData<Data>();

@@ -59,6 +59,17 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
          FastRecord(context, Id, ItemClass, context.LastGdsSessionDescriptor, data);
       }
 
+      public static async Task RecordAsync(DataContext context, TicketCondition condition, GdsTicket tkt, string foundTaxCode, CancellationToken ct) {
+         Data data = new Data {
+            ConditionId = condition.Id,
+            TicketNo = tkt.DisplayTicketNo,
+            FoundTaxCode = foundTaxCode,
+            TktTaxes = tkt.Taxes.Select(x => x.TaxCode).ToArray(),
+         };
+
+         await FastRecordAsync(context, Id, ItemClass, context.LastGdsSessionDescriptor, data, ct);
+      }
+
       /// <inheritdoc />
       public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
          var data = historyEvent.GetData<Data>();

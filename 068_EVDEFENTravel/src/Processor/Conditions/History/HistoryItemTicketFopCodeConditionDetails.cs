@@ -31,6 +31,17 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			           });
 		}
 
+		public static async Task RecordAsync(DataContext context, Travel.Processor.Conditions.TicketConditions.FopCodeTicketCondition condition, string fopCode, CancellationToken ct)
+		{
+			await FastRecordAsync(context, Id, ItemClass, null,
+			           new Data
+			           {
+				           ConditionId = condition.Id,
+				           Fop = fopCode,
+				           Search = condition.FopUnspecified ? null : condition.FopCodes
+			           }, ct);
+		}
+
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{
 			Data data = GetData<Data>(historyEvent);

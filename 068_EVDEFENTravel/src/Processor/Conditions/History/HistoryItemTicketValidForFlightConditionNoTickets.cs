@@ -32,6 +32,15 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             HistoryItemBase.FastRecord(context, Id, ItemClass, gdsSession, data);
         }
 
+        public static async Task RecordAsync(DataContext context, GdsSession gdsSession, TicketValidForFlightCondition condition, CancellationToken ct)
+        {
+            Data            data    = new Data
+            {
+                ConditionId     = condition.Id,
+            };
+            await HistoryItemBase.FastRecordAsync(context, Id, ItemClass, gdsSession, data, ct);
+        }
+
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

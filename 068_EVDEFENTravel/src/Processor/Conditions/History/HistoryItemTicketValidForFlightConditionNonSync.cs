@@ -45,6 +45,17 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             return HistoryItemBase.Record(context, Id, ItemClass, gdsSession, data);
         }
 
+        public static async Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, TicketValidForFlightCondition condition, GdsTicket[] nonSync, CancellationToken ct)
+        {
+            Data            data    = new Data
+            {
+                ConditionId     = condition.Id,
+                NonSyncIsTrue   = condition.NonSyncIsTrue,
+                Info            = nonSync.Select(x => new NonSyncInfo(x.DisplayTicketNo, x.SyncState, x.LastSyncError, x.LastSyncTime)).ToArray()
+            };
+            return await HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession, data, ct);
+        }
+
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

@@ -38,6 +38,16 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             HistoryItemBase.FastRecord(context, Id, ItemClass, gdsSession, data);
         }
 
+        public static async Task RecordAsync(DataContext context, GdsSession gdsSession, TicketValidForFlightCondition condition, GdsTicket[] valid, CancellationToken ct)
+        {
+            Data            data    = new Data
+            {
+                ConditionId         = condition.Id,
+                Valid               = valid.Select(x => new TicketCouponsInfo(x.DisplayTicketNo, x.Coupons)).ToArray()
+            };
+            await HistoryItemBase.FastRecordAsync(context, Id, ItemClass, gdsSession, data, ct);
+        }
+
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

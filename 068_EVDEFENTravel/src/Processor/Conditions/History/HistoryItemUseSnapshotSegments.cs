@@ -32,6 +32,17 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             HistoryItemBase.FastRecord(context, Id, ItemClass, null, data);
         }
 
+        public static async Task RecordAsync(DataContext context, string title, SnapshotFlightSegment[] segments, CancellationToken ct)
+        {
+            Data            data    = new Data
+            {
+                Title               = title,
+                Segments            = segments
+            };
+            // No GDS session is attached to this entry.
+            await HistoryItemBase.FastRecordAsync(context, Id, ItemClass, null, data, ct);
+        }
+
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

@@ -133,7 +133,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
             // history and do not match.
             if (ticket == null || ticket.SyncState == SyncStateEnum.InProgress || ticket.SyncState == SyncStateEnum.Forbidden)
             {
-                HistoryItemTicketConditionsNoTicket.Record(context,this,ticketTiny.TicketNo,ticket?.SyncState ?? default(SyncStateEnum),ticket?.LastSyncError);
+                await HistoryItemTicketConditionsNoTicket.RecordAsync(context,this,ticketTiny.TicketNo,ticket?.SyncState ?? default(SyncStateEnum),ticket?.LastSyncError, ct).ConfigureAwait(false);
 
                 return False;
             }

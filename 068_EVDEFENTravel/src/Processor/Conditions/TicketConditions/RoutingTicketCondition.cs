@@ -228,7 +228,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
             // an error.
             if (ticket == null)
             {
-                HistoryItemTicketConditionsNoTicket.Record(context, this, ticketTiny.TicketNo, SyncStateEnum.Created, null);
+                await HistoryItemTicketConditionsNoTicket.RecordAsync(context, this, ticketTiny.TicketNo, SyncStateEnum.Created, null, ct).ConfigureAwait(false);
                 return False;
             }
             // Same route calculation as the full-ticket overload, so both paths judge a ticket

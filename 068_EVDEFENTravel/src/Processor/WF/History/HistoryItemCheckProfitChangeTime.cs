@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text.Json.Serialization;
 using Newtonsoft.Json;
 using BrivoLio;
@@ -22,6 +24,12 @@ public class HistoryItemCheckProfitChangeTime : HistoryItemBase
     {
         var data = new Data { NewTime = newTime, TicketNo = ticketNo };
         FastRecord(context, id: Id, itemClass: ItemClass, null, data);
+    }
+
+    public static async Task RecordAsync(DataContext context, DateTime newTime, string ticketNo, CancellationToken ct = default)
+    {
+        var data = new Data { NewTime = newTime, TicketNo = ticketNo };
+        await FastRecordAsync(context, id: Id, itemClass: ItemClass, null, data, ct: ct).ConfigureAwait(false);
     }
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Data.Common;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -44,6 +46,15 @@ namespace EVDEFEN.Travel.Processor.WF.History
 				StepId = step.Id,
 				Error = error
 			});
+		}
+
+		public static Task RecordAsync(BrivoLio.DataContext context, GdsSession gdsSession, Step step, GdsBooking book, string error, CancellationToken ct = default)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				StepId = step.Id,
+				Error = error
+			}, ct);
 		}
 
 		public class Data : DataBase

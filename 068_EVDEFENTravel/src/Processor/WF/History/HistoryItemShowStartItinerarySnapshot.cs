@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio.History;
 using BelbeRix;
@@ -46,6 +48,15 @@ namespace EVDEFEN.Travel.Processor.WF.History
 				StepId = step.Id,
 				Snapshot = book.Snapshot
 			});
+		}
+
+		public static Task RecordAsync(BrivoLio.DataContext context, GdsSession gdsSession, Step step, GdsBooking book, CancellationToken ct = default)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				StepId = step.Id,
+				Snapshot = book.Snapshot
+			}, ct);
 		}
 
 		public class Data : DataBase

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -31,6 +33,18 @@ namespace EVDEFEN.Travel.Processor.WF.History
             };
             
             FastRecord(context, Id, ItemClass, gdsSession, data);
+        }
+
+        public static async Task RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, GdsFixedPQ[] pqs, CancellationToken ct = default)
+        {
+            var data = new Data
+            {
+                StepId = step.Id,
+                Gds = gdsSession.GDSType,
+                Pqs = pqs
+            };
+            
+            await FastRecordAsync(context, Id, ItemClass, gdsSession, data, ct).ConfigureAwait(false);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

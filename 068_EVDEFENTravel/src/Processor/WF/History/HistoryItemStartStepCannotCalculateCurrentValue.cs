@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using EVDEFEN.Processor.History.WF;
 using BrivoLio;
 using BrivoLio.History;
@@ -29,6 +31,17 @@ namespace EVDEFEN.Travel.Processor.WF.History
             };
             
             FastRecord(context, Id, ItemClass, gdsSession, data);
+        }
+
+        public static async Task RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, string error, CancellationToken ct = default)
+        {
+            var data = new Data
+            {
+                StepId = step.Id,
+                Error = error
+            };
+            
+            await FastRecordAsync(context, Id, ItemClass, gdsSession, data, ct).ConfigureAwait(false);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

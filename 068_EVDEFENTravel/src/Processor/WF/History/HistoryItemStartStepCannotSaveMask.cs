@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using EVDEFEN.Processor.History.WF;
 using BrivoLio;
 using BrivoLio.History;
@@ -29,6 +31,18 @@ namespace EVDEFEN.Travel.Processor.WF.History
             };
             
             return Record(context, Id, ItemClass, gdsSession, data);
+        }
+
+        public static async Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, string error, CancellationToken ct = default)
+        {
+            var data = new Data
+            {
+                StepId = step.Id,
+                Gds = gdsSession.GDSType,
+                Error = error
+            };
+            
+            return await RecordAsync(context, Id, ItemClass, gdsSession, data, ct).ConfigureAwait(false);
         }
 
         protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using BrivoLio;
@@ -35,6 +37,18 @@ namespace EVDEFEN.Travel.Processor.WF.History
                 Paxes = paxes,
                 SeatTypes = seatTypes,
             });
+        }
+
+        public static async Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, GdsPassenger[] paxes, CancellationToken ct = default)
+        {
+            var seatTypes = paxes.Select(x => x.FirstName).Where(x=>x == "CBBG" || x == "EXST").ToArray();
+
+            return await RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                StepId = step.Id,
+                Paxes = paxes,
+                SeatTypes = seatTypes,
+            }, ct).ConfigureAwait(false);
         }
 
         public override String ShowTitle(DataContext context, HistoryEvent historyEvent)

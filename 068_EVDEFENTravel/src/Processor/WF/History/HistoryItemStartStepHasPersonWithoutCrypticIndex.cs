@@ -1,5 +1,7 @@
 namespace EVDEFEN.Travel.Processor.WF.History;
 
+using System.Threading.Tasks;
+using System.Threading;
 using System.Linq;
 using DataFabric;
 using DataFabric.History;
@@ -30,6 +32,15 @@ public class HistoryItemStartStepHasPersonWithoutCrypticIndex: HistoryItemStepBa
             StepId = step.Id,
             Paxes = paxes,
         });
+    }
+
+    public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, GdsPassenger[] paxes, CancellationToken ct = default)
+    {
+        return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+        {
+            StepId = step.Id,
+            Paxes = paxes,
+        }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

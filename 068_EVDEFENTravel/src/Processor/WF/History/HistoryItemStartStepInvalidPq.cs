@@ -1,5 +1,7 @@
 namespace EVDEFEN.Travel.Processor.WF.History;
 
+using System.Threading.Tasks;
+using System.Threading;
 using DataFabric;
 using DataFabric.History;
 using Processor.WF;
@@ -31,6 +33,17 @@ public class HistoryItemStartStepInvalidPq: HistoryItemStepBase
             Gds = gdsSession.GDSType,
             Pqs = pqs,
         });
+    }
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, GdsFixedPQ[] pqs, CancellationToken ct = default)
+    {
+        // Fire-and-forget recording: nothing is returned, so callers cannot attach to this event.
+        return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+        {
+            StepId = step.Id,
+            Gds = gdsSession.GDSType,
+            Pqs = pqs,
+        }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

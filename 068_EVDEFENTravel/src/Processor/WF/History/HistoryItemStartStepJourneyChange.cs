@@ -1,5 +1,7 @@
 namespace EVDEFEN.Travel.Processor.WF.History;
 
+using System.Threading.Tasks;
+using System.Threading;
 using DataFabric;
 using DataFabric.History;
 using Processor.WF;
@@ -29,6 +31,16 @@ public class HistoryItemStartStepJourneyChange: HistoryItemStepBase
             Previous = previousJourney,
             Current = currentJourney,
         });
+    }
+
+    public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsStartStep step, string previousJourney, string currentJourney, CancellationToken ct = default)
+    {
+        return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+        {
+            StepId = step.Id,
+            Previous = previousJourney,
+            Current = currentJourney,
+        }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using BrivoLio;
@@ -38,6 +40,11 @@ namespace EVDEFEN.Travel.Processor.WF.History
         public static HistoryEvent Record(DataContext context, GdsSession gdsSession, GdsActionStepBase step, string[] toVoid, string[] voided, string error)
         {
             return Record(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id, ToVoid = toVoid, Voided = voided, Error = error });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, GdsActionStepBase step, string[] toVoid, string[] voided, string error, CancellationToken ct = default)
+        {
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id, ToVoid = toVoid, Voided = voided, Error = error }, ct);
         }
 
         protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -33,6 +35,12 @@ namespace EVDEFEN.Travel.Processor.WF.History
         {
             // FastRecord returns nothing here, so callers get no event handle for this entry.
             FastRecord(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id, Errors = errors });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsActionStepBase step, string[] errors, CancellationToken ct = default)
+        {
+            // FastRecord returns nothing here, so callers get no event handle for this entry.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id, Errors = errors }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

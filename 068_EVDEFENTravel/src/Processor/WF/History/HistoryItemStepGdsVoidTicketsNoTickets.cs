@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -31,6 +33,13 @@ namespace EVDEFEN.Travel.Processor.WF.History
             // Only the step id is stored; no details override exists, so the base class supplies
             // them.
             FastRecord(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsActionStepBase step, CancellationToken ct = default)
+        {
+            // Only the step id is stored; no details override exists, so the base class supplies
+            // them.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -30,6 +32,12 @@ namespace EVDEFEN.Travel.Processor.WF.History
         {
             // Only the step id is stored; the details text is fixed and needs no data.
             FastRecord(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsActionStepBase step, CancellationToken ct = default)
+        {
+            // Only the step id is stored; the details text is fixed and needs no data.
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -13,6 +13,9 @@ namespace EVDEFEN.Travel.Services.PassengerTracker.Filter
         DestinationArrival,
         FinalArrival,
         TransitPointLocation,
-        FinalDestinationLocation
+        FinalDestinationLocation,
+        // the names below are used by callers in this tree
+        Departure = 9,
+        Arrival = 10,
     }
 }

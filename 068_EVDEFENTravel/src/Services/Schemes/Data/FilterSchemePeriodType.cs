@@ -9,5 +9,7 @@ namespace EVDEFEN.Travel.Services.Schemes.Data
 
         Created,
         LastUpdated,
+        // the names below are used by callers in this tree
+        Modified = 3,
     }
 }

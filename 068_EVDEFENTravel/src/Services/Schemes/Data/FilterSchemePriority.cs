@@ -11,5 +11,7 @@ namespace EVDEFEN.Travel.Services.Schemes.Data
         Urgent = 5,
         Normal = 3,
         Low = 1,
+        // the names below are used by callers in this tree
+        Default = 6,
     }
 }

@@ -15,7 +15,9 @@ namespace BrivoLio.Services.Folders.Data
     {
         None =  0,
         Name = 0b1,
-        Body = 0b10
+        Body = 0b10,
+        // the names below are used by callers in this tree
+        Contained = 4,
     }
 
     /// <summary>
@@ -41,5 +43,14 @@ namespace BrivoLio.Services.Folders.Data
         ReportScheduled,
 
         Statistics,
+        // the names below are used by callers in this tree
+        Report = 14,
+        PNR = 15,
+        BOOKING = 16,
+        TICKETING = 17,
+        ScheduledReport = 18,
+        StatisticsSummary = 19,
+        EmailTemplate = 20,
+        Variables = 21,
     }
 }

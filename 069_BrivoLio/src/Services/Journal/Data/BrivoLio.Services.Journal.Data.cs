@@ -10,5 +10,9 @@ namespace BrivoLio.Services.Journal.Data
         OfficeChanged = 2,
         SystemSettingChanged = 3,
         SchemeStateChanged = 4,
+        // the names below are used by callers in this tree
+        EditScheme = 5,
+        Office = 6,
+        UpdatedScheme = 7,
     }
 }

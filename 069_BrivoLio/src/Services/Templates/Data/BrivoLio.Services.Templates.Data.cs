@@ -16,6 +16,9 @@ namespace BrivoLio.Services.Templates.Data
         All = 0,
         Email = 1,
         HttpNotification = 2,
-        Others = 100
+        Others = 100,
+        // the names below are used by callers in this tree
+        Html = 101,
+        Undefined = 102,
     }
 }

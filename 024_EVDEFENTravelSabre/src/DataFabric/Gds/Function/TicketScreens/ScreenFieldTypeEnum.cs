@@ -89,6 +89,7 @@ public enum ScreenFieldTypeEnum
 
     TaxUpdate = 36,
 
-    DomesticInternationalTransborder = 37
-
+    DomesticInternationalTransborder = 37,
+    // the names below are used by callers in this tree
+    Unknown = 38,
 }

@@ -23,4 +23,10 @@ public enum BackofficeMatchingState
 
     [Description(@"Не сопоставлен из-за ошибки")]
     Failed,
+    // the names below are used by callers in this tree
+    ManuallyMatched = 6,
+    Automatic = 7,
+    Mismatch = 8,
+    GdsError = 9,
+    Ignored = 10,
 }

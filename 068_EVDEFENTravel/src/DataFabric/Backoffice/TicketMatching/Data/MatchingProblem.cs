@@ -37,4 +37,7 @@ public enum MatchingProblem
 
     [EnumMember(Value = nameof(NoRefundInfoInBackoffice))]
     NoRefundInfoInBackoffice,
+    // the names below are used by callers in this tree
+    ComparisonFieldMismatch = 9,
+    PaymentComponentMismatch = 10,
 }

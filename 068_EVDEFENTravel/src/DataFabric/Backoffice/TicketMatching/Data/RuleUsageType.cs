@@ -26,4 +26,6 @@ public enum RuleUsageType
     MarkupChecking,
 
     Disabled,
+    // the names below are used by callers in this tree
+    WhileMatching = 7,
 }
