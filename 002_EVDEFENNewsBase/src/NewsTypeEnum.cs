@@ -6,5 +6,7 @@ namespace EVDEFEN.News.Base;
 public enum NewsTypeEnum
 {
     News,
-    Warning
+    Warning,
+    // the names below are used by callers in this tree
+    Notification = 2,
 }

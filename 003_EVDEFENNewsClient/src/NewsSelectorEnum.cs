@@ -7,5 +7,7 @@ public enum NewsSelectorEnum
 {
     All,
     Actual,
-    Archive
+    Archive,
+    // the names below are used by callers in this tree
+    News = 3,
 }

@@ -13,4 +13,9 @@ public enum IncidentTypeEnum : long
     RefundError = 6,
     EmdIssuanceError = 7,
     DocumentsComparingError = 8,
+    // the names below are used by callers in this tree
+    EmdFatalStop = 9,
+    TicketFatalStop = 10,
+    BookingFatalStop = 11,
+    EmdDocumentIssuingError = 12,
 }

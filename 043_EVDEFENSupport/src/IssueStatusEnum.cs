@@ -14,5 +14,15 @@ namespace EVDEFEN.Support
 		// the names below are used by callers in this tree
 		MarkedAsDeleted = 64,
 		Read = 128,
+		// the names below are used by callers in this tree
+		None = 0,
+		// no code in this tree reads the flags below: they have no effect here
+		ClosedFinal = 0,
+		AnsweredBySystem = 0,
+		IsRead = 0,
+		CreatedByOperator = 0,
+		CreatedByClient = 0,
+		Pending = 0,
+		Done = 0,
 	}
 }

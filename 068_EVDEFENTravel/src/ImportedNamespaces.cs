@@ -119,7 +119,6 @@ namespace EVDEFEN.Travel.DataFabric.Gds.Amadeus { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Amadeus.Operations { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Amadeus.Operations.Ticketing { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Apollo.Operations { }
-namespace EVDEFEN.Travel.DataFabric.Gds.ApplicationException { }
 namespace EVDEFEN.Travel.DataFabric.Gds.BaggageAppliesToQualifierEnum { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Book { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Calendar { }
@@ -310,7 +309,6 @@ namespace EVDEFEN.Travel.Messages { }
 namespace EVDEFEN.Travel.Operations { }
 namespace EVDEFEN.Travel.Processor.Actions.Ticket { }
 namespace EVDEFEN.Travel.Processor.History.Booking { }
-namespace EVDEFEN.Travel.Sabre.DataFabric.Comparer { }
 namespace EVDEFEN.Travel.Sabre.DataFabric.Data { }
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.FunctionHandling { }
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.GetPassengerTicketFunction { }
@@ -331,3 +329,4 @@ namespace webservices.sabre.EnhancedAirBookRQOTA_AirBookRQFlightSegmentMarriageG
 namespace webservices.sabre.OTA_AirRulesRS { }
 namespace webservices.sabre.TravelDoc { }
 
+namespace EVDEFEN.Travel.Payment { }

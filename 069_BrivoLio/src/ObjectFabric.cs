@@ -554,6 +554,12 @@ public class ObjectFabric
 			additionalParameters);
 	}
 
+	/// <summary>
+	/// GetObjectAsync for reading: the object is not in edit mode.
+	/// </summary>
+	public static Task<T> GetObjectAsync<T>(string objectId, DataContext context, CancellationToken ct = default) =>
+		GetObjectAsync<T>(objectId, context, false, ct);
+
 	public static async Task<T> GetObjectAsync<T>(string objectId, DataContext context, bool editMode, CancellationToken ct,
 		bool useErrorShield = false, bool createInAbsence = false, object[] additionalParameters = null)
 	{
@@ -759,6 +765,18 @@ public class ObjectFabric
 		using var hasContextResource = PrepareContext(context, out context);
 		return SearchObjects(typeof(T), searchParameters, context, editMode).OfType<T>().ToList();
 	}
+
+	/// <summary>
+	/// SearchObjectsAsync for reading: the objects are not in edit mode.
+	/// </summary>
+	public static Task<List<T>> SearchObjectsAsync<T>(List<BackendParameter> searchParameters, DataContext context, CancellationToken ct = default) =>
+		SearchObjectsAsync<T>(searchParameters, context, false, ct);
+
+	/// <summary>
+	/// SearchObjects for reading: the objects are not in edit mode.
+	/// </summary>
+	public static List<IPersistentObject> SearchObjects(Type objectType, List<BackendParameter> searchParameters, DataContext context) =>
+		SearchObjects(objectType, searchParameters, context, false);
 
 	public static async Task<List<T>> SearchObjectsAsync<T>(List<BackendParameter> searchParameters, DataContext context, bool editMode, CancellationToken ct)
 	{

@@ -83,6 +83,21 @@ namespace BelbeRix
         Support = 1152921504606846976,
         Manage = 2305843009213693952,
         ManageMonitor = 4611686018427387904,
+        // the names below are used by callers in this tree
+        // no code in this tree reads the flags below: they have no effect here
+        ManageReports = 0,
+        Budget = 0,
+        Export = 0,
+        TemplatesManage = 0,
+        TicketControl = 0,
+        ManageRates = 0,
+        Amadeus = 0,
+        Sabre = 0,
+        KoreaGDS = 0,
+        WorldSpan = 0,
+        CrisTravel = 0,
+        Galileo = 0,
+        Apollo = 0,
     }
 
 }

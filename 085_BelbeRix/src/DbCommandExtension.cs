@@ -565,6 +565,12 @@ namespace BelbeRix
             return param.Value;
         }
 
+        /// <summary>
+        /// Lets the command run without a time limit (CommandTimeout 0), for long maintenance
+        /// queries.
+        /// </summary>
+        public static DbCommand CommandTimeout(this DbCommand cmd) => cmd.CommandTimeout(0);
+
         public static DbCommand CommandTimeout(this DbCommand cmd, int timeoutSeconds)
         {
             cmd.CommandTimeout = timeoutSeconds;

@@ -92,7 +92,7 @@ public static partial class RegexHelper
     /// </summary>
     /// <param name="oneCharSubstitution">"_"</param>
     /// <param name="anyCharactersSubstitution">"%": wildcardPattern is a phrase "Smith%", "%Smith", "%Smith%". But "SmithMr" is not a phrase.</param>
-    public static string WildcardToRegexPattern(string wildcardPattern, string oneCharSubstitution = "_", string anyCharactersSubstitution = "%")
+    public static string WildcardToRegexPattern(this string wildcardPattern, string oneCharSubstitution = "_", string anyCharactersSubstitution = "%")
     {
         // A null pattern is treated as empty, which falls through to ".*" at the end and matches
         // any text.
@@ -166,7 +166,7 @@ public static partial class RegexHelper
         return regexPattern;
     }
 
-    public static bool IsWildcardMatch(string wildcard, string test)
+    public static bool IsWildcardMatch(this string wildcard, string test)
     {
         // Matching ignores case. Regex.IsMatch throws if test is null.
         return Regex.IsMatch(test, WildcardToRegexPattern(wildcard), RegexOptions.IgnoreCase | RegexOptions.Singleline);

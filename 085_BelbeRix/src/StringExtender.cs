@@ -391,7 +391,7 @@ public static class StringExtender
 	/// The items as a list in prose: "a, b and c" for lastSeparator " and "; one item alone, an
 	/// empty (or null) sequence gives "".
 	/// </summary>
-	public static string JoinLiterary<T>(System.Collections.Generic.IEnumerable<T>? items, string lastSeparator, string separator = ", ")
+	public static string JoinLiterary<T>(this System.Collections.Generic.IEnumerable<T>? items, string lastSeparator, string separator = ", ")
 	{
 		var list = items?.Select(i => i?.ToString() ?? "").ToList() ?? new System.Collections.Generic.List<string>();
 		if (list.Count <= 1) return list.FirstOrDefault() ?? "";
@@ -403,4 +403,23 @@ public static class StringExtender
 	/// </summary>
 	public static string? TrimToMaxLength(this string? value, int maxLength) =>
 		value == null || value.Length <= maxLength ? value : value.Substring(0, Math.Max(maxLength, 0));
+
+	/// <summary>
+	/// True when the text contains the search text, ignoring case; a null text or an empty search
+	/// never matches.
+	/// </summary>
+	public static bool IsMatch(this string? value, string? search) =>
+		value != null && !string.IsNullOrWhiteSpace(search) && value.Contains(search.Trim(), StringComparison.OrdinalIgnoreCase);
+
+	/// <summary>
+	/// True when the text is made of decimal digits only (0-9); null or empty is not a number.
+	/// </summary>
+	public static bool IsNumber(this string? value) =>
+		!string.IsNullOrEmpty(value) && value.All(c => c >= '0' && c <= '9');
+
+	/// <summary>
+	/// The text with the HTML special characters encoded, so it can be put into HTML as plain text;
+	/// null stays null.
+	/// </summary>
+	public static string? ToHtmlSafe(this string? value) => value == null ? null : System.Net.WebUtility.HtmlEncode(value);
 }

@@ -25,6 +25,26 @@ namespace EVDEFEN.Processor
 
         Disabled = 7,
 
-        Exception = 255
+        Exception = 255,
+        // the names below are used by callers in this tree
+        Sleeping = 8,
+        Closed = 9,
+        Locked = 10,
+        LastRunCompleted = 11,
+        Processing = 12,
+        Executing = 13,
+        Queue = 14,
+        Started = 15,
+        Failed = 16,
+        Canceled = 17,
+        ReadyForProcessing = 18,
+        QueryingResult = 19,
+        PausedDueToError = 20,
+        Created = 21,
+        Idle = 22,
+        AwaitingInput = 23,
+        Working = 24,
+        Default = 25,
+        Suspended = 26,
     }
 }

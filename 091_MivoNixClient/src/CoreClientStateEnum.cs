@@ -9,4 +9,6 @@ public enum CoreClientStateEnum
     Connected,
     Offline,
     Disposed,
+    // the names below are used by callers in this tree
+    OnLine = 4,
 }

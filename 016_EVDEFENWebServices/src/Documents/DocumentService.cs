@@ -309,12 +309,12 @@ namespace EVDEFEN.Web.Services.Documents
         private static void AdjustAmounts(DocumentsSummary summary)
         {
             var decs = DocumentSettings.Decimals;
-            if (summary.Total.Amount.HasValue) summary.Total.Amount = Math.Round(summary.Total.Amount.Value, decs);
-            if (summary.Card.Amount.HasValue) summary.Card.Amount = Math.Round(summary.Card.Amount.Value, decs);
-            if (summary.Cash.Amount.HasValue) summary.Cash.Amount = Math.Round(summary.Cash.Amount.Value, decs);
-            if (summary.Fee.Amount.HasValue) summary.Fee.Amount = Math.Round(summary.Fee.Amount.Value, decs);
-            if (summary.Markup.Amount.HasValue) summary.Markup.Amount = Math.Round(summary.Markup.Amount.Value, decs);
-            if (summary.Commission.Amount.HasValue) summary.Commission.Amount = Math.Round(summary.Commission.Amount.Value, decs);
+            if (summary.Total.Amount.HasValue) summary.Total = new MoneyValue(Math.Round(summary.Total.Amount.Value, decs), summary.Total.Currency);
+            if (summary.Card.Amount.HasValue) summary.Card = new MoneyValue(Math.Round(summary.Card.Amount.Value, decs), summary.Card.Currency);
+            if (summary.Cash.Amount.HasValue) summary.Cash = new MoneyValue(Math.Round(summary.Cash.Amount.Value, decs), summary.Cash.Currency);
+            if (summary.Fee.Amount.HasValue) summary.Fee = new MoneyValue(Math.Round(summary.Fee.Amount.Value, decs), summary.Fee.Currency);
+            if (summary.Markup.Amount.HasValue) summary.Markup = new MoneyValue(Math.Round(summary.Markup.Amount.Value, decs), summary.Markup.Currency);
+            if (summary.Commission.Amount.HasValue) summary.Commission = new MoneyValue(Math.Round(summary.Commission.Amount.Value, decs), summary.Commission.Currency);
 
             // The sale and refund pairs are rounded but never nulled, so they keep zero values.
             AdjustAmounts(summary.SaleAmount);
@@ -331,10 +331,10 @@ namespace EVDEFEN.Web.Services.Documents
         private static void AdjustAmounts(DocumentsSummaryGrandItem summaryGds)
         {
             var decs = DocumentSettings.Decimals;
-            if (summaryGds.TotalAmount.Amount.HasValue) summaryGds.TotalAmount.Amount = Math.Round(summaryGds.TotalAmount.Amount.Value, decs);
-            if (summaryGds.Fee.Amount.HasValue) summaryGds.Fee.Amount = Math.Round(summaryGds.Fee.Amount.Value, decs);
-            if (summaryGds.Markup.Amount.HasValue) summaryGds.Markup.Amount = Math.Round(summaryGds.Markup.Amount.Value, decs);
-            if (summaryGds.Commission.Amount.HasValue) summaryGds.Commission.Amount = Math.Round(summaryGds.Commission.Amount.Value, decs);
+            if (summaryGds.TotalAmount.Amount.HasValue) summaryGds.TotalAmount = new MoneyValue(Math.Round(summaryGds.TotalAmount.Amount.Value, decs), summaryGds.TotalAmount.Currency);
+            if (summaryGds.Fee.Amount.HasValue) summaryGds.Fee = new MoneyValue(Math.Round(summaryGds.Fee.Amount.Value, decs), summaryGds.Fee.Currency);
+            if (summaryGds.Markup.Amount.HasValue) summaryGds.Markup = new MoneyValue(Math.Round(summaryGds.Markup.Amount.Value, decs), summaryGds.Markup.Currency);
+            if (summaryGds.Commission.Amount.HasValue) summaryGds.Commission = new MoneyValue(Math.Round(summaryGds.Commission.Amount.Value, decs), summaryGds.Commission.Currency);
 
             AdjustAmounts(summaryGds.SaleAmount);
             AdjustAmounts(summaryGds.RefundAmount);
@@ -351,8 +351,8 @@ namespace EVDEFEN.Web.Services.Documents
         private static void AdjustAmounts(PaymentSummary payment)
         {
             var decs = DocumentSettings.Decimals;
-            if (payment.Cash.Amount.HasValue) payment.Cash.Amount = Math.Round(payment.Cash.Amount.Value, decs);
-            if (payment.Card.Amount.HasValue) payment.Card.Amount = Math.Round(payment.Card.Amount.Value, decs);
+            if (payment.Cash.Amount.HasValue) payment.Cash = new MoneyValue(Math.Round(payment.Cash.Amount.Value, decs), payment.Cash.Currency);
+            if (payment.Card.Amount.HasValue) payment.Card = new MoneyValue(Math.Round(payment.Card.Amount.Value, decs), payment.Card.Currency);
         }
 
         /// <summary>
@@ -362,10 +362,10 @@ namespace EVDEFEN.Web.Services.Documents
         private static void AdjustAmounts(DocumentsSummaryOffice office)
         {
             var decs = DocumentSettings.Decimals;
-            if (office.TotalAmount.Amount.HasValue) office.TotalAmount.Amount = Math.Round(office.TotalAmount.Amount.Value, decs);
-            if (office.Fee.Amount.HasValue) office.Fee.Amount = Math.Round(office.Fee.Amount.Value, decs);
-            if (office.Markup.Amount.HasValue) office.Markup.Amount = Math.Round(office.Markup.Amount.Value, decs);
-            if (office.Commission.Amount.HasValue) office.Commission.Amount = Math.Round(office.Commission.Amount.Value, decs);
+            if (office.TotalAmount.Amount.HasValue) office.TotalAmount = new MoneyValue(Math.Round(office.TotalAmount.Amount.Value, decs), office.TotalAmount.Currency);
+            if (office.Fee.Amount.HasValue) office.Fee = new MoneyValue(Math.Round(office.Fee.Amount.Value, decs), office.Fee.Currency);
+            if (office.Markup.Amount.HasValue) office.Markup = new MoneyValue(Math.Round(office.Markup.Amount.Value, decs), office.Markup.Currency);
+            if (office.Commission.Amount.HasValue) office.Commission = new MoneyValue(Math.Round(office.Commission.Amount.Value, decs), office.Commission.Currency);
 
             office.TotalAmount = NullIfZero(office.TotalAmount);
             office.Fee = NullIfZero(office.Fee);

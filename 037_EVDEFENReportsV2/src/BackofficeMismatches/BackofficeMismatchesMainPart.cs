@@ -263,7 +263,7 @@ public class BackofficeMismatchesMainPart : ReportPartBase
             summarySheet.Cells[row, 4].SetCell(ticketsGroupKey.Item1, false, false, ExcelHorizontalAlignment.Left);
             // The number format carries the currency symbol of that office's total. For example,
             // 1234.5 shows as "1 234.50" followed by the symbol.
-            summarySheet.Cells[row, 5].SetCell(totals[ticketsGroupKey].Amount.GetValueOrDefault(), false, false, ExcelHorizontalAlignment.Right, numberFormat: $"# ##0.00 {Currency.GetCurrency(totals[ticketsGroupKey].Currency, context).Symbol}");
+            summarySheet.Cells[row, 5].SetCell(totals[ticketsGroupKey].Amount.GetValueOrDefault(), false, false, ExcelHorizontalAlignment.Right, format: $"# ##0.00 {Currency.GetCurrency(totals[ticketsGroupKey].Currency, context).Symbol}");
             summarySheet.Cells[row, 6].SetCell(ticketsGroup?.Count() ?? 0, false, false, ExcelHorizontalAlignment.Right);
             
             row++;
@@ -306,13 +306,13 @@ public class BackofficeMismatchesMainPart : ReportPartBase
             }
             
             int.TryParse(mismatch.Iata, out var iata);
-            sheet.Cells[row, 2].SetCell(iata, false, false, ExcelHorizontalAlignment.Left, borderStyle: ExcelBorderStyle.Thin)
+            sheet.Cells[row, 2].SetCell(iata, false, false, ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin)
                 .Style.Fill.BackgroundColor.SetColor(bk);
             
             long.TryParse(mismatch.TicketNo, out var tktNo);
             // The ticket number is stored as a number, zero-padded to 13 digits to keep leading
             // zeros. A number that will not parse shows as 0000000000000.
-            var tktCell = sheet.Cells[row, 3].SetCell(tktNo, false, false, ExcelHorizontalAlignment.Left, borderStyle: ExcelBorderStyle.Thin, numberFormat: "0000000000000");
+            var tktCell = sheet.Cells[row, 3].SetCell(tktNo, false, false, ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin, format: "0000000000000");
             tktCell.Style.Fill.BackgroundColor.SetColor(bk);
             // Repeat rows of the same ticket show the number in grey.
             if (mismatch.TicketNo == lastTicket)
@@ -320,22 +320,22 @@ public class BackofficeMismatchesMainPart : ReportPartBase
                 tktCell.Style.Font.Color.SetColor(System.Drawing.Color.Gray);
             }
             
-            sheet.Cells[row, 4].SetCell(mismatch.Pnr, false, false, ExcelHorizontalAlignment.Left, borderStyle: ExcelBorderStyle.Thin)
+            sheet.Cells[row, 4].SetCell(mismatch.Pnr, false, false, ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin)
                 .Style.Fill.BackgroundColor.SetColor(bk);
-            sheet.Cells[row, 5].SetCell(mismatch.Gds.ToString(), false, false, ExcelHorizontalAlignment.Left, borderStyle: ExcelBorderStyle.Thin)
+            sheet.Cells[row, 5].SetCell(mismatch.Gds.ToString(), false, false, ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin)
                 .Style.Fill.BackgroundColor.SetColor(bk);
-            sheet.Cells[row, 6].SetCell(mismatch.OfficeId, false, false, ExcelHorizontalAlignment.Left, borderStyle: ExcelBorderStyle.Thin)
+            sheet.Cells[row, 6].SetCell(mismatch.OfficeId, false, false, ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin)
                 .Style.Fill.BackgroundColor.SetColor(bk);
             int.TryParse(mismatch.ClientId, out var client);
             // A client id that parses to a positive number is written as a number. Anything else,
             // including "0", is written as the original text.
-            sheet.Cells[row, 7].SetCell(client > 0 ? client : mismatch.ClientId, false, false, ExcelHorizontalAlignment.Left, borderStyle: ExcelBorderStyle.Thin)
+            sheet.Cells[row, 7].SetCell(client > 0 ? client : mismatch.ClientId, false, false, ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin)
                 .Style.Fill.BackgroundColor.SetColor(bk);
-            sheet.Cells[row, 8].SetCell(mismatch.Type.ToHumanString(), false, false, ExcelHorizontalAlignment.Left, borderStyle: ExcelBorderStyle.Thin)
+            sheet.Cells[row, 8].SetCell(mismatch.Type.ToHumanString(), false, false, ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin)
                 .Style.Fill.BackgroundColor.SetColor(bk);
-            sheet.Cells[row, 9].SetCell(mismatch.GdsValue, false, false, ExcelHorizontalAlignment.Left, borderStyle: ExcelBorderStyle.Thin)
+            sheet.Cells[row, 9].SetCell(mismatch.GdsValue, false, false, ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin)
                 .Style.Fill.BackgroundColor.SetColor(bk);
-            sheet.Cells[row, 10].SetCell(mismatch.BackofficeValue, false, false, ExcelHorizontalAlignment.Left, borderStyle: ExcelBorderStyle.Thin)
+            sheet.Cells[row, 10].SetCell(mismatch.BackofficeValue, false, false, ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin)
                 .Style.Fill.BackgroundColor.SetColor(bk);
 
             lastTicket = mismatch.TicketNo;

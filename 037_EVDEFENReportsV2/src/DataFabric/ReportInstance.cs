@@ -420,7 +420,7 @@ public class ReportInstance : WorkItem
 			{
 				_logger.Warning("ReportInstance processing. CancellationRequested");
 
-				var historyEvent = HistoryItemReportCancelled.Record(context, this);
+				var historyEvent = await HistoryItemReportCancelled.RecordAsync(context, this).ConfigureAwait(false);
 				await PostponeAsync(context, historyEvent, new PostponeRequestData("ReportAutoPostpone", DateTime.UtcNow.AddSeconds(5), TimeSpan.FromHours(DaemonsSettings.GlobalFatalAfterPostponeHours))).ConfigureAwait(false);
 
 				await SaveAsync(context).ConfigureAwait(false);
@@ -436,7 +436,7 @@ public class ReportInstance : WorkItem
 		catch (OperationCanceledException ex)
 		{
 			_logger.Warning(ex, "Processing of instance '{InstanceId}' aborted", Id);
-			var postponeHistoryEvent = HistoryItemProcessingInterrupted.Record(context);
+			var postponeHistoryEvent = await HistoryItemProcessingInterrupted.RecordAsync(context).ConfigureAwait(false);
 			// A direct cancellation retries after 10 seconds on the same session. Both postpone
 			// paths turn fatal after GlobalFatalAfterPostponeHours.
 			var postponeRequestData = new PostponeRequestData("Run", TimeSpan.FromSeconds(10), TimeSpan.FromHours(DaemonsSettings.GlobalFatalAfterPostponeHours), sessionId: context.LastGdsSessionDescriptor?.SessionId);

@@ -94,10 +94,10 @@ order by gds, (accesstime at time zone '{tz}')::date,count desc, functionname
 			}
 
 			// set auto width
-			worksheet.Columns[2].AutoFit();
-			worksheet.Columns[3].AutoFit();
-			worksheet.Columns[4].AutoFit();
-			worksheet.Columns[5].AutoFit();
+			worksheet.Column(2).AutoFit();
+			worksheet.Column(3).AutoFit();
+			worksheet.Column(4).AutoFit();
+			worksheet.Column(5).AutoFit();
 		}
 
 		return Task.CompletedTask;

@@ -747,7 +747,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
 						avgProfitSerie.Header = $"Potential profit average ({averageOptimisablePerDay:F0} {currency})";
 						(avgProfitSerie as ExcelLineChartSerie).Border.Width = 2;
 						(avgProfitSerie as ExcelLineChartSerie).Border.Fill.Style = OfficeOpenXml.Drawing.eFillStyle.SolidFill;
-						(avgProfitSerie as ExcelLineChartSerie).Border.Fill.SolidFill.Color.SetRgbColor(System.Drawing.Color.Blue);
+						(avgProfitSerie as ExcelLineChartSerie).Border.Fill.Color= System.Drawing.Color.Blue;
 						(avgProfitSerie as ExcelLineChartSerie).Border.LineStyle = OfficeOpenXml.Drawing.eLineStyle.Dash;
 						(avgProfitSerie as ExcelLineChartSerie).Border.Fill.Transparancy = 50;
 
@@ -759,7 +759,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
 						avgProcessedSerie.Header = $"Processed average ({averageProcessedPerDay:F0})";
 						(avgProcessedSerie as ExcelLineChartSerie).Border.Width = 2;
 						(avgProcessedSerie as ExcelLineChartSerie).Border.Fill.Style = OfficeOpenXml.Drawing.eFillStyle.SolidFill;
-						(avgProcessedSerie as ExcelLineChartSerie).Border.Fill.SolidFill.Color.SetRgbColor(System.Drawing.Color.OrangeRed);
+						(avgProcessedSerie as ExcelLineChartSerie).Border.Fill.Color= System.Drawing.Color.OrangeRed;
 						(avgProcessedSerie as ExcelLineChartSerie).Border.LineStyle = OfficeOpenXml.Drawing.eLineStyle.Dash;
 						(avgProcessedSerie as ExcelLineChartSerie).Border.Fill.Transparancy = 50;
 

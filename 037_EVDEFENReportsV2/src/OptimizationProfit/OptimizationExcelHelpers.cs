@@ -23,7 +23,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
 
         public static ExcelRange HeaderCell(this ExcelRange cell, object value, ExcelHorizontalAlignment align)
         {
-            cell.SetCell(value, bold: true, horizontalAlignment: align, borderStyle: ExcelBorderStyle.Thin);
+            cell.SetCell(value, bold: true, alignment: align, border: ExcelBorderStyle.Thin);
             cell.Style.Fill.BackgroundColor.SetColor(HeaderFillColor);
             return cell;
         }
@@ -46,8 +46,8 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
         /// <summary>Value cell paired with a LabelCell. Optional custom format.</summary>
         public static ExcelRange LabelValueCell(this ExcelRange cell, object value, string format = null)
         {
-            if (format == null) cell.SetCell(value, horizontalAlignment: ExcelHorizontalAlignment.Right);
-            else cell.SetCell(value, horizontalAlignment: ExcelHorizontalAlignment.Right, format: format);
+            if (format == null) cell.SetCell(value, alignment: ExcelHorizontalAlignment.Right);
+            else cell.SetCell(value, alignment: ExcelHorizontalAlignment.Right, format: format);
             cell.Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
             return cell;
         }
@@ -56,8 +56,8 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
         public static ExcelRange DashCell(this ExcelRange cell, bool bold = false)
         {
             cell.SetCell("-", bold: bold,
-                horizontalAlignment: ExcelHorizontalAlignment.Right,
-                borderStyle: ExcelBorderStyle.Thin);
+                alignment: ExcelHorizontalAlignment.Right,
+                border: ExcelBorderStyle.Thin);
             return cell;
         }
 
@@ -69,8 +69,8 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
         public static ExcelRange WriteSheetTitle(this ExcelRange cell, string title, string link, bool emphasize)
         {
             cell.SetCell(title, bold: false, underline: true,
-                horizontalAlignment: ExcelHorizontalAlignment.Left,
-                borderStyle: ExcelBorderStyle.None);
+                alignment: ExcelHorizontalAlignment.Left,
+                border: ExcelBorderStyle.None);
             // Adds 3 points to whatever size SetCell left, so a default 11 point font becomes 14.
             if (emphasize) cell.Style.Font.Size += 3f;
             // The formula replaces the value written above, so the visible text comes from the
@@ -102,7 +102,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
 
         /// <summary>Formula cell with numerator / denominator, blank when either is not positive.</summary>
         public static ExcelRange RatioFormula(this ExcelRange cell, string denominatorAddress, string numeratorAddress,
-            string format = "0.0%", bool includeBlankGuard = false)
+            string format = "0.0%", bool includeBlankGuard = false, bool italic = false)
         {
             // The guard also requires both cells to be non-empty text; without it, a blank or zero
             // in either cell still yields an empty string rather than a #DIV/0! error.
@@ -110,6 +110,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                 ? $"IF(AND({denominatorAddress}>0,{numeratorAddress}>0,{denominatorAddress}<>\"\",{numeratorAddress}<>\"\"),{numeratorAddress}/{denominatorAddress},\"\")"
                 : $"IF(AND({denominatorAddress}>0,{numeratorAddress}>0),{numeratorAddress}/{denominatorAddress},\"\")";
             cell.SetCellFormula(formula, ExcelBorderStyle.Thin, format);
+            if (italic) cell.Style.Font.Italic = true;
             return cell;
         }
 

@@ -420,8 +420,8 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                     (serieLine as ExcelLineChartSerie).Border.Width = 2;
 
                     (serieLine as ExcelLineChartSerie).Border.Fill.Style = eFillStyle.SolidFill;
-                    (serieLine as ExcelLineChartSerie).Border.Fill.SolidFill.Color
-                        .SetRgbColor(Color.Blue);
+                    (serieLine as ExcelLineChartSerie).Border.Fill.Color
+                        = Color.Blue;
                     (serieLine as ExcelLineChartSerie).Border.LineStyle = eLineStyle.Dash;
                     (serieLine as ExcelLineChartSerie).Border.Fill.Transparancy = 50;
 
@@ -434,8 +434,8 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                     (serieLine2 as ExcelLineChartSerie).Border.Width = 2;
 
                     (serieLine2 as ExcelLineChartSerie).Border.Fill.Style = eFillStyle.SolidFill;
-                    (serieLine2 as ExcelLineChartSerie).Border.Fill.SolidFill.Color
-                        .SetRgbColor(Color.OrangeRed);
+                    (serieLine2 as ExcelLineChartSerie).Border.Fill.Color
+                        = Color.OrangeRed;
                     (serieLine2 as ExcelLineChartSerie).Border.LineStyle = eLineStyle.Dash;
                     (serieLine2 as ExcelLineChartSerie).Border.Fill.Transparancy = 50;
 
@@ -444,8 +444,8 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                     var serieLine4 = chartType4.Series.Add(counts, dates);
                     serieLine4.Header = $"Attempted PNRs";
                     (serieLine4 as ExcelLineChartSerie).Border.Fill.Style = eFillStyle.SolidFill;
-                    (serieLine4 as ExcelLineChartSerie).Border.Fill.SolidFill.Color
-                        .SetRgbColor(Color.OrangeRed);
+                    (serieLine4 as ExcelLineChartSerie).Border.Fill.Color
+                        = Color.OrangeRed;
                     (serieLine4 as ExcelLineChartSerie).Border.Width = 2;
 
                     var chartType3 = chart.PlotArea.ChartTypes.Add(eChartType.Line);
@@ -453,8 +453,8 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                     var serieLine3 = chartType3.Series.Add(new_counts, dates);
                     serieLine3.Header = $"New PNRs";
                     (serieLine3 as ExcelLineChartSerie).Border.Fill.Style = eFillStyle.SolidFill;
-                    (serieLine3 as ExcelLineChartSerie).Border.Fill.SolidFill.Color
-                        .SetRgbColor(Color.ForestGreen);
+                    (serieLine3 as ExcelLineChartSerie).Border.Fill.Color
+                        = Color.ForestGreen;
                     (serieLine3 as ExcelLineChartSerie).Border.Width = 1;
                 }
             }
@@ -685,7 +685,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
 
                     if (top10Carriers?.Contains(item.CarrierCode) == true)
                     {
-                        sheet.Cells[rr, 1].SetCell("→", horAlign: ExcelHorizontalAlignment.Right).Style.Font.Color
+                        sheet.Cells[rr, 1].SetCell("→", alignment: ExcelHorizontalAlignment.Right).Style.Font.Color
                             .SetColor(Color.Green);
                         sheet.Cells[rr, 2, rr, cc].Style.Fill.PatternType = ExcelFillStyle.Solid;
                         sheet.Cells[rr, 2, rr, cc].Style.Fill.BackgroundColor.SetColor(
@@ -696,37 +696,37 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                     if (item.OptDiff != null)
                         sheet.Cells[rr, cc].SetCell((int)item.OptDiff, border: ExcelBorderStyle.Thin, format: "# ##0");
                     else
-                        sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                        sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                             border: ExcelBorderStyle.Thin);
                     cc++;
                 }
                 else
                 {
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                     cc++;
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                     cc++;
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                     cc++;
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                     cc++;
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                     cc++;
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                     cc++;
-                    sheet.Cells[rr, cc].SetCell("", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                     cc++;
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                     cc++;
-                    sheet.Cells[rr, cc].SetCell("", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                     cc++;
                 }
@@ -741,7 +741,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                             format: "# ##0");
                 }
                 else
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
 
                 cc++;
@@ -751,7 +751,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                         sheet.Cells[rr, cc].SetCell((int)item.TTLDiff, border: ExcelBorderStyle.Thin,
                             format: "# ##0");
                 else
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
 
                 if (item.TotalProfit <= 0)
@@ -768,7 +768,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 {
                     sheet.Cells[rr, cc].SetCellFormula(
                         tickDiffCell.Address + "/" + ttlDiffCell.Address, format: "0.0%",
-                        horAlign: ExcelHorizontalAlignment.Left).Style.Font.Size -= 2;
+                        alignment: ExcelHorizontalAlignment.Left).Style.Font.Size -= 2;
                     sheet.Cells[rr, cc].Style.Font.Italic = true;
                     sheet.Cells[rr, cc].Style.Font.Color.SetColor(Color.DarkGray);
 
@@ -781,7 +781,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 }
                 else
                 {
-                    sheet.Cells[rr, cc].SetCell("", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                 }
 
@@ -798,7 +798,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                             border: ExcelBorderStyle.Thin, format: "# ##0");
                 }
                 else
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
 
                 cc++;
@@ -808,7 +808,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                         sheet.Cells[rr, cc].SetCell((int)item.TTLDiffWithIdeal,
                             border: ExcelBorderStyle.Thin, format: "# ##0");
                 else
-                    sheet.Cells[rr, cc].SetCell("-", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("-", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
 
                 if (item.TotalProfit <= 0)
@@ -821,7 +821,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 {
                     sheet.Cells[rr, cc].SetCellFormula(
                         tickDiffCell.Address + "/" + ttlDiffCell.Address, format: "0.0%",
-                        horAlign: ExcelHorizontalAlignment.Left).Style.Font.Size -= 2;
+                        alignment: ExcelHorizontalAlignment.Left).Style.Font.Size -= 2;
                     sheet.Cells[rr, cc].Style.Font.Italic = true;
                     sheet.Cells[rr, cc].Style.Font.Color.SetColor(Color.DarkGray);
                     if (item.TickDiffWithIdeal >= 0 && item.TTLDiffWithIdeal >= 12 &&
@@ -833,7 +833,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 }
                 else
                 {
-                    sheet.Cells[rr, cc].SetCell("", horAlign: ExcelHorizontalAlignment.Right,
+                    sheet.Cells[rr, cc].SetCell("", alignment: ExcelHorizontalAlignment.Right,
                         border: ExcelBorderStyle.Thin);
                 }
 
@@ -854,12 +854,12 @@ public partial class OptimizationProfitMainPart : ReportPartBase
             if (!string.IsNullOrWhiteSpace(t1l) && !string.IsNullOrWhiteSpace(t1lf))
                 sheet.Cells[rr, cc].SetCellFormula($"SUM({t1l}:{t1lf})", true, true, ExcelBorderStyle.Thin, "# ##0 " + currSymbol);
             else
-                sheet.Cells[rr, cc].SetCell(0, horAlign: ExcelHorizontalAlignment.Right, format: "# ##0 " + currSymbol).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
+                sheet.Cells[rr, cc].SetCell(0, alignment: ExcelHorizontalAlignment.Right, format: "# ##0 " + currSymbol).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
             cc++;
             if (!string.IsNullOrWhiteSpace(t2l) && !string.IsNullOrWhiteSpace(t2lf))
                 sheet.Cells[rr, cc].SetCellFormula($"SUM({t2l}:{t2lf})", true, true, ExcelBorderStyle.Thin, "# ##0 " + currSymbol);
             else
-                sheet.Cells[rr, cc].SetCell(0, horAlign: ExcelHorizontalAlignment.Right, format: "# ##0 " + currSymbol).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
+                sheet.Cells[rr, cc].SetCell(0, alignment: ExcelHorizontalAlignment.Right, format: "# ##0 " + currSymbol).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
 
             // The upper realized breakdown (rows 11 and up: home, alien, notification, total) is
             // filled here, because the notification total comes from the carrier SUM formula
@@ -888,10 +888,10 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 // The total shows OptimizedIncreaseAmount rather than the carrier SUM. The
                 // realized profit cell left blank earlier is filled at the same point.
                 sheet.Cells[rrr, 3].SetCell(data.OptimizedIncreaseAmount, format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol)).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
-                optProfitCell.SetCell(data.OptimizedIncreaseAmount, horAlign: ExcelHorizontalAlignment.Right, border: ExcelBorderStyle.Thin, format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol));
+                optProfitCell.SetCell(data.OptimizedIncreaseAmount, alignment: ExcelHorizontalAlignment.Right, border: ExcelBorderStyle.Thin, format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol));
             }
             else
-                sheet.Cells[rrr, 3].SetCell(0, horAlign: ExcelHorizontalAlignment.Right, format: "# ##0 " + currSymbol).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
+                sheet.Cells[rrr, 3].SetCell(0, alignment: ExcelHorizontalAlignment.Right, format: "# ##0 " + currSymbol).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
 
             sheet.Cells[rrr, 3].Style.Font.Bold = true;
 
@@ -945,7 +945,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
             rrr++;
             if (OptParams.ShowCancellation && data.CancellationAmount > 0)
             {
-                sheet.Cells[rrr, 3].SetCell(data.CancellationAmount, horAlign: ExcelHorizontalAlignment.Right,
+                sheet.Cells[rrr, 3].SetCell(data.CancellationAmount, alignment: ExcelHorizontalAlignment.Right,
                     format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol));
                 sheet.Cells[rrr, 3].Style.Font.Color.SetColor(Color.Gray);
                 sheet.Cells[rrr, 3].Style.Font.Size -= 2;
@@ -955,7 +955,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
 
             if (OptParams.ShowCancellation && data.RouteChangedAmount > 0)
             {
-                sheet.Cells[rrr, 3].SetCell(data.RouteChangedAmount, horAlign: ExcelHorizontalAlignment.Right,
+                sheet.Cells[rrr, 3].SetCell(data.RouteChangedAmount, alignment: ExcelHorizontalAlignment.Right,
                     format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol));
                 sheet.Cells[rrr, 3].Style.Font.Color.SetColor(Color.Gray);
                 sheet.Cells[rrr, 3].Style.Font.Size -= 2;
@@ -966,7 +966,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
 
             if (OptParams.ShowCancellation && data.JourneyChangedAmount > 0)
             {
-                sheet.Cells[rrr, 3].SetCell(data.JourneyChangedAmount, horAlign: ExcelHorizontalAlignment.Right,
+                sheet.Cells[rrr, 3].SetCell(data.JourneyChangedAmount, alignment: ExcelHorizontalAlignment.Right,
                     format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol));
                 sheet.Cells[rrr, 3].Style.Font.Color.SetColor(Color.Gray);
                 sheet.Cells[rrr, 3].Style.Font.Size -= 2;
@@ -983,7 +983,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 // in the code.
                 sheet.Cells[carrRow, c + 8].SetCellFormula(
                     sheet.Cells[carrRow, c + 7].Address + "/" + sheet.Cells[rr, cc].Address, format: "0.0%",
-                    horAlign: ExcelHorizontalAlignment.Left);
+                    alignment: ExcelHorizontalAlignment.Left);
                 sheet.Cells[carrRow, c + 8].Style.Font.Size = sheet.Cells[carrRow, c + 5].Style.Font.Size - 2;
                 sheet.Cells[carrRow, c + 8].Style.Font.Italic = true;
 
@@ -1099,15 +1099,15 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                     sheet.Cells[rr, 2].Style.Font.UnderLine = true;
                 }
 
-                sheet.Cells[rr, 3].SetCell(scheme.Value.ProcessedCount, horAlign: ExcelHorizontalAlignment.Right,
+                sheet.Cells[rr, 3].SetCell(scheme.Value.ProcessedCount, alignment: ExcelHorizontalAlignment.Right,
                     border: ExcelBorderStyle.Thin);
-                sheet.Cells[rr, 4].SetCell(scheme.Value.AttemptedCount, horAlign: ExcelHorizontalAlignment.Right,
+                sheet.Cells[rr, 4].SetCell(scheme.Value.AttemptedCount, alignment: ExcelHorizontalAlignment.Right,
                     border: ExcelBorderStyle.Thin);
-                sheet.Cells[rr, 5].SetCell(scheme.Value.OptimizableCount, horAlign: ExcelHorizontalAlignment.Right,
+                sheet.Cells[rr, 5].SetCell(scheme.Value.OptimizableCount, alignment: ExcelHorizontalAlignment.Right,
                     border: ExcelBorderStyle.Thin);
                 var pCell = sheet.Cells[rr, 6].SetCellFormula(
                     sheet.Cells[rr, 5].Address + "/" + sheet.Cells[rr, 4].Address, format: "0.0%",
-                    horAlign: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
+                    alignment: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
                 pCell.Style.Font.Size -= 2;
                 pCell.Style.Font.Color.SetColor(Color.Gray);
                 pCell.Style.Font.Italic = true;
@@ -1123,25 +1123,25 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 );
                 pCell = sheet.Cells[rr, 8].SetCellFormula(
                     $"IF(AND({sheet.Cells[rr, 7].Address}>0,{processedRevenueCell.Address}>0,{sheet.Cells[rr, 7].Address}<>\"\",{processedRevenueCell.Address}<>\"\"),{sheet.Cells[rr, 7].Address}/{processedRevenueCell.Address},\"\")",
-                    format: "0.0%", horAlign: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
+                    format: "0.0%", alignment: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
                 pCell.Style.Font.Size -= 2;
                 pCell.Style.Font.Color.SetColor(Color.Gray);
                 pCell.Style.Font.Italic = true;
 
-                sheet.Cells[rr, 9].SetCell(scheme.Value.OptimizedCount, horAlign: ExcelHorizontalAlignment.Right,
+                sheet.Cells[rr, 9].SetCell(scheme.Value.OptimizedCount, alignment: ExcelHorizontalAlignment.Right,
                     border: ExcelBorderStyle.Thin);
                 pCell = sheet.Cells[rr, 10].SetCellFormula(
                     $"IF(AND({sheet.Cells[rr, 9].Address}>0,{sheet.Cells[rr, 5].Address}>0,{sheet.Cells[rr, 9].Address}<>\"\",{sheet.Cells[rr, 5].Address}<>\"\"),{sheet.Cells[rr, 9].Address}/{sheet.Cells[rr, 5].Address},\"\")",
-                    format: "0.0%", horAlign: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
+                    format: "0.0%", alignment: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
                 pCell.Style.Font.Size -= 2;
                 pCell.Style.Font.Italic = true;
                 pCell.Style.Font.Color.SetColor(Color.Gray);
 
-                sheet.Cells[rr, 11].SetCell(scheme.Value.BoostedCount, horAlign: ExcelHorizontalAlignment.Right,
+                sheet.Cells[rr, 11].SetCell(scheme.Value.BoostedCount, alignment: ExcelHorizontalAlignment.Right,
                     border: ExcelBorderStyle.Thin);
                 pCell = sheet.Cells[rr, 12].SetCellFormula(
                     $"IF(AND({sheet.Cells[rr, 11].Address}>0,{sheet.Cells[rr, 9].Address}>0,{sheet.Cells[rr, 11].Address}<>\"\",{sheet.Cells[rr, 9].Address}<>\"\"),{sheet.Cells[rr, 11].Address}/{sheet.Cells[rr, 9].Address},\"\")",
-                    format: "0.0%", horAlign: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
+                    format: "0.0%", alignment: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
                 pCell.Style.Font.Size -= 2;
                 pCell.Style.Font.Italic = true;
                 pCell.Style.Font.Color.SetColor(Color.Gray);
@@ -1149,7 +1149,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 // avg amount
                 sheet.Cells[rr, 13].SetCellFormula(
                     $"IF(AND({sheet.Cells[rr, 9].Address}>0,{sheet.Cells[rr, 17].Address}>0,{sheet.Cells[rr, 9].Address}<>\"\",{sheet.Cells[rr, 17].Address}<>\"\"),{sheet.Cells[rr, 17].Address}/{sheet.Cells[rr, 9].Address},\"\")",
-                    format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol), horAlign: ExcelHorizontalAlignment.Right, border: ExcelBorderStyle.Thin);
+                    format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol), alignment: ExcelHorizontalAlignment.Right, border: ExcelBorderStyle.Thin);
                 sheet.Cells[rr, 14].SetCell(
                     await GetAmountInSummaryCurrencyAsync(context, scheme.Value.OptimizedRebookingHomePccIncreaseAmount, summaryCurrency, scheme.Key.Currency, ct).ConfigureAwait(false),
                     border: ExcelBorderStyle.Thin, format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol)
@@ -1171,7 +1171,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 );
                 pCell = sheet.Cells[rr, 18].SetCellFormula(
                     $"IF(AND({sheet.Cells[rr, 17].Address}>0,{optProfitCell.Address}>0,{sheet.Cells[rr, 17].Address}<>\"\",{optProfitCell.Address}<>\"\"),{sheet.Cells[rr, 17].Address}/{optProfitCell.Address},\"\")",
-                    format: "0.0%", horAlign: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
+                    format: "0.0%", alignment: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.Thin);
                 pCell.Style.Font.Size -= 2;
                 pCell.Style.Font.Italic = true;
                 pCell.Style.Font.Color.SetColor(Color.DarkGray);
@@ -1282,7 +1282,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 // the line equals the total, so no redundant 100% is shown.
                 sheet.Cells[rrr, 4].SetCellFormula(
                     $"IF(AND({sheet.Cells[rrr, 3].Address}>0,{sheet.Cells[rSum, 3].Address}>0,{sheet.Cells[rrr, 3].Address}<>\"\",{sheet.Cells[rSum, 3].Address}<>\"\",{sheet.Cells[rrr, 3].Address}<>{sheet.Cells[rSum, 3].Address}),{sheet.Cells[rrr, 3].Address}/{sheet.Cells[rSum, 3].Address},\"\")",
-                    format: "0%", horAlign: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.None);
+                    format: "0%", alignment: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.None);
                 sheet.Cells[rrr, 4].Style.Font.Size -= 2;
                 sheet.Cells[rrr, 4].Style.Font.Italic = true;
                 sheet.Cells[rrr, 4].Style.Font.Color.SetColor(Color.DarkGray);
@@ -1293,7 +1293,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
             {
                 sheet.Cells[rrr, 4].SetCellFormula(
                     $"IF(AND({sheet.Cells[rrr, 3].Address}>0,{sheet.Cells[rSum, 3].Address}>0,{sheet.Cells[rrr, 3].Address}<>\"\",{sheet.Cells[rSum, 3].Address}<>\"\",{sheet.Cells[rrr, 3].Address}<>{sheet.Cells[rSum, 3].Address}),{sheet.Cells[rrr, 3].Address}/{sheet.Cells[rSum, 3].Address},\"\")",
-                    format: "0%", horAlign: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.None);
+                    format: "0%", alignment: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.None);
                 sheet.Cells[rrr, 4].Style.Font.Size -= 2;
                 sheet.Cells[rrr, 4].Style.Font.Italic = true;
                 sheet.Cells[rrr, 4].Style.Font.Color.SetColor(Color.DarkGray);
@@ -1304,7 +1304,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
             {
                 sheet.Cells[rrr, 4].SetCellFormula(
                     $"IF(AND({sheet.Cells[rrr, 3].Address}>0,{sheet.Cells[rSum, 3].Address}>0,{sheet.Cells[rrr, 3].Address}<>\"\",{sheet.Cells[rSum, 3].Address}<>\"\",{sheet.Cells[rrr, 3].Address}<>{sheet.Cells[rSum, 3].Address}),{sheet.Cells[rrr, 3].Address}/{sheet.Cells[rSum, 3].Address},\"\")",
-                    format: "0%", horAlign: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.None);
+                    format: "0%", alignment: ExcelHorizontalAlignment.Left, border: ExcelBorderStyle.None);
                 sheet.Cells[rrr, 4].Style.Font.Size -= 2;
                 sheet.Cells[rrr, 4].Style.Font.Italic = true;
                 sheet.Cells[rrr, 4].Style.Font.Color.SetColor(Color.DarkGray);

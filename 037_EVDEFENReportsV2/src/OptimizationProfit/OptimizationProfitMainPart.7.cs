@@ -360,7 +360,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 series1_2.Header = $"Average profit ({averageProfit.Value:F0} {currsign})";
                                 ((series1_2 as ExcelLineChartSerie)).Border.Width = 2;
                                 ((series1_2 as ExcelLineChartSerie)).Border.Fill.Style = eFillStyle.SolidFill;
-                                ((series1_2 as ExcelLineChartSerie)).Border.Fill.SolidFill.Color.SetRgbColor(Color.Blue);
+                                ((series1_2 as ExcelLineChartSerie)).Border.Fill.Color= Color.Blue;
                                 ((series1_2 as ExcelLineChartSerie)).Border.LineStyle = eLineStyle.Dash;
                                 ((series1_2 as ExcelLineChartSerie)).Border.Fill.Transparancy = 50;
 
@@ -372,7 +372,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 series1_4.Header = $"Average Attempted ({attemptedPnrs:F0})";
                                 ((series1_4 as ExcelLineChartSerie)).Border.Width = 2;
                                 ((series1_4 as ExcelLineChartSerie)).Border.Fill.Style = eFillStyle.SolidFill;
-                                ((series1_4 as ExcelLineChartSerie)).Border.Fill.SolidFill.Color.SetRgbColor(Color.OrangeRed);
+                                ((series1_4 as ExcelLineChartSerie)).Border.Fill.Color= Color.OrangeRed;
                                 ((series1_4 as ExcelLineChartSerie)).Border.LineStyle = eLineStyle.Dash;
                                 ((series1_4 as ExcelLineChartSerie)).Border.Fill.Transparancy = 50;
 
@@ -381,7 +381,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 var series1_3 = line2.Series.Add(ref3, ref0);
                                 series1_3.Header = "Attempted PNRs";
                                 ((series1_3 as ExcelLineChartSerie)).Border.Fill.Style = eFillStyle.SolidFill;
-                                ((series1_3 as ExcelLineChartSerie)).Border.Fill.SolidFill.Color.SetRgbColor(Color.OrangeRed);
+                                ((series1_3 as ExcelLineChartSerie)).Border.Fill.Color= Color.OrangeRed;
                                 ((series1_3 as ExcelLineChartSerie)).Border.Width = 2;
 
                                 var line3 = chart.PlotArea.ChartTypes.Add(eChartType.Line);
@@ -389,7 +389,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 var series1_5 = line3.Series.Add(ref5, ref0);
                                 series1_5.Header = "New PNRs";
                                 ((series1_5 as ExcelLineChartSerie)).Border.Fill.Style = eFillStyle.SolidFill;
-                                ((series1_5 as ExcelLineChartSerie)).Border.Fill.SolidFill.Color.SetRgbColor(Color.ForestGreen);
+                                ((series1_5 as ExcelLineChartSerie)).Border.Fill.Color= Color.ForestGreen;
                                 ((series1_5 as ExcelLineChartSerie)).Border.Width = 1;
                             }
                         }

@@ -501,27 +501,27 @@ namespace EVDEFEN.Reports.V2.RefundedInfoFromGds
             // -------------------------------------------------------------
             // Adjust columns widths
             // -------------------------------------------------------------
-            sheet.Columns[1].Width = 45;
-            sheet.Columns[2].Width = 15;
-            sheet.Columns[3].Width = 15;
-            sheet.Columns[4].Width = 15;
-            sheet.Columns[5].Width = 15;
-            sheet.Columns[6].AutoFit();
-            sheet.Columns[6].Width += 5;
+            sheet.Column(1).Width = 45;
+            sheet.Column(2).Width = 15;
+            sheet.Column(3).Width = 15;
+            sheet.Column(4).Width = 15;
+            sheet.Column(5).Width = 15;
+            sheet.Column(6).AutoFit();
+            sheet.Column(6).Width += 5;
 
-            sheet.Columns[7].AutoFit();
-            sheet.Columns[7].Width += 5;
-            sheet.Columns[8].Width = 15;
-            sheet.Columns[9].Width = 15;
-            sheet.Columns[10].Width = 15;
-            sheet.Columns[11].Width = 15;
-            sheet.Columns[12].Width = 15;
-            sheet.Columns[13].Width = 15;
-            sheet.Columns[14].Width = 15;
-            sheet.Columns[15].Width = 15;
-            sheet.Columns[16].Width = 15;
+            sheet.Column(7).AutoFit();
+            sheet.Column(7).Width += 5;
+            sheet.Column(8).Width = 15;
+            sheet.Column(9).Width = 15;
+            sheet.Column(10).Width = 15;
+            sheet.Column(11).Width = 15;
+            sheet.Column(12).Width = 15;
+            sheet.Column(13).Width = 15;
+            sheet.Column(14).Width = 15;
+            sheet.Column(15).Width = 15;
+            sheet.Column(16).Width = 15;
             // Column 16 is hidden from view in the finished sheet.
-            sheet.Columns[16, 16].Hidden = true;
+            sheet.Column(16).Hidden = true;
         }
 
         static readonly string[] NotDecimalsCurrencies = { "EUR", "USD", "GBP" };

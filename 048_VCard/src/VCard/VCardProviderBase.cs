@@ -71,7 +71,19 @@ namespace VCard
         /// <summary>
         /// Unknown card type
         /// </summary>
-        Unknown
+        Unknown,
+        // the names below are used by callers in this tree
+        Amex = 12,
+        Diners = 13,
+        MASTERCARD = Mastercard,
+        VISA = Visa,
+        Australican = 14,
+        Carte_Blanche = 15,
+        Delta = 16,
+        Enroute = 17,
+        JCB = 18,
+        Master = 19,
+        Voyager = 20,
     }
     
     /// <summary>

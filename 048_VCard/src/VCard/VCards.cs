@@ -47,7 +47,11 @@ namespace VCard
         /// <summary>
         /// Possible fraudulent use.
         /// </summary>
-        PossibleFraudulentUse
+        PossibleFraudulentUse,
+        // the names below are used by callers in this tree
+        NotSpecified = 6,
+        Undefined = 7,
+        GdsPnrCanceled = 8,
     }
 
     /// <summary>
@@ -405,6 +409,10 @@ namespace VCard
         /// Card cancellation is not possible.
         /// </summary>
         CancellationImpossible,
+        // the names below are used by callers in this tree
+        Ok = 3,
+        OK = 4,
+        AlreadyUsed = 5,
     } // CardCancelResultEnum
 
     /// <summary>
@@ -426,5 +434,8 @@ namespace VCard
         /// Request has ben finished with warning, additional information is provided in <see cref="CardIssuanceResult.ErrorInfo"/> property.
         /// </summary>
         Warning,
+        // the names below are used by callers in this tree
+        FailTemporary = 3,
+        Success = 4,
     } // CardIssuanceResultEnum
 } // VCard

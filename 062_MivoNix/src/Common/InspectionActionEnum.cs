@@ -14,4 +14,6 @@ public enum InspectionActionEnum
 	QueryAlive = Check,
 	/// <summary>Server-side name of <see cref="Destroy"/>: the inspector returns the license data, or none to destroy it.</summary>
 	QueryData = Destroy,
+	// the names below are used by callers in this tree
+	CheckBookingConnection = 2,
 }

@@ -9,4 +9,8 @@ public enum JobTypeEnum
 	SchemeInstance = 0,
 	TaskInstance = 1,
 	ReportInstance = 2,
+	// the names below are used by callers in this tree
+	Report = 3,
+	AgentBooked = 4,
+	WorkItem = 5,
 }

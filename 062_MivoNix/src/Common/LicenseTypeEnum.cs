@@ -35,4 +35,9 @@ public enum LicenseTypeEnum
 	TelvoniaNdcConnection = 59,
 	TelvoniaFlxConnection = 60,
 	BspSessionConnection = 70,
+	// the names below are used by callers in this tree
+	Backoffice = 71,
+	GdsSession = 72,
+	Full = 73,
+	NoRequired = 74,
 }

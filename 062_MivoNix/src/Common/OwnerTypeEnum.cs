@@ -17,4 +17,7 @@ public enum OwnerTypeEnum
 	Default = Daemon,
 	/// <summary>An outside monitoring tool (a watcher).</summary>
 	External = Watcher,
+	// the names below are used by callers in this tree
+	Person = 5,
+	System = 6,
 }

@@ -336,6 +336,22 @@ namespace EVDEFEN.Travel.DataFabric
         /// </summary>
         public CommandParserBase ParsedCommand { get; private set; }
 
+        /// <summary>
+        /// The brand of the stored fare: the brand its segments carry when they all agree, else
+        /// null (a segment without a brand among branded ones gives null too).
+        /// </summary>
+        public string BrandCode
+        {
+            get
+            {
+                var brands = (FlightSegmentValuedDescriptors ?? Enumerable.Empty<FlightSegmentValuedDescriptor>())
+                    .Select(x => string.IsNullOrWhiteSpace(x.BrandCode) ? null : x.BrandCode.Trim())
+                    .Distinct()
+                    .ToArray();
+                return brands.Length == 1 ? brands[0] : null;
+            }
+        }
+
         public void ApplyParsedCommand(CommandParserBase parsedCommand, GdsFlightSegment[] realFlightSegments)
         {
             ParsedCommand = parsedCommand;

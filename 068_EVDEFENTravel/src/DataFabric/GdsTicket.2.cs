@@ -154,7 +154,7 @@ namespace EVDEFEN.Travel.DataFabric
       }
       if (CreationPqId != null && CreationPq?.Id != CreationPqId)
       {
-        CreationPq = await ObjectFabric.GetObjectAsync<GdsFixedPQ>(CreationPqId, context, token: ct).ConfigureAwait(false);
+        CreationPq = await ObjectFabric.GetObjectAsync<GdsFixedPQ>(CreationPqId, context, ct: ct).ConfigureAwait(false);
       }
 
       if (Logger.IsEnabled(Serilog.Events.LogEventLevel.Verbose))
@@ -333,7 +333,7 @@ namespace EVDEFEN.Travel.DataFabric
           // The persistent cache hint applies only to this lookup; the caller's setting is
           // restored even if the read throws.
           context.CacheUse = CacheUseHint.OnPersistent;
-          tkt = await ObjectFabric.GetObjectAsync<GdsTicket>(ticketNo, context, token: ct).ConfigureAwait(false);
+          tkt = await ObjectFabric.GetObjectAsync<GdsTicket>(ticketNo, context, ct: ct).ConfigureAwait(false);
         }
         finally
         {
@@ -428,7 +428,7 @@ namespace EVDEFEN.Travel.DataFabric
       try
       {
         context.CacheUse = CacheUseHint.OnPersistent;
-        tkt = await ObjectFabric.GetObjectAsync<GdsTicket>(ticketNo, context, token: ct).ConfigureAwait(false);
+        tkt = await ObjectFabric.GetObjectAsync<GdsTicket>(ticketNo, context, ct: ct).ConfigureAwait(false);
       }
       finally
       {

@@ -204,6 +204,118 @@ namespace EVDEFEN.Travel.DataFabric
 		[DbBackendColumn("CreationPq", Order = 25)]
 		public string CreationPqId { get; set; }
 
+		/// <summary>
+		/// When the ticket was exchanged: the issue time of the ticket issued in exchange for it.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("Exchanged", DateTimeKindProcessing = DateTimeKindProcessingEnum.Unspecified, Order = 26)]
+		public DateTime? Exchanged { get; set; }
+
+		/// <summary>
+		/// The sign of the agent who issued the ticket it was exchanged for.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn(MaxLength = 50, Order = 27)]
+		public string ExchangedBy { get; set; }
+
+		/// <summary>
+		/// The sign of the agent (or the system) who voided the ticket.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn(MaxLength = 50, Order = 28)]
+		public string VoidedBy { get; set; }
+
+		[DataMember]
+		[DbBackendColumn(MaxLength = 100, Order = 29)]
+		public string PaxLastName { get; set; }
+
+		[DataMember]
+		[DbBackendColumn(MaxLength = 100, Order = 30)]
+		public string PaxFirstName { get; set; }
+
+		/// <summary>
+		/// Null until the ticket is first missed in the PNR; true while it is suspected to be a
+		/// ghost (gone from the PNR), false once that was checked and cleared.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn(Order = 31)]
+		public bool? SuspicionOfGhosted { get; set; }
+
+		[DataMember]
+		[DbBackendColumn(ConvertTo = typeof(string), MaxLength = 39, Order = 32)]
+		public MoneyValue BaseFare { get; set; }
+
+		public bool IsVoided => Voided != null || !string.IsNullOrWhiteSpace(VoidedBy);
+
+		/// <summary>
+		/// Issued by the carrier itself (issuer or office "SYS"), so its state is the carrier's.
+		/// </summary>
+		public bool IsCarriersTicket => Issuer == "SYS" || PCC == "SYS";
+
+		/// <summary>
+		/// The status of the ticket: the one the booking system showed, or, while that is unknown,
+		/// VOID, RFND or EXCH from the dates, else the status of the full ticket when it is loaded
+		/// in the context; "UNKN" when nothing is known.
+		/// </summary>
+		public string GetStatusString(DataContext context)
+		{
+			if (!string.IsNullOrWhiteSpace(StatusString) && StatusString != "UNKN")
+				return StatusString;
+			if (IsVoided)
+				return "VOID";
+			if (Refunded != null)
+				return "RFND";
+			if (Exchanged != null)
+				return "EXCH";
+			var ticket = context == null ? null : ObjectFabric.GetObjectsFromContext<GdsTicket>(context).FirstOrDefault(t => t.TicketNo == TicketNo);
+			var status = ticket?.GeneralizedStatus;
+			return string.IsNullOrWhiteSpace(status) ? StatusString ?? "UNKN" : status;
+		}
+
+		/// <summary>
+		/// Takes the summary of the full ticket (issue, void and refund data, amounts, passenger,
+		/// status) and saves the record when anything changed. A ticket that is no longer actual
+		/// stays so, unless rollback says its finalization was undone. A failed save throws unless
+		/// raiseSyncError is false.
+		/// </summary>
+		public async Task UpdateFromTicketAsync(DataContext context, GdsTicket ticket, CancellationToken ct, bool rollback = false, bool raiseSyncError = true)
+		{
+			if (ticket == null)
+				return;
+			var before = JsonConvert.SerializeObject(this);
+
+			if (!string.IsNullOrWhiteSpace(ticket.Conjunction)) Conjunction = ticket.Conjunction;
+			if (!string.IsNullOrWhiteSpace(ticket.CarrierCode)) CarrierCode = ticket.CarrierCode;
+			if (!string.IsNullOrWhiteSpace(ticket.IATA)) Iata = ticket.IATA;
+			if (!string.IsNullOrWhiteSpace(ticket.TicketType)) TicketType = ticket.TicketType;
+			if (!string.IsNullOrWhiteSpace(ticket.TicketingCommand)) TicketingCommand = ticket.TicketingCommand;
+			if (!string.IsNullOrWhiteSpace(ticket.CreationPqId)) CreationPqId = ticket.CreationPqId;
+			if (!string.IsNullOrWhiteSpace(ticket.InExchangeOfTicketNo)) ExchangedTicketNumbers = ticket.InExchangeOfTicketNo;
+			if (!string.IsNullOrWhiteSpace(ticket.PaxSurname)) PaxLastName = ticket.PaxSurname;
+			if (!string.IsNullOrWhiteSpace(ticket.PaxFirstname)) PaxFirstName = ticket.PaxFirstname;
+			if (ticket.Total != null) Total = ticket.Total;
+			if (ticket.BaseFare != null) BaseFare = ticket.BaseFare;
+			if (ticket.TaxTotal != null) TaxesTotal = ticket.TaxTotal;
+			if (ticket.IssuedDate != null) Issued = ticket.IssuedDate;
+			if (!string.IsNullOrWhiteSpace(ticket.IssuerCode)) Issuer = ticket.IssuerCode;
+			Voided = ticket.VoidedUtc ?? Voided;
+			VoidedBy = ticket.VoidedBy ?? VoidedBy;
+			Refunded = ticket.RefundedUtc ?? Refunded;
+			var status = ticket.GeneralizedStatus;
+			if (!string.IsNullOrWhiteSpace(status)) StatusString = status;
+			if (IsActual || rollback) IsActual = ticket.IsActual;
+
+			if (before == JsonConvert.SerializeObject(this))
+				return;
+			var saved = await SaveAsync(context, EditMode, ct).ConfigureAwait(false);
+			if (!saved)
+			{
+				if (raiseSyncError)
+					throw new InvalidOperationException($"Cannot save the ticket summary {DisplayTicketNo} of booking {GdsBookingId}");
+				Serilog.Log.ForContext<GdsTicketTiny>().Warning("Cannot save the ticket summary {TicketNo} of booking {GdsBookingId}", DisplayTicketNo, GdsBookingId);
+			}
+		}
+
 		private GdsFixedPQ _creationPq;
 
 		/// <summary>

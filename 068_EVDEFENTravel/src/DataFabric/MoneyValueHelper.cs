@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.DataFabric
                 return MoneyValue.Empty;
             var values = source.Select(selector).Where(v => v != null && v.Amount.HasValue).ToList();
             if (values.Count == 0)
-                return string.IsNullOrWhiteSpace(currency) ? MoneyValue.Empty : new MoneyValue(null, currency);
+                return string.IsNullOrWhiteSpace(currency) ? MoneyValue.Empty : new MoneyValue((decimal?)null, currency);
 
             var target = !string.IsNullOrWhiteSpace(currency) ? currency
                 : context != null ? values.Select(v => v.Currency).FirstOrDefault(c => c != null)

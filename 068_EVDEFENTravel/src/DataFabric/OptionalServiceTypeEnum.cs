@@ -43,4 +43,11 @@ public enum OptionalServiceTypeEnum
     SM_Seat = 33,
     Generic = 34,
     Any = 35,
+    // the names below are used by callers in this tree
+    Air = 36,
+    Financial = 37,
+    Airport = 38,
+    Inflight = 39,
+    Atpco = 40,
+    Individual = 41,
 }

@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using EVDEFEN.DictSync.Dictionary.RFIC;
+using EVDEFEN.Travel.DataFabric;
 
 namespace EVDEFEN.Travel.Rfic;
 

@@ -63,7 +63,7 @@ namespace EVDEFEN.Travel.Tasks
                             var officeId = officeInfo[0];
                             offices.AddRange(await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(
                                 new List<BackendParameter>() { new("pcc", officeId), new("gds", gds) },
-                                context, false, token: ct).ConfigureAwait(false)) ;
+                                context, false, ct: ct).ConfigureAwait(false)) ;
                         }
                     }
                     // Fallback when no OfficeId was given or it matched no office. It gathers
@@ -75,12 +75,12 @@ namespace EVDEFEN.Travel.Tasks
                         {
                             foreach (var officeId in TaskSchedulerSettings.LoadTicketSalesFromGds_LoadFrom)
                             {
-                                offices.AddRange(await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(new List<BackendParameter>() { new("pcc", officeId) }, context, false, token: ct).ConfigureAwait(false));
+                                offices.AddRange(await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(new List<BackendParameter>() { new("pcc", officeId) }, context, false, ct: ct).ConfigureAwait(false));
                             }
                         }
                         if (TaskSchedulerSettings.LoadFromTicketingOfficesEnabled)
                         {
-                            foreach (var office in await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(new List<BackendParameter>() { new("canticketing", true) }, context, false, token: ct).ConfigureAwait(false))
+                            foreach (var office in await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(new List<BackendParameter>() { new("canticketing", true) }, context, false, ct: ct).ConfigureAwait(false))
                             {
                                 // Offices of a GDS type that has no backend are skipped. OfficeId
                                 // plus GdsType keeps each office in the list only once.
@@ -91,7 +91,7 @@ namespace EVDEFEN.Travel.Tasks
                                 }
                             }
                         }
-                        var salesEnabled = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(new List<BackendParameter>() { new("IncludeInSummaryReport", true) }, context, false, token: ct).ConfigureAwait(false);
+                        var salesEnabled = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(new List<BackendParameter>() { new("IncludeInSummaryReport", true) }, context, false, ct: ct).ConfigureAwait(false);
                         foreach (var office in salesEnabled)
                         {
                             // Same filter and de-duplication as for ticketing offices, so an
@@ -137,7 +137,7 @@ namespace EVDEFEN.Travel.Tasks
                                             new(nameof(GdsDocSaleInfo.Loaded), "DESC", BackendParameterCompareEnum.Order),
                                             new((string?)null, 1, BackendParameterCompareEnum.take)
                                         },
-                                        innercontext, false, token: ct).ConfigureAwait(false))?.FirstOrDefault();
+                                        innercontext, false, ct: ct).ConfigureAwait(false))?.FirstOrDefault();
                                     // With no earlier record the load starts one day back.
                                     var startDt = DateTime.UtcNow.AddDays(-1);
                                     var homeCity = await office.HomeCityAsync(innercontext, ct).ConfigureAwait(false);
@@ -238,7 +238,7 @@ namespace EVDEFEN.Travel.Tasks
                             // Matches the serialized task data by its Gds field. For a value X the
                             // pattern is %"Gds":%"X%.
                             searchParameters.Add(new BackendParameter("data", $"%\"Gds\":%\"{gds}%", BackendParameterCompareEnum.like));
-                            var runningTasks = await ObjectFabric.SearchObjectsAsync<EVDEFEN.Tasks.TaskInstance>(searchParameters, context, false, token: ct).ConfigureAwait(false);
+                            var runningTasks = await ObjectFabric.SearchObjectsAsync<EVDEFEN.Tasks.TaskInstance>(searchParameters, context, false, ct: ct).ConfigureAwait(false);
 
                             var dublicatedTask = runningTasks.Any();
                             if (!dublicatedTask)

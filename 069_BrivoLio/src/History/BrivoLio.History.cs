@@ -33,6 +33,16 @@ namespace BrivoLio.History
         Warning = 10,
         Info = 50,
         Trace = 100,
-        Debug = 255
+        Debug = 255,
+        // the names below are used by callers in this tree
+        CommandTransaction = 3,
+        BookingAction = 4,
+        BookingAmedise = 5,
+        Job = 6,
+        Request = 7,
+        Exceptions = 8,
+        Raw = 9,
+        Files = 11,
+        DidNotHappen = 12,
     }
 }

@@ -42,4 +42,21 @@ public enum HistoryHtmlStyleEnum
     WarningBox = 268435456,
     Note = 536870912,
     Header = 1073741824,
+    // the names below are used by callers in this tree
+    // no code in this tree reads the flags below: they have no effect here
+    Mono = 0,
+    Minor = 0,
+    H2 = 0,
+    AdditionalData = 0,
+    NeedAttentionAsRow = 0,
+    HtmlEncode = 0,
+    Special2 = 0,
+    Html3 = 0,
+    SmallTextBox = 0,
+    BoldS = 0,
+    Info = 0,
+    Property = 0,
+    Small = 0,
+    Comment = 0,
+    Label = 0,
 }

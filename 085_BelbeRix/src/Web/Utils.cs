@@ -16,7 +16,7 @@ namespace BelbeRix.Web
         /// The message of the innermost exception, which names the original cause rather than the
         /// wrappers around it.
         /// </summary>
-        public static string GetOriginalExceptionMessage(Exception ex)
+        public static string GetOriginalExceptionMessage(this Exception ex)
         {
             if (ex == null)
                 return null;
@@ -29,7 +29,7 @@ namespace BelbeRix.Web
         /// GetOriginalExceptionMessage with each line wrapped at spaces so that it is no longer
         /// than maxLineLength (a single longer word stays whole on its own line).
         /// </summary>
-        public static string GetOriginalExceptionMessageWithTextWrapping(Exception ex, int maxLineLength = 120)
+        public static string GetOriginalExceptionMessageWithTextWrapping(this Exception ex, int maxLineLength = 120)
         {
             var message = GetOriginalExceptionMessage(ex);
             if (message == null || maxLineLength <= 0)

@@ -51,5 +51,7 @@ namespace EVDEFEN.Processor.Conditions
         Saturday = 64,
         // the names below are used by callers in this tree
         Undefined = 128,
+        // the names below are used by callers in this tree
+        Empty = NoSelection,
     }
 }

@@ -84,7 +84,7 @@ public class CheckData
     /// A stored value of the wrong type throws InvalidCastException. The default is returned only
     /// when the key is absent.
     /// </summary>
-    public T GetValue<T>(SchemeCheckVariableEnum valueType, T defaultValue)
+    public T GetValue<T>(SchemeCheckVariableEnum valueType, T defaultValue = default)
     {
         if (Values.TryGetValue(valueType, out var value))
         {

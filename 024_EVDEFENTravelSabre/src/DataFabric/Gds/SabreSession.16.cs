@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
         private Task OnSoapEnvelopeResponseActionAsync(ISoapClient soapClient1, OnSoapEnvelopeResponseArguments onSoapEnvelopeResponseArguments, CancellationToken cancellationToken)
         {
-            var security2 = onSoapEnvelopeResponseArguments.Envelope.Header<Security2>(SoapSecurityHeaderXName);
+            var security2 = onSoapEnvelopeResponseArguments.Envelope.Header<Security4>(SoapSecurityHeaderXName);
             // A reply without a security header keeps the token from the last reply that had one.
             if (security2 != null)
             {
@@ -122,6 +122,22 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         private static readonly string[] _okSegmentStatuses = new[] { "SS", "HK" };
 
         private ConcurrentDictionary<string, bool> _vctResults = new ConcurrentDictionary<string, bool>();
+
+        // Built on first use by SsrInfantRegex and SabreBlacklistCarrierRegexes, under RegexLock.
+        private static volatile System.Text.RegularExpressions.Regex _ssrInfantRegex;
+        private static volatile System.Text.RegularExpressions.Regex[] _sabreBlacklistCarrierRegexes;
+
+        /// <summary>
+        /// What the next booking read should wait for (price quotes stored or priced by the last
+        /// functions); read functions use it to repeat until the awaited data shows up.
+        /// </summary>
+        public AwaitedResultsEnum AwaitedResults { get; set; }
+
+        // Pricings made in this session since the last commit or ignore.
+        private LastPricing[] _lastPricings;
+
+        // The queue being worked while the session is in queue mode; null outside it.
+        private Function.QueueAccessFunction _queueAccessFunction;
 
         private class LastPricing
         {

@@ -19,7 +19,6 @@ using EVDEFEN.Travel;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Sabre.DataFabric.Comparer;
 using Timer = BelbeRix.Timer;
 using webServices = webservices.sabre;
 using EVDEFEN.Processor.Controls;

@@ -11,10 +11,10 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 using webservices.sabre;
-using History = EVDEFEN.Travel.DataFabric.Gds.History;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 {
+    using History = EVDEFEN.Travel.DataFabric.Gds.History;
     public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<TravelItineraryReadRS>
     {
         public override async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context, GdsBooking book, GdsPricing pricing,

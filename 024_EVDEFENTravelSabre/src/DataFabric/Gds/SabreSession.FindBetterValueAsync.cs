@@ -6,10 +6,11 @@ using EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 
 using webservices.sabre;
 
-using History = EVDEFEN.Travel.DataFabric.Gds.History;
 using DebugEmail = EVDEFEN.Mail.System.DebugEmail;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds;
+
+using History = EVDEFEN.Travel.DataFabric.Gds.History;
 
 public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<TravelItineraryReadRS>
 {

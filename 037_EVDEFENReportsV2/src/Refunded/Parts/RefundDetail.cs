@@ -192,10 +192,10 @@ order by refunded, ticketno , code='Fare', code
         public static void FillHeader(ExcelWorksheet sheet, int row)
         {
             int cell = 1;
-            sheet.Cells[row, cell++].SetBackgroundColorCell("Ticket", isBold: true).Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
-            sheet.Cells[row, cell++].SetBackgroundColorCell("Tax Code", isBold: true).Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
-            sheet.Cells[row, cell++].SetBackgroundColorCell("Currency", isBold: true).Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
-            sheet.Cells[row, cell++].SetBackgroundColorCell("Amount", isBold: true).Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
+            sheet.Cells[row, cell++].SetBackgroundColorCell("Ticket", bold: true).Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
+            sheet.Cells[row, cell++].SetBackgroundColorCell("Tax Code", bold: true).Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
+            sheet.Cells[row, cell++].SetBackgroundColorCell("Currency", bold: true).Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
+            sheet.Cells[row, cell++].SetBackgroundColorCell("Amount", bold: true).Style.Fill.BackgroundColor.SetColor(System.Drawing.Color.LightGray);
 
         }
 

@@ -227,35 +227,35 @@ order by vr.refunded, vr.ticketno
             sheet.Cells[row, cell++].SetCell(data.TicketNo.Substring(0, 3) + "-" +data.TicketNo.Substring(3), alignment: ExcelHorizontalAlignment.Left);
             sheet.Cells[row, cell++].SetCell(data.Pnr, alignment: ExcelHorizontalAlignment.Left);
             
-            sheet.Cells[row, cell++].SetCell(data.Issued, alignment: ExcelHorizontalAlignment.Left, numberFormat: "m/d/yy h:mm");
-            sheet.Cells[row, cell++].SetCell(data.Refunded, alignment: ExcelHorizontalAlignment.Left, numberFormat: "m/d/yy h:mm");
+            sheet.Cells[row, cell++].SetCell(data.Issued, alignment: ExcelHorizontalAlignment.Left, format: "m/d/yy h:mm");
+            sheet.Cells[row, cell++].SetCell(data.Refunded, alignment: ExcelHorizontalAlignment.Left, format: "m/d/yy h:mm");
             
             sheet.Cells[row, cell++].SetCell(data.Currency, alignment: ExcelHorizontalAlignment.Left);
             sheet.Cells[row, cell++].SetCell(data.OriginalFare.Equals(decimal.Zero) ? null : data.OriginalFare, 
                 alignment: ExcelHorizontalAlignment.Right, numberFormat:format);
             sheet.Cells[row, cell++].SetCell(data.OriginalTax.Equals(decimal.Zero) ? null : data.OriginalTax, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat: format);
+                alignment: ExcelHorizontalAlignment.Right, format: format);
             // A null or zero commission leaves the cell blank.
             sheet.Cells[row, cell++].SetCell(data.Commission?.Equals(decimal.Zero) ?? true ? null : data.Commission, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat: format);
+                alignment: ExcelHorizontalAlignment.Right, format: format);
             sheet.Cells[row, cell++].SetCell(data.Penalty?.Equals(decimal.Zero) ?? true ? null : data.Penalty, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat: format);
+                alignment: ExcelHorizontalAlignment.Right, format: format);
             
             sheet.Cells[row, cell++].SetCell(data.GdsRefundedFare.Equals(decimal.Zero) ? null : data.GdsRefundedFare, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat: format);
+                alignment: ExcelHorizontalAlignment.Right, format: format);
             sheet.Cells[row, cell++].SetCell(data.GdsRefundedTax.Equals(decimal.Zero) ? null : data.GdsRefundedTax, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat: format);
+                alignment: ExcelHorizontalAlignment.Right, format: format);
             
             sheet.Cells[row, cell++].SetCell(data.GdsRefundedTotal.Equals(decimal.Zero) ? null : data.GdsRefundedTotal, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat: format);
+                alignment: ExcelHorizontalAlignment.Right, format: format);
             
             sheet.Cells[row, cell++].SetCell(data.RefundedFare.Equals(decimal.Zero) ? null : data.RefundedFare, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat: format);
+                alignment: ExcelHorizontalAlignment.Right, format: format);
             sheet.Cells[row, cell++].SetCell(data.RefundedTax.Equals(decimal.Zero) ? null : data.RefundedTax, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat: format);
+                alignment: ExcelHorizontalAlignment.Right, format: format);
             
             sheet.Cells[row, cell].SetCell(data.RefundedTotal.Equals(decimal.Zero) ? null : data.RefundedTotal, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat: format);
+                alignment: ExcelHorizontalAlignment.Right, format: format);
             
             // At this point cell is 18, so columns 16 to 18 are coloured. Green means the value
             // written at line 224 is larger, and red means it is smaller. Equal totals, including

@@ -223,8 +223,8 @@ order by r.refunddate, r.ticketnumber
             sheet.Cells[row, cell++].SetCell(data.Pnr);
             // Issued was already converted in SQL using :timezone. Refunded is converted here from
             // UTC.
-            sheet.Cells[row, cell++].SetCell(data.Issued, dateTimeFormat: "m/d/yy h:mm");
-            sheet.Cells[row, cell++].SetCell(data.Refunded.UtcToBackOfficeTime(), dateTimeFormat: "m/d/yy h:mm");
+            sheet.Cells[row, cell++].SetCell(data.Issued, format: "m/d/yy h:mm");
+            sheet.Cells[row, cell++].SetCell(data.Refunded.UtcToBackOfficeTime(), format: "m/d/yy h:mm");
             sheet.Cells[row, cell++].SetCell(data.TicketCurrency);
             // A zero amount is written as an empty cell rather than 0. Null is also written as an
             // empty cell.

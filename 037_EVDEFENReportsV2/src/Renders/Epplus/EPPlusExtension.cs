@@ -193,6 +193,34 @@ namespace EVDEFEN.Reports.V2.Renders.Epplus
         }
 
         /// <summary>
+        /// Sets the cell; only the styles that are named are changed.
+        /// </summary>
+        public static ExcelRange SetCell(this ExcelRange cell, object value, bool? bold = null, bool bigFont = false, ExcelHorizontalAlignment? alignment = null, ExcelBorderStyle? border = null, string format = null, bool? italic = null, bool? underline = null)
+        {
+            cell.Value = value;
+            return ApplyStyle(cell, bold, bigFont, alignment, border, format, italic, underline);
+        }
+
+        private static ExcelRange ApplyStyle(ExcelRange cell, bool? bold, bool bigFont, ExcelHorizontalAlignment? alignment, ExcelBorderStyle? border, string format, bool? italic, bool? underline)
+        {
+            if (bold.HasValue)
+                cell.Style.Font.Bold = bold.Value;
+            if (italic.HasValue)
+                cell.Style.Font.Italic = italic.Value;
+            if (underline.HasValue)
+                cell.Style.Font.UnderLine = underline.Value;
+            if (bigFont)
+                cell.Style.Font.Size = cell.Style.Font.Size + 1;
+            if (alignment.HasValue)
+                cell.Style.HorizontalAlignment = alignment.Value;
+            if (border.HasValue)
+                cell.Style.Border.BorderAround(border.Value);
+            if (format != null)
+                cell.Style.Numberformat.Format = format;
+            return cell;
+        }
+
+        /// <summary>
         /// Sets the cell.
         /// </summary>
         /// <param name="cell">The cell.</param>
@@ -278,7 +306,7 @@ namespace EVDEFEN.Reports.V2.Renders.Epplus
         /// <param name="algin">The algin.</param>
         /// <param name="fillStyle">The fill style.</param>
         /// <returns></returns>
-        public static ExcelRange SetBackgroundColorCell(this ExcelRange cell, object value, bool bold, bool bigFont, ExcelHorizontalAlignment algin, ExcelFillStyle fillStyle = ExcelFillStyle.Solid)
+        public static ExcelRange SetBackgroundColorCell(this ExcelRange cell, object value, bool bold = false, bool bigFont = false, ExcelHorizontalAlignment algin = ExcelHorizontalAlignment.General, ExcelFillStyle fillStyle = ExcelFillStyle.Solid)
         {
             cell.Value = value;
             cell.Style.Font.Bold = bold;
@@ -732,6 +760,15 @@ namespace EVDEFEN.Reports.V2.Renders.Epplus
         {
             cell.Formula = value;
             return cell;
+        }
+
+        /// <summary>
+        /// Sets the cell formula; only the styles that are named are changed.
+        /// </summary>
+        public static ExcelRange SetCellFormula(this ExcelRange cell, string value, bool? bold = null, bool bigFont = false, ExcelHorizontalAlignment? alignment = null, ExcelBorderStyle? border = null, string format = null)
+        {
+            cell.Formula = value;
+            return ApplyStyle(cell, bold, bigFont, alignment, border, format, null, null);
         }
 
         /// <summary>

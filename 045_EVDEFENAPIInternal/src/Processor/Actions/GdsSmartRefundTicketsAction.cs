@@ -63,7 +63,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
         // It's an experimental action suppoted for Sabre only.
         if (session.GDSType != GdsEnum.Sabre)
         {
-            result.HistoryEvent = HistoryItemNotImplementedAction.Record(context, session, this, "This action cannot be used in GDS other than Sabre.");
+            result.HistoryEvent = await HistoryItemNotImplementedAction.RecordAsync(context, session, this, "This action cannot be used in GDS other than Sabre.", ct: ct).ConfigureAwait(false);
             return ActionStateEnum.Refunded_NoAction;
         }
 
@@ -427,7 +427,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
                 // to it.
                 if (!await gdsSession.RefundTicketTaxesAsync(context, toRefund, useSegments: true, ct))
                 {
-                    result.HistoryEvent = HistoryItemTicketsTaxRefundError.Record(context, gdsSession, allToRefund);
+                    result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund, ct: ct).ConfigureAwait(false);
                     return result;
                 }
             }

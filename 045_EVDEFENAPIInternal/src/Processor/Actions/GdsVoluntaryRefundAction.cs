@@ -455,7 +455,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                         HistoryItemTicketsRefundRestart.Record(context, gdsSession, ticketToRefund);
                         break;
                       }
-                      result.HistoryEvent = (HistoryEvent) HistoryItemTicketsRefundError.Record(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>());
+                      result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
                       result.State = ActionStateEnum.InDoubt;
                       result.TicketsToRefund = allToRefund.ToArray();
                       return result;
@@ -466,7 +466,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                   {
                     if (string.IsNullOrWhiteSpace(ticketToRefund.Error))
                       ticketToRefund.Error = ex.GdsError ?? ex.Reason;
-                    result.HistoryEvent = (HistoryEvent) HistoryItemTicketsRefundError.Record(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>());
+                    result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
                     result.State = ActionStateEnum.Postpone;
                     result.TicketsToRefund = allToRefund.ToArray();
                     return result;
@@ -475,7 +475,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                   {
                     if (string.IsNullOrWhiteSpace(ticketToRefund.Error))
                       ticketToRefund.Error = ex.Message;
-                    result.HistoryEvent = (HistoryEvent) HistoryItemTicketsRefundError.Record(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>());
+                    result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
                     result.State = ActionStateEnum.Fatal;
                     result.TicketsToRefund = allToRefund.ToArray();
                     return result;
@@ -484,7 +484,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                   {
                     if (string.IsNullOrWhiteSpace(ticketToRefund.Error))
                       ticketToRefund.Error = ex.Message;
-                    result.HistoryEvent = (HistoryEvent) HistoryItemTicketsRefundError.Record(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>());
+                    result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
                     result.State = ActionStateEnum.Postpone;
                     result.TicketsToRefund = allToRefund.ToArray();
                     return result;
@@ -974,21 +974,21 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       catch (PostponeNeededException ex)
       {
         string error = ex.GdsError ?? ex.Reason;
-        result.HistoryEvent = (HistoryEvent) HistoryItemTicketsRefundError.Record(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, error);
+        result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, error, ct: ct).ConfigureAwait(false);
         result.State = ActionStateEnum.Postpone;
         return result;
       }
       catch (FatalFunctionCallException ex)
       {
         string error = ex.Message;
-        result.HistoryEvent = (HistoryEvent) HistoryItemTicketsRefundError.Record(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, error);
+        result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, error, ct: ct).ConfigureAwait(false);
         result.State = ActionStateEnum.Fatal;
         return result;
       }
       catch (BreakProcessingException ex)
       {
         string error = ex.Message;
-        result.HistoryEvent = (HistoryEvent) HistoryItemTicketsRefundError.Record(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, error);
+        result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, error, ct: ct).ConfigureAwait(false);
         result.State = ActionStateEnum.Postpone;
         return result;
       }
@@ -1061,7 +1061,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                 bool taxResult = await gdsSession.RefundTicketTaxesAsync(context, toRefund, usePnr, ct);
                 if (!taxResult)
                 {
-                  result.HistoryEvent = (HistoryEvent) HistoryItemTicketsTaxRefundError.Record(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>());
+                  result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
                   result.State = ActionStateEnum.InDoubt;
                   return result;
                 }
@@ -1071,7 +1071,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
               {
                 if (string.IsNullOrWhiteSpace(toRefund.Error))
                   toRefund.Error = ex.GdsError ?? ex.Reason;
-                result.HistoryEvent = (HistoryEvent) HistoryItemTicketsTaxRefundError.Record(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>());
+                result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
                 result.State = ActionStateEnum.Postpone;
                 return result;
               }
@@ -1079,7 +1079,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
               {
                 if (string.IsNullOrWhiteSpace(toRefund.Error))
                   toRefund.Error = ex.Message;
-                result.HistoryEvent = (HistoryEvent) HistoryItemTicketsTaxRefundError.Record(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>());
+                result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
                 result.State = ActionStateEnum.Fatal;
                 return result;
               }
@@ -1087,7 +1087,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
               {
                 if (string.IsNullOrWhiteSpace(toRefund.Error))
                   toRefund.Error = ex.Message;
-                result.HistoryEvent = (HistoryEvent) HistoryItemTicketsTaxRefundError.Record(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>());
+                result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
                 result.State = ActionStateEnum.Postpone;
                 return result;
               }

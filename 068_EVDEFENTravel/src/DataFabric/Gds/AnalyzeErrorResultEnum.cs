@@ -64,4 +64,15 @@ public enum AnalyzeErrorResultEnum
     DisableEnhancedErrorHandling = 268435456,
     SignOff = 536870912,
     SessionLost = 1073741824,
+    // the names below are used by callers in this tree
+    // no code in this tree reads the flags below: they have no effect here
+    RepeatLast = 0,
+    StopRepeatChain = 0,
+    PreStopAllTogether = 0,
+    Sucess = 0,
+    Continue = 0,
+    WithInformation = 0,
+    // the names below are used by callers in this tree
+    Undefined = OK,
+    Unknown = OK,
 }

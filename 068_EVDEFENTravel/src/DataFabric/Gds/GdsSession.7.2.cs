@@ -1,5 +1,8 @@
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.Reflection;
+using MivoNix.Client;
+using EVDEFEN.Processor;
 using EVDEFEN.Configuration;
 using EVDEFEN.DataAccess;
 using BrivoLio;
@@ -786,6 +789,6 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
 
         if (context.CoreClient == null) throw new NullReferenceException("context.CoreClient must be specified to obtain a GDS session license.");
 
-        SessionLicense = await context.CoreClient.GetGdsConnectionLicenseAsync(GDSType.ToLicenseType(), null, GetPccDataSearch(pcc), toRequestAvailable: true, waitTimeouot: waitTimeoutMs, ct).ConfigureAwait(false);
+        SessionLicense = await context.CoreClient.GetGdsConnectionLicenseAsync(GDSType.ToLicenseType(), null, GetPccDataSearch(pcc), true, waitTimeoutMs, ct).ConfigureAwait(false);
     }
 }

@@ -60,7 +60,7 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
                 // terminated in a known office rather than left halfway through a switch.
                 if (ct.IsCancellationRequested)
                 {
-                    await TerminateAsync(context, garbageCollect: true).ConfigureAwait(false);
+                    await TerminateAsync(context, true).ConfigureAwait(false);
                     return;
                 }
             }

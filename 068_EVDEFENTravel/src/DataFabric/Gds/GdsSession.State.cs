@@ -761,6 +761,8 @@ public abstract partial class GdsSession
 
             if (SessionLicense != null)
                 await SessionLicense.ReleaseAsync().ConfigureAwait(false);
+            if (_transport != null)
+                await _transport.DisposeAsync().ConfigureAwait(false);
         }
         catch (Exception e)
         {

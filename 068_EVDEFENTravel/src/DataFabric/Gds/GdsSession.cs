@@ -180,11 +180,11 @@ public abstract partial class GdsSession :
     /// <returns>Success</returns>
     public async Task<bool> SwitchPccAsync(DataContext context, string pcc, CancellationToken ct, BookChangeCheck? bookChangeCheck = null, GdsBookingPartEnum readBookParts = GdsBookingPartEnum.None, bool skipPnrRestore = false, bool ignoreBan = false)
     {
-        Guard.IsNotNull(pcc, nameof(pcc));
+        ArgumentNullException.ThrowIfNull(pcc);
 
         // The ban check comes before the already-current shortcut, so a banned pcc returns false
         // even when it is the current one.
-        if (!ignoreBan && await IsSwitchToPccBannedAsync(context, GDSType, pcc, ct).ConfigureAwait(false))
+        if (!ignoreBan && await IsSwitchToPccBannedAsync(context, GDSType, pcc, ct).ConfigureAwait(false) is not null)
             return false;
 
         // No switch is done when already on this pcc with a ready session.
@@ -197,8 +197,13 @@ public abstract partial class GdsSession :
         await GetOfficeInfoWithCheckAsync(context, pcc, ct).ConfigureAwait(false);
         try
         {
-            if (await OnSwitchToPccAsync(context, pcc, ct).ConfigureAwait(false))
+            if (await OnSwitchPccAsync(context, pcc, ct).ConfigureAwait(false))
             {
+                // The new office is recorded, published to the context and stored once the GDS has
+                // switched.
+                SessionData.PCC = pcc;
+                PutSessionToContext(context);
+                await StoreSessionDataAsync().ConfigureAwait(false);
                 if (!PnrNoNeedToReopen)
                 {
                     try
@@ -206,7 +211,7 @@ public abstract partial class GdsSession :
                         // The flag is true only while ClearDataAsync runs, and the finally block
                         // resets it even if clearing throws.
                         PccSwitchingInProgress = true;
-                        SetLastCommandError("Switching " + CurrentPCC + " -> " + pcc, AnalyzeErrorResult.Success);
+                        SetLastCommandError("Switching " + CurrentPCC + " -> " + pcc, AnalyzeErrorResult.Ok());
                         await ClearDataAsync(context).ConfigureAwait(false);
                     }
                     finally
@@ -250,7 +255,7 @@ public abstract partial class GdsSession :
         if (!CheckPccSyntax(pcc))
             return null;
 
-        GdsOfficeInfo? pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GdsEnum.None, pcc, ct: ct).ConfigureAwait(false);
+        GdsOfficeInfo? pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, pcc, false, ct).ConfigureAwait(false);
         // Results are cached per pcc for the life of this session, and TryAdd keeps the first one.
         // After a cached false, later calls return null without contacting the GDS and without
         // throwing.
@@ -381,7 +386,7 @@ public abstract partial class GdsSession :
         if (!CheckPccSyntax(pcc))
             return null;
 
-        GdsOfficeInfo? pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, pcc!, ct: ct).ConfigureAwait(false);
+        GdsOfficeInfo? pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, pcc!, false, ct).ConfigureAwait(false);
         if (pccInfo == null || pccInfo.NeedToUpdate)
         {
             // Office info has not be loaded yet or needs updating
@@ -435,7 +440,7 @@ public abstract partial class GdsSession :
         BookingChangedParts = readBookParts;
 
         // Read-only requests skip the PNR lock unless mandatoryLock forces it.
-        bool doNotLock = !mandatoryLock && ((context.BackendHints & RequestHints.OnlyRead) == RequestHints.OnlyRead);  // For read only request lock is not necessary
+        bool doNotLock = !mandatoryLock && ((context.BackendHints & BackendHintEnum.ReadOnly) == BackendHintEnum.ReadOnly);  // For read only request lock is not necessary
         BreakProcessingException? innerEx = null;
         var retryCount = 0;
         while (true)
@@ -539,7 +544,7 @@ public abstract partial class GdsSession :
         BookingChangedParts = readBookParts;
 
 
-        bool doNotLock = !mandatoryLock && ((context.BackendHints & RequestHints.OnlyRead) == RequestHints.OnlyRead);  // For read only request lock is not necessary
+        bool doNotLock = !mandatoryLock && ((context.BackendHints & BackendHintEnum.ReadOnly) == BackendHintEnum.ReadOnly);  // For read only request lock is not necessary
         BreakProcessingException? innerEx = null;
         int retryCount = 0;
         bool reopened = false;
@@ -740,7 +745,7 @@ public abstract partial class GdsSession :
         {
             await HistoryItemDryRunCommit.RecordAsync(context, this, IsDirty, ct).ConfigureAwait(false);
             IsDirty = false;
-            return new(true, wasReread: false, wasReallyCommited: false, isBroken: false, ["Test mode. Cannot make CommitChanges"], ex: null);
+            return new(true, errors: ["Test mode. Cannot make CommitChanges"]);
         }
 
         var result = await OnCommitChangesAsync(context, closeSession, ct).ConfigureAwait(false);
@@ -816,7 +821,7 @@ public abstract partial class GdsSession :
         {
             HistoryItemDryRunCommitReread.Record(context, this, IsDirty);
             IsDirty = false;
-            return new(true, wasReread: false, wasReallyCommited: false, isBroken: false, ["Test mode. Cannot make Commit-And-Reread"], ex: null);
+            return new(true, errors: ["Test mode. Cannot make Commit-And-Reread"]);
         }
 
         try
@@ -828,7 +833,7 @@ public abstract partial class GdsSession :
             if (delayBeforeReread > 0)
             {
                 // Save changes
-                var res = OnCommitChanges(context);
+                var res = OnCommitChanges(context, false);
                 if (!res.OK)
                 {
                     // In this path the warnings are emailed even though the commit failed.
@@ -897,7 +902,7 @@ public abstract partial class GdsSession :
         {
             await HistoryItemDryRunCommitReread.RecordAsync(context, this, IsDirty, ct).ConfigureAwait(false);
             IsDirty = false;
-            return new(true, wasReread: false, wasReallyCommited: false, isBroken: false, ["Test mode. Cannot make Commit-And-Reread"], ex: null);
+            return new(true, errors: ["Test mode. Cannot make Commit-And-Reread"]);
         }
 
         try

@@ -217,9 +217,9 @@ namespace EVDEFEN.Travel.Processor.Actions {
 			// Success and failure are logged as separate history entries; a tag that could not be
 			// removed (for example, not present) does not turn the result into Error.
 			if (okTags.Any())
-				HistoryItemClearTagRemoved.Record(context, Title, EntityType, okTags.ToArray());
+				await HistoryItemClearTagRemoved.RecordAsync(context, Title, EntityType, okTags.ToArray(), ct).ConfigureAwait(false);
 			if (errTags.Any())
-				HistoryItemClearTagNoTag.Record(context, Title, EntityType, errTags.ToArray());
+				await HistoryItemClearTagNoTag.RecordAsync(context, Title, EntityType, errTags.ToArray(), ct).ConfigureAwait(false);
 			return ActionStateEnum.Done;
 		}
 

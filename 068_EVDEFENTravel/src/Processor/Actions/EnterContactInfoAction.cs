@@ -46,7 +46,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
             var phones = phone == null ? Array.Empty<PhoneInfo>() : new[] { phone };
 
-            HistoryItemEnterContactInfoData.Record(context, emails, phones);
+            await HistoryItemEnterContactInfoData.RecordAsync(context, emails, phones, ct).ConfigureAwait(false);
 
             string[] addedEmails = null;
             if (emails.Length > 0) { addedEmails = await WriteEmailsAsync(context, session, book, emails, ct).ConfigureAwait(false); }
@@ -54,7 +54,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             string[] addedPhones = null;
             if (phones.Length > 0) { addedPhones = await WritePhonesAsync(context, session, book, phones, ct).ConfigureAwait(false); }
 
-            HistoryItemEnterContactInfoWrittenData.Record(context, addedEmails, addedPhones);
+            await HistoryItemEnterContactInfoWrittenData.RecordAsync(context, addedEmails, addedPhones, ct).ConfigureAwait(false);
 
             if (ActionEnd == GdsActionEndEnum.ER)
             {
@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 var commitResult = await session.CommitChangesAsync(context, ct: ct).ConfigureAwait(false);
                 if (!commitResult.OK)
                 {
-                    resultData.HistoryEvent = HistoryItemEnterContactInfoCommitError.Record(context, session);
+                    resultData.HistoryEvent = await HistoryItemEnterContactInfoCommitError.RecordAsync(context, session, ct).ConfigureAwait(false);
                     return ActionStateEnum.Error;
                 }
             }
@@ -100,7 +100,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
                     if (!writeZenbeviaResult.OK)
                     {
-                        HistoryItemEnterContactInfoCtcmZenbeviaError.Record(context, session, zenbeviaData.ZenbeviaText, writeZenbeviaResult);
+                        await HistoryItemEnterContactInfoCtcmZenbeviaError.RecordAsync(context, session, zenbeviaData.ZenbeviaText, writeZenbeviaResult, ct).ConfigureAwait(false);
                     }
                     else
                     {
@@ -256,7 +256,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
                     if (!writeZenbeviaResult.OK)
                     {
-                        HistoryItemEnterContactInfoCtceZenbeviaError.Record(context, session, zenbeviaData.ZenbeviaText, writeZenbeviaResult);
+                        await HistoryItemEnterContactInfoCtceZenbeviaError.RecordAsync(context, session, zenbeviaData.ZenbeviaText, writeZenbeviaResult, ct).ConfigureAwait(false);
                     }
                     else
                     {

@@ -631,7 +631,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                                                 forExchange.Error =
                                                     $"The endorsement line has the wrong syntax. Only \"[SchdChngFlight]\" variable is supported. \"{forExchange.Endorsement}\"";
                                                 result.HistoryEvent = await HistoryItemEvenExchangeError
-                                                    .RecordAsync(context, session, ticketsToExchange, errorDetails: null, ct)
+                                                    .RecordAsync(context, session, ticketsToExchange, error: null, ct)
                                                     .ConfigureAwait(false);
                                                 result.ErrorInfo = result.HistoryEvent?.ToString(context);
                                                 continue;
@@ -642,7 +642,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                                                 forExchange.Exchanged = false;
                                                 forExchange.Error = """It is impossible to fill the "[SchdChngFlight]" variable with the correct value.""";
                                                 result.HistoryEvent = await HistoryItemEvenExchangeError
-                                                    .RecordAsync(context, session, ticketsToExchange, errorDetails: null, ct)
+                                                    .RecordAsync(context, session, ticketsToExchange, error: null, ct)
                                                     .ConfigureAwait(false);
                                                 result.ErrorInfo = result.HistoryEvent?.ToString(context);
                                                 continue;
@@ -662,7 +662,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                                             forExchange.Error =
                                                 $"The endorsement line has the wrong syntax. Check the use of square brackets for variables. \"{forExchange.Endorsement}\"";
                                             result.HistoryEvent = await HistoryItemEvenExchangeError
-                                                .RecordAsync(context, session, ticketsToExchange, errorDetails: null, ct)
+                                                .RecordAsync(context, session, ticketsToExchange, error: null, ct)
                                                 .ConfigureAwait(false);
                                             result.ErrorInfo = result.HistoryEvent?.ToString(context);
                                             continue;
@@ -680,7 +680,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                                             forExchange.Exchanged = false;
                                         forExchange.Error = session.LastCommandError ?? "Unspecified error during even exchange.";
                                         result.HistoryEvent = await HistoryItemEvenExchangeError
-                                            .RecordAsync(context, session, ticketsToExchange, errorDetails: null, ct)
+                                            .RecordAsync(context, session, ticketsToExchange, error: null, ct)
                                             .ConfigureAwait(false);
                                         result.ErrorInfo = result.HistoryEvent?.ToString(context);
                                         if (session.IsClosed)

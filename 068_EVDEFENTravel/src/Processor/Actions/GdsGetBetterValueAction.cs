@@ -188,7 +188,7 @@ public class GdsGetBetterValueAction : GdsActionBase
             if (bookingValue is not { IsZero: false } || bookingValue.IsInfinity)
             {
                 // NOTE: CB-3111 - маловероятно в PROD, но может быть, если даже после обновления цен здесь фигурирует что-то не то. Протоколируем в разработку.
-                HistoryItemGdsGetBetterValueActionBadValue.Record(context, session, bookingValue);
+                await HistoryItemGdsGetBetterValueActionBadValue.RecordAsync(context, session, bookingValue, ct).ConfigureAwait(false);
                 return ActionStateEnum.Succeeded;
             }
         }
@@ -247,7 +247,7 @@ public class GdsGetBetterValueAction : GdsActionBase
             {
                 var paxAges =
                     await PassengerYthAgeCondition.CalculatePassengersAgesAsync(context, book, pricingSolution, ct).ConfigureAwait(false);
-                HistoryItemPassengerAgeInfo.Record(context, book, paxAges);
+                await HistoryItemPassengerAgeInfo.RecordAsync(context, book, paxAges, ct).ConfigureAwait(false);
 
                 // The flag chooses whether "adult" means the type already priced in the PQ or the
                 // type requested for pricing.
@@ -256,7 +256,7 @@ public class GdsGetBetterValueAction : GdsActionBase
                     : paxAges.Where(x => x.PricingPaxType == "ADT").ToArray();
                 if (adtPaxAges.Length == 0)
                 {
-                    HistoryItemPassengerYthAgeNoAdt.Record(context, book, paxAges);
+                    await HistoryItemPassengerYthAgeNoAdt.RecordAsync(context, book, paxAges, ct).ConfigureAwait(false);
                     return ActionStateEnum.Succeeded;
                 }
 
@@ -392,7 +392,7 @@ public class GdsGetBetterValueAction : GdsActionBase
                 // earlier pass's Executed is not overwritten.
                 if (DryRun || !hasBetter.Enchanced)
                 {
-                    HistoryItemGdsGetBetterValueActionDryRun.Record(context, session);
+                    await HistoryItemGdsGetBetterValueActionDryRun.RecordAsync(context, session, ct).ConfigureAwait(false);
                     if (result == ActionStateEnum.Unknown)
                         result = ActionStateEnum.Succeeded;
                 }

@@ -30,13 +30,13 @@ public class GdsIgnoreAction : GdsActionBase
 
         if (result)
         {
-            HistoryItemGdsIgnoreActionOk.Record(context, session);
+            await HistoryItemGdsIgnoreActionOk.RecordAsync(context, session, ct).ConfigureAwait(false);
             return ActionStateEnum.Executed;
         }
 
         // On failure, the error history item is kept on the answer and its text is used as
         // ErrorInfo.
-        resultData.HistoryEvent = HistoryItemGdsIgnoreActionError.Record(context, session);
+        resultData.HistoryEvent = await HistoryItemGdsIgnoreActionError.RecordAsync(context, session, ct).ConfigureAwait(false);
         resultData.ErrorInfo = resultData.HistoryEvent?.ToString(context);
 
         return ActionStateEnum.Exception;

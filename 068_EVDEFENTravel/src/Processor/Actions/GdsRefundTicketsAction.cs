@@ -389,7 +389,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 {
                     ticketToRefund.Error = ticketToRefund.PccSelectInfo ?? "Unable to determine office for refund.";
                     ticketToRefund.Refunded = false;
-                    _ = await HistoryItemRefundTicketsNoOffice.RecordAsync(context, session, ticketToRefund, ct);
+                    await HistoryItemRefundTicketsNoOffice.RecordAsync(context, session, ticketToRefund, ct);
                     var needCommitFailno = await WriteRemarks(context, session, workItem, ticketsToRefund, ct);
                     if (needCommitFailno)
                     {
@@ -407,7 +407,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, session.GDSType, pcc, false, ct);
                 if (office == null)
                 {
-                    _ = await HistoryItemRefundTicketsOfficeError.RecordAsync(context, session, pcc, null, ticketsToRefund, ct);
+                    await HistoryItemRefundTicketsOfficeError.RecordAsync(context, session, pcc, null, ticketsToRefund, ct);
                     var needCommitFailoffice = await WriteRemarks(context, session, workItem, ticketsToRefund, ct);
                     if (needCommitFailoffice)
                     {
@@ -420,7 +420,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             }
 
             // The history lists only tickets that still need a GDS refund.
-            _ = await HistoryItemRefundTicketsToRefund.RecordAsync(context, session, ticketsToRefund.Where(x => x.Refunded == null).ToArray(), ct);
+            await HistoryItemRefundTicketsToRefund.RecordAsync(context, session, ticketsToRefund.Where(x => x.Refunded == null).ToArray(), ct);
             result.TicketsToRefund = ticketsToRefund;
 
             GdsSession.GdsFunctionResult commitAndRereadResult = null;

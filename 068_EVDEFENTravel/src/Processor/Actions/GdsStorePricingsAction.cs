@@ -180,7 +180,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 return ActionStateEnum.Failed;
             }
 
-            HistoryItemGdsStorePricingsActionSuccess.Record(context, session);
+            await HistoryItemGdsStorePricingsActionSuccess.RecordAsync(context, session, ct).ConfigureAwait(false);
             return ActionStateEnum.Successful;
         }
 

@@ -287,8 +287,8 @@ namespace EVDEFEN.Travel.Processor.Actions
                     {
                         if (wrongStatusSsrs.Count > 0)
                         {
-                            History.HistoryItemSsrInfNonHk.Record(context, session, infant.FullName,
-                                segmentWithoutInfInfo, wrongStatusSsrs);
+                            await History.HistoryItemSsrInfNonHk.RecordAsync(context, session, infant.FullName,
+                                segmentWithoutInfInfo, wrongStatusSsrs, ct).ConfigureAwait(false);
                             _infantWithWrongSsr.Add(infant.PaxIndex, segmentWithoutInfInfo.ToArray());
                             // The first infant whose SSR has a problem status ends the whole
                             // method. Later infants are neither checked nor given SSRs, and only
@@ -522,11 +522,11 @@ namespace EVDEFEN.Travel.Processor.Actions
 
                         if (tt.AlternativeIssuingCarrierIndex >= baseCarrier.AltIssuingCarrierCodes?.Count)
                         {
-                            var historyEvent = History.HistoryItemIssueTicketNoAltCarrier.Record(
+                            var historyEvent = await History.HistoryItemIssueTicketNoAltCarrier.RecordAsync(
                                 context,
                                 tt.GetBaseIssuingCarrier(context)?.Name, tt.BaseIssuingCarrierCode,
-                                baseCarrier.AltIssuingCarrierCodes?.Take(tt.AlternativeIssuingCarrierIndex).ToArray()
-                            );
+                                baseCarrier.AltIssuingCarrierCodes?.Take(tt.AlternativeIssuingCarrierIndex).ToArray(), ct
+                            ).ConfigureAwait(false);
                             var changeIssuingCarrierError = historyEvent.ToString(context);
                             // A ThresholdExceeded error that is already set is kept, so this error
                             // does not overwrite it. The return state is still Issue.
@@ -545,8 +545,8 @@ namespace EVDEFEN.Travel.Processor.Actions
                                                        baseCarrier.AltIssuingCarrierCodes?[
                                                            tt.AlternativeIssuingCarrierIndex];
 
-                    History.HistoryItemIssueTicketChangeCarrier.Record(context,
-                        oldCarrier, tt.IssuingCarrierCode);
+                    await History.HistoryItemIssueTicketChangeCarrier.RecordAsync(context,
+                        oldCarrier, tt.IssuingCarrierCode, ct).ConfigureAwait(false);
                     changedCarrier |= oldCarrier != tt.IssuingCarrierCode;
                 }
                 else if ((baseCarrier.AltIssuingCarrierCodes?.Count ?? 0) == 0 &&
@@ -559,11 +559,11 @@ namespace EVDEFEN.Travel.Processor.Actions
                 }
                 else
                 {
-                    var historyEvent = History.HistoryItemIssueTicketNoAltCarrier.Record(
+                    var historyEvent = await History.HistoryItemIssueTicketNoAltCarrier.RecordAsync(
                         context,
                         tt.GetBaseIssuingCarrier(context)?.Name, tt.BaseIssuingCarrierCode,
-                        baseCarrier.AltIssuingCarrierCodes?.Take(tt.AlternativeIssuingCarrierIndex).ToArray()
-                    );
+                        baseCarrier.AltIssuingCarrierCodes?.Take(tt.AlternativeIssuingCarrierIndex).ToArray(), ct
+                    ).ConfigureAwait(false);
 
                     var changeIssuingCarrierError = historyEvent.ToString(context);
                     if (answer.ExtError != ExtIssueTicketError.ThresholdExceeded)
@@ -593,7 +593,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 if (!await session.ClearCommissionAsync(context, toRemoveCommission.ToArray(), ct)
                         .ConfigureAwait(false))
                 {
-                    var historyEvent = History.HistoryItemClearCommissionError.Record(context, session);
+                    var historyEvent = await History.HistoryItemClearCommissionError.RecordAsync(context, session, ct).ConfigureAwait(false);
                     var changeIssuingCarrierError = historyEvent.ToString(context);
                     answer.AddCannotChangeIssuingCarrierError(toTicketByCarrier, changeIssuingCarrierError);
                     answer.ExtError = ExtIssueTicketError.OtherIssuingCarrierRequired;

@@ -181,10 +181,10 @@ namespace EVDEFEN.Travel.Processor.Actions
 
                             if (fareBasisChanged)
                             {
-                                var historyItem = HistoryItemIssueTicketDisabledFarebasisChange.Record(context, 
+                                var historyItem = await HistoryItemIssueTicketDisabledFarebasisChange.RecordAsync(context, 
                                     session,
                                     evaluatingActionAnswer.EvaluationResult.Values, 
-                                    _actualCosts);
+                                    _actualCosts, ct).ConfigureAwait(false);
                                 if (pricingPccTryIndex >= 1)
                                 {
                                     answer.ErrorInfo = historyItem?.GetTitle(context) ?? "Disable fare basis change";
@@ -220,11 +220,11 @@ namespace EVDEFEN.Travel.Processor.Actions
 
                                     if (Threshold.CheckThreshold(diffValue, diffPercent))
                                     {
-                                        var historyItem = HistoryItemIssueTicketThresholdPerPax.Record(context, 
+                                        var historyItem = await HistoryItemIssueTicketThresholdPerPax.RecordAsync(context, 
                                             pricingPaxType,
                                             actualTotal,
                                             evaluatedTotal,
-                                            Threshold);
+                                            Threshold, ct).ConfigureAwait(false);
                                         if (pricingPccTryIndex >= 1)
                                         {
                                             answer.ErrorInfo = historyItem?.ToString(context) ?? "PAX fare increase exceeds threshold";
@@ -257,7 +257,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
                                 if (Threshold.CheckThreshold(diffValue, diffPercent))
                                 {
-                                    var historyItem = HistoryItemIssueTicketThresholdGrand.Record(context, actualGrandTotal, evaluatedGrandTotal, Threshold);
+                                    var historyItem = await HistoryItemIssueTicketThresholdGrand.RecordAsync(context, actualGrandTotal, evaluatedGrandTotal, Threshold, ct).ConfigureAwait(false);
                                     if (pricingPccTryIndex >= 1)
                                     {
                                         answer.ErrorInfo = historyItem?.ToString(context) ?? "PNR total increase exceeds threshold";
@@ -332,7 +332,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                         // which receives the pause it must honour before committing.
                         var delay = GdsPausePolicy.GetTotalDelay(context, book, GdsOperationType.AllPausable);
                         if (delay > 0)
-                            HistoryItemCommitReReadWaiting.Record(context, session, delay);
+                            await HistoryItemCommitReReadWaiting.RecordAsync(context, session, delay, ct).ConfigureAwait(false);
                         var action = new GdsStorePricingsAction(_pricingSolution, originalSpqs, delay, null, _pricing);
                         var result = await action.DoActionAsync(workItem, context, ct).ConfigureAwait(false);
                         if (result.State != ActionStateEnum.Answered)

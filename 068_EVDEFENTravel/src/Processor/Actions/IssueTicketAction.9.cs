@@ -97,7 +97,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 							{
 								if (await EVDEFEN.Tasks.SetMarkerAndRunTask.RequestSetMarkerAndRunAsync(c, ((PersistentObject)otherScheme).FullId, addInfoText, WorkItemMarkers.MarkerIssueTicketRequestByAction, processingTime).ConfigureAwait(false))
 								{
-									HistoryItemRequestDelayedRunAndTicketingOtherSchemeInstance.Record(context, otherScheme, processingTime);
+									await HistoryItemRequestDelayedRunAndTicketingOtherSchemeInstance.RecordAsync(context, otherScheme, processingTime, ct).ConfigureAwait(false);
 									backofficeId?.Remove(booking.PNR);
 									requested = true;
 									continue;
@@ -112,8 +112,8 @@ namespace EVDEFEN.Travel.Processor.Actions
 								var result = await otherScheme.SetMarkerAndRunAsync(c, context.HistorySession?.ProcessorName, addInfoText, WorkItemMarkers.MarkerIssueTicketRequestByAction, CancellationToken.None).ConfigureAwait(false);
 								if (result.IsOk)
 								{
-									HistoryItemSetMarkerOther.Record(context, otherScheme, WorkItemMarkers.MarkerIssueTicketRequestByAction);
-									HistoryItemRequestImmediateRunOtherSchemeInstance.Record(context, otherScheme, TimeSpan.Zero);
+									await HistoryItemSetMarkerOther.RecordAsync(context, otherScheme, WorkItemMarkers.MarkerIssueTicketRequestByAction, ct).ConfigureAwait(false);
+									await HistoryItemRequestImmediateRunOtherSchemeInstance.RecordAsync(context, otherScheme, TimeSpan.Zero, ct).ConfigureAwait(false);
 									backofficeId?.Remove(booking.PNR);
 									requested = true;
 								}
@@ -122,7 +122,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 							{
 								if (await EVDEFEN.Tasks.SetMarkerAndRunTask.RequestSetMarkerAndRunAsync(c, ((PersistentObject)otherScheme).FullId, addInfoText, WorkItemMarkers.MarkerIssueTicketRequestByAction, processingTime).ConfigureAwait(false))
 								{
-									HistoryItemRequestDelayedRunAndTicketingOtherSchemeInstance.Record(context, otherScheme, processingTime);
+									await HistoryItemRequestDelayedRunAndTicketingOtherSchemeInstance.RecordAsync(context, otherScheme, processingTime, ct).ConfigureAwait(false);
 									backofficeId?.Remove(booking.PNR);
 									requested = true;
 								}
@@ -132,7 +132,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 						{
 							// A failure on one workflow is recorded and the loop goes on with the
 							// others.
-							HistoryItemRequestTicketingOtherSchemeProblem.Record(context, otherScheme, booking?.Id, ex.ToString());
+							await HistoryItemRequestTicketingOtherSchemeProblem.RecordAsync(context, otherScheme, booking?.Id, ex.ToString(), ct).ConfigureAwait(false);
 						}
 					}
 
@@ -145,7 +145,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
 					if (future is not null)
 					{
-						HistoryItemRequestTicketingOtherScheme.Record(context, booking.Id, processingTime);
+						await HistoryItemRequestTicketingOtherScheme.RecordAsync(context, booking.Id, processingTime, ct).ConfigureAwait(false);
 						backofficeId?.Remove(booking.PNR);
 					}
 				}
@@ -158,14 +158,14 @@ namespace EVDEFEN.Travel.Processor.Actions
 							var future = await FutureTicketingRequest.RequestTicketingAsync(c, bo, book.GdsType, null, addInfoText, processingTime, ct: ct).ConfigureAwait(false);
 							if (future is not null)
 							{
-								HistoryItemRequestTicketingOtherScheme.Record(context, bo, processingTime);
+								await HistoryItemRequestTicketingOtherScheme.RecordAsync(context, bo, processingTime, ct).ConfigureAwait(false);
 							}
 							else
-								HistoryItemRequestTicketingOtherSchemeProblem.Record(context, null, bo, null);
+								await HistoryItemRequestTicketingOtherSchemeProblem.RecordAsync(context, null, bo, null, ct).ConfigureAwait(false);
 						}
 						catch (Exception ex)
 						{
-							HistoryItemRequestTicketingOtherSchemeProblem.Record(context, null, bo, ex.ToString());
+							await HistoryItemRequestTicketingOtherSchemeProblem.RecordAsync(context, null, bo, ex.ToString(), ct).ConfigureAwait(false);
 						}
 			}
 			finally

@@ -1,4 +1,12 @@
 using VCard;
+using BrivoLio;
+using BelbeRix;
+using EVDEFEN.Processor;
+using EVDEFEN.Processor.Actions;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Processor.Actions.History;
 
 namespace EVDEFEN.Travel.Processor.Actions
 {

@@ -76,7 +76,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				{
 					case AmbiguousBehaviourEnum.Ok:
 					{
-						var historyItem = await HistoryItemBrokenConnectionConditionNoWork.RecordAsync(context, session, this, book.GetAllFlightSegments(context), NoWorkBehaviour, ct).ConfigureAwait(false);
+						await HistoryItemBrokenConnectionConditionNoWork.RecordAsync(context, session, this, book.GetAllFlightSegments(context), NoWorkBehaviour, ct).ConfigureAwait(false);
 						return True;
 					}
 					case AmbiguousBehaviourEnum.Fatal:
@@ -87,7 +87,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 					}
 					default:
 					{
-						var historyItem = await HistoryItemBrokenConnectionConditionNoWork.RecordAsync(context, session, this, book.GetAllFlightSegments(context), NoWorkBehaviour, ct).ConfigureAwait(false);
+						await HistoryItemBrokenConnectionConditionNoWork.RecordAsync(context, session, this, book.GetAllFlightSegments(context), NoWorkBehaviour, ct).ConfigureAwait(false);
 						return False;
 					}
 				}
@@ -137,7 +137,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			if (segments.Length == 0)
 			{
 				var historyItem = await HistoryItemBrokenConnectionConditionError.RecordAsync(context, session, this, "No flight segments to check.", null, ct).ConfigureAwait(false);
-				await item.ErrorAsync(context, historyEvent: historyItem).ConfigureAwait(false);
+				await item.ErrorAsync(context, historyItem).ConfigureAwait(false);
 				throw new BreakProcessingException(DisplayName, historyItem.ToString(context));
 			}
 			// Recorded when the ticket covers fewer real segments than the booking.
@@ -150,7 +150,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				if (session.LastAnalyzedError is not null && session.LastAnalyzedError.ErrorResult.HasFlag(AnalyzeErrorResultEnum.Error))
 				{
 					var historyItem = await HistoryItemBrokenConnectionConditionError.RecordAsync(context, session, this, session.LastAnalyzedError.ToString(), null, ct).ConfigureAwait(false);
-					await item.ErrorAsync(context, historyEvent: historyItem).ConfigureAwait(false);
+					await item.ErrorAsync(context, historyItem).ConfigureAwait(false);
 					throw new BreakProcessingException(DisplayName, historyItem.ToString(context));
 				}
 				await HistoryItemBrokenConnectionConditionFail.RecordAsync(context, session, this, message, res == null, ct).ConfigureAwait(false);

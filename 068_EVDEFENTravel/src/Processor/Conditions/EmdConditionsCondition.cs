@@ -130,7 +130,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 _emdProcessing = true;
                 // An EMD with no GDS value is passed the default enum value.
                 var accepted = await Filter.IsAcceptAsync(gdsEmd.Gds.GetValueOrDefault(), gdsEmd, context, ct).ConfigureAwait(false);
-                return new ConditionResultEx(this, accepted.Result, new [] { accepted });
+                return new ConditionResultEx(this, accepted.Result, new [] { accepted }, null);
             }
 
             // Main items that are neither bookings nor EMDs never match.

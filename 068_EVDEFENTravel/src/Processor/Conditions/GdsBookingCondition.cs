@@ -27,6 +27,13 @@ namespace EVDEFEN.Travel.Processor.Conditions
             UseGdsCall = useGdsCall;
         }
 
+        /// <summary>
+        /// For checks that read the booking only: no GDS session is required.
+        /// </summary>
+        protected GdsBookingCondition(string groupName) : this(groupName, false)
+        {
+        }
+
         public bool UseGdsCall { get; private set; }
 
         /// <summary>

@@ -7,10 +7,10 @@ using Newtonsoft.Json;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Mail;
-using Gds = EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {
+    using Gds = EVDEFEN.Travel.DataFabric.Gds;
     public partial class HasMismatchedCouponsCondition : GdsBookingCondition
     {
         #region STATIC

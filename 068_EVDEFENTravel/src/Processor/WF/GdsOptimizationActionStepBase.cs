@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.Processor.WF
 				// instance and null is returned, so the derived action is not called.
 				if (RequireOptimizationData)
 				{
-					var historyEvent = HistoryItemGdsActionStepNoOptimizationData.Record(context, this);
+					var historyEvent = await HistoryItemGdsActionStepNoOptimizationData.RecordAsync(context, this, ct).ConfigureAwait(false);
 					await instance.ErrorAsync(context, historyEvent).ConfigureAwait(false);
 					return null;
 				}

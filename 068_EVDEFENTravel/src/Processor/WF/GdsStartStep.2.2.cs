@@ -193,7 +193,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			if (waitListedSegments.Length == 0)
 				return false;
 
-			var historyEvent = HistoryItemStartStepWaitListPostpone.Record(context, this, waitListedSegments);
+			var historyEvent = await HistoryItemStartStepWaitListPostpone.RecordAsync(context, this, waitListedSegments, CancellationToken.None).ConfigureAwait(false);
 			await instance.PostponeAsync(context, historyEvent,
 					new PostponeRequestData(this.Title, UnitTestHelpers.UtcNow.AddHours(GDSCommonSettings.WaitListPostponeDelayHours),
 						TimeSpan.FromHours(GDSCommonSettings.WaitListPostponeDelayHoursMax), session.SessionId))
@@ -220,7 +220,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			var scheduleChanges = book.GetScheduleChangesEx(context, false, false, false);
 			if (scheduleChanges.Length == 0)
 			{
-				HistoryItemRestoreHxSegmentsNoSC.Record(context, session);
+				await HistoryItemRestoreHxSegmentsNoSC.RecordAsync(context, session, ct).ConfigureAwait(false);
 				return false;
 			}
 
@@ -229,7 +229,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			var withoutAlternative = scheduleChanges.Where(x => !x.IsManualChange.GetValueOrDefault() && x.IsNoAlternatives()).ToArray();
 			if (withoutAlternative.Length == 0)
 			{
-				HistoryItemRestoreHxSegmentsNoScWithoutAlternative.Record(context, session, scheduleChanges);
+				await HistoryItemRestoreHxSegmentsNoScWithoutAlternative.RecordAsync(context, session, scheduleChanges, ct).ConfigureAwait(false);
 				return false;
 			}
 
@@ -238,11 +238,11 @@ namespace EVDEFEN.Travel.Processor.WF
 				.Where(x => withoutAlternative.Any(sc => sc.HasOldSegment(x))).ToArray();
 			if (toRecovery.Length == 0)
 			{
-				HistoryItemRestoreHxSegmentsNoHxWithoutAlternative.Record(context, session, hxSegments, withoutAlternative);
+				await HistoryItemRestoreHxSegmentsNoHxWithoutAlternative.RecordAsync(context, session, hxSegments, withoutAlternative, ct).ConfigureAwait(false);
 				return false;
 			}
 			
-			HistoryItemRestoreHxSegmentsToRecovery.Record(context, session, toRecovery);
+			await HistoryItemRestoreHxSegmentsToRecovery.RecordAsync(context, session, toRecovery, ct).ConfigureAwait(false);
 			
 			// Caches the stored fares before the restore changes the booking, so later checks read
 			// the pre-restore pricing.
@@ -302,7 +302,7 @@ namespace EVDEFEN.Travel.Processor.WF
 					break;
 			}
 			
-			var historyEvent = HistoryItemStartStepUnresolvedScheduleChangeEx.Record(context, session, this, activeScheduleChanges);
+			var historyEvent = await HistoryItemStartStepUnresolvedScheduleChangeEx.RecordAsync(context, session, this, activeScheduleChanges, CancellationToken.None).ConfigureAwait(false);
 			await instance.PostponeAsync(context, historyEvent, new PostponeRequestData(this.Title, UnitTestHelpers.UtcNow.AddMinutes(postpone),
 				maxPostpone, session.SessionId)).ConfigureAwait(false);
 			return true;
@@ -368,7 +368,7 @@ namespace EVDEFEN.Travel.Processor.WF
 					break;
 			}
 			
-			var historyEvent = HistoryItemStartStepMismatchSegmentAndCouponV2.Record(context, session, this, differences);
+			var historyEvent = await HistoryItemStartStepMismatchSegmentAndCouponV2.RecordAsync(context, session, this, differences, ct).ConfigureAwait(false);
 			await HistoryItemCouponChangeHistory.RecordAsync(context, session, differences, ct);
 			await instance.PostponeAsync(context, historyEvent, new PostponeRequestData(this.Title, UnitTestHelpers.UtcNow.AddMinutes(postpone),
 				maxPostpone, session.SessionId)).ConfigureAwait(false);

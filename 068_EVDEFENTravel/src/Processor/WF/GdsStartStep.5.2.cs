@@ -121,7 +121,7 @@ namespace EVDEFEN.Travel.Processor.WF
         {
           if (!vars.IsFirstRun)
           {
-            HistoryItemOfflineNoChanges.Record(context, session, historyTitle, false);
+            await HistoryItemOfflineNoChanges.RecordAsync(context, session, historyTitle, false, ct).ConfigureAwait(false);
           }
         }
         else if(diff.IsZero 
@@ -144,7 +144,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 logger?.Debug("Detected baggage change => HasOfflineChanges = true");
               }
 
-              HistoryItemOfflineNoChanges.Record(context, session, historyTitle, false);
+              await HistoryItemOfflineNoChanges.RecordAsync(context, session, historyTitle, false, ct).ConfigureAwait(false);
             }
             else
             {
@@ -170,7 +170,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 }
               }
 
-              HistoryItemOfflineNoChanges.Record(context, session, historyTitle, true);
+              await HistoryItemOfflineNoChanges.RecordAsync(context, session, historyTitle, true, ct).ConfigureAwait(false);
             }
           }
         }
@@ -635,7 +635,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 // offline-changes history is written in that case.
                 if (rebookActionsHistory.Length != 0 || rebookBeforeVoidFacts.Length != 0)
                 {
-                  HistoryItemRebookBeforeVoidProfit.Record(context, session, profit);
+                  await HistoryItemRebookBeforeVoidProfit.RecordAsync(context, session, profit, ct).ConfigureAwait(false);
                   await vars.Data.AddRebookBeforeVoidIncreaseAsync(context, book, instance, rebookActionsHistory, profit, ct).ConfigureAwait(false);
                   
                   Log.ForContext<GdsStartStep>().Debug("ClassifyOfflineChanges AddRebookBeforeVoidIncrease\nrebookingFacts={RebookingFacts}", rebookingFacts.ObjectToJson(JsonHelper.ShowSettings));

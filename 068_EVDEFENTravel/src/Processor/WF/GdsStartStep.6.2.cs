@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
             if (instance.DryRun)
             {
-                HistoryItemStartStepDryRunSaveMask.Record(context, session, this, prices);
+                await HistoryItemStartStepDryRunSaveMask.RecordAsync(context, session, this, prices, ct).ConfigureAwait(false);
                 return true;
             }
 
@@ -69,7 +69,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 var currentValueA   = repricingAnswer as GetCurrentBookingValueActionAnswer;
                 if (currentValueA == null || currentValueA.State != ActionStateEnum.Ok)
                 {
-                    var ei = HistoryItemStartStepNoCurrentValue.Record(context, session, this, currentValueA?.ErrorInfo ?? "Cannot get current costs");
+                    var ei = await HistoryItemStartStepNoCurrentValue.RecordAsync(context, session, this, currentValueA?.ErrorInfo ?? "Cannot get current costs", ct).ConfigureAwait(false);
                     // A fatal answer ends the instance as fatal and a postponed answer reports
                     // nothing. Any other failure, including a missing answer, is reported as an
                     // error.
@@ -82,7 +82,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 // An infinite total means the fare could not be priced, so it cannot be stored.
                 if (prices.Any(p => p.Total.IsInfinity))
                 {
-                    var infinityPriceRecord = HistoryItemStartStepNoCurrentValue.Record(context, session, this, currentValueA.ErrorInfo ?? "Cannot get current costs");
+                    var infinityPriceRecord = await HistoryItemStartStepNoCurrentValue.RecordAsync(context, session, this, currentValueA.ErrorInfo ?? "Cannot get current costs", ct).ConfigureAwait(false);
                     await instance.ErrorAsync(context, infinityPriceRecord).ConfigureAwait(false);
                     return false;
                 }

@@ -73,7 +73,7 @@ public partial class GdsStartStep : GdsStartStepBase
 
         if (!session.IsAAAFull)
         {
-            var error = HistoryItemStartStepAaaEmpty.Record(context, session, this, session.LastCommandError);
+            var error = await HistoryItemStartStepAaaEmpty.RecordAsync(context, session, this, session.LastCommandError, ct).ConfigureAwait(false);
 
             await instance.ErrorAsync(context, Title, error).ConfigureAwait(false);
             return null;
@@ -143,7 +143,7 @@ public partial class GdsStartStep : GdsStartStepBase
         if (!vars.IsFirstRun && vars.Data is not null && (vars.Data.StartCostsTotal == null || vars.Data.StartCostsTotal.IsZero))
         {
             vars.IsFirstRun = true;
-            _ = HistoryItemStartStepRestoreFirstRunMode.Record(context, session, this);
+            await HistoryItemStartStepRestoreFirstRunMode.RecordAsync(context, session, this, ct).ConfigureAwait(false);
         }
 
         if (await FailOnNoPqForItineraryAsync(vars).ConfigureAwait(false))
@@ -172,7 +172,7 @@ public partial class GdsStartStep : GdsStartStepBase
         if (!vars.IsFirstRun && (data.StartCostsTotal is null || data.StartCostsTotal.IsZero))
         {
             vars.IsFirstRun = true;
-            _ = HistoryItemStartStepRestoreFirstRunMode.Record(context, session, this);
+            await HistoryItemStartStepRestoreFirstRunMode.RecordAsync(context, session, this, ct).ConfigureAwait(false);
         }
 
         // Later money formatting and conversion fall back to the operational currency through this
@@ -195,7 +195,7 @@ public partial class GdsStartStep : GdsStartStepBase
         var rereadActuals = data.UpdateKnownTicketNumbers(context, vars.BookTinyTickets ?? []);
 
         if (oldKnownTickets.Length > 0 || data.KnownTickets?.Count > 0)
-            HistoryItemStartStepShowTickets.Record(context, session, this, oldKnownTickets, data.KnownTickets?.ToArray() ?? []);
+            await HistoryItemStartStepShowTickets.RecordAsync(context, session, this, oldKnownTickets, data.KnownTickets?.ToArray() ?? [], ct).ConfigureAwait(false);
 
         // After an HX recovery the pricing solution is already set, so it is not prepared again.
         if (vars.HxRecovered != true)
@@ -364,7 +364,7 @@ public partial class GdsStartStep : GdsStartStepBase
                 || currentBookingValueActionResult.State == ActionStateEnum.Fatal
                 || currentBookingValueActionResult.State == ActionStateEnum.Postponed)
             {
-                var noValueHistory = HistoryItemStartStepNoCurrentValue.Record(context, session, this, currentBookingValueActionResult?.ErrorInfo ?? "Cannot get current costs");
+                var noValueHistory = await HistoryItemStartStepNoCurrentValue.RecordAsync(context, session, this, currentBookingValueActionResult?.ErrorInfo ?? "Cannot get current costs", ct).ConfigureAwait(false);
                 _logger.Error("Cannot get current booking value. {Error}", currentBookingValueActionResult?.ErrorInfo);
 
                 if (currentBookingValueActionResult?.State == ActionStateEnum.Fatal)
@@ -444,7 +444,7 @@ public partial class GdsStartStep : GdsStartStepBase
                 }
 
                 if (pqCreationDisabled)
-                    HistoryItemStartStepDisabledFarebasisChange.Record(context, session, this, pqs, vars.StoredLastPQs);
+                    await HistoryItemStartStepDisabledFarebasisChange.RecordAsync(context, session, this, pqs, vars.StoredLastPQs, ct).ConfigureAwait(false);
             }
 
             // Any ticketed value skips the rest of quote handling below.
@@ -496,7 +496,7 @@ public partial class GdsStartStep : GdsStartStepBase
                             {
                                 pricing.EnforcedCarrier = altCarrier;
                                 await pricing.SaveAsync(context, true, ct).ConfigureAwait(false);
-                                HistoryItemStartStepEnforceIssuingCarrier.Record(context, session, this, carrier!.Code, pricing, book.GetAllFlightSegments(context).Length, book.GetPassengers(context));
+                                await HistoryItemStartStepEnforceIssuingCarrier.RecordAsync(context, session, this, carrier!.Code, pricing, book.GetAllFlightSegments(context).Length, book.GetPassengers(context), ct).ConfigureAwait(false);
                                 repeat = true;
                                 break;
                             }
@@ -514,7 +514,7 @@ public partial class GdsStartStep : GdsStartStepBase
                     && currentBookingValueActionResult?.Values?.Length > 0
                     && currentBookingValueActionResult.Values.Any(pq => pq.Total.Currency != vars.Data.OperationalCurrency))
                 {
-                    var currencyHistory = HistoryItemStartStepFatalCurrencyDifference.Record(context, session, this, vars.Data.OperationalCurrency, currentBookingValueActionResult.Values);
+                    var currencyHistory = await HistoryItemStartStepFatalCurrencyDifference.RecordAsync(context, session, this, vars.Data.OperationalCurrency, currentBookingValueActionResult.Values, ct).ConfigureAwait(false);
                     await instance.FatalAsync(context, Title, "Currency of actual reservation pricing does not match the currency set in scheme properties.", currencyHistory).ConfigureAwait(false);
                     return null;
                 }
@@ -537,7 +537,7 @@ public partial class GdsStartStep : GdsStartStepBase
                 // are skipped; this applies only while quote creation is still allowed.
                 if (vars.Data.HasOfflineChanges && !IsTimeToRefreshTst(context, book.GdsType, vars.StoredLastPQs) && !pqCreationDisabled)
                 {
-                    HistoryItemStartStepThresholdsIgnore.Record(context, session, this);
+                    await HistoryItemStartStepThresholdsIgnore.RecordAsync(context, session, this, ct).ConfigureAwait(false);
                 }
                 else
                 {
@@ -545,7 +545,7 @@ public partial class GdsStartStep : GdsStartStepBase
                     // No threshold results, or none exceeded, counts as passing.
                     if (thresholdResults.Length == 0 || thresholdResults.All(r => !r.IsExceeded))
                     {
-                        HistoryItemStartStepThresholdsOk.Record(context, session, this);
+                        await HistoryItemStartStepThresholdsOk.RecordAsync(context, session, this, ct).ConfigureAwait(false);
                     }
                     else
                     {
@@ -560,7 +560,7 @@ public partial class GdsStartStep : GdsStartStepBase
                         // issue a ticket, send mail and stop the process all at once.
                         pqCreationDisabled |= exceeded.Any(r => (r.Threshold.Action & GdsStartActionEnum.NoNewPQ) == GdsStartActionEnum.NoNewPQ);
 
-                        var thresholdsHistory = HistoryItemStartStepThresholds.Record(context, session, this, vars.Data.OperationalCurrency, thresholdResults, problem);
+                        var thresholdsHistory = await HistoryItemStartStepThresholds.RecordAsync(context, session, this, vars.Data.OperationalCurrency, thresholdResults, problem, ct).ConfigureAwait(false);
                         var issueTicket = exceeded.Any(r => (r.Threshold.Action & GdsStartActionEnum.IssueTicket) == GdsStartActionEnum.IssueTicket);
                         var sendEmail = exceeded.Any(r => (r.Threshold.Action & GdsStartActionEnum.Email) == GdsStartActionEnum.Email);
 
@@ -576,7 +576,7 @@ public partial class GdsStartStep : GdsStartStepBase
                                 pqCreationDisabled |= problem is not null;
                                 if (!pqCreationDisabled)
                                 {
-                                    var forcedHistory = HistoryItemStartStepForcedTicketing.Record(context, session, this);
+                                    var forcedHistory = await HistoryItemStartStepForcedTicketing.RecordAsync(context, session, this, ct).ConfigureAwait(false);
                                     var email = ThresholdWarningEmail.Send(context, instance, Title, forcedHistory.ToString(context), null, null, thresholdsHistory.ToString(context));
                                     if (email is not null)
                                         instance.AttachEmail(context, email);
@@ -584,7 +584,7 @@ public partial class GdsStartStep : GdsStartStepBase
                                 }
                                 else
                                 {
-                                    var noPqHistory = HistoryItemStartStepThresholdsNoPqAndTicketing.Record(context, session, this);
+                                    var noPqHistory = await HistoryItemStartStepThresholdsNoPqAndTicketing.RecordAsync(context, session, this, ct).ConfigureAwait(false);
                                     var email = ThresholdWarningEmail.Send(context, instance, Title, noPqHistory.ToString(context), null, null, thresholdsHistory.ToString(context));
                                     if (email is not null)
                                         instance.AttachEmail(context, email);
@@ -624,7 +624,7 @@ public partial class GdsStartStep : GdsStartStepBase
                                 }
                             }
 
-                            var stopHistory = HistoryItemStartStepThresholdsStop.Record(context, session, this, thresholdResults, problem);
+                            var stopHistory = await HistoryItemStartStepThresholdsStop.RecordAsync(context, session, this, thresholdResults, problem, ct).ConfigureAwait(false);
                             context.AddSystemError(new SystemError("Start step of P&T scheme", "Thresholds are exceeded", null, problem));
                             await instance.FatalAsync(context, Title, StopAccordingSettingsProblem, stopHistory).ConfigureAwait(false);
                             return null;
@@ -722,15 +722,15 @@ public partial class GdsStartStep : GdsStartStepBase
                             switch (mode)
                             {
                                 case NewMaskReasonEnum.TestMode:
-                                    _ = HistoryItemStartStepTestModePq.Record(context, session, this, everyPqIsActual);
+                                    _ = await HistoryItemStartStepTestModePq.RecordAsync(context, session, this, everyPqIsActual, ct).ConfigureAwait(false);
                                     break;
 
                                 case NewMaskReasonEnum.Absence:
-                                    _ = HistoryItemStartStepAbsencePq.Record(context, session, this, everyPqIsActual);
+                                    await HistoryItemStartStepAbsencePq.RecordAsync(context, session, this, everyPqIsActual, ct).ConfigureAwait(false);
                                     break;
 
                                 case NewMaskReasonEnum.Invalid:
-                                    _ = HistoryItemStartStepInvalidPq.Record(context, session, this, everyPqIsActual);
+                                    await HistoryItemStartStepInvalidPq.RecordAsync(context, session, this, everyPqIsActual, ct).ConfigureAwait(false);
                                     break;
 
                                 case NewMaskReasonEnum.PriceChange:
@@ -748,7 +748,7 @@ public partial class GdsStartStep : GdsStartStepBase
                                     var myCountry = poInfo0 is null ? null : await poInfo0.GetCountryCodeAsync(context, ct).ConfigureAwait(false);
                                     var poInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, session.GDSType, vars.Data.OperationalPCC, false, ct).ConfigureAwait(false);
                                     var backCountry = poInfo is null ? null : await poInfo.GetCountryCodeAsync(context, ct).ConfigureAwait(false);
-                                    _ = HistoryItemStartStepOfficeChangePq.Record(context, session, this, everyPqIsActual, myPcc, myCountry, vars.Data.OperationalPCC!, backCountry);
+                                    _ = await HistoryItemStartStepOfficeChangePq.RecordAsync(context, session, this, everyPqIsActual, myPcc, myCountry, vars.Data.OperationalPCC!, backCountry, ct).ConfigureAwait(false);
                                     break;
                                 }
 
@@ -820,7 +820,7 @@ public partial class GdsStartStep : GdsStartStepBase
             var tickets = await book.GetTicketsAsync(context, ct).ConfigureAwait(false);
             if (tickets.Length == 0 || tickets.All(tkt => !tkt.IsActual))
             {
-                var historyItem = HistoryItemStartStepNoActualPq.Record(context, vars.Session, this);
+                var historyItem = await HistoryItemStartStepNoActualPq.RecordAsync(context, vars.Session, this, ct).ConfigureAwait(false);
                 context.AddSystemError(new SystemError("Start step of P&T scheme", $"No actual {vars.PqName}s."));
                 await instance.FatalAsync(context, Title, StopAccordingSettingsProblem, historyItem).ConfigureAwait(false);
                 return null;
@@ -830,7 +830,7 @@ public partial class GdsStartStep : GdsStartStepBase
         var optionalServices = await book.GetOptionalServicesAsync(context, false, ct).ConfigureAwait(false);
         var duplicates = GdsOptionalService.DetermineDuplicates(optionalServices);
         if (duplicates is { Length: > 0 })
-            HistoryItemOptionalServicesDuplicatesWarning.Record(context, session, book, duplicates);
+            await HistoryItemOptionalServicesDuplicatesWarning.RecordAsync(context, session, book, duplicates, ct).ConfigureAwait(false);
 
         // A pending auto-pause token is turned into a recover token.
         if (context.RemoveToken("UncompletedTicketingAutoPause"))

@@ -62,14 +62,14 @@ namespace EVDEFEN.Travel.Processor.WF
             var scheduleChanges = book.GetScheduleChangesEx(context);
             if (scheduleChanges.Length == 0)
             {
-                HistoryItemRestoreHxSegmentsNoSC.Record(context, session);
+                await HistoryItemRestoreHxSegmentsNoSC.RecordAsync(context, session, ct).ConfigureAwait(false);
                 return false;
             }
             // Manual schedule changes are excluded, and a null manual flag counts as not manual.
             var withoutAlternative = scheduleChanges.Where(x => !(x.IsManualChange ?? false) && x.IsNoAlternatives()).ToArray();
             if (withoutAlternative.Length == 0)
             {
-                HistoryItemRestoreHxSegmentsNoScWithoutAlternative.Record(context, session, scheduleChanges);
+                await HistoryItemRestoreHxSegmentsNoScWithoutAlternative.RecordAsync(context, session, scheduleChanges, ct).ConfigureAwait(false);
                 return false;
             }
             // Only HX segments matching an old segment of such a schedule change are restored, in
@@ -81,13 +81,13 @@ namespace EVDEFEN.Travel.Processor.WF
 
             if (toRecovery.Length == 0)
             {
-                HistoryItemRestoreHxSegmentsNoHxWithoutAlternative.Record(context, session, hxSegments, withoutAlternative);
+                await HistoryItemRestoreHxSegmentsNoHxWithoutAlternative.RecordAsync(context, session, hxSegments, withoutAlternative, ct).ConfigureAwait(false);
                 return false;
             }
 
             // The candidate list is recorded before the GDS call, so history shows it even if
             // recovery fails.
-            HistoryItemRestoreHxSegmentsToRecovery.Record(context, session, toRecovery);
+            await HistoryItemRestoreHxSegmentsToRecovery.RecordAsync(context, session, toRecovery, ct).ConfigureAwait(false);
 			var result = await session.RecoveryHxSegmentsAsync(context, book, toRecovery, ct);
 			if (!result.Recovered)
 			{

@@ -269,13 +269,13 @@ namespace EVDEFEN.Travel.Processor.WF
           return Exits[ 0 ];
         case ActionStateEnum.FatalError:
           {
-            var histItem = result.HistoryEvent ?? HistoryItemActionError.Record( context, action, result.ErrorInfo );
+            var histItem = result.HistoryEvent ?? await HistoryItemActionError.RecordAsync( context, action, result.ErrorInfo, ct).ConfigureAwait(false);
             await instance.ErrorAsync( context, histItem ).ConfigureAwait( false );
             break;
           }
         case ActionStateEnum.Postponed:
           {
-            var histItem = result.HistoryEvent ?? HistoryItemActionFatal.Record( context, action, result.ErrorInfo );
+            var histItem = result.HistoryEvent ?? await HistoryItemActionFatal.RecordAsync( context, action, result.ErrorInfo, ct).ConfigureAwait(false);
             await instance.FatalAsync( context, Title, result.ErrorInfo, histItem ).ConfigureAwait( false );
             break;
           }

@@ -168,11 +168,11 @@ namespace EVDEFEN.Travel.Processor.WF
 				case ActionStateEnum.Postpone:
 					// The action's own history event is preferred; one is recorded only when the
 					// action supplied none.
-					var historyEvent = result.HistoryEvent ?? HistoryItemActionError.Record(context, action, result.ErrorInfo);
+					var historyEvent = result.HistoryEvent ?? await HistoryItemActionError.RecordAsync(context, action, result.ErrorInfo, ct).ConfigureAwait(false);
 					await instance.ErrorAsync(context, historyEvent).ConfigureAwait(false);
 					break;
 				case ActionStateEnum.Fatal:
-					historyEvent = result.HistoryEvent ?? HistoryItemActionFatal.Record(context, action, result.ErrorInfo);
+					historyEvent = result.HistoryEvent ?? await HistoryItemActionFatal.RecordAsync(context, action, result.ErrorInfo, ct).ConfigureAwait(false);
 					await instance.FatalAsync(context, Title, result.ErrorInfo, historyEvent).ConfigureAwait(false);
 					break;
 			}

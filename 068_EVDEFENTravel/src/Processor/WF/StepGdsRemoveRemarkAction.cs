@@ -153,7 +153,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			// exit is taken.
 			if (book == null)
 			{
-				var historyEvent = HistoryItemGdsActionStepNoBooking.Record(context, this);
+				var historyEvent = await HistoryItemGdsActionStepNoBooking.RecordAsync(context, this, ct).ConfigureAwait(false);
 				await instance.ErrorAsync(context, historyEvent).ConfigureAwait(false);
 				return null;
 			}
@@ -171,11 +171,11 @@ namespace EVDEFEN.Travel.Processor.WF
 				case ActionStateEnum.Postpone:
 					// A history event from the action is preferred; an error record is created
 					// only when it supplied none.
-					var historyEvent = result.HistoryEvent ?? HistoryItemActionError.Record(context, action, result.ErrorInfo);
+					var historyEvent = result.HistoryEvent ?? await HistoryItemActionError.RecordAsync(context, action, result.ErrorInfo, ct).ConfigureAwait(false);
 					await instance.ErrorAsync(context, historyEvent).ConfigureAwait(false);
 					break;
 				case ActionStateEnum.Fatal:
-					historyEvent = result.HistoryEvent ?? HistoryItemActionFatal.Record(context, action, result.ErrorInfo);
+					historyEvent = result.HistoryEvent ?? await HistoryItemActionFatal.RecordAsync(context, action, result.ErrorInfo, ct).ConfigureAwait(false);
 					await instance.FatalAsync(context, Title, result.ErrorInfo, historyEvent).ConfigureAwait(false);
 					break;
 			}

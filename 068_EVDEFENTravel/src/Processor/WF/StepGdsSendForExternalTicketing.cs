@@ -156,12 +156,12 @@ namespace EVDEFEN.Travel.Processor.WF
                 case ActionStateEnum.Error:
                     // The action's own history event is preferred, and one is recorded from the
                     // error info only when it is absent.
-                    var errorInfo = result.HistoryEvent ?? HistoryItemActionError.Record(context, action, result.ErrorInfo);
+                    var errorInfo = result.HistoryEvent ?? await HistoryItemActionError.RecordAsync(context, action, result.ErrorInfo, ct).ConfigureAwait(false);
                     await instance.ErrorAsync(context, errorInfo).ConfigureAwait(false);
                     break;
 
                 case ActionStateEnum.Fatal:
-                    var fatalInfo = result.HistoryEvent ?? HistoryItemActionFatal.Record(context, action, result.ErrorInfo);
+                    var fatalInfo = result.HistoryEvent ?? await HistoryItemActionFatal.RecordAsync(context, action, result.ErrorInfo, ct).ConfigureAwait(false);
                     await instance.FatalAsync(context, Title, result.ErrorInfo, fatalInfo).ConfigureAwait(false);
                     break;
             }

@@ -87,7 +87,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 // the plain FOP.
                 if (card == null)
                 {
-                    var historyEvent = HistoryItemStepGdsSetFopNoCard.Record(context, session, this);
+                    var historyEvent = await HistoryItemStepGdsSetFopNoCard.RecordAsync(context, session, this, ct).ConfigureAwait(false);
                     await instance.FatalAsync(context, Title, "No corporate card.", historyEvent).ConfigureAwait(false);
                     return null;
                 }
@@ -100,7 +100,7 @@ namespace EVDEFEN.Travel.Processor.WF
                     // exits to the first exit without setting the FOP.
                     if (!info.IsAcceptCardType(cardtype))
                     {
-                        HistoryItemStepGdsSetFopCardsNotAccepted.Record(context, session, this, issuingCarrier, cardtype);
+                        await HistoryItemStepGdsSetFopCardsNotAccepted.RecordAsync(context, session, this, issuingCarrier, cardtype, ct).ConfigureAwait(false);
                         return Exits[0];
                     }
                 }

@@ -233,7 +233,7 @@ namespace EVDEFEN.Travel.Processor.WF
           }
           else if (actionResult.State == ActionStateEnum.Successful)
           {
-            HistoryItemStepGdsVoidTicketsSuccess.Record(context, session, this, ticketAction.VoidedTicketNumbers);
+            await HistoryItemStepGdsVoidTicketsSuccess.RecordAsync(context, session, this, ticketAction.VoidedTicketNumbers, ct).ConfigureAwait(false);
           }
           else
           {
@@ -257,7 +257,7 @@ namespace EVDEFEN.Travel.Processor.WF
             }
             else if (actionResult.State == ActionStateEnum.Successful)
             {
-              HistoryItemStepGdsVoidTicketsSuccess.Record(context, session, this, ticketAction.VoidedTicketNumbers);
+              await HistoryItemStepGdsVoidTicketsSuccess.RecordAsync(context, session, this, ticketAction.VoidedTicketNumbers, ct).ConfigureAwait(false);
             }
             else if (actionResult.State == ActionStateEnum.FatalError)
             {

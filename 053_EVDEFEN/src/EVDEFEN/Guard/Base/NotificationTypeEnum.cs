@@ -8,5 +8,7 @@ public enum NotificationTypeEnum
     Email,
     Web,
     Telegram,
-    Html = Web
+    Html = Web,
+    // the names below are used by callers in this tree
+    HTML = Html,
 }

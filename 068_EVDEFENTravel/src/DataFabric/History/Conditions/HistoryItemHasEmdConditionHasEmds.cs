@@ -69,23 +69,6 @@ public class HistoryItemHasEmdConditionHasEmds : HistoryItemConditionBase
                    }, ct);
     }
 
-    public static async Task RecordAsync(DataContext context,
-                              GdsSession gdsSession,
-                              HasEmdCondition condition,
-                              GdsBooking book,
-                              GdsEmd[] emds, CancellationToken ct)
-    {
-        await FastRecordAsync(context,
-                   Id,
-                   ItemClass,
-                   gdsSession,
-                   new Data
-                   {
-                       ConditionId = condition.Id,
-                       Emds = emds.Select(x => EmdVisualizer.Create(context, x, book)).ToArray()
-                   }, ct);
-    }
-
     public override string ShowTitle(DataContext context,
                                      HistoryEvent historyEvent) =>
         "Reservation has EMD.";

@@ -50,20 +50,6 @@ public class HistoryItemHasEmdConditionNoEmds : HistoryItemConditionBase
                    }, ct);
     }
 
-    public static async Task RecordAsync(DataContext context,
-                              GdsSession gdsSession,
-                              HasEmdCondition condition, CancellationToken ct)
-    {
-        await FastRecordAsync(context,
-                   Id,
-                   ItemClass,
-                   gdsSession,
-                   new Data
-                   {
-                       ConditionId = condition.Id
-                   }, ct);
-    }
-
     public override string ShowTitle(DataContext context,
                                      HistoryEvent historyEvent) =>
         "Reservation does not have any EMD.";

@@ -73,29 +73,6 @@ public class HistoryItemHasTicketConditionIgnoredTicketlessInfant : HistoryItemC
                    }, ct);
     }
 
-    public static async Task RecordAsync(DataContext context,
-                              GdsSession gdsSession,
-                              HasTicketCondition condition,
-                              GdsPassenger pax,
-                              GdsFlightSegment[] nonTicketedSegments,
-                              string countryCode, CancellationToken ct)
-    {
-        await FastRecordAsync(context,
-                   Id,
-                   ItemClass,
-                   gdsSession,
-                   new Data
-                   {
-                       ConditionId = condition.Id,
-                       PaxFullName = pax.FullName,
-                       PaxType = pax.PaxType,
-                       PaxIndex = pax.PaxIndex,
-                       PaxCrypticIndex = pax.PaxIndexCryptic,
-                       Segments = nonTicketedSegments,
-                       CountryCode = countryCode
-                   }, ct);
-    }
-
     public override string ShowTitle(DataContext context,
                                      HistoryEvent historyEvent)
         => "Infant does not need a ticket for domestic flights.";

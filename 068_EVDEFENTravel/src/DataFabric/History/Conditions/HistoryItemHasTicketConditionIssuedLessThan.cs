@@ -49,20 +49,6 @@ public class HistoryItemHasTicketConditionIssuedLessThan : HistoryItemConditionB
                    }, ct);
     }
 
-    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, HasTicketCondition condition, HasTicketCondition.TicketIssue[] ticketInfo, CancellationToken ct)
-    {
-        await FastRecordAsync(context,
-                   Id,
-                   ItemClass,
-                   gdsSession,
-                   new Data
-                   {
-                       ConditionId = condition.Id,
-                       IssueTimeSpan = condition.IssuedTime ?? TimeSpan.Zero,
-                       Tickets = ticketInfo
-                   }, ct);
-    }
-
     /// <summary>
     /// The singular wording is used only for exactly one ticket; a null Data or ticket list falls
     /// through to the plural text.

@@ -52,20 +52,6 @@ public class HistoryItemHasTicketConditionNoValidTickets : HistoryItemConditionB
                    }, ct);
     }
 
-    public static async Task RecordAsync(DataContext context,
-                              GdsSession gdsSession,
-                              HasTicketCondition condition, CancellationToken ct)
-    {
-        await FastRecordAsync(context,
-                   Id,
-                   ItemClass,
-                   gdsSession,
-                   new Data
-                   {
-                       ConditionId = condition.Id
-                   }, ct);
-    }
-
     public override string ShowTitle(DataContext context,
                                      HistoryEvent historyEvent) =>
         "Reservation does not have any valid tickets.";

@@ -47,19 +47,6 @@ public class HistoryItemHasTicketConditionNotTodayTickets : HistoryItemCondition
                    }, ct);
     }
 
-    public static async Task RecordAsync(DataContext context, GdsSession gdsSession, HasTicketCondition condition, HasTicketCondition.TicketIssue[] ticketInfo, CancellationToken ct)
-    {
-        await FastRecordAsync(context,
-                   Id,
-                   ItemClass,
-                   gdsSession,
-                   new Data
-                   {
-                       ConditionId = condition.Id,
-                       Tickets = ticketInfo
-                   }, ct);
-    }
-
     /// <summary>
     /// Singular text only for exactly one ticket; a missing Data or list gives the plural text.
     /// </summary>

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using EVDEFEN.Processor.History;
@@ -36,6 +38,14 @@ public class HistoryItemEvenExchangeError: HistoryItemBase
         {
             ToExchange = toExchange, Error = error
         });
+    }
+
+    public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, TicketForExchange[] toExchange, string error = null, CancellationToken ct = default)
+    {
+        return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+        {
+            ToExchange = toExchange, Error = error
+        }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using EVDEFEN.Processor.History;
@@ -39,6 +41,16 @@ public class HistoryItemEvenExchangeNoTicketRoute : HistoryItemBase
             Coupons = toExchange.Ticket.Coupons.ToArray(),
             FlightSegments = realFlightSegments
         });
+    }
+
+    public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, TicketForExchange toExchange, GdsFlightSegment[] realFlightSegments, CancellationToken ct = default)
+    {
+        return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+        {
+            TicketNo = toExchange.Ticket.DisplayTicketNo,
+            Coupons = toExchange.Ticket.Coupons.ToArray(),
+            FlightSegments = realFlightSegments
+        }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

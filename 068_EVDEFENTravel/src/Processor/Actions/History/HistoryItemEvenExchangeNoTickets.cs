@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric.Gds;
@@ -21,6 +23,11 @@ public class HistoryItemEvenExchangeNoTickets: HistoryItemBase
     public static HistoryEvent Record(DataContext context, GdsSession gdsSession)
     {
         return Record(context, Id, ItemClass, gdsSession);
+    }
+
+    public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
+    {
+        return RecordAsync(context, Id, ItemClass, gdsSession, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 using BrivoLio;
 using EVDEFEN.Processor.History;
@@ -34,6 +36,18 @@ public class HistoryItemEvenExchangeNoTicketsAfterFilter: HistoryItemBase
         {
             Filter    = filter?.GetDisplayName()
         });
+    }
+
+    public static Task<HistoryEvent> RecordAsync(DataContext context,
+                                      GdsSession  gdsSession,
+                                      TicketFilter filter, CancellationToken ct = default)
+    {
+        // Only the filter's display name is stored, not the filter itself, and a null filter
+        // leaves it null.
+        return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+        {
+            Filter    = filter?.GetDisplayName()
+        }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -47,6 +47,18 @@ namespace EVDEFEN.Travel.Processor.Actions.History
               , NotExchanged = ticketsForExchange?.Where(x=> x.Exchanged == false).Select(x => new ToExchData { TicketNo = x.Ticket.TicketNo, Error = x.Error }).ToArray(),
             });
 
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession
+                                        , TicketResultV2[] results
+                                        , GdsFlightSegment[] allSegments
+                                        , GdsTicket[] tickets, TicketForExchange [] ticketsForExchange, CancellationToken ct = default) =>
+            RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Results = CouponSegmentCompareResultVisualizer.Create(results)
+              , Segments = FlightSegmentVisualizer.Create(allSegments)
+              , Tickets = tickets.Where(x => x != null).Select(x => TicketVisualizer.Create(x)).ToArray()
+              , NotExchanged = ticketsForExchange?.Where(x=> x.Exchanged == false).Select(x => new ToExchData { TicketNo = x.Ticket.TicketNo, Error = x.Error }).ToArray(),
+            }, ct);
+
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             return "No tickets for even exchange.";

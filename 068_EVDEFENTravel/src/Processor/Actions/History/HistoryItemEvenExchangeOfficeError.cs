@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using WebLogBase;
 using BrivoLio;
@@ -32,6 +34,15 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 Office = office?.OfficeId,
                 ToExchange = ticketsForExchange
             });
+
+        public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsOfficeInfo office
+                                , TicketForExchange[] ticketsForExchange, CancellationToken ct = default) =>
+            FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession.GDSType,
+                Office = office?.OfficeId,
+                ToExchange = ticketsForExchange
+            }, ct);
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

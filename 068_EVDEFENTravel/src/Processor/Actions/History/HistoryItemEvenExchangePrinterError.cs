@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -37,6 +39,22 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 IsInvoicePrinterSet = printers.IsInvoicePrinterSet,
                 Error = printers.Error
             });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession session, PrintersContext printers, CancellationToken ct = default)
+        {
+            return RecordAsync(context, Id, ItemClass, null, new Data
+            {
+                Gds = session.GDSType,
+                TicketPrinterCountryCode = printers.TicketPrinterCountryCode,
+                TicketPrinterAddress = printers.TicketPrinterAddress,
+                IsTicketPrinterSet = printers.IsTicketPrinterSet,
+                HardCopyPrinterAddress = printers.HardcopyPrinterAddress,
+                IsHardcopyPrinterSet = printers.IsHardcopyPrinterSet,
+                InvoiceItineraryPrinterAddress = printers.InvoiceItineraryPrinterAddress,
+                IsInvoicePrinterSet = printers.IsInvoicePrinterSet,
+                Error = printers.Error
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

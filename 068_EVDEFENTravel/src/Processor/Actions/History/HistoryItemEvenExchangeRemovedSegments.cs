@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System;
 using System.Linq;
 using System.Text;
@@ -35,6 +37,20 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                     x => x.DisplayTicketNos, x => x.Differences),
 
             });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession,
+            TicketResultV2[] removedSegmentsDifferences, CancellationToken ct = default)
+        {
+            // Keys are string arrays, so the dictionary compares them by reference; two results
+            // with equal ticket numbers still become separate keys, while the same array instance
+            // twice would throw.
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                RemovedSegmentsDifferences = removedSegmentsDifferences.ToDictionary(
+                    x => x.DisplayTicketNos, x => x.Differences),
+
+            }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

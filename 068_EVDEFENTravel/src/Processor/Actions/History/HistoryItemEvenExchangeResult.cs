@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using System.Text;
 using BrivoLio;
@@ -28,6 +30,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 ToExchange = toExchange,
                 Tickets = tickets
             });
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, TicketForExchange[] toExchange, GdsTicket[] tickets, CancellationToken ct = default) =>
+            RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                ToExchange = toExchange,
+                Tickets = tickets
+            }, ct);
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {

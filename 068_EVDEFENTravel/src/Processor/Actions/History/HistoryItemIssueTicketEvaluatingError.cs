@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -19,6 +21,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         public static void Record(DataContext context, GdsSession session, string error)
         {
             HistoryItemBase.FastRecord(context, Id, WorkHistoryItemClassEnum.Error, session, new Data() { Error = error });
+        }
+
+        public static Task RecordAsync(DataContext context, GdsSession session, string error, CancellationToken ct = default)
+        {
+            return HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Error, session, new Data() { Error = error }, ct);
         }
 
         protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -27,6 +29,11 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string officeId, GdsEnum gds, GdsBooking booking)
         {
             return Record(context, Id, ItemClass, gdsSession, new Data {OfficeId = officeId, Gds = gds, BookingAuthor = booking.BookAuthor});
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string officeId, GdsEnum gds, GdsBooking booking, CancellationToken ct = default)
+        {
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data {OfficeId = officeId, Gds = gds, BookingAuthor = booking.BookAuthor}, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Text;
 using BrivoLio;
 using BrivoLio.History;
@@ -43,6 +45,17 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             return Record (context, Id, ItemClass, gdsSession,
                 new Data {
                     NonValid = CouponSegmentCompareResultVisualizer.Create(nonValid, false, false) });
+        }
+
+        public static Task<HistoryEvent> RecordAsync(
+            DataContext context,
+            GdsSession gdsSession,
+            HasMismatchedCouponsCondition.TicketResultV2[] nonValid, CancellationToken ct = default)
+        {
+            // The visualizer is built at record time; both false flags are passed as-is to Create.
+            return RecordAsync(context, Id, ItemClass, gdsSession,
+                new Data {
+                    NonValid = CouponSegmentCompareResultVisualizer.Create(nonValid, false, false) }, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

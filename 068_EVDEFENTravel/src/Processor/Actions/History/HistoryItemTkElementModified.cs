@@ -42,7 +42,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// The session is not attached to the record here, yet session.LastCommand is read
 			// directly, so a null session throws.
-			FastRecord(context, Id, ItemClass, session: null, data: new Data()
+			FastRecord(context, Id, ItemClass, gdsSession: null, data: new Data()
 			{
 				LastCommand = session.LastCommand,
 			});
@@ -52,7 +52,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// The session is not attached to the record here, yet session.LastCommand is read
 			// directly, so a null session throws.
-			return FastRecordAsync(context, Id, ItemClass, session: null, data: new Data()
+			return FastRecordAsync(context, Id, ItemClass, gdsSession: null, data: new Data()
 			{
 				LastCommand = session.LastCommand,
 			}, ct: ct);

@@ -59,7 +59,7 @@ public class HistoryItemTomorrowBookingValueActionResults : HistoryItemBase
 
 		// historyAsInfo lowers the class to a plain system operation instead of BookNotChanged; an
 		// empty list is stored as an empty array, never null.
-		FastRecord(context, Id, historyAsInfo ? WorkHistoryItemClassEnum.Info : ItemClass, session: gdsSession, data: new Data { Gds = gdsSession.GDSType, Pqs = pqVisualizers?.ToArray() ?? Array.Empty<PqVisualizer>() });
+		FastRecord(context, Id, historyAsInfo ? WorkHistoryItemClassEnum.Info : ItemClass, gdsSession: gdsSession, data: new Data { Gds = gdsSession.GDSType, Pqs = pqVisualizers?.ToArray() ?? Array.Empty<PqVisualizer>() });
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -39,14 +39,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// Records that a transfer was skipped; OfficeId names the target office that would
 			// have been used.
-			FastRecord(context, Id, ItemClass, session: gdsSession, data: new Data { OfficeId = officeId });
+			FastRecord(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { OfficeId = officeId });
 		}
 
 		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string officeId, CancellationToken ct = default)
 		{
 			// Records that a transfer was skipped; OfficeId names the target office that would
 			// have been used.
-			return FastRecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data { OfficeId = officeId }, ct: ct);
+			return FastRecordAsync(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { OfficeId = officeId }, ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

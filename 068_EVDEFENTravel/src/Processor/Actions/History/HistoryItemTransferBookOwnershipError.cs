@@ -43,14 +43,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		{
 			// Unlike the other transfer entries, this returns the created event; the analyzed
 			// error is read from the session, so gdsSession must not be null.
-			return Record(context, Id, ItemClass, session: gdsSession, data: new Data { OfficeId = officeId, Error = gdsSession.LastAnalyzedError });
+			return Record(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { OfficeId = officeId, Error = gdsSession.LastAnalyzedError });
 		}
 
 		public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string officeId, CancellationToken ct = default)
 		{
 			// Unlike the other transfer entries, this returns the created event; the analyzed
 			// error is read from the session, so gdsSession must not be null.
-			return RecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data { OfficeId = officeId, Error = gdsSession.LastAnalyzedError }, ct: ct);
+			return RecordAsync(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { OfficeId = officeId, Error = gdsSession.LastAnalyzedError }, ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

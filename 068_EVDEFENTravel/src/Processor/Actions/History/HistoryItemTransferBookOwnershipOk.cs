@@ -38,13 +38,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		public static void Record(DataContext context, GdsSession gdsSession, string officeId)
 		{
 			// Recorded after a successful transfer, with the target office stored for the title.
-			FastRecord(context, Id, ItemClass, session: gdsSession, data: new Data { OfficeId = officeId });
+			FastRecord(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { OfficeId = officeId });
 		}
 
 		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string officeId, CancellationToken ct = default)
 		{
 			// Recorded after a successful transfer, with the target office stored for the title.
-			return FastRecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data { OfficeId = officeId }, ct: ct);
+			return FastRecordAsync(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { OfficeId = officeId }, ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

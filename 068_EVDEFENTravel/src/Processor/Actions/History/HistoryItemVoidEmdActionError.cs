@@ -40,13 +40,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		public static void Record(DataContext context, GdsSession gdsSession, string[] toVoid, string[] voided, string error)
 		{
 			// Null lists are stored as empty arrays so display code can compare their lengths.
-			FastRecord(context, Id, ItemClass, session: gdsSession, data: new Data { ToVoid = toVoid ?? [], Voided = voided ?? [], Error = error });
+			FastRecord(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { ToVoid = toVoid ?? [], Voided = voided ?? [], Error = error });
 		}
 
 		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] toVoid, string[] voided, string error, CancellationToken ct = default)
 		{
 			// Null lists are stored as empty arrays so display code can compare their lengths.
-			return FastRecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data { ToVoid = toVoid ?? [], Voided = voided ?? [], Error = error }, ct: ct);
+			return FastRecordAsync(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { ToVoid = toVoid ?? [], Voided = voided ?? [], Error = error }, ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

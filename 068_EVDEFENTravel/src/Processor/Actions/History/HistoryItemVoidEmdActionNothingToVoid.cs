@@ -33,13 +33,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		public static void Record(DataContext context, GdsSession gdsSession)
 		{
 			// The data object is empty; the event itself carries the whole meaning.
-			FastRecord(context, Id, ItemClass, session: gdsSession, data: new Data());
+			FastRecord(context, Id, ItemClass, gdsSession: gdsSession, data: new Data());
 		}
 
 		public static Task RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
 		{
 			// The data object is empty; the event itself carries the whole meaning.
-			return FastRecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data(), ct: ct);
+			return FastRecordAsync(context, Id, ItemClass, gdsSession: gdsSession, data: new Data(), ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

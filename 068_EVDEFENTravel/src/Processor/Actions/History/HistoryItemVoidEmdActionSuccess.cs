@@ -34,13 +34,13 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		public static void Record(DataContext context, GdsSession gdsSession, string[] voided)
 		{
 			// A null list is stored as empty, which makes the details return null.
-			FastRecord(context, Id, ItemClass, session: gdsSession, data: new Data { Voided = voided ?? [] });
+			FastRecord(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { Voided = voided ?? [] });
 		}
 
 		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] voided, CancellationToken ct = default)
 		{
 			// A null list is stored as empty, which makes the details return null.
-			return FastRecordAsync(context, Id, ItemClass, session: gdsSession, data: new Data { Voided = voided ?? [] }, ct: ct);
+			return FastRecordAsync(context, Id, ItemClass, gdsSession: gdsSession, data: new Data { Voided = voided ?? [] }, ct: ct);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -138,6 +138,16 @@ public class HistoryItemIssueTicketFinalizeError : HistoryItemBase
 		});
 	}
 
+	public static Task RecordAsync(DataContext context, GdsSession session, ToTicketDescriptor[] target, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, 5076, WorkHistoryItemClassEnum.Error, session, new Data
+		{
+			Gds = session.GDSType,
+			Target = target,
+			Error = session.LastCommandError
+		}, ct);
+	}
+
 	protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)
 	{
 		Data data = GetData<Data>(historyEvent);
@@ -632,6 +642,15 @@ public class HistoryItemIssueTicketIssued : HistoryItemBase
 			TicketNumbers = tickets.Select((GdsTicketTiny x) => x.DisplayTicketNo).ToArray(),
 			PaxNames = tickets.Select((GdsTicketTiny x) => string.IsNullOrWhiteSpace(x.PaxLastName) ? null : (x.PaxLastName + "/" + x.PaxFirstName)).ToArray()
 		});
+	}
+
+	public static Task RecordAsync(DataContext context, GdsTicketTiny[] tickets, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, 5074, WorkHistoryItemClassEnum.Warning, null, new Data
+		{
+			TicketNumbers = tickets.Select((GdsTicketTiny x) => x.DisplayTicketNo).ToArray(),
+			PaxNames = tickets.Select((GdsTicketTiny x) => string.IsNullOrWhiteSpace(x.PaxLastName) ? null : (x.PaxLastName + "/" + x.PaxFirstName)).ToArray()
+		}, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

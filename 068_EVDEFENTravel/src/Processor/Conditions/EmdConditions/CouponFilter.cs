@@ -210,10 +210,10 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
                         // evaluated appear in the result, in order.
                         if (!result.Result)
                         {
-                            return new ConditionResultEx(this, false, conditions: processedConditions, sign: LogicOperationEnum.And);
+                            return new ConditionResultEx(this, false, results: processedConditions, operation: LogicOperationEnum.And);
                         }
                     }
-                    return new ConditionResultEx(this, true, conditions: processedConditions, sign: LogicOperationEnum.And);
+                    return new ConditionResultEx(this, true, results: processedConditions, operation: LogicOperationEnum.And);
                 case LogicOperationEnum.Or:
                     foreach (var condition in Conditions)
                     {
@@ -221,14 +221,14 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
                         processedConditions.Add(result);
                         if (result.Result)
                         {
-                            return new ConditionResultEx(this, true, conditions: processedConditions, sign: LogicOperationEnum.Or);
+                            return new ConditionResultEx(this, true, results: processedConditions, operation: LogicOperationEnum.Or);
                         }
                     }
                     break;
                 default:
                     throw new System.ArgumentOutOfRangeException();
             }
-            return new ConditionResultEx(this, false, conditions: processedConditions, sign: Operation);
+            return new ConditionResultEx(this, false, results: processedConditions, operation: Operation);
         }
 
 

@@ -29,7 +29,7 @@ public class HistoryItemArrivalCouponConditionNoPlace: HistoryItemConditionBase
     {
         // The coupon is stored as text from ToString(false), so the details show the coupon as it
         // was when recorded.
-        return FastRecordAsync(context, id: Id, historyItemClass: ItemClass,
+        return FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass,
             data: new Data
             {
                 ConditionId = condition.Id,

@@ -28,7 +28,7 @@ public class HistoryItemArrivalCouponConditionNoPlaceCode: HistoryItemConditionB
         CancellationToken ct)
     {
         // The coupon text is captured now and shown unchanged as the details.
-        return FastRecordAsync(context, id: Id, historyItemClass: ItemClass,
+        return FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass,
             data: new Data
             {
                 ConditionId = condition.Id,

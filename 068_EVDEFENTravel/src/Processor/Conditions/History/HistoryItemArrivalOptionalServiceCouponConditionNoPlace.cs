@@ -29,7 +29,7 @@ public class HistoryItemArrivalOptionalServiceCouponConditionNoPlace: HistoryIte
     {
         // The entry is keyed by EmdNo rather than a ticket number. The coupon text is captured for
         // the details.
-        return FastRecordAsync(context, id: Id, historyItemClass: ItemClass,
+        return FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass,
             data: new Data
             {
                 ConditionId = condition.Id,

@@ -29,7 +29,7 @@ public class HistoryItemArrivalTicketConditionNoPlace: HistoryItemConditionBase
         string ticketNo, string code,
         CancellationToken ct)
     {
-        return FastRecordAsync(context, id: Id, historyItemClass: ItemClass,
+        return FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass,
             data: new Data
             {
                 ConditionId = condition.Id,

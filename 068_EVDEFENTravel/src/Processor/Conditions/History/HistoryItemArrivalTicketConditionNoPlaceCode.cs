@@ -30,7 +30,7 @@ public class HistoryItemArrivalTicketConditionNoPlaceCode: HistoryItemConditionB
         string ticketNo, 
         CancellationToken ct)
     {
-        return FastRecordAsync(context, id: Id, historyItemClass: ItemClass,
+        return FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass,
             data: new Data
             {
                 ConditionId = condition.Id,

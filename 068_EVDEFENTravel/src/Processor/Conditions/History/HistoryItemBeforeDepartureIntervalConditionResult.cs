@@ -31,8 +31,8 @@ public class HistoryItemBeforeDepartureIntervalConditionResult: HistoryItemCondi
     public static Task RecordAsync(DataContext context, BeforeDepartureIntervalCondition condition,
         DateTime eventDateUtc, DateTime now, bool result, CancellationToken ct)
     {
-        return FastRecordAsync(context, id: Id, historyItemClass: ItemClass,
-            descriptor: context.LastGdsSessionDescriptor,
+        return FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass,
+            gdsSession: context.LastGdsSessionDescriptor,
             data: new Data
             {
                 ConditionId = condition.Id,
@@ -46,8 +46,8 @@ public class HistoryItemBeforeDepartureIntervalConditionResult: HistoryItemCondi
     public static Task RecordAsync(DataContext context, TimeBeforeEventTicketCondition condition,
         DateTime eventDateUtc, DateTime now, bool result, CancellationToken ct)
     {
-        return FastRecordAsync(context, id: Id, historyItemClass: ItemClass,
-            descriptor: context.LastGdsSessionDescriptor,
+        return FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass,
+            gdsSession: context.LastGdsSessionDescriptor,
             data: new Data
             {
                 ConditionId = condition.Id,

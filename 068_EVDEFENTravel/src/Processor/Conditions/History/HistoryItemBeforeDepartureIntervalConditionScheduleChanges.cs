@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     /// </summary>
     public static Task RecordAsync(DataContext context, BeforeDepartureIntervalCondition condition, GdsScheduleChangeEx[] scheduleChanges, CancellationToken ct)
     {
-      return FastRecordAsync(context, 7067L, ItemClass, null, new Data()
+      return FastRecordAsync(context, 7067, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         ScheduleChanges = scheduleChanges

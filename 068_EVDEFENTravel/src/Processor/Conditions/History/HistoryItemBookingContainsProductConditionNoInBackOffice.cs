@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 
     public static Task RecordAsync(DataContext context, BookingContainsProductCondition condition, string provider, string pnr, CancellationToken ct)
     {
-      return FastRecordAsync(context, 5296L, ItemClass, null, new Data()
+      return FastRecordAsync(context, 5296, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         Provider = provider,

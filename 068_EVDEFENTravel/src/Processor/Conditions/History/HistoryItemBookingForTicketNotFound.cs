@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     /// </summary>
     public static Task RecordAsync(DataContext context, Guid conditionId, string ticketNo, bool noPnrInTicket = false, string error = null, CancellationToken ct = default(CancellationToken))
     {
-      return FastRecordAsync(context, 7081L, ItemClass, null, new Data()
+      return FastRecordAsync(context, 7081, ItemClass, null, new Data()
       {
         ConditionId = conditionId,
         TicketNo = ticketNo,

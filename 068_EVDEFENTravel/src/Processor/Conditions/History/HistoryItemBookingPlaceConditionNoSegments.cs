@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     /// </summary>
     public static Task RecordAsync(DataContext context, ICondition condition, CancellationToken ct)
     {
-      return FastRecordAsync(context, 5289L, ItemClass, null, new Data()
+      return FastRecordAsync(context, 5289, ItemClass, null, new Data()
       {
         ConditionId = condition.Id
       }, ct);

@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         return Task.CompletedTask;
       // Null places and null codes are dropped, then codes are de-duplicated and sorted. For
       // example, LHR, null, CDG, LHR becomes CDG, LHR. Null inputs stay null.
-      return FastRecordAsync(context, 5286L, ItemClass, null, new Data()
+      return FastRecordAsync(context, 5286, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         Collected = collected?.Where((Place x) => x?.IataCode != null).Select((Place x) => x.IataCode).Distinct().OrderBy((string x) => x).ToArray(),

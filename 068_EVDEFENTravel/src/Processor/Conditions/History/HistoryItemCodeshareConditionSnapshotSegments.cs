@@ -56,7 +56,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             var data = GetData<Data>(historyEvent);
             // If the data cannot be read, title is null and the quotes in the title come out
             // empty.
-            var title = data?.GetTitle(context: historyEvent.GetScheme(context));
+            var title = data?.GetTitle(scheme: historyEvent.GetScheme(context));
             return $"Segments data from historical snapshot for \"{title}\".";
         }
 

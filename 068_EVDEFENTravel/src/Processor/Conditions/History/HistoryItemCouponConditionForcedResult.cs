@@ -45,7 +45,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             // Unreadable data still yields a generic title instead of null, so the entry stays
             // visible.
             if (data == null) return "Condition is disabled.";
-            var title = data.GetTitle(context: historyEvent.GetScheme(context));
+            var title = data.GetTitle(scheme: historyEvent.GetScheme(context));
             // Long titles are cut to 50 characters for the headline; the stored title may be up to
             // 75.
             if (title?.Length > 50)

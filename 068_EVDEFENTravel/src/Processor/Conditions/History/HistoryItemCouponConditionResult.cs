@@ -31,7 +31,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         {
             var data = GetData<Data>(historyEvent);
             if (data == null) return "Condition check completed.";
-            var title = data.GetTitle(context: historyEvent.GetScheme(context));
+            var title = data.GetTitle(scheme: historyEvent.GetScheme(context));
             // The headline shortens titles over 50 characters; ShowDetails then repeats the full
             // title so nothing is lost.
             if (title?.Length > 50)
@@ -58,7 +58,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                 // helper takes an array.
                 HistoryItemConditionResultEx.DisplayCheckResult(b, new[] { data.CheckResults }, 0, historyEvent.GetScheme(context));
             }
-            var title = data.GetTitle(context: historyEvent.GetScheme(context));
+            var title = data.GetTitle(scheme: historyEvent.GetScheme(context));
             // The full title is added only when the headline had to shorten it.
             if (title?.Length > 50) b.AppendFormat("\nCondition title: {0}", title);
             return b.ToString();

@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             // Line breaks are replaced with spaces so a multi-line title stays on one headline
             // line; unlike the basic result entry, the title is not shortened to 50 characters
             // here.
-            var title = data?.GetTitle(context: historyEvent.GetScheme(context))?.ReplaceAll(new[] { '\n', '\r' }, ' ');
+            var title = data?.GetTitle(scheme: historyEvent.GetScheme(context))?.ReplaceAll(new[] { '\n', '\r' }, ' ');
             return data.Result
                 ? $"\"{title}\" condition is fulfilled for {data.TicketNo}."
                 : $"\"{title}\" condition is not fulfilled for {data.TicketNo}.";

@@ -48,7 +48,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 				Gds = gds,
 				Remarks = remarks,
 				ConditionData = data
-			}, cancellationToken: ct);
+			}, ct: ct);
 		}
 		#endregion
 

@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             // The condition name is stored only when the scheme cannot resolve the condition by
             // id. It is cut to 75 characters, so an entry whose condition left the scheme still
             // has a title.
-            FastRecord(context: context, id: Id, itemClass: ItemClass, null, new Data
+            FastRecord(context: context, eventNumber: Id, eventClass: ItemClass, null, new Data
             {
                 ConditionId = condition.Id,
                 Title = CanFindConditionInScheme(context, condition.Id)

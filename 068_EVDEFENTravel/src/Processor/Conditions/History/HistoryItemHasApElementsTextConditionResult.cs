@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         {
             // Elements are copied into an array so the stored entry does not depend on a lazy
             // sequence evaluated later.
-            FastRecord(context: context, id: Id, itemClass: ItemClass, null, new Data
+            FastRecord(context: context, eventNumber: Id, eventClass: ItemClass, null, new Data
             {
                 ConditionId = condition.Id,
                 Elements = elements.ToArray(),

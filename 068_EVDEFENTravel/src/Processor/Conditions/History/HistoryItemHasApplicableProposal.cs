@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         {
             // The ticket is captured as a visualizer at record time. The booking is kept only by
             // id and loaded again when details are shown.
-            FastRecord(context: context, id: Id, itemClass: ItemClass, null, new Data
+            FastRecord(context: context, eventNumber: Id, eventClass: ItemClass, null, new Data
             {
                 ConditionId = conditionId,
                 GdsBookingId = book.GdsBookingId,
@@ -39,7 +39,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         {
             // The ticket is captured as a visualizer at record time. The booking is kept only by
             // id and loaded again when details are shown.
-            await FastRecordAsync(context: context, id: Id, itemClass: ItemClass, null, new Data
+            await FastRecordAsync(context: context, eventNumber: Id, eventClass: ItemClass, null, new Data
             {
                 ConditionId = conditionId,
                 GdsBookingId = book.GdsBookingId,

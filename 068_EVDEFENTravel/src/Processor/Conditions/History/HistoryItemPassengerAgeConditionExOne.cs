@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                 Result = result
             };
             return FastRecordAsync(context, Id, ItemClass, 
-                externalSessionDescriptor: null, data: data, ct);
+                gdsSession: null, data: data, ct);
         }
         #endregion
 

@@ -46,7 +46,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             {
                 Ages = PassengerAgesVisualizer.Create(context, book, paxAges)
             };
-            return FastRecordAsync(context, Id, ItemClass, externalSessionDescriptor: null, data: data, ct);
+            return FastRecordAsync(context, Id, ItemClass, gdsSession: null, data: data, ct);
         }
 
         #endregion

@@ -51,7 +51,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                 Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75, expandIfSingleWord: true),
                 Paxes = PassengersVisualizer.Create(selected, passengers)
             };
-            return FastRecordAsync(context, Id, ItemClass, externalSessionDescriptor: null, data: data, ct);
+            return FastRecordAsync(context, Id, ItemClass, gdsSession: null, data: data, ct);
         }
 
         #endregion

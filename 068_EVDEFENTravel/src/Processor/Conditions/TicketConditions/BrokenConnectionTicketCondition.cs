@@ -158,7 +158,7 @@ public class BrokenConnectionTicketCondition : TicketCondition
                 throw new BreakProcessingException(DisplayName, historyEvent.ToString(context));
             }
 
-            await HistoryItemBrokenConnectionTicketConditionNoWork.RecordAsync(context, session, this, book.GetAllFlightSegments(context, false), noWorkBehaviour: NoWorkBehaviour, ct: ct).ConfigureAwait(false);
+            await HistoryItemBrokenConnectionTicketConditionNoWork.RecordAsync(context, session, this, book.GetAllFlightSegments(context, false), ambiguousBehaviour: NoWorkBehaviour, ct: ct).ConfigureAwait(false);
             // Only Ok passes. Fail and any other value reject the ticket.
             return NoWorkBehaviour == AmbiguousBehaviourEnum.Ok ? True : False;
         }

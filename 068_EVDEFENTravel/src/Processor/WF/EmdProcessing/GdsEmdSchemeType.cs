@@ -648,7 +648,7 @@ public class GdsEmdSchemeType : SchemeType
         if (mainItem is null)
         {
             Log.Error("AlternativeFatalStopNotification: Cannot find main item with ID={MainItemId}", schemeInstance.MainItemId);
-            HistoryItemNoMainItemInContext.Record(context, "Alternative fatal notification", schemeInstance);
+            await HistoryItemNoMainItemInContext.RecordAsync(context, "Alternative fatal notification", schemeInstance, CancellationToken.None).ConfigureAwait(false);
             return false;
         }
 
@@ -669,7 +669,7 @@ public class GdsEmdSchemeType : SchemeType
             if (!sessionData.Ok)
             {
                 Log.Error("AlternativeFatalStopNotification: SessionData == null");
-                HistoryItemNoGdsSession.Record(context, "Alternative fatal notification", sessionData.Error.ErrorMsg);
+                await HistoryItemNoGdsSession.RecordAsync(context, "Alternative fatal notification", sessionData.Error.ErrorMsg, CancellationToken.None).ConfigureAwait(false);
                 return false;
             }
 
@@ -681,7 +681,7 @@ public class GdsEmdSchemeType : SchemeType
                 if (!await gdsSession.IgnoreAndFlushAaaAsync(context, CancellationToken.None).ConfigureAwait(false))
                 {
                     Log.Error("AlternativeFatalStopNotification: Cannot ignore. {Error}", gdsSession.LastAnalyzedError);
-                    HistoryItemIgnoreAndFlushError.Record(context, gdsSession, "Alternative fatal notification", gdsSession.LastCommandError);
+                    await HistoryItemIgnoreAndFlushError.RecordAsync(context, gdsSession, "Alternative fatal notification", gdsSession.LastCommandError, CancellationToken.None).ConfigureAwait(false);
                     return false;
                 }
             }
@@ -692,7 +692,7 @@ public class GdsEmdSchemeType : SchemeType
             if (!res || (gdsSession.LastAnalyzedError != null && gdsSession.LastAnalyzedError.ErrorResult != AnalyzeErrorResult.OK))
             {
                 Log.Error("AlternativeFatalStopNotification: Cannot load booking. {Error}", gdsSession.LastAnalyzedError);
-                HistoryItemLoadPnrError.Record(context, gdsSession, "Alternative fatal notification", booking.PNR, gdsSession.LastCommandError);
+                await HistoryItemLoadPnrError.RecordAsync(context, gdsSession, "Alternative fatal notification", booking.PNR, gdsSession.LastCommandError, CancellationToken.None).ConfigureAwait(false);
                 return false;
             }
 
@@ -722,15 +722,15 @@ public class GdsEmdSchemeType : SchemeType
             if (answer is null || answer.State != ActionStateEnum.Success)
             {
                 Log.Error("AlternativeFatalStopNotification: Cannot place to queue. {Error}", answer?.ErrorInfo ?? gdsSession.LastAnalyzedError?.ErrorMsg);
-                HistoryItemPlaceToQueueError.Record(context, gdsSession, "Alternative fatal notification", officeId, ErrorQueueNumber.Value, ErrorCategoryId, answer?.ErrorInfo ?? gdsSession.LastAnalyzedError?.ErrorMsg);
+                await HistoryItemPlaceToQueueError.RecordAsync(context, gdsSession, "Alternative fatal notification", officeId, ErrorQueueNumber.Value, ErrorCategoryId, answer?.ErrorInfo ?? gdsSession.LastAnalyzedError?.ErrorMsg, CancellationToken.None).ConfigureAwait(false);
             }
             else
             {
                 Log.Information(
                     "AlternativeFatalStopNotification: Fatal stop notification is done through queue {Pcc}/{ErrorQueueNumber}:{ErrorCategoryId}",
                     officeId, ErrorQueueNumber, ErrorCategoryId);
-                HistoryItemFatalStopQueueNotified.Record(context, gdsSession, "Alternative fatal notification", officeId, ErrorQueueNumber.Value,
-                                                         ErrorCategoryId);
+                await HistoryItemFatalStopQueueNotified.RecordAsync(context, gdsSession, "Alternative fatal notification", officeId, ErrorQueueNumber.Value,
+                                                         ErrorCategoryId, CancellationToken.None).ConfigureAwait(false);
             }
 
             return answer?.State == ActionStateEnum.Success;
@@ -740,8 +740,8 @@ public class GdsEmdSchemeType : SchemeType
             Log.Error(e, "AlternativeFatalStopNotification");
             // Any exception, including one from opening the session, is logged and recorded, and
             // the method returns false. gdsSession may still be null at this point.
-            HistoryItemFatalStopQueueNotifyException.Record(context, gdsSession, "Alternative fatal notification",
-                                                            ErrorOfficeId ?? OperationalPcc, ErrorQueueNumber.Value, ErrorCategoryId, e.Message);
+            await HistoryItemFatalStopQueueNotifyException.RecordAsync(context, gdsSession, "Alternative fatal notification",
+                                                            ErrorOfficeId ?? OperationalPcc, ErrorQueueNumber.Value, ErrorCategoryId, e.Message, CancellationToken.None).ConfigureAwait(false);
         }
 
         return false;

@@ -38,7 +38,7 @@ public class HistoryItemActualValue : HistoryItemBase
             }
         }
         var data = new Data { Gds = book.GdsType, Pqs = pqVisualizers.ToArray() };
-        FastRecord(context, id: Id, itemClass: ItemClass, gdsSession, data);
+        FastRecord(context, eventNumber: Id, eventClass: ItemClass, gdsSession, data);
     }
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {

@@ -26,7 +26,7 @@ public class HistoryItemAfterEmailPqIncrease : HistoryItemBase
     {
         var data = new Data { Gds = gdsSession.GDSType, HistoryTitle = historyTitle, Increase = operatorIncrease,
             Pqs = pqs };
-        FastRecord(context, id: Id, itemClass: ItemClass, gdsSession, data);
+        FastRecord(context, eventNumber: Id, eventClass: ItemClass, gdsSession, data);
     }
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {

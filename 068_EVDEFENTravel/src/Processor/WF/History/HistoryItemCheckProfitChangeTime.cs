@@ -23,13 +23,13 @@ public class HistoryItemCheckProfitChangeTime : HistoryItemBase
     public static void Record(DataContext context, DateTime newTime, string ticketNo)
     {
         var data = new Data { NewTime = newTime, TicketNo = ticketNo };
-        FastRecord(context, id: Id, itemClass: ItemClass, null, data);
+        FastRecord(context, eventNumber: Id, eventClass: ItemClass, null, data);
     }
 
     public static async Task RecordAsync(DataContext context, DateTime newTime, string ticketNo, CancellationToken ct = default)
     {
         var data = new Data { NewTime = newTime, TicketNo = ticketNo };
-        await FastRecordAsync(context, id: Id, itemClass: ItemClass, null, data, ct: ct).ConfigureAwait(false);
+        await FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass, null, data, ct: ct).ConfigureAwait(false);
     }
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {

@@ -26,25 +26,25 @@ public class HistoryItemCheckProfitError : HistoryItemBase
     {
         // Keeps only the instance's main item error; Details is left null.
         var data = new Data { Error = instance.GetMainItemError };
-        FastRecord(context, id: Id, itemClass: ItemClass, null, data);
+        FastRecord(context, eventNumber: Id, eventClass: ItemClass, null, data);
     }
 
     public static async Task RecordAsync(DataContext context, SchemeInstance instance, CancellationToken ct = default)
     {
         // Keeps only the instance's main item error; Details is left null.
         var data = new Data { Error = instance.GetMainItemError };
-        await FastRecordAsync(context, id: Id, itemClass: ItemClass, null, data, ct: ct).ConfigureAwait(false);
+        await FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass, null, data, ct: ct).ConfigureAwait(false);
     }
     public static void Record(DataContext context, string error, string? details)
     {
         var data = new Data { Error = error, Details = details };
-        FastRecord(context, id: Id, itemClass: ItemClass, null, data);
+        FastRecord(context, eventNumber: Id, eventClass: ItemClass, null, data);
     }
 
     public static async Task RecordAsync(DataContext context, string error, string? details, CancellationToken ct = default)
     {
         var data = new Data { Error = error, Details = details };
-        await FastRecordAsync(context, id: Id, itemClass: ItemClass, null, data, ct: ct).ConfigureAwait(false);
+        await FastRecordAsync(context, eventNumber: Id, eventClass: ItemClass, null, data, ct: ct).ConfigureAwait(false);
     }
     protected override string? OnGetShortError(DataContext context, HistoryEvent historyEvent)
     {

@@ -23,7 +23,7 @@ public class HistoryItemCompareCouponSegmentsException : HistoryItemBase
     {
         var data = new Data { Error = error };
         // The session is not passed on, so the entry is recorded without session data.
-        return RecordAsync(context, id: Id, itemClass: ItemClass, null, data, ct);
+        return RecordAsync(context, eventNumber: Id, eventClass: ItemClass, null, data, ct);
     }
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {

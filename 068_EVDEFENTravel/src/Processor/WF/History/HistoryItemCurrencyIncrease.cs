@@ -27,7 +27,7 @@ public class HistoryItemCurrencyIncrease : HistoryItemBase
             HistoryTitle = historyTitle,
             TotalIncrease = totalIncrease
         };
-        FastRecord(context, id: Id, itemClass: ItemClass, gdsSession, data);
+        FastRecord(context, eventNumber: Id, eventClass: ItemClass, gdsSession, data);
     }
     protected override SpecialIndicatorEnum? OnGetSpecialIndicator(HistoryEvent historyEvent)
     {

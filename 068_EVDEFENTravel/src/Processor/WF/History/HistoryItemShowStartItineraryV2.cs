@@ -56,11 +56,11 @@ public class HistoryItemShowStartItineraryV2: HistoryItemStepBase
 
         await HistoryItemBase.FastRecordAsync(
             context: context,
-            id: Id,
-            itemClass: ItemClass,
+            eventNumber: Id,
+            eventClass: ItemClass,
             gdsSession: gdsSession,
-            dataObject: data,
-            cancellationToken: ct
+            data: data,
+            ct: ct
         ).ConfigureAwait(false);
     }
 

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using System.Linq;
 using BrivoLio;
 using BrivoLio.History;
@@ -43,6 +45,22 @@ namespace EVDEFEN.Travel.Processor.WF.History
                 ToVoid = toVoid,
                 Error = error
             });
+        }
+
+        public static Task RecordAsync(
+            DataContext context,
+            GdsSession gdsSession,
+            GdsActionStepBase step,
+            string[] toVoid,
+            string error, CancellationToken ct = default)
+        {
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                StepId = step.Id,
+                Gds = gdsSession.GDSType,
+                ToVoid = toVoid,
+                Error = error
+            }, ct);
         }
 
         protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)

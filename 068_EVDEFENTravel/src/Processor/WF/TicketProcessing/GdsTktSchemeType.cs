@@ -621,7 +621,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
             if (mainItem == null)
             {
                 Log.Error("AlternativeFatalStopNotification: Cannot find main item with ID={MainItemId}", schemeInstance.MainItemId);
-                HistoryItemNoMainItemInContext.Record(context, "Alternative fatal notification", schemeInstance);
+                await HistoryItemNoMainItemInContext.RecordAsync(context, "Alternative fatal notification", schemeInstance, CancellationToken.None).ConfigureAwait(false);
                 return false;
             }
             // No cancellation is used, so the notification is not abandoned partway.
@@ -639,7 +639,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
                     if (!sessionCreationResult.Ok)
                     {
                         Log.Error("AlternativeFatalStopNotification: SessionData == null");
-                        HistoryItemNoGdsSession.Record(context, "Alternative fatal notification", sessionCreationResult.Error.ErrorMsg);
+                        await HistoryItemNoGdsSession.RecordAsync(context, "Alternative fatal notification", sessionCreationResult.Error.ErrorMsg, ct).ConfigureAwait(false);
                         return false;
                     }
                     session = sessionCreationResult.Session;
@@ -650,14 +650,14 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
                         if (await session.IgnoreAndFlushAaaAsync(context, ct).ConfigureAwait(false) == false)
                         {
                             Log.Error("AlternativeFatalStopNotification: Cannot ignore. {Error}", session.LastAnalyzedError);
-                            HistoryItemIgnoreAndFlushError.Record(context, session, "Alternative fatal notification", session.LastCommandError);
+                            await HistoryItemIgnoreAndFlushError.RecordAsync(context, session, "Alternative fatal notification", session.LastCommandError, ct).ConfigureAwait(false);
                             return false;
                         }
                     }
                     if (!await session.LoadPnrIntoAaaAsync(context, book.PNR, ct).ConfigureAwait(false) || (session.LastAnalyzedError != null && session.LastAnalyzedError.ErrorResult != GdsErrorResultEnum.NoError))
                     {
                         Log.Error("AlternativeFatalStopNotification: Cannot load booking. {Error}", session.LastAnalyzedError);
-                        HistoryItemLoadPnrError.Record(context, session, "Alternative fatal notification", book.PNR, session.LastCommandError);
+                        await HistoryItemLoadPnrError.RecordAsync(context, session, "Alternative fatal notification", book.PNR, session.LastCommandError, ct).ConfigureAwait(false);
                         return false;
                     }
 
@@ -679,12 +679,12 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
                     if (queueActionResult.State != ActionStateEnum.Ok)
                     {
                         Log.Error("AlternativeFatalStopNotification: Cannot place to queue. {Error}", queueActionResult.ErrorInfo ?? session.LastAnalyzedError?.ErrorMsg);
-                        HistoryItemPlaceToQueueError.Record(context, session, "Alternative fatal notification", pcc, ErrorQueueNumber.Value, ErrorCategoryId, queueActionResult.ErrorInfo ?? session.LastAnalyzedError?.ErrorMsg);
+                        await HistoryItemPlaceToQueueError.RecordAsync(context, session, "Alternative fatal notification", pcc, ErrorQueueNumber.Value, ErrorCategoryId, queueActionResult.ErrorInfo ?? session.LastAnalyzedError?.ErrorMsg, ct).ConfigureAwait(false);
                     }
                     else
                     {
                         Log.Information("AlternativeFatalStopNotification: Fatal stop notification is done through queue {Pcc}/{ErrorQueueNumber}:{ErrorCategoryId}.", pcc, ErrorQueueNumber, ErrorCategoryId);
-                        HistoryItemFatalStopQueueNotified.Record(context, session, "Alternative fatal notification", pcc, ErrorQueueNumber.Value, ErrorCategoryId);
+                        await HistoryItemFatalStopQueueNotified.RecordAsync(context, session, "Alternative fatal notification", pcc, ErrorQueueNumber.Value, ErrorCategoryId, ct).ConfigureAwait(false);
                     }
                     return queueActionResult.State == ActionStateEnum.Ok;
                 }
@@ -692,7 +692,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
                 {
                     // Any exception is logged and recorded, and the method returns false.
                     Log.Error(ex, "AlternativeFatalStopNotification");
-                    HistoryItemFatalStopQueueNotifyException.Record(context, session, "Alternative fatal notification", ErrorOfficeId ?? OperationalPcc, ErrorQueueNumber.Value, ErrorCategoryId, ex.Message);
+                    await HistoryItemFatalStopQueueNotifyException.RecordAsync(context, session, "Alternative fatal notification", ErrorOfficeId ?? OperationalPcc, ErrorQueueNumber.Value, ErrorCategoryId, ex.Message, ct).ConfigureAwait(false);
                 }
             }
             return false;
