@@ -67,5 +67,7 @@ namespace webservices.travelport {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("http://www.travelport.com/schema/hotel_v53_0:HotelStay")]
         HotelStay,
+        // the names below are used by callers in this tree
+        BaggageAllowanceRefID = 15,
     }
 }

@@ -10,7 +10,8 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string element;
+        [System.Xml.Serialization.XmlElementAttribute("element")]
+        public ElementIdentificationType4[] element;
 
         /// <remarks/>
         public string entryType;

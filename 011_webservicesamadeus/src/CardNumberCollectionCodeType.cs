@@ -12,5 +12,7 @@ namespace webservices.amadeus
 
         /// <remarks/>
         S,
+        // the names below are used by callers in this tree
+        PaymentCardDetailsProvidedInSecurePaymentStructure = 2,
     }
 }

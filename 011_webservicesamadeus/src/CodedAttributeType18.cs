@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public CodedAttributeInformationType2 attributeDetails;
+        public CodedAttributeInformationType20 attributeDetails;
     }
 }

@@ -10,7 +10,8 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string discountPenaltyDetails;
+        [System.Xml.Serialization.XmlElementAttribute("discountPenaltyDetails")]
+        public DiscountPenaltyMonetaryInformationType4[] discountPenaltyDetails;
 
         /// <remarks/>
         public string discountPenaltyQualifier;

@@ -8,5 +8,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
     public partial class ExtendedRemarkType
     {
+
+        /// <remarks/>
+        public MiscellaneousRemarkType_210666C4 structuredRemark;
     }
 }

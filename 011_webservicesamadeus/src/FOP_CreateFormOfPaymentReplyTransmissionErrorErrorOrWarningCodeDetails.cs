@@ -8,5 +8,7 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TFOPCR_19_2_1A")]
     public partial class FOP_CreateFormOfPaymentReplyTransmissionErrorErrorOrWarningCodeDetails
     {
+        /// <remarks/>
+        public FOP_CreateFormOfPaymentReplyTransmissionErrorErrorOrWarningCodeDetailsErrorDetails errorDetails;
     }
 }

@@ -24,6 +24,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("segmentInformation")]
-        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupSegmentInformation[] segmentInformation;
+        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupSegmentInformation segmentInformation;
     }
 }

@@ -11,6 +11,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("flightInformation")]
-        public Fare_MasterPricerTravelBoardSearchReplyFlightIndexGroupOfFlightsFlightDetailsFlightInformation[] flightInformation;
+        public Fare_MasterPricerTravelBoardSearchReplyFlightIndexGroupOfFlightsFlightDetailsFlightInformation flightInformation;
     }
 }

@@ -11,6 +11,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("flightProposal")]
-        public string[] flightProposal;
+        public Fare_MasterPricerTravelBoardSearchReplyFlightIndexGroupOfFlightsPropFlightGrDetailFlightProposal[] flightProposal;
     }
 }

@@ -14,10 +14,10 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("paxFareProduct")]
-        public string[] paxFareProduct;
+        public Fare_MasterPricerTravelBoardSearchReplyRecommendationPaxFareProduct[] paxFareProduct;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("segmentFlightRef")]
-        public string[] segmentFlightRef;
+        public Fare_MasterPricerTravelBoardSearchReplyRecommendationSegmentFlightRef[] segmentFlightRef;
     }
 }

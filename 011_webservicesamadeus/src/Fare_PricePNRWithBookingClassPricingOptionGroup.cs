@@ -41,6 +41,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("taxInformation")]
-        public Fare_PricePNRWithBookingClassPricingOptionGroupTaxInformation[] taxInformation;
+        public DutyTaxFeeDetailsType3[] taxInformation;
     }
 }

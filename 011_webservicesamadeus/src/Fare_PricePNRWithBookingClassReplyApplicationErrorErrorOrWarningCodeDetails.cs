@@ -8,5 +8,7 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TPCBRR_18_1_1A")]
     public partial class Fare_PricePNRWithBookingClassReplyApplicationErrorErrorOrWarningCodeDetails
     {
+        /// <remarks/>
+        public Fare_PricePNRWithBookingClassReplyApplicationErrorErrorOrWarningCodeDetailsErrorDetails errorDetails;
     }
 }

@@ -10,13 +10,13 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string carrierInformation;
+        public Fare_PricePNRWithLowestFarePricingOptionGroupCarrierInformation carrierInformation;
 
         /// <remarks/>
-        public string currency;
+        public Fare_PricePNRWithLowestFarePricingOptionGroupCurrency currency;
 
         /// <remarks/>
-        public string locationInformation;
+        public Fare_PricePNRWithLowestFarePricingOptionGroupLocationInformation locationInformation;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("optionDetail")]
@@ -27,10 +27,10 @@ namespace webservices.amadeus
         public Fare_PricePNRWithLowestFarePricingOptionGroupReferenceDetails[] paxSegTstReference;
 
         /// <remarks/>
-        public string penDisInformation;
+        public Fare_PricePNRWithLowestFarePricingOptionGroupPenDisInformation penDisInformation;
 
         /// <remarks/>
-        public string pricingOptionKey;
+        public Fare_PricePNRWithLowestFarePricingOptionGroupPricingOptionKey pricingOptionKey;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("taxInformation")]

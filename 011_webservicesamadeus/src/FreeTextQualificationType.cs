@@ -12,5 +12,11 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute()]
         public string type;
+
+        /// <remarks/>
+        public string subjectQualifier;
+
+        /// <remarks/>
+        public string companyId;
     }
 }

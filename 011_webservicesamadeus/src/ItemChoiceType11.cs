@@ -29,5 +29,7 @@ namespace webservices.amadeus
         RetailPartner,
         
         TravelAgency,
+        // the names below are used by callers in this tree
+        TravelAgencyID = 9,
     }
 }

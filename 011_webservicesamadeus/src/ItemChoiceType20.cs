@@ -15,5 +15,7 @@ namespace webservices.amadeus
         MediaItemReference,
         
         MediaLink,
+        // the names below are used by callers in this tree
+        Class = 2,
     }
 }

@@ -10,45 +10,45 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivCommission2 commission;
+        public CommissionElementType2 commission;
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivElementManagementData2 elementManagementData;
+        public ElementManagementSegmentType13 elementManagementData;
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivExtendedRemark1 extendedRemark;
+        public ExtendedRemarkType3 extendedRemark;
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivFareElement2 fareElement;
+        public FareElementsType2 fareElement;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("fopExtension")]
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivFopExtension2[] fopExtension;
+        public MarketSpecificDataType2[] fopExtension;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("fop", IsNullable = false)]
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivFop2[] formOfPayment;
+        public FormOfPaymentDetailsTypeI10[] formOfPayment;
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivFreetextData2 freetextData;
+        public LongFreeTextType4 freetextData;
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivMiscellaneousRemark2 miscellaneousRemark;
+        public MiscellaneousRemarksType4 miscellaneousRemark;
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivOptionElement2 optionElement;
+        public OptionElementType4 optionElement;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("reference", IsNullable = false)]
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivReference2[] referenceForDataElement;
+        public ReferencingDetailsType23[] referenceForDataElement;
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivServiceRequest2 serviceRequest;
+        public SpecialRequirementsDetailsTypeI4 serviceRequest;
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivTicketElement2 ticketElement;
+        public TicketElementType4 ticketElement;
 
         /// <remarks/>
-        public PNR_AddMultiElementsDataElementsMasterDataElementsIndivTourCode2 tourCode;
+        public TourCodeType2 tourCode;
     }
 }

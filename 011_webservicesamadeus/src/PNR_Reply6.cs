@@ -45,5 +45,15 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("tstData")]
         public PNR_ReplyTstData10[] tstData;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("statusInformation", IsNullable=false)]
+        public StatusDetailsType_311686C1[] pnrHeaderTag;
+
+        /// <remarks/>
+        public PNR_Reply6SbrCreationPosDetails sbrCreationPosDetails;
+
+        /// <remarks/>
+        public PNR_Reply6TechnicalData technicalData;
     }
 }

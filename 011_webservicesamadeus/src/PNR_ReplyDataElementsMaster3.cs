@@ -11,6 +11,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("dataElementsIndiv")]
-        public PNR_ReplyDataElementsMasterDataElementsIndiv2[] dataElementsIndiv;
+        public PNR_ReplyDataElementsMasterDataElementsIndiv[] dataElementsIndiv;
     }
 }

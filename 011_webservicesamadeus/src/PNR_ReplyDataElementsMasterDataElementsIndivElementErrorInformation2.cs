@@ -11,5 +11,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public PNR_ReplyDataElementsMasterDataElementsIndivElementErrorInformation2ErrorOrWarningCodeDetails errorOrWarningCodeDetails;
+
+        /// <remarks/>
+        public PNR_ReplyDataElementsMasterDataElementsIndivElementErrorInformation2ErrorWarningDescription errorWarningDescription;
     }
 }

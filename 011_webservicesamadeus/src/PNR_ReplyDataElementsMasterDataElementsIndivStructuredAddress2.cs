@@ -11,7 +11,7 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("address")]
-        public string[] address;
+        public PNR_ReplyDataElementsMasterDataElementsIndivStructuredAddress2Address[] address;
 
         /// <remarks/>
         public string informationType;

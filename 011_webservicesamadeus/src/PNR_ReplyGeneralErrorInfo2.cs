@@ -11,5 +11,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public PNR_ReplyGeneralErrorInfo2ErrorOrWarningCodeDetails errorOrWarningCodeDetails;
+
+        /// <remarks/>
+        public PNR_ReplyGeneralErrorInfo2ErrorWarningDescription errorWarningDescription;
     }
 }

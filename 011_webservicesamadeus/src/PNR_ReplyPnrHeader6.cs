@@ -13,6 +13,7 @@ namespace webservices.amadeus
         public PNR_ReplyPnrHeader6PnrHeaderInfo pnrHeaderInfo;
 
         /// <remarks/>
-        public PNR_ReplyPnrHeader6ReservationInfo reservationInfo;
+        [System.Xml.Serialization.XmlArrayItemAttribute("reservation", IsNullable=false)]
+        public ReservationControlInformationDetailsType6[] reservationInfo;
     }
 }

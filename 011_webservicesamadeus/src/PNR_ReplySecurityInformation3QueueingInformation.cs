@@ -11,6 +11,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("queueingOfficeId")]
-        public string[] queueingOfficeId;
+        public string queueingOfficeId;
     }
 }

@@ -14,6 +14,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("marriageDetail")]
-        public string[] marriageDetail;
+        public PNR_ReplySegmentGroupingInfo3MarriageDetail[] marriageDetail;
     }
 }

@@ -10,7 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public RelatedLocationOneIdentificationType firstLocationDetails;
+        public RelatedLocationOneIdentificationType2 firstLocationDetails;
 
         /// <remarks/>
         public string locationType;

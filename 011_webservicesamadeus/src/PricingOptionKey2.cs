@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public PricingOptionKey2PricingOptionKey pricingOptionKey;
+        public string pricingOptionKey;
     }
 }

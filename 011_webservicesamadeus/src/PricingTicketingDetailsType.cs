@@ -10,6 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string pricingTicketing;
+        [System.Xml.Serialization.XmlElementAttribute("pricingTicketing")]
+        public string[] pricingTicketing;
     }
 }

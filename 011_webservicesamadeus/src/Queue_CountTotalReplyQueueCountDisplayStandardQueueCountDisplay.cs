@@ -11,7 +11,7 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("categoryAndCount")]
-        public string[] categoryAndCount;
+        public Queue_CountTotalReplyQueueCountDisplayStandardQueueCountDisplayCategoryAndCount[] categoryAndCount;
 
         /// <remarks/>
         public Queue_CountTotalReplyQueueCountDisplayStandardQueueCountDisplayQueueName queueName;

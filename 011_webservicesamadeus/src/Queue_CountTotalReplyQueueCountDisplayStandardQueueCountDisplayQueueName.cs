@@ -8,5 +8,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/QCSDRR_13_1_1A")]
     public partial class Queue_CountTotalReplyQueueCountDisplayStandardQueueCountDisplayQueueName
     {
+
+        /// <remarks/>
+        public Queue_CountTotalReplyQueueCountDisplayStandardQueueCountDisplayQueueNameReferenceDetails referenceDetails;
     }
 }

@@ -8,5 +8,7 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TSRQRR_10_1_1A")]
     public partial class SalesReports_DisplayQueryReportReplyErrorGroupErrorOrWarningCodeDetails
     {
+        /// <remarks/>
+        public SalesReports_DisplayQueryReportReplyErrorGroupErrorOrWarningCodeDetailsErrorDetails errorDetails;
     }
 }

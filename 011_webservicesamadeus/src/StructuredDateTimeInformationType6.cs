@@ -13,6 +13,6 @@ namespace webservices.amadeus
         public string businessSemantic;
 
         /// <remarks/>
-        public StructuredDateTimeType2 dateTime;
+        public StructuredDateTimeType8 dateTime;
     }
 }

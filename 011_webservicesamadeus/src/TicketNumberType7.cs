@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public TicketNumberDetailsType1 documentDetails;
+        public TicketNumberDetailsType5 documentDetails;
     }
 }

@@ -11,5 +11,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public Ticket_CancelDocumentReplyTransactionResultsErrorGroupErrorOrWarningCodeDetails errorOrWarningCodeDetails;
+
+        /// <remarks/>
+        public Ticket_CancelDocumentReplyTransactionResultsErrorGroupErrorWarningDescription errorWarningDescription;
     }
 }

@@ -11,6 +11,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string psaList;
+        [System.Xml.Serialization.XmlElementAttribute("psaList")]
+        public Ticket_CreateTSTFromPricingPsaList[] psaList;
     }
 }

@@ -12,6 +12,9 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("tstList")]
-        public string[] tstList;
+        public Ticket_CreateTSTFromPricingReplyTstList[] tstList;
+
+        /// <remarks/>
+        public Ticket_CreateTSTFromPricingReplyApplicationError applicationError;
     }
 }

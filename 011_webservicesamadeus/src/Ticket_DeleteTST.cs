@@ -14,6 +14,7 @@ namespace webservices.amadeus
         public CodedAttributeType18 deleteMode;
 
         /// <remarks/>
-        public string psaList;
+        [System.Xml.Serialization.XmlElementAttribute("psaList")]
+        public Ticket_DeleteTSTPsaList[] psaList;
     }
 }

@@ -9,5 +9,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/TTSTDR_04_1_1A", IsNullable=false)]
     public partial class Ticket_DeleteTSTReply
     {
+
+        /// <remarks/>
+        public Ticket_DeleteTSTReplyApplicationError applicationError;
     }
 }

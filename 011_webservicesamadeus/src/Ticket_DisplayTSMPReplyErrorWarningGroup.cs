@@ -11,5 +11,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public Ticket_DisplayTSMPReplyErrorWarningGroupErrorWarningDescription errorWarningDescription;
+
+        /// <remarks/>
+        public Ticket_DisplayTSMPReplyErrorWarningGroupErrorOrWarningCodeDetails errorOrWarningCodeDetails;
     }
 }

@@ -10,7 +10,10 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
+        public Ticket_DisplayTSTReplyFareListFareDataInformationFareDataMainInformation fareDataMainInformation;
+
+        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("fareDataSupInformation")]
-        public string[] fareDataSupInformation;
+        public Ticket_DisplayTSTReplyFareListFareDataInformationFareDataSupInformation[] fareDataSupInformation;
     }
 }

@@ -17,7 +17,7 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("fareQualifier")]
-        public string[] fareQualifier;
+        public Ticket_DisplayTSTReplyFareListSegmentInformationFareQualifier[] fareQualifier;
 
         /// <remarks/>
         public Ticket_DisplayTSTReplyFareListSegmentInformationSegDetails segDetails;
@@ -31,6 +31,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("validityInformation")]
-        public string[] validityInformation;
+        public Ticket_DisplayTSTReplyFareListSegmentInformationValidityInformation[] validityInformation;
     }
 }

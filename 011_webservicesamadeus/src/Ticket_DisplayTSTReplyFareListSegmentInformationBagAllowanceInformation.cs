@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string bagAllowanceDetails;
+        public Ticket_DisplayTSTReplyFareListSegmentInformationBagAllowanceInformationBagAllowanceDetails bagAllowanceDetails;
     }
 }

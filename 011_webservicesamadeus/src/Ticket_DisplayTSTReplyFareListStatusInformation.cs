@@ -14,6 +14,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("otherStatusDetails")]
-        public string[] otherStatusDetails;
+        public Ticket_DisplayTSTReplyFareListStatusInformationFirstStatusDetails[] otherStatusDetails;
     }
 }

@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string fareDataMainInformation;
+        public Ticket_DisplayTSTReplyFareListTaxInformationAmountDetailsFareDataMainInformation fareDataMainInformation;
     }
 }

@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string nextListInformation;
+        public Ticket_DisplayTSTScrollingInformationNextListInformation nextListInformation;
     }
 }

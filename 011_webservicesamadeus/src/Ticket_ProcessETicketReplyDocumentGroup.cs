@@ -27,8 +27,8 @@ namespace webservices.amadeus
         public PricingTicketingSubsequentTypeI pricingInfo;
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("reservationInfo")]
-        public string[] reservationInfo;
+        [System.Xml.Serialization.XmlArrayItemAttribute("reservation", IsNullable=false)]
+        public Ticket_ProcessETicketReplyDocumentGroupReservationInfoReservation[] reservationInfo;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("taxInfo")]

@@ -11,6 +11,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string deadIndicator;
+        public Ticket_RetrieveListOfTSMDeadIndicator deadIndicator;
     }
 }

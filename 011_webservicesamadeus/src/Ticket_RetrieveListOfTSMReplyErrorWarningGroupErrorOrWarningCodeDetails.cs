@@ -8,5 +8,7 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TTSLRR_09_1_1A")]
     public partial class Ticket_RetrieveListOfTSMReplyErrorWarningGroupErrorOrWarningCodeDetails
     {
+        /// <remarks/>
+        public Ticket_RetrieveListOfTSMReplyErrorWarningGroupErrorOrWarningCodeDetailsErrorDetails errorDetails;
     }
 }

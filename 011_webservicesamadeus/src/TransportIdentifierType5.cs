@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public CompanyIdentificationTypeI_222513C2 companyIdentification;
+        public CompanyIdentificationTypeI9 companyIdentification;
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace webservices.amadeus
 {
-    public class Travel_Management_Binding
+    public partial class Travel_Management_Binding
     {
         /// <summary>
         /// Every *ServiceName constant holds the same value, and none of the methods shown read

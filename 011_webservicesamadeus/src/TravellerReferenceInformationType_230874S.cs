@@ -10,7 +10,8 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string ptc;
+        [System.Xml.Serialization.XmlElementAttribute("ptc")]
+        public string[] ptc;
 
         /// <remarks/>
         public TravellerSurnameInformationType_260693C traveller;

@@ -24,7 +24,7 @@ namespace SoapWebServices.Telvonia.Ndc21 {
         /// </summary>
         public string Url = "http://localhost:8880/xmlts";
 
-        public async Task<FlxTransactionResponse2> FlxTransactionAsync(SoapClient client, FlxTransaction2 request, TransactionControl transactionControl, SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state, CancellationToken ct) {
+        public async Task<FlxTransactionResponse2> FlxTransactionAsync(SoapClient client, FlxTransaction2 request, TransactionControl transactionControl, SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state, CancellationToken ct = default) {
             // Only transactionControl travels as a header, so any other header data has to go
             // inside it.
             var headers = new SoapHeader[] {

@@ -20,6 +20,7 @@ using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.DataFabric;
+using Place = EVDEFEN.Travel.DataFabric.Place;
 using EVDEFEN.Travel.DataFabric.Gds;
 
 

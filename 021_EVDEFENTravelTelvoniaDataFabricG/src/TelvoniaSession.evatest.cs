@@ -9,6 +9,7 @@ using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
+using Place = EVDEFEN.Travel.DataFabric.Place;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.History;
 using EVDEFEN.Travel.Processor.Actions;

@@ -12,7 +12,7 @@ using EVDEFEN.Reports.V2.Renders.Epplus;
 namespace EVDEFEN.Reports.V2 {
 
     public abstract class ReportPartBase : IDisposable {
-        private static ILogger _logger = Log.ForContext(typeof(EVDEFEN.Reports.V2.ReportPartBase));
+        protected static ILogger _logger = Log.ForContext(typeof(EVDEFEN.Reports.V2.ReportPartBase));
         protected Nullable<int> PartNum;
         private Boolean _hasData;
         private List<String> _currRatesSources;
@@ -24,7 +24,7 @@ namespace EVDEFEN.Reports.V2 {
         private String _countryCode = null;
         private String _ratesSqlPart = null;
 
-        protected ReportPartBase(IReportTemplate reportTemplate, int? partNum) {
+        protected ReportPartBase(IReportTemplate reportTemplate, int? partNum = null) {
             this.ParentReport = reportTemplate;
             this._hasData = false;
             this.PartNum = partNum;
@@ -32,7 +32,7 @@ namespace EVDEFEN.Reports.V2 {
 
         protected async Task<DbConnection> GetConnectionAsync(DataContext context, CancellationToken ct) {
             var dbBackend = ObjectFabric.DefaultDbBackend ?? throw new InvalidOperationException("DefaultDbBackend is not set");
-            if (Settings.ReportSettings.UseReadonlyConnection) 
+            if (BrivoLio.Settings.ReportSettings.UseReadonlyConnection) 
                 return await dbBackend.CreateReadOnlyConnectionForContextAsync(context, ct: ct).ConfigureAwait(false) ?? throw new InvalidOperationException("Could not create read-only connection.");
             else 
                 return await dbBackend.CreateConnectionForContextAsync(context, ct: ct).ConfigureAwait(false) ?? throw new InvalidOperationException("Could not create connection.");
@@ -139,8 +139,8 @@ namespace EVDEFEN.Reports.V2 {
         protected async Task<String> GetCountryCodeForCurrencyAsync(DataContext context, CancellationToken ct) {
             if (!String.IsNullOrWhiteSpace(this._countryCode)) return this._countryCode;
             
-            if (Settings.GlobalSettings.BackofficeCountryCode != "--") {
-                this._countryCode = Settings.GlobalSettings.BackofficeCountryCode;
+            if (BrivoLio.Settings.GlobalSettings.BackofficeCountryCode != "--") {
+                this._countryCode = BrivoLio.Settings.GlobalSettings.BackofficeCountryCode;
                 return this._countryCode;
             }
 
@@ -148,7 +148,7 @@ namespace EVDEFEN.Reports.V2 {
             // Since false sorts before true, offices in the summary currency come first, and among
             // them the ones that can ticket.
             var office = alloffices
-                    .OrderBy(x => x.Currency != Settings.ReportSettings.SummaryCurrency)
+                    .OrderBy(x => x.Currency != BrivoLio.Settings.ReportSettings.SummaryCurrency)
                     .ThenBy(x => !x.CanTicketing)
                     .FirstOrDefault();
 
@@ -211,41 +211,41 @@ namespace EVDEFEN.Reports.V2 {
                     }
                 }
                 if (rateObj == null) {
-                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { currency + summaryCurrency }, new[] { gdsSource}, new[] { Settings.GlobalSettings.BackofficeCountryCode }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
+                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { currency + summaryCurrency }, new[] { gdsSource}, new[] { BrivoLio.Settings.GlobalSettings.BackofficeCountryCode }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
                     if (rateObj != null) {
                         rate = Convert.ToDouble(rateObj.Rate);
                     }
                 }
 
                 if (rateObj == null) {
-                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { summaryCurrency + currency }, new[] { gdsSource}, new[] { Settings.GlobalSettings.BackofficeCountryCode }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
+                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { summaryCurrency + currency }, new[] { gdsSource}, new[] { BrivoLio.Settings.GlobalSettings.BackofficeCountryCode }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
                     if (rateObj != null) {
                         rate = Convert.ToDouble(Decimal.One / rateObj.Rate);
                     }
                 }
 
                 if (rateObj == null) {
-                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { currency + summaryCurrency }, new[] { "ECB", "Riksbank" }, new[] { Settings.GlobalSettings.BackofficeCountryCode, "SE", "DE" }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
+                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { currency + summaryCurrency }, new[] { "ECB", "Riksbank" }, new[] { BrivoLio.Settings.GlobalSettings.BackofficeCountryCode, "SE", "DE" }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
                     if (rateObj != null) {
                         rate = Convert.ToDouble(rateObj.Rate);
                     }
                 }
 
                 if (rateObj == null) {
-                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { summaryCurrency + currency }, new[] { "ECB", "Riksbank" }, new[] { Settings.GlobalSettings.BackofficeCountryCode, "SE", "DE" }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
+                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { summaryCurrency + currency }, new[] { "ECB", "Riksbank" }, new[] { BrivoLio.Settings.GlobalSettings.BackofficeCountryCode, "SE", "DE" }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
                     if (rateObj != null) {
                         rate = Convert.ToDouble(Decimal.One / rateObj.Rate);
                     }
                 }
 
                 if (rateObj == null) {
-                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { currency + summaryCurrency }, null, new[] { Settings.GlobalSettings.BackofficeCountryCode }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
+                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { currency + summaryCurrency }, null, new[] { BrivoLio.Settings.GlobalSettings.BackofficeCountryCode }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
                     if (rateObj != null) {
                         rate = Convert.ToDouble(rateObj.Rate);
                     }
                 }
                 if (rateObj == null) {
-                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { summaryCurrency + currency }, null, new[] { Settings.GlobalSettings.BackofficeCountryCode }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
+                    rateObj = (await BrivoLio.CurrencyRate.GetRatesAsync(context, new[] { summaryCurrency + currency }, null, new[] { BrivoLio.Settings.GlobalSettings.BackofficeCountryCode }, DateTimeHelper.BackOfficeNow.Date.AddDays(-1), DateTimeHelper.BackOfficeNow.Date.AddDays(1), ct: ct).ConfigureAwait(false)).OrderByDescending(x => x.Date).FirstOrDefault();
                     if (rateObj != null) {
                         rate = Convert.ToDouble(Decimal.One / rateObj.Rate);
                     }
@@ -363,7 +363,7 @@ namespace EVDEFEN.Reports.V2 {
         /// any other pattern falls back to symbol after with a space.
         /// </summary>
         public static async Task<string> BuildFormatAsync(DataContext context, String currency, bool? withDecimals = null) {
-            var nfi = Settings.GlobalSettings.BackofficeCulture.NumberFormat;
+            var nfi = BrivoLio.Settings.GlobalSettings.BackofficeCulture.NumberFormat;
             var symbol = (await Currency.GetCurrencyAsync(currency, context, ct: CancellationToken.None).ConfigureAwait(false))?.Symbol;
             var sym = "\"" + symbol + "\"";
             var num = "#,##0";

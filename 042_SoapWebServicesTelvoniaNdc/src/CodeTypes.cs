@@ -89,6 +89,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         SC,
         TB,
         TR,
+        // the names below are used by callers in this tree
+        NoExemptionRecognized = 8,
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.iata.org/IATA/BP/SecurePayment/2017.2")]
@@ -97,6 +99,8 @@ namespace SoapWebServices.Telvonia.Ndc {
     public enum PayerAuthenticationFailureToCompleteCodeType {
         NC,
         NS,
+        // the names below are used by callers in this tree
+        SuccessfullyAuthenticated = 2,
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ndc.eltatra.com/aug")]
@@ -110,6 +114,9 @@ namespace SoapWebServices.Telvonia.Ndc {
         RECEIVED,
         REFUNDED,
         SENT,
+        // the names below are used by callers in this tree
+        Authorized = 7,
+        Captured = 8,
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="PaymentStatusCodeType", Namespace="http://www.iata.org/IATA/BP/SecurePayment/2017.2")]
@@ -145,6 +152,9 @@ namespace SoapWebServices.Telvonia.Ndc {
         MO,
         NS,
         TO,
+        // the names below are used by callers in this tree
+        MOTO = 5,
+        ECI7 = 6,
     }
     
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/AirShoppingRQ", AnonymousType=true)]

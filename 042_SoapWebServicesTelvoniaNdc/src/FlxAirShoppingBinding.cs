@@ -16,7 +16,7 @@ namespace SoapWebServices.Telvonia.Ndc {
         public const string FlxTransactionServiceName = "FlxAirShoppingService";
         public const string FlxTransactionSoapActionName = "AirShoppingRQ";
 
-        public async Task<FlxTransactionResponse> FlxTransactionAsync(SoapClient client, FlxTransaction request, TransactionControl transactionControl, SoapCallLogItem logItem, object state, System.Threading.CancellationToken ct)
+        public async Task<FlxTransactionResponse> FlxTransactionAsync(SoapClient client, FlxTransaction request, TransactionControl transactionControl, SoapCallLogItem logItem, object state, System.Threading.CancellationToken ct = default)
         {
             // The transaction-control header is the only header sent; the envelope carries it
             // alongside the request body.

@@ -16,7 +16,7 @@ namespace SoapWebServices.Telvonia.Ndc {
         public const string FlxTransactionServiceName = "FlxFareRulesService";
         public const string FlxTransactionSoapActionName = "FareRulesRQ";
 
-        public async Task<FlxTransactionResponse1> FlxTransactionAsync(SoapClient client, FlxTransaction1 request, TransactionControl transactionControl, SoapCallLogItem logItem, object state, System.Threading.CancellationToken ct)
+        public async Task<FlxTransactionResponse1> FlxTransactionAsync(SoapClient client, FlxTransaction1 request, TransactionControl transactionControl, SoapCallLogItem logItem, object state, System.Threading.CancellationToken ct = default)
         {
             // The transaction-control header is the only header sent with the fare-rules request.
             var headers = new SoapHeader[] { transactionControl };

@@ -10,5 +10,16 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderChangeRQ")]
     [System.Xml.Serialization.XmlRootAttribute("FlxTransaction", Namespace="http://eltatra.com/flx/OrderChangeRQ", IsNullable=false)]
     public partial class FlxTransaction4 {
+        
+        private OrderChangeRQ orderChangeRQField;
+        
+        public OrderChangeRQ OrderChangeRQ {
+            get {
+                return this.orderChangeRQField;
+            }
+            set {
+                this.orderChangeRQField = value;
+            }
+        }
     }
 }

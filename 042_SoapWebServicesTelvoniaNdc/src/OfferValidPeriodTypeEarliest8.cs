@@ -8,6 +8,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderChangeRQ")]
-    public partial class OfferValidPeriodTypeEarliest8 {
+    public partial class OfferValidPeriodTypeEarliest8 : CoreDateGrpType8 {
     }
 }

@@ -84,5 +84,16 @@ namespace SoapWebServices.Telvonia.Ndc {
                 this.queryField = value;
             }
         }
+        
+        private OrderReshopRQDataLists dataListsField;
+        
+        public OrderReshopRQDataLists DataLists {
+            get {
+                return this.dataListsField;
+            }
+            set {
+                this.dataListsField = value;
+            }
+        }
     }
 }

@@ -33,5 +33,17 @@ namespace SoapWebServices.Telvonia.Ndc {
                 this.preferenceField = value;
             }
         }
+        
+        private OrderReshopRQQueryReshopOrderServicingAddQualifier[] qualifierField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Qualifier")]
+        public OrderReshopRQQueryReshopOrderServicingAddQualifier[] Qualifier {
+            get {
+                return this.qualifierField;
+            }
+            set {
+                this.qualifierField = value;
+            }
+        }
     }
 }

@@ -9,5 +9,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRQ")]
     public partial class OrderReshopRQQueryReshopOrderServicingAddFlightQueryFlightSpecific {
+        
+        private object[] itemsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("OriginDestination", typeof(OriginDestination13))]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
     }
 }

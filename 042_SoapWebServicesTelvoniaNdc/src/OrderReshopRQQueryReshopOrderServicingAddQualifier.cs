@@ -9,5 +9,28 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRQ")]
     public partial class OrderReshopRQQueryReshopOrderServicingAddQualifier {
+        
+        private BaggagePricingQualifier17 baggagePricingQualifierField;
+        
+        public BaggagePricingQualifier17 BaggagePricingQualifier {
+            get {
+                return this.baggagePricingQualifierField;
+            }
+            set {
+                this.baggagePricingQualifierField = value;
+            }
+        }
+        
+        private PaymentCardQualifiers17[] paymentCardQualifiersField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("PaymentCardQualifiers")]
+        public PaymentCardQualifiers17[] PaymentCardQualifiers {
+            get {
+                return this.paymentCardQualifiersField;
+            }
+            set {
+                this.paymentCardQualifiersField = value;
+            }
+        }
     }
 }

@@ -10,5 +10,16 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderChangeRQ")]
     [System.Xml.Serialization.XmlRootAttribute("Other", Namespace="http://eltatra.com/flx/OrderChangeRQ", IsNullable=false)]
     public partial class Other8 {
+        
+        private Remarks8 remarksField;
+        
+        public Remarks8 Remarks {
+            get {
+                return this.remarksField;
+            }
+            set {
+                this.remarksField = value;
+            }
+        }
     }
 }

@@ -95,5 +95,16 @@ namespace SoapWebServices.Telvonia.Ndc {
                 this.dataListsField = value;
             }
         }
+        
+        private Qualifier8 qualifierField;
+        
+        public Qualifier8 Qualifier {
+            get {
+                return this.qualifierField;
+            }
+            set {
+                this.qualifierField = value;
+            }
+        }
     }
 }

@@ -9,5 +9,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRQ")]
     public partial class ServiceListRQDataLists {
+        
+        private PassengerType15[] passengerListField;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Passenger", IsNullable=false)]
+        public PassengerType15[] PassengerList {
+            get {
+                return this.passengerListField;
+            }
+            set {
+                this.passengerListField = value;
+            }
+        }
     }
 }

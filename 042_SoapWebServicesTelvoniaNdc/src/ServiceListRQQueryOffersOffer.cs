@@ -21,5 +21,17 @@ namespace SoapWebServices.Telvonia.Ndc {
                 this.offerIDField = value;
             }
         }
+        
+        private OfferItemID18[] offerItemIDsField;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("OfferItemID", IsNullable=false)]
+        public OfferItemID18[] OfferItemIDs {
+            get {
+                return this.offerItemIDsField;
+            }
+            set {
+                this.offerItemIDsField = value;
+            }
+        }
     }
 }

@@ -46,7 +46,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -86,7 +86,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -126,7 +126,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -166,7 +166,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -206,7 +206,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -246,7 +246,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -286,7 +286,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -326,7 +326,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -366,7 +366,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -416,7 +416,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -438,7 +438,7 @@ namespace SoapWebServices.Telvonia.Ndc
             TransactionControl transactionControl,
             SoapCallLogItem logItem,
             object state,
-            CancellationToken ct)
+            CancellationToken ct = default)
         {
             var headers = new SoapHeader[] { transactionControl };
             var requestEnvelope = SoapEnvelope.Prepare(SoapProtocolVersion.Soap11)
@@ -518,6 +518,9 @@ namespace SoapWebServices.Telvonia.Ndc
         
         /// <remarks/>
         Checked,
+        // the names below are used by callers in this tree
+        Fee_Baggage_Allowance = 2,
+        Free_Baggage_Allowance = 3,
     }
     
     /// <remarks/>

@@ -491,6 +491,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         /// <remarks/>
         ServiceReferences,
+        // the names below are used by callers in this tree
+        TravelAgencyID = 2,
     }
     
     /// <remarks/>
@@ -627,6 +629,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         /// <remarks/>
         Minimum,
+        // the names below are used by callers in this tree
+        TravelAgencySender = 2,
     }
     
     /// <remarks/>
@@ -808,6 +812,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         /// <remarks/>
         MediaLink,
+        // the names below are used by callers in this tree
+        TravelAgencySender = 2,
     }
     
     /// <remarks/>
@@ -1031,6 +1037,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         /// <remarks/>
         ObjectID,
+        // the names below are used by callers in this tree
+        TravelAgencySender = 3,
     }
     
     /// <remarks/>

@@ -26,6 +26,9 @@ namespace EVDEFEN.API.Internal
 		private sealed partial class ak
 		{
 			public GdsSessionOptimization.aj pt;
+
+			/// <summary>The result of the run, which takes the error that stops it.</summary>
+			public FindBetterValueResult result;
 		}
 	}
 }

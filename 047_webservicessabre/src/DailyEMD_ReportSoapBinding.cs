@@ -38,5 +38,23 @@ namespace webservices.sabre
             // the send.
             return responseEnvelope.Body<DailyEMD_ReportRS>();
         }
+
+        /// <remarks>Same call with the wsse security header (Security4) that carries the session token.</remarks>
+        public DailyEMD_ReportRS DailyEMD_ReportRQ(global::SimpleSOAPClient.SoapClient client, DailyEMD_ReportRQ request, MessageHeader messageHeader, Security4 security4, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state = null)
+        {
+            var headers = new global::SimpleSOAPClient.Models.SoapHeader[] { messageHeader, security4 };
+            var requestEnvelope = global::SimpleSOAPClient.Models.SoapEnvelope.Prepare().Body(request).WithHeaders(headers);
+            var responseEnvelope = global::SimpleSOAPClient.Helpers.ClientHelpers.Send(client, Url, DailyEMD_ReportRQSoapActionName, requestEnvelope, logItem, state);
+            return responseEnvelope.Body<DailyEMD_ReportRS>();
+        }
+
+        /// <remarks>Same call with the wsse security header (Security4) that carries the session token.</remarks>
+        public async global::System.Threading.Tasks.Task<DailyEMD_ReportRS> DailyEMD_ReportRQAsync(global::SimpleSOAPClient.SoapClient client, DailyEMD_ReportRQ request, MessageHeader messageHeader, Security4 security4, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state = null, global::System.Threading.CancellationToken ct = default)
+        {
+            var headers = new global::SimpleSOAPClient.Models.SoapHeader[] { messageHeader, security4 };
+            var requestEnvelope = global::SimpleSOAPClient.Models.SoapEnvelope.Prepare().Body(request).WithHeaders(headers);
+            var responseEnvelope = await client.SendAsync(Url, DailyEMD_ReportRQSoapActionName, requestEnvelope, logItem, state, ct).ConfigureAwait(false);
+            return responseEnvelope.Body<DailyEMD_ReportRS>();
+        }
     }
 }

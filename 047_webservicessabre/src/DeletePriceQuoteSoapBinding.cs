@@ -38,5 +38,23 @@ namespace webservices.sabre
             // The reply is read as DeletePriceQuoteRS after the async send has completed.
             return responseEnvelope.Body<DeletePriceQuoteRS>();
         }
+
+        /// <remarks>Same call with the wsse security header (Security4) that carries the session token.</remarks>
+        public DeletePriceQuoteRS DeletePriceQuoteRQ(global::SimpleSOAPClient.SoapClient client, DeletePriceQuoteRQ request, MessageHeader messageHeader, Security4 security4, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state = null)
+        {
+            var headers = new global::SimpleSOAPClient.Models.SoapHeader[] { messageHeader, security4 };
+            var requestEnvelope = global::SimpleSOAPClient.Models.SoapEnvelope.Prepare().Body(request).WithHeaders(headers);
+            var responseEnvelope = global::SimpleSOAPClient.Helpers.ClientHelpers.Send(client, Url, DeletePriceQuoteRQSoapActionName, requestEnvelope, logItem, state);
+            return responseEnvelope.Body<DeletePriceQuoteRS>();
+        }
+
+        /// <remarks>Same call with the wsse security header (Security4) that carries the session token.</remarks>
+        public async global::System.Threading.Tasks.Task<DeletePriceQuoteRS> DeletePriceQuoteRQAsync(global::SimpleSOAPClient.SoapClient client, DeletePriceQuoteRQ request, MessageHeader messageHeader, Security4 security4, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state = null, global::System.Threading.CancellationToken ct = default)
+        {
+            var headers = new global::SimpleSOAPClient.Models.SoapHeader[] { messageHeader, security4 };
+            var requestEnvelope = global::SimpleSOAPClient.Models.SoapEnvelope.Prepare().Body(request).WithHeaders(headers);
+            var responseEnvelope = await client.SendAsync(Url, DeletePriceQuoteRQSoapActionName, requestEnvelope, logItem, state, ct).ConfigureAwait(false);
+            return responseEnvelope.Body<DeletePriceQuoteRS>();
+        }
     }
 }

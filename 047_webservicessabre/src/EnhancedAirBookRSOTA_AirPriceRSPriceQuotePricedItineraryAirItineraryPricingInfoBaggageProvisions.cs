@@ -50,4 +50,13 @@ public class EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItinerar
     
     [System.Xml.Serialization.XmlAttributeAttribute()]
     public string RPH;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ArrivalAirportCode;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string DepartureAirportCode;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SolutionSequenceNmbr;
 }

@@ -12,5 +12,8 @@ namespace webservices.sabre {
         
         /// <remarks/>
         public string RPH;
+
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
     }
 }

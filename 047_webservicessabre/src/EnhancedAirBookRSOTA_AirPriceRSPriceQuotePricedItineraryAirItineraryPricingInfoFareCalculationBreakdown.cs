@@ -15,5 +15,7 @@ namespace webservices.sabre {
         
         /// <remarks/>
         public EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoFareCalculationBreakdownFareBasis FareBasis;
+
+        public string FreeBaggageAllowance;
     }
 }

@@ -18,5 +18,8 @@ namespace webservices.sabre {
         
         /// <remarks/>
         public string SurfaceSegment;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Cabin;
     }
 }

@@ -12,5 +12,11 @@ namespace webservices.sabre {
         
         /// <remarks/>
         public EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoItinTotalFareTotalFare TotalFare;
+
+        public EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoItinTotalFareTotalFare BaseFare;
+
+        public EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoItinTotalFareTotalFare EquivFare;
+
+        public EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoItinTotalFareTaxes Taxes;
     }
 }

@@ -12,5 +12,8 @@ namespace webservices.sabre {
         
         /// <remarks/>
         public string CurrencyCode;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Amount;
     }
 }

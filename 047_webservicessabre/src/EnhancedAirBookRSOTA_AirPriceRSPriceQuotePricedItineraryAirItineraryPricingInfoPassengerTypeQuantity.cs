@@ -9,5 +9,11 @@ namespace webservices.sabre {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
     public partial class EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoPassengerTypeQuantity {
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Code;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Quantity;
     }
 }

@@ -276,6 +276,14 @@ namespace webservices.sabre
             var responseEnvelope = await client.SendAsync(Url, GetAncillaryOffersSoapActionName, requestEnvelope, logItem, state, ct).ConfigureAwait(false);
             return responseEnvelope.Body<webservices.sabre.GetAncillaryOffersRS>();
         }
+
+        /// <remarks>Call form without the state and cancellation arguments.</remarks>
+        public global::System.Threading.Tasks.Task<webservices.sabre.GetAncillaryOffersRS> GetAncillaryOffersAsync(global::SimpleSOAPClient.SoapClient client, webservices.sabre.GetAncillaryOffersRQ request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem)
+            => GetAncillaryOffersAsync(client, request, messageHeader, security, logItem, null, global::System.Threading.CancellationToken.None);
+
+        /// <remarks>Call form without the cancellation argument.</remarks>
+        public global::System.Threading.Tasks.Task<webservices.sabre.GetAncillaryOffersRS> GetAncillaryOffersAsync(global::SimpleSOAPClient.SoapClient client, webservices.sabre.GetAncillaryOffersRQ request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state)
+            => GetAncillaryOffersAsync(client, request, messageHeader, security, logItem, state, global::System.Threading.CancellationToken.None);
     }
 }
 

@@ -153,6 +153,10 @@ namespace webservices.sabre
             var responseEnvelope = await client.SendAsync(Url, GetElectronicDocumentRQSoapActionName, requestEnvelope, logItem, state, ct).ConfigureAwait(false);
             return responseEnvelope.Body<webservices.sabre.GetElectronicDocumentRS1>();
         }
+
+        /// <remarks>Call form without the state and cancellation arguments.</remarks>
+        public global::System.Threading.Tasks.Task<webservices.sabre.GetElectronicDocumentRS1> GetElectronicDocumentRQAsync(global::SimpleSOAPClient.SoapClient client, webservices.sabre.GetElectronicDocumentRQ1 request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem)
+            => GetElectronicDocumentRQAsync(client, request, messageHeader, security, logItem, null, global::System.Threading.CancellationToken.None);
     }
 }
 

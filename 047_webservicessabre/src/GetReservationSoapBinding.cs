@@ -48,5 +48,9 @@ namespace webservices.sabre
             var responseEnvelope = await client.SendAsync(Url, GetReservationOperationSoapActionName, requestEnvelope, logItem, state, ct).ConfigureAwait(false);
             return responseEnvelope.Body<GetReservationRS>();
         }
+
+        /// <remarks>Call form without the state and cancellation arguments.</remarks>
+        public global::System.Threading.Tasks.Task<GetReservationRS> GetReservationOperationAsync(global::SimpleSOAPClient.SoapClient client, GetReservationRQ request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem)
+            => GetReservationOperationAsync(client, request, messageHeader, security, logItem, null, global::System.Threading.CancellationToken.None);
     }
 }

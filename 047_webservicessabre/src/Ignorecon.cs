@@ -544,6 +544,14 @@ namespace webservices.sabre {
         public string Url = "https://webservices.platform.sabre.com/websvc";
         public const string IgnoreTransactionRQServiceName = "IgnoreTransactionService";
         public const string IgnoreTransactionRQSoapActionName = "IgnoreTransactionLLSRQ";
+
+        /// <remarks>Call form without the state argument.</remarks>
+        public IgnoreTransactionRS IgnoreTransactionRQ(global::SimpleSOAPClient.SoapClient client, IgnoreTransactionRQ request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem)
+            => IgnoreTransactionRQ(client, request, messageHeader, security, logItem, null);
+
+        /// <remarks>Call form without the state and cancellation arguments.</remarks>
+        public global::System.Threading.Tasks.Task<IgnoreTransactionRS> IgnoreTransactionRQAsync(global::SimpleSOAPClient.SoapClient client, IgnoreTransactionRQ request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem)
+            => IgnoreTransactionRQAsync(client, request, messageHeader, security, logItem, null, global::System.Threading.CancellationToken.None);
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -222,6 +222,10 @@ namespace webservices.sabre {
         }
 
         public string Url = "https://webservices.platform.sabre.com/websvc";
+
+        /// <remarks>Call form without the state and cancellation arguments.</remarks>
+        public global::System.Threading.Tasks.Task<MiscSegmentSellRS> MiscSegmentSellRQAsync(global::SimpleSOAPClient.SoapClient client, MiscSegmentSellRQ request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem)
+            => MiscSegmentSellRQAsync(client, request, messageHeader, security, logItem, null, global::System.Threading.CancellationToken.None);
     }
 
     [System.Serializable()]
@@ -538,6 +542,10 @@ namespace webservices.sabre {
         }
 
         public string Url = "https://webservices.platform.sabre.com/websvc";
+
+        /// <remarks>Call form without the state and cancellation arguments.</remarks>
+        public global::System.Threading.Tasks.Task<ModifyRemarkRS> ModifyRemarkRQAsync(global::SimpleSOAPClient.SoapClient client, ModifyRemarkRQ request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem)
+            => ModifyRemarkRQAsync(client, request, messageHeader, security, logItem, null, global::System.Threading.CancellationToken.None);
     }
 
     [System.Serializable()]

@@ -40,5 +40,10 @@ namespace webservices.sabre
 
         /// <remarks/>
         QXR,
+        // the names below are used by callers in this tree
+        IB = 11,
+        EI = 12,
+        EB = 13,
+        IP = 14,
     }
 }

@@ -13,5 +13,7 @@ namespace webservices.sabre
 
         /// <remarks/>
         Fulfill,
+        // the names below are used by callers in this tree
+        Item1 = 2,
     }
 }

@@ -16,5 +16,7 @@ namespace webservices.sabre
 
         /// <remarks/>
         Payload,
+        // the names below are used by callers in this tree
+        Initial = 3,
     }
 }

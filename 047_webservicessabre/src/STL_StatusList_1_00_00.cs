@@ -18,6 +18,8 @@ namespace webservices.sabre {
         
         /// <remarks/>
         BusinessLogic,
+        // the names below are used by callers in this tree
+        NO_RECORD_FOUND = 4,
     }
     
     /// <remarks/>

@@ -16,5 +16,14 @@ namespace webservices.sabre
 
         /// <remarks/>
         SDSXML,
+        // the names below are used by callers in this tree
+        SimpleTextResponse = 3,
+        Standard = 4,
+        PlainText = 5,
+        NEW = 6,
+        SimpleText = 7,
+        @false = 8,
+        HTML = 9,
+        TextResponseUnformatted = 10,
     }
 }

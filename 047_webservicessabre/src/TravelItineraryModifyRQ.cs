@@ -36,4 +36,6 @@ public enum TravelItineraryModifyInfoRQAgencyInfoTicketingTicketType {
     /// <remarks/>
     [System.Xml.Serialization.XmlEnumAttribute("7T-A")]
     Item7TA,
+    // the names below are used by callers in this tree
+    TAW = 3,
 }

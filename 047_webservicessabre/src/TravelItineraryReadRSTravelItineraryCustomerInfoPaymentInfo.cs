@@ -9,5 +9,7 @@ namespace webservices.sabre {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/res/tir/v3_10")]
     public partial class TravelItineraryReadRSTravelItineraryCustomerInfoPaymentInfo {
+
+        public TravelItineraryReadRSTravelItineraryCustomerInfoPaymentInfoPayment Payment;
     }
 }

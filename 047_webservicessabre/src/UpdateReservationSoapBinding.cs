@@ -37,5 +37,13 @@ namespace webservices.sabre {
             var responseEnvelope = await client.SendAsync(Url,UpdateReservationOperationSoapActionName,requestEnvelope, logItem,state,ct).ConfigureAwait(false);
             return responseEnvelope.Body<UpdateReservationRS>();
         }
+
+        /// <remarks>Call form without the state and cancellation arguments.</remarks>
+        public global::System.Threading.Tasks.Task<UpdateReservationRS> UpdateReservationOperationAsync(global::SimpleSOAPClient.SoapClient client, UpdateReservationRQ request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem)
+            => UpdateReservationOperationAsync(client, request, messageHeader, security, logItem, null, global::System.Threading.CancellationToken.None);
+
+        /// <remarks>Call form without the cancellation argument.</remarks>
+        public global::System.Threading.Tasks.Task<UpdateReservationRS> UpdateReservationOperationAsync(global::SimpleSOAPClient.SoapClient client, UpdateReservationRQ request, MessageHeader messageHeader, Security4 security, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state)
+            => UpdateReservationOperationAsync(client, request, messageHeader, security, logItem, state, global::System.Threading.CancellationToken.None);
     }
 }

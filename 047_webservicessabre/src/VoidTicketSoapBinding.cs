@@ -45,5 +45,23 @@ namespace webservices.sabre{
             return responseEnvelope.Body<VoidTicketRS>();
         }
 
+
+        /// <remarks>Same call with the wsse security header (Security4) that carries the session token.</remarks>
+        public VoidTicketRS VoidTicketRQ(global::SimpleSOAPClient.SoapClient client, VoidTicketRQ request, MessageHeader messageHeader, Security4 security4, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state = null)
+        {
+            var headers = new global::SimpleSOAPClient.Models.SoapHeader[] { messageHeader, security4 };
+            var requestEnvelope = global::SimpleSOAPClient.Models.SoapEnvelope.Prepare().Body(request).WithHeaders(headers);
+            var responseEnvelope = global::SimpleSOAPClient.Helpers.ClientHelpers.Send(client, Url, VoidTicketRQSoapActionName, requestEnvelope, logItem, state);
+            return responseEnvelope.Body<VoidTicketRS>();
+        }
+
+        /// <remarks>Same call with the wsse security header (Security4) that carries the session token.</remarks>
+        public async global::System.Threading.Tasks.Task<VoidTicketRS> VoidTicketRQAsync(global::SimpleSOAPClient.SoapClient client, VoidTicketRQ request, MessageHeader messageHeader, Security4 security4, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state = null, global::System.Threading.CancellationToken ct = default)
+        {
+            var headers = new global::SimpleSOAPClient.Models.SoapHeader[] { messageHeader, security4 };
+            var requestEnvelope = global::SimpleSOAPClient.Models.SoapEnvelope.Prepare().Body(request).WithHeaders(headers);
+            var responseEnvelope = await client.SendAsync(Url, VoidTicketRQSoapActionName, requestEnvelope, logItem, state, ct).ConfigureAwait(false);
+            return responseEnvelope.Body<VoidTicketRS>();
+        }
     }
 }

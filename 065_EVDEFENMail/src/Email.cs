@@ -300,6 +300,17 @@ public class Email : PersistentObject
     }
 
     /// <summary>
+    /// True when the text is one well-formed e-mail address, such as "anna@example.com".
+    /// </summary>
+    public static bool IsValidEmailAddress(string address)
+    {
+        if (string.IsNullOrWhiteSpace(address))
+            return false;
+        var trimmed = address.Trim();
+        return global::System.Net.Mail.MailAddress.TryCreate(trimmed, out var parsed) && parsed.Address == trimmed;
+    }
+
+    /// <summary>
     /// Checks the sender address against the domains allowed for the e-mail type: the domains of
     /// SMTP server 1 or 2 when the type is listed for that server, else the general FromDomains.
     /// An empty list allows any sender. On a mismatch allowedDomains lists the accepted domains,

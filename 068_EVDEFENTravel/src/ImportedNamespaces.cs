@@ -325,8 +325,8 @@ namespace TG.Service.Dto { }
 namespace TG.TG.Service.Dto { }
 namespace webservices.sabre.AirFlifoRS.ChangeInfo { }
 namespace webservices.sabre.AirFlifoRS.Pnr { }
-namespace webservices.sabre.EnhancedAirBookRQOTA_AirBookRQFlightSegmentMarriageGrp { }
-namespace webservices.sabre.OTA_AirRulesRS { }
 namespace webservices.sabre.TravelDoc { }
 
 namespace EVDEFEN.Travel.Payment { }
+namespace Accord.Math { }
+namespace Accord.Statistics.Distributions.Univariate { }

@@ -21,6 +21,14 @@ namespace BrivoLio
         /// <param name="name">name of searched field</param>
         /// <param name="value">value to be compared</param>
         /// <param name="compareOp">compare operation</param>
+        /// <summary>
+        /// Searches for rows whose field has no value (IS NULL): new BackendParameter("Deleted")
+        /// </summary>
+        /// <param name="name">name of searched field</param>
+        public BackendParameter(string name) : this(name, null)
+        {
+        }
+
         public BackendParameter(string name, object value, BackendParameterCompareEnum compareOp = BackendParameterCompareEnum.EQ)
         {
             Name = name;

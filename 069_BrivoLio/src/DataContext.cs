@@ -1143,6 +1143,21 @@ public class DataContext : IDisposable, IAsyncDisposable
     /// </summary>
     /// <param name="restriction"></param>
     /// <returns>The same restriction, which was set.</returns>
+    /// <summary>
+    /// Sets a restriction for a particular object to the GDS and, when given, the PCC: with a PCC
+    /// the object is used in that PCC only, without one it may be searched in all PCCs; no switch
+    /// to the object's own PCC.
+    /// </summary>
+    public GdsUsageRestriction SetGdsRestriction(string objectId, GdsEnum requiredGds, string? requiredPcc) =>
+        SetGdsRestriction(objectId, requiredGds, requiredPcc, string.IsNullOrWhiteSpace(requiredPcc), false);
+
+    /// <summary>
+    /// Sets the restriction for any object ("***") to the GDS and, when given, the (ticketing) PCC,
+    /// as SetGdsRestriction(objectId, requiredGds, requiredPcc) does.
+    /// </summary>
+    public GdsUsageRestriction SetGdsRestriction(GdsEnum gds, string? ticketingPcc) =>
+        SetGdsRestriction("***", gds, ticketingPcc);
+
     public GdsUsageRestriction SetGdsRestriction(GdsUsageRestriction restriction)
     {
         // Only one restriction is kept per ObjectId, and the latest one wins. The replacement

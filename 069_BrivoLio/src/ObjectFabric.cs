@@ -1068,6 +1068,13 @@ public class ObjectFabric
 	/// <summary>
 	/// Requires a non-empty Id on the object because routing and the load depend on it.
 	/// </summary>
+	/// <summary>
+	/// Fills the lazily loaded property the call is made from (its name comes from the caller).
+	/// </summary>
+	public static bool FillLazyLoadProperty(IPersistentObject persistentObject,
+		[System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) =>
+		FillLazyLoadProperty(persistentObject, propertyName, null);
+
 	public static bool FillLazyLoadProperty(IPersistentObject persistentObject, string propertyName,
 		DataContext context = null)
 	{

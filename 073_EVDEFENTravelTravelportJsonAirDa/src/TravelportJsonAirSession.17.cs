@@ -67,7 +67,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                 var cabinClasses = segments.Select(s => s.CabinClass).Distinct().ToArray();
                 CabinAirEnum? cabinClass = null;
                 if (cabinClasses.Length == 1) cabinClass = cabinClasses[0].FromCabinClassEnum();
-                var debugTest = GalileoNDCSettings.DebugForceToFindBetterValue;
+                var debugTest = TravelportJsonAirSettings.DebugForceToFindBetterValue;
                 var passengers = await book.GetPassengersAsync(context, false, ct);
                 // Left(2) of the NDC order owner is passed as the only entry. Without an owner,
                 // null is passed.

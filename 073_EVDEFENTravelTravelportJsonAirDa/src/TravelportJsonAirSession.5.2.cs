@@ -43,12 +43,12 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 			// We will call with the booking PNR.
 			AirWorkbenchOpenFunction openFunc = new AirWorkbenchOpenFunction(this);
 			// Requires book. The workbench is opened on its PNR.
-			var openAnswer = await openFunc.AirWorkbenchCreateAsync(context, book.PNR, ct).ConfigureAwait(false);
+			var openAnswer = await openFunc.AirWorkbenchOpenAsync(context, book.PNR, ct).ConfigureAwait(false);
 			var reservation = openAnswer?.Answer?.ReservationResponse?.Reservation as Reservation
-				?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchCreateAsync)} returns no {nameof(ReservationResponseWrapper.ReservationResponse)}.{nameof(ReservationResponseWrapper.ReservationResponse.Reservation)}");
+				?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchOpenAsync)} returns no {nameof(ReservationResponseWrapper.ReservationResponse)}.{nameof(ReservationResponseWrapper.ReservationResponse.Reservation)}");
 
 			string workbenchId = reservation.Identifier?.Value
-								 ?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchCreateAsync)} returns no Workbench Identifier.Value");
+								 ?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchOpenAsync)} returns no Workbench Identifier.Value");
 
 			//============================================================================
 			// Let's add needed FOPs
@@ -56,8 +56,8 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 			var addFopAnswer = await addFopFunc.AirWorkbenchAddCashFOPAsync(context, workbenchId, ct);
 
 			// Both FOP ids from the add step must be passed to the apply step.
-			string fopID = addFopAnswer?.FopId ?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchCreateAsync)} returns no FOP ID");
-			string fopGuidID = addFopAnswer?.FopGuidId ?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchCreateAsync)} returns no FOP GUID ID");
+			string fopID = addFopAnswer?.FopId ?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchOpenAsync)} returns no FOP ID");
+			string fopGuidID = addFopAnswer?.FopGuidId ?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchOpenAsync)} returns no FOP GUID ID");
 
 			//============================================================================
 			// Now let's ApplyFOP for the booked PQs.
@@ -222,12 +222,12 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 			AirWorkbenchOpenFunction openFunc = new AirWorkbenchOpenFunction(this);
 			// A new workbench is opened for each quote. Its id is returned as ShoppingResponseID
 			// and must be passed back on accept.
-			var openAnswer = await openFunc.AirWorkbenchCreateAsync(context, pnr, ct).ConfigureAwait(false);
+			var openAnswer = await openFunc.AirWorkbenchOpenAsync(context, pnr, ct).ConfigureAwait(false);
 			var reservation = openAnswer?.Answer?.ReservationResponse?.Reservation as Reservation
-				?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchCreateAsync)} returns no {nameof(ReservationResponseWrapper.ReservationResponse)}.{nameof(ReservationResponseWrapper.ReservationResponse.Reservation)}");
+				?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchOpenAsync)} returns no {nameof(ReservationResponseWrapper.ReservationResponse)}.{nameof(ReservationResponseWrapper.ReservationResponse.Reservation)}");
 
 			string workbenchId = reservation.Identifier?.Value
-				?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchCreateAsync)} returns no Workbench Identifier.Value");
+				?? throw new ApplicationException($"{nameof(AirWorkbenchOpenFunction.AirWorkbenchOpenAsync)} returns no Workbench Identifier.Value");
 
 			var pqPaxTypeSplittedFromJoinedOfferIdArray =
 				orderItemsToDelete

@@ -85,7 +85,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
     {
       get
       {
-        return GalileoNDCSettings.GdsDryRunGalileoNDC;
+        return TravelportJsonAirSettings.GdsDryRunTPJsonAir;
       }
     }
 

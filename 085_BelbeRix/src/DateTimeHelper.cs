@@ -33,7 +33,7 @@ public static class DateTimeHelper
 	/// <summary>
 	/// Midnight of the first day of the week holding dateTime, e.g. Monday for firstDayOfWeek Monday.
 	/// </summary>
-	public static DateTime StartOfWeek(DateTime dateTime, DayOfWeek firstDayOfWeek)
+	public static DateTime StartOfWeek(this DateTime dateTime, DayOfWeek firstDayOfWeek)
 	{
 		int diff = (7 + (dateTime.DayOfWeek - firstDayOfWeek)) % 7;
 		return dateTime.Date.AddDays(-diff);
@@ -61,13 +61,13 @@ public static class DateTimeHelper
 	/// <summary>
 	/// The current wall-clock time of the time zone.
 	/// </summary>
-	public static DateTime CurrentTZTime(DateTimeZone timeZone) => DateTime.UtcNow.UtcToTz(timeZone);
+	public static DateTime CurrentTZTime(this DateTimeZone timeZone) => DateTime.UtcNow.UtcToTz(timeZone);
 
 	/// <summary>
 	/// The offset of the time zone from UTC at the (UTC) moment, in minutes, e.g. 60 for
 	/// Europe/Stockholm in winter.
 	/// </summary>
-	public static int TimeDifference(DateTime utcTime, DateTimeZone timeZone) =>
+	public static int TimeDifference(this DateTime utcTime, DateTimeZone timeZone) =>
 		(int)timeZone.GetUtcOffset(Instant.FromDateTimeUtc(DateTime.SpecifyKind(utcTime, DateTimeKind.Utc))).ToTimeSpan().TotalMinutes;
 
 	/// <summary>
@@ -108,15 +108,20 @@ public static class DateTimeHelper
 	/// <summary>
 	/// The short date ("d") in the current culture.
 	/// </summary>
-	public static string ToCultureShortDateString(DateTime value) => value.ToString("d", System.Globalization.CultureInfo.CurrentCulture);
+	public static string ToCultureShortDateString(this DateTime value) => value.ToString("d", System.Globalization.CultureInfo.CurrentCulture);
 
 	/// <summary>
 	/// The short time ("t") in the current culture.
 	/// </summary>
-	public static string ToCultureShortTimeString(DateTime value) => value.ToString("t", System.Globalization.CultureInfo.CurrentCulture);
+	public static string ToCultureShortTimeString(this DateTime value) => value.ToString("t", System.Globalization.CultureInfo.CurrentCulture);
 
 	/// <summary>
 	/// Date and long time ("G") in the current culture.
 	/// </summary>
 	public static string ToCultureGeneralLongString(DateTime value) => value.ToString("G", System.Globalization.CultureInfo.CurrentCulture);
+
+	/// <summary>
+	/// Today's date (midnight) in the back-office time zone.
+	/// </summary>
+	public static DateTime BackOfficeToday => BackOfficeNow.Date;
 }

@@ -7,6 +7,12 @@ namespace BelbeRix
 {
     public static class EnumerableExtender
     {
+        /// <summary>True for a null or empty sequence.</summary>
+        public static bool IsNullOrEmpty<T>(this IEnumerable<T>? source) => source == null || !source.Any();
+
+        /// <summary>True when the sequence is not null and has at least one element.</summary>
+        public static bool IsNotNullOrEmpty<T>(this IEnumerable<T>? source) => source != null && source.Any();
+
         public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
         {
             foreach (var element in source)

@@ -161,6 +161,8 @@ public static class ObjectExtender
     throw new ArgumentException("No property reference expression was found.", "propertyRefExpr");
   }
 
-
-
+  /// <summary>
+  /// True when the reference is not null.
+  /// </summary>
+  public static bool IsNotNull<T>(this T? value) where T : class => value != null;
 }

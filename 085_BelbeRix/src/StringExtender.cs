@@ -253,6 +253,40 @@ public static class StringExtender
 	}
 
 	/// <summary>
+	/// The first letter of every word (after a space, hyphen or apostrophe) upper case, the other
+	/// letters left as they are, e.g. "john o'neil-smith" gives "John O'Neil-Smith". Null stays null.
+	/// </summary>
+	public static string? CapitalizeString(this string? value)
+	{
+		if (string.IsNullOrEmpty(value)) return value;
+		var chars = value.ToCharArray();
+		for (var i = 0; i < chars.Length; i++)
+		{
+			if (i == 0 || chars[i - 1] is ' ' or '-' or '\'' or '\t')
+				chars[i] = char.ToUpperInvariant(chars[i]);
+		}
+		return new string(chars);
+	}
+
+	/// <summary>
+	/// Text to put into a LIKE pattern that is passed as a parameter: the escape character \ and
+	/// (unless keepWildcards says the text is a pattern of its own) the wildcards % and _ are
+	/// escaped with \, so they match themselves. Null gives "".
+	/// </summary>
+	public static string ToSqlLikeSafe(this string? value, bool keepWildcards = false)
+	{
+		if (string.IsNullOrEmpty(value)) return string.Empty;
+		var escaped = value.Replace("\\", "\\\\");
+		return keepWildcards ? escaped : escaped.Replace("%", "\\%").Replace("_", "\\_");
+	}
+
+	/// <summary>
+	/// Text to write into a quoted LIKE pattern inside SQL text: escaped as ToSqlLikeSafe, and
+	/// single quotes doubled so the text cannot end the string literal. Null gives "".
+	/// </summary>
+	public static string ToSafeLike(this string? value) => value.ToSqlLikeSafe().Replace("'", "''");
+
+	/// <summary>
 	/// Every word capitalized, e.g. "NEW YORK city" gives "New York City". Null stays null.
 	/// </summary>
 	public static string? Proper(this string? value)
@@ -422,4 +456,70 @@ public static class StringExtender
 	/// null stays null.
 	/// </summary>
 	public static string? ToHtmlSafe(this string? value) => value == null ? null : System.Net.WebUtility.HtmlEncode(value);
+
+	/// <summary>
+	/// The text with every character outside printable ASCII (space to '~') replaced by
+	/// replacement; null stays null.
+	/// </summary>
+	public static string? ToASCIIOnly(this string? value, string replacement)
+	{
+		if (value == null) return null;
+		var sb = new StringBuilder(value.Length);
+		foreach (var c in value)
+		{
+			if (c >= ' ' && c <= '~') sb.Append(c);
+			else sb.Append(replacement);
+		}
+		return sb.ToString();
+	}
+
+	/// <summary>
+	/// The text padded on the left with padChar up to totalLength characters, e.g. "74" with
+	/// '0' and 3 gives "074"; a longer text is left as it is and null stays null.
+	/// </summary>
+	public static string? PadAdd(this string? value, char padChar, int totalLength) => value?.PadLeft(totalLength, padChar);
+
+	/// <summary>
+	/// Every piece of the text that matches the regular expression pattern, in order; none for a
+	/// null or empty text.
+	/// </summary>
+	public static string[] GetMatchingValues(this string? value, string pattern) =>
+		string.IsNullOrEmpty(value)
+			? []
+			: System.Text.RegularExpressions.Regex.Matches(value, pattern).Select(m => m.Value).ToArray();
+
+	/// <summary>
+	/// True when the text names a specific culture known to .NET, such as "en-GB" or "sv".
+	/// </summary>
+	public static bool IsCultureCode(this string? value)
+	{
+		if (string.IsNullOrWhiteSpace(value)) return false;
+		try
+		{
+			var culture = CultureInfo.GetCultureInfo(value.Trim(), predefinedOnly: true);
+			return !culture.Equals(CultureInfo.InvariantCulture);
+		}
+		catch (CultureNotFoundException)
+		{
+			return false;
+		}
+	}
+
+	/// <summary>
+	/// The text with every character that is not allowed in a file name (\ / : * ? " &lt; &gt; |
+	/// and control characters) replaced by replacement; null or blank text gives null.
+	/// </summary>
+	public static string? ToLegalFileName(this string? value, string replacement)
+	{
+		if (string.IsNullOrWhiteSpace(value)) return null;
+		var sb = new StringBuilder(value.Length);
+		foreach (var c in value)
+		{
+			if (c < ' ' || c == '\\' || c == '/' || c == ':' || c == '*' || c == '?' || c == '"' || c == '<' || c == '>' || c == '|')
+				sb.Append(replacement);
+			else
+				sb.Append(c);
+		}
+		return sb.ToString();
+	}
 }

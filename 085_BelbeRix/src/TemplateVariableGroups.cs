@@ -27,6 +27,15 @@ namespace BelbeRix
 
         public const string Segment = "Segment";
 
+        /// <summary>
+        /// The names of the PNR variable groups by the kind of main item they describe.
+        /// </summary>
+        public static class Description
+        {
+            public const string PnrFromTicket = PnrGroupForTicketWithoutBook;
+            public const string PnrEmd = PnrGroupForEmdWithBook;
+        }
+
 
         public static readonly string[] Basic = {
             "System"

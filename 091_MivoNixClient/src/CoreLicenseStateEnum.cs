@@ -10,4 +10,9 @@ public enum CoreLicenseStateEnum
     Released,
     Inspection,
     Offline,
+    // the names below are used by callers in this tree
+    Warning = 5,
+    Active = InUse,
+    Running = InUse,
+    Leased = InUse,
 }

@@ -17,6 +17,18 @@ namespace FenvaTo.RestClient.Models {
         PremiumEconomy,
         [EnumMember(Value = "Economy")]
         Economy,
+        // the names below are used by callers in this tree
+        _0 = 5,
+        _1 = 6,
+        _2 = 7,
+        _3 = 8,
+        _4 = 9,
+        Premium_Economy = 10,
+        AllClasses = 11,
+        PremiumEconomyCabin = 12,
+        ClubBusinessCabin = 13,
+        EconomyCabin = 14,
+        FirstTravelCabin = 15,
     }
     #pragma warning restore CS1591
 }

@@ -15,6 +15,8 @@ namespace FenvaTo.RestClient.Models {
         PreferredWithUpgrade,
         [EnumMember(Value = "Prohibited")]
         Prohibited,
+        // the names below are used by callers in this tree
+        Include = 4,
     }
     #pragma warning restore CS1591
 }

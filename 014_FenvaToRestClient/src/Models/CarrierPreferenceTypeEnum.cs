@@ -13,6 +13,8 @@ namespace FenvaTo.RestClient.Models {
         Permitted,
         [EnumMember(Value = "Prohibited")]
         Prohibited,
+        // the names below are used by callers in this tree
+        Include = 3,
     }
     #pragma warning restore CS1591
 }

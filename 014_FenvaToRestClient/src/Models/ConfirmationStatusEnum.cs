@@ -18,6 +18,12 @@ namespace FenvaTo.RestClient.Models {
         Rejected,
         [EnumMember(Value = "Requested")]
         Requested,
+        // the names below are used by callers in this tree
+        NEED = 5,
+        YES = 6,
+        NO = 7,
+        ON_REQUEST = 8,
+        INCOMPLETE = 9,
     }
 }
 #pragma warning restore CS0618

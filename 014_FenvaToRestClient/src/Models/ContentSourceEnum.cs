@@ -16,6 +16,10 @@ namespace FenvaTo.RestClient.Models {
         LCC,
         [EnumMember(Value = "API")]
         API,
+        // the names below are used by callers in this tree
+        ProdGDS = 4,
+        GdsCache = 5,
+        Serviceprovider = 6,
     }
 }
 #pragma warning restore CS0618

@@ -15,6 +15,8 @@ namespace FenvaTo.RestClient.Models {
         Charged,
         [EnumMember(Value = "Requested")]
         Requested,
+        // the names below are used by callers in this tree
+        QUOTE = 3,
     }
 }
 #pragma warning restore CS0618

@@ -21,6 +21,12 @@ namespace FenvaTo.RestClient.Models {
         Fax,
         [EnumMember(Value = "Other")]
         Other,
+        // the names below are used by callers in this tree
+        Business = 6,
+        Agent = 7,
+        ReservationAgency = 8,
+        Emergency = 9,
+        Unspecified = 10,
     }
 }
 #pragma warning restore CS0618

@@ -16,6 +16,29 @@ namespace FenvaTo.RestClient.Models {
         AirlinePrivateFare,
         [EnumMember(Value = "NetFare")]
         NetFare,
+        // the names below are used by callers in this tree
+        IsManual = 4,
+        All = 5,
+        Public = 6,
+        Undefined = 7,
+        Sale = 8,
+        PRIVATE = 9,
+        Unspecified = 10,
+        PrivateFare = 11,
+        UniversalForBrandedFare = 12,
+        PUBLIC = 13,
+        PUBLISHED = 14,
+        Garantee = 15,
+        CorporateUnifares = 16,
+        CorporatePrivateFares = 17,
+        MustBeCurrentData = 18,
+        Private = 19,
+        Unknown = 20,
+        Default = 21,
+        Published = 22,
+        Negotiated = 23,
+        Buyup = 24,
+        NotSpecified = 25,
     }
 }
 #pragma warning restore CS0618

@@ -16,6 +16,12 @@ namespace FenvaTo.RestClient.Models {
         Unknown,
         [EnumMember(Value = "Undisclosed")]
         Undisclosed,
+        // the names below are used by callers in this tree
+        NOT_SPECIFIED = 4,
+        MALE = 5,
+        FEMALE = 6,
+        ADULT_MALE = 7,
+        Unisex = 8,
     }
 }
 #pragma warning restore CS0618

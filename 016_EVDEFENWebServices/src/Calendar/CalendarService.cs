@@ -144,7 +144,7 @@ namespace EVDEFEN.Web.Services.Calendar
                 calendar.CalendarType = CalendarType.Office;
 
                 // Build calendar name appending city name to the office code.
-                var officeId = OfficeService.ParceOfficeId(calendar.CalendarName, ref gds);
+                var officeId = OfficeService.ParceOfficeId(calendar.CalendarName, out gds);
                 var office = OfficeService.FindDetails(gds, officeId, context);
                 if (office != null)
                 {

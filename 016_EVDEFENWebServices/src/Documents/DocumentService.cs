@@ -428,21 +428,21 @@ namespace EVDEFEN.Web.Services.Documents
                     var item = new DocumentSummaryRawItem
                     {
                         Iata = reader.IsDBNull(0) ? string.Empty : reader.GetString(0),
-                        Gds = reader.IsDBNull(1) ? GdsEnum.Unknown : reader.GetString(1).Parse(GdsEnum.Unknown),
+                        Gds = reader.IsDBNull(1) ? GdsEnum.Unknown : reader.GetString(1).ToEnumDef(GdsEnum.Unknown),
                         Pcc = reader.GetString(2),
-                        Total = reader.IsDBNull(3) ? MoneyValue.Empty : reader.GetString(3),
+                        Total = reader.IsDBNull(3) ? MoneyValue.Empty : new MoneyValue(reader.GetString(3)),
                         Pnr = reader.IsDBNull(4) ? string.Empty : reader.GetString(4),
                         Currency = reader.IsDBNull(6) ? string.Empty : reader.GetString(6),
                         DocumentType = StringExtender.Parse<DocumentType>(reader.GetString(13)),
                         IsCash = reader.IsDBNull(18) || IsCashPayment(reader.GetString(18)),
                         DocumentNumber = reader.IsDBNull(19) ? string.Empty : reader.GetString(19),
-                        SyncState = reader.IsDBNull(20) ? SyncStateEnum.Success : reader.GetString(20).Parse(SyncStateEnum.Success),
+                        SyncState = reader.IsDBNull(20) ? SyncStateEnum.Success : reader.GetString(20).ToEnumDef(SyncStateEnum.Success),
                         IsNdc = !reader.IsDBNull(21) && reader.GetBoolean(21),
                         IsIt = !reader.IsDBNull(15) && reader.GetBoolean(15)
                     };
                     // Matching mismatches only apply to tickets and EMDs. For refunds a mismatch
                     // is reported as Undefined, so it is not counted as a mismatch.
-                    item.MatchingState = !reader.IsDBNull(5) ? reader.GetString(5).Parse(BackofficeMatchingState.Undefined) : BackofficeMatchingState.Undefined;
+                    item.MatchingState = !reader.IsDBNull(5) ? reader.GetString(5).ToEnumDef(BackofficeMatchingState.Undefined) : BackofficeMatchingState.Undefined;
                     if (item.DocumentType is not (DocumentType.EMD or DocumentType.Ticket) &&
                         item.MatchingState == BackofficeMatchingState.Mismatch)
                         item.MatchingState = BackofficeMatchingState.Undefined;
@@ -460,7 +460,7 @@ namespace EVDEFEN.Web.Services.Documents
                     var isExchanged = !reader.IsDBNull(14) && !string.IsNullOrWhiteSpace(reader.GetString(14));
                     if (isExchanged)
                     {
-                        var exchangeAdd = reader.IsDBNull(12) ? MoneyValue.Empty : reader.GetString(12);
+                        var exchangeAdd = reader.IsDBNull(12) ? MoneyValue.Empty : new MoneyValue(reader.GetString(12));
                         item.Total = exchangeAdd != null && exchangeAdd != MoneyValue.Empty ? exchangeAdd : MoneyValue.Zero(null);
                     }
 

@@ -17,8 +17,8 @@ public static class SchemeFolderHelper
         MigrateTo2ndVersion(userName);
 
         // A user sees public folders plus their own.
-        var folders = DataFabric.Settings.GlobalSettings.SchemePublicFolders.Folders.Where(n => n.IsPublic || n.Owner == userName).ToList();
-        if (DataFabric.Settings.GlobalSettings.UISandboxMode)
+        var folders = BrivoLio.Settings.GlobalSettings.SchemePublicFolders.Folders.Where(n => n.IsPublic || n.Owner == userName).ToList();
+        if (BrivoLio.Settings.GlobalSettings.UISandboxMode)
         {
             // Sandbox mode also hides folders created by someone else. Folders with no creator
             // stay visible.
@@ -37,7 +37,7 @@ public static class SchemeFolderHelper
         {
             return;
         }
-        var pubcol = DataFabric.Settings.GlobalSettings.SchemePublicFolders;
+        var pubcol = BrivoLio.Settings.GlobalSettings.SchemePublicFolders;
         foreach (var folder in chb)
         {
             folder.Owner = userName;
@@ -45,7 +45,7 @@ public static class SchemeFolderHelper
         }
         // The global collection is written before the user's folders are cleared. A failure in
         // between therefore leaves a copy behind rather than losing folders.
-        DataFabric.Settings.GlobalSettings.SchemePublicFolders = pubcol;
+        BrivoLio.Settings.GlobalSettings.SchemePublicFolders = pubcol;
 
         // Clearing the user's collection makes every later call return early.
         User.UserContext.Current.GetSettings().SchemeFolders = new SchemeFolderCollection();

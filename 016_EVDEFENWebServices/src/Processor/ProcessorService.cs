@@ -123,7 +123,7 @@ public static class ProcessorService
         // Exact type match: a subclass of SendEmailAction does not get a default email template.
         if (model.GetType() == typeof(SendEmailAction))
             ((SendEmailAction)model).EmailTemplate =
-                new DataFabric.TextTemplates.EmailTemplate(TemplateVariableGroups.GdsSchemeEmail);
+                new BrivoLio.TextTemplates.EmailTemplate(TemplateVariableGroups.GdsSchemeEmail);
     }
 
     /// <summary>

@@ -21,7 +21,7 @@ public class ScheduledExportService : IScheduledExportService
     {
         // Loads all non-deleted exports unpaged, then sorts in memory; rows with no Created
         // timestamp sort last.
-        var entities = await ObjectFabric.SearchObjectsAsync<DataFabric.ScheduledExport>(
+        var entities = await ObjectFabric.SearchObjectsAsync<BrivoLio.ScheduledExport>(
             new List<BackendParameter> { new("Deleted", null, default) },
             context, false, ct).ConfigureAwait(false);
 
@@ -33,7 +33,7 @@ public class ScheduledExportService : IScheduledExportService
 
     public async Task<ScheduledExportDetailsDto?> GetByIdAsync(DataContext context, long id, CancellationToken ct)
     {
-        var entity = await DataFabric.ScheduledExport.GetAsync(context, id, true, ct).ConfigureAwait(false);
+        var entity = await BrivoLio.ScheduledExport.GetAsync(context, id, true, ct).ConfigureAwait(false);
         return entity is null ? null : ToDetails(entity);
     }
 
@@ -48,7 +48,7 @@ public class ScheduledExportService : IScheduledExportService
             return true; // Name is empty or whitespace — handled by validator, but be safe
 
         // Scans every non-deleted export, so cost grows with the table.
-        var entities = await ObjectFabric.SearchObjectsAsync<DataFabric.ScheduledExport>(
+        var entities = await ObjectFabric.SearchObjectsAsync<BrivoLio.ScheduledExport>(
             new List<BackendParameter> { new("Deleted", null, default) },
             context, false, ct).ConfigureAwait(false);
 
@@ -72,7 +72,7 @@ public class ScheduledExportService : IScheduledExportService
 
         // With RunImmediately, LastRunAt is set to now before the run task is queued, so the list
         // shows a run even if sending fails.
-        var entity = new DataFabric.ScheduledExport(userName)
+        var entity = new BrivoLio.ScheduledExport(userName)
         {
             Name = normalizedName,
             IsActive = true,
@@ -106,7 +106,7 @@ public class ScheduledExportService : IScheduledExportService
     /// </summary>
     public async Task<ScheduledExportDetailsDto> UpdateAsync(DataContext context, UpdateScheduledExportModel model, string userName, CancellationToken ct)
     {
-        var entity = await DataFabric.ScheduledExport.GetAsync(context, model.Id, true, ct).ConfigureAwait(false)
+        var entity = await BrivoLio.ScheduledExport.GetAsync(context, model.Id, true, ct).ConfigureAwait(false)
             ?? throw new InvalidOperationException($"ScheduledExport {model.Id} not found.");
 
         // Deleted rows can still be loaded by id, so edits on them are refused explicitly.
@@ -135,7 +135,7 @@ public class ScheduledExportService : IScheduledExportService
     /// </summary>
     public async Task DeleteAsync(DataContext context, long id, string userName, CancellationToken ct)
     {
-        var entity = await DataFabric.ScheduledExport.GetAsync(context, id, true, ct).ConfigureAwait(false)
+        var entity = await BrivoLio.ScheduledExport.GetAsync(context, id, true, ct).ConfigureAwait(false)
             ?? throw new InvalidOperationException($"ScheduledExport {id} not found.");
 
         entity.Delete(userName);
@@ -144,7 +144,7 @@ public class ScheduledExportService : IScheduledExportService
 
     public async Task<ScheduledExportDetailsDto> SetActiveAsync(DataContext context, long id, bool isActive, string userName, CancellationToken ct)
     {
-        var entity = await DataFabric.ScheduledExport.GetAsync(context, id, true, ct).ConfigureAwait(false)
+        var entity = await BrivoLio.ScheduledExport.GetAsync(context, id, true, ct).ConfigureAwait(false)
             ?? throw new InvalidOperationException($"ScheduledExport {id} not found.");
 
         if (entity.Deleted.HasValue)

@@ -18,7 +18,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.DataSources
 	{
 		public Issue GetIssue(long issueId, NoCacheDataContext context)
 		{
-			var issue = DataFabric.ObjectFabric.GetObject<Issue>(issueId.ToString(), context);
+			var issue = BrivoLio.ObjectFabric.GetObject<Issue>(issueId.ToString(), context);
 			if (issue == null)
 				throw new Exception(string.Format("Unable to get Issue with Id \"{0}\".", issueId));
 			// Every load path applies AjustResponsible then AjustLock before returning, so callers
@@ -31,7 +31,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.DataSources
 		public async Task<Issue> GetIssueAsync(
 			long issueId, NoCacheDataContext context, CancellationToken ct
 		){
-			var issue=await DataFabric.ObjectFabric.GetObjectAsync<Issue>(
+			var issue=await BrivoLio.ObjectFabric.GetObjectAsync<Issue>(
 				issueId.ToString(), context, false, ct
 			);
 			if(issue==null)
@@ -43,23 +43,23 @@ namespace EVDEFEN.Web.TravelAdmin.Services.DataSources
 
 		public Issue FindIssue(string bookingId, long topicId, NoCacheDataContext context)
 		{
-			var searchParams = new List<DataFabric.BackendParameter>();
+			var searchParams = new List<BrivoLio.BackendParameter>();
 
-			searchParams.Add(new DataFabric.BackendParameter(
-				"GdsBookingId", bookingId, DataFabric.BackendParameterCompareEnum.Equal
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"GdsBookingId", bookingId, BrivoLio.BackendParameterCompareEnum.Equal
 			));
 
-			searchParams.Add(new DataFabric.BackendParameter(
-				"IssueCategory", topicId, DataFabric.BackendParameterCompareEnum.Equal
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"IssueCategory", topicId, BrivoLio.BackendParameterCompareEnum.Equal
 			));
 
-			searchParams.Add(new DataFabric.BackendParameter(
-				"Status", IssueStatusEnum.MarkedAsDeleted, DataFabric.BackendParameterCompareEnum.NotEqual
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"Status", IssueStatusEnum.MarkedAsDeleted, BrivoLio.BackendParameterCompareEnum.NotEqual
 			));
 
 			// Only the first match is used when several issues share the booking and topic; null
 			// when none match.
-			var issues = DataFabric.ObjectFabric.SearchObjects(typeof(Issue), searchParams, context).Cast<Issue>();
+			var issues = BrivoLio.ObjectFabric.SearchObjects(typeof(Issue), searchParams, context).Cast<Issue>();
 
 			var issue = issues.FirstOrDefault();
 
@@ -72,17 +72,17 @@ namespace EVDEFEN.Web.TravelAdmin.Services.DataSources
 		public async Task<IList<Issue>> FindAsync(
 			string bookingId, DataContext context, CancellationToken ct
 		){
-			var searchParams = new List<DataFabric.BackendParameter>();
+			var searchParams = new List<BrivoLio.BackendParameter>();
 
-			searchParams.Add(new DataFabric.BackendParameter(
-				"GdsBookingId", bookingId, DataFabric.BackendParameterCompareEnum.Equal
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"GdsBookingId", bookingId, BrivoLio.BackendParameterCompareEnum.Equal
 			));
 
-			searchParams.Add(new DataFabric.BackendParameter(
-				"Status", IssueStatusEnum.MarkedAsDeleted, DataFabric.BackendParameterCompareEnum.NotEqual
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"Status", IssueStatusEnum.MarkedAsDeleted, BrivoLio.BackendParameterCompareEnum.NotEqual
 			));
 
-			var issues=(await DataFabric.ObjectFabric.SearchObjectsAsync(typeof(Issue), searchParams, context, false, ct).ConfigureAwait(false))
+			var issues=(await BrivoLio.ObjectFabric.SearchObjectsAsync(typeof(Issue), searchParams, context, false, ct).ConfigureAwait(false))
 				.Cast<Issue>()
 				.Select(n => n.AjustResponsible().AjustLock())
 				.ToList();
@@ -93,36 +93,36 @@ namespace EVDEFEN.Web.TravelAdmin.Services.DataSources
 
 		public IList<Issue> FindMerges(string bookingId, long issueIdToIgnore, DataContext context)
 		{
-			var searchParams = new List<DataFabric.BackendParameter>();
+			var searchParams = new List<BrivoLio.BackendParameter>();
 
-			searchParams.Add(new DataFabric.BackendParameter(
-				"GdsBookingId", bookingId, DataFabric.BackendParameterCompareEnum.Equal
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"GdsBookingId", bookingId, BrivoLio.BackendParameterCompareEnum.Equal
 			));
 
-			searchParams.Add(new DataFabric.BackendParameter(
-				"Status", IssueStatusEnum.MarkedAsDeleted, DataFabric.BackendParameterCompareEnum.NotEqual
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"Status", IssueStatusEnum.MarkedAsDeleted, BrivoLio.BackendParameterCompareEnum.NotEqual
 			));
 
-			searchParams.Add(new DataFabric.BackendParameter(
-				"Status", IssueStatusEnum.ClosedFinal, DataFabric.BackendParameterCompareEnum.NotEqual
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"Status", IssueStatusEnum.ClosedFinal, BrivoLio.BackendParameterCompareEnum.NotEqual
 			));
 
-			searchParams.Add(new DataFabric.BackendParameter(
-				"Id", issueIdToIgnore, DataFabric.BackendParameterCompareEnum.NotEqual
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"Id", issueIdToIgnore, BrivoLio.BackendParameterCompareEnum.NotEqual
 			));
 
 			// Requiring a LastMessage after 1900 leaves out issues whose last message date is a
 			// placeholder.
-			searchParams.Add(new DataFabric.BackendParameter(
-				"LastMessage", new DateTime(1900, 1, 1), DataFabric.BackendParameterCompareEnum.GreaterThan
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"LastMessage", new DateTime(1900, 1, 1), BrivoLio.BackendParameterCompareEnum.GreaterThan
 			));
 
 			// Sorted newest first by last message.
-			searchParams.Add(new DataFabric.BackendParameter(
-				"LastMessage", "DESC", DataFabric.BackendParameterCompareEnum.Sort
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"LastMessage", "DESC", BrivoLio.BackendParameterCompareEnum.Sort
 			));
 
-			var issues = DataFabric.ObjectFabric.SearchObjects(typeof(Issue), searchParams, context)
+			var issues = BrivoLio.ObjectFabric.SearchObjects(typeof(Issue), searchParams, context)
 				.Cast<Issue>()
 				.Select(n => n.AjustResponsible().AjustLock())
 				.ToList();
@@ -134,7 +134,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.DataSources
 		public async Task<Issue> GetReadOnlyIssueAsync(
 			long issueId, DataContext context, CancellationToken cancellationToken
 		){
-			var issue = await DataFabric.ObjectFabric.GetObjectAsync<Issue>(
+			var issue = await BrivoLio.ObjectFabric.GetObjectAsync<Issue>(
 				issueId.ToString(), context, false, cancellationToken
 			);
 			if (issue == null)
@@ -146,20 +146,20 @@ namespace EVDEFEN.Web.TravelAdmin.Services.DataSources
 
 		public async Task<IList<Issue>> GetResponsibleIssuesAsync(NoCacheDataContext context, CancellationToken ct)
 		{
-			var searchParams = new List<DataFabric.BackendParameter>();
+			var searchParams = new List<BrivoLio.BackendParameter>();
 
 			// Only issues with a responsible user whose hold has not yet expired at query time are
 			// returned.
-			searchParams.Add(new DataFabric.BackendParameter(
-				"ResponsibleUserName", null, DataFabric.BackendParameterCompareEnum.NotEqual
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"ResponsibleUserName", null, BrivoLio.BackendParameterCompareEnum.NotEqual
 			));
 
 			//We want issues that are still not released on query time.
-			searchParams.Add(new DataFabric.BackendParameter(
-				"ResponsibleUntilDateTime", DateTime.UtcNow, DataFabric.BackendParameterCompareEnum.GreaterThan
+			searchParams.Add(new BrivoLio.BackendParameter(
+				"ResponsibleUntilDateTime", DateTime.UtcNow, BrivoLio.BackendParameterCompareEnum.GreaterThan
 			));
 
-			var issues = await DataFabric.ObjectFabric.SearchObjectsAsync(typeof(Issue), searchParams, context, false, ct)
+			var issues = await BrivoLio.ObjectFabric.SearchObjectsAsync(typeof(Issue), searchParams, context, false, ct)
 				.ConfigureAwait(false);
 
 			return issues.Cast<Issue>().ToList();
@@ -241,7 +241,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.DataSources
 			var list=new List<long>();
 
 			//Connection..
-			var backend = DataFabric.ObjectFabric.DefaultDbBackend;
+			var backend = BrivoLio.ObjectFabric.DefaultDbBackend;
 			var cnn=backend.CreateConnectionForContext(context);
 
 			//First query: list...

@@ -74,7 +74,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Security
 
         public IList<User> GetAllUsers(DataContext context)
 		{
-			var searchParams = new List<DataFabric.BackendParameter>()
+			var searchParams = new List<BrivoLio.BackendParameter>()
 			{
 				new BackendParameter(nameof(ApplicationUser.IsDeleted), false, BackendParameterCompareEnum.EQ)
 			};

@@ -46,7 +46,7 @@ namespace EVDEFEN.Analysis.DataFabric
             {
                 if (timezoneId == null)
                 {
-                    timezoneId = Settings.GlobalSettings.BackofficeTimezoneId;
+                    timezoneId = BrivoLio.Settings.GlobalSettings.BackofficeTimezoneId;
                 }
 
                 DateTimeZone timezone = TZ.GetTzOrNull(timezoneId);

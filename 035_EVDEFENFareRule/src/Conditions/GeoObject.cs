@@ -121,7 +121,7 @@ public class GeoObject : IGeoObject, ISimilarity, IEquatable<GeoObject>
         }
         else if (GeoTypeName == "Country")
         {
-            return DataFabric.Country.GetByCode(context, Id);
+            return BrivoLio.Country.GetByCode(context, Id);
         }
         else if (GeoTypeName == "Place")
         {

@@ -21,7 +21,7 @@ namespace EVDEFEN.Reports.V2.DataFabric
 		/// </summary>
 		public static Email Send(DataContext context, ReportInstance instance, DateTime buildDate, string message, string errorMessage = null, string stackTrace = null, string preformattedComments = null)
 		{
-			using (CultureDomain cultureDomain = new CultureDomain(Settings.GlobalSettings.BackofficeCulture))
+			using (CultureDomain cultureDomain = new CultureDomain(BrivoLio.Settings.GlobalSettings.BackofficeCulture))
 			{
 
 				string subject = $"Report ({instance.ReportTemplate?.Parameters.Config?.Name}) building error";

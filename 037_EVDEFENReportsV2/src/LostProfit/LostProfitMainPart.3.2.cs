@@ -778,7 +778,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
                     var lineChartSerie = lineChartChart.Series.Add(values3, labels);
                     lineChartSerie.Header = $"Potential profit average ({avg:F0} {currencySymbol})";
                     (lineChartSerie as ExcelLineChartSerie)!.Border.Width = 2;
-                    (lineChartSerie as ExcelLineChartSerie)!.Border.Fill.Style = OfficeOpenXml.Drawing.eFillStyle.SolidFill;
+                    (lineChartSerie as ExcelLineChartSerie)!.Border.Fill.Style = eFillStyle.SolidFill;
                     (lineChartSerie as ExcelLineChartSerie)!.Border.Fill.Color= Color.Blue;
                     (lineChartSerie as ExcelLineChartSerie)!.Border.LineStyle = OfficeOpenXml.Drawing.eLineStyle.Dash;
                     (lineChartSerie as ExcelLineChartSerie)!.Border.Fill.Transparancy = 50;
@@ -790,7 +790,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
                     var lineChartSerie2 = lineChartChart2.Series.Add(values4, labels);
                     lineChartSerie2.Header = $"Processed average ({pnrPrAvg:F0})";
                     (lineChartSerie2 as ExcelLineChartSerie)!.Border.Width = 2;
-                    (lineChartSerie2 as ExcelLineChartSerie)!.Border.Fill.Style = OfficeOpenXml.Drawing.eFillStyle.SolidFill;
+                    (lineChartSerie2 as ExcelLineChartSerie)!.Border.Fill.Style = eFillStyle.SolidFill;
                     (lineChartSerie2 as ExcelLineChartSerie)!.Border.Fill.Color= Color.OrangeRed;
                     (lineChartSerie2 as ExcelLineChartSerie)!.Border.LineStyle = OfficeOpenXml.Drawing.eLineStyle.Dash;
                     (lineChartSerie2 as ExcelLineChartSerie)!.Border.Fill.Transparancy = 50;

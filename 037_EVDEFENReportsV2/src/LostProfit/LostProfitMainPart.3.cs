@@ -746,7 +746,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
 						var avgProfitSerie = chartLine.Series.Add(rangeOfYour_avgProfitValuesNoHeader, rangeOfYour_DayNamesNoHeader);
 						avgProfitSerie.Header = $"Potential profit average ({averageOptimisablePerDay:F0} {currency})";
 						(avgProfitSerie as ExcelLineChartSerie).Border.Width = 2;
-						(avgProfitSerie as ExcelLineChartSerie).Border.Fill.Style = OfficeOpenXml.Drawing.eFillStyle.SolidFill;
+						(avgProfitSerie as ExcelLineChartSerie).Border.Fill.Style = eFillStyle.SolidFill;
 						(avgProfitSerie as ExcelLineChartSerie).Border.Fill.Color= System.Drawing.Color.Blue;
 						(avgProfitSerie as ExcelLineChartSerie).Border.LineStyle = OfficeOpenXml.Drawing.eLineStyle.Dash;
 						(avgProfitSerie as ExcelLineChartSerie).Border.Fill.Transparancy = 50;
@@ -758,7 +758,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
 						var avgProcessedSerie = processedAverage.Series.Add(rangeOfYour_avgPnrValuesNoHeader, rangeOfYour_DayNamesNoHeader);
 						avgProcessedSerie.Header = $"Processed average ({averageProcessedPerDay:F0})";
 						(avgProcessedSerie as ExcelLineChartSerie).Border.Width = 2;
-						(avgProcessedSerie as ExcelLineChartSerie).Border.Fill.Style = OfficeOpenXml.Drawing.eFillStyle.SolidFill;
+						(avgProcessedSerie as ExcelLineChartSerie).Border.Fill.Style = eFillStyle.SolidFill;
 						(avgProcessedSerie as ExcelLineChartSerie).Border.Fill.Color= System.Drawing.Color.OrangeRed;
 						(avgProcessedSerie as ExcelLineChartSerie).Border.LineStyle = OfficeOpenXml.Drawing.eLineStyle.Dash;
 						(avgProcessedSerie as ExcelLineChartSerie).Border.Fill.Transparancy = 50;

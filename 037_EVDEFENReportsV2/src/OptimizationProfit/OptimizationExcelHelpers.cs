@@ -66,7 +66,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
         /// When `link` is non-empty, wraps `title` in an Excel HYPERLINK to the sheet `link`;
         /// when `emphasize` is set, enlarges the font.
         /// </summary>
-        public static ExcelRange WriteSheetTitle(this ExcelRange cell, string title, string link, bool emphasize)
+        public static ExcelRange WriteSheetTitle(this ExcelRange cell, string title, string link = null, bool emphasize = false)
         {
             cell.SetCell(title, bold: false, underline: true,
                 alignment: ExcelHorizontalAlignment.Left,

@@ -24,7 +24,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
             // Ids with no matching tag, or with a blank name, are dropped, so the joined list can
             // be empty while the label still prints.
             var names = tagIds
-                .Select(id => DataFabric.Settings.DashboardSettings.Tags.AllTags
+                .Select(id => BrivoLio.Settings.DashboardSettings.Tags.AllTags
                     .FirstOrDefault(x => x.Id == id)?.Name)
                 .Where(x => !string.IsNullOrWhiteSpace(x));
 

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.FareRule;
 
 namespace EVDEFEN.Travel.DataFabric;
 
@@ -46,6 +47,19 @@ public abstract partial class GdsBackendBase
     /// The configuration of this backend's sessions, built once.
     /// </summary>
     public GdsConfiguration GetConfiguration() => _configuration ??= OnGetConfiguration();
+
+    /// <summary>
+    /// The aircraft of an equipment code as this GDS describes it; null when it is unknown.
+    /// </summary>
+    public GdsAircraft GetAircraft(DataContext context, string airEquipType) => OnGetAircraft(context, airEquipType);
+
+    public Task<GdsAircraft> GetAircraftAsync(DataContext context, string airEquipType, CancellationToken ct) => OnGetAircraftAsync(context, airEquipType, ct);
+
+    /// <summary>
+    /// Reads the fare rule (the requested categories) from this GDS.
+    /// </summary>
+    public Task<FillDataResult> FillGdsFareRuleAsync(DataContext context, GdsFareRule gdsFareRule, GdsFareRuleModifiers modifiers, string[] requestCategories, CancellationToken ct)
+        => OnFillGdsFareRuleAsync(context, gdsFareRule, modifiers, requestCategories, ct);
 
     /// <summary>
     /// The home place code of a PCC: as the backend knows it, else from the stored office info.

@@ -175,7 +175,7 @@ namespace EVDEFEN.Travel.DataFabric
         /// earlier, is written as "%". For example, PNR "XYZ123" booked 2023-04-05 in Sabre gives
         /// "XYZ123/2023-04-05@Sabre".
         /// </summary>
-        public static string EncodeId(string pnr, DateTime? bookDate, GdsEnum gdsType, string homePcc)
+        public static string EncodeId(string pnr, DateTime? bookDate, GdsEnum gdsType, string homePcc = null)
         {
             if (!gdsType.IsEltatraGds())
                 return string.Format("{0}/{1}@{2}",

@@ -462,12 +462,15 @@ namespace EVDEFEN.Travel.DataFabric
 				.Where(fs => (!fs.IsInformational) || (considerNdcSegments && (fs.IsNdc ?? false))).ToArray();
 		}
 
-		public GdsFlightSegment[] GetAllFlightSegments(DataContext context, bool includeMissed = false)
+		public GdsFlightSegment[] GetAllFlightSegments(DataContext context, bool includeMissed = false, bool? departed = null, bool onlyReal = false)
 		{
 			var fsco = new FlightSegmentsOrderComparer();
 			// Ordered by UTC departure, then segment number. Missed segments are left out unless
-			// requested.
+			// requested; departed false keeps only segments still to depart, true only departed ones;
+			// onlyReal leaves out informational segments.
 			return GetSegments(context).OfType<GdsFlightSegment>().Where(x => includeMissed || !x.IsMissed)
+				.Where(x => departed == null || (x.GetDepartureDateTimeUtc(context) <= UnitTestHelpers.UtcNow) == departed.Value)
+				.Where(x => !onlyReal || !x.IsInformational)
 				.OrderBy(fs => new FlightSegmentsOrder(fs.GetDepartureDateTimeUtc(context), fs.SegmentNumber), fsco).ToArray();
 		}
 		

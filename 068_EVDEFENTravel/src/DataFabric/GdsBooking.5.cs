@@ -371,7 +371,7 @@ namespace EVDEFEN.Travel.DataFabric
             return passengers;
         }
 
-        public async Task<GdsPassenger[]> GetPassengersAsync(DataContext context, bool getDeleted, CancellationToken ct)
+        public async Task<GdsPassenger[]> GetPassengersAsync(DataContext context, bool getDeleted = false, CancellationToken ct = default)
         {
             if (_passengers == null)
             {

@@ -581,7 +581,7 @@ namespace EVDEFEN.Travel.DataFabric
             return result;
         }
 
-        private void SetDetails(IEnumerable<GdsBookingCostsChangeFactDetails> newDetails,
+        public void SetDetails(IEnumerable<GdsBookingCostsChangeFactDetails> newDetails,
             DateTime changeDate, string countryCode, string source)
         {
             // The details are copied via JSON, so later changes to the caller's objects do not

@@ -137,6 +137,13 @@ namespace EVDEFEN.Travel.DataFabric
         [DataMember]
         public string ToAirport { get; set; }
 
+        /// <summary>
+        /// Key of the component in the layout of the segment keys: governing carrier, MMdd of the
+        /// departure, from and to locations, then the fare basis, e.g. "SU0315MOWLED" + "YFLX".
+        /// </summary>
+        public string GetStringHash() =>
+            $"{GoverningCarrier}{DepartureDate:MMdd}{FromLocation}{ToLocation}{FareBasisCode}";
+
         public override string ToString() =>
             $"{GoverningCarrier} {FromLocation}-{ToLocation} {FareBasisCode} {DepartureDate:ddMMMyy}";
     }

@@ -124,6 +124,12 @@ namespace EVDEFEN.Travel.DataFabric
 			set => _segTattoos = JoinList(value);
 		}
 
+		/// <summary>Carriers the card applies to (CompanyIds).</summary>
+		public string[] AppliedForCarriers => CompanyIds;
+
+		/// <summary>Segment tattoos the card applies to (SegTattoos).</summary>
+		public string[] AppliedForSegmentTattoos => SegTattoos;
+
 		private static string[] SplitList(string value) =>
 			string.IsNullOrEmpty(value) ? null : value.Split(ListSeparator);
 

@@ -860,7 +860,7 @@ namespace EVDEFEN.Travel.DataFabric
 		/// <summary>
 		/// Async mirror of GetOfficeInfo with the same selection order and save-on-load behaviour.
 		/// </summary>
-		public static async Task<GdsOfficeInfo> GetOfficeInfoAsync(DataContext context, GdsEnum gds, string officeId, bool toEdit, CancellationToken ct)
+		public static async Task<GdsOfficeInfo> GetOfficeInfoAsync(DataContext context, GdsEnum gds, string officeId, bool toEdit = false, CancellationToken ct = default)
 		{
 			officeId = officeId?.Trim();
 			if (string.IsNullOrEmpty(officeId))
@@ -922,11 +922,11 @@ namespace EVDEFEN.Travel.DataFabric
 			{
 				// workaround for external offices - city code normally starts PCC
 				var cityCode = officeId.Substring(0, 3);
-				var places = Place.FindOrCreatePlacesByIataCode(cityCode, context, true, PlaceTypes.Undefined);
+				var places = Place.FindOrCreatePlacesByIataCode(cityCode, context, true, Place.PlaceType_Unknown);
 				// A city-type place is preferred. Otherwise the first match is taken, and the city
 				// is then reached through GetCity.
-				var place = places?.FirstOrDefault(x => x.PlaceType == PlaceTypes.City) ?? places?.FirstOrDefault();
-				var city = place?.PlaceType == PlaceTypes.City ? place : place?.GetCity(context);
+				var place = places?.FirstOrDefault(x => x.PlaceType == Place.PlaceType_City) ?? places?.FirstOrDefault();
+				var city = place?.PlaceType == Place.PlaceType_City ? place : place?.GetCity(context);
 
 				if (city != null)
 				{
@@ -959,12 +959,12 @@ namespace EVDEFEN.Travel.DataFabric
 			{
 				// workaround for external offices - city code normally starts PCC
 				var cityCode = officeId.Substring(0, 3);
-				var places = await Place.FindOrCreatePlacesByIataCodeAsync(cityCode, context, true, ct, PlaceTypes.Undefined);
-				var place  = places?.FirstOrDefault(x => x.PlaceType == PlaceTypes.City) ?? places?.FirstOrDefault();
+				var places = await Place.FindOrCreatePlacesByIataCodeAsync(cityCode, context, true, ct, Place.PlaceType_Unknown);
+				var place  = places?.FirstOrDefault(x => x.PlaceType == Place.PlaceType_City) ?? places?.FirstOrDefault();
 
 				// A null place stays null, and a city-type place is used as is. Any other place
 				// type is mapped to its city.
-				Place city = place is null or { PlaceType: PlaceTypes.City } ? place : await place.GetCityAsync(context, ct);
+				Place city = place is null or { PlaceType: Place.PlaceType_City } ? place : await place.GetCityAsync(context, ct);
 
 				if (city is not null)
 				{

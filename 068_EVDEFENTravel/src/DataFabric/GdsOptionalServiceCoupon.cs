@@ -126,6 +126,16 @@ namespace EVDEFEN.Travel.DataFabric
         public GdsOptionalServiceIndicatorEnum[] ServiceIndicators { get; set; } = [];
 
         /// <summary>
+        /// The service indicators of the coupon (the same as ServiceIndicators).
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public GdsOptionalServiceIndicatorEnum[] CouponIndicators
+        {
+            get => ServiceIndicators;
+            set => ServiceIndicators = value ?? [];
+        }
+
+        /// <summary>
         /// The status of the EMD coupon, when the service was issued on an EMD.
         /// </summary>
         public EmdStatusEnum? CouponStatus { get; set; }

@@ -256,6 +256,11 @@ namespace EVDEFEN.Travel.DataFabric
         }
         #endregion
 
+        /// <summary>
+        /// The fabric name without a data context: from the ticket's own GDS or KnownFabricName.
+        /// </summary>
+        public string GetFabricName() => GetFabricName(null);
+
         public override string GetFabricName(DataContext context)
         {
             // Priority: the GDS the context picks for this ticket number, then the ticket's own

@@ -349,6 +349,16 @@ namespace EVDEFEN.Travel.DataFabric
 			return book.GetPassengers(context, true).FirstOrDefault(x => PaxTattoosComparer.Default.Equals(x.PaxIndex, PaxIndex));
 		}
 
+		/// <summary>
+		/// The passenger the ticket is for, from the booking the ticket stands under (read in the
+		/// context); null when there is no such booking or passenger.
+		/// </summary>
+		public GdsPassenger GetPassenger(DataContext context)
+		{
+			if (string.IsNullOrWhiteSpace(GdsBookingId)) return null;
+			return GetPassenger(context, ObjectFabric.GetObject<GdsBooking>(GdsBookingId, context, false));
+		}
+
 		public string DisplayTicketNo => GdsTicket.GetDisplayTicketNo(TicketNo, Conjunction);
 
 		/// <summary>
@@ -397,7 +407,7 @@ namespace EVDEFEN.Travel.DataFabric
 			return ObjectFabric.GetObject<GdsTicket>(TicketNo, context, editMode);
 		}
 
-		public Task<GdsTicket> GetTicketAsync(DataContext context, bool editMode, CancellationToken ct)
+		public Task<GdsTicket> GetTicketAsync(DataContext context, bool editMode = false, CancellationToken ct = default)
 		{
 			return ObjectFabric.GetObjectAsync<GdsTicket>(TicketNo, context, editMode, ct);
 		}

@@ -161,6 +161,17 @@ namespace EVDEFEN.Travel.DataFabric
             if (!string.IsNullOrEmpty(tktPaxIndex)) PaxIndexes = PaxIndexes.Concat(new[] { tktPaxIndex }).Distinct().ToArray();
         }
 
+        /// <summary>
+        /// True when the ticket is one of this stored fare's tickets and, when a passenger is given,
+        /// that passenger is one of its passengers (tattoos compared as PaxTattoosComparer does).
+        /// </summary>
+        public bool HasTicket(string tktTicketNo, string tktPaxIndex)
+        {
+            if (string.IsNullOrEmpty(tktTicketNo) || !TicketNumbers.Contains(tktTicketNo)) return false;
+            return string.IsNullOrEmpty(tktPaxIndex)
+                   || PaxIndexes.Any(p => Comparer.PaxTattoosComparer.Default.Equals(p, tktPaxIndex));
+        }
+
         //returns true if structure has to be removed
         public bool RemoveTicket(string tktTicketNo, string tktPaxIndex)
         {

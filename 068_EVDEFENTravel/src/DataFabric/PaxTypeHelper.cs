@@ -97,7 +97,7 @@ namespace EVDEFEN.Travel.DataFabric {
 		}
 
 		[return: NotNullIfNotNull(nameof(paxType))]
-		public static string NormalizePaxType(string paxType) => NormalizePaxTypeInternal(paxType, NormalizationMode.Normal);
+		public static string NormalizePaxType(this string paxType) => NormalizePaxTypeInternal(paxType, NormalizationMode.Normal);
 
 		/// <summary>
 		/// Only a null input becomes ""; whitespace input is still returned unchanged.
@@ -154,7 +154,7 @@ namespace EVDEFEN.Travel.DataFabric {
 		/// Equality is by normalized category, so "C05" equals "CNN" (both "CHD") and "INS" equals
 		/// "CHD". Two unknown codes both fall back to "ADT" and so compare equal.
 		/// </summary>
-		public static bool EqualsPaxTypes(string paxType1, string paxType2) {
+		public static bool EqualsPaxTypes(this string paxType1, string paxType2) {
 			if (String.IsNullOrWhiteSpace(paxType1) || String.IsNullOrWhiteSpace(paxType2))
 				return false;
 

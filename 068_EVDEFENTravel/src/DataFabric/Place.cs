@@ -1983,7 +1983,7 @@ namespace EVDEFEN.Travel.DataFabric {
       return tmp;
     }
 
-    public static async Task<List<Place>> FindOrCreatePlacesByIataCodeAsync(string iataCode, DataContext parentContext, bool writeEmail, CancellationToken ct, char placeType = PlaceType_Unknown) {
+    public static async Task<List<Place>> FindOrCreatePlacesByIataCodeAsync(string iataCode, DataContext parentContext, bool writeEmail = true, CancellationToken ct = default, char placeType = PlaceType_Unknown) {
       List<Place> result = [];
       //NOTE: I filter all bullshit
       if( string.IsNullOrWhiteSpace(iataCode)

@@ -49,7 +49,7 @@ public class BackofficeAttentionEmail : SystemEmail
 
         if (string.IsNullOrWhiteSpace(to))
         {
-            to = Settings.EmailSettings.SystemEmailAddressTo;
+            to = BrivoLio.Settings.EmailSettings.SystemEmailAddressTo;
         }
 
         return email.Send(dataContext,

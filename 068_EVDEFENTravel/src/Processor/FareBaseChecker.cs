@@ -244,7 +244,7 @@ public static class FareBaseChecker
 						valuedDescriptor.BrandCodeProbe = true;
 					}
 
-					await pq.SaveAsync(context, cancellationToken: ct).ConfigureAwait(false);
+					await pq.SaveAsync(context, ct: ct).ConfigureAwait(false);
 				}
 
 				await HistoryItemFoundBrand.RecordAsync(context, session, book, pricing, ct).ConfigureAwait(false);

@@ -39,4 +39,11 @@ public class RefundableTicketRule : CarrierRuleBase
     /// </summary>
     [DataMember]
     public Dictionary<GdsEnum, CarrierRulesRefundableResult> RefundableResults { get; set; }
+
+    /// <summary>
+    /// The tickets the rule accepts are refunded without money back: a refund check treats them
+    /// as not refundable.
+    /// </summary>
+    [DataMember]
+    public bool NotRealRefund { get; set; }
 }

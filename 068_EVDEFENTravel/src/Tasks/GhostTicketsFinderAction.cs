@@ -53,9 +53,9 @@ namespace EVDEFEN.Travel.Tasks
 			// The HighSessionRate problem is muted only when it was not muted already, and the
 			// finally block lifts it under the same condition, so a caller's own mute stays in
 			// place.
-			var ignore = context.IsProblemIgnored(Diagnostic.ProblemTypeEnum.HighSessionRate);
+			var ignore = context.IsProblemIgnored(BrivoLio.Diagnostic.ProblemTypeEnum.HighSessionRate);
 			if (!ignore)
-				context.IgnoreProblem(Diagnostic.ProblemTypeEnum.HighSessionRate);
+				context.IgnoreProblem(BrivoLio.Diagnostic.ProblemTypeEnum.HighSessionRate);
 
 			// This raises the log level for the whole run. The finally block restores it on every
 			// exit path, including returns and exceptions.
@@ -295,7 +295,7 @@ namespace EVDEFEN.Travel.Tasks
 			{
 				LoggerHelper.RestoreLogging();
 				if (!ignore)
-					context.CancelProblemIgnore(Diagnostic.ProblemTypeEnum.HighSessionRate);
+					context.CancelProblemIgnore(BrivoLio.Diagnostic.ProblemTypeEnum.HighSessionRate);
 			}
 			return ActionStateEnum.Error;
 		}

@@ -35,6 +35,20 @@ public class TravelportJsonAirSettings : SettingsBaseT<SysSetting>
 	public static bool GdsDryRunTPJsonAir { get => bool.Parse(GetStringSetting("GdsDryRunTPJsonAir", bool.TrueString)); set => SetSetting(key: "GdsDryRunTPJsonAir", value: value.ToString()); }
 
 	/// <summary>
+	/// The OAuth token last obtained from Travelport, kept as JSON (access token, expiration,
+	/// comment) so that every instance reuses it until it expires; null while none is stored.
+	/// </summary>
+	[Display(Name = "Travelport NDC OAuth token (JSON, stored by the adapter)")]
+	public static string GalileoNDCOAuthToken { get => GetStringSetting("TPJsonAirOAuthToken"); set => SetSetting(key: "TPJsonAirOAuthToken", value: value); }
+
+	/// <summary>
+	/// Debug only: makes every better-value search find a cheaper, changed fare. Off by default.
+	/// </summary>
+	[EditableSetting(Group = "General")]
+	[Display(Name = "Debug: force better value search to find a cheaper fare")]
+	public static bool DebugForceToFindBetterValue { get => bool.Parse(GetStringSetting("TPJsonAirDebugForceToFindBetterValue", bool.FalseString)); set => SetSetting(key: "TPJsonAirDebugForceToFindBetterValue", value: value.ToString()); }
+
+	/// <summary>
 	/// This is a read-only text view of PostponeBuiltInResponses, one ToString per entry. It
 	/// changes only when that setting changes.
 	/// </summary>

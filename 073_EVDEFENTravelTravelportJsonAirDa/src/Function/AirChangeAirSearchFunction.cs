@@ -212,7 +212,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
 									|| (e.Category == null && (e.StatusCode == 401 || e.StatusCode == 200));
 
 								// info only, errors configured to be treated as warnings are ignored
-								if (isWarningCategory && BrivoLio.Settings.GalileoNDCSettings.AirCatalogSearchCatalogproductofferingsErrorsTreatAsWarnings.Any(s => string.Equals(e.Message?.Trim().Trim('.'), s.Trim().Trim('.'), StringComparison.InvariantCultureIgnoreCase)))
+								if (isWarningCategory && BrivoLio.Settings.TravelportJsonAirSettings.AirCatalogSearchCatalogproductofferingsErrorsTreatAsWarnings.Any(s => string.Equals(e.Message?.Trim().Trim('.'), s.Trim().Trim('.'), StringComparison.InvariantCultureIgnoreCase)))
 									continue;
 
 								if (string.Equals(e.Category, "TERMINAL", StringComparison.InvariantCultureIgnoreCase) && e.StatusCode == 401)

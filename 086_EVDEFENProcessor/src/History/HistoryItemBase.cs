@@ -25,6 +25,11 @@ public abstract class HistoryItemBase
     /// </summary>
     public const int MaxEventSessionLife = 25;
 
+    /// <summary>
+    /// The class of an ordinary informational history item that names no class of its own.
+    /// </summary>
+    public const WorkHistoryItemClassEnum DefaultItemClass = WorkHistoryItemClassEnum.Info;
+
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private SpecialIndicatorEnum st;
 

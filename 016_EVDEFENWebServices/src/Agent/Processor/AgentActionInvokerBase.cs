@@ -171,9 +171,8 @@ namespace EVDEFEN.Web.Services.Agent.Processor
 							Logger.Debug("Found {Count} unsynchronized ticket(s) for booking {BookId}",
 								unSyncedTickets.Count, booking.Id);
 
-							await
-								EVDEFEN.Travel.Processor.History.HistoryItemTicketsSyncError.RecordAsync(context,
-									bookingTickets, ct);
+							EVDEFEN.Travel.Processor.History.HistoryItemTicketsSyncError.Record(context,
+									bookingTickets);
 						}
 
 						// We also need to do a soft lock on any active ticket being controlled by this synchronization
@@ -208,9 +207,9 @@ namespace EVDEFEN.Web.Services.Agent.Processor
 								result
 									.ActionResult
 									.StopError(context,
-										await EVDEFEN.Processor.History.HistoryItemMainItemNoTicketLock.RecordAsync(
+										EVDEFEN.Processor.History.HistoryItemMainItemNoTicketLock.Record(
 											context, ticket.TicketNo,
-											ex.Message, ct));
+											ex.Message));
 
 								return result;
 							}

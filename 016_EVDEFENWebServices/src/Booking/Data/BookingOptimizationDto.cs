@@ -308,10 +308,10 @@ namespace EVDEFEN.Web.Services.Booking.Data
                     dto.IsPossibleRunNow = schemeInstances[0].IsPossibleRunNow(context, out reason);
                     if (!dto.IsPossibleRunNow)
                         dto.PossibleRunNowReason = reason;
-                    dto.IsPossibleSetIssueTicketsAndRun = schemeInstances[0].IsPossibleSetMarkerAndRun(context, WorkItemMarkers.MarkerIssueTicket, ref reason);
+                    dto.IsPossibleSetIssueTicketsAndRun = schemeInstances[0].IsPossibleSetMarkerAndRun(context, WorkItemMarkers.MarkerIssueTicket, out reason);
                     if (!dto.IsPossibleSetIssueTicketsAndRun)
                         dto.PossibleSetIssueTicketsAndRunReason = reason;
-                    dto.IsPossibleMarkAsCompleted = schemeInstances[0].IsPossibleMarkAsCompleted(context, ref reason);
+                    dto.IsPossibleMarkAsCompleted = schemeInstances[0].IsPossibleMarkAsCompleted(context, out reason);
                     if (!dto.IsPossibleMarkAsCompleted)
                         dto.PossibleMarkAsCompletedReason = reason;
                 }

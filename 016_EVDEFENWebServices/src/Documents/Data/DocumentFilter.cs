@@ -88,7 +88,7 @@ public class DocumentFilter
         get => GdsList.Select(n =>
             {
                 var gds = default(GdsEnum);
-                return n.TryParse(ref gds) ? gds : default;
+                return n.TryParse(out gds) ? gds : default;
             })
             .Where(n => n != default).ToArray();
     }
@@ -189,7 +189,7 @@ public class DocumentFilter
         {
             foreach (var gdsStr in GdsList)
             {
-                if (!gdsStr.TryParse(ref gds))
+                if (!gdsStr.TryParse(out gds))
                     throw new ArgumentException($"{gdsStr} is not correct GDS value.");
             }
         }
@@ -200,7 +200,7 @@ public class DocumentFilter
         {
             foreach (var docTypeStr in DocumentTypes)
             {
-                if (!docTypeStr.TryParse(ref docType))
+                if (!docTypeStr.TryParse(out docType))
                     throw new ArgumentException($"{docTypeStr} is not correct DocumentType value.");
             }
         }

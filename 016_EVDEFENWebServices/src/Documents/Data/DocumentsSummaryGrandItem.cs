@@ -65,20 +65,20 @@ namespace EVDEFEN.Web.Services.Documents.Data
         {
             DocumentsSummaryGrandItem item = new(key, currency);
 
-            item.TotalAmount = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.TotalAmount, rates, context);
-            item.CardTotalAmount = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.CardTotalAmount, rates, context);
-            item.CashTotalAmount = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.CashTotalAmount, rates, context);
-            item.Fee = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.Fee, rates, context);
-            item.Markup = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.Markup, rates, context);
-            item.Commission = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.Commission, rates, context);
+            item.TotalAmount = DocumentService.GetSumBySelector(offices, currency, n => n.TotalAmount, rates, context);
+            item.CardTotalAmount = DocumentService.GetSumBySelector(offices, currency, n => n.CardTotalAmount, rates, context);
+            item.CashTotalAmount = DocumentService.GetSumBySelector(offices, currency, n => n.CashTotalAmount, rates, context);
+            item.Fee = DocumentService.GetSumBySelector(offices, currency, n => n.Fee, rates, context);
+            item.Markup = DocumentService.GetSumBySelector(offices, currency, n => n.Markup, rates, context);
+            item.Commission = DocumentService.GetSumBySelector(offices, currency, n => n.Commission, rates, context);
 
             // SaleAmount and RefundAmount were created in the constructor, so only their Cash and
             // Card parts are assigned here. Replacing the objects would drop the currency they
             // were built with.
-            item.SaleAmount.Cash = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.SaleAmount.Cash, rates, context);
-            item.SaleAmount.Card = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.SaleAmount.Card, rates, context);
-            item.RefundAmount.Cash = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.RefundAmount.Cash, rates, context);
-            item.RefundAmount.Card = DocumentService.GetSumBySelector<DocumentsSummaryOffice>(offices, currency, n => n.RefundAmount.Card, rates, context);
+            item.SaleAmount.Cash = DocumentService.GetSumBySelector(offices, currency, n => n.SaleAmount.Cash, rates, context);
+            item.SaleAmount.Card = DocumentService.GetSumBySelector(offices, currency, n => n.SaleAmount.Card, rates, context);
+            item.RefundAmount.Cash = DocumentService.GetSumBySelector(offices, currency, n => n.RefundAmount.Cash, rates, context);
+            item.RefundAmount.Card = DocumentService.GetSumBySelector(offices, currency, n => n.RefundAmount.Card, rates, context);
 
             // These sums run in checked int arithmetic, so a total above int.MaxValue throws
             // OverflowException and does not wrap.

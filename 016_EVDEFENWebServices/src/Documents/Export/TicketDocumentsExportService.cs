@@ -109,7 +109,7 @@ public static class TicketDocumentsExportService
 
         // Matching columns are inserted before the empty-currency pass, so their currency columns
         // can also be dropped when no document has a value.
-        if (DataFabric.Settings.DocumentsMatchingSettings.DocumentsMatchingEnabled)
+        if (BrivoLio.Settings.DocumentsMatchingSettings.DocumentsMatchingEnabled)
         {
             var documentMatchingColumns = new[]
             {

@@ -28,7 +28,7 @@ public class DocumentsOfficeTicketsModel : DocumentsTicketsModel
 			GdsEnum value = default;
 			// A missing or unparseable value reads as NotSet instead of throwing, so the getter is
 			// usable before validation.
-			return GdsValue.TryParse<GdsEnum>(ref value) ? value : GdsEnum.NotSet;
+			return GdsValue.TryParse<GdsEnum>(out value) ? value : GdsEnum.NotSet;
 		}
 	}
 
@@ -42,7 +42,7 @@ public class DocumentsOfficeTicketsModel : DocumentsTicketsModel
 		GdsEnum gds = default;
 		// A value that parses to NotSet is rejected too, so a validated model always names a real
 		// GDS.
-		if (!this.GdsValue.TryParse<GdsEnum>(ref gds) || gds == GdsEnum.NotSet)
+		if (!this.GdsValue.TryParse<GdsEnum>(out gds) || gds == GdsEnum.NotSet)
 			throw new ArgumentException("GdsValue is undefined.");
 	}
 }

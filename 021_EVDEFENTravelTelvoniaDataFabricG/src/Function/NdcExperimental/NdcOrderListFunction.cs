@@ -82,7 +82,7 @@ public class NdcOrderListFunction : NdcFunctionBase<OrderListRS>
         JallaNex6_binding binding = new JallaNex6_binding() { Url = _credentials.BaseUrl };
 
 
-        var ftxTransResult = await binding.FlxTransactionAsync(RealGdsSession.SessionSoapClient, request, GetMessageHeader(), logItem: base.GetLogItem(context), security: _credentials);
+        var ftxTransResult = await binding.FlxTransactionAsync(RealGdsSession.SessionSoapClient, request, GetMessageHeader(), logItem: base.GetLogItem(context), state: _credentials);
 
         return ftxTransResult.OrderListRS;
 

@@ -92,7 +92,7 @@ public class NdcOrderRetrieveFunction : NdcFunctionBase<OrderViewRS>
         JallaNex8_binding binding = new JallaNex8_binding() { Url = _credentials.BaseUrl };
 
 
-        var ftxTransResult = await binding.FlxTransactionAsync(RealGdsSession.SessionSoapClient, request, GetMessageHeader(), logItem: base.GetLogItem(context), security: _credentials);
+        var ftxTransResult = await binding.FlxTransactionAsync(RealGdsSession.SessionSoapClient, request, GetMessageHeader(), logItem: base.GetLogItem(context), state: _credentials);
 
         return ftxTransResult.OrderViewRS;
 

@@ -28,6 +28,7 @@ using EVDEFEN.Travel.Processor.WF.History;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Sabre.History;
 using AirRulesRS = webservices.sabre.OTA_AirRulesRS;
+using HistoryEvent = EVDEFEN.Processor.History.HistoryEvent;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 {

@@ -106,6 +106,26 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         public TravelItineraryHistoryRS HistoryRs { get; set; }
         public string HistoryRsPnr { get; set; }
 
+        /// <summary>
+        /// Host decode of a carrier code (two letters or the numeric code); null when the host does
+        /// not know it.
+        /// </summary>
+        public Carrier DecodeCarrierCode(DataContext context, string carrierCode) => new Function.EncodeDecodeFunction(this).DecodeCarrier(context, carrierCode);
+
+        public Task<Carrier> DecodeCarrierCodeAsync(DataContext context, string carrierCode, CancellationToken ct) => new Function.EncodeDecodeFunction(this).DecodeCarrierAsync(context, carrierCode, ct);
+
+        /// <summary>
+        /// Host text for a city or airport code.
+        /// </summary>
+        public Task<string> DecodeCityCodeAsync(DataContext context, string cityCode, CancellationToken ct) => new Function.EncodeDecodeFunction(this).DecodeCityAsync(context, cityCode, ct);
+
+        /// <summary>
+        /// Host text for an aircraft type code.
+        /// </summary>
+        public string DecodeEquipment(DataContext context, string airEquipType) => new Function.EncodeDecodeFunction(this).DecodeEquipment(context, airEquipType);
+
+        public Task<string> DecodeEquipmentAsync(DataContext context, string airEquipType, CancellationToken ct) => new Function.EncodeDecodeFunction(this).DecodeEquipmentAsync(context, airEquipType, ct);
+
         private long _msgId;
 
         /// <summary>
@@ -126,6 +146,14 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         // Built on first use by SsrInfantRegex and SabreBlacklistCarrierRegexes, under RegexLock.
         private static volatile System.Text.RegularExpressions.Regex _ssrInfantRegex;
         private static volatile System.Text.RegularExpressions.Regex[] _sabreBlacklistCarrierRegexes;
+        private static volatile System.Text.RegularExpressions.Regex _aaCityRegex;
+        private static volatile System.Text.RegularExpressions.Regex _iataRegex;
+        private static volatile System.Text.RegularExpressions.Regex _splitToRemarkRegex;
+        private static volatile System.Text.RegularExpressions.Regex _splitFromRemarkRegex;
+        private static volatile System.Text.RegularExpressions.Regex _officeInfoRegex;
+
+        // Ticket whose screen was last loaded with WETRL, so a repeated refund step can reuse it.
+        private string _loadedTicketNo;
 
         /// <summary>
         /// What the next booking read should wait for (price quotes stored or priced by the last

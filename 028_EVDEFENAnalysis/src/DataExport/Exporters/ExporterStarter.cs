@@ -9,13 +9,13 @@ public class BookingsExporter: ClickhouseDictionaryExporter<DataTypes.BookingsDa
     /// Both the per-type setting and the base class's own condition must be on for the exporter to
     /// run.
     /// </summary>
-    public override bool IsEnabled => Settings.AnalysisDataExportSettings.Bookings && base.IsEnabled;
+    public override bool IsEnabled => BrivoLio.Settings.AnalysisDataExportSettings.Bookings && base.IsEnabled;
 }
 
 public class CarriersExporter: ClickhouseDictionaryExporter<DataTypes.CarriersData>
 {
     public CarriersExporter(string clickhouseConnectionString) : base(clickhouseConnectionString) { }
-    public override bool IsEnabled => Settings.AnalysisDataExportSettings.Carriers && base.IsEnabled;
+    public override bool IsEnabled => BrivoLio.Settings.AnalysisDataExportSettings.Carriers && base.IsEnabled;
 }
 
 /// <summary>
@@ -29,11 +29,11 @@ public class CallHistoryExporter: ClickhouseExporterBase<DataTypes.CallHistoryDa
     /// </summary>
     public override int PortionHours => 4;
 
-    public override bool IsEnabled => Settings.AnalysisDataExportSettings.CallHistory && base.IsEnabled;
+    public override bool IsEnabled => BrivoLio.Settings.AnalysisDataExportSettings.CallHistory && base.IsEnabled;
 }
 
 public class ChCostChangeFactsExporter: ClickhouseExporterBase<DataTypes.CostChangeFactsData>
 {
     public ChCostChangeFactsExporter(string clickhouseConnectionString) : base(clickhouseConnectionString) { }
-    public override bool IsEnabled => Settings.AnalysisDataExportSettings.CostChanges && base.IsEnabled;
+    public override bool IsEnabled => BrivoLio.Settings.AnalysisDataExportSettings.CostChanges && base.IsEnabled;
 }

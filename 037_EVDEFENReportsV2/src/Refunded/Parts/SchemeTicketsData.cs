@@ -231,9 +231,9 @@ order by vr.refunded, vr.ticketno
             sheet.Cells[row, cell++].SetCell(data.Refunded, alignment: ExcelHorizontalAlignment.Left, format: "m/d/yy h:mm");
             
             sheet.Cells[row, cell++].SetCell(data.Currency, alignment: ExcelHorizontalAlignment.Left);
-            sheet.Cells[row, cell++].SetCell(data.OriginalFare.Equals(decimal.Zero) ? null : data.OriginalFare, 
+            sheet.Cells[row, cell++].SetCell(data.OriginalFare.Equals(decimal.Zero) ? (decimal?)null : data.OriginalFare, 
                 alignment: ExcelHorizontalAlignment.Right, numberFormat:format);
-            sheet.Cells[row, cell++].SetCell(data.OriginalTax.Equals(decimal.Zero) ? null : data.OriginalTax, 
+            sheet.Cells[row, cell++].SetCell(data.OriginalTax.Equals(decimal.Zero) ? (decimal?)null : data.OriginalTax, 
                 alignment: ExcelHorizontalAlignment.Right, format: format);
             // A null or zero commission leaves the cell blank.
             sheet.Cells[row, cell++].SetCell(data.Commission?.Equals(decimal.Zero) ?? true ? null : data.Commission, 
@@ -241,20 +241,20 @@ order by vr.refunded, vr.ticketno
             sheet.Cells[row, cell++].SetCell(data.Penalty?.Equals(decimal.Zero) ?? true ? null : data.Penalty, 
                 alignment: ExcelHorizontalAlignment.Right, format: format);
             
-            sheet.Cells[row, cell++].SetCell(data.GdsRefundedFare.Equals(decimal.Zero) ? null : data.GdsRefundedFare, 
+            sheet.Cells[row, cell++].SetCell(data.GdsRefundedFare.Equals(decimal.Zero) ? (decimal?)null : data.GdsRefundedFare, 
                 alignment: ExcelHorizontalAlignment.Right, format: format);
-            sheet.Cells[row, cell++].SetCell(data.GdsRefundedTax.Equals(decimal.Zero) ? null : data.GdsRefundedTax, 
-                alignment: ExcelHorizontalAlignment.Right, format: format);
-            
-            sheet.Cells[row, cell++].SetCell(data.GdsRefundedTotal.Equals(decimal.Zero) ? null : data.GdsRefundedTotal, 
+            sheet.Cells[row, cell++].SetCell(data.GdsRefundedTax.Equals(decimal.Zero) ? (decimal?)null : data.GdsRefundedTax, 
                 alignment: ExcelHorizontalAlignment.Right, format: format);
             
-            sheet.Cells[row, cell++].SetCell(data.RefundedFare.Equals(decimal.Zero) ? null : data.RefundedFare, 
-                alignment: ExcelHorizontalAlignment.Right, format: format);
-            sheet.Cells[row, cell++].SetCell(data.RefundedTax.Equals(decimal.Zero) ? null : data.RefundedTax, 
+            sheet.Cells[row, cell++].SetCell(data.GdsRefundedTotal.Equals(decimal.Zero) ? (decimal?)null : data.GdsRefundedTotal, 
                 alignment: ExcelHorizontalAlignment.Right, format: format);
             
-            sheet.Cells[row, cell].SetCell(data.RefundedTotal.Equals(decimal.Zero) ? null : data.RefundedTotal, 
+            sheet.Cells[row, cell++].SetCell(data.RefundedFare.Equals(decimal.Zero) ? (decimal?)null : data.RefundedFare, 
+                alignment: ExcelHorizontalAlignment.Right, format: format);
+            sheet.Cells[row, cell++].SetCell(data.RefundedTax.Equals(decimal.Zero) ? (decimal?)null : data.RefundedTax, 
+                alignment: ExcelHorizontalAlignment.Right, format: format);
+            
+            sheet.Cells[row, cell].SetCell(data.RefundedTotal.Equals(decimal.Zero) ? (decimal?)null : data.RefundedTotal, 
                 alignment: ExcelHorizontalAlignment.Right, format: format);
             
             // At this point cell is 18, so columns 16 to 18 are coloured. Green means the value

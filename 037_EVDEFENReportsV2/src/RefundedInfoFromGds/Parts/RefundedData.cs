@@ -232,9 +232,9 @@ order by r.refunddate, r.ticketnumber
             sheet.Cells[row, cell++].SetCell((data.OriginalTax == decimal.Zero) ? null : data.OriginalTax, false, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, ticketFormat);
             sheet.Cells[row, cell++].SetCell(data.RefundCurrency);
             sheet.Cells[row, cell++].SetCell((data.Commission == decimal.Zero) ? null : data.Commission, false, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, refundFormat);
-            sheet.Cells[row, cell++].SetCell(data.RefundedFare == decimal.Zero? null: data.RefundedFare, false, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, refundFormat);
-            sheet.Cells[row, cell++].SetCell(data.RefundedTax == decimal.Zero ? null : data.RefundedTax, false, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, refundFormat);
-            sheet.Cells[row, cell++].SetCell(data.RefundedTotal == decimal.Zero ? null : data.RefundedTotal, false, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, refundFormat);
+            sheet.Cells[row, cell++].SetCell(data.RefundedFare == decimal.Zero? (decimal?)null: data.RefundedFare, false, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, refundFormat);
+            sheet.Cells[row, cell++].SetCell(data.RefundedTax == decimal.Zero ? (decimal?)null : data.RefundedTax, false, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, refundFormat);
+            sheet.Cells[row, cell++].SetCell(data.RefundedTotal == decimal.Zero ? (decimal?)null : data.RefundedTotal, false, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, refundFormat);
             // Several tag names are joined by newlines in SQL. A ticket with no tags gets an empty
             // string.
             sheet.Cells[row, cell].SetCell(data.DocumentTags ?? "", false, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Right);

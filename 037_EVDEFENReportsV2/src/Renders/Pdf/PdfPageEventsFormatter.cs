@@ -67,7 +67,7 @@ namespace EVDEFEN.Reports.V2.Renders.Pdf
             Font bf1 = new Font(Font.HELVETICA, 7, Font.NORMAL, BaseColor.Gray);
 
             // Fetch time in the short "g" format of the back office culture.
-            Phrase phraseReportDateTime = new Phrase(Report.DataFetched.ToString("g", DataFabric.Settings.GlobalSettings.BackofficeCulture),bf1);
+            Phrase phraseReportDateTime = new Phrase(Report.DataFetched.ToString("g", BrivoLio.Settings.GlobalSettings.BackofficeCulture),bf1);
 
             PdfPCell cellReportDateTime = new PdfPCell(phraseReportDateTime);
 

@@ -71,7 +71,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
 
         if (tinyTicketsAll.Length == 0)
         {
-            result.HistoryEvent = HistoryItemRefundTicketsNoTickets.Record(context, session);
+            result.HistoryEvent = await HistoryItemRefundTicketsNoTickets.RecordAsync(context, session, ct: ct).ConfigureAwait(false);
             result.ErrorInfo = result.HistoryEvent?.ToString(context);
             return ActionStateEnum.Refunded_NoAction;
         }
@@ -82,8 +82,8 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
 
         if (tinyTickets.Length != tinyTicketsAll.Length)
         {
-            result.HistoryEvent = HistoryItemRefundTicketsNoSynchronizedDocs.Record(context, session,
-                tinyTicketsAll.Where(x => x.IsActual && x.SyncState != SyncStateEnum.Synchronized).ToArray());
+            result.HistoryEvent = await HistoryItemRefundTicketsNoSynchronizedDocs.RecordAsync(context, session,
+                tinyTicketsAll.Where(x => x.IsActual && x.SyncState != SyncStateEnum.Synchronized).ToArray(), ct: ct).ConfigureAwait(false);
         }
 
         // The original hints are restored in finally so the cache-only mode does not leak into
@@ -112,7 +112,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
 
                 if (tinyTickets.Length == 0)
                 {
-                    result.HistoryEvent = HistoryItemRefundTicketsNoTicketsAfterFilter.Record(context, session, Filter);
+                    result.HistoryEvent = await HistoryItemRefundTicketsNoTicketsAfterFilter.RecordAsync(context, session, Filter, ct: ct).ConfigureAwait(false);
                     result.ErrorInfo = result.HistoryEvent?.ToString(context);
                     return ActionStateEnum.Refunded_NoAction;
                 }
@@ -176,7 +176,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
                 // A null filter result rejects the single ticket, giving Refunded_NoAction.
                 if (includeResult?.Result != true)
                 {
-                    result.HistoryEvent = HistoryItemRefundTicketsNoTicketsAfterFilter.Record(context, session, Filter);
+                    result.HistoryEvent = await HistoryItemRefundTicketsNoTicketsAfterFilter.RecordAsync(context, session, Filter, ct: ct).ConfigureAwait(false);
                     result.ErrorInfo = result.HistoryEvent?.ToString(context);
                     return ActionStateEnum.Refunded_NoAction;
                 }
@@ -410,7 +410,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
             // with the printer error.
             if (!printers.IsDesignated)
             {
-                result.HistoryEvent = HistoryItemRefundTicketPrinterError.Record(context, gdsSession, printers);
+                result.HistoryEvent = await HistoryItemRefundTicketPrinterError.RecordAsync(context, gdsSession, printers, ct: ct).ConfigureAwait(false);
                 await result.WorkItem.ErrorAsync(context, result.HistoryEvent,
                     new PostponeRequestData(Title,
                         TimeSpan.FromMinutes(GDSCommonSettings.DefaultPostponeDelay),
@@ -592,7 +592,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
                 {
                     await WriteZenbeviaAndRemarksAsync(context, workItem, gdsSession, book, ticketsToRefund, ct);
                     
-                    result.HistoryEvent = HistoryItemRefundTicketPrinterError.Record(context, gdsSession, printers);
+                    result.HistoryEvent = await HistoryItemRefundTicketPrinterError.RecordAsync(context, gdsSession, printers, ct: ct).ConfigureAwait(false);
                     result.ErrorInfo    = printers.Error;
                     result.State        = ActionStateEnum.Reschedule;
                     return result;
@@ -628,7 +628,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
                         // Keeps an earlier error if one is set; otherwise records the last
                         // reservation system error.
                         toRefund.Error ??= gdsSession.LastCommandError;
-                        result.HistoryEvent = HistoryItemRefundTicketsError.Record(context, gdsSession, ticketsToRefund);
+                        result.HistoryEvent = await HistoryItemRefundTicketsError.RecordAsync(context, gdsSession, ticketsToRefund, ct: ct).ConfigureAwait(false);
                         result.ErrorInfo    = result.HistoryEvent?.ToString(context);
                         
                         // Force ZENBEVIA

@@ -210,7 +210,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       // having no value to refund.
       if (tkt.Total == null || tkt.Total.Amount == 0M)
       {
-        HistoryEvent historyEvent = (HistoryEvent) HistoryItemNoAmountTicketsFound.Record(context, new GdsTicket[1]{ tkt });
+        HistoryEvent historyEvent = await HistoryItemNoAmountTicketsFound.RecordAsync(context, new GdsTicket[1]{ tkt }, ct: ct).ConfigureAwait(false);
         result.HistoryEvent = historyEvent;
         result.ErrorInfo = historyEvent.ToString(context);
         result.AddTicketRefundError(tkt.TicketNo, "Ticket with no value.", new long?(historyEvent.Index));
@@ -229,7 +229,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           // A null condition result counts as not accepted, the same as a false result.
           if (conditionResultEx == null || !conditionResultEx.Result)
           {
-            result.HistoryEvent = (HistoryEvent) HistoryItemRefundTicketsNoTicketsAfterFilter.Record(context, (Travel.DataFabric.Gds.GdsSession) session, this.Filter);
+            result.HistoryEvent = await HistoryItemRefundTicketsNoTicketsAfterFilter.RecordAsync(context, (Travel.DataFabric.Gds.GdsSession) session, this.Filter, ct: ct).ConfigureAwait(false);
             result.ErrorInfo = result.HistoryEvent.ToString(context);
             return ActionStateEnum.Rejected;
           }
@@ -305,7 +305,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
             // Refunded as false keeps the ticket out of later refund attempts.
             ticketToRefund.Error = ticketToRefund.PccSelectInfo ?? "Unable to determine office for refund.";
             ticketToRefund.Refunded = new bool?(false);
-            HistoryItemRefundTicketsNoOffice.Record(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, ticketToRefund);
+            await HistoryItemRefundTicketsNoOffice.RecordAsync(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, ticketToRefund, ct: ct).ConfigureAwait(false);
           }
           // Each office is looked up only once, even when several tickets share it. An office that
           // cannot be found is recorded and left out of the result.
@@ -426,7 +426,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
               // before any ticket in that office is tried.
               if (!printers.IsDesignated)
               {
-                result.HistoryEvent = (HistoryEvent) HistoryItemRefundTicketPrinterError.Record(context, gdsSession, printers);
+                result.HistoryEvent = await HistoryItemRefundTicketPrinterError.RecordAsync(context, gdsSession, printers, ct: ct).ConfigureAwait(false);
                 result.State = ActionStateEnum.InDoubt;
                 result.TicketsToRefund = allToRefund.ToArray();
                 result.ErrorInfo = printers.Error;
@@ -452,7 +452,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                       {
                         restartRequired = true;
                         ++tryToRestartCount;
-                        HistoryItemTicketsRefundRestart.Record(context, gdsSession, ticketToRefund);
+                        await HistoryItemTicketsRefundRestart.RecordAsync(context, gdsSession, ticketToRefund, ct: ct).ConfigureAwait(false);
                         break;
                       }
                       result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
@@ -1048,7 +1048,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           {
             if (!printers.IsDesignated)
             {
-              result.HistoryEvent = (HistoryEvent) HistoryItemRefundTicketPrinterError.Record(context, gdsSession, printers);
+              result.HistoryEvent = await HistoryItemRefundTicketPrinterError.RecordAsync(context, gdsSession, printers, ct: ct).ConfigureAwait(false);
               result.State = ActionStateEnum.InDoubt;
               result.ErrorInfo = printers.Error;
               return result;

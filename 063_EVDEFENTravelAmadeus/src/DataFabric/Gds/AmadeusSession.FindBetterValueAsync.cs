@@ -10,9 +10,9 @@ using BrivoLio;
 using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using History = EVDEFEN.Travel.DataFabric.Gds.History;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds;
+using History = EVDEFEN.Travel.DataFabric.Gds.History;
 
 public partial class AmadeusSession
 {

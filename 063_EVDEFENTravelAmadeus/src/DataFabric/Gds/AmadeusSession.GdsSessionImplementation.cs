@@ -13,10 +13,10 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
 using VCard;
 using webservices.amadeus;
-using History = EVDEFEN.Travel.DataFabric.Gds.History;
 
 // ReSharper disable once CheckNamespace
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds; 
+using History = EVDEFEN.Travel.DataFabric.Gds.History;
 
 public partial class AmadeusSession
 {

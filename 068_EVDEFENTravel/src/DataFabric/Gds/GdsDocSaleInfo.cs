@@ -754,7 +754,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                 };
                 // Operations whose extension is missing are filtered out, not reported as
                 // problems, because of NoOperationIfExtensionMissing.
-                gdsContext.IgnoreProblem(Diagnostic.ProblemTypeEnum.ExtensionMissingOperationFiltered);
+                gdsContext.IgnoreProblem(BrivoLio.Diagnostic.ProblemTypeEnum.ExtensionMissingOperationFiltered);
                 try
                 {
                     gdsContext.PushBusinessContext($"GDS context EMD loading {DocNo}; PNR={Pnr}");
@@ -911,7 +911,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
 
     // Ticket counterpart of GetEmdAndUpdateIfNeed. needRetry is true only when locking failed or
     // the office is banned, so the caller can try later.
-    public async Task<(GdsTicket? tkt, GdsBooking? booking, bool needRetry)> GetTicketAndUpdateIfNeed(
+    public async Task<(GdsTicket? ticket, GdsBooking? booking, bool busy)> GetTicketAndUpdateIfNeed(
         DataContext context, CancellationToken ct, bool updateBooking = true, WorkItem? workItem = null)
     {
         if (DocType != GdsDocType.Ticket)
@@ -1066,7 +1066,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                     BackendHints = BackendHintEnum.GdsModifiers | BackendHintEnum.EnforceSingleSearch
                                                                 | BackendHintEnum.NoOperationIfExtensionMissing,
                 };
-                gdsContext.IgnoreProblem(Diagnostic.ProblemTypeEnum.ExtensionMissingOperationFiltered);
+                gdsContext.IgnoreProblem(BrivoLio.Diagnostic.ProblemTypeEnum.ExtensionMissingOperationFiltered);
                 try
                 {
                     gdsContext.PushBusinessContext($"GDS context ticket loading {DocNo}; PNR={Pnr}");

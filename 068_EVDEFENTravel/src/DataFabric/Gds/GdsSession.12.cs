@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
         /// Returns true only when the booking ends up on the error queue. Load or reread failure,
         /// queue failure and any exception give false. A failed remark does not change the result.
         /// </summary>
-        public async Task<bool> OnFatalStopNotificationAsync(DataContext context, SchemeInstance schemeInstance, GdsBooking book, string errorQueuePcc, int errorQueueNumber, int? errorQueueCategoryNumber = null, string errorRemark = null) {
+        public virtual async Task<bool> OnFatalStopNotificationAsync(DataContext context, SchemeInstance schemeInstance, GdsBooking book, string errorQueuePcc, int errorQueueNumber, int? errorQueueCategoryNumber = null, string errorRemark = null) {
             try {
                 GdsFunctionResult result;
                 // If the open booking's PNR starts with this booking's PNR, the booking is already
@@ -30,7 +30,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
                     // && binds tighter than ||, so this fails when nothing was found, or when an
                     // analyzed error exists that is not OK. A null LastAnalyzedError alone is not
                     // a failure.
-                    if (findResult == null || LastAnalyzedError != null && LastAnalyzedError.ErrorResult != GdsErrorResultEnum.OK) {
+                    if (findResult == null || LastAnalyzedError != null && LastAnalyzedError.ErrorResult != AnalyzeErrorResultEnum.OK) {
                         await History.HistoryItemFatalStopNotificationErrorLoad.RecordAsync(
                             context, this,
                             LastAnalyzedError?.ErrorMsg ?? LastCommandError, CancellationToken.None).ConfigureAwait(false);

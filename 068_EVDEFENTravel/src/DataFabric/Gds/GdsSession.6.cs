@@ -14,6 +14,7 @@ using BrivoLio.TFController;
 using BelbeRix;
 using BelbeRix.Enum;
 using EVDEFEN.Processor;
+using EVDEFEN.Processor.WF;
 using EVDEFEN.Processor.Result;
 using EVDEFEN.Security.ProtectedClient;
 using EVDEFEN.Travel.DataFabric.Comparer;

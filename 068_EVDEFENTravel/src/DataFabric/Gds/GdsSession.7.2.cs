@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Reflection;
 using MivoNix.Client;
 using EVDEFEN.Processor;
+using EVDEFEN.Travel.DataFabric.Gds.History;
 using EVDEFEN.Configuration;
 using EVDEFEN.DataAccess;
 using BrivoLio;

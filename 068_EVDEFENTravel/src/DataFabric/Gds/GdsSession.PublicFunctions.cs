@@ -81,6 +81,19 @@ public partial class GdsSession
         _ => [],
     };
 
+    /// <summary>
+    /// Commits and rereads the booking in the GDS's single commit-and-reread call (no pause
+    /// before the reread).
+    /// </summary>
+    public Task<GdsFunctionResult> CommitAndRereadAsync(DataContext context, GdsBooking book, CancellationToken ct)
+        => CommitAndRereadAsync(context, book, 0, ct);
+
+    /// <summary>
+    /// By default a switch of PCC leaves the work area to be cleared; a GDS that keeps the PNR
+    /// open across the switch says so here.
+    /// </summary>
+    protected virtual bool PnrNoNeedToReopen => false;
+
     public void Dispose(DataContext context)
     {
         AsyncHelpers.RunSync(() => DisposeAsync(context));

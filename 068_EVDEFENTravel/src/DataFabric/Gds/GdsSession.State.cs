@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Threading;
 using System.Threading.Tasks;
 using MivoNix.Client;
@@ -30,6 +31,11 @@ public abstract partial class GdsSession
     private GdsOfficeInfo _currentOffice;
     private readonly int _waitLockerMs = DefaultWaitTimeoutMs;
     private readonly object _callNumberLock = new();
+
+    /// <summary>
+    /// Names of the IATA fare rule categories by number, built on first use.
+    /// </summary>
+    private static ReadOnlyDictionary<int, string> _iataRulesCategories;
 
     #region Names
 

@@ -64,14 +64,14 @@ namespace EVDEFEN.Travel.Processor.Actions
                 .OfType<GdsMiscSegment>().ToArray();
 
             // Don't add existed date in the past or without date or by another city code
-            if (allRetentionSegs.Any(seg => !seg.IsMissed && (!seg.Date.HasValue || seg.Date > UnitTestHelpers.UtcNow) && seg.Date >= retentionDate.date.Date
+            if (allRetentionSegs.Any(seg => !seg.IsMissed && (!seg.Date.HasValue || seg.Date > UnitTestHelpers.UtcNow) && seg.Date >= retentionDate.RetentionDate.Date
                 && ((string.IsNullOrWhiteSpace(seg.Text) && string.IsNullOrWhiteSpace(FreeText)) || (seg.Text != null && seg.Text.Equals(FreeText, StringComparison.OrdinalIgnoreCase)))
                 && (cityCode == seg.PlaceCode)))
             {
                 // Success without writing. A future segment on or after the target date already
                 // matches both text (both blank or equal ignoring case) and city. An undated
                 // segment fails the date comparison, so it never matches here.
-                await HistoryAddRetentionSegmentResult.RecordAsync(context, session, FreeText, retentionDate.date.Date, false, $"Retention segment was not added due to the existence of another retention segment with the same text, city code and date.", ct).ConfigureAwait(false);
+                await HistoryAddRetentionSegmentResult.RecordAsync(context, session, FreeText, retentionDate.RetentionDate.Date, false, $"Retention segment was not added due to the existence of another retention segment with the same text, city code and date.", ct).ConfigureAwait(false);
                 return ActionStateEnum.Success;
             }
 
@@ -80,12 +80,12 @@ namespace EVDEFEN.Travel.Processor.Actions
             // With DoNotAddIfExistsWithLaterDate, a local date on or after the target also
             // matches.
             var retentionSegs = allRetentionSegs.Where(seg => !seg.IsMissed && (!seg.Date.HasValue || seg.Date.Value > UnitTestHelpers.UtcNow) &&
-                (DoNotAddIfExistsWithLaterDate && seg.Date.HasValue && homeCity.UtcToLocalTime(context, seg.Date.Value).Date >= retentionDate.date ||
+                (DoNotAddIfExistsWithLaterDate && seg.Date.HasValue && homeCity.UtcToLocalTime(context, seg.Date.Value).Date >= retentionDate.RetentionDate ||
                       (!string.IsNullOrWhiteSpace(seg.Text) && !string.IsNullOrWhiteSpace(FreeText) && (seg.Text.Equals(FreeText, StringComparison.OrdinalIgnoreCase) || (session.GDSType == GdsEnum.Amadeus && seg.Text.Trim(new[] { '*', ' ' }).Equals(FreeText, StringComparison.OrdinalIgnoreCase)))) ||
                       (string.IsNullOrWhiteSpace(FreeText) && string.IsNullOrWhiteSpace(seg.Text))));
             if (retentionSegs.Any())
             {
-                await HistoryAddRetentionSegmentResult.RecordAsync(context, session,FreeText, retentionDate.date, false, $"Retention segment was not added due to the existence of another retention segment with the same text or later date.", ct).ConfigureAwait(false);
+                await HistoryAddRetentionSegmentResult.RecordAsync(context, session,FreeText, retentionDate.RetentionDate, false, $"Retention segment was not added due to the existence of another retention segment with the same text or later date.", ct).ConfigureAwait(false);
                 return ActionStateEnum.Success;
             }
 
@@ -93,7 +93,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             // would really be written. It returns NothingHappened, not Success.
             if (DryRun)
             {
-                await HistoryItemAddRetentionSegmentDryRun.RecordAsync(context, session, UseDestinationAsCityCode, retentionDate.date, FreeText, UseCryptic, retentionDate.Item2, ct).ConfigureAwait(false);
+                await HistoryItemAddRetentionSegmentDryRun.RecordAsync(context, session, UseDestinationAsCityCode, retentionDate.RetentionDate, FreeText, UseCryptic, retentionDate.Item2, ct).ConfigureAwait(false);
                 return ActionStateEnum.NothingHappened;
             }
 
@@ -102,7 +102,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             var doNotAddLaterThan = allRetentionSegs.Where(seg => !seg.IsMissed && (!seg.Date.HasValue || seg.Date.Value > UnitTestHelpers.UtcNow) &&
                       (DoNotAddIfExistsWithLaterDate || (!string.IsNullOrWhiteSpace(seg.Text) && !string.IsNullOrWhiteSpace(FreeText) && (seg.Text.Equals(FreeText, StringComparison.OrdinalIgnoreCase) || (session.GDSType == GdsEnum.Amadeus && seg.Text.Trim(new[] { '*', ' ' }).Equals(FreeText, StringComparison.OrdinalIgnoreCase)))) ||
                       (string.IsNullOrWhiteSpace(FreeText) && string.IsNullOrWhiteSpace(seg.Text))) && seg.Date.HasValue).Max(seg => seg.Date);
-            var retentionResult = await session.AddRetentionSegmentAndCommitAsync(context, book, this.UseDestinationAsCityCode, retentionDate.date, FreeText, this.UseCryptic, doNotAddLaterThan, ct).ConfigureAwait(false);
+            var retentionResult = await session.AddRetentionSegmentAndCommitAsync(context, book, this.UseDestinationAsCityCode, retentionDate.RetentionDate, FreeText, this.UseCryptic, doNotAddLaterThan, ct).ConfigureAwait(false);
 
             if (retentionResult.IsOk)
             {
@@ -110,12 +110,12 @@ namespace EVDEFEN.Travel.Processor.Actions
                 await session.ReReadAsync(context, book, ct).ConfigureAwait(false);
 
                 // A date or note returned by the write takes precedence over the calculated ones.
-                await HistoryAddRetentionSegmentResult.RecordAsync(context, session, FreeText, retentionResult.NewDate ?? retentionDate.date, true,retentionResult.Note ?? retentionDate.Item2, ct).ConfigureAwait(false);
+                await HistoryAddRetentionSegmentResult.RecordAsync(context, session, FreeText, retentionResult.NewDate ?? retentionDate.RetentionDate, true,retentionResult.Note ?? retentionDate.Item2, ct).ConfigureAwait(false);
                 return ActionStateEnum.Success;
             }
             else
             {
-                await HistoryAddRetentionSegmentError.RecordAsync(context, session, FreeText, retentionDate.date, session.LastCommandError, retentionResult.Note ?? retentionDate.Item2, ct).ConfigureAwait(false);
+                await HistoryAddRetentionSegmentError.RecordAsync(context, session, FreeText, retentionDate.RetentionDate, session.LastCommandError, retentionResult.Note ?? retentionDate.Item2, ct).ConfigureAwait(false);
                 return ActionStateEnum.Fatal;
             }
         }

@@ -125,7 +125,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
             // If no back-office id can be resolved, a notice is mailed and recorded in history,
             // then false is returned.
-            var email = Mail.System.NoBackofficeIdEmail.Send(context, pnr, BackofficeAppConnector.Default.ApplicationName);
+            var email = EVDEFEN.Mail.System.NoBackofficeIdEmail.Send(context, pnr, BackofficeAppConnector.Default.ApplicationName);
             if (email != null)
                 item.AttachEmail(context, email);
 

@@ -48,7 +48,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
             // An unresolved id triggers a notice e-mail and a history record, and the condition
             // then fails.
-            var email = Mail.System.NoBackofficeIdEmail.Send(context, pnr, BackofficeAppConnector.Default.ApplicationName);
+            var email = EVDEFEN.Mail.System.NoBackofficeIdEmail.Send(context, pnr, BackofficeAppConnector.Default.ApplicationName);
             if (email != null)
                 item.AttachEmail(context, email);
             History.HistoryItemBookingIsPaidConditionNoInBackOffice.Record(context, this, BackofficeAppConnector.Default.Name, pnr);

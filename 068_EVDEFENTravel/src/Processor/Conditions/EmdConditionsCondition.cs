@@ -129,7 +129,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 // a single nested condition.
                 _emdProcessing = true;
                 // An EMD with no GDS value is passed the default enum value.
-                var accepted = await Filter.IsAcceptAsync(gdsEmd.Gds.GetValueOrDefault(), gdsEmd, context, ct).ConfigureAwait(false);
+                var accepted = await Filter.IsAcceptAsync(gdsEmd.Gds, gdsEmd, context, ct).ConfigureAwait(false);
                 return new ConditionResultEx(this, accepted.Result, new [] { accepted }, null);
             }
 

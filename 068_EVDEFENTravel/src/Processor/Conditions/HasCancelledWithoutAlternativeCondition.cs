@@ -69,9 +69,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			if (scheduleChanges == null)
 			{
 				//Take from DB
-				allChanges = book.GetScheduleChangesEx(context, takeOnlyActive: false, false, false);
+				allChanges = book.GetScheduleChangesEx(context, onlyActive: false, false, false);
 
-				scheduleChanges = ((onlyBeforeTimeUtc != null) ? book.GetScheduleChangesEx(context, takeOnlyActive: !TakeAllScheduleChanges, onlyBeforeTimeUtc.Value, false, false) : book.GetScheduleChangesEx(context, takeOnlyActive: !TakeAllScheduleChanges, false, false)) ?? [];
+				scheduleChanges = ((onlyBeforeTimeUtc != null) ? book.GetScheduleChangesEx(context, onlyActive: !TakeAllScheduleChanges, onlyBeforeTimeUtc.Value, false, false) : book.GetScheduleChangesEx(context, onlyActive: !TakeAllScheduleChanges, false, false)) ?? [];
 			}
 
 			// Without TakeAllScheduleChanges, the full change list is passed to the coupon match
@@ -108,7 +108,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             }
             else
             {
-                scheduleChanges = (beforeTimeUtc != null ? book.GetScheduleChangesEx(context, takeOnlyActive: !TakeAllScheduleChanges, beforeTimeUtc.Value, false, false) : book.GetScheduleChangesEx(context, takeOnlyActive: !TakeAllScheduleChanges, false, false)) ?? [];
+                scheduleChanges = (beforeTimeUtc != null ? book.GetScheduleChangesEx(context, onlyActive: !TakeAllScheduleChanges, beforeTimeUtc.Value, false, false) : book.GetScheduleChangesEx(context, onlyActive: !TakeAllScheduleChanges, false, false)) ?? [];
             }
 
 			return await CheckScheduleChangesAsync(context, scheduleChanges, useSnapshot, beforeTimeUtc, ct).ConfigureAwait(false);

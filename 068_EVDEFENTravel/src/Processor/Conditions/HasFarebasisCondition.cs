@@ -6,6 +6,7 @@ using BelbeRix.Similar;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
+using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Conditions.History;
@@ -16,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 	public class HasFarebasisCondition : GdsBookingCondition
 	{
 		public HasFarebasisCondition()
-			: base("Fare", notAnalyzeItem: false)
+			: base("Fare", false)
 		{
 			TextList = [];
 		}

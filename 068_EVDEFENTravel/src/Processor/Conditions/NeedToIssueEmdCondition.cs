@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         {
             // Every exit below records a history item, so the history shows why the step was false
             // or true.
-            var optionalServices = await book.GetOptionalServicesAsync( context, ct: ct ).ConfigureAwait( false );
+            var optionalServices = await book.GetOptionalServicesAsync( context, false, ct ).ConfigureAwait( false );
             _logger.Debug( "Optional services:\n{@Services}", optionalServices.Select( x => x.ToDump() ) );
 
             // Having no services at all is recorded separately from having services with nothing

@@ -179,7 +179,7 @@ public class PassengerYthAgeCondition : GdsBookingCondition
         foreach (PassengerAgeOnTravelPoints paxAge in paxAges)
         {
             CarrierDetails? carrierInfo = await CarrierDetails
-                .GetDetailsAsync(context, paxAge.Carrier, ct: ct).ConfigureAwait(false);
+                .GetDetailsAsync(context, paxAge.Carrier, false, ct).ConfigureAwait(false);
             if (carrierInfo == null)
             {
                 results.Add(new PassengerAgeOnTravelPointsCheck(paxAge,

@@ -251,7 +251,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				// from then on CheckTitle omits the "for all / at least one ticket" wording.
 				_ticketProcessing = true;
 				var accepted = await Filter.IsAcceptAsync(tkt.Gds.GetValueOrDefault(), tkt, context, ct).ConfigureAwait(false);
-				return new ConditionResultEx(this, accepted.Result, new[] { accepted });
+				return new ConditionResultEx(this, accepted.Result, new[] { accepted }, null);
 			}
 
 			return False;

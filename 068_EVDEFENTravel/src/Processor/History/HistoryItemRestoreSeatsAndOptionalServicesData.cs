@@ -10,6 +10,7 @@ using BelbeRix;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.OptionalService;
 

@@ -44,7 +44,7 @@ public class GdsSeatMap(object seatMapResponse, SegmentSeatMap[] segments)
     /// </summary>
     /// <param name="seatNumber">Het seatnummer als string.</param>
     /// <returns>Null als het seatnummer niet gevonden is.</returns>
-    public static (int, char)? TryParseSeatNumber(string seatNumber)
+    public static (int Row, char SeatIndication)? TryParseSeatNumber(string seatNumber)
     {
         if (string.IsNullOrWhiteSpace(seatNumber))
         {

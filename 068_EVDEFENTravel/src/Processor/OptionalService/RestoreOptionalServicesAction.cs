@@ -15,6 +15,12 @@ namespace EVDEFEN.Travel.Processor.OptionalService
     {
         private readonly List<BookedAncillaryService> services;
 
+        public RestoreOptionalServicesAction(List<BookedAncillaryService> services)
+            : base(typeof(TakeOptionalServicesActionResult), false, "Restore optional services")
+        {
+            this.services = services;
+        }
+
         public override bool HasProperties => false;
 
         protected override async System.Threading.Tasks.Task<ActionStateEnum> OnDoAsync(ActionResultAnswer resultData, EVDEFEN.Travel.DataFabric.GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, BrivoLio.DataContext context, CancellationToken ct)

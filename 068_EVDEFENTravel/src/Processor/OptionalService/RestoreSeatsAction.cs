@@ -11,6 +11,12 @@ namespace EVDEFEN.Travel.Processor.OptionalService
     {
         private readonly List<BookedSeat> seats;
 
+        public RestoreSeatsAction(List<BookedSeat> seats)
+            : base(typeof(TakeSeatsActionResult), false, "Restore seats")
+        {
+            this.seats = seats;
+        }
+
         public override bool HasProperties => false;
 
         protected override async System.Threading.Tasks.Task<ActionStateEnum> OnDoAsync(ActionResultAnswer resultData, EVDEFEN.Travel.DataFabric.GdsBooking book, EVDEFEN.Travel.DataFabric.Gds.GdsSession session, BrivoLio.DataContext context, CancellationToken ct)

@@ -1,5 +1,6 @@
 using BrivoLio;
 using EVDEFEN.DictSync.Dictionary.RFIC;
+using EVDEFEN.Travel.DataFabric;
 
 namespace EVDEFEN.Travel.Processor.OptionalService;
 

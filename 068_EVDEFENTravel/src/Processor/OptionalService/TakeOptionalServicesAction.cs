@@ -16,6 +16,13 @@ public class TakeOptionalServicesAction : GdsActionBase
     private List<TakeOptionalServiceRequest> services;
     private GdsOptionalServicesOffers offers;
 
+    public TakeOptionalServicesAction(List<TakeOptionalServiceRequest> services, GdsOptionalServicesOffers offers)
+        : base(typeof(TakeOptionalServicesActionResult), false, "Take optional services")
+    {
+        this.services = services;
+        this.offers = offers;
+    }
+
     public override bool HasProperties => false;
 
     protected override async Task<ActionStateEnum> OnDoAsync(ActionResultAnswer resultData,

@@ -16,6 +16,13 @@ public class TakeSeatsAction : GdsActionBase
     private List<TakeSeatRequest> seats;
     private GdsSeatMap seatMap;
 
+    public TakeSeatsAction(List<TakeSeatRequest> seats, GdsSeatMap seatMap)
+        : base(typeof(TakeSeatsActionResult), false, "Take seats")
+    {
+        this.seats = seats;
+        this.seatMap = seatMap;
+    }
+
     public override bool HasProperties => false;
 
     protected override async Task<ActionStateEnum> OnDoAsync(ActionResultAnswer resultData,

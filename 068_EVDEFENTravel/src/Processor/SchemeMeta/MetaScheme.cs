@@ -126,7 +126,7 @@ namespace EVDEFEN.Travel.Processor.SchemeMeta
 
                 // The row found holds the other summary's Index, not its scheme GUID, so that
                 // summary is loaded to report which scheme starts or stops this one.
-                var meta = await ObjectFabric.GetObjectAsync<MetaScheme>(source.MetaSchemeId.ToString(), context, cancellationToken: ct);
+                var meta = await ObjectFabric.GetObjectAsync<MetaScheme>(source.MetaSchemeId.ToString(), context, ct: ct);
 
                 // The inverse entries are built in memory and never saved; they exist only in the
                 // returned array.

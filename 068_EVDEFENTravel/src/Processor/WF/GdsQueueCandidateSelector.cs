@@ -7,6 +7,7 @@ using BrivoLio;
 using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.Processor.WF;
+using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.History;
 using EVDEFEN.Travel.Processor.Queues;

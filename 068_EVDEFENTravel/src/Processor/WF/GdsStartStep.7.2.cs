@@ -11,6 +11,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.History;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Processor.WF.History;
+using KnownTicket = EVDEFEN.Travel.DataFabric.GdsBookingOptimizationData.KnownTicket;
 
 #pragma warning disable CA1416
 #nullable enable

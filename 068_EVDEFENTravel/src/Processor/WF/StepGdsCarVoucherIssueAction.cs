@@ -2,6 +2,7 @@ using Serilog;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
+using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

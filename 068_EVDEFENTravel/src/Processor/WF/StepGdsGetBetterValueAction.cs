@@ -45,7 +45,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			return new[]
 			{
 				new StepLink(GlobalStrings.OK, ExitPositionEnum.Bottom, true),
-				new StepLink(GlobalStrings.NoChanges, ExitPositionEnum.Right)
+				new StepLink(GlobalStrings.NoChanges, ExitPositionEnum.Right, false)
 			};
 		}
 

@@ -171,7 +171,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			return new[]
 			{
 				new StepLink(GlobalStrings.OK, ExitPositionEnum.Right, true),
-				new StepLink(GlobalStrings.Error, ExitPositionEnum.Bottom)
+				new StepLink(GlobalStrings.Error, ExitPositionEnum.Bottom, false)
 			};
 		}
 

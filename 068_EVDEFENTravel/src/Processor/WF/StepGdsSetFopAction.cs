@@ -9,6 +9,7 @@ using BelbeRix;
 using BelbeRix.Similar;
 using EVDEFEN.I18n;
 using EVDEFEN.Processor;
+using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;

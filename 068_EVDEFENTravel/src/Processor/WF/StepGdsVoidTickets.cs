@@ -736,7 +736,7 @@ public class StepGdsVoidTickets : GdsActionStepBase
 		return new[]
 		{
 			new StepLink(GlobalStrings.OK, ExitPositionEnum.Forward, true),
-			new StepLink(GlobalStrings.Error, ExitPositionEnum.Backward),
+			new StepLink(GlobalStrings.Error, ExitPositionEnum.Backward, false),
 		};
 	}
 

@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			return new[]
 			{
 				new StepLink(GlobalStrings.OK, ExitPositionEnum.Out4, true),
-				new StepLink(GlobalStrings.NoChanges, ExitPositionEnum.Out3)
+				new StepLink(GlobalStrings.NoChanges, ExitPositionEnum.Out3, false)
 			};
 		}
 		

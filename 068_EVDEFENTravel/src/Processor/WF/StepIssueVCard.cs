@@ -32,9 +32,9 @@ public class StepIssueVCard : GdsOptimizationActionStepBase
     // Exits are used by index: 0 is NoCard, 1 is OK, 2 is Error.
     return new StepLink[3]
     {
-      new StepLink(GlobalStrings.NoCard, ExitPositionEnum.Down),
+      new StepLink(GlobalStrings.NoCard, ExitPositionEnum.Down, false),
       new StepLink(GlobalStrings.OK, ExitPositionEnum.Success, true),
-      new StepLink(GlobalStrings.Error, ExitPositionEnum.Fatal)
+      new StepLink(GlobalStrings.Error, ExitPositionEnum.Fatal, false)
     };
   }
 

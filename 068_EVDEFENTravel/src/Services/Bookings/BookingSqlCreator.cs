@@ -11,6 +11,7 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Services.Data;
+using WfSchemeInstanceState = EVDEFEN.Processor.WorkItemStateEnum;
 
 namespace EVDEFEN.Travel.Services.Bookings
 {

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
 using BelbeRix.Web;
+using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Services.Carriers;

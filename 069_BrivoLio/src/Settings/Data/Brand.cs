@@ -17,6 +17,12 @@ public class Brand
     {
     }
 
+    /// <summary>
+    /// No brand: a new brand without id, name or contacts (a new instance each time, so callers
+    /// may fill it in).
+    /// </summary>
+    public static Brand Empty => new();
+
     public Brand(long brandId, BrandSourceTypeEnum sourceType, string[]? sources, string? name, string? logoDataBase64,
         string? logoDataBase64Type, int? logoSize, string? address, string? cityName, string? countryName,
         string? webSiteUrl, string? email, string? phone, bool? isRegEx, string? customText1, string? customText2,

@@ -47,7 +47,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
             return Call(context);
         }
 
-        public Task<SabreCommandLLSRS?> CustomCommandAsync(DataContext context, CancellationToken ct)
+        public Task<SabreCommandLLSRS?> CustomCommandAsync(DataContext context, CancellationToken ct = default)
         {
             return CallAsync(context, ct);
         }

@@ -42,6 +42,14 @@ public class HistoryItemVoluntaryTicketRefundResult : HistoryItemBase
         });
     }
 
+    public static Task RecordAsync(DataContext context, IExternalSessionDescriptor gdsSession, GdsTicket[] refundedTickets, CancellationToken ct = default)
+    {
+        return FastRecordAsync(context, 14006, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+        {
+            Tickets = refundedTickets?.Where((GdsTicket x) => x != null).Select((GdsTicket t) => TicketVisualizer.Create(t, true, true)).ToArray()
+        }, ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         // Null data, null tickets and an empty array all give the "not made" title.

@@ -84,7 +84,7 @@ namespace EVDEFEN.API.Internal.Processor.Conditions.TicketConditions
 			GdsBooking book = await ticketTiny.GetGdsBookingAsync(context, ct).ConfigureAwait(false);
 			if (book == null)
 			{
-				HistoryItemBookingForTicketNotFound.Record(context, Id, ticketTiny.DisplayTicketNo);
+				await HistoryItemBookingForTicketNotFound.RecordAsync(context, Id, ticketTiny.DisplayTicketNo, ct: ct).ConfigureAwait(false);
 				return False;
 			}
 
@@ -102,7 +102,7 @@ namespace EVDEFEN.API.Internal.Processor.Conditions.TicketConditions
 			// a failed lookup.
 			if (string.IsNullOrWhiteSpace(tkt.PNR))
 			{
-				HistoryItemBookingForTicketNotFound.Record(context, Id, tkt.DisplayTicketNo, true);
+				await HistoryItemBookingForTicketNotFound.RecordAsync(context, Id, tkt.DisplayTicketNo, true, ct: ct).ConfigureAwait(false);
 				return False;
 			}
 
@@ -110,7 +110,7 @@ namespace EVDEFEN.API.Internal.Processor.Conditions.TicketConditions
 			if (booking == null)
 			{
 				// The lookup error is kept in history so the cause of the miss stays visible.
-				HistoryItemBookingForTicketNotFound.Record(context, Id, tkt.DisplayTicketNo, error: tkt.GetBookingError);
+				await HistoryItemBookingForTicketNotFound.RecordAsync(context, Id, tkt.DisplayTicketNo, error: tkt.GetBookingError, ct: ct).ConfigureAwait(false);
 				return False;
 			}
 

@@ -18,6 +18,15 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         private GdsQueuePlacementId[] _queues;
 
         /// <summary>
+        /// Writes one future queue placement (OP element) for each of queues.
+        /// </summary>
+        public PNR_AddMultiElements_FutureQueuePlacement(AmadeusSession session, GdsQueuePlacementId[] queues)
+            : base("FutureQueuePlacement", GdsFunctionTypeEnum.ChangeBooking, session, new[] { AmadeusDateHelper.DecodeGdsActionEndEnum(GdsActionEndEnum.None) }, GdsBookingPartEnum.MainPart)
+        {
+            _queues = queues;
+        }
+
+        /// <summary>
         /// The element array has the same length as _queues, so an empty array sends an empty
         /// element list.
         /// </summary>

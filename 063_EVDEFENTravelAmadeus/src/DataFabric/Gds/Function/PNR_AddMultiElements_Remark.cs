@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             _remarkCategory = null;
         }
 
-        public PNR_AddMultiElements_Remark(AmadeusSession session, GdsRemark remark, GdsActionEndEnum actionEnd)
+        public PNR_AddMultiElements_Remark(AmadeusSession session, GdsRemark remark, GdsActionEndEnum actionEnd = GdsActionEndEnum.None)
             : base("Remark", actionEnd == GdsActionEndEnum.Write ? Read_1 : Read_2, session, new[] { AmadeusDateHelper.DecodeGdsActionEndEnum(actionEnd) }, Entire)
         {
             // Unmatched remark types fall back to RM.

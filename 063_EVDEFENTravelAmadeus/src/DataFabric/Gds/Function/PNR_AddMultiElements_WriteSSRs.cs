@@ -19,6 +19,15 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         private GdsSsr[] _ssrs;
 
         /// <summary>
+        /// Writes the given SSRs; actionEnd gives the PNR action code sent with them.
+        /// </summary>
+        public PNR_AddMultiElements_WriteSSRs(AmadeusSession session, GdsSsr[] ssrs, GdsActionEndEnum actionEnd)
+            : base("WriteSSRs", GdsFunctionTypeEnum.ChangeBooking, session, new[] { AmadeusDateHelper.DecodeGdsActionEndEnum(actionEnd) }, GdsBookingPartEnum.MainPart)
+        {
+            _ssrs = ssrs;
+        }
+
+        /// <summary>
         /// Called whenever the function is about to be called.
         /// </summary>
         /// <param name="req">The request to be mutated by the functor.</param>

@@ -18,6 +18,16 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _airlineCode;
 
+        /// <summary>
+        /// Writes zenbeviaText as an OS element for airlineCode; actionEnd gives the PNR action code.
+        /// </summary>
+        public PNR_AddMultiElements_Zenbevia(AmadeusSession session, string zenbeviaText, string airlineCode, EVDEFEN.Travel.DataFabric.Gds.GdsActionEndEnum actionEnd)
+            : base("Zenbevia", EVDEFEN.Travel.DataFabric.Gds.GdsFunctionTypeEnum.ChangeBooking, session, new[] { AmadeusDateHelper.DecodeGdsActionEndEnum(actionEnd) }, EVDEFEN.Travel.DataFabric.Gds.GdsBookingPartEnum.MainPart)
+        {
+            _zenbeviaText = zenbeviaText;
+            _airlineCode = airlineCode;
+        }
+
         protected override void OnBeforeRequest(PNR_AddMultiElements6 req)
         {
             req.dataElementsMaster = new PNR_AddMultiElementsDataElementsMaster4

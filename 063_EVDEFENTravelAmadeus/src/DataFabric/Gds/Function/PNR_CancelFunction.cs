@@ -21,6 +21,17 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         PNR_Cancel4 _request;
 
         /// <summary>
+        /// Cancels elements of the current PNR; actionEnd gives the PNR action code sent with the
+        /// request.
+        /// </summary>
+        public PNR_CancelFunction(AmadeusSession session, GdsActionEndEnum actionEnd = GdsActionEndEnum.None)
+            : base("PNR_Cancel", GdsFunctionTypeEnum.ChangeBooking, session, GdsBookingPartEnum.All)
+        {
+            _session = session;
+            _actionEnd = actionEnd;
+        }
+
+        /// <summary>
         /// Call service
         /// </summary>
         /// <param name="context">DataContext</param>

@@ -1,6 +1,8 @@
 using System.Text;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Travel.Processor.Actions.History;
+using BrivoLio.History;
+using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.DataFabric.History.Conditions;
 

@@ -37,6 +37,14 @@ public class HistoryItemIssueTicketExists : HistoryItemBase
 		});
 	}
 
+	public static Task RecordAsync(DataContext context, GdsTicketTiny[] tickets, CancellationToken ct = default)
+	{
+		return FastRecordAsync(context, 5062, WorkHistoryItemClassEnum.Warning, null, new Data
+		{
+			Info = tickets.Select((GdsTicketTiny x) => new TicketInfo(x.DisplayTicketNo, x.GetStatusString(context), x.GetPassenger(context)?.PrintName)).ToArray()
+		}, ct);
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		Data data = GetData<Data>(historyEvent);
@@ -524,6 +532,25 @@ public class HistoryItemIssueTicketInfoStop : HistoryItemBase
 			TicketCountry = ticketOffice?.GetCountryCode(context),
 			TicketCurrency = ticketCurrency
 		});
+	}
+
+	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsEnum gds, string defaultPcc, GdsOfficeInfo defaultOffice, string pqPcc, GdsOfficeInfo pqOffice, string pqCurrency, string opPcc, GdsOfficeInfo opOffice, string ticketPcc, GdsOfficeInfo ticketOffice, string ticketCurrency, CancellationToken ct = default)
+	{
+		// Uses Record rather than FastRecord so the caller gets the created event back.
+		return RecordAsync(context, 5091, WorkHistoryItemClassEnum.Warning, null, new Data
+		{
+			Gds = gds,
+			DefaultPcc = defaultPcc,
+			DefaultCountry = defaultOffice?.GetCountryCode(context),
+			PqPcc = pqPcc,
+			PqCountry = pqOffice?.GetCountryCode(context),
+			PqCurrency = pqCurrency,
+			OpPcc = opPcc,
+			OpCountry = opOffice?.GetCountryCode(context),
+			TicketPcc = ticketPcc,
+			TicketCountry = ticketOffice?.GetCountryCode(context),
+			TicketCurrency = ticketCurrency
+		}, ct);
 	}
 
 	protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)

@@ -48,11 +48,11 @@ public class EmdFilter : EmdCondition
         {
             switch(Operation)
             {
-                case Processor.Rules.LogicOperationEnum.And:
+                case EVDEFEN.Processor.Rules.LogicOperationEnum.And:
                     // Each child is rendered one indent level deeper, so nested filters show as a
                     // tab-indented tree.
                     return (indentLevel > 0 ? new string('\t', indentLevel) : null) + "All EMD conditions must be met:\n" + string.Join("\r\n", Conditions.Select(x => x.GetDisplayName(indentLevel + 1)));
-                case Processor.Rules.LogicOperationEnum.Or:
+                case EVDEFEN.Processor.Rules.LogicOperationEnum.Or:
                     return (indentLevel > 0 ? new string('\t', indentLevel) : null) + "At least one of the EMD conditions must be met:\n" + string.Join("\r\n", Conditions.Select(x => x.GetDisplayName(indentLevel + 1)));
             }
         }
@@ -144,7 +144,7 @@ public class EmdFilter : EmdCondition
             return;
         }
 
-        if(Operation == Rules.LogicOperationEnum.And)
+        if(Operation == EVDEFEN.Processor.Rules.LogicOperationEnum.And)
         {
             // Emulation feeds the traced state through every child in order. A conflict means the
             // accumulated constraints cannot all hold together.
@@ -178,7 +178,7 @@ public class EmdFilter : EmdCondition
             if(noOne) Error.AddWarning($"No condition can be false.");
         }
 
-        if(Operation == Rules.LogicOperationEnum.Or)
+        if(Operation == EVDEFEN.Processor.Rules.LogicOperationEnum.Or)
         {
             // This mirrors the AND case. An OR that cannot have all children false always matches,
             // and one where no child can be true never matches.
@@ -227,7 +227,7 @@ public class EmdFilter : EmdCondition
 
         switch(Operation)
         {
-            case Rules.LogicOperationEnum.And:
+            case EVDEFEN.Processor.Rules.LogicOperationEnum.And:
                 // The AND short-circuits on the first false child, so later children are not
                 // evaluated and do not appear in innerResults.
                 foreach(EmdCondition condition in Conditions)
@@ -237,13 +237,13 @@ public class EmdFilter : EmdCondition
 
                     if(!result.Result)
                     {
-                        return new ConditionResultEx(this, false, innerResults, Rules.LogicOperationEnum.And);
+                        return new ConditionResultEx(this, false, innerResults, EVDEFEN.Processor.Rules.LogicOperationEnum.And);
                     }
                 }
 
-                return new ConditionResultEx(this, true, innerResults, Rules.LogicOperationEnum.And);
+                return new ConditionResultEx(this, true, innerResults, EVDEFEN.Processor.Rules.LogicOperationEnum.And);
 
-            case Rules.LogicOperationEnum.Or:
+            case EVDEFEN.Processor.Rules.LogicOperationEnum.Or:
                 // The OR stops at the first true child. If every child is false, it falls through
                 // to the false result with all inner results.
                 foreach(EmdCondition condition in Conditions)
@@ -253,7 +253,7 @@ public class EmdFilter : EmdCondition
 
                     if(result.Result)
                     {
-                        return new ConditionResultEx(this, true, innerResults, Rules.LogicOperationEnum.Or);
+                        return new ConditionResultEx(this, true, innerResults, EVDEFEN.Processor.Rules.LogicOperationEnum.Or);
                     }
                 }
 

@@ -34,7 +34,7 @@ public class EmdNotCondition : EmdCondition
     {
         Operand.LogResult = false;
         ConditionResultEx result = await Operand.IsAcceptAsync(gds, emd, context, ct).ConfigureAwait(false);
-        return new ConditionResultEx(this, !result.Result, new[] { result }, Processor.Rules.LogicOperationEnum.Not);
+        return new ConditionResultEx(this, !result.Result, new[] { result }, EVDEFEN.Processor.Rules.LogicOperationEnum.Not);
     }
 
     public override string DisplayName => "not " + Operand?.DisplayName;

@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			// The matching list is stored only when it adds something. It is null when nothing
 			// matched, or when the raw checked array is as long as the recorded seat list.
 			// Example: 3 seats recorded and 3 checked means no separate matching list.
-			HistoryItemBase.FastRecord(context, Id, ItemClass, data: new Data {
+			HistoryItemBase.FastRecord(context, Id, ItemClass, null, new Data {
 				ConditionId = condition.Id,
 				Seats = seats.ToArray(),
 				CheckedSeats = checkedSeatsInfo.Count == 0 || seats.Count == checkedSeats.Length ? null : checkedSeatsInfo.ToArray()
@@ -165,7 +165,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 				seat.PaxName = mr?.PrintName ?? "Passenger data removed";
 			}
 
-			return historyEvent.SaveAsync(context, cancellationToken: ct);
+			return historyEvent.SaveAsync(context, ct: ct);
 		}
 
 		/// <summary>

@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 
 			// The matching list is null when empty, or when the checked array length equals the
 			// recorded seat count, so the details then show only the full list.
-			HistoryItemBase.FastRecord(context, Id, ItemClass, data: new Data {
+			HistoryItemBase.FastRecord(context, Id, ItemClass, null, new Data {
 				ConditionId = condition.Id,
 				Seats = seats.ToArray(),
 				CheckedSeats = checkedSeatsInfo.Count == 0 || seats.Count == checkedSeats.Length ? null : checkedSeatsInfo.ToArray()
@@ -155,7 +155,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			}
 
 			// Saving persists the rewritten names; its result becomes the cleanup result.
-			return historyEvent.SaveAsync(context, cancellationToken: ct);
+			return historyEvent.SaveAsync(context, ct: ct);
 		}
 
 		private static void ShowSeats(SeatInfo[] dataSeats, ref System.Text.StringBuilder sb)

@@ -73,7 +73,7 @@ public class HistoryItemHasFlightSegmentChanges : HistoryItemConditionBase
         var textTable = PrepareTextTable(data);
         var sb = new StringBuilder();
         sb.ParagraphStart().Append("Compared against the state as of ").Append(BelbeRix.DateTimeHelper.ToSmartStringUtc(data.PrevDataTime, CultureDomain.UnitedKingdomCultureInfo)).Append('.').ParagraphEnd();
-        textTable.PrintHtml(sb, false, false, true, cssTableClass: @"hs-table");
+        textTable.PrintHtml(sb, false, false, true, classes: @"hs-table");
         return sb.ToString();
     }
 

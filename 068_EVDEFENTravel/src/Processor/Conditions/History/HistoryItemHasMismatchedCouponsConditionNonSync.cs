@@ -4,6 +4,7 @@ using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
+using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 
 using WebLogBase;

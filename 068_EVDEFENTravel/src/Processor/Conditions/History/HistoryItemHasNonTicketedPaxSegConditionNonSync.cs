@@ -37,6 +37,26 @@ public class HistoryItemHasNonTicketedPaxSegConditionNonSync : EVDEFEN.Processor
 			});
 	}
 
+	public static async Task<EVDEFEN.Processor.History.HistoryEvent> RecordAsync(DataContext context,
+		HasNonTicketedPaxSegCondition condition, GdsBooking book, GdsTicket?[] nonSync, PaxOnSegment[] paxOnSegments, CancellationToken ct)
+	{
+		var paxNames = new Dictionary<string, string>();
+		foreach (var pax in book.GetPassengers(context, false))
+		{
+			// Dictionary.Add throws if two passengers share a PaxIndex.
+			paxNames.Add(pax.PaxIndex, pax.FullName);
+		}
+		return await EVDEFEN.Processor.History.HistoryItemBase.RecordAsync(context, Id, ItemClass, null,
+			new Data
+			{
+				ConditionId = condition.Id,
+				NonSyncIsTrue = condition.NonSyncIsTrue,
+				Info = nonSync.Where(x => x != null).Select(x => new NonSyncInfo(x!.DisplayTicketNo, x.SyncState, x.LastSyncError, x.LastSyncTime)).ToArray(),
+				PaxNames = paxNames,
+				NonTicketed = paxOnSegments,
+			}, ct);
+	}
+
 	public override string? ShowTitle(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
 	{
 		var data = historyEvent.GetData<Data>();

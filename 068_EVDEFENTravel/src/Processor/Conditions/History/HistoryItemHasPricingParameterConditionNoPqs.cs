@@ -34,6 +34,18 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 				});
 		}
 
+		public static async Task<EVDEFEN.Processor.History.HistoryEvent> RecordAsync(DataContext context,
+			Travel.DataFabric.Gds.GdsSession gdsSession, Travel.Processor.Conditions.HasPricingParameterCondition condition, GdsEnum gds, CancellationToken ct)
+		{
+			return await EVDEFEN.Processor.History.HistoryItemBase.RecordAsync(context, Id, ItemClass, gdsSession
+				, new Data
+				{
+					ConditionId = condition.Id,
+					Gds = gds,
+					Behaviour = condition.NoPqBehaviour
+				}, ct);
+		}
+
 		public override string? ShowTitle(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
 		{
 			var data = historyEvent.GetData<Data>();

@@ -141,7 +141,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                     table.Add(row.ToArray());
                 }
 
-                table.PrintHtml(sb, false, false, false, tableCssClass: "hs-table");
+                table.PrintHtml(sb, false, false, false, classes: "hs-table");
             }
 
             if (data.ConditionData != null && data.ConditionData.LastSeen > DateTime.MinValue)

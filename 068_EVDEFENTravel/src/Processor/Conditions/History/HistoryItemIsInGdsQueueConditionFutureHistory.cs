@@ -231,7 +231,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			if (useHtml)
 				tbl.PrintHtml(sb, false, false, true, level);
 			else
-				tbl.Print(sb, false, false, true, level: level);
+				tbl.Print(sb, false, false, true, tableIndent: level);
 		}
 
 		#endregion Displaying methods

@@ -75,7 +75,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             var data = GetData<Data>(historyEvent);
             if (data?.Ages == null) return null;
             var sb = new StringBuilder();
-            data.Ages.Print(sb, html: true);
+            data.Ages.Print(sb, asHtml: true);
             return sb.ToString();
         }
 

@@ -82,8 +82,8 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
             ConditionId = condition.Id,
             Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),
             OnlyFutureSegments = onlyFutureSegments,
-            AllSegments = FlightSegmentVisualizer.Create(segments),
-            FilteredSegments = filtered == null || filtered.Length == 0 ? null : FlightSegmentVisualizer.Create(filtered),
+            AllSegments = FlightSegmentVisualizer.Create(segments, false),
+            FilteredSegments = filtered == null || filtered.Length == 0 ? null : FlightSegmentVisualizer.Create(filtered, false),
             Result = result
          });
       }
@@ -93,8 +93,8 @@ namespace EVDEFEN.Travel.Processor.Conditions.History {
             ConditionId = condition.Id,
             Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),
             OnlyFutureSegments = onlyFutureSegments,
-            AllSegments = FlightSegmentVisualizer.Create(segments),
-            FilteredSegments = filtered == null || filtered.Length == 0 ? null : FlightSegmentVisualizer.Create(filtered),
+            AllSegments = FlightSegmentVisualizer.Create(segments, false),
+            FilteredSegments = filtered == null || filtered.Length == 0 ? null : FlightSegmentVisualizer.Create(filtered, false),
             Result = result
          }, ct);
       }

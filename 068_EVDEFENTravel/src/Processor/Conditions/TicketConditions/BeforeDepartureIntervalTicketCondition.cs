@@ -233,7 +233,7 @@ public class BeforeDepartureIntervalTicketCondition : TicketCondition
                     {
                         return string.Format(GlobalStrings.ConditionTitle_BeforeDepartureInterval_Later,
                             TimeSpanExtender.ToHumanString(CompareValue, CultureDomain.UnitedKingdomCultureInfo),
-                            EventTypeEnumHelper.ToHumanString(EventType));
+                            EventType.ToHumanString());
                     }
                     break;
 
@@ -242,7 +242,7 @@ public class BeforeDepartureIntervalTicketCondition : TicketCondition
                     {
                         return string.Format(GlobalStrings.ConditionTitle_BeforeDepartureInterval_Earlier,
                             TimeSpanExtender.ToHumanString(CompareValue, CultureDomain.UnitedKingdomCultureInfo),
-                            EventTypeEnumHelper.ToHumanString(EventType));
+                            EventType.ToHumanString());
                     }
                     break;
             }

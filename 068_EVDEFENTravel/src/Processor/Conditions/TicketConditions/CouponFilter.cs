@@ -160,7 +160,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
             // together; the warning is added once per child evaluated after a conflict appears.
             if (Operation == LogicOperationEnum.AND)
             {
-                TracedCouponCondition result = new(null, null);
+                TracedCouponCondition result = new(null, null, null, null);
                 foreach (CouponCondition condition in Conditions)
                 {
                     result = condition.EmulateCondition(result, EmulatedEnum.MustBeTrue);
@@ -172,7 +172,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                 
                 // Second pass starts fresh and keeps only the steps without conflict, looking for
                 // at least one child able to make the AND false.
-                result = new(null, null);
+                result = new(null, null, null, null);
                 bool noOne = true;
                 foreach (CouponCondition condition in Conditions)
                 {
@@ -190,7 +190,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
             // able to be true.
             if (Operation == LogicOperationEnum.OR)
             {
-                TracedCouponCondition result = new (null, null);
+                TracedCouponCondition result = new (null, null, null, null);
                 foreach (CouponCondition condition in Conditions)
                 {
                     result = condition.EmulateCondition(result, EmulatedEnum.MustBeFalse);
@@ -199,7 +199,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                         Error.AddWarning("All conditions cannot be false at the same time.");
                     }
                 }
-                result = new (null, null);
+                result = new (null, null, null, null);
                 
                 bool noOne = true;
                 foreach (CouponCondition condition in Conditions)

@@ -183,7 +183,7 @@ public class CouponTicketCondition : TicketCondition
     /// acceptance result.</returns>
     protected override async Task<ConditionResultEx> OnIsAcceptAsync(GdsEnum gds, GdsTicketTiny ticketTiny, DataContext context, CancellationToken ct)
     {
-        var ticket = await ticketTiny.GetTicketAsync(context, cancellationToken: ct).ConfigureAwait(false);
+        var ticket = await ticketTiny.GetTicketAsync(context, ct: ct).ConfigureAwait(false);
         // A ticket still in the Pending or RemoveLinks sync state counts as not ready, the same as
         // a missing one. With no ticket, history records the state as New and no sync error.
         if (ticket == null || ticket.SyncState is SyncStateEnum.Pending or SyncStateEnum.RemoveLinks)

@@ -92,7 +92,7 @@ public class DepartureTicketCondition : TicketCondition
     /// acceptance result.</returns>
     protected override async Task<ConditionResultEx> OnIsAcceptAsync(GdsEnum gds, GdsTicketTiny ticketTiny, DataContext context, CancellationToken ct)
     {
-        var ticket = await ticketTiny.GetTicketAsync(context, cancellationToken: ct).ConfigureAwait(false);
+        var ticket = await ticketTiny.GetTicketAsync(context, ct: ct).ConfigureAwait(false);
         // Only a missing ticket is checked here, and its sync state is not inspected. History
         // always records New and no sync error.
         if (ticket == null)

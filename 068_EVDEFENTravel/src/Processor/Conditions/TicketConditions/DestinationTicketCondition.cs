@@ -89,7 +89,7 @@ public class DestinationTicketCondition : TicketCondition
     /// acceptance result.</returns>
     protected override async Task<ConditionResultEx> OnIsAcceptAsync(GdsEnum gds, GdsTicketTiny ticketTiny, DataContext context, CancellationToken ct)
     {
-        var ticket = await ticketTiny.GetTicketAsync(context, cancellationToken: ct).ConfigureAwait(false);
+        var ticket = await ticketTiny.GetTicketAsync(context, ct: ct).ConfigureAwait(false);
         // Sync state is not inspected. Only a missing ticket is recorded in history, as New with
         // no sync error, and it is rejected.
         if (ticket == null)

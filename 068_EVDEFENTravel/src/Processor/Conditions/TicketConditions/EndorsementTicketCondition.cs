@@ -82,7 +82,7 @@ public class EndorsementTicketCondition : TicketCondition, IUnusedTicketConditio
     /// </summary>
     protected override async Task<ConditionResultEx> OnIsAcceptAsync(GdsEnum gds, GdsTicketTiny ticketTiny, DataContext context, CancellationToken ct)
     {
-        var ticket = await ticketTiny.GetTicketAsync(context, cancellationToken: ct).ConfigureAwait(false);
+        var ticket = await ticketTiny.GetTicketAsync(context, ct: ct).ConfigureAwait(false);
         if (ticket == null)
         {
             // There is no ticket or it may not be ready yet, wait.

@@ -86,7 +86,7 @@ public class HasCancelledWithoutAlternativeTicketCondition : TicketCondition
             // Without a snapshot, the full change list is rebuilt from the booking because it is
             // passed to IsRelatedTo below.
             allScheduleChanges = booking.GetScheduleChangesEx(context, false, true, false);
-            scheduleChangesToCheck = (beforeTimeUtc.HasValue ? booking.GetScheduleChangesEx(context, includeOnlyActive: !TakeAllScheduleChanges, beforeTimeUtc.Value) : booking.GetScheduleChangesEx(context, includeOnlyActive: !TakeAllScheduleChanges, false)) ?? [];
+            scheduleChangesToCheck = (beforeTimeUtc.HasValue ? booking.GetScheduleChangesEx(context, onlyActive: !TakeAllScheduleChanges, beforeTimeUtc.Value) : booking.GetScheduleChangesEx(context, onlyActive: !TakeAllScheduleChanges, false)) ?? [];
         }
 
         // Null or empty coupons apply no restriction. Otherwise a change is kept if it relates to

@@ -33,7 +33,7 @@ public class HasEntityTagsTicketCondition : TicketCondition
     [Similar] public EntityType EntityType { get; set; }
     [Similar] public bool CombineByAND { get; set; }
 
-    protected override Task OnCheckAsync(DataContext context, WF.CheckData checkData, CancellationToken ct)
+    protected override Task OnCheckAsync(DataContext context, EVDEFEN.Processor.WF.CheckData checkData, CancellationToken ct)
     {
         // Configuration check: an empty list is an error. Any id no longer in the entity type's
         // tag collection is reported as deleted.

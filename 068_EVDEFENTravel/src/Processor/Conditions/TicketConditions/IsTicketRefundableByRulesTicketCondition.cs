@@ -42,7 +42,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
         protected override async Task<ConditionResultEx> OnIsAcceptAsync(GdsEnum gds, GdsTicketTiny ticketTiny, DataContext context, CancellationToken ct)
         {
             // Tiny records carry nothing to evaluate, so the full ticket is always loaded.
-            var tkt = await ticketTiny.GetTicketAsync(context, forceLoad: false, ct).ConfigureAwait(false);
+            var tkt = await ticketTiny.GetTicketAsync(context, false, ct).ConfigureAwait(false);
             if (tkt == null)
             {
                 await HistoryItemTicketConditionsNoTicket.RecordAsync(context, this, ticketTiny.TicketNo, SyncStateEnum.TicketNotFound, null /*workflowName*/, ct).ConfigureAwait(false);

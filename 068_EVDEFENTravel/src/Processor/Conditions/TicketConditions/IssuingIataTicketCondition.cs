@@ -109,7 +109,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
             else
             {
                 // Getting by ticket number
-                var ticket = await ticketTiny.GetTicketAsync(context, forceLoad: false, ct).ConfigureAwait(false);
+                var ticket = await ticketTiny.GetTicketAsync(context, false, ct).ConfigureAwait(false);
 
                 if (ticket == null)
                 {
@@ -145,7 +145,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                 var offices = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(new List<BackendParameter>()
                 {
                     new BackendParameter(nameof(GdsOfficeInfo.AgentIataCode), null, BackendParameterCompareEnum.IsNotNull),
-                }, context, forceLoad: false, ct).ConfigureAwait(false);
+                }, context, false, ct).ConfigureAwait(false);
 
                 // OfType drops null codes, and Distinct removes offices that share an IATA.
                 ret = offices.Select(x => x.AgentIataCode).OfType<string>().Distinct().ToList();
@@ -193,7 +193,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                 var offices = ObjectFabric.SearchObjects<GdsOfficeInfo>(new List<BackendParameter>()
                 {
                     new BackendParameter(nameof(GdsOfficeInfo.AgentIataCode), null, BackendParameterCompareEnum.IsNotNull),
-                }, context, forceLoad: false);
+                }, context, false);
                 if (offices?.Count > 0)
                 {
                     codes.AddRange(offices.Select(x => x.AgentIataCode));

@@ -60,7 +60,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
             else
             {
                 // Getting by ticket number
-                var ticket = await ticketTiny.GetTicketAsync(context, forceLoad: false, ct).ConfigureAwait(false);
+                var ticket = await ticketTiny.GetTicketAsync(context, false, ct).ConfigureAwait(false);
                 if(ticket == null)
                 {
                     await HistoryItemTicketConditionsNoTicket.RecordAsync(context, this, ticketTiny.TicketNo, SyncStateEnum.TicketNotFound, null /*workflowName*/, ct).ConfigureAwait(false);

@@ -50,7 +50,7 @@ public class OriginalFopCodeTicketCondition : TicketCondition
         var ticket = await ticketTiny.GetTicketAsync(context, false, ct: ct).ConfigureAwait(false);
         if (ticket is null)
         {
-            await HistoryItemTicketConditionsNoTicket.RecordAsync(context, this, ticketTiny.TicketNo, ct).ConfigureAwait(false);
+            await HistoryItemTicketConditionsNoTicket.RecordAsync(context, this, ticketTiny.TicketNo, null, null, ct).ConfigureAwait(false);
             return False;
         }
         

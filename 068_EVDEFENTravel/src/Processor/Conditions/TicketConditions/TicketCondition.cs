@@ -13,6 +13,7 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Processor.Conditions.History;
 
 namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions;
 
@@ -99,7 +100,7 @@ public abstract class TicketCondition: ICondition, ISimilarity
 
         if(session == null)
         {
-            var openResult = await GdsSession.GetOrCreateOpenedSessionAsync(context, gds, pcc, cancellationToken: ct).ConfigureAwait(false);
+            var openResult = await GdsSession.GetOrCreateOpenedSessionAsync(context, gds, pcc, ct: ct).ConfigureAwait(false);
 
             if(!openResult.Ok)
                 throw new BreakProcessingException(DisplayName, $"Cannot open {gds} session. {openResult.Error}");

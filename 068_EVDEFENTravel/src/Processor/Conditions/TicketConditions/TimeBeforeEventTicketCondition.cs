@@ -77,7 +77,7 @@ public class TimeBeforeEventTicketCondition : TicketCondition
 	protected override async Task<ConditionResultEx> OnIsAcceptAsync(GdsEnum gds, GdsTicketTiny ticketTiny, DataContext context, CancellationToken ct)
 	{
 		// A ticket that cannot be loaded fails and records no history.
-		if (await ticketTiny.GetTicketAsync(context, lockRecord: false, ct).ConfigureAwait(continueOnCapturedContext: false) is not { } tkt)
+		if (await ticketTiny.GetTicketAsync(context, false, ct).ConfigureAwait(continueOnCapturedContext: false) is not { } tkt)
 		{
 			return False;
 		}

@@ -55,7 +55,7 @@ public class TourCodeTicketCondition : TicketCondition
 	{
 		// Unlike the full-ticket overload, a missing ticket here records a no-ticket history item
 		// and then fails.
-		if (await ticketTiny.GetTicketAsync(context, lockRecord: false, ct).ConfigureAwait(continueOnCapturedContext: false) is not { TourCode: var tc })
+		if (await ticketTiny.GetTicketAsync(context, false, ct).ConfigureAwait(continueOnCapturedContext: false) is not { TourCode: var tc })
 		{
 			await HistoryItemTicketConditionsNoTicket.RecordAsync(context, this, ticketTiny.TicketNo, SyncStateEnum.NotSet, null, ct).ConfigureAwait(continueOnCapturedContext: false);
 			return False;

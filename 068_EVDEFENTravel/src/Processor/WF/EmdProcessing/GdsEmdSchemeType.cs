@@ -710,7 +710,7 @@ public class GdsEmdSchemeType : SchemeType
                 if (writeRemarkAnswer is null || writeRemarkAnswer.State != ActionStateEnum.Success)
                 {
                     Log.Error("AlternativeFatalStopNotification: Cannot write remark. {Error}", writeRemarkAnswer?.ErrorInfo ?? gdsSession.LastAnalyzedError?.ErrorMsg);
-                    HistoryItemWriteRemarkError.Record(context, gdsSession, "Alternative fatal notification", writeRemarkAnswer?.ErrorInfo ?? gdsSession.LastCommandError);
+                    await HistoryItemWriteRemarkError.RecordAsync(context, gdsSession, "Alternative fatal notification", writeRemarkAnswer?.ErrorInfo ?? gdsSession.LastCommandError, CancellationToken.None).ConfigureAwait(false);
                 }
             }
 

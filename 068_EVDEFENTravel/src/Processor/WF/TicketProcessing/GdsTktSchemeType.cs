@@ -671,7 +671,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
                         if (remarkActionResult.State != ActionStateEnum.Ok)
                         {
                             Log.Error("AlternativeFatalStopNotification: Cannot write remark. {Error}", remarkActionResult.ErrorInfo ?? session.LastAnalyzedError?.ErrorMsg);
-                            HistoryItemWriteRemarkError.Record(context, session, "Alternative fatal notification", remarkActionResult.ErrorInfo ?? session.LastCommandError);
+                            await HistoryItemWriteRemarkError.RecordAsync(context, session, "Alternative fatal notification", remarkActionResult.ErrorInfo ?? session.LastCommandError, ct).ConfigureAwait(false);
                         }
                     }
                     var queueAction = new GdsPlaceToQueueAction(pcc, OfficeIdSourceEnum.Manual, ErrorQueueNumber.ToString(), ErrorCategoryId, null);

@@ -13,6 +13,16 @@ public struct TemplateGroups
 {
   public const string BackofficeSchemeEmailGroup = "BackofficeSchemeEmail";
 
+  /// <summary>
+  /// The names of the HTTP notification template groups.
+  /// </summary>
+  public static class TemplateGroupsTypeNames
+  {
+    public const string HttpNotificationScheme = "HttpNotificationScheme";
+    public const string HttpNotificationOptimizationScheme = "HttpNotificationOptimizationScheme";
+    public const string HttpNotificationTktScheme = "HttpNotificationTktScheme";
+  }
+
   private static readonly string[] HttpNotificationTemplateGroups = {
     "HttpNotificationScheme", "HttpNotificationOptimizationScheme", "HttpNotificationTktScheme"
   };

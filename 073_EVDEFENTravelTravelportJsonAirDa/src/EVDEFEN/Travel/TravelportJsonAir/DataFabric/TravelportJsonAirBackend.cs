@@ -35,11 +35,11 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric
         public string Version { get; protected set; }
 
         /// <summary>
-        /// The retry error lists are shared with GalileoNDCSettings.
+        /// The retry error lists are shared with TravelportJsonAirSettings.
         /// </summary>
-        protected override string[] RepeatGetTicketInAnotherPccErrors => GalileoNDCSettings.RepeatGetTicketInAnotherPccErrors;
+        protected override string[] RepeatGetTicketInAnotherPccErrors => TravelportJsonAirSettings.RepeatGetTicketInAnotherPccErrors;
 
-        protected override string[] RepeatGetTicketFromSplittedBookingErrors => GalileoNDCSettings.RepeatGetTicketFromSplittedBookingErrors;
+        protected override string[] RepeatGetTicketFromSplittedBookingErrors => TravelportJsonAirSettings.RepeatGetTicketFromSplittedBookingErrors;
 
         /// <summary>
         /// Built once per instance and cached. The backend's own list is empty, so the result holds

@@ -63,7 +63,7 @@ public static class OAuthEx
 
             // Read again after locking, because another instance may have stored a fresh token
             // while this one waited.
-            var galileoNDCOAuthToken = GalileoNDCSettings.GalileoNDCOAuthToken;
+            var galileoNDCOAuthToken = TravelportJsonAirSettings.GalileoNDCOAuthToken;
             if (galileoNDCOAuthToken != null)
             {
                 OAuthSettingData deserializedValue = null!;
@@ -78,7 +78,7 @@ public static class OAuthEx
                 {
                     Log.Error(ex,
                         "Cannot parse setting {Name} as {Type}, new OAuth token will be requested",
-                        nameof(GalileoNDCSettings.GalileoNDCOAuthToken),
+                        nameof(TravelportJsonAirSettings.GalileoNDCOAuthToken),
                         nameof(OAuthSettingData)
                     );
                 }
@@ -127,11 +127,11 @@ public static class OAuthEx
                     Comment = comment
                 }.ObjectToJson()!;
 
-                GalileoNDCSettings.GalileoNDCOAuthToken = serializedValue;
+                TravelportJsonAirSettings.GalileoNDCOAuthToken = serializedValue;
             }
             catch (Exception ex)
             {
-                Log.Error(ex, "Cannot serialize and set {Name}, OAuth token will be used locally", nameof(GalileoNDCSettings.GalileoNDCOAuthToken));
+                Log.Error(ex, "Cannot serialize and set {Name}, OAuth token will be used locally", nameof(TravelportJsonAirSettings.GalileoNDCOAuthToken));
             }
 
             return _accessToken;

@@ -1,0 +1,21 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/PNRXCL_21_1_1A")]
+    public partial class ElementIdentificationType4
+    {
+
+        /// <remarks/>
+        public string identifier;
+
+        /// <remarks/>
+        public string number;
+
+        /// <remarks/>
+        public string subElement;
+    }
+}

@@ -1,0 +1,19 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
+    public partial class PNR_ReplyDataElementsMasterDataElementsIndivElementErrorInformation2ErrorWarningDescription
+    {
+
+        /// <remarks/>
+        public PNR_ReplyDataElementsMasterDataElementsIndivElementErrorInformation2ErrorWarningDescriptionFreeTextDetails freeTextDetails;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("freeText")]
+        public string[] freeText;
+    }
+}

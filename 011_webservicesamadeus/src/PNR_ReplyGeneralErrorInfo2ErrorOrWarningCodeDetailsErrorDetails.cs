@@ -1,0 +1,21 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
+    public partial class PNR_ReplyGeneralErrorInfo2ErrorOrWarningCodeDetailsErrorDetails
+    {
+
+        /// <remarks/>
+        public string errorCode;
+
+        /// <remarks/>
+        public string errorCategory;
+
+        /// <remarks/>
+        public string errorCodeOwner;
+    }
+}

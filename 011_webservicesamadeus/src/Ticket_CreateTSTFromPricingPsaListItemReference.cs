@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TAUTCQ_04_1_1A")]
+    public partial class Ticket_CreateTSTFromPricingPsaListItemReference
+    {
+
+        /// <remarks/>
+        public string referenceType;
+
+        /// <remarks/>
+        public decimal uniqueReference;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool uniqueReferenceSpecified;
+    }
+}

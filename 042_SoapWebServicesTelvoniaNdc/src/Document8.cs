@@ -1,0 +1,11 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderChangeRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("Document", Namespace="http://eltatra.com/flx/OrderChangeRQ", IsNullable=false)]
+    public partial class Document8 {
+    }
+}

@@ -1,0 +1,31 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://webservices.sabre.com/sabreXML/2011/10", IsNullable = false)]
+public partial class OTA_AirRulesRQ
+{
+    public OTA_AirRulesRQOptionalQualifiers OptionalQualifiers;
+
+    public OTA_AirRulesRQOriginDestinationInformation OriginDestinationInformation;
+
+    public OTA_AirRulesRQRuleReqInfo RuleReqInfo;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public bool ReturnHostCommand;
+
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool ReturnHostCommandSpecified;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public System.DateTime TimeStamp;
+
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool TimeStampSpecified;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Version = "2.3.0";
+}

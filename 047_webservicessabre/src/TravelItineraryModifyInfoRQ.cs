@@ -1,0 +1,26 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://webservices.sabre.com/sabreXML/2011/10", IsNullable = false)]
+public partial class TravelItineraryModifyInfoRQ
+{
+    public TravelItineraryModifyInfoRQAgencyInfo AgencyInfo;
+
+    public TravelItineraryModifyInfoRQCustomerInfo CustomerInfo;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ReturnHostCommand;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public System.DateTime TimeStamp;
+
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool TimeStampSpecified;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Version = "2.0.2";
+}

@@ -1,0 +1,24 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class TravelItineraryModifyInfoRQAgencyInfoTicketing
+{
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string PseudoCityCode;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string QueueNumber;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ShortText;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string TicketTimeLimit;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public TravelItineraryModifyInfoRQAgencyInfoTicketingTicketType TicketType;
+}

@@ -1,0 +1,29 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/res/tir/v3_10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class TravelItineraryReadRSTravelItineraryItineraryInfoTicketing
+{
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string eTicketNumber;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string PseudoCityCode;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string QueueNumber;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string RPH;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ShortText;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string TicketTimeLimit;
+
+    public TravelItineraryReadRSTravelItinerarySpecialServiceInfoServicePersonName PersonName;
+}

@@ -1,0 +1,30 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/res/tir/v3_10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class TravelItineraryReadRSTravelItineraryItineraryRefSource
+{
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string AAA_PseudoCityCode;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string CreateDateTime;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string CreationAgent;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string HomePseudoCityCode;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string PseudoCityCode;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ReceivedFrom;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string LastUpdateDateTime;
+}

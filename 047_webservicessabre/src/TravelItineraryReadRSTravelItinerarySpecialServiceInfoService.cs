@@ -1,0 +1,23 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://services.sabre.com/res/tir/v3_10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class TravelItineraryReadRSTravelItinerarySpecialServiceInfoService
+{
+    [System.Xml.Serialization.XmlElementAttribute("Text")]
+    public string[] Text;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SSR_Code;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string SSR_Type;
+
+    public TravelItineraryReadRSTravelItinerarySpecialServiceInfoServiceAirline Airline;
+
+    [System.Xml.Serialization.XmlElementAttribute("PersonName")]
+    public TravelItineraryReadRSTravelItinerarySpecialServiceInfoServicePersonName[] PersonName;
+}

@@ -1,0 +1,28 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class eTicketCouponRSTicketingInfosTicketingInfoTicketingCouponDataCouponsCouponFlightSegment
+{
+    public eTicketCouponRSLocation DestinationLocation;
+
+    public eTicketCouponRSTicketingInfosTicketingInfoTicketingCouponDataCouponsCouponFlightSegmentFareBasis FareBasis;
+
+    public eTicketCouponRSTicketingInfosTicketingInfoTicketingCouponDataCouponsCouponFlightSegmentAirline MarketingAirline;
+
+    public eTicketCouponRSTicketingInfosTicketingInfoTicketingCouponDataCouponsCouponFlightSegmentAirline OperatingAirline;
+
+    public eTicketCouponRSLocation OriginLocation;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string DepartureDateTime;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string FlightNumber;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ResBookDesigCode;
+}

@@ -1,0 +1,22 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class eTicketCouponRSTicketingInfosTicketingInfoTicketingCouponDataCustomerInfoCustomerPayment
+{
+    public eTicketCouponRSTicketingInfosTicketingInfoTicketingCouponDataCustomerInfoCustomerPaymentCC_Info CC_Info;
+
+    public string Text;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ApprovalID;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string ReferenceNumber;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Type;
+}
