@@ -7,5 +7,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
     [System.Xml.Serialization.XmlRootAttribute("AirGroup", Namespace="http://eltatra.com/flx/PNRViewRS", IsNullable=false)]
     public partial class AirGroup2 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Flight", typeof(Flight9))]
+        [System.Xml.Serialization.XmlElementAttribute("ARNK", typeof(ARNK))]
+        public object[] Items;
     }
 }

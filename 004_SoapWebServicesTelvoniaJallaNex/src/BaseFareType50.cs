@@ -10,5 +10,7 @@ namespace SoapWebServices.Telvonia.JallaNex {
         
         [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
         public string Amount;
+        
+        public FiledIn50 FiledIn;
     }
 }

@@ -7,5 +7,8 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
     [System.Xml.Serialization.XmlRootAttribute("BillingAndDeliveryData", Namespace="http://eltatra.com/flx/PNRViewRS", IsNullable=false)]
     public partial class BillingAndDeliveryData7 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("FormOfPayment")]
+        public BillingAndDeliveryDataFormOfPayment7[] FormOfPayment;
     }
 }

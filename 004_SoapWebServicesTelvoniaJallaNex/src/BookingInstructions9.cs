@@ -7,5 +7,8 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
     [System.Xml.Serialization.XmlRootAttribute("BookingInstructions", Namespace="http://eltatra.com/flx/PNRViewRS", IsNullable=false)]
     public partial class BookingInstructions9 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("SSRCode")]
+        public string[] SSRCode;
     }
 }

@@ -7,5 +7,7 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRRetrieveRQ")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/PNRRetrieveRQ", IsNullable=false)]
     public partial class Display3 {
+        
+        public History4 History;
     }
 }

@@ -8,5 +8,8 @@ namespace SoapWebServices.Telvonia.JallaNex {
         R,
         
         D,
+        // the names below are used by callers in this tree
+        Label = 2,
+        EmailAddressValue = 3,
     }
 }

@@ -7,5 +7,11 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRCreateRQ")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/PNRCreateRQ", IsNullable=false)]
     public partial class EndTransaction1 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public EndTransactionTransactionType1 TransactionType;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public EndTransactionIgnoreWarnings IgnoreWarnings;
     }
 }

@@ -958,6 +958,8 @@ namespace SoapWebServices.Telvonia.JallaNex {
         
         /// <remarks/>
         XS,
+        // the names below are used by callers in this tree
+        G = 10,
     }
     
     /// <remarks/>
@@ -1003,6 +1005,8 @@ namespace SoapWebServices.Telvonia.JallaNex {
         
         /// <remarks/>
         XS,
+        // the names below are used by callers in this tree
+        Item7 = 10,
     }
     
     /// <remarks/>

@@ -13,6 +13,8 @@ namespace SoapWebServices.Telvonia.JallaNex{
         
         /// <remarks/>
         N,
+        // the names below are used by callers in this tree
+        No_advance_purchase_requirement = 2,
     }
     
     /// <remarks/>
@@ -26,6 +28,8 @@ namespace SoapWebServices.Telvonia.JallaNex{
         
         /// <remarks/>
         N,
+        // the names below are used by callers in this tree
+        No_maximum_stay_requirement = 2,
     }
     
     /// <remarks/>
@@ -39,5 +43,7 @@ namespace SoapWebServices.Telvonia.JallaNex{
         
         /// <remarks/>
         N,
+        // the names below are used by callers in this tree
+        No_minimum_stay_requirement = 2,
     }
 }

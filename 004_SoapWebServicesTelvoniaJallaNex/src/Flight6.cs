@@ -16,5 +16,13 @@ namespace SoapWebServices.Telvonia.JallaNex {
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string Source;
+        
+        public FlightNumber34 FlightNumber;
+        
+        public Departure34 Departure;
+        
+        public Arrival34 Arrival;
+        
+        public PriceClass1 PriceClass;
     }
 }

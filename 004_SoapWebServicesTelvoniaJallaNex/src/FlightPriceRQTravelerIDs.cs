@@ -6,5 +6,11 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRQ")]
     public partial class FlightPriceRQTravelerIDs {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AssociationID;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PaxType;
     }
 }

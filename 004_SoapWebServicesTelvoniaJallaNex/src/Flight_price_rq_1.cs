@@ -13,6 +13,8 @@ namespace SoapWebServices.Telvonia.JallaNex{
         
         /// <remarks/>
         N,
+        // the names below are used by callers in this tree
+        Item0 = 2,
     }
     
     /// <remarks/>
@@ -26,6 +28,8 @@ namespace SoapWebServices.Telvonia.JallaNex{
         
         /// <remarks/>
         N,
+        // the names below are used by callers in this tree
+        Item0 = 2,
     }
     
     /// <remarks/>
@@ -39,5 +43,7 @@ namespace SoapWebServices.Telvonia.JallaNex{
         
         /// <remarks/>
         N,
+        // the names below are used by callers in this tree
+        Item0 = 2,
     }
 }

@@ -36,7 +36,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         /// Sends one ServiceListRQ and returns the parsed body, or null when the response has no
         /// matching body element.
         /// </summary>
-        public async Task<FlxTransactionResponse41?> FlxTransactionAsync(SoapClient client, FlxTransaction49 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct)
+        public async Task<FlxTransactionResponse41?> FlxTransactionAsync(SoapClient client, FlxTransaction49 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct = default)
         {
             // The transaction header travels with every request; an envelope without it carries no
             // transaction control.

@@ -35,7 +35,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         /// Sends one exchange request and returns the parsed body, or null when no matching body
         /// element comes back.
         /// </summary>
-        public async Task<FlxTransactionResponse46?> FlxTransactionAsync(SoapClient client, FlxTransaction54 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct)
+        public async Task<FlxTransactionResponse46?> FlxTransactionAsync(SoapClient client, FlxTransaction54 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct = default)
         {
             // The transaction header travels with every request.
             SoapHeader[] headers = { transactionControl };

@@ -36,7 +36,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         /// Voids a refund and returns the parsed body, or null when no matching body element comes
         /// back.
         /// </summary>
-        public async Task<FlxTransactionResponse50?> FlxTransactionAsync(SoapClient client, FlxTransaction58 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct)
+        public async Task<FlxTransactionResponse50?> FlxTransactionAsync(SoapClient client, FlxTransaction58 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct = default)
         {
             // The transaction header travels with every request.
             SoapHeader[] headers = { transactionControl };

@@ -7,5 +7,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketExchangeRQ")]
     [System.Xml.Serialization.XmlRootAttribute("FlxTransaction", Namespace="http://eltatra.com/flx/TicketExchangeRQ", IsNullable=false)]
     public partial class FlxTransaction54 {
+        
+        public string Context;
+        
+        public TicketExchangeRQ TicketExchangeRQ;
     }
 }

@@ -7,5 +7,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketImageRQ")]
     [System.Xml.Serialization.XmlRootAttribute("FlxTransaction", Namespace="http://eltatra.com/flx/TicketImageRQ", IsNullable=false)]
     public partial class FlxTransaction55 {
+        
+        public string Context;
+        
+        public TicketImageRQ TicketImageRQ;
     }
 }

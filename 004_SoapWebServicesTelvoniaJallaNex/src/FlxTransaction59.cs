@@ -7,5 +7,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketVoidRQ")]
     [System.Xml.Serialization.XmlRootAttribute("FlxTransaction", Namespace="http://eltatra.com/flx/TicketVoidRQ", IsNullable=false)]
     public partial class FlxTransaction59 {
+        
+        public string Context;
+        
+        public TicketVoidRQ1 TicketVoidRQ;
     }
 }

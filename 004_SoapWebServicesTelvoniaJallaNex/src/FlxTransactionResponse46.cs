@@ -7,5 +7,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketExchangeRS")]
     [System.Xml.Serialization.XmlRootAttribute("FlxTransactionResponse", Namespace="http://eltatra.com/flx/TicketExchangeRS", IsNullable=false)]
     public partial class FlxTransactionResponse46 {
+        
+        public string Context;
+        
+        public TicketExchangeRS TicketExchangeRS;
     }
 }

@@ -7,5 +7,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketImageRS")]
     [System.Xml.Serialization.XmlRootAttribute("FlxTransactionResponse", Namespace="http://eltatra.com/flx/TicketImageRS", IsNullable=false)]
     public partial class FlxTransactionResponse47 {
+        
+        public string Context;
+        
+        public TicketImageRS TicketImageRS;
     }
 }

@@ -7,5 +7,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRS")]
     [System.Xml.Serialization.XmlRootAttribute("FlxTransactionResponse", Namespace="http://eltatra.com/flx/TicketRefundRS", IsNullable=false)]
     public partial class FlxTransactionResponse49 {
+        
+        public string Context;
+        
+        public TicketRefundRS TicketRefundRS;
     }
 }

@@ -36,7 +36,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         /// Returns FlxTransactionResponse52, the same response type used by the delete and retrieve
         /// bindings, so changing that type affects all three.
         /// </summary>
-        public async Task<FlxTransactionResponse52?> FlxTransactionAsync(SoapClient client, FlxTransaction60 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct)
+        public async Task<FlxTransactionResponse52?> FlxTransactionAsync(SoapClient client, FlxTransaction60 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct = default)
         {
             // The transaction header travels with every request.
             SoapHeader[] headers = { transactionControl };

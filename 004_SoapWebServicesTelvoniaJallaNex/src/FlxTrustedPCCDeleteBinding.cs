@@ -36,7 +36,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         /// Shares the FlxTransactionResponse52 response type with the add and retrieve bindings;
         /// only the request type differs. Returns null when no matching body element comes back.
         /// </summary>
-        public async Task<FlxTransactionResponse52?> FlxTransactionAsync(SoapClient client, FlxTransaction61 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct)
+        public async Task<FlxTransactionResponse52?> FlxTransactionAsync(SoapClient client, FlxTransaction61 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct = default)
         {
             // The transaction header travels with every request.
             SoapHeader[] headers = { transactionControl };

@@ -37,7 +37,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         /// one response model serves all three. Returns null when no matching body element comes
         /// back.
         /// </summary>
-        public async Task<FlxTransactionResponse52?> FlxTransactionAsync(SoapClient client, FlxTransaction62 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct)
+        public async Task<FlxTransactionResponse52?> FlxTransactionAsync(SoapClient client, FlxTransaction62 request, TransactionControl transactionControl, SoapCallLogItem? logItem, object? state, CancellationToken ct = default)
         {
             // The transaction header travels with every request.
             SoapHeader[] headers = { transactionControl };

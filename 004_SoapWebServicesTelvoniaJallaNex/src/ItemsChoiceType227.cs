@@ -17,4 +17,6 @@ public enum ItemsChoiceType227 {
     ReferenceNumber,
     
     TokenizedCardNumber,
+    // the names below are used by callers in this tree
+    CVV = 6,
 }

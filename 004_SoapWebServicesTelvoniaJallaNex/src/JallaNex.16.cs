@@ -677,6 +677,9 @@ namespace SoapWebServices.Telvonia.JallaNex
 
         /// <remarks/>
         CardholderLastName,
+        // the names below are used by callers in this tree
+        CCPrimaryCardHolderLastName = 3,
+        CCPrimaryCardHolderFirstName = 4,
     }
 
     /// <remarks/>

@@ -23,5 +23,8 @@ namespace SoapWebServices.Telvonia.JallaNex {
         public string CreationTime;
         
         public Ownership10 Ownership;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Source", IsNullable=false)]
+        public PNRIdentificationSource[] Sources;
     }
 }

@@ -11,5 +11,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
         public string ElementNumber;
         
         public SegmentElementNumber10 SegmentElementNumber;
+        
+        public AssignmentType Assignment;
+        
+        public SeatStatus SeatStatus;
     }
 }

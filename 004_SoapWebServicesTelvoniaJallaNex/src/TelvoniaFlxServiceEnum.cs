@@ -529,6 +529,12 @@ namespace SoapWebServices.Telvonia.JallaNex
 		X,
 		Z,
 		CLO,
+		// the names below are used by callers in this tree
+		@null = 18,
+		CheckedIn = 19,
+		Ticketed = 20,
+		Used = 21,
+		OpenForUse = 22,
 	}
 	
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

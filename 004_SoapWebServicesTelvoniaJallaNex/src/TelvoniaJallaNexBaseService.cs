@@ -189,6 +189,9 @@ namespace SoapWebServices.Telvonia.JallaNex
         
         /// <remarks/>
         Refunded,
+        // the names below are used by callers in this tree
+        Void = 10,
+        Cancelled = 11,
     }
 
     /// <remarks/>

@@ -6,5 +6,14 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRQ")]
     public partial class TicketRefundRQOriginalIssueData {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime TktIssueDate;
+        
+        public string TktIssueTime;
+        
+        public string IATA;
+        
+        public TicketRefundRQOriginalIssueDataPseudoCityCode PseudoCityCode;
     }
 }

@@ -6,5 +6,11 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRQ")]
     public partial class TicketRefundRQRefundData {
+        
+        public TicketRefundRQRefundDataCurrencyCode CurrencyCode;
+        
+        public TicketRefundRQRefundDataTotalRefund TotalRefund;
+        
+        public WaiverCode16 WaiverCode;
     }
 }

@@ -6,5 +6,12 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRQ")]
     public partial class TicketRefundRQTicketData {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Ticket")]
+        public TicketRefundRQTicketDataTicket[] Ticket;
+        
+        public TicketRefundRQTicketDataFormOfPayment FormOfPayment;
+        
+        public TicketRefundRQTicketDataFareData FareData;
     }
 }

@@ -6,5 +6,7 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRQ")]
     public partial class TicketRefundRQTraveler {
+        
+        public TicketRefundRQTravelerTravelerName TravelerName;
     }
 }

@@ -743,6 +743,8 @@ namespace SoapWebServices.Telvonia.JallaNex {
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string Number;
+        
+        public TicketVoidRSTicketTicketNumber1 TicketNumber;
     }
 
     /// <remarks/>

@@ -10,5 +10,11 @@ namespace SoapWebServices.Telvonia.JallaNex {
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string Type;
+        
+        public TravelerTravelerName7 TravelerName;
+        
+        public TravelerInfant7 Infant;
+        
+        public string ElementNumber;
     }
 }

@@ -10,7 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public OriginatorIdentificationDetailsTypeI1 originatorDetails;
+        public OriginatorIdentificationDetailsTypeI14 originatorDetails;
 
         /// <remarks/>
         public SourceTypeDetailsTypeI2 sourceType;

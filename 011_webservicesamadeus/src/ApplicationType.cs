@@ -8,5 +8,7 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/FMPTBR_24_6_1A")]
     public partial class ApplicationType
     {
+        /// <remarks/>
+        public ApplicationTypeApplicationDetails applicationDetails;
     }
 }

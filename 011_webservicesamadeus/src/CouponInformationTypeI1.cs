@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public CouponInformationDetailsTypeI1 couponDetails;
+        public Ticket_ProcessETicketReplyDocumentGroupTicketInfoGroupCouponInfoGroupCouponInfoCouponDetails couponDetails;
     }
 }

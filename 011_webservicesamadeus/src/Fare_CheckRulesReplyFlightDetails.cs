@@ -11,6 +11,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("travellerGrp")]
-        public string[] travellerGrp;
+        public Fare_CheckRulesReplyFlightDetailsTravellerGrp[] travellerGrp;
     }
 }

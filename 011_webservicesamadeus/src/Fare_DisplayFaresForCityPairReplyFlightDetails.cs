@@ -14,6 +14,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("itemGrp")]
-        public string[] itemGrp;
+        public Fare_DisplayFaresForCityPairReplyFlightDetailsItemGrp[] itemGrp;
     }
 }

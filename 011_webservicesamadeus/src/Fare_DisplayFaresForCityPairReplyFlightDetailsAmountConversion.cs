@@ -13,6 +13,7 @@ namespace webservices.amadeus
         public Fare_DisplayFaresForCityPairReplyFlightDetailsAmountConversionConversionRateDetails conversionRateDetails;
 
         /// <remarks/>
-        public string otherConversionRateDetails;
+        [System.Xml.Serialization.XmlElementAttribute("otherConversionRateDetails")]
+        public Fare_DisplayFaresForCityPairReplyFlightDetailsAmountConversionOtherConversionRateDetails[] otherConversionRateDetails;
     }
 }

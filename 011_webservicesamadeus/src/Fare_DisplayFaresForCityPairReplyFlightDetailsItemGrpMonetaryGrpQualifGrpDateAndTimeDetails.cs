@@ -8,5 +8,10 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/FQDRES_12_1_1A")]
     public partial class Fare_DisplayFaresForCityPairReplyFlightDetailsItemGrpMonetaryGrpQualifGrpDateAndTimeDetails
     {
+        /// <remarks/>
+        public string qualifier;
+
+        /// <remarks/>
+        public string date;
     }
 }

@@ -13,14 +13,14 @@ namespace webservices.amadeus
         public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupAdditionalInformation additionalInformation;
 
         /// <remarks/>
-        public string baggageAllowance;
+        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupBaggageAllowance baggageAllowance;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("cabinGroup")]
-        public string[] cabinGroup;
+        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupCabinGroup[] cabinGroup;
 
         /// <remarks/>
-        public string fareBasis;
+        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupFareBasis fareBasis;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("segmentInformation")]

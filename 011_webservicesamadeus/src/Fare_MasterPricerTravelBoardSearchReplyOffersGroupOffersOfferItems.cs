@@ -12,5 +12,8 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("paxReference")]
         public TravellerReferenceInformationType[] paxReference;
+
+        /// <remarks/>
+        public Fare_MasterPricerTravelBoardSearchReplyOffersGroupOffersOfferItemsOfferItemDetails offerItemDetails;
     }
 }

@@ -17,6 +17,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("relatedLocation")]
-        public string[] relatedLocation;
+        public Info_EncodeDecodeCityReplyMainLocationRelatedLocation[] relatedLocation;
     }
 }

@@ -16,6 +16,6 @@ namespace webservices.amadeus
         public string code;
 
         /// <remarks/>
-        public Info_EncodeDecodeCityReplyMainLocationLocationInformationLocationDescriptionName name;
+        public string name;
     }
 }

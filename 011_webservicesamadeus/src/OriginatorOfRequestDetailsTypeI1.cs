@@ -17,5 +17,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public string originator;
+
+        /// <remarks/>
+        public SystemDetailsTypeI_2502C1 deliveringSystem;
     }
 }

@@ -8,5 +8,7 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
     public partial class PNR_ReplyDataElementsMasterDataElementsIndivOptionElement2
     {
+        /// <remarks/>
+        public PNR_ReplyDataElementsMasterDataElementsIndivOptionElement2OptionElementInfo optionElementInfo;
     }
 }

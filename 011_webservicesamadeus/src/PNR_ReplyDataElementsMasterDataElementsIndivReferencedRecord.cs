@@ -8,5 +8,7 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
     public partial class PNR_ReplyDataElementsMasterDataElementsIndivReferencedRecord
     {
+        /// <remarks/>
+        public PNR_ReplyDataElementsMasterDataElementsIndivReferencedRecordReferencedReservationInfo referencedReservationInfo;
     }
 }

@@ -12,5 +12,8 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("reference", IsNullable=false)]
         public ReferencingDetailsType24[] crossRef;
+
+        /// <remarks/>
+        public PNR_ReplyDataElementsMasterDataElementsIndivSeatPaxInfoSeatPaxDetails seatPaxDetails;
     }
 }

@@ -11,24 +11,24 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public Queue_ListCategoryDetails1 categoryDetails;
+        public SubQueueInformationTypeI1 categoryDetails;
 
         /// <remarks/>
-        public Queue_ListDate1 date;
+        public StructuredDateTimeInformationType15 date;
 
         /// <remarks/>
-        public Queue_ListQueueNumber1 queueNumber;
+        public QueueInformationTypeI1 queueNumber;
 
         /// <remarks/>
-        public Queue_ListScanRange1 scanRange;
+        public RangeDetailsTypeI4 scanRange;
 
         /// <remarks/>
-        public Queue_ListScroll1 scroll;
+        public ActionDetailsTypeI5 scroll;
 
         /// <remarks/>
         public Queue_ListSortCriteria sortCriteria;
 
         /// <remarks/>
-        public Queue_ListTargetOffice1 targetOffice;
+        public AdditionalBusinessSourceInformationTypeI3 targetOffice;
     }
 }

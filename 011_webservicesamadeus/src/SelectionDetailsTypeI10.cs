@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public SelectionDetailsInformationTypeI3 selectionDetails;
+        public SelectionDetailsInformationTypeI13 selectionDetails;
     }
 }

@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public SelectionDetailsInformationTypeI4 selectionDetails;
+        public SelectionDetailsInformationTypeI14 selectionDetails;
     }
 }

@@ -11,5 +11,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public string locationId;
+
+        /// <remarks/>
+        public string companyId;
     }
 }

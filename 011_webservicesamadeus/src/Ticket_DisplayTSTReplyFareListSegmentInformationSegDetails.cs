@@ -14,5 +14,11 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public Ticket_DisplayTSTReplyFareListSegmentInformationSegDetailsSegmentDetail segmentDetail;
+
+        /// <remarks/>
+        public Ticket_DisplayTSTReplyFareListSegmentInformationSegDetailsDepartureCity departureCity;
+
+        /// <remarks/>
+        public Ticket_DisplayTSTReplyFareListSegmentInformationSegDetailsArrivalCity arrivalCity;
     }
 }

@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public Ticket_DisplayTSTReplyFareListSegmentInformationSegmentReferenceRefNumber refNumber;
+        public decimal refNumber;
     }
 }

@@ -8,5 +8,7 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TTSTRR_15_1_1A")]
     public partial class Ticket_DisplayTSTReplyFareListTaxInformationTaxDetails
     {
+        /// <remarks/>
+        public Ticket_DisplayTSTReplyFareListTaxInformationTaxDetailsTaxType taxType;
     }
 }

@@ -10,12 +10,10 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("fareInfo")]
-        public MonetaryInformationDetailsTypeI1[] fareInfo;
+        public Ticket_ProcessETicketReplyDocumentGroupFareInfo fareInfo;
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("fop")]
-        public FormOfPaymentDetailsTypeI1[] fop;
+        public Ticket_ProcessETicketReplyDocumentGroupFop fop;
 
         /// <remarks/>
         public OriginatorOfRequestDetailsTypeI1 originatorInfo;

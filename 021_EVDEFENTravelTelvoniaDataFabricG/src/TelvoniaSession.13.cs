@@ -87,7 +87,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 				var func = new FlxPNRRetrieveFunction(this);
 				pnrViewLast = await func.PNRRetrieveAsync(context, book.PNR, ct).ConfigureAwait(false);
 			}
-			var fillDataResult = await FlxProcessItineraryReadAsync(context, pnrViewLast, book, ct).ConfigureAwait(false);
+			var fillDataResult = await FlxProcessItineraryReadAsync(context, pnrViewLast, book, ct: ct).ConfigureAwait(false);
 			// A null FilledObject means the reply could not be mapped onto the booking. The result
 			// then carries whatever LastCommandError holds.
 			var ret = ((fillDataResult.FilledObject != null) ? new GdsFunctionResult(true, false, false, true) : new GdsFunctionResult(LastCommandError));
@@ -126,7 +126,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 				var func = new FlxPNRRetrieveFunction(this);
 				pnrViewLast = await func.PNRRetrieveAsync(context, book.PNR, ct).ConfigureAwait(false);
 			}
-			var fillDataResult = await FlxProcessItineraryReadAsync(context, pnrViewLast, book, ct).ConfigureAwait(false);
+			var fillDataResult = await FlxProcessItineraryReadAsync(context, pnrViewLast, book, ct: ct).ConfigureAwait(false);
 			var ret = ((fillDataResult.FilledObject != null) ? new GdsFunctionResult(true, false, false, true) : new GdsFunctionResult(LastCommandError));
 			return ret;
 		}

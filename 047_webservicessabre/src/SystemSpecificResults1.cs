@@ -9,5 +9,15 @@ namespace webservices.sabre {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/STL_Payload/v02_01")]
     public partial class SystemSpecificResults1 {
+
+        /// <remarks/>
+        public HostCommand11 HostCommand;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Message")]
+        public MessageCondition11[] Message;
+
+        /// <remarks/>
+        public string ShortText;
     }
 }

@@ -7,7 +7,7 @@ namespace webservices.sabre;
 [System.SerializableAttribute()]
 public partial class TravelItineraryReadRSTravelItineraryAccountingInfo
 {
-    public string Airline;
+    public TravelItineraryReadRSTravelItineraryAccountingInfoAirline Airline;
 
     public TravelItineraryReadRSTravelItineraryAccountingInfoBaseFare BaseFare;
 

@@ -11,6 +11,5 @@ public partial class TravelItineraryReadRSTravelItineraryAccountingInfoTaxes
 
     public TravelItineraryReadRSTravelItineraryAccountingInfoTaxesQST QST;
 
-    [System.Xml.Serialization.XmlElementAttribute("Tax")]
-    public TravelItineraryReadRSTravelItineraryAccountingInfoTaxesTax[] Tax;
+    public TravelItineraryReadRSTravelItineraryAccountingInfoTaxesTax Tax;
 }

@@ -12,5 +12,7 @@ namespace webservices.sabre {
         
         /// <remarks/>
         public TravelItineraryReadRSTravelItineraryItineraryInfoItemHotelRoomRatesRate Rate;
+
+        public TravelItineraryReadRSTravelItineraryItineraryInfoItemHotelRoomRatesCommission Commission;
     }
 }

@@ -9,4 +9,7 @@ public partial class TravelItineraryReadRSTravelItineraryItineraryInfoItineraryP
 {
     [System.Xml.Serialization.XmlElementAttribute("SignatureLine")]
     public TravelItineraryReadRSTravelItineraryItineraryInfoItineraryPricingPriceQuoteMiscInformationSignatureLine[] SignatureLine;
+
+    [System.Xml.Serialization.XmlElementAttribute("TicketingFees")]
+    public TravelItineraryReadRSTravelItineraryItineraryInfoItineraryPricingPriceQuoteMiscInformationTicketingFees[] TicketingFees;
 }

@@ -14,4 +14,7 @@ public partial class TravelItineraryReadRSTravelItineraryItineraryInfoItineraryP
 
     [System.Xml.Serialization.XmlIgnoreAttribute()]
     public bool ItineraryChangedSpecified;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string IT_BT_Fare;
 }

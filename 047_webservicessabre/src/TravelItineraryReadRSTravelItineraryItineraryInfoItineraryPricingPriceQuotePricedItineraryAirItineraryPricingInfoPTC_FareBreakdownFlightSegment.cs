@@ -26,4 +26,7 @@ public partial class TravelItineraryReadRSTravelItineraryItineraryInfoItineraryP
 
     [System.Xml.Serialization.XmlAttributeAttribute()]
     public string SegmentNumber;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string Status;
 }

@@ -168,7 +168,6 @@ namespace EVDEFEN.Travel.DataFabric.Ndc.IPaxRequest { }
 namespace EVDEFEN.Travel.DataFabric.Notifications { }
 namespace EVDEFEN.Travel.DataFabric.Order { }
 namespace EVDEFEN.Travel.DataFabric.RepriceTransaction { }
-namespace EVDEFEN.Travel.DataFabric.Settings { }
 namespace EVDEFEN.Travel.DataFabric.Sirena { }
 namespace EVDEFEN.Travel.DataFabric.Tickets { }
 namespace EVDEFEN.Travel.DataFabric.Tickets.Operations { }
@@ -183,12 +182,10 @@ namespace EVDEFEN.Travel.Geolocation { }
 namespace EVDEFEN.Travel.Juniper.Termserver.Signals { }
 namespace EVDEFEN.Travel.Pnr.DataSync.Services.ChangeEvent.Transaction { }
 namespace EVDEFEN.Travel.Processor.Conditions.BookingConditions.HasFlightSegmentChangesCondition { }
-namespace EVDEFEN.Travel.Processor.Conditions.Domain.HasMismatchedCouponsCondition { }
 namespace EVDEFEN.Travel.Processor.Functions { }
 namespace EVDEFEN.Travel.Processor.Helpers { }
 namespace EVDEFEN.Travel.Processor.PnlChange { }
 namespace EVDEFEN.Travel.Processor.PnlChange.Empty { }
-namespace EVDEFEN.Travel.Processor.Queues { }
 namespace EVDEFEN.Travel.Processor.Telvonia { }
 namespace EVDEFEN.Travel.Processor.Template { }
 namespace EVDEFEN.Travel.Processor.WF.EmdProcessing.History { }

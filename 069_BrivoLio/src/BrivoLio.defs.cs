@@ -558,6 +558,9 @@ namespace BrivoLio
         any = 103,
         like = Like,
         Null = 104,
+        // the names below are used by callers in this tree
+        NotEqual = 105,
+        Equal = 106,
     }
 
     public enum BackendParameterCompareExEnum
@@ -659,6 +662,9 @@ namespace BrivoLio
         ExactWithCurrency = 0,
         FractionalIfPresent = 0,
         Code = 0,
+        // the names below are used by callers in this tree
+        // no code in this tree reads the flags below: they have no effect here
+        InvariantNumberAndCurrencyCode = 0,
     }
     public enum DictionarySourceEnum
     {

@@ -84,6 +84,9 @@ namespace BrivoLio
 			BackupInProgress						= 1 << 1,
 			AutoVacuumInProgress					= 1 << 2,
 			PreventWraparoundInProgress				= 1 << 3,
+			// the names below are used by callers in this tree
+			GdsPrice = 16,
+			WhenRunningTooLong = 32,
 		}
 
 		protected static async Task<MaintenanceBlockFactorEnum> GetCurrentMaintenanceBlocksAsync(DbConnection conn, CancellationToken ct)

@@ -153,8 +153,10 @@ public sealed class MoneyValue : IEquatable<MoneyValue>
     /// Text for people. decimals above 0 fixes the number of decimals; otherwise two are used, or
     /// the currency's ISO count with UseIsoDecimals. Zero decimals are dropped unless
     /// ShowZeroDecimals is set. With no amount the result is empty (or 0 with NoValueIsZero).
+    /// With maximalAmountLength above 0 the number is given fewer decimals (down to none) while
+    /// it is longer than that.
     /// </summary>
-    public string ToMoneyString(MoneyStyles styles, int decimals = 0, CultureInfo? culture = null)
+    public string ToMoneyString(MoneyStyles styles, int decimals = 0, CultureInfo? culture = null, int maximalAmountLength = 0)
     {
         culture ??= CultureInfo.InvariantCulture;
         var amount = Amount;
@@ -176,6 +178,11 @@ public sealed class MoneyValue : IEquatable<MoneyValue>
         if (!styles.HasFlag(MoneyStyles.ShowZeroDecimals) && rounded == decimal.Truncate(rounded))
             digits = 0;
         var number = rounded.ToString((styles.HasFlag(MoneyStyles.Thousands) ? "N" : "F") + digits, culture);
+        while (maximalAmountLength > 0 && number.Length > maximalAmountLength && digits > 0)
+        {
+            digits--;
+            number = Math.Round(amount.Value, digits, MidpointRounding.AwayFromZero).ToString((styles.HasFlag(MoneyStyles.Thousands) ? "N" : "F") + digits, culture);
+        }
 
         if (styles.HasFlag(MoneyStyles.AmountOnly) || Currency is null)
             return number;
@@ -227,4 +234,37 @@ public sealed class MoneyValue : IEquatable<MoneyValue>
     public static bool operator ==(MoneyValue? a, MoneyValue? b) => a is null ? b is null : a.Equals(b);
 
     public static bool operator !=(MoneyValue? a, MoneyValue? b) => !(a == b);
+
+    /// <summary>
+    /// Amounts of the same currency compare by value; a missing amount compares as false either
+    /// way (like a null decimal), and two different currencies throw.
+    /// </summary>
+    public static bool operator <(MoneyValue? a, MoneyValue? b) => CompareAmounts(a, b, (x, y) => x < y);
+
+    public static bool operator >(MoneyValue? a, MoneyValue? b) => CompareAmounts(a, b, (x, y) => x > y);
+
+    public static bool operator <=(MoneyValue? a, MoneyValue? b) => CompareAmounts(a, b, (x, y) => x <= y);
+
+    public static bool operator >=(MoneyValue? a, MoneyValue? b) => CompareAmounts(a, b, (x, y) => x >= y);
+
+    private static bool CompareAmounts(MoneyValue? a, MoneyValue? b, Func<decimal, decimal, bool> compare)
+    {
+        if (a?.Amount is null || b?.Amount is null) return false;
+        CommonCurrency(a, b);
+        return compare(a.Amount.Value, b.Amount.Value);
+    }
+
+    /// <summary>
+    /// a - b, with b first converted into a's currency (at the rate of the date and of the rate
+    /// source gds; the country code of the rate, when given, is preferred); an amount without
+    /// rate gives an empty value.
+    /// </summary>
+    public static MoneyValue Subtract(MoneyValue a, MoneyValue b, string? textAmount, DateTime? date, string? gds, DataContext? context = null)
+    {
+        if (a is null || a.Amount is null || b is null || b.Amount is null || a.Currency is null || b.Currency is null
+            || string.Equals(a.Currency, b.Currency, StringComparison.OrdinalIgnoreCase))
+            return a - b;
+        var converted = CurrencyRate.Convert(context!, b, a.Currency, textAmount, date, gds);
+        return converted?.Amount is null ? Empty : a - converted;
+    }
 }

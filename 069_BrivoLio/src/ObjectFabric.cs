@@ -541,6 +541,22 @@ public class ObjectFabric
 	public static T GetObject<T>(string objectId, DataContext context) => GetObject<T>(objectId, context, false);
 
 	/// <summary>
+	/// GetObject for reading in a temporary data context of its own.
+	/// </summary>
+	public static T GetObject<T>(string objectId) => GetObject<T>(objectId, null);
+
+	/// <summary>
+	/// GetObject by full id for reading: the object is not in edit mode.
+	/// </summary>
+	public static IPersistentObject? GetObject(string fullId, DataContext context) => GetObject(fullId, context, false);
+
+	/// <summary>
+	/// GetObjectAsync by full id for reading: the object is not in edit mode.
+	/// </summary>
+	public static Task<IPersistentObject?> GetObjectAsync(string fullId, DataContext context, CancellationToken ct = default) =>
+		GetObjectAsync(fullId, context, false, ct);
+
+	/// <summary>
 	/// GetObject for reading: the object is not in edit mode.
 	/// </summary>
 	public static IPersistentObject GetObject(Type objectType, string objectId, DataContext context) =>
@@ -777,6 +793,12 @@ public class ObjectFabric
 	/// </summary>
 	public static List<IPersistentObject> SearchObjects(Type objectType, List<BackendParameter> searchParameters, DataContext context) =>
 		SearchObjects(objectType, searchParameters, context, false);
+
+	/// <summary>
+	/// SearchObjects for reading in a temporary data context of its own.
+	/// </summary>
+	public static List<IPersistentObject> SearchObjects(Type objectType, List<BackendParameter> searchParameters) =>
+		SearchObjects(objectType, searchParameters, null);
 
 	public static async Task<List<T>> SearchObjectsAsync<T>(List<BackendParameter> searchParameters, DataContext context, bool editMode, CancellationToken ct)
 	{

@@ -65,6 +65,15 @@ namespace BrivoLio
         VariableType IVariable.Type => VariableType.Undefined;
         #endregion
 
+        /// <summary>
+        /// Names of the variable groups a variable can be listed under.
+        /// </summary>
+        public static class Groups
+        {
+            public const string Support = "Support";
+            public const string URLs = "URLs";
+        }
+
         #region public properties
         [DataMember(Name = "name")]
         public string Name { get; private set; }

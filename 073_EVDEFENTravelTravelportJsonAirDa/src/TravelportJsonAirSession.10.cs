@@ -12,6 +12,7 @@ using EVDEFEN.Travel.DataFabric.Ndc;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors;
 using FenvaTo.RestClient.Models;
 using Product = FenvaTo.RestClient.Models.Product;
+using FareTypeEnum = FenvaTo.RestClient.Models.FareTypeEnum;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds;
 
@@ -49,7 +50,7 @@ public partial class TravelportJsonAirSession : API.Internal.GdsSessionOptimizat
 			.OfType<ReferenceListFlight>().SingleOrDefault()?.Flight ?? new List<Flight>();
 
 		var products = referenceListArray
-			.OfType<ReferenceListProduct>().SingleOrDefault()?.Product ?? new List<Product>();
+			.OfType<ReferenceListProduct>().SingleOrDefault()?.Product ?? new List<FenvaTo.RestClient.Models.Product>();
 
 		var commonTnC = referenceListArray
 				.OfType<ReferenceListTermsAndConditions>().SingleOrDefault()

@@ -13,6 +13,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Ndc;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function;
 using FenvaTo.RestClient.Models;
+using Date = Microsoft.Kiota.Abstractions.Date;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 {

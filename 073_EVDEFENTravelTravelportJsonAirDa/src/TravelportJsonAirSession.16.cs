@@ -104,8 +104,8 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 				context,
 				GDSType,
 				pnr,
-				ct: ct,
-				marketCodsetPcc: CurrentPCC
+				null, false, ct,
+				CurrentPCC
 			);
 
 			// This pattern also rejects a null booking, so the booking must exist and be synced

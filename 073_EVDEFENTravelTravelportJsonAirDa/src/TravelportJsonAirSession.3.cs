@@ -84,7 +84,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                     // ticketed.
                     OfferIDsFromPQs(bookPQs, out var offerId, out var offerOwner, out var offerBase64Id, out _);
                     var paymentFunc = new Function.AirWorkbenchApplyFOPFunction(this);
-                    var paymentResult = await paymentFunc.AirWorkbenchApplyFOPAsync(context, tvlSessionObject, fopId, fopGuidId, sumToPay, offerId, offerOwner, offerBase64Id, ct, null).ConfigureAwait(false);
+                    var paymentResult = await paymentFunc.AirWorkbenchApplyFOPAsync(context, tvlSessionObject, fopId, fopGuidId, sumToPay, offerId, offerOwner, offerBase64Id, ct).ConfigureAwait(false);
                     if (paymentResult == null) throw new ApplicationException("AirWorkbenchApplyFOPAsync returns with null");
                 }
 

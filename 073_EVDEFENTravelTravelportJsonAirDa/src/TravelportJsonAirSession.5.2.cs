@@ -97,10 +97,10 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 				workbenchId: workbenchId,
 				fopId: fopID,
 				fopGuidId: fopGuidID,
-				amount: value,
+				value: value,
 				undecoratedOfferId,
 				offerOwner,
-				offerIdBase64: offerBase64Id, ct).ConfigureAwait(false);
+				offerBase64Id: offerBase64Id, ct).ConfigureAwait(false);
 
 			if (paymentAnswer == null) throw new ApplicationException($@"{nameof(AirWorkbenchApplyFOPFunction.AirWorkbenchApplyFOPAsync)} returns with null");
 
@@ -119,7 +119,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 						?? throw new ApplicationException($"{nameof(AirWorkbenchCommitFunction.AirWorkbenchCommitAsync)} returns no {nameof(ReservationResponseWrapper)} result"); 
 			// The commit reply is parsed into the booking for every part.
 			var fillResult = await ReplyProcessor.ProcessBookReplyAsync(book, this, reply, context, GdsBookingPartEnum.All, ct);
-			if (fillResult.Status != FillDataStatusEnum.Success)
+			if (fillResult.Status != FillDataResultStatusEnum.Success)
 				throw new ApplicationExceptionMultiline($"{nameof(ReplyProcessor.ProcessBookReplyAsync)} returned with null result, Error: " + Environment.NewLine + fillResult?.ErrorMessage);
 			if (fillResult.FilledObject is not GdsBooking filledBook)
 				throw new ApplicationException($"{nameof(ReplyProcessor.ProcessBookReplyAsync)} returned no filled booking result, Error: " + Environment.NewLine + fillResult?.ErrorMessage);

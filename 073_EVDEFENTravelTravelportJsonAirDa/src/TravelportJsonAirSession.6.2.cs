@@ -49,19 +49,19 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                 CurrencyCode currencyCode = ticketPriceType.CurrencyCode ?? throw new ApplicationException("No CurrencyCode element in Price");
                 // Each original amount uses the Price currency. Missing totals, taxes or base
                 // throw instead of turning into zero.
-                var originalGrandTotal = FloatToMoneyValue(currencyCode, ticketPriceType.TotalPrice ?? throw new ApplicationException("No TotalPrice value in TicketPrice in element in Price"));
-                var originalTaxesTotal = FloatToMoneyValue(currencyCode, ticketPriceType.TotalTaxes ?? throw new ApplicationException("No TotalPrice value in TotalTaxes in element in Price"));
-                var originalBaseFareTotal = FloatToMoneyValue(currencyCode, ticketPriceType.Base ?? throw new ApplicationException("No TotalPrice value in TotalTaxes in element in Price"));
+                var originalGrandTotal = Convertors.MoneyValueAmountConvertor.FloatToMoneyValue(currencyCode, ticketPriceType.TotalPrice ?? throw new ApplicationException("No TotalPrice value in TicketPrice in element in Price"));
+                var originalTaxesTotal = Convertors.MoneyValueAmountConvertor.FloatToMoneyValue(currencyCode, ticketPriceType.TotalTaxes ?? throw new ApplicationException("No TotalPrice value in TotalTaxes in element in Price"));
+                var originalBaseFareTotal = Convertors.MoneyValueAmountConvertor.FloatToMoneyValue(currencyCode, ticketPriceType.Base ?? throw new ApplicationException("No TotalPrice value in TotalTaxes in element in Price"));
                 // --- --- --- ---
                 // --- get penalty amounts ---
                 var modifyPriceDetail = om.ModifyPrice ?? throw new ApplicationException("No ModifyPriceDetail element in OfferModify");
                 // The due amounts use the ModifyPrice currency, which is read apart from the Price
                 // currency.
                 var currencyCode2 = modifyPriceDetail.CurrencyCode ?? throw new ApplicationException("No CurrencyCode element in ModifyPriceDetail");
-                var reshopDueByAirlineTotal = FloatToMoneyValue(currencyCode2, modifyPriceDetail.TotalPrice ?? throw new ApplicationException("No TotalPrice value in TicketPrice in element in ModifyPriceDetail"));
+                var reshopDueByAirlineTotal = Convertors.MoneyValueAmountConvertor.FloatToMoneyValue(currencyCode2, modifyPriceDetail.TotalPrice ?? throw new ApplicationException("No TotalPrice value in TicketPrice in element in ModifyPriceDetail"));
                 // Taxes are optional here; when they are missing, the void and refund cases store
                 // an empty value.
-                var adjustTaxesTotal = modifyPriceDetail.TotalTaxes is not null ? FloatToMoneyValue(currencyCode2, modifyPriceDetail.TotalTaxes.Value) : null;
+                var adjustTaxesTotal = modifyPriceDetail.TotalTaxes is not null ? Convertors.MoneyValueAmountConvertor.FloatToMoneyValue(currencyCode2, modifyPriceDetail.TotalTaxes.Value) : null;
                 // --- --- --- ---
 
                 var refundItems = new List<Travel.Telvonia.DataFabric.Gds.OrderReshopForRefundResult.RefundItem>();

@@ -157,10 +157,10 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 
                     // b. processing book response - to change the stored Booking object - to come with changes made in seats or optionals
                     FillDataResult fillResult = await ReplyProcessor.ProcessBookReplyAsync(book, this, commitAnswer.Answer, context,
-                        GdsBookingPartEnum.All, ct);
+                        EVDEFEN.Travel.DataFabric.Gds.GdsBookingPartEnum.All, ct);
                     // Only a NoError status lets the filled booking through to the save.
                     // fillResult itself is used here without a null check.
-                    if (fillResult.Status != BrivoLio.Status.NoError)
+                    if (fillResult.Status != FillDataResultStatusEnum.OK)
                         throw new ApplicationExceptionMultiline("NdcProcessItineraryReadAsync returned with null result, Error: "
                                                                 + Environment.NewLine + fillResult?.ErrorMessage);
 

@@ -68,7 +68,7 @@ carrierCodes);
             
             context.CacheUse = CacheUseHint.Disable;
             context.BackendHints = BackendHintEnum.IgnoreQueryClass1;
-            var gbi = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, cancellationToken: ct, pcc: CurrentPCC);
+            var gbi = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, CurrentPCC);
             var currentGB = gbi;
             // Only a booking in the Master sync state is accepted. A missing booking or any other
             // state throws.
@@ -183,7 +183,7 @@ carrierCodes);
         {
             using var __contextSave = new DataContextSave(context);
 
-            var currentGB = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, cancellationToken: ct, pcc: CurrentPCC);
+            var currentGB = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, CurrentPCC);
             if (currentGB == null || currentGB.SyncState != SyncStateEnum.Master)
                 throw new ApplicationException($"{nameof(NdcAirShoppingForReshoppingAsync)} GdsBooking(s) not found for " +
                     $"{nameof(GDSType)} {GDSType}, {nameof(CurrentPCC)} {CurrentPCC}, {nameof(pnr)} {pnr}");

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             using DataContextSave contextSave = new DataContextSave(context);
             context.CacheUse =  CacheUseHint.CallForBestEffort;
             context.BackendHints = BackendHintEnum.IgnoreGdsCache;
-            var book = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, ct: ct, pcc: this.CurrentPCC);
+            var book = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, this.CurrentPCC);
             // Only a booking in the Persisted state can be repriced; a missing booking or any
             // other sync state throws before any workbench is opened.
             if (book == null || book.SyncState != SyncStateEnum.Persisted)
@@ -87,7 +87,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             using DataContextSave contextSave = new DataContextSave(context);
             context.CacheUse = CacheUseHint.CallForBestEffort;
             context.BackendHints = BackendHintEnum.IgnoreGdsCache;
-            var book = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, ct: ct, pcc: this.CurrentPCC);
+            var book = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, this.CurrentPCC);
             if (book == null || book.SyncState != SyncStateEnum.Persisted)
                 throw new ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
                                                $"GDSType {(this as GdsSession).GDSType}, PCC {this.CurrentPCC}, PNR {pnr}");
@@ -109,7 +109,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 
             // The modify reply is filled into the booking read above, covering all booking parts.
             var fillResult = await ReplyProcessor.ProcessBookReplyAsync(book, this, commitAnswer, context, GdsBookingPartEnum.All, ct);
-            if (fillResult.Status != BookingAccessResult.Success)
+            if (fillResult.Status != FillDataResultStatusEnum.Success)
                 throw new ApplicationExceptionMultiline($"NdcProcessItineraryReadAsync returned with null result, Error: " + Environment.NewLine +
                                                         fillResult?.ErrorMessage);
 
@@ -136,7 +136,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             using DataContextSave contextSave = new DataContextSave(context);
             context.CacheUse = CacheUseHint.CallForBestEffort;
             context.BackendHints = BackendHintEnum.IgnoreGdsCache;
-            var book = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, ct: ct, pcc: this.CurrentPCC);
+            var book = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, this.CurrentPCC);
             if (book == null || book.SyncState != SyncStateEnum.Persisted)
                 throw new ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
                                                $"GDSType {(this as GdsSession).GDSType}, PCC {this.CurrentPCC}, PNR {pnr}");

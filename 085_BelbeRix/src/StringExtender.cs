@@ -360,6 +360,12 @@ public static class StringExtender
 		value == null || value.Length <= length ? value : value.Substring(0, Math.Max(length, 0));
 
 	/// <summary>
+	/// The last length characters (the whole text when shorter); null stays null.
+	/// </summary>
+	public static string? Right(this string? value, int length) =>
+		value == null || value.Length <= length ? value : value.Substring(value.Length - Math.Max(length, 0));
+
+	/// <summary>
 	/// The text without any of the given characters.
 	/// </summary>
 	public static string? RemoveCharacters(this string? value, params char[] characters)

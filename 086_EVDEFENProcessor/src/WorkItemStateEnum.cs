@@ -46,5 +46,9 @@ namespace EVDEFEN.Processor
         Working = 24,
         Default = 25,
         Suspended = 26,
+        // the names below are used by callers in this tree
+        Cancelled = Canceled,
+        NotStarted = 27,
+        Planned = 28,
     }
 }

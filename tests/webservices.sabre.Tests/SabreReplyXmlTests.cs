@@ -49,6 +49,25 @@ public class SabreReplyXmlTests
 	}
 
 	/// <summary>
+	/// The ancillary offers reply carries its status in the STL payload ApplicationResults, which
+	/// the data fabric reads for errors and host commands.
+	/// </summary>
+	[Fact]
+	public void AncillaryOffersReplyStatusIsRead()
+	{
+		const string xml = """
+			<GetAncillaryOffersRS xmlns="http://services.sabre.com/merch/ancillary/offer/v03" xmlns:stl="http://services.sabre.com/STL_Payload/v02_01">
+			  <stl:ApplicationResults status="NotProcessed"><stl:Error/></stl:ApplicationResults>
+			</GetAncillaryOffersRS>
+			""";
+
+		var rs = (GetAncillaryOffersRS)new XmlSerializer(typeof(GetAncillaryOffersRS)).Deserialize(new StringReader(xml))!;
+
+		Assert.Equal(CompletionCodes.NotProcessed, rs.ApplicationResults.status);
+		Assert.Single(rs.ApplicationResults.Error);
+	}
+
+	/// <summary>
 	/// An EnhancedAirBook request (eab v3_10) with a married segment and a passenger type is
 	/// written with the segment data as attributes and the marriage flag only where it is set.
 	/// </summary>

@@ -29,7 +29,12 @@ namespace FenvaTo.RestClient.Models
         public static global::FenvaTo.RestClient.Models.Cancellation CreateFromDiscriminatorValue(IParseNode parseNode)
         {
             _ = parseNode ?? throw new ArgumentNullException(nameof(parseNode));
-            return new global::FenvaTo.RestClient.Models.Cancellation();
+            var mappingValue = parseNode.GetChildNode("@type")?.GetStringValue();
+            return mappingValue switch
+            {
+                "CancellationHold" => new global::FenvaTo.RestClient.Models.CancellationHold(),
+                _ => new global::FenvaTo.RestClient.Models.Cancellation(),
+            };
         }
         /// <summary>
         /// The deserialization information for the current model

@@ -39,6 +39,9 @@ namespace FenvaTo.RestClient.Models {
         Negotiated = 23,
         Buyup = 24,
         NotSpecified = 25,
+        // the names below are used by callers in this tree
+        GdsIndustry = 26,
+        Net = 27,
     }
 }
 #pragma warning restore CS0618

@@ -169,7 +169,7 @@ namespace EVDEFEN.Web.Services.Agent
                 // The previous CoreClientId, possibly null or blank, is passed through even when
                 // the restore failed.
                 await context.CoreClient.ConnectAsync(
-                    ControlCore.Common.OwnerTypeEnum.Workstation,
+                    MivoNix.Common.OwnerTypeEnum.Workstation,
                     workContext.CoreClientId,
                     clientAlias,
                     ct).ConfigureAwait(false);
@@ -177,7 +177,7 @@ namespace EVDEFEN.Web.Services.Agent
                 // The license request runs only after a fresh connect. A restored session skips
                 // it.
                 await context.CoreClient.GetProcessLicenseAsync(
-                    ControlCore.Common.LicenseTypeEnum.Operator,
+                    MivoNix.Common.LicenseTypeEnum.Operator,
                     10000,
                     ct);
                 

@@ -121,10 +121,10 @@ public class AgentService(SchemeInstanceChangeCollection schemeInstanceChangeCol
             yield break;
         }
 
-        List<Processor.WF.SchemeInstance> processBookings = Processor.WF.SchemeInstance.FindBookProcessingByPnr(context, action.SchemeGuid, pnr);
+        List<EVDEFEN.Processor.WF.SchemeInstance> processBookings = EVDEFEN.Processor.WF.SchemeInstance.FindBookProcessingByPnr(context, action.SchemeGuid, pnr);
         // If several processes exist for the PNR, the one created most recently is taken, which is
         // expected to be the one just pushed.
-        Processor.WF.SchemeInstance? processing = processBookings.MaxBy(n => n.Created);
+        EVDEFEN.Processor.WF.SchemeInstance? processing = processBookings.MaxBy(n => n.Created);
 
         if (processing is null)
         {

@@ -94,7 +94,7 @@ namespace EVDEFEN.Web.Services.Booking
                 IsPossibleRunNow = schemeInstance.IsPossibleRunNow(dataContext, out _)
             };
 
-            var possibilityAnswer = await schemeInstance.IsPossibleSetMarkerAndRunAsync(dataContext, Processor.WorkItemMarkers.MarkerIssueTicket, ct).ConfigureAwait(false);
+            var possibilityAnswer = await schemeInstance.IsPossibleSetMarkerAndRunAsync(dataContext, EVDEFEN.Processor.WorkItemMarkers.MarkerIssueTicket, ct).ConfigureAwait(false);
             bookingSelectionState.IsPossibleSetIssueTicketsAndRun = possibilityAnswer.IsPossible;
             bookingSelectionState.IsPossibleMarkAsCompleted = schemeInstance.IsPossibleMarkAsCompleted(dataContext, out _);
             return bookingSelectionState;
@@ -141,7 +141,7 @@ namespace EVDEFEN.Web.Services.Booking
                             bool condition = result.IsPossibleSetIssueTicketsAndRun;
                             if (condition)
                             {
-                                var possibilityAnswer = await schemeInstance.IsPossibleSetMarkerAndRunAsync(context, Processor.WorkItemMarkers.MarkerIssueTicket, ct).ConfigureAwait(false);
+                                var possibilityAnswer = await schemeInstance.IsPossibleSetMarkerAndRunAsync(context, EVDEFEN.Processor.WorkItemMarkers.MarkerIssueTicket, ct).ConfigureAwait(false);
                                 condition = !possibilityAnswer.IsPossible;
                             }
 
@@ -177,7 +177,7 @@ namespace EVDEFEN.Web.Services.Booking
         {
             var result = new List<BookingSelectionItemInfo>();
 
-            SemaphoreSlim parallelism = new(Helpers.Web.Utils.GetDegreeOfParallelism(4));
+            SemaphoreSlim parallelism = new(BelbeRix.Web.Utils.GetDegreeOfParallelism(4));
 
             var tasks = schemeInstanceIdList.AsParallel().WithCancellation(ct).Select(async (schemeInstanceId) =>
             {
@@ -233,7 +233,7 @@ namespace EVDEFEN.Web.Services.Booking
             foreach (var change in changes)
                 bookings.TryAdd(change.ChangedId, new BookingOptimizationChange(change.ChangedId, change.ChangeTime.UtcDateTime, change.NewState));
 
-            var tasks = changes.Where(n => n.NewState is not Processor.WorkItemStateEnum.Cancelled and not Processor.WorkItemStateEnum.Processing)
+            var tasks = changes.Where(n => n.NewState is not EVDEFEN.Processor.WorkItemStateEnum.Cancelled and not EVDEFEN.Processor.WorkItemStateEnum.Processing)
               .Select(async n =>
               {
                   var context = DataContext.WebDataContext("Reservation from \"{0}\" scheme instance is requesting.".FormatWith(n));
@@ -357,11 +357,11 @@ namespace EVDEFEN.Web.Services.Booking
 
             IList<string> results = new List<string>();
 
-            Log.ForContext(typeof(BookingOptimizationService)).Debug("GetBookingOptimizationData SQL: {Sql}", sqlWithCount.sql);
+            Log.ForContext(typeof(BookingOptimizationService)).Debug("GetBookingOptimizationData SQL: {Sql}", sqlWithCount.Query);
 
             var dbBackend = ObjectFabric.DefaultDbBackend;
             var connection = dbBackend.CreateConnectionForContext(context);
-            using (var dbCommand = connection.Command(sqlWithCount.sql))
+            using (var dbCommand = connection.Command(sqlWithCount.Query))
             {
                 using var dataReader = dbCommand.ExecuteReader();
                 while (dataReader.Read())
@@ -376,7 +376,7 @@ namespace EVDEFEN.Web.Services.Booking
                 return results;
             }
 
-            using var totalCommand = connection.Command(sqlWithCount.sqlTotal);
+            using var totalCommand = connection.Command(sqlWithCount.CountQuery);
             var totalReader = totalCommand.ExecuteReader();
             if (!totalReader.Read()) throw new InvalidOperationException("No records were returned.");
 

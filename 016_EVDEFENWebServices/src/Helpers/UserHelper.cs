@@ -53,7 +53,7 @@ public static class UserHelper
         var users = s.ServiceProvider.GetService<IUserService>();
         var usernames = list.Select(n => getUserName(n)).Distinct().ToList();
         // ToDictionary throws if GetUserFullNames returns the same user name twice.
-        var fullNames = users!.GetUserFullNames(usernames, context).ToDictionary(n => n.UserName, n => n.FullName);
+        var fullNames = users!.GetUserFullNames(usernames, context).ToDictionary(n => n.userName, n => n.fullName);
         foreach (var item in list)
         {
             if (fullNames.TryGetValue(getUserName(item), out var fullName))

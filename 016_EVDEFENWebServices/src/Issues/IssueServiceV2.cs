@@ -125,7 +125,7 @@ namespace EVDEFEN.Web.Services.Issues
             try
             {
                 RedmineManager manager = new RedmineManager(RedMineHost, GlobalSettings.RedmineApiKey);
-                User currentUser = manager.GetCurrentUser();
+                var currentUser = manager.GetCurrentUser();
                 return currentUser?.Id ?? 0;
             }
             catch (Exception ex)
@@ -137,7 +137,7 @@ namespace EVDEFEN.Web.Services.Issues
 
         private static int GetApiUserId(IRedmineManager manager)
         {
-            User currentUser = manager.GetCurrentUser();
+            var currentUser = manager.GetCurrentUser();
             return currentUser?.Id ?? 0;
         }
 

@@ -66,7 +66,7 @@ public class ScheduledExportService : IScheduledExportService
     {
         var normalizedName = model.Name;
         if (!await IsNameUniqueAsync(context, normalizedName, null, ct).ConfigureAwait(false))
-            throw new Helpers.Web.ClientException($"A scheduled export named \"{normalizedName}\" already exists.");
+            throw new BelbeRix.Web.ClientException($"A scheduled export named \"{normalizedName}\" already exists.");
 
         var now = DateTime.UtcNow;
 
@@ -115,7 +115,7 @@ public class ScheduledExportService : IScheduledExportService
 
         // Passes model.Id so the export being edited does not clash with its own name.
         if (!await IsNameUniqueAsync(context, model.Name, model.Id, ct).ConfigureAwait(false))
-            throw new Helpers.Web.ClientException($"A scheduled export named \"{model.Name}\" already exists.");
+            throw new BelbeRix.Web.ClientException($"A scheduled export named \"{model.Name}\" already exists.");
 
         entity.Name = model.Name;
         entity.IsActive = model.IsActive;

@@ -61,7 +61,7 @@ namespace EVDEFEN.Web.Services.Schemes
 				var authors = events.Select(n => n.Author).ToArray();
 				// ToDictionary throws if the lookup returns the same login twice.
 				var fullNames = userService.GetUserFullNames(authors, context)
-				                           .ToDictionary(n => n.Login, n => n.FullName);
+				                           .ToDictionary(n => n.userName, n => n.fullName);
 
 				foreach (var e in events)
 				{

@@ -253,7 +253,7 @@ public static class IssueExtensions
                         conversation.DepartureName = place.EnglishName;
 
                         if (place.GetTimeZone(context) is not null)
-                            conversation.DepartureTimeOffsetInSeconds = (long)(CurrentTZTime(place.GetTimeZone(context)!) - BackOfficeNow).TotalSeconds;
+                            conversation.DepartureTimeOffsetInSeconds = (long)(DateTimeHelper.CurrentTZTime(place.GetTimeZone(context)!) - BackOfficeNow).TotalSeconds;
                     }
                 }
 

@@ -15,6 +15,7 @@ using System;
 using System.Diagnostics;
 using BrivoLio.Settings;
 using Nito.AsyncEx;
+using Nito.AsyncEx.Synchronous;
 using EVDEFEN.Security;
 using EVDEFEN.Security.Extensions;
 using EVDEFEN.Web.TravelAdmin.Services.Users.Data;

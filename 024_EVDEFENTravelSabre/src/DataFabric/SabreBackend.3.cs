@@ -206,7 +206,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                 SetTicketCarrier(context, gdsTicket);
 
                 //bag allowance and dates of validity will be populated from the ticket HTML screen format
-                var ticketHTML = AsyncHelpers.RunSync<string>(() => session.GetTicketScreenAsync(context, gdsTicket.TicketNo));
+                var ticketHTML = AsyncHelpers.RunSync<string>(() => session.GetTicketScreenAsync(context, gdsTicket.TicketNo, CancellationToken.None));
                 // The screen is parsed only when it contains the record header, so an error screen
                 // leaves baggage and validity untouched.
                 if (!string.IsNullOrWhiteSpace(ticketHTML) && ticketHTML.IndexOf("ELECTRONIC TICKET RECORD", StringComparison.OrdinalIgnoreCase) >= 0)

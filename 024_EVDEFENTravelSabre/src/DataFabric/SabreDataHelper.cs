@@ -11,6 +11,7 @@ using EVDEFEN.Guard;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
+using static EVDEFEN.Travel.DataFabric.Gds.CommandParserBase;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 using webservices.sabre;

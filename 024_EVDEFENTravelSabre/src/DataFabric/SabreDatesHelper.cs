@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
 				return parsed.GetDateTime() ?? SqlDateTime.MinValue.Value;
 			}
 
-			public static DateTime ToDateTimeBeforeReference(string dateTime, DateTime referenceTime)
+			public static DateTime ToDateTimeBeforeReference(this string dateTime, DateTime referenceTime)
 			{
 				var parsed = Parse(dateTime);
 				if (parsed == null || parsed.IsZero)
@@ -48,7 +48,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
 			/// Mirror of the "before" variant: a year-less value is moved forward until it is no
 			/// more than a minute before the reference.
 			/// </summary>
-			public static DateTime ToDateTimeAfterReference(string date, string time, DateTime referenceTime)
+			public static DateTime ToDateTimeAfterReference(this string date, string time, DateTime referenceTime)
 			{
 				var parsed = Parse(date, time);
 				if (parsed == null || parsed.IsZero)
@@ -65,7 +65,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
 			/// With a null reference the parsed value is returned as it stands, and a missing year
 			/// stays 0, so GetDateTime fails and MinValue comes back.
 			/// </summary>
-			public static DateTime ToDateTimeAfterReference(string dateTime, DateTime? referenceTime)
+			public static DateTime ToDateTimeAfterReference(this string dateTime, DateTime? referenceTime)
 			{
 				var parsed = Parse(dateTime);
 				if (parsed == null || parsed.IsZero)

@@ -147,6 +147,12 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
 		public DateTime? VoidDate { get; private set; }
 
 		/// <summary>
+		/// True when the ticketing text was read as a ticket line (a ticket number was found);
+		/// other ticketing texts, such as time limits, give false.
+		/// </summary>
+		public bool IsTicketNumber => !string.IsNullOrEmpty(this.TicketNo);
+
+		/// <summary>
 		/// For conjunctive tickets, later numbers match until one ends with the conjunctive digits;
 		/// for example 1234567890 with "92" matches ...891 and ...892. Both numbers must parse as
 		/// long.

@@ -982,7 +982,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                     sheet.Row(carrierRow).PageBreak = true;
 
                     var prow = carrierRow + 6;
-                    if (OptParams.ShowPnrDetails != PnrDetailKind.None)
+                    if (OptParams.ShowPnrDetails != ShowPnrDetailsEnum.None)
                     {
                         OptimizationExcelHelpers.HeaderCell(sheet.Cells[prow, col], ReportStrings.SystemOptimizationProfitReport_PNRs, ExcelHorizontalAlignment.Center);
                         OptimizationExcelHelpers.HeaderCell(sheet.Cells[prow, col + 1], "Carrier", ExcelHorizontalAlignment.Center);
@@ -994,7 +994,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                         prow++;
                         // The detail kinds are flags. Each list section is written when its bit is
                         // set.
-                        if ((OptParams.ShowPnrDetails & PnrDetailKind.Realized) == PnrDetailKind.Realized)
+                        if ((OptParams.ShowPnrDetails & ShowPnrDetailsEnum.ShowOptimized) == ShowPnrDetailsEnum.ShowOptimized)
                         {
                             // Realized bookings are listed by increase, descending. Each row looks
                             // up the booking to add comments and status marks.
@@ -1173,7 +1173,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 prow++;
                             }
                         }
-                        if ((OptParams.ShowPnrDetails & PnrDetailKind.Optimizable) == PnrDetailKind.Optimizable)
+                        if ((OptParams.ShowPnrDetails & ShowPnrDetailsEnum.ShowOptimizable) == ShowPnrDetailsEnum.ShowOptimizable)
                         {
                             // Optimizable PNRs already listed as realized are skipped, matched by
                             // PNR code.
@@ -1198,7 +1198,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 prow++;
                             }
                         }
-                        if ((OptParams.ShowPnrDetails & PnrDetailKind.Attempted) == PnrDetailKind.Attempted)
+                        if ((OptParams.ShowPnrDetails & ShowPnrDetailsEnum.ShowProcessed) == ShowPnrDetailsEnum.ShowProcessed)
                         {
                             foreach (var ePnrAttempted in curReobookinProfitList.Value.attemptedPnrs.Keys.Distinct().Where(x => !curReobookinProfitList.Value.optimizedPnrs.Keys.Any(k => k.Pnr == x)).OrderBy(x => x))
                             {
@@ -1265,6 +1265,264 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                 SummaryProfitData = null;
                 GC.Collect();
             }
+        }
+
+        /// <summary>
+        /// Получение комментария к бронированию, который содержит информацию об изменениях, которые внесла система в оптимизируемое бронь.
+        /// Сюда же суммируются изменения от актуального бронирования.
+        /// </summary>
+        /// <param name="context">Текущий контекст.</param>
+        /// <param name="booking">Бронирование.</param>
+        /// <param name="schemeId">Идентификатор схемы, по которой ведется оптимизация.</param>
+        /// <param name="instanceId">Идентификатор попытки, по которой ведется оптимизация.</param>
+        /// <param name="homePcc">PCC ПМ.</param>
+        /// <param name="alienPcc">PCC, в котором выполняется бронирование с наилучшим тарифом.</param>
+        /// <param name="type">Тип изменений, информацию о которых нужно включить в комментарий.</param>
+        /// <param name="currency">Целевая валюта для приведение сумм изменений к единому виду.</param>
+        /// <param name="cell">Отчетная ячейка.</param>
+        /// <param name="ct">Токен контроля отмены операции.</param>
+        /// <returns>Разница между первоначальной и оптимизированной ценами.</returns>
+        private async Task<double> GetRebookCommentForBookingAsync(DataContext context, GdsBooking booking, Guid schemeId, Guid instanceId,
+            string homePcc, string alienPcc, ChangeType type, string currency,
+            ExcelRange cell, CancellationToken ct)
+        {
+            // Entries are grouped by change time. Each list mixes text lines with true markers, and
+            // every marker becomes a line break in the comment.
+            var optFacts = new Dictionary<DateTime, List<object>>();
+
+            // Savings are summed as positive numbers. Each fact with a negative increase adds its
+            // absolute value.
+            var ret = 0d;
+
+            var gds = await GdsBookingOptimizationData.GetCostsChangeFactsAsync(context, booking.Id, ct).ConfigureAwait(false);
+            // An empty instanceId keeps the facts of all attempts. Otherwise only facts of that
+            // attempt and facts with no attempt are kept.
+            var allFacts = gds
+                .Where(x => instanceId == Guid.Empty || x.InstanceId == null || x.InstanceId == instanceId)
+                .ToList();
+
+            if (booking.PNR == "Q7KG2G") System.Diagnostics.Debugger.Break();
+
+            // Only system change types with a decrease are used. Office change needs the rebook office
+            // to equal the pricing office. Alien needs them to differ, with the rebook office equal to
+            // alienPcc.
+            var gdsOptFacts = allFacts.Where(x => 
+                _systemChangeTypes.Any(t => t == x.ChangeType) && (type == ChangeType.OfficeChange && x.RebookPcc == x.PricingPcc ||
+                type == ChangeType.Alien && x.RebookPcc != x.PricingPcc && x.RebookPcc == alienPcc) && x.Increase < 0).ToList();
+
+            if (gdsOptFacts.Any())
+            {
+                foreach (var fact in gdsOptFacts)
+                {
+                    if (!optFacts.ContainsKey(fact.Changed)) optFacts[fact.Changed] = new List<object>();
+                    ret += Convert.ToDouble(-fact.Increase);
+
+                    optFacts[fact.Changed].Add(new MoneyValue(-fact.Increase, fact.Currency)
+                                                               .ToMoneyString(MoneyStyles.ShortStyle));
+                    optFacts[fact.Changed].Add(true);
+
+                    // Child and infant presence decides whether adult fare basis changes get an "ADT:"
+                    // prefix.
+                    var details = await fact.GetDetailsAsync(context, ct).ConfigureAwait(false);
+                    var cldExist = details.Any(x => PaxTypeHelper.NormalizePaxType(x.PaxType) == "CHD");
+                    var infExist = details.Any(x => PaxTypeHelper.NormalizePaxType(x.PaxType) == "INF");
+
+                    var segmentsInfo = new Dictionary<string, List<string>>();
+
+                    foreach (var detail in details.OrderBy(x => x.Index))
+                    {
+                        foreach (var segInfo in detail.Segments.OrderBy(x => x.OldNumber))
+                        {
+                            // A segment whose fare basis and booking class are both unchanged adds
+                            // nothing.
+                            if (segInfo.FromFarebasis == segInfo.ToFarebasis && segInfo.FromBookingClass == segInfo.ToBookingClass) continue;
+
+                            string fareBasisChange = null;
+
+                            // The segment text keeps the "@PaxInfo" placeholder, which is filled with
+                            // the collected fare bases once all details are read.
+                            var seg = $"{segInfo.NewNumber} {segInfo.CarrierCode}{segInfo.FlightNumber.PadLeft(4, ' ')} {segInfo.DepartureLocal.ToSmartString(GlobalSettings.BackofficeCulture).PadRight(16, ' ')} {segInfo.DepartureCode}{segInfo.ArrivalCode} {(segInfo.FromBookingClass != segInfo.ToBookingClass ? segInfo.FromBookingClass + "->" + segInfo.ToBookingClass : (segInfo.ToBookingClass ?? segInfo.FromBookingClass).PadRight(4, ' '))} @PaxInfo {segInfo.Status}";
+                            // The same segment seen for another passenger type reuses the existing
+                            // entry, so its fare bases are gathered on one line.
+                            segmentsInfo.TryAdd(seg, new List<string>());
+                            if (segInfo.FromFarebasis != segInfo.ToFarebasis)
+                            {
+                                if (PaxTypeHelper.NormalizePaxType(detail.PaxType) == "ADT") fareBasisChange = (cldExist || infExist ? "ADT:" : "") + segInfo.FromFarebasis + "->" + segInfo.ToFarebasis;
+                                else if (PaxTypeHelper.NormalizePaxType(detail.PaxType) == "CHD") fareBasisChange = "CHD:" + segInfo.FromFarebasis + "->" + segInfo.ToFarebasis;
+                                if (PaxTypeHelper.NormalizePaxType(detail.PaxType) == "INF") fareBasisChange = "INF:" + segInfo.FromFarebasis + "->" + segInfo.ToFarebasis;
+                            }
+
+                            if (fareBasisChange != null)
+                            {
+                                segmentsInfo[seg].Add(fareBasisChange);
+                            }
+                            else
+                            {
+                                // Without a fare basis change, the new fare basis is listed, or the
+                                // old one when the new one is missing.
+                                segmentsInfo[seg].Add(segInfo.ToFarebasis ?? segInfo.FromFarebasis);
+                            }
+
+                            fareBasisChange = null;
+                        }
+
+                    }
+
+                    foreach (string segInfo in segmentsInfo.Keys)
+                    {
+                        // Blank fare bases are dropped before joining. For example, "ADT:A->B" and
+                        // "CHD:C->D" become "(ADT:A->B, CHD:C->D)".
+                        optFacts[fact.Changed].Add(segInfo.Replace("@PaxInfo", "(" + string.Join(", " , segmentsInfo[segInfo].Where(x=> !string.IsNullOrWhiteSpace(x))) + ")"));
+                        optFacts[fact.Changed].Add(true);
+                    }
+
+                    optFacts[fact.Changed].Add(true);
+                }
+            }
+
+            if (type == ChangeType.Email)
+            {
+                // An empty instanceId reads rebook facts for the whole booking. Otherwise only the
+                // given attempt is read.
+                var costsChangeFacts = (instanceId == Guid.Empty
+                    ? (await GdsBookingCostsChangeFact.FindAsync(context, booking.Id, ct)
+                        .ConfigureAwait(false))
+                    : await GdsBookingCostsChangeFact.FindForInstanceAsync(context, booking.Id, instanceId, ct).ConfigureAwait(false))
+                    .Where(x => x.ChangeType == BookingCostsChangeTypeEnum.Rebook && x.Increase < 0).ToList();
+
+                if (costsChangeFacts.Any())
+                {
+                    foreach (var changeFact in costsChangeFacts)
+                    {
+                        if (changeFact == null) continue;
+
+                        if (!optFacts.ContainsKey(changeFact.Changed)) optFacts[changeFact.Changed] = new List<object>();
+                        // The optimisation fact closest in time to the change, among those less than
+                        // 1500 ms after it or any time before it, supplies the amount. The change
+                        // fact's own amount is used only when none exists.
+                        var rebookFactFromChangeFact = allFacts.Where(x=>(x.Changed - changeFact.Changed).TotalMilliseconds < 1500).OrderBy(x => Math.Abs((x.Changed - changeFact.Changed).TotalMilliseconds)).FirstOrDefault();
+                        ret += Convert.ToDouble((rebookFactFromChangeFact?.Increase ?? changeFact.Increase) * -1);
+                        // The comment shows the change fact's own amount even when the sum above used
+                        // the matched fact.
+                        optFacts[changeFact.Changed].Add((new MoneyValue(changeFact.Increase * -1, changeFact.Currency)).ToMoneyString(MoneyStyles.ShortStyle));
+                        optFacts[changeFact.Changed].Add(true);
+                        optFacts[changeFact.Changed].Add(changeFact.Reason);
+                        optFacts[changeFact.Changed].Add(true);
+                        optFacts[changeFact.Changed].Add(true);
+                    }
+                }
+            }
+        
+            // The comment starts empty. Its first run is removed so the text holds only the runs added
+            // below.
+            var comment = cell.AddComment("", "Report generator");
+
+            comment.RichText.RemoveAt(0);
+
+            foreach (var fact in optFacts.OrderBy(x=>x.Key))
+            {
+                // Adding stops once the text passes 25000 characters. The remaining dates are not
+                // listed, but their amounts are already counted.
+                if(comment.RichText.Text.Length > 25000)
+                {
+                    break;
+                }
+
+                var mainRt = comment.RichText.Add((fact.Key.ToBackOfficeTime().ToSmartString(BrivoLio.Settings.GlobalSettings.BackofficeCulture) ?? ""));
+                mainRt.FontName = "Courier New";
+                mainRt.Bold = true;
+                mainRt.Size = 8;
+
+
+                // Every date header gets the office and country of the first matching fact, whenever
+                // an alien office is given and differs from home.
+                if (gdsOptFacts.Any() && !string.IsNullOrWhiteSpace(alienPcc) && homePcc != alienPcc)
+                {
+                    var pcc = gdsOptFacts.FirstOrDefault()?.RebookPcc;
+                    var pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, booking.GdsType, pcc, false, ct).ConfigureAwait(false);
+                    var pccPlace = await Place.FindOrCreatePlaceByIataCodeAsync(pccInfo?.HomeCityCode, 'C', context, ct).ConfigureAwait(false);
+                    var rt = comment.RichText.Add($" ({pcc} - {pccPlace.CountryName})");
+                    rt.FontName = "Courier New";
+                    rt.Bold = false;
+                    rt.Size = 8;
+                };
+                comment.RichText.Add("\n");
+
+                foreach (var line in fact.Value)
+                {
+                    if (line is bool)
+                    {
+                        comment.RichText.Add("\n");
+                    }
+                    else
+                    {
+                        var rt = comment.RichText.Add(line as string);
+                        rt.FontName = "Courier New";
+                        rt.Bold = false;
+                        rt.Size = 8;
+                    }
+                }
+            }
+
+            // System profit settings add positive increases of the matching kinds. These enter the sum
+            // with a negative sign.
+            if ((GDSCommonSettings.OfficeChangeIsSystemProfit && type == ChangeType.OfficeChange)
+                || (GDSCommonSettings.FareChangeIsSystemProfit && type == ChangeType.FareChange)
+                || (GDSCommonSettings.CurrencyRateChangeIsSystemProfit && type == ChangeType.Rate))
+            {
+                var searchParams = new List<BackendParameter>
+                {
+                    new ("bookingid", booking.Id),
+                    new(null, new List<BackendParameter>
+                    {
+                        new ("changetype", BookingCostsChangeTypeEnum.ReRated),
+                        new ("changetype", BookingCostsChangeTypeEnum.ChangedWithoutRule),
+                        new ("changetype", BookingCostsChangeTypeEnum.FareChanged),
+                        new ("changetype", BookingCostsChangeTypeEnum.OfficeChanged)
+                    }, BackendParameterCompareEnum.In),
+                    new ("increase", 0, BackendParameterCompareEnum.Greater)
+                };
+                // For one attempt, facts with no attempt are kept as well.
+                if (instanceId != Guid.Empty)
+                {
+                    searchParams.Add(new BackendParameter(null, new List<BackendParameter>
+                    {
+                        new ("InstanceId", instanceId),
+                        new ("InstanceId", null)
+                    }, BackendParameterCompareEnum.In));
+                }
+
+                var officeChanges = (await ObjectFabric.SearchObjectsAsync<GdsBookingCostsChangeFact>(searchParams, context, false, ct).ConfigureAwait(false)).ToArray();
+                foreach (var changeFact in officeChanges)
+                {
+                    var rt = comment.RichText.Add((changeFact.Changed.ToBackOfficeTime().ToSmartString(BrivoLio.Settings.GlobalSettings.BackofficeCulture) + "\n"));
+                    rt.FontName = "Courier New";
+                    rt.Bold = true;
+                    rt.Size = 8;
+                    rt = comment.RichText.Add((new MoneyValue(changeFact.Increase * -1, changeFact.Currency)).ToMoneyString(MoneyStyles.ShortStyle) + "\n");
+                    rt.FontName = "Courier New";
+                    rt.Bold = false;
+                    rt.Size = 8;
+                    rt = comment.RichText.Add(changeFact.Reason + "\n");
+                    rt.FontName = "Courier New";
+                    rt.Bold = false;
+                    rt.Size = 8;
+                    ret += Convert.ToDouble(changeFact.Increase * -1);
+                    comment.RichText.Add("\n");
+                    comment.RichText.Add("\n");
+                }
+            }
+
+            // An empty comment gets one empty run so the comment always has text.
+            if (comment.RichText.Count == 0)
+            {
+                comment.RichText.Add("");
+            }
+
+            // The comment box is sized to its text.
+            comment.AutoFit = true;
+
+            return ret;
         }
     }
 }

@@ -321,7 +321,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                         // The booking lists run when statistical analysis is on, or when full
                         // (non-summary) output asks for any detail level. The inner checks then
                         // decide which lists are actually read.
-                        if (OptParams.ShowStatAnalysis || (!OptParams.SummaryOnly && OptParams.ShowPnrDetails != OptimizedPnrDetailsEnum.NoDetails))
+                        if (OptParams.ShowStatAnalysis || (!OptParams.SummaryOnly && OptParams.ShowPnrDetails != ShowPnrDetailsEnum.None))
                         {
                             var pnrListRequestSql =
                                 factory.BuildBaseForPnrList(rateWithPart).BuildSql();
@@ -339,7 +339,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 cmdPnrList.CommandTimeout = 0;
                                 // The Processed flag fills both the processed and the attempted
                                 // lists. No separate Attempted flag is checked here.
-                                if ((OptParams.ShowPnrDetails & OptimizedPnrDetailsEnum.Processed) == OptimizedPnrDetailsEnum.Processed)
+                                if ((OptParams.ShowPnrDetails & ShowPnrDetailsEnum.ShowProcessed) == ShowPnrDetailsEnum.ShowProcessed)
                                 {
                                     cmdPnrList.CommandText = $"/*OptimizationReport.ProcessedBookings {curretnScheme} from {uniqueScheme}*/" +
                                                 pnrListRequestSql +
@@ -427,7 +427,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 ct.ThrowIfCancellationRequested();
                                 // The optimizable list uses the same columns and overwrite-by-PNR
                                 // rule as the attempted list.
-                                if ((OptParams.ShowPnrDetails & OptimizedPnrDetailsEnum.Optimizable) == OptimizedPnrDetailsEnum.Optimizable)
+                                if ((OptParams.ShowPnrDetails & ShowPnrDetailsEnum.ShowOptimizable) == ShowPnrDetailsEnum.ShowOptimizable)
                                 {
                                     cmdPnrList.CommandText = $"/*OptimizationReport.OptimizableBookings {curretnScheme} from {uniqueScheme}*/" +
                                               pnrListRequestSql +
@@ -466,7 +466,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 ct.ThrowIfCancellationRequested();
                                 // Statistical analysis needs the optimised rows even when the
                                 // optimised detail flag is off.
-                                if ((OptParams.ShowPnrDetails & OptimizedPnrDetailsEnum.Optimized) == OptimizedPnrDetailsEnum.Optimized || OptParams.ShowStatAnalysis)
+                                if ((OptParams.ShowPnrDetails & ShowPnrDetailsEnum.ShowOptimized) == ShowPnrDetailsEnum.ShowOptimized || OptParams.ShowStatAnalysis)
                                 {
                                     cmdPnrList.CommandText = $"/*OptimizationReport.OptimizedBookings {curretnScheme} from {uniqueScheme}*/" +
                                                 pnrListRequestSql +

@@ -40,4 +40,6 @@ public enum LicenseTypeEnum
 	GdsSession = 72,
 	Full = 73,
 	NoRequired = 74,
+	// the names below are used by callers in this tree
+	Operator = 75,
 }

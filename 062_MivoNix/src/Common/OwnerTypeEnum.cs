@@ -20,4 +20,6 @@ public enum OwnerTypeEnum
 	// the names below are used by callers in this tree
 	Person = 5,
 	System = 6,
+	// the names below are used by callers in this tree
+	Workstation = 7,
 }

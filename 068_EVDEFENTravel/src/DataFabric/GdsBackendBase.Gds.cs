@@ -111,4 +111,16 @@ public abstract partial class GdsBackendBase
     {
         return Task.FromResult(OnGetAircraft(context, airEquipType));
     }
+
+    /// <summary>
+    /// When the GDS's currency rates are next to be collected, given the time (UTC) of the last
+    /// collection: the GDS publishes its rates once a day, so at the start of the next day; at
+    /// once when nothing was collected yet (DateTime.MinValue).
+    /// </summary>
+    public virtual DateTime GetNextCurrencyRatesCheckTimeUtc(DateTime lastCheckUtc)
+    {
+        if (lastCheckUtc == DateTime.MinValue)
+            return DateTime.MinValue;
+        return lastCheckUtc.Date.AddDays(1);
+    }
 }

@@ -163,9 +163,17 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
   /// <param name="bookDate">Дата создания(если не указана ищет по актуальному среди базы</param>
   /// <param name="editMode">Признак редактирования бронирования(получения лока)</param>
   /// <param name="homePcc">Для "гибридного" GdsApi, к которому будут обращения и по SV-контурам</param>
+  /// <param name="silent">Without it, a booking that is not found is logged as a warning</param>
   /// <returns>Бронирование гдс</returns>
-  public static GdsBooking GetBooking(DataContext context, GdsEnum gdsType, string pnr, DateTime? bookDate, bool editMode = false, string homePcc = null)
+  public static GdsBooking GetBooking(DataContext context, GdsEnum gdsType, string pnr, DateTime? bookDate, bool editMode = false, string homePcc = null, bool silent = true)
   {
+    if (!silent)
+    {
+      var found = GetBooking(context, gdsType, pnr, bookDate, editMode, homePcc);
+      if (found == null)
+        Log.ForContext<GdsBooking>().Warning("GetBooking: booking {Gds} {Pnr} {BookDate} is not found", gdsType, pnr, bookDate);
+      return found;
+    }
     if (gdsType == GdsEnum.NotDefined)
     {
       // In this overload a blank PNR is rejected only when the system is unknown.

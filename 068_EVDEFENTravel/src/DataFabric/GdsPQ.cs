@@ -572,7 +572,27 @@ namespace EVDEFEN.Travel.DataFabric
             Brief = Date | Pax | MoneyDetails | Tattoo | PCC | Creator | Command | Ttl | Status,
             Problem = Date | Pax | Segments | PCC | Brand | ProblemBaggage,
             Pricing = Date | Pax | MoneyDetails | PCC,
-            ShortStatus = Date | Tattoo | PCC | Status
+            ShortStatus = Date | Tattoo | PCC | Status,
+            // the names below are used by callers in this tree
+            Default = 0,
+            DebugLog = 16384,
+            ShowSSR = 32768,
+            ShowPricingRules = 65536,
+            ShowIdentifiers = 131072,
+            Owner = 262144,
+            ParentChild = 524288,
+            Prefix = 1048576,
+            PadSegments = 2097152,
+            HideNotApplied = 4194304,
+            ShowCommands = 8388608,
+            CommandToBrand = 16777216,
+            Tag = 33554432,
+            // no code in this tree reads the flags below: they have no effect here
+            LastTicketingDate = 0,
+            IataReference = 0,
+            FromTotal = 0,
+            ToTotal = 0,
+            AlternativeCurrencyTotal = 0,
         }
 
         public virtual string Display(DisplayFlags options, int tabs = 0, string inlineSeparator = " ")

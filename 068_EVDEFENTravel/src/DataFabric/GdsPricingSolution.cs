@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.DataFabric
 {
     public partial class GdsPricingSolution : PersistentObject
     {
-        public static async Task<GdsPricingSolution> GetEvaluationSolutionForAsync(
+        public static async Task<GdsPricingSolution> GetOrBuildForcedPaxTypeSolutionAsync(
             DataContext context, GdsBooking booking, GdsPricingSolution currentSolution,
             FareTypeEnum? enforcedFareType,
             string adtPaxType = null, string chdPaxType = null, string infPaxType = null,

@@ -380,10 +380,18 @@ namespace EVDEFEN.Travel.Processor
 			return AsyncHelpers.RunSync(() => GetCarrierRulesSetAsync(context, type, iataCode, carrierCode, CancellationToken.None));
 		}
 
-		public static async Task<CarrierRulesSet> GetCarrierRulesSetAsync(DataContext context, Type type, string? iataCode, string carrierCode, CancellationToken ct, bool inactiveToo = false)
+		public static async Task<CarrierRulesSet> GetCarrierRulesSetAsync(DataContext context, Type type, string? iataCode, string carrierCode, CancellationToken ct, bool inactiveToo = false, bool includeRules = false)
 		{
 			if (type == null)
 				return null;
+			// With includeRules the lazily stored rules are read at once, so a set whose rules
+			// cannot be loaded fails here, inside the caller's handling, not on first use.
+			if (includeRules)
+			{
+				var set = await GetCarrierRulesSetAsync(context, type, iataCode, carrierCode, ct, inactiveToo).ConfigureAwait(false);
+				_ = set?.Rules;
+				return set;
+			}
 			List<BackendParameter> @params = new()
 			{
 				new BackendParameter(null, new List<BackendParameter> { new(nameof(AgentIataCodes), $"%{iataCode}%", BackendParameterCompareEnum.Like), new(nameof(AgentIataCodes), null, BackendParameterCompareEnum.EQ), new(nameof(AgentIataCodes), string.Empty, BackendParameterCompareEnum.EQ) }, BackendParameterCompareEnum.CombineOR),

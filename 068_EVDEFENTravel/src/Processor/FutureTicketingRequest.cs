@@ -144,7 +144,7 @@ public class FutureTicketingRequest : PersistentObject
         if (context.CoreClient is null)
             throw new InvalidOperationException("CoreClient is not set");
 
-        ControlCore.Client.MutexLock lck;
+        MivoNix.Client.MutexLock lck;
         // Waits up to 180000 ms (three minutes) for the lock; any failure, including cancellation,
         // is swallowed and reported as a null result instead of an exception.
         try
@@ -186,7 +186,7 @@ public class FutureTicketingRequest : PersistentObject
         // Ticketed value.
         var ticketed = DateTime.UtcNow;
 
-        ControlCore.Client.MutexLock lck;
+        MivoNix.Client.MutexLock lck;
         try
         {
             lck = await context.CoreClient

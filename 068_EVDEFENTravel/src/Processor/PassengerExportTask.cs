@@ -1,4 +1,5 @@
 using EVDEFEN.Tasks;
+using EVDEFEN.Travel.Tasks;
 using EVDEFEN.Travel.Services.PassengerTracker.Filter;
 
 namespace EVDEFEN.Travel.Processor;

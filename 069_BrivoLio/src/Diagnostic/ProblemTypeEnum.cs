@@ -30,5 +30,8 @@ namespace BrivoLio.Diagnostic {
     InaccessiblePCCProblem = 22,
     Error = 23,
     GetGdsQueueListProblem = 24,
+    // the names below are used by callers in this tree
+    HighSessionRate = 25,
+    ExtensionMissingOperationFiltered = 26,
   }
 }

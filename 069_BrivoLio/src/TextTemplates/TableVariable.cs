@@ -377,7 +377,7 @@ public abstract class TableVariable : SpotVariable
 		public int ColSpan { get; set; }
 		public string Value { get; set; }
 
-		public enum Algin { center, left, right }
+		public enum Algin { center, left, right, Left = left, Center = center } // Left and Center: the names that callers in this tree use
 		public enum BorderType { regular, doubleBorder, none }
 		public Algin HtmlAlgin { get; private set; }
 		public VAlign? HtmlVAlign { get; set; }

@@ -25,7 +25,7 @@ public static class CabinClassCabinAirConvertor
     /// <summary>
     /// Inverse of ToCabinClassEnum; change both together so conversions round-trip.
     /// </summary>
-    public static CabinAirEnum FromCabinClassEnum(CabinClassEnum cabin) =>
+    public static CabinAirEnum FromCabinClassEnum(this CabinClassEnum cabin) =>
         cabin switch
         {
             CabinClassEnum.First => CabinAirEnum._0,

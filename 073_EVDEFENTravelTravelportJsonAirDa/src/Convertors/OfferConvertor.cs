@@ -7,6 +7,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.Convertors;
 using FenvaTo.RestClient.Models;
 using VCard;
+using FareTypeEnum = EVDEFEN.Travel.DataFabric.FareTypeEnum;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors
 {

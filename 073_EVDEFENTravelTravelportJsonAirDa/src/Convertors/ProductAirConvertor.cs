@@ -75,7 +75,7 @@ public static class ProductAirConvertor
                         );
                     // Copies the descriptor's cabin if the constructor left the segment's cabin
                     // Unknown.
-                    if (flightSegment.Cabin == EVDEFEN.Travel.PNR.Cabin.Unknown && flightSegmentDescriptor.Cabin != EVDEFEN.Travel.PNR.Cabin.Unknown)
+                    if (flightSegment.Cabin == CabinClassEnum.Unspecified && flightSegmentDescriptor.Cabin != CabinClassEnum.Unspecified)
                         flightSegment.Cabin = flightSegmentDescriptor.Cabin; 
                     segmentDescriptors.Add(flightSegment);
                 }
@@ -118,7 +118,7 @@ public static class ProductAirConvertor
         var passengerTypeKeyedDict = passengerTypeKeyedDictonaries
             .SelectMany(d => d).GroupBy(pair => pair.Key)
             .ToDictionary(group => group.Key,
-                group => (group.SelectMany(g => g.Value.Descriptors).ToArray(),
+                group => (Descriptors: group.SelectMany(g => g.Value.Descriptors).ToArray(),
                     group.SelectMany(g => g.Value.FareComponents).ToArray(),
                     group.Select(g => g.Value.Quantity).Distinct().Single()));
         foreach (var group in passengerTypeKeyedDict)

@@ -11,6 +11,7 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using FenvaTo.RestClient;
 using FenvaTo.RestClient.Models;
+using Date = Microsoft.Kiota.Abstractions.Date;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function;
 

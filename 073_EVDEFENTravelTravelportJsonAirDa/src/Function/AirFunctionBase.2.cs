@@ -277,7 +277,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function {
                 DictionaryKeyPolicy = JsonNamingPolicy.CamelCase,
                 ReadCommentHandling = JsonCommentHandling.Skip,
             };
-            var writerFactory = new TravelportJsonWriterFactory();
+            var writerFactory = new TravelportJsonWriterFactory(options);
             // The parse-node factory and writer factory are the ones that put the raw body and
             // error body into AdditionalData, which is read back below.
             var requestAdapter = new HttpClientRequestAdapter(authProvider, parseNodeFactory: KiotaFixJsonParseNodeFactory.Instance, serializationWriterFactory: writerFactory, httpClient: hret);

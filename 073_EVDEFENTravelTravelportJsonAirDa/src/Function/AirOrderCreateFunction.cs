@@ -10,6 +10,7 @@ using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric;
 using FenvaTo.RestClient;
 using FenvaTo.RestClient.Models;
+using Date = Microsoft.Kiota.Abstractions.Date;
 using System.Net.Mime;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
@@ -28,7 +29,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
         private OfferQueryBuildFromOffer _pricedOffer = null;
         private OfferQueryBuildFromOffers _pricedOffer_S = null;
 
-        public AirOrderCreateFunction(TravelportJsonAirSession session) : base("CreateAirSearch", GdsFunctionTypeEnum.OrderCreate, session)
+        public AirOrderCreateFunction(TravelportJsonAirSession session) : base("CreateAirSearch", EVDEFEN.Travel.DataFabric.Gds.GdsFunctionTypeEnum.OrderCreate, session)
         {
         }
 

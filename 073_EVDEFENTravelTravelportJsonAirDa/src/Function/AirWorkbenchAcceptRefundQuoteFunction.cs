@@ -20,7 +20,7 @@ public class AirWorkbenchAcceptRefundQuoteFunction
 
     }
     public AirWorkbenchAcceptRefundQuoteFunction(TravelportJsonAirSession session)
-        : base("WorkbenchAcceptRefundQuote", session: session)
+        : base("WorkbenchAcceptRefundQuote", EVDEFEN.Travel.DataFabric.Gds.GdsFunctionTypeEnum.ReadOnly, session: session)
         { }
 
     protected override async Task<ReceiptListResponseWrapper> CallServiceAsync(DataContext context, ApiClient apiClient, Action<RequestConfiguration<ReceiptsRequestBuilder.ReceiptsRequestBuilderPostQueryParameters>> requestConfiguration)

@@ -19,7 +19,7 @@ public class AirWorkbenchAddAncillaryFunction : AirFunctionBase<OfferListRespons
 
     }
     public AirWorkbenchAddAncillaryFunction(TravelportJsonAirSession session)
-        : base("WorkbenchAddAncillary", session: session)
+        : base("WorkbenchAddAncillary", EVDEFEN.Travel.DataFabric.Gds.GdsFunctionTypeEnum.ReadOnly, session: session)
         { }
 
     /// <summary>

@@ -21,7 +21,7 @@ public class AirWorkbenchAddOfferFunction : AirFunctionBase<OfferListResponseWra
         private const int EnableCachingAndMaxOffersPerPage = 999;
 
         public AirWorkbenchAddOfferFunction(TravelportJsonAirSession session)
-            : base("WorkbenchAddOffer", session: session)
+            : base("WorkbenchAddOffer", EVDEFEN.Travel.DataFabric.Gds.GdsFunctionTypeEnum.ReadOnly, session: session)
         { }
 
         protected override async Task<OfferListResponseWrapper> CallServiceAsync(DataContext context, ApiClient apiClient, Action<RequestConfiguration<DefaultQueryParameters>> requestConfiguration)

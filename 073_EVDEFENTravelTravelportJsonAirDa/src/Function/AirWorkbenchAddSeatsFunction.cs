@@ -19,7 +19,7 @@ public class AirWorkbenchAddSeatsFunction : AirFunctionBase<OfferListResponseWra
 
     }
     public AirWorkbenchAddSeatsFunction(TravelportJsonAirSession session)
-        : base("WorkbenchAddSeats", session: session)
+        : base("WorkbenchAddSeats", EVDEFEN.Travel.DataFabric.Gds.GdsFunctionTypeEnum.ReadOnly, session: session)
         { }
 
     /// <summary>

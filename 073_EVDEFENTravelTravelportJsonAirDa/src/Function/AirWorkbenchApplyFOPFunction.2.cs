@@ -6,6 +6,8 @@ using FenvaTo.RestClient;
 
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
 {
+    using Payment = FenvaTo.RestClient.Models.Payment;
+
     /// <summary>
     /// Applies one form of payment for a quoted amount to one offer on a workbench and reports the
     /// payment identifiers it made up.

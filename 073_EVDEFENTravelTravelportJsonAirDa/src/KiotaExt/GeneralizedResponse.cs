@@ -45,6 +45,28 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.KiotaExt
 			Type = response.Type;
 		}
 
+		/// <summary>
+		/// Reads a reply body such as {"ReservationResponse": {...}} or {"ErrorResponse": {...}}: the
+		/// value of its first root property becomes the response. Null or empty text gives null.
+		/// </summary>
+		public static GeneralizedResponse FromString(string json, System.Text.Json.JsonSerializerOptions options)
+		{
+			if (string.IsNullOrEmpty(json))
+				return null;
+			using var document = System.Text.Json.JsonDocument.Parse(json);
+			var root = document.RootElement;
+			if (root.ValueKind != System.Text.Json.JsonValueKind.Object)
+				return null;
+			foreach (var property in root.EnumerateObject())
+			{
+				var text = property.Value.GetRawText();
+				return property.Name == nameof(ErrorResponse)
+					? new GeneralizedResponse(KiotaFix.JsonDeserializer.Deserialize<ErrorResponse>(text, options))
+					: new GeneralizedResponse(KiotaFix.JsonDeserializer.Deserialize<BaseResponse>(text, options));
+			}
+			return null;
+		}
+
 		public IDictionary<string, object> AdditionalData {
 			get;
 		}

@@ -142,5 +142,8 @@ namespace EVDEFEN.Processor.Actions
         Forward = 82,
         FinishWithError = 83,
         Interrupted = 84,
+        // the names below are used by callers in this tree
+        Pause = 85,
+        Milestone = 86,
     }
 }

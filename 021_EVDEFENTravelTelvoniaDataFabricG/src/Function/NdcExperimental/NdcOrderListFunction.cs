@@ -24,10 +24,10 @@ public class NdcOrderListFunction : NdcFunctionBase<OrderListRS>
     /// The response message name repeats the request name "OrderListRQ"; whatever the base class
     /// does with it, it gets that value.
     /// </summary>
-    public NdcOrderListFunction(TelvoniaSession session) : base(RequestMessageName: "OrderListRQ",
-        ResponseMessageName: "OrderListRQ",
-        ServiceName: "FlxOrderListService", functionType: GdsFunctionTypeEnum.Read,
-        session: session, bookingPart: GdsBookingPartEnum.Full)
+    public NdcOrderListFunction(TelvoniaSession session) : base(functionName: "OrderListRQ",
+        soapActionName: "OrderListRQ",
+        soapServiceName: "FlxOrderListService", functionType: GdsFunctionTypeEnum.Read,
+        session: session, bookChangedPart: GdsBookingPartEnum.Full)
     { }
 
     /// <summary>

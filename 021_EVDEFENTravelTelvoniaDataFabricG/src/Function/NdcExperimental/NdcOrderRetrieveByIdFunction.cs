@@ -16,10 +16,10 @@ public class NdcOrderRetrieveByIdFunction : NdcFunctionBase<OrderViewRS>
 
     private string _orderId;
 
-    public NdcOrderRetrieveByIdFunction(TelvoniaSession session) : base(RequestMessageName: "OrderRetrieveRQ",
-        ResponseMessageName: "OrderRetrieveRQ",
-        ServiceName: "FlxOrderRetrieveService", functionType: GdsFunctionTypeEnum.Read,
-        session: session, bookingPart: GdsBookingPartEnum.Full)
+    public NdcOrderRetrieveByIdFunction(TelvoniaSession session) : base(functionName: "OrderRetrieveRQ",
+        soapActionName: "OrderRetrieveRQ",
+        soapServiceName: "FlxOrderRetrieveService", functionType: GdsFunctionTypeEnum.Read,
+        session: session, bookChangedPart: GdsBookingPartEnum.Full)
     {
     }
 

@@ -23,10 +23,10 @@ public class NdcOrderRetrieveFunction : NdcFunctionBase<OrderViewRS>
 
     private string _orderOwner;
 
-    public NdcOrderRetrieveFunction(TelvoniaSession session) : base(RequestMessageName: "OrderRetrieveRQ",
-        ResponseMessageName: "OrderRetrieveRQ",
-        ServiceName: "FlxOrderRetrieveService", functionType: GdsFunctionTypeEnum.Read,
-        session: session, bookingPart: GdsBookingPartEnum.Full)
+    public NdcOrderRetrieveFunction(TelvoniaSession session) : base(functionName: "OrderRetrieveRQ",
+        soapActionName: "OrderRetrieveRQ",
+        soapServiceName: "FlxOrderRetrieveService", functionType: GdsFunctionTypeEnum.Read,
+        session: session, bookChangedPart: GdsBookingPartEnum.Full)
     {
     }
 

@@ -1,4 +1,5 @@
 using SoapWebServices.Telvonia.Ndc21;
+using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using BrivoLio;
 using BrivoLio.Settings;
+using BrivoLio.Settings.Data;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Sabre.DataFabric.Gds.AdditionalCommands;
 using webservices.sabre;

@@ -160,7 +160,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 TravelItineraryReadRS resAct = await new TravelItineraryReadFunction(this).ReReadAsync(context, ct)
                     .ConfigureAwait(false);
 
-                List<GdsSegment> segments = await CollectGdsSegmentsAsync(context, book, resAct?.TravelItinerary?.ItineraryInfo, ct);
+                List<GdsSegment> segments = await ParseSegmentsAsync(context, book, resAct?.TravelItinerary?.ItineraryInfo, ct);
                 GdsFlightSegment[] originalSegments = segments.OfType<GdsFlightSegment>().ToArray();
                 // The segment list is dropped so that only the flight segments stay in use.
                 segments = null;
@@ -593,7 +593,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
                     resAct = await new TravelItineraryReadFunction(this).ReReadAsync(context, ct).ConfigureAwait(false);
 
-                    List<GdsSegment> listedSegments = await CollectGdsSegmentsAsync(context, book, resAct?.TravelItinerary?.ItineraryInfo, ct);
+                    List<GdsSegment> listedSegments = await ParseSegmentsAsync(context, book, resAct?.TravelItinerary?.ItineraryInfo, ct);
                     originalSegments = listedSegments.OfType<GdsFlightSegment>().ToArray();
                     listedSegments = null;
 

@@ -249,7 +249,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
 				var itineraryRead = new TravelItineraryReadFunction(this);
 				TravelItineraryReadRS itinerary = await itineraryRead.ReReadAsync(context, ct).ConfigureAwait(false);
-				List<GdsSegment> segments = await CollectGdsSegmentsAsync(context, book, itinerary?.TravelItinerary?.ItineraryInfo, ct);
+				List<GdsSegment> segments = await ParseSegmentsAsync(context, book, itinerary?.TravelItinerary?.ItineraryInfo, ct);
 				GdsFlightSegment[] flightSegments = segments.OfType<GdsFlightSegment>().ToArray();
 				// Every flight segment read back must have a status in _okSegmentStatuses; any
 				// other status stops the rebook before the stored fares are examined.

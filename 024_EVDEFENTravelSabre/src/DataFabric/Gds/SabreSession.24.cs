@@ -212,7 +212,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
                 // classes reflect the host.
                 TravelItineraryReadRS readSegmentAnswer = await TIRA.ReReadAsync(context, ct).ConfigureAwait(false);
 
-                GdsFlightSegment[] realSegments = (await CollectGdsSegmentsAsync(context, book, readSegmentAnswer?.TravelItinerary?.ItineraryInfo, ct)).OfType<GdsFlightSegment>().ToArray();
+                GdsFlightSegment[] realSegments = (await ParseSegmentsAsync(context, book, readSegmentAnswer?.TravelItinerary?.ItineraryInfo, ct)).OfType<GdsFlightSegment>().ToArray();
 
                 // Any segment outside the accepted statuses stops the process before fares are
                 // stored.
@@ -388,7 +388,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
                     // change become visible.
                     readSegmentAnswer = await TIRA.ReReadAsync(context, ct).ConfigureAwait(false);
 
-                    List<GdsSegment> realSegments0 = await CollectGdsSegmentsAsync(context, book, readSegmentAnswer?.TravelItinerary?.ItineraryInfo, ct);
+                    List<GdsSegment> realSegments0 = await ParseSegmentsAsync(context, book, readSegmentAnswer?.TravelItinerary?.ItineraryInfo, ct);
 
                     GdsFlightSegment[] realPricingSegments = realSegments0.OfType<GdsFlightSegment>().ToArray();
 

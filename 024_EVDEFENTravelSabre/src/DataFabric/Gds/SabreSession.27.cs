@@ -280,7 +280,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                 // downloading existing PQs
                 var itineraryInfo = travelItineraryReadRs?.TravelItinerary?.ItineraryInfo;
 
-                GdsFlightSegment[] gdsFlightSegments = (await CollectGdsSegmentsAsync(context, book, itineraryInfo, ct).ConfigureAwait(false)).OfType<GdsFlightSegment>().ToArray();
+                GdsFlightSegment[] gdsFlightSegments = (await ParseSegmentsAsync(context, book, itineraryInfo, ct).ConfigureAwait(false)).OfType<GdsFlightSegment>().ToArray();
 
                 // Unlike the check at 133, an empty status also fails here.
                 var badStatus = gdsFlightSegments.Where(fs => "HK" != fs.Status).ToArray();

@@ -284,7 +284,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                 travelItineraryReadRS = await travelItineraryReadFunction.ReReadAsync(context, ct)
                     .ConfigureAwait(false);
 
-                var collectedSegments = await CollectGdsSegmentsAsync(context,
+                var collectedSegments = await ParseSegmentsAsync(context,
                         book,
                         travelItineraryReadRS?.TravelItinerary?.ItineraryInfo,
                         ct)

@@ -268,7 +268,7 @@ namespace EVDEFEN.FareRule.Parser.Results
             }
 
             var inheritance = CalculateInheritance(sentence, tokens);
-            if (inheritance != Results.InheritanceEnum.None)
+            if (inheritance != EVDEFEN.FareRule.InheritanceEnum.None)
             {
                 var changesListon = sentence.GetResults(ContextDirectionEnum.Up).Union(sentence.GetResults(ContextDirectionEnum.Down)).Select(x => x.Result).OfType<EVDEFEN.FareRule.Results.Changes>();
 

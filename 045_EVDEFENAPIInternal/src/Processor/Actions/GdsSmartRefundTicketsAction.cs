@@ -326,7 +326,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
         return result.State;
     }
 
-    private Task<RefundTicketResultAnswer> NoRefundAsync(DataContext   context,
+    private async Task<RefundTicketResultAnswer> NoRefundAsync(DataContext   context,
                                                          Travel.DataFabric.Gds.GdsSession            gdsSession,
                                                          GdsTicket[]   filteredTickets,
                                                          VerifiedTickets[] noRefundTickets,
@@ -334,16 +334,16 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
     {
         var ret = new RefundTicketResultAnswer
         {
-            HistoryEvent = HistoryItemNotImplementedAction.Record(context,
+            HistoryEvent = await HistoryItemNotImplementedAction.RecordAsync(context,
                 "Non-refundable tickets processing",
-                $"\"{Title}\" is under development. Should process non-refunded tickets for adding ZENBEVIA and remarks according to rulesets."),
+                $"\"{Title}\" is under development. Should process non-refunded tickets for adding ZENBEVIA and remarks according to rulesets.", ct: ct).ConfigureAwait(false),
             State = ActionStateEnum.Refunded_NoAction
         };
         
-        return Task.FromResult(ret);
+        return ret;
     }
 
-    private Task<RefundTicketResultAnswer> RefundWithPenaltyAsync(DataContext   context,
+    private async Task<RefundTicketResultAnswer> RefundWithPenaltyAsync(DataContext   context,
                                                                   Travel.DataFabric.Gds.GdsSession            gdsSession,
                                                                   GdsTicket[]   filteredTickets,
                                                                   VerifiedTickets[] refundWithPenaltyTickets,
@@ -351,13 +351,13 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
     {
         var ret = new RefundTicketResultAnswer
         {
-            HistoryEvent = HistoryItemNotImplementedAction.Record(context,
+            HistoryEvent = await HistoryItemNotImplementedAction.RecordAsync(context,
                 "Refund with penalty",
-                $"\"{Title}\" is under development and not all functionality is available yet."),
+                $"\"{Title}\" is under development and not all functionality is available yet.", ct: ct).ConfigureAwait(false),
             State = ActionStateEnum.Refunded_NoAction
         };
 
-        return Task.FromResult(ret);
+        return ret;
     }
 
     private async Task<RefundTicketResultAnswer> TaxRefundAsync(DataContext   context,

@@ -848,7 +848,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       {
         RefundTicketResultAnswer answerAsync = await GdsVoluntaryRefundAction.RefundAllNdcAsync(context, workItem, gdsSession, book, refundCandidates, ct).ConfigureAwait(false);
         result.HistoryEvent = answerAsync.HistoryEvent;
-        result.AddTicketRefundError((IEnumerable<TicketToRefund>) answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
+        result.AddTicketRefundError(answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
         // States are compared by their numeric order, and only a higher state replaces the current
         // one. This way the worst outcome across phases is kept.
         if (answerAsync.State > result.State)
@@ -860,7 +860,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
         {
           RefundTicketResultAnswer answerAsync = await GdsVoluntaryRefundAction.FareRefundAsync(context, workItem, (Travel.DataFabric.Gds.GdsSession) gdsSession, book, filteredTickets, verifiedTicketsArray1, dryRun, allowSubstituteByIata, ct);
           result.HistoryEvent = answerAsync.HistoryEvent;
-          result.AddTicketRefundError((IEnumerable<TicketToRefund>) answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
+          result.AddTicketRefundError(answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
           if (answerAsync.State > result.State)
             result.State = answerAsync.State;
         }
@@ -873,7 +873,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           // true here.
           RefundTicketResultAnswer answerAsync = await GdsVoluntaryRefundAction.FareRefundAsync(context, workItem, (Travel.DataFabric.Gds.GdsSession) gdsSession, book, filteredTickets, verifiedTicketsArray2, dryRun || !allowRefundWithPenalty, allowSubstituteByIata, ct);
           result.HistoryEvent = answerAsync.HistoryEvent;
-          result.AddTicketRefundError((IEnumerable<TicketToRefund>) answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
+          result.AddTicketRefundError(answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
           if (answerAsync.State > result.State)
             result.State = answerAsync.State;
         }
@@ -881,7 +881,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
         {
           RefundTicketResultAnswer answerAsync = await GdsVoluntaryRefundAction.TaxRefundAsync(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, filteredTickets, verifiedTicketsArray3, allowSubstituteByIata, usePnr, ct);
           result.HistoryEvent = answerAsync.HistoryEvent;
-          result.AddTicketRefundError((IEnumerable<TicketToRefund>) answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
+          result.AddTicketRefundError(answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
           if (answerAsync.State > result.State)
             result.State = answerAsync.State;
         }

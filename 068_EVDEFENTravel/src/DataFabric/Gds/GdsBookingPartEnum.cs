@@ -166,4 +166,7 @@ public enum GdsBookingPartEnum : long
     Baggage = 17179869184,
     Info = 34359738368,
     ForceItineraryHistoryRead = 68719476736,
+    // the names below are used by callers in this tree
+    GdsCurrentPriceInfo = 137438953472,
+    Ticketing = 274877906944,
 }

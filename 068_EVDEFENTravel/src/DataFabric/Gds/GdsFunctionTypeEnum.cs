@@ -120,4 +120,6 @@ public enum GdsFunctionTypeEnum
     CreateAirSearch = 94,
     MainActiveUnsafe = 95,
     PRO = 96,
+    // the names below are used by callers in this tree
+    OrderCreate = 97,
 }

@@ -324,6 +324,26 @@ namespace EVDEFEN.Travel.DataFabric.Gds
       SwitchedToFlx = 205,
       NoPnrFromOrderViewRS = 206,
       UnknowmNdcError = 220,
+      // the names below are used by callers in this tree
+      Parsed = 221,
+      Complete = 222,
+      PnrNotFound = 223,
+      ParsingPnrError = 224,
+      DateMismatchError = 225,
+      NdcOrderRetrieveNoResultError = 226,
+      NdcOrderRetrieveUnhandledError = 227,
+      NdcError = 228,
+      NdcOrderRetrieveFailed = 229,
+      SessionCreated = 230,
+      DateError = 231,
+      ParseManual = 232,
+      ParseError = 233,
+      NdcOrderError = 234,
+      SwitchedtoFlx = SwitchedToFlx,
+      LoadError = 235,
+      Fresh = 236,
+      Opened = 237,
+      OpenError = 238,
     }
 
     [DbBackendColumn("State", Order = 140, ConvertTo = typeof(byte), Default = StateEnum.Unknown)]

@@ -24,6 +24,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             Error,
             ErrorBreakForCarrier,
             NotImplemented,
+            // the names below are used by callers in this tree
+            CannotRevalidate = 4,
+            Success = Ok,
+            Done = Ok,
         }
     }
 }

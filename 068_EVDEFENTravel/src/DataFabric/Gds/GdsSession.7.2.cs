@@ -4,6 +4,7 @@ using System.Reflection;
 using MivoNix.Client;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.DataFabric.Gds.History;
+using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Configuration;
 using EVDEFEN.DataAccess;
 using BrivoLio;

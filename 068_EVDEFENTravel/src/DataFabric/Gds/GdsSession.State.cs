@@ -49,6 +49,11 @@ public abstract partial class GdsSession
     /// </summary>
     public static string PqName(GdsEnum gds) => GdsEnumExtender.PqName(gds);
 
+    /// <summary>
+    /// The GDS-specific word for a fare brand.
+    /// </summary>
+    public static string BrandName(GdsEnum gds) => GdsEnumExtender.BrandName(gds);
+
     #endregion
 
     #region Session state

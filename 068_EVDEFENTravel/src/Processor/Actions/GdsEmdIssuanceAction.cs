@@ -25,6 +25,18 @@ namespace EVDEFEN.Travel.Processor.Actions
         public CardBase Card { get; }
         public string PlainFop { get; }
 
+        /// <summary>
+        /// Issues EMDs for the services of the given SSR codes, paid by the card or, without a card,
+        /// by the plain form of payment.
+        /// </summary>
+        public GdsEmdIssuanceAction(string[] ssrCodes, CardBase card, string plainFop)
+            : base(typeof(ActionResultAnswer), false, "Issue EMD")
+        {
+            SsrCodes = ssrCodes;
+            Card = card;
+            PlainFop = plainFop;
+        }
+
         protected override async Task<ActionStateEnum> OnDoAsync(ActionResultAnswer resultData, GdsBooking book
             , GdsSession session, DataContext context, CancellationToken ct)
         {

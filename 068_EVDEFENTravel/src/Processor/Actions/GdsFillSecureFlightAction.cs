@@ -71,9 +71,9 @@ namespace EVDEFEN.Travel.Processor.Actions
                 // An SSR with company "YY" covers the passenger on all carriers. Any other company
                 // covers only that carrier.
                 if (string.Equals(ssr.Company, "YY", StringComparison.Ordinal))
-                    requiredDocs.RemoveAll(x => Comparer.PaxTattoosComparer.Default.Equals(x.Passenger.PaxIndex, ssrInfo.NameNumber));
+                    requiredDocs.RemoveAll(x => DataFabric.Comparer.PaxTattoosComparer.Default.Equals(x.Passenger.PaxIndex, ssrInfo.NameNumber));
                 else
-                    requiredDocs.RemoveAll(x => Comparer.PaxTattoosComparer.Default.Equals(x.Passenger.PaxIndex, ssrInfo.NameNumber)
+                    requiredDocs.RemoveAll(x => DataFabric.Comparer.PaxTattoosComparer.Default.Equals(x.Passenger.PaxIndex, ssrInfo.NameNumber)
                         && string.Equals(x.CarrierCode, ssr.Company, StringComparison.Ordinal));
             }
 

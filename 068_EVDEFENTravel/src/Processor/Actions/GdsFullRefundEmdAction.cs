@@ -188,7 +188,7 @@ public class GdsFullRefundEmdAction : GdsActionBase
                             coupon.CouponStatus = EmdStatusEnum.Refunded;
                         }
 
-                        await toRefund.Emd.SaveAsync(context, cancellationToken: ct).ConfigureAwait(false);
+                        await toRefund.Emd.SaveAsync(context, ct: ct).ConfigureAwait(false);
                         if (book is not null)
                         {
                             var delay = GdsPausePolicy.GetTotalDelaySeconds(context, toRefund.Emd.SupplierCode,

@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.Processor.Actions {
 			: base(typeof(ActionResultAnswer), false, GlobalStrings.GdsPlaceToQueueAction_DisplayName) {
 		}
 
-		public GdsPlaceToQueueAction(string officeId, OfficeIdSourceEnum source, string queueNumber, string categoryId, string dateRange, TimeSpan? queuePlaceDelay, bool useOptionElements, bool queueNumberFromAgent=false, bool categoryIdFromAgent=false)
+		public GdsPlaceToQueueAction(string officeId, OfficeIdSourceEnum source, string queueNumber, string categoryId, string dateRange = null, TimeSpan? queuePlaceDelay = null, bool useOptionElements = false, bool queueNumberFromAgent=false, bool categoryIdFromAgent=false)
 			: base(typeof(ActionResultAnswer), false, GlobalStrings.GdsPlaceToQueueAction_DisplayName) {
 			this.OfficeId = officeId;
 			this.OfficeIdSource = source;

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions;
 public class GdsRemoveFromQueueAction : GdsActionBase
 {
     public GdsRemoveFromQueueAction()
-    : base(typeof(ActionResultAnswer), result: false, displayName: GlobalStrings.GdsRemoveFromQueueAction_DisplayName)
+    : base(typeof(ActionResultAnswer), finalAction: false, displayName: GlobalStrings.GdsRemoveFromQueueAction_DisplayName)
     {
     }
 
@@ -31,7 +31,7 @@ public class GdsRemoveFromQueueAction : GdsActionBase
     bool removeFutureQPlacements,
     bool fatalOnError,
     bool useOptimization
-) : base(typeof(ActionResultAnswer), result: false, displayName: GlobalStrings.GdsRemoveFromQueueAction_DisplayName)
+) : base(typeof(ActionResultAnswer), finalAction: false, displayName: GlobalStrings.GdsRemoveFromQueueAction_DisplayName)
     {
         OfficeIdSource = officeIdSource;
         OfficeId = officeId;

@@ -20,7 +20,7 @@ public class GetCurrentBookingValueAction(
     bool suppressPostponeException,
     string defaultPcc,
     bool createMask,
-    bool keepFarebasis = false) : GdsActionBase(typeof(GetCurrentBookingValueActionAnswer), @internal: false, "Get the cost of the reservation")
+    bool keepFarebasis = false) : GdsActionBase(typeof(GetCurrentBookingValueActionAnswer), finalAction: false, "Get the cost of the reservation")
 {
     public string DefaultPcc { get; set; } = defaultPcc;
     public bool IgnoreTicketedValues { get; } = ignoreTicketedValues;

@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Processor.Actions
    public class GetPublishedFaresAction : GdsActionBase
    {
       public GetPublishedFaresAction()
-         : base(typeof(ActionResultAnswer), hasProperties: false, "Get published fares")
+         : base(typeof(ActionResultAnswer), finalAction: false, "Get published fares")
       {
       }
 

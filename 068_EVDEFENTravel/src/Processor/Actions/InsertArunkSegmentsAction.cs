@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 {
    public class InsertArunkSegmentsAction : GdsActionBase
    {
-      public InsertArunkSegmentsAction() : base(typeof(ActionResultAnswer), hasProperties: false, "Insert ARNK segments")
+      public InsertArunkSegmentsAction() : base(typeof(ActionResultAnswer), finalAction: false, "Insert ARNK segments")
       {
       }
 

@@ -5,6 +5,7 @@ using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;
 
@@ -76,16 +77,16 @@ namespace EVDEFEN.Travel.Processor.Actions
 						if (data == null)
 						{
 							string pcc = string.IsNullOrWhiteSpace(OperationalPcc) ? DefaultPcc : OperationalPcc;
-							GdsOfficeInfo? office = await GdsOfficeInfo.GetOfficeInfoAsync(context, book.GdsType, pcc, tag: ct).ConfigureAwait(false);
+							GdsOfficeInfo? office = await GdsOfficeInfo.GetOfficeInfoAsync(context, book.GdsType, pcc, ct: ct).ConfigureAwait(false);
 							currency = office?.Currency;
 						}
 
 						_pricingSolution = data == null ?
-							await GdsPricingSolution.GetOrBuildActualSolutionAsync(context, book, currency!, FareTypeEnum.Any, string.IsNullOrWhiteSpace(OperationalPcc) ? DefaultPcc : OperationalPcc, tag: ct).ConfigureAwait(false) :
-							await GdsPricingSolution.GetOrBuildActualSolutionAsync(context, book, data, tag: ct).ConfigureAwait(false);
+							await GdsPricingSolution.GetOrBuildActualSolutionAsync(context, book, currency!, FareTypeEnum.Any, string.IsNullOrWhiteSpace(OperationalPcc) ? DefaultPcc : OperationalPcc, ct: ct).ConfigureAwait(false) :
+							await GdsPricingSolution.GetOrBuildActualSolutionAsync(context, book, data, ct: ct).ConfigureAwait(false);
 						// A pricing solution with index zero is saved before use.
 						if (_pricingSolution.Index == 0)
-							await _pricingSolution.SaveAsync(context, true, tag: ct).ConfigureAwait(false);
+							await _pricingSolution.SaveAsync(context, true, ct: ct).ConfigureAwait(false);
 						GdsStoredPqBase[] actuals = _pricingSolution.PricingParameters
 							.SelectMany(x => x.GetActuals(context, book, true)!)
 							.ToArray();
@@ -269,7 +270,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 									string previousPcc = session.CurrentPCC;
 									// Failing to switch to the ticketing office ends the action
 									// with an error.
-									if (!await session.SwitchPccAsync(context, ticketingPcc, tag: ct).ConfigureAwait(false))
+									if (!await session.SwitchPccAsync(context, ticketingPcc, ct: ct).ConfigureAwait(false))
 									{
 										await HistoryItemIssueTicketCannotSwitchOffice.RecordAsync(context, session, previousPcc, ticketingPcc, ct).ConfigureAwait(false);
 										answer.ErrorInfo = "Cannot switch to ticketing office.";
@@ -280,7 +281,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 									if (needPricing)
 									{
 										if (_pricingSolution.Index == 0)
-											await _pricingSolution.SaveAsync(context, true, tag: ct).ConfigureAwait(false);
+											await _pricingSolution.SaveAsync(context, true, ct: ct).ConfigureAwait(false);
 
 										// A failed mask recreation ends this pricing's cycle when
 										// partial issue is allowed, otherwise the whole action.
@@ -314,7 +315,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 											readParts |= GdsBookingPartEnum.Ticketing;
 
 										session.RequestRead(readParts);
-										rereadResult = await session.ReReadAsync(context, book, tag: ct, parts: GdsBookingPartEnum.None).ConfigureAwait(false);
+										rereadResult = await session.ReReadAsync(context, book, ct: ct, readBookParts: GdsBookingPartEnum.None).ConfigureAwait(false);
 										if (!rereadResult.WasReread)
 										{
 											string msg = "Cannot re-read reservation before ticketing\n" + rereadResult.PrepareErrors(session.LastCommandError);
@@ -337,7 +338,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 										{
 											break;
 										}
-										HistoryEvent historyEvent = await HistoryItemIssueTicketNothing.RecordAsync(context, tag: ct).ConfigureAwait(false);
+										HistoryEvent historyEvent = await HistoryItemIssueTicketNothing.RecordAsync(context, ct: ct).ConfigureAwait(false);
 										answer.ErrorInfo = historyEvent?.ToString(context);
 										answer.ExtError = ExtIssueTicketError.UnspecifiedError;
 										return ActionStateEnum.Error;
@@ -504,7 +505,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 										}
 
 										// we need to check ticketed passengers
-										GdsPassenger[] allPaxes = await book.GetPassengersAsync(context, tag: ct).ConfigureAwait(false);
+										GdsPassenger[] allPaxes = await book.GetPassengersAsync(context, ct: ct).ConfigureAwait(false);
 										foreach (ToTicketDescriptor toTicketDescriptor in wantToTicket)
 										{
 											GdsFixedPQ? pq = lastPqs.FirstOrDefault(x => x.Tattoo == toTicketDescriptor.PqTattoo);
@@ -651,7 +652,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 									if (card is VirtualCard vc)
 									{
 										vc.Used = answer.Issued;
-										await vc.SaveAsync(context, tag: ct).ConfigureAwait(false);
+										await vc.SaveAsync(context, ct: ct).ConfigureAwait(false);
 									}
 
 									if (string.IsNullOrWhiteSpace(item.Card.ExtParams))
@@ -684,9 +685,9 @@ namespace EVDEFEN.Travel.Processor.Actions
 
 							if (toTicketList.Count == 0 && (ProcessingCarriers?.Length ?? 0) == 0)
 							{
-								await resultData.WorkItem!.RemoveMarkerAsync(context, markers: WorkItemMarkers.MarkerIssueTicket, tag: ct).ConfigureAwait(false);
-								await resultData.WorkItem!.RemoveMarkerAsync(context, markers: WorkItemMarkers.MarkerIssueTicketRequestByAction, tag: ct).ConfigureAwait(false);
-								await resultData.WorkItem!.RemoveMarkerAsync(context, markers: WorkItemMarkers.MarkerIssueTicketRequestByThreshold, tag: ct).ConfigureAwait(false);
+								await resultData.WorkItem!.RemoveMarkerAsync(context, null, null, WorkItemMarkers.MarkerIssueTicket, true, ct).ConfigureAwait(false);
+								await resultData.WorkItem!.RemoveMarkerAsync(context, null, null, WorkItemMarkers.MarkerIssueTicketRequestByAction, true, ct).ConfigureAwait(false);
+								await resultData.WorkItem!.RemoveMarkerAsync(context, null, null, WorkItemMarkers.MarkerIssueTicketRequestByThreshold, true, ct).ConfigureAwait(false);
 								int requestCount = await FutureTicketingRequest.MarkAsTicketedAsync(context, book, ct).ConfigureAwait(false);
 								if (requestCount > 0)
 									await HistoryItemRemoveTicketingRequest.RecordAsync(context, ct).ConfigureAwait(false);

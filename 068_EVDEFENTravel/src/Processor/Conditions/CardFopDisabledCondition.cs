@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Attributes;
-using MoreLinq;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.Conditions.Restrictions;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.Processor;
 using Newtonsoft.Json;
 using BrivoLio;
@@ -151,6 +152,10 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 flightSegment = itinerary.FirstOrDefault(MatchesPredecessorSegment);
 
                 return flightSegment != null ? new[] { flightSegment } : null;
+
+                // The itinerary segment that is the same flight as the current new segment.
+                bool MatchesActualSegment(Gds.IFlightSegment seg) => IsSameFlight(seg, scNewSegment);
+                bool MatchesPredecessorSegment(Gds.IFlightSegment seg) => IsSameFlight(seg, scNewSegment);
             }
 
             // Same number of connection points means a one-for-one replacement, which may itself
@@ -180,6 +185,8 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 // and the recursion always ends.
                 return FindCurrentSegment(scheduleChanges.Except(new[] {sc}).ToArray(), scNewSegment.DepartureCode,
                     scNewSegment.ArrivalCode, scNewSegment.DepartureDateTime, scNewSegment.FlightNumber, itinerary);
+
+                bool MatchesReplacementSegment(Gds.IFlightSegment seg) => IsSameFlight(seg, scNewSegment);
             }
 
             // The new route has more connection points, so one old segment may map to several
@@ -193,7 +200,37 @@ namespace EVDEFEN.Travel.Processor.Conditions
             }
 
             return in3Century;
+
+            // The predicates of the search. The old segment is the one asked about: same places,
+            // same departure date and same flight number; a new segment continues it when it
+            // shares its departure or its arrival.
+            bool MatchesOldSegment(Gds.GdsTinyFlightSegment x) =>
+                x.DepartureCode == departureCode && x.ArrivalCode == arrivalCode &&
+                x.DepartureDateTime.Date == departureDateTime?.Date &&
+                FlightNumberComparer.Default.Equals(x.FlightNumber, flightNo);
+            bool MatchesScheduleChange(Gds.GdsScheduleChangeEx y) => y.OldSegments.Any(MatchesOldSegment);
+            bool MatchesItinerarySegment(Gds.IFlightSegment seg) => IsSameFlight(seg, scOldSegment);
+            bool SharesPlaceWithOldSegment(Gds.GdsTinyFlightSegment y) =>
+                y.DepartureCode == scOldSegment.DepartureCode || y.ArrivalCode == scOldSegment.ArrivalCode;
+            bool MatchesCurrentActualSegment(Gds.GdsTinyFlightSegment y) => SharesPlaceWithOldSegment(y);
+            bool MatchesNewSegment(Gds.GdsTinyFlightSegment y) => SharesPlaceWithOldSegment(y);
+            bool MatchesCurrentSegmentByFlight(Gds.GdsTinyFlightSegment y) => SharesPlaceWithOldSegment(y);
+            bool MatchesNewSegmentByFlight(Gds.GdsTinyFlightSegment y) => SharesPlaceWithOldSegment(y);
+            bool MatchesNewSegmentsFilter(Gds.GdsTinyFlightSegment y) => SharesPlaceWithOldSegment(y);
+            bool MatchesItineraryFilter(Gds.IFlightSegment seg) => scNewSegments.Any(scSeg => IsSameFlight(seg, scSeg));
+            // A null from the recursive call counts as empty.
+            Gds.IFlightSegment[] SelectItinerarySegments(Gds.GdsTinyFlightSegment x) =>
+                FindCurrentSegment(scheduleChanges.Where(c => c != sc).ToArray(), x.DepartureCode, x.ArrivalCode,
+                    x.DepartureDateTime, x.FlightNumber, itinerary) ?? Array.Empty<Gds.IFlightSegment>();
         }
+
+        /// <summary>
+        /// Same places, same departure date and the same flight number.
+        /// </summary>
+        private static bool IsSameFlight(Gds.IFlightSegment seg, Gds.GdsTinyFlightSegment s) =>
+            seg.DepartureCode == s.DepartureCode && seg.ArrivalCode == s.ArrivalCode &&
+            seg.DepartureDateTime.Date == s.DepartureDateTime.Date &&
+            FlightNumberComparer.Default.Equals(seg.FlightNumber, s.FlightNumber);
 
         /// <summary>
         /// The flags are combined, so one coupon can be both First and Last on a one-way route. A

@@ -86,7 +86,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
             if( services.Length == 0 )
             {
-                await HistoryItemNeedToIssueEmdConditionNoServicesToIssue.RecordAsync( context, this, book, optionalServices: optionalServices, ct: ct )
+                await HistoryItemNeedToIssueEmdConditionNoServicesToIssue.RecordAsync( context, this, book, null, optionalServices: optionalServices, ct: ct )
                     .ConfigureAwait( false );
 
                 return False;

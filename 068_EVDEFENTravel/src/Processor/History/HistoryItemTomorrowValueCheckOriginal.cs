@@ -208,7 +208,7 @@ public class HistoryItemTomorrowValueCheckOriginal: HistoryItemConditionBase
           var p = data.Orig[i];
           // htmlPqDump makes the quote dump come out as HTML, to match the paragraph markup around
           // it.
-          p.Print(data.Gds, GdsPQ.DisplayFlags.Pricing, sb, htmlPqDump: true);
+          p.Print(data.Gds, GdsPQ.DisplayFlags.Pricing, sb, isHtml: true);
         }
 
         sb.Line();
@@ -230,7 +230,7 @@ public class HistoryItemTomorrowValueCheckOriginal: HistoryItemConditionBase
               .ParagraphEnd();
 
           var p = data.Tmr[i];
-          p.Print(data.Gds, GdsPQ.DisplayFlags.Pricing, sb, htmlPqDump: true);
+          p.Print(data.Gds, GdsPQ.DisplayFlags.Pricing, sb, isHtml: true);
         }
       }
 

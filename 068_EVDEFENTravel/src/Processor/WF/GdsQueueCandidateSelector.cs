@@ -369,7 +369,7 @@ namespace EVDEFEN.Travel.Processor.WF
 		{
 			string pcc = GetQueuePcc(scheme);
 			GdsEnum gds = GdsActionStepBase.GetGdsTypeFromSchemeType(scheme.SchemeType);
-			GdsOfficeInfo office = GdsOfficeInfo.GetOfficeInfo(context, gds, pcc, throwIfNotFound: false);
+			GdsOfficeInfo office = GdsOfficeInfo.GetOfficeInfo(context, gds, pcc, toEdit: false);
 			if (office is not null)
 			{
 				DateTime? dt = office.GetLocalTime(context);

@@ -80,6 +80,20 @@ namespace EVDEFEN.Travel.Processor.WF
 			};
 		}
 
+		/// <summary>
+		/// Currency of the operational office, upper-cased; empty when the operational PCC is not
+		/// fixed by the object ("OBJECTPCC") or the office or its currency is unknown.
+		/// </summary>
+		public async Task<string> GetOperationalCurrencyAsync(DataContext context, CancellationToken ct, IPersistentObject processingObject = null)
+		{
+			string operationalPcc = GetOperationalPcc(processingObject);
+			if (operationalPcc is null or "OBJECTPCC")
+				return string.Empty;
+
+			var operationalOffice = await GdsOfficeInfo.GetOfficeInfoAsync(context, GdsType, operationalPcc, false, ct).ConfigureAwait(false);
+			return operationalOffice?.Currency?.ToUpperInvariant() ?? string.Empty;
+		}
+
 		public override string GetDescription(DataContext context)
 		{
 			var sb = new StringBuilder();

@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.Processor.WF
             GdsFixedPQ[] lastPqs,
             CancellationToken ct)
         {
-            var passengers = await book.GetPassengersAsync(context, configureAwait: false, ct: ct).ConfigureAwait(false);
+            var passengers = await book.GetPassengersAsync(context, getDeleted: false, ct: ct).ConfigureAwait(false);
             var result = new List<HistoryItemStartStepHasMultipleTickets.Problem>();
             var paxOnSegmentsToBook = new List<PaxOnSegment>();
             var paxOnSegmentsToRemove = new List<PaxOnSegment>();
@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.Processor.WF
                     {
                         //for all actual tickets
                         var iTicket = await paxTickets[i]
-                            .GetTicketAsync(context, configureAwait: false, ct: ct).ConfigureAwait(false);
+                            .GetTicketAsync(context, editMode: false, ct: ct).ConfigureAwait(false);
                         // A ticket that cannot be loaded is left out of the comparison instead of
                         // failing the passenger.
                         if (iTicket == null)
@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Processor.WF
                         {
                             //comparing with all next ones  
                             var jTicket = await paxTickets[k]
-                                .GetTicketAsync(context, configureAwait: false, ct: ct).ConfigureAwait(false);
+                                .GetTicketAsync(context, editMode: false, ct: ct).ConfigureAwait(false);
                             if (jTicket == null)
                                 continue;
 

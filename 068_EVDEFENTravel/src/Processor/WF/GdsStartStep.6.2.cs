@@ -143,7 +143,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
             // Refresh the stored quotes after storing, so later steps see the new list. A missing
             // list becomes an empty array, never null.
-            vars.StoredLastPQs = book.GetLastPQs(context, throwIfNotDefined: false)
+            vars.StoredLastPQs = book.GetLastPQs(context, reread: false)
                                      ?.ToArray()
                                   ?? [];
             return true;

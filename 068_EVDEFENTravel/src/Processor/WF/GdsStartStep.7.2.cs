@@ -614,7 +614,7 @@ public partial class GdsStartStep : GdsStartStepBase
                             if (!pqCreationDisabled && IsTimeToRefreshTst(context, book.GdsType, vars.StoredLastPQs))
                             {
                                 _logger.Debug("create new Today PQ  before stop");
-                                if (await CreatePqAndCheckTtlAsync(context, instance, pqs, book, session, vars, ct).ConfigureAwait(false))
+                                if (await CreatePQAndCheckTTLAsync(context, instance, pqs, book, session, vars, ct).ConfigureAwait(false))
                                 {
                                     vars.Data.LastPqValues = vars.StoredLastPQs;
                                     actualValues = vars.StoredLastPQs.ToArray<GdsPQ>();
@@ -709,7 +709,7 @@ public partial class GdsStartStep : GdsStartStepBase
 
                         // If quote creation or the time-limit check fails, the step stops here
                         // with nothing saved.
-                        if (!await CreatePqAndCheckTtlAsync(context, instance, pqs, book, session, vars, ct).ConfigureAwait(false))
+                        if (!await CreatePQAndCheckTTLAsync(context, instance, pqs, book, session, vars, ct).ConfigureAwait(false))
                             return null;
 
                         vars.Data.LastPqValues = vars.StoredLastPQs.ToArray();

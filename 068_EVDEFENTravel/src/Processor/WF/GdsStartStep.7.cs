@@ -581,7 +581,7 @@ public partial class GdsStartStep : GdsStartStepBase {
 						// and the refresh time has come, so the stored prices are current.
 						if (!pqCreationDisabled && IsTimeToRefreshTst(context, book.GdsType, vars.StoredLastPQs)) {
 							_logger.Debug("create new Today PQ  before stop");
-							if (await CreatePqAndCheckTtlAsync(context, instance, currentEvaluations, book, session, vars, ct)
+							if (await CreatePQAndCheckTTLAsync(context, instance, currentEvaluations, book, session, vars, ct)
 									.ConfigureAwait(false))
 							{
 								vars.Data.LastPqValues = vars.StoredLastPQs;
@@ -662,7 +662,7 @@ public partial class GdsStartStep : GdsStartStepBase {
 					_logger.Debug("Mask creation reason: {Reason}", newMaskReason);
 
 					// If PQ creation fails, the step ends here without the final save.
-					if (!await CreatePqAndCheckTtlAsync(context, instance, currentEvaluations, book, session, vars, ct)
+					if (!await CreatePQAndCheckTTLAsync(context, instance, currentEvaluations, book, session, vars, ct)
 							.ConfigureAwait(false))
 						return null;
 

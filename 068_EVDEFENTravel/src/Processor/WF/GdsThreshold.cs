@@ -313,8 +313,8 @@ namespace EVDEFEN.Travel.Processor.WF
                     previousValue = data.OriginalValues
                                         ?.Sum(v => v.GrandTotal(context, data.OperationalCurrency)) ??
                                     CurrencyRate.Convert(context, data.OriginalCostsTotal, data.OperationalCurrency,
-                                                         country: office?.GetCountryCode(context),
-                                                         gs: data.GdsType.ToString());
+                                                         countryCode: office?.GetCountryCode(context),
+                                                         gds: data.GdsType.ToString());
                     controlValue = data.OriginalValues?.Sum(v => v.GrandTotal());
                     title = $"Original reservation total amount";
                     break;
@@ -325,8 +325,8 @@ namespace EVDEFEN.Travel.Processor.WF
                     previousValue = data.ReferenceValues
                                         ?.Sum(v => v.GrandTotal(context, data.OperationalCurrency)) ??
                                     CurrencyRate.Convert(context, data.ReferenceCostsTotal, data.OperationalCurrency,
-                                                         country: office?.GetCountryCode(context),
-                                                         gs: data.GdsType.ToString());
+                                                         countryCode: office?.GetCountryCode(context),
+                                                         gds: data.GdsType.ToString());
                     title = $"Reference reservation total amount";
 
                     // Falls back only when neither the reference quotes nor the converted
@@ -345,8 +345,8 @@ namespace EVDEFEN.Travel.Processor.WF
                                                     ?.Sum(v => v.GrandTotal(context, data.OperationalCurrency)) ??
                                                 CurrencyRate.Convert(context, data.OriginalCostsTotal,
                                                                      data.OperationalCurrency,
-                                                                     country: office?.GetCountryCode(context),
-                                                                     gs: data.GdsType.ToString());
+                                                                     countryCode: office?.GetCountryCode(context),
+                                                                     gds: data.GdsType.ToString());
                                 controlValue = data.OriginalValues?.Sum(v => v.GrandTotal());
                                 title = $"Original reservation total amount (used instead of reference value)";
                                 break;
@@ -369,8 +369,8 @@ namespace EVDEFEN.Travel.Processor.WF
                                                 data.PreviousValues.GrandTotal(context, data.OperationalCurrency) ??
                                                 CurrencyRate.Convert(context, data.PreviousBookingValue,
                                                                      data.OperationalCurrency,
-                                                                     country: office?.GetCountryCode(context),
-                                                                     gs: data.GdsType.ToString());
+                                                                     countryCode: office?.GetCountryCode(context),
+                                                                     gds: data.GdsType.ToString());
                                 controlValue = data.PreviousEvaluated?.Sum(v => v.GrandTotal());
                                 title =
                                     $"Previous reservation total amount (used instead of reference value)";
@@ -399,8 +399,8 @@ namespace EVDEFEN.Travel.Processor.WF
                     previousValue = data.PreviousEvaluated?.Sum(v => v.GrandTotal(context, data.OperationalCurrency)) ??
                                     data.PreviousValues.GrandTotal(context, data.OperationalCurrency) ??
                                     CurrencyRate.Convert(context, data.PreviousBookingValue, data.OperationalCurrency,
-                                                         country: office?.GetCountryCode(context),
-                                                         gs: data.GdsType.ToString());
+                                                         countryCode: office?.GetCountryCode(context),
+                                                         gds: data.GdsType.ToString());
                     controlValue = data.PreviousEvaluated?.Sum(v => v.GrandTotal());
                     title =
                         $"Previous reservation total amount";
@@ -420,8 +420,8 @@ namespace EVDEFEN.Travel.Processor.WF
             var currentValue = !infiniteActualPrice
                                    ? data.ActualEvaluated?.Sum(v => v.GrandTotal(context, data.OperationalCurrency)) ??
                                      CurrencyRate.Convert(context, data.CurrentBookingValue, data.OperationalCurrency,
-                                                          country: office?.GetCountryCode(context),
-                                                          gs: data.GdsType.ToString())
+                                                          countryCode: office?.GetCountryCode(context),
+                                                          gds: data.GdsType.ToString())
                                    : MoneyValue.PlusInfinity(data.OperationalCurrency);
             // The actual total in its own currency, returned as controlTotalAmount. It is dropped
             // when its currency matches the current value's.

@@ -11,6 +11,11 @@ public class Brand
         Office,
         HomeOffice,
         Remark,
+        // the names below are used by callers in this tree
+        Pcc = 3,
+        HomePcc = 4,
+        AccountingRemark = 5,
+        RemarkPhrase = 6,
     }
 
     public Brand()

@@ -13,7 +13,7 @@ using Microsoft.Extensions.Caching.Memory;
 using Neuromediator;
 using Neuromediator.Flowchart;
 using Neuromediator.Flowchart.Data;
-using Processor.WF;
+using EVDEFEN.Processor.WF;
 
 using System.Threading;
 using System.Threading.Tasks;

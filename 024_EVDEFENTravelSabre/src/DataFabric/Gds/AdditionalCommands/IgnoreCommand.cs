@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.AdditionalCommands
       public async Task<AnalyzeErrorResult> ExecuteCommandAsync(DataContext context, GdsSession session, string errorText, CancellationToken ct)
       {
          IgnoreTransactionFunction func = new IgnoreTransactionFunction(session as SabreSession);
-         await func.IgnoreAsync(context).ConfigureAwait(false);
+         await func.IgnoreAsync(context, ct).ConfigureAwait(false);
          await session.AaaEmptyAsync(context);
          return AnalyzeErrorResult.Ok();
       }

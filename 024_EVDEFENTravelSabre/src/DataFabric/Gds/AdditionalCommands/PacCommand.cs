@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.AdditionalCommands
       public async Task<AnalyzeErrorResult> ExecuteCommandAsync(DataContext context, GdsSession session, string errorText, CancellationToken ct)
       {
          PacFunction func = new PacFunction((SabreSession)session);
-         await func.PACAsync(context).ConfigureAwait(false);
+         await func.PACAsync(context, ct).ConfigureAwait(false);
          return AnalyzeErrorResult.Ok();
       }
    }

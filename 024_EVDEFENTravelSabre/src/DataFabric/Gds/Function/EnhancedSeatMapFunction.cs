@@ -154,8 +154,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
 									!seatItem.occupiedInd, GetSeatAvailability(seatItem), 
 									seatItem is { chargeableIndSpecified: true, chargeableInd: true },
 									offerItem.CommercialName,
-									offerItem.Price?.TotalAmount?.Value != null ? new MoneyValue(offerItem.Price.TotalAmount.Value, offerItem.Price.TotalAmount.currencyCode) : null,
-									offerItem.BasePrice?.TotalAmount?.Value != null ? new MoneyValue(offerItem.BasePrice.TotalAmount.Value, offerItem.BasePrice.TotalAmount.currencyCode) : null,
+									offerItem.Price?.TotalAmount?.Value != null ? new MoneyValue(offerItem.Price.TotalAmount.Value, offerItem.Price.TotalAmount.currencyCode.ToString()) : null,
+									offerItem.BasePrice?.TotalAmount?.Value != null ? new MoneyValue(offerItem.BasePrice.TotalAmount.Value, offerItem.BasePrice.TotalAmount.currencyCode.ToString()) : null,
 									offerItem.Price?.Taxes?.Sum(t => new MoneyValue(GetMoneyValue(t)))
 									));
 							}

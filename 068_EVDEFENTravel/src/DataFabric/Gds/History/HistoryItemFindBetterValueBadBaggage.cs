@@ -49,6 +49,17 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
                 });
         }
 
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsEvaluation[] problemEvaluations, string error, CancellationToken ct)
+        {
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+                {
+                    Gds = gdsSession.GDSType,
+                    Pcc = pcc,
+                    ProblemEvaluations = problemEvaluations,
+                    Error = error
+                }, ct: ct);
+        }
+
         /// <summary>
         /// Show the title.
         /// </summary>

@@ -42,6 +42,18 @@ public class HistoryItemFindBetterValueBadBrands : HistoryItemBase {
 		);
 	}
 
+	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc,
+		GdsEvaluation[] problemEvaluations, string error, CancellationToken ct) {
+		
+		return RecordAsync(context, Id, ItemClass,
+			gdsSession, new Data {
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				ProblemEvaluations = problemEvaluations,
+				Error = error
+			}, ct: ct);
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
 		var data = GetData<Data>(historyEvent);
 		// When data is null the office lookup is skipped and the title falls back to Sabre naming

@@ -35,6 +35,16 @@ public class HistoryItemFindBetterValueBadSegmentStatus : HistoryItemBase {
 		);
 	}
 
+	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsEvaluation[] problemEvaluations, CancellationToken ct) {
+		
+		return RecordAsync(context, Id, ItemClass,
+			gdsSession, new Data {
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				ProblemEvaluations = problemEvaluations
+			}, ct: ct);
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
 		var data = GetData<Data>(historyEvent);
 		string countryCode = data == null ? null : GdsOfficeInfo.GetOfficeInfo(context, data.Gds, data.Pcc)?.GetCountryCode(context) ?? String.Empty;

@@ -42,6 +42,19 @@ public class HistoryItemFindBetterValueCannotCommit : HistoryItemBase {
 		);
 	}
 
+	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsSegmentRebookList rebooked, GdsSession.GdsFunctionResult commitResult, string lastError, bool reopenRequest, CancellationToken ct) {
+		
+		return RecordAsync(context, Id, ItemClass,
+			gdsSession, new Data {
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				Rebooked = rebooked,
+				CommitResult = commitResult,
+				LastError = lastError,
+				Reopen = reopenRequest
+			}, ct: ct);
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
 		var data = GetData<Data>(historyEvent);
 		string countryCode = data == null ? null : GdsOfficeInfo.GetOfficeInfo(context, data.Gds, data.Pcc)?.GetCountryCode(context) ?? String.Empty;

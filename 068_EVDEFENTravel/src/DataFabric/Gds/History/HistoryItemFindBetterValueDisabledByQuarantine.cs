@@ -29,9 +29,15 @@ public class HistoryItemFindBetterValueDisabledByQuarantine : HistoryItemBase {
     public static void Record(DataContext context, GdsSession gdsSession, OptimizationQuarantine[] quarantines)
         => FastRecord(context, Id, ItemClass, gdsSession, new Data { Quarantines = quarantines });
 
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, OptimizationQuarantine[] quarantines, CancellationToken ct)
+        => FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Quarantines = quarantines }, ct: ct);
+
 
     public static void Record(DataContext context, GdsSession gdsSession, OptimizationQuarantine[] quarantines, GdsSegmentRebookList rebookList)
         => FastRecord(context, Id, ItemClass, gdsSession, new Data { Quarantines = quarantines, RebookList = rebookList });
+
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, OptimizationQuarantine[] quarantines, GdsSegmentRebookList rebookList, CancellationToken ct)
+        => FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { Quarantines = quarantines, RebookList = rebookList }, ct: ct);
 
 
 

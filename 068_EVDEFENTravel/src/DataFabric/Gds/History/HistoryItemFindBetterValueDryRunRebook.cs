@@ -54,6 +54,22 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			});
 		}
 
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsSegmentRebookList segmentRebookList, MoneyValue foundValue, MoneyValue foundValueOriginal,
+								  MoneyValue currentValue, MoneyValue profit, MoneyValue markup, CancellationToken ct)
+		{
+			return HistoryItemBase.FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds               = gdsSession.GDSType,
+				Pcc               = pcc,
+				SegmentRebookList = segmentRebookList,
+				FoundValue        = foundValue,
+				FoundValueOriginal = foundValueOriginal,
+				CurrentValue      = currentValue,
+				Profit            = profit,
+				Markup            = markup
+			}, ct: ct);
+		}
+
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{
 			Data data    = GetData<Data>(historyEvent);

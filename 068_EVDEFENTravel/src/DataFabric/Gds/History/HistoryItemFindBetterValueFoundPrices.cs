@@ -46,6 +46,19 @@ public class HistoryItemFindBetterValueFoundPrices : HistoryItemBase
         });
     }
 
+    public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsEvaluation[] prices, string oldPcc, GdsSegmentRebookList rebooked, MoneyValue profit, CancellationToken ct)
+    {
+        return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+        {
+            Gds = gdsSession?.GDSType ?? default,
+            Pcc = pcc,
+            OldPcc = oldPcc,
+            Rebooked = rebooked,
+            Prices = prices,
+            Profit = profit
+        }, ct: ct);
+    }
+
     #endregion
 
     #region Implementation of HistoryItemBase

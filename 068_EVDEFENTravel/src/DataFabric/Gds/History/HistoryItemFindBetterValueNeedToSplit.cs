@@ -43,6 +43,18 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			});
 		}
 
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, MoneyValue profit, GdsSegmentRebookList rebookedSegments, GdsNeedSplit split, CancellationToken ct)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				Profit = profit,
+				RebookedSegments = rebookedSegments,
+				Split = split
+			}, ct: ct);
+		}
+
 		/// <summary>
 		/// Get short text that can be shown in the gridview.
 		/// </summary>

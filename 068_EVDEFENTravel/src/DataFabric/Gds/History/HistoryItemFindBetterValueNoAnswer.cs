@@ -32,6 +32,11 @@ public class HistoryItemFindBetterValueNoAnswer : HistoryItemBase
         return Record(context, Id, ItemClass, gdsSession, data: new Data { Gds = gdsSession.GDSType, Pcc = pcc, Error = error });
     }
 
+    public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string error, CancellationToken ct)
+    {
+        return RecordAsync(context, Id, ItemClass, gdsSession, data: new Data { Gds = gdsSession.GDSType, Pcc = pcc, Error = error }, ct: ct);
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         Data? data = GetData<Data>(historyEvent);

@@ -58,6 +58,30 @@ public class HistoryItemFindBetterValueNoBetter : HistoryItemBase
         });
     }
 
+    public static Task RecordAsync(
+        DataContext context,
+        GdsSession gdsSession,
+        string pcc,
+        MoneyValue currentValue,
+        MoneyValue pricedValue,
+        MoneyValue? markup,
+        decimal? percentThreshold,
+        decimal? absoluteThreshold,
+        string? message, CancellationToken ct)
+    {
+        return FastRecordAsync(context, Id, ItemClass, gdsSession, data: new Data
+        {
+            Gds = gdsSession.GDSType,
+            Pcc = pcc,
+            Current = currentValue,
+            Priced = pricedValue,
+            Markup = markup,
+            PercentThreshold = percentThreshold,
+            AbsoluteThreshold = absoluteThreshold,
+            Message = message
+        }, ct: ct);
+    }
+
     public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         Data? data = GetData<Data>(historyEvent);

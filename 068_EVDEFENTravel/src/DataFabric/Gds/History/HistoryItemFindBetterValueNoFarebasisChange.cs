@@ -33,6 +33,14 @@ public class HistoryItemFindBetterValueNoFarebasisChange : HistoryItemBase
         FastRecord(context, Id, ItemClass, gdsSession, data: new Data { Gds = gdsSession.GDSType, Pcc = pcc });
     }
 
+    public static Task RecordAsync(
+        DataContext context,
+        GdsSession gdsSession,
+        string pcc, CancellationToken ct)
+    {
+        return FastRecordAsync(context, Id, ItemClass, gdsSession, data: new Data { Gds = gdsSession.GDSType, Pcc = pcc }, ct: ct);
+    }
+
     public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
         Data? data = GetData<Data>(historyEvent);

@@ -23,6 +23,11 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             return Record(context, Id, ItemClass, gdsSession, new Data { Gds = gdsSession.GDSType, Pcc = pcc, Error = error });
         }
 
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string error, CancellationToken ct)
+        {
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data { Gds = gdsSession.GDSType, Pcc = pcc, Error = error }, ct: ct);
+        }
+
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             var dt = GetData<Data>(historyEvent);

@@ -59,6 +59,23 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			});
 		}
 
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsSegmentRebookList segmentRebookList,
+			MoneyValue foundValue, MoneyValue foundValueOriginal, MoneyValue currentValue, MoneyValue profit, MoneyValue markup, GdsRebookingFact rebookingFact, CancellationToken ct)
+		{
+			return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data
+			{
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				SegmentRebookList = segmentRebookList,
+				FoundValue = foundValue,
+				FoundValueOriginal = foundValueOriginal,
+				CurrentValue = currentValue,
+				Profit = profit,
+				Markup = markup,
+				RebookingFact = rebookingFact
+			}, ct: ct);
+		}
+
 		/// <summary>
 		/// Returns Title if available on this items level
 		/// </summary>

@@ -65,6 +65,24 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			});
 		}
 
+		public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string oldPcc, GdsSegmentRebookList rebooked,
+			MoneyValue oldTotal, MoneyValue newTotal, MoneyValue newPqTotal, MoneyValue profit, MoneyValue awaitedProfit, MoneyValue markup, CancellationToken ct)
+		{
+			return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+			{
+				Gds = gdsSession?.GDSType ?? 0,
+				Pcc = pcc,
+				OldPcc = oldPcc,
+				Rebooked = rebooked,
+				NewTotal = newTotal,
+				NewPqTotal = newPqTotal,
+				OldTotal = oldTotal,
+				Profit = profit,
+				AwaitedProfit = awaitedProfit,
+				Markup = markup
+			}, ct: ct);
+		}
+
 		/// <summary>
 		/// Returns Title if available on this items level
 		/// </summary>

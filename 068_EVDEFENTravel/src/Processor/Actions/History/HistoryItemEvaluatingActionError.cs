@@ -202,6 +202,6 @@ public class HistoryItemEvaluatingActionError() : HistoryItemBase(Id, ItemClass)
 			await data.PricingVisualizer.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(false);
 
 		// Saved whether or not anything changed; the save's result is returned.
-		return await historyEvent.SaveAsync(context, cancellationToken: ct).ConfigureAwait(false);
+		return await historyEvent.SaveAsync(context, ct: ct).ConfigureAwait(false);
 	}
 }

@@ -22,12 +22,12 @@ public class HistoryItemEvenExchangeNoTickets: HistoryItemBase
 
     public static HistoryEvent Record(DataContext context, GdsSession gdsSession)
     {
-        return Record(context, Id, ItemClass, gdsSession);
+        return Record(context, Id, ItemClass, gdsSession, null);
     }
 
     public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
     {
-        return RecordAsync(context, Id, ItemClass, gdsSession, ct);
+        return RecordAsync(context, Id, ItemClass, gdsSession, null, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

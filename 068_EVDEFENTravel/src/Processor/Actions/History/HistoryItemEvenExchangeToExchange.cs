@@ -351,7 +351,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
       }
 
       if (modified)
-        return await historyEvent.SaveAsync(context, cancellationToken: ct).ConfigureAwait(false);
+        return await historyEvent.SaveAsync(context, ct: ct).ConfigureAwait(false);
       return false;
     }
   }

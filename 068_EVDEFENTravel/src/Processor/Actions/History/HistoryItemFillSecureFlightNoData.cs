@@ -81,7 +81,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				// kept.
 				data.PaxFullName = "Passenger data removed";
 			}
-			return historyEvent.SaveAsync(context, cancellationToken: ct);
+			return historyEvent.SaveAsync(context, ct: ct);
 		}
 
 		#region Data

@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				// Contains "Passenger", so later cleanup passes skip this entry.
 				data.PaxFullName = "Passenger data removed";
 			}
-			return historyEvent.SaveAsync(context, cancellationToken: ct);
+			return historyEvent.SaveAsync(context, ct: ct);
 		}
 
 		#region Data

@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				// rewrites.
 				data.PaxFullName = "Passenger data removed";
 			}
-			return historyEvent.SaveAsync(context, cancellationToken: ct);
+			return historyEvent.SaveAsync(context, ct: ct);
 		}
 
 		#region Data

@@ -138,7 +138,7 @@ public class HistoryItemTomorrowBookingValueActionResults : HistoryItemBase
 		}
 
 		if (result)
-			return await historyEvent.SaveAsync(context, safe: false, ct);
+			return await historyEvent.SaveAsync(context, keepEdit: false, ct);
 
 		return false;
 	}

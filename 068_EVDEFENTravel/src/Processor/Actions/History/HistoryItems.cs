@@ -96,7 +96,7 @@ public class HistoryItemIssueTicketExists : HistoryItemBase
 		}
 		// Saves every time the data cast succeeds, even with no tickets; a save error is reported
 		// through the result instead of thrown.
-		return historyEvent.SaveAsync(context, throwSaveEx: false, ct);
+		return historyEvent.SaveAsync(context, keepEdit: false, ct);
 	}
 
 	public class Data
@@ -346,7 +346,7 @@ public class HistoryItemIssueTicketIgnoredNonToday : HistoryItemBase
 		// Saves only when some visualizer changed, so untouched events are not rewritten.
 		if (result)
 		{
-			return await historyEvent.SaveAsync(context, throwSaveEx: false, ct);
+			return await historyEvent.SaveAsync(context, keepEdit: false, ct);
 		}
 		return false;
 	}

@@ -30,6 +30,16 @@ public class PqVisualizer
     public string Pcc => Pq?.PCC;
 
     /// <summary>
+    /// Whether the quote is an actual (active) one; null without a stored quote.
+    /// </summary>
+    public bool? IsActual => Pq is GdsFixedPQ fixedPq ? fixedPq.Status == GdsPQStatusEnum.Active : null;
+
+    /// <summary>
+    /// The passengers the quote is for, with their names from the booking when the entry was made.
+    /// </summary>
+    public PassengersVisualizer Paxes { get; set; }
+
+    /// <summary>
     /// Details shown on top of the options the reader asks for (Brand, ProblemBaggage).
     /// </summary>
     public GdsPQ.DisplayFlags ExtraFlags { get; set; }
@@ -44,7 +54,7 @@ public class PqVisualizer
     /// </summary>
     public bool UseHtml { get; set; }
 
-    public static Task<PqVisualizer> CreateAsync(DataContext context, GdsBooking book, GdsPQ pq, CancellationToken ct = default,
+    public static async Task<PqVisualizer> CreateAsync(DataContext context, GdsBooking book, GdsPQ pq, CancellationToken ct = default,
         bool withBrandCode = false, bool markMatchedBrands = false, bool showRequiredBaggage = false,
         bool onlyFares = false, bool useHtml = false)
     {
@@ -56,14 +66,26 @@ public class PqVisualizer
         if (showRequiredBaggage)
             extra |= GdsPQ.DisplayFlags.ProblemBaggage;
 
-        return Task.FromResult(new PqVisualizer
+        return new PqVisualizer
         {
             Pq = pq,
+            Paxes = pq != null && book != null ? PassengersVisualizer.Create(pq.Paxes, await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false)) : null,
             GrandTotal = pq?.GrandTotal(context),
             ExtraFlags = extra,
             OnlyFares = onlyFares,
             UseHtml = useHtml,
-        });
+        };
+    }
+
+    /// <summary>
+    /// The quote kept in the entry, standing for a quote of the booking (bookId) again, e.g. to work
+    /// out totals and increases afterwards. A quote kept without its GDS gets gds. Null without a quote.
+    /// </summary>
+    public GdsPQ ToQuasiPq(string bookId, GdsEnum gds)
+    {
+        if (Pq != null && Pq.Gds == GdsEnum.Unknown)
+            Pq.Gds = gds;
+        return Pq;
     }
 
     /// <summary>
@@ -101,11 +123,11 @@ public class PqVisualizer
     }
 
     /// <summary>
-    /// A quote carries passenger types and indexes only, no names or documents, so there is
-    /// nothing to scrub and the entry may be saved.
+    /// A quote carries passenger types and indexes only, no names or documents; the passenger
+    /// names are in Paxes, which scrubs them. Without Paxes there is nothing to scrub.
     /// </summary>
     public Task<bool> CleanupPersonalDataAsync(DataContext context, List<DestroyedPaxData> destroyed, CancellationToken ct)
     {
-        return Task.FromResult(true);
+        return Paxes != null ? Paxes.CleanupPersonalDataAsync(context, destroyed, ct) : Task.FromResult(true);
     }
 }

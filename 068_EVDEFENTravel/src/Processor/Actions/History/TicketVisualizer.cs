@@ -6,7 +6,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix.HtmlHistory;
+using EVDEFEN.Processor;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Comparer;
 
 namespace EVDEFEN.Travel.Processor.Actions.History;
 
@@ -81,5 +83,25 @@ public class TicketVisualizer
         if (SyncText != null)
             sb.Line(SyncText, indent);
         CouponVisualizer.Create(Data ?? []).Print(sb, indent + 1, asHtml: true);
+    }
+
+    /// <summary>
+    /// Replaces the passenger name by the new name of the matching destroyed passenger, or by a
+    /// placeholder, and drops the sync error, which may hold personal data. A name already
+    /// anonymised ("Passenger...") is left as is and false is returned.
+    /// </summary>
+    public Task<bool> CleanupPersonalDataAsync(DataContext context, List<DestroyedPaxData> destroyed, CancellationToken ct)
+    {
+        if (PaxLastname?.StartsWith("Passenger") == true)
+            return Task.FromResult(false);
+
+        var trg = destroyed.FirstOrDefault(x => PaxNamesComparer.Default.Equals(x.OldLastName, PaxLastname)
+            && PaxNamesComparer.Default.Equals(x.OldFirstName, PaxFirstname));
+
+        PaxLastname = trg?.LastName ?? "Passenger";
+        PaxFirstname = trg?.FirstName ?? "data removed";
+        SyncError = null;
+
+        return Task.FromResult(true);
     }
 }

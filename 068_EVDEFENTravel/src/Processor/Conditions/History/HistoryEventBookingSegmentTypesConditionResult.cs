@@ -89,13 +89,13 @@ public class HistoryEventBookingSegmentTypesConditionResult : HistoryItemConditi
 
         var sb = new System.Text.StringBuilder();
 
-        Helpers.HtmlHistory.HistoryHtmlStringBuilderHelper.Paragraph(sb, "Matching segments:", 0);
+        BelbeRix.HtmlHistory.HistoryHtmlStringBuilderHelper.Paragraph(sb, "Matching segments:", 0);
         // The third argument is passed as null; its meaning depends on SegmentsVisualizer.
         data.Ok.PrintHtml(sb, 0, null);
 
         if (data.Wrong != null)
         {
-            Helpers.HtmlHistory.HistoryHtmlStringBuilderHelper.Paragraph(sb, "Non‑matching segments:", 0);
+            BelbeRix.HtmlHistory.HistoryHtmlStringBuilderHelper.Paragraph(sb, "Non‑matching segments:", 0);
             data.Wrong.PrintHtml(sb, 0, null);
         }
 

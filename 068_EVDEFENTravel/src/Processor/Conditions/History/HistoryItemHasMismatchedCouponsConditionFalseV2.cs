@@ -6,7 +6,7 @@ using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;
-using static EVDEFEN.Travel.Processor.Conditions.Domain.HasMismatchedCouponsCondition;
+using static EVDEFEN.Travel.Processor.Conditions.HasMismatchedCouponsCondition;
 
 using WebLogBase;
 
@@ -97,9 +97,9 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                 return null;
 
             StringBuilder sb = new StringBuilder();
-            Paragraph(sb, "Checked parameters:");
+            BelbeRix.HtmlHistory.HistoryHtmlStringBuilderHelper.Paragraph(sb, "Checked parameters:");
             if (data.ComparedParameters == ComparedCouponParametersEnum.Undefined)
-                Line(sb, "undefined.", 1);
+                BelbeRix.HtmlHistory.HistoryHtmlStringBuilderHelper.Line(sb, "undefined.", 1);
             else foreach (ComparedCouponParametersEnum differenceType in Enum.GetValues(typeof(ComparedCouponParametersEnum)))
             {
                 if (differenceType == ComparedCouponParametersEnum.All || differenceType == ComparedCouponParametersEnum.Undefined)
@@ -108,7 +108,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                     continue;
 
                 // Indent level 1 matches the tab used in the plain-text version.
-                LineEnd(LineStart(sb, 1).Append("- ").Append(differenceType.DifferencesToHumanString()));
+                BelbeRix.HtmlHistory.HistoryHtmlStringBuilderHelper.LineEnd(BelbeRix.HtmlHistory.HistoryHtmlStringBuilderHelper.LineStart(sb, 1).Append("- ").Append(differenceType.DifferencesToHumanString()));
             }
 
             Paragraph(sb);

@@ -89,7 +89,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             sb.Append("Passenger age calculation was carried out for ").Append(data.OnDate.ToString("yyyy-MM-dd"))
                 .AppendLine(".");
             sb.Append("Passengers:");
-            var tbl = new Helpers.TextTable("Passengers", "Name", "DOB", "Age", "");
+            var tbl = new BelbeRix.TextTable("Passengers", "Name", "DOB", "Age", "");
             foreach (var pax in data.Paxes)
             {
                 // A missing birth date prints "no data" and a missing age prints "--". A passenger

@@ -703,7 +703,7 @@ public class GdsEmdSchemeType : SchemeType
                     TemplateString = ErrorRemark
                 };
 
-                var writeRemarkStep = new GdsWriteRemarkAction(template);
+                var writeRemarkStep = new GdsWriteRemarkAction(template, GdsRemarkTypeEnum.General, null, GdsActionEndEnum.ER);
                 var writeRemarkAnswer = await writeRemarkStep.DoActionAsync(schemeInstance, context, CancellationToken.None).ConfigureAwait(false);
                 // A failed remark is only logged and recorded. Queue placement still goes ahead,
                 // and only its result decides the return value.

@@ -81,7 +81,7 @@ public class HistoryItemActualValue : HistoryItemBase
         {
             // Separator goes between quotes only, not before the first.
             if (i > 0)
-                sb.ParagraphStart(lineSpacing: HistoryHtmlStyleEnum.Small).Append('-', 70).ParagraphEnd();
+                sb.ParagraphStart(style: HistoryHtmlStyleEnum.Small).Append('-', 70).ParagraphEnd();
             var pq = data.Pqs[i];
             pq.Print(data.Gds, GdsPQ.DisplayFlags.All, sb, 0, true);
         }
@@ -137,7 +137,7 @@ public class HistoryItemActualValue : HistoryItemBase
                 if (!await visualizer.CleanupPersonalDataAsync(context, destroyed, ct)) return false;
             }
         }
-        return await historyEvent.SaveAsync(context, token: ct);
+        return await historyEvent.SaveAsync(context, ct: ct);
     }
 
     public class Data

@@ -115,7 +115,7 @@ public class HistoryItemOptionalServicesDuplicatesWarning : HistoryItemBase
 		{
 			// The entry is saved only when something changed. The result then reports the save,
 			// and a conflict is not thrown.
-			hasChanges = await historyEvent.SaveAsync(context, throwOnConflict: false, ct).ConfigureAwait(continueOnCapturedContext: false);
+			hasChanges = await historyEvent.SaveAsync(context, keepEdit: false, ct).ConfigureAwait(continueOnCapturedContext: false);
 		}
 		return hasChanges;
 	}

@@ -47,7 +47,7 @@ public class HistoryItemRequiredBaggageSet : HistoryItemBase
 		// PaxBag wins. Baggage is read only when PaxBag is null.
 		if (data?.PaxBag != null)
 		{
-			data.PaxBag.Print(output, hr: false);
+			data.PaxBag.Print(output, useHtml: false);
 		}
 		else if (data?.Baggage != null)
 		{
@@ -64,7 +64,7 @@ public class HistoryItemRequiredBaggageSet : HistoryItemBase
 		if (data?.PaxBag != null)
 		{
 			// HTML uses the same Print as the text view, with hr set to true.
-			data.PaxBag.Print(output, hr: true);
+			data.PaxBag.Print(output, useHtml: true);
 		}
 		else if (data?.Baggage != null)
 		{
@@ -83,11 +83,11 @@ public class HistoryItemRequiredBaggageSet : HistoryItemBase
 		// cleaned only if PaxBag is null or reported no change.
 		if (data.PaxBag != null && await data.PaxBag.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(continueOnCapturedContext: false))
 		{
-			return await historyEvent.SaveAsync(context, throwOnConflict: false, ct).ConfigureAwait(continueOnCapturedContext: false);
+			return await historyEvent.SaveAsync(context, keepEdit: false, ct).ConfigureAwait(continueOnCapturedContext: false);
 		}
 		if (data.Baggage != null && await data.Baggage.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(continueOnCapturedContext: false))
 		{
-			return await historyEvent.SaveAsync(context, throwOnConflict: false, ct).ConfigureAwait(continueOnCapturedContext: false);
+			return await historyEvent.SaveAsync(context, keepEdit: false, ct).ConfigureAwait(continueOnCapturedContext: false);
 		}
 		return true;
 	}

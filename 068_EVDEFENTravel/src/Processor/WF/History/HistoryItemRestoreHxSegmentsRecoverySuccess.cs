@@ -14,6 +14,14 @@ public class HistoryItemRestoreHxSegmentsRecoverySuccess : HistoryItemBase
     {
     }
 
+    public static void Record(DataContext context, GdsSession gdsSession, GdsSession.RestoreHxSegmentsResult result)
+    {
+        FastRecord(context, Id, ItemClass, gdsSession, new Data
+        {
+            Result = result
+        });
+    }
+
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsSession.RestoreHxSegmentsResult result, CancellationToken ct)
     {
         return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data

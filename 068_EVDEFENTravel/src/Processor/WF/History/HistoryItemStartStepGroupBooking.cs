@@ -31,7 +31,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		{
 			Data data = new Data { StepId = step.Id, Pnr = book.PNR };
 			// Recorded without a GDS session, unlike the other step entries.
-			return Record(context, Id, ItemClass, data: data);
+			return Record(context, Id, ItemClass, gdsSession: null, data: data);
 		}
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

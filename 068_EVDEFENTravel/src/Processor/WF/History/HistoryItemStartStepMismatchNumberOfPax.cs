@@ -107,8 +107,8 @@ namespace EVDEFEN.Travel.Processor.WF.History
             {
                 // A passenger is matched to a destroyed-data record by first and last name using
                 // PaxNamesComparer. When several records match, the first one wins.
-                var destr = destroyed.FirstOrDefault(x => Comparer.PaxNamesComparer.Default.Equals(pax.FirstName, x.OldFirstName) &&
-                                                          Comparer.PaxNamesComparer.Default.Equals(pax.LastName, x.OldLastName));
+                var destr = destroyed.FirstOrDefault(x => DataFabric.Comparer.PaxNamesComparer.Default.Equals(pax.FirstName, x.OldFirstName) &&
+                                                          DataFabric.Comparer.PaxNamesComparer.Default.Equals(pax.LastName, x.OldLastName));
                 // A matched passenger takes the replacement names from the record. In both
                 // branches, the middle name and person info are cleared.
                 if (destr != null)

@@ -94,7 +94,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric
             // requestRead.
             PNRViewRS response = await session.GetBookByPnrAsync(context, book.PNR, ct, GdsBookingPartEnum.ALL);
 
-            FillDataResult itemReadResult = await session.FlxProcessItineraryReadAsync(context, response, book, ct).ConfigureAwait(false);
+            FillDataResult itemReadResult = await session.FlxProcessItineraryReadAsync(context, response, book, ct: ct).ConfigureAwait(false);
 
             return itemReadResult;
         }

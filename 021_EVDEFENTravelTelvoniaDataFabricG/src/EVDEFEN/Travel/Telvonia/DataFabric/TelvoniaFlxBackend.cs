@@ -87,7 +87,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric
 			var response = await session.GetBookByPnrAsync(context, book.PNR, ct, GdsBookingPartEnum.Any);
 			// The PNR response is handed to the session for parsing into book; a null response is
 			// passed on without a check here.
-			return await session.FlxProcessItineraryReadAsync(context, response, book, ct).ConfigureAwait(false);
+			return await session.FlxProcessItineraryReadAsync(context, response, book, ct: ct).ConfigureAwait(false);
         }
 
         protected override async Task<FillDataResult> OnFillTicketAsync(DataContext context, GdsTicket ticket, GdsSession session, CancellationToken ct)

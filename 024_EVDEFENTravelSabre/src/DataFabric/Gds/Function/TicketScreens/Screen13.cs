@@ -1,4 +1,6 @@
 using System.Globalization;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Processor.Actions;
 using System.Text.RegularExpressions;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.TicketScreens

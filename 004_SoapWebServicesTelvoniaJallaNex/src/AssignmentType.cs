@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
+    public partial class AssignmentType {
+        
+        public TravelerElementNumber21 TravelerElementNumber;
+        
+        public string SeatLocation;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Characteristic")]
+        public string[] Characteristic;
+    }
+}

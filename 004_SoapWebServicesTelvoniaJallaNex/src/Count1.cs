@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/QueueRS")]
+    public partial class Count1 {
+        
+        public string PseudoCityCode;
+        
+        public string QueueNumber;
+        
+        public string QueueName;
+        
+        public string NumberOfPNRS;
+    }
+}

@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FlightPriceRS")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/FlightPriceRS", IsNullable=false)]
+    public partial class FlightPriceRS {
+        
+        [System.Xml.Serialization.XmlElementAttribute("FareGroup")]
+        public FareGroup1[] FareGroup;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Version;
+    }
+}

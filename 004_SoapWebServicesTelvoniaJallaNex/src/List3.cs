@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/QueueRS")]
+    public partial class List3 {
+        
+        public string PseudoCityCode;
+        
+        public string QueueNumber;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Queues")]
+        public ListQueues3[] Queues;
+    }
+}

@@ -1,0 +1,19 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRCancelRS")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/PNRCancelRS", IsNullable=false)]
+    public partial class PNRCancelRS {
+        
+        public PNRCancelRSInfoGroup InfoGroup;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Status")]
+        public PNRCancelRSStatus[] Status;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Version;
+    }
+}

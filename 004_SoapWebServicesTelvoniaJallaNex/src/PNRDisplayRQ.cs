@@ -1,0 +1,19 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRDisplayRQ")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/PNRDisplayRQ", IsNullable=false)]
+    public partial class PNRDisplayRQ {
+        
+        public PNRDisplayRQRecordLocator RecordLocator;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Version;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string TransactionIdentifier;
+    }
+}

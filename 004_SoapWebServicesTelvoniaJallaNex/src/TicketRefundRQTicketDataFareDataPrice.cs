@@ -1,0 +1,17 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketRefundRQ")]
+    public partial class TicketRefundRQTicketDataFareDataPrice {
+        
+        public TicketRefundRQTicketDataFareDataPriceBaseFare BaseFare;
+        
+        public TicketRefundRQTicketDataFareDataPriceTaxes Taxes;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Total;
+    }
+}

@@ -1,0 +1,21 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/TicketVoidRQ")]
+    [System.Xml.Serialization.XmlRootAttribute("TicketVoidRQ", Namespace="http://eltatra.com/flx/TicketVoidRQ", IsNullable=false)]
+    public partial class TicketVoidRQ1 {
+        
+        public string RecordLocator;
+        
+        public string TicketNumber;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Version;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string TransactionIdentifier;
+    }
+}

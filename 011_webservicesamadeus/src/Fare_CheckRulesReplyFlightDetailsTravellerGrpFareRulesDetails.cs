@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/FARQNR_07_1_1A")]
+    public partial class Fare_CheckRulesReplyFlightDetailsTravellerGrpFareRulesDetails
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ruleSectionId")]
+        public string[] ruleSectionId;
+    }
+}

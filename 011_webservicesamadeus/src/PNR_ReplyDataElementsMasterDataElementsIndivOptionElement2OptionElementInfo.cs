@@ -1,0 +1,30 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
+    public partial class PNR_ReplyDataElementsMasterDataElementsIndivOptionElement2OptionElementInfo
+    {
+
+        /// <remarks/>
+        public string mainOffice;
+
+        /// <remarks/>
+        public string date;
+
+        /// <remarks/>
+        public string queue;
+
+        /// <remarks/>
+        public string category;
+
+        /// <remarks/>
+        public string freetext;
+
+        /// <remarks/>
+        public string time;
+    }
+}

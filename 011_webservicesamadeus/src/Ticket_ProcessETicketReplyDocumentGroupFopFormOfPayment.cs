@@ -1,0 +1,37 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TKTRES_04_1_IA")]
+    public partial class Ticket_ProcessETicketReplyDocumentGroupFopFormOfPayment
+    {
+
+        /// <remarks/>
+        public string type;
+
+        /// <remarks/>
+        public string indicator;
+
+        /// <remarks/>
+        public decimal amount;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool amountSpecified;
+
+        /// <remarks/>
+        public string vendorCode;
+
+        /// <remarks/>
+        public string creditCardNumber;
+
+        /// <remarks/>
+        public string expiryDate;
+
+        /// <remarks/>
+        public string fopFreeText;
+    }
+}

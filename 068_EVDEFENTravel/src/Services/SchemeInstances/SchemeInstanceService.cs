@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BelbeRix.Web;
+using EVDEFEN.Processor.WF;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Services.SchemeInstances.Data;
+
+namespace EVDEFEN.Travel.Services.SchemeInstances
+{
+    /// <summary>
+    /// Scheme instances for the services: reading them, and the cost changes and rebookings of
+    /// their bookings split into what the service earned and what it did not.
+    /// </summary>
+    public static class SchemeInstanceService
+    {
+        /// <summary>
+        /// The scheme instance with the id (a Guid), or null when the id is not one or no
+        /// instance has it.
+        /// </summary>
+        public static async Task<SchemeInstance> GetSchemeInstanceAsync(DataContext context, string schemeInstanceId, CancellationToken ct)
+        {
+            if (!Guid.TryParse(schemeInstanceId, out var id))
+                return null;
+            return await SchemeInstance.GetAsync(context, id, false, ct).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// The scheme instance with the id; a missing one is the client's error.
+        /// </summary>
+        public static async Task<SchemeInstance> GetSchemeInstanceRequiredAsync(DataContext context, string schemeInstanceId, CancellationToken ct)
+        {
+            return await GetSchemeInstanceAsync(context, schemeInstanceId, ct).ConfigureAwait(false)
+                ?? throw new ClientException($"Scheme instance {schemeInstanceId} is not found.");
+        }
+
+        /// <summary>
+        /// Whether the cost change is one the service earned (rebooking, e-mail and the like).
+        /// </summary>
+        public static bool IsServiceProfitCostChange(GdsBookingCostsChangeFact fact)
+            => fact != null && BookingCostsChangeTypeHelper.IsServiceProfit(fact.ChangeType);
+
+        /// <summary>
+        /// Whether the cost change is one the service did not bring about (fare or rate changes...).
+        /// </summary>
+        public static bool IsNonServiceProfitCostChange(GdsBookingCostsChangeFact fact)
+            => fact != null && BookingCostsChangeTypeHelper.IsNonServiceProfit(fact.ChangeType);
+
+        /// <summary>
+        /// The service's cost changes, oldest first.
+        /// </summary>
+        public static IList<BookingOptimizationCostChange> GetServiceProfitCostChanges(IEnumerable<GdsBookingCostsChangeFact> costChangeFacts)
+            => (costChangeFacts ?? []).Where(IsServiceProfitCostChange).OrderBy(n => n.Changed)
+                .Select(n => new BookingOptimizationCostChange(n)).ToList();
+
+        /// <summary>
+        /// The cost changes that the service did not bring about, oldest first.
+        /// </summary>
+        public static IList<BookingOptimizationCostChange> GetNonServiceCostChanges(IEnumerable<GdsBookingCostsChangeFact> costChangeFacts)
+            => (costChangeFacts ?? []).Where(IsNonServiceProfitCostChange).OrderBy(n => n.Changed)
+                .Select(n => new BookingOptimizationCostChange(n)).ToList();
+
+        /// <summary>
+        /// The rebookings, oldest first, each with the reason of its rebooking cost change (the
+        /// one in the office it rebooked to that is nearest in time) and, for an alien office, the
+        /// name of that change's country (else of the office's country in the booking's GDS).
+        /// </summary>
+        public static IList<RebookingDto> GetRebookingDtoList(DataContext context, IEnumerable<GdsRebookingFact> rebookingFacts,
+            IEnumerable<GdsBookingCostsChangeFact> costChangeFacts, GdsEnum gdsType)
+        {
+            var rebookChanges = (costChangeFacts ?? [])
+                .Where(n => n.ChangeType == BookingCostsChangeTypeEnum.Rebook)
+                .ToList();
+            var result = new List<RebookingDto>();
+            foreach (var fact in (rebookingFacts ?? []).OrderBy(n => n.Rebooked))
+            {
+                var change = rebookChanges
+                    .Where(n => string.IsNullOrWhiteSpace(n.RebookPcc) || string.Equals(n.RebookPcc, fact.PCC, StringComparison.OrdinalIgnoreCase))
+                    .OrderBy(n => Math.Abs((n.Changed - fact.Rebooked).Ticks))
+                    .FirstOrDefault();
+                var dto = new RebookingDto(fact) { Reason = change?.Reason };
+                var countryCode = fact.IsAlienPCC
+                    ? change?.CountryCode ?? GdsOfficeInfo.GetOfficeInfo(context, gdsType, fact.PCC)?.GetCountryCode(context)
+                    : null;
+                if (!string.IsNullOrWhiteSpace(countryCode))
+                    dto.AlienCountryName = Country.GetByCode(context, countryCode)?.Name ?? countryCode;
+                result.Add(dto);
+            }
+            return result;
+        }
+    }
+}
