@@ -8,19 +8,15 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlRootAttribute("PNRIdentification", Namespace="http://eltatra.com/flx/PNRViewRS", IsNullable=false)]
     public partial class PNRIdentification7 {
         
-        public string RecordLocator;
+        public PNRIdentificationRecordLocator RecordLocator;
         
         public string CreationAgent;
         
         public string CreationPseudoCityCode;
         
-        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
-        public System.DateTime CreationDate;
+        public PNRIdentificationCreationDate CreationDate;
         
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CreationDateSpecified;
-        
-        public string CreationTime;
+        public PNRIdentificationCreationTime CreationTime;
         
         public Ownership10 Ownership;
         

@@ -11,6 +11,12 @@ namespace SoapWebServices.Telvonia.JallaNex {
         [System.Xml.Serialization.XmlElementAttribute("TicketImage")]
         public TicketImage11[] TicketImage;
         
+        public TicketImageRSTicketGroup TicketGroup;
+        
+        public TicketImageRSDocumentGroup DocumentGroup;
+        
+        public string PNR;
+        
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string Version;
     }

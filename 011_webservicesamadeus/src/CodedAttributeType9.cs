@@ -10,6 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public CodedAttributeInformationType9 attributeDetails;
+        [System.Xml.Serialization.XmlElementAttribute("attributeDetails")]
+        public CodedAttributeInformationType9[] attributeDetails;
     }
 }

@@ -14,7 +14,7 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("fareComponentDetailsGroup")]
-        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupFareComponentDetailsGroup[] fareComponentDetailsGroup;
+        public FareComponentDtlsType[] fareComponentDetailsGroup;
 
         /// <remarks/>
         public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupPricingIndicators1 pricingIndicators;

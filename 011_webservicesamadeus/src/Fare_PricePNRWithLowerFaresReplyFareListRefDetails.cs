@@ -6,7 +6,18 @@ namespace webservices.amadeus
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TPLFRR_07_3_1A")]
-    public partial class Fare_PricePNRWithLowerFaresReplyFareListRefDetails
+    public partial class Fare_PricePNRWithLowerFaresReplyFareListRefDetails : IRefDetails
     {
+
+        /// <remarks/>
+        public string refQualifier;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+        public string refNumber;
+
+        string IRefDetails.refQualifier => this.refQualifier;
+
+        string IRefDetails.refNumber => this.refNumber;
     }
 }

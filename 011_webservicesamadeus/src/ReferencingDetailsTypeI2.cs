@@ -6,11 +6,18 @@ namespace webservices.amadeus
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TPLFRR_18_1_1A")]
-    public partial class ReferencingDetailsTypeI2
+    public partial class ReferencingDetailsTypeI2 : IRefDetails
     {
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("refQualifier")]
-        public string[] refQualifier;
+        public string refQualifier;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer")]
+        public string refNumber;
+
+        string IRefDetails.refQualifier => this.refQualifier;
+
+        string IRefDetails.refNumber => this.refNumber;
     }
 }

@@ -8,5 +8,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TATREQ_15_2_1A")]
     public partial class TicketNumberDetailsTypeI
     {
+        
+        /// <remarks/>
+        public string number;
     }
 }

@@ -10,6 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string attributeDetails;
+        [System.Xml.Serialization.XmlElementAttribute("attributeDetails")]
+        public Ticket_DisplayTSTReplyFareListOtherPricingInfoAttributeDetails[] attributeDetails;
     }
 }

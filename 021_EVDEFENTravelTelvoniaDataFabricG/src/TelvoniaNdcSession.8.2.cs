@@ -262,7 +262,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 			// true, since a keepBookingClass run cannot accept a class change.
 			if (false != (keepBookingClass & bookingClassWasChanged))
 			{
-				throw new ApplicationException($"{nameof(ViaAirShop_OnFindBetterValueOnTicketingPccAsync)} (LFA/DryRun mode) called with keepBookingClass but some segments have different reservation class");
+				throw new ApplicationException($"{nameof(OptimizationEvaluationAsync)} (LFA/DryRun mode) called with keepBookingClass but some segments have different reservation class");
 			}
 
 			// A changed segment whose new status is not in _okSegmentStatuses stops the run.
@@ -597,7 +597,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 				// Unlike the earlier check, a blank new class also counts as a difference.
 				if (reshopSegmentRebooks.Any(rs => rs.BookingClassOld != rs.BookingClassNew))
 				{
-					throw new ApplicationException($"{nameof(ViaAirShop_OnFindBetterValueOnTicketingPccAsync)} (FLF mode) called with keepBookingClass but some segments have different reservation class in the best ReShop Offer, cannot continue");
+					throw new ApplicationException($"{nameof(OptimizationEvaluationAsync)} (FLF mode) called with keepBookingClass but some segments have different reservation class in the best ReShop Offer, cannot continue");
 				}
 			}
 

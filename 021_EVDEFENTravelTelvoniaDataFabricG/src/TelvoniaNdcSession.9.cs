@@ -238,7 +238,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             // True when any segment would move to a different, non-blank booking class.
             var containsReservationNotEmpty = suggestions.Any(sr => sr.BookingClassNew != sr.BookingClassOld && !string.IsNullOrWhiteSpace(sr.BookingClassNew));
             if (keepBookingClass && containsReservationNotEmpty)
-                throw new ApplicationException($"{nameof(ViaAirShop_OnFindBetterValueOnTicketingPccAsync)} (LFA/DryRun mode) called with keepBookingClass but some segments have different reservation class");
+                throw new ApplicationException($"{nameof(ViaAirShopEvaluationAsync)} (LFA/DryRun mode) called with keepBookingClass but some segments have different reservation class");
 
             // Suggestions that change a segment but whose new status is not an accepted one. The
             // matching segments in f, matched on departure and arrival code, get that status
@@ -615,7 +615,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             // This check looks at any booking-class difference in the reshop suggestions,
             // including a blank new class, which the earlier shopping check left out.
             if (keepBookingClass && suggestions0.Any(rs => rs.BookingClassOld != rs.BookingClassNew))
-                throw new ApplicationException($"{nameof(ViaAirShop_OnFindBetterValueOnTicketingPccAsync)} (FLF mode) called with keepBookingClass but some segments have different reservation class in the best ReShop Offer, cannot continue");
+                throw new ApplicationException($"{nameof(ViaAirShopEvaluationAsync)} (FLF mode) called with keepBookingClass but some segments have different reservation class in the best ReShop Offer, cannot continue");
 
             var actReshop = new NdcAcceptReshopFunction(this, book);
 

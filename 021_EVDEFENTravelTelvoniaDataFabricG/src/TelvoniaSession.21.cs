@@ -15,15 +15,15 @@ using TravelDataFabric = EVDEFEN.Travel.DataFabric;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds {
     public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCaching<PNRViewRS> {
-        public async Task<FillDataResult> FillEmdAsync(PushAncillaryServiceStatusRS emdImageRS, Travel.DataFabric.GdsEmd emd, TransactionContext context, CancellationToken ct = default(CancellationToken)) {
+        public static async Task<FillDataResult> FillEmdAsync(DataContext context, GdsEnum gdsType, EMDImageRS emdImageRS, Travel.DataFabric.GdsEmd emd, CancellationToken ct = default(CancellationToken)) {
             if (emdImageRS == null) throw new ArgumentNullException(nameof(emdImageRS));
             if (emd == null) throw new ArgumentNullException(nameof(emd));
             try {
                 if (emd.Gds != null) {
                     // A record with a different GDS is still accepted when that GDS is a Eltatra
                     // one.
-                    if (emd.Gds != GDSType && (emd.Gds.HasValue && !emd.Gds.Value.IsEltatraGds())) { return new FillDataResult(true, $"GDSType of GdsTicket doesn't match GdsType of the session"); }
-                } else emd.Gds = GDSType;
+                    if (emd.Gds != gdsType && (emd.Gds.HasValue && !emd.Gds.Value.IsEltatraGds())) { return new FillDataResult(true, $"GDSType of GdsTicket doesn't match GdsType of the session"); }
+                } else emd.Gds = gdsType;
                 if (emdImageRS.EMDImage == null || emdImageRS.EMDImage.Length == 0) return new FillDataResult(true, $"TicketImageRS should contain one or more TicketImage element(s)");
                 var emdImage = emdImageRS.EMDImage[0];
                 if (emdImage == null) return new FillDataResult(true, $"TicketImageRS TicketImage element is empty");
@@ -93,8 +93,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds {
                     // The id is re-encoded only when PNR and PCC agree and just the source GDS
                     // differs. In that case only the GDS type is swapped and the other parts are
                     // kept.
-                    if (gdsPnr == emd.Pnr && (openPcc == emd.Pcc || openPcc == emd.OpenPcc) && srcGdsType != GDSType) {
-                        emd.GdsBookingId = TravelDataFabric.GdsBooking.EncodeId(gdsPnr, seqNum, GDSType, openPcc);
+                    if (gdsPnr == emd.Pnr && (openPcc == emd.Pcc || openPcc == emd.OpenPcc) && srcGdsType != gdsType) {
+                        emd.GdsBookingId = TravelDataFabric.GdsBooking.EncodeId(gdsPnr, seqNum, gdsType, openPcc);
                     }
                 } catch (Exception) { }
                 emd.IssuedBy = tktId.Source?.Left(2);

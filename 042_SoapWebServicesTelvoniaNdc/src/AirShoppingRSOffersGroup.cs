@@ -9,5 +9,8 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
     public partial class AirShoppingRSOffersGroup {
+        
+        [System.Xml.Serialization.XmlElementAttribute("AirlineOffers")]
+        public AirShoppingRSOffersGroupAirlineOffersType1[] AirlineOffers;
     }
 }

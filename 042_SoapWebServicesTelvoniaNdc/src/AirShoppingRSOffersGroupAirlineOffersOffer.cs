@@ -8,6 +8,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
-    public partial class AirShoppingRSOffersGroupAirlineOffersOffer {
+    public partial class AirShoppingRSOffersGroupAirlineOffersOffer : OfferType1 {
+        
+        public AirShoppingRSOffersGroupAirlineOffersOfferFlightsOverview FlightsOverview;
+        
+        [System.Xml.Serialization.XmlElementAttribute("BaggageAllowance")]
+        public AirShoppingRSOffersGroupAirlineOffersOfferBaggageAllowance[] BaggageAllowance;
+        
+        [System.Xml.Serialization.XmlElementAttribute("OfferItem")]
+        public OfferItemType1[] OfferItem;
+        
+        [System.Xml.Serialization.XmlElementAttribute("FareDetail")]
+        public AirShoppingRSOffersGroupAirlineOffersOfferFareDetail[] FareDetail;
     }
 }

@@ -9,5 +9,8 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="AirShoppingRSOffersGroupAirlineOffersType", Namespace="http://eltatra.com/flx/AirShoppingRS")]
     public partial class AirShoppingRSOffersGroupAirlineOffersType1 {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Offer")]
+        public AirShoppingRSOffersGroupAirlineOffersOffer[] Offer;
     }
 }

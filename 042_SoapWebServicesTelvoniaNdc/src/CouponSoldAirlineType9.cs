@@ -10,5 +10,15 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="CouponSoldAirlineType", Namespace="http://eltatra.com/flx/OrderViewRS")]
     [System.Xml.Serialization.XmlRootAttribute("CouponSoldAirlineType", Namespace="http://eltatra.com/flx/OrderViewRS", IsNullable=true)]
     public partial class CouponSoldAirlineType9 {
+        
+        public Departure10 Departure;
+        
+        public Arrival10 Arrival;
+        
+        public CouponSoldAirlineTypeDepartureDateTime9 DepartureDateTime;
+        
+        public MarketingCarrierFlightType9 MarketingCarrier;
+        
+        public CouponSoldAirlineTypeOperatingCarrier9 OperatingCarrier;
     }
 }

@@ -9,5 +9,7 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderViewRS")]
     public partial class CouponSoldAirlineTypeOperatingCarrier9 {
+        
+        public AirlineID9 AirlineID;
     }
 }

@@ -9,5 +9,11 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
     public partial class OrderReshopRSResponseReshopOffersReshopOfferFlightsOverviewFlightRef {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREF")]
+        public string PriceClassRef;
+        
+        [System.Xml.Serialization.XmlTextAttribute(DataType="IDREFS")]
+        public string Value;
     }
 }

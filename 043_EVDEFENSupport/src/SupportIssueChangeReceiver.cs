@@ -290,7 +290,7 @@ namespace EVDEFEN.Support
                         });
                         // Messages come newest first, so only the latest message per issue is
                         // added when none is in the result yet.
-                        messageAdded.ForEach(x =>
+                        MoreLinq.MoreEnumerable.ForEach(messageAdded, x =>
                         {
                             if (!result.Any(y => x.ChangedId == y.ChangedId && y is SupportIssueMessageChange))
                             {

@@ -41,5 +41,7 @@ namespace webservices.sabre
 
         [XmlAttributeAttribute(DataType = "integer")]
         public string RPH;
+
+        public string Id;
     }
 }

@@ -12,5 +12,9 @@ namespace webservices.sabre {
 
         /// <remarks/>
         public string Total;
+
+        public EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoBaggageProvisionsPriceInformationBase Base;
+
+        public EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoBaggageProvisionsPriceInformationEquiv Equiv;
     }
 }

@@ -12,5 +12,10 @@ namespace webservices.sabre {
 
         /// <remarks/>
         public string SubCodeForChargesOthers;
+
+        public string SubCode;
+
+        [System.Xml.Serialization.XmlElementAttribute("SubCodeForAllowance")]
+        public EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoBaggageProvisionsSubCodeInfoSubCodeForAllowance[] SubCodeForAllowance;
     }
 }

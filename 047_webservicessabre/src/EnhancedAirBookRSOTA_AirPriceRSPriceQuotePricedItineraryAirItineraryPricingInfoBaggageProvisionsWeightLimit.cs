@@ -13,5 +13,8 @@ namespace webservices.sabre {
         /// <remarks/>
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Units;
     }
 }

@@ -11,6 +11,7 @@ namespace webservices.sabre {
     public partial class EnhancedAirBookRSOTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoItinTotalFareTotalFare {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
         public string CurrencyCode;
 
         [System.Xml.Serialization.XmlAttributeAttribute()]

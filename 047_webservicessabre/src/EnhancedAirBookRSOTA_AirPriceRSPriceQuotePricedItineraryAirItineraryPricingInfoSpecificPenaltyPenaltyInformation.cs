@@ -14,10 +14,10 @@ namespace webservices.sabre {
         public string Currency;
         
         /// <remarks/>
-        public decimal Amount;
+        public string Amount;
         
         /// <remarks/>
-        public string NotApplicable;
+        public bool NotApplicable;
         
         /// <remarks/>
         public string Type;

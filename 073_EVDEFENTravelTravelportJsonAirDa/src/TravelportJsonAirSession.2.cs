@@ -246,7 +246,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds {
             foreach (var pq in gdsPQs) {
                 pq.PlainFop = null;
                 pq.Card = null;
-                if (!await pq.SaveAsync(context, retrieveCollections: false, ct)) saveResult = false;
+                if (!await pq.SaveAsync(context, false, ct)) saveResult = false;
             }
 
             if (saveResult) return true;
@@ -284,7 +284,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds {
             foreach (var pq in gdsPQsToSetFop) {
                 pq.PlainFop = plainFop;
                 pq.Card = null;
-                if (!await pq.SaveAsync(context, retrieveCollections: false, ct)) saveResult = false;
+                if (!await pq.SaveAsync(context, false, ct)) saveResult = false;
             }
 
             if (saveResult) return true;

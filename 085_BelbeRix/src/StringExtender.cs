@@ -458,6 +458,12 @@ public static class StringExtender
 		!string.IsNullOrEmpty(value) && value.All(c => c >= '0' && c <= '9');
 
 	/// <summary>
+	/// True when the text holds at least one decimal digit (0-9); null or empty holds none.
+	/// </summary>
+	public static bool HasDigit(this string? value) =>
+		!string.IsNullOrEmpty(value) && value.Any(c => c >= '0' && c <= '9');
+
+	/// <summary>
 	/// The text with the HTML special characters encoded, so it can be put into HTML as plain text;
 	/// null stays null.
 	/// </summary>

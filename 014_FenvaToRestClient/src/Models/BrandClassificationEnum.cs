@@ -29,6 +29,10 @@ namespace FenvaTo.RestClient.Models {
         WiFi,
         [EnumMember(Value = "Other")]
         Other,
+        // the names below are used by callers in this tree
+        NoBag = 11,
+        Change = 12,
+        Bag = 13,
     }
     #pragma warning restore CS1591
 }

@@ -14,6 +14,8 @@ namespace FenvaTo.RestClient.Models {
         /// <summary>Form of payment value presented in encrypted form.</summary>
         public string EncryptedValue { get; set; }
         public FormOfPaymentTypeEnum? Value { get; set; }
+        /// <summary>The Type property</summary>
+        public string Type { get; set; }
         /// <summary>
         /// Instantiates a new FormOfPayment and sets the default values.
         /// </summary>
@@ -38,6 +40,7 @@ namespace FenvaTo.RestClient.Models {
                 {"documentType", n => { DocumentType = n.GetEnumValue<DocumentTypeEnum>(); } },
                 {"encryptedValue", n => { EncryptedValue = n.GetStringValue(); } },
                 {"value", n => { Value = n.GetEnumValue<FormOfPaymentTypeEnum>(); } },
+                {"@type", n => { Type = n.GetStringValue(); } },
             };
         }
         /// <summary>
@@ -50,6 +53,7 @@ namespace FenvaTo.RestClient.Models {
             writer.WriteEnumValue<DocumentTypeEnum>("documentType", DocumentType);
             writer.WriteStringValue("encryptedValue", EncryptedValue);
             writer.WriteEnumValue<FormOfPaymentTypeEnum>("value", Value);
+            writer.WriteStringValue("@type", Type);
             writer.WriteAdditionalData(AdditionalData);
         }
     }

@@ -12,6 +12,12 @@ namespace FenvaTo.RestClient.Models
     public partial class WarningDetail : global::FenvaTo.RestClient.Models.Warning, IParsable
     #pragma warning restore CS1591
     {
+        /// <summary>Category of the warning, as on ErrorDetail.</summary>
+        public string? Category { get; set; }
+        /// <summary>Code of the warning at its source.</summary>
+        public string? SourceCode { get; set; }
+        /// <summary>Identifier of the source (host) of the warning.</summary>
+        public string? SourceID { get; set; }
         /// <summary>
         /// Creates a new instance of the appropriate class based on discriminator value
         /// </summary>
@@ -30,6 +36,9 @@ namespace FenvaTo.RestClient.Models
         {
             return new Dictionary<string, Action<IParseNode>>(base.GetFieldDeserializers())
             {
+                {"category", n => { Category = n.GetStringValue(); } },
+                {"SourceCode", n => { SourceCode = n.GetStringValue(); } },
+                {"SourceID", n => { SourceID = n.GetStringValue(); } },
             };
         }
         /// <summary>
@@ -40,6 +49,9 @@ namespace FenvaTo.RestClient.Models
         {
             _ = writer ?? throw new ArgumentNullException(nameof(writer));
             base.Serialize(writer);
+            writer.WriteStringValue("category", Category);
+            writer.WriteStringValue("SourceCode", SourceCode);
+            writer.WriteStringValue("SourceID", SourceID);
         }
     }
 }

@@ -268,7 +268,7 @@ public static class EltatraAmadeusNdcService
 
 		var paxIndexBase = 1;
 
-		paxes.ForEach(pax =>
+		MoreLinq.Extensions.ForEachExtension.ForEach(paxes, pax =>
 		{
 			// Passenger refs are built in input order: each non-infant takes the next "T<n>"
 			// starting at T1, and an infant becomes "T<n-1>.1" under the adult just before it.
@@ -312,7 +312,7 @@ public static class EltatraAmadeusNdcService
 
 		var paxIndexBase = 1;
 
-		paxes.ForEach(pax =>
+		MoreLinq.Extensions.ForEachExtension.ForEach(paxes, pax =>
 		{
 			// Refs here use the same numbering as GetGdsPassengers, and phone and e-mail entries
 			// point at these same refs.

@@ -823,7 +823,7 @@ namespace EVDEFEN.Web.Services.Eltatra
 
             int paxIndexBase = 1;
 
-            paxes.ForEach(pax =>
+            MoreLinq.Extensions.ForEachExtension.ForEach(paxes, pax =>
             {
                 var paxRef =  (pax.OriginalPaxType != "INF") ? $"T{paxIndexBase}" : $"T{paxIndexBase - 1}.1";
                 var gdsPax = new GdsPassenger(null, paxRef)
@@ -863,7 +863,7 @@ namespace EVDEFEN.Web.Services.Eltatra
 
             int paxIndexBase = 1;
 
-            paxes.ForEach(pax =>
+            MoreLinq.Extensions.ForEachExtension.ForEach(paxes, pax =>
             {
                 var paxRef =  (pax.OriginalPaxType != "INF") ? $"T{paxIndexBase}" : $"T{paxIndexBase - 1}.1";
                 

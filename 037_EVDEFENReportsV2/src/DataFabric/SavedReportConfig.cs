@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using BrivoLio;
 using BelbeRix;
+using EVDEFEN.Reports.V2.Delivery;
 using EVDEFEN.Security;
 using Formatting = Newtonsoft.Json.Formatting;
 
@@ -64,6 +65,46 @@ namespace EVDEFEN.Reports.V2.DataFabric
         [DbBackendColumn(Order = 50, Default = true)]
         public bool IsActive { get; set; }
 
+        /// <summary>
+        /// Assembly-qualified name of the report template type.
+        /// </summary>
+        [DataMember]
+        [DbBackendColumn(Order = 20, IsNullable = true)]
+        public string ReportType { get; set; }
+
+        /// <summary>
+        /// Cron of the schedule; empty for a template that is only built on demand.
+        /// </summary>
+        [DataMember]
+        [DbBackendColumn(Order = 60, IsNullable = true)]
+        public string BuildCron { get; set; }
+
+        [DataMember]
+        [DbBackendColumn(Order = 70)]
+        public DateTime LastRun { get; set; }
+
+        [DataMember]
+        [DbBackendColumn(Order = 80, IsNullable = true)]
+        public Guid? LastReportInstanceId { get; set; }
+
+        /// <summary>
+        /// The error of the last failed build, or null.
+        /// </summary>
+        [DataMember]
+        [DbBackendColumn(Order = 90, IsNullable = true)]
+        public string BuildException { get; set; }
+
+        /// <summary>
+        /// Soft delete: when and by whom the config was deleted; null while it is in use.
+        /// </summary>
+        [DataMember]
+        [DbBackendColumn(Order = 100, IsNullable = true)]
+        public DateTime? Deleted { get; set; }
+
+        [DataMember]
+        [DbBackendColumn(Order = 110, MaxLength = 100, IsNullable = true)]
+        public string DeletedBy { get; set; }
+
         public bool Is_reportTemplateDataLoaded { get; private set; }
 
         public IReportTemplate ReportTemplate
@@ -105,6 +146,39 @@ namespace EVDEFEN.Reports.V2.DataFabric
             var parameters = new List<BackendParameter> { new BackendParameter("ReportId", ReportId, BackendParameterCompareEnum.EQ) };
             var deliveries = await ObjectFabric.SearchObjectsAsync<ReportDelivery>(parameters, context, false, ct).ConfigureAwait(false);
             return deliveries.Where(x => x.IsActive).ToArray();
+        }
+
+        public static Task<SavedReportConfig> GetAsync(DataContext context, long reportId, bool editMode, CancellationToken ct)
+        {
+            return ObjectFabric.GetObjectAsync<SavedReportConfig>(reportId.ToString(), context, editMode, ct);
+        }
+
+        /// <summary>
+        /// Stores a new active delivery of this report.
+        /// </summary>
+        public async Task AddDeliveryAsync(DataContext context, DeliveryBase delivery, CancellationToken ct)
+        {
+            var reportDelivery = new ReportDelivery(ReportId, delivery);
+            if (!await reportDelivery.SaveAsync(context, ct).ConfigureAwait(false))
+                throw new Exception($"Unable to save a delivery of report {ReportId}.");
+        }
+
+        /// <summary>
+        /// Deletes the stored delivery rows of this report whose delivery equals the given one (same
+        /// stored JSON, type names included).
+        /// </summary>
+        public async Task DeleteDeliveryAsync(DataContext context, DeliveryBase delivery, CancellationToken ct)
+        {
+            var settings = new JsonHelperSettings() { TypeNameHandling = TypeNameHandling.Objects };
+            var json = JsonHelper.ObjectToJson(delivery, settings, Formatting.None);
+            foreach (var reportDelivery in await GetConfigDeliveriesAsync(context, ct).ConfigureAwait(false))
+            {
+                if (ReferenceEquals(reportDelivery.Delivery, delivery)
+                    || JsonHelper.ObjectToJson(reportDelivery.Delivery, settings, Formatting.None) == json)
+                {
+                    await reportDelivery.DeleteAsync(context, ct).ConfigureAwait(false);
+                }
+            }
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
-using EVDEFEN.Configuration;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;

@@ -48,7 +48,7 @@ namespace EVDEFEN.Reports.V2.Renders
                     var opt = new ExcelCalculationOption();
                     // Lets formulas that refer to each other calculate instead of failing the
                     // whole workbook.
-                    opt.AllowCircularReferences = true;
+                    opt.AllowCirculareReferences = true;
                     package.Workbook.Calculate(opt);
                     package.SaveAs(memstream);
 

@@ -1183,7 +1183,7 @@ public static partial class AmadeusDateHelper
         if (tst.lastTktDate != null)
             if (tst.lastTktDate.businessSemantic == "LT")
             {
-                var validatingUntilDateTime = tst.lastTktDate.dateTime;
+                webservices.amadeus.IDateTime validatingUntilDateTime = tst.lastTktDate.dateTime;
                 if (validatingUntilDateTime != null)
                 {
                     // Having found the time zone, we correct the time
@@ -1349,7 +1349,7 @@ public static partial class AmadeusDateHelper
         if (tst.lastTktDate != null)
             if (tst.lastTktDate.businessSemantic == "LT")
             {
-                var validatingUntilDateTime = tst.lastTktDate.dateTime;
+                webservices.amadeus.IDateTime validatingUntilDateTime = tst.lastTktDate.dateTime;
                 if (validatingUntilDateTime != null)
                 {
                     // Having found the time zone, we correct the time

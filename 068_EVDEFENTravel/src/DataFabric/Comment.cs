@@ -55,7 +55,7 @@ namespace EVDEFEN.Travel.DataFabric
         /// </summary>
         [DataMember]
         [DbBackendColumn(Order = 1)]
-        [DbIndex("idx_1", Order = 3)]
+        [DbIndex("idx_1", 3)]
         public DateTime Created { get; set; }
 
         [DataMember]
@@ -64,12 +64,12 @@ namespace EVDEFEN.Travel.DataFabric
 
         [DataMember]
         [DbBackendColumn(ConvertTo = typeof(int), Order = 3)]
-        [DbIndex("idx_1", Order = 1)]
+        [DbIndex("idx_1", 1)]
         public EntityType EntityType { get; set; }
 
         [DataMember]
         [DbBackendColumn(MaxLength = 50, Order = 4)]
-        [DbIndex("idx_1", Order = 2)]
+        [DbIndex("idx_1", 2)]
         public string EntityId { get; set; }
 
         [DataMember]

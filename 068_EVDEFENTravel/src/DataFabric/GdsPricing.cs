@@ -74,7 +74,7 @@ namespace EVDEFEN.Travel.DataFabric
 
 		#region DataMember fields
 
-		[DbBackendColumn(name: "FareTypes", Order = 56, ConvertTo = typeof(int), Default = FareTypeEnum.Unknown)]
+		[DbBackendColumn(columnName: "FareTypes", Order = 56, ConvertTo = typeof(int), Default = FareTypeEnum.Unknown)]
 		[DataMember]
 		private FareTypeEnum _fareType;
 
@@ -384,7 +384,7 @@ namespace EVDEFEN.Travel.DataFabric
 		/// <summary>
 		/// Уникальное значение, являющееся первичным ключом записи.
 		/// </summary>
-		[DbBackendColumn(name: "Id", IsKey = true, IsDbAutogenerate = true, Order = 1)]
+		[DbBackendColumn(columnName: "Id", IsKey = true, IsDbAutogenerate = true, Order = 1)]
 		[DataMember]
 		public long Index { get; set; }
 
@@ -471,7 +471,7 @@ namespace EVDEFEN.Travel.DataFabric
 		/// Тип тарифа
 		/// </summary>
 		[Obsolete("FareType is a bit mask now. Prepared for deletion")]
-		[DbBackendColumn(name: "FareType", Order = 14, MaxLength = 20, IsNullable = true, ConvertTo = typeof(string))]
+		[DbBackendColumn(columnName: "FareType", Order = 14, MaxLength = 20, IsNullable = true, ConvertTo = typeof(string))]
 		[DataMember]
 		public FareTypeEnum? OldFareType { get; set; } = null!;
 
@@ -1120,7 +1120,7 @@ namespace EVDEFEN.Travel.DataFabric
 		public int? MinimalBaggage { get; set; }
 
 		[DataMember]
-		[DbBackendColumn(name: "PointOfSale", Order = 38, MaxLength = 3, FixedLength = true, IsNullable = true, IsCaseSensitive = false)]
+		[DbBackendColumn(columnName: "PointOfSale", Order = 38, MaxLength = 3, FixedLength = true, IsNullable = true, IsCaseSensitive = false)]
 		public string? PointOfSale { get; set; }
 
 		[DbBackendColumn("DiscountCodes", Order = 39)]

@@ -21,6 +21,9 @@ namespace EVDEFEN.Travel.DataFabric
     {
         private GdsPricing[] _pricingParameters;
 
+        // stored pricings taken out of the solution, deleted when it is next saved
+        private readonly List<GdsPricing> _droppedPricings = new();
+
         public GdsPricingSolution(bool editMode) : base(editMode)
         {
         }
@@ -157,12 +160,45 @@ namespace EVDEFEN.Travel.DataFabric
         }
 
         /// <summary>
+        /// Prices each passenger type apart: every pricing of several passenger types is replaced
+        /// by one pricing per type (a stored one is deleted when the solution is next saved).
+        /// </summary>
+        public void SeparatePaxTypePricing()
+        {
+            var split = PricingParameters
+                .Where(p => p.Paxes.Select(x => x.PaxType).Distinct().Count() > 1)
+                .ToList();
+            if (split.Count == 0)
+                return;
+            ChangePricingParameters(split,
+                split.SelectMany(p => p.Paxes.GroupBy(x => x.PaxType)
+                    .Select(g => new GdsPricing(p, new GdsPricingPaxType(g.Key, g.SelectMany(x => x.PaxIndexes), g.SelectMany(x => x.DiscountCodes ?? []).ToArray())))));
+        }
+
+        /// <summary>
+        /// Takes the old pricings out of the solution and adds the new ones; the stored old ones
+        /// are deleted when the solution is next saved.
+        /// </summary>
+        public void ChangePricingParameters(IEnumerable<GdsPricing> oldPricings, IEnumerable<GdsPricing> newPricings)
+        {
+            var removed = (oldPricings ?? []).ToList();
+            PricingParameters = PricingParameters
+                .Where(p => !removed.Any(r => ReferenceEquals(r, p) || (r.Index != 0 && r.Index == p.Index)))
+                .Concat(newPricings ?? [])
+                .ToArray();
+            _droppedPricings.AddRange(removed.Where(r => r.Index != 0));
+        }
+
+        /// <summary>
         /// Saves the pricings under the solution's Index once the solution itself is saved (unless
         /// the solution was saved without its children).
         /// </summary>
         public override bool OnAfterSave(BackendBase backend, DataContext context, bool keepEdit, bool saveWithoutChildren)
         {
             var result = base.OnAfterSave(backend, context, keepEdit, saveWithoutChildren);
+            foreach (var dropped in _droppedPricings)
+                ObjectFabric.DeleteObject(dropped, context);
+            _droppedPricings.Clear();
             if (saveWithoutChildren || _pricingParameters == null)
                 return result;
             foreach (var pricing in _pricingParameters)
@@ -176,6 +212,9 @@ namespace EVDEFEN.Travel.DataFabric
         public override async ValueTask<bool> OnAfterSaveAsync(BackendBase backend, DataContext context, bool keepEdit, bool saveWithoutChildren, CancellationToken ct)
         {
             var result = await base.OnAfterSaveAsync(backend, context, keepEdit, saveWithoutChildren, ct).ConfigureAwait(false);
+            foreach (var dropped in _droppedPricings)
+                await ObjectFabric.DeleteObjectAsync(dropped, context, ct).ConfigureAwait(false);
+            _droppedPricings.Clear();
             if (saveWithoutChildren || _pricingParameters == null)
                 return result;
             foreach (var pricing in _pricingParameters)

@@ -302,7 +302,7 @@ namespace EVDEFEN.Travel.DataFabric
 			var condition = BaggageCondition
 				.Parse(Baggage, carrier != null
 					? carrier.GetDetails(context).OnePlaceWeightKg
-					: Settings.GDSCommonSettings.OneBaggagePlaceWeightKg);
+					: BrivoLio.Settings.GDSCommonSettings.OneBaggagePlaceWeightKg);
 
 			// A missing passenger type defaults to "ADT".
 			return new(

@@ -100,6 +100,24 @@ namespace EVDEFEN.Travel.DataFabric
         }
 
         /// <summary>
+        /// A copy of the ticketed value for some of its tickets and the passengers holding them
+        /// (the value split when tickets were cancelled or lost their assignment).
+        /// </summary>
+        public GdsTicketedValue(GdsTicketedValue value, IEnumerable<string> ticketNumbers, IEnumerable<string> paxIndexes)
+            : this(value.GdsBookingId, ticketNumbers, value.IsActual, value.IsFromTicketInfo, value.Gds, value.PCC, value.PaxType, paxIndexes,
+                value.FlightSegmentValuedDescriptors, value.PricingFareType, value.Commission, value.AccountCodes, value.ForceAccountCodesUse,
+                value.CorporateCodes, value.ForceCorporateCodesUse, value.PlainFop, value.Card, value.CarrierCode, value.InflictedCarrier, value.Signature,
+                value.Created, value.CreatedUtc, value.BaseFare, value.EquivFare, value.Tax, value.Total, value.FeeTotal, value.CommissionValue,
+                value.ObFees, value.AlternativeTotal, value.CreationCommand, value.FareComponents ?? [], value.FareCalculation,
+                value.ProhibitUnbundledFareTypes, value.ProhibitNoBaggageFareTypes, value.ProhibitNonRefundableFareTypes,
+                value.ProhibitNonChangeableFareTypes, value.ProhibitRestrictedFares, value.ProhibitFarePenalty, value.ForcePaxType,
+                value.MinimalBaggage, value.PointOfSale, value.DiscountCodes, value.FareEndorsement, value.TicketEndorsement, value.AccompaniedBy,
+                value.Penalties, value.HemisphereCode, value.JourneyCode, value.Markup, value.MarkupTicketDesignator, value.EndoAddition,
+                value.EndoOverride, value.TourCode, value.TourCodeType, value.ForcedTourCode, value.TaxExempts, value.ItModifier)
+        {
+        }
+
+        /// <summary>
         /// Id is the booking id and the sorted, comma-joined ticket list, joined by an underscore.
         /// The setter splits on every underscore and reads only the first two pieces, so a booking
         /// id containing an underscore would shift the ticket part.

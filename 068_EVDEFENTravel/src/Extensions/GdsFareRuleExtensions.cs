@@ -28,7 +28,7 @@ public static class GdsFareRuleExtensions
             TicketDate = value.TicketDate,
         };
 
-        var colorizeRules = Settings.GDSCommonSettings.RulesColoredStringList;
+        var colorizeRules = BrivoLio.Settings.GDSCommonSettings.RulesColoredStringList;
         var index = 1;
         // Indexing with [0] and .Length below assumes this result is an array.
         var valueResults = await value.GetResultsAsync(context, ct);

@@ -70,7 +70,7 @@ public class DuplicateTicketEmail : SystemEmail
 		// The office list goes into the subject only when all tickets share exactly one office;
 		// otherwise the subject names just PNRs and GDS names.
 		string subject = offices.Length == 1 ? $"Duplicate tickets found for {string.Join ( "; ", pnrsGds.Select ( x => GdsPnrHelper.DisplayPnr ( x.GDS.ToString(), x.PNR ) ) )} in {string.Join ( ", ", offices )} ({string.Join ( "; ", gdses )})" : "Duplicate tickets found for " + string.Join ( "; ", pnrsGds.Select ( x => GdsPnrHelper.DisplayPnr ( x.GDS.ToString(), x.PNR ) ) ) + " in " + string.Join ( "; ", gdses );
-		string message = $"Duplicate tickets found at {found.ToString ( "g", Settings.GlobalSettings.BackofficeCulture )} for {string.Join ( "; ", pnrsGds.Select ( x => GdsPnrHelper.DisplayPnr ( x.GDS.ToString(), x.PNR ) ) )} in {string.Join ( "; ", gdses )}";
+		string message = $"Duplicate tickets found at {found.ToString ( "g", BrivoLio.Settings.GlobalSettings.BackofficeCulture )} for {string.Join ( "; ", pnrsGds.Select ( x => GdsPnrHelper.DisplayPnr ( x.GDS.ToString(), x.PNR ) ) )} in {string.Join ( "; ", gdses )}";
 
 		var own = new DuplicateTicketEmail();
 
@@ -174,7 +174,7 @@ public class DuplicateTicketEmail : SystemEmail
 		}
 
 		return own.Send ( context, subject, values, "System", to, "", "duplicates.monitor@mailhost.example", 1440, null, MessageImportance.High,
-			Settings.EmailSettings.SendEmailNameFrom, Settings.EmailSettings.SendEmailFrom, attachs.ToArray(), null, EmailTypeEnum.DuplicateTicket );
+			BrivoLio.Settings.EmailSettings.SendEmailNameFrom, BrivoLio.Settings.EmailSettings.SendEmailFrom, attachs.ToArray(), null, EmailTypeEnum.DuplicateTicket );
 	}
 
 	/// <summary>
@@ -186,7 +186,7 @@ public class DuplicateTicketEmail : SystemEmail
 	/// <returns>Url</returns>
 	private static string GetLinkToScheme ( DataContext context, string schemeid, string[]? objectIds )
 	{
-		string url = Settings.GlobalSettings.AdminWebSiteAddress ?? "";
+		string url = BrivoLio.Settings.GlobalSettings.AdminWebSiteAddress ?? "";
 		// The trailing slash is added so the path appends cleanly; an empty address gives a
 		// relative "/en-GB/...".
 		if ( url.LastOrDefault() != '/' ) url += '/';

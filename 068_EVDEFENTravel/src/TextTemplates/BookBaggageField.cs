@@ -20,7 +20,7 @@ public class BookBaggageField : SpotVariable
     public override async Task<object?> OnGetValueAsync(DataContext context, object[]? data,
         OutputTypeEnum outType, CancellationToken ct)
     {
-        if (BrivoLio.TextTemplates.Variable.FindObject<GdsBooking>(data) is not { } gdsBooking) return null;
+        if (BrivoLio.Variable.FindObject<GdsBooking>(data) is not { } gdsBooking) return null;
 
         var paxBags = (await gdsBooking.GetAllBaggageAsync(context, brief: false, ct)
                 .ConfigureAwait(false))

@@ -23,7 +23,7 @@ public class BookCO2TotalEmissionField : SpotVariable
     public override Task<object?> OnGetValueAsync(DataContext context, object[] data,
         OutputTypeEnum outType, CancellationToken ct)
     {
-        if (BrivoLio.TextTemplates.Variable.FindObject(typeof(GdsBooking), data) is GdsBooking gdsBooking)
+        if (BrivoLio.Variable.FindObject(typeof(GdsBooking), data) is GdsBooking gdsBooking)
         {
             // Segments without an emission amount are skipped. If none have one, the nullable Sum
             // returns null rather than 0.

@@ -156,7 +156,7 @@ namespace EVDEFEN.Travel.TextTemplates
 
         protected override async Task<List<Dictionary<string, (bool, List<TableVariable.TableCell>)>>> OnGetTableAsync(DataContext context, object[] data, System.Threading.CancellationToken ct)
         {
-            var booking = DataFabric.TextTemplates.Variable.FindObject(typeof(GdsBooking), data) as GdsBooking;
+            var booking = BrivoLio.Variable.FindObject(typeof(GdsBooking), data) as GdsBooking;
             if (booking == null) return null;
 
             var parameters = Parameters.ToArray();
@@ -166,7 +166,7 @@ namespace EVDEFEN.Travel.TextTemplates
             if (!parameters.Any()) parameters = new string[] { "999", "0", "1", "2", "3", "4", "5", "6", "7" };
             else parameters = (new string[] { "999" }).Concat(parameters).ToArray();
 
-            var pax = DataFabric.TextTemplates.Variable.FindObject(typeof(GdsPassenger), data) as GdsPassenger;
+            var pax = BrivoLio.Variable.FindObject(typeof(GdsPassenger), data) as GdsPassenger;
 
             // When a ticket is passed as the second data item, the passenger is taken from that
             // ticket. This replaces any GdsPassenger found in the data. If no passenger matches,

@@ -35,8 +35,8 @@ namespace EVDEFEN.Travel.TextTemplates
         /// <returns>Value or NULL</returns>
         public override async Task<object> OnGetValueAsync(DataContext context, object[] data, OutputTypeEnum outType, CancellationToken ct)
         {
-            EVDEFEN.Travel.DataFabric.GdsEmd emd = BrivoLio.TextTemplates.Variable.FindObject<EVDEFEN.Travel.DataFabric.GdsEmd>(data);
-            var book = BrivoLio.TextTemplates.Variable.FindObject<EVDEFEN.Travel.DataFabric.GdsBooking>(data);
+            EVDEFEN.Travel.DataFabric.GdsEmd emd = BrivoLio.Variable.FindObject<EVDEFEN.Travel.DataFabric.GdsEmd>(data);
+            var book = BrivoLio.Variable.FindObject<EVDEFEN.Travel.DataFabric.GdsBooking>(data);
 
             // Passengers are loaded once here and reused by both the all-EMDs path and the
             // single-EMD path.

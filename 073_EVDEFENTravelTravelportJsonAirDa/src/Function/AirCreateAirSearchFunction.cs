@@ -170,7 +170,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
                                         (string.Equals(e.Category, "VALIDATION", StringComparison.InvariantCultureIgnoreCase) && e.StatusCode == 200) ||
                                         (e.Category == null && e.StatusCode == 401) ||
                                         (e.Category == null && e.StatusCode == 200))
-                                        if (Settings.GalileoNDCSettings.AirCatalogSearchCatalogproductofferingsErrorsTreatAsWarnings.Any(s => string.Equals(e.Message?.Trim().Trim('.'), s.Trim().Trim('.'), StringComparison.InvariantCultureIgnoreCase)))
+                                        if (BrivoLio.Settings.TravelportJsonAirSettings.AirCatalogSearchCatalogproductofferingsErrorsTreatAsWarnings.Any(s => string.Equals(e.Message?.Trim().Trim('.'), s.Trim().Trim('.'), StringComparison.InvariantCultureIgnoreCase)))
                                             continue;
                                 };
                             // Reached by the first error that fails any check, so one real error

@@ -355,6 +355,22 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function {
 
         }
 
+        /// <summary>
+        /// A failed call: the log item is marked failed with the exception, and the failure is
+        /// logged with the reply's errors when the reply was already analysed.
+        /// </summary>
+        private void LogTravelportGdsResult(TAnswer? answer, Exception ex, LoggedHttp.HttpCallLogItem? logItem, FunctionResultEx<TAnswer>? result) {
+            if (logItem != null) {
+                logItem.IsOk = false;
+                logItem.Error = ex.Message;
+                logItem.Exception = ex;
+            }
+            var errors = result != null
+                ? string.Join("; ", result.ResultErrors.Select(e => e.Message))
+                : answer == null ? "no answer" : "answer not analysed";
+            Log.Error(ex, "Travelport JSON {Function} failed for PCC {Pcc}: {Errors}", FunctionName, _session.CurrentPCC, errors);
+        }
+
         protected virtual void PreAnalizeCallServiceResult(FunctionResultEx<TAnswer> resultEx) {
         }
 

@@ -9,7 +9,7 @@ using BelbeRix;
 using Microsoft.Kiota.Serialization.Json;
 using Newtonsoft.Json;
 using FenvaTo.RestClient;
-using FenvaTo.RestClient.Air.Ticket.Tickets.Item.WithIdentifierItemRequestBuilder;
+using static FenvaTo.RestClient.Air.Ticket.Tickets.Item.WithIdentifierItemRequestBuilder;
 using FenvaTo.RestClient.Models;
 using PaxTypeEnum = EVDEFEN.Travel.Telvonia.DataFabric.Gds.PaxTypeEnum;
 

@@ -202,6 +202,11 @@ namespace BelbeRix.HtmlHistory
              string.IsNullOrEmpty(str) ? sb.ParagraphStart(indent, style).Append("&nbsp;").ParagraphEnd() : 
                                          sb.ParagraphStart(indent, style).Append(WebUtility.HtmlEncode(str)).ParagraphEnd();
 
+        /// <summary>
+        /// Записать пустой параграф (&amp;nbsp;), отделяющий следующий блок
+        /// </summary>
+        public static StringBuilder Paragraph(this StringBuilder sb) => sb.Paragraph(null);
+
     }
 
 

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EVDEFEN.FareRule;
+using EVDEFEN.FareRule.Results;
 using EVDEFEN.Travel.DataFabric;
 using Newtonsoft.Json;
 

@@ -112,7 +112,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
 
                 // The split is read from the raw answer before evaluations are built, so their
                 // classes can be corrected by it.
-                GdsSplit split = ProcessAnswerForSplit_OTA_AirPriceRS(context, book, answer);
+                GdsNeedSplit split = ProcessAnswerForSplit_OTA_AirPriceRS(context, book, answer);
 
                 GdsEvaluation[] evaluationsWp = ProcessAnswer_OTA_AirPriceRS(context, book, answer, pricing);
 

@@ -20,7 +20,7 @@ public class AfterBookingFabric : IConditionFabric
         // Tokens already used are included too, so a period consumed elsewhere still produces a
         // booking condition.
         LessAfterBookingPeriodMetaToken[] lessAfterBookingTokens = sentence
-            .GetUnusedTokens<LessAfterBookingPeriodMetaToken>(excludeUsed: false);
+            .GetTokens<LessAfterBookingPeriodMetaToken>();
         if (lessAfterBookingTokens.Length != 0)
             conditions.AddRange(lessAfterBookingTokens.Select(token => new LinkedCondition(
                 sentence.Id,

@@ -23,15 +23,15 @@ public class AfterDepartureFabric : IConditionFabric
         // Used tokens are included as well, so periods claimed by other fabrics still yield
         // conditions.
         LessAfterDeparturePeriodMetaToken[] lessAfterDepartureTokens = sentence
-            .GetUnusedTokens<LessAfterDeparturePeriodMetaToken>(excludeUsed: false);
+            .GetTokens<LessAfterDeparturePeriodMetaToken>();
         if (lessAfterDepartureTokens.Length != 0)
             conditions.AddRange(lessAfterDepartureTokens.Select(token => new LinkedCondition(
                 sentence.Id,
                 token.AllTokens,
-                new AfterDepartureCondition(token.LessThanPeriod))));
+                new AfterDepartureCondition(token.LessThanPeriod, null))));
         
         MoreAfterDeparturePeriodMetaToken[] moreAfterDepartureTokens = sentence
-            .GetUnusedTokens<MoreAfterDeparturePeriodMetaToken>(excludeUsed: false);
+            .GetTokens<MoreAfterDeparturePeriodMetaToken>();
         if (moreAfterDepartureTokens.Length != 0)
             conditions.AddRange(moreAfterDepartureTokens.Select(token => new LinkedCondition(
                 sentence.Id,

@@ -18,7 +18,7 @@ public class AfterTicketingFabric : IConditionFabric
         // Each less-than-period-after-ticketing token becomes one condition, used tokens included.
         // With no such tokens, an empty array is returned.
         LessAfterTicketingPeriodMetaToken[] lessAfterTicketingTokens = sentence
-            .GetUnusedTokens<LessAfterTicketingPeriodMetaToken>(excludeUsed: false);
+            .GetTokens<LessAfterTicketingPeriodMetaToken>();
         if (lessAfterTicketingTokens.Length != 0)
             conditions.AddRange(lessAfterTicketingTokens.Select(token => new LinkedCondition(
                 sentence.Id,

@@ -23,15 +23,15 @@ public class BeforeDepartureFabric : IConditionFabric
         
         // Used tokens are included, so one period token can feed this and other fabrics.
         LessBeforeDeparturePeriodMetaToken[] lessAfterDepartureTokens = sentence
-            .GetUnusedTokens<LessBeforeDeparturePeriodMetaToken>(excludeUsed: false);
+            .GetTokens<LessBeforeDeparturePeriodMetaToken>();
         if (lessAfterDepartureTokens.Length != 0)
             conditions.AddRange(lessAfterDepartureTokens.Select(token => new LinkedCondition(
                 sentence.Id,
                 token.AllTokens,
-                new BeforeDepartureCondition(token.LessThanPeriod))));
+                new BeforeDepartureCondition(token.LessThanPeriod, null))));
         
         MoreBeforeDeparturePeriodMetaToken[] moreAfterDepartureTokens = sentence
-            .GetUnusedTokens<MoreBeforeDeparturePeriodMetaToken>(excludeUsed: false);
+            .GetTokens<MoreBeforeDeparturePeriodMetaToken>();
         if (moreAfterDepartureTokens.Length != 0)
             conditions.AddRange(moreAfterDepartureTokens.Select(token => new LinkedCondition(
                 sentence.Id,

@@ -19,7 +19,7 @@ public class GeoTicketingFabric : IConditionFabric
         // Used ticketing tokens are included, so the issue place is read even when another fabric
         // already consumed the token.
         TicketedPlaceMetaToken[] sentenceTicketingTokens =
-            sentence.GetUnusedTokens<TicketedPlaceMetaToken>(excludeUsed: false);
+            sentence.GetTokens<TicketedPlaceMetaToken>();
         if (sentenceTicketingTokens.Length != 0)
         {
             foreach (TicketedPlaceMetaToken geoToken in sentenceTicketingTokens)

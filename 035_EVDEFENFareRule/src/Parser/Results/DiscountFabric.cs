@@ -26,7 +26,7 @@ public class DiscountFabric : ResultFabricBase
     {
         List<LinkedResult> result = [];
         
-        var allDiscountMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.DiscountMarker).ToList();
+        var allDiscountMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.DiscountMarker).ToList<TokenBase>();
         if (allDiscountMarkers.Count == 0)
             return Array.Empty<LinkedResult>();
         var ctx = GetRuleContext(textBlock, sentence, allDiscountMarkers);

@@ -25,7 +25,7 @@ public class NoDiscountFabric : ResultFabricBase
     {
         List<LinkedResult> result = [];
 
-        var allNoDiscountMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.NoDiscountMarker).ToList();
+        var allNoDiscountMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.NoDiscountMarker).ToList<TokenBase>();
         if (allNoDiscountMarkers.Count == 0)
             return Array.Empty<LinkedResult>();
         var ctx = GetRuleContext(textBlock, sentence, allNoDiscountMarkers);

@@ -18,7 +18,7 @@ public class NoShowTimeRuleFabric : ResultFabricBase
     {
         // Runs in phase 1 and takes the first qualifying condition, so later matching conditions
         // stay available.
-        var allNoShowMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.NoShowPeriodMarker).ToList();
+        var allNoShowMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.NoShowPeriodMarker).ToList<TokenBase>();
         if (allNoShowMarkers.Count == 0)
             return Array.Empty<LinkedResult>();
 

@@ -65,8 +65,8 @@ public class TaxesFabric : ResultFabricBase
             return [];
         }
 
-        RegexMarker[] unusedRefundableMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.RefundableMarker, excludeUsed: true);
-        RegexMarker[] unusedNonRefundableMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.NonRefundableMarker, excludeUsed: true);
+        RegexMarker[] unusedRefundableMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.RefundableMarker);
+        RegexMarker[] unusedNonRefundableMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.NonRefundableMarker);
         // Without any unused refundable or non-refundable marker, the ticket case stays Unknown.
         if (unusedRefundableMarkers.Length != 0 || unusedNonRefundableMarkers.Length != 0)
         {
@@ -138,8 +138,8 @@ public class TaxesFabric : ResultFabricBase
             return [];
         }
 
-        RegexMarker[] unusedRefundableMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.RefundableMarker, excludeUsed: true);
-        RegexMarker[] unusedNonRefundableMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.NonRefundableMarker, excludeUsed: true);
+        RegexMarker[] unusedRefundableMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.RefundableMarker);
+        RegexMarker[] unusedNonRefundableMarkers = sentence.GetUnusedMarkers(RegexMarkerTypeEnum.NonRefundableMarker);
         if (unusedRefundableMarkers.Length != 0 || unusedNonRefundableMarkers.Length != 0)
         {
             // The nearest marker to the first tax alone sets the ticket case, as in the refundable

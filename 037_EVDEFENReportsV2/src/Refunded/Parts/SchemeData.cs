@@ -1,5 +1,4 @@
 using System.Data.Common;
-using EVDEFEN.Configuration;
 using BrivoLio;
 using System.Threading;
 using System.Threading.Tasks;

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Xml;
 using System.Xml.Serialization;
 using Microsoft.Extensions.Logging;
 using SimpleSOAPClient;
@@ -167,8 +168,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         protected override async Task<FindBetterValueReturn> OnFindBetterValueOnTicketingPccAsync(
             DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data, GdsPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, CancellationToken ct)
         {
-            var issuance = new AmadeusIssuance(this, false);
-            return await issuance.DoAsync(context, book, pricing, pricingOfficeInfo, instance, data, ct, conditions).ConfigureAwait(false);
+            // The ticketing-office re-pricing body lives in AmadeusSession.PublicFunctions.cs.
+            return await FindBetterValueAsync(context, book, instance, pricing, pricingOfficeInfo, conditions, ct).ConfigureAwait(false);
         }
 
         public static Air_RebookAirSegmentReplyOriginDestinationDetails ProcessRebookReply(Air_RebookAirSegmentReply rebookReply, GdsSegmentRebookList rebookedSegments)
@@ -205,8 +206,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
         protected override async Task<FindBetterValueReturn> OnFindBetterValueOnNonTicketingPccAsync(DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data, GdsPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, CancellationToken ct)
         {
-            var helper = new AmadeusChangeReissue(this, false);
-            return await helper.DoAsync(context, book, pricing, pricingOfficeInfo, instance, data, ct, conditions).ConfigureAwait(false);
+            // The non-ticketing-office body (lower fares here, stored in a ticketing office) lives in AmadeusSession.GdsSessionImplementation.cs.
+            return await FindBetterValue(context, book, pricing, conditions, pricingOfficeInfo, instance, ct).ConfigureAwait(false);
         }
 
         public override bool CanFindBetterValueInTicketingOfficeForGdsCombinedPricing => false;
@@ -305,8 +306,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 // check additional users
                 if (Backend.AdditionalUsers?.Length > 0)
                 {
-                    var pcc = ((PointOfSaleType)ls.UserID)?.PseudoCityCode;
-                    var orgId = ((PointOfSaleType)ls.UserID)?.RequestorID?.CompanyName?.Value;
+                    var pcc = ls.UserID?.PseudoCityCode;
+                    var orgId = ls.UserID?.RequestorID?.CompanyName?.Value;
 
                     // organization and PCC
                     var credential = Backend.AdditionalUsers.FirstOrDefault(x => !string.IsNullOrWhiteSpace(x.Organization) && string.Equals(x.Organization, orgId, StringComparison.OrdinalIgnoreCase)
@@ -330,10 +331,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         // organization that differs only in case is still rewritten to the
                         // configured spelling.
                         if (!string.IsNullOrWhiteSpace(credential.Organization)
-                            && !string.IsNullOrWhiteSpace(((PointOfSaleType)ls.UserID)?.RequestorID?.CompanyName?.Value)
-                            && credential.Organization != ((PointOfSaleType)ls.UserID).RequestorID.CompanyName.Value)
+                            && !string.IsNullOrWhiteSpace(ls.UserID?.RequestorID?.CompanyName?.Value)
+                            && credential.Organization != ls.UserID.RequestorID.CompanyName.Value)
                         {
-                            ((PointOfSaleType)ls.UserID).RequestorID.CompanyName.Value = credential.Organization;
+                            ls.UserID.RequestorID.CompanyName.Value = credential.Organization;
                             // The header is replaced so that the changed organization is what gets
                             // serialized.
                             onSoapEnvelopeRequestArguments.Envelope.UpdateOrAddHeader(ls);

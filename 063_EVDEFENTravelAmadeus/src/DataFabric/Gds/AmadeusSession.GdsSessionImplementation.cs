@@ -26,8 +26,8 @@ public partial class AmadeusSession
     /// <param name="book">PNR</param>
     /// <param name="conditions">Параметры</param>
     /// <returns>Улучшен ли PNR</returns>
-    public async Task<FindBetterValueReturn> FindBetterValue(DataContext context, IGdsBook book, GdsPricingParameters pricing,
-        GdsSession.FindBetterValueConditions conditions, GdsOfficeInfo pricingOfficeInfo, ProcessInstance instance,
+    public async Task<FindBetterValueReturn> FindBetterValue(DataContext context, GdsBooking book, GdsPricing pricing,
+        FindBetterValueConditions conditions, GdsOfficeInfo pricingOfficeInfo, EVDEFEN.Processor.WF.SchemeInstance instance,
         CancellationToken ct)
     {
         // The office active on entry is kept only so that a failed switch can be recorded in the

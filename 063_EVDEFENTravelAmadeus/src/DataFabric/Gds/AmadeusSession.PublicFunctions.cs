@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         /// committed reprice lost a passenger and segment pair. The previous office code is kept
         /// only for the history record on a failed switch.
         /// </summary>
-        public override async System.Threading.Tasks.Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context, Book book, Instance instance, IGdsPricing pricing, IGdsPricingOfficeInfo pricingOfficeInfo, PricingConditions conditions, System.Threading.CancellationToken ct)
+        public async System.Threading.Tasks.Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context, GdsBooking book, EVDEFEN.Processor.WF.SchemeInstance instance, GdsPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, System.Threading.CancellationToken ct)
         {
             var previousPCC = CurrentPCC;
             if (!await SwitchPccAsync(context, pricing.PCC, ct, new BookChangeCheck(context, book), GdsBookingPartEnum.Pricing).ConfigureAwait(false))

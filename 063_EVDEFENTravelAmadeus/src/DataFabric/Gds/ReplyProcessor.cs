@@ -177,23 +177,23 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         case "RF":
                             // After a "CRS " prefix only the next two characters are kept. Other
                             // text is stored as is, and blank text is passed on as well.
-                            var crsOrStr = (string)x.otherDataFreetext?.longFreetext;
+                            var crsOrStr = (string)x.otherDataFreetext?.FirstOrDefault()?.longFreetext;
                             if (!string.IsNullOrWhiteSpace(crsOrStr))
                                 if (crsOrStr.StartsWith("CRS "))
                                     crsOrStr = crsOrStr.Substring(4, 2);
                             await book.SetCrsCodeAsync(context, crsOrStr, ct).ConfigureAwait(false);
                             // An action code is stored only when it is not blank.
-                            var actionCode = (string)x.otherDataFreetext?.freetextDetail?.subjectQualifier;
+                            var actionCode = (string)x.otherDataFreetext?.FirstOrDefault()?.freetextDetail?.subjectQualifier;
                             if (!string.IsNullOrWhiteSpace(actionCode))
                                 await book.SetActionCodeAsync(context, actionCode, ct).ConfigureAwait(false);
                             break;
                         case "FM":
                             // The first three characters of the text are dropped before trimming.
                             // When the text is null, null is passed on.
-                            await book.SetDelAgreementAsync(context, ((string)x.otherDataFreetext?.longFreetext)?.Substring(3).Trim(), ct).ConfigureAwait(false);
+                            await book.SetDelAgreementAsync(context, ((string)x.otherDataFreetext?.FirstOrDefault()?.longFreetext)?.Substring(3).Trim(), ct).ConfigureAwait(false);
                             break;
                         case "IS":
-                            var to = ((string)x.otherDataFreetext?.longFreetext)?.Trim();
+                            var to = ((string)x.otherDataFreetext?.FirstOrDefault()?.longFreetext)?.Trim();
                             if (!String.IsNullOrWhiteSpace(to))
                             {
                                 await book.SetDssBlockCodeAsync(context, to, ct).ConfigureAwait(false);
@@ -203,10 +203,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                             // With free text present, the trimmed non-blank text becomes the group
                             // PNR and the case ends. With no text, control passes to the FM
                             // handling, which receives null.
-                            to = (string)x.otherDataFreetext?.longFreetext;
+                            to = (string)x.otherDataFreetext?.FirstOrDefault()?.longFreetext;
                             if (to != null)
                             {
-                                to = ((string)x.otherDataFreetext?.longFreetext)?.Trim();
+                                to = ((string)x.otherDataFreetext?.FirstOrDefault()?.longFreetext)?.Trim();
                                 if (!String.IsNullOrWhiteSpace(to))
                                 {
                                     await book.SetGroupPnrAsync(context, to, ct).ConfigureAwait(false);
@@ -219,7 +219,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                             {
                                 var bookUid =
 		                                (await GdsBooking.GetUidByPnrAsync(context, book.PNR, ct).ConfigureAwait(false));
-                                var ssrs = GdsBookingSsr.ParseFromString(context, bookUid, x.otherDataFreetext.longFreetext);
+                                var ssrs = GdsBookingSsr.ParseFromString(context, bookUid, x.otherDataFreetext[0].longFreetext);
                                 await book.SetSsrsAsync(context, ssrs, ct).ConfigureAwait(false);
                             }
                             break;
@@ -228,19 +228,19 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                             {
                                 // Forms of payment are replaced only when parsing returns a
                                 // result.
-                                var fops = FormOfPayment.Parse(x.otherDataFreetext.longFreetext);
+                                var fops = FormOfPayment.Parse(x.otherDataFreetext[0].longFreetext);
                                 if (fops != null)
                                     await book.SetFopsAsync(context, fops, ct).ConfigureAwait(false);
                             }
                             break;
                         case "ES":
-                            to = (string)x.otherDataFreetext?.longFreetext;
+                            to = (string)x.otherDataFreetext?.FirstOrDefault()?.longFreetext;
                             await book.SetBookLanguageAsync(context, to, ct).ConfigureAwait(false);
                             break;
                         case "FTI":
                             if (x.otherDataFreetext != null)
                             {
-                                await book.SetAutoTicketingTimeAsync(context, x.otherDataFreetext.longFreetext, ct).ConfigureAwait(false);
+                                await book.SetAutoTicketingTimeAsync(context, x.otherDataFreetext[0].longFreetext, ct).ConfigureAwait(false);
                             }
                             break;
                         case "FW":
@@ -250,58 +250,58 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 	                        currencyRate =
 		                        await FareCalculationProcessor.TryParseCurrencyRateAsync(
 			                        context,
-			                        (string)x.otherDataFreetext?.longFreetext, ct).ConfigureAwait(false);
+			                        (string)x.otherDataFreetext?.FirstOrDefault()?.longFreetext, ct).ConfigureAwait(false);
 	                        currencyRate.TryApply(book);
 	                        break;
 
                         case "TC":
 	                        currencyRate =
 		                        await FareCalculationProcessor.TryParseCurrencyRateAsync(
-			                        context, (string)x.otherDataFreetext?.longFreetext, ct).ConfigureAwait(false);
+			                        context, (string)x.otherDataFreetext?.FirstOrDefault()?.longFreetext, ct).ConfigureAwait(false);
 	                        currencyRate.TryApply(book);
 	                        break;
 
                         case "FXP":
                             if (x.otherDataFreetext != null)
-                                await book.SetOptionsAsync(context, x.otherDataFreetext.longFreetext, ct).ConfigureAwait(false);
+                                await book.SetOptionsAsync(context, x.otherDataFreetext[0].longFreetext, ct).ConfigureAwait(false);
                             break;
                         case "FXX":
                             if (x.otherDataFreetext != null)
-                                await book.SetOptionsAsync2(context, x.otherDataFreetext.longFreetext, ct).ConfigureAwait(false);
+                                await book.SetOptionsAsync2(context, x.otherDataFreetext[0].longFreetext, ct).ConfigureAwait(false);
                             break;
                         case "RM":
                             if (x.otherDataFreetext != null)
                             {
 	                            // Prefixes are tested in this order, and the first one that
 	                            // matches hands the remark to its helper and ends the element.
-	                            if (x.otherDataFreetext.longFreetext.StartsWith("*BT*"))
+	                            if (x.otherDataFreetext[0].longFreetext.StartsWith("*BT*"))
 	                            {
-		                            BigTicketHelper.SetBigTicketTimeLimit(context, book, x.otherDataFreetext);
+		                            BigTicketHelper.SetBigTicketTimeLimit(context, book, x.otherDataFreetext[0]);
 		                            break;
 	                            }
 
-	                            if ((x.otherDataFreetext.longFreetext.StartsWith("*TTL/")) ||
-	                                (x.otherDataFreetext.longFreetext.StartsWith("*SPECIAL SERVICES SECURITY INFORMATION/")))
+	                            if ((x.otherDataFreetext[0].longFreetext.StartsWith("*TTL/")) ||
+	                                (x.otherDataFreetext[0].longFreetext.StartsWith("*SPECIAL SERVICES SECURITY INFORMATION/")))
 	                            {
 		                            SpecialServiceSecurityInformationHelper.SetSpecialServiceSecurityInformation(context,
 			                            book,
-			                            x.otherDataFreetext);
+			                            x.otherDataFreetext[0]);
 		                            break;
 	                            }
 
-	                            if (x.otherDataFreetext.longFreetext.StartsWith("/WL*"))
+	                            if (x.otherDataFreetext[0].longFreetext.StartsWith("/WL*"))
 	                            {
-		                            WaitListMessageHelper.SetWaitListMessageTimeLimit(context, book, x.otherDataFreetext);
+		                            WaitListMessageHelper.SetWaitListMessageTimeLimit(context, book, x.otherDataFreetext[0]);
 		                            break;
 	                            }
 
-	                            if (x.otherDataFreetext.longFreetext.StartsWith("*RQ*"))
+	                            if (x.otherDataFreetext[0].longFreetext.StartsWith("*RQ*"))
 	                            {
-		                            RequestMessageHelper.SetRequestMessageTimeLimit(context, book, x.otherDataFreetext);
+		                            RequestMessageHelper.SetRequestMessageTimeLimit(context, book, x.otherDataFreetext[0]);
 		                            break;
 	                            }
 
-	                            if (Regex.IsMatch(x.otherDataFreetext.longFreetext, @"^\*(26|72|07|FA|RI|TK)"))
+	                            if (Regex.IsMatch(x.otherDataFreetext[0].longFreetext, @"^\*(26|72|07|FA|RI|TK)"))
 		                            // коды для RM, которые обрабатываются где-то дальше
 		                            break;
 
@@ -310,7 +310,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 	                            // "XX/1500.00RUB/ABC 1-3" gives airline "XX/" (the slash is inside
 	                            // the group), fee "1500.00RUB", code "ABC" and segment "1-3".
 	                            var matches =
-		                            Regex.Matches(x.otherDataFreetext.longFreetext, @"^(?<airline>[A-Z0-9]{2,3}/)?(?<fee>\d+\.?\d*\.?[A-Z]{3})(/(?<code>[A-Z0-9]+))?\s+(?<segment>\d+(-\d+)?)$");
+		                            Regex.Matches(x.otherDataFreetext[0].longFreetext, @"^(?<airline>[A-Z0-9]{2,3}/)?(?<fee>\d+\.?\d*\.?[A-Z]{3})(/(?<code>[A-Z0-9]+))?\s+(?<segment>\d+(-\d+)?)$");
 	                            if (matches.Count == 1)
 	                            {
 		                            var match = matches[0];
@@ -331,7 +331,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 		                            // give several telegrams.
 		                            var additional =
 			                            await BookMessageHelper.ParseBookMessageAsync(context, book,
-					                            x.otherDataFreetext.longFreetext)
+					                            x.otherDataFreetext[0].longFreetext)
 				                            .ConfigureAwait(false);
 		                            if ((additional & BookMessages.ValidatingAirline) != 0)
 			                            await BookMessageHelper.SendTelegrammAsync(context, book,
@@ -356,7 +356,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         case "TC2":
                         case "TC3":
                             if (x.otherDataFreetext == null) break;
-                            var commLine = x.otherDataFreetext.longFreetext;
+                            var commLine = x.otherDataFreetext[0].longFreetext;
                             // TC FORMAT FOR FQ - TC FQ-UK2G 5BQ5164E CUT06DEC AAA-FRA AAA-DME
                             // TC FORMAT - TC CAS/UZS/0/0/Y/0/0/0.0/0/0/NEW//
                             // Также варианты - /TP2/I0,5/PS/I1/RCC, /TP2I1/RCC, /ZZ, /ZZ5(ZZ01), /IC, /IC1

@@ -238,7 +238,7 @@ public abstract partial class GdsSession
                             string.Join("\r\n\t", pair.Value.Select(sd =>
                                 sd.ToString(true, false, default, false, false, null, false, null) + " " +
                                 string.Join(", ", actualTinyTickets.Where(tix => tix.PaxIndex == pair.Key.PaxIndex).Select(tix => tix.TicketNo))))));
-                    context.AddSystemError(new BelbeRix.Errors.SystemError("Finalize ticket issuing", 
+                    context.AddSystemError(new BrivoLio.SystemError("Finalize ticket issuing", 
                         "Some segments are ticketed more than once.", msg, "Post-ticketing booking audit detected duplicate ticket issuance.", null));
                     throw new EVDEFEN.Processor.FatalFunctionCallException("Ticket issuing", msg);
                 }

@@ -16,4 +16,6 @@ public enum AirShoppingBestPricingOption
     CheapestAndMostConvenient = 5,
     ALL_OFFERS = 6,
     NotSet = 7,
+    // the names below are used by callers in this tree
+    MinTotal = 8,
 }

@@ -26,4 +26,6 @@ public enum AirShoppingCabinClassOption
     CabinClassOptionEnum_10 = 8192,
     CabinClassOptionEnum_18 = 16384,
     NoPreference = 32768,
+    // the names below are used by callers in this tree
+    None = Any,
 }

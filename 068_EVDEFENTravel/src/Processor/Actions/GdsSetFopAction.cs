@@ -59,7 +59,7 @@ public class GdsSetFopAction : GdsActionBase
         ToTicketDescriptor[] toSetFop;
         if (answer == null || answer.WrongFopErrors == null || answer.WrongFopErrors.Count == 0)
         {
-            toSetFop = (await IssueTicketAction.PrepareToTicketListAsync(resultData.WorkItem, book, context, ct: ct).ConfigureAwait(false)).ToArray();
+            toSetFop = (await IssueTicketAction.PrepareToTicketListAsync(resultData.WorkItem, book, context, null, null, false, null, null, false, null, null, ct).ConfigureAwait(false)).ToArray();
             await HistoryItemSetFopWholeReservation.RecordAsync(context, session, toSetFop, ct).ConfigureAwait(false);
         }
         else

@@ -65,6 +65,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             );
         }
 
+#if false // older form (mask commands, RetryState/Done/Wait) built nowhere: the built RecreateMaskAsync is in IssueTicketAction.6.cs
         private async Task<ActionStateEnum> RecreateMaskAsync(DataContext context, WorkItem workItem,
                                                               GdsBooking book, GdsSession session,
                                                               TicketingInfo ticketingInfo,
@@ -118,6 +119,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
             return forIssueMask != null ? Wait(answer) : Done(answer);
         }
+#endif
 
         private static async Task<TicketingInfo> DetermineTicketingPccAndPricingAsync(
             DataContext context,
@@ -361,6 +363,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             return segmentWithoutInfInfo;
         }
 
+#if false // older form (waitlist logic, GetPnrItemsRelatedWithKeepOnly, ErrorCodes) built nowhere: the built TryToRequestOthersTicketingAsync is in IssueTicketAction.9.cs
         public static async Task TryToRequestOthersTicketingAsync(DataContext context, WorkItem workItem,
                                                                   GdsBooking book,
                                                                   DateTime? processingTime,
@@ -466,6 +469,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 }
             }
         }
+#endif
 
 
         private async Task<ActionStateEnum> ChangeIssuingCarrierAsync(DataContext context,

@@ -335,12 +335,12 @@ public partial class IssueTicketAction : GdsActionBase
     private static string[] GetErrorTextSubstringsWorldspan(ExtIssueTicketError error) =>
         error switch
         {
-            ExtIssueTicketError.SecureFlightInfoRequired => WorldspanSettings.ResponsesNeedSecureFlightInfo,
-            ExtIssueTicketError.OtherIssuingCarrierRequired => WorldspanSettings.ResponsesNeedChangeIssuingCarrier,
-            ExtIssueTicketError.WrongFOP => WorldspanSettings.ResponsesWrongFop,
-            ExtIssueTicketError.InsufficientFundsOnCard => WorldspanSettings.ResponsesInsufficientFundsOnCard,
-            ExtIssueTicketError.NeedToUpdatePricing => WorldspanSettings.ResponsesUpdatePricing,
-            ExtIssueTicketError.PartiallyCompleted => WorldspanSettings.ResponsesPartiallyTicketed,
+            ExtIssueTicketError.SecureFlightInfoRequired => WorldspanSettings.ResponsesNeedSecureFlightInfo.ToArray(),
+            ExtIssueTicketError.OtherIssuingCarrierRequired => WorldspanSettings.ResponsesNeedChangeIssuingCarrier.ToArray(),
+            ExtIssueTicketError.WrongFOP => WorldspanSettings.ResponsesWrongFop.ToArray(),
+            ExtIssueTicketError.InsufficientFundsOnCard => WorldspanSettings.ResponsesInsufficientFundsOnCard.ToArray(),
+            ExtIssueTicketError.NeedToUpdatePricing => WorldspanSettings.ResponsesUpdatePricing.ToArray(),
+            ExtIssueTicketError.PartiallyCompleted => WorldspanSettings.ResponsesPartiallyTicketed.ToArray(),
             _ => Array.Empty<string>(),
         };
 

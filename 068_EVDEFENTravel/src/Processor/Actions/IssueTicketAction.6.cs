@@ -18,8 +18,8 @@ public partial class IssueTicketAction : GdsActionBase
     /// price-rise limits, converting to the ticketing currency and storing the result. Returns Ok
     /// only after the new stored prices are committed. Every other exit reports an error in answer.
     /// </summary>
-    private async Task<ActionStateEnum> RecreateMaskAsync(DataContext context, GdsSession session,
-        TicketingInfo ticketingInfo, IssueTicketActionAnswer answer, WorkItem workItem, Book book,
+    private async Task<ActionStateEnum> RecreateMaskAsync(DataContext context, WorkItem workItem, GdsBooking book,
+        GdsSession session, TicketingInfo ticketingInfo, GdsIssueTicketActionAnswer answer,
         CancellationToken ct)
     {
         // These checks fail before any session change, so the finally block has nothing to
@@ -249,7 +249,7 @@ public partial class IssueTicketAction : GdsActionBase
                             // evaluated 550 gives amountRaise 50.
                             MoneyValue? amountDiff = evaluatedTotal - actualTotal;
                             decimal amountRaise = amountDiff.Amount ?? decimal.Zero;
-                            MoneyValue? percentDiff = MoneyValue.Percent(amountDiff, actualTotal);
+                            decimal percentDiff = MoneyValue.Percent(amountDiff, actualTotal);
 
                             Log.ForContext<IssueTicketAction>()
                                .Debug(
@@ -382,7 +382,7 @@ public partial class IssueTicketAction : GdsActionBase
                     pauseDelaySecondsBefore, ct).ConfigureAwait(false);
 
                 var gdsStorePricingsAction = new GdsStorePricingsAction(_pricingSolution, previousEvaluations,
-                    pauseDelaySecondsBefore, null, _pricing);
+                    pauseDelaySecondsBefore, null, [_pricing]);
                 var answerStorePricingsAction = (await gdsStorePricingsAction.DoActionAsync(workItem, context, ct).ConfigureAwait(false))!;
                 
                 if (answerStorePricingsAction.State != ActionStateEnum.Ok)

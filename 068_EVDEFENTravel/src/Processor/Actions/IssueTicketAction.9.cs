@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 	/// </summary>
 	public partial class IssueTicketAction : GdsActionBase
 	{
-		public static async Task Run(DataContext context, WorkItem workItem, GdsBooking book, DateTime? processingTime, CancellationToken ct)
+		public static async Task TryToRequestOthersTicketingAsync(DataContext context, WorkItem workItem, GdsBooking book, DateTime? processingTime, CancellationToken ct)
 		{
 			// A processing time already in the past counts as "now", so later checks treat it as
 			// an immediate request rather than a delayed one.

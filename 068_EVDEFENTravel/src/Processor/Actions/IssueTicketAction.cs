@@ -695,7 +695,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
 							// Other bookings of the same back office record are requested only for
 							// a real back office id, with "0" treated as none.
-							if (MidOfficeSettings.UseSynchroTicketingForMultiPnrBookings && book.BackofficeId != null && !book.BackofficeId.IsEmpty && book.BackofficeId.Id != "0" && RequestOtherTicketingMode != TimeCalculationModes.Zero)
+							if (MidOfficeSettings.UseSynchroTicketingForMultiPnrBookings && book.BackofficeId != null && !book.BackofficeId.IsEmpty && book.BackofficeId.Id != "0" && RequestOtherTicketingMode != RequestOtherTicketingModeEnum.None)
 							{
 								DateTime? processingTime = CalculateProcessingTime(context, RequestOtherTicketingMode, RequestOtherTicketingDelay);
 								// DateTime.MinValue means no processing time, so nothing is

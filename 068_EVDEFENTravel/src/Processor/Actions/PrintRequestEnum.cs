@@ -21,6 +21,4 @@ public enum PrintRequestEnum
     Email = 16,
     Boarding = 32,
     Itinerary = 64,
-    // the names below are used by callers in this tree
-    Email = 8,
 }

@@ -66,7 +66,7 @@ public class ItineraryMatchCouponsCondition : GdsBookingCondition
 			if (book.GetRealFlightSegments(context, false).Any(seg =>
 				seg.GetDeparturePlace(context).IsAssociatedWithCode(context, cpn.DepartureCode)
 				&& seg.GetArrivalPlace(context).IsAssociatedWithCode(context, cpn.ArrivalCode)
-				&& Comparer.FlightNumberComparer.Default.Equals(seg.FlightNumber, cpn.FlightNo)
+				&& DataFabric.Comparer.FlightNumberComparer.Default.Equals(seg.FlightNumber, cpn.FlightNo)
 				&& seg.DepartureDateTime.RoundToMinutes() == cpn.DepartureDateTime?.RoundToMinutes()))
 			{
 				continue;

@@ -209,7 +209,7 @@ public partial class HasMismatchedCouponsCondition :
                 // than it has vertices.
                 r.Add(new DifferenceV2(pair.Left.Select(x => x.Coupon).OfType<EVDEFEN.Travel.DataFabric.GdsTicketCoupon>()
                         .ToArray(), pair.Right.Select(x => x.Segment).OfType<EVDEFEN.Travel.DataFabric.Gds.IFlightSegment>()
-                        .ToArray(), filterParameters)
+                        .ToArray(), filterParameters, ComparedCouponParametersEnum.Undefined)
                 );
             }
 
@@ -240,7 +240,7 @@ public partial class HasMismatchedCouponsCondition :
 
                     r.Add(new DifferenceV2(pair.Left.Select(x => x.Coupon).OfType<EVDEFEN.Travel.DataFabric.GdsTicketCoupon>()
                             .ToArray(), pair.Right.Select(x => x.Segment).OfType<EVDEFEN.Travel.DataFabric.Gds.IFlightSegment>()
-                            .ToArray(), filterParameters)
+                            .ToArray(), filterParameters, ComparedCouponParametersEnum.Undefined)
                     );
                 }
             }

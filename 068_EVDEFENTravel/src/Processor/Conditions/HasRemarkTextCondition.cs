@@ -22,11 +22,11 @@ using Serilog;
 
 namespace EVDEFEN.Travel.Processor.Conditions
 {
-    [ConditionGroup(Group = nameof(PnrElements), Order = 1)]
+    [ConditionGroup(Group = "PnrElements", Order = 1)]
     public class HasRemarkTextCondition : GdsBookingCondition
     {
         public HasRemarkTextCondition()
-            : base(nameof(GdsTable.PNR_Elements), true)
+            : base("PNR_Elements", true)
         {
             TextList = [];
             TextType = ConditionTextTypeEnum.PlainText;

@@ -60,7 +60,7 @@ public class HasRouteMismatchCouponsCondition : GdsBookingCondition
     #endregion
 
     #region MismatchedCoupons
-    [UIHint(nameof(ComparedRouteCouponParametersConditionEnum))]
+    [UIHint("ComparedRouteCouponParametersConditionEnum")]
     [Similar]
     public ComparedCouponParametersEnum ComparedParameters { get; set; }
 

@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         readonly List<string> _classCodeList = new List<string>();
 
         public ReservationClassCondition()
-            : base("Itinerary", negatable: false)
+            : base("Itinerary", false)
         {
             // By default the rule is met when any one segment matches.
             SegmentCheck = SegmentCheckEnum.Any;
@@ -127,7 +127,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         {
             // The error flag is ignored here, so malformed entries are skipped and only the valid
             // pairs are checked.
-            var pairs = GetCheckPairs(out _);
+            var pairs = GetCheckPairs(out var _);
 
             // Only the first FlightSegmentsRestriction is applied. Any others in the list are
             // ignored.
@@ -221,7 +221,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         public override void TraceCheck(DataContext context, TraceCheckData traceCheckData, ConditionsStep tracingStep)
         {
             base.TraceCheck(context, traceCheckData, tracingStep);
-            TraceCheckForSegmentCancellation(traceCheckData, Error, DisplayName, "HK");
+            TraceCheckForSegmentCancellation(traceCheckData, Error, DisplayName, ["HK"]);
         }
 
         public override string ToString()

@@ -326,7 +326,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         public override void TraceCheck(DataContext context, TraceCheckData traceCheckData, ConditionsStep tracingStep)
         {
             base.TraceCheck(context, traceCheckData, tracingStep);
-            TraceCheckForSegmentCancellation(traceCheckData, Error, DisplayName, "HK");
+            TraceCheckForSegmentCancellation(traceCheckData, Error, DisplayName, ["HK"]);
         }
     }
 }

@@ -29,7 +29,7 @@ public class BookedAncillaryServiceVisualiser
 
         // Passengers are ordered by PaxIndexCryptic before the dictionary is built; that order
         // sets the P1, P2 numbering in the multi-passenger listing.
-        var paxes = (await book.GetPassengersAsync(context, includeDeleted: false, ct: ct))
+        var paxes = (await book.GetPassengersAsync(context, getDeleted: false, ct: ct))
             .Where(x => paxTattoos.Any(t => PaxTattoosComparer.Default.Equals(t, x.PaxIndex)))
             .OrderBy(x=>x.PaxIndexCryptic)
             .ToDictionary(x => x.PaxIndex, x => x.FullName);

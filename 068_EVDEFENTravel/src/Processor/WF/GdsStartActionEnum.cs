@@ -46,6 +46,4 @@ public enum GdsStartActionEnum : byte
     // the names below are used by callers in this tree
     DoNothing = 1,
     StopFareDrop = 2,
-    // the names below are used by callers in this tree
-    DoNothing = 4,
 }

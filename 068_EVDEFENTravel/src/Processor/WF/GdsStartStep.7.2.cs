@@ -20,6 +20,9 @@ namespace EVDEFEN.Travel.Processor.WF;
 
 public partial class GdsStartStep : GdsStartStepBase
 {
+    protected override async Task<StepLink> OnGdsStartAsync(SchemeInstance instance, DataContext context, GdsSession session, GdsBooking book,
+        GdsSchemeType gdsSchemeType, CancellationToken ct) => (await ProcessAsync(context, book, session, instance, ct).ConfigureAwait(false))!;
+
     /// <summary>
     /// Runs the start step for one booking: a chain of guards, then re-pricing, threshold checks
     /// and optional new price quotes. Every path that returns null has already recorded history and
@@ -542,7 +545,7 @@ public partial class GdsStartStep : GdsStartStepBase
                 }
                 else
                 {
-                    var thresholdResults = CheckThresholds(vars, problem);
+                    var thresholdResults = await CheckThresholdsAsync(vars, problem, ct).ConfigureAwait(false);
                     // No threshold results, or none exceeded, counts as passing.
                     if (thresholdResults.Length == 0 || thresholdResults.All(r => !r.IsExceeded))
                     {

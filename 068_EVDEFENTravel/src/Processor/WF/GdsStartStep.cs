@@ -92,6 +92,7 @@ namespace EVDEFEN.Travel.Processor.WF
             }
         }
 
+#if false // older inline form of the start flow (ThresholdResult, StatusEnum, StepLink.Successor exist nowhere); the built flow is ProcessAsync in GdsStartStep.7.2.cs, which OnGdsStartAsync there calls
         protected override async Task<StepLink> OnGdsStartAsync(
             SchemeInstance instance, DataContext context, Travel.DataFabric.Gds.GdsSession session, GdsBooking book,
             GdsSchemeType schemeType, CancellationToken ct)
@@ -281,6 +282,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			// When ProcessPriceGuarantee refuses to continue, the queued actions are not applied.
 			return canContinue ? await vars.ApplyQueuedActionsAsync(action, false, ct).ConfigureAwait(false) : StepLink.Successor;
         }
+#endif
 
         /// <summary>
         /// Returns true in three cases. First, no baggage entry has a known required allowance,

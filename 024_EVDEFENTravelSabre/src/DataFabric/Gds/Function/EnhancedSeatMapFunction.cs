@@ -177,52 +177,52 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
 			{
 				case null:
 					break;
-				case Enum_SeatOccupationType_Base.A:
+				case "A":
 					return SeatAvailabilityEnum.AvailableBySegment;
-				case Enum_SeatOccupationType_Base.B:
+				case "B":
 					return SeatAvailabilityEnum.PreferredBySegment;
-				case Enum_SeatOccupationType_Base.C:
+				case "C":
 					return SeatAvailabilityEnum.Unavailable;
-				case Enum_SeatOccupationType_Base.D:
+				case "D":
 					return SeatAvailabilityEnum.Unavailable;
-				case Enum_SeatOccupationType_Base.E:
+				case "E":
 					return SeatAvailabilityEnum.Blocked;
-				case Enum_SeatOccupationType_Base.F:
+				case "F":
 					return SeatAvailabilityEnum.Flight;
-				case Enum_SeatOccupationType_Base.G:
+				case "G":
 					return SeatAvailabilityEnum.Price;
-				case Enum_SeatOccupationType_Base.H:
+				case "H":
 					return SeatAvailabilityEnum.Blocked;
-				case Enum_SeatOccupationType_Base.I:
+				case "I":
 					return SeatAvailabilityEnum.Unavailable;
-				case Enum_SeatOccupationType_Base.J:
+				case "J":
 					return SeatAvailabilityEnum.Unprefered;
-				case Enum_SeatOccupationType_Base.K:
+				case "K":
 					return SeatAvailabilityEnum.Unprefered;
-				case Enum_SeatOccupationType_Base.L:
+				case "L":
 					return SeatAvailabilityEnum.Unprefered;
-				case Enum_SeatOccupationType_Base.M:
+				case "M":
 					return SeatAvailabilityEnum.Unprefered;
-				case Enum_SeatOccupationType_Base.N:
+				case "N":
 					return SeatAvailabilityEnum.Inoperative; //N, N=Not Available
-				case Enum_SeatOccupationType_Base.O:
+				case "O":
 					return SeatAvailabilityEnum.Decline;
-				case Enum_SeatOccupationType_Base.P:
+				case "P":
 					return SeatAvailabilityEnum.Waitlist;
-				case Enum_SeatOccupationType_Base.Q:
+				case "Q":
 					return SeatAvailabilityEnum.AvailableByLeg;
-				case Enum_SeatOccupationType_Base.R:
+				case "R":
 					return SeatAvailabilityEnum.Occupied;
-				case Enum_SeatOccupationType_Base.S:
+				case "S":
 					return SeatAvailabilityEnum.Occupied;
-				case Enum_SeatOccupationType_Base.T:
+				case "T":
 					return SeatAvailabilityEnum.PriceDependent;
-				case Enum_SeatOccupationType_Base.U:
+				case "U":
 					return SeatAvailabilityEnum.Occupied;
 				//V,Seat is free(available) only for travelers with Infants.
-				case Enum_SeatOccupationType_Base.V:
+				case "V":
 					return SeatAvailabilityEnum.Blocked;
-				case Enum_SeatOccupationType_Base.W:
+				case "W":
 					return SeatAvailabilityEnum.Price;
 				default:
 					throw new InvalidOperationException($"Unknown Occupation code: {seat.Occupation.FirstOrDefault()?.Detail.Value}");

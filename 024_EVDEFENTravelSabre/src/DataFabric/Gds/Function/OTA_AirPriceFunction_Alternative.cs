@@ -6,6 +6,7 @@ using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.sabre;
+using BaggageAllowance = EVDEFEN.Travel.DataFabric.Gds.BaggageAllowance;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
 {

@@ -53,10 +53,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             // _request.
             _request = new()
             {
-                aircraftInformation = new()
+                aircraftInformation = [ new()
                 {
                     iataAircraftTypeCode = code
-                }
+                } ]
             };
             return base.Call(context);
         }
@@ -65,10 +65,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         {
             _request = new()
             {
-                aircraftInformation = new()
+                aircraftInformation = [ new()
                 {
                     iataAircraftTypeCode = code
-                }
+                } ]
             };
             return base.CallAsync(context, ct);
         }

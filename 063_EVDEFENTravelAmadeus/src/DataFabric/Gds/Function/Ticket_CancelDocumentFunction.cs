@@ -99,10 +99,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             {
                 documentNumberDetails = new webservices.amadeus.TicketNumberTypeI13()
                 {
-                    documentDetails = new webservices.amadeus.TicketNumberDetailsTypeI13()
+                    documentDetails = [ new webservices.amadeus.TicketNumberDetailsTypeI13()
                     {
                         number = ticketNo
-                    }
+                    } ]
                 },
                 stockProviderDetails = new OfficeSettingsDetailsType()
                 {
@@ -144,10 +144,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             {
                 documentNumberDetails = new webservices.amadeus.TicketNumberTypeI13()
                 {
-                    documentDetails = new webservices.amadeus.TicketNumberDetailsTypeI13()
+                    documentDetails = [ new webservices.amadeus.TicketNumberDetailsTypeI13()
                     {
                         number = ticketNo
-                    }
+                    } ]
                 },
                 stockProviderDetails = new webservices.amadeus.OfficeSettingsDetailsType()
                 {

@@ -62,9 +62,9 @@ public class Ticket_ProcessEDocFunction : AmadeusFunctionBase<Ticket_ProcessEDoc
             infoGroup = [
                 new() {
                     docInfo = new() {
-                        documentDetails = new() {
+                        documentDetails = [ new() {
                             number = ticketNo
-                        }
+                        } ]
                     }
                 }
             ]
@@ -86,9 +86,9 @@ public class Ticket_ProcessEDocFunction : AmadeusFunctionBase<Ticket_ProcessEDoc
             infoGroup = [
                 new() {
                     docInfo = new() {
-                        documentDetails = new() {
+                        documentDetails = [ new() {
                             number = ticketNo
-                        }
+                        } ]
                     }
                 }
             ],

@@ -110,7 +110,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
                 // The absolute threshold carries no currency of its own. It is shown in the priced
                 // fare's currency, so a threshold of 10 against a EUR fare reads as 10 followed by
                 // EUR.
-                sb.Append(Helpers.DecimalExtender.ToMoneyString(data.AbsoluteThreshold.Value));
+                sb.Append(BelbeRix.DecimalExtender.ToMoneyString(data.AbsoluteThreshold.Value));
                 sb.Append(' ');
                 sb.AppendLine(data.Priced.Currency);
             }

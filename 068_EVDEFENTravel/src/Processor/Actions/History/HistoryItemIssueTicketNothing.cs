@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		public HistoryItemIssueTicketNothing()
 			: base(Id, ItemClass) { }
 
-		public static Task<HistoryEvent> RecordAsync(DataContext context, string info, CancellationToken ct = default)
+		public static Task<HistoryEvent> RecordAsync(DataContext context, string info = null, CancellationToken ct = default)
 		{
 			return RecordAsync(context, Id, ItemClass, null, new Data()
 			{

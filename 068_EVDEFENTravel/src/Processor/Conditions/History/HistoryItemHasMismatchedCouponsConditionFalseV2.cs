@@ -111,7 +111,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                 BelbeRix.HtmlHistory.HistoryHtmlStringBuilderHelper.LineEnd(BelbeRix.HtmlHistory.HistoryHtmlStringBuilderHelper.LineStart(sb, 1).Append("- ").Append(differenceType.DifferencesToHumanString()));
             }
 
-            Paragraph(sb);
+            sb.Paragraph();
             // The final true selects HTML output from the same visualizer used for plain text.
             data.Results!.Print(sb, 0, true);
             return sb.ToString();

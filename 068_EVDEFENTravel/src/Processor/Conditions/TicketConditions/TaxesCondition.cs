@@ -13,7 +13,7 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Processor.Conditions.History;
 
 namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions {
-	[ConditionGroup(Group = nameof(Ticket), Order = 8)]
+	[ConditionGroup(Group = "Ticket", Order = 8)]
 	public class TaxesCondition : TicketCondition, IUnusedTicketCondition {
 		public override string DisplayName {
 			get {

@@ -35,7 +35,8 @@ public static class OAuthEx
         string userName,
         string password,
         string comment,
-        CancellationToken ct
+        CancellationToken ct,
+        bool forceNew = false
     )
     {
         // Serializes callers inside this process. The distributed mutex below does the same across
@@ -44,7 +45,7 @@ public static class OAuthEx
 
         try
         {
-            if (!string.IsNullOrWhiteSpace(_accessToken) && IsActual(_expirationTime))
+            if (!forceNew && !string.IsNullOrWhiteSpace(_accessToken) && IsActual(_expirationTime))
             {
                 return _accessToken!;
             }
@@ -53,18 +54,16 @@ public static class OAuthEx
             // token and writing it back all happen under one lock. The wait is bounded at 10000
             // ms.
             await using var galileoNDCOAuthTokenMutex = await coreClient.WaitMutexAsync(
-                mutexName: TravelportJsonAirOAuthTokenMutexName,
-                mutexLockingTimeoutMs: 10000,
-                cancellationToken: ct,
-                addMutexNameSuffix: false,
-                removeMutexNameSuffix: true
+                name: TravelportJsonAirOAuthTokenMutexName,
+                waitTimeoutMilliseconds: 10000,
+                ct: ct
             ).ConfigureAwait(false);
 
 
             // Read again after locking, because another instance may have stored a fresh token
             // while this one waited.
             var galileoNDCOAuthToken = TravelportJsonAirSettings.GalileoNDCOAuthToken;
-            if (galileoNDCOAuthToken != null)
+            if (!forceNew && galileoNDCOAuthToken != null)
             {
                 OAuthSettingData deserializedValue = null!;
                 // A malformed setting is logged and treated as absent, so a new token is

@@ -1,0 +1,23 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class OTA_AirPriceRQPriceRequestInformation
+{
+    public OTA_AirPriceRQPriceRequestInformationOptionalQualifiers OptionalQualifiers;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public bool AlternativePricing;
+
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool AlternativePricingSpecified;
+
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public bool Retain;
+
+    [System.Xml.Serialization.XmlIgnoreAttribute()]
+    public bool RetainSpecified;
+}

@@ -1,0 +1,17 @@
+namespace webservices.sabre;
+
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://webservices.sabre.com/sabreXML/2011/10")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+[System.SerializableAttribute()]
+public partial class OTA_AirPriceRQPriceRequestInformationOptionalQualifiers
+{
+    public OTA_AirPriceRQPriceRequestInformationOptionalQualifiersFOP_Qualifiers FOP_Qualifiers;
+
+    public OTA_AirPriceRQPriceRequestInformationOptionalQualifiersFlightQualifiers FlightQualifiers;
+
+    public OTA_AirPriceRQPriceRequestInformationOptionalQualifiersMiscQualifiers MiscQualifiers;
+
+    public OTA_AirPriceRQPriceRequestInformationOptionalQualifiersPricingQualifiers PricingQualifiers;
+}

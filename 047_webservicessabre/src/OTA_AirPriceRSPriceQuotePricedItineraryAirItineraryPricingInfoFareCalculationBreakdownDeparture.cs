@@ -1,0 +1,31 @@
+namespace webservices.sabre {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
+    public partial class OTA_AirPriceRSPriceQuotePricedItineraryAirItineraryPricingInfoFareCalculationBreakdownDeparture {
+        
+        /// <remarks/>
+        public string ArrivalAirportCode;
+        
+        /// <remarks/>
+        public string AirportCode;
+        
+        /// <remarks/>
+        public string ArrivalCityCode;
+        
+        /// <remarks/>
+        public string CityCode;
+        
+        /// <remarks/>
+        public string AirlineCode;
+        
+        /// <remarks/>
+        public string GenericInd;
+    }
+}
