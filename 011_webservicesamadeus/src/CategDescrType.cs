@@ -8,5 +8,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TMRQRR_11_1_1A")]
     public partial class CategDescrType
     {
+
+        /// <remarks/>
+        public CategoryDescriptionType3 descriptionInfo;
     }
 }

@@ -8,5 +8,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TMRCRR_11_1_1A")]
     public partial class CategDescrType3
     {
+
+        /// <remarks/>
+        public CategoryDescriptionType4 descriptionInfo;
     }
 }

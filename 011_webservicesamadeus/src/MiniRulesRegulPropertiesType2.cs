@@ -11,5 +11,13 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public CategDescrType3 mnrCatInfo;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElement("mnrMonInfoGrp")]
+        public MiniRulesRegulPropertiesTypeMnrMonInfoGrp2[] mnrMonInfoGrp;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElement("mnrRestriAppInfoGrp")]
+        public MiniRulesRegulPropertiesTypeMnrRestriAppInfoGrp2[] mnrRestriAppInfoGrp;
     }
 }

@@ -16,6 +16,7 @@ namespace webservices.amadeus
         public decimal rate;
 
         /// <remarks/>
-        public string type;
+        [System.Xml.Serialization.XmlElementAttribute("type")]
+        public string[] type;
     }
 }

@@ -92,7 +92,7 @@ public class FareRule
 	{
 		if(string.IsNullOrWhiteSpace(text))
 			return null;
-		var context=Parser.ParsingContext.FullProcess(text: text,
+		var context=Parser.ParsingContext.FullProcess(text: text,skipLines: 0,
 			fareBasisCode: fareBasisCode);
 		if(Parser.Tokenizer.FabricsInitializationErrors?.Length>0)
 			return new FareRule(string.Join('\n',Parser.Tokenizer.FabricsInitializationErrors));
@@ -417,7 +417,7 @@ public class FareRule
 						Log.ForContext(typeof(FareRule)).Error(ex,"Restore of ParsedRuleJson for {FareComponent}\ngdsFareRuleResult.ParsedRuleJson:\n{Json}",component,gdsFareRuleResult.ParsedRuleJson);
 					}
 				}
-				cat16=await gdsFareRuleResult.GetCategoryAsync(context: context,categoryNumber: "16",ct: ct).ConfigureAwait(false);
+				cat16=await gdsFareRuleResult.GetCategoryAsync(context: context,categoryCode: "16",ct: ct).ConfigureAwait(false);
 				if(cat16==null)
 				{
 					// Missing category 16 data that did not come from a sync made during this call
@@ -466,7 +466,7 @@ public class FareRule
 				// round-trip through JsonToObject above. A serialization failure throws and is
 				// turned into a null return by the catch.
 				gdsFareRuleResult.ParsedRuleJson=JsonHelper.ObjectToJson(value: retVal2,customSettings: JsonHelper.TypedSettings)??throw new InvalidOperationException("Could not serialize FareRule to JSON");
-				_=await gdsFareRuleResult.SaveAsync(savedObjectsCollection: context,forced: false,ct: ct).ConfigureAwait(false);
+				_=await gdsFareRuleResult.SaveAsync(context: context,ct: ct).ConfigureAwait(false);
 				component.FareRuleId??=gdsFareRule.Id;
 			}
 			return retVal2;
@@ -573,7 +573,7 @@ public class FareRule
 				Log.Error("No GdsFareRuleResult object for {GdsFareRuleId}",gdsFareRule.Id);
 				return null;
 			}
-			var cat16=await gdsFareRuleResult.GetCategoryAsync(context: context,categoryNumber: "16",ct: ct).ConfigureAwait(false);
+			var cat16=await gdsFareRuleResult.GetCategoryAsync(context: context,categoryCode: "16",ct: ct).ConfigureAwait(false);
 			if(cat16==null)
 			{
 				Log.Error("No Category 16 object for {GdsFareRuleResultId}",gdsFareRuleResult.Id);

@@ -9,5 +9,7 @@ namespace webservices.sabre {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
     public partial class SpecialServiceRQSpecialServiceInfoServiceVendorPrefs {
+
+        public SpecialServiceRQSpecialServiceInfoServiceVendorPrefsAirline Airline;
     }
 }

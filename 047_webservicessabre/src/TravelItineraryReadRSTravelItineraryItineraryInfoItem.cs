@@ -24,4 +24,6 @@ public partial class TravelItineraryReadRSTravelItineraryItineraryInfoItem
 
     [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://services.sabre.com/res/or/v1_11")]
     public ProductType3 Product;
+
+    public TravelItineraryReadRSTravelItineraryItineraryInfoItemMiscSegment MiscSegment;
 }

@@ -16,7 +16,6 @@ namespace BelbeRix.StringOperations { }
 namespace BelbeRix.Templates { }
 namespace BelbeRix.ValueType { }
 namespace BookingMethods { }
-namespace BrivoLio.BackendManager { }
 namespace BrivoLio.Checker { }
 namespace BrivoLio.Checker.Translate { }
 namespace BrivoLio.Comparer { }
@@ -55,8 +54,6 @@ namespace CommonObjectsFramework.TgCommon { }
 namespace Consolidator { }
 namespace ControlCore.Common { }
 namespace DataFabric { }
-namespace EVDEFEN.API.Modules.IATA.Gds.Travelport.CodeExtensions { }
-namespace EVDEFEN.API.Modules.IATA.Gds.TravelportJsonAir.CodeExtensions { }
 namespace EVDEFEN.Caching { }
 namespace EVDEFEN.Configuration.Configuration { }
 namespace EVDEFEN.Core.Service { }
@@ -90,9 +87,6 @@ namespace EVDEFEN.Translate.Global.SchemaToSchema { }
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Transport { }
 namespace EVDEFEN.Travel.Api.GdsWorkflow { }
 namespace EVDEFEN.Travel.CodeTable { }
-namespace EVDEFEN.Travel.Conversions.TravelportJsonAir.CommonSchemaConvertors { }
-namespace EVDEFEN.Travel.Conversions.TravelportJsonAir.ModelConvertors { }
-namespace EVDEFEN.Travel.Conversions.TravelportJsonAir.TravelportJsonAirConversions { }
 namespace EVDEFEN.Travel.DataFabric.Air { }
 namespace EVDEFEN.Travel.DataFabric.Card { }
 namespace EVDEFEN.Travel.DataFabric.ComparedCouponParametersEnum { }
@@ -101,7 +95,6 @@ namespace EVDEFEN.Travel.DataFabric.Core.Core.Security { }
 namespace EVDEFEN.Travel.DataFabric.Core.Errors { }
 namespace EVDEFEN.Travel.DataFabric.Core.Geo { }
 namespace EVDEFEN.Travel.DataFabric.CreditCard { }
-namespace EVDEFEN.Travel.DataFabric.CreditCardExpirydate { }
 namespace EVDEFEN.Travel.DataFabric.Crs.PinnacleGalileoApi { }
 namespace EVDEFEN.Travel.DataFabric.Crs.PinnacleGalileoApi.DTO { }
 namespace EVDEFEN.Travel.DataFabric.DataFabricHelper { }
@@ -131,7 +124,6 @@ namespace EVDEFEN.Travel.DataFabric.Gds.Enums { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Errata { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Errors { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Events { }
-namespace EVDEFEN.Travel.DataFabric.Gds.FareConstruction.ManualFareConstructionBuilderOptions { }
 namespace EVDEFEN.Travel.DataFabric.Gds.FareDump { }
 namespace EVDEFEN.Travel.DataFabric.Gds.FareRule.Facades { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Fop { }
@@ -158,7 +150,6 @@ namespace EVDEFEN.Travel.DataFabric.Gds.Terminal { }
 namespace EVDEFEN.Travel.DataFabric.Gds.Ticket { }
 namespace EVDEFEN.Travel.DataFabric.Gds.TimaticClassification { }
 namespace EVDEFEN.Travel.DataFabric.Gds.UR { }
-namespace EVDEFEN.Travel.DataFabric.GdsBookingState { }
 namespace EVDEFEN.Travel.DataFabric.GdsPNRSource { }
 namespace EVDEFEN.Travel.DataFabric.GdsPassengerNameRef { }
 namespace EVDEFEN.Travel.DataFabric.GdsPaxAssociation { }
@@ -174,7 +165,6 @@ namespace EVDEFEN.Travel.DataFabric.Tickets.Operations { }
 namespace EVDEFEN.Travel.DataFabric.Tools { }
 namespace EVDEFEN.Travel.DataFabric.XStringConstant { }
 namespace EVDEFEN.Travel.DictionarySync.GdsDict { }
-namespace EVDEFEN.Travel.FareRule.GdsFareRuleExtensions { }
 namespace EVDEFEN.Travel.Finance.IfrsX { }
 namespace EVDEFEN.Travel.Gds.Open.Operations { }
 namespace EVDEFEN.Travel.Gec.Actions { }
@@ -188,7 +178,6 @@ namespace EVDEFEN.Travel.Processor.PnlChange { }
 namespace EVDEFEN.Travel.Processor.PnlChange.Empty { }
 namespace EVDEFEN.Travel.Processor.Telvonia { }
 namespace EVDEFEN.Travel.Processor.Template { }
-namespace EVDEFEN.Travel.Processor.WF.EmdProcessing.History { }
 namespace EVDEFEN.Travel.Product { }
 namespace EVDEFEN.Travel.Settings { }
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExpOrderReadAsyncFunction_OrderViewRS { }
@@ -197,9 +186,6 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.PaxTypeEnum { }
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Requests { }
 namespace EVDEFEN.Travel.Telvonia.Server.DataFabric.Requests { }
 namespace EVDEFEN.Travel.ThridPartyServices.WorldSpan { }
-namespace EVDEFEN.Travel.TravelportJsonAir.Backend { }
-namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors.ElementBaseConvertor { }
-namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function.AirWorkbenchSearchAncillaryFunction { }
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Helpers { }
 namespace FastSerialization { }
 namespace FenvaTo.RestClient.Air.Air { }

@@ -850,6 +850,17 @@ public class DataContext : IDisposable, IAsyncDisposable
     public string LastGdsName { get; set; }
 
     /// <summary>
+    /// A name appended to the logged sub-function name of the GDS calls made in this context, so
+    /// calls made for one purpose can be told apart in the call log; null appends nothing.
+    /// </summary>
+    public string? OverrideSubFunctionName { get; set; }
+
+    /// <summary>
+    /// Trace headers (name, value) that outgoing calls made in this context carry.
+    /// </summary>
+    public Dictionary<string, string> TraceHeaders { get; } = new(StringComparer.OrdinalIgnoreCase);
+
+    /// <summary>
     /// Commits all unfulfilled operations.
     /// </summary>
     /// <param name="caller"></param>

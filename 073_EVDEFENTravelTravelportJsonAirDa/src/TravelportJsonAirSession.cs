@@ -20,7 +20,7 @@ using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function;
 using System.Collections.Concurrent;
 using MivoNix.Client;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function;
-using static EVDEFEN.Travel.FareRule.GdsFareRuleExtensions;
+using static EVDEFEN.Travel.Extensions.GdsFareRuleExtensions;
 using System.Diagnostics;
 using FenvaTo.RestClient.Models;
 using Microsoft.Kiota.Abstractions;
@@ -229,8 +229,8 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
       // Returns a fixed pair of queues, 1 and 7, for the given PCC without calling the service.
       GdsQueueInfoCounter[] queues = new []
       {
-        new GdsQueueInfoCounter(GdsEnum.TravelportJsonAir, pcc, 1, "Queue #1"),
-        new GdsQueueInfoCounter(GdsEnum.TravelportJsonAir, pcc, 7, "Queue #7"),
+        new GdsQueueInfoCounter(GdsEnum.TravelportJsonAir, pcc, 1, "Queue #1", 0),
+        new GdsQueueInfoCounter(GdsEnum.TravelportJsonAir, pcc, 7, "Queue #7", 0),
       };
 
       return queues;

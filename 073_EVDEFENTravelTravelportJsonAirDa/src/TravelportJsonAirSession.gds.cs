@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 {
     public partial class TravelportJsonAirSession : GdsSessionOptimization
     {
-        public async Task<NdcAirShoppingResult> NdcAirShoppingAsync(
+        public async Task<NdcAirShoppingResult> NdcAirShoppingForReshoppingAsync(
             DataContext context,
             string pnr,
             FlightDescriptor[] flights,
@@ -170,6 +170,7 @@ carrierCodes);
             }
         }       
 
+#if TPJSON_RESHOP_GDS_MODEL // older generation of NdcOrderReshopFlightSpecificAsync (TravelportJsonAirSession.16.cs), called nowhere; its GDS model (IDPair, GdsTypeEnum.Apollo/Worldspan, GDSSplitCriteriaLeg, SearchCondition, FlightDescriptor(Location, Location), Vendor) exists nowhere
         public async Task<NdcReShopOrderResult> NdcAirShoppingForReshoppingAsync(
             DataContext context,
             string workbenchId,
@@ -533,5 +534,6 @@ carrierCodes);
                 }
             }
         }
+#endif
     }
 }

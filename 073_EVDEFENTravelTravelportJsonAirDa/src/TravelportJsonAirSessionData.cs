@@ -92,7 +92,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 
 			using MemoryStream inStream = new(hdrBytes);
 			// Members absent from the data keep the values set by the private constructor.
-			return (TravelportJsonAirSessionData)_model.Deserialize(inStream, new TravelportJsonAirSessionData(), typeof(TravelportJsonAirSessionData));
+			return (TravelportJsonAirSessionData)_model.Deserialize(inStream, (object)new TravelportJsonAirSessionData(), typeof(TravelportJsonAirSessionData));
 		}
 	}
 }

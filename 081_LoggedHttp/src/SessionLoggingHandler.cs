@@ -58,6 +58,15 @@ namespace LoggedHttp
 			// Only loggers that finished InitAsync and are still enabled count. With none, no log
 			// item is built and no logger hook runs for this call.
 			var hasEnabledLoggers = _initializedLoggers.Any(x => x.Enabled);
+			// Trace headers a caller put on its log item go out with the request, logged or not.
+#pragma warning disable IL2026
+			if (request.GetHttpCallLogItem()?.RequestTraceHeaders is { } traceHeaders)
+#pragma warning restore IL2026
+				foreach (var traceHeader in traceHeaders)
+				{
+					request.Headers.Remove(traceHeader.Key);
+					request.Headers.TryAddWithoutValidation(traceHeader.Key, traceHeader.Value);
+				}
 			var logItem = hasEnabledLoggers ?
 #pragma warning disable IL2026
 				request.GetHttpCallLogItem() :

@@ -13,6 +13,16 @@ public readonly struct Date : IComparable<Date>, IComparable<DateTime>, ICompara
     public int? Month { get; }
     public int? Day { get; }
 
+    /// <summary>
+    /// A date with any of its parts unknown (null); the parts are kept as given.
+    /// </summary>
+    public Date(int? year, int? month, int? day)
+    {
+        Year = year;
+        Month = month;
+        Day = day;
+    }
+
     public Date(DateTime dateTime)
     {
         Year = dateTime.Year;

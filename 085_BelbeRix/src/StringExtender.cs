@@ -534,4 +534,23 @@ public static class StringExtender
 		}
 		return sb.ToString();
 	}
+
+	/// <summary>
+	/// True when the text is a well-formed XML document (leading whitespace allowed); null, blank
+	/// or any other text gives false.
+	/// </summary>
+	public static bool IsXml(this string value)
+	{
+		if (string.IsNullOrWhiteSpace(value) || !value.TrimStart().StartsWith('<'))
+			return false;
+		try
+		{
+			System.Xml.Linq.XDocument.Parse(value);
+			return true;
+		}
+		catch (System.Xml.XmlException)
+		{
+			return false;
+		}
+	}
 }

@@ -872,13 +872,13 @@ namespace EVDEFEN.Web.Services.Eltatra
             try
             {
                 return await session.NdcAirShoppingForReshoppingAsync(
-                    context, model.Pnr, model.Flights, ct,
-                    sortingOption: AirShoppingSortingOption.None,
+                    context, model.Pnr, model.Flights, ct: ct,
+                    sortBy: AirShoppingSortingOption.None,
                     bestPricing: model.BestPricing,
-                    classOfService: model.CabinClass,
+                    cabinClass: model.CabinClass,
                     baggage: model.Baggage,
                     priceType: model.PriceType,
-                    carriers: carrierCodes
+                    carrierCodes: carrierCodes
                 ).ConfigureAwait(false);
             }
             catch (Exception ex)

@@ -13,6 +13,7 @@ namespace EVDEFEN.Web.Services.SchemeTree
     using BrivoLio.Settings.Data;
     using BelbeRix;
     using EVDEFEN.Processor.WF;
+    using InstanceStateEnum = EVDEFEN.Processor.WorkItemStateEnum;
     using EVDEFEN.Travel.DataFabric;
     using EVDEFEN.Travel.Extensions;
     using EVDEFEN.Travel.Processor.WF;

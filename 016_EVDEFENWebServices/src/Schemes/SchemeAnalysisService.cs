@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Serilog;
 using EVDEFEN.Analysis.DataFabric;
 using EVDEFEN.Analysis.DataFabric.QueueUsage;
+using QueueUsage = EVDEFEN.Analysis.DataFabric.QueueUsage;
 using BrivoLio;
 using EVDEFEN.Travel.Extensions;
 using BelbeRix;

@@ -266,7 +266,7 @@ public partial class ParsingContext
 
                 // Second try, searching in the direction already recorded, so a context-linked
                 // condition can also join a second result.
-                mainResult = sentence.GetClosestResult(sentence.Tokens.Intersect(condition.Tokens), null,
+                mainResult = sentence.GetClosestResult(sentence.Tokens.Intersect(condition.Tokens), (Type)null,
                     condition.ContextUsed);
                 if (mainResult is not null && mainResult.Conditions.All(x => x.Condition.CanBeTogether(condition.Condition)))
                 {
@@ -448,7 +448,7 @@ public partial class ParsingContext
             else
                 file.Write($"T{++tokenIndex}\t{token.GetType().Name} ");
 
-            AddTextPartsToStandoff(new TextPart[] { token }, file);
+            AddTextPartsToStandoff(new TextPart[] { token.TextPart }, file);
             file.WriteLine();
 
             if (!token.Used && !token.AsContextUsed)
@@ -503,7 +503,7 @@ public partial class ParsingContext
             var newLinePosition = token.Text.IndexOf('\n');
             if (newLinePosition == -1)
             {
-                textParts.Add(token);
+                textParts.Add(token.TextPart);
             }
             else
             {

@@ -20,6 +20,12 @@ public class Changes : ChangeResultBase
 	{
 	}
 
+	/// <summary>
+	/// What the changed ticket inherits from the original one, e.g. a non-refundable fare stays
+	/// non-refundable after the change. Set from the sentences around the change.
+	/// </summary>
+	public InheritanceEnum Inheritance { get; set; }
+
 	public override void BuildText(StringBuilder sb, int indentLevel)
 	{
 		if (this.ChangeType == ChangeTypeEnum.Unknown)

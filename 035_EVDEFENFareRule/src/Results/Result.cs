@@ -51,6 +51,31 @@ public abstract class Result : FareRuleComponent
     public override int GetWeight() => Penalty?.GetWeight() ?? 0;
 
     /// <summary>
+    /// Settles two results that both hold for the same case: true keeps this one and drops the
+    /// other, false drops this one, null keeps both. Only main results of the same action (refund
+    /// against refund, change against change) compete: the more important one wins; between
+    /// results of the same kind and importance the heavier one wins.
+    /// </summary>
+    public virtual bool? Compete(Result other)
+    {
+        if (this is not MainResultBase mine || other is not MainResultBase theirs || mine.ActionType != theirs.ActionType)
+            return null;
+
+        if (mine.Importance != theirs.Importance)
+            return mine.Importance > theirs.Importance;
+
+        if (GetType() == other.GetType())
+        {
+            var weight = GetWeight();
+            var otherWeight = other.GetWeight();
+            if (weight != otherWeight)
+                return weight > otherWeight;
+        }
+
+        return null;
+    }
+
+    /// <summary>
     /// The no-show flag must agree with the NoShow context; with a known departure state the
     /// context must cover it (a result without Before/AfterDeparture covers both); every condition
     /// must match the ticket.

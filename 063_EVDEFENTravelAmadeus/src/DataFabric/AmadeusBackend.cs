@@ -1,6 +1,7 @@
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Serilog;
+using JetBrains.Annotations;
 using EVDEFEN.Configuration;
 using MivoNix.Client;
 using BrivoLio;
@@ -16,6 +17,7 @@ using EVDEFEN.Travel.DataFabric.Gds.Reply;
 using EVDEFEN.Travel.FareRule;
 using EVDEFEN.Travel.Rfic;
 using webservices.amadeus;
+using Function = EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric
 {
@@ -1542,9 +1544,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
                     MoneyValue taxes = MoneyValue.Empty;
                     if (docGroup.taxInfo != null)
                     {
-                        foreach (Ticket_ProcessEDocReplyDocGroupTaxInfo tax in docGroup.taxInfo)
+                        foreach (var tax in docGroup.taxInfo)
                         {
-                            foreach (Ticket_ProcessEDocReplyDocGroupTaxInfoTaxDetails td in tax.taxDetails)
+                            foreach (var td in tax.taxDetails)
                             {
                                 MoneyValue amount = new MoneyValue(td.rate, td.currencyCode);
                                 taxes += amount;

@@ -33,6 +33,7 @@ public class TelegramChannel : NotificationChannelHostedBase<TelegramChannelConf
 
     private TelegramBotClient? _botClient;
     private string? _token;
+    private string? _botApiUrl;
     private DateTime _lastMessage;
 
     public TelegramChannel(
@@ -47,11 +48,11 @@ public class TelegramChannel : NotificationChannelHostedBase<TelegramChannelConf
     protected override int MaxAttemptCount => 1;
 
     /// <summary>
-    /// The client is rebuilt only when the token changes. The field is cleared before Close, and
+    /// The client is rebuilt only when the token or the Bot API address changes. The field is cleared before Close, and
     /// Close errors are ignored, so a failing close still leads to a new client.
     /// </summary>
     protected override async ValueTask<bool> OnInitAsync(CancellationToken ct) {
-        if (_token != Config.BotToken) {
+        if (_token != Config.BotToken || _botApiUrl != Config.BotApiUrl) {
             if (_botClient != null) {
                 await ThrottleAsync(ct);
                 var client = _botClient;
@@ -66,8 +67,10 @@ public class TelegramChannel : NotificationChannelHostedBase<TelegramChannelConf
                 client = null;
             }
 
-            _botClient = new TelegramBotClient(Config.BotToken);
+            _botClient = new TelegramBotClient(new TelegramBotClientOptions(Config.BotToken,
+                string.IsNullOrWhiteSpace(Config.BotApiUrl) ? null : Config.BotApiUrl));
             _token = Config.BotToken;
+            _botApiUrl = Config.BotApiUrl;
         }
 
         // Runs on every init so changes to GroupId and DontRepeatInterval reach the shared group

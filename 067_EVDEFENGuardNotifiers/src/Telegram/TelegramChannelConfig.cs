@@ -18,6 +18,11 @@ public class TelegramChannelConfig : NotificationChannelConfigBase {
     public string? GroupId { get; set; }
 
     /// <summary>
+    /// Bot API server address (e.g. http://127.0.0.1:8081); blank means Telegram's own api.telegram.org.
+    /// </summary>
+    public string? BotApiUrl { get; set; }
+
+    /// <summary>
     /// Defaults: a five-minute repeat interval, an ErrorMinor|Critical filter, and placeholder
     /// token and group id.
     /// </summary>
@@ -46,6 +51,11 @@ public class TelegramChannelConfig : NotificationChannelConfigBase {
             changed?.Add(nameof(GroupId), value);
         }
 
+        if (extraData.TryGetValue(nameof(BotApiUrl), out value) && BotApiUrl != value) {
+            BotApiUrl = value;
+            changed?.Add(nameof(BotApiUrl), value);
+        }
+
         return true;
     }
 
@@ -55,6 +65,7 @@ public class TelegramChannelConfig : NotificationChannelConfigBase {
         // A null GroupId is written as an empty string, so it reads back as "" rather than null.
         // EnsureGroupNotification treats both as blank.
         rv.UpdateOrAdd(nameof(GroupId), GroupId ?? string.Empty);
+        rv.UpdateOrAdd(nameof(BotApiUrl), BotApiUrl ?? string.Empty);
         return rv;
     }
 

@@ -347,7 +347,7 @@ namespace EVDEFEN.Travel.DataFabric
             // Bans that a restriction for this EMD requires are dropped, so a required PCC is
             // never stored as banned.
             gdsEmd.PccBans = forbiddenPccs
-                .Where(p => context.GdsRestrictions?.Any(r => r.GdsEmdId == gdsEmd.Id && r.RestrictPCC == p) != true)
+                .Where(p => context.GdsRestrictions?.Any(r => r.ObjectId == gdsEmd.Id && r.RequiredPcc == p) != true)
                 .ToArray();
             // The list is always reassigned but only saved when it is non-empty, so a list that
             // has been cleared is not written here.

@@ -25,7 +25,7 @@ public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
 			HistorySnapshot lastStableSnapshot = HistorySnapshot.GetLastStableSnapshot(context, history);
 			if (lastStableSnapshot?.Segments == null)
 			{
-				GdsBackendBase.Logger.Debug("UpdateBookRoutesAsync: Cannot GetLastStableSnapshot for {Pnr}", book.PNR);
+				Log.ForContext<GdsBackendBase>().Debug("UpdateBookRoutesAsync: Cannot GetLastStableSnapshot for {Pnr}", book.PNR);
 			}
 			gdsSegmentArray = lastStableSnapshot?.Segments?.ToArray<IFlightSegment>();
 		}
@@ -79,8 +79,8 @@ public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
 		// This logs at Fatal only when segments and history existed but still gave no departure.
 		if (string.IsNullOrWhiteSpace(book.DepartureCode) && gdsSegmentArray != null && gdsSegmentArray.Length != 0 && history != null)
 		{
-			GdsBackendBase.Logger.Fatal("UpdateBookRoutesAsync:\nroute: {Route}\nsegments:\n\t{Segments}", rd?.ToString() ?? " is null", string.Join("\r\n\t", gdsSegmentArray.Select((IFlightSegment s) => s.ToHumanString(false))));
+			Log.ForContext<GdsBackendBase>().Fatal("UpdateBookRoutesAsync:\nroute: {Route}\nsegments:\n\t{Segments}", rd?.ToString() ?? " is null", string.Join("\r\n\t", gdsSegmentArray.Select((IFlightSegment s) => s.ToHumanString(false))));
 		}
-		GdsBackendBase.Logger.Debug("UpdateBookRoutesAsync: Calculated reservation {Pnr} route points:\nHasHistory: {HasHistory}\nDeparture: {DepartureCode}\nDestination: {DestinationCode}\nReturn from point: {ReturnPlaceCode}\nEnd route: {EndRouteCode}\nRoute: {Route}", new object[7] { book.PNR, history != null, book.DepartureCode, book.DestinationCode, book.ReturnPlaceCode, book.EndRouteCode, book.Route });
+		Log.ForContext<GdsBackendBase>().Debug("UpdateBookRoutesAsync: Calculated reservation {Pnr} route points:\nHasHistory: {HasHistory}\nDeparture: {DepartureCode}\nDestination: {DestinationCode}\nReturn from point: {ReturnPlaceCode}\nEnd route: {EndRouteCode}\nRoute: {Route}", new object[7] { book.PNR, history != null, book.DepartureCode, book.DestinationCode, book.ReturnPlaceCode, book.EndRouteCode, book.Route });
 	}
 }

@@ -123,4 +123,16 @@ public abstract partial class GdsBackendBase
             return DateTime.MinValue;
         return lastCheckUtc.Date.AddDays(1);
     }
+
+    /// <summary>
+    /// The route (start, destination, return point, one way or not...) that the booking's flight
+    /// segments make; null without segments. The booking names the route in the log.
+    /// </summary>
+    public static async Task<RouteDescriptor> BuildRouteDescriptorAsync(DataContext context, GdsBooking book, IFlightSegment[] segments, CancellationToken ct)
+    {
+        var route = await RouteDescriptor.CalculateAsync(context, segments, ct).ConfigureAwait(false);
+        if (route == null && segments?.Length > 0)
+            Serilog.Log.ForContext<GdsBackendBase>().Debug("BuildRouteDescriptorAsync: no route for {Pnr} from {Count} segment(s)", book?.PNR, segments.Length);
+        return route;
+    }
 }

@@ -255,6 +255,24 @@ namespace EVDEFEN.Travel.DataFabric
 				: JsonConvert.DeserializeObject<GdsOptionalServiceCoupon[]>(value);
 		}
 
+		[DbBackendColumn("PccBan", Order = 39)]
+		[JsonIgnore]
+		protected string PccBanString { get; set; }
+
+		/// <summary>
+		/// The offices in which the EMD cannot be read (the GDS forbids it there), so they are not
+		/// tried again; kept like the tickets' bans.
+		/// </summary>
+		public string[] PccBans
+		{
+			get => string.IsNullOrWhiteSpace(PccBanString)
+				? Array.Empty<string>()
+				: PccBanString.Split(',', StringSplitOptions.RemoveEmptyEntries);
+			set => PccBanString = value is { Length: > 0 }
+				? string.Join(",", value.Where(x => !string.IsNullOrWhiteSpace(x)).Distinct())
+				: null;
+		}
+
 		/// <summary>
 		/// The passenger of the first passenger reference; null without one.
 		/// </summary>

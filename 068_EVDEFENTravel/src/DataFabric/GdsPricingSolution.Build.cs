@@ -409,7 +409,7 @@ namespace EVDEFEN.Travel.DataFabric
                 var paxTypes = unpriced.GroupBy(x => x.PaxType ?? "ADT")
                     .Select(g => new GdsPricingPaxType(g.Key, g.Select(x => x.PaxIndex)))
                     .ToArray();
-                var pricing = NewPlainPricing(pcc, segments.Select(s => new FlightSegmentDescriptor(s)).ToArray(), paxTypes, currency,
+                var pricing = NewPlainPricing(pcc ?? pqs.FirstOrDefault()?.PCC ?? book.CreationPcc, segments.Select(s => new FlightSegmentDescriptor(s)).ToArray(), paxTypes, currency,
                     enforcedFareType ?? fareType);
                 pricing.CreationSource = "Booking";
                 result.Add(pricing);

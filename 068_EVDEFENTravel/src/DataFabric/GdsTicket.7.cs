@@ -275,7 +275,7 @@ public partial class GdsTicket :
                                 emdNo == null 
                                 ? "Ticket is eligible for VOID. Calculated according to the office VOID period settings." 
                                 : "EMD is eligible for VOID. Calculated according to the office VOID period settings.",
-                            usedCalendar: GetUsedCalendar(calendar),
+                            usedCalendar: GetUsedCalendarType(calendar),
                             issueOfficeVoidPeriod: issuingOffice.VoidPeriod,
                             officeMasterDataId: issuingOffice.OfficeId,
                             officeIssueLocalTime: officeCurrentLocalTime,
@@ -294,7 +294,7 @@ public partial class GdsTicket :
                             minVoidDate: minVoidDate,
                             documentNoVoidDate: documentMinVoidDate,
                             minVoidDateReasonFailure: nonVoidableReasonTemp,
-                            usedCalendar: GetUsedCalendar(calendar),
+                            usedCalendar: GetUsedCalendarType(calendar),
                             issueOfficeVoidPeriod: issuingOffice.VoidPeriod,
                             officeMasterDataId: issuingOffice.OfficeId,
                             officeIssueLocalTime: officeCurrentLocalTime,
@@ -316,7 +316,7 @@ public partial class GdsTicket :
                             minVoidDate: minVoidDate,
                             documentNoVoidDate: documentMinVoidDate,
                             minVoidDateReasonFailure: "The VOID period has expired. Calculated according to the office VOID period settings.",
-                            usedCalendar: GetUsedCalendar(calendar),
+                            usedCalendar: GetUsedCalendarType(calendar),
                             issueOfficeVoidPeriod: issuingOffice.VoidPeriod,
                             officeMasterDataId: issuingOffice.OfficeId,
                             officeIssueLocalTime: officeCurrentLocalTime,
@@ -338,7 +338,7 @@ public partial class GdsTicket :
                             documentNoVoidDate: documentMinVoidDate,
                             minVoidDateReasonFailure: nonVoidableReasonTemp +
                                                       "\nAdditionally, the VOID period has expired. Calculated according to the office VOID period settings.",
-                            usedCalendar: GetUsedCalendar(calendar),
+                            usedCalendar: GetUsedCalendarType(calendar),
                             issueOfficeVoidPeriod: issuingOffice.VoidPeriod,
                             officeMasterDataId: issuingOffice.OfficeId,
                             officeIssueLocalTime: officeCurrentLocalTime,

@@ -546,7 +546,7 @@ namespace EVDEFEN.Travel.DataFabric
 		private string ProhibitFarePenaltyJson
 		{
 			get => ProhibitFarePenalty.ObjectToJson(JsonHelper.CompactSerializerSettings);
-			set => ProhibitFarePenalty = value.JsonToObject<ProhibitFarePenaltyDescriptor>(JsonHelper.CompactSerializerSettings);
+			set => ProhibitFarePenalty = JsonHelper.JsonToObject<ProhibitFarePenaltyDescriptor>(value, JsonHelper.CompactSerializerSettings);
 		}
 
 		public ProhibitFarePenaltyDescriptor ProhibitFarePenalty { get; set; }
@@ -658,7 +658,7 @@ namespace EVDEFEN.Travel.DataFabric
 		public string AccompaniedByJson
 		{
 			get => AccompaniedBy.ObjectToJson(JsonHelper.CompactSerializerSettings);
-			set => AccompaniedBy = value.JsonToObject<CommandParserBase.PaxTypeCount>(JsonHelper.CompactSerializerSettings);
+			set => AccompaniedBy = JsonHelper.JsonToObject<CommandParserBase.PaxTypeCount>(value, JsonHelper.CompactSerializerSettings);
 		}
 
 		[DataMember]

@@ -106,7 +106,7 @@ namespace EVDEFEN.Travel.DataFabric
         public GdsTicketedValue(GdsTicketedValue value, IEnumerable<string> ticketNumbers, IEnumerable<string> paxIndexes)
             : this(value.GdsBookingId, ticketNumbers, value.IsActual, value.IsFromTicketInfo, value.Gds, value.PCC, value.PaxType, paxIndexes,
                 value.FlightSegmentValuedDescriptors, value.PricingFareType, value.Commission, value.AccountCodes, value.ForceAccountCodesUse,
-                value.CorporateCodes, value.ForceCorporateCodesUse, value.PlainFop, value.Card, value.CarrierCode, value.InflictedCarrier, value.Signature,
+                value.CorporateCodes, value.ForceCorporateCodesUse, null, null, value.CarrierCode, value.InflictedCarrier, value.Signature,
                 value.Created, value.CreatedUtc, value.BaseFare, value.EquivFare, value.Tax, value.Total, value.FeeTotal, value.CommissionValue,
                 value.ObFees, value.AlternativeTotal, value.CreationCommand, value.FareComponents ?? [], value.FareCalculation,
                 value.ProhibitUnbundledFareTypes, value.ProhibitNoBaggageFareTypes, value.ProhibitNonRefundableFareTypes,

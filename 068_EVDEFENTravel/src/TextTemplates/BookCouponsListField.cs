@@ -214,7 +214,7 @@ public class BookCouponsListField : TableVariable
 				// requested parameters, including numbers that match no column.
 				["0"] = (false, new List<TableCell>
 				{
-					new("<b>" + couponsGroup.TickNums + "</b>", 1, colOrder.Count(), TableCell.Algin.Center)
+					new("<b>" + couponsGroup.TickNums + "</b>", 1, colOrder.Count(), TableCell.Algin.Center, false)
 				})
 			};
 			ret.Add(row);
@@ -236,7 +236,7 @@ public class BookCouponsListField : TableVariable
 						}),
 						["0"] = (false, new List<TableCell>
 						{
-							new(GlobalStrings.BookCouponList_Surface, 1, colOrder.Count(), TableCell.Algin.Left)
+							new(GlobalStrings.BookCouponList_Surface, 1, colOrder.Count(), TableCell.Algin.Left, false)
 						})
 					};
 					ret.Add(arunkrow);

@@ -126,7 +126,7 @@ namespace EVDEFEN.Travel.TextTemplates
 							// The ticket-number row is stored under key "0" with a span equal to
 							// the count of numeric parameters, which also counts keys with no
 							// column.
-							["0"] = (false, new List<TableCell> { new TableCell("<b>" + couponsGroup.TickNums + "</b>", 1, colOrder.Count(), TableCell.Algin.Center) }),
+							["0"] = (false, new List<TableCell> { new TableCell("<b>" + couponsGroup.TickNums + "</b>", 1, colOrder.Count(), TableCell.Algin.Center, false) }),
 						};
 						ret.Add(row);
 						int i = 1;
@@ -141,7 +141,7 @@ namespace EVDEFEN.Travel.TextTemplates
 								// continues across surface segments, as in 1, 2 for an ARUNK
 								// followed by a flight.
 								["#"] = (false, new List<TableCell>{new TableCell("<small><i>"+i++ +"</i></small>", TableCell.Algin.Left,_columns["0"].Item3)}),
-								["0"] = (false, new List<TableCell> {new TableCell(GlobalStrings.BookCouponList_Surface, 1, colOrder.Count(), TableCell.Algin.Left)})
+								["0"] = (false, new List<TableCell> {new TableCell(GlobalStrings.BookCouponList_Surface, 1, colOrder.Count(), TableCell.Algin.Left, false)})
 								};
 
 							ret.Add(arunkrow);

@@ -127,7 +127,7 @@ namespace EVDEFEN.Travel.TextTemplates
 				if (groupsCount > 1)
 				{
 					var row = new Dictionary<string, (bool, List<TableCell>)> {
-								{ "0", (false, new List<TableCell> { new TableCell($"<b>{couponsGroup.EmdNums}</b>", 1, colOrder.Count(), TableCell.Algin.Center) }) }
+								{ "0", (false, new List<TableCell> { new TableCell($"<b>{couponsGroup.EmdNums}</b>", 1, colOrder.Count(), TableCell.Algin.Center, false) }) }
 							};
 					ret.Add(row);
 				}
@@ -142,7 +142,7 @@ namespace EVDEFEN.Travel.TextTemplates
 					{
 						var arunkrow = new Dictionary<string, (bool, List<TableCell>)> {
 									{ "#", (false, new List<TableCell> { new TableCell($"<small><i>{i}</i></small>", TableCell.Algin.Left, _columns["0"].Item3) }) },
-									{ "0", ( false, new List<TableCell> { new TableCell(EVDEFEN.I18n.GlobalStrings.BookCouponList_Surface, 1, colOrder.Count(), TableCell.Algin.Left) } ) }
+									{ "0", ( false, new List<TableCell> { new TableCell(EVDEFEN.I18n.GlobalStrings.BookCouponList_Surface, 1, colOrder.Count(), TableCell.Algin.Left, false) } ) }
 								};
 						ret.Add(arunkrow);
 						i++;

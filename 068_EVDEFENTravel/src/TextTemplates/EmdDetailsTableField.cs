@@ -38,7 +38,7 @@ namespace EVDEFEN.Travel.TextTemplates
             { "2", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("Date", (context, booking, pax, emds, i, lines) => {
                 return new List<TableVariable.TableCell>
                 {
-                    new TableVariable.TableCell(emds.Key.DepartureDateTime <= new DateTime(2000, 1, 1) ? "" : emds.Key.DepartureDateTime.ToCCShortDateString(), lines, TableVariable.TableCell.Algin.Left, autoWrap: true)
+                    new TableVariable.TableCell(emds.Key.DepartureDateTime <= new DateTime(2000, 1, 1) ? "" : emds.Key.DepartureDateTime.ToCCShortDateString(), lines, TableVariable.TableCell.Algin.Left, false)
                 }; }, null, null)},
 
             { "3", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("Route", (context, booking, pax, emds, i, lines) => {
@@ -52,7 +52,7 @@ namespace EVDEFEN.Travel.TextTemplates
 
                 return new List<TableVariable.TableCell>
                 {
-                    new TableVariable.TableCell($"{depPlace?.GetTranslatedName(context) ?? depCity.GetTranslatedName(context)} - {arrPlace?.GetTranslatedName(context) ?? arrCity.GetTranslatedName(context)}", lines, TableVariable.TableCell.Algin.Left, autoWrap: true)
+                    new TableVariable.TableCell($"{depPlace?.GetTranslatedName(context) ?? depCity.GetTranslatedName(context)} - {arrPlace?.GetTranslatedName(context) ?? arrCity.GetTranslatedName(context)}", lines, TableVariable.TableCell.Algin.Left, false)
                 }; }, null, null)},
 
             { "4", new Tuple<string, GetFlightSegmentValueDelegate, string, ShowColumnDelegate>("Passenger", (context, booking, pax, emds, i, lines) => {
@@ -86,7 +86,7 @@ namespace EVDEFEN.Travel.TextTemplates
 
                 foreach (var group in grouped)
                 {
-                    ret.Add(new TableVariable.TableCell(group.Key, group.Count(), TableVariable.TableCell.Algin.Left, autoWrap: true));
+                    ret.Add(new TableVariable.TableCell(group.Key, group.Count(), TableVariable.TableCell.Algin.Left, false));
                 }
                 return ret;
             }, null, null)},
@@ -101,7 +101,7 @@ namespace EVDEFEN.Travel.TextTemplates
                 
                 foreach (var item in serviceNames)
                 {
-                    ret.Add(new TableVariable.TableCell( item, alignment: TableVariable.TableCell.Algin.Left, autoWrap: true));
+                    ret.Add(new TableVariable.TableCell( item, TableVariable.TableCell.Algin.Left, false));
                 }
                 return ret; }, null, null)},
 
@@ -113,7 +113,7 @@ namespace EVDEFEN.Travel.TextTemplates
                 
                 foreach (var item in serviceEMDs)
                 {
-                    ret.Add(new TableVariable.TableCell(item, alignment: TableVariable.TableCell.Algin.Left, autoWrap: true));
+                    ret.Add(new TableVariable.TableCell(item, TableVariable.TableCell.Algin.Left, false));
                 }
                 return ret; }, null, null)},
 
@@ -128,7 +128,7 @@ namespace EVDEFEN.Travel.TextTemplates
 
                 foreach (var item in notes)
                 {
-                    ret.Add(new TableVariable.TableCell(item, alignment: TableVariable.TableCell.Algin.Left, autoWrap: true));
+                    ret.Add(new TableVariable.TableCell(item, TableVariable.TableCell.Algin.Left, false));
                 }
                 return ret; }, null, null)},
         };

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
 
 namespace BelbeRix.Web
 {
@@ -69,6 +73,53 @@ namespace BelbeRix.Web
         {
             var clone = "Copy of " + name;
             return clone.Length <= maxLength ? clone : clone.Substring(0, maxLength);
+        }
+
+        /// <summary>
+        /// Plain text as HTML that keeps its line breaks and spacing: the text is HTML-encoded,
+        /// every token of the colour lists that apply to textType (ApplyToSchemeRunHistory for
+        /// scheme run history, ApplyToFareRules for the rule texts) is shown in its colour (matched
+        /// ignoring case, longer tokens first), and the whole is wrapped in a pre-wrap span. Null
+        /// gives null.
+        /// </summary>
+        public static string GetPreformattedHtml(this string text, ColoredTextType textType = ColoredTextType.SchemeRunHistory, List<ColoredStringList> rulesType = null)
+        {
+            if (text == null)
+                return null;
+
+            var colors = new List<(string Token, string Color)>();
+            foreach (var rule in rulesType ?? new List<ColoredStringList>())
+            {
+                if (rule?.Tokens == null || string.IsNullOrWhiteSpace(rule.Color))
+                    continue;
+                var applies = textType == ColoredTextType.SchemeRunHistory ? rule.ApplyToSchemeRunHistory : rule.ApplyToFareRules;
+                if (!applies)
+                    continue;
+                colors.AddRange(rule.Tokens.Where(x => !string.IsNullOrEmpty(x)).Select(x => (x, rule.Color)));
+            }
+
+            var sb = new System.Text.StringBuilder();
+            if (colors.Count == 0)
+            {
+                sb.Append(WebUtility.HtmlEncode(text));
+            }
+            else
+            {
+                var pattern = string.Join("|", colors.Select(x => x.Token).Distinct(StringComparer.OrdinalIgnoreCase)
+                    .OrderByDescending(x => x.Length).Select(Regex.Escape));
+                var position = 0;
+                foreach (Match match in Regex.Matches(text, pattern, RegexOptions.IgnoreCase))
+                {
+                    sb.Append(WebUtility.HtmlEncode(text.Substring(position, match.Index - position)));
+                    var color = colors.First(x => string.Equals(x.Token, match.Value, StringComparison.OrdinalIgnoreCase)).Color;
+                    sb.Append("<span style=\"color:").Append(WebUtility.HtmlEncode(color)).Append("\">")
+                        .Append(WebUtility.HtmlEncode(match.Value)).Append("</span>");
+                    position = match.Index + match.Length;
+                }
+                sb.Append(WebUtility.HtmlEncode(text.Substring(position)));
+            }
+
+            return "<span style=\"white-space:pre-wrap\">" + sb.Replace("\r\n", "\n").Replace("\n", "<br/>") + "</span>";
         }
     }
 }

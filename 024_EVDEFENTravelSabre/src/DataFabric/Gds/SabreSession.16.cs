@@ -78,7 +78,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         /// <summary>
         /// Token of the signed-in host session; kept in the session data so it survives a restore.
         /// </summary>
-        private string BinarySecurityToken
+        internal string BinarySecurityToken
         {
             get => MySessionData?.BinarySecurityToken;
             set { if (MySessionData != null) MySessionData.BinarySecurityToken = value; }

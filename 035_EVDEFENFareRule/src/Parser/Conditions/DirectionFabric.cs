@@ -32,7 +32,7 @@ public class DirectionFabric : IConditionFabric
                         [token],
                         new GeoDirectionCondition(
                             GeoDirectionEnum.FromTo,
-                            token.Parts.Select(y => y.GeoObject).ToArray()))));
+                            token.Parts.Select(y => y.GeoObject).ToArray(), null))));
         
         DirectionBetweenMetaToken[] directionBetweenMetaTokens =
             sentence.GetUnusedTokens<DirectionBetweenMetaToken>();
@@ -56,7 +56,7 @@ public class DirectionFabric : IConditionFabric
                     [token],
                     new GeoDirectionCondition(
                         GeoDirectionEnum.From,
-                        token.Parts.Select(y => y.GeoObject).ToArray()))));
+                        token.Parts.Select(y => y.GeoObject).ToArray(), null))));
 
         DirectionToMetaToken[] directionToMetaTokens =
             sentence.GetUnusedTokens<DirectionToMetaToken>();

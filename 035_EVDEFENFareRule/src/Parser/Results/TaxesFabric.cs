@@ -27,12 +27,12 @@ public class TaxesFabric : ResultFabricBase
             textBlock: textBlock,
             sentence: sentence,
             results: results,
-            builder: CollectRefundable);
+            resultBuilder: CollectRefundable);
         TryCollectResults<NonRefundedTaxesToken>(
             textBlock: textBlock,
             sentence: sentence,
             results: results,
-            builder: CollectNonRefundable);
+            resultBuilder: CollectNonRefundable);
         
         return results.ToArray();
     }
@@ -105,11 +105,11 @@ public class TaxesFabric : ResultFabricBase
         return
         [
             new LinkedResult(sentence.Id, tokens, new RefundableTaxes(
-                context: ruleContext | RuleContextEnum.Taxes,
+                ruleContext: ruleContext | RuleContextEnum.Taxes,
                 taxes: compensations,
                 exceptTaxes: exceptCompensations,
                 ticketCase: ticketCase,
-                penaltySelection: penalty))
+                selectionLogic: penalty))
         ];
     }
     
@@ -174,11 +174,11 @@ public class TaxesFabric : ResultFabricBase
         return
         [
             new LinkedResult(sentence.Id, tokens, new NonRefundableTaxes(
-                context: ruleContext | RuleContextEnum.Taxes,
+                ruleContext: ruleContext | RuleContextEnum.Taxes,
                 taxes: compensations,
                 exceptTaxes: exceptCompensations,
                 ticketCase: ticketCase,
-                penaltySelection: penalty))
+                selectionLogic: penalty))
         ];
     }
 }

@@ -47,7 +47,7 @@ public class WaiverFabric : ResultFabricBase
                 sentence.Id,
                 tokens,
                 new FreeChanges(
-                    context: ruleContext,
+                    ruleContext: ruleContext,
                     changeType: ChangeTypeEnum.Unknown));
             linked.Conditions.AddRange(conditions);
             foreach (var condition in conditions)

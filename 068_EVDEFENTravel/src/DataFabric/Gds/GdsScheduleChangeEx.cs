@@ -86,13 +86,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
         [JsonIgnore]
         [DbBackendColumn("OldSegments", Order = 6)]
-        public string OldSegmentsJson { get => OldSegments.ObjectToJson(JsonHelper.CompactSerializerSettings); set => OldSegments = value.JsonToObject<GdsTinyFlightSegment[]>(JsonHelper.CompactSerializerSettings) ?? Array.Empty<GdsTinyFlightSegment>(); }
+        public string OldSegmentsJson { get => OldSegments.ObjectToJson(JsonHelper.CompactSerializerSettings); set => OldSegments = JsonHelper.JsonToObject<GdsTinyFlightSegment[]>(value, JsonHelper.CompactSerializerSettings) ?? Array.Empty<GdsTinyFlightSegment>(); }
         [DataMember]
         public GdsTinyFlightSegment[] OldSegments { get; private set; }
 
         [JsonIgnore]
         [DbBackendColumn("NewSegments", Order = 6)]
-        public string NewSegmentsJson { get => NewSegments.ObjectToJson(JsonHelper.CompactSerializerSettings); set => NewSegments = value.JsonToObject<GdsTinyFlightSegment[]>(JsonHelper.CompactSerializerSettings) ?? Array.Empty<GdsTinyFlightSegment>(); }
+        public string NewSegmentsJson { get => NewSegments.ObjectToJson(JsonHelper.CompactSerializerSettings); set => NewSegments = JsonHelper.JsonToObject<GdsTinyFlightSegment[]>(value, JsonHelper.CompactSerializerSettings) ?? Array.Empty<GdsTinyFlightSegment>(); }
         [DataMember]
         public GdsTinyFlightSegment[] NewSegments { get; private set; }
 

@@ -84,10 +84,10 @@ namespace EVDEFEN.Travel.Processor.Actions
 							default(CommissionCalculationEnum);
 						var commissionFns = order switch
 						{
-							CommissionCalculationEnum.Default => new Func<Task<string>>[] { () => TryGetCommissionFromStoredFare(pq, context, ct), () => TryGetCommissionFromModule(context, ct) },
-							CommissionCalculationEnum.Step_StoredFare_Module => new Func<Task<string>>[] { () => TryGetCommissionFromStoredFare(pq, context, ct), () => TryGetCommissionFromModule(context, ct) },
+							CommissionCalculationEnum.Default => new Func<Task<string>>[] { () => TryGetCommissionFromStoredFare(pq, context, ct), () => TryGetCommissionFromModule(context, workItem, book, pq, ticketPcc, ct) },
+							CommissionCalculationEnum.Step_StoredFare_Module => new Func<Task<string>>[] { () => TryGetCommissionFromStoredFare(pq, context, ct), () => TryGetCommissionFromModule(context, workItem, book, pq, ticketPcc, ct) },
 							CommissionCalculationEnum.Step_StoredFare => new Func<Task<string>>[] { () => TryGetCommissionFromStoredFare(pq, context, ct) },
-							CommissionCalculationEnum.Step_Module => new Func<Task<string>>[] { () => TryGetCommissionFromModule(context, ct) },
+							CommissionCalculationEnum.Step_Module => new Func<Task<string>>[] { () => TryGetCommissionFromModule(context, workItem, book, pq, ticketPcc, ct) },
 							CommissionCalculationEnum.Step => Array.Empty<Func<Task<string>>>(),
 							_ => throw new ArgumentOutOfRangeException()
 						};

@@ -211,7 +211,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
                 // An office counts only when it returned results and every result has no ext
                 // error. A partly failed pricing is ignored.
-                if (pricingResults != null && pricingResults.Length > 0 && pricingResults.All(x => x.ExtError == GdsExtErrorEnum.NoError))
+                if (pricingResults != null && pricingResults.Length > 0 && pricingResults.All(x => x.ExtError == GdsErrorEnum.NoSpecificError))
                 {
                     var total = pricingResults.Sum(x => x.Prices?.Sum(y => y.GrandTotal(context, operationalCurrency)) ?? MoneyValue.Empty);
                     // Zero totals are skipped. The strict comparison keeps the earlier office in

@@ -78,7 +78,7 @@ namespace EVDEFEN.Travel.Processor.WF
 				case GdsEnum.NDC1F:
 					return TelvoniaSettings.GdsDryRunTelvoniaNDC1F;
 				case GdsEnum.GalileoNDC:
-					return GalileoNDCSettings.GdsDryRunGalileoNDC;
+					return BrivoLio.Settings.TravelportJsonAirSettings.GdsDryRunTPJsonAir;
 				default:
 					return false;
 			}

@@ -411,7 +411,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
 			// Only a fixed operational PCC is accepted, because the currency and office are
 			// resolved from that single PCC.
-			if (OperationalPccSelector != OperationalPccSelector.Fixed)
+			if (OperationalPccSelector != OperationalPccSelectorEnum.Fixed)
 			{
 				Error?.AddError("This type of scheme support fixed OperationalPcc only.");
 			}
@@ -464,7 +464,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			// or instance PCC.
 			operationalPcc = book.OpenPcc;
 
-			context.SetGdsRestriction(book.Id, schemeType.GdsType, operationalPcc, false);
+			context.SetGdsRestriction(book.Id, schemeType.GdsType, operationalPcc, false, false);
 
 			var creationResult = await GdsSession.GetOrCreateOpenedSessionAsync(context,
 				book.GdsType,

@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.Processor.WF
                                              "which is not checked by any of the conditions in the schema." +
                                              "<br>Please add a condition that checks for the ticketing request before the step Issue Ticket.");
                 if (_deleteWarningOnTicketTagCheck != null)
-                    traceCheckData.AddCallbacks(this, new[] { typeof(ConditionsStep) }, CheckTicketTag);
+                    traceCheckData.AddCallbacks(this, new[] { typeof(ConditionsStep) }, CheckTicketTag, null);
             }
         }
 

@@ -298,7 +298,7 @@ namespace EVDEFEN.Travel.TextTemplates.Json
                     CommissionValue = pq.CommissionValue;
                 // A commission amount without currency takes the base fare currency.
                 if (CommissionValue != null && string.IsNullOrWhiteSpace(CommissionValue.Currency))
-                    CommissionValue.Currency = BaseFare?.Currency;
+                    CommissionValue = new MoneyValue(CommissionValue.Amount, BaseFare?.Currency);
                 Commission = pq.Commission;
                 // A percentage commission such as "5%" is applied to the equivalent fare, or the
                 // base fare when that is missing; e.g. 5 on 400 gives 2000 / 100 = 20.
@@ -320,7 +320,7 @@ namespace EVDEFEN.Travel.TextTemplates.Json
                 }
 
                 if (Tax != null && string.IsNullOrWhiteSpace(Tax.Currency))
-                    Tax.Currency = EquivFare?.Currency ?? BaseFare?.Currency;
+                    Tax = new MoneyValue(Tax.Amount, EquivFare?.Currency ?? BaseFare?.Currency);
 
                 // Published wins over private; Private, BT and IT all report as "Private";
                 // anything else is reported by its enum name.
@@ -397,7 +397,7 @@ namespace EVDEFEN.Travel.TextTemplates.Json
                 if ((CommissionValue?.IsZero ?? true) && tkt?.CommissionAmount?.IsZero == false)
                     CommissionValue = tkt?.CommissionAmount;
                 if (CommissionValue != null && string.IsNullOrWhiteSpace(CommissionValue.Currency))
-                    CommissionValue.Currency = BaseFare?.Currency;
+                    CommissionValue = new MoneyValue(CommissionValue.Amount, BaseFare?.Currency);
                 if (string.IsNullOrWhiteSpace(Commission) && !string.IsNullOrWhiteSpace(tkt?.CommissionRate))
                     Commission = tkt?.CommissionRate;
             }

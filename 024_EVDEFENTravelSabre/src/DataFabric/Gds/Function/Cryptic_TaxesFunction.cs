@@ -89,7 +89,7 @@ public partial class Cryptic_TaxesFunction : SabreCommandFunction
 		var result = await CallAsync(context, ct).ConfigureAwait(false);
 		if (result == null)
 		{
-			_logger.Warning($"{nameof(Cryptic_GetTaxInfoFunction)}.Sabre. No tax info");
+			_logger.Warning($"{nameof(Cryptic_TaxesFunction)}.Sabre. No tax info");
 			return null;
 		}
 
@@ -180,7 +180,7 @@ public partial class Cryptic_TaxesFunction : SabreCommandFunction
 		var result = await CallAsync(context, ct).ConfigureAwait(false);
 		if (result == null)
 		{
-			_logger.Warning($"{nameof(Cryptic_GetTaxInfoFunction)}.Sabre. No tax list");
+			_logger.Warning($"{nameof(Cryptic_TaxesFunction)}.Sabre. No tax list");
 			return null;
 		}
 
@@ -199,7 +199,7 @@ public partial class Cryptic_TaxesFunction : SabreCommandFunction
 		var result = await CallAsync(context, ct).ConfigureAwait(false);
 		if (result == null)
 		{
-			_logger.Warning($"{nameof(Cryptic_GetTaxInfoFunction)}.Sabre. No tax info in TX1");
+			_logger.Warning($"{nameof(Cryptic_TaxesFunction)}.Sabre. No tax info in TX1");
 			return null;
 		}
 
@@ -212,7 +212,7 @@ public partial class Cryptic_TaxesFunction : SabreCommandFunction
 		result = await CallAsync(context, ct).ConfigureAwait(false);
 		if (result == null)
 		{
-			_logger.Warning($"{nameof(Cryptic_GetTaxInfoFunction)}.Sabre. No tax info in TX");
+			_logger.Warning($"{nameof(Cryptic_TaxesFunction)}.Sabre. No tax info in TX");
 			return null;
 		}
 

@@ -146,7 +146,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
             // An empty or null subject list means "FULL"; waiting for price quotes is enabled only
             // for full reads, since narrower reads may not include pricing.
             if (_subjectAreas.Count == 0) _subjectAreas.Add("FULL");
-            _waitForPq             = SabreGdsSession.AwaitedResults.HasFlag(SabreAwaitedResultsEnum.PriceQuotes);
+            _waitForPq             = SabreGdsSession.AwaitedResults.HasFlag(AwaitedResultsEnum.StoredPq);
             if (_waitForPq && !_subjectAreas.Contains("FULL"))
                 _waitForPq = false;
 
@@ -169,7 +169,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
             _pnr = pnr;
             _subjectAreas = subjectAreas ?? new List<string>();
             if (_subjectAreas.Count == 0) _subjectAreas.Add("FULL");
-            _waitForPq             = SabreGdsSession.AwaitedResults.HasFlag(SabreAwaitedResultsEnum.PriceQuotes);
+            _waitForPq             = SabreGdsSession.AwaitedResults.HasFlag(AwaitedResultsEnum.StoredPq);
             if (_waitForPq && !_subjectAreas.Contains("FULL"))
                 _waitForPq = false;
             if (context.FunctionContext != null)
@@ -193,7 +193,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
             _pnr = null;
             _subjectAreas = subjectAreas ?? new List<string>();
             if (_subjectAreas.Count == 0) _subjectAreas.Add("FULL");
-            _waitForPq             = SabreGdsSession.AwaitedResults.HasFlag(SabreAwaitedResultsEnum.PriceQuotes);
+            _waitForPq             = SabreGdsSession.AwaitedResults.HasFlag(AwaitedResultsEnum.StoredPq);
             if (_waitForPq && !_subjectAreas.Contains("FULL"))
                 _waitForPq = false;
             if (context.FunctionContext != null)
@@ -214,7 +214,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
             _pnr = null;
             _subjectAreas = subjectAreas ?? new List<string>();
             if (_subjectAreas.Count == 0) _subjectAreas.Add("FULL");
-            _waitForPq             = SabreGdsSession.AwaitedResults.HasFlag(SabreAwaitedResultsEnum.PriceQuotes);
+            _waitForPq             = SabreGdsSession.AwaitedResults.HasFlag(AwaitedResultsEnum.StoredPq);
             if (_waitForPq && !_subjectAreas.Contains("FULL"))
                 _waitForPq = false;
             if (context.FunctionContext != null)

@@ -40,7 +40,7 @@ public class HistoryItemHasBrokenHistory : HistoryItemBase
             new Data
             {
                 History = new ItineraryHistoryVisualizer(itineraryHistory),
-                Results = CouponSegmentCompareResultVisualizer.Create(withMissedSegments, withAllCoupons: false, withAllSegments: true),
+                Results = CouponSegmentCompareResultVisualizer.Create(withMissedSegments, false, true),
                 ReReadHistoryPause = reReadHistoryPause
             }, ct);
     }

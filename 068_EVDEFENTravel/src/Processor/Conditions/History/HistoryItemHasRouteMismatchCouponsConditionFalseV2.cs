@@ -51,8 +51,8 @@ public class HistoryItemHasRouteMismatchCouponsConditionFalseV2 : HistoryItemCon
         {
           ConditionId = condition.Id,
           ComparedParameters = condition.ComparedParameters,
-          Results = CouponSegmentCompareResultVisualizer.Create(results, includeSnapshotUsed: true,
-            formatForHtml: false)
+          Results = CouponSegmentCompareResultVisualizer.Create(results, true,
+            false)
         }, ct);
     }
 
@@ -138,7 +138,7 @@ public class HistoryItemHasRouteMismatchCouponsConditionFalseV2 : HistoryItemCon
       // An empty paragraph separates the parameter list from the results in the HTML output.
       sb.Paragraph("");
 
-      data.Results.Print(sb, formatForHtml: true);
+      data.Results.Print(sb, 0, true);
 
       return sb.ToString();
     }

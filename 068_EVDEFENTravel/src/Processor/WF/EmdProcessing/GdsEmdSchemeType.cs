@@ -523,32 +523,32 @@ public class GdsEmdSchemeType : SchemeType
     {
         if ((actionStep is SendEmailActionStep)
             && BackofficeAppConnector.Default != null
-            && Settings.EmailSettings.CheckFromDomains)
+            && BrivoLio.Settings.EmailSettings.CheckFromDomains)
         {
             // The default sender host is cached in a static field for the life of the process, so
             // later changes to SendEmailFrom are not picked up. A malformed address throws from
             // the MailAddress constructor.
             if (_defaultFrom is null)
-                _defaultFrom = new MailAddress(Settings.EmailSettings.SendEmailFrom).Host;
+                _defaultFrom = new MailAddress(BrivoLio.Settings.EmailSettings.SendEmailFrom).Host;
             var emailDomains = new List<string> { _defaultFrom };
             string smtpServer;
             // Server 1 takes precedence over server 2, and the main server's domains are used only
             // when this e-mail type is listed for neither.
-            if (Settings.EmailSettings.SmtpEmailTypesServer1.Any(x => x == EmailType.ToString()))
+            if (BrivoLio.Settings.EmailSettings.SmtpEmailTypesServer1.Any(x => x == EmailType.ToString()))
             {
                 smtpServer = "1";
-                emailDomains.AddRange(Settings.EmailSettings.FromDomainsServer1);
+                emailDomains.AddRange(BrivoLio.Settings.EmailSettings.FromDomainsServer1);
             }
             else
-            if (Settings.EmailSettings.SmtpEmailTypesServer2.Any(x => x == EmailType.ToString()))
+            if (BrivoLio.Settings.EmailSettings.SmtpEmailTypesServer2.Any(x => x == EmailType.ToString()))
             {
                 smtpServer = "2";
-                emailDomains.AddRange(Settings.EmailSettings.FromDomainsServer2);
+                emailDomains.AddRange(BrivoLio.Settings.EmailSettings.FromDomainsServer2);
             }
             else
             {
                 smtpServer = "Main";
-                emailDomains.AddRange(Settings.EmailSettings.FromDomains);
+                emailDomains.AddRange(BrivoLio.Settings.EmailSettings.FromDomains);
             }
 
             // The brand search runs with the cache set to Refresh. The caller's hint is restored

@@ -295,7 +295,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
             context.SetGdsRestriction(schemeInstance.MainItemId, GdsType, schemeInstance.OperationalPcc ?? OperationalPcc, false, OperationalPccSelector == OperationalPccSelectorEnum.BackupByObjectPcc, AlternativeProcessingOffices);
             // The second restriction opens this GDS for any office, so related objects outside the
             // operational office can still be read.
-            context.SetGdsRestriction(GdsType, null, true); // Any office. 
+            context.SetGdsRestriction(GdsType, null, true, false); // Any office. 
             context.CacheUse |= CacheUseHint.UseInMemory; // For some objects.
             return Task.CompletedTask;
         }
@@ -507,29 +507,29 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
 
         protected override void OnCheckActionStep(DataContext context, ActionStep actionStep)
         {
-            if (actionStep is SendEmailActionStep && BackofficeAppConnector.Default != null && Settings.EmailSettings.CheckFromDomains)
+            if (actionStep is SendEmailActionStep && BackofficeAppConnector.Default != null && BrivoLio.Settings.EmailSettings.CheckFromDomains)
             {
                 // The default sender's domain is cached once per process. A change to
                 // SendEmailFrom is not seen until restart.
                 if (_defaultFrom == null)
-                    _defaultFrom = new System.Net.Mail.MailAddress(Settings.EmailSettings.SendEmailFrom).Host;
+                    _defaultFrom = new System.Net.Mail.MailAddress(BrivoLio.Settings.EmailSettings.SendEmailFrom).Host;
 
                 List<string> emailDomains = new List<string>(new[] { _defaultFrom});
                 string domain;
-                if (Settings.EmailSettings.SmtpEmailTypesServer1.Any(x => x == EmailType.ToString()))
+                if (BrivoLio.Settings.EmailSettings.SmtpEmailTypesServer1.Any(x => x == EmailType.ToString()))
                 {
                     domain = "1";
-                    emailDomains.AddRange(Settings.EmailSettings.FromDomainsServer1);
+                    emailDomains.AddRange(BrivoLio.Settings.EmailSettings.FromDomainsServer1);
                 }
-                else if (Settings.EmailSettings.SmtpEmailTypesServer2.Any(x => x == EmailType.ToString()))
+                else if (BrivoLio.Settings.EmailSettings.SmtpEmailTypesServer2.Any(x => x == EmailType.ToString()))
                 {
                     domain = "2";
-                    emailDomains.AddRange(Settings.EmailSettings.FromDomainsServer2);
+                    emailDomains.AddRange(BrivoLio.Settings.EmailSettings.FromDomainsServer2);
                 }
                 else
                 {
                     domain = "Main";
-                    emailDomains.AddRange(Settings.EmailSettings.FromDomains);
+                    emailDomains.AddRange(BrivoLio.Settings.EmailSettings.FromDomains);
                 }
 
                 var useHints = context.CacheUse;

@@ -1,0 +1,19 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace webservices.amadeus;
+
+[GeneratedCode("wsdl4core", "1.0.0.0")]
+[Serializable]
+[DebuggerStepThrough]
+[DesignerCategory("code")]
+[XmlType(TypeName = "StatusDetailsType", Namespace = "http://xml.amadeus.com/TMRCRR_11_1_1A")]
+[XmlRoot("StatusDetailsType", Namespace = "http://xml.amadeus.com/TMRCRR_11_1_1A", IsNullable = true)]
+public class StatusDetailsType16
+{
+    public string indicator;
+    public string action;
+}
