@@ -13,6 +13,6 @@ namespace webservices.amadeus
         public string originCurrency;
 
         /// <remarks/>
-        public decimal rate;
+        public string rate;
     }
 }

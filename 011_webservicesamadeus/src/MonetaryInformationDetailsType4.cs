@@ -11,5 +11,11 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public string typeQualifier;
+
+        /// <remarks/>
+        public string amount;
+
+        /// <remarks/>
+        public string currency;
     }
 }

@@ -11,6 +11,9 @@ namespace SoapWebServices.Telvonia.Ndc {
     public partial class AirShoppingRSOffersGroupAirlineOffersOfferFlightsOverviewFlightRef {
         
         [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREF")]
+        public string ODRef;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREF")]
         public string PriceClassRef;
         
         [System.Xml.Serialization.XmlTextAttribute(DataType="IDREFS")]

@@ -10,5 +10,9 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="CouponAgentType", Namespace="http://eltatra.com/flx/OrderViewRS")]
     [System.Xml.Serialization.XmlRootAttribute("CouponAgentType", Namespace="http://eltatra.com/flx/OrderViewRS", IsNullable=true)]
     public partial class CouponAgentType9 {
+        
+        public string Type;
+        
+        public CouponAgentTypeID9 ID;
     }
 }

@@ -10,5 +10,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="DatePeriodRepType", Namespace="http://eltatra.com/flx/OrderViewRS")]
     [System.Xml.Serialization.XmlRootAttribute("DatePeriodRepType", Namespace="http://eltatra.com/flx/OrderViewRS", IsNullable=true)]
     public partial class DatePeriodRepType9 {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime Effective;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool EffectiveSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime Expiration;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ExpirationSpecified;
     }
 }

@@ -9,5 +9,9 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="ServicePriceType", Namespace="http://eltatra.com/flx/OrderViewRS")]
     public partial class ServicePriceType9 {
+        
+        public CurrencyAmountOptType9 Total;
+        
+        public TaxDetailType10 Taxes;
     }
 }

@@ -250,7 +250,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 		{
 			var openAirWorkbenchOpenFunction = new AirWorkbenchOpenFunction(this);
 
-			var airWorkbenchOpenFunctionResult = await openAirWorkbenchOpenFunction.AirWorkbenchOpenAsync(context, orderID, GdsPCCs.CurrentNdcPCC).ConfigureAwait(false);
+			var airWorkbenchOpenFunctionResult = await openAirWorkbenchOpenFunction.AirWorkbenchOpenAsync(context, orderID, ct).ConfigureAwait(false);
 			// A null result means the open call failed; the last analyzed error message is
 			// reported.
 			if (airWorkbenchOpenFunctionResult == null)
@@ -269,7 +269,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 			string? workBenchId = airWorkbenchOpenFunctionResult.Answer?.ReservationResponse?.ResourceIdentifier;
 			var openAirWorkbenchSearchAncillaryFunction = new AirWorkbenchSearchAncillaryFunction(this);
 			// With no order owner given, the current NDC PCC is used as owner.
-			var airWorkbenchSearchAncillaryFunctionResult = await openAirWorkbenchSearchAncillaryFunction.AirWorkbenchSearchAncillaryAsync(context, workbenchId: workBenchId!, orderOwner: orderOwner ?? GdsPCCs.CurrentNdcPCC, ct);
+			var airWorkbenchSearchAncillaryFunctionResult = await openAirWorkbenchSearchAncillaryFunction.AirWorkbenchSearchAncillaryAsync(context, workbenchId: workBenchId!, orderOwner: orderOwner ?? CurrentPCC, ct);
 
 			if (airWorkbenchSearchAncillaryFunctionResult == null)
 			{

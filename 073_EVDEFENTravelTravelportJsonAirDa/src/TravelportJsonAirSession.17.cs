@@ -397,7 +397,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                 // Every exception ends here, including the PCC mismatch, a missing departure date,
                 // missing offers and failed service calls. It is only written to debug output, and
                 // the caller gets a plain NoBetter.
-                Debug.WriteLine(exc.GetAllMessages());
+                Debug.WriteLine(exc.FullMessage());
             }
             return FindBetterValueReturn.NoBetter();
         }

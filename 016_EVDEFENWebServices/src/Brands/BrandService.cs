@@ -142,7 +142,7 @@ namespace EVDEFEN.Web.Services.Brands
             // On update, the brand's own row is excluded so it can keep its name.
             if (idToExcept != 0) searchParameters.Add(new BackendParameter(nameof(Brand.BrandId), idToExcept.ToString(), BackendParameterCompareEnum.NEQ));
 
-            var brands = await ObjectFabric.SearchObjectsAsync<Brand>(searchParameters, context, wait: false, ct: ct).ConfigureAwait(false);
+            var brands = await ObjectFabric.SearchObjectsAsync<Brand>(searchParameters, context, ct: ct).ConfigureAwait(false);
 
             return brands.Count == 0;
         }
@@ -155,7 +155,7 @@ namespace EVDEFEN.Web.Services.Brands
                                        new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                                    };
 
-            var lastBrand = (await ObjectFabric.SearchObjectsAsync<Brand>(searchParameters, context, wait: false, ct: ct).ConfigureAwait(false))
+            var lastBrand = (await ObjectFabric.SearchObjectsAsync<Brand>(searchParameters, context, ct: ct).ConfigureAwait(false))
                     .FirstOrDefault();
 
             // With no brands the first place is 1; otherwise it is the highest place plus one,

@@ -256,7 +256,7 @@ public static class CarrierService
             CorporateCodeString = carrierDetails.CorporateCodeString,
             AltCarriersString = carrierDetails.AltCarriersString,
             OverrideIssuingCarrier = carrierDetails.OverrideIssuingCarrier,
-            AllowedCreditCards = carrierDetails.AllowedCreditCards.FlagToStrings(),
+            AllowedCreditCards = EnumHelper.FlagToStrings(carrierDetails.AllowedCreditCards),
             AllowReValidation = carrierDetails.AllowReValidation,
             AllowEvenExchange = carrierDetails.AllowEvenExchange,
             DisableEvenExchangeForMultiCarrier = carrierDetails.AllowEvenExchange && carrierDetails.DisableEvenExchangeForMultiCarrier,
@@ -462,7 +462,7 @@ public static class CarrierService
         var searchParams = new List<BackendParameter>();
         // The code is compared as given, without upper-casing, unlike the list lookups above.
         searchParams.Add(new BackendParameter("Code", code, BackendParameterCompareEnum.EQ));
-        var ids = ObjectFabric.SearchIds(typeof(Carrier), searchParams, dataContext);
+        var ids = ObjectFabric.SearchIds(typeof(Carrier), searchParams, dataContext, false);
         return ids is { Length: > 0 };
     }
 

@@ -58,7 +58,7 @@ namespace EVDEFEN.Web.Services.Eltatra
         {
             List<BackendParameter> listParam =
             [
-                new BackendParameter(paramCompare: BackendParameterCompareEnum.and, paramValue:
+                new BackendParameter(name: null, compareOp: BackendParameterCompareEnum.and, value:
                                      new List<BackendParameter>
                                      {
                                         new BackendParameter("GDS", GdsEnum.NDCTelvonia),
@@ -83,8 +83,8 @@ namespace EVDEFEN.Web.Services.Eltatra
             // Pages are 1-based: page 3 with a page size of 20 skips 40 rows.
             int offset = (page - 1) * pageSize;
             listParam.Add(new BackendParameter("BookDate", "DESC", BackendParameterCompareEnum.SortDesc));
-            listParam.Add(new BackendParameter(paramValue: offset, paramCompare: BackendParameterCompareEnum.SortParitialOffset));
-            listParam.Add(new BackendParameter(paramValue: pageSize, paramCompare: BackendParameterCompareEnum.SortPartialCount));
+            listParam.Add(new BackendParameter(name: null, value: offset, compareOp: BackendParameterCompareEnum.SortParitialOffset));
+            listParam.Add(new BackendParameter(name: null, value: pageSize, compareOp: BackendParameterCompareEnum.SortPartialCount));
 
             List<GdsBooking> all = await ObjectFabric.SearchObjectsAsync<GdsBooking>(listParam, context, false, ct).ConfigureAwait(false);
 

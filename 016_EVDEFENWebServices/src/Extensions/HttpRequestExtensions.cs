@@ -23,7 +23,7 @@ public static class HttpRequestExtensions
     {
         var ip = request
                      .GetHeaderValueAs<string>("X-Forwarded-For")
-                     .SplitCsv()
+                     .SplitToArray(',')
                      .FirstOrDefault();
 
         if (ip.IsNullOrWhiteSpace())

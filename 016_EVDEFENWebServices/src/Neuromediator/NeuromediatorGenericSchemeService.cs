@@ -50,7 +50,7 @@ namespace EVDEFEN.Web.Services.Neuromediator
 
 			// The description comes from the type's JSON schema, so a type without one is listed
 			// with no "description" key.
-			var jschema = stepType.GetJsonSchema();
+			var jschema = JsonSchemaService.GetJsonSchema(stepType);
 
 			if (jschema.TryGetValue("description", out var jdescription))
 				jStep["description"] = jdescription;
@@ -87,7 +87,7 @@ namespace EVDEFEN.Web.Services.Neuromediator
 				["title"] = condition.NameOfBlock
 			};
 
-			var jschema = conditionType.GetJsonSchema();
+			var jschema = JsonSchemaService.GetJsonSchema(conditionType);
 
 			if (jschema.TryGetValue("description", out var jdescription))
 				jStep["description"] = jdescription;

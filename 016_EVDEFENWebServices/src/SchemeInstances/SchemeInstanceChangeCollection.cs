@@ -214,7 +214,7 @@ namespace EVDEFEN.Web.Services.SchemeInstances
                 // SelectionStates.
                 bookings.Add(bookingOptimizationChange);
 
-                var schemeInstance = SchemeInstance.Get(dc, id);
+                var schemeInstance = SchemeInstance.Get(dc, id, false);
                 if (schemeInstance == null) continue;
 
                 GdsBooking booking = schemeInstance!.GetBooking(dc);

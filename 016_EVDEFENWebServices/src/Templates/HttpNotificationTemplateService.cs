@@ -169,7 +169,7 @@ namespace EVDEFEN.Web.Services.Templates
 			// The id is reset so the copy does not carry the id of the source template.
 			cloned.TemplateId	= 0;
 			// The new name is kept within MaxNameLength characters.
-			cloned.Name			= cloned.Name.GetCloneName(HttpNotificationTemplateService.MaxNameLength);
+			cloned.Name			= BelbeRix.Web.Utils.GetCloneName(cloned.Name, HttpNotificationTemplateService.MaxNameLength);
 			cloned.LastSaveBy	= userName;
 
 			if (cloned.Save(context, false) == false)

@@ -19,7 +19,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Helpers
             try
             {
                 var variable = GetVariable(variableName);
-                var result = variable.GetValue(context, new object[] { gdsBooking }) ?? "";
+                var result = variable.GetValue(context, new object[] { gdsBooking }, VariableModEnum.None, true) ?? "";
                 if (clean)
                     result = Clean(result);
                 return result;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BrivoLio;
 using BelbeRix;
+using BrivoLio.Translate;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Services.Carriers;

@@ -615,7 +615,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
                 Email email;
                 if (emailTemplateId != null)
                 {
-                    var template = EmailTemplate.Get(context, emailTemplateId.Value);
+                    var template = EmailTemplate.Get(context, emailTemplateId.Value, false);
 
                     // user email address
                     var email1 = user.Email;

@@ -35,6 +35,12 @@ public abstract class TokenBase
 
     public string OriginalText => TextPart?.OriginalText;
 
+    /// <summary>
+    /// A label a viewer of the parse gives the token (e.g. "T3" to link its span to its details);
+    /// the parser itself does not use it.
+    /// </summary>
+    public string Tag { get; set; }
+
     public bool Used { get; private set; }
 
     /// <summary>

@@ -362,9 +362,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
         {
             // Only rule groups whose category number equals catNumber are read. The callers above
             // map category "31" to Cancellation and "33" to Change.
-            IEnumerable<MiniRulesRegulPropertiesType1> cat31Seq = pricingRecord.mnrRulesInfoGrp.Where(x => x.mnrCatInfo?.descriptionInfo?.number == catNumber);
+            var cat31Seq = pricingRecord.mnrRulesInfoGrp.Where(x => x.mnrCatInfo?.descriptionInfo?.number == catNumber);
             GdsPenalty evaluation = null;
-            foreach (MiniRulesRegulPropertiesType1 cat31 in cat31Seq)
+            foreach (var cat31 in cat31Seq)
             {
                 // This takes the action of the first restriction row carrying the indicator. "0"
                 // ends the search at once with NotAllowed, even if a value was already collected

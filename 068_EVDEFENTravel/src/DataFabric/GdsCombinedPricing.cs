@@ -686,7 +686,7 @@ public class GdsCombinedPricing : IGdsPricing, IGdsPricingParameters, IGdsPricin
 		{
 			return _isForAllPaxes.Value;
 		}
-		GdsPassenger[] passengers = book.GetPassengers(context, onlyValid: false);
+		GdsPassenger[] passengers = book.GetPassengers(context, getDeleted: true);
 		_isForAllPaxes = passengers.Length == Paxes.Sum((GdsPricingPaxType x) => x.PaxIndexes.Length) && Paxes.All((GdsPricingPaxType p) => p.PaxIndexes.All((string x) => passengers.Any((GdsPassenger pax) => PaxTattoosComparer.Default.Equals(pax.PaxIndex, x))));
 		return _isForAllPaxes.Value;
 	}
@@ -737,7 +737,7 @@ public class GdsCombinedPricing : IGdsPricing, IGdsPricingParameters, IGdsPricin
 		}
 		if (Paxes != null)
 		{
-			GdsPassenger[] passengers = book.GetPassengers(context, onlyValid: true);
+			GdsPassenger[] passengers = book.GetPassengers(context, getDeleted: false);
 			stringBuilder.Append((Paxes.Sum((GdsPricingPaxType x) => x?.PaxIndexes?.Length ?? 0) != 1) ? "Pricing PAXes:\r\n" : "Pricing PAX:\r\n");
 			foreach (GdsPricingPaxType p in Paxes)
 			{

@@ -111,7 +111,7 @@ namespace EVDEFEN.Travel.DataFabric
       {
         // Without any stay over StopoverHours, a route that ends where it started still uses its
         // longest ground time as the destination.
-        var maxLand = stopoversTrim.Any() ? stopoversTrim.MaxBy(p => p.LandTime) : landPoints.MaxBy(p=>p.LandTime);
+        var maxLand = stopoversTrim.Any() ? Enumerable.MaxBy(stopoversTrim, p => p.LandTime) : Enumerable.MaxBy(landPoints, p => p.LandTime);
         var thereDistance = Connections.TakeUntil(c => c.ArrivalCode == maxLand.LandCode).Select(c => c.GetDistance(context)).Sum();
         var backDistance = Connections.SkipUntil(c => c.DepartureCode == maxLand.TakeoffCode).Select(c => c.GetDistance(context)).Sum();
         // OneWay != false also holds while OneWay is null, so only the false set at the top of

@@ -151,7 +151,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
                 // one that is already open.
                 context.BackendHints |= BrivoLio.BackendHintEnum.CreateNewGdsSession;
                 var sessionCreationResult = await GdsSession.GetOrCreateOpenedSessionAsync(context, info.GdsType,
-                    cancellationToken: ct).ConfigureAwait(false);
+                    ct: ct).ConfigureAwait(false);
 
                 if (!sessionCreationResult.Ok)
                 {

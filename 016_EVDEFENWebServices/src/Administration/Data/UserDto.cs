@@ -90,7 +90,7 @@ namespace EVDEFEN.Web.Services.Administration.Data
 
 
             //validate email format
-            if(!Email.IsValidEmail()) {
+            if(!EmailChecker.IsValidEmail(Email)) {
                 yield return new ValidationResult("Email is incorrect.", new[] { nameof(Email) });
             }
 

@@ -83,6 +83,10 @@ namespace EVDEFEN.Web.Services.Carriers.Data
     public int? MinVoidIntervalDaysBeforeDeparture { get; set; }
     public bool AllowReValidation { get; set; }
     public bool AllowEvenExchange { get; set; }
+    /// <summary>
+    /// Only has effect while AllowEvenExchange is on.
+    /// </summary>
+    public bool DisableEvenExchangeForMultiCarrier { get; set; }
     public string ExchangeTourCodeOneCarrier { get; set; }
     public string ExchangeTourCodeVariousCarriers { get; set; }
     public string ExchangeEndorsementOneCarrier { get; set; }
@@ -99,6 +103,10 @@ namespace EVDEFEN.Web.Services.Carriers.Data
     public int? OptimizationQuarantineCheckPeriod { get; set; }
     public int? OptimizationQuarantinePeriod { get; set; }
     public string HeadQuarterCityCode { get; set; }
+    public BrivoLio.Settings.ConversionDateEnum? RefundPenaltyConversionDate { get; set; }
+    public BrivoLio.Settings.ConversionTypeEnum? RefundPenaltyConversionType { get; set; }
+    public int? YthFrom { get; set; }
+    public int? YthTo { get; set; }
     public TicketFilter NoVoidFilter { get; set; }
     /// <summary>
     /// TicketValidityDays is counted from the point chosen in TicketValidityRefPoint.

@@ -48,7 +48,7 @@ public class FatalErrorsDashboardWidget : DashboardWidget
             new("LastError", null!, BackendParameterCompareEnum.NotNull)
         };
 
-        var instances = await ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, throwOnNoResult: false, ct: ct).ConfigureAwait(false);
+        var instances = await ObjectFabric.SearchObjectsAsync<SchemeInstance>(searchParams, context, ct: ct).ConfigureAwait(false);
 
         var data = GetGroupedData(instances);
 

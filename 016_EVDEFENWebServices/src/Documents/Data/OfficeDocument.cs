@@ -382,7 +382,7 @@ public class OfficeDocument
     private void ProcessNdc(GdsDocSaleInfo? salesInfo, string lastSyncError, SyncStateEnum? syncState)
     {
         if (salesInfo?.IsNdc is not null) IsNdc = salesInfo.IsNdc.Value;
-        if (!IsNdc && lastSyncError.IsNdcSyncError()) IsNdc = true;
+        if (!IsNdc && DocumentService.IsNdcSyncError(lastSyncError)) IsNdc = true;
 
         // Precedence makes this read (PermanentlyUntrusted or LocallyUntrusted) and not NDC.
         if (syncState is SyncStateEnum.PermanentlyUntrusted or SyncStateEnum.LocallyUntrusted && !IsNdc)

@@ -133,7 +133,7 @@ public partial class ReplyProcessor
             // Any other status, or no indicator at all, skips the group.
             if (status == "1") // ALLOWED, value available
             {
-                webservices.amadeus.MonetaryInformationDetailsType12? amount = group.mnrMonInfoGrp.SelectMany(x => x.monetaryInfo).FirstOrDefault(x => x.typeQualifier == amountCode);
+                var amount = group.mnrMonInfoGrp.SelectMany(x => x.monetaryInfo).FirstOrDefault(x => x.typeQualifier == amountCode);
                 if (amount != null)
                 {
                     MoneyValue value = new(amount.amount, amount.currency);

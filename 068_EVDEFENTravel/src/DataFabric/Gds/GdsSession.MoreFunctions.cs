@@ -83,6 +83,38 @@ public partial class GdsSession
         throw new NotSupportedException($"Moving between queues is not supported for {GDSType}");
     }
 
+    /// <summary>
+    /// Checks that commands can be sent in the current office: a ready session whose connection
+    /// answers (a GDS may check more).
+    /// </summary>
+    public async Task<bool> CheckAccessibilityAsync(DataContext context, CancellationToken ct)
+    {
+        return IsReady && await OnCheckAccessibilityAsync(context, ct).ConfigureAwait(false);
+    }
+
+    protected virtual Task<bool> OnCheckAccessibilityAsync(DataContext context, CancellationToken ct)
+    {
+        return OnCheckConnectionAsync(context, ct);
+    }
+
+    /// <summary>
+    /// The queues of the office, read from the GDS; a live read is always newer than
+    /// updatedAfterUtc, so it always answers.
+    /// </summary>
+    public Task<GdsQueueInfo[]> GetAllQueuesAsync(DataContext context, string pcc, CancellationToken ct, DateTime? updatedAfterUtc = default)
+    {
+        return OnGetAllQueuesAsync(context, pcc, ct);
+    }
+
+    /// <summary>
+    /// The categories of the office's queue, read from the GDS; a live read is always newer than
+    /// updatedAfterUtc, so it always answers.
+    /// </summary>
+    public Task<GdsQueueCategoryInfo[]> GetQueueCategoriesAsync(DataContext context, string pcc, int queueNumber, CancellationToken ct, DateTime? updatedAfterUtc = default)
+    {
+        return OnGetQueueCategoriesAsync(context, pcc, queueNumber, ct);
+    }
+
     protected virtual Task<GdsQueueInfo[]> OnGetAllQueuesAsync(DataContext context, string pcc, CancellationToken ct)
     {
         throw new NotSupportedException($"Reading of queues is not supported for {GDSType}");

@@ -704,7 +704,7 @@ public abstract partial class GdsSession
         {
             // The loop stops at the first queue that already has categories and returns as is.
             // Categories are fetched only for the queues before it.
-            if (q.Categories is { Length: > 0 }) return result;
+            if (q.Categories?.Any() == true) return result;
             q.Categories = await GetQueueCategoriesAsync(context, pcc, q.Number, ct, updatedAfterUtc).ConfigureAwait(false);
         }
 

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.WF
     /// change, a change in signatures only, or offline changes. On the first run, the two no-change
     /// branches record no history.
     /// </summary>
-    public static async Task UpdateCurrentPQAsync(GdsSchemeVars vars, string historyTitle, ILogger logger, CancellationToken ct)
+    public static async Task UpdateCurrentPQAsync(ProcessingVariables vars, string historyTitle, ILogger logger, CancellationToken ct)
     {
       vars.HasNewFareBaseCodes = false;
 

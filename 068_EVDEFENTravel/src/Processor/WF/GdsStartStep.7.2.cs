@@ -766,7 +766,7 @@ public partial class GdsStartStep : GdsStartStepBase
                                     throw new ArgumentOutOfRangeException();
                             }
 
-                            await ClassifyPriceChangesAfterNewPqAsync(vars, this.Title, ct).ConfigureAwait(false);
+                            await UpdateCurrentPQAsync(vars, this.Title, _logger, ct).ConfigureAwait(false);
 
                             vars.Data.FixPreviousCosts(context, session.GDSType);
                         }

@@ -190,7 +190,7 @@ public class TicketDocumentsExportAction : WatchdogActionBase
 
                 // Saving is asked not to throw on error, so the action reports success once the
                 // email is handed to SaveAsync.
-                await email.SaveAsync(context, throwOnError: false, ct).ConfigureAwait(false);
+                await email.SaveAsync(context, ct).ConfigureAwait(false);
 
                 _logger.Debug("Office documents export: email with export was sent to {UserEmail}", this.UserEmail);
 
@@ -214,7 +214,7 @@ public class TicketDocumentsExportAction : WatchdogActionBase
             };
 
             // The failure email uses the same throwOnError: false as the success path.
-            await errorEmail.SaveAsync(context, throwOnError: false, ct).ConfigureAwait(false);
+            await errorEmail.SaveAsync(context, ct).ConfigureAwait(false);
 
             // Reported as unsuccessful even when the failure email itself was saved.
             return ActionStateEnum.UnsuccessfullyDone;
