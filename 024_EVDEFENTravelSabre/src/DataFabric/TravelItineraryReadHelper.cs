@@ -668,34 +668,34 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                 if( str.Equals( "NON-REF BEF DEP" ) )
                 {
                     if( !penalties.Any( x => x.PenaltyCategory==PenaltyCategoryEnum.Refundable && x.PenaltyCondition == PenaltyConditionEnum.BeforeDeparture ) )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Refundable, condition: PenaltyConditionEnum.BeforeDeparture, type: PenaltyTypeEnum.NotAllowed, null ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Refundable, penaltyCondition: PenaltyConditionEnum.BeforeDeparture, penaltyType: PenaltyTypeEnum.NotAllowed, null ) );
                 }
                 else if( str.Equals( "NON-REF AFT DEP" ) )
                 {
                     if( !penalties.Any( x => x.PenaltyCategory==PenaltyCategoryEnum.Refundable && x.PenaltyCondition == PenaltyConditionEnum.AfterDeparture ) )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Refundable, condition: PenaltyConditionEnum.AfterDeparture, type: PenaltyTypeEnum.NotAllowed, null ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Refundable, penaltyCondition: PenaltyConditionEnum.AfterDeparture, penaltyType: PenaltyTypeEnum.NotAllowed, null ) );
                 }
                 else if( str.Equals( "NON-CHG BEF DEP" ) )
                 {
                     if( !penalties.Any( x => x.PenaltyCategory==PenaltyCategoryEnum.Change && x.PenaltyCondition == PenaltyConditionEnum.BeforeDeparture ) )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Change, condition: PenaltyConditionEnum.BeforeDeparture, type: PenaltyTypeEnum.NotAllowed, null ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Change, penaltyCondition: PenaltyConditionEnum.BeforeDeparture, penaltyType: PenaltyTypeEnum.NotAllowed, null ) );
                 }
                 else if( str.Equals( "NON-CHG AFT DEP" ) )
                 {
                     if( !penalties.Any( x => x.PenaltyCategory==PenaltyCategoryEnum.Change && x.PenaltyCondition == PenaltyConditionEnum.AfterDeparture ) )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Change, condition: PenaltyConditionEnum.AfterDeparture, type: PenaltyTypeEnum.NotAllowed, null ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Change, penaltyCondition: PenaltyConditionEnum.AfterDeparture, penaltyType: PenaltyTypeEnum.NotAllowed, null ) );
                 }
                 else if( str.StartsWith( "CHG BEF DEP UP TO " ) )
                 {
                     var value = new MoneyValue( str.Substring( "CHG BEF DEP UP TO ".Length ) );
                     var existingPenalty = penalties.FirstOrDefault( x => x.PenaltyCategory==PenaltyCategoryEnum.Change && x.PenaltyCondition == PenaltyConditionEnum.BeforeDeparture );
                     if( existingPenalty==null )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Change, condition: PenaltyConditionEnum.BeforeDeparture, type: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Change, penaltyCondition: PenaltyConditionEnum.BeforeDeparture, penaltyType: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
                     else if( existingPenalty.PenaltyType != PenaltyTypeEnum.NotAllowed )
                     {
                         // overwrite, replace old
                         penalties.Remove( existingPenalty );
-                        penalties.Add( new( category: PenaltyCategoryEnum.Change, condition: PenaltyConditionEnum.BeforeDeparture, type: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Change, penaltyCondition: PenaltyConditionEnum.BeforeDeparture, penaltyType: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
                     }
                 }
                 else if( str.StartsWith( "CHG AFT DEP UP TO " ) )
@@ -703,12 +703,12 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                     var value = new MoneyValue( str.Substring( "CHG BEF AFT UP TO ".Length ) );
                     var existingPenalty = penalties.FirstOrDefault( x => x.PenaltyCategory==PenaltyCategoryEnum.Change && x.PenaltyCondition == PenaltyConditionEnum.AfterDeparture );
                     if( existingPenalty==null )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Change, condition: PenaltyConditionEnum.AfterDeparture, type: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Change, penaltyCondition: PenaltyConditionEnum.AfterDeparture, penaltyType: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
                     else if( existingPenalty.PenaltyType != PenaltyTypeEnum.NotAllowed )
                     {
                         // overwrite, replace old
                         penalties.Remove( existingPenalty );
-                        penalties.Add( new( category: PenaltyCategoryEnum.Change, condition: PenaltyConditionEnum.AfterDeparture, type: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Change, penaltyCondition: PenaltyConditionEnum.AfterDeparture, penaltyType: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
                     }
                 }
                 else if( str.StartsWith( "REF BEF DEP UP TO " ) )
@@ -716,12 +716,12 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                     var value = new MoneyValue( str.Substring( "REF BEF DEP UP TO ".Length ) );
                     var existingPenalty = penalties.FirstOrDefault( x => x.PenaltyCategory==PenaltyCategoryEnum.Refundable && x.PenaltyCondition == PenaltyConditionEnum.BeforeDeparture );
                     if( existingPenalty==null )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Refundable, condition: PenaltyConditionEnum.BeforeDeparture, type: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Refundable, penaltyCondition: PenaltyConditionEnum.BeforeDeparture, penaltyType: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
                     else if( existingPenalty.PenaltyType != PenaltyTypeEnum.NotAllowed )
                     {
                         // overwrite, replace old
                         penalties.Remove( existingPenalty );
-                        penalties.Add( new( category: PenaltyCategoryEnum.Refundable, condition: PenaltyConditionEnum.BeforeDeparture, type: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Refundable, penaltyCondition: PenaltyConditionEnum.BeforeDeparture, penaltyType: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
                     }
                 }
                 else if( str.StartsWith( "REF AFT DEP UP TO " ) )
@@ -729,12 +729,12 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                     var value = new MoneyValue( str.Substring( "REF BEF AFT UP TO ".Length ) );
                     var existingPenalty = penalties.FirstOrDefault( x => x.PenaltyCategory==PenaltyCategoryEnum.Refundable && x.PenaltyCondition == PenaltyConditionEnum.AfterDeparture );
                     if( existingPenalty==null )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Refundable, condition: PenaltyConditionEnum.AfterDeparture, type: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Refundable, penaltyCondition: PenaltyConditionEnum.AfterDeparture, penaltyType: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
                     else if( existingPenalty.PenaltyType != PenaltyTypeEnum.NotAllowed )
                     {
                         // overwrite, replace old
                         penalties.Remove( existingPenalty );
-                        penalties.Add( new( category: PenaltyCategoryEnum.Refundable, condition: PenaltyConditionEnum.AfterDeparture, type: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Refundable, penaltyCondition: PenaltyConditionEnum.AfterDeparture, penaltyType: value.IsZero?PenaltyTypeEnum.WaiverOfValue:PenaltyTypeEnum.ChangeAllowedValue, value ) );
                     }
                 }
             }
@@ -757,16 +757,16 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                 if( str == "NONREF" || str == "NEVOZVRATNIY" || str == "NON-REFUNDABLE" )
                 {
                     if( !penalties.Any( x => x.PenaltyCategory==PenaltyCategoryEnum.Refundable && x.PenaltyCondition == PenaltyConditionEnum.BeforeDeparture ) )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Refundable, condition: PenaltyConditionEnum.BeforeDeparture, type: PenaltyTypeEnum.NotAllowed, null ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Refundable, penaltyCondition: PenaltyConditionEnum.BeforeDeparture, penaltyType: PenaltyTypeEnum.NotAllowed, null ) );
                     if( !penalties.Any( x => x.PenaltyCategory==PenaltyCategoryEnum.Refundable && x.PenaltyCondition == PenaltyConditionEnum.AfterDeparture ) )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Refundable, condition: PenaltyConditionEnum.AfterDeparture, type: PenaltyTypeEnum.NotAllowed, null ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Refundable, penaltyCondition: PenaltyConditionEnum.AfterDeparture, penaltyType: PenaltyTypeEnum.NotAllowed, null ) );
                 }
                 else if( str == "NOCHGS" )
                 {
                     if( !penalties.Any( x => x.PenaltyCategory==PenaltyCategoryEnum.Change && x.PenaltyCondition == PenaltyConditionEnum.BeforeDeparture ) )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Change, condition: PenaltyConditionEnum.BeforeDeparture, type: PenaltyTypeEnum.NotAllowed, null ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Change, penaltyCondition: PenaltyConditionEnum.BeforeDeparture, penaltyType: PenaltyTypeEnum.NotAllowed, null ) );
                     if( !penalties.Any( x => x.PenaltyCategory==PenaltyCategoryEnum.Change && x.PenaltyCondition == PenaltyConditionEnum.AfterDeparture ) )
-                        penalties.Add( new( category: PenaltyCategoryEnum.Change, condition: PenaltyConditionEnum.AfterDeparture, type: PenaltyTypeEnum.NotAllowed, null ) );
+                        penalties.Add( new( penaltyCategory: PenaltyCategoryEnum.Change, penaltyCondition: PenaltyConditionEnum.AfterDeparture, penaltyType: PenaltyTypeEnum.NotAllowed, null ) );
                 }
             }
         }

@@ -27,6 +27,11 @@ namespace EVDEFEN.API.Internal.History
                 .ToArray());
         }
 
+        public ReservedSeatVisualizer(SeatInfo[] data)
+        {
+            Data = data;
+        }
+
         public SeatInfo[] Data { get; set; }
 
         /// <summary>
@@ -47,7 +52,7 @@ namespace EVDEFEN.API.Internal.History
                 table.Add(si.Flight, si.DepArr, si.Date, si.Seat);
 
             if (isHtml)
-                table.PrintHtml(sb, false, false, false, indent, cssTableClass: "hs-table");
+                table.PrintHtml(sb, false, false, false, indent, classes: "hs-table");
             else
                 table.Print(sb, false, false, false, indent * 4);
         }
@@ -62,6 +67,14 @@ namespace EVDEFEN.API.Internal.History
                 : this(seg == null ? null : $"{seg.DepartureCode}{seg.ArrivalCode}", seg == null ? null : $"{seg.MarketingCarrierCode}{seg.FlightNumber,4}",
                       seg == null ? null : seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpperInvariant(), seat)
             {}
+
+            public SeatInfo(string depArr, string flight, string date, string seat)
+            {
+                DepArr = depArr;
+                Flight = flight;
+                Date = date;
+                Seat = seat;
+            }
 
             public string DepArr { get; set; }
             public string Flight { get; set; }

@@ -60,6 +60,9 @@ namespace EVDEFEN.Travel.DataFabric
         public static bool operator !=(ProhibitFarePenaltyDescriptor left, ProhibitFarePenaltyDescriptor right) =>
             !Equals(left, right);
 
+        /// <summary>MaxPenalty value meaning a penalty of any amount.</summary>
+        public const string ANY = "ANY";
+
         public ProhibitFarePenaltyTypeEnum PenaltyType { get; }
         public string MaxPenalty { get; }
 

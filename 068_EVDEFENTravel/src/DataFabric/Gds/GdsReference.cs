@@ -23,6 +23,9 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         [JsonProperty(DefaultValueHandling = DefaultValueHandling.Include)]
         public GdsReferenceTypeEnum RefType { get; }
         public string Tattoo { get; }
+        /// <summary>The referenced element's number, i.e. the tattoo.</summary>
+        [JsonIgnore]
+        public string Reference => Tattoo;
 
         public bool Equals(GdsReference other)
         {

@@ -98,14 +98,14 @@ namespace EVDEFEN.Travel.Processor.WF
 					{
 						historyEvent = HistoryItemStartStepHasOverPricedPaxOnSeg.Record(context, vars.Session, this, book, pricedPaxOnSegments.ToArray(), overPriced);
 						problem = "Over-priced PAX detected.";
-						context.AddSystemError(new SystemError("Start step of P&T scheme", "Over-priced PAX detected.", null));
+						context.AddSystemError(new SystemError("Start step of P&T scheme", "Over-priced PAX detected.", null, null, null));
 					}
 					
 					if (doublePriced.Length > 0)
 					{
 						historyEvent = HistoryItemStartStepHasDoublePricedPaxOnSeg.Record(context, vars.Session, this, book, pricedPaxOnSegments.ToArray(), doublePriced);
 						problem += "Double priced PAX detected.";
-						context.AddSystemError(new SystemError("Start step of P&T scheme", "Double priced PAX detected.", null));
+						context.AddSystemError(new SystemError("Start step of P&T scheme", "Double priced PAX detected.", null, null, null));
 					}
 					
 					await instance.FatalAsync(context, this.Title, problem, historyEvent).ConfigureAwait(false);
@@ -226,7 +226,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
 			// Manual changes are excluded, so only automatic changes that offered no alternative
 			// lead to a restore.
-			var withoutAlternative = scheduleChanges.Where(x => !x.IsManualChange.GetValueOrDefault() && x.IsNoAlternatives()).ToArray();
+			var withoutAlternative = scheduleChanges.Where(x => !x.IsManualChange.GetValueOrDefault() && x.NoAlternatives).ToArray();
 			if (withoutAlternative.Length == 0)
 			{
 				await HistoryItemRestoreHxSegmentsNoScWithoutAlternative.RecordAsync(context, session, scheduleChanges, ct).ConfigureAwait(false);

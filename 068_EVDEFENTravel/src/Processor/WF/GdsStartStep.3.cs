@@ -75,7 +75,7 @@ public partial class GdsStartStep : GdsStartStepBase
              !vars.BookTinyTickets.Any(tkt => tkt.IsActual)))
         {
             var historyEvent = await HistoryItemStartStepNoActualPq.RecordAsync(context, vars.Session, this, CancellationToken.None).ConfigureAwait(false);
-            context.AddSystemError(new SystemError("Start step of P&T scheme", $"No valid {vars.PqName}s."));
+            context.AddSystemError(new SystemError("Start step of P&T scheme", $"No valid {vars.PqName}s.", null, null, null));
             await instance.FatalAsync(context, Title, StopAccordingSettingsProblem, historyEvent).ConfigureAwait(false);
             return true;
         }
@@ -90,7 +90,7 @@ public partial class GdsStartStep : GdsStartStepBase
         // An empty list allows any home office. The comparison ignores case.
         if (AllowedHomePCCList.Count == 0 || AllowedHomePCCList.Any(p => p.Equals(book.HomePCC, StringComparison.OrdinalIgnoreCase))) return false;
         var historyEvent = await HistoryItemStartStepWrongHomeOffice.RecordAsync(context, vars.Session, this, book.HomePCC, AllowedHomePCCList.ToArray(), CancellationToken.None).ConfigureAwait(false);
-        context.AddSystemError(new SystemError("Start step of P&T scheme", $"Wrong PNR home office"));
+        context.AddSystemError(new SystemError("Start step of P&T scheme", $"Wrong PNR home office", null, null, null));
         await instance.FatalAsync(context, Title, StopAccordingSettingsProblem, historyEvent).ConfigureAwait(false);
         return true;
     }
@@ -321,6 +321,11 @@ public partial class GdsStartStep : GdsStartStepBase
     [Similar]
     [DataMember]
     public bool DropEnforcedFarebasisOnStart { get; set; }
+
+    /// <summary>Stop the processing as fatal when the route (course) of the booking changes.</summary>
+    [Similar]
+    [DataMember]
+    public bool StopOnCourseChange { get; set; }
 
     [DataMember]
     [Similar]

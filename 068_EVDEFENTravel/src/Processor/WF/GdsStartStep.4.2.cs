@@ -109,8 +109,8 @@ namespace EVDEFEN.Travel.Processor.WF
 
                     // Segments that the condition excludes from ticketing are dropped before
                     // deciding removal or rebooking.
-                    lostSegs = HasTicketCondition.IgnoreNonTicketingSegments(context, session, pax, lastPqs,
-                        lostSegs);
+                    lostSegs = await HasTicketCondition.IgnoreNonTicketingSegmentsAsync(context, session, pax, lastPqs,
+                        lostSegs, null, ct).ConfigureAwait(false);
 
                     if (lostSegs.Length > 0)
                     {
@@ -153,8 +153,8 @@ namespace EVDEFEN.Travel.Processor.WF
                             }))
                             .ToArray();
 
-                    lostSegs = HasTicketCondition.IgnoreNonTicketingSegments(context, session, pax, lastPqs,
-                        lostSegs);
+                    lostSegs = await HasTicketCondition.IgnoreNonTicketingSegmentsAsync(context, session, pax, lastPqs,
+                        lostSegs, null, ct).ConfigureAwait(false);
 
                     if (lostSegs.Length > 0)
                     {

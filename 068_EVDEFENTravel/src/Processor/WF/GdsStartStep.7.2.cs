@@ -629,7 +629,7 @@ public partial class GdsStartStep : GdsStartStepBase
                             }
 
                             var stopHistory = await HistoryItemStartStepThresholdsStop.RecordAsync(context, session, this, thresholdResults, problem, ct).ConfigureAwait(false);
-                            context.AddSystemError(new SystemError("Start step of P&T scheme", "Thresholds are exceeded", null, problem));
+                            context.AddSystemError(new SystemError("Start step of P&T scheme", "Thresholds are exceeded", null, problem, null));
                             await instance.FatalAsync(context, Title, StopAccordingSettingsProblem, stopHistory).ConfigureAwait(false);
                             return null;
                         }
@@ -726,7 +726,7 @@ public partial class GdsStartStep : GdsStartStepBase
                             switch (mode)
                             {
                                 case NewMaskReasonEnum.TestMode:
-                                    _ = await HistoryItemStartStepTestModePq.RecordAsync(context, session, this, everyPqIsActual, ct).ConfigureAwait(false);
+                                    await HistoryItemStartStepTestModePq.RecordAsync(context, session, this, everyPqIsActual, ct).ConfigureAwait(false);
                                     break;
 
                                 case NewMaskReasonEnum.Absence:
@@ -752,7 +752,7 @@ public partial class GdsStartStep : GdsStartStepBase
                                     var myCountry = poInfo0 is null ? null : await poInfo0.GetCountryCodeAsync(context, ct).ConfigureAwait(false);
                                     var poInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, session.GDSType, vars.Data.OperationalPCC, false, ct).ConfigureAwait(false);
                                     var backCountry = poInfo is null ? null : await poInfo.GetCountryCodeAsync(context, ct).ConfigureAwait(false);
-                                    _ = await HistoryItemStartStepOfficeChangePq.RecordAsync(context, session, this, everyPqIsActual, myPcc, myCountry, vars.Data.OperationalPCC!, backCountry, ct).ConfigureAwait(false);
+                                    await HistoryItemStartStepOfficeChangePq.RecordAsync(context, session, this, everyPqIsActual, myPcc, myCountry, vars.Data.OperationalPCC!, backCountry, ct).ConfigureAwait(false);
                                     break;
                                 }
 
@@ -825,7 +825,7 @@ public partial class GdsStartStep : GdsStartStepBase
             if (tickets.Length == 0 || tickets.All(tkt => !tkt.IsActual))
             {
                 var historyItem = await HistoryItemStartStepNoActualPq.RecordAsync(context, vars.Session, this, ct).ConfigureAwait(false);
-                context.AddSystemError(new SystemError("Start step of P&T scheme", $"No actual {vars.PqName}s."));
+                context.AddSystemError(new SystemError("Start step of P&T scheme", $"No actual {vars.PqName}s.", null, null, null));
                 await instance.FatalAsync(context, Title, StopAccordingSettingsProblem, historyItem).ConfigureAwait(false);
                 return null;
             }

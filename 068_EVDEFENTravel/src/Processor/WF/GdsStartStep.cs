@@ -589,7 +589,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
                 if (StopOnCourseChange)
                 {
-                    context.AddSystemError(new Helpers.Errors.SystemError("Start step of P&T scheme", "Change of routing has been detected."));
+                    context.AddSystemError(new SystemError("Start step of P&T scheme", "Change of routing has been detected.", null, null, null));
 
                     await instance.FatalAsync(
                                       context, Title, StopAccordingSettingsProblem, historyEvent)
