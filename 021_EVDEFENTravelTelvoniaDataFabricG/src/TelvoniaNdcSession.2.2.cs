@@ -606,16 +606,16 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                             {
                                                 var gdsFlightSegments = _gdsFlightSegments
                                                     .Where(s =>
-                                                        s.DepartureDate == flightInfoX.DepartureDateTime
+                                                        s.DepartureDateTime == flightInfoX.DepartureDateTime
                                                             .DateTime
-                                                        && s.OriginCity ==
+                                                        && s.DepartureCode ==
                                                         flightInfoX.Departure.AirportCode.Value
-                                                        && s.DestinationCity ==
+                                                        && s.ArrivalCode ==
                                                         flightInfoX.Arrival.AirportCode.Value
-                                                        && s.MarketingFlightCompanyCode ==
+                                                        && s.MarketingCarrierCode ==
                                                         flightInfoX.MarketingCarrier.AirlineID
                                                             .Value
-                                                        && s.MarketingFlightNo ==
+                                                        && s.FlightNumber ==
                                                         flightInfoX.MarketingCarrier.FlightNumber
                                                             .Value).ToArray();
                                                 if (gdsFlightSegments.Length > 1)

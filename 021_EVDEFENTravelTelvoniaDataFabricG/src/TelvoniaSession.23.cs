@@ -178,7 +178,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                 // comparing ResBookDesigCode with SegmentIDRef. An ambiguous match
                                 // throws. No match means the segment is gone.
                                 var lquFlightSegments = from m in segments.OfType<GdsFlightSegment>()
-                                                            where m.ResBookDesigCode == rs.SegmentIDRef.Value
+                                                            where m.ReservationClassCode == rs.SegmentIDRef.Value
                                                          select m;
 
                                 if (lquFlightSegments.Count() > 1)

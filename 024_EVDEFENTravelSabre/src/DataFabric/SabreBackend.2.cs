@@ -106,7 +106,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
             match = SabreTktExchNoRegex().Match(screen);
             if (match.Success)
             {
-                gdsTicket.ExchangeTicketNo = match.Groups["tktno"].Value;
+                gdsTicket.InExchangeOfTicketNo = match.Groups["tktno"].Value;
             }
 
             match = SabreTktTourIdRegex().Match(screen);

@@ -112,7 +112,7 @@ public class HistoryItemFindBetterValueFareRuleDecision : HistoryItemBase
             table.Add("Refund after departure:", data.Decision.RefundAfter.ToHumanString());
             table.Add("Exchange before departure:", data.Decision.ChangeBefore.ToHumanString());
             table.Add("Exchange after departure:", data.Decision.ChangeAfter.ToHumanString());
-            table.PrintHtml(text, tableClass: "hs-table");
+            table.PrintHtml(text, classes: "hs-table");
         }
 
         if (data.Rule != null)

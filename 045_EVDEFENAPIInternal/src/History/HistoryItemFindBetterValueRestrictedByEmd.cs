@@ -97,7 +97,7 @@ public class HistoryItemFindBetterValueRestrictedByEmd : HistoryItemBase
         text.Paragraph("&nbsp;");
 
         text.Line("Pricing segments:");
-        data.Segments.Print(data.Gds, text, 1, html: true);
+        data.Segments.Print(data.Gds, text, 1, asHtml: true);
 
         return text.ToString();
     }

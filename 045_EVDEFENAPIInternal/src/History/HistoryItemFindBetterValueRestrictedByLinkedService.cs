@@ -45,7 +45,7 @@ namespace EVDEFEN.API.Internal.History
         {
             FastRecord(context, Id, ItemClass, gdsSession, new Data(
                 gdsSession.GDSType,
-                FlightSegmentDescriptorVisualizer.Create(flightSegmentDescriptors, isActionCode: false, allMultiAksDisplayed: false),
+                FlightSegmentDescriptorVisualizer.Create(flightSegmentDescriptors),
                 OptionalServicesVisualizer.Create(context, services, book)));
         }
         #endregion
@@ -69,11 +69,11 @@ namespace EVDEFEN.API.Internal.History
             sb.AppendLine("Cost optimization is limited to re-pricing, as rebooking is prohibited.");
             sb.Append("This is due to the presence of booked ancillary service");
             // Pluralises for zero as well as many: 1 gives "service", 0 or 3 give "services".
-            if (data.OptionalServices.Count() != 1)
+            if ((data.OptionalServices.Services?.Length ?? 0) != 1)
                 sb.Append('s');
             sb.AppendLine(" associated with flight segments.");
             // Indent level 1 nests the service table under the explanation text.
-            data.OptionalServices.Print(sb, isHtml: false, 1);
+            data.OptionalServices.Print(sb, asHtml: false);
 
             sb.AppendLine();
             sb.AppendLine("Pricing segments:");
@@ -89,16 +89,16 @@ namespace EVDEFEN.API.Internal.History
 
             var sb = new StringBuilder();
             sb.Line("Cost optimization is limited to re-pricing, as rebooking is prohibited.").LineStart().Append("This is due to the presence of booked ancillary service");
-            if (data.OptionalServices.Count() != 1)
+            if ((data.OptionalServices.Services?.Length ?? 0) != 1)
                 sb.Append('s');
             sb.Append(" associated with flight segments.").LineEnd();
 
-            data.OptionalServices.Print(sb, isHtml: true, 1);
+            data.OptionalServices.Print(sb, asHtml: true);
 
             // Non-breaking space keeps the empty spacer paragraph from collapsing in HTML.
             sb.Paragraph("&nbsp;");
             sb.Line("Pricing segments:");
-            data.Segments.Print(data.Gds, sb, 1, isSuggested: false, isHtml: true, null);
+            data.Segments.Print(data.Gds, sb, 1, false, asHtml: true, tableCaption: null);
 
             return sb.ToString();
         }

@@ -43,7 +43,7 @@ namespace EVDEFEN.API.Internal.History
             FastRecord(context, Id, ItemClass, gdsSession, new Data(
                 gdsSession.GDSType,
                 ReservedSeatVisualizer.Create(context, reservedSeats, book),
-                FlightSegmentDescriptorVisualizer.Create(flightSegmentDescriptors, isActionCode: false, allMultiAksDisplayed: false)));
+                FlightSegmentDescriptorVisualizer.Create(flightSegmentDescriptors)));
         }
         #endregion
 
@@ -93,7 +93,7 @@ namespace EVDEFEN.API.Internal.History
 
             sb.Line(false);
             sb.Line("Pricing segments:");
-            data.Segments.Print(data.Gds, sb, 1, isSuggested: false, isHtml: true, null);
+            data.Segments.Print(data.Gds, sb, 1, false, asHtml: true, tableCaption: null);
 
             return sb.ToString();
         }

@@ -51,7 +51,7 @@ namespace EVDEFEN.Travel.DataFabric
                 {
                     var savedTickets = await GetTicketsAsync(context, ct, false).ConfigureAwait(false);
                     var matchedTickets = context.GetObjects<GdsTicket>(false)
-                        .Where(x => savedTickets?.Any(s => s.TicketNumber == x.Number) == true)
+                        .Where(x => savedTickets?.Any(s => s.TicketNo == x.TicketNo) == true)
                         .ToArray();
                     // potřebuji nastavit datum posledniho syncu a fare baysis
 

@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.DataFabric {
 		/// </summary>
 		private async Task<GdsTicketedValue> UpdateTicketedValueAsync(DataContext context, GdsTinyTicket tinyTicket, List<GdsTicket> gdsTickets, List<GdsTicketedValue> existValues, CancellationToken ct) {
 			var flightSegments = GetRealFlightSegments(context, false);
-			var tkt1 = gdsTickets?.FirstOrDefault(x => x.TicketNo == tinyTicket.TicketNo && x.PaxIndex == tinyTicket.PaxIndex);
+			var tkt1 = gdsTickets?.FirstOrDefault(x => x.TicketNo == tinyTicket.TicketNo && x.PaxTatoo == tinyTicket.PaxIndex);
 			if (tkt1 is not null && tinyTicket.CreationPq is not null) {
 				if (tkt1.ApplyCreationPq(tinyTicket.CreationPq)) await tkt1.SaveAsync(context, true, ct).ConfigureAwait(false);
 			}

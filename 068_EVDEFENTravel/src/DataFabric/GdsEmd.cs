@@ -260,6 +260,71 @@ namespace EVDEFEN.Travel.DataFabric
 		protected string PccBanString { get; set; }
 
 		/// <summary>
+		/// Commission on the EMD as the GDS gives it: an amount, or a rate ending in "%".
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn(MaxLength = 39, Order = 40)]
+		public string Commission { get; set; }
+
+		/// <summary>
+		/// The supplier's (carrier's) control number of the service.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn(MaxLength = 20, Order = 41)]
+		public string SupplierRef { get; set; }
+
+		/// <summary>
+		/// The customer (DK) number the EMD is billed to.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn(MaxLength = 20, Order = 42)]
+		public string DkNumber { get; set; }
+
+		[DataMember]
+		[DbBackendColumn(MaxLength = 20, Order = 43)]
+		public string InvoiceNumber { get; set; }
+
+		[DataMember]
+		[DbBackendColumn(MaxLength = 20, Order = 44)]
+		public string TourNumber { get; set; }
+
+		[DataMember]
+		[DbBackendColumn("Notes", Order = 45)]
+		public string Notes { get; set; }
+
+		[DbBackendColumn("PurgeDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc, Order = 46)]
+		[JsonProperty("PurgeDate")]
+		private DateTime? _purgeDate;
+
+		public DateTime? GetPurgeDate()
+		{
+			return _purgeDate;
+		}
+
+		/// <summary>
+		/// A trusted value overwrites, even with null or an earlier date; an untrusted value can only
+		/// move the purge date later. Same rule as the tickets' purge date.
+		/// </summary>
+		public DateTime? SetPurgeDate(DateTime? value, bool trustedValue)
+		{
+			if (trustedValue)
+				_purgeDate = value;
+			else if (_purgeDate == null || _purgeDate < value)
+				_purgeDate = value;
+			return _purgeDate;
+		}
+
+		/// <summary>
+		/// The refund time (UTC); the same value as Refunded.
+		/// </summary>
+		[JsonIgnore]
+		public DateTime? RefundedUtc
+		{
+			get => Refunded;
+			set => Refunded = value;
+		}
+
+		/// <summary>
 		/// The offices in which the EMD cannot be read (the GDS forbids it there), so they are not
 		/// tried again; kept like the tickets' bans.
 		/// </summary>
@@ -331,6 +396,18 @@ namespace EVDEFEN.Travel.DataFabric
 			if (refs.Any(x => x.RefType == GdsReferenceTypeEnum.Pax && PaxTattoosComparer.Default.Equals(x.Tattoo, paxIndex)))
 				return;
 			References = refs.Append(new GdsReference(GdsReferenceTypeEnum.Pax, paxIndex)).ToArray();
+		}
+
+		/// <summary>
+		/// Adds a segment reference unless the EMD already refers to that segment.
+		/// </summary>
+		public void AddSegmentReference(GdsSegment segment)
+		{
+			if (string.IsNullOrWhiteSpace(segment?.Tattoo)) return;
+			var refs = References ?? Array.Empty<GdsReference>();
+			if (refs.Any(x => x.RefType == GdsReferenceTypeEnum.Segment && SegmentTattoosComparer.Default.Equals(x.Tattoo, segment.Tattoo)))
+				return;
+			References = refs.Append(new GdsReference(GdsReferenceTypeEnum.Segment, segment.Tattoo)).ToArray();
 		}
 
 		/// <summary>

@@ -59,7 +59,7 @@ public partial class SabreSession :
         // booking reports schedule changes; with no flight segments All is true, so only the other
         // two conditions decide.
         if (!context.IsForcedRead()
-            && segments.All(fs => statuses.Contains(fs.StatusCode))
+            && segments.All(fs => statuses.Contains(fs.Status))
             && book.GetScheduleChangesEx(context, true, false, false).Length == 0)
             return;
 
@@ -82,7 +82,7 @@ public partial class SabreSession :
 
         // Second pass: every non-OK segment not already covered by a group becomes its own
         // one-element list.
-        foreach (var flightSegment in segments.Where(fs => !statuses.Contains(fs.StatusCode)))
+        foreach (var flightSegment in segments.Where(fs => !statuses.Contains(fs.Status)))
         {
             if (alreadyCheckedSegments.Any(p => p.Contains(flightSegment)))
             {

@@ -551,7 +551,7 @@ public partial class ReplyProcessor
                                 var emdNo = mp15.Groups["CarrierDig"].Value + tktNo;
                                 // An EMD found in this reply stops being missed. An unknown number
                                 // adds a new EMD with the element's references.
-                                var gdsEmd = emds.FirstOrDefault(tkt => tkt.EmdNo == emdNo);
+                                var gdsEmd = emds.FirstOrDefault(tkt => tkt.EmdNumber == emdNo);
                                 if (gdsEmd != null)
                                 {
                                     gdsEmd.IsMissed = false;

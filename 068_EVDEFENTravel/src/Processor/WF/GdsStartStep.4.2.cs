@@ -129,7 +129,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 {
                     // Tickets that EnsureTicket cannot resolve are dropped by OfType, so the
                     // lengths differ when any is missing.
-                    var bigTickets = paxTickets.Select(this.EnsureTicket).OfType<GdsTicket>().ToArray();
+                    var bigTickets = paxTickets.Select(t => t.GetTicket(context)).OfType<GdsTicket>().ToArray();
 
                     // Full tickets are matched by departure and arrival codes only; if any is
                     // missing, the tiny descriptors are compared with Equals instead.

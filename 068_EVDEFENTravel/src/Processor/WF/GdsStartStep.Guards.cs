@@ -72,5 +72,22 @@ namespace EVDEFEN.Travel.Processor.WF
 				await vars.Instance.FinishAsync(vars.Context, Title).ConfigureAwait(false);
 			return true;
 		}
+
+		/// <summary>
+		/// Bookings holding an actual ticket issued in exchange for other tickets are not
+		/// supported by the scheme: the instance is stopped as fatal.
+		/// </summary>
+		private async Task<bool> FailOnExchangedTicketsAsync(ProcessingVariables vars)
+		{
+			var exchanged = vars.BookTinyTickets
+				.Where(x => x.IsActual && !string.IsNullOrWhiteSpace(x.ExchangedTicketNumbers))
+				.ToArray();
+			if (exchanged.Length == 0)
+				return false;
+
+			var historyEvent = HistoryItemStartStepHasExchangedTickets2.Record(vars.Context, vars.Session, this, exchanged);
+			await vars.Instance.FatalAsync(vars.Context, Title, NotSupportedByStepProblem, historyEvent).ConfigureAwait(false);
+			return true;
+		}
 	}
 }
