@@ -277,7 +277,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 {
                     pqCurrentSegmentList = GetCurrentSegmentList(context, book, fixedPq, rsItems, rsFlightSegments,
                         out var innerPnrGdsFlightSegmentNames);
-                    isWholeTravellingRoute = CheckIfWholeTravellungRoute(bookSegments: book.FlightSegments,
+                    isWholeTravellingRoute = CheckIfWholeTravellungRoute(bookSegments: book.GetAllFlightSegments(context),
                         pqSegments: pqCurrentSegmentList,
                         alternativePricing: fixedPq.tax_by_fare_ind == "A" &&
                                             fixedPq.fare_target.value.StartsWith("EXC"),
@@ -292,12 +292,12 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 // When no segment list was resolved, the target tattoo is used directly, but only
                 // if it names a single segment (no '/') that exists in the booking.
                 if (pqCurrentSegmentList == null && fixedPq.rec_loc_targ.flight_tattoo != null &&
-                    !fixedPq.rec_loc_targ.flight_tattoo.Value.Value.Contains("/") && book.FlightSegments.Any(
+                    !fixedPq.rec_loc_targ.flight_tattoo.Value.Value.Contains("/") && book.GetAllFlightSegments(context).Any(
                         s => string.Equals(s.Tattoo, fixedPq.rec_loc_targ.flight_tattoo.Value.Value,
                             StringComparison.InvariantCultureIgnoreCase)))
                 {
                     pqCurrentSegmentList =
-                        book.FlightSegments.Where(s => string.Equals(s.Tattoo, fixedPq.rec_loc_targ.flight_tattoo.Value.Value, StringComparison.InvariantCultureIgnoreCase)).ToArray();
+                        book.GetAllFlightSegments(context).Where(s => string.Equals(s.Tattoo, fixedPq.rec_loc_targ.flight_tattoo.Value.Value, StringComparison.InvariantCultureIgnoreCase)).ToArray();
                 }
 
                 // A quote that is neither whole-route nor tied to exactly one segment is not
@@ -306,7 +306,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 {
                     pqs.Add(AddFixedPQ(context, book: book,
                         fixedPq: fixedPq,
-                        gdsSegments: pqCurrentSegmentList ?? book.FlightSegments,
+                        gdsSegments: pqCurrentSegmentList ?? book.GetAllFlightSegments(context),
                         isForWholeTravellingRoute: true,
                         resultStoredDate: resultStoredDate));
                 }

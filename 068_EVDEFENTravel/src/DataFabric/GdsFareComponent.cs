@@ -59,6 +59,8 @@ namespace EVDEFEN.Travel.DataFabric
             FromAirport = source.FromAirport;
             ToAirport = source.ToAirport;
             FareRuleId = source.FareRuleId;
+            Legs = source.Legs?.ToArray();
+            FareComponentNumber = source.FareComponentNumber;
         }
 
         public GdsFareComponent(string governingCarrier, string[] carriers, string fareBasis, string fromLocation, string toLocation,
@@ -136,6 +138,23 @@ namespace EVDEFEN.Travel.DataFabric
 
         [DataMember]
         public string ToAirport { get; set; }
+
+        /// <summary>The legs of a component made of several breakdowns; null for a single one.</summary>
+        [DataMember]
+        public FareLeg[] Legs { get; set; }
+
+        /// <summary>The component's number in the GDS answer; 0 when not given.</summary>
+        [DataMember]
+        public int FareComponentNumber { get; set; }
+
+        /// <summary>
+        /// Sets the component's booking class and the classes of all its segments.
+        /// </summary>
+        public void SetBookingClasses(string bookingClass, string[] bookingClasses)
+        {
+            BookingClass = bookingClass;
+            BookingClasses = bookingClasses;
+        }
 
         /// <summary>
         /// Key of the component in the layout of the segment keys: governing carrier, MMdd of the

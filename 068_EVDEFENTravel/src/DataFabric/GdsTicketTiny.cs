@@ -159,6 +159,18 @@ namespace EVDEFEN.Travel.DataFabric
 		public string SegRefers { get; set; }
 
 		/// <summary>
+		/// SegRefers as an array of tattoos, sorted like GdsTicket.SegTatoos; an empty array when none.
+		/// </summary>
+		[JsonIgnore]
+		public string[] SegTatoos
+		{
+			get => string.IsNullOrWhiteSpace(SegRefers)
+				? Array.Empty<string>()
+				: SegRefers.Split(StringExtender.CommaSplitter, StringSplitOptions.RemoveEmptyEntries).OrderBy(n => n).ToArray();
+			set => SegRefers = value == null || value.Length == 0 ? null : string.Join(",", value.OrderBy(n => n));
+		}
+
+		/// <summary>
 		/// The numbers of the tickets this one was issued in exchange for, comma separated.
 		/// </summary>
 		[DataMember]
@@ -244,6 +256,14 @@ namespace EVDEFEN.Travel.DataFabric
 		[DataMember]
 		[DbBackendColumn(ConvertTo = typeof(string), MaxLength = 39, Order = 32)]
 		public MoneyValue BaseFare { get; set; }
+
+		[DataMember]
+		[DbBackendColumn(ConvertTo = typeof(string), MaxLength = 39, Order = 33)]
+		public MoneyValue CommissionAmount { get; set; }
+
+		[DataMember]
+		[DbBackendColumn(Order = 34, MaxLength = 10)]
+		public string CommissionPercent { get; set; }
 
 		public bool IsVoided => Voided != null || !string.IsNullOrWhiteSpace(VoidedBy);
 

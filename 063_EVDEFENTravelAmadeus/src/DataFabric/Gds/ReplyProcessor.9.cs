@@ -887,7 +887,7 @@ public partial class ReplyProcessor
                     }
                     else if (reference.qualifier == "PT")
                     {
-                        foreach (var newPax in book.Passengers)
+                        foreach (var newPax in book.GetPassengers(context))
                         {
                             if (newPax.PaxIndexCryptic == reference.number)
                             {
@@ -913,7 +913,7 @@ public partial class ReplyProcessor
             {
                 // With no references at all, the ticket covers every passenger that has a cryptic
                 // index, with the type suffix stripped as above.
-                segRefs = (from newPax in book.Passengers
+                segRefs = (from newPax in book.GetPassengers(context)
                     where !string.IsNullOrEmpty(newPax.PaxIndexCryptic)
                     let idx = newPax.PaxIndex.IndexOf(newPax.OriginalPaxType)
                     select idx != -1 && newPax.PaxIndex.Length - idx == 3 ? newPax.PaxIndex[..idx] : newPax.PaxIndex)
