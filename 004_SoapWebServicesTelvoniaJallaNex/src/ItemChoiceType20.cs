@@ -10,5 +10,7 @@ namespace SoapWebServices.Telvonia.JallaNex {
         NewClassOfService,
         
         NewStatusCode,
+        // the names below are used by callers in this tree
+        Class = 3,
     }
 }

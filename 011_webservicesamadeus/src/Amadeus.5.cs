@@ -221,6 +221,8 @@ namespace webservices.amadeus {
         
         /// <remarks/>
         TravelAgency,
+        // the names below are used by callers in this tree
+        TravelAgencySender = 9,
     }
 
     /// <remarks/>
@@ -468,6 +470,8 @@ namespace webservices.amadeus {
         
         /// <remarks/>
         TravelAgency,
+        // the names below are used by callers in this tree
+        TravelAgencySender = 9,
     }
 
     /// <remarks/>
@@ -690,6 +694,8 @@ namespace webservices.amadeus {
         
         /// <remarks/>
         TravelAgency,
+        // the names below are used by callers in this tree
+        TravelAgencySender = 9,
     }
 
     /// <remarks/>
@@ -847,6 +853,8 @@ namespace webservices.amadeus {
         
         /// <remarks/>
         TravelAgency,
+        // the names below are used by callers in this tree
+        TravelAgencyID = 9,
     }
 
     /// <remarks/>

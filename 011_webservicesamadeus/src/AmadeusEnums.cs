@@ -373,6 +373,9 @@ namespace webservices.amadeus
         SENT,
         
         SUCCESSFUL,
+        // the names below are used by callers in this tree
+        Authorized = 8,
+        Captured = 9,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]

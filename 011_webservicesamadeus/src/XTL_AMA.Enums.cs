@@ -13,6 +13,8 @@ namespace webservices.amadeus {
         Tax,
         
         Territories,
+        // the names below are used by callers in this tree
+        BaggageAllowanceRefID = 4,
     }
     
     [System.SerializableAttribute()]

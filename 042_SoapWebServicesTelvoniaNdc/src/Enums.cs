@@ -83,6 +83,8 @@ namespace SoapWebServices.Telvonia.Ndc
 
         /// <remarks/>
         S,
+        // the names below are used by callers in this tree
+        PaymentCardDetailsProvidedInSecurePaymentStructure = 2,
     }
 
     /// <remarks/>

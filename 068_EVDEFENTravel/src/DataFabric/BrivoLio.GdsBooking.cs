@@ -134,7 +134,7 @@ namespace EVDEFEN.Travel.DataFabric
                     }
                     
                     // -------------------- optional services --------------------
-                    var optionalSvcAlreadyLoaded = syncStartUtc == null || _emds?.Any(x => x.Updated < syncStartUtc) ==
+                    var optionalSvcAlreadyLoaded = syncStartUtc == null || _emds?.Any(x => x.LastSave < syncStartUtc) ==
                                                    true;
                     if (requestedParts.HasFlag(GdsBookingPartEnum.OptionalServices))
                     {

@@ -127,6 +127,22 @@ namespace EVDEFEN.Travel.DataFabric
         Any = 65535,
         Manual = 65536,
         FareTypeFromCommand = 131072,
+        // the names below are used by callers in this tree
+        All = Any,
+        Undefined = Unknown,
+        PublicFare = Published,
+        Public = Published,
+        Unspecified = Unknown,
+        PrivateFare = Private,
+        Sale = 8388608,
+        PRIVATE = Private,
+        UniversalForBrandedFare = 16777216,
+        PUBLIC = Published,
+        PUBLISHED = Published,
+        Garantee = 67108864,
+        CorporateUnifares = 134217728,
+        CorporatePrivateFares = 268435456,
+        MustBeCurrentData = 536870912,
     }
 
     /// <summary>

@@ -417,7 +417,7 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
             // A higher-numbered EMD that IsEmdNo recognises as part of this one is treated as a
             // conjunction. It is merged into the lower number and queued for deletion.
             var conjunct = allEmds.FirstOrDefault(x =>
-                string.CompareOrdinal(x.EmdNumber, emd.EmdNumber) > 0 && emd.IsEmdNo(x.EmdNumber));
+                string.CompareOrdinal(x.EmdNumber, emd.EmdNumber) > 0 && emd.IsTicketNo(x.EmdNumber));
             if (conjunct is null)
                 continue;
             if (string.Compare(emd.EmdNumber, conjunct.EmdNumber, StringComparison.Ordinal) == -1)

@@ -582,7 +582,7 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
 
           // Only active baggage or carry-on EMDs for this passenger and segment feed the
           // map; voided or missed EMDs are ignored, so their pieces stay as last written.
-          GdsEmd[] segmentEmds = emds.Where(x => !x.IsMissed && !x.Voided.HasValue && x.GetOptionalServiceType() is OptionalServiceTypeEnum.Baggage or OptionalServiceTypeEnum.CarryOn && x.SamePaxAndSegment(pxSegToFind)).ToArray();
+          GdsEmd[] segmentEmds = emds.Where(x => !x.IsMissed && !x.Voided.HasValue && x.GetOptionalServiceType(context) is OptionalServiceTypeEnum.Baggage or OptionalServiceTypeEnum.CarryOn && x.SamePaxAndSegment(pxSegToFind)).ToArray();
           // When no EMD covers the segment, pieces come from services with RFIC "C" that are
           // not declined, keyed by coupon number with no EMD number yet.
           if (segmentEmds.Length == 0) {

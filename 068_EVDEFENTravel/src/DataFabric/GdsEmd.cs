@@ -387,6 +387,17 @@ namespace EVDEFEN.Travel.DataFabric
 		}
 
 		/// <summary>
+		/// Joins the EMD number to this EMD as a conjunction EMD: Conjunction becomes its last two
+		/// digits (of the 13-digit number), unless the number is already covered.
+		/// </summary>
+		public void Conjunct(string emdNumber)
+		{
+			if (string.IsNullOrWhiteSpace(emdNumber) || emdNumber.Length < 2 || IsTicketNo(emdNumber))
+				return;
+			Conjunction = emdNumber.Left(13).Right(2);
+		}
+
+		/// <summary>
 		/// Adds a passenger reference unless the EMD already refers to that passenger.
 		/// </summary>
 		public void AddPaxReference(string paxIndex)
@@ -430,6 +441,29 @@ namespace EVDEFEN.Travel.DataFabric
 			if (string.IsNullOrWhiteSpace(RficSubcode)) return OptionalServiceTypeEnum.Unknown;
 			var code = await ObjectFabric.GetObjectAsync<EMDCode>(RficSubcode, context, false, ct).ConfigureAwait(false);
 			return code?.OptionalServiceType ?? OptionalServiceTypeEnum.Unknown;
+		}
+
+		public OptionalServiceTypeEnum GetOptionalServiceType(DataContext context)
+		{
+			if (string.IsNullOrWhiteSpace(RficSubcode)) return OptionalServiceTypeEnum.Unknown;
+			var code = ObjectFabric.GetObject<EMDCode>(RficSubcode, context, false);
+			return code?.OptionalServiceType ?? OptionalServiceTypeEnum.Unknown;
+		}
+
+		/// <summary>
+		/// The baggage piece the EMD pays for: only RFIC "C" with a sub code gives one, as for the
+		/// optional services.
+		/// </summary>
+		public BaggagePiece[] GetBaggagePieces(DataContext context)
+		{
+			return RficCode != "C" || string.IsNullOrWhiteSpace(RficSubcode) ? Array.Empty<BaggagePiece>() : new[] { BaggagePiece.FromBaggageRficSubcode(context, RficSubcode) };
+		}
+
+		public async Task<BaggagePiece[]> GetBaggagePiecesAsync(DataContext context, CancellationToken ct)
+		{
+			if (RficCode != "C" || string.IsNullOrWhiteSpace(RficSubcode))
+				return Array.Empty<BaggagePiece>();
+			return new[] { await BaggagePiece.FromBaggageRficSubcodeAsync(context, RficSubcode, ct).ConfigureAwait(false) };
 		}
 
 		/// <summary>
@@ -484,6 +518,23 @@ namespace EVDEFEN.Travel.DataFabric
 		public override string ToString()
 		{
 			return $"EMD {DisplayEmdNumber} {RficCode}/{RficSubcode} {TotalPrice}";
+		}
+
+		/// <summary>
+		/// The short form, or with fullOutput also the passenger, the service name and one line
+		/// per coupon (number, segment, status).
+		/// </summary>
+		public string ToString(bool fullOutput)
+		{
+			if (!fullOutput)
+				return ToString();
+			var sb = new System.Text.StringBuilder();
+			sb.Append(ToString()).Append(": ").Append(PaxSurname).Append('/').Append(PaxFirstname);
+			if (!string.IsNullOrWhiteSpace(CommercialName))
+				sb.Append(' ').Append(CommercialName);
+			foreach (var cpn in Coupons ?? Array.Empty<GdsOptionalServiceCoupon>())
+				sb.AppendLine().Append("  #").Append(cpn.EmdCoupon).Append(' ').Append(cpn.ToString(true)).Append(' ').Append(cpn.CouponStatus);
+			return sb.ToString();
 		}
 	}
 }

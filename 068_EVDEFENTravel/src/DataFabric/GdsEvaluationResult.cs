@@ -8,14 +8,14 @@ namespace EVDEFEN.Travel.DataFabric;
 
 public class GdsEvaluationResult
 {
-    public GdsEvaluationResult(GdsEvaluation[]? values, bool maskCreated, string[]? fareNotes)
+    public GdsEvaluationResult(GdsEvaluation[]? values, bool maskCreated = false, string[]? fareNotes = null)
     {
         Values = values;
         MaskCreated = maskCreated;
         FareNotes = fareNotes;
     }
 
-    public GdsEvaluationResult(string message, GdsErrorEnum extError, GdsEvaluation[]? unfilteredValues)
+    public GdsEvaluationResult(string message, GdsErrorEnum extError = default, GdsEvaluation[]? unfilteredValues = null)
     {
         // An error result always carries a message, so callers can tell it from a success result
         // that has Values.

@@ -13,5 +13,8 @@ namespace EVDEFEN.Analysis.DataFabric.QueueUsage
         QueueNumber,
         QueueCategory,
         OfficeId,
+        // the names below are used by callers in this tree
+        PCC = 6,
+        Queue = 7,
     }
 }

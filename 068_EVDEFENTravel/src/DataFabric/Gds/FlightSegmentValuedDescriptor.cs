@@ -89,8 +89,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 			string baggageUrl,
 			string statusCode,
 			string brandCode,
-			bool brandCodeMatched,
-			bool? roundTheWorld,
+			bool brandCodeMatched = false,
+			bool? roundTheWorld = null,
 			string flxFareRefKey = null) : base(
 				departureCode,
 				arrivalCode,
