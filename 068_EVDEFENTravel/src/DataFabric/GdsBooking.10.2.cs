@@ -485,6 +485,15 @@ namespace EVDEFEN.Travel.DataFabric
         }
 
         /// <summary>
+        /// The passenger with the tattoo (PaxIndex, compared as pax tattoos), or null.
+        /// </summary>
+        public GdsPassenger GetPaxByTattoo(DataContext context, string paxTattoo)
+        {
+            if (string.IsNullOrWhiteSpace(paxTattoo)) return null;
+            return GetPassengers(context, false).FirstOrDefault(p => PaxTattoosComparer.Default.Equals(p.PaxIndex, paxTattoo));
+        }
+
+        /// <summary>
         /// Является ли бронь пересекающей линию смены дня
         /// </summary>
         public bool IsBackDayLineCross

@@ -331,7 +331,7 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
       var searchParameters = new List<BackendParameter>
       {
         new BackendParameter("GdsBookingId", pnr + "%", BackendParameterCompareEnum.Like),
-        new BackendParameter(nameof(GdsBooking.BookDateTime), "DESC", BackendParameterCompareEnum.Order),
+        new BackendParameter("BookDateTime", "DESC", BackendParameterCompareEnum.Order),
       };
       try
       {

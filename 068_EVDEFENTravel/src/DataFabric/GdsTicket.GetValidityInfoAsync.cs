@@ -49,6 +49,9 @@ public partial class GdsTicket
 
     return new TicketValidityInfo(validityDate, validityDateTime, validityRefPoint, validityDays, refDate);
   }
+
+  /// <summary>The validity info of the ticket; the same as <see cref="GetValidityInfoAsync"/>.</summary>
+  public Task<TicketValidityInfo> CalculateValidityDateAsync(DataContext context, CancellationToken ct) => GetValidityInfoAsync(context, ct);
 }
 
 public struct TicketValidityInfo(

@@ -709,8 +709,8 @@ public partial class AmadeusSession
                 foreach (var item in possibleSegmentRebooks)
                 {
                     var fs = realFlightSegments?.FirstOrDefault(x =>
-                        x.DepartureAirport == item.DepartureCode &&
-                        x.Destination == item.ArrivalCode);
+                        x.DepartureCode == item.DepartureCode &&
+                        x.ArrivalCode == item.ArrivalCode);
                     if (fs == null)
                         continue;
                     // The rebook list takes over the real segment status. A differing real class
