@@ -10,6 +10,13 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public AMA_PAY_DeleteVirtualCardRSFailureErrorsErrors Errors;
+        [System.Xml.Serialization.XmlElementAttribute("Errors")]
+        public AMA_PAY_DeleteVirtualCardRSFailureErrorsErrors[] Errors;
+
+        /// <remarks/>
+        public AMA_PAY_DeleteVirtualCardRSFailureErrorsErrors1 Errors1;
+
+        /// <remarks/>
+        public AMA_PAY_DeleteVirtualCardRSFailureErrorsErrors2 Errors2;
     }
 }

@@ -10,9 +10,10 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string discountPenaltyDetails;
+        public string discountPenaltyQualifier;
 
         /// <remarks/>
-        public string discountPenaltyQualifier;
+        [System.Xml.Serialization.XmlElementAttribute("discountPenaltyDetails")]
+        public DiscountPenaltyMonetaryInformationType1[] discountPenaltyDetails;
     }
 }

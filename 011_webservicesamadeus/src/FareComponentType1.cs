@@ -18,5 +18,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public FareComponentTypeFareBasis FareBasis;
+
+        /// <remarks/>
+        public FareRulesType10 FareRules;
     }
 }

@@ -11,5 +11,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public FareBasisCode10 FareBasisCode;
+
+        /// <remarks/>
+        public string RBD;
     }
 }

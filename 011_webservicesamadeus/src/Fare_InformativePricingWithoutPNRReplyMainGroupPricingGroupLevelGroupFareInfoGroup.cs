@@ -25,5 +25,9 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSurchargesGroup surchargesGroup;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("textData")]
+        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupTextData[] textData;
     }
 }

@@ -23,6 +23,9 @@ namespace webservices.amadeus
         public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupFareBasis fareBasis;
 
         /// <remarks/>
+        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupPtcSegment ptcSegment;
+
+        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("segmentInformation")]
         public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupSegmentLevelGroupSegmentInformation segmentInformation;
     }

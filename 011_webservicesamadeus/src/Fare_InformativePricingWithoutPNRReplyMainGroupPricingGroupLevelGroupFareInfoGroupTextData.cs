@@ -8,5 +8,12 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TIPNRR_08_1_1A")]
     public partial class Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupTextData
     {
+
+        /// <remarks/>
+        public Fare_InformativePricingWithoutPNRReplyMainGroupPricingGroupLevelGroupFareInfoGroupTextDataFreeTextQualification freeTextQualification;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("freeText")]
+        public string[] freeText;
     }
 }

@@ -11,5 +11,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public ApplicationErrorInformationType_78543S applicationError;
+
+        /// <remarks/>
+        public Fare_MasterPricerTravelBoardSearchReplyErrorMessageErrorMessageText errorMessageText;
     }
 }

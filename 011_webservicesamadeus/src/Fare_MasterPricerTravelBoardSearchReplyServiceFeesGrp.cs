@@ -10,7 +10,8 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string serviceCoverageInfoGrp;
+        [System.Xml.Serialization.XmlElementAttribute("serviceCoverageInfoGrp")]
+        public Fare_MasterPricerTravelBoardSearchReplyServiceFeesGrpServiceCoverageInfoGrp[] serviceCoverageInfoGrp;
 
         /// <remarks/>
         public Fare_MasterPricerTravelBoardSearchReplyServiceFeesGrpServiceTypeInfo serviceTypeInfo;

@@ -8,5 +8,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/FMPTBR_24_6_1A")]
     public partial class Fare_MasterPricerTravelBoardSearchReplyServiceFeesGrpServiceTypeInfo
     {
+
+        /// <remarks/>
+        public Fare_MasterPricerTravelBoardSearchReplyServiceFeesGrpServiceTypeInfoCarrierFeeDetails carrierFeeDetails;
     }
 }

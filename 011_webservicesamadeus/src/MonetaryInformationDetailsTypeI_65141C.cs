@@ -8,5 +8,11 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TIPNRR_18_1_1A")]
     public partial class MonetaryInformationDetailsTypeI_65141C
     {
+
+        /// <remarks/>
+        public string amount;
+
+        /// <remarks/>
+        public string currency;
     }
 }

@@ -10,7 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElement("monetaryDetails")]
-        public MonetaryInformationDetailsTypeI_65141C[] monetaryDetails;
+        public MonetaryInformationDetailsTypeI_65141C monetaryDetails;
     }
 }

@@ -10,6 +10,16 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("AgentID", IsNullable=false)]
+        public CouponAgentType4[] AgentIDs;
+
+        /// <remarks/>
+        public AirlineIssuanceType4 IssuingAirlineInfo;
+
+        /// <remarks/>
+        public ResponseTypeTicketDocInfoPrice4 Price;
+
+        /// <remarks/>
         public string PassengerReference;
 
         /// <remarks/>

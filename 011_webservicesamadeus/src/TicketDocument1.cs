@@ -17,7 +17,8 @@ namespace webservices.amadeus
         public string TicketDocNbr;
 
         /// <remarks/>
-        public string DateOfIssue;
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime DateOfIssue;
 
         /// <remarks/>
         public string NumberofBooklets;

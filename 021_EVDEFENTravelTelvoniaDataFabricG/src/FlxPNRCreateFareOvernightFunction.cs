@@ -71,7 +71,7 @@ public class FlxPNRCreateFareOvernightFunction: FlxFunctionBase<PNRViewRS>
             FareType = "BOTH",
             Price = PricingInfoPrice1.All,
             StorePrice = PricingInfoStorePrice1.False,
-            TravelerIDRef = p.PaxTattoos.Select(px => new PricingInfoTravelerIDRef
+            TravelerIDRef = p.PaxTattoos.Select(px => new TravelerIDRef
             {
                 Value = TelvoniaSession.UndecoratePaxTattoo(px)
             }).ToArray(),

@@ -114,7 +114,7 @@ public class FlxQueueFunction : FlxFunctionBase<SoapWebServices.Telvonia.JallaNe
     private static bool GetIncludeInactivePnrs(DataContext context)
     {
         // A missing token counts as false, so by default only active bookings are requested.
-        return context.HasToken("TelvoniaProcessInactivePnrs", @default: false);
+        return context.HasToken("TelvoniaProcessInactivePnrs");
     }
 
     public async Task<SoapWebServices.Telvonia.JallaNex.QueueRS> DoQueueRemoveAsync(DataContext context,

@@ -10,7 +10,7 @@ public class TelvoniaFlxConfiguration : GdsConfiguration
     /// <summary>
     /// Fifteen and twelve minute spans are passed to the base configuration for this session type.
     /// </summary>
-    public TelvoniaFlxConfiguration(string ipcc, Dictionary<string, string> homePlaces)
+    public TelvoniaFlxConfiguration(string ipcc, Dictionary<string, string> homePlaces = null)
         : base(typeof(TelvoniaFlxSession), ipcc, TimeSpan.FromMinutes(15d), TimeSpan.FromMinutes(12d), null)
     {
         // A null home-place map becomes empty so callers can read it without null checks.

@@ -10,7 +10,7 @@ public class TelvoniaNdcConfiguration : GdsConfiguration
     /// <summary>
     /// Same timings as the Flx configuration, but creates NDC sessions.
     /// </summary>
-    public TelvoniaNdcConfiguration(string ipcc, Dictionary<string, string> homePlaces)
+    public TelvoniaNdcConfiguration(string ipcc, Dictionary<string, string> homePlaces = null)
         : base(typeof(TelvoniaNdcSession), ipcc, TimeSpan.FromMinutes(15d), TimeSpan.FromMinutes(12d), null)
     {
         // A null home-place map becomes empty so callers can read it without null checks.

@@ -243,7 +243,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         continue;
                     newOptionalService.Tattoo = rsService.TrxRefKey;
                     if (!doNotProcessEMD)
-                        newOptionalService.EmdNumbers = newOptionalService.Coupons.Select(coupon => coupon.Document).Where(doc => doc.IsNotNullNorEmpty()).Distinct().ToArray();
+                        newOptionalService.EmdNumbers = newOptionalService.Coupons.Select(coupon => coupon.Document).Where(doc => !string.IsNullOrEmpty(doc)).Distinct().ToArray();
                     else
                         newOptionalService.EmdNumbers = Array.Empty<string>();
                     var price = rsService.ServicePrice;

@@ -9,5 +9,8 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
     public partial class AirShoppingRSOffersGroupAirlineOffersOfferBaggageAllowance {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREFS")]
+        public string PassengerRefs;
     }
 }

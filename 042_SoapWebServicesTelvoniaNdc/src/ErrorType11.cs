@@ -23,5 +23,18 @@ namespace SoapWebServices.Telvonia.Ndc {
                 this.codeField = value;
             }
         }
+        
+        private string valueField;
+        
+        /// <remarks/>
+        [global::System.Xml.Serialization.XmlTextAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
     }
 }

@@ -21,5 +21,18 @@ namespace SoapWebServices.Telvonia.Ndc {
                 this.passengerRefsField = value;
             }
         }
+        
+        private string offerItemIDField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OfferItemID {
+            get {
+                return this.offerItemIDField;
+            }
+            set {
+                this.offerItemIDField = value;
+            }
+        }
     }
 }

@@ -49,6 +49,18 @@ namespace SoapWebServices.Telvonia.Ndc {
             }
         }
         
+        private decimal areaCodeField;
+        
+        /// <remarks/>
+        public decimal AreaCode {
+            get {
+                return this.areaCodeField;
+            }
+            set {
+                this.areaCodeField = value;
+            }
+        }
+        
         /// <remarks/>
         public bool AreaCodeSpecified {
             get {

@@ -10,5 +10,10 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
     [System.Xml.Serialization.XmlRootAttribute("PriceGuaranteeTimeLimit", Namespace="http://eltatra.com/flx/AirShoppingRS", IsNullable=false)]
     public partial class PriceGuaranteeTimeLimit1 {
+        
+        public System.DateTime Timestamp;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool TimestampSpecified;
     }
 }

@@ -35,7 +35,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
         ActionLogItem? logItem,
         string[]? pqPccs, string? excludeFarebasisMasks, string? excludeFarebasisCarriers, string? keepBrands, FareTypeEnum fareType, bool fareTypeFromCommand,
         bool ignoreRelatedOptionalServices, bool ignoreActiveEmd, bool useBaggageCheck, bool applyPaxTypes, CheckBaggageConditionEnum baggageCheck,
-        CheckFareRulesCriteria? checkFareRulesCriteria, string? checkLastTicketingDate, bool disableFareRuleValidation,
+        CheckFareRulesParameters? checkFareRulesCriteria, string? checkLastTicketingDate, bool disableFareRuleValidation,
         string logSource, GdsBookingOptimizationData? data
     )
     {

@@ -112,7 +112,7 @@ namespace EVDEFEN.API.Internal
             bool ignoreActiveEmd,
             bool applyPaxTypes,
             bool disableFareRuleValidation,
-            CheckFareRulesCriteria checkFareRulesCriteria,
+            CheckFareRulesParameters checkFareRulesCriteria,
             bool checkLastTicketingDate,
             CancellationToken ct)
         {

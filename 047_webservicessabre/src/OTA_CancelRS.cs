@@ -155,14 +155,14 @@ public partial class OTA_PingRS {
 public partial class ErrorsType {
   
   [XmlElement("Error")]
-  public ErrorType2[] Error;
+  public ErrorType10[] Error;
 }
 
-#if false // ErrorType2 stands again in STL_StatusList_1_00_00.cs (another copy of the schema type under the same name); built once, from there
+// ErrorType (OTA) is named ErrorType10 here: ErrorType2 is the STL_StatusList enum
 [GeneratedCode("wsdl4core", "1.0.0.0")]
 [Serializable, DebuggerStepThrough, System.ComponentModel.DesignerCategory("code")]
 [XmlType(TypeName = "ErrorType", Namespace = "http://www.opentravel.org/OTA/2003/05")]
-public partial class ErrorType2 : FreeTextType {
+public partial class ErrorType10 : FreeTextType {
   
   [XmlAttribute()]
   public string Type;
@@ -188,12 +188,11 @@ public partial class ErrorType2 : FreeTextType {
   [XmlAttribute()]
   public string NodeList;
 }
-#endif
 
 [GeneratedCode("wsdl4core", "1.0.0.0")]
 [Serializable, DebuggerStepThrough, System.ComponentModel.DesignerCategory("code")]
 [XmlInclude(typeof(WarningType))]
-[XmlInclude(typeof(ErrorType2))]
+[XmlInclude(typeof(ErrorType10))]
 [XmlType(Namespace = "http://www.opentravel.org/OTA/2003/05")]
 public partial class FreeTextType {
   

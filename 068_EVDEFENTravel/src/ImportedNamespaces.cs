@@ -265,11 +265,7 @@ namespace webservices.Telvonia.Ndc { }
 namespace webservices.TravelportJsonAirKT { }
 namespace webservices.TravelportJsonAirKT.KiotaClient.Models { }
 namespace webservices.TravelportJsonAirKT.Models.TravelPort { }
-namespace webservices.amadeus.CodedAttributeInformationType20 { }
 namespace webservices.amadeus.GenericCodeCredit { }
-namespace webservices.amadeus.TicketNumberDetailsType5 { }
-namespace webservices.amadeus.Ticket_CreateTSTFromPricingPsaList { }
-namespace webservices.amadeus.Ticket_DeleteTSTPsaList { }
 namespace webservices.fenneren { }
 namespace BelbeRix.Timer { }
 namespace BrivoLio.Query { }

@@ -285,6 +285,9 @@ namespace BrivoLio
         FreshDataIfNecessary = 4398046511104,
         DsoMode = 8796093022208,
         ExactnessRequired = 17592186044416,
+        // the names below are used by callers in this tree
+        KeepSession = 35184372088832,
+        ClearSession = 70368744177664,
     }
 
     [Flags]

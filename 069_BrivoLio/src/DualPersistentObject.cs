@@ -67,7 +67,7 @@ public abstract class DualPersistentObject : PersistentObject, IDualObject
 		AsyncHelpers.RunSyncExclusive(() => SetSyncResultAsync(context, syncState, lastSyncError, CancellationToken.None));
 	}
 
-	public async Task SetSyncResultAsync(DataContext context, SyncStateEnum syncState, string lastSyncError, CancellationToken ct)
+	public async Task SetSyncResultAsync(DataContext context, SyncStateEnum syncState, string lastSyncError = null, CancellationToken ct = default)
 	{
 		//first time transition from non sync state, set sync start time
 		if (syncState == SyncStateEnum.OnSynchronization && (!_syncStart.HasValue || SyncState != SyncStateEnum.OnSynchronization))

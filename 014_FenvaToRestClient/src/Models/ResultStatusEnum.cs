@@ -17,6 +17,14 @@ namespace FenvaTo.RestClient.Models
         Complete,
         [EnumMember(Value = "Unknown")]
         Unknown,
+        // the names below are used by callers in this tree
+        Success = Complete,
+        AllGood = Complete,
+        Failure = 6,
+        OK = Complete,
+        Failed = 8,
+        PartialSuccess = Incomplete,
+        Warning = 10,
     }
     #pragma warning restore CS1591
 }

@@ -23,6 +23,8 @@ namespace FenvaTo.RestClient.Models
         NoSeat,
         [EnumMember(Value = "Pending")]
         Pending,
+        // the names below are used by callers in this tree
+        AVAILABLE = 7,
     }
     #pragma warning restore CS1591
 }

@@ -37,6 +37,18 @@ namespace FenvaTo.RestClient.Models
         Unavailable,
         [EnumMember(Value = "Used")]
         Used,
+        // the names below are used by callers in this tree
+        StopOvr = 12,
+        Gifted = 13,
+        Boarded = 14,
+        Air = 15,
+        Avoid = 16,
+        Flown = 17,
+        Lifted = 18,
+        NoRecord = 19,
+        RevalidationRequired = 20,
+        Skip = 21,
+        Voided = 22,
     }
     #pragma warning restore CS1591
 }

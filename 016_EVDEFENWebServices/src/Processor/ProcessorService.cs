@@ -371,7 +371,7 @@ public static class ProcessorService
         // becomes empty this way.
         var retValue = sentences
             .Where(n => sentences.Length == 1 || !n.Contains(MIN_DATE_TIME_VALUE))
-            .Select(n => (n[0].ToUpper() + n[1..]).EnsureNotEndsWith(":"))
+            .Select(n => (char.ToUpper(n[0]) + n[1..]).EnsureNotEndsWith(":"))
             .Aggregate(string.Empty, (current, next) => current + ". " + next)
             .EnsureNotStartsWith(". ")
             .EnsureEndsWith(".");

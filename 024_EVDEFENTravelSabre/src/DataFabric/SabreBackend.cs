@@ -278,7 +278,7 @@ public partial class SabreBackend : GdsBackendBase
             // Runs in finally so the session is cleared even when the read throws; KeepSession
             // overrides ClearSession. The ambient GdsSessionAAA is nulled too, so later calls in
             // this flow do not reuse the cleared session.
-            if (context.BackendHints.HasFlag(BackendHintsEnum.ClearSession) && !context.BackendHints.HasFlag(BackendHintsEnum.KeepSession))
+            if (context.BackendHints.HasFlag(BackendHintEnum.ClearSession) && !context.BackendHints.HasFlag(BackendHintEnum.KeepSession))
             {
                 await session.ClearDataAsync(context).ConfigureAwait(false);
                 CallDataContext.GdsSessionAAA = null;

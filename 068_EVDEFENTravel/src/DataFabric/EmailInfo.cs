@@ -233,7 +233,7 @@ namespace EVDEFEN.Travel.DataFabric
             // '/' is a delimiter here, so no pax ref is read from the text.
             var splitted = newText.Split(new[] {'/', ',', ';'});
             // Only passenger references with a non-empty tattoo count.
-            var tattoos = references?.Where(x => x.RefType == RefTypeEnum.Pax && !string.IsNullOrWhiteSpace(x.Tattoo)).Select(x => x.Tattoo).ToArray() ?? Array.Empty<string>();
+            var tattoos = references?.Where(x => x.RefType == Gds.GdsReferenceTypeEnum.Pax && !string.IsNullOrWhiteSpace(x.Tattoo)).Select(x => x.Tattoo).ToArray() ?? Array.Empty<string>();
             var retVal = new List<EmailInfo>();
             foreach (var split in splitted)
             {

@@ -253,7 +253,7 @@ namespace EVDEFEN.Travel.DataFabric
 			if (!string.IsNullOrWhiteSpace(tkt?.CreditCardNumber))
 			{
 				var cards = VirtualCard.FindCardsByBooking(context, tkt.PNR);
-				var cc = cards.FirstOrDefault(c => c.IsSame(tkt.CreditCardNumber));
+				var cc = cards.FirstOrDefault(c => c.IsSame(tkt.CreditCardNumber, null, null));
 				if (cc != null)
 				{	
 					card = cc;
@@ -262,7 +262,7 @@ namespace EVDEFEN.Travel.DataFabric
 				else
 				{
 					var corpCards = CorporateCard.GetAllCards(context);
-					var cpc = corpCards.FirstOrDefault(c => c.Id == CreditCardId && c.IsSame(tkt.CreditCardNumber)) ?? corpCards.FirstOrDefault(c => c.IsSame(tkt.CreditCardNumber));
+					var cpc = corpCards.FirstOrDefault(c => c.Id == CreditCardId && c.IsSame(tkt.CreditCardNumber, null, null)) ?? corpCards.FirstOrDefault(c => c.IsSame(tkt.CreditCardNumber, null, null));
 					if (cpc != null)
 					{
 						card = cpc;

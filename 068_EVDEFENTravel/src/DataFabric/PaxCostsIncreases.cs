@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.DataFabric
                     if (prevPaxValue != null)
                     {
                         PaxCostsIncrease newPg = new PaxCostsIncrease(context, pax, actualPaxValue, prevPaxValue, operationalCurrency);
-                        PaxCostsIncrease foundPg = FirstOrDefault(x => x.SameExceptPax(newPg));
+                        PaxCostsIncrease foundPg = this.FirstOrDefault(x => x.SameExceptPax(newPg));
                         if (foundPg != null)
                             foundPg.AddPax(pax);
                         else
@@ -56,7 +56,7 @@ namespace EVDEFEN.Travel.DataFabric
                     if (prevPaxValue != null)
                     {
                         PaxCostsIncrease newPg = new PaxCostsIncrease(context, pax, actualPaxValue, prevPaxValue, operationalCurrency);
-                        PaxCostsIncrease foundPg = FirstOrDefault(x => x.SameExceptPax(newPg));
+                        PaxCostsIncrease foundPg = this.FirstOrDefault(x => x.SameExceptPax(newPg));
                         if (foundPg != null)
                             foundPg.AddPax(pax);
                         else

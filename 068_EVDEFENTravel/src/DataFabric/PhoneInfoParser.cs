@@ -166,7 +166,7 @@ public static partial class PhoneInfoParser
 
             // Every pax tattoo in references gets its own entry for each number, and the inline
             // pax ref is ignored. Two pax refs and three numbers give six entries.
-            var paxRefs = references?.Where(x => x.RefType == RefTypeEnum.Pax && !string.IsNullOrWhiteSpace(x.Tattoo))
+            var paxRefs = references?.Where(x => x.RefType == Gds.GdsReferenceTypeEnum.Pax && !string.IsNullOrWhiteSpace(x.Tattoo))
                 .Select(x => x.Tattoo)
                 .ToArray() ?? [];
 

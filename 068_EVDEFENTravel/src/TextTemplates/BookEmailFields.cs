@@ -42,7 +42,7 @@ Examples:
          var url = o.EmailAddress.ToLower();
          // Without the T modifier the address gets a mailto: prefix; with it the bare address is
          // the link target.
-         if ((Modifiers & FormattingModifier.Type_Text) != FormattingModifier.Type_Text)
+         if ((Modifiers & VariableModEnum.UrlAsText) != VariableModEnum.UrlAsText)
          {
             url = @"mailto:" + url;
          }

@@ -164,7 +164,7 @@ public class OfficeDocument
         OfficeDocument officeTicket = new()
         {
             Iata = emd.Iata,
-            Gds = emd.Gds.GetValueOrDefault(),
+            Gds = emd.Gds,
             Pcc = emd.Pcc,
             TicketNo = emd.EmdNumber,
             DisplayTicketNo = emd.DisplayEmdNumber,

@@ -59,7 +59,7 @@ public class OfficeTicket
         // stays false.
         if ((ticket.RefundedUtc ?? ticketTiny?.Refunded) != null) resp.IsRefunded = true;
 
-        resp.IsVoided = ticket.IsVoided();
+        resp.IsVoided = ticket.IsVoided;
 
         if (matchingDetails != null)
         {

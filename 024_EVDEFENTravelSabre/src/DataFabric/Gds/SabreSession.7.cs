@@ -74,7 +74,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                             var carriers = Carrier.GetCarriers(int.Parse(info.TicketNo.Substring(0, 3)), context);
                             // A supplier code is taken only when the number maps to exactly one
                             // carrier. With none or several it stays null.
-                            if (carriers?.Length == 1)
+                            if (carriers?.Count == 1)
                             {
                                 supplierCode = carriers[0].Code;
                             }

@@ -101,10 +101,10 @@ public sealed class OptimizationProfitQueryFactory
             .AddCte("processedinst", OptimizationProfitCtes.ProcessedInstFillSummary(_ctx))
             .AddCte("route_changed_bookings", RouteChangedBookings)
             .AddCte("processed", OptimizationProfitCtes.ProcessedSummary(_ctx))
-            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeRemarkLine: true))
+            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeUnnestCarriers: true))
             .AddCte("optimizable", OptimizableProjection)
             .AddCte("optimized_prev", OptimizationProfitCtes.OptimizedPrev(OptimizedPrevSpec.ForFillSummary))
-            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, timebefPredicate: ""))
+            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, ttJoinExtra: ""))
             .AddCte("optimizeddist", OptimizedDist)
             .AddCte("optimizeddistboosted", OptimizedDistBoosted);
 
@@ -122,10 +122,10 @@ public sealed class OptimizationProfitQueryFactory
             .AddCte("processedinst", OptimizationProfitCtes.ProcessedInstPerScheme(_ctx))
             .AddCte("route_changed_bookings", RouteChangedBookings)
             .AddCte("processed", OptimizationProfitCtes.ProcessedFull(_ctx))
-            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeRemarkLine: true))
+            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeUnnestCarriers: true))
             .AddCte("optimizable", OptimizableProjection)
             .AddCte("optimized_prev", OptimizationProfitCtes.OptimizedPrev(OptimizedPrevSpec.ForMain))
-            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, timebefPredicate: ""))
+            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, ttJoinExtra: ""))
             .AddCte("optimizeddist", OptimizedDist)
             .AddCte("optimizeddistboosted", OptimizedDistBoosted);
 
@@ -145,10 +145,10 @@ public sealed class OptimizationProfitQueryFactory
                 .AddCte("processedinst", OptimizationProfitCtes.ProcessedInstPerScheme(_ctx))
                 .AddCte("route_changed_bookings", RouteChangedBookings)
                 .AddCte("processed", OptimizationProfitCtes.ProcessedFullForPnrList(_ctx))
-                .AddCte("attempted", OptimizationProfitCtes.Attempted(includeRemarkLine: true))
+                .AddCte("attempted", OptimizationProfitCtes.Attempted(includeUnnestCarriers: true))
                 .AddCte("optimizable", OptimizableProjection)
                 .AddCte("optimized_prev", OptimizationProfitCtes.OptimizedPrev(OptimizedPrevSpec.ForMain))
-                .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, timebefPredicate: ""))
+                .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, ttJoinExtra: ""))
                 .AddCte("optimizeddist", OptimizedDist)
                 .AddCte("optimizeddistboosted", OptimizedDistBoosted);
 
@@ -165,10 +165,10 @@ public sealed class OptimizationProfitQueryFactory
             .AddCte("processedinst", OptimizationProfitCtes.ProcessedInstBarChartPerScheme(_ctx))
             .AddCte("route_changed_bookings", RouteChangedBookings)
             .AddCte("processed", OptimizationProfitCtes.ProcessedSlim(_ctx))
-            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeRemarkLine: false))
+            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeUnnestCarriers: false))
             .AddCte("optimizable", OptimizableProjection)
             .AddCte("optimized_prev", OptimizationProfitCtes.OptimizedPrev(OptimizedPrevSpec.ForBarChartPerScheme))
-            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, timebefPredicate: "and tt.issued < o.increasedate"));
+            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, ttJoinExtra: "and tt.issued < o.increasedate"));
     /// <summary>
     /// Bar chart summary. Slim processed + attempted.
     /// </summary>
@@ -182,10 +182,10 @@ public sealed class OptimizationProfitQueryFactory
             .AddCte("processedinst", OptimizationProfitCtes.ProcessedInstSummary(_ctx))
             .AddCte("route_changed_bookings", RouteChangedBookings)
             .AddCte("processed", OptimizationProfitCtes.ProcessedSlim(_ctx))
-            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeRemarkLine: false))
+            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeUnnestCarriers: false))
             .AddCte("optimizable", OptimizableProjection)
             .AddCte("optimized_prev", OptimizationProfitCtes.OptimizedPrev(OptimizedPrevSpec.ForBarChartSummary))
-            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, timebefPredicate: ""));
+            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, ttJoinExtra: ""));
 
     /// <summary>
     /// Summary pies. Minimal processed/attempted/optimized.
@@ -199,8 +199,8 @@ public sealed class OptimizationProfitQueryFactory
             .AddCte("processedinst", OptimizationProfitCtes.ProcessedInstSummary(_ctx))
             .AddCte("route_changed_bookings", RouteChangedBookings)
             .AddCte("processed", OptimizationProfitCtes.ProcessedPies(_ctx))
-            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeRemarkLine: false))
+            .AddCte("attempted", OptimizationProfitCtes.Attempted(includeUnnestCarriers: false))
             .AddCte("optimizable", OptimizableProjection)
             .AddCte("optimized_prev", OptimizationProfitCtes.OptimizedPrev(OptimizedPrevSpec.ForSummaryPies))
-            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, timebefPredicate: ""));
+            .AddCte("optimized", OptimizationProfitCtes.Optimized(_ctx, ttJoinExtra: ""));
 }

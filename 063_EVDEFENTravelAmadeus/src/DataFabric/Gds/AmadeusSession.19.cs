@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using EVDEFEN.API.Internal;
+using EVDEFEN.Processor.History;
 using BrivoLio;
 using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Amadeus.History;

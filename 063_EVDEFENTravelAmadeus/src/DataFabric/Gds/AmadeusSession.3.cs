@@ -11,6 +11,7 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.amadeus;
 using ToTicketDescriptor = EVDEFEN.Travel.DataFabric.Gds.ToTicketDescriptor;
+using Comparer = EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.Processor.Actions;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds

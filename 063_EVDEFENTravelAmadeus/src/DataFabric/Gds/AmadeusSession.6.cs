@@ -30,7 +30,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             {
                 // Passengers without a PersonInfo, or without the Names completeness flag, are
                 // skipped. If none remain, nothing is sent and an error result is returned.
-                if (pax.PersonInfo == null || !pax.PersonInfo.Completeness.HasFlag(PassengerInfoCompletenessEnum.Names))
+                if (pax.PersonInfo == null || !pax.PersonInfo.Completeness.HasFlag(GdsPersonInfoCompletenessEnum.SecureFlight))
                     continue;
                 var info = pax.PersonInfo;
                 // Without a carrier code the SSR is addressed to "YY". The text is uppercased
@@ -88,7 +88,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             var ssrs = new List<GdsSsr>();
             foreach (var pax in book.GetPassengers(context,false))
             {
-                if (pax.PersonInfo == null || !pax.PersonInfo.Completeness.HasFlag(PassengerInfoCompletenessEnum.Names))
+                if (pax.PersonInfo == null || !pax.PersonInfo.Completeness.HasFlag(GdsPersonInfoCompletenessEnum.SecureFlight))
                     continue;
                 var info = pax.PersonInfo;
                 var ssr = new GdsSsr(null, 0, carrierCode??"YY", "DOCS", "HK", new[]
@@ -138,7 +138,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 var pax = requiredDoc.Passenger;
                 // HasFlag with the combined mask passes only when both Names and PassportData are
                 // set. A passenger with names alone falls through to the shorter DOCS form below.
-                if (pax.PersonInfo != null && pax.PersonInfo.Completeness.HasFlag(PassengerInfoCompletenessEnum.Names | PassengerInfoCompletenessEnum.PassportData))
+                if (pax.PersonInfo != null && pax.PersonInfo.Completeness.HasFlag(GdsPersonInfoCompletenessEnum.SecureFlight | GdsPersonInfoCompletenessEnum.Passport))
                 {
                     var info = pax.PersonInfo;
                     var ssr = new GdsSsr(null, 0, requiredDoc.CarrierCode??"YY", "DOCS", "HK", new[]
@@ -158,7 +158,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     }, "1");
                     ssrs.Add(ssr);
                 }
-                else if (pax.PersonInfo != null && pax.PersonInfo.Completeness.HasFlag(PassengerInfoCompletenessEnum.Names))
+                else if (pax.PersonInfo != null && pax.PersonInfo.Completeness.HasFlag(GdsPersonInfoCompletenessEnum.SecureFlight))
                 {
                     var info = pax.PersonInfo;
                     var ssr = new GdsSsr(null, 0, requiredDoc.CarrierCode??"YY", "DOCS", "HK", new[]

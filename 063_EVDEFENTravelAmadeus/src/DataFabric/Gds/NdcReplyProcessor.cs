@@ -271,7 +271,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 				ticket.Taxes = priceBlock.Taxes.Breakdown.Tax.Select(x => new GdsTax(x.TaxCode, new MoneyValue(x.Amount.Value*0.01M, x.Amount.Code))).ToList();
 			}
 
-			var endorsements = (fareDetail.FareComponent ?? Array.Empty<FareComponentType11>())
+			var endorsements = (fareDetail.FareComponent ?? Array.Empty<FareComponentType1>())
 			                   .SelectMany(x => x.FareRules?.Ticketing?.Endorsements ?? Array.Empty<string>())
 			                   .Where(x => !string.IsNullOrWhiteSpace(x))
 			                   .Distinct()
@@ -531,7 +531,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 		/// past the list gives null.
 		/// </summary>
 		private static string GetBookingClassForSegment(
-			FareComponentType11 fareComponent,
+			FareComponentType1 fareComponent,
 			string segmentId)
 		{
 			var segmentRefs = fareComponent?.SegmentRefs

@@ -298,4 +298,17 @@ public partial class ReplyProcessor
         if (info.Birthday.HasValue)
             passenger.DateOfBirth = info.Birthday;
     } // ProcessSsrDocs
+
+    /// <summary>
+    /// Reads a DDMMMYY birth date from an FD element. Returns null when the text is not such a
+    /// date. A two-digit year that would put the birth date in the future is taken from the
+    /// previous century.
+    /// </summary>
+    private static DateTime? ParseDate(string text)
+    {
+        if (!DateTime.TryParseExact(text?.Trim(), "ddMMMyy", System.Globalization.CultureInfo.InvariantCulture,
+                System.Globalization.DateTimeStyles.None, out var date))
+            return null;
+        return date > DateTime.UtcNow.Date ? date.AddYears(-100) : date;
+    }
 } // ReplyProcessor

@@ -11,6 +11,7 @@ using Serilog;
 using BrivoLio;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.Processor.Actions;
+using EVDEFEN.Travel.Extensions;
 using WebLogBase;
 
 namespace EVDEFEN.Travel.DataFabric.Gds
@@ -270,7 +271,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                         // A segment branded "GDS-BRAND" skips the class check unless the price
                         // comes from a Eltatra or Arimor source. The class compared is the
                         // booking's reservation class, not one from the segment descriptors.
-                        if (checkBookingClass && segmentDescriptors == null && (swBrand != "GDS-BRAND" || pq.GdsType.IsEltatraGds() || pq.GdsType == GdsEnum.Arimor)
+                        if (checkBookingClass && segmentDescriptors == null && (swBrand != "GDS-BRAND" || pq.Gds.IsEltatraGds() || pq.Gds == GdsEnum.Arimor)
                             && pqSegs.Length > ind && swBookingClass != seg.ReservationClassCode //-- Here we comparewith booking class of CRS !!!
                         )
                         {
@@ -285,14 +286,14 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                         // segments that are missing.
                         if ((keepBrands || keepFarebasises) && (
                             pqSegs.Length <= ind
-                            || (keepFarebasises && !pq.GdsType.IsEltatraGds() && (swBrand == "GDS-BRAND" && pq.GdsType != GdsEnum.Arimor) && (segmentDescriptors == null) && !GdsFareBasis.CheckFareBasises(swBookingClass, seg.FareBasis))
+                            || (keepFarebasises && !pq.Gds.IsEltatraGds() && (swBrand == "GDS-BRAND" && pq.Gds != GdsEnum.Arimor) && (segmentDescriptors == null) && !GdsFareBasis.CheckFareBasises(swBookingClass, seg.FareBasis))
                             || (keepBrands && (segmentDescriptors == null) && swBrand != seg.FareBrand)
                         ))
                         {
                             return false;
                         }
                         if (checkBookingClass && segmentDescriptors == null && (keepFarebasises || keepBrands || keepCabins)
-                            && !(pq.GdsType.IsEltatraGds() || pq.GdsType == GdsEnum.Arimor)
+                            && !(pq.Gds.IsEltatraGds() || pq.Gds == GdsEnum.Arimor)
                             && pqSegs.Length > ind && swBrand != "GDS-BRAND"
                             && (keepBrands || keepFarebasises) &&
                             ((keepFarebasises && !GdsFareBasis.CheckFareBasises(swBookingClass, seg.FareBasis)) || (keepBrands && swBrand != seg.FareBrand)

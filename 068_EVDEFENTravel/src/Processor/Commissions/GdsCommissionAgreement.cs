@@ -410,7 +410,7 @@ public class GdsCommissionAgreement : PersistentObject
         var validRules = commission.CommissionRules.Where(rule => (rule.ValidFrom <= DateTime.UtcNow) && ((rule.ValidTo == null) || (rule.ValidTo >= DateTime.UtcNow))).ToArray();
         foreach (var rule in validRules.Where(x => !x.IsDefault))
         {
-            var ruleResult = await rule.Filter.IsAcceptAsync(
+            var ruleResult = await ((Condition)rule.Filter).IsAcceptAsync(
                 workItem,
                 context,
                 new List<ConditionRestriction>
@@ -457,7 +457,7 @@ public class GdsCommissionAgreement : PersistentObject
         var validRules = commission.CommissionRules.Where(rule => (rule.ValidFrom <= DateTime.UtcNow) && ((rule.ValidTo == null) || (rule.ValidTo >= DateTime.UtcNow))).ToArray();
         foreach (var rule in validRules.Where(x => !x.IsDefault))
         {
-            var ruleResult = await rule.Filter.IsAcceptAsync(
+            var ruleResult = await ((Condition)rule.Filter).IsAcceptAsync(
                 workItem,
                 context,
                 new List<ConditionRestriction>

@@ -10,6 +10,7 @@ using EVDEFEN.Travel.Processor.WF.History;
 using Serilog;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
+using EVDEFEN.Travel.Processor.Queues;
 
 namespace EVDEFEN.Travel.Processor.WF
 {

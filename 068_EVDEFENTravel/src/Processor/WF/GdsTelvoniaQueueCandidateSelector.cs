@@ -13,6 +13,7 @@ using BelbeRix.Similar;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.Processor.WF.EmdProcessing;
 using EVDEFEN.Travel.Processor.WF.TicketProcessing;
+using EVDEFEN.Travel.Processor.Queues;
 
 namespace EVDEFEN.Travel.Processor.WF
 {

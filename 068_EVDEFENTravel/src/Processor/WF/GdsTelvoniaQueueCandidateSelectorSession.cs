@@ -10,6 +10,7 @@ using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.WF.History;
+using EVDEFEN.Travel.Processor.Queues;
 using WebLogBase;
 
 namespace EVDEFEN.Travel.Processor.WF

@@ -448,7 +448,7 @@ namespace EVDEFEN.Travel.Processor.WF
             if (reached)
             {
                 return new GdsThresholdCheckResult(this, previousValue, currentValue, absolute, percent, title, controlValue,
-                                                   controlTotalAmount: previousControlValue);
+                                                   currentRealValue: previousControlValue);
             }
             // The threshold was not reached, and the check has already been recorded.
             return new GdsThresholdCheckResult(this);

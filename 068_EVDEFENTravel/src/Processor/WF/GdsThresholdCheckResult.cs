@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.Processor.WF
         /// <summary>
         /// Конструктор
         /// </summary>
-        public GdsThresholdCheckResult(GdsThreshold threshold, string message)
+        public GdsThresholdCheckResult(GdsThreshold threshold, string message = null)
         {
             // Leaves every amount null and IsExceeded false, so ShowPreviousValue and
             // ShowCurrentValue both return an empty string for a result built here.

@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
     // Расширенный выбор билетов -- Specific tickets to act at.
     [DataMember]
-    public TicketConditions.TicketFilter TicketFilter { get; set; }
+    public EVDEFEN.Travel.Processor.Conditions.TicketConditions.TicketFilter TicketFilter { get; set; }
 
     //The conditions that are related with the action -- only in those determined context invoke context actions
     public override IEnumerable<EVDEFEN.Processor.ICondition> GetConditions()

@@ -154,7 +154,7 @@ public partial class Cryptic_TaxesFunction : SabreCommandFunction
 			}
 		}
 
-		await ret.SaveAsync(context, cancellationToken: ct).ConfigureAwait(false);
+		await ret.SaveAsync(context, ct: ct).ConfigureAwait(false);
 
 		return ret;
 	}

@@ -128,7 +128,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
 				&& int.TryParse(match.Groups["digit"].Value, out val)) 
 				digit = val;
 
-			return new Carrier
+			return new Carrier(true)
 			{
 				Code = match.Groups["code"].Value,
 				DigitCode = digit,

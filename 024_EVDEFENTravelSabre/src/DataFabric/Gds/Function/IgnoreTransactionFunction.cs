@@ -5,7 +5,6 @@ using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
 using WebLogBase;
 using webservices.sabre;
-using static EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.GeneralFunction;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function;
 

@@ -41,7 +41,7 @@ public class CouponSegmentCompareResultVisualizer
     /// are dropped, and a ticket with none left disappears entirely. A null results array gives an
     /// empty result; Differences on each ticket must not be null.
     /// </summary>
-    public static CouponSegmentCompareResultVisualizer Create(HasMismatchedCouponsCondition.TicketResultV2[] results, bool takeOnlyWithDifference, bool markAsMissed = false)
+    public static CouponSegmentCompareResultVisualizer Create(HasMismatchedCouponsCondition.TicketResultV2[] results, bool takeOnlyWithDifference = false, bool markAsMissed = false)
     {
         return new CouponSegmentCompareResultVisualizer
         {
@@ -122,7 +122,7 @@ public class CouponSegmentCompareResultVisualizer
                             {
                                 var s = strArr[i];
 
-                                sb1.Line("- " + s + (i == strArr.Length - 1 ? "." : ";"), indentLevel: 1);
+                                sb1.Line("- " + s + (i == strArr.Length - 1 ? "." : ";"), indent: 1);
                             }
                         }
 
@@ -162,12 +162,12 @@ public class CouponSegmentCompareResultVisualizer
             }
 
             if (asHtml)
-                table.PrintHtml(sb, indentLevel: indentLevel, tableClass: "hs-table");
+                table.PrintHtml(sb, tableIndent: indentLevel, classes: "hs-table");
             else
             {
                 // Text output indents by four spaces per level, while HTML takes the level as it
                 // is.
-                table.Print(sb, indentLevel: indentLevel * 4);
+                table.Print(sb, tableIndent: indentLevel * 4);
                 sb.AppendLine();
             }
         }

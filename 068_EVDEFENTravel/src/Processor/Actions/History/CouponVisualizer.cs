@@ -132,12 +132,12 @@ public class CouponVisualizer
 
         if (asHtml)
         {
-            table.PrintHtml(sb, indentLevel: indentLevel, tableClass: "hs-table");
-            sb.Line("", indentLevel: indentLevel);
+            table.PrintHtml(sb, tableIndent: indentLevel, classes: "hs-table");
+            sb.Line("", indent: indentLevel);
         }
         else
         {
-            table.Print(sb, indentLevel: indentLevel * 4);
+            table.Print(sb, tableIndent: indentLevel * 4);
             sb.AppendLine();
         }
     }

@@ -88,8 +88,8 @@ public class EmdCouponVisualizer
         }
 
         if (asHtml)
-            table.PrintHtml(sb, indentLevel: indentLevel, tableClass: "hs-table");
+            table.PrintHtml(sb, tableIndent: indentLevel, classes: "hs-table");
         else
-            table.Print(sb, indentLevel: indentLevel * 4);
+            table.Print(sb, tableIndent: indentLevel * 4);
     }
 }

@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 tbl.Add(row.ToArray());
             }
             if(asHtml)
-                tbl.PrintHtml(sb, indentLevel: indentLevel, cssTableClass: "hs-table");
+                tbl.PrintHtml(sb, tableIndent: indentLevel, classes: "hs-table");
             else
                 tbl.Print(sb, false, false, false, indentLevel * 4, true);
         }

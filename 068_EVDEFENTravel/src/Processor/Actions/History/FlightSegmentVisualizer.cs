@@ -19,7 +19,7 @@ public class FlightSegmentVisualizer
     /// Marked is set to 1, the Deleted flag, for missed segments. When markAsMissed is set, segment
     /// number 0 is also marked.
     /// </summary>
-    public static FlightSegmentVisualizer Create(IEnumerable<IFlightSegment> segments, bool keepArrivalTime, bool markAsMissed=false)
+    public static FlightSegmentVisualizer Create(IEnumerable<IFlightSegment> segments, bool keepArrivalTime = false, bool markAsMissed=false)
     {
         var visualizer = new FlightSegmentVisualizer
         {
@@ -49,7 +49,7 @@ public class FlightSegmentVisualizer
     /// <summary>
     /// Null segments are skipped, and a null sequence gives an empty table.
     /// </summary>
-    public static FlightSegmentVisualizer Create(IEnumerable<GdsFlightSegment> segments, bool keepArrivalTime, bool keepCabinClass=false)
+    public static FlightSegmentVisualizer Create(IEnumerable<GdsFlightSegment> segments, bool keepArrivalTime = false, bool keepCabinClass=false)
     {
         if (segments == null) return new FlightSegmentVisualizer { Data = Array.Empty<SegmentData>() };
 

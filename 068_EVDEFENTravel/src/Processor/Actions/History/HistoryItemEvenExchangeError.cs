@@ -71,7 +71,7 @@ public class HistoryItemEvenExchangeError: HistoryItemBase
 
         // The ticket listing is shared with the to-exchange entry, so both show tickets in the
         // same format.
-        HistoryItemEvenExchangeToExchange.DisplayTicketForExchange(stringBuilder, data.ToExchange, queryResult: true);
+        HistoryItemEvenExchangeToExchange.DisplayTicketForExchange(stringBuilder, data.ToExchange, showState: true);
 
         return stringBuilder.ToString();
     }

@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     /// Public and static so it can be reused; showState adds a per-ticket outcome line. A null
     /// array prints nothing, and each ticket ends with a blank line.
     /// </summary>
-    public static void DisplayTicketForExchange(StringBuilder sb, TicketForExchange[] ticketForExchange, bool showState)
+    public static void DisplayTicketForExchange(StringBuilder sb, TicketForExchange[] ticketForExchange, bool showState = false)
     {
       if (ticketForExchange == null) return;
 

@@ -91,7 +91,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         textTable.Add(ssr.Company, ssr.SsrTypeCode, ssr.TextString);
       }
 
-      textTable.PrintHtml(sb, tableClasses:"hs-table");
+      textTable.PrintHtml(sb, classes:"hs-table");
 
       sb.Line("Current TTL:")
         .LineStart(1).Append(d.Ttl?.ToSmartStringUtc() ?? "Undefined").LineEnd();

@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         textTable.Add(ssr.Company, ssr.SsrTypeCode, ssr.TextString);
       }
 
-      textTable.PrintHtml(sb, tableClasses: "hs-table");
+      textTable.PrintHtml(sb, classes: "hs-table");
       return sb.ToString();
     }
     

@@ -83,7 +83,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         textTable.Add(x.ExcludeFromTtlCalc?.ToSmartStringUtc(), x.ToString());
       }
 
-      textTable.PrintHtml(sb, tableClasses: "hs-table");
+      textTable.PrintHtml(sb, classes: "hs-table");
       return sb.ToString();
     }
 

@@ -169,7 +169,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                         _sb.ParagraphStart().Append("Ticket #").Append(_lastTicket).ParagraphEnd();
                     }
 
-                    var _table = new Helpers.TextTable(cols: ["", ""]);
+                    var _table = new BelbeRix.TextTable(null, "", "");
                     _table.CellClasses[1] = "hs-monotype";
 
                     _table.Add("Coupon:",  _item.Coupon.ToString(false));

@@ -115,7 +115,7 @@ public class HistoryItemTomorrowBookingValueActionResults : HistoryItemBase
 				sb.ParagraphStart(0).Append('-', 70).ParagraphEnd();
 
 			var v = data.Pqs[i];
-			v.Print(data.Gds, EVDEFEN.Travel.DataFabric.GdsPQ.DisplayFlags.All, sb, 0, html: true);
+			v.Print(data.Gds, EVDEFEN.Travel.DataFabric.GdsPQ.DisplayFlags.All, sb, 0, isHtml: true);
 		}
 
 		return sb.ToString();

@@ -297,7 +297,7 @@ public class HistoryItemIssueTicketIgnoredNonToday : HistoryItemBase
 			// Each price quote gets a 70-dash separator, including the first, so the header is
 			// also set apart.
 			stringBuilder.AppendLine().Append('-', 70).AppendLine();
-			pqVisualizer.Print(data.Gds, GdsPQ.DisplayFlags.All, stringBuilder, 0, html: false);
+			pqVisualizer.Print(data.Gds, GdsPQ.DisplayFlags.All, stringBuilder, 0, isHtml: false);
 		}
 		return stringBuilder.ToString();
 	}
@@ -323,7 +323,7 @@ public class HistoryItemIssueTicketIgnoredNonToday : HistoryItemBase
 			{
 				stringBuilder.AppendLine("<hr>");
 			}
-			data.Pqs[i].Print(data.Gds, GdsPQ.DisplayFlags.All, stringBuilder, 0, html: true);
+			data.Pqs[i].Print(data.Gds, GdsPQ.DisplayFlags.All, stringBuilder, 0, isHtml: true);
 		}
 		return stringBuilder.ToString();
 	}

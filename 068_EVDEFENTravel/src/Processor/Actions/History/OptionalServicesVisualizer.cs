@@ -31,7 +31,10 @@ public class OptionalServicesVisualizer
 
     [JsonProperty("S")] public OptionalServiceVisualizer[] Services { get; set; }
 
-    public void Print(StringBuilder sb, bool asHtml = false)
+    /// <summary>Number of services held; zero when none were stored.</summary>
+    public int Count() => Services?.Length ?? 0;
+
+    public void Print(StringBuilder sb, bool asHtml = false, int indentLevel = 0)
     {
         if (Services == null || Services.Length == 0)
         {
@@ -58,8 +61,8 @@ public class OptionalServicesVisualizer
             table.Add(row.ToArray());
         }
 
-        if (asHtml) table.PrintHtml(sb, false, false, true, 0, "hs-table");
-        else table.Print(sb);
+        if (asHtml) table.PrintHtml(sb, false, false, true, indentLevel, "hs-table");
+        else table.Print(sb, tableIndent: indentLevel * 4);
     }
 
     public async Task<bool> CleanupPersonalDataAsync(DataContext context, List<DestroyedPaxData> destroyed, CancellationToken ct)

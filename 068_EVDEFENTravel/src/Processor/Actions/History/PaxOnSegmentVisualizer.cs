@@ -139,7 +139,7 @@ public class PaxOnSegmentVisualizer
                 }
 
                 sb.Line(ponS.Segments.Data.Length == 1 ? "for segment:" : "for following segments:", indentLevel + 1);
-                ponS.Segments.Print(GdsEnum.None, sb, indentLevel + 2, html: true);
+                ponS.Segments.Print(GdsEnum.None, sb, indentLevel + 2, asHtml: true);
             }
         }
     }

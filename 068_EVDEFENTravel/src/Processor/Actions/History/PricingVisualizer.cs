@@ -238,7 +238,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
             // The table takes its indent as a space count, not as a level, so the level is
             // multiplied here.
-            table.Print(sb, indentLevel: indentLevel*IndentStep);
+            table.Print(sb, tableIndent: indentLevel*IndentStep);
 
             if (ProhibitUnbundledFareTypes)
             {

@@ -475,7 +475,7 @@ CancellationToken ct = default(CancellationToken))
         public HistoryItemRefundTicketsNoTicketsAfterFilter() : base(Id, ItemClass)
         { }
 
-        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, TicketConditions.TicketFilter filter,
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, EVDEFEN.Travel.Processor.Conditions.TicketConditions.TicketFilter filter,
             CancellationToken ct = default(CancellationToken))
         {
             return RecordAsync(context, Id, ItemClass, gdsSession,

@@ -774,13 +774,13 @@ namespace EVDEFEN.Travel.Processor.WF.History
             if (data.PrevFixed?.Length > 0)
             {
                 result.ParagraphStart().Append("Previous stored fare total: ");
-                result.ParagraphEnd(result.Append(data.PrevFixed.Sum(x => x.GrandTotal(context, data.Currency))
-                    .ToMoneyString()));
+                result.Append(data.PrevFixed.Sum(x => x.GrandTotal(context, data.Currency))
+                    .ToMoneyString()).ParagraphEnd();
             }
             else if (data.PrevValue != null)
             {
                 result.ParagraphStart().Append("Previous stored fare total: ");
-                result.ParagraphEnd(result.Append(data.PrevValue.ToMoneyString()));
+                result.Append(data.PrevValue.ToMoneyString()).ParagraphEnd();
             }
 
             if (data.CurrentFixed?.Length > 0)
@@ -794,8 +794,8 @@ namespace EVDEFEN.Travel.Processor.WF.History
                 }
 
                 result.LineStart().Append("Currently stored total fare: ");
-                result.LineEnd(result.Append(data.CurrentFixed.Sum(x => x.GrandTotal(context, data.Currency))
-                    .ToMoneyString()));
+                result.Append(data.CurrentFixed.Sum(x => x.GrandTotal(context, data.Currency))
+                    .ToMoneyString()).LineEnd();
                 result.ParagraphEnd();
             }
             else if (data.Current?.Length > 0)
@@ -809,7 +809,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
                 }
 
                 result.LineStart().Append("Currently stored total fare: ");
-                result.LineEnd(result.Append(data.Current.Sum(x => x.GrandTotal).ToMoneyString()));
+                result.Append(data.Current.Sum(x => x.GrandTotal).ToMoneyString()).LineEnd();
                 result.ParagraphEnd();
             }
 
@@ -817,11 +817,11 @@ namespace EVDEFEN.Travel.Processor.WF.History
             {
                 // A decrease is negated before display, so the warning-styled amount is always
                 // shown as a positive value.
-                result.ParagraphEnd(result.ParagraphStart().Append("Total value decrease: ").Text(HistoryHtmlStyleEnum.Warning, (-data.TotalIncrease).ToMoneyString()));
+                result.ParagraphStart().Append("Total value decrease: ").Text(HistoryHtmlStyleEnum.Warning, (-data.TotalIncrease).ToMoneyString()).ParagraphEnd();
             }
             else if (data.TotalIncrease.Amount > 0)
             {
-                result.ParagraphEnd(result.ParagraphStart().Append("Total value increase:").Text(HistoryHtmlStyleEnum.Warning, data.TotalIncrease.ToMoneyString()));
+                result.ParagraphStart().Append("Total value increase:").Text(HistoryHtmlStyleEnum.Warning, data.TotalIncrease.ToMoneyString()).ParagraphEnd();
             }
             else
                 result.Paragraph("The reservation value has not changed.");

@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/PAY_VirtualCard_v2")]
+    public partial class AMA_PAY_DeleteVirtualCardRSFailureErrorsErrors2
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Error")]
+        public ErrorType6[] Error;
+    }
+}
