@@ -142,7 +142,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       SoapWebServices.Telvonia.Ndc.OrderViewRS acceptAnswer = await acceptFunction.NdcAcceptReshopAsync(context, repriceResponseID, ct);
 
       FillDataResult fillResult = await NdcProcessItineraryReadAsync(context, acceptAnswer, book, ct);
-      if (fillResult.Status != FillDataResult.StatusOK)
+      if (fillResult.Status != FillDataResultStatusEnum.OK)
          throw new ApplicationExceptionMultiline($"NdcProcessItineraryReadAsync returned with null result, Error: {Environment.NewLine + fillResult?.ErrorMessage}");
       GdsBooking filledBook = fillResult.FilledObject as GdsBooking;
       bool saveResult = await filledBook.SaveAsync(context, false, ct);
@@ -186,7 +186,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       }
 
       FillDataResult fillResult = await NdcProcessItineraryReadAsync(context, acceptAnswer, book, ct);
-      if (fillResult.Status != FillDataResult.StatusOK)
+      if (fillResult.Status != FillDataResultStatusEnum.OK)
          throw new ApplicationExceptionMultiline($"NdcProcessItineraryReadAsync returned with null result, Error: {Environment.NewLine + fillResult?.ErrorMessage}");
       GdsBooking filledBook = fillResult.FilledObject as GdsBooking;
       bool saveResult = await filledBook.SaveAsync(context, false, ct);
@@ -307,7 +307,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
          , offerId, offerItemIdList.ToArray(), gdsPaxesLocal, ct, null, withFop);
 
       var fillResult = await NdcProcessItineraryReadAsync(context, acceptAnswer, book, ct);
-      if (fillResult.Status != FillDataResult.StatusOK)
+      if (fillResult.Status != FillDataResultStatusEnum.OK)
          throw new ApplicationExceptionMultiline($"NdcProcessItineraryReadAsync returned with null result, Error: {Environment.NewLine + fillResult?.ErrorMessage}");
       return (GdsBooking)fillResult.FilledObject;
    }

@@ -270,7 +270,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
     protected override Task<bool> OnCheckConnectionAsync(DataContext context, CancellationToken ct, TimeSpan? requiredSessionIdleTime = null) =>
         Task.FromResult(true);
 
-    protected override bool OnClearData(DataContext context) => Helpers.AsyncHelpers.RunSync(() => OnClearDataAsync(context));
+    protected override bool OnClearData(DataContext context) => BelbeRix.AsyncHelpers.RunSync(() => OnClearDataAsync(context));
 
     protected override async Task<bool> OnClearDataAsync(DataContext context)
     {
@@ -285,7 +285,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
         if (!IsDirty) return true;
 
         var IgnoreTransactionFunc = new FlxPNRCreateIgnoreTransactionFunction(this);
-        var IgnoreTransactionResult = await IgnoreTransactionFunc.IgnoreTransactionAsync(context);
+        var IgnoreTransactionResult = await IgnoreTransactionFunc.IgnoreTransactionAsync(context, CancellationToken.None);
 
         if (!IgnoreTransactionResult)
         {
@@ -313,7 +313,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
     }
 
     protected override GdsSession.GdsFunctionResult OnCommitAndReread(DataContext context, GdsBooking book) =>
-        Helpers.AsyncHelpers.RunSync(() => OnCommitAndRereadAsync(context, book));
+        BelbeRix.AsyncHelpers.RunSync(() => OnCommitAndRereadAsync(context, book, CancellationToken.None));
 
     protected override async Task<GdsSession.GdsFunctionResult> OnCommitAndRereadAsync(DataContext context, GdsBooking book, CancellationToken ct)
     {
@@ -355,7 +355,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
     }
 
     protected override GdsSession.GdsFunctionResult OnCommitChanges(DataContext context, bool closeSession) =>
-        Helpers.AsyncHelpers.RunSync(() => OnCommitChangesAsync(context, closeSession));
+        BelbeRix.AsyncHelpers.RunSync(() => OnCommitChangesAsync(context, closeSession, CancellationToken.None));
 
     protected override async Task<GdsSession.GdsFunctionResult> OnCommitChangesAsync(DataContext context, bool closeSession, CancellationToken ct)
     {

@@ -352,7 +352,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     if (IsDirty)
                     {
                         var IgnoreTransactionFunc = new FlxPNRCreateIgnoreTransactionFunction(this);
-                        var IgnoreTransactionResult = await IgnoreTransactionFunc.IgnoreTransactionAsync(context);
+                        var IgnoreTransactionResult = await IgnoreTransactionFunc.IgnoreTransactionAsync(context, ct);
                         if (!IgnoreTransactionResult)
                         {
                             return false;

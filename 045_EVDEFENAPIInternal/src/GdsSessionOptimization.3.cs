@@ -243,7 +243,7 @@ public abstract partial class GdsSessionOptimization: GdsSession
                     foreach (var paxIndex in requestedBaggage.PaxIndexes)
                     {
      
-                        var existingBaggage = allBaggage.FirstOrDefault(x => x.PassengerIndex == paxIndex);
+                        var existingBaggage = allBaggage.FirstOrDefault(x => x.PaxIndex == paxIndex);
                         if (existingBaggage == null)
                         {
                             var reason = $"Required baggage value not found for passenger {paxIndex ?? "-null-"} on segment {requestedBaggage.ToHumanString(false)}";
@@ -348,7 +348,7 @@ public abstract partial class GdsSessionOptimization: GdsSession
                                 break;
                             }
 
-                            var decision = fareRule.ApplyRealPq(context, book, (GdsPQ)pq, fareComponent, fareRuleProcessingStatistic: fareRuleStatistics).GetGeneralizedDecision();
+                            var decision = fareRule.ApplyRealPq(context, book, (GdsPQ)pq, fareComponent, statistic: fareRuleStatistics).GetGeneralizedDecision();
 
                             // The components are combined by taking the worse value per action.
                             // For example, a refund allowed on one component and denied on another

@@ -182,7 +182,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                         // rather than shopping values.
                         OfferIDsFromPQs(filtered, out owner, out var repriceResponseId, out var repriceOfferId, out ticketCode);
                         var functionTwo = new AirWorkbenchRepriceOfferChangeFunction(this);
-                        var fpr = await functionTwo.AirWorkbenchRepriceOfferChangeAsync(context, bookLoc, repriceResponseId!, repriceOfferId!);
+                        var fpr = await functionTwo.AirWorkbenchRepriceOfferChangeAsync(context, bookLoc, repriceResponseId!, repriceOfferId!, ct);
                         if (fpr == null) throw new ApplicationExceptionMultiline($"{nameof(functionTwo.AirWorkbenchRepriceOfferChangeAsync)} returned with null result, Error: {Environment.NewLine}{this.LastAnalyzedError?.ErrorMsg}");
 
                         oldPQs = filtered;
@@ -348,7 +348,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                     {
                         // Rebooking NOT done
                         var retValNoData = new GdsSession.GdsFunctionResult(false, false, false,
-                            errorMessages: new[] { this.LastCommandError ?? "No specific error message" });
+                            errors: new[] { this.LastCommandError ?? "No specific error message" });
                         await EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueCannotCommit.RecordAsync(context, this,
                             pricing.PCC, segmentRebookList, retValNoData, this.LastCommandError, true, ct);
                         if (retValNoData.Exceptions?.Any(exc => exc is WorkbenchBadResponseException) == true)

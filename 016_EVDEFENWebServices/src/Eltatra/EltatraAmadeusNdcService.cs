@@ -59,7 +59,7 @@ public static class EltatraAmadeusNdcService
 	{
 		var backendParameters = new List<BackendParameter>
 		{
-			new(nameof(GdsBooking.GDS), GdsEnum.Eltatra)
+			new(nameof(GdsBooking.GdsType), GdsEnum.Eltatra)
 		};
 
 		// The search text matches only the PNR; an empty search lists every Eltatra booking.

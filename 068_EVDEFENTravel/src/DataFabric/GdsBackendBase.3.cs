@@ -412,7 +412,7 @@ namespace EVDEFEN.Travel.DataFabric
 									if (splitTo != null)
 									{
 										var tickets = await splitTo.GetTicketsAsync(filler, ct, false).ConfigureAwait(false);
-										ticketTiny = tickets.FirstOrDefault(t => t.TicketNoString == gdsTicket.TicketNo);
+										ticketTiny = tickets.FirstOrDefault(t => t.TicketNo == gdsTicket.TicketNo);
 										if (ticketTiny != null)
 										{
 											var cashed = ticketTiny.GetTicket(filler);
@@ -443,7 +443,7 @@ namespace EVDEFEN.Travel.DataFabric
 										// A split read that still failed copies the split's status
 										// into the current booking's ticket entry.
 										var newBook = await booking.GetTicketsAsync(context, ct, false).ConfigureAwait(false);
-										var newTktTiny = newBook.FirstOrDefault(t => t.TicketNoString == gdsTicket.TicketNo);
+										var newTktTiny = newBook.FirstOrDefault(t => t.TicketNo == gdsTicket.TicketNo);
 										if (newTktTiny != null)
 										{
 											//status cached from current booking is known to be more accurate than status from split

@@ -4,6 +4,7 @@ using Serilog;
 using BelbeRix;
 using EVDEFEN.Security;
 using BrivoLio;
+using EVDEFEN.Processor;
 using EVDEFEN.DictSync;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Comparer;

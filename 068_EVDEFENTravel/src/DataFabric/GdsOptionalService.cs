@@ -86,7 +86,7 @@ public sealed class GdsOptionalService : PersistentObject
     [DbBackendColumn("GdsBookingId", IsNullable = false, MaxLength = 50, Order = 1, AggregateToParentProperty = nameof(Id))]
     [DbForeignKey("_bid", typeof(GdsBooking), nameof(GdsBookingId),
         DbConstraintRuleEnum.NoAction, DbConstraintRuleEnum.NoAction)]
-    [DbIndex("_1", 1, unique: false, visible: false)]
+    [DbIndex("_1", 1, isUnique: false, visible: false)]
     public string GdsBookingId { get; set; }
 
     [DataMember]

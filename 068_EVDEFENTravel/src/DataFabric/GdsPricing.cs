@@ -393,7 +393,7 @@ namespace EVDEFEN.Travel.DataFabric
 		/// </summary>
 		[DbBackendColumn("SolutionId", Order = 2, AggregateToParentProperty = "Index")]
 		[DbForeignKey("_sid", typeof(GdsPricingSolution),
-			"Index", onDeleteRule: DbConstraintRuleEnum.Cascade, onUpdateRule: DbConstraintRuleEnum.Cascade)]
+			"Index", deleteRule: DbConstraintRuleEnum.Cascade, updateRule: DbConstraintRuleEnum.Cascade)]
 		[DbIndex("_solutionid")]
 		[DataMember]
 		public long PricingSolutionId { get; set; }

@@ -192,7 +192,7 @@ namespace EVDEFEN.Travel.DataFabric
             if (TicketedTotal != null)
                 return $"Total: {GrandTotal?.ToMoneyString()}\nPriced: {PricedTotal?.ToMoneyString()}\nTicketed: {TicketedTotal?.ToMoneyString()}";
             if (Prices != null)
-                return $"Total: {GrandTotal?.ToMoneyString()}\nPriced: {PricedTotal?.ToMoneyString()}\n{string.Join("\r\n", Prices.Select(p => p.Display(pricingFlags: GdsPQ.DisplayFlags.All)))}";
+                return $"Total: {GrandTotal?.ToMoneyString()}\nPriced: {PricedTotal?.ToMoneyString()}\n{string.Join("\r\n", Prices.Select(p => p.Display(options: GdsPQ.DisplayFlags.All)))}";
             return $"Total: {GrandTotal?.ToMoneyString()}\nPriced: {PricedTotal?.ToMoneyString()}\nTicketed: {TicketedTotal?.ToMoneyString()}";
         }
     }

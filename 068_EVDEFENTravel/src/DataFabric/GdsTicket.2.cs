@@ -297,7 +297,7 @@ namespace EVDEFEN.Travel.DataFabric
             cpn.Baggage
           );
       }
-      textTable.PrintHtml(sb, indentLevel: indentLevel + 1, cssTable: "hs-table");
+      textTable.PrintHtml(sb, tableIndent: indentLevel + 1, classes: "hs-table");
     }
     #endregion
 

@@ -13,6 +13,7 @@ using EVDEFEN.Processor.WF;
 using EVDEFEN.Tasks;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Mail;
 
 namespace EVDEFEN.Travel.Tasks;
 

@@ -591,8 +591,8 @@ namespace EVDEFEN.Travel.Tasks
 			if (newTt != null)
 			{
 				var newBook = await newTt.GetGdsBookingAsync(context, ct);
-				HistoryItemUnattachedTicketFound.EventForBookingSessions(context: context, description: "Daily sales report loading task", tktNo: tktSalesInfo.DocNo
-					, oldBook: book, newBook: newBook, gds: tktSalesInfo.Gds, GetType(), null);
+				HistoryItemUnattachedTicketFound.EventForBookingSessions(context: context, source: "Daily sales report loading task", ticketNo: tktSalesInfo.DocNo
+					, booking: book, newBooking: newBook, gds: tktSalesInfo.Gds, GetType(), null);
 				return newTt;
 			}
 
@@ -630,8 +630,8 @@ namespace EVDEFEN.Travel.Tasks
 			// History is written only when the save reports success.
 			if (await newTt.SaveAsync(context, false, ct).ConfigureAwait(false))
 			{
-				HistoryItemUnattachedTicketFound.EventForBookingSessions(context: context, description: "Daily sales report loading task", tktNo: tktSalesInfo.DocNo
-					, oldBook: book, newBook: null, gds: tktSalesInfo.Gds, GetType(), null);
+				HistoryItemUnattachedTicketFound.EventForBookingSessions(context: context, source: "Daily sales report loading task", ticketNo: tktSalesInfo.DocNo
+					, booking: book, newBooking: null, gds: tktSalesInfo.Gds, GetType(), null);
 			}
 
 			return newTt;

@@ -15,9 +15,9 @@ namespace EVDEFEN.Travel.TextTemplates
     public class PriceOptimizerNonServiceProfitField : MoneySpotVariable
     {
         public PriceOptimizerNonServiceProfitField() : base(
-            namespaceName: "Optimizer",
-            variableName: "NonServiceProfit",
-            description: "Non service profit" +
+            group: "Optimizer",
+            name: "NonServiceProfit",
+            title: "Non service profit" +
                          "\nDA formatting may be used for converting money string output. See example below for formatting variables through Source code." +
                          "\nD = hide thousands delimiter." +
                          "\nA = amount only. " +
@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.TextTemplates
                          "\n[NonServiceProfit_DA] - 1234" +
                          "\n[NonServiceProfit_A] - 1 234" +
                          "\n[NonServiceProfit_D] - 1234 SEK",
-            markupEnabled: true, "3.2")
+            isDeterministic: true, "3.2")
         {
         }
 

@@ -15,9 +15,9 @@ namespace EVDEFEN.Travel.TextTemplates
     public class PriceOptimizerPossibleCostImprovementDelta : MoneySpotVariable
     {
         public PriceOptimizerPossibleCostImprovementDelta() : base(
-            namespaceName: "Optimizer",
-            variableName: "PossibleCostImprovementDelta",
-            description: "Possible total fare improvement amount " +
+            group: "Optimizer",
+            name: "PossibleCostImprovementDelta",
+            title: "Possible total fare improvement amount " +
                          "\nDA formatting may be used for converting money string output. See example below for formatting variables through Source code." +
                          "\nD = hide thousands delimiter." +
                          "\nA = amount only. " +
@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.TextTemplates
                          "\n[PossibleCostImprovementDelta_DA] - 1234" +
                          "\n[PossibleCostImprovementDelta_A] - 1 234" +
                          "\n[PossibleCostImprovementDelta_D] - 1234 SEK",
-            markupEnabled: true, "1.2")
+            isDeterministic: true, "1.2")
         {
         }
 

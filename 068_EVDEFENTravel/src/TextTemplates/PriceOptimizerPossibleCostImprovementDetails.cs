@@ -17,10 +17,10 @@ namespace EVDEFEN.Travel.TextTemplates
     public class PriceOptimizerPossibleCostImprovementDetails : SpotVariable
     {
         public PriceOptimizerPossibleCostImprovementDetails() : base(
-            namespaceName: "Optimizer",
-            variableName: "PossibleCostImprovementDetails",
-            description: "Details of possible fare improvement",
-            markupEnabled: true, "1.4")
+            group: "Optimizer",
+            name: "PossibleCostImprovementDetails",
+            title: "Details of possible fare improvement",
+            isDeterministic: true, "1.4")
         {
         }
 

@@ -12,10 +12,10 @@ namespace EVDEFEN.Travel.TextTemplates
     public class PriceOptimizerPossibleCostImprovementTotal : SpotVariable
     {
         public PriceOptimizerPossibleCostImprovementTotal() : base(
-            namespaceName: "Optimizer",
-            variableName: "PossibleCostImprovement",
-            description: "FROM and TO amount of possible fare improvement",
-            markupEnabled: true, "1.3")
+            group: "Optimizer",
+            name: "PossibleCostImprovement",
+            title: "FROM and TO amount of possible fare improvement",
+            isDeterministic: true, "1.3")
         {
         }
 

@@ -14,9 +14,9 @@ namespace EVDEFEN.Travel.TextTemplates
     public class PriceOptimizerPublishedFareTotal : MoneySpotVariable
     {
         public PriceOptimizerPublishedFareTotal() : base(
-            namespaceName: "Optimizer",
-            variableName: "PublishedFareTotal",
-            description: "Published fare total " +
+            group: "Optimizer",
+            name: "PublishedFareTotal",
+            title: "Published fare total " +
                          "\nDA formatting may be used for converting money string output. See example below for formatting variables through Source code." +
                          "\nD = hide thousands delimiter." +
                          "\nA = amount only. " +
@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.TextTemplates
                          "\n[PublishedFareTotal_DA] - 1234" +
                          "\n[PublishedFareTotal_A] - 1 234" +
                          "\n[PublishedFareTotal_D] - 1234 SEK",
-            markupEnabled: true, "2.1")
+            isDeterministic: true, "2.1")
         {
         }
 

@@ -15,9 +15,9 @@ namespace EVDEFEN.Travel.TextTemplates
     public class PriceOptimizerServiceProfitField : MoneySpotVariable
     {
         public PriceOptimizerServiceProfitField() : base(
-            namespaceName: "Optimizer",
-            variableName: "ServiceProfit",
-            description: "Service profit" +
+            group: "Optimizer",
+            name: "ServiceProfit",
+            title: "Service profit" +
                          "\nDA formatting may be used for converting money string output. See example below for formatting variables through Source code." +
                          "\nD = hide thousands delimiter." +
                          "\nA = amount only. " +
@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.TextTemplates
                          "\n[ServiceProfit_DA] - 1234" +
                          "\n[ServiceProfit_A] - 1 234" +
                          "\n[ServiceProfit_D] - 1234 SEK",
-            markupEnabled: true, "3.1")
+            isDeterministic: true, "3.1")
         {
         }
 

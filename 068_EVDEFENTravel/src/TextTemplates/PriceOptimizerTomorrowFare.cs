@@ -12,10 +12,10 @@ namespace EVDEFEN.Travel.TextTemplates
     public class PriceOptimizerTomorrowFare : SpotVariable
     {
         public PriceOptimizerTomorrowFare() : base(
-            namespaceName: "Optimizer",
-            variableName: "TomorrowFare",
-            description: "Tomorrow fare",
-            markupEnabled: true, "2.2")
+            group: "Optimizer",
+            name: "TomorrowFare",
+            title: "Tomorrow fare",
+            isDeterministic: true, "2.2")
         {
         }
 

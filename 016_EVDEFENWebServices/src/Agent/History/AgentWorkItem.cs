@@ -124,8 +124,8 @@ namespace EVDEFEN.Web.Services.Agent.History
                 // general handler below. A missing NextRun queues the item for now, with a 30
                 // minute processing timeout.
                 await jobQueue.AddJobAsync(JobTypeEnum.WorkItem, GuidId.ToString(),
-	                QueuePriority!.Value, NextRun ?? DateTime.UtcNow, processingTimeout: TimeSpan.FromMinutes(30),
-	                licenseType: RequiredLicenseType(context));
+	                QueuePriority!.Value, NextRun ?? DateTime.UtcNow, maximumProcessingTime: TimeSpan.FromMinutes(30),
+	                requiredLicenseType: RequiredLicenseType(context));
 
                 // The change event is sent only after the job is added, so a failed add never
                 // reports a change.

@@ -349,7 +349,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                         currentPrice = minPrice;
                         // CheckProfit may update bestPrice by reference. Its result decides
                         // whether this office gives a fare low enough to continue.
-                        hasNewPrice = CheckProfit(dataContext, pricing.Currency, currentPrice, conditions, ref bestPrice);
+                        hasNewPrice = CheckProfit(dataContext, pricing.Currency, currentPrice, conditions, out bestPrice);
                         pricing.SetPricingResults(evaluationsCopy, bestPrice);
 
                         if (!hasNewPrice)
@@ -523,7 +523,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                     }
 
                     currentPrice = candidates.Sum(pq => pq.CleanGrandTotal(context));
-                    hasNewPrice = CheckProfit(context, pricing.Currency, currentPrice, conditions, ref bestPrice);
+                    hasNewPrice = CheckProfit(context, pricing.Currency, currentPrice, conditions, out bestPrice);
                     pricing.SetPricingResults(candidates, bestPrice);
 
                     if (!hasNewPrice)

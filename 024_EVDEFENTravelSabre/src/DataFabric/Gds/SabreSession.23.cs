@@ -124,7 +124,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
 				MoneyValue total = MoneyValueHelper.Sum(priceLookup.prices, args.GrandTotalOf, null, null, null);
 				MoneyValue profit = null!;
-				bool isBetter = CheckProfit(context, pricing.Currency, total, conditions, ref profit);
+				bool isBetter = CheckProfit(context, pricing.Currency, total, conditions, out profit);
 				// The pricing gets its results and profit before the profit check is acted on, so
 				// a "no better" outcome still holds these figures.
 				pricing.SetPricingResults(priceLookup.prices, profit);
@@ -388,7 +388,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 				MoneyValue actualTotal = MoneyValueHelper.Sum<GdsStoredPqBase>(pricing.GetActuals(context, book, true), args.CleanTotalWithoutCurrency, null, null, null);
 				// The profit is worked out again from the stored fares that were actually
 				// committed; the profit from before the commit is passed on as oldProfit.
-				isBetter = CheckProfit(context, pricing.Currency, actualTotal, conditions, ref profit);
+				isBetter = CheckProfit(context, pricing.Currency, actualTotal, conditions, out profit);
 				HistoryItemFindBetterValueSuccess.Record(context, this, pricing.PCC, conditions.LastResults.FirstOrDefault()?.PCC, rebookList, conditions.CurrentTotal, total, actualTotal, profit, oldProfit, conditions.CurrentTotalMarkup);
 				GdsFixedPQ[] lastPqs = book.GetLastPQs(context, false).ToArray();
 				// When the committed currency is not the currency of the evaluation, each last

@@ -24,7 +24,7 @@ public partial class SabreSession : API.Internal.GdsSessionOptimization, IGdsSes
     protected override async Task<GdsFunctionResult> OnIgnoreAndRereadAsync(DataContext context, GdsBooking book, CancellationToken ct)
     {
         // A null SessionData means the session was closed, so no GDS call is attempted.
-        if (this.SessionData == null) return new GdsFunctionResult(whyFail: "Session closed.");
+        if (this.SessionData == null) return new GdsFunctionResult(error: "Session closed.");
 
         if (this.IsAAAFull)
         {
@@ -40,7 +40,7 @@ public partial class SabreSession : API.Internal.GdsSessionOptimization, IGdsSes
                 if (!IsReady)
                 {
                     SetLastCommandError(func.ToString(), AnalyzeErrorResult.BrokenConnection(func.ErrorMessage));
-                    return new GdsFunctionResult(whyFail: func.ErrorMessage);
+                    return new GdsFunctionResult(error: func.ErrorMessage);
                 }
 
                 // Ignore and re-read.
@@ -60,7 +60,7 @@ public partial class SabreSession : API.Internal.GdsSessionOptimization, IGdsSes
                 var funcn = new TravelItineraryReadFunction(this);
                 var answer = await funcn.ReReadAsync(context, ct).ConfigureAwait(false);
                 if ((await ProcessItineraryReadAsync(context, answer, book, ct).ConfigureAwait(false)).FilledObject != null)
-                    return new(success: true, wasReread: true);
+                    return new(opCompletedOk: true, wasReread: true);
             }
             else
             {
@@ -72,7 +72,7 @@ public partial class SabreSession : API.Internal.GdsSessionOptimization, IGdsSes
                 // by that PNR. Later calls in this session then use the cheaper in-place re-read.
                 AaaFilled(context, PNRLock);
                 if ((await ProcessItineraryReadAsync(context, answer, book, ct).ConfigureAwait(false)).FilledObject != null)
-                    return new(success: true, wasReread: true);
+                    return new(opCompletedOk: true, wasReread: true);
             }
         }
         else
@@ -84,7 +84,7 @@ public partial class SabreSession : API.Internal.GdsSessionOptimization, IGdsSes
 
         // This is reached only when processing the reply filled no object. The last command error
         // is returned as the reason.
-        return new GdsFunctionResult(whyFail: LastCommandError);
+        return new GdsFunctionResult(error: LastCommandError);
     }
 
     /// <summary>
@@ -386,7 +386,7 @@ public partial class SabreSession : API.Internal.GdsSessionOptimization, IGdsSes
                     continue;
                 }
                 else
-                    return new(success: true, wasReread: true);
+                    return new(opCompletedOk: true, wasReread: true);
             }
 
             return new GdsFunctionResult(LastCommandError);
@@ -434,7 +434,7 @@ public partial class SabreSession : API.Internal.GdsSessionOptimization, IGdsSes
                     continue;
                 }
                 else
-                    return new(success: true, wasReread: true);
+                    return new(opCompletedOk: true, wasReread: true);
             }
 
             return new GdsFunctionResult(LastCommandError);

@@ -12,6 +12,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.sabre;
 
 using EVDEFEN.Travel.Helpers;
+using Comparer = EVDEFEN.Travel.DataFabric.Comparer;
 using System.Text.RegularExpressions;
 using System.Data.SqlTypes;
 

@@ -106,7 +106,7 @@ public partial class AmadeusSession : GdsSessionOptimization, IGdsSessionCaching
                     {
                         PaxType         = paxType,
                         Code            = fareDetail.fareBasis,
-                        AirShoppingPriceType = fareDetail.fareType?.FirstOrDefault() == "" ? EVDEFEN.Travel.Telvonia.DataFabric.Gds.AirShoppingPriceType.Published : EVDEFEN.Travel.Telvonia.DataFabric.Gds.AirShoppingPriceType.Private,
+                        AirShoppingPriceType = fareDetail.fareType?.FirstOrDefault() == "" ? EVDEFEN.Travel.DataFabric.Ndc.AirShoppingPriceType.Published : EVDEFEN.Travel.DataFabric.Ndc.AirShoppingPriceType.Private,
                         TicketDesignator = fareDetail.passengerType
                     });
                 }

@@ -130,7 +130,7 @@ public partial class AmadeusSession
                         History.HistoryItemFindBetterValueDisabledByQuarantine.Record(context, this,
                             conditions.OptimizationQuarantines, possibleSegmentRebooks);
                         return FindBetterValueReturn.NoBetter(
-                            outcastedRebookSegmentSuggestions: GetOutcastRebookSuggestions(
+                            rebookSuggestions: GetOutcastRebookSuggestions(
                                 possibleSegmentRebooks));
                     }
                 }
@@ -164,7 +164,7 @@ public partial class AmadeusSession
                             conditions.CurrentTotal, possiblePqTotal, conditions.CurrentTotalMarkup,
                             conditions.PercentThreshold, conditions.AbsoluteThreshold);
                         return FindBetterValueReturn.NoBetter(
-                            outcastedRebookSegmentSuggestions: GetOutcastRebookSuggestions(
+                            rebookSuggestions: GetOutcastRebookSuggestions(
                                 possibleSegmentRebooks));
                     }
                 }
@@ -216,13 +216,13 @@ public partial class AmadeusSession
                     // among the previous results.
                     var improvementProposal = await ImprovementProposalOperations.DetectedAsync(context, book, instance, pricing, possibleRebookingResults, split, pricing.PCC, mainSwPcc, conditions.LastResults.Select(x => x.PCC).FirstOrDefault(x => !string.IsNullOrWhiteSpace(x)), ct).ConfigureAwait(false);
                     return FindBetterValueReturn.NoBetter(
-                        outcastedRebookSegmentSuggestions: GetOutcastRebookSuggestions(
+                        rebookSuggestions: GetOutcastRebookSuggestions(
                             possibleSegmentRebooks),
-                        improvements: new[] { improvementProposal });
+                        improvementProposals: new[] { improvementProposal });
                 }
 
                 return FindBetterValueReturn.NoBetter(
-                    outcastedRebookSegmentSuggestions: GetOutcastRebookSuggestions(
+                    rebookSuggestions: GetOutcastRebookSuggestions(
                         possibleSegmentRebooks));
             }
 
@@ -235,7 +235,7 @@ public partial class AmadeusSession
                 History.HistoryItemFindBetterValueErrorCannotRebook.Record(context, this, pricing.PCC,
                     LastCommandError);
                 return FindBetterValueReturn.NoBetter(
-                    outcastedRebookSegmentSuggestions: GetOutcastRebookSuggestions(
+                    rebookSuggestions: GetOutcastRebookSuggestions(
                         possibleSegmentRebooks));
             }
 
@@ -273,7 +273,7 @@ public partial class AmadeusSession
                 History.HistoryItemFindBetterValueBadSegmentStatus.Record(context, this,
                     pricing.PCC, possibleRebookingResults);
                 return FindBetterValueReturn.NoBetter(
-                    outcastedRebookSegmentSuggestions: GetOutcastRebookSuggestions(
+                    rebookSuggestions: GetOutcastRebookSuggestions(
                         possibleSegmentRebooks));
             }
             
@@ -744,7 +744,7 @@ public partial class AmadeusSession
             if (!commit)
             {
                 return FindBetterValueReturn.NoBetter(
-                    outcastedRebookSegmentSuggestions: GetOutcastRebookSuggestions(
+                    rebookSuggestions: GetOutcastRebookSuggestions(
                         possibleSegmentRebooks));
             }
 

@@ -8,6 +8,7 @@ using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
+using static EVDEFEN.Travel.DataFabric.TtlCalculations;
 using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.amadeus;
 

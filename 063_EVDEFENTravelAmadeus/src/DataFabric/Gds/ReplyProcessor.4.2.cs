@@ -11,6 +11,7 @@ using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Travel.Amadeus.History;
 using EVDEFEN.Travel.DataFabric;
+using static EVDEFEN.Travel.DataFabric.TtlCalculations;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.amadeus;

@@ -11,6 +11,7 @@ using BrivoLio.Settings;
 using EVDEFEN.DictSync.Dictionary.RFIC;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
+using static EVDEFEN.Travel.DataFabric.TtlCalculations;
 using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.amadeus;
 using NCrontab.Advanced;

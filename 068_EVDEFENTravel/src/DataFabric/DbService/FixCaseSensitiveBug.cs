@@ -51,7 +51,7 @@ public class FixCaseSensitiveBug : ControlScriptBase
 			PrintResult(sb, emailFixed, "Emails");
 			sb.ParagraphStart().ParagraphEnd();
 			PrintResult(sb, changeFactsFixed, "GdsBookingCostsChangeFact");
-			DebugEmail.SendEmail(context, "FixCaseSensitiveBug", null, sb.ToString(), sendto: "logger@mailhost.example");
+			DebugEmail.SendEmail(context, "FixCaseSensitiveBug", null, sb.ToString(), to: "logger@mailhost.example");
 		}
 		finally
 		{
@@ -75,14 +75,14 @@ public class FixCaseSensitiveBug : ControlScriptBase
 		{
 			table.Add(item.Index.ToString(), item.BookingId);
 		}
-		table.PrintHtml(sb, false, false, true, tableClass: "hs-table");
+		table.PrintHtml(sb, false, false, true, classes: "hs-table");
 
 		table = new TextTable(tableName + " corrected", "Index", "BookingId", "Fixed BookingId");
 		foreach (var item in fixes.Where(x => x.FixedBookingId != null))
 		{
 			table.Add(item.Index.ToString(), item.BookingId, item.FixedBookingId);
 		}
-		table.PrintHtml(sb, false, false, true, tableClass: "hs-table");
+		table.PrintHtml(sb, false, false, true, classes: "hs-table");
 	}
 
 	private async Task<IndexBookingId[]> FixEmailsAsync(DbConnection conn, ILogger logger, CancellationToken ct)

@@ -183,8 +183,8 @@ public class ProfitCorrection8929Void : ControlScriptBase
 		var me = new DataContext();
 		try
 		{
-			DebugEmail.SendEmail(me, mailSubject: "ProfitCorrection8929Void",
-				body: $"Checked {factsToCheck.Count} facts\nCorrected {correctedCounter} with total corrected profits:\n\t{String.Join("\n\t",
+			DebugEmail.SendEmail(me, subject: "ProfitCorrection8929Void",
+				preformattedMessage: $"Checked {factsToCheck.Count} facts\nCorrected {correctedCounter} with total corrected profits:\n\t{String.Join("\n\t",
 					correctedProfits.Select(x => x.Value.ToMoneyString(MoneyStyles.ShortSignature)))}\n\nCorrected PNRs:\n{String.Join("\n", stat)}");
 		}
 		finally

@@ -272,6 +272,6 @@ public class GdsFunctionBanManageFunction : SingletonFunctionBase
         var removed = await GdsFunctionBan.DeleteOutdatedAsync(context, TimeSpan.FromDays(10), ct);
         Logger.Debug("Removed {Removed} GdsFunctionBan records older than {Days} days", removed, 10);
 
-        return new SingletonFunctionResult(message: $"Removed {removed} GdsFunctionBan records older than {10} days.");
+        return new SingletonFunctionResult(SingleFunctionResultEnum.Ok, result: $"Removed {removed} GdsFunctionBan records older than {10} days.");
     }
 }

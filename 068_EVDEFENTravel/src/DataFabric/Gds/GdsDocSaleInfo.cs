@@ -287,7 +287,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
     public string OfficeId { get; set; }
 
     [DbBackendColumn("Loaded", Order = 10, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
-    [DbIndex("_1", 2, isDescending: true)]
+    [DbIndex("_1", 2, isDescendant: true)]
     [DbIndex("_2", 2)]
     [DbIndex("_3", 4)]
     public DateTime Loaded { get; protected set; }

@@ -608,7 +608,7 @@ public class EvaluatingAction : GdsActionBase
     switch (gds)
     {
       case GdsEnum.Galileo:
-        maxBrandTierLookupNumber = Settings.GalileoSettings.MaxBrandTierLookupNumber;
+        maxBrandTierLookupNumber = BrivoLio.Settings.GalileoSettings.MaxBrandTierLookupNumber;
         break;
     }
 
@@ -777,7 +777,7 @@ public class EvaluatingAction : GdsActionBase
     switch (gds)
     {
       case GdsEnum.Galileo:
-        maxBrandTierLookupNumber = Settings.GalileoSettings.MaxBrandTierLookupNumber;
+        maxBrandTierLookupNumber = BrivoLio.Settings.GalileoSettings.MaxBrandTierLookupNumber;
         break;
     }
 
@@ -837,7 +837,7 @@ public class EvaluatingAction : GdsActionBase
     switch (gds)
     {
       case GdsEnum.Galileo:
-        maxBrandTierLookupNumber = Settings.GalileoSettings.MaxBrandTierLookupNumber;
+        maxBrandTierLookupNumber = BrivoLio.Settings.GalileoSettings.MaxBrandTierLookupNumber;
         break;
     }
 

@@ -128,7 +128,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 if (string.IsNullOrWhiteSpace(err))
                 {
                     Log.ForContext<GdsStorePricingsAction>().Debug("No Pricings selected from \n{PricingParameters}",
-                        string.Join("\n", PricingSolution.PricingParameters.Select(x => "Pricing:" + x.Id + "\n\t" + string.Join("\n\t", x.GetLastPricingResults(context, false).Select(p => p.Display())))));
+                        string.Join("\n", PricingSolution.PricingParameters.Select(x => "Pricing:" + x.Id + "\n\t" + string.Join("\n\t", x.GetLastPricingResults(context, false).Select(p => p.Display(GdsPQ.DisplayFlags.All))))));
 
                     if (errors.Count > 0)
                         err = "Pricing results was rejected.\n" + string.Join("\n", errors.Distinct());

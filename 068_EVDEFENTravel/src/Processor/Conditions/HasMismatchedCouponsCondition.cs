@@ -406,7 +406,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 						// is false and no alternative is tried.
 						if (snapshot == null || snapshot?.RequestDateTimeUtc > tkt.IssuedDate)
 						{
-							var lastTicketModify = await HistoryItemTicketHistory.GetHistoryItemsTicketAsync(context, tkt.TicketNumber, default)
+							var lastTicketModify = await HistoryItemTicketHistory.GetHistoryItemsTicketAsync(context, tkt.TicketNo, default)
 								.OrderByDescending(x => x.Date)
 								.FirstOrDefaultAsync(ct)
 								.ConfigureAwait(false);
@@ -417,7 +417,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 								// Shall calculate on actual data
 							}
 							else
-							if (!(await HistoryItemRefundBegin.IsInRunningRefundAsync(context, book.PNR, tkt.TicketNumber)))
+							if (!(await HistoryItemRefundBegin.IsInRunningRefundAsync(context, book.PNR, tkt.TicketNo)))
 							{
 								var snapshot2 = GdsSnapshot.GetNearestToDateTime(tkt.IssuedDate, book.PNR, context, matchPAL: true);
 								if (snapshot2 == null)

@@ -146,7 +146,7 @@ namespace EVDEFEN.Travel.Processor.WF
         {
             if (_ndcOrderPnrIds == null)
                 throw new InvalidOperationException($"Unused tickets candidate selector session is not initialized" +
-                                                    $" (maybe {nameof(Open)}/{nameof(OpenAsync)} method was not called)");
+                                                    $" (maybe Open/{nameof(OpenAsync)} method was not called)");
 
             string id = null;
             // if there are orders to process (for _selector) return one of them

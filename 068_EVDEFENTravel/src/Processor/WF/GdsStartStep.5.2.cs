@@ -192,7 +192,7 @@ namespace EVDEFEN.Travel.Processor.WF
             string previousTattooedPcc = null;
             List<GdsRebookingDetail> rebookingDetails = new List<GdsRebookingDetail>();
             bool isSystemRebookTotalChange = false;
-            List<GdsSegmentRebook> rebookList = null;
+            GdsSegmentRebookList rebookList = null;
             MoneyValue rebookingDiff = null;
 
             #region RESTORE from active rebooking #1009

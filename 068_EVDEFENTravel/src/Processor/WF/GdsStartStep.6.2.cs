@@ -103,7 +103,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
                     if (p == null)
                     {
-                        var t  = $"No fare for previously gotten fare:\n{ap.Display()}";
+                        var t  = $"No fare for previously gotten fare:\n{ap.Display(GdsPQ.DisplayFlags.All)}";
                         var ri = HistoryItemStartStepCannotSaveMask.Record(context, session, this, t);
                         await instance.ErrorAsync(context, ri).ConfigureAwait(false);
                         return false;
@@ -114,7 +114,7 @@ namespace EVDEFEN.Travel.Processor.WF
                     if (ap.FareBasises != p.FareBasises)
                     {
                         var m = $"Not all farebasises same as previously gotten.\n" +
-                                $"Priced earlier:\n{ap.Display()}\n\n" +
+                                $"Priced earlier:\n{ap.Display(GdsPQ.DisplayFlags.All)}\n\n" +
                                 $"Re-priced in {GdsSession.PccName(session.GDSType)} currency:\n{p.Display()}";
                         var ri = HistoryItemStartStepCannotSaveMask.Record(context, session, this, m);
                         await instance.ErrorAsync(context, ri).ConfigureAwait(false);

@@ -340,7 +340,7 @@ public partial class GdsStartStep : GdsStartStepBase
             // When no pricing office is a local office id, the quotes cannot be reused as they
             // stand, so a new one is requested as well.
             hxRecoveredNewPqNeeded |= vars.PricingOffices is not null
-                                      && vars.PricingOffices.All(office => !GdsSchemeType!.IsLocalOfficeId(session.GDSType, office.PCC));
+                                      && vars.PricingOffices.All(office => !GdsSchemeType!.IsLocalOfficeId(session.GDSType, office.OfficeId));
 
             var currentBookingValueAction = new GetCurrentBookingValueAction(
                 vars.CurrentPricingSolution,

@@ -20,6 +20,7 @@ using EVDEFEN.Travel.Services.Carriers.Data;
 using EVDEFEN.Web.Services.Carriers.Data;
 using CarrierSuggestion = EVDEFEN.Travel.Services.Carriers.Data.CarrierSuggestion;
 using EVDEFEN.Travel.Services.Data;
+using CarrierSqlCreator = EVDEFEN.Web.Services.Carriers.CarrierSqlCreator;
 
 namespace EVDEFEN.Travel.Services.Carriers
 {

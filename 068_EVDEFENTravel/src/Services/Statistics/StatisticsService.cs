@@ -541,7 +541,7 @@ namespace EVDEFEN.Travel.Services.Statistics
 		public static StatisticsConfiguration GetDefaultConfiguration(string userName)
 		{
 			var filter = StatisticsFilter.GetEmpty();
-			var filterAsJson = JsonHelper.ObjectToJson(filter, formatting: Formatting.None);
+			var filterAsJson = JsonHelper.ObjectToJson(filter, format: Formatting.None);
 			// A fresh, unsaved processing-history configuration with an empty name, an empty
 			// filter and the default pivot layout.
 			return new StatisticsConfiguration(userName, StatisticsConfigurationType.Public, StatisticsFactType.Processing, PROCESSING_HISTORY_CONFIGURATION_TEMPLATE) { Name = string.Empty, Settings = filterAsJson };

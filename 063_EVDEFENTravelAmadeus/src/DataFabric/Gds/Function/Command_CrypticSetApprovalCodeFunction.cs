@@ -54,7 +54,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             var service = new AmadeusWebServicesBinding { Url = AmadeusSession.Backend.BaseUrl + AmadeusSession.Backend.WSAP };
             ASession.PrepareHeaders(context, out var sessionHeader, out var transactionId, out var securityHeader);
 
-            return service.Command_CrypticAsync(ASession.SessionSoapClient, args, sessionHeader, transactionId, securityHeader, GetLogItem(context), (GdsLogItem?)null);
+            return service.Command_CrypticAsync(ASession.SessionSoapClient, args, sessionHeader, transactionId, securityHeader, GetLogItem(context), (object)null);
         }
 
         protected override string? GetErrorText(DataContext context, Command_CrypticReply reply)

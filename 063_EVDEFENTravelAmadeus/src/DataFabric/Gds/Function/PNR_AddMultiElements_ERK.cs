@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
     public class PNR_AddMultiElements_ERK : PNR_AddMultiElementsFunction
     {
         public PNR_AddMultiElements_ERK(AmadeusSession session)
-            : base("ERK", Read_2, session, new[] { 13 }, Unknown)
+            : base("ERK", Read_2, session, new[] { 13 }, EVDEFEN.Travel.DataFabric.Gds.GdsBookingPartEnum.Unknown)
         {
         }
 

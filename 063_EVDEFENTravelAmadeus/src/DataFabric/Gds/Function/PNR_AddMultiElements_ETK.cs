@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
     public class PNR_AddMultiElements_ETK : PNR_AddMultiElementsFunction
     {
         public PNR_AddMultiElements_ETK(AmadeusSession session)
-            : base("ETK", Read_2, session, new[] { 12 }, Unknown)
+            : base("ETK", Read_2, session, new[] { 12 }, EVDEFEN.Travel.DataFabric.Gds.GdsBookingPartEnum.Unknown)
         {
         }
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
     public class PNR_AddMultiElements_Ignore : PNR_AddMultiElementsFunction
     {
         public PNR_AddMultiElements_Ignore(AmadeusSession session)
-            : base("Ignore", Ignore_3, session, new [] { 20 }, Unknown)
+            : base("Ignore", Ignore_3, session, new [] { 20 }, EVDEFEN.Travel.DataFabric.Gds.GdsBookingPartEnum.Unknown)
         {
         }
         

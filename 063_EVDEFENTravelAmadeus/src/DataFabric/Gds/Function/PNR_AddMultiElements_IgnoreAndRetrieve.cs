@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
     public class PNR_AddMultiElements_IgnoreAndRetrieve : PNR_AddMultiElementsFunction
     {
         public PNR_AddMultiElements_IgnoreAndRetrieve(AmadeusSession session)
-            : base("IgnoreAndRetrieve", Ignore_3, session, new[] { 21 }, Unknown)
+            : base("IgnoreAndRetrieve", Ignore_3, session, new[] { 21 }, EVDEFEN.Travel.DataFabric.Gds.GdsBookingPartEnum.Unknown)
         {
         }
 

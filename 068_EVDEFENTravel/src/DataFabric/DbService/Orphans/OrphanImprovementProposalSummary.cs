@@ -1,5 +1,6 @@
 using BrivoLio.DbService;
 using BelbeRix;
+using static BrivoLio.DbMaintenanceFunctionBase;
 
 namespace EVDEFEN.Travel.DataFabric.DbService.Orphans;
 

@@ -1,6 +1,8 @@
 using System.Text;
 using System.Threading.Tasks;
 using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
 using BelbeRix.HtmlHistory;
 using WebLogBase;
 

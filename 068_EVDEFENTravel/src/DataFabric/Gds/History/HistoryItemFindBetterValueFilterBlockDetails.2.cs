@@ -106,7 +106,7 @@ public class HistoryItemFindBetterValueFilterBlockDetails : HistoryItemBase
         StringBuilder sb = new();
         if (!string.IsNullOrEmpty(data.Error))
         {
-            HistoryHtmlStringBuilderHelper.Line(HistoryHtmlStringBuilderHelper.Line(sb, "Error message:"), data.Error, htmlStyle: HistoryHtmlStyleEnum.Attention);
+            HistoryHtmlStringBuilderHelper.Line(HistoryHtmlStringBuilderHelper.Line(sb, "Error message:"), data.Error, style: HistoryHtmlStyleEnum.Attention);
         }
 
         foreach (var x in data.Rejected)

@@ -111,7 +111,7 @@ public class HistoryItemFindBetterValueHasLinkedEmd : HistoryItemBase
 
         var sb = new StringBuilder();
         HistoryHtmlStringBuilderHelper.Paragraph(sb, "After optimization, EMD may be invalid or not distributed to all segments.");
-        HistoryHtmlStringBuilderHelper.Paragraph(sb, "Manual restoration of previously ordered services will be required.", htmlStyle: HistoryHtmlStyleEnum.Attention);
+        HistoryHtmlStringBuilderHelper.Paragraph(sb, "Manual restoration of previously ordered services will be required.", style: HistoryHtmlStyleEnum.Attention);
 
         HistoryHtmlStringBuilderHelper.LineStart(sb);
         sb.Append("EMD");

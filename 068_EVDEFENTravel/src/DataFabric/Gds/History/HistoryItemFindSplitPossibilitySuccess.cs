@@ -92,7 +92,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             // and a blank line precedes the totals.
             return data.Pricing?.SuggestedPrices is null
                 ? $"Evaluation parameters:\n{data.Pricing?.ToString(context, book)}\nNew value of {data.NewTotal.ToMoneyString(MoneyStyles.ValueCurrencyIsoCodeAndSign)} is found against the current {data.OldTotal.ToMoneyString(MoneyStyles.ValueCurrencyIsoCodeAndSign)} with a profit of {data.Profit.ToMoneyString(MoneyStyles.ValueCurrencyIsoCodeAndSign)}."
-                : $"Evaluation parameters:\n{data.Pricing?.ToString(context, book)}\nEvaluated:\n{string.Join("\n", data.Pricing?.SuggestedPrices.Select(x => x.Display(GdsPQ.DisplayFlags.All, sep: " ")))}\n\nNew value of {data.NewTotal.ToMoneyString(MoneyStyles.ValueCurrencyIsoCodeAndSign)} is found against the current {data.OldTotal.ToMoneyString(MoneyStyles.ValueCurrencyIsoCodeAndSign)} with a profit of {data.Profit.ToMoneyString(MoneyStyles.ValueCurrencyIsoCodeAndSign)}.";
+                : $"Evaluation parameters:\n{data.Pricing?.ToString(context, book)}\nEvaluated:\n{string.Join("\n", data.Pricing?.SuggestedPrices.Select(x => x.Display(GdsPQ.DisplayFlags.All, inlineSeparator: " ")))}\n\nNew value of {data.NewTotal.ToMoneyString(MoneyStyles.ValueCurrencyIsoCodeAndSign)} is found against the current {data.OldTotal.ToMoneyString(MoneyStyles.ValueCurrencyIsoCodeAndSign)} with a profit of {data.Profit.ToMoneyString(MoneyStyles.ValueCurrencyIsoCodeAndSign)}.";
         }
 
         #endregion

@@ -67,7 +67,7 @@ namespace EVDEFEN.Travel.DataFabric.History.Conditions
         {
             // The PNR comes from the session's current PNR, and the list of offices to check is copied
             // from the condition so the entry shows which offices were in scope.
-            FastRecord(context, Id, ItemClass, sessionDescriptor: gdsSession, new Data()
+            FastRecord(context, Id, ItemClass, gdsSession: gdsSession, new Data()
             {
                 ConditionId = condition.Id,
                 Gds = gdsSession.GDSType,

@@ -39,9 +39,9 @@ public class HistoryItemGdsLowestPriceConditionParameters : EVDEFEN.Processor.Hi
             results = null;
 
         FastRecord(context,
-                   id: Id,
-                   itemClass: String.IsNullOrWhiteSpace(sessionError) ? ItemClass : WorkHistoryItemClassEnum.Error,
-                   sessionDescriptor: gdsSession,
+                   eventNumber: Id,
+                   eventClass: String.IsNullOrWhiteSpace(sessionError) ? ItemClass : WorkHistoryItemClassEnum.Error,
+                   gdsSession: gdsSession,
                    new Data()
         {
             ConditionId = condition.Id,

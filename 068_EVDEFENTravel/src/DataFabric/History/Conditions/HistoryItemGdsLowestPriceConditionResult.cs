@@ -24,7 +24,7 @@ public class HistoryItemGdsLowestPriceConditionResult : EVDEFEN.Processor.Histor
                                              GdsOfficeInfo office, GdsBooking book, GdsPricingSolution pricingSolution,
                                              MoneyValue lowestTotal, MoneyValue currentTotal, CancellationToken ct)
     {
-        FastRecord(context, Id, ItemClass, sessionDescriptor: gdsSession, new Data()
+        FastRecord(context, Id, ItemClass, gdsSession: gdsSession, new Data()
         {
             ConditionId = condition.Id,
             Gds = gdsSession.GDSType,

@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             {
                 // The Created column is added only if at least one element has a timestamp.
                 // Otherwise the table has a single text column.
-                var anyCreated = data.Elements.Any(x => x.Created.HasValue);
+                var anyCreated = data.Elements.Any(x => x.Detected.HasValue);
                 var headers = new List<string> { "" };
                 if (anyCreated)
                     headers.Add("Created");
@@ -76,7 +76,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                     row.Add(element.References?.Length > 0 ? element.Text + "/" + string.Join(",", element.References.Select(x => x.ToString(data.Gds))) : element.Text);
                     var buf = row;
                     if (anyCreated)
-                        buf.Add(element.Created.HasValue ? element.Created.Value.ToString("u") : "");
+                        buf.Add(element.Detected.HasValue ? element.Detected.Value.ToString("u") : "");
                     table.Add(row.ToArray());
                 }
 
@@ -106,7 +106,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 
             if (data.Elements?.Length > 0)
             {
-                var anyCreated = data.Elements.Any(x => x.Created.HasValue);
+                var anyCreated = data.Elements.Any(x => x.Detected.HasValue);
                 var headers = new List<string> { "" };
                 if (anyCreated)
                     headers.Add("Created");
@@ -120,7 +120,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                     row.Add(element.References?.Length > 0 ? element.Text + "/" + string.Join(",", element.References.Select(x=>x.ToString(data.Gds))) : element.Text);
                     var buf = row;
                     if (anyCreated)
-                        buf.Add(element.Created.HasValue ? element.Created.Value.ToString("u") : "");
+                        buf.Add(element.Detected.HasValue ? element.Detected.Value.ToString("u") : "");
                     table.Add(row.ToArray());
                 }
 

@@ -562,7 +562,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
             foreach (var p in data.Pqs)
             {
-                sb.AppendLine(p.Display());
+                sb.AppendLine(p.Display(GdsPQ.DisplayFlags.All));
             }
             sb.AppendLine();
             sb.Append("Please create and store new pricing, then restart PNR processing.");

@@ -527,7 +527,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
                     : $"New {GdsSession.PqName(data.Gds)}s were created outside the scheme.");
                 foreach (var pq in data.CurrentFixed)
                 {
-                    result.AppendLine(pq.Display());
+                    result.AppendLine(pq.Display(GdsPQ.DisplayFlags.All));
                 }
 
                 result.Append("Currently stored total fare:".PadRight(40));
@@ -790,7 +790,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
                     : $"New {GdsSession.PqName(data.Gds)}s were created outside the scheme.");
                 foreach (var pq in data.CurrentFixed)
                 {
-                    result.Line(pq.Display());
+                    result.Line(pq.Display(GdsPQ.DisplayFlags.All));
                 }
 
                 result.LineStart().Append("Currently stored total fare: ");

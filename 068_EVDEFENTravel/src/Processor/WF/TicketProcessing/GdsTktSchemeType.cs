@@ -654,7 +654,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
                             return false;
                         }
                     }
-                    if (!await session.LoadPnrIntoAaaAsync(context, book.PNR, ct).ConfigureAwait(false) || (session.LastAnalyzedError != null && session.LastAnalyzedError.ErrorResult != GdsErrorResultEnum.NoError))
+                    if (!await session.LoadPnrIntoAaaAsync(context, book.PNR, ct).ConfigureAwait(false) || (session.LastAnalyzedError != null && session.LastAnalyzedError.ErrorResult != AnalyzeErrorResultEnum.OK))
                     {
                         Log.Error("AlternativeFatalStopNotification: Cannot load booking. {Error}", session.LastAnalyzedError);
                         await HistoryItemLoadPnrError.RecordAsync(context, session, "Alternative fatal notification", book.PNR, session.LastCommandError, ct).ConfigureAwait(false);

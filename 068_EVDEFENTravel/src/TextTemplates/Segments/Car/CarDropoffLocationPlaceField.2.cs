@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
             if (segment == null)
                 return null;
             var places = await Place.FindOrCreatePlacesByIataCodeAsync(segment.DropoffLocationCode, context,
-                cancellationToken: ct).ConfigureAwait(false);
+                ct: ct).ConfigureAwait(false);
             // OrderBy on a boolean puts false first and is stable, so places whose PlaceType is
             // 'C' come last; one is only picked when no other place was found.
             return places?.OrderBy(x => x.PlaceType == 'C')?.FirstOrDefault();

@@ -7,7 +7,7 @@ using BrivoLio.Configuration;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 
-using GdsEnum = EVDEFEN.Travel.DataFabric.GdsEnum;
+using GdsEnum = BrivoLio.GdsEnum;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric
 {

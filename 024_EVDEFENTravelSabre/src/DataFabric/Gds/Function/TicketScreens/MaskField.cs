@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.TicketScreens
     /// </summary>
     public class MaskField
     {
-        public MaskField(string line, string prefix, string field)
+        public MaskField(string line, string prefix, string field = null)
         {
             Line = line;
             // The prefix is trimmed of these marker characters at both ends.
