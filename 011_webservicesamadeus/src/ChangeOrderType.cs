@@ -10,7 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("Items")]
+        [System.Xml.Serialization.XmlElementAttribute("UpdateOrderItem", typeof(UpdateOrderItemType))]
         public object[] Items;
     }
 }

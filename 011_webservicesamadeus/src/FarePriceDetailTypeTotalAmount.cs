@@ -10,6 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("DetailCurrencyPrice", typeof(DetailCurrencyPrice10))]
         public object Item;
     }
 }

@@ -8,5 +8,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/FCUQCR_08_1_1A")]
     public partial class Fare_ConvertCurrencyReplyErrorInfo
     {
+
+        /// <remarks/>
+        public string errorText;
     }
 }

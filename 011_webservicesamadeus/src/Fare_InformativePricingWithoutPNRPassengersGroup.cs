@@ -14,10 +14,10 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("segmentControlDetails", IsNullable=false)]
-        public Fare_InformativePricingWithoutPNRPassengersGroupSegmentControlDetails1[] segmentRepetitionControl;
+        public SegmentRepetitionControlDetailsTypeI1[] segmentRepetitionControl;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("travellerDetails", IsNullable=false)]
-        public Fare_InformativePricingWithoutPNRPassengersGroupTravellerDetails1[] travellersID;
+        public SpecificTravellerDetailsTypeI1[] travellersID;
     }
 }

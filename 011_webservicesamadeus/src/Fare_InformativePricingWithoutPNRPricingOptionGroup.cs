@@ -37,6 +37,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("taxInformation")]
-        public Fare_InformativePricingWithoutPNRPricingOptionGroupTaxInformation[] taxInformation;
+        public DutyTaxFeeDetailsType1[] taxInformation;
     }
 }

@@ -14,7 +14,8 @@ namespace webservices.amadeus
         public Fare_MasterPricerTravelBoardSearchFareOptions fareOptions;
 
         /// <remarks/>
-        public string itinerary;
+        [System.Xml.Serialization.XmlElementAttribute("itinerary")]
+        public Fare_MasterPricerTravelBoardSearchItinerary[] itinerary;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("numberOfUnit")]

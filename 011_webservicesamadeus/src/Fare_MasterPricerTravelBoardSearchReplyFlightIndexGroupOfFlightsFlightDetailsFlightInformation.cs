@@ -23,5 +23,8 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("location")]
         public Fare_MasterPricerTravelBoardSearchReplyFlightIndexGroupOfFlightsFlightDetailsFlightInformationLocation[] location;
+
+        /// <remarks/>
+        public Fare_MasterPricerTravelBoardSearchReplyFlightIndexGroupOfFlightsFlightDetailsFlightInformationAddProductDetail addProductDetail;
     }
 }

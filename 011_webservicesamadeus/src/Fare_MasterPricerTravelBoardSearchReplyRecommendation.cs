@@ -10,7 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public decimal itemNumber;
+        public Fare_MasterPricerTravelBoardSearchReplyRecommendationItemNumber itemNumber;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("paxFareProduct")]
@@ -19,5 +19,9 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("segmentFlightRef")]
         public Fare_MasterPricerTravelBoardSearchReplyRecommendationSegmentFlightRef[] segmentFlightRef;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("monetaryDetail", IsNullable=false)]
+        public Fare_MasterPricerTravelBoardSearchReplyRecommendationMonetaryDetail[] recPriceInfo;
     }
 }

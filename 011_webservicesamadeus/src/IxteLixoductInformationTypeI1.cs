@@ -10,13 +10,13 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public LocationTypeI_208252C1 boardPointDetails;
+        public LocationTypeI_217754C boardPointDetails;
 
         /// <remarks/>
-        public CompanyIdentificationTypeI1 companyDetails;
+        public CompanyIdentificationTypeI_217756C1 companyDetails;
 
         /// <remarks/>
-        public ProductDateTimeTypeI flightDate;
+        public ProductDateTimeTypeI3 flightDate;
 
         /// <remarks/>
         public ProductIdentificationDetailsTypeI1 flightIdentification;
@@ -30,6 +30,6 @@ namespace webservices.amadeus
         public string itemNumber;
 
         /// <remarks/>
-        public LocationTypeI_208252C1 offpointDetails;
+        public LocationTypeI_217754C offpointDetails;
     }
 }

@@ -10,9 +10,9 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public PNR_AddMultiElementsOriginDestinationDetailsItineraryInfoAirAuxItineraryIxteLixoduct2 ixteLixoduct;
+        public IxteLixoductInformationType9 ixteLixoduct;
 
         /// <remarks/>
-        public PNR_AddMultiElementsOriginDestinationDetailsItineraryInfoAirAuxItineraryMessageAction2 messageAction;
+        public MessageActionDetailsTypeI3 messageAction;
     }
 }

@@ -11,6 +11,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("freeText")]
-        public object?[] freeText;
+        public string[] freeText;
     }
 }

@@ -14,6 +14,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("priorityDetails")]
-        public string[] priorityDetails;
+        public PNR_ReplyDataElementsMasterDataElementsIndivFrequentFlyerInformationGroupFrequentTravellerInfoPriorityDetails[] priorityDetails;
     }
 }

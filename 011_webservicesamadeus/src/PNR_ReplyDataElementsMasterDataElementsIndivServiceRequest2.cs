@@ -14,6 +14,6 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("ssrb")]
-        public string[] ssrb;
+        public PNR_ReplyDataElementsMasterDataElementsIndivServiceRequestSsrb[] ssrb;
     }
 }

@@ -10,18 +10,18 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public bool airlineCode;
+        public string airlineCode;
 
         /// <remarks/>
         public string date;
 
         /// <remarks/>
-        public bool electronicTicketFlag;
+        public string electronicTicketFlag;
 
         /// <remarks/>
         public string indicator;
 
         /// <remarks/>
-        public bool officeId;
+        public string officeId;
     }
 }

@@ -14,7 +14,7 @@ namespace webservices.amadeus
         public string CityName;
 
         /// <remarks/>
-        public string CountryCode;
+        public CountryCodeType1 CountryCode;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(DataType="token")]

@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string numberOfUnit;
+        public decimal numberOfUnit;
     }
 }

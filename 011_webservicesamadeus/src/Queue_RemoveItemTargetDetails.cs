@@ -19,7 +19,8 @@ namespace webservices.amadeus
         public Queue_RemoveItemTargetDetailsQueueNumber queueNumber;
 
         /// <remarks/>
-        public Queue_RemoveItemTargetDetailsRecordLocator recordLocator;
+        [System.Xml.Serialization.XmlElementAttribute("recordLocator")]
+        public Queue_RemoveItemTargetDetailsRecordLocator[] recordLocator;
 
         /// <remarks/>
         public Queue_RemoveItemTargetDetailsTargetOffice targetOffice;

@@ -10,6 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string Remark;
+        [System.Xml.Serialization.XmlElementAttribute("Remark")]
+        public V172_RemarkTypeRemark10[] Remark;
     }
 }

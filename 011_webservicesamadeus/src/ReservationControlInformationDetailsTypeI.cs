@@ -8,5 +8,8 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/POWNUQ_14_1_1A")]
     public partial class ReservationControlInformationDetailsTypeI
     {
+
+        /// <remarks/>
+        public string controlNumber;
     }
 }

@@ -10,6 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string freeText;
+        [System.Xml.Serialization.XmlElementAttribute("freeText")]
+        public string[] freeText;
     }
 }

@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public SpecificTravellerDetailsTypeI2MeasurementValue measurementValue;
+        public decimal measurementValue;
     }
 }

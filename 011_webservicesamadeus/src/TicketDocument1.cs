@@ -11,7 +11,7 @@ namespace webservices.amadeus
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("CouponInfo")]
-        public HistoryCouponInfoType1[] CouponInfo;
+        public CouponInfoType10[] CouponInfo;
 
         /// <remarks/>
         public string TicketDocNbr;

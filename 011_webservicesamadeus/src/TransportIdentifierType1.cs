@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public CompanyIdentificationTypeI_222513C1 companyIdentification;
+        public CompanyIdentificationTypeI3 companyIdentification;
     }
 }

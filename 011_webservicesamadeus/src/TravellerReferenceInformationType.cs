@@ -12,5 +12,9 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("ptc")]
         public string[] ptc;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("traveller")]
+        public Fare_MasterPricerTravelBoardSearchReplyRecommendationPaxFareProductPaxReferenceTraveller[] traveller;
     }
 }

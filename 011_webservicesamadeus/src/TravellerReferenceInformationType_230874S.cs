@@ -14,6 +14,7 @@ namespace webservices.amadeus
         public string[] ptc;
 
         /// <remarks/>
-        public TravellerSurnameInformationType_260693C traveller;
+        [System.Xml.Serialization.XmlElementAttribute("traveller")]
+        public TravellerDetailsType2[] traveller;
     }
 }

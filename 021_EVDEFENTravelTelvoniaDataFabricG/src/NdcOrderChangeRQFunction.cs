@@ -115,7 +115,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 			// handling.
 			if (errorText != null && errorText.Contains("currently being Updated", StringComparison.InvariantCultureIgnoreCase) && errorText.Contains("please Retry again", StringComparison.InvariantCultureIgnoreCase))
 				if (this.InGdsTimeoutWorkAround)
-					return AnalyzeErrorResult.Repeat("Currently being Updated - please Retry again", NdcOrderChangeRQFunction.LargeRepeatInterval);
+					return AnalyzeErrorResult.Repeat("Currently being Updated - please Retry again", LargeRepeatInterval);
 
 			// After a timeout this error may mean the first attempt already used the offer, so the
 			// order is flagged for checking rather than being treated as a plain failure.

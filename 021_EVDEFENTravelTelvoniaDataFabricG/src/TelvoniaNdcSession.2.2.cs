@@ -247,11 +247,11 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                         var addMeal =
                                             _book.SpecialServiceRequests
                                                 .FirstOrDefault(s =>
-                                                    s.Type == ssrType &&
-                                                    s.StatusStr ==
+                                                    s.SsrTypeCode == ssrType &&
+                                                    s.Status ==
                                                     rsTicketOrderItemService.Status) ?? // try to find NN
                                             _book.SpecialServiceRequests.FirstOrDefault(s =>
-                                                s.Type == ssrType); // if NN is not found, find just ssrType
+                                                s.SsrTypeCode == ssrType); // if NN is not found, find just ssrType
 
                                         if (segRef is not null)
                                         {
@@ -344,7 +344,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
                                 // EMDs are synced one by one, but they are attached to the booking
                                 // only all together after the loop.
-                                await newEmd.SetSyncResultAsync(_context, ct: _ct);
+                                await newEmd.SetSyncResultAsync(_context, SyncStateEnum.Synchronized, ct: _ct);
                                 gdsEmds.Add(newEmd);
                             }
                             else
@@ -620,13 +620,12 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                             .Value).ToArray();
                                                 if (gdsFlightSegments.Length > 1)
                                                     gdsFlightSegments = gdsFlightSegments.Where(s =>
-                                                        s.RealMarketingFlightCompanyCode
-                                                        == flightInfoX.OperatingCarrier?.AirlineID?.Value).ToArray();
+                                                        s.IsOperatedByAnyOfCarrier(new[] { flightInfoX.OperatingCarrier?.AirlineID?.Value ?? string.Empty })).ToArray();
                                                 if (gdsFlightSegments.Length > 1)
                                                     if (flightInfoX.Departure?.Time != null &&
                                                         flightInfoX.Arrival?.Time != null)
                                                         gdsFlightSegments = gdsFlightSegments.Where(s =>
-                                                            s.OriginDateTime ==
+                                                            s.DepartureDateTime ==
                                                             (flightInfoX.DepartureDateTime.DateTime !=
                                                              default
                                                                 ? flightInfoX.DepartureDateTime
@@ -636,7 +635,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                                 TimeSpan.Parse(
                                                                     flightInfoX.DepartureDateTime
                                                                         .Time))
-                                                            && s.DestinationDateTime ==
+                                                            && s.ArrivalDateTime ==
                                                             (flightInfoX.ArrivalDateTime.DateTime
                                                              != default
                                                                 ? flightInfoX.ArrivalDateTime
@@ -733,13 +732,13 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                     _book.RemoveTicket(tc);
                                 if (ticketTiny is not null)
                                 {
-                                    await ticketTiny.SetSyncResultAsync(_context, ct: _ct).ConfigureAwait(false);
+                                    await ticketTiny.SetSyncResultAsync(_context, SyncStateEnum.Synchronized, ct: _ct).ConfigureAwait(false);
                                     _book.AddTicket(_context, ticketTiny);
                                 }
 
                                 ticket.Coupons = gdsTicketCoupons;
 
-                                await ticket.SetSyncResultAsync(_context, ct: _ct).ConfigureAwait(false);
+                                await ticket.SetSyncResultAsync(_context, SyncStateEnum.Synchronized, ct: _ct).ConfigureAwait(false);
                                 // A failed save aborts processing of the remaining documents in
                                 // the response.
                                 var res = await ticket.SaveAsync(_context, false, _ct);

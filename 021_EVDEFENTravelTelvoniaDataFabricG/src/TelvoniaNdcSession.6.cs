@@ -114,7 +114,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<Or
                                             // The order's record locator is still read directly.
                                             // BookLoadError is written in every branch below,
                                             // including when a PNR is found.
-                                            var pnr = TryGetPnr(orderViewRS);
+                                            var pnr = GetOrderPnr(orderViewRS);
                                             if (!string.IsNullOrWhiteSpace(pnr))
                                             {
                                                 src.Pnr = pnr;
@@ -140,7 +140,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<Or
                                     {
                                         // In PNR-only mode no booking is built or saved, and no
                                         // error text is written.
-                                        var pnr = TryGetPnr(orderViewRS);
+                                        var pnr = GetOrderPnr(orderViewRS);
                                         if (!string.IsNullOrWhiteSpace(pnr))
                                         {
                                             src.Pnr = pnr;

@@ -218,7 +218,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 if (conditions.OptimizationQuarantines?.Length > 0)
                 {
                     LineTrace();
-                    var disabledOps = segmentsRebook.Where(OptimizationQuarantine.IsOperationDisabled).ToArray();
+                    var disabledOps = segmentsRebook.Where(conditions.IsQuarantinedRebook).ToArray();
                     LineTrace();
                     if (disabledOps.Length > 0)
                     {
@@ -440,7 +440,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         // Anything short of complete data after the accept is treated as a failed
                         // commit. The error message goes into the result only when it is not
                         // blank.
-                        if (fillres.Status != FillDataStatus.OkDataComplete)
+                        if (fillres.Status != FillDataResultStatusEnum.OK)
                         {
                             LineTrace();
                             res = new GdsFunctionResult(false, true, true, false,
@@ -457,7 +457,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         // "before" is the total from the actual PQs after the order was reread.
                         // CheckProfit runs on it and refreshes imp, while afterTotal keeps the
                         // improvement found from the reprice.
-                        var before = pricing.GetActuals(context, book, true).Sum(pq => pq.GrandTotal);
+                        var before = pricing.GetActuals(context, book, true).Sum(pq => pq.GrandTotal());
                         passed = CheckProfit(context, pricing.Currency, before, conditions, ref imp);
                         HistoryItemFindBetterValueSuccess.Record(context, this, pricing.PCC,
                             conditions.LastResults.FirstOrDefault()?.PCC,

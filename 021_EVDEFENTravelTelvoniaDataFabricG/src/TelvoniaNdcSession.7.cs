@@ -21,9 +21,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {
 	public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<OrderViewRS>
 	{
-		private async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context, GdsBooking book,
-			GdsPricing pricing, BookingConditions conditions, PricingOfficeInfo pricingOfficeInfo,
-			ImprovementProposalSummary.Instance instance, CancellationToken ct)
+		protected override async Task<FindBetterValueReturn> OnFindBetterValueOnTicketingPccAsync(DataContext context, GdsBooking book,
+			EVDEFEN.Processor.WF.SchemeInstance instance, GdsBookingOptimizationData data,
+			GdsPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, CancellationToken ct)
 		{
 			LineTrace();
 			try
@@ -86,7 +86,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 					LineTrace();
 					var bgnRqTime = DateTime.UtcNow;
 					var reshopRS = await function.NdcOrderRepriceAsync(context, book,
-						ignoreTattooes.Any() ? ignoreTattooes : null);
+						ignoreTattooes, autoExch: false, ct);
 					LineTrace();
 					if (reshopRS == null)
 					{
@@ -208,7 +208,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 				{
 					LineTrace();
 					// One quarantined suggestion is enough to disable the whole optimisation.
-					var quarantinedSR = outcastedRebookSuggestions.Where(_ => IsQuarantined(conditions.OptimizationQuarantines, _)).ToArray();
+					var quarantinedSR = outcastedRebookSuggestions.Where(_ => conditions.IsQuarantinedRebook(_)).ToArray();
 					LineTrace();
 					if (quarantinedSR.Length > 0)
 					{
@@ -452,7 +452,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
 					// The accept returned an order view, but it could not be read into the
 					// booking, so the outcome is recorded as cannot-commit.
-					if (result.Status != FillDataResult.HandleStatus.OK)
+					if (result.Status != FillDataResultStatusEnum.OK)
 					{
 						LineTrace();
 						#region 	fiasko

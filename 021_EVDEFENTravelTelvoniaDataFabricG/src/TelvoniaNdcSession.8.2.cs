@@ -30,11 +30,13 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 		/// accepts the chosen offer. Every exit records a history item and returns NoBetter, except
 		/// the dry-run and accept paths, which return BetterFound.
 		/// </summary>
-		override public async Task<FindBetterValueReturn> OptimizationEvaluationAsync(DataContext context, GdsPricing pricing, GdsBookingCondition conditions, GdsBooking book, Models.OfficeIdInfo pricingOfficeInfo, bool keepBookingClass, CancellationToken ct)
+		protected override async Task<FindBetterValueReturn> OptimizationEvaluationAsync(DataContext context, GdsBooking book, EVDEFEN.Processor.WF.SchemeInstance instance, GdsBookingOptimizationData data, GdsPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, CancellationToken ct)
 		{
+			// The optimization conditions carry no booking-class lock, so a class change is allowed.
+			bool keepBookingClass = false;
 			// The session must already be on the pricing office, because every request below goes
 			// out under CurrentPCC.
-			if (pricingOfficeInfo.OfficeId != CurrentPCC) throw new ApplicationException($"{ErrorHelper.IntroduceMethodName()} called with {nameof(pricingOfficeInfo)}={pricingOfficeInfo} " +
+			if (pricingOfficeInfo.OfficeId != CurrentPCC) throw new ApplicationException($"{nameof(OptimizationEvaluationAsync)} called with {nameof(pricingOfficeInfo)}={pricingOfficeInfo} " +
 				$"non-equal {nameof(CurrentPCC)}={CurrentPCC}");
 
 			// These locals follow the booking's own property names. The outbound leg runs from
@@ -158,7 +160,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 			// Pass "A" filters without brand matching. When it already leaves nothing, the
 			// brand-matching pass "B" is skipped.
 			var evalsAnalyzed = await FilterPricesWithLogging(context, book, pricing, conditions,
-                keepBrands: false, evals, lastBookError, checkFareLimitation: true, logPref: "A",
+                keepBrands: false, evals, lastBookError, useGroupingByTelvoniaOffer: true, codeToken: "A",
 				keepBookingClass, ct).ConfigureAwait(false);
 
 			// The excluded fare basis check runs before the emptiness check. It runs again later
@@ -185,7 +187,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 				// Pass "B" starts again from the full evals rather than from the pass "A" result,
 				// this time with brand matching.
 				evalsAnalyzed = await FilterPricesWithLogging(context, book, pricing, conditions,
-					conditions.KeepBrands, evals, lastBookError, checkFareLimitation: true, logPref: "B",
+					conditions.KeepBrands, evals, lastBookError, useGroupingByTelvoniaOffer: true, codeToken: "B",
 					keepBookingClass, ct).ConfigureAwait(false);
 			}
 			if (evalsAnalyzed.Length == 0)
@@ -219,7 +221,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 			{
 				// Any rebook that falls under an optimization quarantine blocks the whole
 				// optimization, not just that segment.
-				var realDifferenceReBooks = segmentRebooks.Where(conditions.IsQuarantinedOptimization).ToArray();
+				var realDifferenceReBooks = segmentRebooks.Where(conditions.IsQuarantinedRebook).ToArray();
 
 				if (realDifferenceReBooks.Length > 0)
 				{
@@ -230,7 +232,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
 			// An offer that needs the booking split is never applied here. At most it becomes an
 			// improvement proposal, and only when a split is possible and ConsiderSplit is set.
-			if (CheckForSplit(evalsAnalyzed) is GdsCheckForSplitResult split)
+			if (CheckForSplit(evalsAnalyzed) is GdsNeedSplit split)
 			{
 				History.HistoryItemFindBetterValueNeedToSplit.Record(context, this, pricing.PCC, marginNew, segmentRebooks, split);
 
@@ -437,7 +439,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 			// The reshop offers go through the same two filtering passes, "R-A" and "R-B", as the
 			// shopped offers.
 			var reshopEvalsAnalyzed = await FilterPricesWithLogging(context, book, pricing, conditions,
-				keepBrands: false, reshopEvals, lastBookError, checkFareLimitation: true, logPref: "R-A",
+				keepBrands: false, reshopEvals, lastBookError, useGroupingByTelvoniaOffer: true, codeToken: "R-A",
 				keepBookingClass, ct).ConfigureAwait(false);
 
 			if (reshopEvalsAnalyzed == null || reshopEvalsAnalyzed.Length == 0)
@@ -450,7 +452,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 			if (conditions.KeepBrands)
 			{
 				reshopEvalsAnalyzed = await FilterPricesWithLogging(context, book, pricing, conditions,
-					conditions.KeepBrands, reshopEvals, lastBookError, checkFareLimitation: true, logPref: "R-B",
+					conditions.KeepBrands, reshopEvals, lastBookError, useGroupingByTelvoniaOffer: true, codeToken: "R-B",
 					keepBookingClass, ct).ConfigureAwait(false);
 			}
 			if (reshopEvalsAnalyzed.Length == 0)
@@ -537,7 +539,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
 			if (conditions.OptimizationQuarantines?.Length > 0)
 			{
-				var reshopQuarantinedRebooks = reshopSegmentRebooks.Where(conditions.IsQuarantinedOptimization).ToArray();
+				var reshopQuarantinedRebooks = reshopSegmentRebooks.Where(conditions.IsQuarantinedRebook).ToArray();
 
 				if (reshopQuarantinedRebooks.Length > 0)
 				{
@@ -546,7 +548,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 				}
 			}
 
-			if (CheckForSplit(reshopEvalsAnalyzed) is GdsCheckForSplitResult reshopSplit)
+			if (CheckForSplit(reshopEvalsAnalyzed) is GdsNeedSplit reshopSplit)
 			{
 				History.HistoryItemFindBetterValueNeedToSplit.Record(context, this, pricing.PCC, marginNew, reshopSegmentRebooks, reshopSplit);
 

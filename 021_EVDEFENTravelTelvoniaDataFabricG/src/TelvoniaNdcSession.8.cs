@@ -120,7 +120,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     .SingleOrDefault()
                 )
                 ?.TicketDocInfos
-                ?.SelectMany(di => di.TicketDocument.Select(d => new ab<string, string>(di.PassengerReference, d.TicketDocNbr.Left(13))))
+                ?.SelectMany(di => di.TicketDocument.Select(d => new Tuple<string, string>(di.PassengerReference, d.TicketDocNbr.Left(13))))
                 .ToArray();
 
 

@@ -231,7 +231,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             if (containsExcludedFarebasis)
                 return FindBetterValueReturn.NoBetter(null);
 
-            var checkPenalties = await CheckPenaltiesAsync(context, book, pricing, conditions, f, ct);
+            var checkPenalties = CheckPenalties(context, book, pricing, conditions, f);
             if (!checkPenalties)
                 return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(suggestions));
 
@@ -581,7 +581,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             if (containsExcludedFarebasis0)
                 return FindBetterValueReturn.NoBetter(null);
 
-            var checkPenalties0 = await CheckPenaltiesAsync(context, book, pricing, conditions, fr, ct);
+            var checkPenalties0 = CheckPenalties(context, book, pricing, conditions, fr);
             if (!checkPenalties0)
                 return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(suggestions0));
 

@@ -22,13 +22,13 @@ using Microsoft.Extensions.Logging.Abstractions;
 using System.Diagnostics;
 using System.Threading;
 using SoapWebServices.Telvonia.Ndc;
-using static SoapWebServices.Telvonia.AccoBaggageInfo;
+using SoapWebServices.Telvonia.AccoBaggageInfo;
 using System.Security.Cryptography;
 using static EVDEFEN.Travel.DataFabric.Ndc.INdcOfferItem;
 using Challenger.Abacus.Telvonia.ACH.Common.RQRS.ACHNDCEDI;
 using static EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental.NdcExpOrderReshopFunction;
 using Challenger.Abacus.Telvonia.ACH.Common.RQRS.ACHNDCShared.Response.OrderCreateRS;
-using static EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExpOrderReadAsyncFunction_OrderViewRS;
+using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExpOrderReadAsyncFunction_OrderViewRS;
 
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds;
@@ -49,7 +49,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       // Skips cached query results so the booking is read fresh before it is repriced.
       context.CacheUse = CacheUseHint.SkipDataQueryResults;
       context.BackendHints = BackendHintEnum.BackendIsCaseSensitive;
-      GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, deletedBooking: false, ct: ct, pcc: CurrentPCC);
+      GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
       // Only a booking whose SyncState is Current is accepted; a missing or out-of-sync booking
       // throws.
       if (book == null || book.SyncState != SyncStateEnum.Current)
@@ -62,7 +62,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
 
       NdcExpOrderReshopRepriceFunction func = new NdcExpOrderReshopRepriceFunction(this);
 
-      var orderReshopRS = await func.NdcOrderRepriceByIdAsync(context, orderId);
+      var orderReshopRS = await func.NdcOrderRepriceByIdAsync(context, orderId, ct);
       if (orderReshopRS == null)
          throw new ApplicationExceptionMultiline($"NdcOrderRepriceAsync returned with null result, Error: {Environment.NewLine + LastAnalyzedError?.ErrorMsg}");
 
@@ -133,7 +133,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       using DataContextSave contextSave = new(context);
       context.CacheUse = CacheUseHint.SkipDataQueryResults;
       context.BackendHints = BackendHintEnum.BackendIsCaseSensitive;
-      GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, deletedBooking: false, ct: ct, pcc: CurrentPCC);
+      GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
       if (book == null || book.SyncState != SyncStateEnum.Current)
          throw new System.ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
            $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
@@ -165,7 +165,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       using DataContextSave contextSave = new(context);
       context.CacheUse = CacheUseHint.SkipDataQueryResults;
       context.BackendHints = BackendHintEnum.BackendIsCaseSensitive;
-      GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, deletedBooking: false, ct: ct, pcc: CurrentPCC);
+      GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
       if (book == null || book.SyncState != SyncStateEnum.Current)
          throw new System.ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
            $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
@@ -200,8 +200,8 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
    public async Task<GdsBooking> NdcReShopFlightSpecificAsync(DataContext context, string pnr, string pcc
       , bool deleteExistingSegments, FlightDescriptor[] flights, AirShoppingBestPricingOption bestPricing
       , AirShoppingCabinClassOption cabinClass, AirShoppingBaggageOption baggageOption
-      , AirShoppingPriceType priceType, string[] carrierCodes, NdcAirShoppingResult.IOffer[] offers, GdsPassenger[] gdsPaxes
-      , INdcDataLists ndcDataLists, CancellationToken ct, bool withFop)
+      , AirShoppingPriceType priceType, string[] carrierCodes, NdcAirShoppingResult.Offer[] offers, GdsPassenger[] gdsPaxes
+      , NdcAirShoppingResult.NdcDataLists ndcDataLists, CancellationToken ct, bool withFop)
    {
       // This call binds to the overload without gdsPaxes, so the passed gdsPaxes is not forwarded.
       // Passengers are read again from the booking there.
@@ -216,13 +216,13 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
    public async Task<GdsBooking> NdcReShopFlightSpecificAsync(DataContext context, string pnr, string pcc
       , bool deleteExistingSegments, FlightDescriptor[] flights, AirShoppingBestPricingOption bestPricing
       , AirShoppingCabinClassOption cabinClass, AirShoppingBaggageOption baggageOption
-      , AirShoppingPriceType priceType, string[] carrierCodes, NdcAirShoppingResult.IOffer[] offers
-      , INdcDataLists ndcDataLists, CancellationToken ct, bool withFop)
+      , AirShoppingPriceType priceType, string[] carrierCodes, NdcAirShoppingResult.Offer[] offers
+      , NdcAirShoppingResult.NdcDataLists ndcDataLists, CancellationToken ct, bool withFop)
    {
       using DataContextSave contextSave = new(context);
       context.CacheUse = CacheUseHint.SkipDataQueryResults;
       context.BackendHints = BackendHintEnum.BackendIsCaseSensitive;
-      GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, deletedBooking: false, ct: ct, pcc: CurrentPCC);
+      GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
       if (book == null || book.SyncState != SyncStateEnum.Current) 
          throw new System.ApplicationException($"NdcReShopFlightSpecificAsync GdsBooking(s) not found for " +
            $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");

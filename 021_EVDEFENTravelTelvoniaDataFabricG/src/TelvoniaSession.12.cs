@@ -46,9 +46,9 @@ using SoapWebServices.Telvonia.JallaNex.Order;
 using PriceStructure = EVDEFEN.Travel.DataFabric.Gds.PriceStructure;
 using SoapWebServices.Telvonia.JallaNex.OrderCancel;
 using TelvoniaSettings = BrivoLio.Settings.TelvoniaSettings;
-using SoapWebServices.Telvonia.JallaNex.Ticketing;
+using static SoapWebServices.Telvonia.JallaNex.Ticketing;
 using SoapWebServices.Telvonia.JallaNex.ServiceRetrieve;
-using static CommonObjectsFramework.MixForms.FormSignatureModifierBase;
+using CommonObjectsFramework.MixForms.FormSignatureModifierBase;
 using SoapWebServices.Telvonia.JallaNex.SegmentAddMultiElements;
 using SoapWebServices.Telvonia.JallaNex.SeatMap;
 using SoapWebServices.Telvonia.JallaNex.Schedule;
@@ -184,7 +184,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
         // Divides by ten to the power of scale, at most 10000 per step, recursing for larger
         // scales. For example, amount 12345 at scale 2 gives 123.45, and at scale 6 it divides by
         // 10000 and then by 100. A negative scale would index out of range.
-        var result = scale < scaleDownAmount.Length ? amount / scaleDownAmount[scale] : ScaleDown(amount / scaleDownAmount.Last(), scale - scaleDownAmount.Length);
+        var result = scale < scaleDownAmount.Length ? amount / scaleDownAmount[scale] : ScaleDown(amount / scaleDownAmount.Last(), scale - (scaleDownAmount.Length - 1));
         return result;
     }
 
@@ -291,7 +291,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
         {
             // A failed ignore is recorded as a broken connection, and the method returns false.
             SetLastCommandError(IgnoreTransactionFunc.ToString(),
-                                AnalyzeErrorResult.BrokenConnection(IgnoreTransactionFunc.ErrorMessage, cryptic: null, details: null));
+                                AnalyzeErrorResult.BrokenConnection(IgnoreTransactionFunc.ErrorMessage, errorShortMsg: null, errorDescription: null));
             return false;
         }
 
@@ -328,8 +328,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
             // Otherwise the PNR is retrieved directly.
             if (!IsAAAFull)
             {
-                reply = await GetBookResponseByPnrAsync(context, book.PNR, ct
-                    , ignoreCache: false) as PNRViewRS;
+                reply = await GetBookResponseByPnrAsync(context, book.PNR, ct) as PNRViewRS;
             }
             else
             {
@@ -341,9 +340,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
                 context, 
                 reply, 
                 book, 
-                ct, 
-                null, //readPart
-                null  //readDate
+                ct: ct
                 ).ConfigureAwait(false);
             // The result counts as re-read only when filling succeeded and produced an object. Any
             // other outcome replaces the commit result with an error, even though the commit
@@ -401,12 +398,12 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
         catch (Exception ex)
         {
             Log.ForContext<TelvoniaSession>().Debug(ex, "NEWCREDS- Exception from InitGdsConnectionParams or it returns FALSE when called from OnCreateSession");
-            throw new FatalFunctionCallException(nameof(TelvoniaSessionCreation), "Exception from InitGdsConnectionParams", ex);
+            throw new FatalFunctionCallException(nameof(OnCreateSessionAsync), "Exception from InitGdsConnectionParams", ex);
         }
         if (!initResult)
         {
             Log.ForContext<TelvoniaSession>().Debug("NEWCREDS- InitGdsConnectionParams in OnCreateSession returns FALSE");
-            throw new FatalFunctionCallException(nameof(TelvoniaSessionCreation),
+            throw new FatalFunctionCallException(nameof(OnCreateSessionAsync),
                 "Can't create session for PCC " + CurrentPCC + ", PCC credentials are not configured properly");
         }
 
@@ -425,7 +422,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
         if (officeEx == null)
         {
             Log.ForContext<TelvoniaSession>().Debug("NEWCREDS- GetOfficeInfoExTelvonia returns null for {Pcc}", pcc);
-            SetLastCommandError(nameof(SwitchPCC), AnalyzeErrorResult.NoRepeat("No Telvonia Office Info for " + pcc));
+            SetLastCommandError(nameof(SwitchPcc), AnalyzeErrorResult.NoRepeat("No Telvonia Office Info for " + pcc));
             return false;
         }
 
@@ -433,7 +430,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
         if (carrierConnection == null)
         {
             Log.ForContext<TelvoniaSession>().Debug("NEWCREDS- No TelvoniaCarrierConnection settings found for {Carrier}", officeEx.CarrierCodePrefixed);
-            SetLastCommandError(nameof(SwitchPCC), AnalyzeErrorResult.NoRepeat($"No Telvonia Carrier Connection setting for {pcc}"));
+            SetLastCommandError(nameof(SwitchPcc), AnalyzeErrorResult.NoRepeat($"No Telvonia Carrier Connection setting for {pcc}"));
             return false;
         }
 
@@ -441,7 +438,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
         if (string.IsNullOrWhiteSpace(iata))
         {
             Log.ForContext<TelvoniaSession>().Debug("NEWCREDS- GetCurrentOffice returns no IATA code");
-            SetLastCommandError(nameof(SwitchPCC), AnalyzeErrorResult.NoRepeat("No Office Info for " + pcc));
+            SetLastCommandError(nameof(SwitchPcc), AnalyzeErrorResult.NoRepeat("No Office Info for " + pcc));
             return false;
         }
 

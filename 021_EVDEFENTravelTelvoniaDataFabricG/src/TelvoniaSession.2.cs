@@ -143,13 +143,13 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 			if (ssrType != "CTCM" && ssrType != "CTCE")
 			{
 				Serilog.Log.ForContext<TelvoniaSession>().Debug("Only CTCM and CTCE SSR codes are supported (implemented as doing nothing)");
-				return Task.FromResult(new GdsFunctionResult(mandatoryErrorDescription: "Only CTCM and CTCE SSR codes are supported (implemented as doing nothing)"));
+				return Task.FromResult(new GdsFunctionResult("Only CTCM and CTCE SSR codes are supported (implemented as doing nothing)"));
 			}
 			else return Task.FromResult(actionEnd switch
 			{
-				GdsActionEndEnum.Ignore => new GdsFunctionResult(mandatorySent: true, mandatoryDone: true, repriceSent: false, repriceDone: false),
-				GdsActionEndEnum.Store => new GdsFunctionResult(mandatorySent: true, mandatoryDone: true, repriceSent: false, repriceDone: true),
-				_ => new GdsFunctionResult(mandatorySent: true, mandatoryDone: false, repriceSent: false, repriceDone: false)
+				GdsActionEndEnum.Ignore => new GdsFunctionResult(GdsActionEndEnum.Ignore, false),
+				GdsActionEndEnum.Store => new GdsFunctionResult(GdsActionEndEnum.Store, false),
+				_ => new GdsFunctionResult(false)
 			});
 		}
 
@@ -165,9 +165,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 		{
 			// A missing image or ticket is reported as success, so callers cannot tell "nothing to
 			// fill" from "filled".
-			if (ticketImageRS == null || ticket == null) return FillDataResult.Success;
+			if (ticketImageRS == null || ticket == null) return new FillDataResult(FillDataResultStatusEnum.OK, null);
 
-			FillDataResult fillResult = FillDataResult.Success;
+			FillDataResult fillResult = new FillDataResult(FillDataResultStatusEnum.OK, null);
 
 			//Commission handling...
 			if (ticketImageRS.TicketGroup?.TicketDetails1 != null)

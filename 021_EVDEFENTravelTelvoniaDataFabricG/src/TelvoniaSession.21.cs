@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds {
                 if (emd.Gds != null) {
                     // A record with a different GDS is still accepted when that GDS is a Eltatra
                     // one.
-                    if (emd.Gds != gdsType && (emd.Gds.HasValue && !emd.Gds.Value.IsEltatraGds())) { return new FillDataResult(true, $"GDSType of GdsTicket doesn't match GdsType of the session"); }
+                    if (emd.Gds != gdsType && !emd.Gds.IsEltatraGds()) { return new FillDataResult(true, $"GDSType of GdsTicket doesn't match GdsType of the session"); }
                 } else emd.Gds = gdsType;
                 if (emdImageRS.EMDImage == null || emdImageRS.EMDImage.Length == 0) return new FillDataResult(true, $"TicketImageRS should contain one or more TicketImage element(s)");
                 var emdImage = emdImageRS.EMDImage[0];
@@ -87,9 +87,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds {
                 // fail the fill.
                 try {
                     string gdsPnr = null, openPcc = null;
-                    int seqNum = 0;
+                    DateTime? seqNum = null;
                     GdsEnum srcGdsType = default;
-                    TravelDataFabric.GdsBooking.DecodeId(emd.GdsBookingId, ref gdsPnr, ref seqNum, ref srcGdsType, ref openPcc);
+                    TravelDataFabric.GdsBooking.DecodeId(emd.GdsBookingId, out gdsPnr, out seqNum, out srcGdsType, out openPcc);
                     // The id is re-encoded only when PNR and PCC agree and just the source GDS
                     // differs. In that case only the GDS type is swapped and the other parts are
                     // kept.

@@ -47,8 +47,10 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
         /// a successful commit, or a dry run that passes every check, returns BetterFound. Failures
         /// on the way return NoBetter, often with outcast rebook suggestions.
         /// </summary>
-        public async Task<FindBetterValueReturn> OnFindBetterValueOnTicketingPccAsync(DataContext context, GdsBooking book, ProcessorInstance instance, GdsPricing pricing, GdsPricingOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, GdsCorporateCodeInfo corporateCodeInfo, bool keepBookingClass, CancellationToken ct)
+        public async Task<FindBetterValueReturn> FindBetterValueOnTicketingPccAsync(DataContext context, GdsBooking book, EVDEFEN.Processor.WF.SchemeInstance instance, GdsBookingOptimizationData data, GdsPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, bool logResult, CancellationToken ct)
         {
+            // The optimization conditions carry no booking-class lock, so a class change is allowed.
+            bool keepBookingClass = false;
             // When the setting asks for it, the long-lived FLX session context must already exist
             // before optimizing. A missing context is a programming error, not a fare outcome.
             if (TelvoniaSettings.TelvoniaCheckContextWhenOptimizing && String.IsNullOrWhiteSpace(FlxSessionContext)) throw new ApplicationException("OnFindBetterValueOnTicketingPccAsync called without long-live CONTEXT");
@@ -69,7 +71,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 }
             }
 
-            FareTypeEnum originalCabinClass = book.GetCabinClass(context);
+            CabinClassEnum originalCabinClass = book.GetCabinClass(context);
 
             // These fields drive a single retry. If the first search finds no profit and took over
             // 2000 ms, the loop pauses 2000 ms and searches once more. The flag stays true
@@ -95,7 +97,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     // The parallel session gets its own DataContext, disposed at the end of this
                     // block. The fare search then runs outside this session's long-lived context.
                     // The search result is used after the context is disposed.
-                    await using var parallelFareSearchContext = new DataContext(context, rememberContexts: true);
+                    await using var parallelFareSearchContext = new DataContext(context);
                     // create parallel session
                     GdsSessionCreationResult createResult = await GdsSession.GetOrCreateOpenedSessionAsync(parallelFareSearchContext, GDSType, CurrentPCC, ct).ConfigureAwait(false);
                     var parallelSession = createResult.Session as TelvoniaSession;
@@ -167,7 +169,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 var useNewVersion = TelvoniaSettings.TelvoniaFlxFindBetterWithNewFilterPricesGrouping;
                 // Pass "A" applies the restrictions without the keep-brands rule. When a baggage
                 // check is configured, an empty result is blamed on baggage.
-                prices = await FilterPricesWithLogging(context, book, pricing, conditions, checkForKeepBrands: false, prices0, analyzeRes, useNewVersion, "A", keepBookingClass, ct).ConfigureAwait(false);
+                prices = await FilterPricesWithLogging(context, book, pricing, conditions, keepBrands: false, prices0, analyzeRes, useNewVersion, "A", keepBookingClass, ct).ConfigureAwait(false);
 
                 if (prices == null || prices.Length == 0)
                 {
@@ -188,7 +190,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     // Pass "B" filters prices0 again with the brand rule, rather than the output
                     // of pass "A". The inner else cannot run here, because KeepBrands is already
                     // true.
-                    prices = await FilterPricesWithLogging(context, book, pricing, conditions, checkForKeepBrands: conditions.KeepBrands, prices0, analyzeRes, useNewVersion, "B", keepBookingClass, ct).ConfigureAwait(false);
+                    prices = await FilterPricesWithLogging(context, book, pricing, conditions, keepBrands: conditions.KeepBrands, prices0, analyzeRes, useNewVersion, "B", keepBookingClass, ct).ConfigureAwait(false);
                     if (prices == null || prices.Length == 0)
                     {
                         if (conditions.KeepBrands)
@@ -313,7 +315,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     var updatedPNR = await changeClassFunction.ChangeClassOfServiceAsync(context, segmentRebooks, ct).ConfigureAwait(false);
                     if (updatedPNR == null)
                     {
-                        HistoryItemFindBetterValueErrorCannotRebook.Record(context, this, pricing.PCC, LastCommandError);
+                        HistoryItemFindBetterValueErrorCannotRebook.Record(context, this, pricing.PCC, LastCommandError, null);
                         return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segmentRebooks));
                     }
                 }

@@ -36,7 +36,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
         /// TravelerGroup yields no quote. Missing currency, FareInfo or RelatedSegment, or a bad
         /// carrier code, aborts the whole call with an exception.
         /// </summary>
-        async Task<GdsFixedPQ[]> GdsSession.GetPricedItineraries(DataContext context, GdsBooking book, DateTime? utcPqCreationDateWorkAround, PNRViewRS response, CancellationToken ct)
+        private async Task<GdsFixedPQ[]> FlxFillPQs(DataContext context, GdsBooking book, DateTime? utcPqCreationDateWorkAround, PNRViewRS response, CancellationToken ct)
         {
             List<GdsFixedPQ> pqs = new();
             GdsSegment[] segments = FlxFillBookSegmentsLight(book, response);
@@ -144,7 +144,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         #region FareInfo
                         foreach (FareInfo4 fi4 in fareInfoSet)
                         {
-                            var departureDateMaybe = FromDateAndTime(fi4.DepartureDate, fi4.DepartureTime, logWarning: false);
+                            var departureDateMaybe = FromDateAndTime(fi4.DepartureDate, fi4.DepartureTime);
                             // A fare component without a parseable departure gets
                             // DateTime.MinValue as both start and end date.
                             var fareComponentDate = departureDateMaybe ?? DateTime.MinValue;
@@ -300,7 +300,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         DateTime? ticketByTime = null;
                         if (travGroup is not null && travGroup.FareRules.TicketByDate is not null)
                         {
-                            ticketByTime = FromDateAndTime(travGroup.FareRules.TicketByDate.Value, travGroup.FareRules.TicketByDate.Time, logWarning: false);
+                            ticketByTime = FromDateAndTime(travGroup.FareRules.TicketByDate.Value, travGroup.FareRules.TicketByDate.Time);
                             if (ticketByTime.HasValue)
                             {
                                 // TicketByDate is expressed in the fare owner's local time. It is
@@ -343,7 +343,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                             MD5.Create().ComputeHash(data);
                         string mySignature;
                         mySignature =
-                            "F_" + pqTattoo + "_" + md5Bytes.ToHexString();
+                            "F_" + pqTattoo + "_" + Convert.ToHexString(md5Bytes).ToLowerInvariant();
 
                         // recognize aldready fetched PQ
                         if (!pqCreatedAtUtc.HasValue)

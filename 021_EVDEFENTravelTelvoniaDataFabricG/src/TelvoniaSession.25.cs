@@ -145,7 +145,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
                 // The values from the response take priority, and the booking's own values are the
                 // fallback.
-                book.SetBookInitialData(context, bookDate ?? book.BookDateUtc, creationPCC ?? book.CreationPcc, ownershipPcc ?? creationPCC ?? book.HomePCC);
+                book.SetBookInitialData(context, bookDate ?? book.BookDateUtc, creationPCC ?? book.CreationPcc, ownershipPcc ?? creationPCC ?? book.HomePCC, bookDate: null);
                 if (book.HomePCC != CurrentPCC)
                 {
                     // The restriction is set before the switch, so another thread's switch cannot
@@ -316,7 +316,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 }
 
                 // GDS fares and fixed PQs
-                var pqs = await FlxFillPQs(context, book, utcPqCreationDateWorkAround, response, ct);
+                var pqs = await FlxFillPQs(context, book, utcPqCreationDateWorkAround ? rsDateTime : null, response, ct);
                 book.SetPQs(context, pqs);
 
                 // Special request for fast baggage read. Obtain baggage info out of FlxFillBookTicketTiny as it asynchronously updates DB

@@ -185,7 +185,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
                 // The birth date is forced to Unspecified kind so that no time-zone conversion is
                 // applied to it later.
-                UpdatePassenger(book, orderGdsPaxes, psr.GivenName, null, psr.Surname, v.ElementNumber, psr.Title,
+                AddPassenger(book, orderGdsPaxes, psr.GivenName, null, psr.Surname, v.ElementNumber, psr.Title,
                     DateTime.SpecifyKind(psr.DateOfBirth, DateTimeKind.Unspecified), v.Type,
                     (FlxMax.Gender52?)(psr.GenderSpecified ? psr.Gender : null));
 
@@ -196,7 +196,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     dynamic infantDOB = v.Infant.Item;
                     if (infantDOB is DateTime dateDOB)
                     {
-                        UpdatePassenger(book, orderGdsPaxes, v.Infant.GivenName, null, v.Infant.Surname, v.Infant.ElementNumber,
+                        AddPassenger(book, orderGdsPaxes, v.Infant.GivenName, null, v.Infant.Surname, v.Infant.ElementNumber,
                             null, dateDOB, v.Infant.Type, (FlxMax.Gender52?)(v.Infant.GenderSpecified ? v.Infant.Gender : null));
                     }
                     else
@@ -282,6 +282,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             return bookPaxes;
         }
 
+        /// <summary>Marks a passenger tattoo taken from an FLX element number ("N.n").</summary>
+        public const char PAX_TATTOO_PREFIX = 'P';
+
         [return: NotNullIfNotNull(nameof(elementNumber))]
         private static string DecoratePaxTattoo(string? elementNumber)
         {
@@ -355,11 +358,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     {
                         // Adding all emails to pax (person)
                         foreach (var tata in ta.TravelerElementNumber)
-                            gdsBookingEmails.Add(new EmailInfo(ta.Email, default(EmailInfoTypeEnum), ta.Email?.ToUpperInvariant(), null, EmailInfoSourceEnum.LookupPNR)
-                            {
-                                PaxTattoo = DecoratePaxTattoo(tata.Value),
-                                IsPrimary = true
-                            });
+                            gdsBookingEmails.Add(new EmailInfo(ta.Email, default(EmailInfoTypeEnum), ta.Email?.ToUpperInvariant(), null, EmailInfoSourceEnum.LookupPNR,
+                                DecoratePaxTattoo(tata.Value), isActual: true));
                     }
                     else
                     {

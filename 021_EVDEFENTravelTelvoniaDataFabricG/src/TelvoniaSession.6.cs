@@ -109,7 +109,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         var segmentDepartureTime = FromDateAndTime(rsFlightReference.Date, rsFlightReference.Time);
                         // A flight reference without a usable date or time gets DateTime.MinValue
                         // as its departure, not null.
-                        FlightSegmentDescriptor flightSegmentDescriptor = new FlightSegmentDescriptor(from, to, airline, flightNumber, segmentDepartureTime.HasValue ? segmentDepartureTime.Value : DateTime.MinValue);
+                        FlightSegmentDescriptor flightSegmentDescriptor = new FlightSegmentDescriptor(from, to, airline, flightNumber, segmentDepartureTime.HasValue ? segmentDepartureTime.Value : DateTime.MinValue, -1, -1, CabinClassEnum.Unknown, flightSegmentDescriptors.Count + 1, null, false);
                         flightSegmentDescriptors.Add(flightSegmentDescriptor);
                     }
                     gdsTinyTicket.FlightSegmentDescriptors = flightSegmentDescriptors.ToArray();
@@ -197,7 +197,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 return null;
             if (Int32.TryParse(amount, out var amountInt))
                 if (Int32.TryParse(numberOfDecimals, out var numberOfDecimalsInt))
-                    return new MoneyValue(GdsSession.ScaleDown(amountInt, numberOfDecimalsInt), currency);
+                    return new MoneyValue(ScaleDown(amountInt, numberOfDecimalsInt), currency);
             return null;
         }
 
@@ -360,7 +360,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     }
 
                     var releaseFlxSessionFunc = new FlxReleaseProviderSessionFunction(this);
-                    var releaseFlxSessionResponse = await releaseFlxSessionFunc.ReleaseProviderSessionAsync(context);
+                    var releaseFlxSessionResponse = await releaseFlxSessionFunc.ReleaseProviderSessionAsync(context, ct);
 
                     if (releaseFlxSessionResponse == null)
                     {
@@ -441,7 +441,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             GdsSession.GdsFunctionResult result = actionEnd switch
             {
                 GdsActionEndEnum.Commit => await CommitChangesAsync(context, false, ct).ConfigureAwait(false),
-                GdsActionEndEnum.End => await CommitAndRereadAsync(context, book, refreshMode: default, ct).ConfigureAwait(false),
+                GdsActionEndEnum.End => await CommitAndRereadAsync(context, book, ct).ConfigureAwait(false),
                 _ => new GdsSession.GdsFunctionResult(true, false, false, false, null, null),
             };
             return result;

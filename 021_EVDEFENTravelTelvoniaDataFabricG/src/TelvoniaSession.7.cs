@@ -327,7 +327,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
             // can't remove from queue if we have no any queue
             if (toQueues.Length == 0)
-                return new EVDEFEN.Travel.DataFabric.Gds.GdsSession.GdsFunctionResult(true, requireStore: false, queueNotAccessible: false, isWarningOnly: false);
+                return new EVDEFEN.Travel.DataFabric.Gds.GdsSession.GdsFunctionResult(true);
 
             // place to target ques
             var placeResult = await OnPlaceToQueueAsync(context, book, toQueues, ct);
@@ -337,7 +337,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             // and remove from an old queue
             if (await OnRemoveFromQueueAsync(context, fromQueue, book, ct))
             {
-                return new EVDEFEN.Travel.DataFabric.Gds.GdsSession.GdsFunctionResult(true, requireStore: false, queueNotAccessible: false, isWarningOnly: false);
+                return new EVDEFEN.Travel.DataFabric.Gds.GdsSession.GdsFunctionResult(true);
             }
 
             return new EVDEFEN.Travel.DataFabric.Gds.GdsSession.GdsFunctionResult(LastCommandError);

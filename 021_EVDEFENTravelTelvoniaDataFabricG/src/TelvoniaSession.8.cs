@@ -294,7 +294,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             return Task.FromResult(true);
         }
 
-        public override async Task<(bool Result, string No_PNR_msg)> IsTicketInBookingAsync(DataContext context, string pnr, string ticketNo, CancellationToken ct)
+        public override async Task<(bool Ok, string Error)> IsTicketInBookingAsync(DataContext context, string pnr, string ticketNo, CancellationToken ct)
         {
             object booking;
             try

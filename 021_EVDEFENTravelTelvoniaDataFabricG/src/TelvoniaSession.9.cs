@@ -45,14 +45,14 @@ public partial class TelvoniaSession : EVDEFEN.API.Internal.GdsSessionOptimizati
                     EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptor fsd =
                         new(flightSegment.DepartureCode, flightSegment.ArrivalCode, flightSegment.AirlineCode,
                             ((FlightNumberWithSuffixType37?)flightSegment.FlightNumber)?.Value, deptTime, -1, -1,
-                            cabin, i + 1, fareInfo.FareBasisCode.Code);
+                            cabin, i + 1, fareInfo.FareBasisCode.Code, fareInfo.FareBasisCode.Code != null);
                     // Segments without a baggage allowance default to "9PC", which is parsed the
                     // same way as a real allowance.
                     var bagInfo = flightSegment.BaggageAllowance != null ? flightSegment.BaggageAllowance.Value : "9PC";
                     var baggageCondition = EVDEFEN.Travel.DataFabric.BaggageCondition.Parse(bagInfo, 0);
                     EVDEFEN.Travel.DataFabric.Gds.FlightSegmentValuedDescriptor seg = new(fsd, i + 1,
                         flightSegment.ClassOfService, fareInfo.FareBasisCode.Value, null,
-                        EVDEFEN.Travel.DataFabric.Gds.CabinClassEnum.Unknown, null, null, baggageCondition, null);
+                        EVDEFEN.Travel.DataFabric.Gds.CabinClassEnum.Unknown, null, null, baggageCondition, null, null, null);
                     seg.BrandCode = fareInfo.FareBasisCode.Code;
                     seg.FlxFareRefKey = fareInfo.FareRefKey;
                     priceSegments.Add(seg);
@@ -229,7 +229,7 @@ public partial class TelvoniaSession : EVDEFEN.API.Internal.GdsSessionOptimizati
         return prices;
     }
 
-    public EVDEFEN.Travel.DataFabric.GdsEvaluation[] ProcessFareSearchRS_ForEvaluations(BrivoLio.DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book, string? homePCC, DateTime? created, DateTime? createdUtc, EVDEFEN.Travel.DataFabric.Gds.FlightDescriptor[] flightDescriptors, EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptor[] flightSegmentDescriptors, FareSearchRS rsFareSearchResult)
+    public EVDEFEN.Travel.DataFabric.GdsEvaluation[] ProcessFareSearchRS_ForEvaluations(BrivoLio.DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book, string? homePCC, DateTime? created, DateTime? createdUtc, FlightDescriptor[] flightDescriptors, EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptor[] flightSegmentDescriptors, FareSearchRS rsFareSearchResult)
     {
         var fareGroups = rsFareSearchResult.FareGroup;
         if (fareGroups == null) throw new ApplicationException("No FareGroup element in FareSearchRS");

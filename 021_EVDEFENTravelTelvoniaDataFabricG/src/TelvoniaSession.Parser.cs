@@ -258,7 +258,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             return rsItems;
         }
 
-        private async Task<EVDEFEN.Travel.DataFabric.GdsFixedPQ[]> FlxFillPQs(DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book,
+        private async Task<EVDEFEN.Travel.DataFabric.GdsFixedPQ[]> FlxFillPQsFromPricingCurrency(DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book,
             DateTime? utcPqCreationDateWorkAround, SoapWebServices.Telvonia.JallaNex.PNRViewRS response,
             CancellationToken ct)
         {

@@ -197,7 +197,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
                     var dateTimeDep = FromDateAndTime(relatedSegment.DepartureDate, relatedSegment.DepartureTime, false) ?? DateTime.MinValue;
                     var descriptor = new FlightSegmentDescriptor(relatedSegment.DepartureCode, relatedSegment.ArrivalCode, relatedSegment.AirlineCode, relatedSegment.FlightNumber?.Value,
                         dateTimeDep, -1, -1, CabinClassEnumHelper.TryParse(relatedSegment.Cabin.ToString(), GDSType),
-                        tattoo: (sgii + 1), rbd: fareInfo.FareBasisCode.Code);
+                        segmentNumber: (sgii + 1), brandCode: fareInfo.FareBasisCode.Code, brandCodeMatched: fareInfo.FareBasisCode.Code != null);
 
                     var baggageAllowanceString = relatedSegment.BaggageAllowance;
                     if(string.IsNullOrWhiteSpace(baggageAllowanceString)) 

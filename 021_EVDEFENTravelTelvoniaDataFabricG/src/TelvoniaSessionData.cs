@@ -73,7 +73,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             var bytes = Convert.FromBase64String(base64String);
             using (var ms = new MemoryStream(bytes))
             {
-                var ret = _model.Deserialize(ms, new TelvoniaSessionData(), typeof(TelvoniaSessionData)) as GdsSessionData;
+                var ret = _model.Deserialize(ms, (object)new TelvoniaSessionData(), typeof(TelvoniaSessionData)) as GdsSessionData;
                 return ret;
             }
         }

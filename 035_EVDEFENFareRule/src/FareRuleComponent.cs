@@ -19,6 +19,8 @@ public abstract class FareRuleComponent
     /// </summary>
     public virtual bool IsConflict(FareRuleComponent other) => false;
 
+    public void BuildText(StringBuilder sb) => BuildText(sb, 0);
+
     public string BuildText()
     {
         var sb = new StringBuilder();

@@ -15,4 +15,10 @@ public class ProcessingStatistic
     public bool GdsAccessed { get; set; }
 
     public string Error { get; set; }
+
+    /// <summary>
+    /// The refund results of every fare component of a ticket, as applied and before they were
+    /// combined into the ticket's refund.
+    /// </summary>
+    public RefundResultBase[] RefundRawResults { get; set; }
 }

@@ -25,4 +25,9 @@ public abstract class RefundResultBase : MainResultBase
     public MoneyValue ReturnTaxTotal { get; set; }
 
     public MoneyValue ReturnTotal { get; set; }
+
+    /// <summary>
+    /// The ticket taxes returned with this refund.
+    /// </summary>
+    public EVDEFEN.Travel.DataFabric.GdsTax[] ReturnTaxes { get; set; }
 }

@@ -109,7 +109,7 @@ namespace EVDEFEN.Reports.V2 {
         /// </summary>
         protected virtual Int32 FillEPPlusExcelReportHeader(ExcelWorksheet sheet) {
             var rowNum = 3;
-            sheet.Cells[rowNum, 2].SetCell(this.ParentReport.Parameters.Config.Name, bold: false, isCaption: true, horizAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Left).Style.Font.Color.SetColor(Color.FromArgb((Int32)(31), (Int32)(73), (Int32)(125)));
+            sheet.Cells[rowNum, 2].SetCell(this.ParentReport.Parameters.Config.Name, bold: false, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Left).Style.Font.Color.SetColor(Color.FromArgb((Int32)(31), (Int32)(73), (Int32)(125)));
             sheet.Cells[rowNum, 2].Style.Font.Size = 14f;
             rowNum += 2;
             sheet.Cells[rowNum, 2].SetCell(ReportStrings.ReportGenerated, true);
@@ -144,7 +144,7 @@ namespace EVDEFEN.Reports.V2 {
                 return this._countryCode;
             }
 
-            var alloffices = await EVDEFEN.Travel.DataFabric.GdsOfficeInfo.GetAllOfficesAsync(context, ct: ct).ConfigureAwait(false);
+            var alloffices = await EVDEFEN.Travel.DataFabric.GdsOfficeInfo.GetAllOfficesAsync(context, autoCreated: false, ct: ct).ConfigureAwait(false);
             // Since false sorts before true, offices in the summary currency come first, and among
             // them the ones that can ticket.
             var office = alloffices

@@ -255,7 +255,7 @@ namespace EVDEFEN.Reports.V2
                 // later.
                 if (_inRepTime.PeriodType == null  
                     && !_inRepTime.ReturnOnlyDates &&
-                    !DateTimeHelper.IsTimeUndefined(_inRepTime._endDate))
+                    !DateTimeHelper.IsTimeUndefined(_inRepTime._endDate.GetValueOrDefault()))
                 {
                     _inRepTime._endDate = _inRepTime._endDate?.AddDays(1);
                 }

@@ -62,10 +62,10 @@ namespace EVDEFEN.Reports.V2
         /// Returns null rather than throwing when no rendered document matches both the report id
         /// and the render type.
         /// </summary>
-        public static byte[] GetRenderedDocForReport(DataContext context, int reportId, RenderTypeEnum renderType)
+        public static byte[] GetRenderedDocForReport(DataContext context, Guid reportId, RenderTypeEnum renderType)
         {
             var pars = new List<BackendParameter>();
-            pars.Add(new BackendParameter(nameof(RenderedReport.ReportId), reportId));
+            pars.Add(new BackendParameter(nameof(RenderedReport.ReportInstanceId), reportId));
             pars.Add(new BackendParameter(nameof(RenderedReport.RenderType), renderType));
             // If several rendered documents match, only the first returned by the search is used.
             RenderedReport rr = ObjectFabric.SearchObjects<RenderedReport>(pars, context).FirstOrDefault();

@@ -10,5 +10,18 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCancelRS")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/OrderCancelRS", IsNullable=false)]
     public partial class OrderCancelRS {
+        
+        private object[] itemsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Response", typeof(OrderCancelRSResponse))]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
     }
 }

@@ -32,7 +32,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
         bool checkChangeBeforeDeparturePenalty, bool checkChangeAfterDeparturePenalty,
         bool checkRefundBeforeDeparturePenalty, bool checkRefundAfterDeparturePenalty,
         bool rebookAlwaysAllSegments, bool useSplitCheck,
-        ActionLogItem? logItem,
+        WorkItem? logItem,
         string[]? pqPccs, string? excludeFarebasisMasks, string? excludeFarebasisCarriers, string? keepBrands, FareTypeEnum fareType, bool fareTypeFromCommand,
         bool ignoreRelatedOptionalServices, bool ignoreActiveEmd, bool useBaggageCheck, bool applyPaxTypes, CheckBaggageConditionEnum baggageCheck,
         CheckFareRulesParameters? checkFareRulesCriteria, string? checkLastTicketingDate, bool disableFareRuleValidation,
@@ -203,7 +203,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
                         data.OperationalCurrency, pqPccs, outcasts.ToArray(),
                         rebookAlwaysAllSegments, useSplitCheck,
                         GdsRebookingFact.GetRebookingFacts(context, book.Id),
-                        excludeFarebasisMasks, excludeFarebasisCarriers, keepBrands, checkFareRulesCriteria, pqDecisions,
+                        excludeFarebasisMasks, excludeFarebasisCarriers, keepBrands, checkFareRulesCriteria?.RefundBefore ?? checkFareRulesCriteria?.RefundAfter ?? checkFareRulesCriteria?.ChangeBefore ?? checkFareRulesCriteria?.ChangeAfter, pqDecisions,
                         false, checkLastTicketingDate);
 
                     var scope = new GdsPccScope(context, this);
@@ -363,7 +363,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
                                                 {
                                                     _logger.Verbose(
                                                         "Current PUBLISHED booking value is:\r\n{Prices}",
-                                                        string.Join("\r\n", result1.Values.Select(x => x.Display()))
+                                                        string.Join("\r\n", result1.Values.Select(x => x.Display(GdsPQ.DisplayFlags.All)))
                                                     );
                                                 }
 
@@ -408,7 +408,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
                                     // or after a restart.
                                     if (solutionBalance.TryGetValue(pricing, out var prevSolBal))
                                     {
-                                        if (prevSolBal.IsPlusInfinity) continue;
+                                        if ((prevSolBal.IsInfinity && prevSolBal.Amount > 0)) continue;
                                     }
 
                                     // если ручной прайс, то пропускаем поиск.
@@ -458,7 +458,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
                                     GdsPQ[] lastResults = pricing.GetActuals(context, book, false)?.ToArray<GdsPQ>() ?? Array.Empty<GdsPQ>();
                                     if (_logger.IsEnabled(Serilog.Events.LogEventLevel.Verbose))
                                         if (lastResults.Length == 0) _logger.Verbose("[{Pcc}] No lastResults", pcc);
-                                        else _logger.Verbose("[{Pcc}] lastResults:\r\n{Prices}", pcc, string.Join("\r\n\r\n", lastResults.Select(pq => pq.Display()))
+                                        else _logger.Verbose("[{Pcc}] lastResults:\r\n{Prices}", pcc, string.Join("\r\n\r\n", lastResults.Select(pq => pq.Display(GdsPQ.DisplayFlags.All)))
                                         );
 
                                     // In dry runs no committed actuals may exist yet, so the last
@@ -480,7 +480,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
                                     // baseTotal is the sum of clear fares from the reference
                                     // solution. An infinite total anywhere makes the sum
                                     // meaningless, so null is passed to mean there is no base.
-                                    var baseTotal = lastEvaluations?.Sum(x => x.ClearFare);
+                                    var baseTotal = lastEvaluations?.Sum(x => x.CleanGrandTotal());
                                     if (lastEvaluations != null && lastEvaluations.Any(r => r.Total?.IsInfinity ?? false))
                                     {
                                         baseTotal = null;
@@ -489,7 +489,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
                                     // fares. Markup is summed separately per passenger. For
                                     // example, a markup of 10 with a pax count of 3 adds 30 to
                                     // lastPqTax.
-                                    var lastPqTotal = lastResults.Length != 0 ? lastResults.Sum(x => x.ClearFare) : null;
+                                    var lastPqTotal = lastResults.Length != 0 ? lastResults.Sum(x => x.CleanGrandTotal()) : null;
                                     var lastPqTax = lastResults.Length != 0 ? lastResults.Sum(pq => pq.Markup * pq.PaxCount) : null;
                                     // When no usable quote total exists, the booking's current
                                     // value stands in. That value covers the whole booking, so it
@@ -548,7 +548,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
                                         if (solutionBalance.TryGetValue(pricing, out var value))
                                         {
                                             prevFare = value;
-                                            if (prevFare.IsPlusInfinity)
+                                            if ((prevFare.IsInfinity && prevFare.Amount > 0))
                                                 continue;
                                         }
                                         else
@@ -613,7 +613,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
                                             // не смотря на то, что по сводному условию нельзя аннулировать билет, мебонус может быть найден
                                             if (!allTicketsValid)
                                             {
-                                                var voidCommand = new GdsVoluntaryRefundAction(null, false, true, decisionOption: FareRefundDecisionEnum.AccordingFareRule);
+                                                var voidCommand = new GdsVoluntaryRefundAction(null, false, true, fareRefundDecision: FareRefundDecisionEnum.AccordingFareRule, ignoreFareRuleError: false, ignoreFareRuleNonProcessed: false, usePnr: true, allowSubstituteByIata: false);
 
                                                 var refundCheckResult = await voidCommand.CheckRefundPossibilityAsync(context, this, book, tickets, ct).ConfigureAwait(false);
                                                 if (refundCheckResult.HasError || refundCheckResult.VerifiedTickets == null || refundCheckResult.VerifiedTickets.Length == 0)
@@ -1022,7 +1022,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
 
                                         // Committed results take the booking's last quotes as a
                                         // whole, since a single pricing owns the whole rebook.
-                                        gdsPricing.SetCommittedResults(context, GDSType, found.CommitTimestampUtc, book.GetLastPQs(context, false)!, rebookFact, found.PqPcc);
+                                        gdsPricing.SetCommittedResults(context, GDSType, found.CommitTimestampUtc ?? DateTime.UtcNow, book.GetLastPQs(context, false)!, rebookFact, found.PqPcc);
 
                                         if (found.Profit.IsZero)
                                             await data.AddVirtualRebookIncreaseAsync(context, book, instance, rebookFact, found.Note, optimizationGuid, ct).ConfigureAwait(false);
@@ -1107,8 +1107,8 @@ public abstract partial class GdsSessionOptimization : GdsSession
                                             // own actuals by flight key, fare basis and total.
                                             // Committed results are then not shared across parts.
                                             var pqToSave = Array.FindAll(lastPQs, k => innerCreatedPqs.Any(v =>
-                                            v.FlightKeyHashCode() == k.FlightKeyHashCode() && v.FareBasis == k.FareBasis && v.Total == k.Total));
-                                            pricingParameter.SetCommittedResults(context, GDSType, found.CommitTimestampUtc, pqToSave, rebookFact, found.PqPcc);
+                                            GetSegmentsKey<GdsPQ>(v.FlightSegmentValuedDescriptors) == GetSegmentsKey<GdsPQ>(k.FlightSegmentValuedDescriptors) && v.FareBasises == k.FareBasises && v.Total == k.Total));
+                                            pricingParameter.SetCommittedResults(context, GDSType, found.CommitTimestampUtc ?? DateTime.UtcNow, pqToSave, rebookFact, found.PqPcc);
                                         }
 
                                         if (found.Profit.IsZero)

@@ -275,9 +275,9 @@ namespace EVDEFEN.API.Internal
         protected MoneyValue CalculateProfit(DataContext context, string currency, MoneyValue value, MoneyValue baseValue, MoneyValue refundLoss, out MoneyValue normalizedBaseValue)
         {
             var country = GetCurrentOffice(context)?.GetCountryCode(context);
-            normalizedBaseValue = CurrencyRate.Convert(context, baseValue, currency, country, gdsType: GDSType.ToString());
-            var normalizedValue = CurrencyRate.Convert(context, value, currency, country, gdsType: GDSType.ToString());
-            var normalizedMarkup = CurrencyRate.Convert(context, refundLoss, currency, country, gdsType: GDSType.ToString());
+            normalizedBaseValue = CurrencyRate.Convert(context, baseValue, currency, country, gds: GDSType.ToString());
+            var normalizedValue = CurrencyRate.Convert(context, value, currency, country, gds: GDSType.ToString());
+            var normalizedMarkup = CurrencyRate.Convert(context, refundLoss, currency, country, gds: GDSType.ToString());
             // A negative refund loss is treated as positive, so it always reduces profit and never
             // raises it.
             if (normalizedMarkup?.Amount < 0)
@@ -398,11 +398,11 @@ namespace EVDEFEN.API.Internal
                     // Unless currencies are kept, markup is converted into the pricing's base
                     // currency, falling back to its currency, so it is compared in the same units
                     // as the pricing markup.
-                    if (filterParameters.KeepCurrencies) markup = x.Markup.Copy();
+                    if (filterParameters.KeepCurrencies) markup = new MoneyValue(x.Markup);
                     else
                     {
-                        var country = context.CurrentOffice.GetCountryCode(context);
-                        markup = CurrencyRate.Convert(context, x.Markup, pricing.CurrencyBase ?? pricing.Currency, country, gdsType: book?.GdsType.ToString());
+                        var country = book == null ? null : GdsOfficeInfo.GetOfficeInfo(context, book.GdsType, pricing.PCC, false)?.GetCountryCode(context);
+                        markup = CurrencyRate.Convert(context, x.Markup, pricing.Currency, country, gds: book?.GdsType.ToString());
                     }
                     bool r;
                     if (filterParameters.UseRefundMarkup)
@@ -503,7 +503,7 @@ namespace EVDEFEN.API.Internal
                 };
                 // Quotes are filtered per availability PCC first, and the combined survivors are
                 // then filtered again as one set.
-                var faresXmlStringsPerPcc = PQ.GetFilterAndCheckBaggageAllowancePerAvailabilityPcc(context, filterParameters.ActualPqPccs, list, getfilteredPrices);
+                var faresXmlStringsPerPcc = GetFilterAndCheckBaggageAllowancePerAvailabilityPcc(context, filterParameters.ActualPqPccs, list, getfilteredPrices);
                 var filterResult = FilterAndCheckForBaggage(book, faresXmlStringsPerPcc, filterParameters);
                 return filterResult!=null?(await filterResult.ConfigureAwait(false)): null;
             }
@@ -580,7 +580,7 @@ namespace EVDEFEN.API.Internal
                 if (missedPaxTattoos.Length == 0) variants.Add(pqs);
                 else
                 {
-                    logger.Debug("Price quote does not cover PAXes: {@PaxTattoo}:\n{Prices}", missedPaxTattoos, string.Join("\n", pqs.Select(pq => pq.Display())));
+                    logger.Debug("Price quote does not cover PAXes: {@PaxTattoo}:\n{Prices}", missedPaxTattoos, string.Join("\n", pqs.Select(pq => pq.Display(GdsPQ.DisplayFlags.All))));
                 }
             }
             if (variants.Count == 0)
@@ -590,7 +590,7 @@ namespace EVDEFEN.API.Internal
             }
             // Totals are summed with a null context and the "!!!" currency argument.
             var result = variants.MinBy(x => MoneyValueHelper.Sum(x, pq => pq.GrandTotal(null, "!!!")))?.ToArray();
-            logger.Debug("Filter result: {Prices}", !(result != null && result.Any()) ? "-" : string.Join("\r\n", result.Select(pq => pq.Display())));
+            logger.Debug("Filter result: {Prices}", !(result != null && result.Any()) ? "-" : string.Join("\r\n", result.Select(pq => pq.Display(GdsPQ.DisplayFlags.All))));
             return result ?? Array.Empty<T>();
         }
     }

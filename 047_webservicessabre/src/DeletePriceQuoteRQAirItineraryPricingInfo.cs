@@ -11,7 +11,20 @@ namespace webservices.sabre {
     public partial class DeletePriceQuoteRQAirItineraryPricingInfo {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Record")]
+        public DeletePriceQuoteRQAirItineraryPricingInfoRecord[] Record;
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
+    public partial class DeletePriceQuoteRQAirItineraryPricingInfoRecord {
+        
+        /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string Record;
+        public string Number;
     }
 }

@@ -20,7 +20,7 @@ namespace webservices.sabre {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string Private;
+        public bool Private;
         
         /// <remarks/>
         public FareRSFareBasisAdditionalInformationBrand Brand;

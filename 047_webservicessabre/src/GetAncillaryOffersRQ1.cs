@@ -19,7 +19,7 @@ namespace webservices.sabre
     public partial class GetAncillaryOffersRQ : STL_Request_Payload {
         
         /// <remarks/>
-        public RequestType RequestType;
+        public RequestEnumerationType RequestType;
         
         /// <remarks/>
         public string RequestMode;

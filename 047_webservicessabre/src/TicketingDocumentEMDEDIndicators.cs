@@ -16,7 +16,7 @@ namespace webservices.sabre {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string interlineable;
+        public bool interlineable;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]

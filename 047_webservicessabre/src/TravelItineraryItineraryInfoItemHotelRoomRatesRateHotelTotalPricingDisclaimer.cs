@@ -9,5 +9,9 @@ namespace webservices.sabre {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://services.sabre.com/sp/eab/v3_10")]
     public partial class TravelItineraryItineraryInfoItemHotelRoomRatesRateHotelTotalPricingDisclaimer {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
     }
 }

@@ -8,5 +8,5 @@ namespace webservices.sabre;
 public partial class TravelItineraryReadRSTravelItineraryItineraryInfoItemAncillaries
 {
     [System.Xml.Serialization.XmlElementAttribute("AncillaryService")]
-    public TravelItineraryReadRSTravelItineraryItineraryInfoItemAncillariesAncillaryService[] AncillaryService;
+    public TravelItineraryReadRSTravelItineraryItineraryInfoItemAncillariesAncillaryService AncillaryService;
 }

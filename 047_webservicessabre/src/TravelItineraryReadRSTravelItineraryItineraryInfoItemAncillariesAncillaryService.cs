@@ -36,6 +36,8 @@ public partial class TravelItineraryReadRSTravelItineraryItineraryInfoItemAncill
 
     public string PdcSeat;
 
+    public string EMDNumber;
+
     public TravelItineraryItineraryInfoItemAncillariesAncillaryServiceTotalTTLPrice OriginalBasePrice;
 
     public TravelItineraryItineraryInfoItemAncillariesAncillaryServiceTotalTTLPrice TTLPrice;

@@ -11,16 +11,15 @@ namespace webservices.sabre {
     public partial class TravelItineraryReadRSTravelItineraryItineraryInfoItemHotelRoomRatesRateHotelTotalPricing {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string Disclaimer;
+        [System.Xml.Serialization.XmlElementAttribute("Disclaimer")]
+        public TravelItineraryItineraryInfoItemHotelRoomRatesRateHotelTotalPricingDisclaimer[] Disclaimer;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string HotelTotalPricing;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string ApproximateTotal;
+        public TravelItineraryItineraryInfoItemHotelRoomRatesRateHotelTotalPricingApproximateTotal ApproximateTotal;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("RateChange")]

@@ -12,7 +12,6 @@ namespace BelbeRix.Enum { }
 namespace BelbeRix.Json7 { }
 namespace BelbeRix.Reports { }
 namespace BelbeRix.SerilogClasses { }
-namespace BelbeRix.StringOperations { }
 namespace BelbeRix.Templates { }
 namespace BelbeRix.ValueType { }
 namespace BookingMethods { }
@@ -163,7 +162,6 @@ namespace EVDEFEN.Travel.DataFabric.Sirena { }
 namespace EVDEFEN.Travel.DataFabric.Tickets { }
 namespace EVDEFEN.Travel.DataFabric.Tickets.Operations { }
 namespace EVDEFEN.Travel.DataFabric.Tools { }
-namespace EVDEFEN.Travel.DataFabric.XStringConstant { }
 namespace EVDEFEN.Travel.DictionarySync.GdsDict { }
 namespace EVDEFEN.Travel.Finance.IfrsX { }
 namespace EVDEFEN.Travel.Gds.Open.Operations { }

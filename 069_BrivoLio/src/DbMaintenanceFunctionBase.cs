@@ -87,6 +87,7 @@ namespace BrivoLio
 			// the names below are used by callers in this tree
 			GdsPrice = 16,
 			WhenRunningTooLong = 32,
+			Load = 64,
 		}
 
 		protected static async Task<MaintenanceBlockFactorEnum> GetCurrentMaintenanceBlocksAsync(DbConnection conn, CancellationToken ct)

@@ -177,7 +177,7 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
         {
             // This is recorded once per calculation, before any refund item is handled, whatever
             // the number of items.
-            await HistoryEventVoidTesterResult.RecordAsync(context, null, ct).ConfigureAwait(false);
+            HistoryEventVoidTesterResult.Record(context, null);
 
             foreach (var refundItem in result.RefundItems)
             {

@@ -42,7 +42,6 @@ using static EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function.AirWorkben
 using EVDEFEN.Travel.DataFabric.Ndc;
 using static System.Runtime.CompilerServices.RuntimeHelpers;
 
-using ApplicationExceptionGds = EVDEFEN.Travel.DataFabric.Gds.ApplicationException;
 using ApplicationException = System.ApplicationException;
 
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Helpers;

@@ -8,6 +8,7 @@ namespace BelbeRix
         Year,
         Month,
         Day,
-        Default
+        Default,
+        ByQuarter
     }
 }

@@ -231,7 +231,7 @@ namespace EVDEFEN.Web.Services.Agent
 
         public override void StartHistorySession(DataContext context)
         {
-            HistorySession.CreateHistorySession(context, this);
+            EVDEFEN.Processor.History.HistorySession.CreateHistorySession(context, this, GetType(), GetType().Name, GetType().Name, context.LastGdsSessionDescriptor, true);
         }
     }
 }

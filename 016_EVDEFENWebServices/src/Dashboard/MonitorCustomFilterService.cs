@@ -183,7 +183,7 @@ public static class MonitorCustomFilterService
         // An empty setting means no shared filters rather than a parse error.
         IList<PriceOptimizerMonitorFilters> list = (StringExtender.IsEmpty(filters) ? new List<PriceOptimizerMonitorFilters>() : JsonHelper.JsonToObject<IList<PriceOptimizerMonitorFilters>>(filters));
         // Each shared filter is passed through UserSettings.FixFilterVersion after loading.
-        list.ForEach(UserSettings.FixFilterVersion);
+        list.ForEach(EVDEFEN.Web.Services.User.UserSettings.FixFilterVersion);
         return list;
     }
 

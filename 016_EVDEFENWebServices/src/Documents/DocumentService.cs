@@ -542,8 +542,8 @@ namespace EVDEFEN.Web.Services.Documents
                 .Where(n => n.Type == DocumentType.Ticket)
                 .Select(n => n.Number)
                 .ToArray();
-            var tickets = await ticketNumberList
-                .GetObjectsAsync<OfficeDocument>(OfficeTicketCreatorAsync, logger, ct)
+            var tickets = await SqlHelper.GetObjectsAsync<OfficeDocument>(ticketNumberList,
+                OfficeTicketCreatorAsync, logger, ct)
                 .ConfigureAwait(false);
 
             var ticketTags = EntityTagService.GetTags(EntityType.Document);
@@ -566,8 +566,8 @@ namespace EVDEFEN.Web.Services.Documents
                 .Where(n => n.Type == DocumentType.EMD)
                 .Select(n => n.Number)
                 .ToArray();
-            var emds = await emdNumberList
-                .GetObjectsAsync<OfficeDocument>(OfficeEmdCreatorAsync, logger, ct)
+            var emds = await SqlHelper.GetObjectsAsync<OfficeDocument>(emdNumberList,
+                OfficeEmdCreatorAsync, logger, ct)
                 .ConfigureAwait(false);
 
             var emdTags = EntityTagService.GetTags(EntityType.EmdDocument);
@@ -587,8 +587,8 @@ namespace EVDEFEN.Web.Services.Documents
                 .Where(n => n.Type == DocumentType.TicketRefund)
                 .Select(n => n.Number)
                 .ToArray();
-            var ticketRefunds = await ticketRefundNumberList
-                .GetObjectsAsync<OfficeDocument>(OfficeTicketRefundCreatorAsync, logger, ct)
+            var ticketRefunds = await SqlHelper.GetObjectsAsync<OfficeDocument>(ticketRefundNumberList,
+                OfficeTicketRefundCreatorAsync, logger, ct)
                 .ConfigureAwait(false);
 
             // Refunds are never shown as processed, tagged or unused.
@@ -603,8 +603,8 @@ namespace EVDEFEN.Web.Services.Documents
                 .Where(n => n.Type == DocumentType.EMDRefund)
                 .Select(n => n.Number)
                 .ToArray();
-            var emdRefunds = await emdRefundNumberList
-                .GetObjectsAsync<OfficeDocument>(OfficeEmdRefundCreatorAsync, logger, ct)
+            var emdRefunds = await SqlHelper.GetObjectsAsync<OfficeDocument>(emdRefundNumberList,
+                OfficeEmdRefundCreatorAsync, logger, ct)
                 .ConfigureAwait(false);
 
             foreach (var emdRefund in emdRefunds)

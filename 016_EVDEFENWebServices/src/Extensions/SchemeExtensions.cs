@@ -12,6 +12,21 @@ namespace EVDEFEN.Web.Services.Extensions;
 
 public static class SchemeExtensions
 {
+    /// <summary>
+    /// Step types the scheme's toolbox offers (its enabled toolbox steps).
+    /// </summary>
+    public static Type[] GetSchemeStepTypes(this Scheme scheme, DataContext context)
+        => EVDEFEN.Web.Services.SchemeStep.SchemeStepService.GetSteps(scheme, context).Steps
+            .Where(x => x.Enabled).Select(x => x.GetType()).Distinct().ToArray();
+
+    /// <summary>
+    /// Condition types that the scheme's condition steps use.
+    /// </summary>
+    public static Type[] GetUsedConditions(this Scheme scheme)
+        => (scheme.Steps ?? Enumerable.Empty<Step>()).OfType<ConditionsStep>()
+            .SelectMany(x => (IEnumerable<EVDEFEN.Processor.Condition>)x.Filter?.Conditions ?? Enumerable.Empty<EVDEFEN.Processor.Condition>())
+            .Select(x => x.GetType()).Distinct().ToArray();
+
     private static readonly string[] SettingsToSchemeUsingCheck =
     {
         "TaskSchedulerSettings_LoadTicketSalesFromGds_SchemeListForDuplicateTickets",

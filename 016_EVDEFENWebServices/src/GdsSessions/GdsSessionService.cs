@@ -203,7 +203,7 @@ namespace EVDEFEN.Web.Services.GdsSessions
 
             try
             {
-                var output = await session.CustomCommandAsync(context, command, ct: ct).ConfigureAwait(false);
+                var output = await session.CustomCommandAsync(context, command, EVDEFEN.Travel.DataFabric.Gds.GdsFunctionTypeEnum.ChangeBooking, ct).ConfigureAwait(false);
                 // A null output means the command failed; the session's last error is returned in
                 // place of any output.
                 if (output == null) return new GdsSessionExecuteResult(session.LastCommandError, session.IsReady);

@@ -44,7 +44,7 @@ namespace EVDEFEN.Web.Services.Neuromediator
 			var jStep = new JObject
 			{
 				["type"] = step.GetType().Name,
-				["shape"] = step.GetNodeShape().ToString(), 
+				["shape"] = FlowchartService.GetNodeShape(step).ToString(), 
 				["title"] = step.Title
 			};
 
@@ -62,7 +62,7 @@ namespace EVDEFEN.Web.Services.Neuromediator
 		{
 			// Condition types depend on the scheme's GDS type and are deduplicated by class name,
 			// like steps.
-			var types = schemeType.GetSchemeConditionTypes(schemeType.GetGdsType()).DistinctBy(n => n.Name).ToArray();
+			var types = SchemeStepService.GetSchemeConditionTypes(schemeType, schemeType.GetGdsType()).DistinctBy(n => n.Name).ToArray();
 
 			var jCondition = new JArray();
 

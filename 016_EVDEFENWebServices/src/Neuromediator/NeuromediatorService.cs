@@ -17,6 +17,7 @@ using EVDEFEN.Processor.Rules;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Web.Services.Assistant.Data;
+using EVDEFEN.Web.Services.Extensions;
 using EVDEFEN.Web.Services.Neuromediator.Flowchart;
 using EVDEFEN.Web.Services.Neuromediator.Helpers;
 using EVDEFEN.Web.Services.Neuromediator.ObjectScheme;
@@ -76,7 +77,7 @@ public static class NeuromediatorService
             jObject.AddFirst(new JProperty("description", description));
         jObject.AddFirst(new JProperty("title", title));
         jObject.AddFirst(new JProperty("type", step.GetType().Name));
-        jObject.AddFirst(new JProperty("shape", step.GetNodeShape().ToString()));
+        jObject.AddFirst(new JProperty("shape", FlowchartService.GetNodeShape(step).ToString()));
         jObject.AddFirst(new JProperty("id", flowchartId));
 
         return jObject;
@@ -217,7 +218,7 @@ public static class NeuromediatorService
         var jObject = GetEmptyStepObject(step, schemeTypeName, context);
         jObject.AddFirst(new JProperty("title", step.Title));
         jObject.AddFirst(new JProperty("type", step.GetType().Name));
-        jObject.AddFirst(new JProperty("shape", step.GetNodeShape().ToString()));
+        jObject.AddFirst(new JProperty("shape", FlowchartService.GetNodeShape(step).ToString()));
 
         return jObject;
     }
@@ -283,7 +284,7 @@ public static class NeuromediatorService
 
     public static JObject GetConditionSchemas(Scheme scheme)
     {
-        var conditionTypes = scheme.GetSchemeConditionTypes();
+        var conditionTypes = SchemeStepService.GetSchemeConditionTypes(scheme.SchemeType, scheme.GetGdsType());
         return GetConditionSchemas(conditionTypes);
     }
 

@@ -61,7 +61,7 @@ namespace EVDEFEN.Web.Services.Reports
             var idList = SqlHelper.GetIdList(sql.Item1, typeof(ReportInstance), context);
             var instances = await SqlHelper.GetObjectsAsync<FolderTreeItem>(idList, InstanceItemCreatorAsync, logger, ct).ConfigureAwait(false);
 
-            pageItems.Items.AddRange(instances);
+            foreach (var instance in instances) pageItems.Items.Add(instance);
             // The count comes from its own query, so TotalCount covers all pages, not just this
             // one.
             pageItems.TotalCount = SqlHelper.GetCount(sql.Item2, typeof(ReportInstance), context);
@@ -133,7 +133,7 @@ namespace EVDEFEN.Web.Services.Reports
             {
                 var virtualReportInstanceFolderId = GetVirtualReportInstanceFolderIdByReportId(group.ReportId);
 
-                var reportTypeName = Utils.GetClassNameByFullName(group.ReportType);
+                var reportTypeName = group.ReportType?.Substring(group.ReportType.LastIndexOf('.') + 1);
 
                 var reportNode = new FolderTreeNode(virtualReportInstanceFolderId)
                 {
@@ -211,7 +211,7 @@ namespace EVDEFEN.Web.Services.Reports
 
             try
             {
-                var conn = context.GetDbConnection();
+                var conn = DatabaseHelper.GetDbConnection(context);
 
                 using var cmd = conn.Command(sql);
                 using var reader = cmd.ExecuteReader();

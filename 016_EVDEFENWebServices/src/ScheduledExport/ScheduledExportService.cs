@@ -138,7 +138,7 @@ public class ScheduledExportService : IScheduledExportService
         var entity = await BrivoLio.ScheduledExport.GetAsync(context, id, true, ct).ConfigureAwait(false)
             ?? throw new InvalidOperationException($"ScheduledExport {id} not found.");
 
-        entity.Delete(userName);
+        entity.Deleted = DateTime.UtcNow; entity.DeletedBy = userName;
         await entity.SaveAsync(context, false, ct).ConfigureAwait(false);
     }
 

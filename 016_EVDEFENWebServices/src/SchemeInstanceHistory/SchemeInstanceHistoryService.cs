@@ -131,7 +131,7 @@ public static class SchemeInstanceHistoryService {
             } catch (Exception e) {
                 stepItem.Title = "ATTENTION! Cannot get history item title. Be sure to inform the developers to fix this bug.";
                 Log.ForContext(LogHelpers.CreateSource(nameof(SchemeInstanceHistoryService), nameof(GetSessionHistory)))
-                    .Error(e, "Cannot get history item title for HistorySessionId={HistorySessionId} EventNumber={EventNumber}", sessionEvent.HistorySessionId, (sessionEvent as HistoryEvent)?.EventNumber ?? 0);
+                    .Error(e, "Cannot get history item title for HistorySessionId={HistorySessionId} EventNumber={EventNumber}", (sessionEvent as HistoryEvent)?.HistorySessionId, (sessionEvent as HistoryEvent)?.EventNumber ?? 0);
             }
 
             try {
@@ -141,7 +141,7 @@ public static class SchemeInstanceHistoryService {
                 // title that was built successfully.
                 stepItem.Title = "ATTENTION! Cannot get history item details. Be sure to inform the developers to fix this bug.";
                 Log.ForContext(LogHelpers.CreateSource(nameof(SchemeInstanceHistoryService), nameof(GetSessionHistory)))
-                    .Error(e, "Cannot get history item html details for HistorySessionId={HistorySessionId} EventNumber={EventNumber}", sessionEvent.HistorySessionId, (sessionEvent as HistoryEvent)?.EventNumber ?? 0);
+                    .Error(e, "Cannot get history item html details for HistorySessionId={HistorySessionId} EventNumber={EventNumber}", (sessionEvent as HistoryEvent)?.HistorySessionId, (sessionEvent as HistoryEvent)?.EventNumber ?? 0);
             }
 
             stepItem.EventNumber = (sessionEvent as HistoryEvent)?.EventNumber ?? 0;
@@ -494,7 +494,7 @@ public static class SchemeInstanceHistoryService {
 
         return new HistoryEventLocation {
             Target = target,
-            SessionId = historyEvent.HistorySessionId,
+            SessionId = historyEvent.HistorySessionIndex,
             SchemeId = schemeInstance.SchemeId.ToString(),
             SchemeInstanceId = historySession.WorkItemId.ToString(),
             ItemCode = schemeInstance.GetMainItemCode(),

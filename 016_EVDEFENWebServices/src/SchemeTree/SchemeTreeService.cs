@@ -485,7 +485,7 @@ group by substring(ParentId from 1 for {sqlGuidLength})";
         {
             if (filter.Priority != FilterSchemePriority.Default &&
                 (!schemeVersionInfo.QueuePriority.HasValue ||
-                 schemeVersionInfo.QueuePriority.Value != (int)filter.Priority))
+                 (int)schemeVersionInfo.QueuePriority.Value != (int)filter.Priority))
             {
                 return false;
             }

@@ -30,7 +30,7 @@ namespace EVDEFEN.Web.Services.Schemes
 			// Window start is now minus the offset in UTC; with an offset of 24, only sessions
 			// that started in the last day are kept.
 			var fromTime = DateTime.UtcNow.AddHours(-timeOffsetInHours);
-			var sessions = await context.GetHistorySessionsAsync(schemeSourceId, ct).ConfigureAwait(false);
+			var sessions = await EVDEFEN.Processor.History.HistoryView.GetHistorySessionsAsync(context, schemeSourceId, ct).ConfigureAwait(false);
 			sessions = sessions.Where(x => x.StartUtc > fromTime).OrderByDescending(x => x.StartUtc).ToArray();
 
 			// Grouping is by calendar date in back-office time, not UTC, so a day boundary follows

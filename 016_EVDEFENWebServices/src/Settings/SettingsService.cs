@@ -109,7 +109,7 @@ public static class SettingsService {
         var properties = type.GetProperties(BindingFlags.Static | BindingFlags.GetProperty | BindingFlags.Public | BindingFlags.FlattenHierarchy);
         foreach (PropertyInfo property in properties) {
             var setting = GetSettingInfo(property, context);
-            if (setting.IsNull()) {
+            if (setting == null) {
                 continue;
             } else {
                 if (setting.CategoryKey.IsEmpty()) {
@@ -172,7 +172,7 @@ public static class SettingsService {
     static object BeforeSaving(object value, EditableSettingTypeEnum editType, string propertyName, string className, string userName, DataContext context) {
         if (editType == EditableSettingTypeEnum.Tags || editType == EditableSettingTypeEnum.AssignedTags) {
             var tags = value as List<Tag>;
-            if (tags.IsNull())
+            if (tags == null)
                 throw new Exception("Unexpected value type \"{0}\" (list of \"{1}\" is expected).".FormatWith(value.GetType().Name, typeof(Tag).Name));
 
             var tagCollection = GetSetting(propertyName, className) as TagCollection;
@@ -191,7 +191,7 @@ public static class SettingsService {
 
     static SystemSettingsEditor GetEditor(string editorName) {
         var result = SystemSettingsEditors.VisibleEditors.FirstOrDefault(n => String.Equals(n.Name, editorName, StringComparison.OrdinalIgnoreCase));
-        if (result.IsNull())
+        if (result == null)
             throw new Exception("Unable to get settings editor with name \"{0}\".".FormatWith(editorName));
 
         return result;

@@ -122,7 +122,7 @@ public static class TemplateTreeService
     {
         // HTTP notification templates share the email template folder set.
         FolderType folderType = FolderType.EmailTemplate;
-        GlobalSettings globalSettings = GlobalSettings.GetFolders(folderType);
+        FolderCollection globalSettings = GlobalSettings.GetFolders(folderType);
         return globalSettings.Folders.Where(n => n.IsPublic || n.Owner == userName).ToList();
     }
 

@@ -32,7 +32,7 @@ namespace EVDEFEN.Web.Services.Tickets
 
                 // The sale info is read on the caller's context with a forced refresh. It decides
                 // whether the ticket goes through the NDC matching path.
-                var salesInfo = await GdsDocSaleInfo.GetAsync(context, ticketNo, ct, forceRefresh: true)
+                var salesInfo = await GdsDocSaleInfo.GetAsync(context, ticketNo, ct, forEdit: false)
                                                     .ConfigureAwait(false);
                 GdsTicket ticket;
                 if (salesInfo?.IsNdc == true)
@@ -101,7 +101,7 @@ namespace EVDEFEN.Web.Services.Tickets
 			// The booking's PNR is used when a booking was found, with the ticket's own PNR as the
 			// fallback.
 			var pnr = booking?.PNR ?? ticket.PNR;
-			var issueTimeUndefined = DateTimeHelper.IsTimeUndefined(ticket.IssuedDate);
+			var issueTimeUndefined = DateTimeHelper.IsTimeUndefined(ticket.IssuedDate.GetValueOrDefault());
 
             return new TicketInfo
             {

@@ -1,4 +1,5 @@
 using Microsoft.Extensions.Logging;
+using Serilog.Extensions.Logging;
 using EVDEFEN.API.Internal;
 using EVDEFEN.API.Internal.Refunds;
 using EVDEFEN.API.Internal.Refunds.v3;
@@ -41,16 +42,10 @@ namespace EVDEFEN.Web.Services.Tickets
 
             var tester = new Tester(_logger);
             var verifiedTickets = await tester.CheckTicketsAsync(
-                    context: context,
-                    gds: booking.GdsType,
-                    tickets: tickets.ToArray(),
-                    rthaGds: false,
-                    dxcUpdate: true,
-                    fullRules: true,
-                    skipStatusCheck: false,
-                    skipCanceledCheck: false,
-                    skipIgnoredCheck: false,
-                    skipValidation: false,
+                    context,
+                    booking.GdsType,
+                    tickets.ToArray(),
+                    TesterOptionsEnum.BaseCheck,
                     ct)
                 .ConfigureAwait(false);
 
@@ -83,16 +78,10 @@ namespace EVDEFEN.Web.Services.Tickets
 
             var tester = new Tester(_logger);
             var verifiedTicketsList = await tester.CheckTicketsAsync(
-                    context: context,
-                    gds: booking.GdsType,
-                    tickets: tickets.ToArray(),
-                    rthaGds: false,
-                    dxcUpdate: true,
-                    fullRules: true,
-                    skipStatusCheck: false,
-                    skipCanceledCheck: false,
-                    skipIgnoredCheck: false,
-                    skipValidation: false,
+                    context,
+                    booking.GdsType,
+                    tickets.ToArray(),
+                    TesterOptionsEnum.BaseCheck,
                     ct)
                 .ConfigureAwait(false);
 
@@ -206,16 +195,10 @@ namespace EVDEFEN.Web.Services.Tickets
         {
             var tester = new Tester(_logger);
             var verifiedTickets = await tester.CheckTicketsAsync(
-                    context: context,
-                    gds: gds,
-                    tickets: [ticket],
-                    rthaGds: false,
-                    dxcUpdate: true,
-                    fullRules: true,
-                    skipStatusCheck: false,
-                    skipCanceledCheck: false,
-                    skipIgnoredCheck: false,
-                    skipValidation: false,
+                    context,
+                    gds,
+                    [ticket],
+                    TesterOptionsEnum.BaseCheck,
                     ct)
                 .ConfigureAwait(false);
 

@@ -71,6 +71,6 @@ public static class VariableTreeService
 
 	private static async Task<IList<CustomVariable>> GetVariablesAsync(DataContext context, CancellationToken ct)
 	{
-		return await VariablesService.GetCustomVariablesAsync(context, includeDeleted: false, VariableScope.Unknown, VariableType.Unknown, ct).ConfigureAwait(continueOnCapturedContext: false);
+		return await VariablesService.GetCustomVariablesAsync(context, enabledOnly: false, VariableScope.Unknown, VariableType.Unknown, ct).ConfigureAwait(continueOnCapturedContext: false);
 	}
 }

@@ -101,7 +101,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
             var items = match.Groups["SEG"].Captures;
             // Each SEG capture becomes one coupon, in display order. Any coupons already on the
             // ticket are replaced.
-            gdsTicket.Coupons = items.Cast<Capture>().Select<Capture, SabreTicketCoupon>((Capture o) => new SabreTicketCoupon(gdsTicket, o.Value)).ToArray();
+            gdsTicket.Coupons = items.Cast<Capture>().Select<Capture, SabreTicketCoupon>((Capture o) => new SabreTicketCoupon(gdsTicket, o.Value)).ToList<GdsTicketCoupon>();
 
             match = SabreTktExchNoRegex().Match(screen);
             if (match.Success)

@@ -724,7 +724,7 @@ MAXIMUM PERMITTED MILEAGE       Q  CHI  X2MIA  X3SCL  ANYWHERE IN USA AND 2 CHAR
                         // the ticket keeps its own currency.
                         if (gdsTicket.Total != null && !string.IsNullOrWhiteSpace(gdsTicket.Total.Currency) && gdsTicket.Total.Currency != ticketTiny.Total.Currency)
                         {
-                            gdsTicket.Total.Amount = ticketTiny.Total.Amount;
+                            gdsTicket.Total = new MoneyValue(ticketTiny.Total.Amount, gdsTicket.Total.Currency);
                         }
                         else gdsTicket.Total = ticketTiny.Total;
                     }
@@ -733,7 +733,7 @@ MAXIMUM PERMITTED MILEAGE       Q  CHI  X2MIA  X3SCL  ANYWHERE IN USA AND 2 CHAR
                     {
                         if (gdsTicket.TaxTotal != null && !string.IsNullOrWhiteSpace(gdsTicket.TaxTotal.Currency) && gdsTicket.TaxTotal.Currency != ticketTiny.TaxesTotal.Currency)
                         {
-                            gdsTicket.TaxTotal.Amount = ticketTiny.TaxesTotal.Amount;
+                            gdsTicket.TaxTotal = new MoneyValue(ticketTiny.TaxesTotal.Amount, gdsTicket.TaxTotal.Currency);
                         }
                         else gdsTicket.TaxTotal = ticketTiny.TaxesTotal;
                     }
@@ -742,13 +742,13 @@ MAXIMUM PERMITTED MILEAGE       Q  CHI  X2MIA  X3SCL  ANYWHERE IN USA AND 2 CHAR
                     if (gdsTicket.Total is not null && gdsTicket.Total.Amount != null && (ticketTiny.Total == null || !string.IsNullOrWhiteSpace(gdsTicket.Total.Currency) && (gdsTicket.Total == null || gdsTicket.Total.Currency != ticketTiny.Total.Currency)))
                     {
                         if (ticketTiny.Total == null) ticketTiny.Total = gdsTicket.Total;
-                        else ticketTiny.Total.Currency = gdsTicket.Total.Currency;
+                        else ticketTiny.Total = new MoneyValue(ticketTiny.Total.Amount, gdsTicket.Total.Currency);
                     }
 
                     if (gdsTicket.TaxTotal is not null && gdsTicket.TaxTotal.Amount != null && (ticketTiny.TaxesTotal == null || !string.IsNullOrWhiteSpace(gdsTicket.TaxTotal.Currency) && (ticketTiny.TaxesTotal == null || gdsTicket.TaxTotal.Currency != ticketTiny.TaxesTotal.Currency)))
                     {
                         if (ticketTiny.TaxesTotal == null) ticketTiny.TaxesTotal = gdsTicket.TaxTotal;
-                        else ticketTiny.TaxesTotal.Currency = gdsTicket.TaxTotal.Currency;
+                        else ticketTiny.TaxesTotal = new MoneyValue(ticketTiny.TaxesTotal.Amount, gdsTicket.TaxTotal.Currency);
                     }
 
                     if (string.IsNullOrWhiteSpace(gdsTicket.PaxType) && !string.IsNullOrWhiteSpace(gdsTicket.PaxTatoo))

@@ -496,7 +496,7 @@ public partial class SabreBackend : GdsBackendBase
         // The numeric code is used only when the letter code is blank, so a carrier with both set
         // is always decoded by its letter code.
         var gdsCarrier = string.IsNullOrWhiteSpace(carrier.Code)
-            ? await session.DecodeCarrierCodeAsync(context, carrier.DigitCode!, ct).ConfigureAwait(false)
+            ? await session.DecodeCarrierCodeAsync(context, carrier.DigitCode!.Value.ToString("D3"), ct).ConfigureAwait(false)
             : await session.DecodeCarrierCodeAsync(context, carrier.Code!, ct).ConfigureAwait(false);
 
         if (gdsCarrier is not null)

@@ -86,8 +86,8 @@ public class BackofficeMismatchesMainPart : ReportPartBase
                     (Params.Period.EndDate ?? DateTimeHelper.BackOfficeNow.AddDays(1).Date).AddMinutes(-1),
                     default, ct, false).ConfigureAwait(false);
                 // A null ticket list is treated as no tickets for the office.
-                if (loadResult.tickets != null)
-                    _ticketDocIds.AddRange(loadResult.tickets);
+                if (loadResult.docs != null)
+                    _ticketDocIds.AddRange(loadResult.docs);
             }
             catch (Exception e)
             {

@@ -750,6 +750,6 @@ public class ReportInstance : WorkItem
     {
         // Requires ReportTemplate to resolve. The history session is named after the template type
         // and its generated file name.
-        context.SetHistorySession(HistorySession.CreateHistorySession(context, this, ReportTemplate.GetType(), ReportTemplate.GetType().Name, ReportTemplate.GeneratedReportFileName));
+        context.SetHistorySession(EVDEFEN.Processor.History.HistorySession.CreateHistorySession(context, this, ReportTemplate.GetType(), ReportTemplate.GetType().Name, ReportTemplate.GeneratedReportFileName, null, false));
     }
 }

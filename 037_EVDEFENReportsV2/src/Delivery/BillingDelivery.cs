@@ -115,12 +115,11 @@ namespace EVDEFEN.Reports.V2.Delivery
             var baseUri = new Uri(baseUrl, UriKind.Absolute);
 
             var httpSession = LoggedHttpSession.Create(
-                baseAddress: baseUri,
+                baseUri: baseUri,
                 loggers: [
                     new WebLogger(new TgHttpNotifyLogHttpSettings()),
                 ],
-                handlers: [],
-                correlationIdHeaderName: null);
+                handlers: []);
 
             // Pooled connections are recycled after 10 minutes, or after 1 minute idle. A request
             // that runs past 100 seconds fails.

@@ -58,7 +58,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
 
             if (percentPrevRow == null)
             {
-                OptimizationExcelHelpers.DashCell(sheet.Cells[row, 4], skipPercent: false);
+                OptimizationExcelHelpers.DashCell(sheet.Cells[row, 4]);
             }
             else
             {

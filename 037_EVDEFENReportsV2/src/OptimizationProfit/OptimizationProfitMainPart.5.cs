@@ -15,8 +15,6 @@ using EVDEFEN.Security;
 using EVDEFEN.Travel;
 using EVDEFEN.Travel.Fenneren;
 using ILogger = Serilog.ILogger;
-using ReservationDifferenceType =
-	EVDEFEN.Reports.V2.ReservationDiff.ReservationDifferenceType;
 
 // ReSharper disable once CheckNamespace
 namespace EVDEFEN.Reports.V2.OptimizationProfit;

@@ -21,7 +21,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
 {
     public partial class OptimizationProfitMainPart : ReportPartBase
     {
-        public async override Task Build(DataContext context, ExcelPackage package, OperationContext ctx)
+        public override async Task GenerateEPPlusExcelDocumentPartAsync(DataContext context, ExcelPackage package, System.Threading.CancellationToken ctx)
         {
             (_badStyle, _badStylePercent) = OptimizationExcelHelpers.EnsureBadStyles(package);
             try

@@ -8,6 +8,8 @@ using System.Threading.Tasks;
 using System.Web;
 using BrivoLio;
 using BrivoLio.Settings;
+using BrivoLio.Settings.Data;
+using EVDEFEN.Travel.DataFabric;
 using BelbeRix;
 using EVDEFEN.Mail;
 using EVDEFEN.Processor.WF;
@@ -21,7 +23,44 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
 {
     public partial class OptimizationProfitMainPart: ReportPartBase
     {
-        public override async Task<bool> FetchData(DataContext context, CancellationToken ct)
+        private OfficeOpenXml.Style.XmlAccess.ExcelNamedStyleXml _badStyle = null;
+        private OfficeOpenXml.Style.XmlAccess.ExcelNamedStyleXml _badStylePercent = null;
+
+        private DateTime? DataFetched;
+        protected Dictionary<SchemeProfitKey, GdsProfitData> GdsRebookingProfitDataDict;
+        protected GdsProfitData SummaryProfitData;
+
+        protected Dictionary<DateTime, DailyOptStat> Last90daySummaryOptimizationsAmount { get; set; }
+        protected Dictionary<string, GeoCounts> SummaryPieData { get; set; }
+
+        protected Dictionary<string, OptimizationProfitReportTemplate.BookUpdateResult> UpdateResultList
+            => (this.ParentReport as OptimizationProfitReportTemplate)?.UpdateResultList;
+
+        private OptimizationProfitSqlContext BuildSqlContext(bool optimizableCountIsZero = false)
+        {
+            return new OptimizationProfitSqlContext()
+            {
+                ExcludeSchemeInstanceTagIds = this.OptParams.ExcludeSchemeInstanceTagIds?.Select(x => x.ToString()).ToArray(),
+                IncludeSchemeInstanceTagIds = this.OptParams.IncludeSchemeInstanceTagIds?.Select(x => x.ToString()).ToArray(),
+                IncludeSchemes = this.OptParams.IncludeSchemes?.ToArray(),
+                ExcludeSchemes = this.OptParams.ExcludeSchemes?.ToArray(),
+                RemarksPart = this.OptParams.RemarksPart,
+                ShowCancellation = this.OptParams.ShowCancellation,
+                NotUpdatedBookingIds = UpdateResultList?.Where(x => x.Value?.NotUpdated ?? false).Select(x => x.Key).ToArray() is var bookingIds && bookingIds is { Length: > 0 } ? bookingIds : null,
+                OptimizableCountIsZero = optimizableCountIsZero
+            };
+        }
+
+        public OptimizationProfitMainPart(OptimizationProfitReportTemplate reportTemplate) : base(reportTemplate)
+        {
+        }
+
+        private OptimizationProfitParameters OptParams
+            => this.ParentReport.GetParameters<OptimizationProfitParameters>();
+
+        private readonly static BookingCostsChangeTypeEnum[] _systemChangeTypes = new[] { BookingCostsChangeTypeEnum.Price, BookingCostsChangeTypeEnum.LowerPrice, BookingCostsChangeTypeEnum.ServiceFeeDown };
+
+        protected override async Task<bool> OnFetchDataAsync(DataContext context, CancellationToken ct)
         {
             try
             {

@@ -31,8 +31,7 @@ namespace EVDEFEN.Reports.V2.WebLinkCheck
                         new BackendParameter(nameof(WebLink.CheckResult), "", BackendParameterCompareEnum.NEQ),
                         GetBackendParametersForWebLinkReportSettings()
                     }, 
-                    context, 
-                    useContextCache: false
+                    context
                 ).OrderBy(x => x.CheckResult)
                 .ThenBy(x => x.HttpCode)
                 .ThenBy(x => x.ObjectFullId)

@@ -63,7 +63,7 @@ public class CheckRefundResult : IEquatable<CheckRefundResult>
 
 	[JsonConstructor]
 	public CheckRefundResult(RefundPossibilityEnum refundPossibility, string error, MoneyValue returnTotal, MoneyValue returnBaseFare,
-		MoneyValue returnTaxTotal, GdsTax[] returnTaxes, MoneyValue penaltyAmount, CheckRefundResultDetails details, RefundRulesetResult refundRuleset)
+		MoneyValue returnTaxTotal, GdsTax[] returnTaxes, MoneyValue penaltyAmount, CheckRefundResultDetails details, RefundRulesetResult refundRuleset = null)
 	{
 		RefundPossibility = refundPossibility;
 		Error = error;

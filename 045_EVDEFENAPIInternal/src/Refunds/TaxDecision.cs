@@ -43,7 +43,7 @@ public class TaxDecision : IEquatable<TaxDecision>
 	}
 
 	[JsonConstructor]
-	public TaxDecision(string taxCode, string decision, bool? isRefundable)
+	public TaxDecision(string taxCode, string decision, bool? isRefundable = null)
 	{
 		TaxCode = taxCode;
 		Decision = decision;

@@ -52,7 +52,7 @@ public class VoidPossibility : IEquatable<VoidPossibility>
     /// <summary>
     /// Takes the UTC window end, so VoidWindowEnd is in UTC when built this way.
     /// </summary>
-    public VoidPossibility(VoidConditions voidConditions) : this(voidConditions.VoidPossible, voidConditions.VoidWindowEndUtc) { }
+    public VoidPossibility(VoidConditions voidConditions) : this(voidConditions.VoidPossible, voidConditions.VoidEndUtc) { }
 
     [JsonProperty("eligible", Order = 1)]
     public bool Eligible { get; }

@@ -503,7 +503,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
                             {
                                 ticket.EquivFare = ticket.BaseFare;
                                 ticket.BaseFare = ticket.EquivFare / ticket.BankRate;
-                                ticket.BaseFare.Currency = string.Empty;
+                                ticket.BaseFare = new MoneyValue(ticket.BaseFare?.Amount, string.Empty);
                                 //bug 33610 - base fare is missing if fare was modified
                                 GdsBooking book = ObjectFabric.GetObjectsFromContext<GdsBooking>(context).FirstOrDefault(b => b.PNR == ticket.PNR);
                                 if (book != null)
@@ -1834,7 +1834,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
                     // the service again.
                     if (context["GdsNdcOrderResponse"] == null)
                     {
-                        ndcOrder = await se.NdcRetrieveOrderAsync(context, pnr: pnr, ct: ct).ConfigureAwait(false);
+                        ndcOrder = await se.NdcRetrieveOrderAsync(context, pnr: pnr, orderId: null, ct: ct).ConfigureAwait(false);
                     }
                     else
                     {

@@ -41,6 +41,15 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
 
         public bool IsInfant { get; set; }
 
+        /// <summary>
+        /// A booking-wide commission from its percentage text, e.g. "5" or "5.5%"; no segment or
+        /// passenger references.
+        /// </summary>
+        public BookCommission(string percentage)
+            : this([], [], null, decimal.Parse(percentage.Trim().TrimEnd('%').TrimEnd(), NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture), null, false)
+        {
+        }
+
         [Newtonsoft.Json.JsonConstructor]
         [System.Text.Json.Serialization.JsonConstructor]
         public BookCommission(string[] segmentTattoos, 

@@ -139,5 +139,13 @@ namespace EVDEFEN.Travel.DataFabric
         }
 
         protected virtual string OnGetShopReference(DataContext context, string backofficeBookingId) => null;
+
+        /// <summary>
+        /// Loads the back office's tickets issued from startDate to endDate (whole days) for the
+        /// mismatch check, storing them as BackofficeTicketData, and returns them. A back office
+        /// without this support loads nothing.
+        /// </summary>
+        public virtual Task<List<Backoffice.BackofficeTicketData>> GetTicketsInfoAsync(DataContext context, DateTime startDate, DateTime endDate, CancellationToken ct)
+            => Task.FromResult(new List<Backoffice.BackofficeTicketData>());
     }
 }

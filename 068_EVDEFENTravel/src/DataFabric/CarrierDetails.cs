@@ -1253,13 +1253,13 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			// With lazyLoadOff false, lazily loaded columns such as NoVoidFilterJson are filled on
 			// first read rather than here.
-			CarrierDetails obj = ObjectFabric.GetObject<CarrierDetails>(code, context, editMode, lazyLoadOff: false, editCopy: false, null);
+			CarrierDetails obj = ObjectFabric.GetObject<CarrierDetails>(code, context, editMode);
 			return obj;
 		}
 
 		public static Task<CarrierDetails> GetDetailsAsync(DataContext context, string code, bool editMode, CancellationToken ct)
 		{
-			return ObjectFabric.GetObjectAsync<CarrierDetails>(code, context, editMode, ct, lazyLoadOff: false, editCopy: false);
+			return ObjectFabric.GetObjectAsync<CarrierDetails>(code, context, editMode, ct);
 		}
     }
 }

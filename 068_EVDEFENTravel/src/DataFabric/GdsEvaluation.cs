@@ -101,6 +101,11 @@ namespace EVDEFEN.Travel.DataFabric
         [DbBackendColumn("Remark", Order = 3, MaxLength = 1000, IsNullable = true)]
         public string Remark { get; set; }
 
+        /// <summary>
+        /// True when the evaluation carries a real price: a known total that is not infinite.
+        /// </summary>
+        public bool IsOK => Total?.Amount != null && !Total.IsInfinity;
+
         public override List<BackendParameter> GetSelectParameters(string tableName)
         {
             return new List<BackendParameter>

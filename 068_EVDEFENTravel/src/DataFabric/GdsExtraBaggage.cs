@@ -75,7 +75,7 @@ namespace EVDEFEN.Travel.DataFabric
             return base.OnAfterSave(backend, context, keepEdit, saveWithoutChildren);
         }
         
-        public override async Task<bool> OnAfterSaveAsync(BackendBase backend, DataContext context, bool keepEdit, bool saveWithoutChildren, CancellationToken ct)
+        public override async ValueTask<bool> OnAfterSaveAsync(BackendBase backend, DataContext context, bool keepEdit, bool saveWithoutChildren, CancellationToken ct)
         {
             if (!saveWithoutChildren && _details != null)
             {

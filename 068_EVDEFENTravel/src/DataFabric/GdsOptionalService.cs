@@ -86,7 +86,7 @@ public sealed class GdsOptionalService : PersistentObject
     [DbBackendColumn("GdsBookingId", IsNullable = false, MaxLength = 50, Order = 1, AggregateToParentProperty = nameof(Id))]
     [DbForeignKey("_bid", typeof(GdsBooking), nameof(GdsBookingId),
         DbConstraintRuleEnum.NoAction, DbConstraintRuleEnum.NoAction)]
-    [DbIndex("_1", 1, isUnique: false, visible: false)]
+    [DbIndex("_1", 1, isUnique: false)]
     public string GdsBookingId { get; set; }
 
     [DataMember]
@@ -566,7 +566,7 @@ public sealed class GdsOptionalService : PersistentObject
 
         // A year before 2000 is treated as an unset creation date. It is replaced only when this
         // service has its own Created value.
-        if (emd.Created.Year < 2000 && Created.HasValue)
+        if ((emd.Created?.Year ?? 0) < 2000 && Created.HasValue)
         {
             emd.Created = Created.Value;
             result = true;

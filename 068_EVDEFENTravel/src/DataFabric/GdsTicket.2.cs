@@ -378,7 +378,7 @@ namespace EVDEFEN.Travel.DataFabric
           {
             if (existRestriction != null)
               context.RemoveGdsRestriction(existRestriction);
-            myRestriction = context.SetGdsRestriction(ticketNo, gdsType);
+            myRestriction = context.SetGdsRestriction(ticketNo, gdsType, null);
             tkt = await GetTicketAsync(ticketNo, context, gdsType, ct).ConfigureAwait(false);
             // The loop stops at the first GDS that returns a synchronized ticket. Otherwise the
             // result of the last attempt is returned, which may be null or unsynchronized.
@@ -412,7 +412,7 @@ namespace EVDEFEN.Travel.DataFabric
       try
       {
         context.CacheUse = CacheUseHint.OnPersistent;
-        tkt = await ObjectFabric.GetObjectAsync<GdsTicket>(ticketNo, context, fromCache: true, token: ct).ConfigureAwait(false);
+        tkt = await ObjectFabric.GetObjectAsync<GdsTicket>(ticketNo, context, ct).ConfigureAwait(false);
       }
       finally
       {
@@ -453,7 +453,7 @@ namespace EVDEFEN.Travel.DataFabric
           // load reach the GDS fabric instead of returning the stored copy again.
           context.CacheUse |= CacheUseHint.OnMemoryHigh | CacheUseHint.OnMemoryLowContains | CacheUseHint.OnMemory;
           context.CacheUse &= ~CacheUseHint.OnPersistent;
-          tkt = await ObjectFabric.GetObjectAsync(typeof(GdsTicket), ticketNo, context, myFabric, token: ct).ConfigureAwait(false) as GdsTicket;
+          tkt = await ObjectFabric.GetObjectAsync(typeof(GdsTicket), ticketNo, context, myFabric, false, ct).ConfigureAwait(false) as GdsTicket;
         }
         finally
         {
@@ -484,7 +484,7 @@ namespace EVDEFEN.Travel.DataFabric
       // marked the ticket "UPDATED:". It is also skipped under ExactnessRequired unless the read
       // is forced, or when sync is disabled unless forced. A finalized ticket is never refreshed,
       // forced read or not.
-      bool needUpdate = tkt == null || context.CacheReadDisabled() || !UsePersistentCacheRead(context) || await tkt.IsUpdateNeededAsync(context, ct).ConfigureAwait(false) || context.IsForcedRead();
+      bool needUpdate = tkt == null || context.CacheReadDisabled() || !context.UsePersistentCacheRead() || await tkt.IsUpdateNeededAsync(context, ct).ConfigureAwait(false) || context.IsForcedRead();
       if (tkt != null && context.HasToken("UPDATED:" + tkt.TicketNo))
         needUpdate = false;
       if (needUpdate && tkt != null && context.BackendHints.HasFlag(BackendHintEnum.ExactnessRequired) && !context.IsForcedRead())

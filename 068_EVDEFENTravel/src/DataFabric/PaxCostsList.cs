@@ -163,7 +163,7 @@ namespace EVDEFEN.Travel.DataFabric
 					}
 					else
 					{
-						var book = context.GetObjectsFromContext<GdsBooking>().FirstOrDefault();
+						var book = context.GetObjects<GdsBooking>().FirstOrDefault();
 						if (book == null)
 							sbError.AppendLine(".");
 						else

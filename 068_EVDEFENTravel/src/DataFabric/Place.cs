@@ -811,7 +811,7 @@ namespace EVDEFEN.Travel.DataFabric {
       if( IataCode == UnknownCodeIata )
         return [];
 
-      List<WebLink> links = WebLink.GetWebLinks(FullId, context);
+      List<WebLink> links = WebLink.GetWebLinks(FullId, context, false);
       // A non-city place also returns its city's links, after its own.
       if( PlaceType != PlaceType_City ) {
         Place city = GetCity(context);
@@ -1852,7 +1852,7 @@ namespace EVDEFEN.Travel.DataFabric {
                 // A failure with one GDS is logged as a warning, and the loop goes on to the next
                 // GDS.
                 string fabricName = GdsBackendBase.Gds2FabricName(gds);
-                GdsPlace gdsPlace = ObjectFabric.GetObject(typeof(GdsPlace), GdsPlace.PrepareId(gds, iataCode), context, fabricName) as GdsPlace;
+                GdsPlace gdsPlace = ObjectFabric.GetObject(typeof(GdsPlace), GdsPlace.PrepareId(gds, iataCode), context, fabricName, false) as GdsPlace;
                 if( gdsPlace != null ) {
                   Toponym toponym = GeonamesHelper.FindToponymByName(gdsPlace.CountryCode, gdsPlace.Name);
                   if( toponym != null ) {

@@ -197,7 +197,7 @@ namespace EVDEFEN.Travel.DataFabric
         {
             var routeParts = new List<string>();
             var prevArr = "";
-            route.ForEach(seg =>
+            MoreEnumerable.ForEach(route, seg =>
             {
                 var dep = seg.Substring(0, 3);
                 if (string.IsNullOrWhiteSpace(prevArr) || prevArr != dep)

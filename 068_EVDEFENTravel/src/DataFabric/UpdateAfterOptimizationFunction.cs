@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.DataFabric
 
             // prepare context
 
-            await using DataContext context = new DataContext(parentContext, useTransaction: false);
+            await using DataContext context = new DataContext(parentContext);
 
 
             context.PushBusinessContext("Update reservation data after optimization.");
@@ -124,7 +124,7 @@ AND LastSynced<@LastSynced",
                         {
                             // Each booking gets its own child context without a transaction, so
                             // one booking's failure does not roll back the others.
-                            await using DataContext bookContext = new DataContext(context, useTransaction: false)
+                            await using DataContext bookContext = new DataContext(context)
                             {
                                 CacheUse = CacheUseHint.CommonlyUsed,
                                 BackendHints = BackendHintEnum.MutableP | BackendHintEnum.OptimisticTransactions | BackendHintEnum.TransactionSensitiveP
@@ -145,7 +145,7 @@ AND LastSynced<@LastSynced",
                             var book = await ObjectFabric.GetObjectAsync<GdsBooking>(bookingId, bookContext, true, ct).ConfigureAwait(false);
                             if (book is not null)
                             {
-                                await book.SaveAsync(bookContext, forceUpdate: false, ct: ct).ConfigureAwait(false);
+                                await book.SaveAsync(bookContext, false, ct).ConfigureAwait(false);
                                 // Only SyncState decides success; LastSyncError is logged as the
                                 // reason otherwise.
                                 if (book.SyncState == SyncStateEnum.Updated)

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.DataFabric
         /// softIdleInterval is passed as ten minutes; its effect is defined by
         /// SingletonFunctionBase.
         /// </summary>
-        public UpdateBeforeFlightFunction() : base("UpdateBeforeFlight", SingletonFunctionScopeEnum.Global, softIdleInterval: TimeSpan.FromMinutes(10))
+        public UpdateBeforeFlightFunction() : base("UpdateBeforeFlight", SingletonFunctionScopeEnum.Global, period: TimeSpan.FromMinutes(10))
         {
 
         }
@@ -91,7 +91,7 @@ WHERE DepartureDateTimeUtc<@departureEdgeUtc
                         };
                         // All three parameters are always bound, although each query uses only
                         // some of them.
-                        await using var cmd = conn.Command(sql)
+                        await using var cmd = BelbeRix.DbConnectionExtension.Command(conn, sql)
                                                   .Parameter("@departureEdgeUtc", departureEdgeUtc)
                                                   .Parameter("@now", nowUtc)
                                                   .Parameter("@minusEdge", minusEdge);
@@ -116,7 +116,7 @@ WHERE DepartureDateTimeUtc<@departureEdgeUtc
 
                         foreach (var bookingId in idList)
                         {
-                            await using DataContext bookContext = new DataContext(context, useTransaction: false)
+                            await using DataContext bookContext = new DataContext(context)
                             {
                                 CacheUse = CacheUseHint.CommonlyUsed,
                                 BackendHints = BackendHintEnum.MutableP | BackendHintEnum.OptimisticTransactions | BackendHintEnum.TransactionSensitiveP
@@ -137,7 +137,7 @@ WHERE DepartureDateTimeUtc<@departureEdgeUtc
                             {
                                 // Saved with the outer context, not bookContext, unlike the load
                                 // just above.
-                                await book.SaveAsync(context, forceUpdate: false, ct: ct).ConfigureAwait(false);
+                                await book.SaveAsync(context, false, ct).ConfigureAwait(false);
                                 if (book.SyncState == SyncStateEnum.Updated)
                                 {
                                     logger.Information("Reservation {Pnr} updated before trip", book.PNR);

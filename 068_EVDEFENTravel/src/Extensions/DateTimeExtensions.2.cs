@@ -35,6 +35,16 @@ public static class DateTimeExtensions
     /// undefined.
     /// </summary>
     public static bool IsUndefined(this DateTime value) => value.ToString("yyyy-MM-dd") == UndefinedDateAsStr;
+
+    /// <summary>
+    /// No value, or a value with no time of day (exactly midnight): the time is not known.
+    /// </summary>
+    public static bool IsTimeUndefined(this DateTime? value) => value == null || DateTimeHelper.IsTimeUndefined(value.Value);
+
+    /// <summary>
+    /// Date and time as "yyyy-MM-dd HH:mm:ss" (invariant culture), the form filters parse back.
+    /// </summary>
+    public static string ToFullTimeString(this DateTime value) => value.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
     #endregion
 	
     #endregion // Dates

@@ -48,7 +48,8 @@ public static class GdsEmdExtensions
         {
             // Departure comes from the first coupon only; errors are logged and give null rather
             // than propagate.
-            return await emd.Coupons[0].GetDepartureDateTimeUtcAsync(context, ct).ConfigureAwait(false);
+            var place = await emd.Coupons[0].GetDeparturePlaceAsync(context, ct).ConfigureAwait(false);
+            return place?.LocalTimeToUtc(context, emd.Coupons[0].DepartureDateTime);
         }
         catch (Exception ex)
         {

@@ -146,7 +146,7 @@ public static class SchemeInstanceExtensions
         if (type != typeof(GdsEmd))
             throw new Exception("Invalid type of MainItem: \"{0}\" (\"{1}\" expected)."
                 .FormatWith(type.Name, nameof(GdsEmd)));
-        GdsEmd.DecodeId(id, out var emdNumber, out _);
+        var emdNumber = GdsEmd.DecodeId(id);
         return emdNumber;
     }
 

@@ -66,7 +66,7 @@ namespace EVDEFEN.Travel.Helpers
             // unlike the dashboard list.
             return SchemeType.AllSchemeTypes
                 .Where(n =>
-                    n.Name == nameof(GdsSimpleSchemeType) || n.Name == nameof(GdsOptimizationSchemeType)
+                    n.Name == "GdsSimpleSchemeType" || n.Name == nameof(GdsOptimizationSchemeType)
                                                           || n.Name == nameof(GdsTktSchemeType)
                 )
                 .ToList();

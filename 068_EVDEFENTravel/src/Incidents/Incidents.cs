@@ -243,7 +243,7 @@ namespace EVDEFEN.Travel.Incidents
 					// the GDS. A booking with the same locator from another GDS that is already in
 					// the context will be picked.
 					var book = context.GetObjects<GdsBooking>().FirstOrDefault(x => x.PNR == pnr) ??
-                       GdsBooking.GetBooking(context, gds, pnr);
+                       GdsBooking.GetBooking(context, gds, pnr, null);
 					if (book != null)
 					{
 						list.Add(book);
@@ -269,8 +269,8 @@ namespace EVDEFEN.Travel.Incidents
 		private static IncidentPatternTemplateBase[] DefaultPatternTemplates { get; } = new[]
 		{
 			new IncidentPatternTemplateBase(IncidentTypeEnum.BookingFatalStop, "Default",
-				"Default grouping by error", nameof(IncidentFatalStopBookingData.Gds),
-				nameof(IncidentFatalStopBookingData.StepType), nameof(IncidentFatalStopBookingData.Error))
+				"Default grouping by error", new[] { nameof(IncidentFatalStopBookingData.Gds),
+				nameof(IncidentFatalStopBookingData.StepType), nameof(IncidentFatalStopBookingData.Error) })
 		};
 
 		public override IncidentPatternTemplateBase[] GetDefaultPatternTemplates()
@@ -454,8 +454,8 @@ namespace EVDEFEN.Travel.Incidents
         private static IncidentPatternTemplateBase[] DefaultPatternTemplates { get; } = new[]
         {
             new IncidentPatternTemplateBase(IncidentTypeEnum.EmdDocumentIssuingError, "Default",
-                "Default grouping by step and error", nameof(IncidentEmdIssueErrorData.Gds),
-                nameof(IncidentEmdIssueErrorData.StepType), nameof(IncidentEmdIssueErrorData.Error))
+                "Default grouping by step and error", new[] { nameof(IncidentEmdIssueErrorData.Gds),
+                nameof(IncidentEmdIssueErrorData.StepType), nameof(IncidentEmdIssueErrorData.Error) })
         };
 
         public override IncidentPatternTemplateBase[] GetDefaultPatternTemplates()

@@ -101,7 +101,7 @@ namespace EVDEFEN.Travel.Notifications
                 }
 
                 // Загружаем бронирование из Gds
-                if (!await session.LoadPnrIntoAaaAsync(context, booking.PNR, fakeToken).ConfigureAwait(false) || (session.LastAnalyzedError != null && session.LastAnalyzedError.ErrorResult != AnalyzeErrorEnum.Ok))
+                if (!await session.LoadPnrIntoAaaAsync(context, booking.PNR, fakeToken).ConfigureAwait(false) || (session.LastAnalyzedError != null && session.LastAnalyzedError.ErrorResult != AnalyzeErrorResultEnum.OK))
                 {
                     // Also reached when the load call returned true but the analyzed error is not
                     // Ok.

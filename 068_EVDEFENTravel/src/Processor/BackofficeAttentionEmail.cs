@@ -59,7 +59,7 @@ public class BackofficeAttentionEmail : SystemEmail
             to,
             cc,
             bcc,
-            ttl: 120,
+            expires: System.DateTime.UtcNow.AddMinutes(120),
             importance: MessageImportance.High,
             emailType: EmailTypeEnum.Attention);
     }

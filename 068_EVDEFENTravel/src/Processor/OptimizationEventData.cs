@@ -1,6 +1,7 @@
 using System.Text;
 using BelbeRix;
 using EVDEFEN.Messaging;
+using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Processor;
 
@@ -15,6 +16,71 @@ public class OptimizationEventData : EventDataBase
         public string[] OptimizedSegmentKeys { get; set; }
         public string Pnr { get; set; }
         public Guid OptimizationGuid { get; set; }
+
+        /// <summary>
+        /// The run info a scheme instance started by this event carries: the details as JSON.
+        /// </summary>
+        public override string ToString() => JsonHelper.ObjectToJson(this);
+    }
+
+    private const char KeySeparator = '|';
+
+    /// <summary>
+    /// Key of a segment whose class the optimization changed: carrier, flight number, departure
+    /// date, origin and destination, so other bookings on the same flight can be found.
+    /// </summary>
+    public static string EncodeOptimizedSegmentKey(GdsSegmentRebook segment) =>
+        string.Join(KeySeparator,
+            segment.MarketingCarrierCode?.Trim(),
+            segment.FlightNumber?.Trim(),
+            segment.DepartureTime.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture),
+            segment.DepartureCode?.Trim(),
+            segment.ArrivalCode?.Trim());
+
+    /// <summary>
+    /// Reads a key made by EncodeOptimizedSegmentKey; false when it has another shape.
+    /// </summary>
+    public static bool DecodeOptimizedSegmentKey(string key, out string carrier, out string flightNumber, out DateTime date, out string originCity, out string destinationCity)
+    {
+        carrier = flightNumber = originCity = destinationCity = null;
+        date = default;
+        var parts = key?.Split(KeySeparator);
+        if (parts is not { Length: 5 } ||
+            !DateTime.TryParseExact(parts[2], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date))
+            return false;
+        carrier = parts[0];
+        flightNumber = parts[1];
+        originCity = parts[3];
+        destinationCity = parts[4];
+        return true;
+    }
+
+    /// <summary>
+    /// The run info to start the schemes of other bookings with (see Details.ToString).
+    /// </summary>
+    public Details GetRequestRunInfo() => new Details
+    {
+        OptimizedSegmentKeys = OptimizedSegmentKeys,
+        Pnr = Pnr,
+        OptimizationGuid = OptimizationGuid
+    };
+
+    /// <summary>
+    /// The details a scheme instance's run info holds when an optimization event started it;
+    /// null for any other run info.
+    /// </summary>
+    public static Details DecodeRequestRunInfo(string requestRunInfo)
+    {
+        if (string.IsNullOrWhiteSpace(requestRunInfo) || !requestRunInfo.TrimStart().StartsWith('{'))
+            return null;
+        try
+        {
+            return requestRunInfo.JsonToObject<Details>();
+        }
+        catch (Newtonsoft.Json.JsonException)
+        {
+            return null;
+        }
     }
 
     public OptimizationEventData(DateTimeOffset timestamp, string[] optimizedSegmentKeys, string pnr, Guid optimizationGuid)

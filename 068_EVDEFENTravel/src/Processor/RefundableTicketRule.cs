@@ -46,4 +46,30 @@ public class RefundableTicketRule : CarrierRuleBase
     /// </summary>
     [DataMember]
     public bool NotRealRefund { get; set; }
+
+    /// <summary>
+    /// The refund reason the rule gives the refunds it allows (involuntary reason text).
+    /// </summary>
+    [DataMember]
+    public string Reason { get; set; }
+
+    /// <summary>
+    /// The refund indicator the rule gives the refunds it allows.
+    /// </summary>
+    [DataMember]
+    public string Indicator { get; set; }
+
+    /// <summary>
+    /// Template of the message sent to Zenbevia for a refund under this rule; filled with the
+    /// work item objects. Null: no message.
+    /// </summary>
+    [DataMember]
+    public string ZenbeviaTemplate { get; set; }
+
+    /// <summary>
+    /// Template of the remark written into the booking for a refund under this rule; filled with
+    /// the work item objects. Null: no remark.
+    /// </summary>
+    [DataMember]
+    public string RemarkTemplate { get; set; }
 }

@@ -273,7 +273,7 @@ public partial class Rfisc
 
         // all gds
         var gdsRestriction = context.GetGdsRestriction("***");
-        var gdsType = gdsRestriction?.RequiredGds ?? context.GetGdsToUse();
+        var gdsType = gdsRestriction?.RequiredGds ?? context.GetGdsToUse(null);
         var workItem = context.GetObjects<WorkItem>(false).FirstOrDefault();
         string? pnr = null;
         string? ticketNumber = null;

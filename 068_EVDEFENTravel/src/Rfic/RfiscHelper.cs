@@ -77,8 +77,8 @@ namespace EVDEFEN.Travel.Rfic
         {
             if (context == null)
                 return;
-            var gdsRestriction = context.GetGdsRestriction(GdsUsageRestrictionTypeEnum.Rfisc);
-            GdsEnum? gdsType = gdsRestriction?.RequiredGds ?? context.GetGdsToUse();
+            var gdsRestriction = context.GetGdsRestriction("***");
+            GdsEnum? gdsType = gdsRestriction?.RequiredGds ?? context.GetGdsToUse(null);
             var workItem = context.GetObjects<EVDEFEN.Processor.WorkItem>().FirstOrDefault();
             string pnr = null;
             string ticket = null;

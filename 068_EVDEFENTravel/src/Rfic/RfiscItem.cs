@@ -230,7 +230,7 @@ namespace EVDEFEN.Travel.Rfic
 
         public static Task<RfiscItem> FindItemAsync(DataContext context, string rfic, string rfisc, string carrierCode, CancellationToken ct)
         {
-            return context.GetObjectAsync<RfiscItem>(BuildId(rfic, rfisc, carrierCode), ct: ct);
+            return ObjectFabric.GetObjectAsync<RfiscItem>(BuildId(rfic, rfisc, carrierCode), context, ct: ct);
         }
 
         #endregion

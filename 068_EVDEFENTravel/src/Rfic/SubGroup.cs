@@ -80,6 +80,6 @@ public class SubGroup : PersistentObject
     {
         return subGroupCode == null
             ? Task.FromResult<SubGroup>(null)
-            : context.GetObjectAsync<SubGroup>(subGroupCode, ct: ct);
+            : ObjectFabric.GetObjectAsync<SubGroup>(subGroupCode, context, ct: ct);
     }
 }

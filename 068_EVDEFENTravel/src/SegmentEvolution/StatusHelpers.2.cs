@@ -43,7 +43,7 @@ public static class StatusHelpers
     /// <summary>
     /// Gets whether a segment represents an active booking state using 2-letter status codes
     /// </summary>
-    public static bool IsActiveStatus(GdsTinyFlightSegment? segment)
+    public static bool IsActiveStatus(this GdsTinyFlightSegment? segment)
     {
         if (segment is null) return false;
         return SegmentComparer.IsActiveStatus(segment.Status);

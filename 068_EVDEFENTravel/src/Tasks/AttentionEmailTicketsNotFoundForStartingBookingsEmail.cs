@@ -47,9 +47,9 @@ public class AttentionEmailTicketsNotFoundForStartingBookingsEmail : SystemEmail
       {"[Message]", checkAfterSalesRep? "Non-ticketed reservation" : $"Non-ticketed reservation with departure within {hours} hours"},
       {"[PNR]", bookLinkField.GetValue(context, parameters, GdsPnrHelper.DisplayPnr(book.GdsType.ToString(), book.PNR), true, true)},
       {"[Subject]", subject},
-      {"[Segments]", segmentsField.GetValue(context, parameters, true)},
+      {"[Segments]", segmentsField.GetValue(context, parameters, VariableModEnum.None, true)},
       {"[BookLink]", bookLinkField.GetValue(context, parameters, null, true, true)},
-      {"[Pax]", paxesField.GetValue(context, parameters, true)},
+      {"[Pax]", paxesField.GetValue(context, parameters, VariableModEnum.None, true)},
       {"[BookCreatedDate]", DateTimeHelper.UtcToBackOfficeTime(book.BookDateUtc).ToSmartString()},
       {"[NotTicketedPaxes]",  string.Join("<br /> ", result.Select(x => $"{paxes.FirstOrDefault(y=>y.PaxIndex==x.PaxIndex)?.FullName} - {x.SegmentDescriptor.DepartureCode}-{x.SegmentDescriptor.ArrivalCode}"))}
     };

@@ -113,7 +113,7 @@ namespace EVDEFEN.Travel.Tasks
                 if (tkt == null || tkt.SyncState == SyncStateEnum.Deleted)
                 {
                     Logger.Information("No ticket {TicketNo} in GDS: {Error}", info.TicketNo, tkt?.LastSyncError ?? "No ticket");
-                    var ut = await UnusedTicket.GetObjectAsync<UnusedTicket>(UnusedTicket.GetId(info.Gds, info.TicketNo), context, true, ct);
+                    var ut = await ObjectFabric.GetObjectAsync<UnusedTicket>(UnusedTicket.GetId(info.Gds, info.TicketNo), context, true, ct);
                     if (ut != null)
                     {
                         // The query filters on hasticketingds, so this ticket is not loaded again.

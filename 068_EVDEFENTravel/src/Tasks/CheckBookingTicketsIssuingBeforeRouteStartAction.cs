@@ -81,7 +81,7 @@ namespace EVDEFEN.Travel.Tasks
 									bparams.Add(new BrivoLio.BackendParameter(nameof(GdsDocSaleInfo.OfficeId), office));
 								}
 							}
-							List<GdsDocSaleInfo> pnrOid = await BrivoLio.ObjectFabric.SearchObjectsAsync<GdsDocSaleInfo>(bparams, context, needRecalculateLocks: false, ct: ct).ConfigureAwait(false);
+							List<GdsDocSaleInfo> pnrOid = await BrivoLio.ObjectFabric.SearchObjectsAsync<GdsDocSaleInfo>(bparams, context, editMode: false, ct: ct).ConfigureAwait(false);
 							// In CheckAllPossible mode BookingIds is overwritten with one ID per
 							// (Pnr, Gds) pair built with a null book date, so any IDs set
 							// beforehand are replaced.
@@ -144,10 +144,10 @@ where tt.ticketno is null
 								try
 								{
 									bool isNonTicketedChecked = false;
-									GdsBooking book = await BrivoLio.ObjectFabric.GetObjectAsync<GdsBooking>(bid, context, needRecalculateLocks: false, ct).ConfigureAwait(false);
+									GdsBooking book = await BrivoLio.ObjectFabric.GetObjectAsync<GdsBooking>(bid, context, editMode: false, ct).ConfigureAwait(false);
 									if (book == null)
 									{
-										book = await BrivoLio.ObjectFabric.GetObjectAsync<GdsBooking>(bid, localContext, needRecalculateLocks: false, ct).ConfigureAwait(false);
+										book = await BrivoLio.ObjectFabric.GetObjectAsync<GdsBooking>(bid, localContext, editMode: false, ct).ConfigureAwait(false);
 										if (book == null || book.SyncState != SyncStateEnum.Ok)
 										{
 											await SetProcessed(context, bid, ct).ConfigureAwait(false);
@@ -185,7 +185,7 @@ where tt.ticketno is null
 										// sync, or fully covered, nothing is sent.
 										if (!isNonTicketedChecked)
 										{
-											book = await BrivoLio.ObjectFabric.GetObjectAsync<GdsBooking>(bid, localContext, needRecalculateLocks: false, ct).ConfigureAwait(false);
+											book = await BrivoLio.ObjectFabric.GetObjectAsync<GdsBooking>(bid, localContext, editMode: false, ct).ConfigureAwait(false);
 											if (book == null || book.SyncState != SyncStateEnum.Ok)
 												continue;
 											result1 = await IsBookingNotFullyCoveredAsync(localContext, book, ct).ConfigureAwait(false);
@@ -300,7 +300,7 @@ where tt.ticketno is null
 			{
 				new BrivoLio.BackendParameter("pnr", pnr),
 				new BrivoLio.BackendParameter("gds", gds)
-			}, context, needRecalculateLocks: true, ct: ct).ConfigureAwait(false);
+			}, context, editMode: true, ct: ct).ConfigureAwait(false);
 #pragma warning restore CA1851 // Возможно несколько перечислений IEnumerable.
 
 			foreach (GdsDocSaleInfo salesTkt in salesDocs)

@@ -186,7 +186,7 @@ namespace EVDEFEN.Travel.Tasks
 				GetExportEmailBody(bookings, Filters, subject, context, out htmlBody, out plainBody);
 
 				// Send export email
-				var email = new Mail.Email
+				var email = new EVDEFEN.Mail.Email
 				{
 					To = UserEmail,
 					Subject = subject,
@@ -212,7 +212,7 @@ namespace EVDEFEN.Travel.Tasks
 
 				GetErrorEmailBody(out var htmlBody, out var plainBody);
 
-				var email = new Mail.Email
+				var email = new EVDEFEN.Mail.Email
 				{
 					To = UserEmail,
 					Subject = $"{subject} failed",

@@ -157,7 +157,7 @@ public class DuplicateTicketEmail : SystemEmail
 				}
 
 				// When no time is known, only the date is shown.
-				return dt?.TimeOfDay.TotalSeconds > 0 ? dt?.ToBackOfficeTime().ToSmartString ( GlobalSettings.BackofficeCultureId ) : dt?.ToBackOfficeTime().Date.ToSmartString ( GlobalSettings.BackofficeCultureId );
+				return dt?.TimeOfDay.TotalSeconds > 0 ? dt?.ToBackOfficeTime().ToSmartString ( System.Globalization.CultureInfo.GetCultureInfo(GlobalSettings.BackofficeCultureId) ) : dt?.ToBackOfficeTime().Date.ToSmartString ( System.Globalization.CultureInfo.GetCultureInfo(GlobalSettings.BackofficeCultureId) );
 			} ) ) + "<br /><br />";
 		}
 

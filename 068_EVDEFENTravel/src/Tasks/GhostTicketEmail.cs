@@ -35,6 +35,6 @@ public class GhostTicketEmail : SystemEmail
         var to = string.Join(", ", TaskSchedulerSettings.TaskSchedulerSettings_LoadTicketSalesFromGds_GhostAlertTo);
         // The alert is sent with high importance and a 60-second timeout, using the "System"
         // template that fills in the bracketed placeholders.
-        return email.Send(dataContext, subject, templateParams, "System", to, "", "ghost.alerts@mail.example", timeoutSeconds: 60, null, importance: MessageImportance.High, EmailSettings.SendEmailNameFrom, EmailSettings.SendEmailFrom);
+        return email.Send(dataContext, subject, templateParams, "System", to, "", "ghost.alerts@mail.example", safe_interval: 60, null, priority: MessageImportance.High, sendFromName: EmailSettings.SendEmailNameFrom, sendFromAddress: EmailSettings.SendEmailFrom);
     }
 }

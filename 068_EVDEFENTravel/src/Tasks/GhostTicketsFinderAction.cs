@@ -183,7 +183,7 @@ namespace EVDEFEN.Travel.Tasks
 							localContext.BackendHints = BackendHintEnum.EchoLedgerEnsure | BackendHintEnum.InvokeLedger;
 							localContext.SetGdsRestriction(ticketResult.booking.GdsType, ticketResult.booking.HomePCC, true, true);
 
-							var freshBooking = await GdsBooking.GetBookingAsync(localContext, ticketResult.booking.GdsType, ticketResult.booking.PNR, null, force: false, ct).ConfigureAwait(false);
+							var freshBooking = await GdsBooking.GetBookingAsync(localContext, ticketResult.booking.GdsType, ticketResult.booking.PNR, null, editMode: false, ct).ConfigureAwait(false);
                             if (freshBooking == null || freshBooking.SyncState != SyncStateEnum.Synchronized)
 							{
                                 _logger.Debug("Skipped {TicketNo} - fresh Gds booking objects not found", ticketNo);

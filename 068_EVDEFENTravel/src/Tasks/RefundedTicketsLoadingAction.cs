@@ -131,7 +131,7 @@ namespace EVDEFEN.Travel.Tasks
                                 {
                                     var session = sessionResult.Session;
 
-                                    refundList = await session.GetRefundedAsync(gdsContext, startDate,
+                                    refundList = await session.GetRefundedAsync(gdsContext, startDate ?? office.HomeCity(context).Now(context).Date,
                                             office.HomeCity(context).Now(context).Date, ct, Watchdog)
                                         .ConfigureAwait(false);
                                     foreach (var notEndedRefund in notEndedRefunds)

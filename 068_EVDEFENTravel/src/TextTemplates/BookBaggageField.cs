@@ -22,15 +22,15 @@ public class BookBaggageField : SpotVariable
     {
         if (BrivoLio.Variable.FindObject<GdsBooking>(data) is not { } gdsBooking) return null;
 
-        var paxBags = (await gdsBooking.GetAllBaggageAsync(context, brief: false, ct)
+        var paxBags = (await gdsBooking.GetAllBaggageAsync(context, editMode: false, ct)
                 .ConfigureAwait(false))
             .ToArray();
 
-        var gdsFlightSegments = gdsBooking.GetRealFlightSegments(context, brief: false)
+        var gdsFlightSegments = gdsBooking.GetRealFlightSegments(context)
             .OrderBy(x => x.SegmentNumber)
             .ToArray();
 
-        var pax = (await gdsBooking.GetPassengersAsync(context, brief: false, ct)
+        var pax = (await gdsBooking.GetPassengersAsync(context, getDeleted: false, ct)
                 .ConfigureAwait(false))
             .ToArray();
 
@@ -99,7 +99,7 @@ public class BookBaggageField : SpotVariable
 
                 // Ticket baggage wins over fare baggage for each entry. Entries with neither, or
                 // marked as missed, drop out before the allowances are summed.
-                var checkedBaggage = paxBag.Select(x => x.TicketBaggage ?? x.FareBaggage)
+                var checkedBaggage = paxBag.Select(x => (BaggageAllowance)x.TicketBaggage ?? x.FareBaggage)
                     .OfType<BaggageAllowance>()
                     .Where(b => b is { IsMissed: false })
                     .Sum(b => b);
@@ -112,7 +112,7 @@ public class BookBaggageField : SpotVariable
 
                 sb.HtmlRowBegin()
                     .HtmlRowCell(passenger?.FullName?.Capitalize() ?? "Unknown",
-                        cssStyle: ";padding:5.25pt 5.25pt 5.25pt 5.25pt;vertical-align: text-top;border-bottom: 1px solid #CCCCCC;")
+                        TextAlignEnum.Left, style: ";padding:5.25pt 5.25pt 5.25pt 5.25pt;vertical-align: text-top;border-bottom: 1px solid #CCCCCC;")
                     .HtmlRowCell(checkedBaggage is { IsUnknown: false }
                             ? checkedBaggage.IsZero
                                 ? "No baggage".Localize()
@@ -121,7 +121,7 @@ public class BookBaggageField : SpotVariable
                                         ? segment.OperatedByCarrierCodes[0]
                                         : segment.MarketingCarrierCode)
                             : "No Info".Localize(),
-                        cssStyle: ";padding:5.25pt 5.25pt 5.25pt 5.25pt;vertical-align: text-top;border-bottom: 1px solid #CCCCCC;"
+                        TextAlignEnum.Left, style: ";padding:5.25pt 5.25pt 5.25pt 5.25pt;vertical-align: text-top;border-bottom: 1px solid #CCCCCC;"
                     )
                     .HtmlRowCell(extraBaggage is { IsUnknown: false, IsZero: false }
                         ? extraBaggage.ToHtmlString(context,
@@ -129,7 +129,7 @@ public class BookBaggageField : SpotVariable
                                 ? segment.OperatedByCarrierCodes[0]
                                 : segment.MarketingCarrierCode)
                         : "None".Localize(),
-                        cssStyle: ";padding:5.25pt 5.25pt 5.25pt 5.25pt;vertical-align: text-top;border-bottom: 1px solid #CCCCCC;"
+                        TextAlignEnum.Left, style: ";padding:5.25pt 5.25pt 5.25pt 5.25pt;vertical-align: text-top;border-bottom: 1px solid #CCCCCC;"
                     )
                     .HtmlRowEnd();
             }

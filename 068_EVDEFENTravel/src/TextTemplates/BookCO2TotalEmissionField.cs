@@ -27,7 +27,7 @@ public class BookCO2TotalEmissionField : SpotVariable
         {
             // Segments without an emission amount are skipped. If none have one, the nullable Sum
             // returns null rather than 0.
-            var result = gdsBooking.GetRealFlightSegments(context, brief: false)
+            var result = gdsBooking.GetRealFlightSegments(context)
                 .Where(x => x.CarbonDioxideInfo?.Amount != null)
                 .Sum(x => x.CarbonDioxideInfo?.Amount);
 

@@ -138,7 +138,7 @@ public class BookCouponsListField : TableVariable
 	public override bool IsPossibleSendAsObject => false;
 
 	public BookCouponsListField()
-		: base(new string[3] { "PNR", "PNR from ticket", "PNR (ticket processing)" }, "TicketCouponsTable", "Table of ticket coupons\nOnly tickets containing at least one Open coupon will be displayed by this variable. \nUse modifier (all) to display all tickets from the PNR.\nExample: [TicketCouponsTable(all)]\n\nPossible to combine with order parameters - [TicketCouponsTable(all,1,2,3,4)] or [TicketCouponsTable(1,2,3,4,all)]\nDefault columns order - '0;1;2;3;4;5;6;7;8;9;10;11' \n0=#; 1=Date; 2=Filght; 4=From; 5=To; 6=Carrier;\n7=Departure; 8=Fare basis; 9=Segment status; 10=Coupon status, 11=Baggage", isUnparsed: true, initDefaultParameters: true, "3.8")
+		: base(new string[3] { "PNR", "PNR from ticket", "PNR (ticket processing)" }, "TicketCouponsTable", "Table of ticket coupons\nOnly tickets containing at least one Open coupon will be displayed by this variable. \nUse modifier (all) to display all tickets from the PNR.\nExample: [TicketCouponsTable(all)]\n\nPossible to combine with order parameters - [TicketCouponsTable(all,1,2,3,4)] or [TicketCouponsTable(1,2,3,4,all)]\nDefault columns order - '0;1;2;3;4;5;6;7;8;9;10;11' \n0=#; 1=Date; 2=Filght; 4=From; 5=To; 6=Carrier;\n7=Departure; 8=Fare basis; 9=Segment status; 10=Coupon status, 11=Baggage", isDeterministic: true, isFirstRowHeader: true, "3.8")
 	{
 	}
 
@@ -170,7 +170,7 @@ public class BookCouponsListField : TableVariable
 			// A ticket is kept if any coupon is Checked-in, or (without "all") Original issue,
 			// Airport control or Confirmed; with "all" every ticket that has at least one coupon
 			// is kept.
-			tickets = (from x in (await booking.GetTicketsAsync(context, ct, addScreenCoupons: false).ConfigureAwait(continueOnCapturedContext: false)).Select((GdsTicketTiny x) => x.GetTicket(context, addScreenCoupons: false))
+			tickets = (from x in (await booking.GetTicketsAsync(context, ct, returnDeleted: false).ConfigureAwait(continueOnCapturedContext: false)).Select((GdsTicketTiny x) => x.GetTicket(context, editMode: false))
 				where x.Coupons.Any((GdsTicketCoupon y) => !(!allTickets && y.CouponStatus != GdsTicketCouponStatusEnum.OriginalIssue && y.CouponStatus != GdsTicketCouponStatusEnum.AirportControl && y.CouponStatus != GdsTicketCouponStatusEnum.Confirmed) || y.CouponStatus == GdsTicketCouponStatusEnum.CheckedIn)
 				select x).ToArray();
 		}

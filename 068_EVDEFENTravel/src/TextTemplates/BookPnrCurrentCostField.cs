@@ -177,6 +177,12 @@ namespace EVDEFEN.Travel.TextTemplates
             });
         }
 
+        /// <summary>
+        /// Only stored pricings count; test pricings are left out, as the stored costs elsewhere
+        /// are read.
+        /// </summary>
+        private static bool IsMatchingPricing(GdsPricing pricing) => !(pricing.IsTestPricing ?? false);
+
         private async Task<string> GetPerPaxValue(DataContext context, WorkItem workItem, GdsBooking book, CancellationToken ct)
         {
             var ret = new List<string>();

@@ -67,7 +67,7 @@ namespace EVDEFEN.Travel.TextTemplates
                             // remark must reference that passenger.
                             return Regex.IsMatch(r.Text.EndsWith("/T") ? r.Text.Substring(0, r.Text.Length - 2) : r.Text, rexStr) &&
                                    r.References != null &&
-                                   r.References.Any(xr => xr.RefType == GdsReferenceType.Passenger &&
+                                   r.References.Any(xr => xr.RefType == GdsReferenceTypeEnum.Pax &&
                                    PaxTattoosComparer.Default.Equals(xr.Tattoo, pax.PaxIndex));
                         }
 

@@ -18,7 +18,7 @@ public class BookSegmentsJsonListField : SpotVariable
 {
     /// <summary>Инфо по перелётам в json-текст (конструктор)</summary>
     public BookSegmentsJsonListField() : base(["PNR", "PNR (ticket processing)"],
-        nameof(BookingSegmentsTableJson), "Table of segments from PNR", true, "3.9")
+        "BookingSegmentsTableJson", "Table of segments from PNR", true, "3.9")
     { }
 
     /// <inheritdoc/>
@@ -171,7 +171,7 @@ public class BookSegmentsJsonListField : SpotVariable
         public int? Mileage { get; set; }
         public int StopCount { get; set; }
         public List<GdsFlightSegmentStopInfo> StopInfoList { get; private set; }
-        public Gds.CabinClassEnum CabinClass { get; set; }
+        public DataFabric.Gds.CabinClassEnum CabinClass { get; set; }
         public int? SegmentGroup { get; set; }
         public int? MarriageGroup { get; set; }
         public GdsCarbonDioxideInfo CarbonDioxideInfo { get; set; }

@@ -7,6 +7,7 @@ using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Extensions;
 
 namespace EVDEFEN.Travel.TextTemplates
 {

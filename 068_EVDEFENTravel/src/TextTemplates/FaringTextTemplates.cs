@@ -50,7 +50,7 @@ namespace EVDEFEN.Travel.TextTemplates
             // precedence over any booking in the data.
             var tkt = data[1] as GdsTicket;
             if (tkt != null) {
-                var doc = await GdsDocSaleInfo.GetAsync(context, tkt.TicketNo, ct: ct, noTracking: true).ConfigureAwait(false);
+                var doc = await GdsDocSaleInfo.GetAsync(context, tkt.TicketNo, ct: ct, forEdit: false).ConfigureAwait(false);
                 if (doc != null) {
                     // Keeps only bookings whose duplicate-ticket list does not contain this
                     // ticket's own number, so the booking that owns the ticket is not listed as
@@ -80,7 +80,7 @@ namespace EVDEFEN.Travel.TextTemplates
             if (book != null) {
                 var docs = new List<GdsDocSaleInfo>();
                 foreach (var t in await book.GetTicketsAsync(context, ct).ConfigureAwait(false)) {
-                    var doc = await GdsDocSaleInfo.GetAsync(context, t.TicketNo, ct: ct, noTracking: true).ConfigureAwait(false);
+                    var doc = await GdsDocSaleInfo.GetAsync(context, t.TicketNo, ct: ct, forEdit: false).ConfigureAwait(false);
                     if (doc != null) docs.Add(doc);
                 }
                 // Gathers duplicate booking ids across all of the booking's tickets, drops the

@@ -9,13 +9,14 @@ using EVDEFEN.I18n;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.Variables.SegmentConditions;
 
 namespace EVDEFEN.Travel.Variables;
 
 public class SegmentsTemplateVariableSource : VariableSourceBase<GdsBooking, string>
 {
-    public SegmentsTemplateVariableSource() : base("Segments templates", customValues: true)
+    public SegmentsTemplateVariableSource() : base("Segments templates", readOnly: true)
     {
         // By default every segment type is shown.
         SegmentTypesToShow = Enum.GetValues<SegmentTypeEnum>();
@@ -84,7 +85,7 @@ public class SegmentsTemplateVariableSource : VariableSourceBase<GdsBooking, str
             // With a ticket, the rows follow the ticket's coupons in coupon order instead of the
             // booking's segments. A coupon with no matching flight segment yields a null entry
             // here.
-            allSegments = ticket.Coupons.Select(c => (GdsSegment)(c.IsArunk ? new GdsArunkSegment(booking.Id, couponNo: c.CouponNo) : allSegments.OfType<GdsFlightSegment>().FirstOrDefault(x => c.SameSegment(context, x)))).ToList();
+            allSegments = ticket.Coupons.Select(c => (GdsSegment)(c.IsArunk ? new GdsArunkSegment(booking.Id, null, segmentNumber: c.CouponNo) : allSegments.OfType<GdsFlightSegment>().FirstOrDefault(x => c.SameSegment(context, x)))).ToList();
         }
 
         if (!string.IsNullOrWhiteSpace(LinkColor))
@@ -123,7 +124,7 @@ public class SegmentsTemplateVariableSource : VariableSourceBase<GdsBooking, str
             // departs before that time. Without one, it is the route from departure to
             // destination.
             if (booking.ReturnLocalTime is not null)
-                outSegs.Add(booking.GetRealFlightSegments(context, checkMarketing: false)
+                outSegs.Add(booking.GetRealFlightSegments(context)
                     .Where(x => !x.IsMissed && x.DepartureDateTime < booking.ReturnLocalTime)
                     .OrderBy(x => x.GetDepartureDateTimeUtc(context))
                     .ToArray());
@@ -136,7 +137,7 @@ public class SegmentsTemplateVariableSource : VariableSourceBase<GdsBooking, str
             if (booking.DestinationCode != booking.EndRouteCode)
             {
                 if (booking.ReturnLocalTime is not null)
-                    outSegs.Add(booking.GetRealFlightSegments(context, checkMarketing: false)
+                    outSegs.Add(booking.GetRealFlightSegments(context)
                         .Where(x => !x.IsMissed && x.DepartureDateTime >= booking.ReturnLocalTime)
                         .OrderBy(x => x.GetDepartureDateTimeUtc(context))
                         .ToArray());

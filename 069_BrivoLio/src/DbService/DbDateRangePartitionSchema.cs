@@ -47,6 +47,7 @@ namespace BrivoLio.DbService
                 DbDateRangePartitioningTypeEnum.Year => $"{baseTableName}_{fromDate:yyyy}",
                 DbDateRangePartitioningTypeEnum.Month => $"{baseTableName}_{fromDate:yyyyMM}",
                 DbDateRangePartitioningTypeEnum.Day => $"{baseTableName}_{fromDate:yyyyMMdd}",
+                DbDateRangePartitioningTypeEnum.ByQuarter => $"{baseTableName}_{fromDate:yyyyMM}",
                 _ => $"{baseTableName}_{fromDate:yyyyMMddHHmm}",
             };
         }
@@ -93,11 +94,15 @@ namespace BrivoLio.DbService
                         ? new DateTime(moment.Year + 1, 1, 1)
                         : new DateTime(moment.Year, moment.Month + 1, 1);
                     break;
+                case DbDateRangePartitioningTypeEnum.ByQuarter:
+                    partitionStart = new DateTime(moment.Year, (moment.Month - 1) / 3 * 3 + 1, 1);
+                    partitionEnd = partitionStart.AddMonths(3);
+                    break;
                 case DbDateRangePartitioningTypeEnum.Day:
                     partitionStart = moment.Date;
                     partitionEnd = moment.Date.AddDays(1);
                     break;
-                // Only Year, Month and Day can be built from a moment.
+                // Only Year, ByQuarter, Month and Day can be built from a moment.
                 default: throw new ArgumentException("Unknown value", nameof(partitioningType));
             }
 

@@ -331,6 +331,7 @@ public static class DbService
 							futurePartitions = 1;
 						break;
 					case DbDateRangePartitioningTypeEnum.Month:
+					case DbDateRangePartitioningTypeEnum.ByQuarter:
 						futurePartitions = 1; 
 						break;
 					case DbDateRangePartitioningTypeEnum.Day:

@@ -67,6 +67,18 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function {
         protected TravelportJsonAirSession TravelportJsonAirSession
             => (TravelportJsonAirSession)_session;
 
+        /// <summary>
+        /// Cancellation token of the call in progress, for the token request and the cancellation
+        /// checks inside CallServiceAsync.
+        /// </summary>
+        private CancellationToken _ct;
+
+        protected new Task<FunctionResultEx<TAnswer>> CallAsync(DataContext context, CancellationToken ct)
+        {
+            _ct = ct;
+            return base.CallAsync(context, ct);
+        }
+
         private GdsEnum GdsType => _session.GDSType;
 
         protected override GdsSpecialCommandSymptom[] SpecialCommandBuiltInResponses

@@ -1,5 +1,6 @@
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Web.Services.Agent.Data;
 
@@ -9,7 +10,7 @@ namespace EVDEFEN.Web.Services.Agent.Data;
 public class TicketSearchResult : AgentRequestResult
 {
     public TicketSearchResult(AgentRequestResultCategory category, string? message = null, string? title = null)
-        : base(category, message, title)
+        : base(category, message, title, ProcessingNotificationMoodEnum.Standard)
     {
         // Created here so the single-ticket constructor can add to it.
         Tickets = new List<TicketSearchInfo>();

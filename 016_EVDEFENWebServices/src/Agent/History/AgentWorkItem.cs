@@ -107,7 +107,7 @@ namespace EVDEFEN.Web.Services.Agent.History
 
         protected override Task<PossibilityAnswer> OnIsPossibleSetMarkerAsync(DataContext context, string marker, CancellationToken ct)
         {
-            return Task.FromResult(PossibilityAnswer.Impossible("Markers are not supported"));
+            return Task.FromResult(PossibilityAnswer.Impossible("Markers are not supported", true));
         }
 
         protected override async Task OnEnqueueToProcessingQueueAsync(DataContext context)
@@ -157,6 +157,6 @@ namespace EVDEFEN.Web.Services.Agent.History
 
         public override Task<string> GetClientCultureIdAsync(DataContext context, CancellationToken ct) => Task.FromResult<string>(null);
 
-        public override void StartHistorySession(DataContext context) => HistorySession.CreateHistorySession(context, this);
+        public override void StartHistorySession(DataContext context) => EVDEFEN.Processor.History.HistorySession.CreateHistorySession(context, this, GetType(), GetType().Name, GetType().Name, context.LastGdsSessionDescriptor, true);
     }
 }

@@ -342,7 +342,7 @@ namespace EVDEFEN.Web.Services.Agent.Processor
 				// Reaching here still in Started means nothing stopped the action, so it counts as
 				// Success.
 				if (result.ActionResult.State == ActionStateEnum.Started)
-					result.ActionResult.Stop(ActionStateEnum.Success);
+					result.ActionResult.Stop(ActionStateEnum.Success, null);
 
 				Logger.Debug(
 					"Action '{Title}' finished. Final state: {ActionState}, GdsSessionIsDirty: {GdsSessionIsDirty}, CurrentPcc: {CurrentPcc}",

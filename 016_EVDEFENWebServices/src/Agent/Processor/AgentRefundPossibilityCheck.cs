@@ -25,6 +25,8 @@ public class AgentRefundPossibilityCheck : AgentActionInvokerBase<RefundPossibil
 
 	public override string Title => "Ticket refund possibility check";
 
+	public AgentRefundPossibilityCheck() : base(true) { }
+
 	/// <summary>
 	/// Every flag is passed straight to the GDS check action; nothing is checked here.
 	/// </summary>

@@ -21,7 +21,7 @@ public class AgentVoluntaryAutoRefund(
     RefundPossibilityCheckResult checkResult,
     bool allowRefundWithPenalty = false,
     bool allowSubstituteByIata = false
-) : AgentActionInvokerBase<VoluntaryRefundTicketResultAnswer>
+) : AgentActionInvokerBase<VoluntaryRefundTicketResultAnswer>(true)
 {
     /// <inheritdoc />
     public override string Title => "Voluntary auto-refund";

@@ -32,7 +32,7 @@ public class AgentVoluntaryRefund : AgentActionInvokerBase<VoluntaryRefundTicket
 
 	protected override ActionBase GetAction() {
 		return new GdsVoluntaryRefundAction(Filter, SuppressFareRefund, UseFareRules,
-			FareRefundDecision, IgnoreFareRuleError, IgnoreFareRuleNonProcessed);
+			FareRefundDecision, IgnoreFareRuleError, IgnoreFareRuleNonProcessed, true, false);
 	}
 
 	/// <summary>

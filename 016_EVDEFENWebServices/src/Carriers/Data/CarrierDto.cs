@@ -126,5 +126,12 @@ namespace EVDEFEN.Web.Services.Carriers.Data
     public string CorporateCodeStringGalileo { get; set; }
     public string AccountCodeStringWorldspan { get; set; }
     public string CorporateCodeStringWorldspan { get; set; }
+    public string Email1 { get; set; }
+    public string Email2 { get; set; }
+    public string Email3 { get; set; }
+    /// <summary>
+    /// Ticket validity rules, in ascending FromDateUtc order.
+    /// </summary>
+    public EVDEFEN.Travel.Services.Carriers.Data.TicketValidityRuleDto[] TicketValidityRules { get; set; }
   }
 }

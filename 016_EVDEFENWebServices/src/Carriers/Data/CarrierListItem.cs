@@ -20,5 +20,7 @@ namespace EVDEFEN.Web.Services.Carriers.Data
 
     public string Name { get; set; }
     public IList<EntityTagDto> Tags { get; set; }
+    public System.DateTime? LastChanged { get; set; }
+    public string LastChangedBy { get; set; }
   }
 }

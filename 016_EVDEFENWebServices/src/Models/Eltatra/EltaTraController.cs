@@ -14,10 +14,6 @@ using EVDEFEN.Processor;
 using EVDEFEN.Tasks;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Ndc;
-using AirShoppingBestPricingOption = EVDEFEN.Travel.DataFabric.Ndc.AirShoppingBestPricingOption;
-using AirShoppingCabinClassOption = EVDEFEN.Travel.DataFabric.Ndc.AirShoppingCabinClassOption;
-using AirShoppingBaggageOption = EVDEFEN.Travel.DataFabric.Ndc.AirShoppingBaggageOption;
-using AirShoppingPriceType = EVDEFEN.Travel.DataFabric.Ndc.AirShoppingPriceType;
 using EVDEFEN.Web.Services.Eltatra.Data;
 
 namespace EVDEFEN.Web.Services.Models.Eltatra

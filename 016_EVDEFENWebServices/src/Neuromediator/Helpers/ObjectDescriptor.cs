@@ -11,6 +11,7 @@ using BelbeRix.Similar;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Web.Services.Processor;
+using EVDEFEN.Web.Services.Extensions;
 
 namespace EVDEFEN.Web.Services.Neuromediator.Helpers;
 

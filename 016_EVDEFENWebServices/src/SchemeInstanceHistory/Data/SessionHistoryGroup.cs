@@ -106,7 +106,6 @@ namespace EVDEFEN.Web.Services.SchemeInstanceHistory.Data
                 switch (Session.MostImportantEventClass)
                 {
                     case WorkHistoryItemClassEnum.Error:
-                    case WorkHistoryItemClassEnum.Error:
                         return true;
                 }
 

@@ -251,7 +251,7 @@ namespace EVDEFEN.Web.Services.Tickets.Data
                     // ruleset has no such code, which differs from an explicit false.
                     item.RefundRulesetRefundable = taxRefundRuleset
                         .FirstOrDefault(n => ticketTax.TaxCode.EqualsIgnoreCase(n.TaxCode))
-                        ?.IsRefundable;
+                        ?.IsRefundable is { } refundable ? refundable == EVDEFEN.Travel.Processor.Tax.TaxRefundableEnum.Refundable : null;
                 }
                 result.Add(item);
             }

@@ -1,3 +1,4 @@
+using static VCard.CardTypeEnumExtension;
 using SoapWebServices.Telvonia.Ndc;
 using System;
 using System.Linq;

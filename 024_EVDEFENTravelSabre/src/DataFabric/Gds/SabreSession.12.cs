@@ -173,7 +173,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                             // An EMD is matched only to services of the current RFIC group, by
                             // sequence number. EMDs belonging to other groups are left for their
                             // own pass.
-                            var service = optionalServices.FirstOrDefault(x => x.SequenceNumber == svc.SequenceNumber);
+                            var service = optionalServices.FirstOrDefault(x => x.SequenceNumber == svc.SequenceNumber.ToString());
                             if (service == null)
                                 continue;
                             // Union keeps the list free of duplicate EMD numbers.
@@ -349,7 +349,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                             // int.Parse throws if a segment number is missing or not numeric.
                             var segmentNumber = int.Parse(seg.SegmentNumber);
                             descriptor = new FlightSegmentDescriptor(originCode, destinationCode, carrier, flightNumber, departure, -1, marriageGroup, 
-                                CabinClassEnum.Unknown, segmentNumber);
+                                CabinClassEnum.Unknown, segmentNumber, null, false);
                         }
                         else
                         {

@@ -276,7 +276,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 			};
 		}
 
-		protected override async Task<bool> OnFatalStopNotificationAsync(DataContext context, SchemeInstance schemeInstance, GdsBooking book, string errorQueuePcc, int errorQueueNumber, int? errorQueueCategoryId, string errorRemark)
+		public override async Task<bool> OnFatalStopNotificationAsync(DataContext context, SchemeInstance schemeInstance, GdsBooking book, string errorQueuePcc, int errorQueueNumber, int? errorQueueCategoryId, string errorRemark)
 		{
 			//if string is too long, usually is because it has company messages or connection!\n\n.. in the error remark that should not be considered for fatal stop
 			const int maxFatalStopNotificationSize = 240;

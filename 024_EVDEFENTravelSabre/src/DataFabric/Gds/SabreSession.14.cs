@@ -443,7 +443,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 			await Task.Delay (delay * 1000, ct).ConfigureAwait (false);
 
 			// Re-read
-			var reply = await GetBookByPnrAsync (context, pnr, ct, skipCache: false).ConfigureAwait (false);
+			var reply = await GetBookByPnrAsync (context, pnr, ct).ConfigureAwait (false);
 			return reply != null;
 		}
 
@@ -518,7 +518,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 			await Task.Delay (delay * 1000, ct).ConfigureAwait (false);
 
 			// Re-read
-			var reply = await GetBookByPnrAsync (context, pnr, ct, skipCache: false).ConfigureAwait (false);
+			var reply = await GetBookByPnrAsync (context, pnr, ct).ConfigureAwait (false);
 			if (reply == null)
 				toRefund.Error ??= LastCommandError;
 

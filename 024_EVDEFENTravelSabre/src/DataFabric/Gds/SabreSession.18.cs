@@ -10,6 +10,7 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.sabre;
+using HistoryEvent = EVDEFEN.Processor.History.HistoryEvent;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 {
@@ -86,7 +87,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                    && x.RficSubcode == ancillary.RficSubcode
                    && x.ServiceType == serviceType
                    && x.ServiceCode == ancillary.SSRCode
-                   && x.Quantity == ancillary.NumberOfItems
+                   && x.Quantity == ancillary.NumberOfItems.ToString()
                    && PaxTattoosComparer.Default.Equals(x.PaxIndex, ancillary.NameNumber);
 
             internal bool MatchesEmd(GdsEmd x) => x.EmdNumber == emdNumber;

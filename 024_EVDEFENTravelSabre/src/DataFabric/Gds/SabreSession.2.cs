@@ -310,7 +310,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
 			// Failing a direct answer, the decoded city is preferred, then the capital of the
 			// decoded country. Null results when the country is unknown or has no capital.
 			if (info != null) return info;
-			var country = await Country.GetByCodeAsync(context, countryCode,ct).ConfigureAwait(false);
+			var country = await BrivoLio.Country.GetByCodeAsync(context, countryCode,ct).ConfigureAwait(false);
 			var capital = country?.GetCapital(context);
 			if (capital!=null)
 				return new(context, GdsEnum.Sabre, officeId, capital.CityCode, true);

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
     using History = EVDEFEN.Travel.DataFabric.Gds.History;
     public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<TravelItineraryReadRS>
     {
-        public override async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context, GdsBooking book, GdsPricing pricing,
+        public async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context, GdsBooking book, GdsPricing pricing,
             FindBetterValueConditions conditions, GdsOfficeInfo pricingOfficeInfo, CancellationToken ct)
         {
             // recordLocator holds the office that was current before switching, so the history
@@ -99,7 +99,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                     if (conditions.CurrentPublishedTotal < fixedPrice)
                     {
                         History.HistoryItemFindBetterValueNoBetter.Record(context, this, pricing.PCC, 
-                            conditions.CurrentTotal, fixedPrice, conditions.CurrentTotalMarkup, conditions.PercentThreshold, conditions.AbsoluteThreshold);
+                            conditions.CurrentTotal, fixedPrice, conditions.CurrentTotalMarkup, conditions.PercentThreshold, conditions.AbsoluteThreshold, null);
                         return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segmentRebookList), null);
                     }
                 }
@@ -178,7 +178,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 {
                     // A segment matches in either direction (departure/arrival swapped), as long
                     // as the carrier code and the flight number agree.
-                    GdsFlightSegment flightSegment = originalSegments.FirstOrDefault(s => s.Get2LetterClass() == item.CarrierCode && s.FlightNumber == item.FlightNo &&
+                    GdsFlightSegment flightSegment = originalSegments.FirstOrDefault(s => s.MarketingCarrierCode == item.MarketingCarrierCode && s.FlightNumber == item.FlightNumber &&
                                                                                    (s.DepartureCode == item.DepartureCode && s.ArrivalCode == item.ArrivalCode || 
                                                                                     s.DepartureCode == item.ArrivalCode && s.ArrivalCode == item.DepartureCode
                                                                                    ));
@@ -355,7 +355,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                         if (!hasNewPrice)
                         {
                             History.HistoryItemFindBetterValueNoBetter.Record(dataContext, otherSession,
-                                pricingOffice, conditions.CurrentTotal, currentPrice, conditions.CurrentTotalMarkup, conditions.PercentThreshold, conditions.AbsoluteThreshold);
+                                pricingOffice, conditions.CurrentTotal, currentPrice, conditions.CurrentTotalMarkup, conditions.PercentThreshold, conditions.AbsoluteThreshold, null);
                             continue;
                         }
 
@@ -616,7 +616,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                         new List<History.HistoryItemFindBetterValueNoBookingClassChange.UnchangedSegment>();
                     foreach (GdsSegmentRebook item in segmentRebookList)
                     {
-                        GdsFlightSegment flightSegment2 = originalSegments.FirstOrDefault(s => s.Get2LetterClass() == item.CarrierCode && s.FlightNumber == item.FlightNo &&
+                        GdsFlightSegment flightSegment2 = originalSegments.FirstOrDefault(s => s.MarketingCarrierCode == item.MarketingCarrierCode && s.FlightNumber == item.FlightNumber &&
                                                                                        (s.DepartureCode == item.DepartureCode && s.ArrivalCode == item.ArrivalCode || 
                                                                                         s.DepartureCode == item.ArrivalCode && s.ArrivalCode == item.DepartureCode
                                                                                         ));

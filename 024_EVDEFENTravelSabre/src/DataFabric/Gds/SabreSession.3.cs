@@ -425,7 +425,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
         }
 
         // A null from ProcessAnswer_OTA_AirPriceRS leaves Prices null rather than an empty array.
-        result.Prices = ProcessAnswer_OTA_AirPriceRS(context, book, answer, pricing)?.ToArray<GdsPQ>();
+        result.Prices = ProcessAnswer_OTA_AirPriceRS(context, book, answer, pricing)?.ToArray();
         return result;
     }
 

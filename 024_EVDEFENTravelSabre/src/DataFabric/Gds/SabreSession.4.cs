@@ -96,7 +96,7 @@ public partial class SabreSession : API.Internal.GdsSessionOptimization, IGdsSes
     {
         // Changes are sent with commit: false. A failed send is returned unchanged, and no re-read
         // happens.
-        var commitResult = OnCommitChanges(context, commit: false);
+        var commitResult = OnCommitChanges(context, closeSession: false);
         if (!commitResult.OK) return commitResult;
 
         var removeIrrelevantPqs = SabreSettings.RemoveIrrelevantPqs;
@@ -159,7 +159,7 @@ public partial class SabreSession : API.Internal.GdsSessionOptimization, IGdsSes
     {
         // This works the same way as the synchronous commit-and-reread above, with each call
         // awaited.
-        var result = await OnCommitChangesAsync(context, commit: false, ct).ConfigureAwait(false);
+        var result = await OnCommitChangesAsync(context, closeSession: false, ct).ConfigureAwait(false);
         if (!result.OK) return result;
 
         var removeIrrelevantPqs = SabreSettings.RemoveIrrelevantPqs;

@@ -118,9 +118,9 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                                 // from the answer with a different year does not overwrite a
                                 // stored one. When there is no void date, the issue date is used
                                 // as the void date.
-                                if (info.VoidDate.HasValue && !DateTimeHelper.EqualWithoutYear(info.VoidDate, emd.Voided))
+                                if (info.VoidDate.HasValue && !(emd.Voided.HasValue && DateTimeHelper.EqualDateWithoutYear(info.VoidDate.Value, emd.Voided.Value)))
                                     emd.Voided = info.VoidDate;
-                                else if (info.IssueDate.HasValue && !DateTimeHelper.EqualWithoutYear(info.IssueDate, emd.Voided))
+                                else if (info.IssueDate.HasValue && !(emd.Voided.HasValue && DateTimeHelper.EqualDateWithoutYear(info.IssueDate.Value, emd.Voided.Value)))
                                     emd.Voided = info.IssueDate;
 
                                 if (emd.VoidedBy == null)
@@ -133,7 +133,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                             }
                             else
                             {
-                                if (info.IssueDate.HasValue && !DateTimeHelper.EqualWithoutYear(info.IssueDate, emd.IssueDate))
+                                if (info.IssueDate.HasValue && !(emd.IssueDate.HasValue && DateTimeHelper.EqualDateWithoutYear(info.IssueDate.Value, emd.IssueDate.Value)))
                                 {
                                     emd.IssueDate = info.IssueDate;
                                     emd.IssuedBy = info.Author;
@@ -182,9 +182,9 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
                             if (info.IsVoid)
                             {
-                                if (info.VoidDate.HasValue && !DateTimeHelper.EqualWithoutYear(info.VoidDate, tkt.Voided))
+                                if (info.VoidDate.HasValue && !(tkt.Voided.HasValue && DateTimeHelper.EqualDateWithoutYear(info.VoidDate.Value, tkt.Voided.Value)))
                                     tkt.Voided = info.VoidDate;
-                                else if (info.IssueDate.HasValue && !DateTimeHelper.EqualWithoutYear(info.IssueDate, tkt.Voided))
+                                else if (info.IssueDate.HasValue && !(tkt.Voided.HasValue && DateTimeHelper.EqualDateWithoutYear(info.IssueDate.Value, tkt.Voided.Value)))
                                     tkt.Voided = info.IssueDate;
                                 if (tkt.VoidedBy == null)
                                     tkt.VoidedBy = info.Author;

@@ -116,7 +116,7 @@ public partial class SabreSession :
         {
             exist = GdsOptionalService.Create(book.Id, DateTime.UtcNow,
                         serviceType, OptionalServiceSourceEnum.Confirm,
-                        ancillary.NumberOfItems, ancillary.NameNumber,
+                        ancillary.NumberOfItems.ToString(), ancillary.NameNumber,
                         ancillary.OwningCarrierCode, coupons.ToArray(),
                         ancillary.SSRCode, ancillary.RficCode, ancillary.RficSubcode,
                         ancillary.CommercialName, ancillary.ActionCode);

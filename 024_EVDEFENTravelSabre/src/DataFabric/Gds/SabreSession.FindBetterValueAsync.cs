@@ -21,7 +21,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
         DataContext context,
         GdsBooking book,
         GdsCombinedPricing pricing,
-        OfficeInfo pricingOfficeInfo,
+        GdsOfficeInfo pricingOfficeInfo,
         FindBetterValueConditions conditions,
         CancellationToken ct)
     {

@@ -97,7 +97,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
 						else
 							onepc = carrier.GetDetails(context).OnePlaceWeightKg;
 					} else
-						onepc = baggageNotpaid.MaxWeightKg;
+						onepc = baggageNotpaid.MaxWeightKg ?? GDSCommonSettings.OneBaggagePlaceWeightKg;
 					BaggageCondition bcond = BaggageCondition.Parse(abn, onepc); // calculate free baggage condition
 					var headerInformation = priceNode.PriceQuote.MiscInformation.HeaderInformation.FirstOrDefault(hi => hi.SolutionSequenceNmbr == pricingInfo.SolutionSequenceNmbr);
 					// The header's last ticketing date carries no year, so it is resolved relative
@@ -147,7 +147,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
 				}
 				GdsFareComponent[] components = GetFareComponents(pricingInfo, j2, vendor);
 				string ctText = pricingInfo.FareCalculation?.Text;
-				GdsEvaluation res = new GdsEvaluation(pricing.Index, pricingInfo.SolutionSequenceNmbr, GdsEnum.Sabre, CurrentPCC, MineSignature, vendor, !string.IsNullOrWhiteSpace(pricing.EnforcedCarrier), null, now, paxType, indexes, j2.ToArray(), fareBase, fareBaseReporting, taxes, totalFare, fee, null, null, lastTicketingDate, lastTicketingDateText, j3.ToArray(), bw, components, ctText, pricing: pricing);
+				GdsEvaluation res = new GdsEvaluation(pricing.Index, pricingInfo.SolutionSequenceNmbr, GdsEnum.Sabre, CurrentPCC, MineSignature, vendor, !string.IsNullOrWhiteSpace(pricing.EnforcedCarrier), null, now, paxType, indexes, j2.ToArray(), fareBase, fareBaseReporting, taxes, totalFare, fee, null, null, lastTicketingDate, lastTicketingDateText, j3.ToArray(), cardDisabled: bw, fareComponents: components, fareCalculation: ctText, pricing: pricing as GdsPricing);
 				result.Add(res);
 			}
 			return result.ToArray();

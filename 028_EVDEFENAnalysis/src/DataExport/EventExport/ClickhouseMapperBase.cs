@@ -97,9 +97,8 @@ public abstract class ClickhouseMapperBase<TSource, TRow> : IClickhouseMapper
     }
 
     /// <summary>
-    /// Returns the details of the first id that resolves to a TrackableObject. If those details are
-    /// not a T, it returns null without trying later ids. Failing ids are skipped. An empty list
-    /// gives null.
+    /// Returns the object of the first id (a full id) that resolves. If that object is not a T, it
+    /// returns null without trying later ids. Failing ids are skipped. An empty list gives null.
     /// </summary>
     protected static async Task<T?> FindRelatedObjectAsync<T>(
         IReadOnlyList<string> relatedObjectIds, DataContext context, CancellationToken ct)
@@ -109,11 +108,10 @@ public abstract class ClickhouseMapperBase<TSource, TRow> : IClickhouseMapper
         {
             try
             {
-                var obj = await context.GetObjectAsync(relatedId, idOnlyDetails: true).ConfigureAwait(false);
-                if (obj is TrackableObject to)
+                var obj = await ObjectFabric.GetObjectAsync(relatedId, context, ct).ConfigureAwait(false);
+                if (obj is not null)
                 {
-                    var det = await to.GetDetailsPersistentAsync(context).ConfigureAwait(false);
-                    return det as T;
+                    return obj as T;
                 }
             }
             catch

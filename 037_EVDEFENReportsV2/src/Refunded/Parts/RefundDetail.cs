@@ -202,7 +202,7 @@ order by refunded, ticketno , code='Fare', code
         public static async Task FillDataRowAsync(DataContext context, ExcelWorksheet sheet, int row, RefundDetail data, CancellationToken ct)
         {
             var cell = 1;
-            var format = await BuildFormatAsync(context, data.Currency, false).ConfigureAwait(false);
+            var format = await ReportPartBase.BuildFormatAsync(context, data.Currency, false).ConfigureAwait(false);
             // Assumes a ticket number of at least three characters; e.g. 0571234567890 becomes
             // 057-1234567890.
             sheet.Cells[row, cell++].SetCell(data.TicketNo.Substring(0, 3) + "-" + data.TicketNo.Substring(3), false);

@@ -217,7 +217,7 @@ order by vr.refunded, vr.ticketno
         public static async Task FillDataRowAsync(DataContext context, ExcelWorksheet sheet, int row, SchemeTicketsData data, CancellationToken ct)
         {
             var cell = 1;
-            var format = await BuildFormatAsync(context, data.Currency, false).ConfigureAwait(false);
+            var format = await ReportPartBase.BuildFormatAsync(context, data.Currency, false).ConfigureAwait(false);
 
             sheet.Cells[row, cell++].SetCell(data.Iata, alignment: ExcelHorizontalAlignment.Left);
             sheet.Cells[row, cell++].SetCell(data.Office, alignment: ExcelHorizontalAlignment.Left);
@@ -232,7 +232,7 @@ order by vr.refunded, vr.ticketno
             
             sheet.Cells[row, cell++].SetCell(data.Currency, alignment: ExcelHorizontalAlignment.Left);
             sheet.Cells[row, cell++].SetCell(data.OriginalFare.Equals(decimal.Zero) ? (decimal?)null : data.OriginalFare, 
-                alignment: ExcelHorizontalAlignment.Right, numberFormat:format);
+                alignment: ExcelHorizontalAlignment.Right, format:format);
             sheet.Cells[row, cell++].SetCell(data.OriginalTax.Equals(decimal.Zero) ? (decimal?)null : data.OriginalTax, 
                 alignment: ExcelHorizontalAlignment.Right, format: format);
             // A null or zero commission leaves the cell blank.
@@ -303,7 +303,8 @@ order by vr.refunded, vr.ticketno
         public static void FillTotal(ExcelWorksheet sheet, int [] cols, int startRow, int endRow)
         {
             var startColumn = cols.Min() - 1;
-            sheet.Cells[endRow + 1, startColumn].SetCell("TOTAL", bold:true, rowBold: true, alignment: ExcelHorizontalAlignment.Right);
+            sheet.Cells[endRow + 1, startColumn].SetCell("TOTAL", bold:true, alignment: ExcelHorizontalAlignment.Right);
+            sheet.Row(endRow + 1).Style.Font.Bold = true;
             
             foreach (var x in cols)
             {

@@ -206,8 +206,8 @@ order by r.refunddate, r.ticketnumber
         public static async Task FillDataRowAsync(DataContext context, ExcelWorksheet sheet, int row, RefundedData data, CancellationToken ct)
         {
             int cell = 1;
-            var ticketFormat = await BuildFormatAsync(context, data.TicketCurrency).ConfigureAwait(false);
-            var refundFormat = await BuildFormatAsync(context, data.RefundCurrency).ConfigureAwait(false);
+            var ticketFormat = await ReportPartBase.BuildFormatAsync(context, data.TicketCurrency).ConfigureAwait(false);
+            var refundFormat = await ReportPartBase.BuildFormatAsync(context, data.RefundCurrency).ConfigureAwait(false);
 
             sheet.Cells[row, cell++].SetCell(data.Iata);
             sheet.Cells[row, cell++].SetCell(data.Office);

@@ -317,7 +317,7 @@ namespace EVDEFEN.Reports.V2.Renders.Epplus
 
             // The background is reset to automatic after the pattern type is set. The fill pattern
             // therefore uses the default colour rather than a chosen one.
-            cell.Style.Fill.BackgroundColor.SetAuto();
+            cell.Style.Fill.BackgroundColor.Indexed = 64; // 64 = system (automatic) colour
 
             return cell;
         }

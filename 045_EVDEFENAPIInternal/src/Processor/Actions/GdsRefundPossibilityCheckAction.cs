@@ -27,6 +27,18 @@ namespace EVDEFEN.API.Internal.Processor.Actions
 		public bool IgnoreFareRuleError { get; }
 		public bool IgnoreFareRuleNonProcessed { get; }
 
+		public GdsRefundPossibilityCheckAction(TesterOptionsEnum testerOptions, TicketFilter filter, string[] ticketNumbers,
+			bool suppressFareRefund, bool ignoreFareRuleError, bool ignoreFareRuleNonProcessed)
+			: base(typeof(RefundPossibilityCheckActionResultAnswer), false, "Ticket refund possibility check")
+		{
+			TesterOptions = testerOptions;
+			Filter = filter;
+			TicketNumbers = ticketNumbers;
+			SuppressFareRefund = suppressFareRefund;
+			IgnoreFareRuleError = ignoreFareRuleError;
+			IgnoreFareRuleNonProcessed = ignoreFareRuleNonProcessed;
+		}
+
 		protected override async Task<ActionStateEnum> OnDoAsync(ActionResultAnswer resultData, GdsBooking book, GdsSession session, DataContext context, CancellationToken ct)
 		{
 			GdsSessionOptimization gdsSession = (GdsSessionOptimization)session;

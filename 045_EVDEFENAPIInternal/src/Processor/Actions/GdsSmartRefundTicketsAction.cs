@@ -201,7 +201,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
         // All rulesets are kept, not just valid ones, so each ticket's refund possibility is
         // known.
         var refundableTickets = await new Tester(_logger)
-            .CheckTicketsAsync(context, gdsSession.GDSType, filteredTickets, keepValidRulesetOnly: false,
+            .CheckTicketsAsync(context, gdsSession.GDSType, filteredTickets, TesterOptionsEnum.BaseCheck | TesterOptionsEnum.CheckInvoluntaryRefundRulesets,
                 ct: ct);
         
 
@@ -425,7 +425,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
             {
                 // Every ticket to refund is sent again in each office, not only the ones belonging
                 // to it.
-                if (!await gdsSession.RefundTicketTaxesAsync(context, toRefund, useSegments: true, ct))
+                if (!await gdsSession.RefundTicketTaxesAsync(context, toRefund, pnrReload: true, ct))
                 {
                     result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund, ct: ct).ConfigureAwait(false);
                     return result;
@@ -449,7 +449,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
         // Tickets with nothing to refund are left out, so they never cause an office switch;
         // duplicate PCCs are merged.
         var pccs = ticketToRefunds.Where(x => !x.NothingToRefund)
-                                  .Select(x => x.DetermineRefundPcc(context, gdsSession.GDSType, defaultPcc))
+                                  .Select(x => x.DetermineRefundPcc(context, gdsSession.GDSType, defaultPcc, false))
                                   .Distinct();
         var offices = new List<GdsOfficeInfo>();
         foreach (var pcc in pccs)
@@ -601,7 +601,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
                 // Full refund
                 var filteredTicketsToRefund = ticketsToRefund.Where(x => !x.NothingToRefund && 
                                                                          x.TicketSyncState == SyncStateEnum.Synchronized &&
-                                                                         x.DetermineRefundPcc(context, gdsSession.GDSType, pccScope.ScopeEnterPcc) == office.OfficeId);
+                                                                         x.DetermineRefundPcc(context, gdsSession.GDSType, pccScope.ScopeEnterPcc, false) == office.OfficeId);
                 foreach (var toRefund in filteredTicketsToRefund)
                 {
                     // Skips tickets already refunded or failed in an earlier office pass.
@@ -653,7 +653,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
                             
                         if (tt != null)
                         {
-                            Serilog.Log.ForContext<GdsRefundTicketsAction>().Debug("Updated Tiny Ticket {TicketNo} Status={Status}", tt.DisplayTicketNo, tt.GetStatusString(context, true) ?? "Unknown");
+                            Serilog.Log.ForContext<GdsRefundTicketsAction>().Debug("Updated Tiny Ticket {TicketNo} Status={Status}", tt.DisplayTicketNo, tt.GetStatusString(context) ?? "Unknown");
                             await tt.SaveAsync(context, true, ct).ConfigureAwait(false);
                         }
                             
@@ -894,7 +894,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
                                                                     TemplateString = remark.Key
                                                                 },
                                                                 GetRemarkTypeForGds(gdsSession.GDSType),
-                                                                flightNo:  null, 
+                                                                remarkCategory: null, 
                                                                 actionEnd: GdsActionEndEnum.NoOperation)
                                        {
                                            DryRun = DryRun

@@ -613,7 +613,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
             // carrier group.
             foreach (IGrouping<string, TicketToRefund> zenbeviaGroup in grouping.Where<TicketToRefund>((Func<TicketToRefund, bool>) (x => x.Refunded.GetValueOrDefault())).GroupBy<TicketToRefund, string>((Func<TicketToRefund, string>) (x => x.ZenbeviaMessage)))
             {
-              GdsWriteZenbeviaAction action = new GdsWriteZenbeviaAction(grouping.Key, zenbeviaGroup.Key)
+              GdsWriteZenbeviaAction action = new GdsWriteZenbeviaAction(grouping.Key, zenbeviaGroup.Key, GdsActionEndEnum.None)
               {
                 DryRun = dryRun
               };
@@ -675,7 +675,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           GdsWriteRemarkAction action = new GdsWriteRemarkAction(new PlainTextTemplate()
           {
             TemplateString = grouping.Key
-          }, GdsVoluntaryRefundAction.GetRemarkTypeForGds(gdsSession.GDSType))
+          }, GdsVoluntaryRefundAction.GetRemarkTypeForGds(gdsSession.GDSType), null, GdsActionEndEnum.None)
           {
             DryRun = dryRun
           };

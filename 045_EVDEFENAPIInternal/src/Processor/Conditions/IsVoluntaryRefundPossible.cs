@@ -111,10 +111,10 @@ namespace EVDEFEN.API.Internal.Processor.Conditions
                                                 suppressFareRefund: SuppressFareRefund,
                                                 useFareRules: UseFareRules,
                                                 fareRefundDecision: FareRefundDecision,
-                                                ignoreFareRuleErrors: FareRuleErrorBehaviour == FareRuleResultBehaviourEnum.Ignore,
-                                                ignoreFareRuleNotVerified: FareRuleNonProcessedBehaviour == FareRuleResultBehaviourEnum.Ignore,
-                                                hasBooking: true, 
-                                                useSubstitutingByIata: AllowSubstituteByIata);
+                                                ignoreFareRuleError: FareRuleErrorBehaviour == FareRuleResultBehaviourEnum.Ignore,
+                                                ignoreFareRuleNonProcessed: FareRuleNonProcessedBehaviour == FareRuleResultBehaviourEnum.Ignore,
+                                                usePnr: true, 
+                                                allowSubstituteByIata: AllowSubstituteByIata);
       // The possibility check needs a GdsSessionOptimization, so any other session type throws
       // instead of giving a false answer.
       var result = await action

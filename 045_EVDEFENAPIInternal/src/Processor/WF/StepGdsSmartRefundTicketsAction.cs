@@ -69,7 +69,7 @@ namespace EVDEFEN.API.Internal.Processor.WF
       return new[]
              {
                new StepLink("OK", ExitPositionEnum.Left, true),
-               new StepLink("Error", ExitPositionEnum.Bottom)
+               new StepLink("Error", ExitPositionEnum.Bottom, false)
              };
     }
 

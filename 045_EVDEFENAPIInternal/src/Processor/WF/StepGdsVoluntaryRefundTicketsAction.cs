@@ -98,7 +98,7 @@ namespace EVDEFEN.API.Internal.Processor.WF
       return new[]
              {
                new StepLink("OK", ExitPositionEnum.Left, true),
-               new StepLink("Fail", ExitPositionEnum.Bottom)
+               new StepLink("Fail", ExitPositionEnum.Bottom, false)
              };
     }
     #endregion
@@ -316,10 +316,10 @@ namespace EVDEFEN.API.Internal.Processor.WF
                                                         suppressFareRefund: SuppressFareRefund,
                                                         useFareRules: UseFareRules,
                                                         fareRefundDecision: FareRefundDecision,
-                                                        ignoreFareRuleErrors: FareRuleErrorBehaviour == FareRuleResultBehaviourEnum.Ignore,
-                                                        ignoreFareRuleNotVerified: FareRuleNonProcessedBehaviour == FareRuleResultBehaviourEnum.Ignore,
-                                                        hasBooking: true,
-                                                        useSubstitutingByIata: AllowSubstituteByIata);
+                                                        ignoreFareRuleError: FareRuleErrorBehaviour == FareRuleResultBehaviourEnum.Ignore,
+                                                        ignoreFareRuleNonProcessed: FareRuleNonProcessedBehaviour == FareRuleResultBehaviourEnum.Ignore,
+                                                        usePnr: true,
+                                                        allowSubstituteByIata: AllowSubstituteByIata);
       var result = (VoluntaryRefundTicketResultAnswer) await action.DoActionAsync(instance, context, ct)
                                                                    .ConfigureAwait(false);
 
@@ -336,10 +336,10 @@ namespace EVDEFEN.API.Internal.Processor.WF
                                                         suppressFareRefund: SuppressFareRefund,
                                                         useFareRules: UseFareRules,
                                                         fareRefundDecision: FareRefundDecision,
-                                                    ignoreFareRuleErrors: FareRuleErrorBehaviour == FareRuleResultBehaviourEnum.Ignore,
-                                                        ignoreFareRuleNotVerified: FareRuleNonProcessedBehaviour == FareRuleResultBehaviourEnum.Ignore,
-                                                        hasBooking: tktSchemeType?.MustHaveBooking ?? true,
-                                                        useSubstitutingByIata: AllowSubstituteByIata);
+                                                    ignoreFareRuleError: FareRuleErrorBehaviour == FareRuleResultBehaviourEnum.Ignore,
+                                                        ignoreFareRuleNonProcessed: FareRuleNonProcessedBehaviour == FareRuleResultBehaviourEnum.Ignore,
+                                                        usePnr: tktSchemeType?.MustHaveBooking ?? true,
+                                                        allowSubstituteByIata: AllowSubstituteByIata);
       var result = (VoluntaryRefundTicketResultAnswer)await action
                                                           .DoActionAsync(instance, context, ct)
                                                           .ConfigureAwait(false);

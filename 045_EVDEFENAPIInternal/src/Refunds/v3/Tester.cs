@@ -126,17 +126,17 @@ public class Tester
 			{
 				results.Add(new(
 					tktProcessResults,
-					Processed: false,
-					RealPnr: tkt.RealPnr,
-					CarrierCode: tkt.CarrierCode,
-					Ssrs: tkt.Coupons?.Select(x => x.GeneralizedStatus).ToArray(),
-					Total: tkt.Total,
-					BaseFare: tkt.BaseFare,
-					EquivFare: tkt.EquivFare,
-					TaxTotal: tkt.TaxTotal,
-					Taxes: tkt.Taxes,
-					Details: new(processError),
-					TesterOptions: options));
+					false,
+					tkt.RealPnr,
+					tkt.CarrierCode,
+					tkt.Coupons?.Select(x => x.GeneralizedStatus).ToArray(),
+					tkt.Total,
+					tkt.BaseFare,
+					tkt.EquivFare,
+					tkt.TaxTotal,
+					tkt.Taxes,
+					new(processError),
+					options));
 				continue;
 			}
 
@@ -153,33 +153,33 @@ public class Tester
 			{
 				results.Add(new(
 					tktProcessResults,
-					Processed: false,
-					RealPnr: tkt.RealPnr,
-					CarrierCode: tkt.CarrierCode,
-					Ssrs: tkt.Coupons?.Select(x => x.GeneralizedStatus).ToArray(),
-					Total: tkt.Total,
-					BaseFare: tkt.BaseFare,
-					EquivFare: tkt.EquivFare,
-					TaxTotal: tkt.TaxTotal,
-					Taxes: tkt.Taxes,
-					Details: new(ex.Message),
-					TesterOptions: options));
+					false,
+					tkt.RealPnr,
+					tkt.CarrierCode,
+					tkt.Coupons?.Select(x => x.GeneralizedStatus).ToArray(),
+					tkt.Total,
+					tkt.BaseFare,
+					tkt.EquivFare,
+					tkt.TaxTotal,
+					tkt.Taxes,
+					new(ex.Message),
+					options));
 				continue;
 			}
 
 			results.Add(new(
 				tktProcessResults,
-				Processed: result is { RefundPossibility: not RefundPossibilityEnum.None and not RefundPossibilityEnum.UnreliableResult },
-				RealPnr: tkt.RealPnr,
-				CarrierCode: tkt.CarrierCode,
-				Ssrs: tkt.Coupons?.Select(x => x.GeneralizedStatus).ToArray(),
-				Total: tkt.Total,
-				BaseFare: tkt.BaseFare,
-				EquivFare: tkt.EquivFare,
-				TaxTotal: tkt.TaxTotal,
-				Taxes: tkt.Taxes,
-				Details: result,
-				TesterOptions: options));
+				result is { RefundPossibility: not RefundPossibilityEnum.None and not RefundPossibilityEnum.UnreliableResult },
+				tkt.RealPnr,
+				tkt.CarrierCode,
+				tkt.Coupons?.Select(x => x.GeneralizedStatus).ToArray(),
+				tkt.Total,
+				tkt.BaseFare,
+				tkt.EquivFare,
+				tkt.TaxTotal,
+				tkt.Taxes,
+				result,
+				options));
 
 			// The other tickets of the group receive the first ticket's fare components, which the
 			// check may have filled, and are saved.
@@ -253,7 +253,7 @@ public class Tester
 			if (string.IsNullOrWhiteSpace(tkt?.PNR) || bookCollection.ContainsKey(tkt.PNR))
 				continue;
 
-			var book = await GdsBooking.GetBookingAsync(dataContext, gds, tkt.PNR, pnrAccessTime: null, includeFares: false, ct, sourceInfo: null);
+			var book = await GdsBooking.GetBookingAsync(dataContext, gds, tkt.PNR, bookDate: null, editMode: false, ct);
 			if (book is not null)
 				bookCollection.Add(book.PNR!, book);
 		}
@@ -333,7 +333,7 @@ public class Tester
 		//читаем всю резервацию целиком что бы было из чего выбирать в rule
 		GdsBooking? book = null;
 		bookCollection?.TryGetValue(tkt.PNR!, out book);
-		book ??= await GdsBooking.GetBookingAsync(dataContext, gds, tkt.PNR, pnrAccessTime: null, includeFares: false, ct, sourceInfo: null);
+		book ??= await GdsBooking.GetBookingAsync(dataContext, gds, tkt.PNR, bookDate: null, editMode: false, ct);
 
 		//запуск нескольких проверок очередей одновременно
 		var taskContexts = new DataContext[]
@@ -364,7 +364,7 @@ public class Tester
 				voidResult = (tasks[0] as Task<VoidConditions?>)?.Result;
 				HistoryEventVoidTesterResult.Record(taskContexts[0], voidResult);
 			}
-			var voidPossibility = voidResult != null ? new VoidPossibility(voidResult.VoidPossible, voidResult.VoidWindowEndUtc) : null;
+			var voidPossibility = voidResult != null ? new VoidPossibility(voidResult.VoidPossible, voidResult.VoidEndUtc) : null;
 
 			//invol refund rule sets
 			var refundable = (tasks[1] as Task<GdsTicketRefundableCarrierRules.GdsTicketRefundableCarrierRulesResult?>)?.Result;
@@ -461,7 +461,7 @@ public class Tester
 			if (refundable?.Rule is not null)
 			{
 				bookCollection?.TryGetValue(tkt.PNR!, out book);
-				book ??= await GdsBooking.GetBookingAsync(dataContext, gds, tkt.PNR, pnrAccessTime: null, includeFares: false, ct, sourceInfo: null);
+				book ??= await GdsBooking.GetBookingAsync(dataContext, gds, tkt.PNR, bookDate: null, editMode: false, ct);
 
 				var rule = refundable.Rule;
 				var workItemObjects = new object?[] { dataContext, book, tkt };
@@ -615,7 +615,7 @@ public class Tester
 					var d = taxDecisionList.FindIndex(d => d.TaxCode == tax.TaxCode);
 					if (d < 0)
 						continue;
-					taxDecisionList[d] = new(tax.TaxCode, Decision: "Fare rule (CAT16) allow this tax refund", IsRefundable: true);
+					taxDecisionList[d] = new(tax.TaxCode, decision: "Fare rule (CAT16) allow this tax refund", isRefundable: true);
 				}
 			if (ticketRule.NonRefundableTaxes?.Taxes != null)
 				foreach (var tax in ticketRule.NonRefundableTaxes.Taxes)
@@ -623,7 +623,7 @@ public class Tester
 					var d = taxDecisionList.FindIndex(d => d.TaxCode == tax.TaxCode);
 					if (d < 0)
 						continue;
-					taxDecisionList[d] = new(tax.TaxCode, Decision: "Fare rule (CAT16) prohibits this tax refund", IsRefundable: false);
+					taxDecisionList[d] = new(tax.TaxCode, decision: "Fare rule (CAT16) prohibits this tax refund", isRefundable: false);
 				}
 
 			if (string.IsNullOrEmpty(ticketRule.Error))
@@ -861,7 +861,7 @@ public class Tester
 		List<GdsTicket> tickets = new List<GdsTicket>();
 
 		// A booking with no tickets is an error, not an empty result.
-		GdsTicketTiny[] tinyTickets = await book.GetTicketsAsync(dataContext, ct, doInEmptyDataContext: false).ConfigureAwait(false);
+		GdsTicketTiny[] tinyTickets = await book.GetTicketsAsync(dataContext, ct).ConfigureAwait(false);
 
 		if (tinyTickets.Length == 0)
 			throw new ApplicationException("Reservation " + book.PNR + " does not contain tickets.");
@@ -869,12 +869,12 @@ public class Tester
 		//если booking был ранее загружен, его надо сохранить. иначе изменения которые перетекут из ticket, сохранены не будут, а фиксация тикета запишет их в тикет, и отрывка может упасть. например изменится ticketing agent и будет конфликт: фк такого нет, если при загрузке тикета будет обновлён booking, то конфликта не будет.
 		if (book.LastSave < book.LastSuccessSyncTime)
 		{
-			await book.SaveAsync(dataContext, saveChildren: false, ct).ConfigureAwait(false);
+			await book.SaveAsync(dataContext, ct).ConfigureAwait(false);
 		}
 
 		foreach (var tinyTicket in tinyTickets)
 		{
-			GdsTicket? tkt = await tinyTicket.GetTicketAsync(dataContext, doInEmptyDataContext: false, ct).ConfigureAwait(false);
+			GdsTicket? tkt = await tinyTicket.GetTicketAsync(dataContext, ct: ct).ConfigureAwait(false);
 
 			if (tkt is null)
 			{
@@ -892,7 +892,7 @@ public class Tester
 			//если билет был ранее загружен, его надо сохранить. иначе изменения которые перетекут из coupon и из fare tax, сохранены не будут, а фиксация билета запишет их в билет. поменялась проводка - конфликт.
 			if (tkt.LastSave < tkt.LastSuccessSyncTime)
 			{
-				await tkt.SaveAsync(dataContext, saveChildren: false, ct).ConfigureAwait(false);
+				await tkt.SaveAsync(dataContext, ct).ConfigureAwait(false);
 			}
 		}
 
@@ -921,7 +921,7 @@ public class Tester
 				continue;
 
 			//Если cat16 есть – будет получено L элементов GdsFareComponent, иначе пустой массив. Расшифровывается cat16 каждого элемента; так же грузятся все связанные cat16 и cat19
-			EVDEFEN.FareRule.FareRule? fareRuleFull = await EVDEFEN.FareRule.FareRule.BuildAsync(context, gds, fareComponent, ticket.PCC, modifiers, ct, statistic, ticket.FareComponents, note: null).ConfigureAwait(false);
+			EVDEFEN.FareRule.FareRule? fareRuleFull = await EVDEFEN.FareRule.FareRule.BuildAsync(context, gds, fareComponent, ticket.PCC, modifiers, ct, statistic, ticket.FareComponents).ConfigureAwait(false);
 			ct.ThrowIfCancellationRequested();
 			if (fareRuleFull != null)
 				fullFareRuleResults.Add(fareRuleFull);

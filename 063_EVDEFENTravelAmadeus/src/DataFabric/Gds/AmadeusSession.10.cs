@@ -46,8 +46,8 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
         // differ in length.
         if (segmentNumbers is null || segmentNumbers.Length == 0)
         {
-            segmentTattoos = book.GetRealFlightSegments(context, false).Where(x => x.Status is not FlightSegmentStatusEnum.XX && x.SegmentType != GdsFlightSegmentStatusEnum.OpenSegment).Select(x => x.Tattoo).OfType<string>().ToArray();
-            segmentNumbers = book.GetRealFlightSegments(context, false).Where(x => x.Status is not FlightSegmentStatusEnum.XX && x.SegmentType != GdsFlightSegmentStatusEnum.OpenSegment).Select(x => x.SegmentNumber.ToString()).ToArray();
+            segmentTattoos = book.GetRealFlightSegments(context, false).Where(x => x.Status != "XX" && !x.IsOpen).Select(x => x.Tattoo).OfType<string>().ToArray();
+            segmentNumbers = book.GetRealFlightSegments(context, false).Where(x => x.Status != "XX" && !x.IsOpen).Select(x => x.SegmentNumber.ToString()).ToArray();
         }
         else
         {
@@ -73,7 +73,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
                 book = filledBook;
             }
             var pq = book.GetLastPQs(context, false).FirstOrDefault(l => string.Equals(l.Tattoo, toExchange.Ticket.PQTatoo));
-            var isInfantParent = (await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false)).Any(p => p.IsWithInfant);
+            var isInfantParent = (await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false)).Any(p => p.IsInfant);
 
             #region End Endorsement
 
@@ -92,7 +92,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
                     if (!string.IsNullOrWhiteSpace(endorsement))
                     {
                         var cancelFunction = new PNR_CancelFunction(this);
-                        var addEndoFunc = new PNR_AddMultiElements_Endorsement(this);
+                        var addEndoFunc = new PNR_AddMultiElements_Endorsement(this, GdsActionEndEnum.Retrieve);
 
                         var deleted = new List<string>();
                         // Each pass cancels one FE element and rewrites the endorsement. If the
@@ -149,7 +149,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
 
                 if (!string.IsNullOrWhiteSpace(toExchange.TourCode) && oldFt != toExchange.TourCode)
                 {
-                    var addTourCodeFunc = new PNR_AddMultiElements_TourCode(this);
+                    var addTourCodeFunc = new PNR_AddMultiElements_TourCode(this, GdsActionEndEnum.Retrieve);
                     LastReply = await addTourCodeFunc.WriteTourCodeAsync(context, toExchange.TourCode, segmentTattoos, toExchange.Ticket.PaxTatoo, ct).ConfigureAwait(false);
                     if (LastReply is null) return false;
                 }
@@ -212,7 +212,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
                 if (!string.IsNullOrWhiteSpace(fopText))
                 {
                     // Infants, with or without a seat, get the infant form of the remark.
-                    fopText = BuildFopRemark(fopText!, toExchange.Ticket.PaxType.IsInfantWithoutSeat() || toExchange.Ticket.PaxType.IsInfantWithSeat());
+                    fopText = BuildFopRemark(fopText!, PaxTypeHelper.IsInfantWithoutSeat(toExchange.Ticket.PaxType) || PaxTypeHelper.IsInfantWithSeat(toExchange.Ticket.PaxType));
 
                     _logger.Debug("Prepared FOP to add {FopText}", fopText);
                     var writeFopFunction = new PNR_AddMultiElements_WriteFOP(this, fopText, toExchange.Ticket.PaxTatoo == "INF", segmentTattoos, GdsActionEndEnum.Retrieve, toExchange.Ticket.PaxTatoo, true);
@@ -231,11 +231,11 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
             // error text contains one of the configured substrings. Then it removes the FM
             // elements carrying the TRY_TO_REMOVE_COMMISSION remark and issues once more; there is
             // no further retry.
-            if (!ret && exchFunction.NeedErrorProcessing && BrivoLio.Settings.AmadeusSettings.AmadeusResponsesTryToRemoveCommission.Any(x => exchFunction.ErrorDetail?.Contains(x) is true))
+            if (!ret && exchFunction.NeedErrorProcessing && BrivoLio.Settings.AmadeusSettings.AmadeusResponsesTryToRemoveCommission.Any(x => exchFunction.AnalyzedError?.ErrorMsg?.Contains(x) is true))
             {
                 PNR_ReplyDataElementsMasterDataElementsIndiv[]? fmToRemoveElements = LastReply?.dataElementsMaster?.dataElementsIndiv?.Where(x =>
                         string.Equals(x.elementManagementData.segmentName, "FM")
-                        && x.miscellaneousRemarks?.remarks?.Any(r => r.type == "RM" && string.Equals(r.freetext, TRY_TO_REMOVE_COMMISSION, StringComparison.Ordinal)) is true)
+                        && x.miscellaneousRemarks?.remarks?.type == "RM" && string.Equals(x.miscellaneousRemarks.remarks.freetext, TRY_TO_REMOVE_COMMISSION, StringComparison.Ordinal))
                     .ToArray();
 
                 if (fmToRemoveElements?.Any() is true)

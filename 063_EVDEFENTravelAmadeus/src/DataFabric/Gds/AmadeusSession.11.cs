@@ -18,7 +18,6 @@ using webservices.amadeus;
 using Serilog;
 using EVDEFEN.Guard.Base;
 using static EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function.Command_CrypticSegmentInfo;
-using webservices.amadeus.PNR_Cancel;
 using EVDEFEN.Travel.Telvonia;
 using static EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function.Command_CrypticVoluntaryRefundFunction;
 
@@ -48,8 +47,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds {
                 // while a request for YQ alone gives false. An empty or null TaxesToRefund also
                 // gives false.
                 Command_CrypticVoluntaryRefundFunction voluntaryRefundFunction =
-                   new Command_CrypticVoluntaryRefundFunction(this, toRefund, createDryRun: true,
-                           applyForTaxes: toRefund.TaxesToRefund is { Length: > 0 } && toRefund.Ticket.Taxes?.Count == toRefund.TaxesToRefund.Length
+                   new Command_CrypticVoluntaryRefundFunction(this, toRefund, onlyTaxes: true,
+                           allTaxes: toRefund.TaxesToRefund is { Length: > 0 } && toRefund.Ticket.Taxes?.Count == toRefund.TaxesToRefund.Length
                                && toRefund.TaxesToRefund.All(x => toRefund.Ticket.Taxes.Any(y => y.TaxCode == x.TaxCode))); //Full taxes refund
 
                 var rs = await voluntaryRefundFunction.RefundTicketAsync(context, ct)
@@ -113,8 +112,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds {
                 // Uses the same full-tax-refund test as OnRefundTicketTaxesAsync. Keep the two in
                 // step.
                 Command_CrypticVoluntaryRefundFunction voluntaryRefundFunction =
-                   new Command_CrypticVoluntaryRefundFunction(this, toRefund, createDryRun: false,
-                           applyForTaxes: toRefund.TaxesToRefund is { Length: > 0 } && toRefund.Ticket.Taxes?.Count == toRefund.TaxesToRefund.Length
+                   new Command_CrypticVoluntaryRefundFunction(this, toRefund, onlyTaxes: false,
+                           allTaxes: toRefund.TaxesToRefund is { Length: > 0 } && toRefund.Ticket.Taxes?.Count == toRefund.TaxesToRefund.Length
                                && toRefund.TaxesToRefund.All(x => toRefund.Ticket.Taxes.Any(y => y.TaxCode == x.TaxCode)) ); // Full taxes refund
 
                 var rs = await voluntaryRefundFunction.RefundTicketAsync(context, ct).ConfigureAwait(false);
@@ -227,7 +226,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds {
             CancellationToken ct)
         {
             Command_CrypticSegmentInfo sgFunction = new Command_CrypticSegmentInfo(this);
-            return sgFunction.ReadSegmentInfoAsync(context, segmentNumber, ct, markArrival: null);
+            return sgFunction.ReadSegmentInfoAsync(context, segmentNumber, ct);
         }
 
         /// <summary>
@@ -319,7 +318,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds {
                 ParseAndMergeRemarks(context, book, reply);
                 // Re-applies the merged remark list so the booking's remarks include the creation
                 // dates taken from history.
-                book.SetRemarks(book.AllRemarks);
+                book.SetRemarks(book.AllRemarks, book.AccountingRemarks);
             }
         }
 

@@ -132,7 +132,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         /// These members hide the base ones with the PNR_Reply6 type. Calls made through a
         /// base-class reference do not reach them.
         /// </summary>
-        public new PNR_Reply6 GetCachedBookResponse(DataContext context, string pnr)
+        public new PNR_Reply6 GetCachedBookResponse(DataContext context, string pnr = null)
         {
             return GdsSession.GetCachedBookResponse<PNR_Reply6>(context, pnr);
         }

@@ -105,7 +105,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     // Each offer item produces one entry per passenger reference. Infant
                     // travellers get their indicator appended, as "ref.indicator".
                     offer.OfferItems = offerXml.offerItems
-                        ?.SelectMany(oi => oi.paxReference ?? Enumerable.Empty<webservices.amadeus.TravellerReferenceInformationType1>(), (oi, pax) => new EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcOfferItem
+                        ?.SelectMany(oi => oi.paxReference ?? Enumerable.Empty<webservices.amadeus.TravellerReferenceInformationType>(), (oi, pax) => new EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcOfferItem
                         {
                             OfferItemID = oi.offerItemDetails?.offerItemId,
                             PaxType = pax.ptc.FirstOrDefault(),

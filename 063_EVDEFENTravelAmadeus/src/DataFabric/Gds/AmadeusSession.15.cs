@@ -276,7 +276,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             // A failed parse leaves the amount at 0, so unreadable amounts look like zero prices.
             decimal.TryParse(amount, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d);
             // The currency is always set to EUR, whatever the source amount was priced in.
-            return new MoneyValue { Amount = d, Currency = "EUR" };
+            return new MoneyValue(d, "EUR");
         }
         #endregion
         /// <summary>
@@ -296,7 +296,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             var func = new Function.Travel_OfferPriceFunction(this);
             // ConfigureAwait(false) lets the rest of the method run without returning to the
             // caller's synchronization context.
-            var offerPriceAnswer = await func.AmadeusOfferPriceAsync(context, shoppingResponseID, combiOffers, gdsPaxes, ct: ct, isUpsellOptimization: isUpsell).ConfigureAwait(false);
+            var offerPriceAnswer = await func.AmadeusOfferPriceAsync(context, shoppingResponseID, combiOffers, gdsPaxes, ct: ct, isUpsell: isUpsell).ConfigureAwait(false);
             // A null price answer becomes an exception that carries the last analyzed error
             // message, which may be empty when no error was recorded.
             if (offerPriceAnswer == null)

@@ -15,7 +15,7 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
     protected override Task<GdsSession.GdsFunctionResult> OnWriteRemarkAsync(DataContext context, GdsBooking book,
         string remarkText, GdsActionEndEnum actionEnd, CancellationToken ct)
     {
-        return OnWriteRemarkAsync(context, book, [GdsRemark.Basic(remarkText: remarkText)], actionEnd, ct);
+        return OnWriteRemarkAsync(context, book, [GdsRemark.Basic(null, null, remarkText)], actionEnd, ct);
     }
     
     protected override async Task<GdsSession.GdsFunctionResult> OnWriteRemarkAsync(DataContext context, GdsBooking book, GdsRemark[] remarks, GdsActionEndEnum actionEnd, CancellationToken ct)
@@ -57,7 +57,7 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
             var processResult = await ReplyProcessor.ProcessBookReplyAsync(book, this, IsStatefull, reply, context, BookingChangedParts, ct).ConfigureAwait(false);
             if (processResult.FilledObject != null)
             {
-                await processResult.FilledObject.SaveAsync(context, saveFull: true, ct).ConfigureAwait(false);
+                await processResult.FilledObject.SaveAsync(context, false, ct).ConfigureAwait(false);
             }
 
             SetCachedBookResponse(context, book.PNR, reply);
@@ -72,7 +72,7 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
                 
                 if (processResult.FilledObject != null)
                 {
-                    await processResult.FilledObject.SaveAsync(context, saveFull: true, ct).ConfigureAwait(false);
+                    await processResult.FilledObject.SaveAsync(context, false, ct).ConfigureAwait(false);
                 }
                 
                 SetCachedBookResponse(context, book.PNR, functionTkOk.Reply);
@@ -110,7 +110,7 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
         if (IsAAAFull && MySessionData?.SessionHeader?.SecurityToken is not null)
             reply = await retrieveFunction.ReReadAsync(context, ct).ConfigureAwait(false);
 
-        reply ??= await GetBookByPnrAsync(context, book.PNR, ct, forceReload: false).ConfigureAwait(false);
+        reply ??= await GetBookByPnrAsync(context, book.PNR, ct).ConfigureAwait(false);
         return reply;
     }
 
@@ -218,13 +218,13 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
         GdsSession.WriteSsrData[] ssrData, GdsActionEndEnum actionEnd, CancellationToken ct)
     {
         var ssrs = ssrData.Select(x => new GdsSsr(
-                text: null,
-                lineNumber: 0,
-                carrierCode: x.CarrierCode,
-                ssrCode: x.SsrType,
+                tattoo: null,
+                line: 0,
+                company: x.CarrierCode,
+                ssrTypeCode: x.SsrType,
                 status: null,
-                messageText: new[] {x.SsrText},
-                references: x.References
+                text: new[] {x.SsrText},
+                references: x.References, quantity: null
             ))
             .ToArray();
 
@@ -268,16 +268,16 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
         // reference is added only when paxIndex has non-blank text.
         var ssr = new GdsSsr
                 (
-                    text: null,
-                    lineNumber: 0,
-                    carrierCode: carrierCode ?? "YY",
-                    ssrCode: ssrType,
+                    tattoo: null,
+                    line: 0,
+                    company: carrierCode ?? "YY",
+                    ssrTypeCode: ssrType,
                     status: "HK",
-                    messageText: new[] { ssrText.ToUpperInvariant() },
+                    text: new[] { ssrText.ToUpperInvariant() },
                     references: string.IsNullOrWhiteSpace(paxIndex)
                         ? null
                         : [new GdsReference(GdsReferenceTypeEnum.PaxNo, paxIndex)],
-                    persons: "1"
+                    quantity: "1"
                 )
                 ;
         
@@ -326,13 +326,13 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
         {
             ssrs = new []{new GdsSsr
                 (
-                    text: null,
-                    lineNumber: 0,
-                    carrierCode: carrierCode,
-                    ssrCode: ssrType.ToString(),
+                    tattoo: null,
+                    line: 0,
+                    company: carrierCode,
+                    ssrTypeCode: ssrType.ToString(),
                     status: ssrType == AddSsrTypeEnum.SEAT ? "HK" : null,
-                    messageText: new[] { ssrText },
-                    references: null
+                    text: new[] { ssrText },
+                    references: null, quantity: null
                 )};
         }
         else
@@ -345,13 +345,13 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
             ssrs = segments
                 .Select(x=>new GdsSsr
                 (
-                    text: null,
-                    lineNumber: 0,
-                    carrierCode: carrierCode,
-                    ssrCode: ssrType.ToString(),
+                    tattoo: null,
+                    line: 0,
+                    company: carrierCode,
+                    ssrTypeCode: ssrType.ToString(),
                     status: ssrType == AddSsrTypeEnum.SEAT ? "HK" : null,
-                    messageText: new[] { ssrText },
-                    references: new[] { new GdsReference(GdsReferenceTypeEnum.SegmentOrder, x)}
+                    text: new[] { ssrText },
+                    references: new[] { new GdsReference(GdsReferenceTypeEnum.SegmentOrder, x)}, quantity: null
                 ))
                 .ToArray();
         }
@@ -398,7 +398,7 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
     private async Task<bool> ClearOldFopAsync(DataContext context, CancellationToken ct)
     {
         var cachedReply = await GetCachedOrLoadBookResponseAsync(context, CurrentPNR, ct,
-            forceReload: false
+            readBookParts: GdsBookingPartEnum.All
         );
         
         if (cachedReply is null) return false;
@@ -425,7 +425,7 @@ public partial class AmadeusSession: GdsSessionOptimization, IGdsSessionCaching<
         ToTicketDescriptor[] toRemoveCommission, CancellationToken ct, bool doCommitRetrieve = false)
     {
         var cachedReply = await GetCachedOrLoadBookResponseAsync(context, CurrentPNR, ct,
-            forceReload: false
+            readBookParts: GdsBookingPartEnum.All
         );
         
         if (cachedReply is null) return false;

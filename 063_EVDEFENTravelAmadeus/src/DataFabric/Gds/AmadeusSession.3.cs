@@ -300,7 +300,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
                     // Earlier TSTs must be deleted before the new one is created. A failed delete
                     // skips creation for this pricing.
-                    bool tstDeleted = await DeleteTstsAsync(context, book, toPrice, ct: ct)
+                    bool tstDeleted = await DeleteTstsAsync(context, book, toPrice, null, ct)
                         .ConfigureAwait(false);
 
                     if (!tstDeleted)

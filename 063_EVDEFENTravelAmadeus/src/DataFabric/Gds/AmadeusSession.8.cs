@@ -388,7 +388,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         {
             // The booking is committed and reread first, and the receipt is not sent if that
             // fails.
-            var commitResult = await CommitAndRereadAsync(context, book, GdsBookingPartEnum.None, ct).ConfigureAwait(false);
+            var commitResult = await CommitAndRereadAsync(context, book, ct).ConfigureAwait(false);
             if (!commitResult.OK)
                 return false;
 

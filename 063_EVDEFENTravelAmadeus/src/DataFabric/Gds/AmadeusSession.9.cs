@@ -20,7 +20,6 @@ using System.CodeDom.Compiler;
 using Newtonsoft.Json;
 using webservices.amadeus;
 using System.Globalization;
-using static BelbeRix.StringOperations;
 using EVDEFEN.Travel.Helpers;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
@@ -365,7 +364,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     // The office id equals the returned OID ignoring case, so it has at least as
                     // many characters as that OID. The first three characters become the profile's
                     // office id; ABC12345 gives ABC.
-                    return new GdsOfficeProfileResult(true, officeId: officeId[..3], officeName: info.OfficeName, iataCode: info.Iata, amsid: info.AMID);
+                    return new GdsOfficeProfileResult(true, null, HomeCityCode: officeId[..3], OfficeName: info.OfficeName, IataCode: info.Iata, Amid: info.AMID);
                 }
                 else
                 {
@@ -397,7 +396,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         /// <summary>
         /// Get the FA history of the specified <paramref name="pnr"/>.
         /// </summary>
-        public static FaHistoryInfo GetCachedFaHistory(DataContext context, string pnr)
+        public static FaHistoryInfo GetCachedFaHistory(DataContext context, string pnr = null)
         {
             if (string.IsNullOrEmpty(pnr))
             {

@@ -162,7 +162,7 @@ public partial class AmadeusSession
 
                         History.HistoryItemFindBetterValueNoBetter.Record(context, this, pricing.PCC,
                             conditions.CurrentTotal, possiblePqTotal, conditions.CurrentTotalMarkup,
-                            conditions.PercentThreshold, conditions.AbsoluteThreshold);
+                            conditions.PercentThreshold, conditions.AbsoluteThreshold, null);
                         return FindBetterValueReturn.NoBetter(
                             rebookSuggestions: GetOutcastRebookSuggestions(
                                 possibleSegmentRebooks));
@@ -209,7 +209,7 @@ public partial class AmadeusSession
             if (split != null)
             {
                 History.HistoryItemFindBetterValueNeedToSplit.Record(context, this, pricing.PCC,
-                    segmentRebooks: possibleSegmentRebooks, split: split);
+                    profit: null, rebookedSegments: possibleSegmentRebooks, split: split);
                 if (split.IsPossible && conditions.ConsiderSplit)
                 {
                     // The last known price-store office passed on is the first non-blank office
@@ -233,7 +233,7 @@ public partial class AmadeusSession
             if (rebookResult == null)
             {
                 History.HistoryItemFindBetterValueErrorCannotRebook.Record(context, this, pricing.PCC,
-                    LastCommandError);
+                    LastCommandError, null);
                 return FindBetterValueReturn.NoBetter(
                     rebookSuggestions: GetOutcastRebookSuggestions(
                         possibleSegmentRebooks));
@@ -396,7 +396,7 @@ public partial class AmadeusSession
                     {
                         History.HistoryItemFindBetterValueNoBetter.Record(ctx, secondAmadeus, pqPcc,
                             conditions.CurrentTotal, repricingDifference, conditions.CurrentTotalMarkup,
-                            conditions.PercentThreshold, conditions.AbsoluteThreshold);
+                            conditions.PercentThreshold, conditions.AbsoluteThreshold, null);
                         continue;
                     }
 

@@ -81,11 +81,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 		{
 			if (totalAmount is null)
 				return null;
-			return new MoneyValue()
-			{
-				Amount = totalAmount.Value,
-				Currency = totalAmount.CurCode
-			};
+			return new MoneyValue(totalAmount.Value, totalAmount.CurCode);
 		}
 
 		public async Task<NdcAirShoppingResult> FareMasterPricerTravelBoardSearch(DataContext context,

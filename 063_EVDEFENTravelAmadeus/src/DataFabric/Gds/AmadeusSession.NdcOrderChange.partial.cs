@@ -146,7 +146,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
 			// All entries go into one combined offer sent with the shopping response ID from the
 			// earlier search.
-			var combiOffer = (OfferID: offerId, OfferOwner: offerOwner, OfferItemPaxes: offerItemPaxes.ToArray());
+			var combiOffer = (OfferID: offerId, OfferOwner: offerOwner, OfferItemPaxes: offerItemPaxes.Select(x => new OfferItemPaxes { OfferItemID = x.OfferItemID, PaxRefs = x.PaxRefs }).ToArray());
 
 			Travel_OrderCreateFunction func = new(this);
 			webservices.amadeus.AMA_TravelOrderViewRS? reply = await func.AmadeusOrderCreateAsync(context, responseId, [combiOffer], gdsPaxes, ct, false, cardId).ConfigureAwait(false);
@@ -187,7 +187,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 				OrderID = bookingResultId,
 				OrderItemIDs = orderItems,
 				OwnerCode = ownerCode,
-				PaymentMethod = gdsPaymentInfo.PaymentType == "CC" ? PaymentMethodType.CreditCard : PaymentMethodType.Cash,
+				PaymentMethod = gdsPaymentInfo.PaymentType == "CC" ? Function.PaymentMethodType.CreditCard : Function.PaymentMethodType.Cash,
 				CreditCard = gdsPaymentInfo.PaymentType == "CC" ? new CreditCardInfo()
 				{
 					CardNumber = gdsPaymentInfo.CardNumber,
@@ -254,7 +254,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 			// session's GDS code.
 			var req = new RetrieveOrderRequest
 			{
-				OwnerCode = GdsCode,
+				OwnerCode = GDSType.ToCode(),
 				Pnr = pnr ?? "",
 				OrderID = orderId ?? "",
 			};

@@ -168,7 +168,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     if (rebReply == null)
                     {
                         EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueErrorCannotRebook
-                            .Record(context, this, pricing.PCC, LastCommandError);
+                            .Record(context, this, pricing.PCC, LastCommandError, null);
                         return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segRebooks));
                     }
                     var flipRebReply = ProcessRebookReply(rebReply, segRebooks);
@@ -203,7 +203,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 }
 
                 // Re-price with actual booking classes for discount codes
-                var pricingFunction = new Fare_PricePNRWithBookingClassFunction(this, book, pricing, segRebooks, null, diffCurrency, leavePqs: true);
+                var pricingFunction = new Fare_PricePNRWithBookingClassFunction(this, book, pricing, segRebooks, null, diffCurrency);
                 var pricedPqs = prices;
                 var place = await GetCurrentPlaceAsync(context, ct);
                 if (diffCurrency)
@@ -219,7 +219,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         || reply1?.fareList == null)
                     {
                         EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueNoPrices
-                            .Record(context, this, pricing.PCC, LastCommandError);
+                            .Record(context, this, pricing.PCC, LastCommandError, null);
                         return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segRebooks));
                     }
                     List<GdsEvaluation> pqs = new List<GdsEvaluation>();
@@ -327,7 +327,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 if (!await DeleteTstsAsync(context, book, pricing, segRebooks, ct).ConfigureAwait(false))
                 {
                     EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueErrorCannotRemoveStoredFare
-                        .Record(context, this, pricing.PCC, LastCommandError);
+                        .Record(context, this, pricing.PCC, LastCommandError, null);
                     return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segRebooks));
                 }
 
@@ -343,7 +343,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         || reply?.fareList == null)
                     {
                         EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueNoPrices
-                            .Record(context, this, pricing.PCC, LastCommandError);
+                            .Record(context, this, pricing.PCC, LastCommandError, null);
                         return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segRebooks));
                     }
                     List<GdsEvaluation> pqs = new List<GdsEvaluation>();
@@ -392,7 +392,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     // An infant with a zero total still needs its own form of payment entry when
                     // the payment is written again.
                     bool addInfantFop = pricedPqs.Any(p => p.PaxType == "INF" && p.Total.IsZero);
-                    if (!await WriteFopAsync(context, tattoos, pricing.FOP, pricing.Card, ct: ct, addInfantFop: addInfantFop).ConfigureAwait(false))
+                    if (!await WriteFopAsync(context, tattoos, pricing.FOP, pricing.Card, null, hasFreeInfant: addInfantFop, ct: ct).ConfigureAwait(false))
                     {
                         EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueErrorCannotRestoreFop
                             .Record(context, this, pricing.PCC, pricing.Card?.ToString() ?? pricing.FOP, LastCommandError);
@@ -453,7 +453,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
                         pq.AlternativeTotal = pqModel.Total;
                         await pq.SaveAsync(context, pq.EditMode, ct).ConfigureAwait(false);
-                        _logger.Debug("Update PQ with alternative total:\n{Pq}", pq.Display(GdsPQ.DisplayFlags.IataReference | GdsPQ.DisplayFlags.FromTotal | GdsPQ.DisplayFlags.ToTotal | GdsPQ.DisplayFlags.AlternativeCurrencyTotal, br: " "));
+                        _logger.Debug("Update PQ with alternative total:\n{Pq}", pq.Display(GdsPQ.DisplayFlags.IataReference | GdsPQ.DisplayFlags.FromTotal | GdsPQ.DisplayFlags.ToTotal | GdsPQ.DisplayFlags.AlternativeCurrencyTotal, inlineSeparator: " "));
                     }
                 }
 

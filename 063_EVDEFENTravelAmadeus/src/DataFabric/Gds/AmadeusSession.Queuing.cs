@@ -111,7 +111,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
 					foreach (var date in dateRanges)
 					{
-						if (drNo > 0 && date?.Number != drNo)
+						if (drNo > 0 && date?.Name != drNo.ToString())
 							continue;
 
 						// For the null placeholder range the comparison yields false, so it is not

@@ -616,7 +616,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 		/// </summary>
 		public static readonly string[] OkSegmentStatuses = [AmadeusOptions.CONFIRMED, AmadeusOptions.WAITING];
 
-		protected override async Task<(bool? res, string error)> OnNoBrokenConnectionsAsync(DataContext context, GdsBooking book, GdsFlightSegment[] segments, CancellationToken ct)
+		protected override async Task<(bool?, string)> OnNoBrokenConnectionsAsync(DataContext context, GdsBooking book, GdsFlightSegment[] segments, CancellationToken ct)
 		{
 			var func = new CommandCrypticDmiFunction(this);
 			// Segment numbers are sorted and deduplicated. Null segments give a null array, which

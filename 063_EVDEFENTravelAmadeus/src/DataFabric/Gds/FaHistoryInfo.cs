@@ -156,11 +156,9 @@ public partial class FaHistoryInfo
     }
 
     [GeneratedRegex(@"FA (?<ticketNo>\d{3}-\d{10})(-\d{2})?/(?<tkttype>[A-Z]{2})(?<carrier>\w\w)/[^/]+/(?<issuedate>\d\d(?:JAN|FEB|MAR|APR|MAY|JUN|JUL|AUG|SEP|OCT|NOV|DEC)\d\d)")]
-    [GeneratedCode("System.Text.RegularExpressions.Generator", "8.0.14.16921")]
     private static partial Regex FaRegex();
 
     [GeneratedRegex(@"FHE (?<ticketNo>\d{3}-\d{10})")]
-    [GeneratedCode("System.Text.RegularExpressions.Generator", "8.0.14.16921")]
     private static partial Regex FheRegex();
 
     public class DocInfo(string number, string? docType)

@@ -172,7 +172,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 		{
 			if (paymentInfo == null || ticket == null)
 				return;
-			_ = ParsePaymentStatus(paymentInfo.PaymentStatusCode);
+			_ = ParsePaymentStatus(paymentInfo.PaymentStatusCode.ToString());
 
 			// TypeCode present: use directly
 			if (paymentInfo.TypeCode != null)
@@ -318,7 +318,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 				if (fareComponent == null)
 					continue;
 
-				var segmentRefs = (fareComponent.SegmentRefs ?? Array.Empty<FareComponentTypeSegmentRefs10>())
+				var segmentRefs = (fareComponent.SegmentRefs ?? Array.Empty<FareComponentTypeSegmentRefs>())
 				                  .Select(x => x?.Value)
 				                  .Where(x => !string.IsNullOrWhiteSpace(x))
 				                  .ToArray() ?? Array.Empty<string>();
@@ -763,7 +763,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 						for (int i = 0; i < definitionAssociation.Items.Length; i++)
 						{
 							if (definitionAssociation.ItemsElementName[i] !=
-							    ItemsChoiceType3.BaggageAllowanceRefID)
+							    ItemsChoiceType107.BaggageAllowanceRefID)
 								continue;
 
 							if (definitionAssociation.Items[i] is not string baggageAllowanceId ||

@@ -259,7 +259,7 @@ public partial class ReplyProcessor
         if (ssr.serviceRequest?.ssr == null || ssr.serviceRequest.ssr.type != "DOCS")
             return;
 
-        GdsPersonInfo? info = GdsSession.ParseDocsSsr(ssr.serviceRequest.ssr.freeText);
+        GdsPersonInfo? info = GdsSession.ParseDocsSsr(string.Concat(ssr.serviceRequest.ssr.freeText ?? []));
         if (info == null)
             return;
 

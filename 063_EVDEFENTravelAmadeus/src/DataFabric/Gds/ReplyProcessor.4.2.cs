@@ -331,7 +331,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         var ssr = new GdsSsr(el.elementManagementData.reference.number, int.Parse(el.elementManagementData.lineNumber), el.serviceRequest.ssr.companyId,
                             el.serviceRequest.ssr.type, el.serviceRequest.ssr.status,
                             new[]{text},
-                            refs.ToArray(), el.serviceRequest.ssr.quantity, UnitTestHelpers.UtcNow);
+                            refs.ToArray(), el.serviceRequest.ssr.quantity.ToString(System.Globalization.CultureInfo.InvariantCulture), UnitTestHelpers.UtcNow);
                         ssrs.Add(ssr);
                     }
                 }
@@ -355,7 +355,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     var ssr = new GdsSsr(el.elementManagementData.reference.number, int.Parse(el.elementManagementData.lineNumber), el.serviceRequest?.ssr?.companyId,
                         el.serviceRequest?.ssr?.type, el.serviceRequest?.ssr?.status,
                         text,
-                        refs.ToArray(), el.serviceRequest?.ssr?.quantity, UnitTestHelpers.UtcNow);
+                        refs.ToArray(), el.serviceRequest?.ssr?.quantity.ToString(System.Globalization.CultureInfo.InvariantCulture), UnitTestHelpers.UtcNow);
                     ssrs.Add(ssr);
                 }
             }

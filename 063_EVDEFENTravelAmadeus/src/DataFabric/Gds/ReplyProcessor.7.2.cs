@@ -29,14 +29,14 @@ public partial class ReplyProcessor
             if ((parentItineraryHistoryReply == null && disableRealGdsAccess == false))
             {
                 #pragma warning disable U2U1051
-                await using var lDc = new DataContext(context, includeDeleted: false, includeAll: false);
+                await using var lDc = new DataContext(context);
                 #pragma warning restore U2U1051
                 lDc.BackendHints = BackendHintEnum.DatabaseContainer_Id0 | BackendHintEnum.TableAmadeusHistory | BackendHintEnum.TableAmadeusFlightStatus | BackendHintEnum.TableAmadeusHotelStatus;
 
-                var lExistingParentBook = ObjectFabric.GetObject<GdsBooking>(GdsBooking.EncodeId(book.SplitFromPnr), lDc);
+                var lExistingParentBook = ObjectFabric.GetObject<GdsBooking>(GdsBooking.EncodeId(book.SplitFromPnr, null, GdsEnum.Amadeus, null), lDc);
                 // The GDS restriction is set after the parent lookup, so it applies to the session
                 // and history calls that follow.
-                lDc.SetGdsRestriction(GdsEnum.Amadeus, context.GetGdsPcc(book.Id) ?? book.OpenPcc, forceSet: true);
+                lDc.SetGdsRestriction(GdsEnum.Amadeus, context.GetGdsPcc(book.Id) ?? book.OpenPcc);
                 if (lExistingParentBook?.ItineraryHistory is null)
                 {
                     lSerilogLogger.Debug("Trying to get history for PNR {ParentPnr} (parent of {Pnr})", book.SplitFromPnr, book.PNR);

@@ -97,7 +97,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
              session.LastCommandError.IndexOf("NO MATCH FOR RECORD LOCATOR", StringComparison.Ordinal) >= 0))
         {
           logger3.Debug("Purge booking. LastCommandError={LastCommandError}", session.LastCommandError);
-          book.SetPurgeDate(UnitTestHelpers.UtcNow, autoSave: true);
+          book.SetPurgeDate(UnitTestHelpers.UtcNow, true);
           await book.SaveAsync(context, book.EditMode, ct).ConfigureAwait(false);
           await book.SetSyncResultAsync(context, SyncStateEnum.BookNotFound,
             session.LastAnalyzedError?.ErrorMsg, ct).ConfigureAwait(false);
@@ -159,7 +159,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         context["GdsNdcOrderResponse"] = (object)orderReply;
         if (!(context["GdsNdcOrderResponse"] is AMA_TravelOrderViewRS))
           context["GdsNdcOrderResponse"] =
-            (object)(await session.NdcRetrieveOrderAsync(context, book.PNR, ct: ct).ConfigureAwait(false));
+            (object)(await session.NdcRetrieveOrderAsync(context, book.PNR, null, ct).ConfigureAwait(false));
         AMA_TravelOrderViewRS orderView =
           context["GdsNdcOrderResponse"] as AMA_TravelOrderViewRS;
         ResponseType3 orderResponse = orderView?.Items != null
@@ -197,7 +197,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         if (!((PersistentObject)book).IsPurged(context))
         {
           logger3.Debug("{Msg}", orderId);
-          book.SetPurgeDate(UnitTestHelpers.UtcNow, autoSave: true);
+          book.SetPurgeDate(UnitTestHelpers.UtcNow, true);
           await book.SetSyncResultAsync(context,
             SyncStateEnum.BookFirstConflictError2, orderId, ct).ConfigureAwait(false);
           await book.SaveAsync(context, book.EditMode, ct).ConfigureAwait(false);

@@ -31,8 +31,8 @@ public partial class ReplyProcessor
     /// readParts decides which parts are rebuilt. Manual commissions found in the reply are
     /// appended to the caller's list.
     /// </summary>
-    private static async Task<bool> SetPnrReply(DataContext context, GdsBooking book, PNR_Reply reply, GdsSession session,
-        GdsBookingPartEnum readParts, List<GdsCommission> commissions, CancellationToken ct)
+    private static async Task<bool> SetPnrReply(DataContext context, GdsBooking book, PNR_Reply6 reply, AmadeusSession session,
+        GdsBookingPartEnum readParts, List<BookCommission> commissions, CancellationToken ct)
     {
         ILogger? logger = Log.ForContext("SourceContext", "1A:SetPnrReply");
         // The answer time is stamped before the header check, so even a reply rejected for having

@@ -471,8 +471,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             {
                 commissions.Add(new BookCommission(commissionRaw));
             }
-            else if (context.LogError)
-                context.LogData.Error.ErrorFormat("{0}:{1}:{2}", source, nameof(commissionRaw), commissionRaw);
+            else
+                Serilog.Log.Error("{Source}:{Name}:{Value}", source, nameof(commissionRaw), commissionRaw);
         }
 
         public static async System.Threading.Tasks.Task UpdateSegmentsAsync(
@@ -668,7 +668,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         {
                             if (!p.Status.GetUsedPQs().Contains(p.Status)) return false;
                             int pqNum = int.Parse(p.Tattoo);
-                            return numbers.Any(x => x == pqNum);
+                            return numbers.Any(x => x.InRange(pqNum));
                         });
                         if (pq != null)
                             tkt.ApplyParsedCommand(null, pq);

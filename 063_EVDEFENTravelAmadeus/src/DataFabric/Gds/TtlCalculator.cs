@@ -46,7 +46,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             var logger = Log.ForContext("SourceContext", "1A:CalculateTtl");
             logger.Debug("ADTK phrases:\r\n{Phrases}", string.Join("\r\n", phrases));
 
-            var newResult = await TtlCalculations.ParseTtlTextsAsync(context, phrases, TtlContextEnum.OwnFormOfPayment, bookDate, departureCode, actualDepartureDate, false, ct, null, ignoreTimeZone: false).ConfigureAwait(false);
+            var newResult = await TtlCalculations.ParseTtlTextsAsync(context, phrases, TtlContextEnum.OwnFormOfPayment, bookDate, departureCode, actualDepartureDate, false, ct, null).ConfigureAwait(false);
             logger.Debug("ADTK date: {Date}", newResult.FoundTtl);
 
             if (newResult.FoundTtl.HasValue)
@@ -70,7 +70,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
             // The current best result is passed in so the parser sees what the ADTK phase
             // produced.
-            newResult = await TtlCalculations.ParseTtlTextsAsync(context, phrases, TtlContextEnum.OtherServiceInfo, bookDate, departureCode, actualDepartureDate, true, ct, result, ignoreTimeZone: false).ConfigureAwait(false);
+            newResult = await TtlCalculations.ParseTtlTextsAsync(context, phrases, TtlContextEnum.OtherServiceInfo, bookDate, departureCode, actualDepartureDate, true, ct, result).ConfigureAwait(false);
             logger.Debug("OTHS date: {Date}", newResult.FoundTtl);
 
             if (newResult.FoundTtl.HasValue)
@@ -155,7 +155,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 phrases = elements.Select(ind => ind.miscellaneousRemarks.remarks.freetext).Where(t => ExcludeRemarkTtlTexts.All(x => t.IndexOf(x, StringComparison.Ordinal)==-1)).ToList();
                 logger.Debug("Remarks phrases:\r\n{Phrases}", string.Join("\r\n", phrases));
 
-                newResult = await TtlCalculations.ParseTtlTextsAsync(context, phrases, TtlContextEnum.Remarks, bookDate, departureCode, actualDepartureDate, true, ct, result, ignoreTimeZone: false).ConfigureAwait(false);
+                newResult = await TtlCalculations.ParseTtlTextsAsync(context, phrases, TtlContextEnum.Remarks, bookDate, departureCode, actualDepartureDate, true, ct, result).ConfigureAwait(false);
                 logger.Debug("Remark date: {Date}", newResult.FoundTtl);
 
                 if (newResult.FoundTtl.HasValue)

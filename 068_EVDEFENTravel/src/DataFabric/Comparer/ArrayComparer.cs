@@ -16,4 +16,13 @@ public partial class ArrayComparer<T> : IEqualityComparer<T[]>
         if (x.Length != y.Length) return false;
         return x.SequenceEqual(y);
     }
+
+    public int GetHashCode(T[] obj)
+    {
+        // Equal arrays (same elements in the same order) give the same hash; null gives 0.
+        if (obj == null) return 0;
+        var hash = new System.HashCode();
+        foreach (var item in obj) hash.Add(item);
+        return hash.ToHashCode();
+    }
 }

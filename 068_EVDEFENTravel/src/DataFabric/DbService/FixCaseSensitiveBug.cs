@@ -32,7 +32,7 @@ public class FixCaseSensitiveBug : ControlScriptBase
 	public override bool Disabled => true;
 
 
-	protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+	protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
 	{
 		var logger = Log.ForContext<FixCaseSensitiveBug>();
 		// Emails are processed before cost-change facts. Each call returns every selected row, and
@@ -58,6 +58,7 @@ public class FixCaseSensitiveBug : ControlScriptBase
 			if (context != null)
 				await context.DisposeAsync();
 		}
+		return null;
 	}
 
 	/// <summary>

@@ -31,7 +31,7 @@ public class ProfitCorrection8929Void : ControlScriptBase
 	public override bool Disabled => true;
 
 
-	protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+	protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
 	{
 		var logger = Log.ForContext<ProfitCorrection8929Void>();
 		logger.Debug("Collect data to check and repair");
@@ -192,5 +192,6 @@ public class ProfitCorrection8929Void : ControlScriptBase
 			if (me != null)
 				await me.DisposeAsync();
 		}
+		return null;
 	}
 }

@@ -34,7 +34,7 @@ public class ProfitCorrection8929Void2 : ControlScriptBase
     /// </summary>
     public override bool Disabled => true;
 
-    protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+    protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
     {
         ILogger logger = Log.ForContext<ProfitCorrection8929Void2>();
 
@@ -139,5 +139,6 @@ public class ProfitCorrection8929Void2 : ControlScriptBase
         logger.Warning("Checked {Checked} facts\nCorrected {Count} with total corrected profits:\n\t{Totals}", factsToCheck.Count, correctedCounter, string.Join("\n\t", correctedProfits.Select(x => x.Value.ToMoneyString(MoneyStyles.ShortMoneyWithCurrency, 0))));
         await using DataContext dc = new();
         DebugEmail.SendEmail(dc, nameof(ProfitCorrection8929Void2), $"Checked {factsToCheck.Count} facts\nCorrected {correctedCounter} with total corrected profits:\n\t{string.Join("\n\t", correctedProfits.Select(x => x.Value.ToMoneyString(MoneyStyles.ShortMoneyWithCurrency, 0)))}\n\nCorrected PNRs:\n{string.Join("\n", stat)}");
+        return null;
     }
 }

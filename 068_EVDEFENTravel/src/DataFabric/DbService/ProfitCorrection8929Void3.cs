@@ -29,7 +29,7 @@ public class ProfitCorrection8929Void3 : ControlScriptBase
 
     public override bool Disabled => true;
 
-    protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+    protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
     {
         ILogger logger = Log.ForContext<ProfitCorrection8929Void3>();
 
@@ -117,5 +117,6 @@ public class ProfitCorrection8929Void3 : ControlScriptBase
         logger.Warning("Checked {Checked} facts\nCorrected {Count} with total corrected profits:\n\t{Totals}", factsToCheck.Count, correctedCounter, string.Join("\n\t", correctedProfits.Select(x => x.Value.ToMoneyString(MoneyStyles.ShortMoneyWithCurrency, 0))));
         await using DataContext dc = new();
         DebugEmail.SendEmail(dc, nameof(ProfitCorrection8929Void3), $"Checked {factsToCheck.Count} facts\nCorrected {correctedCounter} with total corrected profits:\n\t{string.Join("\n\t", correctedProfits.Select(x => x.Value.ToMoneyString(MoneyStyles.ShortMoneyWithCurrency, 0)))}\n\nCorrected PNRs:\n{string.Join("\n", stat)}");
+        return null;
     }
 }

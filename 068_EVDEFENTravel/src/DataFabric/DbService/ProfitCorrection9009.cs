@@ -19,7 +19,7 @@ public class ProfitCorrection9009 : ControlScriptBase
     public override int Order => 30;
     public override bool Disabled => true;
 
-    protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval,
+    protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval,
         CancellationToken ct)
     {
         var logger = Log.ForContext<ProfitCorrection9009>();
@@ -94,7 +94,7 @@ where changed > '2023-10-24 09:50' and changed < '2023-10-25 10:00';"))
                         x.ChangeType == BookingCostsChangeTypeEnum.RebookBeforeVoid && x.Increase == 0 &&
                         x.Changed > virtualRebook.Changed);
                     if (rebookBeforeVoid == null) continue;
-                    var bookId = schemeInstance.MainItemFullId.ParseFullId(out _, out _);
+                    var bookId = ObjectFabric.ParseFullId(schemeInstance.MainItemFullId, out _, out _);
                     GdsBooking.DecodeId(bookId, out _, out _, out var gds, out _);
                     var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, gds, virtualRebook.PricingPcc,
                         ct: ct);
@@ -301,6 +301,7 @@ where changed > '2023-10-24 09:50' and changed < '2023-10-25 10:00';"))
         DebugEmail.SendEmail(context1, "ProfitCorrection9009", $"Checked {checkData.Count} facts\nCorrected {count}." +
             $"\nCorrected PNRs:\n{string.Join("\n", stat)}", null, 1, "logger@mail.example", string.Empty,
             string.Empty);
+        return null;
     }
 
     /// <summary>

@@ -41,7 +41,7 @@ public class ProfitCorrection9009A: ControlScriptBase
 	public override int Order => 31;
 	public override bool Disabled => true;
 
-	protected override async Task OnCustomScriptExecuteAsync(System.Data.Common.DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+	protected override async Task<int?> OnCustomScriptExecuteAsync(System.Data.Common.DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
 	{
 		var logger = Serilog.Log.ForContext<ProfitCorrection9009A>();
 		var checkData = new List<CheckData>();
@@ -248,5 +248,6 @@ where changed > '2023-10-01' and changed < '2023-10-30';"))
 			// already disposed by now.
 			DebugEmail.SendEmail(context, nameof(ProfitCorrection9009A), $"Checked {checkData.Count} facts\nCorrected {count}.\nCorrected PNRs:\n{string.Join("\n", stat.ToArray())}");
 		}
+		return null;
 	}
 }

@@ -46,7 +46,7 @@ public class ProfitCorrection9169: ControlScriptBase
 	public override int Order => 31;
 	public override bool Disabled => true;
 
-	protected override async Task OnCustomScriptExecuteAsync(System.Data.Common.DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+	protected override async Task<int?> OnCustomScriptExecuteAsync(System.Data.Common.DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
 	{
 		var logger = Serilog.Log.ForContext<ProfitCorrection9169>();
 		var checkData = new List<CheckData>();
@@ -203,5 +203,6 @@ WHERE cf.increase=0 and cf.changetype='PricingBeforeVoid' and cf.changed>='2023-
 		{
 			DebugEmail.SendEmail(context, nameof(ProfitCorrection9169), $"Checked {checkData.Count} facts\nCorrected {count}.\nCorrected PNRs:\n{string.Join("\n", stat.ToArray())}");
 		}
+		return null;
 	}
 }

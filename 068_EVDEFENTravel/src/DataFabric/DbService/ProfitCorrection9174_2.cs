@@ -25,12 +25,12 @@ public class ProfitCorrection9174_2 : ControlScriptBase
 
     public override bool Disabled => true;
 
-    protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval,
+    protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval,
         CancellationToken ct)
     {
         if (DateTime.UtcNow.Year > 2023)
         {
-            return; //Do not execute after 2023
+            return null; //Do not execute after 2023
         }
 
         var l = Log.ForContext<ProfitCorrection9174_2>();
@@ -224,7 +224,7 @@ public class ProfitCorrection9174_2 : ControlScriptBase
         await using var logContext = new DataContext();
         EVDEFEN.Mail.System.DebugEmail.SendEmail(logContext, nameof(ProfitCorrection9174_2),
             $"Checked {changedHistoryEvents.Count} facts\nCorrected {correctionCount}.\nCorrected PNRs:\n{String.Join("\n", correctedIds)}");
-        return;
+        return null;
     }
 
 

@@ -27,11 +27,11 @@ public class ProfitCorrection9174_3 : ControlScriptBase
 
 	public override bool Disabled => true;
 
-	protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+	protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
 	{
 		// Guard that turns the run into a no-op once the calendar year passes 2023.
 		if (DateTime.UtcNow.Year > 2023)
-			return;
+			return null;
 
 		var logger = Log.ForContext<ProfitCorrection9174_3>();
 
@@ -148,5 +148,6 @@ public class ProfitCorrection9174_3 : ControlScriptBase
 		logger.Warning("Checked {Checked} facts\nCorrected {Count}", allFacts.Count, count);
 		await using var reportContext = new DataContext();
 		DebugEmail.SendEmail(reportContext, nameof(ProfitCorrection9174_3), $"Checked {allFacts.Count} facts\nCorrected {count}.\nCorrected PNRs:\n{String.Join("\n", stat)}");
+		return null;
 	}
 }

@@ -27,7 +27,7 @@ public class ProfitCorrection9192 : ControlScriptBase
 
 	public override bool Disabled => true;
 
-	protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+	protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
 	{
 		var logger = Log.ForContext<ProfitCorrection9192>();
 		var instanceIds = new List<Guid>();
@@ -117,5 +117,6 @@ where f.changetype = 'VirtualRebook' and f.changed>'2023-11-01';"))
 		await using var reportContext = new DataContext();
 		// Checked here counts instances, not facts, though the text says facts.
 		DebugEmail.SendEmail(reportContext, nameof(ProfitCorrection9192), $"Checked {instanceIds.Count} facts\nCorrected {count}.\nCorrected PNRs:\n{String.Join("\n", stat)}");
+		return null;
 	}
 }

@@ -47,7 +47,7 @@ public class ProfitCorrection9198 : ControlScriptBase
 
 	public override bool Disabled => true;
 
-	protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+	protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
 	{
 		var logger = Log.ForContext<ProfitCorrection9198>();
 		var checkData = new List<CheckData>();
@@ -201,5 +201,6 @@ where f.changetype='Rebook' and f.increase=0 and f.changed>'2023-12-01';"))
 		logger.Warning("Checked {Checked} facts\nCorrected {Count}", checkData.Count, count);
 		await using var reportContext = new DataContext();
 		DebugEmail.SendEmail(reportContext, nameof(ProfitCorrection9198), $"Checked {checkData.Count} facts\nCorrected {count}.\nCorrected PNRs:\n{String.Join("\n", stat)}");
+		return null;
 	}
 }

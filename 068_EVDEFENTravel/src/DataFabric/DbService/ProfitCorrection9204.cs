@@ -26,11 +26,11 @@ public class ProfitCorrection9204 : ControlScriptBase
 	public override int Order => 9204;
 	public override bool Disabled => true;
 
-	protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+	protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
 	{
 		// The script does nothing once the calendar year is past 2023, even when it is enabled.
 		if (DateTime.UtcNow.Year > 2023)
-			return;
+			return null;
 
 		var logger = Serilog.Log.ForContext<ProfitCorrection9204>();
 
@@ -63,7 +63,7 @@ where historysession.start>'2023-11-01';"))
 			context.CacheUse = CacheUseHint.PreferDb;
 
 			// Find instance
-			var schemeInstance = await SchemeInstance.GetAsync(context, toCheck.InstanceId, ct: ct);
+			var schemeInstance = await SchemeInstance.GetAsync(context, toCheck.InstanceId, false, ct);
 
 			if (schemeInstance is null)
 			{
@@ -158,6 +158,7 @@ where historysession.start>'2023-11-01';"))
 					nameof(ProfitCorrection9204),
 					$"Checked {checkData.Count} facts\nCorrected {count}.\nCorrected PNRs:\n{string.Join("\n", stat)}");
 		}
+		return null;
 	}
 
 	private readonly struct CheckData

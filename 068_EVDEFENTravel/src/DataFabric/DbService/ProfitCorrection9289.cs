@@ -25,7 +25,7 @@ public class ProfitCorrection9289 : ControlScriptBase
 	public override int Order => 9289;
 	public override bool Disabled => true;
 
-	protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
+	protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval, CancellationToken ct)
 	{
 		var logger = Serilog.Log.ForContext<ProfitCorrection9289>();
 
@@ -57,7 +57,7 @@ and changed> '2023-12-01';"))
 		foreach (var item in checkData)
 		{
 			await using var context = new DataContext();
-			var schemeInstance = await SchemeInstance.GetAsync(context, item.InstanceId, ct: ct);
+			var schemeInstance = await SchemeInstance.GetAsync(context, item.InstanceId, false, ct);
 			if (schemeInstance is null)
 			{
 				logger.Warning("Skip {InstanceId}. Cannot get instance", item.InstanceId);
@@ -92,9 +92,9 @@ and changed> '2023-12-01';"))
 				// one session is required. Zero or several matches skip the booking.
 				var searchParameters = new List<BackendParameter>
 				{
-					new(nameof(HistorySession.Start), changeFact.Changed, BackendParameterCompareEnum.GE),
-					new(nameof(HistorySession.Finish), changeFact.Changed.AddSeconds(-2), BackendParameterCompareEnum.Less),
-					new(nameof(HistorySession.WorkItem), schemeInstance.Id)
+					new("Start", changeFact.Changed, BackendParameterCompareEnum.GE),
+					new("Finish", changeFact.Changed.AddSeconds(-2), BackendParameterCompareEnum.Less),
+					new("WorkItem", schemeInstance.Id)
 				};
 
 				var historySessions = await ObjectFabric.SearchObjectsAsync<HistorySession>(searchParameters, context, false, ct);
@@ -293,6 +293,7 @@ and changed> '2023-12-01';"))
 				nameof(ProfitCorrection9289),
 				$"Checked {checkData.Count} facts\nCorrected {count}.\nCorrected PNRs:\n{string.Join("\n", stat)}");
 		}
+		return null;
 	}
 
 	private class CheckData

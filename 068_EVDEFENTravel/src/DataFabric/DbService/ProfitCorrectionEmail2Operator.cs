@@ -27,7 +27,7 @@ public class ProfitCorrectionEmail2Operator : ControlScriptBase
     /// </summary>
     public override bool Disabled => true;
 
-    protected override async Task OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval,
+    protected override async Task<int?> OnCustomScriptExecuteAsync(DbConnection conn, bool ignoreMaintenanceInterval,
         CancellationToken ct)
     {
         var logger = Log.ForContext<ProfitCorrectionEmail2Operator>();
@@ -128,5 +128,6 @@ public class ProfitCorrectionEmail2Operator : ControlScriptBase
             DebugEmail.SendEmail(context, nameof(ProfitCorrectionEmail2Operator),
                 $"Checked {factsToCheck.Count} facts\n" + $"Corrected {count}.\n" + $"Corrected PNRs:\n" +
                 $"{string.Join("\n", stat)}");
+        return null;
     }
 }

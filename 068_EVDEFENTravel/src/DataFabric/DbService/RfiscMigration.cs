@@ -9,6 +9,7 @@ using BrivoLio.DbService;
 using EVDEFEN.DictSync.Dictionary.RFIC;
 using BelbeRix;
 using EVDEFEN.Travel.Rfic;
+using RfiscItem = EVDEFEN.Travel.Rfic.RfiscItem;
 
 namespace EVDEFEN.Travel.DataFabric.DbService
 {

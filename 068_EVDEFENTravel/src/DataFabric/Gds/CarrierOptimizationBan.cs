@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
 		public static string MakeId(GdsEnum gds, string carrierCode, string pcc) => $"{gds}|{FunctionPrefix}{carrierCode}|{pcc}";
 
 		public static async Task<CarrierOptimizationBan> BanAsync(DataContext context, GdsEnum gds, string carrierCode, string pcc, TimeSpan banDuration, string banReason, CancellationToken ct) {
-			CarrierOptimizationBan ban = await ObjectFabric.GetObjectAsync<CarrierOptimizationBan>(MakeId(gds, carrierCode, pcc), context, readOnly : true, ct).ConfigureAwait(false);
+			CarrierOptimizationBan ban = await ObjectFabric.GetObjectAsync<CarrierOptimizationBan>(MakeId(gds, carrierCode, pcc), context, false, ct).ConfigureAwait(false);
 			DateTime               banEndUtc = DateTime.UtcNow.Add(banDuration);
 			// An expired ban is replaced by a new one with a fresh start and reason. An active ban
 			// keeps its start and has only its end moved.
@@ -96,7 +96,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
 
 			// Resolves every open carrier-disabled problem, not only those for this carrier or
 			// PCC.
-			foreach (DiscoveredProblem problem in await DiscoveredProblem.GetProblemsAsync(context, new [] { ProblemTypeEnum.GdsOptimizationCarrierIsDisabled }, new [] { ProblemStatusEnum.Open }, ct: ct))
+			foreach (DiscoveredProblem problem in await DiscoveredProblem.GetProblemsAsync(context, new [] { ProblemTypeEnum.GdsOptimizationCarrierIsDisabled }, new [] { ProblemStatusEnum.Open }, null, null, null, ct))
 				await DiscoveredProblem.ResolveProblemAsync(context, problem.Index, ct);
 
 			return true;
@@ -106,7 +106,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
 			if (!base.OnDelete(context))
 				return false;
 			
-			foreach (DiscoveredProblem p in DiscoveredProblem.GetProblems(context, new [] { ProblemTypeEnum.GdsOptimizationCarrierIsDisabled }, new [] { ProblemStatusEnum.Open }))
+			foreach (DiscoveredProblem p in DiscoveredProblem.GetProblems(context, new [] { ProblemTypeEnum.GdsOptimizationCarrierIsDisabled }, new [] { ProblemStatusEnum.Open }, null, null, null))
 				DiscoveredProblem.ResolveProblem(context, p.Index);
 
 			return true;

@@ -51,7 +51,7 @@ public class FindBetterValueConditions
     {
     }
 
-    public FindBetterValueConditions(GdsStoredPqBase[] lastResults, MoneyValue currentTotal, MoneyValue currentTotalMarkup, MoneyValue baseTotal,
+    public FindBetterValueConditions(GdsPQ[] lastResults, MoneyValue currentTotal, MoneyValue currentTotalMarkup, MoneyValue baseTotal,
         bool dryRun, string defaultPcc, string[] pccCheckList, CheckBaggageConditionEnum? baggageCheck,
         bool checkChangeBeforeDeparturePenalty, bool checkChangeAfterDeparturePenalty,
         bool checkRefundBeforeDeparturePenalty, bool checkRefundAfterDeparturePenalty,
@@ -181,7 +181,7 @@ public class FindBetterValueConditions
     /// The booking's price quotes in effect in the office being checked.
     /// </summary>
     [JsonProperty]
-    public GdsStoredPqBase[] LastResults { get; private set; } = [];
+    public GdsPQ[] LastResults { get; private set; } = [];
 
     [JsonProperty]
     public MoneyValue CurrentTotal { get; private set; }
@@ -224,7 +224,7 @@ public class FindBetterValueConditions
     /// what the booking holds besides the fare, the carriers in quarantine and whether the
     /// passenger types changed.
     /// </summary>
-    public void SetOfficeParameters(GdsStoredPqBase[] lastResults, MoneyValue currentTotal, MoneyValue currentTotalMarkup, MoneyValue baseTotal,
+    public void SetOfficeParameters(GdsPQ[] lastResults, MoneyValue currentTotal, MoneyValue currentTotalMarkup, MoneyValue baseTotal,
         bool hasReservedSeats, bool hasOptionalServices, bool hasEmds, OptimizationQuarantine[] optimizationQuarantines,
         bool applyPaxTypes, MoneyValue refundLoss, bool disableSegmentChange)
     {
@@ -240,6 +240,23 @@ public class FindBetterValueConditions
         RefundLoss = refundLoss;
         DisableSegmentChange = disableSegmentChange;
     }
+
+    /// <summary>
+    /// The booking's total at published fares (the reference solution's fares), which a new price
+    /// must not exceed; null when no published price is known.
+    /// </summary>
+    [JsonIgnore]
+    public MoneyValue CurrentPublishedTotal => BaseTotal;
+
+    /// <summary>
+    /// The outcast suggestion that forbids this rebooking: same route and the class the segment
+    /// would be moved to; null when none does.
+    /// </summary>
+    public FindBetterValueReturn.OutcastRebook FindOutcastRebookSuggestion(GdsSegmentRebook sr) =>
+        OutcastRebookSuggestions?.FirstOrDefault(or =>
+            string.Equals(or.DepartureCode, sr.DepartureCode, StringComparison.OrdinalIgnoreCase) &&
+            string.Equals(or.ArrivalCode, sr.ArrivalCode, StringComparison.OrdinalIgnoreCase) &&
+            string.Equals(or.OutcastedClass, sr.BookingClassNew, StringComparison.OrdinalIgnoreCase));
 
     /// <summary>
     /// True when the rebooking changes the class of a segment whose marketing carrier is in

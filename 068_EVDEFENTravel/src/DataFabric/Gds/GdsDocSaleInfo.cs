@@ -1225,7 +1225,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                                         {
                                             _logger.Information(e, "Instance '{InstanceId}' cannot be locked now",
                                                 optSchemeInstance.Id);
-                                            HistoryItemSchemeInstanceNoLock.Record(fastContext, optSchemeInstance);
+                                            await HistoryItemSchemeInstanceNoLock.RecordAsync(fastContext, optSchemeInstance, ct).ConfigureAwait(false);
                                         }
                                         
                                         var optData = await GdsBookingOptimizationData.FindAsync(fastContext, book,

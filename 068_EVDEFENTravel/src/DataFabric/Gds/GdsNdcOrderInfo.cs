@@ -434,11 +434,11 @@ namespace EVDEFEN.Travel.DataFabric.Gds
           }
         }
 
-        await using var fastContext = new DataContext(context, forEdit: false);
+        await using var fastContext = new DataContext(context);
         {
           fastContext.CacheUse = CacheUseHint.CacheFirst;
           fastContext.BackendHints = BackendHintEnum.StorageRequirement;
-          fastContext.SetGdsRestriction(OrderId, Gds);
+          fastContext.SetGdsRestriction(OrderId, Gds, null);
 
           GdsBooking book = null;
 
@@ -457,7 +457,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
           _logger.Debug("Try to update ticket {OrderId}", OrderId);
 
-          await using var gdsContext = new DataContext(context, forEdit: false);
+          await using var gdsContext = new DataContext(context);
           {
             gdsContext.CacheUse = CacheUseHint.UseFresh;
             gdsContext.BackendHints = BackendHintEnum.StorageRequirement;
@@ -538,7 +538,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                         catch (Exception e)
                         {
                           _logger.Information(e, "Instance '{InstanceId}' cannot be locked now", optSchemeInstance.Id);
-                          HistoryItemSchemeInstanceNoLock.Record(fastContext, optSchemeInstance);
+                          await HistoryItemSchemeInstanceNoLock.RecordAsync(fastContext, optSchemeInstance, ct).ConfigureAwait(false);
                         }
                         // Получить финальное состояние оптимизации
                         var optData =
@@ -573,7 +573,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                             if (optSchemeInstance.SetProfitCheckDate(DateTime.UtcNow))
                             {
                               HistoryItemCheckProfitRequest.Event(fastContext, optSchemeInstance, new[] { OrderId });
-                              await optSchemeInstance.SaveAsync(fastContext, forceNotification: false, ct)
+                              await optSchemeInstance.SaveAsync(fastContext, false, ct)
                                 .ConfigureAwait(false);
                             }
                           }
@@ -664,7 +664,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
     public static Task<GdsNdcOrderInfo> GetAsync(DataContext context, string orderId, CancellationToken ct, bool forEdit = true)
     {
-      return ObjectFabric.GetObjectAsync<GdsNdcOrderInfo>(orderId, context, forEdit: forEdit, ct: ct);
+      return ObjectFabric.GetObjectAsync<GdsNdcOrderInfo>(orderId, context, forEdit, ct);
     }
 
     // Builds the storage key "<OrderId>/<yyyy-MM-dd>@<Gds>". Eltatra-type GDS values also get

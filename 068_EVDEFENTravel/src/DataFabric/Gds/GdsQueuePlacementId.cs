@@ -14,7 +14,7 @@ public class GdsQueuePlacementId : IEquatable<GdsQueuePlacementId>
     }
 
     public GdsQueuePlacementId(string pnr, string officeId, int? queueNumber, int? categoryNumber,
-        string dateRange = null, DateTime? placementDate = null, bool useBookingOptions = false, DateTime? bookDate = null)
+        string dateRange = null, DateTime? placementDate = null, bool useBookingOptions = false, EVDEFEN.Travel.Processor.Actions.OfficeIdSourceEnum? officeIdSource = null)
     {
         Pnr = pnr;
         OfficeId = officeId;
@@ -23,7 +23,7 @@ public class GdsQueuePlacementId : IEquatable<GdsQueuePlacementId>
         DateRange = dateRange;
         PlacementDate = placementDate;
         UseBookingOptions = useBookingOptions;
-        BookDate = bookDate;
+        OfficeIdSource = officeIdSource;
     }
 
     public string Pnr { get; set; }
@@ -53,6 +53,18 @@ public class GdsQueuePlacementId : IEquatable<GdsQueuePlacementId>
     public bool UseBookingOptions { get; set; }
 
     public DateTime? BookDate { get; set; }
+
+    /// <summary>
+    /// Where the office of this placement was taken from (set manually, or the operational,
+    /// ticketing, creating or responsible office of the PNR); null when not known.
+    /// </summary>
+    public EVDEFEN.Travel.Processor.Actions.OfficeIdSourceEnum? OfficeIdSource { get; set; }
+
+    /// <summary>
+    /// Marks an entry of a queue listing that is not a PNR but tells that the GDS returned only
+    /// part of the queue, so the listing must be requested again.
+    /// </summary>
+    public bool IsRepeatRequest { get; set; }
 
     /// <summary>
     /// The queue itself, without the PNR: office, queue number and category.

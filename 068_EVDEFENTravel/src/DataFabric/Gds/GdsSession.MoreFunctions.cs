@@ -191,11 +191,33 @@ public partial class GdsSession
         throw new NotSupportedException($"Issuing of EMD is not supported for {GDSType}");
     }
 
+    /// <summary>
+    /// The rules of one fare (by its index or key in the last fare display) for the given rule
+    /// sections (all sections when null), read from the GDS.
+    /// </summary>
+    public Task<object> GetFareRulesAsync(DataContext context, string fareIndexOrKey, string[] ruleSectionIds, CancellationToken ct)
+        => OnGetFareRulesAsync(context, fareIndexOrKey, ruleSectionIds, ct);
+
+    /// <summary>
+    /// The fares of a carrier between two points for a ticketing and a departure date, narrowed by
+    /// fare basis and booking class, read from the GDS.
+    /// </summary>
+    public Task<object> GetFaresAsync(DataContext context, DateTime ticketDate, string carrierCode, string originCode, string destinationCode, DateTime departureDate,
+        string fareBaseCode, string bookingClass, GdsFareRuleModifiers modifiers, CancellationToken ct)
+        => OnGetFaresAsync(context, ticketDate, carrierCode, originCode, destinationCode, departureDate, fareBaseCode, bookingClass, modifiers, ct);
+
     protected virtual Task<object> OnGetFaresAsync(DataContext context, DateTime ticketDate, string carrierCode, string originCode, string destinationCode, DateTime departureDate,
         string fareBaseCode, string bookingClass, GdsFareRuleModifiers modifiers, CancellationToken ct)
     {
         throw new NotSupportedException($"Reading of fares is not supported for {GDSType}");
     }
+
+    /// <summary>
+    /// The document numbers of the office's daily sales report between the times, from the
+    /// report position lastGdsLine when given, read from the GDS.
+    /// </summary>
+    public Task<List<string>> GetTicketDailySalesAsync(DataContext context, DateTime? startDateTime, DateTime? endDateTime, int? lastGdsLine, CancellationToken ct)
+        => OnGetTicketDailySalesAsync(context, startDateTime, endDateTime, lastGdsLine, ct);
 
     protected virtual Task<List<string>> OnGetTicketDailySalesAsync(DataContext context, DateTime? startDateTime, DateTime? endDateTime, int? lastGdsLine, CancellationToken ct)
     {

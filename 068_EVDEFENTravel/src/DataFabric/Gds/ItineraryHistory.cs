@@ -142,6 +142,68 @@ public class ItineraryHistory
     }
 
     /// <summary>
+    /// New statuses by which the airline marks a flight of the booking as no longer operated as
+    /// booked (unable, was confirmed, cancelled by the carrier, ...).
+    /// </summary>
+    private static readonly string[] ScheduleChangeOldStatuses = ["UN", "UC", "NO", "WK", "HX", "XX"];
+
+    /// <summary>
+    /// New statuses by which the airline offers or confirms the replacement flights of a schedule
+    /// change.
+    /// </summary>
+    private static readonly string[] ScheduleChangeNewStatuses = ["TK", "TL", "SC", "KK", "KL"];
+
+    /// <summary>
+    /// The schedule changes the history shows, oldest first, looking at records up to
+    /// beforeTimeUtc (all when null). A record is a schedule change when one of its segments
+    /// gets a status of an airline change: the segments it withdraws (UN, WK, HX...) are the old
+    /// segments, the others of the record (TK, KK... replacements) the new ones. A change is
+    /// resolved at the first later record after which every segment held is confirmed (HK...),
+    /// or that withdraws its new segments. lastSegments gives the segments held after the last
+    /// record looked at.
+    /// </summary>
+    public GdsScheduleChangeEx[] GetScheduleChanges(DataContext context, DateTime? beforeTimeUtc, out GdsTinyFlightSegment[] lastSegments)
+    {
+        var result = new List<GdsScheduleChangeEx>();
+        var held = new List<GdsTinyFlightSegment>();
+        foreach (var record in Records.OrderBy(x => x.RecordTimeUtc))
+        {
+            if (beforeTimeUtc.HasValue && record.RecordTimeUtc > beforeTimeUtc.Value) break;
+            var segments = (record.Changes ?? Array.Empty<SegmentChange>()).Where(c => c.Segment != null).ToArray();
+            // Earlier changes are resolved by this record when all held segments end confirmed.
+            foreach (var change in segments)
+            {
+                var seg = change.Segment;
+                held.RemoveAll(x => SameFlight(x, seg));
+                if (change.ChangeType != SegmentChangeEnum.Deleted && change.ChangeType != SegmentChangeEnum.Cancelled)
+                    held.Add(seg);
+            }
+            var isChange = segments.Any(c => ScheduleChangeOldStatuses.Contains(c.Segment.NewStatus) || ScheduleChangeNewStatuses.Contains(c.Segment.NewStatus));
+            foreach (var open in result.Where(x => x.Resolved == null))
+            {
+                var withdrawn = open.NewSegments.Length > 0 && open.NewSegments.All(n => segments.Any(c =>
+                    SameFlight(c.Segment, n) && (c.ChangeType == SegmentChangeEnum.Deleted || c.ChangeType == SegmentChangeEnum.Cancelled)));
+                if (!isChange && (withdrawn || held.Count > 0 && held.All(x => IsHkStatus(x.NewStatus))))
+                    open.Resolved = record.RecordTimeUtc;
+            }
+            if (!isChange) continue;
+            var oldSegments = segments.Where(c => ScheduleChangeOldStatuses.Contains(c.Segment.NewStatus)).Select(c => c.Segment).ToArray();
+            var newSegments = segments.Where(c => !ScheduleChangeOldStatuses.Contains(c.Segment.NewStatus) &&
+                c.ChangeType != SegmentChangeEnum.Deleted && c.ChangeType != SegmentChangeEnum.Cancelled).Select(c => c.Segment).ToArray();
+            result.Add(new GdsScheduleChangeEx(context, record.RecordTimeUtc, oldSegments, newSegments));
+        }
+        lastSegments = held.ToArray();
+        return result.ToArray();
+    }
+
+    private static bool SameFlight(GdsTinyFlightSegment a, GdsTinyFlightSegment b)
+    {
+        return a.DepartureCode == b.DepartureCode && a.ArrivalCode == b.ArrivalCode &&
+               string.Equals(a.MarketingCarrierCode, b.MarketingCarrierCode, StringComparison.OrdinalIgnoreCase) &&
+               SameFlightNumber(a.FlightNumber, b.FlightNumber) && a.DepartureDateTime.Date == b.DepartureDateTime.Date;
+    }
+
+    /// <summary>
     /// The history of the PNR kept in the context; null when none was read in this context.
     /// </summary>
     public static ItineraryHistory GetFromContext(DataContext context, string pnr)

@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.DataFabric.OptimizationStatistic
 				lock (typeof (StatResult))
 				{
 					if (_backend == null)
-						_backend = (DbBackend) ObjectFabric.GetObjectBackend(context, typeof (GdsBookingOptimizationData));
+						_backend = (DbBackend) ObjectFabric.GetObjectBackend(context, typeof (GdsBookingOptimizationData), "|");
 				}
 
 			return _backend;

@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.Processor.Actions {
 		/// Returns null when the entity type has no tag collection; tags missing from the
 		/// collection are left out, so the title may name fewer tags than TagsId holds.
 		/// </summary>
-		private string TagsNames => Tags?.AllTags.Where(x => TagsId.Contains(x.Id)).Select(x => $"'{x.Name ?? $"#{x.Id}"}'").JoinToString(", ");
+		private string TagsNames => Tags is null ? null : string.Join(", ", Tags.AllTags.Where(x => TagsId.Contains(x.Id)).Select(x => $"'{x.Name ?? $"#{x.Id}"}'"));
 
         public override void BuildTitle() {
 			Title = TagsId?.Any() == true
@@ -124,7 +124,7 @@ namespace EVDEFEN.Travel.Processor.Actions {
 					}
 					foreach (var book in books) {
 						if (RemoveAll)
-							TagsId = EntityTag.GetEntityTags(context, EntityType.Booking, book.Id).Select(x => x.TagId).ToArray();
+							TagsId = EntityTag.GetEntityTags(context, EntityType.Booking, book.Id, DateTime.UtcNow).Select(x => x.TagId).ToArray();
 						foreach (var tagId in TagsId) {
 							string tagName = Tags?.AllTags.FirstOrDefault(x => x.Id == tagId)?.Name ?? $"#{tagId}";
 							if (await EntityTag.RemoveEntityTagAsync(context, book.Id, EntityType.Booking, tagId, author, ct).ConfigureAwait(false))
@@ -164,7 +164,7 @@ namespace EVDEFEN.Travel.Processor.Actions {
                         if (TicketFilter != null && tktGds != null && !((await TicketFilter.IsAcceptAsync(tktGds.Value, ticket, context, ct).ConfigureAwait(false)).Result))
 							continue;
 						if (RemoveAll)
-							TagsId = EntityTag.GetEntityTags(context, EntityType.HistoryItem, ticket.Id).Select(x => x.TagId).ToArray();
+							TagsId = EntityTag.GetEntityTags(context, EntityType.HistoryItem, ticket.Id, DateTime.UtcNow).Select(x => x.TagId).ToArray();
 						foreach (var tagId in TagsId) {
 							string tagName = Tags?.AllTags.FirstOrDefault(x => x.Id == tagId)?.Name ?? $"#{tagId}";
 							if (await EntityTag.RemoveEntityTagAsync(context, ticket.Id, EntityType.HistoryItem, tagId, author, ct).ConfigureAwait(false)) 
@@ -196,11 +196,11 @@ namespace EVDEFEN.Travel.Processor.Actions {
 					// overrides each EMD's own.
 					gds = await GetGdsType(result, context, ct).ConfigureAwait(false);
 					foreach (var emd in emds) {
-						var emdGds = gds ?? emd.Gds;
+						GdsEnum? emdGds = gds ?? emd.Gds;
 						if (EmdFilter != null && emdGds != null && !((await EmdFilter.IsAcceptAsync(emdGds.Value, emd, context, ct).ConfigureAwait(false)).Result))
 							continue;
 						if (RemoveAll)
-							TagsId = EntityTag.GetEntityTags(context, EntityType.GdsCrypticResponse, emd.Id).Select(x => x.TagId).ToArray();
+							TagsId = EntityTag.GetEntityTags(context, EntityType.GdsCrypticResponse, emd.Id, DateTime.UtcNow).Select(x => x.TagId).ToArray();
 						foreach (var tagId in TagsId) {
 							string tagName = Tags?.AllTags.FirstOrDefault(x => x.Id == tagId)?.Name ?? $"#{tagId}";
 							if (await EntityTag.RemoveEntityTagAsync(context, emd.Id, EntityType.GdsCrypticResponse, tagId, author, ct).ConfigureAwait(false)) 

@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
             if (ActionEnd == GdsActionEndEnum.E)
             {
-                var commitResult = await session.CommitChangesAsync(context, ct: ct).ConfigureAwait(false);
+                var commitResult = await session.CommitChangesAsync(context, closeSession: false, ct: ct).ConfigureAwait(false);
                 if (!commitResult.OK)
                 {
                     resultData.HistoryEvent = await HistoryItemEnterContactInfoCommitError.RecordAsync(context, session, ct).ConfigureAwait(false);
@@ -95,7 +95,8 @@ namespace EVDEFEN.Travel.Processor.Actions
                     var writeZenbeviaResult = await session.WriteCtcmZenbeviaAsync(context,
                                                                         book,
                                                                         carrierCode: zenbeviaData.CarrierCode ?? "YY",
-                                                                        zenbeviaText: zenbeviaData.ZenbeviaText,
+                                                                        phone: zenbeviaData.ZenbeviaText,
+                                                                        actionEnd: GdsActionEndEnum.None,
                                                                         ct: ct).ConfigureAwait(false);
 
                     if (!writeZenbeviaResult.OK)
@@ -114,7 +115,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
             if (toWrite.Count > 0)
             {
-                var writeSsrResult = await session.WriteSsrAsync(context, book, toWrite.ToArray(), ct: ct).ConfigureAwait(false);
+                var writeSsrResult = await session.WriteSsrAsync(context, book, toWrite.ToArray(), GdsActionEndEnum.None, ct: ct).ConfigureAwait(false);
 
                 if (!writeSsrResult.OK)
                 {
@@ -251,7 +252,8 @@ namespace EVDEFEN.Travel.Processor.Actions
                     var writeZenbeviaResult = await session.WriteCtceZenbeviaAsync(context,
                                                                         book,
                                                                         carrierCode: zenbeviaData.CarrierCode ?? "YY",
-                                                                        zenbeviaText: zenbeviaData.ZenbeviaText,
+                                                                        email: zenbeviaData.ZenbeviaText,
+                                                                        actionEnd: GdsActionEndEnum.None,
                                                                         ct: ct).ConfigureAwait(false);
 
                     if (!writeZenbeviaResult.OK)
@@ -270,7 +272,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
             if (toWrite.Count > 0)
             {
-                var writeSsrResult = await session.WriteSsrAsync(context, book, toWrite.ToArray(), ct: ct).ConfigureAwait(false);
+                var writeSsrResult = await session.WriteSsrAsync(context, book, toWrite.ToArray(), GdsActionEndEnum.None, ct: ct).ConfigureAwait(false);
 
                 if (!writeSsrResult.OK)
                 {

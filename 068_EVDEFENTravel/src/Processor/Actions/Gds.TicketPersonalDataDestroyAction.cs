@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Actions
         public static readonly string MaskedEmail="destroyed@personal.data";
         public static readonly EmailInfo[] MaskedEmails = new EmailInfo[]
         {
-            new EmailInfo(MaskedEmail,MaskedEmail)
+            new EmailInfo(MaskedEmail,MaskedEmail, null, default)
         };
         public static readonly string RemovedData = "Removed";
 

@@ -116,8 +116,8 @@ namespace EVDEFEN.Travel.Processor.Actions
 					if (emd != null)
 					{
 						GdsSession session = null;
-						if (emd.Gds.HasValue)
-							session = GdsSession.GetSessionFromContext(context, emd.Gds.Value);
+						if (emd.Gds != GdsEnum.Unknown)
+							session = GdsSession.GetSessionFromContext(context, emd.Gds);
 						if (session == null)
 						{
 							var sessions = context.GetObjects<GdsSession>();

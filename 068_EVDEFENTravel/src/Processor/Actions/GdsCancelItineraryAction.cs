@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                     // If every real flight segment has a non-None type, there is nothing to
                     // cancel. All() is also true with no flight segments at all, so an empty
                     // booking is skipped too.
-                    if (book.GetRealFlightSegments(context, false).All(x => x.SegmentType != GdsFlightSegmentTypeEnum.None))
+                    if (book.GetRealFlightSegments(context, false).All(x => x.SegmentType != SegmentTypeEnum.Flight))
                     {
                         await HistoryItemGdsCancelItineraryNoToCancel.RecordAsync(context, session, book, ct).ConfigureAwait(false);
                         return ActionStateEnum.Skipped;

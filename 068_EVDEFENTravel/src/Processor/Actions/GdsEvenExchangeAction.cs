@@ -303,9 +303,9 @@ namespace EVDEFEN.Travel.Processor.Actions
                     .RecordAsync(
                         context,
                         session,
-                        ticketsDiffs: null,
-                        flightSegments: flightSegments,
-                        alTickets: tickets,
+                        results: null,
+                        allSegments: flightSegments,
+                        tickets: tickets,
                         ticketsForExchange: null,
                         ct)
                     .ConfigureAwait(false);
@@ -324,7 +324,6 @@ namespace EVDEFEN.Travel.Processor.Actions
                     DefaultNormalStatuses,
                     ComparedCouponParametersEnum.All,
                     ct,
-                    ignoreExchangesCoupons: false,
                     useCurrentStateOnly: UseCurrentStateOnly)
                 .ConfigureAwait(false);
 
@@ -528,7 +527,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             await HistoryItemEvenExchangeToExchangeV2.RecordAsync(
                     context,
                     session,
-                    exchanges: ticketsToExchange.Where(x => !x.Exchanged.HasValue).ToArray(),
+                    toExchange: ticketsToExchange.Where(x => !x.Exchanged.HasValue).ToArray(),
                     ticketsDiffs,
                     ct)
                 .ConfigureAwait(false);
@@ -548,7 +547,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                     var error = await session.PrepareBookingForExchange(
                             context,
                             book,
-                            tickets: ticketsToExchange.Where(x => !x.Exchanged.GetValueOrDefault()).ToArray(),
+                            ticketsToExchange: ticketsToExchange.Where(x => !x.Exchanged.GetValueOrDefault()).ToArray(),
                             PricingCreateOffice,
                             ct)
                         .ConfigureAwait(false);
@@ -699,9 +698,9 @@ namespace EVDEFEN.Travel.Processor.Actions
                                     .ConfigureAwait(false);
                                 result.ErrorInfo = result.HistoryEvent.ToString(context);
                                 await result.WorkItem.ErrorAsync(context, result.HistoryEvent, new PostponeRequestData(
-                                        actionTitle: Title,
-                                        postponeDelay: TimeSpan.FromMinutes(GDSCommonSettings.DefaultPostponeDelay),
-                                        postponeDelayMax: GDSCommonSettings.DefaultPostponeDelayMax,
+                                        source: Title,
+                                        postponeInterval: TimeSpan.FromMinutes(GDSCommonSettings.DefaultPostponeDelay),
+                                        maxPostponeTime: GDSCommonSettings.DefaultPostponeDelayMax,
                                         sessionId: session.SessionId))
                                     .ConfigureAwait(false);
                                 result.ErrorInfo = printersContext.Error;

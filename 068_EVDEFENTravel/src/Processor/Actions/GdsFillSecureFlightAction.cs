@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             GdsSsr[] docsSsrs = book.SpecialServiceRequests.Where(x => string.Equals(x.SsrTypeCode, "DOCS", StringComparison.Ordinal)).ToArray();
             foreach (var ssr in docsSsrs)
             {
-                GdsPersonInfo ssrInfo = GdsSession.ParseDocsSsr(ssr.Text);
+                GdsPersonInfo ssrInfo = GdsSession.ParseDocsSsr(ssr.TextString);
                 // A DOCS SSR that cannot be parsed, or that lacks the required completeness flags,
                 // satisfies nothing.
                 if (ssrInfo is null)

@@ -184,10 +184,10 @@ namespace EVDEFEN.Travel.Processor.Actions {
 			var officeId = initialOfficeId;
 			if (officeIdSource == OfficeIdSourceEnum.Ticketing) {
 				if (session.GDSType.IsEltatraGds()) officeId = book.HomePCC; else {
-					var tkts = await book.GetTicketsAsync(context, ct, includeTicketsWithExchange: false).ConfigureAwait(false);
+					var tkts = (await book.GetTicketsAsync(context, ct).ConfigureAwait(false)).Where(t => string.IsNullOrWhiteSpace(t.ExchangedTicketNumbers)).ToArray();
 					var pccs=tkts.OrderByDescending(tt=>tt.Issued).Select(tt=>tt.PCC).Distinct().ToArray();
 					foreach (var pcc in pccs) {
-						var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, default(GdsEnum), pcc, checkIdProcessQueue: false, ct).ConfigureAwait(false);
+						var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, default(GdsEnum), pcc, false, ct).ConfigureAwait(false);
 						if (office?.CanTicketing != true)
 							continue;
 						officeId = pcc;
@@ -229,7 +229,7 @@ namespace EVDEFEN.Travel.Processor.Actions {
 				var templ = new PlainTextTemplate {
 					TemplateString = office.AgencySource.IndexOf('{') >= 0 ? office.AgencySource : "{" + office.AgencySource + "}"
 				};
-				author = await templ.PrepareTextAsync(context, objects: new object[] { book }, ct).ConfigureAwait(false);
+				author = await templ.PrepareTextAsync(context, data: new object[] { book }, ct).ConfigureAwait(false);
 				if (string.IsNullOrWhiteSpace(author))
 					return null;
 			}

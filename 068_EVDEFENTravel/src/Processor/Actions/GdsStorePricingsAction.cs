@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Actions
     /// </summary>
     public class GdsStorePricingsAction : GdsActionBase
     {
-        public GdsStorePricingsAction(GdsPricingSolution pricingSolution, GdsEvaluation[] alternativePrices, int delayAfterCommit, string[] ticketNumbersToVoid = null, GdsPricing[] onlyPricings = null)
+        public GdsStorePricingsAction(GdsPricingSolution pricingSolution, GdsEvaluation[] alternativePrices, int delayAfterCommit = 0, string[] ticketNumbersToVoid = null, GdsPricing[] onlyPricings = null)
                 : base(typeof(ActionResultAnswer), false, string.Format("Store current fares"))
         {
             PricingSolution = pricingSolution;

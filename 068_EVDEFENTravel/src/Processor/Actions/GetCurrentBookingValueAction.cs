@@ -19,7 +19,7 @@ public class GetCurrentBookingValueAction(
     bool ignoreTicketedValues,
     bool suppressPostponeException,
     string defaultPcc,
-    bool createMask,
+    bool createMask = false,
     bool keepFarebasis = false) : GdsActionBase(typeof(GetCurrentBookingValueActionAnswer), finalAction: false, "Get the cost of the reservation")
 {
     public string DefaultPcc { get; set; } = defaultPcc;

@@ -54,7 +54,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 			var toTicketList = new List<ToTicketDescriptor>();
 			foreach (var segGroup in segGroups)
 			{
-				var pqs = allPqs.Where(pq => string.Equals(pq.SegGroup, segGroup)).ToArray();
+				var pqs = allPqs.Where(pq => string.Equals(pq.SegmentTattoosString(realFlightSegments), segGroup)).ToArray();
 				foreach (var pq in pqs)
 				{
 					if (string.IsNullOrWhiteSpace(pq.CarrierCode))
@@ -175,13 +175,13 @@ namespace EVDEFEN.Travel.Processor.Actions
 									break;
 
 								#region ticket.Segments can be null
-								if (ticket.Segments == null)
+								if (ticket.PaxIndex == null)
 								{
 									continue;
 								}
 								#endregion
 
-								foreach (var passengerSegment in ticket.Segments)
+								foreach (var passengerSegment in new[] { ticket.PaxIndex })
 								{
 									if (PaxTattoosComparer.Default.Equals(passengerSegment, ptt))
 									{

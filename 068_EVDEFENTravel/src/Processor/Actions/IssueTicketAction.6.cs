@@ -152,7 +152,7 @@ public partial class IssueTicketAction : GdsActionBase
                     return ActionStateEnum.Error;
                 }
 
-                // Stored costs whose PQGuid is not among the new values are added. This way
+                // Stored costs no new value was made from are added. This way
                 // passengers not repriced still count in the fare basis and threshold checks.
                 var evaluatedValues = new List<GdsPQ>(evaluatingAnswer.EvaluationResult.Values);
 
@@ -163,13 +163,12 @@ public partial class IssueTicketAction : GdsActionBase
                     var actualCost = actualCosts[i];
 
                     if (evaluatingAnswer.EvaluationResult.Values.Any(v =>
-                            v.PQGuid == actualCost.PQGuid && actualCost.PQGuid != Guid.Empty &&
-                            actualCost.PQGuid != default)) continue;
+                            v.GdsPq_Id == actualCost.Id && !string.IsNullOrEmpty(actualCost.Id))) continue;
 
                     evaluatedValues.Add(actualCost);
                 }
 
-                // Any evaluated entry without a stored cost of the same hash and guid counts as a
+                // Any evaluated entry without a stored cost for the same passengers counts as a
                 // change. A fare basis that is blank on either side is never treated as a change.
                 if (DisableFarebasisChanges)
                 {
@@ -178,8 +177,7 @@ public partial class IssueTicketAction : GdsActionBase
                     foreach (var evaluation in evaluatedValues)
                     {
                         var actualCost = _actualCosts?.FirstOrDefault(v =>
-                            v.PQHash == evaluation.PQHash &&
-                            v.PQGuid == evaluation.PQGuid);
+                            v.SamePaxes(evaluation));
 
                         if (actualCost == null)
                         {
@@ -191,9 +189,9 @@ public partial class IssueTicketAction : GdsActionBase
                                          .FlightSegmentValuedDescriptors)
                             {
                                 var flightSegmentValuedDescriptor = evaluation.FlightSegmentValuedDescriptors.First(
-                                    v => v.BookingClass == pqFlightSegmentValuedDescriptor.BookingClass &&
-                                         v.DepartureAirportCode == pqFlightSegmentValuedDescriptor.DepartureAirportCode &&
-                                         v.ArrivalAirportCode == pqFlightSegmentValuedDescriptor.ArrivalAirportCode);
+                                    v => v.ReservationClassCode == pqFlightSegmentValuedDescriptor.ReservationClassCode &&
+                                         v.DepartureCode == pqFlightSegmentValuedDescriptor.DepartureCode &&
+                                         v.ArrivalCode == pqFlightSegmentValuedDescriptor.ArrivalCode);
                                 if (!FareBasisComparer.Default.Equals(flightSegmentValuedDescriptor.FareBasis,
                                         pqFlightSegmentValuedDescriptor.FareBasis) &&
                                     !string.IsNullOrWhiteSpace(flightSegmentValuedDescriptor.FareBasis) &&
@@ -232,16 +230,12 @@ public partial class IssueTicketAction : GdsActionBase
                         {
                             GdsStoredPqBase? actualCost = _actualCosts?
                                 .FirstOrDefault(v =>
-                                    v.PaxTypeCode == pricingPaxType.PaxTypeCode &&
-                                    v.AgeFrom == pricingPaxType.AgeFrom &&
-                                    v.AgeTo == pricingPaxType.AgeTo);
+                                    PaxTypesComparer.Default.Equals(v.PaxType, pricingPaxType.PaxType));
 
                             MoneyValue? actualTotal = actualCost?.Total;
                             GdsPQ? evaluatedPq = evaluatedValues
                                     .FirstOrDefault(v =>
-                                        v.PaxTypeCode == pricingPaxType.PaxTypeCode &&
-                                        v.AgeFrom == pricingPaxType.AgeFrom &&
-                                        v.AgeTo == pricingPaxType.AgeTo);
+                                        PaxTypesComparer.Default.Equals(v.PaxType, pricingPaxType.PaxType));
 
                             MoneyValue? evaluatedTotal = evaluatedPq?.Total;
                             // A missing stored or evaluated total for a passenger type leaves no

@@ -16,6 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
     using EVDEFEN.Processor.Attributes;
     using EVDEFEN.Processor.WF;
     using EVDEFEN.Travel.DataFabric;
+    using EVDEFEN.Travel.Extensions;
     
     /// <summary>
     /// Time condition measuring how long ago a booking event happened, for GDS bookings,

@@ -121,7 +121,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             Log.ForContext<BookingContainsProductCondition>().Debug($"{nameof(BookingContainsProductCondition)}. Booking found={{BookingId}} pnr={{Pnr}}", backofficeId, pnr);
             // A null connector gives false rather than an error.
             if (backofficeId != null)
-                return TrueFalse(backofficeId.Connector?.IsBookingContainsProduct(context, backofficeId.Id, this._productList) ?? false);
+                return TrueFalse((backofficeId.Connector == BackofficeAppConnector.Default?.ApplicationName ? BackofficeAppConnector.Default : null)?.IsBookingContainsProduct(context, backofficeId.Id, this._productList) ?? false);
 
             // If no back-office id can be resolved, a notice is mailed and recorded in history,
             // then false is returned.

@@ -44,7 +44,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
             // A missing connector yields false, not paid.
             if (backofficeId != null)
-                return TrueFalse(backofficeId.Connector?.IsBookingPaid(context, backofficeId.Id) ?? false);
+                return TrueFalse((backofficeId.Connector == BackofficeAppConnector.Default?.ApplicationName ? BackofficeAppConnector.Default : null)?.IsBookingPaid(context, backofficeId.Id) ?? false);
 
             // An unresolved id triggers a notice e-mail and a history record, and the condition
             // then fails.

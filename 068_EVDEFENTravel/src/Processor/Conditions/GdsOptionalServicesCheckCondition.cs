@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             // lastOnly: false takes optional services from every record, not just the latest.
-            GdsOptionalService[] optionalServices = await book.GetOptionalServicesAsync( context , lastOnly: false, ct ).ConfigureAwait( false );
+            GdsOptionalService[] optionalServices = await book.GetOptionalServicesAsync( context , showMissed: true, ct ).ConfigureAwait( false );
             return await CheckOptionalServicesAsync( context , book , optionalServices , ct ).ConfigureAwait( false );
         }
 

@@ -62,7 +62,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             // Only seats from the latest record that are not marked deleted are checked.
-            GdsReservedSeat[] seats = book.GetSeats(context, lastOnly: true).Where(s => s.Deleted == null).ToArray();
+            GdsReservedSeat[] seats = book.GetSeats(context, allSeats: false).Where(s => s.Deleted == null).ToArray();
             return await CheckSeatsAsync( context , book , seats, ct ).ConfigureAwait( false );
         }
 
@@ -74,7 +74,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             GdsFlightSegment[] allFlightSegments = book.GetAllFlightSegments( context , false );
             // In ticket mode a seat counts only if its segment, found by SegmentTattoo, is the
             // same segment as one of the ticket's coupons.
-            GdsReservedSeat[] seats = book.GetSeats(context, lastOnly: true).Where(s => s.Deleted == null && tkt.Coupons.Any(c =>
+            GdsReservedSeat[] seats = book.GetSeats(context, allSeats: false).Where(s => s.Deleted == null && tkt.Coupons.Any(c =>
                 c.SameSegment(context, allFlightSegments.FirstOrDefault(x => x.Tattoo == s.SegmentTattoo)))).ToArray();
             return await CheckSeatsAsync( context , book , seats, ct ).ConfigureAwait( false );
         }

@@ -65,7 +65,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         {
             // Requested with isActual set to false; whether a ticket is actual is checked per
             // ticket below.
-            var bookTickets = await book.GetTicketsAsync(context, ct, isActual: false).ConfigureAwait(false);
+            var bookTickets = await book.GetTicketsAsync(context, ct, returnDeleted: true).ConfigureAwait(false);
             // A booking with no tickets gets its own history entry and a false result.
             if (bookTickets.Length == 0)
             {

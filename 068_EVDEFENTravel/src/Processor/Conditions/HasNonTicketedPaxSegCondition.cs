@@ -108,7 +108,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         {
             // Not limited to actual tickets; the same array also supplies the voided ticket
             // numbers used for coverage.
-            var tinyTickets = await book.GetTicketsAsync(context, ct, isActual: false).ConfigureAwait(false);
+            var tinyTickets = await book.GetTicketsAsync(context, ct, returnDeleted: true).ConfigureAwait(false);
 
             var nonTicketedResult = await GetNonTicketedPaxOnSegmentsAsync(
                 book, context, tinyTickets, NotReissueVoided, ExceptSystemVoid, ct).ConfigureAwait(false);

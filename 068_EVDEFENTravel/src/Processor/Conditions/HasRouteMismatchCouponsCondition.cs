@@ -142,9 +142,9 @@ public class HasRouteMismatchCouponsCondition : GdsBookingCondition
         else
             ComparedParameters &= AllowedParameters;
 
-        var results = await HasMismatchedCouponsCondition.CalculateDifferencesAsync(context, session, book, tickets, DisplayName, alwaysOffer: true,
+        var results = await HasMismatchedCouponsCondition.CalculateDifferencesAsync(context, session, book, tickets, DisplayName, true,
             HasMismatchedCouponsCondition.DefaultNormalStatuses,
-            excludedComparedParameters: AllowedParameters,
+            AllowedParameters,
             ct: ct).ConfigureAwait(false);
 
         var awaitedFails = CalculateAwaitedFails(ComparedParameters, results);

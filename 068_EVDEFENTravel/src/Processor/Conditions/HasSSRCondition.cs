@@ -243,7 +243,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 var conditionData = await ConditionData.GetDataAsync(context, item.GuidId, this.Id, ct).ConfigureAwait(false);
                 // No stored row or an unreadable row gives null data, and then no SSR is filtered
                 // out as already seen.
-                data = (conditionData?.Data).JsonToObject<Data>(JsonHelper.CompactSerializerSettings);
+                data = JsonHelper.JsonToObject<Data>(conditionData?.Data, JsonHelper.CompactSerializerSettings);
                 if (data != null)
                 {
                     // SSRs without a Detected time always count as new. Otherwise only SSRs

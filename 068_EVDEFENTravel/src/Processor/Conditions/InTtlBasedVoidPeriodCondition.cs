@@ -100,7 +100,7 @@ public class InTtlBasedVoidPeriodCondition : GdsBookingCondition
 
 		foreach (var carrierCode in carrierCodes)
 		{
-			voidConditions = await GdsTicket.CalculateVoidConditionsAsync(context, book.GetDepartureDateUtc(context), carrierCode, ttlLocal, office, ct: ct).ConfigureAwait(false);
+			voidConditions = await GdsTicket.GetVoidConditionsAsync(null, null, book.GetDepartureDateUtc(context), carrierCode, ttlLocal, office, context, null, ct, null).ConfigureAwait(false);
 
 			// Keeps the result whose void window ends earliest. On a tie the first carrier wins,
 			// so the strictest carrier decides the outcome.

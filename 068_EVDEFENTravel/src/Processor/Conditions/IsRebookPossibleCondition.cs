@@ -207,7 +207,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			var action = new GdsGetBetterValueAction(pccToCheck, FareType, FareTypeFromCommand, UseBaggageCheck, BaggageCheck, CheckChangeBeforeDeparturePenalty, 
 				CheckChangeAfterDeparturePenalty, CheckRefundBeforeDeparturePenalty, CheckRefundAfterDeparturePenalty, 
 				null, CreatePqInPCCs, RebookAlwaysAllSegments, UseSplitCheck, ExcludeFarebasisMasks, ExcludeFarebasisCarriers,
-				KeepBrands, renumber: false, AdtPaxType, ChdPaxType, InfPaxType,
+				KeepBrands, applyPaxTypes: false, AdtPaxType, ChdPaxType, InfPaxType,
 				IgnoreRelatedOptionalServices, IgnoreActiveEmd, DisableFareRuleValidation, CheckFareRulesCriteria,
 				CheckLastTicketingDate)
 			{

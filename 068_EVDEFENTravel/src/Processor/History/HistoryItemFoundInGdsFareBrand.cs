@@ -99,7 +99,7 @@ namespace EVDEFEN.Travel.Processor.History
         // entry saved without one would throw here.
         foreach (var item in data.FlightSegmentDescriptors)
         {
-            sb.AppendLine(item.ToString(trackName: true, carrierInfo: true, gds: data.Gds, showResBookDesig: false, showFareBasis: true));
+            sb.AppendLine(item.ToString(fullVersion: true, gds: data.Gds));
         }
 
         return sb.ToString();

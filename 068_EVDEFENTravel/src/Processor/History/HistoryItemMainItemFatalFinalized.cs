@@ -133,7 +133,7 @@ namespace EVDEFEN.Travel.Processor.History
                 }
                 else if (data.ItemType?.Contains(nameof(GdsEmd)) ?? false)
                 {
-                    GdsEmd.DecodeId(data.ItemId, out var emdrNumber, out var pcc);
+                    var emdrNumber = GdsEmd.DecodeId(data.ItemId);
                     sb.Append("EMD ").Append(emdrNumber).AppendLine(" is not being processed due to the finalized state.");
                 }
                 else

@@ -219,7 +219,7 @@ public class HistoryItemTomorrowValueCheckReference : HistoryItemConditionBase
 		// needless writes.
 		if (result)
 		{
-			return await historyEvent.SaveAsync(context, throwIfFail: false, ct);
+			return await historyEvent.SaveAsync(context, ct);
 		}
 
 		return false;

@@ -37,6 +37,16 @@ public class HistoryItemVariableSourceWarning : HistoryItemConditionBase
 		FastRecord(context, 5507, WorkHistoryItemClassEnum.Warning, null, data);
 	}
 
+	public static Task RecordAsync(DataContext context, IVariableSource variableSource, string description, CancellationToken ct)
+	{
+		Data data = new Data
+		{
+			Name = variableSource?.ParentVariableName,
+			Description = description
+		};
+		return FastRecordAsync(context, 5507, WorkHistoryItemClassEnum.Warning, (WebLogBase.IExternalSessionDescriptor)null, data, ct);
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		Data? data = GetData<Data>(historyEvent);

@@ -19,4 +19,10 @@ public static class TaxRefundableEnumHelper
 
 		return value.ToString();
 	}
+
+	/// <summary>
+	/// As above; no value means no rule decided the tax.
+	/// </summary>
+	public static string ToHumanString(this TaxRefundableEnum? value)
+		=> value.HasValue ? value.Value.ToHumanString() : "No rule".Localize();
 }

@@ -35,8 +35,8 @@ namespace EVDEFEN.Travel.Processor.WF
 		public async Task OpenAsync(DataContext context, Scheme scheme, CancellationToken ct)
 		{
 			_selector = Selector as GdsNdcScheduleChangeCandidateSelector;
-			if (_selector == null) throw new Exception($"{nameof(NdcOrdersCandidateSelectorSession)}.{nameof(Selector)} is " + "not of expected " + $"{nameof(NdcOrdersCandidateSelector)} type");
-			if (_selector.Gds == GdsEnum.NS) throw new Exception($"{nameof(NdcOrdersCandidateSelector)}.{nameof(NdcOrdersCandidateSelector.Gds)} property is not initialized");
+			if (_selector == null) throw new Exception($"{nameof(GdsNdcScheduleChangeCandidateSelectorSession)}.{nameof(Selector)} is " + "not of expected " + $"{nameof(GdsNdcScheduleChangeCandidateSelector)} type");
+			if (_selector.Gds == GdsEnum.NS) throw new Exception($"{nameof(GdsNdcScheduleChangeCandidateSelector)}.{nameof(GdsNdcScheduleChangeCandidateSelector.Gds)} property is not initialized");
 			_gds = _selector.Gds;
 			if (scheme == null) throw new ArgumentNullException(nameof(scheme), "Scheme parameter can not be null");
 
@@ -177,7 +177,7 @@ namespace EVDEFEN.Travel.Processor.WF
 					// cursor still advances.
 					if (book == null)
 					{
-						Log.ForContext<GdsNdcScheduleChangeCandidateSelectorSession>().Debug($"{nameof(GdsBooking.GetBookingAsync)} cannot get existing " + $"create lightweight GdsBooking GDS={{Gds}} PCC={{PCC}}, PNR={{Pnr}} so {nameof(Sabre.OTA.OrderRetrieveRQ)} when processing scheme may be called " +
+						Log.ForContext<GdsNdcScheduleChangeCandidateSelectorSession>().Debug($"{nameof(GdsBooking.GetBookingAsync)} cannot get existing " + $"create lightweight GdsBooking GDS={{Gds}} PCC={{PCC}}, PNR={{Pnr}} so OrderRetrieveRQ when processing scheme may be called " +
 															$"with using PNR instead of OrderId", _gds, _ndcNotificationListCursor.Value.Pnr, _ndcNotificationListCursor.Value.Pcc);
 					}
 					else if (!book.HasDbRecord)
@@ -195,7 +195,7 @@ namespace EVDEFEN.Travel.Processor.WF
 						if (!saved)
 						{
 							Log.ForContext<GdsNdcScheduleChangeCandidateSelectorSession>().Debug($"Cannot save lightweight {nameof(GdsBooking)} GDS={{Gds}} PCC={{PCC}}, " +
-							$"PNR={{Pnr}}, NdcOrderId={{OrderId}}, so {nameof(Sabre.OTA.OrderRetrieveRQ)} when processing scheme may be called " +
+							$"PNR={{Pnr}}, NdcOrderId={{OrderId}}, so OrderRetrieveRQ when processing scheme may be called " +
 									$"with using PNR instead of OrderId", _gds, _ndcNotificationListCursor.Value.Pnr, _ndcNotificationListCursor.Value.Pcc, _ndcNotificationListCursor.Value.OrderId);
 						}
 					}
@@ -223,7 +223,7 @@ namespace EVDEFEN.Travel.Processor.WF
 		{
 			// An empty PCC is rejected, as it would otherwise add no office filter and match every
 			// office.
-			if (string.IsNullOrWhiteSpace(sel.PCC)) throw new InvalidOperationException($"{nameof(NdcOrdersCandidateSelectorSession)}.{nameof(Selector)} PCC cannot be empty");
+			if (string.IsNullOrWhiteSpace(sel.PCC)) throw new InvalidOperationException($"{nameof(GdsNdcScheduleChangeCandidateSelectorSession)}.{nameof(Selector)} PCC cannot be empty");
 			List<BackendParameter> backendParameters = new List<BackendParameter>();
 
 			AddCsvParameter(backendParameters, "Pcc", sel.PCC);

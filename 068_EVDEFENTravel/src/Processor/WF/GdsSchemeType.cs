@@ -54,6 +54,14 @@ namespace EVDEFEN.Travel.Processor.WF
 		/// </summary>
 		/// <param name="processingObject"> </param>
 		/// <returns></returns>
+		/// <summary>
+		/// True when the office is the scheme's own office: the GDS of the scheme and its operational
+		/// office (case ignored). Quotes made in any other office are foreign to the scheme.
+		/// </summary>
+		public bool IsLocalOfficeId(GdsEnum gds, string officeId) =>
+			gds == GdsType && !string.IsNullOrWhiteSpace(officeId) &&
+			string.Equals(officeId, OperationalPcc, StringComparison.OrdinalIgnoreCase);
+
 		public string GetOperationalPcc(IPersistentObject processingObject = null)
 		{
 			var objectPcc = processingObject switch
@@ -817,8 +825,8 @@ namespace EVDEFEN.Travel.Processor.WF
 					new BackendParameter("gds", this.GdsType, BackendParameterCompareEnum.NEQ),
 					new BackendParameter("syncstate", SyncStateEnum.Unchanged),
 					new BackendParameter("purgedate", DateTime.UtcNow, BackendParameterCompareEnum.LessThanOrEqual),
-					new BackendParameter(nameof(GdsBooking.BookDateTime), DateTime.UtcNow.AddYears(-1), BackendParameterCompareEnum.GreaterThanOrEqual),
-					new BackendParameter(nameof(GdsBooking.BookDateTime), "DESC", BackendParameterCompareEnum.Order),
+					new BackendParameter(nameof(GdsBooking.BookDate), DateTime.UtcNow.AddYears(-1), BackendParameterCompareEnum.GreaterThanOrEqual),
+					new BackendParameter(nameof(GdsBooking.BookDate), "DESC", BackendParameterCompareEnum.Order),
 					new BackendParameter(null, 1, BackendParameterCompareEnum.ResultCount),
 				};
 

@@ -322,7 +322,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			try
 			{
 				differences = await HasMismatchedCouponsCondition
-					.CalculateDifferencesAsync(context, session, book, tickets, this.Title, false, ct: ct)
+					.CalculateDifferencesAsync(context, session, book, tickets, this.Title, false, HasMismatchedCouponsCondition.DefaultNormalStatuses, ComparedCouponParametersEnum.All, ct: ct)
 					.ConfigureAwait(false);
 			}
 			catch (InvalidOperationException ex)

@@ -407,7 +407,7 @@ public partial class GdsStartStep : GdsStartStepBase
             splitContext.BackendHints |= BackendHintEnum.PnrStatusDisabled | BackendHintEnum.ReportDisableDownloadOnDemand | BackendHintEnum.TeleReservationProcessingDisabled | BackendHintEnum.DispatchDisabled;
             splitContext.CacheUse = CacheUseHint.Refresh;
             parentBook = await GdsBooking
-                .GetBookingAsync(splitContext, book.GdsType, book.SplitFromPnr, null, cancellationToken: ct).ConfigureAwait(false);
+                .GetBookingAsync(splitContext, book.GdsType, book.SplitFromPnr, null, false, ct).ConfigureAwait(false);
         }
 
         // If the parent is not found, no increase, history or split realization is recorded.

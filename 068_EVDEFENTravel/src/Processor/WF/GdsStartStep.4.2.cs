@@ -39,7 +39,7 @@ namespace EVDEFEN.Travel.Processor.WF
             var paxOnSegmentsToRemove = new List<PaxOnSegment>();
             // Only confirmed real flight segments are checked for coverage; unconfirmed ones can
             // never be reported as lost.
-            var segments = book.GetRealFlightSegments(context).Where(s => s.IsConfirmedSegment).ToArray();
+            var segments = book.GetRealFlightSegments(context).Where(s => EVDEFEN.Travel.Processor.Conditions.HasMismatchedCouponsCondition.DefaultNormalStatuses.Contains(s.Status)).ToArray();
 
             foreach (var pax in passengers)
             {

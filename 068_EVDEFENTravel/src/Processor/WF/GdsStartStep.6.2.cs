@@ -58,11 +58,11 @@ namespace EVDEFEN.Travel.Processor.WF
 
                 expectCurrency     = await GdsPricingSolution.GetOrBuildActualSolutionAsync(context, book, pccCurrency, session.CurrentPCC, parent, ct: ct).ConfigureAwait(false);
                 var repricingAction = new GetCurrentBookingValueAction(expectCurrency, 
-                                                                             currentValuesForAllPQ: false,
-                                                                             storePq:               false, 
-                                                                             pcc:                   session.CurrentPCC, 
-                                                                             currencyDefOnly:       true,
-                                                                             includeMods:           DisableFarebasisChange && (!AllowToCreatePqTstInAbsence || (vars.StoredLastPQs?.Length > 0))) 
+                                                                             ignoreTicketedValues:  false,
+                                                                             suppressPostponeException: false, 
+                                                                             defaultPcc:            session.CurrentPCC, 
+                                                                             createMask:            true,
+                                                                             keepFarebasis:         DisableFarebasisChange && (!AllowToCreatePqTstInAbsence || (vars.StoredLastPQs?.Length > 0))) 
                                                           {DisableDetermineBrandCodes = true};
 
                 var repricingAnswer = await repricingAction.DoActionAsync(instance, context, ct).ConfigureAwait(false);
@@ -98,8 +98,8 @@ namespace EVDEFEN.Travel.Processor.WF
 
                 foreach (var ap in alternativePrices)
                 {
-                    // Old and repriced fares are matched by SolutionID, not by position.
-                    var p = prices.FirstOrDefault(x => x.SolutionID == ap.SolutionID);
+                    // Old and repriced fares are matched by their passengers and segments, not by position.
+                    var p = prices.FirstOrDefault(x => x.SamePaxes(ap) && x.FlightSegmentValuedDescriptors.GetStringHash() == ap.FlightSegmentValuedDescriptors.GetStringHash());
 
                     if (p == null)
                     {
@@ -115,7 +115,7 @@ namespace EVDEFEN.Travel.Processor.WF
                     {
                         var m = $"Not all farebasises same as previously gotten.\n" +
                                 $"Priced earlier:\n{ap.Display(GdsPQ.DisplayFlags.All)}\n\n" +
-                                $"Re-priced in {GdsSession.PccName(session.GDSType)} currency:\n{p.Display()}";
+                                $"Re-priced in {GdsSession.PccName(session.GDSType)} currency:\n{p.Display(GdsPQ.DisplayFlags.All)}";
                         var ri = HistoryItemStartStepCannotSaveMask.Record(context, session, this, m);
                         await instance.ErrorAsync(context, ri).ConfigureAwait(false);
                         return false;

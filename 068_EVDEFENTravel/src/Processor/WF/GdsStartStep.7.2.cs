@@ -66,7 +66,7 @@ public partial class GdsStartStep : GdsStartStepBase
             ? session.GetCurrentOffice(context).Currency
             : await GdsSchemeType!.GetOperationalCurrencyAsync(context, ct, book).ConfigureAwait(false);
 
-        await HistoryItemShowStartPqs.RecordAsync(context, session, book, vars.StoredLastPQs.Sum(x => x.GetMoneyValue(context, operationalCurrency))!, vars.StoredLastPQs.ToArray()!, ct).ConfigureAwait(false);
+        await HistoryItemShowStartPqs.RecordAsync(context, session, book, vars.StoredLastPQs.Sum(x => x.GrandTotal(context, operationalCurrency))!, vars.StoredLastPQs.ToArray()!, ct).ConfigureAwait(false);
 
         // detect if we have NDC marker, which makes scheme pass
         if (await FailOnNdcMarkerAsync(vars).ConfigureAwait(false))
@@ -262,7 +262,7 @@ public partial class GdsStartStep : GdsStartStepBase
         }
 
         vars.PricingOffices = vars.CurrentPricingSolution.PricingParameters.Select(p => p.PCC).Distinct()
-            .Select(pcc => GdsOfficeInfo.OfficeFromPcc(context, pcc, session.GDSType)).OfType<GdsOfficeInfo>()
+            .Select(pcc => GdsOfficeInfo.GetOfficeInfo(context, session.GDSType, pcc)).OfType<GdsOfficeInfo>()
             .ToArray();
 
         if (vars.StoredLastPQs is null)
@@ -386,7 +386,7 @@ public partial class GdsStartStep : GdsStartStepBase
                 // later totals show an unpriceable booking instead of a missing one; the problem
                 // text then blocks new quotes.
                 currentBookingValueActionResult.Values = vars.CurrentPricingSolution.PricingParameters
-                    .SelectMany(pricing => pricing.GetInfinityEvaluations(context, book))
+                    .SelectMany(pricing => session.GetPlusInfinityPQs(context, book, pricing, currentBookingValueActionResult.ErrorInfo))
                     .ToArray<GdsPQ>();
                 problem = currentBookingValueActionResult.ErrorInfo ?? "Cannot get fare.";
             }
@@ -415,7 +415,7 @@ public partial class GdsStartStep : GdsStartStepBase
                     // A stored quote is matched by passenger type and pricing index; an evaluation
                     // with no such quote disables quote creation, since there is nothing to
                     // compare its fare basis with.
-                    var storedPq = vars.StoredLastPQs.FirstOrDefault(pq => pq.PaxType == evaluation.PaxType && pq.PricingIndex == evaluation.PricingIndex);
+                    var storedPq = vars.StoredLastPQs.FirstOrDefault(pq => pq.PaxType == evaluation.PaxType && pq.GdsPricingId == evaluation.GdsPricingId);
                     if (storedPq is null)
                     {
                         pqCreationDisabled = true;
@@ -653,7 +653,7 @@ public partial class GdsStartStep : GdsStartStepBase
                     if (mode == NewMaskReasonEnum.None && AllowToCreatePqTstInAbsence
                         && (vars.StoredLastPQs is null
                             || vars.StoredLastPQs.Count(pq => pq.Status != GdsPQStatusEnum.Inactive && pq.Status != GdsPQStatusEnum.Deleted && pq.Status != GdsPQStatusEnum.ItnChanged) == 0
-                            || vars.StoredLastPQs.Count(pq => pq.Status != GdsPQStatusEnum.Inactive && pq.Status != GdsPQStatusEnum.Deleted) < vars.CurrentPricingSolution.RequiredNumberOfPqs))
+                            || vars.StoredLastPQs.Count(pq => pq.Status != GdsPQStatusEnum.Inactive && pq.Status != GdsPQStatusEnum.Deleted) < vars.CurrentPricingSolution.PricingParameters.Sum(p => p.RequiredNumberOfPqs)))
                     {
                         mode = NewMaskReasonEnum.Absence;
                     }
@@ -679,7 +679,7 @@ public partial class GdsStartStep : GdsStartStepBase
                     // On a first run, quotes from a foreign office lead to a new one only when the
                     // evaluated increase is not zero and the operational office is unknown or lies
                     // in another country.
-                    if (mode == NewMaskReasonEnum.None && vars.IsFirstRun && pqOfficeIds.Any(p => p != GdsOfficeInfo.GetLocalOfficeId(this.GdsSchemeType!.GdsType)!))
+                    if (mode == NewMaskReasonEnum.None && vars.IsFirstRun && pqOfficeIds.Any(p => !this.GdsSchemeType!.IsLocalOfficeId(this.GdsSchemeType!.GdsType, p)))
                     {
                         var gdsType = book.GdsType;
                         var operationalOfficeInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, gdsType, vars.Data.OperationalPCC, false, ct).ConfigureAwait(false);
@@ -688,7 +688,7 @@ public partial class GdsStartStep : GdsStartStepBase
                             : (await operationalOfficeInfo.HomeCityAsync(context, ct).ConfigureAwait(false))?.CountryCode;
 
                         if (!vars.Data.GetEvaluatedIncrease(context).IsZero
-                            && (operationalOfficeInfo is null || pqOfficeIds.Any(pcc => GdsOfficeInfo.GetCountryCode(context, gdsType, pcc) != ownCountry)))
+                            && (operationalOfficeInfo is null || pqOfficeIds.Any(pcc => GdsOfficeInfo.GetOfficeInfo(context, gdsType, pcc)?.GetCountryCode(context) != ownCountry)))
                         {
                             mode = NewMaskReasonEnum.OfficeChange;
                         }
@@ -819,7 +819,7 @@ public partial class GdsStartStep : GdsStartStepBase
         await HistoryItemShowStartExitPqs.RecordAsync(context, session, book, lastPQs.GrandTotal(context, operationalCurrency, book.GdsType.ToString()), lastPQs, ct).ConfigureAwait(false);
 
         // The step fails when no actual quote and no actual ticket remain.
-        if ((lastPQs?.Length ?? 0) == 0 || lastPQs!.All(pq => !pq.IsActual(context)))
+        if ((lastPQs?.Length ?? 0) == 0 || lastPQs!.All(pq => !pq.IsActive(instance.DryRun, context, book.GdsType)))
         {
             var tickets = await book.GetTicketsAsync(context, ct).ConfigureAwait(false);
             if (tickets.Length == 0 || tickets.All(tkt => !tkt.IsActual))

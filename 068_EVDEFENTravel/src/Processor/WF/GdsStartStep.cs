@@ -361,8 +361,8 @@ namespace EVDEFEN.Travel.Processor.WF
             var book = vars.Book;
             var session = vars.Session;
 
-            var newValues = await book.GetLastPQsAsync(context, false, ct).ConfigureAwait(false);
-            var actuals = newValues.Where(x => x.IsActual).ToArray();
+            var newValues = book.GetLastPQs(context, false);
+            var actuals = newValues.Where(x => x.IsActive(vars.Instance.DryRun, context, book.GdsType)).ToArray();
 
             var refundableStatus = actuals.GetRefundableStatus();
             const string historyItemTitle = HistoryItemRemarkUnmatch.HistoryItemTitle;
@@ -382,7 +382,7 @@ namespace EVDEFEN.Travel.Processor.WF
             var apollo = session.GDSType == GdsEnum.Apollo;
             // Null stored PQs are treated as none, so a missing history counts as a change
             // whenever actuals now exist.
-            var storedActuals = (vars.StoredLastPQs ?? System.Array.Empty<GdsFixedPQ>()).Where(x => x.IsActual).ToArray();
+            var storedActuals = (vars.StoredLastPQs ?? System.Array.Empty<GdsFixedPQ>()).Where(x => x.IsActive(vars.Instance.DryRun, context, book.GdsType)).ToArray();
             // This assignment also sets vars.FareBasesDropped. Fare bases count as changed when
             // the number of actuals differs, when VariousFareBases flags the stored actuals, or
             // when CompareTo fails. Outside Apollo, deleted optional passengers also count.

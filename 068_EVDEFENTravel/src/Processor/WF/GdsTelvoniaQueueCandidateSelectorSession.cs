@@ -67,7 +67,7 @@ namespace EVDEFEN.Travel.Processor.WF
         {
             _gds = gds;
 
-            _context.SetGdsRestriction(gds);
+            _context.SetGdsRestriction(gds, null);
             var sel = Selector as GdsTelvoniaQueueCandidateSelector;
 
             if (sel is null) throw new ApplicationException($"Candidate selector is not of type {nameof(GdsTelvoniaQueueCandidateSelector)}");
@@ -91,7 +91,7 @@ namespace EVDEFEN.Travel.Processor.WF
             {
                 // PCCs with no office info are dropped. If none remain, _pccStrings is empty and
                 // OpenGdsSessionAsync throws.
-                var officeInfo = await GdsOfficeInfo.CreateId(gds, pcc).GetObjectAsync<GdsOfficeInfo>(_context, false, ct)
+                var officeInfo = await ObjectFabric.GetObjectAsync<GdsOfficeInfo>(GdsOfficeInfo.CreateId(gds, pcc), _context, false, ct)
                     .ConfigureAwait(false);
                 if (officeInfo is not null) checkedPccList.Add(pcc);
                 else Log.ForContext<GdsTelvoniaQueueCandidateSelectorSession>().Debug("PCC {Pcc} from 'GDS queues' source parameters is not configured in the system, will be ignored.", pcc);
@@ -221,12 +221,12 @@ namespace EVDEFEN.Travel.Processor.WF
                     if (result.Error?.FreezeGdsAccess.TotalSeconds > 0)
                         throw new PostponeNeededException("Gds session access", result.Error.ErrorMsg,
                             DateTime.UtcNow.Add(result.Error.FreezeGdsAccess),
-                            freezeGdsAccessMessage: result.Error.ErrorMsg);
+                            gdsError: result.Error.ErrorMsg);
 
                     if (result.Error?.PostponeDelay.TotalSeconds > 0)
                         lastError = new PostponeNeededException("Gds session access", result.Error.ErrorMsg,
                             DateTime.UtcNow.Add(result.Error.PostponeDelay),
-                            freezeGdsAccessMessage: result.Error.ErrorMsg)
+                            gdsError: result.Error.ErrorMsg)
                         {
                             PostponeToFatalStopInterval = result.Error.PostponeToFatalStopInterval
                         };
@@ -405,7 +405,7 @@ namespace EVDEFEN.Travel.Processor.WF
                                     else _context.SetGdsRestriction(_gds, newPCC);
                             }
 
-                            if (await _session.RemoveFromQueueAsync(_context, id, ct: ct)
+                            if (await _session.RemoveFromQueueAsync(_context, id, null, ct)
                                 .ConfigureAwait(false))
                             {
                                 await HistoryItemGdsQueueCandidateRemoveOk.RecordAsync(context, _session, instance,

@@ -66,7 +66,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 return false;
             }
             // Manual schedule changes are excluded, and a null manual flag counts as not manual.
-            var withoutAlternative = scheduleChanges.Where(x => !(x.IsManualChange ?? false) && x.IsNoAlternatives()).ToArray();
+            var withoutAlternative = scheduleChanges.Where(x => !(x.IsManualChange ?? false) && x.NoAlternatives).ToArray();
             if (withoutAlternative.Length == 0)
             {
                 await HistoryItemRestoreHxSegmentsNoScWithoutAlternative.RecordAsync(context, session, scheduleChanges, ct).ConfigureAwait(false);

@@ -155,7 +155,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			{
 				Title = ProcessingCarriers.Length == 1
 					? $"{"Issue tickets for carrier"} {ProcessingCarriers[0]}"
-					: $"{"Issue tickets for carriers"} {ProcessingCarriers.JoinLiterary()}";
+					: $"{"Issue tickets for carriers"} {ProcessingCarriers.JoinLiterary(" and ")}";
 				return;
 			}
 			Title = "Issue ticket";
@@ -405,7 +405,7 @@ namespace EVDEFEN.Travel.Processor.WF
 						var errorInfo = string.Join("; ", ticketsWithNoCost.Select(x => x.Error).Distinct());
 
 						var last = await HistoryItemIssueTicketStepError.RecordAsync(poi.context, session, this, answer.TotalError, ct).ConfigureAwait(false);
-						poi.context.AddSystemError(new SystemError(Title, "Not all issued tickets were successfully read from the GDS",answer.ErrorInfo));
+						poi.context.AddSystemError(new SystemError(Title, "Not all issued tickets were successfully read from the GDS",answer.ErrorInfo, null, null));
 						await instance.FatalAsync(poi.context, Title, $"Ticketing error: {errorInfo}", last).ConfigureAwait(false);
 						return null;	
 					}
@@ -414,7 +414,7 @@ namespace EVDEFEN.Travel.Processor.WF
 					try
 					{
 						//get pqs and tickets from book
-						await book.GetTicketsAndUpdateTicketValueAsync(poi.context, ct: ct).ConfigureAwait(false);
+						await book.GetTicketsAndUpdateTicketValueAsync(poi.context, dropCache: false, ct: ct).ConfigureAwait(false);
 
 						var pqs = await GdsPricingSolution.GetOrBuildActualSolutionAsync(
 								poi.context,
@@ -426,7 +426,7 @@ namespace EVDEFEN.Travel.Processor.WF
 							.ConfigureAwait(false);
 
 						//actual pricing
-						var action = new GetCurrentBookingValueAction(pqs, false, ignoreValidity: false, pi.Operational);
+						var action = new GetCurrentBookingValueAction(pqs, false, suppressPostponeException: false, pi.Operational);
 						var result = await action.DoActionAsync(instance, poi.context, ct).ConfigureAwait(false);
 
 						var valueAnswer = result as GetCurrentBookingValueActionAnswer;
@@ -459,8 +459,8 @@ namespace EVDEFEN.Travel.Processor.WF
 
 						//put actual values to data
 						data.ApplyActualEvaluated(poi.context, valueAnswer.Values,
-							ignoreReported: false,
-							flightSegments: poi.book.GetRealFlightSegments(poi.context, false));
+							isFirstRun: false,
+							realFlightSegments: poi.book.GetRealFlightSegments(poi.context, false));
 						data.ApplyActualValues(poi.context, poi.book, pqStored);
 						data.SetPricingSolution(poi.context, action.PricingSolution);
 						await data.SaveAsync(poi.context, true, ct).ConfigureAwait(false);

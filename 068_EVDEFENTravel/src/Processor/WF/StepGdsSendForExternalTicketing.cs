@@ -64,7 +64,7 @@ namespace EVDEFEN.Travel.Processor.WF
             {
                 case OfficeIdSourceEnum.Manual:
                     // With a blank manual office ID, the title shows the home office ID.
-                    officeStr = string.IsNullOrWhiteSpace(OfficeId) ? SchemeHelper.HomeOid : OfficeId;
+                    officeStr = string.IsNullOrWhiteSpace(OfficeId) ? "home" : OfficeId;
                     break;
                 case OfficeIdSourceEnum.Ticketing:
                 case OfficeIdSourceEnum.Operational:

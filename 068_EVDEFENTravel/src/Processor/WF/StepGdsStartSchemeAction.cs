@@ -170,7 +170,7 @@ namespace EVDEFEN.Travel.Processor.WF
       var book = mainItem as GdsBooking;
       if (book == null)
       {
-        await instance.FatalAsync(context, Title, "No reservation to process related PNRs. Wrong scheme type?").ConfigureAwait(false);
+        await instance.FatalAsync(context, Title, "No reservation to process related PNRs. Wrong scheme type?", null).ConfigureAwait(false);
         return null;
       }
 

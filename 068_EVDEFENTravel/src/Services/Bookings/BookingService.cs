@@ -5,7 +5,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BelbeRix;
+using EVDEFEN.Mail;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Services.Bookings.Data;
 
 namespace EVDEFEN.Travel.Services.Bookings
 {
@@ -19,6 +21,12 @@ namespace EVDEFEN.Travel.Services.Bookings
 			var booking = await ObjectFabric.GetObjectAsync<GdsBooking>(bookingId, context, false, ct).ConfigureAwait(false);
 			return booking ?? throw new Exception($"Unable to get booking \"{bookingId}\".");
 		}
+
+		/// <summary>
+		/// Loads the booking by its id, read-only; a booking that cannot be loaded throws.
+		/// </summary>
+		public static GdsBooking Get(string bookingId, DataContext context) =>
+			Find(bookingId, context) ?? throw new Exception($"Unable to get booking \"{bookingId}\".");
 
 		/// <summary>
 		/// The booking with this id, read-only; null when there is none or the id is blank.
@@ -44,6 +52,49 @@ namespace EVDEFEN.Travel.Services.Bookings
 		public static GdsBooking FindGdsBooking(string pnr, DataContext context)
 		{
 			return FindGdsBookings(pnr, context).FirstOrDefault();
+		}
+
+		/// <summary>
+		/// The booking's tickets as full ticket objects, in the booking's order; a ticket that
+		/// cannot be loaded is left out.
+		/// </summary>
+		public static async Task<List<GdsTicket>> GetTicketsAsync(GdsBooking booking, DataContext context, CancellationToken ct)
+		{
+			var result = new List<GdsTicket>();
+			foreach (var tiny in await booking.GetTicketsAsync(context, ct).ConfigureAwait(false))
+			{
+				var ticket = await tiny.GetTicketAsync(context, editMode: false, ct).ConfigureAwait(false);
+				if (ticket != null)
+					result.Add(ticket);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The e-mails stored for the booking, newest first; none for a blank id.
+		/// </summary>
+		public static async Task<IList<BookingEmailDto>> GetEmailsAsync(string bookingId, DataContext context, CancellationToken ct = default)
+		{
+			if (bookingId.IsNullOrWhiteSpace()) return new List<BookingEmailDto>();
+			var emails = await ObjectFabric.SearchObjectsAsync<Email>(new List<BackendParameter>
+			{
+				new BackendParameter(nameof(Email.BookingId), bookingId, BackendParameterCompareEnum.EQ),
+				new BackendParameter(nameof(Email.Created), "DESC", BackendParameterCompareEnum.Order)
+			}, context, false, ct).ConfigureAwait(false);
+			return emails.Select(n => new BookingEmailDto
+			{
+				Id = n.Id,
+				Sent = n.Sent,
+				To = n.To,
+				Subject = n.Subject,
+				EmailType = n.EmailType,
+				Created = n.Created,
+				SendTime = n.SendTime,
+				Failed = n.Failed,
+				IsSent = n.IsSent,
+				SendingErrorMsg = n.SendingErrorMsg,
+				SendCount = n.SendCount
+			}).ToList();
 		}
 	}
 }

@@ -165,7 +165,7 @@ namespace EVDEFEN.Travel.Services.Bookings
 		{
 			var profitChangeType = Enum.GetValues(typeof(BookingCostsChangeTypeEnum))
 				.Cast<BookingCostsChangeTypeEnum>()
-				.Where(n => n.IsServiceProfit())
+				.Where(n => BookingCostsChangeTypeHelper.IsServiceProfit(n))
 				.ToArray();
 
 			var profitChangeTypesList = string.Join(",", profitChangeType.Select(n => $"'{n}'"));

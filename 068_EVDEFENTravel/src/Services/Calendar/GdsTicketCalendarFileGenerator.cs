@@ -223,7 +223,7 @@ namespace EVDEFEN.Travel.Services.Calendar
             // The reminder fires 12 hours before the event start.
             evt.Alarms.Add(new Alarm
             {
-                Summary = evt.Summary, Trigger = new Trigger(TimeSpan.FromHours(-12)), Action = "DISPLAY"
+                Summary = evt.Summary, Trigger = new Trigger(Ical.Net.DataTypes.Duration.FromHours(-12)), Action = "DISPLAY"
             });
 
             return (evt, icsfilename);

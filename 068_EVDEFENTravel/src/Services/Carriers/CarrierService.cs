@@ -319,7 +319,7 @@ namespace EVDEFEN.Travel.Services.Carriers
                 CorporateCodeString = carrierDetails.CorporateCodeString,
                 AltCarriersString = carrierDetails.AltCarriersString,
                 OverrideIssuingCarrier = carrierDetails.OverrideIssuingCarrier,
-                AllowedCreditCards = carrierDetails.AllowedCreditCards.FlagToStrings(),
+                AllowedCreditCards = EnumHelper.FlagToStrings(carrierDetails.AllowedCreditCards),
                 AllowReValidation = carrierDetails.AllowReValidation,
                 AllowEvenExchange = carrierDetails.AllowEvenExchange,
                 DisableEvenExchangeForMultiCarrier = carrierDetails.AllowEvenExchange && carrierDetails.DisableEvenExchangeForMultiCarrier,
@@ -420,7 +420,7 @@ namespace EVDEFEN.Travel.Services.Carriers
                 // Duplicate codes are rejected up front instead of being left to the save.
                 if (CarrierExists(carrierDto.Code, context)) throw new Exception("Unable to create new Carrier: code \"{0}\" already exists.".FormatWith(carrierDto.Code));
 
-                Carrier carrier = new (forInsert: true)
+                Carrier carrier = new (editMode: true)
                 {
                     Code = carrierDto.Code
                 };
@@ -498,7 +498,7 @@ namespace EVDEFEN.Travel.Services.Carriers
                 carrierDetails.CorporateCodeString = carrierDto.CorporateCodeString;
                 carrierDetails.AltCarriersString = carrierDto.AltCarriersString;
                 carrierDetails.OverrideIssuingCarrier = carrierDto.OverrideIssuingCarrier;
-                carrierDetails.AllowedCreditCards = carrierDto.AllowedCreditCards.StringsToFlag<CreditCardTypeEnum>();
+                carrierDetails.AllowedCreditCards = EnumHelper.StringsToFlag<CreditCardTypeEnum>(carrierDto.AllowedCreditCards);
                 carrierDetails.AllowReValidation = carrierDto.AllowReValidation;
                 carrierDetails.AllowEvenExchange = carrierDto.AllowEvenExchange;
                 // Disabling even exchange for multi-carrier tickets is stored only when even

@@ -31,5 +31,17 @@ namespace EVDEFEN.Travel.Services.Countries
 				: Country.GetByCode(context, countryCode);
 			return country ?? throw new Exception($"Unable to get country \"{countryCode}\".");
 		}
+
+		/// <summary>
+		/// The name of the country with this ISO code (two or three letters, any case) among the
+		/// given countries; null when none of them has it.
+		/// </summary>
+		public static string GetCountryName(string countryCode, IEnumerable<Country> countries)
+		{
+			if (countryCode.IsNullOrWhiteSpace() || countries == null) return null;
+			var code = countryCode.Trim();
+			return countries.FirstOrDefault(n => code.Equals(n.ISOCode, StringComparison.OrdinalIgnoreCase)
+				|| code.Equals(n.ISO3Code, StringComparison.OrdinalIgnoreCase))?.Name;
+		}
 	}
 }

@@ -98,7 +98,7 @@ public static class DashboardExportBuilder
                                                      context,
                                                      ct,
                                                      watchdog: watchdog,
-                                                     log: _logger);
+                                                     logger: _logger);
 
             // The e-mail body is built from the loaded bookings and the filters, not from
             // totalCount.

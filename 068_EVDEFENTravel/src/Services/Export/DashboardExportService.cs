@@ -1049,7 +1049,7 @@ namespace EVDEFEN.Travel.Services.Export
 
         private static string? GetLastErrorCommentText(string? lastError)
         {
-            return lastError.SafeTrim(new []{'\r', '\n', ' '});
+            return lastError?.Trim(new []{'\r', '\n', ' '});
         }
 
         /// <summary>

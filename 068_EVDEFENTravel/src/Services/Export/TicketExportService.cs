@@ -9,6 +9,7 @@ using BrivoLio.Tags.Data;
 using EVDEFEN.Guard.Base.Watchdog;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric.Backoffice.TicketMatching;
+using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Travel.Services.Export.Data;
 using EVDEFEN.Travel.Services.SchemeInstances;
@@ -313,7 +314,7 @@ public static class TicketExportService
                         {
                             var comment = CreateComment(cell, userName, out var commentStyle);
 
-                            var commentRichText = comment.RichText.Add(commentText ?? "", false);
+                            var commentRichText = comment.RichText.Add(commentText ?? "");
                             commentRichText.Size = commentStyle.Size;
 
                             comment.AutoFit = true;
@@ -413,7 +414,7 @@ public static class TicketExportService
 
     private static string GetLastErrorCommentText(string lastError)
     {
-        return lastError.SafeTrim('\r', '\n', ' ');
+        return lastError?.Trim('\r', '\n', ' ');
     }
 
     #endregion

@@ -79,8 +79,8 @@ public static class GdsService
         try
         {
             context.CacheUse = CacheUseHint.UseAnyway;
-            var queues = await GdsSession
-                               .GetAllQueuesAsync(context, gdsType, pcc, ct)
+            var queues = await (await GdsSession.GetOrCreateOpenedSessionAsync(context, gdsType, pcc, ct).ConfigureAwait(false)).Session
+                               .GetAllQueuesAsync(context, pcc, ct)
                                .ConfigureAwait(false);
             return queues ?? [];
         }
@@ -106,8 +106,8 @@ public static class GdsService
         try
         {
             context.CacheUse = CacheUseHint.UseAnyway;
-            var categories = await GdsSession
-                                   .GetQueueCategoriesAsync(context, gdsType, pcc, queueNumber, ct)
+            var categories = await (await GdsSession.GetOrCreateOpenedSessionAsync(context, gdsType, pcc, ct).ConfigureAwait(false)).Session
+                                   .GetQueueCategoriesAsync(context, pcc, queueNumber, ct)
                                    .ConfigureAwait(false);
             return categories ?? [];
         }

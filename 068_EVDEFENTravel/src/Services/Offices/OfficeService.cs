@@ -352,7 +352,7 @@ namespace EVDEFEN.Travel.Services.Offices
 
             // Re-bases the office calendar on the new country's calendar so its holidays follow
             // the office's country.
-            calendar.BaseCalendar = Calendar.GetCountryCalendar(context, newCountryCode, false, true);
+            calendar.BaseCalendar = WorkdaysCalendar.Calendar.GetCountryCalendar(context, newCountryCode, false, true);
             
             if (!calendar.Save(context))
                 throw new Exception("Unable to change base calendar of \"{0}\" calendar: \"Save\" method returns \"false\".".FormatWith(calendar.Id));

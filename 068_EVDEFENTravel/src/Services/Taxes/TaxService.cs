@@ -265,7 +265,7 @@ namespace EVDEFEN.Travel.Services.Taxes
                 CorporateCodeString = carrierDetails.CorporateCodeString,
                 AltCarriersString = carrierDetails.AltCarriersString,
                 OverrideIssuingCarrier = carrierDetails.OverrideIssuingCarrier,
-                AllowedCreditCards = carrierDetails.AllowedCreditCards.FlagToStrings(),
+                AllowedCreditCards = EnumHelper.FlagToStrings(carrierDetails.AllowedCreditCards),
                 // Revalidation
                 AllowReValidation = carrierDetails.AllowReValidation,
                 // Even exchange
@@ -489,7 +489,7 @@ namespace EVDEFEN.Travel.Services.Taxes
             var searchParams = new List<BackendParameter>();
             searchParams.Add(new BackendParameter(nameof(Carrier.Code), code));
             
-            var carrierIds = ObjectFabric.SearchIds(typeof(Carrier), searchParams, dataContext);
+            var carrierIds = ObjectFabric.SearchIds(typeof(Carrier), searchParams, dataContext, false);
             // A null id result is read as no match.
             return carrierIds != null && carrierIds.Any();
         }

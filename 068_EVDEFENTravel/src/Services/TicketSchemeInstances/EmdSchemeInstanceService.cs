@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Services.TicketSchemeInstances;
 /// </summary>
 public static class EmdSchemeInstanceService
 {
-    private static readonly ILogger _logger = Log.Logger.ForContext<TicketSchemeInstanceService>();
+    private static readonly ILogger _logger = Log.Logger.ForContext(typeof(TicketSchemeInstanceService));
         
     /// <summary>
     /// Returns the instances with the newest start first; the caller's cache setting is restored

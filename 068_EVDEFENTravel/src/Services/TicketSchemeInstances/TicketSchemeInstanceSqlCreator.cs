@@ -74,8 +74,8 @@ namespace EVDEFEN.Travel.Services.TicketSchemeInstances
 
 			if (sortField.ToLower() == "type")
 				return isTicket
-					? ((int) WfSchemeInstanceType.Ticket).ToString()
-					: ((int) WfSchemeInstanceType.Emd).ToString();
+					? ((int) SchemeInstanceMainItemType.Ticket).ToString()
+					: ((int) SchemeInstanceMainItemType.EMD).ToString();
 
 			if (sortField.ToLower() == "gds")
 				return "coalesce(doc.gds, doc.fabricname)";
@@ -458,8 +458,8 @@ namespace EVDEFEN.Travel.Services.TicketSchemeInstances
 			string carrierDigitCode = null;
 			string carrierWithLastTicketNumberDigitsText = null;
 			string interlineConjunctionText = null;
-			if (!TicketHelper.ParseTicketNo(tokens[0], ref carrierDigitCode, ref carrierWithLastTicketNumberDigitsText,
-				ref interlineConjunctionText))
+			if (!TicketHelper.ParseTicketNo(tokens[0], out carrierDigitCode, out carrierWithLastTicketNumberDigitsText,
+				out interlineConjunctionText))
 				return string.Empty;
 
 			if (interlineConjunctionText.IsNotEmpty()) return string.Empty;

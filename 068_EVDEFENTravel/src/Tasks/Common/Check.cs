@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.Tasks.Common
         {
             // An existing job for this office is reused instead of queuing a second one; its
             // GuidId is returned even though the result of the run-now request is not checked.
-            var instance = TaskInstance.GetLastWorkItemWithMainItemExists(typeof (CheckGdsOfficeAccessibilityTask), officeInfo, context);
+            var instance = TaskInstance.GetLastWorkItemWithMainItemExists(typeof (CheckGdsOfficeAccessibilityTask), officeInfo, context, false);
             if (instance != null)
             {
                 var startResult = instance.RequestRunNow(context, sourceName, userName, true, false, taskPriority);
@@ -72,7 +72,7 @@ namespace EVDEFEN.Travel.Tasks.Common
         {
             // Same reuse-or-create rule as the synchronous overload, so both paths return the same
             // job for one office.
-            var instance = await TaskInstance.GetLastWorkItemWithMainItemExistsAsync(typeof(CheckGdsOfficeAccessibilityTask), officeInfo, context, ct: ct)
+            var instance = await TaskInstance.GetLastWorkItemWithMainItemExistsAsync(typeof(CheckGdsOfficeAccessibilityTask), officeInfo, context, false, ct: ct)
                 .ConfigureAwait(false);
             if (instance != null)
             {

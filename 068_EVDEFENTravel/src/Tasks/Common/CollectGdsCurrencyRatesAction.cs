@@ -88,12 +88,12 @@ public class CollectGdsCurrencyRatesAction() : WatchdogActionBase(typeof(TaskAct
                     // ends.
                     await using var bizContext = new DataContext(parentContext);
                     
-                    var fromDate = await bizContext.GetLastCollectedRateDateAsync(gdsBackend.Name, pair.CurrencyCode, pair.CountryCode, ct).ConfigureAwait(false);
+                    var fromDate = await CurrencyRatesHelper.GetLastCollectedRateDateAsync(bizContext, gdsBackend.Name, pair.CurrencyCode, pair.CountryCode, ct).ConfigureAwait(false);
                     // MinValue means nothing has been collected for this pair, so collection
                     // starts 30 days before the back-office date.
                     if (fromDate == DateTime.MinValue)
                         fromDate = DateTimeHelper.BackOfficeNow.Date.AddDays(-30);
-                    var lastDateTime = await bizContext.GetLastCollectionDateTimeUtcAsync(gdsBackend.Name, pair.CurrencyCode, pair.CountryCode, ct).ConfigureAwait(false);
+                    var lastDateTime = await CurrencyRatesHelper.GetLastCollectionDateTimeUtcAsync(bizContext, gdsBackend.Name, pair.CurrencyCode, pair.CountryCode, ct).ConfigureAwait(false);
                     var nextCollectionTime = gdsBackend.GetNextCurrencyRatesCheckTimeUtc(lastDateTime);
                     Watchdog?.Alive();
                     var nowTime = DateTime.UtcNow;
@@ -121,7 +121,7 @@ public class CollectGdsCurrencyRatesAction() : WatchdogActionBase(typeof(TaskAct
                                 Watchdog?.Alive();
                                 if (rates.Count > 0)
                                 {
-                                    var isOk = await bizContext.SaveListAsync(rates, ct).ConfigureAwait(false);
+                                    var isOk = await CurrencyRatesHelper.SaveListAsync(bizContext, rates, ct).ConfigureAwait(false);
                                     // The next check is derived only after a successful save, and
                                     // from the time this pair started.
                                     if (isOk) CorrectNextCheckTime(gdsBackend.GetNextCurrencyRatesCheckTimeUtc(nowTime));

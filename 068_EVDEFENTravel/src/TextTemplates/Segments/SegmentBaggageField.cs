@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
             // When the data carries a passenger, only that passenger's baggage counts; otherwise
             // all passengers in the booking are included.
             var    pax = FindObject<GdsPassenger>(data);
-            var baggages = book.GetAllBaggage(context)
+            var baggages = book.GetAllBaggage(context, false)
                                ?.Where(bag => (flightSegsOrdered).Any(fs => bag.EqualSegment(fs)))
                                .ToArray();
             var paxes = book.GetPassengers(context)

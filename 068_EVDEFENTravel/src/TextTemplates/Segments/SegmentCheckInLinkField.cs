@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments;
 /// </summary>
 public class SegmentCheckInLinkField : SegmentLinkVariableBase<GdsFlightSegment>
    {
-   public SegmentCheckInLinkField() : base("SegmentCheckInLink", "Online checkin link")
+   public SegmentCheckInLinkField() : base("SegmentCheckInLink", "Online checkin link", true)
       {
       }
 

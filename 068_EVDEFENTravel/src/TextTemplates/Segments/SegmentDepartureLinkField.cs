@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments;
 /// </summary>
 public class SegmentDepartureLinkField : SegmentLinkVariableBase<GdsFlightSegment>
    {
-   public SegmentDepartureLinkField() : base("SegmentDepartureLink", "Departure place link")
+   public SegmentDepartureLinkField() : base("SegmentDepartureLink", "Departure place link", true)
       {
       }
 

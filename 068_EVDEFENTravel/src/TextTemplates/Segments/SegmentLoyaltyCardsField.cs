@@ -37,7 +37,7 @@ public class SegmentLoyaltyCardsField() : SegmentVariableBase<GdsFlightSegment>(
 
         // Passenger indexes are compared with the tattoo comparer, not plain equality, so
         // differently formatted indexes still match.
-        if(data?.FindObject<GdsPassenger>() is { } pax)
+        if(data != null && BrivoLio.Variable.FindObject<GdsPassenger>(data) is { } pax)
             return BookPaxesLoyaltyCardsField.FillLoyaltyCardsData(context,loyaltyCards.Where(x => PaxTattoosComparer.Default.Equals(x.PaxIndex, pax.PaxIndex)).ToArray(), passengers);
 
         return BookPaxesLoyaltyCardsField.FillLoyaltyCardsData(context, loyaltyCards, passengers);

@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 
 			var allpaxes = await book.GetPassengersAsync(context, ct: ct).ConfigureAwait(false);
 
-			var seats = await book.GetSeatsAsync(context, ct: ct).ConfigureAwait(false);
+			var seats = await book.GetSeatsAsync(context, false, ct: ct).ConfigureAwait(false);
 
 			if (pax != null)
 			{

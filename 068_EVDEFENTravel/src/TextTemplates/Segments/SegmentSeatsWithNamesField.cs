@@ -68,10 +68,10 @@ public class SegmentSeatsWithNamesField : SegmentVariableBase<GdsFlightSegment>
     if (flightSegs is null || !flightSegs.Any()) return null;
     // When the data carries a passenger, only that passenger's seats are listed and no names are
     // added.
-    GdsPassenger pax = data.FindObject<GdsPassenger>();
+    GdsPassenger pax = BrivoLio.Variable.FindObject<GdsPassenger>(data);
     GdsPassenger[] allpaxes = await book.GetPassengersAsync(context, ct: ct).ConfigureAwait(false);
 
-    GdsReservedSeat[] seats = await book.GetSeatsAsync(context, ct: ct).ConfigureAwait(false);
+    GdsReservedSeat[] seats = await book.GetSeatsAsync(context, false, ct: ct).ConfigureAwait(false);
     if (pax is not null)
       seats = seats.Where(x => PaxTattoosComparer.Default.Equals(x.PaxTattoo, pax.PaxIndex)).ToArray();
     // Only seats on segments of this subset are kept. Leading zeros are trimmed from the seat

@@ -73,7 +73,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
       var request = new GetAncillaryOffersRQ()
       {
         version = @"3.2.0",
-        RequestType = RequestType.Stateful,
+        RequestType = RequestEnumerationType.Stateful,
         RequestMode = "booking",
         ClientContext = new ClientContext2
         {

@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
 
       // Success is matched to "OK" ignoring case. Any other value with no errors yields a generic
       // message.
-      if (string.Equals(reply.Success, "OK", System.StringComparison.OrdinalIgnoreCase))
+      if (string.Equals(System.Convert.ToString(reply.Success), "OK", System.StringComparison.OrdinalIgnoreCase))
         return null;
 
       return "Unspecified error.";

@@ -30,7 +30,7 @@ public class HistoryEventTaxRefundRulesResult : HistoryItemBase
     }
 
     public static void Record(DataContext context, Travel.DataFabric.GdsTicket tkt,
-        IEnumerable<GdsTaxRefundable>? results, string? error)
+        IEnumerable<GdsTaxRefundable>? results, string? error = null)
     {
         FastRecord(context, Id, ItemClass, null, new Data
         {

@@ -382,11 +382,11 @@ public class VerifiedTicketsVisualizer
 		var tableVisualizer = new TextTable(null, 4, 2, new string[3])
 		{
 			ColumnTextAligns = { [1] = TextAlignEnum.Right },
-		}
-			.Add(new[] { string.IsNullOrWhiteSpace(ReturnTotal?.Currency) ? "Grand total" : "Grand total, " + ReturnTotal?.Currency, ReturnTotal?.ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) ?? MoneyValue.Zero(ReturnTotal?.Currency).ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) })
-			.Add(new[] { "Penalty", PenaltyAmount?.ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) ?? MoneyValue.Zero(ReturnTotal?.Currency).ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) })
-			.Add(new[] { IsEquiv ? "Fare (equiv)" : "Fare", ReturnBaseFare?.ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) ?? MoneyValue.Zero(ReturnTotal?.Currency).ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) })
-			.Add(new[] { "Tax Total", ReturnTaxTotal?.ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) ?? MoneyValue.Zero(ReturnTaxTotal?.Currency).ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) });
+		};
+		tableVisualizer.Add(new[] { string.IsNullOrWhiteSpace(ReturnTotal?.Currency) ? "Grand total" : "Grand total, " + ReturnTotal?.Currency, ReturnTotal?.ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) ?? MoneyValue.Zero(ReturnTotal?.Currency).ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) });
+		tableVisualizer.Add(new[] { "Penalty", PenaltyAmount?.ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) ?? MoneyValue.Zero(ReturnTotal?.Currency).ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) });
+		tableVisualizer.Add(new[] { IsEquiv ? "Fare (equiv)" : "Fare", ReturnBaseFare?.ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) ?? MoneyValue.Zero(ReturnTotal?.Currency).ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) });
+		tableVisualizer.Add(new[] { "Tax Total", ReturnTaxTotal?.ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) ?? MoneyValue.Zero(ReturnTaxTotal?.Currency).ToMoneyString(MoneyStyles.NoCents | MoneyStyles.Coma) });
 
 		if (ReturnTaxes?.Length > 0)
 		{

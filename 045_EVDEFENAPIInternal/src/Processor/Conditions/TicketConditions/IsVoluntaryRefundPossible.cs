@@ -125,7 +125,7 @@ namespace EVDEFEN.API.Internal.Processor.Conditions.TicketConditions
 			// is treated as not ignoring.
 			var action = new GdsVoluntaryRefundAction(Filter, SuppressFareRefund, UseFareRules, FareRefundDecision,
 				FareRuleErrorBehaviour == FareRuleResultBehaviourEnum.Ignore, FareRuleNonProcessedBehaviour == FareRuleResultBehaviourEnum.Ignore,
-				allowWaiting: true, allowSubstituteByIata: AllowSubstituteByIata);
+				usePnr: true, allowSubstituteByIata: AllowSubstituteByIata);
 
 			// The session is cast to GdsSessionOptimization, which the refund check requires.
 			var result = await action.CheckRefundPossibilityAsync(context, (GdsSessionOptimization)session, book, tkt, ct).ConfigureAwait(false);

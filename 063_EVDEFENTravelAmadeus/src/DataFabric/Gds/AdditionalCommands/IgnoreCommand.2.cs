@@ -54,7 +54,7 @@ public class IgnoreCommand : IAdditionalGdsCommand
         if (!String.IsNullOrWhiteSpace(session.CurrentPNR) && book != null)
         {
             if (!session.IsClosed)
-                await session.IgnoreAndRereadAsync(context, book)
+                await session.IgnoreAndRereadAsync(context, book, ct)
                     .ConfigureAwait(false);
         }
         else

@@ -62,7 +62,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function {
 				var city = await oInfo.HomeCityAsync(context, ct).ConfigureAwait(false);
 				var date = city.Now(context).Date;
 
-				startDateTime = endDateTime = date;
+				endDateTime = startDateTime = date;
 			}
 			_cmd = BuildCommand(startDateTime, endDateTime);
 

@@ -98,7 +98,7 @@ public partial class Command_CrypticGetTicketRefundInfoFunction : AmadeusFunctio
         if (row.FareRefundDecimal is null || (fareRefund.HasValue && row.FareRefundDecimal != fareRefund)) row.FareRefundDecimal = fareRefund ?? 0;
         // This writes the amount of TaxRefundTotal, while the condition reads
         // TaxRefundTotalDecimal.
-        if (row.TaxRefundTotalDecimal is null || (taxRefund.HasValue && row.TaxRefundTotalDecimal != taxRefund)) row.TaxRefundTotal.Amount = taxRefund ?? 0;
+        if (row.TaxRefundTotalDecimal is null || (taxRefund.HasValue && row.TaxRefundTotalDecimal != taxRefund)) row.TaxRefundTotal = new MoneyValue(taxRefund ?? 0, row.TaxRefundTotal?.Currency);
         if (row.CommissionDecimal is null || (commission.HasValue && row.CommissionDecimal != commission)) row.CommissionDecimal = commission ?? 0;
         if (row.FeeDecimal is null || (fee.HasValue && row.FeeDecimal != fee)) row.FeeDecimal = fee ?? 0;
 
@@ -149,7 +149,7 @@ public partial class Command_CrypticGetTicketRefundInfoFunction : AmadeusFunctio
           // With several REFD entries, a later entry overwrites the amounts whenever it parses a
           // value. Date, agent, form of payment and IATA keep the first non-empty value.
           if (row.FareRefundDecimal is null || (fareRefund.HasValue && row.FareRefundDecimal != fareRefund)) row.FareRefundDecimal = fareRefund ?? 0;
-          if (row.TaxRefundTotalDecimal is null || (taxRefund.HasValue && row.TaxRefundTotalDecimal != taxRefund)) row.TaxRefundTotal.Amount = taxRefund ?? 0;
+          if (row.TaxRefundTotalDecimal is null || (taxRefund.HasValue && row.TaxRefundTotalDecimal != taxRefund)) row.TaxRefundTotal = new MoneyValue(taxRefund ?? 0, row.TaxRefundTotal?.Currency);
           if (row.CommissionDecimal is null || (commission.HasValue && row.CommissionDecimal != commission)) row.CommissionDecimal = commission ?? 0;
           if (row.FeeDecimal is null || (fee.HasValue && row.FeeDecimal != fee)) row.FeeDecimal = fee ?? 0;
 

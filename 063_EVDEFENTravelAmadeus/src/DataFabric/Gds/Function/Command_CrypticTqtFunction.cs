@@ -110,7 +110,7 @@ public partial class Command_CrypticTqtFunction : AmadeusFunctionBase<Command_Cr
 						var m = TstCreationDateRegex().Match(line);
 						if (m.Success)
 						{
-							var cd = AmadeusDateHelper.GetDateTime(m.Groups["date"].Value, null, true);
+							var cd = AmadeusDateHelper.GetDateTime(m.Groups["date"].Value, null, true, null);
 							// MinValue means the date could not be read, so the creation date
 							// stays null.
 							if (cd != DateTime.MinValue)

@@ -64,7 +64,7 @@ public partial class Command_CrypticVoluntaryRefundFunction(AmadeusSession sessi
         ASession.PrepareHeaders(context, out var header, out var transaction, out var security);
 
         return binding.Command_CrypticAsync(ASession.SessionSoapClient, command, header, transaction,
-            security, GetLogItem(context), ct: CancellationToken.None);
+            security, GetLogItem(context), null, CancellationToken.None);
     }
 
     /// <summary>

@@ -42,7 +42,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             // All error texts are joined one per line; a reply without errorInfo counts as having
             // no error.
             if (reply?.errorInfo != null)
-                return string.Join("\r\n", reply.errorInfo.Select(e => e.errorText));
+                return reply.errorInfo.errorText;
             return null;
         }
 

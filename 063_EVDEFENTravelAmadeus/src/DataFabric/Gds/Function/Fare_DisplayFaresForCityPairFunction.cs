@@ -183,14 +183,13 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             if (_modifiers.CorporateCodes?.Length > 0)
             {
                 request.multiCorporate =
-                    new[]
-                    {
+                    _modifiers.CorporateCodes.Select(code =>
                         new Fare_DisplayFaresForCityPairCorporateId
                         {
                             corporateQualifier="RU",
-                            identity=_modifiers.CorporateCodes
+                            identity=code
                         }
-                    };
+                    ).ToArray();
             }
             if (!string.IsNullOrEmpty(_modifiers.TourCode))
             {

@@ -44,7 +44,7 @@ public class Fare_PricePNRWithBookingClassFunction : AmadeusFunctionBase<Fare_Pr
             });
         }
 
-        if ((_pricing.FareType & GdsPricingFareTypeEnum.Published) == GdsPricingFareTypeEnum.Published)
+        if ((_pricing.FareType & FareTypeEnum.Published) == FareTypeEnum.Published)
         {
             var overrideInformation = new Fare_PricePNRWithBookingClassPricingOptionGroup
             {
@@ -53,7 +53,7 @@ public class Fare_PricePNRWithBookingClassFunction : AmadeusFunctionBase<Fare_Pr
             overrideInfos.Add(overrideInformation);
         }
 
-        if ((_pricing.FareType & GdsPricingFareTypeEnum.Unpublished) == GdsPricingFareTypeEnum.Unpublished)
+        if ((_pricing.FareType & FareTypeEnum.Private) == FareTypeEnum.Private)
         {
             var overrideInformation = new Fare_PricePNRWithBookingClassPricingOptionGroup
             {

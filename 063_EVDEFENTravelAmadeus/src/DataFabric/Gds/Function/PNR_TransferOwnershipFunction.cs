@@ -81,7 +81,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         } ,
         recordLocator = new ReservationControlInformationTypeI10()
         {
-          reservation = new ReservationControlInformationDetailsTypeI15() { controlNumber = pnr }
+          reservation = new ReservationControlInformationDetailsTypeI() { controlNumber = pnr }
         } ,
       };
 

@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
           originatorDetails = !String.IsNullOrWhiteSpace( _fromQueue.OfficeId ) ? new Queue_MoveItemTargetDetailsTargetOfficeOriginatorDetails() { inHouseIdentification1 = _fromQueue.OfficeId } : null
         } ,
         queueNumber = _fromQueue.QueueNumber.HasValue ?
-          new Queue_MoveItemTargetDetailsQueueNumber() { queueDetails = new Queue_MoveItemTargetDetailsQueueNumberQueueDetails() { number = _fromQueue.QueueNumber.Value } } : null ,
+          new Queue_MoveItemTargetDetailsQueueNumber() { queueDetails = new Queue_MoveItemTargetDetailsQueueNumberQueueDetails() { number = _fromQueue.QueueNumber.Value.ToString() } } : null ,
         categoryDetails = _fromQueue.CategoryNumber.HasValue ? new Queue_MoveItemTargetDetailsCategoryDetails()
         { subQueueInfoDetails = new Queue_MoveItemTargetDetailsCategoryDetailsSubQueueInfoDetails() { identificationType = "C" , itemNumber = _fromQueue.CategoryNumber.ToString() } } : null
       };
@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             originatorDetails = !String.IsNullOrWhiteSpace( qid.OfficeId ) ? new Queue_MoveItemTargetDetailsTargetOfficeOriginatorDetails() { inHouseIdentification1 = qid.OfficeId } : null
           } ,
           queueNumber = qid.QueueNumber.HasValue ?
-            new Queue_MoveItemTargetDetailsQueueNumber() { queueDetails = new Queue_MoveItemTargetDetailsQueueNumberQueueDetails() { number = qid.QueueNumber.Value } } : null ,
+            new Queue_MoveItemTargetDetailsQueueNumber() { queueDetails = new Queue_MoveItemTargetDetailsQueueNumberQueueDetails() { number = qid.QueueNumber.Value.ToString() } } : null ,
           categoryDetails = qid.CategoryNumber.HasValue ? new Queue_MoveItemTargetDetailsCategoryDetails()
           { subQueueInfoDetails = new Queue_MoveItemTargetDetailsCategoryDetailsSubQueueInfoDetails() { identificationType = "C" , itemNumber = qid.CategoryNumber.ToString() } } : null
         };

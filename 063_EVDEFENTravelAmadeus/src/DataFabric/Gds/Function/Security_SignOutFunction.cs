@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
+using EVDEFEN.Travel.DataFabric.Gds;
 using webservices.amadeus;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function

@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
                         {
                             AgencyID = "1ASIWTAATKN", PseudoCityID = "NCEPF3182"
                         },
-                        ItemElementName = ItemChoiceType41.TravelAgency
+                        ItemElementName = ItemChoiceType17.TravelAgency
                     }
                 },
                 Request = new RequestType2

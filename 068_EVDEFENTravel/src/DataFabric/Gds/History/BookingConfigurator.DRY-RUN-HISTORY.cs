@@ -512,7 +512,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			}
 			// Saves only when some part reported changes. The return value then reflects the save
 			// result rather than the cleanup result.
-			if (hasChanges) hasChanges = await historyEvent.SaveAsync(context, saveRevision: false, ct: ct).ConfigureAwait(false);
+			if (hasChanges) hasChanges = await historyEvent.SaveAsync(context, false, ct).ConfigureAwait(false);
 			return hasChanges;
 		}
 

@@ -44,6 +44,17 @@ public class HistoryItemFindBetterValueChangedSegment : HistoryItemBase {
 		);
 	}
 
+	[UsedImplicitly]
+	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, GdsFlightSegment[] oldSegments, GdsFlightSegment[] newSegments, CancellationToken ct) {
+		return RecordAsync(context, Id, ItemClass,
+			gdsSession, new Data {
+				Gds = gdsSession.GDSType,
+				Pcc = pcc,
+				OldSegments = oldSegments,
+				NewSegments = newSegments
+			}, ct);
+	}
+
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) {
 		var data = GetData<Data>(historyEvent);
 		// This title has no country code, unlike the other entries in this group.

@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             foreach (var scheduleChange in data.ScheduleChanges)
             {
                 // Times and airports are left out to keep one short line per change.
-                info.AppendLine(scheduleChange.ToHumanString(printFlightTimes: false, printAirports: false));
+                info.AppendLine(scheduleChange.ToHumanString());
             }
 
             // The statuses block appears only when at least one status exists; a null or empty

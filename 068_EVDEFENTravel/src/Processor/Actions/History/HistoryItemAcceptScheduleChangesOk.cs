@@ -28,14 +28,14 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         {
             // New entries store only FS, with references and without extra details, so
             // FlightSegments stays null.
-            FastRecord(context, Id, ItemClass, gdsSession, new Data { FS = FlightSegmentVisualizer.Create(flightSegments, withReferences: true, withExtraDetails: false)});
+            FastRecord(context, Id, ItemClass, gdsSession, new Data { FS = FlightSegmentVisualizer.Create(flightSegments)});
         }
 
         public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsFlightSegment[] flightSegments, CancellationToken ct = default)
         {
             // New entries store only FS, with references and without extra details, so
             // FlightSegments stays null.
-            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { FS = FlightSegmentVisualizer.Create(flightSegments, withReferences: true, withExtraDetails: false)}, ct: ct);
+            return FastRecordAsync(context, Id, ItemClass, gdsSession, new Data { FS = FlightSegmentVisualizer.Create(flightSegments)}, ct: ct);
         }
 
         public class Data

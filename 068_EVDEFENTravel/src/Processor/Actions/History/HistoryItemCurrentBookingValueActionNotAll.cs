@@ -56,7 +56,7 @@ public class HistoryItemCurrentBookingValueActionNotAll : HistoryItemBase
 			WithoutPrice = paxOnSegments,
 			Gds = gdsSession.GDSType,
 			Values = values.ToArray(),
-			Paxes = (from pax in book.GetPassengers(context, usePseudoPaxes: false)
+			Paxes = (from pax in book.GetPassengers(context)
 					 where paxOnSegments.Any((PaxOnSegment x) => PaxTattoosComparer.Default.Equals(pax.PaxIndex, x.PaxIndex))
 					 select pax).ToArray(),
 			Error = errorInfo,
@@ -147,7 +147,7 @@ public class HistoryItemCurrentBookingValueActionNotAll : HistoryItemBase
 			foreach (FlightSegmentDescriptor item in segments)
 			{
 				stringBuilder.Append('\t');
-				stringBuilder.AppendLine(item.ToString(showExtendedInfo: true, useShortLocationNames: false, data.Gds, allowShowSeats: false));
+				stringBuilder.AppendLine(item.ToString(fullVersion: true, showBrandCode: false, data.Gds, showProblemBaggage: false));
 			}
 		}
 		else
@@ -164,7 +164,7 @@ public class HistoryItemCurrentBookingValueActionNotAll : HistoryItemBase
 				foreach (FlightSegmentDescriptor item2 in segments)
 				{
 					stringBuilder.Append('\t');
-					stringBuilder.AppendLine(item2.ToString(showExtendedInfo: true, useShortLocationNames: false, data.Gds, allowShowSeats: false));
+					stringBuilder.AppendLine(item2.ToString(fullVersion: true, showBrandCode: false, data.Gds, showProblemBaggage: false));
 				}
 			}
 		}

@@ -5,7 +5,6 @@ using BrivoLio;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using static EVDEFEN.Travel.DataFabric.XStringConstant;
 using WorkHistoryItemClassEnum = BrivoLio.History.WorkHistoryItemClassEnum;
 
 namespace EVDEFEN.Travel.Processor.Actions.History;

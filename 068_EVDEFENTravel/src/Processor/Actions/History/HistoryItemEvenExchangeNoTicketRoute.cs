@@ -92,7 +92,7 @@ public class HistoryItemEvenExchangeNoTicketRoute : HistoryItemBase
             foreach (var segment in data.FlightSegments)
             {
                 // Segments are printed without forcing location details, to keep each line short.
-                sb.Append('\t').AppendLine(segment.ToHumanString(forceLocation: false));
+                sb.Append('\t').AppendLine(segment.ToHumanString());
             }
         }
 

@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         /// </summary>
         public static async Task<PricingVisualizer> CreateAsync(DataContext context, GdsBooking book, IGdsPricing pricing, CancellationToken ct)
         {
-            var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, book.GdsType, pricing.PCC, checkValidity: false, ct: ct);
+            var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, book.GdsType, pricing.PCC, ct: ct);
             var countryCode = office == null ? null : await office.GetCountryCodeAsync(context, ct);
             return new PricingVisualizer
             {
@@ -66,9 +66,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 CountryCode = countryCode,
                 Currency = pricing.Currency,
                 FareType = pricing.FareType,
-                BookFlightSegmentCount = book.GetAllFlightSegments(context, applyChanges: false).Length,
-                PricedSegments = FlightSegmentDescriptorVisualizer.Create(pricing.FlightSegmentDescriptors, includeClasses: false, includeTimeZones: false, alwaysAssumeDateExists: true),
-                Paxes = PassengersVisualizer.Create(pricing.Paxes, await book.GetPassengersAsync(context, forceCalculate: false, ct)),
+                BookFlightSegmentCount = book.GetAllFlightSegments(context).Length,
+                PricedSegments = FlightSegmentDescriptorVisualizer.Create(pricing.FlightSegmentDescriptors, withCabin: false),
+                Paxes = PassengersVisualizer.Create(pricing.Paxes, await book.GetPassengersAsync(context, false, ct)),
                 EnforcedCarrier = pricing.EnforcedCarrier,
                 BrandCode = pricing.BrandCode,
                 ForceAccountCodes = pricing.ForceAccountCodesUse ? pricing.AccountCodes : null,
@@ -172,7 +172,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 table.Add("Enforced carrier:", EnforcedCarrier);
 
             if (!string.IsNullOrWhiteSpace(BrandCode))
-                table.Add($"Use {EVDEFEN.Travel.DataFabric.Gds.GdsSession.BrandCodesName(gds)}:", BrandCode);
+                table.Add($"Use {gds.BrandCodesName()}:", BrandCode);
 
             if (!string.IsNullOrWhiteSpace(TourCodeType))
             {
@@ -410,7 +410,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 table.Add("Enforced carrier:", EnforcedCarrier);
 
             if (!string.IsNullOrWhiteSpace(BrandCode))
-                table.Add($"Use {EVDEFEN.Travel.DataFabric.Gds.GdsSession.BrandCodesName(gds)}:", BrandCode);
+                table.Add($"Use {gds.BrandCodesName()}:", BrandCode);
 
             if (!string.IsNullOrWhiteSpace(TourCodeType))
             {
@@ -586,7 +586,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 
             // Skipping an empty table avoids rendering a caption with no rows beneath it.
             if (table.GetRowCount() > 0)
-                table.PrintHtml(sb, withParagraph: true, indentLevel: indentLevel, tableCssClass: "hs-table");
+                table.PrintHtml(sb, tableIndent: indentLevel, classes: "hs-table");
         }
 
         /// <summary>

@@ -42,6 +42,21 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
       }, ct);
     }
 
+    public static void Record(DataContext context, ICondition condition, Place[] collected, List<Place> filtered, List<string> include, List<string> exclude)
+    {
+      // Synchronous form of RecordAsync, same data; a null condition records nothing.
+      if (condition == null)
+        return;
+      FastRecord(context, 5286, ItemClass, null, new Data()
+      {
+        ConditionId = condition.Id,
+        Collected = collected?.Where((Place x) => x?.IataCode != null).Select((Place x) => x.IataCode).Distinct().OrderBy((string x) => x).ToArray(),
+        Include = include?.Distinct().OrderBy((string x) => x).ToArray(),
+        Exclude = exclude?.Distinct().OrderBy((string x) => x).ToArray(),
+        Filtered = filtered?.Where((Place x) => x?.IataCode != null).Select((Place x) => x.IataCode).Distinct().OrderBy((string x) => x).ToArray()
+      });
+    }
+
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
     {
       return "Reservation places:";

@@ -137,7 +137,7 @@ public class HistoryItemHasFlightSegmentChanges : HistoryItemConditionBase
                 }
 
                 newCellList.Add(new(@"Deleted",
-                    cssClass: @"hs-muted-text"));
+                    HtmlClass: @"hs-muted-text"));
 
             }
             else if (change.ChangeType.HasFlag(HasFlightSegmentChangesCondition.SegmentPartEnum.Added))

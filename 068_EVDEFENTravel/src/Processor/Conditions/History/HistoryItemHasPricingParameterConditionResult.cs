@@ -62,8 +62,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             {
                 var checkResult = new CheckResult
                 {
-                    PqVisualizer = await PqVisualizer.CreateAsync(context, book, result.Pq, ct, survived: true,
-                                                                  withMessageIds: false, withDestinationIds: false),
+                    PqVisualizer = await PqVisualizer.CreateAsync(context, book, result.Pq, ct),
                     ConditionIsMet = result.ConditionIsMet,
                 };
                 collectedResults.Add(checkResult);

@@ -103,7 +103,7 @@ public class HistoryItemHasRouteChangesTicketConditionResult : HistoryItemCondit
       {
         foreach (var segment in data.AllSegments)
         {
-          sb.AppendLine(segment.ToHumanString(showIndex: false));
+          sb.AppendLine(segment.ToHumanString());
         }
       }
       else
@@ -117,7 +117,7 @@ public class HistoryItemHasRouteChangesTicketConditionResult : HistoryItemCondit
       {
         foreach (var segment in data.BaseSegments)
         {
-          sb.AppendLine(segment.ToHumanString(showIndex: false));
+          sb.AppendLine(segment.ToHumanString());
         }
       }
       else
@@ -139,12 +139,12 @@ public class HistoryItemHasRouteChangesTicketConditionResult : HistoryItemCondit
         foreach (var result in results)
         {
           // Every result must carry a BaseSegment, because it is printed unconditionally.
-          sb.AppendFormat("\tBase segment:  {0}\n", result.BaseSegment.ToHumanString(showIndex: false));
+          sb.AppendFormat("\tBase segment:  {0}\n", result.BaseSegment.ToHumanString());
           // The current segment is picked in this order: an explicit CompareSegment, then a sole
           // candidate, then several candidates listed together with a warning.
           if (result.CompareSegment != null)
           {
-            sb.AppendFormat("\tCurrent segment: {0}\n", result.CompareSegment.ToHumanString(showIndex: false));
+            sb.AppendFormat("\tCurrent segment: {0}\n", result.CompareSegment.ToHumanString());
             if (result.DifferenceType == ComparedCouponParametersEnum.Undefined)
               sb.AppendLine("\t\tNo differences.");
             else
@@ -153,7 +153,7 @@ public class HistoryItemHasRouteChangesTicketConditionResult : HistoryItemCondit
           }
           else if (result.CandidateSegments?.Length == 1)
           {
-            sb.AppendFormat("\tCurrent segment: {0}\n", result.CandidateSegments[0].ToHumanString(showIndex: false));
+            sb.AppendFormat("\tCurrent segment: {0}\n", result.CandidateSegments[0].ToHumanString());
             if (result.DifferenceType == ComparedCouponParametersEnum.Undefined)
               sb.AppendLine("\t\tNo differences.");
             else
@@ -168,7 +168,7 @@ public class HistoryItemHasRouteChangesTicketConditionResult : HistoryItemCondit
             {
               foreach (var segment in result.CandidateSegments)
               {
-                sb.AppendFormat("\tSegment: {0}\n", segment.ToHumanString(showIndex: false));
+                sb.AppendFormat("\tSegment: {0}\n", segment.ToHumanString());
               }
               sb.AppendLine("\t\tWarning! Multiple segments matching the base segment.");
               if (result.DifferenceType == ComparedCouponParametersEnum.Undefined)

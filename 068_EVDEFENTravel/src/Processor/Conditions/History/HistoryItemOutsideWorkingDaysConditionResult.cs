@@ -101,7 +101,7 @@ public class HistoryItemOutsideWorkingDaysConditionResult : HistoryItemCondition
             tt.Add("Calendar:", data.CalendarName);
         if (!string.IsNullOrEmpty(data.TzId))
             tt.Add("Time zone:", data.TzId);
-        tt.PrintHtml(sb, false, serverSide: true, htmlClass: "hs-table");
+        tt.PrintHtml(sb, false, classes: "hs-table");
         return sb.ToString();
     }
 }

@@ -103,7 +103,7 @@ public class HistoryItemOutsideWorkingHoursConditionResult : HistoryItemConditio
         if (!string.IsNullOrEmpty(data.TzId))
             tt.Add("Time zone:", data.TzId);
         // Same rows as the plain-text details, rendered as an HTML table with the hs-table class.
-        tt.PrintHtml(sb, false, serverSide: true, htmlClass: "hs-table");
+        tt.PrintHtml(sb, false, classes: "hs-table");
         return sb.ToString();
     }
 }

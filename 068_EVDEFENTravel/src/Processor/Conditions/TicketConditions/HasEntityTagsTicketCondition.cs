@@ -19,7 +19,7 @@ public class HasEntityTagsTicketCondition : TicketCondition
     /// </summary>
     public override string DisplayName => (TagIds?.Length ?? 0) == 0
         ? "Ticket tagged as"
-        : $"{EntityType.ToEntityName().Capitalize()} tagged as {string.Join(", ", TagIds.Select(id => ConditionTags.Tags.FirstOrDefault(x => x.Id == id)?.Name ?? $"#{id}"))}";
+        : $"{EntityType.ToHumanString().Capitalize()} tagged as {string.Join(", ", TagIds.Select(id => ConditionTags.Tags.FirstOrDefault(x => x.Id == id)?.Name ?? $"#{id}"))}";
 
     public override string NameOfBlock => "Tagged as";
 
@@ -90,7 +90,7 @@ public class HasEntityTagsTicketCondition : TicketCondition
 
             // The booking is loaded in its own context, which is disposed right after the lookup.
             // Only its Id is used afterwards, with the original context.
-            var bookContext = new DataContext(context, link: false);
+            var bookContext = new DataContext(context, isolateFromParent: true);
 
             try
             {

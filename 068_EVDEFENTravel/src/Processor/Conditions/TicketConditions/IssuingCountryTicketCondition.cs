@@ -146,7 +146,7 @@ public class IssuingCountryTicketCondition : TicketCondition,
 
         // Each code becomes an uppercase equality test on the office country.
         var cpars = codes.Select(code => new BackendParameter(
-            nameof(GdsOfficeInfo.Country), code.ToUpperInvariant(), BackendParameterCompareEnum.EQ)).ToList();
+            "Country", code.ToUpperInvariant(), BackendParameterCompareEnum.EQ)).ToList();
         // The unnamed OneOf group joins the equality tests as alternatives, so an office matches
         // any one of the countries.
         List<BackendParameter> pars =

@@ -53,7 +53,7 @@ namespace EVDEFEN.Travel.Processor.WF.EmdProcessing
 
 			// An EMD without a GDS takes the scheme's GDS, and the instance is pinned to this
 			// item's id.
-			if (!emd.Gds.HasValue)
+			if (emd.Gds == GdsEnum.Unknown)
 			{
 				emd.Gds = schemeType.GdsType;
 				instance.MainItemId = emd.Id;

@@ -689,7 +689,7 @@ public class GdsEmdSchemeType : SchemeType
             var res = await gdsSession.LoadPnrIntoAaaAsync(context, booking.PNR, CancellationToken.None);
             // A load counts as failed either when it returns false or when the last analysed error
             // is anything but OK.
-            if (!res || (gdsSession.LastAnalyzedError != null && gdsSession.LastAnalyzedError.ErrorResult != AnalyzeErrorResult.OK))
+            if (!res || (gdsSession.LastAnalyzedError != null && gdsSession.LastAnalyzedError.ErrorResult != AnalyzeErrorResultEnum.OK))
             {
                 Log.Error("AlternativeFatalStopNotification: Cannot load booking. {Error}", gdsSession.LastAnalyzedError);
                 await HistoryItemLoadPnrError.RecordAsync(context, gdsSession, "Alternative fatal notification", booking.PNR, gdsSession.LastCommandError, CancellationToken.None).ConfigureAwait(false);

@@ -70,7 +70,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 				return null;
 			// The booking is read again at display time and may be gone; then paxes is null and
 			// names fall back to the pax index.
-			GdsPassenger[] paxes = GdsBooking.GetBooking(context, data.Gds, data.Pnr, data.BookDate, forceUpdate: false, homePCC: data.HomePcc)?.GetPassengers(context, false);
+			GdsPassenger[] paxes = GdsBooking.GetBooking(context, data.Gds, data.Pnr, data.BookDate, editMode: false, homePcc: data.HomePcc)?.GetPassengers(context, false);
 			// One block per passenger, listing their segments in segment-number order.
 			var grouped = data.PaxOnSegments.GroupBy(x => x.PaxIndex);
 			StringBuilder b = new StringBuilder("Excessive evaluation:\n");

@@ -50,7 +50,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
                 return null;
 
             // Segments are listed without fare basis data, one per line.
-            return $"Missing segments:\n{string.Join("\r\n", data.FlightSegments.Select(s => s.ToHumanString(fareBasisData:false)))}\n\n" +
+            return $"Missing segments:\n{string.Join("\r\n", data.FlightSegments.Select(s => s.ToHumanString()))}\n\n" +
                    $"Please create and store new pricing, then restart PNR processing.";
         }
 

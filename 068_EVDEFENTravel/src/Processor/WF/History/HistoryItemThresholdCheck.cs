@@ -34,8 +34,8 @@ public class HistoryItemThresholdCheck : HistoryItemBase
         MoneyThreshold usedThreshold,  AmountTypeEnum comparedAmounts, PreviousAmountTypeEnum previousAmountType, bool isAltToReferenceUsed,
         MoneyValue previousValue, MoneyValue currentValue, MoneyValue increaseAbsolute, decimal increasePercentage,
         GdsStartActionEnum action, string currency, bool triggered, 
-        string paxType, FlightSegmentValuedDescriptor[] segmentValuedDescriptors,
-        string message,
+        string paxType = null, FlightSegmentValuedDescriptor[] segmentValuedDescriptors = null,
+        string message = null,
         CancellationToken ct = default)
     {
         // Each segment becomes its departure and arrival codes run together, with segments

@@ -162,12 +162,12 @@ namespace EVDEFEN.Travel.Services.Bookings.Data
             // Ordered by passenger type, then the booking owner first, then by name. Baggage rows
             // store positions in this list, so the order must be fixed before GetBaggagesAsync
             // runs.
-            booking.Passengers = gdsBooking.GetPassengers(context, distinct: false)
+            booking.Passengers = gdsBooking.GetPassengers(context)
                 .OrderBy(n => n.PaxType)
                 .ThenByDescending(n => n.BookOwner)
                 .ThenBy(n => n.FullName)
                 .ToList();
-            booking.Seats = gdsBooking.GetSeats(context, distinct: false).ToList();
+            booking.Seats = gdsBooking.GetSeats(context).ToList();
             // Must run after Passengers and Segments are set, because baggage is matched against
             // those lists by index.
             booking.Baggages = await GetBaggagesAsync(booking.Passengers, booking.Segments, gdsBooking, context, logger).ConfigureAwait(continueOnCapturedContext: false);
@@ -183,7 +183,7 @@ namespace EVDEFEN.Travel.Services.Bookings.Data
         {
             var baggageDtoList = new List<BookingPassengerSegmentBaggageDto>();
 
-            var allBaggages = await gdsBooking.GetAllBaggageAsync(context, distinct: false).ConfigureAwait(continueOnCapturedContext: false);
+            var allBaggages = await gdsBooking.GetAllBaggageAsync(context, editMode: false, default).ConfigureAwait(continueOnCapturedContext: false);
             foreach(var baggage in allBaggages)
             {
                 var baggageDto = CreateBaggageDto(passengers, segments, baggage, context);
@@ -210,13 +210,13 @@ namespace EVDEFEN.Travel.Services.Bookings.Data
                     {
                         // The ticketed allowance takes precedence over the fare allowance for the
                         // title. If both are missing, the titles stay null.
-                        BaggageAllowance currentBaggage = baggage.TicketBaggage;
+                        DataFabric.BaggageAllowance currentBaggage = baggage.TicketBaggage;
                         if(currentBaggage == null)
                             currentBaggage = baggage.FareBaggage;
                         var currentBaggageTitle = currentBaggage?.ToHumanString();
                         // Carrier-specific wording uses the first operating carrier of the
                         // segment, or none if the list is empty.
-                        var currentBaggageTitleAsHtml = currentBaggage?.ToHtmlString(context, carrierCode: segments[b].OperationCarriers.FirstOrDefault()?.Code);
+                        var currentBaggageTitleAsHtml = currentBaggage?.ToHtmlString(context, operatingCarrier: segments[b].OperationCarriers.FirstOrDefault()?.Code);
 
                         return new BookingPassengerSegmentBaggageDto
                         {
@@ -241,7 +241,7 @@ namespace EVDEFEN.Travel.Services.Bookings.Data
         /// </summary>
         private static async Task<List<GdsTicketTiny>> GetTicketsAsync(GdsBooking gdsBooking, DataContext context, CancellationToken ct)
         {
-            var tickets = (await gdsBooking.GetTicketsAsync(context, ct, distinct: false).ConfigureAwait(continueOnCapturedContext: false)).ToList();
+            var tickets = (await gdsBooking.GetTicketsAsync(context, ct).ConfigureAwait(continueOnCapturedContext: false)).ToList();
 
             foreach(var ticket in tickets)
             {
@@ -249,7 +249,7 @@ namespace EVDEFEN.Travel.Services.Bookings.Data
                 if(!String.IsNullOrEmpty(ticket.PaxIndex) || String.IsNullOrEmpty(ticket.TicketNo))
                     continue;
 
-                var gdsTicket = await ticket.GetTicketAsync(context, distinct: false, ct).ConfigureAwait(continueOnCapturedContext: false);
+                var gdsTicket = await ticket.GetTicketAsync(context, editMode: false, ct).ConfigureAwait(continueOnCapturedContext: false);
                 // gdsTicket is used without a null check, so a failed lookup throws.
                 if(!String.IsNullOrEmpty(gdsTicket.PaxTatoo))
                     ticket.PaxIndex = gdsTicket.PaxTatoo;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using EVDEFEN.Travel.Services.PassengerTracker.FilterOperators;
 using BelbeRix;
+using EVDEFEN.Travel.Extensions;
 using System.Text.Json.Serialization;
 
 namespace EVDEFEN.Travel.Services.PassengerTracker.Filter

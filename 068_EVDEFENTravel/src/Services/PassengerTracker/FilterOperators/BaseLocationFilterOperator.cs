@@ -91,7 +91,7 @@ namespace EVDEFEN.Travel.Services.PassengerTracker.FilterOperators
 				{
 					Type = LocationType,
 					BookingId = gdsBooking.Id,
-					Gds = gdsBooking.Gds,
+					Gds = gdsBooking.GdsType,
 					Passengers = passengers.Select(n => new BookingTrackPassenger { FullName = n.FullName, IsGroup = n.IsGroup }).ToList(),
 					Departure = await placeBag.GetAsync(leaving.DepartureCode, 'A', context, ct).ConfigureAwait(false),
 					DepartureDateTime = leaving.GetDepartureDateTimeUtc(context),

@@ -767,7 +767,7 @@ namespace EVDEFEN.Travel.Services.SchemeInstances.Data
             GdsEnum gdsType = default;
             this.HasActualTickets = this.Ticketed != null;
 
-            if (reader.GetSafeString(14).TryParse(ref gdsType))
+            if (reader.GetSafeString(14).TryParse(out gdsType))
                 this.GdsType = gdsType;
 
             var created = reader.GetSafeUtcDateTime(15)?.Date;

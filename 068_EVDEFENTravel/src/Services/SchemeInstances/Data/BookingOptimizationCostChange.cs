@@ -111,7 +111,7 @@ namespace EVDEFEN.Travel.Services.SchemeInstances.Data
             // magnitude.
             AbsValue = new MoneyValue(Math.Abs(fact.Increase), fact.Currency);
             // Surrounding double quotes are stripped from the reason before it is shown.
-            Reason = fact.Reason.SafeTrim('"');
+            Reason = fact.Reason?.Trim('"');
             InstanceId = fact.InstanceId;
             // The list is always created, so a fact with no per-passenger increases yields an
             // empty list rather than null.

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Services.Taxes.Data
 			var rules = await ruleSet.GetRulesAsync(context, ct).ConfigureAwait(false);
 
 			// Flags virtual rules that come from the Ttbs source.
-			var ttbsRulesExists = rules.Any(n => n.IsVirtual && n.SourceType == RuleSourceTypeEnum.Ttbs);
+			var ttbsRulesExists = rules.Any(n => n.IsVirtual && n is TaxRule { SourceType: RuleSourceTypeEnum.Ttbs });
 			// The last virtual default rule wins when there are several.
 			var virtualDefaultRule = rules.LastOrDefault(n => n.IsVirtual && n.IsDefault) as TaxRule;
 			// Counts as overridden only when that rule's refundability contradicts the global

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Services.UnusedTickets.Data
         /// Only CreateAsync builds instances, so TicketValidity is always set after creation.
         /// </summary>
         private UnusedTicketListItem()
-            : base(initDefault: false)
+            : base(editMode: false)
         { }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
 			if (segment?.PickupLocationCode == null)
 				return null;
 
-			var places = await Place.FindOrCreatePlacesByIataCodeAsync(segment.PickupLocationCode, context, suppressApiCalls: false, ct).ConfigureAwait(false);
+			var places = await Place.FindOrCreatePlacesByIataCodeAsync(segment.PickupLocationCode, context, writeEmail: true, ct).ConfigureAwait(false);
 			// Only a place with a non-blank country code can yield a country, and the first such
 			// place is used.
 			var place = places?.FirstOrDefault(x => !string.IsNullOrWhiteSpace(x.CountryCode));

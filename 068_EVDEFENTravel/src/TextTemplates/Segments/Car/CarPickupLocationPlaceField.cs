@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Car
 			if (segment?.PickupLocationCode == null)
 				return null;
 
-			var places = await Place.FindOrCreatePlacesByIataCodeAsync(segment.PickupLocationCode, context, suppressApiCalls: false, ct).ConfigureAwait(false);
+			var places = await Place.FindOrCreatePlacesByIataCodeAsync(segment.PickupLocationCode, context, writeEmail: true, ct).ConfigureAwait(false);
 			// false sorts before true, so places whose PlaceType is not 'C' come first. OrderBy is
 			// stable, so lookup order is kept among equal places.
 			var result = places?.OrderBy(x => x.PlaceType == 'C')?.FirstOrDefault()?.EnglishName.Localize();

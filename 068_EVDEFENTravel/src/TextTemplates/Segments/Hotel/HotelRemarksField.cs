@@ -4,6 +4,7 @@ using BrivoLio;
 using BrivoLio.TextTemplates;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Extensions;
 
 namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
 {

@@ -64,7 +64,7 @@ public class TelvoniaOrdersLoadAction : WatchdogActionBase
             var telvoniaOffices = await ObjectFabric
                 .SearchObjectsAsync<GdsOfficeInfo>(
                     [new BackendParameter("gds", GdsEnum.Telvonia, BackendParameterCompareEnum.EQ)],
-                    context, cacheResult: false, ct: ct).ConfigureAwait(false);
+                    context, false, ct: ct).ConfigureAwait(false);
             foreach (var telvoniaOffice in telvoniaOffices)
                 gdsOfficeInfos.Add(telvoniaOffice);
 

@@ -1,0 +1,15 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TIPNRQ_18_1_1A")]
+    public partial class CompanyIdentificationTypeI_217756C1
+    {
+
+        /// <remarks/>
+        public string marketingCompany;
+    }
+}

@@ -1,0 +1,24 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/PNRACC_21_1_1A")]
+    public partial class PNR_ReplyDataElementsMasterDataElementsIndivFrequentFlyerInformationGroupFrequentTravellerInfoPriorityDetails
+    {
+
+        /// <remarks/>
+        public string company;
+
+        /// <remarks/>
+        public string qualifier;
+
+        /// <remarks/>
+        public string priorityCode;
+
+        /// <remarks/>
+        public string tierLevel;
+    }
+}

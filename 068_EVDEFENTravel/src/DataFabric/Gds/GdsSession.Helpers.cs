@@ -1,0 +1,163 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+
+namespace EVDEFEN.Travel.DataFabric.Gds
+{
+    public abstract partial class GdsSession
+    {
+        /// <summary>
+        /// The outcome of restoring HX segments: the segments to restore and, at the same
+        /// positions, the segments found in the booking after the restore (null where none was
+        /// found).
+        /// </summary>
+        public class RestoreHxSegmentsResult
+        {
+            public RestoreHxSegmentsResult()
+            {
+                ToRestore = Array.Empty<GdsFlightSegment>();
+                NewSegments = Array.Empty<GdsFlightSegment>();
+            }
+
+            public RestoreHxSegmentsResult(GdsFlightSegment[] toRestore)
+            {
+                ToRestore = toRestore ?? Array.Empty<GdsFlightSegment>();
+                NewSegments = new GdsFlightSegment[ToRestore.Length];
+            }
+
+            public GdsFlightSegment[] ToRestore { get; set; }
+
+            public GdsFlightSegment[] NewSegments { get; set; }
+
+            /// <summary>
+            /// Why the restore failed; null when it did not.
+            /// </summary>
+            public string Error { get; set; }
+        }
+
+        /// <summary>
+        /// The home city of the office (PCC) the session works in; null when the office or its
+        /// city is unknown.
+        /// </summary>
+        public Place GetCurrentPlace(DataContext context)
+        {
+            if (string.IsNullOrWhiteSpace(CurrentPCC)) return null;
+            return GdsOfficeInfo.GetOfficeInfo(context, GDSType, CurrentPCC)?.HomeCity(context);
+        }
+
+        /// <inheritdoc cref="GetCurrentPlace"/>
+        public async Task<Place> GetCurrentPlaceAsync(DataContext context, CancellationToken ct)
+        {
+            if (string.IsNullOrWhiteSpace(CurrentPCC)) return null;
+            var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, CurrentPCC, false, ct).ConfigureAwait(false);
+            return office == null ? null : await office.HomeCityAsync(context, ct).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// Price quotes of infinite cost for a pricing the booking system could not price (no
+        /// fares): one per passenger type and segment set of the booking's last stored quotes,
+        /// each carrying the error text as its remark, so that any real price compares lower.
+        /// Empty when the booking has no stored quotes.
+        /// </summary>
+        public GdsEvaluation[] GetPlusInfinityPQs(DataContext context, GdsBooking book, GdsPricing pricing, string infiniteCostsError)
+        {
+            var pqs = book?.GetLastPQs(context) ?? Array.Empty<GdsFixedPQ>();
+            var now = DateTime.UtcNow;
+            return pqs.Where(x => x != null)
+                .GroupBy(x => x.PaxType + "|" + x.FlightSegmentValuedDescriptors.GetStringHash())
+                .Select(g =>
+                {
+                    var pq = g.First();
+                    var infinity = MoneyValue.PlusInfinity(pq.Total?.Currency ?? pq.BaseFare?.Currency);
+                    return new GdsEvaluation(pricing?.Index ?? 0L, null, GDSType, pricing?.PCC ?? CurrentPCC, MineSignature,
+                        pq.CarrierCode, pq.InflictedCarrier, null, now, pq.PaxType,
+                        g.SelectMany(x => x.PaxIndexes).Distinct().ToArray(), pq.FlightSegmentValuedDescriptors,
+                        infinity, null, infinity, infinity)
+                    {
+                        Remark = infiniteCostsError
+                    };
+                })
+                .ToArray();
+        }
+
+        private static readonly Regex DocsNameNumberRegex = new(@"(?:-|/N|/P)(?<num>\d+(?:\.\d+)?)\s*$", RegexOptions.Compiled);
+        private static readonly Regex DocsHeaderRegex = new(@"^\s*(?:SSR\s*)?(?:3\s*)?(?:DOCS\s*)?(?:[A-Z0-9]{2}(?=\s|HK|KK|NN|HN)\s*)?(?:(?:HK|KK|NN|HN)\d+\s*/)?", RegexOptions.Compiled);
+
+        /// <summary>
+        /// Reads the free text of an SSR DOCS (passport or other travel document, as IATA lays
+        /// it out): type/issuing country/number/nationality/birth date/gender/expiry date/family
+        /// name/first name/middle name/H (holder), optionally followed by the passenger name
+        /// number ("-1.1", "/N1.1" or "/P1"). Leading "SSR DOCS YY HK1" parts are skipped. Null
+        /// when the text holds no DOCS data.
+        /// </summary>
+        public static GdsPersonInfo ParseDocsSsr(string text)
+        {
+            if (string.IsNullOrWhiteSpace(text)) return null;
+            var line = text.Replace("\r", " ").Replace("\n", " ").Trim().ToUpperInvariant();
+            string nameNumber = null;
+            var num = DocsNameNumberRegex.Match(line);
+            if (num.Success)
+            {
+                nameNumber = num.Groups["num"].Value;
+                line = line.Substring(0, num.Index);
+            }
+            line = DocsHeaderRegex.Replace(line, "", 1);
+            var parts = line.Split('/').Select(x => x.Trim()).ToArray();
+            if (parts.Length < 6) return null;
+
+            string Part(int i) => i < parts.Length && parts[i].Length > 0 ? parts[i] : null;
+            var info = new GdsPersonInfo
+            {
+                NameNumber = nameNumber,
+                DocumentType = ParseDocsType(Part(0)),
+                PassportCountryCode = Part(1),
+                PassportNumber = Part(2),
+                NationalityCountryCode = Part(3),
+                Birthday = ParseDocsDate(Part(4)),
+                PassportExpireDate = ParseDocsDate(Part(6)),
+                FamilyName = Part(7),
+                FirstName = Part(8),
+                MiddleName = Part(9) == "H" ? null : Part(9),
+                IsHolder = parts.Skip(9).Any(x => x == "H") ? true : null
+            };
+            var gender = Part(5);
+            info.Sex = gender switch
+            {
+                "M" or "MI" => SexEnum.Male,
+                "F" or "FI" => SexEnum.Female,
+                "U" or "X" => SexEnum.Undisclosed,
+                _ => SexEnum.Unknown
+            };
+            if (gender == "MI" || gender == "FI") info.IsInfant = true;
+            // Nothing but separators: no document data at all.
+            if (info.FamilyName == null && info.PassportNumber == null && info.Birthday == null) return null;
+            return info;
+        }
+
+        private static PaxDocumentTypeEnum? ParseDocsType(string code)
+        {
+            return code switch
+            {
+                null => null,
+                "P" or "PP" or "PT" => PaxDocumentTypeEnum.Passport,
+                "PC" => PaxDocumentTypeEnum.PassportCard,
+                "I" => PaxDocumentTypeEnum.IdentityCardI,
+                "C" => PaxDocumentTypeEnum.IdentityCardC,
+                "A" => PaxDocumentTypeEnum.IdentityCardA,
+                "M" => PaxDocumentTypeEnum.MilitaryCertificate,
+                _ => PaxDocumentTypeEnum.ApprovedIdentityDocument
+            };
+        }
+
+        private static DateTime? ParseDocsDate(string text)
+        {
+            if (string.IsNullOrWhiteSpace(text)) return null;
+            return DateTime.TryParseExact(text, new[] { "ddMMMyy", "ddMMMyyyy" }, CultureInfo.InvariantCulture,
+                DateTimeStyles.None, out var date) ? date : null;
+        }
+    }
+}

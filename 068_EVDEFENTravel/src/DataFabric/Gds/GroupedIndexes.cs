@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace EVDEFEN.Travel.DataFabric.Gds
+{
+    /// <summary>
+    /// A run of consecutive segment numbers, written by host commands as "3-5" when it holds more
+    /// than one number and as "3" otherwise.
+    /// </summary>
+    public class GroupedIndexes
+    {
+        public GroupedIndexes(int fromIndex, int toIndex)
+        {
+            FromIndex = fromIndex;
+            ToIndex = toIndex;
+        }
+
+        public int FromIndex { get; }
+        public int ToIndex { get; }
+
+        public bool IsRange => ToIndex > FromIndex;
+
+        /// <summary>
+        /// Sorts the numbers, drops repeats and cuts them into runs of consecutive numbers, for
+        /// example 5, 1, 2, 3 gives 1-3 and 5.
+        /// </summary>
+        public static GroupedIndexes[] Group(IEnumerable<int> indexes)
+        {
+            var result = new List<GroupedIndexes>();
+            int? from = null, to = null;
+            foreach (var index in indexes.Distinct().OrderBy(x => x))
+            {
+                if (to.HasValue && index == to.Value + 1)
+                {
+                    to = index;
+                    continue;
+                }
+                if (from.HasValue) result.Add(new GroupedIndexes(from.Value, to.Value));
+                from = to = index;
+            }
+            if (from.HasValue) result.Add(new GroupedIndexes(from.Value, to.Value));
+            return result.ToArray();
+        }
+
+        public override string ToString() => IsRange ? $"{FromIndex}-{ToIndex}" : FromIndex.ToString();
+    }
+}
