@@ -22,5 +22,13 @@ namespace SoapWebServices.Telvonia.JallaNex {
         
         [System.Xml.Serialization.XmlArrayItemAttribute("Source", IsNullable=false)]
         public PNRIdentificationSource[] Sources;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("TicketInfo")]
+        public PNRIdentificationTicketInfo19[] TicketInfo;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("EMDInfo")]
+        public PNRIdentificationEMDInfo17[] EMDInfo;
     }
 }

@@ -16,7 +16,7 @@ namespace webservices.amadeus
         public Air_RebookAirSegmentReplyOriginDestinationDetailsItineraryInfoFlightDetailsFlightIdentification flightIdentification;
 
         /// <remarks/>
-        public Air_RebookAirSegmentReplyOriginDestinationDetailsItineraryInfoFlightDetailsItemNumber itemNumber;
+        public decimal itemNumber;
 
         /// <remarks/>
         public Air_RebookAirSegmentReplyOriginDestinationDetailsItineraryInfoFlightDetailsOffpointDetails offpointDetails;

@@ -12,5 +12,8 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute()]
         public string segmentName;
+
+        /// <remarks/>
+        public ReferencingDetailsType23 reference;
     }
 }

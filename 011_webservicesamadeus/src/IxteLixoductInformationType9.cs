@@ -11,5 +11,17 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public ProductIdentificationDetailsTypeI11 productDetails;
+
+        /// <remarks/>
+        public ProductDateTimeTypeI25 product;
+
+        /// <remarks/>
+        public LocationTypeI25 boardpointDetail;
+
+        /// <remarks/>
+        public LocationTypeI25 offpointDetail;
+
+        /// <remarks/>
+        public CompanyIdentificationTypeI26 company;
     }
 }

@@ -20,5 +20,9 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("pnrActions")]
         public string[] pnrActions;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("travellerInfo")]
+        public PNR_AddMultiElementsTravellerInfo6[] travellerInfo;
     }
 }

@@ -14,5 +14,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public MessageActionDetailsTypeI3 messageAction;
+
+        /// <remarks/>
+        public RelatedProductInformationTypeI25 relatedProduct;
     }
 }

@@ -10,6 +10,7 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string pnrSupplementaryData;
+        [System.Xml.Serialization.XmlElementAttribute("pnrSupplementaryData")]
+        public PNR_ReplyDataElementsMasterDataElementsIndivStructuredFopPnrSupplementaryData[] pnrSupplementaryData;
     }
 }

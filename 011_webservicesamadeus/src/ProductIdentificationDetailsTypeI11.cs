@@ -11,5 +11,8 @@ namespace webservices.amadeus
 
         /// <remarks/>
         public string identification;
+
+        /// <remarks/>
+        public string classOfService;
     }
 }

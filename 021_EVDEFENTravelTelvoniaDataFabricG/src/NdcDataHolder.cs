@@ -232,7 +232,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
     /// Ties an offer item to the passengers it prices. PaxCount is kept alongside PaxRefs, not
     /// computed from it.
     /// </summary>
-    public class NdcOfferItemPaxes
+    public class NdcOfferItemPaxes : EVDEFEN.Travel.DataFabric.Ndc.INdcOfferItemPaxes
     {
         public string OfferItemID { get; set; }
         public string[] PaxRefs { get; set; }

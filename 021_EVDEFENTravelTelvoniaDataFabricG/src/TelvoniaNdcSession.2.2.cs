@@ -515,7 +515,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                 : (string.Join(", ", totalBaggage));
                                             ticketCoupon.SetBaggage(baggageDescriptionStr,
                                                 operatingAirlineId
-                                                ?? ticketCoupon.CarrierCode, BagDescription: null);
+                                                ?? ticketCoupon.CarrierCode, bagDescriptions: null);
                                         }
                                         if (c is not null)
                                         {
@@ -588,7 +588,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                     ticketCoupon.SetBaggage(baggageDescriptionString,
                                                         operatingCarrierAirlineId ?? c
                                                             .MarketingCarrier.AirlineID
-                                                            .Value, BagDescription: null);
+                                                            .Value, bagDescriptions: null);
                                             }
                                         }
 

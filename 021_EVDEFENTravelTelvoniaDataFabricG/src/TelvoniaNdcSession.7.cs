@@ -130,7 +130,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 						pnrPq.NdcReshopOfferId = "DUMMY"; // evaluation requirement
 					}
 					
-					PQs = GdsSession.FilterPrices(context, book, pqs0, conditions.BaggageCheck, false, pricing.FlightSegmentDescriptors, pricing.PaxIndexes, analyzedError, false, false, true, false, false, false);
+					PQs = GdsSession.FilterPrices(context, book, pqs0, conditions.BaggageCheck, false, pricing.FlightSegmentDescriptors, pricing.PaxIndexes, analyzedError, false, false, true, false, false);
 					LineTrace();
 					// With no baggage condition an empty result falls through to the generic
 					// no-prices check below, so it is recorded as no prices, not bad baggage.
@@ -146,7 +146,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 						// This filters pqs0 again, not the baggage-filtered set, so baggage is
 						// re-applied together with the brand rule. analyzedError is shared with
 						// the first pass.
-						PQs = GdsSession.FilterPrices(context, book, pqs0, conditions.BaggageCheck, false, pricing.FlightSegmentDescriptors, pricing.PaxIndexes, analyzedError, false, conditions.KeepBrands, true, false, false, false);
+						PQs = GdsSession.FilterPrices(context, book, pqs0, conditions.BaggageCheck, false, pricing.FlightSegmentDescriptors, pricing.PaxIndexes, analyzedError, false, conditions.KeepBrands, true, false, false);
 						LineTrace();
 						if ((PQs == null) || (PQs.Length == 0))
 						{

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
 using SoapWebServices.Telvonia.Ndc;
+using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 
@@ -32,6 +33,21 @@ public partial class TelvoniaNdcSession
     public new OrderViewRS GetBookByPnr(DataContext context, string pnr,
         GdsBookingPartEnum readBookParts = GdsBookingPartEnum.Undefined, bool mandatoryLock = false)
         => GetBookResponseByPnr(context, pnr, readBookParts, mandatoryLock) as OrderViewRS;
+
+    /// <summary>
+    /// Reads the order of a booking. The key is "PNR|OrderID|Owner" (the form TelvoniaNdcBackend
+    /// builds): with an order id the order is retrieved by id and owner, otherwise by the record
+    /// locator.
+    /// </summary>
+    protected override async Task<object> OnGetBookByPnrAsync(DataContext context, string pnr, CancellationToken ct)
+    {
+        var parts = pnr.Split('|');
+        var retrieveFunction = new NdcOrderRetrieveFunction(this);
+        if (parts.Length > 1 && !string.IsNullOrWhiteSpace(parts[1]))
+            return await retrieveFunction.NdcOrderRetrieveByIdAsync(context, parts[1], ct,
+                parts.Length > 2 && !string.IsNullOrWhiteSpace(parts[2]) ? parts[2] : null).ConfigureAwait(false);
+        return await retrieveFunction.NdcOrderRetrieveAsync(context, parts[0], ct).ConfigureAwait(false);
+    }
 
     public new async Task<OrderViewRS> GetBookByPnrAsync(DataContext context, string pnr, CancellationToken ct,
         GdsBookingPartEnum readBookParts = GdsBookingPartEnum.Undefined, bool mandatoryLock = false)

@@ -17,7 +17,7 @@ public partial class TelvoniaNdcSession
     /// saves it. With a card id the order is then paid by that card.
     /// </summary>
     public async Task<GdsBooking> NdcOrderCreateAsync(DataContext context,
-        string priceResponseID, string priceOwner, string offerID, NdcOfferItemPaxes[] offerItemPaxes,
+        string priceResponseID, string priceOwner, string offerID, EVDEFEN.Travel.DataFabric.Ndc.INdcOfferItemPaxes[] offerItemPaxes,
         GdsPassenger[] paxes, PhoneInfo[] phones, EmailInfo[] emails, CancellationToken ct,
         NdcSeatAvailabilityResult.SeatOffer[] seats = null, string seatResponseID = null, string seatOfferID = null, string seatOwnerID = null,
         NdcServiceListResult.ServiceOffer[] serviceOffers = null, string serviceResponseID = null, string serviceOfferID = null, string serviceOwnerID = null,
@@ -25,7 +25,9 @@ public partial class TelvoniaNdcSession
     {
         var createFunction = new NdcOrderCreateFunction(this);
         OrderViewRS createAnswer = await createFunction.NdcOrderCreateAsync(context,
-            priceResponseID, priceOwner, offerID, offerItemPaxes, paxes, phones, emails,
+            priceResponseID, priceOwner, offerID,
+            offerItemPaxes.Select(o => o as NdcOfferItemPaxes ?? new NdcOfferItemPaxes { OfferItemID = o.OfferItemID, PaxRefs = o.PaxRefs, PaxType = o.PaxType, PaxCount = o.PaxCount }).ToArray(),
+            paxes, phones, emails,
             seats, seatResponseID, seatOfferID, seatOwnerID,
             serviceOffers, serviceResponseID, serviceOfferID, serviceOwnerID, ct).ConfigureAwait(false);
         if (createAnswer == null)

@@ -105,7 +105,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 			GdsFunctionResult result;
 			// Only a successful create is committed and the booking re-read. A failure returns the
 			// last command error, and the written text is attached in both cases.
-			if (await func.CreateZenbeviaAsync(context, carrierCode, remarkText, ct)) result = await CommitAndRereadAsync(context, book, GdsBookingPartEnum.None, ct).ConfigureAwait(false);
+			if (await func.CreateZenbeviaAsync(context, carrierCode, remarkText, ct)) result = await CommitAndRereadAsync(context, book, ct).ConfigureAwait(false);
 			else result = new GdsFunctionResult(LastCommandError);
 
 			result.WrittenText = remarkText;
@@ -584,7 +584,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 					cur.TelvoniaDecimals = decimals;
 					cur.TelvoniaDecimalsSource = source;
 
-					if (!await cur.SaveAsync(context, reread: false, ct: ct)) Serilog.Log.ForContext<TelvoniaSession>().Debug("Can't update Currency {CurrencyCode}", currencyCode);
+					if (!await cur.SaveAsync(context, ct: ct)) Serilog.Log.ForContext<TelvoniaSession>().Debug("Can't update Currency {CurrencyCode}", currencyCode);
 				}
 			}
 			catch (Exception e)

@@ -93,7 +93,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                             gdsFlight.MealCodes = meals.SplitToArray();
                         gdsFlight.ReservationClassCode = rsFlight.ClassOfService;
                         if (rsFlight.CabinSpecified)
-                            gdsFlight.CabinClass = rsFlight.Cabin.ToString().TryParse(gdsType);
+                            gdsFlight.CabinClass = CabinClassEnumHelper.TryParse(rsFlight.Cabin.ToString(), gdsType);
                         gdsFlight.Status = rsFlight.ActionCode?.Value;
                         // NumberInParty is required and must be an integer, since the passenger
                         // count drives the segment; blank or non-numeric values throw.
@@ -223,9 +223,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                             fitstEmdInfoPersonal?.Coupon,
                             (i + 1).ToString(),
                             gdsSegment,
-                            couponStatus: statusCode,
-                            ssrData: gdsSsr?.Tattoo,
-                            ssrStatus: gdsSsr?.Status,
+                            status: statusCode,
+                            tattoo: gdsSsr?.Tattoo,
+                            statusInfo: gdsSsr?.Status,
                             gdsSsr?.TextString,
                             rsService.Description,
                             Array.Empty<GdsOptionalServiceIndicatorEnum>(),

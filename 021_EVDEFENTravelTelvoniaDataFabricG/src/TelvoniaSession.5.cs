@@ -136,16 +136,16 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
                                     var coupon = new GdsOptionalServiceCoupon(
                                         emdNo: emdNumber,
-                                        couponNumber: flightRef.Coupon,
-                                        couponTattoo: null,
-                                        segment: segmentRef as GdsFlightSegment,
+                                        emdCoupon: flightRef.Coupon,
+                                        serviceIndex: null,
+                                        segref: segmentRef as GdsFlightSegment,
                                         status:null,
-                                        ssrTattoo: null,
-                                        ssrStatus: null,
-                                        ssrText: null,
-                                        description:ObjectDescriptionToString(flightRef.Description),
-                                        indicators: Array.Empty<GdsOptionalServiceIndicatorEnum>(),
-                                        couponStatus: default);
+                                        tattoo: null,
+                                        statusInfo: null,
+                                        ssrComment: null,
+                                        rfiCommentText:ObjectDescriptionToString(flightRef.Description),
+                                        serviceIndicator: Array.Empty<GdsOptionalServiceIndicatorEnum>(),
+                                        emdStatus: default);
 
                                     coupons.Add(coupon);
                                 }

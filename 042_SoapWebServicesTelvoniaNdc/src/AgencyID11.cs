@@ -10,5 +10,18 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderListRQ")]
     [System.Xml.Serialization.XmlRootAttribute("AgencyID", Namespace="http://eltatra.com/flx/OrderListRQ", IsNullable=false)]
     public partial class AgencyID11 {
+        
+        private string valueField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
     }
 }

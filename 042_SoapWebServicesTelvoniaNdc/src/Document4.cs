@@ -10,5 +10,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRQ")]
     [System.Xml.Serialization.XmlRootAttribute("Document", Namespace="http://eltatra.com/flx/OfferPriceRQ", IsNullable=false)]
     public partial class Document4 {
+        
+        private string referenceVersionField;
+        
+        /// <remarks/>
+        public string ReferenceVersion {
+            get {
+                return this.referenceVersionField;
+            }
+            set {
+                this.referenceVersionField = value;
+            }
+        }
     }
 }

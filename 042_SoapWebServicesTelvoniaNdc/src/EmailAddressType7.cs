@@ -9,5 +9,29 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="EmailAddressType", Namespace="http://eltatra.com/flx/OrderCancelRS")]
     public partial class EmailAddressType7 {
+        
+        private string labelField;
+        
+        private string emailAddressValueField;
+        
+        /// <remarks/>
+        public string Label {
+            get {
+                return this.labelField;
+            }
+            set {
+                this.labelField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string EmailAddressValue {
+            get {
+                return this.emailAddressValueField;
+            }
+            set {
+                this.emailAddressValueField = value;
+            }
+        }
     }
 }

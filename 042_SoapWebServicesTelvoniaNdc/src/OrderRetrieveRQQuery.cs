@@ -9,5 +9,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderRetrieveRQ")]
     public partial class OrderRetrieveRQQuery {
+        
+        private OrderRetrieveRQQueryFilters filtersField;
+        
+        /// <remarks/>
+        public OrderRetrieveRQQueryFilters Filters {
+            get {
+                return this.filtersField;
+            }
+            set {
+                this.filtersField = value;
+            }
+        }
     }
 }

@@ -13,6 +13,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         private AgencyID4 agencyIDField;
         
+        private AgencyCoreRepTypePseudoCity3 pseudoCityField;
+        
         /// <remarks/>
         public AgencyID4 AgencyID {
             get {
@@ -20,6 +22,16 @@ namespace SoapWebServices.Telvonia.Ndc {
             }
             set {
                 this.agencyIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public AgencyCoreRepTypePseudoCity3 PseudoCity {
+            get {
+                return this.pseudoCityField;
+            }
+            set {
+                this.pseudoCityField = value;
             }
         }
     }

@@ -87,6 +87,7 @@ namespace EVDEFEN.API.Internal
             FindBetterValueConditions conditions,
             CancellationToken ct);
 
+#if false // repeat of FindBetterValueAsync in GdsSessionOptimization.4.cs (written for another generation: overrides nothing, calls OnFindBetterValueAsync that exists nowhere); callers use the .4.cs form
         public override async Task<FindBetterValueResult> FindBetterValueAsync(
             DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data,
             GdsPricingSolution pricingSolution,
@@ -229,6 +230,7 @@ namespace EVDEFEN.API.Internal
                 return answer;
             }
         }
+#endif
 
         /// <summary>
         /// Compares against the conditions' current total as the base value.

@@ -9,5 +9,9 @@ namespace webservices.sabre {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://services.sabre.com/merch/baggage/v03")]
     public partial class SegmentReference1 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string segmentNumber;
     }
 }

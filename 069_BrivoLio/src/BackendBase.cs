@@ -148,6 +148,19 @@ public abstract partial class BackendBase : IBackendBase
 
     private static readonly ConcurrentDictionary<Type, CtorItem> CtorItems = new();
 
+    private static readonly ConcurrentDictionary<Type, Type> RealTypes = new();
+
+    /// <summary>
+    /// A backend that stores an abstract persistent type as one of its own classes (a back office's
+    /// booking, say) registers the pair when it starts; GetRealType then answers the backend's class.
+    /// </summary>
+    public static void RegisterTypeMap(Type type, Type realType) => RealTypes[type] = realType;
+
+    /// <summary>
+    /// The class registered for the type with RegisterTypeMap, or the type itself.
+    /// </summary>
+    public static Type GetRealType(Type type) => RealTypes.TryGetValue(type, out var realType) ? realType : type;
+
     public static CtorItem GetCtorItem(Type type)
     {
         return CtorItems.GetOrAdd(type, t =>

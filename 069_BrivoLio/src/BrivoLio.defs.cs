@@ -713,20 +713,26 @@ namespace BrivoLio
         Carrier,
         Booking,
         RefundRuleset,
-        // the names below are used by callers in this tree
-        Document = 9,
-        GdsBooking = 10,
-        GdsTicket = 11,
-        Schedule = 12,
+        // the names below are used by callers in this tree; most are other names of the entities
+        // above (the same tags): documents are tickets, schedules and schemes are scheme instances
+        Document = Ticket,
+        GdsBooking = Booking,
+        GdsTicket = Ticket,
+        Schedule = SchemeInstance,
         Emd = EMD,
-        EmdDocument = 13,
+        EmdDocument = EMD,
         Unknown = 14,
-        Scheme = 15,
+        Scheme = SchemeInstance,
         Dual = 16,
-        GdsEmd = 17,
+        GdsEmd = EMD,
         GdsOps = 18,
         TicketFare = 19,
         GdsDocSalesInfo = 20,
+        Gds = SchemeInstance,
+        Pnr = SchemeInstance,
+        GdsTkt = Ticket,
+        HistoryItem = Ticket,
+        GdsCrypticResponse = EMD,
     }
 
     public enum ThresholdCheckTypeEnum

@@ -40,6 +40,11 @@ public class ObjectFabric
 
 	public string Name { get; private set; }
 	public bool IsDefault { get; private set; }
+
+	/// <summary>
+	/// The class that the backends store for the type (see BackendBase.RegisterTypeMap).
+	/// </summary>
+	public Type GetRealType(Type type) => BackendBase.GetRealType(type);
 	public string PersistentCacheBackendName { get; set; }
 	public bool HasPersistentCache => PersistentCacheBackend != null;
 	public string BackendName { get; set; }

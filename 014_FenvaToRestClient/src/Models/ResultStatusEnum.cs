@@ -22,7 +22,7 @@ namespace FenvaTo.RestClient.Models
         AllGood = Complete,
         Failure = 6,
         OK = Complete,
-        Failed = 8,
+        Failed = Failure,
         PartialSuccess = Incomplete,
         Warning = 10,
     }

@@ -50,7 +50,7 @@ namespace EVDEFEN.Web.Services.Brands
             // New brands go after the current highest place.
             brand.OrdinalPlace = await GetNewOrderPlaceAsync(context, ct).ConfigureAwait(false);
 
-            bool result = await brand.SaveAsync(context, wait: false, ct: ct).ConfigureAwait(false);
+            bool result = await brand.SaveAsync(context, ct: ct).ConfigureAwait(false);
             if (!result) throw new Exception("Unable to create brand: method \"SaveAsync\" returns \"false\".");
 
             return brand;
@@ -67,7 +67,7 @@ namespace EVDEFEN.Web.Services.Brands
 
             UpdateBrand(brand, originalBrad);
 
-            bool result = await originalBrad.SaveAsync(context, wait: false, ct: ct).ConfigureAwait(false);
+            bool result = await originalBrad.SaveAsync(context, ct: ct).ConfigureAwait(false);
             if (!result) throw new Exception($"Unable to update brand with Id {brand.BrandId}: method \"SaveAsync\" returns \"false\".");
 
             return originalBrad;
@@ -127,7 +127,7 @@ namespace EVDEFEN.Web.Services.Brands
             // save throws after earlier saves may already have been written.
             await brands.ForEachAsync(async brand =>
             {
-                bool result = await brand.SaveAsync(context, wait: false, ct: ct).ConfigureAwait(false);
+                bool result = await brand.SaveAsync(context, ct: ct).ConfigureAwait(false);
                 if (!result) throw new Exception($"Unable to update order of brand with Id {brand.BrandId}: method \"SaveAsync\" returns \"false\".");
             });
         }

@@ -88,7 +88,7 @@ namespace EVDEFEN.Web.Services.Eltatra
                         context,
                         model.Pcc,
                         model.PNR,
-                        cashToPay: null,
+                        value: null,
                         true,
                         ct,
                         true,
@@ -169,7 +169,7 @@ namespace EVDEFEN.Web.Services.Eltatra
             List<EmailInfo> emails = new();
 
             int paxIndexBase = 1;
-            paxes.ForEach(pax =>
+            MoreLinq.Extensions.ForEachExtension.ForEach(paxes, pax =>
             {
                 // Non-infants get consecutive references T1, T2, ...; an infant reuses the
                 // reference of the passenger just before it with ".1" added and does not advance
@@ -177,7 +177,7 @@ namespace EVDEFEN.Web.Services.Eltatra
                 // infant directly following its adult; an infant listed first would get T0.1.
                 var paxRef = (pax.OriginalPaxType != "INF") ? $"T{paxIndexBase}" : $"T{paxIndexBase - 1}.1";
 
-                var gdsPass = new GdsPassenger(paxType: null, paxRef)
+                var gdsPass = new GdsPassenger(gdsBookingId: null, paxRef)
                 { 
                     OriginalPaxType = pax.OriginalPaxType,
                     FirstName = pax.FirstName,
@@ -383,9 +383,9 @@ namespace EVDEFEN.Web.Services.Eltatra
                 return await session.NdcChangeServicesAndSeatsByPnrAsync(
                     context,
                     model.PNR,
-                    commonSeats: null,
-                    seatResponseID: null, seatOfferID: null, seatOwnerID: null, seats: null,
-                    commonServices: null,
+                    seatsToDelete: null,
+                    seatResponseID: null, seatOfferID: null, seatOwnerID: null, seatsToAdd: null,
+                    servicesToDelete: null,
                     model.ShoppingResponseID, model.OfferID, model.OwnerID, model.Services,
                     paxes: gdsPaxes, 
                     ct
@@ -447,11 +447,11 @@ namespace EVDEFEN.Web.Services.Eltatra
                     model.PNR,
                     null,
                     model.ShoppingResponseID, model.OfferID, model.OwnerID, model.Seats,
-                    commonServices: null,
+                    servicesToDelete: null,
                     serviceResponseID: null,
                     serviceOfferID: null,
                     serviceOwnerID: null,
-                    services: null,
+                    servicesToAdd: null,
                     paxes: gdsPaxes,
                     ct
                 ).ConfigureAwait(false);
@@ -475,7 +475,7 @@ namespace EVDEFEN.Web.Services.Eltatra
             List<GdsPassenger> gdsPaxes = new();
 
             int paxIndexBase = 1;
-            paxes.ForEach(pax =>
+            MoreLinq.Extensions.ForEachExtension.ForEach(paxes, pax =>
             {
                 // Same numbering as GetGdsPassengersWithEmailsAndPhones: non-infants are T1, T2,
                 // ...; an infant becomes T{n-1}.1 after the passenger before it. The counter only
@@ -483,7 +483,7 @@ namespace EVDEFEN.Web.Services.Eltatra
                 // match across calls.
                 var paxRef = (pax.OriginalPaxType != "INF") ? $"T{paxIndexBase}" : $"T{paxIndexBase - 1}.1";
 
-                var gdsPass = new GdsPassenger(paxType: null, paxRef)
+                var gdsPass = new GdsPassenger(gdsBookingId: null, paxRef)
                 { 
                     OriginalPaxType = pax.OriginalPaxType,
                     FirstName = pax.FirstName,

@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
+using EVDEFEN.FareRule;
 using EVDEFEN.FareRule.Parser;
 using EVDEFEN.FareRule.Parser.Tokens;
 using BelbeRix.Html;

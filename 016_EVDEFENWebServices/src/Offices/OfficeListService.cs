@@ -26,7 +26,7 @@ public static class OfficeListService
 
             GdsOfficeInfo office = OfficeDetailsService.FindDetails(officeId.Item1, officeId.Item2, context);
             if (office == null || string.IsNullOrEmpty(office.HomeCityCode)) continue;
-            Place place = await PlaceService.FindCityAsync(office.HomeCityCode, context, ct).ConfigureAwait(false);
+            Place place = await Place.FindCityAsync(context, office.HomeCityCode, ct).ConfigureAwait(false);
             // Place.Unknown is a sentinel that counts as not found, just like null.
             if (place == null || place == Place.Unknown || string.IsNullOrEmpty(place.CountryName)) continue;
 

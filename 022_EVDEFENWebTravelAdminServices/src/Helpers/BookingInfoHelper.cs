@@ -244,7 +244,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Helpers
 		/// </summary>
 		private static IFlightSegment[] GetFlightSegments(DataContext context, GdsBooking book)
 		{
-			var segments = book.GetAllFlightSegments(context, false).ToArray();
+			var segments = book.GetAllFlightSegments(context, false).ToArray<IFlightSegment>();
 
 			if (segments.Length == 0 && book.Snapshot?.Segments?.Length > 0)
 				segments = book.Snapshot.Segments.ToArray();

@@ -245,7 +245,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                         // same non-blank brand. Mixed brands keep pq.BrandCode.
                         var brands = gdsTicket.Coupons.Select(x => x.BrandCode).Distinct().ToArray();
                         if (brands.Length == 1 && !string.IsNullOrWhiteSpace(brands[0])) gdsTicket.FareBrand = brands[0];
-                        gdsTicket.Accounts = pq.Accounts;
+                        gdsTicket.Accounts = pq.AccountCodesString;
                         gdsTicket.Corporates = pq.Corporates;
                         gdsTicket.InflictedCarrier = pq.InflictedCarrier;
                         gdsTicket.FareType = pq.PricingFareType;

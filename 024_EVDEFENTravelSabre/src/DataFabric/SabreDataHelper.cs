@@ -680,15 +680,34 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
             }
         }
 
+        /// <summary>
+        /// One brand entry: "CODE" (all segments) or "CODE/S1-3/5" (the listed segment numbers and
+        /// ranges; the "S" is optional).
+        /// </summary>
+        private static CodeOnSegments ParseCodeOnSegments(string entry)
+        {
+            var parts = entry.Split('/', StringSplitOptions.RemoveEmptyEntries);
+            var numbers = new List<int>();
+            foreach (var part in parts.Skip(1))
+            {
+                var range = part.TrimStart('S', 's').Split('-');
+                if (range.Length == 2 && int.TryParse(range[0], out var from) && int.TryParse(range[1], out var to))
+                    for (var n = from; n <= to; n++) numbers.Add(n);
+                else if (int.TryParse(range[0], out var single))
+                    numbers.Add(single);
+            }
+            return new CodeOnSegments(parts.Length > 0 ? parts[0] : entry, numbers.Distinct().OrderBy(x => x).ToArray());
+        }
+
         public static TattoosGroup[]? PrepareTattoosGroupsByBrand(int[] tattoos, string? brandString, out string? brandForAllSegments)
         {
             CodeOnSegments[] brands = string.IsNullOrWhiteSpace(brandString)
                 ? Array.Empty<CodeOnSegments>()
-                : brandString.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(CodeOnSegments.Parse).ToArray();
+                : brandString.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(ParseCodeOnSegments).ToArray();
             // Brand entries without segment groups apply to every segment and are returned joined
             // by commas; only entries with groups take part in grouping.
-            brandForAllSegments = brands.Any(x => x.SegmentGroups is null) ? string.Join(",", brands.Where(x => x.SegmentGroups is null).Select(x => x.Code)) : null;
-            brands = brands.Where(x => x.SegmentGroups is not null).ToArray();
+            brandForAllSegments = brands.Any(x => x.SegmentNumbers.Length == 0) ? string.Join(",", brands.Where(x => x.SegmentNumbers.Length == 0).Select(x => x.Code)) : null;
+            brands = brands.Where(x => x.SegmentNumbers.Length > 0).ToArray();
             if (tattoos is null || tattoos.Length == 0) return null;
             var list = new List<TattoosGroup>();
             var max = tattoos.Max();
@@ -713,7 +732,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
 
                 ggroup.End = i;
 
-                var brand = brands.FirstOrDefault(x => x.SegmentGroups!.Any(g => g.Contains(i)));
+                var brand = brands.FirstOrDefault(x => x.SegmentNumbers.Contains(i));
                 if (brand is not null)
                 {
                     ggroup.Brand = brand.Code;

@@ -367,7 +367,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                                     // int.Parse throws on a non-numeric component number; a
                                     // missing one becomes 0.
                                     var fareComponentNumber = int.Parse( component.FareComponentNumber ?? "0" );
-                                    return new GdsFareComponent( carrier, null, fareBasis, departure, destination, direction, departureDate, firstDepartureDate, travelCreationDate, null, null, travelCreationTime, baseFare, null, null, null, null, null, null, null, fareComponentNumber, null );
+                                    return new GdsFareComponent( carrier, null, fareBasis, departure, destination, direction, departureDate, firstDepartureDate, travelCreationDate, null, null, travelCreationTime, baseFare, null, null, null ) { FareComponentNumber = fareComponentNumber };
                                 } ) );
                             }
                             if( fareBreakdown.FlightSegment != null )

@@ -310,7 +310,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
                                 // Detected share of optimizable bookings, appended in small gray
                                 // text. For example, 3 of 12 gives " (25%)". The padding keeps
                                 // single-digit shares aligned.
-                                var rich_text = ws.Cells[row, col].RichText.Add($@" ({(((double)l.PossibleCount / (double)l.OptimizableCount) * 100d).ToString("F0").PadLeft(2, ' ')}%)", false);
+                                var rich_text = ws.Cells[row, col].RichText.Add($@" ({(((double)l.PossibleCount / (double)l.OptimizableCount) * 100d).ToString("F0").PadLeft(2, ' ')}%)");
                                 rich_text.Size += -2;
                                 rich_text.Color = Color.Gray;
                             }
@@ -523,14 +523,14 @@ namespace EVDEFEN.Reports.V2.LostProfit
                                 // of the two is appended.
                                 if (finding.Item3)
                                 {
-                                    var split_text = ws.Cells[row, col_beginCarrier].RichText.Add(" (split)", false);
+                                    var split_text = ws.Cells[row, col_beginCarrier].RichText.Add(" (split)");
                                     split_text.Italic = true;
                                     split_text.Color = Color.SlateGray;
                                     split_text.Size += -2;
                                 }
                                 else if (!string.IsNullOrWhiteSpace(k.Item2))
                                 {
-                                    var reason_text = ws.Cells[row, col_beginCarrier].RichText.Add($" ({k.Item2})", false);
+                                    var reason_text = ws.Cells[row, col_beginCarrier].RichText.Add($" ({k.Item2})");
                                     reason_text.Italic = true;
                                     reason_text.Color = Color.SlateGray;
                                     reason_text.Size += -2;
@@ -658,7 +658,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
                                 // detection-to-issue hours keep their own dark gray.
                                 ws.Cells[row, col_beginCarrier, row, col_beginCarrier + 13].Style.Font.Color.SetColor(Color.Gray);
 
-                                var cancelled_text = ws.Cells[row, col_beginCarrier].RichText.Add($" cancelled", false);
+                                var cancelled_text = ws.Cells[row, col_beginCarrier].RichText.Add($" cancelled");
                                 cancelled_text.Italic = true;
                                 cancelled_text.Color = Color.SlateGray;
                                 cancelled_text.Size = 8;

@@ -17,7 +17,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
 {
     public partial class LostProfitMainPart : ReportPartBase
     {
-       public async override Task<bool> FetchData(OperationContext context, DataFabric.Entity.EntityType entityType, CancellationToken ct)
+       protected override async Task<bool> OnFetchDataAsync(DataContext context, CancellationToken ct)
         {
             GdsRebookingProfitDataDict = new Dictionary<(Guid, string, GdsEnum, string), GdsProfitData>();
             SummaryProfitData = new GdsProfitData();
@@ -62,10 +62,10 @@ namespace EVDEFEN.Reports.V2.LostProfit
                         new List<BackendParameter>()
                         {
                             new BackendParameter("SchemeType", "GdsOptimizationSchemeType", Equal),
-                            new BackendParameter(null, schemeParameters, Or)
+                            new BackendParameter(null, schemeParameters, CombineOR)
                         },
                         context, false, ct).ConfigureAwait(false))
-                    .Where(x => x.Steps != null && x.Steps.Any(y => y.CodeItemId == new Guid("7fea225c-2cb5-464f-879c-dee0888e2426")))
+                    .Where(x => x.Steps != null && x.Steps.Any(y => y is EVDEFEN.Travel.Processor.WF.GdsOptimizationActionStepBase))
                     .Where(x => LostParams.ExcludeSchemes == null ||
                                 !LostParams.ExcludeSchemes.Contains(x.SchemeGuid.ToString()));
 
@@ -77,7 +77,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
             if (cn.State != ConnectionState.Open)
                 await cn.OpenAsync(ct).ConfigureAwait(false);
 
-            foreach (var item in schemesToProcess.GroupBy(x => (x.SchemeGuid, x.SchemeOwnerType, x.SchemeOwnerPcc, x.SchemeOwnerOffice)).Select(x => x.Key))
+            foreach (var item in schemesToProcess.GroupBy(x => (x.SchemeGuid, SchemeOwnerType: (x.SchemeType as EVDEFEN.Travel.Processor.WF.GdsSchemeType)?.GdsType ?? GdsEnum.Unknown, SchemeOwnerPcc: (x.SchemeType as EVDEFEN.Travel.Processor.WF.GdsOptimizationSchemeType)?.GetOperationalCurrency(context), SchemeOwnerOffice: (x.SchemeType as EVDEFEN.Travel.Processor.WF.GdsSchemeType)?.OperationalPcc)).Select(x => x.Key))
             {
                 var currency = await Currency.GetCurrencyAsync(
                         !string.IsNullOrWhiteSpace(item.SchemeOwnerPcc)

@@ -13,12 +13,12 @@ namespace EVDEFEN.API.Internal.Refunds
         TaxRefund,
         NoRefund,
         UnreliableResult,
-        // the names below are used by callers in this tree
-        None = 7,
-        Refundable = 8,
-        VoidOnly = 9,
-        RefundableFull = 10,
-        RefundableTaxesOnly = 11,
-        VoluntaryRefund = 12,
+        // the names below are used by callers in this tree (the NDC reshop's names for the above)
+        None = NotProcessed,
+        Refundable = RefundWithPenalty,
+        VoidOnly = Voidable,
+        RefundableFull = FullRefund,
+        RefundableTaxesOnly = TaxRefund,
+        VoluntaryRefund = RefundWithPenalty,
     }
 }

@@ -409,10 +409,10 @@ namespace VCard
         /// Card cancellation is not possible.
         /// </summary>
         CancellationImpossible,
-        // the names below are used by callers in this tree
-        Ok = 3,
-        OK = 4,
-        AlreadyUsed = 5,
+        // the names below are used by callers in this tree; ok is cancelled
+        Ok = Cancelled,
+        OK = Cancelled,
+        AlreadyUsed = 3,
     } // CardCancelResultEnum
 
     /// <summary>
@@ -434,8 +434,9 @@ namespace VCard
         /// Request has ben finished with warning, additional information is provided in <see cref="CardIssuanceResult.ErrorInfo"/> property.
         /// </summary>
         Warning,
-        // the names below are used by callers in this tree
+        // the names below are used by callers in this tree; success is issued
         FailTemporary = 3,
-        Success = 4,
+        Success = Issued,
+        ProviderNotAvailable = 4,
     } // CardIssuanceResultEnum
 } // VCard

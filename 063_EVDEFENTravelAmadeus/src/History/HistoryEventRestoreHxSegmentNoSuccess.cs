@@ -66,6 +66,26 @@ namespace EVDEFEN.Travel.Amadeus.History
             }, ct);
         }
 
+        public static HistoryEvent Record(DataContext context, GdsSession gdsSession,
+            GdsFlightSegment[] oldSegments, GdsFlightSegment[] newSegments)
+        {
+            return Record(context, Id, ItemClass, gdsSession, new Data()
+            {
+                OldSeg = FlightSegmentVisualizer.Create(oldSegments),
+                NewSeg = FlightSegmentVisualizer.Create(newSegments)
+            });
+        }
+
+        public static HistoryEvent Record(DataContext context, GdsSession gdsSession,
+            GdsFlightSegment[] oldSegments, CrypticAirSegmentReply[] newSegments)
+        {
+            return Record(context, Id, ItemClass, gdsSession, new Data()
+            {
+                OldSeg = FlightSegmentVisualizer.Create(oldSegments),
+                NewCryptSeg = newSegments
+            });
+        }
+
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             return "No success HX segment status recover";
@@ -139,6 +159,16 @@ namespace EVDEFEN.Travel.Amadeus.History
                 NewSeg = FlightSegmentVisualizer.Create(newSegments)
             }, ct);
         }
+        public static HistoryEvent Record(DataContext context, GdsSession gdsSession,
+            GdsFlightSegment[] oldSegments, GdsFlightSegment[] newSegments)
+        {
+            return Record(context, Id, ItemClass, gdsSession, new Data()
+            {
+                OldSeg = FlightSegmentVisualizer.Create(oldSegments),
+                NewSeg = FlightSegmentVisualizer.Create(newSegments)
+            });
+        }
+
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             return "HX segment status recover result";

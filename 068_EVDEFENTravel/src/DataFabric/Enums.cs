@@ -143,6 +143,7 @@ namespace EVDEFEN.Travel.DataFabric
         CorporateUnifares = 134217728,
         CorporatePrivateFares = 268435456,
         MustBeCurrentData = 536870912,
+        IsManual = Manual,
     }
 
     /// <summary>

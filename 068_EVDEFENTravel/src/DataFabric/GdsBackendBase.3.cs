@@ -197,7 +197,7 @@ namespace EVDEFEN.Travel.DataFabric
 							else if (gdsSession.LastAnalyzedError?.ErrorResult.HasFlag(AnalyzeErrorResultEnum.NoInfoInGds) == true)
 							{
 								Logger.Debug("FillGdsTicketAsync: Error on reading ticket in {Pcc}. NoInfoInGds. Purge. \n{Error}", workPcc, tktResult.ErrorMessage);
-								gdsTicket.SetPurgeDate(DateTime.UtcNow);
+								gdsTicket.SetPurgeDate(DateTime.UtcNow, true);
 								Logger.Debug("FillGdsTicketAsync: Mark ticket {EmdNumber} as purged", gdsTicket.TicketNo);
 								await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.NotExists, gdsSession.LastAnalyzedError?.ErrorMsg, ct);
 								return new FillDataResult(FillDataResultStatusEnum.NotExist, gdsSession.LastCommandError ?? $"No ticket in {GdsType}");

@@ -153,7 +153,7 @@ namespace EVDEFEN.Travel.DataFabric
                 if ((Emails == null || Emails.Length == 0) && !string.IsNullOrWhiteSpace(value))
                 {
                     var destroyed2mail = value.SplitToArray();
-                    Emails = destroyed2mail.SelectMany(x => EmailInfoParser.Parse(x) ?? Array.Empty<EmailInfo>()).Where(x => x != null)
+                    Emails = destroyed2mail.SelectMany(x => EmailInfoParser.Parse(x, paxRef: null) ?? Array.Empty<EmailInfo>()).Where(x => x != null)
                         .DistinctBy(x => x.Email)
                         .ToArray();
                 }

@@ -209,10 +209,10 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
 
                 var res = new List<GdsFixedPQ>();
                 var paxPersons =
-                    PaxOnSegment.GetAllCombinations(context, this, active: true, combineStraightBound: false);
+                    PaxOnSegment.GetAllCombinations(context, this);
                 if (paxPersons.Count == 0 && UseNdc)
                     paxPersons =
-                        PaxOnSegment.GetAllCombinations(context, this, active: true, combineStraightBound: true);
+                        PaxOnSegment.GetAllCombinations(context, this, considerNdcSegments: true);
 
                 // Greedy cover: a PQ is kept only if it prices at least one pair not yet claimed.
                 // Claimed pairs are removed, so an older PQ covering the same pairs is dropped.
@@ -403,7 +403,7 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
         _logger.Debug("GetOptionalServicesAndUpdateEmdAsync");
         // The cache is kept whenever _saveOptionalServices is set. Only issued, non-missed
         // services are processed.
-        var services = (await GetOptionalServicesAsync(context, ct: ct, dropCache: dropCache && !_saveOptionalServices)
+        var services = (await GetOptionalServicesAsync(context, false, ct: ct, dropCache: dropCache && !_saveOptionalServices)
                 .ConfigureAwait(false))
             .Where(x => !x.IsMissed && x.Status == GdsOptionalServiceStatusEnum.EmdIssued)
             .ToArray();

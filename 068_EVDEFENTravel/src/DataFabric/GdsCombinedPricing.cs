@@ -694,7 +694,7 @@ public class GdsCombinedPricing : IGdsPricing, IGdsPricingParameters, IGdsPricin
 	public GdsFixedPQ[] GetPQs(DataContext context, GdsBooking book)
 	{
 		string myHash = FlightSegmentDescriptors.GetStringHash();
-		return (from pq in book.GetLastPQs(context, onlyValid: false)
+		return (from pq in book.GetLastPQs(context)
 			where pq.FlightSegmentValuedDescriptors.GetStringHash() == myHash && pq.PaxIndexes.Intersect(Paxes.SelectMany((GdsPricingPaxType x) => x.PaxIndexes)).Any()
 			select pq).ToArray();
 	}
@@ -725,7 +725,7 @@ public class GdsCombinedPricing : IGdsPricing, IGdsPricingParameters, IGdsPricin
 				select pax.ToString()).ToArray())))}";
 		}
 		StringBuilder stringBuilder = new StringBuilder();
-		stringBuilder.AppendFormat("Estimate in the '{0}' ({1}) in the {2} currency and the fare type: {3}.\r\n", PCC, GdsOfficeInfo.GetOfficeInfo(context, book.GdsType, PCC, useCache: false)?.GetCountryCode(context), Currency, FareType.ToHumanString());
+		stringBuilder.AppendFormat("Estimate in the '{0}' ({1}) in the {2} currency and the fare type: {3}.\r\n", PCC, GdsOfficeInfo.GetOfficeInfo(context, book.GdsType, PCC)?.GetCountryCode(context), Currency, FareType.ToHumanString());
 		GdsFlightSegment[] allFlightSegments = book.GetAllFlightSegments(context, onlyReal: false);
 		if (FlightSegmentDescriptors?.Length == allFlightSegments?.Length)
 		{

@@ -387,6 +387,23 @@ namespace EVDEFEN.Travel.DataFabric
 		}
 
 		/// <summary>
+		/// The numbers of the conjunction EMDs that follow this EMD's own number (for "1234567890123"
+		/// with conjunction "25": ...124 and ...125); empty without a conjunction or for a
+		/// non-numeric number.
+		/// </summary>
+		public string[] GetConjunctNumbers()
+		{
+			if (string.IsNullOrWhiteSpace(Conjunction) || !long.TryParse(EmdNumber, out var first)
+			    || EmdNumber.Length < Conjunction.Length
+			    || !long.TryParse($"{EmdNumber[..^Conjunction.Length]}{Conjunction}", out var last))
+				return Array.Empty<string>();
+			var result = new List<string>();
+			for (var n = first + 1; n <= last; n++)
+				result.Add(n.ToString().PadLeft(EmdNumber.Length, '0'));
+			return result.ToArray();
+		}
+
+		/// <summary>
 		/// Joins the EMD number to this EMD as a conjunction EMD: Conjunction becomes its last two
 		/// digits (of the 13-digit number), unless the number is already covered.
 		/// </summary>
@@ -513,6 +530,40 @@ namespace EVDEFEN.Travel.DataFabric
 				new("GdsBookingId", gdsBookingId, BackendParameterCompareEnum.EQ),
 				new("EmdNumber", "ASC", BackendParameterCompareEnum.Order)
 			};
+		}
+
+		/// <summary>
+		/// The office the EMD was issued in; null when it is not known.
+		/// </summary>
+		public Task<GdsOfficeInfo> GetIssueOfficeAsync(DataContext context, CancellationToken ct)
+			=> string.IsNullOrWhiteSpace(Pcc) ? Task.FromResult<GdsOfficeInfo>(null) : GdsOfficeInfo.GetOfficeInfoAsync(context, Gds, Pcc, ct: ct);
+
+		/// <summary>
+		/// The issue date in the local time of the issuing office's city; a date without time
+		/// (midnight) is returned as it is.
+		/// </summary>
+		public async Task<DateTime?> GetLocalIssuedDateAsync(DataContext context, CancellationToken ct)
+		{
+			if (IssueDate is null) return null;
+			if (IssueDate.Value.TimeOfDay == TimeSpan.Zero) return IssueDate.Value.Date;
+			var office = await GetIssueOfficeAsync(context, ct).ConfigureAwait(false);
+			var city = office is null ? null : await office.HomeCityAsync(context, ct).ConfigureAwait(false);
+			return city?.UtcToLocalTime(context, IssueDate.Value);
+		}
+
+		/// <summary>
+		/// True when the EMD is not voided and its void window, by the void period of the given
+		/// office, is still open (the carrier's no-void rules for the ticket it belongs to count too).
+		/// </summary>
+		public async Task<bool> IsInVoidPeriodAsync(DataContext context, GdsEnum gds, string pcc, CancellationToken ct)
+		{
+			if (IsVoided) return false;
+			var office = string.IsNullOrWhiteSpace(pcc) ? null : await GdsOfficeInfo.GetOfficeInfoAsync(context, gds, pcc, ct: ct).ConfigureAwait(false);
+			var issuedLocal = await GetLocalIssuedDateAsync(context, ct).ConfigureAwait(false);
+			var carrierCode = GdsTicketTiny.GetCarrierCodeFromTicketNumber(context, EmdNumber);
+			var conditions = await GdsTicket.GetVoidConditionsAsync(string.IsNullOrWhiteSpace(TicketNumber) ? null : TicketNumber, EmdNumber, null, carrierCode,
+				issuedLocal, office, context, null, ct, null).ConfigureAwait(false);
+			return conditions.VoidPossible;
 		}
 
 		public override string ToString()

@@ -119,6 +119,14 @@ namespace EVDEFEN.Travel.DataFabric
             return ret;
         }
 
+        /// <summary>
+        /// The same stored quote: the same booking (when both know it) and the same tattoo.
+        /// </summary>
+        public bool IsSame(GdsFixedPQ other) =>
+            other != null
+            && (string.IsNullOrEmpty(GdsBookingId) || string.IsNullOrEmpty(other.GdsBookingId) || GdsBookingId == other.GdsBookingId)
+            && string.Equals(Tattoo, other.Tattoo, StringComparison.Ordinal);
+
         public int GetTattooNumber()
         {
             if (string.IsNullOrWhiteSpace(Tattoo))

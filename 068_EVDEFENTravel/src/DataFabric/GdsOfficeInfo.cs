@@ -693,8 +693,8 @@ namespace EVDEFEN.Travel.DataFabric
 			// No booking-system call is made when loading is suppressed by the context hints,
 			// there is no process license, the office id fails the syntax check, or the system
 			// cannot load office info.
-			if (context.CacheUse.HasFlagSet<CacheUseHint>(CacheUseHint.NoLoad)
-			    || context.BackendHints.HasFlagSet(BackendHintEnum.NoLoadRelationships) || context.CoreClient?.ProcessLicense is null || !GdsSession.CheckPccSyntax(gds, officeId) || !GdsSession.SupportLoadOfficeInfo(gds))
+			if (context.CacheUse.HasFlag(CacheUseHint.NoLoad)
+			    || context.BackendHints.HasFlag(BackendHintEnum.NoLoadRelationships) || context.CoreClient?.ProcessLicense is null || !GdsSession.CheckPccSyntax(gds, officeId) || !GdsSession.SupportLoadOfficeInfo(gds))
 			{
 				return null;
 			}
@@ -709,7 +709,7 @@ namespace EVDEFEN.Travel.DataFabric
 			if (creationResult.Session != null)
 			{
 				hasTry = true;
-				GdsOfficeInfo result = creationResult.Session.LoadOfficeInfo(additionalContext,organizationId:organizationId);
+				GdsOfficeInfo result = creationResult.Session.LoadOfficeInfo(additionalContext, officeId, organizationId:organizationId);
 
 				if (result != null)
 				{
@@ -737,8 +737,8 @@ namespace EVDEFEN.Travel.DataFabric
 		
 		public static async Task<GdsOfficeInfo> GetFromGdsAsync(DataContext context, GdsEnum gds, string officeId, CancellationToken ct, string organizationId = null)
 		{
-			if (context.CacheUse.HasFlagSet<CacheUseHint>(CacheUseHint.NoLoad)
-			    || context.BackendHints.HasFlagSet(BackendHintEnum.NoLoadRelationships) || context.CoreClient?.ProcessLicense is null || !GdsSession.CheckPccSyntax(gds, officeId))
+			if (context.CacheUse.HasFlag(CacheUseHint.NoLoad)
+			    || context.BackendHints.HasFlag(BackendHintEnum.NoLoadRelationships) || context.CoreClient?.ProcessLicense is null || !GdsSession.CheckPccSyntax(gds, officeId))
 			{
 				return null;
 			}
@@ -758,7 +758,7 @@ namespace EVDEFEN.Travel.DataFabric
 
 			// The session is requested without an office id and with a 10000 ms timeout. The
 			// office id is passed to LoadOfficeInfoAsync instead.
-			GdsSessionCreationResult sessionResult = await GdsSession.GetOrCreateOpenedSessionAsync(additionalContext, gds, null,ct,effectTimeoutMilliseconds:10000).ConfigureAwait(false);
+			GdsSessionCreationResult sessionResult = await GdsSession.GetOrCreateOpenedSessionAsync(additionalContext, gds, null,ct,waitTimeoutMs:10000).ConfigureAwait(false);
 			
 			GdsOfficeInfo result = null;
 			

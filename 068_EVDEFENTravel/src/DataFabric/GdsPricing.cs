@@ -897,7 +897,7 @@ namespace EVDEFEN.Travel.DataFabric
 			if (EnforcedCarrier != null)
 				sb.AppendFormat("Enforced carrier: {0}\r\n", EnforcedCarrier);
 			if (!string.IsNullOrWhiteSpace(BrandCode))
-				sb.AppendFormat("Use {0}: {1}\r\n", GdsSession.BrandCodesName(gds), BrandCode);
+				sb.AppendFormat("Use {0}: {1}\r\n", gds.BrandCodesName(), BrandCode);
 			if (AccountCodes is { Length: > 0 })
 			{
 				sb.AppendFormat(ForceAccountCodesUse ? "Forced use account codes: {0}\r\n" : "Use account codes: {0}\r\n",
@@ -1908,7 +1908,7 @@ namespace EVDEFEN.Travel.DataFabric
 				}
 			}
 
-			var paxOnSegments = PaxOnSegment.GetAllCombinations(context, this).ToList();
+			var paxOnSegments = PaxOnSegment.GetAllCombinations(context, new IGdsPricing[] { this }).ToList();
 			// Only pax/segment pairs still without a price are filled from actuals, and only when
 			// a booking is given.
 			paxOnSegments.RemoveAll(paxOnSegment => prices.Any(

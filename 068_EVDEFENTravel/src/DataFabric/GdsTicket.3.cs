@@ -64,14 +64,14 @@ namespace EVDEFEN.Travel.DataFabric
 					if (string.IsNullOrEmpty(GdsBookingId))
 					{
 						loadContext
-							.SetGdsRestriction(PNR, Gds ?? GdsEnum.Unspecified, allowSearchObjectInAllPccs: allowSearchInAllPccs, restrictResultToAllowedPccs: false, allowedPccs: possiblePccs);
+							.SetGdsRestriction(PNR, Gds ?? GdsEnum.Unspecified, null, allowSearchInAllPccs, restriction?.PossibleSwitchToObjectPcc ?? true, possiblePccs);
 						book = await GdsBooking.GetBookingAsync(loadContext, Gds ?? GdsEnum.Unspecified,
-							PNR, ct: ct).ConfigureAwait(false);
+							PNR, null, false, ct).ConfigureAwait(false);
 					}
 					else
 					{
 						loadContext
-							.SetGdsRestriction(GdsBookingId, Gds ?? GdsEnum.Unspecified, allowSearchObjectInAllPccs: allowSearchInAllPccs, restrictResultToAllowedPccs: false, allowedPccs: possiblePccs);
+							.SetGdsRestriction(GdsBookingId, Gds ?? GdsEnum.Unspecified, null, allowSearchInAllPccs, restriction?.PossibleSwitchToObjectPcc ?? true, possiblePccs);
 						book = await ObjectFabric.GetObjectAsync<GdsBooking>(GdsBookingId, loadContext, ct: ct).ConfigureAwait(false);
 					}
 

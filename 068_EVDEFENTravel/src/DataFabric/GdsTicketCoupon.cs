@@ -407,10 +407,11 @@ namespace EVDEFEN.Travel.DataFabric
 		public string GetBaggageDescriptionHtml(DataContext context) =>
 			IsArunk
 			? null
-			: EVDEFEN.Travel.DataFabric.Gds.BaggageDescriptionHelper.ToHumanString(
+			: EVDEFEN.Travel.DataFabric.BaggageDescriptionHelper.ToHumanString(
 				context,
 				Baggage,
-				String.IsNullOrWhiteSpace(OperatedByCode) ? CarrierCode : OperatedByCode);
+				String.IsNullOrWhiteSpace(OperatedByCode) ? CarrierCode : OperatedByCode,
+				true);
 
 		#endregion Status
 
@@ -567,7 +568,8 @@ namespace EVDEFEN.Travel.DataFabric
 									CarrierCode ?? "",
 									FlightNo ?? "",
 									BookingClass ?? "",
-									CodedStatus);
+									CodedStatus,
+									null);
 		}
 
 		/// <summary>

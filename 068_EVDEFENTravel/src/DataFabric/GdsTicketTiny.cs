@@ -379,6 +379,17 @@ namespace EVDEFEN.Travel.DataFabric
 			return GetPassenger(context, ObjectFabric.GetObject<GdsBooking>(GdsBookingId, context, false));
 		}
 
+		/// <summary>
+		/// Binds the ticket to the booking's passenger: takes its index and names.
+		/// </summary>
+		public void SetPassenger(GdsPassenger pax)
+		{
+			if (pax == null) return;
+			PaxIndex = pax.PaxIndex;
+			PaxLastName = pax.LastName;
+			PaxFirstName = pax.FirstName;
+		}
+
 		public string DisplayTicketNo => GdsTicket.GetDisplayTicketNo(TicketNo, Conjunction);
 
 		/// <summary>
@@ -515,6 +526,58 @@ namespace EVDEFEN.Travel.DataFabric
 				return null;
 			var carriers = Carrier.GetCarriers(digitCode, context);
 			return carriers?.Count == 1 ? carriers[0].Code : null;
+		}
+
+		/// <summary>
+		/// Which of the ticket's data are known for sure (set by the system that issued it), so a
+		/// later read from the GDS does not overwrite them.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("ConfidentData", Order = 35, ConvertTo = typeof(long))]
+		public ConfidentTicketDataEnum ConfidentData { get; set; }
+
+		/// <summary>
+		/// Takes the issuing command and the stored pricing the ticket was issued from: the parsed
+		/// command when given, else the pricing's creation command.
+		/// </summary>
+		public void ApplyParsedCommand(CommandParserBase parsedCommand, GdsPQ pq)
+		{
+			var command = !string.IsNullOrWhiteSpace(parsedCommand?.ParsedCommand) ? parsedCommand.ParsedCommand : pq?.CreationCommand;
+			if (!string.IsNullOrWhiteSpace(command))
+				TicketingCommand = command;
+			if (pq is GdsFixedPQ fixedPq)
+				CreationPq = fixedPq;
+		}
+
+		/// <summary>
+		/// True when the ticket is not voided and its void window, by the void period of the given
+		/// office, is still open.
+		/// </summary>
+		public async Task<bool> IsInVoidPeriodAsync(DataContext context, GdsEnum gds, string pcc, CancellationToken ct)
+		{
+			if (IsVoided) return false;
+			var conditions = await GetVoidConditionsAsync(context, gds, pcc, ct).ConfigureAwait(false);
+			return conditions.VoidPossible;
+		}
+
+		/// <summary>
+		/// The end of the ticket's void window in its issuing office's local time; null when it
+		/// cannot be worked out.
+		/// </summary>
+		public async Task<DateTime?> GetVoidWindowEndAsync(DataContext context, GdsEnum gds, CancellationToken ct)
+		{
+			var conditions = await GetVoidConditionsAsync(context, gds, PCC, ct).ConfigureAwait(false);
+			return conditions.VoidWindowEndLocal;
+		}
+
+		private async Task<VoidConditions> GetVoidConditionsAsync(DataContext context, GdsEnum gds, string pcc, CancellationToken ct)
+		{
+			var office = string.IsNullOrWhiteSpace(pcc) ? null : await GdsOfficeInfo.GetOfficeInfoAsync(context, gds, pcc, ct: ct).ConfigureAwait(false);
+			var ticket = await GetTicketAsync(context, false, ct).ConfigureAwait(false);
+			var firstCoupon = ticket?.Coupons?.FirstOrDefault();
+			DateTime? departureUtc = firstCoupon == null ? null : await firstCoupon.GetDepartureDateTimeUtcAsync(context, ct).ConfigureAwait(false);
+			var issuedLocal = ticket == null ? Issued : await ticket.GetLocalIssuedDateAsync(context, ct).ConfigureAwait(false) ?? Issued;
+			return await GdsTicket.GetVoidConditionsAsync(TicketNo, null, departureUtc, CarrierCode, issuedLocal, office, context, null, ct, null).ConfigureAwait(false);
 		}
 
 		public override string ToString()

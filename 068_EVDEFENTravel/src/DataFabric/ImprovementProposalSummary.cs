@@ -237,5 +237,43 @@ namespace EVDEFEN.Travel.DataFabric
 				new BackendParameter("BookingId", bookingId, BackendParameterCompareEnum.EQ),
 				new BackendParameter("Closed", null, BackendParameterCompareEnum.IsNull)
 			}, context);
+
+		/// <summary>
+		/// Profit of the proposal in percent of the existing total.
+		/// </summary>
+		[JsonIgnore]
+		public decimal ProfitPercent => MoneyValue.Percent(Profit, ExistingTotal);
+
+		/// <summary>
+		/// The largest profit for one passenger of the given type: the existing price of one
+		/// passenger (the existing total shared by all proposed passengers) less the price without
+		/// markup of one passenger of a proposed evaluation of that type. Null when no evaluation
+		/// prices that type.
+		/// </summary>
+		public MoneyValue? MaxPaxTypeProfit(string paxType) =>
+			PaxTypeProfits(paxType).Select(x => x.Profit).OrderByDescending(x => x.Amount ?? decimal.MinValue).FirstOrDefault();
+
+		/// <summary>
+		/// The largest profit for one passenger of the given type in percent of the existing price
+		/// of one passenger; 0 when no evaluation prices that type.
+		/// </summary>
+		public decimal MaxPaxProfitPercent(string paxType) =>
+			PaxTypeProfits(paxType).Select(x => MoneyValue.Percent(x.Profit, x.ExistingPerPax)).DefaultIfEmpty(0m).Max();
+
+		[JsonIgnore]
+		public MoneyValue? MaxAdultProfit => MaxPaxTypeProfit("ADT");
+
+		[JsonIgnore]
+		public decimal MaxAdultProfitPercent => MaxPaxProfitPercent("ADT");
+
+		private IEnumerable<(MoneyValue Profit, MoneyValue ExistingPerPax)> PaxTypeProfits(string paxType)
+		{
+			var evaluations = ProposedEvaluations ?? Array.Empty<GdsEvaluation>();
+			var paxCount = evaluations.Sum(x => x.PaxCount);
+			if (paxCount == 0 || ExistingTotal?.Amount == null) yield break;
+			var existingPerPax = ExistingTotal / paxCount;
+			foreach (var evaluation in evaluations.Where(x => x.PaxCount > 0 && string.Equals(x.PaxType, paxType, StringComparison.OrdinalIgnoreCase)))
+				yield return (existingPerPax - (evaluation.Total - evaluation.Markup), existingPerPax);
+		}
 	}
 }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using EVDEFEN.Configuration;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;

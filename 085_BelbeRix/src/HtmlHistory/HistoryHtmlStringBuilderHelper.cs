@@ -162,6 +162,11 @@ namespace BelbeRix.HtmlHistory
         public static StringBuilder TextEnd(this StringBuilder sb) => sb.Append("</span>");
 
         /// <summary>
+        /// Writes a right arrow between two texts, e.g. departure and arrival airports
+        /// </summary>
+        public static StringBuilder ArrowRight(this StringBuilder sb) => sb.Append(" &rarr; ");
+
+        /// <summary>
         /// Записать текстовый фрагмент
         /// </summary>
         public static StringBuilder Text(this StringBuilder sb, HistoryHtmlStyleEnum style, string str) =>

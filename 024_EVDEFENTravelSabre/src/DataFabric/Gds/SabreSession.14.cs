@@ -35,7 +35,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 	public partial class SabreSession: GdsSessionOptimization, IGdsSessionCaching<TravelItineraryReadRS>
 	{
 		/// <inheritdoc />
-		public override async Task<(bool isTicketInBooking, string? ticketsData)> IsTicketInBookingAsync (
+		public override async Task<(bool Ok, string Error)> IsTicketInBookingAsync (
 			DataContext context, string pnr, string? ticketNo, CancellationToken ct)
 		{
 			// Results are cached per PNR in the context, so a second call for the same PNR issues
@@ -127,7 +127,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 				// A failed index is logged and skipped, so the result may hold fewer entries than
 				// the index list, possibly none.
 				foreach (var ruleIndex in ruleIndexes) {
-					answer = await func.GetRuleAsync (context, ruleIndex.Index, company: null, ct)
+					answer = await func.GetRuleAsync (context, ruleIndex.Index, ruleSectionIds: null, ct)
 						.ConfigureAwait (false);
 					if (answer == null) {
 						Log.ForContext<SabreSession> ().Error ("Cannot get fare rile for index {RuleIndex}: {Error}", ruleIndex, LastCommandError);
@@ -268,17 +268,18 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 			var result = new GdsFareRuleResult (index: ruleIndex.Index, ticketDesignator,
 				baseFare: new MoneyValue (answer.FareRuleInfo.Header.ParsedData.CurrencyLine.Amount,
 					answer.FareRuleInfo.Header.ParsedData.CurrencyLine.CurrencyCode),
-				categories, mark: ruleIndex.Mark,
-				effective: answer.FareRuleInfo.Header.ParsedData.CurrencyLine.Effective is not null and not "INFINITY"
+				categories, alternativeMark: ruleIndex.Mark,
+				effectiveDate: answer.FareRuleInfo.Header.ParsedData.CurrencyLine.Effective is not null and not "INFINITY"
 					? DateTime.TryParseExact (answer.FareRuleInfo.Header.ParsedData.CurrencyLine.Effective,
 						"yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var d1)
 						? d1 : null
 					: null,
-				discontinue: answer.FareRuleInfo.Header.ParsedData.CurrencyLine.Discontinue is not null and not "INFINITY"
+				expirationDate: answer.FareRuleInfo.Header.ParsedData.CurrencyLine.Discontinue is not null and not "INFINITY"
 					? DateTime.TryParseExact (answer.FareRuleInfo.Header.ParsedData.CurrencyLine.Discontinue,
 						"yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var d2)
 						? d2 : null
-					: null);
+					: null,
+				lastTicketDate: null, minStay: null, maxStay: null);
 			return result;
 		}
 
@@ -334,8 +335,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 			{
 				// Each failure path records its history event and returns a result with Recovered
 				// left false.
-				if (item != null && !item.IsEmpty)
-					await context.Storage.WriteBookedHistoryAsync (context, book, item, ct).ConfigureAwait (false);
+				// The event (item) was already stored in the history session by its Record call.
+				await Task.CompletedTask.ConfigureAwait (false);
 				return new RecoveryHxSegmentsResult ();
 			}
 
@@ -427,7 +428,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 			var endFunc = new EndTransactionFunction (this);
 			// The first commit avoids a second end call on an empty commit; if it fails and the
 			// session is still open, the enhanced end transaction is tried.
-			var isReallyCommitted = await endFunc.CommitAsync (context, noSecondCallOnEmptyCommit: true, ct).ConfigureAwait (false);
+			var isReallyCommitted = await endFunc.CommitAsync (context, possibleAutoCommit: true, ct).ConfigureAwait (false);
 			if (!isReallyCommitted && !IsClosed) {
 				var enhFunc = new EnhancedEndTransactionFunction (this);
 				isReallyCommitted = await enhFunc.CommitAsync (context, ct).ConfigureAwait (false);
@@ -501,7 +502,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
 			// Commit
 			var endFunc = new EndTransactionFunction (this);
-			var isReallyCommitted = await endFunc.CommitAsync (context, noSecondCallOnEmptyCommit: true, ct).ConfigureAwait (false);
+			var isReallyCommitted = await endFunc.CommitAsync (context, possibleAutoCommit: true, ct).ConfigureAwait (false);
 			if (!isReallyCommitted && !IsClosed) {
 				var enhFunc = new EnhancedEndTransactionFunction (this);
 				isReallyCommitted = await enhFunc.CommitAsync (context, ct).ConfigureAwait (false);

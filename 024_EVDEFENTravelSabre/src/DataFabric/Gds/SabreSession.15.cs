@@ -62,8 +62,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                         return false;
 
             } else {
-                TicketVoluntaryRefundCrypticFunction func = new TicketVoluntaryRefundCrypticFunction(this, toRefund, isAuto: false,
-                                                                                                     noRefund: toRefund.TaxesToRefund?.Length > 0
+                TicketVoluntaryRefundCrypticFunction func = new TicketVoluntaryRefundCrypticFunction(this, toRefund, onlyTaxes: false,
+                                                                                                     allTaxes: toRefund.TaxesToRefund?.Length > 0
                                                                                                                && toRefund.Ticket.Taxes?.Count
                                                                                                                == toRefund.TaxesToRefund.Length
                                                                                                                && toRefund.TaxesToRefund.All(x => toRefund.Ticket.Taxes.Any(y => y.TaxCode == x.TaxCode)));
@@ -83,7 +83,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             string pnr = CurrentPNR;
 
             EndTransactionFunction endFunc = new EndTransactionFunction(this);
-            bool isReallyCommitted = await endFunc.CommitAsync(context, retry: true, ct).ConfigureAwait(false);
+            bool isReallyCommitted = await endFunc.CommitAsync(context, possibleAutoCommit: true, ct).ConfigureAwait(false);
 
             if (!isReallyCommitted) {
                 EnhancedEndTransactionFunction enhFunc = new EnhancedEndTransactionFunction(this);
@@ -118,13 +118,13 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         protected override int MaxRetentionDays => 180;
 
         /// <inheritdoc />
-        protected override async Task<(DateTime correctedRetentionDate, string warning)> CorrectRetentionDate(DataContext context, DateTime retentionDate, DateTime now, GdsFlightSegment[] segs, bool fromLastSegment, int? retentionDays, CancellationToken ct) {
+        protected override async Task<(DateTime estimatedDate, string? note)> CorrectRetentionDate(DataContext context, DateTime retentionDate, DateTime now, GdsFlightSegment[] segs, bool fromLastSegment, int? retentionDays, CancellationToken ct) {
             int maxReteniotnDays = fromLastSegment && retentionDays != null && retentionDays.Value < MaxRetentionDays
                                            ? retentionDays.Value
                                            : MaxRetentionDays;
 
-            GdsFlightSegment lastSeg = segs.LastOrDefault(x => x.Status != GdsFlightSegmentStatusEnum.Cancelled);
-            GdsFlightSegment lastPastSeg = segs.LastOrDefault(x => x.Status.IsMoved());
+            GdsFlightSegment lastSeg = segs.LastOrDefault(x => x.Status is not ("HX" or "XX")); // not cancelled
+            GdsFlightSegment lastPastSeg = segs.LastOrDefault(x => x.Status is "WK" or "UN" or "UC" or "NO"); // moved away by a schedule change
 
             DateTime? lastSegDate = null;
             if (lastSeg != null)
@@ -241,7 +241,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                     officeName = m.Groups["name"].Value.Trim();
             }
 
-            return new GdsOfficeProfileResult(canNavigate: true, homeCityCode: homeCityCode, officeName: officeName, iataNumbers: iata);
+            return new GdsOfficeProfileResult(IsConnected: true, ErrorMessage: null, HomeCityCode: homeCityCode, OfficeName: officeName, IataCode: iata, Amid: null);
         }
 
         /// <inheritdoc />
@@ -267,11 +267,11 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
                     string officeName = m.Groups["name"].Value;
 
-                    return new GdsOfficeProfileResult(canNavigate: false, switchError: switchError, homeCityCode: cityCode, officeName: officeName);
+                    return new GdsOfficeProfileResult(IsConnected: false, ErrorMessage: switchError, HomeCityCode: cityCode, OfficeName: officeName, IataCode: null, Amid: null);
                 }
             }
 
-            return new GdsOfficeProfileResult(switchError: switchError);
+            return new GdsOfficeProfileResult(switchError);
         }
         #endregion
 

@@ -75,8 +75,8 @@ public partial class SabreSession :
 
             // Segments sharing a GroupGuid are checked together; a group is kept only when it has
             // more than one member and at least one member is not in an OK status.
-            var groupedSegments = segments.Where(p => p.GroupGuid == flightSegment.GroupGuid).ToArray();
-            if (groupedSegments.Length > 1 && groupedSegments.Any(p => !statuses.Contains(p.StatusCode)))
+            var groupedSegments = segments.Where(p => p == flightSegment || (flightSegment.MarriageGroup != null && p.MarriageGroup == flightSegment.MarriageGroup)).ToArray();
+            if (groupedSegments.Length > 1 && groupedSegments.Any(p => !statuses.Contains(p.Status)))
                 alreadyCheckedSegments.Add(groupedSegments);
         }
 

@@ -119,7 +119,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 if (conditions.OptimizationQuarantines is { Length: > 0 })
                 {
                     GdsSegmentRebook[] rebooks = segmentRebookList
-                        .Where(sr => conditions.OptimizationQuarantines.Any(q => q.Matches(sr))).ToArray();
+                        .Where(conditions.IsQuarantinedRebook).ToArray();
 
                     if (rebooks.Length != 0)
                     {
@@ -132,7 +132,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 if (conditions.OutcastRebookSuggestions is { Length: > 0 })
                 {
                     GdsSegmentRebook[] rebooksCopy = segmentRebookList
-                        .Where(sr => conditions.OutcastRebookSuggestions.Any(o => o.Matches(sr))).ToArray();
+                        .Where(sr => conditions.FindOutcastRebookSuggestion(sr) != null).ToArray();
                     if (rebooksCopy.Length != 0)
                     {
                         History.HistoryItemFindBetterValueDisabledByOutcastedClasses.Record(context, this, pricing.PCC, 

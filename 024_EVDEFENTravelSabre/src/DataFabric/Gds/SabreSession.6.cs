@@ -429,7 +429,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             {
                 foreach (var tp in answer.CustomerInfo.ContactNumbers)
                 {
-                    PhoneInfoParser.SafeAdd(phones, tp.Phone, null, "ContactNumbers", tp.LocationCode);
+                    PhoneInfoParser.SafeAdd(phones, tp.Phone, null, "ContactNumbers", tp.LocationCode, paxRef: null);
                 }
             }
 

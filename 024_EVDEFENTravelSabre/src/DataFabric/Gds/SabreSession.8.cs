@@ -49,7 +49,7 @@ public partial class SabreSession :
                 coupons.Add(new(emdNumber, segment.ETicketCoupon ?? segment.EMDCoupon ?? segment.sequence,
                     segment.ETicketCoupon ?? segment.EMDCoupon ?? segment.sequence,
                     flightSegment, ancillary.ActionCode, ssr?.Tattoo, ssr?.Status, ssr?.TextString,
-                    ssr?.TextString));
+                    ssr?.TextString, null, null));
             }
             else
             {
@@ -57,7 +57,7 @@ public partial class SabreSession :
                     segment.ETicketCoupon ?? segment.EMDCoupon ?? segment.sequence,
                     null, segment.BoardPoint, segment.OffPoint,
                     segment.AirlineCode, segment.FlightNumber, segment.DepartureDate, null, ssr?.Tattoo,
-                    ssr?.Status, ssr?.TextString, ssr?.TextString));
+                    ssr?.Status, ssr?.TextString, ssr?.TextString, null, null));
             }
         }
         else if (ancillary.Item is TravelItineraryReadRSTravelItineraryItineraryInfoItemAncillariesAncillaryServiceTravelPortions portions)
@@ -82,7 +82,7 @@ public partial class SabreSession :
                     coupons.Add(new(emdNumber, portion.ETicketCoupon ?? portion.EMDCoupon ?? portion.sequence,
                         portion.ETicketCoupon ?? portion.EMDCoupon ?? portion.sequence,
                         flightSegment, ancillary.ActionCode, ssr?.Tattoo, ssr?.Status, ssr?.TextString,
-                        ssr?.TextString));
+                        ssr?.TextString, null, null));
                 }
                 else
                 {
@@ -90,7 +90,7 @@ public partial class SabreSession :
                         portion.ETicketCoupon ?? portion.EMDCoupon ?? portion.sequence,
                         null, portion.BoardPoint, portion.OffPoint,
                         portion.AirlineCode, portion.FlightNumber, portion.DepartureDate, null, ssr?.Tattoo,
-                        ssr?.Status, ssr?.TextString, ssr?.TextString));
+                        ssr?.Status, ssr?.TextString, ssr?.TextString, null, null));
                 }
             }
         }
@@ -106,9 +106,9 @@ public partial class SabreSession :
         // Reuse the service already read from this booking when every identifying field matches,
         // so a re-read only refreshes it instead of adding a duplicate. A missing EMD number is
         // compared as an empty string against the first stored EMD number.
-        var exist = optionalServices.FirstOrDefault(x => ComparerBuilder<GdsOptionalService, int?, string?, string?, string?, string?, OptionalServiceTypeEnum, string?, string?, string?, string?, string?>
-                                                .CreateEquals(s => s.SequenceNumber, s => s.EmdNumbers!.First(), s => s.NameNumber, s => s.OwningCarrierCode, s => s.RficCode, s => s.RficSubcode, s => s.ServiceType, s => s.SsrCode, s => s.CommercialName, s => s.Tattoo, s => s.SupplierCode, s => s.ActionCode)
-                                                .Equals(x, ancillary.SequenceNumber, emdNumber ?? "", ancillary.NameNumber, 
+        var exist = optionalServices.FirstOrDefault(x => ComparerBuilder<GdsOptionalService, string?, string?, string?, string?, string?, OptionalServiceTypeEnum, string?, string?, string?, string?, string?>
+                                                .CreateEquals(s => s.SequenceNumber, s => s.EmdNumbers!.First(), s => s.PaxIndex, s => s.SupplierCode, s => s.RficCode, s => s.RficSubcode, s => s.ServiceType, s => s.SsrCode, s => s.CommercialName, s => s.Tattoo, s => s.SupplierCode, s => s.StatusCode)
+                                                .Equals(x, ancillary.SequenceNumber.ToString(), emdNumber ?? "", ancillary.NameNumber, 
                                                 ancillary.OwningCarrierCode, ancillary.RficCode, ancillary.RficSubcode, 
                                                 serviceType, ancillary.SSRCode, ancillary.CommercialName, rph, ancillary.SupplierCode, ancillary.ActionCode));
 
@@ -152,7 +152,7 @@ public partial class SabreSession :
         }
         // These fields are overwritten on every read, whether the service was just created or
         // reused, so they always reflect the latest record.
-        exist.SequenceNumber = ancillary.SequenceNumber;
+        exist.SequenceNumber = ancillary.SequenceNumber.ToString();
         exist.TicketNumber = eticketNumber;
         // A blank EMD number yields an empty array rather than an array holding a blank entry.
         exist.EmdNumbers = string.IsNullOrWhiteSpace(emdNumber) ? Array.Empty<string>() : new string[] { emdNumber };
@@ -181,7 +181,7 @@ public partial class SabreSession :
             {
                 // Baggage is keyed by passenger tattoo and a hash of the coupon's flight segment,
                 // so each coupon maps to one baggage entry per passenger and segment.
-                var paxBaggage = allPassengerBaggage.FirstOrDefault(x => ComparerBuilder<PassengerBaggage, string, string?>.CreateEquals(x=>x.PaxTattoo, x=>x.FlightSegment).Equals(x, exist.PaxIndex, FlightSegmentDescriptorHelper.GetStringHash(coupon)));
+                var paxBaggage = allPassengerBaggage.FirstOrDefault(x => ComparerBuilder<PassengerBaggage, string, string?>.CreateEquals(x=>x.PaxIndex, x=>x.SegmentHash).Equals(x, exist.PaxIndex, FlightSegmentDescriptorHelper.GetStringHash(coupon)));
                 if (paxBaggage == null)
                 {
                     paxBaggage = new PassengerBaggage(book.Id, exist.PaxIndex, FlightSegmentDescriptorHelper.GetStringHash(coupon));
@@ -190,7 +190,7 @@ public partial class SabreSession :
                 // Each extra allowance is unique per coupon byte number and EMD number, so
                 // re-reading the same EMD marks the allowance as present instead of adding it
                 // again.
-                var extraAllowance = paxBaggage.ExtraBaggage?.FirstOrDefault(x => ComparerBuilder<ExtraBaggageAllowance, int?, string?>.CreateEquals(s => s.ByteNumber, s=>s.EmdNumber).Equals(x, coupon.ByteNumber, emdNumber));
+                var extraAllowance = paxBaggage.ExtraBaggage?.FirstOrDefault(x => ComparerBuilder<ExtraBaggageAllowance, int?, string?>.CreateEquals(s => s.EmdCoupon, s=>s.EmdNumber).Equals(x, coupon.ByteNumber, emdNumber));
                 if (extraAllowance == null)
                 {
                     var pieces = exist.GetBaggagePieces(context);

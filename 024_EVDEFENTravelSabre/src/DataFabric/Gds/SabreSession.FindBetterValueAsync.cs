@@ -54,7 +54,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                 context,
                 pricing.PCC, 
                 ct: ct,
-                checker: new BookChangeCheck(context, book))
+                bookChangeCheck: new BookChangeCheck(context, book))
             .ConfigureAwait(false))
         {
             History.HistoryItemErrorSwitchPcc.Record(context, this, pricing.PCC, oldPcc, LastCommandError);
@@ -463,7 +463,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                 conditions.DryRun,
                 pricing.PCC,
                 pricing.Pricings
-                    .SelectMany(x => x.GetPricingResults(context))
+                    .SelectMany(x => x.GetLastPricingResults(context))
                     .ToArray(),
                 pricing.Pricings
                     .Sum(x => x.PricingProfit ?? MoneyValue.Empty));
@@ -580,9 +580,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                 foreach (var pq in knownRebooks)
                 {
                     var evaluation = allEvaluations?.FirstOrDefault(x =>
-                        (x.Pricing as GdsPricing.XGdsPricing)?.EvaluationCounter == (pq as PqSabreBase)
-                            ?.Counter &&
-                        x.Pricing.Index == pq.Index);
+                        x.GdsPricingId == pq.GdsPricingId && x.GdsPq_Id == pq.Id); // the evaluation of this quote
 
                     pq.AlternativeTotal = evaluation?.Total;
 

@@ -180,8 +180,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 									geSegment =
 										cloneSegments.FirstOrDefault(s => s.ArrivalCode.Equals(arrivalCode, StringComparison.OrdinalIgnoreCase) &&
 																	 s.DepartureCode.Equals(departureCode, StringComparison.OrdinalIgnoreCase) &&
-																	 DateComparer.Equals(s.DepartureDateTime.Date, departureDate) &&
-																	 (book.IsGw || s.OperationalInfo is { Code: "OK", Validated: true }));
+																	 s.DepartureDateTime.Date == departureDate.Date); // segments here carry no operational-validation data
 									// With a single RPH it is kept even when no segment matches,
 									// so its flight number and date are still used.
 									if (geSegment != null || originRphs.Length == 1)

@@ -101,7 +101,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                         // This is a component made of a single breakdown. It carries no legs,
                         // because the leg list is only filled for multi-breakdown components.
                         current = new(breakDown.FareBasis.FilingCarrier, carriers.ToArray(), breakDown.FareBasis.Code, breakDown.Departure.CityCode, breakDown.Departure.ArrivalCityCode,
-                            GdsFareComponent.DirectionEnum.Unknown, s.DepartureDate, flightSegmentValuedDescriptors[0].DepartureDate, null, validatingCarrierBookingClass, allBookingClasses.ToArray(), null, null, null, breakDown.Departure.AirportCode, breakDown.Departure.ArrivalAirportCode, null, null);
+                            GdsFareComponent.DirectionEnum.Unknown, s.DepartureDate, flightSegmentValuedDescriptors[0].DepartureDate, null, validatingCarrierBookingClass, allBookingClasses.ToArray(), null, null, null, breakDown.Departure.AirportCode, breakDown.Departure.ArrivalAirportCode);
                     }
 
                     // The component is added here and then detached, so the next breakdown starts
@@ -137,7 +137,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                 // The first open breakdown fixes the component's origin, fare basis, filing
                 // carrier and departure date. Later breakdowns only add legs.
                 current ??= new GdsFareComponent(breakDown.FareBasis.FilingCarrier, carriers.ToArray(), breakDown.FareBasis.Code, breakDown.Departure.CityCode, breakDown.Departure.ArrivalCityCode,
-                    GdsFareComponent.DirectionEnum.Unknown, t.DepartureDate, flightSegmentValuedDescriptors[0].DepartureDate, null, validatingCarrierBookingClass, allBookingClasses.ToArray(), null, null, null, breakDown.Departure.AirportCode, breakDown.Departure.ArrivalAirportCode, null, null);
+                    GdsFareComponent.DirectionEnum.Unknown, t.DepartureDate, flightSegmentValuedDescriptors[0].DepartureDate, null, validatingCarrierBookingClass, allBookingClasses.ToArray(), null, null, null, breakDown.Departure.AirportCode, breakDown.Departure.ArrivalAirportCode);
             }
 
             return fareComponentList.ToArray();
@@ -215,7 +215,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                     {
                         // Same single-breakdown case as above: the component has no legs.
                         current = new GdsFareComponent(breakDown.FareBasis.FilingCarrier, carriers.ToArray(), breakDown.FareBasis.Code, breakDown.Departure.CityCode, breakDown.Departure.ArrivalCityCode,
-                            GdsFareComponent.DirectionEnum.Unknown, s.DepartureDate, flightSegmentValuedDescriptors[0].DepartureDate, null, validatingCarrierBookingClass, allBookingClasses.ToArray(), null, null, null, breakDown.Departure.AirportCode, breakDown.Departure.ArrivalAirportCode, null, null);
+                            GdsFareComponent.DirectionEnum.Unknown, s.DepartureDate, flightSegmentValuedDescriptors[0].DepartureDate, null, validatingCarrierBookingClass, allBookingClasses.ToArray(), null, null, null, breakDown.Departure.AirportCode, breakDown.Departure.ArrivalAirportCode);
                     }
 
                     fareComponentList.Add(current);
@@ -248,7 +248,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                 });
                 // The first open breakdown fixes origin, fare basis and departure date.
                 current ??= new GdsFareComponent(breakDown.FareBasis.FilingCarrier, carriers.ToArray(), breakDown.FareBasis.Code, breakDown.Departure.CityCode, breakDown.Departure.ArrivalCityCode,
-                    GdsFareComponent.DirectionEnum.Unknown, t.DepartureDate, flightSegmentValuedDescriptors[0].DepartureDate, null, validatingCarrierBookingClass, allBookingClasses.ToArray(), null, null, null, breakDown.Departure.AirportCode, breakDown.Departure.ArrivalAirportCode, null, null);
+                    GdsFareComponent.DirectionEnum.Unknown, t.DepartureDate, flightSegmentValuedDescriptors[0].DepartureDate, null, validatingCarrierBookingClass, allBookingClasses.ToArray(), null, null, null, breakDown.Departure.AirportCode, breakDown.Departure.ArrivalAirportCode);
             }
 
             return fareComponentList.ToArray();

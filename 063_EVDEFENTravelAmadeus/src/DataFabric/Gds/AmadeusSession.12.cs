@@ -78,8 +78,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         /// </summary>
         protected override async Task<RecoveryHxSegmentsResult> OnRecoveryHxSegmentsAsync(DataContext context, GdsBooking book, GdsFlightSegment[] toRestore, CancellationToken ct)
         {
-            Guard.NotNull(context, nameof(context));
-            Guard.NotNull(book, nameof(book));
+            ArgumentNullException.ThrowIfNull(context);
+            ArgumentNullException.ThrowIfNull(book);
 
             // Collect segments
             var recoveryHxByPax = await RecoveryHxSegmentsCollector.RecoveryByPaxAsync(context, this, book, ct).ConfigureAwait(false);

@@ -296,7 +296,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             var func = new Function.Travel_OfferPriceFunction(this);
             // ConfigureAwait(false) lets the rest of the method run without returning to the
             // caller's synchronization context.
-            var offerPriceAnswer = await func.AmadeusOfferPriceAsync(context, shoppingResponseID, combiOffers, gdsPaxes, ct: ct, isUpsell: isUpsell).ConfigureAwait(false);
+            var offerPriceAnswer = await func.AmadeusOfferPriceAsync(context, shoppingResponseID, combiOffers.Select(c => (c.code, c.owner, (EVDEFEN.Travel.DataFabric.Ndc.INdcOfferItemPaxes[])c.paxes)).ToArray(), gdsPaxes, ct: ct, isUpsell: isUpsell).ConfigureAwait(false);
             // A null price answer becomes an exception that carries the last analyzed error
             // message, which may be empty when no error was recorded.
             if (offerPriceAnswer == null)

@@ -19,6 +19,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
   {
     private sealed partial class ExceptionFilters
     {
+      /// <summary>The shared instance whose predicates decide whether a failed step is rerun.</summary>
+      internal static readonly ExceptionFilters RerunPredicates = new();
+
       internal bool IsChangedWithOkStatus(GdsSegmentRebook s)
       {
         // True when the rebook has changes and its new status is not any of OkSegmentStatuses. A

@@ -26,11 +26,11 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 			// and build the failed result. Failures inside the loop return directly.
 			async Task<RecoveryHxSegmentsResult> RecoverHxSegmentsAsync(HistoryEvent historyEvent)
 			{
-				return await Func<RecoveryHxSegmentsResult>(historyEvent,
-					context,
-					this,
-					(HistoryEvent)null,
-					null, true);
+				return await Task.FromResult(new RecoveryHxSegmentsResult
+				{
+					Recovered = false,
+					ErrorHistoryEvent = historyEvent
+				}).ConfigureAwait(false);
 			}
 
 			var tryingSegments = new List<CrypticAirSegmentReply>();

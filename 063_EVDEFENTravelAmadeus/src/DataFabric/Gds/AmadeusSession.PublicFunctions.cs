@@ -219,7 +219,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         || reply1?.fareList == null)
                     {
                         EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueNoPrices
-                            .Record(context, this, pricing.PCC, LastCommandError, null);
+                            .Record(context, this, pricing.PCC, LastCommandError);
                         return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segRebooks));
                     }
                     List<GdsEvaluation> pqs = new List<GdsEvaluation>();
@@ -327,7 +327,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 if (!await DeleteTstsAsync(context, book, pricing, segRebooks, ct).ConfigureAwait(false))
                 {
                     EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueErrorCannotRemoveStoredFare
-                        .Record(context, this, pricing.PCC, LastCommandError, null);
+                        .Record(context, this, pricing.PCC, LastCommandError);
                     return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segRebooks));
                 }
 
@@ -343,7 +343,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         || reply?.fareList == null)
                     {
                         EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueNoPrices
-                            .Record(context, this, pricing.PCC, LastCommandError, null);
+                            .Record(context, this, pricing.PCC, LastCommandError);
                         return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segRebooks));
                     }
                     List<GdsEvaluation> pqs = new List<GdsEvaluation>();

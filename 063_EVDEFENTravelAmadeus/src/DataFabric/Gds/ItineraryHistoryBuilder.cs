@@ -187,7 +187,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds {
                 m.Groups["carrier"].Value,
                 m.Groups["flight"].Value,
                 m.Groups["bookclass"].Value,
-                status
+                status,
+                null
             );
             await segment.CheckAndFixArrivalTimeAsync(context).ConfigureAwait(false);
             return segment;

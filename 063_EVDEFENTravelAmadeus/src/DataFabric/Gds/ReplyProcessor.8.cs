@@ -84,7 +84,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
       // Cached before anything else so that the ticket-history steps below find it through
       // GetCachedFaHistory and make no extra GDS call.
       if (faHistoryReply != null)
-        AmadeusSession.SetCachedFaHistory(context, book.PNR, new FaHistoryInfo(faHistoryReply));
+        AmadeusSession.SetCachedFaHistory(context, book.PNR, faHistoryReply);
       List<BookCommission> bookCommissions = new List<BookCommission>();
       // The reply is cached even when null.
       session.SetCachedBookResponse(context, book.PNR, reply);
@@ -498,7 +498,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
               // The entry whose text equals "IN PNR " plus the first six characters of the related
               // locator gives the record number. The first entry with that number then supplies
               // the text to parse.
-              int? recordNumber = displayHistoryReply.pnrHistory
+              decimal? recordNumber = displayHistoryReply.pnrHistory
                 .Select(x => x.pnrHistoryData).FirstOrDefault<PNR_DisplayHistoryReplyPnrHistoryPnrHistoryData>
                   (d => string.Compare(d.textInformation, "IN PNR " + book.SplitFromPnr.Substring(0, 6),
                     StringComparison.InvariantCultureIgnoreCase) == 0)?.currentRecord;
@@ -535,9 +535,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             foreach (SplitFact splitFact in book.SplitFacts.Where<SplitFact>(
                        (Func<SplitFact, bool>)(x => string.IsNullOrWhiteSpace(x.SplitBy))))
             {
-              int? recordNumber = displayHistoryReply.pnrHistory
+              decimal? recordNumber = displayHistoryReply.pnrHistory
                 .Select(x => x.pnrHistoryData).FirstOrDefault<PNR_DisplayHistoryReplyPnrHistoryPnrHistoryData>
-                (d => string.Compare(d.textInformation, "IN PNR " + splitFact.Pnr.Substring(0, 6),
+                (d => string.Compare(d.textInformation, "IN PNR " + splitFact.SplitTo.Substring(0, 6),
                   StringComparison.InvariantCultureIgnoreCase) == 0)?.currentRecord;
               if (recordNumber.HasValue)
               {

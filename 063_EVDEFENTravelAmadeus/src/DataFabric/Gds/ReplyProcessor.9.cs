@@ -41,11 +41,11 @@ public partial class ReplyProcessor
         if (reply.pnrHeader == null)
             return false;
 
-        foreach (PNR_ReplyPnrHeader pnrHeader in reply.pnrHeader)
+        foreach (PNR_ReplyPnrHeader6 pnrHeader in reply.pnrHeader)
         {
             // Only the first reservation info of each header is read, and a null one skips the
             // header.
-            PNR_ReplyPnrHeaderReservationInfo resInfo = pnrHeader.reservationInfo[0];
+            var resInfo = pnrHeader.reservationInfo[0];
             if (resInfo == null)
             {
                 continue;
@@ -163,7 +163,7 @@ public partial class ReplyProcessor
 
                             for (int j = 0; j < passengerData.travellerInformation.passenger.Length; j++)
                             {
-                                TravellerPassengerType_4655D928 ptravel = passengerData.travellerInformation.passenger[j];
+                                var ptravel = passengerData.travellerInformation.passenger[j];
 
                                 // The first name of the first passengerData entry keeps the bare
                                 // element reference number, e.g. "2". Every other name on the same
@@ -184,7 +184,7 @@ public partial class ReplyProcessor
                                 pax.BookOwner = pax.PaxIndex == "1";
                                 pax.LastName = passengerData.travellerInformation.traveller.surname;
                                 string? pnmSuffix = null;
-                                pax.FirstName = GdsPassenger.ClearPrintName(ptravel.firstName, ref pnmSuffix);
+                                pax.FirstName = GdsPassenger.ClearPrintName(ptravel.firstName, out pnmSuffix);
                                 pax.NameSuffix = pnmSuffix;
                                 pax.IdCode = ptravel.identificationCode;
 
@@ -224,9 +224,9 @@ public partial class ReplyProcessor
 
         // Passengers must be set before persons info, SSRs and ticket records are read.
         // ProcessTicketRecord matches PT references against the PaxIndexCryptic set here.
-        book.SetPassengers(passengers);
+        book.SetPassengers(passengers, null);
         ReadPersonsInfo(context, reply, book);
-        List<GdsSsr> ssrs = GetSsrs(context, book, reply);
+        GdsSsr[] ssrs = GetSsrs(context, book, reply);
         book.SetSpecialServiceRequests(ssrs);
 
         List<GdsEmd>? emds = null;
@@ -321,7 +321,7 @@ public partial class ReplyProcessor
                                     // find element
                                     foreach (var segRef in refs.Where(x => x.RefType == GdsReferenceTypeEnum.Segment))
                                     {
-                                        if (bookSegments.FirstOrDefault(s => s.Reference == segRef.Reference) is GdsMiscSegment)
+                                        if (bookSegments.FirstOrDefault(s => s.Tattoo == segRef.Reference) is GdsMiscSegment)
                                         {
                                             partExch = true;
                                             break;
@@ -332,7 +332,7 @@ public partial class ReplyProcessor
                                     {
                                         foreach (var elRef in refs.Where(x => x.RefType == GdsReferenceTypeEnum.Element))
                                         {
-                                            if (ssrs.FirstOrDefault(x => x.Reference == elRef.Reference) != null)
+                                            if (ssrs.FirstOrDefault(x => x.Tattoo == elRef.Reference) != null)
                                             {
                                                 partExch = true;
                                                 break;
@@ -520,8 +520,8 @@ public partial class ReplyProcessor
                                     // Segment references that do not resolve to a flight segment
                                     // are dropped from the descriptors.
                                     gdsTicketNew.FlightSegmentDescriptors =
-                                        segRefs.Select(s => FlightSegmentDescriptor.ConstructFromItinerary(s, realFlightSegments))
-                                            .OfType<FlightSegmentDescriptor>().ToArray();
+                                        segRefs.Select(s => realFlightSegments.FirstOrDefault(f => f.Tattoo == s))
+                                            .OfType<GdsFlightSegment>().Select(f => new FlightSegmentDescriptor(f)).ToArray();
                                 }
 
                                 if (gdsTicket != null)
@@ -577,7 +577,7 @@ public partial class ReplyProcessor
                                         .MaxBy(x => x.LastSave);
                                     var zenbevia = GdsOptionalService.Create(book.Id, DateTime.UtcNow, OptionalServiceTypeEnum.Service260, OptionalServiceSourceEnum.Emd, "1",
                                         refs.FirstOrDefault(x => x.RefType == GdsReferenceTypeEnum.Itinerary)?.Tattoo ?? "", iataCarr?.Code,
-                                        Array.Empty<GdsOptionalServiceCoupon>());
+                                        Array.Empty<GdsOptionalServiceCoupon>(), null, null, null);
                                     
                                     // When no service can be created, the EMD is still kept in the
                                     // list. Only the service is skipped, and the debugger breaks

@@ -966,7 +966,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                 if (updateBooking && !string.IsNullOrWhiteSpace(Pnr ?? tkt?.PNR))
                 {
                     _logger.Debug("GetBooking with Pnr {Id}", Pnr ?? tkt?.PNR);
-                    book = await GdsBooking.GetBookingAsync(fastContext, Gds, Pnr ?? tkt?.PNR!, null, ct: ct).ConfigureAwait(false);
+                    book = await GdsBooking.GetBookingAsync(fastContext, Gds, Pnr ?? tkt?.PNR!, null, false, ct).ConfigureAwait(false);
                     if (book != null)
                     {
                         tts = await book.GetTicketsAsync(fastContext, ct).ConfigureAwait(false);
@@ -1153,7 +1153,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                     {
                         var bookingObjId =
                             GdsBooking.EncodeId(Pnr ?? tkt?.PNR ?? throw new InvalidOperationException("PNR is unknown"),
-                                Gds: Gds);
+                                null, Gds);
                         _logger.Debug("GetBooking with Id {Id}; Need to update={NeedToUpdate}", bookingObjId,
                             needUpdateBooking);
                         try
@@ -1264,7 +1264,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                                                 if (optSchemeInstance.SetProfitCheckDate(DateTime.UtcNow))
                                                 {
                                                     HistoryItemCheckProfitRequest.Event(fastContext,
-                                                        optSchemeInstance, DocNo);
+                                                        optSchemeInstance, [DocNo]);
                                                     await optSchemeInstance.SaveAsync(fastContext, false, ct).ConfigureAwait(false);
                                                 }
                                             }

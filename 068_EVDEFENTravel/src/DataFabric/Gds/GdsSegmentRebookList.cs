@@ -97,7 +97,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
                 if (onlyChanged) headers = toOutput.Aggregate(headers, (current, item) => current | item.ChangesOnPaxTypes); else headers = toOutput.Aggregate(headers, (current, item) => current | item.PaxTypes);
                 // The header row is written only when two or more type columns exist; with one
                 // column the row is omitted.
-                if (headers.SetBitCount() > 1) {
+                if (System.Numerics.BitOperations.PopCount((uint)headers) > 1) {
                     // Five blank cells cover number, route, flight, date and class; status is
                     // never shown in this table, so it needs no cell.
                     var colspan = 5;

@@ -77,7 +77,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 				var solutionIsValid = true;
 				foreach (var descriptor in valuation.FlightSegmentDescriptors)
 				{
-					if (descriptor.Cabin <= Cabin.C_Unspecified)
+					if (descriptor.Cabin <= CabinClassEnum.Unspecified)
 						continue;
 					var svd = pq.FlightSegmentValuedDescriptors.FirstOrDefault(x => x.Equals(descriptor));
 					if (svd == null || svd.Cabin < descriptor.Cabin)
@@ -302,16 +302,23 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 		public async Task<string> StoreActualCostsAsync(DataContext context, GdsBooking book, SchemeInstance instance,
 			GdsPricing[] pricings, GdsEvaluation[] alternativePrices, int delayBeforeRereadSeconds, CancellationToken ct, string[] ticketNumbersToVoid = null)
 		{
-			var storedPrices = await DoActualCostsAsync(context, book, instance, pricings, alternativePrices, delayBeforeRereadSeconds, true, ct, ticketNumbersToVoid).ConfigureAwait(false);
-			// A null or empty result means nothing was stored. An empty string signals success.
-			if (storedPrices == null || storedPrices.Length == 0)
-				return $"{GDSType} has not stored prices.";
+			var storeError = await FixBooking(context, book, pricings, delayBeforeRereadSeconds, ticketNumbersToVoid, alternativePrices, instance, ct).ConfigureAwait(false);
+			// A GDS error or missing PQs come back as text. An empty string signals success.
+			if (!string.IsNullOrEmpty(storeError))
+				return storeError;
 			return "";
 		}
 
 		public async Task<GdsPricingResult[]> FindLowestValueAsync(DataContext context, GdsBooking book, GdsPricingSolution pricingSolution,
 			string pricingPcc, int useCachedAgeMinutes, FareTypeEnum fareType, bool fareTypeFromCommand, CancellationToken ct)
 		{
+			// The search is CalculatePricingAsync (GdsSession.7.2.cs). The body below was written
+			// against a lowest-fare model (FlightSegmentFareDescriptors, CreateRecommendation,
+			// IgnoreAll, SearchForLowestPricesAsync...) that this tree does not have.
+			if (pricingSolution == null)
+				return new GdsPricingResult[0];
+			return await CalculatePricingAsync(context, book, pricingSolution, pricingPcc, useCachedAgeMinutes, fareType, fareTypeFromCommand, ct).ConfigureAwait(false) ?? new GdsPricingResult[0];
+#if LEGACY_LOWEST_FARE_SEARCH
 			if (pricingSolution == null)
 				return new GdsPricingResult[0];
 			var segs = pricingSolution.FlightSegmentFareDescriptors;
@@ -369,6 +376,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 				if (InQueueMode)
 					IgnoreAll(context, out _);
 			}
+#endif
 		}
 
 		private static bool HasFlownSegment(DataContext context, GdsBooking book, string[] segTattoos)

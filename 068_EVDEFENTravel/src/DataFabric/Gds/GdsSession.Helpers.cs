@@ -63,7 +63,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// each carrying the error text as its remark, so that any real price compares lower.
         /// Empty when the booking has no stored quotes.
         /// </summary>
-        public GdsEvaluation[] GetPlusInfinityPQs(DataContext context, GdsBooking book, GdsPricing pricing, string infiniteCostsError)
+        public GdsEvaluation[] GetPlusInfinityPQs(DataContext context, GdsBooking book, IGdsPricing pricing, string infiniteCostsError)
         {
             var pqs = book?.GetLastPQs(context) ?? Array.Empty<GdsFixedPQ>();
             var now = DateTime.UtcNow;
@@ -82,6 +82,53 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                     };
                 })
                 .ToArray();
+        }
+
+        /// <summary>
+        /// A PQ the session had the booking system create on its own (a "daemon" PQ, not asked
+        /// for by a pricing action): the office, when, the prices it was made from (null when
+        /// the stored PQ is to be read back as is) and the pricing it belongs to.
+        /// </summary>
+        public class DaemonPqCreation
+        {
+            public DaemonPqCreation(string pcc, DateTime createdUtc, GdsEvaluation[] evaluations, long pricingIndex)
+            {
+                Pcc = pcc;
+                CreatedUtc = createdUtc;
+                Evaluations = evaluations;
+                PricingIndex = pricingIndex;
+            }
+
+            public string Pcc { get; }
+            public DateTime CreatedUtc { get; }
+            public GdsEvaluation[] Evaluations { get; }
+            public long PricingIndex { get; }
+        }
+
+        private readonly System.Collections.Generic.List<DaemonPqCreation> _daemonPqCreations = new();
+
+        /// <summary>
+        /// The daemon PQs created since the last ignore of the booking's changes, oldest first.
+        /// </summary>
+        public DaemonPqCreation[] DaemonPqCreations
+        {
+            get { lock (_daemonPqCreations) return _daemonPqCreations.ToArray(); }
+        }
+
+        /// <summary>
+        /// Remembers a PQ created by the booking system for the pricing.
+        /// </summary>
+        protected void RegisterDaemonPqCreation(string pcc, DateTime createdUtc, GdsEvaluation[] evaluations, long pricingIndex)
+        {
+            lock (_daemonPqCreations) _daemonPqCreations.Add(new DaemonPqCreation(pcc, createdUtc, evaluations, pricingIndex));
+        }
+
+        /// <summary>
+        /// Forgets the daemon PQs: the booking's changes are ignored, so they are gone.
+        /// </summary>
+        protected void ClearDaemonPqCreationData()
+        {
+            lock (_daemonPqCreations) _daemonPqCreations.Clear();
         }
 
         private static readonly Regex DocsNameNumberRegex = new(@"(?:-|/N|/P)(?<num>\d+(?:\.\d+)?)\s*$", RegexOptions.Compiled);

@@ -14,9 +14,8 @@ public enum GeneralizedPossibilityEnum
     WithLoss,
     [Description(@"Полный вариант")]
     Full,
-    // the names below are used by callers in this tree
-    No = 3,
-    Yes = 4,
-    Paid = 5,
-    Unknown = 6,
+    // the names below are used by callers in this tree: no, yes and paid are none, full and with loss
+    No = None,
+    Yes = Full,
+    Paid = WithLoss,
 }

@@ -228,4 +228,30 @@ public class ItineraryHistory
     {
         context?.RemoveByPrefix(ContextKeyPrefix);
     }
+
+    /// <summary>
+    /// The segments the booking held before its first schedule change; the segments it holds now
+    /// when the history shows no schedule change.
+    /// </summary>
+    public GdsTinyFlightSegment[] GetOriginalSegments(DataContext context)
+    {
+        var changes = GetScheduleChanges(context, null, out var current);
+        if (changes.Length == 0) return current;
+        GetScheduleChanges(context, changes[0].ChangeTimeUtc.AddTicks(-1), out var before);
+        return before;
+    }
+
+    /// <summary>
+    /// The segments the booking held before its last schedule change; the segments it holds now
+    /// when the history shows no schedule change. With a snapshot (the booking's segments before
+    /// they were all removed), only records before the end of the snapshot are looked at.
+    /// </summary>
+    public GdsTinyFlightSegment[] GetBeforeScheduleChangesSegments(DataContext context, HistorySnapshot snapshot)
+    {
+        DateTime? tillUtc = snapshot == null ? null : snapshot.ValidUntilUtc.AddTicks(-1);
+        var changes = GetScheduleChanges(context, tillUtc, out var current);
+        if (changes.Length == 0) return current;
+        GetScheduleChanges(context, changes[^1].ChangeTimeUtc.AddTicks(-1), out var before);
+        return before;
+    }
 }

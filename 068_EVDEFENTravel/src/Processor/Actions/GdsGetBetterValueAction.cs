@@ -320,39 +320,45 @@ public class GdsGetBetterValueAction : GdsActionBase
                 }
             }
 
-            var hasBetter = await session.FindBetterValueAsync(
+            // The search is the GDS optimization session's (every GDS session derives from it).
+            var hasBetter = await ((EVDEFEN.API.Internal.GdsSessionOptimization)session).FindBetterValueAsync(
                 context,
                 book,
                 workItem as SchemeInstance,
-                optimizationData,
                 pricingSolution,
+                ct,
                 CheckPCCs,
-                DryRun,
                 optimizationData.OperationalPCC,
-                Title,
-                resultData.WorkItem,
-                FareType,
-                FareTypeFromCommand,
-                UseBaggageCheck,
-                BaggageCheck,
+                DryRun,
+                Threshold,
                 CheckChangeBeforeDeparturePenalty,
                 CheckChangeAfterDeparturePenalty,
                 CheckRefundBeforeDeparturePenalty,
                 CheckRefundAfterDeparturePenalty,
-                Threshold,
-                PqPCCs,
                 RebookAlwaysAllSegments,
                 UseSplitCheck,
-                ExcludeFarebasisMasks,
-                ExcludeFarebasisCarriers,
-                KeepBrands,
+                resultData.WorkItem,
+                PqPCCs,
+                ExcludeFarebasisMasks == null ? null : string.Join(",", ExcludeFarebasisMasks),
+                ExcludeFarebasisCarriers == null ? null : string.Join(",", ExcludeFarebasisCarriers),
+                KeepBrands.ToString(),
+                FareType,
+                FareTypeFromCommand,
                 IgnoreRelatedOptionalServices,
                 IgnoreActiveEmd,
+                UseBaggageCheck,
                 ApplyPaxTypes,
+                BaggageCheck,
+                // The one criterion applies to each fare-rule action whose penalty check is on.
+                new CheckFareRulesParameters(
+                    CheckRefundBeforeDeparturePenalty ? CheckFareRulesCriteria : null,
+                    CheckRefundAfterDeparturePenalty ? CheckFareRulesCriteria : null,
+                    CheckChangeBeforeDeparturePenalty ? CheckFareRulesCriteria : null,
+                    CheckChangeAfterDeparturePenalty ? CheckFareRulesCriteria : null),
+                CheckLastTicketingDate.ToString(),
                 DisableFareRuleValidation,
-                CheckFareRulesCriteria,
-                CheckLastTicketingDate,
-                ct).ConfigureAwait(false);
+                Title,
+                optimizationData).ConfigureAwait(false);
 
             // Both branches write the same debug log. An error is attached only when there is one,
             // and it is thrown further down, after the result data has been recorded.

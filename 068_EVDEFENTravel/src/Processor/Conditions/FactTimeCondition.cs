@@ -147,7 +147,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 // Snapshot segments take priority, and history is recorded only when there are
                 // some. Only a missing snapshot falls back to GetAllFlightSegments. An empty
                 // snapshot list stays empty, and the caller then records NoSegments.
-                var segments = book.Snapshot?.Segments.ToArray();
+                var segments = book.Snapshot?.Segments.ToArray<IFlightSegment>();
 
                 if (segments?.Length > 0)
                 {
@@ -596,7 +596,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             async Task<IFlightSegment[]> GetBookFlightSegments()
             {
                 // Get REAL flight segments!
-                var segments = book?.Snapshot?.Segments.ToArray();
+                var segments = book?.Snapshot?.Segments.ToArray<IFlightSegment>();
 
                 if (segments?.Length > 0)
                 {

@@ -171,7 +171,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         /// </summary>
         private async Task<IFlightSegment[]> GetFlightSegmentsAsync(DataContext context, GdsBooking book, CancellationToken ct)
         {
-            var segments = book.GetAllFlightSegments(context).ToArray();
+            var segments = book.GetAllFlightSegments(context).ToArray<IFlightSegment>();
             if (segments.Length == 0)
             {
                 segments = book.Snapshot?.Segments?.ToArray();

@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                     for (int i = couponsCopy.Count - 1; i >= 0; i--)
                     {
                         GdsTicketCoupon tCoupon = couponsCopy[i];
-                        if (sc.HasSameSegment(new [] { tCoupon.FlightSegmentDescriptor })) {
+                        if (Gds.GdsScheduleChangeExExtender.HasSameSegment(sc, new [] { tCoupon.FlightSegmentDescriptor })) {
                             permanentStartDate = sc.ChangeTimeUtc;
                             couponsCopy.RemoveAt(i);
                         }

@@ -331,6 +331,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			return awaitedFails;
 		}
 
+#if false // written for another generation (GdsSnapshot, Checker, EntityGarant, GetHistoryParAsync, CalculateTicketDifferencesAsync exist nowhere); rewritten in HasMismatchedCouponsCondition.Differences.cs
 		public static async Task<TicketResultV2[]> CalculateDifferencesAsync(DataContext context, GdsSession session, GdsBooking book,
 			GdsTicket[] tickets, string title,
 			bool snapshotAllowed, string[] normalStatuses, ComparedCouponParametersEnum filterParameters,
@@ -470,6 +471,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				return resultList;
 			}
 		}
+#endif
 
 		private static DateTime? GetHistoryStartTime(GdsTicket tkt, ItineraryHistory itineraryHistory)
 		{

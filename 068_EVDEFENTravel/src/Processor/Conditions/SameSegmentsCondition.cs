@@ -65,7 +65,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
         {
             // Segments from the booking itself take priority. The snapshot is used only when the
             // booking yields none.
-            var result = book.GetAllFlightSegments(context, false).ToArray();
+            var result = book.GetAllFlightSegments(context, false).ToArray<IFlightSegment>();
             if (result.Length == 0)
             {
                 // Snapshot or its Segments may be null, which leaves result null until the final

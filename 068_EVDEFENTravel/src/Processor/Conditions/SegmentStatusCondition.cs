@@ -59,7 +59,7 @@ public class SegmentStatusCondition : GdsBookingCondition
     private async Task<IFlightSegment[]> GetFlightSegmentsAsync(DataContext context, GdsBooking book,
         CancellationToken ct)
     {
-        var segments = book.GetAllFlightSegments(context, false).ToArray();
+        var segments = book.GetAllFlightSegments(context, false).ToArray<IFlightSegment>();
         // The snapshot is used only when the booking has no flight segments. History is written
         // only when the snapshot actually has some.
         if (segments.Length == 0)

@@ -536,7 +536,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 						continue;
 					}
 
-					var okSegmentStatuses = book.GdsType.OkSegmentStatuses();
+					var okSegmentStatuses = GdsHelper.OkSegmentStatuses(book.GdsType);
 					// according to GDS statuses:
 					var okSegs = origDestSegs.Where(seg => okSegmentStatuses.Any(x => x == seg.Status)).ToArray();
 					if (okSegs.Length == 0)

@@ -91,5 +91,38 @@ namespace EVDEFEN.Travel.Services.SchemeInstances
             }
             return result;
         }
+
+        /// <summary>
+        /// True when at least one started scheme instance exists for the booking.
+        /// </summary>
+        public static bool IsProcessed(string gdsBookingId, DataContext context)
+            => Find(gdsBookingId, context).Count > 0;
+
+        /// <summary>
+        /// The started scheme instances of the booking, newest first; from is inclusive, to is
+        /// exclusive. The caller's cache setting is restored even if the search throws.
+        /// </summary>
+        public static IList<SchemeInstance> Find(string gdsBookingId, DataContext context, DateTime? from = null, DateTime? to = null)
+        {
+            CacheUseHint oldValue = context.CacheUse;
+            try
+            {
+                context.CacheUse = CacheUseHint.DeclineBothDirections;
+                var mainItem = ObjectFabric.MakeFullId(typeof(GdsBooking), gdsBookingId);
+                var parameters = new List<BackendParameter>
+                {
+                    new BackendParameter("MainItem", mainItem + "%", BackendParameterCompareEnum.LikeStartWith),
+                    new BackendParameter("Started", null, BackendParameterCompareEnum.IsNotNull),
+                    new BackendParameter("Started", "DESC", BackendParameterCompareEnum.Order)
+                };
+                if (from != null) parameters.Add(new BackendParameter("Started", from.Value, BackendParameterCompareEnum.GreaterThanOrEqual));
+                if (to != null) parameters.Add(new BackendParameter("Started", to.Value, BackendParameterCompareEnum.LessThan));
+                return ObjectFabric.SearchObjects<SchemeInstance>(parameters, context) ?? new List<SchemeInstance>();
+            }
+            finally
+            {
+                context.CacheUse = oldValue;
+            }
+        }
     }
 }

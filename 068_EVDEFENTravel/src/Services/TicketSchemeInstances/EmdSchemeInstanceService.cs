@@ -39,4 +39,18 @@ public static class EmdSchemeInstanceService
             context.CacheUse = originalCacheUse;
         }
     }
+
+    /// <summary>
+    /// The EMD's scheme instances started in the range (from inclusive, to exclusive), newest first.
+    /// </summary>
+    public static IList<SchemeInstance> Find(string emdNumber, DataContext context, DateTime? from, DateTime? to)
+        => Find(emdNumber, context)
+            .Where(x => (from == null || x.Started >= from) && (to == null || x.Started < to))
+            .ToList();
+
+    /// <summary>
+    /// True when a scheme has started on the EMD.
+    /// </summary>
+    public static bool IsProcessed(string emdNumber, DataContext context)
+        => Find(emdNumber, context).Any(x => x.Started != null);
 }

@@ -1,10 +1,13 @@
+using BelbeRix;
+
 namespace BrivoLio.Settings.Data;
 
 /// <summary>
 /// A brand shown on documents and messages: name, logo and contacts, and which source (creating
 /// office, responsible office or remark) selects it.
 /// </summary>
-public class Brand
+[DbBackendTable("Brand")]
+public class Brand : PersistentObject
 {
     public enum BrandSourceTypeEnum
     {
@@ -18,7 +21,7 @@ public class Brand
         RemarkPhrase = 6,
     }
 
-    public Brand()
+    public Brand(bool editMode) : base(editMode)
     {
     }
 
@@ -26,12 +29,12 @@ public class Brand
     /// No brand: a new brand without id, name or contacts (a new instance each time, so callers
     /// may fill it in).
     /// </summary>
-    public static Brand Empty => new();
+    public static Brand Empty => new(false);
 
     public Brand(long brandId, BrandSourceTypeEnum sourceType, string[]? sources, string? name, string? logoDataBase64,
-        string? logoDataBase64Type, int? logoSize, string? address, string? cityName, string? countryName,
+        string? logoDataBase64Type, string? logoSize, string? address, string? cityName, string? countryName,
         string? webSiteUrl, string? email, string? phone, bool? isRegEx, string? customText1, string? customText2,
-        string? customText3, string? customText4, string? customText5)
+        string? customText3, string? customText4, string? customText5) : base(false)
     {
         BrandId = brandId;
         SourceType = sourceType;
@@ -54,23 +57,61 @@ public class Brand
         CustomText5 = customText5;
     }
 
+    /// <summary>
+    /// Every stored brand (none is switched off: a brand is deleted instead), by OrdinalPlace, so
+    /// the first that matches a booking wins.
+    /// </summary>
+    public static Task<List<Brand>> GetAllEnabledAndOrderedAsync(DataContext context, CancellationToken ct) =>
+        ObjectFabric.SearchObjectsAsync<Brand>(
+            [new BackendParameter(nameof(OrdinalPlace), "ASC", BackendParameterCompareEnum.Order)], context, ct);
+
+    public override string Id
+    {
+        get => BrandId.ToString();
+        protected set => BrandId = string.IsNullOrWhiteSpace(value) ? 0 : long.Parse(value);
+    }
+
+    public override List<BackendParameter> GetSelectParameters(string tableName) =>
+        [new BackendParameter(nameof(BrandId), BrandId)];
+
+    [DbBackendColumn(nameof(BrandId), IsKey = true, IsDbAutogenerate = true, Order = 1)]
     public long BrandId { get; set; }
+    [DbBackendColumn(nameof(SourceType), Order = 2)]
     public BrandSourceTypeEnum SourceType { get; set; }
+    [DbBackendColumn(nameof(Sources), Order = 3)]
     public string[]? Sources { get; set; }
+    [DbBackendColumn(nameof(Name), MaxLength = 250, Order = 4)]
     public string? Name { get; set; }
+    [DbBackendColumn(nameof(LogoDataBase64), Order = 5)]
     public string? LogoDataBase64 { get; set; }
+    [DbBackendColumn(nameof(LogoDataBase64Type), MaxLength = 50, Order = 6)]
     public string? LogoDataBase64Type { get; set; }
-    public int? LogoSize { get; set; }
+    [DbBackendColumn(nameof(LogoSize), MaxLength = 10, Order = 7)]
+    public string? LogoSize { get; set; }
+    [DbBackendColumn(nameof(Address), Order = 8)]
     public string? Address { get; set; }
+    [DbBackendColumn(nameof(CityName), MaxLength = 250, Order = 9)]
     public string? CityName { get; set; }
+    [DbBackendColumn(nameof(CountryName), MaxLength = 250, Order = 10)]
     public string? CountryName { get; set; }
+    [DbBackendColumn(nameof(WebSiteUrl), Order = 11)]
     public string? WebSiteUrl { get; set; }
+    [DbBackendColumn(nameof(Email), MaxLength = 250, Order = 12)]
     public string? Email { get; set; }
+    [DbBackendColumn(nameof(Phone), MaxLength = 100, Order = 13)]
     public string? Phone { get; set; }
+    [DbBackendColumn(nameof(IsRegEx), Order = 14)]
     public bool IsRegEx { get; set; }
+    [DbBackendColumn(nameof(CustomText1), Order = 15)]
     public string? CustomText1 { get; set; }
+    [DbBackendColumn(nameof(CustomText2), Order = 16)]
     public string? CustomText2 { get; set; }
+    [DbBackendColumn(nameof(CustomText3), Order = 17)]
     public string? CustomText3 { get; set; }
+    [DbBackendColumn(nameof(CustomText4), Order = 18)]
     public string? CustomText4 { get; set; }
+    [DbBackendColumn(nameof(CustomText5), Order = 19)]
     public string? CustomText5 { get; set; }
+    [DbBackendColumn(nameof(OrdinalPlace), Order = 20)]
+    public int OrdinalPlace { get; set; }
 }

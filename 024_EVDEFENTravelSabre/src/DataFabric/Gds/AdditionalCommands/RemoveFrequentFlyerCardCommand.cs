@@ -56,7 +56,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.AdditionalCommands
             return AnalyzeErrorResult.NoRepeat(errorText + ". Loyalty card not found");
          }
 
-         if (session.RemoveLoyaltyCard(context, item.SerialId))
+         if (session.RemoveLoyaltyCard(context, item.ElementNumber))
          {
             HistoryEventLoyaltyCardRemovedAfterError.Record(context, session, errorText, _paxIndex, item);
             return AnalyzeErrorResult.Ok();
@@ -87,7 +87,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.AdditionalCommands
             return AnalyzeErrorResult.NoRepeat(errorText + ". Loyalty card not found");
          }
 
-         if (await session.RemoveLoyaltyCardAsync(context, card.SerialId, ct).ConfigureAwait(false))
+         if (await session.RemoveLoyaltyCardAsync(context, card.ElementNumber, ct).ConfigureAwait(false))
          {
             HistoryEventLoyaltyCardRemovedAfterError.Record(context, session, errorText, _paxIndex, card);
             return AnalyzeErrorResult.Ok();

@@ -141,20 +141,21 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
           // Price prefers the equivalent amount and falls back to the total amount. Base price and
           // taxes use the equivalent amount only. An unspecified quantity becomes an empty string.
           var svcOffer = new ServiceOffer(
-            airSegment: true,
-            segmentIndexes: offer.Segment.Select(x => x.segmentNumber).ToArray(),
-            words: null,
-            offerId: offer.offerId,
-            serviceType: await GetServiceTypeAsync(context, ancDef, ct).ConfigureAwait(false),
-            quantity: offer.QuantitySpecified ? offer.Quantity.ToString() : "",
-            airlineCode: ancDef.Airline,
-            specService: ancDef.SpecialService?.Value,
-            reasonForIssuance: ancDef.ReasonForIssuance.code,
-            subCode: ancDef.SubCode,
-            commercialName: ancDef.CommercialName,
-            price: GetMoneyValue(offer.AncillaryFee.TTL_Price?.EquivAmount) ?? GetMoneyValue(offer.AncillaryFee.TTL_Price?.TotalAmount),
-            basePrice: GetMoneyValue(offer.AncillaryFee.Base?.EquivAmount),
-            taxesAmount: GetMoneyValue(offer.AncillaryFee.TotalTaxes?.EquivAmount)
+            Offered: true,
+            SegmentTattoos: offer.Segment.Select(x => x.segmentNumber).ToArray(),
+            ServiceStatus: null,
+            OfferId: offer.offerId,
+            ServiceType: await GetServiceTypeAsync(context, ancDef, ct).ConfigureAwait(false),
+            Quantity: offer.QuantitySpecified ? offer.Quantity.ToString() : "",
+            SupplierCode: ancDef.Airline,
+            SsrCode: ancDef.SpecialService?.Value,
+            RficCode: ancDef.ReasonForIssuance.code,
+            RficSubcode: ancDef.SubCode,
+            Description: ancDef.CommercialName,
+            TotalPrice: GetMoneyValue(offer.AncillaryFee.TTL_Price?.EquivAmount) ?? GetMoneyValue(offer.AncillaryFee.TTL_Price?.TotalAmount),
+            BaseFare: GetMoneyValue(offer.AncillaryFee.Base?.EquivAmount),
+            TaxTotal: GetMoneyValue(offer.AncillaryFee.TotalTaxes?.EquivAmount),
+            IsPrivate: false
           );
           
           offerList.Add(svcOffer);

@@ -92,7 +92,7 @@ public class HistoryItemFindBetterValueCannotCommit : HistoryItemBase {
 		// after a blank line.
 		output.AppendLine(data.CommitResult.PrepareErrors(data.LastError));
 		output.AppendLine();
-		output.AppendLine(data.Rebooked.ToString(true));
+		output.AppendLine(data.Rebooked.ToString(true, false));
 
 		return output.ToString();
 	}

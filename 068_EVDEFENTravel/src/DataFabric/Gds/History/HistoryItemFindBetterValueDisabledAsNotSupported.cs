@@ -110,7 +110,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
       // The event is saved only when the visualizer reports that it removed something, which
       // avoids needless writes.
       if (result)
-        return await historyEvent.SaveAsync(context, saveRelated: false, ct: ct);
+        return await historyEvent.SaveAsync(context, false, ct);
       return false;
     }
   }

@@ -134,7 +134,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
       }
       // The event is saved only when something was removed; the result is false if nothing changed
       // or the save fails.
-      return hasChanges && await historyEvent.SaveAsync(context, saveRelated: false, ct: ct);
+      return hasChanges && await historyEvent.SaveAsync(context, false, ct);
     #pragma warning restore CS0612 // Type or member is obsolete
     }
 

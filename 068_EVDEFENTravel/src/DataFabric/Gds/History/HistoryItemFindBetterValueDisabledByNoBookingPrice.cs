@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 
     public static void Record(DataContext context, GdsSession gdsSession)
     {
-      FastRecord(context, 4006, ItemClass, gdsSession);
+      FastRecord(context, 4006, ItemClass, gdsSession, null);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -73,7 +73,7 @@ System found rebooking options in {data.Pcc} ({country}), but failed to create {
 Keep trying to create new {GdsSession.PqName(data.Gds)} in another {GdsSession.PccName(data.Gds)}.
 
 Rebook:
-{data.Rebooked.ToString(showStoredPq: true)}";
+{data.Rebooked.ToString(false, false)}";
         else
             return $@"Cannot re-open reservation in the {GdsSession.PccName(data.Gds)} {data.PqPcc} for {GdsSession.PqName(data.Gds)} creation.
 {data.LastError}
@@ -81,7 +81,7 @@ Rebook:
 ATTENTION! System found rebooking options in {data.Pcc} ({country}), but failed to create {GdsSession.PqName(data.Gds)} in {data.PqPcc} ({pqCountry}).
 
 Rebook:
-{data.Rebooked.ToString(showStoredPq: true)}";
+{data.Rebooked.ToString(false, false)}";
     }
 
     public override string ShowHtmlDetails(DataContext context, HistoryEvent historyEvent)
@@ -98,7 +98,7 @@ Rebook:
 <pre>{data.LastError}</pre>
 <p><b>ATTENTION!</b> System found rebooking options in {data.Pcc} ({country}), but failed to create {GdsSession.PqName(data.Gds)} in {data.PqPcc} ({pqCountry}).</p>
 <p>Rebook:<br/>
-{data.Rebooked.ToString(showStoredPq: true, isHtml: true)}</p>";
+{data.Rebooked.ToString(false, false, useHtml: true)}</p>";
     }
 
     /// <summary>

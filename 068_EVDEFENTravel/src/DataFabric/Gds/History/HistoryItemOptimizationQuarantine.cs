@@ -49,7 +49,7 @@ public class HistoryItemOptimizationQuarantine : HistoryItemBase
 	/// Not tied to a session; the quarantine supplies the reservation system and carrier.
 	/// </summary>
 	public static void Record(BrivoLio.DataContext context, OptimizationQuarantine quarantine)
-		=> FastRecord(context, Id, ItemClass,
+		=> FastRecord(context, Id, ItemClass, null,
 			data: new Data
 			{
 				Gds = quarantine.Gds,

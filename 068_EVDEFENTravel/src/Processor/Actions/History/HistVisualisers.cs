@@ -93,7 +93,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     if (asHtml)
      table.PrintHtml(sb);
     else
-     table.Print(sb, withData: false);
+     table.Print(sb);
    }
    else
    {
@@ -124,7 +124,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     if (asHtml)
      table.PrintHtml(sb);
     else
-     table.Print(sb, withData: false);
+     table.Print(sb);
    }
   }
 

@@ -166,7 +166,7 @@ public class HistoryItemCurrentBookingValueActionResults : HistoryItemBase
 		{
 			if (i > 0)
 			{
-				stringBuilder.Line(beginBlock: true);
+				stringBuilder.Line(asLine: true);
 			}
 			PqVisualizer pqVisualizer = data.Pqs[i];
 			pqVisualizer.Print(data.Gds, GdsPQ.DisplayFlags.All, stringBuilder, 0, isHtml: true);

@@ -45,7 +45,7 @@ public sealed class PaxBaggageVisualizer
                     {
                         PaxIndex = baggage.PaxIndex,
                         FareBaggage =
-                            baggage.TicketBaggage
+                            (BaggageAllowance)baggage.TicketBaggage
                             ?? baggage.FareBaggage,
                         ExtraBaggage = baggage.ExtraBaggage
                     });

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         /// attribute instead.
         /// </summary>
         [Obsolete("Use HistoryItemScheduleChangeConditionInputEx.Record", true)]
-        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, ScheduleChangeConditionEx condition, GdsScheduleChange[] scheduleChanges)
+        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, ScheduleChangeConditionEx condition, GdsScheduleChangeEx[] scheduleChanges)
         {            
             FastRecord(context, Id, ItemClass, gdsSession, new Data() { ConditionId = condition.Id, ScheduleChanges = scheduleChanges });
         }
@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 
         public new class Data : HistoryItemConditionBase.DataBase
         {
-            public GdsScheduleChange[] ScheduleChanges { get; set; }
+            public GdsScheduleChangeEx[] ScheduleChanges { get; set; }
         }
     }
 }

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         public HistoryItemScheduleChangeConditionResult() : base(Id, ItemClass) { }
 
         [Obsolete("Use HistoryItemScheduleChangeConditionResultEx.Record", true)]
-        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, ScheduleChangeConditionEx condition, GdsScheduleChange[] scheduleChanges, bool result)
+        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, ScheduleChangeConditionEx condition, GdsScheduleChangeEx[] scheduleChanges, bool result)
         {            
             FastRecord(context, Id, ItemClass, gdsSession, new Data() { ConditionId = condition.Id, DateDifferenceIsSignificant = condition.DateDifferenceIsSignificant, ScheduleChanges = scheduleChanges });
         }
@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         {
             public bool DateDifferenceIsSignificant { get; set; }
 
-            public GdsScheduleChange[] ScheduleChanges { get; set; }
+            public GdsScheduleChangeEx[] ScheduleChanges { get; set; }
             
             public bool Result { get; set; }
         }

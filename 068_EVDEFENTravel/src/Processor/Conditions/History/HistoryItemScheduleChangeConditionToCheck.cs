@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         public HistoryItemScheduleChangeConditionToCheck() : base(Id, ItemClass) { }
 
         [Obsolete("Use HistoryItemScheduleChangeConditionToCheckEx.Record", true)]
-        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, ScheduleChangeConditionEx condition, GdsScheduleChange[] scheduleChanges)
+        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, ScheduleChangeConditionEx condition, GdsScheduleChangeEx[] scheduleChanges)
         {            
             FastRecord(context, Id, ItemClass, gdsSession, new Data() { ConditionId = condition.Id, DateDifferenceIsSignificant = condition.DateDifferenceIsSignificant, ScheduleChanges = scheduleChanges });
         }
@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             /// </summary>
             public bool DateDifferenceIsSignificant { get; set; }
 
-            public GdsScheduleChange[] ScheduleChanges { get; set; }            
+            public GdsScheduleChangeEx[] ScheduleChanges { get; set; }            
         }
     }
 }

@@ -62,7 +62,7 @@ namespace EVDEFEN.Travel.Processor.WF.EmdProcessing
 			var session = GdsSession.GetSessionFromContext(context, schemeType.GdsType);
 			if (session?.SessionData == null)
 			{
-				context.SetGdsRestriction(schemeType.GdsType, schemeType.OperationalPcc, hintAvailabilityOnly: true);
+				context.SetGdsRestriction(schemeType.GdsType, schemeType.OperationalPcc);
 				// Reloads the main item after restricting the context to the scheme's GDS and
 				// office, so that a session can come into being; the session is then looked up
 				// again.

@@ -145,7 +145,7 @@ public class HistoryItemStartStepThresholds
 
 		
 		// Each result produces a line
-		sb.Line(start: false);
+		sb.Line(asLine: false);
 		sb.Line("Exceeded thresholds:", 0, HistoryHtmlStyleEnum.Plain);
 		foreach (var result in data.CheckResults.Where(x => x.IsExceeded))
 		{

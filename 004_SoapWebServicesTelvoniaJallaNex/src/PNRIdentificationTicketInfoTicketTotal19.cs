@@ -1,0 +1,22 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
+    public partial class PNRIdentificationTicketInfoTicketTotal19 {
+        
+        /// <remarks/>
+        public PNRIdentificationTicketInfoTicketTotalCurrencyCode19 CurrencyCode;
+        
+        /// <remarks/>
+        public PNRIdentificationTicketInfoTicketTotalBaseTotal19 BaseTotal;
+        
+        /// <remarks/>
+        public string Total;
+    }
+}

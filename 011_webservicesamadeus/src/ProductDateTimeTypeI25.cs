@@ -1,0 +1,24 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/PNRADD_21_1_1A")]
+    public partial class ProductDateTimeTypeI25
+    {
+
+        /// <remarks/>
+        public string depDate;
+
+        /// <remarks/>
+        public string depTime;
+
+        /// <remarks/>
+        public string arrDate;
+
+        /// <remarks/>
+        public string arrTime;
+    }
+}

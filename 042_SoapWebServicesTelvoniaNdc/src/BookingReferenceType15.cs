@@ -1,0 +1,38 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderRetrieveRQ")]
+    public partial class BookingReferenceType15 {
+        
+        private string iDField;
+        
+        private object itemField;
+        
+        /// <remarks/>
+        public string ID {
+            get {
+                return this.iDField;
+            }
+            set {
+                this.iDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("OtherID", typeof(BookingReferenceTypeOtherID15))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+}
