@@ -9,5 +9,9 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://xml.amadeus.com/TPLFRQ_18_1_1A", IsNullable=false)]
     public partial class Fare_PricePNRWithLowerFares
     {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("pricingOptionGroup")]
+        public Fare_PricePNRWithLowerFaresPricingOptionGroup[] pricingOptionGroup;
     }
 }

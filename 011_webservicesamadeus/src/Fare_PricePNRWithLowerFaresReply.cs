@@ -13,5 +13,8 @@ namespace webservices.amadeus
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("fareList")]
         public Fare_PricePNRWithLowerFaresReplyFareList[] fareList;
+
+        /// <remarks/>
+        public Fare_PricePNRWithLowerFaresReplyApplicationError applicationError;
     }
 }

@@ -8,5 +8,11 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.amadeus.com/TPLFRR_07_3_1A")]
     public partial class Fare_PricePNRWithLowerFaresReplyApplicationError
     {
+
+        /// <remarks/>
+        public Fare_PricePNRWithLowerFaresReplyApplicationErrorErrorOrWarningCodeDetails errorOrWarningCodeDetails;
+
+        /// <remarks/>
+        public Fare_PricePNRWithLowerFaresReplyApplicationErrorErrorWarningDescription errorWarningDescription;
     }
 }

@@ -274,6 +274,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             }
         }
 
+#if false // called nowhere; written against another AirShoppingRS model (placeholder closure type bh<,>, OfferItem.Service holding BaggageDetailAssociationType) than the generated 042 classes
         /// <summary>
         /// Removes extra baggage allowances from the offer items matching the given item keys.
         /// Nothing happens unless there are more baggage associations than traveler refs.
@@ -356,7 +357,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 }
             }
         }
+#endif
 
+#if false // called nowhere; written against another AirShoppingRS model (FareComponent as IFareComponentType with a PriceClassRef array) than the generated 042 classes
         /// <summary>
         /// Empties the price class ref of each fare component whose ref matches no listed price
         /// class. Any other component type throws. A null priceClasses array throws when the first
@@ -390,18 +393,17 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 }
             }
         }
+#endif
 
         /// <summary>
-        /// Returns the first document's Ref when it is present and not blank. Otherwise it returns
-        /// null. Later documents are ignored.
+        /// Returns the order's first non-blank booking reference (its PNR). Otherwise it returns
+        /// null. Later orders are ignored.
         /// </summary>
         private static string? GetOrderPnr(SoapWebServices.Telvonia.Ndc.OrderViewRS result)
         {
             string? pnr = null;
-            if (result.Document != null && result.Document.Length > 0 && !string.IsNullOrWhiteSpace(result.Document[0].Ref))
-            {
-                pnr = result.Document[0].Ref;
-            }
+            // The record locator is the order's first non-blank booking reference (as NdcProcessItineraryReadAsync reads it).
+            pnr = result.Items?.OfType<SoapWebServices.Telvonia.Ndc.OrderViewRSResponse>().FirstOrDefault()?.Order?.FirstOrDefault()?.BookingReferences?.FirstOrDefault(r => !string.IsNullOrWhiteSpace(r.ID))?.ID;
 
             return pnr;
         }

@@ -350,7 +350,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         {
                             // In old bookings, PricingQuote creation time isn't present
 
-                            var oldPq = oldPqs.Where(m => m.PricingQuote == pqTattoo).SingleOrDefault();
+                            var oldPq = oldPqs.Where(m => m.Tattoo == pqTattoo).SingleOrDefault();
                             // The earlier creation time is reused only when both the tattoo and
                             // the signature match. SingleOrDefault throws if several stored quotes
                             // share the same tattoo.

@@ -235,7 +235,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 {
                     // Each remark text starts with its 1-based position, then PCC, agent, date and
                     // time, then the remark on a new line.
-                    var grs = rems.Select((r, index) => new GdsRemark(RemarkCategoryEnum.NoCategory, r.RemarkIdentifier, $"{index + 1}/{r.PseudoCityCode}/{r.AgentSignature} {r.RecordDate} {r.RecordTime}{Environment.NewLine}{r.Value}")).ToArray();
+                    var grs = rems.Select((r, index) => new GdsRemark(r.RemarkIdentifier, index + 1, GdsRemarkTypeEnum.General, null, $"{index + 1}/{r.PseudoCityCode}/{r.AgentSignature} {r.RecordDate} {r.RecordTime}{Environment.NewLine}{r.Value}", null, null)).ToArray();
                     book.SetRemarks(grs);
                 }
 
@@ -284,7 +284,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
 
                 if (_TicketByDateValue != null && _TicketByDateValue != DateTime.MinValue) book.SetTtl(context, DateTime.SpecifyKind(_TicketByDateValue.Value, DateTimeKind.Utc), "Fare parameter TicketByDate");
-                else book.SetTtl(context, (ParseTtlTextsResult)null);
+                else book.SetTtl(context, (TtlCalculations.ParseTtlTextsResult)null);
                 if (_FarePriceGuaranteeTimeLimit != null) book.SetPricingTtl(context, DateTime.SpecifyKind(_FarePriceGuaranteeTimeLimit.Value, DateTimeKind.Utc), "Fare parameter PriceGuaranteeTimeLimit");
                 else book.SetPricingTtl(context, null, "");
 
@@ -340,14 +340,14 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         // Baggage is matched on passenger index and on the string hash of the
                         // segment descriptor. New entries use the same hash so a later read finds
                         // them again.
-                        var baggage = allBaggage.FirstOrDefault(paxBaggage => paxBaggage.PaxId == paxOnSegment.PaxIndex && paxBaggage._SegmentHash == FlightSegmentDescriptorHelper.GetStringHash(paxOnSegment.SegmentDescriptor));
+                        var baggage = allBaggage.FirstOrDefault(paxBaggage => paxBaggage.PaxIndex == paxOnSegment.PaxIndex && paxBaggage.SegmentHash == FlightSegmentDescriptorHelper.GetStringHash(paxOnSegment.SegmentDescriptor));
                         var pq = pqs.FirstOrDefault(p => p.PaxIndexes.Contains(paxOnSegment.PaxIndex));
                         // A passenger not covered by any PQ keeps a cleared allowance.
                         if (pq == null)
                         {
                             continue;
                         }
-                        var flightSegment = pq.FlightSegmentValuedDescriptors.FirstOrDefault(s => s.SegmentDescriptor == paxOnSegment.SegmentDescriptor);
+                        var flightSegment = pq.FlightSegmentValuedDescriptors.FirstOrDefault(s => (FlightSegmentDescriptor)s == paxOnSegment.SegmentDescriptor);
                         // This assumes the PQ holds the segment. If it does not, FirstOrDefault
                         // returns null and the FareBasis access throws.
                         var fareBasis = flightSegment.FareBasis;

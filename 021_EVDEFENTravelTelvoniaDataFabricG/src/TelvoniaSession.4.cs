@@ -176,8 +176,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         var rsCoupon = rsService.SegmentElementNumber[i];
                         // Looked up by booking element number; a segment reference absent from the
                         // flight list leaves the coupon without a segment rather than failing.
-                        var gdsSegment = gdsSegments.FirstOrDefault(seg => seg.BookingElementNumber == rsCoupon);
-                        var gdsSsrs = gdsSSRs.Where(seg => seg.ElementNumber == rsCoupon).ToArray();
+                        var gdsSegment = gdsSegments.FirstOrDefault(seg => seg.Tattoo == rsCoupon);
+                        var gdsSsrs = gdsSSRs.Where(seg => seg.Tattoo == rsCoupon).ToArray();
                         var sortedSsrs = new List<TelvoniaSsr>();
                         var hkSsr = new List<TelvoniaSsr>();
                         var hiSsr = new List<TelvoniaSsr>();
@@ -206,17 +206,18 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         // EMD references for this coupon: only EMD infos linked to this segment,
                         // taken in ascending ticket coupon number, then narrowed to references
                         // with the same RFIC and RFISC as the service.
-                        var emdInfo = emdInfos?.Where(segment => segment != null &&
-                                                                 segment.RelatedFlightSegments != null &&
-                                                                 segment.RelatedFlightSegments.Any(related => related.ElementNumber == rsCoupon))
-                                               .OrderBy(segment => segment.TicketCouponNumber.IntValue)
-                                               .SelectMany(segment => segment.ServicesReferences)
-                                               .Where(segment => segment.RFIC == rficCode && segment.RFISC == rficSubcode)
+                        var emdInfo = emdInfos?.Where(info => info?.ServiceReferences != null)
+                                               .SelectMany(info => info.ServiceReferences
+                                                   .Where(reference => reference.FlightReferences != null && gdsSegment != null &&
+                                                                       reference.FlightReferences.Any(related => related.DepartureCode == gdsSegment.DepartureCode && related.ArrivalCode == gdsSegment.ArrivalCode))
+                                                   .Select(reference => new { DocumentNumber = info.DocumentNumber?.Value, reference.Coupon, PassengerTattoo = info.TravelerElementNumber?.Value, reference.ServiceCode, reference.SubCode }))
+                                               .OrderBy(reference => int.TryParse(reference.Coupon, out var couponNumber) ? couponNumber : int.MaxValue)
+                                               .Where(reference => reference.ServiceCode == rficCode && reference.SubCode == rficSubcode)
                                                .ToArray();
                         // Only the passenger's own reference supplies the document and coupon; if
                         // none matches, both stay null even when other passengers hold EMDs for
                         // the same service.
-                        var fitstEmdInfoPersonal = emdInfo?.FirstOrDefault(reference => reference.Passenger?.Tattoo == paxIndex);
+                        var fitstEmdInfoPersonal = emdInfo?.FirstOrDefault(reference => reference.PassengerTattoo == paxIndex);
                         // With the EMD setting on, the coupon number is still copied but the
                         // document number is dropped, so EmdNumbers below ends up empty.
                         var gdsCoupon = new GdsOptionalServiceCoupon(doNotProcessEMD ? null : fitstEmdInfoPersonal?.DocumentNumber,

@@ -9,5 +9,18 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRQ")]
     public partial class OfferPriceRQDataLists {
+        
+        private PassengerType2[] passengerListField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Passenger", IsNullable=false)]
+        public PassengerType2[] PassengerList {
+            get {
+                return this.passengerListField;
+            }
+            set {
+                this.passengerListField = value;
+            }
+        }
     }
 }

@@ -9,5 +9,19 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderCreateRQ")]
     public partial class OrderCreateRQQueryOrder {
+        
+        private object[] itemsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Offer", typeof(OrderRequestTypeOffer10))]
+        [System.Xml.Serialization.XmlElementAttribute("OrderItem", typeof(OrderOfferItemType10))]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
     }
 }

@@ -9,5 +9,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderListRQ")]
     public partial class OrderListRQQuery {
+        
+        private OrderListRQQueryFilters filtersField;
+        
+        /// <remarks/>
+        public OrderListRQQueryFilters Filters {
+            get {
+                return this.filtersField;
+            }
+            set {
+                this.filtersField = value;
+            }
+        }
     }
 }

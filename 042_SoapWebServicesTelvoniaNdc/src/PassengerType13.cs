@@ -15,6 +15,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         private string pTCField;
         
+        private IndividualType13 individualField;
+        
         private string infantRefField;
         
         /// <remarks/>
@@ -35,6 +37,16 @@ namespace SoapWebServices.Telvonia.Ndc {
             }
             set {
                 this.pTCField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public IndividualType13 Individual {
+            get {
+                return this.individualField;
+            }
+            set {
+                this.individualField = value;
             }
         }
         

@@ -15,6 +15,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         private string pTCField;
         
+        private IndividualType7 individualField;
+        
         private string infantRefField;
         
         private IdentityDocumentType7[] identityDocumentField;
@@ -39,6 +41,16 @@ namespace SoapWebServices.Telvonia.Ndc {
             }
             set {
                 this.pTCField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public IndividualType7 Individual {
+            get {
+                return this.individualField;
+            }
+            set {
+                this.individualField = value;
             }
         }
         

@@ -248,9 +248,9 @@ public abstract partial class GdsSessionOptimization : GdsSession
                                 // An office is skipped when any pricing's markup currency differs
                                 // from the office currency, because fares would be compared across
                                 // currencies.
-                                if (pricingSolution.PricingParameters.Any(x => x.MarkupCurrency != office.Currency))
+                                if (pricingSolution.PricingParameters.Any(x => x.MarkupCurrency != null && x.MarkupCurrency != office.Currency))
                                 {
-                                    EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueDisabledForDifferentMarkupCurrencies.Record(context, this, office.OfficeId, (await office.GetCountryCodeAsync(context, ct).ConfigureAwait(false))!, office.Currency, pricingSolution.PricingParameters.First(x => x.MarkupCurrency != office.Currency).Markup!);
+                                    EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueDisabledForDifferentMarkupCurrencies.Record(context, this, office.OfficeId, (await office.GetCountryCodeAsync(context, ct).ConfigureAwait(false))!, office.Currency, pricingSolution.PricingParameters.First(x => x.MarkupCurrency != null && x.MarkupCurrency != office.Currency).Markup!);
                                     continue;
                                 }
 
@@ -387,7 +387,7 @@ public abstract partial class GdsSessionOptimization : GdsSession
 
                                 if (_logger.IsEnabled(Serilog.Events.LogEventLevel.Verbose))
                                     _logger.Verbose("Pricing parameters to check:\n{PricingParameters}",
-                                        string.Join("\n----------\n", pps.Select(p => p.Display(context, book, false, FareTypeEnum.Unknown))));
+                                        string.Join("\n----------\n", pps.Select(p => p.ToString(context, book))));
 
                                 for (var paramIndex = 0; paramIndex < pps.Length; paramIndex++)
                                 {

@@ -472,22 +472,20 @@ namespace EVDEFEN.API.Internal
                 ) &&
                 book != null)
             {
-	            using var scope = new GdsThrottlingGuard(GdsThrottlingGuard.RequestKindEnum.Normal, CancellationToken.None);
-	            var xmls = await book.SendNativeCmdAsync(context, scope.AquireOnce(null), "*NFQJ", false, false, CancellationToken.None).ConfigureAwait(false);
-                faresXmlStrings = xmls.GetRspTextMemory().SplitByEmptyLine().Select(x => x.ToString()).ToArray();
+	            // The native command is sent, as one that changes nothing, through the booking's GDS
+	            // session kept in the context; without one no fare texts are read.
+	            var session = GetSessionFromContext(context, book.GdsType, true);
+	            var xmls = (session == null ? null : await session.CustomCommandAsync(context, "*NFQJ", GdsFunctionTypeEnum.NoBookingChanges, CancellationToken.None).ConfigureAwait(false)) ?? [];
+                faresXmlStrings = System.Text.RegularExpressions.Regex.Split(string.Join("\n", xmls), @"\r?\n[ \t\r]*\n").Where(x => !string.IsNullOrWhiteSpace(x)).ToArray();
             }
             PricesFilterResult<T> LlFilterAndCheckForBaggage(GdsBooking book, T[] list, PricesFilterParameters filterParameters)
             {
                 var filtered = filterAsync(book, list, filterParameters, faresXmlStrings).ConfigureAwait(false).GetAwaiter().GetResult();
-                // Baggage warnings are processed after each filter pass, so they run once per PCC
-                // group and once for the final pass.
-                filterParameters.BaggageRequest?.ProcessWithWarnings(context);
                 return filtered;
             }
             async Task<PricesFilterResult<T>> FilterAndCheckForBaggage(GdsBooking book, T[] list, PricesFilterParameters filterParameters)
             {
                 var filtered = await filterAsync(book, list, filterParameters, faresXmlStrings).ConfigureAwait(false);
-                filterParameters.BaggageRequest?.ProcessWithWarnings(context);
                 return filtered;
             };
 

@@ -12,6 +12,10 @@ namespace webservices.sabre {
     public partial class FareRS {
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://services.sabre.com/STL/v01")]
+        public ApplicationResults ApplicationResults;
+        
+        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("FareBasis")]
         public FareRSFareBasis[] FareBasis;
     }

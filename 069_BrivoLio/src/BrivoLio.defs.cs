@@ -288,6 +288,7 @@ namespace BrivoLio
         // the names below are used by callers in this tree
         KeepSession = 35184372088832,
         ClearSession = 70368744177664,
+        IgnoreDateErrors = 140737488355328,
     }
 
     [Flags]

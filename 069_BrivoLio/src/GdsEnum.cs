@@ -126,4 +126,5 @@ public enum GdsEnum
     G = 190,
     tp_jsonV3 = 191,
     TJNdc = 192,
+    TelvoniaNdc = NDCTelvonia,
 }

@@ -153,6 +153,7 @@ namespace BrivoLio
 		Rejected = 107,
 		Archived = 108,
 		IsSynced = 109,
+		Failed = Error,
 	}
 
 	public static class SyncStateEnumExtender

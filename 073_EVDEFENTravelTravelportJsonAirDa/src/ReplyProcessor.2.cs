@@ -145,7 +145,7 @@ public static EVDEFEN.Travel.DataFabric.GdsEvaluation[] ProcessCatalogOfferingsA
                         // without restarting. For example, a first component with 2 segments gets
                         // 1 and 2, and the next component starts at 3.
                         EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptor flightSegmentDescriptor = EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors.FlightConvertor.ToFlightSegmentDescriptor(flight, tpPaxTypeFlightProd, flightSegmentDescriptors.Count() + 1, out _);
-                        EVDEFEN.Travel.DataFabric.Gds.FlightSegmentValuedDescriptor flsd = new EVDEFEN.Travel.DataFabric.Gds.FlightSegmentValuedDescriptor(flightSegmentDescriptor, flightSegmentDescriptor.SegmentNumber, flightProduct.ClassOfService, flightProduct.FareBasisCode, null, flightSegmentDescriptor.Cabin, null, null, null)
+                        EVDEFEN.Travel.DataFabric.Gds.FlightSegmentValuedDescriptor flsd = new EVDEFEN.Travel.DataFabric.Gds.FlightSegmentValuedDescriptor(flightSegmentDescriptor, flightSegmentDescriptor.SegmentNumber, flightProduct.ClassOfService, flightProduct.FareBasisCode, null, flightSegmentDescriptor.Cabin, null, null, null, null, null, null)
                         {
                             Cabin = flightSegmentDescriptor.Cabin,
                             BrandCode = (flightProduct.Brand as FenvaTo.RestClient.Models.Brand)?.Code ?? (flightProduct.Brand as FenvaTo.RestClient.Models.Brand)?.Name,
@@ -156,7 +156,7 @@ public static EVDEFEN.Travel.DataFabric.GdsEvaluation[] ProcessCatalogOfferingsA
             }
 
             GdsEvaluation evaluation = new EVDEFEN.Travel.DataFabric.GdsEvaluation(fareId++, evid, BrivoLio.GdsEnum.tp_jsonV3, pcc, null, sellerCode, false, null, null, evPaxType, evPaxTypePaxNumbers
-              , flightSegmentDescriptors, baseFareAmount, null, totalTaxesAmount, priceResult, totalFeedsAmount, null, null, null, null, null, null, fareComponents, null, null, null, pricingParameters: pricingParameters);
+              , flightSegmentDescriptors, baseFareAmount, null, totalTaxesAmount, priceResult, totalFeedsAmount, fareComponents: fareComponents, pricing: pricingParameters as EVDEFEN.Travel.DataFabric.GdsPricing);
             evaluations.Add(evaluation);
         }
     }

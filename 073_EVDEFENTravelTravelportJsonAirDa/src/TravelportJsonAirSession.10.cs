@@ -198,10 +198,10 @@ public partial class TravelportJsonAirSession : API.Internal.GdsSessionOptimizat
 					var weightIndexedBaggageSets = baggageSets?.Select(bs => new
 					{
 						  PaxType     = bs.PaxType
-						, _o1         = bs.BAs?.Where(ba => ba.WeightType == WeightTypeEnum.KG).ToArray()
-						, _o2         = bs.BAs?.Where(ba => ba.WeightType == WeightTypeEnum.LB).ToArray()
-						, _o3         = bs.BAs?.Where(ba => ba.WeightType == WeightTypeEnum.C).ToArray()
-						, CarryOnBAs  = bs.BAs?.Where(ba => ba.DescriptionList?.Contains("CARRY ON") == true).ToArray()
+						, _o1         = bs.BAs?.Where(ba => ba.BaggageType == BaggageTypeEnum.FirstCheckedBag).ToArray() // the FenvaTo model gives bags by order, not by weight index
+						, _o2         = bs.BAs?.Where(ba => ba.BaggageType == BaggageTypeEnum.SecondCheckedBag).ToArray()
+						, _o3         = Array.Empty<FenvaTo.RestClient.Models.BaggageAllowance>()
+						, CarryOnBAs  = bs.BAs?.Where(ba => ba.BaggageType == BaggageTypeEnum.CarryOn).ToArray()
 					}).ToArray();
 
 					// Checked is the sum of the KG, LB and C counts, so KG count 1 plus LB count 1
@@ -210,10 +210,10 @@ public partial class TravelportJsonAirSession : API.Internal.GdsSessionOptimizat
 					var ndcLikePaxBaggageDesignators = weightIndexedBaggageSets?.Select(ws => new
 					{
 						  PaxType     = ws.PaxType
-						, CarryOn     = ws.CarryOnBAs?.Sum(ba => ba.Count, 0)
-						, Checked1    = ws._o1?.Sum(ba => ba.Count, 0) ?? 0
-						, Checked2    = ws._o2?.Sum(ba => ba.Count, 0) ?? 0
-						, Checked3    = ws._o3?.Sum(ba => ba.Count, 0) ?? 0
+						, CarryOn     = ws.CarryOnBAs?.Sum(ba => ba.FreePieces())
+						, Checked1    = ws._o1?.Sum(ba => ba.FreePieces()) ?? 0
+						, Checked2    = ws._o2?.Sum(ba => ba.FreePieces()) ?? 0
+						, Checked3    = ws._o3?.Sum(ba => ba.FreePieces()) ?? 0
 					}).ToArray();
 					
 					// ..."NDC-like" designations

@@ -202,7 +202,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             if (__debug)
                 System.Diagnostics.Debugger.Break();
             GdsEvaluation[] prices = FilterPrices(context, book, priceList, conditions.BaggageCheck, checkBookingClass, pricing.FlightSegmentDescriptors, pricing.PaxIndexes, errorResult,
-                false, keepBrands, false, useGroupingByTelvoniaOffer, keepCabins, true);
+                false, keepBrands, false, useGroupingByTelvoniaOffer, keepCabins);
             if (useGroupingByTelvoniaOffer)
             {
                 string[] offerCombinedIDs = prices.Select(p => p.NdcReshopOfferId).ToArray();

@@ -200,7 +200,8 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
                     result.OriginalBaseFareTotal,
                     result.OriginalTaxesTotal,
                     tkt.Taxes?.ToArray(),
-                    MoneyValue.Zero());
+                    MoneyValue.Zero(),
+                    details: null);
 
                 verifiedTickets.Add(
                     new VerifiedTickets(
@@ -263,7 +264,8 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
                     null,
                     result.ReshopDueByAirlineTotal,
                     refundBaseTotal,
-                    refundTaxTotal);
+                    refundTaxTotal,
+                    returnTaxes: null, penaltyAmount: null, details: null);
 
                 verifiedTickets.Add(
                     new VerifiedTickets(

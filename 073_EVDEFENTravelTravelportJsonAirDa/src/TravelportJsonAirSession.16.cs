@@ -257,7 +257,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 				throw new ApplicationExceptionMultiline($"NdcGetServicesListAsync cannot create ANcillary request, Error: {Environment.NewLine}{LastAnalyzedError?.ErrorMsg}");
 			}
 
-			ResultStatusEnum? success = airWorkbenchOpenFunctionResult.Answer?._Success;
+			ResultStatusEnum? success = airWorkbenchOpenFunctionResult.Answer?.ReservationResponse?.Result?.Status;
 
 
 			// A missing status counts as success; only an explicit non-success status stops here.
@@ -265,7 +265,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 			{
 				throw new ApplicationExceptionMultiline($"NdcGetServicesListAsync cannot open order, Error Error: {Environment.NewLine}{LastAnalyzedError?.ErrorMsg}");
 			}
-			string? workBenchId = airWorkbenchOpenFunctionResult.Answer?.ReservationResponse?.ResourceIdentifier;
+			string? workBenchId = airWorkbenchOpenFunctionResult.Answer?.ReservationResponse?.Reservation?.Identifier?.Value;
 			var openAirWorkbenchSearchAncillaryFunction = new AirWorkbenchSearchAncillaryFunction(this);
 			// With no order owner given, the current NDC PCC is used as owner.
 			var airWorkbenchSearchAncillaryFunctionResult = await openAirWorkbenchSearchAncillaryFunction.AirWorkbenchSearchAncillaryAsync(context, workbenchId: workBenchId!, orderOwner: orderOwner ?? CurrentPCC, ct);
@@ -274,7 +274,9 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 			{
 				throw new ApplicationExceptionMultiline($"NdcGetServicesListAsync cannot create Ancillary request, Error: {Environment.NewLine}{LastAnalyzedError?.ErrorMsg}");
 			}
-			var result = new NdcServiceListResult { OrderID = orderID, PNR = pnr, ServiceItems = [] };
+			// The services are read from the ancillary search answer; the placeholder offer id is the workbench.
+			var result = ProcessServiceListRS(airWorkbenchSearchAncillaryFunctionResult.Answer, ct);
+			result.OfferID = workBenchId;
 
 			return result;
 		}

@@ -51,7 +51,7 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
             {
                 // A chart owns the seat products whose Value appears in its SeatId list. A chart
                 // that no product points to fails the whole call.
-                var tpAvailSeats = tpSeats.Where(d => tpSch.SeatId?.Contains(d.Product.Value!) == true).ToArray();
+                var tpAvailSeats = tpSeats.Where(d => d.Product.SeatingChartRef == tpSch.Id).ToArray();
 
                 if (tpAvailSeats.Length == 0)
                     throw new ApplicationException($"No seat(s) data for ReferenceListSeatingChart with Id {tpSch.Id}");
@@ -127,7 +127,7 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
                     {
                         // Each column letter needs exactly one Layout entry. Duplicates make
                         // SingleOrDefault throw, and that error is wrapped below.
-                        var colLayout = tpSchCabin.Layout?.SingleOrDefault(l => l.Character == colLetter) ?? throw new ApplicationException($"No Layout found for Column letter {colLetter}");
+                        var colLayout = tpSchCabin.Layout?.SingleOrDefault(l => l.Value == colLetter) ?? throw new ApplicationException($"No Layout found for Column letter {colLetter}");
                         cols.Add(new NdcSeatAvailabilityResult.SeatCabinColumn
                         {
                             Letter = colLetter,
@@ -146,9 +146,9 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
                         // that product's catalog offering, not from the other offerings.
                         var tpSeatAvailability = tpAvailSeats.Select(tp => new
                                                              {
-                                                                 SeatAvailability = tp.Product.SeatAvailability?.FirstOrDefault(sa => sa.Value == seatValue),
+                                                                 SeatAvailability = tp.Product.SeatAvailability?.FirstOrDefault(sa => sa.Value?.Contains(seatValue) == true),
                                                                  Price = tp.Co.Price,
-                                                                 Brand = tp.Co.Brand as Brand,
+                                                                 Brand = tp.Product.Brand as Brand,
                                                                  SeatValue = seatValue,
                                                                  SegTattoo = segTattoo,
                                                              })
@@ -174,8 +174,10 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
                         // Each traveler gets a separate offer carrying the same total price.
                         seat.Offers = travelerIds.Select(t => new NdcSeatAvailabilityResult.SeatOffer
                         {
-                            TotalPrice = totalPrice,
-                            ApplicablePaxRefIDs = [t],
+                            Total = totalPrice,
+                            PassengerTattoo = DecorateJsonId(t.Id),
+                            SegmentTattoo = segTattoo,
+                            Seat = seat,
                         }).ToArray();
 
                         var tpBrand = tpSeatAvailability?.Brand?.Name;

@@ -155,7 +155,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 			var book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
 			// Only a booking read back as synchronized can be quoted.
 			if (book == null || book.SyncState != SyncStateEnum.Synchronized)
-				throw new ApplicationException($"{nameof(Telvonia.DataFabric.Gds.TelvoniaSession.NdcProcessItineraryReadAsync)} GdsBooking(s) not found for " +
+				throw new ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
 					$"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 
 			string orderId = book.NdcOrderId;
@@ -293,7 +293,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 				context.BackendHints = BackendHintEnum.DisableLockOnPNR;
 				book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
 				if (book == null || book.SyncState != SyncStateEnum.Synchronized)
-					throw new ApplicationException($"{nameof(Telvonia.DataFabric.Gds.TelvoniaSession.NdcProcessItineraryReadAsync)} GdsBooking(s) not found for " +
+					throw new ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
 												   $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 			}
 
@@ -354,7 +354,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 
 			if (acceptAnswer == null)
 			{
-				throw new ApplicationExceptionMultiline($"{nameof(NdcAcceptReshopAsync)} returned with null result, Error: "
+				throw new ApplicationExceptionMultiline($"NdcAcceptReshopAsync returned with null result, Error: "
 														+ Environment.NewLine + LastAnalyzedError?.ErrorMsg);
 			}
 

@@ -312,18 +312,8 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                                     OfferItemID = $"{offerID}|{tpProd.Id}|{travelerID}",
                                     PassengerTattoo = DecorateJsonId(ScopedId),
                                     Segments = flights.Select(tpFlight =>
-                                        new NdcServiceListResult.ServiceOffer.FlightSegmentDescriptorEx()
-                                        {
-                                            OperatingAirlineCode = tpFlight.Group.ToString(),   // Yes !!!
-                                            MarketingAirlineCode = tpFlight.Carrier,
-                                            MarketingFlightNumber = tpFlight.FlightNumber,
-                                            FareBasisCode = tpFlight.FareBasis,
-                                            FareSaleIndicator = FareFamilyConvertor.FromTravelport(tpFlight.FareFamily),
-                                            DepartureAirportCode = tpFlight.Origin,
-                                            ArrivalAirportCode = tpFlight.Destination,
-                                            DepartureTime = tpFlight.DepartureTime,
-                                            ArrivalTime = tpFlight.ArrivalTime
-                                        })
+                                        new NdcServiceListResult.ServiceOffer.FlightSegmentDescriptorEx(
+                                            tpFlight.ToFlightSegmentDescriptor(-1), DecorateJsonId(tpFlight.Id)))
                                         .ToArray(),
                                     Total = total
                                 };
@@ -431,7 +421,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                 throw new ApplicationExceptionMultiline("AirSearchSeatsAsync returned with null result, Error: "
                             + Environment.NewLine + LastAnalyzedError?.ErrorMsg);
 
-            NdcSeatAvailabilityResult result = await ProcessSeatAvailabilityRS(context, seatResult.Answer, ct);
+            NdcSeatAvailabilityResult result = await GetSeatAvailabilityViaAncillaryServices(seatResult.Answer);
             // ProcessSeatAvailabilityRS always sets OfferID to the WORKBENH_ID placeholder,
             // because the parser never sees a workbench ID. This check makes sure only that
             // placeholder is overwritten with the ID returned by AirWorkbenchOpenAsync.
@@ -443,6 +433,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             return result; 
         }
     
+#if false // repeat of GetSeatAvailabilityViaAncillaryServices in TravelportJsonAirSession.18.cs (the form built on the FenvaTo.RestClient models and the seat-map NdcSeatAvailabilityResult); this one reads a TravelportJsonAirKT client that stands nowhere
         public async static Task<NdcSeatAvailabilityResult> ProcessSeatAvailabilityRS(DataContext context, CatalogOfferingsAncillaryListResponseWrapper rsServiceListRS, CancellationToken ct)
         {
             try
@@ -598,5 +589,6 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                 throw new ApplicationException($"Unexpected Exception: {exc.Message}", exc);
             }
         }
+#endif
     }
 }

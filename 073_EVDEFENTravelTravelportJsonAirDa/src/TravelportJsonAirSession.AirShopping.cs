@@ -233,8 +233,7 @@ public partial class TravelportJsonAirSession
                                 FareTypeEnum.Published => AirShoppingPriceType.PublishedPrice,
                                 FareTypeEnum.Negotiated => AirShoppingPriceType.PrivateNegotiatedFare,
                                 FareTypeEnum.Buyup => AirShoppingPriceType.PrivateNegotiatedFare,
-                                FareTypeEnum.NotSpecified => (AirShoppingPriceType)NdcAirShoppingResult.
-                                    Offer.Segment.AirShoppingPriceTypeSerializable.Unspecified,
+                                FareTypeEnum.NotSpecified => AirShoppingPriceType.NotSet,
                             },
                             TicketDesignator = f.FlightProduct.Single(p => p.SegmentSequence.Contains(segmentSeqNumber))
                                 .TicketDesignator,
@@ -301,19 +300,10 @@ public partial class TravelportJsonAirSession
                     var allowanceGroups = allowancesByPaxType?.Select(b => new
                             {
                                 PaxType = b.PaxType,
-                                CarryOns = b.BAs?.Where(a => a.Type == BaggageAllowanceTypeEnum.CarryOn).ToArray(),
-                                Checked1From1 = b.BAs?.Where(a =>
-                                        a.Type == BaggageAllowanceTypeEnum.Checked &&
-                                        a.PieceMin == 0 && a.PieceMax == 1)
-                                    .ToArray(),
-                                Checked1From2 = b.BAs?.Where(a =>
-                                        a.Type == BaggageAllowanceTypeEnum.Checked &&
-                                        a.PieceMin == 0 && a.PieceMax == 2)
-                                    .ToArray(),
-                                Checked2 = b.BAs?.Where(a =>
-                                        a.Type == BaggageAllowanceTypeEnum.Checked &&
-                                        a.PieceMax == 2)
-                                    .ToArray()
+                                CarryOns = b.BAs?.Where(a => a.BaggageType == BaggageTypeEnum.CarryOn).ToArray(),
+                                Checked1From1 = b.BAs?.Where(a => a.BaggageType == BaggageTypeEnum.FirstCheckedBag).ToArray(),
+                                Checked1From2 = Array.Empty<FenvaTo.RestClient.Models.BaggageAllowance>(), // the FenvaTo model gives bags by order (first, second), not by piece range
+                                Checked2 = b.BAs?.Where(a => a.BaggageType == BaggageTypeEnum.SecondCheckedBag).ToArray()
                             }
                     ).ToArray();
 
@@ -322,10 +312,10 @@ public partial class TravelportJsonAirSession
                     var allowanceCodes = allowanceGroups?.Select(a => new
                     {
                         a.PaxType,
-                        CarryOn = a.CarryOns?.Sum(c => c.CarryOnBaggageQuantity ?? 0),
-                        Checked1 = 0 + a.Checked1From1?.Sum(c => c.UnitQuantity) ?? 0,
-                        Checked2 = 0 + a.Checked2?.Sum(c => c.UnitQuantity) ?? 0,
-                        Checked3 = 0 + a.Checked1From2?.Sum(c => c.UnitQuantity) ?? 0
+                        CarryOn = a.CarryOns?.Sum(c => c.FreePieces()),
+                        Checked1 = 0 + a.Checked1From1?.Sum(c => c.FreePieces()) ?? 0,
+                        Checked2 = 0 + a.Checked2?.Sum(c => c.FreePieces()) ?? 0,
+                        Checked3 = 0 + a.Checked1From2?.Sum(c => c.FreePieces()) ?? 0
                     }).ToArray();
 
                     // No baggage data yields empty arrays, never null, for both baggage lists.

@@ -207,10 +207,9 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
           await AaaEmptyAsync(context).ConfigureAwait(false);
 
         return new GdsFunctionResult(
-          isOk: isReallyCommitted,
-          stayUncommitted: isReallyCommitted,
-          needReread: isReallyCommitted,
-          ignoreResult: false
+          opCompletedOk: isReallyCommitted,
+          wasCommitted: isReallyCommitted,
+          wasReallyCommitted: isReallyCommitted
           );
       }
 

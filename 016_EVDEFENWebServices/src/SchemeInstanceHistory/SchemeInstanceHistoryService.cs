@@ -193,7 +193,7 @@ public static class SchemeInstanceHistoryService {
         string schemeInstanceId, 
         long sessionIndex, 
         DataContext context, CancellationToken ct) {
-        var session = await HistoryView.GetHistorySessionAsync(context, sessionIndex, ct).ConfigureAwait(false);
+        var session = await HistoryView.GetHistorySessionAsync(context, sessionIndex.ToString(), ct).ConfigureAwait(false);
         if (session == null) {
             throw new Exception("Unable to get session \"{0}\".".FormatWith(sessionIndex));
         }
@@ -394,7 +394,7 @@ public static class SchemeInstanceHistoryService {
             return Array.Empty<IWebLogStoredData>();
         }
 
-        var historySession = HistoryView.GetHistorySession(context, sessionIndex);
+        var historySession = HistoryView.GetHistorySession(context, sessionIndex.ToString());
         if (historySession == null) {
             throw new Exception("Unable to find history session.");
         }
@@ -431,7 +431,7 @@ public static class SchemeInstanceHistoryService {
         var conn = DatabaseHelper.GetDbConnection(context);
         var stopwatch = Stopwatch.StartNew();
         try {
-            using (var cmd = conn.Command(sql)) {
+            using (var cmd = conn.Command(sql).Parameter("@workitem", schemeInstanceId)) {
                 // The event-number search may scan many sessions, so the command timeout is raised
                 // to 300 seconds.
                 cmd.CommandTimeout = 300; // 5 min

@@ -444,8 +444,36 @@ group by substring(ParentId from 1 for {sqlGuidLength})";
 
         private static IEnumerable<SchemeTreeItemScheme> GetSchemeVersionInfoList(SchemeFilter filter, DataContext context, bool searchArchived)
         {
-            var schemeList = SchemeService.GetSchemeList(filter, context, searchArchived);
+            var schemeList = GetSchemeList(filter, context, searchArchived);
             return schemeList.Select(CreateSchemeTreeItemScheme).ToList();
+        }
+
+        /// <summary>
+        /// Every version (drafts included) of the schemes that are not deleted, archived or not as
+        /// asked, of the filter's scheme types (all when none), whose state fits the filter's:
+        /// drafts are always kept; Active and Enabled keep enabled versions, Activated keeps
+        /// activated and enabled ones, any other state keeps all.
+        /// </summary>
+        private static List<Scheme> GetSchemeList(SchemeFilter filter, DataContext context, bool searchArchived)
+        {
+            var backendParameters = new List<BackendParameter>
+            {
+                new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ),
+                new BackendParameter("Archived", true, searchArchived ? BackendParameterCompareEnum.EQ : BackendParameterCompareEnum.NEQ)
+            };
+            if (filter.SchemeTypes?.Count > 0)
+            {
+                backendParameters.Add(new BackendParameter(null, filter.SchemeTypes.Select(schemeType =>
+                    new BackendParameter("SchemeType", schemeType, BackendParameterCompareEnum.EQ)).ToList(), BackendParameterCompareEnum.CombineOR));
+            }
+
+            var schemeList = ObjectFabric.SearchObjects<Scheme>(backendParameters, context, false);
+            return schemeList.Where(scheme => scheme.State == SchemeStateEnum.Draft || filter.State switch
+            {
+                SchemeFilterState.Active or SchemeFilterState.Enabled => scheme.State == SchemeStateEnum.Enabled,
+                SchemeFilterState.Activated => scheme.State is SchemeStateEnum.Activated or SchemeStateEnum.Enabled,
+                _ => true
+            }).ToList();
         }
 
         private static IList<SchemeTreeItem> FilterSchemesOfTree(IList<SchemeTreeItem> schemeInfoList, SchemeFilter filter)

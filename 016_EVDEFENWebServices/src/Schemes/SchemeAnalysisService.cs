@@ -451,6 +451,18 @@ public static partial class SchemeAnalysisService
         return categories;
     }
     
+    /// <summary>
+    /// Queue statistics of the last month, counted per scheme, office, queue and category (the
+    /// group keys come in that order).
+    /// </summary>
+    private static async Task<DateGroupedCount[]> GetStatisticsAsync(CancellationToken ct)
+    {
+        var source = new QueueUsageSource(null);
+        var filters = new FilterBase[] { new AccessTimeRelativeFilter(RelativeDateFilterTypeEnum.LastMonth) };
+        var groupFields = new[] { QueueUsage.GroupFieldsEnum.SchemeId, QueueUsage.GroupFieldsEnum.PCC, QueueUsage.GroupFieldsEnum.Queue, QueueUsage.GroupFieldsEnum.QueueCategory };
+        return await source.GetGroupedQueuesDataAsync(filters, groupFields, TimeGrainEnum.Month, ct).ConfigureAwait(false) ?? [];
+    }
+
     private static async Task<(string SchemeId, string OfficeId, string QueueNumber, string CategoryNumber, long Count)[]> GetReservationStatisticsAsync(CancellationToken ct)
     {
         DateGroupedCount[] resultStatistics = await GetStatisticsAsync(ct).ConfigureAwait(false);

@@ -316,6 +316,20 @@ public class ReportInstance : WorkItem
 
 	#endregion
 
+	#region InstanceMetric
+
+	[DbBackendColumn("Metric", MaxLength = 255, Order = 85, IsNullable = true)]
+	private string _metric
+	{
+		get => Metric == null ? null : JsonHelper.ObjectToJson(Metric, JsonHelperSettings.DbSaveSettings, Formatting.None);
+		set => Metric = string.IsNullOrWhiteSpace(value) ? null : JsonHelper.JsonToObject<ReportMetric>(value, JsonHelperSettings.DbSaveSettings);
+	}
+
+	/// <summary>Usage figures of this run, sent with the report by BillingDelivery.</summary>
+	public ReportMetric Metric { get; set; }
+
+	#endregion
+
 	#region RenderedDocTypes
 
 	[DbBackendColumn("RenderedDocTypes", Order = 90, IsNullable = true)]

@@ -40,6 +40,16 @@ public sealed class BackofficeIdentificator
 
     public string ConnectorName => Connector;
 
+    /// <summary>
+    /// The back office connector the id belongs to: the configured one when the id names it (or
+    /// names none); null otherwise.
+    /// </summary>
+    public BackofficeAppConnector AppConnector =>
+        BackofficeAppConnector.Default is { } connector
+        && (string.IsNullOrEmpty(Connector) || string.Equals(connector.ApplicationName, Connector, StringComparison.OrdinalIgnoreCase))
+            ? connector
+            : null;
+
     public string Id { get; }
 
     public bool IsEmpty { get; }

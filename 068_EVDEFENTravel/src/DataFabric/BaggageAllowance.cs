@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.DataFabric
             // with a description type are appended after "; ".
             var unset =
                 BaggagePieces?.Where(x => !x.BagDescriptionType.HasValue).ToArray() ??
-                new[] { new BaggagePiece(0, BaggageMeasureType.Places, BaggagePieceRestriction.Zero) };
+                new[] { new BaggagePiece(0, BaggageMeasureType.Places, BaggagePieceRestriction.Zero, null) };
             var set = BaggagePieces?.Where(x => x.BagDescriptionType.HasValue).ToArray() ?? Array.Empty<BaggagePiece>();
 
             if (set.Length == 0)

@@ -123,7 +123,7 @@ public static class BaggageConditionHelper
         // get the best condition, missing conditions are treated zero
         var arr = conditions as BaggageCondition[] ?? conditions.ToArray();
         // An empty input yields Zero rather than null.
-        var best = arr.FirstOrDefault() ?? BaggageCondition.Zero();
+        var best = arr.FirstOrDefault() ?? BaggageCondition.Zero("NIL");
 
         foreach (var c in arr)
         {

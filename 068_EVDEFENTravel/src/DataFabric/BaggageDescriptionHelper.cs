@@ -390,7 +390,7 @@ namespace EVDEFEN.Travel.DataFabric
                 var url = GetSeeRulesUrl(context, operatingCarrier);
                 // Format slots are {0} for the link text, with spaces made non-breaking, {1} for
                 // the URL and {2} for the link colour.
-                return url != null ? string.Format("<a href=\"{1}\" target=\"_blank\" style=\"color:{2}\"><small>{0}</small></a>", PublicStrings.BaggageSuffix_SeeRules.MakeNonBreakingSpaces(), url, EmailSettings.EmailDefaultLinkColor) : string.Empty;
+                return url != null ? string.Format("<a href=\"{1}\" target=\"_blank\" style=\"color:{2}\"><small>{0}</small></a>", PublicStrings.BaggageSuffix_SeeRules.Replace(" ", "&nbsp;"), url, EmailSettings.EmailDefaultLinkColor) : string.Empty;
             }
             return PublicStrings.BaggageSuffix_SeeRules;
         }

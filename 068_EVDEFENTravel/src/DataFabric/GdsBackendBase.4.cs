@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.DataFabric;
 
 public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
 {
-	private async Task UpdateBookRoutesAsync(DataContext context, GdsBooking book, ItineraryHistory history, CancellationToken ct = default(CancellationToken))
+	public static async Task UpdateBookRoutesAsync(DataContext context, GdsBooking book, ItineraryHistory history = null, CancellationToken ct = default(CancellationToken))
 	{
 		IFlightSegment[] gdsSegmentArray = (from x in book.GetSegments(context).OfType<GdsFlightSegment>()
 		where !x.IsMissed
@@ -43,7 +43,7 @@ public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
 			// resolves to no place.
 			if (!string.IsNullOrWhiteSpace(book.DepartureCode) && book.DepartureLocalTime.HasValue)
 			{
-				Place place = (await Place.FindOrCreatePlacesByIataCodeAsync(book.DepartureCode, context, fill: false, ct, 'U').ConfigureAwait(continueOnCapturedContext: false))?.FirstOrDefault();
+				Place place = (await Place.FindOrCreatePlacesByIataCodeAsync(book.DepartureCode, context, false, ct, 'U').ConfigureAwait(continueOnCapturedContext: false))?.FirstOrDefault();
 				book.DepartureUtcTime = ((place != null) ? new DateTime?(place.LocalTimeToUtc(context, book.DepartureLocalTime.Value)) : null);
 			}
 			else
@@ -58,7 +58,7 @@ public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
 			book.IsOneWay = rd.OneWay;
 			if (!string.IsNullOrWhiteSpace(book.ReturnPlaceCode) && book.ReturnLocalTime.HasValue)
 			{
-				Place place2 = (await Place.FindOrCreatePlacesByIataCodeAsync(book.ReturnPlaceCode, context, fill: false, ct, 'U').ConfigureAwait(continueOnCapturedContext: false))?.FirstOrDefault();
+				Place place2 = (await Place.FindOrCreatePlacesByIataCodeAsync(book.ReturnPlaceCode, context, false, ct, 'U').ConfigureAwait(continueOnCapturedContext: false))?.FirstOrDefault();
 				book.ReturnUtcTime = ((place2 != null) ? new DateTime?(place2.LocalTimeToUtc(context, book.ReturnLocalTime.Value)) : null);
 			}
 			else

@@ -122,7 +122,7 @@ public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
             Logger.Debug("FillBookingAsync: trying {Pcc}", workPcc);
             // A session already on this PCC is preferred; otherwise any unlocked session of this
             // GDS type is reused and switched.
-            session = wc.GetObjects<GdsSession>().FirstOrDefault(x => x.GDSType == GdsType && x.PccGemName == workPcc) ??
+            session = wc.GetObjects<GdsSession>().FirstOrDefault(x => x.GDSType == GdsType && x.CurrentPCC == workPcc) ??
                       wc.GetObjects<GdsSession>().FirstOrDefault(x => x.GDSType == GdsType && x.PNRLock == null);
             // Closed sessions are disposed and removed so that a fresh one is opened below.
             if (session?.IsClosed ?? false)
@@ -173,7 +173,7 @@ public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
               catch (TimeoutException tex)
               {
                 Logger.Debug(tex, "FillBookingAsync: Set session lock on {Pnr}. {Error}", gdsBooking.PNR, session.LastCommandError ?? "Cannot set lock on PNR");
-                return new FillDataResult(new PostponeNeededException(nameof(FillBooking), "Timeout", DateTime.UtcNow.AddMinutes(2))
+                return new FillDataResult(new PostponeNeededException("FillBooking", "Timeout", DateTime.UtcNow.AddMinutes(2))
                   {
                     PostponeToFatalStopInterval = TimeSpan.FromMinutes(DaemonsSettings.MaximumProcessorDaemonWorkerTime+2)
                   }, 

@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.DataFabric
                         context.CacheUse = CacheUseHint.SearchOnly;
                         context.BackendHints = BackendHintEnum.UseDbOnly;
                     }
-                    _emds = await GdsEmd.GetBookingEmdsAsync(context, Id, ct, true).ConfigureAwait(false);
+                    _emds = await GdsEmd.GetBookingEmdsAsync(context, Id, ct).ConfigureAwait(false);
                 }
                 finally
                 {

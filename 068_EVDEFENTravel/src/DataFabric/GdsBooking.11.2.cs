@@ -499,7 +499,7 @@ namespace EVDEFEN.Travel.DataFabric
 
 		public override EntityType EntityType
 		{
-			get { return EntityType.GDS; }
+			get { return EntityType.GdsBooking; }
 		}
 
 		#endregion

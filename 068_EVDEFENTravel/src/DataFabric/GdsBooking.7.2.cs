@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.DataFabric
         /// </summary>
         GdsTicketedValue UpdateOrCreateNewTicketedValue(DataContext context, List<GdsTicket> gdsTickets, GdsTicketTiny tinyTicket, List<GdsTicketedValue> existValues)
         {
-            var flightSegments = GetRealFlightSegments(context, updateOriginalPqFareQualifier: false);
+            var flightSegments = GetRealFlightSegments(context);
             var tkt = gdsTickets?.FirstOrDefault(t => t.TicketNo == tinyTicket.TicketNo);
 
             if (tkt != null && tinyTicket.CreationPq != null)
@@ -252,7 +252,7 @@ namespace EVDEFEN.Travel.DataFabric
 			// card is found, the form of payment text is cleared so that the card is used instead.
 			if (!string.IsNullOrWhiteSpace(tkt?.CreditCardNumber))
 			{
-				var cards = VirtualCard.FindCardsByBooking(context, tkt.PNR);
+				var cards = VirtualCard.FindCardsByBooking(context, tkt.PNR, null);
 				var cc = cards.FirstOrDefault(c => c.IsSame(tkt.CreditCardNumber, null, null));
 				if (cc != null)
 				{	

@@ -56,7 +56,7 @@ namespace EVDEFEN.Travel.DataFabric
                     if (restriction?.RequiredPcc != null)
                     {
                         context.AppendGdsRestriction(
-                            tinyTkt.TicketNo, GdsType, requiredPccs: [restriction.RequiredPcc]);
+                            tinyTkt.TicketNo, GdsType, restriction.RequiredPcc, restriction.AllowSearchObjectInAllPccs, restriction.PossibleSwitchToObjectPcc);
                     }
                     // A ticket that fails to load is logged and skipped, so the remaining tickets
                     // still load. It is then missing from gdsTickets, and the third pass gets no

@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.DataFabric {
 		/// fits. Otherwise the values holding this ticket are dropped and a new one is built.
 		/// existValues is changed in place: entries are removed, deleted or added.
 		/// </summary>
-		private async Task<GdsTicketedValue> UpdateTicketedValueAsync(DataContext context, GdsTinyTicket tinyTicket, List<GdsTicket> gdsTickets, List<GdsTicketedValue> existValues, CancellationToken ct) {
+		private async Task<GdsTicketedValue> UpdateTicketedValueAsync(DataContext context, GdsTicketTiny tinyTicket, List<GdsTicket> gdsTickets, List<GdsTicketedValue> existValues, CancellationToken ct) {
 			var flightSegments = GetRealFlightSegments(context, false);
 			var tkt1 = gdsTickets?.FirstOrDefault(x => x.TicketNo == tinyTicket.TicketNo && x.PaxTatoo == tinyTicket.PaxIndex);
 			if (tkt1 is not null && tinyTicket.CreationPq is not null) {
@@ -140,13 +140,13 @@ namespace EVDEFEN.Travel.DataFabric {
 			// corporate card with the exact number, then the first corporate card whose pattern
 			// matches. When a card is found, the raw form of payment is cleared.
 			if (!string.IsNullOrWhiteSpace(tkt1?.CreditCardNumber)) {
-				var vcards = await VirtualCard.FindCardsByBookingAsync(context, tkt1.PNR, null, ct).ConfigureAwait(false);
+				var vcards = VirtualCard.FindCardsByBooking(context, tkt1.PNR, null);
 				var vcard = vcards.FirstOrDefault(x => x.CardNo == tkt1.CreditCardNumber);
 				if (vcard is not null) {
 					paymentCard = vcard;
 					vcc = null;
 				} else {
-					var corporateCards = await CorporateCard.GetAllCardsAsync(context, false, ct).ConfigureAwait(false);
+					var corporateCards = CorporateCard.GetAllCards(context);
 					var corporateCard = corporateCards.FirstOrDefault(x => x.CardNo == tkt1.CreditCardNumber)
 						?? corporateCards.FirstOrDefault(x => Regex.IsMatch(tkt1.CreditCardNumber, x.FilterPattern));
 					if (corporateCard is not null) {
@@ -187,7 +187,7 @@ namespace EVDEFEN.Travel.DataFabric {
 			// The passenger type falls back to the passenger's original type and then to "ADT".
 			// The issuer code is null only when no full ticket was loaded.
 			var value = new GdsTicketedValue(
-					base.Id,
+					Id,
 					new[] { tinyTicket.TicketNo },
 					true,
 					false,

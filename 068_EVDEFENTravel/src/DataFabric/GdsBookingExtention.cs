@@ -10,6 +10,6 @@ public static class GdsBookingExtention
     /// </summary>
     public static TgAgency GetAgent(this GdsBooking booking, DataContext context)
     {
-        return booking.HomePCC.GetObject<TgAgency>(context);
+        return ObjectFabric.GetObject<TgAgency>(booking.HomePCC, context);
     }
 }

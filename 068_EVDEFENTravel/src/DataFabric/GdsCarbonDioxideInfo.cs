@@ -107,7 +107,7 @@ namespace EVDEFEN.Travel.DataFabric
           new BackendParameter("cabinclass", seg.CabinClass),
           new BackendParameter(nameof(GdsFlightSegment.AirEquipType), seg.AirEquipType),
           new BackendParameter("departuredatetimeutc", seg.GetDepartureDateTimeUtc(context)),
-          Limit(1),
+          new BackendParameter(null, 1, BackendParameterCompareEnum.Top),
         },
         context, false, ct).ConfigureAwait(false);
 

@@ -387,6 +387,15 @@ namespace EVDEFEN.Travel.DataFabric
 		}
 
 		/// <summary>
+		/// True when the EMD can no longer change in the booking system: its sync is finalized, or
+		/// it was voided or refunded.
+		/// </summary>
+		public bool IsFinalized(DataContext context)
+		{
+			return SyncState == SyncStateEnum.Finalized || IsVoided || Refunded != null;
+		}
+
+		/// <summary>
 		/// The numbers of the conjunction EMDs that follow this EMD's own number (for "1234567890123"
 		/// with conjunction "25": ...124 and ...125); empty without a conjunction or for a
 		/// non-numeric number.
@@ -586,6 +595,38 @@ namespace EVDEFEN.Travel.DataFabric
 			foreach (var cpn in Coupons ?? Array.Empty<GdsOptionalServiceCoupon>())
 				sb.AppendLine().Append("  #").Append(cpn.EmdCoupon).Append(' ').Append(cpn.ToString(true)).Append(' ').Append(cpn.CouponStatus);
 			return sb.ToString();
+		}
+
+		/// <summary>
+		/// Whether the EMD may be voided now: by its first dated coupon's departure, its issue
+		/// time (in the local time of the issuing office's city), its issuing office and the
+		/// carrier's void rules, as for a ticket. An EMD with a coupon in a status that does not
+		/// allow voiding cannot be voided.
+		/// </summary>
+		public async Task<VoidConditions> GetVoidConditionsAsync(DataContext context, CancellationToken ct, DateTime? checkTimeUtc = null)
+		{
+			var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, Gds, Pcc, false, ct).ConfigureAwait(false)
+			             ?? await GdsOfficeInfo.GetOfficeInfoAsync(context, 0, Pcc, false, ct).ConfigureAwait(false);
+			DateTime? issuedLocal = null;
+			if (IssueDate.HasValue)
+			{
+				// A midnight issue time is a date only, taken without conversion.
+				issuedLocal = IssueDate.Value.TimeOfDay == TimeSpan.Zero
+					? IssueDate.Value.Date
+					: (office == null ? null : await office.HomeCityAsync(context, ct).ConfigureAwait(false))?.UtcToLocalTime(context, IssueDate.Value);
+			}
+			DateTime? departureUtc = null;
+			var firstCoupon = Coupons?.FirstOrDefault(c => c.DepartureDateTime != default && c.DepartureDateTime != DateTime.MaxValue);
+			if (firstCoupon != null)
+			{
+				var departure = firstCoupon.GetDepartureDateTimeUtc(context, null);
+				if (departure != DateTime.MaxValue) departureUtc = departure;
+			}
+			string nonVoidableReason = null;
+			if (Coupons?.Length > 0 && Coupons.Any(c => !c.IsVoidableStatus))
+				nonVoidableReason = "The status of one of the EMD coupons does not allow the EMD to be voided. Voiding is not possible.";
+			return await GdsTicket.GetVoidConditionsAsync(TicketNumber, EmdNumber, departureUtc, SupplierCode, issuedLocal, office,
+				context, checkTimeUtc, ct, nonVoidableReason).ConfigureAwait(false);
 		}
 	}
 }

@@ -106,6 +106,11 @@ namespace EVDEFEN.Travel.DataFabric
         /// </summary>
         public bool IsOK => Total?.Amount != null && !Total.IsInfinity;
 
+        /// <summary>
+        /// True when the evaluation carries no real price (see <see cref="IsOK"/>).
+        /// </summary>
+        public bool IsInvalidPq() => !IsOK;
+
         public override List<BackendParameter> GetSelectParameters(string tableName)
         {
             return new List<BackendParameter>

@@ -30,7 +30,7 @@ public partial class GdsHotelRateDetail
                 && match.Groups["month3"].Value.Length == 3)
             {
                 StartDate = new DateTime(checkin.Year,
-                    NCrontab.Advanced.Constants.Months[match.Groups["month3"].Value], daym);
+                    DateTime.ParseExact(match.Groups["month3"].Value, "MMM", CultureInfo.InvariantCulture).Month, daym);
                 // A start date before check-in is taken to mean the following year: check-in 20
                 // Dec with "05JAN" gives 5 Jan of the next year.
                 if (StartDate.Value.Date < checkin.Date) StartDate = StartDate.Value.AddYears(1);

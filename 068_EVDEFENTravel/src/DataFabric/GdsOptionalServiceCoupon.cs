@@ -146,5 +146,11 @@ namespace EVDEFEN.Travel.DataFabric
         /// </summary>
         [JsonIgnore]
         public string GeneralizedStatus => CouponStatus?.ToHumanString() ?? Status;
+
+        /// <summary>
+        /// The coupon is still open (or under airport control), so its EMD may be voided.
+        /// </summary>
+        [JsonIgnore]
+        public bool IsVoidableStatus => CouponStatus is EmdStatusEnum.Open or EmdStatusEnum.AirportControl;
     }
 }

@@ -598,6 +598,11 @@ namespace EVDEFEN.Travel.DataFabric
 		public MoneyValue? Markup { get; protected set; }
 
 		/// <summary>
+		/// The currency of the markup; null without a markup.
+		/// </summary>
+		public string? MarkupCurrency => Markup?.Currency;
+
+		/// <summary>
 		/// Markup ticket designator
 		/// </summary>
 		[DbBackendColumn("MarkupDesignator", Order = 18, MaxLength = 20, IsNullable = true)]

@@ -132,7 +132,7 @@ namespace EVDEFEN.Travel.DataFabric
                 }
 
                 // An Undefined cabin in the PQ never clears the coupon's cabin.
-                if (d.Cabin != CabinEnum.Undefined && v.Cabin != d.Cabin)
+                if (d.Cabin != CabinClassEnum.Unspecified && v.Cabin != d.Cabin)
                 {
                     v.Cabin = d.Cabin;
                     updated.Add($"cpn.Cabin:{v.Cabin}");

@@ -19,7 +19,7 @@ public partial class GdsTicket
   public async Task<TicketValidityInfo> GetValidityInfoAsync(DataContext context, CancellationToken ct)
   {
     var carrierDetails =
-      await CarrierDetails.GetDetailsAsync(context, CarrierCode, noExceptionIfNoDetail: false, ct);
+      await CarrierDetails.GetDetailsAsync(context, CarrierCode, false, ct);
     // Takes the most recent rule whose start is on or before the issue date; with no carrier
     // details or no such rule, the defaults below apply.
     var rule = carrierDetails?.TicketValidityRules.OrderByDescending(x => x.FromDateUtc).FirstOrDefault(x => x.FromDate<=IssuedDate);

@@ -379,6 +379,36 @@ namespace EVDEFEN.Travel.DataFabric
 			return GetPassenger(context, ObjectFabric.GetObject<GdsBooking>(GdsBookingId, context, false));
 		}
 
+		/// <inheritdoc cref="GetPassenger(DataContext, GdsBooking)"/>
+		public async Task<GdsPassenger> GetPassengerAsync(DataContext context, GdsBooking book, CancellationToken ct)
+		{
+			if (book == null || string.IsNullOrWhiteSpace(PaxIndex)) return null;
+			var passengers = await book.GetPassengersAsync(context, true, ct).ConfigureAwait(false);
+			return passengers?.FirstOrDefault(x => PaxTattoosComparer.Default.Equals(x.PaxIndex, PaxIndex));
+		}
+
+		/// <summary>
+		/// Puts the ticket under the booking (its id becomes GdsBookingId).
+		/// </summary>
+		public void SetGdsBooking(DataContext context, GdsBooking book)
+		{
+			if (book == null) return;
+			GdsBookingId = book.Id;
+		}
+
+		/// <summary>
+		/// Puts the ticket under the booking and refreshes the passenger names from the booking's
+		/// passenger with the ticket's index (kept as they are when there is none).
+		/// </summary>
+		public async Task SetGdsBookingAsync(DataContext context, GdsBooking book, CancellationToken ct)
+		{
+			SetGdsBooking(context, book);
+			var pax = await GetPassengerAsync(context, book, ct).ConfigureAwait(false);
+			if (pax == null) return;
+			PaxLastName = pax.LastName;
+			PaxFirstName = pax.FirstName;
+		}
+
 		/// <summary>
 		/// Binds the ticket to the booking's passenger: takes its index and names.
 		/// </summary>

@@ -2,6 +2,7 @@ using Serilog;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Tasks;
+using EVDEFEN.Travel.Tasks;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 

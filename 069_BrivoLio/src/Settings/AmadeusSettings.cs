@@ -159,6 +159,11 @@ namespace BrivoLio.Settings
 		[SysSettingKey("AmadeusToRepeatWithLargeDelayBuiltInResponses")]
 		public static string[] ToRepeatWithLargeDelayBuiltInResponses { get { return GetStringsSetting("AmadeusToRepeatWithLargeDelayBuiltInResponses", _toRepeatWithLargeDelayBuiltInResponses); } }
 
+		[EditableSetting(Group = "Amadeus error response handling")]
+		[Display(Name = "Responses that put the carrier on the black list (regular expressions)")]
+		[SysSettingKey(nameof(AmadeusBlacklistCarrierProblemMairRegex))]
+		public static string[] AmadeusBlacklistCarrierProblemMairRegex { get { return GetStringsSetting(nameof(AmadeusBlacklistCarrierProblemMairRegex), []); } }
+
 		[EditableSetting(Group = "Amadeus error response handling", IsChild = true)]
 		[Display(ResourceType = typeof(GlobalStrings), Name = nameof(GlobalStrings.SettingNames_AmadeusResponsesRepeats))]
 		[SysSettingKey(nameof(AmadeusResponsesRepeats))]

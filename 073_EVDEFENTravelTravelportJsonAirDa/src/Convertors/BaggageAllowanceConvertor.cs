@@ -11,6 +11,19 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors
         const double PoundsPerKilogram = 2.20462;
 
         /// <summary>
+        /// The free pieces of one allowance: the items' quantities (one when not given), leaving
+        /// out items marked as not included in the offer price (extra bags).
+        /// </summary>
+        public static int FreePieces(this FenvaTo.RestClient.Models.BaggageAllowance ba) =>
+            ba?.BaggageItem?.Where(i => i.IncludedInOfferPrice != YesNoUnknownEnum.No).Sum(i => i.Quantity ?? 1) ?? 0;
+
+        /// <summary>
+        /// True for an allowance of checked bags (first or second checked bag).
+        /// </summary>
+        public static bool IsChecked(this FenvaTo.RestClient.Models.BaggageAllowance ba) =>
+            ba?.BaggageType is BaggageTypeEnum.FirstCheckedBag or BaggageTypeEnum.SecondCheckedBag;
+
+        /// <summary>
         /// The checked-bag allowances (first and second checked bag) that apply to one segment of
         /// one product for one passenger type. A list that an allowance leaves out (no product
         /// references, passenger types or segment sequences) does not restrict it.

@@ -32,5 +32,24 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors
             return new FlightSegmentDescriptor(departureCode, arrivalCode, carrierCode, flightNumber, departureDateTime,
                 0, 0, cabin, segmentNumber, brandCode, false);
         }
+
+        /// <summary>
+        /// One flight without a priced product (an ancillary's flight): no cabin and no brand. A
+        /// missing city, carrier, number or departure date/time throws.
+        /// </summary>
+        public static FlightSegmentDescriptor ToFlightSegmentDescriptor(this Flight tpFlight, int segmentNumber)
+        {
+            var flightId = tpFlight.Id;
+            var departure = tpFlight.Departure ?? throw new ApplicationException($"No Departure in Flight {flightId}");
+            var departureCode = departure.Location ?? throw new ApplicationException($"No Departure.Location in Flight {flightId}");
+            var arrivalCode = tpFlight.Arrival?.Location ?? throw new ApplicationException($"No Arrival.Location in Flight {flightId}");
+            var carrierCode = tpFlight.Carrier ?? throw new ApplicationException($"No Carrier in Flight {flightId}");
+            var flightNumber = tpFlight.Number ?? throw new ApplicationException($"No Number in Flight {flightId}");
+            var departureDate = departure.Date ?? throw new ApplicationException($"No Departure.Date in Flight {flightId}");
+            var departureDateTime = departureDate.WithTime(departure.Time ??
+                throw new ApplicationException($"No Departure.Time in Flight {flightId}"));
+            return new FlightSegmentDescriptor(departureCode, arrivalCode, carrierCode, flightNumber, departureDateTime,
+                0, 0, CabinClassEnum.Unspecified, segmentNumber, null, false);
+        }
     }
 }

@@ -84,7 +84,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors
                 if (pAir.Quantity != paxlist.Length)
                     throw new ApplicationException($"Number of passengers in PriceBreakdown isn't equal to GdsPassenger for {tpPricePbsAsAir}");
 
-                var x = new GdsFixedPQ(gdsBookingId, item1, GdsEnum.TravelPort, pcc, null, ownerPCC, false, offerCreationTs, offerExpirationTs, tgPaxType, paxlist, zp.Item1, FareTypeEnum.Undefined, null, null, false, null, false, null, accountInformation, BaseFare, EquivFare, Taxes, PriceBreakdownPayment, null, Fees, null, null, validMoment, m_Key, null, status, null, zp.Item2, null, false, false, false, false, false, null, false, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, false);
+                var x = new GdsFixedPQ(gdsBookingId, item1, GdsEnum.TravelPort, pcc, null, ownerPCC, false, offerCreationTs, offerExpirationTs, tgPaxType, paxlist, zp.Item1, FareTypeEnum.Undefined, null, null, false, null, false, null, accountInformation, BaseFare, EquivFare, Taxes, PriceBreakdownPayment, null, Fees, null, null, validMoment, m_Key, null, status, null, zp.Item2, null, false, false, false, false, false, null, false, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, false);
                 // Stored as owner|uid, the form SplitAuthoriryAndValue reads back.
                 if (fillNdcReshopOfferId) x.NdcReshopOfferId = IdentifierConvertor.CombineAuthoriryAndValue(ownerPCC, uid);
                 ret.Add(x);

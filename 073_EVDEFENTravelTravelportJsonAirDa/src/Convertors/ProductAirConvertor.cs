@@ -71,7 +71,8 @@ public static class ProductAirConvertor
                         fareBasisCode,
                         cabin: flightSegmentDescriptor.Cabin,
                         baggageCondition: baggageCondition,
-                        bagDescriptions: bagDescriptions
+                        bagDescriptions: bagDescriptions,
+                        mealCodes: null, lastTicketingDate: null, lastTicketingNote: null, baggageUrl: null, statusCode: null
                         );
                     // Copies the descriptor's cabin if the constructor left the segment's cabin
                     // Unknown.

@@ -272,7 +272,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function {
             };
 
             // Suffixes only change the logged sub-module name, not FunctionName.
-            if (context.GdsWorkerSettings.IsTest) {
+            if (_session.IsDryRun(context)) { // test (dry-run) processing
                 logItem.GDSCallSubModuleName += " [TEST]";
             }
             if (context.OverrideSubFunctionName != null) {
@@ -352,10 +352,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function {
                 throw;
             } catch (HttpRequestException ex) {
                 LogTravelportGdsResult(answer, ex, logItem, retVal);
-                // A transport failure marks the reviewer fatal before rethrowing.
-                if (_reviewer != null) {
-                    _reviewer.FatalError = true;
-                }
+                // A transport failure is logged and rethrown (this tree keeps no call reviewer to mark).
                 logItem?.Dispose(Log.Logger);
                 throw;
             } catch (Exception ex) {

@@ -352,6 +352,19 @@ namespace EVDEFEN.Processor.History
             return hSession;
         }
 
+        /// <summary>
+        /// A session with no processor named, as the web agents open it; recordSessionCreation sets it
+        /// to the data context, as setToDataContext does.
+        /// </summary>
+        public static HistorySession CreateHistorySession(DataContext dataContext, IHistoryWorkItem workItem, IExternalSessionDescriptor gdsSession, bool recordSessionCreation) =>
+            CreateHistorySession(dataContext, workItem, null, null, null, gdsSession, recordSessionCreation);
+
+        /// <summary>
+        /// ContinueHistorySessionAsync by session index, for synchronous callers.
+        /// </summary>
+        public static HistorySession ContinueHistorySession(DataContext dataContext, IHistoryWorkItem workItem, long historySessionIndex, IExternalSessionDescriptor gdsSession, bool setToDataContext) =>
+            AsyncHelpers.RunSync(() => ContinueHistorySessionAsync(dataContext, workItem, historySessionIndex, gdsSession, setToDataContext, CancellationToken.None));
+
         public static async Task<HistorySession> ContinueHistorySessionAsync(DataContext dataContext, IHistoryWorkItem workItem, IExternalSessionDescriptor gdsSession,
             bool setToDataContext, CancellationToken ct)
         {

@@ -1268,7 +1268,7 @@ namespace EVDEFEN.Processor.WF {
         // The event row is written only for this instance itself; the base handler always runs.
         public override void OnProcessingEvent(object workItem, DataContext context, PersistentObjectEventTypeEnum eventType, object arg, string description = null) {
             if (workItem == this) {
-                var evt = new WorkItemEvent(this, eventType, description);
+                var evt = new WorkItemEvent(this, eventType, description) { ObjectId = (arg as IPersistentObject)?.Id };
                 evt.Save(context, false);
             }
             base.OnProcessingEvent(workItem, context, eventType, arg, description);

@@ -67,6 +67,13 @@ public class WorkItemEvent : PersistentObject
     [DbBackendColumn("NotifyType", Order = 5, ConvertTo = typeof(string), MaxLength = 20)]
     public PersistentObjectEventTypeEnum EventType { get; set; }
 
+    /// <summary>
+    /// Id of the object the event is about (the event's argument, a stored quote say), or null.
+    /// </summary>
+    [DataMember]
+    [DbBackendColumn("ObjectId", Order = 6, MaxLength = 50)]
+    public string ObjectId { get; set; }
+
     [DataMember]
     [DbBackendColumn("Description", Order = 10)]
     public string Description { get; set; }

@@ -142,8 +142,9 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
         protected override async Task<List<string>> OnGetTicketDailySalesAsync(DataContext context, DateTime? startDateTime, DateTime? endDateTime, int? lastGdsLine, CancellationToken ct)
         {
-            var func = new SalesSummaryFunction(this);
-            var salesSummary = await func.GetSalesSummaryAsync(context, startDateTime, endDateTime, lastGdsLine, ct).ConfigureAwait(false);
+            // The daily sales are read from the DailySalesSummary reports by LoadSabreTicketsAsync (SabreSession.26.cs);
+            // it walks whole days, so lastGdsLine is not needed.
+            var salesSummary = await LoadSabreTicketsAsync(context, startDateTime, endDateTime, ct).ConfigureAwait(false);
             return salesSummary;
         }
 

@@ -193,8 +193,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
 		protected override async Task<bool> OnEvenExchangeAsync(DataContext context, GdsBooking book, TicketForExchange toExchange, string[] segmentNumbers, CancellationToken ct)
 		{
-			var func = new EvenExchangeFunction(this);
-			return await func.EvenExchangeAsync(context, book.PNR, toExchange.Ticket, toExchange.Boarding, toExchange.FareCalculationsLine1, toExchange.FareCalculationsLine2, toExchange.FareCalculationsLine3, segmentNumbers, ct).NoContext();
+			// The EVEN exchange (reissue, ET and re-read) is ExchangeTicketAsync in SabreSession.20.cs.
+			return await ExchangeTicketAsync(context, book, toExchange, segmentNumbers, ct).NoContext();
 		}
 
 		protected override async Task<RefundedTicket> OnRefreshRefundedDataAsync(DataContext context, RefundedTicket refunded, CancellationToken ct)
@@ -247,8 +247,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
 		protected override async Task<List<GdsRefundDataRow>> OnGetRefundedAsync(DataContext context, DateTime startDateTime, DateTime endDateTime, CancellationToken ct, Watchdog watchdog = null)
 		{
-			var func = new Cryptic_GetRefundedFunction(this);
-			return await func.GetRetundedsFromCrypticAsync(context, startDateTime, endDateTime, ct, watchdog).NoContext();
+			// The refunded documents are read from the daily sales reports by LoadRefundedTicketsAsync (SabreSession.25.cs).
+			return await LoadRefundedTicketsAsync(context, startDateTime, endDateTime, ct, watchdog).NoContext();
 		}
 
 		protected override async Task<RetentionSegmentAddingResult> OnAddRetentionSegmentAndCommitAsync(DataContext context, GdsBooking book, string cityCode, DateTime retentionSegmentDate, string text, bool useCryptic, DateTime? doNotAddAfter, CancellationToken ct)
@@ -276,6 +276,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 			};
 		}
 
+#if false // repeat of OnFatalStopNotificationAsync in SabreSession.21.cs (the form built on the existing actions GdsWriteRemarkAction/GdsPlaceToQueueAction); this one uses AddFatalStopRemarkFunction, GdsCommitHelper and CompanyMessageConfiguration, which stand nowhere
 		public override async Task<bool> OnFatalStopNotificationAsync(DataContext context, SchemeInstance schemeInstance, GdsBooking book, string errorQueuePcc, int errorQueueNumber, int? errorQueueCategoryId, string errorRemark)
 		{
 			//if string is too long, usually is because it has company messages or connection!\n\n.. in the error remark that should not be considered for fatal stop
@@ -301,6 +302,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
 			return false;
 		}
+#endif
 
 		protected override async Task<ItineraryHistory> OnGetItineraryHistoryAsync(DataContext context, GdsBooking book, CancellationToken ct)
 		{

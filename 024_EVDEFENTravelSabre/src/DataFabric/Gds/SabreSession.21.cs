@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using Serilog;
 using BrivoLio;
@@ -22,7 +23,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         /// writes the error remark and queues the booking, or only queues it. Returns false as soon
         /// as any step fails, and records a history item for each outcome.
         /// </summary>
-        protected override async Task<bool> OnFatalStopNotificationAsync(BrivoLio.DataContext context,
+        public override async Task<bool> OnFatalStopNotificationAsync(BrivoLio.DataContext context,
                                                                          EVDEFEN.Processor.WF.SchemeInstance schemeInstance,
                                                                          EVDEFEN.Travel.DataFabric.GdsBooking book,
                                                                          string errorQueuePcc,
@@ -41,7 +42,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 {
                     // With a remark, the booking must stay loaded after ignoring changes so the
                     // remark can be added to it.
-                    var firstResult = await OnIgnoreAndRereadAsync(context, book).ConfigureAwait(false);
+                    var firstResult = await OnIgnoreAndRereadAsync(context, book, CancellationToken.None).ConfigureAwait(false);
                     if (!firstResult.OK)
                     {
                         HistoryItemFatalStopNotificationErrorIgnoreReread.Record(context, this, firstResult.PrepareErrors(LastAnalyzedError?.ErrorMsg ?? LastCommandError));
@@ -52,7 +53,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 {
                     // Without a remark, the work area is only cleared; the queue placement further
                     // down takes the PNR explicitly.
-                    if (!await IgnoreAndFlushAaaAsync(context).ConfigureAwait(false))
+                    if (!await IgnoreAndFlushAaaAsync(context, CancellationToken.None).ConfigureAwait(false))
                     {
                         HistoryItemFatalStopNotificationErrorIgnoreReread.Record(context, this, LastAnalyzedError?.ErrorMsg ?? LastCommandError);
                         return false;
@@ -65,7 +66,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 // this booking is loaded.
                 if (hasRemark)
                 {
-                    if (!await IgnoreAndFlushAaaAsync(context).ConfigureAwait(false))
+                    if (!await IgnoreAndFlushAaaAsync(context, CancellationToken.None).ConfigureAwait(false))
                     {
                         HistoryItemFatalStopNotificationErrorIgnoreReread.Record(context, this, LastAnalyzedError?.ErrorMsg ?? LastCommandError);
                         return false;
@@ -73,7 +74,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
                     // Loading counts as failed when no booking comes back or when the parser
                     // reports any error result other than NONE, even if a booking was returned.
-                    if (await OnGetBookByPnrAsync(context, book.PNR).ConfigureAwait(false) == null || LastAnalyzedError != null && LastAnalyzedError.ErrorResult != SabreErrorParser.ErrorResultEnum.NONE)
+                    if (await OnGetBookByPnrAsync(context, book.PNR, CancellationToken.None).ConfigureAwait(false) == null || LastAnalyzedError != null && LastAnalyzedError.ErrorResult != AnalyzeErrorResultEnum.OK)
                     {
                         HistoryItemFatalStopNotificationErrorLoad.Record(context, this, LastAnalyzedError?.ErrorMsg ?? LastCommandError);
                         return false;
@@ -81,7 +82,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 }
                 else if (IsAAAFull)
                 {
-                    if (!await IgnoreAndFlushAaaAsync(context).ConfigureAwait(false))
+                    if (!await IgnoreAndFlushAaaAsync(context, CancellationToken.None).ConfigureAwait(false))
                     {
                         HistoryItemFatalStopNotificationErrorIgnoreReread.Record(context, this, LastAnalyzedError?.ErrorMsg ?? LastCommandError);
                         return false;
@@ -107,7 +108,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                                                                                           GdsRemarkTypeEnum.Remark,
                                                                                           null,
                                                                                           GdsActionEndEnum.None);
-                var remarkAnswer = await writeRemarkAction.DoActionAsync(schemeInstance, context).ConfigureAwait(false);
+                var remarkAnswer = await writeRemarkAction.DoActionAsync(schemeInstance, context, CancellationToken.None).ConfigureAwait(false);
                 if (remarkAnswer?.State != ActionStateEnum.Completed)
                 {
                     Log.ForContext<SabreSession>()
@@ -120,7 +121,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                                                                                             Travel.Processor.Actions.OfficeIdSourceEnum.IataProfile,
                                                                                             errorQueueNumber.ToString(),
                                                                                             errorQueueCategoryId.ToString());
-                var placeAnswer = await placeToQueueAction.DoActionAsync(schemeInstance, context).ConfigureAwait(false);
+                var placeAnswer = await placeToQueueAction.DoActionAsync(schemeInstance, context, CancellationToken.None).ConfigureAwait(false);
 
                 if (placeAnswer?.State != ActionStateEnum.Completed)
                 {
@@ -139,7 +140,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             #region place to queue
             var queuePlaceFunction = new QueuePlaceFunction(this);
             // Queues by explicit PNR, so this works whether or not a booking is currently loaded.
-            var placeOk = await queuePlaceFunction.PlaceToQueuesAsync(context, errorQueuePcc, errorQueueNumber, errorQueueCategoryId, book.PNR).ConfigureAwait(false);
+            var placeOk = await queuePlaceFunction.PlaceToQueuesAsync(context, errorQueuePcc, errorQueueNumber, errorQueueCategoryId, book.PNR, CancellationToken.None).ConfigureAwait(false);
             if (!placeOk)
             {
                 HistoryItemFatalStopNotificationErrorPlace.Record(context, this, errorQueuePcc, errorQueueNumber, errorQueueCategoryId.ToString(), LastAnalyzedError?.ErrorMsg ?? LastCommandError);

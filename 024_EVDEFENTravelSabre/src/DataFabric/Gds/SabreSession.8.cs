@@ -110,7 +110,7 @@ public partial class SabreSession :
                                                 .CreateEquals(s => s.SequenceNumber, s => s.EmdNumbers!.First(), s => s.PaxIndex, s => s.SupplierCode, s => s.RficCode, s => s.RficSubcode, s => s.ServiceType, s => s.SsrCode, s => s.CommercialName, s => s.Tattoo, s => s.SupplierCode, s => s.StatusCode)
                                                 .Equals(x, ancillary.SequenceNumber.ToString(), emdNumber ?? "", ancillary.NameNumber, 
                                                 ancillary.OwningCarrierCode, ancillary.RficCode, ancillary.RficSubcode, 
-                                                serviceType, ancillary.SSRCode, ancillary.CommercialName, rph, ancillary.SupplierCode, ancillary.ActionCode));
+                                                serviceType, ancillary.SSRCode, ancillary.CommercialName, rph, ancillary.OwningCarrierCode /* stored as SupplierCode by Create */, ancillary.ActionCode));
 
         if (exist == null)
         {

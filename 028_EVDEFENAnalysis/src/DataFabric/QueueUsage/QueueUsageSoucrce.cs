@@ -22,6 +22,8 @@ public static class GroupFieldsEnumExtender
             GroupFieldsEnum.QueueNumber => "queuenumber",
             GroupFieldsEnum.QueueCategory => "categorynumber",
             GroupFieldsEnum.OfficeId => "officeid",
+            GroupFieldsEnum.PCC => "officeid",
+            GroupFieldsEnum.Queue => "queuenumber",
             _ => throw new ArgumentOutOfRangeException(nameof(filed), filed, null)
         };
 

@@ -205,7 +205,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
         // Without IgnoreDateErrors the read stops here with AccessDenied. With it, the method goes
         // on and fills a new booking.
-        if (!context.BackendHints.HasFlag((Enum)BookingRequestContextBackendHintsEnum.IgnoreDateErrors))
+        if (!context.BackendHints.HasFlag(BackendHintEnum.IgnoreDateErrors))
         {
           FillDataResult fillDataResult = new FillDataResult(FillDataResultStatusEnum.AccessDenied, orderId);
           return fillDataResult;
@@ -238,7 +238,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
           book.SetBookInitialData(context,
             AmadeusDateHelper.GetDateTime(reply.securityInformation.secondRpInformation.creationDate,
               reply.securityInformation.secondRpInformation.creationTime), book.CreationPcc, book.HomePCC,
-            reply.sbrCreationPosDetails.sbrSystemDetails.deliveringSystem.locationId);
+            reply.sbrCreationPosDetails.sbrSystemDetails.deliveringSystem.locationId, bookDate: null);
         logger3.Debug("CheckAccessAndDateOnly");
         return new FillDataResult((IPersistentObject)book);
       }
@@ -247,7 +247,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
       // SetPnrReplyAsync to tell whether the itinerary changed.
       string passengerName = EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptorHelper.GetStringHash(
         (IEnumerable<GdsFlightSegment>)book.GetAllFlightSegments(context, false));
-      if (!await ReplyProcessor.SetPnrReplyAsync(context, session, book, reply, readParts,
+      if (!await ReplyProcessor.SetPnrReply(context, book, reply, session, readParts,
             bookCommissions, ct).ConfigureAwait(false))
       {
         logger3.Debug("Finish for booking {Pnr}:  SetPnrReplyAsync failed", book.PNR);

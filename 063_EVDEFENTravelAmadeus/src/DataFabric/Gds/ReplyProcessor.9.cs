@@ -91,7 +91,7 @@ public partial class ReplyProcessor
         string officeId = reply.securityInformation.responsibilityInformation.officeId;
         string? office = reply.securityInformation?.secondRpInformation?.creationOfficeId;
         book.SetBookInitialData(context, AmadeusDateHelper.GetDateTime(reply.securityInformation?.secondRpInformation?.creationDate, reply.securityInformation?.secondRpInformation?.creationTime),
-            office, officeId, reply.sbrCreationPosDetails.sbrSystemDetails.deliveringSystem.locationId);
+            office, officeId, reply.sbrCreationPosDetails.sbrSystemDetails.deliveringSystem.locationId, bookDate: null);
         
         var bookSegments = await book.GetSegmentsAsync(context, ct, true).ConfigureAwait(false);
 

@@ -104,8 +104,8 @@ public static class FlightSegmentDescriptorHelper {
     var date = m.Groups["date"].Value;
 
     // Month and day are not range-checked, so "1399" yields month 13, day 99.
-    departureMonth = date?.Substring(0, 2).ParseSafe<int>() ?? 0;
-    departureDay = date?.Substring(2).ParseSafe<int>() ?? 0;
+    departureMonth = int.TryParse(date?.Substring(0, 2), out var parsedMonth) ? parsedMonth : 0;
+    departureDay = int.TryParse(date?.Substring(2), out var parsedDay) ? parsedDay : 0;
 
     return true;
   }
@@ -187,7 +187,7 @@ public static class FlightSegmentDescriptorHelper {
     // The brand column is also shown when the caller asks for it, even if no row has a brand.
     var hasBrand = showBrandCode || markMatchedBrands ||
                    values.Any(x => !string.IsNullOrWhiteSpace(x.BrandCode));
-    var hasCabin = values.Any(x => x.Cabin != BrivoLio.CabinClass.Unknown);
+    var hasCabin = values.Any(x => x.Cabin != CabinClassEnum.Unknown);
     var hasEnforcedFarebasis = values.Any(x => !string.IsNullOrWhiteSpace(x.EnforcedFarebasis));
 
     stringBuilder.Append("<tr>");

@@ -75,6 +75,7 @@ public enum GdsBookingPartEnum : long
     EPD = 536870912,
     AllOtherPnrElements = 1073741824,
     NONE = None,
+    Parse = None,
     // the names below are used by callers in this tree
     SSR = Ssr,
     ssr = Ssr,

@@ -265,10 +265,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds
       FunctionType = functionType;
       // BookChangedPart is kept only for changing or committing function types. All others force
       // Undefined.
-      BookChangedPart = functionType.IsOneOf(
-        GdsFunctionTypeEnum.ChangeBooking,
-        GdsFunctionTypeEnum.ChangeWithPossibleAutoCommit,
-        GdsFunctionTypeEnum.CommitChanges)
+      BookChangedPart = functionType is
+        GdsFunctionTypeEnum.ChangeBooking or
+        GdsFunctionTypeEnum.ChangeWithPossibleAutoCommit or
+        GdsFunctionTypeEnum.CommitChanges
       ? bookChangedPart : GdsBookingPartEnum.Undefined;
 
       // The ambient call context is given this session's id when the function is created, before

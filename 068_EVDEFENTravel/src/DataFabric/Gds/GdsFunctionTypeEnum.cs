@@ -122,4 +122,7 @@ public enum GdsFunctionTypeEnum
     PRO = 96,
     // the names below are used by callers in this tree
     OrderCreate = 97,
+    // signing out changes no booking; ignoring is resetting the changes
+    End = NoBookingChanges,
+    Ignore_3 = ResetChanges,
 }

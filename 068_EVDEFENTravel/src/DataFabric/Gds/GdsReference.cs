@@ -76,7 +76,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         {
             // Amadeus takes a type prefix before the tattoo; every other system gets the tattoo
             // alone.
-            if (gds == GdsEnum.Amadeus) return GdsReferenceTypeEnumHelper.ToAmadeusString(RefType) + Tattoo;
+            if (gds == GdsEnum.Amadeus) return EVDEFEN.Travel.Amadeus.DataFabric.Gds.GdsReferenceTypeEnumExtensions.ToAmadeusString(RefType) + Tattoo;
             return Tattoo;
         }
 

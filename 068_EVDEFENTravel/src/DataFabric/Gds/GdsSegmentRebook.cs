@@ -252,7 +252,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
         /// </summary>
         public string ToHtmlTableRows(bool showStatus, PaxTypeFlags headers) {
             StringBuilder sb = new StringBuilder();
-            sb.Append($"<tr><td>#{SegmentNo}</td><td>{DepartureCode}{ArrivalCode}</td><td>{MarketingCarrierCode}{FlightNumber?.PadHtmlLeft(4)}</td><td>{DepartureTime.ToString("ddMMM HHmm", CultureDomain.USACultureInfo).ToUpperInvariant()}</td>");
+            sb.Append($"<tr><td>#{SegmentNo}</td><td>{DepartureCode}{ArrivalCode}</td><td>{MarketingCarrierCode}{FlightNumber?.PadLeft(4).Replace(" ", "&nbsp;")}</td><td>{DepartureTime.ToString("ddMMM HHmm", CultureDomain.USACultureInfo).ToUpperInvariant()}</td>");
             if (BookingClassOld != BookingClassNew) sb.AppendFormat("<td>{0}&nbsp;&rarr;&nbsp;{1}</td>", BookingClassOld, BookingClassNew); else sb.AppendFormat("<td>{0}</td>", BookingClassNew ?? BookingClassOld);
             if (showStatus) {
                 sb.AppendFormat("<td>{0}</td>", StatusNew);

@@ -45,7 +45,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
                     var action = new Travel.Processor.Actions.GdsWriteRemarkAction(
                         template,
                         GdsRemarkTypeEnum.General,
-                        parameters: null,
+                        remarkCategory: null,
                         GdsActionEndEnum.ER);
                     var remarkResult = await action.DoActionAsync(
                         schemeInstance,
@@ -61,8 +61,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
                     Travel.Processor.Actions.OfficeIdSourceEnum.Manual,
                     errorQueueNumber.ToString(),
                     errorQueueCategoryNumber.ToString(),
-                    officeId: null,
-                    queueCreationDelay: null)
+                    dateRange: null,
+                    queuePlaceDelay: null)
                     .DoActionAsync(
                         schemeInstance,
                         context,

@@ -289,7 +289,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// </summary>
         public static async Task<string> CheckOfficeAvailabilityAsync(DataContext parentContext, GdsEnum gds, string officeId, CancellationToken ct, string organizationId = null)
         {
-            var context = new DataContext(parentContext, isRepeatable: false, saveEvenInTestMode: false);
+            var context = new DataContext(parentContext);
             await using var contextDisposal = context.ConfigureAwait(false);
             try
             {

@@ -703,16 +703,16 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
 
                 // This check depends only on the booking, so every pricing gets the same
                 // waitlist message and none of them is sent to the GDS.
-                var remainingSegments = book.GetAllFlightSegments(context, updateOnly: false).Where(x => x.IsWaitlistedOnGds(context)).ToArray();
+                var remainingSegments = book.GetAllFlightSegments(context).Where(x => x.OnWaitList).ToArray();
                 if (remainingSegments.Length > 0)
                 {
-                    result.Add(new GdsPricingResult($"Evaluation is not carried out due to the segment on the waiting list.\n{string.Join("\n", remainingSegments.Select(x => x.ToHumanString(printPricingRef: false)))}") { PricingId = checkPricing.Index });
+                    result.Add(new GdsPricingResult($"Evaluation is not carried out due to the segment on the waiting list.\n{string.Join("\n", remainingSegments.Select(x => x.ToHumanString()))}") { PricingId = checkPricing.Index });
                     continue;
                 }
 
                 if (useCachedAgeMinutes > 0)
                 {
-                    var officeInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, checkPricing.PCC, updateFromProfile: false, ct).ConfigureAwait(false);
+                    var officeInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, checkPricing.PCC, false, ct).ConfigureAwait(false);
                     var homeCity = officeInfo != null ? await officeInfo.HomeCityAsync(context, ct).ConfigureAwait(false) : null;
 
                     var cachedResult = checkPricing.GetLowestResult(context);
@@ -752,7 +752,7 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
                 }
                 catch (BreakProcessingException ex)
                 {
-                    priceResult = await (ex._InnerException != null ? new GdsPricingResult(ex._InnerException.Message) : new GdsPricingResult(ex.Message)).SelfValidateAsync(context, ct).ConfigureAwait(false);
+                    priceResult = ex.InnerException != null ? new GdsPricingResult(ex.InnerException.Message) : new GdsPricingResult(ex.Message);
 
                     // A closed session aborts the whole loop. Results gathered so far are lost
                     // and the solution is not saved.
@@ -760,7 +760,7 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
                 }
                 catch (FatalFunctionCallException ex)
                 {
-                    priceResult = await new GdsPricingResult(ex.Message).SelfValidateAsync(context, ct).ConfigureAwait(false);
+                    priceResult = new GdsPricingResult(ex.Message);
 
                     if (!IsReady) throw;
                     // Frozen GDS access is rethrown even while the session is still ready.

@@ -18,12 +18,6 @@ namespace EVDEFEN.Travel.DataFabric.Gds;
 /// </summary>
 public partial class GdsSession
 {
-    /// <summary>
-    /// A free note the session keeps about its last operation (for example, "Fare bases were not
-    /// changed" after an offline re-pricing).
-    /// </summary>
-    public string Note { get; set; }
-
     public Task<GdsFunctionResult> WriteRemarkAsync(DataContext context, GdsBooking book, GdsRemark[] remarks, GdsActionEndEnum actionEnd, CancellationToken ct)
     {
         if (SessionData == null)

@@ -11,6 +11,9 @@ namespace EVDEFEN.Travel.DataFabric.Gds
     /// </summary>
     public class GdsSsr
     {
+        /// <summary>The IATA special-meal SSR codes: a service booked with one of them is an in-flight meal.</summary>
+        public static readonly string[] InflightTypes = ["AVML", "BBML", "BLML", "CHML", "DBML", "FPML", "GFML", "HNML", "KSML", "LCML", "LFML", "LSML", "MOML", "NLML", "RVML", "SFML", "SPML", "VGML", "VJML", "VLML", "VOML"];
+
         public GdsSsr(string tattoo, int line, string company, string ssrTypeCode, string status, string text, DateTime detected)
             : this(tattoo, line, company, ssrTypeCode, status, text == null ? [] : [text], [], null, detected)
         {

@@ -92,7 +92,7 @@ public class OfferPlacer<T> where T : class
     public List<OfferTattoos<T>> Place(string[] requested, OfferTattoos<T>[] offered)
     {
         // Only offers passing CoveredBy(requested) take part; none gives an empty list.
-        var offers = offered.Where(x => x.CoveredBy(requested)).ToList();
+        var offers = offered.Where(x => x.Tattoos.CoveredBy(requested)).ToList();
         if (offers.Count == 0) return offers;
         var result = new PlaceResult<T>(requested, offers);
         result = Placement(result);

@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 				// PNRs known to the back-office other than the one just ticketed; each PNR handled
 				// below is removed, so whatever is left gets a future ticketing request at the
 				// end.
-				var backofficeId = book.BackofficeId.Connector?.GetPnrsByBackofficeId(c, book.BackofficeId.Id)?.Where(p => p != book.PNR).ToList();
+				var backofficeId = book.BackofficeId.AppConnector?.GetPnrsByBackofficeId(c, book.BackofficeId.Id)?.Where(p => p != book.PNR).ToList();
 
 				// Only PAX and PNR bookings are considered; other external types are ignored.
 				var books = (await GdsBooking.FindByBackofficeIdAsync(c, book.BackofficeId, ct).ConfigureAwait(false)).Where(b => b.ExternalType is "PAX" or "PNR").ToArray();

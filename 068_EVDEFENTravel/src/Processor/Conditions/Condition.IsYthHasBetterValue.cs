@@ -235,7 +235,7 @@ public class IsYthHasBetterValueCondition : GdsBookingCondition
 				{
 					// Proposals are ranked by YTH profit or by overall profit, matching
 					// ComparedValues; a missing profit ranks as an empty amount.
-					var maxImprovement = possibleImprovements.MaxBy(x => (ComparedValues == ComparePriceTypeEnum.AdtTotal ? x.MaxPaxTypeProfit("YTH") : x.Profit) ?? MoneyValue.Empty)!;
+					var maxImprovement = possibleImprovements.MaxBy(x => ((ComparedValues == ComparePriceTypeEnum.AdtTotal ? x.MaxPaxTypeProfit("YTH") : x.Profit) ?? MoneyValue.Empty).Amount)!;
 					var profit = ComparedValues == ComparePriceTypeEnum.AdtTotal ? maxImprovement.MaxPaxTypeProfit("YTH") : maxImprovement.Profit;
 					var percent = ComparedValues == ComparePriceTypeEnum.AdtTotal ? maxImprovement.MaxPaxProfitPercent("YTH") : maxImprovement.ProfitPercent;
 					// A trailing percent sign compares percentage, as "5%" needing more than 5

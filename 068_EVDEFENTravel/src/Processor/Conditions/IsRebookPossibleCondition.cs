@@ -252,7 +252,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                             var profit = ComparedValues == ComparePriceTypeEnum.AdtTotal ? x.MaxAdultProfit : x.Profit;
                             profit ??= MoneyValue.Empty;
                             
-							return profit;
+							return profit.Amount;
                         });
                         // The percentage is read from the same proposal that has the largest
                         // amount, so the percent test uses that proposal's percent, not the

@@ -577,7 +577,7 @@ namespace EVDEFEN.Travel.Processor.WF
 			processingData.CurrentPricingSolution = pricingSolution;
 			processingData.StartSplitOnSameScheme = (scheme.Start as GdsStartStep)?.StartSplitOnSameScheme ?? false;
 
-			await GdsStartStep.ClassifyOfflineChangesAsync(processingData, "Check Profit", ct, Serilog.Log.ForContext<GdsOptimizationSchemeType>()).ConfigureAwait(false);
+			await GdsStartStep.UpdateCurrentPQAsync(processingData, "Check Profit", Serilog.Log.ForContext<GdsOptimizationSchemeType>(), ct).ConfigureAwait(false);
 
 			// Stamping the check time, fixing previous costs and clearing the date finish the
 			// check. No further profit check stays scheduled.

@@ -112,10 +112,10 @@ namespace EVDEFEN.Travel.Processor.WF
         // the same length as currentFixed.
         if (diff.IsZero && 
             actuals.Length == previous.Length 
-            && actuals.All(x => x.Origin == previous.First().Origin)
+            && actuals.All(x => x.CreatedByDaemon == previous.First().CreatedByDaemon)
             && actuals.Any(x => x is GdsTicketedValue) == previous.Any(x => x is GdsTicketedValue) 
             && fixedPrev.Length == currentFixed.Length
-            && fixedPrev.All(x => currentFixed.Select(y => y.TattooedPcc).Contains(x.TattooedPcc) && x.Origin == currentFixed.First().Origin)
+            && fixedPrev.All(x => currentFixed.Select(y => y.PCC).Contains(x.PCC) && x.CreatedByDaemon == currentFixed.First().CreatedByDaemon)
             && newTicketNumbers.Length == 0
             && voidTicketNumbers.Length == 0)
         {
@@ -134,7 +134,7 @@ namespace EVDEFEN.Travel.Processor.WF
           if (!vars.IsFirstRun)
           {
             if (fixedPrev.Length == currentFixed.Length
-              && fixedPrev.All(x => currentFixed.Any(y => String.Equals(x.PQSignature, y.PQSignature))))
+              && fixedPrev.All(x => currentFixed.Any(y => String.Equals(x.Signature, y.Signature))))
             {
               // With identical fixed signatures, a baggage change made after this context was
               // created still counts as an offline change.
@@ -161,7 +161,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
                 foreach (var actualDescriptor in actual.FlightSegmentValuedDescriptors)
                 {
-                  var cachedDescriptor = cached.FlightSegmentValuedDescriptors.FirstOrDefault(x => x.FlightTattoo == actualDescriptor.FlightTattoo);
+                  var cachedDescriptor = cached.FlightSegmentValuedDescriptors.FirstOrDefault(x => x.Equals(actualDescriptor));
                   if (cachedDescriptor == null)
                     continue;
 
@@ -207,12 +207,12 @@ namespace EVDEFEN.Travel.Processor.WF
                 var minTimestamp = UnitTestHelpers.UtcNow.AddMinutes(-60);
 
                 var pricingsGroups = vars.CurrentPricingSolution.PricingParameters
-                  .Where(p => p.ResultsLastRequestTimestampUtc > minTimestamp).ToArray();
+                  .Where(p => p.PossibleRebookStore > minTimestamp).ToArray();
 
                 foreach (var pricing in pricingsGroups)
                 {
-                  var previousStoredGroup = previous.Where(p => p.Group == pricing.PqGroup).ToArray();
-                  var pqValueGroup = actuals.Where(x => x.Group == pricing.PqGroup).ToArray();
+                  var previousStoredGroup = previous.Where(p => pricing.IsSamePricingSegmentsAndPaxes(p as GdsFixedPQ)).ToArray();
+                  var pqValueGroup = actuals.Where(x => pricing.IsSamePricingSegmentsAndPaxes(x as GdsFixedPQ)).ToArray();
 
                   if (previousStoredGroup.Length == 0 || pqValueGroup.Length == 0) 
                     continue;
@@ -279,11 +279,11 @@ namespace EVDEFEN.Travel.Processor.WF
                 var minTimestamp = UnitTestHelpers.UtcNow.AddMinutes(-10);
 
                 var pricings = vars.CurrentPricingSolution.PricingParameters
-                  .Where(p => p.ResultsLastRequestTimestampUtc > minTimestamp).ToArray();
+                  .Where(p => p.MaskCreationStart > minTimestamp).ToArray();
 
                 foreach (var pricing in pricings)
                 {
-                  var fixedPQGroup = actuals.Where(x => x.Group == pricing.PqGroup).ToArray();
+                  var fixedPQGroup = actuals.Where(x => pricing.IsSamePricingSegmentsAndPaxes(x as GdsFixedPQ)).ToArray();
 
                   var evalutations = await pricing.GetLastPricingResultsAsync(context, ct).ConfigureAwait(false);
                   if (evalutations.Length == 0 || fixedPQGroup.Length == 0) continue;
@@ -293,7 +293,7 @@ namespace EVDEFEN.Travel.Processor.WF
                   if (GdsPqHelper.GrandTotal(evalutations, null, "!!!") == GdsPqHelper.GrandTotal(fixedPQGroup, null, "!!!"))
                   {
                     pricing.SetCommittedResults(context, session.GDSType, (DateTime)pricing.MaskCreationStart,
-                      fixedPQGroup.OfType<GdsFixedPQ>().ToArray());
+                      fixedPQGroup.OfType<GdsFixedPQ>().ToArray(), null);
                   }
                   else
                   {
@@ -422,22 +422,22 @@ namespace EVDEFEN.Travel.Processor.WF
                 var ttnew = newTickets.FirstOrDefault(x => x.TicketNo == ttticket.TicketNo)?.GetTicket(context);
                 var ttprev = newTickets.FirstOrDefault(x => x.TicketNo == ttticket.TicketNo)?.GetTicket(context);
 
-                var prev = vars.Data.PreviousValues.FirstOrDefault(x => x.Signature == ttprev?.PQSignature);
-                var curr = vars.Data.PreviousValues.FirstOrDefault(x => x.Signature == ttnew?.PQSignature);
-                var prevT = vars.Data.PreviousValues.FirstOrDefault(x => x.Signature == ttticket.PQSignature);
+                var prev = vars.Data.PreviousValues.FirstOrDefault(x => x.Signature == ttprev?.CreationPq?.Signature);
+                var curr = vars.Data.PreviousValues.FirstOrDefault(x => x.Signature == ttnew?.CreationPq?.Signature);
+                var prevT = vars.Data.PreviousValues.FirstOrDefault(x => x.Signature == ttticket.CreationPq?.Signature);
 
                 if (ttticket?.FlightSegmentDescriptors == null) continue;
 
                 foreach (var segmentDescriptor in ttticket.FlightSegmentDescriptors)
                 {
-                  var ticketedDescriptor = ticketed?.Coupons?.FirstOrDefault(x => x.Tattoo == segmentDescriptor.FlightTattoo);
-                  var segment = segments.FirstOrDefault(x => x.FlightTattoo == ticketedDescriptor?.Tattoo) ?? segments.FirstOrDefault(x => x.SegmentNumber == ticketedDescriptor?.SegmentNumber);
+                  var ticketedDescriptor = ticketed?.Coupons?.FirstOrDefault(x => segmentDescriptor.Equals(x));
+                  var segment = segments.FirstOrDefault(x => segmentDescriptor.Equals(x)) ?? segments.FirstOrDefault(x => x.SegmentNumber == ticketedDescriptor?.SegmentNumber);
 
                   if (segment is null)
                     continue;
 
                   var currentDescriptor = prev?.FlightSegmentValuedDescriptors?
-                    .FirstOrDefault(x => x.FlightTattoo == segmentDescriptor.FlightTattoo);
+                    .FirstOrDefault(x => x.Equals(segmentDescriptor));
 
                   if (currentDescriptor is null)
                     currentDescriptor =
@@ -450,14 +450,14 @@ namespace EVDEFEN.Travel.Processor.WF
                       || !FareBasisComparer.Default.Equals(currentDescriptor?.FareBasis, ticketedDescriptor?.FareBasis))
                   {
                     var exchangedDescriptor = curr?.FlightSegmentValuedDescriptors?
-                      .FirstOrDefault(x => x.FlightTattoo == segmentDescriptor.FlightTattoo);
+                      .FirstOrDefault(x => x.Equals(segmentDescriptor));
                     var ticketedPrevDescriptor = prevT?.FlightSegmentValuedDescriptors?
-                      .FirstOrDefault(x => x.FlightTattoo == segmentDescriptor.FlightTattoo);
+                      .FirstOrDefault(x => x.Equals(segmentDescriptor));
 
                     GdsTicketCoupon newTicketCoupon =
-                      ttnew?.Coupons?.FirstOrDefault(x => x.Tattoo == segmentDescriptor.FlightTattoo);
+                      ttnew?.Coupons?.FirstOrDefault(x => segmentDescriptor.Equals(x));
                     GdsTicketCoupon oldTicketCoupon =
-                      ttprev?.Coupons?.FirstOrDefault(x => x.Tattoo == segmentDescriptor.FlightTattoo);
+                      ttprev?.Coupons?.FirstOrDefault(x => segmentDescriptor.Equals(x));
 
                     rebookingDetails.Add(new GdsRebookingDetail(segment.Tattoo,
                       segmentDescriptor?.GetTattoo(segments),
@@ -505,7 +505,7 @@ namespace EVDEFEN.Travel.Processor.WF
                     isSystemRebookTotalChange = true;
                   }
                   else if (allSuggestions.Any(x => (x.ProposalType == ImprovementProposalType.ImprovementOnlyInfo || x.ProposalType == ImprovementProposalType.NewTicketedImprovement)
-                                                   && x.SimpleKeyValueJsonData(JsonSettings.ShowSettings)
+                                                   && x.SimpleKeyValueJsonData(JsonHelper.ShowSettings)
                                                      .Contains((pq.Tattooed ?? pq.PCC).ToUpperInvariant())))
                   {
                     isSystemRebookTotalChange = true;
@@ -542,36 +542,36 @@ namespace EVDEFEN.Travel.Processor.WF
                 foreach (var segmentDescriptor in fg)
                 {
                   var adultPrev = fixedPrev.FirstOrDefault(x => x.FlightSegmentValuedDescriptors.Any(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "ADT"));
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(x.PaxType, "ADT")));
                   // First cannot throw here because the matching FirstOrDefault used the same
                   // condition.
                   var adultPrevDescriptor = adultPrev?.FlightSegmentValuedDescriptors?.First(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "ADT");
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(adultPrev.PaxType, "ADT"));
 
                   var childPrev = fixedPrev.FirstOrDefault(x => x.FlightSegmentValuedDescriptors.Any(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "CHD"));
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(x.PaxType, "CHD")));
                   var childPrevDescriptor = childPrev?.FlightSegmentValuedDescriptors?.First(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "CHD");
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(childPrev.PaxType, "CHD"));
 
                   var infantPrev = fixedPrev.FirstOrDefault(x => x.FlightSegmentValuedDescriptors.Any(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "INF"));
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(x.PaxType, "INF")));
                   var infantPrevDescriptor = infantPrev?.FlightSegmentValuedDescriptors?.First(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "INF");
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(infantPrev.PaxType, "INF"));
 
                   var adultCurrent = currentFixed.FirstOrDefault(x => x.FlightSegmentValuedDescriptors.Any(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "ADT"));
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(x.PaxType, "ADT")));
                   var adultCurrentDescriptor = adultCurrent?.FlightSegmentValuedDescriptors?.First(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "ADT");
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(adultCurrent.PaxType, "ADT"));
 
                   var childCurrent = currentFixed.FirstOrDefault(x => x.FlightSegmentValuedDescriptors.Any(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "CHD"));
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(x.PaxType, "CHD")));
                   var childCurrentDescriptor = childCurrent?.FlightSegmentValuedDescriptors?.First(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "CHD");
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(childCurrent.PaxType, "CHD"));
 
                   var infantCurrent = currentFixed.FirstOrDefault(x => x.FlightSegmentValuedDescriptors.Any(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "INF"));
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(x.PaxType, "INF")));
                   var infantCurrentDescriptor = infantCurrent?.FlightSegmentValuedDescriptors?.First(y =>
-                    y.SegmentNumber == segmentDescriptor.SegmentNumber && y.PassengerTypeOriginalCode == "INF");
+                    y.SegmentNumber == segmentDescriptor.SegmentNumber && PaxTypesComparer.StrongEquals(infantCurrent.PaxType, "INF"));
 
                   var matchedSegment = segments.FirstOrDefault(x => x.SegmentNumber == segmentDescriptor.SegmentNumber);
 

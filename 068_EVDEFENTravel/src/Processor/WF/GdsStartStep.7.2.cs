@@ -212,7 +212,7 @@ public partial class GdsStartStep : GdsStartStepBase
 
         vars.Data.ApplyActualValues(context, book, actualValues);
 
-        await ClassifyOfflineChangesAsync(vars, null, ct, _logger).ConfigureAwait(false);
+        await UpdateCurrentPQAsync(vars, null, _logger, ct).ConfigureAwait(false);
 
         if (vars.Data.HasOfflineChanges)
             await book.SaveAsync(context, true, ct).ConfigureAwait(false);

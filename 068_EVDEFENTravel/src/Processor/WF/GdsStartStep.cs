@@ -355,6 +355,7 @@ namespace EVDEFEN.Travel.Processor.WF
             return fareFound;
         }
 
+#if false // another generation's form of the offline-change classification (a Rave command log GdsSession.ExecutedCommands/RaveCommandTypeEnum, a history table with workItemId/title/moment columns via DataContext.QueryEvent, HistoryItemRemarkUnmatch: none exists; the state it sets is read by no built code); its callers need the classification that sets Data.HasOfflineChanges and HasNewFareBaseCodes, which is UpdateCurrentPQAsync in GdsStartStep.5.2.cs (whose logs name it ClassifyOfflineChanges)
         public static async Task ClassifyOfflineChangesAsync(ProcessingVariables vars, string historyTitle, CancellationToken ct, Serilog.ILogger logger)
         {
             var context = vars.Context;
@@ -405,6 +406,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 vars.State.IsSearchForNewFareBasesNeeded = true;
             }
         }
+#endif
 
         /// <summary>
         /// True when the distinct fare basis sets differ, compared with FareBasisComparer. Counts

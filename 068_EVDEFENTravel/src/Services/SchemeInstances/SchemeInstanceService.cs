@@ -93,6 +93,37 @@ namespace EVDEFEN.Travel.Services.SchemeInstances
         }
 
         /// <summary>
+        /// The rebookings of the scheme instance (its booking's rebookings made by the instance's
+        /// scheme) with the instance's cost changes, as the list above; empty when the id is not a
+        /// Guid or no instance has it.
+        /// </summary>
+        public static IList<RebookingDto> GetRebookingDtoList(DataContext context, string instanceId)
+        {
+            var instance = Guid.TryParse(instanceId, out var id) ? SchemeInstance.Get(context, id, false) : null;
+            if (instance == null || string.IsNullOrWhiteSpace(instance.MainItemId))
+                return new List<RebookingDto>();
+            var booking = ObjectFabric.GetObject<GdsBooking>(instance.MainItemId, context, false);
+            var rebookingFacts = GdsRebookingFact.GetRebookingFacts(context, instance.MainItemId)
+                .Where(n => n.SchemeId == instance.SchemeId);
+            return GetRebookingDtoList(context, rebookingFacts, GetBookingCostChanges(context, instanceId), booking?.GdsType ?? GdsEnum.Unknown);
+        }
+
+        /// <summary>
+        /// The cost changes the scheme instance recorded, newest first; empty when the id is not a
+        /// Guid.
+        /// </summary>
+        public static IList<GdsBookingCostsChangeFact> GetBookingCostChanges(DataContext context, string instanceId)
+        {
+            if (!Guid.TryParse(instanceId, out var id))
+                return new List<GdsBookingCostsChangeFact>();
+            var parameters = new List<BackendParameter>
+            {
+                new("InstanceId", id), new("Changed", "DESC", BackendParameterCompareEnum.IsolatedData)
+            };
+            return ObjectFabric.SearchObjects(typeof(GdsBookingCostsChangeFact), parameters, context).OfType<GdsBookingCostsChangeFact>().ToList();
+        }
+
+        /// <summary>
         /// True when at least one started scheme instance exists for the booking.
         /// </summary>
         public static bool IsProcessed(string gdsBookingId, DataContext context)

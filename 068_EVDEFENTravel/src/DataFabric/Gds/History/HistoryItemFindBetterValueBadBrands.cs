@@ -102,7 +102,7 @@ public class HistoryItemFindBetterValueBadBrands : HistoryItemBase {
 		if (!string.IsNullOrWhiteSpace(data.Error)) {
 			// The error text is converted with PreformattedToHtml so its line breaks and
 			// characters survive inside the HTML output.
-			output.Line("Error:").Append(data.Error.PreformattedToHtml());
+			output.Line("Error:").Append(BelbeRix.Web.Utils.GetPreformattedHtml(data.Error));
 		}
 
 		return output.ToString();

@@ -66,7 +66,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
       sb.AppendLine(PassengerBaggageHelper.CurrentBaggageToHumanString(dataToDisplay.Baggage, context, book));
       sb.AppendLine();
       sb.AppendLine("Pricing segments:");
-      dataToDisplay.Segments.Print(dataToDisplay.Gds, sb, 0, skipFarebasis: true);
+      dataToDisplay.Segments.Print(dataToDisplay.Gds, sb, 0);
       return sb.ToString();
       #pragma warning restore CS0612
     }
@@ -131,11 +131,11 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
           }
         }
 
-        tt.PrintHtml(sb, skipHeader: true, skipRowNumber: false, dontSort: false, indent: 1);
+        tt.PrintHtml(sb, drawUnderHeaderLine: false, tableIndent: 1);
       }
 
       sb.Paragraph("Pricing segments:");
-      dataToDisplay.Segments.Print(dataToDisplay.Gds, sb, indent: 1, skipFarebasis: true, html: true);
+      dataToDisplay.Segments.Print(dataToDisplay.Gds, sb, 1, asHtml: true);
       return sb.ToString();
       #pragma warning restore CS0612
     }

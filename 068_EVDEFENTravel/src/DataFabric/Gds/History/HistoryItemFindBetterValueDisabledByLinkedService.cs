@@ -109,7 +109,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
       dataToDisplay.OptionalServices.Print(sb, asHtml: true);
       HistoryHtmlStringBuilderHelper.Paragraph(sb, "&nbsp;");
       HistoryHtmlStringBuilderHelper.Line(sb, "Pricing segments:");
-      dataToDisplay.Segments.Print(dataToDisplay.Gds, sb, 1, html: true);
+      dataToDisplay.Segments.Print(dataToDisplay.Gds, sb, 1, asHtml: true);
       return sb.ToString();
       #pragma warning restore CS0612
     }

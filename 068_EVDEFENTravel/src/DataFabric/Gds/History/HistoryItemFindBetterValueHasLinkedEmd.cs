@@ -128,7 +128,7 @@ public class HistoryItemFindBetterValueHasLinkedEmd : HistoryItemBase
         sb.Append("Pricing segment");
         if (data.Segments.Count != 1) sb.Append('s');
         HistoryHtmlStringBuilderHelper.LineEnd(sb.Append(':'));
-        data.Segments.Print(data.Gds, sb, htmlAllocate: true);
+        data.Segments.Print(data.Gds, sb, asHtml: true);
 
         return sb.ToString();
     }

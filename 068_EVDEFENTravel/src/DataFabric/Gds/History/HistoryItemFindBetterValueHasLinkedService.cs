@@ -44,7 +44,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			{
 				Gds = gdsSession.GDSType,
 				Segments = FlightSegmentDescriptorVisualizer.Create(
-					segments, futureFormat: false),
+					segments),
 				Services = OptionalServicesVisualizer.Create(context, services, book)
 			});
 		}
@@ -167,7 +167,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			HistoryHtmlStringBuilderHelper.LineStart(builder).Append("Pricing segment");
 			if (data.Segments.Count != 1) builder.Append('s');
 			HistoryHtmlStringBuilderHelper.LineEnd(builder.Append(':'));
-			data.Segments.Print(data.Gds, builder, 1, future: false, html: true);
+			data.Segments.Print(data.Gds, builder, 1, asHtml: true);
 
 			return builder.ToString();
 		}

@@ -101,7 +101,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 								 select p;
 
 					foreach (var paxOnSegment in sorted)
-						builder.AppendFormat("\t{0}\r\n", paxOnSegment.SegmentDescriptor.ToString(showDate: true, showSegmentNumber: false, gds: data.Gds));
+						builder.AppendFormat("\t{0}\r\n", paxOnSegment.SegmentDescriptor.ToString(true, gds: data.Gds));
 				}
 
 				builder.AppendLine();

@@ -69,7 +69,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 				Gds = gdsSession.GDSType,
 				Seats = seatInfos.ToArray(),
 				Segments = FlightSegmentDescriptorVisualizer.Create(
-					segments, futureFormat: false)
+					segments)
 			});
 		}
 

@@ -221,7 +221,7 @@ public class HistoryItemGdsLowestPriceConditionParameters : EVDEFEN.Processor.Hi
     /// <summary>
     /// Fields marked obsolete belong to the older format and are read only when Solution is null.
     /// </summary>
-    public new record Data : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase.DataBase
+    public new class Data : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase.DataBase
     {
         public GdsEnum Gds { get; set; }
 

@@ -143,7 +143,7 @@ public class HistoryItemGdsLowestPriceConditionResult : EVDEFEN.Processor.Histor
 
     #endregion Data Cleanup
 
-    public new record Data : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase.DataBase
+    public new class Data : EVDEFEN.Processor.History.Conditions.HistoryItemConditionBase.DataBase
     {
         public GdsEnum Gds { get; set; }
 

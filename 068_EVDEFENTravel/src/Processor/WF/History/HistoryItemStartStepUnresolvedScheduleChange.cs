@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         /// goes through the Ex class named in the attribute.
         /// </summary>
         [Obsolete("Use HistoryItemStartStepUnresolvedScheduleChangeEx.Record", true)]
-        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, GdsStartStep step, GdsScheduleChange[] scheduleChanges)
+        public static void Record(BrivoLio.DataContext context, GdsSession gdsSession, GdsStartStep step, GdsScheduleChangeEx[] scheduleChanges)
         {            
             FastRecord(context, Id, ItemClass, gdsSession, new Data() { StepId = step.Id, ScheduleChanges = scheduleChanges });
         }
@@ -43,7 +43,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
         public new class Data : HistoryItemStepBase.DataBase
         {
-            public GdsScheduleChange[] ScheduleChanges { get; set; }
+            public GdsScheduleChangeEx[] ScheduleChanges { get; set; }
         }
     }
 }

@@ -1,0 +1,22 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TPLFRQ_18_1_1A")]
+    public partial class Fare_PricePNRWithLowerFaresPricingOptionGroup
+    {
+
+        /// <remarks/>
+        public Fare_PricePNRWithLowerFaresPricingOptionGroupPricingOptionKey pricingOptionKey;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("optionDetail")]
+        public Fare_PricePNRWithLowerFaresPricingOptionGroupOptionDetail[] optionDetail;
+
+        /// <remarks/>
+        public Fare_PricePNRWithLowerFaresPricingOptionGroupCurrency currency;
+    }
+}

@@ -1,0 +1,16 @@
+namespace webservices.amadeus
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/TPLFRR_18_1_1A")]
+    public partial class Fare_PricePNRWithLowerFaresReplyApplicationErrorErrorWarningDescription
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("freeText")]
+        public string[] freeText;
+    }
+}
