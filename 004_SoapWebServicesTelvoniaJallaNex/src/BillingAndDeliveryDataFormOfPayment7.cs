@@ -7,6 +7,8 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
     public partial class BillingAndDeliveryDataFormOfPayment7 {
         
+        public string ElementNumber;
+        
         [System.Xml.Serialization.XmlElementAttribute("CreditCard", typeof(CreditCard9))]
         [System.Xml.Serialization.XmlElementAttribute("Other", typeof(Other4))]
         public object[] Items;

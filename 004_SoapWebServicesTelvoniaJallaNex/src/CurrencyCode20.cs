@@ -6,6 +6,6 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDImageRS")]
     [System.Xml.Serialization.XmlRootAttribute("CurrencyCode", Namespace="http://eltatra.com/flx/EMDImageRS", IsNullable=false)]
-    public partial class CurrencyCode20 {
+    public partial class CurrencyCode20 : CurrencyCodeType20 {
     }
 }

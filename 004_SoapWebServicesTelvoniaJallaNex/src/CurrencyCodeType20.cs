@@ -7,5 +7,11 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="CurrencyCodeType", Namespace="http://eltatra.com/flx/EMDImageRS")]
     [System.Xml.Serialization.XmlRootAttribute("CurrencyCodeType", Namespace="http://eltatra.com/flx/EMDImageRS", IsNullable=true)]
     public partial class CurrencyCodeType20 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string NumberOfDecimals;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
     }
 }

@@ -8,6 +8,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/EMDImageRS", IsNullable=false)]
     public partial class EMDImageRS {
         
+        [System.Xml.Serialization.XmlElementAttribute("EMDImage")]
+        public EMDImage61[] EMDImage;
+        
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string Version;
     }

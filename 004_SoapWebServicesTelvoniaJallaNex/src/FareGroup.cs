@@ -8,6 +8,14 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlRootAttribute("FareGroup", Namespace="http://eltatra.com/flx/FareSearchRS", IsNullable=false)]
     public partial class FareGroup {
         
+        [System.Xml.Serialization.XmlElementAttribute("OriginDestination")]
+        public FareGroupOriginDestination[] OriginDestination;
+        
+        [System.Xml.Serialization.XmlElementAttribute("TravelerGroup")]
+        public FareGroupTravelerGroup[] TravelerGroup;
+        
+        public CurrencyCodeType31 CurrencyCode;
+        
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string Source;
     }

@@ -6,5 +6,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/PNRViewRS")]
     public partial class FareGroupStoredFare1 {
+        
+        public System.DateTimeOffset? TimeStamp;
+        
+        public FareGroupStoredFareLocation1 Location;
     }
 }

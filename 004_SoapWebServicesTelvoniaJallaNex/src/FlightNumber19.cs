@@ -7,5 +7,8 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDImageRS")]
     [System.Xml.Serialization.XmlRootAttribute("FlightNumber", Namespace="http://eltatra.com/flx/EMDImageRS", IsNullable=false)]
     public partial class FlightNumber19 {
+        
+        [System.Xml.Serialization.XmlTextAttribute(DataType="positiveInteger")]
+        public string Value;
     }
 }

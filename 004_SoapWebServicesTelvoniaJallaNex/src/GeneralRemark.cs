@@ -11,5 +11,23 @@ namespace SoapWebServices.Telvonia.JallaNex {
         public string ElementNumber;
         
         public string Text;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string RemarkIdentifier;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PseudoCityCode;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AgentSignature;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string RecordDate;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string RecordTime;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
     }
 }

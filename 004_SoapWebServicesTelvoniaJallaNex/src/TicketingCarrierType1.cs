@@ -7,5 +7,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketingCarrierType", Namespace="http://eltatra.com/flx/EMDImageRS")]
     [System.Xml.Serialization.XmlRootAttribute("TicketingCarrierType", Namespace="http://eltatra.com/flx/EMDImageRS", IsNullable=true)]
     public partial class TicketingCarrierType1 {
+        
+        public string AirlineCode;
+        
+        public FlightNumber19 FlightNumber;
     }
 }

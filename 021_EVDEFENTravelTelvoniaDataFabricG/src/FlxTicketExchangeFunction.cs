@@ -85,7 +85,7 @@ public class FlxTicketExchangeFunction : FlxFunctionBase<TicketExchangeRS>
         var officeInfoExFareTaxPD = await OfficeInfoExTelvonia.GetFareTaxPDAsync(context, farePCC, ct);
         if (officeInfoExFareTaxPD is null)
         {
-            Log.ForContext<FlxPNRCreateFareFunction>().Debug("Can't find FareTaxPD parameter value for PCC {PCC}, ResidualValues tag will be generated as for main PCC", farePCC);
+            Log.ForContext<FlxTicketExchangeFunction>().Debug("Can't find FareTaxPD parameter value for PCC {PCC}, ResidualValues tag will be generated as for main PCC", farePCC);
         }
 
         // A missing FareTaxPD setting for the ticket's PCC counts as false, so the residual values

@@ -46,13 +46,13 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 					} 				
 
 				var j = flightDescriptors
-					.Join(g.OriginDestination, fd => new { departure = fd.Departure, arrival = fd.Arrival }, od => new { departure = od.Origin, arrival = od.Destination }, (fd, od) => new { fd, od }).ToArray();
+					.Join(g.OriginDestination, fd => new { departure = fd.DepartureCode, arrival = fd.ArrivalCode }, od => new { departure = od.Origin, arrival = od.Destination }, (fd, od) => new { fd, od }).ToArray();
 				if (j.Length != flightDescriptors.Length) throw new ApplicationException($"Number of OriginDestination(s) after joining by departure/arrival codes differs from number of booking flight segment descriptors");
 
 				var d1 = j.Select(x => new { descriptor = x.fd, origin = x.od, flights = x.od.Flight.ToArray() }).ToArray();
 				// FareGroup -not matched with booking input to FareSearchRQ- have to be skipped
 				if (d1.All(x => x.flights.Length != 1)) continue;
-				var d2 = d1.Where(x => x.descriptor.MarketingCarrier != x.flights[0].MarketingCarrier).ToArray();
+				var d2 = d1.Where(x => x.descriptor.FlightSegmentValuedDescriptors?.FirstOrDefault()?.CarrierCode != x.flights[0].MarketingCarrier).ToArray();
 
 				var d3 = d1.SelectMany(x => x.flights[0].Segment);
 
@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 								flightSegmentDescriptorClone.BrandCode = "-SYSNOVALUE-";
 								var q = new FlightSegmentValuedDescriptor(flightSegmentDescriptorClone, -1, nx.ClassOfService, fi.FareBasisCode.Value, (string[])null,
 									CabinClassEnumHelper.TryParse(nx.Cabin.ToString(), GdsEnum.Telvonia), default,
-									(string)null, baggageCondition);
+									(string)null, baggageCondition, null, null, null);
 								q.BrandCode = fi.FareBasisCode.Code;
 								q.FlxFareRefKey = fi.FareRefKey;
 								fd.Add(q);

@@ -446,7 +446,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 try
                 {
                     // Parse and extract the PQs from the RS response as if it was PnrView
-                    flxFixesPQs = await FlxFillPQs(context, book, issueDate, createStoredFareOvernightResult, ct);
+                    flxFixesPQs = (await FlxFillPQs(context, book, issueDate, createStoredFareOvernightResult, ct)).ToList();
                 }
                 catch (Exception ex)
                 {

@@ -155,21 +155,14 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
                             // A FareComponent is a sequence of flew segments
                             GdsFareComponent loFareComponent = new GdsFareComponent(
-                                aoValidatingHost: fi4.AirlineCode,
-                                aoFlightCarrier: (from rs in relSegment select rs.AirlineCode).ToArray(),
-                                aoStartPoint: fi4.DepartureCode,
-                                aoEndPoint: fi4.ArrivalCode,
-                                aoFareBasis: fi4.FareBasisCode.Value,
-                                aoDirection: GdsFareComponent.DirectionEnum.Undefined,
-                                aoStartDate: fareComponentDate,
-                                aoEndDate: fareComponentDate,
-                                aoTicketDesignat: null,
-                                aoEndorsements: null,
-                                aoMileage: null,
-                                aoSurcharge: null,
-                                aoBaggage: null,
-                                aoFareCalculationText: null,
-                                aoFareDataSupInformation: null);
+                                governingCarrier: fi4.AirlineCode,
+                                carriers: (from rs in relSegment select rs.AirlineCode).ToArray(),
+                                fareBasis: fi4.FareBasisCode.Value,
+                                fromLocation: fi4.DepartureCode,
+                                toLocation: fi4.ArrivalCode,
+                                direction: GdsFareComponent.DirectionEnum.Undefined,
+                                departureDate: fareComponentDate,
+                                firstDepartureDate: fareComponentDate);
                             loFareComponents.Add(loFareComponent);
 
                             foreach (FareInfoRelatedSegment2 rs in relSegment)

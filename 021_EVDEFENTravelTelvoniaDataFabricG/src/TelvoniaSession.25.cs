@@ -236,7 +236,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     // Each remark text starts with its 1-based position, then PCC, agent, date and
                     // time, then the remark on a new line.
                     var grs = rems.Select((r, index) => new GdsRemark(r.RemarkIdentifier, index + 1, GdsRemarkTypeEnum.General, null, $"{index + 1}/{r.PseudoCityCode}/{r.AgentSignature} {r.RecordDate} {r.RecordTime}{Environment.NewLine}{r.Value}", null, null)).ToArray();
-                    book.SetRemarks(grs);
+                    book.SetRemarks(grs, null);
                 }
 
                 var fareGroups = response.FareGroup;

@@ -176,8 +176,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         var rsCoupon = rsService.SegmentElementNumber[i];
                         // Looked up by booking element number; a segment reference absent from the
                         // flight list leaves the coupon without a segment rather than failing.
-                        var gdsSegment = gdsSegments.FirstOrDefault(seg => seg.Tattoo == rsCoupon);
-                        var gdsSsrs = gdsSSRs.Where(seg => seg.Tattoo == rsCoupon).ToArray();
+                        var gdsSegment = gdsSegments.FirstOrDefault(seg => seg.Tattoo == rsCoupon.Value);
+                        var gdsSsrs = gdsSSRs.Where(seg => seg.Tattoo == rsCoupon.Value).ToArray();
                         var sortedSsrs = new List<TelvoniaSsr>();
                         var hkSsr = new List<TelvoniaSsr>();
                         var hiSsr = new List<TelvoniaSsr>();

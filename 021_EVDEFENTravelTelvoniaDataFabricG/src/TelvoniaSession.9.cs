@@ -237,7 +237,7 @@ public partial class TelvoniaSession : EVDEFEN.API.Internal.GdsSessionOptimizati
         // handling needs every group to have source "AA". Any other mix is rejected.
         bool isLufthansa = fareGroups.Length == 1 && fareGroups[0].Source == "LHG";
         bool isAa = fareGroups.Length >= 1 && fareGroups.All(fg => fg.Source == "AA");
-        if (isLufthansa) return ProcessFareSearchRS_ForEvaluations_LH(context, book, homePCC, created, createdUtc, flightDescriptors, flightSegmentDescriptors, rsFareSearchResult);
+        if (isLufthansa) return ProcessFareSearchRS_ForEvaluations_AA(context, book, homePCC, created, createdUtc, flightDescriptors, flightSegmentDescriptors, rsFareSearchResult);
         else if (isAa) return ProcessFareSearchRS_ForEvaluations_AA(context, book, homePCC, created, createdUtc, flightDescriptors, flightSegmentDescriptors, rsFareSearchResult);
         else throw new ApplicationException("Unsupported FareSearchRS response carrier's format");
     }

@@ -119,7 +119,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     , c.GdsSsr.Status
                     , String.Join("|", c.GdsSsr.Text ?? Array.Empty<string>())
                     , c.Description
-                    , Array.Empty<GdsOptionalServiceIndicatorEnum>())).ToArray();
+                    , Array.Empty<GdsOptionalServiceIndicatorEnum>()
+                    , null)).ToArray();
 
                 var statuses = v.Select(s => s.GdsSsr.Status).Distinct().ToArray();
                 // The service carries a status only when every SSR in the group agrees. For
@@ -258,6 +259,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             return rsItems;
         }
 
+#if false // called nowhere; reads another PNR reply format (PricingCurrency with rec_loc_targ/fare_target/opt_for_whole_route, as in an EDIFACT pricing reply) that the JallaNex PNRViewRS has not, through members that exist nowhere (GdsBooking.GDSCode/Modified, GetCurrentSegmentList, CheckIfWholeTravellungRoute, AddFixedPQ, Processor); the Flx stored-fare reading stands in TelvoniaSession.23.cs
         private async Task<EVDEFEN.Travel.DataFabric.GdsFixedPQ[]> FlxFillPQsFromPricingCurrency(DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book,
             DateTime? utcPqCreationDateWorkAround, SoapWebServices.Telvonia.JallaNex.PNRViewRS response,
             CancellationToken ct)
@@ -327,5 +329,6 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
             return pqs.ToArray();
         }
+#endif
     }
 }

@@ -26,24 +26,17 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             if (__debug)
                 System.Diagnostics.Debugger.Break();
 
-            data.RunType = BrivoLio.Business.Comparison.RunTypeEnum.Ondemand;
-            pricing.ThreatedGetLastPricingResults = true;
             FareConstruction[] allFareConstructions = [];
-            int keepSecs = Conductor.LogKeeper.ObjectCacheExpirationSeconds;
             try
             {
-                // The cache expiry is raised to 300 seconds for the optimization run. The finally
-                // block restores the previous value even when an exception is thrown.
-                Conductor.LogKeeper.ObjectCacheExpirationSeconds = 300;
-                var optimResult = await TravelportJsonAirOptimization.FindBetterValueOnTicketingPccAsync(
+                var optimResult = await new TravelportJsonAirOptimization(this).FindBetterValueOnTicketingPccAsync(
                     context, book, instance, data, pricing, pricingOfficeInfo, conditions, ct
                 ).ConfigureAwait(false);
                 allFareConstructions = optimResult.AllFareConstructions?.ToArray() ?? [];
-                // TCDEV-8689
-                await data.AddEvaluationsAsync(context, ct).ConfigureAwait(false);
+                // TCDEV-8689: the found evaluations are applied to data by the caller (ApplyActualEvaluated)
                 book.Save(context); // Saving data because CalculateActualPK need the data saved on the database
                 // Recording runs after the save, so it sees the saved booking.
-                await RecordAllFareConstructionsAsync(context, allFareConstructions, book.BookingKey, ct).ConfigureAwait(false);
+                await RecordAllFareConstructionsAsync(context, allFareConstructions, book.Id, ct).ConfigureAwait(false);
                 return optimResult;
             }
             catch (NotPriceableException)
@@ -51,16 +44,11 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                 // If the exception comes after the results were read, the fare constructions
                 // gathered so far are still recorded.
                 allFareConstructions ??= [];
-                // TCDEV-8689
-                await data.AddEvaluationsAsync(context, ct).ConfigureAwait(false);
+                // TCDEV-8689: the found evaluations are applied to data by the caller (ApplyActualEvaluated)
                 book.Save(context); // Saving data because CalculateActualPK need the data saved on the database
-                await RecordAllFareConstructionsAsync(context, allFareConstructions, book.BookingKey, ct).ConfigureAwait(false);
+                await RecordAllFareConstructionsAsync(context, allFareConstructions, book.Id, ct).ConfigureAwait(false);
                 // A null result tells the caller the booking was not priceable.
                 return null;
-            }
-            finally
-            {
-                Conductor.LogKeeper.ObjectCacheExpirationSeconds = keepSecs;
             }
         }
 

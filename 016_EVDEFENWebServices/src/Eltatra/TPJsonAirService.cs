@@ -132,7 +132,7 @@ namespace EVDEFEN.Web.Services.Eltatra
             var (gdsPaxes, phonesInfo, emailsInfo) = GetGdsPassengersWithEmailsAndPhones(model.Passengers);
             // Each trip offer becomes an (id, owner, paxes) tuple. ToArray fixes the list before
             // the session call.
-            var combiOffers = model.TripOffers.Select(dto => (dto.OfferId, dto.OfferOwner, dto.OfferPaxes)).ToArray();
+            var combiOffers = model.TripOffers.Select(dto => (dto.OfferId, dto.OfferOwner, (INdcOfferItemPaxes[])dto.OfferPaxes)).ToArray();
 
             var session = await GetSession(context, gds, model.Pcc, ct).ConfigureAwait(false);
             try

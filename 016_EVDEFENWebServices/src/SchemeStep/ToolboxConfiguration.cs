@@ -203,7 +203,8 @@ namespace EVDEFEN.Web.Services.SchemeStep
             typeof(SendEmailActionStep).GetFullName(),
             typeof(Travel.Processor.WF.SetTagsStep).GetFullName(),
             typeof(Travel.Processor.WF.StepGdsStopSchemeAction).GetFullName(),
-            typeof(Travel.Transfer.Processor.WF.StepWriteDataToTransferFieldAction).GetFullName()
+            // 055 (Transfer) builds on this project, so its step is named by type and assembly name.
+            "EVDEFEN.Travel.Transfer.Processor.WF.StepWriteDataToTransferFieldAction, EVDEFEN.Travel.Transfer"
         };
 
         /// <summary>

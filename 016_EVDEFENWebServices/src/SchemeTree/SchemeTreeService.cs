@@ -558,18 +558,18 @@ group by substring(ParentId from 1 for {sqlGuidLength})";
             var backend = ObjectFabric.DefaultDbBackend;
             var connection = backend.CreateConnectionForContext(context);
             var sql = SchemeSqlCreator.GetConditionStepSearchSql(search);
-            AddSearchResults(connection, sql, searchResults, "Conditions");
+            AddSearchResults(connection, sql, search, searchResults, "Conditions");
             sql = SchemeSqlCreator.GetNoteStepSearchSql(search);
-            AddSearchResults(connection, sql, searchResults, "Info");
+            AddSearchResults(connection, sql, search, searchResults, "Info");
 
             // Hits from condition and note steps are merged for each scheme version, keyed by Guid
             // and version.
             return searchResults.Select(n => n.Value).OrderBy(n => n.SchemeGuid).ThenBy(n => n.SchemeVersion).ToList();
         }
 
-        private static void AddSearchResults(DbConnection connection, string sql, IDictionary<string, SchemeSearchSteps> searchResults, string defaultStepTitle)
+        private static void AddSearchResults(DbConnection connection, string sql, string search, IDictionary<string, SchemeSearchSteps> searchResults, string defaultStepTitle)
         {
-            using var command = connection.Command(sql);
+            using var command = connection.Command(sql).Parameter(SchemeSqlCreator.SearchParameterName, SchemeSqlCreator.GetSearchPattern(search));
             using var reader = command.ExecuteReader();
             while (reader.Read())
             {

@@ -147,5 +147,12 @@ namespace EVDEFEN.Travel.DataFabric
         /// </summary>
         public virtual Task<List<Backoffice.BackofficeTicketData>> GetTicketsInfoAsync(DataContext context, DateTime startDate, DateTime endDate, CancellationToken ct)
             => Task.FromResult(new List<Backoffice.BackofficeTicketData>());
+
+        /// <summary>
+        /// The differences between the GDS ticket and the back office's record of it (empty when
+        /// they agree); null when the back office does not support the mismatch check.
+        /// </summary>
+        public virtual Task<List<BackofficeTicketMismatch>> GetTicketMismatchesAsync(DataContext context, GdsTicket ticket, CancellationToken ct)
+            => Task.FromResult<List<BackofficeTicketMismatch>>(null);
     }
 }

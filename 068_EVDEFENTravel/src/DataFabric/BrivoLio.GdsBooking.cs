@@ -64,7 +64,7 @@ namespace EVDEFEN.Travel.DataFabric
                         if (gdsTicket.SyncState == SyncStateEnum.SyncUnderWork && gdsTicket.LastSyncTime < gdsPnrLoadStarted)
                         {
                             // byly načteny cenové informace - můžeme hledat
-                            var savedTicket = savedTickets?.FirstOrDefault(s => s.TicketNumber == gdsTicket.Number);
+                            var savedTicket = savedTickets?.FirstOrDefault(s => s.TicketNo == gdsTicket.TicketNo);
 
                             // The price quote is applied only when the saved ticket resolves to a
                             // passenger, because it is matched by that ticket's passenger number.
@@ -72,7 +72,7 @@ namespace EVDEFEN.Travel.DataFabric
                             var pax = savedTicket?.GetPassenger(context);
                             if (pax != null)
                             {
-                                var pqTinyCommand = savedPq?.FirstOrDefault(x => x.PaxNumber == savedTicket.PaxNumber);
+                                var pqTinyCommand = savedPq?.FirstOrDefault(x => x.PaxIndexes?.Any(i => Comparer.PaxTattoosComparer.Default.Equals(i, pax.PaxIndex)) == true);
                                 savedTicket.ApplyParsedCommand(null, pqTinyCommand);
                             }
 
@@ -95,7 +95,7 @@ namespace EVDEFEN.Travel.DataFabric
                     )
                 {
                     var session = context.GetObjects<GdsSession>(false)
-                                      .FirstOrDefault(s => s.RequestId == context.SessionRequestId);
+                                      .FirstOrDefault(s => s.PNRLock?.Contains(PNR) == true);
                     // Whether the PNR sits in the session lock is read before tickets load,
                     // because those loads may change the session state.
                     var wasRetrievedIntoAaa = session?.PNRLock?.Contains(PNR) == true;
@@ -107,7 +107,7 @@ namespace EVDEFEN.Travel.DataFabric
                         // The tickets count as already loaded when there is no sync start, or when
                         // any cached ticket was updated before it. An empty or null ticket cache
                         // with a sync start yields false.
-                        var ticketsAlreadyLoaded = syncStartUtc == null || _tickets?.Any(x => x.Updated < syncStartUtc) ==
+                        var ticketsAlreadyLoaded = syncStartUtc == null || _tickets?.Any(x => x.LastSave < syncStartUtc) ==
                                                    true;
                         var cacheUse = context.CacheUse;
                         var backendHint = context.BackendHints;
@@ -162,11 +162,11 @@ namespace EVDEFEN.Travel.DataFabric
                     // -------------------- load to sabre the PNR stored in same session, is needed --------------------
                     if (wasRetrievedIntoAaa)
                     {
-                        // The session is looked up again, falling back to one with no request id,
+                        // The session is looked up again, falling back to one of the same GDS,
                         // because the earlier session reference may no longer be the one holding
                         // the lock.
-                        session = context.GetObjects<GdsSession>(false).FirstOrDefault(s => s.RequestId == context.SessionRequestId)
-                            ?? context.GetObjects<GdsSession>(false).FirstOrDefault(s => s.RequestId == null);
+                        session = context.GetObjects<GdsSession>(false).FirstOrDefault(s => s.PNRLock?.Contains(PNR) == true)
+                            ?? context.GetObjects<GdsSession>(false).FirstOrDefault(s => s.GDSType == session.GDSType);
                         if (session != null && session.PNRLock?.Contains(PNR) != true)
                         {
                             await session.LoadPnrIntoAaaAsync(context, PNR, ct, GdsBookingPartEnum.MainPart, true)
@@ -177,7 +177,7 @@ namespace EVDEFEN.Travel.DataFabric
             }
         }
 
-        public async Task OnAfterLoadAsync(DataContext context, ItineraryHistory itineraryHistory,
+        public async Task SetItineraryHistoryAsync(DataContext context, ItineraryHistory itineraryHistory,
                                            CancellationToken ct)
         {
             if (_scheduleChangesEx == null)
@@ -216,7 +216,7 @@ namespace EVDEFEN.Travel.DataFabric
                     // text, so the newest ref of each text is kept.
                     var historyRecordSupplierRefs = historyRecord.Changes
                                                        .Select(c => c.Segment)
-                                                       .Select(segment => segment.AsSupplierRef(this))
+                                                       .Select(segment => !string.IsNullOrWhiteSpace(segment.SupplierRef) ? new SupplierRef(segment.MarketingCarrierCode, segment.SupplierRef, historyRecord.RecordTimeUtc, segment.IsMissed || GdsScheduleChangeEx.ActualStatusCodes.All(s => s != segment.Status)) : null)
                                                        .OfType<SupplierRef>()
                                                        .OrderByDescending(x => x.CreateDateTime)
                                                        .DistinctBy(x => x.ToString());

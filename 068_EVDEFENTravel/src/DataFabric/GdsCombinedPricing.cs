@@ -721,7 +721,7 @@ public class GdsCombinedPricing : IGdsPricing, IGdsPricingParameters, IGdsPricin
 	{
 		if (context == null || book == null)
 		{
-			return $"{GdsSession.PccName(book?.GdsType ?? default(GdsEnum))}: {PCC}\nCurrency: {Currency}\nFare type: {FareType.ToHumanString()}\nEnforced issuing carrier: {EnforcedCarrier}\nBrand: {BrandCode}\nAccount code: {((AccountCodes != null) ? string.Join(", ", AccountCodes) : null)}\nCorporate code: {((CorporateCodes != null) ? string.Join(", ", CorporateCodes) : null)}\nSegments: {FlightSegmentDescriptors.ToHumanString(onlyRelevant: true, "\r\n\t", showTailNumber: false, default(GdsEnum))}\nCommission: {Commission}\nPAXes: {string.Join("; ", Paxes.Select((GdsPricingPaxType p) => p.ToString()))}\nFOP: {Card?.ToString() ?? PlainFOP}\nCustom markers: {string.Join(", ", CustomMarkers.Select((string x) => "'" + x + "'"))}\n\nCombined from separate pricing conditions for:\n\t{string.Join("\r\n\t", Pricings.Select((GdsPricing p) => string.Join("; ", (from pax in p.Paxes
+			return $"{GdsSession.PccName(book?.GdsType ?? default(GdsEnum))}: {PCC}\nCurrency: {Currency}\nFare type: {FareType.ToHumanString()}\nEnforced issuing carrier: {EnforcedCarrier}\nBrand: {BrandCode}\nAccount code: {((AccountCodes != null) ? string.Join(", ", AccountCodes) : null)}\nCorporate code: {((CorporateCodes != null) ? string.Join(", ", CorporateCodes) : null)}\nSegments: {FlightSegmentDescriptors.ToHumanString(true, "\r\n\t", gds: default(GdsEnum))}\nCommission: {Commission}\nPAXes: {string.Join("; ", Paxes.Select((GdsPricingPaxType p) => p.ToString()))}\nFOP: {Card?.ToString() ?? PlainFOP}\nCustom markers: {string.Join(", ", CustomMarkers.Select((string x) => "'" + x + "'"))}\n\nCombined from separate pricing conditions for:\n\t{string.Join("\r\n\t", Pricings.Select((GdsPricing p) => string.Join("; ", (from pax in p.Paxes
 				select pax.ToString()).ToArray())))}";
 		}
 		StringBuilder stringBuilder = new StringBuilder();
@@ -729,11 +729,11 @@ public class GdsCombinedPricing : IGdsPricing, IGdsPricingParameters, IGdsPricin
 		GdsFlightSegment[] allFlightSegments = book.GetAllFlightSegments(context, onlyReal: false);
 		if (FlightSegmentDescriptors?.Length == allFlightSegments?.Length)
 		{
-			stringBuilder.AppendFormat("Pricing for all segments:\r\n\t{0}\r\n", FlightSegmentDescriptors.ToHumanString(onlyRelevant: true, "\r\n\t", showTailNumber: true, book.GdsType));
+			stringBuilder.AppendFormat("Pricing for all segments:\r\n\t{0}\r\n", FlightSegmentDescriptors.ToHumanString(true, "\r\n\t", gds: book.GdsType));
 		}
 		else
 		{
-			stringBuilder.AppendFormat("Pricing for {0} segments from {1}:\r\n\t{2}\r\n", (FlightSegmentDescriptors == null) ? ((int?)null) : FlightSegmentDescriptors.Length, (allFlightSegments == null) ? ((int?)null) : allFlightSegments.Length, FlightSegmentDescriptors.ToHumanString(onlyRelevant: true, "\r\n\t", showTailNumber: true, book.GdsType));
+			stringBuilder.AppendFormat("Pricing for {0} segments from {1}:\r\n\t{2}\r\n", (FlightSegmentDescriptors == null) ? ((int?)null) : FlightSegmentDescriptors.Length, (allFlightSegments == null) ? ((int?)null) : allFlightSegments.Length, FlightSegmentDescriptors.ToHumanString(true, "\r\n\t", gds: book.GdsType));
 		}
 		if (Paxes != null)
 		{

@@ -22,7 +22,7 @@ public partial class GdsTicket
       await CarrierDetails.GetDetailsAsync(context, CarrierCode, false, ct);
     // Takes the most recent rule whose start is on or before the issue date; with no carrier
     // details or no such rule, the defaults below apply.
-    var rule = carrierDetails?.TicketValidityRules.OrderByDescending(x => x.FromDateUtc).FirstOrDefault(x => x.FromDate<=IssuedDate);
+    var rule = carrierDetails?.TicketValidityRules.OrderByDescending(x => x.FromDateUtc).FirstOrDefault(x => x.FromDateUtc<=IssuedDate);
 
     TicketValidityRefPointEnum validityRefPoint = rule?.RefPoint ?? TicketValidityRefPointEnum.IssueDate;
     // With no matching rule, the ticket is valid for 365 days from the issue date.

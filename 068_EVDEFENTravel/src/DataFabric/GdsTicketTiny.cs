@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.DataFabric
 	/// </summary>
 	[DataContract]
 	[DbBackendTable("GdsTicketTiny")]
-	public class GdsTicketTiny : GdsPersistentObject
+	public partial class GdsTicketTiny : GdsPersistentObject
 	{
 		public GdsTicketTiny() : this(false)
 		{

@@ -67,7 +67,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 			// instead of the generic error handling.
 			if (errorText != null && errorText.IndexOf("UPDATED PNR CURRENTLY IN AAA - FINISH OR IGNORE", System.StringComparison.Ordinal) >= 0)
 			{
-				return AnalyzeErrorResult.CallSpecialCommand(errorText, AnalyzeErrorResultEnum.SpecialGdsCommand, LogLevelEnum.ERROR);
+				return AnalyzeErrorResult.CallSpecialCommand(errorText, AnalyzeErrorResultEnum.SpecialGdsCommand, LogLevelEnum.ERROR, new IgnoreTransactionCommand());
 			}
 
 			return base.AnalyzeError(errorText, reply, context, errorShortMessage, errorDescription);

@@ -72,7 +72,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
             {
                 book = filledBook;
             }
-            var pq = book.GetLastPQs(context, false).FirstOrDefault(l => string.Equals(l.Tattoo, toExchange.Ticket.PQTatoo));
+            var pq = book.GetLastPQs(context, false).FirstOrDefault(l => string.Equals(l.Tattoo, toExchange.Ticket.CreationPq?.Tattoo));
             var isInfantParent = (await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false)).Any(p => p.IsInfant);
 
             #region End Endorsement

@@ -770,8 +770,8 @@ public partial class ReplyProcessor
         async Task ApplyEmdTicket(string ticketNo, GdsReference[] refs, string type,
             Match mp06, bool isMisc, DateTime dateTktPrint, MoneyValue? netValue, PNR_ReplyDataElementsMasterDataElementsIndiv segment)
         {
-            var gdsTicket = await book.ManageTickets(context)
-                .GetByTicketNoAsync(ticketNo, SearchTktReturnType.ReturnNullOnNotFound, ct).ConfigureAwait(false);
+            var gdsTicket = (await book.GetTicketsAsync(context, ct, false).ConfigureAwait(false))
+                .FirstOrDefault(t => t.TicketNo == ticketNo);
             var pnrRef = refs.FirstOrDefault(x => x.RefType == GdsReferenceTypeEnum.Pnr);
             var pr = pnrRef?.Reference;
             // For "LT" and "RF" tickets that are not miscellaneous, the PNR reference is dropped
@@ -809,7 +809,7 @@ public partial class ReplyProcessor
             }
             else
             {
-                GdsPartExchange? gdsTicketNew = (GdsPartExchange)await GdsTicketTiny.CreateAsync(context, book, gdsTicket, ct).ConfigureAwait(false);
+                GdsPartExchange? gdsTicketNew = GdsPartExchange.From(await GdsTicketTiny.CreateAsync(context, book, gdsTicket, ct).ConfigureAwait(false));
 
                 gdsTicketNew.GdsBookingId = book.Id;
                 gdsTicketNew.IsMisc = isMisc;
@@ -928,7 +928,7 @@ public partial class ReplyProcessor
                 // A new ticket takes its segments, conjunction, issue date, net value and
                 // contractual type from the P06 line. An existing ticket only has empty fields
                 // filled and is replaced only when something changed.
-                GdsTicket newTicket = (GdsTicket)await GdsTicketTiny.CreateAsync(context, book, ticketNo, null, ct).ConfigureAwait(false);
+                GdsTicketTiny newTicket = await GdsTicketTiny.CreateAsync(context, book, ticketNo, null, ct).ConfigureAwait(false);
                 newTicket.TicketNo = ticketNo;
                 newTicket.SegRefers = string.Join(",", segRefs);
                 newTicket.Conjunction = mp06.Groups["TktConj"].Value;
@@ -939,7 +939,7 @@ public partial class ReplyProcessor
             }
             else
             {
-                var newTicket = (GdsTicket)await GdsTicketTiny.CreateAsync(context, book, gdsTicket, ct).ConfigureAwait(false);
+                var newTicket = await GdsTicketTiny.CreateAsync(context, book, gdsTicket, ct).ConfigureAwait(false);
 
                 bool needreplace = false;
 

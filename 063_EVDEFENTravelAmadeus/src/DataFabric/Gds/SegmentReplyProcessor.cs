@@ -61,6 +61,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 segment.ReservationClassCode = reservation?.classOfService ?? product?.productDetails?.classOfService;
                 segment.Status = reservation?.status ?? segment.Status;
                 segment.ProcessingIndicator = product?.processingIndicator;
+                // The carrier's own record locator of the segment (airline PNR), when the reply gives it.
+                if (!string.IsNullOrWhiteSpace(reservation?.controlNumber))
+                    segment.SupplierRef = reservation.controlNumber;
                 if (!string.IsNullOrWhiteSpace(item.flightDetail?.baggageQualifier))
                     segment.BaggageADT = item.flightDetail.baggageQualifier;
             }

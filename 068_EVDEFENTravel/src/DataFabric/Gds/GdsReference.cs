@@ -23,6 +23,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         [JsonProperty(DefaultValueHandling = DefaultValueHandling.Include)]
         public GdsReferenceTypeEnum RefType { get; }
         public string Tattoo { get; }
+        /// <summary>The company (booking system or carrier) that owns the referenced record, e.g. "1A" for a PNR reference; null when not given.</summary>
+        public string CompanyId { get; init; }
         /// <summary>The referenced element's number, i.e. the tattoo.</summary>
         [JsonIgnore]
         public string Reference => Tattoo;

@@ -107,13 +107,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             // CTCM ZENBEVIA text is the phone with '+' and spaces removed. For example, "+44 20 1234"
             // becomes "CTCM 44201234". Only this ZENBEVIA is written with completionOnly set.
             var zenbeviaText = $"CTCM {FixCtcmZenbeviaText(phone)}";
-            return WriteZenbeviaAsync(context, book, carrierCode, zenbeviaText, actionEnd, ct, completionOnly: true);
+            return WriteZenbeviaAsync(context, book, carrierCode, zenbeviaText, actionEnd, ct, clearText: true);
         }
 
         public Task<GdsFunctionResult> WriteCtceZenbeviaAsync(DataContext context, GdsBooking book, string carrierCode, string email, GdsActionEndEnum actionEnd, CancellationToken ct)
         {
             var zenbeviaText = $"CTCE {FixCtceZenbeviaText(email)}";
-            return WriteZenbeviaAsync(context, book, carrierCode, zenbeviaText, actionEnd, ct, completionOnly: false);
+            return WriteZenbeviaAsync(context, book, carrierCode, zenbeviaText, actionEnd, ct, clearText: false);
         }
 
         public Task<GdsFunctionResult> WriteCtcmSsrAsync(DataContext context, GdsBooking book, string carrierCode, string phone,
@@ -163,7 +163,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                     {
                         switch (reference.RefType)
                         {
-                            case SsrDataRefType.Tattoo:
+                            case GdsReferenceTypeEnum.Tattoo:
                                 var r = await WriteSsrAsync(context, book, data.CarrierCode, data.SsrType, data.SsrText, reference.Tattoo, actionEnd, ct).ConfigureAwait(false);
                                 if (r.OK && r.WrittenText != null)
                                 {

@@ -131,6 +131,39 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             lock (_daemonPqCreations) _daemonPqCreations.Clear();
         }
 
+        /// <summary>
+        /// The queues last read from the booking system per office, with the time they were read
+        /// (process-wide).
+        /// </summary>
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<(GdsEnum Gds, string OfficeId), (DateTime ReadUtc, GdsQueueInfo[] Queues)> QueuesCache = new();
+
+        private static void RememberQueues(GdsEnum gds, string officeId, GdsQueueInfo[] queues)
+        {
+            if (string.IsNullOrWhiteSpace(officeId) || queues == null || queues.Length == 0) return;
+            QueuesCache[(gds, officeId.Trim().ToUpperInvariant())] = (DateTime.UtcNow, queues);
+        }
+
+        /// <summary>
+        /// The office's queues as last read from the booking system by this process, when read
+        /// after readAfterUtc; null otherwise (nothing read, or read too long ago).
+        /// </summary>
+        public static Task<GdsQueueInfo[]> GetAllQueuesFromCacheAsync(DataContext context, GdsEnum gds, string officeId, DateTime readAfterUtc, CancellationToken ct)
+        {
+            if (string.IsNullOrWhiteSpace(officeId)) return Task.FromResult<GdsQueueInfo[]>(null);
+            return Task.FromResult(QueuesCache.TryGetValue((gds, officeId.Trim().ToUpperInvariant()), out var cached) && cached.ReadUtc > readAfterUtc
+                ? cached.Queues
+                : null);
+        }
+
+        /// <summary>
+        /// Sends the office's information management records (IMR) file; each booking system
+        /// that supports it overrides this.
+        /// </summary>
+        protected virtual Task<bool> OnSendImrFileAsync(DataContext context, CancellationToken ct)
+        {
+            throw new NotSupportedException($"Sending of IMR files is not supported for {GDSType}");
+        }
+
         private static readonly Regex DocsNameNumberRegex = new(@"(?:-|/N|/P)(?<num>\d+(?:\.\d+)?)\s*$", RegexOptions.Compiled);
         private static readonly Regex DocsHeaderRegex = new(@"^\s*(?:SSR\s*)?(?:3\s*)?(?:DOCS\s*)?(?:[A-Z0-9]{2}(?=\s|HK|KK|NN|HN)\s*)?(?:(?:HK|KK|NN|HN)\d+\s*/)?", RegexOptions.Compiled);
 

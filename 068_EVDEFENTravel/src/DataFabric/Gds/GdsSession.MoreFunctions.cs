@@ -101,9 +101,11 @@ public partial class GdsSession
     /// The queues of the office, read from the GDS; a live read is always newer than
     /// updatedAfterUtc, so it always answers.
     /// </summary>
-    public Task<GdsQueueInfo[]> GetAllQueuesAsync(DataContext context, string pcc, CancellationToken ct, DateTime? updatedAfterUtc = default)
+    public async Task<GdsQueueInfo[]> GetAllQueuesAsync(DataContext context, string pcc, CancellationToken ct, DateTime? updatedAfterUtc = default)
     {
-        return OnGetAllQueuesAsync(context, pcc, ct);
+        var queues = await OnGetAllQueuesAsync(context, pcc, ct).ConfigureAwait(false);
+        RememberQueues(GDSType, pcc, queues);
+        return queues;
     }
 
     /// <summary>

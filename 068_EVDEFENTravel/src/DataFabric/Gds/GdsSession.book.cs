@@ -37,7 +37,7 @@ public abstract partial class GdsSession
     /// Commits freshly stored quotes for the booking. Returns null on success, otherwise a message
     /// saying why the commit stopped. Throws when the session is closed.
     /// </summary>
-    public virtual async Task<string?> FixBooking(DataContext context, GdsBooking book, GdsPricing[] pricings, int delayBeforeRereadSeconds, string[]? ticketNumbersToVoid, GdsEvaluation[]? alternativePrices, WorkItem instance, CancellationToken ct)
+    public virtual async Task<string?> FixBooking(DataContext context, GdsBooking book, GdsPricing[] pricings, int delayBeforeRereadSeconds, string[]? ticketNumbersToVoid, GdsEvaluation[]? alternativePrices, EVDEFEN.Processor.WF.SchemeInstance instance, CancellationToken ct)
     {
         if (SessionData == null)
             throw new BreakProcessingException(MethodBase.GetCurrentMethod()?.Name ?? "GdsSession", "Closed session");

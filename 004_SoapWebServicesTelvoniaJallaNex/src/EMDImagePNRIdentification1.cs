@@ -1,0 +1,15 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDImageRS")]
+    public partial class EMDImagePNRIdentification1 {
+        
+        public string RecordLocator;
+        
+        [System.Xml.Serialization.XmlElementAttribute("TicketNumber")]
+        public EMDImagePNRIdentificationTicketNumber1[] TicketNumber;
+    }
+}

@@ -1,0 +1,19 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDImageRS")]
+    public partial class EMDImagePNRIdentificationTicketNumber1 {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string UTCDate;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string UTCTime;
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+}

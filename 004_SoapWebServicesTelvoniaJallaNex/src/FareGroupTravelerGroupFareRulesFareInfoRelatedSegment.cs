@@ -1,0 +1,25 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FareSearchRS")]
+    public partial class FareGroupTravelerGroupFareRulesFareInfoRelatedSegment {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Origin;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Destination;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ClassOfService;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Cabin;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string BaggageAllowance;
+    }
+}

@@ -1,0 +1,18 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/FareSearchRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Price", Namespace="http://eltatra.com/flx/FareSearchRS", IsNullable=false)]
+    public partial class Price {
+        
+        public PriceBaseFare BaseFare;
+        
+        public PriceTaxes Taxes;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
+        public string Total;
+    }
+}

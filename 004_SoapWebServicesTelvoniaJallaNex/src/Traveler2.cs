@@ -1,0 +1,20 @@
+namespace SoapWebServices.Telvonia.JallaNex {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/EMDImageRS")]
+    [System.Xml.Serialization.XmlRootAttribute("Traveler", Namespace="http://eltatra.com/flx/EMDImageRS", IsNullable=false)]
+    public partial class Traveler2 {
+        
+        public ElementNumber1 ElementNumber;
+        
+        public TravelerName2 TravelerName;
+        
+        public Infant2 Infant;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Type;
+    }
+}

@@ -1,0 +1,9 @@
+namespace webservices.amadeus
+{
+    public partial class ReservationControlInformationDetailsTypeI7
+    {
+
+        /// <remarks/>
+        public string controlNumber;
+    }
+}

@@ -1,0 +1,21 @@
+namespace webservices.sabre
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
+    public class AirTicketRQOptionalQualifiersMiscQualifiers {
+        
+        [System.Xml.Serialization.XmlElementAttribute("AirExtras")]
+        public AirTicketRQOptionalQualifiersMiscQualifiersAirExtras[] AirExtras;
+        
+        public AirTicketRQOptionalQualifiersMiscQualifiersCommission Commission;
+        
+        public AirTicketRQOptionalQualifiersMiscQualifiersInvoice Invoice;
+        
+        public AirTicketRQOptionalQualifiersMiscQualifiersItinerary Itinerary;
+        
+        public AirTicketRQOptionalQualifiersMiscQualifiersTicket Ticket;
+    }
+}

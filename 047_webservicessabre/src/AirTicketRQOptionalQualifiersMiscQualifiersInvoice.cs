@@ -1,0 +1,16 @@
+namespace webservices.sabre
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://webservices.sabre.com/sabreXML/2011/10")]
+    public class AirTicketRQOptionalQualifiersMiscQualifiersInvoice {
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool Ind;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool IndSpecified;
+    }
+}
