@@ -40,5 +40,11 @@ namespace SoapWebServices.Telvonia.JallaNex {
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string Source;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public EMDImageStatus1 Status;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool StatusSpecified;
     }
 }

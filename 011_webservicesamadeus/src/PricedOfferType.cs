@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public string Offer;
+        public OfferType8 Offer;
     }
 }

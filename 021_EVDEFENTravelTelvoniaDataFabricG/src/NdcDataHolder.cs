@@ -225,6 +225,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             /// NdcDataListsFlight.FlightKey.
             /// </summary>
             public string FlightReferences { get; set; }
+            /// <summary>The flight segments of this origin-destination (set by the Amadeus air shopping reader).</summary>
+            public NdcDataListsFlightSegment[] FlightSegments { get; set; }
         }
     }
 

@@ -218,15 +218,14 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                 ?.FirstOrDefault(s => s.ServiceID == couponInfoType.ServiceReferences);
                                         }
 
-                                        // The custom definition reference wins over the plain one.
+                                        // The service's definition reference names the definition.
                                         // First throws if the referenced definition is absent from
                                         // the list.
                                         var serviceDefinition = rsTicketOrderItemService == null
                                             ? null
                                             : _iaServiceDefinitions.First(sd =>
-                                                sd.ServiceID ==
-                                                (rsTicketOrderItemService.Custom?.ServiceDefinitionRef
-                                                 ?? rsTicketOrderItemService.ServiceDefinitionRef));
+                                                sd.ServiceDefinitionID ==
+                                                rsTicketOrderItemService.ServiceDefinitionRef?.Value);
 
                                         // The service definition's encoding takes priority over
                                         // the coupon's own reason for issuance. The values of the
@@ -249,17 +248,17 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                 .FirstOrDefault(s =>
                                                     s.SsrTypeCode == ssrType &&
                                                     s.Status ==
-                                                    rsTicketOrderItemService.Status) ?? // try to find NN
+                                                    rsTicketOrderItemService.ServiceStatus) ?? // try to find NN
                                             _book.SpecialServiceRequests.FirstOrDefault(s =>
                                                 s.SsrTypeCode == ssrType); // if NN is not found, find just ssrType
 
                                         if (segRef is not null)
                                         {
                                             // Every coupon with a segment reference is attached to
-                                            // the first flight segment of object type "A" or "B",
-                                            // not to a segment matched by reference.
+                                            // the first flight segment, not to a segment matched by
+                                            // reference.
                                             var gdsFlightSegment = _gdsFlightSegments
-                                                .First(s => s.FlightSegObjType is "A" or "B");
+                                                .First(s => s.SegmentType == SegmentTypeEnum.Flight);
                                             gdsOptionalServiceCoupons.Add(new GdsOptionalServiceCoupon(
                                                 emdNo: rsTicketNumberTrimed,
                                                 emdCoupon: couponInfoType.CouponNumber,
@@ -282,7 +281,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                 emdNo: rsTicketNumberTrimed,
                                                 emdCoupon: couponInfoType.CouponNumber,
                                                 serviceIndex: (gdsOptionalServiceCoupons.Count + 1).ToString(),
-                                                segref: null,
+                                                segmentTattoo: null,
                                                 departure: couponInfoType.Item?.Departure.AirportCode
                                                     .Value,
                                                 destination: couponInfoType.Item?.Arrival.AirportCode
@@ -385,12 +384,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                     }
                                 }
 
-                                // Picks the first inbound pricing record; the EMD-method check
-                                // keeps EMD pricing records away from tickets.
-                                var gdsPQ = _book.GetPQs(_context).FirstOrDefault(p =>
-                                    p.PricingQueueAction == "PQ"
-                                    && p.PricingQueueRecordInfo is RecordInfoEnum.Inbound or RecordInfoEnum.AutoInbound
-                                    && isEmd == (p.PricingMethod is PricingMethodEnum.EmdAuto or PricingMethodEnum.EmdManual));
+                                // Picks the first stored pricing record for a ticket; the stored
+                                // records of an order are fare pricings, so an EMD takes none.
+                                var gdsPQ = isEmd ? null : _book.GetPQs(_context).FirstOrDefault();
 
                                 ticket.TicketNo = rsTicketNumberTrimed;
                                 ticket.Gds = _book.GdsType;

@@ -10,5 +10,9 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="AddlBaggageInfoType", Namespace="http://eltatra.com/flx/OrderViewRS")]
     [System.Xml.Serialization.XmlRootAttribute("AddlBaggageInfoType", Namespace="http://eltatra.com/flx/OrderViewRS", IsNullable=true)]
     public partial class AddlBaggageInfoType9 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("AllowableBag")]
+        public AddlBaggageInfoTypeAllowableBag9[] AllowableBag;
     }
 }

@@ -33,6 +33,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         private bool splitFormIndFieldSpecified;
         
+        private PaymentProcessTypeCouponSalesInfo10[] couponSalesInfoField;
+        
         public string Type {
             get {
                 return this.typeField;
@@ -146,6 +148,17 @@ namespace SoapWebServices.Telvonia.Ndc {
             }
         }
 
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CouponSalesInfo")]
+        public PaymentProcessTypeCouponSalesInfo10[] CouponSalesInfo {
+            get {
+                return this.couponSalesInfoField;
+            }
+            set {
+                this.couponSalesInfoField = value;
+            }
+        }
+        
         IPaymentProcessTypeMethod IPaymentProcessType.Method => Method;
     }
 }

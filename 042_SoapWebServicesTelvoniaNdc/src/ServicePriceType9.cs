@@ -12,6 +12,9 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         public CurrencyAmountOptType9 Total;
         
+        /// <remarks/>
+        public ServicePriceTypeDetails9 Details;
+        
         public TaxDetailType10 Taxes;
     }
 }

@@ -37,5 +37,23 @@ namespace webservices.sabre
             // A body that does not map to AirTicketRS fails when it is read here.
             return responseEnvelope.Body<AirTicketRS>();
         }
+
+        /// <remarks>Same call with the wsse security header (Security4) that carries the session token.</remarks>
+        public AirTicketRS AirTicketRQ(global::SimpleSOAPClient.SoapClient client, AirTicketRQ request, MessageHeader messageHeader, Security4 security4, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state = null)
+        {
+            var headers = new global::SimpleSOAPClient.Models.SoapHeader[] { messageHeader, security4 };
+            var requestEnvelope = global::SimpleSOAPClient.Models.SoapEnvelope.Prepare().Body(request).WithHeaders(headers);
+            var responseEnvelope = global::SimpleSOAPClient.Helpers.ClientHelpers.Send(client, Url, AirTicketRQSoapActionName, requestEnvelope, logItem, state);
+            return responseEnvelope.Body<AirTicketRS>();
+        }
+
+        /// <remarks>Same call with the wsse security header (Security4) that carries the session token.</remarks>
+        public async global::System.Threading.Tasks.Task<AirTicketRS> AirTicketRQAsync(global::SimpleSOAPClient.SoapClient client, AirTicketRQ request, MessageHeader messageHeader, Security4 security4, global::SimpleSOAPClient.Logging.SoapCallLogItem logItem, object state = null, global::System.Threading.CancellationToken ct = default)
+        {
+            var headers = new global::SimpleSOAPClient.Models.SoapHeader[] { messageHeader, security4 };
+            var requestEnvelope = global::SimpleSOAPClient.Models.SoapEnvelope.Prepare().Body(request).WithHeaders(headers);
+            var responseEnvelope = await client.SendAsync(Url, AirTicketRQSoapActionName, requestEnvelope, logItem, state, ct).ConfigureAwait(false);
+            return responseEnvelope.Body<AirTicketRS>();
+        }
     }
 }

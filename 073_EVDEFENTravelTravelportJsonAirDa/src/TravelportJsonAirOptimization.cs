@@ -265,6 +265,11 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
                     }
                 }
             }
+            catch (PostponeNeededException)
+            {
+                // The caller retries the office later; it must not become an error verdict.
+                throw;
+            }
             catch (ApplicationException ae)
             {
                 return Done(FindBetterValueReturn.Error(ae.Message));

@@ -78,7 +78,11 @@ namespace EVDEFEN.Travel.DataFabric
 
                             if (savedTicket != null)
                             {
-                                await savedTicket.UpdateSyncedTicketAsync(context, gdsTicket, DateTime.MinValue, ct)
+                                // The quote goes onto the synced ticket (fare basis), then the
+                                // saved summary takes the ticket's data.
+                                if (gdsTicket.ApplyCreationPq(savedTicket.CreationPq))
+                                    await gdsTicket.SaveAsync(context, true, ct).ConfigureAwait(false);
+                                await savedTicket.UpdateFromTicketAsync(context, gdsTicket, ct)
                                     .ConfigureAwait(false);
                             }
                         }

@@ -80,7 +80,7 @@ namespace EVDEFEN.Travel.DataFabric
 				//reserve session in shared mode
 				var gdsSession = context.GetObjects<GdsSession>().FirstOrDefault(s => s.IsOpened(gdsTicket.PCC));
 				DataContext workContext = null;
-				RemoteProcessLock previousOpenPccProcessLock = null;
+				string previousOpenPccProcessLock = null;
 				string previousOpenPccName = null;
 				// A session on the ticket's own PCC that holds a PNR lock is not switched away.
 				// Another PCC gets its own child context, which is disposed in the finally block

@@ -290,7 +290,7 @@ namespace EVDEFEN.Travel.DataFabric
 				var bo = GetBackofficeId(context);
 				if (bo != null && bo.Connector != null)
 				{
-					var s = bo.Connector.GetBookingShop(context, bo.Id);
+					var s = bo.AppConnector?.GetShopReference(context, bo.Id) is { } shopRef ? Shop.GetByExtRef(context, shopRef, false) : null;
 					if (s != null)
 					{
 						_shopId = s.ShopId;
@@ -302,7 +302,7 @@ namespace EVDEFEN.Travel.DataFabric
 				// not looked up yet. Only a found shop is saved.
 				_shopId = Guid.Empty;
 			}
-			return _shopId == Guid.Empty ? null : Shop.Get(context, _shopId.Value);
+			return _shopId == Guid.Empty ? null : Shop.Get(context, _shopId.Value, false);
 		}
 		
 		public Shop Shop
@@ -362,6 +362,7 @@ namespace EVDEFEN.Travel.DataFabric
 				).OrderBy(x => x.OldDepartureTime).ToArray();
 		}
 
+#if false // repeat of SetItineraryHistoryAsync in BrivoLio.GdsBooking.cs (the kept form: schedule changes from GetScheduleChanges, supplier refs, booking origin), written against ItineraryHistory.ChangeLog/GetScheduleChangesAsync and GdsScheduleChangeEx.Time/GetCompareKey, which exist nowhere
 		public async Task SetItineraryHistoryAsync(DataContext context, Gds.ItineraryHistory itineraryHistory, CancellationToken ct)
 		{
 			ItineraryHistory = itineraryHistory;
@@ -396,6 +397,7 @@ namespace EVDEFEN.Travel.DataFabric
 				}
 			}
 		}
+#endif
 
 		/// <summary>
 		/// For Sabre a reference is kept as the part after '*', for Apollo as the part before '@'.

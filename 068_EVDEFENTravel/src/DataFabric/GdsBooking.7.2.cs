@@ -214,7 +214,7 @@ namespace EVDEFEN.Travel.DataFabric
                 existValue.FareQualifier = tinyTicket.CreationPq?.FareQualifier ?? tkt?.CreationPq?.FareQualifier ?? default;
                 existValue.FareQualifierCode = tinyTicket.CreationPq?.FareQualifierCode ?? tkt?.CreationPq?.FareQualifierCode;
 
-                _logger.Debug("UpdateTicketValues existValue:{ExistValue}", existValue.Display());
+                _logger.Debug("UpdateTicketValues existValue:{ExistValue}", existValue.Display(GdsPQ.DisplayFlags.All));
 
                 return existValue;
             }
@@ -314,8 +314,8 @@ namespace EVDEFEN.Travel.DataFabric
 			GdsTicketedValue value = new GdsTicketedValue(
 				Id,
 				new [] { tinyTicket.TicketNo },
-				isSold: true,
-				isRefund: false,
+				true,
+				false,
 				GdsType,
 				tkt?.PCC ?? tinyTicket.PCC,
 				tkt?.PaxType ?? tinyTicket.GetPassenger(context, this)?.OriginalPaxType ?? "ADT",
@@ -380,7 +380,7 @@ namespace EVDEFEN.Travel.DataFabric
 			
 			existValues.Add(value);
 
-			_logger.Debug("UpdateTicketValues newValue:{NewValue}", value.Display());
+			_logger.Debug("UpdateTicketValues newValue:{NewValue}", value.Display(GdsPQ.DisplayFlags.All));
 
 			return value;
 		}

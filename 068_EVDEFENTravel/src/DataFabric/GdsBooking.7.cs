@@ -215,7 +215,7 @@ namespace EVDEFEN.Travel.DataFabric
                 }
                 foreach (var tinyTicket in tinyTickets.Where(t => t.IsActual))
                 {
-                    await UpdateOrCreateNewTicketedValueAsync(context, gdsTickets, tinyTicket, existValues, ct).ConfigureAwait(false);
+                    await UpdateTicketedValueAsync(context, tinyTicket, gdsTickets, existValues, ct).ConfigureAwait(false);
                 }
             }
             catch (Exception ex)
@@ -230,6 +230,7 @@ namespace EVDEFEN.Travel.DataFabric
             return existValues.ToArray();
         }
 
+#if false // repeat of UpdateTicketedValueAsync in GdsBooking.Async.cs (the kept form, which the caller above now uses), written against TicketedFareData, GdsTicket.TicketedFareData, GdsTicketedValue.FlightData/CheckCompatibilityWithTicketedFareData/NotActual/RegressionData, which exist nowhere
         /// <summary>
         /// The shown caller ignores the result. The only effect is on existValues: a new value is
         /// appended when no match is found, or the matching value's PaxIndexes is narrowed.
@@ -321,6 +322,7 @@ namespace EVDEFEN.Travel.DataFabric
             }
             return null;
         }
+#endif
 
         /// <summary>
         /// BookDateKey is taken from BookDate only while it is unset. Sabre bookings bump

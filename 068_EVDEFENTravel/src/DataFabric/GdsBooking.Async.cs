@@ -93,7 +93,7 @@ namespace EVDEFEN.Travel.DataFabric {
 					if (FlightSegmentDescriptorHelper.GetStrongStringHash(existValue.FlightSegmentValuedDescriptors) != FlightSegmentDescriptorHelper.GetStrongStringHash(tkt1.GetFlightSegmentValuedDescriptors(context, flightSegments))) {
 						var flightSegmentValuedDescriptors = tkt1.GetFlightSegmentValuedDescriptors(context, flightSegments);
 						foreach (var descriptor in flightSegmentValuedDescriptors) {
-							var coupon = tkt1.Coupons?.FirstOrDefault(x => x.MatchSegment(descriptor));
+							var coupon = tkt1.Coupons?.FirstOrDefault(x => descriptor.Equals(x));
 							if (coupon is null) continue;
 							if (!string.IsNullOrWhiteSpace(coupon.BrandCode) && (descriptor.BrandCode != coupon.BrandCode || coupon.BrandCodeMatched == true)) {
 								descriptor.BrandCode = coupon.BrandCode;
@@ -109,7 +109,7 @@ namespace EVDEFEN.Travel.DataFabric {
 						var newFsvs = tkt1.GetFlightSegmentValuedDescriptors(context, flightSegments);
 						if (newFsvs?.Length > 0) foreach (var descriptor in existValue.FlightSegmentValuedDescriptors) {
 								if (descriptor.FareBasis is not null) continue;
-								var newValue = newFsvs.FirstOrDefault(v => v.MatchIdentity(descriptor));
+								var newValue = newFsvs.FirstOrDefault(v => v.Equals(descriptor));
 								descriptor.FareBasis = newValue?.FareBasis;
 							}
 					}
@@ -133,22 +133,22 @@ namespace EVDEFEN.Travel.DataFabric {
 			// With no full ticket, or no descriptors from it, the segment descriptors come from
 			// this ticket's own segment data, or are empty.
 			if (flightSegmentValuedDescriptors1 is null || flightSegmentValuedDescriptors1.Length == 0)
-				flightSegmentValuedDescriptors1 = tinyTicket.FlightSegmentDescriptors?.Select(fsd => new FlightSegmentValuedDescriptor(fsd)).ToArray() ?? [];
+				flightSegmentValuedDescriptors1 = tinyTicket.FlightSegmentDescriptors?.Select(fsd => flightSegments.FirstOrDefault(fsd.Equals) is { } f ? new FlightSegmentValuedDescriptor(f) : new FlightSegmentValuedDescriptor(fsd, 0, null, null, null, CabinClassEnum.Unspecified, null, null, null, null, null, null)).ToArray() ?? [];
 			CardBase paymentCard = null;
 			var vcc = tkt1?.FOP;
-			// A virtual card issued for this PNR with the exact number wins. After that comes a
-			// corporate card with the exact number, then the first corporate card whose pattern
+			// A virtual card issued for this PNR with the same (masked) number wins. After that comes the
+			// booking's own corporate card with that number, then the first corporate card whose number
 			// matches. When a card is found, the raw form of payment is cleared.
 			if (!string.IsNullOrWhiteSpace(tkt1?.CreditCardNumber)) {
 				var vcards = VirtualCard.FindCardsByBooking(context, tkt1.PNR, null);
-				var vcard = vcards.FirstOrDefault(x => x.CardNo == tkt1.CreditCardNumber);
+				var vcard = vcards.FirstOrDefault(x => x.IsSame(tkt1.CreditCardNumber, null, null));
 				if (vcard is not null) {
 					paymentCard = vcard;
 					vcc = null;
 				} else {
 					var corporateCards = CorporateCard.GetAllCards(context);
-					var corporateCard = corporateCards.FirstOrDefault(x => x.CardNo == tkt1.CreditCardNumber)
-						?? corporateCards.FirstOrDefault(x => Regex.IsMatch(tkt1.CreditCardNumber, x.FilterPattern));
+					var corporateCard = corporateCards.FirstOrDefault(x => x.Id == CreditCardId && x.IsSame(tkt1.CreditCardNumber, null, null))
+						?? corporateCards.FirstOrDefault(x => x.IsSame(tkt1.CreditCardNumber, null, null));
 					if (corporateCard is not null) {
 						paymentCard = corporateCard;
 						vcc = null;
@@ -170,7 +170,7 @@ namespace EVDEFEN.Travel.DataFabric {
 				alternativeTotal = CurrencyRate.Convert(context, total, ticketConverting, homeOfficeCountry?.ISOCode, convertDate, GdsType.ToString());
 			}
 			foreach (var descriptor in flightSegmentValuedDescriptors1) {
-				var coupon = tkt1?.Coupons?.FirstOrDefault(x => x.MatchSegment(descriptor));
+				var coupon = tkt1?.Coupons?.FirstOrDefault(x => descriptor.Equals(x));
 				if (coupon is null) continue;
 				if (!string.IsNullOrWhiteSpace(coupon.BrandCode) && (descriptor.BrandCode != coupon.BrandCode || coupon.BrandCodeMatched == true)) {
 					descriptor.BrandCode = coupon.BrandCode;

@@ -129,6 +129,13 @@ namespace EVDEFEN.Travel.DataFabric
         [DataMember]
         public MoneyValue BaseFare { get; set; }
 
+        /// <summary>
+        /// The component's fare amount as the fare calculation gives it (in NUC, without currency);
+        /// readers turn it into BaseFare when no BaseFare is known.
+        /// </summary>
+        [DataMember]
+        public string Amount { get; set; }
+
         /// <summary>The id of the GdsFareRule read for this component, once read.</summary>
         [DataMember]
         public string FareRuleId { get; set; }

@@ -6,6 +6,7 @@ using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
 using BelbeRix;
+using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.DataFabric
 {
@@ -28,15 +29,10 @@ namespace EVDEFEN.Travel.DataFabric
             // a counterpart, though two current entries could share the same stored one.
             if (lastEvaluationSolution is not null && lastEvaluationSolution.PricingParameters.Length == currentSolution.PricingParameters.Length) {
                 foreach (var currentSolutionPricing in currentSolution.PricingParameters) {
-                    // Entries priced per filing group are matched by itinerary and filer; the
-                    // others by segment key and ticketing-fee flag.
+                    // Entries are matched by the segments they price.
                     var candidatePricingParameters = lastEvaluationSolution?.PricingParameters
                         .FirstOrDefault(x =>
-                            !currentSolutionPricing.SegmentPerFilingGroup
-                                ? x.SegmentUniqueKey == currentSolutionPricing.SegmentUniqueKey
-                                    && x.IsAddTicketingFeeFromPricing == currentSolutionPricing.IsAddTicketingFeeFromPricing
-                                : x.ItineraryIndex == currentSolutionPricing.ItineraryIndex
-                                    && x.Filer.Key == currentSolutionPricing.Filer.Key
+                            x.FlightSegmentDescriptors.GetStringHash() == currentSolutionPricing.FlightSegmentDescriptors.GetStringHash()
                         );
 
                     if (candidatePricingParameters is null) {
@@ -44,11 +40,11 @@ namespace EVDEFEN.Travel.DataFabric
                         break;
                     }
 
-                    // A stored entry that still carries the catch-all passenger type cannot stand
-                    // in for a forced one.
+                    // A stored entry that still carries the catch-all (blank) passenger type cannot
+                    // stand in for a forced one.
                     if (candidatePricingParameters.ForcePaxType) {
                         // Si ya forzaba los pasajeros no lo podemos usar
-                        if (candidatePricingParameters.Paxes.Any(x => x.PaxType == PricingParameterHelper.AnyPaxType)) {
+                        if (candidatePricingParameters.Paxes.Any(x => string.IsNullOrWhiteSpace(x.PaxType))) {
                             lastEvaluationSolution = null;
                             break;
                         }

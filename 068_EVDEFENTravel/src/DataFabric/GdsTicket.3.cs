@@ -37,16 +37,16 @@ namespace EVDEFEN.Travel.DataFabric
 
 			var contextBooks = context.GetObjects<GdsBooking>(true);
 
-			// An id with '%' after its first character is not looked up by id; only split facts
-			// are searched. Ordering by BookDateUtc descending makes the newest matching booking
+			// An id with '%' after its first character is not looked up by id; only the PNR is
+			// matched. Ordering by BookDateUtc descending makes the newest matching booking
 			// win.
 			var book = !(string.IsNullOrEmpty(GdsBookingId) || GdsBookingId.IndexOf('%') > 0)
 				? contextBooks.OrderByDescending(x => x.BookDateUtc)
 					              .FirstOrDefault(x => x.Id == GdsBookingId) ??
 				              contextBooks.OrderByDescending(x => x.BookDateUtc)
-					              .FirstOrDefault(x => x.IsInSplitFacts(context, TicketNo, true))
+					              .FirstOrDefault(x => x.PNR == PNR)
 				: contextBooks.OrderByDescending(x => x.BookDateUtc)
-					.FirstOrDefault(x => x.IsInSplitFacts(context, TicketNo, true));
+					.FirstOrDefault(x => x.PNR == PNR);
 
 			if (book is null)
 			{
@@ -134,14 +134,13 @@ namespace EVDEFEN.Travel.DataFabric
 
 		private async Task<GdsBooking> RecalculateSplitBookingId(GdsBooking book, DataContext context, CancellationToken ct, GdsEnum gds, GdsTicketTiny[] origTinyTickets)
 		{
-			// If the ticket is still listed in this booking's split facts, the booking is kept as
-			// its home.
-			if (!book.SplitFacts.Any(x=>x.TicketNo==TicketNo))
+			// If the ticket is still listed live among this booking's tickets, the booking is kept
+			// as its home.
+			if (!origTinyTickets.Any(x => x.TicketNo == TicketNo && x.PaxIndex != "split" && !x.IsDeletedFromPnr))
 			{
 				GdsTicketTiny tiny = null;
 				// This ticket usually moved in another booking after being split and booking was being recalculated. Trying to search for tiny
-				var tinyTickets = (await GdsTicketTiny.GetTinyTicketsAsync(context, TicketNo, ct,
-					recalculateSplitFacts: true, splitFactsWereRecalculated: out var splitFactsWereRecalculated, onlyWorking: true).ConfigureAwait(false)); 
+				var tinyTickets = (await GdsTicketTiny.GetTinyTicketsAsync(context, TicketNo, ct).ConfigureAwait(false)).Where(x => x.GdsBookingId != book.Id).ToList();
 
 				// Prefers a live tiny ticket with a flight. Failing that, it takes one whose fare
 				// calculation exists and has no "XT"; a null FareCalculation never qualifies.
@@ -149,17 +148,16 @@ namespace EVDEFEN.Travel.DataFabric
 					tinyTickets.FirstOrDefault(x => !x.IsDeletedFromPnr && x.FareCalculation?.Contains("XT") is false);
 
 				Logger.Debug("We've found tiny ticket with ID {TinyId}", tiny?.Id);
-				// A tiny ticket with a HitCount above 3 is treated as not found. GdsBookingId then
-				// stays empty and the caller returns null.
-				if (tiny is null || tiny is { HitCount: { } hitCount } && hitCount > 3)
+				// Without a tiny ticket GdsBookingId stays empty and the caller returns null.
+				if (tiny is null)
 				{
 					Logger.Warning("Ticket {TicketNo} not found in any booking & tickets", TicketNo);
 				}
 				else
 				{
-					var newSplitAn = tiny.SplitAn;
+					var newSplitAn = tiny.GdsBookingId;
 					Logger.Debug("Ticket {TicketNo} must be found in booking with SplitAN {NewSplitAn}", TicketNo, newSplitAn);
-					var newBook = await GdsBooking.GetBookingAsync(context, gds, newSplitAn, ct: ct)
+					var newBook = await ObjectFabric.GetObjectAsync<GdsBooking>(newSplitAn, context, ct: ct)
 						.ConfigureAwait(false);
 					Logger.Debug("Ticket {TicketNo} looking in {NewSplitAn}, success {Success}", TicketNo, newSplitAn,
 						newBook is not null);

@@ -227,6 +227,30 @@ namespace EVDEFEN.Travel.DataFabric
             return string.Join(" ", FlightSegmentValuedDescriptors.Select(x => x.GetFareBaseBasis()).Where(x => x != null).Distinct().OrderBy(x => x));
         }
 
+        /// <summary>
+        /// The brand of the ticketed fare: the one brand that every segment carries as matched;
+        /// null when a segment has none or the segments differ.
+        /// </summary>
+        [JsonIgnore]
+        public string BrandCode
+        {
+            get
+            {
+                var brands = FlightSegmentValuedDescriptors?.Select(x => x.BrandCodeMatched ? x.BrandCode : null).Distinct().ToArray();
+                return brands?.Length == 1 ? brands[0] : null;
+            }
+        }
+
+        /// <summary>
+        /// Works the commission amount out again from the commission text (a percent of the fare or
+        /// an amount) after the text changed; a blank or unreadable text keeps the amount there is.
+        /// </summary>
+        public void UpdateCommissionValue()
+        {
+            if (!string.IsNullOrWhiteSpace(Commission))
+                CommissionValue = GetCommissionAmountFromCommission(null, Commission, BaseFare, EquivFare) ?? CommissionValue;
+        }
+
         public bool HasOneOfTickets(IEnumerable<string> ticketNumbers)
         {
             // A null list on either side yields false rather than throwing.

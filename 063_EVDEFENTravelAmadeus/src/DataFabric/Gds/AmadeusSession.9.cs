@@ -163,19 +163,20 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 var fareComponents = AmadeusDateHelper.GetFareComponents(context, book, groupLevelGroup);
 
                 // instancia evaluation
+                // The passenger count follows from paxIndexes (GdsPQ.PaxCount).
                 evaluations.Add(new GdsEvaluation(
-                    itemNumber: 0,
-                    paxCount: groupLevelGroup.numberOfPax.Select(x => x.quantity).Where(x => x != null).First(),
-                    type: GdsEnum.PointOfTime,
+                    gdsPricingId: 0,
+                    tattoo: null,
+                    gds: GdsEnum.PointOfTime,
                     pcc: pricing.PCC,
-                    null,
-                    carrierStr: groupLevelGroup.fareInfoGroup?.pricingIndicators.companyDetails.marketingCompany ?? groupLevelGroup.fareInfoGroup?.pricingIndicators.companyDetails.otherCompany,
-                    forced: pricing.EnforcedCarrier != null,
-                    time: default,
-                    createTimeUtc: nowUtc,
+                    signature: null,
+                    carrierCode: groupLevelGroup.fareInfoGroup?.pricingIndicators.companyDetails.marketingCompany ?? groupLevelGroup.fareInfoGroup?.pricingIndicators.companyDetails.otherCompany,
+                    bIsInflictedCarrier: pricing.EnforcedCarrier != null,
+                    created: default,
+                    createdUtc: nowUtc,
                     paxType: paxTypes.FirstOrDefault() ?? pax.FirstOrDefault()?.OriginalPaxType ?? "ADT",
                     paxIndexes: pax.Select(x => x.PaxIndex).ToArray(),
-                    segments: groupLevelGroup.fareInfoGroup?.segmentLevelGroup?.Select(sg =>
+                    flightSegmentValuedDescriptors: groupLevelGroup.fareInfoGroup?.segmentLevelGroup?.Select(sg =>
                     {
                         // FLIGHT SEGMENT
                         FlightSegmentDescriptor fsd = ((IGdsPricingParameters)pricing).FlightSegmentDescriptors
@@ -270,11 +271,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     null,
                     null,
                     null,
-                    fareComponents,
-                    iataNumber,
-                    null,
-                    null,
-                    pricing
+                    fareComponents: fareComponents,
+                    pricing: pricing
                 ));
             }
 

@@ -768,8 +768,8 @@ public partial class AmadeusSession
             if (commitedPrice.Currency != repricingDifference?.Currency)
                 foreach (var pq in myPqList)
                 {
-                    var updatedEval = storedResults?.FirstOrDefault(p => string.IsNullOrWhiteSpace(pq.FareBasis) ||
-                                                                         pq.FareBasis[0] == p.FareBasis[0]);
+                    var updatedEval = storedResults?.FirstOrDefault(p => string.IsNullOrWhiteSpace(pq.FareBasises) ||
+                                                                         pq.FareBasises[0] == p.FareBasises?[0]);
                     pq.AlternativeTotal = updatedEval?.Total;
                     await pq.SaveAsync(context, pq.EditMode, ct).ConfigureAwait(false);
                     Log.ForContext<AmadeusSession>().Debug("Update TST with alternative total:\n{Tst}", pq.Display((EVDEFEN.Travel.DataFabric.GdsPQ.DisplayFlags)268447139));

@@ -43,13 +43,13 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 				return result;
 			}
 
-			Offer ndOffer = new Offer()
+			NdcOfferPriceUpsellResult.Offer ndOffer = new NdcOfferPriceUpsellResult.Offer()
 			{
 				OfferID = amaOffer.OfferID,
 				Owner = amaOffer.OwnerCode,
 				TotalPrice = ConvertMoney(amaOffer.TotalPrice?.TotalAmount)!,
 				OriginDestinations = response.DataLists?.OriginDestList?.Select(od =>
-					new OriginDestination()
+					new NdcOfferPriceUpsellResult.OriginDestination()
 					{
 						ComposedHeader = od.OriginCode + "-" + od.DestCode,
 					}
@@ -84,7 +84,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 			return new MoneyValue(totalAmount.Value, totalAmount.CurCode);
 		}
 
-		public async Task<NdcAirShoppingResult> FareMasterPricerTravelBoardSearch(DataContext context,
+		public async Task<EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcAirShoppingResult> FareMasterPricerTravelBoardSearch(DataContext context,
 		FlightDescriptor[] flights,
 		GdsPassenger[] gdsPaxes,
 		bool isUpsell,
@@ -117,7 +117,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 					if (reply is null)
 						throw new ApplicationExceptionMultiline("NdcAirShoppingAsync returned with null result, Error: " + Environment.NewLine + LastAnalyzedError?.ErrorMsg);
 
-					NdcAirShoppingResult result = await ProcessAirShoppingRS1(reply, ct);
+					var result = await ProcessAirShoppingRS1(reply, ct);
 
 					return result;
 		}

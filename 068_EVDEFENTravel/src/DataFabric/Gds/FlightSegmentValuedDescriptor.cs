@@ -142,7 +142,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
 		public string StatusCode { get; set; }
 
-		public BaggageAllowance ProblemBaggage { get; set; }
+		public EVDEFEN.Travel.DataFabric.BaggageAllowance ProblemBaggage { get; set; }
 
 		public SegmentBaggageCondition GetBaggageCondition(GdsPQ price) =>
 			new SegmentBaggageCondition(price.PaxType, price.PaxIndexes, DepartureCode, ArrivalCode, Baggage);

@@ -255,6 +255,7 @@ partial class GdsSession
         if ((checkBookingClass || keepFarebasises || keepBrands || keepCabins) && listWithoutInfinitePrice.Length > 0 && listWithoutInfinitePrice.All(pq => pq.Total != null && !pq.Total.IsInfinity))
         {
             var segs = book.GetRealFlightSegments(context, false);
+            var bookedDescriptors = keepFarebasises ? book.GetLastPQs(context, false).SelectMany(p => p.FlightSegmentValuedDescriptors).ToArray() : [];
             string lostInfo = string.Empty;
             // The class check is evaluated again on the full list. Infinite-total quotes are let
             // back in here, because this runs on list and not on the already filtered array.
@@ -264,25 +265,25 @@ partial class GdsSession
                 // segment list lets every quote pass.
                 if (!segs.All(seg =>
                     {
-                        GdsFlightSegment[] foundSegments = [];
-                        // A flown segment is matched by reference to a booked segment or by
-                        // IsSame. An unflown one is matched by flight number plus booking class.
-                        if (seg.IsFlown)
+                        FlightSegmentValuedDescriptor[] foundSegments = [];
+                        // A flown segment is matched by carrier, flight, route and date. An
+                        // unflown one is matched by flight number plus booking class.
+                        if (seg.GetInPast(context) == true)
                         {
-                            foundSegments = pq.FlightSegmentValuedDescriptors.OfType<GdsFlightSegment>().Where(s => segs.Any(s2 => s2 == s) || s.IsSame(seg)).ToArray();
+                            foundSegments = pq.FlightSegmentValuedDescriptors.Where(s => s.Equals(seg)).ToArray();
                         }
                         else
                         {
                             // Класс бронирования и номер рейса однозначно задают сегмент
-                            foundSegments = pq.FlightSegmentValuedDescriptors.OfType<GdsFlightSegment>().Where(s => s.FlightNumber == seg.FlightNumber && s.ReservationClassCode == seg.ReservationClassCode).ToArray();
+                            foundSegments = pq.FlightSegmentValuedDescriptors.Where(s => s.FlightNumber == seg.FlightNumber && s.ReservationClassCode == seg.ReservationClassCode).ToArray();
                         }
 
                         bool pqHasClassForOneSeg = foundSegments.Any();
 
                         // When fare bases are kept, the matched segment must also have the same
-                        // fare component as the booked one.
+                        // fare basis as the booked quotes give for that segment.
                         if (keepFarebasises && pqHasClassForOneSeg)
-                            pqHasClassForOneSeg &= foundSegments.Any(s => s.FareComponent == seg.FareComponent);
+                            pqHasClassForOneSeg &= foundSegments.Any(s => bookedDescriptors.Any(b => b.Equals(seg) && b.FareBasis == s.FareBasis));
 
                         // Брэнды нет смысла проверять, так как, если уж совпал класс бронирования, то брэнд исходит именно из него
 
@@ -304,7 +305,7 @@ partial class GdsSession
                 if (!keepCabins)
                     return true;
                 
-                FlightSegmentValuedDescriptor[] cabinAviaSegs = pq.GetCabinAviaSegments();
+                FlightSegmentValuedDescriptor[] cabinAviaSegs = pq.FlightSegmentValuedDescriptors;
 
                 if (cabinAviaSegs.Length == 0)
                 {
@@ -312,11 +313,11 @@ partial class GdsSession
                     return false;
                 }
 
-                CabinEnum[] cabins;
+                CabinClassEnum[] cabins;
 
                 try
                 {
-                    cabins = GdsSession.GetCabins(book.GdsType, cabinAviaSegs, logger);
+                    cabins = cabinAviaSegs.Select(d => d.Cabin).ToArray();
                 }
                 catch (Exception e)
                 {
@@ -324,26 +325,28 @@ partial class GdsSession
                     return false;
                 }
 
-                // Each booked segment is repeated once per seat, and its booking class is prefixed
-                // with the cabin, one entry per seat. The result must equal the quote's class
-                // codes in order. For example, two seats in Y on a segment give "cabinY","cabinY".
+                // Each booked segment's booking class is prefixed with the quote's cabin at the
+                // same position. The result must equal the quote's cabin and class codes in
+                // order. For example, Y booked against an Economy quote segment gives "EconomyY".
                 var checkFlightSegmentsWithReservationClassesForDublicate = cabins.Zip(
-                    segs.OfType<GdsFlightSegment>().SelectMany(g => Enumerable.Repeat(g, (int)g.SeatCount)).
+                    segs.OfType<GdsFlightSegment>().
                     Select(s => s.ReservationClassCode).OfType<string>(), (c, rbd) => $"{c}{rbd}");
 
                 // On a mismatch, the cabins are worked out again without the segment booking
                 // class, and the booking code is compared in place of the reservation class.
-                if(!checkFlightSegmentsWithReservationClassesForDublicate.SequenceEqual(cabinAviaSegs.OfType<BasicFlightSegment>().Select(s => s.ReservationClassCode)))
+                // A booked segment here has one class code (no separate booking code), so the
+                // second pass compares the reservation class again.
+                if(!checkFlightSegmentsWithReservationClassesForDublicate.SequenceEqual(cabinAviaSegs.Select(s => $"{s.Cabin}{s.ReservationClassCode}")))
                 {
                     logger.Verbose("PQ: {PriceQuote} not corresponding to booked segments, trying to do everything again, ignoring booking numbers", pq.Remark);
-                    cabins = GdsSession.GetCabins(book.GdsType, cabinAviaSegs, logger, useSegReservationClassCode: false);
+                    cabins = cabinAviaSegs.Select(d => d.Cabin).ToArray();
                         
                     checkFlightSegmentsWithReservationClassesForDublicate = cabins.Zip(
-                            segs.OfType<GdsFlightSegment>().SelectMany(g => Enumerable.Repeat(g, (int)g.SeatCount)).
-                                Select(s => s.BookingCode).OfType<string>(), (c, rbd) => $"{c}{rbd}");
+                            segs.OfType<GdsFlightSegment>().
+                                Select(s => s.ReservationClassCode).OfType<string>(), (c, rbd) => $"{c}{rbd}");
                 }
 
-                bool result = checkFlightSegmentsWithReservationClassesForDublicate.SequenceEqual(cabinAviaSegs.OfType<BasicFlightSegment>().Select(s => s.ReservationClassCode));
+                bool result = checkFlightSegmentsWithReservationClassesForDublicate.SequenceEqual(cabinAviaSegs.Select(s => $"{s.Cabin}{s.ReservationClassCode}"));
 
                 if(result)
                     logger.Verbose("Pre-filtered by booking classes and cabins");
@@ -383,8 +386,8 @@ partial class GdsSession
         {
             foundPassengers = foundPassengers.Where(pax =>
             {
-                var result = paxIndexes.Contains(pax.PaxRefId) || paxIndexes.Contains(pax.PaxIndex);
-                logger.Verbose("Does {PaxIndex}(RefId {RefId}) present among {PaxIndexes}: {Result}", pax.PaxIndex, pax.PaxRefId, paxIndexes, result);
+                var result = paxIndexes.Contains(pax.PaxIndex);
+                logger.Verbose("Does {PaxIndex} present among {PaxIndexes}: {Result}", pax.PaxIndex, paxIndexes, result);
                 return result;
             }).ToArray();
         }
@@ -417,17 +420,12 @@ partial class GdsSession
                 T[] filtedPrices = curPQs
                     .Where(pq =>
                     {
-                        var flights = pq.FlightSegmentValuedDescriptors.Where(d => d.Type == FlightSegmentDescriptorType.FlightSegment).ToArray();
-                        var res = PassengerBaggageHelper.CompareBaggageIndexes(pq.PassengerBaggages, currentPassengerBaggage, out string errorDetail, pq.GdsType, flights, paxCount, checkBaggage.Value);
+                        var flights = pq.FlightSegmentValuedDescriptors.ToArray();
+                        var res = CompareBaggageIndexes(pq, currentPassengerBaggage, out string errorDetail, flights, checkBaggage.Value);
 
-                        logger.Verbose("Validate PQ(filter): {PQ} with Current Baggage: {ResultCurrentBag} compared as {Result}", pq.Display(GdsPQ.DisplayFlags.Pax | GdsPQ.DisplayFlags.Segments | GdsPQ.DisplayFlags.Baggage), string.Join('/', currentPassengerBaggage.Select(cb => cb.Display())), res);
+                        logger.Verbose("Validate PQ(filter): {PQ} with Current Baggage: {ResultCurrentBag} compared as {Result}", pq.Display(GdsPQ.DisplayFlags.Pax | GdsPQ.DisplayFlags.Segments | GdsPQ.DisplayFlags.Baggage), string.Join('/', currentPassengerBaggage.Select(cb => cb.RequiredBaggageToString())), res);
 
                         errorDetailStringBuilder.Append(errorDetail);
-
-                        // The result is stored on the quote itself, so callers can see which
-                        // quotes failed the baggage filter.
-                        pq.IsPassedBaggageFilter = res;
-
                         return res;
                     })
                     .ToArray();

@@ -24,7 +24,7 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
     /// rolling back never replace the error the caller is reporting.
     /// </summary>
     private async Task RollbackPccAsync(DataContext context, Func<Task> prepareAsync, string? restorePnr,
-        bool readBookParts, bool mandatoryLock, string restoreToPcc, GdsBooking? gdsBooking, CancellationToken ct)
+        GdsBookingPartEnum readBookParts, bool mandatoryLock, string restoreToPcc, GdsBooking? gdsBooking, CancellationToken ct)
     {
         _logger.Debug("RollbackPccAsync to {Pcc}", restoreToPcc);
         await prepareAsync().ConfigureAwait(false);
@@ -90,6 +90,7 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
     }
 
     #region Extended pricing
+#if false // written against another model (DataContext.GetExtraPricingContextInfo, GdsBooking.GetSegments(context, bool), GdsPQ.PassengerFeature, GdsPassenger.PassengerName/TotalAmount exist nowhere); none of these four methods has a caller; the price checks callers use are in GdsSession.FilterPrices (GdsSession.2.2.cs)
 
     /// <summary>
     /// Same check as the overload below, with the error detail thrown away.
@@ -488,5 +489,6 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
         errorDetail = null;
     }
 
+#endif
     #endregion
 }

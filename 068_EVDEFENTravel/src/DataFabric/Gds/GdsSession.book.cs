@@ -67,7 +67,7 @@ public abstract partial class GdsSession
             {
                 // A new quote matching an old one was not created by this store. It is dropped
                 // from the active list so it is not stamped or saved as new.
-                var same = lastPqsActive.FirstOrDefault(v2 => v2.IsDuplicate(oldLastPq));
+                var same = lastPqsActive.FirstOrDefault(v2 => v2.Same(oldLastPq));
                 // For Eltatra the duplicate is kept, only logged, so the quote keeps its
                 // original creation time.
                 if (same != null && GDSType.IsEltatraGds())
@@ -85,11 +85,11 @@ public abstract partial class GdsSession
             var alternativesCombinations = PaxOnSegment.GetAllCombinations(context, pricings);
             foreach (var pq in lastPqsActive)
             {
-                // Pricing and quote are matched by the same signature instance, not by equality.
-                var pricing = pricings.FirstOrDefault(v => ReferenceEquals(v.Signature, pq.Signature));
+                // Pricing and quote are matched by their segments and passengers.
+                var pricing = pricings.FirstOrDefault(v => pq.SameSegments(v.FlightSegmentDescriptors) && pq.HasOnlyPaxesFrom(v.Paxes));
                 if (pricing == null)
                     continue;
-                alternativesCombinations.RemoveAll(v => v.Pax.PaxRPH == pq.Signature.Pax.PaxRPH);
+                alternativesCombinations.RemoveAll(pq.Has);
                 // A missing creation time, or one at exactly midnight, which is treated as a
                 // date-only value, is replaced by the store moment.
                 if (pq.CreatedUtc==null || pq.CreatedUtc.Value.TimeOfDay==TimeSpan.Zero)
@@ -108,7 +108,7 @@ public abstract partial class GdsSession
                     : await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, pq.PCC, false, ct).ConfigureAwait(false);
                 var place = officeInfo == null ? null : await officeInfo.HomeCityAsync(context, ct).ConfigureAwait(false);
                 pq.Created = place?.UtcToLocalTime(context, moment);
-                var alternative = alternativePrices?.FirstOrDefault(v=>v.Equals(pq.Signature));
+                var alternative = alternativePrices?.FirstOrDefault(v => v.SameSegments(pq) && v.SamePaxes(pq));
                 if (alternative != null)
                     pq.AlternativeTotal = alternative.Total;
                 // Index 0 is taken as "no pricing id", so the quote's existing id is kept.
@@ -159,12 +159,12 @@ public abstract partial class GdsSession
         {
             if (GDSType == GdsEnum.WorldSpan)
             {
-                if (lastPqsNew.Any(v => v.IsSimilarByCalendar(pq)))
+                if (lastPqsNew.Any(v => v.SameSegments(pq) && v.SamePaxes(pq)))
                     continue;
             }
             else
             {
-                if (lastPqsNew.Any(v => v.IsDuplicate(pq)))
+                if (lastPqsNew.Any(v => v.Same(pq)))
                     continue;
             }
             lastPqsNew.Add(pq);
@@ -186,7 +186,7 @@ public abstract partial class GdsSession
         // without new quotes are skipped entirely.
         foreach (var pricing in pricings)
         {
-            var pqs = lastPqs.Where(v => pricing.Signature.Equals(v)).ToArray();
+            var pqs = lastPqs.Where(v => v.SameSegments(pricing.FlightSegmentDescriptors) && v.HasOnlyPaxesFrom(pricing.Paxes)).ToArray();
             if (pqs.Length == 0)
                 continue;
             GdsRebookingFact? rebookingFact = null;
@@ -196,7 +196,7 @@ public abstract partial class GdsSession
             }
             else if (!commitProfit.IsZero)
             {
-                var oldPqs = lastPqsOld.Where(v => pricing.Signature.Equals(v)).ToArray();
+                var oldPqs = lastPqsOld.Where(v => v.SameSegments(pricing.FlightSegmentDescriptors) && v.HasOnlyPaxesFrom(pricing.Paxes)).ToArray();
                 if (oldPqs.Length == 0)
                 {
                     _logger.Debug("No oldPqs");

@@ -219,7 +219,7 @@ public abstract partial class GdsSession :
                         PccSwitchingInProgress = false;
                     }
 
-                    _logger.Debug("Switched {PCC}\nIsSoloMode={SoloMode}", pcc, IsSoloMode);
+                    _logger.Debug("Switched {PCC}", pcc);
                     context.SelectedBaseLang = null;
                 }
                 // Success requires the session to still be ready after the switch.
