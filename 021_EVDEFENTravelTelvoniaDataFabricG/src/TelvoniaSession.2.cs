@@ -203,8 +203,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 					}
 				}
 
-				ticket.CommissionAmount = commAmount;
-				ticket.CommissionRate = commRate / 100;
+				ticket.CommissionAmount = new MoneyValue(commAmount, ticket.Currency);
+				ticket.CommissionRate = (commRate / 100).ToString(CultureInfo.InvariantCulture);
 				ticket.CommissionPayableAmount = commPayableAmount;
 			}
 
@@ -263,7 +263,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 							// alternate currency when that currency is known, and is relabelled
 							// with that currency code. A later coupon in the loop overwrites the
 							// amount set by an earlier one.
-							for (int i = 0; i < MaxGdsCoupons; i++)
+							for (int i = 0; i < ticket.Coupons.Count; i++)
 							{
 								if (ticket.Coupons[i] == null) continue;
 
@@ -273,12 +273,12 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 									)
 								)
 								{
-									if (Currency.GetCurrency(altCurr.CurrencyCode, out Currency altCur))
+									if (Currency.GetCurrency(altCurr.CurrencyCode, context) is { } altCur)
 									{
 										curIsUsed = true;
 
-										ticket.Amount = altCur.Round(ticket.Coupons[i].GetEquivEquiv());
-										ticket.Coupons[i].CurrencyCode = altCur.CurrencyCode;
+										ticket.Amount = Math.Round(ticket.Coupons[i].GetEquivEquiv(), altCur.TelvoniaDecimals);
+										ticket.Coupons[i].CurrencyCode = altCur.Code;
 									}
 									else
 									{
@@ -346,19 +346,19 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
 								// Only the first four coupons are scanned here, while the gross
 								// loop above scans MaxGdsCoupons.
-								for (int i = 0; i < 4; i++)
+								for (int i = 0; i < Math.Min(4, ticket.Coupons.Count); i++)
 								{
 									if (ticket.Coupons[i] == null) continue;
 
 									if (ticket.Coupons[i].LocalFare)
 									{
-										if (Currency.GetCurrency(altCurr.CurrencyCode, out Currency altCur))
+										if (Currency.GetCurrency(altCurr.CurrencyCode, context) is { } altCur)
 										{
 											curIsUsed = true;
 
-											ticket.Amount = altCur.Round(ticket.Coupons[i].GetEquivEquiv());
-											ticket.AmountNd = altCur.Round(ticket.Amount);
-											ticket.Coupons[i].CurrencyCode = altCur.CurrencyCode;
+											ticket.Amount = Math.Round(ticket.Coupons[i].GetEquivEquiv(), altCur.TelvoniaDecimals);
+											ticket.AmountNd = Math.Round(ticket.Amount, altCur.TelvoniaDecimals);
+											ticket.Coupons[i].CurrencyCode = altCur.Code;
 										}
 										else
 										{
@@ -380,18 +380,18 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 							{
 								bool curIsUsed = false;
 
-								for (int i = 0; i < 4; i++)
+								for (int i = 0; i < Math.Min(4, ticket.Coupons.Count); i++)
 								{
 									if (ticket.Coupons[i] == null) continue;
 
 									if (ticket.Coupons[i].LocalFare)
 									{
-										if (Currency.GetCurrency(altCurr.CurrencyCode, out Currency altCur))
+										if (Currency.GetCurrency(altCurr.CurrencyCode, context) is { } altCur)
 										{
 											curIsUsed = true;
 
-											ticket.AmountNd = altCur.Round(ticket.Coupons[i].GetEquivEquiv());
-											ticket.Coupons[i].CurrencyCode = altCur.CurrencyCode;
+											ticket.AmountNd = Math.Round(ticket.Coupons[i].GetEquivEquiv(), altCur.TelvoniaDecimals);
+											ticket.Coupons[i].CurrencyCode = altCur.Code;
 										}
 										else
 										{
@@ -529,7 +529,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 					}
 				}
 
-				ticket.Taxes = taxes;
+				ticket.TaxTotal = new MoneyValue(taxes, ticket.Currency);
 			}
 
 
@@ -541,9 +541,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 					// The booking is matched on the PNR part before the first '/'. Only the first
 					// coupon receives an element number. Any failure here, such as a non-numeric
 					// element number, is logged and swallowed so the fill result is not affected.
-					if (context.GetObjectsQuery<GdsBooking>(false).FirstOrDefault(bk => bk.PNR == ticketImageRS.PNR.Split('/')[0])?.GetCoupons(context, true).FirstOrDefault(cp => cp.NumberInBook == ticket.Coupons[0].NumberInBook) is { } cp)
+					if (context.GetObjects<GdsBooking>(false).FirstOrDefault(bk => bk.PNR == ticketImageRS.PNR.Split('/')[0])?.GetRealFlightSegments(context).FirstOrDefault(cp => ticket.Coupons[0].SameSegment(context, cp)) is { } cp)
 					{
-						ticket.Coupons[0].ElementNumber = int.Parse(cp.ElementNumber);
+						ticket.Coupons[0].ElementNumber = int.Parse(cp.Tattoo);
 					}
 				}
 			}

@@ -20,7 +20,7 @@ namespace EVDEFEN.Tasks.Vallaria;
 /// </summary>
 public class FgReport : ICommonServiceTask
 {
-    public async Task<(string FileName, CommonTaskResultTypeEnum FileType, MemoryStream Stream, bool Modifier)> GetResultAsync(DataContext? context, string? commonData, CancellationToken ct)
+    public async Task<(string, CommonTaskResultTypeEnum, MemoryStream, bool)> GetResultAsync(DataContext? context, string? commonData, CancellationToken ct)
     {
         // The firstrun subquery finds the earliest optimisation run by rebuilding the workflow
         // main item key as "pnr/bookdate@gds"; if that format drifts, First Run comes back null

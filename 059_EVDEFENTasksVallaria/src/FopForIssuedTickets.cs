@@ -25,7 +25,7 @@ namespace EVDEFEN.Tasks.Vallaria
     {
         public string Name => "FOP for issued tickets";
 
-        public async Task<(string fileName, CommonTaskResultTypeEnum resultType, MemoryStream? memoryStream, bool noData)> GetResultAsync(DataContext context, string commonData, CancellationToken ct)
+        public async Task<(string, CommonTaskResultTypeEnum, MemoryStream?, bool)> GetResultAsync(DataContext context, string commonData, CancellationToken ct)
         {
             // Turnover is amount plus tax plus vat per group; groups whose turnover is zero or
             // negative are dropped by the HAVING clause and never reach the sheet.

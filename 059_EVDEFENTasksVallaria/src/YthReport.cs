@@ -44,7 +44,7 @@ namespace EVDEFEN.Tasks.Vallaria
         /// Builds the whole workbook in memory and returns it as a single .xlsx result named after
         /// the period.
         /// </summary>
-        public async Task<(string ResultExt, CommonTaskResultTypeEnum ResultType, MemoryStream ResultStream, bool IsMultipleResult)> GetResultAsync(DataContext context, string commonData, CancellationToken ct)
+        public async Task<(string, CommonTaskResultTypeEnum, MemoryStream, bool)> GetResultAsync(DataContext context, string commonData, CancellationToken ct)
         {
             var ms = new MemoryStream();
             // EPPlus needs the license context set before any package is created.

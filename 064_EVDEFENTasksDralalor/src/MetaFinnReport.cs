@@ -20,7 +20,7 @@ namespace EVDEFEN.Tasks.Dralalor
 {
     public class MetaFinnReport : ICommonServiceTask
     {
-        public async Task<(string FileName, CommonTaskResultTypeEnum ResultType, MemoryStream OutputStream, bool BodyIsHtml)> GetResultAsync(
+        public async Task<(string, CommonTaskResultTypeEnum, MemoryStream, bool)> GetResultAsync(
             DataContext context,
             string commonData,
             CancellationToken ct)

@@ -441,6 +441,11 @@ namespace BrivoLio
         // the names below are used by callers in this tree
         SearchAndBrowse = 2147483648,
         Restrict = 4294967296,
+        // the names below are used by 087 EVDEFEN.Maintenance
+        NoCache = Disable,
+        NoGet = IgnoreCacheRead,
+        NoPut = 8589934592,
+        AllowGetDoubtful = 17179869184,
     }
 
     /// <summary>

@@ -856,6 +856,11 @@ public class DataContext : IDisposable, IAsyncDisposable
     public string? OverrideSubFunctionName { get; set; }
 
     /// <summary>
+    /// The language chosen for the current office; a GDS session clears it when it switches office.
+    /// </summary>
+    public string? SelectedBaseLang { get; set; }
+
+    /// <summary>
     /// Trace headers (name, value) that outgoing calls made in this context carry.
     /// </summary>
     public Dictionary<string, string> TraceHeaders { get; } = new(StringComparer.OrdinalIgnoreCase);

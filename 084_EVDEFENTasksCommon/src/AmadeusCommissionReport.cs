@@ -2,9 +2,9 @@ namespace EVDEFEN.Tasks.Common;
 
 using System.Data.Common;
 using System.Drawing;
-using DataFabric;
-using DataFabric.Settings;
-using Helpers;
+using BrivoLio;
+using BrivoLio.Settings;
+using BelbeRix;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using Reports.V2.Renders.Epplus;

@@ -20,7 +20,7 @@ public class LastminuteRefundedReport : ICommonServiceTask
     /// commonData is not read here. The returned stream is not disposed in this method, so the
     /// caller owns it.
     /// </summary>
-    public async Task<(string fileName, CommonTaskResultTypeEnum resultType, MemoryStream data, bool isErrorReportLogCreatedLinked)> GetResultAsync(DataContext context, string commonData, CancellationToken ct)
+    public async Task<(string, CommonTaskResultTypeEnum, MemoryStream, bool)> GetResultAsync(DataContext context, string commonData, CancellationToken ct)
     {
         MemoryStream data = new MemoryStream();
 

@@ -53,7 +53,7 @@ namespace EVDEFEN.Tasks.Common
             public bool Cancelled { get; set; }
         }
 
-        public async Task<(string filename, CommonTaskResultTypeEnum resultType, MemoryStream data, bool withDefaultFileName)> GetResultAsync(DataContext context,
+        public async Task<(string, CommonTaskResultTypeEnum, MemoryStream, bool)> GetResultAsync(DataContext context,
             string commonData, CancellationToken ct)
         {
             var result = new MemoryStream();

@@ -7,8 +7,9 @@ using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
-using NdcAirShoppingResult = EVDEFEN.Travel.Amadeus.DataFabric.Gds.NdcAirShoppingResult;
+using NdcAirShoppingResult = EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcAirShoppingResult; // the Amadeus session answers air shopping in the Telvonia model
 using NdcOfferPriceUpsellResult = EVDEFEN.Travel.Amadeus.DataFabric.Gds.NdcOfferPriceUpsellResult;
+using AmadeusGds = EVDEFEN.Travel.Amadeus.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Web.Services.Eltatra.Data;
@@ -114,8 +115,8 @@ public static class EltatraAmadeusNdcService
 		try
 		{
 			var result = await session.FareMasterPricerTravelBoardSearch(context,
-				model.Flights, gdsPaxes,
-				preferNdcOffer: true, carrierCodes: carrierCodes, ct: ct, sorting: AirShoppingSortingOption.PricePremium, bestPricing: model.BestPricing, cabinClass: model.CabinClass, baggage: model.Baggage, priceType: model.PriceType)
+				model.Flights.Select(f => f as FlightDescriptor ?? new FlightDescriptor { DepartureCode = f.DepartureCode, ArrivalCode = f.ArrivalCode, DepartureDateTime = f.DepartureDateTime, CabinClass = f.CabinClass, FlightSegmentValuedDescriptors = f.FlightSegmentValuedDescriptors }).ToArray(), gdsPaxes,
+				isUpsell: false, isDirectFlight: false, carriers: carrierCodes, ct: ct, sorting: AirShoppingSortingOption.PricePremium, bestPricing: model.BestPricing, cabinClass: model.CabinClass, baggage: model.Baggage, priceType: model.PriceType)
 				.ConfigureAwait(false);
 			return result;
 		}
@@ -183,7 +184,7 @@ public static class EltatraAmadeusNdcService
 			.Select(dto => (
 				dto.OfferId,
 				dto.OfferOwner,
-				dto.OfferPaxes
+				dto.OfferPaxes.Select(p => new AmadeusGds.NdcOfferItemPaxes { OfferItemID = p.OfferItemID, PaxRefs = p.PaxRefs, PaxType = p.PaxType, PaxCount = p.PaxCount }).ToArray()
 			)).ToArray();
 
 		var session = await GetSession(context, gds, model.Pcc, ct).ConfigureAwait(false);
@@ -240,7 +241,7 @@ public static class EltatraAmadeusNdcService
 				model.ResponseId,
 				model.Offer.Owner,
 				model.Offer.OfferID,
-				model.Offer.OfferItems,
+				model.Offer.OfferItems.Select(x => new AmadeusGds.NdcOfferItem { OfferItemID = x.OfferItemID, PaxRefs = x.PaxRefs, PaxType = x.PaxType, PaxCount = x.PaxCount, Mandatory = x.Mandatory, Total = x.Total }).ToArray(),
 				gdsPaxes,
 				phonesInfo,
 				emailsInfo,

@@ -232,7 +232,7 @@ namespace EVDEFEN.Web.Services.Eltatra
             {
                 var cardId = string.IsNullOrEmpty(model.CardId) ? null : model.CardId;
 
-                var order = await session.AirOrderCreateAsync(
+                var order = await session.NdcOrderCreateAsync(
                     context,
                     model.ResponseId,
                     model.Offer.Owner,
@@ -241,8 +241,8 @@ namespace EVDEFEN.Web.Services.Eltatra
                     gdsPaxes,
                     phonesInfo,
                     emailsInfo,
-                    ct,
-                    cardId: cardId
+                    null, null, null, null, null, null, null, null, // no seat or service offers
+                    cardId: cardId, ct: ct
                     ).ConfigureAwait(false);
                 
                 if (order == null) throw new EltatraApiException(
@@ -836,11 +836,10 @@ namespace EVDEFEN.Web.Services.Eltatra
                         context,
                         workbenchId: model.WorkbenchId,
                         owner: model.Owner,
-                        offerID: model.OfferID,
-                        orderID: model.Pnr,
-                        descriptors: flighsDescriptorList.ToArray(),
-                        fareBasises: fareBasisList.ToArray(),
-                        autoExch: model.autoExch,
+                        offerId: model.OfferID,
+                        pnr: model.Pnr,
+                        flights: flighsDescriptorList.ToArray(),
+                        fareBasises: fareBasisList.ToArray(), // the workbench reprice takes no auto-exchange flag (model.autoExch)
                         ct
                     ).ConfigureAwait(false);
 

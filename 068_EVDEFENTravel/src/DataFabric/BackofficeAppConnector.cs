@@ -154,5 +154,33 @@ namespace EVDEFEN.Travel.DataFabric
         /// </summary>
         public virtual Task<List<BackofficeTicketMismatch>> GetTicketMismatchesAsync(DataContext context, GdsTicket ticket, CancellationToken ct)
             => Task.FromResult<List<BackofficeTicketMismatch>>(null);
+
+        /// <summary>
+        /// Matches the document with the back office: the back office's data of it and the
+        /// differences found (empty when they agree; previousDifferenceInfo, the JSON of the
+        /// differences saved before, tells which ones a user dismissed); null when the back office
+        /// does not hold the document. A back office without this support throws NotSupportedException.
+        /// </summary>
+        public virtual Task<Backoffice.TicketMatching.GdsTicketMatchingResult> GetGdsTicketMatchingResultAsync(DataContext context,
+            Backoffice.TicketMatching.GdsTicketInfo ticketInfo, string previousDifferenceInfo, CancellationToken ct)
+            => Task.FromException<Backoffice.TicketMatching.GdsTicketMatchingResult>(
+                new NotSupportedException($"{ApplicationName} does not match tickets."));
+
+        /// <summary>
+        /// The documents the back office holds that were issued from dateFrom to dateTo (back-office
+        /// time), of the GDS and office when given; null when the back office does not support it.
+        /// </summary>
+        public virtual Task<List<Backoffice.TicketMatching.GdsTicketBackofficeMissedData>> GetGdsTicketBackofficeMissedData(
+            DataContext context, DateTime dateFrom, DateTime dateTo, GdsEnum? gds, string pcc, CancellationToken ct)
+            => Task.FromResult<List<Backoffice.TicketMatching.GdsTicketBackofficeMissedData>>(null);
+
+        /// <summary>
+        /// The documents the back office holds that were issued from dateFrom to dateTo (back-office
+        /// time), of the GDSs and offices given; none when the back office does not support it.
+        /// </summary>
+        public virtual Task<IEnumerable<Backoffice.TicketMatching.GdsTicketBackofficeData>> GetGdsTicketBackofficeData(
+            DataContext context, DateTime dateFrom, DateTime dateTo, IEnumerable<GdsEnum?> gdsList, IEnumerable<string> pccList,
+            CancellationToken ct)
+            => Task.FromResult(Enumerable.Empty<Backoffice.TicketMatching.GdsTicketBackofficeData>());
     }
 }

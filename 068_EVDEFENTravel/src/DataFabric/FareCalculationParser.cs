@@ -64,9 +64,10 @@ namespace EVDEFEN.Travel.DataFabric
                         continue;
                     }
 
+                    // A city right after a city is a leg whose carrier the line leaves out.
                     string rest;
                     var city = CityRegex.Match(token);
-                    if (city.Success && (lastCity == null || carrier != null || token.StartsWith("//")))
+                    if (city.Success)
                     {
                         var surface = token.StartsWith("//") || carrier == "/-";
                         if (lastCity != null)

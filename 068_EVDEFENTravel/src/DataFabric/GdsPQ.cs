@@ -573,6 +573,8 @@ namespace EVDEFEN.Travel.DataFabric
             Problem = Date | Pax | Segments | PCC | Brand | ProblemBaggage,
             Pricing = Date | Pax | MoneyDetails | PCC,
             ShortStatus = Date | Tattoo | PCC | Status,
+            // the name below is used by a caller in this tree
+            Baggage = ProblemBaggage,
             // the names below are used by callers in this tree
             Default = 0,
             DebugLog = 16384,

@@ -110,7 +110,7 @@ namespace EVDEFEN.Travel.DataFabric
 			var origTinyTickets = await book.GetTicketsAsync(context, ct, false).ConfigureAwait(false);
 			// A conjunction ticket must also match on Conjunction, so sibling tickets sharing a
 			// number are not confused.
-			var me = origTinyTickets.FirstOrDefault(x => x.TicketNo == TicketNo && (x.ConjunctionTickets.IsNullOrEmpty() || x.Conjunction == Conjunction));
+			var me = origTinyTickets.FirstOrDefault(x => x.TicketNo == TicketNo && (string.IsNullOrEmpty(x.Conjunction) || x.Conjunction == Conjunction));
 			// The ticket has left this booking if it is not among its tickets, is marked with
 			// PaxIndex "split", or is deleted from the PNR. Clearing GdsBookingId forces the split
 			// recalculation below.
@@ -142,10 +142,9 @@ namespace EVDEFEN.Travel.DataFabric
 				// This ticket usually moved in another booking after being split and booking was being recalculated. Trying to search for tiny
 				var tinyTickets = (await GdsTicketTiny.GetTinyTicketsAsync(context, TicketNo, ct).ConfigureAwait(false)).Where(x => x.GdsBookingId != book.Id).ToList();
 
-				// Prefers a live tiny ticket with a flight. Failing that, it takes one whose fare
-				// calculation exists and has no "XT"; a null FareCalculation never qualifies.
-				tiny = tinyTickets.FirstOrDefault(x => !x.IsDeletedFromPnr && x.HasFlight()) ??
-					tinyTickets.FirstOrDefault(x => !x.IsDeletedFromPnr && x.FareCalculation?.Contains("XT") is false);
+				// Prefers a live tiny ticket with a flight. Failing that, it takes any live one.
+				tiny = tinyTickets.FirstOrDefault(x => !x.IsDeletedFromPnr && x.FlightSegmentDescriptors?.Length > 0) ??
+					tinyTickets.FirstOrDefault(x => !x.IsDeletedFromPnr);
 
 				Logger.Debug("We've found tiny ticket with ID {TinyId}", tiny?.Id);
 				// Without a tiny ticket GdsBookingId stays empty and the caller returns null.

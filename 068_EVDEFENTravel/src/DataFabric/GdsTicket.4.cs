@@ -629,8 +629,8 @@ namespace EVDEFEN.Travel.DataFabric
             // both apply. ARNK coupons are ignored in this check.
             if (Coupons?.Count > 0 && Coupons.Any(c => !c.IsArunk && !c.IsVoidableStatus))
                 nonVoidableReason = "The status of one of the ticket coupons does not allow the ticket to be voided. Voiding is not possible.";
-            return await CheckVoidConditionsAsync(context, departureUtc, CarrierCode, issuedLocal, office, TicketNo, null,
-                nonVoidableReason, ct, checkTimeUtc).ConfigureAwait(false);
+            return await GetVoidConditionsAsync(TicketNo, null, departureUtc, CarrierCode, issuedLocal, office, context,
+                checkTimeUtc, ct, nonVoidableReason).ConfigureAwait(false);
         }
 
         public string GetCouponsHash()

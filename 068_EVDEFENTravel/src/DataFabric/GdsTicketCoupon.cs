@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric
 	[DataContract]
 	[DbBackendTable("GdsTicketCoupon")]
 	[DbIndexEx("_dep_day", SqlDialectEnum.PostgreSql, ["date_trunc('day'::text, departuredate)"])]
-	public class GdsTicketCoupon : GdsPersistentObject
+	public partial class GdsTicketCoupon : GdsPersistentObject
 	{
 		/// <summary>
 		/// Boarded is in both this list and UsedStatuses. CheckedIn counts as ready but is not

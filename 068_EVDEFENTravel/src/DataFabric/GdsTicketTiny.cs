@@ -336,6 +336,13 @@ namespace EVDEFEN.Travel.DataFabric
 			}
 		}
 
+		/// <summary>
+		/// True when this summary knows of a void or refund that the full ticket does not hold yet,
+		/// so the full ticket must be read again from the GDS.
+		/// </summary>
+		public bool IsNeedToUpdateMainTicket(GdsTicket ticket) =>
+			ticket != null && (Voided != null && ticket.VoidedUtc == null || Refunded != null && ticket.RefundedUtc == null);
+
 		private GdsFixedPQ _creationPq;
 
 		/// <summary>

@@ -21,7 +21,7 @@ public class ProcessedBookingsExport : ICommonServiceTask
 {
     public string Name => "Processed bookings export";
 
-    public async Task<(string Filename, CommonTaskResultTypeEnum Type, MemoryStream Data, bool NoDataAvailable)> GetResultAsync(
+    public async Task<(string, CommonTaskResultTypeEnum, MemoryStream, bool)> GetResultAsync(
         DataContext context,
         string commonData,
         CancellationToken ct)

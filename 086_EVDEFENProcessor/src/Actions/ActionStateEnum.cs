@@ -145,5 +145,7 @@ namespace EVDEFEN.Processor.Actions
         // the names below are used by callers in this tree
         Pause = 85,
         Milestone = 86,
+        // used by 087 EVDEFEN.Maintenance: the task is put back to run again (at NextRun)
+        Setback = PostponeRequested,
     }
 }

@@ -87,5 +87,5 @@ public class LifeCheckResult : PersistentObject
     /// Deserializes into the stored checker type; yields null when ResultData is null or the object
     /// is not an ILifeChecker.
     /// </summary>
-    public ILifeChecker Data => ResultData?.JsonToObject(CheckRuleType, JsonHelperSettings.DbSaveSettings) as ILifeChecker;
+    public ILifeChecker Data => JsonHelper.JsonToObject(ResultData, CheckRuleType, JsonHelperSettings.DbSaveSettings) as ILifeChecker;
 }

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.Settings;
 using EVDEFEN.Maintenance.DataFabric;
-using EVDEFEN.Maintenance.Properties;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Tasks;
 
@@ -85,7 +84,7 @@ namespace EVDEFEN.Maintenance.Tasks
 
                     // Each booking is cleaned and disposed before the cancellation check, so a
                     // stop never leaves one half done by this loop.
-                    await outdatedBooking.CleanObjectsAsync(context, OutdatedBooking.ItemsForClear, false).ConfigureAwait(false);
+                    await outdatedBooking.CleanObjectsAsync(context, OutdatedBooking.ItemsForClear, false, ct).ConfigureAwait(false);
 
                     counter++;
                     outdatedBooking.Dispose();

@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
-using EVDEFEN.Maintenance.Properties;
 using EVDEFEN.Tasks;
 
 namespace EVDEFEN.Maintenance.Tasks

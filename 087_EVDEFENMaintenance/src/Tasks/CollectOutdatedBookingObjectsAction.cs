@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Maintenance.DataFabric;
-using EVDEFEN.Maintenance.Properties;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Tasks;
 

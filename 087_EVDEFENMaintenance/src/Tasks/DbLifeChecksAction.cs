@@ -8,7 +8,6 @@ using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Maintenance.DataFabric;
 using EVDEFEN.Maintenance.LifeCheck;
-using EVDEFEN.Maintenance.Properties;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.Tasks;

@@ -142,7 +142,7 @@ namespace EVDEFEN.Maintenance.Tasks
                             continue;
                         }
                         // Used only for logging.
-                        var srcCount = ObjectFabric.GetCount(dictType, new List<BackendParameter>() { new BackendParameter(nameof(ILocalizable.Local), false) }, context);
+                        var srcCount = ObjectFabric.GetCount(dictType, new List<BackendParameter>() { new BackendParameter("Local", false) }, context);
                         _logger.Debug("Original {Type} count is {Count}", dictType.FullName, srcCount);
 
                         // The source fabric is looked up by the name given in the regulation. If
@@ -155,11 +155,11 @@ namespace EVDEFEN.Maintenance.Tasks
                         }
                         var ids = await ObjectFabric.SearchIdsAsync(dictType, new List<BackendParameter>()
                         {
-                            new BackendParameter(nameof(ILocalizable.Local), false),
-                            new BackendParameter(nameof(IPersistentObject.DictDeleted), null),
-                        }, context, throwOnMoreThenMax: false, ct).ConfigureAwait(false);
-                        var dictDeletedByProp = dictType.GetProperties().FirstOrDefault(x => x.Name == nameof(IPersistentObject.DictDeletedBy));
-                        var dictDeletedProp = dictType.GetProperties().FirstOrDefault(x => x.Name == nameof(IPersistentObject.DictDeleted));
+                            new BackendParameter("Local", false),
+                            new BackendParameter(nameof(DictionaryPersistentObject.DictDeleted), null),
+                        }, context, false, ct).ConfigureAwait(false);
+                        var dictDeletedByProp = dictType.GetProperties().FirstOrDefault(x => x.Name == nameof(DictionaryPersistentObject.DictDeletedBy));
+                        var dictDeletedProp = dictType.GetProperties().FirstOrDefault(x => x.Name == nameof(DictionaryPersistentObject.DictDeleted));
 
                         // Every non-local entry that is not yet flagged gets marked deleted by
                         // "DictSync" before the master is read. Entries still present in the
@@ -181,11 +181,11 @@ namespace EVDEFEN.Maintenance.Tasks
                                 }
                             }
                         }
-                        var dictSrcIds = await fabric.FabricSearchIdsAsync(dictType, new List<BackendParameter>(), context, throwOnMoreThenMax: false, ct).ConfigureAwait(false);
+                        var dictSrcIds = await fabric.FabricSearchIdsAsync(dictType, new List<BackendParameter>(), context, false, ct).ConfigureAwait(false);
                         var dictIds = await ObjectFabric.SearchIdsAsync(dictType, new List<BackendParameter>()
                         {
-                             new BackendParameter(nameof(ILocalizable.Local), false)
-                        }, context, throwOnMoreThenMax: false, ct).ConfigureAwait(false);
+                             new BackendParameter("Local", false)
+                        }, context, false, ct).ConfigureAwait(false);
 
                         // Local non-local ids that are absent from the master count as deleted. A
                         // failure on one id is logged and does not stop the rest.
@@ -230,7 +230,7 @@ namespace EVDEFEN.Maintenance.Tasks
                             var srcVal = await fabric.GetObjectInternalAsync(dictType, srcId, context, false, false, null!, ct).ConfigureAwait(false);
                             // Entries that failed to load, are local in the master, or are deleted
                             // in the master are not copied.
-                            if (context.LastFillResult?.Status != FillDataResultEnum.Ok
+                            if (context.LastFillResult?.Status != FillDataResultStatusEnum.OK
                                 || srcVal is not DictionaryPersistentObject dictVal
                                 || dictVal.IsLocal
                                 || dictVal.DictDeleted != null)

@@ -272,7 +272,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     null,
                     null,
                     fareComponents: fareComponents,
-                    pricing: pricing
+                    pricing: pricing as GdsPricing
                 ));
             }
 

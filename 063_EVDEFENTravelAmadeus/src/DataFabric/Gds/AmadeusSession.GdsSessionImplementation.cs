@@ -124,7 +124,7 @@ public partial class AmadeusSession
                 {
                     var quarantinedItems = possibleSegmentRebooks
                         .Where(sr => sr.HasChanges &&
-                                     sr.Changed2ExcludedClass(conditions.OptimizationQuarantines)).ToArray();
+                                     conditions.IsQuarantinedRebook(sr)).ToArray();
                     if (quarantinedItems.Length != 0)
                     {
                         History.HistoryItemFindBetterValueDisabledByQuarantine.Record(context, this,

@@ -112,8 +112,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             if (conditions.OptimizationQuarantines != null && conditions.OptimizationQuarantines.Length > 0)
             {
                 // Do not rebook segments (and etc.)
-                var rebooks = segRebooks.Where(s =>
-                    conditions.OptimizationQuarantines.Any(x => x.Removed && s.FareBasisOld != null && s.FareBasisOld.Equals(x.Fb)))
+                // Quarantines are kept per marketing carrier (OptimizationQuarantine), so the check
+                // is the conditions' carrier-level one.
+                var rebooks = segRebooks.Where(conditions.IsQuarantinedRebook)
                     .ToArray();
                 if (rebooks.Length > 0)
                 {

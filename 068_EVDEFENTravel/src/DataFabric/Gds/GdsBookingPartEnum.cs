@@ -77,6 +77,8 @@ public enum GdsBookingPartEnum : long
     AllOtherPnrElements = 1073741824,
     NONE = None,
     Parse = None,
+    Header = MainPart,
+    Entire = All,
     // the names below are used by callers in this tree
     SSR = Ssr,
     ssr = Ssr,

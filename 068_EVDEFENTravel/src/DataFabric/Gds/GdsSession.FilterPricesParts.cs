@@ -67,7 +67,8 @@ public abstract partial class GdsSession
     /// <summary>
     /// From one group of quotes (the same booking classes, or the same offer), picks for every
     /// selected passenger the cheapest quote that holds that passenger and no passenger outside
-    /// the selection or already covered, and adds the picked set to globalNewPQs. When some
+    /// the selection or already covered (a quote without passenger indexes holds passengers of its
+    /// type, as many as its passenger count), and adds the picked set to globalNewPQs. When some
     /// passenger has no such quote the group cannot price the booking, and an empty set is added
     /// (FilterPrices drops empty sets).
     /// </summary>
@@ -78,15 +79,20 @@ public abstract partial class GdsSession
     {
         var selectedIndexes = foundPassengers.Select(p => p.PaxIndex).ToArray();
         var chosen = new List<T>();
+        var covered = new HashSet<GdsPassenger>();
         foreach (var pax in foundPassengers)
         {
-            if (chosen.Any(pq => pq.HasPax(pax)))
+            if (covered.Contains(pax))
                 continue;
 
+            // A quote holds the passenger by index; a quote without indexes holds passengers of
+            // its type, as many as its passenger count.
             var best = pqs
-                .Where(pq => pq.HasPax(pax)
-                             && pq.PaxIndexes.All(i => selectedIndexes.Any(s => PaxTattoosComparer.Default.Equals(s, i)))
-                             && !chosen.Any(c => c.HasOneOfPaxes(pq)))
+                .Where(pq => pq.PaxIndexes.Length == 0
+                    ? PaxTypesComparer.Default.Equals(pq.PaxType, pax.PaxType)
+                    : pq.HasPax(pax)
+                      && pq.PaxIndexes.All(i => selectedIndexes.Any(s => PaxTattoosComparer.Default.Equals(s, i)))
+                      && !foundPassengers.Any(p => covered.Contains(p) && pq.HasPax(p)))
                 .MinBy(pq => pq.GrandTotal(context));
             if (best == null)
             {
@@ -97,6 +103,9 @@ public abstract partial class GdsSession
             }
 
             chosen.Add(best);
+            covered.UnionWith(best.PaxIndexes.Length == 0
+                ? foundPassengers.Where(p => !covered.Contains(p) && PaxTypesComparer.Default.Equals(best.PaxType, p.PaxType)).Take(Math.Max(1, best.PaxCount))
+                : foundPassengers.Where(best.HasPax));
         }
 
         logger.Verbose("Prices chosen for booking classes {Classes}:\r\n{Prices}", segClasses == null ? "-" : string.Join(" ", segClasses),
