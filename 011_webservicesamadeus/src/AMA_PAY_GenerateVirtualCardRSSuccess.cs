@@ -8,5 +8,7 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/PAY_VirtualCard_v2")]
     public partial class AMA_PAY_GenerateVirtualCardRSSuccess
     {
+        /// <remarks/>
+        public VirtualCardDetailsType VirtualCard;
     }
 }

@@ -8,5 +8,12 @@ namespace webservices.amadeus
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://xml.amadeus.com/2010/06/FOP_Types_v6")]
     public partial class CardTypeValidity
     {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="gYearMonth")]
+        public string StartDate;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="gYearMonth")]
+        public string EndDate;
     }
 }

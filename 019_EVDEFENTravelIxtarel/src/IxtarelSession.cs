@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Ixtarel;
 /// <summary>
 /// Имплементация метода соединения Ixtarel GDS TmpMsg
 /// </summary>
-public class IxtarelSession : GdsSessionOptimization, IGdsSessionCaching<GdsBooking>
+public partial class IxtarelSession : GdsSessionOptimization, IGdsSessionCaching<GdsBooking>
 {
     
     #region Private methods
@@ -114,7 +114,7 @@ public class IxtarelSession : GdsSessionOptimization, IGdsSessionCaching<GdsBook
     public async Task<GdsBooking> CreateBookingAsync(DataContext context, string pnr, DateTime bookDate, CancellationToken ct)
     {
         var book = new GdsBooking(true, GdsBooking.EncodeId(pnr, bookDate, GDSType));
-        book.SetBookInitialData(context, bookDate);
+        book.SetBookInitialData(context, bookDate, _pcc, _pcc, null, null);
         // A failed save throws instead of returning a result, so callers get no booking object for
         // a locator that was not stored.
         if (!await book.SaveAsync(context, false, ct))
@@ -196,7 +196,7 @@ public class IxtarelSession : GdsSessionOptimization, IGdsSessionCaching<GdsBook
         // UTC value.
         var bookDate = utcNow.UtcToBackOfficeTime();
         var book = new GdsBooking(true, GdsBooking.EncodeId(pnrId.Pnr, bookDate, GDSType));
-        book.SetBookInitialData(context, utcNow);
+        book.SetBookInitialData(context, utcNow, _pcc, _pcc, null, null);
         if (!await book.SaveAsync(context, false, ct))
             throw new Exception($"Can not save new GdsBooking, Id = {book.Id}");
 
@@ -414,7 +414,7 @@ public class IxtarelSession : GdsSessionOptimization, IGdsSessionCaching<GdsBook
     }
 
     protected override GdsFunctionResult OnIgnoreAndReread(DataContext context, GdsBooking book) 
-        => AsyncHelpers.RunSync(() => OnIgnoreAndRereadAsync(context, book));
+        => AsyncHelpers.RunSync(() => OnIgnoreAndRereadAsync(context, book, CancellationToken.None));
 
     protected override Task<GdsFunctionResult> OnIgnoreAndRereadAsync(DataContext context, GdsBooking book, CancellationToken ct)
     {
@@ -469,10 +469,10 @@ public class IxtarelSession : GdsSessionOptimization, IGdsSessionCaching<GdsBook
 
     #region Delegating methods
 
-    protected override bool OnClearCommission(DataContext context, ToTicketDescriptor[] toRemoveCommission) => AsyncHelpers.RunSync(() => OnClearCommissionAsync(context, toRemoveCommission));
+    protected override bool OnClearCommission(DataContext context, ToTicketDescriptor[] toRemoveCommission) => AsyncHelpers.RunSync(() => OnClearCommissionAsync(context, toRemoveCommission, CancellationToken.None));
     protected override List<CurrencyRate> OnGetCurrencyRates(DataContext context, DateTime? rateDate, string toCurrency, string sourceName)
         => AsyncHelpers.RunSync(() => OnGetCurrencyRatesAsync(context, rateDate, toCurrency, sourceName, CancellationToken.None));
 
-    protected override object OnGetFareRules(DataContext context, string fareIndexOrKey, string[] ruleSectionIds)=> AsyncHelpers.RunSync(() => OnGetFareRulesAsync(context, fareIndexOrKey, ruleSectionIds));
+    protected override object OnGetFareRules(DataContext context, string fareIndexOrKey, string[] ruleSectionIds)=> AsyncHelpers.RunSync(() => OnGetFareRulesAsync(context, fareIndexOrKey, ruleSectionIds, CancellationToken.None));
     #endregion
 }

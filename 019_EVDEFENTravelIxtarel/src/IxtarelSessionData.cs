@@ -39,6 +39,13 @@ namespace EVDEFEN.Travel.Ixtarel
         {
         }
 
+        /// <summary>
+        /// Ixtarel keeps no connection state beyond the base data, so there is nothing to reset.
+        /// </summary>
+        protected override void OnRegenerateSession()
+        {
+        }
+
         public override String Serialize()
         {
             using (var ms = new MemoryStream())
@@ -56,7 +63,7 @@ namespace EVDEFEN.Travel.Ixtarel
             using (var ms = new MemoryStream(data))
             {
                 // Throws FormatException from FromBase64String if the text is not valid base64.
-                return (IxtarelSessionData)_model.Deserialize(ms, new IxtarelSessionData(), typeof(IxtarelSessionData));
+                return (IxtarelSessionData)_model.Deserialize(ms, (object)new IxtarelSessionData(), typeof(IxtarelSessionData));
             }
         }  
     }

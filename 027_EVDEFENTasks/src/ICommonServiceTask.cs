@@ -17,5 +17,16 @@ public interface ICommonServiceTask
 
 public enum CommonTaskResultTypeEnum
 {
-	Xlsx
+	Xlsx,
+	// the names below are used by the task plugins (050, 059, 064, 076, 084); every one returns an xlsx workbook
+	Excel = Xlsx,
+	ExcelData = Xlsx,
+	ExcelStream = Xlsx,
+	StreamExcel = Xlsx,
+	XLSX = Xlsx,
+	XlsxResult = Xlsx,
+	File = 1,
+	Single = 2,
+	Success = 3,
+	SystemMessage = 4
 }

@@ -47,6 +47,9 @@ public abstract class CronPassiveDetectorConfigBase : PassiveDetectorConfigBase,
             return false;
         if (data?.Data != null && data.Data.TryGetValue(CronScheduleKey, out var cron) && !string.IsNullOrWhiteSpace(cron))
             CronSchedule = cron;
+        if (!ReadExtraData(Data))
+            return false;
+        Sanitize();
         return true;
     }
 
@@ -55,6 +58,35 @@ public abstract class CronPassiveDetectorConfigBase : PassiveDetectorConfigBase,
         var data = base.GetDetectorData();
         if (!string.IsNullOrWhiteSpace(CronSchedule))
             data.Data[CronScheduleKey] = CronSchedule;
+        WriteExtraData(data.Data);
         return data;
+    }
+
+    /// <summary>
+    /// Writes a detector's own settings into the stored values; the base writes none.
+    /// </summary>
+    protected virtual void WriteExtraData(Dictionary<string, string> data)
+    {
+    }
+
+    /// <summary>
+    /// Reads a detector's own settings from the stored values; false rejects the data. The base
+    /// reads none.
+    /// </summary>
+    protected virtual bool ReadExtraData(IReadOnlyDictionary<string, string>? data) => true;
+
+    /// <summary>
+    /// Puts read settings back into their allowed ranges; runs after ReadExtraData.
+    /// </summary>
+    protected virtual void Sanitize()
+    {
+    }
+
+    /// <summary>
+    /// The stored values an operator may edit, with their types and titles.
+    /// </summary>
+    public virtual IEnumerable<ConfigValueDescription> GetDataDescriptions()
+    {
+        yield return new ConfigValueDescription(CronScheduleKey, ConfigDataTypeEnum.Cron, "Cron schedule");
     }
 }

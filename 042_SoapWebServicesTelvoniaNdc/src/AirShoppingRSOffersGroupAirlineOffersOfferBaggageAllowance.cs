@@ -12,5 +12,8 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         [System.Xml.Serialization.XmlElementAttribute(DataType="IDREFS")]
         public string PassengerRefs;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREF")]
+        public string BaggageAllowanceRef;
     }
 }

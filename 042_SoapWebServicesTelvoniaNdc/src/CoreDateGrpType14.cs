@@ -10,5 +10,10 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="CoreDateGrpType", Namespace="http://eltatra.com/flx/OrderReshopRS")]
     [System.Xml.Serialization.XmlRootAttribute("CoreDateGrpType", Namespace="http://eltatra.com/flx/OrderReshopRS", IsNullable=true)]
     public partial class CoreDateGrpType14 {
+        
+        public System.DateTime DateTime;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DateTimeSpecified;
     }
 }

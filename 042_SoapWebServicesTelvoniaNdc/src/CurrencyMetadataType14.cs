@@ -8,6 +8,66 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="CurrencyMetadataType", Namespace="http://eltatra.com/flx/OrderReshopRS")]
-    public partial class CurrencyMetadataType14 : AugmentationPoint14 {
+    public partial class CurrencyMetadataType14 : AugmentationPoint14, ICurrencyMetadataType {
+        
+        private string applicationField;
+        
+        private string decimalsField;
+        
+        private string nameField;
+        
+        private string metadataKeyField;
+        
+        private string refsField;
+        
+        /// <remarks/>
+        public string Application {
+            get {
+                return this.applicationField;
+            }
+            set {
+                this.applicationField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Decimals {
+            get {
+                return this.decimalsField;
+            }
+            set {
+                this.decimalsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string MetadataKey {
+            get {
+                return this.metadataKeyField;
+            }
+            set {
+                this.metadataKeyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string refs {
+            get {
+                return this.refsField;
+            }
+            set {
+                this.refsField = value;
+            }
+        }
     }
 }

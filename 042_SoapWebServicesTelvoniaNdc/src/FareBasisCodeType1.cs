@@ -10,5 +10,7 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="FareBasisCodeType", Namespace="http://eltatra.com/flx/AirShoppingRS")]
     [System.Xml.Serialization.XmlRootAttribute("FareBasisCodeType", Namespace="http://eltatra.com/flx/AirShoppingRS", IsNullable=true)]
     public partial class FareBasisCodeType1 {
+        
+        public string Code;
     }
 }

@@ -10,5 +10,12 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="FareDetailType", Namespace="http://eltatra.com/flx/AirShoppingRS")]
     [System.Xml.Serialization.XmlRootAttribute("FareDetailType", Namespace="http://eltatra.com/flx/AirShoppingRS", IsNullable=true)]
     public partial class FareDetailType1 {
+        
+        public FareDetailTypePassengerRefs1 PassengerRefs;
+        
+        public FarePriceDetailType1 Price;
+        
+        [System.Xml.Serialization.XmlElementAttribute("FareComponent")]
+        public FareComponentType1[] FareComponent;
     }
 }

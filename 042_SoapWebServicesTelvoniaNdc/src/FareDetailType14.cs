@@ -10,5 +10,12 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="FareDetailType", Namespace="http://eltatra.com/flx/OrderReshopRS")]
     [System.Xml.Serialization.XmlRootAttribute("FareDetailType", Namespace="http://eltatra.com/flx/OrderReshopRS", IsNullable=true)]
     public partial class FareDetailType14 {
+        
+        public FareDetailTypePassengerRefs14 PassengerRefs;
+        
+        public FarePriceDetailType14 Price;
+        
+        [System.Xml.Serialization.XmlElementAttribute("FareComponent")]
+        public FareComponentType14[] FareComponent;
     }
 }

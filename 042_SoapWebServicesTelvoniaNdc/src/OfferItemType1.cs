@@ -15,5 +15,10 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool MandatoryInd;
+        
+        [System.Xml.Serialization.XmlElementAttribute("FareDetail")]
+        public FareDetailType1[] FareDetail;
+        
+        public OfferItemTypeTotalPriceDetail1 TotalPriceDetail;
     }
 }

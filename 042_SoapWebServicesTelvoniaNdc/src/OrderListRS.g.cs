@@ -15,6 +15,7 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("Errors", typeof(Errors11))]
+        [System.Xml.Serialization.XmlElementAttribute("Response", typeof(OrderListRSResponse))]
         public object[] Items {
             get {
                 return this.itemsField;

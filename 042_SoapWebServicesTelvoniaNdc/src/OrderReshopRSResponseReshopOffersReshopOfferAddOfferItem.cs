@@ -9,5 +9,12 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
     public partial class OrderReshopRSResponseReshopOffersReshopOfferAddOfferItem {
+        
+        public OrderReshopRSResponseRepricedOfferRepricedOfferItemTotalPriceDetail TotalPriceDetail;
+        
+        public FareDetailType14 FareDetail;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="ID")]
+        public string OfferItemID;
     }
 }

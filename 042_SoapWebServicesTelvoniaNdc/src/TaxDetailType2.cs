@@ -10,5 +10,7 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="TaxDetailType", Namespace="http://eltatra.com/flx/AirShoppingRS")]
     [System.Xml.Serialization.XmlRootAttribute("TaxDetailType", Namespace="http://eltatra.com/flx/AirShoppingRS", IsNullable=true)]
     public partial class TaxDetailType2 {
+        
+        public CurrencyAmountOptType1 Total;
     }
 }

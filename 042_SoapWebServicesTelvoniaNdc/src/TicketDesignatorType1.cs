@@ -10,5 +10,8 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="TicketDesignatorType", Namespace="http://eltatra.com/flx/AirShoppingRS")]
     [System.Xml.Serialization.XmlRootAttribute("TicketDesignatorType", Namespace="http://eltatra.com/flx/AirShoppingRS", IsNullable=true)]
     public partial class TicketDesignatorType1 {
+        
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
     }
 }

@@ -30,7 +30,7 @@ namespace EVDEFEN.Tasks.Obdero
             {
                 // Yesterday is the default period; only the exact text "Month" in commonData
                 // switches to the monthly period.
-                var period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.Yesterday, GlobalSettings.BackofficeCulture);
+                (DateTime Start, DateTime End) period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.Yesterday, GlobalSettings.BackofficeCulture);
                 if (commonData == "Month")
                     period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.Month, GlobalSettings.BackofficeCulture);
                 // The period end is exclusive, as the query's "<" shows, so one second is taken

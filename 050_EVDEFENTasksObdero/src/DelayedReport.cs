@@ -19,7 +19,7 @@ namespace EVDEFEN.Tasks.Obdero {
         /// Builds the workbook into a memory stream and returns the file name, the XLSX result
         /// type, the stream and false. The caller owns the returned stream.
         /// </summary>
-        public async Task<(string, CommonTaskResultTypeEnum, System.IO.MemoryStream, bool)> GetResultAsync(DataFabric.DataContext context, string commonData, CancellationToken ct) {
+        public async Task<(string, CommonTaskResultTypeEnum, System.IO.MemoryStream, bool)> GetResultAsync(DataContext context, string commonData, CancellationToken ct) {
             var ms = new System.IO.MemoryStream();
             // EPPlus requires a license context before an ExcelPackage is created, so this line
             // must stay above the constructor.

@@ -15,6 +15,8 @@ namespace EVDEFEN.Travel.Transfer
 
     InvHead = 2,
 
-    InvLine = 3
+    InvLine = 3,
+
+    Invoice = 4
   }
 }

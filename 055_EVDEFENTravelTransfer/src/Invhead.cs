@@ -249,7 +249,7 @@ namespace EVDEFEN.Travel.Transfer
             if (matches && usePaxCosts && doubleBooks)
             {
                 var ticket = t.GetTicketTiny(context);
-                var gdsBooking = ticket?.GetGdsBooking(context);
+                var gdsBooking = ticket == null ? null : AsyncHelpers.RunSync(() => ticket.GetGdsBookingAsync(context, System.Threading.CancellationToken.None));
                 var pq = gdsBooking?.OriginalPQs?.FirstOrDefault(x => x.PaxIndexes.Contains(ticket.PaxIndex));
                 // Equivalent fare takes precedence over base fare, so a ticket priced in another
                 // currency is compared by its converted amount.

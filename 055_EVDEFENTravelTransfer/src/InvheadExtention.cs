@@ -31,7 +31,7 @@ public static class InvheadExtention
         // The segments of the matching ticket are preferred. If no ticket in the booking has this
         // number, the booking's own flight segments are used instead.
         var segs = ticket != null
-            ? ticket.GetTinyFlightSegments(context).ToArray()
+            ? ticket.GetTinyFlightSegments(context).ToArray<EVDEFEN.Travel.DataFabric.Gds.IFlightSegment>()
             : book.GetRealFlightSegments(context).ToArray();
 
         // A booking touching LYR is never marked domestic, even when every airport lies in the
@@ -247,7 +247,7 @@ public static class InvheadExtention
     {
         var terms = new System.Collections.Generic.List<BackendParameter>()
         {
-            new BackendParameter("TicketNo", ticket.TicketNo, BackendParameterCompareEnum.Equals),
+            new BackendParameter("TicketNo", ticket.TicketNo, BackendParameterCompareEnum.Equal),
         };
         var xBkt = ObjectFabric.SearchObjects<GdsTicketTiny>(terms, context, false);
 

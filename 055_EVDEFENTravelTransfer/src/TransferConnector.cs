@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
-using EVDEFEN.Configuration;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
@@ -152,15 +151,15 @@ where books.Booking<>0
         {
             switch (gdsType)
             {
-                case GdsEnum.AMADEUS:
+                case GdsEnum.Amadeus:
                     return PaymentType.VCard_Amadeus;
                 case GdsEnum.SABRE:
                     return PaymentType.VCard_Sabre;
-                case GdsEnum.WORLDSPAN:
+                case GdsEnum.Worldspan:
                     return PaymentType.VCard_Worldspan;
-                case GdsEnum.GALILEO:
+                case GdsEnum.Galileo:
                     return PaymentType.VCard_Galileo;
-                case GdsEnum.APOLLO:
+                case GdsEnum.Apollo:
                     return PaymentType.VCard_Apollo;
             }
             throw new ArgumentException("Unknown GDS type", nameof(gdsType));

@@ -305,7 +305,7 @@ WHERE [bookinglock].[booking]=@booking")
         /// Asks getlineid to reserve count line numbers and returns the procedure's return value. A
         /// NULL return is an error.
         /// </summary>
-        public int GetLineId(DataContext context, int count)
+        public int GetLineId(DataContext context, int count = 1)
         {
             DbConnection connection = Connector.GetOpenedConnection(context);
 

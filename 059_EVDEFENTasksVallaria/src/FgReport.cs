@@ -73,7 +73,7 @@ public class FgReport : ICommonServiceTask
         sheet.Cells[1, 8].Style.Font.Color.SetColor(System.Drawing.Color.FromArgb(242, 242, 242));
 
         var row = 2;
-        var period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.PreviousPeriod, GlobalSettings.BackofficeCulture, true);
+        (DateTime Start, DateTime End) period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.PreviousPeriod, GlobalSettings.BackofficeCulture, true);
         // The end date in the file name steps back one second before taking the date, so a period
         // ending at midnight is named after its last full day, e.g. 20240101-20240131 rather than
         // ...20240201.

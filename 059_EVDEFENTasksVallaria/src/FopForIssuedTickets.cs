@@ -49,7 +49,7 @@ namespace EVDEFEN.Tasks.Vallaria
             ExcelPackage.LicenseContext = LicenseContext.Commercial;
             using var workbook = new ExcelPackage();
 
-            var period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.LastMonth,
+            (DateTime Start, DateTime End) period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.LastMonth,
                 GlobalSettings.BackofficeCulture);
             var sheet = workbook.Workbook.Worksheets.Add("FOP for issued tickets");
 

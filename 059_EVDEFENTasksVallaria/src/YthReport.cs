@@ -47,6 +47,7 @@ namespace EVDEFEN.Tasks.Vallaria
         public async Task<(string, CommonTaskResultTypeEnum, MemoryStream, bool)> GetResultAsync(DataContext context, string commonData, CancellationToken ct)
         {
             var ms = new MemoryStream();
+            string filename;
             // EPPlus needs the license context set before any package is created.
             ExcelPackage.LicenseContext = LicenseContext.Commercial;
 
@@ -60,37 +61,37 @@ namespace EVDEFEN.Tasks.Vallaria
                 ws.Cells["A1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
                 ws.Cells["B1"].SetCell("GDS", true, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["B1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["C1"].SetCell("Type", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["C1"].SetCell("Type", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["C1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["D1"].SetCell("Carrier", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["D1"].SetCell("Carrier", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["D1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["E1"].SetCell("Passenger", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["E1"].SetCell("Passenger", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["E1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["F1"].SetCell("IssueDate", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["F1"].SetCell("IssueDate", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["F1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["G1"].SetCell("original ticketno", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["G1"].SetCell("original ticketno", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["G1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["H1"].SetCell("original status", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["H1"].SetCell("original status", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["H1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["I1"].SetCell("original currency", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["I1"].SetCell("original currency", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["I1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["J1"].SetCell("original amount", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["J1"].SetCell("original amount", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["J1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["K1"].SetCell("original tax", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["K1"].SetCell("original tax", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["K1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["L1"].SetCell("original total", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["L1"].SetCell("original total", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["L1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["M1"].SetCell("new ticketno", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["M1"].SetCell("new ticketno", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["M1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["N1"].SetCell("new status", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["N1"].SetCell("new status", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["N1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["O1"].SetCell("new amount", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["O1"].SetCell("new amount", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["O1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["P1"].SetCell("new tax", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["P1"].SetCell("new tax", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["P1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["Q1"].SetCell("new total", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["Q1"].SetCell("new total", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["Q1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
-                ws.Cells["R1"].SetCell("profit", true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
+                ws.Cells["R1"].SetCell("profit", true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["R1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
 
                 //Row 2, where i start the loop
@@ -105,7 +106,7 @@ namespace EVDEFEN.Tasks.Vallaria
                 end = end.AddSeconds(-1);
 
                 // Only the date part of the period bounds appears in the file name.
-                string filename = $"PaxType_Report_{start.Date:yyyyMMdd}-{end.AddSeconds(-1).Date:yyyyMMdd}.xlsx";
+                filename = $"PaxType_Report_{start.Date:yyyyMMdd}-{end.AddSeconds(-1).Date:yyyyMMdd}.xlsx";
                 Log.ForContext<YthReport>().Debug("PaxTypeReport. Start={Start}; End={End}", start, end);
 
 
@@ -334,15 +335,15 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                 ws.Cells[row, 2].SetCell(reader[15]);
                                 ws.Cells[row, 3].SetCell(reader[16]);
                                 ws.Cells[row, 5].SetCell(reader[2]);
-                                ws.Cells[row, 6].SetCell(Convert.ToDateTime(reader[3]), numberFormat: "DD/MM/YYYY");
+                                ws.Cells[row, 6].SetCell(Convert.ToDateTime(reader[3]), format: "DD/MM/YYYY");
                                 // Ticket numbers are stored as Int64 so Excel shows them as plain
                                 // numbers. A missing number becomes an empty string.
-                                ws.Cells[row, 7].SetCell(reader[4] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[4].ToString()) ? Convert.ToInt64(reader[4]) : "", numberFormat: "0");
+                                ws.Cells[row, 7].SetCell(reader[4] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[4].ToString()) ? Convert.ToInt64(reader[4]) : "", format: "0");
                                 ws.Cells[row, 8].SetCell(reader[5]);
-                                ws.Cells[row, 10].SetCell(reader[6], horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                ws.Cells[row, 11].SetCell(reader[7], horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                ws.Cells[row, 12].SetCell(reader[8], horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                var gds = GdsEnum.UNKNOWN;
+                                ws.Cells[row, 10].SetCell(reader[6], alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                ws.Cells[row, 11].SetCell(reader[7], alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                ws.Cells[row, 12].SetCell(reader[8], alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                var gds = GdsEnum.Unknown;
                                 string[] paxindexes = null;
                                 // Only the text before the first comma of the GDS column decides
                                 // the system. Amadeus rows are dropped with continue before row is
@@ -355,11 +356,11 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                         gds = GdsEnum.SABRE;
                                         break;
                                     case "Galileo":
-                                        gds = GdsEnum.GALILEO;
+                                        gds = GdsEnum.Galileo;
                                         break;
                                     case "UAPI_Worldspan":
                                     case "Worldspan":
-                                        gds = GdsEnum.WORLDSPAN;
+                                        gds = GdsEnum.Worldspan;
                                         break;
                                     case "Amadeus":
                                         continue;
@@ -371,7 +372,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                 bool newCostNeed = true;
                                 var pnrno = reader[1].ToString();
                                 string splitFromPnr = null;
-                                if (gds != GdsEnum.UNKNOWN)
+                                if (gds != GdsEnum.Unknown)
                                 {
                                     try
                                     {
@@ -447,10 +448,10 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                                                 // passenger wins, whatever its own pax type.
                                                                 if (pq.PaxType == "YTH" || pq.PaxType == "SRC")
                                                                 {
-                                                                    ws.Cells[row, 9].SetCell(prevpq.BaseFare.Currency, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center);
-                                                                    ws.Cells[row, 10].SetCell(GetSekAmount(prevpq.EquivFare == null ? prevpq.BaseFare : prevpq.EquivFare, gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                                                    ws.Cells[row, 11].SetCell(GetSekAmount(prevpq.Tax, gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                                                    ws.Cells[row, 12].SetCell(GetSekAmount(prevpq.GetTotal(null), gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
+                                                                    ws.Cells[row, 9].SetCell(prevpq.BaseFare.Currency, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center);
+                                                                    ws.Cells[row, 10].SetCell(GetSekAmount(prevpq.EquivFare == null ? prevpq.BaseFare : prevpq.EquivFare, gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                                                    ws.Cells[row, 11].SetCell(GetSekAmount(prevpq.Tax, gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                                                    ws.Cells[row, 12].SetCell(GetSekAmount(prevpq.GetTotal(null), gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
                                                                     isDone = true;
                                                                     break;
                                                                 }
@@ -470,10 +471,10 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                                                 {
                                                                     if (prevpq.PaxType != "YTH" && prevpq.PaxType != "SRC")
                                                                     {
-                                                                        ws.Cells[row, 9].SetCell(prevpq.BaseFare.Currency, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center);
-                                                                        ws.Cells[row, 10].SetCell(GetSekAmount(prevpq.EquivFare == null ? prevpq.BaseFare : prevpq.EquivFare, gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                                                        ws.Cells[row, 11].SetCell(GetSekAmount(prevpq.Tax, gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                                                        ws.Cells[row, 12].SetCell(GetSekAmount(prevpq.GetTotal(null), gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
+                                                                        ws.Cells[row, 9].SetCell(prevpq.BaseFare.Currency, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center);
+                                                                        ws.Cells[row, 10].SetCell(GetSekAmount(prevpq.EquivFare == null ? prevpq.BaseFare : prevpq.EquivFare, gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                                                        ws.Cells[row, 11].SetCell(GetSekAmount(prevpq.Tax, gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                                                        ws.Cells[row, 12].SetCell(GetSekAmount(prevpq.GetTotal(null), gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
                                                                         isDone = true;
                                                                         break;
                                                                     }
@@ -489,10 +490,10 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                                     // fare directly.
                                                     if (pq.PaxIndexes.Any(x => paxindexes.Contains(x + "_" + pq.GdsBookingId)) && pqs.Length == 1 && pq.PaxType != "YTH" && pq.PaxType != "SRC")
                                                     {
-                                                        ws.Cells[row, 9].SetCell(pq.BaseFare.Currency, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center);
-                                                        ws.Cells[row, 10].SetCell(GetSekAmount(pq.EquivFare == null ? pq.BaseFare : pq.EquivFare, gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                                        ws.Cells[row, 11].SetCell(GetSekAmount(pq.Tax, gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                                        ws.Cells[row, 12].SetCell(GetSekAmount(pq.GetTotal(null), gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
+                                                        ws.Cells[row, 9].SetCell(pq.BaseFare.Currency, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center);
+                                                        ws.Cells[row, 10].SetCell(GetSekAmount(pq.EquivFare == null ? pq.BaseFare : pq.EquivFare, gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                                        ws.Cells[row, 11].SetCell(GetSekAmount(pq.Tax, gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                                        ws.Cells[row, 12].SetCell(GetSekAmount(pq.GetTotal(null), gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
                                                         isDone = true;
                                                         break;
                                                     }
@@ -513,10 +514,10 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                                         && x.PaxType != "YTH" && x.PaxType != "SRC");
                                                     if (pq != null)
                                                     {
-                                                        ws.Cells[row, 9].SetCell(pq.BaseFare.Currency, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center);
-                                                        ws.Cells[row, 10].SetCell(GetSekAmount(pq.EquivFare == null ? pq.BaseFare : pq.EquivFare, gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                                        ws.Cells[row, 11].SetCell(GetSekAmount(pq.Tax, gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                                        ws.Cells[row, 12].SetCell(GetSekAmount(pq.GetTotal(null), gds, Convert.ToDateTime(reader[3])), horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
+                                                        ws.Cells[row, 9].SetCell(pq.BaseFare.Currency, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Center);
+                                                        ws.Cells[row, 10].SetCell(GetSekAmount(pq.EquivFare == null ? pq.BaseFare : pq.EquivFare, gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                                        ws.Cells[row, 11].SetCell(GetSekAmount(pq.Tax, gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                                        ws.Cells[row, 12].SetCell(GetSekAmount(pq.GetTotal(null), gds, Convert.ToDateTime(reader[3])), alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
                                                         isDone = true;
                                                     }
                                                 }
@@ -530,7 +531,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                         // conversion.
                                         if (!isDone && book != null && book.Remarks.Any(x => x.Contains("TOTAL OFFERED AIRPRICE")) && book.GetPassengers(context,false).Length == 1)
                                         {
-                                            ws.Cells[row, 12].SetCell(Regex.Match(book.Remarks.FirstOrDefault(x => x.Contains("TOTAL OFFERED AIRPRICE")),"\\d+").Value,horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
+                                            ws.Cells[row, 12].SetCell(Regex.Match(book.Remarks.FirstOrDefault(x => x.Contains("TOTAL OFFERED AIRPRICE")),"\\d+").Value,alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
                                             isDone = true;
                                         }
                                     }
@@ -549,9 +550,9 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                 // written instead.
                                 if (!isDone && reader[8] != DBNull.Value && Convert.ToDouble(reader[8]) != 0)
                                 {
-                                    ws.Cells[row, 10].SetCell(reader[6], horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                    ws.Cells[row, 11].SetCell(reader[7], horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                    ws.Cells[row, 12].SetCell(reader[8], horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
+                                    ws.Cells[row, 10].SetCell(reader[6], alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                    ws.Cells[row, 11].SetCell(reader[7], alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                    ws.Cells[row, 12].SetCell(reader[8], alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
                                 }
 
                                 // Captured after all fallbacks, so the duplicate test compares
@@ -568,7 +569,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                     // that number matches, or the previous one was blank. The
                                     // original total must also match, or both be blank.
                                     if (
-                                        (String.IsNullOrWhiteSpace(prevFields.pax_id) || (reader[4] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[4].ToString()) ? Convert.ToInt64(reader[4]) : "").ToString() == (prevFields.pax_id))
+                                        (String.IsNullOrWhiteSpace(prevFields.pax_id) || (reader[4] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[4].ToString()) ? (object)Convert.ToInt64(reader[4]) : "").ToString() == (prevFields.pax_id))
                                         && (prevFields.paxTotalSumm.Equals(totalSumm) || (String.IsNullOrWhiteSpace(totalSumm.ToString()) && reader[8] == DBNull.Value))
                                     )
                                     {
@@ -576,7 +577,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                         // <new ticket number>" to its new-ticket cell. This row is
                                         // blanked and row is not advanced, so the next record
                                         // reuses it and prevFields keep pointing at the row above.
-                                        ws.Cells[row - 1, 13].SetCell($"{ws.Cells[row - 1, 13].Value}, {(reader[9] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[9].ToString()) ? Convert.ToInt64(reader[9]) : "")}", numberFormat: "0");
+                                        ws.Cells[row - 1, 13].SetCell($"{ws.Cells[row - 1, 13].Value}, {(reader[9] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[9].ToString()) ? Convert.ToInt64(reader[9]) : "")}", format: "0");
                                         ws.Cells[row, 1].SetCell("");
                                         ws.Cells[row, 2].SetCell("");
                                         ws.Cells[row, 3].SetCell("");
@@ -594,7 +595,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                     }
                                 }
 
-                                ws.Cells[row, 13].SetCell(reader[9] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[9].ToString()) ? Convert.ToInt64(reader[9]) : "", numberFormat: "0");
+                                ws.Cells[row, 13].SetCell(reader[9] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[9].ToString()) ? Convert.ToInt64(reader[9]) : "", format: "0");
                                 ws.Cells[row, 14].SetCell(reader[10]);
                                 var newCost = (new decimal?(), new decimal?(), new decimal?());
                                 // A separate context keeps the cache hints set below from
@@ -687,15 +688,15 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                 // positive. Otherwise the query's new-ticket amounts are shown.
                                 if (newCost.Item3 != null && newCost.Item3 > 0)
                                 {
-                                    ws.Cells[row, 15].SetCell(newCost.Item1, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                    ws.Cells[row, 16].SetCell(newCost.Item2, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                    ws.Cells[row, 17].SetCell(newCost.Item3, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
+                                    ws.Cells[row, 15].SetCell(newCost.Item1, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                    ws.Cells[row, 16].SetCell(newCost.Item2, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                    ws.Cells[row, 17].SetCell(newCost.Item3, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
                                 }
                                 else
                                 {
-                                    ws.Cells[row, 15].SetCell(reader[11], horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                    ws.Cells[row, 16].SetCell(reader[12], horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
-                                    ws.Cells[row, 17].SetCell(reader[13], horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: "0");
+                                    ws.Cells[row, 15].SetCell(reader[11], alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                    ws.Cells[row, 16].SetCell(reader[12], alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
+                                    ws.Cells[row, 17].SetCell(reader[13], alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: "0");
                                 }
 
                                 // Profit is written only when an original total is shown and is
@@ -704,7 +705,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                 // 1200 − 1450 = −250.
                                 if (ws.Cells[row, 12].Text != "" && ws.Cells[row, 12].Text != "0")
                                 {
-                                    ws.Cells[row, 18].SetCellFormula(ws.Cells[row, 12].Address + '-' + ws.Cells[row, 17].Address, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: $@"_-* # ##0\ kr_-");
+                                    ws.Cells[row, 18].SetCellFormula(ws.Cells[row, 12].Address + '-' + ws.Cells[row, 17].Address, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: $@"_-* # ##0\ kr_-");
                                     ws.Cells[row, 18].Calculate();
                                     if (ws.Cells[row, 18].GetValue<double>() < 0)
                                     {
@@ -717,7 +718,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                 // always compares against the last visible row.
                                 prevFields.pnrno = reader[1].ToString();
                                 prevFields.passenger = reader[2].ToString();
-                                prevFields.pax_id = (reader[4] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[4].ToString()) ? Convert.ToInt64(reader[4]) : "").ToString();
+                                prevFields.pax_id = (reader[4] != DBNull.Value && !String.IsNullOrWhiteSpace(reader[4].ToString()) ? (object)Convert.ToInt64(reader[4]) : "").ToString();
                                 prevFields.paxTotalSumm = ws.Cells[row, 12].Value;
 
                                 row++;
@@ -726,7 +727,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                             // The grand total sits one empty row below the data and sums column R
                             // over all data rows.
                             ws.Cells[row + 1, 17].SetCell("Total", true, true);
-                            ws.Cells[row + 1, 18].SetCellFormula($"SUM({ws.Cells[2, 18].Address}:{ws.Cells[row - 1, 18].Address})", true, true, horizontalAlignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, numberFormat: $@"_-* # ##0\ kr_-");
+                            ws.Cells[row + 1, 18].SetCellFormula($"SUM({ws.Cells[2, 18].Address}:{ws.Cells[row - 1, 18].Address})", true, true, alignment: OfficeOpenXml.Style.ExcelHorizontalAlignment.Right, format: $@"_-* # ##0\ kr_-");
                             prevFields = default;
                             #endregion
                         }
@@ -838,7 +839,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
         /// </summary>
         private string GetCurrRateSource(GdsEnum gds)
         {
-            if (gds == GdsEnum.WORLDSPAN)
+            if (gds == GdsEnum.Worldspan)
                 return "Travelport";
             return gds.ToString();
         }

@@ -81,7 +81,7 @@ order by book.accountnum, CONVERT(date, created)
 
                 int row = 2;
 
-                var period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.Yesterday, GlobalSettings.BackofficeCulture, false);
+                (DateTime Start, DateTime End) period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.Yesterday, GlobalSettings.BackofficeCulture, false);
                 // Only the exact string "Month" switches to the monthly period. Any other value,
                 // including null, keeps the yesterday period.
                 if (commonData == "Month")

@@ -81,7 +81,7 @@ public class MetaReportInvoicedCount : ICommonServiceTask
 
     #region Data collection
 
-    WorkDateScheme scheme = GlobalSettings.BackofficeCulture;
+    var scheme = GlobalSettings.BackofficeCulture;
     // Period for report is 1 month: from the first day of current month to first day of next month
     var reportPeriod = GetPeriod(GenerationPeriodEnum.ThisMonth, scheme);
 

@@ -66,4 +66,6 @@ public enum EmailTypeEnum
     ResetUserPassword = 57,
     Reports = 58,
     Reservation = 59,
+    Alert = 60,
+    Flightsearch = 61,
 }

@@ -158,6 +158,7 @@ namespace BrivoLio
         LowPriority = 0,
         WorkbenchFlowEnabled = 0,
         UseIndividualCacheObjectsFromDB = 0,
+        IgnoreExternalTimelockInStorage = 0,
         UseLowLevelOverflowPrevention = 0,
         UseLowLevelLocking = 0,
         DisableSyncWrite = 0,
@@ -332,6 +333,8 @@ namespace BrivoLio
         AutoCommit = 268435456,
         LoadOnly = 536870912,
         IfPossible = 1073741824,
+        // used by 055 EVDEFEN.Travel.Transfer: a fresh read, ignoring cached copies
+        ReloadCaches = IgnoreCacheRead | UseFreshData,
         // the names below are used by callers in this tree
         // no code in this tree reads the flags below: they have no effect here
         DontChange = 0,
@@ -446,6 +449,9 @@ namespace BrivoLio
         NoGet = IgnoreCacheRead,
         NoPut = 8589934592,
         AllowGetDoubtful = 17179869184,
+        // the names below are used by 059 EVDEFEN.Tasks.Vallaria
+        ReadWrite = 34359738368,
+        ReadFromCache = 68719476736,
     }
 
     /// <summary>
@@ -528,6 +534,9 @@ namespace BrivoLio
         FIRSTRECORD = 64,
         PAGINATION = 65,
         and = 66,
+        // used by 055 EVDEFEN.Travel.Transfer
+        Brackets = CombineOR,
+        InDates = 67,
         SortDesc = 67,
         SortParitialOffset = 68,
         SortPartialCount = 69,
@@ -570,6 +579,10 @@ namespace BrivoLio
         // the names below are used by callers in this tree
         NotEqual = 105,
         Equal = 106,
+        OrderBy = Order,
+        EqualTo = EQ,
+        FetchLimit = Top,
+        Or = CombineOR,
     }
 
     public enum BackendParameterCompareExEnum

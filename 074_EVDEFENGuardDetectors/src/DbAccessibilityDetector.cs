@@ -64,7 +64,7 @@ namespace EVDEFEN.Guard.Detectors
 				switch (connectionProviderName)
 				{
 					case "Npgsql":
-						connectionString = DbConnectionExtension.FixPostgreeConnectionString(connectionString);
+						connectionString = EVDEFEN.Configuration.DbConnectionExtension.FixPostgreeConnectionString(connectionString);
 						connection = new NpgsqlConnection(connectionString);
 						break;
 					case "System.Data.SqlClient":

@@ -36,7 +36,7 @@ public class LifeCheckerDetector : CronPassiveDetectorBase<LifeCheckerDetectorCo
                        {
                            new BackendParameter("CheckRuleType", rule.GetType().GetFullName(), BackendParameterCompareEnum.Equal),
                            new BackendParameter("ResultDateTime", "DESC", BackendParameterCompareEnum.Order),
-                           new BackendParameter(null, 1, BackendParameterCompareEnum.Limit)
+                           new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
                        }, context, false, ct).ConfigureAwait(false))
                    .FirstOrDefault();
                 // Rules with no stored result or with empty result data are skipped.
@@ -51,7 +51,7 @@ public class LifeCheckerDetector : CronPassiveDetectorBase<LifeCheckerDetectorCo
 
             // Lower-level problems are gathered but only raise an alert when at least one reaches
             // Recall.
-            if (result.Any(x => x.Level >= ProblemDescription.ProblemLevel.Recall))
+            if (result.Any(x => x.Level >= ProblemLevel.Recall))
             {
                 return new CheckProblemResult(string.Join("\n", result.Select(x => x.Description)));
             }

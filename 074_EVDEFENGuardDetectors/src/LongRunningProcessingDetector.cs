@@ -33,7 +33,7 @@ public class LongRunningProcessingDetector : CronPassiveDetectorBase<LongRunning
         var context = new DataContext(null);
         try
         {
-            var maxMinutes = Settings.DaemonsSettings.MaximumProcessorDaemonWorkerTime;
+            var maxMinutes = BrivoLio.Settings.DaemonsSettings.MaximumProcessorDaemonWorkerTime;
             // Instances started before this moment have run longer than maxMinutes; e.g.
             // maxMinutes 30 at 12:00 UTC gives 11:30.
             DateTime threshold = DateTime.UtcNow.AddMinutes(-1 * maxMinutes);
@@ -45,8 +45,8 @@ public class LongRunningProcessingDetector : CronPassiveDetectorBase<LongRunning
                 new("Processor", Environment.MachineName + "%", BackendParameterCompareEnum.Like),
                 new(null, new List<BackendParameter>()
                 {
-                    new("state", (int)ProcessStateEnum.Processing, BackendParameterCompareEnum.Equal),
-                    new("state", (int)ProcessStateEnum.Launching, BackendParameterCompareEnum.Equal)
+                    new("state", (int)EVDEFEN.Processor.WorkItemStateEnum.Running, BackendParameterCompareEnum.Equal),
+                    new("state", (int)EVDEFEN.Processor.WorkItemStateEnum.Loading, BackendParameterCompareEnum.Equal)
                 }, BackendParameterCompareEnum.Or)
             };
 

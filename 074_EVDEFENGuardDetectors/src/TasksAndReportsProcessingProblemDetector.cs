@@ -22,8 +22,8 @@ public class TasksAndReportsProcessingProblemDetector(IProblemRegistrar problemR
             new(null,
                 new List<BackendParameter>
                 {
-                    new("state", (int)WorkItemState.Processing, BackendParameterCompareEnum.Equal),
-                    new("state", (int)WorkItemState.Problem, BackendParameterCompareEnum.Equal),
+                    new("state", (int)EVDEFEN.Processor.WorkItemStateEnum.Running, BackendParameterCompareEnum.Equal),
+                    new("state", (int)EVDEFEN.Processor.WorkItemStateEnum.Exception, BackendParameterCompareEnum.Equal),
                 }, BackendParameterCompareEnum.Or)
         };
         // The same filter list is used for both tasks and reports.

@@ -19,7 +19,7 @@ public class AmadeusCommissionReport : ICommonServiceTask {
         using var package = new ExcelPackage();
         var sheet = package.Workbook.Worksheets.Add("Commission");
 
-        var period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.CurrentMonth, GlobalSettings.BackofficeCulture);
+        (DateTime Start, DateTime End) period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.CurrentMonth, GlobalSettings.BackofficeCulture);
 
         // End is exclusive, so a second is taken off before showing the last day. Example: a
         // period ending at midnight on 1 March is named up to 28 or 29 February.

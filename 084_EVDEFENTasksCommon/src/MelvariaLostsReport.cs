@@ -62,7 +62,7 @@ namespace EVDEFEN.Tasks.Common
             ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
             using var package = new ExcelPackage();
             var sheet = package.Workbook.Worksheets.Add("Losts");
-            var period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.LastMonth,
+            (DateTime start, DateTime end) period = ReportPeriodHelper.GetPeriod(ReportPeriodHelper.GenerationPeriodEnum.LastMonth,
                 GlobalSettings.BackofficeCulture, true);
             period = (new DateTime(2026, 6, 30, 23, 0, 0), new DateTime(2026, 7, 31, 23, 0, 0));
 
@@ -691,7 +691,7 @@ group by pnr, gds,id, optimizationcarrier,route_changed,journey_changed,hx, canc
                         .ConfigureAwait(false);
                     var pccPlace = await Place.FindOrCreatePlaceByIataCodeAsync(pccInfo?.HomeCityCode, 'C', context, ct)
                         .ConfigureAwait(false);
-                    var rt = comment.RichText.Add($" ({rebookPcc} - {pccPlace.CountryName})", false);
+                    var rt = comment.RichText.Add($" ({rebookPcc} - {pccPlace.CountryName})");
                     rt.FontName = "Courier New";
                     rt.Bold = false;
                     rt.Size = 8;
@@ -707,7 +707,7 @@ group by pnr, gds,id, optimizationcarrier,route_changed,journey_changed,hx, canc
                     }
                     else if (line is string)
                     {
-                        var rt = comment.RichText.Add(line as string, false);
+                        var rt = comment.RichText.Add(line as string);
                         rt.FontName = "Courier New";
                         rt.Bold = false;
                         rt.Size = 8;

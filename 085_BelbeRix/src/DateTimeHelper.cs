@@ -18,6 +18,9 @@ public static class DateTimeHelper
 
 	public static DateTime BackOfficeNow => UtcToBackOfficeTime(DateTime.UtcNow);
 
+	/// <summary>The date the Transfer back office stores for "no date" (1900-01-01).</summary>
+	public static readonly DateTime TransferNoDate = new DateTime(1900, 1, 1);
+
 	/// <summary>
 	/// The UTC moment as back-office wall-clock time (Kind Local); Unspecified input is read as UTC.
 	/// </summary>

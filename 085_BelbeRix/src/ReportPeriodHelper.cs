@@ -91,6 +91,24 @@ namespace BelbeRix
                     period.to = backOfficeNow;
                     break;
 
+                case ReportPeriodHelper.GenerationPeriodEnum.CurrentMonth:
+                    // From the first day of this month to the first day of the next one.
+                    period.from = new DateTime(backOfficeNow.Year, backOfficeNow.Month, 1, 0, 0, 0);
+                    period.to = period.from.AddMonths(1);
+                    break;
+
+                case ReportPeriodHelper.GenerationPeriodEnum.Day:
+                    // The current day, from today's midnight to the next one.
+                    period.from = backOfficeNow.Date;
+                    period.to = backOfficeNow.Date.AddDays(1);
+                    break;
+
+                case ReportPeriodHelper.GenerationPeriodEnum.Last90Days:
+                    // Ninety whole days ending at today's start, as FromWeekAgo does for seven.
+                    period.from = backOfficeNow.Date.AddDays(-90);
+                    period.to = backOfficeNow.Date;
+                    break;
+
                 case ReportPeriodHelper.GenerationPeriodEnum.YearAggregated:
                     // Year-to-date up to the start of this month. Taking the year from the day
                     // before "to" means that on 5 January the range is the whole previous year,
@@ -123,7 +141,19 @@ namespace BelbeRix
             FromWeekAgo = 5,
             FromMonthAgo = 6,
             YearAggregated = 7,
-            WeekOfMonth = 8
+            WeekOfMonth = 8,
+            // the names below are used by the task plugins (050, 059, 064, 076, 084)
+            Yesterday = LastDay,
+            WholeYesterday = LastDay,
+            PreviousMonth = LastMonth,
+            Monthly = LastMonth,
+            Month = LastMonth,
+            // FgReport names its file after the whole previous month (e.g. 20240101-20240131)
+            PreviousPeriod = LastMonth,
+            CurrentMonth = 9,
+            ThisMonth = CurrentMonth,
+            Day = 10,
+            Last90Days = 11
         }
     }
 }

@@ -12,5 +12,6 @@ public enum CategoryEnum
     /// <summary>
     /// The trip is round.
     /// </summary>
-    ROUND_TRIP
+    ROUND_TRIP,
+    OUTBOUND
 }

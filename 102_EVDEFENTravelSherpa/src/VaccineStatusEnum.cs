@@ -12,5 +12,7 @@ public enum VaccineStatusEnum
     /// <summary>
     /// Traveler was at least 14 days removed from their second vaccination for a 2-shot vaccine, or at least 14 days removed from their only shot for a 1-shot vaccine.
     /// </summary>
-    FULLY_VACCINATED
+    FULLY_VACCINATED,
+    VACCINATION_COMPLETED,
+    VACCINATION_NOT_COMPLETED
 }

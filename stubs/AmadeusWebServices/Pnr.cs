@@ -5,6 +5,8 @@ public sealed class Pnr
 {
     public string? Locator;
     public string Office = "";
+    /// <summary>Sign of the agent that created the PNR (the signed-in user of its session).</summary>
+    public string Agent = "";
     public DateTime CreatedUtc;
     /// <summary>Number of the last end of transaction; the history's record numbers.</summary>
     public int Envelope;

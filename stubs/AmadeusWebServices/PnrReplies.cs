@@ -34,12 +34,18 @@ public static class PnrReplies
             },
             securityInformation = new PNR_ReplySecurityInformation3
             {
+                responsibilityInformation = new PNR_ReplySecurityInformation3ResponsibilityInformation
+                {
+                    typeOfPnrElement = "RP", agentId = pnr.Agent, officeId = pnr.Office,
+                },
                 cityCode = city,
                 queueingInformation = new PNR_ReplySecurityInformation3QueueingInformation { queueingOfficeId = pnr.Office },
                 secondRpInformation = new PNR_ReplySecurityInformation3SecondRpInformation
                 {
                     creationDate = created.ToString("ddMMyy", CultureInfo.InvariantCulture),
                     creationTime = created.ToString("HHmm", CultureInfo.InvariantCulture),
+                    creationOfficeId = pnr.Office,
+                    agentSignature = pnr.Agent,
                 },
             },
             sbrCreationPosDetails = new PNR_Reply6SbrCreationPosDetails

@@ -16,7 +16,7 @@ public sealed class PnrStore
     public PNR_Reply6 AddMultiElements(SessionContext ctx, PNR_AddMultiElements6 request)
     {
         var actions = (request.pnrActions ?? Array.Empty<string>()).Select(a => int.TryParse(a, out var n) ? n : 0).ToArray();
-        var pnr = ctx.Active ??= new Pnr { Office = ctx.Office };
+        var pnr = ctx.Active ??= new Pnr { Office = ctx.Office, Agent = ctx.Agent };
         var passengerRefs = new Dictionary<string, int>();
         var segmentRefs = new Dictionary<string, int>();
 

@@ -11,6 +11,8 @@ namespace AmadeusWebServices;
 public sealed class SessionContext
 {
     public string Office = "";
+    /// <summary>The signed-in user (WS-Security Username): the agent sign of what the session creates.</summary>
+    public string Agent = "";
     public Pnr? Active;
     public bool SignOut;
 }
@@ -66,6 +68,7 @@ public sealed class SessionRegistry
             }
             var session = new ServiceSession();
             session.Context.Office = office;
+            session.Context.Agent = _user;
             if (header != null)
             {
                 session.Id = RandomText(10);

@@ -16,35 +16,24 @@ namespace EVDEFEN.Documents.Recognition.ServiceFunctions;
 public class ScannedDocumentMatchingFunction : SingletonFunctionBase
 {
     public ScannedDocumentMatchingFunction()
-        : base(DiagnosticHelper.AssemblyQualifiedShortName(typeof(ScannedDocumentMatchingFunction)))
+        : base(DiagnosticHelper.AssemblyQualifiedShortName(typeof(ScannedDocumentMatchingFunction)), SingletonFunctionScopeEnum.Global,
+               period: TimeSpan.FromMinutes(15), retryInterval: TimeSpan.FromMinutes(1))
     {
     }
 
     public ScannedDocumentMatchingFunction(bool editMode)
-        : base(editMode, DiagnosticHelper.AssemblyQualifiedShortName(typeof(ScannedDocumentMatchingFunction)))
+        : this()
     {
     }
 
-    protected override SingletonFunctionScopeEnum Scope => SingletonFunctionScopeEnum.System;
-
-    public override TimeSpan Repeat
-    {
-        get
-        {
-            // A successful run waits 15 minutes before the next one; any other result retries
-            // after 1 minute.
-            return ResultCode == SingleFunctionResultEnum.Success ? TimeSpan.FromMinutes(15) : TimeSpan.FromMinutes(1);
-        }
-    }
-
-    public override DateTime GetNextStartUtc(DataContext context)
+    protected override bool IsEnabled(DataContext context)
     {
         // While recognition is switched off the next start is pushed to DateTime.MaxValue, so the
         // job never becomes due.
-        return RecognitionDocumentSettings.Enabled ? base.GetNextStartUtc(context) : DateTime.MaxValue;
+        return RecognitionDocumentSettings.Enabled;
     }
 
-    protected override async Task<SingleFunctionResultEnum> OnRunAsync(DataContext context, CancellationToken ct)
+    protected override async Task<SingletonFunctionResult> OnRunAsync(DataContext context, bool forcedStart, string? dataCustomData, CancellationToken ct)
     {
         try
         {
@@ -58,11 +47,11 @@ public class ScannedDocumentMatchingFunction : SingletonFunctionBase
         catch (Exception exception)
         {
             Logger.Error(exception, "Matching of scanned documents is failed");
-            return SingleFunctionResultEnum.GeneralError;
+            return new SingletonFunctionResult(SingleFunctionResultEnum.Error, exception.Message);
         }
 
         // A cancelled run reports Interrupted rather than Success, which also selects the 1-minute
         // retry.
-        return ct.IsCancellationRequested ? SingleFunctionResultEnum.Interrupted : SingleFunctionResultEnum.Success;
+        return new SingletonFunctionResult(ct.IsCancellationRequested ? SingleFunctionResultEnum.Cancelled : SingleFunctionResultEnum.Ok);
     }
 }

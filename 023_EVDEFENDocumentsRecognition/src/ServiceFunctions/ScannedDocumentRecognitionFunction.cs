@@ -15,33 +15,23 @@ namespace EVDEFEN.Documents.Recognition.ServiceFunctions;
 public class ScannedDocumentRecognitionFunction : SingletonFunctionBase
 {
     public ScannedDocumentRecognitionFunction()
-        : base(DiagnosticHelper.AssemblyQualifiedShortName(typeof(ScannedDocumentRecognitionFunction)))
+        : base(DiagnosticHelper.AssemblyQualifiedShortName(typeof(ScannedDocumentRecognitionFunction)), SingletonFunctionScopeEnum.Global,
+               period: TimeSpan.FromMinutes(15), retryInterval: TimeSpan.FromMinutes(1))
     {
     }
 
     public ScannedDocumentRecognitionFunction(bool editMode)
-        : base(editMode, DiagnosticHelper.AssemblyQualifiedShortName(typeof(ScannedDocumentRecognitionFunction)))
+        : this()
     {
     }
 
-    protected override SingletonFunctionScopeEnum Scope => SingletonFunctionScopeEnum.System;
-
-    public override TimeSpan Repeat
-    {
-        get
-        {
-            // Success waits 15 minutes; errors and interruptions retry after 1 minute.
-            return ResultCode == SingleFunctionResultEnum.Success ? TimeSpan.FromMinutes(15) : TimeSpan.FromMinutes(1);
-        }
-    }
-
-    public override DateTime GetNextStartUtc(DataContext context)
+    protected override bool IsEnabled(DataContext context)
     {
         // DateTime.MaxValue keeps the job from ever being due while the feature is disabled.
-        return RecognitionDocumentSettings.Enabled ? base.GetNextStartUtc(context) : DateTime.MaxValue;
+        return RecognitionDocumentSettings.Enabled;
     }
 
-    protected override async Task<SingleFunctionResultEnum> OnRunAsync(DataContext context, CancellationToken ct)
+    protected override async Task<SingletonFunctionResult> OnRunAsync(DataContext context, bool forcedStart, string? dataCustomData, CancellationToken ct)
     {
         try
         {
@@ -53,10 +43,10 @@ public class ScannedDocumentRecognitionFunction : SingletonFunctionBase
         catch (Exception exception)
         {
             Logger.Error(exception, "Recognition of scanned documents is failed");
-            return SingleFunctionResultEnum.GeneralError;
+            return new SingletonFunctionResult(SingleFunctionResultEnum.Error, exception.Message);
         }
 
         // Returning Interrupted on cancellation keeps the shorter retry interval.
-        return ct.IsCancellationRequested ? SingleFunctionResultEnum.Interrupted : SingleFunctionResultEnum.Success;
+        return new SingletonFunctionResult(ct.IsCancellationRequested ? SingleFunctionResultEnum.Cancelled : SingleFunctionResultEnum.Ok);
     }
 }

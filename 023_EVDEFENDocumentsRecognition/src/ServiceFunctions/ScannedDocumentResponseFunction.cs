@@ -14,33 +14,23 @@ namespace EVDEFEN.Documents.Recognition.ServiceFunctions;
 public class ScannedDocumentResponseFunction : SingletonFunctionBase
 {
     public ScannedDocumentResponseFunction()
-        : base(DiagnosticHelper.AssemblyQualifiedShortName(typeof(ScannedDocumentResponseFunction)))
+        : base(DiagnosticHelper.AssemblyQualifiedShortName(typeof(ScannedDocumentResponseFunction)), SingletonFunctionScopeEnum.Global,
+               period: TimeSpan.FromMinutes(15), retryInterval: TimeSpan.FromMinutes(1))
     {
     }
 
     public ScannedDocumentResponseFunction(bool editMode)
-        : base(editMode, DiagnosticHelper.AssemblyQualifiedShortName(typeof(ScannedDocumentResponseFunction)))
+        : this()
     {
     }
 
-    protected override SingletonFunctionScopeEnum Scope => SingletonFunctionScopeEnum.System;
-
-    public override TimeSpan Repeat
-    {
-        get
-        {
-            // 15 minutes after success, 1 minute after an error or interruption.
-            return ResultCode == SingleFunctionResultEnum.Success ? TimeSpan.FromMinutes(15) : TimeSpan.FromMinutes(1);
-        }
-    }
-
-    public override DateTime GetNextStartUtc(DataContext context)
+    protected override bool IsEnabled(DataContext context)
     {
         // A disabled feature yields DateTime.MaxValue, so the job is never scheduled.
-        return RecognitionDocumentSettings.Enabled ? base.GetNextStartUtc(context) : DateTime.MaxValue;
+        return RecognitionDocumentSettings.Enabled;
     }
 
-    protected override async Task<SingleFunctionResultEnum> OnRunAsync(DataContext context, CancellationToken ct)
+    protected override async Task<SingletonFunctionResult> OnRunAsync(DataContext context, bool forcedStart, string? dataCustomData, CancellationToken ct)
     {
         try
         {
@@ -52,10 +42,10 @@ public class ScannedDocumentResponseFunction : SingletonFunctionBase
         catch (Exception exception)
         {
             Logger.Error(exception, "Responding of scanned documents is failed");
-            return SingleFunctionResultEnum.GeneralError;
+            return new SingletonFunctionResult(SingleFunctionResultEnum.Error, exception.Message);
         }
 
         // Cancellation is reported as Interrupted, not Success.
-        return ct.IsCancellationRequested ? SingleFunctionResultEnum.Interrupted : SingleFunctionResultEnum.Success;
+        return new SingletonFunctionResult(ct.IsCancellationRequested ? SingleFunctionResultEnum.Cancelled : SingleFunctionResultEnum.Ok);
     }
 }

@@ -4,7 +4,7 @@ using System.Text;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
-using BspResult = EVDEFEN.Travel.BSP.BspService.BspResult;
+using BspResult = EVDEFEN.Travel.BSP.BspResult;
 
 namespace EVDEFEN.Travel.BSP.History;
 
@@ -33,6 +33,18 @@ public class HistoryItemBspLinkTicketRefunded : HistoryItemBase
             WaiverCode = waiverCode,
             IataNotConfigured = iataNotFound
         });
+    }
+
+    public static Task RecordAsync(DataContext context, Dictionary<string, BspResult> results,
+        string[] iataNotFound, string? reason, string? waiverCode, CancellationToken ct)
+    {
+        return FastRecordAsync(context, Id, ItemClass, null, new Data
+        {
+            Results = results,
+            Reason = reason,
+            WaiverCode = waiverCode,
+            IataNotConfigured = iataNotFound
+        }, ct);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

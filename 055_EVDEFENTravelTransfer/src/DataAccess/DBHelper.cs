@@ -610,7 +610,7 @@ namespace EVDEFEN.Travel.Transfer.DataAccess
         /// </summary>
         /// <param name="reader">The reader.</param>
         /// <param name="classObject">The class object.</param>
-        public static void BindReaderWithObject(DbDataReader reader, object classObject)
+        public static void BindReaderWithObject(this DbDataReader reader, object classObject)
         {
             Type objType = classObject.GetType();
             var objDbInfo = GetObjDbInfo(reader, objType);

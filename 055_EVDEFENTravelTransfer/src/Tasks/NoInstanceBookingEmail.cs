@@ -1,6 +1,7 @@
 using Serilog;
 using BrivoLio;
 using BelbeRix;
+using BrivoLio.Settings;
 using EVDEFEN.Mail;
 using EVDEFEN.Mail.System;
 
@@ -40,7 +41,7 @@ namespace EVDEFEN.Travel.Transfer.Tasks
                     { "[created]", created?.ToSmartString() ?? "no info".Localize()
                     }
                 };
-                return answer.Send(context, $"Warning: Paid booking is found in Transfer and missing in Ixtarel system - {pnr}", data, "Task.Daemon", to, cc);
+                return answer.Send(context, $"Warning: Paid booking is found in Transfer and missing in Ixtarel system - {pnr}", data, "Task.Daemon", to, cc, null);
             }
         }
     }

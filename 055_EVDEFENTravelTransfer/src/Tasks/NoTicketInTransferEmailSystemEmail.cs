@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.Transfer.Tasks
                 };
                 return answer.Send(context,
                     $"Warning: Tickets exist in GDS and are missing in Transfer for {booking.GdsType.ToString().DisplayPnr(booking.PNR)}",
-                    data, "Task.Daemon", "alerts@backoffice.example", "");
+                    data, "Task.Daemon", "alerts@backoffice.example", "", null);
             }
         }
     }

@@ -3,7 +3,6 @@ using BrivoLio;
 using BrivoLio.TextTemplates;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
-using Select = BrivoLio.Select;
 
 // ReSharper disable RedundantUsingDirective
 // ReSharper disable MemberInitializerValueIgnored

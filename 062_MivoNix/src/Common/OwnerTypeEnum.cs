@@ -22,4 +22,6 @@ public enum OwnerTypeEnum
 	System = 6,
 	// the names below are used by callers in this tree
 	Workstation = 7,
+	// used by 074 SystemCoreDetector: a system service is a daemon
+	Service = Daemon,
 }

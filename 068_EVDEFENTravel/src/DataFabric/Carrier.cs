@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric
     /// </summary>
     [DbBackendTable]
     [DataContract]
-    public class Carrier : PersistentObject
+    public class Carrier : DualPersistentObject
     {
         public Carrier(bool editMode) : base(editMode)
         {

@@ -137,6 +137,12 @@ public static class ImprovementProposalOperations
 		proposal.Pcc = pcc;
 		proposal.PqPcc = pqPcc;
 		proposal.PreviousPcc = previousPcc;
+		// A run on a ticket finds the proposal for that ticket (a ticket's id is its number); a test
+		// pricing is a search copy the system does not put in place, so its proposal only informs.
+		proposal.KeyId = instance?.MainItemType == typeof(GdsTicket) && !string.IsNullOrWhiteSpace(instance.MainItemId) ? instance.MainItemId : null;
+		proposal.ProposalType = proposal.KeyId != null ? ImprovementProposalType.NewTicketedImprovement
+			: gdsPricing?.IsTestPricing == true ? ImprovementProposalType.ImprovementOnlyInfo
+			: ImprovementProposalType.Improvement;
 		proposal.ExistingTotal = existingTotal;
 		proposal.ProposedTotal = proposedTotal;
 		proposal.Profit = existingTotal - proposedTotal;

@@ -275,5 +275,47 @@ namespace EVDEFEN.Travel.DataFabric
 			foreach (var evaluation in evaluations.Where(x => x.PaxCount > 0 && string.Equals(x.PaxType, paxType, StringComparison.OrdinalIgnoreCase)))
 				yield return (existingPerPax - (evaluation.Total - evaluation.Markup), existingPerPax);
 		}
+
+		/// <summary>
+		/// Whether the system may carry the proposal out, it was found for a ticket, or it only
+		/// informs (see <see cref="ImprovementProposalType"/>).
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("ProposalType", ConvertTo = typeof(string), MaxLength = 30, Order = 18, Default = nameof(ImprovementProposalType.Improvement))]
+		public ImprovementProposalType ProposalType { get; set; }
+
+		/// <summary>
+		/// The key of the item the proposal was found for: the ticket number of a
+		/// <see cref="ImprovementProposalType.NewTicketedImprovement"/>; null otherwise.
+		/// </summary>
+		[DataMember]
+		[DbBackendColumn("KeyId", MaxLength = 50, Order = 19, IsNullable = true)]
+		public string? KeyId { get; set; }
+
+		/// <summary>
+		/// The proposal's plain values (ids, kinds, times, offices and totals, without the proposed
+		/// evaluations) as one JSON object, e.g. to look for an office among them.
+		/// </summary>
+		public string SimpleKeyValueJsonData(JsonHelperSettings settings) =>
+			JsonHelper.ObjectToJson(new Dictionary<string, object?>
+			{
+				[nameof(Id)] = Id,
+				[nameof(BookingId)] = BookingId,
+				[nameof(SchemeId)] = SchemeId,
+				[nameof(ImprovementType)] = ImprovementType.ToString(),
+				[nameof(ProposalType)] = ProposalType.ToString(),
+				[nameof(KeyId)] = KeyId,
+				[nameof(Created)] = Created,
+				[nameof(Closed)] = Closed,
+				[nameof(Realized)] = Realized,
+				[nameof(PricingId)] = PricingId,
+				[nameof(PricingSolutionId)] = PricingSolutionId,
+				[nameof(Pcc)] = Pcc,
+				[nameof(PqPcc)] = PqPcc,
+				[nameof(PreviousPcc)] = PreviousPcc,
+				[nameof(ExistingTotal)] = ExistingTotal?.ToString(),
+				[nameof(ProposedTotal)] = ProposedTotal?.ToString(),
+				[nameof(Profit)] = Profit?.ToString()
+			}, settings);
 	}
 }

@@ -44,5 +44,20 @@ namespace BrivoLio.History
         Raw = 9,
         Files = 11,
         DidNotHappen = 12,
+        invoicing = 13,
+        // used by 020 EVDEFEN.Travel.Transfer (Flight Search invoicing)
+        Undefined = Unclassified,
+        System = 14,
+        Invoice = 15,
+        Communication = 16,
+        Attention = 17,
+        Service = 18,
+        UserIn = 19,
+        Notes = 20,
+        // used by 046 EVDEFEN.Travel.BSP
+        Exception = Exceptions,
+        WorkItem = 21,
+        Problem = 22,
+        BspLink = 23,
     }
 }

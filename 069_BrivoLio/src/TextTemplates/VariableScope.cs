@@ -104,4 +104,9 @@ public enum VariableScope
     Bundle = 0,
     Mailing = 0,
     Tagged = 0,
+    // used by 055 EVDEFEN.Travel.Transfer: a field of a data-fabric object
+    Entity = Object,
+    // used by 102 EVDEFEN.Travel.Sherpa
+    Contact = 0,
+    StatementEnd = 0,
 }

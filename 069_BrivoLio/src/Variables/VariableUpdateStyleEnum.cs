@@ -23,4 +23,6 @@ public enum VariableUpdateStyleEnum
     Template = 7,
     ByTrigger = 8,
     CallValueEachTime = 9,
+    // used by 102 EVDEFEN.Travel.Sherpa
+    OnceClosedAndUpdated = 10,
 }

@@ -145,6 +145,20 @@ namespace EVDEFEN.Processor.Actions
         // the names below are used by callers in this tree
         Pause = 85,
         Milestone = 86,
+        // used by the Transfer back-office actions (055)
+        ExecutedSuccess = Complete,
+        Exported = 87,
+        Ignored = 88,
+        Active = 89,
+        ExecutedWithError = 90,
+        CompletedWithError = 91,
+        InProgress = 92,
+        // used by the Transfer Flight Search invoicing (020)
+        ReturnSuccess = Complete,
+        ReturnFail = 93,
+        ReturnCancel = 94,
+        ReturnRestart = 95,
+        ReturnBreak = 96,
         // used by 087 EVDEFEN.Maintenance: the task is put back to run again (at NextRun)
         Setback = PostponeRequested,
     }

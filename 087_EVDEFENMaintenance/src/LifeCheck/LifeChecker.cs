@@ -15,7 +15,9 @@ namespace EVDEFEN.Maintenance.LifeCheck
         Info = 1,
         Warning = 1,
         Error = 1,
-        Emergency = 1
+        Emergency = 1,
+        // used by 074 LifeCheckerDetector: the level from which a problem is reported
+        Recall = Warning
     }
 
     /// <summary>

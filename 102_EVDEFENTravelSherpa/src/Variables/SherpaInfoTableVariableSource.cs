@@ -9,6 +9,7 @@ using EVDEFEN.Travel.DataFabric;
 using static BrivoLio.Variables.TableVariableSourceBase<EVDEFEN.Travel.DataFabric.GdsBooking>;
 using static BrivoLio.Variables.VariableSourceBase<EVDEFEN.Travel.DataFabric.GdsBooking, string>;
 using static EVDEFEN.Travel.Sherpa.Helpers.SherpaContext;
+using SherpaDataService = EVDEFEN.Travel.Sherpa;
 
 namespace EVDEFEN.Travel.Sherpa.Variables
 {
@@ -368,7 +369,7 @@ namespace EVDEFEN.Travel.Sherpa.Variables
                     {
                         // The empty first cell is as wide as the e-mail logo, which indents the
                         // heading.
-                        new("") { Align = 0, ColSpan = 1, Width = ApplicationSettingsBase.EmailLogoWidth, TopPadding = 20 }
+                        new("") { HtmlAlign = 0, ColSpan = 1, Width = ApplicationSettingsBase.EmailLogoWidth, TopPadding = 20 }
                     },
                     new List<TableCell>
                     {
@@ -568,7 +569,7 @@ namespace EVDEFEN.Travel.Sherpa.Variables
                     {
                         new List<TableCell>
                         {
-                            new("") { Align = 0, ColSpan = 1, Width = ApplicationSettingsBase.EmailLogoWidth, TopPadding = 20 }
+                            new("") { HtmlAlign = 0, ColSpan = 1, Width = ApplicationSettingsBase.EmailLogoWidth, TopPadding = 20 }
                         },
                         new List<TableCell>
                         {

@@ -60,7 +60,7 @@ public class ResponseService
 	/// </summary>
 	private static async Task ResponseBatch(ScannedDocumentBatch batch, DataContext context, CancellationToken ct)
 	{
-		var docs = await ScannedDocumentRepository.GetBatchDocumentsAsync(batch.ScannedDocumentBatchId, includeExtractedData: true, context, ct).ConfigureAwait(false);
+		var docs = await ScannedDocumentRepository.GetBatchDocumentsAsync(batch.ScannedDocumentBatchId, editMode: true, context, ct).ConfigureAwait(false);
 
 		var excelResult = ResponseExcelProcessor.ToExcel(docs);
 

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using NodaTime.Extensions;
 using Serilog;
-using EVDEFEN.Configuration;
 using MivoNix.Client.Exceptions;
 using BrivoLio;
 using BelbeRix;

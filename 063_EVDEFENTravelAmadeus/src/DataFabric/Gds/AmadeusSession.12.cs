@@ -74,18 +74,15 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         }
 
         /// <summary>
-        /// Segments are collected per passenger first because the decider works from that grouping.
+        /// The HX segments are re-sold and checked by RestoreHxSegmentsAsync (AmadeusSession.19.cs).
         /// </summary>
         protected override async Task<RecoveryHxSegmentsResult> OnRecoveryHxSegmentsAsync(DataContext context, GdsBooking book, GdsFlightSegment[] toRestore, CancellationToken ct)
         {
             ArgumentNullException.ThrowIfNull(context);
             ArgumentNullException.ThrowIfNull(book);
 
-            // Collect segments
-            var recoveryHxByPax = await RecoveryHxSegmentsCollector.RecoveryByPaxAsync(context, this, book, ct).ConfigureAwait(false);
-
-            // Decide
-            return await RecoveryHxSegmentsDecider.DoAsync(context, this, book, toRestore, recoveryHxByPax, ct).ConfigureAwait(false);
+            // Collect and decide: the re-sell of the HX segments lives in AmadeusSession.19.cs.
+            return await RestoreHxSegmentsAsync(context, book, toRestore, ct).ConfigureAwait(false);
         }
 
         public static bool CompareDateTime(DateTime dateTime, string dateStr, string timeStr)
@@ -232,8 +229,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
         protected override async Task<FindBetterValueReturn> OptimizationEvaluationAsync(DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data, GdsPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, CancellationToken ct)
         {
-            var optimizationEvaluator = new AmadeusOptimizationEvaluator(this, false);
-            return await optimizationEvaluator.DoAsync(context, book, pricing, pricingOfficeInfo, instance, data, ct, conditions).ConfigureAwait(false);
+            // Evaluation with segment change disabled: the ticketing-office re-pricing of AmadeusSession.PublicFunctions.cs, refusing rebooks.
+            return await FindBetterValueAsync(context, book, instance, pricing, pricingOfficeInfo, conditions, ct, allowSegmentChange: false).ConfigureAwait(false);
         }
 
         protected override async Task<FindBetterValueReturn> OptimizationEvaluationAsync(DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data, GdsCombinedPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, CancellationToken ct)

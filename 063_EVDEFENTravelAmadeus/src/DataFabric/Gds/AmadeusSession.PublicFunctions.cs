@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         /// committed reprice lost a passenger and segment pair. The previous office code is kept
         /// only for the history record on a failed switch.
         /// </summary>
-        public async System.Threading.Tasks.Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context, GdsBooking book, EVDEFEN.Processor.WF.SchemeInstance instance, GdsPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, System.Threading.CancellationToken ct)
+        public async System.Threading.Tasks.Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context, GdsBooking book, EVDEFEN.Processor.WF.SchemeInstance instance, GdsPricing pricing, GdsOfficeInfo pricingOfficeInfo, FindBetterValueConditions conditions, System.Threading.CancellationToken ct, bool allowSegmentChange = true)
         {
             var previousPCC = CurrentPCC;
             if (!await SwitchPccAsync(context, pricing.PCC, ct, new BookChangeCheck(context, book), GdsBookingPartEnum.Pricing).ConfigureAwait(false))
@@ -154,6 +154,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             // True when at least one segment gets a different, non-blank booking class. Despite
             // the name, a single changed segment is enough.
             var allRebooked = segRebooks.Any(sr => sr.BookingClassNew != sr.BookingClassOld && !String.IsNullOrWhiteSpace(sr.BookingClassNew));
+            // An evaluation with segment change disabled (OptimizationEvaluationAsync) takes no result that rebooks.
+            if (allRebooked && !allowSegmentChange)
+                return FindBetterValueReturn.NoBetter(null);
             // begin do not roll back
             bool madeChanges = false;
             // Everything below the first change runs under madeChanges; while it is true the

@@ -9,7 +9,7 @@ namespace EVDEFEN.Travel.DataFabric.Backoffice
     /// (BackofficeBackendBase); it remembers when it was last filled from there.
     /// </summary>
     [DataContract]
-    public abstract class BackofficePersistentObject : PersistentObject
+    public abstract class BackofficePersistentObject : DualPersistentObject
     {
         protected BackofficePersistentObject(bool editMode) : base(editMode)
         {

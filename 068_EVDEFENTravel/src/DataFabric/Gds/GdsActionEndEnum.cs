@@ -41,4 +41,6 @@ public enum GdsActionEndEnum
     Queue = 26,
     IgnoreAndSplit = 27,
     Cancel = 28,
+    // used by 019 EVDEFEN.Travel.Ixtarel
+    CommitAndReread = CommitAndRead,
 }

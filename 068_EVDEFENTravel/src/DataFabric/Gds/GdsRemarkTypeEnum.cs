@@ -23,4 +23,7 @@ public enum GdsRemarkTypeEnum
     Financial = 14,
     Ticket = 15,
     Billing = 16,
+    // used by 019 EVDEFEN.Travel.Ixtarel and 102 EVDEFEN.Travel.Sherpa
+    Custom = 17,
+    SSR = 18,
 }

@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 				var backofficeId = book.BackofficeId.AppConnector?.GetPnrsByBackofficeId(c, book.BackofficeId.Id)?.Where(p => p != book.PNR).ToList();
 
 				// Only PAX and PNR bookings are considered; other external types are ignored.
-				var books = (await GdsBooking.FindByBackofficeIdAsync(c, book.BackofficeId, ct).ConfigureAwait(false)).Where(b => b.ExternalType is "PAX" or "PNR").ToArray();
+				var books = (await GdsBooking.FindByBackofficeIdAsync(c, book.BackofficeId, ct).ConfigureAwait(false)).Where(b => !string.IsNullOrWhiteSpace(b.PNR)).ToArray(); // this model's GdsBooking carries no external type: every booking stands for a GDS PNR, so the filter keeps those that have one
 
 				var addInfoText = default(string);
 				if (workItem is SchemeInstance si && await si.GetSchemeAsync(context, ct).ConfigureAwait(false) is Scheme scheme)
@@ -54,7 +54,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 						// Each booking is checked in its own child context so its loaded data can
 						// be disposed right after the check.
 						cc.CopyData(c, booking);
-						var tickets = await booking.GetTicketsAsync(cc, ct, ticketIndex: false).ConfigureAwait(false);
+						var tickets = await booking.GetTicketsAsync(cc, ct).ConfigureAwait(false);
 
 						var nonTicket = await HasNonTicketedPaxSegCondition.GetNonTicketedPaxOnSegmentsAsync(booking, cc, tickets, true, true, ct);
 						// No non-ticketed passengers on segments means the booking is fully
@@ -93,7 +93,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 							// A workflow started less than 15 minutes ago gets a queued
 							// set-marker-and-run request instead of being run directly.
 							if (otherScheme.State == WorkItemStateEnum.Started && (DateTime.UtcNow - scStarted).TotalMinutes < 15
-								&& otherScheme.IsPossibleSetMarker(c, WorkItemMarkers.MarkerIssueTicketRequestByAction, ref reason))
+								&& otherScheme.IsPossibleSetMarker(c, WorkItemMarkers.MarkerIssueTicketRequestByAction, out reason))
 							{
 								if (await EVDEFEN.Tasks.SetMarkerAndRunTask.RequestSetMarkerAndRunAsync(c, ((PersistentObject)otherScheme).FullId, addInfoText, WorkItemMarkers.MarkerIssueTicketRequestByAction, processingTime).ConfigureAwait(false))
 								{
@@ -105,7 +105,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 							}
 							// Runs the workflow at once only when no future processing time is
 							// set; otherwise the request is queued for that time.
-							if ((!processingTime.HasValue || processingTime.Value < DateTime.UtcNow) && otherScheme.IsPossibleSetMarkerAndRun(c, WorkItemMarkers.MarkerIssueTicketRequestByAction, ref reason))
+							if ((!processingTime.HasValue || processingTime.Value < DateTime.UtcNow) && otherScheme.IsPossibleSetMarkerAndRun(c, WorkItemMarkers.MarkerIssueTicketRequestByAction, out reason))
 							{
 								// CancellationToken.None keeps the run from being abandoned
 								// halfway once the marker is set.

@@ -431,7 +431,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 foreach (var segmentDescriptor in ttticket.FlightSegmentDescriptors)
                 {
                   var ticketedDescriptor = ticketed?.Coupons?.FirstOrDefault(x => segmentDescriptor.Equals(x));
-                  var segment = segments.FirstOrDefault(x => segmentDescriptor.Equals(x)) ?? segments.FirstOrDefault(x => x.SegmentNumber == ticketedDescriptor?.SegmentNumber);
+                  var segment = segments.FirstOrDefault(x => segmentDescriptor.Equals(x)) ?? segments.FirstOrDefault(x => ticketedDescriptor != null && x.DepartureCode == ticketedDescriptor.DepartureCode && x.ArrivalCode == ticketedDescriptor.ArrivalCode && x.MarketingCarrierCode == ticketedDescriptor.CarrierCode); // a coupon has no segment number: its segment is the one with its route and carrier, as GdsTicket.GetFlightSegmentValuedDescriptors numbers it
 
                   if (segment is null)
                     continue;
@@ -506,7 +506,7 @@ namespace EVDEFEN.Travel.Processor.WF
                   }
                   else if (allSuggestions.Any(x => (x.ProposalType == ImprovementProposalType.ImprovementOnlyInfo || x.ProposalType == ImprovementProposalType.NewTicketedImprovement)
                                                    && x.SimpleKeyValueJsonData(JsonHelper.ShowSettings)
-                                                     .Contains((pq.Tattooed ?? pq.PCC).ToUpperInvariant())))
+                                                     .Contains(pq.PCC.ToUpperInvariant())))
                   {
                     isSystemRebookTotalChange = true;
                   }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Serilog;
-using EVDEFEN.Configuration;
 using BrivoLio;
 using BrivoLio.Criterias;
 using BrivoLio.Settings;
@@ -56,7 +55,7 @@ public class CreateFlightSearchInvoiceAction : TaskGdsActionBase
     }
 
 
-    protected override async Task<ActionStateEnum> OnDoCreateTaskAsync(ActionResultAnswer result, GdsBooking book, Gds.GdsSession session, DataContext context, CancellationToken ct)
+    protected override async Task<ActionStateEnum> OnDoCreateTaskAsync(ActionResultAnswer result, GdsBooking book, GdsSession session, DataContext context, CancellationToken ct)
     {
         context.PushBusinessContext($"Create FlightSearch invoice TASK. Instance type=\"{result.WorkItem.GetType().Name}\"; InstanceId=\"{result.WorkItem.Id}\"");
         var bobj = BackofficeAppConnector.Default;
@@ -124,7 +123,7 @@ public class CreateFlightSearchInvoiceAction : TaskGdsActionBase
         return ActionStateEnum.Complete;
     }
 
-    protected override async Task<ActionStateEnum> OnDoTaskAsync(ActionResultAnswer result, GdsBooking book, Gds.GdsSession session, DataContext context, CancellationToken ct)
+    protected override async Task<ActionStateEnum> OnDoTaskAsync(ActionResultAnswer result, GdsBooking book, GdsSession session, DataContext context, CancellationToken ct)
     {
         context.PushBusinessContext($"Execute Create FlightSearch invoice task. Instance type=\"{result.WorkItem.GetType().Name}\"; InstranceId=\"{result.WorkItem.Id}\"");
         var bobj = BackofficeAppConnector.Default;
@@ -301,7 +300,7 @@ public class CreateFlightSearchInvoiceAction : TaskGdsActionBase
             }
             catch (TransferBookingLockedException lockEx)
             {
-                var trcfg = Manager.Default.GetAllSoloConfigurations().OfType<BackofficeAppConnectorConfiguration>().FirstOrDefault();
+                var trcfg = EVDEFEN.Configuration.Manager.Default.GetAllSoloConfigurations().OfType<BackofficeAppConnectorConfiguration>().FirstOrDefault();
                 TransferBookingLockedException.ProcessException(context, (trcfg as TransferConnectorConfiguration).DefaultLockNotifyEmailAddress,
                                                                 lockEx, "Transfer connector");
                 Log.ForContext<CreateFlightSearchInvoiceAction>().Warning(lockEx, "System is busy at the moment and new ticketing attempt will be made automatically in a few minutes. Please do not issue tickets again in this PNR");

@@ -103,7 +103,7 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                     FailPlaceQueueNumber = FailPlaceQueueNumber,
                     FailPlaceCategoryId = FailPlaceCategoryId
                 }.SendAsync(context, ct, result.WorkItem).ConfigureAwait(false);
-                HistoryItemMakeFlightSearchInvoiceTask.Record(context, session, task.Id);
+                await HistoryItemMakeFlightSearchInvoiceTask.RecordAsync(context, session, task.Id, ct);
                 return ActionStateEnum.ReturnSuccess;
             }
             catch (Exception err)

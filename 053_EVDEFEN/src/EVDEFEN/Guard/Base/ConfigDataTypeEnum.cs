@@ -17,5 +17,6 @@ public enum ConfigDataTypeEnum
     Double,
     Password,
     Number = Integer,
-    ChatId = TelegramChatId
+    ChatId = TelegramChatId,
+    StringType = String
 }

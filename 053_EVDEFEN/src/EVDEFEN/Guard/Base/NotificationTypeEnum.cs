@@ -11,4 +11,9 @@ public enum NotificationTypeEnum
     Html = Web,
     // the names below are used by callers in this tree
     HTML = Html,
+    // used by 074 detector presenters
+    Browser = Web,
+    CLI = 3,
+    Json = 4,
+    Plain = 5,
 }

@@ -19,5 +19,11 @@ public enum ProblemImportanceEnum : byte
     ErrorMinor  = Error,
     Information = Info,
     Performance = Annoying,
-    Repair      = Debug
+    Repair      = Debug,
+    // used by 074 LongRunningProcessingDetectorConfig: the middle of the scale
+    Medium      = Error,
+    // used by 074 detector configs; the byte holds no free bit, so these are aliases
+    High        = Critical,
+    Low         = Warning,
+    TGBrother   = Error
 }

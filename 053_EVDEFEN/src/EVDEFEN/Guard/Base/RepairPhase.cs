@@ -12,5 +12,8 @@ public enum RepairPhase
     Completed,
     Failed,
     Start = Started,
-    ActionInProgress = InProcess
+    ActionInProgress = InProcess,
+    // used by 074 SystemCoreDetector
+    Action = InProcess,
+    Success = Completed
 }

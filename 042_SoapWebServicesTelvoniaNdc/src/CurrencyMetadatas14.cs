@@ -1,0 +1,28 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OrderReshopRS")]
+    public partial class CurrencyMetadatas14 : ICurrencyMetadatas {
+        
+        private CurrencyMetadataType14[] currencyMetadataField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CurrencyMetadata")]
+        public CurrencyMetadataType14[] CurrencyMetadata {
+            get {
+                return this.currencyMetadataField;
+            }
+            set {
+                this.currencyMetadataField = value;
+            }
+        }
+        
+        ICurrencyMetadataType[] ICurrencyMetadatas.CurrencyMetadata => CurrencyMetadata;
+    }
+}

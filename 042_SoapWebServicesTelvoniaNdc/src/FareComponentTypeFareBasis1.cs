@@ -1,0 +1,19 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRS")]
+    public partial class FareComponentTypeFareBasis1 {
+        
+        public FareBasisCode1 FareBasisCode;
+        
+        public string RBD;
+        
+        public FareComponentTypeFareBasisCabinType1 CabinType;
+    }
+}

@@ -1,0 +1,20 @@
+namespace SoapWebServices.Telvonia.Ndc {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="FarePriceDetailType", Namespace="http://eltatra.com/flx/AirShoppingRS")]
+    [System.Xml.Serialization.XmlRootAttribute("FarePriceDetailType", Namespace="http://eltatra.com/flx/AirShoppingRS", IsNullable=true)]
+    public partial class FarePriceDetailType1 {
+        
+        public CurrencyAmountOptType1 BaseAmount;
+        
+        public FareFiledIn1 FareFiledIn;
+        
+        public TaxDetailType2 Taxes;
+    }
+}

@@ -1,0 +1,26 @@
+using BrivoLio;
+using BrivoLio.TextTemplates;
+using EVDEFEN.Travel.DataFabric;
+using Xunit;
+
+namespace EVDEFEN.Travel.Tests;
+
+/// <summary>
+/// A scheme's mail template is filled from the booking it processes: the booking variables of
+/// the travel part ([Gds], [PnrEmail]) are found by name and read the booking handed to the
+/// template.
+/// </summary>
+public class MailTemplateTests
+{
+    [Fact]
+    public async Task Booking_variables_fill_a_mail_template()
+    {
+        using var context = new DataContext();
+        var book = new GdsBooking(true, GdsBooking.EncodeId("ABC123", new DateTime(2026, 12, 1), GdsEnum.Amadeus)) { EmailsJson = "[{\"Email\":\"ANNA@EXAMPLE.SE\"}]" };
+        var template = new PlainTextTemplate(["PNR"]) { TemplateString = "Your booking in [Gds], sent to [PnrEmail]." };
+
+        var text = await template.PrepareTextAsync(context, [book], CancellationToken.None);
+
+        Assert.Equal("Your booking in Amadeus, sent to anna@example.se.", text);
+    }
+}
