@@ -8,6 +8,9 @@ namespace SoapWebServices.Telvonia.JallaNex {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public PricingInfoPrice1 Price;
         
+        /// <remarks/>
+        public ManualPricing1 ManualPricing;
+        
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public PricingInfoStorePrice1 StorePrice;
     }
@@ -40,5 +43,7 @@ namespace SoapWebServices.Telvonia.JallaNex {
     public enum PricingInfoStorePrice1 {
         
         False,
+        
+        True,
     }
 }

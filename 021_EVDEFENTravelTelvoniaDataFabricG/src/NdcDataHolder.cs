@@ -14,6 +14,12 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
     /// </summary>
     public class NdcAirShoppingResult
     {
+        /// <summary>
+        /// The workbench the offers were shopped in, set by sessions whose reshopping goes on in
+        /// the same workbench.
+        /// </summary>
+        public string WorkbenchID { get; set; }
+
         public string Owner { get; set; }
 
         public string ResponseID { get; set; }
@@ -355,11 +361,16 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
         public MoneyValue OriginalBaseFareTotal { get; set; }
         public MoneyValue OriginalTaxesTotal { get; set; }
         /// <summary>
-        /// Derived on each read from the two stored totals, never stored. Example: base 100.00 plus
-        /// taxes 25.50 gives 125.50. Behaviour with a missing total depends on MoneyValue's +
-        /// operator.
+        /// Derived on each read from the two stored totals unless a value was set (as taken from
+        /// the provider's reply). Example: base 100.00 plus taxes 25.50 gives 125.50. Behaviour
+        /// with a missing total depends on MoneyValue's + operator.
         /// </summary>
-        public MoneyValue OriginalGrandTotal { get { return (OriginalBaseFareTotal + OriginalTaxesTotal); } }
+        protected MoneyValue _OriginalGrandTotal;
+        public MoneyValue OriginalGrandTotal
+        {
+            get => _OriginalGrandTotal ?? (OriginalBaseFareTotal + OriginalTaxesTotal);
+            set => _OriginalGrandTotal = value;
+        }
 
         public MoneyValue PenaltyAmountTotal { get; set; }
         public MoneyValue ReshopDueByAirlineTotal { get; set; }

@@ -9,5 +9,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRS")]
     public partial class ALaCarteOfferItemTypeUnitPriceDetail34 {
+        
+        private ALaCarteOfferItemTypeUnitPriceDetailTotalAmount17 totalAmountField;
+        
+        /// <remarks/>
+        public ALaCarteOfferItemTypeUnitPriceDetailTotalAmount17 TotalAmount {
+            get {
+                return this.totalAmountField;
+            }
+            set {
+                this.totalAmountField = value;
+            }
+        }
     }
 }

@@ -593,6 +593,17 @@ namespace SoapWebServices.Telvonia.Ndc {
                 this.transferPreferencesField = value;
             }
         }
+
+        private CabinPreferences cabinPreferencesField;
+
+        public CabinPreferences CabinPreferences {
+            get {
+                return this.cabinPreferencesField;
+            }
+            set {
+                this.cabinPreferencesField = value;
+            }
+        }
     }
 
     [System.ComponentModel.DesignerCategoryAttribute("code")]

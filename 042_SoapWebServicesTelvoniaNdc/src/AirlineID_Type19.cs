@@ -10,5 +10,18 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="AirlineID_Type", Namespace="http://eltatra.com/flx/ServiceListRS")]
     [System.Xml.Serialization.XmlRootAttribute("AirlineID_Type", Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=true)]
     public partial class AirlineID_Type19 {
+        
+        private string valueField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
     }
 }

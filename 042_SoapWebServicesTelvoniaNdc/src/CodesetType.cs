@@ -10,5 +10,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="CodesetType", Namespace="http://eltatra.com/flx/AirShoppingRQ")]
     [System.Xml.Serialization.XmlRootAttribute("CodesetType", Namespace="http://eltatra.com/flx/AirShoppingRQ", IsNullable=true)]
     public partial class CodesetType {
+        
+        private string codeField;
+        
+        /// <remarks/>
+        public string Code {
+            get {
+                return this.codeField;
+            }
+            set {
+                this.codeField = value;
+            }
+        }
     }
 }

@@ -9,6 +9,45 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="CurrencyAmountOptType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS")]
     [System.Xml.Serialization.XmlRootAttribute("CurrencyAmountOptType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IsNullable=true)]
-    public partial class CurrencyAmountOptType17 {
+    public partial class CurrencyAmountOptType17 : ICurrencyAmountOptType {
+        
+        private string codeField;
+        
+        private bool taxableField;
+        
+        private decimal valueField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Code {
+            get {
+                return this.codeField;
+            }
+            set {
+                this.codeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool Taxable {
+            get {
+                return this.taxableField;
+            }
+            set {
+                this.taxableField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public decimal Value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
     }
 }

@@ -25,5 +25,18 @@ namespace SoapWebServices.Telvonia.Ndc {
                 this.itemField = value;
             }
         }
+        
+        private ItemChoiceType163 itemElementNameField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType163 ItemElementName {
+            get {
+                return this.itemElementNameField;
+            }
+            set {
+                this.itemElementNameField = value;
+            }
+        }
     }
 }

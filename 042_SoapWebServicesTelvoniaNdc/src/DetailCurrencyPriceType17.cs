@@ -10,5 +10,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="DetailCurrencyPriceType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS")]
     [System.Xml.Serialization.XmlRootAttribute("DetailCurrencyPriceType", Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IsNullable=true)]
     public partial class DetailCurrencyPriceType17 : PriceCoreType17 {
+        
+        private CurrencyAmountOptType17 totalField;
+        
+        /// <remarks/>
+        public CurrencyAmountOptType17 Total {
+            get {
+                return this.totalField;
+            }
+            set {
+                this.totalField = value;
+            }
+        }
     }
 }

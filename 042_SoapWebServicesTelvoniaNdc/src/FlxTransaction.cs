@@ -10,5 +10,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/AirShoppingRQ")]
     [System.Xml.Serialization.XmlRootAttribute("FlxTransaction", Namespace="http://eltatra.com/flx/AirShoppingRQ", IsNullable=false)]
     public partial class FlxTransaction {
+        
+        private AirShoppingRQ airShoppingRQField;
+        
+        /// <remarks/>
+        public AirShoppingRQ AirShoppingRQ {
+            get {
+                return this.airShoppingRQField;
+            }
+            set {
+                this.airShoppingRQField = value;
+            }
+        }
     }
 }

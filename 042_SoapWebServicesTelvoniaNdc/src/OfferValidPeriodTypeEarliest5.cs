@@ -8,6 +8,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRS")]
-    public partial class OfferValidPeriodTypeEarliest5 {
+    public partial class OfferValidPeriodTypeEarliest5 : CoreDateGrpType5 {
     }
 }

@@ -8,6 +8,6 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/OfferPriceRS")]
-    public partial class OfferValidPeriodTypeLatest5 {
+    public partial class OfferValidPeriodTypeLatest5 : CoreDateGrpType5 {
     }
 }

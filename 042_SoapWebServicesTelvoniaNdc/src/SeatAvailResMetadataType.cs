@@ -9,5 +9,18 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://eltatra.com/flx/SeatAvailabilityRS")]
     public partial class SeatAvailResMetadataType {
+        
+        private SeatAvailResMetadataTypeOtherMetadata[] otherField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("OtherMetadata", IsNullable=false)]
+        public SeatAvailResMetadataTypeOtherMetadata[] Other {
+            get {
+                return this.otherField;
+            }
+            set {
+                this.otherField = value;
+            }
+        }
     }
 }

@@ -9,5 +9,31 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRS")]
     public partial class SeatAvailabilityRSSeatMap {
+        
+        private string segmentRefField;
+        
+        private SeatAvailabilityRSSeatMapCabin[] cabinField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREF")]
+        public string SegmentRef {
+            get {
+                return this.segmentRefField;
+            }
+            set {
+                this.segmentRefField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Cabin")]
+        public SeatAvailabilityRSSeatMapCabin[] Cabin {
+            get {
+                return this.cabinField;
+            }
+            set {
+                this.cabinField = value;
+            }
+        }
     }
 }

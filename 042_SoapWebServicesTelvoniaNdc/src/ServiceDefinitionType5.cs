@@ -21,7 +21,7 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         private object itemField;
         
-        private ItemChoiceType163 itemElementNameField;
+        private ItemChoiceType176 itemElementNameField;
         
         private ServiceDefinitionTypeName5 nameField;
         
@@ -87,7 +87,7 @@ namespace SoapWebServices.Telvonia.Ndc {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemChoiceType163 ItemElementName {
+        public ItemChoiceType176 ItemElementName {
             get {
                 return this.itemElementNameField;
             }

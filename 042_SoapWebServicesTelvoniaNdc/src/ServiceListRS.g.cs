@@ -10,5 +10,21 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/ServiceListRS")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://eltatra.com/flx/ServiceListRS", IsNullable=false)]
     public partial class ServiceListRS {
+        
+        private object[] itemsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ALaCarteOffer", typeof(ServiceListRSALaCarteOffer))]
+        [System.Xml.Serialization.XmlElementAttribute("DataLists", typeof(ServiceListRSDataLists))]
+        [System.Xml.Serialization.XmlElementAttribute("Metadata", typeof(ServiceListRSMetadata))]
+        [System.Xml.Serialization.XmlElementAttribute("ShoppingResponseID", typeof(ServiceListRSShoppingResponseID))]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
     }
 }

@@ -10,5 +10,17 @@ namespace SoapWebServices.Telvonia.Ndc {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://eltatra.com/flx/SeatAvailabilityRS")]
     [System.Xml.Serialization.XmlRootAttribute("ShoppingResponseID", Namespace="http://eltatra.com/flx/SeatAvailabilityRS", IsNullable=false)]
     public partial class ShoppingResponseID17 {
+        
+        private string responseIDField;
+        
+        /// <remarks/>
+        public string ResponseID {
+            get {
+                return this.responseIDField;
+            }
+            set {
+                this.responseIDField = value;
+            }
+        }
     }
 }

@@ -150,7 +150,7 @@ namespace VCard.Amadeus
                 {
                     if (string.IsNullOrWhiteSpace(errorInfo)) errorInfo = "Cannot save card into own database.";
 
-                    var deleteError = await DeleteCardAsync(context, card.ProviderCardReference, VCardCancellationReason.Error, ct).ConfigureAwait(false);
+                    var deleteError = await DeleteCardAsync(context, card.ProviderCardReference, VCardCancellationReason.NotSpecified, ct).ConfigureAwait(false);
                     errorInfo = deleteError == null ? errorInfo : errorInfo + " " + deleteError;
 
                     Log.ForContext<AmadeusVCardProvider>().Information("Amadeus: Card {CardNumber} ({Reference}, {ProviderReference}) is deleted due error: {Error}",

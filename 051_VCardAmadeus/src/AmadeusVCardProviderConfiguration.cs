@@ -7,7 +7,7 @@ namespace VCard.Amadeus
   public class AmadeusVCardProviderConfiguration :
       VCardProviderConfiguration
   {
-    public AmadeusVCardProviderConfiguration() : base(providerType    : typeof(AmadeusVCardProvider).GetFullName(), 
+    public AmadeusVCardProviderConfiguration() : base(backendTypeName : typeof(AmadeusVCardProvider).GetFullName(), 
                                                       displayName    : "Amadeus virtual cards")
     {
       // Default booking-system card code; an import that includes GdsCardType overwrites it,

@@ -68,4 +68,6 @@ public enum EmailTypeEnum
     Reservation = 59,
     Alert = 60,
     Flightsearch = 61,
+    // used by 046 EVDEFEN.Travel.BSP
+    BackendSystemWithHtmlResult = 62,
 }

@@ -37,7 +37,7 @@ public class SystemCoreDetector : CronPassiveDetectorBase<SystemCoreDetectorConf
             // operator can tell which stage failed.
             try
             {
-                await coreClient.ConnectAsync(OwnerTypeEnum.Service, ownerName: nameof(SystemCoreDetector), ct: stoppingToken);
+                await coreClient.ConnectAsync(OwnerTypeEnum.Service, clientAlias: nameof(SystemCoreDetector), ct: stoppingToken);
             }
             catch (TimeoutException e)
             {

@@ -95,7 +95,7 @@ namespace EVDEFEN.Web.Services.Eltatra
             return (sorted.ToArray() ?? System.Array.Empty<GdsBooking>(), totalCount);
         }
 
-        public static async Task<INdcAirShoppingResult> GetOffers(DataContext context, GdsEnum gds,
+        public static async Task<NdcAirShoppingResult> GetOffers(DataContext context, GdsEnum gds,
                                                                                   OffersModel model, CancellationToken ct)
         {
             GdsPassenger[] gdsPaxes = GetGdsPassengers(model.Passengers);

@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.Transfer.ObdeRo
 
             // State 4 is appended after the ticket groups; how the groups and this condition
             // combine is up to SearchObjects.
-            searchParams.Add(new("State", 4, BackendParameterCompareEnum.Equals));
+            searchParams.Add(new("State", 4, BackendParameterCompareEnum.Equal));
 
             return ObjectFabric
                 .SearchObjects<TaskInstance>(searchParams, context, false)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BelbeRix;
-using EVDEFEN.Configuration;
 using BrivoLio;
 using Serilog;
 using EVDEFEN.Travel.DataFabric;

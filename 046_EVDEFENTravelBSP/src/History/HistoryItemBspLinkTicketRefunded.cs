@@ -26,7 +26,7 @@ public class HistoryItemBspLinkTicketRefunded : HistoryItemBase
     {
         // Results, reason and waiver code are stored as one Data object; ShowDetails reads it back
         // through GetData, so renaming a Data property changes what older events show.
-        FastRecord(context, Id, ItemClass, data: new Data
+        FastRecord(context, Id, ItemClass, null, data: new Data
         {
             Results = results,
             Reason = reason,

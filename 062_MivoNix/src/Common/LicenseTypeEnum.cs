@@ -42,4 +42,6 @@ public enum LicenseTypeEnum
 	NoRequired = 74,
 	// the names below are used by callers in this tree
 	Operator = 75,
+	// used by 046 EVDEFEN.Travel.BSP
+	BspPlugin = 76,
 }

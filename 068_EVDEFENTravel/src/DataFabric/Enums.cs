@@ -284,6 +284,8 @@ namespace EVDEFEN.Travel.DataFabric
         RefundPartiallyUsed = 39,
         RefundUsed = 40,
         VoidExchanged = 41,
+        // used by 046 EVDEFEN.Travel.BSP
+        NotConfirmed = 42,
     }
 
     public enum EmdTypeEnum

@@ -105,7 +105,7 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Email
                     { 
                         // Disabled segments count too, so the origin is taken from the first real
                         // segment even when it is disabled.
-                        var segment = b.GetRealFlightSegments(context, onlyEnabled: false).FirstOrDefault();
+                        var segment = b.GetRealFlightSegments(context).FirstOrDefault();
                         if (segment != null)
                         {
                             var place = segment.GetDeparturePlace(context);
@@ -124,9 +124,9 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Email
                         return "";
                    }).Distinct()) },
                     { "[Destination]", string.Join("<br />", bookings.Select(b => b.GetDestination(context)?.GetTranslatedName(context)).Distinct()) },
-                    { "[Passengers]", string.Join("<br />", bookings.SelectMany(b => b.GetPassengers(context, onlyEnabled: false)).Select(p => p.PrintName.Capitalize()).Distinct()) },
+                    { "[Passengers]", string.Join("<br />", bookings.SelectMany(b => b.GetPassengers(context, getDeleted: true)).Select(p => p.PrintName.Capitalize()).Distinct()) },
                     { "[Phone]", string.Join("<br />", bookings.Select(b => b.Phones?.FirstOrDefault(p => p.PhoneType == PhoneTypeEnum.Business)?.PhoneNumber ?? b.MobilePhone).Distinct()) },
-                    { "[TicketInformation]", string.Join("<br />", bookings.SelectMany(b => b.GetTickets(context, onlyEnabled: false).Select(t =>
+                    { "[TicketInformation]", string.Join("<br />", bookings.SelectMany(b => b.GetTickets(context, returnDeleted: true).Select(t =>
                     {
                         // When no passenger is found, the line still shows the ticket number, with
                         // an empty name before the parentheses.
@@ -135,8 +135,8 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Email
                         }))) },
                     { "[CarrierReference]", string.Join("/", bookings.Select(b => b.PNR ?? "")) },
                     { "[IssuingCarrier]", string.Join("<br />", bookings.SelectMany(b => b.GetIssuingCarriers(context)).Select(c => c.Name).Distinct()) },
-                    { "[MarketingCarriers]", string.Join("<br />", bookings.SelectMany(b => b.GetRealFlightSegments(context, onlyEnabled: false)).Select(seg => seg.GetMarketingCarrier(context).Name).Distinct()) },
-                    { "[OperatingCarriers]", string.Join("<br />", bookings.SelectMany(b => b.GetRealFlightSegments(context, onlyEnabled: false).SelectMany(seg => seg.GetOperatedByCarriers(context))).Select(c => c.Name).Distinct()) },
+                    { "[MarketingCarriers]", string.Join("<br />", bookings.SelectMany(b => b.GetRealFlightSegments(context)).Select(seg => seg.GetMarketingCarrier(context).Name).Distinct()) },
+                    { "[OperatingCarriers]", string.Join("<br />", bookings.SelectMany(b => b.GetRealFlightSegments(context).SelectMany(seg => seg.GetOperatedByCarriers(context))).Select(c => c.Name).Distinct()) },
                 };
 
                 var to = (toEmails?.Count > 0) ? string.Join(",", toEmails) : TransferSettings.MakeInvoieProblemNotifyAddresses;

@@ -44,7 +44,7 @@ public class BspRefundingProblemEmail : SystemEmail
 		};
 
 		return instance.Send(dataContext, emailName, args, "System",
-			EmailSettings.SystemEmailAddressTo, EmailSettings.SystemEmailAddressCc, EmailSettings.SystemEmailAddressBcc, 0, mimeType: EmailTypeEnum.BackendSystemWithHtmlResult);
+			EmailSettings.SystemEmailAddressTo, EmailSettings.SystemEmailAddressCc, EmailSettings.SystemEmailAddressBcc, 0, null, emailType: EmailTypeEnum.BackendSystemWithHtmlResult);
 	}
 	#endregion
 }

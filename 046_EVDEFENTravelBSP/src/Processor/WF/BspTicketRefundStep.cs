@@ -59,8 +59,8 @@ public class BspTicketRefundStep : GdsActionStepBase
 	{
 		return new[]
 		{
-			new StepLink("OK", ExitPositionEnum.Right, IsMain: true),
-			new StepLink("Fail", ExitPositionEnum.BottomRight)
+			new StepLink("OK", ExitPositionEnum.Right, isOk: true),
+			new StepLink("Fail", ExitPositionEnum.BottomRight, false)
 		};
 	}
 

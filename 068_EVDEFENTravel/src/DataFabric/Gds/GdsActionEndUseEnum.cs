@@ -38,4 +38,6 @@ public enum GdsActionEndUseEnum
     Fixed_ER_IR = ER | IR,
     // the names below are used by callers in this tree
     Ticketing = 16,
+    // used by 046 EVDEFEN.Travel.BSP
+    Ticket = Ticketing,
 }

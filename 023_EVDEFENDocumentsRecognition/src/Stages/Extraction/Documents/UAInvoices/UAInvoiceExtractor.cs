@@ -48,7 +48,8 @@ namespace EVDEFEN.Documents.Recognition.Stages.Extraction.Documents.UAInvoices
                 document.Passengers.Add(new UAInvoicePassenger
                 {
                     TicketNo = ticket.Groups[1].Value + ticket.Groups[2].Value,
-                    FullName = name,
+                    // Airline names come as SURNAME/GIVEN; the comma keeps the two parts apart.
+                    FullName = name?.Replace('/', ','),
                     Net = net
                 });
             }
