@@ -261,9 +261,10 @@ namespace EVDEFEN.Processor
       // Built around a known main item, so LoadAllItemsAsync returns true without a query.
       _allItemsLoaded = true;
 
-      MainItem = mainItem;
       MainItemType = mainItem?.GetType();
       MainItemId = mainItem?.Id ?? "";
+      // Set after the id, whose setter drops the cached main item.
+      MainItem = mainItem;
     }
 
     [Obsolete("Use type and id separately")]
