@@ -11,6 +11,9 @@ namespace EVDEFEN.Travel.Transfer
       public enum PaymentType
     {
       Cash = 0,
+      // paytype of invoice lines paid afterwards by card (ticket Option1 "CC..."), see ObdeRoExtension.GetTicketPayType
+      Postpayment = 1,
+      DirectPayment = 2,
       Diners = 11,
       AMEX = 12,
       VISA = 13,

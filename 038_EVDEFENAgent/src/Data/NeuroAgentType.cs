@@ -19,4 +19,7 @@ public enum NeuroAgentType
     Booking,
     EnsureBooking,
     Reservation,
+    // names the callers use for existing agents
+    SchemeNeuroAgent = SchemeAdviser,
+    ReservationNeuroAgent = Reservation,
 }

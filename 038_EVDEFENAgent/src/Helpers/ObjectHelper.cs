@@ -11,12 +11,12 @@ namespace EVDEFEN.Agent.Helpers;
 /// </summary>
 public static class ObjectHelper
 {
-    public static string GetJson(object @object)
+    public static string GetJson(this object @object)
     {
         return JsonHelper.ObjectToJson(@object, JsonHelper.StringViewSettings, Formatting.Indented);
     }
 
-    public static string GetNormalizedJson(object @object)
+    public static string GetNormalizedJson(this object @object)
     {
         var jsonSettings = JsonSettings();
         return JsonHelper.ObjectToJson(@object, jsonSettings, Formatting.Indented);

@@ -24,4 +24,19 @@ public enum MessageRole
     /// Выражение идентифицирующее права разработчика
     /// </summary>
     Developer = 4,
+
+    /// <summary>
+    /// Context given to the agent with its system instructions (the same role as System)
+    /// </summary>
+    Context = System,
+
+    /// <summary>
+    /// The agent's own message (another name for Agent)
+    /// </summary>
+    Assistant = Agent,
+
+    /// <summary>
+    /// Another spelling of User
+    /// </summary>
+    user = User,
 }

@@ -214,7 +214,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
             if (string.IsNullOrWhiteSpace(IPCC))
                 throw new ApplicationException("OfficeId setting is not configured");
 
-            if (string.IsNullOrWhiteSpace(IPCC))
+            if (string.IsNullOrWhiteSpace(WSAP))
                 throw new ApplicationException("WSAP setting is not configured");
         }
 

@@ -125,6 +125,23 @@ namespace BrivoLio.Tags
             };
         }
 
+        /// <summary>
+        /// Saves the tag collection of an entity type (the counterpart of GetTagCollection).
+        /// </summary>
+        public static void SetTagCollection(EntityType entityType, TagCollection tagCollection)
+        {
+            switch (entityType)
+            {
+                case EntityType.Ticket or EntityType.EMD: DashboardSettings.TicketTags = (TicketTagCollection)tagCollection; break;
+                case EntityType.UnusedTicket: DashboardSettings.UnusedTicketTags = (UnusedTicketTagCollection)tagCollection; break;
+                case EntityType.SchemeInstance: DashboardSettings.Tags = (SchemeInstanceTagCollection)tagCollection; break;
+                case EntityType.Carrier: DashboardSettings.CarrierTags = (CarrierTagCollection)tagCollection; break;
+                case EntityType.Booking: DashboardSettings.BookingTags = (BookingTagCollection)tagCollection; break;
+                case EntityType.RefundRuleset: DashboardSettings.RefundRulesetTags = (RefundRulesetTagCollection)tagCollection; break;
+                default: throw new ArgumentOutOfRangeException(nameof(entityType), entityType, "No tag collection for this entity type.");
+            }
+        }
+
         private static DbCommand CreateCommand(DbConnection connection, string sql, EntityType entityType, string entityId)
         {
             var cmd = connection.CreateCommand();

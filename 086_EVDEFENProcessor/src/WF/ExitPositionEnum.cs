@@ -34,5 +34,6 @@ namespace EVDEFEN.Processor.WF{
 			Success = 17,
 			Fatal = 18,
 			Fail = 19,
+			Next = Bottom,
 		}
 }

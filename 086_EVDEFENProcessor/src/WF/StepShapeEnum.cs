@@ -19,5 +19,8 @@ namespace EVDEFEN.Processor.WF
         Special = 4,
         Question = 5,
         State = 6,
+        Terminal = Ellipse,
+        Decision = Rhombus,
+        SubProcess = 7,
     }
 }

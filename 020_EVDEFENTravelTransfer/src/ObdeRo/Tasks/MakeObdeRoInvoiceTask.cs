@@ -64,7 +64,7 @@ namespace EVDEFEN.Travel.Transfer.ObdeRo.Tasks
         /// </summary>
         public override void StartHistorySession(DataContext context, TaskInstance taskInstance)
         {
-            var wi = GetParentWorkItem(context, taskInstance);
+            var wi = TaskActionBase.GetParentWorkItem(context, taskInstance);
             if (wi != null)
                 context.SetHistorySession(EVDEFEN.Processor.History.HistorySession.CreateHistorySession(context, wi, this.GetType(), taskInstance.Id, this.Description, context.LastGdsSessionDescriptor, true));
             else

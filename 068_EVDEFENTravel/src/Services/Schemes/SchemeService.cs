@@ -127,5 +127,15 @@ namespace EVDEFEN.Travel.Services.Schemes
 		{
 			return SchemeType.AllSchemeTypes.ToDictionary(n => n.Name, n => n.DisplayName);
 		}
+
+		/// <summary>
+		/// All registered scheme types, in registry order.
+		/// </summary>
+		public static IList<SchemeTypeDto> GetSchemeTypes()
+		{
+			return SchemeType.AllSchemeTypes
+				.Select(n => new SchemeTypeDto { Type = n, Name = n.Name, DisplayName = n.DisplayName })
+				.ToList();
+		}
 	}
 }

@@ -61,7 +61,7 @@ public static class KnowledgeSchemeConditionJsonService
     private static void FillCommonConditions(string schemeTypeName, Dictionary<string, Type> conditionDictionary)
     {
         var schemeTypeDto = SchemeTypeHelper.Get(schemeTypeName);
-        var conditionTypes = SchemeStepService.GetSchemeConditionTypes(schemeTypeDto.Type);
+        var conditionTypes = SchemeStepService.GetSchemeConditionTypes(schemeTypeDto.Type, BrivoLio.GdsEnum.None);
 
         // Fill only the unique conditions
         var filteredConditionTypes = conditionTypes.Where(conditionType => !conditionDictionary.ContainsKey(conditionType.Name));

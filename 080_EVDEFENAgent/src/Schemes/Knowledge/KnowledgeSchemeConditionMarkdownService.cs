@@ -30,7 +30,7 @@ public static class KnowledgeSchemeConditionMarkdownService
     /// <param name="knowledge">Knowledge of a condition.</param>
     /// <param name="forUser">Set True to return the markdown for user, otherwise for system.</param>
     /// <returns>Markdown description of condition.</returns>
-    public static string GetDescription(ConditionKnowledge knowledge, bool forUser)
+    public static string GetDescription(ConditionKnowledge knowledge, bool forUser = false)
     {
         var description = new StringBuilder();
 
@@ -39,7 +39,7 @@ public static class KnowledgeSchemeConditionMarkdownService
         description.Append(nodeDescription);
 
         // Get the title of condition
-        var nodeTitle = KnowledgeSchemeNodeMarkdownService.GetNodeTitle(knowledge, includeParentheses: true);
+        var nodeTitle = KnowledgeSchemeNodeMarkdownService.GetNodeTitle(knowledge, forUser: true);
         // Group and availability lines go only into user text; the system text gets just the
         // header and the level sentence.
         if (forUser)
@@ -145,7 +145,7 @@ public static class KnowledgeSchemeConditionMarkdownService
     /// <param name="knowledge">Knowledge of condition.</param>
     /// <param name="forUser">Set True to return the markdown for user, otherwise for system.</param>
     /// <returns>View/UI of condition in markdown format.</returns>
-    public static string GetView(ConditionKnowledge knowledge, bool forUser)
+    public static string GetView(ConditionKnowledge knowledge, bool forUser = false)
     {
         return KnowledgeSchemeNodeMarkdownService.GetView(knowledge, forUser);
     }
@@ -156,7 +156,7 @@ public static class KnowledgeSchemeConditionMarkdownService
     /// <param name="knowledge">Knowledge of condition.</param>
     /// <param name="forUser">Set True to return the markdown for user, otherwise for system.</param>
     /// <returns>JSON schema of condition in markdown format.</returns>
-    public static string GetJsonSchema(ConditionKnowledge knowledge, bool forUser)
+    public static string GetJsonSchema(ConditionKnowledge knowledge, bool forUser = false)
     {
         return KnowledgeSchemeNodeMarkdownService.GetJsonSchema(knowledge, "condition", forUser);
     }
@@ -167,7 +167,7 @@ public static class KnowledgeSchemeConditionMarkdownService
     /// <param name="knowledge">Knowledge of condition.</param>
     /// <param name="forUser">Set True to return the markdown for user, otherwise for system.</param>
     /// <returns>Default object of condition in markdown format.</returns>
-    public static string GetDefault(ConditionKnowledge knowledge, bool forUser)
+    public static string GetDefault(ConditionKnowledge knowledge, bool forUser = false)
     {
         return KnowledgeSchemeNodeMarkdownService.GetDefault(knowledge, "condition", forUser);
     }
@@ -179,7 +179,7 @@ public static class KnowledgeSchemeConditionMarkdownService
     /// <param name="forUser">Set True to return the markdown for user, otherwise for system.</param>
     /// <param name="maxCount">Maximal number of examples to show up.</param>
     /// <returns>Examples of condition in markdown format.</returns>
-    public static string GetExamples(ConditionKnowledge knowledge, bool forUser, int maxCount = 3)
+    public static string GetExamples(ConditionKnowledge knowledge, bool forUser = false, int maxCount = 3)
     {
         return KnowledgeSchemeNodeMarkdownService.GetExamples(knowledge, "condition", forUser, maxCount);
     }

@@ -47,7 +47,7 @@ public static partial class KnowledgeSchemeConditionService
         };
 
         // Post-process the markdown texts
-        knowledge.Initialize(headerHashCount: 3);
+        knowledge.Initialize(maxExampleCount: 3);
 
         // Add the category group
         knowledge.Group = GetConditionGroup(condition, knowledge.Level);
@@ -112,5 +112,21 @@ public static partial class KnowledgeSchemeConditionService
         // Only the first group is used; with no groups the result is null, which GetDescription
         // treats as no location line.
         return groups.Length != 0 ? groups[0].Name : null;
+    }
+
+    /// <summary>
+    /// Whether the condition has properties to fill in; each condition level has its own base class.
+    /// </summary>
+    private static bool GetHasProperties(ICondition condition, ConditionLevel level)
+    {
+        return condition switch
+        {
+            Condition c => c.HasProperties,
+            EVDEFEN.Travel.Processor.Conditions.TicketConditions.TicketCondition c => c.HasProperties,
+            EVDEFEN.Travel.Processor.Conditions.TicketConditions.CouponCondition c => c.HasProperties,
+            EVDEFEN.Travel.Processor.Conditions.EmdConditions.EmdCondition c => c.HasProperties,
+            EVDEFEN.Travel.Processor.Conditions.EmdConditions.CouponCondition c => c.HasProperties,
+            _ => false,
+        };
     }
 }

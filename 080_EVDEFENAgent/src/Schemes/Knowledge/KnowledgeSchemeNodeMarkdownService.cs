@@ -154,7 +154,7 @@ public static class KnowledgeSchemeNodeMarkdownService
         return string.Join(Environment.NewLine + "  ", lines); // For markdown formatting
     }
 
-    public static string GetNodeTitle(NodeKnowledge knowledge, bool forUser)
+    public static string GetNodeTitle(NodeKnowledge knowledge, bool forUser = false)
     {
         // This title is used in every heading, so both forms must stay stable for markdown
         // consumers.

@@ -21,7 +21,7 @@ public static class KnowledgeSchemeStepMarkdownService
     /// <summary>
     /// Gets a description of a step in a form of markdown text
     /// </summary>
-    public static string GetDescription(StepKnowledge knowledge, bool forUser)
+    public static string GetDescription(StepKnowledge knowledge, bool forUser = false)
     {
         var sb = new StringBuilder();
 
@@ -146,7 +146,7 @@ public static class KnowledgeSchemeStepMarkdownService
     /// <summary>
     /// Gets a view in a form of markdown text
     /// </summary>
-    public static string? GetView(StepKnowledge knowledge, bool forUser)
+    public static string? GetView(StepKnowledge knowledge, bool forUser = false)
     {
         return KnowledgeSchemeNodeMarkdownService.GetView(knowledge, forUser);
     }
@@ -154,7 +154,7 @@ public static class KnowledgeSchemeStepMarkdownService
     /// <summary>
     /// Gets a JSON schema in a form of markdown text
     /// </summary>
-    public static string GetJsonSchema(StepKnowledge knowledge, bool forUser)
+    public static string GetJsonSchema(StepKnowledge knowledge, bool forUser = false)
     {
         return KnowledgeSchemeNodeMarkdownService.GetJsonSchema(knowledge, "step", forUser);
     }
@@ -162,7 +162,7 @@ public static class KnowledgeSchemeStepMarkdownService
     /// <summary>
     /// Gets a default properties in a form of markdown text
     /// </summary>
-    public static string GetDefault(StepKnowledge knowledge, bool forUser)
+    public static string GetDefault(StepKnowledge knowledge, bool forUser = false)
     {
         return KnowledgeSchemeNodeMarkdownService.GetDefault(knowledge, "step", forUser);
     }
@@ -170,7 +170,7 @@ public static class KnowledgeSchemeStepMarkdownService
     /// <summary>
     /// Gets the description examples in a form of markdown text
     /// </summary>
-    public static string GetExamples(StepKnowledge knowledge, bool forUser, int maxCount = 3)
+    public static string GetExamples(StepKnowledge knowledge, bool forUser = false, int maxCount = 3)
     {
         // The default of three is passed on, but the shared method does not enforce it.
         return KnowledgeSchemeNodeMarkdownService.GetExamples(knowledge, "step", forUser, maxCount);

@@ -1,16 +1,15 @@
 using Newtonsoft.Json.Linq;
 using EVDEFEN.Agent.Schemes.Flowchart;
 using EVDEFEN.Agent.Schemes.Neuromediator.Data;
-using EVDEFEN.Agent.Schemes.Schemes.Descriptors;
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.Processor.WF;
+using EVDEFEN.Travel.Processor.WF.TicketProcessing;
+using EVDEFEN.Travel.Processor.WF.EmdProcessing;
 using EVDEFEN.Web.Services.Assistant;
-using EVDEFEN.Web.Services.Assistant.Application;
 using EVDEFEN.Web.Services.Assistant.Data;
-using EVDEFEN.Web.Services.Processor.Schemes;
 
 namespace EVDEFEN.Agent.Schemes.Neuromediator
 {
@@ -85,7 +84,7 @@ namespace EVDEFEN.Agent.Schemes.Neuromediator
         /// </summary>
         private static string GetSchemeDestination(string schemeType) => schemeType switch
         {
-            nameof(GdsSimpleSchemeType) => "This scheme processes reservations.",
+            "GdsSimpleSchemeType" => "This scheme processes reservations.",
             nameof(GdsOptimizationSchemeType) => "This scheme processes reservations.",
             nameof(GdsOrchestrationSchemeType) => "This scheme processes reservations.",
             nameof(GdsTktSchemeType) => "This scheme processes tickets.",
@@ -106,7 +105,7 @@ namespace EVDEFEN.Agent.Schemes.Neuromediator
 
             // The same flowchart instance feeds both the step list and the step map, so the ids in
             // the description and in StepMap stay aligned.
-            MermaidFlowchart flowchart = FlowchartService.GetFlowchart(scheme, withEditors: true, context);
+            MermaidFlowchart flowchart = FlowchartService.GetFlowchart(scheme, keepIds: true, context);
             jSchema["flowchart"] = flowchart.ToString();
 
             JArray steps = NeuromediatorService.GetSchemeSteps(scheme, flowchart, context);

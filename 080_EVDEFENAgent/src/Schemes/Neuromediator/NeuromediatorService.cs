@@ -84,7 +84,7 @@ namespace EVDEFEN.Agent.Schemes.Neuromediator
                     templateName, templateLocation);
                 // The innermost message is put into the new exception's text, and the original is
                 // kept as its inner exception.
-                string originalExceptionMessage = Utils.GetOriginalExceptionMessage(e);
+                string originalExceptionMessage = BelbeRix.Web.Utils.GetOriginalExceptionMessage(e);
 
                 throw new Exception($"Unable to get \"{templateName}\" template from the \"{templateLocation}\" location: {originalExceptionMessage}.", e);
             }

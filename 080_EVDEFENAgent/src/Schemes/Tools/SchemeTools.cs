@@ -5,7 +5,6 @@ using System.Text;
 using EVDEFEN.Agent.Schemes.Knowledge;
 using EVDEFEN.Agent.Schemes.Knowledge.Data;
 using EVDEFEN.Agent.Schemes.Knowledge.Helpers;
-using EVDEFEN.Agent.Schemes.Services;
 using BrivoLio;
 using BrivoLio.Tags;
 using EVDEFEN.Web.Services.User;

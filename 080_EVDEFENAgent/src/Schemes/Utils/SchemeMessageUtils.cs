@@ -32,7 +32,7 @@ namespace EVDEFEN.Agent.Schemes.Utils
             string def = InstructionHelper.Get(instructionName, instructionPath)!;
             var allSteps = GetAllSteps(context);
 
-            return def.Replace(StartPlaceholderMark + AllStepsPlaceholder + EndPlaceholderMark, allSteps.ObjectToString());
+            return def.Replace(StartPlaceholderMark + AllStepsPlaceholder + EndPlaceholderMark, allSteps.ToString());
         }
 
         private static JArray GetAllSteps(DataContext context)
@@ -81,7 +81,7 @@ namespace EVDEFEN.Agent.Schemes.Utils
             string def = InstructionHelper.Get(instructionName, instructionPath)!;
             var allConditions = GetAllConditions();
 
-            return def.Replace(StartPlaceholderMark + AllConditionsPlaceholder + EndPlaceholderMark, allConditions.ObjectToString());
+            return def.Replace(StartPlaceholderMark + AllConditionsPlaceholder + EndPlaceholderMark, allConditions.ToString());
         }
 
         private static JArray GetAllConditions()

@@ -20,6 +20,7 @@ using EVDEFEN.Travel.Tasks;
 using EVDEFEN.Travel.Transfer.FlightSearch.Email;
 using EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions.History;
 using EVDEFEN.Travel.Transfer.FlightSearch.Tasks;
+using EVDEFEN.Travel.Transfer.ObdeRo;
 
 namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions;
 
@@ -243,7 +244,7 @@ public class CreateFlightSearchInvoiceAction : TaskGdsActionBase
                 : new CreateTransferBookingResult(ActionState: ActionStateEnum.Complete, crspnr.booking, crspnr.Id);
         }
 
-        memberno = FlightSearchTransferConnector.GetMemberNo(context, agent.BackofficeAccountId);
+        memberno = ObdeRoTransferConnector.GetMemberNo(context, agent.BackofficeAccountId);
 
         var sqlTry = 0;
         while (true)

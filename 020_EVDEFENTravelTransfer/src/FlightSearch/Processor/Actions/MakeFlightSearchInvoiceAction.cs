@@ -24,6 +24,7 @@ using EVDEFEN.Travel.Transfer.FlightSearch.Email;
 using EVDEFEN.Travel.Transfer.FlightSearch.History;
 using EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions.History;
 using EVDEFEN.Travel.Transfer.FlightSearch.Tasks;
+using EVDEFEN.Travel.Transfer.ObdeRo;
 using EVDEFEN.TravelActions.DataFabric;
 
 namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
@@ -141,7 +142,7 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                 context.CacheUse = CacheUseHint.ShortCache | CacheUseHint.CollectionsCache;
                 context.BackendHints = BackendHintEnum.SelectDirect | BackendHintEnum.Uncommitted | BackendHintEnum.FastSelectThreaded;
 
-                WorkItem parentWorkItem = await GetParentWorkItemAsync(context,
+                WorkItem parentWorkItem = await TaskActionBase.GetParentWorkItemAsync(context,
                     _taskInstance, CancellationToken.None).ConfigureAwait(false);
                 if (parentWorkItem != null)
                     context.SetHistorySession(HistorySession.CreateHistorySession(context,
@@ -516,15 +517,15 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                     return ActionStateEnum.ReturnFail;
                 }
 
-                var answer = await session.GetBookByPnrAsync(context, book.PNR, ct);
-                if (answer == null)
+                var answer = await session.LoadPnrIntoAaaAsync(context, book.PNR, ct);
+                if (!answer)
                 {
                     _message = "Cannot load " + book.PNR + " to GDS session.\n" + session.LastCommandError;
                     return ActionStateEnum.ReturnFail;
                 }
             }
 
-            var r = await GdsPlaceToQueueAction.PlaceToQueuesAsync(context, _taskInstance, book, session, qPcc, qNumber, qCat, null, ct: ct);
+            var r = await GdsPlaceToQueueAction.PlaceToQueuesAsync(context, _taskInstance, book, session, qPcc, qNumber, qCat, null, queuePlaceDelay: null, useOptionElements: false, dryRun: false, officeIdSource: OfficeIdSourceEnum.Manual, ct: ct);
             if (r != ActionStateEnum.ReturnSuccess) return r;
             return ActionStateEnum.ReturnSuccess;
         }
@@ -548,8 +549,8 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                     return ActionStateEnum.ReturnFail;
                 }
 
-                var answer = await session.GetBookByPnrAsync(context, book.PNR, ct);
-                if (answer == null)
+                var answer = await session.LoadPnrIntoAaaAsync(context, book.PNR, ct);
+                if (!answer)
                 {
                     _message = "Cannot load " + book.PNR + " to GDS session.\n" + session.LastCommandError;
                     return ActionStateEnum.ReturnFail;
@@ -748,7 +749,7 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                     return ActionStateEnum.ReturnCancel;
                 }
 
-                if (FlightSearchTransferHelper.HasUnprocessedOption1Task(context, _tickets.Select(x => x.TicketNo).ToList()))
+                if (ObdeRoTransferHelper.HasUnprocessedOption1Task(context, _tickets.Select(x => x.TicketNo).ToList()))
                 {
                     Log.ForContext<MakeFlightSearchInvoiceAction>().Warning("HasUnprocessedOption1Task");
                     _message = "Need to wait for TIX.Option1 registration";
@@ -828,11 +829,11 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                     // Квантиль нужен для того, чтобы пропустить ошибку округления.
                     const double QUANTILE = 0.1d;
 
-                    double allowedTktTaxDiff = QUANTILE + tktLines.Where(x => FlightSearchExtension.GetPaxTypeFromProductDescription(x.Description) == "INF").Sum(x => x.Units);
+                    double allowedTktTaxDiff = QUANTILE + tktLines.Where(x => ObdeRoExtension.GetPaxTypeFromProductDescription(x.Description) == "INF").Sum(x => x.Units);
 
                     if (Math.Abs(tktCountInLines - taxCountInLines) > allowedTktTaxDiff)
                     {
-                        Log.ForContext<MakeFlightSearchInvoiceAction>().Debug($"allowedTktTaxDiff={{Count}}\n{{Lines}}", allowedTktTaxDiff, string.Join("\n", tktLines.Select(x => $"{x.Product} {x.Description} - PAX:{FlightSearchExtension.GetPaxTypeFromProductDescription(x.Description)}")));
+                        Log.ForContext<MakeFlightSearchInvoiceAction>().Debug($"allowedTktTaxDiff={{Count}}\n{{Lines}}", allowedTktTaxDiff, string.Join("\n", tktLines.Select(x => $"{x.Product} {x.Description} - PAX:{ObdeRoExtension.GetPaxTypeFromProductDescription(x.Description)}")));
                         if (_books.Count == 1 || _books.Where(x => x != book).Any(x => x.GetTickets(context).Any()))
                         {
                             _message =
@@ -976,10 +977,10 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                         FixBagProduct(_invHead, retail);
 
                         if (_invHead.Invlines.Any(l => l.Product == "SFO"))
-                            FlightSearchExtension.ProcessTicketsWithSFO(_invHead, context, transferSession, _transferBook,
+                            ObdeRoExtension.ProcessTicketsWithSFO(_invHead, context, transferSession, _transferBook,
                                 tktsRegular, _books.Count > 1, _allTickets.Where(t1 => tktsRegular.All(t2 => t2.TicketNo != t1.TicketNo)), ourEmds);
                         else
-                            FlightSearchExtension.ProcessTickets(_invHead, context, transferSession, _transferBook, tktsRegular, klarna, true, _books.Count > 1, _allTickets.Where(t1 => tktsRegular.All(t2 => t2.TicketNo != t1.TicketNo)));
+                            ObdeRoExtension.ProcessTickets(_invHead, context, transferSession, _transferBook, tktsRegular, klarna, true, _books.Count > 1, _allTickets.Where(t1 => tktsRegular.All(t2 => t2.TicketNo != t1.TicketNo)));
                         _invHead = Invhead.Get(context, _quotationNo);
                     }
 

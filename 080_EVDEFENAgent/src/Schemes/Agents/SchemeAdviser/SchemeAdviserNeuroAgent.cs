@@ -74,12 +74,12 @@ namespace EVDEFEN.Agent.Schemes.Agents.SchemeAdviser
             var contextMessages = new List<NeuroAgentMessage>();
            
             var stepsMessage = SchemeMessageUtils.GetSchemeTypeStepsMessage(scheme, "SchemeTypeSteps", InstructionPath,
-                showParameters: true, dataContext);
+                forUser: true, dataContext);
             // Added even when empty, unlike the designer, which skips empty messages.
             contextMessages.Add(new NeuroAgentMessage(MessageRole.Context, stepsMessage));
             
             string conditionMessage = SchemeMessageUtils.GetSchemeTypeConditions(scheme.GetSchemeTypeName(), scheme.GetGdsType(),
-                "SchemeTypeConditions", InstructionPath, showParameters: true);
+                "SchemeTypeConditions", InstructionPath, forUser: true);
             contextMessages.Add(new NeuroAgentMessage(MessageRole.Context, conditionMessage));
             
             var schemeMessage = SchemeMessageUtils.GetSchemeMessage(scheme, dataContext);
@@ -98,7 +98,7 @@ namespace EVDEFEN.Agent.Schemes.Agents.SchemeAdviser
                     var schemeType = TryGetContextValue("schemeType");
                     
                     // Adviser-only nodes are allowed here, since the adviser may describe them.
-                    return await SchemeTools.GetNodeDescriptions(types, schemeType, allowAdviserOnlyNodes: true);
+                    return await SchemeTools.GetNodeDescriptions(types, schemeType, forUser: true);
                 }
                 case nameof(SchemeToolsDefs.GetRestrictions):
                 {
@@ -107,7 +107,7 @@ namespace EVDEFEN.Agent.Schemes.Agents.SchemeAdviser
                     var schemeType = GetContextValue("schemeType");
                     var type = GetTollCallArgument<string>("type", toolCall);
 
-                    return await SchemeTools.GetRestrictions(type, schemeType, allowAdviserOnlyNodes: true);
+                    return await SchemeTools.GetRestrictions(type, schemeType, forUser: true);
                 }
                 case nameof(SchemeToolsDefs.FindTagNameById):
                 {

@@ -85,12 +85,12 @@ namespace EVDEFEN.Agent.Schemes.Agents.SchemeDesigner
             var contextMessages = new List<NeuroAgentMessage>();
 
             var stepsMessage = SchemeMessageUtils.GetSchemeTypeStepsMessage(scheme, "SchemeTypeSteps", InstructionPath,
-                showParameters: false, dataContext);
+                forUser: false, dataContext);
 
             if (!string.IsNullOrEmpty(stepsMessage)) contextMessages.Add(new NeuroAgentMessage(MessageRole.Context, stepsMessage));
 
             string conditionMessage = SchemeMessageUtils.GetSchemeTypeConditions(scheme.GetSchemeTypeName(), scheme.GetGdsType(),
-                "SchemeTypeConditions", InstructionPath, showParameters: false);
+                "SchemeTypeConditions", InstructionPath, forUser: false);
 
             if (!string.IsNullOrEmpty(conditionMessage)) contextMessages.Add(new NeuroAgentMessage(MessageRole.Context, conditionMessage));
 
@@ -127,7 +127,7 @@ namespace EVDEFEN.Agent.Schemes.Agents.SchemeDesigner
                     
                     // Adviser-only nodes are excluded so the designer cannot place steps it is
                     // only allowed to explain.
-                    return await SchemeTools.GetNodeDescriptions(types, schemeType, allowAdviserOnlyNodes: false);
+                    return await SchemeTools.GetNodeDescriptions(types, schemeType, forUser: false);
                 }
                 case nameof(SchemeToolsDefs.FindTagNameById):
                 {

@@ -64,7 +64,7 @@ public class SchemeStepAdviserNeuroAgent(
     /// <inheritdoc/>
     /// </summary>
     protected override async Task<List<NeuroAgentMessage>> GetSystemContextInstructionsAsync(
-        List<(string name, string value)> contextVariables,
+        List<(string Name, string Value)> contextVariables,
         Dictionary<string, string> chatContext,
         CancellationToken ct)
     {
@@ -97,7 +97,7 @@ public class SchemeStepAdviserNeuroAgent(
     {
         var neuroAgentMessages = new List<NeuroAgentMessage>();
         var dataContext = DataContext.WebDataContext(
-            dataContextName: "Scheme step adviser neuro agent context");
+            businessContext: "Scheme step adviser neuro agent context");
 
         var knowledge = KnowledgeSchemeStepService.GetKnowledge(
             stepType, schemeType, dataContext);
@@ -105,19 +105,19 @@ public class SchemeStepAdviserNeuroAgent(
         // Every section here is built with isAdviser set to true, so the adviser gets
         // adviser-specific text from the same knowledge as the designer.
         var answer = KnowledgeSchemeStepMarkdownService.GetDescription(
-            knowledge, isAdviser: true);
+            knowledge, forUser: true);
         // The description is always added, even when empty; the following sections are added only
         // when they have content.
         neuroAgentMessages.Add(new NeuroAgentMessage(
                 MessageRole.Assistant, answer));
 
         var jsonSchema = KnowledgeSchemeStepMarkdownService.GetJsonSchema(knowledge,
-            isAdviser: true);
+            forUser: true);
         if (!string.IsNullOrEmpty(jsonSchema))
             neuroAgentMessages.Add(new NeuroAgentMessage(
                 MessageRole.Assistant, jsonSchema));
 
-        var view = KnowledgeSchemeStepMarkdownService.GetView(knowledge, isAdviser: true);
+        var view = KnowledgeSchemeStepMarkdownService.GetView(knowledge, forUser: true);
         if (!string.IsNullOrEmpty(view))
             neuroAgentMessages.Add(new NeuroAgentMessage(
                 MessageRole.Assistant, view));
@@ -128,7 +128,7 @@ public class SchemeStepAdviserNeuroAgent(
         // looked up.
         if (screenshot != null)
         {
-            var nodeTitle = KnowledgeSchemeNodeMarkdownService.GetNodeTitle(knowledge, isAdviser: true);
+            var nodeTitle = KnowledgeSchemeNodeMarkdownService.GetNodeTitle(knowledge, forUser: true);
             neuroAgentMessages.Add(new NeuroAgentMessage(
                 MessageRole.Assistant,
                 $"It's screenshot of \"{nodeTitle}\" step properties.", screenshot));
@@ -137,7 +137,7 @@ public class SchemeStepAdviserNeuroAgent(
         // Unlike the designer, the adviser adds no default value section; examples follow the
         // screenshot directly.
         var examples = KnowledgeSchemeStepMarkdownService.GetExamples(knowledge,
-            isAdviser: true);
+            forUser: true);
         if (!string.IsNullOrEmpty(examples))
             neuroAgentMessages.Add(new NeuroAgentMessage(
                 MessageRole.Assistant, examples));

@@ -64,7 +64,7 @@ public class SchemeStepDesignerNeuroAgent : NativeOpenAINeuroAgent
     /// <inheritdoc/>
     /// </summary>
     protected override async Task<List<NeuroAgentMessage>> GetSystemContextInstructionsAsync(
-        List<(string name, string value)> contextVariables,
+        List<(string Name, string Value)> contextVariables,
         Dictionary<string, string> chatContext,
         CancellationToken ct)
     {
@@ -106,14 +106,14 @@ public class SchemeStepDesignerNeuroAgent : NativeOpenAINeuroAgent
     {
         var neuroAgentMessages = new List<NeuroAgentMessage>();
         var dataContext = DataContext.WebDataContext(
-            dataContextName: "Scheme step designer neuro agent context");
+            businessContext: "Scheme step designer neuro agent context");
 
         // Scheme type conditions are added only for the GdsConditionsStep type, and they go ahead
         // of the step description so the model reads them first.
         if (stepType == "GdsConditionsStep")
         {
             var schemeTypeConditions = SchemeMessageUtils.GetSchemeTypeConditions(
-                schemeType, gds, "../../../Instructions/Design/SchemeTypeConditions", InstructionPath);
+                schemeType, gds, "../../../Instructions/Design/SchemeTypeConditions", InstructionPath, forUser: false);
             // An empty result from the conditions lookup adds no message, so the list never holds
             // a blank entry for it.
             if (!string.IsNullOrEmpty(schemeTypeConditions))

@@ -40,7 +40,7 @@ public static class KnowledgeSchemeNodeExampleService
 		{
 			var nodeExample = new NodeExample
 			{
-				Client = Utils.GetAppName(),
+				Client = BelbeRix.Web.Utils.GetAppName(),
 				SchemeType = example["schemeType"].ToString(),
 				Gds = example["gds"].ToString(),
 				SchemeId = example["schemeId"].ToString(),

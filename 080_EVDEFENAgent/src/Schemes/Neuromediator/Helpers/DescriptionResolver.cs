@@ -28,13 +28,13 @@ public static class DescriptionResolver
         // texts.
         description = parentType.Name switch
         {
-            nameof(WF.GdsAddRetentionSegmentActionWithExitsStep) => childName switch
+            nameof(EVDEFEN.Travel.Processor.WF.GdsAddRetentionSegmentActionWithExitsStep) => childName switch
             {
-                nameof(WF.GdsAddRetentionSegmentActionWithExitsStep.CountDaysFrom) => "Retention segment is valid from \"processing date\" (if value is \"ProcessingDate\") or \"last travel date\" (if value is \"LastTravelDate\").",
-                nameof(WF.GdsAddRetentionSegmentActionWithExitsStep.Days) => "Retention segment is valid for this number of days from processing date.",
-                nameof(WF.GdsAddRetentionSegmentActionWithExitsStep.DoNotAddIfExistsWithLSameText) => "Do not add retention segment if one with the same text already exists.",
-                nameof(WF.GdsAddRetentionSegmentActionWithExitsStep.DoNotAddIfExistsWithLaterDate) => "Do not add retention segment if one with a later date already exists.",
-                nameof(WF.GdsAddRetentionSegmentActionWithExitsStep.UseDestinationAsCityCode) => "Agency location (if value is \"false\") or Final destination (if value is \"true\") city code to be applied in the retention segment.",
+                nameof(EVDEFEN.Travel.Processor.WF.GdsAddRetentionSegmentActionWithExitsStep.CountDaysFrom) => "Retention segment is valid from \"processing date\" (if value is \"ProcessingDate\") or \"last travel date\" (if value is \"LastTravelDate\").",
+                nameof(EVDEFEN.Travel.Processor.WF.GdsAddRetentionSegmentActionWithExitsStep.Days) => "Retention segment is valid for this number of days from processing date.",
+                nameof(EVDEFEN.Travel.Processor.WF.GdsAddRetentionSegmentActionWithExitsStep.DoNotAddIfExistsWithLSameText) => "Do not add retention segment if one with the same text already exists.",
+                nameof(EVDEFEN.Travel.Processor.WF.GdsAddRetentionSegmentActionWithExitsStep.DoNotAddIfExistsWithLaterDate) => "Do not add retention segment if one with a later date already exists.",
+                nameof(EVDEFEN.Travel.Processor.WF.GdsAddRetentionSegmentActionWithExitsStep.UseDestinationAsCityCode) => "Agency location (if value is \"false\") or Final destination (if value is \"true\") city code to be applied in the retention segment.",
                 _ => null
             },
             _ => null

@@ -189,7 +189,7 @@ public static class IntermediateStepHelper
     /// replacedGuids collects every invalid or empty id with the new GUID it got, so callers can
     /// remap references. A failure is rethrown with the offending JSON attached.
     /// </summary>
-    public static WF.Step IntermediateObjectToStep(JObject jStep, Dictionary<string, string> replacedGuids)
+    public static WF.Step IntermediateObjectToStep(this JObject jStep, Dictionary<string, string> replacedGuids)
     {
         try
         {

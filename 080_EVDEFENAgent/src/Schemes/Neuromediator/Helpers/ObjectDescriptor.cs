@@ -43,8 +43,8 @@ public static class ObjectDescriptor
         nameof(WF.Step.Notes),
         nameof(WF.Step.HasInput),
         nameof(WF.Step.Title),
-        nameof(WF.Step.InvertExits),
-        nameof(WF.Step.AllowedVariableGroups),
+        "InvertExits",
+        "AllowedVariableGroups",
     ];
 
     /// <summary>
@@ -53,15 +53,15 @@ public static class ObjectDescriptor
     private static readonly string[] _conditionServicePropertyNames =
     [
         nameof(ICondition.NameOfBlock),
-        nameof(ICondition.HasProperties),
-        nameof(ICondition.GroupName),
-        nameof(ICondition.HasProperties),
+        "HasProperties",
+        "GroupName",
+        "HasProperties",
         nameof(ICondition.DisplayName),
         nameof(ICondition.ForcedResult),
         nameof(ICondition.Tags),
-        nameof(ICondition.UseGdsCall),
-        nameof(ICondition.LogResult),
-        nameof(ICondition.SuppressCheckedItemName),
+        "UseGdsCall",
+        "LogResult",
+        "SuppressCheckedItemName",
     ];
 
     private static readonly string[] _stepNonServicePropertyNames =
@@ -86,7 +86,7 @@ public static class ObjectDescriptor
         var (name, description) = GetObjectTitleAndDescriptionInternal(@object, schemeTypeName, context);
 
         // A description equal to the name after normalization is dropped so it is not repeated.
-        if (StringExtender.IsNormalizedEqual(description, name))
+        if (EVDEFEN.Web.Services.Extensions.StringExtensions.IsNormalizedEqual(description, name))
             description = null;
 
         return (name, description);
@@ -161,10 +161,10 @@ public static class ObjectDescriptor
         var name = selector.DisplayName;
         var description = selector.GetType().Name switch
         {
-            nameof(WF.DummySelector) => "PNRs will be direct to this scheme from other schemes or manually using \"Ingest\" action",
+            nameof(EVDEFEN.Travel.Processor.WF.DummySelector) => "PNRs will be direct to this scheme from other schemes or manually using \"Ingest\" action",
             nameof(WF.DBCandidateSelector) => "PNRs will be requested from the database",
-            nameof(WF.IssuedTicketsCandidateSelector) => "PNRs will be requested from the \"GDS Daily Ticket Report\" at 1 minute intervals",
-            nameof(WF.GdsQueueCandidateSelector) => "PNRs will be requested from the GDS queue",
+            nameof(EVDEFEN.Travel.Processor.WF.IssuedTicketsCandidateSelector) => "PNRs will be requested from the \"GDS Daily Ticket Report\" at 1 minute intervals",
+            nameof(EVDEFEN.Travel.Processor.WF.GdsQueueCandidateSelector) => "PNRs will be requested from the GDS queue",
             nameof(WF.RESTCandidateSelector) => "PNRs will be requested from the REST web service",
             _ => null,
         };

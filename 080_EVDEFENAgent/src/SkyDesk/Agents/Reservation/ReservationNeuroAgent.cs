@@ -12,7 +12,6 @@ using EVDEFEN.Agent.Threads;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Services.Bookings;
-using EVDEFEN.Travel.ViewModels;
 using EVDEFEN.Web.Services;
 
 namespace EVDEFEN.Agent.SkyDesk.Agents.Reservation

@@ -93,7 +93,7 @@ public class SchemeConditionAnalyserNeuroAgent(List<(string name, string value)>
     /// <inheritdoc/>
     /// </summary>
     protected override async Task<List<NeuroAgentMessage>> GetSystemContextInstructionsAsync(
-        List<(string name, string value)> contextVariables,
+        List<(string Name, string Value)> contextVariables,
         Dictionary<string, string> chatContext,
         CancellationToken ct)
     {

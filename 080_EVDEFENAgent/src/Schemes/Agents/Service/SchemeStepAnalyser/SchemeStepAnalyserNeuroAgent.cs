@@ -95,7 +95,7 @@ public class SchemeStepAnalyserNeuroAgent(List<(string name, string value)> cont
     /// <inheritdoc/>
     /// </summary>
     protected override async Task<List<NeuroAgentMessage>> GetSystemContextInstructionsAsync(
-        List<(string name, string value)> contextVariables,
+        List<(string Name, string Value)> contextVariables,
         Dictionary<string, string> chatContext,
         CancellationToken ct)
     {
@@ -133,7 +133,7 @@ public class SchemeStepAnalyserNeuroAgent(List<(string name, string value)> cont
     {
         var neuroAgentMessages = new List<NeuroAgentMessage>();
         var dataContext = DataContext.WebDataContext(
-            dataContextName: "Scheme step analyser neuro agent context");
+            businessContext: "Scheme step analyser neuro agent context");
 
         var knowledge = KnowledgeSchemeStepService.GetKnowledge(
             stepType, schemeType, dataContext);
