@@ -31,6 +31,31 @@ BankDay bool NOT NULL DEFAULT False,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (Date));
 
+-- BrivoLio.Settings.Data.Brand
+CREATE TABLE Brand (
+BrandId bigserial NOT NULL,
+SourceType varchar(20) NULL,
+Sources text NULL,
+Name varchar(250) NULL,
+LogoDataBase64 text NULL,
+LogoDataBase64Type varchar(50) NULL,
+LogoSize varchar(10) NULL,
+Address text NULL,
+CityName varchar(250) NULL,
+CountryName varchar(250) NULL,
+WebSiteUrl text NULL,
+Email varchar(250) NULL,
+Phone varchar(100) NULL,
+IsRegEx bool NOT NULL,
+CustomText1 text NULL,
+CustomText2 text NULL,
+CustomText3 text NULL,
+CustomText4 text NULL,
+CustomText5 text NULL,
+OrdinalPlace int4 NOT NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (BrandId));
+
 -- BrivoLio.ChangeJournal
 CREATE TABLE ChangeJournal (
 Id bigserial NOT NULL,

@@ -76,9 +76,17 @@ public class Brand : PersistentObject
 
     [DbBackendColumn(nameof(BrandId), IsKey = true, IsDbAutogenerate = true, Order = 1)]
     public long BrandId { get; set; }
-    [DbBackendColumn(nameof(SourceType), Order = 2)]
+    [DbBackendColumn(nameof(SourceType), ConvertTo = typeof(string), MaxLength = 20, Order = 2)]
     public BrandSourceTypeEnum SourceType { get; set; }
+    /// <summary>
+    /// Sources stored as JSON text.
+    /// </summary>
     [DbBackendColumn(nameof(Sources), Order = 3)]
+    public string? SourcesJson
+    {
+        get => JsonHelper.ObjectToJson(Sources, JsonHelper.CompactSerializerSettings);
+        set => Sources = JsonHelper.JsonToObject<string[]>(value, JsonHelper.CompactSerializerSettings);
+    }
     public string[]? Sources { get; set; }
     [DbBackendColumn(nameof(Name), MaxLength = 250, Order = 4)]
     public string? Name { get; set; }
