@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using JetBrains.Annotations;
 using EVDEFEN.API.Internal;
 using BrivoLio;
 using EVDEFEN.Processor;

@@ -114,7 +114,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return OnGetBookByPnrAsync(context, CurrentPNR, ct);
         }
 
-        protected override GdsSession.GdsFunctionResult OnApplyPaxSecureFlightInfo(DataContext context, DataFabric.GdsBooking book, string carrierCode,
+        protected override GdsSession.GdsFunctionResult OnApplyPaxSecureFlightInfo(DataContext context, GdsBooking book, string carrierCode,
                                                                                    GdsActionEndEnum actionEnd, int delayBeforeReread)
         {
             PrepareUapiSession(context);
@@ -141,7 +141,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return InternalProcessActionEnd(context, book, actionEnd, delayBeforeReread);
         }
 
-        protected override async Task<GdsSession.GdsFunctionResult> OnApplyPaxSecureFlightInfoAsync(DataContext context, DataFabric.GdsBooking book, string carrierCode,
+        protected override async Task<GdsSession.GdsFunctionResult> OnApplyPaxSecureFlightInfoAsync(DataContext context, GdsBooking book, string carrierCode,
                                                                                                     GdsActionEndEnum actionEnd, int delayBeforeReread, CancellationToken ct)
         {
             await PrepareUapiSessionAsync(context, ct).ConfigureAwait(false);
@@ -165,7 +165,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return await InternalProcessActionEndAsync(context, book, actionEnd, delayBeforeReread, ct).ConfigureAwait(false);
         }
 
-        protected override async Task<GdsSession.GdsFunctionResult> OnApplyPaxSecureFlightInfoAsync(DataContext context, DataFabric.GdsBooking book, [NotNull] IEnumerable<EVDEFEN.Travel.Processor.Actions.PaxCarrierPair> requiredDocs,
+        protected override async Task<GdsSession.GdsFunctionResult> OnApplyPaxSecureFlightInfoAsync(DataContext context, GdsBooking book, [NotNull] IEnumerable<EVDEFEN.Travel.Processor.Actions.PaxCarrierPair> requiredDocs,
                                                                                                     GdsActionEndEnum actionEnd, int delayBeforeReread, CancellationToken ct)
         {
             await PrepareUapiSessionAsync(context, ct).ConfigureAwait(false);
@@ -194,7 +194,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// only a successful commit with CommitAndReread, and its result is merged into the commit
         /// result.
         /// </summary>
-        protected GdsSession.GdsFunctionResult InternalProcessActionEnd(DataContext context, DataFabric.GdsBooking book, GdsActionEndEnum actionEnd, int delayBeforeReread)
+        protected GdsSession.GdsFunctionResult InternalProcessActionEnd(DataContext context, GdsBooking book, GdsActionEndEnum actionEnd, int delayBeforeReread)
         {
             if (actionEnd != GdsActionEndEnum.Leave)
             {
@@ -212,7 +212,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             else return new GdsSession.GdsFunctionResult(actionEnd, false);
         }
 
-        protected async Task<GdsSession.GdsFunctionResult> InternalProcessActionEndAsync(DataContext context, DataFabric.GdsBooking book, GdsActionEndEnum actionEnd, int delayBeforeReread, CancellationToken ct)
+        protected async Task<GdsSession.GdsFunctionResult> InternalProcessActionEndAsync(DataContext context, GdsBooking book, GdsActionEndEnum actionEnd, int delayBeforeReread, CancellationToken ct)
         {
             if (actionEnd != GdsActionEndEnum.Leave)
             {
@@ -230,7 +230,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             else return new GdsSession.GdsFunctionResult(actionEnd, false);
         }
 
-        public bool TestAddSegments(DataContext context, DataFabric.GdsBooking book, GdsFlightSegment[] segments)
+        public bool TestAddSegments(DataContext context, GdsBooking book, GdsFlightSegment[] segments)
         {
             var drop = new AddSegmentsOperation(segments);
             // Queues the segments and commits them with an immediate reread. The result is only
@@ -241,26 +241,26 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return result.OK;
         }
 
-        protected override GdsSession.GdsFunctionResult OnReRead(DataContext context, DataFabric.GdsBooking book)
+        protected override GdsSession.GdsFunctionResult OnReRead(DataContext context, GdsBooking book)
         {
             // A reread discards all queued operations, so uncommitted changes are lost.
             Operations = new List<TravelportOperationBase>();
             return AsyncHelpers.RunSync(() => FillBookingAsync(context, book, false, CancellationToken.None));
         }
 
-        protected override Task<GdsSession.GdsFunctionResult> OnReReadAsync(DataContext context, DataFabric.GdsBooking book, CancellationToken ct)
+        protected override Task<GdsSession.GdsFunctionResult> OnReReadAsync(DataContext context, GdsBooking book, CancellationToken ct)
         {
             Operations = new List<TravelportOperationBase>();
             return FillBookingAsync(context, book, false, ct);
         }
 
-        protected override bool OnReOpen(DataContext context, DataFabric.GdsBooking book)
+        protected override bool OnReOpen(DataContext context, GdsBooking book)
         {
             Operations = new List<TravelportOperationBase>();
             return AsyncHelpers.RunSyncExclusive(() => FillBookingAsync(context, book, false, CancellationToken.None)).OK;
         }
 
-        protected override async Task<bool> OnReOpenAsync(DataContext context, DataFabric.GdsBooking book, CancellationToken ct)
+        protected override async Task<bool> OnReOpenAsync(DataContext context, GdsBooking book, CancellationToken ct)
         {
             Operations = new List<TravelportOperationBase>();
             return (await FillBookingAsync(context, book, false, ct).ConfigureAwait(false)).OK;
@@ -315,7 +315,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return true;
         }
 
-        protected override async Task<GdsSession.GdsFunctionResult> OnCancelEntireItineraryAsync(DataContext context, DataFabric.GdsBooking book, CancellationToken ct)
+        protected override async Task<GdsSession.GdsFunctionResult> OnCancelEntireItineraryAsync(DataContext context, GdsBooking book, CancellationToken ct)
         {
             // Let's close UAPI session first, otherwise HB session could be locked from airline
             if (InUapiSession)
@@ -423,7 +423,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// deadline is applied first, then each evaluation's last ticketing date, so the earliest
         /// value wins.
         /// </summary>
-        protected void AdjustBookingTTL(DataContext context, DataFabric.GdsBooking book, IEnumerable<GdsEvaluation> result)
+        protected void AdjustBookingTTL(DataContext context, GdsBooking book, IEnumerable<GdsEvaluation> result)
         {
             if (PricingTicketingTimeLimit.HasValue &&
                 (!book.PricingTicketingTimeLimit.HasValue || book.PricingTicketingTimeLimit.Value > PricingTicketingTimeLimit.Value))
@@ -447,7 +447,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// PricingTicketingTimeLimit separately, and each only when it is earlier. Returns the
         /// incoming lastTicketingDate when there are no notes or nothing matches.
         /// </summary>
-        private DateTime? GetLastTicketingDateFromPricingNotes(DataContext context, DataFabric.GdsBooking book, string[] fareNotes,
+        private DateTime? GetLastTicketingDateFromPricingNotes(DataContext context, GdsBooking book, string[] fareNotes,
                                                                DateTime? lastTicketingDate, ref string lastTicketingNote)
         {
             if (fareNotes?.Length > 0)

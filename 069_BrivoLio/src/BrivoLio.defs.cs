@@ -159,6 +159,11 @@ namespace BrivoLio
         SuppressDeferred = 0,
         LowPriority = 0,
         WorkbenchFlowEnabled = 0,
+        // used by 070 EVDEFEN.SkyDesk.Services
+        NotAudited = 0,
+        UseJsonForObjectSerializer = 0,
+        MutableReadAllowed = 0,
+        UseJsonSerializerByDefault = 0,
         UseIndividualCacheObjectsFromDB = 0,
         IgnoreExternalTimelockInStorage = 0,
         SelectDirect = 0,
@@ -460,6 +465,8 @@ namespace BrivoLio
         // the names below are used by 059 EVDEFEN.Tasks.Vallaria
         ReadWrite = 34359738368,
         ReadFromCache = 68719476736,
+        // used by 070 EVDEFEN.SkyDesk.Services
+        AcceptStaleData = UseFastReadOnly,
     }
 
     /// <summary>

@@ -155,6 +155,9 @@ namespace BrivoLio
 		Archived = 108,
 		IsSynced = 109,
 		Failed = 110,
+		// used by 070 EVDEFEN.SkyDesk.Services
+		Running = 111,
+		PendingCreate = 112,
 	}
 
 	public static class SyncStateEnumExtender

@@ -50,5 +50,8 @@ namespace EVDEFEN.Processor
         Cancelled = Canceled,
         NotStarted = 27,
         Planned = 28,
+        // used by 070 EVDEFEN.SkyDesk.Services
+        WaitLoading = 29,
+        Errored = FatalError,
     }
 }

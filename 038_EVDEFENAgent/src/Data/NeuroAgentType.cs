@@ -22,4 +22,7 @@ public enum NeuroAgentType
     // names the callers use for existing agents
     SchemeNeuroAgent = SchemeAdviser,
     ReservationNeuroAgent = Reservation,
+    // used by 070 EVDEFEN.SkyDesk.Services
+    TravelAssistant = Booking,
+    BookingAssistant = EnsureBooking,
 }

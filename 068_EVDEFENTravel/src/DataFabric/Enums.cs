@@ -286,6 +286,8 @@ namespace EVDEFEN.Travel.DataFabric
         VoidExchanged = 41,
         // used by 046 EVDEFEN.Travel.BSP
         NotConfirmed = 42,
+        // used by 070 EVDEFEN.SkyDesk.Services
+        EXCH = Exchanged,
     }
 
     public enum EmdTypeEnum

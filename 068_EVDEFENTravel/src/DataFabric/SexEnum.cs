@@ -16,4 +16,7 @@ public enum SexEnum
     MI = 7,
     NONE = 8,
     Undefined = Unknown,
+    // used by 070 EVDEFEN.SkyDesk.Services
+    NotSet = Unknown,
+    NARN = 9,
 }

@@ -59,5 +59,9 @@ namespace BrivoLio.History
         WorkItem = 21,
         Problem = 22,
         BspLink = 23,
+        // used by 026 EVDEFEN.Travel.Travelport.DataFabric (history items)
+        Information = Info,
+        Gds = 24,
+        All = 25,
     }
 }

@@ -53,8 +53,8 @@ namespace EVDEFEN.SkyDesk.Services.Bookings
         public async Task<BookingDto> FindAsync(string pnr, DataContext context, CancellationToken ct)
         {
             // Find the booking in the local database
-            var gdsBookings = await GdsBooking.FindByPnrInDbAsync(context, pnr, includeSegments: false,
-                cancellationToken: ct).ConfigureAwait(false);
+            var gdsBookings = await GdsBooking.FindByPnrInDbAsync(context, pnr, false,
+                ct).ConfigureAwait(false);
 
             // Several stored records can share one PNR. The one with the latest LastSave wins, and
             // an empty result falls through to null.
@@ -75,7 +75,7 @@ namespace EVDEFEN.SkyDesk.Services.Bookings
         /// <returns>BookingDto or null if not found</returns>
         public async Task<BookingDto> FindAsync(string pnr, GdsEnum gds, DataContext context, CancellationToken ct)
         {
-            var gdsBooking = await GdsBooking.GetBookingAsync(context, gds, pnr, cancellationToken: ct).ConfigureAwait(false);
+            var gdsBooking = await GdsBooking.GetBookingAsync(context, gds, pnr, null, false, ct).ConfigureAwait(false);
 
             if (gdsBooking == null) return null;
 
@@ -143,7 +143,7 @@ namespace EVDEFEN.SkyDesk.Services.Bookings
                            Array.Empty<GdsFlightSegment>();
             // A null passenger result becomes an empty array, so every RemarkDto built below gets
             // non-null segment and passenger arrays.
-            var passengers = await booking.GetPassengersAsync(context, cancellationToken: ct).ConfigureAwait(false) ?? Array.Empty<GdsPassenger>();
+            var passengers = await booking.GetPassengersAsync(context, ct: ct).ConfigureAwait(false) ?? Array.Empty<GdsPassenger>();
 
             // Load all remark types only once
             remarkList.Remarks = remarks.Select(n => new RemarkDto(n, segments, passengers)).ToArray();
@@ -177,10 +177,10 @@ namespace EVDEFEN.SkyDesk.Services.Bookings
             var booking = await _bookingHelper.GetGdsBookingAsync(bookingId, context, ct).ConfigureAwait(false);
 
             // Load passengers (ensure non-null array)
-            var passengers = await booking.GetPassengersAsync(context, cancellationToken: ct).ConfigureAwait(false) ?? Array.Empty<GdsPassenger>();
+            var passengers = await booking.GetPassengersAsync(context, ct: ct).ConfigureAwait(false) ?? Array.Empty<GdsPassenger>();
             // Owner values are not requested for loyalty cards. The result goes to the mapper as
             // returned.
-            var loyaltyCards = await booking.GetLoyaltyCardsAsync(context, ct, withOwnerValues:false).ConfigureAwait(false);
+            var loyaltyCards = await booking.GetLoyaltyCardsAsync(context, ct).ConfigureAwait(false);
 
             // Use mapper for consistency with other BookingService methods
             return _passengerWidgetMapper.Map(passengers, loyaltyCards, context);

@@ -258,7 +258,7 @@ public class SchemeInstanceService : ISchemeInstanceService
         IntakeNewItemsForSchemeTask.DataProcessResult result;
         try
         {
-            result = await IntakeNewItemsForSchemeTask.PushNewItemsForSchemeAsync(context, schemeGuid, pnr, true, ct, notificationType: IntakeNewInstancesNotificationTypeEnum.None, sendNotification: true, note: "SkyDesk action").ConfigureAwait(false);
+            result = await IntakeNewItemsForSchemeTask.PushNewItemsForSchemeAsync(context, schemeGuid, pnr, true, ct, notificationType: EVDEFEN.Tasks.IntakeNewInstancesNotificationTypeEnum.None, sendNotification: true, note: "SkyDesk action").ConfigureAwait(false);
         }
         catch (Exception ex)
         {

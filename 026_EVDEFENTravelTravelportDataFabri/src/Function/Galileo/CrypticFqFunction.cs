@@ -943,7 +943,7 @@ public class CrypticFqFunction : CrypticFunctionBase
 			fareCalcPart = fareCalc.Substring(0, match.Index + match.Length);
 			summaryPart = fareCalc.Substring(match.Index + match.Length);
 		}
-		GdsFareComponent[] fareComponents = FareCalculationParser.GetFareComponents(context, fareCalcPart, book);
+		GdsFareComponent[] fareComponents = FareCalculationParser.GetFareComponents(context, fareCalcPart, book.GetAllFlightSegments(context, bLockEntity: false).Select((GdsFlightSegment x) => new GdsTinyFlightSegment(x)).ToArray(), null);
 		evaluation.FareCalculation = fareCalcPart;
 		evaluation.FareComponents = fareComponents;
 		GdsFlightSegment[] evaluationSegments = book.GetAllFlightSegments(context, bLockEntity: false).Where((GdsFlightSegment x) => evaluation.HasSegment(x)).ToArray();

@@ -33,4 +33,16 @@ public enum PaxDocumentTypeEnum
 
     [Description("Удостоверение личности")]
     DhsDocument,
+
+    // used by 070 EVDEFEN.SkyDesk.Services
+    ePASSPORT = Passport,
+
+    [Description("Electronic ID card of a child")]
+    eID_CARD_CHILD = 9,
+
+    [Description("Electronic ID card of the first parent")]
+    eID_CARD_PARENT1 = 10,
+
+    [Description("Electronic ID card of the second parent")]
+    eID_CARD_PARENT2 = 11,
 }

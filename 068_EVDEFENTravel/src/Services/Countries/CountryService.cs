@@ -43,5 +43,26 @@ namespace EVDEFEN.Travel.Services.Countries
 			return countries.FirstOrDefault(n => code.Equals(n.ISOCode, StringComparison.OrdinalIgnoreCase)
 				|| code.Equals(n.ISO3Code, StringComparison.OrdinalIgnoreCase))?.Name;
 		}
+
+		/// <summary>
+		/// The country with this ISO code (two or three letters); null for an empty or unknown code.
+		/// Used by 070 EVDEFEN.SkyDesk.Services.
+		/// </summary>
+		public static Country FindDetails(string countryCode, DataContext context, bool editMode)
+		{
+			if (countryCode.IsNullOrWhiteSpace()) return null;
+			var code = countryCode.Trim().ToUpperInvariant();
+			return code.Length == 2
+				? ObjectFabric.GetObject(typeof(Country), code, context, editMode) as Country
+				: Country.GetByCode(context, code);
+		}
+
+		/// <summary>
+		/// The country found by its ISO code through the code lookup; null for an empty or unknown code.
+		/// </summary>
+		public static Country FindDetailsByIso(string isoCode, DataContext context, bool editMode)
+		{
+			return isoCode.IsNullOrWhiteSpace() ? null : Country.GetByCode(context, isoCode.Trim().ToUpperInvariant());
+		}
 	}
 }

@@ -25,25 +25,25 @@ public sealed class BookingDto
     public string? ArrivalAirport { get; init; }
 
     [JsonPropertyName("firstDeparture")]
-    public DateTime? FirstDeparture { get; init; }
+    public DateTime? FirstDeparture { get; set; }
 
     [JsonPropertyName("lastArrival")]
-    public DateTime? LastArrival { get; init; }
+    public DateTime? LastArrival { get; set; }
 
     [JsonPropertyName("passengers")]
-    public IReadOnlyList<PassengerDto> Passengers { get; init; } = Array.Empty<PassengerDto>();
+    public IReadOnlyList<PassengerDto> Passengers { get; set; } = Array.Empty<PassengerDto>();
 
     [JsonPropertyName("segments")]
-    public IReadOnlyList<FlightSegmentDto> Segments { get; init; } = Array.Empty<FlightSegmentDto>();
+    public IReadOnlyList<FlightSegmentDto> Segments { get; set; } = Array.Empty<FlightSegmentDto>();
 
     [JsonPropertyName("tickets")]
-    public IReadOnlyList<TicketDto> Tickets { get; init; } = Array.Empty<TicketDto>();
+    public IReadOnlyList<TicketDto> Tickets { get; set; } = Array.Empty<TicketDto>();
 
     /// <summary>
     /// This is non-nullable, so a payload without "created" leaves DateTime.MinValue.
     /// </summary>
     [JsonPropertyName("created")]
-    public DateTime Created { get; init; }
+    public DateTime Created { get; set; }
 
     /// <summary>
     /// These two have no JsonPropertyName, so their keys follow the serializer options. A new

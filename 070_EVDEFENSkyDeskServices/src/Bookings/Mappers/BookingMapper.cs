@@ -37,7 +37,7 @@ public sealed class BookingMapper : IBookingMapper
 
         // Only current tickets are fetched; ticket history is left out. A null result is handled
         // inside MapTicketsAsync.
-        var tinyTickets = await booking.GetTicketsAsync(context, ct, includeHistory: false).ConfigureAwait(false);//only present tickets.
+        var tinyTickets = await booking.GetTicketsAsync(context, ct, returnDeleted: false).ConfigureAwait(false);//only present tickets.
 
         var firstSeg = segments.FirstOrDefault();
         var lastSeg = segments.LastOrDefault();

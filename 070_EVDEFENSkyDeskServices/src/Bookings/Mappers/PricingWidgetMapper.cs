@@ -104,7 +104,7 @@ public sealed class PricingWidgetMapper : IPricingWidgetMapper
         // the office offset below yields null. Callers cannot tell a zero offset from an unknown
         // one in this field.
         var createdTimeDifference = created is { Kind: DateTimeKind.Utc } && dateTimeZone is not null
-            ? DateTimeHelper.TimeDifference(created, dateTimeZone)
+            ? DateTimeHelper.TimeDifference(created.Value, dateTimeZone)
             : 0;
 
         // Office (escritório/pcc que criou a precificação) e suas informações.
@@ -116,7 +116,7 @@ public sealed class PricingWidgetMapper : IPricingWidgetMapper
         // The office offset depends on the whole chain office, home city and time zone. It is null
         // if any link is missing or the timestamp is not UTC.
         int? createdTimeLocalDifference = created is { Kind: DateTimeKind.Utc } && officeDateTimeZone is not null
-            ? DateTimeHelper.TimeDifference(created, officeDateTimeZone)
+            ? DateTimeHelper.TimeDifference(created.Value, officeDateTimeZone)
             : null;
 
         var segments = MapSegments(pq, flightSegments, coupons);
@@ -333,7 +333,7 @@ public sealed class PricingWidgetMapper : IPricingWidgetMapper
     {
         try
         {
-            var tickets = await BookingService.GetTicketsAsync(booking, context, ct).ConfigureAwait(false);
+            var tickets = await EVDEFEN.Travel.Services.Bookings.BookingService.GetTicketsAsync(booking, context, ct).ConfigureAwait(false);
             // Each coupon carries its ticket's voided flag, because FindCoupon ranks on it. A
             // ticket with a null coupon list adds no coupons.
             return tickets?.SelectMany(t => (t.Coupons ?? new List<GdsTicketCoupon>()).Select(c => new TicketCoupon(c, t.IsVoided)))
@@ -421,7 +421,7 @@ public sealed class PricingWidgetMapper : IPricingWidgetMapper
         if (!string.IsNullOrWhiteSpace(description.TextNote))
             return description.TextNote;
 
-        var baggageInfo = description.BaggageInfo;
+        var baggageInfo = description.MaxWeightKg is { } kg ? $"{kg}K" : $"{description.Count}PC";
 
         return IsInformativeBaggage(baggageInfo)
                    ? baggageInfo

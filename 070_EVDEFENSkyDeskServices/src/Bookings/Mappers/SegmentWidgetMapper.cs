@@ -223,7 +223,7 @@ public sealed class SegmentWidgetMapper:ISegmentWidgetMapper
                         AirportName = airportName,
                         ArrivalDateTime = stop.StopArrivalTime,
                         DepartureDateTime = stop.StopDepartureTime,
-                        Terminal = stop.StopTerminal ?? string.Empty,
+                        Terminal = stop.Terminal ?? string.Empty,
                         GroundTime = Elapsed(arrivalUtc, departureUtc)
                     },
                     arrivalUtc,

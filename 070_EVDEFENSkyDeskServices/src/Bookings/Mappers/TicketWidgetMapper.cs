@@ -139,22 +139,22 @@ public sealed class TicketWidgetMapper : ITicketWidgetMapper
         // Offsets are computed only for UTC issue dates. The backoffice offset falls back to 0,
         // while the home and Sabre offsets stay null when they cannot be computed.
         var issueTimeDifference = ticket.IssuedDate is { Kind: DateTimeKind.Utc } && tz != null
-            ? DateTimeHelper.TimeDifference(ticket.IssuedDate, tz)
+            ? DateTimeHelper.TimeDifference(ticket.IssuedDate.Value, tz)
             : 0;
         var homeLocation = ticket.GetHome(context);
         var homeCityCode = homeLocation?.CityCode;
         var homeTz = homeLocation?.GetTimeZone(context);
         int? issueTimeLocalDifference = ticket.IssuedDate is { Kind: DateTimeKind.Utc } && homeTz != null
-            ? DateTimeHelper.TimeDifference(ticket.IssuedDate, homeTz)
+            ? DateTimeHelper.TimeDifference(ticket.IssuedDate.Value, homeTz)
             : null;
         // The Sabre office offset applies to Sabre tickets only, so other GDS tickets get null.
         var sabreTz = ticket.GetGds() == GdsEnum.Sabre ? SabreDataHelper.SabreOfficeTimeZone : null;
         int? issueTimeSabreDifference = ticket.IssuedDate is { Kind: DateTimeKind.Utc } && sabreTz != null
-            ? DateTimeHelper.TimeDifference(ticket.IssuedDate, sabreTz)
+            ? DateTimeHelper.TimeDifference(ticket.IssuedDate.Value, sabreTz)
             : null;
         // Original issue city: resolve IATA code to English city name
         var originalIssueCity = ticket.OriginalIssueCity is { Length: > 0 }
-            ? PlaceService.FindCity(ticket.OriginalIssueCity, context)?.EnglishName
+            ? Place.FindCity(context, ticket.OriginalIssueCity)?.EnglishName
             : null;
 
         // Sale info overrides ticket amounts only when it has a currency and is not refunded. A
