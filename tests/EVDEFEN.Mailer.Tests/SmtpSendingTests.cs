@@ -1,3 +1,4 @@
+using SmtpServer;
 using System.Reflection;
 using BelbeRix;
 using BrivoLio;

@@ -1,8 +1,9 @@
+// Stand-in for an SMTP mail server (the mailer's and the guard's e-mail notifier's outside server): plain SMTP on 127.0.0.1, keeping what it receives.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 
-namespace EVDEFEN.Mailer.Tests;
+namespace SmtpServer;
 
 /// <summary>
 /// A minimal SMTP server on 127.0.0.1 (no TLS, no AUTH) that keeps every message it receives:
