@@ -15,6 +15,7 @@ public abstract class NotificationChannelBase<TConfig> : INotificationChannel
   where TConfig : NotificationChannelConfigBase, new()
 {
   private volatile bool _configLoaded;
+  private readonly object _configLock = new();
 
   protected NotificationChannelBase(ILogger logger, IStorage storage, IEnumerable<IProblemDetector> problemDetectors)
   {
@@ -68,11 +69,15 @@ public abstract class NotificationChannelBase<TConfig> : INotificationChannel
   /// </summary>
   protected bool EnsureConfigLoaded()
   {
-    if (_configLoaded) return false;
-    _configLoaded = true;
-    Config.Load(Storage.GetNotificationChannelData(Config.ChannelType));
-    LastUseUtc = Storage.GetNotificationChannelLastUse(Config.ChannelType);
-    return true;
+    // The send loop and a notifying caller may both ask: the second waits until the first has loaded.
+    lock (_configLock)
+    {
+      if (_configLoaded) return false;
+      Config.Load(Storage.GetNotificationChannelData(Config.ChannelType));
+      LastUseUtc = Storage.GetNotificationChannelLastUse(Config.ChannelType);
+      _configLoaded = true;
+      return true;
+    }
   }
 
   protected void MarkUsed()
