@@ -553,7 +553,7 @@ gdscallstart int4 NULL,
 gdscallend int4 NULL,
 entityid uuid NOT NULL,
 contextid varchar(250) NULL,
-data text NULL,
+data jsonb NULL,
 lastsave timestamp without time zone NULL,
 PRIMARY KEY (sessionstartdate, id),
 FOREIGN KEY (sessionstartdate, historysession) REFERENCES historysession (startdate, id)

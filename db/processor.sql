@@ -42,7 +42,7 @@ CREATE TABLE IF NOT EXISTS historyevent (
     gdscallend integer,
     entityid uuid NOT NULL,
     contextid varchar(250),
-    data text,
+    data jsonb,
     eventclass integer NOT NULL,
     lastsave timestamp,
     PRIMARY KEY (sessionstartdate, id)

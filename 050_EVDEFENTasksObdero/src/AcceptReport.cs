@@ -189,7 +189,7 @@ order by invhead.company, invline.product, issuedate, invoice desc";
                                 // so a missing date, such as a return date from the left join,
                                 // shows as that value instead of an empty cell.
                                 sheet.Cells[current, 12].SetCell(Convert.ToDateTime(reader["departuredate"]), false, false, ExcelHorizontalAlignment.Center, ExcelBorderStyle.Thin, "DD/MM/YYYY");
-                                sheet.Cells[current, 13].SetCell(Convert.ToDateTime(reader["returndate"]), false, false, ExcelHorizontalAlignment.Center, ExcelBorderStyle.Thin, "DD/MM/YYYY");
+                                sheet.Cells[current, 13].SetCell(Convert.ToDateTime(reader["returndate"] as DateTime?), false, false, ExcelHorizontalAlignment.Center, ExcelBorderStyle.Thin, "DD/MM/YYYY");
                                 sheet.Cells[current, 14].SetCell(Convert.ToDateTime(reader["issuedate"]), false, false, ExcelHorizontalAlignment.Center, ExcelBorderStyle.Thin, "DD/MM/YYYY");
                                 current++;
                             }

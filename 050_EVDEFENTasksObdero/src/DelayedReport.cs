@@ -186,7 +186,7 @@ order by invhead.company, invline.product, issuedate, invoice desc";
                         worksheet.Cells[intRowSheet, 10].SetCell(dr["profit"], false, false, ExcelHorizontalAlignment.Right, ExcelBorderStyle.Thin, $"### ### ### ##0.0\\ {currSym}");
                         worksheet.Cells[intRowSheet, 11].SetCell(dr["destination"], false, false, ExcelHorizontalAlignment.Left);
                         worksheet.Cells[intRowSheet, 12].SetCell(Convert.ToDateTime(dr["departuredate"]), false, false, ExcelHorizontalAlignment.Center, ExcelBorderStyle.Thin, "DD/MM/YYYY");
-                        worksheet.Cells[intRowSheet, 13].SetCell(Convert.ToDateTime(dr["returndate"]), false, false, ExcelHorizontalAlignment.Center, ExcelBorderStyle.Thin, "DD/MM/YYYY");
+                        worksheet.Cells[intRowSheet, 13].SetCell(Convert.ToDateTime(dr["returndate"] as DateTime?), false, false, ExcelHorizontalAlignment.Center, ExcelBorderStyle.Thin, "DD/MM/YYYY");
                         worksheet.Cells[intRowSheet, 14].SetCell(Convert.ToDateTime(dr["issuedate"]), false, false, ExcelHorizontalAlignment.Center, ExcelBorderStyle.Thin, "DD/MM/YYYY");
                         // Advancing after each row leaves intRowSheet on the first free row, which
                         // is where the next FillTotals call writes.

@@ -57,6 +57,7 @@ namespace EVDEFEN.Tasks.Vallaria
 
                 var ws = objExcelPackage.Workbook.Worksheets.Add("PaxType Report");
                 //Formatting the Header Row- Row 1
+                ws.Cells["A1:R1"].Style.Fill.PatternType = ExcelFillStyle.Solid; // a fill colour can be set only on a patterned fill
                 ws.Cells["A1"].SetCell("PNR", true, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));
                 ws.Cells["A1"].Style.Font.Color.SetColor(Color.FromArgb(242, 242, 242));
                 ws.Cells["B1"].SetCell("GDS", true, false, OfficeOpenXml.Style.ExcelHorizontalAlignment.Center).Style.Fill.BackgroundColor.SetColor(Color.FromArgb(68, 84, 106));

@@ -183,6 +183,12 @@ public abstract partial class BackendBase : IBackendBase
 
     public static IPersistentObject CreatePersistentObject(Type objectType, string objectId, bool editMode, out bool hasInstance)
     {
+        // A type without one (GdsBooking) is made through its (bool editMode, string id) constructor.
+        if (GetCtorItem(objectType).CtorBool == null && objectType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, [typeof(bool), typeof(string)], null) is { } idCtor)
+        {
+            hasInstance = true;
+            return (IPersistentObject)idCtor.Invoke([editMode, objectId]);
+        }
         var ctor = GetCtorItem(objectType).CtorBool
                    ?? throw new InvalidOperationException($"Type {objectType.FullName} has no (bool editMode) constructor");
         var obj = (IPersistentObject)ctor.Invoke([editMode]);

@@ -82,7 +82,8 @@ public class CurrencyRate : PersistentObject
         $"{Date:yyyy-MM-dd} {CountryCode}: 1 {FromCurrencyCode} = {Rate.ToString(CultureInfo.InvariantCulture)} {ToCurrencyCode} ({Source})";
 
     /// <summary>
-    /// Rates of the given pairs (from and to code written together, e.g. "EURUSD"), sources and
+    /// Rates of the given pairs (from and to code written together, e.g. "EURUSD"; "*SEK" is any
+    /// currency into SEK, "SEK*" SEK into any), sources and
     /// countries dated fromDateInclude &lt;= date &lt; toDateExclude, oldest first. A null or empty
     /// list does not filter.
     /// </summary>
@@ -144,7 +145,8 @@ public class CurrencyRate : PersistentObject
             new BackendParameter("RateDate", fromDateInclude.Date, BackendParameterCompareEnum.GE),
             new BackendParameter("RateDate", toDateExclude.Date, BackendParameterCompareEnum.LT),
         };
-        AddAnyOf(pars, pairs?.Select(p => new BackendParameter(null, new List<BackendParameter>
+        AddAnyOf(pars, pairs?.Select(p => p.StartsWith('*') ? new BackendParameter("ToCurrency", p[1..])
+            : p.EndsWith('*') ? new BackendParameter("FromCurrency", p[..^1]) : new BackendParameter(null, new List<BackendParameter>
         {
             new BackendParameter("FromCurrency", p.Substring(0, 3)),
             new BackendParameter("ToCurrency", p.Substring(3, 3)),

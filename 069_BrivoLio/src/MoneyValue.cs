@@ -7,12 +7,12 @@ namespace BrivoLio;
 /// An amount of money in a currency. Either part may be missing: Empty has neither, Zero has an
 /// amount of 0 (in the currency given, or none). Values are immutable and compare by amount and currency code
 /// (ignoring case). The text form is the invariant amount followed by the currency code, for
-/// example "1234.50 USD", which Parse reads back.
+/// example "1234.50 USD", which Parse reads back, as it reads the stored form "[USD]1234.50".
 /// </summary>
 public sealed class MoneyValue : IEquatable<MoneyValue>
 {
     private static readonly Regex ParseRegex = new(
-        @"^\s*(?:(?<cur1>[A-Za-z]{3})\s*)?(?<amount>[-+]?\d[\d,]*(?:\.\d+)?|[-+]?\.\d+)(?:\s*(?<cur2>[A-Za-z]{3}))?\s*$",
+        @"^\s*(?:\[?(?<cur1>[A-Za-z]{3})\]?\s*)?(?<amount>[-+]?\d[\d,]*(?:\.\d+)?|[-+]?\.\d+)(?:\s*(?<cur2>[A-Za-z]{3}))?\s*$",
         RegexOptions.Compiled | RegexOptions.CultureInvariant);
 
     private static readonly Dictionary<string, string> Symbols = new(StringComparer.OrdinalIgnoreCase)

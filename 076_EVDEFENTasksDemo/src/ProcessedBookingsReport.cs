@@ -220,7 +220,7 @@ sch as (
                             {
                                 // Rows 200 and 201 hold the chart's dates and counts in white font
                                 // so they stay hidden from view. Each day takes one column.
-                                mainSheet.Cells[200, cell].SetCell((DateTime)r["created"], "mm-dd-yy ddd").Style.Font.Color.SetColor(Color.White);
+                                mainSheet.Cells[200, cell].SetCell(r.GetFieldValue<DateTime>(r.GetOrdinal("created")), "mm-dd-yy ddd").Style.Font.Color.SetColor(Color.White);
                                 mainSheet.Cells[201, cell].SetCell(r["count"], "##").Style.Font.Color.SetColor(Color.White);
 
                                 cell++;

@@ -175,7 +175,8 @@ public static class PnrReplies
                 rlocInfo = new PNR_DisplayHistoryReplyPnrRlocRlocInfo
                 {
                     recordLocator = pnr.Locator,
-                    creationDate = pnr.CreatedUtc.ToString("ddMMyy", CultureInfo.InvariantCulture),
+                    // The history gives the creation date with the century (the PNR display does not).
+                    creationDate = pnr.CreatedUtc.ToString("yyyyMMdd", CultureInfo.InvariantCulture),
                 }
             }
         },

@@ -292,6 +292,17 @@ public sealed class PnrStore
         return null;
     }
 
+    /// <summary>
+    /// Ends a PNR built outside a session (a test's booking) as an end of transaction would:
+    /// the same checks, a new record locator, stored. Returns the locator.
+    /// </summary>
+    public string Add(Pnr pnr, string receivedFrom)
+    {
+        pnr.Changed = true;
+        var error = Commit(new Session { WorkArea = pnr }, receivedFrom, out var locator);
+        return locator ?? throw new InvalidOperationException(error);
+    }
+
     private static Pnr NewPnr(Session session) => new()
     {
         HomePcc = session.HomePcc,

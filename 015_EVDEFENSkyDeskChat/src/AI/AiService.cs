@@ -73,7 +73,7 @@ namespace EVDEFEN.SkyDesk.Chat.AI
             NeuroAgent agent=String.IsNullOrWhiteSpace(bookingId) ? (NeuroAgent)_ensureBookingNeuroAgent : (NeuroAgent)_bookingNeuroAgent;
             if(!String.IsNullOrWhiteSpace(bookingId)) agent.Context.Add(("bookingId",bookingId));
 
-            NeuroAgentChat agentChat=new NeuroAgentChat(agent);
+            NeuroAgentChat agentChat=new NeuroAgentChat([agent]);
             NeuroAgentChatResponse response=await agentChat.RequestAsync(request,thread,ct).ConfigureAwait(continueOnCapturedContext: false);
 
             // The answer is tried as a ChatForm first, then as a plain ChatEntry. If both come

@@ -18,6 +18,11 @@ namespace EVDEFEN.SkyDesk.Chat.Entries
         Boolean NeedGdsSession { get;}
 
         /// <summary>
+        /// Data context the entry needs; a GDS session means a writable GDS context
+        /// </summary>
+        Enums.GdsContextRequirement ContextRequirement => NeedGdsSession ? Enums.GdsContextRequirement.WriteRequired : Enums.GdsContextRequirement.None;
+
+        /// <summary>
         /// Executes the entry, all UI actions should be handled here
         /// </summary>
         Task<ChatEntry> HandleAsync(ChatEntry entry,Guid chatId,WorkContext workContext,String bookingId,DataContext context,CancellationToken ct);

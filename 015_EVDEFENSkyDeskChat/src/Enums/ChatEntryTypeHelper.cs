@@ -13,7 +13,7 @@ public static class ChatEntryTypeHelper
     /// <param name="value">The string value to parse</param>
     /// <returns>The parsed ChatEntryType</returns>
     /// <exception cref="ClientInputException">If value is invalid</exception>
-    public static ChatEntryType Parse(string value)
+    public static ChatEntryType Parse(this string value)
     {
         // Matching ignores case, so "command" and "COMMAND" parse the same. Enum.TryParse also
         // accepts numeric strings, and it fails on null or empty input.

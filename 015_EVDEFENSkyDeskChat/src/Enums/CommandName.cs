@@ -29,6 +29,16 @@ namespace EVDEFEN.SkyDesk.Chat.Enums
         /// <summary>
         /// Отображение истории сегментов
         /// </summary>
-        ShowSegmentHistory
+        ShowSegmentHistory,
+
+        /// <summary>
+        /// Load a booking by PNR
+        /// </summary>
+        LoadBooking,
+
+        /// <summary>
+        /// Show the booking's services
+        /// </summary>
+        ShowServices
     }
 }

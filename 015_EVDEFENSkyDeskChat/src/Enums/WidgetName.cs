@@ -24,6 +24,9 @@ namespace EVDEFEN.SkyDesk.Chat.Enums
         /// История сегментов
         /// </summary>
         [WidgetData(typeof(SegmentHistoryMessageData))]
-        SegmentHistory
+        SegmentHistory,
+
+        [WidgetData(typeof(ServicesMessageData))]
+        Services
     }
 }

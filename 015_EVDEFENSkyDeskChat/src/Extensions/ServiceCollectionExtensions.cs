@@ -84,7 +84,7 @@ public static class ServiceCollectionExtensions
         });
 
         // Agents Layer
-        services.AddScoped<IBookingNeuroAgent, BookingNeuroAgent>();
+        services.AddScoped<EVDEFEN.SkyDesk.Services.Agents.IBookingNeuroAgent, BookingNeuroAgent>();
         // Agents are scoped, so each request gets its own instances.
         services.AddScoped<IEnsureBookingNeuroAgent, EnsureBookingNeuroAgent>();
 

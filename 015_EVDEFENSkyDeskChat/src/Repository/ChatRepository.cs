@@ -140,7 +140,7 @@ public class ChatRepository : IChatRepository
             new(nameof(ChatMessage.Direction), ChatMessageDirection.Request),
             new(nameof(ChatMessage.Author), author),
             new(nameof(ChatMessage.Created), "DESC", BackendParameterCompareEnum.OrderBy),
-            new(null, 1, BackendParameterCompareEnum.Limit)
+            new(null, 1, BackendParameterCompareEnum.Top)
         };
 
         var messages = await ObjectFabric.SearchObjectsAsync<ChatMessage>(

@@ -17,9 +17,6 @@ using EVDEFEN.SkyDesk.Chat.Commands;
 using EVDEFEN.SkyDesk.Chat.Forms;
 using EVDEFEN.SkyDesk.Chat.Forms.Data;
 using BelbeRix.Web;
-using EVDEFEN.SkyDesk.Chat.Repository.Data.Fops;
-using EVDEFEN.SkyDesk.Chat.Repository.Data.Pricing;
-using EVDEFEN.SkyDesk.Chat.Repository.Data.Ssrs;
 
 namespace EVDEFEN.SkyDesk.Chat.Services
 {
@@ -132,7 +129,7 @@ namespace EVDEFEN.SkyDesk.Chat.Services
 
         public async Task<(IChatProcessor? processor, DataContext context)> ContinueAsync(ChatEntry entry, Repository.Data.Chat chat, string userName, CancellationToken ct)
         {
-            var entryHandler = entry.GetEntryType() switch
+            IChatProcessor? entryHandler = entry.GetEntryType() switch
             {
                 ChatEntryType.Command => _commandHandler.GetProcessor(entry),
                 ChatEntryType.Form => _formHandler.GetProcessor(entry),
@@ -189,8 +186,8 @@ namespace EVDEFEN.SkyDesk.Chat.Services
                 // error text when present, otherwise the state name.
                 return booking.SyncState switch
                 {
-                    SyncStateEnum.Ok => _entryFactory.CreateEvent(EventName.BookingLoaded, new BookingLoadedEventData(booking.Id)),
-                    SyncStateEnum.NotFound => CreateLoadBookingForm("PNR not found in the selected GDS. Please provide the correct PNR and GDS.", pnr, gds),
+                    SyncStateEnum.Synchronized => _entryFactory.CreateEvent(EventName.BookingLoaded, new BookingLoadedEventData(booking.Id)),
+                    SyncStateEnum.NotExists => CreateLoadBookingForm("PNR not found in the selected GDS. Please provide the correct PNR and GDS.", pnr, gds),
                     _ => string.IsNullOrWhiteSpace(booking.LastSyncError)
                         ? _entryFactory.CreateErrorMessage($"Unable to load {pnr} reservation from {gds} (Synchronization state is {booking.SyncState}).")
                         : _entryFactory.CreateErrorMessage($"Unable to load {pnr} reservation from {gds}.{Environment.NewLine}{booking.LastSyncError}")

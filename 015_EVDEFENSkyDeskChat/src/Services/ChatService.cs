@@ -97,7 +97,7 @@ public class ChatService : IChatService
 		}
 
 		var workSessionId = System.Guid.NewGuid();
-		var workContext = new WorkContext(gds, formData.Text, userName, workSessionId);
+		var workContext = new WorkContext(gds, formData.Text, userName, workSessionId, null, null, null, null);
 		_logger.LogDebug("WorkContext for new chat session {ChatSessionId} is created: {WorkContext}", workSessionId, JsonConvert.SerializeObject(workContext, JsonConfig.Settings));
 
 		await using var dataContext = await _agentDataContextService.CreateGdsDataContextAsync(workContext, true, ct).ConfigureAwait(false);
@@ -140,8 +140,8 @@ public class ChatService : IChatService
 
 			return booking.SyncState switch
 			{
-				SyncStateEnum.SysSynced => _entryFactory.CreateEvent(EventName.BookingLoaded, new Events.Data.BookingLoadedEventData(booking.Id)),
-				SyncStateEnum.SysMissing => CreateLoadBookingForm("The reservation is no longer available in the GDS.", pnr, gds, pcc),
+				SyncStateEnum.Synchronized => _entryFactory.CreateEvent(EventName.BookingLoaded, new Events.Data.BookingLoadedEventData(booking.Id)),
+				SyncStateEnum.NotExists => CreateLoadBookingForm("The reservation is no longer available in the GDS.", pnr, gds, pcc),
 				_ => string.IsNullOrWhiteSpace(booking.LastSyncError) ? _entryFactory.CreateErrorMessage($"Unable to load {pnr} reservation from {gds} (Synchronization state is {booking.SyncState}).") : _entryFactory.CreateErrorMessage($"Unable to load {pnr} reservation from {gds}.{System.Environment.NewLine}{booking.LastSyncError}"),
 			};
 		}

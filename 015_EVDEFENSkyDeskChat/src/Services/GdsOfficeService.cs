@@ -11,9 +11,9 @@ namespace EVDEFEN.SkyDesk.Chat.Services;
 /// </summary>
 public class GdsOfficeService(ILogger<GdsOfficeService> logger) : IGdsOfficeService
 {
-    public async Task<(GdsEnum Gds, string? Pcc)> FindGdsAndOfficeAsync(DataContext readContext, string pnr, GdsEnum requiredGds, CancellationToken ct)
+    public async Task<(GdsEnum gds, string? pcc)> FindGdsAndOfficeAsync(DataContext readContext, string pnr, GdsEnum requiredGds, CancellationToken ct)
     {
-        var results = await GdsBooking.FindByPnrInDbAsync(readContext, pnr, ct: ct).ConfigureAwait(false);
+        var results = await GdsBooking.FindByPnrInDbAsync(readContext, pnr, false, ct: ct).ConfigureAwait(false);
 
         // A non-zero required system narrows the matches to that system, so an office is only ever
         // picked from bookings of that system.
@@ -22,7 +22,7 @@ public class GdsOfficeService(ILogger<GdsOfficeService> logger) : IGdsOfficeServ
 
         // With no required system, one is inferred only when every match agrees on it. Two matches
         // on different systems give 0, which the caller sees as unresolved.
-        var gds = requiredGds switch
+        GdsEnum gds = requiredGds switch
         {
             _ when (requiredGds != 0) => requiredGds,
             0 => results.Count switch

@@ -23,6 +23,6 @@ namespace EVDEFEN.SkyDesk.Chat.Services
         /// <param name="userName">The user name.</param>
         /// <param name="ct">The cancellation token.</param>
         /// <returns></returns>
-        Task<(ChatEntry? Entry,Guid HistorySessionId,Guid ChatSessionId)> StartAsync(ChatEntry entry,String userName,CancellationToken ct);
+        Task<(ChatEntry? entry,Guid sessionId,Guid workSessionId)> StartAsync(ChatEntry entry,String userName,CancellationToken ct);
     }
 }

@@ -13,7 +13,7 @@ namespace EVDEFEN.SkyDesk.Chat.Services
         /// <summary>
         /// Finds GDS and office by PNR.
         /// </summary>
-        Task<(GdsEnum Gds,String? Office)> FindGdsAndOfficeAsync(DataContext readContext, String pnr, GdsEnum requiredGds, CancellationToken ct);
+        Task<(GdsEnum gds,String? pcc)> FindGdsAndOfficeAsync(DataContext readContext, String pnr, GdsEnum requiredGds, CancellationToken ct);
 
         /// <summary>
         /// Applies office for booking if required otherwise returnges fast.

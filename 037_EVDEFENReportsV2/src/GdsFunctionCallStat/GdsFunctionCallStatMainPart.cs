@@ -55,7 +55,7 @@ order by gds, (accesstime at time zone '{tz}')::date,count desc, functionname
 				_data[r["gds"].ToString()!] = [];
 			_data[r["gds"].ToString()!].Add(new FuncCallData
 			{
-				Date = Convert.ToDateTime(r["date"]),
+				Date = r.GetFieldValue<DateTime>(r.GetOrdinal("date")), // Npgsql 10 gives DateOnly for a date column
 				FuncName = r["functionname"].ToString(),
 				CallCount = Convert.ToInt32(r["count"]),
 				FailCallCount = Convert.ToInt32(r["fail_count"])

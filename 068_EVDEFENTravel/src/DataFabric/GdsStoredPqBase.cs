@@ -169,11 +169,11 @@ namespace EVDEFEN.Travel.DataFabric
         public PaxTypeCount AccompaniedBy { get; set; }
 
         [DataMember]
-        [DbBackendColumn("HemisphereCode", Order = 97, IsNullable = true)]
+        [DbBackendColumn("HemisphereCode", Order = 97, IsNullable = true, ConvertTo = typeof(byte))]
         public HemisphereCodeEnum? HemisphereCode { get; set; }
 
         [DataMember]
-        [DbBackendColumn("JourneyCode", Order = 98, IsNullable = true)]
+        [DbBackendColumn("JourneyCode", Order = 98, IsNullable = true, ConvertTo = typeof(byte))]
         public JourneyCodeEnum? JourneyCode { get; set; }
 
         /// <summary>

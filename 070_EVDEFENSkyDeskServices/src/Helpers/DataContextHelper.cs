@@ -28,4 +28,42 @@ public class DataContextHelper : IDataContextHelper
 
         return context;
     }
+
+    /// <summary>
+    /// Default context: audited, with the usual cache use.
+    /// </summary>
+    public DataContext GetDataContext(string businessContext, string userName)
+    {
+        var context = new DataContext(userName);
+        context.PushBusinessContext(businessContext);
+        return context;
+    }
+
+    /// <summary>
+    /// Context that reads fresh data (from the reservation system, not a cached copy); writes are
+    /// allowed.
+    /// </summary>
+    public DataContext GetRefreshDataContext(string businessContext, string userName)
+    {
+        var context = new DataContext(userName)
+        {
+            CacheUse = CacheUseHint.UseFreshData | CacheUseHint.IgnoreCacheRead
+        };
+        context.PushBusinessContext(businessContext);
+        return context;
+    }
+
+    /// <summary>
+    /// Context for writing to the reservation system: fresh data and a stateful GDS session.
+    /// </summary>
+    public DataContext GetGdsWriteDataContext(string businessContext, string userName)
+    {
+        var context = new DataContext(userName)
+        {
+            CacheUse = CacheUseHint.UseFreshData | CacheUseHint.IgnoreCacheRead,
+            BackendHints = BackendHintEnum.UseStatefullRequests
+        };
+        context.PushBusinessContext(businessContext);
+        return context;
+    }
 }

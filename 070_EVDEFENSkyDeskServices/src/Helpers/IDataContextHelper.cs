@@ -8,4 +8,7 @@ namespace EVDEFEN.SkyDesk.Services.Helpers;
 public interface IDataContextHelper
 {
     DataContext GetFastReadDataContext(string businessContext, string userName);
+    DataContext GetDataContext(string businessContext, string userName);
+    DataContext GetRefreshDataContext(string businessContext, string userName);
+    DataContext GetGdsWriteDataContext(string businessContext, string userName);
 }

@@ -161,5 +161,8 @@ namespace EVDEFEN.Processor.Actions
         ReturnBreak = 96,
         // used by 087 EVDEFEN.Maintenance: the task is put back to run again (at NextRun)
         Setback = PostponeRequested,
+        // used by 015 EVDEFEN.SkyDesk.Chat (adding a remark from the chat)
+        Missed = 97,
+        ModeDenied = 98,
     }
 }

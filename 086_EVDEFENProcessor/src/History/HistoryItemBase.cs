@@ -291,7 +291,7 @@ public abstract class HistoryItemBase
     {
         var searchParameters = new List<BackendParameter>
         {
-            new BackendParameter("HistorySession", evt.HistorySessionId, BackendParameterCompareEnum.EQ),
+            new BackendParameter("HistorySession", evt.HistorySessionIndex, BackendParameterCompareEnum.EQ),
             new BackendParameter("EventNumber", evt.EventNumber, BackendParameterCompareEnum.EQ),
             new BackendParameter("EventClass", (byte)evt.EventClass, BackendParameterCompareEnum.EQ),
             new BackendParameter("EventTime", evt.EventTimeUtc, BackendParameterCompareEnum.EQ),
@@ -310,7 +310,7 @@ public abstract class HistoryItemBase
     {
         var searchParameters = new List<BackendParameter>
         {
-            new BackendParameter("HistorySession", evt.HistorySessionId, BackendParameterCompareEnum.EQ),
+            new BackendParameter("HistorySession", evt.HistorySessionIndex, BackendParameterCompareEnum.EQ),
             new BackendParameter("EventNumber", evt.EventNumber, BackendParameterCompareEnum.EQ),
             new BackendParameter("EventClass", (byte)evt.EventClass, BackendParameterCompareEnum.EQ),
             new BackendParameter("EventTime", evt.EventTimeUtc, BackendParameterCompareEnum.EQ),

@@ -9,5 +9,7 @@ public enum ProcessingNotificationMoodEnum
     Good,
     // the names below are used by callers in this tree
     Standard = 3,
+    // used by 015 EVDEFEN.SkyDesk.Chat
+    Success = Good,
 }
 }

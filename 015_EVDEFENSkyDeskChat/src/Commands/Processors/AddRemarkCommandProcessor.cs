@@ -46,7 +46,7 @@ public class AddRemarkCommandProcessor : IChatCommandProcessor
         };
 
         // The form result is left at its default, Pending.
-        var formEntry = _entryFactory.CreateForm(FormName.AddRemark, formData);
+        var formEntry = _entryFactory.CreateForm(FormName.AddRemark, formData, FormResult.Pending);
         return Task.FromResult(formEntry);
     }
 }

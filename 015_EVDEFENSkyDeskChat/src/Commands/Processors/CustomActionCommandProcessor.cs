@@ -13,7 +13,6 @@ using EVDEFEN.SkyDesk.Chat.Services;
 using EVDEFEN.SkyDesk.Chat.Tasks;
 using EVDEFEN.SkyDesk.Services.Exceptions;
 using EVDEFEN.SkyDesk.Services.SchemeInstances;
-using EVDEFEN.SkyDesk.Services.SchemeInstances.Extensions;
 using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Web.Services.Agent;
 using EVDEFEN.Web.Services.Agent.Data;
@@ -110,7 +109,7 @@ public class CustomActionCommandProcessor : IChatCommandProcessor
         {
             // Create a dedicated DataContext for the background task so that the database
             // connection is not disposed when the parent command context is disposed.
-            var innerContext = new DataContext(context, cloneDbContext: true);
+            var innerContext = new DataContext(context, isolateFromParent: true);
             // Exceptions in this fire-and-forget task are never observed by a caller, so every
             // failure path has to be logged and reported to the client from inside the task.
             try
@@ -254,8 +253,9 @@ public class CustomActionCommandProcessor : IChatCommandProcessor
             ChatMessageDirection.Response,
             DateTime.UtcNow,
             taskId,
-            requestType: null,
-            sessionId: historySessionId).ConfigureAwait(false);
+            author: null,
+            historySessionId: historySessionId,
+            ct: CancellationToken.None).ConfigureAwait(false);
         _logger.LogDebug(
             "Task message stored in chat history: TaskId={TaskId}, Status={Status}",
             taskId, status);

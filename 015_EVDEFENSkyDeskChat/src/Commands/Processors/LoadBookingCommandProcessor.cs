@@ -5,7 +5,9 @@ using EVDEFEN.SkyDesk.Chat.Commands.Processors;
 using EVDEFEN.SkyDesk.Chat.Events.Data;
 using EVDEFEN.SkyDesk.Chat.Extensions;
 using EVDEFEN.SkyDesk.Chat.Models;
+using EVDEFEN.SkyDesk.Chat.Entries;
 using EVDEFEN.SkyDesk.Services.Bookings;
+using EVDEFEN.Web.Services.Agent;
 
 namespace EVDEFEN.SkyDesk.Chat.Commands.Processors;
 
@@ -31,7 +33,11 @@ public class LoadBookingCommandProcessor : IChatCommandProcessor
 
     public bool IsQuickCommand => false;
 
-    public async Task<ChatEntry> HandleAsync(ChatEntry entry, Guid chatId, string? bookingId, DataContext context, CancellationToken ct)
+    public string Icon => string.Empty;
+
+    public bool NeedGdsSession => false;
+
+    public async Task<ChatEntry> HandleAsync(ChatEntry entry, Guid chatId, WorkContext workContext, string? bookingId, DataContext context, CancellationToken ct)
     {
         // The payload must deserialize as LoadBookingCommandData; the PNR is read from its "pnr"
         // property.

@@ -58,21 +58,17 @@ public sealed class RefundCommandProcessor(
     {
         var payload = entry.GetData<RefundCommandData>();
 
-        // Ticket numbers are normalised with SkipOne1E and de-duplicated case-insensitively, so
+        // Ticket numbers are de-duplicated case-insensitively, so
         // the same ticket listed twice or in different case counts once in the requested total
         // used for the Partial/Success decision.
-        var requestedTicketNumbers = payload.CheckResults
-            .Where(m => m.Tickets != null)
-            .SelectMany(m => m.Tickets!)
-            .Select(m => m.RefundTicketNumber)
+        var requestedTicketNumbers = payload.TicketNumbers
             .Where(m => !string.IsNullOrWhiteSpace(m))
-            .Select(m => m.SkipOne1E())
             .Distinct(StringComparer.OrdinalIgnoreCase)
             .ToArray();
         if (requestedTicketNumbers.Length == 0)
         {
-            return entryFactory.CreateAnswer(
-                ChatEntryName.Error.GetNameValue(),
+            return entryFactory.CreateWidget(
+                WidgetName.RefundResult,
                 new RefundResultMessageData
                 {
                     State = "Error",
@@ -84,17 +80,10 @@ public sealed class RefundCommandProcessor(
         }
 
         RefundPossibilityCheckResult checkResult;
-        // The check source is compared case-insensitively; any value other than the session
-        // constant falls into the message-id path.
-        if (string.Equals(payload.CheckSource, RefundConstants.CheckSourceSession, StringComparison.OrdinalIgnoreCase))
-        {
-            checkResult = bookingService.GetRefundCheckResult(bookingId, context)
-                          ?? throw new ClientInputException("Refund check result not found for current booking.");
-        }
-        else
+        // The check result comes from the RefundInfo message named by the command.
         {
             // A missing, zero or negative message id is rejected before any repository call.
-            if (payload.MessageId is not { } messageId || messageId <= 0)
+            if (payload.MessageId is var messageId && messageId <= 0)
                 throw new ClientInputException("Messages mode requires a valid message id.");
 
             checkResult = await GetCheckResultByMessageIdAsync(messageId, chatId, context, ct).ConfigureAwait(false)
@@ -107,7 +96,7 @@ public sealed class RefundCommandProcessor(
 
         var data = BuildResultData(answer, reduced, requestedTicketNumbers);
 
-        return entryFactory.CreateAnswer(ChatEntryName.Error.GetNameValue(), data);
+        return entryFactory.CreateWidget(WidgetName.RefundResult, data);
     }
 
     /// <summary>
@@ -123,13 +112,13 @@ public sealed class RefundCommandProcessor(
         var refund = new AgentVoluntaryAutoRefund(
             checkResult,
             GDSCommonSettings.EnableRefundWithPenalty,
-            forceReturn: false);
+            allowSubstituteByIata: false);
 
         // Dry-run is set on the shared request context, so it also applies to anything that uses
         // this context after the refund.
         context.SetDryRun(true);
 
-        return await refund.DoAsync(context, workContext, subActionName: null, ct)
+        return await refund.DoAsync(context, workContext, pcc: null, ct)
             .ConfigureAwait(false);
     }
 
@@ -149,11 +138,11 @@ public sealed class RefundCommandProcessor(
         if (message.SessionId != chatId ||
             message.Direction != ChatMessageDirection.Response ||
             message.EntryType != ChatEntryType.Widget ||
-            !string.Equals(message.EntryName, nameof(ChatEntryName.RefundInfo), StringComparison.OrdinalIgnoreCase) ||
+            !string.Equals(message.EntryName, nameof(WidgetName.RefundInfo), StringComparison.OrdinalIgnoreCase) ||
             string.IsNullOrWhiteSpace(message.Data))
         {
             throw new ClientInputException(
-                $"Invalid message with Id = {messageId}: {nameof(ChatEntryName.RefundInfo)} message expected.");
+                $"Invalid message with Id = {messageId}: {nameof(WidgetName.RefundInfo)} message expected.");
         }
 
         var payload = JObject.Parse(message.Data);

@@ -55,7 +55,7 @@ namespace EVDEFEN.SkyDesk.Chat.Commands.Processors
             // only when it has non-whitespace text.
             RC check=new RC((TesterOptionsEnum)13,null,null,false,false,false);
 
-            var checkAnswer=await check.DoAsync(dataContext,workContext,ct: ct).ConfigureAwait(continueOnCapturedContext: false);
+            var checkAnswer=await check.DoAsync(dataContext,workContext,null,ct).ConfigureAwait(continueOnCapturedContext: false);
             if(checkAnswer.ActionResult.State==ActionStateEnum.Error || checkAnswer.ActionResult.State==ActionStateEnum.Rejected)
             {
                 String? errorInfo=checkAnswer.ActionResult.ErrorInfo;

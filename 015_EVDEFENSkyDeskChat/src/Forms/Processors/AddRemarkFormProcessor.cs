@@ -5,8 +5,6 @@ using BrivoLio;
 using BrivoLio.TextTemplates;
 using BelbeRix;
 using EVDEFEN.Processor.Actions;
-using EVDEFEN.Processor.Actions.Gds;
-using EVDEFEN.Services.Models.Operations;
 using EVDEFEN.SkyDesk.Chat.Entries;
 using EVDEFEN.SkyDesk.Chat.Enums;
 using EVDEFEN.SkyDesk.Chat.Events.Data;
@@ -14,7 +12,6 @@ using EVDEFEN.SkyDesk.Chat.Extensions;
 using EVDEFEN.SkyDesk.Chat.Forms.Data;
 using EVDEFEN.SkyDesk.Services.Bookings;
 using EVDEFEN.SkyDesk.Services.Exceptions;
-using EVDEFEN.SkyDesk.Services.Models.Content;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Web.Services.Agent;
 using EVDEFEN.Web.Services.Agent.Processor;
@@ -98,7 +95,7 @@ public sealed class AddRemarkFormProcessor: IChatFormProcessor
 			ActionEnd = GdsActionEndEnum.Ignore
 		};
 
-		var actionResult = await agentWriteRemark.DoAsync(context, workContext, gdsSessionId: null, ct).ConfigureAwait(continueOnCapturedContext: false);
+		var actionResult = await agentWriteRemark.DoAsync(context, workContext, pcc: null, ct).ConfigureAwait(continueOnCapturedContext: false);
 		return actionResult;
 	}
 }

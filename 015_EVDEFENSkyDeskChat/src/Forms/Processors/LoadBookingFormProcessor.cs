@@ -8,6 +8,7 @@ using EVDEFEN.SkyDesk.Chat.Services.Data;
 using BrivoLio;
 using EVDEFEN.SkyDesk.Services.Bookings;
 using EVDEFEN.SkyDesk.Services.Helpers;
+using EVDEFEN.Web.Services.Agent;
 
 namespace EVDEFEN.SkyDesk.Chat.Forms.Processors
 {
@@ -27,8 +28,9 @@ namespace EVDEFEN.SkyDesk.Chat.Forms.Processors
         /// stale copy.
         /// </summary>
         public GdsContextRequirement ContextRequirement => GdsContextRequirement.FreshReadRequired;
+        public bool NeedGdsSession => true;
 
-        public async Task<ChatEntry> HandleAsync(ChatEntry entry, Guid chatId, string? bookingId, DataContext context, CancellationToken ct)
+        public async Task<ChatEntry> HandleAsync(ChatEntry entry, Guid chatId, WorkContext workContext, string? bookingId, DataContext context, CancellationToken ct)
         {
             if (entry is not ChatForm form)
                 throw new Exception("Invalid entry, ChatForm expected.");
@@ -52,8 +54,8 @@ namespace EVDEFEN.SkyDesk.Chat.Forms.Processors
 
                     return booking.SyncState switch
                     {
-                        SyncStateEnum.Ok => entryFactory.CreateEvent(EventName.BookingLoaded, new BookingLoadedEventData(booking.Id)),
-                        SyncStateEnum.NotFound => CreateForm("PNR not found in the selected GDS. Please provide the correct PNR and GDS.", formData.Text, formData.Gds),
+                        SyncStateEnum.Synchronized => entryFactory.CreateEvent(EventName.BookingLoaded, new BookingLoadedEventData(booking.Id)),
+                        SyncStateEnum.NotExists => CreateForm("PNR not found in the selected GDS. Please provide the correct PNR and GDS.", formData.Text, formData.Gds),
                         _ => string.IsNullOrWhiteSpace(booking.SyncError)
                             ? entryFactory.CreateErrorMessage($"Unable to load {formData.Text} reservation from {formData.Gds} (Synchronization state is {booking.SyncState}).")
                             : entryFactory.CreateErrorMessage($"Unable to load {formData.Text} reservation from {formData.Gds}.{Environment.NewLine}{booking.SyncError}")

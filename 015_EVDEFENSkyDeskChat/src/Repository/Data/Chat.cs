@@ -44,7 +44,7 @@ public class Chat(bool forEdit) : PersistentObject(forEdit)
     /// Created is stored as UTC and read back as UTC.
     /// </summary>
     [DataMember]
-    [DbBackendColumn("created", Order = 4, IsNullable = false, DateTimeKindProcessing = DateTimeKindProcessingEnum.AssumeUtc)]
+    [DbBackendColumn("created", Order = 4, IsNullable = false, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     public DateTime Created { get; set; }
 
     [DataMember]

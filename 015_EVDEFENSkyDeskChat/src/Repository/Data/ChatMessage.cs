@@ -68,7 +68,7 @@ public class ChatMessage(bool forEdit) : PersistentObject(forEdit)
     /// Values read back from the database are treated as UTC.
     /// </summary>
     [DataMember]
-    [DbBackendColumn("created", Order = 7, IsNullable = false, DateTimeKindProcessing = DateTimeKindProcessingEnum.AssumeUtc)]
+    [DbBackendColumn("created", Order = 7, IsNullable = false, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     public DateTime Created { get; set; }
 
     [DataMember]

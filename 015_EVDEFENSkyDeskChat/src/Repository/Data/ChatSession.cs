@@ -53,7 +53,7 @@ public class ChatSession : PersistentObject {
     }
 
     [DataMember]
-    [DbBackendColumn("created", Order = 4, IsNullable = false, DateTimeKindProcessing = DateTimeKindProcessingEnum.TreatAsUtc)]
+    [DbBackendColumn("created", Order = 4, IsNullable = false, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
     public DateTime Created {
         get;
         set;

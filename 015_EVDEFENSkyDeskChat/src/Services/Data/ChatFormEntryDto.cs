@@ -29,7 +29,7 @@ public class ChatFormEntryDto : ChatEntryDto
         ? null
         : (JsonConvert.DeserializeObject(messageData) as JObject)
             ?.GetValue("result", StringComparison.OrdinalIgnoreCase) is { Type: not JTokenType.Null } token
-            ? token.Value<string>().ParseSafe<FormResult>()
+            ? (token.Value<string>().TryParse<FormResult>(out var result) ? result : (FormResult?)null)
             : null;
 }
 

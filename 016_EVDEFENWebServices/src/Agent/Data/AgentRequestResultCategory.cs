@@ -8,4 +8,6 @@ public enum AgentRequestResultCategory
 	Info = 1,
 	Error,
 	Service,
+	// used by 015 EVDEFEN.SkyDesk.Chat: results that ask for more data are not shown in the chat
+	NotEnoughData,
 }

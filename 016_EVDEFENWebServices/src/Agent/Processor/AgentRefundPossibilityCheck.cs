@@ -27,6 +27,16 @@ public class AgentRefundPossibilityCheck : AgentActionInvokerBase<RefundPossibil
 
 	public AgentRefundPossibilityCheck() : base(true) { }
 
+	public AgentRefundPossibilityCheck(TesterOptionsEnum testerOptions, TicketFilter filter, string[] ticketNumbers,
+		bool suppressFareRefund, bool ignoreFareRuleError, bool ignoreFareRuleNonProcessed) : base(true) {
+		TesterOptions = testerOptions;
+		Filter = filter;
+		TicketNumbers = ticketNumbers;
+		SuppressFareRefund = suppressFareRefund;
+		IgnoreFareRuleError = ignoreFareRuleError;
+		IgnoreFareRuleNonProcessed = ignoreFareRuleNonProcessed;
+	}
+
 	/// <summary>
 	/// Every flag is passed straight to the GDS check action; nothing is checked here.
 	/// </summary>

@@ -218,7 +218,7 @@ order by r.refunddate, r.ticketnumber
             // Tickets with no matching unusedtickets row get a cell note on the ticket number.
             if (!data.UtDetected)
             {
-                tktCell.AddComment("Not Ixtarel UT detected", null);
+                tktCell.AddComment("Not Ixtarel UT detected", "Report generator"); // EPPlus 4.5 fails on a null author
             }
             sheet.Cells[row, cell++].SetCell(data.Pnr);
             // Issued was already converted in SQL using :timezone. Refunded is converted here from
@@ -283,7 +283,7 @@ order by r.refunddate, r.ticketnumber
             TicketNo = rdr["ticketnumber"].ToString();
             Pnr = rdr["pnr"].ToString();
             Issued = rdr["issued"] == DBNull.Value ? null as DateTime? : Convert.ToDateTime(rdr["issued"]);
-            Refunded = Convert.ToDateTime(rdr["refunded"]);
+            Refunded = Convert.ToDateTime(rdr["refunded"]).SetKind(DateTimeKind.Utc); // refunddate holds UTC in a timestamp column
             TicketCurrency = rdr["ticket_currency"].ToString();
             RefundCurrency = rdr["refund_currency"].ToString();
             // When the refund record has no currency, its amounts are shown in the ticket

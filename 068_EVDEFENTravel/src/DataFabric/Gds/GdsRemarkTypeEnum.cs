@@ -26,4 +26,7 @@ public enum GdsRemarkTypeEnum
     // used by 019 EVDEFEN.Travel.Ixtarel and 102 EVDEFEN.Travel.Sherpa
     Custom = 17,
     SSR = 18,
+    // used by 015 EVDEFEN.SkyDesk.Chat (the add-remark form)
+    None = Unknown,
+    Rmt = 19,
 }

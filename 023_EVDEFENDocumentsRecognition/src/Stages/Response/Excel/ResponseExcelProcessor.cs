@@ -219,7 +219,7 @@ public static class ResponseExcelProcessor
 			case ExtractedState.Error:
 				cell.Value = "ERROR";
 				cell.Style.Font.Color.SetColor(ExcelDefaultStyle.AlarmColor);
-				var comment = cell.AddComment(value.Error, null);
+				var comment = cell.AddComment(value.Error, "Report generator");
 				comment.AutoFit = true;
 				break;
 			case ExtractedState.Warning:
@@ -227,7 +227,7 @@ public static class ResponseExcelProcessor
 				// The first value is skipped; the remaining alternatives go into the cell comment,
 				// one per line.
 				var detail = string.Join('\n', value.Values.ToArray()[1..]);
-				var comment2 = cell.AddComment(detail, null);
+				var comment2 = cell.AddComment(detail, "Report generator");
 				comment2.AutoFit = true;
 				break;
 			case ExtractedState.Success:

@@ -1,0 +1,49 @@
+// Stand-in for Amadeus Web Services (SOAP) for the Amadeus adapter's tests and runs: starts the SOAP server on 127.0.0.1 (also in-process, from a test) with its PNR store.
+using System.Xml.Linq;
+
+namespace AmadeusWebServices;
+
+public sealed class StandIn : IAsyncDisposable
+{
+    public required WebApplication App { get; init; }
+    /// <summary>The PNRs the server keeps; a test may put a PNR in through it.</summary>
+    public required PnrStore Store { get; init; }
+    public string Url => App.Urls.First();
+
+    /// <summary>Starts the server on port (0 = any free port), signing in user/password.</summary>
+    public static async Task<StandIn> StartAsync(int port, string user, string password)
+    {
+        var builder = WebApplication.CreateSlimBuilder();
+        builder.Logging.ClearProviders();
+        // Started in-process, the working folder may hold another program's appsettings.json
+        // (Kestrel endpoints): the stand-in listens only where it is told.
+        builder.Configuration.Sources.Clear();
+        builder.Configuration.AddInMemoryCollection();
+        builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
+        var app = builder.Build();
+
+        var store = new PnrStore();
+        var service = new SoapService(new SessionRegistry(user, password), store);
+
+        // The adapter posts to BaseUrl + WSAP, so every path is accepted and the WSAP is not checked.
+        app.MapPost("/{**wsap}", async (HttpContext http) =>
+        {
+            using var reader = new StreamReader(http.Request.Body);
+            var requestXml = await reader.ReadToEndAsync();
+            var soapAction = http.Request.Headers["SOAPAction"].ToString().Trim('"');
+            var (status, reply) = service.Handle(requestXml, soapAction);
+            http.Response.StatusCode = status;
+            http.Response.ContentType = "text/xml; charset=utf-8";
+            await http.Response.WriteAsync(reply.ToString(SaveOptions.DisableFormatting));
+        });
+
+        await app.StartAsync();
+        return new StandIn { App = app, Store = store };
+    }
+
+    public async ValueTask DisposeAsync()
+    {
+        await App.StopAsync();
+        await App.DisposeAsync();
+    }
+}

@@ -1,0 +1,88 @@
+using AmadeusWebServices;
+using BrivoLio;
+using BrivoLio.Configuration;
+using EVDEFEN.TestDatabase;
+using MivoNix.Common;
+using EVDEFEN.Travel.Amadeus.DataFabric;
+using EVDEFEN.Travel.DataFabric;
+using webservices.amadeus;
+using Xunit;
+
+namespace EVDEFEN.Travel.Amadeus.Tests;
+
+/// <summary>
+/// The Amadeus backend, found through the object fabric from its configuration, reads a PNR from
+/// Amadeus Web Services (the stand-in) into the booking: record locator, office, passengers and
+/// flight segments. The GDS session's licence comes from the control core server (MivoNix),
+/// started here with a scheme processor's licence and an Amadeus connection licence.
+/// </summary>
+public class BookingReadTests
+{
+    [Fact]
+    public async Task Backend_reads_the_pnr_into_the_booking()
+    {
+        await using var amadeus = await StandIn.StartAsync(0, "WSUSER", "SECRET");
+        await using var core = await TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.AmadeusConnection);
+        TestReferenceData.AddPlaces(("STO", 'C', "STO", "Europe/Stockholm"), ("ARN", 'A', "STO", "Europe/Stockholm"), ("CPH", 'C', "CPH", "Europe/Copenhagen"), ("CPH", 'A', "CPH", "Europe/Copenhagen"));
+        TestDatabase.TestDatabase.SetConfiguration(new AmadeusBackendConfiguration
+        {
+            Name = "Amadeus", BaseUrl = amadeus.Url + "/", WSAP = "1ASIWTESTXX", User = "WSUSER", Password = "SECRET",
+            OfficeId = "STOSE2100", OrganizationId = "NMC-SWEDEN",
+        });
+        TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Amadeus", BackendName = "Amadeus" });
+        TestReferenceData.InstallTimeZoneData();
+        var locator = CreatePnr(amadeus.Store, "STOSE2100", DateTime.UtcNow.AddDays(30));
+
+        using var context = new DataContext();
+        var backend = ObjectFabric.Backends.OfType<AmadeusBackend>().Single();
+        var booking = new GdsBooking(true, GdsBooking.EncodeId(locator, null, GdsEnum.Amadeus, null));
+        var result = await backend.FillBookingAsync(context, booking);
+
+        Assert.True(result.FilledObject != null, result.ErrorMessage);
+        var read = (GdsBooking)result.FilledObject;
+        Assert.Equal(locator, read.PNR);
+        Assert.Equal("STOSE2100", read.HomePCC);
+        Assert.Equal(["SVENSSON/ANNA", "SVENSSON/ERIK"], read.GetPassengers(context).Select(p => p.LastName + "/" + p.FirstName).Order());
+        var segment = Assert.Single(read.GetAllFlightSegments(context));
+        Assert.Equal(("SK", "1415", "ARN", "CPH", "HK"), (segment.MarketingCarrierCode, segment.FlightNumber, segment.DepartureCode, segment.ArrivalCode, segment.Status));
+    }
+
+    /// <summary>Two names, one SK flight, a ticketing arrangement and received-from, ended (ET).</summary>
+    private static string CreatePnr(PnrStore store, string office, DateTime departure)
+    {
+        var reply = store.AddMultiElements(new SessionContext { Office = office, Agent = "WSUSER" }, new PNR_AddMultiElements6
+        {
+            pnrActions = ["10"],
+            travellerInfo = [Name("ANNA"), Name("ERIK")],
+            originDestinationDetails = [new() { itineraryInfo = [new()
+            {
+                elementManagementItinerary = new() { segmentName = "AIR" },
+                airAuxItinerary = new()
+                {
+                    ixteLixoduct = new()
+                    {
+                        product = new() { depDate = departure.ToString("ddMMyy"), depTime = "0705" },
+                        boardpointDetail = new() { cityCode = "ARN" }, offpointDetail = new() { cityCode = "CPH" },
+                        company = new() { identification = "SK" },
+                        productDetails = new() { identification = "1415", classOfService = "Y" },
+                    },
+                    relatedProduct = new() { quantity = "2", status = ["NN"] },
+                },
+            }] }],
+            dataElementsMaster = new()
+            {
+                dataElementsIndiv =
+                [
+                    new() { elementManagementData = new() { segmentName = "TK" }, ticketElement = new() { ticket = new() { indicator = "OK" } } },
+                    new() { elementManagementData = new() { segmentName = "RF" }, freetextData = new() { longFreetext = "TEST" } },
+                ]
+            },
+        });
+        return reply.pnrHeader![0].reservationInfo[0].controlNumber;
+    }
+
+    private static PNR_AddMultiElementsTravellerInfo6 Name(string firstName) => new()
+    {
+        passengerData = [new() { travellerInformation = new() { traveller = new() { surname = "SVENSSON" }, passenger = [new() { firstName = firstName, type = "ADT" }] } }],
+    };
+}
