@@ -15,8 +15,8 @@ namespace webservices.travelport {
         public AirReservationLocatorCode AirReservationLocatorCode;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string VoidDocumentInfo;
+        [System.Xml.Serialization.XmlElementAttribute("VoidDocumentInfo")]
+        public VoidDocumentInfo[] VoidDocumentInfo;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]

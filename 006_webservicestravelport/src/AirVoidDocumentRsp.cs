@@ -10,5 +10,13 @@ namespace webservices.travelport {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/air_v53_0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/air_v53_0", IsNullable=false)]
     public partial class AirVoidDocumentRsp : BaseRsp1 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ETR")]
+        public ETR[] ETR;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("VoidResultInfo")]
+        public VoidResultInfo[] VoidResultInfo;
     }
 }

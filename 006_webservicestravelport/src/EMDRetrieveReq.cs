@@ -10,5 +10,8 @@ namespace webservices.travelport {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/air_v53_0")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/air_v53_0", IsNullable=false)]
     public partial class EMDRetrieveReq : BaseReq1 {
+        
+        /// <remarks/>
+        public EMDRetrieveReqDetailsRetrieve DetailsRetrieve;
     }
 }

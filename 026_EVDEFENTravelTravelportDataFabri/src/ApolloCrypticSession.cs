@@ -10,6 +10,7 @@ using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
+using static EVDEFEN.Travel.DataFabric.Gds.GdsSession;
 using EVDEFEN.Travel.DataFabric.Gds.History;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Processor.Queues;

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
     /// Apollo session that does all its work through the cryptic session: no UAPI session, cryptic
     /// pricing, and queue mode supported.
     /// </summary>
-    public class ApolloSession : UapiSessionBase
+    public partial class ApolloSession : UapiSessionBase
     {
        
         private static readonly object BackendLock = new object();

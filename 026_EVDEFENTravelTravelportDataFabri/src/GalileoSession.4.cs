@@ -24,7 +24,6 @@ using EVDEFEN.Travel.DataFabric.Gds.Operations;
 using EVDEFEN.Travel.DataFabric.Remark;
 using EVDEFEN.Travel.DataFabric.Settings;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.RemarkGenerator;
-using GdsGuaranteeInfo = EVDEFEN.Travel.DataFabric.Gds.GdsGuaranteeInfo;
 using EVDEFEN.Travel.DataFabric.Gds.DataContract;
 using EVDEFEN.Travel.DataFabric.Gds.Exceptions;
 using EVDEFEN.Travel.DataFabric.Gds.History;
@@ -34,16 +33,13 @@ using EVDEFEN.Travel.Travelport.BusinessLayer;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo;
 using EVDEFEN.Travel.Travelport.HackFramework;
-using static EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.MyCrypticFunctionBase;
-using FlightQualifiers = EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.MyCrypticFunctionBase.FlightQualifiers;
-using GdsOfficeFreeSell = EVDEFEN.Travel.Travelport.DataFabric.Gds.GdsOfficeFreeSell;
-using GdsOfficeFreeSellEnum = EVDEFEN.Travel.Travelport.DataFabric.Gds.GdsOfficeFreeSellEnum;
-using GdsOfficeFreeSellInfo = EVDEFEN.Travel.Travelport.DataFabric.Gds.GdsOfficeFreeSellInfo;
 
 #endregion
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 {
+    // History here is the data fabric's history items, not EVDEFEN.Travel.Travelport.History
+    using History = EVDEFEN.Travel.DataFabric.Gds.History;
     /// <summary>
     ///     Сессия Galileo.
     /// </summary>
@@ -56,7 +52,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// <param name="book">Информация о бронировании.</param>
         /// <param name="pricing">Информация об оценке стоимости бронирования.</param>
         /// <param name="conditions">
-        ///     Контроллер процесса поиска выгодного варианта бронирования. <see cref="EconomyConditions"
+        ///     Контроллер процесса поиска выгодного варианта бронирования. <see cref="FindBetterValueConditions"
         ///     />
         /// </param>
         /// <param name="instance">Экземпляр бизнес-процесса область видимости действия.</param>
@@ -64,9 +60,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// <returns>
         ///     Результат попытки поиска выгодного тарифа <see cref="FindBetterValueReturn" />.
         /// </returns>
-        public override async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context,
-            GdsBooking book, GdsPricing pricing, EconomyConditions conditions,
-            GdsGuaranteeInfo pricingOfficeInfo, IReadOnlyList<int>? justCommitted, SchemeInstance instance, CancellationToken ct)
+        public async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context,
+            GdsBooking book, GdsPricing pricing, FindBetterValueConditions conditions,
+            GdsOfficeInfo pricingOfficeInfo, IReadOnlyList<int>? justCommitted, SchemeInstance instance, CancellationToken ct)
         {
             await PrepareCrypticSessionAsync(context, ct).ConfigureAwait(false);
             if (CrypticSession == null)

@@ -22,6 +22,8 @@ using BrivoLio.Settings;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 {
+    // History here is the data fabric's history items, not EVDEFEN.Travel.Travelport.History
+    using History = EVDEFEN.Travel.DataFabric.Gds.History;
     public partial class GalileoSession : UapiSessionBase
     {
         /// <summary>
@@ -30,13 +32,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// Once pricing has started, the outer finally ignores the uncommitted cryptic changes
         /// unless the commit path cleared ignoreRequired.
         /// </summary>
-        public override async Task<FindBetterValueReturn> FindBetterValueAsync(
-            IContext context,
-            IGdsBook book,
-            IImprovementProposalInstance instance,
+        public async Task<FindBetterValueReturn> FindBetterValueAsync(
+            DataContext context,
+            GdsBooking book,
+            EVDEFEN.Processor.WF.SchemeInstance instance,
             GdsCombinedPricing pricing,
             FindBetterValueConditions conditions,
-            IGdsFindOfficePricing pricingOfficeInfo, CancellationToken ct)
+            GdsOfficeInfo pricingOfficeInfo, CancellationToken ct)
         {
             await PrepareCrypticSessionAsync(context, ct).ConfigureAwait(false);
             if (CrypticSession == null)

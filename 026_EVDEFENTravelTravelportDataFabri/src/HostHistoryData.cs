@@ -5,7 +5,6 @@ using EVDEFEN.Travel.Membership.Db;
 using EVDEFEN.Travel.Processor;
 using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Processor.Actions.ReportResults;
-using EVDEFEN.Travel.Travelport.Processor.Actions;
 using EVDEFEN.Travel.Processor.Sa;
 using EVDEFEN.Travel.Processor.Sa.Plan;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds;

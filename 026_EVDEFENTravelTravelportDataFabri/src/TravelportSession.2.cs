@@ -34,7 +34,6 @@ using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Travelport.DataFabric.Resilience;
 using Alpha.Antlr.SimpleMessageParser;
 
-using ISegmentBaggage = EVDEFEN.Travel.DataFabric.Gds.ISegmentBaggage;
 
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds {

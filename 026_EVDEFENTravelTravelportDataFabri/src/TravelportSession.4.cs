@@ -31,8 +31,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 {
     public partial class TravelportSession : UapiSessionBase
     {
-        public override async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context,
-            IGdsSessionOptimization instance, GdsBooking book, GdsPricing pricing, FindBetterValueConditions conditions,
+        public async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context,
+            EVDEFEN.Processor.WF.SchemeInstance instance, GdsBooking book, GdsPricing pricing, FindBetterValueConditions conditions,
             CancellationToken ct)
         {
             await PrepareCrypticSessionAsync(context, ct).ConfigureAwait(false);

@@ -9,7 +9,6 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds.History;
 using EVDEFEN.Travel.DataFabric.Pricing;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
-using EVDEFEN.Travel.Travelport.DataFabric.Gds.History;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds;
 
@@ -349,7 +348,7 @@ public partial class TravelportSession : UapiSessionBase {
 			await Task.Delay(delayBeforeRereadSeconds * 1000, ct).ConfigureAwait(false);
 		}
 
-		var fillResult = await FillBookingAsync(context, book, ct).ConfigureAwait(false);
+		var fillResult = await FillBookingAsync(context, book, false, ct).ConfigureAwait(false);
 		// PQs are matched to a pricing only when both segments and passengers agree. If the
 		// booking cannot be re-read, nothing is recorded but null, meaning success, is still
 		// returned.

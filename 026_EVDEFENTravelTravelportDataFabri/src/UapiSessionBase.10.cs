@@ -27,7 +27,6 @@ using EVDEFEN.Travel.Processor;
 using EVDEFEN.Travel.Processor.History;
 using EVDEFEN.Travel.Processor.OptionalService;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
-using EVDEFEN.Travel.Travelport.DataFabric.Gds.Travelport;
 using webservices.travelport;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds

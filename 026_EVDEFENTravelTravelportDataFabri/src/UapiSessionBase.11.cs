@@ -19,11 +19,6 @@ using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.NonAir.Common;
 using webservices.travelport;
 using Newtonsoft.Json;
-using BookingElement = EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.BookingElement;
-using ContactInfoElement = EVDEFEN.Travel.DataFabric.Gds.ContactInfoElement;
-using FoPElement = EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.FoPElement;
-using PassengerType = EVDEFEN.Travel.Travelport.Common.Contracts.LowFareSearchService.PassengerType;
-using SearchPassenger = EVDEFEN.Travel.Travelport.Common.Contracts.LowFareSearchService.SearchPassenger;
 
 #nullable enable
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds;
@@ -83,6 +78,7 @@ public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSess
         }
     }
 
+#if false // GetTicket: nothing calls it, and it is built on AirRetrieveDocumentRsp_GetTicketReply and AirRetrieveDocumentRspGetTicketReplyFunction, which stand nowhere
     public async Task<AirRetrieveDocumentRsp_GetTicketReply?> GetTicket(
         DataContext context, GdsTicket ticket, CancellationToken ct = default)
     {
@@ -125,4 +121,5 @@ public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSess
             return null;
         }
     }
+#endif
 }

@@ -11,6 +11,8 @@ using webservices.travelport;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 {
+    // History here is the data fabric's history items, not EVDEFEN.Travel.Travelport.History
+    using History = EVDEFEN.Travel.DataFabric.Gds.History;
     /// <summary>Generic implementation of a UAPI-based GDS session.</summary>
     public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSessionCaching<UniversalRecord>
     {

@@ -19,6 +19,8 @@ using EVDEFEN.Travel.Travelport.Locking;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 {
+    // History here is the data fabric's history items, not EVDEFEN.Travel.Travelport.History
+    using History = EVDEFEN.Travel.DataFabric.Gds.History;
     public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSessionCaching<webservices.travelport.UniversalRecord>
     {
         /// <summary>

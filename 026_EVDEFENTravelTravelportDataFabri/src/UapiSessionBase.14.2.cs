@@ -20,9 +20,6 @@ using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Helper;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation;
 using webservices.travelport;
-using static EVDEFEN.API.Internal.GdsApiException;
-using Array = webservices.travelport.Array;
-using ParseException = EVDEFEN.AntlrParser.ParseException;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds;
 

@@ -4,6 +4,8 @@ using Serilog;
 using System.Collections.Concurrent;
 using EVDEFEN.API.Internal;
 using BrivoLio;
+using EVDEFEN.Travel.Rfic;
+using EVDEFEN.Travel.API.Parser;
 using BrivoLio.Settings;
 using EVDEFEN.Guard.Base.SimpleClasses;
 using BelbeRix;
@@ -572,11 +574,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         }
 
 
+#if false // GetTicketAsync: nothing calls it, and it is built on AirRetrieveDocumentRsp_GetTicketReply and AirRetrieveDocumentFunction, which stand nowhere
         public async Task<AirRetrieveDocumentRsp_GetTicketReply> GetTicketAsync(DataContext context, GdsTicket ticket, CancellationToken ct)
         {
             var func = new AirRetrieveDocumentFunction(this);
             return await func.GetTicketAsync(context, ticket, ct).ConfigureAwait(false);
         }
+#endif
 
         /// <summary>
         /// No-op by default; derived sessions may fill in extra ticket data.
@@ -584,6 +588,262 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         public virtual Task GetAdditionalTicketInfoAsync(DataContext context, GdsTicket ticket, CancellationToken ct)
         {
             return Task.CompletedTask;
+        }
+
+        // ReadEmd moved here from UapiSessionBase.6.2.cs (whose other members repeat this file's)
+        /// <summary>
+        /// Store EMD details
+        /// </summary>
+        /// <param name="context"></param>
+        /// <param name="emd"></param>
+        /// <param name="emdInfo"></param>
+        public void ReadEmd(DataContext context, GdsEmd emd, EMDInfo emdInfo)
+        {
+            var tickets = context.GetObjectsFromContext<GdsTicket>();
+            if ( string.IsNullOrEmpty( emd.GdsBookingId ) )
+                emd.GdsBookingId = GdsBooking.EncodeId( emdInfo.ProviderLocatorCode, null, emdInfo.ProviderCode.FromCode());
+
+            if (string.IsNullOrWhiteSpace(emd.Commission) && emdInfo.EMDCommission != null)
+            {
+                // EMD commission appears to be already cleaned up to number form on Travelport
+                emd.Commission = $"{emdInfo.EMDCommission.CurrencyCode}{emdInfo.EMDCommission.Value}";
+            }
+
+            if (string.IsNullOrWhiteSpace(emd.Endorsement) && emdInfo.EMDEndorsement != null)
+                emd.Endorsement = string.Join("\r\n", emdInfo.EMDEndorsement);
+
+            // The null-conditional here comes too late to guard anything, since emdInfo has
+            // already been dereferenced above. When there are no documents, the method returns
+            // before coupons, passenger, payment and fare calc are filled.
+            if (emdInfo?.ElectronicMiscDocument == null)
+                return;
+
+            var coupons = new List<GdsOptionalServiceCoupon>();
+
+            int cpnNumber = 0;
+            foreach (var miscDocument in emdInfo.ElectronicMiscDocument)
+            {
+                // Counts documents, not coupons, so every coupon of the same document gets the
+                // same sequence value. That value is also the lower bound for the ticket coupon
+                // lookup further down.
+                cpnNumber++;
+
+                // Keeps the lowest associated ticket number across all documents, compared
+                // ordinally: once set, a later document only replaces it when its number sorts
+                // before the current one.
+                if (emd.TicketNumber == null
+                        || string.Compare(emd.TicketNumber, miscDocument.AssociatedTicketNumber, StringComparison.Ordinal) > 0 )
+                    emd.TicketNumber = miscDocument.AssociatedTicketNumber;
+
+                emd.Conjunct(miscDocument.Number);
+
+                // Looks in tickets already loaded in the context first, then asks the context by
+                // number. With no associated ticket number, tkt stays null and the later date and
+                // flight fill is skipped.
+                GdsTicket tkt = string.IsNullOrWhiteSpace(emd.TicketNumber) ? null 
+                                : tickets.FirstOrDefault( x => x.TicketNo == emd.TicketNumber )
+                                ?? context.GetObject<GdsTicket>(emd.TicketNumber);
+                if (tkt != null)
+                {
+                    _logger.Debug("Found tkt {TicketNo} for EMD {EmdNo} with IATA={Iata}; EMD IATA={EmdIata}",
+                            tkt.TicketNo, emd.EmdNumber, tkt.IATA, emd.Iata);
+                    if (emd.Iata == null)
+                        emd.Iata = tkt.IATA;
+                    if (emd.Pcc == null)
+                        emd.Pcc = tkt.PCC;
+                    // Saves the ticket without a database record so it exists before the EMD that
+                    // points to it is stored.
+                    if (!tkt.HasDbRecord)
+                        tkt.Save(context, false);
+                }
+
+                foreach (var emdCoupon in miscDocument.EMDCoupon)
+                {
+                    if (emd.RficCode == null)
+                    {
+                        emd.RficCode = emdCoupon.RFIC;
+                        emd.RficSubcode = emdCoupon.RFISC;
+                    }
+
+                    // Recomputed for every coupon from the first coupon's RFIC/RFISC. The
+                    // catalogue name wins; otherwise the last coupon's service description is
+                    // kept.
+                    emd.CommercialName = Rfisc.Default.GetRfisc(emd.RficCode, emd.RficSubcode, context)?.CommercialName ?? emdCoupon.SvcDescription;
+
+                    // Existing coupons are matched on document number, origin, destination and
+                    // coupon number. If none matches, a coupon with no document number yet but the
+                    // same route and coupon number is taken and then stamped with this document's
+                    // number.
+                    GdsOptionalServiceCoupon coupon
+                        = emd.Coupons?.FirstOrDefault(x => x.EmdNo == miscDocument.Number
+                                                        && x.DepartureCode == emdCoupon.Origin
+                                                        && x.ArrivalCode == emdCoupon.Destination
+                                                        && x.EmdCoupon == emdCoupon.Number )
+                          ?? emd.Coupons?.FirstOrDefault(x => string.IsNullOrWhiteSpace(x.EmdNo)
+                                                              && x.DepartureCode == emdCoupon.Origin
+                                                              && x.ArrivalCode == emdCoupon.Destination
+                                                              && x.EmdCoupon == emdCoupon.Number);
+
+                    var cpnDesc = emdCoupon.SvcDescription;
+                    // Without a description on the coupon, one is taken from the record's optional
+                    // service whose service data references this coupon key. The form is
+                    // "description:data" when both exist, otherwise whichever one is present.
+                    if (cpnDesc == null)
+                    {
+                        var octa = Record.Items.Where(x => x.OptionalServices != null)
+                                    .Select(x => x.OptionalServices).Where(x => x.OptionalService != null)
+                                    .SelectMany(x => x.OptionalService)
+                                    .FirstOrDefault(x => x.ServiceData != null
+                                                      && x.ServiceData.Any(d => d.EMDCouponRef == emdCoupon.Key));
+                        if (octa != null)
+                        {
+                            if (octa.ServiceInfo?.Description?.Length > 0 && octa.ServiceData?.Any(x => x.Data != null) == true)
+                                cpnDesc = octa.ServiceInfo?.Description?.FirstOrDefault(x => x != null) + ":" +
+                                          octa.ServiceData.FirstOrDefault(x => x.Data != null).Data;
+                            else if (octa.ServiceInfo?.Description?.Length > 0)
+                                cpnDesc = octa.ServiceInfo?.Description?.FirstOrDefault(x => x != null);
+                            else
+                                cpnDesc = octa.ServiceData.FirstOrDefault(x => x.Data != null).Data;
+                        }
+                    }
+
+
+                    List<GdsOptionalServiceIndicatorEnum> flags = new List<GdsOptionalServiceIndicatorEnum>();
+                    if (emdCoupon.ConsumedAtIssuanceIndSpecified && emdCoupon.ConsumedAtIssuanceInd)
+                        flags.Add(GdsOptionalServiceIndicatorEnum.ConsumedAtIssuance);
+                    if (emdCoupon.NonRefundableIndSpecified && emdCoupon.NonRefundableInd)
+                        flags.Add(GdsOptionalServiceIndicatorEnum.Nonrefundable);
+
+                    // New coupons take their status from parsing the raw status text and fall back
+                    // to Unknown. Existing coupons update their status through the helper, and
+                    // only when a status is sent.
+                    if (coupon == null)
+                    {
+                        EmdStatusEnum status;
+                        if( !EmdStatusEnum.TryParse( emdCoupon.Status, out status ) )
+                            status = EmdStatusEnum.Unknown;
+
+                        coupon = new GdsOptionalServiceCoupon(miscDocument.Number,
+                            emdCoupon.Number, (cpnNumber).ToString(), null,
+                            emdCoupon.Origin, emdCoupon.Destination,
+                            emdCoupon.MarketingCarrier, emdCoupon.FlightNumber, DateTime.MinValue,
+                            emdCoupon.Status, null, null, null, cpnDesc, flags.ToArray(), status);
+                    }
+                    else
+                    {
+                        if (emdCoupon.MarketingCarrier != null)
+                            coupon.CarrierCode = emdCoupon.MarketingCarrier;
+                        if (emdCoupon.FlightNumber != null)
+                            coupon.FlightNumber = emdCoupon.FlightNumber;
+                        if (emdCoupon.Status != null)
+                        {
+                            coupon.Status = emdCoupon.Status;
+                            coupon.CouponStatus = TravelportDataHelper.GetEmdStatus(emdCoupon.Status);
+                        }
+
+                        coupon.EmdNo = miscDocument.Number;
+                        coupon.Description = cpnDesc;
+                        coupon.CouponIndicators = flags.ToArray();
+                    }
+
+                    // A coupon with no departure date (MinValue) or no flight number is filled
+                    // from the first ticket coupon on the same route whose number is at least the
+                    // document sequence. For the third document, for example, ticket coupons 1 and
+                    // 2 are ignored.
+                    if( coupon.DepartureDate.Date == DateTime.MinValue.Date
+                        || String.IsNullOrWhiteSpace( coupon.FlightNumber ) )
+                    {
+                        var cpn = tkt?.Coupons.FirstOrDefault(x => x.DepartureCode == emdCoupon.Origin
+                                                                    && x.ArrivalCode == emdCoupon.Destination
+                                                                    && x.CouponNo >= cpnNumber );
+                        if( cpn?.DepartureDateTime != null )
+                        {
+                            coupon.DepartureDateTime = cpn.DepartureDateTime.Value;
+                        }
+                        if( cpn?.FlightNo != null && String.IsNullOrWhiteSpace( coupon.FlightNumber ) )
+                        {
+                            coupon.FlightNumber = cpn.FlightNo;
+                        }
+                    }
+
+                    coupons.Add(coupon);
+                }
+
+                // Replaced after each document with the list built so far. The list is never
+                // cleared between documents, so after the last one it holds the coupons of all
+                // documents.
+                emd.Coupons = coupons.ToArray();
+
+                // Passenger data is only set while PaxIndex is empty. Names are matched on first,
+                // last and middle name with the shared pax-name comparer. If no traveller matches,
+                // a passenger reference with a null index is still added.
+                if (string.IsNullOrWhiteSpace(emd.PaxIndex))
+                {
+                    var paxIndex = DebugUniversalRecord?.BookingTraveler?.FirstOrDefault(tr =>
+                                                            EVDEFEN.Travel.DataFabric.Comparer.PaxNamesComparer.Default
+                                                                .Equals(tr.BookingTravelerName.First,
+                                                                    emdInfo.EMDTravelerInfo?.NameInfo?.First)
+                                                            && EVDEFEN.Travel.DataFabric.Comparer.PaxNamesComparer.Default
+                                                                .Equals(tr.BookingTravelerName.Last,
+                                                                    emdInfo.EMDTravelerInfo?.NameInfo?.Last)
+                                                            && EVDEFEN.Travel.DataFabric.Comparer.PaxNamesComparer.Default
+                                                                .Equals(tr.BookingTravelerName.Middle,
+                                                                    emdInfo.EMDTravelerInfo?.NameInfo?.Middle) )
+                                        ?.Key;
+                    if (emd.References == null)
+                        emd.References = new[] { new GdsReference(GdsReferenceTypeEnum.Passenger, paxIndex) };
+                    else
+                    {
+                        // Drops references without a tattoo and any existing one for the same
+                        // passenger, then appends the passenger reference, so the reference is
+                        // never duplicated.
+                        emd.References
+                            = emd.References.Where(x => x.Tattoo != null && x.Tattoo != paxIndex)
+                                .Concat(new[] { new GdsReference(GdsReferenceTypeEnum.Passenger, paxIndex) })
+                                .ToArray();
+                    }
+
+                    emd.PaxFirstname = emdInfo.EMDTravelerInfo?.NameInfo?.First;
+                    emd.PaxSurname = emdInfo.EMDTravelerInfo?.NameInfo?.Last;
+                    emd.PaxMidname = emdInfo.EMDTravelerInfo?.NameInfo?.Middle;
+                }
+
+                if (emd.IssueDate == null)
+                    emd.IssueDate = miscDocument.IssueDate;
+                if (string.IsNullOrWhiteSpace(emd.SupplierCode))
+                    emd.SupplierCode = miscDocument.PlatingCarrier;
+            }
+
+            if (emdInfo.EMDPricingInfo?.TotalFare != null)
+            {
+                emd.TotalPrice = new MoneyValue(emdInfo.EMDPricingInfo.TotalFare);
+                // A zero total is treated as not priced. Base, tax and equivalent fare are only
+                // taken with a non-zero total, and only then is the total marked trusted.
+                if (!emd.TotalPrice.IsZero)
+                {
+                    emd.TotalIsTrusted = true;
+                    if (emdInfo.EMDPricingInfo?.BaseFare != null)
+                        emd.BasePrice = new MoneyValue(emdInfo.EMDPricingInfo.BaseFare);
+                    if (emdInfo.EMDPricingInfo?.TotalTax != null)
+                        emd.Taxes = new MoneyValue(emdInfo.EMDPricingInfo.TotalTax);
+                    if (emdInfo.EMDPricingInfo?.EquivFare != null)
+                        emd.Equiv = new MoneyValue(emdInfo.EMDPricingInfo.EquivFare);
+                }
+            }
+
+            // Falls back to the payment amount when no trusted non-zero total exists. This reads
+            // emdInfo.Payment without a null check.
+            if (emd.TotalIsTrusted != true
+                && (emd.TotalPrice == null || emd.TotalPrice.Amount == null || emd.TotalPrice.IsZero))
+                emd.TotalPrice = new MoneyValue(emdInfo.Payment.Amount);
+
+            var result = TravelportDataHelper.DecodeFop(emdInfo.FormOfPayment);
+            if (result != null)
+            {
+                emd.FOP = result.Fop;
+            }
+
+            emd.FareCalc = emdInfo.FareCalc;
         }
     }
 }

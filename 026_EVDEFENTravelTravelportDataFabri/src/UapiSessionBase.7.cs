@@ -18,7 +18,6 @@ using EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.UapiMessage;
 using VCard;
 using webservices.travelport;
-using AddINFTypeEnum = EVDEFEN.Travel.DataFabric.Gds.AddINFTypeEnum;
 using ETR = webservices.travelport.ETR;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds

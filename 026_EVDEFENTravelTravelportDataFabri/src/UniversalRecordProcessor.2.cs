@@ -23,8 +23,6 @@ using UniversalRecordModifyRsp = webservices.travelport.UniversalRecordModifyRsp
 using UniversalRecordRetrieveRsp = webservices.travelport.UniversalRecordRetrieveRsp;
 using UniversalRecordSearchReq = webservices.travelport.UniversalRecordSearchReq;
 using UniversalRecordSearchRsp = webservices.travelport.UniversalRecordSearchRsp;
-using UniversalRecordTicketReq = webservices.travelport.UniversalRecordTicketReq;
-using UniversalRecordTicketRsp = webservices.travelport.UniversalRecordTicketRsp;
 
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds;
@@ -382,4 +380,18 @@ public static partial class UniversalRecordProcessor
 			}
 			return ssrs.ToArray();
 		}
+
+    // moved here from UniversalRecordProcessor.2.2.cs (whose other members repeat this file's)
+   // CB-21537
+   private struct DatePair
+   {
+      public DateTime? Created;
+      public DateTime? CreatedUtc;
+
+      public DatePair(DateTime? created, DateTime? createdUtc)
+      {
+         Created = created;
+         CreatedUtc = createdUtc;
+      }
+   }
     }

@@ -1,3 +1,9 @@
+using static EVDEFEN.Travel.DataFabric.Gds.GdsSession;
+using BrivoLio.Settings;
+using Serilog;
+using EVDEFEN.Travel.Processor.Actions;
+using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
+using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan;
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds;
 public class WorldspanCrypticSession : CrypticSessionBase
 {

@@ -300,6 +300,8 @@ namespace BrivoLio
         KeepSession = 35184372088832,
         ClearSession = 70368744177664,
         IgnoreDateErrors = 140737488355328,
+        // used by 033 EVDEFEN.Travel.Sabre.NDC; no code in this tree reads it: it has no effect here
+        ExceptionOnRecordNotFound = 0,
     }
 
     [Flags]
@@ -467,6 +469,10 @@ namespace BrivoLio
         ReadFromCache = 68719476736,
         // used by 070 EVDEFEN.SkyDesk.Services
         AcceptStaleData = UseFastReadOnly,
+        // used by 033 EVDEFEN.Travel.Sabre.NDC; no code in this tree reads them: they have no effect here
+        ReadFromDataContext = 0,
+        ReadFromPersistentCache = 0,
+        ReadFromTrackingObject = 0,
     }
 
     /// <summary>

@@ -126,5 +126,6 @@ public enum GdsEnum
     G = 190,
     tp_jsonV3 = 191,
     TJNdc = 192,
+    SabreNdc = 193,
     TelvoniaNdc = NDCTelvonia,
 }

@@ -64,6 +64,8 @@ public static class GdsEnumExtender
             GdsEnum.NDC1F       => LicenseTypeEnum.TelvoniaNdcConnection,
             GdsEnum.FLX1F       => LicenseTypeEnum.TelvoniaFlxConnection,
             GdsEnum.GalileoNDC  => LicenseTypeEnum.GalileoConnection,
+            GdsEnum.TravelportJsonAir => LicenseTypeEnum.GalileoConnection,
+            GdsEnum.SabreNdc    => LicenseTypeEnum.SabreConnection,
             _                   => throw new ArgumentOutOfRangeException(nameof(gds), gds, null)
         };
     }

@@ -56,7 +56,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                 Url = UapiSession!.Backend.BaseUrl + "http://localhost:8080/kestrel/AirService".Split('/').Last()
             };
 
-            return service.ServiceAsync(UapiSession!.SessionSoapClient, request, _sessionContext, GetLogItem(context));
+            return service.ServiceAsync(UapiSession!.SessionSoapClient, request, _sessionContext, GetLogItem(context), null, CancellationToken.None);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ public class AirMerchandisingFulfillmentFunction : UapiFunctionBase<AirMerchandi
             Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/AirService".Split('/').Last()
         };
 
-        var answer = await binding.ServiceAsync(UapiSession.SessionSoapClient, req, new SupportedVersions(), GetLogItem(context));
+        var answer = await binding.ServiceAsync(UapiSession.SessionSoapClient, req, new SupportedVersions(), GetLogItem(context), null, CancellationToken.None);
 
         // The returned record is cached as the latest booking state under the locator for this
         // session's GDS; a missing record or locator passes null through.

@@ -42,7 +42,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                 Url = (UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/AirService".Split('/').Last())
             };
 
-            var answer = await binding.ServiceAsync(UapiSession.SessionSoapClient, request, GetLogItem(context));
+            var answer = await binding.ServiceAsync(UapiSession.SessionSoapClient, request, GetLogItem(context), null, CancellationToken.None);
 
             return answer;
         }

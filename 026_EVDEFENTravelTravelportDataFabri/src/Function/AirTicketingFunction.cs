@@ -165,7 +165,7 @@ public class AirTicketingFunction : UapiFunctionBase<AirTicketingRsp>
             Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/AirService".Split('/').Last()
         };
 
-        return await binding.ServiceAsync(UapiSession.SessionSoapClient, request, GetLogItem(context))
+        return await binding.ServiceAsync(UapiSession.SessionSoapClient, request, GetLogItem(context), null, CancellationToken.None)
             .ConfigureAwait(continueOnCapturedContext: false);
     }
 

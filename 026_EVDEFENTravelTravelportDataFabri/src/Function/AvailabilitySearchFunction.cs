@@ -32,4 +32,22 @@ public class AvailabilitySearchFunction : UapiFunctionBase<AvailabilitySearchRsp
         return bnd.ServiceAsync(UapiSession.SessionSoapClient, reqEnv,
             _sessionContext, GetLogItem(context), null, CancellationToken.None);
     }
+
+    /// <summary>
+    /// The reply's error messages joined by line breaks, or null when it has none; warnings and
+    /// infos are only logged.
+    /// </summary>
+    protected override string GetErrorText(DataContext context, AvailabilitySearchRsp reply)
+    {
+        if (reply?.ResponseMessage is not { Length: > 0 })
+            return null;
+
+        var error = string.Join("\r\n", reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Error).Select(e => e.Value));
+        _logger.Debug("{Name} error message: {Error}", FunctionName, error);
+        _logger.Debug("{Name} warning messages: {Warn}", FunctionName,
+            string.Join("\r\n", reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Warning).Select(e => e.Value)));
+        _logger.Debug("{Name} info messages: {Info}", FunctionName,
+            string.Join("\r\n", reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Info).Select(e => e.Value)));
+        return string.IsNullOrWhiteSpace(error) ? null : error;
+    }
 }

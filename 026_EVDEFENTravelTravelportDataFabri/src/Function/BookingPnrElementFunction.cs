@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             // added here, so BaseUrl must end with the separator the service expects.
             var binding = new BookingPnrElementBinding {Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/SharedBookingService".Split('/').Last()};
             return binding.ServiceAsync(UapiSession.SessionSoapClient, _req, UapiSession.UapiSessionContext,
-                GetLogItem(context));
+                GetLogItem(context), null, CancellationToken.None);
         }
 
         protected override string GetErrorText(DataContext context, BookingPnrElementRsp reply)

@@ -39,7 +39,7 @@ public class BookingPricingFunction : UapiFunctionBase<BookingPricingRsp>
         // appended to the backend base URL.
         var binding = new BookingPricingBinding { Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/SharedBookingService".Split('/').Last() };
         return binding.ServiceAsync(UapiSession.SessionSoapClient, _req, UapiSession.UapiSessionContext,
-            GetLogItem(context));
+            GetLogItem(context), null, CancellationToken.None);
     }
 
     protected override string GetErrorText(DataContext context, BookingPricingRsp reply)

@@ -29,7 +29,7 @@ public class BookingStartFunction : UapiFunctionBase<BookingStartRsp>
         req.ProviderCode = _session.GdsCode;
         // The URL is the backend base URL plus the last path segment, "SharedBookingService".
         var binding = new BookingStartBinding { Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/SharedBookingService".Split('/').Last() };
-        return binding.Service(UapiSession.SessionSoapClient, req, GetLogItem(context));
+        return binding.Service(UapiSession.SessionSoapClient, req, GetLogItem(context), null);
     }
 
     protected override Task<BookingStartRsp> CallServiceAsync(DataContext context)
@@ -39,7 +39,7 @@ public class BookingStartFunction : UapiFunctionBase<BookingStartRsp>
 
         req.ProviderCode = _session.GdsCode;
         var binding = new BookingStartBinding { Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/SharedBookingService".Split('/').Last() };
-        return binding.ServiceAsync(UapiSession.SessionSoapClient, req, GetLogItem(context));
+        return binding.ServiceAsync(UapiSession.SessionSoapClient, req, GetLogItem(context), null, CancellationToken.None);
     }
 
     protected override string GetErrorText(DataContext context, BookingStartRsp reply)

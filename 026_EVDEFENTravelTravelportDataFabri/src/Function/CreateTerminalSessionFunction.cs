@@ -81,7 +81,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
 			{
 				Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/TerminalService".Split('/').Last()
 			};
-			return await binding.ServiceAsync(UapiSession.SessionSoapClient, req, GetLogItem(context)).ConfigureAwait(false);
+			return await binding.ServiceAsync(UapiSession.SessionSoapClient, req, GetLogItem(context), null, CancellationToken.None).ConfigureAwait(false);
 		}
 
 		protected override string GetErrorText(DataContext context, CreateTerminalSessionRsp reply)

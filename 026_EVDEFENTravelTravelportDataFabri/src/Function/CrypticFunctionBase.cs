@@ -6,7 +6,6 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Travelport.History;
 using webservices.travelport;
-using Log = BelbeRix.Log;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
 {
@@ -82,7 +81,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             if (isDirtying)
                 (_crypticSession ?? (_session as UapiSessionBase)?.CrypticSession)?.MarkDirty();
 
-            var response = service.Service(UapiSession.SessionSoapClient, request, GetLogItem(context));
+            var response = service.Service(UapiSession.SessionSoapClient, request, GetLogItem(context), null);
             // Repair only runs when it is enabled in the constructor. The raw lines are recorded
             // in history next to the repaired ones so the original reply is not lost. An empty
             // array stands in for a null result.
@@ -112,7 +111,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                 (_crypticSession ?? (_session as UapiSessionBase)?.CrypticSession)?.MarkDirty();
 
             // This must stay in step with CallService; only the transport call differs.
-            var response = await service.ServiceAsync(UapiSession.SessionSoapClient, request, GetLogItem(context)).ConfigureAwait(false);
+            var response = await service.ServiceAsync(UapiSession.SessionSoapClient, request, GetLogItem(context), null, CancellationToken.None).ConfigureAwait(false);
             if (_tryToRestoreBrokenAnswer && IsResponseBroken(response.TerminalCommandResponse.Text))
             {
                 var newArr = RestoreBrokenResponse(response.TerminalCommandResponse.Text);

@@ -120,7 +120,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                 // The lock is released when the service call finishes or throws.
                 await using (((IAsyncDisposable)lock_).ConfigureAwait(false))
                 {
-                    return await binding.ServiceAsync(UapiSession.SessionSoapClient, _request, GetLogItem(context)).ConfigureAwait(false);
+                    return await binding.ServiceAsync(UapiSession.SessionSoapClient, _request, GetLogItem(context), null, CancellationToken.None).ConfigureAwait(false);
                 }
             }
             catch (WebException exc)

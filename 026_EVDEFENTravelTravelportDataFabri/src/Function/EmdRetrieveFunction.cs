@@ -81,6 +81,35 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             return base.ExtendErrorMessage(err);
         }
 
+        /// <summary>
+        /// Asks for the details of the EMD set by Retrieve, within the provider reservation of the
+        /// session's current (or last) universal record when there is one.
+        /// </summary>
+        protected override Task<webservices.travelport.EMDRetrieveRsp> CallServiceAsync(DataContext context)
+        {
+            var providerCode = UapiSession.GDSType.ToCode();
+            var providerInfo = UapiSession.CurrentOrLastUniversalRecord?.ProviderReservationInfo?.FirstOrDefault(pri => pri.ProviderCode == providerCode);
+            var request = new webservices.travelport.EMDRetrieveReq
+            {
+                DetailsRetrieve = new webservices.travelport.EMDRetrieveReqDetailsRetrieve
+                {
+                    ProviderReservationDetail = new webservices.travelport.ProviderReservationDetail1
+                    {
+                        ProviderCode = providerCode,
+                        ProviderLocatorCode = providerInfo?.LocatorCode
+                    },
+                    EMDNumber = _emdNumber
+                }
+            };
+            request.PrepareRequest(UapiSession);
+            // Only the last path segment ("AirService") is appended to the backend base URL.
+            var binding = new webservices.travelport.EMDRetrieveBinding
+            {
+                Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/AirService".Split('/').Last()
+            };
+            return binding.ServiceAsync(UapiSession.SessionSoapClient, request, GetLogItem(context), null, CancellationToken.None);
+        }
+
         protected override string GetErrorText(DataContext context, webservices.travelport.EMDRetrieveRsp reply)
         {
             if (reply.ResponseMessage != null && reply.ResponseMessage.Length > 0)

@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                 Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/TerminalService".Split('/').Last()
             };
 
-            EndTerminalSessionRsp ret = binding.Service(UapiSession.SessionSoapClient, request, GetLogItem(context));
+            EndTerminalSessionRsp ret = binding.Service(UapiSession.SessionSoapClient, request, GetLogItem(context), null);
 
             return ret;
         }

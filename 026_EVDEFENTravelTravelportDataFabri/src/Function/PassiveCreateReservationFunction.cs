@@ -55,7 +55,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             {
                 Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/PassiveService".Split('/').Last()
             };
-            return serviceBinding.ServiceAsync(UapiSession.SessionSoapClient, req, new webservices.travelport.SupportedVersions(), GetLogItem(context));
+            return serviceBinding.ServiceAsync(UapiSession.SessionSoapClient, req, new webservices.travelport.SupportedVersions(), GetLogItem(context), null, CancellationToken.None);
         }
 
         /// <summary>

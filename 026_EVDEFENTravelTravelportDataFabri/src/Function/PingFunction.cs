@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             {
                 Url = "http://localhost:8080/kestrel/SystemService".Split('/').Last()
             };
-            return serviceBinding.ServiceAsync(UapiSession.SessionSoapClient, req, GetLogItem(context));
+            return serviceBinding.ServiceAsync(UapiSession.SessionSoapClient, req, GetLogItem(context), null, CancellationToken.None);
         }
 
         /// <summary>

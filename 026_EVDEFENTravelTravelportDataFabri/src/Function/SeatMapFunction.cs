@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             // Only the last path segment of the address is appended to the backend base URL, so
             // the host and port in that literal have no effect.
             SeatMapBinding binding = new SeatMapBinding { Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/AirService".Split('/').Last() };
-            SeatMapRsp answer = await binding.ServiceAsync(UapiSession.SessionSoapClient, req, _sessionContext, GetLogItem(context));
+            SeatMapRsp answer = await binding.ServiceAsync(UapiSession.SessionSoapClient, req, _sessionContext, GetLogItem(context), null, CancellationToken.None);
             
             return answer;
         }

@@ -4,5 +4,10 @@ namespace webservices.sabre.ndc.BookingManagement
 {
     public class BookingManagementError
     {
+        [JsonPropertyName("category")]
+        public string? Category { get; set; }
+
+        [JsonPropertyName("description")]
+        public string? Description { get; set; }
     }
 }

@@ -32,6 +32,9 @@ public class GetBookingResponse
     [JsonPropertyName("agencyCustomerNumber")]
     public string? AgencyCustomerNumber { get; set; }
 
+    [JsonPropertyName("creationDetails")]
+    public GetBookingCreationDetails? CreationDetails { get; set; }
+
     [JsonPropertyName("contactInfo")]
     public GetBookingContactInfo? ContactInfo { get; set; }
 
@@ -96,6 +99,24 @@ public class GetBookingRequestRef
 {
     [JsonPropertyName("confirmationId")]
     public string? ConfirmationId { get; set; }
+}
+
+public class GetBookingCreationDetails
+{
+    [JsonPropertyName("creationUserSabreCode")]
+    public string? CreationUserSabreCode { get; set; }
+
+    [JsonPropertyName("creationDate")]
+    public string? CreationDate { get; set; }
+
+    [JsonPropertyName("creationTime")]
+    public string? CreationTime { get; set; }
+
+    [JsonPropertyName("userWorkPcc")]
+    public string? UserWorkPcc { get; set; }
+
+    [JsonPropertyName("userHomePcc")]
+    public string? UserHomePcc { get; set; }
 }
 
 public class GetBookingContactInfo

@@ -59,6 +59,21 @@ namespace EVDEFEN.Travel.DataFabric
             Tattoo = tattoo;
         }
 
+        /// <summary>
+        /// An evaluation of an NDC offer (Sabre NDC reprice and reshop): the offer item it came from
+        /// is its tattoo, made at timestamp; the base fare, the tax (the current one, else the total
+        /// one) and the total are the offer's sums. The partition, the published flag and the time
+        /// limit have no place in this model and are not kept.
+        /// </summary>
+        public GdsEvaluation(long dataFabricId, string infoSource, GdsEnum gds, string pcc, string partition, string carrier, bool isPublished,
+            DateTime timeLimit, DateTime timestamp, string paxType, IEnumerable<string> paxInfo, IEnumerable<FlightSegmentValuedDescriptor> segments,
+            MoneyValue totalFareAmount, MoneyValue totalTaxAmount, MoneyValue currentTaxAmount, MoneyValue totalAmount,
+            DateTime? lastTicketingDate, string lastTicketingNote)
+            : this(dataFabricId, infoSource, gds, pcc, null, carrier, false, null, timestamp, paxType, paxInfo, segments,
+                totalFareAmount, null, currentTaxAmount ?? totalTaxAmount, totalAmount, lastTicketingDate: lastTicketingDate, lastTicketingNote: lastTicketingNote)
+        {
+        }
+
         [DataMember]
         [DbBackendColumn("PricingId", Order = -1, IsKey = true, AggregateToParentProperty = nameof(GdsPricing.Index))]
         [DbForeignKey("_pricingid", typeof(GdsPricing), nameof(GdsPricing.Index))]

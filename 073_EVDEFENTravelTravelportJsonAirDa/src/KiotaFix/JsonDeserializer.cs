@@ -17,7 +17,7 @@ public static class JsonDeserializer
         var factoryMethod = typeof(T).GetMethod("CreateFromDiscriminatorValue", BindingFlags.Public | BindingFlags.Static,
             [typeof(IParseNode)]) ?? throw new InvalidOperationException($"{typeof(T).Name} has no CreateFromDiscriminatorValue");
         using var document = JsonDocument.Parse(json);
-        var node = new JsonParseNode(document.RootElement.Clone(), new KiotaJsonSerializationContext(options));
+        var node = new JsonParseNode(document.RootElement.Clone(), options.TypeInfoResolver as KiotaJsonSerializationContext ?? new KiotaJsonSerializationContext(options));
         return node.GetObjectValue(n => (T)factoryMethod.Invoke(null, [n])!);
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan;
-using PrinterTypes = EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan.CrypticLinkForDemandPrintingFunction.PrinterTypes;
+using PrinterTypes = EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo.CrypticLinkForDemandPrintingFunction.PrinterTypes;
 using GdsSession = EVDEFEN.Travel.DataFabric.Gds.GdsSession;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo;

@@ -118,6 +118,15 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 			StatusCode = statusCode;
 		}
 
+		/// <summary>
+		/// A flight of an NDC offer (Sabre NDC reshop): its number, airports, marketing carrier,
+		/// flight number and departure; it carries no class, fare basis or baggage.
+		/// </summary>
+		public FlightSegmentValuedDescriptor(int id, string fromApc, string toApc, string marketingCarrier, string flightNumber, DateTime departureDate)
+			: this(id, fromApc, toApc, marketingCarrier, flightNumber, departureDate, 0, 0, null, null, null, CabinClassEnum.Unspecified, null, null, null, null, null, null, null)
+		{
+		}
+
 		public string ReservationClassCode { get; set; }
 
 		public string FareBasis { get; set; }

@@ -1,11 +1,14 @@
 using BrivoLio.Settings.Data;
+using ProtoBuf;
 
 namespace EVDEFEN.Travel.Telvonia;
 
 /// <summary>
 /// The connection settings of a session: the carrier's endpoint settings, the office's
-/// credentials and the office's IATA code.
+/// credentials and the office's IATA code. Kept in the session data (protobuf): all its fields are
+/// written, and reading skips the constructor.
 /// </summary>
+[ProtoContract(ImplicitFields = ImplicitFields.AllFields, SkipConstructor = true)]
 public class TelvoniaConnectionParams : ITelvoniaConnectionParamsRO
 {
     public TelvoniaConnectionParams(TelvoniaCarrierConnection carrierConnection, OfficeInfoExTelvonia officeEx, string iata)

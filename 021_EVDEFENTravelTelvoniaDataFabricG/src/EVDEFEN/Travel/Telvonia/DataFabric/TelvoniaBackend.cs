@@ -38,10 +38,10 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric
         public string HomePlace { get; private set; }
 
         /// <summary>
-        /// The base class receives GdsEnum.Amadeus, so GdsType reports Amadeus for this backend
-        /// too.
+        /// Serves GdsEnum.Telvonia, the GDS of its TelvoniaSession: sessions and configuration are
+        /// looked up by it.
         /// </summary>
-        public TelvoniaBackend() : base(GdsEnum.Amadeus)
+        public TelvoniaBackend() : base(GdsEnum.Telvonia)
         {
 
         }

@@ -112,7 +112,7 @@ namespace EVDEFEN.Travel.Sabre.NDC.DataFabric
             // A missing booking is reported as successful with an error text, so callers do not
             // treat it as a failure.
             if (bmResponse == null || !bmResponse.HasBooking)
-                return new FillDataResult(successful: true, error: $"BM getBooking returned no data for PNR {book.PNR}");
+                return new FillDataResult(isError: false, errorMessage: $"BM getBooking returned no data for PNR {book.PNR}");
 
             // Errors are only logged and do not stop processing; entries with category WARNING, in
             // any letter case, are left out of the log message.
@@ -136,13 +136,13 @@ namespace EVDEFEN.Travel.Sabre.NDC.DataFabric
             EVDEFEN.Travel.FareRule.GdsFareRuleModifiers modifiers,
             string[] requestCategories,
             CancellationToken ct)
-            => Task.FromResult(new FillDataResult(successful: false, error: "Not implemented"));
+            => Task.FromResult(new FillDataResult(isError: true, errorMessage: "Not implemented"));
 
         protected override Task<FillDataResult> OnFillGdsPlaceAsync(
             DataContext context,
             GdsPlace gdsPlace,
             CancellationToken ct)
-            => Task.FromResult(new FillDataResult(successful: false, error: "Not implemented"));
+            => Task.FromResult(new FillDataResult(isError: true, errorMessage: "Not implemented"));
 
         protected override async Task<FillDataResult> OnFillTicketAsync(
             DataContext context,
@@ -158,7 +158,7 @@ namespace EVDEFEN.Travel.Sabre.NDC.DataFabric
             var cacheKey = ObjectFabric.GetLockId(typeof(GdsTicket), ticket.Id);
 
             if (cacheKey == null)
-                return new FillDataResult(successful: true, error: $"Can't get lock id for ticket {ticketNo}");
+                return new FillDataResult(isError: false, errorMessage: $"Can't get lock id for ticket {ticketNo}");
 
             // While this token is present in the context, the ticket is returned as it is, without
             // reading the booking again.
@@ -174,7 +174,7 @@ namespace EVDEFEN.Travel.Sabre.NDC.DataFabric
             // Tickets are only filled through their booking, so a ticket without a PNR cannot be
             // read.
             if (string.IsNullOrWhiteSpace(pnr))
-                return new FillDataResult(successful: true, error: "Reading GdsTicket from NDC apart of GdsBooking isn't supported yet");
+                return new FillDataResult(isError: false, errorMessage: "Reading GdsTicket from NDC apart of GdsBooking isn't supported yet");
 
             // The hints and cache flags are changed only for the booking read and restored in
             // finally, even on early return or exception.
@@ -192,20 +192,20 @@ namespace EVDEFEN.Travel.Sabre.NDC.DataFabric
                     | CacheUseHint.ReadFromPersistentCache
                     | CacheUseHint.ReadFromTrackingObject;
 
-                var existingContextTicket = context.GetObject(cacheKey, editMode: false) as GdsTicket;
+                var existingContextTicket = context.GetObject(cacheKey) as GdsTicket;
                 if (existingContextTicket != null)
                 {
                     // The old context copy is removed first so the booking read can place a fresh
                     // ticket under the same lock id.
                     if (!context.Remove(existingContextTicket))
-                        return new FillDataResult(successful: true, error: $"Can't remove ticket {ticketNo} from context before re-reading from NDC");
+                        return new FillDataResult(isError: false, errorMessage: $"Can't remove ticket {ticketNo} from context before re-reading from NDC");
                 }
 
                 var book = await GdsBooking.GetBookingAsync(
                     context, GdsType, pnr, null, false, ct, ticket.PCC);
 
                 if (book == null)
-                    return new FillDataResult(successful: true, error: $"Can't re-read NDC booking {pnr} to update ticket {ticketNo}");
+                    return new FillDataResult(isError: false, errorMessage: $"Can't re-read NDC booking {pnr} to update ticket {ticketNo}");
             }
             finally
             {
@@ -215,9 +215,9 @@ namespace EVDEFEN.Travel.Sabre.NDC.DataFabric
 
             // The updated ticket is expected to be registered under the same lock id by the
             // booking read.
-            newTicket = context.GetObject(cacheKey, editMode: false) as GdsTicket;
+            newTicket = context.GetObject(cacheKey) as GdsTicket;
             if (newTicket == null)
-                return new FillDataResult(successful: true, error: $"Can't find updated ticket {ticketNo} in DataContext after re-reading NDC booking {pnr}");
+                return new FillDataResult(isError: false, errorMessage: $"Can't find updated ticket {ticketNo} in DataContext after re-reading NDC booking {pnr}");
 
             return new FillDataResult(newTicket);
         }
@@ -306,8 +306,8 @@ namespace EVDEFEN.Travel.Sabre.NDC.DataFabric
             CancellationToken ct)
         {
             return Task.FromResult(
-                new FillDataResult(successful: false,
-                    error: "OnFillEmdAsync: NDC EMD data is parsed from OrderView in OnFillBookingAsync. " +
+                new FillDataResult(isError: true,
+                    errorMessage: "OnFillEmdAsync: NDC EMD data is parsed from OrderView in OnFillBookingAsync. " +
                            "Separate EMD read is not supported."));
         }
 

@@ -1,0 +1,18 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/util_v53_0")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/util_v53_0", IsNullable=false)]
+    public partial class CurrencyConversionReq : BaseReq1 {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CurrencyConversion")]
+        public CurrencyConversion[] CurrencyConversion;
+    }
+}
