@@ -167,6 +167,47 @@ CREATE TABLE IF NOT EXISTS blacklist (
     PRIMARY KEY (source, mainitemfullid)
 );
 
+-- the task executor's work items (EVDEFEN.Tasks.TaskInstance): the work item columns, the label,
+-- the task's JSON (data) and BlockRun
+CREATE TABLE IF NOT EXISTS taskinstance (
+    id uuid NOT NULL,
+    created timestamp NOT NULL,
+    parentid varchar(100) NOT NULL,
+    state smallint NOT NULL,
+    previousstate smallint,
+    processingresult integer,
+    minitemclass varchar(20),
+    queuepriority varchar(20),
+    defaultqueuepriority varchar(20),
+    started timestamp,
+    nextrun timestamp,
+    finished timestamp,
+    runcounter integer NOT NULL,
+    failcounter integer NOT NULL,
+    postponereason text,
+    resultsource text,
+    lastprocessduration interval,
+    lasterror text,
+    mainitem varchar(250),
+    mainitemtype text,
+    mainitemid text,
+    markers text,
+    postponeduntil timestamp,
+    firstpostpone timestamp,
+    lastsuccess timestamp,
+    processor varchar(100),
+    forcedstart boolean NOT NULL DEFAULT false,
+    emaillist text,
+    errors integer,
+    errortext text,
+    runinfo text,
+    data text,
+    label varchar(250),
+    blockrun boolean NOT NULL DEFAULT false,
+    lastsave timestamp,
+    PRIMARY KEY (id)
+);
+
 CREATE TABLE IF NOT EXISTS intakeitem (
     id text NOT NULL,
     taskinstanceid uuid NOT NULL,

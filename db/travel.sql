@@ -1578,6 +1578,10 @@ PRIMARY KEY (Id));
 CREATE TABLE GdsPricingSolution (
 Id bigserial NOT NULL,
 GdsBookingId varchar(50) NULL,
+-- PNR, BookDate, GDS: the older key by which 087's cleaning of outdated bookings deletes solutions
+PNR varchar(15) NULL,
+BookDate timestamp without time zone NULL,
+GDS varchar(15) NULL,
 SolutionType varchar(20) NULL,
 Currency varchar(3) NULL,
 Created timestamp without time zone NULL,
@@ -2601,3 +2605,72 @@ SyncState varchar(20) NULL DEFAULT 'Unsynchronized',
 LastSyncError text NULL,
 LastSuccessSync timestamp without time zone NULL,
 PRIMARY KEY (GdsBookingId,TicketNumbers));
+
+-- EVDEFEN.Documents.Recognition.ScannedDocuments.ScannedDocumentBatch (023)
+CREATE TABLE ScannedDocumentBatch (
+id bigserial NOT NULL,
+state varchar(30) NOT NULL DEFAULT 'New',
+sourcefilename varchar(100) NOT NULL,
+created timestamp without time zone NOT NULL,
+documentcount int NULL,
+description text NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (id));
+
+-- EVDEFEN.Documents.Recognition.ScannedDocuments.ScannedDocument (023)
+CREATE TABLE ScannedDocument (
+id bigserial NOT NULL,
+type varchar(30) NULL,
+sourcefilename varchar(100) NULL,
+recognizedtext text NULL,
+extracteddata text NULL,
+matcheddata text NULL,
+state varchar(30) NOT NULL DEFAULT 'New',
+batchid bigint NOT NULL,
+notes text NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (id));
+
+-- VCard.VirtualCard (048, the virtual cards the providers issue)
+CREATE TABLE VCard (
+Id bigserial NOT NULL,
+Created timestamp without time zone NOT NULL,
+CardType varchar(50) NULL,
+GdsCardType char(2) NULL,
+ExtParams text NULL,
+CardData varchar(2000) NULL,
+CardReference varchar(250) NULL,
+Provider varchar(100) NULL,
+ProviderReference varchar(250) NULL,
+ValidFrom timestamp without time zone NOT NULL,
+ValidTo timestamp without time zone NOT NULL,
+Currency char(3) NULL,
+CardLimit numeric NOT NULL,
+Cancelled timestamp without time zone NULL,
+CancelTransactionId varchar(100) NULL,
+PNR varchar(50) NULL,
+BackendBookingId varchar(50) NULL,
+Used timestamp without time zone NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (Id));
+
+-- 087 EVDEFEN.Maintenance: bookings collected for cleaning (OutdatedBooking)
+CREATE TABLE OutdatedBooking (
+GdsBookingId varchar(35) NOT NULL,
+Added timestamp without time zone NOT NULL,
+MaxDeparture timestamp without time zone NULL,
+Cleaned timestamp without time zone NULL,
+LastProcessed timestamp without time zone NULL,
+ProcessedItems varchar(250) NOT NULL DEFAULT 'None',
+IsCleaned bool NOT NULL DEFAULT False,
+ProcessedItemsObjectsCountJson text NOT NULL DEFAULT '',
+PRIMARY KEY (GdsBookingId));
+
+-- 087 EVDEFEN.Maintenance: results of the database life checks (LifeCheckResult)
+CREATE TABLE LifeCheckResult (
+LifeCheckId bigserial NOT NULL,
+CheckRuleType text NOT NULL,
+ResultDateTime timestamp without time zone NULL,
+ResultData text NULL,
+CaseResult varchar(512) NULL,
+PRIMARY KEY (LifeCheckId));

@@ -17,6 +17,6 @@ namespace webservices.travelport {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string FareRuleType;
+        public typeFareRuleType FareRuleType;
     }
 }

@@ -12,7 +12,7 @@ namespace webservices.travelport {
     public partial class AirFareRulesRsp : BaseRsp1 {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string FareRule;
+        [System.Xml.Serialization.XmlElementAttribute("FareRule")]
+        public FareRule[] FareRule;
     }
 }

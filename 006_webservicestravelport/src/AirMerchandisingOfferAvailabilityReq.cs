@@ -15,7 +15,7 @@ namespace webservices.travelport {
         public AirSolution AirSolution;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string HostReservation;
+        [System.Xml.Serialization.XmlElementAttribute("HostReservation")]
+        public HostReservation[] HostReservation;
     }
 }

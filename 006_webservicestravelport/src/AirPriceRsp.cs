@@ -9,4 +9,11 @@ namespace webservices.travelport;
 [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/air_v53_0")]
 [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.travelport.com/schema/air_v53_0", IsNullable=false)]
 public partial class AirPriceRsp : BaseAirPriceRsp {
+    
+    /// <remarks/>
+    public AirItinerary AirItinerary;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute("AirPriceResult")]
+    public AirPriceResult[] AirPriceResult;
 }

@@ -20,7 +20,7 @@ namespace webservices.travelport {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string FaresIndicator;
+        public typeFaresIndicator FaresIndicator;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]

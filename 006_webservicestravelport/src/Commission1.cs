@@ -16,7 +16,7 @@ namespace webservices.travelport {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string Type;
+        public typeCommissionType1 Type;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]

@@ -73,6 +73,10 @@ public class Coupon {
     [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
     public string SegmentGroup;
     
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public string FareInfoRef;
+    
     [System.Xml.Serialization.XmlAttributeAttribute(DataType="integer")]
     public string MarriageGroup;
     

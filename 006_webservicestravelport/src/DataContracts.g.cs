@@ -678,6 +678,11 @@ namespace webservices.travelport
         BoardingInformation,
         ArrivalInformation,
         Text,
+        FOID,
+        Itinerary,
+        ItineraryStd,
+        Passenger,
+        PaxNmListStd,
     }
     ///<summary>
     ///typeDistance

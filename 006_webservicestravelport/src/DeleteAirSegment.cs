@@ -11,7 +11,7 @@ namespace webservices.travelport {
     public partial class DeleteAirSegment {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string AirSegmentRef;
+        [System.Xml.Serialization.XmlElementAttribute("AirSegmentRef")]
+        public typeSegmentRef1[] AirSegmentRef;
     }
 }

@@ -11,7 +11,7 @@ namespace webservices.travelport {
     public partial class DeletePricing {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string AirPricingInfoRef;
+        [System.Xml.Serialization.XmlElementAttribute("AirPricingInfoRef")]
+        public typeSegmentRef1[] AirPricingInfoRef;
     }
 }

@@ -43,5 +43,15 @@ namespace webservices.travelport {
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string ProviderLocatorCode;
+        
+        /// <remarks/>
+        public System.Nullable<decimal> Price;
+        
+        /// <remarks/>
+        public System.Nullable<decimal> EquivalentPrice;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PaymentCurrency;
     }
 }

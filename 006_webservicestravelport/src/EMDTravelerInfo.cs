@@ -12,6 +12,6 @@ namespace webservices.travelport {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("NameInfo")]
-        public EMDTravelerInfoNameInfo[] NameInfo;
+        public EMDTravelerInfoNameInfo NameInfo;
     }
 }

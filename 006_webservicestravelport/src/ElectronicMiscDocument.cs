@@ -21,5 +21,13 @@ namespace webservices.travelport {
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string AssociatedTicketNumber;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public System.DateTime IssueDate;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string PlatingCarrier;
     }
 }

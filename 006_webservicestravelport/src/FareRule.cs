@@ -9,5 +9,9 @@ namespace webservices.travelport {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v53_0")]
     public partial class FareRule {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("FareRuleLong")]
+        public FareRuleLong[] FareRuleLong;
     }
 }

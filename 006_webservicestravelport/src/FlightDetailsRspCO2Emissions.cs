@@ -13,5 +13,13 @@ namespace webservices.travelport {
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string Category;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CO2Emission")]
+        public FlightDetailsRspCO2EmissionsCO2Emission[] CO2Emission;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Unit;
     }
 }

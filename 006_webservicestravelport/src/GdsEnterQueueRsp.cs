@@ -12,8 +12,8 @@ namespace webservices.travelport {
     public partial class GdsEnterQueueRsp : BaseRsp1 {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string UniversalRecord;
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.travelport.com/schema/universal_v53_0")]
+        public UniversalRecord UniversalRecord;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]

@@ -12,7 +12,7 @@ namespace webservices.travelport {
     public partial class GdsNextOnQueueRsp : BaseRsp1 {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string UniversalRecord;
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.travelport.com/schema/universal_v53_0")]
+        public UniversalRecord UniversalRecord;
     }
 }

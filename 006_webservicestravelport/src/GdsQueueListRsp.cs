@@ -15,7 +15,7 @@ namespace webservices.travelport {
         public NextResultReference1 NextResultReference;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string QueueElement;
+        [System.Xml.Serialization.XmlElementAttribute("QueueElement")]
+        public GdsQueueListRspQueueElement[] QueueElement;
     }
 }

@@ -16,7 +16,7 @@ namespace webservices.travelport {
         public string Payload;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string ResponseMessage;
+        [System.Xml.Serialization.XmlElementAttribute("ResponseMessage", Namespace="http://www.travelport.com/schema/common_v32_0")]
+        public ResponseMessage1[] ResponseMessage;
     }
 }

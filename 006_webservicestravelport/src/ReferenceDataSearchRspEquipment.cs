@@ -16,6 +16,6 @@ namespace webservices.travelport {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public bool Code;
+        public string Code;
     }
 }

@@ -11,11 +11,9 @@ namespace webservices.travelport {
     public partial class RuleLengthOfStay {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string MaximumStay;
+        public typeStay MaximumStay;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string MinimumStay;
+        public typeStay MinimumStay;
     }
 }

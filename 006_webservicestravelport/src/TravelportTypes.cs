@@ -43,6 +43,8 @@ namespace webservices.travelport
         TAU,
 
         TRH,
+        ADT,
+        TKXL,
     }
 
     [System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://www.travelport.com/schema/common_v33_0")]

@@ -197,7 +197,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 				// without calling the host.
 				LoadedPnr = null;
 				_introduced = false;
-				return new GdsFunctionResult(ok: true, pnrCommit: true);
+				return new GdsFunctionResult(opCompletedOk: true, wasCommitted: true);
 			}
 
 			// The received-from line is sent only once per booking. A failed commit keeps
@@ -227,7 +227,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 					(result.ErrorsAndWarnings?.Any(x => x?.IndexOf("QEP OR CANCEL PRICING RECORD", StringComparison.Ordinal) >= 0) == true ||
 					 result.ErrorsAndWarnings?.Any(x => x?.IndexOf("VERIFY ATFQ", StringComparison.Ordinal) >= 0) == true))
 				{
-					HistoryEventNeedAdditionalStepWhenCommit.Record(context, session, string.Join("\n", result.ErrorsAndWarnings), "Retain");
+					await HistoryEventNeedAdditionalStepWhenCommit.RecordAsync(context, session, string.Join("\n", result.ErrorsAndWarnings), "Retain", ct).ConfigureAwait(false);
 					Log.ForContext<ApolloCrypticSession>().Debug("Retain need for commit. Booking {Pnr}", LoadedPnr);
 					var retainResult = await RetainExistingPriceAsync(context, ct).ConfigureAwait(false);
 					// If the retain fails, the booking changes are ignored and that result is
@@ -257,7 +257,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 				else if (!result.OK &&
 						 result.ErrorsAndWarnings?.Any(x => x?.IndexOf("INVLD ITIN", StringComparison.Ordinal) >= 0) == true)
 				{
-					HistoryEventNeedAdditionalStepWhenCommit.Record(context, session, string.Join("\n", result.ErrorsAndWarnings), "Delete Arunc segments");
+					await HistoryEventNeedAdditionalStepWhenCommit.RecordAsync(context, session, string.Join("\n", result.ErrorsAndWarnings), "Delete Arunc segments", ct).ConfigureAwait(false);
 					Log.ForContext<ApolloCrypticSession>().Debug("Delete Arunk segments need for commit. Booking {Pnr}", LoadedPnr);
 
 					var itineraryFunction = new CrypticReadItineraryFunction(session);
@@ -277,7 +277,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 				else if (!result.OK &&
 						 result.ErrorsAndWarnings?.Any(x => x?.IndexOf("ND TL/TKTG", StringComparison.Ordinal) >= 0) == true)
 				{
-					HistoryEventNeedAdditionalStepWhenCommit.Record(context, session, string.Join("\n", result.ErrorsAndWarnings), "Create ticketing field on \"ND TL/TKTG\" response");
+					await HistoryEventNeedAdditionalStepWhenCommit.RecordAsync(context, session, string.Join("\n", result.ErrorsAndWarnings), "Create ticketing field on \"ND TL/TKTG\" response", ct).ConfigureAwait(false);
 					Log.ForContext<ApolloCrypticSession>().Debug("Create ticketing field on \"ND TL/TKTG\" response. Booking {Pnr}", LoadedPnr);
 
 					var func = new CrypticCreateTicketingFieldFunction(session);
@@ -328,7 +328,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
 		protected override bool NeedToGetSeatDetails { get; }
 
-		protected override Task<CrypticSeatDetails[]> OnGetSeatDetailsAsync(DataContext context, CancellationToken ct)
+		protected override async Task<CrypticSeatDetails[]> OnGetSeatDetailsAsync(DataContext context, CancellationToken ct)
 		{
 			var session = GetSession();
 
@@ -336,7 +336,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
 			var func = new CrypticGetSeatDetailsFunction(session);
 
-			return func.GetDetailsAsync(context, Token, ct);
+			// the Apollo "9D" lines carry no passenger index, author or smoking flag
+			return (await func.GetDetailsAsync(context, Token, ct).ConfigureAwait(false)).Select(x => new CrypticSeatDetails(x.Origin, x.Dest, x.Carrier, x.OpDate,
+				x.Flight, x.FlightClass, x.SeatNo, x.Lastname, x.Firstname, null, null, x.CheckinStatus, x.SeatType, null)).ToArray();
 
 			#endregion
 		}
@@ -484,7 +486,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 			if (session.IsDryRun(context))
 			{
 				Log.ForContext<ApolloCrypticSession>().Debug("DryRun! Drop operation: Write remark \"{Text}\" ({RemarkType})", text, type.ToHumanString());
-				return new GdsFunctionResult(ok: true, pnrCommit: true);
+				return new GdsFunctionResult(opCompletedOk: true, wasCommitted: true);
 			}
 
 			var ok = await LoadBookingAsync(context, pnr, storeInPcc: false, ct: ct).ConfigureAwait(false);
@@ -499,7 +501,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 				if (!result)
 					return new GdsFunctionResult(func.ErrorMessage) { WrittenText = text };
 
-				return new GdsFunctionResult(ok: true, requireCommit: true, pnrCommit: true) { WrittenText = text };
+				return new GdsFunctionResult(opCompletedOk: true, wasCommitted: true) { WrittenText = text };
 			}
 
 			return new GdsFunctionResult(session.LastCommandError);

@@ -223,19 +223,19 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             await PrepareCrypticSessionAsync(context, ct).ConfigureAwait(false);
             if (CrypticSession == null)
             {
-                return new GdsFunctionResult("Cannot open cryptic session", LastCommandError);
+                return new GdsFunctionResult(false, errors: new[] { "Cannot open cryptic session", LastCommandError });
             }
 
             var writeZenbeviaResult = await CrypticSession.WriteZenbeviaAsync(context, book.PNR, zenbeviaText, carrierCode, ct).ConfigureAwait(false);
 
             if (!writeZenbeviaResult)
             {
-                return new GdsFunctionResult("Cannot write ZENBEVIA", LastCommandError);
+                return new GdsFunctionResult(false, errors: new[] { "Cannot write ZENBEVIA", LastCommandError });
             }
 
             writtenText.Add(zenbeviaText);
 
-            GdsFunctionResult result = await InternalProcessActionEndAsync(context, book, GdsActionEndEnum.None, delayBeforeRereadSeconds: 0, ct: ct).ConfigureAwait(false);
+            GdsFunctionResult result = await InternalProcessActionEndAsync(context, book, GdsActionEndEnum.None, delayBeforeReread: 0, ct: ct).ConfigureAwait(false);
             result.WrittenText = String.Join("\n", writtenText);
             return result;
         }
@@ -285,12 +285,12 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
             if (actionEnd == GdsActionEndEnum.ReReadPnr)
             {
-                var result = await FillBookingAsync(context, book, ct).ConfigureAwait(false);
+                var result = await FillBookingAsync(context, book, false, ct).ConfigureAwait(false);
                 result.WrittenText = String.Join("\n", writtenText);
                 return result;
             }
 
-            return new GdsFunctionResult(true, true, true, false).Also(f => f.WrittenText = String.Join("\n", writtenText));
+            return new GdsFunctionResult(true, true, true, false) { WrittenText = String.Join("\n", writtenText) };
         }
 
 
@@ -333,7 +333,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     if (result.OK)
                     {
                         Log.ForContext<ApolloSession>().Debug("Successful commit. Load Booking");
-                        await FillBookingAsync(context, book, ct).ConfigureAwait(false);
+                        await FillBookingAsync(context, book, false, ct).ConfigureAwait(false);
                         return true;
                     }
 
@@ -382,7 +382,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     return result;
                 }
 
-                result = await FillBookingAsync(context, book, ct).ConfigureAwait(false);
+                result = await FillBookingAsync(context, book, false, ct).ConfigureAwait(false);
                 return result;
             }
             // A failed delete is rolled back with an ignore, keeping the delete's own error as the
@@ -552,7 +552,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 return;
 
             // Background back-office work never triggers the extra cryptic request.
-            if ((context.BackendHints & BrivoLio.BackendHint.BackOfficeBackground) == BrivoLio.BackendHint.BackOfficeBackground)
+            if ((context.BackendHints & BrivoLio.BackendHintEnum.BackOfficeBackground) == BrivoLio.BackendHintEnum.BackOfficeBackground)
                 return;
 
 

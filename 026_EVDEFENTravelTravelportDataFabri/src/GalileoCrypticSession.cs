@@ -1054,7 +1054,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 			}
 			else
 			{
-				ticketServices.ForEach(s => s.IssueError = session.LastCommandError);
+				foreach (var s in ticketServices) s.IssueError = session.LastCommandError;
 			}
 			// The booking is forced to reload with the currency check. If the reload fails,
 			// services that have neither EMD numbers nor an error receive the last host error.
@@ -1131,14 +1131,14 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 			{
 				LoadedPnr = null;
 				HasChanges = false;
-				HistoryEventSendMirOk.Record(context, session);
-				return new GdsSession.GdsFunctionResult();
+				await HistoryEventSendMirOk.RecordAsync(context, session, ct).ConfigureAwait(false);
+				return new GdsSession.GdsFunctionResult(true);
 			}
 
 			if (func.NoLinkage)
-				HistoryEventSendMirNoLinkage.Record(context, session);
+				await HistoryEventSendMirNoLinkage.RecordAsync(context, session, ct).ConfigureAwait(false);
 			else
-				HistoryEventSendMirError.Record(context, session);
+				await HistoryEventSendMirError.RecordAsync(context, session, ct).ConfigureAwait(false);
 			return new GdsSession.GdsFunctionResult(session.LastCommandError);
 		}
 

@@ -45,6 +45,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
     /// </summary>
     public partial class GalileoSession : UapiSessionBase
     {
+        // the quotes as they are logged here: dates, passengers, money, segments and fare bases
+        private const GdsPQ.DisplayFlags PQDisplayFlags = GdsPQ.DisplayFlags.Brief | GdsPQ.DisplayFlags.Segments | GdsPQ.DisplayFlags.Farebasis;
         /// <summary>
         ///     Пытается найти более выгодный тариф, обновить информацию о бронировании в БД при необходимости.
         /// </summary>
@@ -116,7 +118,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 // The total is summed across all passenger-type prices, for example adult 300 plus
                 // child 200 gives 500, and is compared against the current total in the comparison
                 // currency.
-                var actualTotal = prices.Sum(p => (MoneyValue) p.GetActualTotal(context));
+                var actualTotal = prices.Sum(p => (MoneyValue) p.GrandTotal(context));
                 var profitable = CheckProfit(context, pricing.Currency ?? conditions.ComparisonCurrency,
                     actualTotal, conditions, out var totalMarkup);
                 // Results are stored on the pricing before the profit verdict, so they stay on it
@@ -150,7 +152,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 // the fares only make sense as one set.
                 if (conditions.OptimizationQuarantines?.Length > 0)
                 {
-                    var disallowedRebooks = rebooks.Where(p => IsDisallowedByQuarantine(context, p, conditions))
+                    var disallowedRebooks = rebooks.Where(p => conditions.IsQuarantinedRebook(p))
                                                .ToArray();
                     if (disallowedRebooks.Length > 0)
                     {
@@ -352,7 +354,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         }
                     }
 
-                    pqCreationTotal = pqCreationPrices.Sum(p => (MoneyValue) p.GetActualTotal(context));
+                    pqCreationTotal = pqCreationPrices.Sum(p => (MoneyValue) p.GrandTotal(context));
                     _logger.Debug("pqCreationTotal={PqCreationTotal}", pqCreationTotal.ToMoneyString());
                 }
 

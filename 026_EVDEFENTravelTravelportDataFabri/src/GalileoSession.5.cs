@@ -174,7 +174,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         var unchangedSegments = new List<History.HistoryItemFindBetterValueNoBookingClassChange.UnchangedSegment>();
                         foreach (var item in segmentRebooks)
                         {
-                            var state = statuses.FirstOrDefault(s => s.Departure == item.DepartureCode && s.Arrival == item.ArrivalCode);
+                            var state = statuses.FirstOrDefault(s => s.DepartureCode == item.DepartureCode && s.ArrivalCode == item.ArrivalCode);
                             if (state == null)
                                 continue;
 
@@ -261,7 +261,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                 for (var i = 0; i < descriptors.Length; ++i)
                                 {
                                     var valuedDescriptor = descriptors[i];
-                                    var relatedSegmentRebook = segmentRebooks.FirstOrDefault(sr => valuedDescriptor.Equals(sr.Departure, sr.Arrival, sr.BookingClassNew));
+                                    var relatedSegmentRebook = segmentRebooks.FirstOrDefault(sr => valuedDescriptor.DepartureCode == sr.DepartureCode && valuedDescriptor.ArrivalCode == sr.ArrivalCode && valuedDescriptor.ReservationClassCode == sr.BookingClassNew);
                                     if (relatedSegmentRebook == null)
                                         continue;
 
@@ -360,7 +360,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                         // Unlike the first pass, this matches on departure and
                                         // arrival only, ignoring the new booking class, so fare
                                         // bases from this pass overwrite those set earlier.
-                                        var relatedSegmentRebook = segmentRebooks.FirstOrDefault(sr => valuedDescriptor.Equals(sr.Departure, sr.Arrival));
+                                        var relatedSegmentRebook = segmentRebooks.FirstOrDefault(sr => valuedDescriptor.DepartureCode == sr.DepartureCode && valuedDescriptor.ArrivalCode == sr.ArrivalCode);
                                         if (relatedSegmentRebook == null)
                                             continue;
 
@@ -431,7 +431,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     pricing.SetPossibleRebook(segmentRebooks,
                         conditions.DryRun,
                         pricing.PCC,
-                        pricing.Pricings.SelectMany(p => p.Evaluations).ToArray(),
+                        pricing.Pricings.SelectMany(p => p.GetLastPricingResults(context)).ToArray(),
                         MoneyValueHelper.Sum(pricing.Pricings, x => x.PricingProfit ?? MoneyValue.Empty))
                         ;
 
@@ -471,7 +471,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     else
                     {
                         History.HistoryItemFindBetterValueFoundPrices.Record(context, this, pricing.PCC,
-                        pricing.Pricings.SelectMany(p => p.Evaluations).ToArray(), conditions.LastResults.FirstOrDefault()?.PCC, segmentRebooks, totalMarkup);
+                        pricing.Pricings.SelectMany(p => p.GetLastPricingResults(context)).ToArray(), conditions.LastResults.FirstOrDefault()?.PCC, segmentRebooks, totalMarkup);
                     }
 
                     #region Perform rebook

@@ -135,14 +135,14 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                 continue;
                             }
                         }
-                        return await FailHistoryNoAnswerAsync(HistoryItemRestoreHxSegmentNoAnswer.Record(context, this)).ConfigureAwait(false);
+                        return await FailHistoryNoAnswerAsync(await HistoryItemRestoreHxSegmentNoAnswer.RecordAsync(context, this, ct).ConfigureAwait(false)).ConfigureAwait(false);
                     }
                 } while (altClass != null && (segments == null || segments.Length == 0));
                 // The check compares against the temporary class, not M. If the M fallback
                 // succeeded, the booked class differs from reservationClass, and this condition
                 // fails the recovery.
                 if (segments.Where(x => segmentNumbers.Any(n => x.SegNumber == n.ToString())).Any(x => x.BookingClass != reservationClass))
-                    return await FailHistoryNoAnswerAsync(HistoryItemRestoreHxSegmentNoClassChange.Record(context, this, segments, reservationClass)).ConfigureAwait(false);
+                    return await FailHistoryNoAnswerAsync(await HistoryItemRestoreHxSegmentNoClassChange.RecordAsync(context, this, segments, reservationClass, ct).ConfigureAwait(false)).ConfigureAwait(false);
             }
             // Second pass: each segment is rebooked back to its original class, grouped by class.
             classes = toRestore.Where(x => x.Status == "HX").Select(x => x.ReservationClassCode).Distinct().ToArray();
@@ -151,14 +151,14 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 var segmentNumbers = toRestore.Where(x => x.Status == "HX" && reservationClass == x.ReservationClassCode).Select(x => x.SegmentNumber).ToArray();
                 segments = await func.SetSegmentClassAsync(context, MyCrypticSession.Token, segmentNumbers, reservationClass, ct).ConfigureAwait(false);
                 if (segments == null || segments.Length == 0)
-                    return await FailHistoryNoAnswerAsync(HistoryItemRestoreHxSegmentNoAnswer.Record(context, this)).ConfigureAwait(false);
+                    return await FailHistoryNoAnswerAsync(await HistoryItemRestoreHxSegmentNoAnswer.RecordAsync(context, this, ct).ConfigureAwait(false)).ConfigureAwait(false);
                 var processed = segments.Where(x => segmentNumbers.Any(n => x.SegNumber == n.ToString())).ToArray();
                 if (processed.Any(x => x.BookingClass != reservationClass))
-                    return await FailHistoryNoAnswerAsync(HistoryItemRestoreHxSegmentNoClassChange.Record(context, this, processed, reservationClass)).ConfigureAwait(false);
+                    return await FailHistoryNoAnswerAsync(await HistoryItemRestoreHxSegmentNoClassChange.RecordAsync(context, this, processed, reservationClass, ct).ConfigureAwait(false)).ConfigureAwait(false);
                 // Every segment in the reply must have an accepted status, not only the segments
                 // requested in this group.
                 if (segments.Any(x => OkSegmentStatusesHxRecovery.All(s => s != x.Status)))
-                    return await FailHistoryNoAnswerAsync(HistoryEventRestoreHxSegmentNoSuccess.Record(context, this, toRestore, segments)).ConfigureAwait(false);
+                    return await FailHistoryNoAnswerAsync(await HistoryEventRestoreHxSegmentNoSuccess.RecordAsync(context, this, toRestore, segments, ct).ConfigureAwait(false)).ConfigureAwait(false);
             }
             // The carriers come only from the reply of the last second-pass call. With no HX
             // segments, segments stays empty and no carriers are passed.
@@ -195,21 +195,21 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 var newSegment = result.NewSegments[i];
                 if (newSegment == null)
                 {
-                    return await FailHistoryNoAnswerAsync(HistoryItemRestoreHxSegmentNoSegment.Record(context, this, oldSegment)).ConfigureAwait(false);
+                    return await FailHistoryNoAnswerAsync(await HistoryItemRestoreHxSegmentNoSegment.RecordAsync(context, this, oldSegment, ct).ConfigureAwait(false)).ConfigureAwait(false);
                 }
                 if (OkSegmentStatusesHxRecovery.All(s => s != newSegment.Status))
                 {
-                    return await FailHistoryNoAnswerAsync(HistoryEventRestoreHxSegmentNoSuccess.Record(context, this, result.ToRestore, result.NewSegments)).ConfigureAwait(false);
+                    return await FailHistoryNoAnswerAsync(await HistoryEventRestoreHxSegmentNoSuccess.RecordAsync(context, this, result.ToRestore, result.NewSegments, ct).ConfigureAwait(false)).ConfigureAwait(false);
                 }
                 // The class must come back exactly as it was before cancellation. Success from the
                 // GDS alone is not enough.
                 if (oldSegment.ReservationClassCode != newSegment.ReservationClassCode)
                 {
-                    return await FailHistoryNoAnswerAsync(HistoryItemRestoreHxSegmentWrongClass.Record(context, this, oldSegment, newSegment)).ConfigureAwait(false);
+                    return await FailHistoryNoAnswerAsync(await HistoryItemRestoreHxSegmentWrongClass.RecordAsync(context, this, oldSegment, newSegment, ct).ConfigureAwait(false)).ConfigureAwait(false);
                 }
             }
 
-            HistoryEventRestoreHxSegmentResult.Record(context, this, result.ToRestore, result.NewSegments);
+            await HistoryEventRestoreHxSegmentResult.RecordAsync(context, this, result.ToRestore, result.NewSegments, ct).ConfigureAwait(false);
             HistoryItemRestoreHxSegmentsRecoverySuccess.Record(context, this, result);
             return new RecoveryHxSegmentsResult() { Recovered = true };
 

@@ -31,6 +31,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 {
     public partial class TravelportSession : UapiSessionBase
     {
+        /// <summary>
+        /// True when the descriptor is the leg with this route, flight number and carrier.
+        /// </summary>
+        private static bool IsIt(FlightSegmentDescriptor fs, string departureCode, string arrivalCode, string flightNumber, string carrierCode) =>
+            fs.DepartureCode == departureCode && fs.ArrivalCode == arrivalCode &&
+            FlightNumberComparer.Default.Equals(fs.FlightNumber, flightNumber) && fs.CarrierCode == carrierCode;
+
         public async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context,
             EVDEFEN.Processor.WF.SchemeInstance instance, GdsBooking book, GdsPricing pricing, FindBetterValueConditions conditions,
             CancellationToken ct)
@@ -44,13 +51,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
             // Reserved seats block a live rebook entirely. A dry run may still evaluate, but
             // through the alternate pricing command chosen below.
-            if (conditions.ReservedSeats is { Length: > 0 } && !conditions.DryRun)
+            if (conditions.HasReservedSeats && !conditions.DryRun)
             {
                 HistoryItemFindBetterValueDisabledBySeats.Record(context, this, book.PNR, book.BookDate,
-                    pricing.PCC, conditions.ReservedSeats, pricing.FlightSegmentDescriptors);
+                    pricing.PCC, book.GetSeats(context), pricing.FlightSegmentDescriptors);
                 return FindBetterValueReturn.NoBetter(null);
             }
-            bool evaluateViaAliens = conditions.ReservedSeats is { Length: > 0 } && conditions.DryRun;
+            bool evaluateViaAliens = conditions.HasReservedSeats && conditions.DryRun;
 
             bool sessionRestored =
                 await CrypticSession.SwitchPCCAsync(context, pricing.PCC, ct).ConfigureAwait(false);
@@ -98,7 +105,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 bool profitOK = CheckProfit(context, pricing.Currency, currentTotal, conditions, out var resultPercent);
                 pricing.SetPricingResults(currentResults, resultPercent);
 
-                List<GdsSegmentRebook> rebookList =
+                GdsSegmentRebookList rebookList =
                     GetSegmentRebookList(context, book, pricing.PCC, currentResults, conditions.LastResults, null);
 
                 // Only segments whose proposed class differs from the old one and is not blank
@@ -122,7 +129,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
                 if (conditions.OptimizationQuarantines is { Length: > 0 })
                 {
-                    GdsSegmentRebook[] quarantined = rebookList.Where(conditions.ContainsOptimizationQuarantine)
+                    GdsSegmentRebook[] quarantined = rebookList.Where(conditions.IsQuarantinedRebook)
                         .ToArray();
                     if (quarantined.Length > 0)
                     {
@@ -141,7 +148,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     .GetOfficeInfoAsync(context, book.GdsType, bestTicketPcc, false, ct).ConfigureAwait(false);
                 if (conditions.OutcastRebookSuggestions is { Length: > 0 })
                 {
-                    GdsSegmentRebook[] blockedSuggestions = rebookList.Where(conditions.IsOutcastClass).ToArray();
+                    GdsSegmentRebook[] blockedSuggestions = rebookList.Where(sr => conditions.FindOutcastRebookSuggestion(sr) != null).ToArray();
                     if (blockedSuggestions.Length > 0)
                     {
                         HistoryItemFindBetterValueDisabledByOutcastedClasses.Record(context, this, pricing.PCC, rebookList,
@@ -197,7 +204,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     foreach (GdsSegmentRebook item in rebookList)
                     {
                         CrypticSegmentState found =
-                            segmentStates.FirstOrDefault(x => item.IsIt(x.DepartureCode, x.ArrivalCode));
+                            segmentStates.FirstOrDefault(x => item.DepartureCode == x.DepartureCode && item.ArrivalCode == x.ArrivalCode);
                         if (found != null)
                         {
                             item.StatusNew = found.Status;
@@ -568,7 +575,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         continue;
                     }
 
-                    List<GdsFlightSegment> set = book.GetRealFlightSegments(context);
+                    GdsFlightSegment[] set = book.GetRealFlightSegments(context);
                     retry = 0;
                     // Each pass waits commitPause seconds, reopens the booking, re-prices, creates
                     // fare records and commits them. Only a commit error containing "SIMULT CHGS
@@ -706,9 +713,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             // the previous one.
                             FlightSegmentValuedDescriptor variant = currentResults
                                 .SelectMany(pq => pq.FlightSegmentValuedDescriptors)
-                                .FirstOrDefault(fs => fs.IsIt(rebookedSegment.DepartureCode,
+                                .FirstOrDefault(fs => IsIt(fs, rebookedSegment.DepartureCode,
                                     rebookedSegment.ArrivalCode,
-                                    rebookedSegment.FlightNumber, rebookedSegment.CarrierCode));
+                                    rebookedSegment.FlightNumber, rebookedSegment.MarketingCarrierCode));
                             if (!string.IsNullOrWhiteSpace(variant?.FareBasis))
                                 rebookedSegment.FareBasisNew = variant.FareBasis;
                         }
@@ -741,9 +748,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         {
                             FlightSegmentValuedDescriptor variant = pqCreated.PQs.SelectMany(pq =>
                                     pq.FlightSegmentValuedDescriptors)
-                                .FirstOrDefault(fs => fs.IsIt(rebookedSegment.DepartureCode,
+                                .FirstOrDefault(fs => IsIt(fs, rebookedSegment.DepartureCode,
                                     rebookedSegment.ArrivalCode,
-                                    rebookedSegment.FlightNumber, rebookedSegment.CarrierCode));
+                                    rebookedSegment.FlightNumber, rebookedSegment.MarketingCarrierCode));
                             if (!string.IsNullOrWhiteSpace(variant?.FareBasis))
                                 rebookedSegment.FareBasisNew = variant.FareBasis;
                         }
@@ -780,7 +787,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         foreach (GdsSegmentRebook item in rebookList)
                         {
                             CrypticSegmentState found =
-                                segmentStates.FirstOrDefault(x => item.IsIt(x.DepartureCode, x.ArrivalCode));
+                                segmentStates.FirstOrDefault(x => item.DepartureCode == x.DepartureCode && item.ArrivalCode == x.ArrivalCode);
                             if (found != null)
                             {
                                 item.StatusNew = found.Status;
@@ -863,7 +870,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 }
 
                 GdsFunctionResult reply =
-                    await FillBookingAsync(context, book, ct).ConfigureAwait(false);
+                    await FillBookingAsync(context, book, false, ct).ConfigureAwait(false);
                 if (reply.OK)
                 {
                     // After a successful refill, the fare records are replaced with the latest
@@ -878,7 +885,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             // changed fare record is saved separately.
                             if (pq.AlternativeTotal == null)
                             {
-                                GdsEvaluation alternative = currentResults?.FirstOrDefault(x => x.IsIt(pq));
+                                GdsEvaluation alternative = currentResults?.FirstOrDefault(x => x.Tattoo == pq.Tattoo);
                                 pq.AlternativeTotal = alternative?.Total;
                                 await pq.SaveAsync(context, pq.EditMode, ct).ConfigureAwait(false);
                                 Log.ForContext<TravelportSession>().Debug(

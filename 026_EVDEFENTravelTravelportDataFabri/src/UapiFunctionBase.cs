@@ -68,13 +68,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             {
                 switch (GdsType)
                 {
-                    case GdsEnum.WORLDSPAN:
+                    case GdsEnum.Worldspan:
                         // ToArray returns a new array on every read, so callers cannot change the
                         // settings list through it.
                         return WorldspanSettings.NoRepeatCustomResponses.ToArray();
-                    case GdsEnum.GALILEO:
+                    case GdsEnum.Galileo:
                         return Array.Empty<string>();
-                    case GdsEnum.APOLLO:
+                    case GdsEnum.Apollo:
                         return ApolloSettings.NoRepeatCustomResponses.ToArray();
                     default:
                         return Array.Empty<string>();
@@ -88,19 +88,19 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             {
                 switch (GdsType)
                 {
-                    case GdsEnum.WORLDSPAN:
+                    case GdsEnum.Worldspan:
                         // Host-specific and shared lists are merged and duplicates removed, so a
                         // reply listed in both is matched once.
                         return WorldspanSettings.NoRepeatBuiltInResponses
                             .Concat(TravelportSettings.NoRepeatBuiltInResponses)
                             .Distinct()
                             .ToArray();
-                    case GdsEnum.GALILEO:
+                    case GdsEnum.Galileo:
                         return GalileoSettings.NoRepeatBuiltInResponses
                             .Concat(TravelportSettings.NoRepeatBuiltInResponses)
                             .Distinct()
                             .ToArray();
-                    case GdsEnum.APOLLO:
+                    case GdsEnum.Apollo:
                         return ApolloSettings.NoRepeatBuiltInResponses
                             .Concat(TravelportSettings.NoRepeatBuiltInResponses)
                             .Distinct()
@@ -124,7 +124,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             {
                 // Only Galileo adds its own delayed-repeat replies; other hosts use the shared
                 // list alone.
-                if (GdsType == GdsEnum.GALILEO)
+                if (GdsType == GdsEnum.Galileo)
                 {
                     return GalileoSettings.ToRepeatWithDelayBuiltInResponses
                         .Concat(TravelportSettings.ToRepeatWithDelayBuiltInResponses)
@@ -145,11 +145,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             {
                 switch (GdsType)
                 {
-                    case GdsEnum.WORLDSPAN:
+                    case GdsEnum.Worldspan:
                         return WorldspanSettings.BreakProcessingCustomResponses.ToArray();
-                    case GdsEnum.GALILEO:
+                    case GdsEnum.Galileo:
                         return Array.Empty<string>();
-                    case GdsEnum.APOLLO:
+                    case GdsEnum.Apollo:
                         return ApolloSettings.BreakProcessingCustomResponses.ToArray();
                     default:
                         return Array.Empty<string>();
@@ -163,17 +163,17 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             {
                 switch (GdsType)
                 {
-                    case GdsEnum.WORLDSPAN:
+                    case GdsEnum.Worldspan:
                         return WorldspanSettings.BreakProcessingBuiltInResponses
                             .Concat(TravelportSettings.BreakProcessingBuiltInResponses)
                             .Distinct()
                             .ToArray();
-                    case GdsEnum.GALILEO:
+                    case GdsEnum.Galileo:
                         return GalileoSettings.BreakProcessingBuiltInResponses
                             .Concat(TravelportSettings.BreakProcessingBuiltInResponses)
                             .Distinct()
                             .ToArray();
-                    case GdsEnum.APOLLO:
+                    case GdsEnum.Apollo:
                         return ApolloSettings.BreakProcessingBuiltInResponses
                             .Concat(TravelportSettings.BreakProcessingBuiltInResponses)
                             .Distinct()
@@ -196,7 +196,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         protected override string[] ReopenPnrBuiltinResponses
         {
             get =>
-                GdsType == GdsEnum.GALILEO
+                GdsType == GdsEnum.Galileo
                     ? GalileoSettings.ReopenPnrBuiltinResponses
                     : Array.Empty<string>();
         }
@@ -276,7 +276,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 // interval.
                 switch (GdsType)
                 {
-                    case GdsEnum.GALILEO:
+                    case GdsEnum.Galileo:
                         return TimeSpan.FromSeconds(GalileoSettings.GalileoResponsesRepeatInterval);
                     default:
                         return TimeSpan.FromSeconds(TravelportSettings.TravelportResponsesRepeatInterval);

@@ -14,6 +14,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation;
 using webservices.travelport;
+using AsyncHelpers = BelbeRix.AsyncHelpers;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 {
@@ -300,9 +301,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 				// When the purge date has passed, the booking is marked purged as of now (UTC) and
 				// synced as Missing. Later FillBookingAsync calls then skip it unless a forced
 				// read is set.
-				if (LastAnalyzedError != null && LastAnalyzedError.ErrorResult.HasFlag(AnalyzeErrorResult.PurgeDateHasPassed))
+				if (LastAnalyzedError != null && LastAnalyzedError.ErrorResult.HasFlag(AnalyzeErrorResultEnum.NoInfoInGds))
 				{
-					book.SetPurgeDate(DateTime.UtcNow);
+					book.SetPurgeDate(DateTime.UtcNow, false);
 					_logger.Debug("Mark booking {Pnr} as purged", book.PNR);
 
 					await book.SetSyncResultAsync(context, SyncStateEnum.Missing, LastAnalyzedError?.ErrorMsg, ct).ConfigureAwait(false);

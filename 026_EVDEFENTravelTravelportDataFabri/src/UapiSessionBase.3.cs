@@ -212,7 +212,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             else return new GdsSession.GdsFunctionResult(actionEnd, false);
         }
 
-        protected async Task<GdsSession.GdsFunctionResult> InternalProcessActionEndAsync(DataContext context, GdsBooking book, GdsActionEndEnum actionEnd, int delayBeforeReread, CancellationToken ct)
+        protected async Task<GdsSession.GdsFunctionResult> InternalProcessActionEndAsync(DataContext context, GdsBooking book, GdsActionEndEnum actionEnd, int delayBeforeReread = 0, CancellationToken ct = default)
         {
             if (actionEnd != GdsActionEndEnum.Leave)
             {

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             byte cpnid = 0;
             List<GdsTicketCoupon> cpns = new();
             BaggageAllowanceInfo allowanceInfo = null;
-            BaggageAllowance allowance = null;
+            webservices.travelport.BaggageAllowance allowance = null;
 
             // The first ticket number is the primary one and the last is recorded as its
             // conjunction end; with a single ticket both are the same number.
@@ -123,7 +123,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 if (gdsTicket.TaxTotal != null && gdsTicket.Total != null)
                 {
                     if (gdsTicket.TaxTotal.Currency != gdsTicket.Total.Currency)
-                        gdsTicket.TaxTotal.Currency = gdsTicket.Total.Currency;
+                        gdsTicket.TaxTotal = new MoneyValue(gdsTicket.TaxTotal.Amount, gdsTicket.Total.Currency);
                 }
 
                 // A tour code with no base fare amount marks the fare as IT (not shown).
@@ -148,7 +148,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
                 // Sirena IT fares drop the pricing info so the amounts read from the ETR stay in
                 // place.
-                if (GDSType == GdsEnum.Sirena && airPricingInfo?.FareInfo != null && etrTicket.Coupon.Any(c => airPricingInfo.FareInfo.Any(f => f.Key == c.FareInfoRef && f.FareBasisCode.Contains("/IT")))) airPricingInfo = null;
+                if (GDSType == GdsEnum.Sirena && airPricingInfo?.FareInfo != null && etrTicket.Coupon.Any(c => airPricingInfo.FareInfo.Any(f => f.Key == c.FareInfoRef && f.FareBasis.Contains("/IT")))) airPricingInfo = null;
 
                 bool totalsAreEqual = false;
                 if (airPricingInfo != null)
@@ -334,7 +334,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     ticketCpn.ArrivalCode = cpn.Destination;
                     ticketCpn.CarrierCode = cpn.MarketingCarrier;
                     // Resets baggage before the pricing or ETR allowance, if any, sets it below.
-                    ticketCpn.SetBaggage(custom: null, operatingCarrier: cpn.OperatingCarrier);
+                    ticketCpn.SetBaggage(null, cpn.OperatingCarrier);
                     ticketCpn.FlightNo = cpn.MarketingFlightNumber;
                     ticketCpn.BookingClass = cpn.BookingClass;
                     ticketCpn.CodedStatus = cpn.Status;
@@ -348,7 +348,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     // reaching its destination. After that it is cleared, so the next coupon looks
                     // it up again.
                     if (allowanceInfo == null && etr.BaggageAllowances != null)
-                        allowanceInfo = etr.BaggageAllowances.BaggageAllowanceInfo.FirstOrDefault(x => x.TravelerType == ticketCpn.PaxType);
+                        allowanceInfo = etr.BaggageAllowances.BaggageAllowanceInfo.FirstOrDefault(x => x.TravelerType == gdsTicket.PaxType);
 
                     FareInfo fareInfo = airPricingInfo?.FareInfo?.FirstOrDefault(x => x.Key == cpn.FareInfoRef);
                     if (fareInfo != null)
@@ -396,5 +396,16 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 }
             }
         }
+
+        /// <summary>
+        /// A pricing of the loaded record that was ticketed (issued), which a stored fare quote shares.
+        /// </summary>
+        private static bool IsIssuedSharesPricingInfo(AirPricingInfo info) => info.TicketedSpecified && info.Ticketed;
+
+        /// <summary>
+        /// The plating carrier the ticket names, or null when Travelport sent it blank.
+        /// </summary>
+        private static string IfDefaultEmptyTpPlatingCarrierCode(GdsEnum gds, string platingCarrier) =>
+            string.IsNullOrWhiteSpace(platingCarrier) ? null : platingCarrier.Trim();
     }
 }

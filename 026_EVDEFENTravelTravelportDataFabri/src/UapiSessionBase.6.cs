@@ -34,8 +34,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             //Пока берем только стоимости
             if (emdInfo.PaymentCurrency != null || emdInfo.Price != null)
             {
-                emd.AtolAmount = (decimal?)emdInfo.Price;
-                emd.AtolPlainAmount = (decimal?)emdInfo.EquivalentPrice;
+                emd.TotalPrice = new MoneyValue(emdInfo.Price, emdInfo.PaymentCurrency);
+                emd.Equiv = new MoneyValue(emdInfo.EquivalentPrice, emdInfo.PaymentCurrency);
             }
             await Task.CompletedTask;
         }
@@ -96,17 +96,17 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             {
                                 // A stored result matches only when the segment statuses agree and
                                 // the passenger index list is equal under AddressListComparer.
-                                var compare = etalon.FirstOrDefault(x => x.AllSegmentStatusesMatch(pqPrice.Status, pqPrice.FlightSegmentDescriptors) && AddressListComparer.Default.Equals(x.PaxIndexes, pqPrice.PaxIndexes));
+                                var compare = etalon.FirstOrDefault(x => AllSegmentStatusesMatch(x, pqPrice) && SamePaxIndexes(x.PaxIndexes, pqPrice.PaxIndexes));
                                 // No stored result for a value is reported on its own. A matched
                                 // value is then compared only by the segment descriptors of the
                                 // stored result, so extra segments in the new value are not
                                 // checked.
                                 if (compare == null)
                                 {
-                                    String msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nEvaluation did not return value with same segments and passengers.\n{pqPrice.Display()}\n\n";
+                                    String msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nEvaluation did not return value with same segments and passengers.\n{pqPrice.Display(GdsPQ.DisplayFlags.Default, 0, " ")}\n\n";
                                     storeErrors.Add(msg);
                                 }
-                                else if (!compare.FlightSegmentValuedDescriptors.All(fr => fr.EqualsValue(pqPrice.GetSegmentDescriptor(fr.Segment)))) 
+                                else if (!compare.FlightSegmentValuedDescriptors.All(fr => EqualsValue(fr, GetSegmentDescriptor(pqPrice, fr)))) 
                                 {
                                     //Не сравниваем полностью - чтобы сравнить - делаем выборку вручную - здесь достаточно сравнить базис и статусы сегментов
                                     mismatched.Add(pqPrice);
@@ -117,7 +117,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             // replaced only when every value matched.
                             if (mismatched.Count != 0)
                             {
-                                var msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nEvaluation return values with different fare basises and/or wrong segment statuses.\n{string.Join("\r\n", mismatched.Select(x => x.Display()))}\n\n";
+                                var msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nEvaluation return values with different fare basises and/or wrong segment statuses.\n{string.Join("\r\n", mismatched.Select(x => x.Display(GdsPQ.DisplayFlags.Default, 0, " ")))}\n\n";
                                 storeErrors.Add(msg);
                             }
                             else
@@ -171,13 +171,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             var mismatched = new List<GdsEvaluation>();
                             foreach (var pqPrice in pqPrices)
                             {
-                                var compare = etalon.FirstOrDefault(x => x.AllSegmentStatusesMatch(pqPrice.Status, pqPrice.FlightSegmentDescriptors) && AddressListComparer.Default.Equals(x.PaxIndexes, pqPrice.PaxIndexes));
+                                var compare = etalon.FirstOrDefault(x => AllSegmentStatusesMatch(x, pqPrice) && SamePaxIndexes(x.PaxIndexes, pqPrice.PaxIndexes));
                                 if (compare == null)
                                 {
-                                    var msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nEvaluation did not return value with same segments and passengers.\n{pqPrice.Display()}\n\n";
+                                    var msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nEvaluation did not return value with same segments and passengers.\n{pqPrice.Display(GdsPQ.DisplayFlags.Default, 0, " ")}\n\n";
                                     storeErrors.Add(msg);
                                 }
-                                else if (!compare.FlightSegmentValuedDescriptors.All(fr => fr.EqualsValue(pqPrice.GetSegmentDescriptor(fr.Segment))))
+                                else if (!compare.FlightSegmentValuedDescriptors.All(fr => EqualsValue(fr, GetSegmentDescriptor(pqPrice, fr))))
                                 {
                                     //Не сравниваем полностью - чтобы уменьшить частоту ошибок - проверяем только базис и только совпадение статусов
                                     mismatched.Add(pqPrice);
@@ -185,7 +185,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             }
                             if (mismatched.Count != 0)
                             {
-                                var msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nEvaluation return values with different fare basises and/or wrong segment statuses.\n{string.Join("\r\n", mismatched.Select(x => x.Display()))}\n\n";
+                                var msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nEvaluation return values with different fare basises and/or wrong segment statuses.\n{string.Join("\r\n", mismatched.Select(x => x.Display(GdsPQ.DisplayFlags.Default, 0, " ")))}\n\n";
                                 storeErrors.Add(msg);
                             }
                             else
@@ -557,7 +557,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// <summary>
         /// Null only when both code and name are null; empty strings still trigger a search.
         /// </summary>
-        public ReferenceDataSearchRsp ReferenceSearch(DataContext context, ReferenceDataSearchItemType searchType, string searchCode, string searchName)
+        public ReferenceDataSearchRsp ReferenceSearch(DataContext context, ReferenceDataSearchItemType searchType, string searchCode, string searchName = null)
         {
             if (searchCode == null && searchName == null)
                 return null;
@@ -565,7 +565,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return searchFunc.Search(context, searchType, searchCode, searchName);
         }
 
-        public Task<ReferenceDataSearchRsp> ReferenceSearchAsync(DataContext context, ReferenceDataSearchItemType searchType, string searchCode, string searchName, CancellationToken ct)
+        public Task<ReferenceDataSearchRsp> ReferenceSearchAsync(DataContext context, ReferenceDataSearchItemType searchType, string searchCode, string searchName = null, CancellationToken ct = default)
         {
             if (searchCode == null && searchName == null)
                 return Task.FromResult((ReferenceDataSearchRsp)null);
@@ -599,9 +599,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// <param name="emdInfo"></param>
         public void ReadEmd(DataContext context, GdsEmd emd, EMDInfo emdInfo)
         {
-            var tickets = context.GetObjectsFromContext<GdsTicket>();
+            var tickets = ObjectFabric.GetObjectsFromContext<GdsTicket>(context);
             if ( string.IsNullOrEmpty( emd.GdsBookingId ) )
-                emd.GdsBookingId = GdsBooking.EncodeId( emdInfo.ProviderLocatorCode, null, emdInfo.ProviderCode.FromCode());
+                emd.GdsBookingId = GdsBooking.EncodeId( emdInfo.ProviderLocatorCode, null, GdsEnumExtender.FromCode(emdInfo.ProviderCode));
 
             if (string.IsNullOrWhiteSpace(emd.Commission) && emdInfo.EMDCommission != null)
             {
@@ -845,5 +845,30 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
             emd.FareCalc = emdInfo.FareCalc;
         }
+        /// <summary>
+        /// Both prices cover the same flight segments with the same segment statuses.
+        /// </summary>
+        private static bool AllSegmentStatusesMatch(GdsPQ stored, GdsPQ price) =>
+            stored.FlightSegmentValuedDescriptors.Length == price.FlightSegmentValuedDescriptors.Length &&
+            stored.FlightSegmentValuedDescriptors.All(d => GetSegmentDescriptor(price, d) is { } p && p.StatusCode == d.StatusCode);
+
+        /// <summary>
+        /// The same passenger indexes, in any order.
+        /// </summary>
+        private static bool SamePaxIndexes(string[] a, string[] b) =>
+            (a ?? []).OrderBy(x => x).SequenceEqual((b ?? []).OrderBy(x => x));
+
+        /// <summary>
+        /// The price's descriptor for the same flight segment, or null.
+        /// </summary>
+        private static FlightSegmentValuedDescriptor GetSegmentDescriptor(GdsPQ price, FlightSegmentDescriptor segment) =>
+            price.FlightSegmentValuedDescriptors.FirstOrDefault(d => d.Equals(segment));
+
+        /// <summary>
+        /// Same fare basis and segment status (the values compared when actual costs are stored).
+        /// </summary>
+        private static bool EqualsValue(FlightSegmentValuedDescriptor stored, FlightSegmentValuedDescriptor other) =>
+            other != null && string.Equals(stored.FareBasis, other.FareBasis, StringComparison.OrdinalIgnoreCase) && stored.StatusCode == other.StatusCode;
+
     }
 }

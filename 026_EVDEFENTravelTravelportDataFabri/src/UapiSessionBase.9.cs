@@ -55,7 +55,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                 // For ABACUS the flight details time is tried first and the
                                 // segment's own time is the fallback; for other systems the order
                                 // is reversed.
-                                if (GDSType != GdsEnum.ABACUS)
+                                if (GDSType != GdsEnum.Abacus)
                                 {
                                     sdep = fs.DepartureTime ?? fs.FlightDetails?.FirstOrDefault()?.DepartureTime;
                                 }

@@ -96,7 +96,7 @@ public static partial class UniversalRecordProcessor
 		else if (airPrice.FareInfo?.Any(x => x.EffectiveDate != null) ?? false)
 		{
 			var fi = airPrice.FareInfo.FirstOrDefault(x => x.EffectiveDate != null);
-			var date = fi?.EffectiveDate.GetDateTimeOffset();
+			var date = TravelportDataHelper.GetDateTimeOffset(fi?.EffectiveDate);
 
 			if (fi != null && date.HasValue)
 			{

@@ -18,7 +18,7 @@ public static partial class UniversalRecordProcessor
 			.Where(x => x != null && x.CreateDateTimeSpecified)
 			.OrderByDescending(x => x.CreateDateTime)
 			.AsEnumerable()
-			.Select(x => new GdsReference(GdsReferenceTypeEnum.Gds, x.SupplierCode, x.Value));
+			.Select(x => new GdsReference(GdsReferenceTypeEnum.Gds, x.SupplierCode, x.SupplierLocatorCode));
 
 	/// <summary>
 	/// Each line of a FOID entry's value becomes one reference without a supplier code.
@@ -32,7 +32,7 @@ public static partial class UniversalRecordProcessor
 			.SelectMany(x => x.Items)
 			.OfType<DisplayDetail>()
 			.Where(x => x.Name == typeDisplayDetailName.FOID)
-			.SelectMany(x => x.Value.Split(SplitLines))
+			.SelectMany(x => x.Value.Split(StringExtender.MultiLineSplitters))
 			.Select(x => new GdsReference(GdsReferenceTypeEnum.Gds, x));
 
 	private static IEnumerable<GdsReference> _getPassengerReferences(UniversalRecord ur) =>
@@ -44,7 +44,7 @@ public static partial class UniversalRecordProcessor
 			.SelectMany(x => x.Items)
 			.OfType<DisplayDetail>()
 			.Where(x => x.Name == typeDisplayDetailName.FOID)
-			.SelectMany(x => x.Value.Split(SplitLines))
+			.SelectMany(x => x.Value.Split(StringExtender.MultiLineSplitters))
 			.Select(x => new GdsReference(GdsReferenceTypeEnum.Gds, x));
 
 	/// <summary>
@@ -64,7 +64,7 @@ public static partial class UniversalRecordProcessor
 			            || x.Name == typeDisplayDetailName.ItineraryStd
 			            || x.Name == typeDisplayDetailName.PaxNmListStd
 			            || x.Name == typeDisplayDetailName.Passenger)
-			.SelectMany(x => x.Value.Split(SplitLines))
+			.SelectMany(x => x.Value.Split(StringExtender.MultiLineSplitters))
 			.Select(x => new GdsReference(GdsReferenceTypeEnum.Gds, x));
 	
 	public static IEnumerable<GdsReference> GetGdsReferences(UniversalRecord ur)

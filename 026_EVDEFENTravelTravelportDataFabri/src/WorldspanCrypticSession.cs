@@ -5,7 +5,7 @@ using EVDEFEN.Travel.Processor.Actions;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan;
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds;
-public class WorldspanCrypticSession : CrypticSessionBase
+public partial class WorldspanCrypticSession : CrypticSessionBase
 {
     /// <summary>
     /// Candidate booking classes, tried in this order, that are parked on segments while their real
@@ -844,7 +844,7 @@ public class WorldspanCrypticSession : CrypticSessionBase
                 if (result.Message is null)
                     HasCreatedTr = true;
 
-                return new GdsEvaluationResult(result.PQs.Select(x => new GdsEvaluation(x)).ToArray(), isMask: true, fareNotes: result.FareNotes);
+                return new GdsEvaluationResult(result.PQs.Select(x => new GdsEvaluation(x)).ToArray(), maskCreated: true, fareNotes: result.FareNotes);
             }
 
             return new GdsEvaluationResult(result.Message, result.ExtError);

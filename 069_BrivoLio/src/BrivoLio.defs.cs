@@ -72,6 +72,9 @@ namespace BrivoLio
         Transient = 24,
         Ok = OK,
         Fail = 25,
+        // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+        Warning = 26,
+        Disabled = 27,
     }
     /// <summary>
     /// Flag values combine, for example RepeatLater | UpdateGdsQueueList = 3 asks for both actions.
@@ -302,6 +305,12 @@ namespace BrivoLio
         IgnoreDateErrors = 140737488355328,
         // used by 033 EVDEFEN.Travel.Sabre.NDC; no code in this tree reads it: it has no effect here
         ExceptionOnRecordNotFound = 0,
+        // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+        SHOW_TODO_SEGMENT_STATUS = 281474976710656,
+        BackOfficeBackground = 562949953421312,
+        // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+        PreferOldestRecords = 1125899906842624,
+        TopPriority = 2251799813685248,
     }
 
     [Flags]
@@ -710,6 +719,8 @@ namespace BrivoLio
         // the names below are used by callers in this tree
         // no code in this tree reads the flags below: they have no effect here
         InvariantNumberAndCurrencyCode = 0,
+        // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions): the plain form, amount with its currency code
+        CodeAndAmount = None,
     }
     public enum DictionarySourceEnum
     {
@@ -833,6 +844,9 @@ namespace BrivoLio
         Ignore = 7,
         Verbose = 8,
         Success = 9,
+        // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+        Change = 10,
+        Fox = 11,
     }
 
     public enum AreaEnum

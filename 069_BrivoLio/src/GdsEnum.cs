@@ -128,4 +128,10 @@ public enum GdsEnum
     TJNdc = 192,
     SabreNdc = 193,
     TelvoniaNdc = NDCTelvonia,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    MIR = 194,
+    Progress = 195,
+    TUI = 196,
+    WEBTIS = 197,
+    WorldspanGx = 198,
 }

@@ -158,6 +158,11 @@ namespace BrivoLio
 		// used by 070 EVDEFEN.SkyDesk.Services
 		Running = 111,
 		PendingCreate = 112,
+	    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+	    NoneParametersChanged = 113,
+	    Exception = 114,
+	    EntityNotFound = 115,
+	    Missing = 116,
 	}
 
 	public static class SyncStateEnumExtender

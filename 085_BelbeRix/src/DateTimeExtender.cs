@@ -82,6 +82,9 @@ namespace BelbeRix
     public static DateTime TzToUtc(this DateTime localTime, DateTimeZone timeZone)
     {
       ArgumentNullException.ThrowIfNull(timeZone, nameof (timeZone));
+      // The unset values stay as they are, as in UtcToTz (shifted, they fall out of DateTime's range).
+      if (localTime == DateTime.MaxValue || localTime == DateTime.MinValue)
+        return localTime;
       // AtLeniently resolves gap times forward and ambiguous times to the earlier offset, so this
       // never throws for DST changes.
       return timeZone.AtLeniently(LocalDateTime.FromDateTime(localTime)).ToDateTimeUtc();

@@ -16,8 +16,9 @@ public sealed class SoapService
     private readonly PnrStore _store;
     private readonly Dictionary<XName, Func<XElement, SessionContext, object>> _operations;
 
-    public SoapService(SessionRegistry sessions, PnrStore store)
+    public SoapService(SessionRegistry sessions, PnrStore store, VirtualCardStore? cards = null)
     {
+        cards ??= new VirtualCardStore();
         _sessions = sessions;
         _store = store;
         // The body's root element (name and message-version namespace) names the operation, as the
@@ -28,6 +29,8 @@ public sealed class SoapService
             [Root<PNR_Retrieve>()] = (body, ctx) => _store.Retrieve(ctx, Read<PNR_Retrieve>(body)),
             [Root<Ticket_DisplayTST>()] = (body, ctx) => _store.DisplayTst(ctx, Read<Ticket_DisplayTST>(body)),
             [Root<PNR_DisplayHistory>()] = (body, ctx) => _store.DisplayHistory(ctx, Read<PNR_DisplayHistory>(body)),
+            [Root<AMA_PAY_GenerateVirtualCardRQ>()] = (body, ctx) => cards.Generate(ctx, Read<AMA_PAY_GenerateVirtualCardRQ>(body)),
+            [Root<AMA_PAY_DeleteVirtualCardRQ>()] = (body, ctx) => cards.Delete(ctx, Read<AMA_PAY_DeleteVirtualCardRQ>(body)),
             [Root<Security_SignOut>()] = (body, ctx) => { ctx.SignOut = true; return new Security_SignOutReply1(); },
         };
     }

@@ -8,6 +8,8 @@ public sealed class StandIn : IAsyncDisposable
     public required WebApplication App { get; init; }
     /// <summary>The PNRs the server keeps; a test may put a PNR in through it.</summary>
     public required PnrStore Store { get; init; }
+    /// <summary>The virtual cards the server issued and has not deleted.</summary>
+    public VirtualCardStore Cards { get; init; } = new();
     public string Url => App.Urls.First();
 
     /// <summary>Starts the server on port (0 = any free port), signing in user/password.</summary>
@@ -23,7 +25,8 @@ public sealed class StandIn : IAsyncDisposable
         var app = builder.Build();
 
         var store = new PnrStore();
-        var service = new SoapService(new SessionRegistry(user, password), store);
+        var cards = new VirtualCardStore();
+        var service = new SoapService(new SessionRegistry(user, password), store, cards);
 
         // The adapter posts to BaseUrl + WSAP, so every path is accepted and the WSAP is not checked.
         app.MapPost("/{**wsap}", async (HttpContext http) =>
@@ -38,7 +41,7 @@ public sealed class StandIn : IAsyncDisposable
         });
 
         await app.StartAsync();
-        return new StandIn { App = app, Store = store };
+        return new StandIn { App = app, Store = store, Cards = cards };
     }
 
     public async ValueTask DisposeAsync()

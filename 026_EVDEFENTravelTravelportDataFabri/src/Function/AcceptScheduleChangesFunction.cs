@@ -69,7 +69,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             webService.Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/ScheduleChangeService".Split('/').Last();
 
             return webService.ServiceAsync(UapiSession.SessionSoapClient, req, new SupportedVersions(),
-                GetLogItem(context), null);
+                GetLogItem(context), null, CancellationToken.None);
 
         }
 

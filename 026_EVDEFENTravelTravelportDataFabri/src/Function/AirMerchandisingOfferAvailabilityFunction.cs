@@ -188,21 +188,21 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                 }
 
                 var offer = new ServiceOffer(
-                    available: optionalService.ServiceStatus == "Offered",
-                    paxRef: optionalService.ServiceData.Select(x => x.AirSegmentRef).Distinct().ToArray(),
-                    serviceStatus: optionalService.ServiceStatus,
-                    serviceOfferKey: optionalService.Key,
-                    type: serviceType,
-                    quantity: optionalService.Quantity,
-                    supplierCode: optionalService.SupplierCode,
-                    ssrCode: optionalService.SSRCode,
-                    issuanceReason: optionalService.IssuanceReason,
-                    serviceSubCode: optionalService.ServiceSubCode,
-                    description: optionalService.ServiceInfo?.Description == null ? null : string.Join("\n", optionalService.ServiceInfo.Description),
-                    totalPrice: optionalService.TotalPrice == null ? null : new MoneyValue(optionalService.TotalPrice),
-                    basePrice: optionalService.BasePrice == null ? null : new MoneyValue(optionalService.BasePrice),
-                    taxes: optionalService.Taxes == null ? null : new MoneyValue(optionalService.Taxes),
-                    isPrivate: optionalService.PrivateSpecified ? optionalService.Private : null
+                    optionalService.ServiceStatus == "Offered",
+                    optionalService.ServiceData.Select(x => x.AirSegmentRef).Distinct().ToArray(),
+                    optionalService.ServiceStatus,
+                    optionalService.Key,
+                    serviceType,
+                    optionalService.Quantity,
+                    optionalService.SupplierCode,
+                    optionalService.SSRCode,
+                    optionalService.IssuanceReason,
+                    optionalService.ServiceSubCode,
+                    optionalService.ServiceInfo?.Description == null ? null : string.Join("\n", optionalService.ServiceInfo.Description),
+                    optionalService.TotalPrice == null ? null : new MoneyValue(optionalService.TotalPrice),
+                    optionalService.BasePrice == null ? null : new MoneyValue(optionalService.BasePrice),
+                    optionalService.Taxes == null ? null : new MoneyValue(optionalService.Taxes),
+                    optionalService.PrivateSpecified ? optionalService.Private : null
                 );
 
                 // Offers are grouped by booking traveller. Distinct adds each offer at most once
@@ -223,8 +223,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             }
 
             return new GdsOptionalServicesOffers(
-                source: response,
-                offers: paxOfferList.Select(x => new PaxServiceOffers(x.Key, x.Value.ToArray())).ToArray()
+                serviceOffersResponse: response,
+                paxOffers: paxOfferList.Select(x => new PaxServiceOffers(x.Key, x.Value.ToArray())).ToArray()
             );
         }
 

@@ -74,12 +74,12 @@ public class AirTicketingFunction : UapiFunctionBase<AirTicketingRsp>
             // below.
             if (UapiSession.GDSType == GdsEnum.Galileo && _comission == "0%")
             {
-                commission.Type = typeCommissionType1.Percentage;
+                commission.Type = typeCommissionType1.PercentBase;
                 commission.Percentage = "0.0";
             }
             else if (UapiSession.GDSType == GdsEnum.Worldspan && _comission is "0%" or "0")
             {
-                commission.Type = typeCommissionType1.Amount;
+                commission.Type = typeCommissionType1.Flat;
                 commission.Amount = "0";
             }
             else if (_comission.EndsWith("%", StringComparison.Ordinal))
@@ -87,12 +87,12 @@ public class AirTicketingFunction : UapiFunctionBase<AirTicketingRsp>
                 // Strips the trailing percent sign, e.g. "7.5%" is sent as Percentage "7.5"; the
                 // remaining text is passed through unvalidated.
                 var comissionStr = _comission[..^1];
-                commission.Type = typeCommissionType1.Percentage;
+                commission.Type = typeCommissionType1.PercentBase;
                 commission.Percentage = comissionStr;
             }
             else
             {
-                commission.Type = typeCommissionType1.Amount;
+                commission.Type = typeCommissionType1.Flat;
                 commission.Amount = _comission;
             }
         }
@@ -256,15 +256,15 @@ public class AirTicketingFunction : UapiFunctionBase<AirTicketingRsp>
         if (errorText.IndexOf(
             "MISCELLANEOUS ERROR FROM EDIFACT PLEASE REPORT TO THE HELP DESK TICKET PENDING",
             StringComparison.Ordinal) >= 0)
-            return AnalyzeErrorResult.StopFurtherProcessing(errorText, errorDescription: _errorDescription ?? errorDescription, errorShortMessage: errorShortMessage);
+            return AnalyzeErrorResult.StopFurtherProcessing(errorText, logAsWarning: false, errorDescription: _errorDescription ?? errorDescription, errorShortMsg: errorShortMessage);
 
         if (errorText.IndexOf(
             "SYSTEM UNABLE TO PROCESS - SEE>INFO ETKT ERR R-Z", StringComparison.Ordinal) >= 0)
-            return AnalyzeErrorResult.Break(errorText, errorDescription: _errorDescription ?? errorDescription, errorShortMessage: errorShortMessage);
+            return AnalyzeErrorResult.Break(errorText, errorDescription: _errorDescription ?? errorDescription, errorShortMsg: errorShortMessage);
 
         if (errorText.IndexOf(
             "INTERNAL ERROR - PLEASE IGNORE - RETRIEVE THE PNR AND RETRY", StringComparison.Ordinal) >= 0)
-            return AnalyzeErrorResult.Break(errorText, errorDescription: _errorDescription ?? errorDescription, errorShortMessage: errorShortMessage);
+            return AnalyzeErrorResult.Break(errorText, errorDescription: _errorDescription ?? errorDescription, errorShortMsg: errorShortMessage);
 
         // Any of these phrases switches the caller to ticketing passengers separately; the call
         // itself is not repeated, it only reports with info.

@@ -26,15 +26,15 @@ public class AirVoidDocumentFunction : UapiFunctionBase<AirVoidDocumentRsp>
         // logged.
         if (reply?.ResponseMessage != null && reply.ResponseMessage.Length > 0)
         {
-            var errors = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType.Error)
+            var errors = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Error)
                     .Select(x => x.Value)
                     .ToArray();
             var errorText = string.Join("\r\n", errors);
             _logger.Debug("{Name} error message: {Error}", FunctionName, errorText);
-            var warnings = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType.Warning).ToArray();
+            var warnings = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Warning).ToArray();
             var warnText = string.Join("\r\n", warnings.Select(e => e.Value));
             _logger.Debug("{Name} warning message: {Warn}", FunctionName, warnText);
-            var infos = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType.Information);
+            var infos = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Information);
             var infoText = string.Join("\r\n", infos.Select(e => e.Value));
             _logger.Debug("{Name} info messages: {Info}", FunctionName, infoText);
             // Warnings and info lines are only logged; a reply carrying only those still counts as

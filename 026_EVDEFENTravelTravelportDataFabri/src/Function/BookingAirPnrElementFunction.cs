@@ -54,12 +54,12 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
         // text, and warnings and info are just logged.
         if (reply?.ResponseMessage != null && reply.ResponseMessage.Length > 0)
         {
-            var errors = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType.Error).ToArray();
+            var errors = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Error).ToArray();
             var errorText = string.Join("\r\n", errors.Select(e => e.Value));
             _logger.Debug("{Name} error message: {Error}", FunctionName, errorText);
-            var warnings = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType.Warning);
+            var warnings = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Warning);
             _logger.Debug("{Name} warning messages: {Warn}", FunctionName, string.Join("\r\n", warnings.Select(e => e.Value)));
-            var infos = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType.Information);
+            var infos = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Information);
             _logger.Debug("{Name} info messages: {Info}", FunctionName, string.Join("\r\n", infos.Select(e => e.Value)));
             return !string.IsNullOrWhiteSpace(errorText) ? errorText : null;
         }
@@ -75,20 +75,20 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
     /// </summary>
     public UniversalRecord? PaxSecureFlightInfo(DataContext context, GdsPassenger[] paxes, string carrierCode)
     {
-        var items = new List<SSR>();
+        var items = new List<SSR1>();
         foreach (GdsPassenger pax in paxes)
         {
             var info = pax.PersonInfo;
             // Full passport data wins: the HasPassportAndBirthday flags must all be set, otherwise
             // the name-and-birthday form is tried.
-            if ((info.Completeness & GdsPersonInfo.PersonDataCompleteness.HasPassportAndBirthday) ==
-                GdsPersonInfo.PersonDataCompleteness.HasPassportAndBirthday)
+            if ((info.Completeness & GdsPersonInfoCompletenessEnum.APIS) ==
+                GdsPersonInfoCompletenessEnum.APIS)
             {
                 // Fields run document type, issuing country, number, nationality, birth date, sex
                 // with an "I" suffix for infants, expiry, family name, first name, and an optional
                 // middle name. Dates use ddMMMyy, so a birth date of 5 March 1990 becomes
                 // "05Mar90" under an English culture. Any sex other than Female is written as "M".
-                var ssr = new SSR
+                var ssr = new SSR1
                 {
                     Carrier = carrierCode ?? "YY",
                     Type = "DOCS",
@@ -99,12 +99,12 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
                 };
                 items.Add(ssr);
             }
-            else if ((info.Completeness & GdsPersonInfo.PersonDataCompleteness.HasNameAndBirthday) ==
-                     GdsPersonInfo.PersonDataCompleteness.HasNameAndBirthday)
+            else if ((info.Completeness & GdsPersonInfoCompletenessEnum.SecureFlight) ==
+                     GdsPersonInfoCompletenessEnum.SecureFlight)
             {
                 // Without passport data the document fields stay empty, which gives
                 // "////05Mar90/F//SMITH/ANNA" for a woman born 5 March 1990.
-                var ssr = new SSR
+                var ssr = new SSR1
                 {
                     Carrier = carrierCode ?? "YY",
                     Type = "DOCS",
@@ -138,14 +138,14 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
     public async Task<UniversalRecord?> PaxSecureFlightInfoAsync(DataContext context,
         GdsPassenger[] paxes, string carrierCode, CancellationToken ct)
     {
-        var items = new List<SSR>();
+        var items = new List<SSR1>();
         foreach (var pax in paxes)
         {
             var info = pax.PersonInfo;
-            if ((info.Completeness & GdsPersonInfo.PersonDataCompleteness.HasPassportAndBirthday) ==
-                GdsPersonInfo.PersonDataCompleteness.HasPassportAndBirthday)
+            if ((info.Completeness & GdsPersonInfoCompletenessEnum.APIS) ==
+                GdsPersonInfoCompletenessEnum.APIS)
             {
-                var ssr = new SSR
+                var ssr = new SSR1
                 {
                     Carrier = carrierCode ?? "YY",
                     Type = "DOCS",
@@ -156,10 +156,10 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
                 };
                 items.Add(ssr);
             }
-            else if ((info.Completeness & GdsPersonInfo.PersonDataCompleteness.HasNameAndBirthday) ==
-                     GdsPersonInfo.PersonDataCompleteness.HasNameAndBirthday)
+            else if ((info.Completeness & GdsPersonInfoCompletenessEnum.SecureFlight) ==
+                     GdsPersonInfoCompletenessEnum.SecureFlight)
             {
-                var ssr = new SSR
+                var ssr = new SSR1
                 {
                     Carrier = carrierCode ?? "YY",
                     Type = "DOCS",
@@ -191,14 +191,14 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
     public async Task<UniversalRecord?> PaxSecureFlightInfoAsync(DataContext context,
         IEnumerable<PaxCarrierPair> requiredDocs, CancellationToken ct)
     {
-        var items = new List<SSR>();
+        var items = new List<SSR1>();
         foreach (var requiredDoc in requiredDocs)
         {
             var info = requiredDoc.Passenger.PersonInfo;
-            if ((info.Completeness & GdsPersonInfo.PersonDataCompleteness.HasPassportAndBirthday) ==
-                GdsPersonInfo.PersonDataCompleteness.HasPassportAndBirthday)
+            if ((info.Completeness & GdsPersonInfoCompletenessEnum.APIS) ==
+                GdsPersonInfoCompletenessEnum.APIS)
             {
-                var ssr = new SSR
+                var ssr = new SSR1
                 {
                     Carrier = requiredDoc.CarrierCode ?? "YY",
                     Type = "DOCS",
@@ -209,10 +209,10 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
                 };
                 items.Add(ssr);
             }
-            else if ((info.Completeness & GdsPersonInfo.PersonDataCompleteness.HasNameAndBirthday) ==
-                     GdsPersonInfo.PersonDataCompleteness.HasNameAndBirthday)
+            else if ((info.Completeness & GdsPersonInfoCompletenessEnum.SecureFlight) ==
+                     GdsPersonInfoCompletenessEnum.SecureFlight)
             {
-                var ssr = new SSR
+                var ssr = new SSR1
                 {
                     Carrier = requiredDoc.CarrierCode ?? "YY",
                     Type = "DOCS",

@@ -90,7 +90,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
         /// </summary>
         public UniversalRecord Commit(DataContext context)
         {
-            _endActivity = BookingEndReqSessionActivity.Commit;
+            _endActivity = BookingEndReqSessionActivity.End;
             var response = Call(context);
             if (response != null)
                 UapiSession.UapiSessionId = null;
@@ -99,7 +99,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
         
         public async Task<UniversalRecord> CommitAsync(DataContext context, CancellationToken ct)
         {
-            _endActivity = BookingEndReqSessionActivity.Commit;
+            _endActivity = BookingEndReqSessionActivity.End;
             var response = await CallAsync(context, ct).ConfigureAwait(false);
             // Once the id is cleared, this session must not be reused for further booking calls.
             if (response != null)

@@ -136,7 +136,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             setFop.FormOfPayment = toSetFop.Select(x => new FormOfPayment1
             {
                 Type = "Credit",
-                Item = new CreditCard
+                Item = new CreditCard1
                 {
                     Number = card.CardNumber,
                     ExpDate = $"{card.ExpYear:D4}-{card.ExpMonth:D2}",

@@ -69,13 +69,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
 				? await UseSpecialCredentialsAsync(context, _session).ConfigureAwait(false) : null;
 			if (!string.IsNullOrWhiteSpace(SpecialTargetBranch))
 			{
-				_ = req.PrepareRequest(UapiSession, string.Empty, SpecialTargetBranch);
+				req.PrepareRequest(UapiSession, string.Empty, SpecialTargetBranch);
 				// After preparing with the special branch, CurrentPCC reflects the branch actually
 				// used.
 				HomePcc = UapiSession.CurrentPCC;
 			}
 			else
-				_ = req.PrepareRequest(UapiSession);
+				req.PrepareRequest(UapiSession);
 
 			var binding = new CreateTerminalSessionServiceBinding
 			{

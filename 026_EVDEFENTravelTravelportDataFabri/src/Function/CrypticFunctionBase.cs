@@ -69,7 +69,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
 
             var request = new TerminalReq();
             request.PrepareRequest(UapiSession);
-            request.HostToken = new HostToken2 { Host = _session.GdsCode, Value = _token };
+            request.HostToken = new HostToken2 { Host = UapiSession.GdsCode, Value = _token };
             request.TerminalCommand = _command;
             
             // && binds tighter than ||, so a specific changed booking part marks the session
@@ -102,7 +102,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
 
             var request = new TerminalReq();
             request.PrepareRequest(UapiSession);
-            request.HostToken = new HostToken2 { Host = _session.GdsCode, Value = _token };
+            request.HostToken = new HostToken2 { Host = UapiSession.GdsCode, Value = _token };
             request.TerminalCommand = _command;
             
             bool isDirtying = BookChangedPart != GdsBookingPartEnum.Unknown && BookChangedPart != GdsBookingPartEnum.All || FunctionType == GdsFunctionTypeEnum.Write ||

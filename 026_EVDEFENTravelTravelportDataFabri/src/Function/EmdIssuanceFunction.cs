@@ -47,7 +47,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                 fop = new FormOfPayment1
                 {
                     Type = "Credit",
-                    Item = new CreditCard
+                    Item = new CreditCard1
                     {
                         Number = card.CardNumber,
                         ExpDate = $"{card.ExpYear:D4}-{card.ExpMonth:D2}",

@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
 
             request.AirSegment = list.ToArray();
 
-            var binding = new webservices.travelport.FlightDetailsBinding
+            var binding = new webservices.fenvato.FlightDetailsBinding
             {
                 Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/FlightService".Split('/').Last()
             };

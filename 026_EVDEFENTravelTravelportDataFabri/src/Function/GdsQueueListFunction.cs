@@ -199,7 +199,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
 					// и сообщены в запросе GdsQueueListFunction будут ошибочно считаться датой постановки в очередь
 					DateTime? placementDate = string.IsNullOrWhiteSpace(elt.QueueDate)
 						                                     ? (DateTime?) null
-						                                     : elt.QueueDate.GetDate();
+						                                     : TravelportDataHelper.GetDate(elt.QueueDate);
 					// The time of day is added only when the date is known and the time is flagged
 					// as specified; otherwise the date stays at midnight or null.
 					if (placementDate.HasValue && elt.QueueTimeSpecified)

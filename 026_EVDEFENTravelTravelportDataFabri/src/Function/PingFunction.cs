@@ -49,12 +49,12 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
         {
             if (reply.ResponseMessage != null && reply.ResponseMessage.Length > 0)
             {
-                var errors = reply.ResponseMessage.Where(rm => rm.Type == webservices.travelport.ResponseMessageType.Error).ToArray();
+                var errors = reply.ResponseMessage.Where(rm => rm.Type == webservices.travelport.ResponseMessageType1.Error).ToArray();
                 var first = string.Join("\r\n", errors.Select(e => e.Value));
                 _logger.Debug("{Name} error message: {Error}", FunctionName, first);
-                var warnings = reply.ResponseMessage.Where(rm => rm.Type == webservices.travelport.ResponseMessageType.Warning);
+                var warnings = reply.ResponseMessage.Where(rm => rm.Type == webservices.travelport.ResponseMessageType1.Warning);
                 _logger.Debug("{Name} warning messages: {Warn}", FunctionName, string.Join("\r\n", warnings.Select(e => e.Value)));
-                var info = reply.ResponseMessage.Where(rm => rm.Type == webservices.travelport.ResponseMessageType.Information);
+                var info = reply.ResponseMessage.Where(rm => rm.Type == webservices.travelport.ResponseMessageType1.Information);
                 _logger.Debug("{Name} info messages: {Info}", FunctionName, string.Join("\r\n", info.Select(e => e.Value)));
                 if (!string.IsNullOrWhiteSpace(first))
                 {

@@ -99,7 +99,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                     //Ignore all other types of seats, just take proper seat facility
                     if (r.Facility == null) continue;
 
-                    foreach (Facility facility in r.Facility.Where(f => f.Type == FacilityType.seat))
+                    foreach (Facility facility in r.Facility.Where(f => f.Type == typeFacility.Seat))
                     {
                         (int number, char letter)? seatInfo = GdsSeatMap.TryParseSeatNumber(facility.SeatCode);
                         if (seatInfo == null)

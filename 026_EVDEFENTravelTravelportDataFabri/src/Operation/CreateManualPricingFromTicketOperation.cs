@@ -176,7 +176,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                     };
                 }
 
-                var ba = new BaggageAllowance();
+                var ba = new webservices.travelport.BaggageAllowance();
 
                 // A null or zero allowance still produces an empty BaggageAllowance on the fare.
                 var bc = GetBaggageCondition(context, coupon, segment, session.GDSType);
@@ -509,7 +509,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                                 Amount = currency + detMatch.Value.Substring(3)
                             };
 
-                            xfTotal.Amount += decimal.Parse(detMatch.Value.Substring(3), CultureInfo.InvariantCulture);
+                            xfTotal = new MoneyValue(xfTotal.Amount + decimal.Parse(detMatch.Value.Substring(3), CultureInfo.InvariantCulture), xfTotal.Currency);
 
                             taxDetails.Add(taxDetail);
                         }

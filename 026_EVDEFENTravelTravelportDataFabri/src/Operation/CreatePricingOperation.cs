@@ -197,8 +197,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                                 }
                             }
 
-                            if (session.GDSType == GdsEnum.WORLDSPAN &&
-                                Settings.WorldspanSettings.UseStoredFareInsteadOfTicketRecord)
+                            if (session.GDSType == GdsEnum.Worldspan &&
+                                BrivoLio.Settings.WorldspanSettings.UseStoredFareInsteadOfTicketRecord)
                                 pricingInfo.PricingType = "StoredFare";
                             else
                                 pricingInfo.PricingType = "TicketRecord";

@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                 {
                     var delete = new AirDelete
                     {
-                        Element = typeElement.Segment,
+                        Element = typeElement.AirSegment,
                         Key = segment.Tattoo,
                         ReservationLocatorCode = air.LocatorCode
                     };
@@ -72,7 +72,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                 {
                     var delete = new AirDelete
                     {
-                        Element = typeElement.Segment,
+                        Element = typeElement.AirSegment,
                         Key = key,
                         ReservationLocatorCode = air.LocatorCode
                     };

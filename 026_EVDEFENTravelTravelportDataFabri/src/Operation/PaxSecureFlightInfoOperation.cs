@@ -63,10 +63,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                 foreach (var pax in _requiredDocs)
                 {
                     var pi = pax.Passenger.PersonInfo;
-                    GdsPersonInfoCompleteness completeness = pi.Completeness;
+                    GdsPersonInfoCompletenessEnum completeness = pi.Completeness;
                     // Passport data takes precedence: a passenger with both passport and name
                     // completeness gets only the full passport DOCS, never the name-only one.
-                    if ((completeness & GdsPersonInfoCompleteness.Passport) == GdsPersonInfoCompleteness.Passport)
+                    if ((completeness & GdsPersonInfoCompletenessEnum.Passport) == GdsPersonInfoCompletenessEnum.Passport)
                     {
                         // Free text follows the DOCS passport layout, e.g.
                         // P/US/123456/US/05MAR80/M/10JUN30/DOE/JOHN/PAUL. The en-US culture keeps
@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                         };
                         items.Add(item);
                     }
-                    else if ((completeness & GdsPersonInfoCompleteness.Name) == GdsPersonInfoCompleteness.Name)
+                    else if ((completeness & GdsPersonInfoCompletenessEnum.SecureFlight) == GdsPersonInfoCompletenessEnum.SecureFlight)
                     {
                         // Names come from the session rather than straight from the person info,
                         // so the session decides how they are spelt in DOCS.
@@ -139,8 +139,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                 foreach (GdsPassenger pax in _paxes)
                 {
                     var pi = pax.PersonInfo;
-                    GdsPersonInfoCompleteness completeness = pi.Completeness;
-                    if ((completeness & GdsPersonInfoCompleteness.Passport) == GdsPersonInfoCompleteness.Passport)
+                    GdsPersonInfoCompletenessEnum completeness = pi.Completeness;
+                    if ((completeness & GdsPersonInfoCompletenessEnum.Passport) == GdsPersonInfoCompletenessEnum.Passport)
                     {
                         var item = new AirAdd()
                         {
@@ -168,7 +168,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                         };
                         items.Add(item);
                     }
-                    else if ((completeness & GdsPersonInfoCompleteness.Name) == GdsPersonInfoCompleteness.Name)
+                    else if ((completeness & GdsPersonInfoCompletenessEnum.SecureFlight) == GdsPersonInfoCompletenessEnum.SecureFlight)
                     {
                         var item = new AirAdd()
                         {

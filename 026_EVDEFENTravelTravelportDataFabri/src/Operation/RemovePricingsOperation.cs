@@ -43,7 +43,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                 {
                     var item = new AirDelete()
                     {
-                        Element = typeElement.Pricing,
+                        Element = typeElement.AirPricingInfo,
                         Key = key,
                         ReservationLocatorCode = reservation.LocatorCode
                     };

@@ -114,7 +114,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                 else if (gds == GdsEnum.Sabre && "MISC".Equals(_fop, StringComparison.OrdinalIgnoreCase))
                 {
                     fop.Type = "MiscFormOfPayment";
-                    fop.Item = new MiscFormOfPayment() { Category = "Text" };
+                    fop.Item = new MiscFormOfPayment1() { Category = "Text" };
                 }
                 else if (gds == GdsEnum.Sabre && "CHECK".Equals(_fop, StringComparison.OrdinalIgnoreCase))
                 {

@@ -120,7 +120,10 @@ namespace EVDEFEN.Support.DataFabric
             context.CacheUse = CacheUseHint.IfPossible | CacheUseHint.DontChange;
             // The comparisons below dereference the result, so an existing ticket must be loadable
             // by FullId at this point.
-            _prevVersion = ObjectFabric.GetObject(FullId, context) as Issue;
+            // The context's own cache holds this edited instance, so the stored copy is read in a
+            // child context isolated from it.
+            using (var storedContext = new DataContext(context, isolateFromParent: true))
+               _prevVersion = ObjectFabric.GetObject(FullId, storedContext) as Issue;
             context.CacheUse = prevCacheHint;
 
             // Если ответственный изменился то добавим историю
@@ -206,7 +209,8 @@ namespace EVDEFEN.Support.DataFabric
             context.CacheUse = CacheUseHint.IfPossible | CacheUseHint.DontChange;
             // Same cache hint rule as the synchronous version: the previous copy must not replace
             // this instance in the cache.
-            _prevVersion = (await ObjectFabric.GetObjectAsync(FullId, context, ct: ct).ConfigureAwait(false)) as Issue;
+            await using (var storedContext = new DataContext(context, isolateFromParent: true))
+               _prevVersion = (await ObjectFabric.GetObjectAsync(FullId, storedContext, ct: ct).ConfigureAwait(false)) as Issue;
             context.CacheUse = prevCacheHint;
 
             // Если ответственный изменился то добавим историю

@@ -16,6 +16,8 @@ namespace EVDEFEN.Travel.DataFabric
         Piece = 4,
         Kg = 5,
         Unknown = 6,
+        // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+        Items = Places,
     }
 
     /// <summary>
@@ -86,6 +88,8 @@ namespace EVDEFEN.Travel.DataFabric
         InclusiveTour = 2048,
         BulkTour = 4096,
         Net = 8192,
+        // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+        PrivateFare = Private,
     }
 
     /// <summary>
@@ -144,6 +148,28 @@ namespace EVDEFEN.Travel.DataFabric
         CorporatePrivateFares = 268435456,
         MustBeCurrentData = 536870912,
         IsManual = Manual,
+        // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+        AirlinePrivate = PrivateAirline,
+        None = Unknown,
+        PublicOnly = Published,
+        Negotiated = Contract,
+        PublicPrivateAirline = Published | PrivateAirline,
+        Rules = 128,
+        Specific = 256,
+        Discount = 512,
+        EarnMilesOnly = 1024,
+        ExpressFareCodes = 2048,
+        FareBasiscOnRequest = 4096,
+        ForAllFaresOrVfs = 8192,
+        SpecialRequest = 16384,
+        AllNone = 32768,
+        AgencyPublished = 262144,
+        // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+        PrivatePublic = Published | Private,
+        PublishedFaresOnly = Published,
+        PrivateFaresOnly = Private,
+        NegotiatedOnly = Contract,
+        PublicGroup = 524288,
     }
 
     /// <summary>
@@ -288,6 +314,8 @@ namespace EVDEFEN.Travel.DataFabric
         NotConfirmed = 42,
         // used by 070 EVDEFEN.SkyDesk.Services
         EXCH = Exchanged,
+        // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+        OTHER = 43,
     }
 
     public enum EmdTypeEnum
@@ -494,6 +522,8 @@ namespace EVDEFEN.Travel.DataFabric
         Interline = 12,
         NonInterline = 13,
         NonTransferable = 14,
+        // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+        Nonrefundable = NonRefundable,
     }
 
     /// <summary>
@@ -562,6 +592,12 @@ namespace EVDEFEN.Travel.DataFabric
         IssueDate = 4,
         IssueDateIsConfident = 8,
         Issued = 16,
+        // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+        PCC = Pcc,
+        ConfidentIssuedDate = IssueDateIsConfident,
+        // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+        Fare = 32,
+        Taxes = 64,
     }
 
     public enum GdsPricingSolutionTypeEnum
@@ -656,6 +692,11 @@ namespace EVDEFEN.Travel.DataFabric
         SegmentCollapse = 19,
         Ignored = 20,
         UseIsPossible = 21,
+        // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+        Cancelled = 22,
+        Status4Pricing = 23,
+        // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+        Completed = 24,
     }
 
     public enum AddressTypeEnum

@@ -595,6 +595,12 @@ namespace EVDEFEN.Travel.DataFabric
             FromTotal = 0,
             ToTotal = 0,
             AlternativeCurrencyTotal = 0,
+            // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+            ShortFlightProperties = Segments | Farebasis | Carrier,
+            ActualPaxSegmentValues = Pax | Segments | MoneyDetails | Total,
+            // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions); Display does not read them
+            ClassOfService = 0x4000,
+            ShowAlternativeTotal = 0x8000,
         }
 
         public virtual string Display(DisplayFlags options, int tabs = 0, string inlineSeparator = " ")

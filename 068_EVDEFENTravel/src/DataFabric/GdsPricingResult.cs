@@ -27,6 +27,24 @@ namespace EVDEFEN.Travel.DataFabric
         }
 
         /// <summary>
+        /// The prices found together with the fare notes the GDS gave with them.
+        /// </summary>
+        public GdsPricingResult(IEnumerable<GdsEvaluation> prices, string[] fareNotes)
+            : this(prices)
+        {
+            FareNotes = fareNotes ?? [];
+        }
+
+        /// <summary>
+        /// A search that found no price for the given reason.
+        /// </summary>
+        public GdsPricingResult(GdsErrorEnum extError)
+        {
+            ExtError = extError;
+            SolutionFound = false;
+        }
+
+        /// <summary>
         /// A search that failed with the given error.
         /// </summary>
         public GdsPricingResult(string errorMessage)
@@ -65,6 +83,16 @@ namespace EVDEFEN.Travel.DataFabric
         public string ErrorMessage { get; set; }
 
         public GdsErrorEnum ExtError { get; set; }
+
+        /// <summary>
+        /// The notes the GDS printed with the fares.
+        /// </summary>
+        public string[] FareNotes { get; set; }
+
+        /// <summary>
+        /// The fare bases found for each passenger type (the key), one per fare component.
+        /// </summary>
+        public Dictionary<string, string[]> Farebasises { get; set; }
 
         /// <summary>
         /// The message of the result; the error message when no other was set.

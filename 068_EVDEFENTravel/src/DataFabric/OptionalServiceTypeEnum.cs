@@ -50,4 +50,7 @@ public enum OptionalServiceTypeEnum
     Inflight = 39,
     Atpco = 40,
     Individual = 41,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    MealOrBeverage = Meal,
+    Doco = 42,
 }

@@ -15,4 +15,9 @@ public enum ProhibitFarePenaltyTypeEnum
     EitherOr = 6,
     Penalty = 7,
     RefundableOnly = 8,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    NonRefundableNotExchangeable = Both,
+    DontCalculate = 9,
+    CalculateByPricingCurrency = 10,
+    CalculateByFareBasisCurrency = 11,
 }

@@ -30,4 +30,10 @@ public enum TtlContextEnum
     Remarks = 512,
     OwnFormOfPayment = 4096,
     OtherServiceInfo = 8192,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    Adtk = ADTK,
+    Ticketing = TKTL,
+    Zenbevia = ZENBEVIA,
+    FullSsr = 16384,
+    Other = 32768,
 }

@@ -6,7 +6,7 @@ namespace EVDEFEN.Travel.Helpers
     /// <summary>
     /// Wording and codes that differ between reservation systems.
     /// </summary>
-    public static class GdsHelper
+    public static partial class GdsHelper
     {
         /// <summary>
         /// What the system calls an agency office: "OID" (office id) in Amadeus, "PCC" (pseudo city

@@ -54,6 +54,28 @@ public class WorldspanSettings : SettingsBaseT<SysSetting>
         set => SetSetting("WorldspanMaxBrandTierLookupNumber", value);
     }
 
+    /// <summary>
+    /// Copy a ticket record created in the session (4PQC) before the booking is committed.
+    /// </summary>
+    [EditableSetting(Group = "General")]
+    [Display(Name = "Copy the created ticket record before commit")]
+    public static bool CopyTicketRecord
+    {
+        get => bool.Parse(GetStringSetting("WorldspanCopyTicketRecord", bool.FalseString));
+        set => SetSetting("WorldspanCopyTicketRecord", value.ToString());
+    }
+
+    /// <summary>
+    /// Price with a stored fare (4P*) instead of creating a ticket record (4P*...TR).
+    /// </summary>
+    [EditableSetting(Group = "General")]
+    [Display(Name = "Use stored fare instead of ticket record")]
+    public static bool UseStoredFareInsteadOfTicketRecord
+    {
+        get => bool.Parse(GetStringSetting("WorldspanUseStoredFareInsteadOfTicketRecord", bool.FalseString));
+        set => SetSetting("WorldspanUseStoredFareInsteadOfTicketRecord", value.ToString());
+    }
+
     private const string ResponsesPartialyTicketedDefault = "RETRY ENTRY WITH NAME SELECT";
 
     /// <summary>

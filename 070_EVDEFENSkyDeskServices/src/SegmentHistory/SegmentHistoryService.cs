@@ -48,7 +48,8 @@ public sealed class SegmentHistoryService : ISegmentHistoryService
                     .Where(c => c.Segment != null)
                     .Select(c => new SegmentHistoryChange
                     {
-                        ChangeType = Enum.TryParse(c.ChangeType.ToString(), out SegmentHistoryChangeType type) ? type : SegmentHistoryChangeType.Changed,
+                        // Matched by value: SegmentChangeEnum has aliases (Cancelled = Canceled = Cancel), so its ToString names any of them.
+                        ChangeType = Enum.GetValues<SegmentHistoryChangeType>().FirstOrDefault(t => Enum.TryParse(t.ToString(), out SegmentChangeEnum v) && v == c.ChangeType, SegmentHistoryChangeType.Changed),
                         Segment = Map(c.Segment)
                     })
                     .ToArray()

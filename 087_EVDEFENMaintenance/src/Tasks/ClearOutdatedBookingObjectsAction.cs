@@ -66,8 +66,8 @@ namespace EVDEFEN.Maintenance.Tasks
                 var ls = await BrivoLio.ObjectFabric.SearchObjectsAsync<OutdatedBooking>(
                                 new()
                                 {
-                                    new("Added", "ASC"),
-                                    new(null, MaintenanceSettings.CleaningBatchSize),
+                                    new("Added", "ASC", BackendParameterCompareEnum.Order),
+                                    new(null, MaintenanceSettings.CleaningBatchSize, BackendParameterCompareEnum.Top),
                                     new("IsCleaned", false)
                                 }, context, true, ct).ConfigureAwait(false);
                 // Sorted again by Added in memory so cleaning goes oldest first even if the search

@@ -47,8 +47,8 @@ namespace EVDEFEN.Maintenance.Tasks
                     var lastResult = await ObjectFabric.SearchObjectsAsync<LifeCheckResult>(new()
                     {
                         new("CheckRuleType", rule.GetType().GetFullName()),
-                        new("ResultDateTime", "DESC"),
-                        new(null, 1)
+                        new("ResultDateTime", "DESC", BackendParameterCompareEnum.Order),
+                        new(null, 1, BackendParameterCompareEnum.Top)
                     }, context, false, ct).ConfigureAwait(false);
 
                     checkers.Add((lastResult?.FirstOrDefault()?.ResultDateTime, rule));

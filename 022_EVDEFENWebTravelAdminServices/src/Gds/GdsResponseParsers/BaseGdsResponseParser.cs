@@ -66,6 +66,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers
             var result = GetSegmentInternal(row);
             if (result != null)
                 result.OperatedBy = GetOperatedBy(row.Additions);
+            if (result != null) result.SegmentNumber = row.Number; // the row's number, as arunks keep theirs
             return result;
         }
 

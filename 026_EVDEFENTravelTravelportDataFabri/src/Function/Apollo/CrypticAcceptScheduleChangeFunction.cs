@@ -11,7 +11,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo;
 public class CrypticAcceptScheduleChangeFunction : CrypticFunctionBase
 {
     public CrypticAcceptScheduleChangeFunction(UapiSessionBase session)
-        : base(functionName: ".IHK", type: GdsFunctionTypeEnum.ReadPnr, session: session, enforceLogin: true) { }
+        : base(functionName: ".IHK", functionType: GdsFunctionTypeEnum.ReadPnr, session: session, tryToRestoreBrokenAnswer: true) { }
 
     protected override string OnGetErrorText(TerminalRsp response)
     {

@@ -326,7 +326,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 						// The total is the sum of all entries, and that includes the queue line's
 						// own count stored as category 0. Example: a queue line of 5 with
 						// categories of 2 and 3 gives a total of 10.
-						currentInfo.Count = currentInfo.Categories.Select(x => x.Count).Sum();
+						currentInfo.Count = currentInfo.Categories.OfType<GdsQueueCategoryInfoCounter>().Select(x => x.Count).Sum();
 						categories.Clear();
 					}
 
@@ -341,7 +341,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 			if (currentInfo != null)
 			{
 				currentInfo.Categories = categories.ToArray();
-				currentInfo.Count = currentInfo.Categories.Select(x => x.Count).Sum();
+				currentInfo.Count = currentInfo.Categories.OfType<GdsQueueCategoryInfoCounter>().Select(x => x.Count).Sum();
 			}
 
 			return infos.ToArray();

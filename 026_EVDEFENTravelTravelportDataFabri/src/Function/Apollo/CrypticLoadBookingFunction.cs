@@ -44,14 +44,14 @@ public class CrypticLoadBookingFunction : CrypticFunctionBase
         var marker = GdsBusyMarker.Get(context, GdsEnum.Apollo, _pnr!);
         // A new or still-young marker triggers an ignore command and a postponed retry; an older
         // marker falls through to normal error handling.
-        if (marker == null || marker.Age < GdsBusyMarker.GetObeyPeriod())
+        if (marker == null || marker.Age < GdsBusyMarker.GetObeyPeriod(GdsEnum.Apollo))
         {
           if (marker == null)
           {
             marker = new GdsBusyMarker(GdsEnum.Apollo, _pnr!);
             marker.Save(context, false);
           }
-          return AnalyzeErrorResult.CallSpecialCommandWithPostpone("THIS BF IS CURRENTLY IN USE", LogLevelEnum.Debug, new Travelport.DataFabric.Gds.AdditionalCommands.IgnoreCommand(), "THIS BF IS CURRENTLY IN USE", TimeSpan.FromMinutes(5), GdsBusyMarker.GetObeyPeriod().Add(TimeSpan.FromMinutes(10)));
+          return AnalyzeErrorResult.CallSpecialCommandWithPostpone("THIS BF IS CURRENTLY IN USE", LogLevelEnum.Debug, new Travelport.DataFabric.Gds.AdditionalCommands.IgnoreCommand(), "THIS BF IS CURRENTLY IN USE", TimeSpan.FromMinutes(5), GdsBusyMarker.GetObeyPeriod(GdsEnum.Apollo).Add(TimeSpan.FromMinutes(10)));
         }
       }
     }
@@ -191,7 +191,7 @@ public class CrypticLoadBookingFunction : CrypticFunctionBase
         }
         else if (line.IndexOf("SSRDOCS", System.StringComparison.Ordinal) >= 0)
         {
-          var gi = GdsSession.ParseDocsSSR(line);
+          var gi = GdsSession.ParseDocsSsr(line);
           if (gi != null)
           {
             PersonInfo.Add(gi);

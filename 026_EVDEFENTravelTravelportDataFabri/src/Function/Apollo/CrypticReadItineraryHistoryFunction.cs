@@ -17,7 +17,7 @@ public class CrypticReadItineraryHistoryFunction : CrypticFunctionBase
 {
     #region Constructor
 
-    public CrypticReadItineraryHistoryFunction(UapiSessionBase session) : base("*HI", session: session) {}
+    public CrypticReadItineraryHistoryFunction(UapiSessionBase session) : base("*HI", GdsFunctionTypeEnum.ReadItineraryHistory, session) {}
 
     protected override string OnGetErrorText(TerminalRsp response) => null;
 
@@ -213,7 +213,7 @@ public class CrypticReadItineraryHistoryFunction : CrypticFunctionBase
                 var segment = new GdsTinyFlightSegment(matchChange.Groups["dep"].Value, matchChange.Groups["arr"].Value,
                     depDateTime, arrDateTime,
                     matchChange.Groups["carrier"].Value, matchChange.Groups["flight"].Value,
-                    matchChange.Groups["class"].Value, newStatus);
+                    matchChange.Groups["class"].Value, newStatus, null);
                 // Arrival shares the departure date, so an overnight arrival needs fixing before
                 // the segment is used.
                 await segment.CheckAndFixArrivalTimeAsync(context).ConfigureAwait(false);

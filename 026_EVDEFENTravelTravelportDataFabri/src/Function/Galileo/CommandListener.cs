@@ -44,7 +44,7 @@ public class CommandListener : CommandParserBase, ICommandParserGalileoListener
             if (Paxes is { Length: > 0 } && string.IsNullOrEmpty(Paxes.Last().PaxType))
                 Paxes.Last().PaxType = _paxType;
             else
-                Paxes = (Paxes ?? []).Concat([new EVDEFEN.Travel.DataFabric.GdsPricingPaxType(_paxType, _paxIndexes, _discountCodes)]).ToArray();
+                Paxes = (Paxes ?? []).Concat([new EVDEFEN.Travel.DataFabric.GdsPricingPaxType(_paxType, _paxIndexes?.Select(x => x.ToString()), _discountCodes)]).ToArray();
         }
 
         if (_brand is not null)
@@ -106,7 +106,7 @@ public class CommandListener : CommandParserBase, ICommandParserGalileoListener
     /// </summary>
     public void ExitPaxRangeEntry(PaxRangeEntryContext context)
     {
-        Paxes = (Paxes ?? []).Concat([new EVDEFEN.Travel.DataFabric.GdsPricingPaxType(_paxType ?? string.Empty, _paxIndexes, _discountCodes)]).ToArray();
+        Paxes = (Paxes ?? []).Concat([new EVDEFEN.Travel.DataFabric.GdsPricingPaxType(_paxType ?? string.Empty, _paxIndexes?.Select(x => x.ToString()), _discountCodes)]).ToArray();
         // Clearing these keeps one entry's values from leaking into the next entry or into
         // ExitCommand.
         _paxType = null;
@@ -169,7 +169,7 @@ public class CommandListener : CommandParserBase, ICommandParserGalileoListener
     {
         // Same rule as ExitPaxRangeEntry: the entry is appended in command order, and a missing
         // type becomes an empty string.
-        Paxes = (Paxes ?? []).Concat([new EVDEFEN.Travel.DataFabric.GdsPricingPaxType(_paxType ?? string.Empty, _paxIndexes, _discountCodes)]).ToArray();
+        Paxes = (Paxes ?? []).Concat([new EVDEFEN.Travel.DataFabric.GdsPricingPaxType(_paxType ?? string.Empty, _paxIndexes?.Select(x => x.ToString()), _discountCodes)]).ToArray();
         _paxType = null;
         _discountCodes = null;
         _paxIndexes = null;

@@ -316,7 +316,7 @@ public class CommandParser : CommandParserBase
       if (match.Groups["insist"].Value == "*")
         forcedPaxType = true;
 
-      return new[] {new GdsPricingPaxType(match.Groups["type"].Value)};
+      return new[] {new GdsPricingPaxType(match.Groups["type"].Value, (IEnumerable<string>)null)};
     }
 
     string[] pax = match.Groups["pax"].Success

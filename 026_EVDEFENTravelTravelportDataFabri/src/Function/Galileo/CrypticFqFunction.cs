@@ -75,7 +75,7 @@ public class CrypticFqFunction : CrypticFunctionBase
 	private static volatile Regex _regexFareCalcSum;
 
 	public CrypticFqFunction(UapiSessionBase session)
-		: base("FQ", GdsFunctionTypeEnum.FareQuote, session, secondary: true)
+		: base("FQ", GdsFunctionTypeEnum.FareQuote, session, tryToRestoreBrokenAnswer: true)
 	{
 	}
 
@@ -132,7 +132,7 @@ public class CrypticFqFunction : CrypticFunctionBase
 	/// </summary>
 	public async Task<GdsEvaluationResult> CallFqAsync(DataContext context, string sessionToken, GdsBooking book, IGdsPricing pricing, DateTime? buyDate, string homeCurrency, CancellationToken ct)
 	{
-		GdsFlightSegment[] realFlightSegments = book.GetRealFlightSegments(context, bLockEntity: false);
+		GdsFlightSegment[] realFlightSegments = book.GetRealFlightSegments(context);
 		if (realFlightSegments.Length == 0)
 		{
 			throw new BreakProcessingException(FunctionName, "No flight segments.");
@@ -152,7 +152,7 @@ public class CrypticFqFunction : CrypticFunctionBase
 			select x).ToArray();
 		// Passenger numbers are collected only for a subset; missing or non-numeric cryptic
 		// indexes become -1 and are filtered out. For example, cryptic index "2.1" parses to 2.
-		int[] paxNumbers = ((paxTattoos.Length != 0 && paxTattoos.Length != book.GetPassengers(context, bLockEntity: false).Length) ? (from x in book.GetPassengers(context, bLockEntity: false).Where((GdsPassenger x) => paxTattoos.Any((string y) => y == x.PaxIndex)).Select((GdsPassenger x) => (x.PaxIndexCryptic == null) ? (-1) : (int)decimal.Parse(x.PaxIndexCryptic, CultureInfo.InvariantCulture))
+		int[] paxNumbers = ((paxTattoos.Length != 0 && paxTattoos.Length != book.GetPassengers(context).Length) ? (from x in book.GetPassengers(context).Where((GdsPassenger x) => paxTattoos.Any((string y) => y == x.PaxIndex)).Select((GdsPassenger x) => (x.PaxIndexCryptic == null) ? (-1) : (int)decimal.Parse(x.PaxIndexCryptic, CultureInfo.InvariantCulture))
 			where x >= 0
 			select x).ToArray() : null);
 		FunctionName = CommandBuilder.BuildFqCommand(context, book, pricing, buyDate, homeCurrency);
@@ -510,8 +510,8 @@ public class CrypticFqFunction : CrypticFunctionBase
 		bool inCarryOnSection = false;
 		string baggagePax = null;
 		int baggagePaxNumber = -1;
-		GdsFlightSegment[] realFlightSegments = book.GetRealFlightSegments(context, bLockEntity: false);
-		GdsPassenger[] passengers = book.GetPassengers(context, bLockEntity: false);
+		GdsFlightSegment[] realFlightSegments = book.GetRealFlightSegments(context);
+		GdsPassenger[] passengers = book.GetPassengers(context);
 		CommandParser commandParser = CommandParser.Parse(command, segNumbers);
 		for (int lineIndex = 0; lineIndex < lines.Length; lineIndex++)
 		{
@@ -593,7 +593,7 @@ public class CrypticFqFunction : CrypticFunctionBase
 					}
 					FlightSegmentValuedDescriptor[] flightSegmentValuedDescriptors = (from x in segmentDescriptors
 						select new FlightSegmentValuedDescriptor(x)).ToArray();
-					GdsEvaluation item = new GdsEvaluation(0L, null, GdsEnum.FareCalcDetailsResult, pcc, null, commandParser.InflictedCarrier, !string.IsNullOrWhiteSpace(commandParser.InflictedCarrier), null, UnitTestHelpers.UtcNow, match.Groups["paxtype"].Value, paxIndexes, flightSegmentValuedDescriptors, new MoneyValue(match.Groups["basefare"].Value, match.Groups["currency"].Value), null, new MoneyValue(match.Groups["taxes"].Value, match.Groups["currency"].Value), new MoneyValue(match.Groups["total"].Value, match.Groups["currency"].Value) / (decimal)paxIndexes.Length, null, null, null, null, null, null, null, null, null, null, null, commandParser);
+					GdsEvaluation item = new GdsEvaluation(0L, null, GdsEnum.Galileo, pcc, null, commandParser.InflictedCarrier, !string.IsNullOrWhiteSpace(commandParser.InflictedCarrier), null, UnitTestHelpers.UtcNow, match.Groups["paxtype"].Value, paxIndexes, flightSegmentValuedDescriptors, new MoneyValue(match.Groups["basefare"].Value, match.Groups["currency"].Value), null, new MoneyValue(match.Groups["taxes"].Value, match.Groups["currency"].Value), new MoneyValue(match.Groups["total"].Value, match.Groups["currency"].Value) / (decimal)paxIndexes.Length, null, null, null, null, null, null, null, null, null, null, null, commandParser.CorporateCodes, commandParser.ForceCorporateCodesUse, commandParser.TourCode, commandParser.TourCodeType, commandParser.ForcedTourCode, commandParser.ItModifier);
 					evaluations.Add(item);
 					continue;
 				}
@@ -630,7 +630,7 @@ public class CrypticFqFunction : CrypticFunctionBase
 					// The currency of a free row is borrowed from earlier rows when possible, so
 					// zero amounts sit in the same currency as the rest.
 					string currency = match.Groups["currency"].Value ?? evaluations.FirstOrDefault((GdsEvaluation x) => x.BaseFare?.Currency != null)?.BaseFare.Currency;
-					GdsEvaluation item2 = new GdsEvaluation(0L, null, GdsEnum.FareCalcDetailsResult, pcc, null, null, bIsInflictedCarrier: false, null, UnitTestHelpers.UtcNow, match.Groups["paxtype"].Value, paxIndexes, flightSegmentValuedDescriptors2, new MoneyValue(0m, currency), null, new MoneyValue(0m, evaluations.FirstOrDefault((GdsEvaluation x) => x.Tax?.Currency != null)?.Tax.Currency), new MoneyValue(0m, evaluations.FirstOrDefault((GdsEvaluation x) => x.Total?.Currency != null)?.Total.Currency), null, null, null, null, null, null, null, null, null, null, null, commandParser);
+					GdsEvaluation item2 = new GdsEvaluation(0L, null, GdsEnum.Galileo, pcc, null, null, bIsInflictedCarrier: false, null, UnitTestHelpers.UtcNow, match.Groups["paxtype"].Value, paxIndexes, flightSegmentValuedDescriptors2, new MoneyValue(0m, currency), null, new MoneyValue(0m, evaluations.FirstOrDefault((GdsEvaluation x) => x.Tax?.Currency != null)?.Tax.Currency), new MoneyValue(0m, evaluations.FirstOrDefault((GdsEvaluation x) => x.Total?.Currency != null)?.Total.Currency), null, null, null, null, null, null, null, null, null, null, null, commandParser.CorporateCodes, commandParser.ForceCorporateCodesUse, commandParser.TourCode, commandParser.TourCodeType, commandParser.ForcedTourCode, commandParser.ItModifier);
 					evaluations.Add(item2);
 					continue;
 				}
@@ -857,7 +857,7 @@ public class CrypticFqFunction : CrypticFunctionBase
 				fareCalc = null;
 				if (allPaxes == null)
 				{
-					allPaxes = book.GetPassengers(context, bLockEntity: false);
+					allPaxes = book.GetPassengers(context);
 				}
 				string[] paxIndexes;
 				if (match.Groups["pax"].Success)
@@ -943,10 +943,10 @@ public class CrypticFqFunction : CrypticFunctionBase
 			fareCalcPart = fareCalc.Substring(0, match.Index + match.Length);
 			summaryPart = fareCalc.Substring(match.Index + match.Length);
 		}
-		GdsFareComponent[] fareComponents = FareCalculationParser.GetFareComponents(context, fareCalcPart, book.GetAllFlightSegments(context, bLockEntity: false).Select((GdsFlightSegment x) => new GdsTinyFlightSegment(x)).ToArray(), null);
+		GdsFareComponent[] fareComponents = FareCalculationParser.GetFareComponents(context, fareCalcPart, book.GetAllFlightSegments(context).Select((GdsFlightSegment x) => new GdsTinyFlightSegment(x)).ToArray(), null);
 		evaluation.FareCalculation = fareCalcPart;
 		evaluation.FareComponents = fareComponents;
-		GdsFlightSegment[] evaluationSegments = book.GetAllFlightSegments(context, bLockEntity: false).Where((GdsFlightSegment x) => evaluation.HasSegment(x)).ToArray();
+		GdsFlightSegment[] evaluationSegments = book.GetAllFlightSegments(context).Where((GdsFlightSegment x) => evaluation.HasSegment(x)).ToArray();
 		GdsFareComponent[] array = fareComponents;
 		foreach (GdsFareComponent fareComponent in array)
 		{
@@ -990,7 +990,7 @@ public class CrypticFqFunction : CrypticFunctionBase
 		GdsErrorEnum gdsErrorEnum = GdsErrorEnum.None;
 		// The screen counts as a quote when its first line echoes the command or is the fare-table
 		// header; anything else is returned as error text.
-		bool isFareQuote = (lines != null && lines.FirstOrDefault()?.IndexOf(command, StringComparison.Ordinal) >= 0) || (lines != null && lines.FirstOrDefault().IsMatchingTo(" +PSGR +FARE +TAXES +TOTAL +PSG +DES +"));
+		bool isFareQuote = (lines != null && lines.FirstOrDefault()?.IndexOf(command, StringComparison.Ordinal) >= 0) || (lines != null && Regex.IsMatch(lines.FirstOrDefault() ?? "", " +PSGR +FARE +TAXES +TOTAL +PSG +DES +"));
 		if (!isFareQuote)
 		{
 			string text = ((lines != null) ? string.Join("\r\n", lines) : "No GDS response.");

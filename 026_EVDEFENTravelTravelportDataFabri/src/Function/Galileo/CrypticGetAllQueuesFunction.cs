@@ -412,7 +412,7 @@ public class CrypticGetAllQueuesFunction : CrypticFunctionBase
                 if (queue is not null)
                 {
                     queue.Categories = categories.ToArray();
-                    queue.Count = queue.Categories.Select(x => x.Count).Sum();
+                    queue.Count = queue.Categories.OfType<GdsQueueCategoryInfoCounter>().Select(x => x.Count).Sum();
                     categories.Clear();
                 }
 
@@ -434,7 +434,7 @@ public class CrypticGetAllQueuesFunction : CrypticFunctionBase
         if (queue is not null)
         {
             queue.Categories = categories.ToArray();
-            queue.Count = queue.Categories.Select(x => x.Count).Sum();
+            queue.Count = queue.Categories.OfType<GdsQueueCategoryInfoCounter>().Select(x => x.Count).Sum();
             categories.Clear();
         }
 

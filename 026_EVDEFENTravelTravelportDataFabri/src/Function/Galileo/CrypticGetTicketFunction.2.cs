@@ -30,9 +30,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 				if (Regex.IsMatch(error, $@"TKT:\s*{_ticketNo!.Substring(0, 3)}\s*{_ticketNo.Substring(3, 4)}\s*{_ticketNo.Substring(7)}"))
 					return null;
 
-				var r = AnalyzeError(error, response);
+				using var target = new DataContext();
+				var r = AnalyzeError(error, response, target);
 				// Text that cannot be classified is not reported as an error.
-				if (r.ErrorResult != GdsErrorResultEnum.UnknownError)
+				if (r.ErrorResult != AnalyzeErrorResultEnum.OK)
 					return error;
 			}
 
@@ -391,7 +392,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 
 								if (m.Groups["baggage"].Success)
 								{
-									lastCoupon!.SetBaggage(m.Groups["baggage"].Value);
+									lastCoupon!.SetBaggage(m.Groups["baggage"].Value, null);
 									couponNumber = 0;
 								}
 							}

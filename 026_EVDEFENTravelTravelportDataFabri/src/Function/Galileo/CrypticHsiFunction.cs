@@ -148,7 +148,7 @@ public partial class CrypticHsiFunction : CrypticFunctionBase
 
             // Without an issuing office or home city, the issue time and issuer stay unchanged,
             // though the PCC may already be updated.
-            var office = await tkt.GetIssueOfficeAsync(context, GdsEnum.Sessional, CancellationToken.None).ConfigureAwait(false);
+            var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, GdsEnum.Galileo, tkt.PCC, false, CancellationToken.None).ConfigureAwait(false);
             if (office is null)
                 continue;
 

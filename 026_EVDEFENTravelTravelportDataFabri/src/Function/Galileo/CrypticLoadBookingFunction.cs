@@ -47,7 +47,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 			{
 				// A successful read clears the busy token and the stored marker for this locator.
 				context.RemoveToken("BusyMarkerDetected");
-				GdsBusyMarker.Delete(context, GdsEnum.NewGalileo, _pnr);
+				GdsBusyMarker.Delete(context, GdsEnum.Galileo, _pnr);
 				return false;
 			}
 
@@ -65,8 +65,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 				return false;
 			}
 
-			var busyMarker = GdsBusyMarker.Get(context, GdsEnum.NewGalileo, _pnr);
-			var obeyPeriod = GdsBusyMarker.GetObeyPeriod(GdsEnum.NewGalileo);
+			var busyMarker = GdsBusyMarker.Get(context, GdsEnum.Galileo, _pnr);
+			var obeyPeriod = GdsBusyMarker.GetObeyPeriod(GdsEnum.Galileo);
 			// Age compared to null is false, so no stored marker means the age check does not stop
 			// the retries.
 			if (busyMarker?.Age >= obeyPeriod)
@@ -97,7 +97,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 			if (!HasBusyMarker)
 			{
 				context.RemoveToken("BusyMarkerDetected");
-				await GdsBusyMarker.DeleteAsync(context, GdsEnum.NewGalileo, _pnr, ct).ConfigureAwait(false);
+				await GdsBusyMarker.DeleteAsync(context, GdsEnum.Galileo, _pnr, ct).ConfigureAwait(false);
 				return false;
 			}
 
@@ -115,8 +115,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 				return false;
 			}
 
-			var busyMarker = await GdsBusyMarker.GetAsync(context, GdsEnum.NewGalileo, _pnr, ct).ConfigureAwait(false);
-			var obeyPeriod = GdsBusyMarker.GetObeyPeriod(GdsEnum.NewGalileo);
+			var busyMarker = await GdsBusyMarker.GetAsync(context, GdsEnum.Galileo, _pnr, ct).ConfigureAwait(false);
+			var obeyPeriod = GdsBusyMarker.GetObeyPeriod(GdsEnum.Galileo);
 			if (busyMarker?.Age >= obeyPeriod)
 			{
 				context.AddToken("^IgnoreBusyMarker", false);
@@ -150,9 +150,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 				// on its own.
 				if (_busyMarkerCounter == MaxBusyMarkerRepeats)
 				{
-					var busyMarker = GdsBusyMarker.Get(context, GdsEnum.NewGalileo, _pnr);
+					var busyMarker = GdsBusyMarker.Get(context, GdsEnum.Galileo, _pnr);
 
-					var obeyPeriod = GdsBusyMarker.GetObeyPeriod(GdsEnum.NewGalileo);
+					var obeyPeriod = GdsBusyMarker.GetObeyPeriod(GdsEnum.Galileo);
 
 					// A marker at least as old as the obey period sets the ignore token, and later
 					// retries then stop waiting. A missing or younger marker creates or keeps the
@@ -167,7 +167,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 					{
 						if (busyMarker == null)
 						{
-							busyMarker = new GdsBusyMarker(GdsEnum.NewGalileo, _pnr);
+							busyMarker = new GdsBusyMarker(GdsEnum.Galileo, _pnr);
 							busyMarker.Save(context, false);
 							_logger.Debug("Create GdsBusyMarker for {Pnr}", _pnr);
 						}
@@ -177,7 +177,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 						// The postpone window is twice the obey period.
 						return AnalyzeErrorResult.CallSpecialCommandWithPostpone(
 							BfIsCurrentlyInUse, LogLevelEnum.Error, new IgnoreCommand(),
-							BfIsCurrentlyInUse, GdsBusyMarker.RepeatInterval(GdsEnum.NewGalileo),
+							BfIsCurrentlyInUse, GdsBusyMarker.RepeatInterval(GdsEnum.Galileo),
 							obeyPeriod + obeyPeriod);
 					}
 				}

@@ -219,7 +219,7 @@ public class CrypticReadItineraryHistoryFunction : CrypticFunctionBase
 					cm.Groups["carrier"].Value,
 					cm.Groups["flight"].Value,
 					cm.Groups["class"].Value,
-					seatStatus
+					seatStatus, null
 			);
 			await s.CheckAndFixArrivalTimeAsync(context)!.ConfigureAwait(false);
 			if (!s.IsInformational)

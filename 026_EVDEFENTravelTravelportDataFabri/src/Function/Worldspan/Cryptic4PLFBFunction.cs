@@ -410,18 +410,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                         total: paxTotalPrice,
                         equivFare: paxEquivalentPrice,
                         tax: paxTax,
-                        commission: null,
-                        fee: null,
-                        selectedCommission: null,
-                        ticketLimitDate: validatingDate1,
-                        ticketLimitLine: ticketLimitLine,
+                        lastTicketingDate: validatingDate1,
+                        lastTicketingNote: ticketLimitLine,
                         penalties: null,
-                        isNetRate:null,
                         fareComponents:null,
-                        originalPCC: null,
-                        farebasispricinginformation: null,
-                        fareinformationid: null,
-                        pricing: pricing);
+                        pricing: pricing as GdsPricing);
 
                      priceVariants.Add(priceVariant);
                   }

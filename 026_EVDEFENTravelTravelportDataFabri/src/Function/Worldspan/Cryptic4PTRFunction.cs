@@ -391,7 +391,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                                 pointOfSale: pricing.PointOfSale,
                                 discountCodes: pricing.DiscountCodes,
                                 accompaniedBy: pricing.AccompaniedBy,
-                                maxPenaltyPercents: pricing.MaxPenaltyPercents,
+                                fareEndorsement: null, ticketEndorsement: null, cardDisabled: null, itModifier: pricing.ItModifier,
                                 hemisphereCode: pricing.HemisphereCode,
                                 journeyCode: pricing.JourneyCode,
                                 markup: pricing.Markup,
@@ -533,7 +533,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                                                         && d.MaxLengthIn == maxin
                                                         && d.MaxWeightLbs == maxlb);
                                                     if (found != null)
-                                                        found.BagCount++;
+                                                        found.Count++;
                                                     else
                                                         si.BagDescriptions = si.BagDescriptions.Concat(new[] {desc})
                                                             .ToArray();
@@ -906,15 +906,15 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                                 var pcc = _session.CurrentPCC;
                                 var signature = _session.MineSignature;
                                 var pq = new GdsEvaluation(
-                                    index: pricing.Index,
+                                    pricing.Index,
                                     providerCode,
-                                    provider: GdsEnum.Worldspan,
+                                    GdsEnum.Worldspan,
                                     pcc, signature,
                                     defaultCarrier, defaultCarrier == pricing.EnforcedCarrier,
                                     null, DateTime.UtcNow,
                                     paxTypeCode, paxIndexes, flightSegmentDescriptors.ToArray(),
                                     fBase, fEquiv, fTax, fTotal,
-                                    timeLimit: timeLimit, timeLimitInfo: timeLimitInfo, pricing: pricing);
+                                    lastTicketingDate: timeLimit, lastTicketingNote: timeLimitInfo, pricing: pricing as GdsPricing);
                                 pqs.Add(pq);
                             }
                         }
@@ -1027,7 +1027,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                                                         && d.MaxLengthIn == maxin
                                                         && d.MaxWeightLbs == maxlb);
                                                     if (found != null)
-                                                        found.BagCount++;
+                                                        found.Count++;
                                                     else
                                                         si.BagDescriptions = si.BagDescriptions.Concat(new[] {desc})
                                                             .ToArray();

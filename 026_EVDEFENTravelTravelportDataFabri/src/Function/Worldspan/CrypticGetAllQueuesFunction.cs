@@ -321,7 +321,7 @@ public class CrypticGetAllQueuesFunction : CrypticFunctionBase
     {
         GdsQueueInfo[]? queues = GetQueuesFromCache(pcc);
         // Categories come from the cached queue array; no separate per-queue entry exists here.
-        return queues?.FirstOrDefault(x => x.Number == queueNumber)?.Categories;
+        return queues?.FirstOrDefault(x => x.Number == queueNumber)?.Categories?.ToArray();
     }
 
     public async Task<GdsQueueInfo[]?> GetAllQueuesAsync(

@@ -44,7 +44,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                     {
                         context.AddToken("BusyMarkerProcessed", false);
                         GdsBusyMarker bm = GdsBusyMarker.Get(context, GdsEnum.Amadeus, this._pnr);
-                        if (bm == null || bm.Age < GdsBusyMarker.GetObeyPeriod())
+                        if (bm == null || bm.Age < GdsBusyMarker.GetObeyPeriod(GdsEnum.Amadeus))
                         {
                             if (bm == null)
                             {
@@ -54,7 +54,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
 
                             // Retries after 5 minutes and gives up after the obey period plus 10
                             // minutes.
-                            return AnalyzeErrorResult.CallSpecialCommandWithPostpone("*PNR ACTIVE/IGNORE AND TRY LATER*", LogLevelEnum.Debug, new AdditionalCommands.IgnoreCommand(), "*PNR ACTIVE/IGNORE AND TRY LATER*", TimeSpan.FromMinutes(5), GdsBusyMarker.GetObeyPeriod().Add(TimeSpan.FromMinutes(10)));
+                            return AnalyzeErrorResult.CallSpecialCommandWithPostpone("*PNR ACTIVE/IGNORE AND TRY LATER*", LogLevelEnum.Debug, new AdditionalCommands.IgnoreCommand(), "*PNR ACTIVE/IGNORE AND TRY LATER*", TimeSpan.FromMinutes(5), GdsBusyMarker.GetObeyPeriod(GdsEnum.Amadeus).Add(TimeSpan.FromMinutes(10)));
                         }
 
                         return AnalyzeErrorResult.Ok();
@@ -194,7 +194,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                         // analyze other data
                         if (line.IndexOf("SSRDOCS", System.StringComparison.Ordinal) >= 0)
                         {
-                            GdsPersonInfo info = GdsSession.ParseDocsSSR(line);
+                            GdsPersonInfo info = GdsSession.ParseDocsSsr(line);
                             if (info != null)
                             {
                                 this.PersonInfo.Add(info);

@@ -191,7 +191,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                                     null, null, null,
                                     null, null, null, null,
                                     null, null, null, null,
-                                    pricing);
+                                    pricing.CorporateCodes, pricing.ForceCorporateCodesUse, pricing.TourCode, pricing.TourCodeType, pricing.ForcedTourCode, pricing.ItModifier, pricing as GdsPricing);
 
                                 result.Add(pq);
                             }

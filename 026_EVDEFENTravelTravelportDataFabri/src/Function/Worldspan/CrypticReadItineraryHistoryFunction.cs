@@ -172,7 +172,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
         // characters.
         var status = match.Groups["newstatus"].Value + match.Groups["oldstatus"].Value;
         var changeType = GetChangeType(op, status);
-        GdsTinyFlightSegment seg = new GdsTinyFlightSegment(match.Groups["dep"].Value, match.Groups["arr"].Value, deptDT, arrDT, match.Groups["carrier"].Value, match.Groups["flight"].Value, match.Groups["class"].Value, status);
+        GdsTinyFlightSegment seg = new GdsTinyFlightSegment(match.Groups["dep"].Value, match.Groups["arr"].Value, deptDT, arrDT, match.Groups["carrier"].Value, match.Groups["flight"].Value, match.Groups["class"].Value, status, null);
         await seg.CheckAndFixArrivalTimeAsync(context).ConfigureAwait(false);
         // Informational segments are not recorded as changes.
         if (!seg.IsInformational)

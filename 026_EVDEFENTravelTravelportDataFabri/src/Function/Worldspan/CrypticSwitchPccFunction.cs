@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan;
 public class CrypticSwitchPccFunction : CrypticFunctionBase
 {
     public CrypticSwitchPccFunction(UapiSessionBase session) :
-        base(functionName: "4@E", type: GdsFunctionTypeEnum.ReadPnr, session: session, enforceLogin: true) { }
+        base(functionName: "4@E", functionType: GdsFunctionTypeEnum.ReadPnr, session: session, tryToRestoreBrokenAnswer: true) { }
 
     private string _pcc;
     private bool _ignoreUsed;
@@ -77,13 +77,13 @@ public class CrypticSwitchPccFunction : CrypticFunctionBase
     {
         // Already emulating: turn emulation off, then repeat the switch.
         if (!string.IsNullOrWhiteSpace(errorText) && errorText.IndexOf("ALREADY IN EMULATION", StringComparison.Ordinal) >= 0)
-            return AnalyzeErrorResult.CallSpecialCommand(errorText, repeatType: AnalyzeErrorResultEnum.Repeated, additionalCommands: new WorldspanEmulationOffCommand());
+            return AnalyzeErrorResult.CallSpecialCommand(errorText, errorResult: AnalyzeErrorResultEnum.Repeated, logLevel: LogLevelEnum.Debug, command: new WorldspanEmulationOffCommand());
         else if (!string.IsNullOrWhiteSpace(errorText) && !string.IsNullOrWhiteSpace(_pcc) && errorText.IndexOf("* EMULATION OF " + _pcc, StringComparison.Ordinal) >= 0 && errorText.IndexOf(" NOT PERMITTED *", StringComparison.Ordinal) >= 0)
             return AnalyzeErrorResult.NoRepeat(errorText);
         else if (!string.IsNullOrWhiteSpace(errorText) && !_ignoreUsed)
         {
             _ignoreUsed = true;
-            return AnalyzeErrorResult.CallSpecialCommand(errorText, repeatType: AnalyzeErrorResultEnum.Repeated, additionalCommands: new IgnoreCommand());
+            return AnalyzeErrorResult.CallSpecialCommand(errorText, errorResult: AnalyzeErrorResultEnum.Repeated, logLevel: LogLevelEnum.Debug, command: new IgnoreCommand());
         }
         else if (!string.IsNullOrWhiteSpace(errorText) && errorText.IndexOf("NOT PERMITTED", StringComparison.Ordinal) >= 0)
             return AnalyzeErrorResult.NoRepeat(errorText);

@@ -17,7 +17,7 @@ public class CrypticTicketVoidFunction : CrypticFunctionBase
     /// Voids a ticket with DDV followed by the ticket number.
     /// </summary>
     public CrypticTicketVoidFunction(UapiSessionBase session) : base(
-        functionName: "DDV", type: GdsFunctionTypeEnum.WriteInvisibleSegment, session: session, enforceLogin: true) { }
+        functionName: "DDV", functionType: GdsFunctionTypeEnum.WriteInvisibleSegment, session: session, tryToRestoreBrokenAnswer: true) { }
 
     //NOTE: PNR HAS BEEN DETERMINED TO BE ELIGIBLE FOR VUD450 PRE/POST DEPARTURE TICKET
     //VOID PROCESSED
@@ -41,7 +41,7 @@ public class CrypticTicketVoidFunction : CrypticFunctionBase
         // ten-second timeout.
         if (errorText?.IndexOf("SIMULT CHG TO PNR -IGN-REENTER", StringComparison.Ordinal) >= 0)
         {
-            return AnalyzeErrorResult.CallSpecialCommand(errorText, repeatType: AnalyzeErrorResultEnum.Repeated, logLevel: LogLevelEnum.Fox, additionalCommands: new IgnoreCommand(), errorShortMessage: errorShortMessage, errorDescription: errorDescription, timeOut: TimeSpan.FromSeconds(10));
+            return AnalyzeErrorResult.CallSpecialCommand(errorText, errorResult: AnalyzeErrorResultEnum.Repeated, logLevel: LogLevelEnum.Fox, command: new IgnoreCommand(), errorShortMsg: errorShortMessage, errorDescription: errorDescription, repeatDelay: TimeSpan.FromSeconds(10));
         }
 
         return base.AnalyzeError(errorText, reply, context, errorShortMessage, errorDescription);

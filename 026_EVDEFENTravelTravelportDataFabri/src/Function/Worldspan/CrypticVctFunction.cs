@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan;
 public class CrypticVctFunction : CrypticFunctionBase
 {
     public CrypticVctFunction(UapiSessionBase session) : base(
-        functionName: "VCT", type: GdsFunctionTypeEnum.ReadPnr, session: session, enforceLogin: true) { }
+        functionName: "VCT", functionType: GdsFunctionTypeEnum.ReadPnr, session: session, tryToRestoreBrokenAnswer: true) { }
 
     protected override string OnGetErrorText(TerminalRsp response)
     {

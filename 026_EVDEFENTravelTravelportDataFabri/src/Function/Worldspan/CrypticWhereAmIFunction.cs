@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan;
 public class CrypticWhereAmIFunction : CrypticFunctionBase
 {
     public CrypticWhereAmIFunction(UapiSessionBase session, WorldspanCrypticSession worldspanCrypticSession = null) : base(
-        functionName: "B$", type: GdsFunctionTypeEnum.ReadPnr, session: session, enforceLogin: true, worldspanCrypticSession: worldspanCrypticSession) { }
+        functionName: "B$", functionType: GdsFunctionTypeEnum.ReadPnr, session: session, tryToRestoreBrokenAnswer: true, crypticSession: worldspanCrypticSession) { }
 
     //B$VERSION:17.08.16.15 PI:50763 LNIATA MIA- CITY- 1UB (B ALL)   N FILL ETSFT PRT INS
     //PROC:279O8 16AUG17/1956

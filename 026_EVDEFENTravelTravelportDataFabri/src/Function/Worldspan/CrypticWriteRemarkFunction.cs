@@ -12,7 +12,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan;
 public class CrypticWriteRemarkFunction : CrypticFunctionBase
 {
     public CrypticWriteRemarkFunction(UapiSessionBase session) : base(
-        functionName: "5", type: GdsFunctionTypeEnum.WriteInvisibleSegment, session: session, enforceLogin: true) { }
+        functionName: "5", functionType: GdsFunctionTypeEnum.WriteInvisibleSegment, session: session, tryToRestoreBrokenAnswer: true) { }
 
     protected override string OnGetErrorText(TerminalRsp response)
     {

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan;
 public class CrypticWriteZenbeviaFunction : CrypticFunctionBase
 {
     public CrypticWriteZenbeviaFunction(UapiSessionBase session) : base(
-        functionName: "3ZENBEVIA", type: GdsFunctionTypeEnum.WriteInvisibleSegment, session: session, enforceLogin: true) { }
+        functionName: "3ZENBEVIA", functionType: GdsFunctionTypeEnum.WriteInvisibleSegment, session: session, tryToRestoreBrokenAnswer: true) { }
 
     protected override string OnGetErrorText(TerminalRsp response)
     {

@@ -75,4 +75,10 @@ public enum AnalyzeErrorResultEnum
     // the names below are used by callers in this tree
     Undefined = OK,
     Unknown = OK,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    Repeated = RepeatFunction,
+    Retry = RepeatFunction,
+    RepeatOnce = RepeatFunction,
+    // no code in this tree reads the flag below: it has no effect here
+    DataCacheExpired = 0,
 }

@@ -43,4 +43,12 @@ public enum GdsActionEndEnum
     Cancel = 28,
     // used by 019 EVDEFEN.Travel.Ixtarel
     CommitAndReread = CommitAndRead,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    ReReadPnr = CommitAndRead,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    Bypass = 29,
+    File = 30,
+    Keep = 31,
+    Leave = 32,
+    ProcessBook = 33,
 }

@@ -173,4 +173,6 @@ public enum GdsBookingPartEnum : long
     // the names below are used by callers in this tree
     GdsCurrentPriceInfo = Masks,
     Ticketing = 274877906944,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    FullBookingEnum = All,
 }

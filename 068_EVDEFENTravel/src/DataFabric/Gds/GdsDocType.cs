@@ -15,4 +15,7 @@ public enum GdsDocType
     // the names below are used by callers in this tree
     EMD = Emd,
     Sales = 2,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    Voided = 3,
+    VoidExchange = 4,
 }

@@ -34,4 +34,22 @@ public enum GdsErrorEnum
     NoFares = 4096,
     None = 8192,
     NoError = 16384,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    ArealdyBooked_LowestFare = BestPriceAlready,
+    DisaponedRemark = 32768,
+    InfinityTicketingFee = 65536,
+    MixedCabin = 131072,
+    NoFaresCreated = NoFares,
+    PTCSEPARATELY = PricePtcSeparately,
+    PriceOnRequired = 262144,
+    PriceValidatingCarriersSeparatelyEnabled = 524288,
+    TitanStyleAutoPricingNotPossible = 1048576,
+    Undefined = NoSpecificError,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    PricingError = Price_Valuation_Error,
+    GDS_UnknownReason = Unknown,
+    Error = 2097152,
+    BaggageChangesPrice = 4194304,
+    GDS_RunPriceWithExistingBaggageConditions = 8388608,
+    GDS_UnableToProcessModifyingWithNoSelling = 16777216,
 }

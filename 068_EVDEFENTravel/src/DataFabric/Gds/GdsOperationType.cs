@@ -58,4 +58,10 @@ public enum GdsOperationType
     ETRfndAdd = 26,
     Exchange = 27,
     Pricing = 28,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    ChangeSegmentsClass = Rebook,
+    OpCommitted = Commit,
+    OptimizeFarePrice = Optimization,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    BestPqCommitSearch = 29,
 }

@@ -19,5 +19,11 @@ public class GdsQueueCategoryInfo
 
     public string Name { get; set; }
 
+    /// <summary>
+    /// The date ranges (for example "D1") under which the GDS lists this category; empty when it lists
+    /// none.
+    /// </summary>
+    public GdsQueueDateRangeInfo[] DateRanges { get; set; } = [];
+
     public override string ToString() => Number == null ? Name : $"{Number} {Name}";
 }

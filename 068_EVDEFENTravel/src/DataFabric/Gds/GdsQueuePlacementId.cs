@@ -67,6 +67,18 @@ public class GdsQueuePlacementId : IEquatable<GdsQueuePlacementId>
     public bool IsRepeatRequest { get; set; }
 
     /// <summary>
+    /// The queue, category and date range were read from the GDS listing itself, so they describe the
+    /// placement as it stands and need no further check.
+    /// </summary>
+    public bool TrustedDescription { get; set; }
+
+    /// <summary>
+    /// The marker entry of a queue listing that the GDS returned only in part (see IsRepeatRequest).
+    /// </summary>
+    public static GdsQueuePlacementId RepeatRequest(string officeId, int? queueNumber) =>
+        new() { OfficeId = officeId, QueueNumber = queueNumber, IsRepeatRequest = true };
+
+    /// <summary>
     /// The queue itself, without the PNR: office, queue number and category.
     /// </summary>
     public string QueueId => $"{OfficeId}/{QueueNumber}" + (CategoryNumber != null ? $"C{CategoryNumber}" : "");

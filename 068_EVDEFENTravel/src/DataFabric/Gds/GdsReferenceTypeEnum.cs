@@ -41,4 +41,8 @@ public enum GdsReferenceTypeEnum
     ElementManagement = 21,
     Itinerary = 22,
     Pnr = 23,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    Traveler = Passenger,
+    TripSegment = Segment,
+    Gds = 24,
 }

@@ -29,4 +29,15 @@ public enum GdsRemarkTypeEnum
     // used by 015 EVDEFEN.SkyDesk.Chat (the add-remark form)
     None = Unknown,
     Rmt = 19,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    Common = General,
+    CommonRemark = 20,
+    Gds = 21,
+    PNRSegment = 22,
+    Vendor = 23,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    Basic = General,
+    BasicRemark = General,
+    HistoricalRemark = Historical,
+    ConfidentialFormOfPayment = 24,
 }

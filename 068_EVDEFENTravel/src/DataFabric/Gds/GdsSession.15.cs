@@ -28,6 +28,9 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             CannotRevalidate = 4,
             Success = Ok,
             Done = Ok,
+            // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+            Fail = Error,
+            NotAvailable = CannotRevalidate,
         }
     }
 }

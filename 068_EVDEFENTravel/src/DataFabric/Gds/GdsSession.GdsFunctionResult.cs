@@ -44,6 +44,14 @@ public partial class GdsSession
         }
 
         /// <summary>
+        /// A failed operation with its error text and the GDS's own last error (either may be null).
+        /// </summary>
+        public GdsFunctionResult(string error, string lastError)
+            : this(false, errors: [error, lastError])
+        {
+        }
+
+        /// <summary>
         /// A failed operation that ended with an exception.
         /// </summary>
         public GdsFunctionResult(Exception exception)

@@ -76,4 +76,13 @@ public class ItineraryHistoryRecord : IEquatable<ItineraryHistoryRecord>
         // hash-based collection.
         RecordTimeUtc = recordTimeUtc;
     }
+
+    /// <summary>
+    /// Adds a millisecond to the record time, so that records of different PNR versions keep
+    /// different times (as RemarksHistory.TimeShift does for remarks).
+    /// </summary>
+    public void TimeShift()
+    {
+        RecordTimeUtc = RecordTimeUtc.AddMilliseconds(1);
+    }
 }

@@ -21,4 +21,7 @@ public enum RefundStatusEnum
     Confirmed = 5,
     Empty = 6,
     New = 7,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    NotRefunded = 8,
+    Processing = 9,
 }

@@ -18,4 +18,6 @@ public enum RemarkChangeEnum
 
     [Description("Измен╦н")]
     Updated,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    Unknown = 4,
 }

@@ -48,4 +48,17 @@ public enum SegmentChangeEnum
     Cancel = Cancelled,
     Confirm = 23,
     New = 24,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    ActionRequired = 25,
+    AddSegment = Add,
+    AirlineCancel = 26,
+    Change = Changed,
+    ConfirmWL = 27,
+    Creation = Created,
+    Delete = Deleted,
+    IndorseChange = 28,
+    Initial = Created,
+    RemoveSegment = Deleted,
+    SchedulChange = 29,
+    ScheduleChange = SchedulChange,
 }

@@ -16,4 +16,6 @@ public enum CheckBaggageConditionEnum
     Questionable = 6,
     CheckBaggage = 7,
     DoNotCheck = 8,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    Off = DoNotCheck,
 }

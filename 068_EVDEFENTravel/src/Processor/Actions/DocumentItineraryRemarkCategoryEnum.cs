@@ -9,5 +9,8 @@ public enum DocumentItineraryRemarkCategoryEnum
 
     FT,
 
-    AC
+    AC,
+    // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
+    FreeText = FT,
+    ClientAccounting = AC,
 }

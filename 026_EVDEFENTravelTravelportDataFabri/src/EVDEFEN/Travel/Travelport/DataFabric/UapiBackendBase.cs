@@ -720,8 +720,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric
                                     categories,
                                     effectiveDate: effectiveDate,
                                     expirationDate: expirationDate,
-                                    minimumStay: minStay,
-                                    maximumStay: maxStay);
+                                    lastTicketDate: null, alternativeMark: null, minStay: minStay,
+                                    maxStay: maxStay);
 
                     results.Add(res);
 

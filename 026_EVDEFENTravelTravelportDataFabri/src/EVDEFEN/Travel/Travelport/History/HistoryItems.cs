@@ -33,8 +33,8 @@ public class HistoryEventRestoreHxSegmentNoSuccess : HistoryItemBase
     {
         var data = new Data
         {
-            OldSeg = FlightSegmentVisualizer.Create(oldSegments, empty: false),
-            NewSeg = FlightSegmentVisualizer.Create(newSegments, empty: false),
+            OldSeg = FlightSegmentVisualizer.Create(oldSegments),
+            NewSeg = FlightSegmentVisualizer.Create(newSegments),
         };
         return RecordAsync(context, Id, ItemClass, gdsSession, data, ct);
     }
@@ -42,7 +42,7 @@ public class HistoryEventRestoreHxSegmentNoSuccess : HistoryItemBase
     public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession,
         GdsFlightSegment[] oldSegments, CrypticSegmentState[] newSegments, CancellationToken ct = default)
     {
-        var data = new Data { OldSeg = FlightSegmentVisualizer.Create(oldSegments, empty: false), NewCryptSeg = newSegments, };
+        var data = new Data { OldSeg = FlightSegmentVisualizer.Create(oldSegments), NewCryptSeg = newSegments, };
         return RecordAsync(context, Id, ItemClass, gdsSession, data, ct);
     }
 
@@ -89,7 +89,7 @@ public class HistoryEventRestoreHxSegmentNoSuccess : HistoryItemBase
                     Hyphen(s.DepartureTime), s.Status);
             }
 
-            table.Print(showDetails, lineSep: false, hasStatus: false, alignCenter: true, tab: 0, emptyLine: true);
+            table.Print(showDetails, drawBottomLine: false, tableIndent: 0, eatLastEmptyLines: false);
         }
 
         return showDetails.ToString();
@@ -129,8 +129,8 @@ public class HistoryEventRestoreHxSegmentResult : HistoryItemBase
     {
         var data = new Data
         {
-            OldSeg = FlightSegmentVisualizer.Create(oldSegments, empty: false),
-            NewSeg = FlightSegmentVisualizer.Create(newSegments, empty: false),
+            OldSeg = FlightSegmentVisualizer.Create(oldSegments),
+            NewSeg = FlightSegmentVisualizer.Create(newSegments),
         };
         return RecordAsync(context, Id, ItemClass, gdsSession, data, ct);
     }
