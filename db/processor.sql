@@ -147,6 +147,16 @@ CREATE TABLE IF NOT EXISTS workitemmemory (
     PRIMARY KEY (workitemid, key)
 );
 
+-- the records a work item holds besides its main item (EVDEFEN.Processor.WorkItemData)
+CREATE TABLE IF NOT EXISTS workitemdata (
+    workitemid uuid NOT NULL,
+    item varchar(255) NOT NULL,
+    lockid varchar(255),
+    created timestamp NOT NULL,
+    lastsave timestamp,
+    PRIMARY KEY (workitemid, item)
+);
+
 CREATE TABLE IF NOT EXISTS workitemtag (
     id bigserial,
     workitemid uuid NOT NULL,

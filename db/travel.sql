@@ -10,7 +10,7 @@
 --
 -- Load after db/brivolio.sql:  psql -v ON_ERROR_STOP=1 -d <database> -f db/travel.sql
 
--- EVDEFEN.API.Internal.Logging.ApiCallLog
+-- EVDEFEN.API.Internal.Logging.ApiCallLog (partitioned by day, as the API's log storage makes it: it adds the day tables)
 CREATE TABLE ApiCallLog (
 RequestTime timestamp without time zone NOT NULL,
 Id bigserial NOT NULL,
@@ -27,7 +27,7 @@ ResponseBody text NULL,
 Exception text NULL,
 RequestHeaders text NULL,
 LastSave timestamp without time zone NULL,
-PRIMARY KEY (RequestTime,Id));
+PRIMARY KEY (RequestTime,Id)) PARTITION BY RANGE (RequestTime);
 
 -- EVDEFEN.API.Internal.Processor.Actions.VoluntaryRefundResult
 CREATE TABLE VoluntaryRefund (
@@ -1125,6 +1125,8 @@ SyncState varchar(20) NULL DEFAULT 'Unsynchronized',
 LastSyncError text NULL,
 LastSuccessSync timestamp without time zone NULL,
 PRIMARY KEY (EmdNumber));
+-- the office documents' SQL (016 DocumentSqlCreator) reads the EMDs as "Emd"
+CREATE VIEW Emd AS SELECT * FROM GdsEmd;
 
 -- EVDEFEN.Travel.DataFabric.GdsEvaluation
 CREATE TABLE GdsPrice (
@@ -1602,6 +1604,10 @@ PCC varchar(20) NULL,
 IsAlienPCC bool NOT NULL,
 PreviousPcc varchar(20) NULL,
 SchemeId uuid NOT NULL,
+-- read by the optimization data export (068 ExportOptimizationDataAction): the profit as a number and its currency, and the alien-PCC flag
+ProfitValue numeric NULL,
+ProfitCurrency char(3) NULL,
+AlienPcc bool NULL,
 GdsPricingId int8 NULL,
 Details text NULL,
 LastSave timestamp without time zone NULL,

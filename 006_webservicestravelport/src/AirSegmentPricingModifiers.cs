@@ -9,5 +9,16 @@ namespace webservices.travelport {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.travelport.com/schema/air_v53_0")]
     public partial class AirSegmentPricingModifiers {
+        
+        /// <remarks/>
+        public AirSegmentPricingModifiersPermittedBookingCodes PermittedBookingCodes;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string AirSegmentRef;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string CabinClass;
     }
 }

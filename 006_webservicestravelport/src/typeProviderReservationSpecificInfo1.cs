@@ -11,7 +11,7 @@ namespace webservices.travelport {
     public partial class typeProviderReservationSpecificInfo1 {
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string OperatedBy;
+        [System.Xml.Serialization.XmlElementAttribute("OperatedBy")]
+        public OperatedBy[] OperatedBy;
     }
 }

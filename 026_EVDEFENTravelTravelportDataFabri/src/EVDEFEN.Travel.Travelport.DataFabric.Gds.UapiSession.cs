@@ -56,7 +56,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             // The last ticketing date is read only when the result has no error
                             // and no message. When found, it overwrites the date and note on every
                             // evaluation.
-                            var lastTicketingDate = GetLastTicketingDateFromPricingNotes(context, book, result.FareNotes, null, out LTDNote);
+                            var lastTicketingDate = GetLastTicketingDateFromPricingNotes(context, book, result.FareNotes, null, ref LTDNote);
                             if (lastTicketingDate.HasValue)
                                 foreach (var eval in result.Values)
                                 {
@@ -157,8 +157,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                     {
                                         var currentPQ =
                                             currentPQs.FirstOrDefault(pq =>
-                                                pq.FlightSegmentIndex == price.FlightSegmentIndex &&
-                                                pq.FQIndex == price.FQIndex);
+                                                pq.SameSegments(price) &&
+                                                pq.SamePaxes(price));
 
                                         // PQs are matched by segment and FQ index. PQs flagged
                                         // InflictedCarrier keep their carrier code.

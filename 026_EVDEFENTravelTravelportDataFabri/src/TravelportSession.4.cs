@@ -36,7 +36,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// </summary>
         private static bool IsIt(FlightSegmentDescriptor fs, string departureCode, string arrivalCode, string flightNumber, string carrierCode) =>
             fs.DepartureCode == departureCode && fs.ArrivalCode == arrivalCode &&
-            FlightNumberComparer.Default.Equals(fs.FlightNumber, flightNumber) && fs.CarrierCode == carrierCode;
+            EVDEFEN.Travel.DataFabric.Comparer.FlightNumberComparer.Default.Equals(fs.FlightNumber, flightNumber) && fs.CarrierCode == carrierCode;
 
         public async Task<FindBetterValueReturn> FindBetterValueAsync(DataContext context,
             EVDEFEN.Processor.WF.SchemeInstance instance, GdsBooking book, GdsPricing pricing, FindBetterValueConditions conditions,
@@ -448,7 +448,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         {
                             HistoryEvent historyEvent =
                                 HistoryItemFindBetterValueBadBaggage.Record(context, this, newPricingPcc,
-                                    beforeBaggageFilter[0].Prices);
+                                    beforeBaggageFilter[0].Prices, LastCommandError);
                             DebugEmail.SendEmail(context,
                                 $"Rebooking in non-ticketing PCC {newPcc} [{book.PNR}]",
                                 $"PNR: {book.PNR}\nPCC with new classes: {newPcc}\nPCC for TR creation: {newPricingPcc}\n\nCandidates:\n{srList.ToString(true, true, true, false)}\n\n{historyEvent.ToString(context)}");
@@ -466,7 +466,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         HistoryItemFindBetterValueNoBetter.Record(context, this, newPricingPcc,
                             conditions.CurrentTotal, currentTotal,
                             conditions.CurrentTotalMarkup, conditions.PercentThreshold,
-                            conditions.AbsoluteThreshold);
+                            conditions.AbsoluteThreshold, null);
                         continue;
                     }
 
@@ -474,7 +474,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     // holding the new classes.
                     rebookList = GetSegmentRebookList(context, book, newPcc, cheapest.Prices,
                         conditions.LastResults, null);
-                    ProposalSegmentClassSplitting mustSplitting = CheckForSplit(cheapest.Prices);
+                    GdsNeedSplit mustSplitting = CheckForSplit(cheapest.Prices);
                     if (mustSplitting != null)
                     {
                         HistoryItemFindBetterValueNeedToSplit.Record(context, this, pricing.PCC, resultPercent,
@@ -501,7 +501,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     pricing.SetPossibleRebook(rebookList, conditions.DryRun, bestTicketPcc, cheapest.Prices, resultPercent);
 
                     // предварительная проверка на то, что такой же предложенный рибук где-то уже встречался.
-                    string faultToken = SameRebookSuggested(rebookList, conditions.RebookingFacts);
+                    GdsRebookingFact faultToken = SameRebookSuggested(rebookList, conditions.RebookingFacts);
                     // A rebook matching an earlier recorded attempt is refused. The returned token
                     // identifies the matching fact.
                     if (faultToken != null)
@@ -611,7 +611,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             GdsFlightSegment gdsSeg = set.FirstOrDefault(flightSegment =>
                                 flightSegment.DepartureCode == segmentStatus.DepartureCode &&
                                 flightSegment.ArrivalCode == segmentStatus.ArrivalCode &&
-                                flightSegment.FlightNumber == segmentStatus.FlightNumber);
+                                flightSegment.FlightNumber == segmentStatus.FlightNo);
                             if (gdsSeg != null)
                                 gdsSeg.ReservationClassCode = segmentStatus.BookingClass;
                         }
@@ -625,7 +625,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                 GdsFlightSegment seg = set.FirstOrDefault(flightSegment =>
                                     flightSegment.DepartureCode == statusSeg.DepartureCode &&
                                     flightSegment.ArrivalCode == statusSeg.ArrivalCode &&
-                                    flightSegment.FlightNumber == statusSeg.FlightNumber);
+                                    flightSegment.FlightNumber == statusSeg.FlightNo);
                                 if (seg != null)
                                     seg.Status = statusSeg.Status;
                             }

@@ -151,11 +151,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 {
                     // The seat is reported as failed with an empty segment tattoo, and the other
                     // seats are still attempted.
-                    taken.Add(new TakeSeatResult(bookedSeat.PaxIndex, "", seat.Value.row, seat.Value.col, $"No segment found for {bookedSeat.SupplierCode}{bookedSeat.FlightNumber} {bookedSeat.DepartureCode}{bookedSeat.ArrivalCode}"));
+                    taken.Add(new TakeSeatResult(bookedSeat.PaxIndex, "", seat.Value.Row, seat.Value.SeatIndication, $"No segment found for {bookedSeat.SupplierCode}{bookedSeat.FlightNumber} {bookedSeat.DepartureCode}{bookedSeat.ArrivalCode}"));
                     continue;
                 }
 
-                toTake.Add(new TakeSeatRequest(bookedSeat.PaxIndex, seg.Tattoo, seat.Value.row, seat.Value.col));
+                toTake.Add(new TakeSeatRequest(bookedSeat.PaxIndex, seg.Tattoo, seat.Value.Row, seat.Value.SeatIndication));
             }
 
             var result = await TakeSeatsAsync(context, book, toTake, seatMap, ct);
@@ -164,6 +164,27 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return new TakeSeatResults(taken.ToArray(), null);
         }
 
+        /// <summary>
+        /// Assigns the requested seats with one universal record modify (a specific seat assignment for
+        /// each traveller and segment, GetSeatOperation). Every seat gets the commit's error when it
+        /// fails; null when there is nothing to take.
+        /// </summary>
+        protected override async Task<TakeSeatResult[]> OnTakeSeatsAsync(DataContext context, GdsBooking book, IEnumerable<TakeSeatRequest> seatsToTake, GdsSeatMap seatMap, CancellationToken ct)
+        {
+            var requests = seatsToTake?.ToArray() ?? [];
+            if (requests.Length == 0)
+                return null;
+
+            Operations ??= new();
+            foreach (var request in requests)
+                Operations.Add(new Operation.GetSeatOperation(request.PaxTattoo, request.SegmentTattoo, request.Row, request.Place));
+
+            var commit = await InternalCommitAsync(context, ct).ConfigureAwait(false);
+            var error = commit.OK ? null : LastCommandError ?? "Could not request seat";
+            return requests.Select(request => new TakeSeatResult(request, error)).ToArray();
+        }
+
+#if false // another OnTakeSeatsAsync, written against another model (GdsBooking.PaxNames, GdsSeatMap.IsMyProvider, GdsFlightSegment.SupEnum, TravelportRequest/SendAsync, ErrorGroup, PaxKnownBaggageType, TakeSeatResult.Error/Ok), which stands nowhere; the seats are taken by the OnTakeSeatsAsync above
         protected override async Task<TakeSeatResult[]> OnTakeSeatsAsync(DataContext context, GdsBooking book, IEnumerable<TakeSeatRequest> seatsToTake, GdsSeatMap seatMap, CancellationToken ct)
         {
             // Send nothing if there's nothing to do
@@ -286,6 +307,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
             return result.ToArray();
         }
+#endif
 
         protected override async Task<GdsOptionalServicesOffers> OnGetOptionalServicesOffersAsync(DataContext context, GdsBooking book, string[] supplierCodes, CancellationToken ct)
         {
@@ -382,6 +404,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return base64Guid;
         }
 
+#if false // OnTakeOptionalServicesAsync: written against another model (GdsBooking.PaxNames, GdsUserOperationException, GdsOptionalServicesOffers.Offers, TakeOptionalServiceResult.Error, ReleaseOptionalServicesOfferAsync, RestoreOptionalService), which stands nowhere; taking optional services is not available for the uAPI sessions (the base reports it as not implemented)
         protected override async Task<TakeOptionalServiceResult[]> OnTakeOptionalServicesAsync(DataContext context, GdsBooking book, IEnumerable<TakeOptionalServiceRequest> optionalServicesToTake, GdsOptionalServicesOffers offers, CancellationToken ct)
         {
             if (!optionalServicesToTake.Any())
@@ -417,6 +440,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
             return result.ToArray();
         }
+#endif
 
         public async Task SwitchNetworkCredentialAsync(DataContext context, NetworkCredential newCredential, CancellationToken ct)
         {

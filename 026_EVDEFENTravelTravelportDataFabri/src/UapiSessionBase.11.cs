@@ -25,6 +25,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds;
 
 public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSessionCaching<UniversalRecord>
 {
+#if false // TakeOptionalService: nothing calls it, and it is built on FillData, Uapi.RequestReservationOptionalServicesAsync and the tech-session headers, which stand nowhere
     /// <summary>
     /// Errors are never thrown; they are reported in the result.
     /// </summary>
@@ -77,6 +78,7 @@ public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSess
             return new(request, LastCommandError ?? ex.Message);
         }
     }
+#endif
 
 #if false // GetTicket: nothing calls it, and it is built on AirRetrieveDocumentRsp_GetTicketReply and AirRetrieveDocumentRspGetTicketReplyFunction, which stand nowhere
     public async Task<AirRetrieveDocumentRsp_GetTicketReply?> GetTicket(

@@ -92,15 +92,15 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
             // Cabin filtering runs only when some segment is above economy. The unfiltered prices
             // are kept so the history can show the first rejected solution.
-            if (pricing.FlightSegmentDescriptors.Any(x => x.Cabin > Behavior.FlightSegment.Cabin.Economy))
+            if (pricing.FlightSegmentDescriptors.Any(x => x.Cabin > CabinClassEnum.Economy))
             {
                 var cabin = prices;
                 prices = FilterSolutionsByCabin(context, pricing, book, prices);
 
                 if (prices == null || prices.Length == 0)
                 {
-                    await History.HistoryItemFindSplitPossibilityBadCabin.RecordAsync(context, this, book, pricing,
-                            cabin[0].Prices, ct);
+                    History.HistoryItemFindSplitPossibilityBadCabin.Record(context, this, book, pricing,
+                            cabin[0].Prices);
                     return FindBetterValueReturn.NoBetter(null, null);
                 }
             }
@@ -113,8 +113,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 prices = FilterSolutionsByBaggage(context, pricing, book, conditions.BaggageCheck.Value, prices);
                 if (prices == null || prices.Length == 0)
                 {
-                    await History.HistoryItemFindSplitPossibilityBadBaggage.RecordAsync(context, this, book, pricing,
-                            bag[0].Prices, ct);
+                    History.HistoryItemFindSplitPossibilityBadBaggage.Record(context, this, book, pricing,
+                            bag[0].Prices);
                     return FindBetterValueReturn.NoBetter(null, null);
                 }
             }

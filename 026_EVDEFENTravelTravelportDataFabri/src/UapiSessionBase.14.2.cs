@@ -145,7 +145,7 @@ public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSess
 					var gdsPQs = book.GetLastPQs(context);
 					foreach (var price in resultSet.Prices)
 					{
-						var pq = gdsPQs.FirstOrDefault(pq => pq.CorrectPricingKey == price.CorrectPricingKey);
+						var pq = gdsPQs.FirstOrDefault(pq => pq.SameSegments(price) && pq.SamePaxes(price));
 						if (pq != null && !pq.InflictedCarrier && pq.CarrierCode != price.CarrierCode)
 						{
 							_logger.Debug("Correct TR carrier code from {FromCode} to {ToCode}", pq.CarrierCode, price.CarrierCode);

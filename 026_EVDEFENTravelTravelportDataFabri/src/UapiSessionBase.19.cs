@@ -780,7 +780,7 @@ public abstract partial class UapiSessionBase
             else
             {
                 reallyCommitted = committed =
-                    CrypticSession.Commit(context);
+                    CrypticSession.Commit(context).OK;
             }
 
             if (committed != true)

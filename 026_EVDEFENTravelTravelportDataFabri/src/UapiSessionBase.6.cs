@@ -83,7 +83,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         // one pax each give two indexes.
                         var pqPrices = FilterPrices<GdsEvaluation>(context, book, evalResult.Values, CheckBaggageConditionEnum.Off,
                             true, pricing.FlightSegmentDescriptors, pricing.Paxes.SelectMany(x => x.PaxIndexes).ToArray(),
-                            errorResult, false, false, false, false, false, false);
+                            errorResult, false, false, false, false, false);
                         if (pqPrices == null || pqPrices.Length == 0)
                         {
                             var msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nAll evaluation values were filtered.\n\n";
@@ -160,7 +160,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         var errorResult = AnalyzeErrorResult.Ok();
                         var pqPrices = FilterPrices<GdsEvaluation>(context, book, evalResult.Values, CheckBaggageConditionEnum.Off,
                             true, pricing.FlightSegmentDescriptors, pricing.Paxes.SelectMany(x => x.PaxIndexes).ToArray(),
-                            errorResult, false, false, false, false, false, false);
+                            errorResult, false, false, false, false, false);
                         if (pqPrices == null || pqPrices.Length == 0)
                         {
                             var msg = $"PCC: {pricing.PCC} ({office?.GetCountryCode(context)})\nAll evaluation values were filtered.\n\n";
@@ -574,13 +574,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         }
 
 
-#if false // GetTicketAsync: nothing calls it, and it is built on AirRetrieveDocumentRsp_GetTicketReply and AirRetrieveDocumentFunction, which stand nowhere
         public async Task<AirRetrieveDocumentRsp_GetTicketReply> GetTicketAsync(DataContext context, GdsTicket ticket, CancellationToken ct)
         {
             var func = new AirRetrieveDocumentFunction(this);
             return await func.GetTicketAsync(context, ticket, ct).ConfigureAwait(false);
         }
-#endif
 
         /// <summary>
         /// No-op by default; derived sessions may fill in extra ticket data.

@@ -34,6 +34,14 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         public override bool SupportsTomorrowEvaluation => true;
 
         /// <summary>
+        /// Prices the booking through EvaluateAsync: the cryptic session when UseCrypticPricing is set,
+        /// otherwise the uAPI air price request.
+        /// </summary>
+        protected override async Task<GdsEvaluationResult> OnEvaluateAsync(DataContext context, GdsBooking book, IGdsPricing pricing, CheckBaggageConditionEnum? checkBaggage, DateTime? buyDate, bool createMask, CancellationToken ct) =>
+            await EvaluateAsync(context, book, pricing, checkBaggage, buyDate, createMask, ct).ConfigureAwait(false) ?? new GdsEvaluationResult(LastCommandError ?? "No pricing result.", GdsErrorEnum.GDS_UnknownReason);
+
+#if false // an OnEvaluateAsync written against another pricing model (PricingMethod, Pcc1/Pcc2, UapiFareQuotationWork, the UapiFare* functions, GdsPricingString), which stands nowhere; the booking is priced by EvaluateAsync in UapiSessionBase.14.2.cs
+        /// <summary>
         /// Resolves the effective pricing method before building the request. Auto becomes Public
         /// when Pcc1 is empty and SpecialNet otherwise, and both Auto outcomes turn off Repricing,
         /// so only an explicitly chosen method can reach the next-flights path.
@@ -169,6 +177,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             LockExpireIn = result.LockExpireIn;
             return result;
         }
+#endif
 
         /// <summary>
         /// Reduces the passenger types of one pricing info to a single code. CNN or CHD with a
@@ -233,7 +242,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             if (ttl != null)
             {
                 lastTicketingDate = ttl.Value.UtcDateTime;
-                lastTicketingNote = "Pricing note: " + lastTicketingDate.Value.ToSmartString(Settings.GlobalSettings.BackofficeCulture) + "UTC";
+                lastTicketingNote = "Pricing note: " + lastTicketingDate.Value.ToSmartString(BrivoLio.Settings.GlobalSettings.BackofficeCulture) + "UTC";
             }
 
             if (solution.FareNote != null)
@@ -260,7 +269,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     (book.PricingTicketingTimeLimit == null ||
                         book.PricingTicketingTimeLimit.Value > price.LastTicketingDate.Value))
                 {
-                    book.SetPricingTtl(context, price.LastTicketingDate, price.LastTicketingNote ?? "Pricing info: " + price.LastTicketingDate.Value.ToSmartString(Settings.GlobalSettings.BackofficeCulture) + " UTC");
+                    book.SetPricingTtl(context, price.LastTicketingDate, price.LastTicketingNote ?? "Pricing info: " + price.LastTicketingDate.Value.ToSmartString(BrivoLio.Settings.GlobalSettings.BackofficeCulture) + " UTC");
                 }
             }
         }
@@ -330,6 +339,29 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return false;
         }
 
+        /// <summary>
+        /// Issues the EMDs of the services through the cryptic session, one issuance for the services
+        /// of each ticket (with the RFIC of its first service). The form of payment is the one the
+        /// cryptic issuance takes from the ticket. False when the cryptic session cannot be opened
+        /// (each service then carries the error) or when any issuance fails.
+        /// </summary>
+        protected override async Task<bool> OnEmdIssueAsync(DataContext context, GdsBooking book, GdsOptionalService[] services, bool useTicketPcc, CardBase card, string plainFop, CancellationToken ct)
+        {
+            await PrepareCrypticSessionAsync(context, ct).ConfigureAwait(false);
+            if (CrypticSession == null)
+            {
+                foreach (var service in services)
+                    service.IssueError = LastCommandError ?? "Cannot issue EMD: cryptic session unavailable.";
+                return false;
+            }
+
+            var ok = true;
+            foreach (var ticketServices in services.GroupBy(s => s.TicketNumber))
+                ok &= await CrypticSession.EmdIssueAsync(context, book, ticketServices.Key, ticketServices.ToArray(), ticketServices.First().RficCode, ct).ConfigureAwait(false);
+            return ok;
+        }
+
+#if false // another OnEmdIssueAsync, built on EmdIssueFunction (an issuance of all services at once with an EmdList answer), which stands nowhere; the EMDs are issued by the OnEmdIssueAsync above
         protected override async Task<bool> OnEmdIssueAsync(DataContext context, GdsBooking book, GdsOptionalService[] services, bool useTicketPcc, CardBase card, string plainFop, CancellationToken ct)
         {
             var func = new EmdIssueFunction(this);
@@ -337,6 +369,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             // Success is judged only by the presence of an EMD list in the response.
             return result?.EmdList != null;
         }
+#endif
 
         public Task<EMDRetrieveRsp> GetEmdAsync(DataContext context, string emdNumber, CancellationToken ct)
         {

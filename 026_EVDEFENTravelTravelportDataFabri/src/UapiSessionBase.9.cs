@@ -79,7 +79,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                 int group = fs.Group;
                                 // -1 marks a segment with no marriage group.
                                 int marriage = fs.MarriageGroupSpecified ? fs.MarriageGroup : -1;
-                                flightSegments.Add(new FlightSegmentDescriptor(boardPoint, offPoint, oa, subkey, dt, group, marriage, cabin, rloc));
+                                flightSegments.Add(new FlightSegmentDescriptor(boardPoint, offPoint, oa, subkey, dt, group, marriage, cabin, rloc, null, false));
                             }
                         }
                     }
@@ -153,10 +153,6 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             FindBetterValueConditions conditions,
             CancellationToken ct)
         {
-            // Date of the caller's conditions is truncated to midnight before the method returns
-            // null.
-            conditions.Date = conditions.Date.Date;
-
             _logger.Warning("Not implemented for UAPI!");
             return null;
         }

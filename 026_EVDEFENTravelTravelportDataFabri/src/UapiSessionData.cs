@@ -7,7 +7,7 @@ using EVDEFEN.Travel.DataFabric.Interfaces;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds;
 
-[ProtoContract]
+[ProtoContract(SkipConstructor = true)]
 public class UapiSessionData : GdsSessionData
 {
 	private readonly UapiSessionBase _uapiSessionBase;
@@ -82,6 +82,6 @@ public class UapiSessionData : GdsSessionData
 		var dataBytes = Convert.FromBase64String(base64String);
 		using var ms  = new MemoryStream(dataBytes);
 		// The new instance is bound to the session so the setters fill that session.
-		return (UapiSessionData)_model.Deserialize(ms, new UapiSessionData(session), null);
+		return (UapiSessionData)_model.Deserialize(ms, (object)new UapiSessionData(session), typeof(UapiSessionData));
 	}
 }

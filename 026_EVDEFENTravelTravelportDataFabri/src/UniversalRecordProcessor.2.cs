@@ -30,6 +30,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds;
 public static partial class UniversalRecordProcessor
 {
 	/// <summary>
+	/// The passenger tag Galileo puts at the end of an SSR text, e.g. "-1SMITH/JOHNMR": last name, first
+	/// name and an optional title suffix.
+	/// </summary>
+	[GeneratedRegex(@"-\d*(?<ln>[A-Z][A-Z \-]*)/(?<fn>[A-Z][A-Z ]*?)(?<suff>MRS|MR|MS|MSTR|MISS|CHD|INF)?$", RegexOptions.IgnoreCase)]
+	private static partial Regex GalileoSsrPaxRefRegex();
+
+	/// <summary>
 	/// Works out when a fare was created, as a local time and a UTC time. The Galileo guarantee
 	/// date comes first, then the fare effective date, then the current time. Action details, when
 	/// present, override all of these.
@@ -192,6 +199,7 @@ public static partial class UniversalRecordProcessor
 		return new DatePair(created, createdUtc);
 	}
 
+#if false // CollectScheduleChangesAsync: nothing calls it, and it is built on GalileoScheduleChangeBuilder and GdsBooking.GetScheduleChangesExAsync, which stand nowhere
 	/// <summary>
 	/// Records the schedule changes found for the given segments, then closes older open notices
 	/// that no longer apply.
@@ -244,6 +252,7 @@ public static partial class UniversalRecordProcessor
 
 		VoluntaryCloseAllScheduleChanges(context, book);
 	}
+#endif
 
 	private static void VoluntaryCloseAllScheduleChanges(DataContext context, GdsBooking book)
 	{
@@ -266,9 +275,9 @@ public static partial class UniversalRecordProcessor
 				// int.Parse throws if they are not digits or the number is shorter than three
 				// characters.
 				var issuingCarriers = Carrier.GetCarriers(int.Parse(ticket.TicketNo.Substring(0, 3)), context);
-				if (issuingCarriers is { Length: > 0 })
+				if (issuingCarriers is { Count: > 0 })
 				{
-					if (issuingCarriers.Length == 1) // unique
+					if (issuingCarriers.Count == 1) // unique
 						ticket.CarrierCode = issuingCarriers[0].Code;
 					else
 					{

@@ -18,7 +18,7 @@ public static partial class UniversalRecordProcessor
 			.Where(x => x != null && x.CreateDateTimeSpecified)
 			.OrderByDescending(x => x.CreateDateTime)
 			.AsEnumerable()
-			.Select(x => new GdsReference(GdsReferenceTypeEnum.Gds, x.SupplierCode, x.SupplierLocatorCode));
+			.Select(x => new GdsReference(GdsReferenceTypeEnum.Gds, $"{x.SupplierCode}/{x.SupplierLocatorCode}"));
 
 	/// <summary>
 	/// Each line of a FOID entry's value becomes one reference without a supplier code.

@@ -25,7 +25,7 @@ public static partial class UniversalRecordProcessor
         var departureCode = book.DepartureCode;
         // Only segments still in the future count. With none left, the booking date stands in as
         // the first departure, so the parser always gets a reference date.
-        var departures = book.GetAllFlightSegments(context).Select(x => x.DepartureUtc).Where(x => x > UnitTestHelpers.UtcNow).ToArray();
+        var departures = book.GetAllFlightSegments(context).Select(x => x.GetDepartureDateTimeUtc(context)).Where(x => x > UnitTestHelpers.UtcNow).ToArray();
         var firstDepartureDateUtc = departures.Length > 0 ? departures[0] : bookDateUtc;
         var result = ParseTtlTextsResult.NotFound;
 

@@ -33,7 +33,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             var bookDate = book.BookDateUtc;
             var code = book.DepartureCode;
             var dates = book.GetAllFlightSegments(context, false)
-              .Select(x => x.DepartureDate)
+              .Select(x => x.DepartureDateTime.Date)
               .Where(x => x > UnitTestHelpers.UtcNow)
               .ToArray();
 

@@ -26,13 +26,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             // Segments still in Booked status are left out, so they never block closing schedule
             // changes.
             var flightSegments = foundSegs
-                .OfType<GdsFlightSegment>().Where(s => s.StatusEnum != GdsSegmentStatusEnum.Booked).ToArray();
+                .OfType<GdsFlightSegment>().Where(s => s.Status != "HK").ToArray();
 
             var statuses = GdsHelper.OkSegmentStatuses(book.GdsType);
 
             // All() is true for an empty array, so without a forced read a booking with no
             // non-Booked flight segments is closed here too.
-            if (!context.IsForcedRead() && flightSegments.All(flightSegment => statuses.Contains(flightSegment.StatusEnum)))
+            if (!context.IsForcedRead() && flightSegments.All(flightSegment => statuses.Contains(flightSegment.Status)))
             {
                 VoluntaryCloseAllScheduleChanges(context, book);
                 return;
@@ -44,13 +44,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             {
                 if(groupCodeFlights.Any(r => r.Any(s => s.Id == flightSegment.Id))) continue;
 
-                var f = flightSegments.Where(f => f.GroupCodeIsNotNullAndNotEmpty() &&
-                                                  string.Equals(f.GroupCode, flightSegment.GroupCode, StringComparison.OrdinalIgnoreCase)).ToArray();
+                var f = flightSegments.Where(f => f.MarriageGroup.HasValue &&
+                                                  f.MarriageGroup == flightSegment.MarriageGroup).ToArray();
 
                 if(f.Length > 1) groupCodeFlights.Add(f);
             }
 
-            foreach (var flightSegment in flightSegments.Where(f => !f.GroupCodeIsNotNullAndNotEmpty()))
+            foreach (var flightSegment in flightSegments.Where(f => !f.MarriageGroup.HasValue))
             {
                 if (groupCodeFlights.Any(r => r.Any(s => s.Id == flightSegment.Id)))
                 {

@@ -124,12 +124,6 @@ public static partial class UniversalRecordProcessor
 
     #endregion
 
-    /// <summary>
-    /// The changed booking parts do not narrow the read: the whole record is processed.
-    /// </summary>
-    public static Task<FillDataResult> ProcessUniversalRecordAsync(DataContext context, UniversalRecord record, GdsBooking book, UapiSessionBase session, Serilog.ILogger logger, GdsBookingPartEnum changedParts, CancellationToken ct) =>
-        ProcessUniversalRecordAsync(context, record, book, session, logger, ct);
-
     #region Universal Record
 
     public static async Task<FillDataResult> ProcessUniversalRecordAsync(DataContext context, UniversalRecord record, GdsBooking book, UapiSessionBase session, Serilog.ILogger logger, CancellationToken ct)

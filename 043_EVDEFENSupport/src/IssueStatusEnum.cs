@@ -3,7 +3,7 @@ using System;
 namespace EVDEFEN.Support
 {
 	[Flags]
-	public enum IssueStatusEnum : byte
+	public enum IssueStatusEnum : int
 	{
 		Created = 0x01,
 		Opened = 0x02,
@@ -16,13 +16,14 @@ namespace EVDEFEN.Support
 		Read = 128,
 		// the names below are used by callers in this tree
 		None = 0,
-		// no code in this tree reads the flags below: they have no effect here
-		ClosedFinal = 0,
-		AnsweredBySystem = 0,
-		IsRead = 0,
-		CreatedByOperator = 0,
-		CreatedByClient = 0,
+		// flags of the support and conversation code (043, 022); the status is stored by name, so each has its own bit
+		// (the type is int: a byte has no bits left); Pending is the starting value of a conversation's last status
+		ClosedFinal = 0x100,
+		AnsweredBySystem = 0x200,
+		IsRead = 0x400,
+		CreatedByOperator = 0x800,
+		CreatedByClient = 0x1000,
 		Pending = 0,
-		Done = 0,
+		Done = 0x2000,
 	}
 }

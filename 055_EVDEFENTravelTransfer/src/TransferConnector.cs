@@ -153,7 +153,7 @@ where books.Booking<>0
             {
                 case GdsEnum.Amadeus:
                     return PaymentType.VCard_Amadeus;
-                case GdsEnum.SABRE:
+                case GdsEnum.Sabre:
                     return PaymentType.VCard_Sabre;
                 case GdsEnum.Worldspan:
                     return PaymentType.VCard_Worldspan;

@@ -354,7 +354,7 @@ order by /* hasold,*/ new_tkt_issuedate, pnrno, passenger,MAX(orig_amount) DESC,
                                 switch (reader[15].ToString().Split(',')[0])
                                 {
                                     case "Sabre":
-                                        gds = GdsEnum.SABRE;
+                                        gds = GdsEnum.Sabre;
                                         break;
                                     case "Galileo":
                                         gds = GdsEnum.Galileo;

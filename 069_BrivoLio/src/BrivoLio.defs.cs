@@ -311,6 +311,9 @@ namespace BrivoLio
         // used by 026 EVDEFEN.Travel.Travelport (the uAPI functions)
         PreferOldestRecords = 1125899906842624,
         TopPriority = 2251799813685248,
+        FixGdsData_2 = 4503599627370496,
+        ClearGdsAfterCommand = 9007199254740992,
+        UseCachedSessions = 18014398509481984,
     }
 
     [Flags]
@@ -544,7 +547,7 @@ namespace BrivoLio
         SortDown = 44,
         Take = Top,
         LessEqual = LE,
-        SortOrder = 47,
+        SortOrder = Order,
         OrderByPart = 48,
         Limitation = Top,
         NotNull = IsNotNull,
@@ -601,7 +604,7 @@ namespace BrivoLio
         Similar = 96,
         InnerOr = CombineOR,
         OrderIgnoreCase = 98,
-        LikeStartWith = 99,
+        LikeStartWith = Like,
         LessThan = LT,
         GreatherThan = GT,
         take = Top,

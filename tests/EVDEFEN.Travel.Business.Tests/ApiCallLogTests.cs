@@ -21,7 +21,7 @@ public class ApiCallLogTests
     [Fact]
     public async Task Logged_calls_are_stored_by_day_and_read_back_by_path_without_excluded_callers()
     {
-        Db.Sql("SELECT 1");
+        TestDatabase.TestDatabase.Use();
         await using var core = await TestDatabase.TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor);
         var queue = new BackgroundApiLogQueue();
         var storage = new ApiLogStoragePgService(CoreConnection.Default!, NullLogger<ApiLogStoragePgService>.Instance);
@@ -40,7 +40,8 @@ public class ApiCallLogTests
             http.Response.Body = new MemoryStream();
             await middleware.Invoke(http, null!);
         }
-        await logger.StopAsync(CancellationToken.None);
+        using (var stopping = new CancellationTokenSource(TimeSpan.FromSeconds(30)))
+            await logger.StopAsync(stopping.Token);
 
         var logs = await storage.GetLogsAsync(DateTime.UtcNow, DateTime.UtcNow, ["/api/booking/%"], ["10.9.%"], CancellationToken.None);
         var call = Assert.Single(logs);

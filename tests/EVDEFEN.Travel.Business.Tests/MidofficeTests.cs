@@ -15,7 +15,7 @@ public class MidofficeTests
     [Fact]
     public async Task Saved_order_gets_its_order_and_invoice_number_from_the_counter_and_keeps_its_lines()
     {
-        Db.Sql("SELECT 1");
+        TestDatabase.TestDatabase.Use();
         MidOfficeSettings.Midoffice_Number = 41;
         MidOfficeSettings.Midoffice_OrderNumberFormat = "ORD-####";
         MidOfficeSettings.Midoffice_InvoiceNumberFormat = "INV######";

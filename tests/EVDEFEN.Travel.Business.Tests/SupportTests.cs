@@ -17,7 +17,7 @@ public class SupportTests
     [Fact]
     public async Task Request_for_a_booking_takes_the_owner_and_departure_and_is_stored_with_its_history()
     {
-        Db.Sql("SELECT 1");
+        TestDatabase.TestDatabase.Use();
         TestDatabase.TestReferenceData.AddPlaces(("ARN", 'A', "STO", "Europe/Stockholm"), ("CPH", 'A', "CPH", "Europe/Copenhagen"));
         TestDatabase.TestReferenceData.InstallTimeZoneData();
         var bookingId = GdsBooking.EncodeId("SUP001", new DateTime(2026, 12, 1), GdsEnum.Amadeus);
@@ -44,7 +44,7 @@ public class SupportTests
     [Fact]
     public async Task Deleted_request_is_closed_and_the_status_change_is_recorded()
     {
-        Db.Sql("SELECT 1");
+        TestDatabase.TestDatabase.Use();
         string id;
         using (var context = new DataContext())
         {

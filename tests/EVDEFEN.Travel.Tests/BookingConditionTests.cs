@@ -10,6 +10,7 @@ namespace EVDEFEN.Travel.Tests;
 /// A scheme step's booking condition is evaluated on the booking its instance processes: the
 /// e-mail condition lets a booking pass only when the PNR holds an e-mail element.
 /// </summary>
+[Collection("Travel")]
 public class BookingConditionTests
 {
     private static GdsBooking Booking(string emailsJson) => new(true, GdsBooking.EncodeId("ABC123", new DateTime(2026, 12, 1), GdsEnum.Amadeus)) { EmailsJson = emailsJson };

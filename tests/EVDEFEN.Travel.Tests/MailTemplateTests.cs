@@ -10,6 +10,7 @@ namespace EVDEFEN.Travel.Tests;
 /// the travel part ([PNR], [Gds]) are found by name and read the booking handed to the
 /// template.
 /// </summary>
+[Collection("Travel")]
 public class MailTemplateTests
 {
     [Fact]

@@ -82,7 +82,7 @@ public class ChatHistoryService : IChatHistoryService
 				}
 
 				var gds = EVDEFEN.Travel.Helpers.GdsBookingHelper.GetGdsFromGdsBookingId(bookingId);
-				if (gds == GdsEnum.Undefined)
+				if (gds == GdsEnum.Unknown)
 				{
 					_logger.LogWarning("Unable to determine GDS from booking ID: {BookingId}", bookingId);
 					continue;

@@ -74,7 +74,7 @@ public class ChatService : IChatService
 		string? dbPcc = null;
 
 		// If GDS or PCC not set look up booking in DataBase
-		if (gds == GdsEnum.Undefined || userPcc == null)
+		if (gds == GdsEnum.Unknown || userPcc == null)
 		{
 			var dbContext = _dataContextHelper.GetFastReadDataContext("Start chat with " + formData.Text + ".", userName);
 			try
@@ -82,17 +82,17 @@ public class ChatService : IChatService
 				// Find booking and get GDS and office/PCC from LastGdsSession if booking found in database
 				var dbBooking = await _gdsOfficeService.FindGdsAndOfficeAsync(dbContext, formData.Text, gds, ct).ConfigureAwait(false);
 
-				if (gds == GdsEnum.Undefined)
+				if (gds == GdsEnum.Unknown)
 					gds = dbBooking.gds;
 				dbPcc = dbBooking.pcc;
 			}
 			finally { await dbContext.DisposeAsync(); }
 		}
 
-		if (gds == GdsEnum.Undefined)
+		if (gds == GdsEnum.Unknown)
 		{
 			// Cannot determine GDS - return form to select GDS, keep PCC from user input
-			var formEntryError = CreateLoadBookingForm("Please select the GDS where this PNR was created.", formData.Text, GdsEnum.Undefined, userPcc);
+			var formEntryError = CreateLoadBookingForm("Please select the GDS where this PNR was created.", formData.Text, GdsEnum.Unknown, userPcc);
 			return (formEntryError, System.Guid.Empty, System.Guid.Empty);
 		}
 

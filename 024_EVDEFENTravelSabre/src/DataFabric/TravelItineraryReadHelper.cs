@@ -116,7 +116,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                         var sigPcc = GetSignaturePcc(sig);
                         if( sigPcc is not null )
                         {
-                            var signAuthorOffice = GdsOfficeInfo.GetOfficeInfo( context, GdsEnum.SABRE, sigPcc );
+                            var signAuthorOffice = GdsOfficeInfo.GetOfficeInfo( context, GdsEnum.Sabre, sigPcc );
                             var signAuthorHomePlace = signAuthorOffice?.HomeCity( context );
                             if( signAuthorHomePlace is not null )
                                 yearCurrentTime = signAuthorHomePlace.Now( context );
@@ -253,7 +253,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                         // Office lookup prefers the local cache. The caller's hint is restored in
                         // finally even if the lookup throws.
                         context.CacheUse = CacheUseHint.LocalFirst;
-                        pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync( context, GdsEnum.SABRE, pqPcc, false, ct );
+                        pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync( context, GdsEnum.Sabre, pqPcc, false, ct );
                     }
                     finally
                     {
@@ -295,7 +295,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
 
                     var pricedItinerary = pq.PricedItinerary.First();
                     // find PQ office
-                    var pqOffice = await GdsOfficeInfo.GetOfficeInfoAsync( context, GdsEnum.SABRE, pqPcc, false, ct );
+                    var pqOffice = await GdsOfficeInfo.GetOfficeInfoAsync( context, GdsEnum.Sabre, pqPcc, false, ct );
                     var pqHomeCode = pqOffice?.HomeCityCode;
                     // find ticketing data for PQ
                     var pqPhrases = pi.PTC_FareBreakdown.Where(pfb => pfb.ResTicketingRestrictions!=null && pfb.ResTicketingRestrictions.Length>0)
@@ -585,7 +585,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                         }
                     }
 
-                    var gdsPq = new GdsFixedPQ( gdsBookingId, pq.RPH, GdsEnum.SABRE, pqPcc, pqAuthor, pricedItinerary.ValidatingCarrier, (parsedCommand.InflictedCarrier == pricedItinerary.ValidatingCarrier && !string.IsNullOrWhiteSpace( pricedItinerary.ValidatingCarrier )),
+                    var gdsPq = new GdsFixedPQ( gdsBookingId, pq.RPH, GdsEnum.Sabre, pqPcc, pqAuthor, pricedItinerary.ValidatingCarrier, (parsedCommand.InflictedCarrier == pricedItinerary.ValidatingCarrier && !string.IsNullOrWhiteSpace( pricedItinerary.ValidatingCarrier )),
                                              created, createdUtc, paxCode, paxTattoos, flightSegmentDescriptors.ToArray(),
                                              parsedCommand.FareType, parsedCommand.Commission, parsedCommand.AccountCodes, parsedCommand.ForceAccountCodesUse, parsedCommand.CorporateCodes, parsedCommand.ForceCorporateCodesUse,
                                              null, null, baseFare, equivFare, taxesTotal, total, altTotal, feeTotal, null, null, lastTicketingDate, lastTicketingNote, penalties.Count>0? penalties.ToArray() : null,

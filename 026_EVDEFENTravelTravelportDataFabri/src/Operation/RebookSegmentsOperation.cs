@@ -75,7 +75,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                 items.Add(new AirDelete()
                 {
                     ReservationLocatorCode = reservation.LocatorCode,
-                    Element = typeElement.Segment,
+                    Element = typeElement.AirSegment,
                     Key = oldSeg.Key
                 });
             }

@@ -28,8 +28,9 @@ namespace EVDEFEN.API.Internal.Logging
         {
             await using var context = new BrivoLio.DataContext();
 
-            // пока приложение не завершается или в очереди есть элементы - обрабатываем
-            while (!stoppingToken.IsCancellationRequested || !_queue.IsEmpty)
+            // пока приложение не завершается - обрабатываем (once stopping, the cancelled token makes
+            // every dequeue give null, so the rows left are saved by the flush below)
+            while (!stoppingToken.IsCancellationRequested)
             {
                 try
                 {

@@ -174,7 +174,7 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
         Log.ForContext<GdsBooking>().Warning("GetBooking: booking {Gds} {Pnr} {BookDate} is not found", gdsType, pnr, bookDate);
       return found;
     }
-    if (gdsType == GdsEnum.NotDefined)
+    if (gdsType == GdsEnum.Unknown)
     {
       // In this overload a blank PNR is rejected only when the system is unknown.
       if (string.IsNullOrWhiteSpace(pnr))
@@ -226,7 +226,7 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
     if (string.IsNullOrWhiteSpace(pnr))
       return null;
 
-    if (gdsType == GdsEnum.NotDefined)
+    if (gdsType == GdsEnum.Unknown)
     {
       var results = await FindByPnrInDbAsync(context, pnr, editMode,ct).ConfigureAwait(false);
       if (results.Count == 1) // нашли одно
@@ -281,7 +281,7 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
 
     foreach (var gdsType in GdsBackendBase.PossibleGdsTypes)
     {
-      if (gdsType == GdsEnum.NotDefined)
+      if (gdsType == GdsEnum.Unknown)
         continue;
       // A failing search for one system is logged and skipped, so the other systems are still
       // searched.

@@ -51,8 +51,8 @@ namespace EVDEFEN.Web.TravelAdmin.Controllers
             string? pnr = gdsBooking?.PNR ?? ticket.PNR;
             bool isDateTimeUndefined = DateTimeHelper.IsTimeUndefined(ticket.IssuedDate);
             string pcc = ticket.PCC;
-            var gdsType = (gdsBooking != null ? gdsBooking.GdsType : GdsEnum.Undefined);
-            bool isFarebasisEnabled = (gdsType == GdsEnum.Undefined) ? false : FarebasisService.IsEnabled(gdsType, pcc, _context);
+            var gdsType = (gdsBooking != null ? gdsBooking.GdsType : GdsEnum.Unknown);
+            bool isFarebasisEnabled = (gdsType == GdsEnum.Unknown) ? false : FarebasisService.IsEnabled(gdsType, pcc, _context);
 
             var farebasisFilter = (ticket != null && ticket.Coupons != null)
                 ? TicketService.GetFarebasisFilter(_context, ticket.Coupons, ticket.IssuedDate, ticket.CarrierCode,  (gdsBooking?.DestinationCode))

@@ -100,7 +100,7 @@ public sealed class ChatController : BaseApiController
 
         if (chatEntry.GetEntryType() != EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Form)
         {
-            var loadBookingResponse = CreateLoadBookingResponse("Please provide the PNR.", string.Empty, BrivoLio.GdsEnum.Undefined, _entryFactory);
+            var loadBookingResponse = CreateLoadBookingResponse("Please provide the PNR.", string.Empty, BrivoLio.GdsEnum.Unknown, _entryFactory);
 			return Ok(loadBookingResponse);
         }
 

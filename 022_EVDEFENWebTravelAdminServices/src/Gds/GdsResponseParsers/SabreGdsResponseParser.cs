@@ -15,7 +15,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers
         private readonly Regex _rowRegex = new Regex(@"^([a-z0-9]{2})(\s+)?(\d+)([a-z])\s+(\d{2}[a-z]{3})\s+(\d+|\w)\s+([a-z]{3})([a-z]{3})(\*|\ )([a-z0-9]+)\s+(\d{3,4}A|\d{3,4}P|\d{4})\s+(\d{3,4}A|\d{3,4}P|\d{4})(\s+\d{2}[a-z]{3})?(\s+.*)?$",
             RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
-        protected override GdsEnum GdsType => GdsEnum.SABRE;
+        protected override GdsEnum GdsType => GdsEnum.Sabre;
 
         protected override GdsSegmentInfo GetSegmentInternal(GdsSegmentRow row)
         {

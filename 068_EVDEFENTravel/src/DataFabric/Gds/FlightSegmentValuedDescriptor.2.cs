@@ -121,7 +121,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// <param name="useHtml"></param>
         /// <param name="maxSegNumber"></param>
         /// <returns>String presentation</returns>
-        public override string ToString(bool fullVersion, bool showBrandCode = false, GdsEnum gds = GdsEnum.Undefined, bool showProblemBaggage = false, bool markMatchedBrands = false, int? fareBasisPad = null, bool useHtml = false, int? maxSegNumber = null)
+        public override string ToString(bool fullVersion, bool showBrandCode = false, GdsEnum gds = GdsEnum.Unknown, bool showProblemBaggage = false, bool markMatchedBrands = false, int? fareBasisPad = null, bool useHtml = false, int? maxSegNumber = null)
         {
             if (fullVersion)
             {

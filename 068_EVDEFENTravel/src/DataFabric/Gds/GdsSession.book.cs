@@ -117,7 +117,7 @@ public abstract partial class GdsSession
                 // Only WorldSpan and Apollo copy the requested brand codes onto the stored
                 // segments, matched by segment number. Segments without a brand code or without a
                 // stored counterpart are skipped.
-                if ((GDSType == GdsEnum.WorldSpan || GDSType == GdsEnum.Apollo))
+                if ((GDSType == GdsEnum.Worldspan || GDSType == GdsEnum.Apollo))
                 {
                     foreach (var segmentDescriptor in pricing.FlightSegmentDescriptors)
                     {
@@ -157,7 +157,7 @@ public abstract partial class GdsSession
         lastPqsNew.AddRange(lastPqsActive);
         foreach (var pq in currentPqs)
         {
-            if (GDSType == GdsEnum.WorldSpan)
+            if (GDSType == GdsEnum.Worldspan)
             {
                 if (lastPqsNew.Any(v => v.SameSegments(pq) && v.SamePaxes(pq)))
                     continue;

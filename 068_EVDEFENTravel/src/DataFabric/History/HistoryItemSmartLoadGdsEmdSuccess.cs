@@ -52,7 +52,7 @@ namespace EVDEFEN.Travel.DataFabric.History
 			// RestorePcc true fall to the second text, with Undefined used as the GDS.
 			return data?.RestorePcc == false ? 
 				$"EMD {data.EmdNo} opened in {GdsSession.PccName(data.Gds)} {data.Pcc}. Further processing will take place here."
-				: $"EMD {data?.EmdNo} has been successfully read in {GdsSession.PccName(data?.Gds ?? GdsEnum.Undefined)} {data?.Pcc}.";
+				: $"EMD {data?.EmdNo} has been successfully read in {GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)} {data?.Pcc}.";
 		}
 
 		/// <summary>

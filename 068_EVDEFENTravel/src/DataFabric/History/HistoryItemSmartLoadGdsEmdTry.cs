@@ -47,7 +47,7 @@ namespace EVDEFEN.Travel.DataFabric.History
 
 			// Missing data still produces a title: the empty parts render blank and the GDS falls
 			// back to Undefined.
-			return $"Attempting to retrieve EMD {data?.EmdNo} in {GdsSession.PccName(data?.Gds ?? GdsEnum.Undefined)} {data?.Pcc}";
+			return $"Attempting to retrieve EMD {data?.EmdNo} in {GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)} {data?.Pcc}";
 		}
 
 		/// <summary>

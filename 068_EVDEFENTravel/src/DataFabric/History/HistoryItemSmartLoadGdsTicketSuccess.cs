@@ -52,7 +52,7 @@ namespace EVDEFEN.Travel.DataFabric.History
 			return
 				data?.RestorePcc == false ?
 					$"Successfully retrieved ticket {data.TicketNo} in {GdsSession.PccName(data.Gds)} {data.Pcc}. Further processing will take place here."
-					: $"Successfully retrieved ticket {data?.TicketNo} in {GdsSession.PccName(data?.Gds ?? GdsEnum.Undefined)} {data?.Pcc}.";
+					: $"Successfully retrieved ticket {data?.TicketNo} in {GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)} {data?.Pcc}.";
 		}
 
 		/// <summary>

@@ -45,7 +45,7 @@ namespace EVDEFEN.Travel.DataFabric.History
 			var data = GetData<Data>(historyEvent);
 
 			// Missing data still produces a title, with blank parts and Undefined as the GDS.
-			return $"Attempting to retrieve ticket {data?.TicketNo} in {GdsSession.PccName(data?.Gds ?? GdsEnum.Undefined)} {data?.Pcc}";
+			return $"Attempting to retrieve ticket {data?.TicketNo} in {GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)} {data?.Pcc}";
 		}
 
 		/// <summary>

@@ -198,7 +198,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             var retentionSegs = allRetentionSegs.Where(seg => !seg.IsMissed
                 && (seg.Date == null || seg.Date > UnitTestHelpers.UtcNow)
                 && (DoNotAddIfExistsWithLaterDate && seg.Date != null && homeCity.UtcToLocalTime(context, seg.Date.Value).Date >= retentionDate.Value
-                    || !String.IsNullOrWhiteSpace(seg.Text) && !String.IsNullOrWhiteSpace(FreeText) && (seg.Text.Equals(FreeText, StringComparison.OrdinalIgnoreCase) || session.GDSType == GdsEnum.SABRE && seg.Text.Trim(' ', '*').Equals(FreeText, StringComparison.OrdinalIgnoreCase))
+                    || !String.IsNullOrWhiteSpace(seg.Text) && !String.IsNullOrWhiteSpace(FreeText) && (seg.Text.Equals(FreeText, StringComparison.OrdinalIgnoreCase) || session.GDSType == GdsEnum.Sabre && seg.Text.Trim(' ', '*').Equals(FreeText, StringComparison.OrdinalIgnoreCase))
                     || String.IsNullOrWhiteSpace(FreeText) && String.IsNullOrWhiteSpace(seg.Text)));
 
             if (retentionSegs.Any())
@@ -220,7 +220,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             // empty set.
             var doNotAddLaterThan = allRetentionSegs.Where(seg => !seg.IsMissed
             && (seg.Date == null || seg.Date > UnitTestHelpers.UtcNow)
-            && (DoNotAddIfExistsWithLaterDate || !String.IsNullOrWhiteSpace(seg.Text) && !String.IsNullOrWhiteSpace(FreeText) && (seg.Text.Equals(FreeText, StringComparison.OrdinalIgnoreCase) || session.GDSType == GdsEnum.SABRE && seg.Text.Trim(' ', '*').Equals(FreeText, StringComparison.OrdinalIgnoreCase)) || String.IsNullOrWhiteSpace(FreeText) && String.IsNullOrWhiteSpace(seg.Text))
+            && (DoNotAddIfExistsWithLaterDate || !String.IsNullOrWhiteSpace(seg.Text) && !String.IsNullOrWhiteSpace(FreeText) && (seg.Text.Equals(FreeText, StringComparison.OrdinalIgnoreCase) || session.GDSType == GdsEnum.Sabre && seg.Text.Trim(' ', '*').Equals(FreeText, StringComparison.OrdinalIgnoreCase)) || String.IsNullOrWhiteSpace(FreeText) && String.IsNullOrWhiteSpace(seg.Text))
             && seg.Date != null).Max(seg => seg.Date);
 
             var retentionResult = await session.AddRetentionSegmentAndCommitAsync(context, book, UseDestinationAsCityCode, retentionDate.Value, FreeText, UseCryptic, doNotAddLaterThan, ct).ConfigureAwait(false);

@@ -234,7 +234,7 @@ namespace EVDEFEN.Travel.Processor.SchemeMeta
                 {
                     if (candidateSelector is GdsQueueCandidateSelector queueCandidateSelector)
                         result.Add(new MetaSchemeOfficeRelation(
-                            (queueCandidateSelector.Gds != BrivoLio.GdsEnum.NotDefined ? queueCandidateSelector.Gds : schemeType.GdsType), 
+                            (queueCandidateSelector.Gds != BrivoLio.GdsEnum.Unknown ? queueCandidateSelector.Gds : schemeType.GdsType), 
                             queueCandidateSelector.PCC, MetaSchemeOfficeRelationTypeEnum.SourceQueue));
 
                 }
@@ -357,7 +357,7 @@ namespace EVDEFEN.Travel.Processor.SchemeMeta
                     {
                         // As in the office collection, the selector's own GDS wins unless it is
                         // NotDefined.
-                        var gds = queueCandidateSelector.Gds != BrivoLio.GdsEnum.NotDefined ? queueCandidateSelector.Gds : schemeType.GdsType;
+                        var gds = queueCandidateSelector.Gds != BrivoLio.GdsEnum.Unknown ? queueCandidateSelector.Gds : schemeType.GdsType;
                         
                         // The selector's queue numbers, category and date range are expanded into
                         // the concrete queues they match. A null result counts as no queues.

@@ -32,7 +32,7 @@ public class GdsSendInformationManagementRecordsActionStep : GdsActionStepBase
 
     protected override Task OnCheckAsync(DataContext context, CheckData checkData, CancellationToken ct)
     {
-        var gds = checkData.GetValue(SchemeCheckVariableEnum.Gds, GdsEnum.Undefined);
+        var gds = checkData.GetValue(SchemeCheckVariableEnum.Gds, GdsEnum.Unknown);
         // A non-Apollo or undefined system only warns, so the scheme still passes its check.
         if (gds != GdsEnum.Apollo)
             Error.AddWarning($"Sending IMR file not implemented for {gds}");

@@ -62,7 +62,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
 			var data=GetData<Data>(historyEvent);
 			// A missing payload falls back to Undefined and to the "/unknown/" text, so the title
 			// is still built.
-			return $"Cannot obtain time zone for {GdsSession.PccName(data?.Gds ?? GdsEnum.Undefined)} \"{data?.Pcc ?? "/unknown/"}\"";
+			return $"Cannot obtain time zone for {GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)} \"{data?.Pcc ?? "/unknown/"}\"";
 			}
 
 		public override string ShowDetails(DataContext context, HistoryEvent historyEvent)

@@ -75,7 +75,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                     // The GDS type of the first item decides the column labels for the whole
                     // table. Mixed GDS types in one array would be labelled by the first item's
                     // type.
-                    var gds = data.Filtered.FirstOrDefault()?.GdsType ?? GdsEnum.Undefined;
+                    var gds = data.Filtered.FirstOrDefault()?.GdsType ?? GdsEnum.Unknown;
                     PrintHistory(sb, gds, data.Filtered);
                 }
                 sb.AppendLine();
@@ -88,7 +88,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                     sb.AppendLine("\tNone");
                 else
                 {
-                    var gds = data.History.FirstOrDefault()?.GdsType ?? GdsEnum.Undefined;
+                    var gds = data.History.FirstOrDefault()?.GdsType ?? GdsEnum.Unknown;
                     PrintHistory(sb, gds, data.History);
                 }
                 sb.AppendLine();
@@ -113,7 +113,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                     sb.Line("None", 1);
                 else
                 {
-                    var gds = data.Filtered.FirstOrDefault()?.GdsType ?? GdsEnum.Undefined;
+                    var gds = data.Filtered.FirstOrDefault()?.GdsType ?? GdsEnum.Unknown;
                     PrintHistory(sb, gds, data.Filtered, useHtml:true);
                 }
                 // In the HTML version, only the filtered section is followed by a blank line.
@@ -127,7 +127,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                     sb.Line("None", 1);
                 else
                 {
-                    var gds = data.History.FirstOrDefault()?.GdsType ?? GdsEnum.Undefined;
+                    var gds = data.History.FirstOrDefault()?.GdsType ?? GdsEnum.Unknown;
                     PrintHistory(sb, gds, data.History, useHtml:true);
                 }
             }

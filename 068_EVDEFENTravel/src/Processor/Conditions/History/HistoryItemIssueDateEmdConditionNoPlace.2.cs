@@ -43,7 +43,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             var data = GetData<Data>(historyEvent);
             // Missing data falls back to the Undefined GDS label and the text "/unknown/", so the
             // title never throws on a broken entry.
-            return $"Cannot obtain time zone for {GdsSession.PccName(data?.Gds ?? GdsEnum.Undefined)} \"{data?.Pcc ?? "/unknown/"}\"";
+            return $"Cannot obtain time zone for {GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)} \"{data?.Pcc ?? "/unknown/"}\"";
         }
     }
 }

@@ -38,7 +38,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
             var data = GetData<Data>(historyEvent);
             // The price quote name depends on the GDS type. Missing data falls back to the name
             // for Undefined.
-            return $"No last {GdsSession.PqName(data?.Gds ?? GdsEnum.Undefined)}s to check condition.";
+            return $"No last {GdsSession.PqName(data?.Gds ?? GdsEnum.Unknown)}s to check condition.";
         }
     }
 }

@@ -28,7 +28,7 @@ public class HistoryItemIssueTicketStepPqIncrease : HistoryItemStepBase
         var data = GetData<Data>(historyEvent);
         // If the data or the GDS value is missing, Undefined is passed to PqName; if the increase
         // is missing, its amount prints as empty text.
-        return $"Registered total value increase is {data?.Increase?.ToMoneyString(MoneyStyles.WithSymbol)} of creating new {GdsSession.PqName(data?.Gds ?? GdsEnum.Undefined)} before ticket issuing.";
+        return $"Registered total value increase is {data?.Increase?.ToMoneyString(MoneyStyles.WithSymbol)} of creating new {GdsSession.PqName(data?.Gds ?? GdsEnum.Unknown)} before ticket issuing.";
     }
 
     public override string ShowDetails(DataContext context, HistoryEvent historyEvent)

@@ -32,11 +32,11 @@ public class HistoryItemOperatorNewPqIncrease : HistoryItemBase
 		var data = GetData<Data>(historyEvent);
 		// The data?.Gds fallback keeps the PQ name resolvable even when no data was stored.
 		if (data?.Increase == null)
-			return "The reservation value changed due to new " + GdsSession.PqName(data?.Gds ?? GdsEnum.Undefined) + " created by the operator.";
+			return "The reservation value changed due to new " + GdsSession.PqName(data?.Gds ?? GdsEnum.Unknown) + " created by the operator.";
 		else
 			return data.Increase.Amount > 0M
-			? $"{data.HistoryTitle}. Reservation total increase of {data.Increase.ToMoneyString(MoneyStyles.Amount, 0, null)} due to new {GdsSession.PqName(data?.Gds ?? GdsEnum.Undefined)} created by the operator."
-			: $"{data.HistoryTitle}. Reservation total decreased of {(-data.Increase).ToMoneyString(MoneyStyles.Amount, 0, null)} due to new {GdsSession.PqName(data?.Gds ?? GdsEnum.Undefined)} created by the operator.";
+			? $"{data.HistoryTitle}. Reservation total increase of {data.Increase.ToMoneyString(MoneyStyles.Amount, 0, null)} due to new {GdsSession.PqName(data?.Gds ?? GdsEnum.Unknown)} created by the operator."
+			: $"{data.HistoryTitle}. Reservation total decreased of {(-data.Increase).ToMoneyString(MoneyStyles.Amount, 0, null)} due to new {GdsSession.PqName(data?.Gds ?? GdsEnum.Unknown)} created by the operator.";
 	}
 
 	public override string ShowDetails(DataContext context, HistoryEvent historyEvent)

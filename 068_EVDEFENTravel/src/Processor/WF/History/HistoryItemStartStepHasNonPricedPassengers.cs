@@ -41,8 +41,8 @@ namespace EVDEFEN.Travel.Processor.WF.History
         {
             var data = GetData<Data>(historyEvent);
 
-            // Falls back to GdsEnum.Undefined when the data cannot be read.
-            return $"Not all PAXes are covered by {GdsSession.PqName(data?.Gds ?? GdsEnum.Undefined)}.";
+            // Falls back to GdsEnum.Unknown when the data cannot be read.
+            return $"Not all PAXes are covered by {GdsSession.PqName(data?.Gds ?? GdsEnum.Unknown)}.";
         }
 
         public override String ShowDetails(DataContext context, HistoryEvent historyEvent)

@@ -37,9 +37,9 @@ namespace EVDEFEN.Travel.Processor.WF.History
         {
             var data = GetData<Data>(historyEvent);
 
-            // Names the pricing record for the stored GDS, or for GdsEnum.Undefined when data is
+            // Names the pricing record for the stored GDS, or for GdsEnum.Unknown when data is
             // missing.
-            return $"Not all segments are covered by {GdsSession.PqName(data?.Gds ?? GdsEnum.Undefined)}.";
+            return $"Not all segments are covered by {GdsSession.PqName(data?.Gds ?? GdsEnum.Unknown)}.";
         }
 
         public override String ShowDetails(DataContext context, HistoryEvent historyEvent)

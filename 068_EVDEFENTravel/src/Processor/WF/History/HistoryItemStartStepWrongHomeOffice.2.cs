@@ -44,16 +44,16 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		protected override string OnGetShortError(DataContext context, HistoryEvent historyEvent)
 		{
 			var data = historyEvent.GetData<Data>();
-			// Null data falls back to GdsEnum.Undefined for the code label, and the code is left
+			// Null data falls back to GdsEnum.Unknown for the code label, and the code is left
 			// empty.
-			return "Unacceptable home " + GdsSession.PccName(data?.Gds ?? GdsEnum.Undefined) + " " + data?.HomePcc;
+			return "Unacceptable home " + GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown) + " " + data?.HomePcc;
 		}
 
 
 		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 		{
 			var data = historyEvent.GetData<Data>();
-			return $"Unacceptable reservation home {GdsSession.PccName(data?.Gds ?? GdsEnum.Undefined)} '{data?.HomePcc}'";
+			return $"Unacceptable reservation home {GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)} '{data?.HomePcc}'";
 		}
 
 

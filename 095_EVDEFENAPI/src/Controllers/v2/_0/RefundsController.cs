@@ -65,7 +65,7 @@ namespace EVDEFEN.API.Controllers.v2._0
         {
             _logger.LogDebug("CheckRules for Gds:{Gds} PNR:{Pnr} Tickets:{Tickets}", gds, pnr, ticketNumbers);
 
-            if (gds == GdsEnum.Any || gds == GdsEnum.Undefined)
+            if (gds == GdsEnum.Any || gds == GdsEnum.Unknown)
                 throw new ArgumentException("GDS should be specified.", nameof(gds));
 
             if (!string.IsNullOrWhiteSpace(pnr))

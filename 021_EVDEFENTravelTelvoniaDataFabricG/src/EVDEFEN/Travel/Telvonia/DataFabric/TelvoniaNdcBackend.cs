@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric
 		/// The local GdsEnum value is cast to the base library's GdsEnum, so both must agree on the
 		/// TelvoniaNdc value.
 		/// </summary>
-		public TelvoniaNdcBackend():base((BrivoLio.GdsEnum)GdsEnum.TelvoniaNdc)
+		public TelvoniaNdcBackend():base((BrivoLio.GdsEnum)GdsEnum.NDCTelvonia)
         {
         }
 

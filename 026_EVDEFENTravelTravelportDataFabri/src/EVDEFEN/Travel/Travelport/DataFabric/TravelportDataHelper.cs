@@ -228,4 +228,36 @@ public static partial class TravelportDataHelper
             result.CreditCardAuthCode = (auths.FirstOrDefault(a => a.Number == result.CreditCardNumber) ?? auths[0]).AuthCode;
         return result;
     }
+
+    /// <summary>
+    /// The booking travellers as air-search passengers: the traveller type (defaultPaxType, or ADT, when
+    /// the traveller has none), the age (given, or worked out from the birth date at ageAt, today when
+    /// null; an aged child type such as C05 gives its age), the birth date and the traveller reference.
+    /// </summary>
+    public static SearchPassenger1[] UniversalTraveler2AirSearchPassenger(BookingTraveler1[] travelers, DateTime? ageAt, BrivoLio.GdsEnum gds, string defaultPaxType)
+    {
+        if (travelers == null) return [];
+        var at = (ageAt ?? DateTime.UtcNow).Date;
+        return travelers.Select(t =>
+        {
+            var code = string.IsNullOrWhiteSpace(t.TravelerType) ? defaultPaxType ?? "ADT" : t.TravelerType;
+            var age = t.Age;
+            if (string.IsNullOrWhiteSpace(age) && t.DOBSpecified)
+            {
+                var years = at.Year - t.DOB.Year;
+                if (t.DOB.Date > at.AddYears(-years)) years--;
+                age = years.ToString(CultureInfo.InvariantCulture);
+            }
+            if (string.IsNullOrWhiteSpace(age) && CnnAgedRegex().Match(code) is { Success: true } aged)
+                age = int.Parse(aged.Groups["age"].Value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            return new SearchPassenger1
+            {
+                Code = code,
+                Age = age,
+                DOB = t.DOB,
+                DOBSpecified = t.DOBSpecified,
+                BookingTravelerRef = t.Key,
+            };
+        }).ToArray();
+    }
 }

@@ -431,7 +431,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric
             var id = book.PNR;
             // With the FixGdsData_2 hint the stored universal record id is dropped, so the lookup
             // goes by the reservation locator alone.
-            var urId = context.BackendHints.HasFlag(BackendHints.FixGdsData_2) ? null : book.TravelportId;
+            var urId = context.BackendHints.HasFlag(BackendHintEnum.FixGdsData_2) ? null : book.TravelportId;
             UniversalRecord response;
 
             try
@@ -457,7 +457,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric
                 // The clear runs in finally, so the session is wiped even when retrieval throws.
                 // It is skipped when cached sessions are in use, because another command may still
                 // need that data.
-                if (context.BackendHints.HasFlag(BackendHints.ClearGdsAfterCommand) && !context.BackendHints.HasFlag(BackendHints.UseCachedSessions))
+                if (context.BackendHints.HasFlag(BackendHintEnum.ClearGdsAfterCommand) && !context.BackendHints.HasFlag(BackendHintEnum.UseCachedSessions))
                 {
                     await trSession.ClearDataAsync(context).ConfigureAwait(false);
                     // The AAA session is reset after clearing so that a later call does not reuse

@@ -195,7 +195,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             };
             // Services are fetched first; if that call throws, seats are never requested and the
             // reply carries null for both. CardId is passed only to the services request.
-            var services = await EltatraService.GetServices(context, GdsEnum.WorldSpan, servicesModel, ct).ConfigureAwait(false);
+            var services = await EltatraService.GetServices(context, GdsEnum.Worldspan, servicesModel, ct).ConfigureAwait(false);
             var seatsModel = new SeatsRequestModel
             {
                Pcc = model.Pcc,
@@ -204,7 +204,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                OrderOwner = model.OrderOwner,
                WorkItemId = model.WorkItemId
             };
-            var seats = await EltatraService.GetSeats(context, GdsEnum.WorldSpan, seatsModel, ct).ConfigureAwait(false);
+            var seats = await EltatraService.GetSeats(context, GdsEnum.Worldspan, seatsModel, ct).ConfigureAwait(false);
 
             // Success and failure replies carry the same keys; action and error are null on
             // success.
@@ -222,7 +222,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          {
             // Only EltatraApiException supplies action and a provider error; other exceptions
             // fill errorMessage alone.
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services and seats from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services and seats from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -236,7 +236,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services and seats from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services and seats from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -275,7 +275,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             }
             else
             {
-               services = await EltatraService.GetServices(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+               services = await EltatraService.GetServices(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
             }
 
             return Json(new
@@ -289,7 +289,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -302,7 +302,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -336,7 +336,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             }
             else
             {
-               seats = await EltatraService.GetSeats(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+               seats = await EltatraService.GetSeats(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
             }
 
             return Json(new
@@ -350,7 +350,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get seats from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get seats from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -363,7 +363,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get seats from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get seats from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -397,7 +397,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
          try
          {
-            var gdsBooking = await EltatraService.AddServicesSeats(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+            var gdsBooking = await EltatraService.AddServicesSeats(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
             return Json(new
             {
                success = true,
@@ -409,7 +409,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -422,7 +422,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -456,7 +456,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             }
             else
             {
-               gdsBooking = await EltatraService.AddServices(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+               gdsBooking = await EltatraService.AddServices(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
             }
 
             return Json(new
@@ -470,7 +470,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -483,7 +483,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -522,7 +522,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             }
             else
             {
-               gdsBooking = await EltatraService.AddSeats(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+               gdsBooking = await EltatraService.AddSeats(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
             }
 
             return Json(new
@@ -536,7 +536,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get seats from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get seats from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -549,7 +549,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get seats from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get seats from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -575,7 +575,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          {
             // The delete returns the updated booking, which is reshaped and sorted the same way as
             // in Bookings_Details.
-            var bookingDetails = await EltatraService.DeleteServicesAndSeats(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+            var bookingDetails = await EltatraService.DeleteServicesAndSeats(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
 
             var optionalServices = bookingDetails.GetOptionalServices(context)
                                                  .OrderBy(os => os.PaxIndex)
@@ -601,7 +601,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -614,7 +614,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get services from {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -678,7 +678,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to add payment for {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to add payment for {Gds}", GdsEnum.Worldspan);
 
             // Provider errors joined with " . " are split onto separate lines, e.g. "Card declined
             // . Try again" reaches the client as "Card declined" and "Try again" on two lines.
@@ -697,7 +697,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             // cannot derive from EltatraApiException; keep them unrelated or reorder these
             // blocks. This exception carries a booking, so the reply reports success = true with
             // that booking reshaped as usual, plus the provider error.
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to add payment for {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to add payment for {Gds}", GdsEnum.Worldspan);
 
             var bookingDetails = ex.Booking;
 
@@ -728,7 +728,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to add payment for {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to add payment for {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -765,7 +765,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             }
             else
             {
-               repriceOrderResult = await EltatraService.RepriceOrder(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+               repriceOrderResult = await EltatraService.RepriceOrder(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
             }
 
             return Json(new
@@ -779,7 +779,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to reprice order for {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to reprice order for {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -792,7 +792,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to reprice order for {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to reprice order for {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -826,7 +826,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             }
             else
             {
-               bookingDetails = await EltatraService.AcceptReprice(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+               bookingDetails = await EltatraService.AcceptReprice(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
             }
 
             var optionalServices = bookingDetails.GetOptionalServices(context)
@@ -853,7 +853,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to accept reprice order for {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to accept reprice order for {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -866,7 +866,7 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to accept reprice order for {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to accept reprice order for {Gds}", GdsEnum.Worldspan);
 
             return Json(new
             {
@@ -924,13 +924,13 @@ namespace EVDEFEN.Web.Admin.Controllers
          }
          catch (EltatraApiException ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get offers from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get offers from {Gds}", GdsEnum.Worldspan);
 
             return CamelCaseJson(new EltatraResult(ex, workItemId));
          }
          catch (Exception ex)
          {
-            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get offers from {Gds}", GdsEnum.WorldSpan);
+            Log.ForContext<EltatraApiController>().Error(ex, "Unable to get offers from {Gds}", GdsEnum.Worldspan);
 
             return CamelCaseJson(new EltatraResult(ex, workItemId));
          }
@@ -961,7 +961,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             }
             else
             {
-               offers = await EltatraService.GetReshopOffers(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+               offers = await EltatraService.GetReshopOffers(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
             }
 
             if (offers?.Offers != null)
@@ -1204,7 +1204,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             }
             else
             {
-               reshopResult = await EltatraService.ReshopOrder(GdsEnum.WorldSpan, model, context, ct).ConfigureAwait(false);
+               reshopResult = await EltatraService.ReshopOrder(GdsEnum.Worldspan, model, context, ct).ConfigureAwait(false);
             }
 
             return CamelCaseJson(new EltatraResult(reshopResult, model.WorkItemId));
@@ -1243,7 +1243,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             }
             else
             {
-               gdsBooking = await EltatraService.AcceptReshop(context, GdsEnum.WorldSpan, model, ct).ConfigureAwait(false);
+               gdsBooking = await EltatraService.AcceptReshop(context, GdsEnum.Worldspan, model, ct).ConfigureAwait(false);
             }
 
             return CamelCaseJson(new EltatraResult(gdsBooking, model.WorkItemId));

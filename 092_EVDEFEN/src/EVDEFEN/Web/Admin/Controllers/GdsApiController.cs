@@ -47,13 +47,13 @@ namespace EVDEFEN.Web.Admin.Controllers
         /// status whose encoding is null is left out.
         /// </summary>
         [HttpGet]
-        public ActionResult CouponStatuses(GdsEnum gds = GdsEnum.Undefined)
+        public ActionResult CouponStatuses(GdsEnum gds = GdsEnum.Unknown)
         {
             var result = new List<ListItem>();
             foreach (GdsTicketCouponStatusEnum status in GdsTicketCouponStatusEnumHelper.GetList())
             {
                 // Several codes for one status are joined with ", ".
-                string text = gds != GdsEnum.Undefined ? GdsTicketCouponStatusEnumHelper.EncodeStatus(status, gds, ", ") : String.Empty;
+                string text = gds != GdsEnum.Unknown ? GdsTicketCouponStatusEnumHelper.EncodeStatus(status, gds, ", ") : String.Empty;
                 if (text != null)
                     result.Add(new ListItem { Text = text, Value = status.ToString(), Description = status.ToHumanString() });
             }

@@ -277,7 +277,7 @@ public class PassengerApiController: BaseApiController
         {
             base.ValidateModel();
 
-            if (Gds == GdsEnum.Undefined)
+            if (Gds == GdsEnum.Unknown)
                 throw new ArgumentException($"Unsupported GDS {Gds}.");
 
             if (SchemeGuid == Guid.Empty)

@@ -1,0 +1,17 @@
+namespace webservices.travelport {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.travelport.com/schema/air_v53_0")]
+    public partial class AirSegmentPricingModifiersPermittedBookingCodes {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("BookingCode")]
+        public BookingCode[] BookingCode;
+    }
+}

@@ -1,0 +1,44 @@
+using AmadeusWebServices;
+using BrivoLio.Configuration;
+using EVDEFEN.TestDatabase;
+using EVDEFEN.Travel.Amadeus;
+using Microsoft.AspNetCore.Builder;
+using MivoNix.Common;
+using Xunit;
+
+namespace EVDEFEN.Travel.Tests;
+
+/// <summary>
+/// What the tests of the collection share, set up before the first object fabric access (backends
+/// load once per process): the test database, the control core (task and scheme processor licences,
+/// one Amadeus connection) and Amadeus Web Services' stand-in, with the Amadeus backend pointed at it.
+/// </summary>
+public sealed class TravelFixture : IAsyncLifetime
+{
+    public StandIn Amadeus { get; private set; } = null!;
+    private WebApplication _core = null!;
+
+    public async Task InitializeAsync()
+    {
+        TestDatabase.TestDatabase.Use();
+        Amadeus = await StandIn.StartAsync(0, "WSUSER", "SECRET");
+        _core = await TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.AmadeusConnection, LicenseTypeEnum.TaskProcessor);
+        TestReferenceData.AddPlaces(("STO", 'C', "STO", "Europe/Stockholm"), ("ARN", 'A', "STO", "Europe/Stockholm"), ("CPH", 'C', "CPH", "Europe/Copenhagen"), ("CPH", 'A', "CPH", "Europe/Copenhagen"));
+        TestDatabase.TestDatabase.SetConfiguration(new AmadeusBackendConfiguration
+        {
+            Name = "Amadeus", BaseUrl = Amadeus.Url + "/", WSAP = "1ASIWTESTXX", User = "WSUSER", Password = "SECRET",
+            OfficeId = "STOSE2100", OrganizationId = "NMC-SWEDEN",
+        });
+        TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Amadeus", BackendName = "Amadeus" });
+        TestReferenceData.InstallTimeZoneData();
+    }
+
+    public async Task DisposeAsync()
+    {
+        await Amadeus.DisposeAsync();
+        await _core.DisposeAsync();
+    }
+}
+
+[CollectionDefinition("Travel")]
+public class TravelCollection : ICollectionFixture<TravelFixture>;
