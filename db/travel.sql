@@ -4,9 +4,7 @@
 -- [DbBackendTable], BrivoLio's own Obj2DbMap.CreateObj2DbMapAsync(..., createMapForTableCreation: true)
 -- and GetCreateTableSql(), against an empty PostgreSQL 15 database, so names, types, defaults and
 -- keys are the ones DbBackend reads and writes. Classes that share a table give it once (the fuller
--- mapping); the e-mail classes map to the Email table of db/mail.sql. Not yet covered:
--- GdsTicketBackofficeMatchingDetail, whose enum column State (BackofficeMatchingState) the mapping
--- gives no database type.
+-- mapping); the e-mail classes map to the Email table of db/mail.sql.
 --
 -- Load after db/brivolio.sql:  psql -v ON_ERROR_STOP=1 -d <database> -f db/travel.sql
 
@@ -452,6 +450,17 @@ PRIMARY KEY (GdsBookingId,AddressType));
 CREATE TABLE BackofficeTicketData (
 TicketNo varchar(50) NOT NULL,
 Issued timestamp without time zone NOT NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (TicketNo));
+
+-- EVDEFEN.Travel.DataFabric.Backoffice.TicketMatching.GdsTicketBackofficeMatchingDetail
+CREATE TABLE GdsTicketBackofficeMatchingDetail (
+TicketNo varchar(50) NOT NULL,
+State int2 NOT NULL DEFAULT 0,
+IsDraft bool NOT NULL DEFAULT false,
+ErrorInfo text NULL,
+DifferenceInfo text NULL,
+BackofficeTicketInfo text NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (TicketNo));
 

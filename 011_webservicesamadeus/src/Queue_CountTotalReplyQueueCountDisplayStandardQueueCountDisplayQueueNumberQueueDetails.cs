@@ -10,6 +10,6 @@ namespace webservices.amadeus
     {
 
         /// <remarks/>
-        public bool number;
+        public decimal number;
     }
 }

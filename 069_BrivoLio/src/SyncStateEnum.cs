@@ -69,7 +69,6 @@ namespace BrivoLio
 		Current = 22,
 		Queued = 23,
 		GdsUnavailable = 24,
-		Ok = 25,
 		Sold = 26,
 		NotFound = 27,
 		Successful = 28,

@@ -4,7 +4,7 @@ using webservices.amadeus;
 
 namespace AmadeusWebServices;
 
-public sealed class PnrStore
+public sealed partial class PnrStore
 {
     private static readonly int[] EndTransaction = { 10, 11, 12, 13, 14 };
     private readonly Dictionary<string, Pnr> _pnrs = new();

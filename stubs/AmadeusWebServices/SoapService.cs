@@ -16,9 +16,11 @@ public sealed class SoapService
     private readonly PnrStore _store;
     private readonly Dictionary<XName, Func<XElement, SessionContext, object>> _operations;
 
-    public SoapService(SessionRegistry sessions, PnrStore store, VirtualCardStore? cards = null)
+    public SoapService(SessionRegistry sessions, PnrStore store, VirtualCardStore? cards = null, OfficeStore? offices = null, TicketStore? tickets = null)
     {
         cards ??= new VirtualCardStore();
+        offices ??= new OfficeStore();
+        tickets ??= new TicketStore(store);
         _sessions = sessions;
         _store = store;
         // The body's root element (name and message-version namespace) names the operation, as the
@@ -31,6 +33,9 @@ public sealed class SoapService
             [Root<PNR_DisplayHistory>()] = (body, ctx) => _store.DisplayHistory(ctx, Read<PNR_DisplayHistory>(body)),
             [Root<AMA_PAY_GenerateVirtualCardRQ>()] = (body, ctx) => cards.Generate(ctx, Read<AMA_PAY_GenerateVirtualCardRQ>(body)),
             [Root<AMA_PAY_DeleteVirtualCardRQ>()] = (body, ctx) => cards.Delete(ctx, Read<AMA_PAY_DeleteVirtualCardRQ>(body)),
+            [Root<Command_Cryptic>()] = (body, ctx) => Read<Command_Cryptic>(body) is var entry ? tickets.Cryptic(ctx, entry) ?? (object)offices.Cryptic(ctx, entry) : null!,
+            [Root<Ticket_ProcessETicket>()] = (body, ctx) => tickets.Display(ctx, Read<Ticket_ProcessETicket>(body)),
+            [Root<Queue_CountTotal>()] = (body, ctx) => offices.CountTotal(ctx, Read<Queue_CountTotal>(body)),
             [Root<Security_SignOut>()] = (body, ctx) => { ctx.SignOut = true; return new Security_SignOutReply1(); },
         };
     }

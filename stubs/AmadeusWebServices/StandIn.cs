@@ -10,6 +10,10 @@ public sealed class StandIn : IAsyncDisposable
     public required PnrStore Store { get; init; }
     /// <summary>The virtual cards the server issued and has not deleted.</summary>
     public VirtualCardStore Cards { get; init; } = new();
+    /// <summary>The offices the server holds (profile, queues); a test may add an office through it.</summary>
+    public OfficeStore Offices { get; init; } = new();
+    /// <summary>The e-tickets issued on stored PNRs and their refunds; a test issues and refunds through it.</summary>
+    public TicketStore Tickets { get; init; } = null!;
     public string Url => App.Urls.First();
 
     /// <summary>Starts the server on port (0 = any free port), signing in user/password.</summary>
@@ -26,7 +30,9 @@ public sealed class StandIn : IAsyncDisposable
 
         var store = new PnrStore();
         var cards = new VirtualCardStore();
-        var service = new SoapService(new SessionRegistry(user, password), store, cards);
+        var offices = new OfficeStore();
+        var tickets = new TicketStore(store);
+        var service = new SoapService(new SessionRegistry(user, password), store, cards, offices, tickets);
 
         // The adapter posts to BaseUrl + WSAP, so every path is accepted and the WSAP is not checked.
         app.MapPost("/{**wsap}", async (HttpContext http) =>
@@ -41,7 +47,7 @@ public sealed class StandIn : IAsyncDisposable
         });
 
         await app.StartAsync();
-        return new StandIn { App = app, Store = store, Cards = cards };
+        return new StandIn { App = app, Store = store, Cards = cards, Offices = offices, Tickets = tickets };
     }
 
     public async ValueTask DisposeAsync()

@@ -1,4 +1,4 @@
-// Stand-in for Fenneren's back-office web service: https on 127.0.0.1 (a self-signed certificate made at start), SOAP 1.1 rpc/encoded as its WSDL describes, answering GetFennerenTicketInfo from the stored tickets.
+// Stand-in for Fenneren's back-office web service: https on 127.0.0.1 (a self-signed certificate made at start), SOAP 1.1 rpc/encoded as its WSDL describes, answering GetFennerenTicketInfo, GetFennerenFinancialReportAvia and GetFennerenSalesControlAvia from the stored tickets.
 using System.Net;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -18,9 +18,10 @@ namespace FennerenWebServices;
 /// Answers the ticket info operation of the wbs_methods service the way the service does: the
 /// request's Credential and SearchTicketInfo are read as SOAP-encoded parts, and the answer is a
 /// GetFennerenTicketInfoResponse with the matching tickets, or with an error list when the
-/// account is not known. Any other operation gets a SOAP fault naming it.
+/// account is not known; the financial report and the sales control are answered in Reports.cs.
+/// Any other operation gets a SOAP fault naming it.
 /// </summary>
-public sealed class FennerenServer : IAsyncDisposable
+public sealed partial class FennerenServer : IAsyncDisposable
 {
     public const string ServiceNamespace = "http://www2.fenneren.net/fenneren/export/wbs/opti_res/";
     private const string SoapEnvelope = "http://schemas.xmlsoap.org/soap/envelope/";
@@ -84,7 +85,8 @@ public sealed class FennerenServer : IAsyncDisposable
 
         if (operation != "GetFennerenTicketInfo")
         {
-            await WriteAsync(http, 500, w => Fault(w, "soap:Client", $"Operation '{operation}' is not supported by the stand-in"));
+            if (!await HandleReportAsync(http, operation, body))
+                await WriteAsync(http, 500, w => Fault(w, "soap:Client", $"Operation '{operation}' is not supported by the stand-in"));
             return;
         }
 
@@ -150,7 +152,8 @@ public sealed class FennerenServer : IAsyncDisposable
     private static X509Certificate2 CreateCertificate()
     {
         using var key = RSA.Create(2048);
-        var request = new CertificateRequest("CN=Fenneren web service stand-in", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+        // a name of its own: two stand-ins trusted at once (test projects run side by side) must not stand for each other in chain building
+        var request = new CertificateRequest($"CN=Fenneren web service stand-in {Guid.NewGuid():N}", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
         var names = new SubjectAlternativeNameBuilder();
         names.AddIpAddress(IPAddress.Loopback);
         names.AddDnsName("localhost");

@@ -10,7 +10,7 @@ public sealed record Account(int SystemId, string Username, string Password);
 /// The tickets the back office holds, each under the agency (system id) that sold it, and the
 /// accounts allowed to read them.
 /// </summary>
-public sealed class TicketStore
+public sealed partial class TicketStore
 {
     private readonly object _lock = new();
     private readonly List<Account> _accounts = new();

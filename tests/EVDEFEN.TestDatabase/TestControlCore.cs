@@ -9,7 +9,7 @@ namespace EVDEFEN.TestDatabase;
 
 /// <summary>
 /// The control core server (098) on a free 127.0.0.1 port, its data in a temporary folder, with one
-/// licence of each given type; the client's default connection (which DataContext.CoreClient uses)
+/// licence of each given type (as many as the times it is given); the client's default connection (which DataContext.CoreClient uses)
 /// is pointed at it and licensed as the first type, as a program of that type is.
 /// </summary>
 public static class TestControlCore
@@ -21,7 +21,7 @@ public static class TestControlCore
             "--Kestrel:Endpoints:Grpc:Url=http://127.0.0.1:0", "--Kestrel:Endpoints:Grpc:Protocols=Http2",
             "--DiskOptions:BasePath=" + Path.Combine(Path.GetTempPath(), "mivonix-" + Guid.NewGuid().ToString("N")),
             "--DiskOptions:AllowCreateBasePath=true",
-            .. licences.Select(l => $"--LicenseOptions:{l}:MaximumCount=1"),
+            .. licences.Distinct().Select(l => $"--LicenseOptions:{l}:MaximumCount={licences.Count(x => x == l)}"),
         ]);
         await server.StartAsync();
         var client = Host.CreateApplicationBuilder();

@@ -215,7 +215,6 @@ public class TaskTests(TravelFixture fixture)
     [Fact]
     public async Task Ticket_documents_export_mails_the_periods_tickets()
     {
-        TaskRun.Sql("INSERT INTO gdsofficeinfo (gds, pcc, homecity, autocreated, includeinsummaryreport) VALUES ('Amadeus', 'DOC1', 'STO', false, true)");
         foreach (var (ticket, issued) in new[] { ("1765555555555", DateTime.UtcNow.AddDays(-1)), ("1766666666666", DateTime.UtcNow.AddDays(-40)) })
             TaskRun.Sql("INSERT INTO gdsticket (ticketno, pcc, gds, carrier, issueddate, total, basefarecalculated, amount, amountnd, yqamount, servicefee, commissionpayableamount) VALUES ($1, 'DOC1', 'Amadeus', 'SK', $2, '[SEK]1000.00', false, 0, 0, 0, 0, 0)", ticket, issued);
         var filter = new EVDEFEN.Web.Services.Documents.Data.DocumentFilter

@@ -22,7 +22,8 @@ public sealed class TravelFixture : IAsyncLifetime
     {
         TestDatabase.TestDatabase.Use();
         Amadeus = await StandIn.StartAsync(0, "WSUSER", "SECRET");
-        _core = await TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.AmadeusConnection, LicenseTypeEnum.TaskProcessor);
+        // two Amadeus connections: a sales report document's ticket is read in two contexts at once
+        _core = await TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.AmadeusConnection, LicenseTypeEnum.TaskProcessor, LicenseTypeEnum.AmadeusConnection);
         TestReferenceData.AddPlaces(("STO", 'C', "STO", "Europe/Stockholm"), ("ARN", 'A', "STO", "Europe/Stockholm"), ("CPH", 'C', "CPH", "Europe/Copenhagen"), ("CPH", 'A', "CPH", "Europe/Copenhagen"));
         TestDatabase.TestDatabase.SetConfiguration(new AmadeusBackendConfiguration
         {
@@ -31,6 +32,8 @@ public sealed class TravelFixture : IAsyncLifetime
         });
         TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Amadeus", BackendName = "Amadeus" });
         TestReferenceData.InstallTimeZoneData();
+        // the ticket document export's office: offices are read once per process, so it is stored before the first test
+        TaskRun.Sql("INSERT INTO gdsofficeinfo (gds, pcc, homecity, autocreated, includeinsummaryreport) VALUES ('Amadeus', 'DOC1', 'STO', false, true)");
     }
 
     public async Task DisposeAsync()

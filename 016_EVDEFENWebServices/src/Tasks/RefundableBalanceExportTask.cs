@@ -29,7 +29,7 @@ public class RefundableBalanceExportTask : AutoRunTaskBase
         // Empty office and GDS values and empty lists leave those filters unrestricted.
         Iata = string.Empty;
         Pcc = string.Empty;
-        Gds = GdsEnum.Unknown;
+        Gds = GdsEnum.None;
         Filter = new DocumentFilter
         {
             Period = DocumentRelativeDateFilterTypeEnum.LastMonth,

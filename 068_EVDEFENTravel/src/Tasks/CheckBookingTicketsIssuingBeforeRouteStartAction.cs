@@ -148,7 +148,7 @@ where tt.ticketno is null
 									if (book == null)
 									{
 										book = await BrivoLio.ObjectFabric.GetObjectAsync<GdsBooking>(bid, localContext, editMode: false, ct).ConfigureAwait(false);
-										if (book == null || book.SyncState != SyncStateEnum.Ok)
+										if (book == null || book.SyncState != SyncStateEnum.Synchronized)
 										{
 											await SetProcessed(context, bid, ct).ConfigureAwait(false);
 											continue;
@@ -186,7 +186,7 @@ where tt.ticketno is null
 										if (!isNonTicketedChecked)
 										{
 											book = await BrivoLio.ObjectFabric.GetObjectAsync<GdsBooking>(bid, localContext, editMode: false, ct).ConfigureAwait(false);
-											if (book == null || book.SyncState != SyncStateEnum.Ok)
+											if (book == null || book.SyncState != SyncStateEnum.Synchronized)
 												continue;
 											result1 = await IsBookingNotFullyCoveredAsync(localContext, book, ct).ConfigureAwait(false);
 											if (result1 == null || !result1.Any())
@@ -281,7 +281,7 @@ where tt.ticketno is null
 		{
 			_logger.Debug("CheckBookingTicketsIssuingBeforeRouteStartAction. Start checking {Pnr}", book.PNR);
 			// Only actual tickets in sync state Ok count towards coverage.
-			GdsTicketTiny[] bookTickets = (await book.GetTicketsAsync(context, ct).ConfigureAwait(false)).Where(t => t.IsActual && t.SyncState == SyncStateEnum.Ok).ToArray();
+			GdsTicketTiny[] bookTickets = (await book.GetTicketsAsync(context, ct).ConfigureAwait(false)).Where(t => t.IsActual && t.SyncState == SyncStateEnum.Synchronized).ToArray();
 
 			var nonTicketedResult = await HasNonTicketedPaxSegCondition.GetNonTicketedPaxOnSegmentsAsync(book, context, bookTickets, false, false, ct);
 			return nonTicketedResult.PaxOnSegments;

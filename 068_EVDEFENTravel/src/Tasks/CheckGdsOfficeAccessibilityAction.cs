@@ -70,7 +70,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
             return ActionStateEnum.Succeeded;
         }
 
-        problem = await DiscoveredProblem.GetLastAsync(context, ProblemTypeEnum.Other, InaccessiblePccProblem.GetId(info.GdsType, info.OfficeId), ct);
+        problem = await DiscoveredProblem.GetLastAsync(context, ProblemTypeEnum.InaccessiblePCCProblem, InaccessiblePccProblem.GetId(info.GdsType, info.OfficeId), ct);
 
         // With no open problem record there is nothing to track, and the check ends without
         // probing the office.
@@ -94,7 +94,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
             {
                 logger.Information("Office {Office} already marked as non-operational", result.WorkItem.MainItemId);
 
-                var resolvedProblem = await DiscoveredProblem.ResolveProblemAsync(context, ProblemTypeEnum.Other,
+                var resolvedProblem = await DiscoveredProblem.ResolveProblemAsync(context, ProblemTypeEnum.InaccessiblePCCProblem,
                     InaccessiblePccProblem.GetId(info.GdsType, info.OfficeId), ct);
 
                 if (resolvedProblem is null)
@@ -179,7 +179,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
                     if (canUseOffice)
                     {
                         // resolve the issue
-                        problem = await DiscoveredProblem.ResolveProblemAsync(context, ProblemTypeEnum.Other,
+                        problem = await DiscoveredProblem.ResolveProblemAsync(context, ProblemTypeEnum.InaccessiblePCCProblem,
                             InaccessiblePccProblem.GetId(info.GdsType, info.OfficeId), ct);
                         
                         if (problem is null)
@@ -258,7 +258,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
             
             // The problem is closed even though the office is still unreachable, because marking
             // it non-operational ends the monitoring.
-            problem = await DiscoveredProblem.ResolveProblemAsync(context, ProblemTypeEnum.Other,
+            problem = await DiscoveredProblem.ResolveProblemAsync(context, ProblemTypeEnum.InaccessiblePCCProblem,
                 InaccessiblePccProblem.GetId(info.GdsType, info.OfficeId), ct);
 
             if (problem is null)

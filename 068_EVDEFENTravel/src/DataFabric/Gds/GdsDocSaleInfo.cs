@@ -1133,7 +1133,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
 
                     // The ticket's void date is replaced only when both sides already have one.
                     // This record's date wins.
-                    if (tkt.VoidedUtc != null && VoidedDateUtc != null)
+                    if (tkt?.VoidedUtc != null && VoidedDateUtc != null)
                     {
                         needSave = true;
                         tkt.VoidedUtc = VoidedDateUtc;

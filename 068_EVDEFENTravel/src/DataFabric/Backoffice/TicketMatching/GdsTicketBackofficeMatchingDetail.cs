@@ -42,7 +42,7 @@ namespace EVDEFEN.Travel.DataFabric.Backoffice.TicketMatching
         public string TicketNo { get; set; }
 
         [DataMember]
-        [DbBackendColumn("State", Order = 2, Default = BackofficeMatchingState.Undefined)]
+        [DbBackendColumn("State", Order = 2, ConvertTo = typeof(byte), Default = BackofficeMatchingState.Undefined)]
         public BackofficeMatchingState State { get; set; }
 
         /// <summary>

@@ -34,7 +34,7 @@ public class ImprovementApplicabilityCondition : TicketCondition
         var tkt = await ticketTiny.GetTicketAsync(context, false, ct).ConfigureAwait(false);
         // A missing ticket and a ticket whose sync state is not Ok both fail here. The full-ticket
         // overload does not check sync state.
-        if (tkt is not { SyncState: SyncStateEnum.Ok })
+        if (tkt is not { SyncState: SyncStateEnum.Synchronized })
         {
             await HistoryItemTicketConditionsNoTicket.RecordAsync(context, this, ticketTiny.DisplayTicketNo, tkt?.SyncState, tkt?.LastSyncError, ct).ConfigureAwait(false);
             return False;

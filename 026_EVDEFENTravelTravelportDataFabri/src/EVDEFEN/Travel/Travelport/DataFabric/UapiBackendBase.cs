@@ -401,7 +401,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric
                         @"Ticket contains coupons with an unknown status.", ct).ConfigureAwait(false);
                 // The state is raised to Ok only when nothing else set a sync state while reading.
                 if (ticket.SyncState == SyncStateEnum.NoneParametersChanged)
-                    await ticket.SetSyncResultAsync(context, SyncStateEnum.Ok, null, ct).ConfigureAwait(false);
+                    await ticket.SetSyncResultAsync(context, SyncStateEnum.Synchronized, null, ct).ConfigureAwait(false);
 
                 return new FillDataResult(ticket);
             }
@@ -490,7 +490,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric
                 trSession.ReadEmd(context, emd, emdInfo);
 
                 if (emd.SyncState == SyncStateEnum.NoneParametersChanged)
-                    await emd.SetSyncResultAsync(context, SyncStateEnum.Ok, null, ct).ConfigureAwait(false);
+                    await emd.SetSyncResultAsync(context, SyncStateEnum.Synchronized, null, ct).ConfigureAwait(false);
 
                 return new FillDataResult(emd);
             }

@@ -1,0 +1,60 @@
+using AmadeusWebServices;
+using BrivoLio;
+using BrivoLio.Diagnostic;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Diagnostic;
+using EVDEFEN.Travel.Tasks.Common;
+using Xunit;
+
+namespace EVDEFEN.Travel.Tests;
+
+/// <summary>
+/// The 068 cycle's tasks that read from the GDS, run through their task classes against the
+/// Amadeus stand-in, which answers from the offices it holds.
+/// </summary>
+[Collection("Travel")]
+public class GdsTaskTests(TravelFixture fixture)
+{
+    private static void AddOffice(string pcc) =>
+        TaskRun.Sql("INSERT INTO gdsofficeinfo (gds, pcc, homecity, agentiatacode, amid, autocreated) VALUES ('Amadeus', $1, 'STO', '42212345', 'AMID' || $1, false)", pcc);
+
+    /// <summary>CheckGdsOfficeAccessibility: the problem of an office that answers the office display is resolved; one the GDS refuses stays open.</summary>
+    [Fact]
+    public async Task Office_check_resolves_the_problem_of_an_office_that_answers()
+    {
+        fixture.Amadeus.Offices.Add(new Office("STOSE2101", "NMC STOCKHOLM", "STO", "SE", "SEK"));
+        foreach (var pcc in new[] { "STOSE2101", "STOSE2102" })
+        {
+            AddOffice(pcc);
+            await using (var context = new DataContext())
+                await DiscoveredProblem.WriteProblemAsync(context, new InaccessiblePccProblem(GdsEnum.Amadeus, pcc, ["NOT AUTHORISED"], null), CancellationToken.None);
+            // Last seen longer ago than the check interval: the office is checked now.
+            TaskRun.Sql("UPDATE tgproblem SET lastsave = lastsave - interval '1 hour' WHERE problemid = $1", "Amadeus:" + pcc);
+
+            await TaskRun.RunAsync(new CheckGdsOfficeAccessibilityTask(), typeof(GdsOfficeInfo), pcc + "@Amadeus");
+        }
+
+        const string status = "SELECT problemstatus FROM tgproblem WHERE problemid = $1 ORDER BY updated DESC LIMIT 1";
+        Assert.Equal(nameof(ProblemStatusEnum.Resolved), TaskRun.Sql(status, "Amadeus:STOSE2101"));
+        Assert.NotEqual(nameof(ProblemStatusEnum.Resolved), TaskRun.Sql(status, "Amadeus:STOSE2102"));
+    }
+
+    /// <summary>UpdateGdsQueuesAndCategories: the office's queues and each queue's categories are read from the GDS.</summary>
+    [Fact]
+    public async Task Queue_update_reads_the_offices_queues_and_categories()
+    {
+        fixture.Amadeus.Offices.Add(new Office("STOSE2103", "NMC STOCKHOLM", "STO", "SE", "SEK",
+            new OfficeQueue(1, "TICKETING", new QueueCategory(0, "URGENT", 2), new QueueCategory(1, "LATER", 1)),
+            new OfficeQueue(97, "SCHEDULE CHANGE", new QueueCategory(0, "GENERAL", 4))));
+        AddOffice("STOSE2103");
+        var started = DateTime.UtcNow;
+
+        await TaskRun.RunAsync(new UpdateGdsQueuesAndCategoriesTask(), typeof(GdsOfficeInfo), "STOSE2103@Amadeus");
+
+        await using var context = new DataContext();
+        var queues = await GdsSession.GetAllQueuesFromCacheAsync(context, GdsEnum.Amadeus, "STOSE2103", started, CancellationToken.None);
+        Assert.Equal(["STOSE2103/1 TICKETING: 3 [0 URGENT: 2, 1 LATER: 1]", "STOSE2103/97 SCHEDULE CHANGE: 4 [0 GENERAL: 4]"],
+            queues.Select(q => $"{q} [{string.Join(", ", q.Categories)}]"));
+    }
+}
