@@ -2689,3 +2689,11 @@ ResultDateTime timestamp without time zone NULL,
 ResultData text NULL,
 CaseResult varchar(512) NULL,
 PRIMARY KEY (LifeCheckId));
+
+-- 046 EVDEFEN.Travel.BSP: an agency's IATA code with its BSPlink country and sign-in (IataInfo)
+CREATE TABLE IataInfos (
+Id varchar(20) NOT NULL,
+BspCountyCode varchar(10) NULL,
+BspLogin varchar(100) NULL,
+BspPassword varchar(100) NULL,
+PRIMARY KEY (Id));

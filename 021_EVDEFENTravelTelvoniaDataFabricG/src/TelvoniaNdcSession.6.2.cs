@@ -73,7 +73,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                 GdsBooking b = new(false, GdsBooking.EncodeId("", null, GDSType));
 
                                                 var fillResult = await NdcProcessItineraryReadAsync(context, rs, b, ct);
-                                                if (fillResult != null && fillResult.Status == FillDataResultStatusEnum.IsOk)
+                                                if (fillResult != null && fillResult.Status == FillDataResultStatusEnum.OK)
                                                 {
                                                     ndcOrder.BookDate = b.BookDate;
                                                     ndcOrder.Pnr = b.PNR;
@@ -131,7 +131,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                     {
                                                         // A null fillResult counts as an unhandled error,
                                                         // not a no-result error.
-                                                        ndcOrder.State = fillResult != null && fillResult.Status == FillDataResultStatusEnum.IsNoResultError
+                                                        ndcOrder.State = fillResult != null && fillResult.Status == FillDataResultStatusEnum.NoData
                                                             ? GdsNdcOrderInfo.StateEnum.NdcOrderRetrieveNoResultError
                                                             : GdsNdcOrderInfo.StateEnum.NdcOrderRetrieveUnhandledError;
                                                     }

@@ -185,7 +185,7 @@ public partial class TelvoniaNdcSession
         context.CacheUse = CacheUseHint.SkipDataQueryResults;
         context.BackendHints = BackendHintEnum.BackendIsCaseSensitive;
         GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, default, false, ct, CurrentPCC).ConfigureAwait(false);
-        if (book == null || book.SyncState != SyncStateEnum.Current)
+        if (book == null || book.SyncState != SyncStateEnum.Synchronized)
             throw new ApplicationException($"GdsBooking(s) not found for GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
         return book;
     }

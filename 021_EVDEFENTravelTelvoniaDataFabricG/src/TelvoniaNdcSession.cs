@@ -52,7 +52,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
       // Only a booking whose SyncState is Current is accepted; a missing or out-of-sync booking
       // throws.
-      if (book == null || book.SyncState != SyncStateEnum.Current)
+      if (book == null || book.SyncState != SyncStateEnum.Synchronized)
          throw new System.ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
            $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
       string orderId = book.NdcOrderId;
@@ -134,7 +134,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       context.CacheUse = CacheUseHint.SkipDataQueryResults;
       context.BackendHints = BackendHintEnum.BackendIsCaseSensitive;
       GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
-      if (book == null || book.SyncState != SyncStateEnum.Current)
+      if (book == null || book.SyncState != SyncStateEnum.Synchronized)
          throw new System.ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
            $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 
@@ -166,7 +166,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       context.CacheUse = CacheUseHint.SkipDataQueryResults;
       context.BackendHints = BackendHintEnum.BackendIsCaseSensitive;
       GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
-      if (book == null || book.SyncState != SyncStateEnum.Current)
+      if (book == null || book.SyncState != SyncStateEnum.Synchronized)
          throw new System.ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
            $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 
@@ -223,7 +223,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       context.CacheUse = CacheUseHint.SkipDataQueryResults;
       context.BackendHints = BackendHintEnum.BackendIsCaseSensitive;
       GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
-      if (book == null || book.SyncState != SyncStateEnum.Current) 
+      if (book == null || book.SyncState != SyncStateEnum.Synchronized) 
          throw new System.ApplicationException($"NdcReShopFlightSpecificAsync GdsBooking(s) not found for " +
            $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
       string orderId = book.NdcOrderId;

@@ -310,7 +310,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             if (ticketImageRS != null)
             {
                 var fillResult = await FillTicketAsync(context, ticketImageRS, gdsTicket, ct).ConfigureAwait(false);
-                if (fillResult.Status == FillDataResultStatusEnum.Filled && fillResult.FilledObject is GdsTicket ticket)
+                if (fillResult.Status == FillDataResultStatusEnum.OK && fillResult.FilledObject is GdsTicket ticket)
                 {
                     // A ticket counts as exchanged only when it is no longer actual and its
                     // generalized status contains "EXCH".

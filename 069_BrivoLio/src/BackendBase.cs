@@ -186,8 +186,9 @@ public abstract partial class BackendBase : IBackendBase
         // A type without one (GdsBooking) is made through its (bool editMode, string id) constructor.
         if (GetCtorItem(objectType).CtorBool == null && objectType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, [typeof(bool), typeof(string)], null) is { } idCtor)
         {
-            hasInstance = true;
-            return (IPersistentObject)idCtor.Invoke([editMode, objectId]);
+            var byId = (IPersistentObject)idCtor.Invoke([editMode, objectId]);
+            hasInstance = byId.IsStaticFabric;
+            return byId;
         }
         var ctor = GetCtorItem(objectType).CtorBool
                    ?? throw new InvalidOperationException($"Type {objectType.FullName} has no (bool editMode) constructor");
@@ -198,7 +199,8 @@ public abstract partial class BackendBase : IBackendBase
             var setter = idProperty?.GetSetMethod(true) ?? throw new InvalidOperationException($"Cannot set the id of {objectType.FullName}");
             setter.Invoke(obj, [objectId]);
         }
-        hasInstance = true;
+        // The type's fabric is remembered only where it does not depend on the object (IsStaticFabric).
+        hasInstance = obj.IsStaticFabric;
         return obj;
     }
 
@@ -210,7 +212,8 @@ public abstract partial class BackendBase : IBackendBase
     /// <summary>
     /// An empty object for a search. A type with a (bool, List&lt;BackendParameter&gt;) constructor
     /// is given the search parameters, and hasInstance is then false, because such an object may
-    /// differ from search to search. Otherwise the (bool editMode) constructor is used.
+    /// differ from search to search. Otherwise the (bool editMode) constructor is used, and
+    /// hasInstance is the object's IsStaticFabric.
     /// </summary>
     public static IPersistentObject CreatePersistentObject(Type objectType, List<BackendParameter> searchParameters, bool editMode, out bool hasInstance)
     {
@@ -222,8 +225,9 @@ public abstract partial class BackendBase : IBackendBase
         }
         if (item.CtorBool == null)
             throw new InvalidOperationException($"Type {objectType.FullName} has no constructor for an empty object");
-        hasInstance = true;
-        return (IPersistentObject)item.CtorBool.Invoke([editMode]);
+        var probe = (IPersistentObject)item.CtorBool.Invoke([editMode]);
+        hasInstance = probe.IsStaticFabric;
+        return probe;
     }
 
     #endregion

@@ -6,8 +6,9 @@ namespace BrivoLio;
 /// <summary>
 /// An amount of money in a currency. Either part may be missing: Empty has neither, Zero has an
 /// amount of 0 (in the currency given, or none). Values are immutable and compare by amount and currency code
-/// (ignoring case). The text form is the invariant amount followed by the currency code, for
-/// example "1234.50 USD", which Parse reads back, as it reads the stored form "[USD]1234.50".
+/// (ignoring case). The text form, which columns store and the reports' SQL reads, is the currency
+/// code in brackets before the invariant amount with at least two decimals, for example
+/// "[USD]1234.50". Parse reads it back, as it reads "1234.50 USD".
 /// </summary>
 public sealed class MoneyValue : IEquatable<MoneyValue>
 {
@@ -143,8 +144,8 @@ public sealed class MoneyValue : IEquatable<MoneyValue>
     {
         if (Amount is null)
             return Currency ?? string.Empty;
-        var amount = Amount.Value.ToString(CultureInfo.InvariantCulture);
-        return Currency is null ? amount : amount + " " + Currency;
+        var amount = Amount.Value.ToString("0.00############", CultureInfo.InvariantCulture);
+        return Currency is null ? amount : "[" + Currency + "]" + amount;
     }
 
     public string ToMoneyString() => ToMoneyString(MoneyStyles.None);

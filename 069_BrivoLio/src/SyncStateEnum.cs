@@ -53,11 +53,8 @@ namespace BrivoLio
 		DataIdHasBeenChanged = 8,
 		// the names below are used by callers in this tree; they keep their own values, because
 		// the state is stored by its name (ToString), which an alias would make ambiguous
-		Actual = 9,
 		Processed = 10,
-		Deleted = 11,
 		New = 12,
-		InGds = 13,
 		Inconsistent = 14,
 		ToManualProcess = 15,
 		NoData = 16,
@@ -66,7 +63,6 @@ namespace BrivoLio
 		Growth = 19,
 		FullSync = 20,
 		Success = 21,
-		Current = 22,
 		Queued = 23,
 		GdsUnavailable = 24,
 		Sold = 26,

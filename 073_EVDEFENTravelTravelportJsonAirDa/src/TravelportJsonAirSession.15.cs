@@ -221,7 +221,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                 // If the booking is absent or not Actual, a minimal booking keyed by PNR, creation
                 // date, GDS type and PCC is built. A failed save is only logged, and the unsaved
                 // booking is still cached in the context and returned.
-                if (bky == null || bky.SyncState != SyncStateEnum.Actual)
+                if (bky == null || bky.SyncState != SyncStateEnum.Synchronized)
                 {
                     Log.Debug("NdcOrderCreateAsync created GdsBooking {Pnr} but cannot retrieve it from GDS", pnr);
                     GdsBooking newbky = new(

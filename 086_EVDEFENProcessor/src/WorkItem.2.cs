@@ -376,7 +376,7 @@ namespace EVDEFEN.Processor
                         if (item == null
                             || item is IDualObject dualItem
                             && dualItem.SyncState != SyncStateEnum.Preserved
-                            && dualItem.SyncState != SyncStateEnum.Deleted
+                            && dualItem.SyncState != SyncStateEnum.NotExists
                             && dualItem.SyncState != SyncStateEnum.DoNotSync)
                             loaded = false;
                     }

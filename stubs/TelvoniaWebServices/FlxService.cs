@@ -4,6 +4,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using SoapWebServices.Telvonia.JallaNex;
+using Ndc = SoapWebServices.Telvonia.Ndc;
 
 namespace TelvoniaWebServices;
 
@@ -28,6 +29,8 @@ public sealed class FlxService
         _operations = new()
         {
             ["PNRRetrieveRQ"] = request => new FlxTransactionResponse28 { PNRViewRS = Retrieve(Read<PNRRetrieveRQ>(request, RetrieveNs)) },
+            ["OrderListRQ"] = request => new Ndc.FlxTransactionResponse5 { OrderListRS = NdcOrders.List(_store, Read<Ndc.OrderListRQ>(request, NdcOrders.ListNs)) },
+            ["OrderRetrieveRQ"] = request => new Ndc.FlxTransactionResponse4 { OrderViewRS = NdcOrders.Retrieve(_store, Read<Ndc.OrderRetrieveRQ>(request, NdcOrders.RetrieveNs)) },
         };
     }
 
@@ -123,7 +126,7 @@ public sealed class FlxService
     /// Reads a request element as the generated class: the client sends it without the
     /// generated namespace, so every element is put into that namespace first.
     /// </summary>
-    private static T Read<T>(XElement element, XNamespace ns)
+    internal static T Read<T>(XElement element, XNamespace ns)
     {
         var copy = new XElement(element);
         foreach (var e in copy.DescendantsAndSelf())

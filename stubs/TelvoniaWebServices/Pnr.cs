@@ -6,6 +6,8 @@ namespace TelvoniaWebServices;
 public sealed class Pnr
 {
     public string? Locator;
+    /// <summary>The NDC order id of a booking made as an NDC order (null for an FLX booking).</summary>
+    public string? OrderId;
     /// <summary>The office (pseudo city) that created and owns the booking.</summary>
     public string Pcc = "";
     public string CreationAgent = "";
@@ -61,6 +63,38 @@ public sealed class PnrStore
             pnr.Locator = locator;
             return locator;
         }
+    }
+
+    /// <summary>
+    /// Stores a booking made as an NDC order: as Add, and it gets an order id (the owning
+    /// carrier's code and ten digits). Returns the order id.
+    /// </summary>
+    public string AddOrder(Pnr pnr)
+    {
+        Add(pnr);
+        lock (_pnrs)
+        {
+            string orderId;
+            do orderId = pnr.Flights[0].Carrier + RandomNumberGenerator.GetString("0123456789", 10);
+            while (_pnrs.Values.Any(p => p.OrderId == orderId));
+            pnr.OrderId = _pnrs[pnr.Locator!].OrderId = orderId;
+            return orderId;
+        }
+    }
+
+    /// <summary>Copies of the NDC orders of the office created in [fromUtc, toUtc).</summary>
+    public List<Pnr> Orders(string? pcc, DateTime fromUtc, DateTime toUtc)
+    {
+        lock (_pnrs)
+            return _pnrs.Values.Where(p => p.OrderId != null && p.Pcc == pcc && p.CreatedUtc >= fromUtc && p.CreatedUtc < toUtc)
+                .OrderBy(p => p.CreatedUtc).Select(p => p.Copy()).ToList();
+    }
+
+    /// <summary>A copy of the NDC order of the order id; null when there is none.</summary>
+    public Pnr? FindOrder(string? orderId)
+    {
+        lock (_pnrs)
+            return _pnrs.Values.FirstOrDefault(p => p.OrderId != null && p.OrderId == orderId?.Trim())?.Copy();
     }
 
     /// <summary>A copy of the booking of the record locator; null when there is none.</summary>

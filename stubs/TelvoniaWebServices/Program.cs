@@ -1,4 +1,4 @@
-// Stand-in for Telvonia's FLX (JallaNex) web services, for the Telvonia adapter (021): listens on 127.0.0.1 and answers the booking read (PNRRetrieveRQ) from the bookings it keeps.
+// Stand-in for Telvonia's FLX (JallaNex) web services, for the Telvonia adapter (021): listens on 127.0.0.1 and answers the booking read (PNRRetrieveRQ) and the NDC order list and read (OrderListRQ, OrderRetrieveRQ) from the bookings it keeps.
 using System.Xml.Linq;
 using TelvoniaWebServices;
 

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.DataFabric
             // Records that are unloaded, already synced or deleted are left untouched. A null
             // context also skips all work, because every later step reads its flags.
             if (context != null && SyncState != SyncStateEnum.Unloaded && SyncState != SyncStateEnum.Sync &&
-                SyncState != SyncStateEnum.Deleted)
+                SyncState != SyncStateEnum.NotExists)
             {
                 // The load start time is captured before any work, so tickets synced during this
                 // call compare as newer and are not processed again.

@@ -110,7 +110,7 @@ namespace EVDEFEN.Travel.Tasks
             try
             {
                 var tkt = await GdsTicket.GetTicketAsync(info.TicketNo, context, info.Gds, ct);
-                if (tkt == null || tkt.SyncState == SyncStateEnum.Deleted)
+                if (tkt == null || tkt.SyncState == SyncStateEnum.NotExists)
                 {
                     Logger.Information("No ticket {TicketNo} in GDS: {Error}", info.TicketNo, tkt?.LastSyncError ?? "No ticket");
                     var ut = await ObjectFabric.GetObjectAsync<UnusedTicket>(UnusedTicket.GetId(info.Gds, info.TicketNo), context, true, ct);

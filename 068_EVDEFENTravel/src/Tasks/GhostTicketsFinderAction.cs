@@ -668,7 +668,7 @@ namespace EVDEFEN.Travel.Tasks
 			}
 		}
 
-		private static readonly SyncStateEnum[] _notRepeatStates = { SyncStateEnum.Archived, SyncStateEnum.Deleted };
+		private static readonly SyncStateEnum[] _notRepeatStates = { SyncStateEnum.Archived, SyncStateEnum.NotExists };
 		private static volatile System.Text.RegularExpressions.Regex _paxNameRegex;
 		private static object _regexLock = new();
 

@@ -86,7 +86,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
 
         // A ticket that is not Actual leaves DocDataUpdated null and records its error, so the
         // document stays selectable by GetDocumentsForUpdateAsync.
-        if (tkt.SyncState == SyncStateEnum.Actual)
+        if (tkt.SyncState == SyncStateEnum.Synchronized)
             DocDataUpdated = tkt.LastSyncTime;
         else
             UpdateError = tkt.LastSyncError;
@@ -706,7 +706,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
 
                 // Fast path: the EMD is already synced, so only blanks are filled and both objects
                 // are saved, without calling the GDS.
-                if (emd is { SyncState: SyncStateEnum.Actual })
+                if (emd is { SyncState: SyncStateEnum.Synchronized })
                 {
                     if (string.IsNullOrWhiteSpace(emd.Iata) && !string.IsNullOrWhiteSpace(emd.TicketNumber))
                     {
@@ -723,7 +723,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                         }
                     }
 
-                    if (!DocDataUpdated.HasValue && emd.SyncState == SyncStateEnum.Actual)
+                    if (!DocDataUpdated.HasValue && emd.SyncState == SyncStateEnum.Synchronized)
                     {
                         DocDataUpdated = emd.LastSyncTime;
                     }
@@ -763,7 +763,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                     gdsContext.SetGdsRestriction(Gds, OfficeId);
                     // The EMD is fetched again only when it is missing, or when its state is
                     // neither Actual nor one of the final failure states.
-                    if (emd == null || emd.SyncState != SyncStateEnum.Actual &&
+                    if (emd == null || emd.SyncState != SyncStateEnum.Synchronized &&
                         _notRepeatStates.All(x => x != emd.SyncState))
                     {
                         emd = await GdsEmd.GetEmdAsync(gdsContext, DocNo, Gds, ct).ConfigureAwait(false);
@@ -865,7 +865,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
 
                     // The signature is computed once, from the first Actual EMD, and not rewritten
                     // afterwards.
-                    if (DocSign == null && emd?.SyncState == SyncStateEnum.Actual)
+                    if (DocSign == null && emd?.SyncState == SyncStateEnum.Synchronized)
                     {
                         DocSign = await GetDocSignAsync(fastContext, emd, booking, workItem, ct).ConfigureAwait(false);
                     }
@@ -978,11 +978,11 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                         DetectNdc(context, tkt, tt, book);
                     }
 
-                    if (tkt is { SyncState: SyncStateEnum.Actual } &&
-                        book is { SyncState: SyncStateEnum.Actual } &&
+                    if (tkt is { SyncState: SyncStateEnum.Synchronized } &&
+                        book is { SyncState: SyncStateEnum.Synchronized } &&
                         tts?.Any(x => x.TicketNo == DocNo) == true)
                     {
-                        if (!DocDataUpdated.HasValue && tkt.SyncState == SyncStateEnum.Actual)
+                        if (!DocDataUpdated.HasValue && tkt.SyncState == SyncStateEnum.Synchronized)
                         {
                             DocDataUpdated = tkt.LastSyncTime;
                         }
@@ -1016,7 +1016,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                         return (tkt, book, false);
                     }
                 }
-                else if (!updateBooking && tkt is { SyncState: SyncStateEnum.Actual })
+                else if (!updateBooking && tkt is { SyncState: SyncStateEnum.Synchronized })
                 {
                     var save = false;
                     if (string.IsNullOrWhiteSpace(Pnr) && !string.IsNullOrWhiteSpace(tkt?.PNR))
@@ -1032,7 +1032,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                         Passenger = paxFullName;
                     }
 
-                    if (!DocDataUpdated.HasValue && tkt.SyncState == SyncStateEnum.Actual)
+                    if (!DocDataUpdated.HasValue && tkt.SyncState == SyncStateEnum.Synchronized)
                     {
                         DocDataUpdated = tkt.LastSyncTime;
                         save = true;
@@ -1081,7 +1081,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
 
                     // The ticket is fetched again unless it is Actual or in a final failure state.
                     // A successful fetch forces a booking refresh too.
-                    if (tkt == null || tkt.SyncState != SyncStateEnum.Actual &&
+                    if (tkt == null || tkt.SyncState != SyncStateEnum.Synchronized &&
                         _notRepeatStates.All(x => x != tkt.SyncState))
                     {
                         tkt = await GdsTicket.GetTicketAsync(DocNo, gdsContext, Gds, ct).ConfigureAwait(false);
@@ -1160,14 +1160,14 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                         {
                             book = await ObjectFabric.GetObjectAsync<GdsBooking>(bookingObjId,
                                 needUpdateBooking ? gdsContext : fastContext).ConfigureAwait(false);
-                            if (book is { SyncState: SyncStateEnum.Actual })
+                            if (book is { SyncState: SyncStateEnum.Synchronized })
                             {
                                 tts = await book.GetTicketsAsync(fastContext, ct).ConfigureAwait(false);
                             }
 
                             // A booking that is still stale, or still missing this ticket, is read
                             // through the GDS context and then has its ticket values updated.
-                            if (book == null || book.SyncState != SyncStateEnum.Actual && _notRepeatStates.All(
+                            if (book == null || book.SyncState != SyncStateEnum.Synchronized && _notRepeatStates.All(
                                     x => x != book.SyncState) ||
                                 tts?.All(x => x.TicketNo != DocNo) == true)
                             {
@@ -1177,7 +1177,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                                         .ConfigureAwait(false);
                                 }
 
-                                if (book is { SyncState: SyncStateEnum.Actual })
+                                if (book is { SyncState: SyncStateEnum.Synchronized })
                                 {
                                     await book.GetTicketsAndUpdateTicketValueAsync(gdsContext, false, ct)
                                         .ConfigureAwait(false);
@@ -1195,7 +1195,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
 
                             // Once the booking is Actual, the latest finished optimization run is
                             // looked up. It must have no next run and no profit check yet.
-                            if (book is { SyncState: SyncStateEnum.Actual })
+                            if (book is { SyncState: SyncStateEnum.Synchronized })
                             {
                                 _logger.Debug("Book Ok! fix Now");
                                 tts = await book.GetTicketsAsync(fastContext, ct).ConfigureAwait(false);
@@ -1301,7 +1301,7 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
                         DocDataUpdated = tkt?.LastSyncTime ?? DateTime.UtcNow;
                     }
 
-                    if (DocSign == null && tkt.SyncState == SyncStateEnum.Actual)
+                    if (DocSign == null && tkt.SyncState == SyncStateEnum.Synchronized)
                     {
                         DocSign = await GetDocSignAsync(context, tkt, book, workItem, ct).ConfigureAwait(false);
                     }

@@ -53,7 +53,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
                     // Only synced or deleted child bookings are trusted. Other states stay
                     // unchecked so a later run can retry.
-                    if (splitBook.SyncState != SyncStateEnum.Synchronized && splitBook.SyncState != SyncStateEnum.Deleted)
+                    if (splitBook.SyncState != SyncStateEnum.Synchronized && splitBook.SyncState != SyncStateEnum.NotExists)
                     {
                         _logger.Warning("Cannot get PNR {Pnr} for split investigation due SyncState {SyncState}",
                             splitFact.SplitTo, splitBook.SyncState);

@@ -397,13 +397,13 @@ public class UnusedOrderItem : PersistentObject
 
                     // If t is null, !t?.ValidityCalculateUtc.HasValue is null, and null == true is
                     // false. So the call below is never made on a null ticket.
-                    if (t?.SyncState != SyncStateEnum.Deleted && !t?.ValidityCalculateUtc.HasValue == true)
+                    if (t?.SyncState != SyncStateEnum.NotExists && !t?.ValidityCalculateUtc.HasValue == true)
                     {
                         await t.CalculateAndStoreValidityDateAsync(ocontext, ct).ConfigureAwait(false);
                     }
 
                     // Also true when t is null.
-                    if (t?.SyncState != SyncStateEnum.Actual)
+                    if (t?.SyncState != SyncStateEnum.Synchronized)
                     {
                         Log.ForContext<UnusedOrderItem>().Debug(
                             "UnusedOrderItems.Update {OrderItemId}. Ticket not found", OrderItemId);
@@ -424,13 +424,13 @@ public class UnusedOrderItem : PersistentObject
                         t = await ObjectFabric.GetObjectAsync(typeof(GdsTicket), OrderItemId, innerContext, false, ct)
                             .ConfigureAwait(false) as GdsTicket;
                         innerContext.CacheUse = tch;
-                        HasTicketInGds = t is {SyncState: SyncStateEnum.Actual};
+                        HasTicketInGds = t is {SyncState: SyncStateEnum.Synchronized};
                     }
                     else
                     {
                         HasTicketInGds = true;
                     }
-                    if (t is { SyncState: SyncStateEnum.Actual })
+                    if (t is { SyncState: SyncStateEnum.Synchronized })
                     {
                         Log.ForContext<UnusedOrderItem>().Debug(
                             "UnusedOrderItems.Update {OrderItemId}. Unused ticket update fields", OrderItemId);
@@ -457,7 +457,7 @@ public class UnusedOrderItem : PersistentObject
                                 // from the session's last command error. The same error is then
                                 // copied to every other item sharing this PNR, and each of those
                                 // is saved.
-                                if (booking is not { SyncState: SyncStateEnum.Actual })
+                                if (booking is not { SyncState: SyncStateEnum.Synchronized })
                                 {
                                     var session = GdsSession.GetSessionFromContext(innerContext, Gds, false);
                                     string error = session?.LastCommandError;
@@ -546,7 +546,7 @@ public class UnusedOrderItem : PersistentObject
                         updated = true;
                     }
 
-                    if (t?.SyncState != SyncStateEnum.Deleted
+                    if (t?.SyncState != SyncStateEnum.NotExists
                         && !t?.ValidityCalculateUtc.HasValue == true)
                     {
                         await t.CalculateAndStoreValidityDateAsync(ocontext, ct).ConfigureAwait(false);
@@ -555,7 +555,7 @@ public class UnusedOrderItem : PersistentObject
                     // && binds tighter than ||. Fields are copied either when a fresh refresh
                     // returned an Actual ticket with a PNR, or when the ticket has a PNR and this
                     // record does not.
-                    if (updated && t is { SyncState: SyncStateEnum.Actual } && !string.IsNullOrWhiteSpace(t.PNR)
+                    if (updated && t is { SyncState: SyncStateEnum.Synchronized } && !string.IsNullOrWhiteSpace(t.PNR)
                         || !string.IsNullOrWhiteSpace(t?.PNR) && string.IsNullOrWhiteSpace(Pnr))
                     {
                         Log.ForContext<UnusedOrderItem>().Debug(
@@ -563,7 +563,7 @@ public class UnusedOrderItem : PersistentObject
                         needSave = true;
                         await UpdateTicketDataAsync(innerContext, t, ct).ConfigureAwait(false);
                     }
-                    else if (updated && t != null && t.SyncState != SyncStateEnum.Actual)
+                    else if (updated && t != null && t.SyncState != SyncStateEnum.Synchronized)
                     {
                         Log.ForContext<UnusedOrderItem>().Debug(
                             "UnusedOrderItems.Update {OrderItemId}. Ticket loading error \"{LastSyncError}\"", OrderItemId, t.LastSyncError);
@@ -582,7 +582,7 @@ public class UnusedOrderItem : PersistentObject
                     // Uses the ticket from above when present. Otherwise reads it through the GDS
                     // fabric.
                     t = t ?? await ObjectFabric.GetObjectAsync(typeof(GdsTicket), OrderItemId, innerContext, fabric, false, ct, true).ConfigureAwait(false) as GdsTicket;
-                    if (t?.SyncState == SyncStateEnum.Actual)
+                    if (t?.SyncState == SyncStateEnum.Synchronized)
                     {
                         if (BackofficeAppConnector.Default != null)
                         {
@@ -614,7 +614,7 @@ public class UnusedOrderItem : PersistentObject
                             }
                         }
                     }
-                    else if (t != null && t.SyncState != SyncStateEnum.Actual)
+                    else if (t != null && t.SyncState != SyncStateEnum.Synchronized)
                     {
                         TicketLoadError = t.LastSyncError?.Length < 1000 ? t.LastSyncError : t.LastSyncError?.Substring(0, 999);
                     }
@@ -670,7 +670,7 @@ public class UnusedOrderItem : PersistentObject
     // segments and records the sync error, which leads to the status rules below.
     public async Task UpdateTicketDataAsync(DataContext context, GdsTicket t, CancellationToken ct)
     {
-        if (t?.SyncState != SyncStateEnum.Actual)
+        if (t?.SyncState != SyncStateEnum.Synchronized)
         {
             OpenSegmentCount = 0;
             TicketLoadError = t?.LastSyncError;
@@ -709,7 +709,7 @@ public class UnusedOrderItem : PersistentObject
                 ProcessedBy = "Foreign";
                 Status = UnusedTicketStatusEnum.Processed;
             }
-            else if (t?.SyncState != SyncStateEnum.Deleted)
+            else if (t?.SyncState != SyncStateEnum.NotExists)
                 Status = UnusedTicketStatusEnum.Used;
         }
         else if (Status == UnusedTicketStatusEnum.Used)

@@ -163,7 +163,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             // The ticket-based entry point refunds a single ticket, which must be InGds, actual
             // and accepted by the filter.
             var ticketsAll = new[] { tkt };
-            var tickets = ticketsAll.Where(x => x.SyncState == SyncStateEnum.InGds).ToArray();
+            var tickets = ticketsAll.Where(x => x.SyncState == SyncStateEnum.Synchronized).ToArray();
             if (tickets.Length == 0)
             {
                 result.HistoryEvent = await HistoryItemRefundTicketsNoSynchronizedDocs.RecordAsync(context, session, ticketsAll, ct);
@@ -240,7 +240,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 var finalList = new List<TicketToRefund>();
                 // Only InGds tickets are checked against carrier rules. A ticket with no matching
                 // rule is dropped from the refund.
-                foreach (var tktToRfnd in ticketsToRefund.Where(x => x.TicketSyncState == SyncStateEnum.InGds))
+                foreach (var tktToRfnd in ticketsToRefund.Where(x => x.TicketSyncState == SyncStateEnum.Synchronized))
                 {
                     GdsTicketRefundableCarrierRules.GdsTicketRefundableCarrierRulesResult refundableResult = await GdsTicketRefundableCarrierRules.IsRefundableAsync(await tktToRfnd.GetTicketAsync(context, ct).ConfigureAwait(false), context, gds, ct).ConfigureAwait(false);
                     await HistoryItemCheckRefundableByRulesResult.RecordAsync(context, tktToRfnd.DisplayTicketNo, refundableResult, ct);
@@ -300,7 +300,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 }
 
                 var directEndorsement = Endorsement;
-                foreach (var toRefund in ticketsToRefund.Where(x => !x.NothingToRefund && x.TicketSyncState == SyncStateEnum.InGds))
+                foreach (var toRefund in ticketsToRefund.Where(x => !x.NothingToRefund && x.TicketSyncState == SyncStateEnum.Synchronized))
                 {
                     // Objects are read again for each ticket, and the ticket is added when missing
                     // so templates can refer to it.
@@ -476,7 +476,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
                     // Only tickets whose refund office is the office now active are handled in
                     // this pass.
-                    foreach (var toRefund in ticketsToRefund.Where(x => !x.NothingToRefund && x.TicketSyncState == SyncStateEnum.InGds && x.RefundPcc == office.OfficeId))
+                    foreach (var toRefund in ticketsToRefund.Where(x => !x.NothingToRefund && x.TicketSyncState == SyncStateEnum.Synchronized && x.RefundPcc == office.OfficeId))
                     {
                         if (toRefund.Refunded != null)
                         {
@@ -595,7 +595,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             result.HistoryEvent = await HistoryItemRefundTicketsResult.RecordAsync(context, session, ticketsToRefund, tickets, ct);
             // If no ticket needed refunding after the coupon check, the action fails even though
             // the result history was recorded.
-            if (ticketsToRefund.Length == 0 || ticketsToRefund.All(x => x.NothingToRefund || x.TicketSyncState != SyncStateEnum.InGds))
+            if (ticketsToRefund.Length == 0 || ticketsToRefund.All(x => x.NothingToRefund || x.TicketSyncState != SyncStateEnum.Synchronized))
             {
                 result.HistoryEvent = await HistoryItemRefundTicketsNoWork.RecordAsync(context, session, tickets, ticketsToRefund, ct);
                 result.ErrorInfo = result.HistoryEvent.ToString(context);
@@ -622,7 +622,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
             var remarks = ticketsToRefund
                 .Where(x => !string.IsNullOrWhiteSpace(x.Remark) && !x.RemarkWrote && string.IsNullOrWhiteSpace(x.Error) &&
-                            x.TicketSyncState == SyncStateEnum.InGds &&
+                            x.TicketSyncState == SyncStateEnum.Synchronized &&
                             x.Refunded == true)
                 .GroupBy(x => x.Remark);
 
@@ -687,7 +687,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             if (ticketsToRefund.All(x => string.IsNullOrWhiteSpace(x.ZenbeviaMessage)))
                 return;
 
-            var groupedByCarrierTickets = ticketsToRefund.Where(x => !string.IsNullOrWhiteSpace(x.ZenbeviaMessage) && !x.NothingToRefund && !x.ZenbeviaSent && x.TicketSyncState == SyncStateEnum.InGds).GroupBy(x => x.TicketCarrierCode);
+            var groupedByCarrierTickets = ticketsToRefund.Where(x => !string.IsNullOrWhiteSpace(x.ZenbeviaMessage) && !x.NothingToRefund && !x.ZenbeviaSent && x.TicketSyncState == SyncStateEnum.Synchronized).GroupBy(x => x.TicketCarrierCode);
             foreach (var carrierGroup in groupedByCarrierTickets)
             {
                 if (carrierGroup.All(x => x.Refunded != null) && carrierGroup.Any(x => x.Refunded == true) || force)

@@ -444,7 +444,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
 			// New and deleted bookings are never processed. Others must match this scheme's GDS
 			// and not be purged.
-			if (book.SyncState == SyncStateEnum.Deleted || book.SyncState == SyncStateEnum.New)
+			if (book.SyncState == SyncStateEnum.NotExists || book.SyncState == SyncStateEnum.New)
 				return false;
 
 			return book.GdsType == this.GdsType && !book.IsPurged(context);

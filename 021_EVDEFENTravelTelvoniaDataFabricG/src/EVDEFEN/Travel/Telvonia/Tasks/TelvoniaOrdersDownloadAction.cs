@@ -38,7 +38,7 @@ public class TelvoniaOrdersDownloadAction : WatchdogActionBase
         context.PushBusinessContext($"Orders downloading from Telvonia. Instance type=\"{result.WorkItem.GetType().Name}\"; InstanceId=\"{result.WorkItem.Id}\"");
         try
         {
-            var gdsSessionCreationResult = await GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.Telvonia, null, CancellationToken.None);
+            var gdsSessionCreationResult = await GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.NDCTelvonia, null, CancellationToken.None);
             if (gdsSessionCreationResult?.Ok != true)
             {
                 Logger.Warning("Telvonia session creation problem: {Error}", gdsSessionCreationResult?.Error?.ErrorMsg);

@@ -42,7 +42,7 @@ public class TelvoniaOrdersLoadAction : WatchdogActionBase
         try
         {
             // Session opening ignores ct; only the later calls honour cancellation.
-            var gdsSessionCreationResult = await GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.Telvonia, null, CancellationToken.None);
+            var gdsSessionCreationResult = await GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.NDCTelvonia, null, CancellationToken.None);
             if (gdsSessionCreationResult?.Ok != true)
             {
                 Logger.Warning("Telvonia session creation problem: {Error}", gdsSessionCreationResult?.Error?.ErrorMsg);
