@@ -16,11 +16,12 @@ public sealed class SoapService
     private readonly PnrStore _store;
     private readonly Dictionary<XName, Func<XElement, SessionContext, object>> _operations;
 
-    public SoapService(SessionRegistry sessions, PnrStore store, VirtualCardStore? cards = null, OfficeStore? offices = null, TicketStore? tickets = null)
+    public SoapService(SessionRegistry sessions, PnrStore store, VirtualCardStore? cards = null, OfficeStore? offices = null, TicketStore? tickets = null, RateStore? rates = null)
     {
         cards ??= new VirtualCardStore();
         offices ??= new OfficeStore();
         tickets ??= new TicketStore(store);
+        rates ??= new RateStore();
         _sessions = sessions;
         _store = store;
         // The body's root element (name and message-version namespace) names the operation, as the
@@ -36,6 +37,7 @@ public sealed class SoapService
             [Root<Command_Cryptic>()] = (body, ctx) => Read<Command_Cryptic>(body) is var entry ? tickets.Cryptic(ctx, entry) ?? (object)offices.Cryptic(ctx, entry) : null!,
             [Root<Ticket_ProcessETicket>()] = (body, ctx) => tickets.Display(ctx, Read<Ticket_ProcessETicket>(body)),
             [Root<Queue_CountTotal>()] = (body, ctx) => offices.CountTotal(ctx, Read<Queue_CountTotal>(body)),
+            [Root<Fare_DisplayCurrencyBankersRate>()] = (body, ctx) => rates.Display(ctx, Read<Fare_DisplayCurrencyBankersRate>(body)),
             [Root<Security_SignOut>()] = (body, ctx) => { ctx.SignOut = true; return new Security_SignOutReply1(); },
         };
     }

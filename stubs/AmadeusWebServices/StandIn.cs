@@ -14,6 +14,8 @@ public sealed class StandIn : IAsyncDisposable
     public OfficeStore Offices { get; init; } = new();
     /// <summary>The e-tickets issued on stored PNRs and their refunds; a test issues and refunds through it.</summary>
     public TicketStore Tickets { get; init; } = null!;
+    /// <summary>The bankers' rates the server answers with; a test adds a rate through it.</summary>
+    public RateStore Rates { get; init; } = new();
     public string Url => App.Urls.First();
 
     /// <summary>Starts the server on port (0 = any free port), signing in user/password.</summary>
@@ -32,7 +34,8 @@ public sealed class StandIn : IAsyncDisposable
         var cards = new VirtualCardStore();
         var offices = new OfficeStore();
         var tickets = new TicketStore(store);
-        var service = new SoapService(new SessionRegistry(user, password), store, cards, offices, tickets);
+        var rates = new RateStore();
+        var service = new SoapService(new SessionRegistry(user, password), store, cards, offices, tickets, rates);
 
         // The adapter posts to BaseUrl + WSAP, so every path is accepted and the WSAP is not checked.
         app.MapPost("/{**wsap}", async (HttpContext http) =>
@@ -47,7 +50,7 @@ public sealed class StandIn : IAsyncDisposable
         });
 
         await app.StartAsync();
-        return new StandIn { App = app, Store = store, Cards = cards, Offices = offices, Tickets = tickets };
+        return new StandIn { App = app, Store = store, Cards = cards, Offices = offices, Tickets = tickets, Rates = rates };
     }
 
     public async ValueTask DisposeAsync()

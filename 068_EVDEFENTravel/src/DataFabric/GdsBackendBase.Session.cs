@@ -118,4 +118,33 @@ public abstract partial class GdsBackendBase
             return [];
         return string.Equals(objectPcc.Trim(), workPcc, StringComparison.OrdinalIgnoreCase) ? null : [objectPcc.Trim()];
     }
+
+    /// <summary>
+    /// The rates this GDS is asked for: the distinct currency and country of its operational
+    /// offices (both derived from the home city when not stored); an office lacking either is left out.
+    /// </summary>
+    public override async Task<CurrencyCountryPair[]> GetRequiredCurrencyRatesAsync(DataContext context, CancellationToken ct)
+    {
+        var pairs = new List<CurrencyCountryPair>();
+        foreach (var office in await GdsOfficeInfo.FindOperationalOfficesAsync(context, GdsType, ct).ConfigureAwait(false))
+            pairs.Add(new((await office.GetCurrencyCodeAsync(context, ct).ConfigureAwait(false))?.Trim(), (await office.GetCountryCodeAsync(context, ct).ConfigureAwait(false))?.Trim()));
+        return pairs.Where(p => !string.IsNullOrEmpty(p.CurrencyCode) && !string.IsNullOrEmpty(p.CountryCode)).Distinct().ToArray();
+    }
+
+    /// <summary>
+    /// The GDS's bankers' rates into toCurrency on the date, read in a session of one of its
+    /// operational offices in the country (the backend's own PCC when there is none), waiting up
+    /// to lockWaitMs for the session, with this backend's name as the source.
+    /// </summary>
+    public override async Task<List<CurrencyRate>> GetCurrencyRatesAsync(DataContext context, DateTime? date, string toCurrency, string? countryCode, int lockWaitMs, CancellationToken ct)
+    {
+        string pcc = null;
+        foreach (var office in await GdsOfficeInfo.FindOperationalOfficesAsync(context, GdsType, ct).ConfigureAwait(false))
+            if (pcc == null && string.Equals((await office.GetCountryCodeAsync(context, ct).ConfigureAwait(false))?.Trim(), countryCode, StringComparison.OrdinalIgnoreCase))
+                pcc = office.OfficeId;
+        var opened = await GdsSession.GetOrCreateOpenedSessionAsync(context, GdsType, pcc, ct, lockWaitMs).ConfigureAwait(false);
+        if (!opened.Ok)
+            throw new InvalidOperationException($"Cannot open {GdsType} session in {pcc ?? IPCC}: {opened.Error?.ErrorMsg}");
+        return await opened.Session.GetCurrencyRatesAsync(context, date, toCurrency, Name, ct).ConfigureAwait(false) ?? [];
+    }
 }

@@ -152,6 +152,12 @@ public partial class GdsSession
         return AsyncHelpers.RunSync(() => OnGetFareRulesAsync(context, fareIndexOrKey, ruleSectionIds, CancellationToken.None));
     }
 
+    /// <summary>
+    /// The GDS's rates into toCurrency on the date (today when null), stamped with sourceName.
+    /// </summary>
+    public Task<List<CurrencyRate>> GetCurrencyRatesAsync(DataContext context, DateTime? rateDate, string toCurrency, string sourceName, CancellationToken ct)
+        => OnGetCurrencyRatesAsync(context, rateDate, toCurrency, sourceName, ct);
+
     protected virtual Task<List<CurrencyRate>> OnGetCurrencyRatesAsync(DataContext context, DateTime? rateDate, string toCurrency, string sourceName, CancellationToken ct)
     {
         throw new NotSupportedException($"Reading of currency rates is not supported for {GDSType}");
