@@ -2697,3 +2697,47 @@ BspCountyCode varchar(10) NULL,
 BspLogin varchar(100) NULL,
 BspPassword varchar(100) NULL,
 PRIMARY KEY (Id));
+
+-- VCard.CorporateCard (048, the agency's own cards; card fields are kept encrypted in CardData)
+CREATE TABLE CorporateCard (
+Id uuid NOT NULL,
+CardType varchar(50) NULL,
+GdsCardType char(2) NULL,
+ExtParams text NULL,
+CardData varchar(2000) NULL,
+Masked varchar(25) NULL,
+Name varchar(20) NULL,
+Description text NULL,
+ExpEmailSent timestamp without time zone NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (Id));
+
+-- EVDEFEN.Security.ApplicationUser (082, the users of the back office)
+CREATE TABLE ApplicationUser (
+Id uuid NOT NULL,
+IsDeleted bool NOT NULL DEFAULT false,
+ApplicationUserRole bigint NOT NULL DEFAULT 0,
+UserName varchar(255) NULL,
+Email varchar(128) NULL,
+Comment text NULL,
+Password varchar(250) NULL,
+Question varchar(250) NULL,
+Answer text NULL,
+IsApproved bool NOT NULL DEFAULT false,
+LastActivityDateUtc timestamp without time zone NULL,
+LastLoginDateUtc timestamp without time zone NULL,
+LastPasswordChangedDateUtc timestamp without time zone NULL,
+CreationDateUtc timestamp without time zone NULL,
+LockedOut bool NOT NULL DEFAULT false,
+LastLockoutDateUtc timestamp without time zone NULL,
+FailedPasswordAttemptCount int NOT NULL DEFAULT 0,
+FailedPasswordAttemptWindowStartUtc timestamp without time zone NULL,
+FailedPasswordAnswerAttemptCount int NOT NULL DEFAULT 0,
+FailedPasswordAnswerAttemptWindowStartUtc timestamp without time zone NULL,
+FirstName varchar(50) NULL,
+LastName varchar(50) NULL,
+PreferredCulture char(5) NULL,
+IsBackofficeUser bool NOT NULL DEFAULT false,
+ActivePinCode varchar(250) NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (Id));

@@ -57,7 +57,7 @@ namespace EVDEFEN.Tasks.Processor
                 // between makes the task stale.
                 if (schemeDraft == null && scheme.Deleted == null && scheme.State != SchemeStateEnum.Draft
                     && scheme.Disabled.HasValue
-                    && scheme.Disabled.Value.ToBackOfficeTime().RoundToSeconds() == DisableDateTime.RoundToSeconds()
+                    && scheme.Disabled.Value.RoundToSeconds() == DisableDateTime.RoundToSeconds()
                     && activeCount > 0)
                 {
                     DisabledSchemeEmail.Send(context, scheme, DisabledSchemeEmailType, activeCount);

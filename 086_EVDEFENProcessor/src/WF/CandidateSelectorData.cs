@@ -77,13 +77,13 @@ public class CandidateSelectorData : PersistentObject
 
     /// <summary>
     /// The lookup Id is derived from the scheme and selector, so the same pair always maps to the
-    /// same row.
+    /// same row; a selector that never ran gets a new (unsaved) row.
     /// </summary>
     public static CandidateSelectorData GetData(DataContext context, Scheme scheme, CandidateSelector selector)
     {
         CandidateSelectorData selectorData =
             ObjectFabric.GetObject<CandidateSelectorData>(GetId(scheme.SchemeGuid, selector.Id), context, false);
-        return selectorData;
+        return selectorData ?? new CandidateSelectorData(scheme.SchemeGuid, selector.Id);
     }
 
     public Task<CandidateSelectorData> GetDataAsync(DataContext context, Scheme scheme, CandidateSelector selector,
