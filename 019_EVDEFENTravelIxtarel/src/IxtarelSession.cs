@@ -359,7 +359,7 @@ public partial class IxtarelSession : GdsSessionOptimization, IGdsSessionCaching
         {
             case GdsActionEndEnum.Commit:
                 return await CommitChangesAsync(context, false, ct);
-            case GdsActionEndEnum.CommitAndReread:
+            case GdsActionEndEnum.ER:
                 // The 0 is passed through to the base CommitAndRereadAsync as it stands.
                 return await CommitAndRereadAsync(context, book, 0, ct);
             default:

@@ -443,10 +443,10 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 		{
 			// With no session context, only None and CommitAndRead are accepted. With a session
 			// context, every value passes this check.
-			if (actionEnd != GdsActionEndEnum.None && actionEnd != GdsActionEndEnum.CommitAndRead &&
+			if (actionEnd != GdsActionEndEnum.None && actionEnd != GdsActionEndEnum.ER &&
 			    FlxSessionContext == null)
 				return new GdsFunctionResult(
-					$"Only '{GdsActionEndEnum.None}' or '{GdsActionEndEnum.CommitAndRead}' 'actionEnd' parameter values supported");
+					$"Only '{GdsActionEndEnum.None}' or '{GdsActionEndEnum.ER}' 'actionEnd' parameter values supported");
 
 			foreach (var remark in remarks)
 			{
@@ -468,7 +468,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 				case GdsActionEndEnum.IgnoreAndCommit:
 					return await CommitChangesAsync(context, false, ct).ConfigureAwait(false);
 				
-				case GdsActionEndEnum.CommitAndRead:
+				case GdsActionEndEnum.ER:
 					// Zero is passed as the third argument of CommitAndRereadAsync.
 					return await CommitAndRereadAsync(context, book, 0, ct).ConfigureAwait(false);
 				default:

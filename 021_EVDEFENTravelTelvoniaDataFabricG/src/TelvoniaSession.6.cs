@@ -430,7 +430,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
         {
             // Only End is accepted. Any other end mode returns an error result before any remark
             // is deleted.
-            if (actionEnd != GdsActionEndEnum.End)
+            if (actionEnd != GdsActionEndEnum.ER)
                 return new GdsSession.GdsFunctionResult($"{nameof(OnRemoveRemarksAsync)} actionEnd parameter should be ER, {actionEnd} is not supported");
 
             var func = new FlxDeleteRemarksFunction(this, book.PNR);
@@ -441,7 +441,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             GdsSession.GdsFunctionResult result = actionEnd switch
             {
                 GdsActionEndEnum.Commit => await CommitChangesAsync(context, false, ct).ConfigureAwait(false),
-                GdsActionEndEnum.End => await CommitAndRereadAsync(context, book, ct).ConfigureAwait(false),
+                GdsActionEndEnum.ER => await CommitAndRereadAsync(context, book, ct).ConfigureAwait(false),
                 _ => new GdsSession.GdsFunctionResult(true, false, false, false, null, null),
             };
             return result;

@@ -283,7 +283,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 }
             }
 
-            if (actionEnd == GdsActionEndEnum.ReReadPnr)
+            if (actionEnd == GdsActionEndEnum.ER)
             {
                 var result = await FillBookingAsync(context, book, false, ct).ConfigureAwait(false);
                 result.WrittenText = String.Join("\n", writtenText);

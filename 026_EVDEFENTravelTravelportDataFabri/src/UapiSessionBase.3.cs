@@ -196,11 +196,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// </summary>
         protected GdsSession.GdsFunctionResult InternalProcessActionEnd(DataContext context, GdsBooking book, GdsActionEndEnum actionEnd, int delayBeforeReread)
         {
-            if (actionEnd != GdsActionEndEnum.Leave)
+            if (actionEnd != GdsActionEndEnum.None)
             {
                 var result = InternalCommit(context);
 
-                if (result.OK && actionEnd == GdsActionEndEnum.CommitAndReread)
+                if (result.OK && actionEnd == GdsActionEndEnum.ER)
                 {
                     // The delay is in milliseconds and blocks the calling thread.
                     if (delayBeforeReread > 0) Thread.Sleep(delayBeforeReread);
@@ -214,11 +214,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
         protected async Task<GdsSession.GdsFunctionResult> InternalProcessActionEndAsync(DataContext context, GdsBooking book, GdsActionEndEnum actionEnd, int delayBeforeReread = 0, CancellationToken ct = default)
         {
-            if (actionEnd != GdsActionEndEnum.Leave)
+            if (actionEnd != GdsActionEndEnum.None)
             {
                 var commitResult = await InternalCommitAsync(context, ct).ConfigureAwait(false);
 
-                if (commitResult.OK && actionEnd == GdsActionEndEnum.CommitAndReread)
+                if (commitResult.OK && actionEnd == GdsActionEndEnum.ER)
                 {
                     // Cancelling the token during the delay throws before any reread is attempted.
                     if (delayBeforeReread > 0) await Task.Delay(delayBeforeReread, ct).ConfigureAwait(false);

@@ -109,7 +109,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
 
 			// This pattern also rejects a null booking, so the booking must exist and be synced
 			// before any order data is read.
-			if (booking is not { SyncState: SyncStateEnum.IsSynced })
+			if (booking is not { SyncState: SyncStateEnum.Synchronized })
 				throw new ApplicationException($"NdcOrderReshopFlightSpecificAsync GdsBooking(s) not found for " +
 					$"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 

@@ -70,9 +70,9 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             // descriptor extract out is not enough, because the offer may have been prepared for completely different
             // PNR.
             GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
-            // The booking must exist and be in Proxy state. Otherwise the call fails before any
+            // The booking must exist and be in Synchronized state. Otherwise the call fails before any
             // supplier request is made.
-            if (book == null || book.SyncState != SyncStateEnum.Proxy)
+            if (book == null || book.SyncState != SyncStateEnum.Synchronized)
                 throw new ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for "
                                 + $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 
@@ -376,7 +376,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             // descriptor extract out is not enough, because the offer may have been prepared for completely different
             // PNR.
             GdsBooking book = await GdsBooking.GetBookingAsync(context, GDSType, pnr, null, false, ct, CurrentPCC);
-            if (book == null || book.SyncState != SyncStateEnum.Proxy)
+            if (book == null || book.SyncState != SyncStateEnum.Synchronized)
                 throw new ApplicationException($"Cannot get booking from DB  "
                                 + $"GDSType {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
 

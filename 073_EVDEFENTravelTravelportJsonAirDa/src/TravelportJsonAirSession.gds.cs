@@ -70,9 +70,9 @@ carrierCodes);
             context.BackendHints = BackendHintEnum.IgnoreQueryClass1;
             var gbi = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, CurrentPCC);
             var currentGB = gbi;
-            // Only a booking in the Master sync state is accepted. A missing booking or any other
+            // Only a booking in the Synchronized sync state is accepted. A missing booking or any other
             // state throws.
-            if (currentGB == null || currentGB.SyncState != SyncStateEnum.Master)
+            if (currentGB == null || currentGB.SyncState != SyncStateEnum.Synchronized)
                 throw new ApplicationException($"{nameof(NdcAirShoppingForReshoppingAsync)} GdsBooking(s) not found for " +
                     $"{nameof(GDSType)} {GDSType}, PCC {CurrentPCC}, PNR {pnr}");
             var orderId = currentGB.NdcOrderId;
@@ -185,7 +185,7 @@ carrierCodes);
             using var __contextSave = new DataContextSave(context);
 
             var currentGB = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, CurrentPCC);
-            if (currentGB == null || currentGB.SyncState != SyncStateEnum.Master)
+            if (currentGB == null || currentGB.SyncState != SyncStateEnum.Synchronized)
                 throw new ApplicationException($"{nameof(NdcAirShoppingForReshoppingAsync)} GdsBooking(s) not found for " +
                     $"{nameof(GDSType)} {GDSType}, {nameof(CurrentPCC)} {CurrentPCC}, {nameof(pnr)} {pnr}");
 

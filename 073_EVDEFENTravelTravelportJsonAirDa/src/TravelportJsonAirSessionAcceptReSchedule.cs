@@ -19,9 +19,9 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             context.CacheUse =  CacheUseHint.CallForBestEffort;
             context.BackendHints = BackendHintEnum.IgnoreGdsCache;
             var book = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, this.CurrentPCC);
-            // Only a booking in the Persisted state can be repriced; a missing booking or any
+            // Only a booking in the Synchronized state can be repriced; a missing booking or any
             // other sync state throws before any workbench is opened.
-            if (book == null || book.SyncState != SyncStateEnum.Persisted)
+            if (book == null || book.SyncState != SyncStateEnum.Synchronized)
                 throw new ApplicationException($"Cannot get booking from DB  " +
                                                $"GDSType {(this as GdsSession).GDSType}, PCC {this.CurrentPCC}, PNR {pnr}");
             
@@ -88,7 +88,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             context.CacheUse = CacheUseHint.CallForBestEffort;
             context.BackendHints = BackendHintEnum.IgnoreGdsCache;
             var book = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, this.CurrentPCC);
-            if (book == null || book.SyncState != SyncStateEnum.Persisted)
+            if (book == null || book.SyncState != SyncStateEnum.Synchronized)
                 throw new ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
                                                $"GDSType {(this as GdsSession).GDSType}, PCC {this.CurrentPCC}, PNR {pnr}");
 
@@ -137,7 +137,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             context.CacheUse = CacheUseHint.CallForBestEffort;
             context.BackendHints = BackendHintEnum.IgnoreGdsCache;
             var book = await GdsBooking.GetBookingAsync(context, this.GDSType, pnr, null, false, ct, this.CurrentPCC);
-            if (book == null || book.SyncState != SyncStateEnum.Persisted)
+            if (book == null || book.SyncState != SyncStateEnum.Synchronized)
                 throw new ApplicationException($"NdcProcessItineraryReadAsync GdsBooking(s) not found for " +
                                                $"GDSType {(this as GdsSession).GDSType}, PCC {this.CurrentPCC}, PNR {pnr}");
 

@@ -34,15 +34,15 @@ public class AgentService(SchemeInstanceChangeCollection schemeInstanceChangeCol
         try
         {
             GdsBooking booking = await GdsBooking.GetBookingAsync(context, gds, search, null, false, ct).ConfigureAwait(false);
-            // A null booking and a booking with any SyncState other than OK both give an error
-            // result; a Failed state passes LastSyncError on as the detail, and other states
+            // A null booking and a booking with any SyncState other than Synchronized both give an error
+            // result; an Error state passes LastSyncError on as the detail, and other states
             // report the state name as well.
             if (booking is null)
                 return ReservationSearchResult.WithError($"Reservation {search} cannot be retrieved.");
-            if (booking.SyncState is SyncStateEnum.OK)
+            if (booking.SyncState is SyncStateEnum.Synchronized)
                 return new ReservationSearchResult(booking);
 
-            return booking.SyncState is SyncStateEnum.Failed
+            return booking.SyncState is SyncStateEnum.Error
                 ? ReservationSearchResult.WithError($"Reservation {search} cannot be retrieved.",
                     booking.LastSyncError)
                 : ReservationSearchResult.WithError($"Reservation {search} cannot be retrieved.",

@@ -233,7 +233,7 @@ namespace EVDEFEN.Web.Services.Booking
             foreach (var change in changes)
                 bookings.TryAdd(change.ChangedId, new BookingOptimizationChange(change.ChangedId, change.ChangeTime.UtcDateTime, change.NewState));
 
-            var tasks = changes.Where(n => n.NewState is not EVDEFEN.Processor.WorkItemStateEnum.Cancelled and not EVDEFEN.Processor.WorkItemStateEnum.Processing)
+            var tasks = changes.Where(n => n.NewState is not EVDEFEN.Processor.WorkItemStateEnum.Cancelled and not EVDEFEN.Processor.WorkItemStateEnum.Running)
               .Select(async n =>
               {
                   var context = DataContext.WebDataContext("Reservation from \"{0}\" scheme instance is requesting.".FormatWith(n));

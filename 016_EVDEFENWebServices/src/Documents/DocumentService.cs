@@ -266,7 +266,7 @@ namespace EVDEFEN.Web.Services.Documents
                 document.Fee += NormalizeMoney(item.Fee, document.Fee.Currency, rates, context);
                 document.Markup += NormalizeMoney(item.Markup, document.Markup.Currency, rates, context);
                 document.Documents++;
-                if (item.MatchingState == BackofficeMatchingState.Mismatch) document.Mismatches++;
+                if (item.MatchingState == BackofficeMatchingState.NotMatched) document.Mismatches++;
                 if (item.MatchingState == BackofficeMatchingState.NotFound) document.NotFoundDocuments++;
                 // The office keeps the first non-empty IATA code it meets. Later rows with a
                 // different code do not replace it.
@@ -444,7 +444,7 @@ namespace EVDEFEN.Web.Services.Documents
                     // is reported as Undefined, so it is not counted as a mismatch.
                     item.MatchingState = !reader.IsDBNull(5) ? reader.GetString(5).ToEnumDef(BackofficeMatchingState.Undefined) : BackofficeMatchingState.Undefined;
                     if (item.DocumentType is not (DocumentType.EMD or DocumentType.Ticket) &&
-                        item.MatchingState == BackofficeMatchingState.Mismatch)
+                        item.MatchingState == BackofficeMatchingState.NotMatched)
                         item.MatchingState = BackofficeMatchingState.Undefined;
                     var fee = GetDecimal(reader, 8);
                     // Fee and markup are only set when both the amount parses and a currency is

@@ -177,7 +177,7 @@ public static class SettingsService {
 
             var tagCollection = GetSetting(propertyName, className) as TagCollection;
             var deletedTags = tagCollection.Update(tags, userName);
-            if (tagCollection.Type != EntityType.Unknown && deletedTags.Any()) {
+            if (tagCollection.Type != EntityType.Unspecified && deletedTags.Any()) {
                 EntityTagService.CleanDeletedTags(deletedTags, tagCollection.Type, userName, context);
             }
 

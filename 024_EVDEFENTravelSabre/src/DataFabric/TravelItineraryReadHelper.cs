@@ -422,7 +422,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                                     // otherwise the piece count is used.
                                     if( !string.IsNullOrEmpty( baggageText ) && baggageCondition.Number != 999 )
                                     {
-                                        if( baggageCondition.Measure == BaggageMeasureType.Kg && baggageCondition.Kilograms > 0 )
+                                        if( baggageCondition.Measure == BaggageMeasureType.Kilograms && baggageCondition.Kilograms > 0 )
                                             bagDescriptions = new BagDescription[] { new BagDescription( 1, null, baggageCondition.Kilograms, 0, 0, 0, baggageInfo, false, 0, 0, null ) };
                                         else
                                             bagDescriptions = new BagDescription[] { new BagDescription( baggageCondition.Number, null, baggageCondition.Kilograms, 0, 0, 0, baggageInfo, false, 0, 0, null ) };

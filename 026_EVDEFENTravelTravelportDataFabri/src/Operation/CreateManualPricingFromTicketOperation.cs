@@ -181,7 +181,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                 // A null or zero allowance still produces an empty BaggageAllowance on the fare.
                 var bc = GetBaggageCondition(context, coupon, segment, session.GDSType);
                 if (bc != null && !bc.IsZero) {
-                    if (bc.Measure == BaggageMeasureType.Piece) {
+                    if (bc.Measure == BaggageMeasureType.Places) {
                         ba.NumberOfPieces = bc.Number.ToString();
                     }
 

@@ -71,7 +71,7 @@ public class AfterDepartureCondition : FareRuleCondition
     public override bool IsMatch(DataContext context, GdsBooking book, GdsTicket tkt, GdsFareComponent fareComponent)
     {
         // Matches only if at least one coupon is Issued.
-        if (tkt.Coupons.All(x => x.CouponStatus != GdsTicketCouponStatusEnum.Issued)) return false;
+        if (tkt.Coupons.All(x => x.CouponStatus != GdsTicketCouponStatusEnum.OriginalIssue)) return false;
         // Departure is taken from the first coupon, even when that coupon is not the issued one.
         var departureDateTime = tkt.Coupons.First().GetDepartureDateTimeUtc(context);
         // Reads the clock through UnitTestHelpers, unlike the booking and ticketing conditions.

@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.DataFabric
                         // Only tickets still under sync work whose last sync is older than this
                         // load's start are refreshed. Tickets already synced during this load are
                         // skipped, so they are not updated twice.
-                        if (gdsTicket.SyncState == SyncStateEnum.SyncUnderWork && gdsTicket.LastSyncTime < gdsPnrLoadStarted)
+                        if (gdsTicket.SyncState == SyncStateEnum.OnSynchronization && gdsTicket.LastSyncTime < gdsPnrLoadStarted)
                         {
                             // byly načteny cenové informace - můžeme hledat
                             var savedTicket = savedTickets?.FirstOrDefault(s => s.TicketNo == gdsTicket.TicketNo);

@@ -253,12 +253,12 @@ namespace EVDEFEN.Travel.DataFabric
                         await workContext.DisposeAsync().ConfigureAwait(false);
                 }
             }
-            // Only a Queued state is changed to Ignored. A state already set in the loop, such as
+            // Only an OnSynchronization state is changed to Ignored. A state already set in the loop, such as
             // Finalized, is kept.
             if (ct.IsCancellationRequested)
             {
                 var error = "EMD loading is cancelled.";
-                if (gdsEmd.SyncState == SyncStateEnum.Queued)
+                if (gdsEmd.SyncState == SyncStateEnum.OnSynchronization)
                     await gdsEmd.SetSyncResultAsync(context, SyncStateEnum.Ignored, error, ct).ConfigureAwait(false);
                 return new(FillDataResultStatusEnum.CancelOperation, error);
             }
@@ -340,7 +340,7 @@ namespace EVDEFEN.Travel.DataFabric
             if (emdResult?.FilledObject == null)
             {
                 var error = string.Join("\n", errors);
-                if (gdsEmd.SyncState == SyncStateEnum.Queued)
+                if (gdsEmd.SyncState == SyncStateEnum.OnSynchronization)
                     await gdsEmd.SetSyncResultAsync(context, SyncStateEnum.Ignored, error, ct).ConfigureAwait(false);
                 emdResult = new(FillDataResultStatusEnum.Error, error);
             }

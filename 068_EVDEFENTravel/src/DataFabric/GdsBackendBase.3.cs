@@ -358,11 +358,11 @@ namespace EVDEFEN.Travel.DataFabric
 				}
 			}
 
-			// Cancellation skips the split fallback; only an InProgress state is changed.
+			// Cancellation skips the split fallback; only an OnSynchronization state is changed.
 			if (ct.IsCancellationRequested)
 			{
 				string error = "Ticket loading is cancelled.";
-				if (gdsTicket.SyncState == SyncStateEnum.InProgress)
+				if (gdsTicket.SyncState == SyncStateEnum.OnSynchronization)
 					await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.GdsUnavailable, error, ct);
 				return new FillDataResult(FillDataResultStatusEnum.PossiblyFatal, error);
 			}
@@ -475,16 +475,16 @@ namespace EVDEFEN.Travel.DataFabric
 			if (tktResult?.FilledObject == null)
 			{
 				var msg = string.Join("\n", errors);
-				// Only InProgress is overwritten, so a more specific state such as NotExists that
+				// Only OnSynchronization is overwritten, so a more specific state such as NotExists that
 				// was set during the read is kept.
-				if (gdsTicket.SyncState == SyncStateEnum.InProgress)
+				if (gdsTicket.SyncState == SyncStateEnum.OnSynchronization)
 					await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.GdsUnavailable, msg, ct);
 				tktResult = new FillDataResult(FillDataResultStatusEnum.Transient, msg);
 			}
 			else
 			{
 				//ensure sync state without continuous reading
-				if (gdsTicket.SyncState == SyncStateEnum.InProgress)
+				if (gdsTicket.SyncState == SyncStateEnum.OnSynchronization)
 					await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.NoError, ct: ct);
 			}
 

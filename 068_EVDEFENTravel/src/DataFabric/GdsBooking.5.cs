@@ -225,7 +225,7 @@ namespace EVDEFEN.Travel.DataFabric
                          Array.Empty<GdsTicketTiny>();
             // A completed sync with a Ticketed date but no visible tickets is treated as lost
             // data: it is logged as fatal and thrown instead of returning an empty array.
-            if (result.Length == 0 && SyncState == SyncStateEnum.Complete && Ticketed.HasValue)
+            if (result.Length == 0 && SyncState == SyncStateEnum.Synchronized && Ticketed.HasValue)
             {
                 _logger.Fatal(
                     "ATTENTION! ISSUE #6204! {Pnr} No tickets but: Ticketed={Ticketed} and TicketValues?.Length={TicketValuesLength}",
@@ -246,7 +246,7 @@ namespace EVDEFEN.Travel.DataFabric
 
             var result = (returnDeleted ? _tickets : _tickets?.Where(x => !x.IsDeletedFromPnr).ToArray()) ??
                          Array.Empty<GdsTicketTiny>();
-            if (result.Length == 0 && SyncState == SyncStateEnum.Complete && Ticketed.HasValue)
+            if (result.Length == 0 && SyncState == SyncStateEnum.Synchronized && Ticketed.HasValue)
             {
                 _logger.Fatal(
                     "ATTENTION! ISSUE #6204! {Pnr} No tickets but: Ticketed={Ticketed} and TicketValues?.Length={TicketValuesLength}",

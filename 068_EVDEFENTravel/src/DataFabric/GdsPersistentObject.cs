@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.DataFabric
 
 		/// <inheritdoc />
 		/// <summary>
-		/// Returns false if sync is disabled; otherwise true if <see cref="SyncState"/> is not <see cref="SyncStateEnum.Processed"/> or fresh data is requested.
+		/// Returns false if sync is disabled; otherwise true if <see cref="SyncState"/> is not <see cref="SyncStateEnum.Synchronized"/> or fresh data is requested.
 		/// </summary>
         public override bool IsUpdateNeeded(DataContext context)
 		{
@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.DataFabric
 			if (SyncState.IsSyncDisabled())
 				return false;
 
-            if (SyncState != SyncStateEnum.Processed)
+            if (SyncState != SyncStateEnum.Synchronized)
                 return true;
 
             if (context.UseFreshData())
@@ -43,7 +43,7 @@ namespace EVDEFEN.Travel.DataFabric
 			if (SyncState.IsSyncDisabled())
 				return Task.FromResult(false);
 
-			if (SyncState != SyncStateEnum.Processed)
+			if (SyncState != SyncStateEnum.Synchronized)
 					return Task.FromResult(true);
 
 			if (context.UseFreshData())

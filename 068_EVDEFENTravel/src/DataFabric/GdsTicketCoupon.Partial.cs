@@ -435,7 +435,7 @@ namespace EVDEFEN.Travel.DataFabric
                 if (SyncState == SyncStateEnum.Finalized && !IsFinalized(context, true)) return true; //sync with lowest level possible by IsFinalized and update Sync
                 return false;
             }
-            if (SyncState == SyncStateEnum.NotDefined) return true;
+            if (SyncState == SyncStateEnum.Unsynchronized) return true;
 
             var tinyTkt = context.GetObjects<GdsTicketTiny>(false).FirstOrDefault(x => x.TicketNo == this.TicketNo);
             if (tinyTkt != null)
@@ -478,7 +478,7 @@ namespace EVDEFEN.Travel.DataFabric
                 if (SyncState == SyncStateEnum.Finalized && !await IsFinalizedAsync(context, ct, true).ConfigureAwait(false)) return true; //sync with lowest level possible by IsFinalized and update Sync
                 return false;
             }
-            if (SyncState == SyncStateEnum.NotDefined) return true;
+            if (SyncState == SyncStateEnum.Unsynchronized) return true;
 
             var tinyTkt = context.GetObjects<GdsTicketTiny>(false).FirstOrDefault(x => x.TicketNo == this.TicketNo);
             if (tinyTkt != null)

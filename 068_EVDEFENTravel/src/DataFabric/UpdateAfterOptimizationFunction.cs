@@ -148,7 +148,7 @@ AND LastSynced<@LastSynced",
                                 await book.SaveAsync(bookContext, false, ct).ConfigureAwait(false);
                                 // Only SyncState decides success; LastSyncError is logged as the
                                 // reason otherwise.
-                                if (book.SyncState == SyncStateEnum.Updated)
+                                if (book.SyncState == SyncStateEnum.Synchronized)
                                 {
                                     logger.Information("Reservation {Pnr} updated after optimization", book.PNR);
                                     totalUpdated++;

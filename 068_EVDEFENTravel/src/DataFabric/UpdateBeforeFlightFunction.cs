@@ -137,7 +137,7 @@ WHERE DepartureDateTimeUtc<@departureEdgeUtc
                                 // Saved with the outer context, not bookContext, unlike the load
                                 // just above.
                                 await book.SaveAsync(context, false, ct).ConfigureAwait(false);
-                                if (book.SyncState == SyncStateEnum.Updated)
+                                if (book.SyncState == SyncStateEnum.Synchronized)
                                 {
                                     logger.Information("Reservation {Pnr} updated before trip", book.PNR);
                                     totalUpdated++;

@@ -55,7 +55,7 @@ namespace EVDEFEN.Travel.SegmentEvolution
 
             // Check if this coupon was part of a split
             // We need to look at parents, not the current node's children
-            var splitParent = startNode.Parents.FirstOrDefault(p => p.IsCancelled && p.Children.Count(pc => pc.ChangeType != SegmentChangeEnum.None) > 1);
+            var splitParent = startNode.Parents.FirstOrDefault(p => p.IsCancelled && p.Children.Count(pc => pc.ChangeType != SegmentChangeEnum.Original) > 1);
             
             // A split is a cancelled parent with more than one child that actually changed
             // (ChangeType not None). Only the first such parent is used.

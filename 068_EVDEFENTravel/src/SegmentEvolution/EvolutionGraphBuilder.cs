@@ -98,12 +98,12 @@ namespace EVDEFEN.Travel.SegmentEvolution
                 ProcessChanged(change, record);
             }
 
-            foreach (var change in changes.Where(c => c.ChangeType == SegmentChangeEnum.NoChange || c.ChangeType == SegmentChangeEnum.Added))
+            foreach (var change in changes.Where(c => c.ChangeType == SegmentChangeEnum.Original || c.ChangeType == SegmentChangeEnum.Added))
             {
                 var added = this.ProcessAdded(change, record);
                 // NoChange nodes are created and may become active, but they never join split
                 // matching.
-                if (change.ChangeType != SegmentChangeEnum.NoChange && added != null && !added.Segment.IsPassiveSegment())
+                if (change.ChangeType != SegmentChangeEnum.Original && added != null && !added.Segment.IsPassiveSegment())
                 {
                     addedNodes.Add(added);
                 }
@@ -220,7 +220,7 @@ namespace EVDEFEN.Travel.SegmentEvolution
                 // Nodes already linked by split detection are skipped.
                 if (addedNode.Parents.Count > 0)
                     continue;
-                var parent = addedNode.ChangeType == SegmentChangeEnum.NoChange
+                var parent = addedNode.ChangeType == SegmentChangeEnum.Original
                     ? null
                     : FindPotentialParent(addedNode, addedNode.AppearedAt, true);
                 if (parent != null && TryLinkNodes(parent, addedNode))
@@ -241,7 +241,7 @@ namespace EVDEFEN.Travel.SegmentEvolution
             newNode.IsActive = newNode.Segment.IsActiveStatus();
 
             // Находим родителя
-            var parent = change.ChangeType == SegmentChangeEnum.NoChange
+            var parent = change.ChangeType == SegmentChangeEnum.Original
                 ? null
                 : FindPotentialParent(newNode, record.RecordTimeUtc);
 
@@ -253,7 +253,7 @@ namespace EVDEFEN.Travel.SegmentEvolution
                 _logger?.LogDebug("Linked added {Segment} to parent {Parent}",
                     newNode.Segment.ToHumanString(false), parent.Segment.ToHumanString(false));
             }
-            else if (change.ChangeType != SegmentChangeEnum.NoChange && !newNode.Segment.IsPassiveSegment())
+            else if (change.ChangeType != SegmentChangeEnum.Original && !newNode.Segment.IsPassiveSegment())
             {
                 // Не можем связать сейчас - добавляем в отложенные
                 _unlinkedChanges.Add(new UnlinkedChange
@@ -1756,7 +1756,7 @@ namespace EVDEFEN.Travel.SegmentEvolution
             // other than Added, NoChange or Deleted, so a node already carried forward by a
             // change, cancellation or acceptance is skipped.
             var predicate = (SegmentNode n) => n.Segment.IsPassiveSegment() == isPassive && n.AppearedAt < recordTime && !n.IsDeleted && (!preferLeaf || n.Children.Count(c => c.ChangeType != SegmentChangeEnum.Added
-                                 && c.ChangeType != SegmentChangeEnum.NoChange && c.ChangeType != SegmentChangeEnum.Deleted) == 0);
+                                 && c.ChangeType != SegmentChangeEnum.Original && c.ChangeType != SegmentChangeEnum.Deleted) == 0);
             // When several nodes match, the newest one wins.
             return _allNodes
                 .Where(n => predicate(n) && matchPredicate(n, segment))

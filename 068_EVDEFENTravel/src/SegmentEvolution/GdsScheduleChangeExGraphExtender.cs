@@ -53,7 +53,7 @@ public static class GdsScheduleChangeExGraphExtender
             // live version or from another node in the same slice. The same-slice test lets a
             // chain of versions created at one instant be picked up together.
             var newNodesInSlice = sliceNodes.Where(n =>
-                n.ChangeType is SegmentChangeEnum.Added or SegmentChangeEnum.None ||
+                n.ChangeType is SegmentChangeEnum.Added or SegmentChangeEnum.Original ||
                 n.Parents.Any(p => frontier.Contains(p)) ||
                 n.Parents.Any(p => sliceNodes.Contains(p))).ToList();
 
@@ -82,7 +82,7 @@ public static class GdsScheduleChangeExGraphExtender
                 {
                     // A modified version replaces its parents in the frontier. Added or None nodes
                     // leave their parents live.
-                    if (node.ChangeType is not SegmentChangeEnum.Added and not SegmentChangeEnum.None)
+                    if (node.ChangeType is not SegmentChangeEnum.Added and not SegmentChangeEnum.Original)
                     {
                         foreach (var parent in node.Parents)
                         {
@@ -322,7 +322,7 @@ public static class GdsScheduleChangeExGraphExtender
                 if (!tracker.NewNodes.Contains(node))
                 {
                     tracker.NewNodes.Add(node);
-                    if (node.ChangeType is not SegmentChangeEnum.Added and not SegmentChangeEnum.None)
+                    if (node.ChangeType is not SegmentChangeEnum.Added and not SegmentChangeEnum.Original)
                     {
                         foreach (var parent in node.Parents)
                             tracker.NewNodes.Remove(parent);

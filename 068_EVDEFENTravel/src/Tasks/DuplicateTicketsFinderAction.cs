@@ -312,7 +312,7 @@ group by  coalesce(sub.tkts,sub.docno), coalesce(sub.pnrs, sub.pnr)
                             // A ticket refreshed from the GDS is saved before the duplicate test,
                             // so its stored state is updated even if the group turns out not to be
                             // duplicates.
-                            if (tkt?.SyncState == SyncStateEnum.Processed)
+                            if (tkt?.SyncState == SyncStateEnum.Synchronized)
                             {
                                 await tkt.SaveAsync(context, ct: ct).ConfigureAwait(false);
                             }
@@ -320,7 +320,7 @@ group by  coalesce(sub.tkts,sub.docno), coalesce(sub.pnrs, sub.pnr)
                             // Only tickets with at least one coupon in an active status are
                             // compared; a ticket whose coupons are all refunded, exchanged or
                             // otherwise closed cannot be a live duplicate.
-                            if (tkt?.SyncState == SyncStateEnum.Processed && tkt.Coupons.Any(x => x.CouponStatus is GdsTicketCouponStatusEnum.OriginalIssue or GdsTicketCouponStatusEnum.Suspended or GdsTicketCouponStatusEnum.AirportControl or GdsTicketCouponStatusEnum.CheckedIn or GdsTicketCouponStatusEnum.Confirmed))
+                            if (tkt?.SyncState == SyncStateEnum.Synchronized && tkt.Coupons.Any(x => x.CouponStatus is GdsTicketCouponStatusEnum.OriginalIssue or GdsTicketCouponStatusEnum.Suspended or GdsTicketCouponStatusEnum.AirportControl or GdsTicketCouponStatusEnum.CheckedIn or GdsTicketCouponStatusEnum.Confirmed))
                             {
                                 dupTkts.Add(tkt);
                             }
@@ -332,7 +332,7 @@ group by  coalesce(sub.tkts,sub.docno), coalesce(sub.pnrs, sub.pnr)
                     // built from their active coupons ordered by departure time. Example: two
                     // tickets each with one active coupon for the same route, flight and date give
                     // one group and two actual tickets, so both are queued.
-                    if (dupTkts.Select(x => (x.TicketNo, x.SyncState, x.IsActual)).Distinct().Count(x => x.SyncState == SyncStateEnum.Processed && x.IsActual)>1 && dupTkts.GroupBy(x => string.Join(";", x.Coupons.Where(y => y.CouponStatus is GdsTicketCouponStatusEnum.OriginalIssue or GdsTicketCouponStatusEnum.Suspended or GdsTicketCouponStatusEnum.AirportControl or GdsTicketCouponStatusEnum.CheckedIn or GdsTicketCouponStatusEnum.Confirmed).OrderBy(y => y.DepartureDateTime).Select(y => y.DepartureCode + y.ArrivalCode + y.FlightNo + y.DepartureDateTime?.ToString("yyyyMMdd")))).Count() == 1)
+                    if (dupTkts.Select(x => (x.TicketNo, x.SyncState, x.IsActual)).Distinct().Count(x => x.SyncState == SyncStateEnum.Synchronized && x.IsActual)>1 && dupTkts.GroupBy(x => string.Join(";", x.Coupons.Where(y => y.CouponStatus is GdsTicketCouponStatusEnum.OriginalIssue or GdsTicketCouponStatusEnum.Suspended or GdsTicketCouponStatusEnum.AirportControl or GdsTicketCouponStatusEnum.CheckedIn or GdsTicketCouponStatusEnum.Confirmed).OrderBy(y => y.DepartureDateTime).Select(y => y.DepartureCode + y.ArrivalCode + y.FlightNo + y.DepartureDateTime?.ToString("yyyyMMdd")))).Count() == 1)
                     {
                         needUpload.Add(dupTkts.ToArray());
                     }

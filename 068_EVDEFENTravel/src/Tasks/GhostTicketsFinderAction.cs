@@ -140,9 +140,9 @@ namespace EVDEFEN.Travel.Tasks
 							_logger.Debug("Skipped {TicketNo} - {Reason}", ticketNo, "Gds ticket objects not found");
 							skippedTickets.Add(ticketNo, $"Gds ticket objects not found. SyncState={ticketResult.ticket?.SyncState}");
 
-							// A ticket still in Processing is left unmarked, so a later run picks
+							// A ticket still in OnSynchronization is left unmarked, so a later run picks
 							// it up again.
-							if (ticketResult.ticket?.SyncState != SyncStateEnum.Processing)
+							if (ticketResult.ticket?.SyncState != SyncStateEnum.OnSynchronization)
 								await SetProcessed(context, salesDoc, ticketNo, false, $"Gds ticket objects not found. SyncState={ticketResult.booking?.SyncState}", result.WorkItem, ct).ConfigureAwait(false);
 							continue;
 						}
@@ -157,7 +157,7 @@ namespace EVDEFEN.Travel.Tasks
 						{
                             _logger.Debug("Skipped {TicketNo} - {Reason}", ticketNo, "Gds booking objects not found");
                             skippedTickets.Add(ticketNo, $"Gds booking objects not found. SyncState={ticketResult.booking?.SyncState}");
-							if (ticketResult.booking?.SyncState != SyncStateEnum.Processing)
+							if (ticketResult.booking?.SyncState != SyncStateEnum.OnSynchronization)
 								await SetProcessed(context, salesDoc, ticketNo, false, $"Gds booking objects not found. SyncState={ticketResult.booking?.SyncState}", result.WorkItem, ct).ConfigureAwait(false);
 							continue;
 						}

@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Convertors
                 GdsTicketCouponStatusEnum.Otb => TicketStatusEnum.StopOvr,
                 GdsTicketCouponStatusEnum.PrintedByBilling => null,
                 GdsTicketCouponStatusEnum.PrintedClient => null,
-                GdsTicketCouponStatusEnum.Refund => TicketStatusEnum.StopOvr,
+                GdsTicketCouponStatusEnum.Refunded => TicketStatusEnum.StopOvr,
                 GdsTicketCouponStatusEnum.RefundPartiallyUsed => TicketStatusEnum.StopOvr,
                 GdsTicketCouponStatusEnum.RefundUsed => TicketStatusEnum.Boarded,
                 GdsTicketCouponStatusEnum.Reserved => TicketStatusEnum.Skip,

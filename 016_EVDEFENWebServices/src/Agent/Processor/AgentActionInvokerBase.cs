@@ -163,8 +163,7 @@ namespace EVDEFEN.Web.Services.Agent.Processor
 						// We generate a history item for the ticket Sync Errors (only those that have never reached a final Synchronized state) as history items
 						// need to be captured before being read-only
 						var unSyncedTickets = bookingTickets
-							.Where(t => t.IsActual && t.SyncState != SyncStateEnum.Synchronized &&
-							            t.SyncState != SyncStateEnum.SynchronizedWithWarning).ToList();
+							.Where(t => t.IsActual && t.SyncState != SyncStateEnum.Synchronized).ToList();
 
 						if (unSyncedTickets.Count > 0)
 						{

@@ -117,7 +117,7 @@ namespace EVDEFEN.Web.Services.Documents.Data
 
                 switch (problem)
                 {
-                    case MatchingProblem.ComparisonFieldMismatch:
+                    case MatchingProblem.NoMatchInField:
                         var fieldName = mismatch[MismatchFieldNames.DifferenceFieldName]?.Value<string>() ?? string.Empty;
                         var gdsValue  = mismatch[MismatchFieldNames.GdsValue]?.Value<string>()            ?? string.Empty;
                         var osValue   = mismatch[MismatchFieldNames.BackofficeValue]?.Value<string>()     ?? string.Empty;

@@ -118,7 +118,7 @@ public class OfficeDocument
         }
         else
         {
-            officeTicket.IsRefunded = ticket.Coupons.Any(n => n.CouponStatus == GdsTicketCouponStatusEnum.R);
+            officeTicket.IsRefunded = ticket.Coupons.Any(n => n.CouponStatus == GdsTicketCouponStatusEnum.Refunded);
         }
         
         // Sales info wins when it has a voided flag; otherwise the ticket's own flag is used.
@@ -384,8 +384,8 @@ public class OfficeDocument
         if (salesInfo?.IsNdc is not null) IsNdc = salesInfo.IsNdc.Value;
         if (!IsNdc && DocumentService.IsNdcSyncError(lastSyncError)) IsNdc = true;
 
-        // Precedence makes this read (PermanentlyUntrusted or LocallyUntrusted) and not NDC.
-        if (syncState is SyncStateEnum.PermanentlyUntrusted or SyncStateEnum.LocallyUntrusted && !IsNdc)
+        // An untrusted sync state marks a non-NDC document as untrusted.
+        if (syncState is SyncStateEnum.UntrustedState && !IsNdc)
         {
             IsUntrusted = true;
             string syncStateDescription = $"SyncState: {syncState}{Environment.NewLine}{lastSyncError}";

@@ -130,7 +130,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             if (await func.WriteNumberAsync(context, customerNumber, ct).ConfigureAwait(false)) {
                 // CommitSave commits without a re-read, CommitKeepDirty commits and re-reads, and
                 // any other end returns at once without committing.
-                if (actionEnd == GdsActionEndEnum.CommitSave)
+                if (actionEnd == GdsActionEndEnum.E)
                     return await OnCommitChangesAsync(context, false, ct).ConfigureAwait(false);
                 if (actionEnd == GdsActionEndEnum.CommitKeepDirty)
                     return await CommitAndRereadAsync(context, book, 0, ct).ConfigureAwait(false);

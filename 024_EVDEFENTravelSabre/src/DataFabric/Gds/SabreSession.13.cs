@@ -316,7 +316,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 				{
 					// The booking's origin is taken as the earliest history record that created
 					// something new.
-					var firstRecord = itinerary.Records.Where(x => x.Changes.Any(c => c.ChangeType == SegmentChangeEnum.New)).MinBy(x => x.RecordTimeUtc);
+					var firstRecord = itinerary.Records.Where(x => x.Changes.Any(c => c.ChangeType == SegmentChangeEnum.Added)).MinBy(x => x.RecordTimeUtc);
 					if (firstRecord?.Pcc != null && book.CreationPcc != firstRecord.Pcc)
 					{
 						//pcc is different, update the book

@@ -325,7 +325,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                     .ConfigureAwait(false);
 
                 var newRePricedPqs = rereadConvertedPqs
-                    .Where(x => x.Status == GdsPQStatusEnum.Actual)
+                    .Where(x => x.Status == GdsPQStatusEnum.Active)
                     .ToArray();
 
                 // Исключаем уже существующие PQ
@@ -413,7 +413,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                 .ConfigureAwait(false);
 
             var newRePricedPqs_ = rereadPqs_
-                .Where(x => x.Status == GdsPQStatusEnum.Actual)
+                .Where(x => x.Status == GdsPQStatusEnum.Active)
                 .ToArray();
 
             rebookList = GetSegmentRebookList(

@@ -774,7 +774,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
 
             // The substitute class is chosen from the cabin. An undefined cabin leaves nothing to
             // base it on, so the original reply is returned as the error.
-            if (fsegs.Any(s => s.CabinClass == CabinClassEnum.Undefined))
+            if (fsegs.Any(s => s.CabinClass == CabinClassEnum.Unspecified))
             {
                _logger.Debug("#1348. At least one segment has unspecified cabin class.");
                return new GdsPricingResult(string.Join("\r\n", resp));
@@ -804,7 +804,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
             else
                switch (cabin)
                {
-                  case CabinClassEnum.Undefined:
+                  case CabinClassEnum.Unspecified:
                      return new GdsPricingResult(string.Join("\r\n", resp));
                   case CabinClassEnum.Economy:
                      backClass = "Y";

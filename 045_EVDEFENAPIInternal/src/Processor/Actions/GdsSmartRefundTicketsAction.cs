@@ -534,7 +534,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
                 // statuses are collected once each for the error text.
                 var wrongCoupons = tkt.Coupons
                                    .Where(cpn => !cpn.IsArunk
-                                              && cpn.CouponStatus != GdsTicketCouponStatusEnum.OPEN
+                                              && cpn.CouponStatus != GdsTicketCouponStatusEnum.OriginalIssue
                                               && cpn.CouponStatus != GdsTicketCouponStatusEnum.VOID)
                                    .DistinctBy(x => x.CouponStatus)
                                    .ToArray();

@@ -600,7 +600,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
         {
           if (string.IsNullOrWhiteSpace(x.ZenbeviaMessage) || x.NothingToRefund || x.ZenbeviaSent)
             return false;
-          return x.TicketSyncState == SyncStateEnum.Sourced;
+          return x.TicketSyncState == SyncStateEnum.Synchronized;
         })).GroupBy<TicketToRefund, string>((Func<TicketToRefund, string>) (x => x.TicketCarrierCode));
         foreach (IGrouping<string, TicketToRefund> grouping in source)
         {
@@ -665,7 +665,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
         {
           // Remarks are only written for tickets that were refunded, have no error and were read
           // from the source system.
-          if (string.IsNullOrWhiteSpace(x.Remark) || x.RemarkWrote || !string.IsNullOrWhiteSpace(x.Error) || x.TicketSyncState != SyncStateEnum.Sourced)
+          if (string.IsNullOrWhiteSpace(x.Remark) || x.RemarkWrote || !string.IsNullOrWhiteSpace(x.Error) || x.TicketSyncState != SyncStateEnum.Synchronized)
             return false;
           return x.Refunded.GetValueOrDefault();
         })).GroupBy<TicketToRefund, string>((Func<TicketToRefund, string>) (x => x.Remark));

@@ -97,7 +97,7 @@ namespace EVDEFEN.API.Internal.Processor.WF
 
       // Treated as no work when the state is Zero, or when at least one ticket synced and every
       // synced ticket was either refunded without a real refund or had nothing to refund.
-      if (result.State == ActionStateEnum.Zero || (result.TicketsToRefund?.Count(x => x.TicketSyncState == SyncStateEnum.Successful) > 0 && result.TicketsToRefund.Where(x => x.TicketSyncState == SyncStateEnum.Successful).All(x => x.Refunded == true && x.NotRealRefund || x.NothingToRefund)))
+      if (result.State == ActionStateEnum.Zero || (result.TicketsToRefund?.Count(x => x.TicketSyncState == SyncStateEnum.Synchronized) > 0 && result.TicketsToRefund.Where(x => x.TicketSyncState == SyncStateEnum.Synchronized).All(x => x.Refunded == true && x.NotRealRefund || x.NothingToRefund)))
       {
         _logger.Debug("NoWorkBehaviour exit");
 
@@ -109,7 +109,7 @@ namespace EVDEFEN.API.Internal.Processor.WF
           case AmbiguousBehaviourEnum.AnotherWayExit:
             return Exits[1];
 
-          case AmbiguousBehaviourEnum.FatalError:
+          case AmbiguousBehaviourEnum.Fatal:
             await instance.FatalAsync(context, Title, "No tickets for refund", result.HistoryEvent)
                           .ConfigureAwait(false);
 
@@ -131,7 +131,7 @@ namespace EVDEFEN.API.Internal.Processor.WF
         // If every synced ticket failed or carries an error, this is a plain failure; otherwise
         // some tickets went through and the partial-result setting decides. When no ticket synced,
         // All is true on the empty set, so this also goes to failure.
-        if (result.TicketsToRefund?.Length > 0 && result.TicketsToRefund.Where(x => x.TicketSyncState == SyncStateEnum.Successful).All(x => x.Refunded != true || !string.IsNullOrWhiteSpace(x.Error)))
+        if (result.TicketsToRefund?.Length > 0 && result.TicketsToRefund.Where(x => x.TicketSyncState == SyncStateEnum.Synchronized).All(x => x.Refunded != true || !string.IsNullOrWhiteSpace(x.Error)))
         {
           return Exits[1];
         }
@@ -145,7 +145,7 @@ namespace EVDEFEN.API.Internal.Processor.WF
             case AmbiguousBehaviourEnum.AnotherWayExit:
               return Exits[1];
 
-            case AmbiguousBehaviourEnum.FatalError:
+            case AmbiguousBehaviourEnum.Fatal:
               await instance.FatalAsync(context, Title, "Refund is not made for all tickets.", result.HistoryEvent)
                             .ConfigureAwait(false);
 

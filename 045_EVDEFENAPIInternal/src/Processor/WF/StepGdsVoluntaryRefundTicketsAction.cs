@@ -230,7 +230,7 @@ namespace EVDEFEN.API.Internal.Processor.WF
           case AmbiguousBehaviourEnum.AnotherWayExit:
             return Exits[1];
 
-          case AmbiguousBehaviourEnum.FatalError:
+          case AmbiguousBehaviourEnum.Fatal:
             await instance.FatalAsync(context, Title, "No tickets for refund", result.HistoryEvent)
                           .ConfigureAwait(false);
 
@@ -276,7 +276,7 @@ namespace EVDEFEN.API.Internal.Processor.WF
             case AmbiguousBehaviourEnum.AnotherWayExit:
               return Exits[1];
 
-            case AmbiguousBehaviourEnum.FatalError:
+            case AmbiguousBehaviourEnum.Fatal:
               await instance.FatalAsync(context, Title, "Refund is not made for all tickets.",
                                         result.HistoryEvent)
                             .ConfigureAwait(false);

@@ -121,7 +121,7 @@ public class Tester
 			var tkt = tktGroup[0];
 			var processError = ToProcessError(tkt, options);
 			// A sync error is reported only for tickets that are neither Processed nor Received.
-			var tktProcessResults = tktGroup.Select(x => new TicketProcessResult(x.TicketNo, x.IssuedDate, x.LastSuccessSyncTime, x.SyncState != SyncStateEnum.Processed && x.SyncState != SyncStateEnum.Received ? x.LastSyncError : null)).ToArray();
+			var tktProcessResults = tktGroup.Select(x => new TicketProcessResult(x.TicketNo, x.IssuedDate, x.LastSuccessSyncTime, x.SyncState != SyncStateEnum.Synchronized && x.SyncState != SyncStateEnum.Received ? x.LastSyncError : null)).ToArray();
 			if (processError is not null)
 			{
 				results.Add(new(
@@ -302,7 +302,7 @@ public class Tester
 
 	private static bool GetProcessed(GdsTicket tkt)
 	{
-		bool processed = tkt.SyncState == SyncStateEnum.Processed && (tkt.Coupons?.Count ?? 0) > 0 && tkt.Coupons!.Any(c => !c.IsArunk && (c.IsVoidableStatus || c.IsRefundableStatus));
+		bool processed = tkt.SyncState == SyncStateEnum.Synchronized && (tkt.Coupons?.Count ?? 0) > 0 && tkt.Coupons!.Any(c => !c.IsArunk && (c.IsVoidableStatus || c.IsRefundableStatus));
 		return processed;
 	}
 
@@ -310,7 +310,7 @@ public class Tester
 	{
 		// Tickets that are not yet processed are allowed only with IgnoreTicketStatus, and then
 		// only in the Received or New state.
-		if (tkt.SyncState != SyncStateEnum.Processed && (!options.HasFlag(TesterOptionsEnum.IgnoreTicketStatus) || tkt.SyncState != SyncStateEnum.Received && tkt.SyncState != SyncStateEnum.New))
+		if (tkt.SyncState != SyncStateEnum.Synchronized && (!options.HasFlag(TesterOptionsEnum.IgnoreTicketStatus) || tkt.SyncState != SyncStateEnum.Received && tkt.SyncState != SyncStateEnum.New))
 			return tkt.LastSyncError ?? "Non-synchronized";
 		else if (tkt.Coupons == null || tkt.Coupons.Count == 0)
 			return "No coupons";

@@ -451,7 +451,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
             // If the remark failed because a TK element is required, a TK OK element is written
             // instead; the remark itself is not retried.
-            if (!result && func.NeedTkElement && actionEnd != GdsActionEndEnum.Nothing)
+            if (!result && func.NeedTkElement && actionEnd != GdsActionEndEnum.None)
             {
                 PNR_AddMultiElements_TicketElement func1 = new PNR_AddMultiElements_TicketElement(this, actionEnd);
 
@@ -465,7 +465,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             }
 
             return result
-                ? new GdsFunctionResult(actionEnd, actionEnd != GdsActionEndEnum.Nothing)
+                ? new GdsFunctionResult(actionEnd, actionEnd != GdsActionEndEnum.None)
                 : new GdsFunctionResult(LastCommandError);
         }
     }

@@ -209,7 +209,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 						else if (markMatchedBrands && BrandCodeProbe) result.Append("(probe)");
 					}
 				}
-				if (Cabin != CabinClassEnum.Undefined) result.AppendFormat(", Cabin: {0}", Cabin.ToHumanString());
+				if (Cabin != CabinClassEnum.Unspecified) result.AppendFormat(", Cabin: {0}", Cabin.ToHumanString());
 				if (!string.IsNullOrWhiteSpace(EnforcedFarebasis)) result.AppendFormat(", Required farebase: {0}", EnforcedFarebasis);
 				if (showProblemBaggage && ProblemBaggage != null)
 				{

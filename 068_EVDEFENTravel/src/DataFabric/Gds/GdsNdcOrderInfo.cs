@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
   public class GdsNdcOrderInfo : GdsPersistentObject, IAsyncDisposable
   {
     private static ILogger _logger = Log.ForContext<GdsNdcOrderInfo>();
-    private static readonly SyncStateEnum[] _notRepeatStates = [SyncStateEnum.CriticalError, SyncStateEnum.InProgress];
+    private static readonly SyncStateEnum[] _notRepeatStates = [SyncStateEnum.CriticalError, SyncStateEnum.OnSynchronization];
     private string _schemeProcessedMarks;
 
     /// <summary>
@@ -487,7 +487,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                   book = await ObjectFabric.GetObjectAsync<GdsBooking>(bookingObjId, needUpdateBooking ? gdsContext : fastContext, false,
                     CancellationToken.None, false, false).ConfigureAwait(false); 
                   // A booking is re-read or saved only when it is neither Synchronized nor in a
-                  // state listed in _notRepeatStates (CriticalError or InProgress). Those states
+                  // state listed in _notRepeatStates (CriticalError or OnSynchronization). Those states
                   // are reported below and not retried here.
                   if (book == null || (book.SyncState != SyncStateEnum.Synchronized && _notRepeatStates.All(x => x != book.SyncState)))
                   {

@@ -673,10 +673,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                         context.BackendHints = BackendHintEnum.ObsolescenceAllowed | BackendHintEnum.DisableRecoveryMode | BackendHintEnum.ByPassPriceCache;
 
                         var ticket = await tkt.GetTicketAsync(context, ct: ct).ConfigureAwait(false);
-                        // The ticket is only merged back when the sync produced data (Processed or
+                        // The ticket is only merged back when the sync produced data (Synchronized or
                         // Empty). If it is not actual after the update, the flag is set to false,
                         // so this ticket is skipped on later calls.
-                        if (ticket!=null && ticket.SyncState is SyncStateEnum.Processed or SyncStateEnum.Empty)
+                        if (ticket!=null && ticket.SyncState is SyncStateEnum.Synchronized or SyncStateEnum.Empty)
                         {
                             await tkt.UpdateFromTicketAsync(context, ticket, ct: ct, raiseSyncError: false).ConfigureAwait(false);
                             if (!ticket.IsActual)

@@ -800,7 +800,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             processingDifferences = differences
                 .Where(x => x.Differences?.Length > 0 && 
                             (exchangeWithoutDifferences 
-                             || x.Differences.Any(y => y.DifferenceType != ComparedCouponParametersEnum.None)))
+                             || x.Differences.Any(y => y.DifferenceType != ComparedCouponParametersEnum.Undefined)))
                 .ToArray();
             
             var ret = new List<TicketForExchange>();

@@ -92,7 +92,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 							var scStarted = otherScheme.Started ?? DateTime.UtcNow;
 							// A workflow started less than 15 minutes ago gets a queued
 							// set-marker-and-run request instead of being run directly.
-							if (otherScheme.State == WorkItemStateEnum.Started && (DateTime.UtcNow - scStarted).TotalMinutes < 15
+							if (otherScheme.State == WorkItemStateEnum.Running && (DateTime.UtcNow - scStarted).TotalMinutes < 15
 								&& otherScheme.IsPossibleSetMarker(c, WorkItemMarkers.MarkerIssueTicketRequestByAction, out reason))
 							{
 								if (await EVDEFEN.Tasks.SetMarkerAndRunTask.RequestSetMarkerAndRunAsync(c, ((PersistentObject)otherScheme).FullId, addInfoText, WorkItemMarkers.MarkerIssueTicketRequestByAction, processingTime).ConfigureAwait(false))

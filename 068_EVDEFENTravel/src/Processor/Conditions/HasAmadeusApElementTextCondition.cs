@@ -81,7 +81,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
 			// Each pattern is compiled once here only so a bad expression is reported at check
 			// time instead of throwing while a booking is evaluated.
-			if (TextType == ConditionTextTypeEnum.RegularExpression)
+			if (TextType == ConditionTextTypeEnum.RegEx)
 				foreach (string s in TextList)
 					try
 					{
@@ -105,7 +105,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				else
 					sb.Append("Reservation has at least one AP element");
 				sb.Append(" like ").Append(String.Join(" or ", TextList.Select(t => "\"" + t + "\"")));
-				if (TextType == ConditionTextTypeEnum.RegularExpression)
+				if (TextType == ConditionTextTypeEnum.RegEx)
 					sb.Append(TextList.Count == 1 ? " regular expression" : " regular expressions");
 				if (CheckNewOnly)
 					sb.Append(" in newly discovered remarks");
@@ -131,7 +131,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 					continue;
 
 				Regex regex;
-				if (TextType == ConditionTextTypeEnum.RegularExpression)
+				if (TextType == ConditionTextTypeEnum.RegEx)
 					regex = new Regex(text, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 				else
 				{

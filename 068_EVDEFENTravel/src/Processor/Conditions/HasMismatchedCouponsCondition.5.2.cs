@@ -142,7 +142,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             /// None or All means no filter. Otherwise only the flags present in both values remain.
             /// </summary>
             public ComparedCouponParametersEnum FilteredDifferenceType =>
-                DifferenceFilter == ComparedCouponParametersEnum.None || DifferenceFilter == ComparedCouponParametersEnum.All
+                DifferenceFilter == ComparedCouponParametersEnum.Undefined || DifferenceFilter == ComparedCouponParametersEnum.All
                     ? DifferenceType
                     : DifferenceFilter & DifferenceType;
 

@@ -93,9 +93,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 }
 
                 // Actual, non-synchronized and non-finalized tickets
-                if (tiny.IsActual && tiny.SyncState != SyncStateEnum.FullSync && tiny.SyncState != SyncStateEnum.Growth)
+                if (tiny.IsActual && tiny.SyncState != SyncStateEnum.Synchronized)
                 {
-                    // FullSync and Growth are the only states treated as synchronized; any other
+                    // Synchronized is the only state treated as synchronized; any other
                     // state on an actual ticket lands here.
                     unsynced.Add(tiny);
                 }

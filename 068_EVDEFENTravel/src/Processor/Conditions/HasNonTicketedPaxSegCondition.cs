@@ -192,14 +192,14 @@ namespace EVDEFEN.Travel.Processor.Conditions
             // Tickets that fail to load stay in the array as null and are reported here as
             // non-synchronized.
             nonSync = tickets
-                .Where(x => x == null || (x.SyncState != SyncStateEnum.FullSync && x.SyncState != SyncStateEnum.Growth))
+                .Where(x => x == null || x.SyncState != SyncStateEnum.Synchronized)
                 .ToArray();     // !!! only null or not synced
 
-            // Only FullSync or Growth tickets may cover segments below; the others are reported
+            // Only Synchronized tickets may cover segments below; the others are reported
             // only through nonSync.
             tickets = tickets
                 .Where(x => x != null &&
-                            (x.SyncState == SyncStateEnum.FullSync || x.SyncState == SyncStateEnum.Growth))
+                            x.SyncState == SyncStateEnum.Synchronized)
                 .ToArray();     // !!! only synced tickets
 
             // Ticket numbers that still count as covering even when all their coupons are void.
@@ -291,11 +291,11 @@ namespace EVDEFEN.Travel.Processor.Conditions
             }
 
             var nonSync = tickets
-                .Where(x => x == null || (x.SyncState != SyncStateEnum.FullSync && x.SyncState != SyncStateEnum.Growth))
+                .Where(x => x == null || x.SyncState != SyncStateEnum.Synchronized)
                 .ToArray();     // !!! only null or not synced
 
             // nonSync was materialized above, so this in-place removal does not change it.
-            tickets.RemoveAll(x => x.SyncState != SyncStateEnum.FullSync && x.SyncState != SyncStateEnum.Growth); // !!! only synced tickets
+            tickets.RemoveAll(x => x.SyncState != SyncStateEnum.Synchronized); // !!! only synced tickets
 
             var voidedExists = Array.Empty<string>();
 

@@ -89,7 +89,7 @@ public class HasPricingParameterCondition : GdsBookingCondition {
         // The mask is only shown when the corporate code is required to be applied.
         if (UseCorporateCode.Value && !string.IsNullOrEmpty(CorporateCodeMask)) {
           str += " like \"" + CorporateCodeMask + "\"";
-          if (CorporateCodeTextType == ConditionTextTypeEnum.RegularExpression)
+          if (CorporateCodeTextType == ConditionTextTypeEnum.RegEx)
             str += " regular expression";
         }
         parameters.Add(str);
@@ -122,7 +122,7 @@ public class HasPricingParameterCondition : GdsBookingCondition {
     else {
       if (UseCorporateCode.GetValueOrDefault()
           && !string.IsNullOrEmpty(CorporateCodeMask)
-          && CorporateCodeTextType == ConditionTextTypeEnum.RegularExpression) {
+          && CorporateCodeTextType == ConditionTextTypeEnum.RegEx) {
         try {
           _ = new Regex(CorporateCodeMask);
         } catch (Exception e) {
@@ -157,7 +157,7 @@ public class HasPricingParameterCondition : GdsBookingCondition {
     // Built whenever the option is set, including false. With false, a quote passes when it has no
     // corporate codes or none of them match the mask.
     if (UseCorporateCode.HasValue && !string.IsNullOrEmpty(CorporateCodeMask)) {
-      if (CorporateCodeTextType == ConditionTextTypeEnum.RegularExpression) {
+      if (CorporateCodeTextType == ConditionTextTypeEnum.RegEx) {
         corporateCodeRegex = new Regex(CorporateCodeMask, RegexOptions.IgnoreCase | RegexOptions.Singleline);
       } else {
         corporateCodeRegex = new Regex(RegexHelper.WildcardToRegexPattern(CorporateCodeMask, "_", "%"), RegexOptions.IgnoreCase | RegexOptions.Singleline);

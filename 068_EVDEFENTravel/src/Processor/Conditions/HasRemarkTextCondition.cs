@@ -139,25 +139,25 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 if (TextType == ConditionTextTypeEnum.RegEx) sb.Append(TextList.Count == 1 ? " regular expression" : " regular expressions");
                 if (CheckNewOnly) sb.Append(" in newly discovered remarks");
 
-                if (CheckCreationDateMode != CheckCreationDateModeEnum.DoNotCheck)
+                if (CheckCreationDateMode != CheckCreationDateModeEnum.None)
                 {
                     sb.Append(" and this remark");
 
                     switch (CheckCreationDateMode)
                     {
-                        case CheckCreationDateModeEnum.GeneralRule:
+                        case CheckCreationDateModeEnum.Interval:
                             sb.Append(" must have been added");
                             sb.Append(InverseCheckCreationDate ? " more" : " less");
                             sb.Append(" than ").Append(CreationDateInterval.ToHumanString()).Append(" ago");
                             break;
 
-                        case CheckCreationDateModeEnum.AddedToday:
+                        case CheckCreationDateModeEnum.Today:
                             sb.Append(" must");
                             if (InverseCheckCreationDate) sb.Append(" not");
                             sb.Append(" be added today");
                             break;
 
-                        case CheckCreationDateModeEnum.AddedYesterday:
+                        case CheckCreationDateModeEnum.Yesterday:
                             sb.Append(" must");
                             if (InverseCheckCreationDate) sb.Append(" not");
                             sb.Append(" be added yesterday");
@@ -263,7 +263,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             }
 
             IList<GdsRemark> foundRemarks = CheckRemarks(checkRemarks);
-            if (CheckCreationDateMode != CheckCreationDateModeEnum.DoNotCheck)
+            if (CheckCreationDateMode != CheckCreationDateModeEnum.None)
             {
                 // A session is needed only for the date checks, so it is looked up here when none
                 // was passed in. This may still yield null, and that case is allowed.
@@ -295,7 +295,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
             switch (CheckCreationDateMode)
             {
-                case CheckCreationDateModeEnum.GeneralRule:
+                case CheckCreationDateModeEnum.Interval:
                     {
                         // For example, an interval of 2 hours at 10:00 UTC gives a window from
                         // 08:00 to 10:00 inclusive.
@@ -316,14 +316,14 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
                     break;
 
-                case CheckCreationDateModeEnum.AddedToday:
+                case CheckCreationDateModeEnum.Today:
                     {
                         foundRemarks = await FilterRemarksByDateAsync(context, session, book, foundRemarks, utcNow, ct);
                     }
 
                     break;
 
-                case CheckCreationDateModeEnum.AddedYesterday:
+                case CheckCreationDateModeEnum.Yesterday:
                     {
                         // Yesterday is taken as now minus 24 hours, then reduced to a calendar
                         // date in the chosen zone. A local day that is not 24 hours long can shift
@@ -333,7 +333,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
                     break;
 
-                case CheckCreationDateModeEnum.DoNotCheck:
+                case CheckCreationDateModeEnum.None:
                     break;
             }
 

@@ -169,8 +169,8 @@ public class HasRouteMismatchCouponsCondition : GdsBookingCondition
         }
 
         // Tickets in the Error state do not count as non-synchronized, only those that are neither
-        // Fine nor Error.
-        var nonSync = tickets.Where(x => x.SyncState != SyncStateEnum.Fine && x.SyncState != SyncStateEnum.Error).ToArray();
+        // Synchronized nor Error.
+        var nonSync = tickets.Where(x => x.SyncState != SyncStateEnum.Synchronized && x.SyncState != SyncStateEnum.Error).ToArray();
 
         if (nonSync.Length > 0)
         {

@@ -233,7 +233,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             }
 
             // With Any, only the ticket presence and the segment coverage above decide the result.
-            if (this.CompareOp == TimeCompareOperationEnum.Any)
+            if (this.CompareOp == TimeCompareOperationEnum.NoCheck)
                 return True;
 
             // The issue time comes from the full ticket, then the tiny record, then

@@ -50,7 +50,7 @@ namespace EVDEFEN.Travel.Processor.Conditions {
         if (string.IsNullOrWhiteSpace(ZENBEVIAText)) return Array.Empty<Regex>();
         string[] textStrings = ZENBEVIAText.Split(StringExtender.MultiLineSplitters, StringSplitOptions.RemoveEmptyEntries);
         return textStrings.Select(s => {
-            string pattern = TextType == ConditionTextTypeEnum.RegularExpression ? s : RegexHelper.WildcardToRegexPattern(s, "_", "%");
+            string pattern = TextType == ConditionTextTypeEnum.RegEx ? s : RegexHelper.WildcardToRegexPattern(s, "_", "%");
             return new Regex(pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
           }
         ).ToArray();
@@ -63,7 +63,7 @@ namespace EVDEFEN.Travel.Processor.Conditions {
       await base.OnCheckAsync(context, checkData, ct).ConfigureAwait(false);
       // Only regular expression mode needs checking here. Bad patterns are reported as errors
       // instead of being thrown.
-      if (TextType != ConditionTextTypeEnum.RegularExpression || string.IsNullOrWhiteSpace(ZENBEVIAText)) return;
+      if (TextType != ConditionTextTypeEnum.RegEx || string.IsNullOrWhiteSpace(ZENBEVIAText)) return;
 
       string[] patterns = ZENBEVIAText.Split(StringExtender.MultiLineSplitters, StringSplitOptions.RemoveEmptyEntries);
       foreach (string pattern in patterns) {
@@ -87,7 +87,7 @@ namespace EVDEFEN.Travel.Processor.Conditions {
       if (string.IsNullOrWhiteSpace(ZENBEVIAText)) return res;
 
       res += " " + (ExcludeText ? "excluding" : "including") + " specific keywords";
-      if (TextType == ConditionTextTypeEnum.RegularExpression)
+      if (TextType == ConditionTextTypeEnum.RegEx)
         res += " matching regular expressions";
       return res;
     }

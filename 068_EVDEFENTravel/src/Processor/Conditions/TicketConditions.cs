@@ -349,8 +349,8 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				return False;
 			}
 
-			var nonSync = tickets.Where(x => x.SyncState != SyncStateEnum.Synchronized && x.SyncState != SyncStateEnum.Closed).ToArray();
-			var syncedTickets = tickets.Where(x => x.SyncState == SyncStateEnum.Synchronized || x.SyncState == SyncStateEnum.Closed).ToArray();
+			var nonSync = tickets.Where(x => x.SyncState != SyncStateEnum.Synchronized && x.SyncState != SyncStateEnum.Finalized).ToArray();
+			var syncedTickets = tickets.Where(x => x.SyncState == SyncStateEnum.Synchronized || x.SyncState == SyncStateEnum.Finalized).ToArray();
 
 			await HistoryItemTicketCouponStatusConditionDebug.RecordAsync(context, this, tickets, ct).ConfigureAwait(false);
 

@@ -203,9 +203,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 // only TimeChanges is dropped, while TimeChanges plus another flag is kept.
                 differences = diff
                     .Where(x => x.Differences != null && x.Differences.Any(d =>
-                        !(ignoreTimeChanges || d.FilteredDifferenceType == ComparedCouponParametersEnum.None) ||
+                        !(ignoreTimeChanges || d.FilteredDifferenceType == ComparedCouponParametersEnum.Undefined) ||
                         ignoreTimeChanges &&
-                        (d.FilteredDifferenceType & ~ComparedCouponParametersEnum.TimeChanges) != ComparedCouponParametersEnum.None)).ToArray();
+                        (d.FilteredDifferenceType & ~ComparedCouponParametersEnum.TimeChanges) != ComparedCouponParametersEnum.Undefined)).ToArray();
 
                 if (differences.Length > 0)
                 {

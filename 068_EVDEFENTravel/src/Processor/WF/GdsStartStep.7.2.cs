@@ -306,7 +306,7 @@ public partial class GdsStartStep : GdsStartStepBase
                 var actuals = pricing.GetActuals(context, book);
                 // A carrier forced on a pricing differs from the carrier of an actual fixed quote,
                 // so the stored quote no longer matches and must be replaced.
-                var pqCarrier = actuals.FirstOrDefault(p => p is GdsFixedPQ { Status: GdsPQStatusEnum.Actual } && p.CarrierCode != pricing.EnforcedCarrier)?.CarrierCode;
+                var pqCarrier = actuals.FirstOrDefault(p => p is GdsFixedPQ { Status: GdsPQStatusEnum.Active } && p.CarrierCode != pricing.EnforcedCarrier)?.CarrierCode;
                 if (!string.IsNullOrWhiteSpace(pqCarrier))
                 {
                     hxRecoveredNewPqNeeded = true;

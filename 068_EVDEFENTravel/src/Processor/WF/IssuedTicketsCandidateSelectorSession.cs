@@ -197,7 +197,7 @@ namespace EVDEFEN.Travel.Processor.WF
             // Пункты оформления
             AddCsvParameter(backendParameters, nameof(GdsDocSaleInfo.OfficeId), sel.TicketingOffices);
             // Билеты были выписаны {сегодня,вчера,последние 7 дней,последние 30 дней,последние 90 дней, в текущем месяце, на текущей неделе, в прошлом месяце, на прошлой неделе}
-            if (sel.TicketingPeriod != TicketingPeriodEnum.AllPeriods)
+            if (sel.TicketingPeriod != TicketingPeriodEnum.All)
             {
                 AddPeriodParameters(backendParameters, sel.TicketingPeriod);
             }

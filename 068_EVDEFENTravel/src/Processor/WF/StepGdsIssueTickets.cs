@@ -433,7 +433,7 @@ namespace EVDEFEN.Travel.Processor.WF
 						if (valueAnswer == null || valueAnswer.State != ActionStateEnum.Complete)
 						{
 							_logger.Error("Cannot get actual booking value after ticketing. {Error}", valueAnswer?.ErrorInfo);
-							if (valueAnswer is { State: ActionStateEnum.ActionFail })
+							if (valueAnswer is { State: ActionStateEnum.Fail })
 							{
 								var errorEvent = await HistoryItemIssueTicketStepErrorValueAfter.RecordAsync(poi.context, session, this, valueAnswer.ErrorInfo, ct).ConfigureAwait(false);
 								await instance.FatalAsync(poi.context, Title, "Cannot get actual booking value after ticketing.", errorEvent).ConfigureAwait(false);

@@ -90,7 +90,7 @@ namespace EVDEFEN.Travel.Processor.WF
             // other answer type throws InvalidCastException here.
             ReValidationResultAnswer result = (ReValidationResultAnswer)await action.DoActionAsync(instance, context, ct).ConfigureAwait(false);
 
-            if (result.State == ActionStateEnum.NoWork)
+            if (result.State == ActionStateEnum.Done && result.RevalidationPairs == null)
             {
                 // Nothing was found to revalidate. The configured behaviour decides the exit, and
                 // Fatal stops the instance with no exit.

@@ -90,7 +90,7 @@ namespace EVDEFEN.Travel.Processor.WF
     private async Task<StepLink> ProcessResultAsync(DataContext context, SchemeInstance instance,
                                                     RefundEmdResultAnswer result)
     {
-      if (result.State == ActionStateEnum.NoWork)
+      if (result.State == ActionStateEnum.Skip)
         switch (NoWorkBehaviour)
         {
           case AmbiguousBehaviourEnum.Ok:

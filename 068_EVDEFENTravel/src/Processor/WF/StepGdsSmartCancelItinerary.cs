@@ -72,7 +72,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 return Exits[0];
 
             // Nothing to cancel is routed like a failure, not like success.
-            if (result.State == ActionStateEnum.NoWork || result.State == ActionStateEnum.Error)
+            if (result.State == ActionStateEnum.Skipped || result.State == ActionStateEnum.Error)
                 return Exits[1];
             
             return null;

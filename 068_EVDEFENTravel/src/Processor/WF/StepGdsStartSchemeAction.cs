@@ -244,7 +244,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 instanceCurrentState != WorkItemStateEnum.Completed &&
                 instanceCurrentState != WorkItemStateEnum.QueryingResult &&
                 instanceCurrentState != WorkItemStateEnum.PausedDueToError &&
-                instanceCurrentState != WorkItemStateEnum.Sleeping)
+                instanceCurrentState != WorkItemStateEnum.Paused)
             {
               await HistoryItemRequestImmediateRunProblem.RecordAsync(context, otherSchemeInstance, instanceCurrentState, "The current state does not allow startup.", ct).ConfigureAwait(false);
               return Exits[0];

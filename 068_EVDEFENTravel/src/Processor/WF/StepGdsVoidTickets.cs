@@ -294,7 +294,7 @@ public class StepGdsVoidTickets : GdsActionStepBase
 				var actionAnswerRaw = await action.DoActionAsync(instance, context, ct).ConfigureAwait(false);
 				// With Fail the run is marked failed but later offices still run. With Fatal
 				// processing stops. With Ok the pass is skipped without affecting the exit.
-				if (actionAnswerRaw.State == ActionStateEnum.NothingToExecute)
+				if (actionAnswerRaw.State == ActionStateEnum.Skipped)
 				{
 					var no = NoWorkBehaviour;
 					switch (no)
@@ -333,7 +333,7 @@ public class StepGdsVoidTickets : GdsActionStepBase
 					var action = new GdsVoidTicketAction(singleItem, ticket.MarketCode, officeInfo.HardcopyPrinterAddress, officeInfo.InvoiceItineraryPrinterAddress);
 					var actionAnswerRaw = await action.DoActionAsync(instance, context, ct).ConfigureAwait(false);
 
-					if (actionAnswerRaw.State == ActionStateEnum.NothingToExecute)
+					if (actionAnswerRaw.State == ActionStateEnum.Skipped)
 					{
 						var no = NoWorkBehaviour;
 						switch (no)

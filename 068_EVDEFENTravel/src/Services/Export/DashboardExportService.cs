@@ -731,7 +731,7 @@ namespace EVDEFEN.Travel.Services.Export
                     return booking.LastSchemeInstance.SchemeEnabled ? "In queue" : string.Empty;
                 case WorkItemStateEnum.Loading:
                     return "Loading";
-                case WorkItemStateEnum.Processing:
+                case WorkItemStateEnum.Running:
                     return "Processing";
                 case WorkItemStateEnum.Paused:
                     return "Paused";

@@ -389,7 +389,7 @@ public static class TicketExportService
                 return ticket.LastSchemeInstance.SchemeEnabled ? "In queue" : string.Empty;
             case EVDEFEN.Processor.WorkItemStateEnum.AwaitingInput:
                 return "Loading";
-            case EVDEFEN.Processor.WorkItemStateEnum.Working:
+            case EVDEFEN.Processor.WorkItemStateEnum.Running:
                 return "Processing";
             case EVDEFEN.Processor.WorkItemStateEnum.Paused:
                 return "Paused";

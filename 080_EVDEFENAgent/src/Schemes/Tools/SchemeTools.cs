@@ -193,7 +193,7 @@ public static class SchemeTools
     /// </summary>
     public static async Task<string> FindTagNameById(int tagId, EntityType entityType)
     {
-        if (entityType == EntityType.Unknown)
+        if (entityType == EntityType.Unspecified)
             return "Parameter \"entityType\" not specified.";
 
         TagCollection tagCollection = EntityTag.GetTagCollection(entityType);
@@ -210,7 +210,7 @@ public static class SchemeTools
     {
         if (string.IsNullOrEmpty(tagName))
             return "Parameter \"tagName\" not specified.";
-        if (entityType == EntityType.Unknown)
+        if (entityType == EntityType.Unspecified)
             return "Parameter \"entityType\" not specified.";
 
         TagCollection tagCollection = EntityTag.GetTagCollection(entityType);
@@ -224,7 +224,7 @@ public static class SchemeTools
     {
         if (string.IsNullOrEmpty(tagName))
             return "Parameter \"tagName\" not specified.";
-        if (entityType == EntityType.Unknown)
+        if (entityType == EntityType.Unspecified)
             return "Parameter \"entityType\" not specified.";
 
         TagCollection tagCollection = EntityTag.GetTagCollection(entityType);

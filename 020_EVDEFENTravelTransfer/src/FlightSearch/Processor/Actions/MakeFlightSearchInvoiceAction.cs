@@ -1146,7 +1146,7 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
             List<BackendParameter> bParams = new List<BackendParameter>
             {
                 new BackendParameter("data", $"%\"BookingId\": \"EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel|{book.PNR}%", BackendParameterCompareEnum.Like),
-                new BackendParameter("state", (byte)WorkItemStateEnum.Processing, BackendParameterCompareEnum.Equal),
+                new BackendParameter("state", (byte)WorkItemStateEnum.Running, BackendParameterCompareEnum.Equal),
             };
             TaskInstance taskInstance = ObjectFabric.SearchObjects<TaskInstance>(bParams, context, false).FirstOrDefault();
 

@@ -309,7 +309,7 @@ public class EnhancedAirBookFunction : SabreFunctionBase<EnhancedAirBookRS>
 						SegmentNumber = sn,
 						Pieces = "01"
 					} :
-					(condition.Measure == BaggageMeasureType.Piece ?
+					(condition.Measure == BaggageMeasureType.Places ?
 					new BaggageOnSegment
 					{
 						SegmentNumber = sn,

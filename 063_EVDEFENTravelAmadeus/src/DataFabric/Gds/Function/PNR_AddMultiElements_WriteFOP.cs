@@ -35,7 +35,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         /// <param name="plainFop">A plain text string of the FOP.</param>
         /// <param name="hasFreeInfant">Whether the confirmation has a free infant.</param>
         public PNR_AddMultiElements_WriteFOP(AmadeusSession session, string plainFop, bool hasFreeInfant, string[] segTattoos, GdsActionEndEnum actionEnd = GdsActionEndEnum.None, string paxTattoo = null, bool addOldFop = false)
-            : base("FOP", actionEnd == GdsActionEndEnum.Save ? GdsFunctionTypeEnum.INT : GdsFunctionTypeEnum.BIG, session, new[] { AmadeusDateHelper.DecodeGdsActionEndEnum(actionEnd) }, GdsBookingPartEnum.None)
+            : base("FOP", actionEnd == GdsActionEndEnum.E ? GdsFunctionTypeEnum.INT : GdsFunctionTypeEnum.BIG, session, new[] { AmadeusDateHelper.DecodeGdsActionEndEnum(actionEnd) }, GdsBookingPartEnum.None)
         {
             _fop = plainFop ?? throw new ArgumentNullException(nameof(plainFop));
             _hasFreeInfant = hasFreeInfant;
@@ -55,7 +55,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         /// <param name="actionEnd">The end action for a PNR function type.</param>
         public PNR_AddMultiElements_WriteFOP(AmadeusSession session, CardBase card, string creditCardAuthCode, bool hasFreeInfant, 
             string[] segTattoos, GdsActionEndEnum actionEnd = GdsActionEndEnum.None)
-            : base("FOP", actionEnd == GdsActionEndEnum.Save ? GdsFunctionTypeEnum.INT : GdsFunctionTypeEnum.BIG, session, new[] { AmadeusDateHelper.DecodeGdsActionEndEnum(actionEnd) }, GdsBookingPartEnum.None)
+            : base("FOP", actionEnd == GdsActionEndEnum.E ? GdsFunctionTypeEnum.INT : GdsFunctionTypeEnum.BIG, session, new[] { AmadeusDateHelper.DecodeGdsActionEndEnum(actionEnd) }, GdsBookingPartEnum.None)
         {
             _fop = null;
             _card = card ?? throw new ArgumentNullException(nameof(card));

@@ -53,7 +53,7 @@ public sealed class OrphanEntityTag : ControlScriptBase
       switch (entityType)
       {
         // Unknown, GdsEmd and GdsOps tags are never checked, so their orphans are kept.
-        case EntityType.Unknown:
+        case EntityType.Unspecified:
         case EntityType.GdsEmd: // not processing
         case EntityType.GdsOps: // not processing
           continue;

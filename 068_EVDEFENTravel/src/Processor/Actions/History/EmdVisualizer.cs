@@ -91,7 +91,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 PaxLastname = emd.PaxSurname,
                 PaxMidname = emd.PaxMidname,
 
-                SyncState = emd.SyncState==SyncStateEnum.NotTracked ? null : emd.SyncState,
+                SyncState = emd.SyncState==SyncStateEnum.Unsynchronized ? null : emd.SyncState,
                 SyncError = emd.LastSyncError
             };
             return ev;
@@ -141,9 +141,9 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 ctx.sb.Append(' ').Append(PaxMidname);
             ctx.sb.AppendLine();
 
-            // Checked again because the properties are settable and may hold NotTracked when not
+            // Checked again because the properties are settable and may hold Unsynchronized when not
             // built by Create.
-            if (SyncState.HasValue && SyncState != SyncStateEnum.NotTracked)
+            if (SyncState.HasValue && SyncState != SyncStateEnum.Unsynchronized)
             {
                 AppendIndent(ref ctx);
                 ctx.sb.Append("Synchronization state: ").AppendLine(SyncState.Value.ToHumanString());
@@ -193,7 +193,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 sb.Append(' ').Append(WebUtility.HtmlEncode(PaxMidname));
             sb.DivEnd();
 
-            if (SyncState.HasValue && SyncState != SyncStateEnum.NotTracked)
+            if (SyncState.HasValue && SyncState != SyncStateEnum.Unsynchronized)
             {
                 sb.DivIndentStart(indentLevel, 0).Append("Synchronization state: ").Append(WebUtility.HtmlEncode(SyncState.Value.ToHumanString())).DivEnd();
             }

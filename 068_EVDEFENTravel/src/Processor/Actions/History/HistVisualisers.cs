@@ -258,7 +258,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     PaxFirstname = ticket.PaxFirstname,
     PaxLastname = ticket.PaxSurname,
     Data = cp.Data,
-    SyncState = ticket.SyncState == SyncStateEnum.NoData ? null : ticket.SyncState,
+    SyncState = ticket.SyncState == SyncStateEnum.Unsynchronized ? null : ticket.SyncState,
     SyncError = ticket.LastSyncError,
     TourCode = ticketForExchange.TourCode,
     Endorsement = ticketForExchange.Endorsement,

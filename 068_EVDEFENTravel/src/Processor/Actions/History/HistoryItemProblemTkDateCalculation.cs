@@ -72,11 +72,11 @@ private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info
 
             // Days is listed for every calculation type except FixedDate, which uses the stored
             // date instead.
-            if (data.UpdateTkDateType != UpdateTkDateTypeEnum.FixedDate) sb.Append("Days: ").AppendLine(data.Days.ToString());
+            if (data.UpdateTkDateType != UpdateTkDateTypeEnum.ExactDateTime) sb.Append("Days: ").AppendLine(data.Days.ToString());
 
             // The time part is printed only when it is not midnight, so a date-only value shows
             // just the date.
-            if (data.UpdateTkDateType == UpdateTkDateTypeEnum.FixedDate && data.DateTime.HasValue)
+            if (data.UpdateTkDateType == UpdateTkDateTypeEnum.ExactDateTime && data.DateTime.HasValue)
                 sb.Append("Date (time): ").AppendLine($"{data.DateTime.Value.ToCCShortDateString()} {(data.DateTime.Value.TimeOfDay != TimeSpan.Zero ? data.DateTime.Value.ToCCShortTimeString() : "")}");
 
             // A value of one day or more loses its day part in the hh:mm format; for example,

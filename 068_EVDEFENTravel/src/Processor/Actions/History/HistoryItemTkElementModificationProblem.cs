@@ -72,11 +72,11 @@ public class HistoryItemTkElementModificationProblem : HistoryItemBase
         sb.Append("Date calc type: ").AppendLine(UpdateTkDateTypeEnumHelper.ToHumanString(data.UpdateTkDateType));
         // Days are shown for every type except Date. With Date, the absolute date is shown
         // instead, and only when it is set.
-        if (data.UpdateTkDateType != UpdateTkDateTypeEnum.Date)
+        if (data.UpdateTkDateType != UpdateTkDateTypeEnum.ExactDateTime)
             sb.Append("Days: ").AppendLine(data.Days.ToString());
         // The time of day is added only when it is not midnight. For example, a date at 00:00
         // shows just the date.
-        if (data.UpdateTkDateType == UpdateTkDateTypeEnum.Date && data.DateTime != null)
+        if (data.UpdateTkDateType == UpdateTkDateTypeEnum.ExactDateTime && data.DateTime != null)
             sb.Append("Date (time): ")
                 .AppendLine(
                     $"{data.DateTime.Value.ToCCShortDateString()} {(data.DateTime.Value.TimeOfDay != TimeSpan.Zero ? data.DateTime.Value.ToCCShortTimeString() : "")}");

@@ -31,7 +31,7 @@ public class TicketVisualizer
             PaxFirstname = ticket.PaxFirstname,
             PaxLastname = ticket.PaxSurname,
             Data = cp.Data,
-            SyncState = ticket.SyncState == SyncStateEnum.NoData ? null : ticket.SyncState,
+            SyncState = ticket.SyncState == SyncStateEnum.Unsynchronized ? null : ticket.SyncState,
             SyncError = ticket.LastSyncError,
         };
     }

@@ -65,8 +65,8 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
         {
             get
             {
-                if (StartDate.HasValue || EndDate.HasValue || From.HasValue || To.HasValue || DayOfWeek != DayOfWeekFlagsEnum.Undefined || Month != MonthFlagsEnum.Undefined
-                    || MonthDayType != MonthDayTypeEnum.Undefined)
+                if (StartDate.HasValue || EndDate.HasValue || From.HasValue || To.HasValue || DayOfWeek != DayOfWeekFlagsEnum.Undefined || Month != MonthFlagsEnum.NoSelection
+                    || MonthDayType != MonthDayTypeEnum.Any)
                 {
                     var isBetween = From.HasValue && To.HasValue;
 
@@ -86,12 +86,12 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
                     // The "; " separator is added only when a month, day type or time part
                     // precedes the weekday list in the title; otherwise the days follow "Issue
                     // date is " directly.
-                    var day = days.Count == 0 ? null : (MonthDayType == MonthDayTypeEnum.Undefined && Month == MonthFlagsEnum.Undefined && !From.HasValue && !To.HasValue ? "" : "; ") + string.Join(", ", days);
+                    var day = days.Count == 0 ? null : (MonthDayType == MonthDayTypeEnum.Any && Month == MonthFlagsEnum.NoSelection && !From.HasValue && !To.HasValue ? "" : "; ") + string.Join(", ", days);
 
                     var months = new List<string>();
                     foreach (MonthFlagsEnum t in Enum.GetValues(typeof(MonthFlagsEnum)))
                     {
-                        if (t == MonthFlagsEnum.Undefined)
+                        if (t == MonthFlagsEnum.NoSelection)
                         {
                             continue;
                         }
@@ -106,13 +106,13 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
 
                     if (From.HasValue || To.HasValue)
                     {
-                        if (day != null || month != null || MonthDayType != MonthDayTypeEnum.Undefined || StartDate.HasValue || EndDate.HasValue)
+                        if (day != null || month != null || MonthDayType != MonthDayTypeEnum.Any || StartDate.HasValue || EndDate.HasValue)
                         {
                             return string.Format("Issue date is {0}{1}{2}{3}{4}{5}{6}",
                                 isBetween ? string.Format(GlobalStrings.ConditionTitle_CurrentTime_DaytimeBetween, From.Value, To.Value) : From.HasValue ? string.Format(GlobalStrings.ConditionTitle_CurrentTime_DaytimeFrom, From.Value) : null,
                                 !isBetween && To.HasValue ? string.Format(GlobalStrings.ConditionTitle_CurrentTime_DaytimeTo, To.Value) : null,
                                 string.IsNullOrWhiteSpace(month) ? "" : ("; " + month),
-                                MonthDayType == MonthDayTypeEnum.Undefined ? "" : (Month != MonthFlagsEnum.Undefined ? "; " : "") + MonthDayType.ToHumanString(),
+                                MonthDayType == MonthDayTypeEnum.Any ? "" : (Month != MonthFlagsEnum.NoSelection ? "; " : "") + MonthDayType.ToHumanString(),
                                 day,
                                 StartDate.HasValue ? string.Format(GlobalStrings.ConditionTitle_CurrentTime_StartDate, StartDate.Value) : null,
                                 EndDate.HasValue ? string.Format(GlobalStrings.ConditionTitle_CurrentTime_EndDate, EndDate.Value) : null);
@@ -125,7 +125,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
 
                     return string.Format("Issue date is {0}{1}{2}{3}{4}",
                         month,
-                        MonthDayType == MonthDayTypeEnum.Undefined ? "" : (Month != MonthFlagsEnum.Undefined ? "; " : "") + MonthDayType.ToHumanString(),
+                        MonthDayType == MonthDayTypeEnum.Any ? "" : (Month != MonthFlagsEnum.NoSelection ? "; " : "") + MonthDayType.ToHumanString(),
                         day,
                         StartDate.HasValue ? string.Format(GlobalStrings.ConditionTitle_CurrentTime_StartDate, StartDate.Value) : null,
                         EndDate.HasValue ? string.Format(GlobalStrings.ConditionTitle_CurrentTime_EndDate, EndDate.Value) : null);
@@ -234,7 +234,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
                 }
             }
 
-            if (Month != MonthFlagsEnum.Undefined)
+            if (Month != MonthFlagsEnum.NoSelection)
             {
                 // Turns month number m into flag bit 2^(m-1), so March gives 4. January stays 1,
                 // which equals 2^0.

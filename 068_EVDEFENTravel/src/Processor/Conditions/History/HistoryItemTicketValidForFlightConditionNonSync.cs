@@ -81,7 +81,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                 // the sync time.
                 switch (item.SyncState)
                 {
-                    case SyncStateEnum.NotSync:     // 0,  yet/not synchronized/synchronization not initialized...
+                    case SyncStateEnum.Unsynchronized:   // 0,  yet/not synchronized/synchronization not initialized...
                         sb.Append(" not synced");
                         if (!string.IsNullOrWhiteSpace(item.LastSyncError)) {
                             sb.AppendFormat(": {0}", item.LastSyncError);
@@ -90,14 +90,14 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                             if (!item.LastSyncError.EndsWith(".")) sb.Append(".");
                         } else sb.Append(".");
                         break;
-                    case SyncStateEnum.NotExist:    // 2
+                    case SyncStateEnum.NotExists:    // 2
                         sb.Append(" does not exist in GDS");
                         if (!string.IsNullOrWhiteSpace(item.LastSyncError)) {
                             sb.AppendFormat(": {0}", item.LastSyncError);
                             if (!item.LastSyncError.EndsWith(".")) sb.Append(".");
                         } else sb.Append(".");
                         break;
-                    case SyncStateEnum.Skip:        // 3
+                    case SyncStateEnum.Finalized:     // 3
                         sb.Append(" will not change");
                         if (!string.IsNullOrWhiteSpace(item.LastSyncError)) {
                             // The error is lowercased because it continues the sentence after
@@ -106,14 +106,14 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
                             if (!item.LastSyncError.EndsWith(".")) sb.Append(".");
                         } else sb.Append(".");
                         break;
-                    case SyncStateEnum.Err:         // 4
+                    case SyncStateEnum.Error:     // 4
                         sb.Append(" has synchronization error");
                         if (!string.IsNullOrWhiteSpace(item.LastSyncError)) {
                             sb.AppendFormat(": {0}", item.LastSyncError);
                             if (!item.LastSyncError.EndsWith(".")) sb.Append(".");
                         } else sb.Append(".");
                         break;
-                    case SyncStateEnum.FatalErr:    // 6
+                    case SyncStateEnum.FatalError:    // 6
                         sb.Append(" has serious synchronization error");
                         if (!string.IsNullOrWhiteSpace(item.LastSyncError)) {
                             sb.AppendFormat(": {0}", item.LastSyncError);

@@ -34,7 +34,7 @@ public class EventHappenedTicketCondition : TicketCondition,IUnusedTicketConditi
 				case TimeCompareOperationEnum.Today:
 					return string.Format(GlobalStrings.ConditionTitle_BookingAge_Today,EventHappenType.ToHumanString());
 				// Ignore with no event type falls through to the base title.
-				case TimeCompareOperationEnum.Ignore when EventHappenType!=0:
+				case TimeCompareOperationEnum.NoCheck when EventHappenType!=0:
 					return EventHappenType.ToHumanString();
 			}
 			return GlobalStrings.ConditionTitle_BookingAge_Base;
@@ -65,7 +65,7 @@ public class EventHappenedTicketCondition : TicketCondition,IUnusedTicketConditi
 
 		// An event chosen without an operator is rejected, so Ignore passes validation only when
 		// no event type is set.
-		if (CompareOp==TimeCompareOperationEnum.Ignore && EventHappenType!=0) Error.AddError(GlobalStrings.ConditionError_BookingAge_NotSpecifiedCompareOp);
+		if (CompareOp==TimeCompareOperationEnum.NoCheck && EventHappenType!=0) Error.AddError(GlobalStrings.ConditionError_BookingAge_NotSpecifiedCompareOp);
 	}
 
 	protected override async Task<ConditionResultEx> OnIsAcceptAsync(GdsEnum gds, GdsTicketTiny ticketTiny,
@@ -117,7 +117,7 @@ public class EventHappenedTicketCondition : TicketCondition,IUnusedTicketConditi
 
 		switch (CompareOp)
 		{
-			case TimeCompareOperationEnum.Ignore:
+			case TimeCompareOperationEnum.NoCheck:
 				result = true;
 				break;
 
@@ -155,7 +155,7 @@ public class EventHappenedTicketCondition : TicketCondition,IUnusedTicketConditi
 			case TicketEventHappenedTypeEnum.TicketWasIssued:
 				return CompareOp switch
 				{
-					TimeCompareOperationEnum.Ignore => SqlQueryParameters.Empty,
+					TimeCompareOperationEnum.NoCheck => SqlQueryParameters.Empty,
 					TimeCompareOperationEnum.GreatThan => new SqlQueryParameters("UnusedTickets", "U1", $"(U1.TicketIssuedDate at time zone 'GMT')::date <= '{DateTime.UtcNow.Subtract(CompareValue):yyyy-MM-dd}'", true),
 					TimeCompareOperationEnum.LessThan => new SqlQueryParameters("UnusedTickets", "U1", $"(U1.TicketIssuedDate at time zone 'GMT')::date >= '{DateTime.UtcNow.Subtract(CompareValue):yyyy-MM-dd}'", true),
 					TimeCompareOperationEnum.Today => new SqlQueryParameters("UnusedTickets", "U1", $"(U1.TicketIssuedDate at time zone 'GMT')::date >= '{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd}' and (U1.TicketIssuedDate at time zone 'GMT')::date <= '{DateTime.UtcNow.AddHours(14):yyyy-MM-dd}'", true),
@@ -168,7 +168,7 @@ public class EventHappenedTicketCondition : TicketCondition,IUnusedTicketConditi
 			case TicketEventHappenedTypeEnum.TripStarted:
 				return CompareOp switch
 				{
-					TimeCompareOperationEnum.Ignore => SqlQueryParameters.Empty,
+					TimeCompareOperationEnum.NoCheck => SqlQueryParameters.Empty,
 					TimeCompareOperationEnum.GreatThan => new SqlQueryParameters("GdsTicket", "T1",$"exists(select * from GdsTicketCoupon where CouponNo=1 and T1.TicketNo=TicketNo and DepartureDate<='{DateTime.UtcNow.AddHours(14):yyyy-MM-dd HH:mm} +00')", true),
 					TimeCompareOperationEnum.LessThan => new SqlQueryParameters("GdsTicket", "T1",$"exists(select * from GdsTicketCoupon where CouponNo=1 and T1.TicketNo=TicketNo and DepartureDate>='{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd HH:mm} +00')", true),
 					TimeCompareOperationEnum.Today => new SqlQueryParameters("GdsTicket", "T1", $"exists(select * from GdsTicketCoupon where CouponNo=1 and T1.TicketNo=TicketNo and DepartureDate>= '{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd HH:mm} +00:00' and DepartureDate <= '{DateTime.UtcNow.AddHours(14):yyyy-MM-dd HH:mm} +00')", true),
@@ -180,7 +180,7 @@ public class EventHappenedTicketCondition : TicketCondition,IUnusedTicketConditi
 			case TicketEventHappenedTypeEnum.TravelCompleted:
 				return CompareOp switch
 				{
-					TimeCompareOperationEnum.Ignore => SqlQueryParameters.Empty,
+					TimeCompareOperationEnum.NoCheck => SqlQueryParameters.Empty,
 					TimeCompareOperationEnum.GreatThan => new SqlQueryParameters("GdsTicket", "T1",$"(select max(DepartureDate) from GdsTicketCoupon where T1.TicketNo=TicketNo) <='{DateTime.UtcNow.AddHours(14):yyyy-MM-dd HH:mm} +00'", true),
 					TimeCompareOperationEnum.LessThan => new SqlQueryParameters("GdsTicket", "T1", $"(select max(DepartureDate) from GdsTicketCoupon where T1.TicketNo=TicketNo) >='{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd HH:mm} +00'", true),
 					TimeCompareOperationEnum.Today => new SqlQueryParameters("GdsTicket", "T1", $"(select max(DepartureDate) from GdsTicketCoupon where T1.TicketNo=TicketNo)>= '{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd HH:mm} +00:00' and (select max(DepartureDate) from GdsTicketCoupon where T1.TicketNo=TicketNo) <= '{DateTime.UtcNow.AddHours(14):yyyy-MM-dd HH:mm} +00'", true),

@@ -131,7 +131,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
             // Tickets still syncing or blocked from sync are not evaluated. They are logged to
             // history and do not match.
-            if (ticket == null || ticket.SyncState == SyncStateEnum.InProgress || ticket.SyncState == SyncStateEnum.Forbidden)
+            if (ticket == null || ticket.SyncState == SyncStateEnum.OnSynchronization || ticket.SyncState == SyncStateEnum.UntrustedState)
             {
                 await HistoryItemTicketConditionsNoTicket.RecordAsync(context,this,ticketTiny.TicketNo,ticket?.SyncState ?? default(SyncStateEnum),ticket?.LastSyncError, ct).ConfigureAwait(false);
 
@@ -415,7 +415,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                     return False;
             }
 
-            if (Month != MonthFlagsEnum.Empty)
+            if (Month != MonthFlagsEnum.NoSelection)
             {
                 // Converts the month number to its flag bit: month 1 gives 1, month 3 gives 2^2 =
                 // 4, month 12 gives 2^11 = 2048. Months below 2 are used as is because 2^0 is also
@@ -529,7 +529,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
                 // When no filter is set, the generic title is returned.
                 if (StartDate == null && EndDate == null && FromDate == null && ToDate == null && From == null &&
-                    To == null && DayOfWeek == DayOfWeekFlagsEnum.Empty && Month == MonthFlagsEnum.Empty && MonthDayType == MonthDayTypeEnum.Empty)
+                    To == null && DayOfWeek == DayOfWeekFlagsEnum.Empty && Month == MonthFlagsEnum.NoSelection && MonthDayType == MonthDayTypeEnum.Any)
                     return "Event time (ticket)";
 
                 var days = new List<string>();
@@ -544,13 +544,13 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
                 string daysString = null;
                 if (days.Count != 0)
-                    daysString = (MonthDayType == MonthDayTypeEnum.Empty && Month == MonthFlagsEnum.Empty && !From.HasValue && !To.HasValue ? "" : "; ") + 
+                    daysString = (MonthDayType == MonthDayTypeEnum.Any && Month == MonthFlagsEnum.NoSelection && !From.HasValue && !To.HasValue ? "" : "; ") + 
                                  string.Join(", ", days);
 
                 var months = new List<string>();
                 foreach (MonthFlagsEnum item in Enum.GetValues(typeof(MonthFlagsEnum)))
                 {
-                    if (item == MonthFlagsEnum.Empty)
+                    if (item == MonthFlagsEnum.NoSelection)
                         continue;
 
                     if ((Month & item) == item)
@@ -563,7 +563,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                 if (From.HasValue || To.HasValue)
                 {
                     // Has date range?
-                    if (daysString != null || monthsString != null || MonthDayType != MonthDayTypeEnum.Empty ||
+                    if (daysString != null || monthsString != null || MonthDayType != MonthDayTypeEnum.Any ||
                         StartDate != null || EndDate != null || FromDate != null || ToDate != null)
                         return string.Format(GlobalStrings.ConditionTitle_EventTime_Prefix,
                                          FactType.ToHumanString(),
@@ -580,9 +580,9 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                                              : string.Format(
                                                  GlobalStrings.ConditionTitle_CurrentTime_DaytimeTo, To.Value),
                                          string.IsNullOrWhiteSpace(monthsString) ? "" : "; " + monthsString,
-                                         MonthDayType == MonthDayTypeEnum.Empty
+                                         MonthDayType == MonthDayTypeEnum.Any
                                              ? ""
-                                             : (Month != MonthFlagsEnum.Empty ? "; " : "") +
+                                             : (Month != MonthFlagsEnum.NoSelection ? "; " : "") +
                                                MonthDayType.ToHumanString(),
                                          daysString,
                                          FromDate != null ? $" from {FromDate}" :
@@ -614,9 +614,9 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                 return string.Format(GlobalStrings.ConditionTitle_EventTime_PrefixNoTime,
                                  FactType.ToHumanString(),
                                  monthsString,
-                                 MonthDayType == MonthDayTypeEnum.Empty
+                                 MonthDayType == MonthDayTypeEnum.Any
                                      ? ""
-                                     : (Month != MonthFlagsEnum.Empty ? "; " : "") +
+                                     : (Month != MonthFlagsEnum.NoSelection ? "; " : "") +
                                        MonthDayType.ToHumanString(),
                                  daysString,
                                  FromDate != null ? $" from {FromDate}" :

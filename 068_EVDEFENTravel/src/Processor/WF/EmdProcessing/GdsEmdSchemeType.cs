@@ -582,7 +582,7 @@ public class GdsEmdSchemeType : SchemeType
             return false;
         // Items that are deleted or pending deletion are never processed; purged ones are rejected
         // below.
-        if (emd.SyncState == SyncStateEnum.Delete || emd.SyncState == SyncStateEnum.NotExists)
+        if (emd.SyncState == SyncStateEnum.NotExists)
             return false;
 
         return !emd.IsPurged(context);

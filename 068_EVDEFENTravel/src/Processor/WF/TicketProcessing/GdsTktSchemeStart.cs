@@ -213,7 +213,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing
 				var book = await ObjectFabric.GetObjectAsync<GdsBooking>(bookId, context, true, ct).ConfigureAwait(false);
 				// A null booking also lands here, because a null SyncState matches neither
 				// accepted state.
-				if (book?.SyncState is not (SyncStateEnum.AvailableFull or SyncStateEnum.AvailabilityUnknown))
+				if (book?.SyncState is not SyncStateEnum.Synchronized)
 				{
 					_logger.Debug("book.SyncState={SyncState}", book?.SyncState);
 					_syncError = book?.LastSyncError;

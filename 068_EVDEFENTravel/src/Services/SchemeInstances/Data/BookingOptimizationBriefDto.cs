@@ -247,7 +247,7 @@ namespace EVDEFEN.Travel.Services.SchemeInstances.Data
         /// Inactive means there is a scheme instance that is neither executing nor scheduled for a
         /// next run. Without any instance, this is false.
         /// </summary>
-        public bool NotActive => this.LastSchemeInstance != null && this.LastSchemeInstance.State != WorkItemStateEnum.Executing && (this.LastSchemeInstance.NextRun == null);
+        public bool NotActive => this.LastSchemeInstance != null && this.LastSchemeInstance.State != WorkItemStateEnum.Running && (this.LastSchemeInstance.NextRun == null);
 
         public bool Disabled => this.LastSchemeInstance?.State == WorkItemStateEnum.Disabled;
 

@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.Services.TicketSchemeInstances.Data
 		/// Inactive means the last scheme instance is neither executing nor scheduled for a next
 		/// run. Without any instance, this is false.
 		/// </summary>
-		public bool NotActive => LastSchemeInstance != null && LastSchemeInstance.State != WorkItemStateEnum.Executing && LastSchemeInstance.NextRun == null;
+		public bool NotActive => LastSchemeInstance != null && LastSchemeInstance.State != WorkItemStateEnum.Running && LastSchemeInstance.NextRun == null;
 
 		public async Task InitializeAsync(GdsTicket ticket, IList<SchemeInstance> schemeInstances, DataContext context, CancellationToken ct)
 		{

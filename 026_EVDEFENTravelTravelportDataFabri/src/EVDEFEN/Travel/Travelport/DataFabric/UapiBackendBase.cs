@@ -396,7 +396,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric
 
                 // Open or unknown coupons mark the sync as an error even though the ticket was
                 // read. The next check then leaves that error in place.
-                if (ticket.Coupons.Any(c => c.CouponStatus == GdsTicketCouponStatusEnum.OPEN || c.CouponStatus == GdsTicketCouponStatusEnum.OTHER))
+                if (ticket.Coupons.Any(c => c.CouponStatus == GdsTicketCouponStatusEnum.OPEN || c.CouponStatus == GdsTicketCouponStatusEnum.Unknown))
                     await ticket.SetSyncResultAsync(context, SyncStateEnum.Error,
                         @"Ticket contains coupons with an unknown status.", ct).ConfigureAwait(false);
                 // The state is raised to Ok only when nothing else set a sync state while reading.
