@@ -370,7 +370,7 @@ public class FareRule
 						statistic.Error??="No GdsFareRule object.";
 					return null;
 				}
-				if(gdsFareRule.SyncState==SyncStateEnum.NoData)
+				if(gdsFareRule.SyncState==SyncStateEnum.NotExists)
 				{
 					if(statistic!=null)
 						statistic.Error="There is no GDS fare rule.\n"+gdsFareRule.LastSyncError;
@@ -378,7 +378,7 @@ public class FareRule
 				}
 				// A failed sync with no error text falls through and still tries to use whatever
 				// results are stored.
-				if(gdsFareRule.SyncState!=SyncStateEnum.Success&&!string.IsNullOrWhiteSpace(gdsFareRule.LastSyncError))
+				if(gdsFareRule.SyncState!=SyncStateEnum.Synchronized&&!string.IsNullOrWhiteSpace(gdsFareRule.LastSyncError))
 				{
 					if(statistic!=null)
 						statistic.Error="Gds fare rule load error.\n"+gdsFareRule.LastSyncError;

@@ -42,7 +42,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                     {
                         // A ticket missing from the airline database returns a result with false,
                         // so it is not treated like the other failures, which return true.
-                        await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.NotFound, screen, ct);
+                        await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.NotExists, screen, ct);
                         return new FillDataResult(false, screen);
                     }
                     else if (screen.IndexOf("DISPLAY ENTRY MUST BE MADE BY PSEUDO CITY OF ORIGINAL", StringComparison.Ordinal) >= 0)
@@ -63,7 +63,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                     }
                     else if (session.LastCommandError.IndexOf("TICKET/DOCUMENT NOT FOUND IN AIRLINE DATABASE", StringComparison.Ordinal) >= 0)
                     {
-                        await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.NotFound, session.LastCommandError, ct);
+                        await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.NotExists, session.LastCommandError, ct);
                         return new FillDataResult(false, session.LastCommandError);
                     }
                     else if (session.LastCommandError.IndexOf("DISPLAY ENTRY MUST BE MADE BY PSEUDO CITY OF ORIGINAL", StringComparison.Ordinal) >= 0)
@@ -116,9 +116,9 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
             }
             gdsTicket.RawGdsResult = screen;
 
-            // The sync state is marked finished even when the exchange ticket and tour code are
+            // The sync state is marked synchronized even when the exchange ticket and tour code are
             // absent, because only the coupon table is required.
-            await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.Finished, "OK", ct);
+            await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.Synchronized, "OK", ct);
             return new FillDataResult(gdsTicket);
         }
 

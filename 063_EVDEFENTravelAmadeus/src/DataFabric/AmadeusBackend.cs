@@ -531,18 +531,18 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
                     // flag is cleared.
                     ticket.UseNdc = false;
                     // Only a fresh Unchecked state with no error, or ApiIsNotStable, is promoted
-                    // to Good. Other sync states set elsewhere are kept.
+                    // to Synchronized. Other sync states set elsewhere are kept.
                     if (ticket.SyncState == SyncStateEnum.ApiIsNotStable || (ticket.SyncState == SyncStateEnum.Unchecked && ticket.LastSyncError == null))
-                            await ticket.SetSyncResultAsync(context, SyncStateEnum.Good, null, ct).ConfigureAwait(false);
+                            await ticket.SetSyncResultAsync(context, SyncStateEnum.Synchronized, null, ct).ConfigureAwait(false);
                 }
                 return result ? new FillDataResult(ticket) : new FillDataResult(true, "Cannot process Amadeus answer. " + err);
             }
 
             // The reply reports that the ticket is absent from the GDS, which is recorded as
-            // TicketActuallyMissing rather than as an inconsistency.
+            // NotExists rather than as an inconsistency.
             if (reply?.NoTicketInGds ?? false)
             {
-                await ticket.SetSyncResultAsync(context, SyncStateEnum.TicketActuallyMissing, err, ct).ConfigureAwait(false);
+                await ticket.SetSyncResultAsync(context, SyncStateEnum.NotExists, err, ct).ConfigureAwait(false);
                 return new FillDataResult(false, err);
             }
             if (string.IsNullOrWhiteSpace(err))
@@ -1868,7 +1868,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
                     oldTicket.FareCalculation = ticket.FareCalculation;
                     oldTicket.Endorsment = ticket.Endorsment;
 
-                    await oldTicket.SetSyncResultAsync(context, SyncStateEnum.Good, null, ct).ConfigureAwait(false);
+                    await oldTicket.SetSyncResultAsync(context, SyncStateEnum.Synchronized, null, ct).ConfigureAwait(false);
                     await oldTicket.SaveAsync(context);
                     return oldTicket;
                 }

@@ -297,7 +297,7 @@ namespace EVDEFEN.Travel.DataFabric
 						gdsTicket = (GdsTicket)tktResult.FilledObject;
 						gdsTicket.OpenPcc = gdsSession.CurrentPCC;
 						gdsTicket.Gds = gdsSession.GDSType;
-						await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.NoError, ct: ct);
+						await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.Synchronized, ct: ct);
 						tktResult = new FillDataResult(gdsTicket);
 						// Bans are only written when this PCC had actually been banned.
 						if (bannedPccs.Remove(gdsSession.CurrentPCC))
@@ -416,7 +416,7 @@ namespace EVDEFEN.Travel.DataFabric
 										if (ticketTiny != null)
 										{
 											var cashed = ticketTiny.GetTicket(filler);
-											if (cashed != null && cashed.SyncState == SyncStateEnum.NoError)
+											if (cashed != null && cashed.SyncState == SyncStateEnum.Synchronized)
 											{
 												gdsTicket = cashed;
 												gdsTicket.GdsBookingId = splitTo.Id;
@@ -479,13 +479,13 @@ namespace EVDEFEN.Travel.DataFabric
 				// was set during the read is kept.
 				if (gdsTicket.SyncState == SyncStateEnum.OnSynchronization)
 					await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.GdsUnavailable, msg, ct);
-				tktResult = new FillDataResult(FillDataResultStatusEnum.Transient, msg);
+				tktResult = new FillDataResult(FillDataResultStatusEnum.TemporaryError, msg);
 			}
 			else
 			{
 				//ensure sync state without continuous reading
 				if (gdsTicket.SyncState == SyncStateEnum.OnSynchronization)
-					await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.NoError, ct: ct);
+					await gdsTicket.SetSyncResultAsync(context, SyncStateEnum.Synchronized, ct: ct);
 			}
 
 			// Blank entries, such as a null CurrentPCC, are dropped. Saving happens only when a

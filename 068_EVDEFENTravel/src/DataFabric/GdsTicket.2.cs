@@ -190,10 +190,10 @@ namespace EVDEFEN.Travel.DataFabric
       {
         context.AddToken("UPDATED:" + TicketNo);
         // The UPDATED token is added first, so a carrier-owned ticket is still not re-fetched in
-        // this context even though it is then marked SyncFailed.
+        // this context even though it is then marked UntrustedState.
         if (IsCarriersTicket)
         {
-          SyncState = SyncStateEnum.SyncFailed;
+          SyncState = SyncStateEnum.UntrustedState;
           LastSyncError = "The state of the ticket cannot be guaranteed as it belongs to the carrier.";
         }
         bool rollback = false;

@@ -687,7 +687,7 @@ namespace EVDEFEN.Travel.Processor
                         new EventHappenedTicketCondition()
                         {
                             EventHappenType = TicketEventHappenedTypeEnum.TicketWasIssued, 
-                            CompareOp = TimeCompareOperationEnum.GtOrEq,
+                            CompareOp = TimeCompareOperationEnum.GreatThan,
                             CompareValue = TimeSpan.FromDays(days)
                         }
                     },

@@ -34,7 +34,7 @@ public class BackofficeDataLoadForMismatchCheckAction : ActionBase
     if (connector == null)
     {
       _logger.Fatal("Backoffice connector not found");
-      return ActionStateEnum.ErrorClosed;
+      return ActionStateEnum.Error;
     }
 
     // Fetches only the newest stored record by issue date, to find where loading should resume.
@@ -56,7 +56,7 @@ public class BackofficeDataLoadForMismatchCheckAction : ActionBase
     List<BackofficeTicketData> backofficeTicketInfo = await connector.GetTicketsInfoAsync(context, startDate.Date, DateTimeHelper.BackOfficeNow.Date, ct).ConfigureAwait(false);
     _logger.Information("Loaded {Count} tickets from Fenneren backoffice", backofficeTicketInfo.Count );
 
-    return ActionStateEnum.ClosedSuccessfully;
+    return ActionStateEnum.Complete;
 	}
 
   protected override string DefaultTitle => "Fenneren ticket data mismatches check";

@@ -42,7 +42,7 @@ namespace EVDEFEN.Travel.Tasks
             // Load rules and find the earliest date to update from
             var carrierDetails = await CarrierDetails.GetDetailsAsync(context, CarrierCode, false, ct: ct);
             if (carrierDetails == null)
-                return ActionStateEnum.Failed;
+                return ActionStateEnum.Error;
             // Rules changed since the last successful run limit the rescan to tickets issued from
             // their earliest FromDateUtc. If no rule changed, DateTime.MinValue lets every issue
             // date through.
@@ -96,7 +96,7 @@ namespace EVDEFEN.Travel.Tasks
                 await result.WorkItem.CompleteAsync(context, Title, DateTime.UtcNow.AddSeconds(10));
             }
 
-            return ActionStateEnum.Rescheduled;
+            return ActionStateEnum.Complete;
         }
 
         private async Task<bool> CalculateTicketValidityAsync(DataContext parentContext, TicketInfo info, CancellationToken ct)

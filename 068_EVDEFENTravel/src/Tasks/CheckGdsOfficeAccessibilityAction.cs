@@ -103,7 +103,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
 
                     if (taskAction is not null)
                         taskAction.NextRun = DateTime.UtcNow.AddSeconds(5);
-                    return ActionStateEnum.Postponed;
+                    return ActionStateEnum.PostponeRequested;
                 }
 
                 return ActionStateEnum.Succeeded;
@@ -189,7 +189,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
                             // Send answer now (if not)
                             if (taskAction is not null)
                                 taskAction.NextRun = DateTime.UtcNow.AddSeconds(5);
-                            return ActionStateEnum.Postponed;
+                            return ActionStateEnum.PostponeRequested;
                         }
 
                         return ActionStateEnum.Succeeded;
@@ -240,7 +240,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
                 
                 if (taskAction is not null)
                     taskAction.NextRun = DateTime.UtcNow.AddSeconds(5);
-                return ActionStateEnum.Postponed;
+                return ActionStateEnum.PostponeRequested;
             }
 
             logger.Information("Office {Office} marked as non-operational", result.WorkItem.MainItemId);
@@ -267,7 +267,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
 
                 if (taskAction is not null)
                     taskAction.NextRun = DateTime.UtcNow.AddSeconds(5);
-                return ActionStateEnum.Postponed;
+                return ActionStateEnum.PostponeRequested;
             }
             
             logger.Information("The problem about the inaccessibility of the office {Office} is marked as resolved", result.WorkItem.MainItemId);

@@ -226,7 +226,7 @@ namespace EVDEFEN.Travel.Tasks
 				// still restores the context.
 				await email.SaveAsync(context, false, ct).ConfigureAwait(false);
 
-				return ActionStateEnum.Failed;
+				return ActionStateEnum.Error;
 			}
 			finally
 			{

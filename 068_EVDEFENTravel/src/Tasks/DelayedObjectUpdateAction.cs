@@ -78,7 +78,7 @@ namespace EVDEFEN.Travel.Tasks
 				_logger.Error(e, "Delayed GDS object update task EXCEPTION");
 			}
 
-			return ActionStateEnum.Failed;
+			return ActionStateEnum.Error;
 		}
 
 		#endregion Public Methods

@@ -69,14 +69,14 @@ public class DuplicateTicketsFinderAction : WatchdogActionBase
         catch (OperationCanceledException)
         {
             ((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(2);
-            return ActionStateEnum.Rescheduled;
+            return ActionStateEnum.Complete;
         }
         finally
         {
             LoggerHelper.RestoreLogging();
         }
 
-        return ActionStateEnum.Rescheduled;
+        return ActionStateEnum.Complete;
     }
     
 

@@ -272,12 +272,12 @@ namespace EVDEFEN.Travel.Tasks
 				{
 					((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(5);
 				}
-				return ActionStateEnum.HackWaiting;
+				return ActionStateEnum.Complete;
 			}
 			catch (System.OperationCanceledException)
 			{
 				((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(2);
-				return ActionStateEnum.HackWaiting;
+				return ActionStateEnum.PostponeRequested;
 			}
 			catch (Exception e)
 			{
@@ -286,7 +286,7 @@ namespace EVDEFEN.Travel.Tasks
 				if (result.WorkItem.RunCounter < 10)
 				{
 					((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(20);
-					return ActionStateEnum.HackWaiting;
+					return ActionStateEnum.PostponeRequested;
 				}
 
 				_logger.Error(e, "Ghost finder error");

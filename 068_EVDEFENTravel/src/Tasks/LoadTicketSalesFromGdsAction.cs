@@ -289,7 +289,7 @@ namespace EVDEFEN.Travel.Tasks
                     if (pe.IsGdsAccessFrozen)
                     {
                         ((TaskActionResultAnswer)result).NextRun = pe.PostponeTime;
-                        return ActionStateEnum.Postponed;
+                        return ActionStateEnum.PostponeRequested;
                     }
                 }
                 catch (Exception err)

@@ -84,7 +84,7 @@ public class ScheduledExportRunAction : WatchdogActionBase
         catch (Exception ex)
         {
             _logger.Error(ex, "Unable to run scheduled export {Id}", ScheduledExportId);
-            return ActionStateEnum.Failed;
+            return ActionStateEnum.Error;
         }
         finally
         {

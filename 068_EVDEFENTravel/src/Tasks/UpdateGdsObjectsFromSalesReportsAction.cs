@@ -69,14 +69,14 @@ public class UpdateGdsObjectsFromSalesReportsAction : WatchdogActionBase
         catch (OperationCanceledException)
         {
             ((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(2);
-            return ActionStateEnum.Rescheduled;
+            return ActionStateEnum.Complete;
         }
 
         _logger.Information("{Updated} sales report documents updated, {Busy} busy (GDS {Gds})", updated, busy, Gds?.ToString() ?? "all");
         if (busy > 0)
         {
             ((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(2);
-            return ActionStateEnum.Rescheduled;
+            return ActionStateEnum.Complete;
         }
 
         return ActionStateEnum.Complete;

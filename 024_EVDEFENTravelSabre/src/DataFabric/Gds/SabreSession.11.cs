@@ -128,11 +128,11 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         {
             var func = new Function.WriteCustomerNumberFunction(this);
             if (await func.WriteNumberAsync(context, customerNumber, ct).ConfigureAwait(false)) {
-                // CommitSave commits without a re-read, CommitKeepDirty commits and re-reads, and
+                // E commits without a re-read, ER commits and re-reads, and
                 // any other end returns at once without committing.
                 if (actionEnd == GdsActionEndEnum.E)
                     return await OnCommitChangesAsync(context, false, ct).ConfigureAwait(false);
-                if (actionEnd == GdsActionEndEnum.CommitKeepDirty)
+                if (actionEnd == GdsActionEndEnum.ER)
                     return await CommitAndRereadAsync(context, book, 0, ct).ConfigureAwait(false);
                 return new GdsFunctionResult(actionEnd, false);
             }

@@ -114,7 +114,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 				gdsFareRule.FlightDate, gdsFareRule.FareBasisCode, ct).ConfigureAwait (false);
 			if (answer == null) {
 				if (func.NoData)
-					return new FillDataResult (FillDataResultStatusEnum.NotFound, LastCommandError);
+					return new FillDataResult (FillDataResultStatusEnum.NoData, LastCommandError);
 				return new FillDataResult (FillDataResultStatusEnum.Error, LastCommandError);
 			}
 

@@ -520,7 +520,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                     // Схема могла запуститься сразу же после огружки данных. Поэтому может уменьшить пропущенных необработаных тикетов 
                     var optSchemeInstance = (await SchemeInstance.FindAsync(fastContext, book.FullId, ct).ConfigureAwait(false))
                       .Where(si => si.GetScheme(fastContext).SchemeType is GdsOptimizationSchemeType &&
-                                   si.State == WorkItemStateEnum.Sleeping && si.NextRun == null && si.ProfitCheckDate == null)
+                                   si.State == WorkItemStateEnum.Finished && si.NextRun == null && si.ProfitCheckDate == null)
                       .MaxBy(si => si.Finished);
                     if (optSchemeInstance != null)
                     {

@@ -670,7 +670,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                                     
                                     // A failed reissue stops the whole action, including tickets
                                     // not yet tried in this office and all later offices.
-                                    // ActionCantProcessing is returned when the session is already
+                                    // Fatal is returned when the session is already
                                     // closed.
                                     bool rc = await session.EvenExchangeAsync(context, book, forExchange, routes, ct).ConfigureAwait(false);
                                     if (!rc)
@@ -683,7 +683,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                                             .ConfigureAwait(false);
                                         result.ErrorInfo = result.HistoryEvent?.ToString(context);
                                         if (session.IsClosed)
-                                            return ActionStateEnum.ActionCantProcessing;
+                                            return ActionStateEnum.Fatal;
                                         else
                                             return ActionStateEnum.Error;
                                     }

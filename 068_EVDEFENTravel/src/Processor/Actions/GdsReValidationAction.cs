@@ -159,7 +159,7 @@ public class GdsReValidationAction : GdsActionBase
                 .RecordAsync(context, session, nonValid, ct)
                 .ConfigureAwait(false);
             result.ErrorInfo = result.HistoryEvent.ToString(context);
-            return ActionStateEnum.Break;
+            return ActionStateEnum.Error;
         }
 
         // Undefined means "all allowed parameters". The property itself is overwritten, so later
@@ -222,14 +222,14 @@ public class GdsReValidationAction : GdsActionBase
             }
         }
 
-        // Every pair already failed the carrier checks, so nothing is sent and the action breaks.
+        // Every pair already failed the carrier checks, so nothing is sent: no work (Done).
         if (toReValidate.All(x => x.ReValidated.HasValue))
         {
             result.HistoryEvent = await HistoryItemReValidationNoWorkV2
                 .RecordAsync(context, session, ComparedParameters, differences, realFlightSegments, tickets,
                     toReValidate, ct).ConfigureAwait(false);
             result.ErrorInfo = result.HistoryEvent.ToString(context);
-            return ActionStateEnum.Break;
+            return ActionStateEnum.Done;
         }
 
         // The planned pairs are recorded before the reservation is changed.
@@ -334,6 +334,6 @@ public class GdsReValidationAction : GdsActionBase
         // failure.
         return toReValidate.All(x => x.ReValidated.GetValueOrDefault())
             ? ActionStateEnum.Success
-            : ActionStateEnum.Break;
+            : ActionStateEnum.Error;
     }
 }

@@ -104,7 +104,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
                 result.HistoryEvent = await HistoryItemRefundTicketsNoWork.RecordAsync(context, session, allTickets, null, ct);
                 result.ErrorInfo = result.HistoryEvent?.ToString(context);
-                return ActionStateEnum.Failed;
+                return ActionStateEnum.NoWork;
             }
 
             GdsTicket[] tickets;
@@ -176,7 +176,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             {
                 result.HistoryEvent = await HistoryItemRefundTicketsNoWork.RecordAsync(context, session, ticketsAll, null, ct);
                 result.ErrorInfo = result.HistoryEvent.ToString(context);
-                return ActionStateEnum.Failed;
+                return ActionStateEnum.NoWork;
             }
 
             if (Filter != null)
@@ -593,13 +593,13 @@ namespace EVDEFEN.Travel.Processor.Actions
             }
 
             result.HistoryEvent = await HistoryItemRefundTicketsResult.RecordAsync(context, session, ticketsToRefund, tickets, ct);
-            // If no ticket needed refunding after the coupon check, the action fails even though
+            // If no ticket needed refunding after the coupon check, the action reports no work even though
             // the result history was recorded.
             if (ticketsToRefund.Length == 0 || ticketsToRefund.All(x => x.NothingToRefund || x.TicketSyncState != SyncStateEnum.Synchronized))
             {
                 result.HistoryEvent = await HistoryItemRefundTicketsNoWork.RecordAsync(context, session, tickets, ticketsToRefund, ct);
                 result.ErrorInfo = result.HistoryEvent.ToString(context);
-                return ActionStateEnum.Failed;
+                return ActionStateEnum.NoWork;
             }
 
             // && binds tighter than ||. Success needs every ticket either really refunded

@@ -121,8 +121,8 @@ namespace EVDEFEN.Travel.Processor.WF
             // any other result type throws here.
             var result = (EvenExchangeResultAnswer)await action.DoActionAsync(instance, context, ct).ConfigureAwait(false);
 
-            // Skip means no tickets were found to exchange; NoWorkBehaviour decides the exit.
-            if (result.State == ActionStateEnum.Skip)
+            // BadTask means no tickets were found to exchange; NoWorkBehaviour decides the exit.
+            if (result.State == ActionStateEnum.BadTask)
             {
                 switch (NoWorkBehaviour)
                 {
@@ -147,7 +147,7 @@ namespace EVDEFEN.Travel.Processor.WF
                 return null;
             }
 
-            if(result.State == ActionStateEnum.BecomeError)
+            if(result.State == ActionStateEnum.Error)
             {
                 // When tickets exist and none is marked not exchanged (null counts as exchanged),
                 // the result is an error without partial work, so it goes straight to Fail.

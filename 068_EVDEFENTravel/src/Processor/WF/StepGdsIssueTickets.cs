@@ -379,7 +379,7 @@ namespace EVDEFEN.Travel.Processor.WF
 					var ticketsWithNoCost = new List<(string TicketNo, string Error)>();
 
 					// A read that throws is only logged and is not counted below. Only a result
-					// that is not in the Success sync state stops the step.
+					// that is not in the Synchronized sync state stops the step.
 					foreach (var issuedTicketNumber in answer.IssuedTicketNumbers)
 					{
 						var ticket = tickets.FirstOrDefault(x => x.TicketNo == issuedTicketNumber);
@@ -387,7 +387,7 @@ namespace EVDEFEN.Travel.Processor.WF
 						try
 						{
 							var t = await ticket.GetTicketAsync(poi.context, ct: ct).ConfigureAwait(false);
-							if (t is not { SyncState: SyncStateEnum.Success })
+							if (t is not { SyncState: SyncStateEnum.Synchronized })
 								ticketsWithNoCost.Add((issuedTicketNumber, t?.LastSyncError ?? "Cannot read ticket from GDS"));
 						}
 						catch (Exception e)

@@ -113,10 +113,10 @@ namespace EVDEFEN.Travel.Processor.WF
       if (result.State == ActionStateEnum.Success)
         return Exits[0];
 
-      if (result.State == ActionStateEnum.Fail)
+      if (result.State == ActionStateEnum.Error)
         return Exits[1];
 
-      // Any state other than NoWork, Success or Fail leaves the step without an exit.
+      // Any state other than NoWork, Success or Error leaves the step without an exit.
       return null;
     }
   }

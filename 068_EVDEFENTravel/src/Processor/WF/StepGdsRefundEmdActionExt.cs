@@ -108,10 +108,10 @@ namespace EVDEFEN.Travel.Processor.WF
       if (result.State == ActionStateEnum.Success)
         return Exits[0];
 
-      if (result.State == ActionStateEnum.Fail)
+      if (result.State == ActionStateEnum.Error)
         return Exits[1];
 
-      // States other than NoWork, Success and Fail give no exit.
+      // States other than Skip, Success and Error give no exit.
       return null;
     }
   }

@@ -216,7 +216,7 @@ namespace EVDEFEN.Travel.Processor.WF
         return Exits[0];
 
       // Without a ticket list, a Success state matches no branch and the method returns null.
-      if (result.State == ActionStateEnum.Fail
+      if (result.State == ActionStateEnum.Failed
           || (result.TicketsToRefund?.Any(x => !string.IsNullOrWhiteSpace(x.Error)) ?? false))
       {
         // If no synced ticket was refunded without an error, the result is a plain failure, not a

@@ -38,7 +38,7 @@ public class CollectGdsCurrencyRatesAction() : WatchdogActionBase(typeof(TaskAct
                 // seconds. The retry cases report success so that NextRun is kept.
                 case TaskActionResultAnswer answer when (DateTime.UtcNow - result.WorkItem.Created).TotalHours >= 1:
                     answer.NextRun = null;
-                    return ActionStateEnum.Failed;
+                    return ActionStateEnum.Error;
                 case TaskActionResultAnswer answer when (DateTime.UtcNow - result.WorkItem.Created).TotalMinutes >= 10:
                     answer.NextRun = DateTime.UtcNow.AddMinutes(15);
                     return ActionStateEnum.FinishSuccessfully;
@@ -52,7 +52,7 @@ public class CollectGdsCurrencyRatesAction() : WatchdogActionBase(typeof(TaskAct
             context.PopBusinessContext();
         }
 
-        return ActionStateEnum.FinishWithError;
+        return ActionStateEnum.Error;
     }
 
     protected override string DefaultTitle => "Collect Currency Rates (GDS)";

@@ -43,7 +43,7 @@ public class UpdateGdsQueuesAndCategoriesAction : ActionBase
 
       logger.Error("Cannot get GdsOfficeInfo {Id}", result.WorkItem.MainItemId);
       result.ErrorInfo = $"Cannot get GdsOfficeInfo {result.WorkItem.MainItemId}";
-      return ActionStateEnum.Interrupted;
+      return ActionStateEnum.Error;
     }
 
     // Auto-created offices finish as Done with ErrorInfo set, so they are not retried.
@@ -91,7 +91,7 @@ public class UpdateGdsQueuesAndCategoriesAction : ActionBase
           taskResult.NextRun = DateTime.UtcNow.AddMinutes(5);
         }
 
-        return ActionStateEnum.NeedToReSchedule;
+        return ActionStateEnum.PostponeRequested;
       }
 
       // Session is non-null here because Ok was checked above. A failed switch ends as
@@ -106,7 +106,7 @@ public class UpdateGdsQueuesAndCategoriesAction : ActionBase
           session.Session.LastAnalyzedError);
         result.ErrorInfo =
           $"Cannot switch to {officeInfo.OfficeId}. {session.Session.LastAnalyzedError}";
-        return ActionStateEnum.DoneWithErrors;
+        return ActionStateEnum.Error;
       }
 
       var queueInfos = await session.Session.GetAllQueuesAndCategoriesAsync(
@@ -144,7 +144,7 @@ public class UpdateGdsQueuesAndCategoriesAction : ActionBase
         taskResult.NextRun = DateTime.UtcNow.AddSeconds(5);
       }
 
-      return ActionStateEnum.NeedToReSchedule;
+      return ActionStateEnum.PostponeRequested;
     }
     catch (Exception e)
     {
@@ -168,7 +168,7 @@ public class UpdateGdsQueuesAndCategoriesAction : ActionBase
         taskResult.NextRun = DateTime.UtcNow.AddMinutes(5);
       }
 
-      return ActionStateEnum.DoneWithErrors;
+      return ActionStateEnum.Error;
     }
   }
 }

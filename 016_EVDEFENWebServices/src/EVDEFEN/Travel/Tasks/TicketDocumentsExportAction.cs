@@ -194,7 +194,7 @@ public class TicketDocumentsExportAction : WatchdogActionBase
 
                 _logger.Debug("Office documents export: email with export was sent to {UserEmail}", this.UserEmail);
 
-                return ActionStateEnum.SuccessfullyDone;
+                return ActionStateEnum.Complete;
             }
         }
         catch (Exception ex)
@@ -217,7 +217,7 @@ public class TicketDocumentsExportAction : WatchdogActionBase
             await errorEmail.SaveAsync(context, ct).ConfigureAwait(false);
 
             // Reported as unsuccessful even when the failure email itself was saved.
-            return ActionStateEnum.UnsuccessfullyDone;
+            return ActionStateEnum.Error;
         }
         finally
         {

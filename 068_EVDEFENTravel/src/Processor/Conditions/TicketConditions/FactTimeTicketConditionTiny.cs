@@ -75,7 +75,7 @@ public class FactTimeTicketConditionTiny : TicketCondition, IUnusedTicketConditi
 		// history and rejected; a null ticket is recorded with state New.
 		if (ticket == null
 		    || ticket.SyncState == SyncStateEnum.Error
-		    || ticket.SyncState == SyncStateEnum.NotFound)
+		    || ticket.SyncState == SyncStateEnum.NotExists)
 		{
 			await HistoryItemTicketConditionsNoTicket.RecordAsync(context, this, ticketTiny.TicketNo, ticket?.SyncState ?? SyncStateEnum.New, ticket?.LastSyncError, ct).ConfigureAwait(false);
 			return False;

@@ -31,7 +31,7 @@ public class TelvoniaOrdersDownloadAction : WatchdogActionBase
     {
         // The same switch as the listing task: a disabled setting stops both stages.
         if (!TelvoniaSettings.TelvoniaOrdersLoadTaskEnabled)
-            return ActionStateEnum.Ready;
+            return ActionStateEnum.Complete_NoChanges;
 
         var savedBackendHints = context.BackendHints;
         LoggerHelper.SetLoggingLevel(DaemonsSettings.HeavyTasksLoggingLevel);
@@ -42,13 +42,13 @@ public class TelvoniaOrdersDownloadAction : WatchdogActionBase
             if (gdsSessionCreationResult?.Ok != true)
             {
                 Logger.Warning("Telvonia session creation problem: {Error}", gdsSessionCreationResult?.Error?.ErrorMsg);
-                return ActionStateEnum.Exception;
+                return ActionStateEnum.Error;
             }
             await using var telvoniaSession = gdsSessionCreationResult.Session as TelvoniaNdcSession;
             if (telvoniaSession == null)
             {
                 Logger.Warning("Telvonia session not found. Found {SessionType}", gdsSessionCreationResult.Session?.GetType().GetFullName());
-                return ActionStateEnum.Exception;
+                return ActionStateEnum.Error;
             }
 
             context.BackendHints |= BackendHintEnum.DisableLegacyEndpoints;
@@ -66,6 +66,6 @@ public class TelvoniaOrdersDownloadAction : WatchdogActionBase
             context.PopBusinessContext();
             context.BackendHints = savedBackendHints;
         }
-        return ActionStateEnum.Exception;
+        return ActionStateEnum.Error;
     }
 }

@@ -29,7 +29,7 @@ public class TelvoniaOrdersLoadAction : WatchdogActionBase
         // Checked before any context or logging change, so a disabled run returns early with
         // nothing to restore.
         if (!TelvoniaSettings.TelvoniaOrdersLoadTaskEnabled)
-            return ActionStateEnum.Ready;
+            return ActionStateEnum.Complete_NoChanges;
 
         // Captured before DisableLegacyEndpoints is OR-ed in; the finally block puts it back.
         var savedBackendHints = context.BackendHints;
@@ -46,14 +46,14 @@ public class TelvoniaOrdersLoadAction : WatchdogActionBase
             if (gdsSessionCreationResult?.Ok != true)
             {
                 Logger.Warning("Telvonia session creation problem: {Error}", gdsSessionCreationResult?.Error?.ErrorMsg);
-                return ActionStateEnum.Exception;
+                return ActionStateEnum.Error;
             }
             // await using disposes the session on every exit path from this point.
             await using var telvoniaSession = gdsSessionCreationResult.Session as TelvoniaNdcSession;
             if (telvoniaSession == null)
             {
                 Logger.Warning("Telvonia session not found. Found {SessionType}", gdsSessionCreationResult.Session?.GetType().GetFullName());
-                return ActionStateEnum.Exception;
+                return ActionStateEnum.Error;
             }
 
             // Disable old endpoints for this composition
@@ -121,6 +121,6 @@ public class TelvoniaOrdersLoadAction : WatchdogActionBase
         }
 
         // Reached only after the outer catch; success returns Done inside try.
-        return ActionStateEnum.Exception;
+        return ActionStateEnum.Error;
     }
 }

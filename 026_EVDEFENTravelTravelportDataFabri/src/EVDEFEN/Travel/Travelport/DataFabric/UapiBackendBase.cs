@@ -405,11 +405,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric
 
                 return new FillDataResult(ticket);
             }
-            // A ticket missing from the GDS is recorded as EntityNotFound, and the result reports
+            // A ticket missing from the GDS is recorded as NotExists, and the result reports
             // failure.
             if (answer?.NoTicketInGds ?? false)
             {
-                await ticket.SetSyncResultAsync(context, SyncStateEnum.EntityNotFound, session.LastCommandError, ct).ConfigureAwait(false);
+                await ticket.SetSyncResultAsync(context, SyncStateEnum.NotExists, session.LastCommandError, ct).ConfigureAwait(false);
 
                 return new FillDataResult(false, session.LastCommandError);
             }
@@ -503,7 +503,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric
             // a missing document.
             if (NoEmdErrors.Any(e => errorText.Contains(e, StringComparison.OrdinalIgnoreCase)))
             {
-                await emd.SetSyncResultAsync(context, SyncStateEnum.EntityNotFound, errorText, ct).ConfigureAwait(false);
+                await emd.SetSyncResultAsync(context, SyncStateEnum.NotExists, errorText, ct).ConfigureAwait(false);
 
                 return new FillDataResult(false, session.LastCommandError);
             }
