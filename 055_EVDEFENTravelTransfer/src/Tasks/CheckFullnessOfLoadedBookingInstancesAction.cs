@@ -124,7 +124,7 @@ namespace EVDEFEN.Travel.Transfer.Tasks
                             if (ct.IsCancellationRequested)
                             {
                                 (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(10);
-                                return ActionStateEnum.Cancelled;
+                                return ActionStateEnum.PostponeRequested;
                             }
                             data.Add((dr["option3"] != DBNull.Value ? dr["option3"].ToString() : "",
                                 dr["tix_count"] != DBNull.Value ? Convert.ToInt32(dr["tix_count"]) : 0,
@@ -228,7 +228,7 @@ namespace EVDEFEN.Travel.Transfer.Tasks
                 context.CacheUse = oldCH;
             }
 
-            return ActionStateEnum.ExecutedWithError;
+            return ActionStateEnum.Error;
         }
 
         private static readonly List<string> _badSegStatuses = new() {"UC", "HX", "UN", "NO"};

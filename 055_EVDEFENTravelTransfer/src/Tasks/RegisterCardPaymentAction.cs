@@ -188,11 +188,11 @@ namespace EVDEFEN.Travel.Transfer.Tasks
           if ((DateTime.UtcNow - result.WorkItem.Created).TotalHours > 36)
           {
             result.ErrorInfo = "No backofficebookingid for "+booking.Id;
-            return ActionStateEnum.CompletedWithError;
+            return ActionStateEnum.Fatal;
           }
           ((TaskActionResultAnswer) result).NextRun = DateTime.UtcNow.AddMinutes(15);
           Log.ForContext<RegisterCardPaymentAction>().Warning("No backofficebookingid for {BookingId}", booking.Id);
-          return ActionStateEnum.InProgress;
+          return ActionStateEnum.PostponeRequested;
         }
 
         // The card is loaded before the invoice check so the no-quotation e-mail can include its
@@ -231,8 +231,8 @@ namespace EVDEFEN.Travel.Transfer.Tasks
                 {
                   // Success
                   Log.ForContext<RegisterCardPaymentAction>().Information("Issue of virtual card is registered by the payment {ReceiptId} for order {OrderId} of booking {BookingId}", receipId, orderId, bookingId);
-                  // Success returns InProgress, not a completed state.
-                  return ActionStateEnum.InProgress;
+                  // Success completes the task.
+                  return ActionStateEnum.Complete;
                 }
                 else
                 {
@@ -243,15 +243,15 @@ namespace EVDEFEN.Travel.Transfer.Tasks
                   {
                     SendEmailAboutProblem(context, BackofficeAppConnector.Default != null ? BackofficeAppConnector.Default.ApplicationName : "", backendBookingId.Id, pnr, card, info);
                     ((TaskActionResultAnswer) result).NextRun = default;
-                    return ActionStateEnum.CompletedWithError;
+                    return ActionStateEnum.Fatal;
                   }
                   if ((DateTime.UtcNow - result.WorkItem.Created).TotalMinutes >= 10)
                   {
                     ((TaskActionResultAnswer) result).NextRun = DateTime.UtcNow.AddMinutes(15);
-                    return ActionStateEnum.InProgress;
+                    return ActionStateEnum.PostponeRequested;
                   }
                   ((TaskActionResultAnswer) result).NextRun = DateTime.UtcNow.AddSeconds(20);
-                  return ActionStateEnum.InProgress;
+                  return ActionStateEnum.PostponeRequested;
                 }
               }
               else
@@ -261,7 +261,7 @@ namespace EVDEFEN.Travel.Transfer.Tasks
                 // No matching quotation ends the task at once, with no retry.
                 SendEmailAboutProblem(context, BackofficeAppConnector.Default != null ? BackofficeAppConnector.Default.ApplicationName : "", backendBookingId?.Id, pnr, card, info);
                 Log.ForContext<RegisterCardPaymentAction>().Error("No appropriate quotation to register issue of virtual card in the booking {BookingId} [{Pnr}]", bookingId, pnr);
-                return ActionStateEnum.CompletedWithError;
+                return ActionStateEnum.Fatal;
               }
             }
           }
@@ -276,15 +276,15 @@ namespace EVDEFEN.Travel.Transfer.Tasks
             {
               ((TaskActionResultAnswer) result).NextRun = default;
               SendEmailAboutProblem(context, BackofficeAppConnector.Default != null ? BackofficeAppConnector.Default.ApplicationName : "", backendBookingId?.Id, pnr, card, ex.Message);
-              return ActionStateEnum.CompletedWithError;
+              return ActionStateEnum.Fatal;
             }
             if ((DateTime.UtcNow - result.WorkItem.Created).TotalMinutes >= 31)
             {
               ((TaskActionResultAnswer) result).NextRun = DateTime.UtcNow.AddMinutes(15);
-              return ActionStateEnum.InProgress;
+              return ActionStateEnum.PostponeRequested;
             }
             ((TaskActionResultAnswer) result).NextRun = DateTime.UtcNow.AddMinutes(1);
-            return ActionStateEnum.InProgress;
+            return ActionStateEnum.PostponeRequested;
           }
         }  
       }
@@ -296,22 +296,22 @@ namespace EVDEFEN.Travel.Transfer.Tasks
         if (err.InnerException?.GetType() == typeof(MivoNix.Client.Exceptions.GettingMutexException))
         {
           (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(5);
-          return ActionStateEnum.InProgress;
+          return ActionStateEnum.PostponeRequested;
         }
         result.ErrorInfo = err.ToString();
         if ((DateTime.UtcNow - result.WorkItem.Created).TotalHours >= 12)
         {
           (result as TaskActionResultAnswer).NextRun = null;
           SendEmailAboutProblem(context, BackofficeAppConnector.Default != null ? BackofficeAppConnector.Default.ApplicationName : "", backendBookingId?.Id, pnr, card, err.Message);
-          return ActionStateEnum.CompletedWithError;
+          return ActionStateEnum.Fatal;
         }
         if ((DateTime.UtcNow - result.WorkItem.Created).TotalMinutes >= 10)
         {
           (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(15);
-          return ActionStateEnum.InProgress;
+          return ActionStateEnum.PostponeRequested;
         }
         (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddSeconds(20);
-        return ActionStateEnum.InProgress;
+        return ActionStateEnum.PostponeRequested;
       }
       finally
       {

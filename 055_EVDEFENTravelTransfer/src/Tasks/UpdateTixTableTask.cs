@@ -105,13 +105,13 @@ namespace EVDEFEN.Travel.Transfer.Tasks
         if (!tickets.Any())
         {
           Log.ForContext<UpdateTixTableAction>().Error("Execution Update tix table action without TicketNumbers impossible! WorkItemId = {WorkItemId}", result.WorkItem.Id);
-          return ActionStateEnum.CompletedWithError;
+          return ActionStateEnum.Fatal;
         }
         var transferConnector = BackofficeAppConnector.Default as TransferConnector;
         if (transferConnector == null)
         {
           Log.ForContext<UpdateTixTableAction>().Error("No Transfer connector configured");
-          return ActionStateEnum.CompletedWithError;
+          return ActionStateEnum.Fatal;
         }
 
         await using var connection = transferConnector.GetOpenedConnection(context);
@@ -145,16 +145,16 @@ namespace EVDEFEN.Travel.Transfer.Tasks
             if ((System.DateTime.UtcNow - result.WorkItem.Created).TotalHours  >= 24)
             {
               SendEmailAboutProblem(context, result.WorkItem, BackofficeAppConnector.Default != null ? BackofficeAppConnector.Default.ApplicationName : "", info);
-              return ActionStateEnum.CompletedWithError;
+              return ActionStateEnum.Fatal;
             }
             //latency check
             if ((System.DateTime.UtcNow - result.WorkItem.Created).TotalMinutes >= 20)
             {
               (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(15);
-              return ActionStateEnum.InProgress;
+              return ActionStateEnum.PostponeRequested;
             }
             (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddSeconds(20);
-            return ActionStateEnum.InProgress;
+            return ActionStateEnum.PostponeRequested;
           }
         }
         
@@ -171,22 +171,22 @@ namespace EVDEFEN.Travel.Transfer.Tasks
             if ((System.DateTime.UtcNow - result.WorkItem.Created).TotalHours >= 24)
             {
               SendEmailAboutProblem(context, result.WorkItem, BackofficeAppConnector.Default != null ? BackofficeAppConnector.Default.ApplicationName : "", info);
-              return ActionStateEnum.CompletedWithError;
+              return ActionStateEnum.Fatal;
             }
             //latency check
             if ((System.DateTime.UtcNow - result.WorkItem.Created).TotalMinutes >= 20)
             {
               (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(15);
-              return ActionStateEnum.InProgress;
+              return ActionStateEnum.PostponeRequested;
             }
             (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddSeconds(20);
-            return ActionStateEnum.InProgress;
+            return ActionStateEnum.PostponeRequested;
           }
         }
         
         Log.ForContext<UpdateTixTableAction>().Information("Tickets updated in TIX table. TicketNumbers: {TicketNumbers}", string.Join(", ", tickets.Select(x => "\""+x+"\"")));
-        // Success returns InProgress, just as in RegisterCardPaymentAction.
-        return ActionStateEnum.InProgress;
+        // Success completes the task, as in RegisterCardPaymentAction.
+        return ActionStateEnum.Complete;
       }
       catch (Exception err)
       {
@@ -195,15 +195,15 @@ namespace EVDEFEN.Travel.Transfer.Tasks
         {
           SendEmailAboutProblem(context, result.WorkItem, BackofficeAppConnector.Default != null ? BackofficeAppConnector.Default.ApplicationName : "", err.Message);
           (result as TaskActionResultAnswer).NextRun = null;
-          return ActionStateEnum.CompletedWithError;
+          return ActionStateEnum.Fatal;
         }
         if ((System.DateTime.UtcNow - result.WorkItem.Created).TotalMinutes >= 10)
         {
           (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(15);
-          return ActionStateEnum.InProgress;
+          return ActionStateEnum.PostponeRequested;
         }
         (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddSeconds(20);
-        return ActionStateEnum.InProgress;
+        return ActionStateEnum.PostponeRequested;
       }
       finally
       {

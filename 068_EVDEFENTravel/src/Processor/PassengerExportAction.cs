@@ -94,7 +94,7 @@ public class PassengerExportAction : WatchdogActionBase
         catch (Exception err)
         {
             logger.Error(err, "OnDoActionAsync");
-            return ActionStateEnum.Faulted;
+            return ActionStateEnum.Error;
         }
         finally
         {

@@ -105,7 +105,7 @@ public class ScheduledExportDispatcherAction : ActionBase
             catch (Exception ex)
             {
                 _logger.Error(ex, "Scheduled export dispatcher failed");
-                return ActionStateEnum.Faulted;
+                return ActionStateEnum.Error;
             }
         }
         finally

@@ -73,7 +73,7 @@ namespace EVDEFEN.Travel.Tasks
 								{
 									// OfficeId is expected as "office@GDS"; if the part after '@'
 									// is not a GdsEnum name, Enum.Parse throws and the whole run
-									// ends in the outer catch, returning Forward. A value without
+									// ends in the outer catch, returning Error. A value without
 									// exactly one '@' adds no office filter.
 									BrivoLio.GdsEnum gdsEnum = (BrivoLio.GdsEnum)Enum.Parse(typeof(BrivoLio.GdsEnum), goDivGds[1]);
 									string office = goDivGds[0];
@@ -238,13 +238,13 @@ where tt.ticketno is null
 						localContext.PopBusinessContext();
 					}
 
-					return ActionStateEnum.Out;
+					return ActionStateEnum.Complete;
 				}
 			}
 			catch (OperationCanceledException)
 			{
 				(result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(2);
-				return ActionStateEnum.Out;
+				return ActionStateEnum.PostponeRequested;
 			}
 			catch (Exception e)
 			{
@@ -258,7 +258,7 @@ where tt.ticketno is null
 				// whatever the exit path.
 				context.CacheUse = oldCacheUse;
 			}
-			return ActionStateEnum.Forward;
+			return ActionStateEnum.Error;
 		}
 
 		private static async Task<PaxOnSegment[]> IsBookingNotFullyCoveredAsync(DataContext context, GdsBooking book, CancellationToken ct)

@@ -214,7 +214,7 @@ public class CheckGdsOfficeAccessibilityAction : ActionBase
             result.ErrorInfo = "Interrupted";
             if (taskAction is not null)
                 taskAction.NextRun = DateTime.UtcNow.AddSeconds(5);
-            return taskAction?.NextRun != null ? ActionStateEnum.Succeeded : ActionStateEnum.Canceled;
+            return taskAction?.NextRun != null ? ActionStateEnum.Succeeded : ActionStateEnum.PostponeRequested;
         }
         catch (Exception ex)
         {

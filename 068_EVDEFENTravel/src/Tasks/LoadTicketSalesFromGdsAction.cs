@@ -203,7 +203,7 @@ namespace EVDEFEN.Travel.Tasks
                         {
                             Log.ForContext<LoadTicketSalesFromGdsAction>().Warning("Cancellation requested. Restart");
                             taskResult.NextRun = DateTime.UtcNow;
-                            return ActionStateEnum.Reqested;
+                            return ActionStateEnum.PostponeRequested;
                         }
 
                         // Only non-null entries are real failures. The first one is logged with
@@ -247,12 +247,12 @@ namespace EVDEFEN.Travel.Tasks
                                 _ = await updateTask.SendAsync(context, ct, result.WorkItem).ConfigureAwait(false);
                             }
                         }
-                        ret = ActionStateEnum.Reqested;
+                        ret = ActionStateEnum.Complete;
                     }
                     catch (OperationCanceledException)//ignore cancel error
                     {
                         ((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(2);
-                        return ActionStateEnum.Reqested;
+                        return ActionStateEnum.PostponeRequested;
                     }
                     catch (AggregateException e)
                     {
@@ -261,7 +261,7 @@ namespace EVDEFEN.Travel.Tasks
                         if (e.InnerExceptions.FirstOrDefault(x => x is TaskCanceledException) is TaskCanceledException inEx)
                         {
                             ((TaskActionResultAnswer)result).NextRun = DateTime.UtcNow.AddMinutes(2);
-                            ret = ActionStateEnum.Reqested;
+                            ret = ActionStateEnum.PostponeRequested;
                         }
                         else if (e.InnerExceptions.Any())
                         {

@@ -53,7 +53,7 @@ namespace EVDEFEN.Travel.Tasks
                 // from the backend rather than from the caches.
                 context.BackendHints = BackendHintEnum.DoNotUseDataCache | BackendHintEnum.DoNotUseObjectCache;
 
-                if (ct.IsCancellationRequested) return ActionStateEnum.Cancelled;
+                if (ct.IsCancellationRequested) return ActionStateEnum.PostponeRequested;
 
                 if (offices != null)
                 {
@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.Tasks
                     {
                         Watchdog?.Alive();
 
-                        if (ct.IsCancellationRequested) return ActionStateEnum.Cancelled;
+                        if (ct.IsCancellationRequested) return ActionStateEnum.PostponeRequested;
                         
                         // Finds the newest record for this office and GDS that is either the empty
                         // marker or a refund with no RefundDate. Limitation 1 keeps just that one
@@ -177,7 +177,7 @@ namespace EVDEFEN.Travel.Tasks
                             {
                                 Watchdog?.Alive();
 
-                                if (ct.IsCancellationRequested) return ActionStateEnum.Cancelled;
+                                if (ct.IsCancellationRequested) return ActionStateEnum.PostponeRequested;
 
                                 // Unused tickets are keyed by GDS and ticket number. A match is
                                 // closed, and its processed time is the refund date.

@@ -168,7 +168,7 @@ public class TransferFillTixTableAction : TaskActionBase
             {
                 Log.ForContext<TransferFillTixTableAction>().Error("TransferFillTixTableAction. No booking id ");
                 SendEmailAboutProblem(context, item, null, "Unknown BackofficeId for booking.");
-                return ActionStateEnum.Ignored;
+                return ActionStateEnum.Complete_NoChanges;
             }
 
             book = await ObjectFabric.GetObjectAsync<GdsBooking>(BookingId, context, false, ct).ConfigureAwait(false);
@@ -178,7 +178,7 @@ public class TransferFillTixTableAction : TaskActionBase
             {
                 Log.ForContext<TransferFillTixTableAction>().Error("TransferFillTixTableAction. Unknown BackofficeId for booking ");
                 SendEmailAboutProblem(context, item, book, "Unknown BackofficeId for booking.");
-                return ActionStateEnum.Ignored;
+                return ActionStateEnum.Complete_NoChanges;
             }
 
             GdsTicketTiny[] gds_tickets = await book.GetTicketsAsync(context, ct, true).ConfigureAwait(false);
@@ -381,7 +381,7 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
                             ct)
                         .ConfigureAwait(false);
 
-                    return ActionStateEnum.Exported;
+                    return ActionStateEnum.Complete;
                 }
                 catch (TransferBookingLockedException tex)
                 {
@@ -404,7 +404,7 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
                         (DateTime.UtcNow - result.WorkItem.Created).TotalMinutes <= 20 * 60)
                     {
                         (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(15);
-                        return ActionStateEnum.Exported;
+                        return ActionStateEnum.Complete;
                     }
 
                     if ((DateTime.UtcNow - result.WorkItem.Created).TotalMinutes > 2 * 60)
@@ -412,11 +412,11 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
                         SendEmailAboutProblem(context, item, book,
                             "Can't recieve Booking access for 2 hours!");
                         (result as TaskActionResultAnswer).NextRun = null;
-                        return ActionStateEnum.Ignored;
+                        return ActionStateEnum.Complete_NoChanges;
                     }
 
                     (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(1);
-                    return ActionStateEnum.Exported;
+                    return ActionStateEnum.Complete;
                 }
             }
             finally
@@ -432,11 +432,11 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
             {
                 SendEmailAboutProblem(context, result.WorkItem, book, tlogin.Message);
                 (result as TaskActionResultAnswer).NextRun = null;
-                return ActionStateEnum.Ignored;
+                return ActionStateEnum.Complete_NoChanges;
             }
 
             (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(10);
-            return ActionStateEnum.Exported;
+            return ActionStateEnum.Complete;
         }
         catch (SqlException ex)
         {
@@ -446,7 +446,7 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
                 GetType().Name, book?.PNR, $@"Backoffice Database connection problem{(ex.Errors.Count > 0 ? ": " + ex.Errors[0].Message : ".")}"));
 
             (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(15);
-            return ActionStateEnum.Exported;
+            return ActionStateEnum.Complete;
         }
         catch (Exception ex)
         {
@@ -458,7 +458,7 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
             if (ex.InnerException?.GetType() == typeof(GettingMutexException))
             {
                 (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(5);
-                return ActionStateEnum.Exported;
+                return ActionStateEnum.Complete;
             }
 
             // Other failures retry every 5 minutes for the first 30 minutes, then every 20 minutes
@@ -468,7 +468,7 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
                 (DateTime.UtcNow - result.WorkItem.Created).TotalMinutes <= 5 * 60)
             {
                 (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(20);
-                return ActionStateEnum.Exported;
+                return ActionStateEnum.Complete;
             }
 
             if ((DateTime.UtcNow - result.WorkItem.Created).TotalMinutes > 5 * 60)
@@ -476,11 +476,11 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
                 SendEmailAboutProblem(context, item, book,
                     "Problem with task execution more than 5 hour!");
                 (result as TaskActionResultAnswer).NextRun = null;
-                return ActionStateEnum.Ignored;
+                return ActionStateEnum.Complete_NoChanges;
             }
 
             (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(5);
-            return ActionStateEnum.Exported;
+            return ActionStateEnum.Complete;
         }
 
         return ActionStateEnum.Error;

@@ -175,7 +175,7 @@ namespace EVDEFEN.Travel.Transfer.Processor.Actions
                     {
                         // task is younger than 2 hours - try again in 5 minutes
                         (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(5);
-                        return ActionStateEnum.Active;
+                        return ActionStateEnum.PostponeRequested;
                     }
                     
                     Log.Logger.ForContext<WriteDataToTransferFieldAction>().Warning("WriteDataToTransferFieldAction. Unknown BackofficeId for booking PNR {Pnr};{Gds}", book.PNR, book.GdsType);
@@ -185,14 +185,14 @@ namespace EVDEFEN.Travel.Transfer.Processor.Actions
                 }
 
                 // Bookings that belong to another back-office connector are skipped. They are not
-                // treated as an error, so no email is sent and the state stays Active.
+                // treated as an error, so no email is sent and the task ends with no changes.
                 if (!string.Equals(backofficeId.ConnectorName, "Transfer", StringComparison.OrdinalIgnoreCase))
                 {
                     // not Transfer BackofficeI
                     var info = $"WriteDataToTransferFieldAction. Not Transfer BackofficeId {book.PNR};{book.GdsType};{backofficeId.ToString()}";
                     Log.Logger.ForContext<WriteDataToTransferFieldAction>().Warning("WriteDataToTransferFieldAction. Not Transfer BackofficeId {Pnr};{Gds};{BookingIdObj}", book.PNR, book.GdsType, backofficeId.ToString());
                     result.ErrorInfo = info;
-                    return ActionStateEnum.Active;
+                    return ActionStateEnum.Complete_NoChanges;
                 }
 
                 var con = BackofficeAppConnector.Default as TransferConnector;
@@ -312,9 +312,9 @@ namespace EVDEFEN.Travel.Transfer.Processor.Actions
                         }
                         await HistoryItemWriteDataToTransfer.RecordEvent(context, (TaskInstance)result.WorkItem, message, ct).ConfigureAwait(false);
 
-                        // Success returns Active and not Completed. The fall-through Completed at
+                        // Success completes the task. The fall-through Completed at
                         // the end is reached only when a catch block does not return.
-                        return ActionStateEnum.Active;
+                        return ActionStateEnum.Complete;
                     }
                 }
             }
@@ -334,7 +334,7 @@ namespace EVDEFEN.Travel.Transfer.Processor.Actions
                 if ((DateTime.UtcNow - result.WorkItem.Created).TotalMinutes >= 30 && (DateTime.UtcNow - result.WorkItem.Created).TotalMinutes <= 1200)
                 {
                     (result  as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(15);
-                    return ActionStateEnum.Active;
+                    return ActionStateEnum.PostponeRequested;
                 }
                 if ((DateTime.UtcNow - result.WorkItem.Created).TotalMinutes > 2 * 60)
                 {
@@ -344,7 +344,7 @@ namespace EVDEFEN.Travel.Transfer.Processor.Actions
                 }
 
                 (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(1);
-                return ActionStateEnum.Active;
+                return ActionStateEnum.PostponeRequested;
             }
             catch (TransferLogonException e)
             {
@@ -360,7 +360,7 @@ namespace EVDEFEN.Travel.Transfer.Processor.Actions
 
                 // try again 10 minutes later
                 (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(10);
-                return ActionStateEnum.Active;
+                return ActionStateEnum.PostponeRequested;
             }
             catch (SqlException e)
             {
@@ -368,7 +368,7 @@ namespace EVDEFEN.Travel.Transfer.Processor.Actions
                 // SQL error message goes into the attention email.
                 item.AttachEmail(context, SendAttentionEmail(context, item, GetType().Name, book?.PNR, "Backoffice Database connection problem" + (e.Errors.Count > 0 ? ": " + e.Errors[0].Message : ".")));
                 (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(15);
-                return ActionStateEnum.Active;
+                return ActionStateEnum.PostponeRequested;
             }
             catch (Exception e)
             {
@@ -380,14 +380,14 @@ namespace EVDEFEN.Travel.Transfer.Processor.Actions
                 if (e.InnerException?.GetType() == typeof(GettingMutexException))
                 {
                     (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(5);
-                    return ActionStateEnum.Active;
+                    return ActionStateEnum.PostponeRequested;
                 }
                 // General failure schedule. Under 30 minutes, retry every 5 minutes. From 30 to
                 // 300 minutes, retry every 20 minutes. Past 300 minutes, email and stop.
                 if ((DateTime.UtcNow - result.WorkItem.Created).TotalMinutes >= 30 && (DateTime.UtcNow - result.WorkItem.Created).TotalMinutes <= 300)
                 {
                     (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(20);
-                    return ActionStateEnum.Active;
+                    return ActionStateEnum.PostponeRequested;
                 }
                 if ((DateTime.UtcNow - result.WorkItem.Created).TotalMinutes > 5 * 60)
                 {
@@ -397,7 +397,7 @@ namespace EVDEFEN.Travel.Transfer.Processor.Actions
                 }
 
                 (result as TaskActionResultAnswer).NextRun = DateTime.UtcNow.AddMinutes(5);
-                return ActionStateEnum.Active;
+                return ActionStateEnum.PostponeRequested;
             }
 
             return ActionStateEnum.Completed;

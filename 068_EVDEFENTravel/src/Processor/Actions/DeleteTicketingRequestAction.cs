@@ -45,7 +45,7 @@ namespace EVDEFEN.Travel.Processor.Actions {
         /// <inheritdoc/>
         public override void BuildTitle() {
             // With no flag set the title stays generic and running the action removes nothing, so
-            // it returns Skip.
+            // it returns Complete_NoChanges.
             if (!ClearActionRequest && !ClearManualRequest && !ClearThresholdRequest)
                 Title = "Delete ticketing request.";
             else {
@@ -71,8 +71,8 @@ namespace EVDEFEN.Travel.Processor.Actions {
                 (ClearActionRequest && (await workItem.RemoveMarkerAsync(context, Title, author, WorkItemMarkers.MarkerIssueTicketRequestByAction, true, ct).ConfigureAwait(false)).IsOk) |
                 (ClearThresholdRequest && (await workItem.RemoveMarkerAsync(context, Title, author, WorkItemMarkers.MarkerIssueTicketRequestByThreshold, true, ct).ConfigureAwait(false)).IsOk);
 
-            // Skip also covers the case where every selected marker removal failed.
-            return remove ? ActionStateEnum.Done : ActionStateEnum.Skip;
+            // Complete_NoChanges also covers the case where every selected marker removal failed.
+            return remove ? ActionStateEnum.Done : ActionStateEnum.Complete_NoChanges;
         }
     }
 }

@@ -76,7 +76,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 }
             }
 
-            return addedEmails?.Length > 0 || addedPhones?.Length > 0 ? ActionStateEnum.Success : ActionStateEnum.NoResults;
+            return addedEmails?.Length > 0 || addedPhones?.Length > 0 ? ActionStateEnum.Success : ActionStateEnum.Complete_NoChanges;
         }
 
         private async Task<String[]> WritePhonesAsync(DataContext context, GdsSession session, GdsBooking book, PhoneInfo[] phones, System.Threading.CancellationToken ct)

@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             if (DryRun)
             {
                 await HistoryItemTransferBookOwnershipDryRun.RecordAsync(context, session, ToOffice, ct).ConfigureAwait(false);
-                return ActionStateEnum.NotDone;
+                return ActionStateEnum.Complete_NoChanges;
             }
 
             if (await session.TransferOwnershipAsync(context, ToOffice, OwnershipType ,ct).ConfigureAwait(false))
@@ -70,7 +70,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             // command error becomes the error text.
             resultData.HistoryEvent = await HistoryItemTransferBookOwnershipError.RecordAsync(context, session, ToOffice, ct).ConfigureAwait(false);
             resultData.ErrorInfo = session.LastCommandError;
-            return ActionStateEnum.Failed;
+            return ActionStateEnum.Error;
 
         }
     }

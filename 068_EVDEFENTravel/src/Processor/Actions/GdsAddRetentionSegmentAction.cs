@@ -90,11 +90,11 @@ namespace EVDEFEN.Travel.Processor.Actions
             }
 
             // The dry run comes after the duplicate checks, so it reports only a segment that
-            // would really be written. It returns NothingHappened, not Success.
+            // would really be written. It returns Complete_NoChanges, not Success.
             if (DryRun)
             {
                 await HistoryItemAddRetentionSegmentDryRun.RecordAsync(context, session, UseDestinationAsCityCode, retentionDate.RetentionDate, FreeText, UseCryptic, retentionDate.Item2, ct).ConfigureAwait(false);
-                return ActionStateEnum.NothingHappened;
+                return ActionStateEnum.Complete_NoChanges;
             }
 
             // Upper limit for the write: the latest date among matching future segments. With no

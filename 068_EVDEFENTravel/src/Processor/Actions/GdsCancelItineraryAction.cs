@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                         // becomes the error.
                         resultData.HistoryEvent = await HistoryItemGdsCancelItineraryNoStatusParameter.RecordAsync(context, session, ct).ConfigureAwait(false);
                         resultData.ErrorInfo = resultData.HistoryEvent.ToString(context);
-                        return ActionStateEnum.Failed;
+                        return ActionStateEnum.Error;
                     }
 
                     var stats = SegmentStatuses.SplitToArray();
@@ -180,10 +180,10 @@ namespace EVDEFEN.Travel.Processor.Actions
             // and warnings are preferred, with the session's last command error as a fallback.
             resultData.ErrorInfo = cancelResult?.ErrorsAndWarnings?.Length > 0 ? string.Join("\r\n", cancelResult.ErrorsAndWarnings) : session.LastCommandError;
             resultData.HistoryEvent = await HistoryItemGdsCancelItineraryError.RecordAsync(context, session, segments, resultData.ErrorInfo, ct).ConfigureAwait(false);
-            // If the ignore-and-reread succeeds, the result is Failed. Otherwise the booking is
+            // If the ignore-and-reread succeeds, the result is Error. Otherwise the booking is
             // left for an operator.
             GdsSession.GdsFunctionResult irResult = await session.IgnoreAndRereadAsync(context, book, ct, 0).ConfigureAwait(false);
-            return irResult.OK ? ActionStateEnum.Failed : ActionStateEnum.PendingOperator;
+            return irResult.OK ? ActionStateEnum.Error : ActionStateEnum.Fatal;
         }
 
         private async Task<ActionStateEnum> DeleteAllAmadeusSegmentsAsync(DataContext context, GdsSession session, GdsBooking book, ActionResultAnswer resultData, CancellationToken ct)
@@ -209,10 +209,10 @@ namespace EVDEFEN.Travel.Processor.Actions
                 return ActionStateEnum.Done;
             }
 
-            // Unlike the shared error path, this one returns Failed without ignore-and-reread.
+            // Unlike the shared error path, this one returns Error without ignore-and-reread.
             resultData.ErrorInfo = cancelResult.ErrorsAndWarnings?.Length > 0 ? string.Join("\r\n", cancelResult.ErrorsAndWarnings) : session.LastCommandError;
             resultData.HistoryEvent = await HistoryItemGdsCancelItineraryError.RecordAsync(context, session, segments, resultData.ErrorInfo, ct).ConfigureAwait(false);
-            return ActionStateEnum.Failed;
+            return ActionStateEnum.Error;
         }
 
         public override bool HasProperties => true;

@@ -97,11 +97,11 @@ namespace EVDEFEN.Travel.Processor.Actions {
 						? int.Parse(ToCategoryId.Trim())
 						: (int?)null;
 			var toQueue = new[] { new GdsQueuePlacementId(book.PNR, toOfficeId, this.ToQueueNumber, toCategoryNumber, this.ToDateRange, null, false, this.ToOfficeIdSource) };
-			// A dry run only records the planned move and reports Failed, the same state as a move
+			// A dry run only records the planned move and reports Complete_NoChanges, the same state as a move
 			// the session did not commit.
 			if (this.DryRun) {
 				await Actions.History.HistoryItemMoveFromQueueDryRun.RecordAsync(context, session, fromQueue, toQueue, ct).ConfigureAwait(false);
-				return ActionStateEnum.Failed /*#703*/;
+				return ActionStateEnum.Complete_NoChanges /*#703*/;
 			} else {
 				var moveResult = await session.MoveFromQueueAsync(context, book, fromQueue, toQueue, ct).ConfigureAwait(false);
 				if (moveResult.OK) {
@@ -110,15 +110,15 @@ namespace EVDEFEN.Travel.Processor.Actions {
 					if (moveResult.WasReallyCommitted) {
 						await Actions.History.HistoryItemMoveFromQueueOk.RecordAsync(context, session, fromQueue, toQueue, ct).ConfigureAwait(false);
 						resultData.WorkItem.RaiseProcessingEvent(context, PersistentObjectEventTypeEnum.ChangedQueueGds, DateTime.UtcNow);
-						return ActionStateEnum.OkNextAlternative;
+						return ActionStateEnum.Complete;
 					} else { // #703
-						return ActionStateEnum.Failed;
+						return ActionStateEnum.Complete_NoChanges;
 					}
 				} else {
 					// The failure entry is kept on the result so the outcome carries the session's
 					// errors and warnings.
 					resultData.HistoryEvent = await Actions.History.HistoryItemMoveFromQueueFail.RecordAsync(context, session, fromQueue, toQueue, moveResult.ErrorsAndWarnings, ct).ConfigureAwait(false);
-					return ActionStateEnum.FailedNextAlternative;
+					return ActionStateEnum.Error;
 				}
 			}
 		}

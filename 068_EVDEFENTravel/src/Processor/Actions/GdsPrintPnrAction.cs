@@ -28,10 +28,10 @@ namespace EVDEFEN.Travel.Processor.Actions {
 		protected override async Task<ActionStateEnum> OnDoAsync(ActionResultAnswer resultData, GdsBooking book, GdsSession session, DataContext context, CancellationToken ct) {
 			if ((await session.PrintPnrAsync(context, ct).ConfigureAwait(false))) {
 				await HistoryItemGdsPrintPnrActionOk.RecordAsync(context, session, ct).ConfigureAwait(false);
-				return ActionStateEnum.OkNextAlternative;
+				return ActionStateEnum.Complete;
 			} else {
 				await HistoryItemGdsPrintPnrActionError.RecordAsync(context, session, ct).ConfigureAwait(false);
-				return ActionStateEnum.FailedNextAlternative;
+				return ActionStateEnum.Error;
 			}
 		}
 	}

@@ -140,13 +140,13 @@ public class GdsRemoveFromQueueAction : GdsActionBase
                             if (!hasError)
                             {
                                 await HistoryItemRemoveFromQueueResult.RecordAsync(context, session, history?.ToArray(), ct).ConfigureAwait(false);
-                                result = ActionStateEnum.Fail;
+                                result = ActionStateEnum.Complete;
                             }
                             else
                             {
                                 await HistoryItemRemoveFromQueueError.RecordAsync(context, session, history?.ToArray(), ct).ConfigureAwait(false);
-                                if (fatalOnError) { return ActionStateEnum.Continue; }
-                                if (result == ActionStateEnum.OK) result = ActionStateEnum.Fail;
+                                if (fatalOnError) { return ActionStateEnum.Fatal; }
+                                if (result == ActionStateEnum.OK) result = ActionStateEnum.Error;
                             }
                         }
                     }
@@ -177,12 +177,12 @@ public class GdsRemoveFromQueueAction : GdsActionBase
                                 if (result1)
                                 {
                                     await HistoryItemRemoveFromQueueResult.RecordAsync(context, session, descriptor, ct).ConfigureAwait(false);
-                                    if (result == ActionStateEnum.OK) result = ActionStateEnum.Fail;
+                                    if (result == ActionStateEnum.OK) result = ActionStateEnum.Complete;
                                 }
                                 else
                                 {
                                     await HistoryItemRemoveFromQueueError.RecordAsync(context, session, descriptor, ct).ConfigureAwait(false);
-                                    if (fatalOnError) { return ActionStateEnum.Continue; }
+                                    if (fatalOnError) { return ActionStateEnum.Fatal; }
                                 }
                             }
                         }

@@ -60,9 +60,9 @@ public class GdsSendTicketReceiptAction : GdsActionBase
         else
         {
             await HistoryItemSendTicketReceiptError.RecordAsync(context, session, Email, UseIep, ct).ConfigureAwait(false);
-            // A failed send is reported as Canceled rather than Error, and no error info is set,
+            // A failed send is reported as Error, and no error info is set,
             // only the history entry.
-            return ActionStateEnum.Canceled;
+            return ActionStateEnum.Error;
         }
     }
 

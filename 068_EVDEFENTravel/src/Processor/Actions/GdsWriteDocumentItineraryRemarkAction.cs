@@ -61,12 +61,12 @@ namespace EVDEFEN.Travel.Processor.Actions
                 remarkText = await Template.PrepareTextAsync(context, await item.GetAllObjectsAsync(context, ct).ConfigureAwait(false), ct).ConfigureAwait(false);
             }
 
-            // Blank rendered text is logged with the raw template string, and the action suspends
+            // Blank rendered text is logged with the raw template string, and the action fails
             // instead of writing.
             if (string.IsNullOrWhiteSpace(remarkText))
             {
                 await HistoryItemWriteDocumentItineraryRemarkActionEmpty.RecordAsync(context, session, Template.TemplateString, ct).ConfigureAwait(false);
-                return ActionStateEnum.Suspended;
+                return ActionStateEnum.Error;
             }
 
             // Empty and whitespace-only lines are dropped, so each line sent carries text.
@@ -86,7 +86,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                         DocumentItineraryRemarkCategoryEnum.AC.ToString(),
                         remark.ToString(), ct).ConfigureAwait(false);
 
-                    return ActionStateEnum.Skipped;
+                    return ActionStateEnum.Complete_NoChanges;
                 }    
             }
 
@@ -94,7 +94,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             if (remarkLines.Length == 0)
             {
                 await HistoryItemWriteDocumentItineraryRemarkActionEmpty.RecordAsync(context, session, Template?.TemplateString, ct).ConfigureAwait(false);
-                return ActionStateEnum.Suspended;
+                return ActionStateEnum.Error;
             }
 
             var writeResult = await session.WriteDocumentItineraryRemarkAsync(context, book, remarkLines, ActionEnd,
@@ -117,7 +117,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                         ? string.Join("\r\n", writeResult.ErrorsAndWarnings)
                         : session.LastCommandError ?? "Unknown error.", ct)
                 .ConfigureAwait(false);
-            return ActionStateEnum.Suspended;
+            return ActionStateEnum.Error;
         }
 
         public override Type[] SupportedMainTypes => new[]
@@ -131,11 +131,11 @@ namespace EVDEFEN.Travel.Processor.Actions
             GdsBooking book, GdsSession session, DataContext context, CancellationToken ct)
         {
             // A ticket with no booking cannot take the remark; its PNR is logged and the action
-            // suspends.
+            // fails.
             if (book == null)
             {
                 await HistoryItemWriteDocumentItineraryRemarkActionNoBook.RecordAsync(context, session, tkt.PNR, ct).ConfigureAwait(false);
-                return ActionStateEnum.Suspended;
+                return ActionStateEnum.Error;
             }
 
             return await OnDoWithEndAsync(resultData, book, session, context, ct).ConfigureAwait(false);
@@ -148,7 +148,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             if (book == null)
             {
                 await HistoryItemWriteDocumentItineraryRemarkActionNoBook.RecordAsync(context, session, emd.Pnr, ct).ConfigureAwait(false);
-                return ActionStateEnum.Suspended;
+                return ActionStateEnum.Error;
             }
 
             return await OnDoWithEndAsync(resultData, book, session, context, ct).ConfigureAwait(false);

@@ -117,11 +117,11 @@ namespace EVDEFEN.Travel.Processor.Actions
                 }
 
                 // A null result covers both ActionEnd None and no successful write. Either way the
-                // carriers in ok, possibly none, are recorded as OK and the action returns Repeat.
+                // carriers in ok, possibly none, are recorded as OK and the action returns Complete.
                 if (gdsCommitResult == null || gdsCommitResult.OK)
                 {
                     await HistoryItemWriteZenbeviaActionOk.RecordAsync(context, session, ok.ToArray(), Text, ActionEnd, ct).ConfigureAwait(false);
-                    return ActionStateEnum.Repeat;
+                    return ActionStateEnum.Complete;
                 }
                 
                 await HistoryItemWriteZenbeviaActionError.RecordAsync(context, session, CarrierCode, Text, (gdsCommitResult.ErrorsAndWarnings?.Length ?? 0) == 0 ? session.LastCommandError : string.Join("\r\n", gdsCommitResult.ErrorsAndWarnings), ct).ConfigureAwait(false);
@@ -142,7 +142,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 {
                     await HistoryItemWriteZenbeviaActionOk.RecordAsync(context, session, CarrierCode, gdsZenbeviaWriteResult.WrittenText ?? Text, ActionEnd, ct).ConfigureAwait(false);
 
-                    return ActionStateEnum.Repeat;
+                    return ActionStateEnum.Complete;
                 }
                 
                 await HistoryItemWriteZenbeviaActionError.RecordAsync(context, session, CarrierCode, gdsZenbeviaWriteResult.WrittenText ?? text, (gdsZenbeviaWriteResult.ErrorsAndWarnings?.Length ?? 0) == 0 ? session.LastCommandError : string.Join("\r\n", gdsZenbeviaWriteResult.ErrorsAndWarnings), ct).ConfigureAwait(false);

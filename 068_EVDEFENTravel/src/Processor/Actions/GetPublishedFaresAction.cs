@@ -47,7 +47,7 @@ namespace EVDEFEN.Travel.Processor.Actions
          {
             resultData.HistoryEvent = await HistoryItemGetPublishedFaresActionError.RecordAsync(context, session, pricingResult?.ErrorInfo ?? "Cannot get published fares", ct).ConfigureAwait(false);
             await workItem.SetErrorAsync(context, resultData.HistoryEvent).ConfigureAwait(false);
-            return ActionStateEnum.RetryLimitExceeded;
+            return ActionStateEnum.Error;
          }
 
          // A successful pricing with no values records no history event.

@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Actions
          {
             await HistoryItemSegChainOk.RecordAsync(context, session, null, ct).ConfigureAwait(false);
 
-            return ActionStateEnum.RetryLimitExceeded;
+            return ActionStateEnum.Complete_NoChanges;
          }  
 
          // Compared with the count after the session call to tell whether anything was actually
@@ -40,7 +40,7 @@ namespace EVDEFEN.Travel.Processor.Actions
          {
             await HistoryItemSegChainOk.RecordAsync(context, session, segChain, ct).ConfigureAwait(false);
 
-            return ActionStateEnum.RetryLimitExceeded;
+            return ActionStateEnum.Complete_NoChanges;
          }
 
          // Records the chain before the session changes the booking, for comparison in later
@@ -54,7 +54,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             // Falls back to a fixed text when PrepareErrors yields null.
             resultData.HistoryEvent = await HistoryItemInsertArunksError.RecordAsync(context, session, gdsResult.PrepareErrors(session.LastCommandError) ?? "Unknown error", segChain, ct).ConfigureAwait(false);
 
-            return ActionStateEnum.AccomplishedError;
+            return ActionStateEnum.Error;
          }
 
          // Segments are re-read because the session call may have changed the booking.
@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.Processor.Actions
          else
          {
             await HistoryItemSegChainNotInserted.RecordAsync(context, session, segChain, newSegChain, gdsResult.PrepareErrors(null), ct).ConfigureAwait(false);
-            return ActionStateEnum.RetryLimitExceeded;
+            return ActionStateEnum.Complete_NoChanges;
          }
       }
    }

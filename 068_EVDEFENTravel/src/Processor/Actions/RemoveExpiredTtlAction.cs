@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 		public override bool HasProperties => false;
 
 		/// <summary>
-		/// Every unmet precondition ends StoppedTemporary, never Error. Only a confirmed future
+		/// Every unmet precondition ends Complete_NoChanges, never Error. Only a confirmed future
 		/// limit after the re-read gives Done.
 		/// </summary>
 		protected override async Task<ActionStateEnum> OnDoAsync(ActionResultAnswer resultData, GdsBooking book,
@@ -40,14 +40,14 @@ namespace EVDEFEN.Travel.Processor.Actions
 			if (!ttl.HasValue)
 			{
 				await HistoryItemExpiredTtlRemovalNoTtl.RecordAsync(context, session, ct).ConfigureAwait(false);
-				return ActionStateEnum.StoppedTemporary;
+				return ActionStateEnum.Complete_NoChanges;
 			}
 
 			// A limit exactly equal to now counts as expired.
 			if (ttl.Value > UnitTestHelpers.UtcNow)
 			{
 				await HistoryItemExpiredTtlRemovalTtlOk.RecordAsync(context, session, book, ct).ConfigureAwait(false);
-				return ActionStateEnum.StoppedTemporary;
+				return ActionStateEnum.Complete_NoChanges;
 			}
 
 			var flightSegments = book.GetRealFlightSegments(context);
@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 			{
 				await HistoryItemExpiredTtlRemovalNotHk.RecordAsync(context, session, flightSegments, ct)
 																							 .ConfigureAwait(false);
-				return ActionStateEnum.StoppedTemporary;
+				return ActionStateEnum.Complete_NoChanges;
 			}
 
 			var ssrs = book.SpecialServiceRequests.Where(x => x.SsrTypeCode == "OTHS" || x.SsrTypeCode == "ADTK" || x.SsrTypeCode == "TKTL")
@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 			{
 				await HistoryItemExpiredTtlRemovalNoSsrs.RecordAsync(context, session, new[] { "OTHS", "ADTK", "TKTL" }, processed, ct)
 																								.ConfigureAwait(false);
-				return ActionStateEnum.StoppedTemporary;
+				return ActionStateEnum.Complete_NoChanges;
 			}
 
 			var expiredTexts = await GetExpiredTextsAsync(context, book, ssrs, ct).ConfigureAwait(false);
@@ -79,7 +79,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 			{
 				await HistoryItemExpiredTtlRemovalNoExpiredSsrs.RecordAsync(context, session, ssrs, ct)
 																											 .ConfigureAwait(false);
-				return ActionStateEnum.StoppedTemporary;
+				return ActionStateEnum.Complete_NoChanges;
 			}
 
 			// Stamps are set in memory here and saved before the re-read.
@@ -97,7 +97,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 				resultData.HistoryEvent = await HistoryItemErrorReread.RecordAsync(context, session, reReadResult, ct)
 																											 .ConfigureAwait(false);
 				resultData.ErrorInfo = resultData.HistoryEvent?.ToString(context) ?? "Cannot re-read reservation.";
-				return ActionStateEnum.StoppedTemporary;
+				return ActionStateEnum.Error;
 			}
 
 			// Still expired after the re-read. The saved stamps are left in place.
@@ -106,7 +106,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 				await HistoryItemExpiredTtlRemovalWrong.RecordAsync(context, session, ttl.Value, ttlInfo, book,
 																														maskedSsrs.ToArray(), ct)
 																							 .ConfigureAwait(false);
-				return ActionStateEnum.StoppedTemporary;
+				return ActionStateEnum.Error;
 			}
 
 			await HistoryItemExpiredTtlRemovalComplete.RecordAsync(context, session, ttl.Value, ttlInfo, book,

@@ -56,7 +56,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             {
                 // Under a unit test a missing scheme skips the action instead of failing it.
                 if (UnitTestHelpers.TestId != null)
-                    return ActionStateEnum.Skipped;
+                    return ActionStateEnum.Complete_NoChanges;
                 result.ErrorInfo = "Cannot get scheme with id: " + SchemeGuid;
                 return ActionStateEnum.Error;
             }
@@ -126,9 +126,9 @@ namespace EVDEFEN.Travel.Processor.Actions
             {
                 var res3 = await RunTargetInstanceAsync(context, result, targetScheme, book.TypeName, book.Id,
                     sourceSchemeInstance, sourceItemShortId, ct).ConfigureAwait(false);
-                // Only Skipped is passed through. Error and Fatal from the target become Done
+                // A started target (Skipped) is passed on as Complete. Error and Fatal from the target become Done
                 // here, so failures show only in history and ErrorInfo.
-                return res3 == ActionStateEnum.Skipped ? res3 : ActionStateEnum.Done;
+                return res3 == ActionStateEnum.Skipped ? ActionStateEnum.Complete : ActionStateEnum.Done;
             }
 
             // Without an attached booking, the target id is built from the EMD's PNR and PCC. The
@@ -140,7 +140,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                     DiagnosticHelper.AssemblyQualifiedShortName(targetItemType),
                     itemId,
                     sourceSchemeInstance, sourceItemShortId, ct).ConfigureAwait(false);
-                return res1 == ActionStateEnum.Skipped ? res1 : ActionStateEnum.Done;
+                return res1 == ActionStateEnum.Skipped ? ActionStateEnum.Complete : ActionStateEnum.Done;
             }
 
             // An EMD with neither an attached booking nor a PNR only records history, with no
@@ -212,10 +212,10 @@ namespace EVDEFEN.Travel.Processor.Actions
                     itemId,
                     sourceSchemeInstance, sourceItemShortId, ct, additionalData).ConfigureAwait(false);
 
-                // The result is Skipped if at least one target was started. Otherwise it is Done,
+                // The result is Complete if at least one target was started. Otherwise it is Done,
                 // even when some targets failed.
                 if (ActionStateEnum.Skipped == res)
-                    resultState = ActionStateEnum.Skipped;
+                    resultState = ActionStateEnum.Complete;
             }
 
             return resultState;
@@ -275,7 +275,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             {
                 var res3 = await RunTargetInstanceAsync(context, result, targetScheme, book.TypeName, book.Id,
                     sourceSchemeInstance, sourceItemShortId, ct).ConfigureAwait(false);
-                return res3 == ActionStateEnum.Skipped ? res3 : ActionStateEnum.Done;
+                return res3 == ActionStateEnum.Skipped ? ActionStateEnum.Complete : ActionStateEnum.Done;
             }
 
             await HistoryItemStartBookSchemeNoBook.RecordAsync(context, error, ct).ConfigureAwait(false);
@@ -342,10 +342,10 @@ namespace EVDEFEN.Travel.Processor.Actions
                 var res = await RunTargetInstanceAsync(context, result, targetScheme,
                     DiagnosticHelper.AssemblyQualifiedShortName(targetItemType), itemId,
                     sourceSchemeInstance, sourceItemShortId, ct, additionalData).ConfigureAwait(false);
-                // The result is Skipped if at least one target was started. Otherwise it is Done,
+                // The result is Complete if at least one target was started. Otherwise it is Done,
                 // even when some targets failed.
                 if (ActionStateEnum.Skipped == res)
-                    resultState = ActionStateEnum.Skipped;
+                    resultState = ActionStateEnum.Complete;
             }
 
             return resultState;

@@ -27,14 +27,14 @@ public class StopGdsSchemeAction : StopSchemeAction
         if (SchemeGuids == null || SchemeGuids.Length == 0)
         {
             result.ErrorInfo = "Scheme is not set";
-            return ActionStateEnum.NotConfigured;
+            return ActionStateEnum.Fatal;
         }
 
         // Only a scheme instance has a scheme and linked items to look up.
         if (result.WorkItem is not SchemeInstance sourceInstance)
         {
             result.ErrorInfo = "It is not scheme instance.";
-            return ActionStateEnum.Failed;
+            return ActionStateEnum.Error;
         }
 
         // Starts as Success and is only ever changed to Error, so one Error from any stop decides
@@ -160,7 +160,7 @@ public class StopGdsSchemeAction : StopSchemeAction
                         // Unlike the booking branches, a ticket that cannot be loaded fails the
                         // whole action instead of skipping the scheme.
                         result.ErrorInfo = "Cannot get source ticket.";
-                        return ActionStateEnum.Failed;
+                        return ActionStateEnum.Error;
                     }
 
                     SchemeInstance[] others = null;
@@ -210,7 +210,7 @@ public class StopGdsSchemeAction : StopSchemeAction
                     {
                         // A missing source EMD fails the whole action, as a missing ticket does.
                         result.ErrorInfo = "Cannot get source EMD.";
-                        return ActionStateEnum.Failed;
+                        return ActionStateEnum.Error;
                     }
 
 

@@ -173,7 +173,7 @@ public class CreateFlightSearchInvoiceAction : TaskGdsActionBase
                 throw new NotImplementedException();
             }
 
-            return ActionStateEnum.Processed;
+            return ActionStateEnum.Complete;
         }
         catch (Exception e)
         {
