@@ -25,6 +25,8 @@ internal static class TaskRun
         await instance.SaveAsync(context, false, CancellationToken.None);
         await instance.MarkPreRunAsync(context, CancellationToken.None);
         await instance.RunAsync(task.DryRun, context, CancellationToken.None);
+        // The runner ends the item's run whatever the action answered (done, postponed, error).
+        Assert.NotEqual(EVDEFEN.Processor.WorkItemStateEnum.Running, instance.State);
         return instance;
     }
 
