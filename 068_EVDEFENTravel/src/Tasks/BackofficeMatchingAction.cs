@@ -69,9 +69,9 @@ public class BackofficeMatchingAction : WatchdogActionBase
                 await Match(scopedContext, ticketInfo, true, token);
             });
 
-        // Exceptions in matching are caught inside Match, so they do not change the returned
-        // state. A failed save of the Failed result does escape.
-        return result.State;
+        // Exceptions in matching are caught inside Match, so the run completes. A failed save
+        // of the Failed result does escape.
+        return ActionStateEnum.Complete;
     }
 
     /// <summary>
