@@ -183,11 +183,12 @@ public abstract partial class BackendBase : IBackendBase
 
     public static IPersistentObject CreatePersistentObject(Type objectType, string objectId, bool editMode, out bool hasInstance)
     {
+        static ConstructorInfo? IdCtor(Type type) => type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, [typeof(bool), typeof(string)], null);
         // A class made only by its own factory (a system e-mail) is stored as its nearest base class that can be made.
-        while (GetCtorItem(objectType).CtorBool == null && objectType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, [typeof(bool), typeof(string)], null) == null && typeof(IPersistentObject).IsAssignableFrom(objectType.BaseType))
+        while (GetCtorItem(objectType).CtorBool == null && IdCtor(objectType) == null && typeof(IPersistentObject).IsAssignableFrom(objectType.BaseType))
             objectType = objectType.BaseType;
         // A type without one (GdsBooking) is made through its (bool editMode, string id) constructor.
-        if (GetCtorItem(objectType).CtorBool == null && objectType.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, [typeof(bool), typeof(string)], null) is { } idCtor)
+        if (GetCtorItem(objectType).CtorBool == null && IdCtor(objectType) is { } idCtor)
         {
             var byId = (IPersistentObject)idCtor.Invoke([editMode, objectId]);
             hasInstance = byId.IsStaticFabric;
