@@ -10,7 +10,7 @@ namespace EVDEFEN.Guard.Base.Watchdog;
 /// Reports watchdog freezes as problems keyed by watchdog name. The payload is the JSON form of
 /// WatchdogData.
 /// </summary>
-public class WatchdogDetector: ActiveDetectorBase<WatchdogDetectorConfig>
+public class WatchdogDetector: ActiveDetectorBase<WatchdogDetectorConfig>, IWatchdogDetector
 {
     public WatchdogDetector(IProblemRegistrar registrar)
     {

@@ -3,7 +3,8 @@ using System;
 namespace EVDEFEN.Guard.Base;
 
 /// <summary>
-/// A snapshot of a problem for sending to clients; the attachment body itself is left out.
+/// A snapshot of a problem for sending to clients; the attachment body itself is left out, except
+/// in a registration.
 /// </summary>
 public class ProblemData
 {
@@ -39,6 +40,11 @@ public class ProblemData
     public string Data { get; set; }
     public string AttachmentName { get; set; }
     public string AttachmentMimeType { get; set; }
+    /// <summary>
+    /// Set only when a problem is registered, with or instead of AttachmentBodyPath.
+    /// </summary>
+    public byte[] AttachmentBody { get; set; }
+    public string AttachmentBodyPath { get; set; }
     public bool IsActive { get; set; }
     public DateTime StartUtc { get; set; }
     public int FailCount { get; set; }
