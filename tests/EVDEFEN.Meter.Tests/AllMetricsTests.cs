@@ -3,6 +3,7 @@ using Xunit;
 
 namespace EVDEFEN.Meter.Tests;
 
+[Collection("Broker")]
 public class AllMetricsTests
 {
     /// <summary>
