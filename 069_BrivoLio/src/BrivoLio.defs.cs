@@ -670,6 +670,9 @@ namespace BrivoLio
 
         Market = Thousands | UseSymbol,
         Bank = Thousands | UseIsoDecimals,
+        // the web admin's (092) JSON styles: plain decimals, and rounded ones
+        NormalizedDecimal = None,
+        DecimalRounded = Round,
         // the names below are used by callers in this tree
         Coma = 256,
         PriceCurrencyZeroas0 = 512,

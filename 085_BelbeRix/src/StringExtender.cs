@@ -553,4 +553,14 @@ public static class StringExtender
 			return false;
 		}
 	}
+
+	/// <summary>
+	/// True when the text is a GUID in any of its standard forms.
+	/// </summary>
+	public static bool IsGuid(this string value) => Guid.TryParse(value, out _);
+
+	/// <summary>
+	/// The text escaped for a URL query value; null stays null.
+	/// </summary>
+	public static string UrlEncode(this string value) => value == null ? null : System.Net.WebUtility.UrlEncode(value);
 }

@@ -31,7 +31,7 @@ namespace EVDEFEN.Web.Services.Schemes
 		{
 			// Compressed input is LZString Base64 and must be expanded before JSON parsing.
 			if (compressed)
-				schemeJson = Code.LZString.DecompressFromBase64(schemeJson);
+				schemeJson = global::Code.LZString.DecompressFromBase64(schemeJson);
 
 			return Scheme.FromJson(schemeJson);
 		}

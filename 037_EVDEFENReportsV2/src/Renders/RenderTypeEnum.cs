@@ -7,6 +7,9 @@ namespace EVDEFEN.Reports.V2.Renders
     {
         Pdf,
         Xlsx,
-        Html
+        Html,
+        // the web admin's (092) names: a workbook, and a report sent by e-mail
+        Excel = Xlsx,
+        Email
     }
 }

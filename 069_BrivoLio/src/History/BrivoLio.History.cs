@@ -27,6 +27,9 @@ namespace BrivoLio.History
     /// </summary>
     public enum WorkHistoryItemClassEnum : byte
     {
+        // the web admin's (092) names for an event of no class
+        Default = 0,
+        None = 0,
         Unclassified = 0,
         Fatal = 1,
         Error = 2,

@@ -30,6 +30,7 @@ namespace BrivoLio.MagicUrl
         // the names below are used by callers in this tree
         PaymentForm = 8,
         PasswordReset = 9,
+        ClientPasswordReset = PasswordReset,
         UniversalLink = 10,
     }
 }

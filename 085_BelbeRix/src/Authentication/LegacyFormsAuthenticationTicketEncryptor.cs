@@ -69,6 +69,40 @@ public class LegacyFormsAuthenticationTicketEncryptor
 		return null;
 	}
 
+	/// <summary>
+	/// Writes the ticket as the cookie that DecryptCookie reads back (HMAC-SHA256 signatures).
+	/// </summary>
+	public string EncryptCookie(FormsAuthenticationTicket ticket)
+	{
+		var stream = new MemoryStream();
+		using (var writer = new BinaryWriter(stream, Encoding.Unicode, true))
+		{
+			writer.Write(FormatVersion);
+			writer.Write((byte)2);
+			writer.Write(ticket.IssueDate.ToUniversalTime().Ticks);
+			writer.Write(Spacer);
+			writer.Write(ticket.Expiration.ToUniversalTime().Ticks);
+			writer.Write(ticket.IsPersistent ? (byte)1 : (byte)0);
+			foreach (var text in new[] { ticket.Name, "", "/" })
+			{
+				writer.Write7BitEncodedInt(text.Length);
+				writer.Write(Encoding.Unicode.GetBytes(text));
+			}
+			writer.Write(Footer);
+		}
+
+		var ticketBytes = stream.ToArray();
+		var plain = new byte[_decryptionKey.Length + ticketBytes.Length + HMACSHA256.HashSizeInBytes];
+		RandomNumberGenerator.Fill(plain.AsSpan(0, _decryptionKey.Length));
+		ticketBytes.CopyTo(plain, _decryptionKey.Length);
+		HMACSHA256.HashData(_validationKey, ticketBytes).CopyTo(plain, _decryptionKey.Length + ticketBytes.Length);
+
+		using var aes = Aes.Create();
+		aes.Key = _decryptionKey;
+		var cipherText = aes.EncryptCbc(plain, new byte[aes.BlockSize / 8], PaddingMode.PKCS7);
+		return Convert.ToHexString(cipherText) + Convert.ToHexString(HMACSHA256.HashData(_validationKey, cipherText));
+	}
+
 	private FormsAuthenticationTicket TryDecrypt(byte[] cookie, int hashSize, Func<byte[], byte[], byte[]> hmac)
 	{
 		var cipherText = CheckAndStripHash(cookie, hashSize, hmac);

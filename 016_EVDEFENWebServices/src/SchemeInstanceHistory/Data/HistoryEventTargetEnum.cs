@@ -8,6 +8,8 @@ namespace EVDEFEN.Web.Services.SchemeInstanceHistory.Data
 		NotFound = 0,
 		NotSchemeProcessing = 1,
 		Booking = 2,
-		Document = 3
+		Document = 3,
+		// the web admin's (092) name for a booking's events
+		Pnr = Booking
 	}
 }

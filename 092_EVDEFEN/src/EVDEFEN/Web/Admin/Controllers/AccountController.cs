@@ -199,7 +199,7 @@ namespace EVDEFEN.Web.Admin.Controllers
       var claimsPrincipals = new ClaimsPrincipal(HttpContext.CreatePrincipalDomain(userName).ToPrincipal());
 
       Thread.CurrentPrincipal = HttpContext.User = claimsPrincipals;
-      return Url.Default(culture: user.PreferredCultureId);
+      return Url.Default(cultureId: user.PreferredCultureId);
 
     }
 

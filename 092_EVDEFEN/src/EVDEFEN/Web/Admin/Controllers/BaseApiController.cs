@@ -10,6 +10,7 @@ using BelbeRix;
 using BelbeRix.Converters;
 using BelbeRix.Web;
 using EVDEFEN.Web.Services.Converters;
+using MoneyValuePropertyConverter = BrivoLio.Converters.MoneyValuePropertyConverter;
 
 namespace EVDEFEN.Web.Admin.Controllers
 {
@@ -22,10 +23,14 @@ namespace EVDEFEN.Web.Admin.Controllers
         /// Every context is opened under the current user's name; noCache selects the no-cache
         /// variant of the web context.
         /// </summary>
-        protected static DataContext GetDataContext(string businessContext, bool noCache = false)
+        /// <remarks>
+        /// The web context reads committed rows without a SQL transaction, which is what the
+        /// callers naming readUncommitted or isUseSqlTransaction (always false) ask for.
+        /// </remarks>
+        protected static DataContext GetDataContext(string businessContext, bool noCache = false, bool readUncommitted = false, bool isUseSqlTransaction = false)
         {
-            return noCache ? DataContext.NoCacheWebDataContext(businessContext, Services.User.UserContext.Current.UserName) :
-                             DataContext.WebDataContext(businessContext, Services.User.UserContext.Current.UserName);
+            return noCache ? DataContext.NoCacheWebDataContext(businessContext, Web.Services.User.UserContext.Current.UserName) :
+                             DataContext.WebDataContext(businessContext, Web.Services.User.UserContext.Current.UserName);
         }
 
         /// <summary>

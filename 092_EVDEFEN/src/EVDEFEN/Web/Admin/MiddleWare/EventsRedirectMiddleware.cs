@@ -65,7 +65,7 @@ namespace EVDEFEN.Web.Admin.MiddleWare
             {
                 await using (var dataContext = new DataContext())
                 {
-                    HistoryEventLocation location = await SchemeInstanceHistoryService.SearchByEventIdAsync(eventId, dataContext).ConfigureAwait(false);
+                    HistoryEventLocation location = await SchemeInstanceHistoryService.SearchByEventIdAsync(eventId, dataContext, context.RequestAborted).ConfigureAwait(false);
                     redirectUrl = GetRedirectUrl(urlHelper, eventId, location);
                 }
             }
