@@ -45,12 +45,13 @@ namespace EVDEFEN.Web.Admin
                 });
             services.AddAuthorization();
 
-            services.AddControllersWithViews()
+            // the parameters are not marked nullable: a missing value is no model error
+            services.AddControllersWithViews(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true)
                 .AddNewtonsoftJson(options => options.SerializerSettings.Converters.Add(new StringEnumConverter()));
             services.AddSignalR();
             services.AddMemoryCache();
             services.AddSingleton<IActionContextAccessor, ActionContextAccessor>();
-            services.AddSingleton<CustomRouteTransformer_V2>();
+            services.AddTransient<CustomRouteTransformer_V2>();
             services.AddSingleton<ViteManifestService>();
 
             // users: the stored ApplicationUser rows, through the Identity user manager
