@@ -56,7 +56,8 @@ namespace EVDEFEN.Web.Admin
 
             // users: the stored ApplicationUser rows, through the Identity user manager
             services.AddScoped<DiDataContext>();
-            services.AddScoped<IUserStore<ApplicationUser>, TGUserStore>();
+            services.AddScoped<TGUserStore>();
+            services.AddScoped<IUserStore<ApplicationUser>>(provider => provider.GetRequiredService<TGUserStore>());
             services.AddScoped<IPasswordHasher<ApplicationUser>, TGPasswordChecker>();
             services.AddIdentityCore<ApplicationUser>();
             services.AddScoped<UserManager<ApplicationUser>, TGUserManager>();

@@ -1,0 +1,157 @@
+using System.Net;
+using System.Net.Http.Json;
+using System.Text.Json;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.SignalR.Client;
+using Microsoft.AspNetCore.TestHost;
+using Microsoft.AspNetCore.Http.Connections;
+using Microsoft.Extensions.Hosting;
+using MivoNix.Common;
+using Npgsql;
+using Xunit;
+
+namespace EVDEFEN.Web.Admin.Tests;
+
+/// <summary>
+/// The web admin as Program builds it (instance file, control core, Startup), on a TestServer,
+/// against a fresh database holding two users: "admin" with every role and "agent" with one.
+/// </summary>
+public class WebAdminFixture : IAsyncLifetime
+{
+    public const string Password = "Secret1";
+    public IHost Host { get; private set; } = null!;
+    public TestServer Server => Host.GetTestServer();
+
+    public async Task InitializeAsync()
+    {
+        var connectionString = TestDatabase.TestDatabase.Use();
+        var core = await TestDatabase.TestControlCore.StartAsync(LicenseTypeEnum.WebStaff);
+        await using (var db = new NpgsqlConnection(connectionString))
+        {
+            await db.OpenAsync();
+            foreach (var (name, roles) in new[] { ("admin", -1L), ("agent", 1L) })
+            {
+                await using var insert = new NpgsqlCommand("INSERT INTO ApplicationUser (Id, ApplicationUserRole, UserName, Email, Password, IsApproved) VALUES (@id, @roles, @name, @name || '@example.com', @hash, true)", db);
+                insert.Parameters.AddWithValue("id", Guid.NewGuid());
+                insert.Parameters.AddWithValue("roles", roles);
+                insert.Parameters.AddWithValue("name", name);
+                insert.Parameters.AddWithValue("hash", BCrypt.Net.BCrypt.HashPassword(Password, BCrypt.Net.SaltRevision.Revision2A));
+                await insert.ExecuteNonQueryAsync();
+            }
+        }
+
+        // Program reads instances.conf from the working directory
+        var dir = Directory.CreateTempSubdirectory("webadmin").FullName;
+        File.WriteAllText(Path.Combine(dir, "instances.conf"), $"[Default]\nProvider=Npgsql\nConnectionString={connectionString}\nCoreUrl={core.Urls.First()}\n");
+        Directory.SetCurrentDirectory(dir);
+        Host = Program.CreateWebHost(
+            [
+                "--FormsAuthentication:BaseCookieName=Auth", "--FormsAuthentication:Timeout=60", "--FormsAuthentication:Domain=",
+                "--FormsAuthentication:DecryptionKey=" + new string('A', 64), "--FormsAuthentication:ValidationKey=" + new string('B', 128),
+            ])
+            .ConfigureWebHost(web => web.UseTestServer())
+            .Build();
+        await Host.StartAsync();
+    }
+
+    /// <summary>
+    /// A client signed in through the login form, keeping the cookie it got.
+    /// </summary>
+    public async Task<HttpClient> SignInAsync(string userName, string password = Password)
+    {
+        var client = Server.CreateClient();
+        var answer = await client.PostAsync("/en-GB/login", new FormUrlEncodedContent(new Dictionary<string, string> { ["UserName"] = userName, ["Password"] = password }));
+        var cookie = answer.Headers.TryGetValues("Set-Cookie", out var values) ? values.First().Split(';')[0] : null;
+        if (cookie != null)
+            client.DefaultRequestHeaders.Add("Cookie", cookie);
+        return client;
+    }
+
+    public Task DisposeAsync() => Host.StopAsync();
+}
+
+public class WebAdminTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
+{
+    private static async Task<JsonElement> JsonAsync(HttpResponseMessage answer)
+    {
+        Assert.Equal(HttpStatusCode.OK, answer.StatusCode);
+        return JsonDocument.Parse(await answer.Content.ReadAsStringAsync()).RootElement;
+    }
+
+    [Fact]
+    public async Task SignIn_refuses_a_wrong_password_and_lets_the_user_in_by_role()
+    {
+        var wrong = await app.SignInAsync("admin", "wrong");
+        Assert.Equal(HttpStatusCode.Unauthorized, (await wrong.GetAsync("/en-GB/account-api/me")).StatusCode);
+
+        var admin = await app.SignInAsync("admin");
+        Assert.Equal("admin", (await JsonAsync(await admin.GetAsync("/en-GB/account-api/me"))).GetProperty("Login").GetString());
+        Assert.Equal(HttpStatusCode.OK, (await admin.GetAsync("/en-GB/journal-api/events")).StatusCode);
+
+        var agent = await app.SignInAsync("agent");
+        Assert.Equal(HttpStatusCode.Forbidden, (await agent.GetAsync("/en-GB/journal-api/events")).StatusCode);
+    }
+
+    [Fact]
+    public async Task Translations_are_saved_and_listed()
+    {
+        var admin = await app.SignInAsync("admin");
+        foreach (var (english, swedish) in new[] { ("Booking", "Bokning"), ("Ticket", "Biljett") })
+            await JsonAsync(await admin.PostAsJsonAsync("/en-GB/translation-api/save-translation", new { englishText = english, languageId = "sv", translatedText = swedish }));
+
+        var list = await JsonAsync(await admin.GetAsync("/en-GB/translation-api/all-translations"));
+        Assert.Equal(2, list.GetProperty("totalRecords").GetInt32());
+        Assert.Contains("Biljett", list.GetProperty("translations").GetRawText());
+    }
+
+    [Fact]
+    public async Task Scheduled_exports_are_created_listed_and_a_wrong_schedule_refused()
+    {
+        var admin = await app.SignInAsync("admin");
+        await JsonAsync(await admin.PostAsJsonAsync("/en-GB/scheduled-export-api/create", new { Name = "Daily sales", Schedule = new { Type = "Daily", TimeOfDay = "06:30:00" }, Delivery = new { Emails = new[] { "ops@example.com" } } }));
+        await JsonAsync(await admin.PostAsJsonAsync("/en-GB/scheduled-export-api/create", new { Name = "Weekly refunds", Schedule = new { Type = "Weekly", TimeOfDay = "07:00:00", DaysOfWeek = new[] { 1, 4 } }, Delivery = new { Emails = new[] { "fin@example.com" } } }));
+        var wrong = await admin.PostAsJsonAsync("/en-GB/scheduled-export-api/create", new { Name = "Bad", Schedule = new { Type = "Weekly", TimeOfDay = "07:00:00", DaysOfWeek = new[] { 9 } }, Delivery = new { Emails = new[] { "fin@example.com" } } });
+        Assert.Equal(HttpStatusCode.BadRequest, wrong.StatusCode);
+
+        var list = await JsonAsync(await admin.GetAsync("/en-GB/scheduled-export-api/list"));
+        Assert.Equal(new[] { "Weekly refunds", "Daily sales" }, list.EnumerateArray().Select(e => e.GetProperty("name").GetString()));
+    }
+
+    [Fact]
+    public async Task Comments_are_added_to_an_entity_and_listed()
+    {
+        var admin = await app.SignInAsync("admin");
+        var entity = Guid.NewGuid().ToString();
+        foreach (var text in new[] { "Called the passenger", "Passenger accepted the change" })
+            await JsonAsync(await admin.PostAsJsonAsync($"/en-GB/comment-api/entities/{entity}/add", new { entityId = entity, entityType = "Ticket", comment = text }));
+
+        var list = await JsonAsync(await admin.GetAsync($"/en-GB/comment-api/entities/{entity}?entityType=Ticket"));
+        Assert.Equal(2, list.GetProperty("Data").GetArrayLength());
+    }
+
+    [Fact]
+    public async Task Hubs_connect_for_a_signed_in_user_only()
+    {
+        var admin = await app.SignInAsync("admin");
+        var cookie = admin.DefaultRequestHeaders.GetValues("Cookie").First();
+        foreach (var path in new[] { "/hubs/passenger", "/hubs/agent-console" })
+        {
+            var hub = new HubConnectionBuilder().WithUrl(new Uri(app.Server.BaseAddress, path), o =>
+            {
+                o.Transports = HttpTransportType.LongPolling;
+                o.HttpMessageHandlerFactory = _ => app.Server.CreateHandler();
+                o.Headers["Cookie"] = cookie;
+            }).Build();
+            await hub.StartAsync();
+            Assert.Equal(HubConnectionState.Connected, hub.State);
+            await hub.DisposeAsync();
+        }
+
+        var anonymous = new HubConnectionBuilder().WithUrl(new Uri(app.Server.BaseAddress, "/hubs/passenger"), o =>
+        {
+            o.Transports = HttpTransportType.LongPolling;
+            o.HttpMessageHandlerFactory = _ => app.Server.CreateHandler();
+        }).Build();
+        await Assert.ThrowsAnyAsync<Exception>(() => anonymous.StartAsync());
+    }
+}
