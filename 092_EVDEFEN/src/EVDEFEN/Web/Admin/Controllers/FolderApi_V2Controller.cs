@@ -28,7 +28,7 @@ namespace EVDEFEN.Web.Admin.Controllers
         [HttpGet]
         public async Task<ActionResult> GetTree([FromQuery]FolderType folderType, CancellationToken ct)
         {
-            if (folderType == FolderType.Undefined)
+            if (folderType == FolderType.Unknown)
                 throw new NullReferenceException(nameof(folderType));
 
             await using DataContext context = GetDataContext($"Folder tree of \"{folderType}\" is requesting.");
@@ -170,7 +170,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             /// </summary>
             public override void ValidateModel()
             {
-                if (folderType == FolderType.Undefined)
+                if (folderType == FolderType.Unknown)
                     throw new ArgumentNullException(nameof(folderType));
 
                 if (folderName.IsEmpty())
@@ -192,7 +192,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             /// </summary>
             public override void ValidateModel()
             {
-                if (folderType == FolderType.Undefined)
+                if (folderType == FolderType.Unknown)
                     throw new ArgumentNullException(nameof(folderType));
 
                 if (folderName.IsEmpty())
@@ -209,7 +209,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
             public override void ValidateModel()
             {
-                if (folderType == FolderType.Undefined)
+                if (folderType == FolderType.Unknown)
                     throw new ArgumentNullException(nameof(folderType));
             }
         }
@@ -222,7 +222,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
             public override void ValidateModel()
             {
-                if (folderType == FolderType.Undefined)
+                if (folderType == FolderType.Unknown)
                     throw new ArgumentNullException(nameof(folderType));
             }
         }
@@ -235,7 +235,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
             public override void ValidateModel()
             {
-                if (folderType == FolderType.Undefined)
+                if (folderType == FolderType.Unknown)
                     throw new ArgumentNullException(nameof(folderType));
 
                 if (itemId.IsEmpty())

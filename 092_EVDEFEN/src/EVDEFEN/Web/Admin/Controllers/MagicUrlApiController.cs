@@ -53,7 +53,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                 await using (var context = GetDataContext($"MagicUrl handler \"{magicGuid}\" is requesting."))
                 {                    
                     // Прежде всего мы получаем магическую ссылку из списка, заодно проверяем вообще её наличие.
-                    var magicUrl = await MagicUrlService.GetMagicUrlWithHandlerAsync(magicGuid, context).ConfigureAwait(false);
+                    var magicUrl = await MagicUrlService.GetMagicUrlWithHandlerAsync(magicGuid, context, ct).ConfigureAwait(false);
                     var handler = MagicUrlService.GetMagicUrlHandler(magicUrl);
                     
                     var welcomeMessage = string.Empty;
@@ -62,21 +62,21 @@ namespace EVDEFEN.Web.Admin.Controllers
                     var immediatelyActionMessage = string.Empty;
 
                     var backgroundColor = handler.BackgroundColor.IsEmpty() ? "#e5e5e6" : handler.BackgroundColor;
-                    var logo = await handler.GetLogo(context).ConfigureAwait(false);
+                    var logo = await handler.GetLogo(context, ct).ConfigureAwait(false);
 
                     if (await MagicUrlService.IsMagicUrlWithHandlerUsedAsync(context, magicUrl).ConfigureAwait(false))
                     {
-                        immediatelyActionUrl = await handler.GetRepeatUrl(context).ConfigureAwait(false);
-                        immediatelyActionMessage = await handler.GetRepeatMessage(context).ConfigureAwait(false);
+                        immediatelyActionUrl = await handler.GetRepeatUrl(context, ct).ConfigureAwait(false);
+                        immediatelyActionMessage = await handler.GetRepeatMessage(context, ct).ConfigureAwait(false);
                     }
                     else if (MagicUrlService.IsMagicUrlWithHandlerExpired(magicUrl))
                     {
-                        immediatelyActionUrl = await handler.GetExpiredUrl(context).ConfigureAwait(false);
-                        immediatelyActionMessage = await handler.GetExpiredMessage(context).ConfigureAwait(false);
+                        immediatelyActionUrl = await handler.GetExpiredUrl(context, ct).ConfigureAwait(false);
+                        immediatelyActionMessage = await handler.GetExpiredMessage(context, ct).ConfigureAwait(false);
                     }
                     else
                     {
-                        var useWelcomeMessage = await handler.GetUseHelloMessage(context).ConfigureAwait(false);
+                        var useWelcomeMessage = await handler.GetUseHelloMessage(context, ct).ConfigureAwait(false);
                         // Нам более не требуется ожидать подтверждения от пользователя
                         if (!useWelcomeMessage)
                         {
@@ -86,8 +86,8 @@ namespace EVDEFEN.Web.Admin.Controllers
                         }
                         else
                         {
-                            welcomeMessage = await handler.GetHelloMessage(context).ConfigureAwait(false);
-                            executeButtonLabel = await handler.GetExecuteButton(context).ConfigureAwait(false);
+                            welcomeMessage = await handler.GetHelloMessage(context, ct).ConfigureAwait(false);
+                            executeButtonLabel = await handler.GetExecuteButton(context, ct).ConfigureAwait(false);
                         }
                     }
 
@@ -130,7 +130,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             await using (mutexLock)
             {
                 // Прежде всего мы получаем магическую ссылку из списка, заодно проверяем вообще её наличие.
-                var magicUrl = await MagicUrlService.GetMagicUrlWithHandlerAsync(magicGuid, context).ConfigureAwait(false);
+                var magicUrl = await MagicUrlService.GetMagicUrlWithHandlerAsync(magicGuid, context, ct).ConfigureAwait(false);
 
                 // если появился новый контекст то необходимо его залочить
                 MutexLock contextLock = null;
@@ -155,15 +155,15 @@ namespace EVDEFEN.Web.Admin.Controllers
 
                     if (await MagicUrlService.IsMagicUrlWithHandlerUsedAsync(context, magicUrl).ConfigureAwait(false))
                     {
-                        var redirectRepeatUrl = await handler.GetRepeatUrl(context).ConfigureAwait(false);
-                        var notificationRepeatMessage = await handler.GetRepeatMessage(context).ConfigureAwait(false);
+                        var redirectRepeatUrl = await handler.GetRepeatUrl(context, ct).ConfigureAwait(false);
+                        var notificationRepeatMessage = await handler.GetRepeatMessage(context, ct).ConfigureAwait(false);
                         return (redirectRepeatUrl, notificationRepeatMessage);
                     }
 
                     if (MagicUrlService.IsMagicUrlWithHandlerExpired(magicUrl))
                     {
-                        var redirectExpireUrl = await handler.GetExpiredUrl(context).ConfigureAwait(false);
-                        var redirectExpireMessage = await handler.GetExpiredMessage(context).ConfigureAwait(false);
+                        var redirectExpireUrl = await handler.GetExpiredUrl(context, ct).ConfigureAwait(false);
+                        var redirectExpireMessage = await handler.GetExpiredMessage(context, ct).ConfigureAwait(false);
                         return (redirectExpireUrl, redirectExpireMessage);
                     }
 
@@ -174,15 +174,15 @@ namespace EVDEFEN.Web.Admin.Controllers
 
                         await magicUrl.UsedAsync(context).ConfigureAwait(false);
 
-                        var redirectUrl = result.ReDirectTo.IsNotEmpty() ? result.ReDirectTo : await handler.GetSuccessUrl(context).ConfigureAwait(false);
+                        var redirectUrl = result.ReDirectTo.IsNotEmpty() ? result.ReDirectTo : await handler.GetSuccessUrl(context, ct).ConfigureAwait(false);
 
-                        var message = await handler.GetSuccessMessage(context).ConfigureAwait(false);
+                        var message = await handler.GetSuccessMessage(context, ct).ConfigureAwait(false);
                         return (redirectUrl, message);
                     }
                         
                     await handler.SendErrorEmailIfNeed(context, result.ResultDescription).ConfigureAwait(false);
-                    var redirectErrorUrl = await handler.GetErrorUrl(context).ConfigureAwait(false);
-                    var redirectErrorMessage = await handler.GetErrorMessage(context).ConfigureAwait(false);
+                    var redirectErrorUrl = await handler.GetErrorUrl(context, ct).ConfigureAwait(false);
+                    var redirectErrorMessage = await handler.GetErrorMessage(context, ct).ConfigureAwait(false);
                     return (redirectErrorUrl, redirectErrorMessage);
                 }
             }

@@ -210,7 +210,7 @@ public class SupportApiController : BaseApiController
         {
             // Preview only reads data, so a cached read-only view is preferred; the preview must
             // not write through this context.
-            context.CacheUse = CacheUseHint.PreferCacheReadOnly;
+            context.CacheUse = CacheUseHint.UseFastReadOnly;
 
             EmailPreview preview = null;
             Issue issue = null;
@@ -297,7 +297,7 @@ public class SupportApiController : BaseApiController
         using (var context = GetDataContext($"Last issues are requesting.", false))
         {
             // The list is read-only, so a cached read-only view is preferred here too.
-            context.CacheUse = CacheUseHint.PreferCacheReadOnly;
+            context.CacheUse = CacheUseHint.UseFastReadOnly;
             var items = IssueService.GetLast(model.count, context).Select(n => new
                 {
                     id = n.IssueId, pnr = n.GetPnr()

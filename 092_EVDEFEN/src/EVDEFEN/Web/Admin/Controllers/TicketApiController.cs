@@ -19,7 +19,7 @@ public class TicketApiController : BaseApiController
 
         // The lookup always uses the Galileo GDS.
         TicketInfo ticketInfo = await TicketDetailsService
-                                    .GetTicketInfoAsync(ticketNo, GdsEnum.GalileoGds, false, context, ct)
+                                    .GetTicketInfoAsync(ticketNo, GdsEnum.Galileo, false, context, ct)
                                     .ConfigureAwait(false);
 
         TicketDto ticket = TicketDto.Create(ticketInfo, context);
