@@ -64,7 +64,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                     var backgroundColor = handler.BackgroundColor.IsEmpty() ? "#e5e5e6" : handler.BackgroundColor;
                     var logo = await handler.GetLogo(context, ct).ConfigureAwait(false);
 
-                    if (await MagicUrlService.IsMagicUrlWithHandlerUsedAsync(context, magicUrl).ConfigureAwait(false))
+                    if (await MagicUrlService.IsMagicUrlWithHandlerUsedAsync(context, magicUrl, ct).ConfigureAwait(false))
                     {
                         immediatelyActionUrl = await handler.GetRepeatUrl(context, ct).ConfigureAwait(false);
                         immediatelyActionMessage = await handler.GetRepeatMessage(context, ct).ConfigureAwait(false);
@@ -153,7 +153,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                 {
                     var handler = MagicUrlService.GetMagicUrlHandler(magicUrl);
 
-                    if (await MagicUrlService.IsMagicUrlWithHandlerUsedAsync(context, magicUrl).ConfigureAwait(false))
+                    if (await MagicUrlService.IsMagicUrlWithHandlerUsedAsync(context, magicUrl, ct).ConfigureAwait(false))
                     {
                         var redirectRepeatUrl = await handler.GetRepeatUrl(context, ct).ConfigureAwait(false);
                         var notificationRepeatMessage = await handler.GetRepeatMessage(context, ct).ConfigureAwait(false);
@@ -168,11 +168,11 @@ namespace EVDEFEN.Web.Admin.Controllers
                     }
 
                     var requestData = CollectWebData(Request);
-                    var result = await handler.WebHandleAsync(context, magicUrl, requestData: requestData).ConfigureAwait(false);
+                    var result = await handler.WebHandleAsync(context, magicUrl, ct, webData: requestData).ConfigureAwait(false);
                     if (result.Ok)
                     {
 
-                        await magicUrl.UsedAsync(context).ConfigureAwait(false);
+                        await magicUrl.UsedAsync(context, ct).ConfigureAwait(false);
 
                         var redirectUrl = result.ReDirectTo.IsNotEmpty() ? result.ReDirectTo : await handler.GetSuccessUrl(context, ct).ConfigureAwait(false);
 
@@ -180,7 +180,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                         return (redirectUrl, message);
                     }
                         
-                    await handler.SendErrorEmailIfNeed(context, result.ResultDescription).ConfigureAwait(false);
+                    await handler.SendErrorEmailIfNeed(context, result.ResultDescription, ct).ConfigureAwait(false);
                     var redirectErrorUrl = await handler.GetErrorUrl(context, ct).ConfigureAwait(false);
                     var redirectErrorMessage = await handler.GetErrorMessage(context, ct).ConfigureAwait(false);
                     return (redirectErrorUrl, redirectErrorMessage);
