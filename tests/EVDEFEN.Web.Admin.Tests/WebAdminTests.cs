@@ -130,6 +130,22 @@ public class WebAdminTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
     }
 
     [Fact]
+    public async Task Support_reply_templates_are_saved_and_listed()
+    {
+        var admin = await app.SignInAsync("admin");
+        foreach (var name in new[] { "Refund answer", "Schedule change answer" })
+        {
+            var template = (await JsonAsync(await admin.PostAsJsonAsync("/en-GB/support-api/templates/new", new { bookingRelated = false }))).GetProperty("template");
+            var json = System.Text.Json.Nodes.JsonNode.Parse(template.GetRawText())!;
+            json["Name"] = name;
+            await JsonAsync(await admin.PostAsJsonAsync("/en-GB/support-api/templates/save", new { templateJson = json.ToJsonString() }));
+        }
+
+        var list = await JsonAsync(await admin.GetAsync("/en-GB/support-api/reply-templates?bookingRelated=false"));
+        Assert.Equal(new[] { "Refund answer", "Schedule change answer" }, list.GetProperty("items").EnumerateArray().Select(e => e.GetProperty("Name").GetString()).Order());
+    }
+
+    [Fact]
     public async Task Hubs_connect_for_a_signed_in_user_only()
     {
         var admin = await app.SignInAsync("admin");
