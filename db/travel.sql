@@ -266,6 +266,9 @@ LastReportInstanceId uuid NULL,
 BuildException text NULL,
 Deleted timestamp without time zone NULL,
 DeletedBy varchar(100) NULL,
+BlockRun bool NOT NULL DEFAULT False,
+TryCount int4 NULL,
+LastSuccess timestamp without time zone NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (ReportId));
 

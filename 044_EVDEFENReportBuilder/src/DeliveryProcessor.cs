@@ -49,7 +49,7 @@ public class DeliveryProcessor : BackgroundService
                 try
                 {
                     CoreClient coreClient = context.CoreClient = _coreConnection.CreateCoreClient();
-                    await coreClient.ConnectAsync(OwnerTypeEnum.DaemonApplication, context.ContextStrongId, DeliveryProcessorName, ct);
+                    await coreClient.ConnectAsync(OwnerTypeEnum.Daemon, context.ContextStrongId, DeliveryProcessorName, ct);
                     while (!ct.IsCancellationRequested)
                     {
                         MutexLock? mutexLock = null;
@@ -57,7 +57,7 @@ public class DeliveryProcessor : BackgroundService
                         {
                             // An infinite wait with throwOnTimeout false can still yield null,
                             // which the loop treats as "not acquired, retry later".
-                            mutexLock = await coreClient.WaitMutexAsync(DeliveryProcessorName, Timeout.Infinite,ct, throwOnTimeout: false, bestEffort: true);
+                            mutexLock = await coreClient.WaitMutexAsync(DeliveryProcessorName, Timeout.Infinite,ct, false, true);
                         }
                         catch (OperationCanceledException)
                         {
@@ -89,7 +89,7 @@ public class DeliveryProcessor : BackgroundService
                                         {
                                             // Only reports with no DeliveryDate are picked up; an
                                             // empty result just leads to the 10 second pause.
-                                            List<string> reportForSendingIds = await ObjectFabric.SearchIdsAsync(typeof(RenderedReport), new List<BackendParameter>()
+                                            string[] reportForSendingIds = await ObjectFabric.SearchIdsAsync(typeof(RenderedReport), new List<BackendParameter>()
                                                 {
                                                     new BackendParameter("DeliveryDate", null, BackendParameterCompareEnum.IsNull),
                                                 },

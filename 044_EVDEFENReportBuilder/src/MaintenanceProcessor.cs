@@ -52,7 +52,7 @@ public class MaintenanceProcessor : BackgroundService
                 try
                 {
                     CoreClient coreClient = context.CoreClient = _coreConnection.CreateCoreClient();
-                    await coreClient.ConnectAsync(OwnerTypeEnum.DaemonApplication, context.ContextStrongId, MaintenanceProcessorName, ct);
+                    await coreClient.ConnectAsync(OwnerTypeEnum.Daemon, context.ContextStrongId, MaintenanceProcessorName, ct);
                     while (!ct.IsCancellationRequested)
                     {
                         MutexLock? mutexLock = null;
@@ -60,7 +60,7 @@ public class MaintenanceProcessor : BackgroundService
                         {
                             // Null means the mutex was not taken; the loop waits 10 seconds and
                             // tries again.
-                            mutexLock = await coreClient.WaitMutexAsync(MaintenanceProcessorName, Timeout.Infinite,ct, throwOnTimeout: false, bestEffort: true);
+                            mutexLock = await coreClient.WaitMutexAsync(MaintenanceProcessorName, Timeout.Infinite,ct, false, true);
                         }
                         catch (OperationCanceledException)
                         {

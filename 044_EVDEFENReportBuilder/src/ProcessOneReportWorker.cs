@@ -44,7 +44,7 @@ public class ProcessOneReportWorker: BackgroundService
                 try
                 {
                     CoreClient coreClient = context.CoreClient = _coreConnection.CreateCoreClient();
-                    await coreClient.ConnectAsync(OwnerTypeEnum.DaemonApplication, context.ContextStrongId, nameof(ProcessOneReportWorker), ct);
+                    await coreClient.ConnectAsync(OwnerTypeEnum.Daemon, context.ContextStrongId, nameof(ProcessOneReportWorker), ct);
                     await using (CoreJobQueue jobQueue = coreClient.CreateJobQueue())
                     {
                         // The job for this instance GUID is reserved for up to 24 hours, covering

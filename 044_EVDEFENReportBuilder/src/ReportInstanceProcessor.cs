@@ -15,7 +15,7 @@ using EVDEFEN.Reports.V2.Renders;
 namespace EVDEFEN.ReportBuilder
 {
     /// <summary>
-    /// Worker that takes a single ReportRun job from the queue, builds that report and then ends;
+    /// Worker that takes a single Report job from the queue, builds that report and then ends;
     /// IsCompleted becomes true after one job or after cancellation.
     /// </summary>
     public class ReportInstanceProcessor : IDisposable
@@ -87,8 +87,8 @@ namespace EVDEFEN.ReportBuilder
                 dataContext.CoreClient = _coreConnection.CreateCoreClient();
                 // Connecting and getting the licence happen before the queue is opened; a failure
                 // here is logged by the general catch and no job is taken.
-                await dataContext.CoreClient.ConnectAsync(OwnerTypeEnum.ReportInstanceProcessor, dataContext.ContextStrongId, "ReportInstanceProcessor", ct);
-                await dataContext.CoreClient.GetProcessLicenseAsync(LicenseTypeEnum.ReportBuilder, -1, ct);
+                await dataContext.CoreClient.ConnectAsync(OwnerTypeEnum.Daemon, dataContext.ContextStrongId, "ReportInstanceProcessor", ct);
+                await dataContext.CoreClient.GetProcessLicenseAsync(LicenseTypeEnum.ReportProcessor, -1, ct);
 
                 await using var jobQueue = dataContext.CoreClient.CreateJobQueue();
 
@@ -97,12 +97,11 @@ namespace EVDEFEN.ReportBuilder
                     // IsIdle is true only while blocked waiting on the queue.
                     IsIdle = true;
 
-                    // Let us wait for JobType "ReportRun" job. Be blocking. 
+                    // Let us wait for JobType "Report" job. Be blocking. 
                     var job = await jobQueue.GetJobAsync(
-                        JobTypeEnum.ReportRun,
+                        JobTypeEnum.Report,
                         -1, 
-                        ct, 
-                        blocking: true);
+                        ct);
                     
                     IsIdle = false;
                     _logger.LogDebug("Process started {ProcessingItemId}", job.JobId);
@@ -164,7 +163,7 @@ namespace EVDEFEN.ReportBuilder
                 {
                     // The cache is bypassed so the state, NextRun and Finished checks below read
                     // current values and not a copy cached by another context.
-                    context.CacheUse = CacheUseHint.NoCacheUse;
+                    context.CacheUse = CacheUseHint.No;
                     context.BackendHints = BackendHintEnum.None;
                     var reportInstance = await ObjectFabric.GetObjectAsync<ReportInstance>(job.JobId, context, ct: ct).ConfigureAwait(false);
                     // A missing instance means the job cannot be processed at all, so it is
@@ -224,7 +223,7 @@ namespace EVDEFEN.ReportBuilder
                     try
                     {
                         // попробуем захватить блокировку
-                        mtx = await context.CoreClient.WaitMutexAsync(mutexName, waitTimeout, ct: ct, leaveUnlocked: true);
+                        mtx = await context.CoreClient.WaitMutexAsync(mutexName, waitTimeout, ct: ct);
                     }
                     catch (TimeoutException)
                     {
@@ -257,7 +256,7 @@ namespace EVDEFEN.ReportBuilder
                                     reportInstance.NextRun.Value,
                                     DateTime.UtcNow);
                             }
-                            else if (!forcedStart && !reportInstance.NextRun.HasValue && reportInstance.State == WorkItemStateEnum.Work &&
+                            else if (!forcedStart && !reportInstance.NextRun.HasValue && reportInstance.State == WorkItemStateEnum.Running &&
                                      reportInstance.Started > DateTime.UtcNow.AddMinutes(-15))
                             {
                                 logger.LogWarning("ReportInstance item is not completed yet. " +
@@ -266,7 +265,7 @@ namespace EVDEFEN.ReportBuilder
                                     reportInstance.Started.Value,
                                     DateTime.UtcNow);
                             }
-                            else if (!forcedStart && !reportInstance.NextRun.HasValue && (reportInstance.State == WorkItemStateEnum.Complete ||
+                            else if (!forcedStart && !reportInstance.NextRun.HasValue && (reportInstance.State == WorkItemStateEnum.Completed ||
                                                                           reportInstance.State ==
                                                                           WorkItemStateEnum.Finished))
                             {
@@ -332,11 +331,9 @@ namespace EVDEFEN.ReportBuilder
                             // cancellation history entry instead of marking an error, so it can be
                             // picked up again.
                             await reportInstance.PostponeAsync(context,
-                                HistoryItemReportCancelled.Record(context, reportInstance),
+                                await HistoryItemReportCancelled.RecordAsync(context, reportInstance),
                                 new PostponeNeededException("Report processor", "Cancellation",
-                                    DateTime.UtcNow,
-                                    reportAddress: null,
-                                    comment: null));
+                                    DateTime.UtcNow));
                         }
                         catch (Exception exception)
                         {

@@ -53,7 +53,7 @@ namespace EVDEFEN.ReportBuilder
                     CoreClient = _coreConnection.CreateCoreClient()
                 };
 
-                await ctx.CoreClient.ConnectAsync(OwnerTypeEnum.Application, ctx.ContextStrongId, ScheduledReportBuildStarterName, ct);
+                await ctx.CoreClient.ConnectAsync(OwnerTypeEnum.Daemon, ctx.ContextStrongId, ScheduledReportBuildStarterName, ct);
 
                 while (!ct.IsCancellationRequested)
                 {
@@ -94,7 +94,7 @@ namespace EVDEFEN.ReportBuilder
                                     new BackendParameter(nameof(SavedReportConfig.BuildCron), null, BackendParameterCompareEnum.NotEqual),
                                     new BackendParameter(nameof(SavedReportConfig.BuildCron), "", BackendParameterCompareEnum.NotEqual),
                                 },
-                                innerCtx, cancellationToken: ct)
+                                innerCtx, ct)
                             .ConfigureAwait(false);
 
                         foreach (var config in configList)

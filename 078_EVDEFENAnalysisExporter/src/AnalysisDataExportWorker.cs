@@ -5,8 +5,11 @@ using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using System.Threading.Tasks;
 using MivoNix.Client;
+using Npgsql;
+using BelbeRix;
 using MivoNix.Common;
 using BrivoLio;
+using EVDEFEN.Configuration;
 using EVDEFEN.Messaging;
 using EVDEFEN.Processor;
 
@@ -58,7 +61,7 @@ public class AnalysisDataExportWorker : BackgroundService
                 await using var dataContext = new DataContext(null);
                 var coreClient = dataContext.CoreClient = _coreConnection.CreateCoreClient();
                 // Connecting first means every mutex request below goes through this client.
-                await coreClient.ConnectAsync( OwnerTypeEnum.None, dataContext.ContextStrongId,
+                await coreClient.ConnectAsync( OwnerTypeEnum.Nobody, dataContext.ContextStrongId,
                     "AnalysisDataExportWorker", ct );
 
 
@@ -67,6 +70,7 @@ public class AnalysisDataExportWorker : BackgroundService
                 // Each notification adds one count, so notifications raised during a pass are not
                 // lost; each one later wakes the loop once.
                 receiver.EventRaised += ( sender, args ) => waitCounter.Release();
+                receiver.StartReceive(ct);
                 
                 while ( !ct.IsCancellationRequested )
                 {
@@ -89,6 +93,7 @@ public class AnalysisDataExportWorker : BackgroundService
                     
                         try
                         {
+                            await ExportAsync(dataContext, ct).ConfigureAwait(false);
                         }
                         finally
                         {
@@ -120,6 +125,44 @@ public class AnalysisDataExportWorker : BackgroundService
                 _hostApplicationLifetime.StopApplication();
             }
             _logger.LogDebug("ExecuteAsync end");
+        }
+    }
+
+    /// <summary>
+    /// Runs every export processor over the instance database; without the analysis database's
+    /// connection string ("Analysis") there is nothing to export into.
+    /// </summary>
+    private async Task ExportAsync(DataContext context, CancellationToken ct)
+    {
+        if (_workers.Count == 0)
+        {
+            var chConnectionString = Manager.Default.GetConnectionString("Analysis")?.ConnectionString;
+            if (string.IsNullOrWhiteSpace(chConnectionString))
+            {
+                _logger.LogWarning("No \"Analysis\" connection string: nothing is exported");
+                return;
+            }
+
+            _workers.AddRange(AnalysisDataProcessor.CreateAll(chConnectionString));
+        }
+
+        await using var dbConn = ObjectFabric.DefaultDbBackend.Connection;
+        var connSource = (NpgsqlConnection)dbConn.RealConnection();
+        foreach (var worker in _workers)
+        {
+            ct.ThrowIfCancellationRequested();
+            try
+            {
+                await worker.ProcessAsync(context, connSource, ct).ConfigureAwait(false);
+            }
+            catch (OperationCanceledException)
+            {
+                throw;
+            }
+            catch (Exception e)
+            {
+                _logger.LogError(e, "Analysis data export");
+            }
         }
     }
 }

@@ -105,6 +105,24 @@ namespace EVDEFEN.Reports.V2.DataFabric
         [DbBackendColumn(Order = 110, MaxLength = 100, IsNullable = true)]
         public string DeletedBy { get; set; }
 
+        /// <summary>
+        /// A config with BlockRun set is not built on schedule.
+        /// </summary>
+        [DataMember]
+        [DbBackendColumn(Order = 120, Default = false)]
+        public bool BlockRun { get; set; }
+
+        /// <summary>
+        /// Build attempts counted by the report builder, and the time of the last successful one.
+        /// </summary>
+        [DataMember]
+        [DbBackendColumn(Order = 130, IsNullable = true)]
+        public int? TryCount { get; set; }
+
+        [DataMember]
+        [DbBackendColumn(Order = 140, IsNullable = true)]
+        public DateTime? LastSuccess { get; set; }
+
         public bool Is_reportTemplateDataLoaded { get; private set; }
 
         public IReportTemplate ReportTemplate
@@ -146,6 +164,17 @@ namespace EVDEFEN.Reports.V2.DataFabric
             var parameters = new List<BackendParameter> { new BackendParameter("ReportId", ReportId, BackendParameterCompareEnum.EQ) };
             var deliveries = await ObjectFabric.SearchObjectsAsync<ReportDelivery>(parameters, context, false, ct).ConfigureAwait(false);
             return deliveries.Where(x => x.IsActive).ToArray();
+        }
+
+        /// <summary>
+        /// Due when the schedule (BuildCron, in back-office time) has an occurrence after the last
+        /// run that is not later than now, or when the config was never run; the reason is logged.
+        /// </summary>
+        public Task<(bool, string)> NeedBuildReportAsync(DataContext context, CancellationToken ct)
+        {
+            DateTime? lastRun = LastRun == default || LastRun == DateTime.MinValue ? null : LastRun.ToBackOfficeTime();
+            var due = EVDEFEN.Travel.Processor.ScheduledExportScheduleEvaluator.IsDue(BuildCron, lastRun, DateTimeHelper.BackOfficeNow, false);
+            return Task.FromResult((due, due ? $"Schedule \"{BuildCron}\" due after last run {(lastRun?.ToString() ?? "never")}" : null));
         }
 
         public static Task<SavedReportConfig> GetAsync(DataContext context, long reportId, bool editMode, CancellationToken ct)
