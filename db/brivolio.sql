@@ -115,6 +115,9 @@ Rate numeric NOT NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (RateDate,Country,FromCurrency,ToCurrency,Source));
 
+-- the rates as the analysis export (028's CurrencyRatesData) reads them
+CREATE VIEW currencyrateex AS SELECT * FROM CurrencyRate;
+
 -- BrivoLio.DbService.DbControl
 CREATE TABLE DbControl (
 Name varchar(50) NOT NULL,

@@ -122,7 +122,8 @@ public class ReportInstance : WorkItem
 		{
 			if (value != null)
 			{
-				_reportTemplateData = JsonHelper.ObjectToJson(value, new JsonHelperSettings {TypeNameHandling = TypeNameHandling.Auto});
+				// Written with its type name, which the getter needs to read the abstract config back.
+				_reportTemplateData = JsonHelper.ObjectToJson(value, new JsonHelperSettings {TypeNameHandling = TypeNameHandling.Objects});
 				// Clears the cached template so that ReportTemplate is rebuilt from the new config
 				// on its next read.
 				_reportTemplate = null;
@@ -170,7 +171,7 @@ public class ReportInstance : WorkItem
 				_reportTemplate = value;
 				// Also stores the template's current config as JSON, so TemplateConfig and
 				// ReportTemplate describe the same run.
-				_reportTemplateData = JsonHelper.ObjectToJson(value.Parameters.Config, new JsonHelperSettings {TypeNameHandling = TypeNameHandling.Auto});
+				_reportTemplateData = JsonHelper.ObjectToJson(value.Parameters.Config, new JsonHelperSettings {TypeNameHandling = TypeNameHandling.Objects});
 			}
 			Is_reportTemplateDataLoaded = true;
 		}

@@ -137,8 +137,14 @@ namespace EVDEFEN.Reports.V2.DataFabric
                         Is_reportTemplateDataLoaded = true;
                     }
 
-                    _reportTemplate = JsonHelper.JsonToObject(_reportTemplateData,
-                        new JsonHelperSettings() { TypeNameHandling = TypeNameHandling.Objects }) as IReportTemplate;
+                    // The template is stored whole, but its computed members do not read back: it is
+                    // built again from its stored type and config, as a report instance builds its own.
+                    var stored = string.IsNullOrWhiteSpace(_reportTemplateData) ? null : Newtonsoft.Json.Linq.JObject.Parse(_reportTemplateData);
+                    var config = JsonHelper.JsonToObject(stored?["Parameters"]?["Config"]?.ToString(),
+                        new JsonHelperSettings() { TypeNameHandling = TypeNameHandling.Objects }) as ReportConfigBase;
+                    var templateType = stored?.Value<string>("$type") is { } typeName ? Type.GetType(typeName) : null;
+                    if (templateType != null && config != null)
+                        _reportTemplate = Activator.CreateInstance(templateType, config) as IReportTemplate;
                 }
 
                 return _reportTemplate;

@@ -104,6 +104,9 @@ namespace MivoNix.Common
                     return "TDisp";
                 case LicenseTypeEnum.SkyDesk:
                     return "SkyDesk";
+                // the back-office licence that report instances require of their jobs
+                case LicenseTypeEnum.Backoffice:
+                    return "Backoffice";
                     
                 // Enum values without a prefix throw here rather than yielding a string that could
                 // not be decoded back.
@@ -146,6 +149,7 @@ namespace MivoNix.Common
             if (s.StartsWith("SDisp")) return LicenseTypeEnum.SchemeProcessorDispatcher;
             if (s.StartsWith("TDisp")) return LicenseTypeEnum.TaskProcessorDispatcher;
             if (s.StartsWith("SkyDesk")) return LicenseTypeEnum.SkyDesk;
+            if (s.StartsWith("Backoffice")) return LicenseTypeEnum.Backoffice;
             // The longer Telvonia prefixes must be tested before plain "Telvonia", which would
             // otherwise match "TelvoniaNDC..." and "TelvoniaFLX..." first.
             if (s.StartsWith("TelvoniaNDC")) return LicenseTypeEnum.TelvoniaNdcConnection;
