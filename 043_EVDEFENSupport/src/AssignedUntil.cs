@@ -37,5 +37,7 @@ namespace EVDEFEN.Support
 		OneMonth = 27,
 		TwoMonths = 28,
 		Undefined = 29,
+		// the admin site's assignment with no period: the period is kept
+		DoNotChange = None,
 	}
 }

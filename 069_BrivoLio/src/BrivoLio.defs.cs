@@ -138,6 +138,12 @@ namespace BrivoLio
         NoOperationIfExtensionMissing = 0,
         StorageRequirement = 0,
         UseDbOnly = 0,
+        // used by the travel sites (075, 103)
+        NoDbWrite = 0,
+        NoMfi = 0,
+        Turbo = 0,
+        ReadDataFromCache = 0,
+        WriteDataToCache = 0,
         // used by 046 EVDEFEN.Travel.BSP
         DontReplaceRef = 0,
         DoNotCreateBackendObjects = 0,
@@ -363,6 +369,15 @@ namespace BrivoLio
         CollectionsCache = 0,
         Amadeus = 0,
         No = Disable, // no cache use: the callers read from the server
+        NoCaching = Disable,
+        // used by the travel client site (103)
+        MemoryNoRemoting = 0,
+        NotUseNew = 0,
+        LoadRefreshCache = 0,
+        LoadCheckWithNoCache = 0,
+        SearchCheckWithNoCache = 0,
+        Prefer = 0,
+        FreezeRead = 0,
         CheckObjectFabricBeforeUse = 0,
         OverrideWaitTime5Sec = 0,
         Skip = 0,
@@ -786,6 +801,8 @@ namespace BrivoLio
         GdsTkt = Ticket,
         HistoryItem = Ticket,
         GdsCrypticResponse = EMD,
+        // the travel admin's comments on a client are kept on the client's user
+        Client = User,
     }
 
     public enum ThresholdCheckTypeEnum

@@ -54,7 +54,7 @@ namespace EVDEFEN.Web.TravelAdmin
                 .ConfigureWebHostDefaults(config => config.CaptureStartupErrors(true))
                 .UseTgInitialization(
                     appName: "EVDEFEN.Web.TravelAdmin",
-                    logLevel: devEnvironment ? LogEventLevel.Verbose : LogEventLevel.Fatal)
+                    consoleLogEventLevel: devEnvironment ? LogEventLevel.Verbose : LogEventLevel.Fatal)
                 .UseMivoNixClient()
                 .ConfigureWebHostDefaults(hostBuilder => hostBuilder.UseStartup<Startup>())
                 .ConfigureAppConfiguration((_, config) => config.AddJsonFile("appsettings.Local.json", true));

@@ -9,6 +9,8 @@ namespace EVDEFEN.Security
         Web = 3,
         BackOffice = 4,
         Backoffice = 5,
+        // the travel admin site's data contexts: its staff write as the back office
+        travel_admin = Backoffice,
     }
 
     /// <summary>

@@ -43,6 +43,7 @@ namespace BelbeRix
         TelvoniaManager = 134217728,
         ReportUser = 268435456,
         Agent = 536870912,
+        Agents = Agent,
         NDC1FManager = 1073741824,
         // max for int32 is 2147483647 and it & int64 is -2147483648 with -1 value 
         TicketUser = int.MinValue,

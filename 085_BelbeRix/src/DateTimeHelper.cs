@@ -78,6 +78,9 @@ public static class DateTimeHelper
 	/// </summary>
 	public static bool IsTimeUndefined(DateTime value) => value.TimeOfDay == TimeSpan.Zero;
 
+	/// <summary>No date counts as a date without a time.</summary>
+	public static bool IsTimeUndefined(DateTime? value) => value == null || IsTimeUndefined(value.Value);
+
 	/// <summary>
 	/// Same month and day, in any year.
 	/// </summary>

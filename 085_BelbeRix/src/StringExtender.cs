@@ -130,6 +130,11 @@ public static class StringExtender
 	}
 
 	/// <summary>
+	/// The value escaped for a URL query string; null stays null.
+	/// </summary>
+	public static string? UrlEncode(this string? value) => value == null ? null : System.Net.WebUtility.UrlEncode(value);
+
+	/// <summary>
 	/// First letter upper case, the rest unchanged.
 	/// </summary>
 	public static string? ToCapitalize(this string? value) =>

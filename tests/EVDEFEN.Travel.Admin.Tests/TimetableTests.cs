@@ -1,5 +1,6 @@
 using BrivoLio;
 using EVDEFEN.Security;
+using EVDEFEN.Travel.HtmlGenerators.Timetable;
 using EVDEFEN.Web.TravelAdmin.Services.Gds;
 using Npgsql;
 using Xunit;

@@ -2,6 +2,7 @@ using System.Globalization;
 using System.Linq;
 using BrivoLio;
 using EVDEFEN.Security;
+using EVDEFEN.Travel.HtmlGenerators.Timetable;
 using EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers;
 
 namespace EVDEFEN.Web.TravelAdmin.Services.Gds;

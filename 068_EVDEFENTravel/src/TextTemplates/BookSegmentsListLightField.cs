@@ -6,6 +6,7 @@ using BrivoLio.TextTemplates;
 using EVDEFEN.I18n;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.HtmlGenerators.Timetable;
 
 namespace EVDEFEN.Travel.TextTemplates
 {

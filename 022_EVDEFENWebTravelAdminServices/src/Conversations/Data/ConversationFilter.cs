@@ -2,9 +2,11 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Conversations.Data
 {
     public enum Logical3State { NoMatter, Yes, No }
 
-    public enum AssignedType { All, MineOnly, MineAndUnassigned, UnassignedOnly, NotMine, SpecificUser }
+    // the second names are the ones the admin site's conversation list sends
+    public enum AssignedType { All, MineOnly, MineAndUnassigned, UnassignedOnly, NotMine, SpecificUser,
+        Any = All, Assigned = MineOnly, AssignedOrMine = MineAndUnassigned, Unassigned = UnassignedOnly, Unsolved = NotMine, AssignedToAnother = SpecificUser }
 
-    public enum ConversationType { All, Mine, NotMine }
+    public enum ConversationType { All, Mine, NotMine, Issues, Messages, Messages2 }
 
     /// <summary>
     /// Each criterion defaults to its first enum value: NoMatter, or All for assignment, which

@@ -3,9 +3,7 @@ using System.Globalization;
 using System.Net;
 using System.Text;
 
-// In BrivoLio, beside GdsSegmentInfo: the timetable callers (text templates and the travel admin
-// service) import only that namespace.
-namespace BrivoLio;
+namespace EVDEFEN.Travel.HtmlGenerators.Timetable;
 
 /// <summary>
 /// Renders segments as an HTML timetable: one row per segment with flight, class, departure,

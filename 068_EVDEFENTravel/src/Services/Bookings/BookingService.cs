@@ -7,6 +7,8 @@ using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Mail;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Extensions;
+using EVDEFEN.Travel.Services.Carriers;
 using EVDEFEN.Travel.Services.Bookings.Data;
 
 namespace EVDEFEN.Travel.Services.Bookings
@@ -95,6 +97,46 @@ namespace EVDEFEN.Travel.Services.Bookings
 				SendingErrorMsg = n.SendingErrorMsg,
 				SendCount = n.SendCount
 			}).ToList();
+		}
+
+		/// <summary>
+		/// The other bookings of the booking's client: those whose owner passenger or booking has
+		/// the client's e-mail; none when the booking has no client e-mail.
+		/// </summary>
+		public static Task<List<BookingSuggestion>> GetOtherAsync(GdsBooking booking, DataContext context)
+		{
+			var email = booking.GetClientEmail(context);
+			if (string.IsNullOrWhiteSpace(email)) return Task.FromResult(new List<BookingSuggestion>());
+			return Task.FromResult(BookingListService.GetSuggestions(email, 100, null, context).Where(n => n.GdsBookingId != booking.Id).ToList());
+		}
+
+		/// <summary>
+		/// The marketing and operating carriers of the booking's flights, each once.
+		/// </summary>
+		public static async Task<List<Carrier>> GetAirlinesAsync(string bookingId, DataContext context, CancellationToken ct)
+		{
+			var booking = await GetAsync(bookingId, context, ct).ConfigureAwait(false);
+			return booking.GetAllFlightSegments(context)
+				.SelectMany(n => new[] { n.MarketingCarrierCode }.Concat(n.OperatedByCarrierCodes ?? Array.Empty<string>()))
+				.Where(n => !string.IsNullOrEmpty(n)).Distinct()
+				.Select(n => CarrierService.GetCarrier(n, context)).Where(n => n != null).ToList();
+		}
+
+		/// <summary>
+		/// The departure and arrival places of the booking's flights, each once, in flight order.
+		/// </summary>
+		public static async Task<List<BookingPlaceDto>> GetAirportsAsync(string bookingId, DataContext context, CancellationToken ct)
+		{
+			var booking = await GetAsync(bookingId, context, ct).ConfigureAwait(false);
+			var result = new List<BookingPlaceDto>();
+			foreach (var segment in booking.GetAllFlightSegments(context))
+			{
+				if (result.All(n => n.Code != segment.DepartureCode))
+					result.Add(new BookingPlaceDto(context, segment.DepartureCode, segment.GetDeparturePlace(context)));
+				if (result.All(n => n.Code != segment.ArrivalCode))
+					result.Add(new BookingPlaceDto(context, segment.ArrivalCode, segment.GetArrivalPlace(context)));
+			}
+			return result;
 		}
 	}
 }

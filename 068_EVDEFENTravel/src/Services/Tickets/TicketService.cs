@@ -35,6 +35,35 @@ namespace EVDEFEN.Travel.Services.Tickets
 			return tickets.FirstOrDefault(n => !n.IsDeletedFromPnr);
 		}
 
+		/// <summary>The synchronous form of <see cref="GetAsync"/>.</summary>
+		public static GdsTicket Get(string ticketNo, DataContext context) =>
+			GetAsync(ticketNo, context, default).GetAwaiter().GetResult();
+
+		/// <summary>The synchronous form of <see cref="FindDetailsAsync"/>.</summary>
+		public static GdsTicketTiny FindDetails(string ticketNo, DataContext context) =>
+			FindDetailsAsync(ticketNo, context, default).GetAwaiter().GetResult();
+
+		/// <summary>
+		/// The fare basis search a ticket starts with: its first coupon that has a fare basis (its
+		/// carrier, or else the ticket's, its departure, the next coupon's departure or else the
+		/// booking's destination as arrival), and the ticket's issue date.
+		/// </summary>
+		public static FarebasisFilter GetFarebasisFilter(DataContext context, IList<GdsTicketCoupon> coupons, DateTime? issuedDate, string carrierCode, string destinationCode)
+		{
+			var index = coupons.ToList().FindIndex(n => !string.IsNullOrEmpty(n.FareBasis));
+			if (index < 0) return new FarebasisFilter { Issue = issuedDate, Carrier = carrierCode };
+			var coupon = coupons[index];
+			return new FarebasisFilter
+			{
+				Issue = issuedDate,
+				Carrier = coupon.CarrierCode ?? carrierCode,
+				From = coupon.DepartureCode,
+				To = coupon.ArrivalCode ?? (index + 1 < coupons.Count ? coupons[index + 1].DepartureCode : destinationCode),
+				Departure = coupon.DepartureDateTime,
+				FarebaseCode = coupon.FareBasis
+			};
+		}
+
 		/// <summary>
 		/// The ticket summaries of a booking, ordered by ticket number.
 		/// </summary>
