@@ -25,5 +25,8 @@ namespace EVDEFEN.Support
 		CreatedByClient = 0x1000,
 		Pending = 0,
 		Done = 0x2000,
+		// the travel client site: the last message waits for the manager, or for the client
+		ManagerMessage = 0x4000,
+		ClientMessage = 0x8000,
 	}
 }

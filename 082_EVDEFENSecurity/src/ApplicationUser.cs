@@ -257,6 +257,9 @@ namespace EVDEFEN.Security
 		[DbBackendColumn(Default = false, Order = 43)]
 		public bool IsBackofficeUser { get; set; }
 
+		/// <summary>A customer service user: the same rule that gives the admin claim.</summary>
+		public bool IsAdmin => (ApplicationUserRole & ApplicationUserRoleEnum.CustomerService) == ApplicationUserRoleEnum.CustomerService;
+
 		public PinCode ActivePinCode {
 			get
 			{

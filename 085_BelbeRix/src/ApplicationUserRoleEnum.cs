@@ -44,6 +44,8 @@ namespace BelbeRix
         ReportUser = 268435456,
         Agent = 536870912,
         Agents = Agent,
+        // the travel client site: a user who sees every support issue, not only their own
+        PublicUser = CustomerService,
         NDC1FManager = 1073741824,
         // max for int32 is 2147483647 and it & int64 is -2147483648 with -1 value 
         TicketUser = int.MinValue,

@@ -25,8 +25,8 @@ namespace EVDEFEN.Web.TravelClient
 					bool isDevelopment = Environment.GetEnvironmentVariable("ASPNETCORE_ENVIRONMENT") == "Development";
 
 					host = Host.CreateDefaultBuilder(args)
-						.UseTgInitialization("EVDEFEN.Web.TravelClient", isDevelopment ? LogEventLevel.Verbose : LogEventLevel.Fatal, logToSeq: false)
-						.UseMivoNixClient(waitProcessLicense: true)
+						.UseTgInitialization("EVDEFEN.Web.TravelClient", isDevelopment ? LogEventLevel.Verbose : LogEventLevel.Fatal)
+						.UseMivoNixClient(useWebInitializer: true)
 						.ConfigureAppConfiguration((hostingContext, config) =>
 						{
 							var env = hostingContext.HostingEnvironment;

@@ -186,8 +186,8 @@ namespace EVDEFEN.Web.TravelClient
                 {
                     using var cts = new System.Threading.CancellationTokenSource(coreOptions.ProcessLicenseWaitTimeoutMilliseconds * 2);
                     result.CoreClient = coreConnection.CreateCoreClient();
-                    result.CoreClient.Connect(coreOptions.DefaultClientType, token: cts.Token);
-                    if (coreOptions.ProcessLicenseType != LicenseTypeEnum.Unknown && LicenseTypeEnumExtender.IsProcessLicense(coreOptions.ProcessLicenseType))
+                    result.CoreClient.Connect(coreOptions.DefaultClientType, ct: cts.Token);
+                    if (coreOptions.ProcessLicenseType != LicenseTypeEnum.None && LicenseTypeEnumExtender.IsProcessLicense(coreOptions.ProcessLicenseType))
                     {
                         try
                         {

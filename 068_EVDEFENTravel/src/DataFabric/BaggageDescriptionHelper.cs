@@ -239,7 +239,7 @@ namespace EVDEFEN.Travel.DataFabric
         /// <summary>
         /// Same mapping as GetBaggageData, but the carrier lookup is awaited and can be cancelled.
         /// </summary>
-        public static async Task<(string description, string rulesLink)> GetBaggageDataAsync(DataContext context, string baggage, string operatingCarrier, CancellationToken ct)
+        public static async Task<(string title, string url)> GetBaggageDataAsync(DataContext context, string baggage, string operatingCarrier, CancellationToken ct)
         {
             int quantity;
             // ReSharper disable once IdentifierTypo

@@ -62,5 +62,24 @@ namespace EVDEFEN.Travel.DataFabric
             var cultureId = string.IsNullOrWhiteSpace(book.ClientCulture) ? book.GetCultureId(context) : book.ClientCulture;
             return new Client(email, cultureId);
         }
+
+        /// <summary>
+        /// The client of the first of the objects that has one: a booking's client (see
+        /// GetClient), or a user's own address and preferred culture; null when none has one.
+        /// </summary>
+        public static Task<Client> GetClientForObjectsAsync(DataContext context, object[] objects, CancellationToken ct)
+        {
+            foreach (var item in objects ?? [])
+            {
+                var client = item switch
+                {
+                    GdsBooking booking => GetClient(context, booking, true),
+                    EVDEFEN.Security.ApplicationUser user => new Client(user.Email, user.PreferredCultureId),
+                    _ => null
+                };
+                if (client != null) return Task.FromResult(client);
+            }
+            return Task.FromResult<Client>(null);
+        }
     }
 }

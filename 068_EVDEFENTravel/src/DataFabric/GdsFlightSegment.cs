@@ -946,6 +946,12 @@ public class GdsFlightSegment : GdsSegment, IFlightSegment
                && DepartureDateTime.Date == other.DepartureDateTime.Date;
     }
 
+    /// <summary>
+    /// The same flight as the stored short form: carrier, flight number, route and departure day.
+    /// </summary>
+    public bool EqualsToOther(EVDEFEN.Travel.DataFabric.Gds.GdsTinyFlightSegment other) =>
+        other != null && Equals(other.DepartureCode, other.ArrivalCode, other.MarketingCarrierCode, other.FlightNumber, other.DepartureDateTime);
+
     public async Task<DateTime> DepartureTimeToArrivalLocalTimeAsync(DataContext context, CancellationToken ct)
     {
         DateTime depTime = await GetDepartureDateTimeUtcAsync(context, ct).ConfigureAwait(false);

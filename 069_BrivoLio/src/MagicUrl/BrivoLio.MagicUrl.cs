@@ -31,5 +31,8 @@ namespace BrivoLio.MagicUrl
         PaymentForm = 8,
         PasswordReset = 9,
         UniversalLink = 10,
+        // the travel client site's links: confirming a user's e-mail, and a booking's access by e-mail and PNR
+        EmailConfirmation = 11,
+        Email = 12,
     }
 }

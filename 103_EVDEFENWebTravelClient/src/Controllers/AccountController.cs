@@ -125,7 +125,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 return Unauthorized();
 
             var regMagicUrlTask = MagicUrl.GetMagicUrlByObjectAndType(_context,
-                MagicUrlTypeEnum.EmailConfirmation, email.Value);
+                MagicUrlTypeEnum.EmailConfirmation, email.Value, default);
 
             var appUser = (
                 await ObjectFabric.SearchObjectsAsync<ApplicationUser>(new List<BackendParameter>()
@@ -138,7 +138,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                         BackendParameterCompareEnum.Or)
                 },
                 _context,
-                false)
+                false, default)
             )
             .Where(x =>
                 x.UserName == email.Value.ToUpper())
@@ -181,7 +181,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                             BackendParameterCompareEnum.Or)
                    },
                     _context,
-                    true).ConfigureAwait(false))
+                    true, default).ConfigureAwait(false))
                    .Where(x =>
                         x.UserName == data.email)
                    .OrderBy(x => x.IsAdmin)
@@ -214,7 +214,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
 
                 _logger.Debug("AskAccessByPincode Before ApplicationUser Save");
 
-                await user.SaveAsync(_context, false).ConfigureAwait(false);
+                await user.SaveAsync(_context, false, default).ConfigureAwait(false);
 
                 _logger.Debug("AskAccessByPincode After ApplicationUser Save");
 
@@ -255,7 +255,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                             BackendParameterCompareEnum.Or)
                     },
                     _context,
-                    false).ConfigureAwait(false))
+                    false, default).ConfigureAwait(false))
                 .Where(x =>
                     x.UserName == data.email)
                 .OrderBy(x => x.IsAdmin)
@@ -284,7 +284,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                     user = await ObjectFabric.GetObjectAsync<ApplicationUser>(user.Id, editContext).ConfigureAwait(false);
                     this.HttpContext.Response.Cookies.Append("TGCookie.Lang", user.PreferredCultureId = data.lang);
 
-                    await user.SaveAsync(editContext, false).ConfigureAwait(false);
+                    await user.SaveAsync(editContext, false, default).ConfigureAwait(false);
                 }
 
                 await AccountHelper.SendMagicGuidConfirmationMessageAsync(_context, user).ConfigureAwait(false);
@@ -316,7 +316,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                         BackendParameterCompareEnum.Or)
                 },
                 _context,
-                false).ConfigureAwait(false))
+                false, default).ConfigureAwait(false))
                 .Where(x =>
                     x.UserName == data.email)
                 .OrderBy(x => x.IsAdmin)
@@ -347,7 +347,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                         this.HttpContext.Response.Cookies.Append("TGCookie.Lang", user.PreferredCultureId = data.lang);
                     }
 
-                    await user.SaveAsync(editContext, false).ConfigureAwait(false);
+                    await user.SaveAsync(editContext, false, default).ConfigureAwait(false);
                 }
 
                 _logger.Debug("SignInByPinCode. Before CanSignIn");
@@ -368,7 +368,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 _logger.Debug("SignInByPinCode. GetMU");
 
                 var regMagicUrl = await MagicUrl.GetMagicUrlByObjectAndType(_context,
-                MagicUrlTypeEnum.EmailConfirmation, data.email).ConfigureAwait(false);
+                MagicUrlTypeEnum.EmailConfirmation, data.email, default).ConfigureAwait(false);
 
                 _logger.Debug("SignInByPinCode. End");
 
@@ -461,7 +461,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                         BackendParameterCompareEnum.Or)
                 },
                 _context,
-                true).ConfigureAwait(false)
+                true, default).ConfigureAwait(false)
                 ).Where(x => x.UserName == email)
                 .OrderBy(x => x.IsAdmin)
                 .FirstOrDefault();
@@ -484,7 +484,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 this.HttpContext.Response.Cookies.Append("TGCookie.Lang", user.PreferredCultureId = data.lang);
             }
 
-            await user.SaveAsync(_context, false).ConfigureAwait(false);
+            await user.SaveAsync(_context, false, default).ConfigureAwait(false);
 
             if (!await _signInManager.CanSignInAsync(user).ConfigureAwait(false))
             {
@@ -496,7 +496,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
 
             await _signInManager.SignInAsync(user, true).ConfigureAwait(false);
 
-            await mu.SaveAsync(_context, false).ConfigureAwait(false);
+            await mu.SaveAsync(_context, false, default).ConfigureAwait(false);
 
             if (!string.IsNullOrWhiteSpace(data.redirectTo) && Url.IsLocalUrl(data.redirectTo))
             {
@@ -504,7 +504,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             }
 
             var regMagicUrl = await MagicUrl.GetMagicUrlByObjectAndType(_context,
-                MagicUrlTypeEnum.EmailConfirmation, email).ConfigureAwait(false);
+                MagicUrlTypeEnum.EmailConfirmation, email, default).ConfigureAwait(false);
 
             return Content(JsonHelper.ObjectToJson(new
             {
@@ -570,7 +570,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                         BackendParameterCompareEnum.Or)
                     },
                         _context,
-                        true).ConfigureAwait(false))
+                        true, default).ConfigureAwait(false))
                         .Where(x => x.UserName == email)
                         .OrderBy(x => x.IsAdmin)
                         .FirstOrDefault();

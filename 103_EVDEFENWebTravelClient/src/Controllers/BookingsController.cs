@@ -217,7 +217,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             DataContext dc = _context;
             var t = await BookingsHelper.GetBookings(_context, this).ConfigureAwait(false);
             GdsBooking book = await ObjectFabric.GetObjectAsync<GdsBooking>(t[index].Id,
-                _context, cancellationToken: CancellationToken.None).ConfigureAwait(false);
+                _context, ct: CancellationToken.None).ConfigureAwait(false);
             return await BookingDetails.FillBookingDetails(dc, book).ConfigureAwait(false);
         }
 
@@ -360,7 +360,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 {
                     _logger.Debug("{UtcNow:mm:ss} GetByPnrAndEmail add lang cookie", DateTime.UtcNow);
                     using DataContext dcLang = new DataContext { CacheUse = CacheUseHint.NotUseNew };
-                    user = await ObjectFabric.GetObjectAsync<ApplicationUser>(user.Id, dcLang, true).ConfigureAwait(false);
+                    user = await ObjectFabric.GetObjectAsync<ApplicationUser>(user.Id, dcLang, true, default).ConfigureAwait(false);
                     HttpContext.Response.Cookies.Append("TGCookie.Lang", user.PreferredCultureId = lang);
                     await user.SaveAsync(dcLang).ConfigureAwait(false);
                 }

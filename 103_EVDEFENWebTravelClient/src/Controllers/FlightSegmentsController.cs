@@ -17,7 +17,6 @@ using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Web.TravelClient.Helpers;
 using EVDEFEN.Web.TravelClient.Models;
-using EVDEFEN.Web.TravelClient.Models.Request;
 using BelbeRix;
 
 
@@ -128,7 +127,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
 			var searchParameters = new List<BackendParameter>()
 			{
 				new BackendParameter("GdsBookingId", booking.Id),
-				new BackendParameter(nameof(GdsSegment.Tatoo), "ASC", BackendParameterCompareEnum.OrderBy),
+				new BackendParameter(nameof(GdsSegment.Tattoo), "ASC", BackendParameterCompareEnum.OrderBy),
 			};
 			_logger.Debug("{UtcNow:mm:ss} FlightSegments. Before Segs", DateTime.UtcNow);
 

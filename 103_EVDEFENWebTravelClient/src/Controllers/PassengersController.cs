@@ -16,7 +16,6 @@ using EVDEFEN.Web.TravelClient.Models;
 using BelbeRix;
 using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.AspNetCore.Identity;
-using EVDEFEN.Web.TravelClient.Models.Request;
 
 namespace EVDEFEN.Web.TravelClient.Controllers
 {

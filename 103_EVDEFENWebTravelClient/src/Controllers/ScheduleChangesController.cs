@@ -18,7 +18,6 @@ using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Web.TravelClient.Helpers;
 using EVDEFEN.Web.TravelClient.Models;
 using BelbeRix;
-using EVDEFEN.Web.TravelClient.Models.Request;
 
 namespace EVDEFEN.Web.TravelClient.Controllers
 {

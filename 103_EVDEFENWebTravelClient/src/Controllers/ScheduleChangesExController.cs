@@ -9,6 +9,8 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;
 using Serilog;
 using BrivoLio;
+// the settings live in BrivoLio.Settings
+using DataFabric = BrivoLio;
 using BrivoLio.Translate;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;

@@ -12,6 +12,8 @@ using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
 using Serilog;
 using BrivoLio;
+// the settings live in BrivoLio.Settings
+using DataFabric = BrivoLio;
 using BrivoLio.Settings.Data;
 using BelbeRix;
 using BelbeRix.Web;

@@ -95,7 +95,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                         new BackendParameter("GdsBookingId", bookingId, BackendParameterCompareEnum.Equal),
                         new BackendParameter("ClientUserName", this.GetUserName().ToLower(), BackendParameterCompareEnum.Equal),
                         new BackendParameter("IssueCategory", issueCategoryId, BackendParameterCompareEnum.Equal)
-                    }, _context).ConfigureAwait(false))
+                    }, _context, false, default).ConfigureAwait(false))
                 .FirstOrDefault();
 
             _logger.TgDebug("Support.CreateIssue. Issueid found " + issueId, this);
@@ -108,7 +108,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             }
             else
             {
-                issue = await ObjectFabric.GetObjectAsync<Issue>(issueId, _context, true).ConfigureAwait(false);
+                issue = await ObjectFabric.GetObjectAsync<Issue>(issueId, _context, true, default).ConfigureAwait(false);
                 AuthorizationResult authResult = await _travelObjectOwnerAuth.AuthorizeAsync(this.User, issue, "IssueOwner").ConfigureAwait(false);
                 if (!authResult.Succeeded)
                 {
@@ -119,7 +119,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             }
 
             _logger.TgDebug("Support.CreateIssue. Add message", this);
-            Message messageHI = await issue.AddMessageAsync(_context, firstMessage, this.HttpContext?.User.Identity.Name).ConfigureAwait(false) as Message;
+            Message messageHI = await issue.AddMessageAsync(_context, firstMessage, this.HttpContext?.User.Identity.Name, default).ConfigureAwait(false) as Message;
 
             _logger.TgDebug("Support.CreateIssue. Add attachment", this);
             string retMessage = await AddAttachmentToMessageAsync(attachments, messageHI).ConfigureAwait(false);
@@ -130,7 +130,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             }
             _logger.TgDebug("Support.CreateIssue. Before issue save", this);
 
-            bool saveResult = await issue.SaveAsync(_context, false, this.HttpContext?.User.Identity.Name).ConfigureAwait(false);
+            bool saveResult = await issue.SaveAsync(_context, false, this.HttpContext?.User.Identity.Name, default).ConfigureAwait(false);
             _logger.TgDebug($"Support.CreateIssue Ok={saveResult}", this);
             if (saveResult)
                 return this.Ok(new SupportIssue(_context, this, issue));
@@ -152,7 +152,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                         new BackendParameter("GdsBookingId", "", BackendParameterCompareEnum.Equal),
                         new BackendParameter("ClientUserName", email, BackendParameterCompareEnum.Equal),
                         new BackendParameter("IssueCategory", issueCategoryId, BackendParameterCompareEnum.Equal)
-                    }, _context).ConfigureAwait(false))
+                    }, _context, false, default).ConfigureAwait(false))
                 .FirstOrDefault();
             Issue issue;
             
@@ -163,7 +163,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             }
             else
             {
-                issue = await ObjectFabric.GetObjectAsync<Issue>(issueId, _context, true).ConfigureAwait(false);
+                issue = await ObjectFabric.GetObjectAsync<Issue>(issueId, _context, true, default).ConfigureAwait(false);
                 //if issue without booking and NeedConfirmEmailForCreateIssueWithoutBooking
                 if (SupportSettings.NeedConfirmEmailForCreateIssueWithoutBooking)
                 {
@@ -177,14 +177,14 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 }
                 _logger.TgWarn($"Support.CreateIssue Issue without booking already created ; ClientUserName={this.HttpContext?.User.Identity.Name}; IssueCategory={issueCategoryId}. Get exist issue = {issue.Id}", this);
             }
-            Message messageHI = await issue.AddMessageAsync(_context, firstMessage, email).ConfigureAwait(false) as Message;
+            Message messageHI = await issue.AddMessageAsync(_context, firstMessage, email, default).ConfigureAwait(false) as Message;
             string retMessage = await AddAttachmentToMessageAsync(attachments, messageHI).ConfigureAwait(false);
             if (!string.IsNullOrWhiteSpace(retMessage))
             {
                 _logger.TgWarn("Support.CreateIssue Problem with issue attachment. " + retMessage, this);
                 return this.BadRequest(retMessage);
             }
-            await issue.SaveAsync(_context, false, this.HttpContext?.User.Identity.Name).ConfigureAwait(false);
+            await issue.SaveAsync(_context, false, this.HttpContext?.User.Identity.Name, default).ConfigureAwait(false);
             _logger.TgDebug("Support.CreateIssue Ok", this);
             return this.Ok(new SupportIssue(_context, this, issue));
 
@@ -199,7 +199,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             Issue issue = (await ObjectFabric.SearchObjectsAsync<Issue>(
                     await GetIssuesParametersAsync(issueid, true).ConfigureAwait(false),
                     _context,
-                    true
+                    true, default
                 ).ConfigureAwait(false)
                 )
                 .OrderByDescending(x => x.LastMessage).FirstOrDefault();
@@ -216,7 +216,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 _logger.TgWarn($"Support. Don't have access for this issue. bookingid={issueid}", this);
                 return this.Unauthorized("Don't have access for this issue.");
             }
-            await issue.DeleteIssueAsync(_context, this.HttpContext?.User.Identity.Name).ConfigureAwait(false);
+            await issue.DeleteIssueAsync(_context, this.HttpContext?.User.Identity.Name, default).ConfigureAwait(false);
             
             _logger.TgDebug("Support.DeleteIssue Ok", this);
             return this.Ok();
@@ -252,7 +252,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 return this.Unauthorized("Don't have access for this issue.");
             }
 
-            await issue.ReadedAsync(_context, this.HttpContext?.User.Identity.Name).ConfigureAwait(false);
+            await issue.ReadedAsync(_context, this.HttpContext?.User.Identity.Name, default).ConfigureAwait(false);
             _logger.TgDebug("Support.IssueReaded Ok", this);
             return this.Ok();
         }
@@ -281,7 +281,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 }
 
                 _logger.TgDebug("Support.IsIssueReaded Ok", this);
-                return this.Ok(!await issue.IsHaveUnreadedMessagesAsync(_context).ConfigureAwait(false));
+                return this.Ok(!await issue.IsHaveUnreadedMessagesAsync(_context, default).ConfigureAwait(false));
             }
             finally
             {
@@ -307,7 +307,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 int count = 0;
                 foreach (var issue in issues)
                 {
-                    if (await issue.IsHaveUnreadedMessagesAsync(_context).ConfigureAwait(false)) count++;
+                    if (await issue.IsHaveUnreadedMessagesAsync(_context, default).ConfigureAwait(false)) count++;
                 }
                 _logger.TgInfo($"Support.GetIssuesUnreadedCount result={count}", this);
                 return this.Ok(count);
@@ -330,7 +330,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             Issue issue = (await ObjectFabric.SearchObjectsAsync<Issue>(
                     await GetIssuesParametersAsync(issueid).ConfigureAwait(false),
                     _context,
-                    true
+                    true, default
                 ).ConfigureAwait(false)
                 )
                 .OrderByDescending(x => x.LastMessage).FirstOrDefault();
@@ -347,7 +347,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 return this.Unauthorized("Don't have access for this issue.");
             }
 
-            Message messageHI = await issue.AddMessageAsync(_context, message, this.HttpContext?.User.Identity.Name).ConfigureAwait(false) as Message;
+            Message messageHI = await issue.AddMessageAsync(_context, message, this.HttpContext?.User.Identity.Name, default).ConfigureAwait(false) as Message;
 
             string retMessage = await AddAttachmentToMessageAsync(attachments, messageHI).ConfigureAwait(false);
             if (!string.IsNullOrWhiteSpace(retMessage))
@@ -358,7 +358,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
 
             issue.Status |= IssueStatusEnum.ManagerMessage;
             issue.Status &= ~IssueStatusEnum.ClientMessage;
-            await issue.SaveAsync(_context, false, this.HttpContext?.User.Identity.Name).ConfigureAwait(false);
+            await issue.SaveAsync(_context, false, this.HttpContext?.User.Identity.Name, default).ConfigureAwait(false);
 
             _logger.TgDebug("Support.CreateMessage Ok", this);
             return this.Ok(new SupportHistoryItem(_context, this, messageHI));
@@ -375,7 +375,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             Issue issue = (await ObjectFabric.SearchObjectsAsync<Issue>(
                     await GetIssuesParametersAsync(issueid).ConfigureAwait(false),
                     _context,
-                    true
+                    true, default
                 ).ConfigureAwait(false)
                 )
                 .OrderByDescending(x => x.LastMessage).FirstOrDefault();
@@ -407,7 +407,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 return this.BadRequest(retMessage);
             }
 
-            await issue.SaveAsync(_context, false, this.HttpContext?.User.Identity.Name).ConfigureAwait(false);
+            await issue.SaveAsync(_context, false, this.HttpContext?.User.Identity.Name, default).ConfigureAwait(false);
 
             _logger.TgDebug("Support.CreateMessage Ok", this);
             return this.Ok(new SupportHistoryItem(_context, this, messageHI));
@@ -462,7 +462,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             [Required] long attachId)
         {
 
-            SupportAttachment attach = await ObjectFabric.GetObjectAsync<SupportAttachment>(attachId.ToString(), _context).ConfigureAwait(false);
+            EVDEFEN.Support.DataFabric.SupportAttachment attach = await ObjectFabric.GetObjectAsync<EVDEFEN.Support.DataFabric.SupportAttachment>(attachId.ToString(), _context).ConfigureAwait(false);
 
             if (attach == null) 
             { 
@@ -724,7 +724,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                     return this.Unauthorized("Don't have access for this issue.");
                 }
 
-                var hItems = (await IssueHistoryItem.GetHistoryForIssueAsync(_context, this.GetUserName(), issueid).ConfigureAwait(false))
+                var hItems = (await IssueHistoryItem.GetHistoryForIssueAsync(_context, this.GetUserName(), issueid, default).ConfigureAwait(false))
                     ?.Select(x => new SupportHistoryItem(_context, this, x))
                     .OrderBy(x => x.Created)
                     .ToList();
@@ -866,7 +866,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             List<Issue> issues = await ObjectFabric.SearchObjectsAsync<Issue>(
                 await GetIssuesParametersAsync(null, true).ConfigureAwait(false),
                 _context,
-                true
+                true, default
             ).ConfigureAwait(false);
             var msg = issues.SelectMany(x => x.GetHistory(_context)).OfType<Message>().FirstOrDefault(x => x.Id == id);
             if (msg == null)
@@ -890,7 +890,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
             List<Issue> issues = await ObjectFabric.SearchObjectsAsync<Issue>(
                 await GetIssuesParametersAsync(null, true).ConfigureAwait(false),
                 _context,
-                true
+                true, default
             ).ConfigureAwait(false);
             var msg = issues.SelectMany(x => x.GetHistory(_context)).OfType<Message>().FirstOrDefault(x => x.Id == id);
             if (msg == null)
@@ -922,7 +922,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                         var memFile = new MemoryStream();
                         await attach.CopyToAsync(memFile);
 
-                        await messageHI.AddAttachemntAsync(_context, attach.FileName, attach.ContentType, memFile.ToArray()).ConfigureAwait(false);
+                        await messageHI.AddAttachemntAsync(_context, attach.FileName, attach.ContentType, memFile.ToArray(), default).ConfigureAwait(false);
                     }
                 }
             }
@@ -968,7 +968,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 int page = 1
             )
         {
-            List<SupportHistoryItem> historyItems = (await IssueHistoryItem.GetHistoryForIssueAsync(context, this.GetUserName(), issueid).ConfigureAwait(false))
+            List<SupportHistoryItem> historyItems = (await IssueHistoryItem.GetHistoryForIssueAsync(context, this.GetUserName(), issueid, default).ConfigureAwait(false))
                     ?.Select(x => new SupportHistoryItem(context, this, x))
                     .OrderBy(x => x.Created)
                     .ToList();

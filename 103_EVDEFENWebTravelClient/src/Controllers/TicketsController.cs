@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using EVDEFEN.Web.TravelClient.Extds;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Identity;
@@ -18,9 +17,6 @@ using EVDEFEN.Web.TravelClient.Helpers;
 using BelbeRix;
 using EVDEFEN.Security;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Web.TravelClient.Models.LtcClient;
-using EVDEFEN.Web.TravelClient.Customization;
-using EVDEFEN.Web.TravelClient.ViewModels;
 
 namespace EVDEFEN.Web.TravelClient.Controllers
 {
@@ -124,7 +120,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
         {
             var ret = new List<Ticket>();
             // Each ticket is wrapped with the same context; an empty booking gives an empty list.
-            ret = (await booking.GetTicketsAsync(context).ConfigureAwait(false)).Select(x => new Ticket(context, x)).ToList();
+            ret = (await booking.GetTicketsAsync(context, default).ConfigureAwait(false)).Select(x => new Ticket(context, x)).ToList();
             return ret;
         }
     }

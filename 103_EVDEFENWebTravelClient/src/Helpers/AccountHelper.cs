@@ -8,6 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.Settings;
+using Settings = BrivoLio.Settings;
 using BrivoLio.TextTemplates;
 using BelbeRix;
 using EVDEFEN.Mail;
@@ -30,7 +31,7 @@ namespace EVDEFEN.Web.TravelClient.Helpers
         /// the user, then the backoffice culture. A blank id or any exception also gives the
         /// backoffice culture.
         /// </summary>
-        public static async Task<string> GetUserCultureAsync(DataContext context, string userId, string userName, CancellationToken ct)
+        public static async Task<string> GetUserCultureAsync(DataContext context, string userId, string userName, CancellationToken ct = default)
         {
             try
             {
@@ -129,15 +130,15 @@ namespace EVDEFEN.Web.TravelClient.Helpers
                 // end of the method.
                 using var cultureDomain = new CultureDomain(sculture);
 
-                string subject = await templatePart.Subject.PrepareTextAsync(context, param).ConfigureAwait(false);
-                string html = await templatePart.Body.PrepareTextAsync(context, param).ConfigureAwait(false);
+                string subject = await templatePart.Subject.PrepareTextAsync(context, param, default).ConfigureAwait(false);
+                string html = await templatePart.Body.PrepareTextAsync(context, param, default).ConfigureAwait(false);
                 string text;
 
                 // If the plain-text conversion throws, a direct HTML-to-text conversion is used so
                 // the message still has a plain body.
                 try
                 {
-                    text = await HtmlPartTemplate.GetPlainAsync(context, html).ConfigureAwait(false);
+                    text = await HtmlPartTemplate.GetPlainAsync(context, html, default).ConfigureAwait(false);
                 }
                 catch (Exception err)
                 {
@@ -218,12 +219,12 @@ namespace EVDEFEN.Web.TravelClient.Helpers
                     return;
                 }
                 using var cultureDomain = new CultureDomain(clientCultureString);
-                string subject = await templatePart.Subject.PrepareTextAsync(context, param).ConfigureAwait(false);
-                string html = await templatePart.Body.PrepareTextAsync(context, param).ConfigureAwait(false);
+                string subject = await templatePart.Subject.PrepareTextAsync(context, param, default).ConfigureAwait(false);
+                string html = await templatePart.Body.PrepareTextAsync(context, param, default).ConfigureAwait(false);
                 string text;
                 try
                 {
-                    text = await HtmlPartTemplate.GetPlainAsync(context, html).ConfigureAwait(false);
+                    text = await HtmlPartTemplate.GetPlainAsync(context, html, default).ConfigureAwait(false);
                 }
                 catch (Exception err)
                 {

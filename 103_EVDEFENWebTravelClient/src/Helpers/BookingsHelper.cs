@@ -60,21 +60,21 @@ public static class BookingsHelper
         // for one GDS is logged and the next one is tried.
         foreach (var gds in GdsBackendBase.PossibleGdsTypes)
         {
-            if (gds != GdsEnum.UNKNOWN)
+            if (gds != GdsEnum.Unknown)
                 try
                 {
                     // Among the bookings with this PNR in this GDS, the earliest by BookDate is
                     // taken.
                     var book = (await ObjectFabric.SearchObjectsAsync<GdsBooking>(new List<BackendParameter>
                     {
-                        new BackendParameter("pnr", pnr, BackendParameterCompareEnum.equals),
-                        new BackendParameter("GDS", gds, BackendParameterCompareEnum.equals),
+                        new BackendParameter("pnr", pnr, BackendParameterCompareEnum.EQ),
+                        new BackendParameter("GDS", gds, BackendParameterCompareEnum.EQ),
                         new BackendParameter("BookDate", DateTime.MinValue,
-                            BackendParameterCompareEnum.largerThanEqualsTo),
+                            BackendParameterCompareEnum.GE),
                         new BackendParameter("BookDate", DateTime.MaxValue,
-                            BackendParameterCompareEnum.largerThanEqualsTo),
+                            BackendParameterCompareEnum.GE),
                         new BackendParameter("BookDate", "ASC",
-                            BackendParameterCompareEnum.order)
+                            BackendParameterCompareEnum.Order)
                     }, context).ConfigureAwait(false)).FirstOrDefault();
                     if (book is {
                     })
@@ -139,14 +139,14 @@ public static class BookingsHelper
                 var gdsTypes = GdsBackendBase.PossibleGdsTypes;
                 foreach (var type in gdsTypes)
                 {
-                    if (type != GdsEnum.UNKNOWN)
+                    if (type != GdsEnum.Unknown)
                     {
                         var book = (await ObjectFabric.SearchObjectsAsync<GdsBooking>(new List<BackendParameter>
                         {
-                            new BackendParameter("pnr", myPnr.Value, BackendParameterCompareEnum.equals),
-                            new BackendParameter("GDS", type, BackendParameterCompareEnum.equals),
+                            new BackendParameter("pnr", myPnr.Value, BackendParameterCompareEnum.EQ),
+                            new BackendParameter("GDS", type, BackendParameterCompareEnum.EQ),
                             new BackendParameter("BookDate", "ASC",
-                                BackendParameterCompareEnum.order)
+                                BackendParameterCompareEnum.Order)
 
                         }, context).ConfigureAwait(false)).FirstOrDefault();
                         if (book != null)

@@ -153,7 +153,7 @@ namespace EVDEFEN.Web.TravelClient.Models
             string[] issueTables = await ObjectFabric.SearchIdsAsync(typeof(Issue), new List<BackendParameter>
             {
                 new BackendParameter("GdsBookingId", gdsbooking.Id)
-            }, context).ConfigureAwait(false);
+            }, context, false, default).ConfigureAwait(false);
             // True when any support issue is linked to this booking; a null result counts as none.
             res.HaveSupportIssue = issueTables?.Any() == true;
 

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Web.TravelClient.Helpers;
+using EVDEFEN.Web.TravelClient.Translate;
 using IFlightSegmentExtender = EVDEFEN.Travel.DataFabric.Gds.IFlightSegmentExtender;
 using GdsScheduleChangeEx = EVDEFEN.Travel.DataFabric.Gds.GdsScheduleChangeEx;
 using BaggageDescriptionHelper = EVDEFEN.Travel.DataFabric.BaggageDescriptionHelper;

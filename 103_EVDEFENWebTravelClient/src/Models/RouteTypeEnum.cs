@@ -18,6 +18,11 @@ namespace EVDEFEN.Web.TravelClient.Models
         /// <summary>
         /// сложный маршрут
         /// </summary>
-        Complex = 2
+        Complex = 2,
+
+        // the names the booking models use
+        Single = OneWay,
+        Return = RoundTrip,
+        MultiCity = Complex
     }
 }

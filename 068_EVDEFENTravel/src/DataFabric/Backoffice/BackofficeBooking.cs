@@ -50,6 +50,13 @@ namespace EVDEFEN.Travel.DataFabric.Backoffice
         /// The back-office account (customer) of the booking; null without an account id or when
         /// the back office has none with that id.
         /// </summary>
+        /// <summary>
+        /// The reservation-system booking of this back-office booking, found by its PNR; null when
+        /// none is stored.
+        /// </summary>
+        public Task<GdsBooking> GetGdsBookingAsync(DataContext context, CancellationToken ct = default) =>
+            Task.FromResult(EVDEFEN.Travel.Services.Bookings.BookingService.FindGdsBooking(Pnr, context));
+
         public BackofficeBrand GetBrand(DataContext context)
         {
             return string.IsNullOrWhiteSpace(BrandId) ? null : ObjectFabric.GetObject<BackofficeBrand>(BrandId, context);
