@@ -10,8 +10,9 @@ namespace EVDEFEN.Security
 	{
 		public NoCacheDataContext()
 		{
-			// Neither reads from nor fills the cache. Like FastReadDataContext, it is read-only.
-			CacheUse = CacheUseHint.IgnoreCacheRead | CacheUseHint.UseFastReadOnly | CacheUseHint.MemoryCacheDisabled | CacheUseHint.DataContextCacheDisabled;
+			// Neither reads from nor fills the cache (fast read-only use excludes ignoring the cache,
+			// and the sites write through this context).
+			CacheUse = CacheUseHint.IgnoreCacheRead | CacheUseHint.MemoryCacheDisabled | CacheUseHint.DataContextCacheDisabled;
 			BackendHints = BackendHintEnum.None;
 		}
 	}
