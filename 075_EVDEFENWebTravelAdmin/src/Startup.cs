@@ -71,6 +71,8 @@ namespace EVDEFEN.Web.TravelAdmin
                 "System.Data.SqlClient", SqlClientFactory.Instance);
 
             services.AddScoped<IUserStore<ApplicationUser>, TGUserStore>();
+            // the legacy cookie format looks the user store up by its class
+            services.AddScoped<TGUserStore>();
 
             var formsSection = Configuration.GetSection("FormsAuthentication");
 
