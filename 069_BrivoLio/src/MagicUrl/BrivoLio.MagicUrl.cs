@@ -32,5 +32,8 @@ namespace BrivoLio.MagicUrl
         PasswordReset = 9,
         ClientPasswordReset = PasswordReset,
         UniversalLink = 10,
+        // the travel client site's links: confirming a user's e-mail, and a booking's access by e-mail and PNR
+        EmailConfirmation = 11,
+        Email = 12,
     }
 }
