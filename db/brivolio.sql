@@ -115,6 +115,17 @@ Rate numeric NOT NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (RateDate,Country,FromCurrency,ToCurrency,Source));
 
+-- currency rates by source and country, that reports read (084 MelvariaLostsReport, 037 Report, 028 CurrencyRatesData)
+CREATE TABLE CurrencyRateEx (
+RateDate timestamp without time zone NOT NULL,
+Source varchar(50) NOT NULL,
+Country varchar(2) NOT NULL,
+FromCurrency varchar(3) NOT NULL,
+ToCurrency varchar(3) NOT NULL,
+Rate numeric NOT NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (RateDate,Source,Country,FromCurrency,ToCurrency));
+
 -- BrivoLio.DbService.DbControl
 CREATE TABLE DbControl (
 Name varchar(50) NOT NULL,

@@ -95,7 +95,7 @@ namespace EVDEFEN.TasksExecutor
                 var client = dataContext.CoreClient;
                 await client.ConnectAsync(OwnerTypeEnum.Task, dataContext.ContextStrongId, $"ProcessOneTaskInstanceWorker_{instanceId}", ct);
                 // The processing licence must be held before the job is reserved and processed.
-                await client.GetProcessLicenseAsync(LicenseTypeEnum.Job, -1, ct);
+                await client.GetProcessLicenseAsync(LicenseTypeEnum.TaskProcessor, -1, ct);
 
                 // Processing uses a second context built on the connected one, set for write
                 // caching and heavy backend operations.

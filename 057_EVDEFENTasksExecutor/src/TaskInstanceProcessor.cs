@@ -49,7 +49,7 @@ public static class TaskInstanceProcessor
                         break;
                     }
 
-                    taskInstance = await ObjectFabric.GetObjectAsync<TaskInstance>(taskInstanceId, context, throwIfFail: true, cancellationToken: ct)
+                    taskInstance = await ObjectFabric.GetObjectAsync<TaskInstance>(taskInstanceId, context, ct)
                         .ConfigureAwait(false);
                     if (taskInstance == null)
                     {
@@ -87,10 +87,10 @@ public static class TaskInstanceProcessor
                         MutexLock? mutexLock;
                         try
                         {
-                            // With throwIfFail set, a failed or timed-out wait throws and is
+                            // A failed or timed-out wait throws (WaitMutexAsync) and is
                             // caught below; the null check in finally only guards the release.
                             mutexLock = await context.CoreClient.WaitMutexAsync(taskInstance.LockId, waitTimeoutMilliseconds,
-                                    ct, throwIfFail: true)
+                                    ct)
                                 .ConfigureAwait(false);
                         }
                         catch (OperationCanceledException)
@@ -114,7 +114,7 @@ public static class TaskInstanceProcessor
                         {
                             // refresh object to actual state
                             context.Remove(taskInstance);
-                            taskInstance = await ObjectFabric.GetObjectAsync<TaskInstance>(taskInstanceId, context, throwIfFail: true, cancellationToken: ct)
+                            taskInstance = await ObjectFabric.GetObjectAsync<TaskInstance>(taskInstanceId, context, ct)
                                 .ConfigureAwait(false);
 
                             if (taskInstance == null || ct.IsCancellationRequested)
@@ -187,8 +187,8 @@ public static class TaskInstanceProcessor
                             // The watchdog is created only for a positive limit, so wd and every
                             // call on it must allow null.
                             using var wd = watchdogLimitSeconds <= 0 ? null :
-                                watchdogGuard.AddWatchdog(processTask.Name, watchdogLimitSeconds, _ => HistoryItemWatchdogFrozen.Record(context, 
-                                    null, _.Name));
+                                watchdogGuard.AddWatchdog(processTask.Name, watchdogLimitSeconds, _ => HistoryItemWatchdogFrozen.RecordAsync(context, 
+                                    null, _.Name, CancellationToken.None).Wait());
 
                             // actual run
                             context.Watchdog = processTask.Watchdog = wd;
@@ -272,7 +272,7 @@ public static class TaskInstanceProcessor
                     logger.Error(ex.InnerException, "Task data unpack Exception");
                     markAsCompleted = true;
                     if (taskInstance != null)
-                        await taskInstance.FatalAsync(context, "Task instance run", "Processing Task unpack problem")
+                        await taskInstance.FatalAsync(context, "Task instance run", "Processing Task unpack problem", null)
                             .ConfigureAwait(false);
                 }
                 catch (Exception ex)

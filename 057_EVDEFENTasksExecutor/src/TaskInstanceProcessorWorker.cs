@@ -64,7 +64,7 @@ namespace EVDEFEN.TasksExecutor
                                     CoreJob job;
                                     try
                                     {
-                                        job = await jobQueue.GetJobAsync(JobTypeEnum.ProcessTaskInstance,GetIdleTimeoutMilliseconds(), ct);
+                                        job = await jobQueue.GetJobAsync(JobTypeEnum.TaskInstance,GetIdleTimeoutMilliseconds(), ct);
                                     }
                                     catch (OperationCanceledException)
                                     {
@@ -102,7 +102,7 @@ namespace EVDEFEN.TasksExecutor
                                                 // name.
                                                 if (job.License!.LicenseType.IsGdsConnectionLicense())
                                                     await GdsSession.GetOrCreateOpenedSessionAsync(procContext, job.License!.LicenseType.ToGdsType(), ct: ct ,
-                                                        gdsAppStackWaitTimeoutMs: _options.WaitTimeoutMilliseconds, license: job.License);
+                                                        waitTimeoutMs: _options.WaitTimeoutMilliseconds, license: job.License);
                                                 else procContext[job.License!.LicenseType.ToString()] = job.License;
                                             }
                                             

@@ -311,6 +311,9 @@ namespace BrivoLio
         FixGdsData_2 = 4503599627370496,
         ClearGdsAfterCommand = 9007199254740992,
         UseCachedSessions = 18014398509481984,
+        // used by 057 EVDEFEN.TasksExecutor; no code in this tree reads them: they have no effect here
+        HeavyOperation = 0,
+        Transaction = 0,
     }
 
     [Flags]
@@ -482,6 +485,10 @@ namespace BrivoLio
         ReadFromDataContext = 0,
         ReadFromPersistentCache = 0,
         ReadFromTrackingObject = 0,
+        // used by 057 EVDEFEN.TasksExecutor; no code in this tree reads them: they have no effect here
+        Write = 0,
+        StaticOnly = StaticCachesOnly,
+        SemipermanentOnly = 0,
     }
 
     /// <summary>
@@ -615,6 +622,8 @@ namespace BrivoLio
         EqualTo = EQ,
         FetchLimit = Top,
         Or = CombineOR,
+        // used by 077 EVDEFEN.TasksDispatcher
+        Limit = Top,
     }
 
     public enum BackendParameterCompareExEnum

@@ -45,7 +45,7 @@ public class AnalysisDataWorker : BackgroundService
             dataContext.CoreClient = _coreConnection.CreateCoreClient();
 
             await dataContext.CoreClient.ConnectAsync(ControlCore.Common.OwnerTypeEnum.DataFabric,
-                dataContext.ContextStrongId, clientName: "AnalysisDataExportWorker", ct);
+                dataContext.ContextStrongId, clientAlias: "AnalysisDataExportWorker", ct);
 
             while (!ct.IsCancellationRequested)
             {
@@ -56,8 +56,7 @@ public class AnalysisDataWorker : BackgroundService
                     {
                         // A zero timeout means a single try: if another instance holds the lock,
                         // this pass skips the export instead of blocking.
-                        ml = await dataContext.CoreClient.WaitMutexAsync("AnalysisDataExportWorker", 0, ct, 
-                            releaseOnCancel: false, releaseOnDispose: true);
+                        ml = await dataContext.CoreClient.WaitMutexAsync("AnalysisDataExportWorker", 0, ct);
                     }
                     catch (OperationCanceledException) { throw; }
                     catch (Exception e)
@@ -162,7 +161,7 @@ public class AnalysisDataWorker : BackgroundService
     {
         // Each item gets its own child context reading uncommitted data, so objects the finished
         // work item just wrote are visible.
-        await using var context = new DataContext(dataContext, reloadUser: false, readUncommited: true);
+        await using var context = new DataContext(dataContext);
 
         var historySessionFullId = ObjectFabric.MakeFullId(typeof(History.HistorySession), 
             item.HistorySessionId.ToString());

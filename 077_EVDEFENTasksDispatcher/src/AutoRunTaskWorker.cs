@@ -54,7 +54,7 @@ public class AutoRunTaskWorker : BackgroundService
             dataContext.CoreClient = _coreConnection.CreateCoreClient();
 
             await dataContext.CoreClient.ConnectAsync(ControlCore.Common.OwnerTypeEnum.DataFabric, 
-                dataContext.ContextStrongId, clientName: "AutoRunTaskWorker", ct);
+                dataContext.ContextStrongId, clientAlias: "AutoRunTaskWorker", ct);
 
             await using var jobQueue = dataContext.CoreClient.CreateJobQueue();
 
@@ -65,8 +65,7 @@ public class AutoRunTaskWorker : BackgroundService
                 {
                     // Wait up to 10 seconds for the lock, so only one dispatcher instance creates
                     // tasks at a time.
-                    ml = await dataContext.CoreClient.WaitMutexAsync("AutoRunTaskDispatcherProcess", 10000, 
-                        ct, releaseOnCancel: false, releaseOnDispose: true);
+                    ml = await dataContext.CoreClient.WaitMutexAsync("AutoRunTaskDispatcherProcess", 10000, ct);
                 }
                 catch (OperationCanceledException) { break; }
                 catch(Exception e)
@@ -88,7 +87,7 @@ public class AutoRunTaskWorker : BackgroundService
                 // The lock is held through the whole task pass and released when this block ends.
                 await using (ml)
                 {
-                    await using var context = new DataContext(dataContext, reloadUser: false);
+                    await using var context = new DataContext(dataContext);
 
                     foreach (var taskObject in _scheduledTasks)
                     {
@@ -127,7 +126,7 @@ public class AutoRunTaskWorker : BackgroundService
                             _logger.LogTrace("Automatic Task \"{Description}\" have to be created", taskObject.Description);
                                 
                             var ti = await taskObject
-                                .SendAsync(context, ct, parent: null, uniqueObject: false)
+                                .SendAsync(context, ct, parent: null)
                                 .ConfigureAwait(false);
 
                             if (ti is not null)
@@ -141,7 +140,7 @@ public class AutoRunTaskWorker : BackgroundService
                                         // A missing queue priority falls back to Medium, and the
                                         // watchdog limit is converted from the task's seconds.
                                         await jobQueue.AddJobAsync(ControlCore.Common.JobTypeEnum.TaskInstance,
-                                            ti.Id, ti.QueuePriority ?? ControlCore.Common.JobPriorityEnum.Medium,
+                                            ti.Id, ti.QueuePriority ?? ControlCore.Common.JobPriorityEnum.Normal,
                                             ti.NextRun!.Value, TimeSpan.FromSeconds(ti.ProcessTask.WatchdogLimitSeconds),
                                             ct: ct);
                                     }

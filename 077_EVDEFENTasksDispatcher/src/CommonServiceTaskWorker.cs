@@ -80,7 +80,7 @@ namespace EVDEFEN.TasksDispatcher
 						// The named mutex ensures a single dispatcher pass runs at a time across
 						// processes sharing the core. A 10 second wait that fails or throws leaves
 						// lockObject null.
-						lockObject = await dataContext.CoreClient.WaitMutexAsync("CommonServiceTaskDispatcherProcess", millisecondsTimeout: 10_000, cancellationToken);
+						lockObject = await dataContext.CoreClient.WaitMutexAsync("CommonServiceTaskDispatcherProcess", waitTimeoutMilliseconds: 10_000, cancellationToken);
 					}
 					catch (OperationCanceledException) { break; }
 					catch (Exception ex)
@@ -101,7 +101,7 @@ namespace EVDEFEN.TasksDispatcher
 					// loop sleeps, so other holders can take it during the delay.
 					await using (var securedLockedRecord = lockObject)
 					{
-						await using var context = new DataContext(dataContext, closeContext: false, createRelationsSummary: false);
+						await using var context = new DataContext(dataContext);
 
 						foreach (var task in TaskSchedulerSettings_CommonTasks)
 						{
@@ -177,7 +177,7 @@ namespace EVDEFEN.TasksDispatcher
 								};
 
 								var tasks = await ObjectFabric
-									.SearchObjectsAsync<TaskInstance>(parameters, context, throwOnError: false, cancellationToken: cancellationToken)
+									.SearchObjectsAsync<TaskInstance>(parameters, context, cancellationToken)
 									.ConfigureAwait(false);
 
 								var prevTask = tasks.FirstOrDefault();
@@ -265,8 +265,8 @@ namespace EVDEFEN.TasksDispatcher
 										// The job deadline is taken from NextRun and the timeout
 										// from the process task's watchdog limit. A queueing
 										// failure is only logged, and the instance stays created.
-										await coreJobQueue!.AddJobAsync(Common.JobTypeEnum.ProcessTask, queueObjectId: taskInstance.Id!, priority: taskInstance.QueuePriority ?? Common.JobPriorityEnum.Normal, taskInstance.NextRun!.Value,
-											timeout: TimeSpan.FromSeconds(taskInstance.ProcessTask.WatchdogLimitSeconds), Common.LicenseTypeEnum.Processor, cancellationToken: cancellationToken);
+										await coreJobQueue!.AddJobAsync(Common.JobTypeEnum.TaskInstance, jobId: taskInstance.Id!, jobPriority: taskInstance.QueuePriority ?? Common.JobPriorityEnum.Normal, taskInstance.NextRun!.Value,
+											maximumProcessingTime: TimeSpan.FromSeconds(taskInstance.ProcessTask.WatchdogLimitSeconds), Common.LicenseTypeEnum.None, ct: cancellationToken);
 
 									}
 									catch (Exception ex)

@@ -21,7 +21,7 @@ namespace EVDEFEN.TasksDispatcher
             ILogger<TaskInstanceProcessorStarterWorker> logger,
             CoreConnection coreConnection,
             IExceptionDetector exceptionDetector)
-            : base(LicenseTypeEnum.Task, hostApplicationLifetime, logger, coreConnection, exceptionDetector)
+            : base(LicenseTypeEnum.TaskProcessorDispatcher, hostApplicationLifetime, logger, coreConnection, exceptionDetector)
         { }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace EVDEFEN.TasksDispatcher
         /// base constructor.
         /// </summary>
         protected override Task<Counters> OnGetHostLicensesCountersAsync(CoreClient coreClient, CancellationToken stoppingToken)
-            => coreClient.GetHostLicensesCountersAsync(LicenseTypeEnum.TaskDispatcher, stoppingToken);
+            => coreClient.GetHostLicensesCountersAsync(LicenseTypeEnum.TaskProcessor, stoppingToken);
 
         protected override System.Diagnostics.Process OnRunProcess(DataContext context)
             => DotNetProcessStarter.Start("EVDEFEN.TasksExecutor.dll", "daemon", _logger);
@@ -40,7 +40,7 @@ namespace EVDEFEN.TasksDispatcher
         /// </summary>
         protected override ValueTask OnSendMetricsAsync(int startedProcessesCount)
         {
-            MetricSender.SendTaskExecutorsCount(startedProcessesCount);
+            MetricSender.SendTaskExecutorsCount(startedProcessesCount, CancellationToken.None);
             return ValueTask.CompletedTask;
         }
     }

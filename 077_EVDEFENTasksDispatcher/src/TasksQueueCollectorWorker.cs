@@ -76,7 +76,7 @@ public class TasksQueueCollectorWorker : BackgroundService
                             var overLimit = 0;
                             var skipped = 0;
                             var failed = 0;
-                            var maxQueueLength = await jobQueue.GetMaxQueueLengthAsync(JobTypeEnum.Task, ct);
+                            var maxQueueLength = await jobQueue.GetMaxQueueLengthAsync(JobTypeEnum.TaskInstance, ct);
                             await using (var context = new DataContext(dataContext))
                             {
                                 context.PushBusinessContext("Collect Tasks to execute");
@@ -99,7 +99,7 @@ public class TasksQueueCollectorWorker : BackgroundService
                                         // carries on; only cancellation stops the batch early.
                                         try
                                         {
-                                            await jobQueue.AddJobAsync(JobTypeEnum.Task, toRun.WorkItemId.ToString(), toRun.Priority, new DateTimeOffset(toRun.NextRun), maximumTaskInstanceProcessingTime, toRun.RequiredLicense, ct);
+                                            await jobQueue.AddJobAsync(JobTypeEnum.TaskInstance, toRun.WorkItemId.ToString(), toRun.Priority, new DateTimeOffset(toRun.NextRun), maximumTaskInstanceProcessingTime, toRun.RequiredLicense, ct);
                                             enqueued++;
                                         }
                                         catch (OperationCanceledException)

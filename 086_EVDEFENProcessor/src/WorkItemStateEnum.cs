@@ -53,5 +53,17 @@ namespace EVDEFEN.Processor
         // used by 070 EVDEFEN.SkyDesk.Services
         WaitLoading = 29,
         Errored = FatalError,
+        // used by 077 EVDEFEN.TasksDispatcher, whose workers tell live task instances (new, loading, running,
+        // postponed, waiting to retry, completed with a next run) from ended ones
+        Queued = Unknown,
+        NotFinished = Paused,
+        Active = Running,
+        Waiting = Unknown,
+        WaitingForRun = Loading,
+        Pending = Paused,
+        Fault = Exception,
+        SelfRunning = Completed,
+        Done = Finished,
+        Stopped = FatalError,
     }
 }

@@ -24,4 +24,10 @@ public enum OwnerTypeEnum
 	Workstation = 7,
 	// used by 074 SystemCoreDetector: a system service is a daemon
 	Service = Daemon,
+	// used by 077 EVDEFEN.TasksDispatcher and 057 EVDEFEN.TasksExecutor: their workers are daemons
+	TaskExecutor = Daemon,
+	Both = Daemon,
+	DataFabric = Daemon,
+	Task = Daemon,
+	CoreWorker = Daemon,
 }
