@@ -83,7 +83,8 @@ namespace EVDEFEN.Messaging.Systemd
                 // handle stays open.
                 return await mgr.InhibitAsync("sleep:shutdown:idle", who, why, "block").ConfigureAwait(false);
             }
-            catch (DBusException exception)
+            // a machine without the system bus (ConnectException) has no inhibitor either
+            catch (Exception exception) when (exception is DBusException or ConnectException)
             {
                 Log.ForContext<FreedesktopLoginManager>().Warning(exception, "Disable ShutdownBlockInhibitor usage");
                 _isShutdownBlockInhibitorDisabled = true;

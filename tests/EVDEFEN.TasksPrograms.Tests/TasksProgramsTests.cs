@@ -1,0 +1,108 @@
+using BrivoLio;
+using BrivoLio.Settings;
+using EVDEFEN.Guard.Base;
+using EVDEFEN.InstanceConfig;
+using EVDEFEN.Processor;
+using EVDEFEN.Tasks;
+using EVDEFEN.Tasks.Notifications;
+using EVDEFEN.TasksDispatcher;
+using EVDEFEN.TasksExecutor;
+using EVDEFEN.Travel.Tests;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+using MivoNix.Client;
+using MivoNix.Common;
+using Xunit;
+
+namespace EVDEFEN.TasksPrograms.Tests;
+
+/// <summary>
+/// The dispatcher's and the executor's workers in a host built as their Programs build it (control
+/// core client, guard client), against the test database and an in-process control core with two
+/// executor licences.
+/// </summary>
+public class TasksProgramsTests : IAsyncLifetime
+{
+    private Microsoft.AspNetCore.Builder.WebApplication _core = null!;
+
+    public async Task InitializeAsync()
+    {
+        TestDatabase.TestDatabase.Use();
+        TestDatabase.TestReferenceData.InstallTimeZoneData();
+        _core = await TestDatabase.TestControlCore.StartAsync(LicenseTypeEnum.TaskProcessor, LicenseTypeEnum.TaskProcessor);
+    }
+
+    public async Task DisposeAsync() => await _core.DisposeAsync();
+
+    /// <summary>Runs the workers until one of them stops the host (or a minute passes).</summary>
+    private async Task RunAsync(Action<IServiceCollection> workers)
+    {
+        var builder = Host.CreateApplicationBuilder();
+        builder.Services.Configure<TgInstanceOptions>(o => o.CoreUrl = _core.Urls.First());
+        builder.Services.UseMivoNixClient(new CoreClientOptions());
+        builder.Services.UseProcessingProblemDetectors().UseWatchdogs();
+        workers(builder.Services);
+        using var host = builder.Build();
+        using var timeout = new CancellationTokenSource(TimeSpan.FromMinutes(1));
+        await host.RunAsync(timeout.Token);
+    }
+
+    private static async Task<TaskInstance> DueInstanceAsync(TaskBase task)
+    {
+        await using var context = new DataContext();
+        return await task.SendAsync(context, CancellationToken.None);
+    }
+
+    private static async Task<WorkItemStateEnum> StateAsync(string id)
+    {
+        await using var context = new DataContext();
+        return (await ObjectFabric.GetObjectAsync<TaskInstance>(id, context)).State;
+    }
+
+    /// <summary>The queue collector puts the due task instances on the core's queue; the executor daemon runs each.</summary>
+    [Fact]
+    public async Task Collector_queues_due_instances_that_the_executor_daemon_runs()
+    {
+        var instances = new[] { await DueInstanceAsync(new NotificationProcessorTask()), await DueInstanceAsync(new NotificationProcessorTask()) };
+
+        await RunAsync(s => s.AddHostedService<TasksQueueCollectorWorker>()
+            .AddSingleton(new DaemonOptions { MaxProcessedInstances = 2, IdleTimeoutSeconds = -1, WaitTimeoutMilliseconds = 60000 })
+            .AddHostedService<TaskInstanceProcessorWorker>());
+
+        foreach (var instance in instances)
+            Assert.Equal(WorkItemStateEnum.Finished, await StateAsync(instance.Id));
+    }
+
+    /// <summary>`instance &lt;guid&gt;` runs that one task instance and ends.</summary>
+    [Fact]
+    public async Task Instance_verb_runs_one_instance_and_exits()
+    {
+        var instance = await DueInstanceAsync(new NotificationProcessorTask());
+
+        await RunAsync(s => s.AddSingleton(new OneInstanceOptions { InstanceId = Guid.Parse(instance.Id), WaitTimeoutMilliseconds = 60000 })
+            .AddHostedService<ProcessOneTaskInstanceWorker>());
+
+        Assert.Equal(WorkItemStateEnum.Finished, await StateAsync(instance.Id));
+    }
+
+    /// <summary>
+    /// A common service task of the settings gets its instance from the common service worker, queued for the
+    /// executor, which runs the report (084's Melvaria losts, over the currency rates) and mails it to the delivery list.
+    /// </summary>
+    [Fact]
+    public async Task Common_service_task_is_created_queued_and_its_report_mailed()
+    {
+        TaskRun.Sql("INSERT INTO currencyrateex (ratedate, source, country, fromcurrency, tocurrency, rate) VALUES ('2026-07-24', 'Galileo', 'GB', 'EUR', 'GBP', 0.86)");
+        TaskSchedulerSettings.TaskSchedulerSettings_CommonTasks =
+        [
+            new() { Name = "Melvaria losts", ClassName = "EVDEFEN.Tasks.Common.MelvariaLostsReport, EVDEFEN.Tasks.Common", Cron = "0 3 1 * *", DeliveryListTo = "reports@example.com" },
+        ];
+
+        await RunAsync(s => s.AddHostedService<CommonServiceTaskWorker>()
+            .AddSingleton(new DaemonOptions { MaxProcessedInstances = 1, IdleTimeoutSeconds = -1, WaitTimeoutMilliseconds = 60000 })
+            .AddHostedService<TaskInstanceProcessorWorker>());
+
+        Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM taskinstance WHERE label = 'Melvaria losts'"));
+        Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM email WHERE attachmentfilename = 'MelvariaLostsReport_July.xlsx' AND addressto LIKE '%reports@example.com%'"));
+    }
+}
