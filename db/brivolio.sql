@@ -115,7 +115,8 @@ Rate numeric NOT NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (RateDate,Country,FromCurrency,ToCurrency,Source));
 
--- the rates as the analysis export (028's CurrencyRatesData) reads them
+-- the rates under the name the reports, the analysis export and the rate clean-up use (084 MelvariaLostsReport,
+-- 037 Report, 028 CurrencyRatesData, ClearCurrencyRatesFunction): a plain view, which PostgreSQL lets them delete from
 CREATE VIEW currencyrateex AS SELECT * FROM CurrencyRate;
 
 -- BrivoLio.DbService.DbControl
