@@ -564,8 +564,4 @@ public static class StringExtender
 	/// </summary>
 	public static bool IsGuid(this string value) => Guid.TryParse(value, out _);
 
-	/// <summary>
-	/// The text escaped for a URL query value; null stays null.
-	/// </summary>
-	public static string UrlEncode(this string value) => value == null ? null : System.Net.WebUtility.UrlEncode(value);
 }

@@ -1,12 +1,15 @@
 namespace BelbeRix.Web;
 
 /// <summary>
-/// What a deployment shows of itself: its logo, a file named after the application under
-/// content/img/logo.
+/// The customer an application name stands for, and the logo file (under content/img/logo)
+/// the site shows for it.
 /// </summary>
 public class CustomerInfo
 {
+    public string Name { get; init; }
+
     public string Logo { get; init; }
 
-    public static CustomerInfo Get(string appName) => new() { Logo = $"{appName}.png" };
+    public static CustomerInfo Get(string appName) =>
+        new() { Name = appName, Logo = $"{(string.IsNullOrWhiteSpace(appName) ? "default" : appName.ToLowerInvariant())}.png" };
 }
