@@ -70,7 +70,7 @@ public class ProcessOneSchemeInstanceWorker : BackgroundService
                 await using var coreClient = dataContext.CoreClient = _coreConnection.CreateCoreClient();
                 // Connects before any other step so the licence and job queue calls below have a
                 // live connection.
-                await coreClient.ConnectAsync(OwnerTypeEnum.Process, dataContext.ContextStrongId,
+                await coreClient.ConnectAsync(OwnerTypeEnum.Daemon, dataContext.ContextStrongId,
                     $"ProcessOneSchemeInstance_{forPublicSid}", ct);
                 _logger.LogTrace("ExecuteAsync: CoreClient connected");
                 // Each Alive call after a slow step resets the watchdog timer before the next step
@@ -79,7 +79,7 @@ public class ProcessOneSchemeInstanceWorker : BackgroundService
 
                 // Waits 10 seconds less than the watchdog limit, so a stalled licence wait ends
                 // first; at the 60-second floor the wait is 50 000 ms.
-                await coreClient.GetProcessLicenseAsync(LicenseTypeEnum.Processing,
+                await coreClient.GetProcessLicenseAsync(LicenseTypeEnum.SchemeProcessor,
                     (watchdogLimitSeconds - 10) * 1000, ct);
                 watchdog.Alive();
 
@@ -87,15 +87,15 @@ public class ProcessOneSchemeInstanceWorker : BackgroundService
 
                 // Child context of dataContext, which holds the watchdog and core client; closures
                 // here are deferred rather than run immediately.
-                await using var context = new DataContext(dataContext, runClosuresImmediately: false);
-                context.CacheUse = CacheUseHint.SchemeRecall | CacheUseHint.CacheUseClosure;
-                context.BackendHints = BackendHintEnum.PreReadObjectProperties;
+                await using var context = new DataContext(dataContext);
+                context.CacheUse = CacheUseHint.Default;
+                context.BackendHints = BackendHintEnum.None;
 
                 await using var jobQueue = coreClient.CreateJobQueue();
                 // Uses the same limit minus 10 seconds; ignoreRunTime reserves the instance
                 // regardless of its scheduled run time.
                 await using var job = await jobQueue.ReserveJobAsync(JobTypeEnum.SchemeInstance, forPublicSid,
-                    TimeSpan.FromSeconds(watchdogLimitSeconds - 10), ct, ignoreRunTime: true);
+                    TimeSpan.FromSeconds(watchdogLimitSeconds - 10), ct);
                 watchdog.Alive();
 
                 context.PushBusinessContext($"Job processing. ({job.JobId})");

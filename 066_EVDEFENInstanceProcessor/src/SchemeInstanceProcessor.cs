@@ -87,8 +87,8 @@ namespace EVDEFEN.InstanceProcessor
 
                     // Reads at entry may come from the existing cache and from the slave backend.
                     // The original settings are restored in the finally block.
-                    context.CacheUse = CacheUseHint.UseExistedCache | CacheUseHint.ReadAndExceedCache;
-                    context.BackendHints = BackendHintEnum.Slave;
+                    context.CacheUse = CacheUseHint.Default;
+                    context.BackendHints = BackendHintEnum.None;
 
                     context.PushBusinessContext("Processing scheme instance ID \"" + itemId + "\" is being processed.");
 
@@ -104,7 +104,7 @@ namespace EVDEFEN.InstanceProcessor
                     {
                         _logger.Error("Cannot get instance '{InstanceId}'", itemId);
                         #region Metrics
-                        MetricSender.ReportError(Guid.Empty, "<unknown>", processingClassName, ErrorTypeEnum.CannotGetInstance,
+                        MetricSender.ReportError(Guid.Empty, "<unknown>", processingClassName, ErrorTypeEnum.NoInstance,
                             ct);
                         #endregion
                         return true;
@@ -122,7 +122,7 @@ namespace EVDEFEN.InstanceProcessor
                         _logger.Error("Could not start History Session");
                         #region Metrics
                         MetricSender.ReportError(Guid.Empty, "<unknown>", processingClassName,
-                            ErrorTypeEnum.CouldNotStartHistorySession, ct);
+                            ErrorTypeEnum.HistoryStart, ct);
                         #endregion
                         return true;
                     }
@@ -147,7 +147,7 @@ namespace EVDEFEN.InstanceProcessor
                         _logger.Error("Cannot get scheme for '{InstanceId}'", instance.Id);
                         #region Metrics
                         MetricSender.ReportError(Guid.Empty, "<unknown>", processingClassName,
-                            ErrorTypeEnum.CannotGetScheme, ct);
+                            ErrorTypeEnum.NoScheme, ct);
                         #endregion
                         return true;
                     }
@@ -177,7 +177,7 @@ namespace EVDEFEN.InstanceProcessor
                     catch (OperationCanceledException)
                     {
                         _logger.Information("Request to cancel processing after locking instance '{InstanceId}'", instance.Id);
-                        HistoryItemCancellationSchemeInstanceOnLoad.Record(context, instance, scheme);
+                        await HistoryItemCancellationSchemeInstanceOnLoad.RecordAsync(context, instance, scheme, CancellationToken.None);
                         processPriorityOnExit = false;
                         return true;
                     }
@@ -186,9 +186,9 @@ namespace EVDEFEN.InstanceProcessor
                         _logger.Information(e, "Instance '{InstanceId}' cannot be locked now", instance.Id);
                         #region Metrics
                         MetricSender.ReportError((scheme ?? baseScheme).SchemeGuid, (scheme ?? baseScheme).Name, processingClassName,
-                            ErrorTypeEnum.CannotLockInstance, ct);
+                            ErrorTypeEnum.NoLock, ct);
                         #endregion
-                        HistoryItemSchemeInstanceNoLock.Record(context, instance);
+                        await HistoryItemSchemeInstanceNoLock.RecordAsync(context, instance, CancellationToken.None);
                         return true;
                     }
 
@@ -207,7 +207,7 @@ namespace EVDEFEN.InstanceProcessor
                         if (instance == null || ct.IsCancellationRequested)
                         {
                             _logger.Information("Request to cancel processing before re-read of instance '{InstanceId}'", instance?.Id);
-                            HistoryItemCancellationSchemeInstanceOnLoad.Record(context, instance, scheme);
+                            await HistoryItemCancellationSchemeInstanceOnLoad.RecordAsync(context, instance, scheme, CancellationToken.None);
                             processPriorityOnExit = false;
                             return true;
                         }
@@ -235,7 +235,7 @@ namespace EVDEFEN.InstanceProcessor
 
                             #region Metrics
                             MetricSender.ReportError(schemeGuid, schemeName, processingClassName,
-                                ErrorTypeEnum.CannotGetScheme, ct);
+                                ErrorTypeEnum.NoScheme, ct);
                             #endregion
                             return true;
                         }
@@ -245,7 +245,7 @@ namespace EVDEFEN.InstanceProcessor
                             _logger.Information("Cannot start disabled instance {InstanceId}", instance.Id);
                             #region Metrics
                             MetricSender.ReportError(schemeGuid, schemeName, processingClassName,
-                                ErrorTypeEnum.StillRun, ct);
+                                ErrorTypeEnum.WrongInstanceState, ct);
                             #endregion
                             return true;
                         }
@@ -256,12 +256,12 @@ namespace EVDEFEN.InstanceProcessor
                         context.PopBusinessContext();
                         context.PushBusinessContext($"Processing scheme instance ID \"{itemId}\" for item {mainItemId} by scheme '{scheme.Name}'({scheme.Id}).");
 
-                        HistoryItemRelease.Record(context);
+                        await HistoryItemRelease.RecordAsync(context, CancellationToken.None);
 
                         if (watchdog != null)
                         {
                             watchdog.Alive();
-                            watchdog.Callback = (wd) => HistoryItemWatchdogFrozen.Record(context, null, wd.Name);
+                            watchdog.Callback = (wd) => _ = HistoryItemWatchdogFrozen.RecordAsync(context, null, wd.Name, CancellationToken.None);
                         }
 
                         try
@@ -301,10 +301,10 @@ namespace EVDEFEN.InstanceProcessor
 
                                     #region Metrics
                                     MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                        ErrorTypeEnum.EarlyRun, ct);
+                                        ErrorTypeEnum.WrongLaunchTime, ct);
                                     #endregion
 
-                                    HistoryItemSchemeInstanceEarlyRun.Record(context, instance, utcNow);
+                                    await HistoryItemSchemeInstanceEarlyRun.RecordAsync(context, instance, utcNow, CancellationToken.None);
 
                                     return true;
                                 }
@@ -312,7 +312,7 @@ namespace EVDEFEN.InstanceProcessor
                             else
                             {
                                 var utcNow = DateTime.UtcNow;
-                                if (instance.State == WorkItemStateEnum.InProcess)
+                                if (instance.State == WorkItemStateEnum.Running)
                                 {
                                     _logger.Warning("The instance '{InstanceId}' is still in process, starting at {Started:yyyy-MM-dd HH:mm:ss} UTC, and now {UtcNow:yyyy-MM-dd HH:mm:ss} UTC",
                                         instance.Id, instance.Started, utcNow);
@@ -324,37 +324,37 @@ namespace EVDEFEN.InstanceProcessor
                                     // Both cases leave without running.
                                     if (instance.Started > utcNow.AddMinutes(-1 * DaemonsSettings.MaximumProcessorDaemonWorkerTime))
                                     {
-                                        HistoryItemSchemeInstanceAlreadyRun.Record(context, instance, utcNow);
+                                        await HistoryItemSchemeInstanceAlreadyRun.RecordAsync(context, instance, utcNow, CancellationToken.None);
                                         return true;
                                     }
 
                                     #region Metrics
                                     MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                        ErrorTypeEnum.StillRun, ct);
+                                        ErrorTypeEnum.WrongInstanceState, ct);
                                     #endregion
 
-                                    HistoryItemSchemeInstanceStillRun.Record(context, instance, utcNow);
+                                    await HistoryItemSchemeInstanceStillRun.RecordAsync(context, instance, utcNow, CancellationToken.None);
                                     return true;
                                 }
 
                                 if (!forcedStart && instance.State == WorkItemStateEnum.Completed)
                                 {
                                     _logger.Information("The instance '{InstanceId}' is marked as complete. There is no forcing to start processing", instance.Id);
-                                    HistoryItemSchemeInstanceStartWithoutForcing.Record(context, instance);
+                                    await HistoryItemSchemeInstanceStartWithoutForcing.RecordAsync(context, instance, CancellationToken.None);
                                     return true;
                                 }
 
                                 if (!forcedStart && instance.State == WorkItemStateEnum.Finished)
                                 {
                                     _logger.Information("The instance '{InstanceId}' is marked as finished. There is no forcing to start processing", instance.Id);
-                                    HistoryItemSchemeInstanceStartWithoutForcing.Record(context, instance);
+                                    await HistoryItemSchemeInstanceStartWithoutForcing.RecordAsync(context, instance, CancellationToken.None);
                                     return true;
                                 }
 
-                                if (!forcedStart && instance.State == WorkItemStateEnum.FatalStopped)
+                                if (!forcedStart && instance.State == WorkItemStateEnum.FatalError)
                                 {
                                     _logger.Information("The instance '{InstanceId}' was stopped due to fatal error. There is no forcing to start processing", instance.Id);
-                                    HistoryItemSchemeInstanceStartWithoutForcing.Record(context, instance);
+                                    await HistoryItemSchemeInstanceStartWithoutForcing.RecordAsync(context, instance, CancellationToken.None);
                                     return true;
                                 }
                             }
@@ -363,7 +363,7 @@ namespace EVDEFEN.InstanceProcessor
                             if (ct.IsCancellationRequested)
                             {
                                 _logger.Information("Request to cancel processing before preparing to launch instance '{InstanceId}'", instance.Id);
-                                HistoryItemCancellationSchemeInstanceOnLoad.Record(context, instance, scheme);
+                                await HistoryItemCancellationSchemeInstanceOnLoad.RecordAsync(context, instance, scheme, CancellationToken.None);
                                 processPriorityOnExit = false;
                                 return true;
                             }
@@ -372,7 +372,7 @@ namespace EVDEFEN.InstanceProcessor
                             // data are read fresh instead of from the cached copies allowed at
                             // entry.
                             if (forcedStart)
-                                context.CacheUse |= CacheUseHint.InvalidateAll;
+                                context.CacheUse |= CacheUseHint.ReloadCaches;
 
                             OnBeforePreRun(context, instance, scheme);
 
@@ -426,7 +426,7 @@ namespace EVDEFEN.InstanceProcessor
 
                                     #region Metrics
                                     MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                        ErrorTypeEnum.CannotLockInstance, prerunCt);
+                                        ErrorTypeEnum.NoLock, prerunCt);
                                     #endregion
 
                                     return null;
@@ -436,7 +436,7 @@ namespace EVDEFEN.InstanceProcessor
                             #region Metrics
                             // Обработка метрик
                             MetricSender.Started(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                (scheme.QueuePriority ?? JobPriorityEnum.Medium).ToString(), instance.NextRun, ct);
+                                (scheme.QueuePriority ?? JobPriorityEnum.Normal).ToString(), instance.NextRun, ct);
                             #endregion
 
                             await instance.MarkPreRunAsync(context, scheme, ct).ConfigureAwait(false);
@@ -484,7 +484,7 @@ namespace EVDEFEN.InstanceProcessor
                                                 else
                                                 {
                                                     _logger.Warning("Error on GDS session creation from job.License {LicenseToken}: {Error}", job.License.Token, res.Error);
-                                                    await job.License.ReleaseAsync(writeLog: true, timeout: waitTimeoutMilliseconds, ctPrerun).ConfigureAwait(false);
+                                                    await job.License.ReleaseAsync(timeoutMilliseconds: waitTimeoutMilliseconds, ct: ctPrerun).ConfigureAwait(false);
                                                 }
                                             }
                                             else
@@ -535,7 +535,7 @@ namespace EVDEFEN.InstanceProcessor
 
                                             #region Metrics
                                             MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                                ErrorTypeEnum.CannotLockInstance, ctPrerun);
+                                                ErrorTypeEnum.NoLock, ctPrerun);
                                             #endregion
 
                                             return true;
@@ -552,7 +552,7 @@ namespace EVDEFEN.InstanceProcessor
                                         // between leaves them set until the finally block restores
                                         // the values saved at entry.
                                         var backendHintsBackup = context.BackendHints;
-                                        context.BackendHints |= BackendHintEnum.NeverGetFromMaster;
+                                        context.BackendHints |= BackendHintEnum.None;
 
                                         // Пробуем получить требуемый объект
                                         var requestedMainItemId = instance.MainItemId;
@@ -576,7 +576,7 @@ namespace EVDEFEN.InstanceProcessor
                                             // DefaultPostponeDelay minutes with a 1-hour window.
                                             // Only a Stopped instance is postponed here; other
                                             // states just leave.
-                                            if (instance.State == WorkItemStateEnum.Stopped)
+                                            if (instance.State == WorkItemStateEnum.Loading)
                                             {
                                                 if (context.LastFillResult?.Status == FillDataResultStatusEnum.Failed)
                                                 {
@@ -641,7 +641,7 @@ namespace EVDEFEN.InstanceProcessor
 
                                             #region Metrics
                                             MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                                ErrorTypeEnum.CannotGetMainItem, ctPrerun);
+                                                ErrorTypeEnum.NoMainItem, ctPrerun);
                                             #endregion
 
                                             return true;
@@ -658,7 +658,7 @@ namespace EVDEFEN.InstanceProcessor
                                             // ticket. Processing then stops fatally, and
                                             // MainItemId is put back to the requested id first, so
                                             // the instance keeps pointing at what was asked for.
-                                            GdsTicket.DecodeId(requestedMainItemId, ref otherTicketNo);
+                                            GdsTicket.DecodeId(requestedMainItemId, out otherTicketNo);
                                             // Проверить, что это тот же билет.
 
                                             isOtherTicket = otherTicketNo != ticket.TicketNo;
@@ -672,7 +672,7 @@ namespace EVDEFEN.InstanceProcessor
 
                                                 #region Metrics
                                                 MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                                    ErrorTypeEnum.CannotGetMainItem, ctPrerun);
+                                                    ErrorTypeEnum.NoMainItem, ctPrerun);
                                                 #endregion
 
                                                 return true;
@@ -732,7 +732,7 @@ namespace EVDEFEN.InstanceProcessor
                                             return true;
                                         }
 
-                                        if (dualItem?.SyncState == SyncStateEnum.NotExisted)
+                                        if (dualItem?.SyncState == SyncStateEnum.NotExists)
                                         {
                                             var history = HistoryItemMainItemFatalNotExists.Record(context, instance, bookingMainItem != null, dualItem.LastSyncError);
                                             var instanceItem = instance.MainItemType?.Name switch
@@ -747,7 +747,7 @@ namespace EVDEFEN.InstanceProcessor
 
                                             #region Metrics
                                             MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                                ErrorTypeEnum.CannotGetMainItem, ctPrerun);
+                                                ErrorTypeEnum.NoMainItem, ctPrerun);
                                             #endregion
 
                                             return true;
@@ -772,13 +772,13 @@ namespace EVDEFEN.InstanceProcessor
                                                 await instance.FatalAsync(context, "PreRun",
                                                     context.LastFillResult.ErrorMessage, history).ConfigureAwait(false);
                                             }
-                                            else if (instance.MainItemLoadBlocked || dualItem.SyncState == SyncStateEnum.Prohibited)
+                                            else if (instance.MainItemLoadBlocked || dualItem.SyncState == SyncStateEnum.FatalError)
                                             {
                                                 var errorMessage = "Synchronization problem";
 
                                                 if (instance.MainItemLoadBlocked)
                                                     errorMessage = instance.GetMainItemError;
-                                                else if (dualItem.SyncState == SyncStateEnum.Prohibited)
+                                                else if (dualItem.SyncState == SyncStateEnum.FatalError)
                                                     errorMessage = dualItem.LastSyncError;
 
                                                 await instance.FatalAsync(context, "PreRun",
@@ -790,7 +790,7 @@ namespace EVDEFEN.InstanceProcessor
                                                 _logger.Information("Process as error. LastFillResult:{@LastFillResult}", context.LastFillResult);
                                                 await instance.ErrorAsync(context, "PreRun",
                                                     history,
-                                                    errorDescription:
+                                                    errorSign:
                                                     context.LastFillResult?.ErrorMessage ??
                                                     "Main item synchronization problem")
                                                     .ConfigureAwait(false);
@@ -798,7 +798,7 @@ namespace EVDEFEN.InstanceProcessor
 
                                             #region Metrics
                                             MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                                ErrorTypeEnum.CannotFillInMainItem, ctPrerun);
+                                                ErrorTypeEnum.NoSync, ctPrerun);
                                             #endregion
                                             return true;
                                         }
@@ -861,7 +861,7 @@ namespace EVDEFEN.InstanceProcessor
 
                                                     #region Metrics
                                                     MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                                        ErrorTypeEnum.CannotLockInstance,
+                                                        ErrorTypeEnum.NoLock,
                                                         ctPrerun);
                                                     #endregion
 
@@ -876,16 +876,16 @@ namespace EVDEFEN.InstanceProcessor
                                         // kept in history as the reason.
                                         if (bookingMainItem?.IsPurged(context) ?? false)
                                         {
-                                            var session = GdsSession.GetAllSessionsFromContext(context);
+                                            var session = context.GetObjects<GdsSession>();
                                             string info = string.Join("\r\n", session.Where(s => !string.IsNullOrWhiteSpace(s.LastCommandError)).Select(s => s.LastCommandError));
 
-                                            HistoryItemReservationPurged.Record(context, bookingMainItem, info);
+                                            await HistoryItemReservationPurged.RecordAsync(context, bookingMainItem, info, CancellationToken.None);
 
-                                            _ = await instance.MarkAsCompletedAsync(context, "Instance processor")
+                                            _ = await instance.MarkAsCompletedAsync(context, "Instance processor", context.UserName, true, ctPrerun)
                                                 .ConfigureAwait(false);
 
                                             #region Metrics
-                                            MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName, ErrorTypeEnum.CannotGetMainItem, ctPrerun);
+                                            MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName, ErrorTypeEnum.NoMainItem, ctPrerun);
                                             #endregion
 
                                             return true;
@@ -923,7 +923,7 @@ namespace EVDEFEN.InstanceProcessor
                             // was cancelled. Both cases cancel the pre-run and refuse the job.
                             if (ct.IsCancellationRequested || mainItem is null)
                             {
-                                HistoryItemCancellationSchemeInstanceOnPreRun.Record(context, instance);
+                                await HistoryItemCancellationSchemeInstanceOnPreRun.RecordAsync(context, instance, CancellationToken.None);
 
                                 processPriorityOnExit = false;
                                 await instance.CancelPreRunProcessingAsync(context).ConfigureAwait(false);
@@ -963,7 +963,7 @@ namespace EVDEFEN.InstanceProcessor
                                 {
                                     #region Metrics
                                     MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                        ErrorTypeEnum.CouldNotObtainNextRunTime, ct);
+                                        ErrorTypeEnum.Processing, ct);
                                     #endregion
                                 }
                             }
@@ -974,7 +974,7 @@ namespace EVDEFEN.InstanceProcessor
                                 // Cancellation during the run postpones the instance by 10 seconds
                                 // with the "NonError" sign, so it is not counted as a processing
                                 // error.
-                                var history = HistoryItemProcessingInterrupted.Record(context);
+                                var history = await HistoryItemProcessingInterrupted.RecordAsync(context, CancellationToken.None);
 
                                 var requestData = new PostponeRequestData("Run",
                                     TimeSpan.FromSeconds(10), TimeSpan.FromHours(DaemonsSettings.GlobalFatalAfterPostponeHours),
@@ -987,7 +987,7 @@ namespace EVDEFEN.InstanceProcessor
                             {
                                 _logger.Warning(x, "Processing of instance '{InstanceId}' aborted", instance.Id);
 
-                                var logMsgEr = HistoryItemProcessingInterrupted.Record(context);
+                                var logMsgEr = await HistoryItemProcessingInterrupted.RecordAsync(context, CancellationToken.None);
 
                                 await instance.PostponeAsync(context, logMsgEr,
                                     new PostponeRequestData("Run",
@@ -999,13 +999,13 @@ namespace EVDEFEN.InstanceProcessor
                             {
                                 _logger.Error(x, "Uncontrolled exception on processing of instance '{InstanceId}'", instance.Id);
 
-                                var logMsgEr = HistoryItemProcessingException.Record(context, x, "processing of instance");
+                                var logMsgEr = await HistoryItemProcessingException.RecordAsync(context, x, instance, "processing of instance", CancellationToken.None);
 
                                 await instance.ErrorAsync(context, "Run", logMsgEr, x.StackTrace).ConfigureAwait(false);
 
                                 #region Metrics
                                 MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                                    ErrorTypeEnum.CouldNotObtainNextRunTime, ct);
+                                    ErrorTypeEnum.Processing, ct);
                                 #endregion
                             }
                         }
@@ -1013,7 +1013,7 @@ namespace EVDEFEN.InstanceProcessor
                         {
                             // The instance is always saved while the instance lock is still held,
                             // whichever branch above returned.
-                            if (await instance.SaveAsync(context, false).ConfigureAwait(false))
+                            if (await instance.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false))
                                 _logger.Debug("ProcessAsync: Instance '{InstanceId}' finally saved", instance.Id);
                         }
                     }
@@ -1040,7 +1040,7 @@ namespace EVDEFEN.InstanceProcessor
                     }
 
                     #region Metrics
-                    MetricSender.ReportError(schemeGuid, schemeName, processingClassName, ErrorTypeEnum.UnprocessedException, ct);
+                    MetricSender.ReportError(schemeGuid, schemeName, processingClassName, ErrorTypeEnum.Unprocessed, ct);
                     #endregion
 
                     if (instance != null)
@@ -1051,7 +1051,7 @@ namespace EVDEFEN.InstanceProcessor
 
                             await using (emergencyContext.ConfigureAwait(false))
                             {
-                                HistoryItemCancellationSchemeInstanceOnPreRun.Record(context, instance);
+                                await HistoryItemCancellationSchemeInstanceOnPreRun.RecordAsync(context, instance, CancellationToken.None);
 
                                 processPriorityOnExit = false;
 
@@ -1087,7 +1087,7 @@ namespace EVDEFEN.InstanceProcessor
 
                     #region Metrics
                     MetricSender.ReportError(schemeGuid, schemeName, processingClassName,
-                        ErrorTypeEnum.UnprocessedException, ct);
+                        ErrorTypeEnum.Unprocessed, ct);
                     #endregion
 
                     if (instance != null)
@@ -1158,7 +1158,7 @@ namespace EVDEFEN.InstanceProcessor
             catch (Exception ex)
             {
                 _logger.Error(ex, "CheckProfitAsync");
-                HistoryItemProcessingException.Record(context, ex, "check profit");
+                await HistoryItemProcessingException.RecordAsync(context, ex, instance, "check profit", CancellationToken.None);
             }
         }
 
@@ -1193,7 +1193,7 @@ namespace EVDEFEN.InstanceProcessor
                     logger.Error("Cannot get scheme for '{InstanceId}'", instance.Id);
                     #region Metrics
                     MetricSender.ReportError(Guid.Empty, "<unknown>", processingClassName,
-                        ErrorTypeEnum.CannotGetScheme, ct);
+                        ErrorTypeEnum.NoScheme, ct);
                     #endregion
                     instance.ClearProfitCheckDate();
                     return true;
@@ -1225,10 +1225,10 @@ namespace EVDEFEN.InstanceProcessor
                 if (watchdog != null)
                 {
                     watchdog.Alive();
-                    watchdog.Callback = (wd) => HistoryItemWatchdogFrozen.Record(context, null, wd.Name);
+                    watchdog.Callback = (wd) => _ = HistoryItemWatchdogFrozen.RecordAsync(context, null, wd.Name, CancellationToken.None);
                 }
 
-                HistoryItemCheckProfitStart.Record(context, instance, scheme);
+                await HistoryItemCheckProfitStart.RecordAsync(context, instance, scheme, CancellationToken.None);
                 processingClassName = scheme.SchemeType.ProcessingClassName;
 
                 MutexLock instanceLock;
@@ -1239,7 +1239,7 @@ namespace EVDEFEN.InstanceProcessor
                 catch (OperationCanceledException)
                 {
                     logger.Information("Request to cancel processing after locking instance '{InstanceId}'", instance.Id);
-                    HistoryItemCancellationSchemeInstanceOnLoad.Record(context, instance, scheme);
+                    await HistoryItemCancellationSchemeInstanceOnLoad.RecordAsync(context, instance, scheme, CancellationToken.None);
 
                     return true;
                 }
@@ -1248,9 +1248,9 @@ namespace EVDEFEN.InstanceProcessor
                     logger.Information(e, "Instance '{InstanceId}' cannot be locked now", instance.Id);
                     #region Metrics
                     MetricSender.ReportError(scheme.SchemeGuid, scheme.Name, processingClassName,
-                        ErrorTypeEnum.CannotLockInstance, ct);
+                        ErrorTypeEnum.NoLock, ct);
                     #endregion
-                    HistoryItemSchemeInstanceNoLock.Record(context, instance);
+                    await HistoryItemSchemeInstanceNoLock.RecordAsync(context, instance, CancellationToken.None);
                     return true;
                 }
 
@@ -1263,7 +1263,7 @@ namespace EVDEFEN.InstanceProcessor
                     if (reRead == null || ct.IsCancellationRequested)
                     {
                         logger.Information("Request to cancel processing before re-read of instance '{InstanceId}'", instance.Id);
-                        HistoryItemCancellationSchemeInstanceOnLoad.Record(context, instance, scheme);
+                        await HistoryItemCancellationSchemeInstanceOnLoad.RecordAsync(context, instance, scheme, CancellationToken.None);
                         return true;
                     }
                     instance = reRead;
@@ -1290,7 +1290,7 @@ namespace EVDEFEN.InstanceProcessor
 
                 #region Metrics
                 MetricSender.ReportError(schemeGuid, schemeName, processingClassName,
-                    ErrorTypeEnum.UnprocessedException, ct);
+                    ErrorTypeEnum.Unprocessed, ct);
                 #endregion
 
                 try
@@ -1313,7 +1313,7 @@ namespace EVDEFEN.InstanceProcessor
             {
                 // The instance is saved on every exit, including an early return before the lock
                 // was taken.
-                if (await instance.SaveAsync(context, false).ConfigureAwait(false))
+                if (await instance.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false))
                     logger.Debug("ProcessAsync: Instance '{InstanceId}' finally saved after profit check", instance.Id);
             }
         }

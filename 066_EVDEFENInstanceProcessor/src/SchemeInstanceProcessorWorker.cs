@@ -78,12 +78,12 @@ public class SchemeInstanceProcessorWorker : BackgroundService
             await using var context = new DataContext();
             context.CoreClient = _coreConnection.CreateCoreClient();
 
-            await context.CoreClient.ConnectAsync(OwnerTypeEnum.Processor, context.ContextStrongId, "SchemeInstanceProcessorWorker", cancellationToken);
+            await context.CoreClient.ConnectAsync(OwnerTypeEnum.Daemon, context.ContextStrongId, "SchemeInstanceProcessorWorker", cancellationToken);
 
             watchdog?.Alive();
             // Uses the same timeout as queue polling so license waits also stay under the watchdog
             // limit.
-            await context.CoreClient.GetProcessLicenseAsync(LicenseTypeEnum.ProcessWaitItems, GetIdleTimeoutMilliseconds(watchdogLimitSeconds), cancellationToken);
+            await context.CoreClient.GetProcessLicenseAsync(LicenseTypeEnum.SchemeProcessor, GetIdleTimeoutMilliseconds(watchdogLimitSeconds), cancellationToken);
 
             watchdog?.Alive();
             await using var queue = context.CoreClient.CreateJobQueue();
@@ -99,7 +99,7 @@ public class SchemeInstanceProcessorWorker : BackgroundService
                 CoreJob? job;
                 try
                 {
-                    job = await queue.GetJobAsync(JobTypeEnum.WorkflowSchemeInstance, GetIdleTimeoutMilliseconds(watchdogLimitSeconds), cancellationToken, true);
+                    job = await queue.GetJobAsync(JobTypeEnum.SchemeInstance, GetIdleTimeoutMilliseconds(watchdogLimitSeconds), cancellationToken, true);
                 }
                 catch (OperationCanceledException)
                 {
@@ -136,8 +136,8 @@ public class SchemeInstanceProcessorWorker : BackgroundService
                     {
                         // Each job gets its own child context so its cache hints, business context
                         // and watchdog don't leak into the shared context.
-                        subContext.CacheUse = CacheUseHint.UseCache | CacheUseHint.SaveToCache;
-                        subContext.BackendHints = BackendHintEnum.RemoteAndSourceAndBaseCache;
+                        subContext.CacheUse = CacheUseHint.Default;
+                        subContext.BackendHints = BackendHintEnum.None;
                         subContext.PushBusinessContext($"Job processing. ({job.JobId})");
                         subContext.Watchdog = watchdog;
                         watchdog?.Alive();

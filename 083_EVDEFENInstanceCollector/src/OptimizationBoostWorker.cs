@@ -51,8 +51,8 @@ public class OptimizationBoostWorker : BackgroundService
             var ct = linkedCts.Token;
             await using var dataContext = new DataContext();
             var client = dataContext.CoreClient = _coreConnection.CreateCoreClient();
-            await client.ConnectAsync( OwnerTypeEnum.Server, dataContext.ContextStrongId, "ReadyToGoCollectorWorker", ct );
-            await client.GetProcessLicenseAsync(LicenseTypeEnum.BackgroundNimb, ct: ct).ConfigureAwait(false);
+            await client.ConnectAsync( OwnerTypeEnum.Daemon, dataContext.ContextStrongId, "ReadyToGoCollectorWorker", ct );
+            await client.GetProcessLicenseAsync(LicenseTypeEnum.GlobalOptimizationBooster, ct: ct).ConfigureAwait(false);
             var optimizationEvent = new OptimizationEvent();
             
             try
@@ -86,12 +86,12 @@ public class OptimizationBoostWorker : BackgroundService
                                     {
                                         new BackendParameter(nameof(GdsFlightSegment.FlightNumber), oFlightNumber),
                                         new BackendParameter(nameof(GdsFlightSegment.FlightNumber), oFlightNumber.PadLeft(48), BackendParameterCompareEnum.Equal),
-                                    }, BackendParameterCompareEnum.OR),
-                                    new BackendParameter(nameof(GdsFlightSegment.DepartureDateTime), oDate, BackendParameterCompareEnum.GreaterOrEqual),
+                                    }, BackendParameterCompareEnum.Or),
+                                    new BackendParameter(nameof(GdsFlightSegment.DepartureDateTime), oDate, BackendParameterCompareEnum.GE),
                                     new BackendParameter(nameof(GdsFlightSegment.DepartureDateTime), oDate.AddDays(1), BackendParameterCompareEnum.Less),
-                                    new BackendParameter(nameof(GdsFlightSegment.Missed), false),
+                                    new BackendParameter("Missed", false),
                                 };
-                                var segmentIds = await ObjectFabric.SearchIdsAsync( typeof(GdsFlightSegment), parameters, dataContextInner, ct: ct);
+                                var segmentIds = await ObjectFabric.SearchIdsAsync( typeof(GdsFlightSegment), parameters, dataContextInner, false, ct);
                                 foreach (var segId in segmentIds ?? [])
                                 {
                                     // Segment ids are expected as "bookId#segment"; any other
@@ -120,13 +120,13 @@ public class OptimizationBoostWorker : BackgroundService
                         {
                             var parameters = new List<BackendParameter>
                             {
-                                new BackendParameter( nameof(SchemeInstance.MainItem), ObjectFabric.MakeFullId( typeof( GdsBooking ), bookId ) ),
+                                new BackendParameter( "MainItem", ObjectFabric.MakeFullId( typeof( GdsBooking ), bookId ) ),
                                 new BackendParameter( nameof(SchemeInstance.NextRun), DateTime.UtcNow, BackendParameterCompareEnum.Greater),
                                 new BackendParameter( nameof(SchemeInstance.Started), data.RaiseTime.UtcDateTime, BackendParameterCompareEnum.Less),
                                 new BackendParameter( nameof(SchemeInstance.Finished), data.RaiseTime.UtcDateTime, BackendParameterCompareEnum.Less),
-                                new BackendParameter( nameof(SchemeInstance.State), WorkItemStateEnum.Ready),
-                                new BackendParameter( nameof(SchemeInstance.CurrentStep), null),
-                                new BackendParameter( nameof(SchemeInstance.RunInfo), null),
+                                new BackendParameter( nameof(SchemeInstance.State), WorkItemStateEnum.Completed),
+                                new BackendParameter( "CurrentStep", null),
+                                new BackendParameter( "RunInfo", null),
                             };
                             var instances = await ObjectFabric.SearchObjectsAsync<SchemeInstance>(parameters, dataContextInner, ct: ct).ConfigureAwait(false) ?? [];
                             _logger.LogDebug("Collected {Count} instances for book id {BookId}", instances.Count, bookId);
@@ -139,7 +139,7 @@ public class OptimizationBoostWorker : BackgroundService
                                     // The instance priority is used if present, otherwise the
                                     // scheme priority. A failed request is not logged and does not
                                     // stop the remaining instances.
-                                    var res = await instance.RequestRunNowAsync(dataContextInner, "OptimizationBooster", "OptimizationBooster", ct, forceStart: true, forceQueue: true, instance.QueuePriority ?? scheme.QueuePriority, runInfo: requestInfo.ToString());
+                                    var res = await instance.RequestRunNowAsync(dataContextInner, "OptimizationBooster", "OptimizationBooster", ct, useForcedStart: true, queuePriority: instance.QueuePriority ?? scheme.QueuePriority, systemRequestRunInfo: requestInfo.ToString());
                                     if (res.IsOk) _logger.LogDebug("Instance start requested for {BookId} on scheme {SchemeName} [{InstanceId}]", bookId, scheme.Name, instance.GuidId);
                                 }
                             }

@@ -36,8 +36,8 @@ static class Program
                 var readyToGoOptions = parsed?.Value as ReadyToGoOptions;
                 var schemeOptions = parsed?.Value as OneSchemeOptions;
                 host = Host.CreateDefaultBuilder(args)
-                    .UseTgInitialization(serviceNameSpace: "EVDEFEN.InstanceCollector", useConsoleLog: readyToGoOptions?.UseConsoleLog ?? schemeOptions?.UseConsoleLog, isWebServer: false)
-                    .UseMivoNixClient(isEnhanced: false)
+                    .UseTgInitialization("EVDEFEN.InstanceCollector", readyToGoOptions?.UseConsoleLog ?? schemeOptions?.UseConsoleLog)
+                    .UseMivoNixClient(false)
                     .ConfigureServices((_, services) =>
                     {
                         services.UseProcessingProblemDetectors().UseWatchdogs();

@@ -95,13 +95,13 @@ public class ReadyToGoCollector(ILogger<ReadyToGoCollector> logger)
                 if (ct.IsCancellationRequested) break;
                 watchdog.Alive();
 
-                int maxQueueLength = await client.GetMaxQueueLengthAsync(JobTypeEnum.Processor, ct);
+                int maxQueueLength = await client.GetMaxQueueLengthAsync(JobTypeEnum.SchemeInstance, ct);
                 // At most half the queue capacity, capped at 500. For example, 600 gives 300 and
                 // 2000 gives 500. A capacity of 0 or 1 gives 0.
                 int batchSize = Math.Min(500, maxQueueLength / 2);
                 // No cache, so schemes enabled or disabled since the last pass are seen on every
                 // pass.
-                context.CacheUse = CacheUseHint.NoCacheUsage;
+                context.CacheUse = CacheUseHint.No;
                 List<Scheme> enabledSchemes = await Scheme.GetAllEnabledAsync(context, ct).ConfigureAwait(false);
                 bool successfulWork = false;
                 bool queueIsFull = false;
@@ -131,7 +131,7 @@ public class ReadyToGoCollector(ILogger<ReadyToGoCollector> logger)
                         {
                             context.PushBusinessContext($"Collecting ready to run instances with {part} priority.");
                             watchdog.Alive();
-                            await using var searchContext = new DataContext(context, ownTransactionContext: false);
+                            await using var searchContext = new DataContext(context);
                             // One lock per priority, so different workers can collect different
                             // priorities at the same time.
                             string mutexName = $"{ReadyToGoTaskName}{part}";
@@ -142,7 +142,7 @@ public class ReadyToGoCollector(ILogger<ReadyToGoCollector> logger)
                                 // A timeout of 0 means one attempt with no wait. If another worker
                                 // holds this priority's lock, the priority is skipped on this
                                 // pass.
-                                mutex = await context.CoreClient!.WaitMutexAsync(mutexName, 0, ct, log: true);
+                                mutex = await context.CoreClient!.WaitMutexAsync(mutexName, 0, ct);
                             }
                             catch (OperationCanceledException ex)
                             {
@@ -226,7 +226,7 @@ public class ReadyToGoCollector(ILogger<ReadyToGoCollector> logger)
 
                                     try
                                     {
-                                        await client.AddJobAsync(JobTypeEnum.Processor, toRunDescriptor.WorkItemId.ToString(), toRunDescriptor.Priority, (DateTimeOffset)toRunDescriptor.NextRun, processTimeout, toRunDescriptor.RequiredLicense, ct);
+                                        await client.AddJobAsync(JobTypeEnum.SchemeInstance, toRunDescriptor.WorkItemId.ToString(), toRunDescriptor.Priority, (DateTimeOffset)toRunDescriptor.NextRun, processTimeout, toRunDescriptor.RequiredLicense, ct);
                                         // totalAdded counts only jobs with no matching enabled
                                         // scheme. It is reported as DisabledProcessed.
                                         if (schemeStat != null) schemeStat.Added++; else totalAdded++;
@@ -298,7 +298,7 @@ public class ReadyToGoCollector(ILogger<ReadyToGoCollector> logger)
                         {
                             // Any failure, including cancellation, leaves mutex null, and the
                             // profit check is skipped for this pass.
-                            mutex = await context.CoreClient!.WaitMutexAsync(ProfitCheckTaskName, 0, ct, log: true);
+                            mutex = await context.CoreClient!.WaitMutexAsync(ProfitCheckTaskName, 0, ct);
                         }
                         catch (Exception ex)
                         {
@@ -343,7 +343,7 @@ public class ReadyToGoCollector(ILogger<ReadyToGoCollector> logger)
                                         {
                                             // Profit checks always go in at minimum priority, so
                                             // they come after due work.
-                                            await client.AddJobAsync(JobTypeEnum.Processor, toRunDescriptor.WorkItemId.ToString(), JobPriorityEnum.MinPriority, (DateTimeOffset)toRunDescriptor.NextRun, processTimeout, toRunDescriptor.RequiredLicense, ct);
+                                            await client.AddJobAsync(JobTypeEnum.SchemeInstance, toRunDescriptor.WorkItemId.ToString(), JobPriorityEnum.Lowest, (DateTimeOffset)toRunDescriptor.NextRun, processTimeout, toRunDescriptor.RequiredLicense, ct);
                                             if (schemeStat != null) schemeStat.Added++;
 
                                             successfulWork = true;

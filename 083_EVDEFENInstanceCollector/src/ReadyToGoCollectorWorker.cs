@@ -69,7 +69,7 @@ namespace EVDEFEN.InstanceCollector
                 {
                     dataContext.Watchdog = watchdog;
                     var coreClient = dataContext.CoreClient = _coreConnection.CreateCoreClient();
-                    await coreClient.ConnectAsync(OwnerTypeEnum.NamedPool, dataContext.ContextStrongId, "ReadyToGoCollectorWorker", ct);
+                    await coreClient.ConnectAsync(OwnerTypeEnum.Daemon, dataContext.ContextStrongId, "ReadyToGoCollectorWorker", ct);
                     do
                     {
                         watchdog.Alive();

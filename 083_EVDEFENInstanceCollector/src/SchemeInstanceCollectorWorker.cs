@@ -64,7 +64,7 @@ namespace EVDEFEN.InstanceCollector
                 {
                     dataContext.Watchdog = watchdog;
                     var coreClient = dataContext.CoreClient = _coreConnection.CreateCoreClient();
-                    await coreClient.ConnectAsync(OwnerTypeEnum.NamedPool, dataContext.ContextStrongId,
+                    await coreClient.ConnectAsync(OwnerTypeEnum.Daemon, dataContext.ContextStrongId,
                         "SchemeInstanceCollectorWorker", ct);
                     
                     watchdog.Alive();
