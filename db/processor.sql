@@ -85,7 +85,7 @@ CREATE TABLE IF NOT EXISTS schemeinstance (
     errors integer,
     errortext text,
     runinfo text,
-    minitemclass integer,
+    minitemclass varchar(20),
     lastsave timestamp,
     PRIMARY KEY (id)
 );

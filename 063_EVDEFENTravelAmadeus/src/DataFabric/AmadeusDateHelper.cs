@@ -1882,15 +1882,16 @@ public static partial class AmadeusDateHelper
     
     
     /// <summary>
-    /// Ignore gives 11, Queue gives 10, and any other action gives 0.
+    /// ER (end transaction and redisplay) gives 11, E (end transaction) gives 10, and any other action
+    /// gives 0 (no end).
     /// </summary>
     public static int DecodeGdsActionEndEnum(GdsActionEndEnum action)
     {
         switch (action)
         {
-            case GdsActionEndEnum.Ignore:
+            case GdsActionEndEnum.ER:
                 return 11;
-            case GdsActionEndEnum.Queue:
+            case GdsActionEndEnum.E:
                 return 10;
         }
         return 0;

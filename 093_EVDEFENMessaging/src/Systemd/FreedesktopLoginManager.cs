@@ -83,7 +83,7 @@ namespace EVDEFEN.Messaging.Systemd
                 // handle stays open.
                 return await mgr.InhibitAsync("sleep:shutdown:idle", who, why, "block").ConfigureAwait(false);
             }
-            catch (DBusException exception)
+            catch (Exception exception) when (exception is DBusException or ConnectException) // no system bus (a container) is a D-Bus failure too
             {
                 Log.ForContext<FreedesktopLoginManager>().Warning(exception, "Disable ShutdownBlockInhibitor usage");
                 _isShutdownBlockInhibitorDisabled = true;

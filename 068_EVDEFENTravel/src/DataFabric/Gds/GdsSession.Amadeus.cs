@@ -15,10 +15,12 @@ public abstract partial class GdsSession
 	}
 
 	/// <summary>
-	/// What a session does after a booking read; the base session logs the read booking.
+	/// What a session does after a booking read; the base session logs the read booking and marks it
+	/// synchronized, the state the scheme processor requires of a main item it runs.
 	/// </summary>
 	protected virtual void OnAfterBookingRead(DataContext context, GdsBooking book)
 	{
 		Serilog.Log.ForContext<GdsSession>().Debug("Booking {Pnr} read from {Gds}", book.PNR, book.GdsType);
+		book.SetSyncResult(context, SyncStateEnum.Synchronized, null);
 	}
 }
