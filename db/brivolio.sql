@@ -582,3 +582,13 @@ Source character(25),
 LastUsage timestamp without time zone,
 Modified timestamp without time zone,
 CONSTRAINT PK_Resources PRIMARY KEY (ResourceKey, LanguageCode));
+
+-- The programs' start registration (EVDEFEN.ProcessInit's RegistrationWorker): one row per host, program and version.
+CREATE TABLE IF NOT EXISTS moduleversion (
+host varchar(250) NOT NULL,
+app varchar(250) NOT NULL,
+version varchar(100) NOT NULL,
+firstrun timestamp without time zone NOT NULL,
+lastrun timestamp without time zone NOT NULL,
+lastsave timestamp without time zone NULL,
+PRIMARY KEY (host, app, version));
