@@ -12,7 +12,7 @@ using EVDEFEN.ProcessInit;
 namespace EVDEFEN.Mailer;
 
 /// <summary>
-/// The mailer daemon: reads the delivery-check mailboxes, and runs the POP3 delivery-report and
+/// The mailer daemon: sends the mail queue, reads the delivery-check mailboxes, and runs the POP3 delivery-report and
 /// SendGrid bounce loops. Exit codes: 0 after a normal run, 1 on bootstrap failure, 50 on bad arguments.
 /// </summary>
 public static class Program
@@ -53,6 +53,7 @@ public static class Program
   public static IServiceCollection AddMailerWorkers(this IServiceCollection services)
   {
     services.AddHostedService<MailDeliveryCheckWorker>();
+    services.AddHostedService<MailSendWorker>();
     // AddSingleton, not AddHostedService: the two starters share one type, which AddHostedService keeps once.
     services.AddSingleton<IHostedService>(sp => new StarterWorker(Pop3MailReceiverWorker.StarterTaskName,
       Pop3MailReceiverWorker.StarterAsync, sp.GetRequiredService<ILogger<StarterWorker>>()));

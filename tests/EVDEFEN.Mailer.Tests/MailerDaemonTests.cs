@@ -1,3 +1,4 @@
+using BelbeRix;
 using BrivoLio;
 using BrivoLio.Settings;
 using EVDEFEN.Configuration;
@@ -16,6 +17,7 @@ using MivoNix.Client;
 using MivoNix.Common;
 using Npgsql;
 using SendGridApi;
+using SmtpServer;
 using Xunit;
 
 namespace EVDEFEN.Mailer.Tests;
@@ -89,6 +91,38 @@ public class MailerDaemonTests
             Rows("SELECT Code || ' ' || EmailAddress FROM DeliveryStatusNotification WHERE Source = 'SendGrid' ORDER BY 1"));
         Assert.NotEqual(DateTime.MinValue, EmailSettings.SendGridLastUpdate);
     }
+
+    [Fact]
+    public async Task Queued_emails_are_sent_to_the_smtp_server_and_marked_sent()
+    {
+        UseDatabase();
+        using var smtp = new SmtpStandIn();
+        ServerInfoBase[] servers = [new SmtpServerInfo { Index = 1, Host = "127.0.0.1", Port = smtp.Port }];
+        CachedEmailSettings.Put(nameof(EmailSettings.SmtpServers), JsonHelper.ObjectToJson(servers, JsonHelperSettings.DbSaveSettings));
+        CachedEmailSettings.Put(nameof(EmailSettings.CheckFromDomains), "false");
+        using var context = new DataContext();
+        var ticket = Queued("traveller@example.test; agent@example.test", "Your ticket");
+        ticket.Attachment = "PDF"u8.ToArray();
+        ticket.AttachmentFileName = "ticket.pdf";
+        var wrong = Queued("not an address", "Lost");
+        await ticket.SaveAsync(context);
+        await wrong.SaveAsync(context);
+
+        await RunMailerUntilAsync(() => Rows($"SELECT Id FROM Email WHERE IsSent AND Id = {ticket.EmailId}").Length == 1);
+
+        var received = Assert.Single(smtp.Messages);
+        Assert.Equal(["traveller@example.test", "agent@example.test"], received.To);
+        var delivered = MimeMessage.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(received.Data)));
+        Assert.Equal("ticket.pdf", Assert.Single(delivered.Attachments).ContentDisposition.FileName);
+        // the wrong address stops the tries of its e-mail
+        Assert.Equal([int.MaxValue.ToString()], Rows($"SELECT SendCount FROM Email WHERE NOT IsSent AND Id = {wrong.EmailId}"));
+    }
+
+    static EVDEFEN.Mail.Email Queued(string to, string subject) => new()
+    {
+        Created = DateTime.UtcNow, FromName = "Back office", FromEmail = "office@agency.test", To = to, Subject = subject,
+        PlainBody = "Have a good flight", Priority = MessageImportance.Normal,
+    };
 
     static void UseDatabase()
     {
