@@ -146,6 +146,24 @@ public class WebAdminTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
     }
 
     [Fact]
+    public async Task Places_are_found_on_the_map_and_by_name()
+    {
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            await using var insert = new NpgsqlCommand("INSERT INTO Place (IataCode, PlaceType, Name, CountryCode, Latitude, Longitude, Altitude, LastChange, Confidence) VALUES ('LON', 'C', 'London', 'GB', 51.5, -0.12, 0, now(), 0), ('LHR', 'A', 'Heathrow', 'GB', 51.47, -0.45, 25, now(), 0), ('PAR', 'C', 'Paris', 'FR', 48.85, 2.35, 0, now(), 0)", db);
+            await insert.ExecuteNonQueryAsync();
+        }
+        var admin = await app.SignInAsync("admin");
+        var polygon = new[] { new { Latitude = 51.0, Longitude = -1.0 }, new { Latitude = 52.0, Longitude = -1.0 }, new { Latitude = 52.0, Longitude = 0.0 }, new { Latitude = 51.0, Longitude = 0.0 } };
+        var onMap = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/place-api/get-places", new { polygon, showCities = true, showAirports = true }));
+        Assert.Equal(new[] { "LHR", "LON" }, onMap.GetProperty("data").EnumerateArray().Select(e => e.GetProperty("code").GetString()).Order());
+
+        var found = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/place-api/find-locations", new { query = "Par" }));
+        Assert.Equal("PAR", Assert.Single(found.GetProperty("data").EnumerateArray()).GetProperty("Code").GetString());
+    }
+
+    [Fact]
     public async Task Hubs_connect_for_a_signed_in_user_only()
     {
         var admin = await app.SignInAsync("admin");
