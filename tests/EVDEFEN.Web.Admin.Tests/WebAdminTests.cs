@@ -164,6 +164,24 @@ public class WebAdminTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
     }
 
     [Fact]
+    public async Task Radar_lists_the_flights_in_the_air()
+    {
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            await using var insert = new NpgsqlCommand("INSERT INTO GdsFlightSegment (GdsBookingId, Tatoo, SegmentNumber, DepartureCode, ArrivalCode, DepartureDateTime, ArrivalDateTime, DepartureDateTimeUtc, ArrivalDateTimeUtc, PaxCount, StopCount) VALUES "
+                + "('RADAR1', '1', 1, 'LHR', 'CDG', now() at time zone 'utc' - interval '30 minutes', now() at time zone 'utc' + interval '30 minutes', now() at time zone 'utc' - interval '30 minutes', now() at time zone 'utc' + interval '30 minutes', 1, 0), "
+                + "('RADAR2', '1', 1, 'CDG', 'FRA', now() at time zone 'utc' - interval '10 minutes', now() at time zone 'utc' + interval '50 minutes', now() at time zone 'utc' - interval '10 minutes', now() at time zone 'utc' + interval '50 minutes', 1, 0), "
+                + "('RADAR3', '1', 1, 'FRA', 'LHR', now() at time zone 'utc' + interval '5 hours', now() at time zone 'utc' + interval '6 hours', now() at time zone 'utc' + interval '5 hours', now() at time zone 'utc' + interval '6 hours', 1, 0)", db);
+            await insert.ExecuteNonQueryAsync();
+        }
+        var admin = await app.SignInAsync("admin");
+        var tracks = await JsonAsync(await admin.GetAsync("/en-GB/radar-api/index?timeOverlap=60"));
+        Assert.Equal(2, tracks.GetProperty("total").GetInt64());
+        Assert.Equal(2, tracks.GetProperty("data").GetArrayLength());
+    }
+
+    [Fact]
     public async Task Hubs_connect_for_a_signed_in_user_only()
     {
         var admin = await app.SignInAsync("admin");

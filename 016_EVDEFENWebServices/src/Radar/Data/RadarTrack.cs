@@ -1,9 +1,14 @@
+using System;
+
 namespace EVDEFEN.Web.Services.Radar.Data;
 
 /// <summary>
-/// One track of the radar list that IRadarService pages through. Its callers only pass it on,
-/// so it carries no fields of its own yet.
+/// One track of the radar list that IRadarService pages through: a flight from its departure to
+/// its arrival, both in UTC.
 /// </summary>
 public class RadarTrack
 {
+	public DateTime DepartureTime { get; set; }
+
+	public DateTime ArrivalTime { get; set; }
 }

@@ -1,3 +1,4 @@
+using EVDEFEN.Web.Services.Radar;
 using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -65,6 +66,7 @@ namespace EVDEFEN.Web.Admin
 
             services.AddScoped<IAgentHistoryService, AgentHistoryService>();
             services.AddScoped<IScheduledExportService, ScheduledExportService>();
+            services.AddScoped<IRadarService, RadarService>();
             services.AddScoped<SchemeInstanceChangeCollection>();
             services.AddSingleton(Configuration.GetSection("AppSettings").Get<AppSettings>() ?? new AppSettings());
         }
