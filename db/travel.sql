@@ -2741,3 +2741,25 @@ IsBackofficeUser bool NOT NULL DEFAULT false,
 ActivePinCode varchar(250) NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (Id));
+
+-- EVDEFEN.News.Base.News and EVDEFEN.News.Client.NewsUserChoice (the notifications' news,
+-- read by NewsControl; not classes of the EVDEFEN.Travel assembly)
+CREATE TABLE News (
+Id varchar(50) NOT NULL,
+Created timestamp without time zone NOT NULL,
+Updated timestamp without time zone NOT NULL,
+DeletedUtc timestamp without time zone NULL,
+Title varchar(200) NULL,
+Preview text NULL,
+Body text NULL,
+NewsType varchar(20) NULL,
+PublishBegin timestamp without time zone NULL,
+PublishEnd timestamp without time zone NULL,
+Resolved timestamp without time zone NULL,
+PRIMARY KEY (Id));
+
+CREATE TABLE NewsUserChoice (
+UserId varchar(250) NOT NULL,
+NewsId varchar(50) NOT NULL,
+Hide bool NOT NULL DEFAULT false,
+PRIMARY KEY (UserId,NewsId));

@@ -182,6 +182,21 @@ public class WebAdminTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
     }
 
     [Fact]
+    public async Task Notifications_list_the_published_news()
+    {
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            await using var insert = new NpgsqlCommand("INSERT INTO News (Id, Created, Updated, Title, NewsType, PublishBegin) VALUES "
+                + "('N1', now(), now(), 'New fares', 'News', now() - interval '2 hours'), ('N2', now(), now(), 'Queue down', 'Warning', now() - interval '1 hour'), ('N3', now(), now(), 'Tomorrow', 'News', now() + interval '1 day')", db);
+            await insert.ExecuteNonQueryAsync();
+        }
+        var admin = await app.SignInAsync("admin");
+        var list = await JsonAsync(await admin.GetAsync("/en-GB/notification-api/notifications?type=All"));
+        Assert.Equal(2, list.GetProperty("notifications").GetArrayLength());
+    }
+
+    [Fact]
     public async Task Hubs_connect_for_a_signed_in_user_only()
     {
         var admin = await app.SignInAsync("admin");
