@@ -146,6 +146,57 @@ public class WebAdminTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
     }
 
     [Fact]
+    public async Task Places_are_found_on_the_map_and_by_name()
+    {
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            await using var insert = new NpgsqlCommand("INSERT INTO Place (IataCode, PlaceType, Name, CountryCode, Latitude, Longitude, Altitude, LastChange, Confidence) VALUES ('LON', 'C', 'London', 'GB', 51.5, -0.12, 0, now(), 0), ('LHR', 'A', 'Heathrow', 'GB', 51.47, -0.45, 25, now(), 0), ('PAR', 'C', 'Paris', 'FR', 48.85, 2.35, 0, now(), 0)", db);
+            await insert.ExecuteNonQueryAsync();
+        }
+        var admin = await app.SignInAsync("admin");
+        var polygon = new[] { new { Latitude = 51.0, Longitude = -1.0 }, new { Latitude = 52.0, Longitude = -1.0 }, new { Latitude = 52.0, Longitude = 0.0 }, new { Latitude = 51.0, Longitude = 0.0 } };
+        var onMap = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/place-api/get-places", new { polygon, showCities = true, showAirports = true }));
+        Assert.Equal(new[] { "LHR", "LON" }, onMap.GetProperty("data").EnumerateArray().Select(e => e.GetProperty("code").GetString()).Order());
+
+        var found = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/place-api/find-locations", new { query = "Par" }));
+        Assert.Equal("PAR", Assert.Single(found.GetProperty("data").EnumerateArray()).GetProperty("Code").GetString());
+    }
+
+    [Fact]
+    public async Task Radar_lists_the_flights_in_the_air()
+    {
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            await using var insert = new NpgsqlCommand("INSERT INTO GdsFlightSegment (GdsBookingId, Tatoo, SegmentNumber, DepartureCode, ArrivalCode, DepartureDateTime, ArrivalDateTime, DepartureDateTimeUtc, ArrivalDateTimeUtc, PaxCount, StopCount) VALUES "
+                + "('RADAR1', '1', 1, 'LHR', 'CDG', now() at time zone 'utc' - interval '30 minutes', now() at time zone 'utc' + interval '30 minutes', now() at time zone 'utc' - interval '30 minutes', now() at time zone 'utc' + interval '30 minutes', 1, 0), "
+                + "('RADAR2', '1', 1, 'CDG', 'FRA', now() at time zone 'utc' - interval '10 minutes', now() at time zone 'utc' + interval '50 minutes', now() at time zone 'utc' - interval '10 minutes', now() at time zone 'utc' + interval '50 minutes', 1, 0), "
+                + "('RADAR3', '1', 1, 'FRA', 'LHR', now() at time zone 'utc' + interval '5 hours', now() at time zone 'utc' + interval '6 hours', now() at time zone 'utc' + interval '5 hours', now() at time zone 'utc' + interval '6 hours', 1, 0)", db);
+            await insert.ExecuteNonQueryAsync();
+        }
+        var admin = await app.SignInAsync("admin");
+        var tracks = await JsonAsync(await admin.GetAsync("/en-GB/radar-api/index?timeOverlap=60"));
+        Assert.Equal(2, tracks.GetProperty("total").GetInt64());
+        Assert.Equal(2, tracks.GetProperty("data").GetArrayLength());
+    }
+
+    [Fact]
+    public async Task Notifications_list_the_published_news()
+    {
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            await using var insert = new NpgsqlCommand("INSERT INTO News (Id, Created, Updated, Title, NewsType, PublishBegin) VALUES "
+                + "('N1', now(), now(), 'New fares', 'News', now() - interval '2 hours'), ('N2', now(), now(), 'Queue down', 'Warning', now() - interval '1 hour'), ('N3', now(), now(), 'Tomorrow', 'News', now() + interval '1 day')", db);
+            await insert.ExecuteNonQueryAsync();
+        }
+        var admin = await app.SignInAsync("admin");
+        var list = await JsonAsync(await admin.GetAsync("/en-GB/notification-api/notifications?type=All"));
+        Assert.Equal(2, list.GetProperty("notifications").GetArrayLength());
+    }
+
+    [Fact]
     public async Task Hubs_connect_for_a_signed_in_user_only()
     {
         var admin = await app.SignInAsync("admin");
