@@ -21,7 +21,6 @@ using EVDEFEN.SkyDesk.Services.Helpers;
 using EVDEFEN.SkyDesk.Services.SchemeInstances;
 using EVDEFEN.Processor.Actions;
 using EVDEFEN.SkyDesk.Chat.Repository.Enums;
-using EVDEFEN.Travel.Processor.Modules.Bookings.Actions;
 using EVDEFEN.Web.Services.Agent;
 using EVDEFEN.Web.Services.Agent.Interfaces;
 using EVDEFEN.Web.Services.Agent.Processor;
@@ -184,7 +183,7 @@ public sealed class ChatController : BaseApiController
 		{
 			EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Command => _commandHandler.GetProcessor(chatEntry),
 			EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Form => _formHandler.GetProcessor(chatEntry),
-			EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.General or EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Notification =>
+			EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Message or EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Event =>
 				null as IChatProcessor,
 			_ => throw new ClientInputException($"Unsupported request type: {chatEntry.Type}"),
 		};
@@ -195,7 +194,7 @@ public sealed class ChatController : BaseApiController
 			await BuildWorkContextFromChatAsync(workItemId.ToString(), sessionId, fastReadContext, ct).ConfigureAwait(false);
 
 		var dataContext = needGdsSession
-			? await _agentDataContextService.CreateGdsDataContextAsync(workContext, readOnly: false, ct).ConfigureAwait(false)
+			? await _agentDataContextService.CreateGdsDataContextAsync(workContext, readWithoutLock: false, ct).ConfigureAwait(false)
 			: fastReadContext;
 
 		try
@@ -210,7 +209,7 @@ public sealed class ChatController : BaseApiController
 					workContext, chat.BookingId, dataContext, ct).ConfigureAwait(false),
 				EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Form => await entryHandler.HandleAsync(chatEntry, chat.ChatId,
 					workContext, chat.BookingId, dataContext, ct).ConfigureAwait(false),
-				EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.General or EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Notification => chatEntry,
+				EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Message or EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Event => chatEntry,
 				_ => throw new ClientInputException($"Unsupported request type: {chatEntry.Type}"),
 			};
 
@@ -308,7 +307,7 @@ public sealed class ChatController : BaseApiController
 	private async Task<WorkContext> BuildWorkContextFromChatAsync(string workItemId, Guid workSessionId, DataFabric.DataContext context, CancellationToken ct)
 	{
 		var workItem = await _agentHistoryService.GetWorkItemAsync(workItemId, context, ct).ConfigureAwait(false);
-		return new WorkContext(workItem.Gds, workItem.Pnr, CurrentUserName, workSessionId, workItem.GuidId);
+		return new WorkContext(workItem.Gds, workItem.Pnr, CurrentUserName, workSessionId, workItem.GuidId, null, null, null);
 	}
 
 	private async Task<ChatEntry> PreprocessRequestAsync(ChatRequest request, CancellationToken ct)
@@ -320,7 +319,7 @@ public sealed class ChatController : BaseApiController
 	{
 		var chatEntry = request.ToChatEntry();
 		chatEntry = _entryFilterPipeline.Apply(chatEntry);
-		if (chatEntry.GetEntryType() != EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.General)
+		if (chatEntry.GetEntryType() != EVDEFEN.SkyDesk.Chat.Enums.ChatEntryType.Message)
 			return chatEntry;
 
 		if (chatEntry.GetName<MessageName>() != MessageName.General)
@@ -341,7 +340,7 @@ public sealed class ChatController : BaseApiController
 			Message = message,
 			Text = pnr,
 			Gds = gds
-		}, FormResult.Undefined);
+		}, FormResult.Pending);
 
         return new ChatResponse(chatEntry, 0, Guid.Empty, Guid.Empty);
 	}
