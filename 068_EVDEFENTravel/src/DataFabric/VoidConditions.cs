@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.DataFabric
         public string EmdNo { get; private set; }
 
         [JsonProperty]
-        public bool VoidPossible { get; private set; }
+        public bool VoidPossible { get; set; }
 
         /// <summary>
         /// The end of the void window, in the issuing office's local time.

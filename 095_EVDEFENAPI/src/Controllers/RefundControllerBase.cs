@@ -17,7 +17,7 @@ namespace EVDEFEN.API.Controllers
         /// Collects the tickets to refund. A reservation takes precedence over ticket numbers; when
         /// neither is given, throws ApplicationException.
         /// </summary>
-        public static async System.Threading.Tasks.Task<List<GdsTicket>> PrepareGdsTicketsAsync(DataContext dataContext, GdsEnum gds, GdsBooking book, string[] tktNumbers, System.Threading.CancellationToken ct)
+        public static async System.Threading.Tasks.Task<List<GdsTicket>> PrepareGdsTicketsAsync(DataContext dataContext, GdsEnum gds, GdsBooking book = null, string[] tktNumbers = null, System.Threading.CancellationToken ct = default)
         {
             List<GdsTicket> tkts = new List<GdsTicket>();
 

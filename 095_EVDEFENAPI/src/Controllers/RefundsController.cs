@@ -29,25 +29,25 @@ public class RefundsController : RefundControllerBase
 	{
 		_logger.LogDebug("CheckRules for Gds:{Gds} PNR:{Pnr} Tickets:{Tickets}", gds, pnr, ticketNumbers);
 
-		if (gds is GdsEnum.NSPBE or GdsEnum.PBE) throw new ArgumentException("GDS should be specified.", nameof(gds));
+		if (gds is GdsEnum.Unknown or GdsEnum.None) throw new ArgumentException("GDS should be specified.", nameof(gds));
 		if (String.IsNullOrWhiteSpace(pnr) && String.IsNullOrWhiteSpace(ticketNumbers)) throw new ApplicationException("You must specify at least PNR or ticket number.");
 		var tktNumbers = ticketNumbers?.Split(new[] { ',', ' ', ';' }, StringSplitOptions.RemoveEmptyEntries) ?? Array.Empty<string>();
 
 		_dataContext.PushBusinessContext("Handling /refunds/checkrules v.1.0 call.");
 
-		_dataContext.SetGdsRestriction(gds);
-		if (forceGdsRead) _dataContext.CacheUse |= CacheUseHint.ForceGdsRead;
+		_dataContext.SetGdsRestriction(gds, null);
+		if (forceGdsRead) _dataContext.CacheUse |= CacheUseHint.ReloadCaches;
 
 		GdsBooking book = null;
 		if (!String.IsNullOrWhiteSpace(pnr))
 		{
 			// Set before the booking read so only the data it needs is loaded.
-			_dataContext.BackendHints |= BackendHintEnum.OnlyRequiredPassive;
+			_dataContext.BackendHints |= BackendHintEnum.MinimizeAccess;
 			var now = DateTime.UtcNow;
 			book = await GdsBooking.GetBookingAsync(_dataContext, gds, pnr, null, false, ct);
 			// A booking whose last successful sync is before 2021 and whose last sync time is
 			// still ahead of now counts as unreadable, unless a read is in progress or queued.
-			if (book == null || (book.LastSuccessSyncTime.Year < 2021 && book.LastSyncTime > now && book.SyncState is not SyncStateEnum.Reading and not SyncStateEnum.Queued))
+			if (book == null || (book.LastSuccessSyncTime.Year < 2021 && book.LastSyncTime > now && book.SyncState is not SyncStateEnum.OnSynchronization and not SyncStateEnum.Queued))
 				throw new ApplicationException($"Cannot get reservation for {pnr}@{gds}: {book?.LastSyncError}");
 
 		}
@@ -157,7 +157,7 @@ public class RefundsController : RefundControllerBase
 
 		// The ticket rule needs the booking, so it is null when no booking could be resolved.
 		var newResult = (book == null || !useTicketRule || fastResult) ? null : await TicketRule.GetTicketRuleAsync(_dataContext, gds, book, tkt, ct).ConfigureAwait(false);
-		newResult?.CleanUpToVersion(1.0m);
+		newResult?.RemoveDebugData();
 		
 		// When no void conditions exist, the void end falls back to 1900-01-01.
 		return new(new[] { new TicketInfo(tkt.TicketNo, tkt.CarrierCode, tkt.IssuedDate, tkt.Coupons.Select(x => x.GeneralizedStatus).ToArray(), tkt.LastSuccessSyncTime) }, true, voidResult?.VoidPossible ?? false, voidResult?.VoidEndUtc ?? new DateTime(1900, 1, 1), refundResult?.Result.IsFound ?? false, cancellationReason, cancellationFee, refundResult?.Rule?.Name, newResult);

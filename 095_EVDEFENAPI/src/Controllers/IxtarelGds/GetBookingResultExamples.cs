@@ -135,7 +135,7 @@ namespace EVDEFEN.API.Controllers.IxtarelGds
                     },
                     new RemarkEx
                     {
-                        RemarkType = Travel.DataFabric.Gds.GdsRemarkTypeEnum.Security,
+                        RemarkType = Travel.DataFabric.Gds.GdsRemarkTypeEnum.Confidential,
                         Text = "Take care about...",
                         Tattoo = "AC05C5CE-6A18-40CE-BE5F-27EECC3B7487"
                     }

@@ -76,27 +76,27 @@ namespace EVDEFEN.API.Controllers.v3
 						 ?? Array.Empty<string>();
 
 			_dataContext.PushBusinessContext($"Handling /refunds/checkrules v.3 call."); 
-			_dataContext.SetGdsRestriction(gds, process: true, read: true);
+			_dataContext.SetGdsRestriction(gds, null);
 
 			// Adds both flags, so cached data is neither read nor left stale, and the reservation
 			// system is queried again.
 			if (forceGdsRead)
-				_dataContext.CacheUse |= CacheUseHint.GetFresh | CacheUseHint.SetFresh;
+				_dataContext.CacheUse |= CacheUseHint.IgnoreCacheRead | CacheUseHint.UseFreshData;
 
 			var tester = new Tester(_logger);
 			if (!string.IsNullOrWhiteSpace(pnr))
 			{
 				// Set only on the PNR path, so the backend also retrieves the booking's tickets
 				// along with it.
-				_dataContext.BackendHints |= BackendHintEnum.RetrieveTicketsApi;
+				_dataContext.BackendHints |= BackendHintEnum.LoadLazyFields;
 
 				var start = DateTime.UtcNow;
-				var booking = await GdsBooking.GetBookingAsync(_dataContext, gds, pnr, ct: ct);
+				var booking = await GdsBooking.GetBookingAsync(_dataContext, gds, pnr, null, false, ct);
 
 				// A booking counts as unavailable when it is null, or when it has synced
 				// successfully after 2020, its last sync attempt did not happen after this request
 				// started, and its state is neither Exists nor New.
-				if (booking == null || (booking.LastSuccessSyncTime.Year > 2020 && booking.LastSyncTime <= start && booking.SyncState != SyncStateEnum.Exists && booking.SyncState != SyncStateEnum.New))
+				if (booking == null || (booking.LastSuccessSyncTime.Year > 2020 && booking.LastSyncTime <= start && booking.SyncState != SyncStateEnum.Synchronized && booking.SyncState != SyncStateEnum.New))
 					throw new ApplicationException($"Cannot get reservation for {pnr}@{gds}: {booking?.LastSyncError}");
 
 				return await tester.CheckTicketsAsync(_dataContext, 
@@ -114,7 +114,7 @@ namespace EVDEFEN.API.Controllers.v3
 			}
 			else
 			{
-				var gdsTkts = await PrepareGdsTicketsAsync(_dataContext, gds, tkts: tkts, ct: ct);
+				var gdsTkts = await PrepareGdsTicketsAsync(_dataContext, gds, tktNumbers: tkts, ct: ct);
 					
 				return await tester.CheckTicketsAsync(_dataContext, 
 													gds, 
@@ -157,12 +157,12 @@ namespace EVDEFEN.API.Controllers.v3
 				throw new ApplicationException("You must specify exactly one ticket number.");
 
 			_dataContext.PushBusinessContext($"Handling /refunds/showcat16rules v.3 call."); 
-			_dataContext.SetGdsRestriction(gds, process: true, read: true);
+			_dataContext.SetGdsRestriction(gds, null);
 
 			if (forceGdsRead)
-				_dataContext.CacheUse |= CacheUseHint.GetFresh | CacheUseHint.SetFresh;
+				_dataContext.CacheUse |= CacheUseHint.IgnoreCacheRead | CacheUseHint.UseFreshData;
 
-			var gdsTkts = await PrepareGdsTicketsAsync(_dataContext, gds, tkts: tkts, ct: ct);
+			var gdsTkts = await PrepareGdsTicketsAsync(_dataContext, gds, tktNumbers: tkts, ct: ct);
 
 			// The ticket may fail to resolve in the reservation system even after input validation
 			// passes.
@@ -185,7 +185,7 @@ namespace EVDEFEN.API.Controllers.v3
 				if (string.IsNullOrWhiteSpace(text))
 					throw new ApplicationException("No text to process.");
 
-				return EVDEFEN.FareRule.FareRule.Build(text);
+				return EVDEFEN.FareRule.FareRule.Build(text, null);
 			}
 		}
 

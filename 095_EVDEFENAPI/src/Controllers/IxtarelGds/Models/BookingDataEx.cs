@@ -97,7 +97,7 @@ namespace EVDEFEN.API.Controllers.IxtarelGds.Models
         {
             // The task starts here and is awaited only after segments are built; a failure
             // surfaces at the await.
-            var getPassangersTask = book.GetPassengersAsync(context, cancellationToken: ct);
+            var getPassangersTask = book.GetPassengersAsync(context, ct: ct);
 
             // Segments are sorted by SegmentNumber so the output order does not depend on storage
             // order.

@@ -64,7 +64,7 @@ namespace EVDEFEN.API.Controllers.v1._1
             this._logger.LogDebug("CheckRules for Gds:{Gds} PNR:{Pnr} Tickets:{Tickets}", gds, pnr, ticketNumbers);
 
             // Both values are rejected before any backend call or context change.
-            if (gds == GdsEnum.None || gds == GdsEnum.AmadeusGalileo)
+            if (gds == GdsEnum.None || gds == GdsEnum.Unknown)
                 throw new ArgumentException("GDS should be specified.", nameof(gds));
 
             // Spaces and tabs are stripped before the emptiness check below, so a PNR such as "AB
@@ -83,18 +83,18 @@ namespace EVDEFEN.API.Controllers.v1._1
 
             // This pairs with PopBusinessContext before returning.
             this._dataContext.PushBusinessContext("Handling /refunds/checkrules v.1.1 call.");
-            this._dataContext.SetGdsRestriction(gds);
+            this._dataContext.SetGdsRestriction(gds, null);
             if (forceGdsRead)
-                this._dataContext.CacheUse |= CacheUseHint.Reset | CacheUseHint.ForceFreshRead;
+                this._dataContext.CacheUse |= CacheUseHint.IgnoreCacheRead | CacheUseHint.UseFreshData;
 
             GdsBooking? book = null;
             if (!string.IsNullOrWhiteSpace(pnr))
             {
                 // A fresh backend read is forced only on the PNR path. Ticket-only requests rely
                 // on PrepareGdsTicketsAsync and the cache settings above.
-                this._dataContext.BackendHints |= BackendHintEnum.ForceGdsRead;
+                this._dataContext.BackendHints |= BackendHintEnum.IgnoreGdsCache;
                 var now = DateTime.UtcNow;
-                book = await GdsBooking.GetBookingAsync(this._dataContext, gds, pnr, ct: ct);
+                book = await GdsBooking.GetBookingAsync(this._dataContext, gds, pnr, null, false, ct);
                 // && binds tighter than ||. The call fails when no booking came back, or when all
                 // four stale-sync conditions hold together.
                 if
@@ -102,8 +102,8 @@ namespace EVDEFEN.API.Controllers.v1._1
                     book is null
                     || book.LastSuccessSyncTime.Year < 2021
                         && book.LastSyncTime > now
-                        && book.SyncState != SyncStateEnum.PartialData
-                        && book.SyncState != SyncStateEnum.OK
+                        && book.SyncState != SyncStateEnum.Inconsistent
+                        && book.SyncState != SyncStateEnum.Synchronized
                 )
                     throw new ApplicationException($"Cannot get reservation for {pnr}@{gds}: {book?.LastSyncError}");
             }
@@ -121,7 +121,7 @@ namespace EVDEFEN.API.Controllers.v1._1
                 if (pnrs.Length == 1)
                 {
                     pnr = pnrs[0];
-                    book = await GdsBooking.GetBookingAsync(this._dataContext, gds, pnr, ct: ct);
+                    book = await GdsBooking.GetBookingAsync(this._dataContext, gds, pnr, null, false, ct);
                 }
             }
 
@@ -173,7 +173,7 @@ namespace EVDEFEN.API.Controllers.v1._1
         {
             this._logger.LogDebug("CheckRules for Gds:{Gds} PNR:{Pnr} Tickets:{Tickets}", gds, pnr, ticketNumbers);
 
-            if (gds == GdsEnum.None || gds == GdsEnum.AmadeusGalileo)
+            if (gds == GdsEnum.None || gds == GdsEnum.Unknown)
                 throw new ArgumentException("GDS should be specified.", nameof(gds));
 
             if (!string.IsNullOrWhiteSpace(pnr))
@@ -189,20 +189,20 @@ namespace EVDEFEN.API.Controllers.v1._1
 
             // This variant pushes no business context, so there is nothing to pop before
             // returning.
-            this._dataContext.SetGdsRestriction(gds);
+            this._dataContext.SetGdsRestriction(gds, null);
 
             if (forceGdsRead)
-                this._dataContext.CacheUse |= CacheUseHint.Reset | CacheUseHint.ForceFreshRead;
+                this._dataContext.CacheUse |= CacheUseHint.IgnoreCacheRead | CacheUseHint.UseFreshData;
 
             GdsBooking? book = null;
             if (!string.IsNullOrWhiteSpace(pnr))
             {
-                this._dataContext.BackendHints |= BackendHintEnum.ForceGdsRead;
+                this._dataContext.BackendHints |= BackendHintEnum.IgnoreGdsCache;
                 var now = DateTime.UtcNow;
-                book = await GdsBooking.GetBookingAsync(this._dataContext, gds, pnr, ct: ct);
+                book = await GdsBooking.GetBookingAsync(this._dataContext, gds, pnr, null, false, ct);
                 // Same rule as CheckRulesAsync: the call fails on a null booking, or when all four
                 // stale-sync conditions hold together.
-                if (book is null || book.LastSuccessSyncTime.Year < 2021 && book.LastSyncTime > now && book.SyncState != SyncStateEnum.PartialData && book.SyncState != SyncStateEnum.OK)
+                if (book is null || book.LastSuccessSyncTime.Year < 2021 && book.LastSyncTime > now && book.SyncState != SyncStateEnum.Inconsistent && book.SyncState != SyncStateEnum.Synchronized)
                     throw new ApplicationException($"Cannot get reservation for {pnr}@{gds}: {book?.LastSyncError}");
             }
 
@@ -218,7 +218,7 @@ namespace EVDEFEN.API.Controllers.v1._1
                 if (pnrs.Length == 1)
                 {
                     pnr = pnrs[0];
-                    book = await GdsBooking.GetBookingAsync(this._dataContext, gds, pnr, ct: ct);
+                    book = await GdsBooking.GetBookingAsync(this._dataContext, gds, pnr, null, false, ct);
                 }
             }
 
@@ -315,7 +315,7 @@ namespace EVDEFEN.API.Controllers.v1._1
                 // processed. Otherwise it is true only if the ticket synced OK and has at least
                 // one non-ARUNK coupon in a voidable status; a false value returns an unprocessed
                 // result with no rule lookups.
-                isNonVoidable = tkt.SyncState == SyncStateEnum.OK
+                isNonVoidable = tkt.SyncState == SyncStateEnum.Synchronized
                     && ((tkt.Coupons?.Count > 0) && tkt.Coupons.Any(c => !c.IsArunk && c.IsVoidableStatus));
             }
 

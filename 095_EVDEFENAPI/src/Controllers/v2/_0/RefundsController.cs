@@ -65,7 +65,7 @@ namespace EVDEFEN.API.Controllers.v2._0
         {
             _logger.LogDebug("CheckRules for Gds:{Gds} PNR:{Pnr} Tickets:{Tickets}", gds, pnr, ticketNumbers);
 
-            if (gds == GdsEnum.Any || gds == GdsEnum.Unknown)
+            if (gds == GdsEnum.Auto || gds == GdsEnum.Unknown)
                 throw new ArgumentException("GDS should be specified.", nameof(gds));
 
             if (!string.IsNullOrWhiteSpace(pnr))
@@ -85,14 +85,14 @@ namespace EVDEFEN.API.Controllers.v2._0
             // Restricts all later data access in this request to the chosen GDS.
             _dataContext.SetGdsRestriction(gds, null, true, true);
             if (forceGdsRead)
-                _dataContext.CacheUse |= CacheUseHint.ReadFromGds;
+                _dataContext.CacheUse |= CacheUseHint.UseFreshData;
 
             GdsBooking booking = null;
 
             if (!string.IsNullOrWhiteSpace(pnr))
             {
                 // Has the booking lookup record its sync state, which the check below reads.
-                _dataContext.BackendHints |= BackendHintEnum.TrackInSyncState;
+                _dataContext.BackendHints |= BackendHintEnum.WillCheckSyncState;
 
                 var cacheAccessTime = DateTime.UtcNow;
 
@@ -100,7 +100,7 @@ namespace EVDEFEN.API.Controllers.v2._0
                 // Booking lookup fails when nothing comes back, or when the booking has no
                 // successful sync from 2021 on, was synced after this call began, and its state is
                 // neither Expired nor DataRetrieved.
-                if (booking == null || booking.LastSuccessSyncTime.Year < 2021 && booking.LastSyncTime > cacheAccessTime && booking.SyncState != SyncStateEnum.Expired && booking.SyncState != SyncStateEnum.DataRetrieved)
+                if (booking == null || booking.LastSuccessSyncTime.Year < 2021 && booking.LastSyncTime > cacheAccessTime && booking.SyncState != SyncStateEnum.Finalized && booking.SyncState != SyncStateEnum.Synchronized)
                     throw new ApplicationException($"Cannot get reservation for {pnr}@{gds}: {booking?.LastSyncError}");
             }
 
@@ -181,7 +181,7 @@ namespace EVDEFEN.API.Controllers.v2._0
         {
             // A ticket counts as voidable only when its data was retrieved and at least one
             // non-ARUNK coupon has a voidable status; a null or empty coupon list gives false.
-            var hasVoidableCoupons = tkt.SyncState == SyncStateEnum.DataRetrieved && (tkt.Coupons?.Count > 0 && tkt.Coupons.Any(c => !c.IsArunk && c.IsVoidableStatus));
+            var hasVoidableCoupons = tkt.SyncState == SyncStateEnum.Synchronized && (tkt.Coupons?.Count > 0 && tkt.Coupons.Any(c => !c.IsArunk && c.IsVoidableStatus));
             // Without voidable coupons, and unless ticket status is ignored, the ticket is
             // reported at once as unprocessed with no void or refund data, so no rule lookups are
             // made.
@@ -193,7 +193,7 @@ namespace EVDEFEN.API.Controllers.v2._0
 
             // With fast check on, an open void period is taken as enough, and the carrier refund
             // rules are not read at all.
-            var isRefundableResult = useFastCheck && voidPeriodCondition?.VoidPossible == true ? null : await IsRefundableAsync(tkt, _dataContext, gds, ct).ConfigureAwait(false);
+            var isRefundableResult = useFastCheck && voidPeriodCondition?.VoidPossible == true ? null : await EVDEFEN.Travel.Processor.GdsTicketRefundableCarrierRules.IsRefundableAsync(tkt, _dataContext, gds, ct).ConfigureAwait(false);
             
             // Under fast check, void counts as possible when the void period is open or a carrier
             // refund rule was matched; without fast check it stays false, so the ticket rule is
