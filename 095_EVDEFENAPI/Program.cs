@@ -16,7 +16,8 @@ builder.Host.UseTgInitialization("EVDEFEN.API").UseMivoNixClient();
 builder.Services.AddAuthentication("Cookies")
     .AddCookie("Cookies", options => options.LoginPath = "/Main/Login")
     .AddScheme<AuthenticationSchemeOptions, ApiKeyAuthenticationHandler>(ApiKeyAuthenticationHandler.SchemeName, null);
-builder.Services.AddControllersWithViews().AddNewtonsoftJson();
+// the models mark what they require ([Required]); the project's nullable annotations would make every string required
+builder.Services.AddControllersWithViews(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true).AddNewtonsoftJson();
 builder.Services.AddApiVersioning(options =>
 {
     options.DefaultApiVersion = new ApiVersion(1, 0);

@@ -16,7 +16,7 @@
 -- BrivoLio.ApiKeys.ApiKey
 CREATE TABLE ApiKey (
 Id bigserial NOT NULL,
-"Key" varchar(100) NOT NULL,
+Key varchar(100) NOT NULL,
 Owner varchar(250) NOT NULL,
 Created timestamp without time zone NOT NULL,
 IpMask varchar(250) NULL,
