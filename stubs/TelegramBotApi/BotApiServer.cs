@@ -1,4 +1,4 @@
-// Stand-in for Telegram's Bot API server: POST /bot<token>/sendMessage and /bot<token>/close on 127.0.0.1, answering in the Bot API's JSON shape.
+// Stand-in for Telegram's Bot API server: sendMessage, close, getMe, setMyCommands and getUpdates under /bot<token>/ on 127.0.0.1, answering in the Bot API's JSON shape; POST /user/<chat id> plays a user writing to the bot.
 using System.Net;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -23,6 +23,8 @@ public sealed class BotApiServer : IAsyncDisposable
     private readonly Dictionary<string, JsonObject> _sent = new();
     private readonly Dictionary<string, int> _lastMessageId = new();
     private readonly Dictionary<string, long> _channelIds = new();
+    private readonly List<JsonObject> _updates = new();
+    private readonly SemaphoreSlim _updateAdded = new(0);
 
     private BotApiServer(WebApplication app)
     {
@@ -51,6 +53,7 @@ public sealed class BotApiServer : IAsyncDisposable
         var app = builder.Build();
         var server = new BotApiServer(app);
         app.MapPost("/bot{token}/{method}", server.HandleAsync);
+        app.MapPost("/user/{chatId:long}", (long chatId, string text, string? username) => Results.Json(new { update_id = server.AddUserMessage(chatId, username, text) }));
         await app.StartAsync(ct);
         return server;
     }
@@ -75,7 +78,12 @@ public sealed class BotApiServer : IAsyncDisposable
             case "sendmessage":
                 return SendMessage(token, args);
             case "close":
+            case "setmycommands":
                 return Ok(true);
+            case "getme":
+                return Ok(BotUser(token));
+            case "getupdates":
+                return await GetUpdatesAsync(args, request.HttpContext.RequestAborted);
             default:
                 return Error(404, "Not Found");
         }
@@ -135,6 +143,56 @@ public sealed class BotApiServer : IAsyncDisposable
 
         MessageReceived?.Invoke(received);
         return Ok(message.DeepClone());
+    }
+
+    /// <summary>
+    /// A user of a private chat writes to the bot: the message waits for the bot's getUpdates, a
+    /// leading "/command" marked as a bot command, as Telegram does. Gives the update's id.
+    /// </summary>
+    public long AddUserMessage(long chatId, string? username, string text)
+    {
+        var chat = new JsonObject { ["id"] = chatId, ["first_name"] = "User " + chatId, ["type"] = "private" };
+        if (username != null) chat["username"] = username;
+        var message = new JsonObject
+        {
+            ["from"] = new JsonObject { ["id"] = chatId, ["is_bot"] = false, ["first_name"] = "User " + chatId },
+            ["chat"] = chat,
+            ["date"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+            ["text"] = text,
+        };
+        if (text.StartsWith('/'))
+            message["entities"] = new JsonArray(new JsonObject { ["type"] = "bot_command", ["offset"] = 0, ["length"] = text.Split(' ')[0].Length });
+        long updateId;
+        lock (_lock)
+        {
+            var chatKey = chatId.ToString();
+            var messageId = _lastMessageId.GetValueOrDefault(chatKey) + 1;
+            _lastMessageId[chatKey] = messageId;
+            message["message_id"] = messageId;
+            updateId = _updates.Count + 1;
+            _updates.Add(new JsonObject { ["update_id"] = updateId, ["message"] = message });
+        }
+        _updateAdded.Release();
+        return updateId;
+    }
+
+    /// <summary>The updates from the offset on; with none yet, waits up to the timeout for one.</summary>
+    private async Task<IResult> GetUpdatesAsync(JsonObject args, CancellationToken ct)
+    {
+        var offset = AsInt(args["offset"]) ?? 0;
+        var deadline = DateTime.UtcNow.AddSeconds(AsInt(args["timeout"]) ?? 0);
+        while (true)
+        {
+            lock (_lock)
+            {
+                var pending = _updates.Where(u => (long)u["update_id"]! >= offset).Select(u => u.DeepClone()).ToArray();
+                if (pending.Length > 0 || DateTime.UtcNow >= deadline)
+                    return Ok(new JsonArray(pending));
+            }
+            var left = deadline - DateTime.UtcNow;
+            if (left > TimeSpan.Zero)
+                await _updateAdded.WaitAsync(left, ct);
+        }
     }
 
     /// <summary>

@@ -41,7 +41,7 @@ namespace EVDEFEN.Auth.Services
 
 			_serviceProvider    = serviceProvider;
 			string apiToken     = optionsMonitor.CurrentValue.ApiToken;
-			_botClient          = new(apiToken);
+			_botClient          = new(new TelegramBotClientOptions(apiToken, optionsMonitor.CurrentValue.BaseUrl));
 
 			// Cancelled from ApplicationStopping so polling stops as soon as shutdown begins, not
 			// only when the host token fires.

@@ -24,6 +24,11 @@ namespace EVDEFEN.Auth.Services
 		/// </summary>
 		public bool IsDisabled      { get; set; } = false;
 
+		/// <summary>
+		/// Gets or sets the Bot API server's address; none means Telegram's own.
+		/// </summary>
+		public string? BaseUrl      { get; set; }
+
 		#endregion
 	} // class AuthBotOptions
 } // namespace EVDEFEN.Auth.Services
