@@ -582,3 +582,13 @@ Source character(25),
 LastUsage timestamp without time zone,
 Modified timestamp without time zone,
 CONSTRAINT PK_Resources PRIMARY KEY (ResourceKey, LanguageCode));
+
+-- BrivoLio.Diagnostic.ModuleVersion (written by 072's registration, read by the guard's info)
+CREATE TABLE ModuleVersion (
+host text NOT NULL,
+app text NOT NULL,
+version text NOT NULL,
+firstrun timestamp without time zone NOT NULL,
+lastrun timestamp without time zone NOT NULL,
+lastsave timestamp without time zone NULL,
+PRIMARY KEY (host, app, version));

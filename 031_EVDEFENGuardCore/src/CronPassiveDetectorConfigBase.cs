@@ -85,7 +85,7 @@ public abstract class CronPassiveDetectorConfigBase : PassiveDetectorConfigBase,
     /// <summary>
     /// The stored values an operator may edit, with their types and titles.
     /// </summary>
-    public virtual IEnumerable<ConfigValueDescription> GetDataDescriptions()
+    public override IEnumerable<ConfigValueDescription> GetDataDescriptions()
     {
         yield return new ConfigValueDescription(CronScheduleKey, ConfigDataTypeEnum.Cron, "Cron schedule");
     }

@@ -24,4 +24,6 @@ public enum OwnerTypeEnum
 	Workstation = 7,
 	// used by 074 SystemCoreDetector: a system service is a daemon
 	Service = Daemon,
+	// used by 099's optimization events services: a command runs as a daemon
+	Command = Daemon,
 }

@@ -103,7 +103,7 @@ public class ChangeEmailForm : ComponentBase
         // query value.
         code = WebEncoders.Base64UrlEncode(Encoding.UTF8.GetBytes(code));
         // BaseUri ends with a slash, so the path is appended without one.
-        var callbackUrl = $"{baseUri}Identity/Account/ConfirmEmailChange?user={user.Id}&email={Uri.EscapeDataString(newEmail ?? string.Empty)}&code={code}";
+        var callbackUrl = $"{baseUri}Identity/Account/ConfirmEmailChange?userId={user.Id}&email={Uri.EscapeDataString(newEmail ?? string.Empty)}&code={code}";
         // The message goes to the current address, so the owner of the old mailbox approves the
         // change.
         await EmailService.SendEmailAsync(user.Email!, "Confirm email change",

@@ -98,15 +98,19 @@ namespace EVDEFEN.Auth.Services
 			else if ("/Account/Register".Equals(context.Request.Path.Value, StringComparison.OrdinalIgnoreCase) ||
 						"/Identity/Account/Register".Equals(context.Request.Path.Value, StringComparison.OrdinalIgnoreCase))
 			{
-				// Registration is refused once any user holds the admin role.
-				foreach (var user in signInManager.UserManager.Users)
+				// Registration is refused once any user holds the admin role; until then the
+				// registration page is served.
+				bool refused                    = false;
+				foreach (var user in signInManager.UserManager.Users.ToList())
 				{
 					if (await signInManager.UserManager.IsInRoleAsync(user, "admin"))
 					{
 						context.Response.Redirect("/Identity/Account/AccessDenied");
+						refused                 = true;
 						break;
 					} // if 
 				} // foreach user
+				if (!refused) await _next(context);
 			} // if 
 			else
 			{

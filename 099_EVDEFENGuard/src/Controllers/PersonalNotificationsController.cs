@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using System.Threading.Tasks;
 using EVDEFEN.Guard.Base;
+using EVDEFEN.Guard.Core;
 
 namespace EVDEFEN.Guard.Controllers
 {
@@ -99,12 +100,12 @@ namespace EVDEFEN.Guard.Controllers
       {
          PersonalNotification notification = _storage.GetPersonalNotification(id);
          if (notification == null) return new NotFoundResult();
-         ProblemImportanceEnum importance = ProblemImportanceEnum.info;
+         ProblemImportanceEnum importance = ProblemImportanceEnum.Info;
          if (notification.ProblemFilter.Importance != 0)
          {
             for (int i = 0; i < 8; i++)
             {
-               if((notification.ProblemFilter.Importance & (byte)System.Math.Pow(2, i)) != 0)
+               if(((byte)notification.ProblemFilter.Importance & (byte)System.Math.Pow(2, i)) != 0)
                {
                   importance = (ProblemImportanceEnum)(byte)System.Math.Pow(2, i);
                   break;

@@ -27,7 +27,7 @@ namespace EVDEFEN.Guard.Controllers
         [HttpGet("all")]
         public ProblemData[] Problems(ProblemImportanceEnum importance = ProblemImportanceEnum.Undefined, long? from = null)
         {
-            var p = from is not null ? _storage.FindProblems(importance, new DateTime(from.Value)) : _storage.FindProblems(importance);
+            var p = from is not null ? _storage.FindProblems(importance, new DateTime(from.Value)) : _storage.FindProblems(importance, null);
             return p.Select(x => new ProblemData(x)).ToArray();
         }
 
@@ -101,9 +101,9 @@ namespace EVDEFEN.Guard.Controllers
                 return NotFound(problemData.ProblemDetectorId);
 
 
-            var problem = _storage.FindOpenProblem(detector, problemData.ExecutionModule, problemData.ExecutionContext);
+            var problem = _storage.FindOpenProblem(detector, problemData.ExecutionModule, problemData.ExecutionContext, null);
             if (problem is null)
-                problem = Problem.FirstCase(detector.Config.Id, detector.Config.Importance, problemData.ExecutionModule,
+                problem = Core.Problem.FirstCase(detector.Config.Id, detector.Config.Importance, problemData.ExecutionModule,
                     problemData.ExecutionContext, problemData.Data, problemData.NotificationDelay,
                     problemData.AttachmentName, problemData.AttachmentMimeType,
                     problemData.AttachmentBody, problemData.AttachmentBodyPath, problemData.IsTestProblem);

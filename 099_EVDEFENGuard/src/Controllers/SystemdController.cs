@@ -57,7 +57,7 @@ namespace EVDEFEN.Guard.Controllers
             {
                 var serviceData = allServices.FirstOrDefault(x => string.Equals(x.Name, hostService.ServiceName, StringComparison.OrdinalIgnoreCase));
 
-                result.Add(new HostService(Environment.MachineName, serviceData?.Name ?? hostService.ServiceName, serviceData?.HumanName ?? hostService.Description,
+                result.Add(new HostService(Environment.MachineName, serviceData?.Name ?? hostService.ServiceName, serviceData?.HumanName ?? hostService.HumanName,
                     hostService.MustExist, hostService.MustRun,
                     hostService.Note, hostService.GroupName));
             }

@@ -56,7 +56,7 @@ namespace EVDEFEN.Guard.Controllers
             if (json is null)
                 return BadRequest();
 
-            if (!await Travel.VCard.CorporateCard.SetCorporateCardConfigurationJsonAsync(json))
+            if (!await VCard.CorporateCard.SetCorporateCardConfigurationJsonAsync(json))
                 return BadRequest();
 
             json = await _storage.GetConfigurationJsonAsync("CorporateCards");

@@ -5,6 +5,6 @@ namespace EVDEFEN.Guard.Data;
 public interface INewsStorage
 {
     DateTime GetLastUpdateTime();
-    bool Publish(News news);
-    bool Withdraw(News news);
+    bool Publish(News.Base.News news);
+    bool Withdraw(News.Base.News news);
 }

@@ -124,7 +124,7 @@ public class ExternalOptimizationEventsService : BackgroundService {
                     break;
                 }
             }
-            catch (ControlCore.Client.Exceptions.TransportException ex) {
+            catch (MivoNix.Client.Exceptions.TransportException ex) {
                 _logger.LogWarning("Control Core problem. Waiting {Delay} before next run. {Error}", DelayOnControlCoreProblem, ex.Message);
 
                 try {

@@ -105,7 +105,7 @@ public class WebNotificationService : BackgroundService
 
     private void StorageOnNewProblemDetected(object? sender, ProblemData problem)
     {
-        hubContext.Clients.All.SendAsync("NewProblem", new ProblemData(problem));
+        hubContext.Clients.All.SendAsync("NewProblem", problem);
     }
 
     private void StorageOnDetectorDataChanged(object? sender, string detectorId)

@@ -94,4 +94,43 @@ public abstract class DetectorConfigBase : IProblemDetectorConfig
     {
         return new ProblemDetectorData(Importance, Enabled, new Dictionary<string, string>(Data));
     }
+
+    public bool SetConfigData(IStorage storage, ProblemDetectorData data)
+    {
+        if (data == null || !SetData(data)) return false;
+        return storage.SetDetectorData(Id, GetDetectorData());
+    }
+
+    public bool Enable(IStorage storage)
+    {
+        Enabled = true;
+        return storage.SetDetectorData(Id, GetDetectorData());
+    }
+
+    public bool Disable(IStorage storage)
+    {
+        Enabled = false;
+        return storage.SetDetectorData(Id, GetDetectorData());
+    }
+
+    public bool Test(IStorage storage, int seconds)
+    {
+        TestTerm = DateTime.UtcNow.AddSeconds(seconds);
+        return true;
+    }
+
+    /// <summary>
+    /// The test term is made to end now rather than cleared, so the next check closes the test
+    /// problem.
+    /// </summary>
+    public bool Reset(IStorage storage)
+    {
+        if (TestTerm.HasValue) TestTerm = DateTime.UtcNow;
+        return true;
+    }
+
+    /// <summary>
+    /// The extra values the detector's settings take; none by default.
+    /// </summary>
+    public virtual IEnumerable<ConfigValueDescription> GetDataDescriptions() => [];
 }

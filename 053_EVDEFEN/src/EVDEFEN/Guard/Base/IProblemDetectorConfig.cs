@@ -22,4 +22,19 @@ public interface IProblemDetectorConfig
     TimeSpan? RepairProblemAfter { get; }
     bool SetData(ProblemDetectorData data);
     ProblemDetectorData GetDetectorData();
+    /// <summary>
+    /// Applies new settings and stores them.
+    /// </summary>
+    bool SetConfigData(IStorage storage, ProblemDetectorData data);
+    bool Enable(IStorage storage);
+    bool Disable(IStorage storage);
+    /// <summary>
+    /// Test mode for the given number of seconds: the detector raises a test problem meanwhile.
+    /// </summary>
+    bool Test(IStorage storage, int seconds);
+    /// <summary>
+    /// Ends test mode, so the detector only listens again.
+    /// </summary>
+    bool Reset(IStorage storage);
+    System.Collections.Generic.IEnumerable<ConfigValueDescription> GetDataDescriptions();
 }

@@ -6,6 +6,8 @@ namespace EVDEFEN.Guard.Base;
 /// </summary>
 public enum ProblemImportanceEnum : byte
 {
+    // no level given: what the guard's problem routes take when the caller names none
+    Undefined = 0,
     Emergency = 0b00000001,
     Critical  = 0b00000010,
     Fail      = 0b00000100,
