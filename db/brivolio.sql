@@ -592,3 +592,18 @@ firstrun timestamp without time zone NOT NULL,
 lastrun timestamp without time zone NOT NULL,
 lastsave timestamp without time zone NULL,
 PRIMARY KEY (host, app, version));
+
+-- EVDEFEN.News.Base.News (002): published by the guard (099), shown by the news client (003)
+CREATE TABLE News (
+Id text NOT NULL,
+Created timestamp without time zone NOT NULL,
+Updated timestamp without time zone NOT NULL,
+DeletedUtc timestamp without time zone NULL,
+Title varchar(200) NULL,
+Preview text NULL,
+Body text NULL,
+NewsType text NOT NULL,
+PublishBegin timestamp without time zone NULL,
+PublishEnd timestamp without time zone NULL,
+Resolved timestamp without time zone NULL,
+PRIMARY KEY (Id));

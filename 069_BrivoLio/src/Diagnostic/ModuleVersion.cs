@@ -1,5 +1,5 @@
+using BelbeRix;
 using System.Data.Common;
-using EVDEFEN.Configuration;
 using EVDEFEN.Guard.Base;
 
 namespace BrivoLio.Diagnostic
