@@ -1,9 +1,7 @@
 using System.Data.Common;
 using System.Net;
-using System.Net.Sockets;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
 using Microsoft.AspNetCore.Authorization;
-using Microsoft.AspNetCore.Connections.Features;
 using Microsoft.AspNetCore.HttpOverrides;
 using Npgsql;
 using EVDEFEN.Guard.Base;
@@ -59,9 +57,11 @@ builder.Services.AddAuthentication(JwtBearerDefaults.AuthenticationScheme).AddJw
 });
 builder.Services.AddAuthorization(options => options.DefaultPolicy = new AuthorizationPolicyBuilder()
     .RequireAssertion(context => context.User.Identity?.IsAuthenticated == true ||
-                                 context.Resource is HttpContext http && http.Features.Get<IConnectionEndPointFeature>()?.LocalEndPoint is UnixDomainSocketEndPoint)
+                                 // a Unix socket connection has no IP address
+                                 context.Resource is HttpContext http && http.Connection.LocalIpAddress is null)
     .Build());
-builder.Services.AddControllers();
+// the API's models leave their reference members unannotated: a null one is not missing
+builder.Services.AddControllers(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true);
 builder.Services.AddSignalR();
 
 // the guard's storage, its detectors and its notification channels

@@ -191,8 +191,9 @@ values(@PersonalNotificationId, @ProblemId, @NotifyNumber, @ActiveProblem, @Crea
     /// </summary>
     private static EVDEFEN.Guard.Base.Notification FillNotification(SqliteDataReader reader)
     {
-        var problemId = reader.GetInt64(0);
-        var personalNotificationId = reader.GetInt64(1);
+        // every select lists PersonalNotificationId first, then ProblemId
+        var personalNotificationId = reader.GetInt64(0);
+        var problemId = reader.GetInt64(1);
         var notifyNumber = reader.GetInt32(2);
         var activeProblem = reader.GetBoolean(3);
         // AssumeUniversal together with AdjustToUniversal yields DateTimeKind.Utc whether or not
