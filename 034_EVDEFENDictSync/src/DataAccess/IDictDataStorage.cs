@@ -10,7 +10,7 @@ namespace EVDEFEN.DictSync.DataAccess
         /// <summary>
         /// Looks up a single item by its string id.
         /// </summary>
-        Task<T> GetAsync(string id, CancellationToken ct);
+        Task<T> GetAsync(string id, CancellationToken ct = default);
 
         /// <summary>
         /// Поиск всех начиняется со слов GetAll
@@ -36,12 +36,12 @@ namespace EVDEFEN.DictSync.DataAccess
         /// <param name="item">Объект записи</param>
         /// <param name="author">Автор</param>
         /// <param name="ct">Токен отмены</param>
-        Task<bool> SaveAsync(T item, string author, CancellationToken ct);
+        Task<bool> SaveAsync(T item, string author, CancellationToken ct = default);
 
         /// <summary>
         /// Result reports whether an item was removed.
         /// </summary>
-        Task<bool> DeleteAsync(string id, CancellationToken ct);
+        Task<bool> DeleteAsync(string id, CancellationToken ct = default);
 
         /// <summary>
         /// Returns only ids, for comparing dictionary contents without loading items.

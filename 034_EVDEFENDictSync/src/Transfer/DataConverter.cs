@@ -54,4 +54,22 @@ public static class DataConverter
 
         return JsonConvert.DeserializeObject(value, type);
     }
+
+    // The text a value travels as; FromTransportString reads it back.
+    public static string? ToTransportString(this object? value)
+    {
+        return value switch
+        {
+            null => null,
+            string text => text,
+            Enum e => e.ToString(),
+            DateTime date => date.ToString("o", CultureInfo.InvariantCulture),
+            DateTimeOffset date => date.ToString("o", CultureInfo.InvariantCulture),
+            DateOnly date => date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
+            TimeSpan time => time.ToString("c", CultureInfo.InvariantCulture),
+            char or bool or Guid => value.ToString(),
+            IConvertible convertible when value.GetType().IsPrimitive || value is decimal => convertible.ToString(CultureInfo.InvariantCulture),
+            _ => JsonConvert.SerializeObject(value),
+        };
+    }
 }

@@ -16,7 +16,14 @@ public class ValueChange
         NewValue = newValue;
     }
 
+    public ValueChange(string propertyName, string? oldValue, string? newValue) : this(propertyName, newValue)
+    {
+        OldValue = oldValue;
+    }
+
     public string PropertyName { get; set; }
+
+    public string? OldValue { get; set; }
 
     public string? NewValue { get; set; }
 }

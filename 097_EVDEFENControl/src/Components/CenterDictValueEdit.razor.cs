@@ -319,6 +319,13 @@ public partial class CenterDictValueEdit<TItem, TType> : ComponentBase, IDisposa
         return true;
     }
 
+    // The form's asynchronous validation passes a cancellation token, which this check does not need.
+    public Task ValidatePropertyAsync(object? propertyValue, ValidationContext context, List<ValidationResult> results,
+        CancellationToken cancellationToken) => ValidatePropertyAsync(propertyValue, context, results);
+
+    // The check is synchronous, so there is no pending state to show.
+    public Task SetValidationPendingState() => Task.CompletedTask;
+
     public async Task ValidatePropertyAsync(
         Object? propertyValue, 
         ValidationContext context, 

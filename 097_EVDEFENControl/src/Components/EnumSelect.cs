@@ -1,7 +1,7 @@
 using BootstrapBlazor.Components;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
-using EVDEFEN.Guard.Base.ConfigValueDescription;
+using static EVDEFEN.Guard.Base.ConfigValueDescription;
 
 namespace EVDEFEN.Control.Components;
 

@@ -1,9 +1,6 @@
 using BootstrapBlazor.Components;
 using Microsoft.AspNetCore.Components;
 using EVDEFEN.Guard.Base;
-using EVDEFEN.Incidents.Pages;
-using EVDEFEN.News.Base.Other;
-using EVDEFEN.Travel.Pages;
 
 namespace EVDEFEN.Control.Components;
 

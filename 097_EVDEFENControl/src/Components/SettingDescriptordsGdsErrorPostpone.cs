@@ -1,3 +1,4 @@
+using EVDEFEN.Control.Data;
 using EVDEFEN.Control.Data.Dictionary.SysSettings;
 using BootstrapBlazor.Components;
 using Microsoft.AspNetCore.Components;
@@ -6,7 +7,6 @@ using System.Linq;
 using Microsoft.AspNetCore.Authentication;
 using EVDEFEN.Control.Data.Dictionary;
 using BrivoLio.Settings.Data;
-using BrivoLio.Settings.Data.Parameters;
 using EVDEFEN.DictSync.Dictionary.SysSettings;
 using EVDEFEN.DictSync.DataAccess;
 using EVDEFEN.Configuration;

@@ -47,7 +47,7 @@ public partial class SystemdServiceControl : ComponentBase, IDisposable
 		if(!AllowControl)
 			return;
 		// Start returns its error text; null or whitespace means success and no message is shown.
-		var error = await Api.StartServiceAsync(Service.HostId, Service.ServiceName);
+		var error = await Api.StartServiceAsync(Service.HostName, Service.ServiceName);
 		if (string.IsNullOrWhiteSpace(error))
 			return;
 		// The error stays visible for 5000 ms unless dismissed earlier.
@@ -66,7 +66,7 @@ public partial class SystemdServiceControl : ComponentBase, IDisposable
 	{
 		if (!AllowControl)
 			return;
-		await Api.RestartServiceAsync(Service.HostId, Service.ServiceName);
+		await Api.RestartServiceAsync(Service.HostName, Service.ServiceName);
 		// The other actions report failure through Api.LastError, read after the call completes.
 		var error = Api.LastError;
 		if (string.IsNullOrWhiteSpace(error))
@@ -86,7 +86,7 @@ public partial class SystemdServiceControl : ComponentBase, IDisposable
 	{
 		if (!AllowControl)
 			return;
-		await Api.StopServiceAsync(Service.HostId, Service.ServiceName);
+		await Api.StopServiceAsync(Service.HostName, Service.ServiceName);
 		var error = Api.LastError;
 		if (string.IsNullOrWhiteSpace(error))
 			return;
@@ -105,7 +105,7 @@ public partial class SystemdServiceControl : ComponentBase, IDisposable
 	{
 		if (!AllowControl)
 			return;
-		await Api.ResetServiceAsync(Service.HostId, Service.ServiceName);
+		await Api.ResetServiceAsync(Service.HostName, Service.ServiceName);
 		var error = Api.LastError;
 		if (string.IsNullOrWhiteSpace(error))
 			return;

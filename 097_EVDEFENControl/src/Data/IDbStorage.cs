@@ -5,11 +5,9 @@ using EVDEFEN.Control.Data.Dictionary.Clients;
 using EVDEFEN.Control.Data.Dictionary.SysSettings;
 using EVDEFEN.Control.Data.Incidents;
 using EVDEFEN.Control.Data.OptimizationBoost;
-using EVDEFEN.Dictionary.Configuration;
 using EVDEFEN.Guard.Notifiers;
 using EVDEFEN.Guard.Notifiers.Telegram;
 using EVDEFEN.Incidents;
-using EVDEFEN.Travel.Data;
 
 namespace EVDEFEN.Control.Data;
 
@@ -212,13 +210,13 @@ public interface IDbStorage
 		Task<IList<string>> GetIdsOfHostsToSendOptimizationEventAsync(string clientName, CancellationToken ct);
 
     //Optimization boost
-    Task<IList<ClientSummary>> GetAllClientSummariesAsync(CancellationToken ct);
-    Task<IList<OptimizationBoostGroup>> GetAllOptimizationBoostGroupsAsync(CancellationToken ct);
-    Task<bool> AddOptimizationBoostGroupAsync(OptimizationBoostGroup group, CancellationToken ct);
-    Task<bool> UpdateOptimizationBoostGroupAsync(OptimizationBoostGroup group, CancellationToken ct);
-    Task<bool> DeleteOptimizationBoostGroupsAsync(IEnumerable<OptimizationBoostGroup> groups, CancellationToken ct);
+    Task<IList<ClientSummary>> GetAllClientSummariesAsync(CancellationToken ct = default);
+    Task<IList<OptimizationBoostGroup>> GetAllOptimizationBoostGroupsAsync(CancellationToken ct = default);
+    Task<bool> AddOptimizationBoostGroupAsync(OptimizationBoostGroup group, CancellationToken ct = default);
+    Task<bool> UpdateOptimizationBoostGroupAsync(OptimizationBoostGroup group, CancellationToken ct = default);
+    Task<bool> DeleteOptimizationBoostGroupsAsync(IEnumerable<OptimizationBoostGroup> groups, CancellationToken ct = default);
     /// <summary>
     /// One call enables or disables the whole set by the bool.
     /// </summary>
-    Task<bool> SetOptimizationBoostGroupsEnabledAsync(IEnumerable<OptimizationBoostGroup> groups, bool enabled, CancellationToken ct);
+    Task<bool> SetOptimizationBoostGroupsEnabledAsync(IEnumerable<OptimizationBoostGroup> groups, bool enabled, CancellationToken ct = default);
 }

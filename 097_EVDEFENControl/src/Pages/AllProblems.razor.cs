@@ -6,7 +6,6 @@ using Microsoft.JSInterop.Infrastructure;
 using EVDEFEN.Control.Data;
 using EVDEFEN.Control.Services;
 using EVDEFEN.Control.Shared;
-using EVDEFEN.Control.Shared.Problems;
 using EVDEFEN.Guard.Base;
 
 namespace EVDEFEN.Control.Pages;

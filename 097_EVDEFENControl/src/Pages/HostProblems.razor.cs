@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Server.ProtectedBrowserStorage;
 using Microsoft.AspNetCore.Components.Web;
-using EVDEFEN.Control.Shared.Problems;
 using EVDEFEN.Guard.Base;
 
 namespace EVDEFEN.Control.Pages;

@@ -50,7 +50,7 @@ public class HostServices : ComponentBase
             // Rows are matched by host id plus service name rather than by reference. Every reload
             // builds new HostService objects, and reference equality would lose the selection and
             // edit state across reloads.
-            __builder.AddComponentParameter(10, "ModelEqualityComparer", (System.Func<EVDEFEN.Guard.Base.SystemD.HostService, EVDEFEN.Guard.Base.SystemD.HostService, bool>)((EVDEFEN.Guard.Base.SystemD.HostService a, EVDEFEN.Guard.Base.SystemD.HostService b) => (a.HostId == b.HostId) && (a.ServiceName == b.ServiceName)));
+            __builder.AddComponentParameter(10, "ModelEqualityComparer", (System.Func<EVDEFEN.Guard.Base.SystemD.HostService, EVDEFEN.Guard.Base.SystemD.HostService, bool>)((EVDEFEN.Guard.Base.SystemD.HostService a, EVDEFEN.Guard.Base.SystemD.HostService b) => (a.HostName == b.HostName) && (a.ServiceName == b.ServiceName)));
             __builder.AddComponentParameter(11, "IsMultipleSelect", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(true));
             __builder.AddComponentParameter(12, "IsBordered", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(true));
             __builder.AddComponentParameter(13, "IsStriped", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(true));
@@ -104,9 +104,9 @@ public class HostServices : ComponentBase
                         // Host, service and description are display-only in the row edit form.
                         // Only group, the two checks and the note can be changed.
                         __builder4.OpenComponent<BootstrapBlazor.Components.Display<string>>(54);
-                        __builder4.AddComponentParameter(55, "Value", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.HostId));
-                        __builder4.AddComponentParameter(56, "ValueChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.String>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.HostId = __value, context.HostId))));
-                        __builder4.AddComponentParameter(57, "ValueExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.HostId));
+                        __builder4.AddComponentParameter(55, "Value", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.HostName));
+                        __builder4.AddComponentParameter(56, "ValueChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.String>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.HostName = __value, context.HostName))));
+                        __builder4.AddComponentParameter(57, "ValueExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.HostName));
                         __builder4.CloseComponent();
                     }
                     ));
@@ -134,9 +134,9 @@ public class HostServices : ComponentBase
                         __builder4.CloseComponent();
                         __builder4.AddMarkupContent(73, "\n                    ");
                         __builder4.OpenComponent<BootstrapBlazor.Components.Display<string>>(74);
-                        __builder4.AddComponentParameter(75, "Value", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.Description));
-                        __builder4.AddComponentParameter(76, "ValueChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.String>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.Description = __value, context.Description))));
-                        __builder4.AddComponentParameter(77, "ValueExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.Description));
+                        __builder4.AddComponentParameter(75, "Value", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.HumanName));
+                        __builder4.AddComponentParameter(76, "ValueChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<System.String>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<System.String>(this, global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.HumanName = __value, context.HumanName))));
+                        __builder4.AddComponentParameter(77, "ValueExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.HumanName));
                         __builder4.CloseComponent();
                     }
                     ));
@@ -240,9 +240,9 @@ System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.No
                 __builder2.AddComponentParameter(125, "Width", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<int?>(120));
                 __builder2.AddComponentParameter(126, "Sortable", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool?>(true));
                 __builder2.AddComponentParameter(127, "Filterable", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool?>(true));
-                __builder2.AddComponentParameter(128, "Field", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.HostId));
-                __builder2.AddComponentParameter(129, "FieldChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.HostId = __value, context.HostId));
-                __builder2.AddComponentParameter(130, "FieldExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.HostId));
+                __builder2.AddComponentParameter(128, "Field", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.HostName));
+                __builder2.AddComponentParameter(129, "FieldChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.HostName = __value, context.HostName));
+                __builder2.AddComponentParameter(130, "FieldExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.HostName));
                 __builder2.AddComponentParameter(131, "Template", (Microsoft.AspNetCore.Components.RenderFragment<BootstrapBlazor.Components.TableColumnContext<EVDEFEN.Guard.Base.SystemD.HostService, System.String>>)((value) => (__builder3) => {
                     __builder3.OpenElement(132, "div");
                     System.String name;
@@ -269,9 +269,9 @@ System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.No
                 __builder2.AddComponentParameter(145, "Text", "Name");
                 __builder2.AddComponentParameter(146, "Width", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<int?>(180));
                 __builder2.AddComponentParameter(147, "Sortable", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool?>(true));
-                __builder2.AddComponentParameter(148, "Field", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.Description));
-                __builder2.AddComponentParameter(149, "FieldChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.Description = __value, context.Description));
-                __builder2.AddComponentParameter(150, "FieldExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.Description));
+                __builder2.AddComponentParameter(148, "Field", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.HumanName));
+                __builder2.AddComponentParameter(149, "FieldChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.HumanName = __value, context.HumanName));
+                __builder2.AddComponentParameter(150, "FieldExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.HumanName));
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(
 151, "\n            ");
@@ -452,9 +452,9 @@ Microsoft.AspNetCore.Components.EventCallback<System.Collections.Generic.List<EV
                         __builder4.AddMarkupContent(
 232, "\n                        ");
                         __builder4.OpenComponent<BootstrapBlazor.Components.TableColumn<EVDEFEN.Guard.Base.SystemD.HostService, System.String>>(233);
-                        __builder4.AddComponentParameter(234, "Field", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.Description));
-                        __builder4.AddComponentParameter(235, "FieldChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.Description = __value, context.Description));
-                        __builder4.AddComponentParameter(236, "FieldExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.Description));
+                        __builder4.AddComponentParameter(234, "Field", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(context.HumanName));
+                        __builder4.AddComponentParameter(235, "FieldChanged", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback(this, __value => context.HumanName = __value, context.HumanName));
+                        __builder4.AddComponentParameter(236, "FieldExpression", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<System.String>>>(() => context.HumanName));
                         __builder4.CloseComponent();
                     }
                     ));
@@ -543,7 +543,7 @@ BootstrapBlazor.Components.Color>(BootstrapBlazor.Components.Color.Info));
                             __builder4.AddAttribute(
 261, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder5) => {
                                 __builder5.AddContent(
-262, service.HostId);
+262, service.HostName);
                                 __builder5.AddContent(
 263, "/");
                                 __builder5.AddContent(
@@ -1011,7 +1011,7 @@ private static IEnumerable<int> PageItemsSource => new int[] {15,30,50,100};
                 // remaining rows.
                 await MessageService.Show(new MessageOption()
                 {
-                    Content = $"Cannot save settings for {service.HostId}/{service.ServiceName}\n{Api.LastError}",
+                    Content = $"Cannot save settings for {service.HostName}/{service.ServiceName}\n{Api.LastError}",
                     Icon = "fa-solid fa-circle-info",
                     ShowDismiss = true,
                     Color = Color.Warning,

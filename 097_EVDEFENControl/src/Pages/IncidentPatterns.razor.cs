@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components.Server.ProtectedBrowserStorage;
 using Microsoft.AspNetCore.Authorization;
 using EVDEFEN.Control.Data;
 using EVDEFEN.Control.Data.Incidents;
-using EVDEFEN.Control.Components.Incidents;
 
 namespace EVDEFEN.Control.Pages
 {

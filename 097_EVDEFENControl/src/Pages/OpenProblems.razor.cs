@@ -6,7 +6,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using EVDEFEN.Guard.Base;
 using EVDEFEN.Control.Shared;
-using EVDEFEN.Control.Shared.Problems;
 using Microsoft.AspNetCore.Components.Server.ProtectedBrowserStorage;
 using EVDEFEN.Control.Data;
 

@@ -3,6 +3,7 @@ using EVDEFEN.Control.Components;
 using EVDEFEN.Control.Services;
 using EVDEFEN.Control.Shared.PersonalNotifications;
 using EVDEFEN.Guard.Base;
+using PersonalNotification = EVDEFEN.Guard.Base.PersonalNotification;
 
 namespace EVDEFEN.Control.Pages;
 

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using EVDEFEN.Configuration;
 using EVDEFEN.Guard.Base;
 using EVDEFEN.Guard.Base.ObjectUpdate;
-using EVDEFEN.Guard.Base.ObjectUpdate.PropertySelectors;
 
 namespace EVDEFEN.Control.Services
 {

@@ -61,7 +61,7 @@ public class GuardApiTgConfig(GuardApiAccess guardApiAccess, ILogger<GuardApiTgC
         return await SetConfigAsync("api/TgConfig/corporateCardsConfig", hostId, "CorporateCards", cfg, ct);
     }
 
-    public async Task<ConfigurationBase?> SetConfigAsync(string hostId, string configId, ConfigurationBase cfg, CancellationToken ct)
+    public async Task<ConfigurationBase?> SetConfigAsync(string hostId, string configId, ConfigurationBase cfg, CancellationToken ct = default)
     {
         return await SetConfigAsync($"api/TgConfig/{configId}", hostId, configId, cfg, ct);
     }

@@ -6,7 +6,7 @@ using BelbeRix;
 namespace EVDEFEN.Control.Shared
 {
     /// <summary>
-    /// Two small buttons that copy Data to the clipboard as JSON and paste JSON back into it; the
+    /// Two small buttons that copy Value to the clipboard as JSON and paste JSON back into it; the
     /// paste button is omitted when IsDisabled.
     /// </summary>
     public class CopyPaste<TData> : ComponentBase where TData : class
@@ -14,8 +14,8 @@ namespace EVDEFEN.Control.Shared
         [Inject] private ClipboardService? ClipboardService { get; set; }
         [Inject] public MessageService? MessageService { get; set; }
 
-        [Parameter, EditorRequired] public TData? Data { get; set; }
-        [Parameter] public EventCallback<TData?> DataChanged { get; set; }
+        [Parameter, EditorRequired] public TData? Value { get; set; }
+        [Parameter] public EventCallback<TData?> ValueChanged { get; set; }
         [Parameter] public bool IsDisabled { get; set; }
         [Parameter] public Action? OnPaste { get; set; }
 
@@ -23,9 +23,9 @@ namespace EVDEFEN.Control.Shared
 
         public Task OnCopyClick()
         {
-            if (ClipboardService == null || Data == null) return Task.CompletedTask;
+            if (ClipboardService == null || Value == null) return Task.CompletedTask;
             // The confirmation toast shows only after the copy callback fires.
-            return ClipboardService.Copy(JsonHelper.ObjectToJson(Data, JsonHelper.DbSerializerWithObjectsSettings),
+            return ClipboardService.Copy(JsonHelper.ObjectToJson(Value, JsonHelper.DbSerializerWithObjectsSettings),
                 () => MessageService!.Show(new MessageOption() { Content = "Copied.", Icon = "fa-solid fa-circle-info", ShowDismiss = true, Color = Color.Success, IsAutoHide = true, Delay = 1000 }));
         }
 
@@ -44,12 +44,12 @@ namespace EVDEFEN.Control.Shared
                     return;
                 }
                 var data = JsonHelper.JsonToObject<TData>(json);
-                // A JSON null leaves Data unchanged and raises no notifications.
+                // A JSON null leaves Value unchanged and raises no notifications.
                 if (data != null)
                 {
-                    Data = data;
+                    Value = data;
                     // Not awaited, so OnPaste may run before the parent has processed the change.
-                    if (DataChanged.HasDelegate) DataChanged.InvokeAsync(data);
+                    if (ValueChanged.HasDelegate) ValueChanged.InvokeAsync(data);
                     if (OnPaste != null) OnPaste();
                 }
             }
@@ -77,9 +77,9 @@ namespace EVDEFEN.Control.Shared
             builder.AddComponentParameter(5, nameof(Button.Icon), "fa-regular fa-copy");
             builder.AddComponentParameter(6, nameof(Button.TooltipText), "Copy");
             builder.AddComponentParameter(7, nameof(Button.Color), Color.None);
-            // Copy is disabled only while Data is null; IsDisabled hides paste but leaves copy
+            // Copy is disabled only while Value is null; IsDisabled hides paste but leaves copy
             // available.
-            builder.AddComponentParameter(8, nameof(Button.IsDisabled), Data == null);
+            builder.AddComponentParameter(8, nameof(Button.IsDisabled), Value == null);
             builder.CloseComponent();
             if (!IsDisabled)
             {

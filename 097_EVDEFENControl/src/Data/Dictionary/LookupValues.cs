@@ -1,10 +1,8 @@
-using EVDEFEN.Control.Data.Repositories;
 using EVDEFEN.DictSync;
 using EVDEFEN.DictSync.DataAccess;
 using EVDEFEN.DictSync.Dictionary;
 using EVDEFEN.DictSync.Dictionary.Country;
 using EVDEFEN.DictSync.Dictionary.Place;
-using NodaTimeHelper = EVDEFEN.Control.Data.Repositories.NodaTimeHelper;
 
 namespace EVDEFEN.Control.Data.Dictionary;
 
@@ -26,7 +24,7 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
     public async Task<string[]> GetCountryCodesAsync()
     {
         CountryDictDataStorage storage = new(connectionFabric);
-        Country[] cc = await storage.GetAllAsync();
+        DictSync.Dictionary.Country.Country[] cc = await storage.GetAllAsync();
         // The null-forgiving operator only silences the compiler; a country with a null ISO code
         // still yields a null entry, and OrderBy places nulls first.
         return cc.Select(x => x.ISOCode!).OrderBy(x => x).Distinct().ToArray();
@@ -35,19 +33,19 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
     public async Task<string[]> GetCountryNamesAsync()
     {
         CountryDictDataStorage storage = new(connectionFabric);
-        Country[] cc = await storage.GetAllAsync();
+        DictSync.Dictionary.Country.Country[] cc = await storage.GetAllAsync();
         // Countries without a name fall back to their ISO code, so the list can mix display names
         // and codes.
         return cc.Select(x => x.Name ?? x.ISOCode!).OrderBy(x => x).Distinct().ToArray();
     }
 
-    public async Task<Country?> GetCountryByNameAsync(string name)
+    public async Task<DictSync.Dictionary.Country.Country?> GetCountryByNameAsync(string name)
     {
         CountryDictDataStorage storage = new(connectionFabric);
 
         // The match is a substring match, so a short name can hit several countries; the first one
         // returned wins, in whatever order the storage yields.
-        Country[] cc = await storage.GetAllAsync(new FilterKeyValue
+        DictSync.Dictionary.Country.Country[] cc = await storage.GetAllAsync(new FilterKeyValue
         {
             FieldKey = "Name",
             FieldValue = name,
@@ -57,13 +55,13 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
         return cc.FirstOrDefault();
     }
 
-    public async Task<Country?> GetCountryByCodeAsync(string code)
+    public async Task<DictSync.Dictionary.Country.Country?> GetCountryByCodeAsync(string code)
     {
         CountryDictDataStorage storage = new(connectionFabric);
 
         // Also a substring match on the code, so a partial code can return a country other than
         // the exact one.
-        Country[] cc = await storage.GetAllAsync(new FilterKeyValue
+        DictSync.Dictionary.Country.Country[] cc = await storage.GetAllAsync(new FilterKeyValue
         {
             FieldKey = "ISOCode",
             FieldValue = code,
@@ -76,7 +74,7 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
     public async Task<string[]> GetCityNamesAsync()
     {
         PlaceDictDataStorage storage = new(connectionFabric);
-        Place[] cities = await storage.GetAllAsync(new FilterKeyValue
+        DictSync.Dictionary.Place.Place[] cities = await storage.GetAllAsync(new FilterKeyValue
         {
             FieldKey = "PlaceType",
             FieldValue = 'C',
@@ -86,11 +84,11 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
         return cities.Select(x => x.Name ?? x.CityName ?? x.CityCode ?? x.IataCode!).OrderBy(x => x).Distinct().ToArray();
     }
 
-    public async Task<Place?> GetCityByNameAsync(string name)
+    public async Task<DictSync.Dictionary.Place.Place?> GetCityByNameAsync(string name)
     {
         PlaceDictDataStorage storage = new(connectionFabric);
         // Both inner filters must hold, so the search is limited to places of type 'C'.
-        Place[] cities = await storage.GetAllAsync(new FilterKeyValue
+        DictSync.Dictionary.Place.Place[] cities = await storage.GetAllAsync(new FilterKeyValue
         {
             Filters =
             [
@@ -114,10 +112,10 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
         return cities.Length == 1 ? cities[0] : null;
     }
 
-    public async Task<Place?> GetCityByCodeAsync(string iataCode)
+    public async Task<DictSync.Dictionary.Place.Place?> GetCityByCodeAsync(string iataCode)
     {
         PlaceDictDataStorage storage = new(connectionFabric);
-        Place[] cities = await storage.GetAllAsync(new FilterKeyValue
+        DictSync.Dictionary.Place.Place[] cities = await storage.GetAllAsync(new FilterKeyValue
         {
             Filters =
             [

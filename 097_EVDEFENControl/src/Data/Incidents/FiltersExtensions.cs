@@ -1,6 +1,5 @@
 using System.Data;
 using BootstrapBlazor.Components;
-using EVDEFEN.Control.Base.Controllers;
 
 namespace EVDEFEN.Control.Data.Incidents;
 

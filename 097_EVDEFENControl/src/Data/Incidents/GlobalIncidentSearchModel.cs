@@ -2,7 +2,6 @@ using System.Data;
 
 using BootstrapBlazor.Components;
 
-using EVDEFEN.Blazor.Components.Extensions;
 using EVDEFEN.Incidents;
 
 namespace EVDEFEN.Control.Data.Incidents;

@@ -2,7 +2,6 @@ using System.Data;
 
 using BootstrapBlazor.Components;
 
-using EVDEFEN.Blazor.Components.Extensions;
 
 namespace EVDEFEN.Control.Data.Incidents;
 

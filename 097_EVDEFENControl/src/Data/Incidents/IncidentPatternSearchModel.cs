@@ -1,6 +1,5 @@
 using BootstrapBlazor.Components;
 
-using EVDEFEN.Blazor.Components.Extensions;
 using EVDEFEN.Incidents;
 
 namespace EVDEFEN.Control.Data.Incidents;

@@ -15,7 +15,7 @@ namespace EVDEFEN.Control.Data.PostgreSql;
 /// </summary>
 public class DbStoragePostgreSql(ILogger<DbStoragePostgreSql> logger,
                   DbStructurePostgreSql dbStructure,
-                  [FromKeyedServices(DbDataSourceKey)] NpgsqlDataSource dbDataSource) : IDbStorage {
+                  [FromKeyedServices(DbStoragePostgreSql.DbDataSourceKey)] NpgsqlDataSource dbDataSource) : IDbStorage {
 
     /// <summary>
     /// _initializing lets InitializeAsync open a connection to check the schema before _initialized

@@ -1,6 +1,5 @@
 using Npgsql;
 using BrivoLio.Incidents;
-using EVDEFEN.Control.Data.Common;
 using EVDEFEN.Control.Data.Incidents;
 using BelbeRix;
 

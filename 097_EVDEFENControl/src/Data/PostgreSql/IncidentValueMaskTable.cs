@@ -2,6 +2,7 @@ using System.Data;
 using System.Data.Common;
 using Npgsql;
 using EVDEFEN.Control.Data.Incidents;
+using EVDEFEN.Incidents;
 using BelbeRix;
 
 namespace EVDEFEN.Control.Data.PostgreSql;

@@ -1,6 +1,5 @@
 using System.Data.Common;
 using Npgsql;
-using EVDEFEN.Control.NewsModule;
 using BelbeRix;
 
 namespace EVDEFEN.Control.Data.PostgreSql;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using Npgsql;
-using EVDEFEN.Control.Common;
 using BelbeRix;
 using EVDEFEN.News.Base;
 

@@ -1,6 +1,5 @@
 using System.Data.Common;
 using Npgsql;
-using EVDEFEN.Core.Helpers;
 using BelbeRix;
 
 namespace EVDEFEN.Control.Data.PostgreSql;

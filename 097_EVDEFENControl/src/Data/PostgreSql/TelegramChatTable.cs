@@ -1,7 +1,6 @@
 using System.Data.Common;
 using Npgsql;
 using EVDEFEN.Control.Services;
-using EVDEFEN.Core.Helpers;
 using BelbeRix;
 
 namespace EVDEFEN.Control.Data.PostgreSql;

@@ -12,11 +12,8 @@ using Microsoft.AspNetCore.Components.Web;
 using EVDEFEN.DictSync.Dictionary.Country;
 using EVDEFEN.Control.Data.Dictionary.Country;
 using EVDEFEN.Control.Data.Dictionary.Reference;
-using EVDEFEN.Control.Components.Filter;
 using EVDEFEN.Control.Shared;
 using EVDEFEN.DictSync.Dictionary;
-using EVDEFEN.Control.Helpers.LinqExpressions;
-using EVDEFEN.DictSync.Dictionary.SyncService;
 using DictCountry = EVDEFEN.DictSync.Dictionary.Country.Country;
 
 namespace EVDEFEN.Control.Pages.Dictionary

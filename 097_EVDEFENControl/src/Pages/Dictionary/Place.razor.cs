@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using EVDEFEN.Control.Components;
-using EVDEFEN.Control.Components.Filter;
 using EVDEFEN.Control.Data.Dictionary.Place;
 using EVDEFEN.Control.Data.Dictionary.Reference;
 using EVDEFEN.Control.Shared;

@@ -10,11 +10,7 @@ using System.Net.Http.Headers;
 using System.Net.NetworkInformation;
 using System.Threading.Tasks;
 using EVDEFEN.Control.Data;
-using EVDEFEN.Control.Data.Guard;
-using EVDEFEN.Control.Shared.Edit;
-using EVDEFEN.Control.Shared.Guard.Common;
 using EVDEFEN.Guard.Notifiers;
-using static EVDEFEN.Control.Data.FabricPaths;
 
 namespace EVDEFEN.Control.Shared.TgConfig
 {

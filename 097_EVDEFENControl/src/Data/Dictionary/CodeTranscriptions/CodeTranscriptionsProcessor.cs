@@ -1,3 +1,4 @@
+using EVDEFEN.DictSync.Dictionary;
 using EVDEFEN.Control.Data.Dictionary.Country;
 using EVDEFEN.Control.Services;
 using EVDEFEN.DictSync.DataAccess;

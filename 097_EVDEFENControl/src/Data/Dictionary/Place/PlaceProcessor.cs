@@ -1,3 +1,4 @@
+using EVDEFEN.DictSync.Dictionary;
 using System.Diagnostics;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;

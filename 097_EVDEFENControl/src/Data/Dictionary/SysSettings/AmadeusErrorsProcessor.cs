@@ -2,7 +2,6 @@ using Microsoft.Extensions.Logging;
 using EVDEFEN.DictSync.DataAccess;
 using Microsoft.Extensions.DependencyInjection;
 using BrivoLio.Settings.Data;
-using EVDEFEN.Control.Data.Repositories;
 using BelbeRix;
 
 namespace EVDEFEN.Control.Data.Dictionary.SysSettings;

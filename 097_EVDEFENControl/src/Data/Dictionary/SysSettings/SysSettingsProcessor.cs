@@ -43,6 +43,15 @@ public abstract class SysSettingsProcessor : DictProcessorBase<SysSetting>
 		return new SysSettingDictDataStorage(ConnectionFabric);
 	}
 
+	// A full upload sends every setting as a change of its value.
+	protected override Task<UpdateResult?> OnUploadAsync(GuardApiDictionary guardApiDictionary, string hostId, object[] items,
+			bool isPartial, CancellationToken ct)
+	{
+		return guardApiDictionary.UploadStringSettingsAsync(hostId, items.OfType<SysSetting>()
+				.Select(x => new GlobalChange(x.Id, ObjectChangeTypeEnum.Change, [new ValueChange(nameof(SysSetting.StringValue), null, x.StringValue)]))
+				.ToArray(), ct);
+	}
+
 	protected override Task<UpdateResult> OnSyncUploadAsync(GuardApiDictionary guardApiDictionary, string hostId,
 			GlobalChange[] globalChanges, CancellationToken ct)
 	{

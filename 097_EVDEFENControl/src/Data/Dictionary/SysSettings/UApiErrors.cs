@@ -6,7 +6,6 @@ using EVDEFEN.Control.Data.Dictionary.Clients;
 using EVDEFEN.Control.Services;
 using EVDEFEN.DictSync.DataAccess;
 using EVDEFEN.DictSync.Transfer;
-using EVDEFEN.Control.Components.SysSettings;
 using BrivoLio.Settings;
 using BrivoLio.Settings.Data;
 

@@ -7,7 +7,6 @@ using EVDEFEN.Control.Services;
 using EVDEFEN.DictSync.DataAccess;
 using EVDEFEN.DictSync.Dictionary;
 using EVDEFEN.DictSync.Transfer;
-using EVDEFEN.Control.Components.SysSettings;
 
 namespace EVDEFEN.Control.Data.Dictionary.SysSettings;
 
