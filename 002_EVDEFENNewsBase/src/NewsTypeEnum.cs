@@ -9,4 +9,5 @@ public enum NewsTypeEnum
     Warning,
     // the names below are used by callers in this tree
     Notification = 2,
+    Info = Notification,
 }

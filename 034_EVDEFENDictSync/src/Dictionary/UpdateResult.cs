@@ -5,4 +5,6 @@ namespace EVDEFEN.DictSync.Dictionary;
 /// </summary>
 public class UpdateResult
 {
+    // The items the guard could not store, one message each.
+    public string[]? ErrorList { get; set; }
 }

@@ -95,7 +95,7 @@ public class DictSyncCard<TItem> : ComponentBase, IDisposable where TItem : clas
         // The client list loads only when the parent passed none. After that it stays set, so
         // later parameter updates do not reload it. The cache is bypassed so newly added clients
         // appear.
-        ClientNames ??= (await Storage.GetAllClientNamesAsync(disableCache: true)).ToArray();
+        ClientNames ??= (await Storage.GetAllClientNamesAsync()).ToArray();
         
         await base.OnParametersSetAsync();
     }
@@ -106,7 +106,7 @@ public class DictSyncCard<TItem> : ComponentBase, IDisposable where TItem : clas
         // the full dictionary.
         return Ids is { Length: > 0 } ? 
             SyncService.RequestPartialDownloadAsync(DictProcessor.DictName, null, Ids) :
-            SyncService.RequestFullDownloadAsync(DictProcessor.DictName);
+            SyncService.RequestFullDownloadAsync(DictProcessor.DictName, null);
     }
 
     Task UpdateAllClientsClickAsync()
@@ -116,7 +116,7 @@ public class DictSyncCard<TItem> : ComponentBase, IDisposable where TItem : clas
         return
             UploadIds is { Length: > 0 } ? 
                 SyncService.RequestPartialUploadAsync(DictProcessor.DictName, null, UploadIds) :
-                SyncService.RequestFullUploadAsync(DictProcessor.DictName);
+                SyncService.RequestFullUploadAsync(DictProcessor.DictName, null);
     }
 
     Task CheckDirectory()

@@ -15,9 +15,9 @@ public partial class FennerenConnectorConfig
     [Parameter]
     public bool IsDisabled { get; set; } = false;
 
-    public bool Validate()
+    public Task<bool> Validate()
     {
         // Runs the form's validators against Config; false means at least one field failed.
-        return _validator.Validate();
+        return _validator.ValidateAsync();
     }
 }

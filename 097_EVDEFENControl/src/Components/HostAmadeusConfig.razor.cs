@@ -65,7 +65,7 @@ public partial class HostAmadeusConfig : ComponentBase
             return;
         // The fabric form has no submit of its own, so it is validated here before either save
         // runs.
-        if (!_fabricConfigValidateForm.Validate())
+        if (!await _fabricConfigValidateForm.ValidateAsync())
             return;
 
         var fabricConfiguration = _fabricConfigData.GetConfiguration();

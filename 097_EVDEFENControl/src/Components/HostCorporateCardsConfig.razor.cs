@@ -6,6 +6,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using EVDEFEN.Control.Data;
 using EVDEFEN.Control.Services;
+using EVDEFEN.Control.Shared;
 using VCard.Configuration;
 
 namespace EVDEFEN.Control.Components;

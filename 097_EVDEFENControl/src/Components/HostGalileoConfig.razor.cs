@@ -202,7 +202,7 @@ namespace EVDEFEN.Control.Components
 
             // Only the storage form needs checking here, since the connector form already passed
             // validation to reach OnValidSubmit.
-            if (!_fabricConfigValidateForm.Validate())
+            if (!await _fabricConfigValidateForm.ValidateAsync())
                 return;
 
             //Save ObjectFabric Galileo configuration

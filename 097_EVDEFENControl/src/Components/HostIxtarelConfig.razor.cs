@@ -214,7 +214,7 @@ namespace EVDEFEN.Control.Components
             if (_ixtarelConfigData is not { } || _fabricConfigData is not { } || IsDisabled) return;
             // The backend form is validated by its own submit; the storage-link form must be
             // checked by hand here.
-            if (!_fabricConfigValidateForm.Validate()) return;
+            if (!await _fabricConfigValidateForm.ValidateAsync()) return;
 
             var t = _fabricConfigData.GetConfiguration();
             t = await Api.SetConfigAsync(Host, "ObjectFabric_Ixtarel", t) as ObjectFabricConfiguration;

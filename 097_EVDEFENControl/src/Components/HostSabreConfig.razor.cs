@@ -195,7 +195,7 @@ namespace EVDEFEN.Control.Components
 
             // The connector form is already valid at this point; only the storage form is checked
             // by hand.
-            if (!_fabricConfigValidateForm.Validate())
+            if (!await _fabricConfigValidateForm.ValidateAsync())
                 return;
 
             //Save ObjectFabric Sabre configuration

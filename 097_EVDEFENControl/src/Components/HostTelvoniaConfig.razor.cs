@@ -65,7 +65,7 @@ public partial class HostTelvoniaConfig : ComponentBase
             return;
         // The fabric settings sit in a separate form that the Save button does not submit, so they
         // are validated here by hand before anything is written.
-        if (!_fabricConfigValidateForm.Validate())
+        if (!await _fabricConfigValidateForm.ValidateAsync())
             return;
 
         var fabricConfiguration = _fabricConfigData.GetConfiguration();

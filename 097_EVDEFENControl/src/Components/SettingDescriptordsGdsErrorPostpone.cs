@@ -194,7 +194,7 @@ public partial class SettingDescriptordsGdsErrorPostpone : IDisposable
     private async Task UploadAllClickAsync()
     {
         if (IsDisabled) return;
-        await SyncService.RequestPartialUploadAsync("SysSetting", null, Item.Id);
+        await SyncService.RequestPartialUploadAsync("SysSetting", null, [Item.Id]);
         _dictProcessor.DictSyncProcessing += DictProcessorOnDictSyncProcessing;
         _syncProcessing = true;
         InvokeAsync(StateHasChanged);

@@ -166,7 +166,7 @@ namespace EVDEFEN.Control.Components
             {
                 Title = "Edit popup",
                 Model = item.Item,
-                RowType = RowType.Default,
+                RowType = RowType.Normal,
                 ShowLoading = true,
                 ItemsPerRow = 1,
                 ItemChangedType = ItemChangedType.Update,

@@ -51,9 +51,9 @@ public partial class TransferConnectorConfig
     /// _validator is only assigned after the form has rendered, so call this after the first
     /// render. It returns false if any model property fails validation.
     /// </summary>
-    public bool Validate()
+    public Task<bool> Validate()
     {
-        return _validator.Validate();
+        return _validator.ValidateAsync();
     }
 
     /// <summary>

@@ -35,7 +35,7 @@ public partial class AllProblems
         await base.OnInitializedAsync();
         Importance = ProblemImportanceEnum.All;
 
-        _allHosts = [.. await DbStorage.GetAllHostsAsync(tenantId: null, controlled: true)];
+        _allHosts = [.. await DbStorage.GetAllHostsAsync(onlyEnabled: true)];
         AllHosts = [.. _allHosts.Select(x => new SelectedItem(x.Id, x.Name))];
     }
 

@@ -955,7 +955,7 @@ private static IEnumerable<int> PageItemsSource => new int[] {15,30,50,100};
 
         // Sorting on the host column uses the table's multi-column sort list when one is supplied.
         // Any other column uses single-field sorting.
-        if (options.SortName == nameof(HostService.HostId) && options.SortList != null)
+        if (options.SortName == nameof(HostService.HostName) && options.SortList != null)
         {
             var sortInvoker = Utility.GetSortListFunc<HostService>();
             items = sortInvoker(items, options.SortList).ToArray();

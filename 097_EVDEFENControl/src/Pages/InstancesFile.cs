@@ -380,7 +380,7 @@ namespace EVDEFEN.Control.Pages
                 {
                     using (var reader = new StringReader(_text))
                     {
-                        _instances = ConfigurationInstanceManager.ReadInstances(reader)!
+                        _instances = ConfigurationInstanceManager.ReadInstances(reader, "instances.conf")!
                             .ToList();
                     
                         // The application name is removed from all three connection strings. These

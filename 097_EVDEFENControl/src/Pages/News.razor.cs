@@ -14,6 +14,7 @@ using Microsoft.AspNetCore.Components.Web;
 using EVDEFEN.Control.Data;
 using EVDEFEN.Control.Services;
 using EVDEFEN.Control.Shared;
+using EVDEFEN.Control.Components;
 using EVDEFEN.News.Base;
 
 namespace EVDEFEN.Control.Pages;

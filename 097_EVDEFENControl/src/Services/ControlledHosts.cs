@@ -1,5 +1,6 @@
 using System.Collections.Concurrent;
 using Microsoft.AspNetCore.SignalR.Client;
+using EVDEFEN.Guard.Base;
 using EVDEFEN.Control.Data;
 using EVDEFEN.Control.Tokens;
 

@@ -21,7 +21,7 @@ namespace EVDEFEN.Control.Services
         /// Never returns null. On failure the response carries the error text instead of versions,
         /// and LastError is set only on failure, not cleared on success.
         /// </summary>
-        public async Task<ModuleVersionResponse> GetAllModuleVersionsAsync(string hostId, string applicationName, System.Threading.CancellationToken ct)
+        public async Task<ModuleVersionResponse> GetAllModuleVersionsAsync(string hostId, string applicationName = null, System.Threading.CancellationToken ct = default)
         {
             string error;
             try

@@ -277,7 +277,7 @@ public class GuardApiSystemd : GuardApiBase
                 // add, update and delete calls route by HostId.
                 foreach (var service in services)
                 {
-                    service.HostId = hostId;
+                    service.HostName = hostId;
                 }
 
                 return services;
@@ -297,7 +297,7 @@ public class GuardApiSystemd : GuardApiBase
     }
 
     /// <summary>
-    /// The request is routed by service.HostId, so that id must be set, for example by GetServices.
+    /// The request is routed by service.HostName, so that id must be set, for example by GetServices.
     /// Only the status matters here, and the response body is ignored.
     /// </summary>
     public async Task<bool> AddControlledService(HostService service, CancellationToken ct = default)
@@ -307,7 +307,7 @@ public class GuardApiSystemd : GuardApiBase
         {
             string json = JsonHelper.ObjectToJson(service, ConfigJsonSerializerSettings);
             var httpContent = new StringContent(json, Encoding.UTF8, "text/json");
-            using var response = await _guardApiAccess.PostResponseAsync(service.HostId, "api/systemd/add", httpContent, ct);
+            using var response = await _guardApiAccess.PostResponseAsync(service.HostName, "api/systemd/add", httpContent, ct);
 
             if (response.IsSuccessStatusCode)
             {
@@ -337,7 +337,7 @@ public class GuardApiSystemd : GuardApiBase
         {
             string json = JsonHelper.ObjectToJson(service, ConfigJsonSerializerSettings);
             var httpContent = new StringContent(json, Encoding.UTF8, "text/json");
-            using var response = await _guardApiAccess.PostResponseAsync(service.HostId, "api/systemd/update", httpContent, ct);
+            using var response = await _guardApiAccess.PostResponseAsync(service.HostName, "api/systemd/update", httpContent, ct);
 
             if (response.IsSuccessStatusCode)
             {
@@ -367,11 +367,11 @@ public class GuardApiSystemd : GuardApiBase
         {
             // Materializes the input once so the sequence is not enumerated again for every host.
             var hostServices = services as HostService[] ?? services.ToArray();
-            var hostIds = hostServices.Select(x => x.HostId).Distinct().ToArray();
+            var hostIds = hostServices.Select(x => x.HostName).Distinct().ToArray();
 
             foreach (var hostId in hostIds)
             {
-                var toDelete = hostServices.Where(x => x.HostId == hostId).ToArray();
+                var toDelete = hostServices.Where(x => x.HostName == hostId).ToArray();
                 string json = JsonHelper.ObjectToJson(toDelete, ConfigJsonSerializerSettings);
                 var httpContent = new StringContent(json, Encoding.UTF8, "text/json");
                 using var response = await _guardApiAccess.PostResponseAsync(hostId, "api/systemd/delete", httpContent, ct);

@@ -142,16 +142,16 @@ public class NewsSyncService : BackgroundService
                 continue;
             }
             
-            var sendResult = await smtpSender.SendAsync(toNotify.EmailAddress, MessagePriority.High, subject, msgBody, ct);
+            var sendResult = await smtpSender.SendAsync(toNotify.EmailAddress, MessagePriority.Urgent, subject, msgBody, ct);
             switch (sendResult.Result)
             {
                 case SmtpSender.SendResultEnum.Ok:
                     await notification.SaveOkAsync(_dbStorage, sendResult.MessageId, ct);
                     break;
-                case SmtpSender.SendResultEnum.Error:
+                case SmtpSender.SendResultEnum.TempError:
                     await notification.SaveErrorAsync(_dbStorage, sendResult.Error, ct);
                     break;
-                case SmtpSender.SendResultEnum.Fatal:
+                case SmtpSender.SendResultEnum.FatalError:
                     await notification.SaveFatalAsync(_dbStorage, sendResult.Error, ct);
                     break;
                 // Disabled SMTP is stored as fatal, so those notifications are not picked up

@@ -78,7 +78,7 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
         {
             FieldKey = "PlaceType",
             FieldValue = 'C',
-            FilterAction = FilterAction.Equals
+            FilterAction = FilterAction.Equal
         });
         // The display name falls back through Name, CityName, CityCode and IataCode in that order.
         return cities.Select(x => x.Name ?? x.CityName ?? x.CityCode ?? x.IataCode!).OrderBy(x => x).Distinct().ToArray();
@@ -102,7 +102,7 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
                 {
                     FieldKey = "PlaceType",
                     FieldValue = 'C',
-                    FilterAction = FilterAction.Equals
+                    FilterAction = FilterAction.Equal
                 }
             ]
         });
@@ -129,7 +129,7 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
                 {
                     FieldKey = "PlaceType",
                     FieldValue = 'C',
-                    FilterAction = FilterAction.Equals
+                    FilterAction = FilterAction.Equal
                 }
             ]
         });
@@ -171,7 +171,7 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
                         {
                             FieldKey = "PlaceType",
                             FieldValue = 'C',
-                            FilterAction = FilterAction.Equals
+                            FilterAction = FilterAction.Equal
                         }
                     ]
                 },
@@ -190,7 +190,7 @@ public class LookupValues(IDbConnectionFabric connectionFabric)
                         {
                             FieldKey = "PlaceType",
                             FieldValue = 'C',
-                            FilterAction = FilterAction.Equals
+                            FilterAction = FilterAction.Equal
                         }
                     ]
                 }

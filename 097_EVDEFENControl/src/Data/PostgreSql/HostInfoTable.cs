@@ -60,8 +60,8 @@ from Hosts h left join HostInfo i on i.Id = h.Id
         if (host == null) return null;
         try
         {
-            await using var cmd = new NpgsqlCommand(SelectSql + " where h.Id = @id", conn).Parameter("@id", hostId);
-            return (await ReadAsync(cmd, new Dictionary<string, Host> { [host.Id] = host }, ct).ConfigureAwait(false)).FirstOrDefault();
+            await using var cmd = (NpgsqlCommand)new NpgsqlCommand(SelectSql + " where h.Id = @id", conn).Parameter("@id", hostId);
+            return (await ReadAsync((NpgsqlCommand)cmd, new Dictionary<string, Host> { [host.Id] = host }, ct).ConfigureAwait(false)).FirstOrDefault();
         }
         catch (Exception ex)
         {
@@ -74,7 +74,7 @@ from Hosts h left join HostInfo i on i.Id = h.Id
     {
         try
         {
-            await using var cmd = new NpgsqlCommand("""
+            await using var cmd = (NpgsqlCommand)new NpgsqlCommand("""
 insert into HostInfo (Id, LastInfoCheck, HasAmadeus, HasSabre, HasGalileo, HasTelvonia, HasIxtarel, AdminWebSiteAddress)
 values (@id, @check, @amadeus, @sabre, @galileo, @telvonia, @ixtarel, @admin)
 on conflict (Id) do update set LastInfoCheck = excluded.LastInfoCheck, HasAmadeus = excluded.HasAmadeus,

@@ -13,6 +13,7 @@ using EVDEFEN.DictSync.Dictionary.Country;
 using EVDEFEN.Control.Data.Dictionary.Country;
 using EVDEFEN.Control.Data.Dictionary.Reference;
 using EVDEFEN.Control.Shared;
+using EVDEFEN.Control.Components;
 using EVDEFEN.DictSync.Dictionary;
 using DictCountry = EVDEFEN.DictSync.Dictionary.Country.Country;
 
@@ -138,8 +139,8 @@ namespace EVDEFEN.Control.Pages.Dictionary
             // The sync card gets the processor and the busy flag that also disable the toolbar
             // buttons, so it and the table agree on when a sync is running.
             builder.OpenComponent<DictSyncCard<DictCountry>>(3);
-            builder.AddComponentParameter(4, "Processor", DictProcessor);
-            builder.AddComponentParameter(5, "SyncServiceIsBusy", SyncServiceIsBusy);
+            builder.AddComponentParameter(4, "DictProcessor", DictProcessor);
+            builder.AddComponentParameter(5, "IsBusy", SyncServiceIsBusy);
             builder.CloseComponent();
 
             builder.OpenComponent<Table<CenterCountry>>(6);

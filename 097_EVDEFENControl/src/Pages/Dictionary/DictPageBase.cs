@@ -475,7 +475,7 @@ public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase where TIt
     {
         var op = await NotifyStartExport();
         await ExportToClipBoard(context.Columns, context.Rows);
-        await op.CloseAsync(isCancel: true);
+        await op.CloseAsync(returnValue: false);
         await ShowExportToast(true);
     }
 
@@ -488,7 +488,7 @@ public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase where TIt
         option.IsPage = false;
         var data = await OnQueryAsync(option);
         await ExportToClipBoard(context.Columns, data.Items ?? Array.Empty<TCenterItem>());
-        await op.CloseAsync(isCancel: true);
+        await op.CloseAsync(returnValue: false);
         await ShowExportToast(true);
     }
 
@@ -512,7 +512,7 @@ public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase where TIt
     {
         var op = await NotifyStartExport();
         var ret = await TableExport.ExportExcelAsync(context.Rows, context.Columns, $"{DictName}_{DateTime.Now:yyyyMMddHHmmss}.xlsx");
-        await op.CloseAsync(isCancel: true);
+        await op.CloseAsync(returnValue: false);
         await ShowExportToast(ret);
     }
 
@@ -523,7 +523,7 @@ public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase where TIt
         option.IsPage = false;
         var data = await OnQueryAsync(option);
         var ret = await TableExport.ExportExcelAsync(data.Items ?? Array.Empty<TCenterItem>(), context.Columns, $"{DictName}_{DateTime.Now:yyyyMMddHHmmss}.xlsx");
-        await op.CloseAsync(isCancel: true);
+        await op.CloseAsync(returnValue: false);
         await ShowExportToast(ret);
     }
 
@@ -531,7 +531,7 @@ public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase where TIt
     {
         var op = await NotifyStartExport();
         var ret = await TableExport.ExportCsvAsync(context.Rows, context.Columns, $"{DictName}_{DateTime.Now:yyyyMMddHHmmss}.csv");
-        await op.CloseAsync(isCancel: true);
+        await op.CloseAsync(returnValue: false);
         await ShowExportToast(ret);
     }
 
@@ -542,7 +542,7 @@ public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase where TIt
         option.IsPage = false;
         var data = await OnQueryAsync(option);
         var ret = await TableExport.ExportCsvAsync(data.Items ?? Array.Empty<TCenterItem>(), context.Columns, $"{DictName}_{DateTime.Now:yyyyMMddHHmmss}.csv");
-        await op.CloseAsync(isCancel: true);
+        await op.CloseAsync(returnValue: false);
         await ShowExportToast(ret);
     }
 

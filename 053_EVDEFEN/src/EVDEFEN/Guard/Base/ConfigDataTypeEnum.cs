@@ -16,6 +16,12 @@ public enum ConfigDataTypeEnum
     TelegramChatId,
     Double,
     Password,
+    ShortString,
+    Json,
+    Html,
+    TimeSpan,
+    Boolean = Bool,
+    Interval = TimeSpan,
     Number = Integer,
     ChatId = TelegramChatId,
     StringType = String

@@ -27,5 +27,8 @@ public enum ProblemImportanceEnum : byte
     // used by 074 detector configs; the byte holds no free bit, so these are aliases
     High        = Critical,
     Low         = Warning,
-    TGBrother   = Error
+    TGBrother   = Error,
+    // used by 097's problem pages: the top level, and every level at once
+    Fatal       = Emergency,
+    All         = 0b11111111
 }

@@ -654,7 +654,7 @@ namespace EVDEFEN.Control.Data.Dictionary.Clients
                         var newValue = prop.GetValue(item);
                         valueChanges.Add(new ValueChange(prop.Name, null, DataConverter.ToTransportString(newValue)));
                     }
-                    var change = new GlobalChange(item.Id, ObjectChangeTypeEnum.Add, [.. valueChanges]);
+                    var change = new GlobalChange(item.Id, ObjectChangeTypeEnum.Added, [.. valueChanges]);
                     changes.Add(change);
                 }
                 else
@@ -684,7 +684,7 @@ namespace EVDEFEN.Control.Data.Dictionary.Clients
                         valueChanges.Add(new ValueChange(prop.Name, oldValue, DataConverter.ToTransportString(newValue)));
                     }
 
-                    var change = new GlobalChange(item.Id, ObjectChangeTypeEnum.Change, [.. valueChanges]);
+                    var change = new GlobalChange(item.Id, ObjectChangeTypeEnum.Changed, [.. valueChanges]);
                     changes.Add(change);
 
                     Logger.LogDebug("Add {RecordId} to change on {ClientName}: {@PropertyNames}", item.Id, clientName, valueChanges.Select(x => x.PropertyName).ToArray());
@@ -725,7 +725,7 @@ namespace EVDEFEN.Control.Data.Dictionary.Clients
                     continue;
                 }
 
-                var change = new GlobalChange(group.Key, ObjectChangeTypeEnum.Remove, []);
+                var change = new GlobalChange(group.Key, ObjectChangeTypeEnum.Deleted, []);
                 changes.Add(change);
                 Logger.LogDebug("Add {RecordId} for deletion on {ClientName}", group.Key, clientName);
             }

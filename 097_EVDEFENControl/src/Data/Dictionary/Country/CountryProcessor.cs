@@ -18,6 +18,12 @@ public class CountryProcessor : DictProcessorBase<EVDEFEN.DictSync.Dictionary.Co
 {
     private ILogger<CountryProcessor>? _logger;
 
+    public CountryProcessor(IServiceProvider serviceProvider, IDbConnectionFabric connectionFabric, IDbStorage storage, ILogger<CountryProcessor> logger)
+        : base(serviceProvider, connectionFabric, storage, logger, "Country")
+    {
+        _logger = logger;
+    }
+
     protected override IDictDataStorage<EVDEFEN.DictSync.Dictionary.Country.Country> GetDictDataStorage(IDbConnectionFabric dbConnectionFabric)
     {
         return new CountryDictDataStorage(ConnectionFabric);
@@ -29,7 +35,7 @@ public class CountryProcessor : DictProcessorBase<EVDEFEN.DictSync.Dictionary.Co
     /// </summary>
     public override async Task CheckAsync(CancellationToken ct = default)
     {
-        RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "", DictProcessingTypeEnum.Check, dictProgress: 0, dictChanges: 0,
+        RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "", DictProcessingTypeEnum.Check, percentComplete: 0, counter: 0,
             message: "Check global dictionary items"));
 
         int changes = 0;
@@ -54,7 +60,7 @@ public class CountryProcessor : DictProcessorBase<EVDEFEN.DictSync.Dictionary.Co
                 if (sw.ElapsedMilliseconds > 1000)
                 {
                     RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "", DictProcessingTypeEnum.Check,
-                        dictProgress: getProgress(), dictChanges: changes,
+                        percentComplete: getProgress(), counter: changes,
                         message: "Check global dictionary items"));
                     sw.Restart();
                 }
@@ -155,7 +161,7 @@ public class CountryProcessor : DictProcessorBase<EVDEFEN.DictSync.Dictionary.Co
         }
         catch (OperationCanceledException)
         {
-            RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "", DictProcessingTypeEnum.Check, dictProgress: 100, dictChanges: changes,
+            RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "", DictProcessingTypeEnum.Check, percentComplete: 100, counter: changes,
                 message: "Check global dictionary items cancelled"));
             throw;
         }
@@ -164,7 +170,7 @@ public class CountryProcessor : DictProcessorBase<EVDEFEN.DictSync.Dictionary.Co
             _logger?.LogError(e, "CheckAsync");
         }
 
-        RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "", DictProcessingTypeEnum.Check, dictProgress: 100, dictChanges: changes,
+        RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "", DictProcessingTypeEnum.Check, percentComplete: 100, counter: changes,
             message: "Check global dictionary items completed"));
 
 

@@ -16,6 +16,12 @@ public class PlaceProcessor : DictProcessorBase<DictSync.Dictionary.Place.Place>
 {
     private readonly ILogger<PlaceProcessor> _logger;
 
+    public PlaceProcessor(IServiceProvider serviceProvider, IDbConnectionFabric connectionFabric, IDbStorage storage, ILogger<PlaceProcessor> logger)
+        : base(serviceProvider, connectionFabric, storage, logger, "Place")
+    {
+        _logger = logger;
+    }
+
     protected override Task<DictSync.Dictionary.UpdateResult> OnUploadAsync(GuardApiDictionary guardApiDictionary,
         string hostId, object[] items, bool isPartial, CancellationToken ct)
     {

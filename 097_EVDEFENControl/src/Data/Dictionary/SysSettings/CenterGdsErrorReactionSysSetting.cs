@@ -15,7 +15,7 @@ namespace EVDEFEN.Control.Data.Dictionary.SysSettings
 		{
 			// Null JSON yields an empty array; entries come back sorted by Error, so stored order
 			// is not kept.
-			get => StringValue.Value.JsonToObject<GdsErrorReactionSetting[]>(JsonHelper.CompactSerializerSettings)?.OrderBy(x => x.Error).ToArray() ?? [];
+			get => Newtonsoft.Json.JsonConvert.DeserializeObject<GdsErrorReactionSetting[]>(StringValue.Value ?? "", JsonHelper.CompactSerializerSettings)?.OrderBy(x => x.Error).ToArray() ?? [];
 			set => StringValue.Value = value.ObjectToJson(JsonHelper.CompactSerializerSettings);
 		}
 
@@ -23,7 +23,7 @@ namespace EVDEFEN.Control.Data.Dictionary.SysSettings
 		{
 			// A client value is deserialized as is and may stay null; GetSummaryItems skips such
 			// clients.
-			get => StringValue.ClientValues.Select(clientValue => new { clientValue, clientItems = clientValue.Value.JsonToObject<GdsErrorReactionSetting[]>(JsonHelper.CompactSerializerSettings) }).Select(a => new ClientDictValue<GdsErrorReactionSetting[]>(a.clientValue.ClientName, a.clientItems, a.clientValue.Changed, a.clientValue.Author, a.clientValue.Locked, a.clientValue.Comments)).ToArray();
+			get => StringValue.ClientValues.Select(clientValue => new { clientValue, clientItems = Newtonsoft.Json.JsonConvert.DeserializeObject<GdsErrorReactionSetting[]>(clientValue.Value ?? "", JsonHelper.CompactSerializerSettings) }).Select(a => new ClientDictValue<GdsErrorReactionSetting[]>(a.clientValue.ClientName, a.clientItems, a.clientValue.Changed, a.clientValue.Author, a.clientValue.Locked, a.clientValue.Comments)).ToArray();
 			set => StringValue.ClientValues = value.Select(v => new ClientDictValue<string>(v.ClientName, v.Value.ObjectToJson(JsonHelper.CompactSerializerSettings), v.Changed, v.Author, v.Locked, v.Comments)).ToArray();
 		}
 		

@@ -48,7 +48,7 @@ public abstract class SysSettingsProcessor : DictProcessorBase<SysSetting>
 			bool isPartial, CancellationToken ct)
 	{
 		return guardApiDictionary.UploadStringSettingsAsync(hostId, items.OfType<SysSetting>()
-				.Select(x => new GlobalChange(x.Id, ObjectChangeTypeEnum.Change, [new ValueChange(nameof(SysSetting.StringValue), null, x.StringValue)]))
+				.Select(x => new GlobalChange(x.Id, ObjectChangeTypeEnum.Changed, [new ValueChange(nameof(SysSetting.StringValue), null, x.StringValue)]))
 				.ToArray(), ct);
 	}
 
@@ -138,7 +138,7 @@ public abstract class SysSettingsProcessor : DictProcessorBase<SysSetting>
 				valueChanges.Add(new ValueChange(prop.Name, null, newValue.ToTransportString()));
 			}
 
-			var change = new GlobalChange(item.Id, ObjectChangeTypeEnum.Created, valueChanges.ToArray());
+			var change = new GlobalChange(item.Id, ObjectChangeTypeEnum.Added, valueChanges.ToArray());
 			changes.Add(change);
 
 			processed++;
@@ -167,7 +167,7 @@ public abstract class SysSettingsProcessor : DictProcessorBase<SysSetting>
 				valueChanges.Add(new ValueChange(prop.Name, null, newValue.ToTransportString()));
 			}
 
-			var change = new GlobalChange(id, ObjectChangeTypeEnum.Created, valueChanges.ToArray());
+			var change = new GlobalChange(id, ObjectChangeTypeEnum.Added, valueChanges.ToArray());
 			changes.Add(change);
 		}
 
