@@ -19,6 +19,9 @@ namespace EVDEFEN.Travel.Transfer
 		{
 		}
 
+		// switched off from the control panel's connector card, as the Fenneren connector is
+		public bool Disabled { get; set; }
+
 		[Display(Order = 3)]
 		[Required]
 		public string ConnectionStringName { get; set; }

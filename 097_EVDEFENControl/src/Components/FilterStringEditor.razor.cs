@@ -11,15 +11,15 @@ namespace EVDEFEN.Control.Components;
 /// <summary>
 /// Renders a group box of include and exclude filter items bound to Value, with add buttons shown
 /// only while editing is enabled. Value must be set before the first render, because the render and
-/// the add and remove handlers read Value.Filters without a null check.
+/// the add and remove handlers read Value without a null check.
 /// </summary>
 public class StringFilterEditor : ComponentBase
 {
     [Parameter]
-    public StringFilter? Value { get; set; } = null;
+    public List<FilterStringItem>? Value { get; set; } = null;
 
     [Parameter]
-    public EventCallback<StringFilter> ValueChanged { get; set; }
+    public EventCallback<List<FilterStringItem>> ValueChanged { get; set; }
 
     [Parameter]
     public string LookupUrl { get; set; }
@@ -67,9 +67,9 @@ public class StringFilterEditor : ComponentBase
             content.OpenElement(19, "div");
             content.AddAttribute(20, "class", "row");
             // A null or empty Filters list renders an empty row and no item editors.
-            if (Value.Filters?.Count > 0)
+            if (Value?.Count > 0)
             {
-                foreach (var filter in Value.Filters)
+                foreach (var filter in Value)
                 {
                     // Each loop pass captures its own copy, so every ValueChanged lambda writes to
                     // the variable of its own item. Assigning to it changes neither the list nor
@@ -132,9 +132,8 @@ public class StringFilterEditor : ComponentBase
     /// </summary>
     private Task AddExclude()
     {
-        Value.Filters ??= [];
         var newItem = new FilterStringItem { IsExclude = true };
-        Value.Filters.Add(newItem);
+        Value!.Add(newItem);
         // The parent gets the same Value instance back, changed in place, rather than a new
         // object.
         InvokeAsync(StateHasChanged);
@@ -144,9 +143,8 @@ public class StringFilterEditor : ComponentBase
 
     private Task AddInclude()
     {
-        Value.Filters ??= [];
         var newItem = new FilterStringItem();
-        Value.Filters.Add(newItem);
+        Value!.Add(newItem);
         InvokeAsync(StateHasChanged);
 
         return ValueChanged.InvokeAsync(Value);
@@ -158,7 +156,7 @@ public class StringFilterEditor : ComponentBase
     /// </summary>
     private void Remove(FilterStringItem item)
     {
-        Value.Filters?.Remove(item);
+        Value?.Remove(item);
         InvokeAsync(StateHasChanged);
         ValueChanged.InvokeAsync(Value);
     }

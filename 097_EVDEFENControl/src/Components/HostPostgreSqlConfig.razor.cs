@@ -47,10 +47,10 @@ public partial class HostPostgreSqlConfig : ComponentBase {
             // Any reply that is not a DbBackendConfiguration, including null, falls back to the
             // disabled Postgresql default below. The form therefore always has a model once a host
             // is set.
-            if (await Api.GetConfigAsync(Host, "Backend_Postgresql") is DataFabric.Configuration.DbBackendConfiguration dbConfig)
+            if (await Api.GetConfigAsync(Host, "Backend_Postgresql") is BrivoLio.Configuration.DbBackendConfiguration dbConfig)
                 _dbConfigData = new(dbConfig);
             else {
-                _dbConfigData = new(new DataFabric.Configuration.DbBackendConfiguration("Postgresql")) {
+                _dbConfigData = new(new BrivoLio.Configuration.DbBackendConfiguration("Postgresql")) {
                     IsEnabled = false,
                     ConnectionStringName = "ApplicationServices",
                     AllowCreateTable = true
@@ -69,11 +69,11 @@ public partial class HostPostgreSqlConfig : ComponentBase {
 
         var x = _dbConfigData.GetConfiguration();
         var dbConfig = await Api.SetConfigAsync(Host, "Backend_Postgresql", x);
-        if (dbConfig is DataFabric.Configuration.DbBackendConfiguration y)
+        if (dbConfig is BrivoLio.Configuration.DbBackendConfiguration y)
             _dbConfigData = new(y);
         else {
             // The same default as in LoadParametersAsync. Keep the two blocks in step.
-            _dbConfigData = new(new DataFabric.Configuration.DbBackendConfiguration("Postgresql")) {
+            _dbConfigData = new(new BrivoLio.Configuration.DbBackendConfiguration("Postgresql")) {
                 IsEnabled = false,
                 ConnectionStringName = "ApplicationServices",
                 AllowCreateTable = true

@@ -23,9 +23,9 @@ public partial class ProblemFilterEditor
 
     protected override void OnParametersSet()
     {
-        Value.ProblemDetectors ??= new StringFilter();
-        Value.ExecutionModules ??= new StringFilter();
-        Value.ExecutionContexts ??= new StringFilter();
+        Value.ProblemDetectors ??= new();
+        Value.ExecutionModules ??= new();
+        Value.ExecutionContexts ??= new();
 
         // Each set flag other than zero becomes its name, joined by commas, matching the
         // CheckboxList value format; an Importance of zero selects nothing.

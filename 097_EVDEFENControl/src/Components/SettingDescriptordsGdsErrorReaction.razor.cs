@@ -124,7 +124,7 @@ namespace EVDEFEN.Control.Components
         private async Task AddNewAsync(string id)
         {
             // The draft has empty error text, so a dialog confirmed without any text adds nothing.
-            _newItem = new GdsErrorReactionSetting("", 0);
+            _newItem = new GdsErrorReactionSetting("", 0, null, null);
             var summaryItem = new SummaryItem(_newItem, Item.BuiltIn, []);
 
             await EditLine(summaryItem, (context) =>

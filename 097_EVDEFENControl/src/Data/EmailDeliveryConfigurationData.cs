@@ -40,7 +40,7 @@ namespace EVDEFEN.Control.Data
             DeleteOlderDays = config.DeleteOlderDays;
             KeepFlagged = config.KeepFlagged;
             FlagUnparsed = config.FlagUnparsed;
-            Note = config.Note;
+            Note = config.Description;
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace EVDEFEN.Control.Data
                 DeleteOlderDays = DeleteOlderDays,
                 KeepFlagged = KeepFlagged,
                 FlagUnparsed = FlagUnparsed,
-                Note = Note
+                Description = Note
             };
         }
     }

@@ -20,7 +20,7 @@ namespace EVDEFEN.Control.Data
             Description = cfg.Description;
         }
 
-        public FabricConfigData(string name, bool isDefault, bool useMemoryCache, int memoryCacheSlidingExpiration, string persistentCacheBackendName, string backendName, string description)
+        public FabricConfigData(string name, bool isDefault, bool useMemoryCache, int memoryCacheSlidingExpiration, string persistentCacheBackendName, string backendName, string description = "")
         {
             Name = name;
             IsDefault = isDefault;

@@ -31,8 +31,8 @@ public partial class Docker: ComponentBase
     private DockerComposeServiceInstallInfo GetManticoreInfo()
     {
         return new DockerComposeServiceInstallInfo(
-            Directory: "/opt/manticore",
-            DockerComposeYml: """
+            localPath: "/opt/manticore",
+            composeInfo: """
 services:
   manticore:
     container_name: manticore
@@ -55,7 +55,7 @@ services:
       - ./data:/var/lib/manticore
 #      - ./manticore.conf:/etc/manticoresearch/manticore.conf # uncomment if you use a custom config
 """,
-            EmptyFolder: ["/opt/manticore/data"]);
+            createPaths: ["/opt/manticore/data"], textFileCreates: null);
     }
 
     /// <summary>

@@ -564,11 +564,11 @@ public class News : ComponentBase
             // The navigation items set a fade and return early, which skips the table re-query
             // below.
             case "1":
-                TransitionOn = TransitionType.Fade;
+                TransitionOn = TransitionType.FadeOut;
                 AddWarningAsync();
                 return Task.CompletedTask;
             case "2":
-                TransitionOn = TransitionType.Fade;
+                TransitionOn = TransitionType.FadeOut;
                 AddNewsAsync();
                 return Task.CompletedTask;
             case "3":
@@ -576,19 +576,19 @@ public class News : ComponentBase
             // Each filter item clears every active flag recursively, sets the filter, and relabels
             // the "3" parent item. The re-query at the end then applies the new filter.
             case "31":
-                TransitionOn = TransitionType.None;
+                TransitionOn = TransitionType.FadeIn;
                 SetAllInactive(_menuItems);
                 _filter = FilterEnum.All;
                 _menuItems.First(x=>x.Id == "3").Text = "Filter";
                 break;
             case "32":
-                TransitionOn = TransitionType.None;
+                TransitionOn = TransitionType.FadeIn;
                 SetAllInactive(_menuItems);
                 _filter = FilterEnum.Warnings;
                 _menuItems.First(x=>x.Id == "3").Text = "Filter (Warnings)";
                 break;
             case "33":
-                TransitionOn = TransitionType.None;
+                TransitionOn = TransitionType.FadeIn;
                 SetAllInactive(_menuItems);
                 _filter = FilterEnum.News;
                 _menuItems.First(x=>x.Id == "3").Text = "Filter (News)";
@@ -596,7 +596,7 @@ public class News : ComponentBase
             case "4":
                 break;
             case "5":
-                TransitionOn = TransitionType.Fade;
+                TransitionOn = TransitionType.FadeOut;
                 NavigationManager.NavigateTo("/NewsTemplates");
                 return Task.CompletedTask;
 

@@ -118,7 +118,7 @@ public static class FiltersExtensions
     }
     
     public static void AddFilter(this List<FilterKeyValueAction> filters, DataFilter dataFilter,
-        FilterAction filterAction)
+        FilterAction filterAction = FilterAction.Equal)
     {
         // A null or empty-string value means the filter is unused and adds nothing.
         if (dataFilter.Value is null or "")

@@ -13,6 +13,7 @@ using EVDEFEN.DictSync.Dictionary.Country;
 using EVDEFEN.Control.Data.Dictionary.Country;
 using EVDEFEN.Control.Data.Dictionary.Reference;
 using EVDEFEN.Control.Shared;
+using EVDEFEN.Control.Components.Filter;
 using EVDEFEN.Control.Components;
 using EVDEFEN.DictSync.Dictionary;
 using DictCountry = EVDEFEN.DictSync.Dictionary.Country.Country;

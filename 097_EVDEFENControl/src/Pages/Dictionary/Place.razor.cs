@@ -1,3 +1,4 @@
+using EVDEFEN.Control.Components.Filter;
 using System.Linq.Expressions;
 using BootstrapBlazor.Components;
 using Microsoft.AspNetCore.Authorization;

@@ -35,5 +35,10 @@ namespace EVDEFEN.Travel.Telvonia
         /// The time zone of the times in Telvonia replies.
         /// </summary>
         public string TelvoniaTZ { get; set; }
+
+        /// <summary>
+        /// Home city of each office (PCC), as the other backends keep it.
+        /// </summary>
+        public Dictionary<string, string> HomePlaces { get; set; } = new Dictionary<string, string>();
     }
 }

@@ -12,6 +12,39 @@ public class ProblemData
     {
     }
 
+    // every field given: the control's host problems are read from the guards' JSON this way
+    public ProblemData(long id, string problemDetectorId, ProblemImportanceEnum importance, string? executionModule, string? executionContext,
+        string? data, bool isActive, DateTime startUtc, int failCount, DateTime? finishUtc, TimeSpan notificationDelay, DateTime[] observationTimesUtc,
+        string? attachmentName, string? attachmentMimeType, string? attachmentBodyBase64, string? attachmentBodyPath, bool isTestProblem)
+    {
+        Id = id;
+        ProblemDetectorId = problemDetectorId;
+        Importance = importance;
+        ExecutionModule = executionModule;
+        ExecutionContext = executionContext;
+        Data = data;
+        IsActive = isActive;
+        StartUtc = startUtc;
+        FailCount = failCount;
+        FinishUtc = finishUtc;
+        NotificationDelay = notificationDelay;
+        ObservationTimesUtc = observationTimesUtc;
+        AttachmentName = attachmentName;
+        AttachmentMimeType = attachmentMimeType;
+        AttachmentBody = attachmentBodyBase64 == null ? null : Convert.FromBase64String(attachmentBodyBase64);
+        AttachmentBodyPath = attachmentBodyPath;
+        IsTestProblem = isTestProblem;
+    }
+
+    // a copy, for the control's problems that carry their host
+    public ProblemData(ProblemData problem) : this(problem.Id, problem.ProblemDetectorId, problem.Importance, problem.ExecutionModule,
+        problem.ExecutionContext, problem.Data, problem.IsActive, problem.StartUtc, problem.FailCount, problem.FinishUtc, problem.NotificationDelay,
+        problem.ObservationTimesUtc, problem.AttachmentName, problem.AttachmentMimeType, null, problem.AttachmentBodyPath, problem.IsTestProblem)
+    {
+        AttachmentBody = problem.AttachmentBody;
+        Duration = problem.Duration;
+    }
+
     public ProblemData(IProblem problem)
     {
         Id = problem.Id;

@@ -120,7 +120,7 @@ public class CenterCountry : CenterDictItemBase<EVDEFEN.DictSync.Dictionary.Coun
         // Blank input is ignored, so clearing the code never clears the capital name.
         if (_lookupValues == null || string.IsNullOrWhiteSpace(iataCode))
             return;
-        Place? city = await _lookupValues.GetCityByCodeAsync(iataCode);
+        DictSync.Dictionary.Place.Place? city = await _lookupValues.GetCityByCodeAsync(iataCode);
         // Unknown codes leave the name untouched rather than blanking it.
         if (city == null || CapitalName.Value == city.Name)
             return;
@@ -133,7 +133,7 @@ public class CenterCountry : CenterDictItemBase<EVDEFEN.DictSync.Dictionary.Coun
             return;
         // Lookup by name may be ambiguous; whatever city the lookup returns is taken, while
         // CheckAsync instead flags names that match several cities.
-        Place? city = await _lookupValues.GetCityByNameAsync(name);
+        DictSync.Dictionary.Place.Place? city = await _lookupValues.GetCityByNameAsync(name);
         if (city == null || CapitalIataCode.Value == city.IataCode)
             return;
         CapitalIataCode.Value = city.IataCode;

@@ -118,7 +118,7 @@ public class CountryProcessor : DictProcessorBase<EVDEFEN.DictSync.Dictionary.Co
                 {
                     // Place ids for cities are the IATA code plus a "C" suffix, e.g. capital code
                     // "PAR" is looked up as "PARC".
-                    Place? city = await placeStorage.GetAsync(country.CapitalIataCode + "C", ct);
+                    DictSync.Dictionary.Place.Place? city = await placeStorage.GetAsync(country.CapitalIataCode + "C", ct);
                     if (city == null)
                     {
                         ClientValue clientValue = new()

@@ -15,4 +15,4 @@ public class AmadeusErrorsProcessor(
     [FromKeyedServices(nameof(AmadeusErrors))]ISysSettingsDescriptions amadeusErrors,
     ILogger<SysSettingsProcessor> logger)
     : SysSettingsProcessor(serviceProvider: serviceProvider, connectionFabric: connectionFabric, storage: storage, logger,
-        includeKeys: amadeusErrors.GetAllIds(), dataUploadTargets: amadeusErrors.GetUploadIds());
+        ids: amadeusErrors.GetAllIds(), idsToUpload: amadeusErrors.GetUploadIds());
