@@ -1,0 +1,184 @@
+using System.Net;
+using System.Net.Http.Json;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http.Connections;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.AspNetCore.SignalR.Client;
+using Npgsql;
+using SmtpServer;
+using EVDEFEN.Guard.Base;
+using EVDEFEN.TestDatabase;
+using Xunit;
+
+namespace EVDEFEN.Guard.Tests;
+
+/// <summary>
+/// The guard as its Program joins it, on a test instance database and a guard storage of its
+/// own; the test server's calls come without an IP address, as the host's programs' calls on the
+/// guard's Unix socket do.
+/// </summary>
+public sealed class GuardFactory : WebApplicationFactory<Program>
+{
+    public readonly string ConnectionString = TestDatabase.TestDatabase.Use();
+
+    /// <summary>
+    /// The guard's database detectors read the instance file again on each check: the test's names
+    /// the test database.
+    /// </summary>
+    public GuardFactory() =>
+        File.WriteAllText("instances.conf", $"[Default]\nProvider=Npgsql\nConnectionString={ConnectionString}\nCoreUrl=http://127.0.0.1:1\n");
+
+    protected override void ConfigureWebHost(IWebHostBuilder builder)
+    {
+        builder.UseSetting("Storage:DbFile", Path.Combine(Path.GetTempPath(), $"guard-test-{Guid.NewGuid():N}.db"));
+    }
+}
+
+public class GuardTests(GuardFactory factory) : IClassFixture<GuardFactory>
+{
+    private readonly HttpClient _client = factory.CreateClient();
+
+    private static ProblemData Problem(string detector, string data) =>
+        new() { ProblemDetectorId = detector, ExecutionModule = "EVDEFEN.Mailer", ExecutionContext = "SmtpSender", Data = data };
+
+    private async Task<long> RegisterAsync(ProblemData problem)
+    {
+        var response = await _client.PostAsJsonAsync("api/problems/register", problem);
+        response.EnsureSuccessStatusCode();
+        return long.Parse(await response.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public async Task ARegisteredProblemIsObservedAgainThenClosed_AnUnknownDetectorIsRefused()
+    {
+        var id = await RegisterAsync(Problem("ExceptionDetector", "disk full"));
+        Assert.Equal(id, await RegisterAsync(Problem("ExceptionDetector", "disk still full")));
+        Assert.Equal(HttpStatusCode.NotFound, (await _client.PostAsJsonAsync("api/problems/register", Problem("NoSuchDetector", "x"))).StatusCode);
+
+        var open = await _client.GetFromJsonAsync<ProblemData>($"api/problems/{id}");
+        Assert.Equal((2, "disk still full", true), (open!.FailCount, open.Data, open.IsActive));
+        (await _client.GetAsync($"api/problems/{id}/close")).EnsureSuccessStatusCode();
+        Assert.DoesNotContain(await _client.GetFromJsonAsync<ProblemData[]>("api/problems/open?importance=Debug") ?? [], p => p.Id == id);
+    }
+
+    [Fact]
+    public async Task ADetectorIsConfiguredDisabledAndEnabled_AnUnknownOneIsNotFound()
+    {
+        var config = await _client.GetFromJsonAsync<ProblemDetectorData>("api/detectors/Test/config");
+        config!.Importance = ProblemImportanceEnum.Warning;
+        var stored = await (await _client.PostAsJsonAsync("api/detectors/Test/config", config)).Content.ReadFromJsonAsync<ProblemDetectorData>();
+        Assert.Equal(ProblemImportanceEnum.Warning, stored!.Importance);
+        await _client.GetAsync("api/detectors/Test/disable");
+        Assert.False((await _client.GetFromJsonAsync<ProblemDetectorData>("api/detectors/Test/config"))!.Enabled);
+        await _client.GetAsync("api/detectors/Test/enable");
+        Assert.True((await _client.GetFromJsonAsync<ProblemDetectorData>("api/detectors/Test/config"))!.Enabled);
+        Assert.Equal(HttpStatusCode.NotFound, (await _client.GetAsync("api/detectors/NoSuchDetector/enable")).StatusCode);
+    }
+
+    [Fact]
+    public async Task APersonalNotificationsTestIsMailedThroughTheEmailChannel()
+    {
+        using var smtp = new SmtpStandIn();
+        (await _client.PostAsJsonAsync("api/notificationchannels/Email/config", new NotificationChannelData("Email", true, new()
+        {
+            ["Host"] = "127.0.0.1", ["Port"] = smtp.Port.ToString(), ["ConnectOptions"] = "None", ["Sender"] = "guard@example.org"
+        }))).EnsureSuccessStatusCode();
+        foreach (var person in new[] { "anna", "boris" })
+            (await _client.PostAsJsonAsync("api/personalnotifications/add", new PersonalNotification
+            {
+                PersonName = person, ChannelType = "Email", Enabled = true, ProblemFilterJson = "",
+                ChannelConfig = new() { ["To"] = person + "@example.org", ["Subject"] = "[STATE] [TYPE]: [TITLE]" }
+            })).EnsureSuccessStatusCode();
+        var anna = (await _client.GetFromJsonAsync<PersonalNotification[]>("api/personalnotifications/user/anna"))!.Single();
+
+        (await _client.GetAsync($"api/personalnotifications/{anna.Id}/test")).EnsureSuccessStatusCode();
+        Assert.Equal(HttpStatusCode.NotFound, (await _client.GetAsync("api/personalnotifications/999999/test")).StatusCode);
+        for (var i = 0; i < 100 && smtp.Messages.Count == 0; i++) await Task.Delay(200);
+        var mail = Assert.Single(smtp.Messages);
+        Assert.Equal(["anna@example.org"], mail.To);
+        Assert.Contains("PersonalNotificationTest", mail.Data);
+    }
+
+    private static News.Base.News Item(string id) =>
+        new(News.Base.NewsTypeEnum.News, id) { Title = "Release " + id, Preview = "New release", Body = "Details" };
+
+    [Fact]
+    public async Task NewsArePublishedAndWithdrawn_AnUnknownItemIsNotWithdrawn()
+    {
+        foreach (var id in new[] { "n1", "n2" })
+        {
+            var r = await _client.PostAsJsonAsync("api/news/publish", Item(id));
+            Assert.True(r.IsSuccessStatusCode, await r.Content.ReadAsStringAsync());
+        }
+        (await _client.PostAsJsonAsync("api/news/withdraw", Item("n1"))).EnsureSuccessStatusCode();
+        Assert.Equal(HttpStatusCode.NotFound, (await _client.PostAsJsonAsync("api/news/withdraw", Item("n9"))).StatusCode);
+        Assert.True(DateTime.Parse(await _client.GetStringAsync("api/news/lasttime")) > DateTime.UtcNow.AddMinutes(-1));
+        await using var conn = new NpgsqlConnection(factory.ConnectionString);
+        await conn.OpenAsync();
+        await using var cmd = new NpgsqlCommand("select string_agg(Id, ',' order by Id) from News where DeletedUtc is null", conn);
+        Assert.Equal("n2", await cmd.ExecuteScalarAsync());
+    }
+
+    [Fact]
+    public async Task ConfigurationsAreStoredListedAndDeleted_AndTheSummaryReadsThem()
+    {
+        foreach (var name in new[] { "Backend_Amadeus", "Backend_Sabre" })
+        {
+            var r = await _client.PostAsJsonAsync($"api/tgconfig/{name}", "{\"IsEnabled\":" + (name == "Backend_Amadeus" ? "true" : "false") + "}");
+            Assert.True(r.IsSuccessStatusCode, await r.Content.ReadAsStringAsync());
+        }
+        Assert.Contains("Amadeus", await _client.GetFromJsonAsync<string[]>("api/tgconfig/multi/Backend") ?? []);
+        var summary = await _client.GetFromJsonAsync<HostSummaryData>("api/info/summary");
+        Assert.Equal((true, false, null), (summary!.HasAmadeus, summary.HasSabre, summary.HasGalileo));
+        await _client.GetAsync("api/tgconfig/Backend_Sabre/delete");
+        Assert.Equal("", await _client.GetStringAsync("api/tgconfig/Backend_Sabre"));
+    }
+
+    [Fact]
+    public async Task IncidentsAreGivenForUploadThenMarkedUploaded()
+    {
+        await using (var conn = new NpgsqlConnection(factory.ConnectionString))
+        {
+            await conn.OpenAsync();
+            await using var cmd = new NpgsqlCommand("insert into Incident (IncidentType, Moment, IncidentDate) values ('RefundError', now() at time zone 'utc', current_date), ('EmdIssuanceError', now() at time zone 'utc', current_date)", conn);
+            await cmd.ExecuteNonQueryAsync();
+        }
+        var rr = await _client.GetAsync("api/incident/upload?from=0");
+        Assert.True(rr.IsSuccessStatusCode, await rr.Content.ReadAsStringAsync());
+        var batch = await rr.Content.ReadFromJsonAsync<System.Text.Json.JsonElement>();
+        var ids = batch.GetProperty("dataBatch").EnumerateArray().Select(x => long.Parse(x.GetProperty("id").ToString())).ToArray();
+        Assert.Equal(2, ids.Length);
+        (await _client.PostAsJsonAsync("api/incident/uploaded", ids)).EnsureSuccessStatusCode();
+        var after = await _client.GetFromJsonAsync<System.Text.Json.JsonElement>("api/incident/upload?from=0");
+        Assert.All(after.GetProperty("dataBatch").EnumerateArray(), x => Assert.NotEqual(System.Text.Json.JsonValueKind.Null, x.GetProperty("uploadDone").ValueKind));
+    }
+
+    [Fact]
+    public async Task ANewProblemReachesTheHubsClients()
+    {
+        var hub = new HubConnectionBuilder().WithUrl(new Uri(factory.Server.BaseAddress, "hubs/webnotify"), o =>
+        {
+            o.HttpMessageHandlerFactory = _ => factory.Server.CreateHandler();
+            o.Transports = HttpTransportType.LongPolling;
+        }).Build();
+        var received = new TaskCompletionSource<ProblemData>();
+        hub.On<ProblemData>("NewProblem", p => { if (p.Data == "hub check") received.TrySetResult(p); });
+        await hub.StartAsync();
+        Assert.True(await hub.InvokeAsync<long>("Ping") > 0);
+
+        await RegisterAsync(Problem("LifeCheckers", "hub check"));
+        Assert.Equal("LifeCheckers", (await received.Task.WaitAsync(TimeSpan.FromSeconds(20))).ProblemDetectorId);
+        await hub.DisposeAsync();
+    }
+
+    [Fact]
+    public async Task ACallFromAnotherHostWithoutATokenIsRefused()
+    {
+        var context = await factory.Server.SendAsync(c =>
+        {
+            c.Request.Path = "/api/problems/open";
+            c.Connection.LocalIpAddress = IPAddress.Loopback;
+        });
+        Assert.Equal(401, context.Response.StatusCode);
+    }
+}
