@@ -11,6 +11,9 @@ using Microsoft.Extensions.DependencyInjection;
 using Npgsql;
 using bot::TelegramBotApi;
 using EVDEFEN.Auth.Data;
+using Bunit;
+using Microsoft.AspNetCore.Http;
+using EVDEFEN.Auth.Components;
 using Xunit;
 
 namespace EVDEFEN.Auth.Tests;
@@ -135,5 +138,37 @@ public class AuthTests(AuthFactory factory) : IClassFixture<AuthFactory>
         using var check = factory.Services.CreateScope();
         var manager = check.ServiceProvider.GetRequiredService<UserManager<ApplicationUser>>();
         Assert.Contains(await manager.GetClaimsAsync((await manager.FindByIdAsync(user.Id))!), c => c.Type == "telegram_verified");
+    }
+
+    [Fact]
+    public async Task ASignedInUserChangesTheirPassword_AWrongCurrentPasswordChangesNothing()
+    {
+        using var scope = factory.Services.CreateScope();
+        var users = scope.ServiceProvider.GetRequiredService<UserManager<ApplicationUser>>();
+        var user = new ApplicationUser { UserName = "carl@example.org", Email = "carl@example.org" };
+        Assert.True((await users.CreateAsync(user, "Carl-Pass1")).Succeeded);
+
+        using var ctx = new BunitContext();
+        ctx.JSInterop.Mode = JSRuntimeMode.Loose;
+        ctx.Services.AddSingleton<IHttpContextAccessor>(new HttpContextAccessor
+        {
+            HttpContext = new DefaultHttpContext { User = new ClaimsPrincipal(new ClaimsIdentity([new Claim("sub", user.Id)], "test")) }
+        });
+        ctx.Services.AddFallbackServiceProvider(scope.ServiceProvider);
+
+        async Task ChangeAsync(string old, string password)
+        {
+            var form = ctx.Render<ChangePasswordForm>();
+            form.Find("#floatingOldPassword").Change(old);
+            form.Find("#floatingNewPassword").Change(password);
+            form.Find("#floatingConfirmPassword").Change(password);
+            form.Find("form").Submit();
+            await Task.Delay(1500);
+        }
+
+        await ChangeAsync("Wrong-Pass1", "Carl-Pass2");
+        Assert.True(await users.CheckPasswordAsync((await users.FindByIdAsync(user.Id))!, "Carl-Pass1"));
+        await ChangeAsync("Carl-Pass1", "Carl-Pass2");
+        Assert.True(await users.CheckPasswordAsync((await users.FindByIdAsync(user.Id))!, "Carl-Pass2"));
     }
 }
