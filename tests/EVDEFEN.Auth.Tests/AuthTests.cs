@@ -14,6 +14,7 @@ using EVDEFEN.Auth.Data;
 using Bunit;
 using Microsoft.AspNetCore.Http;
 using EVDEFEN.Auth.Components;
+using SmtpServer;
 using Xunit;
 
 namespace EVDEFEN.Auth.Tests;
@@ -25,6 +26,7 @@ namespace EVDEFEN.Auth.Tests;
 public sealed class AuthFactory : WebApplicationFactory<Program>
 {
     public readonly BotApiServer Bot = BotApiServer.StartAsync(0).GetAwaiter().GetResult();
+    public readonly SmtpStandIn Smtp = new();
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
@@ -46,6 +48,10 @@ public sealed class AuthFactory : WebApplicationFactory<Program>
         }
         builder.UseSetting("ConnectionStrings:Default", cs);
         builder.UseSetting("AuthBot:BaseUrl", Bot.BaseUrl.ToString());
+        builder.UseSetting("EmailSender:SmtpHost", "127.0.0.1");
+        builder.UseSetting("EmailSender:Port", Smtp.Port.ToString());
+        builder.UseSetting("EmailSender:SecureSocketOptions", "None");
+        builder.UseSetting("EmailSender:FromEmail", "auth@example.org");
     }
 }
 
@@ -170,5 +176,41 @@ public class AuthTests(AuthFactory factory) : IClassFixture<AuthFactory>
         Assert.True(await users.CheckPasswordAsync((await users.FindByIdAsync(user.Id))!, "Carl-Pass1"));
         await ChangeAsync("Carl-Pass1", "Carl-Pass2");
         Assert.True(await users.CheckPasswordAsync((await users.FindByIdAsync(user.Id))!, "Carl-Pass2"));
+    }
+
+    [Fact]
+    public async Task ASignedInUserChangesTheirEmailByTheMailedLink_ATakenAddressIsRefused()
+    {
+        using var scope = factory.Services.CreateScope();
+        var users = scope.ServiceProvider.GetRequiredService<UserManager<ApplicationUser>>();
+        var user = new ApplicationUser { UserName = "dora@example.org", Email = "dora@example.org" };
+        Assert.True((await users.CreateAsync(user, "Dora-Pass1")).Succeeded);
+        await CreateUserAsync("erik@example.org", "Erik-Pass1");
+
+        using var ctx = new BunitContext();
+        ctx.JSInterop.Mode = JSRuntimeMode.Loose;
+        ctx.Services.AddSingleton<IHttpContextAccessor>(new HttpContextAccessor
+        {
+            HttpContext = new DefaultHttpContext { User = new ClaimsPrincipal(new ClaimsIdentity([new Claim("sub", user.Id)], "test")) }
+        });
+        ctx.Services.AddFallbackServiceProvider(scope.ServiceProvider);
+
+        async Task AskAsync(string email)
+        {
+            var form = ctx.Render<ChangeEmailForm>();
+            form.WaitForElement("#floatingNewEmail").Change(email);
+            form.Find("form").Submit();
+            await Task.Delay(1500);
+        }
+
+        await AskAsync("erik@example.org");
+        Assert.DoesNotContain(factory.Smtp.Messages, m => m.To.Contains("dora@example.org"));
+        await AskAsync("dora.new@example.org");
+        var mail = Assert.Single(factory.Smtp.Messages, m => m.To.Contains("dora@example.org"));
+        var link = System.Net.WebUtility.HtmlDecode(Regex.Match(mail.Data.Replace("=\r\n", ""), "href='([^']+)'").Groups[1].Value).Replace("=3D", "=");
+        var confirm = await factory.CreateClient().GetAsync(new Uri(link).PathAndQuery);
+        Assert.Contains("Thank you for confirming your email change.", await confirm.Content.ReadAsStringAsync());
+        using var check = factory.Services.CreateScope();
+        Assert.Equal("dora.new@example.org", (await check.ServiceProvider.GetRequiredService<UserManager<ApplicationUser>>().FindByIdAsync(user.Id))!.Email);
     }
 }
