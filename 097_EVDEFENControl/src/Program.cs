@@ -36,6 +36,7 @@ services.AddKeyedSingleton<NpgsqlDataSource>(DbStoragePostgreSql.DbDataSourceKey
     NpgsqlDataSource.Create(configuration.GetSection(ControlDbOptions.SectionName).Get<ControlDbOptions>()!.ConnectionString));
 services.AddKeyedSingleton<System.Data.Common.DbDataSource>(DbConnectionFabric.DbDataSourceKey, (_, _) =>
     NpgsqlDataSource.Create(configuration.GetSection(ReferenceDbOptions.SectionName).Get<ReferenceDbOptions>()!.ConnectionString));
+services.AddSingleton<DbStructurePostgreSql>();
 services.AddSingleton<IDbStorage, DbStoragePostgreSql>();
 services.AddSingleton<IDbConnectionFabric, DbConnectionFabric>();
 services.AddMemoryCache();

@@ -9,7 +9,6 @@ using EVDEFEN.Guard.Base.Docker;
 
 namespace EVDEFEN.Control.Pages;
 
-[Route("/docker")]
 public partial class Docker: ComponentBase
 {
     [CascadingParameter(Name = "Host")] public string? Host { get; set; }
