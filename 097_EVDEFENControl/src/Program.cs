@@ -114,7 +114,10 @@ services.AddScoped<GuardApiSystemd>();
 services.AddScoped<GuardApiTgConfig>();
 services.AddScoped<LookupValues>();
 
-// The dictionaries kept in step with the clients.
+// The dictionaries kept in step with the clients, and their reference storages.
+services.AddScoped<IDictDataStorage<EVDEFEN.DictSync.Dictionary.Country.Country>, EVDEFEN.DictSync.Dictionary.Country.CountryDictDataStorage>();
+services.AddScoped<IDictDataStorage<EVDEFEN.DictSync.Dictionary.Place.Place>, EVDEFEN.DictSync.Dictionary.Place.PlaceDictDataStorage>();
+services.AddScoped<IDictDataStorage<EVDEFEN.DictSync.Dictionary.CodeTranscriptions.CodeTranscriptions>, EVDEFEN.DictSync.Dictionary.CodeTranscriptions.CodeTranscriptionsDictDataStorage>();
 services.AddDictProcessor<CountryProcessor>();
 services.AddDictProcessor<PlaceProcessor>();
 services.AddDictProcessor<CodeTranscriptionsProcessor>();
