@@ -30,4 +30,6 @@ public enum OwnerTypeEnum
 	DataFabric = Daemon,
 	Task = Daemon,
 	CoreWorker = Daemon,
+	// used by 099's optimization events services: a command runs as a daemon
+	Command = Daemon,
 }

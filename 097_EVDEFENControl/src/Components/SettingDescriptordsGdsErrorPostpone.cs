@@ -1,3 +1,4 @@
+using EVDEFEN.Control.Data;
 using EVDEFEN.Control.Data.Dictionary.SysSettings;
 using BootstrapBlazor.Components;
 using Microsoft.AspNetCore.Components;
@@ -6,7 +7,6 @@ using System.Linq;
 using Microsoft.AspNetCore.Authentication;
 using EVDEFEN.Control.Data.Dictionary;
 using BrivoLio.Settings.Data;
-using BrivoLio.Settings.Data.Parameters;
 using EVDEFEN.DictSync.Dictionary.SysSettings;
 using EVDEFEN.DictSync.DataAccess;
 using EVDEFEN.Configuration;
@@ -194,7 +194,7 @@ public partial class SettingDescriptordsGdsErrorPostpone : IDisposable
     private async Task UploadAllClickAsync()
     {
         if (IsDisabled) return;
-        await SyncService.RequestPartialUploadAsync("SysSetting", null, Item.Id);
+        await SyncService.RequestPartialUploadAsync("SysSetting", null, [Item.Id]);
         _dictProcessor.DictSyncProcessing += DictProcessorOnDictSyncProcessing;
         _syncProcessing = true;
         InvokeAsync(StateHasChanged);

@@ -6,7 +6,6 @@ using Microsoft.JSInterop.Infrastructure;
 using EVDEFEN.Control.Data;
 using EVDEFEN.Control.Services;
 using EVDEFEN.Control.Shared;
-using EVDEFEN.Control.Shared.Problems;
 using EVDEFEN.Guard.Base;
 
 namespace EVDEFEN.Control.Pages;
@@ -36,7 +35,7 @@ public partial class AllProblems
         await base.OnInitializedAsync();
         Importance = ProblemImportanceEnum.All;
 
-        _allHosts = [.. await DbStorage.GetAllHostsAsync(tenantId: null, controlled: true)];
+        _allHosts = [.. await DbStorage.GetAllHostsAsync(onlyEnabled: true)];
         AllHosts = [.. _allHosts.Select(x => new SelectedItem(x.Id, x.Name))];
     }
 

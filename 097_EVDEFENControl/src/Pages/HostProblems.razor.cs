@@ -1,3 +1,4 @@
+using EVDEFEN.Control.Components;
 using System.Linq.Expressions;
 using BootstrapBlazor.Components;
 using Microsoft.AspNetCore.Authorization;
@@ -5,7 +6,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Server.ProtectedBrowserStorage;
 using Microsoft.AspNetCore.Components.Web;
-using EVDEFEN.Control.Shared.Problems;
 using EVDEFEN.Guard.Base;
 
 namespace EVDEFEN.Control.Pages;

@@ -1,3 +1,4 @@
+using EVDEFEN.Control.Components.Filter;
 using System.Linq.Expressions;
 using BootstrapBlazor.Components;
 using Microsoft.AspNetCore.Authorization;
@@ -5,7 +6,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using EVDEFEN.Control.Components;
-using EVDEFEN.Control.Components.Filter;
 using EVDEFEN.Control.Data.Dictionary.Place;
 using EVDEFEN.Control.Data.Dictionary.Reference;
 using EVDEFEN.Control.Shared;

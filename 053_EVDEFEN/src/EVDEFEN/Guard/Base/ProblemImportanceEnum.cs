@@ -6,6 +6,8 @@ namespace EVDEFEN.Guard.Base;
 /// </summary>
 public enum ProblemImportanceEnum : byte
 {
+    // no level given: what the guard's problem routes take when the caller names none
+    Undefined = 0,
     Emergency = 0b00000001,
     Critical  = 0b00000010,
     Fail      = 0b00000100,
@@ -25,5 +27,8 @@ public enum ProblemImportanceEnum : byte
     // used by 074 detector configs; the byte holds no free bit, so these are aliases
     High        = Critical,
     Low         = Warning,
-    TGBrother   = Error
+    TGBrother   = Error,
+    // used by 097's problem pages: the top level, and every level at once
+    Fatal       = Emergency,
+    All         = 0b11111111
 }

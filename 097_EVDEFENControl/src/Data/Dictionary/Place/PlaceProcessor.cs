@@ -1,3 +1,4 @@
+using EVDEFEN.DictSync.Dictionary;
 using System.Diagnostics;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
@@ -14,6 +15,12 @@ namespace EVDEFEN.Control.Data.Dictionary.Place;
 public class PlaceProcessor : DictProcessorBase<DictSync.Dictionary.Place.Place>
 {
     private readonly ILogger<PlaceProcessor> _logger;
+
+    public PlaceProcessor(IServiceProvider serviceProvider, IDbConnectionFabric connectionFabric, IDbStorage storage, ILogger<PlaceProcessor> logger)
+        : base(serviceProvider, connectionFabric, storage, logger, "Place")
+    {
+        _logger = logger;
+    }
 
     protected override Task<DictSync.Dictionary.UpdateResult> OnUploadAsync(GuardApiDictionary guardApiDictionary,
         string hostId, object[] items, bool isPartial, CancellationToken ct)

@@ -2,7 +2,6 @@ using Microsoft.Extensions.Logging;
 using EVDEFEN.DictSync.DataAccess;
 using Microsoft.Extensions.DependencyInjection;
 using BrivoLio.Settings.Data;
-using EVDEFEN.Control.Data.Repositories;
 using BelbeRix;
 
 namespace EVDEFEN.Control.Data.Dictionary.SysSettings;
@@ -16,4 +15,4 @@ public class AmadeusErrorsProcessor(
     [FromKeyedServices(nameof(AmadeusErrors))]ISysSettingsDescriptions amadeusErrors,
     ILogger<SysSettingsProcessor> logger)
     : SysSettingsProcessor(serviceProvider: serviceProvider, connectionFabric: connectionFabric, storage: storage, logger,
-        includeKeys: amadeusErrors.GetAllIds(), dataUploadTargets: amadeusErrors.GetUploadIds());
+        ids: amadeusErrors.GetAllIds(), idsToUpload: amadeusErrors.GetUploadIds());

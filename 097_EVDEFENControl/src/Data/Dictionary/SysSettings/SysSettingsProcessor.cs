@@ -43,6 +43,15 @@ public abstract class SysSettingsProcessor : DictProcessorBase<SysSetting>
 		return new SysSettingDictDataStorage(ConnectionFabric);
 	}
 
+	// A full upload sends every setting as a change of its value.
+	protected override Task<UpdateResult?> OnUploadAsync(GuardApiDictionary guardApiDictionary, string hostId, object[] items,
+			bool isPartial, CancellationToken ct)
+	{
+		return guardApiDictionary.UploadStringSettingsAsync(hostId, items.OfType<SysSetting>()
+				.Select(x => new GlobalChange(x.Id, ObjectChangeTypeEnum.Changed, [new ValueChange(nameof(SysSetting.StringValue), null, x.StringValue)]))
+				.ToArray(), ct);
+	}
+
 	protected override Task<UpdateResult> OnSyncUploadAsync(GuardApiDictionary guardApiDictionary, string hostId,
 			GlobalChange[] globalChanges, CancellationToken ct)
 	{
@@ -129,7 +138,7 @@ public abstract class SysSettingsProcessor : DictProcessorBase<SysSetting>
 				valueChanges.Add(new ValueChange(prop.Name, null, newValue.ToTransportString()));
 			}
 
-			var change = new GlobalChange(item.Id, ObjectChangeTypeEnum.Created, valueChanges.ToArray());
+			var change = new GlobalChange(item.Id, ObjectChangeTypeEnum.Added, valueChanges.ToArray());
 			changes.Add(change);
 
 			processed++;
@@ -158,7 +167,7 @@ public abstract class SysSettingsProcessor : DictProcessorBase<SysSetting>
 				valueChanges.Add(new ValueChange(prop.Name, null, newValue.ToTransportString()));
 			}
 
-			var change = new GlobalChange(id, ObjectChangeTypeEnum.Created, valueChanges.ToArray());
+			var change = new GlobalChange(id, ObjectChangeTypeEnum.Added, valueChanges.ToArray());
 			changes.Add(change);
 		}
 
