@@ -75,7 +75,7 @@ public class PublicApiTests
         var token = Regex.Match(logsPage, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
         var today = DateTime.UtcNow.ToString("yyyy-MM-dd");
         string csv = "";
-        for (var i = 0; i < 20 && !csv.Contains("/refunds/checkrules"); i++, await Task.Delay(500))
+        for (var i = 0; i < 60 && !csv.Contains("/refunds/checkrules"); i++, await Task.Delay(500)) // the logger retries its table check every 10 s
             csv = await (await Post("/Main/Logs", ("__RequestVerificationToken", token), ("FromDate", today), ("ToDate", today))).Content.ReadAsStringAsync();
         Assert.Contains("401", csv);
     }

@@ -41,15 +41,15 @@ public class MeterDaemonTests
             var text = "";
             for (var i = 0; i < 60 && !text.Contains(expected); i++)
             {
-                // gauges are sent until the meter's queues are bound and it shows one
-                EVDEFEN.Metrics.Dispatcher.MetricSender.SendQueueStates("Main", "High", 7, ct);
+                // gauges are sent until the meter's queues are bound and it shows one; a queue name of its own, as the daemons under test beside it send theirs
+                EVDEFEN.Metrics.Dispatcher.MetricSender.SendQueueStates("MeterTest", "High", 7, ct);
                 await Task.Delay(500);
                 text = await http.GetStringAsync($"http://127.0.0.1:{port}/metrics");
             }
             return text;
         }
 
-        Assert.Contains("queuename=\"Main\",priority=\"High\"} 7 ", await MetricsWhenAsync("priority=\"High\"} 7"));
+        Assert.Contains("queuename=\"MeterTest\",priority=\"High\"} 7 ", await MetricsWhenAsync("queuename=\"MeterTest\",priority=\"High\"} 7"));
         EVDEFEN.Metrics.InstanceCollector.MetricSender.SendInstanceCollectorQueuedCount("Ready", "TicketCheck", 100, 5, 1, 0, ct);
         EVDEFEN.Metrics.InstanceCollector.MetricSender.SendInstanceCollectorQueuedCount("Ready", "TicketCheck", 100, 4, 0, 0, ct);
 
