@@ -4,6 +4,7 @@ using EVDEFEN.Guard.Base;
 using EVDEFEN.InstanceConfig;
 using EVDEFEN.Processor;
 using EVDEFEN.Tasks;
+using EVDEFEN.Tasks.Common;
 using EVDEFEN.Tasks.Notifications;
 using EVDEFEN.TasksDispatcher;
 using EVDEFEN.TasksExecutor;
@@ -34,8 +35,8 @@ public class TasksProgramsTests : IAsyncLifetime
 
     public async Task DisposeAsync() => await _core.DisposeAsync();
 
-    /// <summary>Runs the workers until one of them stops the host (or a minute passes).</summary>
-    private async Task RunAsync(Action<IServiceCollection> workers)
+    /// <summary>Runs the workers until one of them stops the host, <paramref name="done"/> holds, or a minute passes.</summary>
+    private async Task RunAsync(Action<IServiceCollection> workers, Func<bool>? done = null)
     {
         var builder = Host.CreateApplicationBuilder();
         builder.Services.Configure<TgInstanceOptions>(o => o.CoreUrl = _core.Urls.First());
@@ -44,7 +45,11 @@ public class TasksProgramsTests : IAsyncLifetime
         workers(builder.Services);
         using var host = builder.Build();
         using var timeout = new CancellationTokenSource(TimeSpan.FromMinutes(1));
-        await host.RunAsync(timeout.Token);
+        var run = host.RunAsync(timeout.Token);
+        while (done is not null && !run.IsCompleted && !done())
+            await Task.WhenAny(run, Task.Delay(500));
+        timeout.Cancel();
+        await run;
     }
 
     private static async Task<TaskInstance> DueInstanceAsync(TaskBase task)
@@ -104,5 +109,25 @@ public class TasksProgramsTests : IAsyncLifetime
 
         Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM taskinstance WHERE label = 'Melvaria losts'"));
         Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM email WHERE attachmentfilename = 'MelvariaLostsReport_July.xlsx' AND addressto LIKE '%reports@example.com%'"));
+    }
+
+    /// <summary>
+    /// The auto-run worker creates one instance of each auto-run task that is ready (the link checker and the
+    /// vCard expiry check are due on a fresh database; the notification processor never is) and queues it.
+    /// </summary>
+    [Fact]
+    public async Task Auto_run_worker_creates_the_ready_tasks_instances()
+    {
+        TaskSchedulerSettings.TaskSchedulerSettings_WebLinkChecker_Enable = true;
+        static long Count(string task) => (long)TaskRun.Sql($"SELECT count(*) FROM taskinstance WHERE parentid LIKE '%.{task}%' AND state <> {(int)WorkItemStateEnum.Finished}")!;
+
+        await RunAsync(s => s.AddHostedService<AutoRunTaskWorker>(),
+            () => Count(nameof(WebLinkCheckerTask)) > 0 && Count(nameof(CheckVCardExpirationTask)) > 0);
+
+        Assert.Equal(1L, Count(nameof(WebLinkCheckerTask)));
+        Assert.Equal(1L, Count(nameof(CheckVCardExpirationTask)));
+        Assert.Equal(0L, Count(nameof(NotificationProcessorTask)));
+        // the other tests' collector must not find these queued instances
+        TaskRun.Sql($"DELETE FROM taskinstance WHERE parentid LIKE '%.WebLinkCheckerTask%' OR parentid LIKE '%.CheckVCardExpirationTask%'");
     }
 }
