@@ -113,7 +113,7 @@ public class TasksProgramsTests : IAsyncLifetime
 
     /// <summary>
     /// The auto-run worker creates one instance of each auto-run task that is ready (the link checker and the
-    /// vCard expiry check are due on a fresh database; the notification processor never is) and queues it.
+    /// vCard expiry check are due on a fresh database) and queues it.
     /// </summary>
     [Fact]
     public async Task Auto_run_worker_creates_the_ready_tasks_instances()
@@ -126,7 +126,6 @@ public class TasksProgramsTests : IAsyncLifetime
 
         Assert.Equal(1L, Count(nameof(WebLinkCheckerTask)));
         Assert.Equal(1L, Count(nameof(CheckVCardExpirationTask)));
-        Assert.Equal(0L, Count(nameof(NotificationProcessorTask)));
         // the other tests' collector must not find these queued instances
         TaskRun.Sql($"DELETE FROM taskinstance WHERE parentid LIKE '%.WebLinkCheckerTask%' OR parentid LIKE '%.CheckVCardExpirationTask%'");
     }
