@@ -46,9 +46,12 @@ public class TasksProgramsTests : IAsyncLifetime
         using var host = builder.Build();
         using var timeout = new CancellationTokenSource(TimeSpan.FromMinutes(1));
         var run = host.RunAsync(timeout.Token);
-        while (done is not null && !run.IsCompleted && !done())
-            await Task.WhenAny(run, Task.Delay(500));
-        timeout.Cancel();
+        if (done is not null)
+        {
+            while (!run.IsCompleted && !done())
+                await Task.WhenAny(run, Task.Delay(500));
+            timeout.Cancel();
+        }
         await run;
     }
 
