@@ -32,8 +32,8 @@ namespace BrivoLio.MagicUrl
         PasswordReset = 9,
         ClientPasswordReset = PasswordReset,
         UniversalLink = 10,
-        // the travel client site's links: confirming a user's e-mail, and a booking's access by e-mail and PNR
-        EmailConfirmation = 11,
+        // the travel client site's links: a user's direct login by e-mail (the client login page link), and a booking's access by e-mail and PNR
+        EmailConfirmation = EnterAsClient,
         Email = 12,
     }
 }

@@ -127,7 +127,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
 			var searchParameters = new List<BackendParameter>()
 			{
 				new BackendParameter("GdsBookingId", booking.Id),
-				new BackendParameter(nameof(GdsSegment.Tattoo), "ASC", BackendParameterCompareEnum.OrderBy),
+				new BackendParameter("Tatoo", "ASC", BackendParameterCompareEnum.OrderBy),
 			};
 			_logger.Debug("{UtcNow:mm:ss} FlightSegments. Before Segs", DateTime.UtcNow);
 

@@ -370,7 +370,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
         public async Task<IActionResult> AddAttachmentToMessage(
             [Required] long issueid,
             [Required] long messageid,
-            [FromForm] IFormFile attachment)
+            IFormFile attachment)
         {
             Issue issue = (await ObjectFabric.SearchObjectsAsync<Issue>(
                     await GetIssuesParametersAsync(issueid).ConfigureAwait(false),

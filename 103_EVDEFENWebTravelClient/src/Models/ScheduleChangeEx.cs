@@ -16,11 +16,24 @@ namespace EVDEFEN.Web.TravelClient.Models
         }
 
         /// <summary>
-        /// This constructor leaves every property at its default, so all values stay null or empty
-        /// until they are set from outside.
+        /// The whole change: its first old and first current flight give the flight, status and class.
         /// </summary>
         public ScheduleChangeEx(DataContext context, GdsScheduleChangeEx scheduleChange)
         {
+            var oldSeg = scheduleChange.OldSegments.FirstOrDefault();
+            var newSeg = scheduleChange.CurrentSegments.FirstOrDefault();
+            Id = scheduleChange.Index.ToString();
+            BookingId = scheduleChange.GdsBookingId;
+            DepartureCode = scheduleChange.DepartureCode;
+            ArrivalCode = scheduleChange.ArrivalCode;
+            OldDepartureTime = scheduleChange.OldDepartureTime;
+            NewDepartureTime = scheduleChange.NewDepartureTime;
+            OldArrivalTime = scheduleChange.OldArrivalTime;
+            NewArrivalTime = scheduleChange.NewArrivalTime;
+            (OldFlightNumber, NewFlightNumber) = (oldSeg?.FlightNumber, newSeg?.FlightNumber);
+            (OldCarrierCode, NewCarrierCode) = (oldSeg?.MarketingCarrierCode, newSeg?.MarketingCarrierCode);
+            (OldStatus, NewStatus) = (oldSeg?.NewStatus, newSeg?.NewStatus);
+            (OldClass, NewClass) = (oldSeg?.ReservationClassCode, newSeg?.ReservationClassCode);
         }
 
         public string Id { get; set; }

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Services.Tickets
 		/// Fare rules can be read for a GDS that has a backend.
 		/// </summary>
 		public static bool IsEnabled(GdsEnum gds, string pcc, DataContext context) =>
-			ObjectFabric.GetBackend(gds.ToString()) is GdsBackendBase;
+			ObjectFabric.Backends.Any(b => b.Name.Equals(gds.ToString(), StringComparison.OrdinalIgnoreCase) && b is GdsBackendBase);
 
 		/// <summary>
 		/// The stored (or freshly read) rule of the fare basis; throws ApplicationException when
