@@ -17,6 +17,11 @@ public static class StringExtender
 	public static bool EqualsIgnoreCase(this string value, string other) => string.Equals(value, other, StringComparison.OrdinalIgnoreCase);
 
 	/// <summary>
+	/// The text without white space at either end; null stays null.
+	/// </summary>
+	public static string SmartTrim(this string value) => value?.Trim();
+
+	/// <summary>
 	/// Splitters used by SplitToArray() when none are given.
 	/// </summary>
 	public static readonly char[] DefaultSplitters = [',', ';'];

@@ -583,7 +583,7 @@ namespace EVDEFEN.Web.Services.Issues
             manager.UpdateObject(issueId.ToString(), issue);
         }
 
-        public static async Task<(bool Success, string Log)> OnIssueWasAnsweredAsync(int issueId, int noteId, string supportRootAbsoluteUrl, string logoUrl, DataContext context, CancellationToken ct)
+        public static async Task<(bool Success, string Log)> OnIssueWasAnsweredAsync(int issueId, int noteId, string supportRootAbsoluteUrl, string logoUrl, DataContext context, CancellationToken ct = default)
         {
             // 0. Ensure that there is no such notification
             if (await NotificationExistAsync(issueId, noteId, context, ct).ConfigureAwait(false))

@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using Microsoft.AspNetCore.Http;
 using EVDEFEN.News.Client;
+using EVDEFEN.Travel.Services.Taxes.Data;
+using EVDEFEN.Web.Services.Issues.Data;
 
 namespace EVDEFEN.Web.Admin.Code
 {
@@ -49,6 +51,36 @@ namespace EVDEFEN.Web.Admin.Code
             return DateTime.TryParse(request.Query["before"], CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out DateTime before)
                 ? before
                 : null;
+        }
+
+        /// <summary>
+        /// The number of items to skip (offset), 0 when none or a negative one is given.
+        /// </summary>
+        public static int GetOffset(this HttpRequest request)
+        {
+            return int.TryParse(request.Query["offset"], out int offset) && offset > 0 ? offset : 0;
+        }
+
+        public static bool GetIsDescendingOrder(this HttpRequest request) => request.GetIsDescending();
+
+        public static IssueStateFilter GetIssueStateFilter(this HttpRequest request)
+        {
+            return Enum.TryParse(request.Query["state"], true, out IssueStateFilter state) ? state : IssueStateFilter.All;
+        }
+
+        public static string GetAuthor(this HttpRequest request) => request.Query["author"].ToString().NullIfEmpty();
+
+        /// <summary>
+        /// The date given under <paramref name="name"/> (ISO 8601), or null.
+        /// </summary>
+        public static DateTime? GetDate(this HttpRequest request, string name)
+        {
+            return DateTime.TryParse(request.Query[name], CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date) ? date : null;
+        }
+
+        public static TaxFilter GetTaxFilter(this HttpRequest request)
+        {
+            return Enum.TryParse(request.Query["filter"], true, out TaxFilter filter) ? filter : TaxFilter.All;
         }
 
         public static NewsSelectorEnum GetNewsType(this HttpRequest request)

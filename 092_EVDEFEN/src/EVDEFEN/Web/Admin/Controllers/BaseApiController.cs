@@ -21,13 +21,14 @@ namespace EVDEFEN.Web.Admin.Controllers
     {
         /// <summary>
         /// Every context is opened under the current user's name; noCache selects the no-cache
-        /// variant of the web context.
+        /// variant of the web context. The web context logs no business context, so logInfo (false
+        /// where a caller asks that none be logged) changes nothing.
         /// </summary>
         /// <remarks>
         /// The web context reads committed rows without a SQL transaction, which is what the
         /// callers naming readUncommitted or isUseSqlTransaction (always false) ask for.
         /// </remarks>
-        protected static DataContext GetDataContext(string businessContext, bool noCache = false, bool readUncommitted = false, bool isUseSqlTransaction = false)
+        protected static DataContext GetDataContext(string businessContext, bool noCache = false, bool readUncommitted = false, bool isUseSqlTransaction = false, bool logInfo = true)
         {
             return noCache ? DataContext.NoCacheWebDataContext(businessContext, Web.Services.User.UserContext.Current.UserName) :
                              DataContext.WebDataContext(businessContext, Web.Services.User.UserContext.Current.UserName);

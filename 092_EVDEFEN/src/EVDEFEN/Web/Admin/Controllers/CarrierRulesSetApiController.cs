@@ -12,6 +12,7 @@ using EVDEFEN.Travel.Processor.Commissions;
 using EVDEFEN.Travel.Services.Offices;
 using EVDEFEN.Travel.Services.Offices.Data;
 using EVDEFEN.Travel.Services.Carriers;
+using EVDEFEN.Web.Services.Carriers;
 using EVDEFEN.Travel.Services.Carriers.Data;
 using EVDEFEN.Travel.Services.Commissions.Data;
 using EVDEFEN.Processor;

@@ -7,6 +7,7 @@ namespace EVDEFEN.Web.Admin.Controllers
     using Travel.Processor;
     using Travel.Processor.Commissions;
     using Travel.Services.Carriers;
+    using Web.Services.Carriers;
     using Web.Admin.Attributes;
     using Web.Admin.Extensions;
 

@@ -67,7 +67,7 @@ namespace EVDEFEN.Web.Admin.Controllers
         {
             // The rules set goes out as a ready JSON string, and Update takes it back in that same
             // form.
-            string rulesSetJson = JsonHelper.ObjectToJson(rulesSet, formatting: Newtonsoft.Json.Formatting.None);
+            string rulesSetJson = JsonHelper.ObjectToJson(rulesSet, format: Newtonsoft.Json.Formatting.None);
             var taxes = TaxService.GetByCode(rulesSet.TaxCode, context);
             // Only the allowed conditions are grouped, so the editor offers just the conditions a
             // tax rule accepts.

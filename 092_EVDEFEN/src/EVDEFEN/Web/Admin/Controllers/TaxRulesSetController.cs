@@ -2,6 +2,7 @@ using System;
 using Microsoft.AspNetCore.Mvc;
 using BelbeRix;
 using EVDEFEN.Travel.Services;
+using Taxes = EVDEFEN.Travel.Services.Taxes;
 using EVDEFEN.Web.Admin.Attributes;
 using EVDEFEN.Web.Admin.Extensions;
 

@@ -1,0 +1,9 @@
+namespace EVDEFEN.Web.Admin.Controllers;
+
+/// <summary>
+/// A new entity for the carrier rules set editor.
+/// </summary>
+public class aq<T>(T entity)
+{
+	public T Entity { get; } = entity;
+}

@@ -1,0 +1,9 @@
+namespace EVDEFEN.Web.Admin.Controllers;
+
+/// <summary>
+/// The carrier rules set indicators' answer.
+/// </summary>
+public class ds<T>(T indicators)
+{
+	public T Indicators { get; } = indicators;
+}

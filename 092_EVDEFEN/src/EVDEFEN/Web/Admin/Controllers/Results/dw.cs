@@ -1,0 +1,9 @@
+namespace EVDEFEN.Web.Admin.Controllers;
+
+/// <summary>
+/// A saved or enabled carrier rules set's answer: where the page goes next.
+/// </summary>
+public class dw<TUrl>(TUrl redirectUrl)
+{
+	public TUrl RedirectUrl { get; } = redirectUrl;
+}
