@@ -82,7 +82,7 @@ public static class SystemChangesService
         List<BackendParameter> searchParams =
         [
             ..filterParams,
-            new BackendParameter(nameof(ChangeJournal.EventTimeUtc), "DESC", BackendParameterCompareEnum.ORDER_BY),
+            new BackendParameter("EventTime", "DESC", BackendParameterCompareEnum.ORDER_BY),
             new BackendParameter(null, pageSize , BackendParameterCompareEnum.Top),
             new BackendParameter(null, ( (page-1) * pageSize) , BackendParameterCompareEnum.OFFSET)
         ];

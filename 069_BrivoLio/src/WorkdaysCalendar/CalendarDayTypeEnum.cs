@@ -50,8 +50,8 @@ public enum CalendarDayTypeEnum
     /// </summary>
     InheritedWeekWorkday = 8,
     // the names below are used by callers in this tree
-    WorkDayWithAnotherIntervals = 9,
-    YearlyWorkDayWithAnotherIntervals = 10,
-    YearlyHoliday = 11,
-    Holiday = 12,
+    WorkDayWithAnotherIntervals = SpecialWorkday,
+    YearlyWorkDayWithAnotherIntervals = InheritedSpecialWorkday,
+    YearlyHoliday = InheritedSpecialHoliday,
+    Holiday = SpecialHoliday,
 }
