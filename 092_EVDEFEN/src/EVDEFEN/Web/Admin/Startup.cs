@@ -62,6 +62,7 @@ namespace EVDEFEN.Web.Admin
             services.AddScoped<IPasswordHasher<ApplicationUser>, TGPasswordChecker>();
             services.AddIdentityCore<ApplicationUser>();
             services.AddScoped<UserManager<ApplicationUser>, TGUserManager>();
+            services.AddScoped(provider => (TGUserManager)provider.GetRequiredService<UserManager<ApplicationUser>>());
             services.AddScoped<IUserService, UserService>();
 
             services.AddScoped<IAgentHistoryService, AgentHistoryService>();
