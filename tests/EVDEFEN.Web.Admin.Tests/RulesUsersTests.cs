@@ -16,7 +16,7 @@ public class RulesUsersTests(WebAdminFixture app) : IClassFixture<WebAdminFixtur
 
     private static async Task<JsonElement> JsonAsync(HttpResponseMessage answer)
     {
-        Assert.Equal(HttpStatusCode.OK, answer.StatusCode);
+        Assert.True(answer.StatusCode == HttpStatusCode.OK, await answer.Content.ReadAsStringAsync());
         return JsonDocument.Parse(await answer.Content.ReadAsStringAsync()).RootElement;
     }
 
@@ -109,6 +109,32 @@ public class RulesUsersTests(WebAdminFixture app) : IClassFixture<WebAdminFixtur
 
         var changes = await JsonAsync(await admin.GetAsync("/en-GB/system-changes-api/index?search=JournalTestSetting"));
         Assert.Equal(new[] { "Changed", "Added" }, changes.GetProperty("items").EnumerateArray().Select(n => n.GetProperty("ChangeType").GetString()));
+    }
+
+    [Fact]
+    public async Task Magic_urls_greet_a_fresh_link_and_turn_away_an_expired_one()
+    {
+        var admin = await app.SignInAsync("admin");
+        var template = new BrivoLio.TextTemplates.MagicUrlHandlerMessagesTemplate(true) { UseHelloMessage = true };
+        template.Templates.Add("en-gb", new BrivoLio.TextTemplates.MagicUrlHandlerMessagesTemplatePart("Welcome back", "Done", "Failed", "Already used", "This link has expired"));
+        var guids = new List<string>();
+        await using (var context = new BrivoLio.DataContext("test"))
+        {
+            var variable = new BrivoLio.Variables.CustomVariable("MagicStart", new EVDEFEN.Travel.Variables.MagicStartSchemeVariableSource { Template = template }, default, default);
+            Assert.True(variable.Save(context));
+            foreach (var expires in new[] { DateTime.UtcNow.AddDays(1), DateTime.UtcNow.AddDays(-1) })
+            {
+                var link = new BrivoLio.MagicUrl.MagicUrl(new EVDEFEN.Travel.Variables.StartSchemeMagicUrlHandler(variable.FullId, "MagicStart", "en-GB", "logo.png", null), "http://localhost/") { ExpireDate = expires };
+                Assert.True(link.Save(context));
+                guids.Add(link.MagicGuid.ToString().ToUpperInvariant());
+            }
+        }
+
+        var fresh = await JsonAsync(await admin.PostAsync($"/magicurl-api/{guids[0]}/get-handler", null));
+        Assert.Equal(("Welcome back", "Execute"), (fresh.GetProperty("welcomeMessage").GetString(), fresh.GetProperty("executeButtonLabel").GetString()));
+        var expired = await JsonAsync(await admin.PostAsync($"/magicurl-api/{guids[1]}/get-handler", null));
+        Assert.Equal("This link has expired", expired.GetProperty("immediatelyActionMessage").GetString());
+        Assert.Equal(HttpStatusCode.InternalServerError, (await admin.PostAsync($"/magicurl-api/{Guid.NewGuid().ToString().ToUpperInvariant()}/get-handler", null)).StatusCode);
     }
 
     [Fact]

@@ -28,7 +28,7 @@ namespace BrivoLio.MagicUrl
         WithHandler = 6, // MagicUrl where URL begins with user accessible handler name and is processed by predefined handler function.
         OneTime = 7, // Link meant for a single use within its expiry, extra field is the e-mail address(es) it was sent to.
         // the names below are used by callers in this tree
-        PaymentForm = 8,
+        PaymentForm = WithHandler,
         PasswordReset = 9,
         ClientPasswordReset = PasswordReset,
         UniversalLink = 10,
