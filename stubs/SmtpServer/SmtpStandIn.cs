@@ -13,12 +13,13 @@ public sealed class SmtpStandIn : IDisposable
 {
     public record Received(string From, List<string> To, string Data);
 
-    readonly TcpListener _listener = new(IPAddress.Loopback, 0);
+    readonly TcpListener _listener;
     readonly CancellationTokenSource _stop = new();
     readonly List<Received> _messages = new();
 
-    public SmtpStandIn()
+    public SmtpStandIn(int port = 0)
     {
+        _listener = new(IPAddress.Loopback, port);
         _listener.Start();
         _ = AcceptAsync();
     }
