@@ -339,6 +339,7 @@ namespace BrivoLio
         MemoryCacheDisabled = 64,
         DataContextCacheDisabled = 128,
         Disable = IgnoreCacheRead | MemoryCacheDisabled | DataContextCacheDisabled,
+        Disabled = Disable,
         // the names below are used by callers in this tree
         Refresh = 256,
         OnPersistent = 512,

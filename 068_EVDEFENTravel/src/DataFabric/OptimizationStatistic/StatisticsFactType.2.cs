@@ -27,4 +27,6 @@ public enum StatisticsFactType : byte
     ProcessingHistory = 3,
     // the names below are used by callers in this tree
     Processing = 4,
+    Rebooking = 5,
+    Tag = 6,
 }

@@ -6,6 +6,8 @@ using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.Services.Schemes.Data;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Extensions;
 
 namespace EVDEFEN.Travel.Services.Schemes
 {
@@ -135,6 +137,64 @@ namespace EVDEFEN.Travel.Services.Schemes
 		{
 			return SchemeType.AllSchemeTypes
 				.Select(n => new SchemeTypeDto { Type = n, Name = n.Name, DisplayName = n.DisplayName })
+				.ToList();
+		}
+
+		/// <summary>
+		/// The newest version of the scheme that is not deleted, drafts included; null when there is none.
+		/// </summary>
+		public static Scheme LoadLast(Guid schemeGuid, DataContext context)
+		{
+			return Scheme.LoadLast(schemeGuid, context);
+		}
+
+		/// <summary>
+		/// The enabled version of the scheme, else its last activated one; null when there is none.
+		/// </summary>
+		public static Task<Scheme> GetEnabledOrLastActivatedAsync(Guid schemeGuid, DataContext context, CancellationToken ct)
+		{
+			return Scheme.GetEnabledOrLastActivatedAsync(schemeGuid, context, ct);
+		}
+
+		/// <summary>
+		/// When and by whom the newest version of the scheme (by its version id or Guid) was last saved.
+		/// </summary>
+		public static SchemeVersionInfo GetVersionInfo(DataContext context, string schemeId)
+		{
+			var scheme = Scheme.Get(schemeId, context) ?? throw new Exception($"Unable to get scheme \"{schemeId}\".");
+			var last = Scheme.LoadLast(scheme.SchemeGuid, context) ?? scheme;
+			return new SchemeVersionInfo { LastVersionLastSaved = last.LastSave, LastVersionLastSavedBy = last.Author };
+		}
+
+		/// <summary>
+		/// The IATA codes of the GDS offices, each once, in code order.
+		/// </summary>
+		public static async Task<IList<BelbeRix.ListItem>> GetAllOfficeIataCodes(DataContext context, CancellationToken ct)
+		{
+			var offices = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(new List<BackendParameter>(), context, false, ct).ConfigureAwait(false);
+			return offices.Select(n => n.AgentIataCode).Where(n => !string.IsNullOrWhiteSpace(n)).Distinct().OrderBy(n => n)
+				.Select(n => new BelbeRix.ListItem { Text = n, Value = n }).ToList();
+		}
+
+		/// <summary>
+		/// The carriers' codes, with their names as description, in code order.
+		/// </summary>
+		public static async Task<IList<BelbeRix.ListItem>> GetAllCarrierCodes(DataContext context, CancellationToken ct)
+		{
+			var carriers = await ObjectFabric.SearchObjectsAsync<Carrier>(new List<BackendParameter>(), context, false, ct).ConfigureAwait(false);
+			return carriers.OrderBy(n => n.Code).Select(n => new BelbeRix.ListItem { Text = n.Code, Value = n.Code, Description = n.Name }).ToList();
+		}
+
+		/// <summary>
+		/// The newest activated version of every scheme that is not deleted, one per scheme.
+		/// </summary>
+		public static IList<SchemeDto> GetDistinctActivatedSchemeList(DataContext context)
+		{
+			return Scheme.GetAllActivated(context)
+				.GroupBy(n => n.SchemeGuid)
+				.Select(g => g.OrderByDescending(n => n.VersionNumber).First())
+				.Select(n => new SchemeDto { Id = n.SchemeGuid.ToString(), Name = n.Name, MainItemTypeName = n.SchemeType.MainItemType?.Name, GdsRelated = n.IsGdsRelated(), GdsType = n.GetGdsType() })
+				.OrderBy(n => n.Name)
 				.ToList();
 		}
 	}

@@ -111,7 +111,7 @@ public static class StatisticsExportService
         return folder?.Name;
     }
 
-    public static byte[] ToExcel(IEnumerable<StatisticsExportItem> items, out int rowCount)
+    public static byte[] ToExcel(IEnumerable<StatisticsExportItem> items, ref int rowCount)
     {
         OfficeOpenXml.ExcelPackage.LicenseContext = LicenseContext.Commercial;
         using var package = new OfficeOpenXml.ExcelPackage();

@@ -25,9 +25,10 @@ namespace EVDEFEN.Web.Admin.Controllers
         /// </summary>
         /// <remarks>
         /// The web context reads committed rows without a SQL transaction, which is what the
-        /// callers naming readUncommitted or isUseSqlTransaction (always false) ask for.
+        /// callers naming readUncommitted or isUseSqlTransaction (always false) ask for; so is a
+        /// context that the callers naming readOnlyIfNotForced (always false) want writable.
         /// </remarks>
-        protected static DataContext GetDataContext(string businessContext, bool noCache = false, bool readUncommitted = false, bool isUseSqlTransaction = false)
+        protected static DataContext GetDataContext(string businessContext, bool noCache = false, bool readUncommitted = false, bool isUseSqlTransaction = false, bool readOnlyIfNotForced = false)
         {
             return noCache ? DataContext.NoCacheWebDataContext(businessContext, Web.Services.User.UserContext.Current.UserName) :
                              DataContext.WebDataContext(businessContext, Web.Services.User.UserContext.Current.UserName);

@@ -45,7 +45,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                 Log.ForContext<StatisticsController>().Error(ex, "Unable to export statistics");
                 // The extracted message is computed but not returned; the client only receives
                 // status 500.
-                string error = Helpers.Web.Utils.GetOriginalExceptionMessage(ex);
+                string error = BelbeRix.Web.Utils.GetOriginalExceptionMessage(ex);
                 return new StatusCodeResult(500);
             }
         } 

@@ -21,19 +21,19 @@ namespace EVDEFEN.Web.Admin.Models.PriceOptimizerScheme
         public Boolean IsSchemeDeleted { get; set; }
 
         /// <summary>
-        /// Deleted versions report Delete when the whole scheme is deleted and Archived otherwise.
+        /// Deleted versions report Deleted when the whole scheme is deleted and Old otherwise.
         /// Any unknown state throws.
         /// </summary>
         public SchemeVersionState GetVersionState(Scheme scheme)
         {
             if (scheme.IsDeleted)
-                return IsSchemeDeleted ? SchemeVersionState.Delete : SchemeVersionState.Archived;
+                return IsSchemeDeleted ? SchemeVersionState.Deleted : SchemeVersionState.Old;
 
             return scheme.State switch
             {
-                SchemeStateEnum.New => SchemeVersionState.New,
-                SchemeStateEnum.Published => SchemeVersionState.Published,
-                SchemeStateEnum.Validated => SchemeVersionState.Validated,
+                SchemeStateEnum.Draft => SchemeVersionState.Draft,
+                SchemeStateEnum.Enabled => SchemeVersionState.Active,
+                SchemeStateEnum.Activated => SchemeVersionState.Disabled,
                 _ => throw new Exception("Unknown scheme state: {0}.".FormatWith(scheme.State))
             };
         }
@@ -49,7 +49,7 @@ namespace EVDEFEN.Web.Admin.Models.PriceOptimizerScheme
 
             if (scheme.Deleted.HasValue && scheme.Deleted >= lastAction.Item1)
                 lastAction = new Tuple<DateTime, String, String>(scheme.Deleted.Value, scheme.DeletedBy, "Deleted");
-            else if (GetVersionState(scheme) == SchemeVersionState.New && scheme.LastSave >= lastAction.Item1)
+            else if (GetVersionState(scheme) == SchemeVersionState.Draft && scheme.LastSave >= lastAction.Item1)
                 lastAction = new Tuple<DateTime, String, String>(scheme.LastSave, scheme.Author, "Last saved");
             else if (scheme.Activated.HasValue && scheme.Activated >= lastAction.Item1)
                 lastAction = new Tuple<DateTime, String, String>(scheme.Activated.Value, scheme.ActivatedBy, "Activated");
