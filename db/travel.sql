@@ -270,6 +270,9 @@ BlockRun bool NOT NULL DEFAULT False,
 TryCount int4 NULL,
 LastSuccess timestamp without time zone NULL,
 LastSave timestamp without time zone NULL,
+Created timestamp without time zone NULL,
+CreatedBy varchar(100) NULL,
+ModifiedBy varchar(100) NULL,
 PRIMARY KEY (ReportId));
 
 -- EVDEFEN.Support.DataFabric.Issue

@@ -12,6 +12,20 @@ namespace BelbeRix;
 public static class StringExtender
 {
 	/// <summary>
+	/// A search in the style of SQL LIKE, ignoring case: without "%" the pattern is found anywhere in the
+	/// value; with "%" the whole value must match, each "%" standing for one character or more.
+	/// </summary>
+	public static bool Like(this string? value, string pattern)
+	{
+		if (value is null || pattern.IsEmpty())
+			return false;
+		if (!pattern.Contains('%'))
+			return value.Contains(pattern, StringComparison.InvariantCultureIgnoreCase);
+		return System.Text.RegularExpressions.Regex.IsMatch(value, "^" + System.Text.RegularExpressions.Regex.Escape(pattern).Replace("%", ".+") + "$",
+			System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+	}
+
+	/// <summary>
 	/// Ordinal comparison ignoring case; two nulls are equal.
 	/// </summary>
 	public static bool EqualsIgnoreCase(this string value, string other) => string.Equals(value, other, StringComparison.OrdinalIgnoreCase);

@@ -30,6 +30,16 @@ namespace EVDEFEN.Reports.V2.DataFabric
         }
 
         /// <summary>
+        /// A new config created by the given user, who is also its last modifier.
+        /// </summary>
+        public SavedReportConfig(string createdBy) : this(true)
+        {
+            Created = DateTime.UtcNow;
+            CreatedBy = createdBy;
+            ModifiedBy = createdBy;
+        }
+
+        /// <summary>
         /// Parameterless constructor for the persistence layer; it always creates the object in
         /// edit mode.
         /// </summary>
@@ -52,6 +62,18 @@ namespace EVDEFEN.Reports.V2.DataFabric
         {
             return new List<BackendParameter> { new BackendParameter("ReportId", ReportId, BackendParameterCompareEnum.EQ) };
         }
+
+        [DataMember]
+        [DbBackendColumn(nameof(Created), Order = 150, IsNullable = true)]
+        public DateTime? Created { get; set; }
+
+        [DataMember]
+        [DbBackendColumn(nameof(CreatedBy), Order = 160, MaxLength = 100, IsNullable = true)]
+        public string CreatedBy { get; set; }
+
+        [DataMember]
+        [DbBackendColumn(nameof(ModifiedBy), Order = 170, MaxLength = 100, IsNullable = true)]
+        public string ModifiedBy { get; set; }
 
         [DataMember]
         [DbBackendColumn(Order = 1, IsKey = true, IsDbAutogenerate = true)]

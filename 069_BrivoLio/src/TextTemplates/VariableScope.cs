@@ -109,4 +109,6 @@ public enum VariableScope
     // used by 102 EVDEFEN.Travel.Sherpa
     Contact = 0,
     StatementEnd = 0,
+    // used by 092's variable API: no scope filter
+    Any = Undefined,
 }

@@ -19,4 +19,6 @@ public enum VariableType
     Unknown = Undefined,
     Static = 9,
     Perl = 10,
+    Text = 11,
+    Any = Undefined,
 }

@@ -32,6 +32,12 @@ namespace EVDEFEN.Web.Services.Reports.Data
         [JsonProperty("reportTypeName")]
         public string ReportTypeName { get; set; }
 
+        [JsonProperty("created")]
+        public DateTime? Created { get; set; }
+
+        [JsonProperty("createdBy")]
+        public string CreatedBy { get; set; }
+
         /// <summary>
         /// The report type and its display name come from the stored template.
         /// </summary>
@@ -39,8 +45,10 @@ namespace EVDEFEN.Web.Services.Reports.Data
         {
             var reportTemplate = reportConfig.ReportTemplate;
 
-            return new ReportTemplateItem(reportConfig.ReportId, reportConfig.Name, reportConfig.LastSave, string.Empty)
+            return new ReportTemplateItem(reportConfig.ReportId, reportConfig.Name, reportConfig.LastSave, reportConfig.ModifiedBy)
             {
+                Created = reportConfig.Created,
+                CreatedBy = reportConfig.CreatedBy,
                 ReportType = reportTemplate?.GetType().Name,
                 ReportTypeName = reportTemplate?.Name,
             };

@@ -85,4 +85,6 @@ public enum ReportGenerationPeriodEnum
     PreviousWeekByPeriod = 36,
     PreviousMonthByPeriod = 37,
     LastChristmasSeason = 38,
+    OnDemand = 39,
+    ByCron = 40,
 }

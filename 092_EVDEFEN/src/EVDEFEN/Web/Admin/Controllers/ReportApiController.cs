@@ -1083,7 +1083,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             var userService = serviceScope.ServiceProvider.GetService<IUserService>();
 
             // ToDictionary throws if the service returns the same login twice.
-            var userFullNames = userService.GetUserFullNames(userLogins, context).ToDictionary(n => n.Login, n => n.FullName);
+            var userFullNames = userService.GetUserFullNames(userLogins, context).ToDictionary(n => n.userName, n => n.fullName);
 
             foreach (ReportTemplateItem template in templates)
             {
