@@ -816,6 +816,8 @@ namespace BrivoLio
         GdsCrypticResponse = EMD,
         // the travel admin's comments on a client are kept on the client's user
         Client = User,
+        // used by 092's variable API, which leaves it out of the entity types it offers: no entity has it
+        Any = 21,
     }
 
     public enum ThresholdCheckTypeEnum

@@ -31,6 +31,11 @@ public class MagicStartSchemeVariableSource : VariableSourceBase<GdsBooking, str
 
 	public EntityType EntityType { get; set; }
 
+	/// <summary>
+	/// Set by the web admin on a new source; nothing in this tree reads it.
+	/// </summary>
+	public bool ContextGrouping { get; set; }
+
 	public MagicUrlHandlerMessagesTemplate Template { get; set; }
 
 	public string[] ErrorEmails { get; set; } = [];

@@ -37,7 +37,7 @@ public static class VariablesService
     return AsyncHelpers.RunSync(() => GetAllVariablesAsync(context, enabledOnly, scope, type, CancellationToken.None));
   }
 
-  public static async Task<IList<IVariable>> GetAllVariablesAsync(DataContext context, bool enabledOnly, VariableScope scope, VariableType type, CancellationToken ct)
+  public static async Task<IList<IVariable>> GetAllVariablesAsync(DataContext context, bool enabledOnly, VariableScope scope = VariableScope.Undefined, VariableType type = VariableType.Undefined, CancellationToken ct = default)
   {
     // Undefined scope returns all built-in variables; otherwise a variable must share at least one
     // scope flag.
@@ -105,7 +105,7 @@ public static class VariablesService
     return v;
   }
 
-  public static async Task<bool> IsNameFreeAsync(DataContext context, string name, string idToExcept, CancellationToken ct)
+  public static async Task<bool> IsNameFreeAsync(DataContext context, string name, string idToExcept = null, CancellationToken ct = default)
   {
     var progVars = GetBuildInCustomVariables(context);
     

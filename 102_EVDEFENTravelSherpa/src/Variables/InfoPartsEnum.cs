@@ -41,5 +41,10 @@ public enum InfoPartsEnum
     /// <summary>
     /// Add all possible information to the response.
     /// </summary>
-    All = TravelRestrictions | FormsAndDocuments | AdditionalInformation | TransitInformation | StopoverInformation | VisaInformation
+    All = TravelRestrictions | FormsAndDocuments | AdditionalInformation | TransitInformation | StopoverInformation | VisaInformation,
+
+    /// <summary>
+    /// Used by the web admin's variable API, which leaves it out of the parts it offers; no part sets it.
+    /// </summary>
+    Any = 1 << 6,
 }

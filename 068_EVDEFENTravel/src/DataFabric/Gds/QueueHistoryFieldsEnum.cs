@@ -23,5 +23,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 		ActorId = 512,
 		ActorName = 1024,
 		All = Action | QueuePcc | QueueNumber | Category | EventTimeUtc | Result | Actor | ActorPcc | ActorGdsId | ActorId | ActorName,
+		// the names below are used by callers in this tree (the variable API leaves them out of the fields it offers); no field sets them
+		NotSet = 1 << 11,
+		Any = 1 << 12,
 	}
 }

@@ -22,6 +22,7 @@ using EVDEFEN.Web.Services.Extensions;
 using EVDEFEN.Web.Services.Templates;
 using EVDEFEN.Web.Services.User;
 using EVDEFEN.Web.Services.VariableTree;
+using SegmentTypeEnum = EVDEFEN.Travel.DataFabric.SegmentTypeEnum;
 
 namespace EVDEFEN.Web.Admin.Controllers
 {
