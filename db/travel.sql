@@ -273,6 +273,8 @@ LastSave timestamp without time zone NULL,
 Created timestamp without time zone NULL,
 CreatedBy varchar(100) NULL,
 ModifiedBy varchar(100) NULL,
+-- the report tree's SQL names the key Id
+Id bigint GENERATED ALWAYS AS (ReportId) STORED,
 PRIMARY KEY (ReportId));
 
 -- EVDEFEN.Support.DataFabric.Issue

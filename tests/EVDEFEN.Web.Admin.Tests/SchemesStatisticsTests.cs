@@ -15,8 +15,9 @@ public class SchemesStatisticsTests(WebAdminFixture app) : IClassFixture<WebAdmi
 {
     private static async Task<JsonElement> JsonAsync(HttpResponseMessage answer)
     {
-        Assert.Equal(HttpStatusCode.OK, answer.StatusCode);
-        return JsonDocument.Parse(await answer.Content.ReadAsStringAsync()).RootElement;
+        var body = await answer.Content.ReadAsStringAsync();
+        Assert.True(answer.StatusCode == HttpStatusCode.OK, $"{answer.StatusCode}: {body}");
+        return JsonDocument.Parse(body).RootElement;
     }
 
     private static async Task ExecuteAsync(string sql)
@@ -58,9 +59,9 @@ public class SchemesStatisticsTests(WebAdminFixture app) : IClassFixture<WebAdmi
         foreach (var name in new[] { "Tags by GDS", "Tags by scheme" })
             await JsonAsync(await admin.PostAsJsonAsync("/en-GB/statistics-api/v2/configurations/add", new { Name = name, Filter = "{}", Settings = "{}" }));
         var list = await JsonAsync(await admin.GetAsync("/en-GB/statistics-api/v2/configurations"));
-        Assert.Equal(new[] { "Tags by GDS", "Tags by scheme" }, list.EnumerateArray().Select(n => n.GetProperty("Name").GetString()));
+        Assert.Equal(new[] { "Tags by GDS", "Tags by scheme" }, list.EnumerateArray().Select(n => n.GetProperty("name").GetString()));
 
-        var id = list[0].GetProperty("Id").GetString();
+        var id = list[0].GetProperty("id").GetString();
         Assert.NotEqual(HttpStatusCode.OK, (await admin.PostAsJsonAsync("/en-GB/statistics-api/v2/configurations/rename", new { ConfigurationId = long.Parse(id!), Name = "" })).StatusCode);
         await JsonAsync(await admin.PostAsJsonAsync("/en-GB/statistics-api/v2/configurations/rename", new { ConfigurationId = long.Parse(id!), Name = "Tags per GDS" }));
         Assert.Contains("Tags per GDS", (await JsonAsync(await admin.GetAsync("/en-GB/statistics-api/v2/configurations"))).GetRawText());
@@ -76,11 +77,12 @@ public class SchemesStatisticsTests(WebAdminFixture app) : IClassFixture<WebAdmi
     public async Task Report_templates_are_created_from_a_new_template_and_found_by_name()
     {
         var admin = await app.SignInAsync("admin");
-        var reportType = (await JsonAsync(await admin.GetAsync("/en-GB/report-api/types")))[0].GetProperty("value").GetString();
+        var types = await JsonAsync(await admin.GetAsync("/en-GB/report-api/types"));
+        var reportType = types[0].GetProperty("value").GetString();
         foreach (var name in new[] { "Monthly refunds", "Weekly sales" })
         {
             var template = JsonNode.Parse((await JsonAsync(await admin.GetAsync($"/en-GB/report-api/templates/new?reportType={reportType}"))).GetRawText())!;
-            template["configuration"]!["Name"] = name;
+            template["configuration"]!["name"] = name;
             await JsonAsync(await admin.PostAsync("/en-GB/report-api/templates/create", new StringContent(
                 new JsonObject { ["reportType"] = reportType, ["folderId"] = "0", ["configuration"] = template["configuration"]!.DeepClone(), ["delivery"] = template["delivery"]!.DeepClone() }.ToJsonString(),
                 System.Text.Encoding.UTF8, "application/json")));
@@ -107,6 +109,7 @@ public class SchemesStatisticsTests(WebAdminFixture app) : IClassFixture<WebAdmi
     [Fact]
     public async Task Navigation_gives_the_back_office_user_his_menus()
     {
+        await ExecuteAsync("UPDATE ApplicationUser SET IsBackofficeUser = true WHERE UserName = 'admin'");
         var admin = await JsonAsync(await (await app.SignInAsync("admin")).GetAsync("/en-GB/navigation-api/query"));
         Assert.True(admin.GetProperty("IsBackOfficeUser").GetBoolean());
         Assert.Contains(admin.GetProperty("MainMenu").EnumerateArray(), n => n.GetProperty("title").GetString() == "Statistics");

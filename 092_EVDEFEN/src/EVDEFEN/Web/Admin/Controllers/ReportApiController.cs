@@ -731,10 +731,9 @@ namespace EVDEFEN.Web.Admin.Controllers
         /// </summary>
         private async Task<ActionResult> ReturnReportScheduledDetailsAsync(SavedReportConfig savedReportConfig, DataContext context, CancellationToken ct)
         {
-            // ReportType holds a type name that Type.GetType resolves. Only the short class name
-            // is passed on to the factory methods. If the type cannot be resolved, reportType is
-            // null.
-            string? reportType = Type.GetType(savedReportConfig.ReportType)?.Name;
+            // ReportType holds a type name that Type.GetType resolves, or the short class name that
+            // the create actions store. Only the short class name is passed on to the factory methods.
+            string? reportType = Type.GetType(savedReportConfig.ReportType)?.Name ?? savedReportConfig.ReportType;
 
             // A fresh template is built only to supply reportType and reportName in the response.
             // The stored values come from savedReportConfig.
@@ -1007,9 +1006,8 @@ namespace EVDEFEN.Web.Admin.Controllers
 
         private async Task<ActionResult> ReturnReportTemplateDetails(SavedReportConfig savedReportConfig, DataContext context, CancellationToken ct)
         {
-            // This works like the scheduled path. A type name that cannot be resolved leaves
-            // reportType null, and that null is passed to the factories.
-            string? reportType = Type.GetType(savedReportConfig.ReportType)?.Name;
+            // This works like the scheduled path.
+            string? reportType = Type.GetType(savedReportConfig.ReportType)?.Name ?? savedReportConfig.ReportType;
 
             ReportConfigBase reportConfiguration = ReportService.GetNewConfiguration(reportType);
             var reportTemplate = ReportService.GetNewReportTemplate(reportType, reportConfiguration);
