@@ -107,7 +107,8 @@ public abstract class NotificationChannelHostedBase<TConfig> : NotificationChann
   public async Task StopAsync(CancellationToken cancellationToken)
   {
     if (_loop == null) return;
-    _cts.Cancel();
+    // the host may stop the channel again after the container disposed it
+    if (!_cts.IsCancellationRequested) _cts.Cancel();
     await Task.WhenAny(_loop, Task.Delay(Timeout.Infinite, cancellationToken)).ConfigureAwait(false);
   }
 
@@ -179,7 +180,8 @@ public abstract class NotificationChannelHostedBase<TConfig> : NotificationChann
 
   public void Dispose()
   {
-    _cts?.Cancel();
+    // called once for each of the channel's registrations
+    if (_cts?.IsCancellationRequested == false) _cts.Cancel();
     _cts?.Dispose();
     _signal.Dispose();
   }

@@ -32,21 +32,6 @@ public sealed class GuardFactory : WebApplicationFactory<Program>
     {
         builder.UseSetting("Storage:DbFile", Path.Combine(Path.GetTempPath(), $"guard-test-{Guid.NewGuid():N}.db"));
     }
-
-    /// <summary>
-    /// A hosted service whose stop throws at the end of the run (open) does not fail the tests that passed.
-    /// </summary>
-    public override async ValueTask DisposeAsync()
-    {
-        try { await base.DisposeAsync(); }
-        catch (Exception e) { Console.WriteLine(e); }
-    }
-
-    protected override void Dispose(bool disposing)
-    {
-        try { base.Dispose(disposing); }
-        catch (Exception e) { Console.WriteLine(e); }
-    }
 }
 
 public class GuardTests(GuardFactory factory) : IClassFixture<GuardFactory>
