@@ -1,13 +1,16 @@
 using System.Net;
 using System.Net.Http.Json;
+using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http.Connections;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.AspNetCore.SignalR.Client;
+using MivoNix.Common;
 using Npgsql;
 using SmtpServer;
 using EVDEFEN.Guard.Base;
 using EVDEFEN.TestDatabase;
+using EVDEFEN.Travel.Processor;
 using Xunit;
 
 namespace EVDEFEN.Guard.Tests;
@@ -22,11 +25,17 @@ public sealed class GuardFactory : WebApplicationFactory<Program>
     public readonly string ConnectionString = TestDatabase.TestDatabase.Use();
 
     /// <summary>
+    /// The control core, with the optimization events services' two licences; the requests for a
+    /// scheme instance's run go to it unlicensed, as the guard's do.
+    /// </summary>
+    private readonly WebApplication _core = TestControlCore.StartAsync(LicenseTypeEnum.None, LicenseTypeEnum.GlobalOptimizationBooster, LicenseTypeEnum.GlobalOptimizationBooster).GetAwaiter().GetResult();
+
+    /// <summary>
     /// The guard's database detectors read the instance file again on each check: the test's names
-    /// the test database.
+    /// the test database and the core.
     /// </summary>
     public GuardFactory() =>
-        File.WriteAllText("instances.conf", $"[Default]\nProvider=Npgsql\nConnectionString={ConnectionString}\nCoreUrl=http://127.0.0.1:1\n");
+        File.WriteAllText("instances.conf", $"[Default]\nProvider=Npgsql\nConnectionString={ConnectionString}\nCoreUrl={_core.Urls.First()}\n");
 
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
@@ -180,5 +189,62 @@ public class GuardTests(GuardFactory factory) : IClassFixture<GuardFactory>
             c.Connection.LocalIpAddress = IPAddress.Loopback;
         });
         Assert.Equal(401, context.Response.StatusCode);
+    }
+
+    private async Task<string> SqlAsync(string sql)
+    {
+        await using var conn = new NpgsqlConnection(factory.ConnectionString);
+        await conn.OpenAsync();
+        await using var cmd = new NpgsqlCommand(sql, conn);
+        return (await cmd.ExecuteScalarAsync())?.ToString() ?? "";
+    }
+
+    [Fact]
+    public async Task RunNowIsRequestedForFinishedAndFailedInstancesAndTheirIncidents_ARunningOneIsLeft()
+    {
+        var scheme = Guid.NewGuid();
+        Guid[] instances = [Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid()];
+        await SqlAsync($"insert into wfscheme (id, version, schemetype, name, deleted, created, dryrun, state, activated, enabled) values ('{scheme}', 1, 'DummySchemeType', 'Refunds', false, now(), false, 2, now(), now())");
+        foreach (var (id, state) in instances.Zip(new[] { 4, 5, 1 }))
+            await SqlAsync($"insert into schemeinstance (id, created, started, parentid, state, runcounter, failcounter, schemeid, forcedstart, nextrun) values ('{id}', now(), now(), '{scheme}', {state}, 1, 0, '{scheme}', false, now() + interval '1 day')");
+        var incidents = (await SqlAsync("with i as (insert into Incident (IncidentType, Moment, IncidentDate) select 'RefundError', now() at time zone 'utc', current_date from generate_series(1, 3) returning id) select string_agg(id::text, ',' order by id) from i")).Split(',').Select(long.Parse).ToArray();
+
+        var args = instances.Zip(incidents, (id, incident) => new RequestRunNowArgs { SchemeInstanceId = id, IncidentIds = [incident] }).Append(new RequestRunNowArgs { SchemeInstanceId = Guid.NewGuid(), IncidentIds = [] });
+        (await _client.PostAsJsonAsync("api/schemeinstance/requestrunnow", args)).EnsureSuccessStatusCode();
+
+        Assert.Equal("3 t t,3 t t,1 f f", await SqlAsync($"select string_agg(concat_ws(' ', state, forcedstart, nextrun <= now() at time zone 'utc'), ',' order by id) from schemeinstance where schemeid = '{scheme}'"));
+        Assert.Equal("true,true,false", await SqlAsync($"select string_agg((runrequested is not null)::text, ',' order by id) from Incident where id in ({string.Join(",", incidents)})"));
+    }
+
+    [Fact]
+    public async Task AnExternalOptimizationEventGoesOnTheBus_ABusEventReachesTheHub_ARepeatIsDropped()
+    {
+        using var bus = new OptimizationEvent();
+        var relayed = new TaskCompletionSource<OptimizationEventData>();
+        var external = new ExternalOptimizationEvent(["LHR-JFK-" + Guid.NewGuid()], Guid.NewGuid());
+        bus.EventRaised += (_, data) => { if (data.OptimizationGuid == external.OptimizationGuid) relayed.TrySetResult(data); };
+        bus.StartReceive(CancellationToken.None);
+        var hub = new HubConnectionBuilder().WithUrl(new Uri(factory.Server.BaseAddress, "hubs/webnotify"), o =>
+        {
+            o.HttpMessageHandlerFactory = _ => factory.Server.CreateHandler();
+            o.Transports = HttpTransportType.LongPolling;
+        }).Build();
+        var internalGuid = Guid.NewGuid();
+        var received = new TaskCompletionSource<ExternalOptimizationEvent>();
+        hub.On<ExternalOptimizationEvent>("NewExternalOptimizationEvent", e => { if (e.OptimizationGuid == internalGuid) received.TrySetResult(e); });
+        await hub.StartAsync();
+
+        // the services take their licence and mutex from the core at start: events before that are dropped
+        for (var i = 0; i < 60 && !relayed.Task.IsCompleted; i++)
+        {
+            (await _client.PostAsJsonAsync("api/externaloptimizationevents/add", external)).EnsureSuccessStatusCode();
+            await Task.WhenAny(relayed.Task, Task.Delay(500));
+        }
+        Assert.Equal("EXTPNR", (await relayed.Task.WaitAsync(TimeSpan.FromSeconds(1))).Pnr);
+
+        OptimizationEvent.Send(["ARN-CDG-" + internalGuid], "PNR001", internalGuid);
+        OptimizationEvent.Send(["ARN-CDG-" + internalGuid], "PNR001", internalGuid);
+        Assert.Equal(["ARN-CDG-" + internalGuid], (await received.Task.WaitAsync(TimeSpan.FromSeconds(20))).OptimizedSegmentKeys);
+        await hub.DisposeAsync();
     }
 }
