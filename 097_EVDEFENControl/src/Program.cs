@@ -20,6 +20,8 @@ using EVDEFEN.DictSync.DataAccess;
 using EVDEFEN.Guard.Base;
 
 var builder = WebApplication.CreateBuilder(args);
+// BootstrapBlazor's and Blazor's scripts and styles from their packages, also when run outside Development
+builder.WebHost.UseStaticWebAssets();
 var services = builder.Services;
 var configuration = builder.Configuration;
 
@@ -139,11 +141,17 @@ services.AddSingleton<DictSyncService>();
 services.AddHostedService(sp => sp.GetRequiredService<DictSyncService>());
 services.AddHostedService<IncidentCollectorService>();
 services.AddHostedService<NewsSyncService>();
+// the news mails' sender, which NewsSyncService takes from its scope
+services.AddScoped(sp => new EVDEFEN.Guard.Notifiers.Email.SmtpSender(sp.GetRequiredService<Microsoft.Extensions.Options.IOptions<SmtpOptions>>().Value, sp.GetRequiredService<ILoggerFactory>()));
 services.AddHostedService<OptimizationEventsService>();
 services.AddHostedService<EVDEFEN.Control.Telegram.Bot>();
 
 var app = builder.Build();
 
+// the culture that CultureController stores in its cookie, for the pages and BootstrapBlazor's texts
+var bootstrapOptions = app.Services.GetRequiredService<Microsoft.Extensions.Options.IOptions<BootstrapBlazorOptions>>().Value;
+var cultures = bootstrapOptions.GetSupportedCultures().Select(c => c.Name).ToArray();
+app.UseRequestLocalization(options => options.AddSupportedCultures(cultures).AddSupportedUICultures(cultures).SetDefaultCulture(bootstrapOptions.FallbackCulture));
 app.UseStaticFiles();
 app.UseRouting();
 app.UseAuthentication();

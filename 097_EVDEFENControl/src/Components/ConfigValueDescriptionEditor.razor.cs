@@ -94,6 +94,7 @@ namespace EVDEFEN.Control.Components
             switch (valueDescription.DataType)
             {
                 case ConfigDataTypeEnum.String:
+                case ConfigDataTypeEnum.Password: // the Telegram channel's bot token
                     builder.OpenComponent<BootstrapInput<string>>(18);
                     // The _bindHelpers lookups in this switch rely on OnParametersSet having added
                     // a helper for every description key. A missing key throws

@@ -23,6 +23,10 @@ namespace EVDEFEN.Control.Data
                 case ConfigDataTypeEnum.String:
                 case ConfigDataTypeEnum.Json:
                 case ConfigDataTypeEnum.Html:
+                case ConfigDataTypeEnum.Cron:
+                case ConfigDataTypeEnum.Enum:
+                case ConfigDataTypeEnum.TelegramChatId:
+                case ConfigDataTypeEnum.Password:
                     Text = value;
                     break;
                 case ConfigDataTypeEnum.Boolean:
@@ -82,6 +86,8 @@ namespace EVDEFEN.Control.Data
             ConfigDataTypeEnum.Integer => Integer.ToString(),
             ConfigDataTypeEnum.Double => Double.ToString(CultureInfo.InvariantCulture),
             ConfigDataTypeEnum.Json => Text ?? string.Empty,
+            // the editor edits these as text
+            ConfigDataTypeEnum.Cron or ConfigDataTypeEnum.Enum or ConfigDataTypeEnum.TelegramChatId or ConfigDataTypeEnum.Password => Text ?? string.Empty,
             _ => throw new ArgumentOutOfRangeException()
         };
     }

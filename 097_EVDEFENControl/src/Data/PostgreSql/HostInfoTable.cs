@@ -6,7 +6,8 @@ namespace EVDEFEN.Control.Data.PostgreSql;
 
 /// <summary>
 /// Keeps the last summary read from each host's guard (which travel backends it runs, its admin
-/// site) in the "hostinfo" table, one row per host of the "hosts" table.
+/// site) in the "hostinfo" table, one row per host of the "hosts" table, under the column names that
+/// the incidents' and optimization boost groups' queries read (hostid; hastrava for Ixtarel).
 /// </summary>
 public class HostInfoTable : DbTableBase
 {
@@ -21,7 +22,7 @@ public class HostInfoTable : DbTableBase
     public override string CreateSql => """
 create table hostinfo
 (
-    id                  text not null
+    hostid              text not null
         constraint hostinfo_pk
             primary key,
     lastinfocheck       timestamp with time zone,
@@ -29,14 +30,14 @@ create table hostinfo
     hassabre            boolean,
     hasgalileo          boolean,
     hastelvonia         boolean,
-    hasixtarel          boolean,
+    hastrava            boolean,
     adminwebsiteaddress text
 );
 """;
 
     private const string SelectSql = """
-select h.Id, i.LastInfoCheck, i.HasAmadeus, i.HasSabre, i.HasGalileo, i.HasTelvonia, i.HasIxtarel, i.AdminWebSiteAddress
-from Hosts h left join HostInfo i on i.Id = h.Id
+select h.Id, i.LastInfoCheck, i.HasAmadeus, i.HasSabre, i.HasGalileo, i.HasTelvonia, i.HasTrava, i.AdminWebSiteAddress
+from Hosts h left join HostInfo i on i.HostId = h.Id
 """;
 
     public async Task<HostSummary[]> GetAllHostSummariesAsync(NpgsqlConnection conn, CancellationToken ct)
@@ -75,11 +76,11 @@ from Hosts h left join HostInfo i on i.Id = h.Id
         try
         {
             await using var cmd = (NpgsqlCommand)new NpgsqlCommand("""
-insert into HostInfo (Id, LastInfoCheck, HasAmadeus, HasSabre, HasGalileo, HasTelvonia, HasIxtarel, AdminWebSiteAddress)
+insert into HostInfo (HostId, LastInfoCheck, HasAmadeus, HasSabre, HasGalileo, HasTelvonia, HasTrava, AdminWebSiteAddress)
 values (@id, @check, @amadeus, @sabre, @galileo, @telvonia, @ixtarel, @admin)
-on conflict (Id) do update set LastInfoCheck = excluded.LastInfoCheck, HasAmadeus = excluded.HasAmadeus,
+on conflict (HostId) do update set LastInfoCheck = excluded.LastInfoCheck, HasAmadeus = excluded.HasAmadeus,
     HasSabre = excluded.HasSabre, HasGalileo = excluded.HasGalileo, HasTelvonia = excluded.HasTelvonia,
-    HasIxtarel = excluded.HasIxtarel, AdminWebSiteAddress = excluded.AdminWebSiteAddress
+    HasTrava = excluded.HasTrava, AdminWebSiteAddress = excluded.AdminWebSiteAddress
 """, conn).Parameter("@id", summary.Id).Parameter("@check", summary.LastInfoCheck)
                 .Parameter("@amadeus", summary.HasAmadeus).Parameter("@sabre", summary.HasSabre)
                 .Parameter("@galileo", summary.HasGalileo).Parameter("@telvonia", summary.HasTelvonia)
