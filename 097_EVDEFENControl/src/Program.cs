@@ -140,7 +140,8 @@ services.AddHostedService<ControlledHostsService>();
 services.AddSingleton<DictSyncService>();
 services.AddHostedService(sp => sp.GetRequiredService<DictSyncService>());
 services.AddHostedService<IncidentCollectorService>();
-services.AddHostedService<NewsSyncService>();
+services.AddSingleton<NewsSyncService>();
+services.AddHostedService(sp => sp.GetRequiredService<NewsSyncService>());
 // the news mails' sender, which NewsSyncService takes from its scope
 services.AddScoped(sp => new EVDEFEN.Guard.Notifiers.Email.SmtpSender(sp.GetRequiredService<Microsoft.Extensions.Options.IOptions<SmtpOptions>>().Value, sp.GetRequiredService<ILoggerFactory>()));
 services.AddHostedService<OptimizationEventsService>();

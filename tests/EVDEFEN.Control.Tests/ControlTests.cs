@@ -1,10 +1,21 @@
 using System.Net;
 using Microsoft.AspNetCore.Authentication.OpenIdConnect;
+using System.Collections.Concurrent;
+using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.SignalR;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.IdentityModel.Protocols;
 using Microsoft.IdentityModel.Protocols.OpenIdConnect;
+using Npgsql;
+using EVDEFEN.Control.Base;
+using EVDEFEN.Control.Data;
+using EVDEFEN.Control.Data.OptimizationBoost;
+using EVDEFEN.Control.Services;
+using EVDEFEN.Control.Tokens;
+using EVDEFEN.Guard.Base;
 using Xunit;
 
 namespace EVDEFEN.Control.Tests;
@@ -15,12 +26,25 @@ public class ControlTests
     // endpoints are given instead of read from its discovery document.
     private sealed class ControlFactory : WebApplicationFactory<Program>
     {
-        private readonly string _connectionString = TestDatabase.TestDatabase.Use();
+        private readonly string _referenceConnectionString = TestDatabase.TestDatabase.Use();
+
+        /// <summary>The control database, empty: the panel makes its tables at start.</summary>
+        public readonly string ConnectionString = CreateDatabase("evdefen_control_test_" + Environment.ProcessId + "_" + Guid.NewGuid().ToString("N")[..6]);
+
+        private static string CreateDatabase(string name)
+        {
+            using (var server = new NpgsqlConnection(TestDatabase.TestDatabase.ServerConnectionString))
+            {
+                server.Open();
+                new NpgsqlCommand($"CREATE DATABASE {name}", server).ExecuteNonQuery();
+            }
+            return new NpgsqlConnectionStringBuilder(TestDatabase.TestDatabase.ServerConnectionString) { Database = name, Pooling = false }.ConnectionString;
+        }
 
         protected override void ConfigureWebHost(IWebHostBuilder builder)
         {
-            builder.UseSetting("ControlDb:ConnectionString", _connectionString);
-            builder.UseSetting("ReferenceDb:ConnectionString", _connectionString);
+            builder.UseSetting("ControlDb:ConnectionString", ConnectionString);
+            builder.UseSetting("ReferenceDb:ConnectionString", _referenceConnectionString);
             builder.UseSetting("TgAuth:Url", "http://127.0.0.1:1/");
             builder.ConfigureServices(services => services.PostConfigure<OpenIdConnectOptions>(OpenIdConnectDefaults.AuthenticationScheme,
                 options =>
@@ -44,5 +68,78 @@ public class ControlTests
         Assert.StartsWith("http://127.0.0.1:1/connect/authorize", location);
         Assert.Contains("client_id=", location);
         Assert.Contains("scope=openid", location);
+    }
+
+    /// <summary>
+    /// A guard stand-in: its notification hub and the calls the panel's background services make,
+    /// each call kept with its query and body.
+    /// </summary>
+    public sealed class GuardStandIn : Hub
+    {
+        public static async Task<(WebApplication App, ConcurrentQueue<(string Path, string Query, string Body)> Calls)> StartAsync()
+        {
+            var builder = WebApplication.CreateSlimBuilder(new WebApplicationOptions { ContentRootPath = Path.GetTempPath() });
+            builder.WebHost.UseUrls("http://127.0.0.1:0");
+            builder.Services.AddSignalR();
+            var app = builder.Build();
+            var calls = new ConcurrentQueue<(string, string, string)>();
+            app.MapHub<GuardStandIn>("/hubs/webnotify");
+            app.MapGet("/api/incident/upload", (HttpContext c) =>
+            {
+                calls.Enqueue((c.Request.Path, c.Request.QueryString.Value!, ""));
+                return Results.Text("""{"dataBatch":[""" + string.Join(",", new[] { (7, "NO FARE FOUND"), (8, "CREDIT CARD DECLINED") }.Select(i =>
+                    $$"""{"index":{{i.Item1}},"incidentDate":"2026-12-01","incidentTypeId":10,"moment":"2026-12-01T10:00:00Z","storedData":[{"incidentIndex":{{i.Item1}},"dataKey":"Error","stringValue":"{{i.Item2}}"}]}""")) + "],\"hasMore\":false}", "application/json");
+            });
+            app.MapPost("/api/{**path}", async (HttpContext c) =>
+            {
+                calls.Enqueue((c.Request.Path, "", await new StreamReader(c.Request.Body).ReadToEndAsync()));
+                return Results.Ok();
+            });
+            await app.StartAsync();
+            return (app, calls);
+        }
+    }
+
+    /// <summary>
+    /// The panel's background services against two hosts of two clients (one guard stand-in): on
+    /// connecting they collect the guard's incidents into the control database and mark them
+    /// uploaded, publish a news item to its client's host, and relay an optimization event from
+    /// one client's guard to the other client's, as their optimization boost group says.
+    /// </summary>
+    [Fact]
+    public async Task ConnectedHostsGiveTheirIncidentsGetTheNewsAndRelayOptimizationEvents()
+    {
+        var (guard, calls) = await GuardStandIn.StartAsync();
+        await using var factory = new ControlFactory();
+        factory.StartServer();
+        var services = factory.Services;
+        await services.GetRequiredService<IServerSideTokenStore>().StoreTokensAsync(TgControlAuthData.OpenIdClientId,
+            new UserTokenProvider { AccessToken = "token", Expiration = DateTimeOffset.UtcNow.AddHours(1), RefreshTime = DateTimeOffset.UtcNow.AddHours(1) });
+        var db = services.GetRequiredService<IDbStorage>();
+        foreach (var client in new[] { "ClientA", "ClientB" })
+            await db.AddHostAsync(new Host("host" + client, client + " guard", guard.Urls.First(), true, null, false, client, null, true), CancellationToken.None);
+        await db.AddOptimizationBoostGroupAsync(new OptimizationBoostGroup { Name = "AB", Enabled = true, Clients = ["ClientA", "ClientB"] }, CancellationToken.None);
+        var news = new CentralNews(News.Base.NewsTypeEnum.News, "", "anna") { Title = "Release 5", Body = "<p>New</p>" };
+        await db.AddNewsAsync(news, "anna");
+        await db.AddNewsSyncAsync(new NewsSyncData("ClientA", news.NewsId, NewsSyncModeEnum.Publish));
+
+        await services.GetRequiredService<ControlledHosts>().UpdateHostList();
+        var optimization = new ExternalOptimizationEvent(["SK|1234|2026-12-20|ARN|CDG"], Guid.NewGuid());
+        await guard.Services.GetRequiredService<IHubContext<GuardStandIn>>().Clients.All.SendAsync("NewExternalOptimizationEvent", optimization);
+        for (var i = 0; i < 100 && (calls.Count(c => c.Path.EndsWith("uploaded")) < 2 || !calls.Any(c => c.Path.EndsWith("publish")) || calls.Count(c => c.Path.EndsWith("add")) < 2); i++)
+            await Task.Delay(200);
+
+        Assert.Contains(calls, c => c.Path.EndsWith("upload") && c.Query.Contains($"from={new DateTime(2024, 6, 1).Ticks}"));
+        Assert.All(calls.Where(c => c.Path.EndsWith("uploaded")), c => Assert.Equal("[7,8]", c.Body));
+        await using (var conn = new NpgsqlConnection(factory.ConnectionString))
+        {
+            await conn.OpenAsync();
+            await using var cmd = new NpgsqlCommand("select string_agg(hostid || ':' || incidentid, ',' order by hostid, incidentid) from globalincident", conn);
+            Assert.Equal("hostclienta:7,hostclienta:8,hostclientb:7,hostclientb:8", await cmd.ExecuteScalarAsync());
+        }
+        Assert.Contains("Release 5", Assert.Single(calls, c => c.Path.EndsWith("publish")).Body);
+        Assert.All(calls.Where(c => c.Path.EndsWith("externaloptimizationevents/add")), c => Assert.Contains(optimization.OptimizationGuid.ToString(), c.Body));
+        Assert.Equal(2, calls.Count(c => c.Path.EndsWith("externaloptimizationevents/add")));
+        await guard.DisposeAsync();
     }
 }

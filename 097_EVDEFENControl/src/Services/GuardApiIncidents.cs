@@ -28,7 +28,7 @@ namespace EVDEFEN.Control.Services
             {
                 // fromDate is sent as raw Ticks, so its DateTimeKind is not carried; both sides
                 // must agree on the time base.
-                var response = await _guardApiAccess.GetResponseAsync(hostId, $"api/incident/upload?fromDate={fromDate.Ticks}&batchLimit={batchLimit}", ct);
+                var response = await _guardApiAccess.GetResponseAsync(hostId, $"api/incident/upload?from={fromDate.Ticks}&batchLimit={batchLimit}", ct);
 
                 if (response.IsSuccessStatusCode)
                 {

@@ -11,12 +11,12 @@ public class CenterDictValueStringFilter : StringFilter
     [Parameter] public Func<bool>? ShouldFixFilters { get; set; }
 }
 
-public class CenterDictValueMultiEnumFilter<TEnum> : MultiSelectFilter<string> where TEnum : struct, Enum
+public class CenterDictValueMultiEnumFilter<TEnum> : MultiFilter where TEnum : struct, Enum
 {
     [Parameter] public Func<bool>? ShouldFixFilters { get; set; }
 }
 
-public class CenterDictValueMultiIntFilter : MultiSelectFilter<string>
+public class CenterDictValueMultiIntFilter : MultiFilter
 {
     [Parameter] public Func<bool>? ShouldFixFilters { get; set; }
 }
