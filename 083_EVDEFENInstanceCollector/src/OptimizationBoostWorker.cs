@@ -102,9 +102,9 @@ public class OptimizationBoostWorker : BackgroundService
                                         _logger.LogWarning("Wrong segment id: {SegId}", segId);
                                         continue;
                                     }
-                                    // The booking that raised the event is skipped, because only
-                                    // other bookings are boosted.
-                                    if (data.Pnr == parts[0]) continue;
+                                    // The booking that raised the event (its locator starts the
+                                    // booking id) is skipped, because only other bookings are boosted.
+                                    if (parts[0].StartsWith(data.Pnr + "/")) continue;
                                     var bookId = parts[0];
                                     // The list keeps each booking once even when it sits on
                                     // several optimized segments.

@@ -2,6 +2,9 @@ using BrivoLio;
 using EVDEFEN.InstanceCollector;
 using EVDEFEN.InstanceProcessor;
 using EVDEFEN.MonitorData;
+using EVDEFEN.Travel;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Processor;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
@@ -86,6 +89,40 @@ public class InstanceProgramsTests(ProgramsFixture fixture)
 
         Assert.Contains(fixture.Remarks(locator), r => r.StartsWith("IXNOTRA QC - PASSED"));
         Assert.NotEqual(0, (int)ProgramsFixture.Sql("SELECT runcounter FROM schemeinstance WHERE id = $1", instance.GuidId)!);
+    }
+
+    [Fact]
+    public async Task Booster_asks_the_optimization_instances_of_the_other_bookings_on_the_optimized_flight_to_run()
+    {
+        var schemeId = fixture.CreateScheme("Boost QC");
+        var flight = DateTime.UtcNow.Date.AddDays(30);
+        // the optimized booking, two others on its flight and one on another flight, as the processor saved them; each instance waits for its next run
+        var ids = new List<Guid>();
+        foreach (var (locator, flightNumber) in new[] { ("OPT001", "1415"), ("OTH002", "1415"), ("OTH003", "1415"), ("OTH004", "1416") })
+        {
+            var bookId = GdsBooking.EncodeId(locator, DateTime.UtcNow.Date, GdsEnum.Amadeus, null);
+            ProgramsFixture.Sql("INSERT INTO gdsbooking (gdsbookingid, gds, pnr, bookdate, bookdatetime, wsanswerdate) VALUES ($1, 'Amadeus', $2, now(), now(), now())", bookId, locator);
+            ProgramsFixture.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
+                + "VALUES ($1, '1', 1, $2, $3, 1, 0, 'SK', $4, 'ARN', 'CPH')", bookId, flight.AddHours(7), flight.AddHours(8), flightNumber);
+            ids.Add((await ProgramsFixture.CreateInstanceAsync(schemeId, locator, bookId)).GuidId);
+            ProgramsFixture.Sql("UPDATE schemeinstance SET state = 3, started = now() - interval '1 hour', finished = now() - interval '1 hour', nextrun = now() + interval '1 day' WHERE id = $1", ids[^1]);
+        }
+        string? RunInfo(Guid id) => ProgramsFixture.Sql("SELECT runinfo FROM schemeinstance WHERE id = $1", id) as string;
+
+        var optimization = Guid.NewGuid();
+        var host = fixture.Host(new ReadyToGoOptions { MaxIdleTimeSeconds = -1, MaxWorkTimeSeconds = 60, TerminateGapSeconds = 1 },
+            s => s.AddHostedService<ReadyToGoCollectorWorker>().AddHostedService<OptimizationBoostWorker>());
+        var run = ProgramsFixture.RunAsync(host);
+        // a key of another shape is skipped; the event is sent until the booster, once bound to the exchange, has boosted
+        for (var i = 0; i < 50 && (RunInfo(ids[1]) == null || RunInfo(ids[2]) == null); i++, await Task.Delay(1000))
+            OptimizationEvent.Send(["SK1415", "SK|1415|" + flight.ToString("yyyy-MM-dd") + "|STO|CPH"], "OPT001", optimization);
+        await host.StopAsync();
+        await run;
+
+        Assert.Null(RunInfo(ids[0]));
+        Assert.Contains(optimization.ToString(), RunInfo(ids[1]));
+        Assert.Contains(optimization.ToString(), RunInfo(ids[2]));
+        Assert.Null(RunInfo(ids[3]));
     }
 
     /// <summary>A value as MonitorData (089) gives it, with its module list and the control core.</summary>

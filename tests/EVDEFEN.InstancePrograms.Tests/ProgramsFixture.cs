@@ -145,11 +145,11 @@ public sealed class ProgramsFixture : IAsyncLifetime
     }
 
     /// <summary>A scheme instance for the booking, as the collector creates it, due now.</summary>
-    public static async Task<SchemeInstance> CreateInstanceAsync(Guid schemeId, string locator)
+    public static async Task<SchemeInstance> CreateInstanceAsync(Guid schemeId, string locator, string? bookingId = null)
     {
         await using var context = new DataContext();
         var scheme = (await Scheme.GetLaunchedAsync(schemeId, context, CancellationToken.None))!;
-        var instance = new SchemeInstance(scheme, typeof(GdsBooking), GdsBooking.EncodeId(locator, null, GdsEnum.Amadeus, null), TimeSpan.Zero, false);
+        var instance = new SchemeInstance(scheme, typeof(GdsBooking), bookingId ?? GdsBooking.EncodeId(locator, null, GdsEnum.Amadeus, null), TimeSpan.Zero, false);
         await instance.SaveAsync(context, true, CancellationToken.None);
         return instance;
     }
