@@ -1,5 +1,7 @@
 using BrivoLio;
 using BrivoLio.Settings;
+using EVDEFEN.Configuration;
+using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Guard.Base;
 using EVDEFEN.InstanceConfig;
 using EVDEFEN.Processor;
@@ -131,5 +133,45 @@ public class TasksProgramsTests : IAsyncLifetime
         Assert.Equal(1L, Count(nameof(CheckVCardExpirationTask)));
         // the other tests' collector must not find these queued instances
         TaskRun.Sql($"DELETE FROM taskinstance WHERE parentid LIKE '%.WebLinkCheckerTask%' OR parentid LIKE '%.CheckVCardExpirationTask%'");
+    }
+
+    /// <summary>
+    /// With both export switches on (Program then registers the analysis data worker), the worker sends the
+    /// cost-change facts that a finished work item's event names to ClickHouse; an id of no stored object is skipped.
+    /// </summary>
+    [Fact]
+    public async Task Analysis_data_worker_exports_the_cost_change_facts_of_a_finished_work_item()
+    {
+        TestDatabase.TestDatabase.SetConfiguration(new ConnectionStringConfiguration { Name = "Analysis", ConnectionString = Environment.GetEnvironmentVariable("EVDEFEN_TEST_CLICKHOUSE") ?? "Host=127.0.0.1;Port=8123" });
+        AnalysisDataExportSettings.AnalysisDataExportEnabled = AnalysisDataExportSettings.EventExportEnabled = true;
+        var buffer = new Npgsql.NpgsqlConnectionStringBuilder(TestDatabase.TestDatabase.Use()).Database + "_costchangefacts_buf";
+        var facts = new[] { ("ABC123/2026-12-01@Amadeus", "ADT", "1;2"), ("ABC123/2026-12-01@Amadeus", "CHD", "3"), ("DEF456/2026-12-02@Sabre", "ADT", "1") }
+            .GroupBy(f => f.Item1).Select(g =>
+            {
+                var id = (long)TaskRun.Sql("INSERT INTO gdsbookingcostschangefact (bookingid, changed, changetype, increase) VALUES ($1, now(), 'Rebook', 12.5) RETURNING id", g.Key)!;
+                foreach (var f in g)
+                    TaskRun.Sql("INSERT INTO gdsbookingcostschangefactdetails (id, paxtype, paxes, oldtotalamount, oldtotalcurrency, newtotalamount, newtotalcurrency) VALUES ($1, $2, $3, 100, 'EUR', 112.5, 'EUR')", id, f.Item2, f.Item3);
+                return ObjectFabric.MakeFullId(typeof(GdsBookingCostsChangeFact), id.ToString());
+            }).Append(ObjectFabric.MakeFullId(typeof(GdsBookingCostsChangeFact), "999999")).ToArray();
+
+        await RunAsync(s => s.AddHostedService<AnalysisDataWorker>(), () =>
+        {
+            // Debian's ClickHouse 18.16 refuses the column-less Merge table, after which the worker's table set-up
+            // leaves out the buffer table: the test makes it by the set-up's own statement once the main table stands
+            ClickhouseCount($"CREATE TABLE IF NOT EXISTS {buffer} AS {buffer[..^4]}");
+            WorkItemFinishedEvent.Send("SchemeInstance", Guid.NewGuid().ToString(), null, null, facts);
+            return ClickhouseCount($"SELECT count() FROM {buffer}") > 0;
+        });
+
+        Assert.Equal(3, ClickhouseCount($"SELECT uniqExact(bookingid, paxtype) FROM {buffer}"));
+    }
+
+    private static long ClickhouseCount(string sql)
+    {
+        using var conn = new ClickHouse.Ado.ClickHouseConnection(Environment.GetEnvironmentVariable("EVDEFEN_TEST_CLICKHOUSE") ?? "Host=127.0.0.1;Port=8123");
+        conn.Open();
+        using var cmd = conn.CreateCommand(sql);
+        try { return Convert.ToInt64(cmd.ExecuteScalar()); }
+        catch (ClickHouse.Ado.ClickHouseException) { return 0; } // the table is not there yet
     }
 }
