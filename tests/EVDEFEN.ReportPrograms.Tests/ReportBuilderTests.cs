@@ -1,4 +1,6 @@
 using BrivoLio;
+using BrivoLio.Settings;
+using EVDEFEN.Mailer;
 using EVDEFEN.ReportBuilder;
 using EVDEFEN.Reports.V2;
 using EVDEFEN.Reports.V2.DataFabric;
@@ -11,6 +13,7 @@ using Microsoft.Extensions.Hosting;
 using MivoNix.Client;
 using MivoNix.Common;
 using Npgsql;
+using SmtpServer;
 using Xunit;
 
 namespace EVDEFEN.ReportPrograms.Tests;
@@ -63,10 +66,16 @@ public class ReportBuilderTests
             await config.AddDeliveryAsync(context, new EmailDelivery("agent@example.test"), CancellationToken.None);
         }
 
+        // the mailer (079) sends the mail queue to the SMTP stand-in
+        using var smtp = new SmtpStandIn();
+        EmailSettings.SmtpServers = [new SmtpServerInfo { Index = 1, Host = "127.0.0.1", Port = smtp.Port }];
+        EmailSettings.SendEmailFrom = "reports@agency.test"; // the report mail's sender
+        using var mailer = ProgramHost.Build(core, s => s.AddHostedService<MailSendWorker>());
         using var host = Host(core, new DaemonOptions(), s => s
             .AddHostedService<ReportsQueueCollectorWorker>().AddHostedService<ReportInstanceProcessorStarter>()
             .AddHostedService<ScheduledReportCollectorWorker>().AddHostedService<DeliveryProcessor>());
         await host.StartAsync();
+        await mailer.StartAsync();
         var mailed = 0L;
         for (var i = 0; i < 60 && mailed == 0; i++)
         {
@@ -74,8 +83,14 @@ public class ReportBuilderTests
             mailed = await ScalarAsync<long>(cs, "select count(*) from email where addressto like '%agent@example.test%' and attachmentfilename like '%.xlsx'");
         }
         await host.StopAsync();
+        for (var i = 0; i < 30 && smtp.Messages.Count == 0; i++)
+            await Task.Delay(1000);
+        await mailer.StopAsync();
 
         Assert.Equal(1, mailed);
+        var received = Assert.Single(smtp.Messages);
+        Assert.Equal(["agent@example.test"], received.To);
+        Assert.Contains(".xlsx", received.Data);
     }
 
     private static async Task<ReportInstance> EnqueueAsync()
