@@ -2,6 +2,8 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using BrivoLio.Configuration;
+using EVDEFEN.API.Internal.Logging.Postgree;
+using EVDEFEN.InstanceConfig;
 using EVDEFEN.Travel.Ixtarel;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -28,19 +30,27 @@ public class PublicApiTests
         TestDatabase.TestDatabase.SetConfiguration(new IxtarelBackendConfiguration { Name = "Ixtarel", PCC = "IXT1" });
         TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Ixtarel", BackendName = "Ixtarel", PersistentCacheBackendName = "Database" });
         await using var core = await TestDatabase.TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.IxtarelConnection);
-        await using (var db = new NpgsqlConnection(cs))
+        async Task<object?> Sql(string sql, params (string, object)[] values)
         {
+            await using var db = new NpgsqlConnection(cs);
             await db.OpenAsync();
-            await using var cmd = new NpgsqlCommand("INSERT INTO ApplicationUser (Id, UserName, Password, IsApproved) VALUES (@id, 'admin', @hash, true)", db);
-            cmd.Parameters.AddWithValue("id", Guid.NewGuid());
-            cmd.Parameters.AddWithValue("hash", BCrypt.Net.BCrypt.HashPassword("secret", BCrypt.Net.SaltRevision.Revision2B));
-            await cmd.ExecuteNonQueryAsync();
+            await using var cmd = new NpgsqlCommand(sql, db);
+            foreach (var (name, value) in values)
+                cmd.Parameters.AddWithValue(name, value);
+            return await cmd.ExecuteScalarAsync();
         }
+        await Sql("INSERT INTO ApplicationUser (Id, UserName, Password, IsApproved) VALUES (@id, 'admin', @hash, true)",
+            ("id", Guid.NewGuid()), ("hash", BCrypt.Net.BCrypt.HashPassword("secret", BCrypt.Net.SaltRevision.Revision2B)));
+        // call log day tables of 70 and 50 days ago, for the log cleaner
+        string OldDay(int days) => PgSqlStatements.TableName + DateTime.UtcNow.Date.AddDays(-days).ToString("_yyyyMMdd");
+        foreach (var days in new[] { 70, 50 })
+            await Sql(PgSqlStatements.GetCreatePartitionSql(DateTime.UtcNow.Date.AddDays(-days)));
 
         await using var factory = new WebApplicationFactory<Program>().WithWebHostBuilder(b => b
-            .UseSetting("TgInstanceOptions:ConnectionString", cs).UseSetting("TgInstanceOptions:CoreUrl", core.Urls.First())
             .UseSetting("CoreClient:ProcessLicenseType", "SchemeProcessor").UseSetting("CoreClient:DefaultClientType", "Default")
-            .ConfigureServices(services => services.AddSingleton<IStartupFilter, CallerAddress>()));
+            // over the instances.conf that the program's build puts beside the tests
+            .ConfigureServices(services => services.AddSingleton<IStartupFilter, CallerAddress>()
+                .Configure<TgInstanceOptions>(o => (o.ConnectionString, o.CoreUrl) = (cs, core.Urls.First()))));
         var admin = factory.CreateClient();
         Task<HttpResponseMessage> Post(string url, params (string, string)[] form) =>
             admin.PostAsync(url, new FormUrlEncodedContent(form.Select(f => new KeyValuePair<string, string>(f.Item1, f.Item2))));
@@ -77,8 +87,10 @@ public class PublicApiTests
         string csv = "";
         for (var i = 0; i < 20 && !csv.Contains("/refunds/checkrules"); i++, await Task.Delay(500))
             csv = await (await Post("/Main/Logs", ("__RequestVerificationToken", token), ("FromDate", today), ("ToDate", today))).Content.ReadAsStringAsync();
-        // the download answers with the log's columns; the refused call's row does not reach it on this build (open, issue 30)
         Assert.StartsWith("Id,RequestTime,CallerIp", csv);
+        Assert.Matches(@",GET,/refunds/checkrules,[^\n]*(\n[^\n]*)*?,401,", csv);
+        // the cleaner dropped, at the start, the day tables older than KeepLastDays (60) and kept the newer ones
+        Assert.Equal(OldDay(50), await Sql("SELECT string_agg(relname, ',') FROM pg_class WHERE relname IN (@old, @newer)", ("old", OldDay(70)), ("newer", OldDay(50))));
     }
 
     /// <summary>
