@@ -22,6 +22,10 @@ public sealed class TicketStore(PnrStore pnrs)
         var pnr = pnrs.Get(locator) ?? throw new ArgumentException($"No PNR {locator}");
         var ticket = new IssuedTicket(number, pnr.Office, pnr.Agent, pnr, total, currency, DateTime.UtcNow);
         lock (_tickets) _tickets[number] = ticket;
+        // the PNR's FA element: PAX ddd-dddddddddd/ET<carrier>/<fare>/<issue date>/<office>/<agency IATA number>
+        // (the stand-in's offices have no IATA number: zeros)
+        pnrs.AddTicketElement(pnr.Locator!, string.Create(CultureInfo.InvariantCulture,
+            $"PAX {number[..3]}-{number[3..]}/ET{pnr.Segments[0].Carrier}/{currency}{total:0.00}/{ticket.IssuedUtc.ToString("ddMMMyy", CultureInfo.InvariantCulture).ToUpperInvariant()}/{pnr.Office}/00000000"));
         return ticket;
     }
 

@@ -1,7 +1,10 @@
+extern alias AmadeusStandIn;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using AmadeusStandIn::AmadeusWebServices;
 using BrivoLio.Configuration;
+using EVDEFEN.Travel.Amadeus;
 using EVDEFEN.API.Internal.Logging.Postgree;
 using EVDEFEN.InstanceConfig;
 using EVDEFEN.Travel.Ixtarel;
@@ -11,6 +14,7 @@ using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using MivoNix.Common;
 using Npgsql;
+using webservices.amadeus;
 using Xunit;
 
 namespace EVDEFEN.API.Tests;
@@ -18,27 +22,14 @@ namespace EVDEFEN.API.Tests;
 /// <summary>
 /// The public API as its Program joins it, on a test database and an in-process control core: an administrator
 /// signs in, makes, lists and removes API keys and downloads the call log; a call with a wrong key is refused and
-/// logged by the background logger; with a valid key, info is read and Ixtarel bookings are created and read.
+/// logged by the background logger; with a valid key, info is read and Ixtarel bookings are created and read, and
+/// refunds are checked through each API version on tickets issued in the Amadeus stand-in.
 /// </summary>
-public class PublicApiTests
+public class PublicApiTests(PublicApiTests.Backends backends) : IClassFixture<PublicApiTests.Backends>
 {
     [Fact]
     public async Task Admin_pages_keys_call_log_info_and_Ixtarel_bookings()
     {
-        var cs = TestDatabase.TestDatabase.Use();
-        TestDatabase.TestReferenceData.InstallTimeZoneData();
-        TestDatabase.TestDatabase.SetConfiguration(new IxtarelBackendConfiguration { Name = "Ixtarel", PCC = "IXT1" });
-        TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Ixtarel", BackendName = "Ixtarel", PersistentCacheBackendName = "Database" });
-        await using var core = await TestDatabase.TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.IxtarelConnection);
-        async Task<object?> Sql(string sql, params (string, object)[] values)
-        {
-            await using var db = new NpgsqlConnection(cs);
-            await db.OpenAsync();
-            await using var cmd = new NpgsqlCommand(sql, db);
-            foreach (var (name, value) in values)
-                cmd.Parameters.AddWithValue(name, value);
-            return await cmd.ExecuteScalarAsync();
-        }
         await Sql("INSERT INTO ApplicationUser (Id, UserName, Password, IsApproved) VALUES (@id, 'admin', @hash, true)",
             ("id", Guid.NewGuid()), ("hash", BCrypt.Net.BCrypt.HashPassword("secret", BCrypt.Net.SaltRevision.Revision2B)));
         // call log day tables of 70 and 50 days ago, for the log cleaner
@@ -46,11 +37,7 @@ public class PublicApiTests
         foreach (var days in new[] { 70, 50 })
             await Sql(PgSqlStatements.GetCreatePartitionSql(DateTime.UtcNow.Date.AddDays(-days)));
 
-        await using var factory = new WebApplicationFactory<Program>().WithWebHostBuilder(b => b
-            .UseSetting("CoreClient:ProcessLicenseType", "SchemeProcessor").UseSetting("CoreClient:DefaultClientType", "Default")
-            // over the instances.conf that the program's build puts beside the tests
-            .ConfigureServices(services => services.AddSingleton<IStartupFilter, CallerAddress>()
-                .Configure<TgInstanceOptions>(o => (o.ConnectionString, o.CoreUrl) = (cs, core.Urls.First()))));
+        await using var factory = backends.StartProgram();
         var admin = factory.CreateClient();
         Task<HttpResponseMessage> Post(string url, params (string, string)[] form) =>
             admin.PostAsync(url, new FormUrlEncodedContent(form.Select(f => new KeyValuePair<string, string>(f.Item1, f.Item2))));
@@ -91,6 +78,119 @@ public class PublicApiTests
         Assert.Matches(@",GET,/refunds/checkrules,[^\n]*(\n[^\n]*)*?,401,", csv);
         // the cleaner dropped, at the start, the day tables older than KeepLastDays (60) and kept the newer ones
         Assert.Equal(OldDay(50), await Sql("SELECT string_agg(relname, ',') FROM pg_class WHERE relname IN (@old, @newer)", ("old", OldDay(70)), ("newer", OldDay(50))));
+    }
+
+    [Fact]
+    public async Task Refund_checks_by_API_version_on_tickets_held_by_the_reservation_system()
+    {
+        var amadeus = backends.Amadeus;
+        await Sql("INSERT INTO ApiKey (Key, Owner, Created) VALUES ('refund-key', 'partner3', now())");
+        var (pnr1, pnr2) = (CreatePnr(amadeus, "LINDGREN"), CreatePnr(amadeus, "BERG"));
+        amadeus.Tickets.Issue(pnr1, "1170000000101", 1500m, "SEK");
+        amadeus.Tickets.Issue(pnr2, "1170000000202", 900m, "SEK");
+
+        await using var factory = backends.StartProgram();
+        var api = factory.CreateClient();
+        api.DefaultRequestHeaders.Add("X-API-Key", "refund-key");
+        async Task<string> Get(string url)
+        {
+            var response = await api.GetAsync(url);
+            var body = await response.Content.ReadAsStringAsync();
+            Assert.True(response.IsSuccessStatusCode, url + ": " + (int)response.StatusCode + " " + body);
+            return body;
+        }
+        // each version answers for the tickets of the booking (v1.1, v2.0) or of the numbers given (v3)
+        Assert.Matches("\"ticketNumber\":\"1170000000101\".*\"processed\":true", await Get($"/refunds/checkrules?gds=Amadeus&pnr={pnr1}&api-version=1.1"));
+        Assert.Matches("\"ticketNumber\":\"1170000000202\".*\"amount\":900.00", await Get($"/refunds/checkrules?gds=Amadeus&pnr={pnr2}&api-version=2.0"));
+        var v3 = await Get("/refunds/checkrules?gds=Amadeus&ticketNumbers=117-0000000101,1170000000202&removeUnprocessed=false&api-version=3");
+        Assert.Equal(2, Regex.Matches(v3, "\"decision\":\"Fare could not be refunded.\"").Count);
+        // an unknown ticket is left out; an unknown booking is refused by the check (500)
+        Assert.Contains("\"operations\":[]", await Get("/refunds/checkrules?gds=Amadeus&ticketNumbers=1179999999999&api-version=1.1"));
+        var unknownBooking = await Assert.ThrowsAsync<ApplicationException>(() => api.GetAsync("/refunds/checkrules?gds=Amadeus&pnr=NOSUCH&api-version=1.1"));
+        Assert.StartsWith("Cannot get reservation for NOSUCH@Amadeus", unknownBooking.Message);
+    }
+
+    private static string CreatePnr(StandIn amadeus, string surname) =>
+        amadeus.Store.AddMultiElements(new SessionContext { Office = "STOSE2100", Agent = "WSUSER" }, new PNR_AddMultiElements6
+        {
+            pnrActions = ["10"],
+            travellerInfo = [new() { passengerData = [new() { travellerInformation = new() { traveller = new() { surname = surname }, passenger = [new() { firstName = "ANNA", type = "ADT" }] } }] }],
+            originDestinationDetails = [new() { itineraryInfo = [new()
+            {
+                elementManagementItinerary = new() { segmentName = "AIR" },
+                airAuxItinerary = new()
+                {
+                    ixteLixoduct = new()
+                    {
+                        product = new() { depDate = DateTime.UtcNow.AddDays(30).ToString("ddMMyy"), depTime = "0705" },
+                        boardpointDetail = new() { cityCode = "ARN" }, offpointDetail = new() { cityCode = "CPH" },
+                        company = new() { identification = "SK" }, productDetails = new() { identification = "1415", classOfService = "Y" },
+                    },
+                    relatedProduct = new() { quantity = "1", status = ["NN"] },
+                },
+            }] }],
+            dataElementsMaster = new()
+            {
+                dataElementsIndiv =
+                [
+                    new() { elementManagementData = new() { segmentName = "TK" }, ticketElement = new() { ticket = new() { indicator = "OK" } } },
+                    new() { elementManagementData = new() { segmentName = "RF" }, freetextData = new() { longFreetext = "TEST" } },
+                ]
+            },
+        }).pnrHeader![0].reservationInfo[0].controlNumber;
+
+    /// <summary>
+    /// The test database with the Ixtarel and Amadeus backends (Amadeus pointed at its stand-in), and the control core
+    /// with the licences of the programs the tests start, one after the other.
+    /// </summary>
+    public sealed class Backends : IAsyncLifetime
+    {
+        public StandIn Amadeus { get; private set; } = null!;
+        private WebApplication _core = null!;
+
+        public async Task InitializeAsync()
+        {
+            TestDatabase.TestReferenceData.InstallTimeZoneData();
+            TestDatabase.TestReferenceData.AddPlaces(("STO", 'C', "STO", "Europe/Stockholm"), ("ARN", 'A', "STO", "Europe/Stockholm"), ("CPH", 'C', "CPH", "Europe/Copenhagen"), ("CPH", 'A', "CPH", "Europe/Copenhagen"));
+            Amadeus = await StandIn.StartAsync(0, "WSUSER", "SECRET");
+            TestDatabase.TestDatabase.SetConfiguration(new IxtarelBackendConfiguration { Name = "Ixtarel", PCC = "IXT1" });
+            TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Ixtarel", BackendName = "Ixtarel", PersistentCacheBackendName = "Database" });
+            TestDatabase.TestDatabase.SetConfiguration(new AmadeusBackendConfiguration
+            {
+                Name = "Amadeus", BaseUrl = Amadeus.Url + "/", WSAP = "1ASIWTESTXX", User = "WSUSER", Password = "SECRET", OfficeId = "STOSE2100", OrganizationId = "NMC-SWEDEN",
+            });
+            TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Amadeus", BackendName = "Amadeus" });
+            await Sql("INSERT INTO gdsofficeinfo (gds, pcc, homecity, autocreated) VALUES ('Amadeus', 'STOSE2100', 'STO', false)");
+            _core = await TestDatabase.TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.SchemeProcessor,
+                LicenseTypeEnum.IxtarelConnection, LicenseTypeEnum.AmadeusConnection, LicenseTypeEnum.AmadeusConnection);
+        }
+
+        /// <summary>
+        /// The program on the test database, its core client pointed at the control core (over the instances.conf that
+        /// the program's build puts beside the tests), as a SchemeProcessor owner.
+        /// </summary>
+        public WebApplicationFactory<Program> StartProgram() => new WebApplicationFactory<Program>().WithWebHostBuilder(b => b
+            .UseSetting("CoreClient:ProcessLicenseType", "SchemeProcessor").UseSetting("CoreClient:DefaultClientType", "Default")
+            .ConfigureServices(services => services.AddSingleton<IStartupFilter, CallerAddress>()
+                .Configure<TgInstanceOptions>(o => (o.ConnectionString, o.CoreUrl) = (ConnectionString, _core.Urls.First()))));
+
+        public async Task DisposeAsync()
+        {
+            await Amadeus.DisposeAsync();
+            await _core.DisposeAsync();
+        }
+    }
+
+    private static readonly string ConnectionString = TestDatabase.TestDatabase.Use();
+
+    private static async Task<object?> Sql(string sql, params (string, object)[] values)
+    {
+        await using var db = new NpgsqlConnection(ConnectionString);
+        await db.OpenAsync();
+        await using var cmd = new NpgsqlCommand(sql, db);
+        foreach (var (name, value) in values)
+            cmd.Parameters.AddWithValue(name, value);
+        return await cmd.ExecuteScalarAsync();
     }
 
     /// <summary>
