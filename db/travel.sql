@@ -2404,7 +2404,8 @@ Segment text NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (Id,Culture));
 
--- EVDEFEN.Web.Services.Agent.History.AgentWorkItem
+-- EVDEFEN.Web.Services.Agent.History.AgentWorkItem, and EVDEFEN.Web.Services.Agent.AgentWorkItem (the agents' data
+-- context's), which keeps the PNR and GDS in MainItemId only: Pnr and Gds may be empty
 CREATE TABLE AgentWorkItem (
 Id uuid NOT NULL,
 Created timestamp without time zone NOT NULL,
@@ -2420,7 +2421,7 @@ NextRun timestamp without time zone NULL,
 Finished timestamp without time zone NULL,
 RunCounter int4 NOT NULL,
 FailCounter int4 NOT NULL,
-Pnr text NOT NULL,
+Pnr text NULL,
 PostponeReason text NULL,
 ResultSource text NULL,
 LastProcessDuration interval NULL,
@@ -2432,7 +2433,7 @@ Markers text NULL,
 PostponedUntil timestamp without time zone NULL,
 FirstPostpone timestamp without time zone NULL,
 Processor varchar(100) NULL,
-Gds varchar(15) NOT NULL,
+Gds varchar(15) NULL,
 LastSuccess timestamp without time zone NULL,
 ForcedStart bool NOT NULL DEFAULT False,
 EmailList text NULL,
@@ -2766,3 +2767,29 @@ UserId varchar(250) NOT NULL,
 NewsId varchar(50) NOT NULL,
 Hide bool NOT NULL DEFAULT false,
 PRIMARY KEY (UserId,NewsId));
+
+-- EVDEFEN.SkyDesk.Chat.Repository.Data.Chat (and ChatSession): the SkyDesk chats
+CREATE TABLE ChatSession (
+Id uuid NOT NULL,
+BookingId varchar(30) NULL,
+Author varchar(50) NOT NULL,
+Created timestamp without time zone NOT NULL,
+WorkItemId uuid NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (Id));
+
+-- EVDEFEN.SkyDesk.Chat.Repository.Data.ChatMessage: the entries of a chat
+CREATE TABLE ChatMessage (
+Id bigserial NOT NULL,
+SessionId uuid NOT NULL,
+EntryName varchar(30) NOT NULL,
+EntryType varchar(30) NOT NULL,
+Data text NULL,
+Direction varchar(20) NOT NULL,
+Created timestamp without time zone NOT NULL,
+TaskId varchar(32) NULL,
+Author varchar(50) NULL,
+ShowInChat bool NOT NULL DEFAULT true,
+HistorySessionId uuid NULL,
+LastSave timestamp without time zone NULL,
+PRIMARY KEY (Id));

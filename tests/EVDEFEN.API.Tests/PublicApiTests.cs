@@ -14,8 +14,9 @@ using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using MivoNix.Common;
 using Npgsql;
-using webservices.amadeus;
 using Xunit;
+
+using EVDEFEN.Tests;
 
 namespace EVDEFEN.API.Tests;
 
@@ -85,7 +86,7 @@ public class PublicApiTests(PublicApiTests.Backends backends) : IClassFixture<Pu
     {
         var amadeus = backends.Amadeus;
         await Sql("INSERT INTO ApiKey (Key, Owner, Created) VALUES ('refund-key', 'partner3', now())");
-        var (pnr1, pnr2) = (CreatePnr(amadeus, "LINDGREN"), CreatePnr(amadeus, "BERG"));
+        var (pnr1, pnr2) = (AmadeusBookings.Create(amadeus, "LINDGREN"), AmadeusBookings.Create(amadeus, "BERG"));
         amadeus.Tickets.Issue(pnr1, "1170000000101", 1500m, "SEK");
         amadeus.Tickets.Issue(pnr2, "1170000000202", 900m, "SEK");
 
@@ -109,35 +110,6 @@ public class PublicApiTests(PublicApiTests.Backends backends) : IClassFixture<Pu
         var unknownBooking = await Assert.ThrowsAsync<ApplicationException>(() => api.GetAsync("/refunds/checkrules?gds=Amadeus&pnr=NOSUCH&api-version=1.1"));
         Assert.StartsWith("Cannot get reservation for NOSUCH@Amadeus", unknownBooking.Message);
     }
-
-    private static string CreatePnr(StandIn amadeus, string surname) =>
-        amadeus.Store.AddMultiElements(new SessionContext { Office = "STOSE2100", Agent = "WSUSER" }, new PNR_AddMultiElements6
-        {
-            pnrActions = ["10"],
-            travellerInfo = [new() { passengerData = [new() { travellerInformation = new() { traveller = new() { surname = surname }, passenger = [new() { firstName = "ANNA", type = "ADT" }] } }] }],
-            originDestinationDetails = [new() { itineraryInfo = [new()
-            {
-                elementManagementItinerary = new() { segmentName = "AIR" },
-                airAuxItinerary = new()
-                {
-                    ixteLixoduct = new()
-                    {
-                        product = new() { depDate = DateTime.UtcNow.AddDays(30).ToString("ddMMyy"), depTime = "0705" },
-                        boardpointDetail = new() { cityCode = "ARN" }, offpointDetail = new() { cityCode = "CPH" },
-                        company = new() { identification = "SK" }, productDetails = new() { identification = "1415", classOfService = "Y" },
-                    },
-                    relatedProduct = new() { quantity = "1", status = ["NN"] },
-                },
-            }] }],
-            dataElementsMaster = new()
-            {
-                dataElementsIndiv =
-                [
-                    new() { elementManagementData = new() { segmentName = "TK" }, ticketElement = new() { ticket = new() { indicator = "OK" } } },
-                    new() { elementManagementData = new() { segmentName = "RF" }, freetextData = new() { longFreetext = "TEST" } },
-                ]
-            },
-        }).pnrHeader![0].reservationInfo[0].controlNumber;
 
     /// <summary>
     /// The test database with the Ixtarel and Amadeus backends (Amadeus pointed at its stand-in), and the control core

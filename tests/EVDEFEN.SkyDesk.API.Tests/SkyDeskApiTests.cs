@@ -1,7 +1,16 @@
+extern alias AmadeusStandIn;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
+using AmadeusStandIn::AmadeusWebServices;
+using BrivoLio.Configuration;
+using EVDEFEN.InstanceConfig;
 using EVDEFEN.Security.Authentication;
+using EVDEFEN.Tests;
+using EVDEFEN.Travel.Amadeus;
+using Microsoft.Extensions.DependencyInjection;
+using MivoNix.Common;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Npgsql;
 using Xunit;
@@ -9,8 +18,9 @@ using Xunit;
 namespace EVDEFEN.SkyDesk.API.Tests;
 
 /// <summary>
-/// The SkyDesk API as its Program joins it, on a test database: an agent signed in by the back office's forms cookie
-/// reads who they are and the app's settings; a call without the cookie is refused.
+/// The SkyDesk API as its Program joins it, on a test database, the control core and the Amadeus stand-in: an agent
+/// signed in by the back office's forms cookie reads who they are and the app's settings, loads bookings in chats, reads
+/// them and sends a chat command; a call without the cookie is refused.
 /// </summary>
 public class SkyDeskApiTests
 {
@@ -19,20 +29,34 @@ public class SkyDeskApiTests
     private const string ValidationKey = "0123456789ABCDEF0123456789ABCDEF0123456789ABCDEF0123456789ABCDEF0123456789ABCDEF0123456789ABCDEF0123456789ABCDEF0123456789ABCDEF";
 
     [Fact]
-    public async Task A_signed_in_agent_reads_themselves_and_the_settings_and_an_anonymous_call_is_refused()
+    public async Task A_signed_in_agent_loads_bookings_in_chats_reads_them_and_the_settings_and_an_anonymous_call_is_refused()
     {
         var cs = TestDatabase.TestDatabase.Use();
         TestDatabase.TestReferenceData.InstallTimeZoneData();
+        TestDatabase.TestReferenceData.AddPlaces(("STO", 'C', "STO", "Europe/Stockholm"), ("ARN", 'A', "STO", "Europe/Stockholm"), ("CPH", 'C', "CPH", "Europe/Copenhagen"), ("CPH", 'A', "CPH", "Europe/Copenhagen"));
+        await using var amadeus = await StandIn.StartAsync(0, "WSUSER", "SECRET");
+        TestDatabase.TestDatabase.SetConfiguration(new AmadeusBackendConfiguration
+        {
+            Name = "Amadeus", BaseUrl = amadeus.Url + "/", WSAP = "1ASIWTESTXX", User = "WSUSER", Password = "SECRET", OfficeId = "STOSE2100", OrganizationId = "NMC-SWEDEN",
+        });
+        TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Amadeus", BackendName = "Amadeus" });
+        await using var core = await TestDatabase.TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.SchemeProcessor,
+            LicenseTypeEnum.Operator, LicenseTypeEnum.Operator, LicenseTypeEnum.Operator, LicenseTypeEnum.AmadeusConnection, LicenseTypeEnum.AmadeusConnection);
         await using (var db = new NpgsqlConnection(cs))
         {
             await db.OpenAsync();
-            await using var cmd = new NpgsqlCommand("INSERT INTO ApplicationUser (Id, UserName, Email, FirstName, LastName, IsApproved) VALUES (@id, 'agent1', 'agent1@example.com', 'Anna', 'Berg', true)", db);
+            await using var cmd = new NpgsqlCommand("INSERT INTO gdsofficeinfo (gds, pcc, homecity, autocreated) VALUES ('Amadeus', 'STOSE2100', 'STO', false); "
+                + "INSERT INTO ApplicationUser (Id, UserName, Email, FirstName, LastName, IsApproved) VALUES (@id, 'agent1', 'agent1@example.com', 'Anna', 'Berg', true)", db);
             cmd.Parameters.AddWithValue("id", Guid.NewGuid());
             await cmd.ExecuteNonQueryAsync();
         }
+        var pnrs = new[] { AmadeusBookings.Create(amadeus, "LINDGREN"), AmadeusBookings.Create(amadeus, "NORDIN") };
+        amadeus.Tickets.Issue(pnrs[0], "1170000000303", 1200m, "SEK");
 
         await using var factory = new WebApplicationFactory<Program>().WithWebHostBuilder(b => b
-            .UseSetting("TgInstanceOptions:ConnectionString", cs).UseSetting("TgInstanceOptions:CoreUrl", "http://127.0.0.1:9"));
+            .UseSetting("CoreClient:ProcessLicenseType", "SchemeProcessor")
+            // over the instances.conf that the program's build puts beside the tests
+            .ConfigureServices(services => services.Configure<TgInstanceOptions>(o => (o.ConnectionString, o.CoreUrl) = (cs, core.Urls.First()))));
         var client = factory.CreateClient();
 
         Assert.Equal(HttpStatusCode.Unauthorized, (await client.GetAsync("/api/v1/settings")).StatusCode);
@@ -42,6 +66,30 @@ public class SkyDeskApiTests
         Assert.Contains("agent1@example.com", me);
         var settings = await client.GetStringAsync("/api/v1/settings");
         Assert.Contains("siteTimeZoneId", settings);
+
+        async Task<string> Post(string url, string json)
+        {
+            var response = await client.PostAsync(url, new StringContent(json, Encoding.UTF8, "application/json"));
+            var body = await response.Content.ReadAsStringAsync();
+            Assert.True(response.IsSuccessStatusCode, url + ": " + (int)response.StatusCode + " " + body);
+            return body;
+        }
+        // each booking is loaded in a chat of its own, read, and a chat command answered by its processor
+        foreach (var (pnr, name) in pnrs.Zip(["ANNA LINDGREN", "ANNA NORDIN"]))
+        {
+            var started = await Post("/api/v1/chats", $$$"""{"type":"Form","name":"LoadBooking","data":{"text":"{{{pnr}}}","gds":"Amadeus","pcc":"STOSE2100"}}""");
+            string Field(string field) => Regex.Match(started, $"\"{field}\":\"([^\"]+)\"").Groups[1].Value;
+            Assert.Matches($@"^{pnr}/\d{{4}}-\d\d-\d\d@Amadeus$", Field("bookingId"));
+            var booking = await client.GetStringAsync("/api/v1/bookings?bookingId=" + Uri.EscapeDataString(Field("bookingId")));
+            Assert.Contains($"\"fullName\":\"{name}\"", booking);
+            Assert.Equal(pnr == pnrs[0], booking.Contains("\"ticketNumber\":\"1170000000303\""));
+            var answer = await Post($"/api/v1/chats/{Field("chatId")}/entries", $$$"""{"type":"Command","name":"ShowSegmentHistory","sessionId":"{{{Field("sessionId")}}}"}""");
+            Assert.Contains("No segment history is available for this booking.", answer);
+            Assert.Contains("\"direction\":\"Request\",\"type\":\"Command\",\"name\":\"ShowSegmentHistory\"", await client.GetStringAsync($"/api/v1/chats/{Field("chatId")}/entries"));
+        }
+        // no PNR in the text: the form comes back, no chat is started
+        Assert.Contains("\"chatId\":\"00000000-0000-0000-0000-000000000000\",\"sessionId\":\"00000000-0000-0000-0000-000000000000\",\"result\":\"Pending\",\"type\":\"Form\",\"name\":\"LoadBooking\",\"data\":{\"message\":\"Please provide the PNR.\"",
+            await Post("/api/v1/chats", """{"type":"Form","name":"LoadBooking","data":{"text":"12","gds":"Amadeus"}}"""));
     }
 
     /// <summary>

@@ -37,11 +37,12 @@ public enum LicenseTypeEnum
 	BspSessionConnection = 70,
 	// the names below are used by callers in this tree
 	Backoffice = 71,
-	GdsSession = 72,
+	// GdsSession and Operator are taken as process licences (GetProcessLicenseAsync), so they stand below 50
+	GdsSession = 16,
 	Full = 73,
 	NoRequired = 74,
 	// the names below are used by callers in this tree
-	Operator = 75,
+	Operator = 17,
 	// used by 046 EVDEFEN.Travel.BSP
 	BspPlugin = 76,
 }

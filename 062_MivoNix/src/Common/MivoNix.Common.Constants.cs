@@ -107,6 +107,11 @@ namespace MivoNix.Common
                 // the back-office licence that report instances require of their jobs
                 case LicenseTypeEnum.Backoffice:
                     return "Backoffice";
+                // the process licences of the agents' sessions (SkyDesk, web agents) and of GDS sessions
+                case LicenseTypeEnum.Operator:
+                    return "Operator";
+                case LicenseTypeEnum.GdsSession:
+                    return "GdsSession";
                     
                 // Enum values without a prefix throw here rather than yielding a string that could
                 // not be decoded back.
@@ -150,6 +155,8 @@ namespace MivoNix.Common
             if (s.StartsWith("TDisp")) return LicenseTypeEnum.TaskProcessorDispatcher;
             if (s.StartsWith("SkyDesk")) return LicenseTypeEnum.SkyDesk;
             if (s.StartsWith("Backoffice")) return LicenseTypeEnum.Backoffice;
+            if (s.StartsWith("Operator")) return LicenseTypeEnum.Operator;
+            if (s.StartsWith("GdsSession")) return LicenseTypeEnum.GdsSession;
             // The longer Telvonia prefixes must be tested before plain "Telvonia", which would
             // otherwise match "TelvoniaNDC..." and "TelvoniaFLX..." first.
             if (s.StartsWith("TelvoniaNDC")) return LicenseTypeEnum.TelvoniaNdcConnection;
