@@ -109,6 +109,11 @@ public class PublicApiTests(PublicApiTests.Backends backends) : IClassFixture<Pu
         Assert.Contains("\"operations\":[]", await Get("/refunds/checkrules?gds=Amadeus&ticketNumbers=1179999999999&api-version=1.1"));
         var unknownBooking = await Assert.ThrowsAsync<ApplicationException>(() => api.GetAsync("/refunds/checkrules?gds=Amadeus&pnr=NOSUCH&api-version=1.1"));
         Assert.StartsWith("Cannot get reservation for NOSUCH@Amadeus", unknownBooking.Message);
+        // the web log's key of a call; no item was logged under it, which the read answers
+        var key = await Get("/RemoteWebLog/GetFullKey?host=h1&application=EVDEFEN.API&processid=12&accesstime=2026-12-14T01:00:00Z&appendage=1");
+        Assert.Equal("h1|EVDEFEN.API|12|639328068000000000|1", key);
+        var noItem = await Assert.ThrowsAsync<ArgumentException>(() => api.GetAsync("/RemoteWebLog/GetFileContent?getRequest=true&fullKey=" + Uri.EscapeDataString(key)));
+        Assert.StartsWith("No WebLog item was found", noItem.Message);
     }
 
     /// <summary>
