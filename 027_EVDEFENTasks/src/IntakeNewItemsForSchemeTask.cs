@@ -44,7 +44,23 @@ public class IntakeNewItemsForSchemeTask : TaskBase
         List<(string id, Guid schemeInstance)>? CreatedList,
         List<(string id, Guid schemeInstance)>? RunList,
         List<(string id, string reason)>? SkippedList,
-        string? Error);
+        string? Error)
+    {
+        /// <summary>
+        /// The web admin's ingest (092) sums several pushes: the run and created lists in that
+        /// order, and the id of the first intake task queued.
+        /// </summary>
+        public DataProcessResult(int recognizedCount, List<(string id, Guid schemeInstance)>? runList,
+            List<(string id, Guid schemeInstance)>? createdList, List<SkippedId>? skippedList, string? error, Guid? taskId)
+            : this(recognizedCount, createdList, runList, skippedList?.Select(n => (n.Id, n.Reason)).ToList(), error) => TaskId = taskId;
+
+        public record SkippedId(string Id, string Reason);
+
+        public int RecognizedCount => Processed;
+
+        /// <summary>The intake task queued by a push that was not forced.</summary>
+        public Guid? TaskId { get; init; }
+    }
 
     /// <summary>
     /// Reads the items from pnrText with the scheme type's parser. With forceProcess they are
@@ -86,7 +102,7 @@ public class IntakeNewItemsForSchemeTask : TaskBase
                     NotificationType = notifyType, NotificationEmail = userEmail
                 };
                 var instance = await task.SendAsync(context, ct).ConfigureAwait(false);
-                return new DataProcessResult(0, [], [], [], instance == null ? "Unable to queue the intake task" : null);
+                return new DataProcessResult(0, [], [], [], instance == null ? "Unable to queue the intake task" : null) { TaskId = instance?.GuidId };
             }
 
             var selector = new ManualIntakeCandidateSelector(source, ids.Select(id => scheme.SchemeType.EncodeId(id, pcc!)).ToArray())

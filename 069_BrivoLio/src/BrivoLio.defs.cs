@@ -319,7 +319,9 @@ namespace BrivoLio
         UseCachedSessions = 18014398509481984,
         // used by 057 EVDEFEN.TasksExecutor; no code in this tree reads them: they have no effect here
         HeavyOperation = 0,
-        Transaction = 0,
+        Transaction = 0,        // used by the web admin's booking refresh (092); no code in this tree reads them: they have no effect here
+        LoadConfigFromMadeIntuitList = 0,
+        EnforceInitialScanOfEmptyArea = 0,
     }
 
     [Flags]
@@ -503,7 +505,9 @@ namespace BrivoLio
         // used by 057 EVDEFEN.TasksExecutor; no code in this tree reads them: they have no effect here
         Write = 0,
         StaticOnly = StaticCachesOnly,
-        SemipermanentOnly = 0,
+        SemipermanentOnly = 0,        // used by the web admin's exports (092): a fresh read of the exported rows, and no hint of its own
+        IgnoreAll = Disable,
+        Conditional = 0,
     }
 
     /// <summary>

@@ -65,5 +65,8 @@ namespace EVDEFEN.Processor
         SelfRunning = Completed,
         Done = Finished,
         Stopped = FatalError,
+        // used by the web admin's queue update check (092): a task not yet run, and one done that has a next run
+        Undefined = Unknown,
+        New = Completed,
     }
 }

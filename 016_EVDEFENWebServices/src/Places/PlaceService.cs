@@ -47,6 +47,23 @@ public static class PlaceService
 	}
 
 	/// <summary>
+	/// The countries whose code or English name starts with the query (from the places stored in
+	/// them), then the cities that FindLocations finds for it.
+	/// </summary>
+	public static IEnumerable<LocationDto> FindCountriesAndCities(string query, DataContext context)
+	{
+		if (query.IsEmpty()) return [];
+		var countries = ObjectFabric.SearchObjects<Place>([new BackendParameter(null, new List<BackendParameter>
+			{
+				new("CountryCode", query.Trim().ToUpperInvariant(), BackendParameterCompareEnum.EQ),
+				new("CountryName", query.Trim() + "%", BackendParameterCompareEnum.Like),
+			}, BackendParameterCompareEnum.CombineOR)], context)
+			.GroupBy(n => n.CountryCode).Select(n => n.First())
+			.Select(n => new LocationDto { Code = n.CountryCode, Name = n.CountryName, CountryCode = n.CountryCode, CountryName = n.CountryName, Type = LocationType.Country });
+		return countries.Concat(FindLocations(query, false, null, context).Where(n => n.Type == LocationType.City)).ToList();
+	}
+
+	/// <summary>
 	/// Ray casting: whether the point (latitude, longitude) lies inside the polygon.
 	/// </summary>
 	private static bool IsInside(IList<GeoPoint> polygon, double latitude, double longitude)

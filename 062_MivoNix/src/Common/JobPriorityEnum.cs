@@ -15,4 +15,5 @@ public enum JobPriorityEnum
 	Immediately = 6,
 	/// <summary>Priority of jobs the core queues itself (reserved jobs); the top queue, with an overflow queue above it.</summary>
 	Internal = Immediately,
+	Highest = Immediately,
 }

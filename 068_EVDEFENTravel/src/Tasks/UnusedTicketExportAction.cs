@@ -127,7 +127,7 @@ namespace EVDEFEN.Travel.Tasks
         public static string GetFileName(DateTime exportTime)
             => $"Unused tickets {exportTime:yyyy-MM-dd} at {exportTime:HH.mm}.xlsx";
 
-        private static string GetHtmlBody(params string[] paragraphs)
+        internal static string GetHtmlBody(params string[] paragraphs)
         {
             var html = new StringBuilder();
             html.Append("<!DOCTYPE HTML PUBLIC \" -//W3C//DTD HTML 4.0 Transitional//EN\">" + Environment.NewLine);

@@ -14,5 +14,6 @@ public enum DocumentRelativeDateFilterTypeEnum
 	/// </summary>
 	LastWeekMonSun = 4,
 	LastWeekSunSat = 5,
-	LastMonth = 6
+	LastMonth = 6,
+	CurrentMonth = 7
 }

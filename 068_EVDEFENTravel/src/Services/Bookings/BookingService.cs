@@ -57,6 +57,26 @@ namespace EVDEFEN.Travel.Services.Bookings
 		}
 
 		/// <summary>
+		/// The booking stored under this PNR in the given system (the newest); null when there is
+		/// none.
+		/// </summary>
+		public static GdsBooking GetGdsBooking(string pnr, GdsEnum gdsType, DataContext context) =>
+			GdsBooking.GetBooking(context, gdsType, pnr, null);
+
+		/// <summary>
+		/// The bookings that carry the tag now, as lookup rows (id and PNR); tags on bookings that
+		/// no longer load are skipped.
+		/// </summary>
+		public static IList<BookingSuggestion> FindTaggedBooking(int tagId, DataContext context)
+		{
+			return BrivoLio.Services.Tags.EntityTagService.GetEntityTags(context, EntityType.Booking, tagId, DateTime.UtcNow)
+				.Select(n => Find(n.EntityId, context))
+				.Where(n => n != null)
+				.Select(n => new BookingSuggestion { GdsBookingId = n.Id, Pnr = n.PNR })
+				.ToList();
+		}
+
+		/// <summary>
 		/// The booking's tickets as full ticket objects, in the booking's order; a ticket that
 		/// cannot be loaded is left out.
 		/// </summary>

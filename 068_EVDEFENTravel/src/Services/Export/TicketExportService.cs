@@ -59,7 +59,7 @@ public static class TicketExportService
     /// tickets may hold fewer rows than totalCount. In that case a merged note below the data
     /// reports how many rows are missing.
     /// </summary>
-    public static byte[] ToExcel(IList<TicketSchemeInstanceMonitorItem> tickets, int totalCount, string userName, IList<Tag> tags, DataContext context, Watchdog watchdog)
+    public static byte[] ToExcel(IList<TicketSchemeInstanceMonitorItem> tickets, int totalCount, string userName, IList<Tag> tags, DataContext context, Watchdog watchdog = null)
     {
         using var excel = new ExcelPackage();
 

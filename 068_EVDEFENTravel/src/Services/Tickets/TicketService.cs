@@ -13,6 +13,17 @@ namespace EVDEFEN.Travel.Services.Tickets
 	public static class TicketService
 	{
 		/// <summary>
+		/// The errors that the "Issue ticket" step reports and the ticketing error condition can
+		/// match (every one but NoError); the step reports the same ones for every system and scheme
+		/// type.
+		/// </summary>
+		public static IList<TicketingError> GetTicketingErrors(GdsEnum gds, string schemeTypeName) =>
+			Enum.GetValues<EVDEFEN.Travel.Processor.Actions.ExtIssueTicketError>()
+				.Where(n => n != EVDEFEN.Travel.Processor.Actions.ExtIssueTicketError.NoError)
+				.Select(n => new TicketingError { Value = n, Text = EVDEFEN.Travel.Processor.Actions.ExtIssueTicketErrorHelper.ToHumanString(n) })
+				.ToList();
+
+		/// <summary>
 		/// Loads the ticket by its number; a ticket that cannot be loaded throws.
 		/// </summary>
 		public static async Task<GdsTicket> GetAsync(string ticketNo, DataContext context, CancellationToken ct)

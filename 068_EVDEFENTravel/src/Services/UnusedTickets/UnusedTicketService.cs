@@ -51,6 +51,54 @@ namespace EVDEFEN.Travel.Services.UnusedTickets
         }
 
         /// <summary>
+        /// The ids of the stored, not deleted unused tickets that pass the user's status filter and
+        /// every search criterion (property name and text it holds, case ignored; with no name, the
+        /// ticket number, PNR or passenger name), sorted as Sort does.
+        /// </summary>
+        public static IList<string> GetIdList(UnusedTicketFilters filters, IList<Tuple<string, string>> criteria, string sortField, bool isDescending, DataContext context)
+        {
+            var status = (filters ?? UnusedTicketFilters.GetFullFilter()).Status;
+            var tickets = ObjectFabric.SearchObjects<UnusedTicket>(new List<BackendParameter>
+                {
+                    new("IsDeleted", false, BackendParameterCompareEnum.EQ)
+                }, context)
+                .Where(n => status switch
+                {
+                    UnusedTicketFilterStatus.Active => n.Status == UnusedTicketStatusEnum.Active,
+                    UnusedTicketFilterStatus.Inactive => n.Status != UnusedTicketStatusEnum.Active,
+                    UnusedTicketFilterStatus.Invalid => n.PurgeDate < DateTime.UtcNow || n.TicketLoadError != null,
+                    _ => true
+                })
+                .Where(n => criteria == null || criteria.All(c => Matches(n, c.Item1, c.Item2)))
+                .Select(n => new ExportUnusedTicket(n))
+                .ToList();
+            return Sort(tickets, sortField, isDescending).Select(n => n.Ticket.Id).ToList();
+        }
+
+        private static bool Matches(UnusedTicket ticket, string field, string text)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+                return true;
+            var values = string.IsNullOrWhiteSpace(field)
+                ? new object[] { ticket.TicketNumber, ticket.PNR, ticket.PersonName }
+                : new[] { typeof(UnusedTicket).GetProperty(field.Trim(),
+                    System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase)?.GetValue(ticket) };
+            return values.Any(v => v?.ToString()?.Contains(text.Trim(), StringComparison.OrdinalIgnoreCase) == true);
+        }
+
+        private static readonly Dictionary<string, List<string>> _selections = new();
+
+        /// <summary>
+        /// The unused ticket ids the user has selected, in the order they were picked (kept in
+        /// memory for the life of the process).
+        /// </summary>
+        public static IList<string> GetSelection(string userName)
+        {
+            lock (_selections)
+                return _selections.TryGetValue(userName ?? string.Empty, out var ids) ? ids.ToList() : new List<string>();
+        }
+
+        /// <summary>
         /// The tickets sorted by the ticket property that sortField names (case ignored); a blank
         /// or unknown field keeps the given order. The sort is stable.
         /// </summary>

@@ -12,6 +12,7 @@ using EVDEFEN.I18n;
 using EVDEFEN.Travel.Services.PassengerTracker;
 using EVDEFEN.Travel.Services.PassengerTracker.Data;
 using EVDEFEN.Travel.Services.PassengerTracker.Filter;
+using EVDEFEN.Travel.Processor;
 using EVDEFEN.Travel.Tasks;
 using EVDEFEN.Web.Admin.Attributes;
 using EVDEFEN.Web.Admin.Controllers;
@@ -86,7 +87,7 @@ namespace EVDEFEN.Web.Controllers
             // The mailing happens later, outside this request, so the recipient email and the
             // current culture name are captured now and go with the task.
             var exportTask = new PassengerExportTask(userEmail, CultureDomainBase.ContextCulture.Name, filters, bookingIdList);
-            exportTask.Send(context, null, false);
+            exportTask.Send(context, parent: null, blockRun: false);
 
             Log.ForContext<PassengersController>().Debug("Deferred passenger export for {UserName} is finished", UserContext.Current.UserName);
 

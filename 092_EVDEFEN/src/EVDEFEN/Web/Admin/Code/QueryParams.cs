@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Globalization;
 using Microsoft.AspNetCore.Http;
 using EVDEFEN.News.Client;
@@ -35,6 +37,19 @@ namespace EVDEFEN.Web.Admin.Code
         }
 
         public static string GetSearchQuery(this HttpRequest request) => request.Query["search"].ToString().NullIfEmpty();
+
+        /// <summary>
+        /// The search query's words as criteria: "field:text" names the field, a plain word has
+        /// none (Item1 null).
+        /// </summary>
+        public static IList<Tuple<string, string>> GetSearchCriteria(this HttpRequest request)
+        {
+            return (request.GetSearchQuery() ?? string.Empty)
+                .Split(' ', StringSplitOptions.RemoveEmptyEntries)
+                .Select(n => n.Split(':', 2))
+                .Select(n => n.Length == 2 ? Tuple.Create(n[0], n[1]) : Tuple.Create((string)null, n[0]))
+                .ToList();
+        }
 
         public static string GetSearchV2Query(this HttpRequest request) => request.GetSearchQuery();
 

@@ -13,6 +13,7 @@ using BelbeRix;
 using EVDEFEN.Mail;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Helpers;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.Services.Bookings;
