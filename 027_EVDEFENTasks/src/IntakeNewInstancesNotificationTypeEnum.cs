@@ -8,6 +8,10 @@ namespace EVDEFEN.Tasks
         /// <summary>
         /// Implicit values 0, 1, 2; None is the default, so reordering changes stored values.
         /// </summary>
-        None, Problem, All
+        None, Problem, All,
+        /// <summary>
+        /// The web admin's ticket ingest (092) shows the outcome at once: no mail is sent.
+        /// </summary>
+        ImmediateStatus
     }
 }

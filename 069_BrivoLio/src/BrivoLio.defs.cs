@@ -508,6 +508,9 @@ namespace BrivoLio
         SemipermanentOnly = 0,        // used by the web admin's exports (092): a fresh read of the exported rows, and no hint of its own
         IgnoreAll = Disable,
         Conditional = 0,
+        Normal = Default,
+        SupposeMinor = 0,
+        AllowStale = 0,
     }
 
     /// <summary>
@@ -819,6 +822,15 @@ namespace BrivoLio
         GdsCrypticResponse = EMD,
         // the travel admin's comments on a client are kept on the client's user
         Client = User,
+        // the web admin's tag types page (092) leaves these out: nothing is tagged with them
+        None = Unspecified,
+        Tax = 31,
+        ETicket = 32,
+        // the web admin's document monitor (092): tags on ticket scheme instances are scheme
+        // instance tags, comments on a ticket or EMD number are the document's
+        TicketSchemeInstance = SchemeInstance,
+        TicketNumber = Ticket,
+        EmdNumber = EMD,
     }
 
     public enum ThresholdCheckTypeEnum

@@ -2317,6 +2317,25 @@ namespace EVDEFEN.Processor
       return AsyncHelpers.RunSync(() => MarkAsCompletedAsync(context, source, userName, keepEdit, CancellationToken.None));
     }
 
+    /// <summary>
+    /// RequestRunNowAsync as the web admin's document monitor (092) calls it: a refused request
+    /// throws when throwExceptionIfFailed is set.
+    /// </summary>
+    public async Task<AsyncMethodResult> RequestRunNowAsync(DataContext context, string source, string identityName, CancellationToken ct,
+      bool throwExceptionIfFailed, JobPriorityEnum priority) =>
+      ThrowIfFailed(await RequestRunNowAsync(context, source, identityName, ct, queuePriority: priority).ConfigureAwait(false), throwExceptionIfFailed);
+
+    /// <summary>
+    /// RequestRunLaterAsync as the web admin's document monitor (092) calls it: a refused request
+    /// throws when throwExceptionIfFailed is set.
+    /// </summary>
+    public async Task<AsyncMethodResult> RequestRunLaterAsync(DataContext context, string source, string identityName, DateTime nextRunTime,
+      CancellationToken ct, bool throwExceptionIfFailed) =>
+      ThrowIfFailed(await RequestRunLaterAsync(context, source, identityName, nextRunTime, ct).ConfigureAwait(false), throwExceptionIfFailed);
+
+    internal static AsyncMethodResult ThrowIfFailed(AsyncMethodResult result, bool throwExceptionIfFailed) =>
+      throwExceptionIfFailed && !result.IsOk ? throw new InvalidOperationException(result.Message) : result;
+
     public async Task<AsyncMethodResult> MarkAsCompletedAsync(DataContext context, string source, string userName, bool keepEdit, CancellationToken ct)
     {
       if ((State == WorkItemStateEnum.Running || State == WorkItemStateEnum.Loading) &&

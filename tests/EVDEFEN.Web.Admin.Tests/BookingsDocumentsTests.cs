@@ -8,9 +8,17 @@ using Xunit;
 namespace EVDEFEN.Web.Admin.Tests;
 
 /// <summary>
-/// The web admin's bookings, passengers, unused tickets, documents and GDS pages and API, signed in
+/// The web admin's bookings, passengers, unused tickets, documents, tags and GDS pages and API, signed in
 /// as "admin", on rows this class stores.
 /// </summary>
+[CollectionDefinition(nameof(BookingsDocumentsTests), DisableParallelization = true)]
+public class BookingsDocumentsCollection;
+
+/// <remarks>
+/// Its host starts and runs after the other classes' hosts, not beside them: a second web admin
+/// in the process while a hub connects makes the connection fail now and then.
+/// </remarks>
+[Collection(nameof(BookingsDocumentsTests))]
 public class BookingsDocumentsTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
 {
     private static async Task SqlAsync(string sql)
@@ -102,6 +110,23 @@ public class BookingsDocumentsTests(WebAdminFixture app) : IClassFixture<WebAdmi
         await db.OpenAsync();
         await using var count = new NpgsqlCommand("SELECT count(*) FROM TaskInstance WHERE ParentId LIKE 'EVDEFEN.Travel.Tasks.TicketExportTask,%'", db);
         Assert.True((long)(await count.ExecuteScalarAsync())! >= 1);
+
+        foreach (var (ticket, text) in new[] { ("1172400000101", "Refund asked by phone"), ("1172400000102", "Voided") })
+            await JsonAsync(await admin.PostAsJsonAsync($"/en-GB/document-api/{ticket}/comments/add", new { comment = text }));
+        var comments = await JsonAsync(await admin.GetAsync("/en-GB/document-api/1172400000102/comments"));
+        Assert.Equal("Voided", Assert.Single(comments.GetProperty("commentList").EnumerateArray()).GetProperty("Content").GetString());
+    }
+
+    [Fact]
+    public async Task Tags_are_created_and_listed_with_their_category()
+    {
+        var admin = await app.SignInAsync("admin");
+        foreach (var name in new[] { "Refund", "VIP" })
+            await JsonAsync(await admin.PostAsJsonAsync("/en-GB/tag-api/create", new { entityType = "Carrier", tagName = name }));
+        Assert.NotEqual(HttpStatusCode.OK, (await admin.PostAsJsonAsync("/en-GB/tag-api/create", new { entityType = "Carrier", tagName = "" })).StatusCode);
+
+        var tags = await JsonAsync(await admin.GetAsync("/en-GB/tag-api/get-tags-with-categories?entityType=Carrier"));
+        Assert.Equal(new[] { "Refund", "VIP" }, tags.GetProperty("tags").EnumerateArray().Select(e => e.GetProperty("name").GetString()).Order());
     }
 
     [Fact]

@@ -108,6 +108,12 @@ namespace BrivoLio.Tags
         }
 
         /// <summary>
+        /// The line the tag types page shows under an entity type's tags.
+        /// </summary>
+        public static string GetTagDescription(EntityType entityType) =>
+            $"Tags put on {entityType.ToHumanString().ToLowerInvariant()} records.";
+
+        /// <summary>
         /// The stored tag collection of an entity type. EMD tags are document tags, kept with the
         /// ticket tags (the folders share the "Document tags" label).
         /// </summary>

@@ -17,6 +17,12 @@ namespace BelbeRix.Web
         public static string GetAppName() => DiagnosticHelper.AppName;
 
         /// <summary>
+        /// A time of day ("HH:mm" or "HH:mm:ss") as that time today in back-office time.
+        /// </summary>
+        public static DateTime ParseStringTimeAsBackOffice(string time) =>
+            DateTime.UtcNow.ToBackOfficeTime().Date + TimeSpan.Parse(time, System.Globalization.CultureInfo.InvariantCulture);
+
+        /// <summary>
         /// The message of the innermost exception, which names the original cause rather than the
         /// wrappers around it.
         /// </summary>

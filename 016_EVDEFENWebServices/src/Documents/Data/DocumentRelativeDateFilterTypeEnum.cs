@@ -14,6 +14,5 @@ public enum DocumentRelativeDateFilterTypeEnum
 	/// </summary>
 	LastWeekMonSun = 4,
 	LastWeekSunSat = 5,
-	LastMonth = 6,
-	CurrentMonth = 7
+	LastMonth = 6
 }

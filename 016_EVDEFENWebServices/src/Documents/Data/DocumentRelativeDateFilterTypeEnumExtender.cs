@@ -22,7 +22,6 @@ namespace EVDEFEN.Web.Services.Documents.Data
                 DocumentRelativeDateFilterTypeEnum.LastWeekMonSun  => "Previous week (Mon-Sun)",
                 DocumentRelativeDateFilterTypeEnum.LastWeekSunSat  => "Previous week (Sun-Sat)",
                 DocumentRelativeDateFilterTypeEnum.LastMonth       => "Previous month",
-                DocumentRelativeDateFilterTypeEnum.CurrentMonth    => "Current month",
                 _                                                  => value.ToString()
             };
         }
@@ -77,9 +76,6 @@ namespace EVDEFEN.Web.Services.Documents.Data
 
                 DocumentRelativeDateFilterTypeEnum.LastMonth
                     => (new DateTime(now.Year, now.Month, 1).AddMonths(-1), new DateTime(now.Year, now.Month, 1)),
-
-                DocumentRelativeDateFilterTypeEnum.CurrentMonth
-                    => (new DateTime(now.Year, now.Month, 1), now),
 
                 _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
             };

@@ -27,6 +27,14 @@ namespace EVDEFEN.Travel.Services.Schemes
 		/// The scheme by id: "&lt;guid&gt;-&lt;version&gt;" gives that version, a plain Guid the
 		/// newest one; null when there is none.
 		/// </summary>
+		/// <summary>
+		/// The enabled version of the scheme, else its last activated one; a scheme with neither
+		/// throws.
+		/// </summary>
+		public static async Task<Scheme> GetEnabledOrLastActivatedRequiredAsync(Guid schemeGuid, DataContext context, CancellationToken ct) =>
+			await Scheme.GetEnabledOrLastActivatedAsync(schemeGuid, context, ct).ConfigureAwait(false)
+			?? throw new Exception($"Unable to get scheme \"{schemeGuid}\".");
+
 		public static Scheme GetScheme(DataContext context, string schemeId)
 		{
 			return Scheme.Get(schemeId, context);

@@ -24,6 +24,22 @@ namespace EVDEFEN.Travel.Services.Tickets
 				.ToList();
 
 		/// <summary>
+		/// The ticket numbers whose stored ticket belongs to another system than gds; numbers with
+		/// no stored ticket, or none of a known system, pass.
+		/// </summary>
+		public static async Task<string[]> CheckGdsTypeAsync(IEnumerable<string> ticketNoList, GdsEnum gds, DataContext context, CancellationToken ct)
+		{
+			var result = new List<string>();
+			foreach (var ticketNo in ticketNoList ?? Enumerable.Empty<string>())
+			{
+				var ticket = await GdsTicket.GetTicketAsync(ticketNo, context, ct).ConfigureAwait(false);
+				if (ticket?.Gds != null && ticket.Gds != gds)
+					result.Add(ticketNo);
+			}
+			return result.ToArray();
+		}
+
+		/// <summary>
 		/// Loads the ticket by its number; a ticket that cannot be loaded throws.
 		/// </summary>
 		public static async Task<GdsTicket> GetAsync(string ticketNo, DataContext context, CancellationToken ct)

@@ -36,6 +36,7 @@ using EVDEFEN.Web.Admin.Helpers;
 using EVDEFEN.Web.Services.Tickets;
 using EVDEFEN.Web.Services.User;
 using EVDEFEN.Web.TravelAdmin.Services.Users;
+using IntakeNewInstancesNotificationTypeEnum = EVDEFEN.Tasks.IntakeNewInstancesNotificationTypeEnum;
 
 namespace EVDEFEN.Web.Admin.Controllers
 {
@@ -399,7 +400,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 					model.forceProcess,
 					ct, 
 					userEmail,
-					IntakeNewInstancesNotificationTypeEnum.ImmediateStatus
+					notificationType: IntakeNewInstancesNotificationTypeEnum.ImmediateStatus
 				);
 
 			return Json(result);
