@@ -2404,7 +2404,7 @@ Segment text NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (Id,Culture));
 
--- EVDEFEN.Web.Services.Agent.History.AgentWorkItem
+-- EVDEFEN.Web.Services.Agent.History.AgentWorkItem and EVDEFEN.Web.Services.Agent.AgentWorkItem (the agent console's, which keeps the PNR and system in MainItemId)
 CREATE TABLE AgentWorkItem (
 Id uuid NOT NULL,
 Created timestamp without time zone NOT NULL,
@@ -2420,7 +2420,7 @@ NextRun timestamp without time zone NULL,
 Finished timestamp without time zone NULL,
 RunCounter int4 NOT NULL,
 FailCounter int4 NOT NULL,
-Pnr text NOT NULL,
+Pnr text NULL,
 PostponeReason text NULL,
 ResultSource text NULL,
 LastProcessDuration interval NULL,
@@ -2432,7 +2432,7 @@ Markers text NULL,
 PostponedUntil timestamp without time zone NULL,
 FirstPostpone timestamp without time zone NULL,
 Processor varchar(100) NULL,
-Gds varchar(15) NOT NULL,
+Gds varchar(15) NULL,
 LastSuccess timestamp without time zone NULL,
 ForcedStart bool NOT NULL DEFAULT False,
 EmailList text NULL,
@@ -2440,6 +2440,7 @@ Errors int4 NULL,
 ErrorText text NULL,
 RunInfo text NULL,
 LastSave timestamp without time zone NULL,
+WorkSessionId uuid NULL,
 PRIMARY KEY (Id));
 
 -- EVDEFEN.Web.Services.SavedTokens.Data.SavedToken

@@ -322,6 +322,10 @@ namespace BrivoLio
         Transaction = 0,        // used by the web admin's booking refresh (092); no code in this tree reads them: they have no effect here
         LoadConfigFromMadeIntuitList = 0,
         EnforceInitialScanOfEmptyArea = 0,
+        // used by the web admin's agent console (092); no code in this tree reads them
+        UseAOS = 0,
+        UseMTR = 0,
+        NoDiffFile = 0,
     }
 
     [Flags]
@@ -511,6 +515,9 @@ namespace BrivoLio
         Normal = Default,
         SupposeMinor = 0,
         AllowStale = 0,
+        // the agent console's refresh (092): a fresh read from the database
+        ReadFromDataSource = IgnoreCacheRead | UseFreshData,
+        RewriteCache = 0,
     }
 
     /// <summary>

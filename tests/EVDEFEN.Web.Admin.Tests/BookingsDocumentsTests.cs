@@ -8,7 +8,7 @@ using Xunit;
 namespace EVDEFEN.Web.Admin.Tests;
 
 /// <summary>
-/// The web admin's bookings, passengers, unused tickets, documents, tags and GDS pages and API, signed in
+/// The web admin's bookings, passengers, unused tickets, documents, tags, agent console and GDS pages and API, signed in
 /// as "admin", on rows this class stores.
 /// </summary>
 [CollectionDefinition(nameof(BookingsDocumentsTests), DisableParallelization = true)]
@@ -115,6 +115,20 @@ public class BookingsDocumentsTests(WebAdminFixture app) : IClassFixture<WebAdmi
             await JsonAsync(await admin.PostAsJsonAsync($"/en-GB/document-api/{ticket}/comments/add", new { comment = text }));
         var comments = await JsonAsync(await admin.GetAsync("/en-GB/document-api/1172400000102/comments"));
         Assert.Equal("Voided", Assert.Single(comments.GetProperty("commentList").EnumerateArray()).GetProperty("Content").GetString());
+    }
+
+    [Fact]
+    public async Task Agent_console_search_opens_a_history_session_and_refuses_a_wrong_pnr()
+    {
+        var admin = await app.SignInAsync("admin");
+        var wrong = await JsonAsync(await admin.GetAsync("/en-GB/agent-api/reservations/search?search=B!&gds=Amadeus"));
+        Assert.Equal("Select valid PNR.", wrong.GetProperty("message").GetString());
+
+        foreach (var pnr in new[] { "AGT001", "AGT002" })
+        {
+            var found = await JsonAsync(await admin.GetAsync($"/en-GB/agent-api/reservations/search?search={pnr}&gds=Amadeus"));
+            Assert.True(Guid.TryParse(found.GetProperty("workItemId").GetString(), out _));
+        }
     }
 
     [Fact]

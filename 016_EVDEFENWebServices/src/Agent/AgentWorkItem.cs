@@ -36,6 +36,11 @@ namespace EVDEFEN.Web.Services.Agent
         {
         }
 
+        /// <summary>
+        /// The web admin's agent console (092) and the chat keep a history session by its GUID.
+        /// </summary>
+        public static implicit operator string(AgentWorkItem item) => item?.GuidId.ToString();
+
         public override List<BackendParameter>? GetSelectParameters(string tableName)
         {
             // Rows are selected by the GUID alone, so every table this item maps to is keyed on

@@ -10,4 +10,6 @@ public enum AgentRequestResultCategory
 	Service,
 	// used by 015 EVDEFEN.SkyDesk.Chat: results that ask for more data are not shown in the chat
 	NotEnoughData,
+	// used by the web admin's agent console (092): a final result that does not count as success
+	Cancelled,
 }

@@ -65,6 +65,7 @@ namespace EVDEFEN.Web.Admin
             services.AddScoped<IUserService, UserService>();
 
             services.AddScoped<IAgentHistoryService, AgentHistoryService>();
+            services.AddScoped<IAgentService, AgentService>();
             services.AddScoped<IScheduledExportService, ScheduledExportService>();
             services.AddScoped<IRadarService, RadarService>();
             services.AddScoped<SchemeInstanceChangeCollection>();
