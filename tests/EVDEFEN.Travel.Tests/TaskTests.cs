@@ -105,6 +105,16 @@ public class TaskTests(TravelFixture fixture)
         Assert.Contains("2222222222", rows[1]);
     }
 
+    /// <summary>TicketExport: the document monitor's deferred export mails the requester a workbook, also when an instance asked for is gone.</summary>
+    [Fact]
+    public async Task Ticket_export_mails_the_workbook()
+    {
+        await TaskRun.RunAsync(new TicketExportTask(2, "erik", "erik@example.se", "en-GB", [Guid.NewGuid().ToString(), Guid.NewGuid().ToString()], new(), []));
+
+        var attachment = (byte[])TaskRun.Sql("SELECT attachment FROM email WHERE addressto = 'erik@example.se' AND subject LIKE 'Documents %'")!;
+        Assert.NotNull(new OfficeOpenXml.ExcelPackage(new MemoryStream(attachment)).Workbook.Worksheets["Tickets"]);
+    }
+
     /// <summary>DashboardExport: the bookings of the scheme instances asked for are mailed to the requester as a workbook.</summary>
     [Fact]
     public async Task Dashboard_export_mails_the_instances_bookings()
