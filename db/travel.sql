@@ -2446,6 +2446,7 @@ Errors int4 NULL,
 ErrorText text NULL,
 RunInfo text NULL,
 LastSave timestamp without time zone NULL,
+WorkSessionId uuid NULL,
 PRIMARY KEY (Id));
 
 -- EVDEFEN.Web.Services.SavedTokens.Data.SavedToken

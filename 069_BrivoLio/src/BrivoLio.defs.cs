@@ -319,7 +319,13 @@ namespace BrivoLio
         UseCachedSessions = 18014398509481984,
         // used by 057 EVDEFEN.TasksExecutor; no code in this tree reads them: they have no effect here
         HeavyOperation = 0,
-        Transaction = 0,
+        Transaction = 0,        // used by the web admin's booking refresh (092); no code in this tree reads them: they have no effect here
+        LoadConfigFromMadeIntuitList = 0,
+        EnforceInitialScanOfEmptyArea = 0,
+        // used by the web admin's agent console (092); no code in this tree reads them
+        UseAOS = 0,
+        UseMTR = 0,
+        NoDiffFile = 0,
     }
 
     [Flags]
@@ -504,7 +510,15 @@ namespace BrivoLio
         // used by 057 EVDEFEN.TasksExecutor; no code in this tree reads them: they have no effect here
         Write = 0,
         StaticOnly = StaticCachesOnly,
-        SemipermanentOnly = 0,
+        SemipermanentOnly = 0,        // used by the web admin's exports (092): a fresh read of the exported rows, and no hint of its own
+        IgnoreAll = Disable,
+        Conditional = 0,
+        Normal = Default,
+        SupposeMinor = 0,
+        AllowStale = 0,
+        // the agent console's refresh (092): a fresh read from the database
+        ReadFromDataSource = IgnoreCacheRead | UseFreshData,
+        RewriteCache = 0,
     }
 
     /// <summary>
@@ -818,6 +832,15 @@ namespace BrivoLio
         Client = User,
         // used by 092's variable API, which leaves it out of the entity types it offers: no entity has it
         Any = 21,
+        // the web admin's tag types page (092) leaves these out: nothing is tagged with them
+        None = Unspecified,
+        Tax = 31,
+        ETicket = 32,
+        // the web admin's document monitor (092): tags on ticket scheme instances are scheme
+        // instance tags, comments on a ticket or EMD number are the document's
+        TicketSchemeInstance = SchemeInstance,
+        TicketNumber = Ticket,
+        EmdNumber = EMD,
     }
 
     public enum ThresholdCheckTypeEnum
