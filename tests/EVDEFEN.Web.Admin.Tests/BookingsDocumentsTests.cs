@@ -11,14 +11,6 @@ namespace EVDEFEN.Web.Admin.Tests;
 /// The web admin's bookings, passengers, unused tickets, documents, tags, agent console and GDS pages and API, signed in
 /// as "admin", on rows this class stores.
 /// </summary>
-[CollectionDefinition(nameof(BookingsDocumentsTests), DisableParallelization = true)]
-public class BookingsDocumentsCollection;
-
-/// <remarks>
-/// Its host starts and runs after the other classes' hosts, not beside them: a second web admin
-/// in the process while a hub connects makes the connection fail now and then.
-/// </remarks>
-[Collection(nameof(BookingsDocumentsTests))]
 public class BookingsDocumentsTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
 {
     private static async Task SqlAsync(string sql)

@@ -10,6 +10,10 @@ using MivoNix.Common;
 using Npgsql;
 using Xunit;
 
+// Each class's web admin host starts and runs after the others', not beside them: two hosts starting together
+// initialise the upload factory twice, and a second host while a hub connects makes the connection fail now and then.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EVDEFEN.Web.Admin.Tests;
 
 /// <summary>
