@@ -212,7 +212,7 @@ public class GuardTests(GuardFactory factory) : IClassFixture<GuardFactory>
         var args = instances.Zip(incidents, (id, incident) => new RequestRunNowArgs { SchemeInstanceId = id, IncidentIds = [incident] }).Append(new RequestRunNowArgs { SchemeInstanceId = Guid.NewGuid(), IncidentIds = [] });
         (await _client.PostAsJsonAsync("api/schemeinstance/requestrunnow", args)).EnsureSuccessStatusCode();
 
-        Assert.Equal("3 t t,3 t t,1 f f", await SqlAsync($"select string_agg(concat_ws(' ', state, forcedstart, nextrun <= now() at time zone 'utc'), ',' order by id) from schemeinstance where schemeid = '{scheme}'"));
+        Assert.Equal("3 t t,3 t t,1 f f", await SqlAsync($"select string_agg(concat_ws(' ', state, forcedstart, nextrun <= now() at time zone 'utc'), ',' order by array_position(array['{string.Join("','", instances)}']::uuid[], id)) from schemeinstance where schemeid = '{scheme}'"));
         Assert.Equal("true,true,false", await SqlAsync($"select string_agg((runrequested is not null)::text, ',' order by id) from Incident where id in ({string.Join(",", incidents)})"));
     }
 

@@ -37,6 +37,8 @@ public class Sites : IAsyncLifetime
         Cs = TestDatabase.TestDatabase.Use();
         var root = AppContext.BaseDirectory[..AppContext.BaseDirectory.IndexOf("/tests/", StringComparison.Ordinal)];
         Sql(File.ReadAllText(Path.Combine(root, "db/travelclient.sql")));
+        // db/fabric.sql's translations section (the test database holds its other two)
+        Sql(File.ReadAllText(Path.Combine(root, "db/fabric.sql")).Split("('I18n'")[1].Insert(0, "INSERT INTO tgconfiguration (name, value) VALUES ('I18n'"));
         Sql(Bookings);
         _core = await TestControlCore.StartAsync(LicenseTypeEnum.WebPax);
         File.WriteAllText(Path.Combine(Directory.GetCurrentDirectory(), "instances.conf"),

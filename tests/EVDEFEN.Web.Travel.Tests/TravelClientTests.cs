@@ -80,6 +80,9 @@ public class TravelClientTests(Sites sites)
         var segments = await anna.GetStringAsync("api/FlightSegments?" + id);
         Assert.Contains("1415", segments);
         Assert.Contains("1426", segments);
+        // and in the culture the traveller sets, whose place names come from the translations
+        (await anna.PostAsync("api/Account/contextculture", Json(new { culture = "sv-SE" }))).EnsureSuccessStatusCode();
+        Assert.Contains("1415", await anna.GetStringAsync("api/FlightSegments?" + id));
         var tickets = await anna.GetStringAsync("api/Tickets?" + id);
         Assert.Contains("117-2400000001", tickets);
         Assert.Contains("117-2400000002", tickets);
