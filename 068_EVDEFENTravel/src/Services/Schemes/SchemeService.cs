@@ -4,6 +4,9 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
+using BrivoLio.Settings;
+using BelbeRix;
+using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.Services.Schemes.Data;
 using EVDEFEN.Travel.DataFabric;
@@ -196,6 +199,129 @@ namespace EVDEFEN.Travel.Services.Schemes
 				.Select(n => new SchemeDto { Id = n.SchemeGuid.ToString(), Name = n.Name, MainItemTypeName = n.SchemeType.MainItemType?.Name, GdsRelated = n.IsGdsRelated(), GdsType = n.GetGdsType() })
 				.OrderBy(n => n.Name)
 				.ToList();
+		}
+		/// <summary>
+		/// Loads one scheme version by its version id, for edit by the author when forEdit is set.
+		/// </summary>
+		public static Scheme Load(string schemeVersionId, DataContext context, bool forEdit, string author)
+		{
+			return Scheme.Load(schemeVersionId, context, forEdit, author);
+		}
+
+		/// <summary>
+		/// The enabled schemes (newest version of each), of the given GDS and main item entity; None
+		/// takes every GDS or entity.
+		/// </summary>
+		public static SchemeDto[] GetActiveSchemeListItems(DataContext context, GdsEnum gdsType, SchemeMainItemEntity schemeEntity)
+		{
+			return Scheme.GetAllActivated(context)
+				.GroupBy(n => n.SchemeGuid)
+				.Select(g => g.OrderByDescending(n => n.VersionNumber).First())
+				.Where(n => n.State == SchemeStateEnum.Enabled && n.Archived != true)
+				.Where(n => gdsType == GdsEnum.None || n.GetGdsType() == gdsType)
+				.Where(n => schemeEntity == SchemeMainItemEntity.None || n.GetSchemeMainItemEntity() == schemeEntity)
+				.Select(n => new SchemeDto { Id = n.SchemeGuid.ToString(), Name = n.Name, MainItemTypeName = n.SchemeType.MainItemType?.Name, GdsRelated = n.IsGdsRelated(), GdsType = n.GetGdsType() })
+				.OrderBy(n => n.Name)
+				.ToArray();
+		}
+
+		/// <summary>
+		/// Whether any scheme that is not deleted is archived.
+		/// </summary>
+		public static async Task<bool> IsArchivedSchemesExistAsync(DataContext context, CancellationToken ct)
+		{
+			var schemes = await ObjectFabric.SearchObjectsAsync<Scheme>(new List<BackendParameter>
+			{
+				new("Deleted", false, BackendParameterCompareEnum.EQ),
+				new("Archived", true, BackendParameterCompareEnum.EQ),
+				new(null, 1, BackendParameterCompareEnum.Top)
+			}, context, false, ct).ConfigureAwait(false);
+			return schemes.Count != 0;
+		}
+
+		/// <summary>
+		/// Marks every version of the scheme archived, by the user and now.
+		/// </summary>
+		public static void ArchiveScheme(Guid schemeGuid, DataContext context, string userName)
+		{
+			SetArchived(schemeGuid, true, userName, context);
+		}
+
+		public static void UnarchiveScheme(Guid schemeGuid, DataContext context, string userName)
+		{
+			SetArchived(schemeGuid, false, userName, context);
+		}
+
+		/// <summary>
+		/// Archives the schemes of the folder and of its subfolders that are not archived yet; returns their Guids.
+		/// </summary>
+		public static IList<Guid> ArchiveFolder(int folderId, DataContext context, string userName)
+		{
+			var changed = GetFolderSchemeGuids(folderId).Where(n => !IsArchived(n, context)).ToList();
+			changed.ForEach(n => SetArchived(n, true, userName, context));
+			return changed;
+		}
+
+		/// <summary>
+		/// Unarchives the archived schemes of the folder and of its subfolders; returns their Guids.
+		/// </summary>
+		public static IList<Guid> UnarchiveFolder(int folderId, DataContext context, string userName)
+		{
+			var changed = GetFolderSchemeGuids(folderId).Where(n => IsArchived(n, context)).ToList();
+			changed.ForEach(n => SetArchived(n, false, userName, context));
+			return changed;
+		}
+
+		/// <summary>
+		/// The archived schemes of the folder and of its subfolders.
+		/// </summary>
+		public static Task<IList<Guid>> CheckFolderArchivedSchemesAsync(int folderId, DataContext context, CancellationToken ct)
+		{
+			return Task.FromResult<IList<Guid>>(GetFolderSchemeGuids(folderId).Where(n => IsArchived(n, context)).ToList());
+		}
+
+		/// <summary>
+		/// The main items and ids of the scheme's paused instances.
+		/// </summary>
+		public static IList<(string, string)> GetPausedItemIdList(DataContext context, string schemeGuid)
+		{
+			var connection = ObjectFabric.DefaultDbBackend.CreateConnectionForContext(context);
+			using var command = connection.Command("select MainItemId, Id from SchemeInstance where SchemeId = cast(@schemeId as uuid) and State = @state")
+				.Parameter("schemeId", Guid.Parse(schemeGuid).ToString())
+				.Parameter("state", (int)WorkItemStateEnum.Paused);
+			var result = new List<(string, string)>();
+			using var reader = command.ExecuteReader();
+			while (reader.Read())
+				result.Add((reader.IsDBNull(0) ? null : reader.GetString(0), reader.GetGuid(1).ToString()));
+			return result;
+		}
+
+		private static bool IsArchived(Guid schemeGuid, DataContext context)
+		{
+			return LoadLast(schemeGuid, context)?.Archived == true;
+		}
+
+		private static IEnumerable<Guid> GetFolderSchemeGuids(int folderId)
+		{
+			var folders = GlobalSettings.SchemePublicFolders;
+			folders.GetFolder(folderId);
+			return folders.Folders.Where(n => n.Id == folderId || folders.IsChildOf(folderId, n.Id))
+				.SelectMany(n => n.Schemes)
+				.Select(n => Guid.TryParse(n, out var guid) ? guid : Guid.Empty)
+				.Where(n => n != Guid.Empty)
+				.Distinct();
+		}
+
+		private static void SetArchived(Guid schemeGuid, bool archived, string userName, DataContext context)
+		{
+			var connection = ObjectFabric.DefaultDbBackend.CreateConnectionForContext(context);
+			using var command = connection.Command(archived
+					? "update WFScheme set Archived = true, ArchiveTime = now() at time zone 'utc', ArchivedBy = @userName where Id = cast(@schemeId as uuid)"
+					: "update WFScheme set Archived = false, ArchiveTime = null, ArchivedBy = null where Id = cast(@schemeId as uuid)")
+				.Parameter("userName", userName)
+				.Parameter("schemeId", schemeGuid.ToString());
+			if (command.ExecuteNonQuery() == 0)
+				throw new Exception($"Unable to find scheme \"{schemeGuid}\".");
 		}
 	}
 }

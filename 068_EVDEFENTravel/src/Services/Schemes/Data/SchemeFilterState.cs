@@ -25,5 +25,10 @@ namespace EVDEFEN.Travel.Services.Schemes.Data
         /// Always active regardless whether is enabled or not.
         /// </summary>
         Activated = 3,
+
+        /// <summary>
+        /// Every state.
+        /// </summary>
+        All = 4,
     }
 }

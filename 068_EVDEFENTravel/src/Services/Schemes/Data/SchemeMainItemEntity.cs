@@ -9,5 +9,10 @@ namespace EVDEFEN.Travel.Services.Schemes.Data
         Booking,
         Ticket,
         EMD,
+
+        /// <summary>
+        /// No entity given: every entity.
+        /// </summary>
+        None,
     }
 }

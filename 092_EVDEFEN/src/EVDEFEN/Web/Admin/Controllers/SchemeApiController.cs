@@ -351,7 +351,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 			model.Filter ??= SchemeFilter.GetEmpty();
 
 			using var context = GetDataContext($"Scheme tree is requesting (search=\"{model.Search}\").");
-			var tree = SchemeTreeService.GetTree(model.Filter, model.Search, UserContext.Current.UserName, context, wholePath: true, showSchemeStateIcons: true);
+			var tree = SchemeTreeService.GetTree(model.Filter, model.Search, UserContext.Current.UserName, context, SchemeSearchMatch.All, true, true);
 			return Json(new { tree });
 		}
 
@@ -534,17 +534,17 @@ namespace EVDEFEN.Web.Admin.Controllers
 			{
 				// The lists are sorted so the client can show stable, grouped references.
 				var stepList = usingSteps
-					.Select(n => new { n.schemeId, n.stepNumber, n.stepName, n.actorId, n.schemeName })
+					.Select(n => new { schemeId = n.schemeGuid, n.schemeVersion, stepId = n.stepGuid, stepName = n.stepTitle, n.schemeName })
 					.OrderBy(n => n.schemeId)
 					.ToArray();
 
 				var variableList = usingVariables
-					.Select(n => new { n.variableName, n.schemeName })
+					.Select(n => new { n.variableId, n.variableName })
 					.OrderBy(n => n.variableName)
 					.ToArray();
 
 				var settingList = usingSettings
-					.Select(n => new { n.type, n.name, n.id })
+					.Select(n => new { type = n.groupName, name = n.attributeName, id = n.schemeName })
 					.OrderBy(n => n.name)
 					.ToArray();
 
@@ -968,7 +968,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 		public async Task<ActionResult> SourceSession([FromRoute]string schemeId, [FromRoute]string sourceGuid, [FromRoute] int sessionIndex, CancellationToken ct)
 		{
 			await using var context = GetDataContext($"Retrieving \"{sessionIndex}\" session of \"{sourceGuid}\" source of \"{schemeId}\" scheme.");
-			var session = await HistoryView.GetHistorySessionAsync(context, sessionIndex, ct).ConfigureAwait(false);
+			var session = await HistoryView.GetHistorySessionAsync(context, sessionIndex.ToString(), ct).ConfigureAwait(false);
 			// A missing session is an error here, unlike the empty result SourceSessions returns
 			// for a missing scheme.
 			if (session is null) throw new Exception($"Unable to get session \"{sessionIndex}\".");

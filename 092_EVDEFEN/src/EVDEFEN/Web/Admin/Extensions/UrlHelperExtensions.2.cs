@@ -453,6 +453,11 @@ namespace EVDEFEN.Web.Admin.Extensions
             return $"/{helper.GetCultureId()}/cards/new";
         }
 
+        public static string Offices( this IUrlHelper helper )
+        {
+            return $"/{helper.GetCultureId()}/offices";
+        }
+
         public static string CreateOffice( this IUrlHelper helper )
         {
             return $"/{helper.GetCultureId()}/offices/create";
