@@ -7,8 +7,8 @@ using Xunit;
 namespace EVDEFEN.Web.Admin.Tests;
 
 /// <summary>
-/// The scheme list API (active list, paused items, folders and archive, activation check) through the web admin
-/// as Program builds it, signed in as a travel designer.
+/// The scheme list API (active list, paused items, folders and archive, activation check) and the dashboard's widgets
+/// through the web admin as Program builds it.
 /// </summary>
 public class SchemeApiDashboardTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
 {
@@ -45,22 +45,42 @@ public class SchemeApiDashboardTests(WebAdminFixture app) : IClassFixture<WebAdm
         var paused = await PostAsync("get-paused-items", new { schemeGuid = refunds.ToString() });
         Assert.Equal(new[] { "ABC123", "XYZ789" }, paused.GetProperty("items").EnumerateArray().Select(n => n.GetProperty("pnr").GetString()));
 
-        var folder = (await PostAsync("folders_-create", new { folderName = "Api tickets", isPublic = true, parentFolderId = 0 })).GetProperty("jsTreeItemData").GetProperty("Id").GetInt32();
-        var subfolder = (await PostAsync("folders_-create", new { folderName = "Api reissues", isPublic = true, parentFolderId = folder })).GetProperty("jsTreeItemData").GetProperty("Id").GetInt32();
-        await PostAsync("folders_-move-scheme", new { schemeId = refunds.ToString(), folderId = folder });
-        await PostAsync("folders_-move-scheme", new { schemeId = reissues.ToString(), folderId = subfolder });
-        Assert.Equal(2, (await PostAsync("folders_-archive", new { folderId = folder })).GetProperty("changedSchemeGuids").GetArrayLength());
-        Assert.Equal(2, (await PostAsync("folders_-has-archive", new { folderId = folder })).GetProperty("count").GetInt32());
+        var folder = (await PostAsync("folders/create", new { folderName = "Api tickets", isPublic = true, parentFolderId = 0 })).GetProperty("jsTreeItemData").GetProperty("Id").GetInt32();
+        var subfolder = (await PostAsync("folders/create", new { folderName = "Api reissues", isPublic = true, parentFolderId = folder })).GetProperty("jsTreeItemData").GetProperty("Id").GetInt32();
+        await PostAsync("folders/move-scheme", new { schemeId = refunds.ToString(), folderId = folder });
+        await PostAsync("folders/move-scheme", new { schemeId = reissues.ToString(), folderId = subfolder });
+        Assert.Equal(2, (await PostAsync("folders/archive", new { folderId = folder })).GetProperty("changedSchemeGuids").GetArrayLength());
+        Assert.Equal(2, (await PostAsync("folders/has-archive", new { folderId = folder })).GetProperty("count").GetInt32());
         Assert.True((await PostAsync("get-tree", new { })).GetProperty("archived").GetBoolean());
         Assert.Empty(await ActiveAsync());
-        Assert.NotEqual(HttpStatusCode.OK, (await designer.PostAsJsonAsync("/en-GB/scheme-api/v2/folders_-archive", new { folderId = 9999 })).StatusCode);
+        Assert.NotEqual(HttpStatusCode.OK, (await designer.PostAsJsonAsync("/en-GB/scheme-api/v2/folders/archive", new { folderId = 9999 })).StatusCode);
 
         await PostAsync("unarchive", new { schemeGuid = reissues });
         Assert.Equal(new[] { "Api reissues" }, await ActiveAsync());
-        Assert.Equal(1, (await PostAsync("folders_-has-archive", new { folderId = folder })).GetProperty("count").GetInt32());
+        Assert.Equal(1, (await PostAsync("folders/has-archive", new { folderId = folder })).GetProperty("count").GetInt32());
 
         var activation = await PostAsync("activate", new { schemeId = $"{refunds}_2" });
         Assert.False(activation.GetProperty("success").GetBoolean());
         Assert.Contains("No steps in the scheme.", activation.GetProperty("messageAsHtml").GetString());
+    }
+    [Fact]
+    public async Task Dashboard_widgets_are_offered_added_listed_and_removed_and_a_too_fine_grain_refused()
+    {
+        var admin = await app.SignInAsync("admin");
+        const string Widgets = "EVDEFEN.Web.Services.Dashboard.Widgets.";
+        var all = await JsonAsync(await admin.GetAsync("/en-GB/dashboard-api/widgets/all"));
+        Assert.Equal(7, all.GetArrayLength());
+        var settings = await JsonAsync(await admin.GetAsync("/en-GB/dashboard-api/settings?widgetType=SchemesDashboardWidget"));
+        Assert.Equal("Minute", settings.GetProperty("timeGrains")[0].GetProperty("Value").GetString());
+
+        var ids = new List<string>();
+        foreach (var type in new[] { "GdsStatisticsDashboardWidget", "GdsObjectsProcessedDashboardWidget", "OptimizationDashboardWidget", "SchemesDashboardWidget" })
+            ids.Add((await JsonAsync(await admin.PostAsJsonAsync("/en-GB/dashboard-api/widgets/add", new Dictionary<string, object> { ["$type"] = $"{Widgets}{type}, EVDEFEN.Travel", ["name"] = type, ["period"] = "LastWeek" })))
+                .GetProperty("id").GetString()!);
+        Assert.NotEqual(HttpStatusCode.OK, (await admin.PostAsJsonAsync("/en-GB/dashboard-api/widgets/add", new Dictionary<string, object> { ["$type"] = $"{Widgets}GdsStatisticsDashboardWidget, EVDEFEN.Travel", ["timeGrain"] = "Minute" })).StatusCode);
+
+        Assert.Equal(HttpStatusCode.OK, (await admin.PostAsync($"/en-GB/dashboard-api/widgets/{ids[0]}/remove", null)).StatusCode);
+        var list = await JsonAsync(await admin.GetAsync("/en-GB/dashboard-api/widgets"));
+        Assert.Equal(new[] { "GdsObjectsProcessedDashboardWidget", "OptimizationDashboardWidget", "SchemesDashboardWidget" }, list.EnumerateArray().Select(n => n.GetProperty("type").GetString()));
     }
 }

@@ -125,4 +125,24 @@ public abstract class DashboardStatisticsWidget : DashboardWidget
             ? value.ToString("0", CultureInfo.InvariantCulture)
             : value.ToString("0.00", CultureInfo.InvariantCulture);
     }
+    /// <summary>
+    /// The chart of date grouped counts: one point a date (cut to the grain) with the count of each
+    /// legend entry; a group's legend text is its values, or its scheme's name.
+    /// </summary>
+    protected object GetChartData(IEnumerable<(DateTime Date, string Group, long Count)> rows, bool replaceSchemeNames, DataContext context)
+    {
+        var rowList = rows.ToList();
+        var legendValues = new Dictionary<string, ListItem>();
+        foreach (var group in rowList.GroupBy(n => n.Group).OrderByDescending(g => g.Sum(n => n.Count)).Take(Top))
+            legendValues[group.Key] = new ListItem { Value = group.Key, Text = group.Key };
+        var data = rowList.Where(n => legendValues.ContainsKey(n.Group)).GroupBy(n => FormatDateTime(n.Date)).OrderBy(g => g.Key)
+            .Select(g => new { date = g.Key, values = g.GroupBy(n => n.Group).ToDictionary(n => n.Key, n => n.Sum(m => m.Count)) })
+            .ToArray();
+        return new { legend = GetLegend(legendValues, replaceSchemeNames, context), data };
+    }
+
+    public override object GetSettings()
+    {
+        return new { periods = GetPeriodTypes(), timeGrains = GetTimeGrains(), chartTypes = GetWidgetChartTypes() };
+    }
 }
