@@ -16,9 +16,15 @@ using EVDEFEN.Guard.Notifiers.Email;
 using EVDEFEN.Guard.Notifiers.Telegram;
 using EVDEFEN.Guard.Options;
 using EVDEFEN.Guard.Services;
+using EVDEFEN.DictSync;
+using EVDEFEN.DictSync.DataAccess;
+using EVDEFEN.DictSync.Dictionary.CodeTranscriptions;
+using EVDEFEN.DictSync.Dictionary.Country;
+using EVDEFEN.DictSync.Dictionary.Place;
 using EVDEFEN.Guard.SignalR;
 using EVDEFEN.Guard.Sqlite;
 using EVDEFEN.InstanceConfig;
+using Microsoft.Extensions.Options;
 using MivoNix.Client;
 using systemd1.DBus;
 
@@ -99,6 +105,13 @@ builder.Services.AddHostedService(sp => sp.GetRequiredService<InternalOptimizati
 builder.Services.AddSingleton<ExternalOptimizationEventsService>();
 builder.Services.AddHostedService(sp => sp.GetRequiredService<ExternalOptimizationEventsService>());
 builder.Services.AddHostedService<WebNotificationService>();
+
+// this host's dictionaries in its database, read and written by the control panel's dictionary sync
+builder.Services.AddSingleton<DbDataSource>(sp => NpgsqlDataSource.Create(sp.GetRequiredService<IOptions<TgInstanceOptions>>().Value.ConnectionString!));
+builder.Services.AddSingleton<IDbConnectionFabric, DictConnectionFabric>();
+builder.Services.AddSingleton<IDictDataStorage<CodeTranscriptions>, CodeTranscriptionsDictDataStorage>().AddSingleton<ProcessorBase<CodeTranscriptions>, CodeTranscriptionsProcessor>();
+builder.Services.AddSingleton<IDictDataStorage<Country>, CountryDictDataStorage>().AddSingleton<ProcessorBase<Country>, CountryProcessor>();
+builder.Services.AddSingleton<IDictDataStorage<Place>, PlaceDictDataStorage>().AddSingleton<ProcessorBase<Place>, PlaceProcessor>();
 
 var app = builder.Build();
 

@@ -8,7 +8,13 @@ using Microsoft.AspNetCore.SignalR.Client;
 using MivoNix.Common;
 using Npgsql;
 using SmtpServer;
+using BelbeRix;
+using BelbeRix.Similar;
+using EVDEFEN.DictSync.Dictionary;
+using EVDEFEN.DictSync.Dictionary.Country;
+using EVDEFEN.DictSync.Transfer;
 using EVDEFEN.Guard.Base;
+using Newtonsoft.Json;
 using EVDEFEN.TestDatabase;
 using EVDEFEN.Travel.Processor;
 using Xunit;
@@ -246,5 +252,24 @@ public class GuardTests(GuardFactory factory) : IClassFixture<GuardFactory>
         OptimizationEvent.Send(["ARN-CDG-" + internalGuid], "PNR001", internalGuid);
         Assert.Equal(["ARN-CDG-" + internalGuid], (await received.Task.WaitAsync(TimeSpan.FromSeconds(20))).OptimizedSegmentKeys);
         await hub.DisposeAsync();
+    }
+
+    [Fact]
+    public async Task CountriesAreCollectedAllByIdAndByChangesThenAChangeIsUploaded_AnUnknownIdIsReported()
+    {
+        var since = DateTime.UtcNow.AddMinutes(-1);
+        await SqlAsync("insert into country (iso2, isonumeric, name, continent, lastsave) values ('XA', 901, 'Alpha', 'EU', now() at time zone 'utc'), ('XB', 902, 'Beta', 'AS', now() at time zone 'utc')");
+        async Task<T> GetAsync<T>(string uri) => JsonHelper.JsonToObject<T>(await _client.GetStringAsync("api/dictionary/country/" + uri), JsonHelper.DbSaveSettings)!;
+
+        Assert.Superset(new HashSet<string> { "XA", "XB" }, (await GetAsync<Country[]>("all")).Select(c => c.Id).ToHashSet());
+        Assert.Equal("Beta", (await GetAsync<Country[]>("partial?id=XB")).Single().Name);
+        var changes = await GetAsync<LocalChange[]>($"changes?from={since:o}&id=XA&id=XB");
+        Assert.Equal(["Alpha", "Beta"], changes.OrderBy(c => c.ObjectId).Select(c => c.Changes.Single(v => v.PropertyName == "Name").NewValue));
+
+        GlobalChange[] upload = [new("XA", ObjectChangeTypeEnum.Changed, [new ValueChange("Name", "Alpha", "Alphaland")]), new("ZZ", ObjectChangeTypeEnum.Deleted, [])];
+        var body = new StringContent(JsonConvert.SerializeObject(upload, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.All }), System.Text.Encoding.UTF8, "text/json");
+        var result = JsonHelper.JsonToObject<UpdateResult>(await (await _client.PostAsync("api/dictionary/country/changes", body)).Content.ReadAsStringAsync(), JsonHelper.DbSaveSettings);
+        Assert.Equal(["ZZ: not found"], result!.ErrorList);
+        Assert.Equal("Alphaland", await SqlAsync("select name from country where iso2 = 'XA'"));
     }
 }
