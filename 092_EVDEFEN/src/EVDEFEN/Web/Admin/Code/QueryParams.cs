@@ -5,6 +5,7 @@ using System.Globalization;
 using Microsoft.AspNetCore.Http;
 using EVDEFEN.News.Client;
 using EVDEFEN.Travel.Services.Taxes.Data;
+using EVDEFEN.Web.Services.Data;
 using EVDEFEN.Web.Services.Issues.Data;
 
 namespace EVDEFEN.Web.Admin.Code
@@ -60,6 +61,11 @@ namespace EVDEFEN.Web.Admin.Code
         public static string GetUser(this HttpRequest request) => request.Query["user"].ToString().NullIfEmpty();
 
         public static string GetType(HttpRequest request) => request.Query["type"].ToString().NullIfEmpty();
+
+        public static UserTypeEnum GetUserType(this HttpRequest request)
+        {
+            return Enum.TryParse(request.Query["type"], true, out UserTypeEnum type) ? type : UserTypeEnum.All;
+        }
 
         public static DateTime? GetBeforeUtc(this HttpRequest request)
         {

@@ -52,6 +52,7 @@ using EVDEFEN.Web.Admin.Extensions;
 using EVDEFEN.Web.Admin.Services.Administration;
 using EVDEFEN.Web.Services.Administration.Data;
 using EVDEFEN.Web.Services.Calendar;
+using EVDEFEN.Web.Services.Carriers.Data;
 using EVDEFEN.Web.Services.CorporateCards;
 using EVDEFEN.Web.Services.CorporateCards.Data;
 using EVDEFEN.Web.Services.Data;
@@ -68,6 +69,7 @@ using EVDEFEN.Web.Services.Settings.Data;
 using EVDEFEN.Web.Services.User;
 using EVDEFEN.Web.TravelAdmin.Services.Users;
 using VCard;
+using UserSettings = EVDEFEN.Web.Services.User.UserSettings;
 
 namespace EVDEFEN.Web.Admin.Controllers
 {
@@ -237,9 +239,10 @@ namespace EVDEFEN.Web.Admin.Controllers
 		{
 			// When ForceValidateOldPassword is set, the old password must be given and checked.
 			// Otherwise the new password is set directly.
+			string userName;
 			if (newPassword.ForceValidateOldPassword)
 				AdministrationService.ChangePassword
-					(newPassword.UserId, newPassword.OldVersion, newPassword.NewVersion, out var userName);
+					(newPassword.UserId, newPassword.OldVersion, newPassword.NewVersion, out userName);
 			else
 				AdministrationService.ChangePassword
 					(newPassword.UserId, newPassword.NewVersion, out userName);
