@@ -374,6 +374,7 @@ namespace BrivoLio
         ReloadCaches = IgnoreCacheRead | UseFreshData,
         // the names below are used by callers in this tree
         // no code in this tree reads the flags below: they have no effect here
+        ForceCache = 0,
         DontChange = 0,
         ShortCache = 0,
         CollectionsCache = 0,

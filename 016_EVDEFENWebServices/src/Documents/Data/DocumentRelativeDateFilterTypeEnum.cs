@@ -6,6 +6,7 @@ public enum DocumentRelativeDateFilterTypeEnum
 	/// None is 0, so an unset filter applies no relative date.
 	/// </summary>
 	None = 0,
+	NoPeriod = None,
 	Today = 1,
 	Yesterday = 2,
 	Last7Days = 3,
@@ -14,5 +15,6 @@ public enum DocumentRelativeDateFilterTypeEnum
 	/// </summary>
 	LastWeekMonSun = 4,
 	LastWeekSunSat = 5,
-	LastMonth = 6
+	LastMonth = 6,
+	CurrentMonth = 7
 }

@@ -22,6 +22,7 @@ namespace EVDEFEN.Web.Services.Documents.Data
                 DocumentRelativeDateFilterTypeEnum.LastWeekMonSun  => "Previous week (Mon-Sun)",
                 DocumentRelativeDateFilterTypeEnum.LastWeekSunSat  => "Previous week (Sun-Sat)",
                 DocumentRelativeDateFilterTypeEnum.LastMonth       => "Previous month",
+                DocumentRelativeDateFilterTypeEnum.CurrentMonth    => "Current month",
                 _                                                  => value.ToString()
             };
         }
@@ -40,8 +41,9 @@ namespace EVDEFEN.Web.Services.Documents.Data
                 DocumentRelativeDateFilterTypeEnum.LastWeekMonSun  => 4,
                 DocumentRelativeDateFilterTypeEnum.LastWeekSunSat  => 5,
                 DocumentRelativeDateFilterTypeEnum.LastMonth       => 6,
+                DocumentRelativeDateFilterTypeEnum.CurrentMonth    => 7,
 
-                DocumentRelativeDateFilterTypeEnum.None            => 7,
+                DocumentRelativeDateFilterTypeEnum.None            => 8,
                 _                                                  => int.MaxValue
             };
         }
@@ -76,6 +78,9 @@ namespace EVDEFEN.Web.Services.Documents.Data
 
                 DocumentRelativeDateFilterTypeEnum.LastMonth
                     => (new DateTime(now.Year, now.Month, 1).AddMonths(-1), new DateTime(now.Year, now.Month, 1)),
+
+                DocumentRelativeDateFilterTypeEnum.CurrentMonth
+                    => (new DateTime(now.Year, now.Month, 1), now),
 
                 _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
             };

@@ -8,6 +8,7 @@ public enum DocumentType
 	None = 0b00000000,
 	Ticket = 0b00000001,
 	EMD = 0b00000010,
+	Emd = EMD,
 	/// <summary>
 	/// All is 1|2|4|8 = 15. C# allows it to reference members declared after it.
 	/// </summary>

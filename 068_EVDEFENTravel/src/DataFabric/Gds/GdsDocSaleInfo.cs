@@ -1741,3 +1741,22 @@ public class GdsDocSaleInfo : GdsPersistentObject, IAsyncDisposable
 
     #endregion Check result storage objects
 }
+
+public static class GdsTicketSaleInfoExtender
+{
+    /// <summary>
+    /// The ticket with what it lacks taken from its sale info (form of payment, validating
+    /// carrier, conjunction, issue date); the ticket as it is when there is no sale info.
+    /// </summary>
+    public static Task<GdsTicket> NormalizeAsync(this GdsTicket ticket, GdsDocSaleInfo? docSale, DataContext context, CancellationToken ct)
+    {
+        if (docSale != null)
+        {
+            if (string.IsNullOrEmpty(ticket.FOP)) ticket.FOP = docSale.Fop;
+            if (string.IsNullOrEmpty(ticket.CarrierCode)) ticket.CarrierCode = docSale.CarrierCode;
+            if (string.IsNullOrEmpty(ticket.Conjunction)) ticket.Conjunction = docSale.Conj;
+            ticket.IssuedDate ??= docSale.Issued;
+        }
+        return Task.FromResult(ticket);
+    }
+}

@@ -30,6 +30,23 @@ namespace EVDEFEN.Travel.Services.UnusedTickets
         }
 
         /// <summary>
+        /// The unused state of the ticket: its segment counts when it is a stored, not deleted
+        /// unused ticket; IsUnused false when it is none; null for a blank number.
+        /// </summary>
+        public static async Task<UnusedTicketState?> GetStateAsync(string ticketNo, DataContext context, CancellationToken ct)
+        {
+            if (string.IsNullOrWhiteSpace(ticketNo))
+                return null;
+            var tickets = await ObjectFabric.SearchObjectsAsync<UnusedTicket>(new List<BackendParameter>
+            {
+                new("TicketNumber", ticketNo, BackendParameterCompareEnum.EQ),
+                new("IsDeleted", false, BackendParameterCompareEnum.EQ)
+            }, context, false, ct).ConfigureAwait(false);
+            var ticket = tickets?.FirstOrDefault();
+            return new UnusedTicketState { IsUnused = ticket != null, SegmentCount = ticket?.SegmentCount, OpenSegmentCount = ticket?.OpenSegmentCount };
+        }
+
+        /// <summary>
         /// The unused tickets of the ids, in the order of the ids, each with its comments (deleted
         /// comments left out); ids of tickets no longer stored are skipped.
         /// </summary>

@@ -46,6 +46,10 @@ using EVDEFEN.Web.Services.User;
 
 namespace EVDEFEN.Web.Admin.Controllers
 {
+    using EVDEFEN.Web.Admin.Models;
+    using DataFabric = BrivoLio;
+    using ExportMissingDocumentsTask = EVDEFEN.Travel.Tasks.ExportMissingDocumentsTask;
+
     [AjaxRolesAuthorize(
         ApplicationUserRoleEnum.GdsTicketsOffice,
         ApplicationUserRoleEnum.IataAgent)]
