@@ -3,7 +3,12 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using AmadeusStandIn::AmadeusWebServices;
+using BrivoLio;
 using BrivoLio.Configuration;
+using BrivoLio.Settings;
+using LoggedHttp;
+using WebLog.Archived;
+using WebLogBase;
 using EVDEFEN.Travel.Amadeus;
 using EVDEFEN.API.Internal.Logging.Postgree;
 using EVDEFEN.InstanceConfig;
@@ -114,6 +119,19 @@ public class PublicApiTests(PublicApiTests.Backends backends) : IClassFixture<Pu
         Assert.Equal("h1|EVDEFEN.API|12|639328068000000000|1", key);
         var noItem = await Assert.ThrowsAsync<ArgumentException>(() => api.GetAsync("/RemoteWebLog/GetFileContent?getRequest=true&fullKey=" + Uri.EscapeDataString(key)));
         Assert.StartsWith("No WebLog item was found", noItem.Message);
+        // a call logged by the archived web logger (as the reservation-system sessions log theirs) is uploaded to the
+        // database while its session lives, and read back
+        GlobalSettings.WSAccessLogPath = Directory.CreateTempSubdirectory().FullName;
+        IWebLogStoredData[] items = [];
+        await using (var session = LoggedHttpSession.Create(new Uri(amadeus.Url), [new WebLogger(new TgWebLogHttpSettings())], [], "weblog-" + pnr1))
+        {
+            await session.PostAsync("/", new StringContent("<ping>" + pnr1 + "</ping>", Encoding.UTF8, "text/xml"), null, "Ping", default);
+            for (var i = 0; i < 20 && items.Length == 0; i++, await Task.Delay(500))
+                items = await new WebLogReader(new TgWebLogSettings()).GetAsync("weblog-" + pnr1, default);
+        }
+        var itemKey = "/RemoteWebLog/GetFileContent?fullKey=" + Uri.EscapeDataString(items.Single().FullKey);
+        Assert.Equal("<ping>" + pnr1 + "</ping>", await Get(itemKey + "&getRequest=true"));
+        Assert.Contains("Fault", await Get(itemKey + "&getRequest=false"));
     }
 
     /// <summary>

@@ -754,24 +754,24 @@ public sealed class PgBroker: IDbBroker
             cmd.Parameters.AddWithValue( "@sequence", NpgsqlDbType.Integer, storedData.Sequence );
             cmd.Parameters.AddWithValue( "@messageid", NpgsqlDbType.Varchar,
                 storedData.MessageId ?? ( object )DBNull.Value );
-            cmd.Parameters.AddWithValue( "@duration", NpgsqlDbType.Double, storedData.CallDuration );
+            cmd.Parameters.AddWithValue( "@duration", NpgsqlDbType.Bigint, storedData.CallDuration );
             cmd.Parameters.AddWithValue( "@ok", NpgsqlDbType.Boolean, storedData.IsOk );
             cmd.Parameters.AddWithValue( "@hasrequest", NpgsqlDbType.Boolean, storedData.HasRequest );
             cmd.Parameters.AddWithValue( "@hasresponse", NpgsqlDbType.Boolean, storedData.HasResponse );
             cmd.Parameters.AddWithValue( "@archived", NpgsqlDbType.Boolean, false );
             cmd.Parameters.AddWithValue( "@archivename", NpgsqlDbType.Varchar, storedData.ArchiveFileName );
-            cmd.Parameters.AddWithValue( "@headersrq", NpgsqlDbType.Json,
+            cmd.Parameters.AddWithValue( "@headersrq", NpgsqlDbType.Text,
                 storedData.RequestHeaders ?? ( object )DBNull.Value );
-            cmd.Parameters.AddWithValue( "@headersrs", NpgsqlDbType.Json,
+            cmd.Parameters.AddWithValue( "@headersrs", NpgsqlDbType.Text,
                 storedData.ResponseHeaders ?? ( object )DBNull.Value );
-            cmd.Parameters.AddWithValue( "@error", NpgsqlDbType.Json, storedData.Error ?? ( object )DBNull.Value );
-            cmd.Parameters.AddWithValue( "@exception", NpgsqlDbType.Json,
+            cmd.Parameters.AddWithValue( "@error", NpgsqlDbType.Text, storedData.Error ?? ( object )DBNull.Value );
+            cmd.Parameters.AddWithValue( "@exception", NpgsqlDbType.Text,
                 storedData.ExceptionJson ?? ( object )DBNull.Value );
-            cmd.Parameters.AddWithValue( "@optionalvalues", NpgsqlDbType.Json,
+            cmd.Parameters.AddWithValue( "@optionalvalues", NpgsqlDbType.Text,
                 storedData.OptionalValuesJson ?? ( object )DBNull.Value );
-            cmd.Parameters.AddWithValue( "@requestext", NpgsqlDbType.Json,
+            cmd.Parameters.AddWithValue( "@requestext", NpgsqlDbType.Text,
                 storedData.RequestExt ?? ( object )DBNull.Value );
-            cmd.Parameters.AddWithValue( "@responseext", NpgsqlDbType.Json,
+            cmd.Parameters.AddWithValue( "@responseext", NpgsqlDbType.Text,
                 storedData.ResponseExt ?? ( object )DBNull.Value );
 
             return await cmd.ExecuteNonQueryAsync().ConfigureAwait(false) == 1;
@@ -803,19 +803,19 @@ public sealed class PgBroker: IDbBroker
             cmd.Parameters.AddWithValue("@sessionid", NpgsqlDbType.Varchar, storedData.SessionId ?? (object)DBNull.Value);
             cmd.Parameters.AddWithValue("@sequence", NpgsqlDbType.Integer, storedData.Sequence);
             cmd.Parameters.AddWithValue("@messageid", NpgsqlDbType.Varchar, storedData.MessageId ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@duration", NpgsqlDbType.Double, storedData.CallDuration);
+            cmd.Parameters.AddWithValue("@duration", NpgsqlDbType.Bigint, storedData.CallDuration);
             cmd.Parameters.AddWithValue("@ok", NpgsqlDbType.Boolean, storedData.IsOk);
             cmd.Parameters.AddWithValue("@hasrequest", NpgsqlDbType.Boolean, storedData.HasRequest);
             cmd.Parameters.AddWithValue("@hasresponse", NpgsqlDbType.Boolean, storedData.HasResponse);
             cmd.Parameters.AddWithValue("@archived", NpgsqlDbType.Boolean, storedData.IsArchived);
             cmd.Parameters.AddWithValue("@archivename", NpgsqlDbType.Varchar, storedData.ArchiveFileName);
-            cmd.Parameters.AddWithValue("@headersrq", NpgsqlDbType.Json, storedData.RequestHeaders ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@headersrs", NpgsqlDbType.Json, storedData.ResponseHeaders ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@error", NpgsqlDbType.Json, storedData.Error ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@exception", NpgsqlDbType.Json, storedData.ExceptionJson ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@optionalvalues", NpgsqlDbType.Json, storedData.OptionalValuesJson ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@requestext", NpgsqlDbType.Json, storedData.RequestExt ?? (object)DBNull.Value);
-            cmd.Parameters.AddWithValue("@responseext", NpgsqlDbType.Json, storedData.ResponseExt ?? (object)DBNull.Value);
+            cmd.Parameters.AddWithValue("@headersrq", NpgsqlDbType.Text, storedData.RequestHeaders ?? (object)DBNull.Value);
+            cmd.Parameters.AddWithValue("@headersrs", NpgsqlDbType.Text, storedData.ResponseHeaders ?? (object)DBNull.Value);
+            cmd.Parameters.AddWithValue("@error", NpgsqlDbType.Text, storedData.Error ?? (object)DBNull.Value);
+            cmd.Parameters.AddWithValue("@exception", NpgsqlDbType.Text, storedData.ExceptionJson ?? (object)DBNull.Value);
+            cmd.Parameters.AddWithValue("@optionalvalues", NpgsqlDbType.Text, storedData.OptionalValuesJson ?? (object)DBNull.Value);
+            cmd.Parameters.AddWithValue("@requestext", NpgsqlDbType.Text, storedData.RequestExt ?? (object)DBNull.Value);
+            cmd.Parameters.AddWithValue("@responseext", NpgsqlDbType.Text, storedData.ResponseExt ?? (object)DBNull.Value);
 
             return await cmd.ExecuteNonQueryAsync().ConfigureAwait(false) == 1;
         }
