@@ -73,6 +73,10 @@ public class DbStoredData : MetaData, WebLogBase.IWebLogStoredData
 		ExceptionJson = record.IsDBNull(ordinal) ? null : record.GetString(ordinal);
 		ordinal = record.GetOrdinal("optionalvalues");
 		OptionalValuesJson = record.IsDBNull(ordinal) ? null : record.GetString(ordinal);
+		ordinal = record.GetOrdinal("requestext");
+		RequestExt = record.IsDBNull(ordinal) ? null : record.GetString(ordinal);
+		ordinal = record.GetOrdinal("responseext");
+		ResponseExt = record.IsDBNull(ordinal) ? null : record.GetString(ordinal);
 	}
 
 	public WebLogBase.IWebLogSettings? Settings { get; }

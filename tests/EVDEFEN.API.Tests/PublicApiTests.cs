@@ -125,12 +125,12 @@ public class PublicApiTests(PublicApiTests.Backends backends) : IClassFixture<Pu
         IWebLogStoredData[] items = [];
         await using (var session = LoggedHttpSession.Create(new Uri(amadeus.Url), [new WebLogger(new TgWebLogHttpSettings())], [], "weblog-" + pnr1))
         {
-            await session.PostAsync("/", new StringContent("<ping>" + pnr1 + "</ping>", Encoding.UTF8, "text/xml"), null, "Ping", default);
+            await session.PostAsync("/", new FormUrlEncodedContent([new("ping", pnr1)]), null, "Ping", default);
             for (var i = 0; i < 20 && items.Length == 0; i++, await Task.Delay(500))
                 items = await new WebLogReader(new TgWebLogSettings()).GetAsync("weblog-" + pnr1, default);
         }
         var itemKey = "/RemoteWebLog/GetFileContent?fullKey=" + Uri.EscapeDataString(items.Single().FullKey);
-        Assert.Equal("<ping>" + pnr1 + "</ping>", await Get(itemKey + "&getRequest=true"));
+        Assert.Equal("ping=" + pnr1, await Get(itemKey + "&getRequest=true"));
         Assert.Contains("Fault", await Get(itemKey + "&getRequest=false"));
     }
 
