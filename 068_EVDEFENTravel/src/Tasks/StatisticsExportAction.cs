@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Tasks
                 To = UserEmail,
                 Subject = content == null ? "Export of statistics failed" : fileName,
                 Priority = MimeKit.MessageImportance.Normal,
-                HtmlBody = "<html><body><p>" + System.Net.WebUtility.HtmlEncode(message) + "</p></body></html>",
+                HtmlBody = UnusedTicketExportAction.GetHtmlBody(message),
                 PlainBody = message + Environment.NewLine,
                 AttachmentFileName = fileName,
                 Attachment = content,

@@ -201,10 +201,8 @@ namespace EVDEFEN.Travel.Services.Schemes
 		/// </summary>
 		public static IList<SchemeDto> GetDistinctActivatedSchemeList(DataContext context)
 		{
-			return Scheme.GetAllActivated(context)
-				.GroupBy(n => n.SchemeGuid)
-				.Select(g => g.OrderByDescending(n => n.VersionNumber).First())
-				.Select(n => new SchemeDto { Id = n.SchemeGuid.ToString(), Name = n.Name, MainItemTypeName = n.SchemeType.MainItemType?.Name, GdsRelated = n.IsGdsRelated(), GdsType = n.GetGdsType() })
+			return GetNewestActivated(context)
+				.Select(ToSchemeDto)
 				.OrderBy(n => n.Name)
 				.ToList();
 		}
@@ -222,13 +220,11 @@ namespace EVDEFEN.Travel.Services.Schemes
 		/// </summary>
 		public static SchemeDto[] GetActiveSchemeListItems(DataContext context, GdsEnum gdsType, SchemeMainItemEntity schemeEntity)
 		{
-			return Scheme.GetAllActivated(context)
-				.GroupBy(n => n.SchemeGuid)
-				.Select(g => g.OrderByDescending(n => n.VersionNumber).First())
+			return GetNewestActivated(context)
 				.Where(n => n.State == SchemeStateEnum.Enabled && n.Archived != true)
 				.Where(n => gdsType == GdsEnum.None || n.GetGdsType() == gdsType)
 				.Where(n => schemeEntity == SchemeMainItemEntity.None || n.GetSchemeMainItemEntity() == schemeEntity)
-				.Select(n => new SchemeDto { Id = n.SchemeGuid.ToString(), Name = n.Name, MainItemTypeName = n.SchemeType.MainItemType?.Name, GdsRelated = n.IsGdsRelated(), GdsType = n.GetGdsType() })
+				.Select(ToSchemeDto)
 				.OrderBy(n => n.Name)
 				.ToArray();
 		}
@@ -302,6 +298,21 @@ namespace EVDEFEN.Travel.Services.Schemes
 			while (reader.Read())
 				result.Add((reader.IsDBNull(0) ? null : reader.GetString(0), reader.GetGuid(1).ToString()));
 			return result;
+		}
+
+		/// <summary>
+		/// The newest activated version of every scheme that is not deleted.
+		/// </summary>
+		private static IEnumerable<Scheme> GetNewestActivated(DataContext context)
+		{
+			return Scheme.GetAllActivated(context)
+				.GroupBy(n => n.SchemeGuid)
+				.Select(g => g.OrderByDescending(n => n.VersionNumber).First());
+		}
+
+		private static SchemeDto ToSchemeDto(Scheme scheme)
+		{
+			return new SchemeDto { Id = scheme.SchemeGuid.ToString(), Name = scheme.Name, MainItemTypeName = scheme.SchemeType.MainItemType?.Name, GdsRelated = scheme.IsGdsRelated(), GdsType = scheme.GetGdsType() };
 		}
 
 		private static bool IsArchived(Guid schemeGuid, DataContext context)

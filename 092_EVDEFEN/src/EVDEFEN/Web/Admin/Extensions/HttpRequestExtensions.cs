@@ -17,7 +17,7 @@ namespace EVDEFEN.Web.Admin.Extensions
             {
                 Sort = allowedSortFields.Contains(sort) ? sort : allowedSortFields.FirstOrDefault(),
                 IsDesc = request.GetIsDescending(),
-                Offset = int.TryParse(request.Query["offset"], out var offset) && offset > 0 ? offset : 0,
+                Offset = request.GetOffset(),
                 Limit = request.GetLimit(),
                 Search = request.GetSearchQuery(),
             };
