@@ -23,6 +23,7 @@ namespace EVDEFEN.Web.Admin.Tests;
 public class WebAdminFixture : IAsyncLifetime
 {
     public const string Password = "Secret1";
+    public const string RedmineUrl = "http://127.0.0.1:3000/";  // .ci/services starts Redmine there
     public IHost Host { get; private set; } = null!;
     public TestServer Server => Host.GetTestServer();
 
@@ -52,6 +53,7 @@ public class WebAdminFixture : IAsyncLifetime
             [
                 "--FormsAuthentication:BaseCookieName=Auth", "--FormsAuthentication:Timeout=60", "--FormsAuthentication:Domain=",
                 "--FormsAuthentication:DecryptionKey=" + new string('A', 64), "--FormsAuthentication:ValidationKey=" + new string('B', 128),
+                "--AppSettings:RedMineDomain=" + RedmineUrl,
             ])
             .ConfigureWebHost(web => web.UseTestServer())
             .Build();
