@@ -372,6 +372,11 @@ namespace BrivoLio
         IfPossible = 1073741824,
         // used by 055 EVDEFEN.Travel.Transfer: a fresh read, ignoring cached copies
         ReloadCaches = IgnoreCacheRead | UseFreshData,
+        // used by the web admin's monitor (092): a fresh read of the instance that is changed, a cached one to show
+        TryNoCacheThenCreate = IgnoreCacheRead | CreateOnMissing,
+        PreferNoCacheLoaded = UseFreshData,
+        PreferFromSql = UseFreshData,
+        TryCacheThenNoCacheThenNew = Default,
         // the names below are used by callers in this tree
         // no code in this tree reads the flags below: they have no effect here
         ForceCache = 0,
@@ -815,6 +820,7 @@ namespace BrivoLio
         GdsBooking = Booking,
         GdsTicket = Ticket,
         Schedule = SchemeInstance,
+        WorkItem = SchemeInstance,
         Emd = EMD,
         EmdDocument = EMD,
         Unknown = 14,

@@ -26,4 +26,6 @@ public enum GdsTicketUpdatePolicy
     BeforeExecutionPeriod = 4,
     BeforeFirstFlight = 5,
     Period = 6,
+    // the web admin's monitor (092) hides its ticket update button for it
+    Disabled = 7,
 }

@@ -2333,6 +2333,32 @@ namespace EVDEFEN.Processor
       CancellationToken ct, bool throwExceptionIfFailed) =>
       ThrowIfFailed(await RequestRunLaterAsync(context, source, identityName, nextRunTime, ct).ConfigureAwait(false), throwExceptionIfFailed);
 
+    /// <summary>
+    /// RequestRunNowAsync as the web admin's monitor (092) calls it, by name: without allowStarting
+    /// an item being loaded to start is refused, and with checkInFuture one whose next run is
+    /// already planned later is refused.
+    /// </summary>
+    public async Task<AsyncMethodResult> RequestRunNowAsync(DataContext context, string source, string userName, bool allowStarting,
+      bool checkInFuture, JobPriorityEnum priority, CancellationToken ct) =>
+      !allowStarting && State == WorkItemStateEnum.Loading ? AsyncMethodResult.Problem("Currently starting.")
+      : checkInFuture && NextRun > DateTime.UtcNow ? AsyncMethodResult.Problem($"Already planned to run at {NextRun:u}.")
+      : await RequestRunNowAsync(context, source, userName, ct, queuePriority: priority).ConfigureAwait(false);
+
+    /// <summary>
+    /// RequestRunLaterAsync as the web admin's monitor (092) calls it, by name: without
+    /// allowStarting an item being loaded to start is refused.
+    /// </summary>
+    public async Task<AsyncMethodResult> RequestRunLaterAsync(DataContext context, string source, string userName, DateTime delay, bool allowStarting) =>
+      !allowStarting && State == WorkItemStateEnum.Loading ? AsyncMethodResult.Problem("Currently starting.")
+      : await RequestRunLaterAsync(context, source, userName, delay, CancellationToken.None).ConfigureAwait(false);
+
+    /// <summary>
+    /// SetMarkerAndRunAsync as the web admin's monitor (092) calls it, by name.
+    /// </summary>
+    public Task<AsyncMethodResult> SetMarkerAndRunAsync(DataContext context, string source, string userName, string marker,
+      JobPriorityEnum priority, CancellationToken ct) =>
+      SetMarkerAndRunAsync(context, source, userName, marker, ct, queuePriority: priority);
+
     internal static AsyncMethodResult ThrowIfFailed(AsyncMethodResult result, bool throwExceptionIfFailed) =>
       throwExceptionIfFailed && !result.IsOk ? throw new InvalidOperationException(result.Message) : result;
 

@@ -28,6 +28,11 @@ public static class SchemeFolderHelper
     }
 
     /// <summary>
+    /// The folders of the signed-in user, as GetList gives them.
+    /// </summary>
+    public static IList<SchemeFolder> GetList_Old() => GetList(User.UserContext.Current.UserName);
+
+    /// <summary>
     /// Moves the user's non-public folders into the global collection, owned by that user.
     /// </summary>
     private static void MigrateTo2ndVersion(string userName)

@@ -46,5 +46,23 @@ order by app, lastrun desc
 				});
 			return result.ToArray();
 		}
+
+		/// <summary>
+		/// When the program first ran on the host in the given version or a later one; null when it
+		/// never did.
+		/// </summary>
+		public static DateTime? GetFirstVersionRunTime(DataContext context, Version version, string applicationName, string hostName)
+		{
+			DbConnection conn = DatabaseHelper.GetDbConnection(context);
+			using DbCommand cmd = conn.Command("select version, firstrun from ModuleVersion where host=@host and app=@app")
+				.Parameter("@host", hostName)
+				.Parameter("@app", applicationName);
+			DateTime? result = null;
+			using DbDataReader reader = cmd.ExecuteReader();
+			while (reader.Read())
+				if (System.Version.TryParse(reader.GetString(0), out var v) && v >= version && (result == null || reader.GetDateTime(1) < result))
+					result = reader.GetDateTime(1);
+			return result;
+		}
 	} // class ModuleVersion
 } // namespace BrivoLio.Diagnostic

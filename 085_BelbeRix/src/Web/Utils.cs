@@ -19,7 +19,7 @@ namespace BelbeRix.Web
         /// <summary>
         /// A time of day ("HH:mm" or "HH:mm:ss") as that time today in back-office time.
         /// </summary>
-        public static DateTime ParseStringTimeAsBackOffice(string time) =>
+        public static DateTime ParseStringTimeAsBackOffice(this string time) =>
             DateTime.UtcNow.ToBackOfficeTime().Date + TimeSpan.Parse(time, System.Globalization.CultureInfo.InvariantCulture);
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace EVDEFEN.Processor.WF
         /// set.
         /// </summary>
         public static async Task<AsyncMethodResult> MarkAsCompletedAsync(this IPersistentObject item, DataContext context, string source, string identityName,
-            bool throwExceptionIfFailed, CancellationToken ct) =>
+            bool throwExceptionIfFailed = false, CancellationToken ct = default) =>
             WorkItem.ThrowIfFailed(await ((WorkItem)item).MarkAsCompletedAsync(context, source, identityName, false, ct).ConfigureAwait(false), throwExceptionIfFailed);
     }
 }

@@ -1,6 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Serilog;
+using EVDEFEN.Processor.WF;
+using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.Services.Bookings.Data;
+using EVDEFEN.Travel.Services.Data;
+using EVDEFEN.Travel.Services.SchemeInstances.Data;
+using EVDEFEN.Web.Services.Booking;
 using BrivoLio;
 using BelbeRix;
 
@@ -55,6 +62,61 @@ namespace EVDEFEN.Travel.Services.Bookings
 					PassengerEmailAddress = Text(9),
 					BackofficeId = Text(10)
 				});
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// One page of the monitor's reservations: the scheme instances that the filter and search
+		/// find, sorted, each with its booking; warnings name those that failed to load.
+		/// </summary>
+		public static BookingPageItems<BookingOptimizationBriefDto> GetBookings(DataContext context, PriceOptimizerMonitorFilters filter, string search,
+			string sort, bool desc, int page, int pageSize, out List<string> warnings)
+		{
+			var ids = BookingOptimizationService.GetSchemeInstanceIdList(context, filter, new List<string>(), search, sort, desc, page, pageSize, out var totalCount);
+			return GetPage(context, ids, totalCount, page, pageSize, out warnings);
+		}
+
+		/// <summary>
+		/// One page of the selected scheme instances' reservations, sorted.
+		/// </summary>
+		public static BookingPageItems<BookingOptimizationBriefDto> GetBookings(DataContext context, IList<string> selection,
+			string sort, bool desc, int page, int pageSize, out List<string> warnings)
+		{
+			var ids = selection.Count == 0 ? new List<string>()
+				: BookingOptimizationService.GetSchemeInstanceIdList(context, null, selection, string.Empty, sort, desc, page, pageSize, out _);
+			return GetPage(context, ids, selection.Count, page, pageSize, out warnings);
+		}
+
+		private static BookingPageItems<BookingOptimizationBriefDto> GetPage(DataContext context, IList<string> ids, int totalCount, int page, int pageSize, out List<string> warnings)
+			=> new()
+			{
+				Items = GetBookingBriefDtoList(ids, context, out warnings),
+				TotalCount = totalCount,
+				HasNextPage = page * pageSize < totalCount
+			};
+
+		/// <summary>
+		/// The reservations of the scheme instances, in the given order; an instance that fails to
+		/// load is left out and named in warnings.
+		/// </summary>
+		public static List<BookingOptimizationBriefDto> GetBookingBriefDtoList(IEnumerable<string> schemeInstanceIdList, DataContext context, out List<string> warnings)
+		{
+			var result = new List<BookingOptimizationBriefDto>();
+			warnings = new List<string>();
+			foreach (var id in schemeInstanceIdList)
+			{
+				try
+				{
+					var instance = (Guid.TryParse(id, out var guid) ? SchemeInstance.Get(context, guid, false) : null)
+						?? throw new Exception($"Scheme instance \"{id}\" is not found.");
+					result.Add(BookingOptimizationBriefDto.Create(instance.GetBooking(context), instance.GetOptimizationData(context), new List<SchemeInstance> { instance }, context));
+				}
+				catch (Exception ex)
+				{
+					Log.ForContext(typeof(BookingListService)).Warning(ex, "Unable to load the reservation of scheme instance {InstanceId}", id);
+					warnings.Add($"Loading of the reservation from scheme instance \"{id}\" has failed: {ex.Message}");
+				}
 			}
 			return result;
 		}

@@ -10,6 +10,10 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.Services.Carriers;
 using EVDEFEN.Travel.Services.Bookings.Data;
+using EVDEFEN.Travel.Services.Data;
+using EVDEFEN.Processor.WF;
+using EVDEFEN.Web.Services.Booking;
+using EVDEFEN.Web.Services.User;
 
 namespace EVDEFEN.Travel.Services.Bookings
 {
@@ -62,6 +66,54 @@ namespace EVDEFEN.Travel.Services.Bookings
 		/// </summary>
 		public static GdsBooking GetGdsBooking(string pnr, GdsEnum gdsType, DataContext context) =>
 			GdsBooking.GetBooking(context, gdsType, pnr, null);
+
+		/// <summary>
+		/// The PNRs whose stored bookings are all in another system than gds; PNRs with no stored
+		/// booking pass.
+		/// </summary>
+		public static Task<string[]> CheckGdsTypeAsync(IEnumerable<string> pnrList, GdsEnum gds, DataContext context, CancellationToken ct)
+		{
+			var result = (pnrList ?? Enumerable.Empty<string>())
+				.Where(pnr => FindGdsBookings(pnr, context) is { Count: > 0 } bookings && bookings.All(n => n.GdsType != gds))
+				.ToArray();
+			return Task.FromResult(result);
+		}
+
+		/// <summary>
+		/// The PNRs of the scheme instances' bookings, once each; instances that don't load or
+		/// have no booking are skipped.
+		/// </summary>
+		public static async Task<IList<string>> GetPNRsAsync(IEnumerable<string> schemeInstanceIdList, DataContext context, CancellationToken ct)
+		{
+			var result = new List<string>();
+			foreach (var id in schemeInstanceIdList)
+			{
+				var instance = Guid.TryParse(id, out var guid) ? await SchemeInstance.GetAsync(context, guid, false, ct).ConfigureAwait(false) : null;
+				if (instance == null) continue;
+				instance.GetMainItemId(out var type);
+				if (type == typeof(GdsBooking) && instance.GetBookingPNR() is { } pnr && !result.Contains(pnr))
+					result.Add(pnr);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The PNRs of the active instances of the scheme versions (ids separated by '|'), and how
+		/// many there are.
+		/// </summary>
+		public static Task<(IList<string> pnrs, int totalCount)> GetPNRsAsync(string schemeVersionIdList, DataContext context, CancellationToken ct)
+			=> GetPNRsAsync(UserContext.Current.GetFilters(schemeVersionIdList), string.Empty, context, ct);
+
+		/// <summary>
+		/// The PNRs of the scheme instances that the monitor's filter and search find, and how many
+		/// there are.
+		/// </summary>
+		public static async Task<(IList<string> pnrs, int totalCount)> GetPNRsAsync(PriceOptimizerMonitorFilters filter, string search, DataContext context, CancellationToken ct)
+		{
+			var ids = BookingOptimizationService.GetBookingOptimizationData(context, filter, search);
+			var pnrs = await GetPNRsAsync(ids, context, ct).ConfigureAwait(false);
+			return (pnrs, pnrs.Count);
+		}
 
 		/// <summary>
 		/// The bookings that carry the tag now, as lookup rows (id and PNR); tags on bookings that

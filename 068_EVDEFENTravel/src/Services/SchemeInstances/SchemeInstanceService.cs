@@ -4,9 +4,12 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
+using BrivoLio.Services.Tags;
 using BelbeRix.Web;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Extensions;
+using EVDEFEN.Travel.Services.Bookings;
 using EVDEFEN.Travel.Services.SchemeInstances.Data;
 
 namespace EVDEFEN.Travel.Services.SchemeInstances
@@ -21,7 +24,7 @@ namespace EVDEFEN.Travel.Services.SchemeInstances
         /// The scheme instance with the id (a Guid), or null when the id is not one or no
         /// instance has it.
         /// </summary>
-        public static async Task<SchemeInstance> GetSchemeInstanceAsync(DataContext context, string schemeInstanceId, CancellationToken ct)
+        public static async Task<SchemeInstance> GetSchemeInstanceAsync(DataContext context, string schemeInstanceId, CancellationToken ct = default)
         {
             if (!Guid.TryParse(schemeInstanceId, out var id))
                 return null;
@@ -31,10 +34,51 @@ namespace EVDEFEN.Travel.Services.SchemeInstances
         /// <summary>
         /// The scheme instance with the id; a missing one is the client's error.
         /// </summary>
-        public static async Task<SchemeInstance> GetSchemeInstanceRequiredAsync(DataContext context, string schemeInstanceId, CancellationToken ct)
+        public static async Task<SchemeInstance> GetSchemeInstanceRequiredAsync(DataContext context, string schemeInstanceId, CancellationToken ct = default)
         {
             return await GetSchemeInstanceAsync(context, schemeInstanceId, ct).ConfigureAwait(false)
                 ?? throw new ClientException($"Scheme instance {schemeInstanceId} is not found.");
+        }
+
+        /// <summary>
+        /// The scheme instance with the id, or null when the id is not a Guid or no instance has it.
+        /// </summary>
+        public static SchemeInstance GetSchemeInstance(DataContext context, string schemeInstanceId)
+            => Guid.TryParse(schemeInstanceId, out var id) ? SchemeInstance.Get(context, id, false) : null;
+
+        /// <summary>
+        /// The tickets of the scheme instance's booking (none when its main item is no booking); a
+        /// missing instance is the client's error.
+        /// </summary>
+        public static async Task<IList<GdsTicket>> GetTicketsAsync(string schemeInstanceId, DataContext context, CancellationToken ct)
+        {
+            var instance = await GetSchemeInstanceRequiredAsync(context, schemeInstanceId, ct).ConfigureAwait(false);
+            instance.GetMainItemId(out var type);
+            var booking = type == typeof(GdsBooking) ? await instance.GetBookingAsync(context, ct).ConfigureAwait(false) : null;
+            return booking == null ? new List<GdsTicket>() : await BookingService.GetTicketsAsync(booking, context, ct).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// The e-mails the scheme instance sent or queued; a missing instance is the client's error.
+        /// </summary>
+        public static async Task<List<EVDEFEN.Mail.Email>> GetEmailsAsync(string schemeInstanceId, DataContext context, CancellationToken ct)
+        {
+            var instance = await GetSchemeInstanceRequiredAsync(context, schemeInstanceId, ct).ConfigureAwait(false);
+            return await instance.GetEmailsAsync(context, ct).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// Up to limit scheme instances with the tag (0: no limit), as the monitor lists them, and how
+        /// many carry it; tags on instances that no longer load are skipped.
+        /// </summary>
+        public static IList<BookingOptimizationSchemeInstance> FindTagged(int tagId, int limit, DataContext context, out long totalCount)
+        {
+            var entityTags = EntityTagService.GetEntityTags(context, EntityType.SchemeInstance, tagId, DateTime.UtcNow, limit: limit);
+            totalCount = limit == 0 || entityTags.Count < limit ? entityTags.Count : EntityTagService.GetEntityTagCount(context, EntityType.SchemeInstance, tagId, DateTime.UtcNow);
+            return entityTags.Select(n => GetSchemeInstance(context, n.EntityId))
+                .Where(n => n != null)
+                .Select(n => BookingOptimizationSchemeInstance.Create(n, context))
+                .ToList();
         }
 
         /// <summary>
@@ -98,14 +142,21 @@ namespace EVDEFEN.Travel.Services.SchemeInstances
         /// Guid or no instance has it.
         /// </summary>
         public static IList<RebookingDto> GetRebookingDtoList(DataContext context, string instanceId)
+            => GetRebookingDtoList(context, instanceId, out _);
+
+        /// <summary>
+        /// The list above, with the instance's cost changes that it rests on.
+        /// </summary>
+        public static IList<RebookingDto> GetRebookingDtoList(DataContext context, string instanceId, out IList<GdsBookingCostsChangeFact> costsChanges)
         {
+            costsChanges = GetBookingCostChanges(context, instanceId);
             var instance = Guid.TryParse(instanceId, out var id) ? SchemeInstance.Get(context, id, false) : null;
             if (instance == null || string.IsNullOrWhiteSpace(instance.MainItemId))
                 return new List<RebookingDto>();
             var booking = ObjectFabric.GetObject<GdsBooking>(instance.MainItemId, context, false);
             var rebookingFacts = GdsRebookingFact.GetRebookingFacts(context, instance.MainItemId)
                 .Where(n => n.SchemeId == instance.SchemeId);
-            return GetRebookingDtoList(context, rebookingFacts, GetBookingCostChanges(context, instanceId), booking?.GdsType ?? GdsEnum.Unknown);
+            return GetRebookingDtoList(context, rebookingFacts, costsChanges, booking?.GdsType ?? GdsEnum.Unknown);
         }
 
         /// <summary>

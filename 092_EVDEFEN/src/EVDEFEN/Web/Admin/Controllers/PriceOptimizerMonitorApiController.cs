@@ -57,7 +57,11 @@ using EVDEFEN.Web.Services.SchemeInstanceHistory;
 using EVDEFEN.Web.Services.SchemeInstanceHistory.Data;
 using EVDEFEN.Web.Services.Tickets;
 using EVDEFEN.Web.Services.User;
+using EVDEFEN.Web.Services.Dashboard;
+using EVDEFEN.Web.Services.Helpers;
 using SchemeHelper = EVDEFEN.Travel.Helpers.SchemeHelper;
+using TicketInformationUpdateSettings = BelbeRix.GdsTicketUpdatePolicy;
+using UserSettings = EVDEFEN.Web.Services.User.UserSettings;
 
 using static EVDEFEN.Web.Services.SchemeInstances.SchemeInstanceChangeCollection;
 
@@ -483,7 +487,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             {
                 if (booking.BaseFareCurrencies.IsNotEmpty())
                 {
-                    var currenciesString = booking.BaseFareCurrencies.SplitBy(',');
+                    var currenciesString = booking.BaseFareCurrencies.SplitToArray(',');
                     AddCurrencies(currenciesString, result, context);
                 }
 
@@ -1211,7 +1215,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             var tags = EntityTagService.GetTags(model.entityType);
             var tagActions = EntityTagService.ApplyTagActions(model.tagActions, model.entityType, model.entityIdList, UserContext.Current.GetFullName(), false, tags);
 
-            var data = tagActions.Select(n => new { SchemeInstanceId = n.entityId, Tags = n.tagLogList }).ToArray();
+            var data = tagActions.Select(n => new { SchemeInstanceId = n.entityId, Tags = n.tagList }).ToArray();
             return Json(new
             {
                 data
@@ -1369,7 +1373,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                                    : NodaTimeHelper.TZ.GetTzOrNull(GlobalSettings.BackofficeTimezoneId);
                 homeCityCode = string.Empty;
 
-                var booking = BookingService.FindGdsBookings(agentWorkItem.Pnr, agentWorkItem.Gds, context);
+                var booking = BookingService.GetGdsBooking(agentWorkItem.Pnr, agentWorkItem.Gds, context);
                 if (booking != null)
                 {
                     var homePlace = await booking.GetHomePlaceAsync(context, ct).ConfigureAwait(false);
@@ -1459,7 +1463,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                                    : NodaTimeHelper.TZ.GetTzOrNull(GlobalSettings.BackofficeTimezoneId);
                 homeCityCode = string.Empty;
 
-                var booking = BookingService.FindGdsBookings(agentWorkItem.Pnr, agentWorkItem.Gds, context);
+                var booking = BookingService.GetGdsBooking(agentWorkItem.Pnr, agentWorkItem.Gds, context);
                 if (booking != null)
                 {
                     var homePlace = await booking.GetHomePlaceAsync(context, ct).ConfigureAwait(false);
@@ -1749,9 +1753,9 @@ namespace EVDEFEN.Web.Admin.Controllers
                 throw new Exception($"Unable to load email with Id \"{id}\".");
 
             string timeZoneId = null;
-            if (email.Template != null && email.Template.EmailTemplateId.IsNotEmpty())
+            if (email.Template.IsNotEmpty())
             {
-                var template = EmailTemplateService.FindDetails(context, email.Template.EmailTemplateId);
+                var template = EmailTemplateService.Find(email.Template, context);
                 if (template != null)
                     timeZoneId = template.TimeZoneForDateTimeVariables;
             }
@@ -1936,12 +1940,12 @@ namespace EVDEFEN.Web.Admin.Controllers
             var filter = PriceOptimizerMonitorFilters.GetEmpty();
 
             if (model.optimized)
-                filter.Improved = Logical3State.On;
+                filter.Improved = Logical3State.Yes;
 
             var schemeInstanceOuterIdList = BookingOptimizationService.GetSchemeInstanceIdList(context, filter, new List<string>(), string.Empty, "started", true, 1, model.count, out int totalCount);
             if (totalCount == 0)
             {
-                filter.Improved = Logical3State.Any;
+                filter.Improved = Logical3State.NoMatter;
                 schemeInstanceOuterIdList = BookingOptimizationService.GetSchemeInstanceIdList(context, filter, new List<string>(), string.Empty, "started", true, 1, model.count, out totalCount);
             }
 
@@ -2021,8 +2025,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                 forceProcess: model.forceProcess,
                 ct: ct,
                 userEmail: userEmail,
-                forceNotification:
-                IntakeNewInstancesNotificationTypeEnum.Manual,
+                forceNotification: true,
                 silentMode: true,
                 pcc: model.pcc)
                 .ConfigureAwait(false);
