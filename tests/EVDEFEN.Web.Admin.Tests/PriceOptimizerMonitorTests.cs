@@ -35,8 +35,8 @@ public class PriceOptimizerMonitorTests(WebAdminFixture app) : IClassFixture<Web
                 + "INSERT INTO GdsTicket (TicketNo, GdsBookingId, PNR, Gds, BaseFareCalculated, Amount, AmountNd, YQAmount, ServiceFee, CommissionPayableAmount) VALUES "
                 + "('2205550000001', 'MON001/2026-12-01@Amadeus', 'MON001', 'Amadeus', false, 0, 0, 0, 0, 0), ('2205550000002', 'MON001/2026-12-01@Amadeus', 'MON001', 'Amadeus', false, 0, 0, 0, 0, 0); "
                 + "INSERT INTO schemeinstance (id, created, parentid, state, runcounter, failcounter, mainitem, mainitemtype, mainitemid, schemeid, forcedstart) VALUES "
-                + "(@first, now(), '', 2, 0, 0, @booking || '|MON001/2026-12-01@Amadeus', @booking, 'MON001/2026-12-01@Amadeus', @scheme, false), "
-                + "(@second, now(), '', 2, 0, 0, @booking || '|MON002/2026-12-02@Amadeus', @booking, 'MON002/2026-12-02@Amadeus', @scheme, false); "
+                + "(@first, now(), @scheme::text || '_1', 2, 0, 0, @booking || '|MON001/2026-12-01@Amadeus', @booking, 'MON001/2026-12-01@Amadeus', @scheme, false), "
+                + "(@second, now(), @scheme::text || '_1', 2, 0, 0, @booking || '|MON002/2026-12-02@Amadeus', @booking, 'MON002/2026-12-02@Amadeus', @scheme, false); "
                 + "INSERT INTO EntityTag (EntityType, EntityId, TagId, Created, Creator) VALUES "
                 + "(3, @first::text, 77, now() at time zone 'utc' - interval '1 hour', 'admin'), (3, @second::text, 77, now() at time zone 'utc' - interval '1 hour', 'admin')", db);
             insert.Parameters.AddWithValue("scheme", scheme);
@@ -55,7 +55,8 @@ public class PriceOptimizerMonitorTests(WebAdminFixture app) : IClassFixture<Web
         var selected = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/monitor-api/pnrs", new { self = true }));
         Assert.Equal(new[] { "MON001", "MON002" }, selected.GetProperty("items").EnumerateArray().Select(n => n.GetString()).Order());
         var page = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/monitor-api/bookings", new { self = true, sort = "started", desc = true }));
-        Assert.Equal(new[] { "MON001", "MON002" }, page.GetProperty("items").EnumerateArray().Select(n => n.GetProperty("PNR").GetString()).Order());
+        Assert.Equal(new[] { "MON001 Monitor refunds", "MON002 Monitor refunds" }, page.GetProperty("items").EnumerateArray()
+            .Select(n => $"{n.GetProperty("PNR").GetString()} {n.GetProperty("SchemeInstances")[0].GetProperty("SchemeName").GetString()}").Order());
 
         var tickets = await JsonAsync(await admin.PostAsync($"/en-GB/monitor-api/{first}/tickets", null));
         Assert.Equal(new[] { "2205550000001", "2205550000002" }, tickets.GetProperty("items").EnumerateArray().Select(n => n.GetProperty("TicketNo").GetString()));
