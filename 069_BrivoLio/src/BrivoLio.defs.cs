@@ -520,6 +520,9 @@ namespace BrivoLio
         // the agent console's refresh (092): a fresh read from the database
         ReadFromDataSource = IgnoreCacheRead | UseFreshData,
         RewriteCache = 0,
+        // the older scheme editor API (092): Long has no effect here, Readonly is ReadOnly
+        Long = 0,
+        Readonly = ReadOnly,
     }
 
     /// <summary>

@@ -129,4 +129,6 @@ public enum GdsEnum
     TUI = 196,
     WEBTIS = 197,
     WorldspanGx = 198,
+    // the older scheme editor API (092): the offices link of a new scheme
+    ATP = 199,
 }

@@ -232,6 +232,21 @@ public static class StringExtender
 	public static T? Deserialize<T>(this string? json, JsonHelperSettings? customSettings = null) =>
 		JsonHelper.JsonToObject<T>(json, customSettings);
 
+	/// <summary>
+	/// JSON text to the object its "$type" names, through JsonHelper.JsonToObject.
+	/// </summary>
+	public static object? Deserialize(this string? json) => JsonHelper.JsonToObject(json, (JsonHelperSettings?)null);
+
+	/// <summary>
+	/// JSON text to an object of the given type, through JsonHelper.JsonToObject.
+	/// </summary>
+	public static object? Deserialize(this string? json, Type type) => JsonHelper.JsonToObject(json, type);
+
+	/// <summary>
+	/// JSON text to an object shaped like the anonymous sample, through JsonHelper.JsonToAnonymousObject.
+	/// </summary>
+	public static T? DeserializeAnonymous<T>(this string? json, T anonymousObject) => JsonHelper.JsonToAnonymousObject(json, anonymousObject);
+
 	private static string[] SplitLines(string? value) => (value ?? string.Empty).Replace("\r", "").Split('\n');
 
 	/// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using BrivoLio;
 using VCard;
+using EVDEFEN.Web.Services.CorporateCards.Data;
 
 namespace EVDEFEN.Web.Services.CorporateCards;
 
@@ -18,10 +19,10 @@ public static class CorporateCardService
 
 	public static CorporateCard GetNew() => new() { CardId = Guid.Empty };
 
-	public static CorporateCard GetDetails(Guid id)
+	public static CorporateCardWrapper GetDetails(Guid id)
 	{
 		using var context = new DataContext(null);
-		return CorporateCard.GetCardById(context, id) ?? throw new ArgumentException($"Corporate card {id} not found.");
+		return CorporateCardWrapper.FromBase(CorporateCard.GetCardById(context, id) ?? throw new ArgumentException($"Corporate card {id} not found."));
 	}
 
 	public static void CreateCorporateCard(CorporateCard card) => Save(card);

@@ -12,6 +12,20 @@ public class CorporateCardWrapper : CorporateCard
 	{
 	}
 
+	/// <summary>
+	/// The values of the card's payment registration fields, kept in its ExtParams.
+	/// </summary>
+	public System.Collections.Generic.Dictionary<string, object?>? PaymentRegistrationValues => ExtParamsToPaymentRegistrationValues(ExtParams);
+
+	/// <summary>
+	/// The stored card as the editor shows it.
+	/// </summary>
+	public static CorporateCardWrapper FromBase(CorporateCard card) => new()
+	{
+		CardId = card.CardId, Name = card.Name, Description = card.Description, CardNumber = card.CardNumber, ExpMonth = card.ExpMonth,
+		ExpYear = card.ExpYear, CVV = card.CVV, CardHolder = card.CardHolder, GdsCardType = card.GdsCardType, ExtParams = card.ExtParams,
+	};
+
 	public CorporateCard CloneToBase() => new()
 	{
 		CardId = CardId == System.Guid.Empty ? System.Guid.NewGuid() : CardId,

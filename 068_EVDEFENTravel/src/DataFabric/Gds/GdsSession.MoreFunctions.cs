@@ -117,6 +117,18 @@ public partial class GdsSession
         return OnGetQueueCategoriesAsync(context, pcc, queueNumber, ct);
     }
 
+    /// <summary>
+    /// The queues of the office of the GDS, read in an opened session of the office.
+    /// </summary>
+    public static Task<GdsQueueInfo[]> GetAllQueuesAsync(DataContext context, GdsEnum gdsType, string pcc, CancellationToken ct) =>
+        global::EVDEFEN.Travel.Services.Gds.GdsService.GetQueuesAsync(gdsType, pcc, context, ct);
+
+    /// <summary>
+    /// The categories of the queue of the office of the GDS, read in an opened session of the office.
+    /// </summary>
+    public static Task<GdsQueueCategoryInfo[]> GetQueueCategoriesAsync(DataContext context, GdsEnum gdsType, string pcc, int queueNumber, CancellationToken ct) =>
+        global::EVDEFEN.Travel.Services.Gds.GdsService.GetQueueCategoriesAsync(gdsType, pcc, queueNumber, context, ct);
+
     protected virtual Task<GdsQueueInfo[]> OnGetAllQueuesAsync(DataContext context, string pcc, CancellationToken ct)
     {
         throw new NotSupportedException($"Reading of queues is not supported for {GDSType}");

@@ -168,13 +168,21 @@ namespace EVDEFEN.Travel.Services.Schemes
 		}
 
 		/// <summary>
-		/// When and by whom the newest version of the scheme (by its version id or Guid) was last saved.
+		/// The scheme version (by its version id or Guid), its state against the scheme's actual
+		/// version, and when and by whom the newest version of the scheme was saved and activated.
 		/// </summary>
 		public static SchemeVersionInfo GetVersionInfo(DataContext context, string schemeId)
 		{
 			var scheme = Scheme.Get(schemeId, context) ?? throw new Exception($"Unable to get scheme \"{schemeId}\".");
 			var last = Scheme.LoadLast(scheme.SchemeGuid, context) ?? scheme;
-			return new SchemeVersionInfo { LastVersionLastSaved = last.LastSave, LastVersionLastSavedBy = last.Author };
+			var actual = Scheme.GetEnabledOrLastActivated(scheme.SchemeGuid, context);
+			return new SchemeVersionInfo
+			{
+				SchemeName = scheme.Name, SchemeTypeName = scheme.SchemeTypeName, Created = scheme.Created, LastSaved = scheme.LastSave,
+				Author = scheme.Author, State = GetSchemeState(scheme, actual), SchemeHasHistory = last.VersionNumber > 1,
+				SchemeHasDraft = last.State == SchemeStateEnum.Draft, LastVersionId = last.Id, LastVersionActivated = last.Activated,
+				LastVersionActivatedBy = last.ActivatedBy, LastVersionLastSaved = last.LastSave, LastVersionLastSavedBy = last.Author, Steps = scheme.Steps
+			};
 		}
 
 		/// <summary>
@@ -218,13 +226,13 @@ namespace EVDEFEN.Travel.Services.Schemes
 		/// The enabled schemes (newest version of each), of the given GDS and main item entity; None
 		/// takes every GDS or entity.
 		/// </summary>
-		public static SchemeDto[] GetActiveSchemeListItems(DataContext context, GdsEnum gdsType, SchemeMainItemEntity schemeEntity)
+		public static SchemeListItem[] GetActiveSchemeListItems(DataContext context, GdsEnum gdsType = GdsEnum.None, SchemeMainItemEntity schemeEntity = SchemeMainItemEntity.None)
 		{
 			return GetNewestActivated(context)
 				.Where(n => n.State == SchemeStateEnum.Enabled && n.Archived != true)
 				.Where(n => gdsType == GdsEnum.None || n.GetGdsType() == gdsType)
 				.Where(n => schemeEntity == SchemeMainItemEntity.None || n.GetSchemeMainItemEntity() == schemeEntity)
-				.Select(ToSchemeDto)
+				.Select(n => new SchemeListItem { Id = n.SchemeGuid.ToString(), Name = n.Name, MainItemTypeName = n.SchemeType.MainItemType?.Name, GdsRelated = n.IsGdsRelated(), GdsType = n.GetGdsType(), State = n.State })
 				.OrderBy(n => n.Name)
 				.ToArray();
 		}

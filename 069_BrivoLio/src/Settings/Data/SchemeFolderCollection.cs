@@ -37,6 +37,18 @@ public class SchemeFolderCollection
         Folders.RemoveAt(index);
     }
 
+    /// <summary>
+    /// Puts the folder in the place of the stored folder with its id; an unknown id throws.
+    /// </summary>
+    public SchemeFolder Update(SchemeFolder folder)
+    {
+        var index = FindIndex(folder.Id);
+        if (index == -1)
+            throw new Exception($"Unable to find folder with Id {folder.Id}.");
+        Folders[index] = folder;
+        return folder;
+    }
+
     public int FindIndex(int folderId)
     {
         for (var i = 0; i < Folders.Count; i++)

@@ -14,5 +14,11 @@ namespace EVDEFEN.Travel.Services.Schemes.Data
         /// No entity given: every entity.
         /// </summary>
         None,
+
+        /// <summary>
+        /// The back office's documents: its bookings and its ticket (sales) data.
+        /// </summary>
+        DocumentBooking,
+        DocumentSales,
     }
 }

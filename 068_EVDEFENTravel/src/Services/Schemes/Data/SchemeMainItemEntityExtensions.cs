@@ -15,6 +15,8 @@ namespace EVDEFEN.Travel.Services.Schemes.Data
 				SchemeMainItemEntity.Booking => typeof(GdsBooking),
 				SchemeMainItemEntity.Ticket => typeof(GdsTicket),
 				SchemeMainItemEntity.EMD => typeof(GdsEmd),
+				SchemeMainItemEntity.DocumentBooking => BrivoLio.BackendBase.GetRealType(typeof(DataFabric.Backoffice.BackofficeBooking)),
+				SchemeMainItemEntity.DocumentSales => typeof(DataFabric.Backoffice.BackofficeTicketData),
 				_ => null,
 			};
 		}

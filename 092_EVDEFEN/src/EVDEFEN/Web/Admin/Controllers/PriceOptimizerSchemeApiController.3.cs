@@ -161,7 +161,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                 Scheme scheme = SchemeService.Load(schemeId, context);
                 ToolboxSteps toolbox = SchemeStepService.GetSteps(scheme, context);
                 GdsEnum gdsType = scheme.GetGdsType();
-                return Json(new { steps = toolbox.Steps, gdsRelations = toolbox.GdsRelations, gdsType = gdsType != GdsEnum.Invalid ? gdsType.ToString() : string.Empty });
+                return Json(new { steps = toolbox.Steps, gdsRelations = toolbox.GdsRelations, gdsType = gdsType != GdsEnum.Unknown ? gdsType.ToString() : string.Empty });
             }
         }
 
@@ -182,7 +182,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                 Scheme scheme = Scheme.FromJson(model.SchemeJson);
                 ToolboxSteps toolbox = SchemeStepService.GetSteps(scheme, context);
                 GdsEnum gdsType = scheme.GetGdsType();
-                return Json(new { steps = toolbox.Steps, gdsRelations = toolbox.GdsRelations, gdsType = gdsType != GdsEnum.Invalid ? gdsType.ToString() : string.Empty });
+                return Json(new { steps = toolbox.Steps, gdsRelations = toolbox.GdsRelations, gdsType = gdsType != GdsEnum.Unknown ? gdsType.ToString() : string.Empty });
             }
         }
 
@@ -390,6 +390,29 @@ namespace EVDEFEN.Web.Admin.Controllers
         {
             return format.ToSafeLower() == "json" ? Json(new { title = value }) : (ActionResult)Content(value);
         }
+
+        /// <summary>
+        /// The title of the step when the data is a step of type T and nothing else (a member T
+        /// does not have fails it); null otherwise.
+        /// </summary>
+        private string GetStepTitle<T>(string data, string schemeTypeName) where T : Step
+        {
+            T step;
+            try
+            {
+                step = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(data, new Newtonsoft.Json.JsonSerializerSettings { MissingMemberHandling = Newtonsoft.Json.MissingMemberHandling.Error });
+            }
+            catch (Newtonsoft.Json.JsonException)
+            {
+                return null;
+            }
+            if (step == null)
+                return null;
+
+            using (var context = GetDataContext("GetStepTitle"))
+                step.BuildTitle(context, schemeTypeName);
+            return step.Title;
+        }
         #endregion Visual Editor for WordFlow
 
         #region info
@@ -405,7 +428,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             SchemeHelper.CheckSchemeId(model.schemeId);
 
             SchemeVersionInfo info = SchemeService.GetVersionInfo(context, model.schemeId);
-            var offices = Url.Offices(GdsEnum.Invalid);
+            var offices = Url.Offices(GdsEnum.Unknown);
             var schemeTypes = SchemeService.GetSchemeTypes();
 
             double serverSec = GlobalSettings.BackofficeTimezone != null ?

@@ -305,7 +305,7 @@ public partial class PriceOptimizerSchemeApiController : BaseApiController
 		int? errorCount = scheme.ErrorCount;
 		// HTML is built only when the scheme holds check errors; otherwise an empty string is sent
 		// while the counts may still be null.
-		string checkResultAsHtml = ((scheme.CheckErrors != null) ? (await GetCheckResultAsHtmlAsync(scheme, autoRefreshFlag: true).ConfigureAwait(continueOnCapturedContext: false)) : string.Empty);
+		string checkResultAsHtml = ((scheme.CheckErrors != null) ? (await GetCheckResultAsHtmlAsync(scheme, showInNewWindow: true).ConfigureAwait(continueOnCapturedContext: false)) : string.Empty);
 		return Json(new
 		{
 			warningCount,

@@ -42,7 +42,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 				case "ticketfilter":
 				    return new TicketFilter();
 				case "couponfilter":
-				    return new CouponFilter();
+				    return new Travel.Processor.Conditions.TicketConditions.CouponFilter();
 				case "emdfilter":
 				    return new EmdFilter();
 
@@ -220,7 +220,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 			public string[] types { get; set; }
 		}
 
-        private class CustomField : BrivoLio.TextTemplates.Variable
+        private class CustomField : BrivoLio.Variable
         {
             public CustomField(string type, string name, string title, string description, BrivoLio.TextTemplates.VariableScope scope, bool hasCloseTag) : base("Custom", name, title, description, false, hasCloseTag, "", "")
             {
@@ -261,7 +261,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 				(entity as ActionBase).BuildTitle();
 			}
 
-			return Json(new im<object>(entity));
+			return Json(new { entity });
 		}
 
 		#endregion
@@ -275,7 +275,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 			var gdsTypes = new Dictionary<GdsEnum, bool>();
 			foreach (var gdsType in GdsBackendBase.PossibleGdsTypes)
 				gdsTypes.Add(gdsType, GdsActionStepBase.IsGlobalDryRun(gdsType));
-			return Json(new io<Dictionary<GdsEnum, bool>>(gdsTypes));
+			return Json(new { gdsTypes });
 		}
 
 		#endregion

@@ -458,6 +458,14 @@ namespace EVDEFEN.Web.Admin.Extensions
             return $"/{helper.GetCultureId()}/offices";
         }
 
+        /// <summary>
+        /// The offices page, with the GDS of the offices to show when one is given.
+        /// </summary>
+        public static string Offices( this IUrlHelper helper, BrivoLio.GdsEnum gdsType )
+        {
+            return gdsType == BrivoLio.GdsEnum.Unknown ? helper.Offices() : $"{helper.Offices()}?gds={gdsType}";
+        }
+
         public static string CreateOffice( this IUrlHelper helper )
         {
             return $"/{helper.GetCultureId()}/offices/create";
