@@ -392,14 +392,18 @@ namespace EVDEFEN.Web.Admin.Controllers
         }
 
         /// <summary>
-        /// The title of the step when the data is a step of type T and nothing else (a member T
-        /// does not have fails it); null otherwise.
+        /// The title of the step when the data is a step of type T: it holds a member of T's own
+        /// and none that T does not have; null otherwise.
         /// </summary>
         private string GetStepTitle<T>(string data, string schemeTypeName) where T : Step
         {
             T step;
             try
             {
+                var contract = (Newtonsoft.Json.Serialization.JsonObjectContract)Newtonsoft.Json.JsonSerializer.CreateDefault().ContractResolver.ResolveContract(typeof(T));
+                var ownMembers = contract.Properties.Where(n => n.DeclaringType == typeof(T)).Select(n => n.PropertyName).ToHashSet(StringComparer.OrdinalIgnoreCase);
+                if (!JObject.Parse(data).Properties().Any(n => ownMembers.Contains(n.Name)))
+                    return null;
                 step = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(data, new Newtonsoft.Json.JsonSerializerSettings { MissingMemberHandling = Newtonsoft.Json.MissingMemberHandling.Error });
             }
             catch (Newtonsoft.Json.JsonException)
