@@ -27,6 +27,7 @@ using EVDEFEN.Travel.Services.Schemes.Data;
 using EVDEFEN.Web.Admin.Attributes;
 using EVDEFEN.Web.Admin.Extensions;
 using EVDEFEN.Web.Admin.Helpers;
+using EVDEFEN.Web.Services.Helpers;
 using EVDEFEN.Web.Services.Extensions;
 using EVDEFEN.Web.Services.Processor;
 using EVDEFEN.Web.Services.Processor.Data;
@@ -161,7 +162,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                 Scheme scheme = SchemeService.Load(schemeId, context);
                 ToolboxSteps toolbox = SchemeStepService.GetSteps(scheme, context);
                 GdsEnum gdsType = scheme.GetGdsType();
-                return Json(new { steps = toolbox.Steps, gdsRelations = toolbox.GdsRelations, gdsType = gdsType != GdsEnum.Invalid ? gdsType.ToString() : string.Empty });
+                return Json(new { steps = toolbox.Steps, gdsRelations = toolbox.GdsRelations, gdsType = gdsType != GdsEnum.Unknown ? gdsType.ToString() : string.Empty });
             }
         }
 
@@ -182,7 +183,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                 Scheme scheme = Scheme.FromJson(model.SchemeJson);
                 ToolboxSteps toolbox = SchemeStepService.GetSteps(scheme, context);
                 GdsEnum gdsType = scheme.GetGdsType();
-                return Json(new { steps = toolbox.Steps, gdsRelations = toolbox.GdsRelations, gdsType = gdsType != GdsEnum.Invalid ? gdsType.ToString() : string.Empty });
+                return Json(new { steps = toolbox.Steps, gdsRelations = toolbox.GdsRelations, gdsType = gdsType != GdsEnum.Unknown ? gdsType.ToString() : string.Empty });
             }
         }
 
@@ -390,6 +391,33 @@ namespace EVDEFEN.Web.Admin.Controllers
         {
             return format.ToSafeLower() == "json" ? Json(new { title = value }) : (ActionResult)Content(value);
         }
+
+        /// <summary>
+        /// The title of the step when the data is a step of type T: it holds a member of T's own
+        /// and none that T does not have; null otherwise.
+        /// </summary>
+        private string GetStepTitle<T>(string data, string schemeTypeName) where T : Step
+        {
+            T step;
+            try
+            {
+                var contract = (Newtonsoft.Json.Serialization.JsonObjectContract)Newtonsoft.Json.JsonSerializer.CreateDefault().ContractResolver.ResolveContract(typeof(T));
+                var ownMembers = contract.Properties.Where(n => n.DeclaringType == typeof(T)).Select(n => n.PropertyName).ToHashSet(StringComparer.OrdinalIgnoreCase);
+                if (!JObject.Parse(data).Properties().Any(n => ownMembers.Contains(n.Name)))
+                    return null;
+                step = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(data, new Newtonsoft.Json.JsonSerializerSettings { MissingMemberHandling = Newtonsoft.Json.MissingMemberHandling.Error });
+            }
+            catch (Newtonsoft.Json.JsonException)
+            {
+                return null;
+            }
+            if (step == null)
+                return null;
+
+            using (var context = GetDataContext("GetStepTitle"))
+                step.BuildTitle(context, schemeTypeName);
+            return step.Title;
+        }
         #endregion Visual Editor for WordFlow
 
         #region info
@@ -405,7 +433,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             SchemeHelper.CheckSchemeId(model.schemeId);
 
             SchemeVersionInfo info = SchemeService.GetVersionInfo(context, model.schemeId);
-            var offices = Url.Offices(GdsEnum.Invalid);
+            var offices = Url.Offices(GdsEnum.Unknown);
             var schemeTypes = SchemeService.GetSchemeTypes();
 
             double serverSec = GlobalSettings.BackofficeTimezone != null ?
