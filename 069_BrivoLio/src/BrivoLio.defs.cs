@@ -842,6 +842,8 @@ namespace BrivoLio
         TicketSchemeInstance = SchemeInstance,
         TicketNumber = Ticket,
         EmdNumber = EMD,
+        // the web admin's unused tickets (092): comments the ticket processor keeps on a ticket number
+        TicketNumberTicketProcessor = Ticket,
     }
 
     public enum ThresholdCheckTypeEnum

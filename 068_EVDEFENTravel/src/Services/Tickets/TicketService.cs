@@ -40,6 +40,28 @@ namespace EVDEFEN.Travel.Services.Tickets
 		}
 
 		/// <summary>
+		/// The ids of the unused tickets whose booking the price optimizer has worked on (has
+		/// optimization data).
+		/// </summary>
+		public static IList<string> GetOptimizedTickets(IEnumerable<UnusedTicket> tickets, DataContext context)
+		{
+			var list = tickets?.Where(n => !string.IsNullOrEmpty(n.GdsBookingId)).ToList() ?? new List<UnusedTicket>();
+			var bookingIds = list.Select(n => n.GdsBookingId).Distinct().ToList();
+			if (bookingIds.Count == 0)
+				return new List<string>();
+
+			var names = bookingIds.Select((n, i) => "@b" + i).ToList();
+			using var cmd = DatabaseHelper.GetDbConnection(context).Command($"select distinct GdsBookingId from GdsOptimization where GdsBookingId in ({string.Join(", ", names)})");
+			foreach (var (name, value) in names.Zip(bookingIds))
+				cmd.Parameter(name, value);
+			var optimized = new HashSet<string>();
+			using (var reader = cmd.ExecuteReader())
+				while (reader.Read())
+					optimized.Add(reader.GetString(0));
+			return list.Where(n => optimized.Contains(n.GdsBookingId)).Select(n => n.Id).ToList();
+		}
+
+		/// <summary>
 		/// Loads the ticket by its number; a ticket that cannot be loaded throws.
 		/// </summary>
 		public static async Task<GdsTicket> GetAsync(string ticketNo, DataContext context, CancellationToken ct)

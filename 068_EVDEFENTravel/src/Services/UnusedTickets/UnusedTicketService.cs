@@ -4,7 +4,12 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
+using BrivoLio.Services.Data;
+using BrivoLio.Services.Tags;
+using BrivoLio.Settings;
+using Serilog;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Settings;
 using EVDEFEN.Travel.Services.UnusedTickets.Data;
 
 namespace EVDEFEN.Travel.Services.UnusedTickets
@@ -90,6 +95,166 @@ namespace EVDEFEN.Travel.Services.UnusedTickets
                 .Select(n => new ExportUnusedTicket(n))
                 .ToList();
             return Sort(tickets, sortField, isDescending).Select(n => n.Ticket.Id).ToList();
+        }
+
+        /// <summary>
+        /// One page (from 1) of the tickets GetIdList finds, each with its validity, and how many
+        /// it finds in all.
+        /// </summary>
+        public static async Task<UnusedTicketList> GetListAsync(UnusedTicketFilters filters, IList<Tuple<string, string>> criteria, string sortField, bool isDescending,
+            int page, int pageSize, DataContext context, CancellationToken ct)
+        {
+            var ids = GetIdList(filters, criteria, sortField, isDescending, context);
+            var tickets = new List<UnusedTicketListItem>();
+            foreach (var id in ids.Skip((Math.Max(page, 1) - 1) * pageSize).Take(pageSize))
+            {
+                var ticket = await ObjectFabric.GetObjectAsync<UnusedTicket>(id, context, false, ct).ConfigureAwait(false);
+                if (ticket != null)
+                    tickets.Add(await UnusedTicketListItem.CreateAsync(ticket, context, ct).ConfigureAwait(false));
+            }
+
+            return new UnusedTicketList { Tickets = tickets, TotalCount = ids.Count };
+        }
+
+        /// <summary>
+        /// Which status changes the selected tickets allow: hiding while one is not hidden,
+        /// unhiding while one is hidden, and the same for processed. Ids of tickets no longer
+        /// stored are counted but allow nothing.
+        /// </summary>
+        public static UnusedTicketSelectionState GetGroupOperationAccessibility(IList<string> ticketIdList)
+        {
+            var state = new UnusedTicketSelectionState { Count = ticketIdList?.Count ?? 0 };
+            if (state.Count == 0)
+                return state;
+            using var context = new DataContext();
+            foreach (var id in ticketIdList)
+            {
+                var ticket = ObjectFabric.GetObject<UnusedTicket>(id, context, false);
+                if (ticket == null)
+                    continue;
+                state.IsPossibleHide |= ticket.Status != UnusedTicketStatusEnum.Hidden;
+                state.IsPossibleUnhide |= ticket.Status == UnusedTicketStatusEnum.Hidden;
+                state.IsPossibleProcessed |= ticket.Status != UnusedTicketStatusEnum.Processed;
+                state.IsPossibleUnprocessed |= ticket.Status == UnusedTicketStatusEnum.Processed;
+            }
+
+            return state;
+        }
+
+        /// <summary>Adds the ids the user has not selected yet to the end of the selection.</summary>
+        public static void AddSelection(IEnumerable<string> ticketIdList, string userName)
+        {
+            lock (_selections)
+            {
+                if (!_selections.TryGetValue(userName ?? string.Empty, out var ids))
+                    _selections[userName ?? string.Empty] = ids = new List<string>();
+                ids.AddRange(ticketIdList.Where(n => !ids.Contains(n)).Distinct());
+            }
+        }
+
+        /// <summary>Takes the ids out of the user's selection.</summary>
+        public static void RemoveSelection(IEnumerable<string> ticketIdList, string userName)
+        {
+            lock (_selections)
+                if (_selections.TryGetValue(userName ?? string.Empty, out var ids))
+                    ids.RemoveAll(ticketIdList.Contains);
+        }
+
+        /// <summary>Empties the user's selection.</summary>
+        public static void ClearSelection(string userName)
+        {
+            lock (_selections)
+                _selections.Remove(userName ?? string.Empty);
+        }
+
+        /// <summary>
+        /// Gives each ticket the status (isSet) or, when it has that status, takes it back to
+        /// Active (not isSet), noting who hid or processed it and when; a processed mark also goes
+        /// to the back office. Returns the ids of the tickets changed: ids of tickets no longer
+        /// stored, or already as asked, are left out.
+        /// </summary>
+        public static async Task<IList<string>> SetStatusAsync(UnusedTicketStatusEnum status, bool isSet, IList<string> ticketIdList, string userName)
+        {
+            var updated = new List<string>();
+            await using var context = new DataContext();
+            foreach (var id in ticketIdList)
+            {
+                var ticket = await ObjectFabric.GetObjectAsync<UnusedTicket>(id, context, true, default).ConfigureAwait(false);
+                var newStatus = isSet ? status : UnusedTicketStatusEnum.Active;
+                if (ticket == null || ticket.Status == newStatus || !isSet && ticket.Status != status)
+                    continue;
+
+                var wasProcessed = ticket.Status == UnusedTicketStatusEnum.Processed;
+                ticket.Status = newStatus;
+                if (ticket.Status == UnusedTicketStatusEnum.Hidden)
+                    (ticket.DeletedBy, ticket.Deleted) = (userName, DateTime.UtcNow);
+                if (ticket.Status == UnusedTicketStatusEnum.Processed)
+                    (ticket.ProcessedBy, ticket.Processed) = (userName, DateTime.UtcNow);
+
+                if (ticket.Status == UnusedTicketStatusEnum.Processed && !ticket.MarkAsProcessed(context, userName)
+                    || wasProcessed && ticket.Status != UnusedTicketStatusEnum.Processed && !ticket.MarkAsUnprocessed(context, userName))
+                    Log.ForContext(typeof(UnusedTicketService)).Warning("The back office did not take the {Status} mark of unused ticket {TicketId}", ticket.Status, id);
+
+                ticket.LastUpdate = DateTime.UtcNow;
+                if (await ticket.SaveAsync(context, false, default).ConfigureAwait(false))
+                    updated.Add(id);
+            }
+
+            return updated;
+        }
+
+        /// <summary>
+        /// The flown segments of the ticket, as its coupons give them (surface gaps left out): the
+        /// operating carrier where it is known, the great-circle distance and whether the coupon is
+        /// still open. The booking's PNR only names the request.
+        /// </summary>
+        public static IList<UnusedTicketSegment> GetSegments(string ticketNo, string pnr, DataContext context)
+        {
+            return ObjectFabric.SearchObjects<GdsTicketCoupon>(new List<BackendParameter>
+                {
+                    new("TicketNo", ticketNo, BackendParameterCompareEnum.EQ),
+                    new("CouponNo", "ASC", BackendParameterCompareEnum.Order)
+                }, context)
+                .Where(n => !n.IsArunk)
+                .Select(n => new UnusedTicketSegment
+                {
+                    DepartureCode = n.DepartureCode,
+                    ArrivalCode = n.ArrivalCode,
+                    CarrierCode = string.IsNullOrWhiteSpace(n.OperatedByCode) ? n.CarrierCode : n.OperatedByCode,
+                    Mileage = (int)Math.Round(n.GetDistance(context)),
+                    Unused = TravelTaskSchedulerSettings.UnusedTicketCouponStatuses.Contains(n.CouponStatus)
+                })
+                .ToList();
+        }
+
+        /// <summary>
+        /// Applies the users' tag actions to the stored tickets of the ids. Returns each such
+        /// ticket's id and number.
+        /// </summary>
+        public static async Task<IList<Tuple<string, string>>> ApplyTagActionsAsync(TagAction[] tagActions, IList<string> ticketIdList, string userName)
+        {
+            var tickets = new List<UnusedTicket>();
+            await using (var context = new DataContext())
+                foreach (var id in ticketIdList.Distinct())
+                    if (await ObjectFabric.GetObjectAsync<UnusedTicket>(id, context, false, default).ConfigureAwait(false) is { } ticket)
+                        tickets.Add(ticket);
+
+            EntityTagService.ApplyTagActions(tagActions, EntityType.UnusedTicket, tickets.Select(n => n.Id), userName, false, DashboardSettings.UnusedTicketTags.Tags);
+            return tickets.Select(n => Tuple.Create(n.Id, n.TicketNumber)).ToList();
+        }
+
+        /// <summary>
+        /// The tickets that bear the tag, earliest tagged first, at most limit of them (0: all),
+        /// and how many bear it in all.
+        /// </summary>
+        public static IList<UnusedTicket> GetTagged(DataContext context, int tagId, int limit, out int totalTaggedCount)
+        {
+            var now = DateTime.UtcNow;
+            totalTaggedCount = (int)EntityTagService.GetEntityTagCount(context, EntityType.UnusedTicket, tagId, now);
+            return EntityTagService.GetEntityTags(context, EntityType.UnusedTicket, tagId, now, limit: limit)
+                .Select(n => ObjectFabric.GetObject<UnusedTicket>(n.EntityId, context, false))
+                .Where(n => n != null)
+                .ToList();
         }
 
         private static bool Matches(UnusedTicket ticket, string field, string text)
