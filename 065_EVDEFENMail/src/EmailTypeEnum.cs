@@ -70,4 +70,6 @@ public enum EmailTypeEnum
     Flightsearch = 61,
     // used by 046 EVDEFEN.Travel.BSP
     BackendSystemWithHtmlResult = 62,
+    // the web admin's settings page (092) leaves it out of the types it offers
+    None = 63,
 }

@@ -44,6 +44,10 @@ public class WebAdminFixture : IAsyncLifetime
             }
         }
 
+        // a GDS of the object fabric, which the offices pages list (its reservation system is not called)
+        TestDatabase.TestDatabase.SetConfiguration(new EVDEFEN.Travel.Sabre.SabreBackendConfiguration { Name = "Sabre", PCC = "TEST", BaseUrl = "http://localhost:1/" });
+        TestDatabase.TestDatabase.SetConfiguration(new BrivoLio.Configuration.ObjectFabricConfiguration { Name = "Sabre", BackendName = "Sabre" });
+
         // Program reads instances.conf from the working directory
         var dir = Directory.CreateTempSubdirectory("webadmin").FullName;
         File.WriteAllText(Path.Combine(dir, "instances.conf"), $"[Default]\nProvider=Npgsql\nConnectionString={connectionString}\nCoreUrl={core.Urls.First()}\n");

@@ -46,6 +46,13 @@ public class PlaceListItem
     public string CountryName { get; set; }
 
     /// <summary>
+    /// The city's and the country's names under the names by which the place list is searched.
+    /// </summary>
+    [Newtonsoft.Json.JsonIgnore] public string City => CityName;
+
+    [Newtonsoft.Json.JsonIgnore] public string Country => CountryName;
+
+    /// <summary>
     /// Gets or sets the <a href="https://en.wikipedia.org/wiki/Tz_database">tz database</a> identifier of timezone
     /// corresponding to the place.
     /// </summary>

@@ -14,4 +14,6 @@ public enum CarrierCodeTypeEnum
     TicketIssuer,
     // the names below are used by callers in this tree
     AnyOneFrom = 4,
+    // the settings page's (092) name of AnyOneFrom, which SettingsService turns stored "OneFrom" into
+    OneFrom = AnyOneFrom,
 }

@@ -22,6 +22,38 @@ namespace EVDEFEN.Travel.Services.Countries
 		}
 
 		/// <summary>
+		/// One page of the countries whose code is the search or whose name starts with it, sorted
+		/// by a column (the name by default).
+		/// </summary>
+		public static IList<Country> GetList(string searchQuery, string sortField, bool isDescending, int page, int pageSize, DataContext context, out int totalItemCount)
+		{
+			var sp = new List<BackendParameter>();
+			if (searchQuery.IsNotEmpty())
+				sp.Add(new BackendParameter(null, new List<BackendParameter>
+				{
+					new("ISO2", searchQuery.Trim().ToUpperInvariant(), BackendParameterCompareEnum.EQ),
+					new("ISO3", searchQuery.Trim().ToUpperInvariant(), BackendParameterCompareEnum.EQ),
+					new("Name", searchQuery.Trim() + "%", BackendParameterCompareEnum.Like),
+				}, BackendParameterCompareEnum.CombineOR));
+			totalItemCount = (int)ObjectFabric.GetCount(typeof(Country), sp, context);
+			sp.Add(new BackendParameter(sortField.IsNotEmpty() ? sortField : "Name", isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order));
+			sp.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.MaxRows));
+			sp.Add(new BackendParameter(null, (Math.Max(page, 1) - 1) * pageSize, BackendParameterCompareEnum.SkipRows));
+			return ObjectFabric.SearchObjects<Country>(sp, context).ToList();
+		}
+
+		/// <summary>
+		/// Stores whether the country with this code requires Secure Flight and APIS data.
+		/// </summary>
+		public static void Update(string countryId, bool requireSecuredFlightInfo, bool requireApisInfo, DataContext context)
+		{
+			var country = GetDetails(countryId, context, true);
+			country.RequireSecuredFlightInfo = requireSecuredFlightInfo;
+			country.RequireApisInfo = requireApisInfo;
+			if (!country.Save(context, false)) throw new Exception($"Saving of country \"{countryId}\" is failed.");
+		}
+
+		/// <summary>
 		/// The country with this ISO code; an unknown code throws.
 		/// </summary>
 		public static Country GetDetails(string countryCode, DataContext context, bool editMode)

@@ -371,7 +371,7 @@ namespace EVDEFEN.Travel.Services.Offices
 
             NormalizeAndValidateOfficeAgents(agents);
 
-            // Passing GdsEnum.Unknown makes the lookup ignore the GDS, so an office ID is unique
+            // Passing GdsEnum.None makes the lookup ignore the GDS, so an office ID is unique
             // across all GDS types, not just within one.
             if (!CheckOfficeIdUnique(office.OfficeId, context))
                 throw new Exception("Unable to create new office: \"" + office.OfficeId + "\" already exists.");
@@ -469,7 +469,7 @@ namespace EVDEFEN.Travel.Services.Offices
 
         public static bool CheckOfficeIdUnique(string officeId, DataContext context)
         {
-            var gds = GdsOfficeInfo.GetOfficeInfo(context, GdsEnum.Unknown, officeId, false);
+            var gds = GdsOfficeInfo.GetOfficeInfo(context, GdsEnum.None, officeId, false);
             return gds == null;
         } 
 

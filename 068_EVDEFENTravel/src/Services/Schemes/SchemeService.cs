@@ -218,7 +218,7 @@ namespace EVDEFEN.Travel.Services.Schemes
 		/// The enabled schemes (newest version of each), of the given GDS and main item entity; None
 		/// takes every GDS or entity.
 		/// </summary>
-		public static SchemeDto[] GetActiveSchemeListItems(DataContext context, GdsEnum gdsType, SchemeMainItemEntity schemeEntity)
+		public static SchemeDto[] GetActiveSchemeListItems(DataContext context, GdsEnum gdsType = GdsEnum.None, SchemeMainItemEntity schemeEntity = SchemeMainItemEntity.None)
 		{
 			return GetNewestActivated(context)
 				.Where(n => n.State == SchemeStateEnum.Enabled && n.Archived != true)

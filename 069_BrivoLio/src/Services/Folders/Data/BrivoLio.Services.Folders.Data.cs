@@ -51,6 +51,7 @@ namespace BrivoLio.Services.Folders.Data
         ScheduledReport = 18,
         StatisticsSummary = 19,
         EmailTemplate = 20,
+        EmailTemplates = EmailTemplate,
         Variables = 21,
     }
 }

@@ -17,6 +17,7 @@ using EVDEFEN.Web.Services.Agent.Interfaces;
 using EVDEFEN.Web.Services.ScheduledExport;
 using EVDEFEN.Web.Services.SchemeInstances;
 using EVDEFEN.Web.TravelAdmin.Services;
+using EVDEFEN.Web.TravelAdmin.Services.Security;
 using EVDEFEN.Web.TravelAdmin.Services.Users;
 
 namespace EVDEFEN.Web.Admin
@@ -64,6 +65,7 @@ namespace EVDEFEN.Web.Admin
             services.AddScoped<UserManager<ApplicationUser>, TGUserManager>();
             services.AddScoped(provider => (TGUserManager)provider.GetRequiredService<UserManager<ApplicationUser>>());
             services.AddScoped<IUserService, UserService>();
+            services.AddScoped<ISecurityService, SecurityService>();
 
             services.AddScoped<IAgentHistoryService, AgentHistoryService>();
             services.AddScoped<IAgentService, AgentService>();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
 using Microsoft.AspNetCore.Http;
+using BrivoLio;
 using EVDEFEN.News.Client;
 using EVDEFEN.Travel.Services.Taxes.Data;
 using EVDEFEN.Web.Services.Data;
@@ -108,6 +109,25 @@ namespace EVDEFEN.Web.Admin.Code
         {
             return Enum.TryParse(request.Query["type"], true, out NewsSelectorEnum type) ? type : default;
         }
+
+        /// <summary>
+        /// The GDS asked for (gds), Unknown when none or an unknown one is given.
+        /// </summary>
+        public static GdsEnum GetGds(this HttpRequest request)
+        {
+            return Enum.TryParse(request.Query["gds"], true, out GdsEnum gds) ? gds : GdsEnum.Unknown;
+        }
+
+        /// <summary>
+        /// The place list's search fields: code (iata), name, city and country.
+        /// </summary>
+        public static string GetIATACodeToSearch(this HttpRequest request) => request.Query["iata"].ToString().NullIfEmpty();
+
+        public static string GetNameToSearch(this HttpRequest request) => request.Query["name"].ToString().NullIfEmpty();
+
+        public static string GetCityNameToSearch(this HttpRequest request) => request.Query["city"].ToString().NullIfEmpty();
+
+        public static string GetCountryNameToSearch(this HttpRequest request) => request.Query["country"].ToString().NullIfEmpty();
 
         private static string NullIfEmpty(this string value) => string.IsNullOrEmpty(value) ? null : value;
     }
