@@ -7,7 +7,7 @@ using Xunit;
 namespace EVDEFEN.Web.Admin.Tests;
 
 /// <summary>
-/// Users, offices and places of the administration API (AdministrationApiController).
+/// Users, offices, places, carriers and e-mail templates of the administration API (AdministrationApiController).
 /// </summary>
 public class AdministrationTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
 {
@@ -82,5 +82,33 @@ public class AdministrationTests(WebAdminFixture app) : IClassFixture<WebAdminFi
 
         Assert.False((await JsonAsync(await admin.PostAsJsonAsync("/en-GB/administration-api/places/BGOC/delete", new { placeCode = "BGO" }))).GetProperty("Success").GetBoolean());
         Assert.True((await JsonAsync(await admin.PostAsJsonAsync("/en-GB/administration-api/places/BGXA/delete", new { placeCode = "BGX" }))).GetProperty("Success").GetBoolean());
+    }
+
+    [Fact]
+    public async Task Carriers_are_created_and_listed_and_a_taken_code_refused()
+    {
+        var admin = await app.SignInAsync("admin");
+        foreach (var (code, name) in new[] { ("D8", "Norwegian"), ("FI", "Icelandair") })
+            await JsonAsync(await admin.PostAsJsonAsync("/en-GB/administration-api/carriers/create", new { CarrierJson = JsonSerializer.Serialize(new { Code = code, Name = name }) }));
+        Assert.Equal(HttpStatusCode.InternalServerError, (await admin.PostAsJsonAsync("/en-GB/administration-api/carriers/create", new { CarrierJson = JsonSerializer.Serialize(new { Code = "D8", Name = "Again" }) })).StatusCode);
+
+        var list = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/administration-api/carriers", new { filter = new { }, sort = "Code", page = 1 }));
+        Assert.Subset(list.GetProperty("Items").EnumerateArray().Select(e => e.GetProperty("Name").GetString()).ToHashSet(), new HashSet<string?> { "Norwegian", "Icelandair" });
+    }
+
+    [Fact]
+    public async Task Email_templates_are_saved_listed_and_deleted_and_an_empty_one_refused()
+    {
+        var admin = await app.SignInAsync("admin");
+        var urls = new List<string>();
+        foreach (var name in new[] { "Refund notice", "Schedule change notice" })
+            urls.Add((await JsonAsync(await admin.PostAsJsonAsync("/en-GB/administration-api/templates/save", new { emailTemplateJson = JsonSerializer.Serialize(new { Name = name }) }))).GetProperty("Url").GetString()!);
+        Assert.NotEqual(HttpStatusCode.OK, (await admin.PostAsJsonAsync("/en-GB/administration-api/templates/save", new { emailTemplateJson = "" })).StatusCode);
+
+        var names = (await JsonAsync(await admin.GetAsync("/en-GB/administration-api/templates?sort=name"))).GetProperty("Collection").EnumerateArray().Select(e => e.GetProperty("Name").GetString()).ToHashSet();
+        Assert.Subset(names, new HashSet<string?> { "Refund notice", "Schedule change notice" });
+
+        await JsonAsync(await admin.PostAsync($"/en-GB/administration-api/templates/{urls[0].Split('=')[1]}/delete", null));
+        Assert.DoesNotContain("Refund notice", await (await admin.GetAsync("/en-GB/administration-api/templates?sort=name")).Content.ReadAsStringAsync());
     }
 }
