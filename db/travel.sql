@@ -1641,6 +1641,7 @@ Status varchar(5) NULL,
 Smoking bool NOT NULL DEFAULT False,
 SeatTypeCode varchar(50) NULL,
 Deleted timestamp without time zone NULL,
+Created timestamp without time zone NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (GdsBookingId,Pax,SeatTattoo,SegmentTattoo));
 

@@ -267,6 +267,8 @@ public class NdcAirShoppingResult : EVDEFEN.Travel.DataFabric.Ndc.INdcAirShoppin
         public string DepartureCode { get; set; }
         public string ArrivalCode { get; set; }
         public string FlightReferences { get; set; }
+        /// <summary>The flight segments of this origin-destination (set by the Amadeus air shopping reader).</summary>
+        public NdcDataListsFlightSegment[] FlightSegments { get; set; }
     }
 
     #endregion Nested types

@@ -7,6 +7,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 {
+#if false // repeat of NdcAirShoppingResult.cs and NdcOfferItem.cs, which are built
     /// <summary>
     /// Shopping answer. Offers are grouped per origin-destination in OriginDestinations, and
     /// NdcLists carries the shared flight, segment and price class lists that the offers refer to
@@ -257,6 +258,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
         public MoneyValue Total { get; set; }
     }
 
+#endif
     public class NdcOfferPriceResult
     {
         public string ResponseID { get; set; }
@@ -265,6 +267,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
         public NdcOfferItem[] OfferItems { get; set; }
     }
 
+#if false // repeat of NdcOfferPriceUpsellResult.cs, which is built
     /// <summary>
     /// Upsell pricing: several offers with their branded fare details per origin-destination.
     /// </summary>
@@ -296,6 +299,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
         }
     }
 
+#endif
     /// <summary>
     /// Reprice figures for an existing order. The Current* values are what the order holds now, and
     /// the Offer* values are the new price. NoPriceChange is reported separately and not computed

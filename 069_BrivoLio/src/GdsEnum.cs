@@ -129,4 +129,6 @@ public enum GdsEnum
     TUI = 196,
     WEBTIS = 197,
     WorldspanGx = 198,
+    // the agent console's name of the Travelport JSON Air system, whose sessions TPJsonAirService opens
+    TripInspector = TravelportJsonAir,
 }

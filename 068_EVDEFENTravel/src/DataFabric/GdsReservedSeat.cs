@@ -116,6 +116,10 @@ namespace EVDEFEN.Travel.DataFabric
         [DataMember]
         public DateTime? Deleted { get; set; }
 
+        [DbBackendColumn("Created", Order = 10, IsNullable = true, DateTimeKindProcessing = DateTimeKindProcessingEnum.Utc)]
+        [DataMember]
+        public DateTime? Created { get; set; }
+
         /// <summary>
         /// The seat characteristics one by one.
         /// </summary>

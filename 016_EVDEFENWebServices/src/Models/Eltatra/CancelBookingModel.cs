@@ -8,6 +8,8 @@ namespace EVDEFEN.Web.Services.Models.Eltatra
     /// </summary>
     public class CancelBookingModel : ActionViewModel
     {
+        public string Gds { get; set; }
+
         public string OrderId { get; set; }
 
         public string WorkItemId { get; set; }

@@ -18,4 +18,7 @@ public enum AirShoppingBestPricingOption
     NotSet = 7,
     // the names below are used by callers in this tree
     MinTotal = 8,
+    // the agent console's names of the NDC options Y and C
+    CheapestPerFlight = Y,
+    CheapestPerCabin = C,
 }

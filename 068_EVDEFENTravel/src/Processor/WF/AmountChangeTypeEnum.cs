@@ -9,6 +9,9 @@ namespace EVDEFEN.Travel.Processor.WF
 
         CurrencyRates,
 
-        NonCurrencyRates
+        NonCurrencyRates,
+
+        // the scheme editor's name of the option that sets no condition on the reason
+        Empty = NoMatter
     }
 }

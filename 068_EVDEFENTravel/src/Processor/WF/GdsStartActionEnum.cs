@@ -46,4 +46,6 @@ public enum GdsStartActionEnum : byte
     // the names below are used by callers in this tree
     DoNothing = 1,
     StopFareDrop = 2,
+    // the scheme editor's name of no action, which its action list leaves out
+    Empty = None,
 }

@@ -14,5 +14,8 @@ namespace EVDEFEN.Travel.Processor.WF
         Reference,
         // the names below are used by callers in this tree
         Original = 4,
+        // the scheme editor's name of the reference amount, which its list of amounts to compare
+        // with when no reference exists leaves out
+        Current = Reference,
     }
 }

@@ -17,7 +17,7 @@ using EVDEFEN.Travel.Processor.Actions.History;
 namespace EVDEFEN.Travel.Processor.WF
 {
     /// <summary>
-    /// Writes an SSR of <see cref="SsrType"/> (CKIN by default) with <see cref="Text"/> for every
+    /// Writes an SSR of <see cref="SsrType"/> (CKIN by default) with <see cref="FreeText"/> for every
     /// passenger on every flight segment that does not have one yet, through
     /// <see cref="GdsSession.WriteSsrAsync"/>. Exits[0] is OK (written, or all already present)
     /// and Exits[1] is Error.
@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.Processor.WF
         /// The SSR free text; the session cleans it before writing.
         /// </summary>
         [Similar, DataMember]
-        public string Text { get; set; }
+        public string FreeText { get; set; }
 
         /// <summary>
         /// The carrier the SSR is addressed to; empty means each segment's own carrier.
@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
         public override void BuildTitle(DataContext context, string schemeTypeName = null)
         {
-            Title = string.IsNullOrWhiteSpace(Text) ? $"Add SSR {SsrType}" : $"Add SSR {SsrType} - {Text}";
+            Title = string.IsNullOrWhiteSpace(FreeText) ? $"Add SSR {SsrType}" : $"Add SSR {SsrType} - {FreeText}";
         }
 
         protected override StepLink[] OnBuildExits()
@@ -64,7 +64,7 @@ namespace EVDEFEN.Travel.Processor.WF
         protected override async Task OnCheckAsync(DataContext context, CheckData checkData, CancellationToken ct)
         {
             await base.OnCheckAsync(context, checkData, ct).ConfigureAwait(false);
-            if (string.IsNullOrWhiteSpace(Text))
+            if (string.IsNullOrWhiteSpace(FreeText))
                 Error.AddError($"The text of the SSR {SsrType} is not set.");
         }
 
@@ -100,14 +100,14 @@ namespace EVDEFEN.Travel.Processor.WF
             if (noSsrs.Count == 0)
                 return Exits[0];
 
-            var result = await session.WriteSsrAsync(context, book, SsrType, string.IsNullOrWhiteSpace(CarrierCode) ? null : CarrierCode, Text, ActionEnd, noSsrs.ToArray(), ct).ConfigureAwait(false);
+            var result = await session.WriteSsrAsync(context, book, SsrType, string.IsNullOrWhiteSpace(CarrierCode) ? null : CarrierCode, FreeText, ActionEnd, noSsrs.ToArray(), ct).ConfigureAwait(false);
             if (result.OK)
             {
-                HistoryItemAddSsrInfo.Record(context, session, SsrType, result.WrittenText ?? Text, ActionEnd);
+                HistoryItemAddSsrInfo.Record(context, session, SsrType, result.WrittenText ?? FreeText, ActionEnd);
                 return Exits[0];
             }
 
-            HistoryItemAddSsrError.Record(context, session, SsrType, Text, result);
+            HistoryItemAddSsrError.Record(context, session, SsrType, FreeText, result);
             return Exits[1];
         }
     }

@@ -1,3 +1,5 @@
+using System.Text.Encodings.Web;
+using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace EVDEFEN.Web.Admin
@@ -15,6 +17,15 @@ namespace EVDEFEN.Web.Admin
             public static bool IsPublish(this IHtmlHelper htmlHelper)
             {
                 return true;
+            }
+
+            /// <summary>
+            /// The attribute class="<paramref name="className"/>" when <paramref name="condition"/>
+            /// holds, else nothing.
+            /// </summary>
+            public static IHtmlContent Class(this IHtmlHelper htmlHelper, bool condition, string className)
+            {
+                return condition ? new HtmlString($"class=\"{HtmlEncoder.Default.Encode(className)}\"") : HtmlString.Empty;
             }
         #endregion
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
 using Microsoft.AspNetCore.Http;
+using BelbeRix.Web;
 using EVDEFEN.News.Client;
 using EVDEFEN.Travel.Services.Taxes.Data;
 using EVDEFEN.Web.Services.Data;
@@ -97,6 +98,22 @@ namespace EVDEFEN.Web.Admin.Code
         public static DateTime? GetDate(this HttpRequest request, string name)
         {
             return DateTime.TryParse(request.Query[name], CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date) ? date : null;
+        }
+
+        /// <summary>
+        /// The query value <paramref name="name"/> converted to <typeparamref name="T"/>, or its
+        /// default when it is not given.
+        /// </summary>
+        public static T GetAs<T>(this HttpRequest request, string name)
+        {
+            var value = request.Query[name].ToString();
+            return string.IsNullOrEmpty(value) ? default : (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
+        }
+
+        public static T GetRequiredAs<T>(this HttpRequest request, string name)
+        {
+            if (string.IsNullOrEmpty(request.Query[name].ToString())) throw new ClientException($"The parameter \"{name}\" is required.");
+            return request.GetAs<T>(name);
         }
 
         public static TaxFilter GetTaxFilter(this HttpRequest request)

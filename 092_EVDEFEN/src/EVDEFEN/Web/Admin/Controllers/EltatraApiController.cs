@@ -126,7 +126,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                {
                   CabinClassEnum.Economy => AirShoppingCabinClassOption.Economy,
                   CabinClassEnum.Business => AirShoppingCabinClassOption.Business,
-                  CabinClassEnum.FirstClass => AirShoppingCabinClassOption.First,
+                  CabinClassEnum.First => AirShoppingCabinClassOption.First,
                   CabinClassEnum.PremiumEconomy => AirShoppingCabinClassOption.PremiumEconomy,
                   _ => AirShoppingCabinClassOption.Any
                };
