@@ -601,15 +601,17 @@ namespace BrivoLio
         MaxRows = Top,
         FIRSTRECORD = 64,
         PAGINATION = 65,
-        and = CombineAND,
+        // used by the agent console's reservation list (016 EltatraService): a group of alternatives (joined by OR) that the other conditions AND
+        and = CombineOR,
         // used by 055 EVDEFEN.Travel.Transfer
         Brackets = CombineOR,
         InDates = 67,
         // used by 020 (Transfer Flight Search / ObdeRo): an AND group, as CombineAND
         LogicalAnd = CombineAND,
-        SortDesc = 67,
-        SortParitialOffset = 68,
-        SortPartialCount = 69,
+        // the same reservation list's order ("DESC" as value) and page
+        SortDesc = Order,
+        SortParitialOffset = Skip,
+        SortPartialCount = Top,
         EXACT = EQ,
         BracketOr = CombineOR,
         PagingBatchSize = 72,

@@ -12,7 +12,7 @@ namespace EVDEFEN.Web.Admin.Tests;
 public class EltatraTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
 {
     [Fact]
-    public async Task Ndc_bookings_load_with_their_passengers_in_a_new_work_item_and_a_missing_booking_id_is_refused()
+    public async Task Ndc_bookings_are_listed_and_load_with_their_passengers_in_a_new_work_item_and_a_missing_booking_id_is_refused()
     {
         await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
         {
@@ -38,6 +38,9 @@ public class EltatraTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
             workItems.Add(details.GetProperty("workItemId").GetString()!);
         }
         Assert.Equal(2, workItems.Distinct().Count(w => Guid.TryParse(w, out _)));
+
+        var listed = JsonDocument.Parse(await admin.GetStringAsync("/en-GB/eltatra-api/reservations?search=ELT002")).RootElement;
+        Assert.Equal(new[] { "ELT002" }, listed.GetProperty("items").EnumerateArray().Select(b => b.GetProperty("PNR").GetString()));
 
         Assert.Equal(HttpStatusCode.BadRequest, (await admin.GetAsync("/en-GB/eltatra-api/bookings/details")).StatusCode);
     }
