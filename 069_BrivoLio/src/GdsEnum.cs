@@ -131,4 +131,6 @@ public enum GdsEnum
     WorldspanGx = 198,
     // the older scheme editor API (092): the offices link of a new scheme
     ATP = 199,
+    // the agent console's name of the Travelport JSON Air system, whose sessions TPJsonAirService opens
+    TripInspector = TravelportJsonAir,
 }
