@@ -27,7 +27,7 @@ public class AdministrationTests(WebAdminFixture app) : IClassFixture<WebAdminFi
             ids.Add((await JsonAsync(await admin.PostAsJsonAsync("/en-GB/administration-api/users/create", new { Login = login, Email = login + "@example.com", FirstName = login, LastName = "Lund", Password = "Secret1x!", ConfirmPassword = "Secret1x!", CultureId = "en-GB", Roles = new[] { "CustomerService" } }))).GetProperty("UserId").GetString()!);
         Assert.NotEqual(HttpStatusCode.OK, (await admin.PostAsJsonAsync("/en-GB/administration-api/users/create", new { Login = "olga", Email = "olga2@example.com", Password = "Secret1x!", ConfirmPassword = "Secret1x!" })).StatusCode);
 
-        // one page of the signed-in user's page size, which the other classes' users can fill: olga and per lead it sorted by first name descending
+        // one page of 25: each class's fixture stores its own admin and agent without first names, which fill it sorted by first name ascending
         var list = await JsonAsync(await admin.GetAsync("/en-GB/administration-api/users?sort=name&desc=true"));
         Assert.Subset(list.GetProperty("Collection").EnumerateArray().Select(e => e.GetProperty("Login").GetString()).ToHashSet(), new HashSet<string?> { "olga", "per" });
 
