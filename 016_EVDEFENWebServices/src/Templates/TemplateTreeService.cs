@@ -28,7 +28,7 @@ public static class TemplateTreeService
         List<FolderTreeItem> treeItems = new();
         TemplateType groupType = TemplateGroups.GetTemplateGroupType(group);
 
-        // An unknown or empty group resolves to Undefined, which loads both kinds of template.
+        // An empty group resolves to Undefined (All), which loads both kinds of template.
         if (groupType is TemplateType.Email or TemplateType.Undefined)
         {
             IList<EmailTemplate> templates = GetEmailTemplates(group, context);

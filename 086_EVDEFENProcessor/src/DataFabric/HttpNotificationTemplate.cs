@@ -49,7 +49,7 @@ namespace EVDEFEN.Processor.DataFabric
         [DataMember]
         public string[] AllowedVariableGroups { get; set; } = [];
 
-        [DbBackendColumn("HttpRequestType", IsNullable = true, Order = 4)]
+        [DbBackendColumn("HttpRequestType", IsNullable = true, ConvertTo = typeof(int), Order = 4)]
         [DataMember]
         public HttpServerNotificationAction.HttpRequestTypeEnum? HttpRequestType { get; set; }
 
@@ -65,7 +65,7 @@ namespace EVDEFEN.Processor.DataFabric
         [DataMember]
         public string? BearerAuthEndpointUrl { get; set; }
 
-        [DbBackendColumn("AuthMethod", IsNullable = true, Order = 8)]
+        [DbBackendColumn("AuthMethod", IsNullable = true, ConvertTo = typeof(int), Order = 8)]
         [DataMember]
         public Actions.HttpAuthenticationMethodEnum? AuthMethod { get; set; }
 
@@ -77,7 +77,7 @@ namespace EVDEFEN.Processor.DataFabric
         [DataMember]
         public string? Password { get; set; }
 
-        [DbBackendColumn("BearerAuthMethod", IsNullable = true, Order = 11)]
+        [DbBackendColumn("BearerAuthMethod", IsNullable = true, ConvertTo = typeof(int), Order = 11)]
         [DataMember]
         public HttpGetBearerAuthMethodEnum? BearerAuthMethod { get; set; }
 

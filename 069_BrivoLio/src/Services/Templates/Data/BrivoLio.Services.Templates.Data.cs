@@ -19,6 +19,7 @@ namespace BrivoLio.Services.Templates.Data
         Others = 100,
         // the names below are used by callers in this tree
         Html = 101,
-        Undefined = 102,
+        // the template tree's name for no group given: every template
+        Undefined = All,
     }
 }
