@@ -44,6 +44,7 @@ namespace BrivoLio
                 // The LIKE operators carry their own surrounding spaces, while the symbol
                 // operators carry none.
                 case BackendParameterCompareEnum.Like: return " LIKE ";
+                case BackendParameterCompareEnum.ILike: return " ILIKE ";
                 case BackendParameterCompareEnum.NotLike: return " NOT LIKE ";
                 case BackendParameterCompareEnum.NotLikeOrNull: exParam = BackendParameterCompareExEnum.OrNull; return " NOT LIKE ";
                 // Returns only "&". The caller must compare the masked result with zero as exParam

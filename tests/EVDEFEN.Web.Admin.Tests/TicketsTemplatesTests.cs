@@ -55,7 +55,7 @@ public class TicketsTemplatesTests(WebAdminFixture app) : IClassFixture<WebAdmin
         foreach (var name in new[] { "Tree refund letter", "Tree change letter" })
             await JsonAsync(await admin.PostAsJsonAsync("/en-GB/administration-api/templates/save", new { emailTemplateJson = JsonSerializer.Serialize(new { Name = name }) }));
 
-        var tree = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/template-api/get-tree", new { search = "", group = "" }));
+        var tree = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/template-api/get-tree", new { search = "tree", group = "" }));
         var items = tree.GetProperty("root").GetProperty("Items").EnumerateArray().ToDictionary(n => n.GetProperty("Name").GetString()!, n => n.GetProperty("Id").GetString()!);
         Assert.Subset(items.Keys.ToHashSet(), new HashSet<string> { "Tree refund letter", "Tree change letter" });
 
