@@ -510,7 +510,7 @@ public abstract partial class GdsSession
 
         var error = session.LastAnalyzedError ?? AnalyzeErrorResult.Error($"Cannot open {gds} session for {PccName(gds)} {pcc}.");
         await session.DisposeAsync(context).ConfigureAwait(false);
-        return new GdsSessionCreationResult(error, session);
+        return new GdsSessionCreationResult(error);
     }
 
     public static GdsSessionCreationResult GetOrCreateOpenedSession(DataContext context, GdsEnum gds, string pcc = null, int waitTimeoutMs = DefaultWaitTimeoutMs)

@@ -2,8 +2,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds;
 
 /// <summary>
 /// The outcome of GdsSession.GetOrCreateOpenedSession(Async): the opened session, or the error
-/// that kept it from opening. On failure Session may still hold the session that failed, so its
-/// last command error can be read.
+/// that kept it from opening. A session that failed to open is disposed and not returned; Session
+/// holds the context's session only when its switch to the PCC failed.
 /// </summary>
 public class GdsSessionCreationResult
 {
