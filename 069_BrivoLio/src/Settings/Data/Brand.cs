@@ -1,3 +1,4 @@
+using System.Runtime.Serialization;
 using BelbeRix;
 
 namespace BrivoLio.Settings.Data;
@@ -6,6 +7,7 @@ namespace BrivoLio.Settings.Data;
 /// A brand shown on documents and messages: name, logo and contacts, and which source (creating
 /// office, responsible office or remark) selects it.
 /// </summary>
+[DataContract]
 [DbBackendTable("Brand")]
 public class Brand : PersistentObject
 {
@@ -19,6 +21,13 @@ public class Brand : PersistentObject
         HomePcc = 4,
         AccountingRemark = 5,
         RemarkPhrase = 6,
+    }
+
+    /// <summary>
+    /// Create instance (as the web admin's JSON body is read)
+    /// </summary>
+    public Brand() : this(false)
+    {
     }
 
     public Brand(bool editMode) : base(editMode)
@@ -75,8 +84,10 @@ public class Brand : PersistentObject
         [new BackendParameter(nameof(BrandId), BrandId)];
 
     [DbBackendColumn(nameof(BrandId), IsKey = true, IsDbAutogenerate = true, Order = 1)]
+    [DataMember]
     public long BrandId { get; set; }
     [DbBackendColumn(nameof(SourceType), ConvertTo = typeof(string), MaxLength = 20, Order = 2)]
+    [DataMember]
     public BrandSourceTypeEnum SourceType { get; set; }
     /// <summary>
     /// Sources stored as JSON text.
@@ -87,39 +98,57 @@ public class Brand : PersistentObject
         get => JsonHelper.ObjectToJson(Sources, JsonHelper.CompactSerializerSettings);
         set => Sources = JsonHelper.JsonToObject<string[]>(value, JsonHelper.CompactSerializerSettings);
     }
+    [DataMember]
     public string[]? Sources { get; set; }
     [DbBackendColumn(nameof(Name), MaxLength = 250, Order = 4)]
+    [DataMember]
     public string? Name { get; set; }
     [DbBackendColumn(nameof(LogoDataBase64), Order = 5)]
+    [DataMember]
     public string? LogoDataBase64 { get; set; }
     [DbBackendColumn(nameof(LogoDataBase64Type), MaxLength = 50, Order = 6)]
+    [DataMember]
     public string? LogoDataBase64Type { get; set; }
     [DbBackendColumn(nameof(LogoSize), MaxLength = 10, Order = 7)]
+    [DataMember]
     public string? LogoSize { get; set; }
     [DbBackendColumn(nameof(Address), Order = 8)]
+    [DataMember]
     public string? Address { get; set; }
     [DbBackendColumn(nameof(CityName), MaxLength = 250, Order = 9)]
+    [DataMember]
     public string? CityName { get; set; }
     [DbBackendColumn(nameof(CountryName), MaxLength = 250, Order = 10)]
+    [DataMember]
     public string? CountryName { get; set; }
     [DbBackendColumn(nameof(WebSiteUrl), Order = 11)]
+    [DataMember]
     public string? WebSiteUrl { get; set; }
     [DbBackendColumn(nameof(Email), MaxLength = 250, Order = 12)]
+    [DataMember]
     public string? Email { get; set; }
     [DbBackendColumn(nameof(Phone), MaxLength = 100, Order = 13)]
+    [DataMember]
     public string? Phone { get; set; }
     [DbBackendColumn(nameof(IsRegEx), Order = 14)]
+    [DataMember]
     public bool IsRegEx { get; set; }
     [DbBackendColumn(nameof(CustomText1), Order = 15)]
+    [DataMember]
     public string? CustomText1 { get; set; }
     [DbBackendColumn(nameof(CustomText2), Order = 16)]
+    [DataMember]
     public string? CustomText2 { get; set; }
     [DbBackendColumn(nameof(CustomText3), Order = 17)]
+    [DataMember]
     public string? CustomText3 { get; set; }
     [DbBackendColumn(nameof(CustomText4), Order = 18)]
+    [DataMember]
     public string? CustomText4 { get; set; }
     [DbBackendColumn(nameof(CustomText5), Order = 19)]
+    [DataMember]
     public string? CustomText5 { get; set; }
     [DbBackendColumn(nameof(OrdinalPlace), Order = 20)]
+    [DataMember]
     public int OrdinalPlace { get; set; }
 }
