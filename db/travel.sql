@@ -2800,3 +2800,7 @@ ShowInChat bool NOT NULL DEFAULT true,
 HistorySessionId uuid NULL,
 LastSave timestamp without time zone NULL,
 PRIMARY KEY (Id));
+
+-- The amount of a money value stored as "[EUR]120.50" (null when it holds none), which the statistics and documents SQL sum.
+CREATE OR REPLACE FUNCTION tg_c2n(value text) RETURNS numeric
+    LANGUAGE sql IMMUTABLE AS $$ SELECT cast(nullif(substring(value from '\](-?[0-9]*\.?[0-9]*)'), '') as numeric) $$;
