@@ -287,8 +287,9 @@ namespace BrivoLio.Settings
                 context.PushBusinessContext($"Setting '{key}'");
                 key = key.ToUpperInvariant();
 
-                // Locks the record for the write. A missing record gives a new one, saved below.
-                T? system = ObjectFabric.GetObject<T>(key, context, true, createInAbsence: true);
+                // Locks the record for the write. A missing record gives null rather than an
+                // exception.
+                T? system = ObjectFabric.GetObject<T>(key, context, true);
                 string? prevValue = system?.ToString();
 
                 // The cache is updated before the save. If the save fails, this process keeps the
@@ -310,6 +311,7 @@ namespace BrivoLio.Settings
 					return result;
 				}
 
+                // A missing record is never created here, so setting an unknown key returns false.
                 if (system != null)
                 {
 					system.Text = stringValue;
