@@ -43,11 +43,7 @@ public static class PlaceService
 			.Where(n => n.PlaceType is Place.PlaceType_City or Place.PlaceType_Airport)
 			.Where(n => countries == null || countries.Count == 0 || countries.Contains(n.CountryCode))
 			.GroupBy(n => n.Id).Select(n => n.First())
-			.Select(n => new LocationDto
-			{
-				Code = n.IataCode, Name = n.EnglishName, CountryCode = n.CountryCode, CountryName = n.CountryName,
-				Type = n.PlaceType == Place.PlaceType_City ? LocationType.City : LocationType.Airport
-			});
+			.Select(ToLocation);
 	}
 
 	/// <summary>
@@ -236,11 +232,7 @@ public static class PlaceService
 					result.Add(new LocationDto { Code = code, Name = ContinentEnumHelper.GetContinent(code).ToHumanString(), Type = LocationType.Continent });
 			}
 			else
-				result.AddRange(GetPlaces([code], context).Where(n => n.PlaceType is Place.PlaceType_City or Place.PlaceType_Airport).Select(n => new LocationDto
-				{
-					Code = n.IataCode, Name = n.EnglishName, CountryCode = n.CountryCode, CountryName = n.CountryName,
-					Type = n.PlaceType == Place.PlaceType_City ? LocationType.City : LocationType.Airport
-				}));
+				result.AddRange(GetPlaces([code], context).Where(n => n.PlaceType is Place.PlaceType_City or Place.PlaceType_Airport).Select(ToLocation));
 		}
 		return result;
 	}
@@ -256,6 +248,13 @@ public static class PlaceService
 		return ObjectFabric.SearchObjects<Country>([new BackendParameter(null, or, BackendParameterCompareEnum.CombineOR)], context)
 			.OrderBy(n => n.Name).Select(ToLocation).ToList();
 	}
+
+	/// <summary>A city or airport as a location.</summary>
+	private static LocationDto ToLocation(Place place) => new()
+	{
+		Code = place.IataCode, Name = place.EnglishName, CountryCode = place.CountryCode, CountryName = place.CountryName,
+		Type = place.PlaceType == Place.PlaceType_City ? LocationType.City : LocationType.Airport
+	};
 
 	private static LocationDto ToLocation(Country country) => new()
 	{

@@ -210,7 +210,7 @@ namespace EVDEFEN.Travel.Services.Schemes
 		public static IList<SchemeDto> GetDistinctActivatedSchemeList(DataContext context)
 		{
 			return GetNewestActivated(context)
-				.Select(ToSchemeDto)
+				.Select(n => ToSchemeDto(n, new SchemeDto()))
 				.OrderBy(n => n.Name)
 				.ToList();
 		}
@@ -232,7 +232,7 @@ namespace EVDEFEN.Travel.Services.Schemes
 				.Where(n => n.State == SchemeStateEnum.Enabled && n.Archived != true)
 				.Where(n => gdsType == GdsEnum.None || n.GetGdsType() == gdsType)
 				.Where(n => schemeEntity == SchemeMainItemEntity.None || n.GetSchemeMainItemEntity() == schemeEntity)
-				.Select(n => new SchemeListItem { Id = n.SchemeGuid.ToString(), Name = n.Name, MainItemTypeName = n.SchemeType.MainItemType?.Name, GdsRelated = n.IsGdsRelated(), GdsType = n.GetGdsType(), State = n.State })
+				.Select(n => ToSchemeDto(n, new SchemeListItem { State = n.State }))
 				.OrderBy(n => n.Name)
 				.ToArray();
 		}
@@ -318,9 +318,17 @@ namespace EVDEFEN.Travel.Services.Schemes
 				.Select(g => g.OrderByDescending(n => n.VersionNumber).First());
 		}
 
-		private static SchemeDto ToSchemeDto(Scheme scheme)
+		/// <summary>
+		/// Fills the list fields of the scheme's DTO (a SchemeDto or a list item deriving from it).
+		/// </summary>
+		private static T ToSchemeDto<T>(Scheme scheme, T dto) where T : SchemeDto
 		{
-			return new SchemeDto { Id = scheme.SchemeGuid.ToString(), Name = scheme.Name, MainItemTypeName = scheme.SchemeType.MainItemType?.Name, GdsRelated = scheme.IsGdsRelated(), GdsType = scheme.GetGdsType() };
+			dto.Id = scheme.SchemeGuid.ToString();
+			dto.Name = scheme.Name;
+			dto.MainItemTypeName = scheme.SchemeType.MainItemType?.Name;
+			dto.GdsRelated = scheme.IsGdsRelated();
+			dto.GdsType = scheme.GetGdsType();
+			return dto;
 		}
 
 		private static bool IsArchived(Guid schemeGuid, DataContext context)

@@ -77,7 +77,13 @@ namespace EVDEFEN.Travel.Services.UnusedTickets
         /// every search criterion (property name and text it holds, case ignored; with no name, the
         /// ticket number, PNR or passenger name), sorted as Sort does.
         /// </summary>
-        public static IList<string> GetIdList(UnusedTicketFilters filters, IList<Tuple<string, string>> criteria, string sortField, bool isDescending, DataContext context)
+        public static IList<string> GetIdList(UnusedTicketFilters filters, IList<Tuple<string, string>> criteria, string sortField, bool isDescending, DataContext context) =>
+            Find(filters, criteria, sortField, isDescending, context).Select(n => n.Id).ToList();
+
+        /// <summary>
+        /// The tickets GetIdList finds, in its order.
+        /// </summary>
+        private static IList<UnusedTicket> Find(UnusedTicketFilters filters, IList<Tuple<string, string>> criteria, string sortField, bool isDescending, DataContext context)
         {
             var status = (filters ?? UnusedTicketFilters.GetFullFilter()).Status;
             var tickets = ObjectFabric.SearchObjects<UnusedTicket>(new List<BackendParameter>
@@ -94,7 +100,7 @@ namespace EVDEFEN.Travel.Services.UnusedTickets
                 .Where(n => criteria == null || criteria.All(c => Matches(n, c.Item1, c.Item2)))
                 .Select(n => new ExportUnusedTicket(n))
                 .ToList();
-            return Sort(tickets, sortField, isDescending).Select(n => n.Ticket.Id).ToList();
+            return Sort(tickets, sortField, isDescending).Select(n => n.Ticket).ToList();
         }
 
         /// <summary>
@@ -104,16 +110,12 @@ namespace EVDEFEN.Travel.Services.UnusedTickets
         public static async Task<UnusedTicketList> GetListAsync(UnusedTicketFilters filters, IList<Tuple<string, string>> criteria, string sortField, bool isDescending,
             int page, int pageSize, DataContext context, CancellationToken ct)
         {
-            var ids = GetIdList(filters, criteria, sortField, isDescending, context);
+            var found = Find(filters, criteria, sortField, isDescending, context);
             var tickets = new List<UnusedTicketListItem>();
-            foreach (var id in ids.Skip((Math.Max(page, 1) - 1) * pageSize).Take(pageSize))
-            {
-                var ticket = await ObjectFabric.GetObjectAsync<UnusedTicket>(id, context, false, ct).ConfigureAwait(false);
-                if (ticket != null)
-                    tickets.Add(await UnusedTicketListItem.CreateAsync(ticket, context, ct).ConfigureAwait(false));
-            }
+            foreach (var ticket in found.Skip((Math.Max(page, 1) - 1) * pageSize).Take(pageSize))
+                tickets.Add(await UnusedTicketListItem.CreateAsync(ticket, context, ct).ConfigureAwait(false));
 
-            return new UnusedTicketList { Tickets = tickets, TotalCount = ids.Count };
+            return new UnusedTicketList { Tickets = tickets, TotalCount = found.Count };
         }
 
         /// <summary>
