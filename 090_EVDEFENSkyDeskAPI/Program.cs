@@ -7,7 +7,7 @@ using MivoNix.Client;
 
 // The SkyDesk API: the agents' booking, chat and settings API behind the back office's forms sign-in cookie.
 var builder = WebApplication.CreateBuilder(args);
-builder.Host.UseTgInitialization("EVDEFEN.SkyDesk.API").UseMivoNixClient();
+builder.Host.UseTgInitialization("EVDEFEN.SkyDesk.API").UseMivoNixClient(true);
 
 builder.Services
     .AddTgSecurity(builder.Configuration)

@@ -10,7 +10,6 @@ using EVDEFEN.Security.Authentication;
 using EVDEFEN.Tests;
 using EVDEFEN.Travel.Amadeus;
 using Microsoft.Extensions.DependencyInjection;
-using MivoNix.Common;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Npgsql;
 using Xunit;
@@ -40,8 +39,10 @@ public class SkyDeskApiTests
             Name = "Amadeus", BaseUrl = amadeus.Url + "/", WSAP = "1ASIWTESTXX", User = "WSUSER", Password = "SECRET", OfficeId = "STOSE2100", OrganizationId = "NMC-SWEDEN",
         });
         TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Amadeus", BackendName = "Amadeus" });
-        await using var core = await TestDatabase.TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.SchemeProcessor,
-            LicenseTypeEnum.Operator, LicenseTypeEnum.Operator, LicenseTypeEnum.Operator, LicenseTypeEnum.AmadeusConnection, LicenseTypeEnum.AmadeusConnection);
+        // the core alone: the program joins it as its settings (CoreClient) say
+        await using var core = MivoNix.Program.BuildApp(["--Kestrel:Endpoints:Grpc:Url=http://127.0.0.1:0", "--Kestrel:Endpoints:Grpc:Protocols=Http2",
+            "--DiskOptions:BasePath=" + Directory.CreateTempSubdirectory().FullName, "--LicenseOptions:WebStaff:MaximumCount=2", "--LicenseOptions:Operator:MaximumCount=3", "--LicenseOptions:AmadeusConnection:MaximumCount=2"]);
+        await core.StartAsync();
         await using (var db = new NpgsqlConnection(cs))
         {
             await db.OpenAsync();
@@ -54,7 +55,6 @@ public class SkyDeskApiTests
         amadeus.Tickets.Issue(pnrs[0], "1170000000303", 1200m, "SEK");
 
         await using var factory = new WebApplicationFactory<Program>().WithWebHostBuilder(b => b
-            .UseSetting("CoreClient:ProcessLicenseType", "SchemeProcessor")
             // over the instances.conf that the program's build puts beside the tests
             .ConfigureServices(services => services.Configure<TgInstanceOptions>(o => (o.ConnectionString, o.CoreUrl) = (cs, core.Urls.First()))));
         var client = factory.CreateClient();
