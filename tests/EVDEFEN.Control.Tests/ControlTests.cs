@@ -1,4 +1,10 @@
 using System.Net;
+using System.Security.Claims;
+using Microsoft.AspNetCore.Authentication;
+using Microsoft.AspNetCore.Authentication.Cookies;
+using Microsoft.AspNetCore.Mvc.Testing.Handlers;
+using Microsoft.AspNetCore.WebUtilities;
+using Microsoft.Extensions.Options;
 using Microsoft.AspNetCore.Authentication.OpenIdConnect;
 using System.Collections.Concurrent;
 using Microsoft.AspNetCore.Builder;
@@ -49,7 +55,7 @@ public class ControlTests
             builder.ConfigureServices(services => services.PostConfigure<OpenIdConnectOptions>(OpenIdConnectDefaults.AuthenticationScheme,
                 options =>
                 {
-                    options.Configuration = new OpenIdConnectConfiguration { AuthorizationEndpoint = "http://127.0.0.1:1/connect/authorize" };
+                    options.Configuration = new OpenIdConnectConfiguration { AuthorizationEndpoint = "http://127.0.0.1:1/connect/authorize", EndSessionEndpoint = "http://127.0.0.1:1/connect/logout" };
                     options.ConfigurationManager = new StaticConfigurationManager<OpenIdConnectConfiguration>(options.Configuration);
                 }));
         }
@@ -68,6 +74,30 @@ public class ControlTests
         Assert.StartsWith("http://127.0.0.1:1/connect/authorize", location);
         Assert.Contains("client_id=", location);
         Assert.Contains("scope=openid", location);
+    }
+
+    /// <summary>
+    /// A signed-in user's Log out (the layout's link, a GET) drops the sign-in cookie and ends at the auth
+    /// server's end-session endpoint, whose return leads to LogoutEnd; a page then sends to the auth server again.
+    /// </summary>
+    [Fact]
+    public async Task LogOutSignsOutAndPagesSendToAuthServerAgain()
+    {
+        await using var factory = new ControlFactory();
+        factory.StartServer();
+        var ticket = factory.Services.GetRequiredService<IOptionsMonitor<CookieAuthenticationOptions>>().Get(CookieAuthenticationDefaults.AuthenticationScheme).TicketDataFormat
+            .Protect(new AuthenticationTicket(new ClaimsPrincipal(new ClaimsIdentity([new Claim("name", "anna")], "test", "name", "role")), CookieAuthenticationDefaults.AuthenticationScheme));
+        var cookies = new CookieContainer();
+        cookies.Add(new Uri("http://localhost"), new Cookie(".AspNetCore.Cookies", ticket));
+        using var client = factory.CreateDefaultClient(new CookieContainerHandler(cookies));
+        Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("/Hosts")).StatusCode);
+
+        var endSession = (await client.GetAsync("/Account/Logout")).Headers.Location!.ToString();
+        Assert.StartsWith("http://127.0.0.1:1/connect/logout?post_logout_redirect_uri=http%3A%2F%2Flocalhost%2Fsignout-callback-oidc", endSession);
+        var logoutEnd = (await client.GetAsync("/signout-callback-oidc?state=" + QueryHelpers.ParseQuery(new Uri(endSession).Query)["state"])).Headers.Location!.ToString();
+        Assert.StartsWith("/Account/LogoutEnd?token=", logoutEnd);
+        Assert.Equal("/", (await client.GetAsync(logoutEnd)).Headers.Location!.ToString());
+        Assert.StartsWith("http://127.0.0.1:1/connect/authorize", (await client.GetAsync("/Hosts")).Headers.Location!.ToString());
     }
 
     /// <summary>

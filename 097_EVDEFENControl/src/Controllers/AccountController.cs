@@ -30,7 +30,7 @@ public class AccountController : ControllerBase
     }
     
     [Authorize]
-    [HttpPost("Logout")]
+    [HttpGet("Logout")]
     public async Task<IActionResult> Logout()
     {
         // Read the token id before signing out, while the user's name is still available.
