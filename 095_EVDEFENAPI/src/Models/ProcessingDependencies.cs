@@ -10,6 +10,7 @@ using EVDEFEN.Security;
 using EVDEFEN.Tasks;
 using EVDEFEN.Travel.Extensions;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Web.Admin.Models.ThreeD;
 
 namespace EVDEFEN.API.Models;
 
@@ -43,7 +44,7 @@ public class ProcessingDependencies
     {
         // Each branch gets its own context because the branches run concurrently. The cache is
         // neither read nor written, and the finally block disposes the context.
-        var context = new DataContext(parentContext, ignoreCache: true, dontCache: true);
+        var context = new DataContext(parentContext) { CacheUse = CacheUseHint.IgnoreCacheRead | CacheUseHint.MemoryCacheDisabled | CacheUseHint.DataContextCacheDisabled };
         try
         {
             var allSchemes = await Scheme.GetAllEnabledAsync(context, ct);
@@ -71,17 +72,16 @@ public class ProcessingDependencies
 
     private async Task CollectOfficesAsync(DataContext parentContext, CancellationToken ct)
     {
-        var context = new DataContext(parentContext, ignoreCache: true, dontCache: true);
+        var context = new DataContext(parentContext) { CacheUse = CacheUseHint.IgnoreCacheRead | CacheUseHint.MemoryCacheDisabled | CacheUseHint.DataContextCacheDisabled };
         try
         {
             // Inactive offices are included.
-            var allOffices = await GdsOfficeInfo.GetAllOfficesAsync(context, onlyActive: false, ct);
+            var allOffices = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>([], context, false, ct);
 
             foreach (var officeInfo in allOffices)
             {
-                var office = new Office(officeInfo.GdsType, officeInfo.OfficeId);
-                // The TryAdd result is ignored, and the office is collected either way.
-                Offices!.TryAdd(office);
+                // TryAdd gives the office a scheme has already added, so the listed one is collected.
+                var office = Offices!.TryAdd(new Office(officeInfo.GdsType, officeInfo.OfficeId));
                 
                 await office.CollectAsync(context, ct);
             }

@@ -6,6 +6,9 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using BrivoLio;
+using EVDEFEN.API.Models;
+using EVDEFEN.Processor.WF;
+using EVDEFEN.Security;
 using EVDEFEN.Web.Admin.Models.ThreeD;
 
 namespace EVDEFEN.Web.Admin.Controllers
@@ -17,7 +20,7 @@ namespace EVDEFEN.Web.Admin.Controllers
         private readonly ILogger<InfoController> _logger;
         private readonly DataContext _dataContext;
 
-        public InfoController(ILogger<InfoController> logger, DataContext dataContext)
+        public InfoController(ILogger<InfoController> logger, DiDataContext dataContext)
         {
             _logger = logger;
             _dataContext = dataContext;

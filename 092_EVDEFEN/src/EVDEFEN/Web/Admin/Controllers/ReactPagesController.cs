@@ -27,28 +27,28 @@ public class ReactPagesController : BaseController
         return RewriteToReactPage(_webHostEnvironment);
     }
 
-    [RolesAuthorize(Helpers.ApplicationUserRoleEnum.Superuser)]
+    [RolesAuthorize(BelbeRix.ApplicationUserRoleEnum.Superuser)]
     public ActionResult SystemSettings()
     {
         return RewriteToReactPage(_webHostEnvironment);
     }
 
-    [RolesAuthorize(Helpers.ApplicationUserRoleEnum.ViewLog)]
+    [RolesAuthorize(BelbeRix.ApplicationUserRoleEnum.ViewLog)]
     public ActionResult Log()
     {
         return RewriteToReactPage(_webHostEnvironment);
     }
 
-    [RolesAuthorize(Helpers.ApplicationUserRoleEnum.ViewSupportData)]
+    [RolesAuthorize(BelbeRix.ApplicationUserRoleEnum.ViewSupportData)]
     public ActionResult SupportSettings_General()
     {
         return RewriteToReactPage(_webHostEnvironment);
     }
 
     [RolesAuthorize(
-        Helpers.ApplicationUserRoleEnum.ProcessorAdmin,
-        Helpers.ApplicationUserRoleEnum.Administrator,
-        Helpers.ApplicationUserRoleEnum.Employee
+        BelbeRix.ApplicationUserRoleEnum.ProcessorAdmin,
+        BelbeRix.ApplicationUserRoleEnum.Administrator,
+        BelbeRix.ApplicationUserRoleEnum.Employee
     )]
     public ActionResult Schemes()
     {

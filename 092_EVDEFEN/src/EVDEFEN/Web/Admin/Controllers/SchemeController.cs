@@ -62,21 +62,21 @@ namespace EVDEFEN.Web.Admin.Controllers
 		public ActionResult Version([FromRoute] string schemeId)
 		{
 			SchemeHelper.CheckSchemeId(schemeId);
-			return View(schemeId);
+			return View((object)schemeId);
 		}
 
 		[RolesAuthorize(ApplicationUserRoleEnum.Integration_NavitaireApiAccess)]
 		public ActionResult Explore([FromRoute] string schemeId)
 		{
 			SchemeHelper.CheckSchemeId(schemeId);
-			return View(schemeId);
+			return View((object)schemeId);
 		}
 
 		[RolesAuthorize(ApplicationUserRoleEnum.SchemeSetting_Read, ApplicationUserRoleEnum.Scheme_EditOnly, ApplicationUserRoleEnum.Scheme_View)]
 		public ActionResult Processing([FromRoute] string schemeId)
 		{
 			SchemeHelper.CheckSchemeId(schemeId);
-			return View(schemeId);
+			return View((object)schemeId);
 		}
 
 		[RolesAuthorize(ApplicationUserRoleEnum.SchemeSetting_Read, ApplicationUserRoleEnum.Scheme_EditOnly, ApplicationUserRoleEnum.Scheme_View)]
@@ -109,7 +109,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 				}
 			}
 
-			return View(schemeId);
+			return View((object)schemeId);
 		}
 
 		[RolesAuthorize(ApplicationUserRoleEnum.SchemeSetting_Read, ApplicationUserRoleEnum.Scheme_EditOnly, ApplicationUserRoleEnum.Scheme_EditOnly, ApplicationUserRoleEnum.Scheme_View)]
