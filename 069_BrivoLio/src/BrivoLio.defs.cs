@@ -579,7 +579,8 @@ namespace BrivoLio
         OrderByDesc = Order,
         Offset = Skip,
         LessOrEqual = LE,
-        IsolatedData = 36,
+        // the cost-change facts' sort by Changed ("DESC" as value)
+        IsolatedData = Order,
         GreaterEqual = GE,
         Group = CombineOR,
         MoreThanEqual = GE,

@@ -4,7 +4,8 @@ using System.Reflection;
 namespace BelbeRix;
 
 /// <summary>
-/// Finds types among the assemblies loaded in the process.
+/// Finds types among the assemblies loaded in the process (and, for the subclass lookups, the
+/// program's own assemblies in its folder).
 /// </summary>
 public static class ReflectionFinder
 {
@@ -44,13 +45,17 @@ public static class ReflectionFinder
 	}
 
 	/// <summary>
-	/// Every loaded class whose full name starts with one of the prefixes and that is assignable
+	/// Every class whose full name starts with one of the prefixes and that is assignable
 	/// to baseType (a subclass or an implementation of an interface), except baseType itself.
-	/// Abstract classes and interfaces are skipped. Each type is listed once, even when its
-	/// assembly is loaded twice.
+	/// The program's own assemblies whose names start with a prefix (in its folder, such as the
+	/// task assemblies built beside it) are loaded first. Abstract classes and interfaces are
+	/// skipped. Each type is listed once, even when its assembly is loaded twice.
 	/// </summary>
 	public static TypeInfo[] CollectAllSubclassTypeInfo(string[] prefixes, Type baseType)
 	{
+		foreach (var file in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+			if (prefixes.Any(p => Path.GetFileName(file).StartsWith(p, StringComparison.Ordinal)))
+				Assembly.LoadFrom(file);
 		var result = new List<TypeInfo>();
 		var seen = new HashSet<string>();
 		foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())

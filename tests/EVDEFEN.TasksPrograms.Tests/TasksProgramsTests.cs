@@ -10,6 +10,7 @@ using EVDEFEN.Tasks.Common;
 using EVDEFEN.Tasks.Notifications;
 using EVDEFEN.TasksDispatcher;
 using EVDEFEN.TasksExecutor;
+using EVDEFEN.Travel.Services.SchemeInstances;
 using EVDEFEN.Travel.Tests;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
@@ -97,12 +98,21 @@ public class TasksProgramsTests : IAsyncLifetime
 
     /// <summary>
     /// A common service task of the settings gets its instance from the common service worker, queued for the
-    /// executor, which runs the report (084's Melvaria losts, over the currency rates) and mails it to the delivery list.
+    /// executor, which runs the report (084's Melvaria losts, over the currency rates) and mails it to the delivery list:
+    /// a row for the optimisation of July's scheme instance, its saving (rebook and mailed fares, in GBP) and the
+    /// mailed fares' cost changes (read newest first, as the scheme instance's are) in the saving's comment.
     /// </summary>
     [Fact]
     public async Task Common_service_task_is_created_queued_and_its_report_mailed()
     {
         TaskRun.Sql("INSERT INTO currencyrateex (ratedate, source, country, fromcurrency, tocurrency, rate) VALUES ('2026-07-24', 'Galileo', 'GB', 'EUR', 'GBP', 0.86)");
+        Guid scheme = Guid.NewGuid(), instance = Guid.NewGuid();
+        const string booking = "MLR123/2026-09-01@Amadeus";
+        TaskRun.Sql("INSERT INTO wfscheme (id, version, schemetype, deleted, created, dryrun, state) VALUES ($1, 1, 'GdsOptimizationSchemeType', false, now(), false, 0)", scheme);
+        TaskRun.Sql("INSERT INTO schemeinstance (id, created, parentid, state, started, runcounter, failcounter, mainitemid, schemeid, forcedstart) VALUES ($1, '2026-07-10', $2, 0, '2026-07-10', 1, 0, $3, $4, false)", instance, scheme + "_1", booking, scheme);
+        TaskRun.Sql("INSERT INTO gdsbooking (gdsbookingid, gds, pnr, bookdate, bookdatetime, wsanswerdate, departure, destination, issuingcarriers) VALUES ($1, 'Amadeus', 'MLR123', '2026-07-01', '2026-07-01', now(), 'ARN', 'LHR', 'BA')", booking);
+        TaskRun.Sql("INSERT INTO gdsoptimization (gdsbookingid, bookingid, schemeid, rebooktocheapertry, rebooktocheapersuccess, rebookincrease, emailincrease) VALUES ($1, $1, $2, 1, 1, '[EUR]-50.00', '[EUR]-25.00')", booking, scheme);
+        TaskRun.Sql("INSERT INTO gdsbookingcostschangefact (bookingid, changed, changetype, currency, increase, instanceid, issuingcarrier, reason) VALUES ($1, '2026-07-10', 'Rebook', 'EUR', -50, $2, 'BA', null), ($1, '2026-07-11', 'Email', 'EUR', -20, $2, 'BA', 'First mail'), ($1, '2026-07-12', 'Email', 'EUR', -5, $2, 'BA', 'Second mail')", booking, instance);
         TaskSchedulerSettings.TaskSchedulerSettings_CommonTasks =
         [
             new() { Name = "Melvaria losts", ClassName = "EVDEFEN.Tasks.Common.MelvariaLostsReport, EVDEFEN.Tasks.Common", Cron = "0 3 1 * *", DeliveryListTo = "reports@example.com" },
@@ -114,25 +124,38 @@ public class TasksProgramsTests : IAsyncLifetime
 
         Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM taskinstance WHERE label = 'Melvaria losts'"));
         Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM email WHERE attachmentfilename = 'MelvariaLostsReport_July.xlsx' AND addressto LIKE '%reports@example.com%'"));
+        using var workbook = new OfficeOpenXml.ExcelPackage(new MemoryStream((byte[])TaskRun.Sql("SELECT attachment FROM email WHERE attachmentfilename = 'MelvariaLostsReport_July.xlsx'")!));
+        var sheet = workbook.Workbook.Worksheets["Losts"];
+        Assert.Equal(("MLR123 (cancelled)", 64.5m), (sheet.Cells["C4"].Text, Convert.ToDecimal(sheet.Cells["G4"].Value)));
+        Assert.Matches("First mail(.|\n)*Second mail", sheet.Cells["G4"].Comment.Text);
+        await using var context = new DataContext();
+        Assert.Equal(new[] { "Second mail", "First mail", null }, SchemeInstanceService.GetBookingCostChanges(context, instance.ToString()).Select(f => f.Reason));
     }
 
     /// <summary>
     /// The auto-run worker creates one instance of each auto-run task that is ready (the link checker and the
-    /// vCard expiry check are due on a fresh database) and queues it.
+    /// vCard expiry check are due on a fresh database, and so are the plugins' own, such as 087's DB life checks)
+    /// and queues it; the executor daemon runs the life checks, which store the magic links' usage.
     /// </summary>
     [Fact]
     public async Task Auto_run_worker_creates_the_ready_tasks_instances()
     {
         TaskSchedulerSettings.TaskSchedulerSettings_WebLinkChecker_Enable = true;
-        static long Count(string task) => (long)TaskRun.Sql($"SELECT count(*) FROM taskinstance WHERE parentid LIKE '%.{task}%' AND state <> {(int)WorkItemStateEnum.Finished}")!;
+        TaskRun.Sql("INSERT INTO magicurl (magicguid, magicurltype, created) VALUES (gen_random_uuid(), 'Feedback', now() at time zone 'utc')");
+        static long Count(string task) => (long)TaskRun.Sql($"SELECT count(*) FROM taskinstance WHERE parentid LIKE '%.{task}%'")!;
+        static object? MagicLinksCheck() => TaskRun.Sql("SELECT resultdata FROM lifecheckresult WHERE checkruletype LIKE '%.MagicGuidChecker,%'");
 
-        await RunAsync(s => s.AddHostedService<AutoRunTaskWorker>(),
-            () => Count(nameof(WebLinkCheckerTask)) > 0 && Count(nameof(CheckVCardExpirationTask)) > 0);
+        await RunAsync(s => s.AddHostedService<AutoRunTaskWorker>()
+                .AddSingleton(new DaemonOptions { MaxProcessedInstances = 20, IdleTimeoutSeconds = -1, WaitTimeoutMilliseconds = 60000 })
+                .AddHostedService<TaskInstanceProcessorWorker>(),
+            () => Count(nameof(WebLinkCheckerTask)) > 0 && Count(nameof(CheckVCardExpirationTask)) > 0 && MagicLinksCheck() is not null);
 
         Assert.Equal(1L, Count(nameof(WebLinkCheckerTask)));
         Assert.Equal(1L, Count(nameof(CheckVCardExpirationTask)));
-        // the other tests' collector must not find these queued instances
-        TaskRun.Sql($"DELETE FROM taskinstance WHERE parentid LIKE '%.WebLinkCheckerTask%' OR parentid LIKE '%.CheckVCardExpirationTask%'");
+        Assert.Equal(1L, Count(nameof(EVDEFEN.Maintenance.Tasks.DbLifeChecksTask)));
+        Assert.Contains("\"Feedback\"", (string)MagicLinksCheck()!);
+        // the other tests' collector must not find the instances left queued
+        TaskRun.Sql($"DELETE FROM taskinstance WHERE state <> {(int)WorkItemStateEnum.Finished}");
     }
 
     /// <summary>
