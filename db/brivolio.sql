@@ -515,7 +515,8 @@ value text NULL,
 PRIMARY KEY (name));
 
 -- Processing history (classes in 086_EVDEFENProcessor); BrivoLio's DeleteEmptySessions job
--- deletes sessions without events.
+-- deletes sessions without events. Keyed by id, as the history SQL groups sessions by id;
+-- (startdate, id) stays unique for the events' foreign key.
 CREATE TABLE historysession (
 startdate date NOT NULL,
 id bigserial NOT NULL,
@@ -543,7 +544,8 @@ lasterror text NULL,
 processingid uuid NULL,
 processingresult int4 NULL,
 lastsave timestamp without time zone NULL,
-PRIMARY KEY (startdate, id));
+PRIMARY KEY (id),
+UNIQUE (startdate, id));
 
 CREATE TABLE historyevent (
 sessionstartdate date NOT NULL,

@@ -28,7 +28,8 @@ CREATE TABLE IF NOT EXISTS historysession (
     processingresult integer,
     minitemclass integer,
     lastsave timestamp,
-    PRIMARY KEY (startdate, id)
+    PRIMARY KEY (id),
+    UNIQUE (startdate, id)
 );
 
 CREATE TABLE IF NOT EXISTS historyevent (

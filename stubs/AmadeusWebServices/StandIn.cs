@@ -1,4 +1,5 @@
-// Stand-in for Amadeus Web Services (SOAP) for the Amadeus adapter's tests and runs: starts the SOAP server on 127.0.0.1 (also in-process, from a test) with its PNR store.
+// Stand-in for Amadeus Web Services (SOAP) for the Amadeus adapter's tests and runs: starts the SOAP server on 127.0.0.1 (also in-process, from a test) with its PNR store, and fills its stores from a JSON file.
+using System.Text.Json;
 using System.Xml.Linq;
 
 namespace AmadeusWebServices;
@@ -52,6 +53,31 @@ public sealed class StandIn : IAsyncDisposable
         await app.StartAsync();
         return new StandIn { App = app, Store = store, Cards = cards, Offices = offices, Tickets = tickets, Rates = rates };
     }
+
+    /// <summary>
+    /// Stores what a JSON file holds: {"offices":[{"id","name","city","country","currency","queues":[{"number","name",
+    /// "categories":[{"number","name","count"}]}]}], "pnrs":[{"locator","office","agent","passengers":[{"surname",
+    /// "firstName","type"}],"segments":[{"carrier","flightNumber","bookingClass","from","to","depDate","depTime","arrDate",
+    /// "arrTime"}],"remarks":["..."]}], "tickets":[{"locator","number","total","currency"}], "rates":[{"from","to","date","rate"}]}.
+    /// </summary>
+    public void Load(string path)
+    {
+        var file = JsonSerializer.Deserialize<StoreFile>(File.ReadAllText(path), new JsonSerializerOptions { PropertyNameCaseInsensitive = true })
+                   ?? throw new InvalidDataException(path + " holds no stores");
+        foreach (var o in file.Offices ?? [])
+            Offices.Add(o with { Queues = (o.Queues ?? []).Select(q => q with { Categories = q.Categories ?? [] }).ToArray() });
+        foreach (var p in file.Pnrs ?? [])
+            Store.Add(p.Locator, p.Office, p.Agent ?? "WSUSER", p.Passengers ?? [], p.Segments ?? [], p.Remarks ?? []);
+        foreach (var t in file.Tickets ?? [])
+            Tickets.Issue(t.Locator, t.Number, t.Total, t.Currency);
+        foreach (var r in file.Rates ?? [])
+            Rates.Add(r.From, r.To, r.Date, r.Rate);
+    }
+
+    private sealed record StoreFile(Office[]? Offices, PnrFile[]? Pnrs, TicketFile[]? Tickets, RateFile[]? Rates);
+    private sealed record PnrFile(string? Locator, string Office, string? Agent, Passenger[]? Passengers, AirSegment[]? Segments, string[]? Remarks);
+    private sealed record TicketFile(string Locator, string Number, decimal Total, string Currency);
+    private sealed record RateFile(string From, string To, DateTime Date, decimal Rate);
 
     public async ValueTask DisposeAsync()
     {

@@ -87,6 +87,32 @@ public class AnalysisExporterTests
     }
 
     [Fact]
+    public async Task Export_worker_copies_the_logged_calls_with_the_gds_of_their_history_sessions()
+    {
+        var client = await SetUpAsync();
+        AnalysisDataExportSettings.CallHistory = true;
+        await using var core = await TestControlCore.StartAsync(LicenseTypeEnum.ServiceFunctions);
+        await ClickhouseCountAsync($"DROP TABLE IF EXISTS {client}_callhistory");
+        // the web log's table, as its reader makes it; a history session whose event names the GDS session of a logged call
+        new WebLog.Archived.WebLogReader(new TgWebLogSettings()).HasRecords(null, null);
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            await using var cmd = new NpgsqlCommand("""
+                WITH s AS (INSERT INTO historysession (startdate, workitem, start, finish, processid, hostname, appname)
+                  VALUES (current_date, gen_random_uuid(), now() - interval '20 minutes', now(), 1, 'h', 'p') RETURNING startdate, id)
+                INSERT INTO historyevent (sessionstartdate, historysession, eventnumber, eventclass, eventtime, gdssessionid, entityid, data)
+                  SELECT startdate, id, 1000, 0, now() - interval '10 minutes', 'S1', gen_random_uuid(), '{"Gds":"Amadeus"}' FROM s;
+                INSERT INTO wslog (processid, accesstime, appendage, duration, ok, hasrequest, hasresponse, host, application, functionname, sessionid)
+                  VALUES (1, now() - interval '10 minutes', 1, 5, true, true, true, 'h', 'p', 'PNR_Retrieve', 'S1');
+                """, db);
+            await cmd.ExecuteNonQueryAsync();
+        }
+
+        Assert.Equal(1, await RunUntilAsync<AnalysisDataExportWorker>(core, () => ClickhouseCountAsync($"SELECT count() FROM {client}_callhistory WHERE gds = 'Amadeus'"), 1));
+    }
+
+    [Fact]
     public async Task Maintenance_worker_merges_the_event_tables()
     {
         var client = await SetUpAsync();
