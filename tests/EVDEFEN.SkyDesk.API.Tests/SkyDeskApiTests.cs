@@ -38,7 +38,7 @@ public class SkyDeskApiTests
         {
             Name = "Amadeus", BaseUrl = amadeus.Url + "/", WSAP = "1ASIWTESTXX", User = "WSUSER", Password = "SECRET", OfficeId = "STOSE2100", OrganizationId = "NMC-SWEDEN",
         });
-        TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Amadeus", BackendName = "Amadeus" });
+        TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Amadeus", BackendName = "Amadeus", PersistentCacheBackendName = "Database" });
         // the core alone: the program joins it as its settings (CoreClient) say
         await using var core = MivoNix.Program.BuildApp(["--Kestrel:Endpoints:Grpc:Url=http://127.0.0.1:0", "--Kestrel:Endpoints:Grpc:Protocols=Http2",
             "--DiskOptions:BasePath=" + Directory.CreateTempSubdirectory().FullName, "--LicenseOptions:WebStaff:MaximumCount=2", "--LicenseOptions:Operator:MaximumCount=3", "--LicenseOptions:AmadeusConnection:MaximumCount=2"]);
@@ -83,6 +83,8 @@ public class SkyDeskApiTests
             var booking = await client.GetStringAsync("/api/v1/bookings?bookingId=" + Uri.EscapeDataString(Field("bookingId")));
             Assert.Contains($"\"fullName\":\"{name}\"", booking);
             Assert.Equal(pnr == pnrs[0], booking.Contains("\"ticketNumber\":\"1170000000303\""));
+            var tickets = await client.GetStringAsync("/api/v1/bookings/tickets?bookingId=" + Uri.EscapeDataString(Field("bookingId")));
+            Assert.Equal(pnr == pnrs[0], tickets.Contains("\"ticketNumber\":\"1170000000303\""));
             var answer = await Post($"/api/v1/chats/{Field("chatId")}/entries", $$$"""{"type":"Command","name":"ShowSegmentHistory","sessionId":"{{{Field("sessionId")}}}"}""");
             Assert.Contains("No segment history is available for this booking.", answer);
             Assert.Contains("\"direction\":\"Request\",\"type\":\"Command\",\"name\":\"ShowSegmentHistory\"", await client.GetStringAsync($"/api/v1/chats/{Field("chatId")}/entries"));

@@ -103,8 +103,9 @@ namespace EVDEFEN.Web.Services.Agent
         private static void ConfigureDataContextHints(DataContext context, bool readWithoutLock)
         {
             // Both cache and backend hints are set on the context before the first backend call,
-            // so every later load and save runs with them.
-            context.CacheUse = CacheUseHint.WriteObambe | CacheUseHint.ReadDatabaseForVersionCheck;
+            // so every later load and save runs with them. The agent's booking is an explicit
+            // reload: its sync also reads the tickets' GDS images.
+            context.CacheUse = CacheUseHint.WriteObambe | CacheUseHint.ReadDatabaseForVersionCheck | CacheUseHint.ExplicitReload;
             // The low-level locking flag is added only when readWithoutLock is true. In every
             // other case no locking flag is added.
             context.BackendHints = BackendHintEnum.UseLowLevelOverflowPrevention | BackendHintEnum.UseIndividualCacheObjectsFromDB 

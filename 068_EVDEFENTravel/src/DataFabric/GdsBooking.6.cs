@@ -388,7 +388,10 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
 
     public override async Task OnAfterSyncAsync(DataContext context, DateTime? syncStartUtc, CancellationToken ct)
     {
-        // Optional services and EMDs are refreshed after sync only for Travelport bookings.
+        // The booking's after-load step with the sync start (its tickets, and for a booking loaded
+        // for editing or an explicit reload their GDS images and the optional services).
+        await OnAfterLoadAsync(context, syncStartUtc, ct).ConfigureAwait(false);
+        // Optional services and EMDs are refreshed after every sync only for Travelport bookings.
         if (IsTravelportBooking())
         {
             await GetOptionalServicesAndUpdateEmdAsync(context, ct).ConfigureAwait(false);
