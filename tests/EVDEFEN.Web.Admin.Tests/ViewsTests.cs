@@ -49,8 +49,10 @@ public class ViewsTests(WebAdminFixture app) : IClassFixture<WebAdminFixture>
     [Fact]
     public async Task Unused_tickets_templates_passengers_office_and_booking_pages_open()
     {
+        // a home city with its time zone: the other classes' office lists (one database) read it
+        await ExecuteAsync("INSERT INTO Place (IataCode, PlaceType, Name, CountryCode, Latitude, Longitude, Altitude, TimezoneId, LastChange, Confidence) VALUES ('VXO', 'C', 'Vaxjo', 'SE', 56.9, 14.8, 0, 'Europe/Stockholm', now(), 0)");
         var admin = await app.SignInAsync("admin");
-        await admin.PostAsJsonAsync("/en-GB/administration-api/offices/create", new { Office = new { GdsType = "Sabre", OfficeId = "VIEW1", HomeCityCode = "STO", Description = "Views office" }, Agents = Array.Empty<object>() });
+        await admin.PostAsJsonAsync("/en-GB/administration-api/offices/create", new { Office = new { GdsType = "Sabre", OfficeId = "VIEW1", HomeCityCode = "VXO", Description = "Views office" }, Agents = Array.Empty<object>() });
 
         Assert.Contains("<title>Unused Tickets</title>", await PageAsync(admin, "/en-GB/unused-tickets"));
         Assert.Contains("<title>E-mail templates</title>", await PageAsync(admin, "/en-GB/templates"));
