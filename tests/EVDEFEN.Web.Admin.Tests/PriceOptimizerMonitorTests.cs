@@ -62,4 +62,49 @@ public class PriceOptimizerMonitorTests(WebAdminFixture app) : IClassFixture<Web
         Assert.Equal(new[] { "2205550000001", "2205550000002" }, tickets.GetProperty("items").EnumerateArray().Select(n => n.GetProperty("TicketNo").GetString()));
         Assert.NotEqual(HttpStatusCode.OK, (await admin.PostAsync($"/en-GB/monitor-api/{Guid.NewGuid()}/tickets", null)).StatusCode);
     }
+
+    [Fact]
+    public async Task Email_attachments_listed_by_the_monitor_download_by_route_and_unknown_ones_are_refused()
+    {
+        long first, second;
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            const string Email = "INSERT INTO Email (Created, EmailType, Subject, IsSent, SendCount, ToClient, Failed, SendSeparateEmails, ToListId, IsTest, Attachment, AttachmentFileName) "
+                + "VALUES (now(), 0, 'Tickets', true, 1, true, false, false, @empty, false, @document, @name) RETURNING Id";
+            await using var insertFirst = new NpgsqlCommand(Email, db);
+            insertFirst.Parameters.AddWithValue("empty", Guid.Empty);
+            insertFirst.Parameters.AddWithValue("document", "itinerary"u8.ToArray());
+            insertFirst.Parameters.AddWithValue("name", "itinerary.pdf");
+            first = (long)(await insertFirst.ExecuteScalarAsync())!;
+            await using var insertSecond = new NpgsqlCommand(Email, db);
+            insertSecond.Parameters.AddWithValue("empty", Guid.Empty);
+            insertSecond.Parameters.AddWithValue("document", DBNull.Value);
+            insertSecond.Parameters.AddWithValue("name", DBNull.Value);
+            second = (long)(await insertSecond.ExecuteScalarAsync())!;
+            await using var attach = new NpgsqlCommand("INSERT INTO EmailAttachment (EmailId, Name, Body) VALUES (@first, 'ticket-1.txt', 'one'::bytea), (@first, 'ticket-2.txt', 'two'::bytea), (@second, 'receipt.txt', 'paid'::bytea)", db);
+            attach.Parameters.AddWithValue("first", first);
+            attach.Parameters.AddWithValue("second", second);
+            await attach.ExecuteNonQueryAsync();
+        }
+        var admin = await app.SignInAsync("admin");
+
+        foreach (var (email, expected) in new[] { (first, new[] { "itinerary.pdf=itinerary", "ticket-1.txt=one", "ticket-2.txt=two" }), (second, new[] { "receipt.txt=paid" }) })
+        {
+            var details = await JsonAsync(await admin.PostAsync($"/en-GB/monitor-api/emails/{email}", null));
+            var downloaded = new List<string>();
+            foreach (var attachment in details.GetProperty("attachments").EnumerateArray())
+            {
+                var answer = await admin.GetAsync($"/en-GB/monitor/emails/{email}/attachments/{attachment.GetProperty("id").GetString()}");
+                Assert.Equal(HttpStatusCode.OK, answer.StatusCode);
+                downloaded.Add($"{answer.Content.Headers.ContentDisposition!.FileNameStar}={await answer.Content.ReadAsStringAsync()}");
+            }
+            Assert.Equal(expected, downloaded);
+        }
+
+        // an unknown attachment of a known e-mail, and an unknown e-mail, go to the error page
+        foreach (var unknown in new[] { $"/en-GB/monitor/emails/{second}/attachments/0", $"/en-GB/monitor/emails/{first + second}/attachments/1" })
+            Assert.Equal("/en-GB/error", (await admin.GetAsync(unknown)).Headers.Location?.OriginalString);
+        Assert.Equal(HttpStatusCode.OK, (await app.Server.CreateClient().GetAsync("/web/health")).StatusCode);
+    }
 }
