@@ -70,18 +70,17 @@ public class PriceOptimizerMonitorTests(WebAdminFixture app) : IClassFixture<Web
         await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
         {
             await db.OpenAsync();
-            const string Email = "INSERT INTO Email (Created, EmailType, Subject, IsSent, SendCount, ToClient, Failed, SendSeparateEmails, ToListId, IsTest, Attachment, AttachmentFileName) "
-                + "VALUES (now(), 0, 'Tickets', true, 1, true, false, false, @empty, false, @document, @name) RETURNING Id";
-            await using var insertFirst = new NpgsqlCommand(Email, db);
-            insertFirst.Parameters.AddWithValue("empty", Guid.Empty);
-            insertFirst.Parameters.AddWithValue("document", "itinerary"u8.ToArray());
-            insertFirst.Parameters.AddWithValue("name", "itinerary.pdf");
-            first = (long)(await insertFirst.ExecuteScalarAsync())!;
-            await using var insertSecond = new NpgsqlCommand(Email, db);
-            insertSecond.Parameters.AddWithValue("empty", Guid.Empty);
-            insertSecond.Parameters.AddWithValue("document", DBNull.Value);
-            insertSecond.Parameters.AddWithValue("name", DBNull.Value);
-            second = (long)(await insertSecond.ExecuteScalarAsync())!;
+            async Task<long> InsertEmailAsync(object document, object name)
+            {
+                await using var insert = new NpgsqlCommand("INSERT INTO Email (Created, EmailType, Subject, IsSent, SendCount, ToClient, Failed, SendSeparateEmails, ToListId, IsTest, Attachment, AttachmentFileName) "
+                    + "VALUES (now(), 0, 'Tickets', true, 1, true, false, false, @empty, false, @document, @name) RETURNING Id", db);
+                insert.Parameters.AddWithValue("empty", Guid.Empty);
+                insert.Parameters.AddWithValue("document", document);
+                insert.Parameters.AddWithValue("name", name);
+                return (long)(await insert.ExecuteScalarAsync())!;
+            }
+            first = await InsertEmailAsync("itinerary"u8.ToArray(), "itinerary.pdf");
+            second = await InsertEmailAsync(DBNull.Value, DBNull.Value);
             await using var attach = new NpgsqlCommand("INSERT INTO EmailAttachment (EmailId, Name, Body) VALUES (@first, 'ticket-1.txt', 'one'::bytea), (@first, 'ticket-2.txt', 'two'::bytea), (@second, 'receipt.txt', 'paid'::bytea)", db);
             attach.Parameters.AddWithValue("first", first);
             attach.Parameters.AddWithValue("second", second);
