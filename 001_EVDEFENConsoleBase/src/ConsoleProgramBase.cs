@@ -59,6 +59,7 @@ namespace EVDEFEN.ConsoleBase
                         Thread.Sleep(100);
                     }
                 }));
+                _ctrlCThread.IsBackground = true;
                 _ctrlCThread.Start();
             }
 
