@@ -233,7 +233,7 @@ namespace EVDEFEN.Graphics
 			graphPane.XAxis.Scale.Max = new XDate(_toDateExclude);
 			graphPane.XAxis.Scale.MajorStep = 1;
 			graphPane.XAxis.Scale.MinorStep = 1;
-			graphPane.XAxis.Scale.MajorUnit = DateUnit.Month;
+			graphPane.XAxis.Scale.MajorUnit = DateUnit.Day;
 			graphPane.XAxis.Scale.MinorUnit = DateUnit.Day;
 			graphPane.XAxis.Scale.FontSpec.Angle = 90;
 			graphPane.XAxis.Scale.FontSpec.Size = 10;
