@@ -23,17 +23,13 @@ namespace WcfLogger;
 public class LoggingEndpointBehavior : IEndpointBehavior, IClientMessageInspector, IParameterInspector
 {
     /// <summary>
-    /// One call record shared by every call on this endpoint; concurrent calls through the same
-    /// endpoint overwrite each other's record.
+    /// Hands the record from the operation hook to the request hook on the calling thread; from
+    /// there each call carries its own record through its correlation state.
     /// </summary>
-    private SoapCallLogItem? _logItem = null!;
+    [ThreadStatic]
+    private static SoapCallLogItem? _logItem;
     private readonly List<IWebLogger> _loggers = [];
     private readonly HashSet<IWebLogger> _initializedLoggers = [];
-
-    /// <summary>
-    /// Restarted on every request; the reply handler reads it after stopping it.
-    /// </summary>
-    private Stopwatch _sw = new();
 
     private readonly ILogger _logger = Log.ForContext<LoggingEndpointBehavior>();
 
@@ -58,22 +54,29 @@ public class LoggingEndpointBehavior : IEndpointBehavior, IClientMessageInspecto
 
     public void AfterReceiveReply(ref Message reply, object correlationState)
     {
-        _sw.Stop();
-        if (_logItem == null)
+        if (correlationState is not Tuple<SoapCallLogItem?, Stopwatch> state)
         {
             return;
         }
 
-        _logItem.CallDuration = _sw.ElapsedMilliseconds;
+        var sw = state.Item2;
+        sw.Stop();
+        var logItem = state.Item1;
+        if (logItem == null)
+        {
+            return;
+        }
+
+        logItem.CallDuration = sw.ElapsedMilliseconds;
 
         var responseContent = reply?.ToString();
 
-        _logItem.IsOk = true;
+        logItem.IsOk = true;
         // A missing reply counts as a fault, so the call is marked failed.
         if (reply?.IsFault ?? true)
         {
-            _logItem.IsOk = false;
-            _logItem.Exception = new ApplicationException(reply?.ToString());
+            logItem.IsOk = false;
+            logItem.Exception = new ApplicationException(reply?.ToString());
             _logger.Error("SimpleLogger fault response:\n{Response}", reply?.ToString());
         }
 
@@ -83,7 +86,7 @@ public class LoggingEndpointBehavior : IEndpointBehavior, IClientMessageInspecto
             {
                 try
                 {
-                    await l.ResponseReceivedAsync(_logItem, rpl, responseContent).ConfigureAwait(false);
+                    await l.ResponseReceivedAsync(logItem, rpl, responseContent).ConfigureAwait(false);
                 }
                 catch (Exception e)
                 {
@@ -95,9 +98,6 @@ public class LoggingEndpointBehavior : IEndpointBehavior, IClientMessageInspecto
             }).ToArray();
         // Blocks the reply path until every enabled logger has finished.
         Task.WaitAll(tasks);
-
-        // Cleared so the next call starts a fresh record.
-        _logItem = null;
     }
 
     public object BeforeSendRequest(ref Message request, IClientChannel channel)
@@ -121,11 +121,14 @@ public class LoggingEndpointBehavior : IEndpointBehavior, IClientMessageInspecto
             _logItem = new SoapCallLogItem();
         }
 
-        if (_logItem != null)
+        var logItem = _logItem;
+        _logItem = null;
+
+        if (logItem != null)
         {
-            _logItem.Url = channel.RemoteAddress.ToString();
-            _logItem.AccessTime = DateTime.UtcNow;
-            _logItem.CallContextId = CallDataContext.ContextId;
+            logItem.Url = channel.RemoteAddress.ToString();
+            logItem.AccessTime = DateTime.UtcNow;
+            logItem.CallContextId = CallDataContext.ContextId;
 
             var requestContent = request.ToString();
 
@@ -135,7 +138,7 @@ public class LoggingEndpointBehavior : IEndpointBehavior, IClientMessageInspecto
                 {
                     try
                     {
-                        await l.BeforeRequestAsync(_logItem, req, requestContent).ConfigureAwait(false);
+                        await l.BeforeRequestAsync(logItem, req, requestContent).ConfigureAwait(false);
                     }
                     catch (Exception e)
                     {
@@ -149,9 +152,9 @@ public class LoggingEndpointBehavior : IEndpointBehavior, IClientMessageInspecto
 
 
         // Started after the loggers ran, so the duration leaves out their time.
-        _sw = Stopwatch.StartNew();
+        var sw = Stopwatch.StartNew();
 
-        return null!;
+        return new Tuple<SoapCallLogItem?, Stopwatch>(logItem, sw);
     }
 
     private void ProcessInput(ref Message request)
