@@ -100,7 +100,7 @@ namespace FenvaTo.RestClient.Air.Book.Documentoverride.Reservation.Item.Document
         /// <returns>A <see cref="RequestInformation"/></returns>
         public RequestInformation ToPutRequestInformation(global::FenvaTo.RestClient.Models.DocumentOverrides body, Action<RequestConfiguration<DefaultQueryParameters>>? requestConfiguration = default) {
             _ = body ?? throw new ArgumentNullException(nameof(body));
-            var requestInfo = new RequestInformation(Method.CONNECT, UrlTemplate, PathParameters);
+            var requestInfo = new RequestInformation(Method.PUT, UrlTemplate, PathParameters);
             requestInfo.Configure(requestConfiguration);
             requestInfo.Headers.TryAdd("Accept", "application/json");
             requestInfo.SetContentFromParsable(RequestAdapter, "application/json", body);
