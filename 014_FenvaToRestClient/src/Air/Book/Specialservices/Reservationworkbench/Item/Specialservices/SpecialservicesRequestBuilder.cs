@@ -105,7 +105,7 @@ namespace FenvaTo.RestClient.Air.Book.Specialservices.Reservationworkbench.Item.
             // going through PutAsync.
             _ = body ?? throw new ArgumentNullException(nameof(body));
 #pragma warning restore CS0618
-            var requestInfo = new RequestInformation(Method.CONNECT, UrlTemplate, PathParameters);
+            var requestInfo = new RequestInformation(Method.PUT, UrlTemplate, PathParameters);
             // Caller configuration is applied first, so any headers, options or query parameters
             // it sets are already on the request before the defaults below.
             requestInfo.Configure(requestConfiguration);
