@@ -70,7 +70,7 @@ namespace FenvaTo.RestClient.Air.Ticket.Travelagency.Reservationworkbench.Item.T
             // This check is repeated here because the method is public and can be used on its own
             // to build the request without sending it.
             _ = body ?? throw new global::System.ArgumentNullException(nameof(body));
-            var requestInfo = new global::Microsoft.Kiota.Abstractions.RequestInformation(global::Microsoft.Kiota.Abstractions.Method.CONNECT, UrlTemplate, PathParameters);
+            var requestInfo = new global::Microsoft.Kiota.Abstractions.RequestInformation(global::Microsoft.Kiota.Abstractions.Method.PUT, UrlTemplate, PathParameters);
             // Caller configuration runs first, so the default Accept header added next does not
             // overwrite a caller-supplied value.
             requestInfo.Configure(requestConfiguration);
