@@ -71,7 +71,7 @@ namespace FenvaTo.RestClient.Air.Ticket.Travelagency.Reservationworkbench.Item.T
             // This check is repeated because ToPutRequestInformation is public and can be called
             // without going through PutAsync.
             _ = body ?? throw new global::System.ArgumentNullException(nameof(body));
-            var requestInfo = new global::Microsoft.Kiota.Abstractions.RequestInformation(global::Microsoft.Kiota.Abstractions.Method.CONNECT, UrlTemplate, PathParameters);
+            var requestInfo = new global::Microsoft.Kiota.Abstractions.RequestInformation(global::Microsoft.Kiota.Abstractions.Method.PUT, UrlTemplate, PathParameters);
             // Caller configuration is applied before the defaults below, so caller headers and
             // options are already in place when those defaults are added.
             requestInfo.Configure(requestConfiguration);
