@@ -73,7 +73,7 @@ namespace FenvaTo.RestClient.Air.Ticket.Travelagency.Reservationworkbench.Item.T
         /// <exception cref="global::System.ArgumentNullException">When <paramref name="body"/> is <c>null</c></exception>
         public RequestInformation ToPutRequestInformation(global::FenvaTo.RestClient.Models.TravelAgencyQueryTravelAgencyEmailWrapper body, Action<RequestConfiguration<DefaultQueryParameters>>? requestConfiguration = default) {
             if(body == null) throw new ArgumentNullException(nameof(body));
-            var requestInfo = new RequestInformation(Method.CONNECT, UrlTemplate, PathParameters);
+            var requestInfo = new RequestInformation(Method.PUT, UrlTemplate, PathParameters);
             // Runs before the Accept header is added. Because TryAdd keeps an existing header, a
             // caller's own Accept value is not replaced.
             requestInfo.Configure(requestConfiguration);
