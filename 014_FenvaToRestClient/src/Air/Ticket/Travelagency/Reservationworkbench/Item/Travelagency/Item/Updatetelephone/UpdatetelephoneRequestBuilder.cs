@@ -73,7 +73,7 @@ namespace FenvaTo.RestClient.Air.Ticket.Travelagency.Reservationworkbench.Item.T
         /// <exception cref="global::System.ArgumentNullException">When <paramref name="body"/> is <c>null</c></exception>
         public RequestInformation ToPutRequestInformation(global::FenvaTo.RestClient.Models.TravelAgencyQueryTravelAgencyTelephoneWrapper body, Action<RequestConfiguration<DefaultQueryParameters>>? requestConfiguration = default) {
             if(body == null) throw new ArgumentNullException(nameof(body));
-            var requestInfo = new RequestInformation(Method.CONNECT, UrlTemplate, PathParameters);
+            var requestInfo = new RequestInformation(Method.PUT, UrlTemplate, PathParameters);
             // Caller configuration is applied first. TryAdd on the next line does not replace an
             // Accept header the caller already set.
             requestInfo.Configure(requestConfiguration);
