@@ -71,15 +71,15 @@ namespace FenvaTo.RestClient.Models {
         /// <returns>A IDictionary&lt;string, Action&lt;IParseNode&gt;&gt;</returns>
         public virtual IDictionary<string, Action<IParseNode>> GetFieldDeserializers()
         {
-            // Keys must match the wire names exactly, including case. The C# property
-            // Classification reads "classification", while ImageURL keeps its capitalised key. A
+            // Keys must match the wire names exactly, including case. The C# properties
+            // Classification, Inclusion and ImageURL keep their capitalised keys. A
             // key spelled differently would land in AdditionalData.
             return new Dictionary<string, Action<IParseNode>>
             {
-                {"classification", n => { Classification = n.GetEnumValue<global::FenvaTo.RestClient.Models.BrandClassificationEnum>(); } },
+                {"Classification", n => { Classification = n.GetEnumValue<global::FenvaTo.RestClient.Models.BrandClassificationEnum>(); } },
                 {"groupCode", n => { GroupCode = n.GetStringValue(); } },
                 {"ImageURL", n => { ImageURL = n.GetCollectionOfPrimitiveValues<string>()?.AsList(); } },
-                {"inclusion", n => { Inclusion = n.GetEnumValue<global::FenvaTo.RestClient.Models.BrandInclusionEnum>(); } },
+                {"Inclusion", n => { Inclusion = n.GetEnumValue<global::FenvaTo.RestClient.Models.BrandInclusionEnum>(); } },
                 {"matchedAttributeInd", n => { MatchedAttributeInd = n.GetBoolValue(); } },
                 {"subCode", n => { SubCode = n.GetStringValue(); } },
                 {"subGroupCode", n => { SubGroupCode = n.GetStringValue(); } },
@@ -95,10 +95,10 @@ namespace FenvaTo.RestClient.Models {
             _ = writer ?? throw new ArgumentNullException(nameof(writer));
             // The write keys mirror the read keys, so a value that is parsed and then serialized
             // keeps the same field names.
-            writer.WriteEnumValue<global::FenvaTo.RestClient.Models.BrandClassificationEnum>("classification", Classification);
+            writer.WriteEnumValue<global::FenvaTo.RestClient.Models.BrandClassificationEnum>("Classification", Classification);
             writer.WriteStringValue("groupCode", GroupCode);
             writer.WriteCollectionOfPrimitiveValues<string>("ImageURL", ImageURL);
-            writer.WriteEnumValue<global::FenvaTo.RestClient.Models.BrandInclusionEnum>("inclusion", Inclusion);
+            writer.WriteEnumValue<global::FenvaTo.RestClient.Models.BrandInclusionEnum>("Inclusion", Inclusion);
             writer.WriteBoolValue("matchedAttributeInd", MatchedAttributeInd);
             writer.WriteStringValue("subCode", SubCode);
             writer.WriteStringValue("subGroupCode", SubGroupCode);
