@@ -11,6 +11,12 @@ namespace FenvaTo.RestClient.Models {
         /// <summary>Flight type such as DIRECT for direct flight and CONNECTION for connecting flight</summary>
         public global::FenvaTo.RestClient.Models.FlightType? FlightType { get; set; }
         /// <summary>
+        /// Instantiates a new <see cref="global::FenvaTo.RestClient.Models.ConnectionPreferencesAir"/> and sets the default values.
+        /// </summary>
+        public ConnectionPreferencesAir() : base() {
+            Type = "ConnectionPreferencesAir";
+        }
+        /// <summary>
         /// Creates a new instance of the appropriate class based on discriminator value
         /// </summary>
         /// <returns>A <see cref="global::TravelPort.RestClient.Models.ConnectionPreferencesAir"/></returns>
