@@ -8,6 +8,7 @@ using EVDEFEN.Agent.Chats;
 using EVDEFEN.Agent.Threads;
 using BrivoLio;
 using EVDEFEN.SkyDesk.Chat.Entries;
+using EVDEFEN.SkyDesk.Chat.Enums;
 using EVDEFEN.SkyDesk.Chat.Repository;
 using EVDEFEN.SkyDesk.Services.Agents;
 using EVDEFEN.SkyDesk.Services.Agents.EnsureBooking;
@@ -76,11 +77,11 @@ namespace EVDEFEN.SkyDesk.Chat.AI
             NeuroAgentChat agentChat=new NeuroAgentChat([agent]);
             NeuroAgentChatResponse response=await agentChat.RequestAsync(request,thread,ct).ConfigureAwait(continueOnCapturedContext: false);
 
-            // The answer is tried as a ChatForm first, then as a plain ChatEntry. If both come
-            // back null, an exception is thrown with the raw answer. Malformed JSON throws from
-            // JsonConvert itself.
+            // The answer is read as a ChatForm when its type is Form (as ChatRequest.ToChatEntry
+            // does), otherwise as a plain ChatEntry. If both come back null, an exception is thrown
+            // with the raw answer. Malformed JSON throws from JsonConvert itself.
             var chatForm=JsonConvert.DeserializeObject<ChatForm>(response.Answer);
-            if(chatForm!=null) return chatForm;
+            if(chatForm!=null&&String.Equals(chatForm.Type,nameof(ChatEntryType.Form),StringComparison.OrdinalIgnoreCase)) return chatForm;
 
             var chatEntry=JsonConvert.DeserializeObject<ChatEntry>(response.Answer);
             if(chatEntry==null) throw new Exception("Invalid response from AI agent: "+response.Answer);
