@@ -168,7 +168,7 @@ public class AgentService(SchemeInstanceChangeCollection schemeInstanceChangeCol
                 changes = await _schemeInstanceChangeCollection.GetChangesAsync([processing.GuidId.ToString()],
                     fromChanged, TrackTimeout, ct);
             }
-            catch (OperationCanceledException ex)
+            catch (Exception ex) when (ex is not OperationCanceledException || !ct.IsCancellationRequested)
             {
                 Log.ForContext<AgentService>()
                     .Error(ex, "AgentService.GetChangesAsync() failed");
