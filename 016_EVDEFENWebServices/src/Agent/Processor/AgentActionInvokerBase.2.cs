@@ -254,10 +254,9 @@ public abstract class AgentActionInvokerBase<TAnswer> where TAnswer : ActionResu
                     {
                         if (context.GetObject<MutexLock>($"Mutex{ticketLockId}", true) == null)
                         {
-                            // The lock is looked up under the ticket lock id but stored under the
-                            // ticket number, so a later lookup on the same context does not find
-                            // it and waits again.
-                            context[$"Mutex{ticket.TicketNo}"] = await context.RequiredCoreClient
+                            // The lock is stored under the same key that was looked up, so a
+                            // later lookup on the same context finds it and does not wait again.
+                            context[$"Mutex{ticketLockId}"] = await context.RequiredCoreClient
                                 .WaitMutexAsync(ticketLockId, 1000, ct)
                                 .ConfigureAwait(false);
                         }
@@ -360,7 +359,7 @@ public abstract class AgentActionInvokerBase<TAnswer> where TAnswer : ActionResu
                     {
                         var success = await context.CoreClient.ReserveOfflineModeAsync(
                                 OfflineDuration.Value,
-                                ct,
+                                CancellationToken.None,
                                 WaitTimeoutMilliseconds)
                             .ConfigureAwait(false);
 
