@@ -145,7 +145,7 @@ namespace EVDEFEN.Web.Services.Agent.Processor
 
 						_ = context.GetObject<MutexLock>($"Mutex{bookingLockId}", true) ??
 						    (context[$"Mutex{bookingLockId}"] =
-							    await context.RequiredCoreClient.WaitMutexAsync(mainItemLockId, WaitTimeoutMilliseconds,
+							    await context.RequiredCoreClient.WaitMutexAsync(bookingLockId, WaitTimeoutMilliseconds,
 								    ct).ConfigureAwait(false));
 
 						if (forceBookingReload)
@@ -189,7 +189,7 @@ namespace EVDEFEN.Web.Services.Agent.Processor
 							try
 							{
 								_ = context.GetObject<MutexLock>($"Mutex{ticketLockId}", true) ??
-								    (context[$"Mutex{ticket.TicketNo}"] =
+								    (context[$"Mutex{ticketLockId}"] =
 									    await context.RequiredCoreClient
 										    .WaitMutexAsync(ticketLockId, 1000, ct).ConfigureAwait(false));
 							}
@@ -291,7 +291,7 @@ namespace EVDEFEN.Web.Services.Agent.Processor
 						// for the same duration.
 						if (OfflineDuration != context.CoreClient.GoOfflineOnDispose)
 						{
-							var result1 = await context.CoreClient.ReserveOfflineModeAsync(duration, ct, WaitTimeoutMilliseconds).ConfigureAwait(false);
+							var result1 = await context.CoreClient.ReserveOfflineModeAsync(duration, CancellationToken.None, WaitTimeoutMilliseconds).ConfigureAwait(false);
 
 							if (result1 == false)
 							{
