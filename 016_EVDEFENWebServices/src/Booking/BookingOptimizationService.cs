@@ -112,10 +112,10 @@ namespace EVDEFEN.Web.Services.Booking
             var result = new BookingGroupSelectionState { IsPossibleMarkAsCompleted = false, BookingIdList = schemeInstanceIdList };
 
             var parallelism = new SemaphoreSlim(Environment.ProcessorCount);
-            schemeInstanceIdList.AsParallel()
+            Task.Run(() => Task.WhenAll(schemeInstanceIdList.AsParallel()
                 .WithDegreeOfParallelism(Environment.ProcessorCount)
                 .WithExecutionMode(ParallelExecutionMode.ForceParallelism)
-                .ForEach(async (schemeInstanceId) =>
+                .Select(async (schemeInstanceId) =>
                 {
                     await parallelism.WaitAsync().ConfigureAwait(false);
                     try
@@ -161,7 +161,7 @@ namespace EVDEFEN.Web.Services.Booking
                     {
                         parallelism.Release();
                     }
-                });
+                }))).GetAwaiter().GetResult();
 
             return result;
         }
