@@ -236,8 +236,8 @@ namespace EVDEFEN.Web.Services.Booking.Data
                 dto.PotentialProfit = optimizationData.IdealProfit;
 
                 // A zero increase shows as an empty value rather than as a zero profit.
-                dto.ServiceProfit = optimizationData.ServiceIncrease.IsZero ? MoneyValue.Empty : -optimizationData.ServiceIncrease;
-                dto.NonServiceProfit = optimizationData.NonServiceIncrease.IsZero ? MoneyValue.Empty : -optimizationData.NonServiceIncrease;
+                dto.ServiceProfit = optimizationData.ServiceIncrease == null || optimizationData.ServiceIncrease.IsZero ? MoneyValue.Empty : -optimizationData.ServiceIncrease;
+                dto.NonServiceProfit = optimizationData.NonServiceIncrease == null || optimizationData.NonServiceIncrease.IsZero ? MoneyValue.Empty : -optimizationData.NonServiceIncrease;
 
                 dto.BaseFareCurrencies = optimizationData.BaseFareCurrencies;
                 dto.StoppedByThresholdWithOriginalCosts = optimizationData.StoppedByThresholdWithOriginalCosts;
@@ -365,7 +365,7 @@ namespace EVDEFEN.Web.Services.Booking.Data
                 // aligned, so nothing is reordered.
                 if (currentIndex == -1) return;
 
-                indexListForSorting[i] = currentIndex;
+                indexListForSorting[currentIndex] = i;
 
                 dict[currency] = currentIndex;
             }
@@ -418,10 +418,10 @@ namespace EVDEFEN.Web.Services.Booking.Data
                 if (pricesList[i] != null)
                 {
                     if (pricesList[i].Any(n => PaxTypesComparer.Default.Equals(paxType, n.PaxType) &&
-                    ((n.BaseFare != null && n.BaseFare.IsZero) ||
+                    ((n.BaseFare != null && !n.BaseFare.IsZero) ||
                     (n.EquivFare != null && !n.EquivFare.IsZero) ||
                     (n.Tax != null && !n.Tax.IsZero) ||
-                    (n.Total != null && n.Total.IsZero)))) return true;
+                    (n.Total != null && !n.Total.IsZero)))) return true;
                 }
             }
             return false;
