@@ -325,7 +325,7 @@ namespace EVDEFEN.Web.Services.Carriers
                 var iataSuggestions = OfficeService.GetAgentIATACodes(iataCodeList, context);
                 // Distinct countries are sorted so the title is the same whatever order the
                 // offices are returned in.
-                string iataCountries = iataSuggestions.Select(n => n.Country).Distinct().OrderBy(n => n).Aggregate((current, next) => current + ", " + next);
+                string iataCountries = string.Join(", ", iataSuggestions.Select(n => n.Country).Distinct().OrderBy(n => n));
                 if (iataCountries.IsNotEmpty()) setName += " (" + iataCountries + ")";
             }
 

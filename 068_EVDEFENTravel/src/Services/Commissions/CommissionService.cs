@@ -190,8 +190,7 @@ namespace EVDEFEN.Travel.Services.Commissions
                 // example "12345678" becomes "12-345678".
                 result += " for IATA " + iataCodeList.Select(n => FormatIataCode(n)).Aggregate((current, next) => current + ", " + next);
                 var iataSuggestions = OfficeService.GetAgentIATACodes(iataCodeList, context);
-                // Aggregate throws if no office suggestions are returned for the codes.
-                var countries = iataSuggestions.Select(n => n.Country).Distinct().OrderBy(n => n).Aggregate((current, next) => current + ", " + next);
+                var countries = string.Join(", ", iataSuggestions.Select(n => n.Country).Distinct().OrderBy(n => n));
                 if ( countries.IsNotEmpty() ) result += " (" + countries + ")";
 	        }
             return result;
