@@ -95,6 +95,14 @@ public class AdministrationTests(WebAdminFixture app) : IClassFixture<WebAdminFi
 
         var list = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/administration-api/carriers", new { filter = new { }, sort = "Code", page = 1 }));
         Assert.Subset(list.GetProperty("Items").EnumerateArray().Select(e => e.GetProperty("Name").GetString()).ToHashSet(), new HashSet<string?> { "Norwegian", "Icelandair" });
+
+        // an edit of an existing carrier keeps its details (commission) as well as the carrier's own fields
+        var carrier = System.Text.Json.Nodes.JsonNode.Parse((await JsonAsync(await admin.PostAsync("/en-GB/administration-api/carriers/D8", null))).GetProperty("Carrier").GetRawText())!;
+        carrier["Name"] = "Norwegian Air";
+        carrier["Commission"] = "7%";
+        await JsonAsync(await admin.PostAsJsonAsync("/en-GB/administration-api/carriers/update", new { CarrierJson = carrier.ToJsonString() }));
+        var saved = (await JsonAsync(await admin.PostAsync("/en-GB/administration-api/carriers/D8", null))).GetProperty("Carrier");
+        Assert.Equal(("Norwegian Air", "7%"), (saved.GetProperty("Name").GetString(), saved.GetProperty("Commission").GetString()));
     }
 
     [Fact]

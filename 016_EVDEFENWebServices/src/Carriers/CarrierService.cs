@@ -352,10 +352,12 @@ public static class CarrierService
         {
             if (ObjectFabric.GetObject(typeof(Carrier), carrierDto.Id!, context, true) is not Carrier carrier)
                 throw new Exception($"Error on getting Carrier with Id \"{carrierDto.Id}\".");
-            // Only the carrier is saved here, after UpdateCarrier has already applied web link
-            // changes through its own context.
-            UpdateCarrier(carrier, carrier.GetDetails(context), carrierDto);
+            // The carrier and its details are saved here, after UpdateCarrier has already applied
+            // web link changes through its own context.
+            var carrierDetails = carrier.GetDetails(context);
+            UpdateCarrier(carrier, carrierDetails, carrierDto);
             if (!carrier.Save(context)) throw new Exception($"Saving of Carrier with code \"{carrierDto.Code}\" is failed.");
+            if (!carrierDetails.Save(context)) throw new Exception("Saving of Carrier details is failed.");
             UpdateCarrierTags(carrierDto.Tags, carrierDto.Id!, userName);
         }
     }

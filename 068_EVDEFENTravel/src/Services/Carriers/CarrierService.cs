@@ -442,8 +442,8 @@ namespace EVDEFEN.Travel.Services.Carriers
         }
 
         /// <summary>
-        /// Loads the carrier by Id, copies the DTO fields onto it and saves the carrier, then
-        /// replaces its tags.
+        /// Loads the carrier by Id, copies the DTO fields onto it and saves the carrier and its
+        /// details, then replaces its tags.
         /// </summary>
         public static void UpdateCarrier(CarrierDto carrierDto, string userName, DataContext context)
         {
@@ -454,6 +454,7 @@ namespace EVDEFEN.Travel.Services.Carriers
             UpdateCarrier(carrier, carrierDetails, carrierDto);
 
             if (!carrier.Save(context)) throw new Exception("Saving of Carrier \"" + carrierDto.Code + "\" is failed.");
+            if (!carrierDetails.Save(context)) throw new Exception("Saving of Carrier details is failed.");
 
             UpdateCarrierTags(carrierDto.Tags, carrierDto.Id, userName);
         }

@@ -378,10 +378,13 @@ namespace EVDEFEN.Travel.Services.Taxes
                 
                 // Web links are written inside this call through the details object, before the
                 // carrier row itself is saved.
-                UpdateCarrier(carrier, carrier.GetDetails(context), carrierDto);
+                var carrierDetails = carrier.GetDetails(context);
+                UpdateCarrier(carrier, carrierDetails, carrierDto);
                 
                 if (!carrier.Save(context, false))
                     throw new Exception("Saving of Carrier with code \"{0}\" is failed.".FormatWith(carrierDto.Code));
+                if (!carrierDetails.Save(context, false))
+                    throw new Exception("Saving of Carrier details is failed.");
 
                 UpdateCarrierTags(carrierDto.Tags, carrierDto.Id, userName);
             }
