@@ -17,11 +17,15 @@ public abstract class DashboardStatisticsWidget : DashboardWidget
 {
     private const int DefaultTop = 20;
     /// <summary>
-    /// Only minute grain is offered in the settings list, though Validate also handles hour grains.
+    /// Time grains offered in the settings list, from minute to month.
     /// </summary>
     private static readonly TimeGrainEnum[] AllowedTimeGrains =
     {
-        TimeGrainEnum.Minute
+        TimeGrainEnum.Minute,
+        TimeGrainEnum.Hour,
+        TimeGrainEnum.Day,
+        TimeGrainEnum.Week,
+        TimeGrainEnum.Month
     };
 
     protected DashboardStatisticsWidget()
