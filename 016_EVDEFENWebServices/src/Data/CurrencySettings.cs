@@ -80,7 +80,7 @@ namespace EVDEFEN.Web.Services.Data
 
             // The setter clears Pairs here, since the new list of pairs starts empty.
             PreferredPairs = GetPrefferedPairs(allPairs, rateToCurrencies);
-            if (PreferredPairs.Any())
+            if (PreferredPairs.Any() && !Pairs.Contains(PreferredPairs.First()))
             {
                 Pairs.Add(PreferredPairs.First());
             }
