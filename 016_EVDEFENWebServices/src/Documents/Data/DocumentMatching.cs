@@ -81,8 +81,8 @@ namespace EVDEFEN.Web.Services.Documents.Data
         private static readonly Dictionary<string, string> _fieldNames = GdsTicketBackofficeMatchingFields.All.ToDictionary(x => x.FieldName, x => x.HumanFieldName);
         /// <summary>
         /// Shared across all instances and never cleared, so a renamed user keeps the old cached
-        /// name for the process lifetime; a plain Dictionary is not thread-safe if requests build
-        /// these objects concurrently.
+        /// name for the process lifetime; access is locked because requests may build these
+        /// objects concurrently.
         /// </summary>
         private static readonly Dictionary<string, string> _userNames  = new();
 
@@ -169,8 +169,12 @@ namespace EVDEFEN.Web.Services.Documents.Data
 
         private static string FindUserNameByLogin(string userName, DataContext context)
         {
-            if (_userNames.TryGetValue(userName, out var name))
-                return name;
+            string name;
+            lock (_userNames)
+            {
+                if (_userNames.TryGetValue(userName, out name))
+                    return name;
+            }
 
             List<BackendParameter> search =
             [
@@ -185,7 +189,8 @@ namespace EVDEFEN.Web.Services.Documents.Data
 
             // Null results are cached too, so a login that matched no active user is not searched
             // again.
-            _userNames.Add(userName, name);
+            lock (_userNames)
+                _userNames[userName] = name;
             return name;
         }
     }
