@@ -230,7 +230,7 @@ public class OfficeDocument
         officeTicket.IsRefunded = salesInfo?.Refunded ?? false;
         // Parsed as (salesInfo?.Voided ?? emd.IsVoided) || emd.IsMissed, so a missed EMD always
         // shows as voided.
-        officeTicket.IsVoided = salesInfo?.Voided ?? emd.IsVoided || emd.IsMissed;
+        officeTicket.IsVoided = (salesInfo?.Voided ?? emd.IsVoided) || emd.IsMissed;
         
         if (matchingDetails is not null)
         {
