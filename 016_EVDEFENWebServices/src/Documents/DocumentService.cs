@@ -224,6 +224,7 @@ namespace EVDEFEN.Web.Services.Documents
                     AdjustAmounts(document);
                     newDocuments.Add(document);
                     pnrNumbers.Clear();
+                    rates.Clear();
                     document = new DocumentsSummaryOffice(item.Gds, item.Pcc, item.Currency);
                     document.SummaryGroup = item.SummaryGroup;
                 }
