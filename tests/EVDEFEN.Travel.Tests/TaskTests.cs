@@ -221,7 +221,7 @@ public class TaskTests(TravelFixture fixture)
         Assert.False((bool?)Newtonsoft.Json.Linq.JObject.Parse(result)["IsFound"] ?? false);
     }
 
-    /// <summary>TicketDocumentsExport: the office's tickets issued in the period asked for are mailed to the requester as a workbook; older ones are not.</summary>
+    /// <summary>TicketDocumentsExport: the office's tickets issued in the period asked for are mailed to the requester as a workbook; older ones are not. A descending sort puts the higher ticket number first.</summary>
     [Fact]
     public async Task Ticket_documents_export_mails_the_periods_tickets()
     {
@@ -239,5 +239,12 @@ public class TaskTests(TravelFixture fixture)
         var cells = new OfficeOpenXml.ExcelPackage(new MemoryStream(attachment)).Workbook.Worksheets.SelectMany(w => w.Cells.Select(c => c.Text)).ToArray();
         Assert.Contains(cells, t => t.Contains("5555555555"));
         Assert.DoesNotContain(cells, t => t.Contains("6666666666"));
+
+        // sorted by ticket number descending, the higher number comes first
+        TaskRun.Sql("INSERT INTO gdsticket (ticketno, pcc, gds, carrier, issueddate, total, basefarecalculated, amount, amountnd, yqamount, servicefee, commissionpayableamount) VALUES ($1, 'DOC1', 'Amadeus', 'SK', $2, '[SEK]1000.00', false, 0, 0, 0, 0, 0)", "1767777777777", DateTime.UtcNow.AddDays(-2));
+        await TaskRun.RunAsync(new EVDEFEN.Web.Services.Tasks.TicketDocumentsExportTask(null, "DOC1", GdsEnum.Amadeus, filter, "", "TicketNo", true, "anna", "docs-desc@example.se", "en-GB"));
+        var descending = new OfficeOpenXml.ExcelPackage(new MemoryStream((byte[])TaskRun.Sql("SELECT attachment FROM email WHERE addressto = 'docs-desc@example.se'")!)).Workbook.Worksheets.SelectMany(w => w.Cells.Select(c => c.Text)).ToArray();
+        var (higher, lower) = (Array.FindIndex(descending, t => t.Contains("7777777777")), Array.FindIndex(descending, t => t.Contains("5555555555")));
+        Assert.True(higher >= 0 && higher < lower, string.Join(" | ", descending));
     }
 }

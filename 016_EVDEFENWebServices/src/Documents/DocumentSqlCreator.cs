@@ -186,7 +186,7 @@ public static class DocumentSqlCreator
                                                                   of.IncludeInSummaryReport = true
                                                               	and rt.RefundDate >= '{0}' and rt.RefundDate < '{1}'
                                                               	and {10}
-                                                              order by 3, 4 {8}
+                                                              order by 3 {8}, 4 {8}
                                                               limit {4} offset {5}
                                                               """;
     /// <summary>
