@@ -260,9 +260,16 @@ namespace EVDEFEN.Web.Admin.Services.Administration
             var userManager = serviceScope.ServiceProvider.GetService<TGUserManager>();
             userName = user.UserName;
             // The old password is removed first because AddPasswordAsync adds one only when the
-            // user has none; results of both calls are not checked.
+            // user has none; the new password is validated before the old one is removed.
+            foreach (var validator in userManager.PasswordValidators) {
+                var check = AsyncHelpers.RunSync(() => validator.ValidateAsync(userManager, user, newPassword));
+                if (!check.Succeeded)
+                    throw new Exception(string.Join(" ", check.Errors.Select(e => e.Description)));
+            }
             AsyncHelpers.RunSync(() => userManager.RemovePasswordAsync(user));
-            AsyncHelpers.RunSync(() => userManager.AddPasswordAsync(user, newPassword));
+            var addResult = AsyncHelpers.RunSync(() => userManager.AddPasswordAsync(user, newPassword));
+            if (!addResult.Succeeded)
+                throw new Exception(string.Join(" ", addResult.Errors.Select(e => e.Description)));
         }
 
         public static void ChangePassword(string userId, string oldPassword, string newPassword, out string userName) {
@@ -271,9 +278,10 @@ namespace EVDEFEN.Web.Admin.Services.Administration
             var userManager = serviceScope.ServiceProvider.GetService<TGUserManager>();
             var user = GetUserById(userId);
             userName = user.UserName;
-            // The result of ChangePasswordAsync is not checked, so a wrong old password gives no
-            // error here.
-            AsyncHelpers.RunSync(() => userManager.ChangePasswordAsync(user, oldPassword, newPassword));
+            // A failed ChangePasswordAsync, such as a wrong old password, raises an error here.
+            var changeResult = AsyncHelpers.RunSync(() => userManager.ChangePasswordAsync(user, oldPassword, newPassword));
+            if (!changeResult.Succeeded)
+                throw new Exception(string.Join(" ", changeResult.Errors.Select(e => e.Description)));
         }
 
         private static ApplicationUser GetUserById(string userId) {
