@@ -70,7 +70,7 @@ public static class HttpRequestExtensions
         }
 
         request.Body.Position = 0;
-        using var reader = new StreamReader(request.Body, encoding ?? Encoding.UTF8);
+        using var reader = new StreamReader(request.Body, encoding ?? Encoding.UTF8, detectEncodingFromByteOrderMarks: true, leaveOpen: true);
         var body = await reader.ReadToEndAsync().ConfigureAwait(false);
         request.Body.Position = 0;
 
