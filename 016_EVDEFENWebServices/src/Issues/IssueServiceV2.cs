@@ -267,12 +267,12 @@ namespace EVDEFEN.Web.Services.Issues
             for (int i = journals.Count - 1; i >= 0; i--)
             {
                 // Scans from the newest journal backwards. A journal flagged ShowToUser counts as
-                // answered by the client; otherwise a journal written by the API user counts as
-                // answered by the team. The first match decides. If no journal matches, the status
+                // answered by the team; otherwise a journal written by the API user counts as
+                // answered by the client. The first match decides. If no journal matches, the status
                 // is still AnsweredByTeam. A closed status is checked earlier and takes priority
                 // over every journal.
-                if (journals[i].ShowToUser is true) return AnsweredByClient;
-                if (journals[i]?.User?.Id == apiUserId) return AnsweredByTeam;
+                if (journals[i].ShowToUser is true) return AnsweredByTeam;
+                if (journals[i]?.User?.Id == apiUserId) return AnsweredByClient;
             }
 
             return AnsweredByTeam;
