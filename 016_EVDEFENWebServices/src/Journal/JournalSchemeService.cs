@@ -139,7 +139,7 @@ namespace EVDEFEN.Web.Services.Journal
                 var prePreviousNormalizedVersion = RestoreNormalizedVersion(schemeGuid, version, draftEvents, VersionType.Previous, context);
                 var joinPatch = jdp.Diff(prePreviousNormalizedVersion, currentNormalizedVersion);
 
-                lastEvent.NewValue = joinPatch.ToString();
+                lastEvent.NewValue = joinPatch?.ToString() ?? new JObject().ToString();
                 await JournalService.SaveAsync(lastEvent, context, ct).ConfigureAwait(false);
                 return;
             }
