@@ -3,6 +3,7 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Schema;
 using Newtonsoft.Json.Schema.Generation;
 using System;
+using System.Collections.Generic;
 using BelbeRix;
 using EVDEFEN.Processor;
 using EVDEFEN.Processor.WF;
@@ -82,7 +83,12 @@ public static class JsonSchemaService
     /// </summary>
     private static void TraverseAndModifySchema(JSchema? schema, object? @object)
     {
-        if (schema == null) return;
+        TraverseAndModifySchema(schema, @object, new HashSet<JSchema>());
+    }
+
+    private static void TraverseAndModifySchema(JSchema? schema, object? @object, HashSet<JSchema> path)
+    {
+        if (schema == null || !path.Add(schema)) return;
         foreach (var p in schema.Properties)
         {
             object? child = null;
@@ -95,8 +101,9 @@ public static class JsonSchemaService
                     if (description.IsNotEmpty()) p.Value.Description = description;
                 }
             }
-            TraverseAndModifySchema(p.Value, child);
+            TraverseAndModifySchema(p.Value, child, path);
         }
+        path.Remove(schema);
     }
 
     #endregion
