@@ -30,10 +30,13 @@ namespace EVDEFEN.Web.Services.Notifications.Data
 
             listItem.CloneTo(notificationProblem);
 
-            // This value is used without a null check, so a problem with no data fails here.
-            IProblemData problemData = problem.GetProblemData();
+            // A problem with no data is left without a description.
+            IProblemData? problemData = problem.GetProblemData();
 
-            notificationProblem.Description = await problemData.GetProblemDescriptionHtml(context, NotificationTypeEnum.HTML, ct).ConfigureAwait(false);
+            if (problemData != null)
+            {
+                notificationProblem.Description = await problemData.GetProblemDescriptionHtml(context, NotificationTypeEnum.HTML, ct).ConfigureAwait(false);
+            }
 
             return notificationProblem;
         }
