@@ -127,6 +127,7 @@ namespace EVDEFEN.Web.Services.Reports.Data
                 LastError = reportInstance.LastError,
                 State = reportInstance.State,
                 ProcessingResult = reportInstance.ProcessingResult,
+                LastSave = reportInstance.LastSave,
                 DocTypes = reportInstance.RenderedDocTypesList ?? new List<RenderTypeEnum>()
             };
 
