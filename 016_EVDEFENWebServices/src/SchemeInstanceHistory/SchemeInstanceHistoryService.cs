@@ -341,9 +341,9 @@ public static class SchemeInstanceHistoryService {
         }
 
         var contentBefore = value.IndexOf('>');
-        // The text up to the first '>' is kept and put back in front, because XDocument.ToString
-        // omits the XML declaration.
-        var startStr = contentBefore != -1 ? value[..(contentBefore+1)] : String.Empty;
+        // A leading XML declaration, up to the first '>', is kept and put back in front, because
+        // XDocument.ToString omits the XML declaration.
+        var startStr = contentBefore != -1 && value.StartsWith("<?", StringComparison.Ordinal) ? value[..(contentBefore+1)] : String.Empty;
         try {
             var doc = System.Xml.Linq.XDocument.Parse(value);
             return startStr.IsNotEmpty() ? startStr + Environment.NewLine + doc.ToString() : doc.ToString();
