@@ -48,7 +48,7 @@ namespace EVDEFEN.Web.Services.SchemeInstances
                     var waiter = _waiters[i];
                     // Waiters that already timed out or were cancelled are dropped here as well as
                     // in Cleanup.
-                    if (waiter.Task.IsCompleted)
+                    if (waiter.IsCompleted)
                     {
                         _waiters.RemoveAt(i);
                         waiter.Dispose();
@@ -162,7 +162,7 @@ namespace EVDEFEN.Web.Services.SchemeInstances
                 for (int i = _waiters.Count - 1; i >= 0; i--)
                 {
                     var waiter = _waiters[i];
-                    if(!waiter.Task.IsCompleted)
+                    if(!waiter.IsCompleted)
                         continue;
 
                     _waiters.RemoveAt(i);
@@ -270,6 +270,7 @@ namespace EVDEFEN.Web.Services.SchemeInstances
             /// ExtendedData rather than a cancelled task.
             /// </summary>
             public Task<ExtendedData> Task => _taskCompletionSource.Task.ContinueWith(ContinuationAction);
+            public bool IsCompleted => _taskCompletionSource.Task.IsCompleted;
             public DateTimeOffset Since { get; }
             public string[] Ids { get; }
             public void SetResult(ObjectChangeEventData data)
