@@ -50,9 +50,9 @@ namespace EVDEFEN.Web.Services.SchemeInstances
 			
 			while (!ct.IsCancellationRequested)
 			{
-				// CanPeek is true when this bounded channel has an item, so the read returns at
+				// TryPeek succeeds when this bounded channel has an item, so the read returns at
 				// once.
-				if (_eventChannel.Reader.CanPeek)
+				if (_eventChannel.Reader.TryPeek(out _))
 				{
 					try
 					{
