@@ -124,15 +124,15 @@ namespace EVDEFEN.Web.Services.SchemeTree.Data
         public string CreatedBy { get; set; }
 
         /// <summary>
-        /// When an actual version exists, its time and user always win, even if the draft was
-        /// modified later. Only without an actual is the draft used.
+        /// The version modified most recently provides the time and user. The actual wins a tie
+        /// or when the draft has no modification time.
         /// </summary>
         private void CalculateModified()
         {
             DateTime? draftModified = Draft?.Modified;
             DateTime? actualModified = Actual?.Modified;
 
-            if (actualModified != null)
+            if (actualModified != null && (draftModified == null || actualModified >= draftModified))
             {
                 _modified = actualModified;
                 _modifiedBy = Actual.ModifiedBy;
