@@ -205,7 +205,9 @@ namespace EVDEFEN.Web.Services.Templates
 				// Only types found under the "EVDEFEN." namespace prefix are considered.
 				var types	= ReflectionFinder.CollectAllSubclassTypes("EVDEFEN.", typeof(SegmentVariableBase<TSegment>)).OfType<SegmentVariableBase<TSegment>>().OfType<IVariable>().ToList();
 
-				TemplateSegmentService._segmentVariables[assemblyName]	= types;
+				Dictionary<string, IList<IVariable>> updated	= new Dictionary<string, IList<IVariable>>(TemplateSegmentService._segmentVariables) { [assemblyName] = types };
+
+				Volatile.Write(ref TemplateSegmentService._segmentVariables, updated);
 
 				return types;
 			}
