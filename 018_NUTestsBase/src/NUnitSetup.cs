@@ -21,16 +21,17 @@ namespace NUTestsBase
         private static readonly Dictionary<object, string> _opened = new Dictionary<object, string>();
         private static volatile string _dbFileName = null;
         private static ShutdownToken _shutdownToken;
+        private static bool _changedHooked = false;
 
         public static void SetUp()
         {
-            Interlocked.Increment(ref _initCount);
+            var count = Interlocked.Increment(ref _initCount);
 
             _shutdownToken = ShutdownToken.GetTokenWithSystemdIgnore();
 
             // Only the caller that raised the count to one builds the database copy; later callers
             // block on the event until it is signalled.
-            if (_initCount <= 1)
+            if (count <= 1)
             {
                 if (_dbFileName == null)
                 {
@@ -71,13 +72,20 @@ namespace NUTestsBase
                     // Every opened SQLite connection is recorded with its call stack and removed
                     // on close, so entries left behind point to connections that were never
                     // closed.
-                    SQLiteConnection.Changed += (sender, args) =>
+                    if (!_changedHooked)
                     {
-                        if (args.EventType == SQLiteConnectionEventType.Opened)
-                            _opened.Add(sender, DiagnosticHelper.GetCallStack());
-                        else if (args.EventType == SQLiteConnectionEventType.Closed)
-                            _opened.Remove(sender);
-                    };
+                        _changedHooked = true;
+                        SQLiteConnection.Changed += (sender, args) =>
+                        {
+                            lock (_opened)
+                            {
+                                if (args.EventType == SQLiteConnectionEventType.Opened)
+                                    _opened.Add(sender, DiagnosticHelper.GetCallStack());
+                                else if (args.EventType == SQLiteConnectionEventType.Closed)
+                                    _opened.Remove(sender);
+                            }
+                        };
+                    }
 
                     // The file name is set before the event, so waiting callers see it once they
                     // are released.
