@@ -28,8 +28,8 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
 
         /// <summary>
         /// Looks up the back-office booking number and crspnr row Id for a PNR, considering only
-        /// rows whose departure date is still in the future. It returns (0, 0) when no row matches
-        /// and (null, null) when the query throws. Callers treat null as "not available yet" and 0
+        /// rows whose departure date is still in the future. It returns (null, null) when no row
+        /// matches or when the query throws. Callers treat null as "not available yet" and 0
         /// as "no booking exists, create one".
         /// </summary>
         private (int? crspnr, int? crspid) GetCrsPnrId(DbConnection conn, string pnr)
@@ -48,9 +48,9 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                         }
                         else
                         {
-                            // A zero Booking tells CreateTransferBooking to open a new booking
-                            // rather than reuse one. A null would instead make it keep polling.
-                            return (0, 0);
+                            // No crspnr row yet. A null makes callers send to mid-office or keep
+                            // polling rather than create a booking.
+                            return (null, null);
                         }
                     }
                 }
@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
             {
                 Log.ForContext<CreateFlightSearchInvoiceAction>().Warning(err, "GetCrsPnrId exception");
             }
-            // Reached only after an exception. The null pair makes callers wait or resend, not
+            // Reached after an exception. The null pair makes callers wait or resend, not
             // create a duplicate booking.
             return (null, null);
         }
@@ -96,8 +96,8 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                     {
                         //Check if CrsPnr record exists
                         var ids = GetCrsPnrId(connection, book.PNR);
-                        // Only a null booking triggers the mid-office send. A (0, 0) result means
-                        // the crspnr row is missing, and it still goes on to queue the task.
+                        // Only a null booking triggers the mid-office send. A zero booking means
+                        // the crspnr row exists without a booking, and it still goes on to queue the task.
                         if (!ids.crspnr.HasValue)
                         {
                             //Not found - need to send DIT
@@ -167,14 +167,14 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                                 (int?, int?) crspnr;
                                 var createBookResult = CreateTransferBooking(result, book, context, connection, transferSession, agent, out crspnr);
 
-                                if (createBookResult != ActionStateEnum.Complete)
+                                // A rescheduled retry from CreateTransferBooking returns Complete
+                                // with no booking, so it also stops here.
+                                if (createBookResult != ActionStateEnum.Complete || !crspnr.Item1.HasValue)
                                 {
                                     return createBookResult;
                                 }
 
-                                // A rescheduled retry from CreateTransferBooking also returns
-                                // Complete and so never reaches this line. This record is written
-                                // only once a booking was resolved.
+                                // This record is written only once a booking was resolved.
                                 HistoryItemCreateFlightSearchInvoiceBooking.Record(context, session, crspnr.Item1.GetValueOrDefault(), book.PNR, agent.Id);
 
                                 Invhead invHead;
@@ -403,9 +403,6 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                     return ActionStateEnum.Complete;
                 }
 
-                // A new order number is taken before the TIX check. If that check then reschedules
-                // or fails, the order stays unused.
-                var newOrderNo = transferBook.CreateNewOrder(context);
                 // The TIX table is queried by the crspnr row Id (Item2), not by the booking
                 // number.
                 var tixExists = IsCrsPnrTixExists(context, conn, crspnr.Item2.Value, issuedTickets.Select(x => x.TicketNo));
@@ -435,6 +432,7 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                 // before invoicing.
                 if (!transferSession.IsLoggedOn)
                     transferSession.Logon(context);
+                var newOrderNo = transferBook.CreateNewOrder(context);
 
                 var sumInvoiced = TransferBookExtension.CreateTicketInvoice(
                     book, context, agent, transferSession, transferBook, newOrderNo, issuedTickets.Select(t => TransferTicket.GetTicket(context, t.TicketNo)).ToList());
