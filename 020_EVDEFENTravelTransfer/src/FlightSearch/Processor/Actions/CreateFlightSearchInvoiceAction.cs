@@ -30,9 +30,9 @@ public class CreateFlightSearchInvoiceAction : TaskGdsActionBase
     public override bool HasProperties => true;
 
     /// <summary>
-    /// Three outcomes: a matching row gives its values, no row gives (0, 0), and a failed query
-    /// gives (null, null). Only rows whose DepartureDate is still in the future count. A DBNull
-    /// column makes the cast throw, so that row also gives (null, null).
+    /// A matching row gives its values; no row and a failed query give (null, null), which callers
+    /// treat as "not available yet". Only rows whose DepartureDate is still in the future count. A
+    /// DBNull column makes the cast throw, so that row also gives (null, null).
     /// </summary>
     private (int? Booking, int? Id) GetCrsPnrId(DbConnection conn, string pnr)
     {
@@ -45,7 +45,7 @@ public class CreateFlightSearchInvoiceAction : TaskGdsActionBase
             {
                 return ((int?) r["Booking"], (int?) r["Id"]);
             }
-            return (0, 0);
+            return (null, null);
         }
         catch (Exception e)
         {
@@ -151,6 +151,8 @@ public class CreateFlightSearchInvoiceAction : TaskGdsActionBase
                     var createBookResult = await CreateTransferBookingAsync(result, book, context, conn, transSession, agent, ct);
                     // Any state other than Processed stops here and is returned as is.
                     if (createBookResult.ActionState != ActionStateEnum.Processed) return createBookResult.ActionState;
+                    // No crspnr booking yet: Complete with the NextRun set there runs the task again.
+                    if (createBookResult.Booking == null) return ActionStateEnum.Complete;
                     
                     (int? booking, int? Id) crspnr = (createBookResult.Booking, createBookResult.Id);
                     await HistoryItemCreateFlightSearchInvoiceBooking.RecordAsync(context, session, crspnr.booking.GetValueOrDefault(), book.PNR, agent.Id, ct);
@@ -268,8 +270,8 @@ public class CreateFlightSearchInvoiceAction : TaskGdsActionBase
                 string[] emails = email.Split(new[] {';', ',', ' '}, StringSplitOptions.RemoveEmptyEntries);
                 email = emails[0];
                 string company = TransferSettings.TransferIssueInvoiceCompany;
-                // Zero means no future-dated crspnr row was found, so a new back-office booking is
-                // created and attached to the PNR. A positive value reuses the existing booking.
+                // Zero means the crspnr row has no back-office booking yet, so a new one is created
+                // and attached to the PNR. A positive value reuses the existing booking.
                 if (crspnr.booking > 0)
                 {
                     // Opened and disposed at once. Errors raised while loading the booking still
@@ -392,7 +394,6 @@ where invline.docnum=@ticketnum and invHead.booking=@booking")
                 return new CreateTransferInvoiceResult(ActionStateEnum.Processed, invHead);
             }
         }
-        var orderno = transferBook.CreateNewOrder(context);
         var crsPnrTixExist = IsCrsPnrTixExists(context, conn, crspnr.Id!.Value, tickets.Select(x => x.TicketNo));
         if (!crsPnrTixExist)
         {
@@ -416,6 +417,7 @@ where invline.docnum=@ticketnum and invHead.booking=@booking")
         }
 
         if (!transferSession.IsLoggedOn) transferSession.Logon(context);
+        var orderno = transferBook.CreateNewOrder(context);
 
         // Tickets that TransferTicket.GetTicket cannot resolve are dropped, because OfType also
         // removes nulls.
