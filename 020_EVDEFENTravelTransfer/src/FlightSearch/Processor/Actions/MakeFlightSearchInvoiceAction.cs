@@ -300,6 +300,11 @@ namespace EVDEFEN.Travel.Transfer.FlightSearch.Processor.Actions
                             }
                             else
                             {
+                                if (state == ActionStateEnum.ReturnRestart)
+                                {
+                                    return await PostponeProcessingAsync(context, task, result);
+                                }
+
                                 if (state == ActionStateEnum.ReturnFail)
                                 {
                                     return await ErrorProcessingAsync(context, task, book, result);
