@@ -120,9 +120,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                                                                                  Birthdate   = p.DateOfBirth.Value,
                                                                                                                  BirthdateSpecified = true
                                                                                                              },
-                                                                                                InfantRef = p.PaxIndex == gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.ParentIndex
-                                                                                                                ? gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex
-                                                                                                                : null
+                                                                                                InfantRef = gdsPaxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex
                                                                                             }).ToArray()
                                                    };
             }
@@ -390,8 +388,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
         }
         
         /// <summary>
-        /// This version omits NameTitle, unlike the accept request. It has the same single-infant
-        /// and required-birthdate rules.
+        /// This version omits NameTitle, unlike the accept request. It has the same infant
+        /// linking and required-birthdate rules.
         /// </summary>
         private void FullPaxList(GdsPassenger[] paxes)
         {
@@ -408,9 +406,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                                                                         Birthdate   = p.DateOfBirth.Value,
                                                                                                         BirthdateSpecified = true
                                                                                                     },
-                                                                                       InfantRef  = p.PaxIndex == paxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.ParentIndex
-                                                                                                        ? paxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex
-                                                                                                        : null
+                                                                                       InfantRef  = paxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex
                                                                                    }).ToArray()
                                                };
         }
