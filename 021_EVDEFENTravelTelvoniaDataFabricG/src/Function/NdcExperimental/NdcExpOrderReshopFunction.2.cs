@@ -300,7 +300,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 							Gender = Enum.Parse<GenderCodeType10>(p.PersonInfo.Sex.ToString()),
 							GenderSpecified = true,
 						},
-						InfantRef = p.PaxIndex == gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.ParentIndex ? gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex : null // Use the passenger index
+						InfantRef = gdsPaxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex // Use the passenger index
 					}).ToArray()
 				};
 			}
@@ -498,7 +498,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 							Birthdate = p.DateOfBirth.Value,
 							BirthdateSpecified = true,
 						},
-						InfantRef = p.PaxIndex == gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.ParentIndex ? gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex : null
+						InfantRef = gdsPaxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex
 					}).ToArray()
 				};
 			}
@@ -508,6 +508,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 			// Each segment in the list must be unique, and must include the ClassOfService element which specifies what fare class is being requested for with the reshop.  Note that the ClassOfService is not returned as part of the airshopping request."
 
 			// Populate FlightList based on offers
+			_request.OrderReshopRQ.DataLists ??= new OrderReshopRQDataLists();
 			_request.OrderReshopRQ.DataLists.FlightList = offers.Select(cf =>
 			{
 				// Each offer must reference exactly one shopping flight, and that key must occur
@@ -534,7 +535,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 				{
 					if (od.FlightReferences.Value.Contains(oldKey))
 					{
-						od.FlightReferences.Value = od.FlightReferences.Value.Replace(oldKey, newKey);
+						od.FlightReferences.Value = string.Join(" ", od.FlightReferences.Value.Split().Select(r => r == oldKey ? newKey : r));
 					}
 				});
 			}
@@ -594,7 +595,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 				{
 					if (od.SegmentReferences.Value.Contains(oldKey))
 					{
-						od.SegmentReferences.Value = od.SegmentReferences.Value.Replace(oldKey, newKey);
+						od.SegmentReferences.Value = string.Join(" ", od.SegmentReferences.Value.Split().Select(r => r == oldKey ? newKey : r));
 					}
 				});
 			}
@@ -919,12 +920,13 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 							Birthdate = p.DateOfBirth.Value,
 							BirthdateSpecified = true,
 						},
-						InfantRef = p.PaxIndex == gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.ParentIndex ? gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex : null
+						InfantRef = gdsPaxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex
 					}).ToArray()
 				};
 			}
 
 			// Populate FlightList based on AS
+			_request.OrderReshopRQ.DataLists ??= new OrderReshopRQDataLists();
 			_request.OrderReshopRQ.DataLists.FlightList = ndcDataLists.FlightList.Where(f => NdcFlightIDs.Contains(f.FlightKey)).Select(f =>
 			{
 				var newFlight = new OrderReshopRQDataListsFlight {
@@ -1157,12 +1159,13 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 							Birthdate = p.DateOfBirth.Value,
 							BirthdateSpecified = true,
 						},
-						InfantRef = p.PaxIndex == gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.ParentIndex ? gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex : null
+						InfantRef = gdsPaxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex
 					}).ToArray()
 				};
 			}
 
 			// Populate FlightList
+			_request.OrderReshopRQ.DataLists ??= new OrderReshopRQDataLists();
 			_request.OrderReshopRQ.DataLists.FlightList = flights.Select((f, i) => new OrderReshopRQDataListsFlight {
 					FlightKey = @$"F{i + 1}", // This HAS to be in pattern F[0-9]+
 					SegmentReferences = new SegmentReferences13 {

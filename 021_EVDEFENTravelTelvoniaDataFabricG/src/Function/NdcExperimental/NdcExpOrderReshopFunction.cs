@@ -329,7 +329,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
                             Gender = Enum.Parse<GenderCodeType10>(p.PersonInfo.Sex.ToString()),
                             GenderSpecified = true,
                         },
-                        InfantRef = p.PaxIndex == gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF" )?.ParentIndex ? gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex : null
+                        InfantRef = gdsPaxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex
                     }).ToArray()
                 };
 
@@ -527,7 +527,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
                             Birthdate = p.DateOfBirth.Value,
                             BirthdateSpecified = true,
                         },
-                        InfantRef = p.PaxIndex == gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF" )?.ParentIndex ? gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex : null
+                        InfantRef = gdsPaxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex
                     }).ToArray(),
 
                 };
@@ -536,6 +536,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
             // offer must reference exactly one flight, and that key must occur exactly once in
             // ndcDataLists.Flights; otherwise Single throws. One FlightList entry is made per
             // offer, so the order of offers sets the new F numbers.
+            _request.OrderReshopRQ.DataLists ??= new OrderReshopRQDataLists();
             _request.OrderReshopRQ.DataLists.FlightList = offers.Select(cf =>
             {
                 var flight = ndcDataLists.Flights.Single(f => f.FlightKey == cf.ShoppingFlightRefs.Single());
@@ -558,7 +559,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
                 {
                     if (od.FlightReferences.Value.Contains(oldKey))
                     {
-                        od.FlightReferences.Value = od.FlightReferences.Value.Replace(oldKey, newKey);
+                        od.FlightReferences.Value = string.Join(" ", od.FlightReferences.Value.Split().Select(r => r == oldKey ? newKey : r));
                     }
                 });
             }
@@ -618,7 +619,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
                 {
                     if (od.SegmentReferences.Value.Contains(oldKey))
                     {
-                        od.SegmentReferences.Value = od.SegmentReferences.Value.Replace(oldKey, newKey);
+                        od.SegmentReferences.Value = string.Join(" ", od.SegmentReferences.Value.Split().Select(r => r == oldKey ? newKey : r));
                     }
                 });
             }
@@ -952,7 +953,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
                             Birthdate = p.DateOfBirth.Value,
                             BirthdateSpecified = true,
                         },
-                        InfantRef = p.PaxIndex == gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF" )?.ParentIndex ? gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex : null
+                        InfantRef = gdsPaxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex
                     }).ToArray(),
 
                 };
@@ -960,6 +961,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
             // Must run after the passenger step, which creates DataLists. Flight keys and segment
             // references are copied unchanged, so they match the origin-destination references
             // above.
+            _request.OrderReshopRQ.DataLists ??= new OrderReshopRQDataLists();
             _request.OrderReshopRQ.DataLists.FlightList = ndcDataLists.FlightList.Where(f => NdcFlightIDs.Contains(f.FlightKey)).Select(f => new OrderReshopRQDataListsFlight { FlightKey = f.FlightKey, SegmentReferences = new SegmentReferences13 { Value = f.SegmentReferences.Value } }).ToArray();
             // The segments in NdcSegmentIDs are copied with their original keys, times and
             // carriers.
@@ -1168,7 +1170,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
                             Birthdate = p.DateOfBirth.Value,
                             BirthdateSpecified = true,
                         },
-                        InfantRef = p.PaxIndex == gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF" )?.ParentIndex ? gdsPaxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF").PaxIndex : null
+                        InfantRef = gdsPaxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex
                     }).ToArray(),
 
                 };
@@ -1176,6 +1178,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
             // Segment keys come from SegmentNumber, so the numbers must be unique across all
             // flights for the references to be unambiguous. For example, a flight with segments 1
             // and 2 and one with segment 3 give F1 = "S1 S2" and F2 = "S3".
+            _request.OrderReshopRQ.DataLists ??= new OrderReshopRQDataLists();
             _request.OrderReshopRQ.DataLists.FlightList = flights.Select((f, i) => new OrderReshopRQDataListsFlight { FlightKey = $"F{i+1}", SegmentReferences = new SegmentReferences13 { Value = string.Join(" ", f.FlightSegmentValuedDescriptors.Select(s => $"S{s.SegmentNumber}" )) } }).ToArray();
             // One segment entry per descriptor across all flights, in flight order.
             _request.OrderReshopRQ.DataLists.FlightSegmentList = flights.SelectMany(f=>f.FlightSegmentValuedDescriptors).Select(s =>
