@@ -105,7 +105,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 			{
 				PassengerID = p.PaxIndex,
 				PTC = p.OriginalPaxType,
-				InfantRef = paxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.ParentIndex == p.PaxIndex ? paxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.PaxIndex : null,
+				InfantRef = paxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex,
 			}).ToArray();
 
 			if (upsellFares)
