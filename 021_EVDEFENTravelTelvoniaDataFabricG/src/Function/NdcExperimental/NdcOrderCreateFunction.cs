@@ -99,10 +99,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
                                 {
                                     NameTitle = p.NamePrefix, GivenName = new[] { p.FirstName }, Surname = p.LastName, Birthdate = p.DateOfBirth.Value, BirthdateSpecified = true,
                                 },
-                                InfantRef = paxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.ParentIndex != p.PaxIndex
-                                    ? null
-                                    : paxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.PaxIndex,
-                                IdentityDocument = p.PersonInfo.PassportExpireDate.HasValue||p.PersonInfo?.Birthday.HasValue==true
+                                InfantRef = paxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && pp.ParentIndex == p.PaxIndex)?.PaxIndex,
+                                IdentityDocument = (p.PersonInfo.PassportExpireDate.HasValue||p.PersonInfo?.Birthday.HasValue==true) && p.PersonInfo.DocumentType.HasValue
                                     ? new[]
                                     {
                                         new IdentityDocumentType7
