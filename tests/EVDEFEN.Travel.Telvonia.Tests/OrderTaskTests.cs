@@ -45,6 +45,22 @@ public class OrderTaskTests(TelvoniaFixture fixture)
         Assert.NotNull(TaskRun.Sql("SELECT id FROM taskinstance WHERE parentid = $1", typeof(TelvoniaOrdersDownloadTask).GetFullName()));
     }
 
+    /// <summary>TelvoniaOrdersLoadTask: every office's orders are listed for that office, though the one NDC session stands in the configured office STOTV0100.</summary>
+    [Fact]
+    public async Task Load_task_lists_each_office_its_own_orders()
+    {
+        TelvoniaSettings.TelvoniaOrdersLoadTaskEnabled = true;
+        TelvoniaFixture.AddOffice("STOTV0200", "TV", "STO", "23456786");
+        var order = Order(DateTime.UtcNow.Date.AddHours(-12));
+        order.Pcc = "STOTV0200";
+        var orderId = fixture.Store.AddOrder(order);
+
+        await TaskRun.RunAsync(new TelvoniaOrdersLoadTask());
+
+        Assert.Equal((short)GdsNdcOrderInfo.StateEnum.SessionCreated, TaskRun.Sql(State, orderId));
+        Assert.Equal("STOTV0200", TaskRun.Sql("SELECT officeid FROM gdsndcordersinfo WHERE orderid = $1", orderId));
+    }
+
     /// <summary>TelvoniaOrdersDownloadTask: a listed order still waiting is read from Telvonia; its booking (the airline's record locator) is stored and the order marked Parsed.</summary>
     [Fact]
     public async Task Download_task_stores_the_booking_of_a_listed_order()

@@ -45,7 +45,7 @@ public sealed class TelvoniaFixture : IAsyncLifetime
     }
 
     /// <summary>The office's Telvonia credentials and its office info (home city, IATA number), as the office settings store them.</summary>
-    private static void AddOffice(string pcc, string carrier, string homeCity, string iata)
+    internal static void AddOffice(string pcc, string carrier, string homeCity, string iata)
     {
         using var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use());
         db.Open();

@@ -31,8 +31,8 @@ public class NdcOrderListFunction : NdcFunctionBase<OrderListRS>
     { }
 
     /// <summary>
-    /// The agency filter takes session.CurrentPCC, not the pcc passed to NdcListOrdersAsync; _pcc
-    /// only appears in FunctionName.
+    /// The agency filter takes the pcc passed to NdcListOrdersAsync; the sender PseudoCity takes
+    /// session.CurrentPCC.
     /// </summary>
     protected override async Task<OrderListRS> CallServiceAsync(DataContext context)
     {
@@ -61,7 +61,7 @@ public class NdcOrderListFunction : NdcFunctionBase<OrderListRS>
                     {
                         Agency = new()
                         {
-                            AgencyID = new() { Value = session.CurrentPCC },
+                            AgencyID = new() { Value = _pcc },
 
                         },
 
@@ -130,14 +130,14 @@ public class NdcOrderListFunction : NdcFunctionBase<OrderListRS>
     }
 
     /// <summary>
-    /// A null toDate makes the range a single instant, e.g. from = to = fromDate, not a whole day.
+    /// A null toDate makes the range run from fromDate up to the current time.
     /// </summary>
     public async Task<OrderListRS> NdcListOrdersAsync(DataContext context, string pcc,
         DateTime fromDate, DateTime? toDate, CancellationToken ct)
     {
         _pcc = pcc;
         _fromDate = fromDate;
-        _toDate = toDate ?? fromDate;
+        _toDate = toDate ?? DateTime.UtcNow;
 
         // FunctionName is appended on every call, so reusing one instance makes the name keep
         // growing.
