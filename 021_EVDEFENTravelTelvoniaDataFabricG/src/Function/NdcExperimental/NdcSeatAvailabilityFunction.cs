@@ -192,9 +192,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 							Birthdate = p.DateOfBirth!.Value,
 							BirthdateSpecified = true,
 						},
-						InfantRef = p.PaxIndex == paxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")?.ParentIndex
-							? paxes.SingleOrDefault(pp => pp.OriginalPaxType == "INF")!.PaxIndex
-							: null,
+						InfantRef = paxes.FirstOrDefault(pp => pp.OriginalPaxType == "INF" && p.PaxIndex == pp.ParentIndex)?.PaxIndex,
 					}
 				).ToArray()
 			};
