@@ -95,8 +95,8 @@ public class Ndc_21_3_OrderListFunction : Ndc_21_3_FunctionBase<IATA_OrderListRS
 		}
 		_pcc = pcc;
 		_fromDate = fromDate;
-		// With no toDate the window collapses to the single instant fromDate.
-		_toDate = toDate ?? fromDate;
+		// With no toDate the window extends from fromDate up to the current time.
+		_toDate = toDate ?? DateTime.UtcNow;
 		FunctionName += $" (PCC={_pcc}, From={_fromDate}, To={_toDate})";
 		return await CallAsync(context, ct).ConfigureAwait(continueOnCapturedContext: false);
 	}
