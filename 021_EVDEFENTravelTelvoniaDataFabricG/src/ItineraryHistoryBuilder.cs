@@ -114,9 +114,10 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds {
 			// Noon written as 1200N is rewritten as 1200P so that the 12-hour parse yields 12:00
 			// rather than midnight.
 			if (isoHistoryTime == "1200N") isoHistoryTime = "1200P";
-			// The format ends with a literal Z, so only times suffixed Z parse here; A and P
-			// suffixes fail and abort the history.
-			if (!DateTime.TryParseExact(isoHistoryTime, "HHmmZ", CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault | DateTimeStyles.AdjustToUniversal, out var time)) {
+			// Times suffixed A or P are parsed as 12-hour times; other times use the 24-hour
+			// format ending with a literal Z.
+			var timeFormat = isoHistoryTime.EndsWith("A") || isoHistoryTime.EndsWith("P") ? "hhmmt" : "HHmmZ";
+			if (!DateTime.TryParseExact(isoHistoryTime, timeFormat, CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault | DateTimeStyles.AdjustToUniversal, out var time)) {
 				throw new ApplicationException("Cannot parse time from history line " + historyLine);
 			}
 
