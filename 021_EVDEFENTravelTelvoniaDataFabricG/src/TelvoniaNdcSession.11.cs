@@ -258,7 +258,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                         if (ndcEvOnwardsValidity.HasValue)
                                             gdsEvValidity = new DateTime?[] { gdsEvValidity, ndcEvOnwardsValidity }.Min();
 
-                                        var fcPriceClass = rsPriceClasses.FirstOrDefault(pc => pc.PriceClassID == fareComp.PriceClassRef);
+                                        var fcPriceClass = rsPriceClasses?.FirstOrDefault(pc => pc.PriceClassID == fareComp.PriceClassRef);
 
                                         // A baggage allowance applies only when its PassengerRefs
                                         // covers every passenger of this type. An allowance listed
@@ -349,7 +349,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         var gdsEvFareRBD = string.Join('/', ndcEvSegments.Select(vd => ((FlightSegmentDescriptor)vd).BrandCode).ToArray().Distinct());
 
                         var gdsEvFareAirOnly = gdsEvValueTotalDue / ptcPaxTattoos.Length;
-                        var gdsEvFareTotal = gdsEvDiscountTotal + gdsEvValueTaxesOnly;
+                        var gdsEvFareTotal = (gdsEvDiscountTotal ?? gdsEvValueAirOnly) + gdsEvValueTaxesOnly;
 
                         var gdsGet = new GdsEvaluation(
                             0,
