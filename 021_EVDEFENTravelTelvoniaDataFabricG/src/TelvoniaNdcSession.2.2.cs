@@ -232,10 +232,10 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                         // last coupon processed are the ones stored on the EMD.
                                         rficCode =
                                             serviceDefinition?.Encoding.RFIC ??
-                                            couponInfoType.ReasonForIssuance.RFIC;
+                                            couponInfoType.ReasonForIssuance?.RFIC;
                                         rficSubcode =
                                             serviceDefinition?.Encoding.SubCode.Value ??
-                                            couponInfoType.ReasonForIssuance.Code;
+                                            couponInfoType.ReasonForIssuance?.Code;
 
                                         var ssrType = serviceDefinition
                                             ?.SsrCode
@@ -311,7 +311,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                 // SingleOrDefault throws if two price details are both labelled
                                 // "Base Fare".
                                 var emdBasePriceAmount = tdi.Price?.Details?.Detail
-                                    ?.SingleOrDefault(d => d.Application == "Base Fare").Amount;
+                                    ?.SingleOrDefault(d => d.Application == "Base Fare")?.Amount;
                                 // All booklets must point to the same associated document. Its
                                 // 13-character number becomes the EMD's TicketNumber.
                                 var inConnectionDocNbr = bookletsArray.Select(b => b.InConnectionDocNbr).Distinct()
@@ -420,7 +420,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                     _moneyValueExNdc.FromICurrencyAmountOptType(tdi.Price?.Total);
 
                                 var basePriceAmount = tdi.Price?.Details?.Detail?
-                                    .SingleOrDefault(d => d.Application == "Base Fare").Amount;
+                                    .SingleOrDefault(d => d.Application == "Base Fare")?.Amount;
 
                                 MoneyValue basePrice = basePriceAmount != null
                                     ? _moneyValueExNdc.FromICurrencyAmountOptType(basePriceAmount)
@@ -459,18 +459,18 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                         var ticketCoupon = new GdsTicketCoupon(rsTicketNumberTrimed, (byte)(gdsTicketCoupons.Count() + 1))
                                         {
                                             // A coupon without airline info gets null codes and
-                                            // dates here, but the marketing-carrier lines below
-                                            // dereference it directly.
+                                            // dates here.
                                             DepartureCode = c?.Departure
                                                 .AirportCode.Value,
-                                            DepartureDateTime = c?.DepartureDateTime.DateTime
-                                                                + TimeSpan.Parse(c?.DepartureDateTime.Time),
+                                            DepartureDateTime = c?.DepartureDateTime.Time == null
+                                                                ? c?.DepartureDateTime.DateTime
+                                                                : c.DepartureDateTime.DateTime + TimeSpan.Parse(c.DepartureDateTime.Time),
                                             ArrivalCode = c?.Arrival
                                                 .AirportCode.Value,
                                             CarrierCode =
-                                                c.MarketingCarrier.AirlineID.Value,
+                                                c?.MarketingCarrier.AirlineID.Value,
                                             FlightNo =
-                                                c.MarketingCarrier
+                                                c?.MarketingCarrier
                                                     .FlightNumber.Value,
                                             CouponStatus =
                                                 GdsTicketCouponStatusEnumHelper
@@ -484,7 +484,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                             NotValidAfter =
                                                 (tkdc.CouponValid?.Item as
                                                     CouponEffectiveTypeEffectiveDatePeriod9)?.Expiration,
-                                            StatusInfo = c.Status,
+                                            StatusInfo = c?.Status,
                                             CodedStatus = tkdc.Status
                                         };
                                         var operatingAirlineId = c?.OperatingCarrier?.AirlineID?.Value;
@@ -527,7 +527,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                                     + TimeSpan.Parse(c.DepartureDateTime.Time);
                                         }
 
-                                        var operatingCarrierAirlineId = c.OperatingCarrier?.AirlineID?.Value;
+                                        var operatingCarrierAirlineId = c?.OperatingCarrier?.AirlineID?.Value;
                                         // For RFIC "C" the coupon remark is parsed, and when it
                                         // yields a value it replaces the allowance set from
                                         // AddlBaggageInfo.
