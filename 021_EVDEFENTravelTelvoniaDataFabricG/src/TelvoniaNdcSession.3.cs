@@ -151,7 +151,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     }
 
                     // LegRef and Supplier both take the offer owner. Onds holds every flight of
-                    // each origin-destination whose reference text contains any of the offer's
+                    // each origin-destination whose flight references include any of the offer's
                     // flight refs. First() throws if one of those refs names no flight.
                     return new NdcAirShoppingResult.Offer.Segment()
                     {
@@ -200,8 +200,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                     ArrivalCity = flightSegment.Arrival.CityCode,
                                     ArrivalTerminal = flightSegment.Arrival.Terminal?.Name?.Value,
                                     ArrivalTerminalWeight = flightSegment.Arrival.Terminal?.Name != null ? 1 : 0,
-                                    DepartureDateTime = flightSegment.Departure.Date.Replace("-", null).AsInt() * 10000 + flightSegment.Departure.Time.Replace(":", null).AsInt(),
-                                    ArrivalDateTime = flightSegment.Arrival.Date.Replace("-", null).AsInt() * 10000 + flightSegment.Arrival.Time.Replace(":", null).AsInt(),
+                                    DepartureDateTime = flightSegment.Departure.Date.Replace("-", null).AsInt() * 10000L + flightSegment.Departure.Time.Replace(":", null).AsInt(),
+                                    ArrivalDateTime = flightSegment.Arrival.Date.Replace("-", null).AsInt() * 10000L + flightSegment.Arrival.Time.Replace(":", null).AsInt(),
                                     OperatingCarrier = flightSegment.OperatingCarrier?.AirlineID.Value,
                                     Marketing = flightSegment.MarketingCarrier.AirlineID.Value,
                                     Cabin = flightSegment.Cabin?.CabinType.Code,
@@ -214,7 +214,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         },
                         Onds = new SegmentOriginDestination()
                         {
-                            Leg = _result.OriginDestinations?.OriginDestination?.Where(od => shoppingFlightRefs.Any(fr => od.FlightReferences.Value.Contains(fr))).SelectMany(od => od.FlightReferences.Value.Split(' ', StringSplitOptions.RemoveEmptyEntries)).Select(fr => iFlightList.First(f => f.FlightKey == fr)).Select(f => new BrivoLio.Ond()
+                            Leg = _result.OriginDestinations?.OriginDestination?.Where(od => shoppingFlightRefs.Any(fr => od.FlightReferences.Value.Split(' ', StringSplitOptions.RemoveEmptyEntries).Contains(fr))).SelectMany(od => od.FlightReferences.Value.Split(' ', StringSplitOptions.RemoveEmptyEntries)).Select(fr => iFlightList.First(f => f.FlightKey == fr)).Select(f => new BrivoLio.Ond()
                             {
                                 DepartureAirport = f.Departure.AirportCode.Value,
                                 DepartureCountry = f.Departure.CountryCode,
@@ -226,8 +226,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                 ArrivalCity = f.Arrival.CityCode,
                                 ArrivalTerminal = f.Arrival.Terminal?.Name?.Value,
                                 ArrivalTerminalWeight = f.Arrival.Terminal?.Name != null ? 1 : 0,
-                                DepartureDateTime = f.Departure.Date.Replace("-", null).AsInt() * 10000 + f.Departure.Time.Replace(":", null).AsInt(),
-                                ArrivalDateTime = f.Arrival.Date.Replace("-", null).AsInt() * 10000 + f.Arrival.Time.Replace(":", null).AsInt(),
+                                DepartureDateTime = f.Departure.Date.Replace("-", null).AsInt() * 10000L + f.Departure.Time.Replace(":", null).AsInt(),
+                                ArrivalDateTime = f.Arrival.Date.Replace("-", null).AsInt() * 10000L + f.Arrival.Time.Replace(":", null).AsInt(),
                                 OperatingCarrier = f.OperatingCarrier?.AirlineID.Value,
                                 Marketing = f.MarketingCarrier.AirlineID.Value,
                                 Cabin = f.Cabin?.CabinType.Code,
@@ -256,10 +256,13 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         // Decimals are looked up by the item's own currency code, not the
                         // offer-level one.
                         string ofiDecimals = iCurrencyMetadatas.FirstOrDefault(cm => cm.MetadataKey == ofiTotalCode)?.Decimals;
-                        // Conversion aborts when the first currency metadata entry has no
+                        // Conversion aborts when the item's currency metadata entry has no
                         // decimals.
-                        if (totalDecimals == null) throw new Exception();
-                        ofiResult.Total = ScaleMoney(ofiTotal.Value.ToString(), ofiDecimals, ofiTotalCode);
+                        if (ofiTotal != null)
+                        {
+                            if (ofiDecimals == null) throw new Exception();
+                            ofiResult.Total = ScaleMoney(ofiTotal.Value.ToString(), ofiDecimals, ofiTotalCode);
+                        }
                         // Throws unless all passengers referenced by the item share one PTC. Where
                         // never returns null, so the ?. has no effect.
                         ofiResult.PaxType = iPassengerList.Where(p => ofiResult.PaxRefs.Contains(p.PassengerID))?.Select(p => p.PTC).Distinct().Single();
