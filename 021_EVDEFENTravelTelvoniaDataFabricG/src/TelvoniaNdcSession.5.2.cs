@@ -382,7 +382,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds {
         // Single throws unless every CabinPref shares one PreferLevel. The preferences are kept
         // unchanged only when that level is Preferred.
         query.Preferences = treq.mrequest.Query.Preferences.CabinPref.Select(e => e.PreferLevel).Distinct().Single() == PreferLevelType.Preferred ? query.Preferences : new OTA_ShoppingRQRequestQueryPreferences { CabinPref = query.Preferences.CabinPref.Select(cp => {
-            cp.Cabin = cp.Cabin is PreferLevelType.Preferred ? PreferLevelType.Preferred : PreferLevelType.Unspecified;
+            cp.PreferLevel = cp.PreferLevel is PreferLevelType.Preferred ? PreferLevelType.Preferred : PreferLevelType.Unspecified;
             return cp;
           }).ToArray() };
 
