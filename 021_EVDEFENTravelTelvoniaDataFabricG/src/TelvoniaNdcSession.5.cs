@@ -74,11 +74,11 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             var offerFlightsOrderedFlightKeys = offerFlightsOrdered.Select(o => o.flightGroup.OfType<ListOfFlightType14>().Select(l => l.Key).Single()).ToArray();
             // The sorted keys joined with ", " become _OnOff.
             var offerFlightsOrderedFlightKeysAsOneString = string.Join(", ", offerFlightsOrderedFlightKeys);
-            var offerFlightsOrderedSegmentReferences = offerFlights.Select(o => o.flightGroup.OfType<ListOfFlightType14>().Select(l => l.SegmentReferences).Single()).ToArray();
+            var offerFlightsOrderedSegmentReferences = offerFlightsOrdered.Select(o => o.flightGroup.OfType<ListOfFlightType14>().Select(l => l.SegmentReferences).Single()).ToArray();
             if (offerFlightsOrderedSegmentReferences.Any(r => r == null)) throw new ApplicationException($"Offer {rsOffer.OfferID} FlightsOverview references FlightList element(s) with null-valued SegmentReferences");
-            var offerFlightsOrderedSegmentRefs = offerFlights.Select(o => o.flightGroup.OfType<ListOfFlightType14>().Select(l => l.SegmentReferences).Single().Value.Split(' ')).ToArray();
+            var offerFlightsOrderedSegmentRefs = offerFlightsOrdered.Select(o => o.flightGroup.OfType<ListOfFlightType14>().Select(l => l.SegmentReferences).Single().Value.Split(' ')).ToArray();
             if (offerFlightsOrderedSegmentRefs.Any(r => r.Length == 0)) throw new ApplicationException($"Offer {rsOffer.OfferID} FlightsOverview references FlightList element(s) with empty space-separated SegmentReferences");
-            var offerFlightsOrderedFlightGroup = offerFlights.Select(o => o.flightGroup.OfType<ListOfFlightSegmentType14>().ToArray()).ToArray();
+            var offerFlightsOrderedFlightGroup = offerFlightsOrdered.Select(o => o.flightGroup.OfType<ListOfFlightSegmentType14>().ToArray()).ToArray();
 
             // ---------------------------------------------------------------------
             // Validate FareComponents
