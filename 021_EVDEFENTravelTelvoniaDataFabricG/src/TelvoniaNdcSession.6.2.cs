@@ -298,9 +298,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 if (passengerCount > 0 && baggagesCount > passengerCount)
                 { // more than one baggage, remove extra
                     // Trimming only runs when every selected item comes from one offer. With
-                    // several distinct offers the method stops in the debugger and leaves the data
-                    // unchanged.
-                    SoapWebServices.Telvonia.Ndc.AirShoppingRSOffersGroupAirlineOffersOffer?[] bestOffs = paxOffers.Select(bh => bh.v1).Distinct().ToArray();
+                    // several distinct offers the method stops in an attached debugger and leaves
+                    // the data unchanged.
+                    SoapWebServices.Telvonia.Ndc.AirShoppingRSOffersGroupAirlineOffersOffer?[] bestOffs = paxOffers.Where(bh => bh.v2.Length > 0).Select(bh => bh.v1).Distinct().ToArray();
 
                     if (bestOffs.Length == 1)
                     {
@@ -352,7 +352,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                 }
                             });
                     }
-                    else
+                    else if (Debugger.IsAttached)
                         Debugger.Break();
                 }
             }
@@ -378,7 +378,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         {
                             if (priceClasses.All(pc => pc.PriceClassID != fareComp.PriceClassRef))
                             {
-                                Debugger.Break();
+                                if (Debugger.IsAttached)
+                                    Debugger.Break();
                                 if (fareComp is SoapWebServices.Telvonia.Ndc.AirShoppingRSOffersGroupAirlineOffersOfferFareDetailFareComponent c)
                                 {
                                     // Resizing to zero replaces the field with an empty array, so
