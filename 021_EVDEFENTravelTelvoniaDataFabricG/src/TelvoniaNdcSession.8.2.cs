@@ -72,16 +72,16 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 			}
 
 			var flightRouteSegments = book.GetRealFlightSegments(context);
-			// The cabin mapping follows the enum names as they stand, so Comfort maps to C and
-			// Business maps to W. Any cabin not listed becomes Any.
+			// The cabin mapping follows the cabin codes, so Comfort maps to W and
+			// Business maps to C. Any cabin not listed becomes Any.
 			var cabinClassOption = flightRouteSegments.Select(s => s.CabinClass).Distinct().Select(c =>
 			{
 				return c switch
 				{
 					CabinClassEnum.Economy => AirShoppingCabinClassOption.Y,
-					CabinClassEnum.Comfort => AirShoppingCabinClassOption.C,
+					CabinClassEnum.Comfort => AirShoppingCabinClassOption.W,
 					CabinClassEnum.First => AirShoppingCabinClassOption.F,
-					CabinClassEnum.Business => AirShoppingCabinClassOption.W,
+					CabinClassEnum.Business => AirShoppingCabinClassOption.C,
 					_ => AirShoppingCabinClassOption.Any
 				};
 			}
