@@ -50,7 +50,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             var pqs = book.GetLastPQs(context, false);
 
             if (pqs == null)
-                return true;
+                return false;
             MoneyValue toPay = null;
 
             // Any item that fails a check aborts the whole call before the payment request, so no
