@@ -80,7 +80,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 _ => AirShoppingCabinClassOption.NotSet
             }).ToArray();
 
-            System.Diagnostics.Debugger.Break();
+            if (System.Diagnostics.Debugger.IsAttached)
+                System.Diagnostics.Debugger.Break();
 
             var paxRefs = await book.GetPassengersAsync(context, false, ct);
 
