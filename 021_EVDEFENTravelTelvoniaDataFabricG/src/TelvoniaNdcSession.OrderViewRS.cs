@@ -203,7 +203,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 									// matched on the associated order item ID; otherwise on the
 									// coupon reference.
 									orderItemService = orderItem?.Service?
-									.FirstOrDefault(s => s.OrderItemID == (((AssociatedServiceCouponEmd)booklet.Item)?.CurrentSoldEMDAssociatorInfo != null ? ((AssociatedServiceCouponEmd)booklet.Item).AssociatedOrderItemID : segRef));
+									.FirstOrDefault(s => s.OrderItemID == ((booklet.Item as AssociatedServiceCouponEmd)?.CurrentSoldEMDAssociatorInfo != null ? ((AssociatedServiceCouponEmd)booklet.Item).AssociatedOrderItemID : segRef));
 								}
 
 								// Once a service is found, its definition must exist, or First
@@ -212,8 +212,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
 								// These are overwritten for every coupon, so the EMD keeps the
 								// RFIC of the last coupon.
-								rficCode = serviceDefinition?.Encoding.RFIC ?? couponInfo.ReasonForIssuance.RFIC;
-								rficSubcode = serviceDefinition?.Encoding.SubCode.Value ?? couponInfo.ReasonForIssuance.Code;
+								rficCode = serviceDefinition?.Encoding.RFIC ?? couponInfo.ReasonForIssuance?.RFIC;
+								rficSubcode = serviceDefinition?.Encoding.SubCode.Value ?? couponInfo.ReasonForIssuance?.Code;
 
 								var ssrType = serviceDefinition?.SsrCode?.First();
 								// An exact SSR code match wins; otherwise an OTHS request whose
@@ -386,15 +386,15 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 								var coup = new GdsTicketCoupon(rsTicketNumberTrimed, (byte)(ticketCoupons.Count() + 1))
 								{
 									DepartureCode = airline?.Departure.AirportCode.Value,
-									DepartureDateTime = airline?.DepartureDateTime.DateTime + TimeSpan.Parse(airline?.DepartureDateTime.Time),
+									DepartureDateTime = airline?.DepartureDateTime.Time == null ? airline?.DepartureDateTime.DateTime : airline.DepartureDateTime.DateTime + TimeSpan.Parse(airline.DepartureDateTime.Time),
 									ArrivalCode = airline?.Arrival.AirportCode.Value,
-									CarrierCode = airline.MarketingCarrier.AirlineID.Value,
-									FlightNo = airline.MarketingCarrier.FlightNumber.Value,
+									CarrierCode = airline?.MarketingCarrier.AirlineID.Value,
+									FlightNo = airline?.MarketingCarrier.FlightNumber.Value,
 									CouponStatus = GdsTicketCouponStatusEnumHelper.DecodeNDC1F(tdDocCoupone.Status),
 									FareBasis = tdDocCoupone.FareBasisCode?.Code,
 									NotValidBefore = (tdDocCoupone.CouponValid?.Item as CouponEffectiveTypeEffectiveDatePeriod9)?.Effective,
 									NotValidAfter = (tdDocCoupone.CouponValid?.Item as CouponEffectiveTypeEffectiveDatePeriod9)?.Expiration,
-									StatusInfo = airline.Status,
+									StatusInfo = airline?.Status,
 									CodedStatus = tdDocCoupone.Status
 								};
 
@@ -424,7 +424,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 										coup.DepartureDateTime = airline.DepartureDateTime.ShortDate + TimeSpan.Parse(airline.DepartureDateTime.Time);
 								}
 
-								var operatingCarrierTd = airline.OperatingCarrier?.AirlineID?.Value;
+								var operatingCarrierTd = airline?.OperatingCarrier?.AirlineID?.Value;
 
 								#region baggage allowance
 								// Only coupons with RFIC "C" and a non-blank remark get here, and
@@ -476,7 +476,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 											baggageWeightKg.HasValue ? baggageWeightKg.ToString() + "K" :
 											baggagePlaces > 0 ? baggagePlaces.ToString() + "PC" : null;
 										if (!string.IsNullOrWhiteSpace(baggageString))
-											coup.SetBaggage(baggageString, operatingCarrierTd ?? airline.MarketingCarrier.AirlineID.Value);
+											coup.SetBaggage(baggageString, operatingCarrierTd ?? airline?.MarketingCarrier.AirlineID.Value);
 									}
 								}
 								#endregion baggage allowance
@@ -499,7 +499,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 									{
 										var similar = _gdsFlightSegments.Where(s => s.ValidatingCarrier == coup.CarrierCode && s.FlightNumber == coup.FlightNo && s.DepartureAirportCode == coup.DepartureCode && s.ArrivalAirportCode == coup.ArrivalCode).ToArray();
 
-										if (similar.Length > 1)
+										if (similar.Length > 1 && coup.BookingClass != null)
 											similar = similar.Where(s => s.ReservationClassCode == coup.BookingClass).ToArray();
 
 										if (similar.Length > 1)
