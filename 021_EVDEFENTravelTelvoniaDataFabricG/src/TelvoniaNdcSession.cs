@@ -299,7 +299,7 @@ public partial class TelvoniaNdcSession : TelvoniaSession, IGdsSessionCaching<So
       }
       if (string.IsNullOrWhiteSpace(repriceResponseID)) throw new System.ApplicationException("No ResponseID found from evaluation tattoo(s)");
 
-      Debugger.Break();
+      if (Debugger.IsAttached) Debugger.Break();
 
       NdcAcceptReshopFunction acceptFunction = new (this, book);
 
