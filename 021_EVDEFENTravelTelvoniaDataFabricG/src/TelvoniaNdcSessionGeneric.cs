@@ -211,7 +211,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
                                         // When no price class matches, the brand code passed below
                                         // is null and the flag after it is false.
-                                        var priceClass = priceClassList.FirstOrDefault(pc => pc.PriceClassID == fareComp.PriceClassRef);
+                                        var priceClass = priceClassList?.FirstOrDefault(pc => pc.PriceClassID == fareComp.PriceClassRef);
 
                                         // A baggage entry counts only if its passenger refs
                                         // include every passenger of this PTC group. An entry
@@ -279,8 +279,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                         validFlightSegmentDescriptors.Add(def);
                                     }
                                     // These amounts come from the offer item and its fare detail,
-                                    // not from fareComp. They are added once for each fare
-                                    // component of the item.
+                                    // not from fareComp. They are added only once per item, with
+                                    // its first fare component.
+                                    if (k > 0) continue;
                                     var subtPrice = offerItem.TotalPriceDetail.TotalAmount.Item as IDetailCurrencyPriceType; 
                                     var salesPrice = subtPrice?.Total;
                                     var fareFiledPrice = fareDetail.Price.FareFiledIn?.BaseAmount;
@@ -304,9 +305,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         var brands = validFlightSegmentDescriptors.Select(vd => (vd.BrandCode)).ToArray();
                         var distinctBrands = brands.Distinct().ToArray();
                         var pricesSingleTotal = pricesSubtotal / paxTattoos.Length; // NB: This (dirty) variable here has only informative purpose !
-                        // The grand total is built from the fare-filed total and the tax total,
-                        // not from the summed offer item totals.
-                        var pricesGrandTotal = pricesFareFiledTotal + pricesTaxTotal;
+                        // The grand total is built from the fare-filed total (or the sales total
+                        // when there is none) and the tax total, not from the summed offer item totals.
+                        var pricesGrandTotal = (pricesFareFiledTotal ?? pricesSalesTotal) + pricesTaxTotal;
                         // Each evaluation gets a fresh Guid, so repeated calls on the same
                         // response yield different identifiers.
                         var gdsEvaluation = new GdsEvaluation(0
