@@ -184,11 +184,14 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             // Within each fare-type group, prices are grouped again by the combination array they
             // came from. The key is the array reference itself, so each combination becomes its
             // own group, and a combination contributes only the prices that carry this fare type.
+            // A combination is kept only when each of its legs has a price of this fare type.
             var pricesByFareTypesAndPriceClasses = pricesByFareTypes
                 .Select(pt => new
                 {
                     pt.Key,
-                    FP = pt.GroupBy(e => e.E, e => e.PriceX).ToArray(),
+                    FP = pt.GroupBy(e => e.E, e => e.PriceX)
+                        .Where(fp => fp.Key.All(pc => pc.PriceClass.Price.Any(p => fp.Contains(p))))
+                        .ToArray(),
                 })
                 .ToArray();
 
@@ -202,12 +205,15 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     FP = pt.FP.Select(fp => new
                     {
                         PriceClasses = fp.Key,
-                        FlightSegmentValuedDescriptors = fp.SelectMany(p => p.OriginDestFlightSegmentValuedDescriptors).ToArray(),
+                        FlightSegmentValuedDescriptors = fp.Key
+                            .SelectMany(pc => pc.PriceClass.Price.First(p => fp.Contains(p)).OriginDestFlightSegmentValuedDescriptors).ToArray(),
                         TotalFare = fp.Sum(p => p.OriginDestTotal ?? MoneyValue.Empty),
                         BaseFare = fp.Sum(p => p.OriginDestBaseFare ?? MoneyValue.Empty),
                         TaxTotal = fp.Sum(p => p.OriginDestTaxTotal ?? MoneyValue.Empty),
                         EquivFare = fp.Sum(p => p.OriginDestEquivFare ?? MoneyValue.Empty),
-                        PaxIndexes = fp.Select(p => p.OriginDestPaxIndexes).Aggregate((string[])null, (s, a) =>
+                        PaxIndexes = fp.Key
+                            .Select(pc => pc.PriceClass.Price.Where(p => fp.Contains(p)).SelectMany(p => p.OriginDestPaxIndexes).Distinct().ToArray())
+                            .Aggregate((string[])null, (s, a) =>
                         {
                             // The first leg seeds the set, and each later leg narrows it by
                             // intersection. The result keeps only the passengers priced on every
