@@ -390,8 +390,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 		{
 			var func = new FlxQueueFunction(this);
 			var queueRS = await func.DoQueueRemoveAsync(context, descriptor, descriptor.Pnr, ct).ConfigureAwait(false);
-			// This returns true whatever the queue reply contains, including when it is null.
-			return true;
+			// This returns false when the queue reply is null.
+			return queueRS != null;
 		}
 
 		protected override Task<GdsQueueCategoryInfo[]> OnGetQueueCategoriesAsync(DataContext context, string pcc, int queueNumber, CancellationToken ct)
