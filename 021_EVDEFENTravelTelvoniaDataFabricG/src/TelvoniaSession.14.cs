@@ -177,7 +177,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             // ticket list. The first non-empty list with a positive status or a specified expiry
             // date wins. Null fareGroups leaves this null, which is why later checks compare Any()
             // against true or false explicitly.
-            var firstTicketEndDate = fareGroups?.SelectMany(fg => travelerGroups ?? Array.Empty<TravelerGroup2>(), (tv, sg) => new { Group = sg, TicketInfo = tv?.TicketByDate?.ToList() })
+            var firstTicketEndDate = fareGroups?.SelectMany(fg => travelerGroups ?? Array.Empty<TravelerGroup2>(), (tv, sg) => new { Group = sg, TicketInfo = sg?.TicketByDate?.ToList() })
                 .Where(tgr => tgr.TicketInfo != null && tgr.TicketInfo.Count > 0 && tgr.TicketInfo.Any(td => (td.statusSpecified && td.status > 0) || td.expiryDateSpecified))
                 .Select(tgr => tgr.TicketInfo)
                 .FirstOrDefault();
@@ -250,7 +250,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             {
                 notValidAfter = taxInformation?
                     .FirstOrDefault(tx => tx?.taxInfo?.taxDescription?.Any(r => r.taxDescriptionText.StartsWith("TAX UPDATED TO EXPIRE: "))?? false)?
-                .taxInfo?.taxDescription?.Select(td => td.taxDescriptionText).ToList().FirstOrDefault()?.Replace("TAX UPDATED TO EXPIRE: ", "");
+                .taxInfo?.taxDescription?.Select(td => td.taxDescriptionText).ToList().FirstOrDefault(t => t != null && t.StartsWith("TAX UPDATED TO EXPIRE: "))?.Replace("TAX UPDATED TO EXPIRE: ", "");
             }
 
             // Ticket-by-date data is used only for traditional bookings that are not from
