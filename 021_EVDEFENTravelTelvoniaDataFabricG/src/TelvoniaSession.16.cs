@@ -17,7 +17,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
         // Groups are keyed by booking class plus the route text of every segment, such as "1 > LHR
         // > JFK, 2 > JFK > BOS". Anonymous types compare by value, so classes with the same class
         // code and the same segment order fall into one group.
-        var classPax = pc?.GroupBy(a => new { a.BookingClass, Pax = a.PriceClassPriceSegments.SelectMany(flts => flts.OriginDestFlightSegmentValuedDescriptors).Select(a => a.SegmentNumber + " > " + a.DepartureCode + " > " + a.ArrivalCode).Join(", ") });
+        var classPax = (pc ?? System.Array.Empty<PriceClass>()).GroupBy(a => new { a.BookingClass, Pax = a.PriceClassPriceSegments.SelectMany(flts => flts.OriginDestFlightSegmentValuedDescriptors).Select(a => a.SegmentNumber + " > " + a.DepartureCode + " > " + a.ArrivalCode).Join(", ") });
 
         var prices = classPax.Select(a =>
             {
@@ -51,11 +51,10 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
                                    .Where(f => f.flights != null)
                                    .Select(f => new { f.fd, f.od, RsFilteredFlights = flights.Where(rs => rs.Segment.First().Departure.LocationCode == f.fd.DepartureCode && rs.Segment.Last().Arrival.LocationCode == f.fd.ArrivalCode).ToArray() })
                                    .Where(f => f.RsFilteredFlights.Length>0)
-                                   .Where(f => f.RsFilteredFlights.Length>1)
                                    .Select(f => new { f.fd, f.od, flt = f.RsFilteredFlights[0] });
-       // Validated is true when Classes is null or holds any count other than one. Segments with
-       // exactly one class are the ones reported as having no fare.
-       var segmentsValidatedNullOrDifferentThanNull = matchFlightsPrices.SelectMany(f => f.flt.Segment, (f, s) => new { segment = s, Validated = s.Classes?.Length != 1 })
+       // Validated is true when Classes holds at least one class. Segments with no classes are
+       // the ones reported as having no fare.
+       var segmentsValidatedNullOrDifferentThanNull = matchFlightsPrices.SelectMany(f => f.flt.Segment, (f, s) => new { segment = s, Validated = s.Classes?.Length > 0 })
                                             .ToArray();
        segmentsWithoutFare = segmentsValidatedNullOrDifferentThanNull.Where(f => f.Validated == false).Select(f => f.segment?.Id).ToArray();
 
@@ -63,9 +62,8 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
        // Flights with none of them produce no price.
        var matchPrices = matchFlightsPrices.Select(a => new { a.fd, a.od, a.flt, ValidSegmentsWithFare = segmentsValidatedNullOrDifferentThanNull.Where(sv => sv.Validated && sv.segment.Id == a.flt.Segment.First().Id).ToArray() }).Where(a => a.ValidSegmentsWithFare.Length > 0);
 
-        // The total fare is multiplied by the number of kept segments. For example, 120 with 2
-        // segments gives 240.
-        var prices = matchPrices.Select(a => new Price(a.fd, CommonConverter.Convert(a.od.Application),CommonConverter.Convert(a.od.RuleInfo), a.ValidSegmentsWithFare.Select(a=>a.segment.Id).ToArray(), a.od.TotalFareTotalAmount, a.od.TotalFareEquivFareAmount, a.od.TotalFareTaxAmount, a.od.TotalFareAmount*a.ValidSegmentsWithFare.Length));
+        // The total fare is passed as given, whatever the number of kept segments.
+        var prices = matchPrices.Select(a => new Price(a.fd, CommonConverter.Convert(a.od.Application),CommonConverter.Convert(a.od.RuleInfo), a.ValidSegmentsWithFare.Select(a=>a.segment.Id).ToArray(), a.od.TotalFareTotalAmount, a.od.TotalFareEquivFareAmount, a.od.TotalFareTaxAmount, a.od.TotalFareAmount));
 
         return prices.ToArray();
     }
