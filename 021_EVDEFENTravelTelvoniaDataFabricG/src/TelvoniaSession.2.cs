@@ -306,7 +306,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 				// handled separately below, only in the conversion block.
 				TelvoniaSettingsBase.FarePricingDetail discountedCurrencyItem =
 					TelvoniaSettingsBase.FareInformationGroup(
-						ticketImageRS.DocumentGroup.DocumentDetails1?.FareInformationGroup,
+						ticketImageRS.DocumentGroup?.DocumentDetails1?.FareInformationGroup,
 						fqs => fqs.FareQualifier == "205"
 							&& fqs.GroupQualifierFareInformation.Group1 == "O"
 							&& CurrencyShortForm.FindShortForm(fqs.CurrencyCode) is not null
@@ -324,7 +324,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
 					IEnumerable<TelvoniaSettingsBase.FarePricingDetail> altDiscountedCurrencyItems =
 						TelvoniaSettingsBase.FareInformationGroups(
-							ticketImageRS.DocumentGroup.DocumentDetails1?.FareInformationGroup,
+							ticketImageRS.DocumentGroup?.DocumentDetails1?.FareInformationGroup,
 							fqs => fqs.FareQualifier == "205"
 								&& fqs.GroupQualifierFareInformation.Group1 == "O"
 						);
@@ -412,11 +412,11 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 				}
 
 
-				// This block runs only when a gross amount exists and the exchange group carries a
-				// non-zero amount. Every assignment inside it also requires the captured gross
-				// value to be zero, so it can change nothing unless those conditions allow it.
-				if (ticket.Amount != 0 && decimal.Parse(TelvoniaSettingsBase.ExchangeInformationGroup(
-					ticketImageRS.DocumentGroup.DocumentDetails1?.FareInformationGroup)?.Amount ?? "0") != 0)
+				// This block runs only when no gross amount has been found and the exchange group
+				// carries a non-zero amount. Every assignment inside it also requires the captured
+				// gross value to be zero.
+				if (ticket.Amount == 0 && decimal.Parse(TelvoniaSettingsBase.ExchangeInformationGroup(
+					ticketImageRS.DocumentGroup?.DocumentDetails1?.FareInformationGroup)?.Amount ?? "0") != 0)
 				{
 					decimal result = ticket.Amount;
 
