@@ -179,7 +179,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds {
                             EMDCouponCouponStatus1.CheckedIn => EmdStatusEnum.CheckedIn,
                             EMDCouponCouponStatus1.Ticketed => EmdStatusEnum.Ticketed,
                             EMDCouponCouponStatus1.Used => EmdStatusEnum.Used,
-                            EMDCouponCouponStatus1.OpenForUse => EmdStatusEnum.Used,
+                            EMDCouponCouponStatus1.OpenForUse => EmdStatusEnum.Open,
                             _ => EmdStatusEnum.InvalidOrUnknown,
                         };
                         var emdAssocFlight = emdAssocData?.Flight?.SingleOrDefault();
