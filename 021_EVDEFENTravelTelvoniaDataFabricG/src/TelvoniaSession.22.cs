@@ -501,7 +501,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 if (transactionResult2.WasReallyCommitted == false)
                 {
                     HistoryItemFindBetterValueCannotCommit.Record(context, this, pricing.PCC, segmentRebooks, transactionResult2, LastCommandError, true);
-                    if(transactionResult2.Exceptions.Any(exc=>exc is GdsAutomationSessionCorruptedException))
+                    if(transactionResult?.Exceptions?.Any(exc=>exc is GdsAutomationSessionCorruptedException) == true)
                         return FindBetterValueReturn.ReRun(true); //postpone
                     else
                         return FindBetterValueReturn.NoBetter(GetOutcastRebookSuggestions(segmentRebooks), onlyForThisPCC: true);
