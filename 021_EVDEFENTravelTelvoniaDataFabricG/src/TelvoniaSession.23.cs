@@ -63,11 +63,12 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
                         // The timestamp is taken as already being UTC; only its Kind is set, and
                         // no conversion happens.
-                        pqCreatedAtUtc =
-                            DateTime.SpecifyKind(
-                                pqCreatedAtUtc.Value,
-                                DateTimeKind.Utc
-                            );
+                        if (pqCreatedAtUtc.HasValue)
+                            pqCreatedAtUtc =
+                                DateTime.SpecifyKind(
+                                    pqCreatedAtUtc.Value,
+                                    DateTimeKind.Utc
+                                );
                     }
                     else
                     {
