@@ -32,21 +32,20 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
     {
         PNRViewRS r = (PNRViewRS)response;
 
-        // Only the first reply seen by this session is cut and stored; later calls keep the
-        // earlier result.
-        LastResponseCutterResult??= SoapMessageCutter.CutOutPNRViewRS(r);
+        // Each reply seen by this session is cut and stored, replacing the earlier result.
+        LastResponseCutterResult = SoapMessageCutter.CutOutPNRViewRS(r);
         // A null booking is replaced by a fresh one in the session culture, so fields are filled
         // into that new object.
         var b = book ?? new GdsBooking(base.Culture);
 
         // Only informational messages in erroGroup cause an early error result here; other message
-        // types in that group fall through. The query assumes erroGroup and each errorInfo are
-        // non-null.
+        // types in that group fall through. A missing erroGroup is skipped; the query assumes each
+        // errorInfo is non-null.
         var del = (from o in r.erroGroup where o.errorInfo.messageType.ToUpperInvariant() == "INFORMATIONALMESSAGE" select o);
 
         // The first informational message text becomes the error, even though the booking is still
         // reported as found on a full read.
-        if (del.Count() > 0)
+        if (r.erroGroup != null && del.Count() > 0)
         {
             RR[] dd = new RR[] { RR.Telvonia };
             var huta = new ApplicationException(del.First().errorInfo.messageText.messageText);
