@@ -348,8 +348,11 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                             continue;
                         }
                         var flightSegment = pq.FlightSegmentValuedDescriptors.FirstOrDefault(s => (FlightSegmentDescriptor)s == paxOnSegment.SegmentDescriptor);
-                        // This assumes the PQ holds the segment. If it does not, FirstOrDefault
-                        // returns null and the FareBasis access throws.
+                        // A segment missing from the PQ keeps a cleared allowance.
+                        if (flightSegment == null)
+                        {
+                            continue;
+                        }
                         var fareBasis = flightSegment.FareBasis;
                         var freeBaggageAllowance = new EVDEFEN.Travel.DataFabric.FareBaggageAllowance(new BaggagePiece[]{
                                            new BaggagePiece(flightSegment.Baggage, flightSegment.BagDescriptions?.FirstOrDefault(x => x.Fee == null || x.Fee.IsZero))
