@@ -35,12 +35,13 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
         {
             // The source queue is dropped from the targets, so moving to the queue the booking is
             // already on never places and removes it in the same step.
+            var keepOnSource = toQueues.Any(q => q.QueueId == fromQueue.QueueId);
             toQueues = toQueues.Where(q => q.QueueId != fromQueue.QueueId).ToArray();
             // With no target left the booking stays where it is, and this counts as success
             // without any call to the service.
             if (toQueues.Length == 0) return new GdsFunctionResult(true);
             if (!await OnPlaceToQueueAsync(context, book, toQueues, ct)) return new GdsFunctionResult(LastCommandError);
-            if (await OnRemoveFromQueueAsync(context, fromQueue, book, ct)) return new GdsFunctionResult(true);
+            if (keepOnSource || await OnRemoveFromQueueAsync(context, fromQueue, book, ct)) return new GdsFunctionResult(true);
             return new GdsFunctionResult(LastCommandError);
         }
 
@@ -143,7 +144,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 // returned.
                 if (iniContext != null && FlxSessionContext == null)
                 {
-                    var result = await new FlxGetProviderSessionFunction(this).GetProviderSessionAsync(context, ct);
+                    var result = await new FlxGetProviderSessionFunction(this).GetProviderSessionAsync(context, CancellationToken.None);
                     // A missing or blank context is treated as fatal, because later calls depend
                     // on the persistent session.
                     if (result == null || string.IsNullOrWhiteSpace(result.Context))
