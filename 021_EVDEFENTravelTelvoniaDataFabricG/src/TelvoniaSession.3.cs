@@ -78,9 +78,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     if (t.Conjunction == null)
                         return t.TicketNo == ticketNumber;
 
-                    // Conjunction holds the last three digits of a conjunctive ticket, so the
+                    // Conjunction holds the last two digits of a conjunctive ticket, so the
                     // range end keeps the first 11 digits and swaps in the suffix. Example:
-                    // 1234567890123 with Conjunction "125" gives the range
+                    // 1234567890123 with Conjunction "25" gives the range
                     // 1234567890123..1234567890125. Ordinal comparison works only because both
                     // numbers are 13 digits.
                     var ticketRangeEnd = t.TicketNo.Left(11) + t.Conjunction;
@@ -383,7 +383,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                     // 1, city 212, number 5550100 gives "+1 212 5550100".
                     var fullNumber = "";
                     if (!string.IsNullOrWhiteSpace(tr.CountryCode?.Value))
-                        fullNumber += "+" + tr.CountryCode + " ";
+                        fullNumber += "+" + tr.CountryCode.Value + " ";
                     if (!string.IsNullOrWhiteSpace(tr.CityCode))
                         fullNumber += tr.CityCode + " ";
                     fullNumber += tr.TelephoneNumber;

@@ -54,4 +54,26 @@ public class BookingReadTests(TelvoniaFixture fixture)
         var again = await backend.FillBookingAsync(context, new GdsBooking(true, booking.Id));
         Assert.True(again.FilledObject != null, again.ErrorMessage);
     }
+
+    /// <summary>A phone of the booking is read as its text: "+" and the country code, the city code and the number.</summary>
+    [Fact]
+    public async Task Backend_reads_the_phone_with_its_country_and_city_code()
+    {
+        var departure = DateTime.Today.AddDays(30).AddHours(7);
+        var locator = fixture.Store.Add(new Pnr
+        {
+            Pcc = "STOTV0100", CreationAgent = "WSUSER",
+            Travelers = [new("SVENSSON", "ANNA")],
+            Flights = [new("TV", "1415", "Y", "ARN", "CPH", departure, departure.AddHours(1), "HK", 1)],
+            Phones = [new("81234567", "46", "8")],
+        });
+
+        await using var context = new DataContext();
+        var backend = ObjectFabric.Backends.OfType<TelvoniaBackend>().Single();
+        var result = await backend.FillBookingAsync(context, new GdsBooking(true, GdsBooking.EncodeId(locator, null, GdsEnum.Telvonia, null)));
+
+        Assert.True(result.FilledObject != null, result.ErrorMessage);
+        var phone = Assert.Single(((GdsBooking)result.FilledObject).Phones);
+        Assert.Equal("+46 8 81234567", phone.Text);
+    }
 }
