@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                 {
                                     "A" => EmdTypeEnum.Seat,
                                     "C" => EmdTypeEnum.Baggage,
-                                    _ => default
+                                    _ => (EmdTypeEnum?)null
                                 };
                                 var commercialName = os?[0].CommercialName;
                                 emdType ??= commercialName?.Contains("SEAT", StringComparison.InvariantCultureIgnoreCase) ?? false ? EmdTypeEnum.Seat : null;
@@ -104,7 +104,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                 {
                                     "A" => EmdTypeEnum.Seat,
                                     "C" => EmdTypeEnum.Baggage,
-                                    _ => default
+                                    _ => (EmdTypeEnum?)null
                                 };
                                 var description = ObjectDescriptionToString(flightRefs[0].Description);
                                 emdType ??= description?.Contains("SEAT", StringComparison.InvariantCultureIgnoreCase) ?? false ? EmdTypeEnum.Seat : null;
