@@ -108,9 +108,10 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             // groups by PQ (PaxType) lead to DC renders
             foreach (var t in toExchange)
             {
-                // Differences is dereferenced here without the null check used above, so every
-                // ticket reaching this loop needs a non-null Differences.
-                var candidateSegments = t.Differences.SelectMany(df => df.CandidateSegments ?? System.Array.Empty<EVDEFEN.Travel.DataFabric.Gds.IFlightSegment>());
+                // A ticket with null Differences yields no candidate segments, so each booking
+                // segment then has to be covered by a flown coupon.
+                var candidateSegments = t.Differences?.SelectMany(df => df.CandidateSegments ?? System.Array.Empty<EVDEFEN.Travel.DataFabric.Gds.IFlightSegment>())
+                    ?? Enumerable.Empty<EVDEFEN.Travel.DataFabric.Gds.IFlightSegment>();
 
                     // ensure all booking segments present in coupon change candidates
                     foreach (var bookSegment in bookRealFlightSegments)
