@@ -64,8 +64,8 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                 ServerCertificateCustomValidationCallback = ServerCertificateCustomValidationCallback,
                 SslProtocols = SslProtocols.Tls12 | SslProtocols.Tls13
             };
-            // ServicePointManager is process-wide, and each CreateSoapClient call subscribes this
-            // handler once more.
+            // ServicePointManager is process-wide, so one static handler is subscribed at most once.
+            ServicePointManager.ServerCertificateValidationCallback -= ServerCertificateValidationCallback!;
             ServicePointManager.ServerCertificateValidationCallback += ServerCertificateValidationCallback!;
             var soapClient = new SoapClient(_httpHandler);
             soapClient.AddHandler(new DelegatingSoapHandler
@@ -104,7 +104,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             return soapClient;
         }
 
-        protected bool ServerCertificateValidationCallback(object sender, 
+        protected static bool ServerCertificateValidationCallback(object sender, 
             System.Security.Cryptography.X509Certificates.X509Certificate certificate, 
             System.Security.Cryptography.X509Certificates.X509Chain chain, 
             System.Net.Security.SslPolicyErrors sslpolicyerrors)
