@@ -206,7 +206,7 @@ public partial class TelvoniaSession : EVDEFEN.API.Internal.GdsSessionOptimizati
     {
         bool keepCabins = true;
         // This halts execution when a debugger is attached; without one it has no effect.
-        System.Diagnostics.Debugger.Break();
+        if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
         var prices = EVDEFEN.Travel.DataFabric.Gds.GdsSession.FilterPrices(context, book, priceList, conditions.BaggageCheck, checkBookingClass, pricing.FlightSegmentDescriptors!, pricing.PaxIndexes!, errorResult, false, keepBrands, false, useGroupingByTelvoniaOffer, keepCabins);
         if (useGroupingByTelvoniaOffer)
         {
