@@ -199,6 +199,7 @@ public partial class TelvoniaSession
 					from fp in pt
 					group fp.PriceX by fp.E
 				)
+				.Where(fp => fp.Key.All(pc => pc.PriceClass.Price.Any(p => fp.Contains(p))))
 				.ToArray()
 			}
 		)
@@ -216,12 +217,12 @@ public partial class TelvoniaSession
 					select new
 					{
 						fp.Key,
-						FlightSegmentValuedDescriptors = fp.SelectMany(p => p.OriginDestFlightSegmentValuedDescriptors).ToArray(),
-						BaseFare = fp.Sum(p => p.OriginDestTotal),
-						Fare = fp.Sum(p => p.OriginDestBaseFare),
+						FlightSegmentValuedDescriptors = fp.Key.SelectMany(pc => pc.PriceClass.Price.First(p => fp.Contains(p)).OriginDestFlightSegmentValuedDescriptors).ToArray(),
+						BaseFare = fp.Sum(p => p.OriginDestBaseFare),
+						Fare = fp.Sum(p => p.OriginDestEquivFare),
 						Tax = fp.Sum(p => p.OriginDestTaxTotal),
-						Total = fp.Sum(p => p.OriginDestEquivFare),
-						Indexes = fp.Select(p => p.OriginDestPaxIndexes)
+						Total = fp.Sum(p => p.OriginDestTotal),
+						Indexes = fp.Key.Select(pc => pc.PriceClass.Price.Where(p => fp.Contains(p)).SelectMany(p => p.OriginDestPaxIndexes).Distinct().ToArray())
 							.Aggregate<string[], string[]>(default(string[]), (s, a) => {if(s == null) s = a; else s = s.Intersect(a).ToArray(); return s;})
 							.ToArray()
 					}
