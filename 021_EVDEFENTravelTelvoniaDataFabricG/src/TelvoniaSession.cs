@@ -224,12 +224,12 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 								});
 						}
 
-						// A line that matched none of the patterns has an empty DATE and stops the
-						// air loop for this group; remarks already collected are still kept.
+						// A line that matched none of the patterns has an empty DATE and is skipped;
+						// remarks already collected are still kept.
 						if (!DateTime.TryParseExact(mAir.Groups["DATE"].Value, "ddMMM", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime depDate))
 						{
 							Log.ForContext<TelvoniaSession>().Debug("Cannot parse date from line {Line}", air.Value);
-							break;
+							continue;
 						}
 
 						if (!departureDateTime.HasValue && !arrivalDateTime.HasValue)
@@ -248,8 +248,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 							if (!DateTime.TryParseExact(time, h12 ? "hhmmt" : "HHmm", CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault, out DateTime depTime))
 							{
 								Log.ForContext<TelvoniaSession>().Debug("Cannot parse departure time from line {Line}", air.Value);
-								// A bad time skips only this line, unlike a bad date, which ends
-								// the loop.
+								// A bad time skips only this line, as a bad date does.
 								continue;
 							}
 
