@@ -88,6 +88,7 @@ public partial class TelvoniaSession : GdsSessionOptimization, IGdsSessionCachin
             var valuationPQsFSVDs = valuationPQs.OrderByDescending(p => p.CreatedUtc).SelectMany(pq => pq.FlightSegmentValuedDescriptors).ToArray();
             var bookSegments = book.GetRealFlightSegments(context, false);
             var d2s = valuation.FlightSegmentDescriptors.Select(d => new { d, s = bookSegments.FirstOrDefault(s => d.Equals(s)), v=valuationPQsFSVDs.FirstOrDefault(s=>d.Equals(s))}).ToArray();
+            if(d2s.Any(x => x.v == null)) throw new ApplicationException("Valued segment not found in Stored Fare for a flight segment descriptor");
             
             var reservationCodes = d2s.Select(x => (x.d, rbd: x.s?.ReservationClassCode, brc: x.v.BrandCode, frk: x.v.FlxFareRefKey)).ToArray();
 
