@@ -142,7 +142,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers
                 time = "0" + time;
 
             time = time.Substring(0, 2) + ":" + time.Substring(2, 2) + " " + time.Substring(4, 1) + "M";
-            DateTime result = DateTime.Parse(time);
+            DateTime result = DateTime.Parse(time, CultureInfo.InvariantCulture);
             return (result.Hour, result.Minute);
         }
 
