@@ -24,8 +24,8 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Helpers
                 if (attachment.Length > 10 * 1024 * 1024)
                     throw new Exception($"Unable to attach a file larger than {LengthLimitInMegabytes} Mb (\"{attachment.Name}\").");
 
-                // The check uses the form field Name, not the file name; case is ignored.
-                var fileExtension = System.IO.Path.GetExtension(attachment.Name).EnsureNotStartsWith(".").ToSafeLower();
+                // The check uses the uploaded file name, not the form field Name; case is ignored.
+                var fileExtension = System.IO.Path.GetExtension(attachment.FileName).EnsureNotStartsWith(".").ToSafeLower();
                 if (Array.IndexOf(ValidFileExtensions, fileExtension) == -1)
                     throw new Exception(
                         "Only PDF and image files (.png, .jpg, .jpeg, .gif, .bmp) are allowed (\"" + attachment.Name +
