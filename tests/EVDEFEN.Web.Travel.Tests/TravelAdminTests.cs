@@ -40,6 +40,16 @@ public class TravelAdminTests(Sites sites)
         Assert.Equal(HttpStatusCode.OK, answer.StatusCode);
         Assert.Contains("It was paid today.", await agent.GetStringAsync($"en-GB/api/conversations/{id}/messages"));
         Assert.Contains("It was paid today.", await carl.GetStringAsync("api/Support/history/" + id));
+
+        // a PDF sent from the reply form's file field is attached to the answer
+        var withReceipt = new MultipartFormDataContent
+        {
+            { new StringContent(id), "id" }, { new StringContent("The receipt is attached."), "content" }, { new StringContent("0"), "replyOn" },
+            { new StringContent(""), "emails" }, { new StringContent("false"), "markAsClosed" }, { new StringContent("0"), "assignTerm" }, { new StringContent(""), "clientEmail" },
+            { new ByteArrayContent("%PDF-1.4"u8.ToArray()), "files", "receipt.pdf" },
+        };
+        Assert.Equal(HttpStatusCode.OK, (await agent.PostAsync("en-GB/api/conversations/messages/add-attach", withReceipt)).StatusCode);
+        Assert.Contains("receipt.pdf", await agent.GetStringAsync($"en-GB/api/conversations/{id}/messages"));
     }
 
     [Fact]

@@ -30,7 +30,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Helpers
                     throw new Exception($"Unable to attach a file larger than {LengthLimitInMegabytes} Mb (\"{attachment.Name}\").");
 
                 // The extension is compared lower-case without its dot, so "scan.PDF" passes.
-                var extension = Path.GetExtension(attachment.Name).EnsureNotStartsWith(".").ToSafeLower();
+                var extension = Path.GetExtension(attachment.FileName).EnsureNotStartsWith(".").ToSafeLower();
                 if (Array.IndexOf(ValidFileExtensions, extension) == -1)
                     throw new Exception("Only PDF and image files (.png, .jpg, .jpeg, .gif, .bmp) are allowed (\"" + attachment.Name + "\").");
             }
