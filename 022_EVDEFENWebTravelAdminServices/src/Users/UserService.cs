@@ -223,7 +223,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
                 throw new Exception(string.Format(@"Unable to create user: user with email ""{0}"" is already exists.", userEmail));
 
             // Client accounts use the email as the login and get a new Guid. A null password
-            // leaves PasswordHash unset, and CheckPassword then calls Verify with that unset hash.
+            // leaves PasswordHash unset, and CheckPassword then rejects every password.
             var user = new ApplicationUser(BookingClientRegistrationProvider, userEmail, Guid.NewGuid(), userEmail, string.Empty, false, string.Empty, false, false, DateTime.UtcNow, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.UtcNow);
             if (password != null)
                 user.PasswordHash = CryptString(password);
@@ -894,7 +894,7 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Users
         {
             // The hash produced by CryptString is what Verify checks against, so the two must stay
             // compatible.
-            return user != null && BCrypt.Net.BCrypt.Verify(password, user.PasswordHash);
+            return user != null && !string.IsNullOrEmpty(user.PasswordHash) && BCrypt.Net.BCrypt.Verify(password, user.PasswordHash);
         }
 
         /// <summary>

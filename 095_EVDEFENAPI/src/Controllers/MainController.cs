@@ -81,7 +81,7 @@ namespace EVDEFEN.API.Controllers
             }
 
             // Gives the same message as an unknown user; only the log tells the two cases apart.
-            if (string.IsNullOrEmpty(password) || !BCrypt.Net.BCrypt.Verify(password, appUser.PasswordHash))
+            if (string.IsNullOrEmpty(password) || string.IsNullOrEmpty(appUser.PasswordHash) || !BCrypt.Net.BCrypt.Verify(password, appUser.PasswordHash))
             {
                 _logger.LogWarning("Attempt to login with wrong password for name {UserName} from {Ip}", user, HttpContext.Connection.RemoteIpAddress);
 
