@@ -83,6 +83,7 @@ namespace EVDEFEN.Documents.Recognition.Stages.Extraction.Documents
             value = value.Split(',')
                          .Select(n => n.RemoveNonAlphanumeric().NormalizeSpaces().Trim().ToUpper())
                          .Where(n => !string.IsNullOrWhiteSpace(n))
+                         .DefaultIfEmpty(string.Empty)
                          .Aggregate((current, next) => current + "," + next);
 
             // Exactly two space-separated words become comma-separated, so "SMITH JOHN" becomes
