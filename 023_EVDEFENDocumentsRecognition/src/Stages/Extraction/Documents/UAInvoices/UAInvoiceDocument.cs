@@ -119,8 +119,8 @@ namespace EVDEFEN.Documents.Recognition.Stages.Extraction.Documents.UAInvoices
             foreach (var passenger in Passengers)
                 passenger.Normalize();
 
-            // When the total is sure and equals the sum of the parseable passenger nets, every net
-            // becomes sure, e.g. a total of 300 with nets of 100 and 200. Empty or unparseable
+            // When the total is sure and equals the sum of the parseable passenger nets, every filled
+            // net becomes sure, e.g. a total of 300 with nets of 100 and 200. Empty or unparseable
             // nets add nothing to the sum.
             if (Amount.Weight >= ExtractedValue.SureWeight)
             {
@@ -138,7 +138,8 @@ namespace EVDEFEN.Documents.Recognition.Stages.Extraction.Documents.UAInvoices
                     return;
 
                 foreach (var passenger in Passengers)
-                    passenger.Net.MarkAsSure();
+                    if (!string.IsNullOrWhiteSpace(passenger.Net.Value))
+                        passenger.Net.MarkAsSure();
             }
         }
     }
