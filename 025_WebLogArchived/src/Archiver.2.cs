@@ -529,8 +529,10 @@ namespace WebLog.Archived
                 }
                 // Closing stdin marks the end of the list. Without this, tar waits forever.
                 tar.StandardInput.Close();
-                var tarOutput = await tar.StandardOutput.ReadToEndAsync(ct).ConfigureAwait(false);
-                var tarError = await tar.StandardError.ReadToEndAsync(ct).ConfigureAwait(false);
+                var tarOutputTask = tar.StandardOutput.ReadToEndAsync(ct);
+                var tarErrorTask = tar.StandardError.ReadToEndAsync(ct);
+                var tarOutput = await tarOutputTask.ConfigureAwait(false);
+                var tarError = await tarErrorTask.ConfigureAwait(false);
                 await tar.WaitForExitAsync(ct).ConfigureAwait(false);
                 // tar may exit 0 when cancellation stops the list partway. The cancellation check
                 // throws away that incomplete archive.
@@ -591,8 +593,10 @@ namespace WebLog.Archived
                     return null;
                 }
                 await gpg.StandardInput.WriteLineAsync(encryptionPassword).ConfigureAwait(false);
-                var gpgOutput = await gpg.StandardOutput.ReadToEndAsync(ct).ConfigureAwait(false);
-                var gpgError = await gpg.StandardError.ReadToEndAsync(ct).ConfigureAwait(false);
+                var gpgOutputTask = gpg.StandardOutput.ReadToEndAsync(ct);
+                var gpgErrorTask = gpg.StandardError.ReadToEndAsync(ct);
+                var gpgOutput = await gpgOutputTask.ConfigureAwait(false);
+                var gpgError = await gpgErrorTask.ConfigureAwait(false);
                 await gpg.WaitForExitAsync(ct).ConfigureAwait(false);
                 if (gpg.ExitCode != 0 || !File.Exists(encArchiveName))
                 {
@@ -654,8 +658,10 @@ namespace WebLog.Archived
                         return false;
                     }
                     await gpg.StandardInput.WriteLineAsync(archivePassword).ConfigureAwait(false);
-                    var gpgOutput = await gpg.StandardOutput.ReadToEndAsync(ct).ConfigureAwait(false);
-                    var gpgError = await gpg.StandardError.ReadToEndAsync(ct).ConfigureAwait(false);
+                    var gpgOutputTask = gpg.StandardOutput.ReadToEndAsync(ct);
+                    var gpgErrorTask = gpg.StandardError.ReadToEndAsync(ct);
+                    var gpgOutput = await gpgOutputTask.ConfigureAwait(false);
+                    var gpgError = await gpgErrorTask.ConfigureAwait(false);
                     await gpg.WaitForExitAsync(ct).ConfigureAwait(false);
                     if (gpg.ExitCode != 0 || !File.Exists(outArchivePath))
                     {
@@ -683,8 +689,10 @@ namespace WebLog.Archived
                 using var tar = Process.Start(tarProcInfo);
                 if (tar == null)
                     return false;
-                var tarOutput = await tar.StandardOutput.ReadToEndAsync(ct).ConfigureAwait(false);
-                var tarError = await tar.StandardError.ReadToEndAsync(ct).ConfigureAwait(false);
+                var tarOutputTask = tar.StandardOutput.ReadToEndAsync(ct);
+                var tarErrorTask = tar.StandardError.ReadToEndAsync(ct);
+                var tarOutput = await tarOutputTask.ConfigureAwait(false);
+                var tarError = await tarErrorTask.ConfigureAwait(false);
                 await tar.WaitForExitAsync(ct).ConfigureAwait(false);
 
                 if (deleteOutArchive)

@@ -378,8 +378,10 @@ public class RecognitionService
 
         // Both streams are read to the end before waiting for exit. A nonzero exit code is never
         // checked, so callers can only judge success from Errors text or missing output files.
-        var output = await process.StandardOutput.ReadToEndAsync(ct);
-        var errors = await process.StandardError.ReadToEndAsync(ct);
+        var outputTask = process.StandardOutput.ReadToEndAsync(ct);
+        var errorsTask = process.StandardError.ReadToEndAsync(ct);
+        var output = await outputTask;
+        var errors = await errorsTask;
 
         await process.WaitForExitAsync(ct);
         
