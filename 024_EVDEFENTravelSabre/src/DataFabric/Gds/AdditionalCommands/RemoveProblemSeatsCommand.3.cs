@@ -60,7 +60,7 @@ public class RemoveProblemSeatsCommand : IAdditionalGdsCommand
 
         // This branch covers the case where the named segment holds no seats, and it is also
         // guarded by a per-segment token.
-        if (seats.All(x => !SegmentTattoosComparer.Default.Equals(x.SegmentTattoo, segment.Tattoo)) &&
+        if ((segment == null || seats.All(x => !SegmentTattoosComparer.Default.Equals(x.SegmentTattoo, segment.Tattoo))) &&
             !context.HasToken($"SeatRemoveNoSeatForSegment{segmentNo}"))
         {
             context.AddToken($"SeatRemoveNoSeatForSegment{segmentNo}");
@@ -144,7 +144,7 @@ public class RemoveProblemSeatsCommand : IAdditionalGdsCommand
 
         var seats = booking.GetSeats(context);
 
-        if (seats.All(x => !SegmentTattoosComparer.Default.Equals(x.SegmentTattoo, segment.Tattoo)) &&
+        if ((segment == null || seats.All(x => !SegmentTattoosComparer.Default.Equals(x.SegmentTattoo, segment.Tattoo))) &&
             !context.HasToken($"SeatRemoveNoSeatForSegment{segmentNo}"))
         {
             context.AddToken($"SeatRemoveNoSeatForSegment{segmentNo}");
