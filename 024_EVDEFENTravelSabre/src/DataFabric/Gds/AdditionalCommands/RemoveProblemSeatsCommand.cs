@@ -53,7 +53,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.AdditionalCommands
 
 			GdsReservedSeat[] seats = booking.GetSeats( context );
 			// Recorded once per segment number when no reserved seat carries the segment's tattoo.
-			if ( seats.All( x => !SegmentTattoosComparer.Default.Equals( x.SegmentTattoo, segment.Tattoo ) ) && !context.HasToken( $@"SeatRemoveNoSeatForSegment{segmentNo}" ) )
+			if ( ( segment == null || seats.All( x => !SegmentTattoosComparer.Default.Equals( x.SegmentTattoo, segment.Tattoo ) ) ) && !context.HasToken( $@"SeatRemoveNoSeatForSegment{segmentNo}" ) )
 			{
 				context.AddToken( $@"SeatRemoveNoSeatForSegment{segmentNo}" );
 				HistoryEventSeatsRemoveAfterErrorNoSeats.Record( context, session, errorText, segmentNo );
@@ -127,7 +127,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.AdditionalCommands
 			}
 
 			GdsReservedSeat[] seats = booking.GetSeats( context );
-			if ( seats.All( x => !SegmentTattoosComparer.Default.Equals( x.SegmentTattoo, segment.Tattoo ) ) && !context.HasToken( $@"SeatRemoveNoSeatForSegment{segmentNo}" ) )
+			if ( ( segment == null || seats.All( x => !SegmentTattoosComparer.Default.Equals( x.SegmentTattoo, segment.Tattoo ) ) ) && !context.HasToken( $@"SeatRemoveNoSeatForSegment{segmentNo}" ) )
 			{
 				context.AddToken( $@"SeatRemoveNoSeatForSegment{segmentNo}" );
 				await HistoryEventSeatsRemoveAfterErrorNoSeats.RecordAsync( context, session, errorText, segmentNo, ct );
