@@ -104,7 +104,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 		/// <summary>
 		/// Only the first tour code option in the command is read.
 		/// </summary>
-		[GeneratedRegex(@"(?:^WP|\x87|¥|‡|\$)(?<type>UI|UI*|UN\*|UX\*)(?<value>[-/\w]+)(?:$|\x87|¥|‡|\$)")]
+		[GeneratedRegex(@"(?:^WP|\x87|¥|‡|\$)(?<type>UI|UI\*|UN\*|UX\*)(?<value>[-/\w]+)(?:$|\x87|¥|‡|\$)")]
 		private static partial Regex TourcodeRegex();
 
 		[GeneratedRegex(@"(?:^WP|\x87|¥|‡|\$)(?<rw>RW)(?:$|\x87|¥|‡|\$)")]
