@@ -236,12 +236,13 @@ public static class EMD_DisplayProcessor
 
 		GdsBooking? booking = ObjectFabric.GetObjectsFromContext<GdsBooking>(context).FirstOrDefault(x => x.PNR == gdsEmd.Pnr);
 
-		// The booking is consulted only when the name is still empty after the RFISC lookup, and
+		if (booking is not null)
+			gdsEmd.GdsBookingId ??= booking.Id;
+
+		// The booking's services are consulted only when the name is still empty after the RFISC lookup, and
 		// only for a booking whose PNR matches.
 		if (booking is not null && string.IsNullOrWhiteSpace(gdsEmd.CommercialName))
 		{
-			gdsEmd.GdsBookingId ??= booking.Id;
-
 			IEnumerable<GdsEmd> emds = new[] { gdsEmd };
 			GdsOptionalService[] services = await booking.GetOptionalServicesAsync(context, false, ct, false);
 			GdsBooking.LookupEmdCommercialName(emds, services);
