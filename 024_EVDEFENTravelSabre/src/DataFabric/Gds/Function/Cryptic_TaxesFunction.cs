@@ -33,9 +33,13 @@ public partial class Cryptic_TaxesFunction : SabreCommandFunction
 		{
 			// Each pass re-issues TX**{taxCode} and scans from the top of the listing. A pass
 			// stops after adding one new carrier record, so the already-collected entries are
-			// skipped by the duplicate check at line 55. The loop ends only when a line containing
-			// just "." is seen.
+			// skipped by the duplicate check at line 55. The loop ends when a line containing
+			// just "." is seen, the listing cannot be loaded, or a detail lookup fails.
 			var output = await RefreshTXAsync(context, taxCode, ct).ConfigureAwait(false);
+			if (output == null)
+			{
+				break;
+			}
 
 			foreach (var line in output)
 			{
@@ -71,8 +75,9 @@ public partial class Cryptic_TaxesFunction : SabreCommandFunction
 				}
 
 				_logger.Error("Tax information loading problem!");
-				// A failed detail lookup also ends the pass, and the next pass retries from the
-				// top of the listing.
+				// A failed detail lookup ends the pass and the loop, keeping the records
+				// collected so far.
+				end = true;
 				break;
 			}
 		}
@@ -244,7 +249,7 @@ public partial class Cryptic_TaxesFunction : SabreCommandFunction
 			// for the same country.
 			if (lineMatch.Success && lineMatch.Groups["code"].Success && !tRet.Any(x => x.Code == lineMatch.Groups["code"].Value && x.Country == countryCode) && !ret.Any(x => x.Code == lineMatch.Groups["code"].Value && x.Country == countryCode))
 			{
-				var tmp = (await Tax.GetTaxesAsync(context, lineMatch.Groups["code"].Value, lineMatch.Groups["counrty"].Value, ct, true).ConfigureAwait(false))?.FirstOrDefault(x => x.Type == lineMatch.Groups["type"].Value);
+				var tmp = (await Tax.GetTaxesAsync(context, lineMatch.Groups["code"].Value, countryCode, ct, true).ConfigureAwait(false))?.FirstOrDefault(x => x.Type == lineMatch.Groups["type"].Value);
 				if (tmp == null && lineMatch.Groups["code"].Success && lineMatch.Groups["type"].Success)
 				{
 					tmp = new Tax
