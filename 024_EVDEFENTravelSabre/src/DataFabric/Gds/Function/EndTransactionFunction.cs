@@ -246,7 +246,11 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
                     }
                 }
 
-                // Success means only that the reply carries a Success element; a null reply or
+                // Mirrors GetErrorText: with a possible auto-commit this error counts as success.
+                if (_possibleAutoCommit && answer?.ApplicationResults?.Error != null &&
+                    (GetErrors(answer.ApplicationResults) ?? string.Empty).IndexOf("ITINERARY REQUIRED TO COMPLETE TRANSACTION", StringComparison.Ordinal) > -1) return true;
+
+                // Otherwise success means only that the reply carries a Success element; a null reply or
                 // missing ApplicationResults gives false.
                 return answer?.ApplicationResults?.Success != null;
             }
@@ -259,7 +263,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
         private bool _possibleAutoCommit;
 
         /// <summary>
-        /// Same sequence as Commit, but the wait honours cancellation, and an auto-commit
+        /// Same sequence as Commit, but the wait honours cancellation; as in Commit, an auto-commit
         /// "ITINERARY REQUIRED" error is reported as true.
         /// </summary>
         public async Task<bool> CommitAsync(DataContext context, bool possibleAutoCommit, CancellationToken ct)
