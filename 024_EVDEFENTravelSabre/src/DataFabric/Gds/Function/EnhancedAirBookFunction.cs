@@ -216,7 +216,7 @@ public class EnhancedAirBookFunction : SabreFunctionBase<EnhancedAirBookRS>
 			{
 				new EnhancedAirBookRQOTA_AirPriceRQPriceRequestInformationOptionalQualifiersPricingQualifiersBrand
 				{
-					Value = pricing.BrandCode,
+					Value = brandForAllSegments,
 				}
 			};
 		}
