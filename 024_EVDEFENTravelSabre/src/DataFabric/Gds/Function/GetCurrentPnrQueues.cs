@@ -6,6 +6,7 @@ using webservices.sabre;
 using BelbeRix;
 using System.Threading.Tasks;
 using BrivoLio.Settings;
+using System.Globalization;
 
 namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
 {
@@ -104,9 +105,9 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
 
                     if (m.Groups["PIC"].Success && int.TryParse(m.Groups["PIC"].Value, out int categoryNumber))
                         current.CategoryNumber = categoryNumber;
-                    // Date is parsed with the current culture; "1430" adds 14 hours and 30
+                    // Date is parsed with the invariant culture; "1430" adds 14 hours and 30
                     // minutes, and the local office time is then converted to UTC.
-                    var date = DateTime.Parse(m.Groups["Date"].Value);
+                    var date = DateTime.ParseExact(m.Groups["Date"].Value, new[] { "dMMMyy", "ddMMMyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None);
                     date = date.AddHours(int.Parse(m.Groups["Time"].Value.Substring(0, 2)));
                     date = date.AddMinutes(int.Parse(m.Groups["Time"].Value.Substring(2)));
                     current.PlacementDate = date.TzToUtc(officeTimezone);
