@@ -249,8 +249,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
             if (!string.IsNullOrWhiteSpace(_brandCode))
             {
                 if (pq == null) pq = new OTA_AirPriceRQPriceRequestInformationOptionalQualifiersPricingQualifiers();
-                // PricingAsync sets _brandCode to null after filling it, so this brand section
-                // stays empty on that path.
+                // PricingAsync fills _brandCode with the brand argument's code for all segments.
                 pq.Brand = new[] { new OTA_AirPriceRQPriceRequestInformationOptionalQualifiersPricingQualifiersBrand {Value = _brandCode} };
             }
 
@@ -335,8 +334,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
         {
             FunctionName = "OTA_AirPriceRQ(WPA)";
             // PrepareTattoosGroupsByBrand writes a brand code into _brandCode through its out
-            // argument, but the assignment below clears it again.
-            _segmentGroups = SabreDataHelper.PrepareTattoosGroupsByBrand(segmentTattoos, null, out _brandCode);
+            // argument: the codes of the brand argument that name no segments.
+            _segmentGroups = SabreDataHelper.PrepareTattoosGroupsByBrand(segmentTattoos, brand, out _brandCode);
             _passengers = passengers;
             _validatingCarrier = forcedIssuingCarrier;
             _currency = currency;
@@ -345,7 +344,6 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
             _fop = null;
             _baggageAllowance = baggageAllowance;
             _returnNonValidatedVariants = returnNonValidatedVariants;
-            _brandCode = null;
             _accountCodes = accountCodes;
             _corporateCodes = corporateCodes;
             return CallAsync(context, ct);
