@@ -86,12 +86,12 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
         [Obsolete]
         public bool CancelEntire(BrivoLio.DataContext context)
         {
-            // Cancels everything only while _segments is still empty; after a CancelSegments call
-            // on this instance, the same segments are sent again.
+            _segments = null;
             return Call(context, CancellationToken.None) != null;
         }
         public async Task<bool> CancelEntireAsync(BrivoLio.DataContext context, CancellationToken ct)
         {
+            _segments = null;
             return await CallAsync(context, ct).ConfigureAwait(false) != null;
         }
         [Obsolete]
