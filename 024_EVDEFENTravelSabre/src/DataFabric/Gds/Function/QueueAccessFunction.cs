@@ -213,7 +213,7 @@ public class QueueAccessFunction : SabreFunctionBase<QueueAccessRS>
 					Match match = Regex.Match(sabreCommandLLSRS2.Response, "^[A-Z]{6}\\s*$", RegexOptions.Multiline);
 					if (match.Success)
 					{
-						return match.Value;
+						return match.Value.TrimEnd();
 					}
 				}
 			}
@@ -282,11 +282,14 @@ public class QueueAccessFunction : SabreFunctionBase<QueueAccessRS>
 			SabreCommandLLSRS sabreCommandLLSRS = new CustomCrypticCommandFunction(GdsFunctionTypeEnum.Enter, "Q/NO", SabreGdsSession).CustomCommand(context);
 		}
 
-		// Throws if a reply comes back with a null Line array, since Line is indexed without a
-		// check.
+		// A reply without Line entries gives an empty string.
 		return QueueIsEmpty || OutOfQueue
 			? string.Empty
-			: queueAccessRS?.Line[0].UniqueID.ID;
+			: queueAccessRS == null
+				? null
+				: (queueAccessRS.Line != null && queueAccessRS.Line.Length != 0
+					? queueAccessRS.Line[0].UniqueID.ID
+					: string.Empty);
 	}
 
 	public bool RemoveFromQueue(DataContext context, GdsQueuePlacementId descriptor)
@@ -451,7 +454,7 @@ public class QueueAccessFunction : SabreFunctionBase<QueueAccessRS>
 					if (m.Success)
 						if (int.TryParse(m.Value, out int n))
 							catNo = n;
-					string pnr = lines.FirstOrDefault(x => Regex.IsMatch(x, @"^[A-Z]{6}\s*$"));
+					string pnr = lines.FirstOrDefault(x => Regex.IsMatch(x, @"^[A-Z]{6}\s*$"))?.TrimEnd();
 					DateTime? bookDate = await GetBookDateAsync(context, lines, pnr, ct);
 					if (pnr != null)
 						return new GdsQueuePlacementId(pnr, pcc, number, catNo != null ? catNo : categoryNumber) { BookDate = bookDate };
@@ -484,7 +487,7 @@ public class QueueAccessFunction : SabreFunctionBase<QueueAccessRS>
 					else
 					{
 						// in some cases the last line is the abnormal parameters
-						pnr = resp.Paragraph.Skip(1).Take(4).FirstOrDefault(x => Regex.IsMatch(x, @"^[A-Z]{6}\s*$"));
+						pnr = resp.Paragraph.Skip(1).Take(4).FirstOrDefault(x => Regex.IsMatch(x, @"^[A-Z]{6}\s*$"))?.TrimEnd();
 					}
 				}
 				if (pnr == null)
