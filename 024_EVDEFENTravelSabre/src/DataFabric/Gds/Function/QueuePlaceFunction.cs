@@ -118,16 +118,17 @@ public class QueuePlaceFunction : SabreFunctionBase<QueuePlaceRS>
             return "No answer";
 
         LastSabreCommand = GetHostCommand(reply.ApplicationResults);
-        // With no queue info, report the service errors, or, if there are none, that the current
+        var expectedPnr = _pnrs?.FirstOrDefault() ?? _session.CurrentPNR;
+        // With no queue info, report the service errors, or, if there are none, that the expected
         // PNR is missing from the answer.
         if (reply.QueueInfo == null)
-            return GetErrors(reply.ApplicationResults) ?? "No PNR " + _session.CurrentPNR + " in answer";
+            return GetErrors(reply.ApplicationResults) ?? "No PNR " + expectedPnr + " in answer";
 
         var qinfo = reply.QueueInfo.Select(qi => qi.UniqueID.ID);
 
-        // Fails when none of the returned entries is the session's current PNR.
-        if (reply.QueueInfo.All(qi => qi.UniqueID.ID != _session.CurrentPNR))
-            return "Wrong PNR " + string.Join(", ", qinfo) + " was placed on queue instead of " + _session.CurrentPNR;
+        // Fails when none of the returned entries is the requested PNR, or the session's current PNR if none was given.
+        if (reply.QueueInfo.All(qi => qi.UniqueID.ID != expectedPnr))
+            return "Wrong PNR " + string.Join(", ", qinfo) + " was placed on queue instead of " + expectedPnr;
 
         return GetErrors(reply.ApplicationResults);
     }
