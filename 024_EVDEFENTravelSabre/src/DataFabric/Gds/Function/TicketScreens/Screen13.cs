@@ -102,6 +102,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.TicketScreens
       // or paging to additional taxes is chosen.
       int screenFieldCount = Fields.Count(x => x.FieldType == ScreenFieldTypeEnum.TaxCode);
       if(QuitReason == null) {
+        var matchedTaxes = new List<GdsTax>();
         // Stops one short of the end because each amount is paired with the field right after it.
         for(int i = 0; i < Fields.Length - 1; i++) {
           if(Fields[i].FieldType != ScreenFieldTypeEnum.TaxAmount)
@@ -118,9 +119,9 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.TicketScreens
           if(string.IsNullOrWhiteSpace(f.Value) || string.IsNullOrWhiteSpace(Fields[i].Value))
             continue;
 
-          // Matched on code only, so when two taxes share a code the first in the list is always
-          // the one checked and tagged.
-          GdsTax? t = notFoundTaxes?.FirstOrDefault(x => x.TaxCode == f.Value);
+          // Matched on code, skipping taxes already paired on this screen, so when two taxes share
+          // a code each screen entry is checked against the next one in the list.
+          GdsTax? t = notFoundTaxes?.FirstOrDefault(x => x.TaxCode == f.Value && !matchedTaxes.Contains(x));
           if(t == null) {
             // A tax that is not refundable is cleared from the screen; on a full page the screen
             // is redisplayed so the shift can be seen.
@@ -138,6 +139,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.TicketScreens
             Fields[i].Value.IndexOf('.') < 0 ? NumberStyles.Integer : NumberStyles.Float,
             CultureInfo.InvariantCulture, out var sum);
 
+          matchedTaxes.Add(t);
           if(t.Amount.Amount == sum)
             t.TempTags.Add("SCREEN13");
           else {

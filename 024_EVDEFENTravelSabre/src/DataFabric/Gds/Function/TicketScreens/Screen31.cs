@@ -178,23 +178,26 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.TicketScreens
 
                 foreach (var pair in dictionary)
                 {
-                    var tax = taxesToRefund?.FirstOrDefault(x => x.TaxCode == pair.Key);
-                    if (tax == null)
+                    // Refundable taxes sharing a code are checked against the code's total.
+                    var taxes = taxesToRefund?.Where(x => x.TaxCode == pair.Key).ToArray() ?? Array.Empty<GdsTax>();
+                    if (taxes.Length == 0)
                     {
                         continue;
                     }
 
                     // Exact decimal equality: 20.0 and 20.00 are equal as decimals, but any
                     // rounding difference quits.
-                    if (tax.Amount.Amount == pair.Value)
+                    var expected = taxes.Sum(x => x.Amount.Amount);
+                    if (expected == pair.Value)
                     {
                         // The tag marks the tax as confirmed here; any tax left untagged later
                         // asks for additional taxes.
-                        tax.TempTags.Add("SCREEN31");
+                        foreach (var tax in taxes)
+                            tax.TempTags.Add("SCREEN31");
                     }
                     else
                     {
-                        QuitReason = $"Tax {pair.Key} amount on the SCREEN 31 ({pair.Value}) does not equal the expected refundable amount ({tax.Amount.Amount}).";
+                        QuitReason = $"Tax {pair.Key} amount on the SCREEN 31 ({pair.Value}) does not equal the expected refundable amount ({expected}).";
                         break;
                     }
                 }
