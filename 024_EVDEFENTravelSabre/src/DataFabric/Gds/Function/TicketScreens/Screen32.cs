@@ -310,7 +310,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.TicketScreens
                     cardField?.ClearValue();
                     cardNumberField?.ClearValue();
                 }
-                else if (!_hasFop)
+                else if (_hasFop)
                 {
                     // The card number must be longer than 10 characters after trimming and must
                     // not contain '*'. The card code must be at least 2 characters.
