@@ -51,7 +51,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function.TicketScreens
 			{
 				// Fields that already have a type, such as error lines built by the parser, are
 				// skipped.
-				if (field.FieldType != ScreenFieldTypeEnum.Unknown)
+				if (field.FieldType != ScreenFieldTypeEnum.Unclassified)
 					continue;
 				// A field with no input part is a plain text line; it is still offered to
 				// OnClassifyField so the screen can read totals from it.

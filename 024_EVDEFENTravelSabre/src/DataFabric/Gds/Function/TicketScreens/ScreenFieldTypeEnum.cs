@@ -90,6 +90,4 @@ public enum ScreenFieldTypeEnum
     TaxUpdate = 36,
 
     DomesticInternationalTransborder = 37,
-    // the names below are used by callers in this tree
-    Unknown = 38,
 }
