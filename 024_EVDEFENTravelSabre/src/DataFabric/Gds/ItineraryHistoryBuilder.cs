@@ -164,14 +164,17 @@ public static class ItineraryHistoryBuilder
 		// Records sharing a timestamp would collide. Walking from the end, each earlier twin gets
 		// its later neighbour's time plus one second. Three equal times T become T+2s, T+1s and T,
 		// in list order.
+		var nextOriginalTimeUtc = ret.Count > 0 ? ret[ret.Count - 1].RecordTimeUtc : DateTime.MinValue;
 		for (int i = ret.Count - 1; i > 0; i--)
 		{
 			var recordA = ret[i - 1];
 			var recordB = ret[i];
-            if (recordA.RecordTimeUtc == recordB.RecordTimeUtc)
+			var originalTimeUtcA = recordA.RecordTimeUtc;
+            if (originalTimeUtcA == nextOriginalTimeUtc)
             {
                 recordA.SetRecordTimeUtc(recordB.RecordTimeUtc.AddSeconds(1));
             }
+			nextOriginalTimeUtc = originalTimeUtcA;
 		}
 
 		return new ItineraryHistory(pnr, ret, pnrVersion);
