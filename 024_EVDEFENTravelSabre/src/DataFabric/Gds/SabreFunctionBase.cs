@@ -94,8 +94,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             {
                 // Double-checked locking. The volatile field lets the first check run without the
                 // lock, and the second check under the lock stops two threads from both building
-                // the array. Static fields of a generic class are separate for each closed TAnswer
-                // type, so each answer type builds its own copy once.
+                // the array. The field belongs to each function instance, so each instance builds
+                // its own copy once and its symptoms act on that instance and its session.
                 if (_specialCommandBuiltInResponses != null) return _specialCommandBuiltInResponses;
                 lock (InitLock)
                 {
@@ -104,7 +104,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                     // corrective command and then repeats the request without counting it as an
                     // error. Stop and PreStopAllTogether send the command and end processing. The
                     // array is built on first use and then reused for every later call on this
-                    // answer type.
+                    // function instance.
                     _specialCommandBuiltInResponses = new[]
                     {
                         new GdsSpecialCommandSymptom
@@ -390,7 +390,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         }
 
         /// <summary>
-        /// One lock guards all lazily built static arrays of this class. It is held only while an
+        /// One lock guards all lazily built arrays of this class. It is held only while an
         /// array is created.
         /// </summary>
         private static readonly object InitLock = new object();
@@ -446,7 +446,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         /// Marked volatile so the unlocked read in SpecialCommandBuiltInResponses sees the fully
         /// built array once it is published.
         /// </summary>
-        private static volatile GdsSpecialCommandSymptom[] _specialCommandBuiltInResponses;
+        private volatile GdsSpecialCommandSymptom[] _specialCommandBuiltInResponses;
         private static GdsPostponeSymptom[] _postponeCustomResponses;
         private static GdsPostponeSymptom[] _freezeGdsCustomResponses;
 
