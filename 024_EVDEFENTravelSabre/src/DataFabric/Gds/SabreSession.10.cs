@@ -360,7 +360,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 
             // Underscores produced above are not in this allowed set, so they end up as spaces
             // too.
-            normalized = normalized.ReplaceWith("[^A-Z 0-9.,*></+-‡]", " ");
+            normalized = normalized.ReplaceWith("[^A-Z 0-9.,*></+‡-]", " ");
             normalized = normalized.Trim();
 
             // 70 characters is the maximum kept; trimming happens before the cut, so trailing
