@@ -516,11 +516,11 @@ public partial class TravelportSession : UapiSessionBase {
 		// ddMMMyy, and the whole command is uppercased so the month abbreviation is uppercase.
 		if (forSegments is { Length: > 0 }) {
 			return
-				$"3S{string.Join("/", forSegments.OrderBy(x => x.SegmentNumber).Select(x => x.SegmentNumber))}N{parentReference}INFT-{infant.PaxIndexCryptic}/{infant.DateOfBirth:ddMMMyy}"
+				FormattableString.Invariant($"3S{string.Join("/", forSegments.OrderBy(x => x.SegmentNumber).Select(x => x.SegmentNumber))}N{parentReference}INFT-{infant.PaxIndexCryptic}/{infant.DateOfBirth:ddMMMyy}")
 					.ToUpperInvariant();
 		} else {
 			return
-				$"3SAN{parentReference}INFT-{infant.PaxIndexCryptic}/{infant.DateOfBirth:ddMMMyy}"
+				FormattableString.Invariant($"3SAN{parentReference}INFT-{infant.PaxIndexCryptic}/{infant.DateOfBirth:ddMMMyy}")
 					.ToUpperInvariant();
 		}
 	}

@@ -87,13 +87,13 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
                 // Fields run document type, issuing country, number, nationality, birth date, sex
                 // with an "I" suffix for infants, expiry, family name, first name, and an optional
                 // middle name. Dates use ddMMMyy, so a birth date of 5 March 1990 becomes
-                // "05Mar90" under an English culture. Any sex other than Female is written as "M".
+                // "05Mar90". Any sex other than Female is written as "M".
                 var ssr = new SSR1
                 {
                     Carrier = carrierCode ?? "YY",
                     Type = "DOCS",
                     FreeText =
-                        $"P/{info.PassportCountryCode}/{info.PassportNumber}/{info.NationalityCountryCode}/{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M")}{(info.IsInfant == true ? "I" : "")}/{info.PassportExpireDate:ddMMMyy}/{info.FamilyName}/{info.FirstName}" +
+                        FormattableString.Invariant($"P/{info.PassportCountryCode}/{info.PassportNumber}/{info.NationalityCountryCode}/{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M")}{(info.IsInfant == true ? "I" : "")}/{info.PassportExpireDate:ddMMMyy}/{info.FamilyName}/{info.FirstName}") +
                         (string.IsNullOrWhiteSpace(info.MiddleName) ? "" : $"/{info.MiddleName}"),
                     Status = "HK",
                 };
@@ -109,7 +109,7 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
                     Carrier = carrierCode ?? "YY",
                     Type = "DOCS",
                     FreeText =
-                        $"////{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M")}{(info.IsInfant == true ? "I" : "")}//{info.FamilyName}/{info.FirstName}" +
+                        FormattableString.Invariant($"////{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M")}{(info.IsInfant == true ? "I" : "")}//{info.FamilyName}/{info.FirstName}") +
                         (string.IsNullOrWhiteSpace(info.MiddleName) ? "" : $"/{info.MiddleName}"),
                     Status = "HK",
                 };
@@ -150,7 +150,7 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
                     Carrier = carrierCode ?? "YY",
                     Type = "DOCS",
                     FreeText =
-                        $"P/{info.PassportCountryCode}/{info.PassportNumber}/{info.NationalityCountryCode}/{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M") + (info.IsInfant == true ? "I" : "")}/{info.PassportExpireDate:ddMMMyy}/{info.FamilyName}/{info.FirstName}" +
+                        FormattableString.Invariant($"P/{info.PassportCountryCode}/{info.PassportNumber}/{info.NationalityCountryCode}/{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M") + (info.IsInfant == true ? "I" : "")}/{info.PassportExpireDate:ddMMMyy}/{info.FamilyName}/{info.FirstName}") +
                         (string.IsNullOrWhiteSpace(info.MiddleName) ? "" : "/" + info.MiddleName),
                     Status = "HK",
                 };
@@ -164,7 +164,7 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
                     Carrier = carrierCode ?? "YY",
                     Type = "DOCS",
                     FreeText =
-                        $"////{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M") + (info.IsInfant == true ? "I" : "")}//{info.FamilyName}/{info.FirstName}" +
+                        FormattableString.Invariant($"////{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M") + (info.IsInfant == true ? "I" : "")}//{info.FamilyName}/{info.FirstName}") +
                         (string.IsNullOrWhiteSpace(info.MiddleName) ? "" : "/" + info.MiddleName),
                     Status = "HK",
                 };
@@ -203,7 +203,7 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
                     Carrier = requiredDoc.CarrierCode ?? "YY",
                     Type = "DOCS",
                     FreeText =
-                        $"P/{info.PassportCountryCode}/{info.PassportNumber}/{info.NationalityCountryCode}/{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M") + (info.IsInfant == true ? "I" : "")}/{info.PassportExpireDate:ddMMMyy}/{info.FamilyName}/{info.FirstName}" +
+                        FormattableString.Invariant($"P/{info.PassportCountryCode}/{info.PassportNumber}/{info.NationalityCountryCode}/{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M") + (info.IsInfant == true ? "I" : "")}/{info.PassportExpireDate:ddMMMyy}/{info.FamilyName}/{info.FirstName}") +
                         (string.IsNullOrWhiteSpace(info.MiddleName) ? "" : "/" + info.MiddleName),
                     Status = "HK",
                 };
@@ -217,7 +217,7 @@ public class BookingAirPnrElementFunction : UapiFunctionBase<BookingAirPnrElemen
                     Carrier = requiredDoc.CarrierCode ?? "YY",
                     Type = "DOCS",
                     FreeText =
-                        $"////{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M") + (info.IsInfant == true ? "I" : "")}//{info.FamilyName}/{info.FirstName}" +
+                        FormattableString.Invariant($"////{info.Birthday:ddMMMyy}/{(info.Sex == SexEnum.Female ? "F" : "M") + (info.IsInfant == true ? "I" : "")}//{info.FamilyName}/{info.FirstName}") +
                         (string.IsNullOrWhiteSpace(info.MiddleName) ? "" : "/" + info.MiddleName),
                     Status = "HK",
                 };

@@ -151,7 +151,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                                                 Carrier = _carrierCode ?? "YY",
                                                 Type = "DOCS",
                                                 FreeText =
-                                                    string.Format("P/{0}/{1}/{2}/{3:ddMMMyy}/{4}/{5:ddMMMyy}/{6}/{7}{8}",
+                                                    string.Format(CultureInfo.GetCultureInfo("en-US"), "P/{0}/{1}/{2}/{3:ddMMMyy}/{4}/{5:ddMMMyy}/{6}/{7}{8}",
                                                                   pi.PassportCountryCode,
                                                                   pi.PassportNumber,
                                                                   pi.NationalityCountryCode,
@@ -179,7 +179,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                                                 Carrier = _carrierCode ?? "YY",
                                                 Type = "DOCS",
                                                 FreeText =
-                                                    string.Format("////{0:ddMMMyy}/{1}//{2}/{3}{4}",
+                                                    string.Format(CultureInfo.GetCultureInfo("en-US"), "////{0:ddMMMyy}/{1}//{2}/{3}{4}",
                                                                   pi.Birthday,
                                                                   (pi.Sex == SexEnum.Male ? "M" : "F") + (pi.IsInfant.HasValue && pi.IsInfant.Value ? "I" : ""),
                                                                   pi.FirstName,

@@ -60,8 +60,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             // removed from names, and the whole text, including the month from ddMMMyy, is
             // upper-cased.
             return (forSegments == null || forSegments.Length == 0
-                    ? $"3INFT/{infant.LastName.RemoveCharacters(' ')}/{infant.FirstName.RemoveCharacters(' ')}/{infant.DateOfBirth:ddMMMyy}-{infant.ParentIndex}"
-                    : $"3INFT{string.Join(",", forSegments.OrderBy(x => x.SegmentNumber).Select(x => x.SegmentNumber.ToString()))}/{infant.LastName.RemoveCharacters(' ')}/{infant.FirstName.RemoveCharacters(' ')}/{infant.DateOfBirth:ddMMMyy}-{infant.ParentIndex}")
+                    ? FormattableString.Invariant($"3INFT/{infant.LastName.RemoveCharacters(' ')}/{infant.FirstName.RemoveCharacters(' ')}/{infant.DateOfBirth:ddMMMyy}-{infant.ParentIndex}")
+                    : FormattableString.Invariant($"3INFT{string.Join(",", forSegments.OrderBy(x => x.SegmentNumber).Select(x => x.SegmentNumber.ToString()))}/{infant.LastName.RemoveCharacters(' ')}/{infant.FirstName.RemoveCharacters(' ')}/{infant.DateOfBirth:ddMMMyy}-{infant.ParentIndex}"))
                 .ToUpperInvariant();
         }
 

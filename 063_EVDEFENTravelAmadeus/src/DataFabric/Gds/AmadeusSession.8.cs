@@ -167,11 +167,11 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         protected override async Task<bool> OnAddInfantSsrAsync(DataContext context, GdsBooking book, GdsPassenger infant, GdsFlightSegment[] forSegments, CancellationToken ct)
         {
             // With LastName "LAST", FirstName "FIRST", a birth date of 5 March 2023, segment
-            // tattoos 2 and 3 and ParentIndex 1, this builds "SR INFT-LAST/FIRST 05Mar23/S2,3/P1"
-            // under an English culture. The S part is left out when no segments are given.
+            // tattoos 2 and 3 and ParentIndex 1, this builds "SR INFT-LAST/FIRST 05Mar23/S2,3/P1".
+            // The S part is left out when no segments are given.
             var crFunc =
                 new Command_CrypticFunction(
-                    this, $"SR INFT-{infant.LastName}/{infant.FirstName} {infant.DateOfBirth:ddMMMyy}/{(forSegments?.Length>0?$"S{string.Join(",", forSegments.Select(x=>x.Tattoo))}/":"")}P{infant.ParentIndex}",
+                    this, FormattableString.Invariant($"SR INFT-{infant.LastName}/{infant.FirstName} {infant.DateOfBirth:ddMMMyy}/{(forSegments?.Length>0?$"S{string.Join(",", forSegments.Select(x=>x.Tattoo))}/":"")}P{infant.ParentIndex}"),
                     GdsFunctionTypeEnum.ModifyBook);
 
             await crFunc.CallAsync(context, ct).ConfigureAwait(false);
