@@ -71,8 +71,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 			if (ticketsCheckResult.ContainsKey (pnr) && !string.IsNullOrWhiteSpace (ticketsCheckResult[pnr]
 					.Ticket)) {
 				// The ticket counts as in the booking when its number appears anywhere in the "*T"
-				// screen text; a null ticketNo here would make IndexOf throw.
-				return (ticketsCheckResult[pnr].Pnr.IndexOf (ticketNo) >= 0,
+				// screen text; a null ticketNo never counts as in the booking.
+				return (ticketNo != null && ticketsCheckResult[pnr].Pnr.IndexOf (ticketNo) >= 0,
 					ticketsCheckResult[pnr].Pnr + "<br /><br />PNR tickets response:<br />" + ticketsCheckResult[pnr].Ticket);
 			}
 
@@ -173,10 +173,10 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
 					continue;
 				}
 
-				// Captures the leading number and an optional single letter mark, e.g. "1∏
+				// Captures the leading number and an optional single mark character, e.g. "1∏
 				// Q3BCL10J" or "2    Q3BCL10J" gives index 2 and no mark. The first non-matching
 				// line ends the list.
-				var match = Regex.Match (line, @"^(?<index>\d+)(?<mark>[A-Z])?\s+(?<m1>¤)?(?<farebasis>[/\w]+)\s+",
+				var match = Regex.Match (line, @"^(?<index>\d+)(?<mark>[^\d\s])?\s+(?<m1>¤)?(?<farebasis>[/\w]+)\s+",
 					regexOptions);
 				if (!match.Success) {
 					break;
