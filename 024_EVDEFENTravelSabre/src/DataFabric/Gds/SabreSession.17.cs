@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 using System.Linq;
 using NodaTime;
 using Serilog;
@@ -86,7 +87,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
             /// A null transaction or a missing DocumentDetails yields null, which never equals 13,
             /// so only 13-character document numbers pass.
             /// </summary>
-            internal bool HasValidDocumentNumber(webServices._DSTransaction x) => x?.DocumentDetails?.DocumentNumber.Length == 13;
+            internal bool HasValidDocumentNumber(webServices._DSTransaction x) => x?.DocumentDetails?.DocumentNumber?.Length == 13;
             internal IEnumerable<webServices.SystemSpecificResults> GetSystemResults(webServices.ProblemInformation x) => x.SystemSpecificResults;
             internal string GetSystemResultText(webServices.SystemSpecificResults x) => x.ShortText;
             internal bool HasPaymentForm(webServices.DailyEMD_ReportRSEMD_ReportIssuanceDataPayment x) => x.Form != null;
@@ -97,11 +98,11 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
             internal bool HasPaymentAmount(webServices.DailyEMD_ReportRSEMD_ReportIssuanceDataPayment x) => x.Form?.Amount != null;
             /// <summary>
             /// An amount that does not parse becomes 0, so it adds nothing to a sum. Call this only
-            /// after HasPaymentAmount, because Form.Amount is read unchecked. Parsing follows the
-            /// current culture.
+            /// after HasPaymentAmount, because Form.Amount is read unchecked. Parsing uses the
+            /// invariant culture.
             /// </summary>
             internal decimal ParsePaymentAmount(webServices.DailyEMD_ReportRSEMD_ReportIssuanceDataPayment x) =>
-                decimal.TryParse(x.Form.Amount, out var amount) ? amount : 0m;
+                decimal.TryParse(x.Form.Amount, NumberStyles.Number, CultureInfo.InvariantCulture, out var amount) ? amount : 0m;
             internal decimal IdentityAmount(decimal x) => x;
             internal bool IsPaymentFormPresent(webServices.DailyEMD_ReportRSEMD_ReportIssuanceDataPayment x) => x.Form != null;
             /// <summary>
@@ -135,7 +136,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
             internal bool IsValidNonCancelTransaction(webServices._DSTransaction x) =>
                 x != null
                 && x.DocumentDetails?.TransactionCode != "CNCL"
-                && x.DocumentDetails?.DocumentNumber.Length == 13;
+                && x.DocumentDetails?.DocumentNumber?.Length == 13;
             internal DateTime GetTransactionDate(webServices._DSTransaction x) => x.TransactionDateTime;
             /// <summary>
             /// Missing fee parts count as 0, so sums over forms of payment skip them rather than
