@@ -369,7 +369,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                         if (rebookingFact != null)
                         {
                             History.HistoryItemFindBetterValueRebookRepeated.Record(dataContext, otherSession, pcc,
-                                segmentRebookList, currentPrice, candidates.Sum(pq => pq.CleanGrandTotal()), conditions.CurrentTotal, bestPrice, conditions.CurrentTotalMarkup, rebookingFact);
+                                segmentRebookList, currentPrice, evaluationsCopy.Sum(pq => pq.CleanGrandTotal()), conditions.CurrentTotal, bestPrice, conditions.CurrentTotalMarkup, rebookingFact);
                             return FindBetterValueReturn.NoBetter(null, null);
                         }
 
