@@ -114,7 +114,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                                 foreach (var dsTransaction in report.Transaction
                                              .Where(x => x is object &&
                                                          x.DocumentDetails?.TransactionCode != "CNCL" &&
-                                                         x.DocumentDetails?.DocumentNumber.Length == 13)
+                                                         x.DocumentDetails?.DocumentNumber?.Length == 13)
                                              .OrderBy(x => x.TransactionDateTime))
                                 {
                                     watchdog?.Alive();
@@ -214,7 +214,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                                     
                                 }
                             }
-                            catch (Exception exception)
+                            catch (Exception exception) when (exception is not OperationCanceledException || !ct.IsCancellationRequested)
                             {
                                 Log.ForContext<SabreSession>()
                                     .Error(exception, "SabreSession Load Tickets exception");
@@ -222,7 +222,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
                         }
                     }
                 }
-                catch (Exception exception)
+                catch (Exception exception) when (exception is not OperationCanceledException || !ct.IsCancellationRequested)
                 {
                     Log.ForContext<SabreSession>()
                         .Error(exception, "SabreSession loading refunded tickets exception for pcc={CurrentPcc}; Date={Date:d}",
@@ -241,7 +241,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
 
             return gdsRefundDataRows;
         }
-        catch (Exception exception)
+        catch (Exception exception) when (exception is not OperationCanceledException || !ct.IsCancellationRequested)
         {
             Log.ForContext<SabreSession>().Error(exception, "SabreSession load refund tickets exception");
         }
