@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using EVDEFEN.Travel.DataFabric.Gds;
 using System.Collections.Generic;
+using System.Globalization;
 using webservices.sabre;
 using TimeSpan = System.TimeSpan;
 using Serilog;
@@ -44,8 +45,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
         GdsOfficeInfo gdsOfficeInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, GdsEnum.Sabre, this.CurrentPCC, false, ct).ConfigureAwait(false);
         while (dtMin.Date <= dtCurrent)
         {
-          // Each day is isolated: any failure is logged and the next earlier day is still
-          // processed, so a single bad day never aborts the whole load.
+          // Each day is isolated: any failure other than cancellation is logged and the next
+          // earlier day is still processed, so a single bad day never aborts the whole load.
           try
           {
             DailySalesSummaryRS dailySalesSummaryRs = await salesSummaryFunction.GetDailySalesAsync(context, this.CurrentPCC, new DateTime?(dtCurrent.Date), "TKT", "TKT", ct).ConfigureAwait(false);
@@ -63,7 +64,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 if (x == null)
                   return false;
                 _DSDocumentDetails documentDetails = x.DocumentDetails;
-                return documentDetails != null && documentDetails.DocumentNumber.Length == 13;
+                return documentDetails != null && documentDetails.DocumentNumber?.Length == 13;
               })))
               {
                 // A record is fetched or created per document number. Most fields below are filled
@@ -211,14 +212,14 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                     emdDocSale.Amount = issuance.Payment == null ? new decimal?() : new decimal?(((IEnumerable<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment>) issuance.Payment).Where<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment>((Func<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, bool>) (x => x.Form?.Amount != null)).Select<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, decimal>((Func<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, decimal>) (x =>
                     {
                       decimal result4;
-                      return !decimal.TryParse(x.Form.Amount, out result4) ? 0M : result4;
+                      return !decimal.TryParse(x.Form.Amount, NumberStyles.Number, CultureInfo.InvariantCulture, out result4) ? 0M : result4;
                     })).Sum<decimal>((Func<decimal, decimal>) (x => x)));
                     if (emdDocSale.Currency == null)
-                      emdDocSale.Currency = issuance.Payment?.FirstOrDefault<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment>((Func<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, bool>) (x => x.Form != null)).Form.CurrencyCode;
+                      emdDocSale.Currency = issuance.Payment?.FirstOrDefault<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment>((Func<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, bool>) (x => x.Form != null))?.Form.CurrencyCode;
                     if (emdDocSale.Passenger == null)
                       emdDocSale.Passenger = issuance.PersonName?.Surname;
                     // A missing or unparsable commission leaves the stored value unchanged.
-                    if (!string.IsNullOrWhiteSpace(issuance.Commission?.Amount) && decimal.TryParse(issuance.Commission.Amount, out decimal commission))
+                    if (!string.IsNullOrWhiteSpace(issuance.Commission?.Amount) && decimal.TryParse(issuance.Commission.Amount, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal commission))
                     {
                       emdDocSale.Commission = new decimal?(commission);
                     }
@@ -228,6 +229,10 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 }
               }
             }
+          }
+          catch (OperationCanceledException) when (ct.IsCancellationRequested)
+          {
+            throw;
           }
           catch (Exception ex)
           {
