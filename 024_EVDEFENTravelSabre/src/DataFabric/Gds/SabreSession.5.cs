@@ -302,9 +302,8 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
 	}
 
 	/// <summary>
-	/// Instant and future placements are handled separately. If any instant placement exists, the
-	/// method returns after re-reading the PNR, so future placements in the same call are not
-	/// processed.
+	/// Instant and future placements are handled separately. Instant placements are made first and
+	/// the PNR is re-read, then future placements in the same call are processed.
 	/// </summary>
 	protected override async Task<bool> OnPlaceToQueueAsync(DataContext context, GdsBooking book, GdsQueuePlacementId[] placementIds, CancellationToken ct)
 	{
@@ -314,7 +313,7 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
 			var f = new QueuePlaceFunction(this);
 			if (!await f.PlaceToQueuesAsync(context, instant, ct).ConfigureAwait(false)) return false;
 			var answer = await GetBookByPnrAsync(context, book.PNR, ct, GdsBookingPartEnum.All, false).ConfigureAwait(false);
-			return answer != null;
+			if (answer == null) return false;
 		}
 
 		var future = placementIds.Where(p => p.PlacementDate.HasValue).ToArray();
