@@ -112,7 +112,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             }
 
             var rates = new List<GdsHotelRate>();
-            if (hotel.RoomRates.Rate?.HotelTotalPricing != null)
+            if (hotel.RoomRates?.Rate?.HotelTotalPricing != null)
             {
                 var rate = new GdsHotelRate
                 {
