@@ -457,11 +457,10 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                     }
                 }
 
-                // These two go the other way: the stored quote takes the answered codes. Stored
-                // quotes are replaced by SetPQs below, so they affect only objects shared
-                // elsewhere.
-                if (!existsPq.HemisphereCode.HasValue && pq.HemisphereCode.HasValue) existsPq.HemisphereCode = pq.HemisphereCode;
-                if (!existsPq.JourneyCode.HasValue && pq.JourneyCode.HasValue) existsPq.JourneyCode = pq.JourneyCode;
+                // Hemisphere and journey codes from the stored quote fill the answered quote only
+                // where it lacks them, since stored quotes are replaced by SetPQs below.
+                if (!pq.HemisphereCode.HasValue && existsPq.HemisphereCode.HasValue) pq.HemisphereCode = existsPq.HemisphereCode;
+                if (!pq.JourneyCode.HasValue && existsPq.JourneyCode.HasValue) pq.JourneyCode = existsPq.JourneyCode;
             }
 
             // Bag descriptions from the last evaluations are copied by fare basis, using the first
