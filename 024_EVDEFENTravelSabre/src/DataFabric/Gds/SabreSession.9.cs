@@ -190,12 +190,12 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds {
                         dt = dt.AddYears(1);
                 updatedArrivalTime = dt;
             }
-            // This UTC check uses the segment's original departure airport and its current
-            // ArrivalCode. ArrivalCode has not yet been changed to the new destination at this
+            // This UTC check uses the segment's original departure airport and the new leg's
+            // destination. ArrivalCode has not yet been changed to the new destination at this
             // point.
             if (updatedDepartureTime != null && updatedArrivalTime != null && updatedArrivalTime != arrivalDateTime) {
                 var depPlace = await Place.FindOrCreatePlaceByIataCodeAsync(segment.DepartureCode, 'A', context, ct).ConfigureAwait(false);
-                var arrPlace = await Place.FindOrCreatePlaceByIataCodeAsync(segment.ArrivalCode, 'A', context, ct).ConfigureAwait(false);
+                var arrPlace = await Place.FindOrCreatePlaceByIataCodeAsync(flightSegment.DestinationLocation.LocationCode, 'A', context, ct).ConfigureAwait(false);
                 var departureDateTimeUtc = depPlace.LocalTimeToUtc(context, updatedDepartureTime.Value);
                 var arrivalDateTimeUtc = arrPlace.LocalTimeToUtc(context, updatedArrivalTime.Value);
                 if (arrivalDateTimeUtc < departureDateTimeUtc)
