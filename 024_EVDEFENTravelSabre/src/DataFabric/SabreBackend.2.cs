@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
             if (!string.IsNullOrWhiteSpace(screen) && screen.IndexOf("ELECTRONIC TICKET RECORD", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 var fillResult = await FillTicketByRegexAsync(context, gdsTicket, ses, screen, ct).ConfigureAwait(false);
-                // A null result means the coupon regex did not match, so the older parser is
+                // A null result means the coupon regex found no coupons, so the older parser is
                 // tried.
                 if (fillResult != null) return fillResult;
 
@@ -96,7 +96,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
         public static async Task<FillDataResult> FillTicketByRegexAsync(DataContext context, GdsTicket gdsTicket, SabreSession session, string screen, CancellationToken ct)
         {
             var match = SabreTktCouponsRegex().Match(screen);
-            if (!match.Success) return null;
+            if (!match.Success || match.Groups["SEG"].Captures.Count == 0) return null;
 
             var items = match.Groups["SEG"].Captures;
             // Each SEG capture becomes one coupon, in display order. Any coupons already on the
