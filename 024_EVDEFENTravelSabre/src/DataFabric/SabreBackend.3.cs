@@ -84,9 +84,9 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
 
                 //fill pricing
                 string currency = null;
-                var f = coupon.AirItineraryPricingInfo.ItinTotalFare;
+                var f = coupon.AirItineraryPricingInfo?.ItinTotalFare;
 
-                if (f.BaseFare != null)
+                if (f?.BaseFare != null)
                 {
                     gdsTicket.BaseFare = new BrivoLio.MoneyValue(f.BaseFare.Amount, f.BaseFare.CurrencyCode);
                     // A base fare with a currency but no amount is flagged as IT, meaning no
@@ -95,17 +95,17 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                     gdsTicket.BaseFareIsIT = !gdsTicket.BaseFare.Amount.HasValue;
                     currency = f.BaseFare.CurrencyCode;
                 }
-                if (f.TotalFare != null)
+                if (f?.TotalFare != null)
                 {
                     gdsTicket.Total = new BrivoLio.MoneyValue(f.TotalFare.Amount, f.TotalFare.CurrencyCode);
                     currency = f.TotalFare.CurrencyCode;
                 }
-                if (f.EquivFare != null)
+                if (f?.EquivFare != null)
                 {
                     gdsTicket.EquivFare = new BrivoLio.MoneyValue(f.EquivFare.Amount, f.EquivFare.CurrencyCode);
                     currency = f.EquivFare.CurrencyCode;
                 }
-                if (f.Taxes != null)
+                if (f?.Taxes != null)
                 {
                     // Taxes carry no currency of their own and take the last one seen. EquivFare
                     // overrides TotalFare, which overrides BaseFare, so a ticket with an
