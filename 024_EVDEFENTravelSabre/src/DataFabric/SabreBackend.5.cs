@@ -549,16 +549,16 @@ MAXIMUM PERMITTED MILEAGE       Q  CHI  X2MIA  X3SCL  ANYWHERE IN USA AND 2 CHAR
                 // the earliest creation time.
                 var historyRecords = historyRs?.HistoricalInfo?.Where(x => x.ItineraryRef.Source.AAAUser == gdsTicket.PCC).OrderBy(x => x.ItineraryRef.Source.CreateDateTime).ToArray() ?? [];
 
-                if (historyRecords.Length > 0 && (gdsTicket.IssuedDate == null || !gdsTicket.ConfidentData.HasFlag(ConfidentTicketDataEnum.IssueDateIsConfident)))
+                var ticketAccesses = historyRs?.HistoricalInfo?.Where(x => x.AccountingInfo != null && x.AccountingInfo.Any(a => a.TicketNumber == gdsTicket.TicketNo)).ToArray() ?? [];
+
+                if (ticketAccesses.Length == 0 && historyRecords.Length > 0 && (gdsTicket.IssuedDate == null || !gdsTicket.ConfidentData.HasFlag(ConfidentTicketDataEnum.IssueDateIsConfident)))
                 {
                     gdsTicket.IssuedDate = SabreDatesHelper.SabreTimeToUtc(historyRecords[0].ItineraryRef.Source.CreateDateTime);
                     gdsTicket.ConfidentData |= ConfidentTicketDataEnum.IssueDateIsConfident;
                 }
 
-                var ticketAccesses = historyRs?.HistoricalInfo?.Where(x => x.AccountingInfo != null && x.AccountingInfo.Any(a => a.TicketNumber == gdsTicket.TicketNo)).ToArray() ?? [];
-
-                // The ticket's own accounting entry runs only if the step above did not already
-                // set a confident date, since that step sets the flag.
+                // The ticket's own accounting entry gives the date when there is one; the office's
+                // earliest entry above is used only without it.
                 if (ticketAccesses.Length != 0 && (gdsTicket.IssuedDate == null || !gdsTicket.ConfidentData.HasFlag(ConfidentTicketDataEnum.IssueDateIsConfident)))
                 {
                     gdsTicket.IssuedDate = SabreDatesHelper.SabreTimeToUtc(ticketAccesses[0].ItineraryRef.Source.CreateDateTime);
