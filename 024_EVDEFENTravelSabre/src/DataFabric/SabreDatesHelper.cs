@@ -433,11 +433,24 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
 					this.Year = referenceTime.Year;
 					this.YearIsCorrect = false;
 				}
-				// If GetDateTime fails, LaterThan is true, so the year keeps dropping until a
-				// valid date is reached.
-				while (!this.YearIsCorrect && this.LaterThan(referenceTime))
+				// If GetDateTime fails for a date that exists in some year, LaterThan is true, so
+				// the year keeps dropping until a valid date is reached.
+				while (!this.YearIsCorrect && this.CanBeValid() && this.LaterThan(referenceTime))
 				{
 					this.DecreaseYear();
+				}
+			}
+
+			private bool CanBeValid()
+			{
+				try
+				{
+					_ = new DateTime(2000, Month, Day, Hour, Minute, Second);
+					return true;
+				}
+				catch (Exception)
+				{
+					return false;
 				}
 			}
 
@@ -448,7 +461,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
 					this.Year = referenceTime.Year;
 					this.YearIsCorrect = false;
 				}
-				while (!this.YearIsCorrect && this.EarlierThan(referenceTime))
+				while (!this.YearIsCorrect && this.CanBeValid() && this.EarlierThan(referenceTime))
 				{
 					this.IncreaseYear();
 				}
