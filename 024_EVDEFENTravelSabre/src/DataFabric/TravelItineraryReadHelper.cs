@@ -298,8 +298,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                     var pqOffice = await GdsOfficeInfo.GetOfficeInfoAsync( context, GdsEnum.Sabre, pqPcc, false, ct );
                     var pqHomeCode = pqOffice?.HomeCityCode;
                     // find ticketing data for PQ
-                    var pqPhrases = pi.PTC_FareBreakdown.Where(pfb => pfb.ResTicketingRestrictions!=null && pfb.ResTicketingRestrictions.Length>0)
-                                        .Select( f => GdsSession.PqName( session.GDSType ) + pq.RPH + ": " + string.Join( "\r\n", f.ResTicketingRestrictions.TrimLines() ) ).ToArray();
+                    var pqPhrases = pi.PTC_FareBreakdown?.Where(pfb => pfb.ResTicketingRestrictions!=null && pfb.ResTicketingRestrictions.Length>0)
+                                        .Select( f => GdsSession.PqName( session.GDSType ) + pq.RPH + ": " + string.Join( "\r\n", f.ResTicketingRestrictions.TrimLines() ) ).ToArray() ?? Array.Empty<string>();
                     //  try with detection keywords first 
                     var withKeywords = await TtlCalculations.ParseTtlTextsAsync( context, pqPhrases, TtlContextEnum.Pq, createdUtc ?? bookDateUtc, pqHomeCode, actualDepartureDate, true, ct );
                     // and then without keywords required
