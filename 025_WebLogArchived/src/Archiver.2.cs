@@ -154,12 +154,13 @@ namespace WebLog.Archived
                     }
 
                     // Unpacks into logBaseDir, so the files return to their original paths under
-                    // app/date/pid. If unpacking fails, the archive is still deleted below, and
-                    // the records are marked unarchived again.
+                    // app/date/pid. If unpacking fails, the archive is kept and the date is left
+                    // for a later run.
                     if (!await UnpackAsync(logBaseDir, encryptionPassword, archFilePath, ct).ConfigureAwait(false))
                     {
-                        _logger.Fatal("[{AppName}] {Date:yyyyMMdd} - Archive {FileName} already exists. Need to archive {ToArchiveCount} metadata items. Archive will be removed",
+                        _logger.Fatal("[{AppName}] {Date:yyyyMMdd} - Archive {FileName} already exists. Need to archive {ToArchiveCount} metadata items. Archive cannot be unpacked and is kept",
                             applicationName, date, archFilePath, toArchive.Count);
+                        return false;
                     }
                     else
                     {
