@@ -615,6 +615,7 @@ public sealed class PgBroker: IDbBroker
 
                 reader.Read();
                 var schema = reader.GetColumnSchema();
+                reader.Close();
 
                 foreach (var tableField in PgSqlStatements.RequiredTableFields)
                 {
@@ -691,6 +692,7 @@ public sealed class PgBroker: IDbBroker
                 await reader.ReadAsync(ct).ConfigureAwait(false);
 
                 var schema = await reader.GetColumnSchemaAsync(ct).ConfigureAwait(false);
+                await reader.CloseAsync().ConfigureAwait(false);
 
                 foreach (var tableField in PgSqlStatements.RequiredTableFields)
                 {
@@ -1235,7 +1237,7 @@ public sealed class PgBroker: IDbBroker
 
         // Deletion works one day at a time, from the oldest partition up to the day before "to".
         // It stops quietly when cancellation is requested.
-        while (deleteDate < to && !ct.IsCancellationRequested)
+        while (deleteDate < to.Date && !ct.IsCancellationRequested)
         {
             await using var cmd = _dataSource.CreateCommand(null);
 
