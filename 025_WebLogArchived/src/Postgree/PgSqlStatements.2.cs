@@ -75,7 +75,8 @@ namespace WebLog.Archived.Postgree
 
             var sb = new StringBuilder();
             bool both = endParOnly.Length != 0 && noEndPar.Length != 0;
-            if (both) sb.AppendLine("(");
+            bool wrap = both || endParOnly.Length > 1;
+            if (wrap) sb.AppendLine("(");
             if (noEndPar.Length != 0)
             {
                 sb.Append("callcontextid in (");
@@ -100,7 +101,7 @@ namespace WebLog.Archived.Postgree
                 }
             }
 
-            if (both) sb.AppendLine(")");
+            if (wrap) sb.AppendLine(")");
 
             return sb.ToString();
         }
