@@ -63,9 +63,9 @@ namespace WebLog.Archived.Postgree
 
         /// <summary>
         /// Ids containing '%' are matched case-insensitively as ilike patterns. The others go into
-        /// one exact IN list. When both kinds occur, the whole clause is parenthesised, so an outer
-        /// AND still applies to both. For example, a and b% give (callcontextid in ('a') or
-        /// callcontextid ilike 'b%'). An empty input yields an empty string.
+        /// one exact IN list. When both kinds occur, or several patterns, the whole clause is
+        /// parenthesised, so an outer AND still applies to all. For example, a and b% give
+        /// (callcontextid in ('a') or callcontextid ilike 'b%'). An empty input yields an empty string.
         /// </summary>
         public static string WhereDataContextsSql(IEnumerable<string> callContextIds)
         {

@@ -97,11 +97,13 @@ ADD {fieldDescription};";
     var cidsSimple = callContextIdsArr.Where(x => !x.Contains("%")).ToArray();
     var cidsLike = callContextIdsArr.Where(x => x.Contains("%")).ToArray();
     var sb = new StringBuilder();
-    // The outer parentheses and the joining "or" are written only when both groups are non-empty.
-    // An empty input returns an empty string, so the caller has to decide whether to append the
+    // The joining "or" is written only when both groups are non-empty; the outer parentheses also
+    // when there are several patterns, so an AND the caller appends applies to all of them. An
+    // empty input returns an empty string, so the caller has to decide whether to append the
     // result at all.
     var written = cidsLike.Length != 0 && cidsSimple.Length != 0;
-    if (written) sb.AppendLine("(");
+    var wrapped = written || cidsLike.Length > 1;
+    if (wrapped) sb.AppendLine("(");
 
     if (cidsSimple.Length != 0) {
       sb.Append("callcontextid in (");
@@ -126,7 +128,7 @@ ADD {fieldDescription};";
       }
     }
 
-    if (written)
+    if (wrapped)
       sb.AppendLine(")");
     return sb.ToString();
   }
@@ -151,8 +153,8 @@ ADD {fieldDescription};";
   /// <param name="eventIds">Массив идентификаторов событий истории, для которых нужно выполнить выборку.</param>
   /// <returns>Строка с SQL-запросом.</returns>
   public static string GetForHistoryAndEventsSql(int[] eventIds) {
-    // Here rows are matched to history events by event number, not by the sequence range that
-    // GetForHistorySql uses. Both @start and @finish are inclusive, unlike the half-open @from/@to
+    // Here rows are matched to the history events with the given event numbers, using the same
+    // sequence range as GetForHistorySql. Both @start and @finish are inclusive, unlike the half-open @from/@to
     // ranges elsewhere in this class.
     return $@"WITH hes as (
     select he.gdssessionid, he.gdscallstart, he.gdscallend, he.eventtime, he.eventnumber
@@ -162,7 +164,7 @@ WHERE he.historysession=@historysessionid and he.sessionstartdate=@startdate and
 select {string.Join(", ", RequiredTableFields.Select(x => x.Split()[0]))}
 from {TableName} l
 inner join hes ON
-    hes.eventnumber in ({string.Join(", ", eventIds.Select(x => x.ToString()))}) AND l.sessionid = hes.gdssessionid
+    hes.eventnumber in ({string.Join(", ", eventIds.Select(x => x.ToString()))}) AND l.sessionid = hes.gdssessionid and l.sequence > hes.gdscallstart and l.sequence <= hes.gdscallend
 where
 l.accesstime >= @start and l.accesstime<=@finish
 order by l.accesstime, l.appendage;";
