@@ -106,8 +106,8 @@ public static class S3Broker
 
         if (ct.IsCancellationRequested) return false;
 
-        // This is a plain prefix match, so host "web1" also lists keys under "web10/".
-        ListObjectsArgs listArgs = new ListObjectsArgs().WithBucket(settings.S3BucketName).WithPrefix(host).WithRecursive(true);
+        // The prefix ends with "/", so host "web1" lists only keys under "web1/" and not "web10/".
+        ListObjectsArgs listArgs = new ListObjectsArgs().WithBucket(settings.S3BucketName).WithPrefix($"{host}/").WithRecursive(true);
         await foreach (var item in minio.ListObjectsEnumAsync(listArgs, ct).ConfigureAwait(false))
         {
             if (item.IsDir) continue;
