@@ -829,9 +829,9 @@ public class WebLogManager
 
     private static double GetDiskUsagePercentage(string directoryPath)
     {
-        // The drive is taken from the path root; a relative path has an empty root, and then
-        // DriveInfo receives the path itself.
-        var driveInfo = new DriveInfo(Path.GetPathRoot(directoryPath) ?? directoryPath);
+        // The drive is taken from the path root; a relative path is first resolved against the
+        // current directory, so its root is never empty.
+        var driveInfo = new DriveInfo(Path.GetPathRoot(Path.GetFullPath(directoryPath)) ?? directoryPath);
         if (!driveInfo.IsReady) throw new InvalidOperationException($"Drive {driveInfo.Name} is not ready");
 
         var totalSize = driveInfo.TotalSize;
