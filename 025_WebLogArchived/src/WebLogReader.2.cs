@@ -27,26 +27,30 @@ namespace WebLog.Archived
         }
 
         /// <summary>
-        /// After a true result _dbBroker is non-null. Once the broker exists this returns true
-        /// without calling Init again, so a failed Init is not retried later.
+        /// After a true result _dbBroker is non-null. The broker is kept only after a successful
+        /// Init, so a failed Init is tried again on the next call.
         /// </summary>
         [MemberNotNullWhen(true, nameof(_dbBroker))]
         private bool InitDbBroker()
         {
             if (_dbBroker != null) return true;
-            _dbBroker = new PgBroker(_settings);
-            return _dbBroker.Init();
+            IDbBroker broker = new PgBroker(_settings);
+            if (!broker.Init()) return false;
+            _dbBroker = broker;
+            return true;
         }
 
         /// <summary>
-        /// Same lazy creation as InitDbBroker, but initialised asynchronously; after the first call
-        /// the broker is reused whatever InitAsync returned.
+        /// Same lazy creation as InitDbBroker, but initialised asynchronously; the broker is kept
+        /// only after InitAsync succeeds.
         /// </summary>
-        private Task<bool> InitDbBrokerAsync(CancellationToken ct = default)
+        private async Task<bool> InitDbBrokerAsync(CancellationToken ct = default)
         {
-            if (_dbBroker != null) return Task.FromResult(true);
-            _dbBroker = new PgBroker(_settings);
-            return _dbBroker.InitAsync(ct);
+            if (_dbBroker != null) return true;
+            IDbBroker broker = new PgBroker(_settings);
+            if (!await broker.InitAsync(ct).ConfigureAwait(false)) return false;
+            _dbBroker = broker;
+            return true;
         }
 
 

@@ -29,26 +29,32 @@ public class WebLogReader : IWebLogReader
     [MemberNotNullWhen(true, nameof(_dbBroker))]
     private bool InitDbBroker()
     {
-        // Only the first call constructs and initializes the broker. Later calls reuse the
-        // existing instance and do not call Init again.
+        // The broker is kept only after a successful Init. Later calls reuse the
+        // initialized instance and do not call Init again.
         if (_dbBroker != null)
             return true;
 
-        _dbBroker = new PgBroker(_settings);
-        return _dbBroker.Init();
+        IDbBroker broker = new PgBroker(_settings);
+        if (!broker.Init())
+            return false;
+        _dbBroker = broker;
+        return true;
     }
 
     /// <summary>
     /// This shares the _dbBroker field with InitDbBroker, so a broker created by the sync path is
     /// reused by the async path and the reverse.
     /// </summary>
-    private Task<bool> InitDbBrokerAsync(CancellationToken ct = default)
+    private async Task<bool> InitDbBrokerAsync(CancellationToken ct = default)
     {
         if (_dbBroker != null)
-            return Task.FromResult(true);
+            return true;
 
-        _dbBroker = new PgBroker(_settings);
-        return _dbBroker.InitAsync(ct);
+        IDbBroker broker = new PgBroker(_settings);
+        if (!await broker.InitAsync(ct).ConfigureAwait(false))
+            return false;
+        _dbBroker = broker;
+        return true;
     }
 
     public bool HasRecords(DateTime? from, DateTime? to)
