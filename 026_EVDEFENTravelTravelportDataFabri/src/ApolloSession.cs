@@ -309,8 +309,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 var itineraryFunction = new CrypticReadItineraryFunction(this);
                 var arunkSegs = await itineraryFunction.GetArunkSegmentNumbersAsync(context, MyCrypticSession.Token, ct).ConfigureAwait(false);
                 // The ARUNK segment numbers are read again after each delete attempt. The loop
-                // ends only when that read returns null or no numbers, and a failed delete is just
-                // logged before the next pass.
+                // ends when that read returns null or no numbers, or when a delete fails, which is
+                // logged before leaving the loop.
                 while(arunkSegs?.Any() == true)
                 {
                     Log.ForContext<ApolloSession>().Debug(
@@ -320,6 +320,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     if (!await delFunk.DeleteSegmentsAsync(context, MyCrypticSession.Token, arunkSegs, ct).ConfigureAwait(false))
                     {
                         Log.ForContext<ApolloSession>().Debug("Delete Arunk segments FAIL");
+                        break;
                     }
 
                     arunkSegs = await itineraryFunction.GetArunkSegmentNumbersAsync(context, MyCrypticSession.Token, ct).ConfigureAwait(false);
