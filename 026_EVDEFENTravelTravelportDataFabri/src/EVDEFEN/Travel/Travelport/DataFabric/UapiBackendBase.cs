@@ -680,6 +680,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric
                     var fareRuleRs = await session.GetFareRulesAsync(context, fareDisplay.AirFareDisplayRuleKey?.Value,
                         requestCategories, ct).ConfigureAwait(false) as AirFareRulesRsp;
 
+                    if (fareRuleRs == null)
+                        return new FillDataResult(false, session.LastCommandError ?? "Cannot get fare rules.");
+
                     var categories = new List<GdsFareRuleCategory>();
 
                     // Only the first FareRule entry is read. A null or empty rule list gives a
