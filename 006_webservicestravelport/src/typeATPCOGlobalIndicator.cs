@@ -10,5 +10,9 @@ namespace webservices.travelport {
         
         /// <remarks/>
         AtlanticSouthwest,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("RW")]
+        RoundTheWorld,
     }
 }

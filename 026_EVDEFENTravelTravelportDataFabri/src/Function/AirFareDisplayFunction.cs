@@ -62,7 +62,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                     DepartureDateSpecified = _departureDate != null,
                     TicketingDate = _ticketingDate ?? default(DateTime),
                     TicketingDateSpecified = _ticketingDate != null,
-                    GlobalIndicator = typeATPCOGlobalIndicator.AtlanticSouthwest,
+                    GlobalIndicator = typeATPCOGlobalIndicator.RoundTheWorld,
                     GlobalIndicatorSpecified = _modifiers.RoundTheWorld
                 }
             };
@@ -86,14 +86,14 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             if (reply?.ResponseMessage != null && reply.ResponseMessage.Length > 0)
             {
                 ResponseMessage1[] errorMessage =
-                    reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Errors).ToArray();
+                    reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Error).ToArray();
                 string errorText = string.Join(
                     "\r\n",
                     errorMessage.Select(e => e.Value));
                 _logger.Debug("{Name} error message: {Error}", FunctionName, errorText);
 
                 ResponseMessage1[] warningMessages =
-                    reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Warnings).ToArray();
+                    reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Warning).ToArray();
                 string warningText = string.Join(
                     "\r\n",
                     warningMessages.Select(e => e.Value));
