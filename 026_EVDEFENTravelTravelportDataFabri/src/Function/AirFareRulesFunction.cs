@@ -67,14 +67,14 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
         {
             if (reply?.ResponseMessage != null && reply.ResponseMessage.Length > 0)
             {
-                var errorMessages = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Errors).ToArray();
+                var errorMessages = reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Error).ToArray();
                 string errorText = string.Join(
                     "\r\n",
                     errorMessages.Select(e => e.Value));
                 _logger.Debug("{Name} error message: {Error}", FunctionName, errorText);
 
                 var warningMessages =
-                    reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Warnings).ToArray();
+                    reply.ResponseMessage.Where(rm => rm.Type == ResponseMessageType1.Warning).ToArray();
                 string warningText = string.Join(
                     "\r\n",
                     warningMessages.Select(e => e.Value));
