@@ -18,7 +18,10 @@ public class CrypticEmdVoidFunction : CrypticFunctionBase
 
     protected override string OnGetErrorText(TerminalRsp response)
     {
-        Debugger.Break();
+#if DEBUG
+        if (Debugger.IsAttached)
+            Debugger.Break();
+#endif
         // A reply counts as failed only when no line contains "VOIDED", matched case-sensitively.
         // A null reply or null text yields no error text.
         if (response?.TerminalCommandResponse?.Text != null && response.TerminalCommandResponse.Text.All(s => s.IndexOf("VOIDED", System.StringComparison.Ordinal) == -1))
