@@ -109,6 +109,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 			// Each carrier code is added once; a second DOB request for the same carrier ends the
 			// loop with false, so it cannot repeat forever.
 			List<string> ccAdded = new List<string>();
+			bool reloaded = false;
 
 			string[] lines;
 			while (true)
@@ -142,14 +143,14 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 				}
 				else if (lines?.Any(x => x.IndexOf("SIMULT CHGS TO PNR", StringComparison.InvariantCulture) >= 0) == true)
 				{
-					// Reload booking, if the message is shown
-					if (!await UapiSession.CrypticSession.LoadBookingAsync(context, book.PNR, true, book, ct).ConfigureAwait(false))
+					// Reload booking, if the message is shown; a second simultaneous change ends
+					// the loop with false, so it cannot repeat forever.
+					if (reloaded || !await UapiSession.CrypticSession.LoadBookingAsync(context, book.PNR, true, book, ct).ConfigureAwait(false))
 						return false;
 
-					// After the booking reloads, the loop ends without resending the exchange, and
-					// the reply that reported the simultaneous change is used to build the
-					// fill-in.
-					break;
+					// After the booking reloads, the loop resends the exchange command.
+					reloaded = true;
+					continue;
 				}
 				else break;
 			}
