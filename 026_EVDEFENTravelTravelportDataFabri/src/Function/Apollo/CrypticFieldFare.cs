@@ -53,6 +53,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 
 		public void AddPax(string paxnumber, string lastname, string firstname, string paxtype, string indicator, string ticketNo)
 		{
+			if (Paxes == null)
+				Paxes = new List<CrypticPaxInfo>();
 			Paxes.Add(new CrypticPaxInfo(paxnumber, lastname, firstname, null, paxtype, indicator, ticketNo));
 		}
 
@@ -89,14 +91,15 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 		}
 
 		/// <summary>
-		/// This hashes the array and list references, not their contents, so two fares that Equals
-		/// treats as equal can have different hash codes.
+		/// This hashes the distinct segment numbers and passenger numbers regardless of order,
+		/// so two fares that Equals treats as equal have the same hash code.
 		/// </summary>
 		public override int GetHashCode()
 		{
 			unchecked
 			{
-				return ((SegmentNumbers != null ? SegmentNumbers.GetHashCode() : 0) * 397) ^ (Paxes != null ? Paxes.GetHashCode() : 0);
+				return ((SegmentNumbers != null ? SegmentNumbers.Distinct().Aggregate(0, (h, x) => h ^ x) : 0) * 397) ^
+					(Paxes != null ? Paxes.Select(x => x.CrypticPaxNumber).Distinct().Aggregate(0, (h, x) => h ^ (x != null ? x.GetHashCode() : 0)) : 0);
 			}
 		}
 
