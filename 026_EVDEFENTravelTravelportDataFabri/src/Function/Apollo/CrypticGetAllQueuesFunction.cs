@@ -44,7 +44,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 					// Parses a two-column QDQT line: a two-digit queue, a 26-character name, then
 					// an optional second queue whose name may be short or empty at the end of the
 					// line.
-					return _qdqtRegex ?? (_qdqtRegex = new Regex(@"(?<queue1>\d{2})\s{2}(?<name1>.{26})\s(?<queue2>\d{2})\s{0,2}(?<name2>.{0,26})", RegexOptions.Singleline | RegexOptions.Compiled, TimeSpan.FromSeconds(10)));
+					return _qdqtRegex ?? (_qdqtRegex = new Regex(@"(?<queue1>\d{2})\s{2}(?<name1>.{26})(?:\s(?<queue2>\d{2})\s{0,2}(?<name2>.{0,26}))?", RegexOptions.Singleline | RegexOptions.Compiled, TimeSpan.FromSeconds(10)));
 				}
 			}
 		}
