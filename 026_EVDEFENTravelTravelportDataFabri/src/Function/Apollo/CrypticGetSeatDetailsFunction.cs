@@ -91,9 +91,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
                 return res.ToArray();
             }
 
-            // The 10 second timeout bounds matching on a long display; a timeout throws instead of
-            // returning partial results.
-            _regex ??= new Regex(@"[ \d]\d\. (?<carrier>\w\w) (?<flight>\d{4}) (?<class>[A-Z])  (?<date>\d\d[A-Z]{3}) (?<orig>[A-Z]{3})(?<dest>[A-Z]{3})[\r\n]+ +\d{1,2}\. (?<lastname>[A-Z]+)/(?<firstname>[A-Z]+)\| +(?<status>[A-Z]{2}) +(?<seat>\d+[A-Z]) +(?<seattype>[A-Z]+)?", RegexOptions.Compiled, TimeSpan.FromSeconds(10));
+            // Each passenger line is matched with the nearest flight line above it, with only
+            // passenger lines in between. The 10 second timeout bounds matching on a long
+            // display; a timeout throws instead of returning partial results.
+            _regex ??= new Regex(@"(?<=[ \d]\d\. (?<carrier>\w\w) (?<flight>\d{4}) (?<class>[A-Z])  (?<date>\d\d[A-Z]{3}) (?<orig>[A-Z]{3})(?<dest>[A-Z]{3})[\r\n]+(?: +\d{1,2}\. [A-Z]+/[^\r\n]*[\r\n]+)*?) +\d{1,2}\. (?<lastname>[A-Z]+)/(?<firstname>[A-Z]+)\| +(?<status>[A-Z]{2}) +(?<seat>\d+[A-Z]) +(?<seattype>[A-Z]+)?", RegexOptions.Compiled, TimeSpan.FromSeconds(10));
             var matches = _regex.Matches(txt);
             foreach (Match match in matches)
             {
@@ -112,7 +113,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
                     match.Groups["seat"].Value,
                     match.Groups["lastname"].Value,
                     match.Groups["firstname"].Value,
-                    null, null, match.Groups["status"].Value, match.Groups["seattype"].Value, match.Groups["seattype"].Value.FirstOrDefault().ToString()));
+                    null, null, match.Groups["status"].Value, match.Groups["seattype"].Value, match.Groups["seattype"].Value.Substring(0, Math.Min(1, match.Groups["seattype"].Value.Length))));
             }
             // An empty result after the no-data checks means the display format did not match, so
             // it is logged as a warning.
