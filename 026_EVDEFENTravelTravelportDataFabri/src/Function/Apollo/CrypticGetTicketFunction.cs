@@ -238,7 +238,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
                 if ((line?.StartsWith("FARE") == true || line?.StartsWith("TAX:") == true) && (ticket.Taxes == null || !ticket.Taxes.Any()))
                 {
                     // we've found taxes header line + must be empty taxes list - apollo doesn't parse sample #1
-                    currency = line.Substring(5, 3);
+                    var headerCurrency = line.Substring(5, 3);
+                    if (!string.IsNullOrWhiteSpace(headerCurrency))
+                        currency = headerCurrency;
                     ticket.Taxes = ticket.Taxes ?? new List<GdsTax>();
                     foreach (Match matchTax in TaxesRegEx().Matches(line))
                     {
@@ -306,10 +308,12 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
                         // it; if the display ends first, it is never stored.
                         ticket.Endorsment = endorsement;
                         inEndorsement = false;
-                        continue;
+                        if (line?.StartsWith("RLOC ", StringComparison.Ordinal) != true)
+                            continue;
                     }
 
-                    continue;
+                    if (inEndorsement)
+                        continue;
                 }
                 if (string.IsNullOrWhiteSpace(ticket.PNR) && (line?.StartsWith("RLOC ", StringComparison.Ordinal) ?? false))
                 {
