@@ -102,7 +102,7 @@ public class CrypticLoadBookingFunction : CrypticFunctionBase
 
         // Suffix alternatives are listed longest first so "MRS" is not cut short to "MR"; the
         // empty alternative makes the suffix optional.
-        _paxRegex = new Regex(@"(?<paxindex>\d\.(?<inf>I/)?\d)(?<lastname>[A-Z ]+)(?:/(?<firstname>[A-Z ]+)\*?(?<suffix>" + string.Join("|", Suffixes) + @"|)\*?(?<paxtype>P-\w{3,5}|)(?: DOB ?)?(?<dob>(?:\d\d[A-Z]{3}\d\d)|)(?: +(?<paxtype1>P-\w{3,5}))?)+",
+        _paxRegex = new Regex(@"(?<paxindex>\d+\.(?<inf>I/)?\d)(?<lastname>[A-Z ]+)(?:/(?<firstname>[A-Z ]+)\*?(?<suffix>" + string.Join("|", Suffixes) + @"|)\*?(?<paxtype>P-\w{3,5}|)(?: DOB ?)?(?<dob>(?:\d\d[A-Z]{3}\d\d)|)(?: +(?<paxtype1>P-\w{3,5}))?)+",
           RegexOptions.Compiled, TimeSpan.FromSeconds(10));
       }
       return _paxRegex;
