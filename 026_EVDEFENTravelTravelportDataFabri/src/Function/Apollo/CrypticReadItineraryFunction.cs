@@ -174,6 +174,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
                 if (loadResult != null)
                     resp = loadResult.Response;
 
+                if (resp == null)
+                    break;
+
                 foreach (var line in resp)
                 {
                     var arunkMatch = ArunkRegEx.Match(line);
