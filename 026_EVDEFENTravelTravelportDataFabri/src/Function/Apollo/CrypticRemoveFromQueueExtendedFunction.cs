@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
             // When the command holds the booking locator, success means a reply line starts with
             // that locator. Otherwise any of the listed queue phrases counts as success, or a line
             // opening with six word characters and a slash.
-            return FunctionName.IndexOf(Descriptor.Pnr) >= 0 ? 
+            return Descriptor.Pnr != null && FunctionName.IndexOf(Descriptor.Pnr) >= 0 ? 
                 resp.Any(x => x.StartsWith(Descriptor.Pnr)) : 
                 (resp.Any(x => x.IndexOf("OFF Q", StringComparison.Ordinal) >= 0)
                  || resp.Any(x => x.IndexOf("NOT ON QUEUE", StringComparison.Ordinal) >= 0)
@@ -101,6 +101,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
                     FunctionName = "QR";
                     resp = await CallTerminalCommandAsync(context, sessionToken, FunctionName, ct)
                         .ConfigureAwait(false);
+                    if (!string.IsNullOrWhiteSpace(ErrorMessage))
+                    {
+                        removeError = AnalyzedError;
+                    }
                 }
                 else
                 {
@@ -122,7 +126,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
                 UapiSession.SetLastCommandError(command, removeError);
             }
 
-            // The open error comes first; without it, the error left by the last call is returned.
+            // The open or QR error comes first; without it, the error left by the last call is returned.
             return removeError?.ErrorMsg ?? ErrorMessage;
         }
     }
