@@ -82,9 +82,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 
         private static Regex Line1Regex()
         {
-            // Line one of an entry: type (VOID, or a three-letter code taken as currency), amount,
+            // Line one of an entry: type (VOID, RFND, or a three-letter code taken as currency), amount,
             // three-digit airline code, "E", ten-digit ticket, optional three-digit conjunction.
-            return new Regex(@"(?<type>VOID|[A-Z]{3})\s+(?<amnt>[\d\.]*)\s+(?<ac>[\d]{3})E(?<ticket>[\d]{10})(-(?<conj>\d\d\d))?");
+            return new Regex(@"(?<type>VOID|RFND|[A-Z]{3})\s+(?<amnt>[\d\.]*)\s+(?<ac>[\d]{3})E(?<ticket>[\d]{10})(-(?<conj>\d\d\d))?");
         }
 
         private static Regex Line2Regex()
