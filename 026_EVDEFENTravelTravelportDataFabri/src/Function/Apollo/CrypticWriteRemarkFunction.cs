@@ -23,7 +23,6 @@ public class CrypticWriteRemarkFunction : CrypticFunctionBase
             return null;
         }
 
-        System.Diagnostics.Debugger.Break();
         if (response.TerminalCommandResponse.Text.Any(s => s?.TrimEnd().EndsWith(" *") == true))
         {
             return null;
