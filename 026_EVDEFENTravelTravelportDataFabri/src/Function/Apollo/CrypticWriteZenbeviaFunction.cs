@@ -24,7 +24,6 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
             {
                 return null;
             }
-            Debugger.Break();
             return response.TerminalCommandResponse.Text.Any(s => s?.Trim() == "*") ? null : 
                 string.Join("\r\n", response.TerminalCommandResponse.Text);
         }
