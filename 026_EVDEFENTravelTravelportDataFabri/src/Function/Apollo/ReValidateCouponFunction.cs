@@ -53,10 +53,10 @@ public class ReValidateCouponFunction : CrypticFunctionBase
 
     public async Task<bool> RevalidateAsync(DataContext context, string sessionToken, GdsFlightSegment segment, GdsTicketCoupon coupon, bool isInfant, CancellationToken ct)
     {
-        // Unlike the synchronous path, the segment number is not padded here, so segment 3 becomes
-        // "3" rather than "03".
+        // As in the synchronous path, the segment number is padded to two digits, so segment 3
+        // becomes "03".
         var command = ApolloCommandBuilder.ReValidateCouponCommand(
-            segment.SegmentNumber.ToString(),
+            segment.SegmentNumber.ToString("00"),
             coupon.TicketNo,
             coupon.CouponNo.ToString("00"),
             isInfant);
