@@ -20,6 +20,14 @@ namespace webservices.travelport {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
+        public float OriginalAmount;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool OriginalAmountSpecified;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
         public float ConvertedAmount;
         
         /// <remarks/>

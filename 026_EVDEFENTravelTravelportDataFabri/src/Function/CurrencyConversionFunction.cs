@@ -49,8 +49,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
                 {
                     // The amount travels as a float, so precision beyond about seven significant
                     // digits is lost, and the result is cast back to decimal later.
-                    cc.ConvertedAmount = (float)_amount.Value;
-                    cc.ConvertedAmountSpecified = true;
+                    cc.OriginalAmount = (float)_amount.Value;
+                    cc.OriginalAmountSpecified = true;
                 }
             }
 
