@@ -180,12 +180,12 @@ public class CommandListener : CommandParserBase, ICommandParserGalileoListener
     #region paxnumber rule
 
     /// <summary>
-    /// Replaces the list for every single number, so only the last number read before the entry
-    /// exits is kept.
+    /// Creates the list only when none exists, so every number read before the entry exits is
+    /// kept.
     /// </summary>
     public void EnterPaxnumber(PaxnumberContext context)
     {
-        _paxIndexes = new List<int>();
+        _paxIndexes ??= new List<int>();
     }
 
     public void ExitPaxnumber(PaxnumberContext context)
