@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 
         protected override string OnGetErrorText(TerminalRsp response)
         {
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
             // The reply counts as an error only when it has text and no line contains "VOIDED"
             // (case-sensitive). Then all lines are joined with CRLF. A missing reply or null text
             // gives no error text.
