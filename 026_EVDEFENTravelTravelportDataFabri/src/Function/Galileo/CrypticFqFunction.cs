@@ -929,6 +929,10 @@ public class CrypticFqFunction : CrypticFunctionBase
 				}
 			}
 		}
+		if (currentEvaluation != null && fareCalc != null)
+		{
+			ProcessFareCalcLine(context, book, currentEvaluation, fareCalc);
+		}
 	}
 
 	private static void ProcessFareCalcLine(DataContext context, GdsBooking book, GdsEvaluation evaluation, string fareCalc)
