@@ -65,6 +65,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 			do
 			{
 				repeatPricing = false;
+				_multiPrivateFareError = false;
 				lines = await CallTerminalCommandAsync(context, sessionToken, FunctionName, ct).ConfigureAwait(false);
 				// Retried only when account codes exist, since only they lead to the private-fare
 				// prefix.
