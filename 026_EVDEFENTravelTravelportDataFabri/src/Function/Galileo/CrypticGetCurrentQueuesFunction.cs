@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                     if (_lineRegex != null) return _lineRegex;
                     // BERLH432V/51*C050*DK** BERLH432V/53*DKN*C0** BERLH432V/45*D151*CT150** BERLH432V/65*DP**
                     _lineRegex =
-                        new Regex(@"(?<pcc>\w{2,4})\/(?<qnum>\d\d)(?:\*C(?<cat>\d+))?(?:\*D(?<dr>\w{1,3}))?", RegexOptions.Compiled);
+                        new Regex(@"(?<pcc>\w{2,4})\/(?<qnum>\d\d)(?:\*C(?<cat>\d+)(?:\*D(?<dr>\w{1,3}))?|\*D(?<dr>\w{1,3})(?:\*C(?<cat>\d+))?)?", RegexOptions.Compiled);
                 }
 
                 return _lineRegex;
