@@ -69,7 +69,7 @@ public class CrypticGetPrintersStateFunction : CrypticFunctionBase
         public static GalileoPrintersStatus GetPrintersStatus(string line)
         {
             var match =
-                Regex.Match(line, @"(?<crt>\w{6})\s+(?<tkt>\w{7})\s+(?<tkts>\w)\s+(?<tktfm>\w)\s+(?<itn>\w{7})\s+(?<itns>\w)\s+(?<itnfm>\w)");
+                Regex.Match(line, @"(?<crt>\w+)\s+(?<tkt>\w+)\s+\w+\s+(?<tkts>\S)\s+(?<tktfm>\w)\s+\w+\s+(?<itn>\w+)\s+\w+\s+(?<itns>\S)\s+(?<itnfm>\w)");
 
             if (!match.Success) return null;
             return new GalileoPrintersStatus()
