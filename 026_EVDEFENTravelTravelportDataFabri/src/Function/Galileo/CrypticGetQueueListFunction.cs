@@ -112,7 +112,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                     continue;
                 }
 
-                var cnum = match.Groups["cnum"].Success ? int.Parse(match.Groups["cnum"].Value.Trim()) : (int?) null;
+                var cnum = match.Groups["cnum"].Success && int.TryParse(match.Groups["cnum"].Value.Trim(), out var parsedCnum) ? parsedCnum : (int?) null;
                 if (categoryNumber.HasValue && cnum != categoryNumber)
                 {
                     continue;
