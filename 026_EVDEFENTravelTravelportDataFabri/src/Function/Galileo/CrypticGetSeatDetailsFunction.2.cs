@@ -31,7 +31,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 
         /// <summary>
         /// Returns null for null input, and an empty array for an empty response or "NO SEAT DATA".
-        /// The pattern spans two lines: a segment line followed by a passenger seat line.
+        /// Each passenger seat line is matched with the nearest segment line above it, with only
+        /// passenger lines in between.
         /// </summary>
         private CrypticSeatDetails[] AnalizeResponse(string[] lines)
         {
@@ -44,7 +45,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
             // last assignment wins.
             if (_regex == null)
                 _regex = new Regex(
-                    @"(?:[ \d]\d)\. (?<carrier>\w\w) (?<flight>\d{4}) (?<class>[A-Z])  (?<date>\d\d[A-Z]{3}) (?<orig>[A-Z]{3})(?<dest>[A-Z]{3})[\r\n]+ +\d{1,2}\. (?<lastname>[A-Z]+)/(?<firstname>[A-Z]+)\| +(?<status>[A-Z]{2}) +(?<seat>\d+[A-Z]) +(?<seattype>[A-Z]+)?",
+                    @"(?<=(?:[ \d]\d)\. (?<carrier>\w\w) (?<flight>\d{4}) (?<class>[A-Z])  (?<date>\d\d[A-Z]{3}) (?<orig>[A-Z]{3})(?<dest>[A-Z]{3})[\r\n]+(?: +\d{1,2}\. [A-Z]+/[^\r\n]*[\r\n]+)*?) +\d{1,2}\. (?<lastname>[A-Z]+)/(?<firstname>[A-Z]+)\| +(?<status>[A-Z]{2}) +(?<seat>\d+[A-Z]) +(?<seattype>[A-Z]+)?",
                     RegexOptions.Compiled, TimeSpan.FromSeconds(10));
             var matches = _regex.Matches(cResp);
             foreach (Match match in matches)
@@ -56,7 +57,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                     match.Groups["flight"].Value, match.Groups["class"].Value, match.Groups["seat"].Value,
                     match.Groups["lastname"].Value, match.Groups["firstname"].Value, null, null, match.Groups["status"].Value,
                     match.Groups["seattype"].Value,
-                    match.Groups["seattype"].Value.FirstOrDefault().ToString()));
+                    match.Groups["seattype"].Value.Substring(0, Math.Min(1, match.Groups["seattype"].Value.Length))));
             }
 
             if (ret.Count == 0)

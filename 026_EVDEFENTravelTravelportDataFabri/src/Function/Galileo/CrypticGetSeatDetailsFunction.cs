@@ -36,10 +36,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 			// Null input gives null, while an empty answer or the no-data message gives an empty
 			// array.
 			if (lines.Length == 0 || lines.Any(x => x.IndexOf("NO SEAT DATA TO DISPLAY", StringComparison.Ordinal) >= 0)) return result.ToArray();
-			// Each match needs a flight header line directly followed by a passenger line, so only
-			// the passenger listed right after a header produces a record. The pattern is built
-			// once and shared by all instances.
-			if (_regex == null) _regex = new Regex(@"(?:[ \d]\d)\. (?<carrier>\w\w) (?<flight>\d{4}) (?<class>[A-Z])  (?<date>\d\d[A-Z]{3}) (?<orig>[A-Z]{3})(?<dest>[A-Z]{3})[\r\n]+ +\d{1,2}\. (?<lastname>[A-Z]+)/(?<firstname>[A-Z]+)\| +(?<status>[A-Z]{2}) +(?<seat>\d+[A-Z]) +(?<seattype>[A-Z]+)?", RegexOptions.Compiled, TimeSpan.FromSeconds(10));
+			// Each passenger line is matched together with the nearest flight header above it,
+			// with only passenger lines in between, so every passenger produces a record. The
+			// pattern is built once and shared by all instances.
+			if (_regex == null) _regex = new Regex(@"(?<=(?:[ \d]\d)\. (?<carrier>\w\w) (?<flight>\d{4}) (?<class>[A-Z])  (?<date>\d\d[A-Z]{3}) (?<orig>[A-Z]{3})(?<dest>[A-Z]{3})[\r\n]+(?: +\d{1,2}\. [A-Z]+/[^\r\n]*[\r\n]+)*?) +\d{1,2}\. (?<lastname>[A-Z]+)/(?<firstname>[A-Z]+)\| +(?<status>[A-Z]{2}) +(?<seat>\d+[A-Z]) +(?<seattype>[A-Z]+)?", RegexOptions.Compiled, TimeSpan.FromSeconds(10));
 			var matches = _regex.Matches(text);
 			foreach (Match match in matches)
 			{
