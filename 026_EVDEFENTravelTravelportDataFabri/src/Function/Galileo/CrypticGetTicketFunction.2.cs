@@ -230,6 +230,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 				var newCoupons = new System.Collections.Generic.List<GdsTicketCoupon>();
 
 				GdsTicketCoupon? lastCoupon = null;
+				GdsTicketCoupon? validityCoupon = null;
 				foreach (var line in lines)
 				{
 					if (coupons)
@@ -337,10 +338,12 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 									if (coupon == null)
 									{
 										Log.ForContext("SourceContext", "ProcessTicketInfo").Debug("No coupon for {Line}", line);
+										validityCoupon = null;
 										continue;
 									}
 
 									lastCoupon = coupon;
+									validityCoupon = coupon;
 
 									// The validity dates are cleared on every parse. Only NVB/NVA
 									// continuation lines from this response set them again, so
@@ -373,26 +376,26 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 								// continue coupons
 								if (m.Groups["nvb"].Success)
 								{
-									// NVB, NVA and baggage always belong to the most recent
-									// coupon. Resetting couponNumber to 0 stops a stale number
-									// being reused by the next line.
+									// NVB, NVA and baggage belong to the coupon of the line above,
+									// and are dropped when it was not found. Resetting couponNumber
+									// to 0 stops a stale number being reused by the next line.
 									var dt = TravelportDataHelper.GetDate(m.Groups["nvb"].Value, ticket.IssuedDate);
-									if (dt.HasValue)
-										lastCoupon!.NotValidBefore = dt;
+									if (dt.HasValue && validityCoupon != null)
+										validityCoupon.NotValidBefore = dt;
 									couponNumber = 0;
 								}
 
 								if (m.Groups["nva"].Success)
 								{
 									var dt = TravelportDataHelper.GetDate(m.Groups["nva"].Value, ticket.IssuedDate);
-									if (dt.HasValue)
-										lastCoupon!.NotValidAfter = dt;
+									if (dt.HasValue && validityCoupon != null)
+										validityCoupon.NotValidAfter = dt;
 									couponNumber = 0;
 								}
 
 								if (m.Groups["baggage"].Success)
 								{
-									lastCoupon!.SetBaggage(m.Groups["baggage"].Value, null);
+									validityCoupon?.SetBaggage(m.Groups["baggage"].Value, null);
 									couponNumber = 0;
 								}
 							}
@@ -514,7 +517,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 								if (add)
 									amountStr = amountStr.Substring(0, amountStr.Length - 1);
 
-								if (decimal.TryParse(amountStr, out var amount))
+								if (decimal.TryParse(amountStr, NumberStyles.Number, CultureInfo.InvariantCulture, out var amount))
 								{
 									if (add)
 										exchangeAddValue = new MoneyValue(amount, m.Groups["currency"].Value);
@@ -523,7 +526,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 						}
 						// The lines after TOTAL or EQUIV that start with two spaces are joined
 						// with CRLF as the endorsement. The first line that does not start that
-						// way ends the block and is consumed without being parsed.
+						// way ends the block and is parsed below.
 						nextEndorsment = true;
 						continue;
 					}
@@ -547,7 +550,6 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 
 						ticket.Endorsment = endorsment;
 						nextEndorsment = false;
-						continue;
 					}
 
 					if (line?.StartsWith("ORIGINAL ISSUE: ", StringComparison.Ordinal) == true)

@@ -117,6 +117,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 				bool hasCoupons = ticket.Coupons.Count > 0;
 				var newCoupons = new List<GdsTicketCoupon>();
 				GdsTicketCoupon lastCoupon = null;
+				GdsTicketCoupon validityCoupon = null;
 				foreach (var line in lines)
 				{
 					if (coupons)
@@ -183,9 +184,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 									if (coupon == null)
 									{
 										Serilog.Log.ForContext("SourceContext", "ProcessTicketInfo").Debug("No coupon for {Line}", line);
+										validityCoupon = null;
 										continue;
 									}
 									lastCoupon = coupon;
+									validityCoupon = coupon;
 									// Validity dates are cleared so only NVB/NVA lines following
 									// this coupon can set them.
 									coupon.NotValidBefore = null;
@@ -207,18 +210,18 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 								if (m.Groups["nvb"].Success)
 								{
 									DateTime? dt = TravelportDataHelper.GetDate(m.Groups["nvb"].Value, ticket.IssuedDate);
-									if (dt.HasValue) lastCoupon.NotValidBefore = dt;
+									if (dt.HasValue && validityCoupon != null) validityCoupon.NotValidBefore = dt;
 									couponNumber = 0;
 								}
 								if (m.Groups["nva"].Success)
 								{
 									DateTime? dt = TravelportDataHelper.GetDate(m.Groups["nva"].Value, ticket.IssuedDate);
-									if (dt.HasValue) lastCoupon.NotValidAfter = dt;
+									if (dt.HasValue && validityCoupon != null) validityCoupon.NotValidAfter = dt;
 									couponNumber = 0;
 								}
 								if (m.Groups["baggage"].Success)
 								{
-									lastCoupon.SetBaggage(m.Groups["baggage"].Value, null, null);
+									validityCoupon?.SetBaggage(m.Groups["baggage"].Value, null, null);
 									couponNumber = 0;
 								}
 							}
@@ -319,7 +322,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 								{
 									bool add = amountStr.EndsWith('A');
 									if (add) amountStr = amountStr.Substring(0, amountStr.Length - 1); // Could be "IT"
-									if (Decimal.TryParse(amountStr, out decimal amount))
+									if (Decimal.TryParse(amountStr, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal amount))
 									{
 										if (add) exchangeAddValue = new MoneyValue(amount, m.Groups["currency"].Value);
 									}
@@ -346,7 +349,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 								nextEndorsment = false;
 							}
 						}
-						else if (line.StartsWith("ORIGINAL ISSUE: ", StringComparison.Ordinal))
+						if (line.StartsWith("ORIGINAL ISSUE: ", StringComparison.Ordinal))
 						{
 							var m = Regex.Match(line, @"ORIGINAL ISSUE:\s+(?<tktno>\d{13})(?<city>[A-Z]{3})?(?<date>\d\d(?:JAN|FEB|MAR|APR|MAY|JUN|JUL|AUG|SEP|OCT|NOV|DEC)\d\d)?");
 							if (m != null && m.Success)
