@@ -83,7 +83,9 @@ public partial class CrypticGetTicketsFromHistoryFunction : CrypticFunctionBase
         // carry into the next.
         mdFunc.Reset();
 
-        ret.Add(ParseTicketInfo(num, addlines));
+        // The number, conjunction and name are read from the display's own number-and-name line;
+        // the number from the list serves only when the display has no such line.
+        ret.Add(ParseTicketInfo(null, addlines) ?? ParseTicketInfo(num, addlines));
       }
     }
     else

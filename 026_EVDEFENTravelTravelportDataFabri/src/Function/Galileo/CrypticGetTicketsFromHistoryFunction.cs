@@ -82,9 +82,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                     // Each ticket display is completed to all pages before parsing, so coupon
                     // lines past the first page are still read.
                     addlines = mdFunc.LoadFullAnswer(addlines, context, sessionToken);
-                    // The ticket number from the list is passed in, so the display's own number
-                    // line is skipped and every matching line is read as a coupon.
-                    ret.Add(ParseTicketInfo(cmd.Item2, addlines));
+                    // The ticket number, conjunction and name are read from the display's own
+                    // number-and-name line, and the coupon lines after it.
+                    ret.Add(ParseTicketInfo(null, addlines));
                 }
             }
             else
