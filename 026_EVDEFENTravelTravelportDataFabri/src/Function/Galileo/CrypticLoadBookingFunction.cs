@@ -193,7 +193,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 
 		protected override string OnGetErrorText(TerminalRsp response)
 		{
-			if (response.TerminalCommandResponse?.Text.Length > 0)
+			if (response.TerminalCommandResponse?.Text?.Length > 0)
 			{
 				if (response.TerminalCommandResponse.Text[0].StartsWith("INVALID ", StringComparison.Ordinal))
 					return response.TerminalCommandResponse.Text[ 0 ];
@@ -271,11 +271,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 								}
 								string[] matchParts = paxindex.Split('.');
 
-								// Index "1.1" gives 1 and "2.1" gives 2.1; each further name on
+								// Index "1.1" gives 1 and infant "2.I/1" gives 2.1; each further name on
 								// the same line adds 1 to that start, so "1.1SMITH/JOHN/JANE"
 								// yields passengers "1" and "2".
 								decimal line_pax_beg = decimal.Parse(matchParts[0]);
-								if (matchParts.Length == 2 && matchParts[1] == "1")
+								if (match.Groups["inf"].Success && matchParts.Length == 2 && matchParts[1] == "1")
 									line_pax_beg += new decimal(1, 0, 0, false, 1);
 
 
