@@ -25,6 +25,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
         public string[] LoadFullAnswer(string[] resp, DataContext context, string sessionToken)
         {
             var result = new System.Collections.Generic.List<string>(resp);
+            if (result.Count > 0 && result.Last().Equals(")><", StringComparison.Ordinal)) result.RemoveAt(result.Count - 1);
             while (true)
             {
                 var mrResp = CallTerminalCommand(context, sessionToken, "MR");
