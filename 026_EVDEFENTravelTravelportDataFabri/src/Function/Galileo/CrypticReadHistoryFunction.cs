@@ -106,6 +106,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                                     // The host time is marked with "Z", so the value is tagged as
                                     // UTC without conversion.
                                     dt = dt.SetKind(DateTimeKind.Utc);
+                                    // A creation date later than now belongs to the previous year.
+                                    if (dt > DateTime.UtcNow) dt = dt.AddYears(-1);
                                     result.BookDateUtc = dt;
                                 }
                             }
