@@ -167,9 +167,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                         continue;
                     for (int j = i + 1; j < lines.Length; j++)
                     {
-                        if (line.StartsWith("CRDT-"))
+                        if (lines[j].StartsWith("CRDT-"))
                         {
-                            Match createdMatch = CreationRegex.Match(line);
+                            Match createdMatch = CreationRegex.Match(lines[j]);
                             if (createdMatch.Success)
                             {
                                 // The stamp has no year. "27JUN 1840" parses with the current year
@@ -181,6 +181,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                                 {
                                     // The parsed time is converted with the home timezone chosen
                                     // by the caller.
+                                    if (creationTime.TzToUtc(homeTimezone) > DateTime.UtcNow.AddDays(1))
+                                        creationTime = creationTime.AddYears(-1);
                                     creationTime = creationTime.TzToUtc(homeTimezone);
                                     queue.PlacementDate = creationTime;
                                 }
@@ -190,6 +192,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                                     // value is kept.
                                     queue.PlacementDate = null;
                                 }
+                                break;
                             }
                         }
                     }
