@@ -606,6 +606,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 								DateTimeStyles.None, out var date))
 							{
 								date = date.SetKind(DateTimeKind.Utc);
+								// A creation date later than now belongs to the previous year.
+								if (date > DateTime.UtcNow.AddDays(1)) date = date.AddYears(-1);
 								history.BookDateUtc = date;
 							}
 						}

@@ -107,7 +107,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                                     // UTC without conversion.
                                     dt = dt.SetKind(DateTimeKind.Utc);
                                     // A creation date later than now belongs to the previous year.
-                                    if (dt > DateTime.UtcNow) dt = dt.AddYears(-1);
+                                    if (dt > DateTime.UtcNow.AddDays(1)) dt = dt.AddYears(-1);
                                     result.BookDateUtc = dt;
                                 }
                             }

@@ -49,7 +49,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                         return _simpleRemarkRegex;
                     _simpleRemarkRegex =
                         new Regex(
-                            @"[ ]*(?<no>[0-9]*)[.][ ](?<text>.*)[ ][A-Z]{2}[ ](?<date>.{5})[ ](?<time>.{4})[Z]",
+                            @"[ ]*(?<no>[0-9]*)[.][ ](?<text>.*)[ ][A-Z]{2}[ ](?<date>.{5})(?<time>.{4})[Z]",
                             RegexOptions.Compiled);
                 }
                 return _simpleRemarkRegex;
@@ -108,10 +108,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                 if (m.Success)
                 {
                     string dt = m.Groups["date"].Value + m.Groups["time"].Value;
-                    // "27JUN" + "1840" parses as ddMMMHHmm in the current year. Lines that fail
-                    // are logged and left out.
+                    // "27JUN" + "1840" parses as ddMMMHHmm in the current year, or the previous
+                    // one when that is later than now. Lines that fail are logged and left out.
                     if (DateTime.TryParseExact(dt, "ddMMMHHmm", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime parsedDate))
                     {
+                        if (parsedDate > UnitTestHelpers.UtcNow.AddDays(1)) parsedDate = parsedDate.AddYears(-1);
                         remarks.Add(new GdsRemark(no.ToString(), no, GdsRemarkTypeEnum.General, "General", m.Groups["text"].Value, null, UnitTestHelpers.UtcNow, parsedDate));
                         no++;
                     }

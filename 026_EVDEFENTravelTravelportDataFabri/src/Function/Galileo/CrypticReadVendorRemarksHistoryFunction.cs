@@ -123,10 +123,12 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                     if (m.Success)
                     {
                         // "27JUN" + "1840" gives "27JUN1840" for the "ddMMMHHmm" format. No year
-                        // is shown, so the current year is assumed.
+                        // is shown, so the current year is assumed, or the previous one when that
+                        // is later than now.
                         string dt = m.Groups["date"].Value + m.Groups["timez"].Value;
                         if (DateTime.TryParseExact(dt, "ddMMMHHmm", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime parsed))
                         {
+                            if (parsed > UnitTestHelpers.UtcNow.AddDays(1)) parsed = parsed.AddYears(-1);
                             // A block with no remark changes makes no record.
                             if (changes.Count > 0)
                                 recs.Add(new RemarksHistoryRecord(parsed, changes, rcvd, m.Groups["pcc"].Value));
