@@ -222,7 +222,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
         var mrFunc = new CrypticMrFunction(_session as GalileoSession);
         resp = await mrFunc.LoadFullAnswerAsync(resp, context, sessionToken, ct).ConfigureAwait(false);
       }
-      _logger.Debug<string>("CrypticSalesReportLoadingFunction. After CallTerminalCommandAsync; resp={Response}", resp == null ? "" : resp[0]);
+      _logger.Debug<string>("CrypticSalesReportLoadingFunction. After CallTerminalCommandAsync; resp={Response}", resp == null || resp.Length == 0 ? "" : resp[0]);
       if (resp != null)
       {
         return await ParseAnswerAndGetTicketNumbers(context, resp, date, ct).ConfigureAwait(false);
