@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo {
         /// case-sensitive).
         /// </summary>
         protected override string OnGetErrorText(TerminalRsp response) {
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
             return response?.TerminalCommandResponse?.Text != null &&
                    response.TerminalCommandResponse.Text.All(o => o.IndexOf("VOID PROCESSED", System.StringComparison.Ordinal) == -1)
                        ? string.Join("\r\n", response.TerminalCommandResponse.Text)
