@@ -22,7 +22,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo {
                 return null;
             }
 
-            Debugger.Break();
+            if (Debugger.IsAttached) {
+                Debugger.Break();
+            }
             return response.TerminalCommandResponse.Text.Any(s => s?.TrimEnd().EndsWith(" *") ?? false)
                        ? null
                        : string.Join("\r\n", response.TerminalCommandResponse.Text);
