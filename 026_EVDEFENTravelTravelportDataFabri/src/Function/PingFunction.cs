@@ -35,7 +35,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             req.Payload = _marker;
             var serviceBinding = new webservices.travelport.SystemPingBinding
             {
-                Url = "http://localhost:8080/kestrel/SystemService".Split('/').Last()
+                Url = UapiSession.Backend.BaseUrl + "http://localhost:8080/kestrel/SystemService".Split('/').Last()
             };
             return serviceBinding.ServiceAsync(UapiSession.SessionSoapClient, req, GetLogItem(context), null, CancellationToken.None);
         }
