@@ -133,9 +133,9 @@ public static class CommandBuilder
       // first pricing pax group that lists that index, so an index in two groups takes the first
       // group's type.
       commandBuilder.AppendFormat("P{0}", (object) string.Join<string>("/", ((IEnumerable<CommandBuilder.PaxIndexPair>) array).Select<CommandBuilder.PaxIndexPair, string>((Func<CommandBuilder.PaxIndexPair, string>) (x => ((IEnumerable<GdsPricingPaxType>) pricing.Paxes).First<GdsPricingPaxType>((Func<GdsPricingPaxType, bool>) (px => ((IEnumerable<string>) px.PaxIndexes).Any<string>((Func<string, bool>) (pix => pix == x.Index)))).PaxType))));
-      // This counts pax groups, not passengers. The enforced fare basis writer repeats the basis
-      // once per group, so this count must match the number of types in the P list.
-      paxTypesAdded = pricing.Paxes.Length;
+      // This counts passengers, not pax groups. The enforced fare basis writer repeats the basis
+      // once per passenger, so this count must match the number of types in the P list.
+      paxTypesAdded = array.Length;
       GroupedIndexes[] groups = GroupedIndexes.Group((IEnumerable<int>) ((IEnumerable<int>) ((IEnumerable<CommandBuilder.PaxIndexPair>) array).Select<CommandBuilder.PaxIndexPair, int>((Func<CommandBuilder.PaxIndexPair, int>) (x => x.Number)).OrderBy<int, int>((Func<int, int>) (x => x)).ToArray<int>()).ToArray<int>());
       // The explicit passenger name list is only written when a subset is priced. The 4P* and
       // 4PLFB commands never carry it, even then.
