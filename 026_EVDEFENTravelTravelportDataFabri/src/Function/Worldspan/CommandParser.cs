@@ -107,7 +107,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
           // Code is a repeated group: "|/@@ABC-DEF.AC" captures ABC and DEF as separate codes, and
           // the trailing .AC sets the forced flag.
           if (_accountRegex is null)
-            _accountRegex = new Regex(@"[|#]/@@(?<Code>[\w\.]+)(?:-(?<Code>[\w\.]+))*(?<forced>\.AC)?", RegexOptions.Compiled, TimeSpan.FromSeconds(15));
+            _accountRegex = new Regex(@"[|#]/@@(?<Code>[\w\.]+?)(?:-(?<Code>[\w\.]+?))*(?<forced>\.AC)?(?![\w\.])", RegexOptions.Compiled, TimeSpan.FromSeconds(15));
         }
 
         return _accountRegex;
