@@ -355,9 +355,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                                 x.PaxType == paxTypeCode &&
                                 x.FlightSegmentValuedDescriptors.GetStringHash() == flightSegmentDescriptors.GetStringHash());
                             var oldTotal = oldpq?.Total;
-                            // The previous total is kept only when it was in a different currency
-                            // from this total.
-                            if (oldTotal?.Currency == totalCurrency) oldTotal = null;
+                            // The previous total is kept only when it is in the same currency as
+                            // this total.
+                            if (oldTotal?.Currency != totalCurrency) oldTotal = null;
 
                             var pq = new GdsFixedPQ(
                                 book.Id,
@@ -1008,9 +1008,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                                         var maxin = m.Groups["lengthli"].Success ? Int32.Parse(m.Groups["lengthli"].Value) : 0;
                                         var maxcm = m.Groups["lengthcm"].Success ? Int32.Parse(m.Groups["lengthcm"].Value) : 0;
 
-                                        // Here the bag number becomes the description's starting
-                                        // count, while the quote path always starts at 1.
-                                        var desc = new BagDescription(bagno, feeMv, maxkg, maxlb, maxcm, maxin, line);
+                                        // A new description starts with a count of 1, as in the
+                                        // quote path.
+                                        var desc = new BagDescription(1, feeMv, maxkg, maxlb, maxcm, maxin, line);
                                         if (routeSegs != null)
                                             foreach (var seg in routeSegs)
                                             {
