@@ -105,6 +105,7 @@ public class CrypticGetAllNonEmptyQueuesFunction : CrypticFunctionBase
         GdsQueueCategoryInfoCounter? currentCategory = null;
         List<GdsQueueCategoryInfoCounter>? currentCategories = null;
         List<GdsQueueDateRangeInfoCounter>? currentDateRanges = null;
+        int currentRangeTotal = 0;
         string cacheKey = null;
 
         foreach (var line in lines)
@@ -138,9 +139,9 @@ public class CrypticGetAllNonEmptyQueuesFunction : CrypticFunctionBase
                     if (currentCategories != null)
                     {
                         currentQueue.Categories = currentCategories.ToArray();
-                        // Queue total is the sum of its categories, e.g. categories of 54 and 10
+                        // Queue total is the sum of its categories and their date ranges, e.g. categories of 54 and 10
                         // give 64; a queue with no category rows keeps the 0 it was created with.
-                        currentQueue.Count = currentCategories.Select(x => x.Count).Sum();
+                        currentQueue.Count = currentCategories.Select(x => x.Count).Sum() + currentRangeTotal;
 
                         // Add the categories to the cache
                         cacheKey = GdsQueueCategoryInfoCacheKey(pcc, currentQueue.Number);
@@ -151,6 +152,7 @@ public class CrypticGetAllNonEmptyQueuesFunction : CrypticFunctionBase
                     currentCategories = null;
                 }
                 currentQueue = new GdsQueueInfoCounter(GdsEnum.Worldspan, pcc, qNum, qName, 0);
+                currentRangeTotal = 0;
                 queues.Add(currentQueue);
             }
 
@@ -176,6 +178,7 @@ public class CrypticGetAllNonEmptyQueuesFunction : CrypticFunctionBase
                 GdsQueueDateRangeInfoCounter d = new GdsQueueDateRangeInfoCounter(dateRange, count);
                 currentDateRanges ??= new List<GdsQueueDateRangeInfoCounter>();
                 currentDateRanges.Add(d);
+                currentRangeTotal += count;
             }
         }
 
@@ -190,7 +193,7 @@ public class CrypticGetAllNonEmptyQueuesFunction : CrypticFunctionBase
             if (currentCategories != null)
             {
                 currentQueue.Categories = currentCategories.ToArray();
-                currentQueue.Count = currentCategories.Select(x => x.Count).Sum();
+                currentQueue.Count = currentCategories.Select(x => x.Count).Sum() + currentRangeTotal;
 
                 // Add the categories to the cache
                 cacheKey = GdsQueueCategoryInfoCacheKey(pcc, currentQueue.Number);
