@@ -50,7 +50,7 @@ public class CrypticGetAllQueuesFunction : CrypticFunctionBase
 
                 // One line may hold several queue entries, each a number, count and a field of
                 // digits or '*'; Matches finds them all.
-                _qRegex = new Regex(@"( (?<queue>\d+) +(?<count>\d+) +[\d\*]+)+", RegexOptions.Compiled);
+                _qRegex = new Regex(@"( (?<queue>\d+) +(?<count>\d+) +[\d\*]+)", RegexOptions.Compiled);
                 return _qRegex;
             }
         }
