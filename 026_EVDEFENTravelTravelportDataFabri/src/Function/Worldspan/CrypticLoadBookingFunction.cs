@@ -160,25 +160,24 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                             for (int i = 0; i < m.Groups["firstname"].Captures.Count; i++)
                             {
                                 string paxType = m.Groups["paxtype"].Captures[i].Value;
-                                string firstName = m.Groups["firstname"].Captures[i].Value.Trim();
+                                Capture firstCapture = m.Groups["firstname"].Captures[i];
+                                string firstName = firstCapture.Value.Trim();
                                 string title = null;
-                                if (m.Groups["suffix"].Success)
+                                // A suffix capture belongs to the first name it directly follows,
+                                // and there may be fewer of them than names. When a suffix is
+                                // empty, a trailing title is cut from the first name; MRS is tested
+                                // before MR so "ANNMRS" does not lose only "MR".
+                                Capture suffixCapture = m.Groups["suffix"].Captures.Cast<Capture>().FirstOrDefault(c => c.Index == firstCapture.Index + firstCapture.Length + 1);
+                                title = suffixCapture?.Value;
+                                if (string.IsNullOrEmpty(title))
                                 {
-                                    // Suffix captures index by the firstname position, and there
-                                    // may be fewer of them than names. When a suffix is empty, a
-                                    // trailing title is cut from the first name; MRS is tested
-                                    // before MR so "ANNMRS" does not lose only "MR".
-                                    title = m.Groups["suffix"].Captures[i].Value;
-                                    if (string.IsNullOrEmpty(title))
+                                    foreach (string suffix in titles)
                                     {
-                                        foreach (string suffix in titles)
+                                        if (firstName.EndsWith(suffix))
                                         {
-                                            if (firstName.EndsWith(suffix))
-                                            {
-                                                firstName = firstName.Substring(0, firstName.Length - suffix.Length);
-                                                title = suffix;
-                                                break;
-                                            }
+                                            firstName = firstName.Substring(0, firstName.Length - suffix.Length);
+                                            title = suffix;
+                                            break;
                                         }
                                     }
                                 }
