@@ -30,11 +30,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
         {
             // Double-checked initialisation: the regexes are shared by all instances, so they are
             // built once under _initLock and published through volatile fields.
-            if (_regexpHeader == null)
+            if (_defaultCarrierRegex == null)
             {
                 lock (_initLock)
                 {
-                    if (_regexpHeader == null)
+                    if (_defaultCarrierRegex == null)
                     {
                         _regexpHeader = new Regex(
                             @"TICKET\s+BASE\s+(?<base>[A-Z]{3})(?:\s+EV\s+(?<equiv>[A-Z]{3}))?\s+TX/FEE\s+(?<tax>[A-Z]{3})\s+TKT TTL\s(?<total>[A-Z]{3})",
@@ -42,10 +42,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
 
                         // Two alternatives: a passenger line (three-character type plus two-digit
                         // count, then the amounts) or the *TTL summary line, which is told apart
-                        // by the totalmark group. The total on a passenger line is optional, so it
-                        // may come back empty.
+                        // by the totalmark group. The total on a passenger line is required, as on
+                        // the *TTL line.
                         _regexpLine = new Regex(
-                           @"(?<pax>[A-Z0-9]{3})(?<count>\d{2})\s+(?<base>\d+\.?\d*)(?:\s+(?<equiv>\d+\.?\d*))?\s+(?<tax>\d+\.?\d*)\s+(?<total>\d+\.?\d*)?\s*$|(?<totalmark>\*TTL)\s+(?<base>\d+\.?\d*)(?:\s+(?<equiv>\d+\.?\d*))?\s+(?<tax>\d+\.?\d*)\s+(?<total>\d+\.?\d*)\s*$",
+                           @"(?<pax>[A-Z0-9]{3})(?<count>\d{2})\s+(?<base>\d+\.?\d*)(?:\s+(?<equiv>\d+\.?\d*))?\s+(?<tax>\d+\.?\d*)\s+(?<total>\d+\.?\d*)\s*$|(?<totalmark>\*TTL)\s+(?<base>\d+\.?\d*)(?:\s+(?<equiv>\d+\.?\d*))?\s+(?<tax>\d+\.?\d*)\s+(?<total>\d+\.?\d*)\s*$",
                             RegexOptions.Compiled | RegexOptions.Singleline, TimeSpan.FromSeconds(5));
                         // This regex has no match timeout, unlike the other two.
                         _defaultCarrierRegex = new Regex(
