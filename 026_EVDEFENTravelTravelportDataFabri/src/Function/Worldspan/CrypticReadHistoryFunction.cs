@@ -58,10 +58,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
                 {
                     if (_creationRegex != null)
                         return _creationRegex;
-                    // The time must be four digits followed by "Z", so the creation time is in
-                    // UTC. The date takes the form ddMMMyy.
+                    // The time is four digits, optionally followed by "Z", and the creation time
+                    // is taken as UTC. The date takes the form ddMMMyy.
                     _creationRegex = new Regex(
-                      @"(?<pcc>\w+) (?<duty>\w+) (?<signon>\w+) (?:(?<time>\d{4})Z)/(?<date>\d\d[A-Z]{3}\d\d)",
+                      @"(?<pcc>\w+)\s+(?<duty>\w+)\s+(?<signon>\w+)\s+(?:(?<time>\d{4})Z?)/(?<date>\d\d[A-Z]{3}\d\d)",
                       RegexOptions.Compiled);
                 }
                 return _creationRegex;
@@ -106,8 +106,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan
 
                             if (DateTime.TryParseExact(m.Groups["date"].Value + " " + m.Groups["time"].Value, "ddMMMyy HHmm", CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
                             {
-                                // The parsed time is kept with UTC kind, since the host marks it
-                                // with "Z".
+                                // The parsed time is kept with UTC kind.
                                 d = d.SetKind(DateTimeKind.Utc);
                                 info.BookDateUtc = d;
                             }
