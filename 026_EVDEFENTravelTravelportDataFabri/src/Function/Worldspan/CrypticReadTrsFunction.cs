@@ -252,7 +252,7 @@ public class CrypticReadTrsFunction : CrypticFunctionBase
             lock (RegexLock)
             {
                 if (_trLineSegmentsRegex == null)
-                    _trLineSegmentsRegex = new Regex(@"(?:#|4P\*)S(?<segments>[\d/]+|\d+-\d+)(?:#| |:|$)",
+                    _trLineSegmentsRegex = new Regex(@"(?:#|4P\*)S(?<segments>[\d/]+|\d+-\d+)(?=#| |:|$)",
                         RegexOptions.Multiline, TimeSpan.FromSeconds(10));
             }
             return _trLineSegmentsRegex;
