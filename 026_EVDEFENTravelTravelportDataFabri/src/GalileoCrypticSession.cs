@@ -198,7 +198,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 			// Tattoos are null when the pricing covers as many segments as there are real flight
 			// segments, and the whole itinerary is then priced. Otherwise each descriptor is
 			// mapped to a tattoo. For example, 4 real segments and 2 descriptors give 2 tattoos.
-			var segmentTattoos = realFlightSegments.Length == pricing.FlightSegmentDescriptors.Length
+			var segmentTattoos = realFlightSegments.Length == pricing.FlightSegmentDescriptors?.Length
 				? null
 				: pricing.FlightSegmentDescriptors?.Select(d => d.GetTattoo(realFlightSegments)).ToArray();
 			
