@@ -340,14 +340,14 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     }
                 }
 
-                // The decision uses currentTotal from the first pass even after rebooking, which
+                // The decision uses newTotal, which holds the second-pass total after rebooking and
                 // keeps the threshold comparison in the pricing currency.
-                var pricingProfit = CheckProfit(context, pricing.Currency, currentTotal, conditions, out MoneyValue newGdsPricingProfit);
+                var pricingProfit = CheckProfit(context, pricing.Currency, newTotal, conditions, out MoneyValue newGdsPricingProfit);
                 pricing.SetPricingResults(newList.ToArray(), newGdsPricingProfit);
 
                 if (!pricingProfit)
                 {
-                    History.HistoryItemFindBetterValueNoBetter.Record(context, this, pricing.PCC, conditions.CurrentTotal, currentTotal, conditions.CurrentTotalMarkup, conditions.PercentThreshold,
+                    History.HistoryItemFindBetterValueNoBetter.Record(context, this, pricing.PCC, conditions.CurrentTotal, newTotal, conditions.CurrentTotalMarkup, conditions.PercentThreshold,
                         conditions.AbsoluteThreshold);
                     return FindBetterValueReturn.NoBetter();
                 }
