@@ -28,6 +28,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation {
 			var providerInfo = record.ProviderReservationInfo.First(pri => pri.ProviderCode == session.GDSType.ToCode());
 			var airReservation =
 				record.Items.First(i =>
+					i is webservices.travelport.typeBaseAirReservation &&
 					((webservices.travelport.typeBaseAirReservation)i).ProviderReservationInfoRef.Any(r => r.Key == providerInfo.Key)
 				) as webservices.travelport.AirReservation;
 			var airItems = new List<webservices.travelport.AirAdd>();
