@@ -127,17 +127,18 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
 
                         if (session.GDSType == GdsEnum.WEBTIS)
                         {
+                            var usedTravelerKeys = new HashSet<string>();
                             foreach (var pt in pricingInfo.PassengerType)
                             {
                                 // WEBTIS matches each passenger type to a booked traveler of the
                                 // same type, falling back to the search-passenger conversion when
                                 // no traveler matches directly.
-                                var tr = record.BookingTraveler.FirstOrDefault(tr => tr.TravelerType != null && PaxTypesComparer.Default.Equals(tr.TravelerType, pt.Code) && _bookPaxKeys.Any(tt => tt == tr.Key));
+                                var tr = record.BookingTraveler.FirstOrDefault(tr => tr.TravelerType != null && PaxTypesComparer.Default.Equals(tr.TravelerType, pt.Code) && _bookPaxKeys.Any(tt => tt == tr.Key) && !usedTravelerKeys.Contains(tr.Key));
                                 string code = null;
                                 if (tr is null)
                                 {
                                     var age = TravelportDataHelper.UniversalTraveler2AirSearchPassenger(record.BookingTraveler, null, session.GDSType, null)
-                                        .FirstOrDefault(x => PaxTypesComparer.Default.Equals(x.Code, pt.Code) && _bookPaxKeys.Any(tt => tt == x.BookingTravelerRef));
+                                        .FirstOrDefault(x => PaxTypesComparer.Default.Equals(x.Code, pt.Code) && _bookPaxKeys.Any(tt => tt == x.BookingTravelerRef) && !usedTravelerKeys.Contains(x.BookingTravelerRef));
                                     if (age != null)
                                     {
                                         code = age.Code;
@@ -156,6 +157,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                                 // A passenger type that matches no traveler keeps its original
                                 // values.
                                 if (code is null) continue;
+                                usedTravelerKeys.Add(pt.BookingTravelerRef);
                                 // An aged child type is sent as CNN with the age from the regex
                                 // group "age"; DOB is copied only when a traveler was matched
                                 // directly.
