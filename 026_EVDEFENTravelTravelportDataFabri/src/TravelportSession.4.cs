@@ -741,6 +741,19 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         MoneyValue pqTotal = pqCreated.PQs.Sum(pq => pq.GrandTotal(null));
                         profitOK = CheckProfit(context, pricing.Currency, pqTotal, conditions,
                             out resultPercent);
+                        if (!profitOK)
+                        {
+                            HistoryEvent historyEvent =
+                                HistoryItemFindBetterValueErrorAlienNoLowerPrice.Record(context, this, newPcc,
+                                    newPricingPcc, !lastOne, rebookList, conditions.CurrentTotal, pqTotal,
+                                    conditions.CurrentTotalMarkup);
+                            DebugEmail.SendEmail(context,
+                                $"Rebooking in non-ticketing PCC {newPcc} [{book.PNR}]",
+                                $"PNR: {book.PNR}\nPCC with new classes: {newPcc}\nPCC for TR creation: {newPricingPcc}\n\nCandidates:\n{rebookList.ToString(true, true, true, false)}\n\n{historyEvent?.ToString(context)}");
+                            if (lastOne)
+                                return FindBetterValueReturn.Error("Lost actual TR.", historyEvent);
+                            break;
+                        }
 
                         // Fare bases are refreshed from the fare records actually created, which
                         // take priority over the pricing values set just above.
