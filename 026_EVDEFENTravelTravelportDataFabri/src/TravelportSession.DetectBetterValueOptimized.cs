@@ -218,7 +218,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds {
 						History.HistoryItemFindBetterValueNeedToSplit.Record(context, this, pricing.PCC, thresholdValue, sList, newSplit);
 						if (newSplit.IsPossible && conditions.ConsiderSplit) {
 							return FindBetterValueReturn.NoBetter(outcastRebook: GetOutcastRebookSuggestions(sList), improvement: new[] { await ImprovementProposalOperations.DetectedAsync(context, book, instance, pricing,
-								cheapest.Prices, newSplit, pricing.PCC, null, (conditions.LastResults.Select(x => x.PCC).FirstOrDefault(x => !string.IsNullOrWhiteSpace(x))), ct).ConfigureAwait(false) });
+								cheapest.Prices, newSplit, pricing.PCC, null, (conditions.LastResults?.Select(x => x.PCC).FirstOrDefault(x => !string.IsNullOrWhiteSpace(x))), ct).ConfigureAwait(false) });
 						}
 						return FindBetterValueReturn.NoBetter(outcastRebook: GetOutcastRebookSuggestions(sList));
 
@@ -289,7 +289,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds {
 						History.HistoryItemFindBetterValueNeedToSplit.Record(context, this, pricing.PCC, thresholdValue, sList, newSplit2);
 						if (newSplit2.IsPossible && conditions.ConsiderSplit) {
 							return FindBetterValueReturn.NoBetter(outcastRebook: GetOutcastRebookSuggestions(sList), improvement: new[] { await ImprovementProposalOperations.DetectedAsync(context, book, instance, pricing,
-								evaluations, newSplit2, pricing.PCC, null, (conditions.LastResults.Select(x => x.PCC).FirstOrDefault(x => !string.IsNullOrWhiteSpace(x))), ct).ConfigureAwait(false) });
+								evaluations, newSplit2, pricing.PCC, null, (conditions.LastResults?.Select(x => x.PCC).FirstOrDefault(x => !string.IsNullOrWhiteSpace(x))), ct).ConfigureAwait(false) });
 						}
 						return FindBetterValueReturn.NoBetter(outcastRebook: GetOutcastRebookSuggestions(sList));
 					}
@@ -366,9 +366,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds {
 					else History.HistoryItemFindBetterValueDryRunNewPrice.Record(context, this, pricing.PCC, sList, maybeSum, total2, conditions.CurrentTotal, thresholdValue, conditions.CurrentTotalMarkup);
 					// Dry runs report the saving without committing. The finally block then rolls
 					// back any session changes.
-					return FindBetterValueReturn.BetterFound(DateTime.UtcNow, null, thresholdValue, sList, pricing.PCC, conditions.LastResults.FirstOrDefault()?.PCC, null);
+					return FindBetterValueReturn.BetterFound(DateTime.UtcNow, null, thresholdValue, sList, pricing.PCC, conditions.LastResults?.FirstOrDefault()?.PCC, null);
 				}
-				History.HistoryItemFindBetterValueFoundPrices.Record(context, this, pricing.PCC, evaluations, conditions.LastResults.FirstOrDefault()?.PCC, sList, thresholdValue);
+				History.HistoryItemFindBetterValueFoundPrices.Record(context, this, pricing.PCC, evaluations, conditions.LastResults?.FirstOrDefault()?.PCC, sList, thresholdValue);
 
 				var doCommit = await CrypticSession.CommitAsync(context, ct).ConfigureAwait(false);
 				if (!doCommit.WasReallyCommitted) {
@@ -393,7 +393,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds {
 					RegisterDaemonPqCreation(ticketDesignator, dtu, total2.Currency != maybeSum.Currency ? evaluations : null, pricing.Index);
 				}
 
-				History.HistoryItemFindBetterValueSuccess.Record(context, this, pricing.PCC, conditions.LastResults.FirstOrDefault()?.PCC, sList, conditions.CurrentTotal, maybeSum, total2, thresholdValue, thresholdValue, conditions.CurrentTotalMarkup);
+				History.HistoryItemFindBetterValueSuccess.Record(context, this, pricing.PCC, conditions.LastResults?.FirstOrDefault()?.PCC, sList, conditions.CurrentTotal, maybeSum, total2, thresholdValue, thresholdValue, conditions.CurrentTotalMarkup);
 
 				// The configured pause is in seconds. Task.Delay takes milliseconds.
 				var delay = GdsPausePolicy.GetTotalDelay(context, book, GdsOperationType.CreatePQ);
@@ -427,7 +427,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds {
 					}
 				}
 
-				return FindBetterValueReturn.BetterFound(doCommit.TimestampUtc, thresholdValue, thresholdValue, sList, pricing.PCC, conditions.LastResults.FirstOrDefault()?.PCC, null);
+				return FindBetterValueReturn.BetterFound(doCommit.TimestampUtc, thresholdValue, thresholdValue, sList, pricing.PCC, conditions.LastResults?.FirstOrDefault()?.PCC, null);
 			}
 			finally {
 				// Roll back whatever the pricing or PQ creation left in the session. If the
