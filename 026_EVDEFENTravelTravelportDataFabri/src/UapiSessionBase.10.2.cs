@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             // provider code and locator.
             if (providerInfo is not null)
             {
-                foreach (AirReservation airRez in universalRecord.Items.Where(i =>
+                foreach (AirReservation airRez in universalRecord.Items.OfType<AirReservation>().Where(i =>
                                  ((typeBaseAirReservation)i).ProviderReservationInfoRef.Any(r => r.Key == providerInfo.Key))
                              .ToArray())
                 {
@@ -330,6 +330,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             // no record or no such status.
             string tkKey = Record?.ActionStatus
                 ?.FirstOrDefault(x => x.Type is ActionStatusType1.ACTIVE or ActionStatusType1.TAU)?.Key;
+            if (Operations == null)
+                Operations = new List<TravelportOperationBase>();
             Operations.Add(new UpdateTkOperation(tkUpdate, tkKey));
 
             GdsFunctionResult result = await OnCommitAndRereadAsync(context, book, ct).ConfigureAwait(false);
