@@ -128,9 +128,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 				if (urLocatorCode != null)
 				{
 					result = await GetTicketReplyAsync(urLocatorCode);
-					// This checks the wrapper rather than Reply, so a non-null result with an
-					// empty reply is still returned here.
-					if (result != null) return result;
+					if (result?.Reply != null) return result;
 
 					if (!func.NeedUrLocator || !string.IsNullOrWhiteSpace(urLocatorCode))
 						return null;
@@ -208,9 +206,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 				{
 					context.CacheUse = cacheUse;
 					Record = urec;
-					// Re-caches the restored record under the ticket's PNR, even after a failed
-					// import.
-					SetCachedBookResponse(context, ticket.PNR, urec);
+					// Re-caches the restored record under the ticket's PNR only when it belongs to
+					// that PNR.
+					if (urec != null && travelportsPNR == ticket.PNR)
+						SetCachedBookResponse(context, ticket.PNR, urec);
 				}
 			}
 			
