@@ -152,7 +152,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 {
                     ticketRsp = await GetTicketAsync(urLocator);
 
-                    if(ticketRsp != null)
+                    if(ticketRsp?.Reply != null)
                     {
                         return ticketRsp;
                     }
@@ -260,7 +260,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
                     Record = bookResponse;
 
-                    SetCachedBookResponse(context, ticket.PNR, bookResponse);
+                    if (pnr == ticket.PNR)
+                    {
+                        SetCachedBookResponse(context, ticket.PNR, bookResponse);
+                    }
 
                 }
 
