@@ -33,9 +33,8 @@ public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSess
             var tickets = await book.GetTicketsAsync(context, ct).ConfigureAwait(false);
             foreach (var ticketNumber in tickedNumbers)
             {
-                // All services on the ticket are iterated, including ones that already have EMD
-                // numbers.
-                var ticketOptional = services.Where(x => x.TicketNumber == ticketNumber).ToArray();
+                // Only services on the ticket that still lack EMD numbers are iterated.
+                var ticketOptional = services.Where(x => x.TicketNumber == ticketNumber && (x.EmdNumbers == null || x.EmdNumbers.Length == 0)).ToArray();
                 if (ticketOptional.Length == 0)
                 {
                     _logger.Warning("No optional services to issue EMD for ticket {TicketNumber}", ticketNumber);
