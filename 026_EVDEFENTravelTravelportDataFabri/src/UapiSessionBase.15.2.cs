@@ -143,7 +143,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             // Each filtered evaluation is matched to the earlier result by control
                             // number. If no match is found, a message is recorded, but this alone
                             // does not skip the candidate.
-                            var found_pqPrice = pricing_results.FirstOrDefault(x => pqPrice.ControlNumber == x.ControlNumber);
+                            var found_pqPrice = pricing_results?.FirstOrDefault(x => pqPrice.ControlNumber == x.ControlNumber);
                             if (found_pqPrice == null)
                             {
                                 msgs.Add($"PCC: {pricing.PCC} ({await office_info.GetCountryCodeAsync(context, ct)})\nEvaluation did not return value with same segments and passengers.\n{pqPrice.Display(DisplayFlags.ShowByControlNumber | DisplayFlags.ShowActualFlightSegments | DisplayFlags.ShowFareComponents, 0, " ")}\n\n");
