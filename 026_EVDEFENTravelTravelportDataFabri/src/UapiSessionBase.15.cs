@@ -214,7 +214,7 @@ public abstract partial class UapiSessionBase :
           }
 
           // The new values become the reference that the stored fares are checked against below.
-          gdsEvaluations = values;
+          gdsEvaluations = filteredFareEvaluations;
         }
 
         // Only the first pricing may use the cached result. Later pricings are always evaluated
