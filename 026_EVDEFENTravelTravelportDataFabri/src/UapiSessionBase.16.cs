@@ -126,10 +126,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     continue;
                 }
 
-                // Pending requests whose segment is covered by one of these offers are handled
-                // together with the current one, which goes first, so one offer can serve several
-                // segments in a single placement.
-                var otherRequestsForSegment = pendingOptionalServicesToTake.Where(x => paxOffersForService.Any(o => o.SegmentTattoos.Contains(x.SegmentTattoo))).ToList();
+                // Pending requests of the same passenger and service whose segment is covered by
+                // one of these offers are handled together with the current one, which goes first,
+                // so one offer can serve several segments in a single placement.
+                var otherRequestsForSegment = pendingOptionalServicesToTake.Where(x => x.PaxTattoo == toTake.PaxTattoo && paxServiceOffers.FindOffers(x).Any(o => paxOffersForService.Contains(o) && o.SegmentTattoos.Contains(x.SegmentTattoo))).ToList();
                 otherRequestsForSegment.Insert(0, toTake);
 
                 var tattoos = otherRequestsForSegment.Select(x => x.SegmentTattoo).ToList();
@@ -184,7 +184,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     var optSvc = optionalService.CloneViaJson();
                     // Keeps only the ServiceData whose first segment reference is one of this
                     // offer's segments, so the copy sent covers just the segments chosen for it.
-                    optSvc.ServiceData = optSvc.ServiceData.Where(x => serviceOffer.SegmentTattoos.Contains(x.SsrData.SegmentRph[0])).ToArray();
+                    optSvc.ServiceData = optSvc.ServiceData.Where(x => offerTattoos.Tattoos.Contains(x.SsrData.SegmentRph[0])).ToArray();
                     // The same offer can be placed more than once, each time for a different set
                     // of segments, and each placement adds its own trimmed copy. A repeated key is
                     // replaced with a generated one so keys in the fulfillment request stay
@@ -325,11 +325,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     {
                         if (result.ErrorMessage != null)
                         {
-                            takenSeats[result.SeatToTake.SeatDataLocation!].ErrorMessage = result.ErrorMessage;
+                            takenSeats[result.SeatToTake.SeatDataLocation!] = new TakeSeatResult { SeatToTake = result.SeatToTake, ErrorMessage = result.ErrorMessage };
                         }
                         else
                         {
-                            takenSeats[result.SeatToTake.SeatDataLocation!].ErrorMessage = null;
+                            takenSeats[result.SeatToTake.SeatDataLocation!] = new TakeSeatResult { SeatToTake = result.SeatToTake, ErrorMessage = null };
                         }
                     }
 
@@ -385,7 +385,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     ursegment.RFICSubCode = ursegment.RFICSubCode ?? rfic?.ToString("D");
                 }
 
-                foreach (var pendingSeat in pendingSeatsToTake.ToArray())
+                foreach (var pendingSeat in seatMapOperations.Count > 0 ? Array.Empty<TakeSeatRequest>() : new[] { seatToTake })
                 {
                     try
                     {
@@ -466,7 +466,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         var fillDataResult = await UniversalRecordProcessor.ProcessUniversalRecordAsync(context, response.UniversalRecord, book, this, _logger, BookingChangedParts, ct).ConfigureAwait(false);
                         if (fillDataResult.Status != FillDataStatus.Succeeded)
                             foreach (var result in alreadyTakenSeats.Values)
-                                takenSeats[result.SeatToTake.SeatDataLocation!].ErrorMessage = LastCommandError;
+                                takenSeats[result.SeatToTake.SeatDataLocation!].ErrorMessage = LastCommandError ?? "Could not take seats.";
 
                         // Repricing and saving run after any refresh that returned, whether or not
                         // its status was Succeeded.
