@@ -52,7 +52,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 			foreach (ElectronicMiscDocument miscDocument in emdInfo.ElectronicMiscDocument)
 			{
 				cpnNumber++;
-				if (emd.TicketNumber == null || string.Compare(emd.TicketNumber, miscDocument.AssociatedTicketNumber, StringComparison.Ordinal) == 1
+				if (emd.TicketNumber == null || string.Compare(emd.TicketNumber, miscDocument.AssociatedTicketNumber, StringComparison.Ordinal) > 0
 				)
 					emd.TicketNumber = miscDocument.AssociatedTicketNumber;
 				// Each document number is added as a conjunction of this EMD.
