@@ -416,8 +416,8 @@ public abstract partial class UapiSessionBase
 
         CreatedMasks?.Clear();
 
-        // Each step checks the token again, and DisposeAsync too runs only while a token is
-        // present; the reference is dropped in every case.
+        // Ignore and Close each check the token again; DisposeAsync runs whenever the session
+        // exists, and the reference is dropped in every case.
         if (CrypticSession?.Token != null)
             await CrypticSession
                 .IgnoreAsync(context, CancellationToken.None)
@@ -428,7 +428,7 @@ public abstract partial class UapiSessionBase
                 .CloseAsync(context, CancellationToken.None)
                 .ConfigureAwait(false);
 
-        if (CrypticSession?.Token != null)
+        if (CrypticSession != null)
             await CrypticSession
                 .DisposeAsync(context)
                 .ConfigureAwait(false);
