@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             {
                 _logger.Verbose("DryRun! Drop operations: {Operation}", string.Join("\r\n", Operations.Select(op => op.ToString())));
                 Operations = new List<TravelportOperationBase>();
-                return new GdsSession.GdsFunctionResult(true, committed.GetValueOrDefault(true), committed.GetValueOrDefault(true), backendRequestSent: false, errors.ToArray(), null);
+                return new GdsSession.GdsFunctionResult(true, committed.GetValueOrDefault(true), reallyCommitted.GetValueOrDefault(false), backendRequestSent: false, errors.ToArray(), null);
             }
 
             // A failed cryptic commit stops here, so no booking-session end and no modify request

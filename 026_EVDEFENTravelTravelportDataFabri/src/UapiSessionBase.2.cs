@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 				_logger.Debug("DryRun! Drop operations: {Operation}", string.Join("\r\n", Operations.Select(op => op.ToString())));
 				Operations = new List<TravelportOperationBase>();
 
-				return new(true, committed ?? true, committed ?? true, false, errors.ToArray());
+				return new(true, committed ?? true, reallyCommitted ?? false, false, errors.ToArray());
 			}
 			// A failed cryptic commit stops here, before any UAPI operation is sent, and the queue
 			// is kept.
