@@ -196,7 +196,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         Process(otherFarebasis);
                     }
                 }
-                else if (ticketingCode.Length > farebasis.Length && ticketingCode.StartsWith(farebasis))
+                else if (farebasis != null && ticketingCode.Length > farebasis.Length && ticketingCode.StartsWith(farebasis))
                 {
                     designator = ticketingCode.Substring(farebasis.Length);
                     otherFarebasis = farebasis + "/" + designator;
