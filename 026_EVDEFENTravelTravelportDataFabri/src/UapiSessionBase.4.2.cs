@@ -439,8 +439,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         }
 
                         // Descriptors without a failure are marked processed only when at least
-                        // one ETR came back. An answer with items but no ETR ends issuing at once
-                        // with false, skipping any remaining groups and the copy-back below.
+                        // one ETR came back. An answer with items but no ETR ends issuing with
+                        // false, skipping any remaining groups; the copy-back below still runs.
                         if (func.Answer.Items.OfType<ETR>().Any())
                         {
                             toTicketDescriptors.Where(x => x.Error == null).ForEach(x => x.Processed = true);
@@ -463,7 +463,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         }
                         else
                         {
-                            return false;
+                            result = false;
+                            break;
                         }
                     }
                     else if (func.HasOk)

@@ -435,9 +435,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         }
                         else
                         {
-                            // An answer with items but no ETR ends issuing at once with false. The
-                            // copy-back to the caller's descriptors below does not run.
-                            return false;
+                            // An answer with items but no ETR ends issuing with false. The results
+                            // are still copied back to the caller's descriptors below.
+                            result = false;
+                            break;
                         }
                     }
                     else if (func.HasOk)
