@@ -205,7 +205,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 			}
 
 			// An untrusted total that is missing or zero falls back to the payment amount.
-			if (emd.TotalIsTrusted != true && (emd.TotalPrice == null || !emd.TotalPrice.Amount.HasValue ||
+			if (emd.TotalIsTrusted != true && emdInfo.Payment != null && (emd.TotalPrice == null || !emd.TotalPrice.Amount.HasValue ||
 			    emd.TotalPrice.IsZero))
 				emd.TotalPrice = new MoneyValue(emdInfo.Payment.Amount);
 			TravelportDataHelper.FopDecodeResult fop = TravelportDataHelper.DecodeFop(emdInfo.FormOfPayment);

@@ -133,7 +133,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             else if (octa.ServiceInfo?.Description?.Length > 0)
                                 cpnDesc = octa.ServiceInfo?.Description?.FirstOrDefault(x => x != null);
                             else
-                                cpnDesc = octa.ServiceData.FirstOrDefault(x => x.Data != null).Data;
+                                cpnDesc = octa.ServiceData.FirstOrDefault(x => x.Data != null)?.Data;
                         }
                     }
 
@@ -199,11 +199,6 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     coupons.Add(coupon);
                 }
 
-                // Replaced after each document with the list built so far. The list is never
-                // cleared between documents, so after the last one it holds the coupons of all
-                // documents.
-                emd.Coupons = coupons.ToArray();
-
                 // Passenger data is only set while PaxIndex is empty. Names are matched on first,
                 // last and middle name with the shared pax-name comparer. If no traveller matches,
                 // a passenger reference with a null index is still added.
@@ -244,6 +239,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     emd.SupplierCode = miscDocument.PlatingCarrier;
             }
 
+            // Replaced once after all documents, so it holds the coupons of every document.
+            emd.Coupons = coupons.ToArray();
+
             if (emdInfo.EMDPricingInfo?.TotalFare != null)
             {
                 emd.TotalPrice = new MoneyValue(emdInfo.EMDPricingInfo.TotalFare);
@@ -261,9 +259,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 }
             }
 
-            // Falls back to the payment amount when no trusted non-zero total exists. This reads
-            // emdInfo.Payment without a null check.
-            if (emd.TotalIsTrusted != true
+            // Falls back to the payment amount when no trusted non-zero total exists and a
+            // payment is present.
+            if (emd.TotalIsTrusted != true && emdInfo.Payment != null
                 && (emd.TotalPrice == null || emd.TotalPrice.Amount == null || emd.TotalPrice.IsZero))
                 emd.TotalPrice = new MoneyValue(emdInfo.Payment.Amount);
 
