@@ -392,8 +392,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     }
                 }
             }
-            // Runs even when errors were collected. The collected messages are not returned; only
-            // the store's own result is.
+            // Collected messages are returned instead of storing; otherwise the store's own result
+            // is.
+            if (storeErrors.Count != 0)
+                return string.Join("\r\n", storeErrors);
+
             return await OnCrypticStoreActualCostsAsync( context, book, pricings, delayBeforeRereadSeconds, ticketNumbersToVoid, ct).ConfigureAwait( false );
         }
     }

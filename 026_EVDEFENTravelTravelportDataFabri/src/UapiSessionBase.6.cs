@@ -43,8 +43,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// <summary>
         /// For each pricing, re-evaluates the fare and compares it against the last stored pricing
         /// results by segment statuses, passengers and fare basis, collecting a message per failed
-        /// check. The returned text comes from OnCrypticStoreActualCostsAsync, not from these
-        /// checks.
+        /// check. When any check fails the collected messages are returned and costs are not
+        /// stored; otherwise the returned text comes from OnCrypticStoreActualCostsAsync.
         /// </summary>
         protected override async Task<string> OnStoreActualCostsAsync(DataContext context, GdsBooking book, GdsPricing[] pricings, int delayBeforeRereadSeconds, string[] ticketNumbersToVoid, bool ignoreLastPricings, CancellationToken ct)
         {
@@ -127,6 +127,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 }
             }
 
+            if (storeErrors.Count != 0)
+                return string.Join("\r\n", storeErrors);
+
             return await OnCrypticStoreActualCostsAsync(context, book, pricings, delayBeforeRereadSeconds, ticketNumbersToVoid, ct).ConfigureAwait(false);
         }
 
@@ -195,6 +198,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 }
             }
 
+            if (storeErrors.Count != 0)
+                return String.Join("\r\n", storeErrors);
+
             return await OnCrypticStoreActualCostsAsync(context, book, pricings, delayBeforeRereadSeconds, ticketNumbersToVoid, ct).ConfigureAwait(false);
 
         }
@@ -224,7 +230,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                             api => newPrices.Any(
                                                 p => p.SegmentTattoos(realFlightSegments).Any(
                                                     st => api.BookingInfo?.Any(bi => bi?.SegmentRef == st) == true) &&
-                                                    p.PaxIndexes.Any(pi => api.PassengerType.Any(pt => pt.BookingTravelerRef == pi)))).Select(api => api.Key);
+                                                    p.PaxIndexes.Any(pi => api.PassengerType?.Any(pt => pt.BookingTravelerRef == pi) == true))).Select(api => api.Key);
 
                 _logger.Debug("Selected AirPricingInfo for deletion: {Keys}", string.Join("\r\n", toDelete));
                 var operation = new RemovePricingsOperation(toDelete.ToArray());
@@ -268,7 +274,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 Operations = new List<TravelportOperationBase>();
 
             Operations.Add(new WriteFopOperation(toSetFop, plainFop, setOnAllSegments));
-            _logger.Verbose("Add SetFOP operation for commiting. {Fop}", plainFop);
+            _logger.Verbose("Add SetFOP operation for commiting.");
 
             return true;
         }
@@ -701,7 +707,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             else if (octa.ServiceInfo?.Description?.Length > 0)
                                 cpnDesc = octa.ServiceInfo?.Description?.FirstOrDefault(x => x != null);
                             else
-                                cpnDesc = octa.ServiceData.FirstOrDefault(x => x.Data != null).Data;
+                                cpnDesc = octa.ServiceData.FirstOrDefault(x => x.Data != null)?.Data;
                         }
                     }
 
@@ -767,11 +773,6 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     coupons.Add(coupon);
                 }
 
-                // Replaced after each document with the list built so far. The list is never
-                // cleared between documents, so after the last one it holds the coupons of all
-                // documents.
-                emd.Coupons = coupons.ToArray();
-
                 // Passenger data is only set while PaxIndex is empty. Names are matched on first,
                 // last and middle name with the shared pax-name comparer. If no traveller matches,
                 // a passenger reference with a null index is still added.
@@ -812,6 +813,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     emd.SupplierCode = miscDocument.PlatingCarrier;
             }
 
+            // Replaced once after all documents, so it holds the coupons of every document.
+            emd.Coupons = coupons.ToArray();
+
             if (emdInfo.EMDPricingInfo?.TotalFare != null)
             {
                 emd.TotalPrice = new MoneyValue(emdInfo.EMDPricingInfo.TotalFare);
@@ -829,9 +833,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 }
             }
 
-            // Falls back to the payment amount when no trusted non-zero total exists. This reads
-            // emdInfo.Payment without a null check.
-            if (emd.TotalIsTrusted != true
+            // Falls back to the payment amount when no trusted non-zero total exists and a
+            // payment is present.
+            if (emd.TotalIsTrusted != true && emdInfo.Payment != null
                 && (emd.TotalPrice == null || emd.TotalPrice.Amount == null || emd.TotalPrice.IsZero))
                 emd.TotalPrice = new MoneyValue(emdInfo.Payment.Amount);
 
