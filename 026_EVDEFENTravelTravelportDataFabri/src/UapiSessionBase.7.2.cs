@@ -50,7 +50,7 @@ public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSess
                 from api
                 in reservation.AirPricingInfo
                 where newPrices.Any(p => p.SegmentTattoos(realFlightSegments).Any(st => api.BookingInfo?.Any(bi => bi?.SegmentRef == st) == true)
-                                       && p.PaxIndexes.Any(pi => api.PassengerType.Any(pt => pt.BookingTravelerRef == pi)))
+                                       && p.PaxIndexes.Any(pi => api.PassengerType?.Any(pt => pt.BookingTravelerRef == pi) == true))
                 select api.Key
             ).ToArray();
 
@@ -102,7 +102,7 @@ public abstract partial class UapiSessionBase : GdsSessionOptimization, IGdsSess
             Operations = [];
 
         Operations.Add(new WriteFopOperation(toSetFop, plainFop, setOnAllSegments));
-        _logger.Verbose("Add SetFOP operation for commiting. {Fop}", plainFop);
+        _logger.Verbose("Add SetFOP operation for commiting.");
         return true;
     }
 
