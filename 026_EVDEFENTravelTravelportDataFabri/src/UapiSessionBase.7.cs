@@ -163,14 +163,17 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 string paxType = GetPaxType(Enumerable.First(result.AirPricingSolution.AirPricingInfo));
                 if (paxType == EVDEFEN.Travel.DataFabric.DataHelper.INF) paxType = EVDEFEN.Travel.DataFabric.DataHelper.ADT;
                 var pax = book.GetPassengers(context, false).FirstOrDefault(x => paxType.Equals(x.PaxType));
-                // Logged only. Reading PnrTimeLimit.Value requires the booking to have that limit
-                // set. With buyDate at 10:00 and a limit of 12:00 the value is -02:00.
-                var trip = buyDate.Value - book.PnrTimeLimit.Value;
+                // Logged only. Without a PnrTimeLimit on the booking the logged value is empty.
+                // With buyDate at 10:00 and a limit of 12:00 the value is -02:00.
+                var trip = buyDate.Value - book.PnrTimeLimit;
                 _logger.Information("Calculated pnr time left: {trip}", trip);
                 // PTC and age always come from the first pricing info's first passenger type,
                 // whatever the passenger matched above.
-                pax.Ptc = result.AirPricingSolution.AirPricingInfo[0].PassengerType[0].Code;
-                pax.Age = result.AirPricingSolution.AirPricingInfo[0].PassengerType[0].Age;
+                if (pax != null)
+                {
+                    pax.Ptc = result.AirPricingSolution.AirPricingInfo[0].PassengerType[0].Code;
+                    pax.Age = result.AirPricingSolution.AirPricingInfo[0].PassengerType[0].Age;
+                }
             }
 
             // Copied even when the result is not OK.
@@ -633,6 +636,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             }
             else
             {
+                if (this.Operations == null)
+                    this.Operations = new List<TravelportOperationBase>();
                 Operations.Add(new ZenbeviaOperation(carrierCode, remarkText));
             }
 
@@ -651,6 +656,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             }
             else
             {
+                if (this.Operations == null)
+                    this.Operations = new List<TravelportOperationBase>();
                 Operations.Add(new SsrOperation(carrierCode, ssrType, ssrText, paxIndex));
             }
 
@@ -670,6 +677,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             }
             else
             {
+                if (this.Operations == null)
+                    this.Operations = new List<TravelportOperationBase>();
                 Operations.Add(new SsrOperation(ssrType.ToString(), carrierCode, text));
             }
             var result = await InternalProcessActionEndAsync(context, book, actionEnd, 0, ct).ConfigureAwait(false);
