@@ -446,8 +446,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 }
             }
 
-            // Result becomes true only when no failure message was recorded.
-            if (result.Message == null) result.Result = true;
+            // Result becomes true only when no failure message was recorded and the ETR came back.
+            if (result.Message == null && answer?.ETR != null) result.Result = true;
 
             result.VoidedTicketNumbers = voidedTickets.ToArray();
             return result;

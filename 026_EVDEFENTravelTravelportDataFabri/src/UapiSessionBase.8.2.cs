@@ -179,9 +179,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 }
             }
 
-            // Result stays true only when no failure message was built; when a failure occurred
-            // but both the message join and LastCommandError gave null, this sets it true as well.
-            if (result.Message == null)
+            // Result becomes true only when no failure message was built and the ETR came back.
+            if (result.Message == null && answer?.ETR != null)
                 result.Result = true;
 
             result.VoidedTicketNumbers = voidedTickets.ToArray();
@@ -399,7 +398,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     return new GdsFunctionResult(LastCommandError) { WrittenText = remarkText };
             }
             else {
-                // This path expects Operations to exist already, unlike the remark methods.
+                if (Operations == null)
+                    Operations = new List<TravelportOperationBase>();
                 Operations.Add(new ZenbeviaOperation(carrierCode, remarkText));
             }
 
@@ -415,6 +415,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             {
                 throw new NotImplementedException("Writing of SSR does not implemented for uAPI session.");
             }
+            if (Operations == null)
+                Operations = new List<TravelportOperationBase>();
             Operations.Add(new SsrOperation(carrierCode, ssrType, ssrText, paxIndex));
 
             var result = await InternalProcessActionEndAsync(context, book, actionEnd, 0, ct).ConfigureAwait(false);
@@ -427,6 +429,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             if(InUapiSession){
                 throw new NotSupportedException("Writing of SSR does not implemented for uAPI session.");
             }
+            if (Operations == null)
+                Operations = new List<TravelportOperationBase>();
             Operations.Add(new SsrOperation(ssrType.ToString(), carrierCode, text));
             var result = await InternalProcessActionEndAsync(context, book, actionEnd, 0, ct).ConfigureAwait(false);
             result.WrittenText = text;
