@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         {
             if ( !descriptor.QueueNumber.HasValue ) return false;
             // Without an office on the descriptor, the office that created the booking is used.
-            if ( String.IsNullOrWhiteSpace(descriptor.OfficeId) ) descriptor.OfficeId = book.CreationPcc;
+            if ( String.IsNullOrWhiteSpace(descriptor.OfficeId) ) descriptor.OfficeId = book?.CreationPcc;
             // Pending changes are committed and the booking reread first; if the commit fails
             // nothing is removed.
             if ( IsDirty )
