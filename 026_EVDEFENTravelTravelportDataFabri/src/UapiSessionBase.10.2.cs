@@ -194,6 +194,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             // that no earlier pricing is left in the booking alongside the new ones. The cryptic
             // session is closed only after that commit.
             await PrepareCrypticSessionAsync(context, ct).ConfigureAwait(false);
+            if (CrypticSession == null)
+                return LastCommandError ?? "Cryptic session is not available";
             await CrypticSession.RemovePricings(context, book, ct).ConfigureAwait(false);
             await CrypticSession.CommitAsync(context, ct).ConfigureAwait(false);
             await DestroyCrypticSessionAsync(context).ConfigureAwait(false);
@@ -266,6 +268,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 return false;
 
             await PrepareCrypticSessionAsync(context, ct).ConfigureAwait(false);
+            if (CrypticSession == null)
+                return false;
             bool result = await CrypticSession.ExchangeTicket(context, book, toExchange, toExchange.Endorsement, toExchange.TourCode, toExchange.Ticket.CarrierCode, ct).ConfigureAwait(false);
 
             if (result)

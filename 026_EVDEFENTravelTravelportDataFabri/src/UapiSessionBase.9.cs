@@ -325,6 +325,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             await this.PrepareCrypticSessionAsync(context, ct, false).ConfigureAwait(false);
             // Existing pricings are removed and committed through the cryptic session, and that
             // session is closed before any manual pricing is created for the tickets.
+            if (CrypticSession == null)
+            {
+                return LastCommandError ?? "Cryptic session is not available";
+            }
+
             await CrypticSession.RemovePricings(context, book, ct).ConfigureAwait(false);
             await CrypticSession.CommitAsync(context, ct).ConfigureAwait(false);
             await this.DestroyCrypticSessionAsync(context).ConfigureAwait(false);
@@ -398,6 +403,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 return false;
 
             await this.PrepareCrypticSessionAsync(context, ct, false).ConfigureAwait(false);
+            if (CrypticSession == null)
+                return false;
+
             bool result = await this.CrypticSession.ExchangeTicket(context, book, toExchange, toExchange.Endorsement, toExchange.TourCode, toExchange.Ticket.CarrierCode, ct).ConfigureAwait(false);
             if (result)
             {
@@ -475,6 +483,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             string? tkKey = Record?.ActionStatus?
                 .FirstOrDefault(x => x.Type == ActionStatusType1.ACTIVE || x.Type == ActionStatusType1.TAW)?.Key;
 
+            Operations ??= new List<TravelportOperationBase>();
             Operations.Add(new Operation.UpdateTkOperation(tkUpdate, tkKey));
             var result = await OnCommitAndRereadAsync(context, book, ct).ConfigureAwait(false);
             return result.OK;
@@ -560,7 +569,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         {
             if ( !descriptor.QueueNumber.HasValue ) return false;
             // Without an office on the descriptor, the office that created the booking is used.
-            if ( String.IsNullOrWhiteSpace(descriptor.OfficeId) ) descriptor.OfficeId = book.CreationPcc;
+            if ( String.IsNullOrWhiteSpace(descriptor.OfficeId) ) descriptor.OfficeId = book?.CreationPcc;
             // Pending changes are committed and the booking reread first; if the commit fails
             // nothing is removed.
             if ( IsDirty )
