@@ -45,7 +45,7 @@ public abstract partial class UapiSessionBase
             var emdIssuanceFunction = new EmdIssuanceFunction(this);
 
             // Only tickets with at least one service still lacking an EMD are processed. Services
-            // on such a ticket that already hold EMD numbers are still sent through the loop
+            // on such a ticket that already hold EMD numbers are not sent through the loop
             // below.
             var ticketNumbers = services.Where(x => x.EmdNumbers == null || x.EmdNumbers.Length == 0)
                 .Select(x => x.TicketNumber).Distinct().ToArray();
@@ -56,9 +56,9 @@ public abstract partial class UapiSessionBase
 
             foreach (var ticketNumber in ticketNumbers)
             {
-                // Every service on the ticket is taken here, including ones that already have EMD
-                // numbers.
-                var ticketServices = services.Where(x => x.TicketNumber == ticketNumber).ToArray();
+                // Only services on the ticket that still lack EMD numbers are taken here.
+                var ticketServices = services.Where(x => x.TicketNumber == ticketNumber &&
+                    (x.EmdNumbers == null || x.EmdNumbers.Length == 0)).ToArray();
 
                 if (ticketServices.Length == 0)
                 {
