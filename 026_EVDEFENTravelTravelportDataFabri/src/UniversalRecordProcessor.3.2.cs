@@ -294,7 +294,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             {
                                 var flightSegment =
                                     book.FlightSegments.FirstOrDefault(seg => seg.Tattoo == sd.SegmentRef);
-                                var ssrRegex = new Regex(@"/^(?!DX )(([A-Z]{1,3}|CPN) )?[A-Z0-9]{2} .+/");
+                                var ssrRegex = SsrRegex;
                                 // A missing coupon info reference is matched as empty text.
                                 var match = ssrRegex.Match(sd.TicketCouponInfoRef?.FreeText ?? string.Empty);
                                 var cpnNo =
@@ -434,6 +434,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             }
 
             foreach (var ticketInfo in ticketInfos.Where(x =>
+                         !x.IsActual &&
                          PaxTattoosComparer.Default.Equals(x.PaxIndex, paxIndex)
                          && coupons.All(c =>
                              x.FlightSegmentDescriptors is { Length: > 0 } && x.FlightSegmentDescriptors.Any(d =>
@@ -622,7 +623,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         /// group.
         /// </summary>
         private static readonly Regex SsrRegex = new Regex(
-            @"/^(?!DX )(?: NE|RN)? ?([A-Z]{1,3} )?[0-9]{0,1}(?<cpnno>[0-9]{1}[,A-Za-z0-9]+|)( |$)(?<cpnstat>(ER|RN|DE|OE|PE|IR|XR|D|E|F|P|R|T|X|O|BL|PF|V|G|I))?(?<dot1>0|1|4|5|L|O|R|S|W|X)?(?<dot2>0|1|2|3|4|5|6|7|8|9|A|B|C|D|E|F|G|H|J|L|N|P|Q|R|S|T|U|V|W|X|Y|Z|)?(?<dot3>[ABDEFHIJKLMNPQRSTUVWXYZ]|)?(?<dot4>[DYN])?(?<dot5>[GX8])?(?<dot6>[FGIMN])?(?<dot8>[ACDGHPR])?(?<dot9>[ACDGKMNP])?(?<dot10>[ACDKMN])?(?<dot12>[ABEMRNXY])?(?<dot13>[BCDGNP])?/",
+            @"^(?!DX )(?: NE|RN)? ?([A-Z]{1,3} )?[0-9]{0,1}(?<cpnno>[0-9]{1}[,A-Za-z0-9]+|)( |$)(?<cpnstat>(ER|RN|DE|OE|PE|IR|XR|D|E|F|P|R|T|X|O|BL|PF|V|G|I))?(?<dot1>0|1|4|5|L|O|R|S|W|X)?(?<dot2>0|1|2|3|4|5|6|7|8|9|A|B|C|D|E|F|G|H|J|L|N|P|Q|R|S|T|U|V|W|X|Y|Z|)?(?<dot3>[ABDEFHIJKLMNPQRSTUVWXYZ]|)?(?<dot4>[DYN])?(?<dot5>[GX8])?(?<dot6>[FGIMN])?(?<dot8>[ACDGHPR])?(?<dot9>[ACDGKMNP])?(?<dot10>[ACDKMN])?(?<dot12>[ABEMRNXY])?(?<dot13>[BCDGNP])?",
             RegexOptions.Compiled);
 
         /// <summary>
@@ -798,12 +799,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         remark.PrivateInformation?
                             .EmptyIfNull()
                             .SingleOrDefault(x => string.Equals(x.Code, "FR", StringComparison.OrdinalIgnoreCase));
-                    cpn.FareRule = cpn.FareRule == null ||
-                        singleOrDefault == null &&
-                        singleOrDefault!.Text.Replace("FR", "").SafeTrim().EqualsIgnoreCase(cpn.FareRule.SafeTrim())
+                    cpn.FareRule = singleOrDefault == null ||
+                        singleOrDefault.Text.Replace("FR", "").SafeTrim().EqualsIgnoreCase(cpn.FareRule.SafeTrim())
                         ? cpn.FareRule
                         :
-                        $"{cpn.FareRule}|{singleOrDefault.Text.Replace("FR", "").SafeTrim()}";
+                        cpn.FareRule == null ? singleOrDefault.Text.Replace("FR", "").SafeTrim() : $"{cpn.FareRule}|{singleOrDefault.Text.Replace("FR", "").SafeTrim()}";
                 }
 
                 emdCoupons.Add(cpn);
@@ -847,14 +847,14 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 var ssrTicketInfos= book.TicketInfos.EmptyIfNull().Where(
                         t =>
                             t.PaxIndex == traveler.Key && t.FlightSegmentDescriptors.EmptyIfNull().Any(
-                                d => d.Equals(ssr.SiSourceDesignatorBoardOffCities.EmptyIfNull().Select(y => new GdsFlightSegment(new FlightSegment1
+                                d => ssr.SiSourceDesignatorBoardOffCities.EmptyIfNull().Select(y => new GdsFlightSegment(new FlightSegment1
                                 {
                                     Destination = y.Board,
                                     Origin = y.Off,
                                     ProviderCode = string.Empty,
                                     Duration = null,
 
-                                }, new FlightSegmentValue(), context)))));
+                                }, new FlightSegmentValue(), context)).Any(s => d.Equals(s))));
                 var matchDotActionItemsTemplateRegex = UapiSessionBase.DotActionItemsTemplateRegex.Match(ssr.FreeText);
                 // A DOTR SSR that matches no ticket by board/off cities falls back to every ticket
                 // of the traveler.
@@ -995,7 +995,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     var cpns = GetEmdCoupons(emdSummaryInfo, book, traveler, session);
 
                     var existEmdService = book.OptionalServices.FirstOrDefault(x =>
-                        x.PaxIndex == traveler.Key && x.EmdNumbersString.Contains(emdNo) && x.Ssrs.EmptyIfNull()
+                        x.PaxIndex == traveler.Key && x.EmdNumbersString != null && emdNo != null &&
+                        x.EmdNumbersString.Contains(emdNo) && x.Ssrs.EmptyIfNull()
                         .Any(ss => ssr.Carrier == ss.Carrier && ss.FreeText != null
                         && ss.FreeText.Equals(ssr.FreeText, StringComparison.OrdinalIgnoreCase))
                     );
@@ -1159,7 +1160,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 var ticketInfos = book.TicketInfos.EmptyIfNull().Where(x =>
                     x.IsActual &&
                     x.PaxIndex == traveler.Key &&
-                    x.FlightSegmentDescriptors.EmptyIfNull().Any(d => !cpn.Equals(d))).ToList();
+                    x.FlightSegmentDescriptors.EmptyIfNull().Any(d => cpn.Equals(d))).ToList();
                 var coupons = new List<GdsOptionalServiceCoupon> { cpn };
                 var existService = book.OptionalServices.FirstOrDefault(
                     x => !string.IsNullOrEmpty(emdNo) && x.EmdNumbers is { Length: > 0 } &&
