@@ -113,7 +113,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
          {
             string[] conjs = match.Groups["conj"].Value.Split('-');
             if (number.EndsWith(conjs[1], StringComparison.Ordinal))
+            {
+               ticketNo = number;
                return true;
+            }
             string conj = conjs[1];
             if (conj.Length > 2)
                conj = conj.Substring(conj.Length - 2);
