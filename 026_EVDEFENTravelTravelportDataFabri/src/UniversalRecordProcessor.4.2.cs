@@ -124,7 +124,7 @@ public static partial class UniversalRecordProcessor
 
         if (record.GeneralRemark != null)
         {
-            var phrases = record.GeneralRemark.Where(x => x.Category == "Vendor" && x.Direction == typeDirection1.Incoming).Select(x => x.RemarkData).Where(x => x.StartsWith("ADTK")).ToArray();
+            var phrases = record.GeneralRemark.Where(x => x.Category == "Vendor" && x.Direction == typeDirection1.Incoming).Select(x => x.RemarkData).Where(x => x != null && x.StartsWith("ADTK")).ToArray();
 
             for (int i = 0; i < phrases.Length; i++)
             {

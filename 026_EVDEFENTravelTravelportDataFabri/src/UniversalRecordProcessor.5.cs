@@ -144,7 +144,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         .Where(x => x.Category == "Vendor"
                             && x.Direction == typeDirection1.Incoming)
                         .Select(x => x.RemarkData)
-                        .Where(x => x.StartsWith("ADTK"))
+                        .Where(x => x != null && x.StartsWith("ADTK"))
                         .ToArray();
 
                 // Agents sometimes type vendor ADTK remarks without the space after "ADTK", so
