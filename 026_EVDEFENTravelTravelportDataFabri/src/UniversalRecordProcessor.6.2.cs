@@ -80,7 +80,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         // no number drop out.
                         if (item.ServiceStatus == "Fulfilled" && emdNumbers.Length == 0)
                         {
-                            var allSsrs = record.BookingTraveler.SelectMany(x => x.SSR).ToArray();
+                            var allSsrs = record.BookingTraveler.Where(x => x.SSR != null).SelectMany(x => x.SSR).ToArray();
                             emdNumbers = serviceDatas
                                 .Where(x => x.SSRRef is {Length: > 0 })
                                 .SelectMany(x => x.SSRRef)
@@ -201,10 +201,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 
                         var serviceType = Rfic.Rfisc.Default.GetOptionalServiceTypeFromRfic(item.IssuanceReason, item.ServiceSubCode, context);
                         // An exact match on ticket, traveller, RFIC and subcode is preferred.
-                        // Otherwise any service with the same ticket and traveller is reused,
-                        // whatever its codes.
+                        // Otherwise a service with the same ticket and traveller that is still
+                        // unconfirmed in this pass is reused, whatever its codes.
                         var exists = (serviceStatusesList.FirstOrDefault(x => x.TicketNumber == ticketNumber && x.PaxIndex == paxIndex && x.RficCode == item.IssuanceReason && x.RficSubcode == item.ServiceSubCode)
-                                      ?? serviceStatusesList.FirstOrDefault(x => x.TicketNumber == ticketNumber && x.PaxIndex == paxIndex));
+                                      ?? serviceStatusesList.FirstOrDefault(x => x.TicketNumber == ticketNumber && x.PaxIndex == paxIndex && x.IsMissed));
 
                         if (exists != null) exists.IsMissed = false;
 
@@ -366,7 +366,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                     // The flight number is compared with leading zeros trimmed,
                                     // for example "0123" against "123". When no segment matches,
                                     // the coupon keeps its raw route and flight details instead.
-                                    var segment = allFlightSegments?.FirstOrDefault(x => x.MarketingCarrierCode == emdCoupon.MarketingCarrier && x.FlightNumber == emdCoupon.FlightNumber.TrimStart('0') && x.Origin == emdCoupon.Origin && x.Destination == emdCoupon.Destination);
+                                    var segment = allFlightSegments?.FirstOrDefault(x => x.MarketingCarrierCode == emdCoupon.MarketingCarrier && x.FlightNumber == emdCoupon.FlightNumber?.TrimStart('0') && x.Origin == emdCoupon.Origin && x.Destination == emdCoupon.Destination);
                                     var order = new List<GdsOptionalServiceIndicatorEnum>();
                                     if (emdCoupon.ConsumedAtIssuanceIndSpecified && emdCoupon.ConsumedAtIssuanceInd) order.Add(GdsOptionalServiceIndicatorEnum.ConsumedAtIssuance);
                                     if (emdCoupon.NonRefundableIndSpecified && emdCoupon.NonRefundableInd) order.Add(GdsOptionalServiceIndicatorEnum.NonRefundable);
@@ -511,7 +511,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         if (!match.Success)
                         {
                             logger?.Warning("Cannot parse ASVC text {Text}", ssr.FreeText);
-                            Debugger.Break();
+                            if (Debugger.IsAttached) Debugger.Break();
                             continue;
                         }
                         
@@ -552,7 +552,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                                                                                                                                                                    y.Origin == x.DepartureStation &&
                                                                                                                                                                    y.Destination == x.ArrivalStation), x.Status, null!, null!, null!, null!,
                                 text, ord.ToArray(), emtStatus) : 
-                                GdsOptionalServiceCoupon.Create(ssrEmdNo, ssrCouponNo, ssrCouponNo, null!, ssrFs != null ? null : x.DepartureStation!, ssrFs != null ? null : x.ArrivalStation!, ssrFs != null ? null : x.Carrier!, ssrFs != null ? null : x.FlightNumber!, DateTime.MinValue, x.Status!,
+                                GdsOptionalServiceCoupon.Create(ssrEmdNo, ssrCouponNo, ssrCouponNo, ssrFs!, ssrFs != null ? null : x.DepartureStation!, ssrFs != null ? null : x.ArrivalStation!, ssrFs != null ? null : x.Carrier!, ssrFs != null ? null : x.FlightNumber!, DateTime.MinValue, x.Status!,
                                     null, null, null, null!, ord.ToArray(), emtStatus);
 
                             return emd;
