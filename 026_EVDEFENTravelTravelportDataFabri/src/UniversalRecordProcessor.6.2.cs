@@ -413,12 +413,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             exists.TicketNumber = ticketNumber;
                             exists.EmdIssued = issueDate;
                             
-                            // Appends the number to any existing ones with a space. A service
-                            // reached again in a later reconciliation can get the same number
-                            // repeated.
+                            // Appends the number to any existing ones with a space, unless it is
+                            // already listed.
                             if (exists.EmdNumbers is { Length: > 0 })
                             {
-                                exists.EmdNumbersString += " " + realEmdNumber;
+                                if (!exists.EmdNumbers.Contains(realEmdNumber)) exists.EmdNumbersString += " " + realEmdNumber;
                             }
                             else exists.EmdNumbersString = realEmdNumber;
                         }

@@ -61,7 +61,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         // give ["1"].
                         if (optionalService.ServiceStatus == "Fulfilled" && emdNumbers.Length == 0)
                         {
-                            var allSsrs = record.BookingTraveler.SelectMany(x => x.SSR).ToArray();
+                            var allSsrs = record.BookingTraveler.Where(x => x.SSR != null).SelectMany(x => x.SSR).ToArray();
                             emdNumbers = optionalService.ServiceData.Where(x=>x.SSRRef is not null && x.SSRRef.Length>0).SelectMany(x=>x.SSRRef)
                                 .Select(r => allSsrs.FirstOrDefault(s => s.Key == r.Key)?.Key).OfType<string>().Distinct().ToArray();
                         }
@@ -411,12 +411,12 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             // summary's ticket and issue date remain.
                             existService.TicketNumber = ticketNumber;
                             existService.EmdIssued = issued;
-                            // When stored EMD numbers exist, the number is appended after a space;
-                            // otherwise it replaces the string. Example: stored "A" and
-                            // realEmdNumber "B" give "A B".
+                            // When stored EMD numbers exist, the number is appended after a space
+                            // unless already listed; otherwise it replaces the string. Example:
+                            // stored "A" and realEmdNumber "B" give "A B".
                             if (existService.EmdNumbers?.Length > 0)
                             {
-                                existService.EmdNumbersString += $" {realEmdNumber}";
+                                if (!existService.EmdNumbers.Contains(realEmdNumber)) existService.EmdNumbersString += $" {realEmdNumber}";
                             }
                             else existService.EmdNumbersString = realEmdNumber;
                         }
@@ -505,7 +505,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                         if (!m.Success)
                         {
                             logger?.Warning("Cannot parse ASVC text {Text}", ssr.FreeText);
-                            System.Diagnostics.Debugger.Break();
+                            if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
                             continue;
                         }
                         
@@ -526,12 +526,12 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             segment: flightSegment, svcDescription: x.FreeText))
                             .OfType<GdsOptionalServiceCoupon>().OrderBy(x=>x.EmdNo + " " + x.EmdCoupon).ToArray();
                         for (var i = 0; i < coupons.Length; i++) coupons[i].Number = (i + 1).ToString();
-                        var ticketNo = tickets.FirstOrDefault(x=>x.EmdRefs.Contains(ssr.Key))?.TicketNo ?? tickets.FirstOrDefault(x=>x.EmdRefs.Contains(ssrCode))?.TicketNo;
+                        var ticketNo = tickets.FirstOrDefault(x=>x.EmdRefs?.Contains(ssr.Key) == true)?.TicketNo ?? tickets.FirstOrDefault(x=>x.EmdRefs?.Contains(ssrCode) == true)?.TicketNo;
                         // The first match wins, tried in this order: SSR key, SSR code, the key of
                         // ssr1, the parsed EMD number, then any EMD number starting with the
                         // traveler key plus the carrier.
-                        var existService = optionalServices.FirstOrDefault(x=>x.EmdNumbers?.Contains(ssr.Key) == true) ?? optionalServices.FirstOrDefault(x=>x.EmdNumbers.Contains(ssrCode)) ?? optionalServices.FirstOrDefault(x=>x.EmdNumbers?.Contains(ssr1?.Key) == true)
-                                               ?? optionalServices.FirstOrDefault(x=>x.EmdNumbers.Contains(emdNo)) ?? optionalServices.FirstOrDefault(x => x.EmdNumbers?.Any(y => y.StartsWith(string.Concat(traveler.Key, ssr.Carrier))) == true);
+                        var existService = optionalServices.FirstOrDefault(x=>x.EmdNumbers?.Contains(ssr.Key) == true) ?? optionalServices.FirstOrDefault(x=>x.EmdNumbers?.Contains(ssrCode) == true) ?? optionalServices.FirstOrDefault(x=>x.EmdNumbers?.Contains(ssr1?.Key) == true)
+                                               ?? optionalServices.FirstOrDefault(x=>x.EmdNumbers?.Contains(emdNo) == true) ?? optionalServices.FirstOrDefault(x => x.EmdNumbers?.Any(y => y.StartsWith(string.Concat(traveler.Key, ssr.Carrier))) == true);
                         
                         // A refunded service is not reused for an SSR with status KD or HD. A new
                         // service is created for it instead.
@@ -591,7 +591,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                             }
                         }
                         if (String.IsNullOrWhiteSpace(existService.SupplierCode)) existService.SupplierCode = ssr.Carrier;
-                        var ssr2 = book.SpecialServiceRequests?.FirstOrDefault(s => s.Key == traveler.Key);
+                        var ssr2 = book.SpecialServiceRequests?.FirstOrDefault(s => s.Key == ssr.Key);
                         if (ssr2 != null)
                         {
                             // This pass counts KD, HD, NO, UC, HX, HK and KK as confirmed, while
