@@ -151,9 +151,9 @@ public static partial class UniversalRecordProcessor
                         // Ticketed segments whose departure time matches an arunk segment already
                         // collected are skipped, so one trip read from several travel orders is
                         // added once.
-                        if (!gdsArunkSegments.Any(s => s.NotValidBefore == segs[0].DepartureTime))
+                        if (segs.Count > 0 && !gdsArunkSegments.Any(s => s.NotValidBefore == segs[0].DepartureTime))
                         {
-                            gdsArunkSegments.AddRange(from seg in segs select seg as GdsArunkSegment);
+                            gdsArunkSegments.AddRange(segs.OfType<GdsArunkSegment>());
                             foundedSegs.AddRange(segs);
                         }
                     }
@@ -218,16 +218,16 @@ public static partial class UniversalRecordProcessor
                 }).ToArray();
 
                 if (onwardTicketing.Length != 0)
-                    foreach (var airRoot in record.FormOfPaymentOnwardTicket.Select(t => t.TravelOrder).OfType<UniversalRecordTravelOrder>().SelectMany(root => root.AirSegment))
+                    foreach (var airRoot in onwardTicketing.Select(t => t.TravelOrder).OfType<UniversalRecordTravelOrder>().SelectMany(root => root.AirSegment))
                     {
                         var segs = ParamsParsingService.ParseAir(context, book.BaseObject, airRoot);
                         // Issuer "XXX" forces the onward-ticket segments in even if arunk segments
                         // with the same departure exist, but never twice into the missed list.
-                        if (!gdsArunkSegments.Any(s => s.NotValidBefore == segs[0].DepartureTime) || issuer == "XXX")
+                        if (segs.Count > 0 && (!gdsArunkSegments.Any(s => s.NotValidBefore == segs[0].DepartureTime) || issuer == "XXX"))
                         {
                             if (missedSegs.Any(s => s is GdsArunkSegment && s.NotValidBefore == segs[0].DepartureTime))
                                 continue;
-                            gdsArunkSegments.AddRange(from seg in segs select seg as GdsArunkSegment);
+                            gdsArunkSegments.AddRange(segs.OfType<GdsArunkSegment>());
                             missedSegs.AddRange(segs);
                         }
                     }
@@ -428,10 +428,9 @@ public static partial class UniversalRecordProcessor
                         if (TktNumberRegex.Match(ticket.ProviderCode.Code + ticket.DataTicket.DocumentNumber) is { Success: true } m)
                         {
                             var firstOrDefault = ticket.TravelOrder.AirSegment.FirstOrDefault();
-                            // The operating flight is read from the first air segment at the index
-                            // of the last one, so a ticket with N segments reads
-                            // FlightSegment[N-1]; a shorter FlightSegment array throws.
-                            int segNum = ticket.TravelOrder.AirSegment.Length - 1;
+                            // The operating flight is read from the last flight entry of the
+                            // first air segment.
+                            int segNum = (firstOrDefault?.FlightSegment.Length ?? 1) - 1;
                             var doc = firstOrDefault?.FlightSegment[segNum].OperatingFlightSegment ?? firstOrDefault?.FlightSegment[segNum].Operating;
                             var carCode = doc?.CarrierCode;
                             var flNumber = doc?.FlightDetails?.FlightNumber;
@@ -507,7 +506,7 @@ public static partial class UniversalRecordProcessor
                         }
 
                         return null;
-                    }).Where(t => t is not null).Select(t => t.Result).ToList();
+                    }).Select(t => t.Result).Where(t => t is not null).ToList();
                     // Rebuilt ticket segments are wrapped as arunk segments so they are handled
                     // the same way as voided ones below.
                     airVoid = failedTickets.Select(ft => new GdsArunkSegment(ft, false) { Reissued = ft.Reissued }).ToArray();
@@ -554,7 +553,7 @@ public static partial class UniversalRecordProcessor
                 if (s.SegmentNumber == 0 && segCopied.SegmentNumber > 0)
                     s.SegmentNumber = segCopied.SegmentNumber;
                 if (record.FHInformationForPassenger != null)
-                    s.HasMealIndicator = record.FHInformationForPassenger.Select(inf => inf.Any.FirstOrDefault()?.InnerText.FirstOrDefault() == 'F').Any();
+                    s.HasMealIndicator = record.FHInformationForPassenger.Any(inf => inf.Any.FirstOrDefault()?.InnerText.FirstOrDefault() == 'F');
 
                 foreach (var itemse in record.BookingTraveler.Select(bt => bt.DataElementsMaster).Select(dem => dem.DataElementsInd.FirstOrDefault(die => die.GetOriginalFieldType() == "SSR")?.OtherDataFreetext).Where(dem => dem is not null))
                 {
@@ -591,7 +590,7 @@ public static partial class UniversalRecordProcessor
 
         #region Creating split reference
 
-        var remTexts = record.DataGroupFhRmInformation.Where(rm => rm.HasFreeTextInformation);
+        var remTexts = record.DataGroupFhRmInformation?.Where(rm => rm.HasFreeTextInformation);
 
         #endregion
 
