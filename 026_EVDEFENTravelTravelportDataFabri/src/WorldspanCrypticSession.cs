@@ -27,8 +27,8 @@ public partial class WorldspanCrypticSession : CrypticSessionBase
     public bool AntiMarriageProcedure { get; set; }
 
     /// <summary>
-    /// Caches queue existence checks for the lifetime of this session, keyed as "queue|category"
-    /// (for example "45|0"). A result is stored once and never refreshed, even after a PCC switch.
+    /// Caches queue existence checks for the lifetime of this session, keyed as "pcc|queue|category"
+    /// (for example "ABC|45|0"). A result is stored once and never refreshed.
     /// </summary>
     private readonly Dictionary<string, bool> _checkQueueExistenceresults = new();
 
@@ -383,9 +383,10 @@ public partial class WorldspanCrypticSession : CrypticSessionBase
         string[] paxTattoos = book.GetPassengers(context, false).Select(pax => pax.PaxIndex).ToArray();
 
         var info = await session.GetPccInfoAsync(context, pricing.PCC, ct).ConfigureAwait(false);
-        // There is no STO fallback here, unlike the pricing paths. PCC info and its home city must
-        // exist, otherwise this dereferences null.
-        Place home = info.HomeCity(context);
+        // As in the pricing paths, the city with IATA code "STO" is the fallback when there is no
+        // PCC info or no home city.
+        var home = (info != null ? await info.HomeCityAsync(context, ct).ConfigureAwait(false) : null)
+                   ?? await Place.FindOrCreatePlaceByIataCodeAsync("STO", 'C', context, ct).ConfigureAwait(false);
         var timezone = home.GetTimeZone(context);
 
         // Matching ticket records from earlier pricings are removed first. When that removal
@@ -588,7 +589,7 @@ public partial class WorldspanCrypticSession : CrypticSessionBase
         // category "0".
         int.TryParse(categoryId, out int category);
 
-        var key = $"{queueNumber}|{category}";
+        var key = $"{pcc}|{queueNumber}|{category}";
 
         if (_checkQueueExistenceresults.ContainsKey(key))
             return _checkQueueExistenceresults[key];
@@ -736,6 +737,7 @@ public partial class WorldspanCrypticSession : CrypticSessionBase
         LastUse = DateTime.UtcNow;
         // Three removal modes. A single record that is not a ticket record uses the single-remove
         // command, a partial set is removed by number, and anything else removes all records.
+        bool partial = false;
         if (toRemove.Length == 1 && trs.Length == 1 && !trs[0].IsTicketRecord)
         {
             if (!await funcRemove.RemoveSingleAsync(context, Token, ct).ConfigureAwait(false))
@@ -743,6 +745,7 @@ public partial class WorldspanCrypticSession : CrypticSessionBase
         }
         else if (toRemove.Length < trs.Length)
         {
+            partial = true;
             if (!await funcRemove.RemoveAsync(context, Token, toRemove, ct).ConfigureAwait(false))
                 return false;
         }
@@ -753,10 +756,12 @@ public partial class WorldspanCrypticSession : CrypticSessionBase
         }
         HasChanges = true;
 
-        // After a removal, every last PQ is marked cancelled, including PQs that matched no
-        // removed record.
+        // After a removal, last PQs are marked cancelled. A partial removal marks only PQs that
+        // match a removed record.
         foreach (var pq in lastPqs)
         {
+            if (partial && !trs.Any(tr => toRemove.Contains(tr.Number) && tr.Equal(context, pq, book)))
+                continue;
             pq.Status = GdsPQStatusEnum.Cancelled;
         }
 
