@@ -397,6 +397,7 @@ namespace EVDEFEN.Tasks
             catch (Exception e)
             {
                 Log.ForContext(typeof(TaskBase)).Error(e, "TaskBase.GetFilledAction exception");
+                return null;
             }
 
             return action;
