@@ -226,13 +226,15 @@ namespace EVDEFEN.Tasks
                     ObjectChangeEvent.Send(GetType(), Id, State);
                 }
             }
-            catch (JobQueueException)
+            catch (JobQueueException ex)
             {
                 // reservation failed. nothing to do. Next worker will process this item.
+                _logger.Warning(ex, "TaskInstance {InstanceId} could not be added to the job queue", GuidId);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // something was wrong, but item state was changed already (To.InQueue)
+                _logger.Error(ex, "TaskInstance {InstanceId} could not be enqueued", GuidId);
             }
         }
 

@@ -173,7 +173,7 @@ namespace EVDEFEN.Tasks
             {
                 _logger.Warning($"TaskInstance processing. CancellationRequested");
 
-                var historyEvent = await EVDEFEN.Tasks.History.HistoryItemTaskCancelled.RecordAsync(context, ProcessTask, ct);
+                var historyEvent = await EVDEFEN.Tasks.History.HistoryItemTaskCancelled.RecordAsync(context, ProcessTask, CancellationToken.None);
                 await PostponeAsync(context, historyEvent, new PostponeRequestData("TaskAutoPostpone", DateTime.UtcNow.AddSeconds(5), TimeSpan.FromHours(24)))
                     .ConfigureAwait(false);
 
@@ -245,12 +245,13 @@ namespace EVDEFEN.Tasks
                 // Sent only after AddJobAsync has succeeded.
                 ObjectChangeEvent.Send(this.GetType(), this.Id, State);
             }
-            catch (JobQueueException)
+            catch (JobQueueException ex)
             {
-
+                _logger.Warning(ex, "TaskInstance {InstanceId} could not be added to the job queue", this.GuidId);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _logger.Error(ex, "TaskInstance {InstanceId} could not be enqueued", this.GuidId);
             }
         }
 
