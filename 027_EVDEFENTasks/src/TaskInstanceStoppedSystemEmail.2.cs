@@ -71,7 +71,7 @@ namespace EVDEFEN.Tasks
                     { "[Problem]", problem ?? string.Empty },
                     { "[HtmlMessage]", historyEvent == null ? string.Empty : $"{historyEvent.GetTitle(dataContext)}<br/>{historyEvent.GetHtmlDetails(dataContext)}" },
                     { "[ErrorStack_Pre]", stackTrace ?? "" },
-                    { "[ErrorMessage_Pre]", ((!string.IsNullOrWhiteSpace(errorMessage) ? errorMessage : instance.LastError) != mainMessage ? errorMessage : string.Empty) ?? "" },
+                    { "[ErrorMessage_Pre]", ((!string.IsNullOrWhiteSpace(errorMessage) ? errorMessage : instance.LastError) != mainMessage ? (!string.IsNullOrWhiteSpace(errorMessage) ? errorMessage : instance.LastError) : string.Empty) ?? "" },
                 };
 
                 // Comments taken from the history event are used only when none were passed in.
