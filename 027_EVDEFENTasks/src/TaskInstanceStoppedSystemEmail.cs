@@ -90,7 +90,7 @@ namespace EVDEFEN.Tasks
                         ? $"{historyEvent.GetTitle(dataContext)}<br/>{historyEvent.GetHtmlDetails(dataContext)}"
                         : string.Empty},
                     {"[ErrorStack_Pre]", stackTrace ?? ""},
-                    {"[ErrorMessage_Pre]", ((string.IsNullOrWhiteSpace(errorMessage) ? instance.LastError : errorMessage) != mainMessage ? errorMessage : string.Empty) ?? "" }
+                    {"[ErrorMessage_Pre]", ((string.IsNullOrWhiteSpace(errorMessage) ? instance.LastError : errorMessage) != mainMessage ? (string.IsNullOrWhiteSpace(errorMessage) ? instance.LastError : errorMessage) : string.Empty) ?? "" }
                 };
 
                 // Comments given by the caller take precedence. Only when none are given are they
