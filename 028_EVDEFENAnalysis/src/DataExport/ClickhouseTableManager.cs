@@ -52,7 +52,7 @@ public static class ClickhouseTableManager
         catch (Exception ex)
         {
             Logger.Error(ex, "EnsureMainTableAsync: EXISTS check failed for {Table}", tableName);
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
             return null;
         }
 
@@ -132,6 +132,7 @@ public static class ClickhouseTableManager
             }
 
             var colType = GetColType(prop);
+            if (colType == null) continue;
             // This nullability rule must stay the same as the one in CreateTableAsync, so added
             // columns match created ones. Key and array columns stay non-nullable.
             if (attr?.IsKey != true && !(attr?.SyncDbType == NpgsqlDbType.Array))
