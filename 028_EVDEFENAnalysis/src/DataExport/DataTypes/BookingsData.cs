@@ -58,9 +58,9 @@ where b.bookdatetime >= timestamp '{start:yyyy-MM-dd HH:mm}' and b.bookdatetime 
         public override string GetLastDataDateSql(string clientName)
         {
             return $"select max(b.bookdatetime_utc) from {clientName}_bookings b where (homepcc is not null and homepcc <> '') and " +
-                   $"(hasitinerary is not null and hasitinerary <> '') and " +
-                   $"(hasrent is not null and hasrent <> '') and " +
-                   $"(hashotel is not null and hashotel <> '')";
+                   $"(hasitinerary is not null) and " +
+                   $"(hasrent is not null) and " +
+                   $"(hashotel is not null)";
         }
     }
 }
