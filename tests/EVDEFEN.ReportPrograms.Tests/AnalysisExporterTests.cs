@@ -2,6 +2,7 @@ using BrivoLio;
 using BrivoLio.Settings;
 using ClickHouse.Ado;
 using EVDEFEN.Analysis.DataExport.EventExport;
+using EVDEFEN.Analysis.DataFabric.CostChangeFacts;
 using EVDEFEN.AnalysisExporter;
 using EVDEFEN.Configuration;
 using EVDEFEN.TestDatabase;
@@ -113,6 +114,34 @@ public class AnalysisExporterTests
     }
 
     [Fact]
+    public async Task Export_worker_keeps_the_work_item_of_a_call_inside_two_history_sessions()
+    {
+        var client = await SetUpAsync();
+        AnalysisDataExportSettings.CallHistory = true;
+        await using var core = await TestControlCore.StartAsync(LicenseTypeEnum.ServiceFunctions);
+        await ClickhouseCountAsync($"DROP TABLE IF EXISTS {client}_callhistory");
+        new WebLog.Archived.WebLogReader(new TgWebLogSettings()).HasRecords(null, null);
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            // two processing sessions of two scheme instances, both open while the call of their GDS session is made
+            await using var cmd = new NpgsqlCommand("""
+                WITH si AS (INSERT INTO schemeinstance (id, created, parentid, state, runcounter, failcounter, schemeid, forcedstart)
+                  SELECT gen_random_uuid(), now(), 'p', 0, 0, 0, gen_random_uuid(), false FROM generate_series(1, 2) RETURNING id),
+                s AS (INSERT INTO historysession (startdate, workitem, start, finish, processid, hostname, appname)
+                  SELECT current_date, id, now() - interval '20 minutes', now(), 1, 'h', 'p' FROM si RETURNING startdate, id)
+                INSERT INTO historyevent (sessionstartdate, historysession, eventnumber, eventclass, eventtime, gdssessionid, entityid, data)
+                  SELECT startdate, id, 1000, 0, now() - interval '10 minutes', 'S2', gen_random_uuid(), '{"Gds":"Sabre"}' FROM s;
+                INSERT INTO wslog (processid, accesstime, appendage, duration, ok, hasrequest, hasresponse, host, application, functionname, sessionid)
+                  VALUES (1, now() - interval '10 minutes', 1, 5, true, true, true, 'h', 'p', 'PNR_Retrieve', 'S2');
+                """, db);
+            await cmd.ExecuteNonQueryAsync();
+        }
+
+        Assert.Equal(1, await RunUntilAsync<AnalysisDataExportWorker>(core, () => ClickhouseCountAsync($"SELECT count() FROM {client}_callhistory WHERE sessionid = 'S2' AND workitem IS NOT NULL"), 1));
+    }
+
+    [Fact]
     public async Task Maintenance_worker_merges_the_event_tables()
     {
         var client = await SetUpAsync();
@@ -129,5 +158,22 @@ public class AnalysisExporterTests
         var rows = await RunUntilAsync<ClickhouseMaintenanceWorker>(core, () => ClickhouseCountAsync($"SELECT count() FROM {table}"), 1);
 
         Assert.Equal(1, rows);
+    }
+
+    [Fact]
+    public async Task Cost_change_list_without_a_currency_gives_the_amounts_as_stored()
+    {
+        var client = await SetUpAsync();
+        AnalysisDataExportSettings.EventExportEnabled = true;
+        await using var core = await TestControlCore.StartAsync(LicenseTypeEnum.ServiceFunctions);
+        await ClickhouseInitializer.InitializeAsync(CancellationToken.None);
+        var table = ClickhouseService.Current.Mappers.Single(x => x.GetDataName() == "CostChangeFacts").GetMainTableName(client);
+        await ClickhouseCountAsync($"TRUNCATE TABLE {table}");
+        await ClickhouseCountAsync($"INSERT INTO {table} (id, clientname, paxtype, paxes, pnr, paxcount, oldtotalamount, newtotalamount) VALUES (7, '{client}', 'ADT', '1;2', 'QWERTY', 2, 500, 450)");
+
+        await using var source = new CostChangeFactsDataSetSource(new ClickHouseConnection(ClickhouseConnectionString));
+        var fact = Assert.Single(await source.GetCostChangesAsync([], null, CancellationToken.None));
+
+        Assert.Equal(("QWERTY", -100m), (fact.Pnr, fact.Amount));
     }
 }

@@ -42,7 +42,7 @@ namespace EVDEFEN.Analysis.DataExport.DataTypes
         public override string GetExportSql(DateTime start, DateTime end)
         {
             // Each call joins to history sessions of the same GDS session id that were open at its
-            // access time; several matches are merged with string_agg into '; '-separated lists.
+            // access time; the GDS names of several matches are merged into a '; '-separated list.
             return $@"
 with
 historyinfo as
@@ -68,7 +68,7 @@ select l.accesstime,
         substring(l.url from '\/([^\/]+)') as baseUrl,
         l.application,
         l.sessionid,
-        string_agg(distinct hi.workitem::varchar, '; ') filter (where exists(select id from schemeinstance where id=hi.workitem) or exists(select id from taskinstance where id=hi.workitem)) as workitem,
+        max(hi.workitem::varchar) filter (where exists(select id from schemeinstance where id=hi.workitem) or exists(select id from taskinstance where id=hi.workitem)) as workitem,
         string_agg(distinct hi.gds, '; ') filter (where hi.gds is not null) gds,
         max(si.schemeid::varchar) schemeid,
        max(si.parentid) schemeVersion,
