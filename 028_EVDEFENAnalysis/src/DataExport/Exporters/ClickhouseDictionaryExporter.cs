@@ -16,7 +16,7 @@ public abstract class ClickhouseDictionaryExporter<TDataType> : ClickhouseExport
         DateTime start, DateTime end, string clientName, CancellationToken ct)
     {
         // A new connection is made for each transfer call.
-        var connTarget = new ClickHouseConnection(ClickhouseConnectionString);
+        using var connTarget = new ClickHouseConnection(ClickhouseConnectionString);
 
         var tableName = await ClickhouseTableManager.EnsureMainTableAsync<TDataType>(connTarget, clientName, ct).ConfigureAwait(false);
         // An empty table name means the table could not be ensured; the method stops there and
