@@ -145,7 +145,7 @@ public abstract class ClickhouseExporterBase<TDataType> : ExporterBase, IAsyncDi
         var dur = end - start;
         // Each transfer call builds its own ClickHouse connection rather than the shared one from
         // GetClickhouseConnection.
-        var connTarget = new ClickHouseConnection(ClickhouseConnectionString);
+        await using var connTarget = new ClickHouseConnection(ClickhouseConnectionString);
         var tableName = await ClickhouseTableManager.EnsureMainTableAsync<TDataType>(connTarget, clientName, ct).ConfigureAwait(false);
         if (string.IsNullOrWhiteSpace(tableName)) {
             return ExportResult.Problem($"Can't create table for type {typeof(TDataType).Name} and client {clientName}");
