@@ -22,7 +22,7 @@ internal class PgOptimizationDataExporter : PostgresExporter
 	public override async Task<ExportResult> TransferDataAsync(BrivoLio.DataContext context, NpgsqlConnection connSource,
 		DateTime start, DateTime end, string clientName, CancellationToken ct)
 	{
-		var connTarget = new NpgsqlConnection("Server=olap-db.example;Port=5430;Database=olap;User Id=olap_admin;Password=<password>;Pooling=true;MaxPoolSize=800;CommandTimeout=0;");
+		using var connTarget = new NpgsqlConnection("Server=olap-db.example;Port=5430;Database=olap;User Id=olap_admin;Password=<password>;Pooling=true;MaxPoolSize=800;CommandTimeout=0;");
 
 		// временное копирование для разового импорта за сутки
 		for (int i = 0; i < 100; i++)
