@@ -82,7 +82,7 @@ public static class ClickhouseTableManager
         catch (Exception ex)
         {
             Logger.Error(ex, "EnsureMainTableAsync: DESCRIBE failed for {Table}", tableName);
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
             return null;
         }
 
@@ -107,7 +107,7 @@ public static class ClickhouseTableManager
         catch (Exception ex)
         {
             Logger.Error(ex, "EnsureMainTableAsync: EXISTS check failed for buffer {Table}", bufTable);
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
             return null;
         }
 
@@ -155,7 +155,7 @@ public static class ClickhouseTableManager
             catch (Exception ex)
             {
                 Logger.Error(ex, "EnsureMainTableAsync: ALTER ADD COLUMN {Col} failed for {Table}", notExistPropName, tableName);
-                Debugger.Break();
+                if (Debugger.IsAttached) Debugger.Break();
                 return null;
             }
         }
@@ -176,7 +176,7 @@ public static class ClickhouseTableManager
         catch (Exception ex)
         {
             Logger.Error(ex, "EnsureMainTableAsync: unified Merge table refresh failed for {Type}", typeName);
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
             return null;
         }
 
@@ -252,7 +252,7 @@ public static class ClickhouseTableManager
         catch (Exception ex)
         {
             Logger.Error(ex, "CreateTableAsync: CREATE failed for {Table}", tableName);
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
             return null;
         }
 
@@ -269,7 +269,7 @@ public static class ClickhouseTableManager
         catch (Exception ex)
         {
             Logger.Error(ex, "CreateTableAsync: unified Merge table creation failed for {Type}", typeName);
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
             return null;
         }
 

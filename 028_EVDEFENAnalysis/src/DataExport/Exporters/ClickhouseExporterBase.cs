@@ -282,7 +282,7 @@ public abstract class ClickhouseExporterBase<TDataType> : ExporterBase, IAsyncDi
             await using var chCmd = chConn.CreateCommand(sb.ToString());
             await chCmd.ExecuteNonQueryAsync(ct).ConfigureAwait(false);
         } catch (Exception ex) {
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
 
             return null;
         }
@@ -294,7 +294,7 @@ public abstract class ClickhouseExporterBase<TDataType> : ExporterBase, IAsyncDi
 CREATE TABLE IF NOT EXISTS {typeName.ToLower()} ENGINE=Merge(currentDatabase(), '\w+_{typeName.ToLower()}')");
             await chLogCmd.ExecuteNonQueryAsync(ct).ConfigureAwait(false);
         } catch (Exception ex) {
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
             return null;
         }
 

@@ -131,12 +131,12 @@ public abstract class PostgresExporter : ExporterBase
 				createTableCmd.AppendLine(",");
 			}
 
-			// The constraint name joins the key columns with "_", for example "id_date" for keys
-			// id and date.
+			// The constraint name joins the table name and the key columns with "_", for example
+			// "<type>_id_date" for keys id and date.
 			if (keys.Count > 0)
 			{
 				createTableCmd.AppendLine(
-					$"CONSTRAINT {string.Join("_", keys)} PRIMARY KEY({string.Join(",", keys)})");
+					$"CONSTRAINT {mainTableName}_{string.Join("_", keys)} PRIMARY KEY({string.Join(",", keys)})");
 			}
 
 			try
@@ -150,8 +150,8 @@ public abstract class PostgresExporter : ExporterBase
 			}
 			catch (Exception ane)
 			{
-				System.Diagnostics.Debugger.Break();
-				return null;
+				if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
+				throw;
 			}
 		}
 
@@ -183,8 +183,8 @@ CONSTRAINT {targetTableName}_{clientName}_{string.Join("_", keys)} PRIMARY KEY({
 		}
 		catch (Exception ane)
 		{
-			System.Diagnostics.Debugger.Break();
-			return null;
+			if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
+			throw;
 		}
 
 		return targetTableName;
