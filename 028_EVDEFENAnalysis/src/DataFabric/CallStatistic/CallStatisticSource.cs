@@ -78,9 +78,8 @@ namespace EVDEFEN.Analysis.DataFabric.CallStatistic
             {
                 DateTime? currDate = null;
                 CallsCount data = null;
-                // Rows are read only if the reader moves to a next result; if it does not, the
-                // method returns an empty array.
-                if (await reader.NextResultAsync(ct).ConfigureAwait(false))
+                // Rows are read from the first result block and from every following one.
+                do
                 while (await reader.ReadAsync(ct).ConfigureAwait(false))
                 {
                     var date = Convert.ToDateTime(reader["date"]);
@@ -114,6 +113,7 @@ namespace EVDEFEN.Analysis.DataFabric.CallStatistic
                     // add two separate entries rather than merging.
                     data.GroupedCounts.Add(fieldNames, count);
                 }
+                while (await reader.NextResultAsync(ct).ConfigureAwait(false));
             }
 
             return ret.ToArray();
