@@ -53,7 +53,7 @@ namespace EVDEFEN.Analysis.DataFabric
       await using var cmd = conn.CreateCommand(cmdString);
       await using var reader = await cmd.ExecuteReaderAsync(ct).ConfigureAwait(false);
       var props = typeof(TBaseType).GetProperties().Where(p => p.GetCustomAttribute<ClickhouseDataAttribute>() != null).ToArray();
-      if (await reader.NextResultAsync(ct).ConfigureAwait(false))
+      do
         while (await reader.ReadAsync(ct).ConfigureAwait(false))
         {
           var data = new TBaseType();
@@ -85,6 +85,7 @@ namespace EVDEFEN.Analysis.DataFabric
           }
           ret.Add(data);
         }
+      while (await reader.NextResultAsync(ct).ConfigureAwait(false));
 
       return ret.ToArray();
     }
@@ -105,7 +106,10 @@ namespace EVDEFEN.Analysis.DataFabric
         sb.Append(fieldName.ToLower()).AppendLine(", ");
       }
 
-      sb.Append(AmountFieldName).AppendLine("* cr.rate as amount");
+      if (CurrencyFieldName != null && Currency != null)
+        sb.Append(AmountFieldName).AppendLine("* cr.rate as amount");
+      else
+        sb.Append(AmountFieldName).AppendLine(" as amount");
 
       sb.Append(" FROM ").Append(tableName).Append(" ").AppendLine(tableName);
 

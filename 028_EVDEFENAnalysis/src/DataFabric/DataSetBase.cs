@@ -47,7 +47,7 @@ public abstract class DataSetBase : ClickhouseSourceBase, IAsyncDisposable
 			await using ClickHouseCommand cmd = conn.CreateCommand(cmdString);
 			await using DbDataReader reader = await cmd.ExecuteReaderAsync(ct).ConfigureAwait(false);
 
-			if(await reader.NextResultAsync(ct).ConfigureAwait(false))
+			do
 			{
 				while (await reader.ReadAsync(ct).ConfigureAwait(false))
 				{
@@ -56,6 +56,7 @@ public abstract class DataSetBase : ClickhouseSourceBase, IAsyncDisposable
 					ret.Add(data);
 				}
 			}
+			while (await reader.NextResultAsync(ct).ConfigureAwait(false));
 			return ret.ToArray();
 		}
 		finally

@@ -64,7 +64,7 @@ public abstract class GroupedCountsStatisticBase : ClickhouseSourceBase, IAsyncD
 			// object.
 			string? currChangeType = null;
 			TChangeTypeGrouped? data = null;
-			if(await reader.NextResultAsync(ct).ConfigureAwait(false))
+			do
 			{
 				while (await reader.ReadAsync(ct).ConfigureAwait(false))
 				{
@@ -90,6 +90,7 @@ public abstract class GroupedCountsStatisticBase : ClickhouseSourceBase, IAsyncD
 					data.SetValue(fieldNames, reader["value"]);
 				}
 			}
+			while (await reader.NextResultAsync(ct).ConfigureAwait(false));
 			return ret.ToArray();
 		}
 		finally
@@ -123,7 +124,7 @@ public abstract class GroupedCountsStatisticBase : ClickhouseSourceBase, IAsyncD
 
 			DateTime? currDate = null;
 			TDateGrouped? data = null;
-			if(await reader.NextResultAsync(ct).ConfigureAwait(false))
+			do
 			{
 				while (await reader.ReadAsync(ct).ConfigureAwait(false))
 				{
@@ -153,6 +154,7 @@ public abstract class GroupedCountsStatisticBase : ClickhouseSourceBase, IAsyncD
 					data.SetValue(fieldNames, reader["value"]);
 				}
 			}
+			while (await reader.NextResultAsync(ct).ConfigureAwait(false));
 			return ret.ToArray();
 		}
 		finally

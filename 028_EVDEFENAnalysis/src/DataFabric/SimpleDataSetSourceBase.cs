@@ -62,9 +62,8 @@ namespace EVDEFEN.Analysis.DataFabric
                     {
                         var properties = typeof(TBaseType).GetProperties().
                             Where(p => p.GetCustomAttribute<ClickhouseDataAttribute>() != null).ToArray();
-                        // Rows are read only after NextResultAsync reports a result set. When it
-                        // returns false, an empty array comes back.
-                        if (await reader.NextResultAsync(ct).ConfigureAwait(false))
+                        // Rows are read from the first result block and from every following one.
+                        do
                             while (await reader.ReadAsync(ct).ConfigureAwait(false))
                             {
                                 TBaseType data = new TBaseType();
@@ -106,6 +105,7 @@ namespace EVDEFEN.Analysis.DataFabric
 
                                 ret.Add(data);
                             }
+                        while (await reader.NextResultAsync(ct).ConfigureAwait(false));
                     }
                     finally
                     {
