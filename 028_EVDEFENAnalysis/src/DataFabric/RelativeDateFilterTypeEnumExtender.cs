@@ -19,7 +19,7 @@ namespace EVDEFEN.Analysis.DataFabric
                 RelativeDateFilterTypeEnum.LastWeekMonSun => "Last week (Mon-Sun)",
                 RelativeDateFilterTypeEnum.LastWeekSunSat => "Last week (Sun-Sat)",
                 RelativeDateFilterTypeEnum.LastMonth => "Previous month",
-                RelativeDateFilterTypeEnum.ThisYear => "Last year",
+                RelativeDateFilterTypeEnum.ThisYear => "This year",
                 _ => value.ToString()
             };
         
