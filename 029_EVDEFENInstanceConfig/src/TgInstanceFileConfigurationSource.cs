@@ -62,7 +62,9 @@ public class TgInstanceFileConfigurationSource : FileConfigurationSource
         searched.Add(fullPath);
       }
     }
-    // Thrown during Build, so a host with no matching file fails at startup.
+    // An optional source with no matching file loads nothing.
+    if (Optional) return;
+    // Otherwise thrown during Build, so a host with no matching file fails at startup.
     throw new ApplicationException("Unable to find TG configuration file instances.conf with instance name '" + InstanceName + "'.\nSearched paths:\n" + string.Join("\n", searched));
   }
 
