@@ -393,6 +393,7 @@ namespace EVDEFEN.Search
 			catch (Exception ex)
 			{
 				Logger.Error(ex, "Error reading history events MinMax");
+				throw;
 			}
 			return (minId, maxId);
 		}
