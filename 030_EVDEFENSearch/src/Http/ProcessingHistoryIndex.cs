@@ -72,7 +72,7 @@ namespace EVDEFEN.Search.Http
             {
                 // The list is read inside the lock so the existence check and the later list
                 // update see the same state.
-                string[] names = await _common.GetAllTableNamesAsync(ct);
+                string[] names = await GetTableNamesAsync(ct);
 
                 string tableName = Manticore.TableName(date);
 
@@ -273,7 +273,7 @@ namespace EVDEFEN.Search.Http
             try
             {
                 _logger.Information("Drop Manticore tables: {DropTables}", string.Join(", ", dropTableNames));
-                string[] tableNames = await _common.GetAllTableNamesAsync(ct);
+                string[] tableNames = await GetTableNamesAsync(ct);
 
                 // The distributed table is updated before any day table is dropped so it never
                 // lists a table that no longer exists. If a later drop fails, that table is still
