@@ -25,11 +25,11 @@ public class ProcessingHistorySearch : IProcessingHistorySearch
 
     private async Task<bool> IsReadyAsync()
     {
-        // The first probe result is cached on this instance, even when false, so a later Manticore
-        // start is not seen by the same object.
+        // Only a true probe result is cached on this instance, so a later Manticore start is seen
+        // by the same object.
         var isReady = this.isReady ?? await IsManticoreReadyAsync();
 
-        this.isReady = isReady;
+        this.isReady = isReady ? true : null;
 
         return this.isReady.GetValueOrDefault();
     }
@@ -344,10 +344,10 @@ WHERE MATCH(@search)";
             // ids.
             cmdText += "\nORDER BY eventtime DESC";
 
-            // As above, a limit of 20 or below 1 adds no LIMIT clause.
-            if (limit != 20 && limit > 0) cmdText += $"\nLIMIT {limit}";
-            // OFFSET is appended even when no LIMIT was written, which happens for the default
-            // limit of 20.
+            // As above, a limit of 20 or below 1 adds no LIMIT clause, unless an offset is given.
+            if ((limit != 20 || offset > 0) && limit > 0) cmdText += $"\nLIMIT {limit}";
+            // OFFSET is appended after the LIMIT clause, which an offset now always writes for a
+            // positive limit.
             if (offset > 0) cmdText += $" OFFSET {offset}";
 
             cmd.CommandText = cmdText;
