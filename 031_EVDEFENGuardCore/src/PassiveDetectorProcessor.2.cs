@@ -381,11 +381,12 @@ public sealed class PassiveDetectorProcessor : BackgroundService
 
         try
         {
-            Task waitTask = _cycleSignal.WaitAsync(ct);
-            Task delayTask = Task.Delay(cycleDelay, ct);
-            // Both tasks stay pending after WhenAny; waking on either the signal or the delay is
-            // enough.
+            using var waitCts = CancellationTokenSource.CreateLinkedTokenSource(ct);
+            Task waitTask = _cycleSignal.WaitAsync(waitCts.Token);
+            Task delayTask = Task.Delay(cycleDelay, waitCts.Token);
+            // Waking on either the signal or the delay is enough; the other one is then cancelled.
             await Task.WhenAny(waitTask, delayTask).ConfigureAwait(false);
+            waitCts.Cancel();
         }
         catch (OperationCanceledException)
         {
