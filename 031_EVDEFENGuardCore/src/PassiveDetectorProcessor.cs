@@ -428,11 +428,14 @@ public sealed class PassiveDetectorProcessor : BackgroundService
         try
         {
             // wake up when a detector completes or its data changes, or when the delay has passed
-            var waitTask = _cycleSignal.WaitAsync(ct);
+            using var waitCts = CancellationTokenSource.CreateLinkedTokenSource(ct);
+            var waitTask = _cycleSignal.WaitAsync(waitCts.Token);
             // The auto-reset event remembers one Set made while nobody waited, so a completion
             // during the scan still ends this wait at once. Several Sets collapse into one.
             var delayTask = Task.Delay(cycleDelay, ct);
             await Task.WhenAny(waitTask, delayTask).ConfigureAwait(false);
+            // Remove a still-pending waiter so it does not take a later signal.
+            waitCts.Cancel();
         }
         catch (OperationCanceledException)
         {
