@@ -146,9 +146,8 @@ public sealed class RepairOrchestratorService : BackgroundService
       // Check if the detector confirms source is available
       if (!await detector.CanRepairAsync(ct))
       {
-        // The detector leaves the list for the rest of the service's life, so its later problems
-        // are skipped at the lookup above.
-        _detectors.Remove(detector);
+        // The problem is skipped for this pass only, so it is checked again on the next pass.
+        continue;
       }
       else
       {
