@@ -83,9 +83,10 @@ public static class IncidentTypeHelper
 
     public static (IncidentTypeEnum[] IncidentTypeIds, string[] ErrorKeys) GetErrorMappingForSql()
     {
-        // The keys are deduplicated, so the two arrays are not parallel. Three types sharing one
-        // key give three ids but one key.
-        return ([.. _showAsErrorMap.Value.Keys], [.. _showAsErrorMap.Value.Values.Distinct()]);
+        // The two arrays are parallel, taken from one snapshot. Three types sharing one key give
+        // three ids and that key three times.
+        var pairs = _showAsErrorMap.Value.ToArray();
+        return ([.. pairs.Select(p => p.Key)], [.. pairs.Select(p => p.Value)]);
     }
 
     /// <summary>
