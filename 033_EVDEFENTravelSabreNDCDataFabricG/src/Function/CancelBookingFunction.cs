@@ -58,7 +58,7 @@ public class CancelBookingFunction : SabreNdcFunctionBase<CancelBookingRequest, 
             ConfirmationId = _confirmationId,
             OfferItemId = _offerItemId,
             TargetPcc = _targetPcc,
-            CancelAll = string.IsNullOrEmpty(_offerItemId) && !_cancelAll ? null : true
+            CancelAll = !_cancelAll ? null : true
         };
     }
 
