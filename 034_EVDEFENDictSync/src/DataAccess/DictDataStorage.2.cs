@@ -322,29 +322,27 @@ public abstract class DictDataStorage<T> : IDictDataStorage<T>, IDictDataStorage
                     throw new ArgumentOutOfRangeException();
             }
 
-            // The parameter name joins the field name with the nesting depth. For example, a field
-            // "name" at depth 2 becomes @name2. Two leaves on the same field at the same depth get
-            // the same name.
-            sql.Append($"@{fname}{lvl}");
+            // The parameter name joins the field name, the nesting depth and the number of
+            // parameters already on the command. For example, a field "name" at depth 2 as the
+            // first parameter becomes @name2_0, so every leaf gets its own name.
+            var pname = $"{fname}{lvl}_{cmd.Parameters.Count}";
+            sql.Append($"@{pname}");
             if (filter.FilterAction == FilterAction.Contains || filter.FilterAction == FilterAction.NotContains) {
                 // Contains and NotContains wrap the value in % on both sides, so "ab" is sent as
                 // "%ab%" and matches anywhere in the field. Any % or _ inside the value is still
                 // read as a wildcard.
-                cmd.Parameter($"{fname}{lvl}", $"%{filter.FieldValue}%");
+                cmd.Parameter(pname, $"%{filter.FieldValue}%");
             } else
-                cmd.Parameter($"{fname}{lvl}", GetParamValue(filter.FieldKey, filter.FieldValue));
+                cmd.Parameter(pname, GetParamValue(filter.FieldKey, filter.FieldValue));
         } else if (filter.Filters.Count > 0) {
             var logop = filter.FilterLogic == FilterLogic.And ? " and " : " or ";
             // Brackets are added only when there are two or more children, so an or-group stays
             // grouped when it sits inside an and-group. A single child is emitted bare.
-            if (filter.Filters.Count > 1) sql.Append('(');
-            for (var i = 0; i < filter.Filters.Count; i++) {
-                if (i > 0) sql.Append(logop);
-                var fl = filter.Filters[i];
-                sql.Append(GetFilterSql(fl, cmd, lvl + 1));
-            }
-
-            if (filter.Filters.Count > 1) sql.Append(')');
+            // Children that give no condition (a key without a value) are left out.
+            var parts = filter.Filters.Select(fl => GetFilterSql(fl, cmd, lvl + 1)).Where(p => p.Length > 0).ToList();
+            if (parts.Count > 1) sql.Append('(');
+            sql.Append(string.Join(logop, parts));
+            if (parts.Count > 1) sql.Append(')');
         }
 
         return sql.ToString();
