@@ -172,4 +172,33 @@ public class ControlTests
         Assert.Equal(2, calls.Count(c => c.Path.EndsWith("externaloptimizationevents/add")));
         await guard.DisposeAsync();
     }
+
+    /// <summary>
+    /// A reference dictionary listed with a filter of either of two groups, each testing the same
+    /// field (one also naming a field without a value), finds the rows of both groups.
+    /// </summary>
+    [Fact]
+    public async Task DictionaryFilterOfTwoGroupsOnOneFieldFindsBoth()
+    {
+        var cs = TestDatabase.TestDatabase.Use();
+        await using (var conn = new NpgsqlConnection(cs))
+        {
+            await conn.OpenAsync();
+            await new NpgsqlCommand("insert into rficgroup (groupcode, name) values ('Q1', 'Qzbag group'), ('Q2', 'Qzmeal group'), ('Q3', 'Qzseat group')", conn).ExecuteNonQueryAsync();
+        }
+        await using var source = NpgsqlDataSource.Create(cs);
+        var storage = new EVDEFEN.DictSync.Dictionary.RFIC.RficGroupDictDataStorage(new EVDEFEN.Control.Data.Dictionary.Reference.DbConnectionFabric(source));
+
+        var found = await storage.GetAllAsync(new EVDEFEN.DictSync.FilterKeyValue
+        {
+            FilterLogic = EVDEFEN.DictSync.FilterLogic.Or,
+            Filters =
+            [
+                new() { Filters = [new() { FieldKey = "Name", FieldValue = "qzbag", FilterAction = EVDEFEN.DictSync.FilterAction.Contains }, new() { FieldKey = "GroupCode" }] },
+                new() { Filters = [new() { FieldKey = "Name", FieldValue = "qzmeal", FilterAction = EVDEFEN.DictSync.FilterAction.Contains }] },
+            ],
+        });
+
+        Assert.Equal(["Q1", "Q2"], found.Select(g => g.GroupCode).Order());
+    }
 }

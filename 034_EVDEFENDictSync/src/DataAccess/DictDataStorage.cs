@@ -335,9 +335,9 @@ public abstract class DictDataStorage<T> : IDictDataStorage<T>, IDictDataStorage
                     throw new ArgumentOutOfRangeException();
             }
 
-            // The name carries the nesting level and position. Sibling conditions on the same
-            // field therefore bind separately, e.g. @f1_1 and @f1_2 under one group.
-            string parameterName = $"@{fieldName}{lvl}_{paramNo}";
+            // The name carries the nesting level, position and the count of parameters already
+            // bound, so every condition on the same field binds separately.
+            string parameterName = $"@{fieldName}{lvl}_{paramNo}_{cmd.Parameters.Count}";
             res.Append(parameterName);
 
             if (filter.FilterAction == FilterAction.Contains || filter.FilterAction == FilterAction.NotContains)
@@ -355,17 +355,19 @@ public abstract class DictDataStorage<T> : IDictDataStorage<T>, IDictDataStorage
             var filterLogic = filter.FilterLogic == FilterLogic.And ? " and " : " or ";
             // Parentheses are added only around groups of two or more. This keeps a nested and/or
             // group from mixing with its parent's operator.
-            if (filter.Filters.Count > 1)
-                res.Append('(');
+            var parts = new List<string>();
             for (int i = 0; i < filter.Filters.Count; i++)
             {
-                if (i > 0)
-                    res.Append(filterLogic);
                 var f = filter.Filters[i];
-                res.Append(GetFilterSql(f, cmd, lvl + 1, i + 1));
+                var part = GetFilterSql(f, cmd, lvl + 1, i + 1);
+                if (part.Length > 0)
+                    parts.Add(part);
             }
 
-            if (filter.Filters.Count > 1)
+            if (parts.Count > 1)
+                res.Append('(');
+            res.Append(string.Join(filterLogic, parts));
+            if (parts.Count > 1)
                 res.Append(')');
         }
 
