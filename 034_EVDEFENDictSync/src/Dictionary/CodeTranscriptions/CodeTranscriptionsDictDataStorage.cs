@@ -124,7 +124,8 @@ values (@type, @code, @lang, @created, @val, @lastsave);";
         return name switch
         {
             "lastchange" => "lastsave",
-            _ => name
+            "type" or "code" or "language" or "created" or "value" or "lastsave" => name,
+            _ => throw new ArgumentException("Unknown sort field: " + sortName, nameof(sortName))
         };
     }
 }

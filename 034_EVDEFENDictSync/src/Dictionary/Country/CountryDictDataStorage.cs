@@ -130,8 +130,8 @@ values (@iso2, @iso3, @isonumeric, @name, @capital, @continent, @currencycode, @
 
     /// <summary>
     /// Maps a property name used for sorting to its column. A ".value" suffix is cut off first, so
-    /// "LastChange.Value" becomes "lastsave"; null falls back to iso2, and names not listed are
-    /// passed through lowercased.
+    /// "LastChange.Value" becomes "lastsave"; null falls back to iso2, other column names pass
+    /// through lowercased, and any other name throws.
     /// </summary>
     protected override string PropNameToFieldName(string sortName)
     {
@@ -149,7 +149,10 @@ values (@iso2, @iso3, @isonumeric, @name, @capital, @continent, @currencycode, @
             "requiresecuredflightinfo" => "secureflight",
             "requireapisinfo" => "apis",
             "lastchange" => "lastsave",
-            _ => name
+            "iso2" or "iso3" or "isonumeric" or "name" or "capital" or "capitaliatacode" or "continent" or "currencycode"
+                or "currencyname" or "phoneprefix" or "postalcoderegex" or "languages" or "neighbours" or "secureflight"
+                or "apis" or "iataarea" or "iataregion" or "noinsabre" or "lastsave" => name,
+            _ => throw new ArgumentException("Unknown sort field: " + sortName, nameof(sortName))
         };
     }
 

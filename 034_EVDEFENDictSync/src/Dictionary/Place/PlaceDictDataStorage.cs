@@ -156,7 +156,11 @@ values(@iatacode, @placetype, @name, @countrycode, @citycode, @latitude, @longit
         {
             "timezonesource" => "tzsource",
             "confidencelevel" => "confidence",
-            _ => lower ?? "iatacode"
+            null or "iatacode" or "placetype" or "name" or "countrycode" or "countryname" or "latitude" or "longitude"
+                or "altitude" or "timezoneid" or "citycode" or "cultureid" or "cityname" or "associated" or "datasource"
+                or "tzsource" or "lastchange" or "lastauthor" or "confidence" or "lastsave" or "editorname" or "created"
+                or "creatorname" => lower ?? "iatacode",
+            _ => throw new ArgumentException("Unknown sort field: " + sortName, nameof(sortName))
         };
     }
 

@@ -124,7 +124,9 @@ public class RficDescriptionDictDataStorage : DictDataStorage<RficDescription>
 			// здесь указаны варианты имен колонок в БД, соответствующие бизнесовым названиям
 			null => "descrcode",
 			"lastchange" => "lastsave",
-			_ => res
+			"descrcode" or "name" or "minweightkg" or "minweightlbs" or "maxweightkg" or "maxweightlbs" or "sizetype"
+				or "minlencm" or "minlenin" or "maxlencm" or "maxlenin" or "lastsave" => res,
+			_ => throw new ArgumentException("Unknown sort field: " + sortName, nameof(sortName))
 		};
 	}
 }

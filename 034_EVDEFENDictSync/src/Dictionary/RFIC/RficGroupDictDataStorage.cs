@@ -101,7 +101,8 @@ public class RficGroupDictDataStorage : DictDataStorage<RficGroup>
 			// здесь указаны варианты имен колонок в БД, соответствующие бизнесовым названиям
 			null => "groupcode",
 			"lastchange" => "lastsave",
-			_ => res
+			"groupcode" or "name" or "optionalservicetype" or "lastsave" => res,
+			_ => throw new ArgumentException("Unknown sort field: " + sortName, nameof(sortName))
 		};
 	}
 }

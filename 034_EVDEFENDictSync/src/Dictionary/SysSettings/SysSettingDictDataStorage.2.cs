@@ -112,7 +112,8 @@ values (@id, @stringvalue, @lastsave, @creatorname, @created, @editorname);";
         {
             "lastchange" => "lastsave",
             "lastauthor" => "editorname",
-            _ => lower ?? "id"
+            null or "id" or "stringvalue" or "lastsave" or "editorname" or "created" or "creatorname" => lower ?? "id",
+            _ => throw new ArgumentException("Unknown sort field: " + sortName, nameof(sortName))
         };
     }
 }

@@ -101,7 +101,8 @@ public class SysSettingDictDataStorage : DictDataStorage<SysSetting>
 			null => "id",
 			"lastchange" => "lastsave",
 			"lastauthor" => "editorname",
-			_ => res
+			"id" or "stringvalue" or "lastsave" or "editorname" or "created" or "creatorname" => res,
+			_ => throw new ArgumentException("Unknown sort field: " + sortName, nameof(sortName))
 		};
 	}
 }
