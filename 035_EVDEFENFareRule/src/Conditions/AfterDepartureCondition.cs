@@ -24,7 +24,8 @@ public class AfterDepartureCondition : FareRuleCondition
 
     internal AfterDepartureCondition() { }
 
-    internal AfterDepartureCondition(TimeSpan? lessThanAfterDeparture, TimeSpan? moreThanAfterDeparture)
+    [JsonConstructor]
+    internal AfterDepartureCondition([JsonProperty("afterDepartureLessThan")] TimeSpan? lessThanAfterDeparture, [JsonProperty("afterDepartureMoreThan")] TimeSpan? moreThanAfterDeparture)
     {
         _lessThanAfterDeparture = lessThanAfterDeparture;
         _moreThanAfterDeparture = moreThanAfterDeparture;
