@@ -143,7 +143,7 @@ public class GeoDirectionCondition : FareRuleCondition
         // FromTo never pairs with another geo condition. Between pairs only with From or To, and
         // From or To pairs only with Between.
         if (other is DirectionCondition { Direction: TripDirectionEnum.Domestic } &&
-            Direction != GeoDirectionEnum.FromTo && Part1!.Length > 1 ||
+            Direction != GeoDirectionEnum.FromTo && Part1?.Length > 1 ||
             other is GeoDirectionCondition { } cond &&
             (Direction == GeoDirectionEnum.FromTo || cond.Direction == GeoDirectionEnum.FromTo ||
              Direction == GeoDirectionEnum.Between && cond.Direction != GeoDirectionEnum.From &&
