@@ -75,7 +75,7 @@ namespace EVDEFEN.FareRule.Conditions
 
 		public override bool IsMatch(DataContext context, GdsBooking book, GdsPQ pq, GdsFareComponent fareComponent)
 		{
-			return !ToDate.HasValue || ToDate.Value >= UnitTestHelpers.UtcNow.Date;
+			return (!FromDate.HasValue || FromDate.Value <= UnitTestHelpers.UtcNow.Date) && (!ToDate.HasValue || ToDate.Value >= UnitTestHelpers.UtcNow.Date);
 		}
 	}
 }
