@@ -52,6 +52,17 @@ public class FareRuleParserTests
     }
 
     [Fact]
+    public void ACancellationChargeCoveredByTheSameChargeAtAnyTimeIsDropped()
+    {
+        var rule = Build(
+            "CANCELLATIONS BEFORE DEPARTURE CHARGE EUR 100.00 FOR CANCEL/REFUND.\n" +
+            "CANCELLATIONS ANY TIME CHARGE EUR 100.00 FOR CANCEL/REFUND.");
+
+        var refund = Assert.Single(rule.Refunds.OfType<Refund>());
+        Assert.Equal(RuleContextEnum.AnyTime, refund.RuleContext);
+    }
+
+    [Fact]
     public void IndentedHeadingsGiveTheirContextToTheLinesUnderThem()
     {
         var rule = Build(

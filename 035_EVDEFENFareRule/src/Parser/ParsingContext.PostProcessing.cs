@@ -109,7 +109,7 @@ public partial class ParsingContext
     private void ClearMinorCases(List<Result> results)
     {
         // remove minor penalties in change/refund cases
-        for (var i = results.Count - 1; i > 0; i--)
+        for (var i = results.Count - 1; i >= 0; i--)
         {
             var leftItem = results[i];
             var similarResults = results.Where(x => x != leftItem
@@ -155,7 +155,7 @@ public partial class ParsingContext
             // After removal the index is pushed back by one and clamped, so the loop re-checks the
             // item now at that position.
             i++;
-            if (i >= results.Count) i = results.Count - 1;
+            if (i > results.Count) i = results.Count;
         }
     }
 
