@@ -207,7 +207,7 @@ namespace EVDEFEN.FareRule.Parser
             var results = GetInnerResults();
             
             if (resultTypes is { Length: > 0 })
-                results = results?.Where(x => resultTypes.Any(t => x.Result?.GetType() == t)).ToArray();
+                results = results?.Where(x => resultTypes.Any(t => !t.IsAbstract && x.Result?.GetType() == t || t.IsAbstract && x.Result?.GetType().IsSubclassOf(t) == true)).ToArray();
             
             if(results == null || results.Length == 0)
                 return null;
