@@ -53,7 +53,7 @@ public class BackofficeMismatchesMainPart : ReportPartBase
         // load offices
         _offices = new List<GdsOfficeInfo>();
         // Offices come from two independent sources, the configured office list and every office
-        // flagged as able to ticket. An office found by both is added twice.
+        // flagged as able to ticket. An office found by both is kept only once.
         if (TaskSchedulerSettings.LoadTicketSalesFromGds_LoadFrom != null)
         {
             foreach (var officeId in TaskSchedulerSettings.LoadTicketSalesFromGds_LoadFrom)
@@ -68,6 +68,8 @@ public class BackofficeMismatchesMainPart : ReportPartBase
                 .SearchObjectsAsync<GdsOfficeInfo>(new List<BackendParameter> { new BackendParameter("canticketing", true) }, context, false, ct)
                 .ConfigureAwait(false));
         }
+
+        _offices = _offices.DistinctBy(x => (x.OfficeId, x.GdsType)).ToList();
 
         _ticketDocIds = new List<string>();
         _ticketDocData = new List<DocData>();
@@ -137,7 +139,7 @@ public class BackofficeMismatchesMainPart : ReportPartBase
                     .GetTicketMismatchesAsync(context, gdsObjs.ticket, ct).ConfigureAwait(false);
                 // The GDS comes from the stored document and overwrites the value on each
                 // mismatch. It fills the GDS column of the Mismatches sheet.
-                mismatch.ForEach(x => x.Gds = tktData.Gds);
+                mismatch?.ForEach(x => x.Gds = tktData.Gds);
                 if (mismatch == null)
                 {
                     Logger.Warning("Not found BackofficeAppConnector with mismatches check support");
@@ -207,8 +209,8 @@ public class BackofficeMismatchesMainPart : ReportPartBase
         
         var officeInfoList = await ObjectFabric.SearchObjectsAsync<GdsOfficeInfo>(
             new List<BackendParameter>(), context, false, ct).ConfigureAwait(false);
-        // Maps office id to agent IATA code, across all offices and not only the reported ones.
-        var officeInfoDict = officeInfoList.ToDictionary(x => x.OfficeId, x => x.AgentIataCode);
+        // Maps office id and GDS to agent IATA code, across all offices and not only the reported ones.
+        var officeInfoDict = officeInfoList.ToDictionary(x => (x.OfficeId, x.GdsType), x => x.AgentIataCode);
 
         // Sums one office/GDS group. An empty group gives zero in the summary currency. Otherwise
         // the amounts start from a default MoneyValue and add up through MoneyValue addition,
@@ -256,8 +258,8 @@ public class BackofficeMismatchesMainPart : ReportPartBase
         {
             var ticketsGroupKey = (office.OfficeId, office.GdsType);
             var ticketsGroup = ticketsGroups.FirstOrDefault(x => x.Key.Item1 == ticketsGroupKey.Item1 && x.Key.Item2 == ticketsGroupKey.Item2);
-            // The IATA code is looked up by office id. A code that is not numeric is written as 0.
-            int.TryParse(officeInfoDict[ticketsGroupKey.Item1], out var iata);
+            // The IATA code is looked up by office id and GDS. A code that is not numeric is written as 0.
+            int.TryParse(officeInfoDict[ticketsGroupKey], out var iata);
             summarySheet.Cells[row, 2].SetCell(iata, false, false, ExcelHorizontalAlignment.Left);
             summarySheet.Cells[row, 3].SetCell(ticketsGroupKey.Item2.ToString(), false, false, ExcelHorizontalAlignment.Left);
             summarySheet.Cells[row, 4].SetCell(ticketsGroupKey.Item1, false, false, ExcelHorizontalAlignment.Left);
