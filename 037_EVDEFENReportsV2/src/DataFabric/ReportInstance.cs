@@ -226,8 +226,7 @@ public class ReportInstance : WorkItem
 		{
 			if (value != null)
 			{
-				if (_instanceDelivery == null)
-					_instanceDelivery = value;
+				_instanceDelivery = value;
 
 				_deliveryConfigData = JsonHelper.ObjectToJson(_instanceDelivery, new JsonHelperSettings
 				{
@@ -275,8 +274,7 @@ public class ReportInstance : WorkItem
 		{
 			if (value != null)
 			{
-				if (_instanceDelivery == null)
-					_instanceDelivery = new List<DeliveryBase> { value };
+				_instanceDelivery = new List<DeliveryBase> { value };
 
 				_deliveryConfigData = JsonHelper.ObjectToJson(_instanceDelivery, new JsonHelperSettings
 				{
@@ -497,16 +495,18 @@ public class ReportInstance : WorkItem
 		try
 		{
 			await using var jobQueue = context.CoreClient.CreateJobQueue();
-			// If NextRun is unset, the job becomes due immediately. Any queue error is swallowed,
-			// so enqueuing never throws to the caller.
-			await jobQueue.AddJobAsync(JobTypeEnum.Report, GuidId.ToString(), QueuePriority.Value, NextRun ?? DateTime.UtcNow, TimeSpan.FromHours(12));
+			// If NextRun is unset, the job becomes due immediately. A queue error is logged, and
+			// enqueuing never throws to the caller.
+			await jobQueue.AddJobAsync(JobTypeEnum.Report, GuidId.ToString(), QueuePriority ?? JobPriorityEnum.Normal, NextRun ?? DateTime.UtcNow, TimeSpan.FromHours(12));
 			ObjectChangeEvent.Send(GetType(), Id, State);
 		}
-		catch (JobQueueException)
+		catch (JobQueueException ex)
 		{
+			_logger.Warning(ex, "ReportInstance {InstanceId} could not be added to the job queue", GuidId);
 		}
-		catch (Exception)
+		catch (Exception ex)
 		{
+			_logger.Error(ex, "ReportInstance {InstanceId} could not be enqueued", GuidId);
 		}
 	}
 
@@ -721,9 +721,8 @@ public class ReportInstance : WorkItem
 			return Task.FromResult(true);
 		}
 
-		// Getting past the earlier rules requires TemplateConfig and its GenerationPeriod to be
-		// set.
-		if (TemplateConfig.GenerationPeriod.PeriodType != null)
+		// Without a TemplateConfig, the calculated period below applies and gives no span.
+		if (TemplateConfig?.GenerationPeriod.PeriodType != null)
 		{
 			// Retention per period type. For example, OneWeek keeps runs for 70 days, so a run
 			// created 80 days ago is deleted.
@@ -746,7 +745,7 @@ public class ReportInstance : WorkItem
 			return Task.FromResult(delDate > Created);
 		}
 
-		TimeSpan? period = TemplateConfig.GenerationPeriod.EndDate - TemplateConfig.GenerationPeriod.StartDate;
+		TimeSpan? period = TemplateConfig?.GenerationPeriod.EndDate - TemplateConfig?.GenerationPeriod.StartDate;
 		bool delete;
 		// Used when there is no period type. A span of 31 days or less keeps runs for one year,
 		// and a longer span for 18 months. If either date is null the comparison is false, so the
