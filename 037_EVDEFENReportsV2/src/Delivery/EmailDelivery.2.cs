@@ -32,11 +32,11 @@ namespace EVDEFEN.Reports.V2.Delivery
         }
 
         /// <summary>
-        /// Separators that repeat or stand at the ends leave empty strings in the array, and each
-        /// becomes a recipient.
+        /// Separators that repeat or stand at the ends leave no empty strings in the array, so
+        /// none becomes a recipient.
         /// </summary>
         public EmailDelivery(string emails)
-            : this(emails.Split(new char[] { ',', ';', ' ' }))
+            : this(emails.Split(new char[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
         { }
 
         public override Task<bool> IsEmptyForSavedConfig(DataContext context, long reportId, CancellationToken ct)
@@ -127,9 +127,9 @@ namespace EVDEFEN.Reports.V2.Delivery
                 if (tempBody != null && ReportSettings.MaximumReportAttachmentSizeWithoutZipping * 1024L * 1024L > tempBody.LongCount()) {
                     var attachmentName = renderedReport.FileName;
                     // File names over 140 characters are replaced by the first 135 characters of
-                    // the subject plus the render extension; Substring throws if the subject is
-                    // shorter than 135 characters.
-                    mailMessage.AttachmentFileName = attachmentName?.Length > 140 ? subject.Substring(0, 135) + "." + renderedReport.RenderType.ToHumanString().ToLower() : attachmentName;
+                    // the subject plus the render extension; a subject shorter than 135
+                    // characters is used whole.
+                    mailMessage.AttachmentFileName = attachmentName?.Length > 140 ? subject.Substring(0, Math.Min(135, subject.Length)) + "." + renderedReport.RenderType.ToHumanString().ToLower() : attachmentName;
                     mailMessage.Attachment = tempBody;
                 }
 

@@ -38,11 +38,10 @@ namespace EVDEFEN.Reports.V2.Delivery
         }
 
         /// <summary>
-        /// Splitting without options keeps empty entries. For example, "a@x, b@y" gives "a@x", ""
-        /// and "b@y".
+        /// Empty entries are dropped. For example, "a@x, b@y" gives "a@x" and "b@y".
         /// </summary>
         public EmailDelivery(string emails)
-            : this(emails.Split(',', ';', ' '))
+            : this(emails.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
         {
         }
 
@@ -124,9 +123,9 @@ namespace EVDEFEN.Reports.V2.Delivery
                 {
                     var attachName = renderedReport.FileName;
                     // A name over 140 characters is replaced by the first 135 characters of the
-                    // subject plus the render type in lower case.
+                    // subject (a shorter subject whole) plus the render type in lower case.
                     email.AttachmentFileName = attachName?.Length > 140
-                        ? $"{mailSubj[..135]}.{renderedReport.RenderType.ToHumanString().ToLower()}"
+                        ? $"{mailSubj[..Math.Min(135, mailSubj.Length)]}.{renderedReport.RenderType.ToHumanString().ToLower()}"
                         : attachName;
                     email.Attachment = dataToSave;
                 }
