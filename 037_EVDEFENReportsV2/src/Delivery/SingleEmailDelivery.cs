@@ -96,8 +96,8 @@ public class SingleEmailDelivery : DeliveryBase
 		{
 			string? fileName = renderedReport.FileName;
 			// Names over 140 characters are replaced by the report name cut to 135 characters plus
-			// the render extension. This assumes the report name is at least 135 characters long.
-			email.AttachmentFileName = fileName?.Length > 140 ? $"{reportName.Substring(0, 140 - 5)}.{RenderTypeEnumHelper.ToHumanString(renderedReport.RenderType).ToLower()}" : fileName;
+			// the render extension. A shorter report name is used whole.
+			email.AttachmentFileName = fileName?.Length > 140 ? $"{reportName.Substring(0, Math.Min(reportName.Length, 140 - 5))}.{RenderTypeEnumHelper.ToHumanString(renderedReport.RenderType).ToLower()}" : fileName;
 			email.Attachment = body;
 		}
 		// Saving the Email record is the send; a false result is reported as a delivery failure.
