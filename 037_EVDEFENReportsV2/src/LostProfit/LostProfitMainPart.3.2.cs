@@ -77,12 +77,13 @@ namespace EVDEFEN.Reports.V2.LostProfit
                     // therefore fails here.
                     var sheetName = (name2.Length + name.Length <= 30 ? name2 : $"{name2.Substring(0, 30 - counter - name.Length)}{new string('.', counter)}") + "-" + $"{name}";
                     // On a name clash, each retry takes one more character off the scheme name and
-                    // adds one more dot. This changes the name only when the scheme name was
-                    // already being cut.
+                    // adds one more dot. A scheme name that fits is kept whole and only gains
+                    // the dots.
                     while (package.Workbook.Worksheets.Any(x => x.Name == sheetName))
-                        sheetName = (name2.Length + name.Length <= 30 ? name2 : $"{name2.Substring(0, 30 - ++counter - name.Length)}{new string('.', counter)}") + "-" + $"{name}";
-                    // Square brackets, slashes, backslashes and question marks cannot appear in
-                    // worksheet names, so they are replaced before the sheet is added.
+                        sheetName = $"{name2.Substring(0, Math.Min(name2.Length, 30 - ++counter - name.Length))}{new string('.', counter)}" + "-" + $"{name}";
+                    // Square brackets, slashes, backslashes, question marks, asterisks and colons
+                    // cannot appear in worksheet names, so they are replaced before the sheet is
+                    // added.
                     var ws = package.Workbook.Worksheets.Add(
                         sheetName
                             .ReplaceAll("[", "_")
@@ -90,7 +91,8 @@ namespace EVDEFEN.Reports.V2.LostProfit
                             .ReplaceAll("/", "_")
                             .ReplaceAll(@"\", "_")
                             .ReplaceAll("?", "_")
-                            .ReplaceAll("?", "_")
+                            .ReplaceAll("*", "_")
+                            .ReplaceAll(":", "_")
                     );
 
                     // The title cell is styled as a link (blue, underlined) whether or not the
