@@ -68,7 +68,7 @@ namespace EVDEFEN.Reports.V2.LostProfit
 					if (profile != null) shortProfileName = profile.Name;
 					var ellipsStart = 1;
 					int lengthSheetNameRestricted = 30;
-					string sheetName;
+					string sheetName = null;
 					do
 					{
 						// Sheet names are capped here at 30 characters before the suffix is
@@ -77,10 +77,10 @@ namespace EVDEFEN.Reports.V2.LostProfit
 						// keeps 22 characters and adds "..", giving 22 + 2 + 1 + 6 = 31
 						// characters. Each name clash adds one more dot and drops one more
 						// character, so the length stays the same while the text changes.
-						sheetName = $"{(shortProfileName.Length + uniqueGds.Length <= lengthSheetNameRestricted ? shortProfileName : shortProfileName.Substring(0, lengthSheetNameRestricted - ++ellipsStart - uniqueGds.Length) + new string('.', ellipsStart))}-{uniqueGds}";
+						sheetName = $"{(sheetName == null && shortProfileName.Length + uniqueGds.Length <= lengthSheetNameRestricted ? shortProfileName : shortProfileName.Substring(0, Math.Min(shortProfileName.Length, lengthSheetNameRestricted - ++ellipsStart - uniqueGds.Length)) + new string('.', ellipsStart))}-{uniqueGds}";
 					} while (package.Workbook.Worksheets.Any((x) => x.Name == sheetName));
 					var worksheet = package.Workbook.Worksheets.Add(
-						sheetName.ReplaceAll("[", "_").ReplaceAll("]", "_").ReplaceAll("/", "_").ReplaceAll(@"\", "_").ReplaceAll("?", "_").ReplaceAll("?", "_"));
+						sheetName.ReplaceAll("[", "_").ReplaceAll("]", "_").ReplaceAll("/", "_").ReplaceAll(@"\", "_").ReplaceAll("?", "_").ReplaceAll(":", "_").ReplaceAll("*", "_"));
 					// The name cell is set in a font three points larger than the default style.
 					worksheet.Cells[2, 2].SetCell(shortProfileName, false, true, ExcelHorizontalAlignment.Left).Style.Font.Size += 3;
 					if (!string.IsNullOrEmpty(templateData.Item2))
