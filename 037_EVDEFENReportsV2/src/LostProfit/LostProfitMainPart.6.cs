@@ -90,8 +90,11 @@ namespace EVDEFEN.Reports.V2.LostProfit
 
             this.repData = data;
             // The 90-day summary is built from all the data, before the DateFrom–DateTo filter
-            // below. Single() throws unless exactly one location GUID is given.
-            Last90DaysSummaryLostProfit = ParseLast90DaysSummaryLostProfit(data, LostParams.LocationGuids.Single());
+            // below. The summaries of all given locations are added up per date.
+            Last90DaysSummaryLostProfit = LostParams.LocationGuids
+                .SelectMany(g => ParseLast90DaysSummaryLostProfit(data, g))
+                .GroupBy(kvp => kvp.Key)
+                .ToDictionary(grp => grp.Key, grp => (grp.Sum(x => x.Value.Item1), grp.Sum(x => x.Value.Item2), grp.Sum(x => x.Value.Item3)));
 
             var startDay = ParentReport!.DateFrom.ToUniversalTime().Date;
             var endDay = ParentReport!.DateTo.ToUniversalTime().Date;
