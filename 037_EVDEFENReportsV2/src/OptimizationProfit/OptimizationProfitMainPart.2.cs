@@ -110,6 +110,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
         // Home cities are cached for the whole run, so each IATA code is looked up once rather
         // than once per booking.
         List<Place> homeCitiesCache = new List<Place>();
+        var removedRowIndexes = new List<int>();
 
         do
         {
@@ -142,11 +143,10 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 }
                 else
                 {
-                    // The row is removed from both the row list and the sheet. Total is
-                    // decremented so the page loop stops sooner.
+                    // The row is removed from the row list now and from the sheet once all
+                    // pages are written.
                     TableRows.Remove(row);
-                    worksheet.DeleteRow(row.RowIndex);
-                    --total;
+                    removedRowIndexes.Add(row.RowIndex);
                     continue;
                 }
 
@@ -172,7 +172,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
 
                 // Width is about 1.1 per character, or 0.8 per character once that exceeds 12. For
                 // example, 10 characters give 11 and 20 characters give 16.
-                var l = (decimal) statusComments.Max(x => x.Length) * (decimal) 1.1;
+                var l = (decimal) statusComments.DefaultIfEmpty("").Max(x => x.Length) * (decimal) 1.1;
 
                 if (l > 12)
                 {
@@ -180,7 +180,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 }
                 // The larger of the current and computed width is kept, so the column only ever
                 // widens across bookings.
-                worksheet.Column(ColumnsIndexesResolver.Get("Title:Status:Opti")).Width = p > l ? p : (double) l;
+                worksheet.Column(ColumnsIndexesResolver.Get("Title:Status:Opti")).Width = p > (double) l ? p : (double) l;
 
                 if (instance.FamilyProcessingStatus != null)
                 {
@@ -260,7 +260,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 var pccInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, booking.GdsType, booking.HomePCC);
                 // Cache hits are matched on IATA code. A place that is not found is added to the
                 // cache as well.
-                var pccCity = homeCitiesCache.FirstOrDefault(x => x.IATACode == pccInfo?.HomeCityCode);
+                var pccCity = homeCitiesCache.FirstOrDefault(x => x?.IATACode == pccInfo?.HomeCityCode);
                 if (pccCity == null)
                 {
                     pccCity = await Place.FindPlaceByIataCodeAsync(pccInfo?.HomeCityCode, context);
@@ -441,7 +441,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                         if (request.IsTouched) fistTouchDone = true;
                         // Any request with failed paths forces the minimum price to zero before
                         // prices are compared.
-                        if (request.FailPaths > 0) minimumPrice.Price = 0;
+                        if (request.FailPaths > 0) minimumPrice = new OptimizeTotalPrice(0, minimumPrice.Currency);
 
                         // The first request always sets the start time. Later requests can only
                         // move it earlier, and only when they succeeded or had failed paths.
@@ -473,9 +473,9 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                         if (!request.IsSuccess || request.TotalPrice == null) continue;
 
                         // The minimum is replaced by the current price while no touch has happened
-                        // yet (for an untouched or optimised request), or whenever the minimum is
-                        // below the maximum.
-                        if ((!request.IsTouched || request.IsOptimized) && !fistTouchDone || minimumPrice.Price < maximumPrice.Price)
+                        // yet (for an untouched or optimised request), or whenever the price is
+                        // below the current minimum.
+                        if ((!request.IsTouched || request.IsOptimized) && !fistTouchDone || request.TotalPrice.Price < minimumPrice.Price)
                         {
                             minimumPrice = request.TotalPrice;
                         }
@@ -506,15 +506,17 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                             instance.HomePCC, pccInfo?.PCC,
                             ChangeType.OfficeChange, currency, summaryOfficeCell, ctx).ConfigureAwait(false);
 
-                    // The email and rate totals start without awaiting. They are awaited only when
-                    // their values are written below.
+                    // The email and rate totals are each awaited before the next call starts, so
+                    // the calls never write to the sheet at the same time.
                     Task<double> initialRebookOptimization = GetRebookCommentForBookingAsync(context, booking, instance.SchemeId, instance.Id,
                         instance.HomePCC, pccInfo?.PCC,
                         ChangeType.Email, currency, summaryOfficeCell, ctx);
+                    await initialRebookOptimization.ConfigureAwait(false);
 
                     var rateChangeComment = GetRebookCommentForBookingAsync(context, booking, instance.SchemeId, Guid.Empty,
                         instance.HomePCC, pccInfo?.PCC,
                         ChangeType.Rate, currency, summaryRateCell, ctx);
+                    await rateChangeComment.ConfigureAwait(false);
 
 
 
@@ -612,9 +614,9 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                     }
 
                     // Stays null when there is no sheet price.
-                    var percentualDelta = absoluteDelta / (double)firstSheetResult?.Price * 100;
+                    var percentualDelta = absoluteDelta / (double?)firstSheetResult?.Price * 100;
 
-                    percentualDeltaCell.ValueFromString(((decimal) percentualDelta).Round(2).ToString());
+                    percentualDeltaCell.ValueFromString(((decimal?) percentualDelta)?.Round(2).ToString());
 
                     var roundTripStart = worksheet.Cells[row.RowIndex, ColumnsIndexesResolver.Get("Totals:Opti:Start")];
                     if (instance.StartParameters != null && (bool)instance.StartParameters["manualupdate"])
@@ -700,8 +702,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                 else
                 {
                     TableRows.Remove(row);
-                    worksheet.DeleteRow(row.RowIndex);
-                    --total;
+                    removedRowIndexes.Add(row.RowIndex);
                     continue;
                 }
 
@@ -805,6 +806,11 @@ public partial class OptimizationProfitMainPart : ReportPartBase
             }
         }
         while (pageCount * ++pageIndex < total);
+
+        foreach (var rowIndex in removedRowIndexes.OrderByDescending(x => x))
+        {
+            worksheet.DeleteRow(rowIndex);
+        }
 
         #endregion
 
@@ -960,11 +966,14 @@ public partial class OptimizationProfitMainPart : ReportPartBase
             }
         }
         
-        // The comment starts empty. Its first run is removed so the text holds only the runs added
-        // below.
-        var comment = cell.AddComment("", "Report generator");
-
-        comment.RichText.RemoveAt(0);
+        // A comment already on the cell is extended. Otherwise a new comment starts empty, and its
+        // first run is removed so the text holds only the runs added below.
+        var comment = cell.Comment;
+        if (comment == null)
+        {
+            comment = cell.AddComment("", "Report generator");
+            comment.RichText.RemoveAt(0);
+        }
 
         foreach (var fact in optFacts.OrderBy(x=>x.Key))
         {
