@@ -866,8 +866,11 @@ public partial class OptimizationProfitMainPart : ReportPartBase
             // written just now.
             rrr = 11;
 
-            sheet.Cells[rrr, 3].SetCell(data.OptimizedRebookingHomePccIncreaseAmount, format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol)).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
-            rrr++;
+            if (!data.OptimizedRebookingHomePccIncreaseAmount.Equals(data.TotalProfit))
+            {
+                sheet.Cells[rrr, 3].SetCell(data.OptimizedRebookingHomePccIncreaseAmount, format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol)).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
+                rrr++;
+            }
             if (data.OptimizedRebookingAlienPccIncreaseAmount > 0)
             {
                 sheet.Cells[rrr, 3].SetCell(data.OptimizedRebookingAlienPccIncreaseAmount, format: OptimizationExcelHelpers.MoneyFormatLong(currSymbol)).Style.Border.Bottom.Style = ExcelBorderStyle.Thin;
@@ -1074,16 +1077,14 @@ public partial class OptimizationProfitMainPart : ReportPartBase
 
                 while (names.Any(x => x == name))
                 {
-                    name = (schemeActualName.Length + namepart.Length <= 30
-                        ? schemeActualName
-                        : schemeActualName.Substring(0, 30 - ++dotCount - namepart.Length) +
-                          new string('.', dotCount)) + "-" + namepart;
+                    name = schemeActualName.Substring(0, Math.Min(schemeActualName.Length, 30 - ++dotCount - namepart.Length)) +
+                           new string('.', dotCount) + "-" + namepart;
                 }
 
                 // Characters that Excel does not allow in sheet names are replaced with
                 // underscores.
                 string schemeActualLocation = name.ReplaceAll("[", "_").ReplaceAll("]", "_").ReplaceAll("/", "_")
-                    .ReplaceAll("\\", "_").ReplaceAll("?", "_").ReplaceAll("?", "_");
+                    .ReplaceAll("\\", "_").ReplaceAll("?", "_").ReplaceAll("*", "_").ReplaceAll(":", "_");
                 names.Add(schemeActualLocation);
                 sheet.Cells[rr, 2].SetCell(schemeActualName, border: ExcelBorderStyle.Thin);
 
