@@ -353,7 +353,7 @@ namespace EVDEFEN.Reports.V2 {
         /// same text cut to at most 30 characters.
         /// </summary>
         protected static (string, string) GetNameAndLink(string name) {
-            name = name.ReplaceAll("[", "_").ReplaceAll("]", "_").ReplaceAll("/", "_").ReplaceAll("\\", "_").ReplaceAll("?", "_").ReplaceAll("?", "_").ReplaceAll("*", "_");
+            name = name.ReplaceAll("[", "_").ReplaceAll("]", "_").ReplaceAll("/", "_").ReplaceAll("\\", "_").ReplaceAll("?", "_").ReplaceAll("*", "_").ReplaceAll(":", "_");
             return (name, name.Length > 30 ? name.Substring(0, 30) : name);
         }
         

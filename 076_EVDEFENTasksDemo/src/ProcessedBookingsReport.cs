@@ -270,7 +270,7 @@ sch as (
         /// </summary>
         private static (string, string) GetNameAndLink(string name)
         {
-            name = name.ReplaceAll("[", "_").ReplaceAll("]", "_").ReplaceAll("/", "_").ReplaceAll(@"\", "_").ReplaceAll("?", "_").ReplaceAll("?", "_");
+            name = name.ReplaceAll("[", "_").ReplaceAll("]", "_").ReplaceAll("/", "_").ReplaceAll(@"\", "_").ReplaceAll("?", "_").ReplaceAll("*", "_").ReplaceAll(":", "_");
             return (name, name.Length > 30 ? name.Substring(0, 30) : name);
         }
 

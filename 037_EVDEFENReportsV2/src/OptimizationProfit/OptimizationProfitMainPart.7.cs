@@ -63,7 +63,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                     // These characters are not allowed in Excel sheet names. The sanitising runs
                     // after the uniqueness loop, so two names that differ only in these characters
                     // can collide again at Add.
-                    name = name.ReplaceAll("[", "_").ReplaceAll("]", "_").ReplaceAll("/", "_").ReplaceAll("\\", "_").ReplaceAll("?", "_").ReplaceAll("?", "_");
+                    name = name.ReplaceAll("[", "_").ReplaceAll("]", "_").ReplaceAll("/", "_").ReplaceAll("\\", "_").ReplaceAll("?", "_").ReplaceAll("*", "_").ReplaceAll(":", "_");
                     // Вкладка отчета и заголовок
                     var sheet = package.Workbook.Worksheets.Add(name);
                     sheet.View.ShowGridLines = false;
@@ -309,11 +309,10 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                             int maxShowedChartColumnIndex = -1;
                             // This value is not used later.
                             var maxDateIndex = curReobookinProfitList.Value.Last90dayOptimizationsAmount.OrderBy(x => x.Key).FirstOrDefault(x => x.Value.Sum > 0).Key;
-                            // Average is taken over the days with positive profit only. If the
-                            // dictionary has entries but none has a positive Sum, Average throws
-                            // on the empty sequence.
-                            var averageProfit = (double?)(curReobookinProfitList.Value.Last90dayOptimizationsAmount.Count == 0 ? 0 : curReobookinProfitList.Value.Last90dayOptimizationsAmount.Where(x => x.Value.Sum > 0).Average(x => x.Value.Sum));
-                            var attemptedPnrs = (double?)(curReobookinProfitList.Value.Last90dayOptimizationsAmount.Count == 0 ? 0 : curReobookinProfitList.Value.Last90dayOptimizationsAmount.Where(x => x.Value.Count > 0).Average(x => x.Value.Count));
+                            // Average is taken over the days with positive profit only. If no
+                            // day has a positive Sum, the average is 0.
+                            var averageProfit = (double?)(!curReobookinProfitList.Value.Last90dayOptimizationsAmount.Any(x => x.Value.Sum > 0) ? 0 : curReobookinProfitList.Value.Last90dayOptimizationsAmount.Where(x => x.Value.Sum > 0).Average(x => x.Value.Sum));
+                            var attemptedPnrs = (double?)(!curReobookinProfitList.Value.Last90dayOptimizationsAmount.Any(x => x.Value.Count > 0) ? 0 : curReobookinProfitList.Value.Last90dayOptimizationsAmount.Where(x => x.Value.Count > 0).Average(x => x.Value.Count));
                             // Chart source data is written from column 15 onward, newest date
                             // first, with white font so that it stays invisible on the sheet.
                             foreach (var dkey in curReobookinProfitList.Value.Last90dayOptimizationsAmount.Keys.OrderByDescending(x => x))
@@ -341,15 +340,14 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                                 // This formats columns 10 onward, while the date data sits from
                                 // column 15. The ranges differ.
                                 sheet.Cells[row, 10, row, 9 + maxShowedChartColumnIndex].Style.Numberformat.Format = "d-mmm ddd";
-                                // The ranges end at 14 + max index, which leaves out the last
-                                // written column (15 + max index). With 3 days, for example,
-                                // columns 15–17 are written but only 15–16 are charted.
-                                var ref0 = sheet.Cells[row, 15, row, 14 + maxShowedChartColumnIndex].FullAddressAbsolute;
-                                var ref1 = sheet.Cells[row + 1, 15, row + 1, 14 + maxShowedChartColumnIndex].FullAddressAbsolute;
-                                var ref2 = sheet.Cells[row + 2, 15, row + 2, 14 + maxShowedChartColumnIndex].FullAddressAbsolute;
-                                var ref3 = sheet.Cells[row + 3, 15, row + 3, 14 + maxShowedChartColumnIndex].FullAddressAbsolute;
-                                var ref4 = sheet.Cells[row + 4, 15, row + 4, 14 + maxShowedChartColumnIndex].FullAddressAbsolute;
-                                var ref5 = sheet.Cells[row + 5, 15, row + 5, 14 + maxShowedChartColumnIndex].FullAddressAbsolute;
+                                // The ranges end at 15 + max index, the last written column.
+                                // With 3 days, for example, columns 15–17 are written and charted.
+                                var ref0 = sheet.Cells[row, 15, row, 15 + maxShowedChartColumnIndex].FullAddressAbsolute;
+                                var ref1 = sheet.Cells[row + 1, 15, row + 1, 15 + maxShowedChartColumnIndex].FullAddressAbsolute;
+                                var ref2 = sheet.Cells[row + 2, 15, row + 2, 15 + maxShowedChartColumnIndex].FullAddressAbsolute;
+                                var ref3 = sheet.Cells[row + 3, 15, row + 3, 15 + maxShowedChartColumnIndex].FullAddressAbsolute;
+                                var ref4 = sheet.Cells[row + 4, 15, row + 4, 15 + maxShowedChartColumnIndex].FullAddressAbsolute;
+                                var ref5 = sheet.Cells[row + 5, 15, row + 5, 15 + maxShowedChartColumnIndex].FullAddressAbsolute;
                                 chart.Series.Add(ref1, ref0);
                                 chart.XAxis.Title.Text = "Realized last 90 days";
                                 chart.XAxis.Title.Font.Size = 11;
