@@ -1184,15 +1184,15 @@ from processed p
 union
 select 'Optimizable' as type,
     count(distinct p.Pnr) filter (where p.dep_cont = p.dest_cont and p.dep_ctr = p.dest_ctr) as d,
-    count(*) filter (where p.dep_cont = p.dest_cont and p.dep_ctr <> p.dest_ctr) as r,
-    count(*) filter (where p.dep_cont <> p.dest_cont and p.dep_ctr <> p.dest_ctr) as i
+    count(distinct p.Pnr) filter (where p.dep_cont = p.dest_cont and p.dep_ctr <> p.dest_ctr) as r,
+    count(distinct p.Pnr) filter (where p.dep_cont <> p.dest_cont and p.dep_ctr <> p.dest_ctr) as i
 from optimizable p
 
 union
 select 'Optimized' as type,
     count(distinct p.Pnr) filter (where p.dep_cont = p.dest_cont and p.dep_ctr = p.dest_ctr) as d,
-    count(*) filter (where p.dep_cont = p.dest_cont and p.dep_ctr <> p.dest_ctr) as r,
-    count(*) filter (where p.dep_cont <> p.dest_cont and p.dep_ctr <> p.dest_ctr) as i
+    count(distinct p.Pnr) filter (where p.dep_cont = p.dest_cont and p.dep_ctr <> p.dest_ctr) as r,
+    count(distinct p.Pnr) filter (where p.dep_cont <> p.dest_cont and p.dep_ctr <> p.dest_ctr) as i
 from optimized p
 {SqlFragments.CancellationFilter(OptParams.ShowCancellation, "where")}
 ").BuildSql();
