@@ -117,11 +117,11 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                 var reader = await new QueryBuilder(sql).BuildGdsProfitInfo().FetchDataAsync<IDataReader>(context, ct);
                 var reboks = new List<string>();
 
-                // NextResult is called before the first read, so the first result set the reader
-                // is positioned on is never inspected; each following set is routed by the text in
-                // its first column.
-                while (reader.NextResult())
+                // Every result set, starting with the one the reader is positioned on, is routed
+                // by the text in the first column of its first row; empty sets are skipped.
+                do
                 {
+                    if (!reader.Read()) continue;
                     var col0 = reader.GetValue(0) as string;
                     if (col0 == BrivoLio.DataContext.TABLE_REOK)
                     {
@@ -153,14 +153,14 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                             var amount = (long)reader.GetValue(2);
                             var index = reboks.IndexOf(booking);
                             var indexNext = index + 1;
-                            // The key is built from reboks[index], so a booking absent from the
-                            // last REOK list gives index -1 and this indexing throws; each CNT row
-                            // depends on a preceding REOK result set.
-                            var key = new SchemeProfitKey(reboks[index], reader.GetValue(3).ToString());
+                            // A booking absent from the last REOK list gives index -1 and is
+                            // handled like the last entry; each CNT row depends on a preceding
+                            // REOK result set.
+                            var key = new SchemeProfitKey(booking, reader.GetValue(3).ToString());
                             // A booking that is not the last entry in the REOK list gets the
                             // summary min, max and avg as its estimate; the last entry, or one
                             // followed by nothing, gets zeros and a null average.
-                            if (indexNext < reboks.Count)
+                            if (index >= 0 && indexNext < reboks.Count)
                             {
                                 var gdsApxData = new GdsProfitData() { min = this.SummaryProfitData.Min, max = this.SummaryProfitData.Max, avg = this.SummaryProfitData.Avg, cnt = 0 };
                                 // The first row seen for a booking and scheme wins; later
@@ -205,7 +205,7 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                             };
                         }
                     }
-                }
+                } while (reader.NextResult());
             }
 
             this.SummaryPieData = query.GeoCounts();
