@@ -318,7 +318,7 @@ select processed.*,
 END as increase,
     gdccf.issuingcarrier optimizationcarrier,
     gdccf.changed as increasedate,
-    CASE WHEN n.id is null THEN 1 ELSE 1 END as closefactid,
+    CASE WHEN n.id is null THEN 1 ELSE 0 END as closefactid,
     gdccf.changed as optimizeddate
 from processed inner join gdsbookingcostschangefact gdccf on gdccf.bookingid = processed.bookingid and gdccf.instanceid=processed.id
 left outer join gdsbookingcostschangefact n on gdccf.bookingid = n.bookingid and gdccf.increase = -n.increase and gdccf.changed< n.changed and (

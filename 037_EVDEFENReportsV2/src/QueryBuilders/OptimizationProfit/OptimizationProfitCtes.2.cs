@@ -503,7 +503,7 @@ select ");
     gdccf.changed as increasedate,");
         if (spec.IncludeCloseFactId)
             sb.Append(@"
-    CASE WHEN n.id is null THEN 1 ELSE 1 END as closefactid,");
+    CASE WHEN n.id is null THEN 1 ELSE 0 END as closefactid,");
         if (spec.IncludeOptimizedExtras)
             sb.Append(@"
     gdccf.changed as optimizeddate,
