@@ -79,7 +79,7 @@ vr.refunded ,
 si.schemeid,
 vr.currency ,
 vrtax.taxcode as code,
-vrtax.amount 
+vrtax.refundedamount as amount 
 FROM voluntaryrefund vr inner join voluntaryrefundtax vrtax on vr.ticketno =vrtax.ticketno 
 left join gdsticket  t on t.ticketno = vr.ticketno 
 left join gdsbooking b on /*(b.pnr=vr.pnr and b.bookdatetime < t.issueddate+ interval '1 hour' and b.bookdatetime > t.issueddate -interval '1 year') 
