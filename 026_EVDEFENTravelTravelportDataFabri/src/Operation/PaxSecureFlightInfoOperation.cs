@@ -89,11 +89,12 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                                               string.IsNullOrWhiteSpace(pi.MiddleName) ? "" : "/" + pi.MiddleName),
                             Status = "HK"
                         };
-                        // The passport entry has no BookingTravelerRef, unlike the name-only entry
+                        // The passport entry carries the BookingTravelerRef, like the name-only entry
                         // below.
                         var item = new AirAdd()
                         {
                             Items = new object[] { ssr },
+                            BookingTravelerRef = pax.Passenger.PaxIndex,
                             ReservationLocatorCode = reservation.LocatorCode,
                         };
                         items.Add(item);
@@ -103,9 +104,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                         // Names come from the session rather than straight from the person info,
                         // so the session decides how they are spelt in DOCS.
                         string first, middle, last;
-                        session.GetNamesForDocs(pi, out first, out middle, out last);
+                        session.GetNamesForDocs(pi, out last, out first, out middle);
                         // Name-only layout leaves the document fields empty, e.g.
-                        // ////05MAR80/FI//JOHN/DOE for a female infant. The whole text is
+                        // ////05MAR80/FI//DOE/JOHN for a female infant. The whole text is
                         // upper-cased, which the passport form does not do.
                         var ssr = new SSR1()
                         {
@@ -116,8 +117,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                                               "////{0:ddMMMyy}/{1}//{2}/{3}{4}",
                                               pi.Birthday,
                                               (pi.Sex == SexEnum.Male ? "M" : "F") + (pi.IsInfant.HasValue && pi.IsInfant.Value ? "I" : ""),
-                                              first,
                                               last,
+                                              first,
                                               string.IsNullOrWhiteSpace(middle) ? "" : "/" + middle).ToUpperInvariant(),
                             Status = "HK"
                         };
@@ -134,8 +135,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
             }
             else
             {
-                // Same two formats, but using the single _carrierCode. String.Format here has no
-                // culture argument, so month names follow the current thread culture.
+                // Same two formats, but using the single _carrierCode.
                 foreach (GdsPassenger pax in _paxes)
                 {
                     var pi = pax.PersonInfo;
@@ -164,6 +164,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                                                 Status = "HK"
                                             }
                                     },
+                            BookingTravelerRef = pax.PaxIndex,
                             ReservationLocatorCode = reservation.LocatorCode,
                         };
                         items.Add(item);
@@ -182,8 +183,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
                                                     string.Format(CultureInfo.GetCultureInfo("en-US"), "////{0:ddMMMyy}/{1}//{2}/{3}{4}",
                                                                   pi.Birthday,
                                                                   (pi.Sex == SexEnum.Male ? "M" : "F") + (pi.IsInfant.HasValue && pi.IsInfant.Value ? "I" : ""),
-                                                                  pi.FirstName,
                                                                   pi.FamilyName,
+                                                                  pi.FirstName,
                                                                   string.IsNullOrWhiteSpace(pi.MiddleName) ? "" : "/" + pi.MiddleName).ToUpperInvariant(),
                                                 Status = "HK"
                                             }
