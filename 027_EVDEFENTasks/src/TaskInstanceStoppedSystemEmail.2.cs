@@ -54,6 +54,8 @@ namespace EVDEFEN.Tasks
                 if (subject.Length > 127)
                     subject = $"{subject.Substring(0, 124)}...";
 
+                // The explicit error, or else the stored last error; blank when it repeats mainMessage.
+                var eMsg = !string.IsNullOrWhiteSpace(errorMessage) ? errorMessage : instance.LastError;
                 var pars = new Dictionary<string, string>
                 {
                     { "[InstanceId]", instance.Id },
@@ -71,7 +73,7 @@ namespace EVDEFEN.Tasks
                     { "[Problem]", problem ?? string.Empty },
                     { "[HtmlMessage]", historyEvent == null ? string.Empty : $"{historyEvent.GetTitle(dataContext)}<br/>{historyEvent.GetHtmlDetails(dataContext)}" },
                     { "[ErrorStack_Pre]", stackTrace ?? "" },
-                    { "[ErrorMessage_Pre]", ((!string.IsNullOrWhiteSpace(errorMessage) ? errorMessage : instance.LastError) != mainMessage ? (!string.IsNullOrWhiteSpace(errorMessage) ? errorMessage : instance.LastError) : string.Empty) ?? "" },
+                    { "[ErrorMessage_Pre]", (eMsg != mainMessage ? eMsg : string.Empty) ?? "" },
                 };
 
                 // Comments taken from the history event are used only when none were passed in.

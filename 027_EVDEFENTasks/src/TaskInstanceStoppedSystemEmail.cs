@@ -65,6 +65,8 @@ namespace EVDEFEN.Tasks
                 if (subject.Length > 127)
                     subject = $"{subject.Substring(0, 124)}...";
 
+                // The explicit error, or else the stored last error; blank when it repeats mainMessage.
+                var eMsg = !string.IsNullOrWhiteSpace(errorMessage) ? errorMessage : instance.LastError;
                 var parameters = new Dictionary<string, string>
                 {
                     {"[InstanceId]", instance.Id},
@@ -90,7 +92,7 @@ namespace EVDEFEN.Tasks
                         ? $"{historyEvent.GetTitle(dataContext)}<br/>{historyEvent.GetHtmlDetails(dataContext)}"
                         : string.Empty},
                     {"[ErrorStack_Pre]", stackTrace ?? ""},
-                    {"[ErrorMessage_Pre]", ((string.IsNullOrWhiteSpace(errorMessage) ? instance.LastError : errorMessage) != mainMessage ? (string.IsNullOrWhiteSpace(errorMessage) ? instance.LastError : errorMessage) : string.Empty) ?? "" }
+                    {"[ErrorMessage_Pre]", (eMsg != mainMessage ? eMsg : string.Empty) ?? "" }
                 };
 
                 // Comments given by the caller take precedence. Only when none are given are they
