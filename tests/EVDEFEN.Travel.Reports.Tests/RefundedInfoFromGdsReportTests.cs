@@ -65,4 +65,33 @@ public class RefundedInfoFromGdsReportTests
         Assert.Equal(150.50m, Figure("Total refunded"));
         Assert.Equal(["125-1000000001", "125-1000000002"], cells.Where(c => c.Start.Column == 4 && c.Value is string s && s.StartsWith("125-")).Select(c => c.Value));
     }
+
+    [Fact]
+    public async Task Refund_recorded_without_a_fare_is_listed_as_a_tax_refund()
+    {
+        var cs = EVDEFEN.TestDatabase.TestDatabase.Use();
+        await using (var db = new NpgsqlConnection(cs))
+        {
+            await db.OpenAsync();
+            await using var cmd = new NpgsqlCommand("insert into refundedtickets (ticketnumber, refundgds, iata, refundofficeid, refunddate, fare, taxes, total) values " +
+                                                    "('1251000000011', 'Amadeus', '12345678', 'STOS12345', '2032-05-10 12:00', '[EUR]40.00', '[EUR]4.00', '[EUR]44.00'), " +
+                                                    "('1251000000012', 'Amadeus', '12345678', 'STOS12345', '2032-05-11 12:00', null, '[EUR]10.00', '[EUR]10.00')", db);
+            await cmd.ExecuteNonQueryAsync();
+        }
+
+        var config = new RefundedInfoFromGdsReportConfiguration(new ReportGenerationPeriod(new DateTime(2032, 5, 1), new DateTime(2032, 5, 31))) { Name = "Refunds" };
+        using var report = new RefundedInfoFromGdsReportTemplate(config);
+        await using var context = new DataContext();
+        Assert.True(await report.FetchReportDataAsync(context, CancellationToken.None));
+        var docs = await report.RenderDocumentsAsync(context, CancellationToken.None);
+
+        using var package = new ExcelPackage(new MemoryStream(docs[RenderTypeEnum.Xlsx]));
+        var sheet = package.Workbook.Worksheets["Manually refunded tickets"];
+        var cells = sheet.Cells[sheet.Dimension.Address];
+        decimal Figure(string caption) => Convert.ToDecimal(cells.First(c => c.Start.Column == 1 && caption.Equals(c.Value)).Offset(0, 1).Value);
+
+        Assert.Equal(2, Figure("Refunded"));
+        Assert.Equal(1, Figure("Tax refund"));
+        Assert.Equal(54m, Figure("Total refunded"));
+    }
 }

@@ -293,11 +293,11 @@ order by r.refunddate, r.ticketnumber
             OriginalFare = rdr["fareamount"] == DBNull.Value ? null as decimal? : Convert.ToDecimal(rdr["fareamount"]);
             OriginalTax = rdr["taxtotalamount"] == DBNull.Value ? null as decimal? : Convert.ToDecimal(rdr["taxtotalamount"]);
             Commission = rdr["commission"] == DBNull.Value ? null as decimal? : Convert.ToDecimal(rdr["commission"]);
-            // The refunded fare, tax and total are read without a DBNull check, so the query must
-            // return a value for each of them on every row.
-            RefundedFare = Convert.ToDecimal(rdr["refundedfareamount"]);
-            RefundedTax = Convert.ToDecimal(rdr["refundedtaxtotalamount"]);
-            RefundedTotal = Convert.ToDecimal(rdr["refundedtotalamount"]);
+            // A missing refunded fare, tax or total is read as zero, which is shown as an empty
+            // cell.
+            RefundedFare = rdr["refundedfareamount"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(rdr["refundedfareamount"]);
+            RefundedTax = rdr["refundedtaxtotalamount"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(rdr["refundedtaxtotalamount"]);
+            RefundedTotal = rdr["refundedtotalamount"] == DBNull.Value ? decimal.Zero : Convert.ToDecimal(rdr["refundedtotalamount"]);
             // UtDetected is true when a row in unusedtickets matched the ticket number.
             UtDetected = Convert.ToBoolean(rdr["UtDetected"]);
             DocumentTags = rdr["ticket_tags"] != DBNull.Value ? rdr["ticket_tags"].ToString() : null;
