@@ -72,20 +72,20 @@ namespace EVDEFEN.Reports.V2
             var res = "";
 
             // Restoring fills the description only for a typed period or one with both dates set.
-            if (string.IsNullOrWhiteSpace(GenerationPeriod.ReportPeriodDescription)) GenerationPeriod.RestoreGenerationPeriod();
+            if (string.IsNullOrWhiteSpace(GenerationPeriod?.ReportPeriodDescription)) GenerationPeriod?.RestoreGenerationPeriod();
 
-            if (GenerationPeriod.PeriodType.HasValue)
+            if (GenerationPeriod?.PeriodType.HasValue == true)
                 res += "(" + GenerationPeriod.PeriodType.Value.ToFileNamePeriodString() + ")";
             // With no description, falls back to "start - end", using --- for a missing bound. End
             // is shown a minute earlier, so an exclusive midnight end prints as the previous day.
             if (!string.IsNullOrWhiteSpace(GenerationPeriod?.ReportPeriodDescription))
                 res += " " + GenerationPeriod.ReportPeriodDescription;
             else
-                res += (GenerationPeriod.StartDate == null
+                res += (GenerationPeriod?.StartDate == null
                            ? "---"
                            : GenerationPeriod.StartDate.Value.ToString("d", GlobalSettings.BackofficeCulture))
                        + " - "
-                       + (GenerationPeriod.EndDate == null
+                       + (GenerationPeriod?.EndDate == null
                            ? "---"
                            : GenerationPeriod.EndDate.Value.AddMinutes(-1).ToString("d", GlobalSettings.BackofficeCulture));
 
