@@ -63,7 +63,7 @@ namespace EVDEFEN.Reports.V2
 
         /// <summary>
         /// The unlocked check keeps later calls cheap; the recheck under InitLocker prevents a
-        /// second receiver. The first caller's token stays with the block and receiver for the
+        /// second receiver. The first caller's token stays with the receiver for the
         /// process lifetime.
         /// </summary>
         private static async Task InitAsync(CancellationToken ct)
@@ -80,7 +80,7 @@ namespace EVDEFEN.Reports.V2
                     if (_collector == null)
                         _collector = new ActionBlock<ReportInstanceChangeReceiver.ReportInstanceStatusChange>(async item =>
                         {
-                            await Locker.WaitAsync(ct).ConfigureAwait(false);
+                            await Locker.WaitAsync().ConfigureAwait(false);
                             try
                             {
                                 // Only the most recently received change per id is kept.

@@ -75,11 +75,10 @@ namespace EVDEFEN.Processor.WF
                     if (_collector == null)
                     {
                         // The ActionBlock runs one item at a time by default, so changes are
-                        // applied in posted order. The setup token is captured here, so cancelling
-                        // it makes later items fail to get the lock.
+                        // applied in posted order.
                         _collector = new ActionBlock<SchemeInstanceStatusChange>(async item =>
                         {
-                            await Locker.WaitAsync(ct).ConfigureAwait(false);
+                            await Locker.WaitAsync().ConfigureAwait(false);
 
                             try
                             {
