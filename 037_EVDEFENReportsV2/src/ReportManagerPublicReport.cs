@@ -12,10 +12,23 @@ namespace EVDEFEN.Reports.V2
         private static readonly ReaderWriterLockSlim ReportsLock = new ReaderWriterLockSlim();
 
         /// <summary>
-        /// Exposes the live list without locking, so callers iterating it can race with Set and
-        /// UnSet.
+        /// Returns a copy of the list taken under the lock, so callers can iterate it safely.
         /// </summary>
-        public static List<int> ReportsInProcess => _reports;
+        public static List<int> ReportsInProcess
+        {
+            get
+            {
+                ReportsLock.EnterReadLock();
+                try
+                {
+                    return new List<int>(_reports);
+                }
+                finally
+                {
+                    ReportsLock.ExitReadLock();
+                }
+            }
+        }
 
         public static bool IsReportInProcess(int reportId)
         {
