@@ -85,7 +85,7 @@ namespace EVDEFEN.Reports.V2
             await OnBeforeGetDataAsync(context, ct).ConfigureAwait(false);
 
             foreach (ReportPartBase repPart in ReportParts)
-                ret = ret || await repPart.FetchDataAsync(context, ct).ConfigureAwait(false);
+                ret = await repPart.FetchDataAsync(context, ct).ConfigureAwait(false) || ret;
 
             // Stamped after all parts finish and before the after-hook, so OnAfterGetDataAsync
             // already sees the fetch time.
