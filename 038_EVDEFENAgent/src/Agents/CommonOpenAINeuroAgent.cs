@@ -236,7 +236,7 @@ public abstract partial class CommonOpenAINeuroAgent : NeuroAgent
     {
         ChatCompletionOptions options = new()
         {
-            Temperature = ( float ) Temperature,
+            Temperature = IsReasoningModel ? null : ( float ) Temperature,
             MaxOutputTokenCount = MaxTokens
         };
 
