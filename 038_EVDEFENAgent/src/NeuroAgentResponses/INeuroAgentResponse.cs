@@ -87,6 +87,7 @@ public class NeuroAgentJsonResponse : NeuroAgentAnswerResponse
     {
         Using = answerResponse.Using;
         Answer = answerResponse.Answer;
+        Context = answerResponse.Context;
         // ContentType is init-only, so only construction can switch it to Json.
         ContentType = NeuroAgentResponseContentType.Json;
     }
