@@ -555,7 +555,7 @@ public class OtherAddressType3 : IOtherAddressType
 [DesignerCategoryAttribute("code")]
 [XmlTypeAttribute(TypeName = "PhoneTypeAIDM", Namespace = "http://eltatra.com/flx/OfferPriceRS")]
 [XmlRootAttribute("PhoneTypeAIDM", Namespace = "http://eltatra.com/flx/OfferPriceRS", IsNullable = true)]
-public class PhoneTypeAIDM3
+public class PhoneTypeAIDM3 : IPhoneTypeAIDM
 {
 
     private string labelField;
@@ -689,7 +689,7 @@ public class PhoneTypeAIDM3
 [DesignerCategoryAttribute("code")]
 [XmlTypeAttribute(TypeName = "EmailAddressType", Namespace = "http://eltatra.com/flx/OfferPriceRS")]
 [XmlRootAttribute("EmailAddressType", Namespace = "http://eltatra.com/flx/OfferPriceRS", IsNullable = true)]
-public class EmailAddressType3
+public class EmailAddressType3 : IEmailAddressType
 {
 
     private string labelField;
@@ -993,7 +993,7 @@ public class ContactInformationType3 : IContactInformationType
 [DebuggerStepThrough]
 [DesignerCategoryAttribute("code")]
 [XmlTypeAttribute(AnonymousType = true, Namespace = "http://eltatra.com/flx/OfferPriceRS")]
-public class ContactInformationTypeContactProvided3
+public class ContactInformationTypeContactProvided3 : IContactInformationTypeContactProvided
 {
 
     private object[] itemsField;
@@ -1012,6 +1012,10 @@ public class ContactInformationTypeContactProvided3
             this.itemsField = value;
         }
     }
+
+    System.Collections.Generic.IEnumerable<IEmailAddressType> IContactInformationTypeContactProvided.EmailAddress => Items?.OfType<IEmailAddressType>();
+
+    System.Collections.Generic.IEnumerable<IPhoneTypeAIDM> IContactInformationTypeContactProvided.Phone => Items?.OfType<IPhoneTypeAIDM>();
 }
 
 /// <remarks/>
