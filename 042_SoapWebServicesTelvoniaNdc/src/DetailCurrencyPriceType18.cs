@@ -35,6 +35,6 @@ namespace SoapWebServices.Telvonia.Ndc {
             }
         }
 
-        ICurrencyAmountOptType IDetailCurrencyPriceType.Total => Item as ICurrencyAmountOptType;
+        ICurrencyAmountOptType IDetailCurrencyPriceType.Total => ItemsElementName == ItemChoiceType22.Total ? Item as ICurrencyAmountOptType : null;
     }
 }
