@@ -565,8 +565,8 @@ namespace SoapWebServices.Telvonia.Ndc
         IServiceEncodingType IServiceDefinitionType.Encoding => Encoding;
         IServiceDefinitionTypeName IServiceDefinitionType.Name => Name;
         ItemChoiceType IServiceDefinitionType.ItemElementName => System.Enum.Parse<ItemChoiceType>(ItemElementName.ToString());
-        string IServiceDefinitionType.Method => BookingInstructions.Method;
-        string[] IServiceDefinitionType.SsrCode => BookingInstructions.SSRCode;
+        string IServiceDefinitionType.Method => BookingInstructions?.Method;
+        string[] IServiceDefinitionType.SsrCode => BookingInstructions?.SSRCode;
         string IServiceDefinitionType.Description => Descriptions.Description.FirstOrDefault(x => x.Application == "Details")?.Text.Value;
 
     }

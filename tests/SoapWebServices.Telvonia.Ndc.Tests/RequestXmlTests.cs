@@ -51,5 +51,17 @@ public class RequestXmlTests
         Assert.Equal("MOWR2", sender.PseudoCity.Value);
         Assert.Equal("92212345", sender.AgencyID.Value);
     }
+
+    [Fact]
+    public void ServiceDefinitionWithoutBookingInstructionsHasNoSsrCode()
+    {
+        const string xml = "<ServiceDefinitionType xmlns=\"http://eltatra.com/flx/OrderViewRS\" ServiceDefinitionID=\"SRV1\" Owner=\"ZZ\"><Name>Extra bag</Name></ServiceDefinitionType>";
+
+        var sd = (IServiceDefinitionType)new XmlSerializer(typeof(ServiceDefinitionType9)).Deserialize(new StringReader(xml))!;
+
+        Assert.Equal("SRV1", sd.ServiceDefinitionID);
+        Assert.Null(sd.SsrCode);
+        Assert.Null(sd.Method);
+    }
 }
 
