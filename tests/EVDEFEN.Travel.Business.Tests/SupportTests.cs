@@ -1,3 +1,4 @@
+using BelbeRix;
 using BrivoLio;
 using EVDEFEN.Security;
 using EVDEFEN.Support;
@@ -66,5 +67,24 @@ public class SupportTests
         var change = Assert.Single((await stored.GetHistoryAsync(read, null, CancellationToken.None))
             .OfType<SimpleIssueHistoryItem>().Select(h => h.DataItem).OfType<IssueStatusChanged>());
         Assert.Equal((IssueStatusEnum.CreatedByClient, IssueStatusEnum.Closed), (change.OldStatus, change.NewStatus));
+    }
+
+    [Fact]
+    public async Task Search_by_last_message_date_finds_an_old_request_with_a_new_message()
+    {
+        TestDatabase.TestDatabase.Use();
+        using var context = new DataContext();
+        var issue = await Issue.CreateAsync("lars@example.com", "lars@example.com", SourceEnum.Web, 1, "", context);
+        await issue.AddMessageAsync(context, "Any news on my refund?", "lars@example.com", CancellationToken.None);
+        Assert.True(await issue.SaveAsync(context, false, "lars@example.com", CancellationToken.None));
+        // Opened a year ago; the message above came today.
+        Db.Sql("UPDATE SupportIssue SET Created = Created - interval '365 days' WHERE Id = $1", issue.IssueId);
+
+        var today = DateTime.UtcNow.ToBackOfficeTime().Date;
+        var found = Issue.GetIssues(context, [Tuple.Create("startlastmessagedate", today.ToString("yyyy-MM-dd")), Tuple.Create("endladmessagedate", today.AddDays(1).ToString("yyyy-MM-dd")),
+            Tuple.Create("ClientUserName", "lars@example.com")], "", false, 1, 10, out var total);
+
+        Assert.Equal(1, total);
+        Assert.Equal(issue.IssueId, Assert.Single(found).IssueId);
     }
 }

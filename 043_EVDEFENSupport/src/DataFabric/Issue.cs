@@ -693,7 +693,7 @@ namespace EVDEFEN.Support.DataFabric
 
       public async Task ReadedAsync(DataContext context, string readerName, CancellationToken ct)
       {
-         (await GetHistoryAsync(context, null, ct).ConfigureAwait(false)).OfType<Message>().ForEach(async hi =>
+         foreach (var hi in (await GetHistoryAsync(context, null, ct).ConfigureAwait(false)).OfType<Message>())
          {
             // Each message is saved in its own new context, which is disposed afterwards.
             DataContext inContext = new DataContext();
@@ -708,7 +708,7 @@ namespace EVDEFEN.Support.DataFabric
                if ( inContext != null)
                   await inContext.DisposeAsync();
             }
-         });
+         }
       }
 
       public Boolean IsHaveUnreadedMessages(DataContext context)
@@ -810,10 +810,10 @@ namespace EVDEFEN.Support.DataFabric
                         searchParams.Add(new BackendParameter("Created", searchItem.Item2.Parse<DateTime>().BackOfficeTimeToUtc(), BackendParameterCompareEnum.LessOrEqual));
                         break;
                      case "startlastmessagedate":
-                        searchParams.Add(new BackendParameter("Created", searchItem.Item2.Parse<DateTime>().BackOfficeTimeToUtc(), BackendParameterCompareEnum.BiggerOrEqual));
+                        searchParams.Add(new BackendParameter("LastMessage", searchItem.Item2.Parse<DateTime>().BackOfficeTimeToUtc(), BackendParameterCompareEnum.BiggerOrEqual));
                         break;
                      case "endladmessagedate":
-                        searchParams.Add(new BackendParameter("Created", searchItem.Item2.Parse<DateTime>().BackOfficeTimeToUtc(), BackendParameterCompareEnum.LessOrEqual));
+                        searchParams.Add(new BackendParameter("LastMessage", searchItem.Item2.Parse<DateTime>().BackOfficeTimeToUtc(), BackendParameterCompareEnum.LessOrEqual));
                         break;
                      default:
                         // Any other key is used as the column name for a contains match: "abc"
