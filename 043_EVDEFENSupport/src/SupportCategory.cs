@@ -79,6 +79,7 @@ namespace EVDEFEN.Support.DataFabric
 		/// The type is stored as enum name text, so renaming an enum member stops existing rows
 		/// from parsing.
 		/// </summary>
+		[DataMember]
 		[DbBackendColumn("IssueCategoryType", MaxLength = 50, Order = 30)]
 		public string IssueCategoryTypeString { get; set; }
 
