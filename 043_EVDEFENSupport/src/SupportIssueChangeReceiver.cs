@@ -161,7 +161,7 @@ namespace EVDEFEN.Support
                     {
                         _receiver = new SupportIssueChangeEvent();
                         _receiver.EventRaised += HandleEventRaised;
-                        _receiver.StartReceive(ct);
+                        _receiver.StartReceive(CancellationToken.None);
                     }
 
                     // The collectors are created inside the outer null check, so they are built
