@@ -99,14 +99,21 @@ public class DeliveryProcessor : BackgroundService
                                             ).ConfigureAwait(false);
                                             foreach (string reportForSendingId in reportForSendingIds)
                                             {
-                                                var reportForSending = await ObjectFabric.GetObjectAsync<RenderedReport>(reportForSendingId,
-                                                    childContext,
-                                                    true,
-                                                    ct
-                                                ).ConfigureAwait(false);
-                                                // An exception here leaves the loop and reaches the
-                                                // outer catch, which stops the whole application.
-                                                await reportForSending.DeliveryAsync(childContext, ct).ConfigureAwait(false);
+                                                try
+                                                {
+                                                    var reportForSending = await ObjectFabric.GetObjectAsync<RenderedReport>(reportForSendingId,
+                                                        childContext,
+                                                        true,
+                                                        ct
+                                                    ).ConfigureAwait(false);
+                                                    // An exception here is logged and the remaining
+                                                    // reports are still delivered.
+                                                    await reportForSending.DeliveryAsync(childContext, ct).ConfigureAwait(false);
+                                                }
+                                                catch (Exception e) when (!ct.IsCancellationRequested)
+                                                {
+                                                    _logger.LogError(e, "Cannot deliver report {ReportId}", reportForSendingId);
+                                                }
                                             }
                                         }
                                     }
