@@ -304,7 +304,7 @@ public abstract partial class GdsSessionOptimization: GdsSession
                     }
                     else if (pqDecision is { RefundBefore: GeneralizedPossibilityEnum.No, RefundAfter: GeneralizedPossibilityEnum.No, ChangeBefore: GeneralizedPossibilityEnum.No, ChangeAfter: GeneralizedPossibilityEnum.No })
                     {
-                        break;
+                        continue;
                     }
 
                     GeneralizedDecision? pqDecisionActual = null;
