@@ -10,7 +10,9 @@ using LoggedHttp;
 using WebLog.Archived;
 using WebLogBase;
 using EVDEFEN.Travel.Amadeus;
+using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.API.Internal.Logging.Postgree;
+using EVDEFEN.API.Internal.Refunds;
 using EVDEFEN.InstanceConfig;
 using EVDEFEN.Travel.Ixtarel;
 using Microsoft.AspNetCore.Builder;
@@ -112,13 +114,15 @@ public class PublicApiTests(PublicApiTests.Backends backends) : IClassFixture<Pu
         Assert.Equal(2, Regex.Matches(v3, "\"decision\":\"Fare could not be refunded.\"").Count);
         // an unknown ticket is left out; an unknown booking is refused by the check (500)
         Assert.Contains("\"operations\":[]", await Get("/refunds/checkrules?gds=Amadeus&ticketNumbers=1179999999999&api-version=1.1"));
-        var unknownBooking = await Assert.ThrowsAsync<ApplicationException>(() => api.GetAsync("/refunds/checkrules?gds=Amadeus&pnr=NOSUCH&api-version=1.1"));
-        Assert.StartsWith("Cannot get reservation for NOSUCH@Amadeus", unknownBooking.Message);
+        var unknownBooking = await api.GetAsync("/refunds/checkrules?gds=Amadeus&pnr=NOSUCH&api-version=1.1");
+        Assert.Equal(HttpStatusCode.InternalServerError, unknownBooking.StatusCode);
+        Assert.Contains("ApplicationException: Cannot get reservation for NOSUCH@Amadeus", await unknownBooking.Content.ReadAsStringAsync());
         // the web log's key of a call; no item was logged under it, which the read answers
         var key = await Get("/RemoteWebLog/GetFullKey?host=h1&application=EVDEFEN.API&processid=12&accesstime=2026-12-14T01:00:00Z&appendage=1");
         Assert.Equal("h1|EVDEFEN.API|12|639328068000000000|1", key);
-        var noItem = await Assert.ThrowsAsync<ArgumentException>(() => api.GetAsync("/RemoteWebLog/GetFileContent?getRequest=true&fullKey=" + Uri.EscapeDataString(key)));
-        Assert.StartsWith("No WebLog item was found", noItem.Message);
+        var noItem = await api.GetAsync("/RemoteWebLog/GetFileContent?getRequest=true&fullKey=" + Uri.EscapeDataString(key));
+        Assert.Equal(HttpStatusCode.InternalServerError, noItem.StatusCode);
+        Assert.Contains("ArgumentException: No WebLog item was found", await noItem.Content.ReadAsStringAsync());
         // a call logged by the archived web logger (as the reservation-system sessions log theirs) is uploaded to the
         // database while its session lives, and read back
         GlobalSettings.WSAccessLogPath = Directory.CreateTempSubdirectory().FullName;
@@ -132,6 +136,18 @@ public class PublicApiTests(PublicApiTests.Backends backends) : IClassFixture<Pu
         var itemKey = "/RemoteWebLog/GetFileContent?fullKey=" + Uri.EscapeDataString(items.Single().FullKey);
         Assert.Equal("ping=" + pnr1, await Get(itemKey + "&getRequest=true"));
         Assert.Contains("Fault", await Get(itemKey + "&getRequest=false"));
+    }
+
+    [Fact]
+    public void Refund_outcomes_built_apart_are_equal_when_their_taxes_and_ruleset_are()
+    {
+        CheckRefundResult Outcome(string ruleset) => new(RefundPossibilityEnum.FullRefund, null, new MoneyValue(1500m, "SEK"), new MoneyValue(1300m, "SEK"), new MoneyValue(200m, "SEK"),
+            [new GdsTax("SE", new MoneyValue(100m, "SEK")), new GdsTax("YQ", new MoneyValue(100m, "SEK"))], null, null,
+            new RefundRulesetResult(true, ruleset, null, null, false, null, null, null, null, null, null, null, null));
+
+        Assert.Equal(Outcome("Strike"), Outcome("Strike"));
+        Assert.Equal(Outcome("Strike").GetHashCode(), Outcome("Strike").GetHashCode());
+        Assert.NotEqual(Outcome("Strike"), Outcome("Schedule change"));
     }
 
     /// <summary>

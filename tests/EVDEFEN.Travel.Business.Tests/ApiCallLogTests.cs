@@ -47,4 +47,20 @@ public class ApiCallLogTests
         var call = Assert.Single(logs);
         Assert.Equal(("/api/booking/ABC123", "10.0.0.1", 200, "{\"pnr\":1}", "booking ABC123"), (call.RequestPath, call.RemoteIpAddress, call.ResponseStatusCode, call.RequestBody, call.ResponseBody));
     }
+
+    [Fact]
+    public async Task The_response_stream_is_given_back_after_the_call_and_after_a_failed_one()
+    {
+        foreach (RequestDelegate next in new RequestDelegate[] { http => http.Response.WriteAsync("booking ABC123"), _ => throw new InvalidOperationException("failed") })
+        {
+            var middleware = new ApiCallLogMiddleware(NullLogger<ApiCallLogMiddleware>.Instance, Options.Create(new ApiCallLogOptions { SuppressExceptions = true }),
+                new BackgroundApiLogQueue(), next);
+            var http = new DefaultHttpContext();
+            http.Request.Path = "/api/booking/ABC123";
+            var body = new MemoryStream();
+            http.Response.Body = body;
+            await middleware.Invoke(http, null!);
+            Assert.Same(body, http.Response.Body);
+        }
+    }
 }

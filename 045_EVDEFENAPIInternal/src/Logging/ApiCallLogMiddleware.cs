@@ -109,6 +109,8 @@ namespace EVDEFEN.API.Internal.Logging
             {
                 sw.Stop();
 
+                context.Response.Body = originalBodyStream;
+
                 if (apiCallLog.UserName == null)
                     apiCallLog.UserName = context.User?.Identity?.Name;
                 apiCallLog.AddException(_logQueue, sw.ElapsedMilliseconds, context.Response.StatusCode, ex);
@@ -123,6 +125,7 @@ namespace EVDEFEN.API.Internal.Logging
             var body = await new StreamReader(context.Response.Body).ReadToEndAsync();
             context.Response.Body.Seek(0, SeekOrigin.Begin);
             await responseBody.CopyToAsync(originalBodyStream);
+            context.Response.Body = originalBodyStream;
 
             if (apiCallLog.UserName == null)
                 apiCallLog.UserName = context.User?.Identity?.Name;
