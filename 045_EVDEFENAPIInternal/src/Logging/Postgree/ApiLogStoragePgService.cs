@@ -233,7 +233,7 @@ public class ApiLogStoragePgService : IApiLogStorageService
             var deleteDate = oldestInDb;
             // Days without a partition are skipped, so gaps in the daily sequence do not stop the
             // loop.
-            while (deleteDate < oldestDate)
+            while (deleteDate < oldestDate.Date)
             {
                 if (await IsPartitionExistsAsync(deleteDate, conn, ct))
                 {
