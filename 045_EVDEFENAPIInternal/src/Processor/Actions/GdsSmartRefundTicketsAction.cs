@@ -423,8 +423,9 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
             // Full tax refund
             foreach (var toRefund in allToRefund)
             {
-                // Every ticket to refund is sent again in each office, not only the ones belonging
-                // to it.
+                // Only the tickets whose refund office is this one are sent here.
+                if (toRefund.NothingToRefund || toRefund.RefundPcc != office.OfficeId)
+                    continue;
                 if (!await gdsSession.RefundTicketTaxesAsync(context, toRefund, pnrReload: true, ct))
                 {
                     result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund, ct: ct).ConfigureAwait(false);

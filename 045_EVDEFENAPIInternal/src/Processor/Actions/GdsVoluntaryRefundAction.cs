@@ -1056,6 +1056,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
             // The tax refund of each ticket has to succeed. The first failure stops the whole run.
             foreach (TicketToRefund toRefund in allToRefund)
             {
+              if (!toRefund.Refunded.HasValue && !toRefund.NothingToRefund && office.OfficeId == toRefund.RefundPcc)
               try
               {
                 bool taxResult = await gdsSession.RefundTicketTaxesAsync(context, toRefund, usePnr, ct);
