@@ -29,7 +29,7 @@ public class HistoryEventSubstitutedTicket : HistoryItemBase
         FastRecord(context, Id, ItemClass, null, new Data
         {
             TktNo = tkt.DisplayTicketNo,
-            SubsTktNo = substitutedTicket.DataContextToken,
+            SubsTktNo = substitutedTicket.DisplayTicketNo,
         });
     }
 
