@@ -20,9 +20,11 @@ public class CheckRefundResult : IEquatable<CheckRefundResult>
 			Equals(ReturnTotal, other.ReturnTotal) &&
 			Equals(ReturnBaseFare, other.ReturnBaseFare) &&
 			Equals(ReturnTaxTotal, other.ReturnTaxTotal) &&
-			Equals(ReturnTaxes, other.ReturnTaxes) &&
+			(ReferenceEquals(ReturnTaxes, other.ReturnTaxes) ||
+				(ReturnTaxes != null && other.ReturnTaxes != null && ReturnTaxes.SequenceEqual(other.ReturnTaxes))) &&
 			Equals(PenaltyAmount, other.PenaltyAmount) &&
-			Equals(Details, other.Details);
+			Equals(Details, other.Details) &&
+			Equals(RefundRuleset, other.RefundRuleset);
 	}
 
 	public override bool Equals(object obj)
@@ -43,7 +45,9 @@ public class CheckRefundResult : IEquatable<CheckRefundResult>
 			hashCode = (hashCode * 397) ^ (ReturnTotal != null ? ReturnTotal.GetHashCode() : 0);
 			hashCode = (hashCode * 397) ^ (ReturnBaseFare != null ? ReturnBaseFare.GetHashCode() : 0);
 			hashCode = (hashCode * 397) ^ (ReturnTaxTotal != null ? ReturnTaxTotal.GetHashCode() : 0);
-			hashCode = (hashCode * 397) ^ (ReturnTaxes != null ? ReturnTaxes.GetHashCode() : 0);
+			hashCode = (hashCode * 397) ^ (ReturnTaxes != null
+				? ReturnTaxes.Aggregate(0, (h, t) => (h * 397) ^ (t != null ? t.GetHashCode() : 0))
+				: 0);
 			hashCode = (hashCode * 397) ^ (PenaltyAmount != null ? PenaltyAmount.GetHashCode() : 0);
 			hashCode = (hashCode * 397) ^ (Details != null ? Details.GetHashCode() : 0);
 			hashCode = (hashCode * 397) ^ (RefundRuleset != null ? RefundRuleset.GetHashCode() : 0);
