@@ -790,7 +790,7 @@ public class Tester
 				// If savedTaxTotal or returnTotal is null the lifted subtraction yields null, so
 				// the total stays null rather than being reduced.
 				returnTotal -= savedTaxTotal - returnTaxTotal;
-				if (returnTotal < MoneyValue.Zero(returnTotal.Currency))
+				if (returnTotal is not null && returnTotal < MoneyValue.Zero(returnTotal.Currency))
 					returnTotal = MoneyValue.Zero(returnTotal.Currency);
 			}
 
