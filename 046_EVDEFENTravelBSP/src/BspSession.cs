@@ -88,6 +88,7 @@ namespace EVDEFEN.Travel.BSP
                 socketsHandler.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate | DecompressionMethods.Brotli;
                 socketsHandler.PooledConnectionLifetime = TimeSpan.FromMinutes(15);
                 socketsHandler.PooledConnectionIdleTimeout = TimeSpan.FromMinutes(2);
+                socketsHandler.CookieContainer = cookieContainer;
 
                 var reasonResult = Xescape(reason);
 
@@ -381,6 +382,7 @@ namespace EVDEFEN.Travel.BSP
                 }
                 finally
                 {
+                    try
                     {
                         var req = BuildRequest(HttpMethod.Get, referrer, "www.bsplink.iata.org", $"https://www.bsplink.iata.org/{startUrl}/log_off.asp");
                         var response = await httpClient.SendAsync(req, GetLogItem(context, "BSP logoff"), ct).ConfigureAwait(false);
@@ -390,6 +392,10 @@ namespace EVDEFEN.Travel.BSP
 
                         req = BuildRequest(HttpMethod.Get, referrer, "www.bsplink.iata.org", $"https://www.bsplink.iata.org/{startUrl}/default.asp");
                         response = await httpClient.SendAsync(req, GetLogItem(context, "BSP"), ct).ConfigureAwait(false);
+                    }
+                    catch (Exception logoffErr)
+                    {
+                        Logger.Error(logoffErr, "BSP logoff error");
                     }
                 }
             }
@@ -479,16 +485,16 @@ namespace EVDEFEN.Travel.BSP
             values.Add(new KeyValuePair<string, string>("org_date", ""));
             values.Add(new KeyValuePair<string, string>("org_place", ""));
 
-            // Refund total starts from the whole-unit gross fare and adds every tax. For example,
+            // Refund total starts from the gross fare and adds every tax. For example,
             // gross "100" with taxes "20" and "5" gives 125, sent below as pss_rfnd "125.00". The
             // gross field itself is sent unchanged apart from AddFraction.
-            var gross = int.Parse(additionalFields.FirstOrDefault(x => x.Key == "gross").Value, NumberStyles.Any, CultureInfo.InvariantCulture);
+            var gross = decimal.Parse(additionalFields.FirstOrDefault(x => x.Key == "gross").Value, NumberStyles.Any, CultureInfo.InvariantCulture);
 
             // Each tax is added to the gross sum and posted under "tax" plus its order value. Its
             // ISO code is posted later under "iso" with the same order value.
             foreach (var _iso_tax in iso_tax)
             {
-                gross = gross + int.Parse(_iso_tax.TAX, NumberStyles.Any, CultureInfo.InvariantCulture);
+                gross = gross + decimal.Parse(_iso_tax.TAX, NumberStyles.Any, CultureInfo.InvariantCulture);
                 values.Add(new KeyValuePair<string, string>("tax" + _iso_tax.ORDEN, AddFraction(_iso_tax.TAX)));
             }
 
@@ -500,8 +506,8 @@ namespace EVDEFEN.Travel.BSP
                 values.Add(new KeyValuePair<string, string>("crd_cco1", additionalFields.FirstOrDefault(x => x.Key == "crd_cco1").Value));
                 values.Add(new KeyValuePair<string, string>("crd_card1", additionalFields.FirstOrDefault(x => x.Key == "crd_card1").Value));
                 values.Add(new KeyValuePair<string, string>("crd_value1", AddFraction(additionalFields.FirstOrDefault(x => x.Key == "crd_value1").Value)));
-                values.Add(new KeyValuePair<string, string>("crd_cco2", AddFraction(additionalFields.FirstOrDefault(x => x.Key == "crd_cco2").Value)));
-                values.Add(new KeyValuePair<string, string>("crd_card2", AddFraction(additionalFields.FirstOrDefault(x => x.Key == "crd_card2").Value)));
+                values.Add(new KeyValuePair<string, string>("crd_cco2", additionalFields.FirstOrDefault(x => x.Key == "crd_cco2").Value));
+                values.Add(new KeyValuePair<string, string>("crd_card2", additionalFields.FirstOrDefault(x => x.Key == "crd_card2").Value));
                 values.Add(new KeyValuePair<string, string>("crd_value2", AddFraction(additionalFields.FirstOrDefault(x => x.Key == "crd_value2").Value)));
 
                 decimal total;
