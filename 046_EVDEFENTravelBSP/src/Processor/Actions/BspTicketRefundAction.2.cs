@@ -122,6 +122,8 @@ public class BspTicketRefundAction : WatchdogActionBase
                 if (bspSession == null)
                 {
                     var evnt = HistoryItemBspLinkProblem.Record(context, null, "BSPLink session problem");
+                    if (results.Any())
+                        HistoryItemBspLinkTicketRefunded.Record(context, results, notFoundIata.ToArray(), reason, waiverCode);
                     {
                         TaskActionResultAnswer taskAnswer = resultData as TaskActionResultAnswer;
                         if (taskAnswer != null)
@@ -144,7 +146,7 @@ public class BspTicketRefundAction : WatchdogActionBase
                     }
                 }
 
-                foreach (var ticket in ticketsList.Where(x => x.IATA == iata))
+                foreach (var ticket in ticketsList.Where(x => x.IATA == iata && string.IsNullOrWhiteSpace(x.BspLinkRefundDoc)))
                 {
                     Watchdog?.Alive();
                     currTicket = ticket.TicketNo;
