@@ -57,7 +57,7 @@ public class BspTicketRefundAction : WatchdogActionBase
 
 		// This stays without a value unless the main item is a booking or a ticket. In that case
 		// tickets are loaded without a GDS.
-		GdsEnum? gds = new();
+		GdsEnum? gds = null;
 
 		var mainItem = await resultData.WorkItem.GetMainItemAsync(context, ct).ConfigureAwait(false);
 		if (mainItem is GdsBooking gdsBook)
@@ -113,6 +113,8 @@ public class BspTicketRefundAction : WatchdogActionBase
 				// workflow item is postponed with the 5 and 30 minute spans and returns Postponed.
 				if (bspSession == null)
 				{
+					if (results.Count > 0)
+						await History.HistoryItemBspLinkTicketRefunded.RecordAsync(context, results, notFoundIata.ToArray(), reason, waiverCode, ct);
 					var evnt = await History.HistoryItemBspLinkProblem.RecordAsync(context, null, "BSPLink session problem", ct);
 					if (resultData is TaskActionResultAnswer taskAnswer)
 					{
@@ -127,6 +129,8 @@ public class BspTicketRefundAction : WatchdogActionBase
 				foreach (var ticket in ticketsList.Where(x => x.IATA == iata))
 				{
 					Watchdog?.Alive();
+					if (!string.IsNullOrWhiteSpace(ticket.BspLinkRefundDoc))
+						continue;
 					currTicket = ticket.TicketNo;
 					// Sends the ten characters at indexes 3 through 12. A number shorter than 13
 					// characters throws and ends in the Error path.
