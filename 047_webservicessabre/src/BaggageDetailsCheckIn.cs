@@ -18,7 +18,7 @@ namespace webservices.sabre
         public BaggagePreviouslyCheckedIn PreviouslyCheckedInDetails;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="IDREF")]
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="IDREF")]
         public string passengerRef;
     }
 }
