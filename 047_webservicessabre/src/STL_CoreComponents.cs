@@ -97,6 +97,7 @@ namespace webservices.sabre
         public STL_HeaderRQ1 STL_HeaderRQ;
 
         /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         [System.Xml.Serialization.XmlElementAttribute("STL_SampleMessage.RQ", typeof(STL_EnvelopeSTL_PayloadSTL_SampleMessageRQ), Namespace="http://services.sabre.com/STL/v01")]
         [System.Xml.Serialization.XmlElementAttribute("STL_SampleMessage.RS", typeof(STL_EnvelopeSTL_PayloadSTL_SampleMessageRS), Namespace="http://services.sabre.com/STL/v01")]
         public STL_SampleMessage Item;

@@ -113,4 +113,20 @@ public class SabreReplyXmlTests
 		Assert.Contains("Code=\"ADT\" Quantity=\"2\"", text);
 		Assert.Contains(">BASIC</Brand>", text);
 	}
+
+	/// <summary>
+	/// The STL core components carry a sample message once, so a serializer can be built for them
+	/// and the message reads back.
+	/// </summary>
+	[Fact]
+	public void StlCoreComponentsSampleMessageRoundTrips()
+	{
+		var serializer = new XmlSerializer(typeof(STL_CoreComponents));
+		var writer = new StringWriter();
+		serializer.Serialize(writer, new STL_CoreComponents { STL_SampleMessageRS = new STL_EnvelopeSTL_PayloadSTL_SampleMessageRS() });
+
+		var back = (STL_CoreComponents)serializer.Deserialize(new StringReader(writer.ToString()))!;
+
+		Assert.NotNull(back.STL_SampleMessageRS);
+	}
 }
