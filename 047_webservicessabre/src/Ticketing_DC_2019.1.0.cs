@@ -57,7 +57,7 @@ namespace webservices.sabre {
         public TaxDetailsAirport[] Airport;
 
         [System.Xml.Serialization.XmlElementAttribute("Domestic")]
-        public TaxDetailsAirport[] Domestic;
+        public TaxDetailsDomestic[] Domestic;
 
         [System.Xml.Serialization.XmlElementAttribute("AdjustedTax")]
         public TaxDetails[] AdjustedTax;
