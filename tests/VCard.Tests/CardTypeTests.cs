@@ -19,4 +19,14 @@ public class CardTypeTests
     {
         Assert.Equal(expected, CardTypeHelper.GetCardType(number));
     }
+
+    // GDS tickets give the expiry as MM-YY while cards keep the four-digit year.
+    [Fact]
+    public void TwoDigitExpiryYearMatchesFourDigitCardYear()
+    {
+        var card = new CardForFop { CardNumber = "4111111111111111", ExpMonth = 12, ExpYear = 2027 };
+
+        Assert.True(card.IsSame("4111111111111111", "12-27", null));
+        Assert.False(card.IsSame("4111111111111111", "12-28", null));
+    }
 }

@@ -342,9 +342,10 @@ public abstract partial class CardBase : PersistentObject
 					{
 						if (byte.TryParse(match.Groups["month"].Value, out byte month) && month != ExpMonth)
 							return false;
-						// A two-digit year such as "27" is compared as 27 with ExpYear, so it only
-						// matches a card whose year is stored with two digits.
-						if (int.TryParse(match.Groups["year"].Value, out int year) && year != ExpYear)
+						// A two-digit year such as "27" matches a card whose year is stored as 27 or
+						// whose four-digit year ends in 27.
+						if (int.TryParse(match.Groups["year"].Value, out int year) && year != ExpYear
+							&& !(match.Groups["year"].Value.Length == 2 && year == ExpYear % 100))
 							return false;
 					}
 				}
