@@ -20,9 +20,13 @@ public class SystemDProxy : ISystemDProxy
 	readonly ConcurrentDictionary<string, IUnit> _units = new();
 	readonly ConcurrentDictionary<string, IService> _services = new();
 	/// <summary>
-	/// A plain Dictionary, because it is written only while _locker is held.
+	/// A plain Dictionary, written only while _locker is held; see _unitWatchersSync.
 	/// </summary>
 	readonly Dictionary<string, UnitWatcher> _unitWatchers = new();
+	/// <summary>
+	/// Guards writes to _unitWatchers against reads from the bus callback.
+	/// </summary>
+	readonly object _unitWatchersSync = new();
 	/// <summary>
 	/// Capacity 1 makes it a mutex that works across awaits.
 	/// </summary>
@@ -117,7 +121,11 @@ public class SystemDProxy : ISystemDProxy
 			if (_unitWatchers.ContainsKey(serviceName)) return true;
 
 			// Registration stays inside the lock, so two callers cannot add the same key.
-			_unitWatchers.Add(serviceName, new UnitWatcher(await unit.WatchPropertiesAsync(changes => ServicePropertyChanged(serviceName, changes)).ConfigureAwait(false)));
+			var newWatcher = new UnitWatcher(await unit.WatchPropertiesAsync(changes => ServicePropertyChanged(serviceName, changes)).ConfigureAwait(false));
+			lock (_unitWatchersSync)
+			{
+				_unitWatchers.Add(serviceName, newWatcher);
+			}
 			return true;
 		}
 		finally
@@ -128,14 +136,20 @@ public class SystemDProxy : ISystemDProxy
 	}
 
 	/// <summary>
-	/// Runs on the bus callback without the lock; State starts null, so the first ActiveState seen
+	/// Runs on the bus callback without _locker; State starts null, so the first ActiveState seen
 	/// always raises the event.
 	/// </summary>
 	private void ServicePropertyChanged(string serviceName, PropertyChanges changes)
 	{
 		// The default pair has a null Value, which covers change batches that lack ActiveState.
 		var activeState = changes.Changed.FirstOrDefault(x => x.Key == "ActiveState");
-		if (_unitWatchers.TryGetValue(serviceName, out var watcher))
+		UnitWatcher? watcher;
+		bool found;
+		lock (_unitWatchersSync)
+		{
+			found = _unitWatchers.TryGetValue(serviceName, out watcher);
+		}
+		if (found && watcher != null)
 		{
 			if (activeState.Value != null && !String.Equals((string)activeState.Value, watcher.State, StringComparison.Ordinal))
 			{
