@@ -112,15 +112,15 @@ namespace EVDEFEN.Midoffice.InteriorProducts
 
 		}
 
-		public InteriorFunctionEnum InteriorFunction
+		public InteriorFunctionEnum? InteriorFunction
 		{
 			get
 			{
-				return (InteriorFunctionEnum)Enum.Parse(typeof(InteriorFunctionEnum), interiorFunction);
+				return string.IsNullOrEmpty(interiorFunction) ? null : (InteriorFunctionEnum)Enum.Parse(typeof(InteriorFunctionEnum), interiorFunction);
 			}
 			set
 			{
-				interiorFunction = value.ToString();
+				interiorFunction = value?.ToString();
 			}
 
 		}
