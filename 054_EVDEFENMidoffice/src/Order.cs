@@ -20,6 +20,8 @@ namespace EVDEFEN.Midoffice
         /// </summary>
         List<OrderLine> _orderLines;
 
+        private static readonly object NumberLock = new object();
+
         protected Order(bool editMode)
             : base(editMode)
         { }
@@ -306,26 +308,29 @@ namespace EVDEFEN.Midoffice
                 && !string.IsNullOrWhiteSpace(this.invoiceNumber))
                 return;
 
-            // Read and increment are separate steps with no lock, so concurrent callers can get
-            // the same number.
-            var number = MidOfficeSettings.Midoffice_Number;
-            MidOfficeSettings.Midoffice_Number = number + 1;
+            // Read and increment happen under one lock, so concurrent callers in this process get
+            // distinct numbers.
+            lock (NumberLock)
+            {
+                var number = MidOfficeSettings.Midoffice_Number;
+                MidOfficeSettings.Midoffice_Number = number + 1;
 
-            //set order number
-            var orderFormat = MidOfficeSettings.Midoffice_OrderNumberFormat;
-            var matchedTemplate = orderFormat.GetMatchingValues(@"#+");
-            // With no run of '#' in the format, the number is padded to ten digits, e.g. 42
-            // becomes "0000000042".
-            orderNumber = number.ToString("D10");
-            if (matchedTemplate.Any())
-                orderNumber = orderFormat.Replace(matchedTemplate.FirstOrDefault(), number.ToString("D" + matchedTemplate.FirstOrDefault().Length.ToString()));
+                //set order number
+                var orderFormat = MidOfficeSettings.Midoffice_OrderNumberFormat;
+                var matchedTemplate = orderFormat.GetMatchingValues(@"#+");
+                // With no run of '#' in the format, the number is padded to ten digits, e.g. 42
+                // becomes "0000000042".
+                orderNumber = number.ToString("D10");
+                if (matchedTemplate.Any())
+                    orderNumber = orderFormat.Replace(matchedTemplate.FirstOrDefault(), number.ToString("D" + matchedTemplate.FirstOrDefault().Length.ToString()));
 
-            //set invoice number
-            var invoiceNumberFormat = MidOfficeSettings.Midoffice_InvoiceNumberFormat;
-            matchedTemplate = invoiceNumberFormat.GetMatchingValues(@"#+");
-            invoiceNumber = number.ToString("D10");
-            if (matchedTemplate.Any())
-                invoiceNumber = invoiceNumberFormat.Replace(matchedTemplate.FirstOrDefault(), number.ToString("D" + matchedTemplate.FirstOrDefault().Length.ToString()));
+                //set invoice number
+                var invoiceNumberFormat = MidOfficeSettings.Midoffice_InvoiceNumberFormat;
+                matchedTemplate = invoiceNumberFormat.GetMatchingValues(@"#+");
+                invoiceNumber = number.ToString("D10");
+                if (matchedTemplate.Any())
+                    invoiceNumber = invoiceNumberFormat.Replace(matchedTemplate.FirstOrDefault(), number.ToString("D" + matchedTemplate.FirstOrDefault().Length.ToString()));
+            }
         }
         /// <summary>
         /// Payments in other currencies are ignored, not converted, so they never count toward
