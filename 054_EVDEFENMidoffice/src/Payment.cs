@@ -36,9 +36,11 @@ namespace EVDEFEN.Midoffice
         {
             get
             {
-                // Reading Id rewrites Issued as UTC; calling ToUniversalTime on an Unspecified
-                // value treats it as local time.
-                Issued = Issued.ToUniversalTime();
+                // Reading Id rewrites Issued as UTC; an Unspecified value, as loaded from storage,
+                // is taken as already UTC.
+                Issued = Issued.Kind == DateTimeKind.Unspecified
+                    ? DateTime.SpecifyKind(Issued, DateTimeKind.Utc)
+                    : Issued.ToUniversalTime();
                 return String.Format("{0}/{1}", OrderId, Issued.ToString("O", CultureInfo.InvariantCulture)); 
             }
 
