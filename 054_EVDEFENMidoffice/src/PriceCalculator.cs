@@ -180,9 +180,9 @@ namespace EVDEFEN.Midoffice
         /// <returns></returns>
         public static decimal GetPriceAsPercentWithMaxAndMin(decimal cost, object percent, object minLimit, object maxLimit)
         {
-            decimal fee = cost * ((decimal)percent / 100);
-            if (fee < (decimal)minLimit) fee = (decimal)minLimit;
-            if (fee > (decimal)maxLimit) fee = (decimal)maxLimit;
+            decimal fee = cost * (Convert.ToDecimal(percent) / 100);
+            if (fee < Convert.ToDecimal(minLimit)) fee = Convert.ToDecimal(minLimit);
+            if (fee > Convert.ToDecimal(maxLimit)) fee = Convert.ToDecimal(maxLimit);
             return cost + fee;
         }
 

@@ -39,6 +39,16 @@ public class MidofficeTests
     }
 
     [Fact]
+    public void Percent_price_formula_stored_with_whole_numbers_gives_the_price()
+    {
+        TestDatabase.TestDatabase.Use();
+        // 10 % of 100 is below the 15 minimum, so 100 + 15.
+        var product = new ProductInstance { PriceFormula = new PriceCalculator(nameof(PriceCalculator.GetPriceAsPercentWithMaxAndMin), 10, 15, 50) };
+
+        Assert.Equal(115m, product.PriceFormula.GetResult(100m));
+    }
+
+    [Fact]
     public void Order_is_paid_when_payments_in_its_currency_reach_the_total_with_vat()
     {
         Db.Sql("INSERT INTO Currency (Code, DigCode) VALUES ('SEK', 752), ('EUR', 978) ON CONFLICT DO NOTHING");
