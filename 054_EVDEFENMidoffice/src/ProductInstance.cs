@@ -277,7 +277,7 @@ namespace EVDEFEN.Midoffice
                         new BackendParameter("MarketId",marketOffice.MarketId)
                     }, context);
 
-            List<ProductInstance> res = productInctances.Where(x => x.ProductClass.AvailibeForBooking(context, bookingId)).ToList();
+            List<ProductInstance> res = productInctances.Where(x => x.ProductClass?.AvailibeForBooking(context, bookingId) == true).ToList();
 
             return res;
         }
