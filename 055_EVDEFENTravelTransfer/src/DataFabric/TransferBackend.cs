@@ -135,8 +135,8 @@ namespace EVDEFEN.Travel.Transfer.DataFabric {
             return true;
         }
         /// <summary>
-        /// The main table is seeded into procTables so that it is never queried twice. Filling
-        /// stops at the first extra table that returns a row.
+        /// The main table is seeded into procTables so that it is never queried twice. Every
+        /// extra table is queried in turn.
         /// </summary>
         protected async Task<BackofficePersistentObject> FillDataFromOtherTablesAsync(DataContext context, BackofficePersistentObject obj, bool loadLazyFields, CancellationToken ct)
         {
@@ -172,7 +172,7 @@ namespace EVDEFEN.Travel.Transfer.DataFabric {
                 {
                     FillBackofficeObject(mapAddintional, dr, ref obj);
                     Log.ForContext<TransferBackend>().Debug("TransferBackoffice.FillDataFromOtherTables. Filled Transfer data with Type={TypeName}; Id={Id}", obj.GetType().Name, obj.Id);
-                    return obj;
+                    continue;
                 }
                 Log.ForContext<TransferBackend>().Warning("TransferBackoffice.FillDataFromOtherTables. Not found additional data for object with Type={TypeName};  Id={Id}", 
                     obj.GetType().Name, obj.Id);
@@ -214,7 +214,7 @@ namespace EVDEFEN.Travel.Transfer.DataFabric {
                 {
                     FillBackofficeObject(map, dr, ref obj);
                     Log.ForContext<TransferBackend>().Debug("TransferBackoffice.FillDataFromOtherTables. Filled Transfer data with Type={TypeName}; Id={Id}", obj.GetType().Name, obj.Id);
-                    return true;
+                    continue;
                 }
                 Log.ForContext<TransferBackend>().Warning("TransferBackoffice.FillDataFromOtherTables. Not found additional data for object with Type={TypeName};  Id={Id}", 
                     obj.GetType().Name, obj.Id);
