@@ -118,7 +118,7 @@ public class TransferBooking : BackofficeBooking
                 s += Option2;
 
             if (!string.IsNullOrWhiteSpace(EmailVal) && Option2 != EmailVal)
-                s += $"; {EmailVal}";
+                s += s.Length > 0 ? $"; {EmailVal}" : EmailVal;
 
             return s;
         }
