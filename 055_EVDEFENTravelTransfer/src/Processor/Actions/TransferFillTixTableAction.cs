@@ -188,7 +188,7 @@ public class TransferFillTixTableAction : TaskActionBase
                 var ticket = await gds_ticket.GetTicketAsync(context, false, ct).ConfigureAwait(false);
                 // Only current tickets and voided ones are written. Voided tickets are kept so
                 // their existing rows can be flipped to status 1 below.
-                if ((ticket?.IsActual ?? false) || gds_ticket.IsVoided)
+                if (ticket != null && (ticket.IsActual || gds_ticket.IsVoided))
                     tickets.Add((ticket, gds_ticket));
             }
 
@@ -258,7 +258,7 @@ SET conjunction=@conjunction, amount=@amount, commission=@commission, basefare=@
 WHERE booking = @booking and ticketno = @ticketno and status=@status";
 
                     // Only rows still at status 0 are switched to 1. A row already at 1 matches
-                    // nothing, and the zero count is treated as a failure below.
+                    // nothing, which is accepted below when the row existed before this run.
                     cmdUpdVoid.CommandText = @"UPDATE TIX
 SET status=1
 WHERE booking = @booking and ticketno = @ticketno and status=0";
@@ -339,7 +339,7 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
                         {
                             cmdUpdVoid.Parameters["@ticketno"].Value = ticket.Item1.TicketNo.Right(10);
                             int voidWritten = await cmdUpdVoid.ExecuteNonQueryAsync(ct).ConfigureAwait(false);
-                            if (voidWritten < 1)
+                            if (voidWritten < 1 && count <= 0)
                             {
                                 Log.ForContext<TransferFillTixTableAction>().Error(
                                     "TransferFillTixTableAction.OnDoActionAsync. Ticket info writing failed");
@@ -375,7 +375,7 @@ WHERE booking = @booking and ticketno = @ticketno and status=0";
                         }
                     }
 
-                    mailText.Remove(mailText.Length - 3, 2).Append(" has been added to tix table in Transfer database\\r\\n");
+                    mailText.Remove(mailText.Length - 2, 2).Append(" has been added to tix table in Transfer database\\r\\n");
                     await HistoryInsertTicketsDataToTransferTix.RecordEvent(context, result.WorkItem as TaskInstance,
                             mailText.ToString(),
                             ct)
