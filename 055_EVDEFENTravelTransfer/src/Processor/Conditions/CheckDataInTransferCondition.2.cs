@@ -44,9 +44,9 @@ public class CheckDataInTransferCondition : MidOfficeCondition
 
         if (bookingId is null)
         {
-            // Only a booking that is not a GdsBooking can reach here with b null, and then b.PNR
-            // is read from null.
-            Email mail = NoBackofficeIdEmail.Send(context, b.PNR, BackofficeAppConnector.Default.ApplicationName);
+            // Only a booking that is not a GdsBooking can reach here with b null, and then no PNR
+            // is passed.
+            Email mail = NoBackofficeIdEmail.Send(context, b?.PNR, BackofficeAppConnector.Default.ApplicationName);
             if (mail is not null) item.AttachEmail(context, mail);
 
             return False;
