@@ -49,7 +49,9 @@ public class CheckDataInTransferCondition : MidOfficeCondition
     {
         BackofficeIdentificator bookingId = null;
 
-        if (item.GetMainItem(context) is GdsBooking book)
+        GdsBooking book = item.GetMainItem(context) as GdsBooking;
+
+        if (book != null)
         {
             bookingId = book.GetBackofficeId(context);
         }
