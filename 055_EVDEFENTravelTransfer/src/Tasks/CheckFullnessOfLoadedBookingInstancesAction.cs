@@ -163,6 +163,8 @@ namespace EVDEFEN.Travel.Transfer.Tasks
                         }
 
                         var booking = await GetBookingAsync(context, pnr).ConfigureAwait(false);
+                        if (booking == null)
+                            continue;
                         
                         // Bookings whose flight segments are all missed or already departed (in
                         // the departure city's time zone, falling back to the back-office zone)
