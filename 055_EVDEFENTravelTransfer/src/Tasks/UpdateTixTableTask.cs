@@ -125,6 +125,7 @@ namespace EVDEFEN.Travel.Transfer.Tasks
           // "1234567890/1" becomes "567890". A ticket shorter than four characters throws.
           var no = ticketNo.Substring(4, ticketNo.Length - 4);
           if (no.Contains("/")) no = no.Substring(0, no.IndexOf("/"));
+          if (ticketValues.Contains(no)) continue;
           sqlWhere += String.Format("(ticketNo=@Ticket{0}) OR ", ticketValues.Count);
           ticketValues.Add(no);
         }
@@ -135,9 +136,9 @@ namespace EVDEFEN.Travel.Transfer.Tasks
         await using (var cmd = WithTicketParameters(connection.Command("SELECT COUNT(id) FROM TIX WHERE " + sqlWhere), ticketValues))
         {
           var cnt = (int?)await cmd.ExecuteScalarAsync(ct).ConfigureAwait(false);
-          // A null count compares false and skips the wait. Two input tickets that trim to the
-          // same value can keep the count short of the input total.
-          if (cnt < tickets.Count())
+          // A null count compares false and skips the wait. Input tickets that trim to the same
+          // value are counted once.
+          if (cnt < ticketValues.Count)
           {
             var info = string.Format("Records in TIX table not found yet. TicketNumbers: {0}", string.Join(", ", tickets.Select(x => string.Format("\"{0}\"", x))));
             Log.ForContext<UpdateTixTableAction>().Warning("Records in TIX table not found yet. TicketNumbers: {TicketNumbers}", string.Join(", ", tickets.Select(x => "\""+x+"\"")));
@@ -163,7 +164,7 @@ namespace EVDEFEN.Travel.Transfer.Tasks
         {
           // Option1 is written only after every ticket row has been found, so a partial set is
           // never updated on the first pass.
-          if (await cmdUpdate.ExecuteNonQueryAsync(ct).ConfigureAwait(false) < tickets.Count())
+          if (await cmdUpdate.ExecuteNonQueryAsync(ct).ConfigureAwait(false) < ticketValues.Count)
           {
             var info = string.Format("Not all Tickets updated in TIX table. TicketNumbers: {0}", string.Join(", ", tickets.Select(x => string.Format("\"{0}\"", x))));
             Log.ForContext<UpdateTixTableAction>().Warning("Not all Tickets updated in TIX table. TicketNumbers: {TicketNumbers}", string.Join(", ", tickets.Select(x => string.Format("\"{0}\"", x))));
