@@ -102,8 +102,8 @@ namespace EVDEFEN.Travel.Transfer
 		{
 			try
 			{
-				// This connection is not disposed here, unlike in the other query methods.
-				var conn = GetOpenedConnection(context);
+				// This connection is disposed when the try block ends, as in the other query methods.
+				using var conn = GetOpenedConnection(context);
 				using (var com = conn.Command(@"
 SELECT top 1 books.Booking 
 FROM 
@@ -582,7 +582,7 @@ where Booking = @book")
             {
                 if (!int.TryParse(backofficeBookingId, out var bookingId))
                     return null;
-                var conn = GetOpenedConnection(context);
+                using var conn = GetOpenedConnection(context);
                 using (var com = conn.Command("SELECT Accountnum FROM book with(nolock) where Booking=@book")
                         .Parameter("@book", bookingId))
                 {
@@ -610,7 +610,7 @@ where Booking = @book")
 
                 if (int.TryParse(backofficeBookingId, out var bookId))
                 {
-                    var conn = GetOpenedConnection(context);
+                    await using var conn = GetOpenedConnection(context);
                     await using var cmd = conn.Command(@"select l.Product as code, l.description
 						from Invhead i with(nolock) inner join invline l with(nolock) on i.invoiceno=l.invoiceno
 						where i.booking=@book")
