@@ -87,7 +87,8 @@ namespace EVDEFEN.Travel.Transfer
             bool isedc = false;
             using (var conn = (BackofficeAppConnector.Default as TransferConnector).GetOpenedConnection(context))
             {
-                conn.Open();
+                if (conn.State != System.Data.ConnectionState.Open)
+                    conn.Open();
                 using (DbCommand cmd = conn.Command(
                     "SELECT [Name],[card] FROM [Paymenttype] WITH(NOLOCK) WHERE company=@company AND [paymenttype]=@paymenttype")
                     .Parameter("@company",company).
