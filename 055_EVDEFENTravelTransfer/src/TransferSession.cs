@@ -112,6 +112,7 @@ namespace EVDEFEN.Travel.Transfer
                     Id = 0;
 
                 bool pendingDbSetUserSession;
+                bool retriedDbSetUserSession = false;
                 do
                 {
                     pendingDbSetUserSession = false;
@@ -130,14 +131,15 @@ namespace EVDEFEN.Travel.Transfer
                             throw new TransferLogonException("[Transfer] The setusersession stored procedure call returned NULL for the user with uid  '" + Connector.TravelstoreUser + "'.");
                         Id = sessionId.Value;
 
-                        // Only a positive result is a session id. Zero and every negative code end
-                        // the logon with a TransferLogonException.
+                        // Only a positive result is a session id. A first -106 is retried; zero and
+                        // every other negative code end the logon with a TransferLogonException.
                         if (Id <= 0)
                         {
-                            if (Id == -106 && Id > 0)
+                            if (Id == -106 && !retriedDbSetUserSession)
                             {
-                                // The session was not closed properly
+                                // The session was not closed properly; retried once
                                 pendingDbSetUserSession = true;
+                                retriedDbSetUserSession = true;
                                 Id = 0;
                                 continue;
                             }
