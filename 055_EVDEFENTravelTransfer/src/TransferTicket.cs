@@ -231,15 +231,15 @@ namespace EVDEFEN.Travel.Transfer
         }
 
         /// <summary>
-        /// NOLOCK reads can see uncommitted rows. With no matching row the result is null, but a
-        /// NULL vat column fails the cast to decimal?.
+        /// NOLOCK reads can see uncommitted rows. With no matching row or a NULL vat column the
+        /// result is null.
         /// </summary>
         public static decimal? GetVatAmount(DataContext context, string ticketNo)
         {
             using (var connection = TransferConnector.GetOpenedConnection(context))
             using (var command = connection.Command("Select vat from tix with(nolock) where ticketno=@t")
                 .Parameter("@t", ticketNo))
-                return (decimal?)command.ExecuteScalar();
+                return command.ExecuteScalar() as decimal?;
         }
 
         public static decimal? GetTaxAmount(DataContext context, string ticketNo)
@@ -247,20 +247,21 @@ namespace EVDEFEN.Travel.Transfer
             using (var connection = TransferConnector.GetOpenedConnection(context))
             using (var command = connection.Command("Select tax from tix with(nolock) where ticketno=@t")
                 .Parameter("@t", ticketNo))
-                return (decimal?)command.ExecuteScalar();
+                return command.ExecuteScalar() as decimal?;
         }
 
         /// <summary>
-        /// Matches on ticketno alone, so every TIX row with this number is updated, whatever its
-        /// carrier. The object's fields change only when at least one row was affected.
+        /// Matches on ticketno and ccode, so only this carrier's row with this number is updated.
+        /// The object's fields change only when at least one row was affected.
         /// </summary>
         public bool FixTaxVat(DataContext context, decimal tixTax, decimal tixVat)
         {
             using (var connection = TransferConnector.GetOpenedConnection(context))
-            using (var command = connection.Command("UPDATE TIX SET Tax=@tax, Vat=@vat WHERE ticketno=@ticketNo")
+            using (var command = connection.Command("UPDATE TIX SET Tax=@tax, Vat=@vat WHERE ticketno=@ticketNo AND ccode=@ccode")
                 .Parameter("@tax", tixTax)
                 .Parameter("@vat", tixVat)
                 .Parameter("@ticketNo", Number)
+                .Parameter("@ccode", CarrierDigitCode)
                 )
             {
                 if (command.ExecuteNonQuery() > 0)
@@ -285,11 +286,12 @@ namespace EVDEFEN.Travel.Transfer
         public bool FixAmountTaxVat(DataContext context, decimal tixAmount, decimal tixTax, decimal tixVat)
         {
             using (var connection = TransferConnector.GetOpenedConnection(context))
-            using (var command = connection.Command("UPDATE TIX SET Amount=@amount, Tax=@tax, Vat=@vat WHERE ticketno=@ticketNo")
+            using (var command = connection.Command("UPDATE TIX SET Amount=@amount, Tax=@tax, Vat=@vat WHERE ticketno=@ticketNo AND ccode=@ccode")
                 .Parameter("@amount", tixAmount)
                 .Parameter("@tax", tixTax)
                 .Parameter("@vat", tixVat)
                 .Parameter("@ticketNo", Number)
+                .Parameter("@ccode", CarrierDigitCode)
                 )
             {
                 if (command.ExecuteNonQuery() > 0)
@@ -305,7 +307,7 @@ namespace EVDEFEN.Travel.Transfer
         }
 
         /// <summary>
-        /// Unlike GetVatAmount, `as decimal?` turns both a missing row and a NULL column into null.
+        /// As in GetVatAmount, `as decimal?` turns both a missing row and a NULL column into null.
         /// </summary>
         public decimal? GetCommissionFromTransfer(DataContext context)
         {
