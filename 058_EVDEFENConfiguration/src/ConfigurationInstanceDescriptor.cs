@@ -267,13 +267,14 @@ namespace EVDEFEN.Configuration
 					}
 				}
 
-				// Raised only when no exception occurs; failures just leave the message in
-				// _connectionError.
+				// Raised here on success and in the catch below on failure; failures leave the
+				// message in _connectionError.
 				CheckCompleted?.Invoke( this, EventArgs.Empty );
 			}
 			catch ( Exception ex )
 			{
-				_connectionError = ex.Message;
+				if ( !ct.IsCancellationRequested ) _connectionError = ex.Message;
+				CheckCompleted?.Invoke( this, EventArgs.Empty );
 			}
 			finally
 			{
