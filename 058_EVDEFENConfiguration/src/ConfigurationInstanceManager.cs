@@ -64,7 +64,7 @@ public partial class ConfigurationInstanceManager
     /// <summary>
     /// Creates new instance descriptor with default values.
     /// It is not added to the instances collection.
-    /// The name is set to "New_instance" or "New_instance_#..." so that it is unique within the instances collection.
+    /// The name is set to "New_instance" or "New_instance_N..." so that it is unique within the instances collection.
     /// </summary>
     /// <returns></returns>
     public ConfigurationInstanceDescriptor CreateNewInstance()
@@ -86,11 +86,11 @@ public partial class ConfigurationInstanceManager
             HasChanges = true
         };
         var count = 0;
-        // Tries "New_instance", then "New_instance_#1", "New_instance_#2" and so on, until no
+        // Tries "New_instance", then "New_instance_1", "New_instance_2" and so on, until no
         // instance from "./instances.conf" has that name.
         while (!CheckInstance(list, out _))
         {
-            list.Name = $"New_instance_#{++count}";
+            list.Name = $"New_instance_{++count}";
         }
 
         return list;
