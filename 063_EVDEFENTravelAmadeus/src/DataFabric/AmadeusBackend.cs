@@ -1018,7 +1018,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
                         else
                         {
                             if (fop.type == "MS" && fop.fopFreeText != null)
-                                gdsTicket.OriginalFop = "MS " + fop.fopFreeText;
+                                gdsTicket.FOP = "MS " + fop.fopFreeText;
                             else
                                 gdsTicket.FOP = fop.type;
                             gdsTicket.CreditCardCode = fop.vendorCode;
