@@ -198,7 +198,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
                 // Fallback order is the ticket FOP, then the original FOP, then the cached FOP
                 // element with the same reference. If all three are blank, no FOP is written and
                 // the exchange still proceeds.
-                var fopText = toExchange.Ticket.FOP ?? toExchange.Ticket.OriginalFop;
+                var fopText = string.IsNullOrWhiteSpace(toExchange.Ticket.FOP) ? toExchange.Ticket.OriginalFop : toExchange.Ticket.FOP;
                 if (string.IsNullOrWhiteSpace(fopText) && _cachedFops?.Any() == true)
                 {
                     var fopToAdd = _cachedFops?.FirstOrDefault(fop => string.Equals(fop.elementManagementData.reference.number, toExchange.Ticket.RFIC, StringComparison.InvariantCultureIgnoreCase));
@@ -215,7 +215,7 @@ public partial class AmadeusSession : GdsSessionOptimization, EVDEFEN.Travel.Dat
                     fopText = BuildFopRemark(fopText!, PaxTypeHelper.IsInfantWithoutSeat(toExchange.Ticket.PaxType) || PaxTypeHelper.IsInfantWithSeat(toExchange.Ticket.PaxType));
 
                     _logger.Debug("Prepared FOP to add {FopText}", fopText);
-                    var writeFopFunction = new PNR_AddMultiElements_WriteFOP(this, fopText, toExchange.Ticket.PaxTatoo == "INF", segmentTattoos, GdsActionEndEnum.Retrieve, toExchange.Ticket.PaxTatoo, true);
+                    var writeFopFunction = new PNR_AddMultiElements_WriteFOP(this, fopText, PaxTypeHelper.IsInfantWithoutSeat(toExchange.Ticket.PaxType), segmentTattoos, GdsActionEndEnum.Retrieve, toExchange.Ticket.PaxTatoo, true);
                     // The result of the FOP write is not checked, so a failure here does not stop
                     // the exchange.
                     await writeFopFunction.WriteFopAsync(context, ct).ConfigureAwait(false);
