@@ -311,8 +311,6 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds {
             var func = new PNR_DisplayHistoryFunction(this, book.PNR, book.BookDateUtc);
             var reply = await func.GetAllRemarksHistoryAsync(context, ct).ConfigureAwait(false);
             
-            // Caches the history reply under the booking's PNR, even when it is null.
-            SetCachedBookResponse(context, book.PNR, reply);
             if (reply?.pnrHistory != null)
             {
                 ParseAndMergeRemarks(context, book, reply);
