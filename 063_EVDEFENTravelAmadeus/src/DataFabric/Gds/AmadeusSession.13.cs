@@ -124,8 +124,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
             result.NdcLists = new EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcAirShoppingResult.NdcDataLists();
             var segs = new List<EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcAirShoppingResult.NdcDataListsFlightSegment>();
-            // flightIndex or groupOfFlights being null makes this loop throw. Only the first
+            // flightIndex or groupOfFlights being null skips this loop. Only the first
             // flight index is read.
+            if (reply.flightIndex?.FirstOrDefault()?.groupOfFlights != null)
             foreach (var g in reply.flightIndex?.FirstOrDefault()?.groupOfFlights)
             {
                 foreach (var fd in g.flightDetails)
