@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
     {
         #region ProcessAirShoppingRS2 - الخاص بـ Fare_MasterPricerTravelBoardSearchReply
         /// <summary>
-        /// Maps a flight search reply into a shopping result. It throws only when reply is null.
+        /// Maps a flight search reply into a shopping result. It throws when reply is null or carries an application error.
         /// Nested arrays on the reply are read with null checks in the list-building part, but the
         /// offer loop reads offersGroup, offers, groupOfFlights, propFlightGrDetail, location,
         /// companyId and addProductDetail directly, so those must be present once recommendation is
@@ -37,6 +37,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             if (!string.IsNullOrEmpty(applicationError))
             {
                 var errorDescriptions = reply.errorMessage?.errorMessageText?.description;
+                throw new ApplicationExceptionMultiline(
+                     $"Fare_MasterPricerTravelBoardSearch returned an application error: {applicationError}");
             }
 
             var firstOffer = reply.offersGroup?.FirstOrDefault()?.offers?.FirstOrDefault();
