@@ -220,6 +220,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 if (toPrice == null)
                 {
                     useLastPricing = null;
+                    toPrice = toPricings.FirstOrDefault();
                 }
             }
             else
