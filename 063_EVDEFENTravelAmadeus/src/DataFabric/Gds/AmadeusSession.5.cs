@@ -131,7 +131,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                             if (match.Groups["office"].Success)
                                 item.OfficeId = match.Groups["office"].Value;
                         }
-                        if (!textInfo.StartsWith("QBR"))
+                        if (match.Success && !textInfo.StartsWith("QBR"))
                         {
                             //register queue to remove
                             itemR = new GdsQueueHistoryItem(recordNumber, GdsEnum.Amadeus, null, int.Parse(match.Groups["q1"].Value), null, null, null, false, null, QueueOperationEnum.None, null);
