@@ -151,7 +151,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                                 ? "F"
                                 : "M") + (info.IsInfant.HasValue && info.IsInfant.Value ? "I" : ""),
                             info.PassportExpireDate, info.FamilyName, info.FirstName,
-                            string.IsNullOrWhiteSpace(info.MiddleName) ? "" : "/" + info.MiddleName).ToUpperInvariant()
+                            string.IsNullOrWhiteSpace(info.MiddleName) ? "" : "-" + info.MiddleName).ToUpperInvariant()
                     }, new[]
                     {
                         new GdsReference(GdsReferenceTypeEnum.Passenger, pax.PaxIndex)
