@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 	{
 		protected override async Task<bool> OnRemoveFromQueueAsync(DataContext context, GdsQueueHistoryItem[] items, GdsBooking book, CancellationToken ct)
 		{
-			// Stays true when there is nothing to cancel. A successful remove step sets it to true
+			// Stays true when there is nothing to cancel or remove. A successful remove step sets it to true
 			// even if the cancel step failed.
 			var result = true;
 
@@ -25,7 +25,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 			if (useOptions.Length > 0)
 			{
 				var func = new PNR_CancelFunction(this, GdsActionEndEnum.Cancel);
-				var reply = await func.CancelOtAsync(context, items, ct).ConfigureAwait(false);
+				var reply = await func.CancelOtAsync(context, useOptions, ct).ConfigureAwait(false);
 				if (reply != null)
 				{
 					var processResult = await ReplyProcessor.ProcessBookReplyAsync(book, this, IsStatefull, reply, context, BookingChangedParts, ct).ConfigureAwait(false);
@@ -45,6 +45,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 				{
 					result = true;
 				}
+				else
+					result = false;
 			}
 
 			return result;
