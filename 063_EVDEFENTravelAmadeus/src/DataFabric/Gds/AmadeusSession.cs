@@ -330,7 +330,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 		protected override async Task<bool> OnTerminateAsync(DataContext context, bool clearConnection)
 		{
 			Log.ForContext<AmadeusSession>().Debug("OnTerminateAsync() SessionId={SessionId} InSession={InSession}", SessionId, InSession);
-			if (InSession)
+			if (InSession & clearConnection)
 			{
 				_closeSession = true;
 				return await Call_IGAsync(context, CancellationToken.None).ConfigureAwait(false);
