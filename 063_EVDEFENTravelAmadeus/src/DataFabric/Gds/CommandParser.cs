@@ -73,7 +73,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             var fareType = FareTypeEnum.Undefined;
             if (fareTypePart.IndexOf(",UP", StringComparison.Ordinal) > 0)
                 fareType |= FareTypeEnum.Sale | FareTypeEnum.Private;
-            else if (fareTypePart.IndexOf(",P", StringComparison.Ordinal) > 0)
+            else if (RegexPublished().IsMatch(fareTypePart))
                 fareType |= FareTypeEnum.Sale;
             if (RegexPrivate().IsMatch(fareTypePart))
                 fareType |= FareTypeEnum.Private;
