@@ -153,15 +153,16 @@ public class CommandCrypticDmiFunction : AmadeusFunctionBase<Command_CrypticRepl
 					continue;
 				}
 
-				// When segment numbers are given, only the start of a range is compared, so a
-				// listed 3 does not match "SEGMENT 2/4".
+				// When segment numbers are given, any number within a range is compared, so a
+				// listed 3 matches "SEGMENT 2/4".
 				if (segmentNumbers is { Length: > 0 })
 				{
 					// Safe to parse because the regex group holds digits only; a very long number
 					// would still overflow.
 					var segNoFrom = Int32.Parse(rxSeg.Groups["from"].Value);
+					var segNoTo = rxSeg.Groups["to"].Success ? Int32.Parse(rxSeg.Groups["to"].Value) : segNoFrom;
 
-					if (segmentNumbers.Any(x => x == segNoFrom))
+					if (segmentNumbers.Any(x => x >= segNoFrom && x <= segNoTo))
 					{
 						//this is a segment record
 						segList.Add(line);
