@@ -65,8 +65,8 @@ public class Command_CrypticAddRetentionSegmentFunction : AmadeusFunctionBase<Co
 	{
 		// A reply holding either marker is treated as an error, and its full text becomes the
 		// error message.
-		if (reply?.longTextString?.textStringDetails.IndexOf("NEED PASSENGER/SEGMENT", StringComparison.OrdinalIgnoreCase) >= 0 ||
-		    reply?.longTextString?.textStringDetails.IndexOf("CHECK DATE", StringComparison.OrdinalIgnoreCase) >= 0)
+		if (reply?.longTextString?.textStringDetails?.IndexOf("NEED PASSENGER/SEGMENT", StringComparison.OrdinalIgnoreCase) >= 0 ||
+		    reply?.longTextString?.textStringDetails?.IndexOf("CHECK DATE", StringComparison.OrdinalIgnoreCase) >= 0)
 			return reply.longTextString?.textStringDetails;
 
 		return null;
