@@ -64,9 +64,12 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             // The booking must be opened with "RT" plus the record locator first, because "RTTN"
             // reads tickets from whichever booking the session currently has open.
             CommandText = "RT" + pnr;
-            // The reply to opening the booking is discarded; only the ticket list reply is
-            // returned.
-            _ = await this.CallAsync(context,ct).ConfigureAwait(false);
+            // The reply to opening the booking is only checked to show this booking; only the
+            // ticket list reply is returned.
+            var openReply = await this.CallAsync(context,ct).ConfigureAwait(false);
+            var openText = openReply?.longTextString?.textStringDetails;
+            if (openText == null || openText.IndexOf(pnr, StringComparison.OrdinalIgnoreCase) < 0)
+                return null;
             CommandText = "RTTN";
             return await this.CallAsync(context, ct).ConfigureAwait(false);
         }
