@@ -89,9 +89,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
 			if (string.IsNullOrWhiteSpace(text))
 				return null;
 
-			// Splits on Environment.NewLine, so a reply whose line breaks differ from the host
-			// platform stays one line and may not match.
-			var lines = text.Split(System.Environment.NewLine);
+			// Splits on CR LF, CR or LF, whatever the host platform's newline is.
+			var lines = text.Split(new[] { "\r\n", "\r", "\n" }, System.StringSplitOptions.None);
 			if (lines.Length == 0)
 				return null;
 
