@@ -100,6 +100,8 @@ public partial class Command_CrypticVoluntaryRefundFunction(AmadeusSession sessi
             }
 
             taxesCleared = await CheckAndClearTaxesAsync(context, ct).ConfigureAwait(false);
+            if (!taxesCleared && _tryTaxOnlyMode == true)
+                await IgnoreAsync(context, ct).ConfigureAwait(false);
         } while (!taxesCleared && _tryTaxOnlyMode == true);
 
         if (!taxesCleared)
@@ -527,9 +529,11 @@ public partial class Command_CrypticVoluntaryRefundFunction(AmadeusSession sessi
     public bool CheckTaxScreen(Command_CrypticReply? answer)
     {
         ProblemDescription =
-            answer?.longTextString?.textStringDetails.IndexOf("REFUNDABLE TAXES",
-                StringComparison.OrdinalIgnoreCase) < 0
-            ? answer?.longTextString?.textStringDetails
+            (answer?.longTextString?.textStringDetails?.IndexOf("REFUNDABLE TAXES",
+                StringComparison.OrdinalIgnoreCase) ?? -1) < 0
+            ? (string.IsNullOrWhiteSpace(answer?.longTextString?.textStringDetails)
+                ? "No reply"
+                : answer!.longTextString!.textStringDetails)
             : null;
         
         // Reaching the tax screen is what arms the single tax-only retry when onlyTaxes is set.
