@@ -508,7 +508,15 @@ public partial class Command_CrypticVoluntaryRefundFunction(AmadeusSession sessi
         // The leading T is dropped from the token, so "T01" becomes "TRFU/TX01".
         CommandText = "TRFU/TX" + (taxLine.StartsWith("T") ? taxLine.Substring(1) : taxLine);
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
-        _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
+        // A paged reply is loaded in full, as in GoToTaxScreenAsync, so later lookups see every tax.
+        if(answer?.longTextString.textStringDetails.EndsWith(')') == true)
+        {
+            var mdFunc = new Command_CrypticMdFunction((AmadeusSession)_session);
+            _lastResponse = answer.longTextString.textStringDetails.Split('\n');
+            _lastResponse = await mdFunc.LoadFullAnswerAsync(_lastResponse, context, ct).ConfigureAwait(false);
+        }
+        else
+            _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
         return CheckTaxScreen(answer);
     }
 

@@ -229,8 +229,8 @@ public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBas
     {
         if (!await GoToTaxScreenAsync(context, ct).ConfigureAwait(false))
         {
-            // CheckTaxScreen leaves either a specific reason or the reply text here. This text
-            // only fills in when nothing was left, as when there was no reply.
+            // CheckTaxScreen leaves a specific reason, the reply text or "No reply" here. This
+            // text only fills in when nothing was left.
             ProblemDescription ??= "Can't go to tax screen";
             return false;
         }
@@ -496,7 +496,19 @@ public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBas
         // The leading T of the label is dropped: T2 is sent as TRFU/TX2.
         CommandText = $"TRFU/TX{(taxLine.StartsWith("T") ? taxLine.Substring(1) : taxLine)}";
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
-        _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
+
+        // A paged reply is loaded in full, as in GoToTaxScreenAsync, so later lookups see every tax.
+        if (answer?.longTextString.textStringDetails.EndsWith(")") == true)
+        {
+            var mdFunc = new Command_CrypticMdFunction((AmadeusSession)_session);
+            _lastResponse = answer.longTextString.textStringDetails.Split('\n');
+            _lastResponse = await mdFunc.LoadFullAnswerAsync(_lastResponse, context, ct).ConfigureAwait(false);
+        }
+        else
+        {
+            _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
+        }
+
         return CheckTaxScreen(answer);
     }
 
@@ -568,7 +580,7 @@ public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBas
         // FOP is preferred over OriginalFop. Blank values, and values containing '*' or starting
         // with CC, are refused with a problem text. Otherwise only the text after the last space
         // or slash is sent, so "PAID/CASH" becomes CASH, and a value with neither is sent whole.
-        var fop = ticket?.FOP ?? ticket?.OriginalFop; // for refund
+        var fop = string.IsNullOrWhiteSpace(ticket?.FOP) ? ticket?.OriginalFop : ticket.FOP; // for refund
 
         fop = problem = fop?.Trim();
 
@@ -612,7 +624,8 @@ public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBas
         }
         else
         {
-            ProblemDescription = answer?.longTextString?.textStringDetails.IndexOf("REFUNDABLE TAXES", StringComparison.OrdinalIgnoreCase) >= 0 ? null : answer?.longTextString?.textStringDetails;
+            ProblemDescription = answer?.longTextString?.textStringDetails?.IndexOf("REFUNDABLE TAXES", StringComparison.OrdinalIgnoreCase) >= 0 ? null
+                : string.IsNullOrWhiteSpace(answer?.longTextString?.textStringDetails) ? "No reply" : answer.longTextString.textStringDetails;
         }
 
         return string.IsNullOrWhiteSpace(ProblemDescription);
