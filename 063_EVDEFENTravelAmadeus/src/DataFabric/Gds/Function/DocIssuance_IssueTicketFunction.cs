@@ -336,6 +336,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         {
             FunctionName = "DocIssuance_IssueTicket";
             _tstTattoos = null;
+            _exchange = false;
+            _revalidate = false;
+            _ticketElement = null;
+            _cpnNums = null;
             _paxTattoos = paxTatoos;
             _paxType = PaxTypeFlags.Adult;
             _segTatoos = segTatoos;
@@ -352,6 +356,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             CancellationToken ct)
         {
             FunctionName = "DocIssuance_IssueTicket(INF)";
+            _exchange = false;
+            _revalidate = false;
+            _ticketElement = null;
+            _cpnNums = null;
             _tstTattoos = null;
             _paxTattoos = paxTattoos;
             _paxType = PaxTypeFlags.Infant;
@@ -370,6 +378,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         {
             FunctionName = "DocIssuance_IssueTicket";
             _tstTattoos = tstTattoos;
+            _exchange = false;
+            _revalidate = false;
+            _ticketElement = null;
+            _cpnNums = null;
             _paxTattoos = null;
             _paxType = PaxTypeFlags.None;
             _segTatoos = null;
@@ -398,6 +410,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             _segTatoos = null;
             _issuingCarrier = null;
             _exchange = true;
+            _ticketElement = null;
+            _cpnNums = null;
             _inUsa = inUsa;
             _printRequest = PrintRequestEnum.None;
             var answer = await CallAsync(context, ct).ConfigureAwait(false);
@@ -418,6 +432,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             _segTatoos = segTatoos;
             _issuingCarrier = null;
             _revalidate = true;
+            _exchange = false;
             _ticketElement = ticketElement;
             _printRequest = PrintRequestEnum.None;
             var answer = await CallAsync(context, ct).ConfigureAwait(false);
