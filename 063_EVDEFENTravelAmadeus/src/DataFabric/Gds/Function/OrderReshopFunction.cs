@@ -244,7 +244,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             result.AllTaxesRefundable  = allRefundable;
             result.IsRefundable        = result.RefundAmount > 0;
 
-            result.ShoppingResponseId = response.ShoppingResponse.ShoppingResponseID;
+            result.ShoppingResponseId = response.ShoppingResponse?.ShoppingResponseID;
             // The owner comes from the REFUND offer itself, not from the request.
             result.Owner = refund.OwnerCode;
 
