@@ -158,12 +158,12 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
                                                 string.Join("\r\n", e.errorWarningDescription?.freeText ?? Array.Empty<string>())));
             }
 
-            // Elements with status "ERR" are reported; their elementErrorInformation is read
-            // without a null check, so an ERR element without it throws.
+            // Elements with status "ERR" are reported; when their elementErrorInformation is
+            // missing, the code part is left empty.
             if (reply?.dataElementsMaster is { dataElementsIndiv: not null })
                 list.AddRange(reply.dataElementsMaster.dataElementsIndiv
                     .Where(e => e.elementManagementData != null && e.elementManagementData.status == "ERR")
-                    .Select(e => e.elementErrorInformation.errorOrWarningCodeDetails.errorDetails.errorCode + ":" +
+                    .Select(e => e.elementErrorInformation?.errorOrWarningCodeDetails?.errorDetails?.errorCode + ":" +
                                  string.Join("\r\n", e.elementErrorInformation?.errorWarningDescription?.freeText ?? Array.Empty<string>())));
 
             // Null means no error, so an empty list must not become an empty string.
