@@ -149,9 +149,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
                 // the comma as a thousands separator.
                 if (percentageString.Contains(',') && !percentageString.Contains('.')) percentageString = percentageString.Replace(',', '.');
 
-                // The TryParse result is ignored: unparsable text writes 0, still flagged as
-                // specified.
-                decimal.TryParse(percentageString, NumberStyles.Any, CultureInfo.InvariantCulture, out var percentage);
+                // Text that does not parse is rejected with a FormatException.
+                if (!decimal.TryParse(percentageString, NumberStyles.Any, CultureInfo.InvariantCulture, out var percentage))
+                    throw new FormatException($"Invalid commission: {comm}");
                 commissionInfo.percentage = percentage;
                 commissionInfo.percentageSpecified = true;
             }
@@ -161,7 +161,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
 
                 if (amountString.Contains(',') && !amountString.Contains('.')) amountString = amountString.Replace(',', '.');
 
-                decimal.TryParse(amountString, NumberStyles.Any, CultureInfo.InvariantCulture, out var percentage);
+                if (!decimal.TryParse(amountString, NumberStyles.Any, CultureInfo.InvariantCulture, out var percentage))
+                    throw new FormatException($"Invalid commission: {comm}");
                 commissionInfo.amount = percentage;
                 commissionInfo.amountSpecified = true;
             }

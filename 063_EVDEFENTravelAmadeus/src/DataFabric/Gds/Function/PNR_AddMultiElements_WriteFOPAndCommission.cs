@@ -118,21 +118,24 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
                 list.Add(infFrop);
             }
 
-            // No comma handling here, unlike WriteCommission, so "12,5" is read with ',' as a
-            // thousands separator. Failed parses write 0.
+            // As in WriteCommission, a lone comma is read as the decimal mark, so "12,5" is 12.5.
+            // Text that does not parse is rejected with a FormatException.
             if (!string.IsNullOrWhiteSpace(_commission))
             {
                 var ci = new CommissionInformationType4();
+                var commission = _commission.Contains(',') && !_commission.Contains('.') ? _commission.Replace(',', '.') : _commission;
 
                 if (_commission.EndsWith("%"))
                 {
-                    decimal.TryParse(_commission.Replace("%", ""), NumberStyles.Any, CultureInfo.InvariantCulture, out var percentage);
+                    if (!decimal.TryParse(commission.Replace("%", ""), NumberStyles.Any, CultureInfo.InvariantCulture, out var percentage))
+                        throw new FormatException($"Invalid commission: {_commission}");
                     ci.percentage = percentage;
                     ci.percentageSpecified = true;
                 }
                 else
                 {
-                    decimal.TryParse(_commission, NumberStyles.Any, CultureInfo.InvariantCulture, out var percentage);
+                    if (!decimal.TryParse(commission, NumberStyles.Any, CultureInfo.InvariantCulture, out var percentage))
+                        throw new FormatException($"Invalid commission: {_commission}");
                     ci.amount = percentage;
                     ci.amountSpecified = true;
                 }
