@@ -72,9 +72,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
 
         protected override string? GetErrorText(DataContext context, Ticket_CreateTSTFromPricingReply reply)
         {
-            // errorText is read without a null check; an applicationError that has no errorText
-            // would throw here.
-            return reply?.applicationError?.errorText.errorFreeText;
+            // An applicationError that has no errorText yields null.
+            return reply?.applicationError?.errorText?.errorFreeText;
         }
 
         /// <summary>
