@@ -129,8 +129,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
                         }
                     };
                     // This writes to the caller's request object. After the call, a tokenized
-                    // payment reads back as CreditCard.
-                    paymentInfo.PaymentMethod = PaymentMethodType.CreditCard;
+                    // payment reads back as TokenizedCard.
+                    paymentInfo.PaymentMethod = PaymentMethodType.TokenizedCard;
                     break;
 
                 default:

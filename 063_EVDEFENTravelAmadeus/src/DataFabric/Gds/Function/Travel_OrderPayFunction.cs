@@ -139,7 +139,7 @@ public class Travel_OrderPayFunction : AmadeusFunctionBase<AMA_TravelOrderViewRS
                         ExpirationDate = pr.CreditCard.ExpiryDate
                     }
                 };
-                paymentInfo.PaymentMethod = PaymentMethodType.CreditCard;
+                paymentInfo.PaymentMethod = PaymentMethodType.TokenizedCard;
                 break;
 
             // Reached by any value cast to PaymentMethodType outside the three named members.
