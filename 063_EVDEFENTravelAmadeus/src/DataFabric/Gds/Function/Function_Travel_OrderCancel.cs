@@ -110,7 +110,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
                             AgencyID = "AGENCY_ID_PLACEHOLDER",
                             PseudoCityID = "PSEUDO_CITY_ID_PLACEHOLDER"
                         },
-                        ItemElementName = ItemChoiceType26.TravelAgencyID
+                        ItemElementName = ItemChoiceType26.TravelAgency
                     }
                 },
                 Request = new RequestType1

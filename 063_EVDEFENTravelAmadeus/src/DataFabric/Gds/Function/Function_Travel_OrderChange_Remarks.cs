@@ -72,7 +72,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
                             AgencyID = "AGENCY_ID_PLACEHOLDER",
                             PseudoCityID = "PSEUDO_CITY_ID_PLACEHOLDER"
                         },
-                        ItemElementName = ItemChoiceType41.TravelAgencyID
+                        ItemElementName = ItemChoiceType41.TravelAgency
                     },
                 },
             Request = new RequestType2

@@ -106,7 +106,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
                             AgencyID = "AGENCY_ID_PLACEHOLDER",
                             PseudoCityID = "PSEUDO_CITY_ID_PLACEHOLDER"
                         },
-                        ItemElementName = ItemChoiceType11.TravelAgencyID
+                        ItemElementName = ItemChoiceType11.TravelAgency
                     }
                 },
                 Request = new RequestType

@@ -111,7 +111,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
                         {
                             AgencyID = "AGENCY_ID_PLACEHOLDER"
                         },
-                        ItemElementName = ItemChoiceType53.TravelAgencyID
+                        ItemElementName = ItemChoiceType53.TravelAgency
                     }
                 },
                 Request = new RequestType3
