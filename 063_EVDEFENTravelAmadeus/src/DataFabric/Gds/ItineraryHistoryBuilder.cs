@@ -127,7 +127,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds {
         private static SegmentChangeEnum GetChangeType(string actionType, string newStatus) {
             if (actionType == "A") return SegmentChangeEnum.Created;
             else if (actionType == "C") {
-                return SegmentChangeEnum.Rebook;
+                return SegmentChangeEnum.Cancelled;
             }
             else if (actionType == "D") return SegmentChangeEnum.Rebook;
             else if (actionType == "F") return SegmentChangeEnum.Other;
