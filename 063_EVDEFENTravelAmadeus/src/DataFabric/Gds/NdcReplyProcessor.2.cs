@@ -125,7 +125,8 @@ public class NdcReplyProcessor
         ticket.FOP = paymentInfo.TypeCode ?? paymentInfo.PaymentMethod?.Item switch
         {
             CashType7 _ => "CA",
-            PaymentCardType10 _ => "CC"
+            PaymentCardType10 _ => "CC",
+            _ => null
         };
     }
     
