@@ -284,6 +284,10 @@ public class NdcReplyProcessor
             {
                 continue;
             }
+            if (fareDetail.PassengerRefs?.Any(x => x.Value == passengerRef) != true)
+            {
+                continue;
+            }
             foreach (var fareComponent in fareComponents)
             {
                 if (fareComponent.SegmentRefs != null && 

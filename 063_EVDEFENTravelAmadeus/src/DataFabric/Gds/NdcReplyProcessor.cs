@@ -615,13 +615,13 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
 		/// <summary>
 		/// Unlike the fare detail lookup, this one is restricted to the order whose booking
-		/// reference matches the PNR. It returns the first fare component covering the segment.
+		/// reference matches the PNR. It returns the passenger's first fare component covering the segment.
 		/// </summary>
 		private static string GetFareBasisCodeForSegment(AMA_TravelOrderViewRS answer, string paxSegmentId, string pnr, string passengerRef)
 		{
 			var fareDetail = (answer?.Items?.OfType<ResponseType3>().FirstOrDefault())?
 			                 .Order?.FirstOrDefault(x => x.BookingRef.Any(y => y.BookingID == pnr))?
-			                 .OrderItem?.FirstOrDefault(x => x.FareDetail.Any(y => y.PassengerRefs.Any(z => z.Value == passengerRef)))?
+			                 .OrderItem?.FirstOrDefault(x => x.FareDetail?.Any(y => y.PassengerRefs?.Any(z => z.Value == passengerRef) == true) == true)?
 			                 .FareDetail;
 
 			if (fareDetail == null)
@@ -630,6 +630,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 			foreach (var fareComponent in fareDetail)
 			{
 				if (fareComponent.FareComponent == null)
+					continue;
+				if (fareComponent.PassengerRefs?.Any(x => x.Value == passengerRef) != true)
 					continue;
 
 				foreach (var segmentData in fareComponent.FareComponent)
