@@ -368,13 +368,12 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                             }
 
 
-                            // A segment without reservation info is only logged here; the
-                            // reservation status read on the next line then throws a
-                            // NullReferenceException, which the outer catch logs as fatal and
-                            // rethrows.
+                            // A segment without reservation info is logged and skipped, so
+                            // it is not added to the booking.
                             if (itineraryDetailsArray.itineraryReservationInfo.reservation == null)
                             {
                                 context.Logger.Error("Segment {SegmentSeqNumber} of type {SegmentType} in PNR {PnrRCode} doesn't contain reservation info. May be it is ARNK segment?", itineraryDetailsArray.elementManagementItinerary.lineNumber, itineraryDetailsArray.ixteLixoduct?.productDetails?.designator, book.PNR);
+                                continue;
                             }
 
                             seg.Status = PnrMultiElementToInventoryStatus(itineraryDetailsArray.itineraryReservationInfo.reservation.status);
@@ -497,7 +496,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                             seg.ProductClass = itineraryDetailsArray.itineraryReservationInfo.reservation.classOfService;
                             seg.ValidatingCompany = itineraryDetailsArray.itineraryReservationInfo.reservation.companyId;
                             seg.Status = PnrMultiElementToInventoryStatus(itineraryDetailsArray.itineraryReservationInfo.reservation.status);
-                            seg.PnrSegIndex = (
+                            seg.PnrSegIndex = reply.tstData == null ? default : (
                                 from i in reply
                                     .tstData
                                     .SelectMany(x => x.fareData.msgInformation.fareDataSupInformation)
