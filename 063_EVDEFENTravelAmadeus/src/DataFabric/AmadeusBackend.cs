@@ -259,49 +259,49 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
 
                 List<GdsPenalty> penalties = new List<GdsPenalty>();
                 GdsPenalty collected;
-                collected = CollectPenalty(pricingRecord, "31", "BDA", "BDX", PenaltyCategoryEnum.Cancellation, PenaltyConditionEnum.DuringOpewrationOrFirstFourHoursIfMoreThenSevenDays);
+                collected = CollectPenalty(pricingRecord, "33", "BDA", "BDX", PenaltyCategoryEnum.Cancellation, PenaltyConditionEnum.DuringOpewrationOrFirstFourHoursIfMoreThenSevenDays);
                 if (collected != null)
                 {
                     penalties.Add(collected);
                 }
 
-                collected = CollectPenalty(pricingRecord, "31", "ADA", "ADX", PenaltyCategoryEnum.Cancellation, PenaltyConditionEnum.AfterCompleteTripOrAfterSevenDays);
+                collected = CollectPenalty(pricingRecord, "33", "ADA", "ADX", PenaltyCategoryEnum.Cancellation, PenaltyConditionEnum.AfterCompleteTripOrAfterSevenDays);
                 if (collected != null)
                 {
                     penalties.Add(collected);
                 }
 
-                collected = CollectPenalty(pricingRecord, "31", "BNA", "BNX", PenaltyCategoryEnum.Cancellation, PenaltyConditionEnum.AfterRequoting);
+                collected = CollectPenalty(pricingRecord, "33", "BNA", "BNX", PenaltyCategoryEnum.Cancellation, PenaltyConditionEnum.AfterRequoting);
                 if (collected != null)
                 {
                     penalties.Add(collected);
                 }
 
-                collected = CollectPenalty(pricingRecord, "31", "ANA", "ANX", PenaltyCategoryEnum.Cancellation, PenaltyConditionEnum.BeforeRequoting);
+                collected = CollectPenalty(pricingRecord, "33", "ANA", "ANX", PenaltyCategoryEnum.Cancellation, PenaltyConditionEnum.BeforeRequoting);
                 if (collected != null)
                 {
                     penalties.Add(collected);
                 }
 
-                collected = CollectPenalty(pricingRecord, "33", "BDA", "BDX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.DuringOpewrationOrFirstFourHoursIfMoreThenSevenDays);
+                collected = CollectPenalty(pricingRecord, "31", "BDA", "BDX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.DuringOpewrationOrFirstFourHoursIfMoreThenSevenDays);
                 if (collected != null)
                 {
                     penalties.Add(collected);
                 }
 
-                collected = CollectPenalty(pricingRecord, "33", "ADA", "ADX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.AfterCompleteTripOrAfterSevenDays);
+                collected = CollectPenalty(pricingRecord, "31", "ADA", "ADX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.AfterCompleteTripOrAfterSevenDays);
                 if (collected != null)
                 {
                     penalties.Add(collected);
                 }
 
-                collected = CollectPenalty(pricingRecord, "33", "BNA", "BNX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.AfterRequoting);
+                collected = CollectPenalty(pricingRecord, "31", "BNA", "BNX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.AfterRequoting);
                 if (collected != null)
                 {
                     penalties.Add(collected);
                 }
 
-                collected = CollectPenalty(pricingRecord, "33", "ANA", "ANX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.BeforeRequoting);
+                collected = CollectPenalty(pricingRecord, "31", "ANA", "ANX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.BeforeRequoting);
                 if (collected != null)
                 {
                     penalties.Add(collected);
@@ -361,7 +361,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
         private static GdsPenalty CollectPenalty(MiniRule_GetFromPricingReplyMnrByFareRecommendation pricingRecord, string catNumber, string indicatorCode, string amountCode, PenaltyCategoryEnum penaltyCategory, PenaltyConditionEnum penaltyCondition)
         {
             // Only rule groups whose category number equals catNumber are read. The callers above
-            // map category "31" to Cancellation and "33" to Change.
+            // map category "33" to Cancellation and "31" to Change.
             var cat31Seq = pricingRecord.mnrRulesInfoGrp.Where(x => x.mnrCatInfo?.descriptionInfo?.number == catNumber);
             GdsPenalty evaluation = null;
             foreach (var cat31 in cat31Seq)

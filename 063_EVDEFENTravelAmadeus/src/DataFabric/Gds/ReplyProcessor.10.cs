@@ -963,28 +963,28 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
 					var penalties = new List<GdsPenalty>();
 
-					var newPenalty = CollectPenalty(pricingRecord, "31", "BDA", "BDX", PenaltyCategoryEnum.Common, PenaltyConditionEnum.BeforeDeparture);
+					var newPenalty = CollectPenalty(pricingRecord, "33", "BDA", "BDX", PenaltyCategoryEnum.Common, PenaltyConditionEnum.BeforeDeparture);
 					if (newPenalty != null) penalties.Add(newPenalty);
 
-					newPenalty = CollectPenalty(pricingRecord, "31", "ADA", "ADX", PenaltyCategoryEnum.Common, PenaltyConditionEnum.AfterDeparture);
+					newPenalty = CollectPenalty(pricingRecord, "33", "ADA", "ADX", PenaltyCategoryEnum.Common, PenaltyConditionEnum.AfterDeparture);
 					if (newPenalty != null) penalties.Add(newPenalty);
 
-					newPenalty = CollectPenalty(pricingRecord, "31", "BNA", "BNX", PenaltyCategoryEnum.Common, PenaltyConditionEnum.BeforeNoShow);
+					newPenalty = CollectPenalty(pricingRecord, "33", "BNA", "BNX", PenaltyCategoryEnum.Common, PenaltyConditionEnum.BeforeNoShow);
 					if (newPenalty != null) penalties.Add(newPenalty);
 
-					newPenalty = CollectPenalty(pricingRecord, "31", "ANA", "ANX", PenaltyCategoryEnum.Common, PenaltyConditionEnum.AfterNoShow);
+					newPenalty = CollectPenalty(pricingRecord, "33", "ANA", "ANX", PenaltyCategoryEnum.Common, PenaltyConditionEnum.AfterNoShow);
 					if (newPenalty != null) penalties.Add(newPenalty);
 
-					newPenalty = CollectPenalty(pricingRecord, "33", "BDA", "BDX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.BeforeDeparture);
+					newPenalty = CollectPenalty(pricingRecord, "31", "BDA", "BDX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.BeforeDeparture);
 					if (newPenalty != null) penalties.Add(newPenalty);
 
-					newPenalty = CollectPenalty(pricingRecord, "33", "ADA", "ADX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.AfterDeparture);
+					newPenalty = CollectPenalty(pricingRecord, "31", "ADA", "ADX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.AfterDeparture);
 					if (newPenalty != null) penalties.Add(newPenalty);
 
-					newPenalty = CollectPenalty(pricingRecord, "33", "BNA", "BNX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.BeforeNoShow);
+					newPenalty = CollectPenalty(pricingRecord, "31", "BNA", "BNX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.BeforeNoShow);
 					if (newPenalty != null) penalties.Add(newPenalty);
 
-					newPenalty = CollectPenalty(pricingRecord, "33", "ANA", "ANX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.AfterNoShow);
+					newPenalty = CollectPenalty(pricingRecord, "31", "ANA", "ANX", PenaltyCategoryEnum.Change, PenaltyConditionEnum.AfterNoShow);
 					if (newPenalty != null) penalties.Add(newPenalty);
 
 					// This check runs after the reset above. It can only find penalties placed on

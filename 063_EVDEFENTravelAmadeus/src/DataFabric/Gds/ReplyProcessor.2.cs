@@ -41,36 +41,36 @@ public partial class ReplyProcessor
 
             List<EVDEFEN.Travel.DataFabric.GdsPenalty> penalties = [];
             // Refund
-            EVDEFEN.Travel.DataFabric.GdsPenalty? penalty = CollectPenalty(pricingRecord, "31", "BDA", "BDX", PenaltyCategoryEnum.Refund, PenaltyConditionEnum.BeforeDeparture);
+            EVDEFEN.Travel.DataFabric.GdsPenalty? penalty = CollectPenalty(pricingRecord, "33", "BDA", "BDX", PenaltyCategoryEnum.Refund, PenaltyConditionEnum.BeforeDeparture);
             if (penalty != null)
                 penalties.Add(penalty);
 
-            penalty = CollectPenalty(pricingRecord, "31", "ADA", "ADX", PenaltyCategoryEnum.Refund, PenaltyConditionEnum.AfterDeparture);
+            penalty = CollectPenalty(pricingRecord, "33", "ADA", "ADX", PenaltyCategoryEnum.Refund, PenaltyConditionEnum.AfterDeparture);
             if (penalty != null)
                 penalties.Add(penalty);
 
-            penalty = CollectPenalty(pricingRecord, "31", "BNA", "BNX", PenaltyCategoryEnum.Refund, PenaltyConditionEnum.NO_SHOW_BeforeDeparture);
+            penalty = CollectPenalty(pricingRecord, "33", "BNA", "BNX", PenaltyCategoryEnum.Refund, PenaltyConditionEnum.NO_SHOW_BeforeDeparture);
             if (penalty != null)
                 penalties.Add(penalty);
 
-            penalty = CollectPenalty(pricingRecord, "31", "ANA", "ANX", PenaltyCategoryEnum.Refund, PenaltyConditionEnum.NO_SHOW_AfterDeparture);
+            penalty = CollectPenalty(pricingRecord, "33", "ANA", "ANX", PenaltyCategoryEnum.Refund, PenaltyConditionEnum.NO_SHOW_AfterDeparture);
             if (penalty != null)
                 penalties.Add(penalty);
 
             // Exchange
-            penalty = CollectPenalty(pricingRecord, "33", "BDA", "BDX", PenaltyCategoryEnum.Exchange, PenaltyConditionEnum.BeforeDeparture);
+            penalty = CollectPenalty(pricingRecord, "31", "BDA", "BDX", PenaltyCategoryEnum.Exchange, PenaltyConditionEnum.BeforeDeparture);
             if (penalty != null)
                 penalties.Add(penalty);
 
-            penalty = CollectPenalty(pricingRecord, "33", "ADA", "ADX", PenaltyCategoryEnum.Exchange, PenaltyConditionEnum.AfterDeparture);
+            penalty = CollectPenalty(pricingRecord, "31", "ADA", "ADX", PenaltyCategoryEnum.Exchange, PenaltyConditionEnum.AfterDeparture);
             if (penalty != null)
                 penalties.Add(penalty);
 
-            penalty = CollectPenalty(pricingRecord, "33", "BNA", "BNX", PenaltyCategoryEnum.Exchange, PenaltyConditionEnum.NO_SHOW_BeforeDeparture);
+            penalty = CollectPenalty(pricingRecord, "31", "BNA", "BNX", PenaltyCategoryEnum.Exchange, PenaltyConditionEnum.NO_SHOW_BeforeDeparture);
             if (penalty != null)
                 penalties.Add(penalty);
 
-            penalty = CollectPenalty(pricingRecord, "33", "ANA", "ANX", PenaltyCategoryEnum.Exchange, PenaltyConditionEnum.NO_SHOW_AfterDeparture);
+            penalty = CollectPenalty(pricingRecord, "31", "ANA", "ANX", PenaltyCategoryEnum.Exchange, PenaltyConditionEnum.NO_SHOW_AfterDeparture);
             if (penalty != null)
                 penalties.Add(penalty);
 
@@ -116,7 +116,7 @@ public partial class ReplyProcessor
 
     private static EVDEFEN.Travel.DataFabric.GdsPenalty? CollectPenalty(webservices.amadeus.MiniRule_GetFromPricingRecReplyMnrByPricingRecord pricingRecord, string catNumber, string indicatorCode, string amountCode, PenaltyCategoryEnum penaltyCategory, PenaltyConditionEnum penaltyCondition)
     {
-        // The category number is "31" for refund and "33" for exchange, as passed by the caller.
+        // The category number is "33" for refund and "31" for exchange, as passed by the caller.
         var groups = pricingRecord.mnrRulesInfoGrp.Where(x => x.mnrCatInfo?.descriptionInfo?.number == catNumber);
         EVDEFEN.Travel.DataFabric.GdsPenalty? penalty = null;
         foreach (var group in groups)
