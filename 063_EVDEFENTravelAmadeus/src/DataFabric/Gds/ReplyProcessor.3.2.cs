@@ -373,11 +373,10 @@ public partial class ReplyProcessor
                         // only the day and month while the compared value carries the full time.
                         AddTimeOfDayForTtl(context, book, ref ticketDateTime);
                         Log.ForContext("SourceContext", "1A:ProcessDataElementsMaster").Debug("Found TTL in the TK TL element: {Ttl} {TtlInfo} Previous TTL: {OldTtl}", ticketDateTime, ttlText, ttl);
-                        // The TK TL date replaces the incoming TTL only when a TTL was already
-                        // found and that TTL is later than this date. When no TTL was found yet,
-                        // this element sets nothing, so the result is the earlier of the two
-                        // deadlines.
-                        if (ttl.FoundTtl.HasValue && (ttl.FoundTtl ?? DateTime.MinValue) > ticketDateTime)
+                        // The TK TL date replaces the incoming TTL when no TTL was found yet or
+                        // when that TTL is later than this date, so the result is the earlier of
+                        // the two deadlines.
+                        if (!ttl.FoundTtl.HasValue || (ttl.FoundTtl ?? DateTime.MinValue) > ticketDateTime)
                         {
                             ttl = new ParseTtlTextsResult(ticketDateTime, ttlText, null);
                         }

@@ -358,10 +358,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
               AddTimeOfDayForTtl(context, book, ref tlDate);
               Log.ForContext("SourceContext", "1A:ProcessDataElementsMaster").Debug("Found TTL in the TK TL element: {Ttl} {TtlInfo} Previous TTL: {OldTtl}", 
                 tlDate, tlDateStr, ttl);
-              // The earliest deadline wins. The incoming ttl is replaced only when its FoundTtl is
-              // later than this TK TL date, so a later TK TL element cannot push the deadline
-              // back.
-              if (ttl.FoundTtl > tlDate) ttl = new(tlDate, tlDateStr, null);
+              // The earliest deadline wins. The incoming ttl is replaced when it has no FoundTtl or
+              // its FoundTtl is later than this TK TL date, so a later TK TL element cannot push
+              // the deadline back.
+              if (ttl.FoundTtl == null || ttl.FoundTtl > tlDate) ttl = new(tlDate, tlDateStr, null);
             }
             else if (dataElementsIndiv.ticketElement.ticket.indicator == "OK"
                 && dataElementsIndiv.referenceForDataElement != null
