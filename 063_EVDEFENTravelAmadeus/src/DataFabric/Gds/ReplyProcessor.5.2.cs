@@ -201,7 +201,8 @@ public partial class ReplyProcessor
                     // On failure the method stops before the issue date and confirmed requests are
                     // set, and nothing is added to the collection.
                     Log.Fatal("Check SetPnrReply. Cannot create GdsOptionalService for dEl.elementManagementData.reference.number={Key}", dEl.elementManagementData.reference.number);
-                    System.Diagnostics.Debugger.Break();
+                    if (System.Diagnostics.Debugger.IsAttached)
+                        System.Diagnostics.Debugger.Break();
                     return;
                 }
                 optService.EmdNumbersString = emdNo;
