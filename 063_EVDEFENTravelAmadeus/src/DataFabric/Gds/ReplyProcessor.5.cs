@@ -57,7 +57,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                         var flightSegment = allSegments.FirstOrDefault(x => SegmentTattoosComparer.Default.Equals(x.Tattoo, reference.Tattoo));
                         if (flightSegment != null)
                         {
-                            coupons.Add(new GdsOptionalServiceCoupon(emdNo, idx.ToString(), idx.ToString(), flightSegment, null, null, null, null, null, null, null));
+                            coupons.Add(new GdsOptionalServiceCoupon(emdNo, idx.ToString(), idx.ToString(), flightSegment, null, null, null, null, null, null, emdStatus));
                         }
                         else
                         {
@@ -80,7 +80,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                                     miscSeg.Text ?? miscSeg.ProductCode,
                                     null,
                                     null,
-                                    null));
+                                    emdStatus));
                             }
                         }
                         // The index advances even when the reference matches no segment, so coupon
@@ -194,7 +194,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     if (svc == null)
                     {
                         Log.Fatal("Check SetPnrReply. Cannot create GdsOptionalService for dEl.elementManagementData.reference.number={Key}", dEl.elementManagementData.reference.number);
-                        Debugger.Break();
+                        if (Debugger.IsAttached) Debugger.Break();
                         return;
                     }
                     svc.EmdNumbersString = emdNo;
