@@ -4,6 +4,8 @@ using BrivoLio.Configuration;
 using EVDEFEN.TestDatabase;
 using MivoNix.Common;
 using EVDEFEN.Travel.Amadeus.DataFabric;
+using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
+using EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
 using EVDEFEN.Travel.DataFabric;
 using webservices.amadeus;
 using Xunit;
@@ -46,6 +48,74 @@ public class BookingReadTests
         var segment = Assert.Single(read.GetAllFlightSegments(context));
         Assert.Equal(("SK", "1415", "ARN", "CPH", "HK"), (segment.MarketingCarrierCode, segment.FlightNumber, segment.DepartureCode, segment.ArrivalCode, segment.Status));
     }
+
+    [Fact]
+    public void Queue_history_with_an_unparsed_QB_entry_keeps_the_other_entries()
+    {
+        var reply = new PNR_DisplayHistoryReply { pnrHistory = [History(1, "QE/STOSE2100/50C1"), History(2, "QB50C1")] };
+
+        var items = AmadeusSession.ParseQueueHistoryItems(new DateTime(2026, 1, 5), reply, out _);
+
+        var item = Assert.Single(items);
+        Assert.Equal(50, item.QueueNumber);
+        Assert.Equal(1, item.CategoryNumber);
+    }
+
+    [Fact]
+    public void Dmi_check_fails_for_a_listed_segment_inside_a_range()
+    {
+        TestDatabase.TestDatabase.Use();
+
+        var (success, _) = CommandCrypticDmiFunction.AnalyzeResponse(" - SEGMENT 2/4\n    CHECK MINIMUM CONNECTING TIME", [3]);
+
+        Assert.False(success);
+    }
+
+    private static PNR_DisplayHistoryReplyPnrHistory History(int record, string text) => new()
+    {
+        pnrHistoryData = new() { currentRecord = record, actionType = "Q", textInformation = text },
+    };
+
+    [Fact]
+    public async Task History_reads_a_cancelled_segment_as_cancelled()
+    {
+        TestReferenceData.AddPlaces(("STO", 'C', "STO", "Europe/Stockholm"), ("ARN", 'A', "STO", "Europe/Stockholm"), ("CPH", 'C', "CPH", "Europe/Copenhagen"), ("CPH", 'A', "CPH", "Europe/Copenhagen"));
+        TestReferenceData.InstallTimeZoneData();
+        var reply = new PNR_DisplayHistoryReply
+        {
+            pnrRloc = [new() { rlocInfo = new() { recordLocator = "HX4CNL", creationDate = "20260105" } }],
+            pnrHistory =
+            [
+                new() { pnrHistoryData = new() { currentRecord = 2, elementType = "SS", actionType = "C", textInformation = "SK1415 Y 14FEB 6 ARNCPH HK2 0705 0815" } },
+                new() { pnrHistoryData = new() { currentRecord = 2, actionType = "Z", textInformation = "STOSE2100 WSUSER 06JAN1230Z" } },
+            ],
+        };
+
+        using var context = new DataContext();
+        var history = await ItineraryHistoryBuilder.GetItineraryHistoryAsync(context, reply);
+
+        var change = Assert.Single(Assert.Single(history.Records).Changes);
+        Assert.Equal(EVDEFEN.Travel.DataFabric.Gds.SegmentChangeEnum.Cancelled, change.ChangeType);
+    }
+
+    [Fact]
+    public async Task Split_booking_history_merges_the_given_parent_history()
+    {
+        TestDatabase.TestDatabase.Use();
+        var book = new GdsBooking(true, GdsBooking.EncodeId("CHLD01", null, GdsEnum.Amadeus, null)) { SplitFromPnr = "PRNT01" };
+
+        using var context = new DataContext();
+        var history = await ReplyProcessor.GetCompleteItineraryHistoryAsync(context, true, book,
+            SignOffHistory("CHLD01", "20260110", "STOSE2100 WSUSER 10JAN1200Z"), SignOffHistory("PRNT01", "20260105", "STOSE2100 WSUSER 05JAN0900Z"));
+
+        Assert.Equal([new DateTime(2026, 1, 10, 12, 0, 0), new DateTime(2026, 1, 5, 9, 0, 0)], history!.Records.Select(x => x.RecordTimeUtc));
+    }
+
+    private static PNR_DisplayHistoryReply SignOffHistory(string locator, string created, string signOff) => new()
+    {
+        pnrRloc = [new() { rlocInfo = new() { recordLocator = locator, creationDate = created } }],
+        pnrHistory = [new() { pnrHistoryData = new() { currentRecord = 1, actionType = "Z", textInformation = signOff } }],
+    };
 
     /// <summary>Two names, one SK flight, a ticketing arrangement and received-from, ended (ET).</summary>
     private static string CreatePnr(PnrStore store, string office, DateTime departure)

@@ -24,8 +24,7 @@ public partial class ReplyProcessor
             ItineraryHistory? lParentHistory = null;
 
             // The parent is looked up only when no parent reply was passed in and live access is
-            // allowed; a reply that is passed in is not turned into history here, so no merge
-            // follows from it.
+            // allowed; a reply that is passed in is turned into the parent history below.
             if ((parentItineraryHistoryReply == null && disableRealGdsAccess == false))
             {
                 #pragma warning disable U2U1051
@@ -77,6 +76,10 @@ public partial class ReplyProcessor
                 {
                     lParentHistory = lExistingParentBook.ItineraryHistory;
                 }
+            }
+            else if (parentItineraryHistoryReply != null)
+            {
+                lParentHistory = await ItineraryHistoryBuilder.GetItineraryHistoryAsync(context, parentItineraryHistoryReply).ConfigureAwait(false);
             }
 
             // A parent history that is null or has no records leaves the result exactly as built

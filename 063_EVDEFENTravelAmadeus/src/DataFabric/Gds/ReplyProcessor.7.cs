@@ -30,7 +30,7 @@ public partial class ReplyProcessor
         {
             ItineraryHistory? parentIh = null;
 
-            // When real GDS access is disabled, parentIh stays null and no parent records are
+            // When real GDS access is disabled and no reply is supplied, parentIh stays null and no parent records are
             // added.
             if (parentItineraryHistoryReply == null && !disableRealGdsAccess)
             {
@@ -99,6 +99,11 @@ public partial class ReplyProcessor
                 {
                     parentIh = parentBook.ItineraryHistory;
                 }
+            }
+            else if (parentItineraryHistoryReply != null)
+            {
+                parentIh = await ItineraryHistoryBuilder.GetItineraryHistoryAsync(context, parentItineraryHistoryReply)
+                    .ConfigureAwait(false);
             }
 
             if (parentIh?.Records.Length > 0)
