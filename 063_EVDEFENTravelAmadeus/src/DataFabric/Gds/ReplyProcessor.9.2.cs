@@ -453,7 +453,7 @@ public partial class ReplyProcessor {
 										issuer, carrier?.Code, Array.Empty<GdsOptionalServiceCoupon>());
 									if (serv == null) {
 										Log.Fatal("Check SetPnrReply. Cannot create GdsOptionalService for emdNo={Key}", emdNo);
-										Debugger.Break();
+										if (Debugger.IsAttached) Debugger.Break();
 										continue;
 									}
 

@@ -296,6 +296,7 @@ public partial class ReplyProcessor
                                 // The full number is the carrier digits followed by the document
                                 // number, e.g. "265" and "9898760637" give "2659898760637".
                                 string ticketNo = mp06.Groups["CarrierDig"].Value + tktNo;
+                                unprocessedTicketNumbers.Remove(ticketNo);
                                 string type = mp06.Groups["TktType"].Value;
                                 var dateTktPrint = AmadeusDateHelper.GetDate(mp06.Groups["Date"].Value);
                                 MoneyValue? netValue = null;
@@ -585,7 +586,7 @@ public partial class ReplyProcessor
                                     if (zenbevia == null)
                                     {
                                         Log.Fatal("Check SetPnrReply. Cannot create GdsOptionalService for emdNo={Key}", emdNo);
-                                        Debugger.Break();
+                                        if (Debugger.IsAttached) Debugger.Break();
                                         continue;
                                     }
                                     else
