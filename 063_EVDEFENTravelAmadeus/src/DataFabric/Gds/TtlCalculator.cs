@@ -63,7 +63,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
             elements = reply.dataElementsMaster.dataElementsIndiv.Where(ind => ind.serviceRequest?.ssr?.freeText != null && ind.serviceRequest.ssr.type == "OTHS").ToArray();
             phrases = elements.Select(ind => string.Join("", ind.serviceRequest.ssr.freeText)).ToList();
-            maskedSsrText = book.SpecialServiceRequests.Where(x => string.Equals("OTHS", x.SsrTypeCode, StringComparison.Ordinal) && x.ExcludeFromTtlCalc.HasValue).Select(x => x.TextString).ToArray();
+            maskedSsrText = book.SpecialServiceRequests.Where(x => string.Equals("OTHS", x.SsrTypeCode, StringComparison.Ordinal) && x.ExcludeFromTtlCalc.HasValue).Select(x => x.TextString).OfType<string>().ToArray();
             if (maskedSsrText.Length > 0)
                 phrases.RemoveAll(phrase => maskedSsrText.Any(s => phrase.Contains(s, StringComparison.Ordinal)));
             logger.Debug("OTHS phrases:\r\n{Phrases}", string.Join("\r\n", phrases));
