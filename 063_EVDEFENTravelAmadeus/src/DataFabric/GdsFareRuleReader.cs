@@ -164,7 +164,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
                                     r2 = null;
                                 }
 
-                                if (faresResult?.tariffInfo != null)
+                                if (faresResult?.tariffInfo?.Length > 0)
                                 {
                                     foreach (var tariffInfo in faresResult.tariffInfo)
                                     {
@@ -197,7 +197,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric
                                         // least one '.'; the second part becomes the category
                                         // code, the first the parent used when removing pending
                                         // entries.
-                                        if (baggage != null)
+                                        if (baggage != null && baggage.Contains('.'))
                                         {
                                             var baggageParsed = baggage.Split('.');
                                             categoryCode = baggageParsed[1];
