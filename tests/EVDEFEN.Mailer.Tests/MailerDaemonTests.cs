@@ -118,6 +118,22 @@ public class MailerDaemonTests
         Assert.Equal([int.MaxValue.ToString()], Rows($"SELECT SendCount FROM Email WHERE NOT IsSent AND Id = {wrong.EmailId}"));
     }
 
+    [Fact]
+    public void Delivery_report_with_an_unquoted_boundary_is_recognised()
+    {
+        Assert.True(EVDEFEN.Mail.Dsn.DeliveryStatusNotification.IsDsn(
+            "From: MAILER-DAEMON@mx.agency.test\r\nContent-Type: multipart/report; report-type=delivery-status; boundary=B1\r\n"));
+    }
+
+    [Fact]
+    public void Reason_and_code_are_read_from_the_reply_line_that_ends_the_body()
+    {
+        var bounce = Mail("Undelivered Mail", "Your message could not be delivered.\r\nRemote server replied: 550 5.1.1 user unknown");
+
+        Assert.Equal("Remote server replied: 550 5.1.1 user unknown", EVDEFEN.Mail.Dsn.MimeDsnDataExtractor.TryGetField<string>(bounce, "reason"));
+        Assert.Equal("550", EVDEFEN.Mail.Dsn.MimeDsnDataExtractor.TryGetField<string>(bounce, "code"));
+    }
+
     static EVDEFEN.Mail.Email Queued(string to, string subject) => new()
     {
         Created = DateTime.UtcNow, FromName = "Back office", FromEmail = "office@agency.test", To = to, Subject = subject,

@@ -252,11 +252,11 @@ namespace EVDEFEN.Mail.Dsn
                         continue;
 
                     // Starting one character past "boundary=" skips an opening quote. The value
-                    // ends at the next quote or space; if neither comes, the header does not
-                    // count.
+                    // ends at the next quote or space; if neither comes, it runs to the end of
+                    // the line.
                     int boundryEnd = start.IndexOfAny(quotes, index + boundaryT.Length + 1);
                     if (boundryEnd == -1)
-                        continue;
+                        boundryEnd = start.Length;
 
                     // For boundary="abc" this yields abc.
                     boundary = start.Substring(index + boundaryT.Length, boundryEnd - (index + boundaryT.Length)).TrimStart(quotes);
