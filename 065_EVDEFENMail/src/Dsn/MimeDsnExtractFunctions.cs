@@ -66,7 +66,7 @@ namespace EVDEFEN.Mail.Dsn
 
         public static readonly MimeDsnDataExtractor.GetFieldDelegate<DateTime> GetDateFromHeaders = (message) =>
         {
-            if (DateUtils.TryParse(message.Headers[HeaderId.Date], out var date))
+            if (DateUtils.TryParse(message.Headers[HeaderId.Date] ?? "", out var date))
                 return date.DateTime;
 
             // MinValue marks an unparsable or missing Date header.
@@ -141,8 +141,8 @@ namespace EVDEFEN.Mail.Dsn
         public static readonly MimeDsnDataExtractor.GetFieldDelegate<string> GetReasonFromMainBodyPart = (message) =>
         {
             // The longest matching line is taken as the server reply. A match needs a 2xx to 5xx
-            // number followed by whitespace and a line end after it.
-            Regex rgx = new Regex(@"[\^\n]*(\s?[2345]\d{2}\s).*[\n$]");
+            // number followed by whitespace, and takes the whole line around it.
+            Regex rgx = new Regex(@"^.*(\s?[2345]\d{2}\s).*$", RegexOptions.Multiline);
             var matches = rgx.Matches(message.GetTextBody(TextFormat.Plain) ?? "");
             if (matches.Count < 1) return "";
             var correct = matches.Cast<Match>().OrderByDescending(x => x.Value.Length).First();
@@ -151,11 +151,11 @@ namespace EVDEFEN.Mail.Dsn
         public static readonly MimeDsnDataExtractor.GetFieldDelegate<string> GetCodeFromReasonMainBodyPart = (message) =>
         {
             var reason = GetReasonFromMainBodyPart(message);
-            // The match can include the surrounding whitespace, for example " 550 ", so it is not
+            // The match can include the surrounding whitespace, for example " 550 ", so it is
             // trimmed to the three digits DsnCodeToHumanString expects.
             var rscode = Regex.Match(reason, @"\s?[2345]\d{2}\s");
             if (!rscode.Success) return "";
-            return rscode.Value;
+            return rscode.Value.Trim();
         };
         public static readonly MimeDsnDataExtractor.GetFieldDelegate<string> GetResonFromDeliveryStatusBodyPart = (message) =>
         {
