@@ -98,7 +98,7 @@ public sealed class NotificationEvent
 
    /// <summary>
    /// Unlike Notify, this fills in no defaults, sends the external copy only when data.To is set,
-   /// and returns only that method. It does not pass the filter for disabled subscriptions.
+   /// and returns only that method. Like Notify, it leaves out disabled subscriptions.
    /// </summary>
    public async Task<NotificationMethodBase?> NotifyAsync(DataContext context,
       Dictionary<string, string> values,
@@ -109,7 +109,8 @@ public sealed class NotificationEvent
          , $"{nameof(values)} can't be null");
 
       //System email send
-      var subs = await NotificationSubscription.GetSubscriptionsForNotificationAsync(context, Event, ct);
+      var subs = (await NotificationSubscription.GetSubscriptionsForNotificationAsync(context, Event, ct))
+         .Where(x => !x.IsDisabled);
 
       foreach (var sub in subs)
       {
