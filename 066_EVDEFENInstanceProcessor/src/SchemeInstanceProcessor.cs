@@ -133,6 +133,8 @@ namespace EVDEFEN.InstanceProcessor
                     {
                         var ret = await CheckProfitAsync(context, instance, watchdog,
                             waitTimeoutMilliseconds, ct).ConfigureAwait(false);
+                        if (ct.IsCancellationRequested)
+                            processPriorityOnExit = false;
                         return ret;
                     }
 
@@ -1175,6 +1177,7 @@ namespace EVDEFEN.InstanceProcessor
             var schemeGuid = Guid.Empty;
             string schemeName = null;
             var processingClassName = "<unknown>";
+            var savedUnderLock = false;
 
             try
             {
@@ -1272,6 +1275,11 @@ namespace EVDEFEN.InstanceProcessor
                     // Once the lock is held, the check is not cancellable, so it cannot stop
                     // halfway through.
                     await CheckProfitAsync(context, scheme, instance, CancellationToken.None).ConfigureAwait(false);
+                    // The result is saved while the instance lock is still held, and the finally
+                    // block below does not save it again.
+                    if (await instance.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false))
+                        logger.Debug("ProcessAsync: Instance '{InstanceId}' saved under lock after profit check", instance.Id);
+                    savedUnderLock = true;
                 }
 
 
@@ -1311,9 +1319,9 @@ namespace EVDEFEN.InstanceProcessor
             }
             finally
             {
-                // The instance is saved on every exit, including an early return before the lock
-                // was taken.
-                if (await instance.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false))
+                // The instance is saved on every other exit, including an early return before the
+                // lock was taken.
+                if (!savedUnderLock && await instance.SaveAsync(context, false, CancellationToken.None).ConfigureAwait(false))
                     logger.Debug("ProcessAsync: Instance '{InstanceId}' finally saved after profit check", instance.Id);
             }
         }
