@@ -89,10 +89,10 @@ namespace EVDEFEN.Guard.Notifiers.Email
                 new ConfigValueDescription("IgnoreCertificate", ConfigDataTypeEnum.Bool, "Ignore TLS certificate validity"),
                 new ConfigValueDescription("Sender", ConfigDataTypeEnum.String, "Sender e-mail"),
                 new ConfigValueDescription("User", ConfigDataTypeEnum.String, "SMTP user name"),
-                new ConfigValueDescription("Password", ConfigDataTypeEnum.String, "SMTP user password"),
+                new ConfigValueDescription("Password", ConfigDataTypeEnum.String, "SMTP user password", secret: true),
                 new ConfigValueDescription("AttachmentSizeLimit", ConfigDataTypeEnum.String, "Attachment size limit",
                     "Use <code>-1</code> for unlimited attachment size and <code>0</code> to disable attachments.",
-                    secret: true),
+                    secret: false),
             ]);
         }
 
