@@ -27,4 +27,11 @@ public class BookingConditionTests
         Assert.True(withEmail.Result);
         Assert.False(withoutEmail.Result);
     }
+
+    [Fact]
+    public void Baggage_of_zero_pieces_gives_way_to_the_pieces_of_a_later_line()
+    {
+        Assert.Equal("1PC", BaggageCondition.Parse("0PC\n1PC").ToString());
+        Assert.Equal("No baggage", BaggageCondition.Parse("0PC").ToString());
+    }
 }

@@ -166,10 +166,11 @@ namespace EVDEFEN.Travel.DataFabric
         }
 
         /// <summary>
-        /// Zero covers an empty code, a zero-kilogram weight, an unknown measure with no places,
-        /// and the 999/999 unknown marker.
+        /// Zero covers an empty code, a zero-kilogram weight, zero pieces, an unknown measure with
+        /// no places, and the 999/999 unknown marker.
         /// </summary>
         public bool IsZero => Measure == BaggageMeasureType.Unknown && Number == 0
+                              || Measure == BaggageMeasureType.Places && Number == 0
                               || Measure == BaggageMeasureType.Kilograms && Kilograms == 0
                               || string.IsNullOrWhiteSpace(Value)
                               || Number == 999 && Kilograms == 999;
