@@ -137,6 +137,8 @@ public class BaggagePieceRestriction
                MaxLengthIn == other.MaxLengthIn &&
                MinWeightKg == other.MinWeightKg &&
                MinWeightLbs == other.MinWeightLbs &&
+               MinLengthCm == other.MinLengthCm &&
+               MinLengthIn == other.MinLengthIn &&
                SizeType == other.SizeType;
     }
 
@@ -170,13 +172,13 @@ public class BaggagePieceRestriction
     /// </summary>
     public static bool operator ==(BaggagePieceRestriction? left, BaggagePieceRestriction? right)
     {
-        if (left is null) return false;
+        if (left is null) return right is null;
         return left.Equals(right);
     }
 
     public static bool operator !=(BaggagePieceRestriction? left, BaggagePieceRestriction? right)
     {
-        if (left is null) return true;
+        if (left is null) return right is not null;
         return !left.Equals(right);
     }
 
