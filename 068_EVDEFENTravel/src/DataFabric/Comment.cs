@@ -99,7 +99,7 @@ namespace EVDEFEN.Travel.DataFabric
         }
         public override int GetHashCode()
         {
-            return CommentId.GetHashCode() ^ Created.Ticks.GetHashCode() ^ (Creator != null ? Creator.GetHashCode() : 0) ^ EntityType.GetHashCode() ^ EntityId.GetHashCode() ^
+            return CommentId.GetHashCode() ^ (Created.Ticks / TimeSpan.TicksPerMillisecond).GetHashCode() ^ (Creator != null ? Creator.GetHashCode() : 0) ^ EntityType.GetHashCode() ^ (EntityId != null ? EntityId.GetHashCode() : 0) ^
                                       (Content != null ? Content.GetHashCode() : 0);
         }
 
