@@ -108,11 +108,12 @@ public class FareBasisComparer : IEqualityComparer<string>
                 return _suffRegex.Any(r => r.IsMatch(s));
             }
 
-            _suffRegex = new Regex[Suff.Length];
+            var regexes = new Regex[Suff.Length];
             for (var i = 0; i < Suff.Length; i++)
             {
-                _suffRegex[i] = new Regex(Suff[i]);
+                regexes[i] = new Regex(Suff[i]);
             }
+            _suffRegex = regexes;
         }
 
         return _suffRegex.Any(r => r.IsMatch(s));
@@ -120,9 +121,9 @@ public class FareBasisComparer : IEqualityComparer<string>
 
     public int GetHashCode(string obj)
     {
-        var x = SplitDesignator(obj, out var designator);
-        // The hash uses only the part before the slash, so codes that differ only by designator
-        // hash alike.
-        return x.GetHashCode();
+        var x = SplitDesignator(obj?.Trim(), out var designator);
+        // The hash uses only the first character before the slash, because codes that compare
+        // equal always share it.
+        return x.Length == 0 ? 0 : x[0].GetHashCode();
     }
 }
