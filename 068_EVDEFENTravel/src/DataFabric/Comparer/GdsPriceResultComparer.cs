@@ -17,7 +17,7 @@ public class GdsPriceResultComparer : IEqualityComparer<IGdsPriceResult>, IEqual
         if (ReferenceEquals(x, y)) return true;
         if (x == null || y == null) return false;
 
-        // LastTicketingDate and Penalties are not compared here, yet they are part of the hash.
+        // LastTicketingDate and Penalties are not compared here, and they are not part of the hash.
         return x.CarrierCode == y.CarrierCode && x.PaxType == y.PaxType
             && (x.PaxIndexes?.Length ?? 0) == (y.PaxIndexes?.Length ?? 0)
             && ((x.PaxIndexes?.Length ?? 0) == 0 || x.PaxIndexes.All(x1 => y.PaxIndexes.Any(y1 => x1 == y1)))
@@ -28,14 +28,11 @@ public class GdsPriceResultComparer : IEqualityComparer<IGdsPriceResult>, IEqual
 
     public int GetHashCode(IGdsPriceResult obj)
     {
-        // Array fields are hashed by reference, so two results with equal contents can hash
-        // differently.
+        // Array fields are hashed by length only, matching the order-insensitive equality.
         return obj.CarrierCode.GetHashCode() * 397
-            ^ obj.LastTicketingDate.GetHashCode() * 397
             ^ obj.PaxType.GetHashCode() * 397
-            ^ obj.PaxIndexes.GetHashCode() * 397
-            ^ obj.FlightSegmentValuedDescriptors.GetHashCode() * 397
-            ^ obj.Penalties.GetHashCode() * 397
+            ^ (obj.PaxIndexes?.Length ?? 0).GetHashCode() * 397
+            ^ (obj.FlightSegmentValuedDescriptors?.Length ?? 0).GetHashCode() * 397
             ^ obj.BaseFare.GetHashCode() * 397
             ^ obj.EquivFare.GetHashCode() * 397
             ^ obj.Tax.GetHashCode() * 397
