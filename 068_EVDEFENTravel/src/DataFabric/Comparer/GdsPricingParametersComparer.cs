@@ -63,17 +63,18 @@ namespace EVDEFEN.Travel.DataFabric.Comparer
         }
 
         /// <summary>
-        /// Lists and arrays here add their reference hash, so two equal requests that hold separate
-        /// lists may hash apart; only FareType and the scalar flags hash by value.
+        /// Segments and passengers hash by the same values Equals compares; code arrays add only
+        /// their length, since Equals ignores their order.
         /// </summary>
         public int GetHashCode(IGdsPricingParameters obj)
         {
             var hashCode = obj.FareType.GetHashCode();
 
             if (obj.FlightSegmentDescriptors != null)
-                hashCode = (hashCode * 397) ^ obj.FlightSegmentDescriptors.GetHashCode();
+                hashCode = (hashCode * 397) ^ FlightSegmentDescriptorHelper.GetStringHash(obj.FlightSegmentDescriptors).GetHashCode();
             if (obj.Paxes != null)
-                hashCode = (hashCode * 397) ^ obj.Paxes.GetHashCode();
+                hashCode = (hashCode * 397) ^ String.Join("\n", obj.Paxes.OrderBy(z => z.PaxType)
+                                        .Select(p => p.ToString())).GetHashCode();
             if (obj.Currency != null)
                 hashCode = (hashCode * 397) ^ obj.Currency.GetHashCode();
             if (obj.Commission != null)
@@ -86,10 +87,8 @@ namespace EVDEFEN.Travel.DataFabric.Comparer
                 hashCode = (hashCode * 397) ^ obj.PlainFOP.GetHashCode();
             if (obj.BrandCode != null)
                 hashCode = (hashCode * 397) ^ obj.BrandCode.GetHashCode();
-            if (obj.AccountCodes != null)
-                hashCode = (hashCode * 397) ^ obj.AccountCodes.GetHashCode();
-            if (obj.CorporateCodes != null)
-                hashCode = (hashCode * 397) ^ obj.CorporateCodes.GetHashCode();
+            hashCode = (hashCode * 397) ^ (obj.AccountCodes?.Length ?? 0);
+            hashCode = (hashCode * 397) ^ (obj.CorporateCodes?.Length ?? 0);
             if (obj.PointOfSale != null)
                 hashCode = (hashCode * 397) ^ obj.PointOfSale.GetHashCode();
             hashCode = (hashCode * 397) ^ obj.ProhibitUnbundledFareTypes.GetHashCode();
