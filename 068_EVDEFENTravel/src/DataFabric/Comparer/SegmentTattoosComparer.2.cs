@@ -36,12 +36,12 @@ namespace EVDEFEN.Travel.DataFabric.Comparer
             int i;
             int j;
 
-            // Two values that both fail to parse as integers are unequal, even when the strings
+            // Two values that do not both parse as integers are equal only when the strings
             // are identical.
             if (Int32.TryParse(x, out i) && Int32.TryParse(y, out j))
                 return i == j;
 
-            return false;
+            return string.Equals(x, y);
         }
 
         /// <summary>
@@ -80,13 +80,12 @@ namespace EVDEFEN.Travel.DataFabric.Comparer
                 y.Any(s => s.StartsWith("S", StringComparison.Ordinal)))
                 return x.Intersect(y).Count() == x.Length;
 
-            // A value that fails to parse becomes 0.
-            IEnumerable<int> xi = x.Select(s => { int j; Int32.TryParse(s, out j); return j; });
-            IEnumerable<int> yi = y.Select(s => { int j; Int32.TryParse(s, out j); return j;});
+            // A value that parses is compared by its integer value; any other value is kept as written.
+            IEnumerable<string> xi = x.Select(s => { int j; return Int32.TryParse(s, out j) ? j.ToString() : s; });
+            IEnumerable<string> yi = y.Select(s => { int j; return Int32.TryParse(s, out j) ? j.ToString() : s; });
 
-            // Intersect removes duplicates, so arrays holding a repeated tattoo never match:
-            // ["1","1"] against ["1","1"] gives 1, not 2.
-            return xi.Intersect(yi).Count() == x.Length;
+            // Each tattoo must be matched once per occurrence, so repeated tattoos are counted.
+            return xi.OrderBy(s => s, StringComparer.Ordinal).SequenceEqual(yi.OrderBy(s => s, StringComparer.Ordinal));
         }
     }
 }
