@@ -42,8 +42,9 @@ public class SegmentTattoosComparer : IEqualityComparer<string>
     }
 
     /// <summary>
-    /// Lengths must match and every entry of x must appear in y; Intersect drops duplicates, so
-    /// arrays with repeated entries never match.
+    /// Lengths must match and every entry of x must appear in y. Tattoos ending in "==" or
+    /// starting with "S" go through Intersect, which drops duplicates; other tattoos are matched
+    /// once per occurrence.
     /// </summary>
     public bool Equals(string[]? x, string[]? y)
     {
@@ -65,18 +66,9 @@ public class SegmentTattoosComparer : IEqualityComparer<string>
             y.Any(s => s.StartsWith("S", StringComparison.Ordinal)))
             return x.Intersect(y).Count() == x.Length;
 
-        // An entry that fails to parse counts as 0, since TryParse sets the result to 0 on
-        // failure.
-        var xIntegers = x.Select(s =>
-        {
-            _ = int.TryParse(s, out var result);
-            return result;
-        });
-        var yIntegers = y.Select(s =>
-        {
-            _ = int.TryParse(s, out var result);
-            return result;
-        });
-        return xIntegers.Intersect(yIntegers).Count() == x.Length;
+        // An entry that parses is compared by its integer value; any other entry is kept as written.
+        var xTattoos = x.Select(s => int.TryParse(s, out var result) ? result.ToString() : s);
+        var yTattoos = y.Select(s => int.TryParse(s, out var result) ? result.ToString() : s);
+        return xTattoos.OrderBy(s => s, StringComparer.Ordinal).SequenceEqual(yTattoos.OrderBy(s => s, StringComparer.Ordinal));
     }
 }
