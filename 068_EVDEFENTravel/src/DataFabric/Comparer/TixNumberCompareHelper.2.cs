@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace EVDEFEN.Travel.DataFabric.Comparer
 {
@@ -19,7 +20,7 @@ namespace EVDEFEN.Travel.DataFabric.Comparer
             if (checkString.Contains(ticketNumber.ToString()))
                 return true;
 
-            if (string.IsNullOrWhiteSpace(ticketConjunction))
+            if (string.IsNullOrWhiteSpace(ticketConjunction) || !ticketConjunction.All(c => c >= '0' && c <= '9'))
                 return false;
 
             // Throws when ticketNumber is not a whole number that fits in a long.
