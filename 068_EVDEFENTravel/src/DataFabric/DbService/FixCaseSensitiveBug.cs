@@ -122,7 +122,7 @@ or BookingId like '%UNKNOWN%' or BookingId like '%WORLDSPAN%' or BookingId like 
 							logger.Error("EmailId {Emailid} with BookingId {BookingId} has broken FullId {Err}", fix.Index, fix.BookingId, err);
 						else
 						{
-							GdsBooking.DecodeId(fix.BookingId, out var pnr, out var bookDate, out var gds, out var homePcc);
+							GdsBooking.DecodeId(fullId, out var pnr, out var bookDate, out var gds, out var homePcc);
 							id = GdsBooking.EncodeId(pnr, bookDate, gds, homePcc);
 							id = ObjectFabric.MakeFullId(t, id);
 						}
@@ -187,7 +187,7 @@ or BookingId like '%UNKNOWN%' or BookingId like '%WORLDSPAN%' or BookingId like 
 							logger.Error("GdsBookingCostsChangeFact: Id {Index} with BookingId {BookingId} has broken FullId {Err}", fix.Index, fix.BookingId, err);
 						else
 						{
-							GdsBooking.DecodeId(fix.BookingId, out var pnr, out var bookDate, out var gds, out var homePcc);
+							GdsBooking.DecodeId(fullId, out var pnr, out var bookDate, out var gds, out var homePcc);
 							id = GdsBooking.EncodeId(pnr, bookDate, gds, homePcc);
 							id = ObjectFabric.MakeFullId(t, id);
 						}
