@@ -37,6 +37,7 @@ public abstract class OrphanDeleteScriptBase : ControlScriptBase
     var findSql = GetFindSql(conn.SqlDialect());
     int deleted = 0;
     bool hasOrphaned = true;
+    var failedIds = new HashSet<string>();
     do
     {
       // Find booking iDs where this GdsBooking record has become orphaned
@@ -54,6 +55,10 @@ public abstract class OrphanDeleteScriptBase : ControlScriptBase
           }
         }
       }
+
+      // A batch made up only of ids whose update already failed ends the run after this pass.
+      if (gdsBookingIds.TrueForAll(failedIds.Contains))
+        hasOrphaned = false;
 
       // Every id that reaches the loop is removed from the list after the update attempt, so only
       // ids containing "NDC_F1" remain for deletion below.
@@ -86,6 +91,7 @@ public abstract class OrphanDeleteScriptBase : ControlScriptBase
             else
             {
               Logger.Error("GdsBooking.GdsBookingId update failed for {GdsBookingId} and id {Id} removed from processing", book.GdsBookingId, id);
+              failedIds.Add(id);
             }
           }
 
@@ -94,8 +100,8 @@ public abstract class OrphanDeleteScriptBase : ControlScriptBase
       }
       else
       {
-        // An empty find result is the only exit from the loop; if ids keep coming back without
-        // being deleted, the loop repeats.
+        // An empty find result ends the loop; a batch of only previously failed ids ends it as
+        // well.
         hasOrphaned = false;
       }
 
