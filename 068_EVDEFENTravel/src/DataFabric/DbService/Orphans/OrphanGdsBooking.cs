@@ -18,8 +18,8 @@ public class OrphanGdsBooking : ControlScriptBase
   // so we make sure that migration has completed before running this procedure.
   private static readonly TimeSpan _safeGap = TimeSpan.FromDays(7);
   /// <summary>
-  /// The loop continues only while a batch comes back full, so a batch of fewer than 50 rows ends
-  /// the run.
+  /// The loop continues only while a batch comes back full and some of it is deleted, so a batch
+  /// of fewer than 50 rows ends the run.
   /// </summary>
   private const int Limit = 50;
   protected override SqlDialectEnum SqlDialect => SqlDialectEnum.Any;
@@ -38,12 +38,14 @@ public class OrphanGdsBooking : ControlScriptBase
     var findSql = GetFindSql(conn.SqlDialect());
     
     int deleted = 0;
-    // The list is reused and cleared each batch, and its count after the find decides whether to
-    // run again.
+    int batchStart = 0;
+    // The list is reused and cleared each batch. Its count after the find, and whether any of it
+    // was deleted, decide whether to run again.
     var ordinals = new List<string>();
     do
     {
       ordinals.Clear();
+      batchStart = deleted;
 
       DbCommand cmd = conn.Command(findSql)
                           .Parameter("@till", DateTime.UtcNow.Subtract(_safeGap)).CommandTimeout()!;
@@ -84,7 +86,7 @@ public class OrphanGdsBooking : ControlScriptBase
       if (!ignoreMaintenanceInterval)
         await ThrowIfMaintenanceBlockedAsync(conn, ct).ConfigureAwait(false);
 
-    } while (ordinals.Count >= Limit);
+    } while (ordinals.Count >= Limit && deleted > batchStart);
 
     Logger.Debug("Deleted {Deleted} orphaned GdsBooking records", deleted);
 
