@@ -40,7 +40,7 @@ public class OrphanGdsEmd : ControlScriptBase
 
     do
     {
-      // A fresh list per batch; its count decides the next iteration.
+      // A fresh list per batch.
       var ordinals = new List<string>();
 
       DbCommand cmd = conn.Command(findSql)
@@ -56,9 +56,8 @@ public class OrphanGdsEmd : ControlScriptBase
         }
       }
 
-      // The loop repeats while any row is found, even when nothing in the batch could be deleted,
-      // so undeletable rows keep it running.
-      hasOrphaned = ordinals.Count > 0;
+      // The loop repeats only while at least one row of the batch was deleted.
+      hasOrphaned = false;
       
       var context = new DataContext();
       await using (context.ConfigureAwait(false))
@@ -69,6 +68,7 @@ public class OrphanGdsEmd : ControlScriptBase
           if (await ObjectFabric.DeleteObjectAsync(typeof(GdsEmd), id, context, ct).ConfigureAwait(false))
           {
             deleted++;
+            hasOrphaned = true;
           }
         }
       }
