@@ -49,7 +49,7 @@ public class SetAddressGdsBookingId : ControlScriptBase
             foreach (var fullId in parentFullIds)
             {
                 // Takes the second '|'-separated part, e.g. "X|123|Y" gives "123". A value with no
-                // '|' throws IndexOutOfRangeException and stops the run.
+                // '|' is not selected by the find query.
                 string id = fullId.Split('|')[1];
                 updateCmd.SetParameter("@id", id);
                 updateCmd.SetParameter("@fullid", fullId);
@@ -70,9 +70,9 @@ public class SetAddressGdsBookingId : ControlScriptBase
     {
         return sqlDialect switch
         {
-            SqlDialectEnum.PostgreSql => "select ParentFullId from Address where GdsBookingId is null limit 500;",
-            SqlDialectEnum.SqlServer => "select top 500 ParentFullId from Address where GdsBookingId is null",
-            _ => "select ParentFullId from Address where GdsBookingId is null"
+            SqlDialectEnum.PostgreSql => "select ParentFullId from Address where GdsBookingId is null and ParentFullId like '%|%' limit 500;",
+            SqlDialectEnum.SqlServer => "select top 500 ParentFullId from Address where GdsBookingId is null and ParentFullId like '%|%'",
+            _ => "select ParentFullId from Address where GdsBookingId is null and ParentFullId like '%|%'"
         };
     }
 }
