@@ -22,7 +22,7 @@ public class OrphanGdsScheduleChangeEx : OrphanDeleteScriptBase
                  and lastsave < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.SqlServer =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} GdsBookingId from GdsScheduleChangeEx
                  where not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsScheduleChangeEx.GdsBookingId)

@@ -22,7 +22,7 @@ public class OrphanGdsSegmentGrouping : OrphanDeleteScriptBase
                  and lastsave < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.SqlServer =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} GdsBookingId from GdsSegmentGrouping
                  where not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsSegmentGrouping.GdsBookingId)

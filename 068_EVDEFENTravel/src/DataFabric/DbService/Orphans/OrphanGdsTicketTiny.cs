@@ -18,7 +18,7 @@ public class OrphanGdsTicketTiny : OrphanDeleteScriptBase
                  and lastsave < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.SqlServer =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} GdsBookingId from GdsTicketTiny
                  where not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsTicketTiny.GdsBookingId)

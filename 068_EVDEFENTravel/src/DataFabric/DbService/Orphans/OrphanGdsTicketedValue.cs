@@ -18,7 +18,7 @@ public class OrphanGdsTicketedValue : OrphanDeleteScriptBase
                  and lastsave < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.SqlServer =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} GdsBookingId from GdsTicketedValue
                  where not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsTicketedValue.GdsBookingId)

@@ -87,7 +87,7 @@ public class OrphanImprovementProposalSummary : ControlScriptBase
                  and lastsave < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.SqlServer =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} Id from ImprovementProposalSummary
                  where (

@@ -23,7 +23,7 @@ public class OrphanOrphanGdsOptimizationByBooking : OrphanDeleteScriptBase
                    and lastsave < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.SqlServer =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} GdsBookingId from GdsOptimization
                  where GdsBookingId is not null and

@@ -22,7 +22,7 @@ public class OrphanPassengerBaggage : OrphanDeleteScriptBase
                  and lastsave < @till
                  limit {Limit};
                  """,
-            SqlDialectEnum.SqlServer =>
+            SqlDialectEnum.MSSql =>
                 $"""
                  select top {Limit} GdsBookingId from PassengerBaggage
                  where not exists(select * from GdsBooking where GdsBooking.GdsBookingId=PassengerBaggage.GdsBookingId)

@@ -71,7 +71,7 @@ public class SetAddressGdsBookingId : ControlScriptBase
         return sqlDialect switch
         {
             SqlDialectEnum.PostgreSql => "select ParentFullId from Address where GdsBookingId is null and ParentFullId like '%|%' limit 500;",
-            SqlDialectEnum.SqlServer => "select top 500 ParentFullId from Address where GdsBookingId is null and ParentFullId like '%|%'",
+            SqlDialectEnum.MSSql => "select top 500 ParentFullId from Address where GdsBookingId is null and ParentFullId like '%|%'",
             _ => "select ParentFullId from Address where GdsBookingId is null and ParentFullId like '%|%'"
         };
     }

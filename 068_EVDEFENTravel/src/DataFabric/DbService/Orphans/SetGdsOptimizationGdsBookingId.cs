@@ -84,7 +84,7 @@ public class SetGdsOptimizationGdsBookingId: ControlScriptBase
         return sqlDialect switch
         {
             SqlDialectEnum.PostgreSql => "select BookingId from GdsOptimization where GdsBookingId is null limit 500;",
-            SqlDialectEnum.SqlServer => "select top 500 BookingId from GdsOptimization where GdsBookingId is null",
+            SqlDialectEnum.MSSql => "select top 500 BookingId from GdsOptimization where GdsBookingId is null",
             _ => "select BookingId from GdsOptimization where GdsBookingId is null"
         };
     }
