@@ -79,6 +79,11 @@ public class ProfitCorrection8929Void2 : ControlScriptBase
             }
 
             SchemeInstance schemeInstance = await SchemeInstance.GetAsync(newContext, changeFact.InstanceId.Value, false, ct);
+            if (schemeInstance is null)
+            {
+                logger.Warning("No SchemeInstance for {BookId}", book.Id);
+                continue;
+            }
 
             GdsBookingOptimizationData? optimizationData = await GdsBookingOptimizationData.GetAsync(newContext, fullBookId, schemeInstance.SchemeId, true, ct);
             if (optimizationData is null)

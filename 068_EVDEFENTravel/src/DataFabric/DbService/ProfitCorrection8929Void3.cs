@@ -73,6 +73,11 @@ public class ProfitCorrection8929Void3 : ControlScriptBase
             }
 
             SchemeInstance schemeInstance = await SchemeInstance.GetAsync(newContext, changeFact.InstanceId.Value, false, ct);
+            if (schemeInstance is null)
+            {
+                logger.Warning("No SchemeInstance for {BookId}", book.Id);
+                continue;
+            }
 
             // Unlike ProfitCorrection8929Void2, there is no optimization data check here, so every
             // fact with a nearby virtual rebook gets its details copied.

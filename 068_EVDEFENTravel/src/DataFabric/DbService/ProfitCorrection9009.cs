@@ -53,6 +53,11 @@ where changed > '2023-10-24 09:50' and changed < '2023-10-25 10:00';"))
         {
             await using var context = new DataContext();
             var schemeInstance = await SchemeInstance.GetAsync(context, toCheck.InstanceId, false, ct);
+            if (schemeInstance == null)
+            {
+                logger.Warning("Skip {BookId} check due to absent SchemeInstance {InstanceId}", toCheck.BookingId, toCheck.InstanceId);
+                continue;
+            }
 
             var changeFacts =
                 await GdsBookingCostsChangeFact.FindForInstanceAsync(context, toCheck.BookingId, toCheck.InstanceId,

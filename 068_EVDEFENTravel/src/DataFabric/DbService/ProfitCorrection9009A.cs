@@ -85,9 +85,14 @@ where changed > '2023-10-01' and changed < '2023-10-30';"))
 					continue;
 				}
 
-				// schemeInstance is dereferenced without a null check, so an instance id with no
-				// scheme throws here and stops the whole run.
-				var optimizationData = await GdsBookingOptimizationData.GetAsync(context, toCheck.FullBookingId, schemeInstance!.SchemeId, true, ct);
+				// An instance id with no stored scheme is skipped so the run goes on.
+				if (schemeInstance == null)
+				{
+					logger.Warning("Skip {BookId} check due to absent SchemeInstance {InstanceId}", toCheck.BookingId, toCheck.InstanceId);
+					continue;
+				}
+
+				var optimizationData = await GdsBookingOptimizationData.GetAsync(context, toCheck.FullBookingId, schemeInstance.SchemeId, true, ct);
 				if (optimizationData == null)
 				{
 					logger.Warning("No GdsBookingOptimizationData for {BookId}", toCheck.BookingId);
