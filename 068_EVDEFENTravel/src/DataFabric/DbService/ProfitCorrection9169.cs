@@ -53,11 +53,11 @@ public class ProfitCorrection9169: ControlScriptBase
 
 		logger.Debug("Collect data to repair");
 		// A fact can join several rebooks in the window, and the same booking can appear more than
-		// once, each pairing applied in turn.
+		// once, each pairing tried in turn until one is applied to the fact.
 		await using (var cmd = conn.Command(
 				@"SELECT cf.bookingid, cf.instanceid, cf.id, rf.id
 FROM gdsbookingcostschangefact cf
-inner join gdsrebookingfact rf ON cf.instanceid=rf.instanceid and cf.changed - rf.rebooked < interval '2 minute'
+inner join gdsrebookingfact rf ON cf.instanceid=rf.instanceid and rf.rebooked <= cf.changed and cf.changed - rf.rebooked < interval '2 minute'
 WHERE cf.increase=0 and cf.changetype='PricingBeforeVoid' and cf.changed>='2023-11-01'
   and rf.profitvalue>0 and rf.issystem=true and rf.rebooked>='2023-11-01';"))
 			await using (var reader = await cmd.ExecuteReaderAsync(ct))
@@ -102,6 +102,12 @@ WHERE cf.increase=0 and cf.changetype='PricingBeforeVoid' and cf.changed>='2023-
 				if (changeFact == null)
 				{
 					logger.Warning("Skip {BookId} check due to absent of GdsBookingCostsChangeFact", toCheck.BookingId);
+					continue;
+				}
+
+				if (changeFact.Increase != 0)
+				{
+					logger.Debug("Skip {BookId} since GdsBookingCostsChangeFact already has an increase", toCheck.BookingId);
 					continue;
 				}
 
