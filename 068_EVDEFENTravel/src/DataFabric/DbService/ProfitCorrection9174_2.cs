@@ -39,14 +39,16 @@ public class ProfitCorrection9174_2 : ControlScriptBase
 
 
         l.Debug("Collect data to repair");
-        // All four event numbers must exist in one session for a row to appear. The join yields
-        // one row for every combination of matching events in that session.
+        // All four event numbers must exist in one session for a row to appear. Each 3004 event is
+        // paired only with the first 3005 event that follows it, with no other 3004 in between.
         await using (var readerCmd = conn.Command(
                          "select historysession.workitem,historysession.id,he_old.id, he_new.id\n" +
                          "from historysession\n" +
                          "    inner join  historyevent_202311 he_pq on he_pq.historysession=public.historysession.id and he_pq.eventnumber=3022\n" +
                          "    inner join  historyevent_202311 he_old on he_old.historysession=public.historysession.id and he_old.eventnumber=3004\n" +
                          "    inner join  historyevent_202311 he_new on he_new.historysession=public.historysession.id and he_new.eventnumber=3005\n" +
+                         "        and he_new.id=(select min(x.id) from historyevent_202311 x where x.historysession=he_old.historysession and x.eventnumber=3005 and x.id>he_old.id)\n" +
+                         "        and not exists (select 1 from historyevent_202311 y where y.historysession=he_old.historysession and y.eventnumber=3004 and y.id>he_old.id and y.id<he_new.id)\n" +
                          "    inner join  historyevent_202311 he_no on he_no.historysession=public.historysession.id and he_no.eventnumber=3096;")
                     )
         {
