@@ -79,6 +79,12 @@ public class ProfitCorrectionEmail2Operator : ControlScriptBase
                 }
 
                 var schemeInstance = await SchemeInstance.GetAsync(context, changeFact.InstanceId.Value, false, ct);
+                if (schemeInstance == null)
+                {
+                    logger.Warning("No SchemeInstance for {BookId}", changeFact.GdsBookingId);
+                    continue;
+                }
+
                 // Optimisation data is keyed by the full booking id together with the scheme of
                 // the instance that recorded the fact.
                 var optimizationData =
