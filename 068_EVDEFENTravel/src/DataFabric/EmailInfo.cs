@@ -218,7 +218,7 @@ namespace EVDEFEN.Travel.DataFabric
                         // remaining slash pieces are treated as passenger data.
                         break;
                     }
-                    else
+                    else if (System.Diagnostics.Debugger.IsAttached)
                         System.Diagnostics.Debugger.Break();                    
                 }
             }
@@ -272,7 +272,7 @@ namespace EVDEFEN.Travel.DataFabric
                     else
                         retVal.Add(new EmailInfo(email, emailInfoType ?? default, newText, sourceType, source, null));
                 }
-                else
+                else if (System.Diagnostics.Debugger.IsAttached)
                     System.Diagnostics.Debugger.Break();
             }
 
