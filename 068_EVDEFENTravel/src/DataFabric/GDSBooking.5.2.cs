@@ -364,7 +364,7 @@ namespace EVDEFEN.Travel.DataFabric
             // optional-service cache is kept when _saveOptionalServices is set, even if dropCache
             // is requested.
             GdsOptionalService[]? services = (await GetOptionalServicesAsync(context, ct: ct, dropCache: dropCache && !_saveOptionalServices)
-                .ConfigureAwait(false))?.Where(x => !x.IsMissed && x.Status == GdsOptionalServiceStatusEnum.EmdIssued).ToArray();
+                .ConfigureAwait(false))?.Where(x => !x.IsMissed && x.Status == GdsOptionalServiceStatusEnum.EmdIssued).ToArray() ?? Array.Empty<GdsOptionalService>();
 
             GdsEmd[]? e = await GetEmdsAsync(context, ct: ct, dropCache: dropCache).ConfigureAwait(false);
             // Sorted by number and de-duplicated by number, so each EMD number appears once and
