@@ -5,6 +5,7 @@ using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Diagnostic;
 using EVDEFEN.Travel.Tasks.Common;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace EVDEFEN.Travel.Tests;
@@ -56,5 +57,40 @@ public class GdsTaskTests(TravelFixture fixture)
         var queues = await GdsSession.GetAllQueuesFromCacheAsync(context, GdsEnum.Amadeus, "STOSE2103", started, CancellationToken.None);
         Assert.Equal(["STOSE2103/1 TICKETING: 3 [0 URGENT: 2, 1 LATER: 1]", "STOSE2103/97 SCHEDULE CHANGE: 4 [0 GENERAL: 4]"],
             queues.Select(q => $"{q} [{string.Join(", ", q.Categories)}]"));
+    }
+
+    /// <summary>CarrierOptimizationBan: a stored ban is found again by its own Id.</summary>
+    [Fact]
+    public async Task Carrier_ban_is_found_again_by_its_id()
+    {
+        CarrierOptimizationBan? ban;
+        await using (var context = new DataContext())
+            ban = await CarrierOptimizationBan.BanAsync(context, GdsEnum.Amadeus, "SU", "STOSE2104", TimeSpan.FromHours(1), "first", CancellationToken.None);
+        Assert.NotNull(ban);
+        await using (var context = new DataContext())
+            Assert.NotNull(await ObjectFabric.GetObjectAsync<CarrierOptimizationBan>(ban.Id, context, false, CancellationToken.None));
+    }
+
+    /// <summary>GdsSegmentRebookList: a list stored as a bare array is read without taking the properties after it.</summary>
+    [Fact]
+    public void Rebook_list_read_from_a_bare_array_leaves_the_next_property()
+    {
+        var holder = JsonConvert.DeserializeObject<RebookListHolder>("{\"List\":[],\"After\":\"x\"}")!;
+        Assert.Empty(holder.List);
+        Assert.Equal("x", holder.After);
+    }
+
+    private sealed class RebookListHolder
+    {
+        public GdsSegmentRebookList List { get; set; } = null!;
+        public string After { get; set; } = null!;
+    }
+
+    /// <summary>GdsRemark: remarks equal but for holding separate reference arrays count once in a set.</summary>
+    [Fact]
+    public void Equal_remarks_with_separate_reference_arrays_count_once_in_a_set()
+    {
+        static GdsRemark Remark() => GdsRemark.Basic("7", "3", "RM TEST", null, [new GdsReference(GdsReferenceTypeEnum.Pax, "2")]);
+        Assert.Single(new HashSet<GdsRemark> { Remark(), Remark() });
     }
 }

@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
 		}
 
 		public override string Id {
-			get => MakeId(Gds, FunctionPrefix + CarrierCode, Pcc);
+			get => MakeId(Gds, CarrierCode, Pcc);
 			protected set {
 				// Id has the form "gds|OptimizationCarrier_XX|pcc". Empty parts are dropped, so an
 				// empty PCC gives two parts and the value is ignored.
