@@ -153,7 +153,7 @@ public static class FlightSegmentDescriptorHelper {
       : null;
 
   public static string? GetBaggageString(this IEnumerable<FlightSegmentValuedDescriptor> values) =>
-    values == null ? null : string.Join(",", values.Select(d => d.Baggage!.ToString()));
+    values == null ? null : string.Join(",", values.Select(d => d.Baggage?.ToString() ?? "no info"));
 
   /// <summary>
   /// Returns a code only when every segment carries the same one. An empty, null or mixed input
