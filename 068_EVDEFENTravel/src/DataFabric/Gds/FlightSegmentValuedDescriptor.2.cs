@@ -27,6 +27,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             ReservationClassCode = reservationClassCode;
             FareBasis = fareBasis;
             MealCodes = mealCodes;
+            Cabin = cabin;
             LastTicketingDate = lastTicketingDate;
             LastTicketingNote = lastTicketingNote;
             BagDescriptions = bagDescriptions;
