@@ -34,6 +34,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 			string statusCode) : base(flightSegmentDescriptor)
 		{
 			SegmentNumber = segmentNumber;
+			Cabin = cabin;
 			ReservationClassCode = reservationClassCode;
 			FareBasis = fareBasis;
 			MealCodes = mealCodes;
