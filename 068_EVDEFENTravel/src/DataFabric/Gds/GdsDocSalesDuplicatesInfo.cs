@@ -57,7 +57,7 @@ public class GdsDocSalesDuplicatesInfo : PersistentObject
       throw new ArgumentException("Wrong Id format (<docNo_13_digits>@<ResultDate> )", "value");
     docNo = ls[0];
     // ParseExact with "O" only accepts the round-trip format written by the Id getter.
-    date = DateTime.ParseExact(ls[1], "O", DateTimeFormatInfo.InvariantInfo);
+    date = DateTime.ParseExact(ls[1], "O", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.RoundtripKind);
   }
 
   public override List<BackendParameter> GetSelectParameters(string tableName)
