@@ -1045,7 +1045,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             catch (Exception ex)
             {
               _logger.Warning(ex, "Exception exception");
-              if (sync) ProcessCaughtException(ex.InnerException ?? ex, LastAnswer, context);
+              if (sync) ProcessCaughtException(ex, LastAnswer, context, ct);
               else await ProcessCaughtExceptionAsync(ex, LastAnswer, context, ct).ConfigureAwait(false);
             }
 
