@@ -58,12 +58,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds
       Loaded = DateTime.UtcNow;
     }
 
-    // OrderCreationDate is not assigned here, so the key date stays null and encodes as "%" even
-    // though creationDate was passed.
+    // OrderCreationDate is set from creationDate, so the key date matches the one used for lookup.
     public GdsNdcOrderInfo(GdsEnum gds, string orderId, DateTime creationDate, string officeId)
       : base(true)
     {
       OrderId = orderId;
+      OrderCreationDate = creationDate;
       Loaded = DateTime.UtcNow;
       Gds = gds;
       OfficeId = officeId;
