@@ -78,7 +78,7 @@ public class GdsPausePolicy {
   public List<string> CarrierCodes {
     get; 
     private set; 
-  }
+  } = new List<string>();
 
   /// <summary>
   /// Продолжительность задержки в секундах.
