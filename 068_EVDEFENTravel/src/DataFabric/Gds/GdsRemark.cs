@@ -183,9 +183,9 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                 hashCode = (hashCode * 397) ^ (int) RemarkType;
                 hashCode = (hashCode * 397) ^ (Category != null ? Category.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (Text != null ? Text.GetHashCode() : 0);
-                // This hashes the array reference, not its items, so two remarks that are equal
-                // through GdsReferencesComparer but hold separate arrays can hash differently.
-                hashCode = (hashCode * 397) ^ (References != null ? References.GetHashCode() : 0);
+                // References are hashed through GdsReferencesComparer, so remarks that are equal
+                // through it hash alike even when they hold separate arrays.
+                hashCode = (hashCode * 397) ^ (References != null ? GdsReference.GdsReferencesComparer.GetHashCode(References) : 0);
                 return hashCode;
             }
         }
