@@ -149,14 +149,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                 if (!(me.OldArrivalCode != null && chain[0].DepartureCode == me.OldDepartureCode) && 
                     !(me.OldArrivalCode == null && chain[0].DepartureCode == me.NewDepartureCode)) continue;
                 var idx = 1;
-                // The loop stops at the first break in connection. Because it stops at Length - 1,
-                // the last segment is always taken after a connected prefix, even if it does not
-                // connect.
-                for (; idx < chain.Length - 1; idx++)
+                // The loop stops at the first break in connection, and only the connected prefix
+                // before it is taken.
+                for (; idx < chain.Length; idx++)
                 {
                     if (chain[idx - 1].ArrivalCode != chain[idx].DepartureCode) break;
                 }
-                var chained = chain.Take(idx + 1).ToArray();
+                var chained = chain.Take(idx).ToArray();
                 // The chain must end at the old destination, or at the new destination when the
                 // change has no old arrival. Otherwise it is dropped.
                 if ((me.OldArrivalCode == null || chained.LastOrDefault()?.ArrivalCode != me.OldArrivalCode) &&

@@ -146,10 +146,10 @@ public static class GdsScheduleChangeExExtender
             if (!((me.OldArrivalCode != null && chainedSegments[0].DepartureCode == me.OldDepartureCode) || (me.OldArrivalCode == null && chainedSegments[0].DepartureCode == me.NewDepartureCode))) continue;
             
             // d stops at the first segment whose departure does not follow the previous arrival,
-            // or at the last index, and Take(d + 1) keeps the prefix up to it. E.g. VIE-DME,
-            // DME-AER for a VIE-AER change: the loop does not run, d = 1, both are kept.
+            // or at the length, and Take(d) keeps the prefix before it. E.g. VIE-DME,
+            // DME-AER for a VIE-AER change: the one link connects, d = 2, both are kept.
             var d = 1;
-            for (; d < chainedSegments.Length - 1; d++)
+            for (; d < chainedSegments.Length; d++)
             {
                 if (chainedSegments[d - 1].ArrivalCode != chainedSegments[d].DepartureCode)
                 {
@@ -157,7 +157,7 @@ public static class GdsScheduleChangeExExtender
                 }
             }
 
-            var chained = chainedSegments.Take(d + 1).ToArray();
+            var chained = chainedSegments.Take(d).ToArray();
             // The prefix counts only if it ends at the change's arrival; kept segments leave the
             // pool so a later day cannot reuse them.
             if (!((me.OldArrivalCode != null && chained.LastOrDefault()?.ArrivalCode == me.OldArrivalCode) || (me.OldArrivalCode == null && chained.LastOrDefault()?.ArrivalCode == me.NewArrivalCode))) continue;
