@@ -216,10 +216,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds {
             if (reader.TokenType == JsonToken.Null) return null;
             if (reader.TokenType == JsonToken.StartArray) {
                 values = serializer.Deserialize<List<GdsSegmentRebook>>(reader);
-            }
+            } else
             // Checking EndObject first stops the loop at the end of this object without reading
             // past it; for a bare array the reader sits on EndArray, and reading on would consume
-            // tokens after the array.
+            // tokens after the array, so the loop is skipped for it.
             while (reader.TokenType != JsonToken.EndObject && reader.Read()) {
                 if (reader.TokenType == JsonToken.PropertyName) {
                     string propName = (string)reader.Value;
