@@ -297,12 +297,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 								var oldAdClassStr = oldAdTattoo != null ? oldAdTattoo.ReservationClassCode : "-";
 								var actAdClassStr = actAdTattoo?.ReservationClassCode ?? "-";
 								// A detail is added only when the class or any fare basis differs
-								// for this segment.
+								// for this segment. A segment missing on the new side gives a null
+								// tattoo and status.
 								if (oldAdClassStr != actAdClassStr ||
 								    oldAdClass != actAdClass ||
 								    oldChTattoo != actChTattoo ||
 								    oldInTattoo != actInTattoo)
-									rebookingFact.AddDetail(actAdTattoo.GetTattoo(list1), oldAdTattoo?.GetTattoo(list1), seg.SegmentNumber, seg.DepartureDate, seg.CarrierCode, seg.FlightNumber, seg.DepartureCode, seg.ArrivalCode, oldAdClassStr, actAdClassStr, actAdTattoo.StatusCode, oldAdClass, actAdClass, oldChTattoo, actChTattoo, oldInTattoo, actInTattoo);
+									rebookingFact.AddDetail(actAdTattoo?.GetTattoo(list1), oldAdTattoo?.GetTattoo(list1), seg.SegmentNumber, seg.DepartureDate, seg.CarrierCode, seg.FlightNumber, seg.DepartureCode, seg.ArrivalCode, oldAdClassStr, actAdClassStr, actAdTattoo?.StatusCode, oldAdClass, actAdClass, oldChTattoo, actChTattoo, oldInTattoo, actInTattoo);
 							}
 
 							allRabookingsFacts.Add(rebookingFact);
