@@ -257,9 +257,9 @@ partial class GdsSession
             var segs = book.GetRealFlightSegments(context, false);
             var bookedDescriptors = keepFarebasises ? book.GetLastPQs(context, false).SelectMany(p => p.FlightSegmentValuedDescriptors).ToArray() : [];
             string lostInfo = string.Empty;
-            // The class check is evaluated again on the full list. Infinite-total quotes are let
-            // back in here, because this runs on list and not on the already filtered array.
-            listWithoutInfinitePrice = list.Where(pq =>
+            // The class check runs on the already filtered array, so infinite-total quotes stay
+            // out here.
+            listWithoutInfinitePrice = listWithoutInfinitePrice.Where(pq =>
             {
                 // A quote passes only if every booked segment finds a match in it. An empty
                 // segment list lets every quote pass.
