@@ -247,7 +247,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             {
                 var segs = book.GetRealFlightSegments(context);
                 string lostInfo = string.Empty;
-                initialList = list.Where(pq =>
+                initialList = initialList.Where(pq =>
                 {
                     // Segments come from the first passenger list when there is one, otherwise
                     // from the flight segment descriptors. Either way they are matched to the
