@@ -373,6 +373,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                     var dblSegPaxes = new Dictionary<GdsPassenger, FlightSegmentValuedDescriptor[]>();
                     var passengers = book.GetPassengers(context);
                     var tinyTickets = await book.GetTicketsAsync(context, ct).ConfigureAwait(false);
+                    if (tinyTickets == null) return rereadResult.OK;
                     var actualTinyTickets = tinyTickets.Where(x => x.IsActual).ToArray();
                     var allSegs = book.GetRealFlightSegments(context);
                     foreach (var pax in passengers)
