@@ -75,7 +75,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 		private static async Task BanGdsForFunctionSwitchPccResponsesMatch(GdsSessionContextBase context, GdsSession gds)
 		{
 			// Check if error response matches custom banned errors for Switch Pccs functions
-			if (!string.IsNullOrEmpty(gds.LastCommandError) && gds.LastAnalyzedError.ErrorResult != GdsCommandErrorResult.UndeterminedError)
+			if (!string.IsNullOrEmpty(gds.LastCommandError))
 			{
 				// Find ban duration to use from custom settings (if set)
 				var banDuration = TimeSpan.Zero;
