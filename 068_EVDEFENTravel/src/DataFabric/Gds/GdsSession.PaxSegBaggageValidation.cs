@@ -220,7 +220,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 						{
 							var tiInfo = context != null ? context.GetTiInfo(book) : "-no context-";
 							errorDetailStringBuilder.AppendLine($"Required baggage value not found for passenger {paxIndex ?? "-null-"} on segment {pqBaggageCondition.ToHumanString(false)}");
-							logger.Error("Required baggage value not found for passenger {Passenger} on segment {Segment} for {Currency} because booking is {TiInfo} isR {IsR} isPQ {@PQ}\n\tAll baggages:\n{Baggage}", paxIndex, pqBaggageCondition.ToHumanString(false), context.CalendarContext.Values.Currency, tiInfo, book.IsRefundable(), (pq.FlightSegmentValuedDescriptors?.Select(x => x.ToJson()).ToArray()), allBaggage.Select(x => x.RequiredBaggageToHumanString(context, book)));
+							logger.Error("Required baggage value not found for passenger {Passenger} on segment {Segment} for {Currency} because booking is {TiInfo} isR {IsR} isPQ {@PQ}\n\tAll baggages:\n{Baggage}", paxIndex, pqBaggageCondition.ToHumanString(false), context?.CalendarContext?.Values.Currency, tiInfo, book.IsRefundable(), (pq.FlightSegmentValuedDescriptors?.Select(x => x.ToJson()).ToArray()), allBaggage.Select(x => x.RequiredBaggageToHumanString(context, book)));
 							continue;
 						}
 
@@ -268,10 +268,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 				}
 			}
 
-			// Visits are counted per segment and per passenger. For example, one segment with
-			// conditions for passengers 1 and 2 gives 2 visits, which must equal the PaxCount sum.
-			// The sum is taken over every PQ, including those that pqFilter skipped.
-			if (!(paxCount == pqs.Sum(pq => pq.PaxCount)))
+			// Visits are counted per segment and per passenger. For example, two checked segments
+			// with conditions for passengers 1 and 2 give 4 visits, which must equal the PaxCount
+			// sum times the checked segments. The sum is taken over the PQs that pqFilter accepts.
+			if (!(paxCount == pqs.Where(pqFilter).Sum(pq => pq.PaxCount * pq.FlightSegmentValuedDescriptors.Count(d => segmentDescriptors == null || segmentDescriptors.Length == 0 || segmentDescriptors.Any(stt => stt.Equals(d))))))
 			{
 				error = TextError.Create(new Exception("There is a mismatch in baggage counts for passengers"));
 				errorDetail = "There is a mismatch in baggage counts for passengers";
@@ -369,9 +369,9 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 						.ToArray();
 
 					// The fold gives null if any value is null, otherwise true if any value is
-					// true. A match needs the fold to equal false. Aggregate has no seed, so an
-					// empty weights sequence throws.
-					bool anyBaggageWeightMatch = weights.Select(pb => (bool?)(pb.BaggageAllowance != null)).Aggregate((x, y) => x == null || y == null ? null : x == true || y == true ? true : false) == false;
+					// true. A match needs the fold to equal false. An empty weights sequence
+					// gives no match.
+					bool anyBaggageWeightMatch = weights.Length > 0 && weights.Select(pb => (bool?)(pb.BaggageAllowance != null)).Aggregate((x, y) => x == null || y == null ? null : x == true || y == true ? true : false) == false;
 					if (!anyBaggageWeightMatch)
 					{
 						Logger.Trace("Air Trip - No matching baggage weight for passengers: {args}", System.Text.Json.JsonSerializer.Serialize(new { baggageForBook = new { SegmentsWithMinimumPassengerAllowance = weights.Select(x => $"[{x.FlightSegment},{LogHelper.Serialize(x.PaxIndexes)}] {LogHelper.Serialize(x.BaggageAllowance)}") }, pqByPassengers = firstPq.Select(x => (x.Pq, systemPaxIndexedBaggageAllowanceMapping: x.Pq.GetBaggageAllowances()?.Select(x => $"{x.Value} {x.Key}"))) }));
@@ -417,7 +417,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 						})
 						.ToArray();
 
-					bool anyBaggageCountMatch = counts.Select(pb => (bool?)(pb.BaggageAllowance != null)).Aggregate((x, y) => x == null || y == null ? null : x == true || y == true ? true : false) == false;
+					bool anyBaggageCountMatch = counts.Length > 0 && counts.Select(pb => (bool?)(pb.BaggageAllowance != null)).Aggregate((x, y) => x == null || y == null ? null : x == true || y == true ? true : false) == false;
 					if (!anyBaggageCountMatch)
 					{
 						var bookBaggage = counts.Select(x => $"[{x.FlightSegment},{System.Text.Json.JsonSerializer.Serialize(x.PaxIndexes)}] {System.Text.Json.JsonSerializer.Serialize(x.BaggageAllowance)}");
