@@ -195,12 +195,12 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
 			// PQs are grouped by the set of pax indexes they cover. For each PQ, the group's
 			// PaxCount sum must equal the number of booked passengers in that PQ (for example 1 +
-			// 1 = 2), every segment must be DateOpen, and one booked segment must equal every
-			// descriptor on the listed fields.
+			// 1 = 2), every segment must be DateOpen, and every descriptor must equal some booked
+			// segment on the listed fields.
 			return isPriceDecrease || pqs.GroupBy(p => pqs.SelectMany(x => x.PaxIndexes).Distinct().Where(i => p.PaxIndexes.Contains(i)), TattooListComparer.Default).All(g =>
 				g.Select(pq => pq as GdsPQ).TakeNonNull().All(pq =>
 				{
-					var matchingSegment = book.FlightSegments.Any(c => pq.FlightSegmentValuedDescriptors.Cast<IFlightSegmentInformation>().Select(y => new
+					var matchingSegment = pq.FlightSegmentValuedDescriptors.Cast<IFlightSegmentInformation>().Select(y => new
 					{
 						y.DepartureDate,
 						y.GdsFlightNumber,
@@ -211,7 +211,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 						y.City2,
 						y.MarketingAirlineCode,
 						y.OperatingAirlineCode
-					}).All(y => c.DepartureDate == y.DepartureDate && c.GdsFlightNumber == y.GdsFlightNumber && c.FlightNumber == y.FlightNumber && c.DepartureLocation == y.DepartureLocation && c.ArrivalLocation == y.ArrivalLocation && c.City1 == y.City1 && c.City2 == y.City2 && c.MarketingAirlineCode == y.MarketingAirlineCode && c.OperatingAirlineCode == y.OperatingAirlineCode));
+					}).All(y => book.FlightSegments.Any(c => c.DepartureDate == y.DepartureDate && c.GdsFlightNumber == y.GdsFlightNumber && c.FlightNumber == y.FlightNumber && c.DepartureLocation == y.DepartureLocation && c.ArrivalLocation == y.ArrivalLocation && c.City1 == y.City1 && c.City2 == y.City2 && c.MarketingAirlineCode == y.MarketingAirlineCode && c.OperatingAirlineCode == y.OperatingAirlineCode));
 					return g.Sum(pq => pq.PaxCount) == book.Passengers.Count(pax => pq.PaxIndexes.Contains(pax.PaxIndex)) && pq.GetFlightSegmentsAvailability().All(y => y.ClosedStatus == ClosedStatus.DateOpen) && matchingSegment;
 				}));
 		}
