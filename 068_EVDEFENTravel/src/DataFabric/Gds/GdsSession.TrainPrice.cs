@@ -65,7 +65,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 						{
 							var tiInfo = context != null ? context.GetTiInfo(book) : "-no context-";
 							errorDetailStringBuilder.AppendLine($"Required baggage value not found for passenger {paxIndex ?? "-null-"} on segment {pqBaggageCondition.ToHumanString(false)}");
-							Serilog.Log.Information("Required baggage value not found for passenger {Passenger} on segment {Segment} for {Currency} because booking is {TiInfo} isR {IsR} isPQ {@PQ}", paxIndex, pqBaggageCondition.ToHumanString(false), context.CalendarContext.Values.Currency, tiInfo, book.IsRefundable(), pq.FlightSegmentValuedDescriptors.Select(x => x.ToJson()).ToArray());
+							Serilog.Log.Information("Required baggage value not found for passenger {Passenger} on segment {Segment} for {Currency} because booking is {TiInfo} isR {IsR} isPQ {@PQ}", paxIndex, pqBaggageCondition.ToHumanString(false), context?.CalendarContext.Values.Currency, tiInfo, book.IsRefundable(), pq.FlightSegmentValuedDescriptors.Select(x => x.ToJson()).ToArray());
 							allHaveSameBaggage = false;
 							continue;
 						}
@@ -106,7 +106,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
 			// Visits are counted per segment and per passenger. errorDetail is assigned inside the
 			// exception message expression.
-			if (paxCount != pqs.Sum(pq => pq.PaxCount))
+			if (paxCount != pqs.Sum(pq => pq.PaxCount * pq.FlightSegmentValuedDescriptors.Length))
 			{
 				error = TextError.Create(new Exception(errorDetail = "There is a mismatch in baggage counts for passengers"));
 				return false;
