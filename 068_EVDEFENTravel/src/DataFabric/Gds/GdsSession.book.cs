@@ -230,7 +230,7 @@ public abstract partial class GdsSession
                             // adult, child or infant fare basis differs. A missing side shows as
                             // "-" or null.
                             if (b1 != b2 || fodCnel != tatCnel || fodCchd != tatCchd || fodCinf != tatCinf)
-                                rebookingFact.AddDetail(tatCn.GetTattoo(segments), fodCn?.GetTattoo(segments), seg.SegmentNumber, seg.DepartureDate, seg.CarrierCode, seg.FlightNumber, seg.DepartureCode, seg.ArrivalCode, b1, b2, tatCn.StatusCode, fodCnel, tatCnel, fodCchd, tatCchd, fodCinf, tatCinf);
+                                rebookingFact.AddDetail(tatCn?.GetTattoo(segments), fodCn?.GetTattoo(segments), seg.SegmentNumber, seg.DepartureDate, seg.CarrierCode, seg.FlightNumber, seg.DepartureCode, seg.ArrivalCode, b1, b2, tatCn?.StatusCode, fodCnel, tatCnel, fodCchd, tatCchd, fodCinf, tatCinf);
                         }
                         rebookingFacts.Add(rebookingFact);
                     }
