@@ -574,10 +574,11 @@ public abstract partial class GdsSession :
                     reopened = true;
                     continue;
                 }
+                reopened = true;
             }
 
-            // From the second pass on, a read is attempted only if the previous pass ended in a
-            // failed reopen. Otherwise the method returns null here. For example, a miss on pass 1
+            // From the second pass on, a read is attempted only if a reopen was attempted on this
+            // pass or the previous one. Otherwise the method returns null here. For example, a miss on pass 1
             // falls through the try block, waits 5 s, and then returns null on pass 2.
             if (retryCount > 1 && !reopened)
             {
