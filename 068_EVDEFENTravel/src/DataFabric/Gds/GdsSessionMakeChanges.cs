@@ -221,11 +221,11 @@ public abstract partial class GdsSession
                             .ToArray();
                         if (dblSegs.Length > 0)
                         {
-                            // Dictionary.Add throws if the same passenger has overlap with two
-                            // later tickets. So a passenger with three tickets that all cover the
-                            // same segment fails here with an argument exception rather than the
-                            // fatal ticketing error.
-                            dblSegPaxes.Add(pax, dblSegs);
+                            // Overlaps of the same passenger with several later tickets are merged
+                            // into one entry, so all of them reach the fatal ticketing error.
+                            dblSegPaxes[pax] = dblSegPaxes.TryGetValue(pax, out var prevSegs)
+                                ? prevSegs.Concat(dblSegs).Distinct().ToArray()
+                                : dblSegs;
                         }
                     }
                 }
