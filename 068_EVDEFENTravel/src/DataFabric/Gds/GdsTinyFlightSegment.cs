@@ -58,7 +58,6 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             hashCode.Add(FlightNumber);
             hashCode.Add(ReservationClassCode);
             hashCode.Add(Status);
-            hashCode.Add(IsConnection);
             return hashCode.ToHashCode();
         }
 
@@ -341,14 +340,15 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// </summary>
         public async Task FixTimesAsync(DataContext context, DateTime afterDateUtc, int afterGapDays = 360)
         {
-            // The unknown-place result is DateTime.MaxValue, which always counts as too late.
-            while (((await GetDepartureDateTimeUtcAsync(context).ConfigureAwait(false)).Subtract(afterDateUtc)).TotalDays > afterGapDays)
+            // The unknown-place result is DateTime.MaxValue, which stops the loop, so an unknown
+            // time is left as it is.
+            while (await GetDepartureDateTimeUtcAsync(context).ConfigureAwait(false) is var departureUtc && departureUtc != DateTime.MaxValue && departureUtc.Subtract(afterDateUtc).TotalDays > afterGapDays)
             {
                 DepartureDateTime = DepartureDateTime.AddYears(-1);
                 _departureDateTimeUtc = null;
             }
 
-            while (((await GetArrivalDateTimeUtcAsync(context).ConfigureAwait(false)).Subtract(afterDateUtc)).TotalDays > afterGapDays)
+            while (await GetArrivalDateTimeUtcAsync(context).ConfigureAwait(false) is var arrivalUtc && arrivalUtc != DateTime.MaxValue && arrivalUtc.Subtract(afterDateUtc).TotalDays > afterGapDays)
             {
                 ArrivalDateTime = ArrivalDateTime.AddYears(-1);
                 _arrivalDateTimeUtc = null;
