@@ -508,7 +508,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			if (data.Duplicates != null)
 			{
 				foreach (var duplicate in data.Duplicates)
-					hasChanges |= !await duplicate.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(false);
+					hasChanges |= await duplicate.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(false);
 			}
 			// Saves only when some part reported changes. The return value then reflects the save
 			// result rather than the cleanup result.
