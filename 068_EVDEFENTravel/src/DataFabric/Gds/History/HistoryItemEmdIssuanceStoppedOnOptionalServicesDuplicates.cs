@@ -120,8 +120,8 @@ public class HistoryItemEmdIssuanceStoppedOnOptionalServicesDuplicates : History
         {
             foreach (var o in data.Duplicates)
             {
-                // The result is negated, so a service that reports false counts as changed.
-                hasChanges |= !await o.CleanupPersonalDataAsync(context, destroyed, ct);
+                // A service that reports true counts as changed.
+                hasChanges |= await o.CleanupPersonalDataAsync(context, destroyed, ct);
             }
         }
 
