@@ -51,6 +51,6 @@ public class HistoryItemErrorIgnoreReread : HistoryItemBase
         // GetData returns null when the event holds no readable payload; the null-conditional then
         // yields null details.
         var pr = GetData<Data>(historyEvent);
-        return pr?.IgnoreResult.PrepareErrors(pr.Error);
+        return pr?.IgnoreResult == null ? pr?.Error : pr.IgnoreResult.PrepareErrors(pr.Error);
     }
 }
