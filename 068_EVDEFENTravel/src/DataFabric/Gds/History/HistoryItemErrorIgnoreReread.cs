@@ -55,9 +55,9 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		{
 			var data = GetData<Data>(historyEvent);
 
-			// Returns null when the stored data cannot be read. Otherwise the ignore result
-			// formats the stored error.
-			return data?.IgnoreResult.PrepareErrors(data.Error);
+			// Returns null when the stored data cannot be read. Otherwise the ignore result formats
+			// the stored error; without an ignore result the raw error is shown.
+			return data?.IgnoreResult?.PrepareErrors(data.Error) ?? data?.Error;
 		}
 		#endregion // HistoryItemBase methods
 
