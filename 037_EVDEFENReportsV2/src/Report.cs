@@ -100,7 +100,7 @@ namespace EVDEFEN.Reports.V2 {
         /// Each reserved character becomes a space, so the length stays the same.
         /// </summary>
         protected static String ValidateSheetName(String inString) {
-            return inString.Replace(':', ' ').Replace('/', ' ').Replace('\\', ' ').Replace('?', ' ').Replace('[', ' ').Replace(']', ' ');
+            return inString.Replace(':', ' ').Replace('/', ' ').Replace('\\', ' ').Replace('?', ' ').Replace('*', ' ').Replace('[', ' ').Replace(']', ' ');
         }
 
         /// <summary>
