@@ -31,10 +31,6 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             cancellationToken.ThrowIfCancellationRequested();
             result.Offers = _result.AirlineOffers?.Offer.Select(rsOffer =>
             {
-                // The offer-level currency is always the first currency metadata entry, whatever
-                // the offer.
-                string totalPriceCode = _result.Metadata?.Currency?.CurrencyMetadatas?.CurrencyMetadata?.FirstOrDefault()?.MetadataKey;
-                string totalDecimals = iCurrencyMetadatas.FirstOrDefault(cm => cm.MetadataKey == totalPriceCode)?.Decimals;
                 string[] shoppingFlightRefs = rsOffer.FlightsOverview?.FlightRef?.Select(fr => fr.Value).ToArray();
                 // Lazy query with one entry per segment reference of each fare component that an
                 // offer item's services point at. It is re-enumerated for every segment below. The
@@ -214,7 +210,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                         },
                         Onds = new SegmentOriginDestination()
                         {
-                            Leg = _result.OriginDestinations?.OriginDestination?.Where(od => shoppingFlightRefs.Any(fr => od.FlightReferences.Value.Split(' ', StringSplitOptions.RemoveEmptyEntries).Contains(fr))).SelectMany(od => od.FlightReferences.Value.Split(' ', StringSplitOptions.RemoveEmptyEntries)).Select(fr => iFlightList.First(f => f.FlightKey == fr)).Select(f => new BrivoLio.Ond()
+                            Leg = _result.OriginDestinations?.OriginDestination?.Select(od => od.FlightReferences.Value.Split(' ', StringSplitOptions.RemoveEmptyEntries)).Where(odRefs => shoppingFlightRefs.Any(fr => odRefs.Contains(fr))).SelectMany(odRefs => odRefs).Select(fr => iFlightList.First(f => f.FlightKey == fr)).Select(f => new BrivoLio.Ond()
                             {
                                 DepartureAirport = f.Departure.AirportCode.Value,
                                 DepartureCountry = f.Departure.CountryCode,
