@@ -80,11 +80,9 @@ namespace EVDEFEN.Documents.Recognition.Stages.Extraction.Documents
 
             // Each comma-separated part is stripped of non-alphanumerics, upper-cased and dropped
             // if blank, e.g. " smith , john. " becomes "SMITH,JOHN".
-            value = value.Split(',')
+            value = string.Join(",", value.Split(',')
                          .Select(n => n.RemoveNonAlphanumeric().NormalizeSpaces().Trim().ToUpper())
-                         .Where(n => !string.IsNullOrWhiteSpace(n))
-                         .DefaultIfEmpty(string.Empty)
-                         .Aggregate((current, next) => current + "," + next);
+                         .Where(n => !string.IsNullOrWhiteSpace(n)));
 
             // Exactly two space-separated words become comma-separated, so "SMITH JOHN" becomes
             // "SMITH,JOHN". Three or more words stay as they are.
