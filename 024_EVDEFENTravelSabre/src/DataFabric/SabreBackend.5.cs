@@ -551,17 +551,12 @@ MAXIMUM PERMITTED MILEAGE       Q  CHI  X2MIA  X3SCL  ANYWHERE IN USA AND 2 CHAR
 
                 var ticketAccesses = historyRs?.HistoricalInfo?.Where(x => x.AccountingInfo != null && x.AccountingInfo.Any(a => a.TicketNumber == gdsTicket.TicketNo)).ToArray() ?? [];
 
-                if (ticketAccesses.Length == 0 && historyRecords.Length > 0 && (gdsTicket.IssuedDate == null || !gdsTicket.ConfidentData.HasFlag(ConfidentTicketDataEnum.IssueDateIsConfident)))
-                {
-                    gdsTicket.IssuedDate = SabreDatesHelper.SabreTimeToUtc(historyRecords[0].ItineraryRef.Source.CreateDateTime);
-                    gdsTicket.ConfidentData |= ConfidentTicketDataEnum.IssueDateIsConfident;
-                }
-
                 // The ticket's own accounting entry gives the date when there is one; the office's
                 // earliest entry above is used only without it.
-                if (ticketAccesses.Length != 0 && (gdsTicket.IssuedDate == null || !gdsTicket.ConfidentData.HasFlag(ConfidentTicketDataEnum.IssueDateIsConfident)))
+                var issueRecord = ticketAccesses.Length != 0 ? ticketAccesses[0] : historyRecords.FirstOrDefault();
+                if (issueRecord != null && (gdsTicket.IssuedDate == null || !gdsTicket.ConfidentData.HasFlag(ConfidentTicketDataEnum.IssueDateIsConfident)))
                 {
-                    gdsTicket.IssuedDate = SabreDatesHelper.SabreTimeToUtc(ticketAccesses[0].ItineraryRef.Source.CreateDateTime);
+                    gdsTicket.IssuedDate = SabreDatesHelper.SabreTimeToUtc(issueRecord.ItineraryRef.Source.CreateDateTime);
                     gdsTicket.ConfidentData |= ConfidentTicketDataEnum.IssueDateIsConfident;
                 }
 

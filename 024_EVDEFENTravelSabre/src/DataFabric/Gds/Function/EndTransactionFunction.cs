@@ -246,9 +246,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
                     }
                 }
 
-                // Mirrors GetErrorText: with a possible auto-commit this error counts as success.
-                if (_possibleAutoCommit && answer?.ApplicationResults?.Error != null &&
-                    (GetErrors(answer.ApplicationResults) ?? string.Empty).IndexOf("ITINERARY REQUIRED TO COMPLETE TRANSACTION", StringComparison.Ordinal) > -1) return true;
+                if (IsAutoCommitItineraryError(answer)) return true;
 
                 // Otherwise success means only that the reply carries a Success element; a null reply or
                 // missing ApplicationResults gives false.
@@ -290,16 +288,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
                     }
                 }
 
-                if (answer?.ApplicationResults?.Error != null)
-                {
-                    var errors = GetErrors(answer.ApplicationResults) ?? string.Empty;
-                    if (_possibleAutoCommit)
-                    {
-                        // Mirrors GetErrorText: with a possible auto-commit this error counts as
-                        // success even though no Success element is present.
-                        if (errors.IndexOf("ITINERARY REQUIRED TO COMPLETE TRANSACTION", StringComparison.Ordinal) > -1) return true;
-                    }
-                }
+                if (IsAutoCommitItineraryError(answer)) return true;
 
                 return answer?.ApplicationResults?.Success != null;
             }
@@ -307,6 +296,16 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds.Function
             {
                 context.BackendHints = backendHints;
             }
+        }
+
+        /// <summary>
+        /// Mirrors GetErrorText: with a possible auto-commit the "ITINERARY REQUIRED" error counts
+        /// as success even though no Success element is present.
+        /// </summary>
+        private bool IsAutoCommitItineraryError(EndTransactionRS answer)
+        {
+            return _possibleAutoCommit && answer?.ApplicationResults?.Error != null &&
+                (GetErrors(answer.ApplicationResults) ?? string.Empty).IndexOf("ITINERARY REQUIRED TO COMPLETE TRANSACTION", StringComparison.Ordinal) > -1;
         }
 
         /// <summary>
