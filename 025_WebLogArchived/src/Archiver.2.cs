@@ -477,6 +477,17 @@ namespace WebLog.Archived
             return false;
         }
 
+        /// <summary>
+        /// Reads stdout and stderr together, so a process that fills one pipe while the other is
+        /// being read cannot block.
+        /// </summary>
+        private static async Task<(string Output, string Error)> ReadOutputAndErrorAsync(Process process, CancellationToken ct)
+        {
+            var outputTask = process.StandardOutput.ReadToEndAsync(ct);
+            var errorTask = process.StandardError.ReadToEndAsync(ct);
+            return (await outputTask.ConfigureAwait(false), await errorTask.ConfigureAwait(false));
+        }
+
         internal static async Task<List<string>?> LinuxArchiveToFileAsync(IEnumerable<DbStoredData> toArchive, string gzipFilePath,
             string encryptionPassword, string logBaseDir, string tarPathPrefix, CancellationToken ct)
         {
@@ -530,10 +541,7 @@ namespace WebLog.Archived
                 }
                 // Closing stdin marks the end of the list. Without this, tar waits forever.
                 tar.StandardInput.Close();
-                var tarOutputTask = tar.StandardOutput.ReadToEndAsync(ct);
-                var tarErrorTask = tar.StandardError.ReadToEndAsync(ct);
-                var tarOutput = await tarOutputTask.ConfigureAwait(false);
-                var tarError = await tarErrorTask.ConfigureAwait(false);
+                var (tarOutput, tarError) = await ReadOutputAndErrorAsync(tar, ct).ConfigureAwait(false);
                 await tar.WaitForExitAsync(ct).ConfigureAwait(false);
                 // tar may exit 0 when cancellation stops the list partway. The cancellation check
                 // throws away that incomplete archive.
@@ -594,10 +602,7 @@ namespace WebLog.Archived
                     return null;
                 }
                 await gpg.StandardInput.WriteLineAsync(encryptionPassword).ConfigureAwait(false);
-                var gpgOutputTask = gpg.StandardOutput.ReadToEndAsync(ct);
-                var gpgErrorTask = gpg.StandardError.ReadToEndAsync(ct);
-                var gpgOutput = await gpgOutputTask.ConfigureAwait(false);
-                var gpgError = await gpgErrorTask.ConfigureAwait(false);
+                var (gpgOutput, gpgError) = await ReadOutputAndErrorAsync(gpg, ct).ConfigureAwait(false);
                 await gpg.WaitForExitAsync(ct).ConfigureAwait(false);
                 if (gpg.ExitCode != 0 || !File.Exists(encArchiveName))
                 {
@@ -659,10 +664,7 @@ namespace WebLog.Archived
                         return false;
                     }
                     await gpg.StandardInput.WriteLineAsync(archivePassword).ConfigureAwait(false);
-                    var gpgOutputTask = gpg.StandardOutput.ReadToEndAsync(ct);
-                    var gpgErrorTask = gpg.StandardError.ReadToEndAsync(ct);
-                    var gpgOutput = await gpgOutputTask.ConfigureAwait(false);
-                    var gpgError = await gpgErrorTask.ConfigureAwait(false);
+                    var (gpgOutput, gpgError) = await ReadOutputAndErrorAsync(gpg, ct).ConfigureAwait(false);
                     await gpg.WaitForExitAsync(ct).ConfigureAwait(false);
                     if (gpg.ExitCode != 0 || !File.Exists(outArchivePath))
                     {
@@ -690,10 +692,7 @@ namespace WebLog.Archived
                 using var tar = Process.Start(tarProcInfo);
                 if (tar == null)
                     return false;
-                var tarOutputTask = tar.StandardOutput.ReadToEndAsync(ct);
-                var tarErrorTask = tar.StandardError.ReadToEndAsync(ct);
-                var tarOutput = await tarOutputTask.ConfigureAwait(false);
-                var tarError = await tarErrorTask.ConfigureAwait(false);
+                var (tarOutput, tarError) = await ReadOutputAndErrorAsync(tar, ct).ConfigureAwait(false);
                 await tar.WaitForExitAsync(ct).ConfigureAwait(false);
 
                 if (deleteOutArchive)
