@@ -385,8 +385,9 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                     ursegment.RFICSubCode = ursegment.RFICSubCode ?? rfic?.ToString("D");
                 }
 
-                foreach (var pendingSeat in seatMapOperations.Count > 0 ? Array.Empty<TakeSeatRequest>() : new[] { seatToTake })
+                if (seatMapOperations.Count == 0)
                 {
+                    var pendingSeat = seatToTake;
                     try
                     {
                         // The first text of each description is joined with ", " for the failure

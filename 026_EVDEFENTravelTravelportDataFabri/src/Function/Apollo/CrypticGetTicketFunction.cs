@@ -308,12 +308,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
                         // it; if the display ends first, it is never stored.
                         ticket.Endorsment = endorsement;
                         inEndorsement = false;
-                        if (line?.StartsWith("RLOC ", StringComparison.Ordinal) != true)
-                            continue;
                     }
-
-                    if (inEndorsement)
-                        continue;
                 }
                 if (string.IsNullOrWhiteSpace(ticket.PNR) && (line?.StartsWith("RLOC ", StringComparison.Ordinal) ?? false))
                 {

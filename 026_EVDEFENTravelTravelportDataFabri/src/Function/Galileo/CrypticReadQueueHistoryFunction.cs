@@ -181,10 +181,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                                 {
                                     // The parsed time is converted with the home timezone chosen
                                     // by the caller.
-                                    if (creationTime.TzToUtc(homeTimezone) > DateTime.UtcNow.AddDays(1))
-                                        creationTime = creationTime.AddYears(-1);
-                                    creationTime = creationTime.TzToUtc(homeTimezone);
-                                    queue.PlacementDate = creationTime;
+                                    var creationUtc = creationTime.TzToUtc(homeTimezone);
+                                    if (creationUtc > DateTime.UtcNow.AddDays(1))
+                                        creationUtc = creationTime.AddYears(-1).TzToUtc(homeTimezone);
+                                    queue.PlacementDate = creationUtc;
                                 }
                                 else
                                 {
