@@ -432,9 +432,9 @@ public sealed class PassiveDetectorProcessor : BackgroundService
             var waitTask = _cycleSignal.WaitAsync(waitCts.Token);
             // The auto-reset event remembers one Set made while nobody waited, so a completion
             // during the scan still ends this wait at once. Several Sets collapse into one.
-            var delayTask = Task.Delay(cycleDelay, ct);
+            var delayTask = Task.Delay(cycleDelay, waitCts.Token);
             await Task.WhenAny(waitTask, delayTask).ConfigureAwait(false);
-            // Remove a still-pending waiter so it does not take a later signal.
+            // Remove a still-pending waiter so it does not take a later signal, and stop the delay.
             waitCts.Cancel();
         }
         catch (OperationCanceledException)

@@ -11,15 +11,15 @@ namespace EVDEFEN.Reports.V2
             // Results are cached per currency code for the process lifetime; a missing currency is
             // cached as an empty symbol and is never looked up again. Access to the dictionary is
             // guarded by a lock.
-            bool cached;
-            lock (_currencySymbols) cached = _currencySymbols.ContainsKey(currency);
-            if (!cached)
-            {
-                Currency curr = await Currency.GetCurrencyAsync(currency, context, ct, false).ConfigureAwait(false);
-                lock (_currencySymbols) _currencySymbols[currency] = curr?.Symbol ?? "";
-            }
+            string symbol;
+            lock (_currencySymbols)
+                if (_currencySymbols.TryGetValue(currency, out symbol))
+                    return symbol;
 
-            lock (_currencySymbols) return _currencySymbols[currency];
+            Currency curr = await Currency.GetCurrencyAsync(currency, context, ct, false).ConfigureAwait(false);
+            symbol = curr?.Symbol ?? "";
+            lock (_currencySymbols) _currencySymbols[currency] = symbol;
+            return symbol;
         }
         
         private static Dictionary<string, string> _currencySymbols = new Dictionary<string, string>();

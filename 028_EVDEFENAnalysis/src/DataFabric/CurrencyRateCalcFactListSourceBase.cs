@@ -106,14 +106,12 @@ namespace EVDEFEN.Analysis.DataFabric
         sb.Append(fieldName.ToLower()).AppendLine(", ");
       }
 
-      if (CurrencyFieldName != null && Currency != null)
-        sb.Append(AmountFieldName).AppendLine("* cr.rate as amount");
-      else
-        sb.Append(AmountFieldName).AppendLine(" as amount");
+      var convertCurrency = CurrencyFieldName != null && Currency != null;
+      sb.Append(AmountFieldName).AppendLine(convertCurrency ? "* cr.rate as amount" : " as amount");
 
       sb.Append(" FROM ").Append(tableName).Append(" ").AppendLine(tableName);
 
-      if (CurrencyFieldName != null && Currency != null)
+      if (convertCurrency)
       {
         sb.AppendLine(
           $"left join v_currencyrate_v3(toc='{EscapeString(Currency)}', clientname='{escapedClientName}') cr ON (cr.clientname = {tableName}.clientname) AND ({tableName}.{CurrencyFieldName} = cr.fromcurrency)");

@@ -29,9 +29,9 @@ public class ProcessingHistorySearch : IProcessingHistorySearch
         // by the same object.
         var isReady = this.isReady ?? await IsManticoreReadyAsync();
 
-        this.isReady = isReady ? true : null;
+        if (isReady) this.isReady = true;
 
-        return this.isReady.GetValueOrDefault();
+        return isReady;
     }
 
     private async Task<bool> IsManticoreReadyAsync()

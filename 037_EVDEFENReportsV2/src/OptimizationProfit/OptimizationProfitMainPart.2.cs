@@ -508,15 +508,13 @@ public partial class OptimizationProfitMainPart : ReportPartBase
 
                     // The email and rate totals are each awaited before the next call starts, so
                     // the calls never write to the sheet at the same time.
-                    Task<double> initialRebookOptimization = GetRebookCommentForBookingAsync(context, booking, instance.SchemeId, instance.Id,
+                    double initialRebookOptimization = await GetRebookCommentForBookingAsync(context, booking, instance.SchemeId, instance.Id,
                         instance.HomePCC, pccInfo?.PCC,
-                        ChangeType.Email, currency, summaryOfficeCell, ctx);
-                    await initialRebookOptimization.ConfigureAwait(false);
+                        ChangeType.Email, currency, summaryOfficeCell, ctx).ConfigureAwait(false);
 
-                    var rateChangeComment = GetRebookCommentForBookingAsync(context, booking, instance.SchemeId, Guid.Empty,
+                    var rateChangeComment = await GetRebookCommentForBookingAsync(context, booking, instance.SchemeId, Guid.Empty,
                         instance.HomePCC, pccInfo?.PCC,
-                        ChangeType.Rate, currency, summaryRateCell, ctx);
-                    await rateChangeComment.ConfigureAwait(false);
+                        ChangeType.Rate, currency, summaryRateCell, ctx).ConfigureAwait(false);
 
 
 
@@ -527,11 +525,11 @@ public partial class OptimizationProfitMainPart : ReportPartBase
 
                     // The office change column sums office savings and rebook savings taken from
                     // email change facts.
-                    summaryOfficeCell.Value = (officeChangeComment + await initialRebookOptimization).ToString().RoundMoney(currency);
+                    summaryOfficeCell.Value = (officeChangeComment + initialRebookOptimization).ToString().RoundMoney(currency);
                     summaryOfficeCell.Style.Numberformat.Format = $@"[$-ru-RU,1049]#,##0.00\ {CurrenciesHelper.ParseCurrency(currency).ScreenSymbol}";
                     summaryFareCell.Value = fareChangeComment.ToString().RoundMoney(currency);
                     summaryFareCell.Style.Numberformat.Format = $@"[$-ru-RU,1049]#,##0.00\ {CurrenciesHelper.ParseCurrency(currency).ScreenSymbol}";
-                    summaryRateCell.Value = rateChangeComment.Result.ToString().RoundMoney(currency);
+                    summaryRateCell.Value = rateChangeComment.ToString().RoundMoney(currency);
                     summaryRateCell.Style.Numberformat.Format = $@"[$-ru-RU,1049]#,##0.00\ {CurrenciesHelper.ParseCurrency(currency).ScreenSymbol}";
                     // The routing change is stored as a negative number, so its sign is flipped to
                     // show a saving.
@@ -599,7 +597,7 @@ public partial class OptimizationProfitMainPart : ReportPartBase
                         ? (double?) (minimumPrice - maximumPrice) * 1.1
                         : ((double)
                             (committedTotalPrice - firstSheetResult) + (double)officeChangeComment +
-                           rateChangeComment.Result + (double)fareChangeComment -
+                           rateChangeComment + (double)fareChangeComment -
                            (double)(fareChangeComment != null ? 1 : 0) *10
                            + routingDeltaPercent);
 

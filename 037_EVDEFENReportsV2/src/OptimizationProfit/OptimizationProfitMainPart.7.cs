@@ -311,8 +311,8 @@ namespace EVDEFEN.Reports.V2.OptimizationProfit
                             var maxDateIndex = curReobookinProfitList.Value.Last90dayOptimizationsAmount.OrderBy(x => x.Key).FirstOrDefault(x => x.Value.Sum > 0).Key;
                             // Average is taken over the days with positive profit only. If no
                             // day has a positive Sum, the average is 0.
-                            var averageProfit = (double?)(!curReobookinProfitList.Value.Last90dayOptimizationsAmount.Any(x => x.Value.Sum > 0) ? 0 : curReobookinProfitList.Value.Last90dayOptimizationsAmount.Where(x => x.Value.Sum > 0).Average(x => x.Value.Sum));
-                            var attemptedPnrs = (double?)(!curReobookinProfitList.Value.Last90dayOptimizationsAmount.Any(x => x.Value.Count > 0) ? 0 : curReobookinProfitList.Value.Last90dayOptimizationsAmount.Where(x => x.Value.Count > 0).Average(x => x.Value.Count));
+                            var averageProfit = (double?)curReobookinProfitList.Value.Last90dayOptimizationsAmount.Where(x => x.Value.Sum > 0).Select(x => x.Value.Sum).DefaultIfEmpty().Average();
+                            var attemptedPnrs = (double?)curReobookinProfitList.Value.Last90dayOptimizationsAmount.Where(x => x.Value.Count > 0).Select(x => x.Value.Count).DefaultIfEmpty().Average();
                             // Chart source data is written from column 15 onward, newest date
                             // first, with white font so that it stays invisible on the sheet.
                             foreach (var dkey in curReobookinProfitList.Value.Last90dayOptimizationsAmount.Keys.OrderByDescending(x => x))
