@@ -20,13 +20,10 @@ public class SystemDProxy : ISystemDProxy
 	readonly ConcurrentDictionary<string, IUnit> _units = new();
 	readonly ConcurrentDictionary<string, IService> _services = new();
 	/// <summary>
-	/// A plain Dictionary, written only while _locker is held; see _unitWatchersSync.
+	/// Written only while _locker is held; concurrent, because the bus callback reads it without
+	/// that lock.
 	/// </summary>
-	readonly Dictionary<string, UnitWatcher> _unitWatchers = new();
-	/// <summary>
-	/// Guards writes to _unitWatchers against reads from the bus callback.
-	/// </summary>
-	readonly object _unitWatchersSync = new();
+	readonly ConcurrentDictionary<string, UnitWatcher> _unitWatchers = new();
 	/// <summary>
 	/// Capacity 1 makes it a mutex that works across awaits.
 	/// </summary>
@@ -121,11 +118,7 @@ public class SystemDProxy : ISystemDProxy
 			if (_unitWatchers.ContainsKey(serviceName)) return true;
 
 			// Registration stays inside the lock, so two callers cannot add the same key.
-			var newWatcher = new UnitWatcher(await unit.WatchPropertiesAsync(changes => ServicePropertyChanged(serviceName, changes)).ConfigureAwait(false));
-			lock (_unitWatchersSync)
-			{
-				_unitWatchers.Add(serviceName, newWatcher);
-			}
+			_unitWatchers.TryAdd(serviceName, new UnitWatcher(await unit.WatchPropertiesAsync(changes => ServicePropertyChanged(serviceName, changes)).ConfigureAwait(false)));
 			return true;
 		}
 		finally
@@ -143,13 +136,7 @@ public class SystemDProxy : ISystemDProxy
 	{
 		// The default pair has a null Value, which covers change batches that lack ActiveState.
 		var activeState = changes.Changed.FirstOrDefault(x => x.Key == "ActiveState");
-		UnitWatcher? watcher;
-		bool found;
-		lock (_unitWatchersSync)
-		{
-			found = _unitWatchers.TryGetValue(serviceName, out watcher);
-		}
-		if (found && watcher != null)
+		if (_unitWatchers.TryGetValue(serviceName, out var watcher))
 		{
 			if (activeState.Value != null && !String.Equals((string)activeState.Value, watcher.State, StringComparison.Ordinal))
 			{
