@@ -181,8 +181,9 @@ namespace EVDEFEN.Midoffice
         public static decimal GetPriceAsPercentWithMaxAndMin(decimal cost, object percent, object minLimit, object maxLimit)
         {
             decimal fee = cost * (Convert.ToDecimal(percent) / 100);
-            if (fee < Convert.ToDecimal(minLimit)) fee = Convert.ToDecimal(minLimit);
-            if (fee > Convert.ToDecimal(maxLimit)) fee = Convert.ToDecimal(maxLimit);
+            decimal min = Convert.ToDecimal(minLimit), max = Convert.ToDecimal(maxLimit);
+            if (fee < min) fee = min;
+            if (fee > max) fee = max;
             return cost + fee;
         }
 

@@ -87,8 +87,6 @@ namespace EVDEFEN.Travel.Transfer
             bool isedc = false;
             using (var conn = (BackofficeAppConnector.Default as TransferConnector).GetOpenedConnection(context))
             {
-                if (conn.State != System.Data.ConnectionState.Open)
-                    conn.Open();
                 using (DbCommand cmd = conn.Command(
                     "SELECT [Name],[card] FROM [Paymenttype] WITH(NOLOCK) WHERE company=@company AND [paymenttype]=@paymenttype")
                     .Parameter("@company",company).

@@ -633,6 +633,11 @@ namespace EVDEFEN.Travel.Transfer.DataAccess
                     {
                         if (objMemberAsProperty.CanWrite)
                         {
+                            // A Nullable enum or DateTimeOffset is bound as its underlying type.
+                            var propType = objMemberAsProperty.PropertyType;
+                            var nullableOf = Nullable.GetUnderlyingType(propType);
+                            if (nullableOf != null && (nullableOf.IsEnum || nullableOf == typeof(DateTimeOffset)))
+                                propType = nullableOf;
                             // Checks run in this order: null, then enum (parsed case-insensitively
                             // from a string when the conversion type is string, otherwise from its
                             // number), then the Nullable underlying type, then DateTime with a set
@@ -640,11 +645,11 @@ namespace EVDEFEN.Travel.Transfer.DataAccess
                             // conversion.
                             objMemberAsProperty.SetValue(classObject,
                                 objValue == null ? null :
-                                objMemberAsProperty.PropertyType.IsEnum ? part.convertToType != null && part.convertToType.Equals(typeof(string)) ? Enum.Parse(objMemberAsProperty.PropertyType, objValue.ToString(), true) : Enum.ToObject(objMemberAsProperty.PropertyType, objValue) :
-                                Nullable.GetUnderlyingType(objMemberAsProperty.PropertyType) != null ? (Nullable.GetUnderlyingType(objMemberAsProperty.PropertyType).IsEnum ? part.convertToType != null && part.convertToType.Equals(typeof(string)) ? Enum.Parse(Nullable.GetUnderlyingType(objMemberAsProperty.PropertyType), objValue.ToString(), true) : Enum.ToObject(Nullable.GetUnderlyingType(objMemberAsProperty.PropertyType), objValue) : Nullable.GetUnderlyingType(objMemberAsProperty.PropertyType) == typeof(DateTimeOffset) ? (object)ConvertToDateTimeOffset(part, objValue) : Convert.ChangeType(objValue, Nullable.GetUnderlyingType(objMemberAsProperty.PropertyType))) :
-                                (objMemberAsProperty.PropertyType == typeof(DateTime)) && part.dateTimeKind != DateTimeKind.Unspecified ? DateTime.SpecifyKind((DateTime)Convert.ChangeType(objValue, typeof(DateTime)), part.dateTimeKind) :
-                                (objMemberAsProperty.PropertyType == typeof(DateTimeOffset)) ? ConvertToDateTimeOffset(part, objValue) :
-                                Convert.ChangeType(objValue, objMemberAsProperty.PropertyType),
+                                propType.IsEnum ? part.convertToType != null && part.convertToType.Equals(typeof(string)) ? Enum.Parse(propType, objValue.ToString(), true) : Enum.ToObject(propType, objValue) :
+                                Nullable.GetUnderlyingType(propType) != null ? Convert.ChangeType(objValue, Nullable.GetUnderlyingType(propType)) :
+                                (propType == typeof(DateTime)) && part.dateTimeKind != DateTimeKind.Unspecified ? DateTime.SpecifyKind((DateTime)Convert.ChangeType(objValue, typeof(DateTime)), part.dateTimeKind) :
+                                (propType == typeof(DateTimeOffset)) ? ConvertToDateTimeOffset(part, objValue) :
+                                Convert.ChangeType(objValue, propType),
                                 null);
                         }
                         // Only the first part whose column exists is bound. A property with no
