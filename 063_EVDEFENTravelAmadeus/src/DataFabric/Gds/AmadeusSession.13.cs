@@ -126,8 +126,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             var segs = new List<EVDEFEN.Travel.Telvonia.DataFabric.Gds.NdcAirShoppingResult.NdcDataListsFlightSegment>();
             // flightIndex or groupOfFlights being null skips this loop. Only the first
             // flight index is read.
-            if (reply.flightIndex?.FirstOrDefault()?.groupOfFlights != null)
-            foreach (var g in reply.flightIndex?.FirstOrDefault()?.groupOfFlights)
+            foreach (var g in reply.flightIndex?.FirstOrDefault()?.groupOfFlights ?? [])
             {
                 foreach (var fd in g.flightDetails)
                 {

@@ -420,6 +420,14 @@ public partial class Command_CrypticVoluntaryRefundFunction(AmadeusSession sessi
     private async Task<bool> GoToTaxScreenAsync(DataContext context, CancellationToken ct)
     {
         CommandText = "TRFT";
+        return await CallTaxScreenAsync(context, ct).ConfigureAwait(false);
+    }
+
+    /// <summary>
+    /// Sends CommandText and reads the tax screen it answers with.
+    /// </summary>
+    private async Task<bool> CallTaxScreenAsync(DataContext context, CancellationToken ct)
+    {
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         
         // A reply ending in ')' is treated as continued. The full answer is loaded so that tax
@@ -507,17 +515,8 @@ public partial class Command_CrypticVoluntaryRefundFunction(AmadeusSession sessi
     {
         // The leading T is dropped from the token, so "T01" becomes "TRFU/TX01".
         CommandText = "TRFU/TX" + (taxLine.StartsWith("T") ? taxLine.Substring(1) : taxLine);
-        var answer = await CallAsync(context, ct).ConfigureAwait(false);
         // A paged reply is loaded in full, as in GoToTaxScreenAsync, so later lookups see every tax.
-        if(answer?.longTextString.textStringDetails.EndsWith(')') == true)
-        {
-            var mdFunc = new Command_CrypticMdFunction((AmadeusSession)_session);
-            _lastResponse = answer.longTextString.textStringDetails.Split('\n');
-            _lastResponse = await mdFunc.LoadFullAnswerAsync(_lastResponse, context, ct).ConfigureAwait(false);
-        }
-        else
-            _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        return CheckTaxScreen(answer);
+        return await CallTaxScreenAsync(context, ct).ConfigureAwait(false);
     }
 
     

@@ -425,6 +425,14 @@ public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBas
     private async Task<bool> GoToTaxScreenAsync(DataContext context, CancellationToken ct)
     {
         CommandText = "TRFT";
+        return await CallTaxScreenAsync(context, ct).ConfigureAwait(false);
+    }
+
+    /// <summary>
+    /// Sends CommandText and reads the tax screen it answers with.
+    /// </summary>
+    private async Task<bool> CallTaxScreenAsync(DataContext context, CancellationToken ct)
+    {
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
 
         // A reply ending in ")" is treated as paged and passed to Command_CrypticMdFunction so the
@@ -495,21 +503,8 @@ public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBas
     {
         // The leading T of the label is dropped: T2 is sent as TRFU/TX2.
         CommandText = $"TRFU/TX{(taxLine.StartsWith("T") ? taxLine.Substring(1) : taxLine)}";
-        var answer = await CallAsync(context, ct).ConfigureAwait(false);
-
         // A paged reply is loaded in full, as in GoToTaxScreenAsync, so later lookups see every tax.
-        if (answer?.longTextString.textStringDetails.EndsWith(")") == true)
-        {
-            var mdFunc = new Command_CrypticMdFunction((AmadeusSession)_session);
-            _lastResponse = answer.longTextString.textStringDetails.Split('\n');
-            _lastResponse = await mdFunc.LoadFullAnswerAsync(_lastResponse, context, ct).ConfigureAwait(false);
-        }
-        else
-        {
-            _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        }
-
-        return CheckTaxScreen(answer);
+        return await CallTaxScreenAsync(context, ct).ConfigureAwait(false);
     }
 
     public async Task<bool> CheckMainScreenAsync(DataContext context, Command_CrypticReply? answer, GdsTicket? ticket, CancellationToken ct)
