@@ -109,8 +109,7 @@ public sealed class NotificationEvent
          , $"{nameof(values)} can't be null");
 
       //System email send
-      var subs = (await NotificationSubscription.GetSubscriptionsForNotificationAsync(context, Event, ct))
-         .Where(x => !x.IsDisabled);
+      var subs = await NotificationSubscription.GetSubscriptionsForNotificationAsync(context, Event, ct);
 
       foreach (var sub in subs)
       {

@@ -98,11 +98,15 @@ public class NotificationSubscription : PersistentObject
    [DataMember]
    public bool IsDisabled { get; set; }
 
+   /// <summary>
+   /// Disabled subscriptions are left out.
+   /// </summary>
    public static async Task<List<NotificationSubscription>> GetSubscriptionsForNotificationAsync(DataContext context, NotificationsEnum notification, CancellationToken ct)
    {
       var searchParams = new List<BackendParameter>
       {
-         new BackendParameter("Notification", notification)
+         new BackendParameter("Notification", notification),
+         new BackendParameter("disabled", false)
       };
       return (await ObjectFabric.SearchObjectsAsync<NotificationSubscription>(searchParams, context, false, ct).ConfigureAwait(false)).ToList();
    }
