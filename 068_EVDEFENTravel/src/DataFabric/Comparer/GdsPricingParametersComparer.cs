@@ -33,10 +33,7 @@ namespace EVDEFEN.Travel.DataFabric.Comparer
             // are null.
             return FlightSegmentDescriptorHelper.GetStringHash(x.FlightSegmentDescriptors) == FlightSegmentDescriptorHelper.GetStringHash(y.FlightSegmentDescriptors)
                 && x.Paxes != null && y.Paxes != null &&
-                String.Join("\n", x.Paxes.OrderBy(z => z.PaxType)
-                                        .Select(p => p.ToString()))
-                == String.Join("\n", y.Paxes.OrderBy(z => z.PaxType)
-                                        .Select(p => p.ToString()))
+                PaxesKey(x.Paxes) == PaxesKey(y.Paxes)
                 && x.Currency == y.Currency
                 && x.FareType == y.FareType
                 && x.Commission == y.Commission
@@ -62,6 +59,9 @@ namespace EVDEFEN.Travel.DataFabric.Comparer
                 && x.ProhibitRestrictedFares == y.ProhibitRestrictedFares;
         }
 
+        private static string PaxesKey(GdsPricingPaxType[] paxes) =>
+            String.Join("\n", paxes.OrderBy(z => z.PaxType).Select(p => p.ToString()));
+
         /// <summary>
         /// Segments and passengers hash by the same values Equals compares; code arrays add only
         /// their length, since Equals ignores their order.
@@ -73,8 +73,7 @@ namespace EVDEFEN.Travel.DataFabric.Comparer
             if (obj.FlightSegmentDescriptors != null)
                 hashCode = (hashCode * 397) ^ FlightSegmentDescriptorHelper.GetStringHash(obj.FlightSegmentDescriptors).GetHashCode();
             if (obj.Paxes != null)
-                hashCode = (hashCode * 397) ^ String.Join("\n", obj.Paxes.OrderBy(z => z.PaxType)
-                                        .Select(p => p.ToString())).GetHashCode();
+                hashCode = (hashCode * 397) ^ PaxesKey(obj.Paxes).GetHashCode();
             if (obj.Currency != null)
                 hashCode = (hashCode * 397) ^ obj.Currency.GetHashCode();
             if (obj.Commission != null)

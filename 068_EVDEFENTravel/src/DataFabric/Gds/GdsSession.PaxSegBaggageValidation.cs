@@ -158,6 +158,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 			StringBuilder errorDetailStringBuilder = new StringBuilder();
 			PassengerBaggage[] allBaggage = null;
 			int paxCount = 0;
+			// PaxCount of each PQ that pqFilter accepts, once per checked segment.
+			int expectedPaxCount = 0;
 			// Only air segments from segments are kept. A null or empty array disables segment
 			// filtering.
 			FlightSegmentDescriptor[] segmentDescriptors =
@@ -195,6 +197,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 					FlightSegmentValuedDescriptor segmentValuedDescriptor = pq.FlightSegmentValuedDescriptors[iPq];
 					if (segmentDescriptors != null && segmentDescriptors.Length > 0 && !segmentDescriptors.Any(stt => stt.Equals(segmentValuedDescriptor)))
 						continue;
+					expectedPaxCount += pq.PaxCount;
 
 					SegmentBaggageCondition pqBaggageCondition = segmentValuedDescriptor.GetBaggageCondition(pq);
 
@@ -271,7 +274,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 			// Visits are counted per segment and per passenger. For example, two checked segments
 			// with conditions for passengers 1 and 2 give 4 visits, which must equal the PaxCount
 			// sum times the checked segments. The sum is taken over the PQs that pqFilter accepts.
-			if (!(paxCount == pqs.Where(pqFilter).Sum(pq => pq.PaxCount * pq.FlightSegmentValuedDescriptors.Count(d => segmentDescriptors == null || segmentDescriptors.Length == 0 || segmentDescriptors.Any(stt => stt.Equals(d))))))
+			if (paxCount != expectedPaxCount)
 			{
 				error = TextError.Create(new Exception("There is a mismatch in baggage counts for passengers"));
 				errorDetail = "There is a mismatch in baggage counts for passengers";

@@ -558,6 +558,7 @@ public abstract partial class GdsSession :
 
             if (!IsReady)
             {
+                reopened = true;
                 if (!await ReOpenSessionAsync(context, null, ct, 20000).ConfigureAwait(false))
                 {
                     // Both a cancelled token and the fifth failed reopen end in
@@ -571,10 +572,8 @@ public abstract partial class GdsSession :
                             innerEx
                         );
                     }
-                    reopened = true;
                     continue;
                 }
-                reopened = true;
             }
 
             // From the second pass on, a read is attempted only if a reopen was attempted on this

@@ -56,9 +56,9 @@ public abstract class OrphanDeleteScriptBase : ControlScriptBase
         }
       }
 
-      // A batch made up only of ids whose update already failed ends the run after this pass.
-      if (gdsBookingIds.TrueForAll(failedIds.Contains))
-        hasOrphaned = false;
+      // An empty batch, or one made up only of ids whose update already failed, ends the run
+      // after this pass.
+      hasOrphaned = !gdsBookingIds.TrueForAll(failedIds.Contains);
 
       // Every id that reaches the loop is removed from the list after the update attempt, so only
       // ids containing "NDC_F1" remain for deletion below.
@@ -97,12 +97,6 @@ public abstract class OrphanDeleteScriptBase : ControlScriptBase
 
           gdsBookingIds.RemoveAt(i);
         }
-      }
-      else
-      {
-        // An empty find result ends the loop; a batch of only previously failed ids ends it as
-        // well.
-        hasOrphaned = false;
       }
 
       // Now delete what can be deleted
