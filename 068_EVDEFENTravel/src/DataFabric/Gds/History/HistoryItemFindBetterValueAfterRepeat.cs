@@ -37,7 +37,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 			// DryRun selects the "possibility found" wording over the "improvement made" wording.
 			return r?.DryRun == true
 				? $"The possibility to improve the booking was found after second request in {r.Gds}."
-				: $"Improvement in the cost of the reservation is made after the second request for a price in {r.Gds}.";
+				: $"Improvement in the cost of the reservation is made after the second request for a price in {r?.Gds}.";
 		}
 
 		public override string? ShowDetails(DataContext context, HistoryEvent historyEvent)
