@@ -45,7 +45,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
         {
             var d = GetData<Data>(historyEvent);
             // A null price array is shown as a count of 0.
-            return $"Found {d.Prices?.Length ?? 0} lower price(s) from OrderReshopRQ/RS after filtering by route and flight numbers.";
+            return $"Found {d?.Prices?.Length ?? 0} lower price(s) from OrderReshopRQ/RS after filtering by route and flight numbers.";
         }
 
         public override string ShowDetails(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
