@@ -59,8 +59,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 
                 res.AppendLine("Finding the better price will be made with the following conditions:");
                 dt.P.Print(dt.Gds, res, 1);
-                // Throws if Conditions was null at record time, since Record lets a null through.
-                res.AppendLine(dt.Conditions.ToString());
+                // Conditions may be null at record time, since Record lets a null through.
+                res.AppendLine(dt.Conditions?.ToString());
 
                 if (dt.CurrentBaggageConditions?.Length > 0)
                 {
@@ -95,7 +95,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 
                 HistoryHtmlStringBuilderHelper.Paragraph(res, "Finding the better price will be made with the following conditions:") ;
                 dt.P.PrintHtml(dt.Gds, res, 1);
-                dt.Conditions.PrintHtml(res, 1);
+                dt.Conditions?.PrintHtml(res, 1);
                 if (dt.CurrentBaggageConditions?.Length > 0)
                 {
                     HistoryHtmlStringBuilderHelper.Paragraph(res, "Current baggage conditions:");
