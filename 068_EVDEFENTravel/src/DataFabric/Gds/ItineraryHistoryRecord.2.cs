@@ -45,9 +45,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // The hash combines the Changes array reference, so two records that are equal by
-            // content can still hash differently.
-            return HashCode.Combine(RecordTimeUtc, Changes, SignIn, Pcc);
+            return HashCode.Combine(RecordTimeUtc, Changes.Length, SignIn, Pcc);
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ public class ItineraryHistoryRecord : IEquatable<ItineraryHistoryRecord>
 
     public override int GetHashCode()
     {
-        return HashCode.Combine(RecordTimeUtc, Changes, SignIn, Pcc);
+        return HashCode.Combine(RecordTimeUtc, Changes.Length, SignIn, Pcc);
     }
 
     public static bool operator ==(ItineraryHistoryRecord left, ItineraryHistoryRecord right)
