@@ -98,7 +98,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         /// </summary>
         private async Task BuildBookSequenceAsync([NotNull] DataContext context, [NotNull] GdsBooking book, CancellationToken ct)
         {
-            if (!_bookSequence.Contains(book)) _bookSequence.Add(book);
+            if (_bookSequence.Contains(book)) return;
+            _bookSequence.Add(book);
 
             if (book.SplitFacts?.Length > 0)
             {
