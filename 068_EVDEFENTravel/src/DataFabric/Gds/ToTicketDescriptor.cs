@@ -223,15 +223,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds
     }
 
     /// <summary>
-    /// Arrays hash by reference, so two descriptors that Equals treats as equal can still get
-    /// different hash codes.
+    /// Hashes only the fields Equals always compares, so descriptors equal by Equals share a hash
+    /// code.
     /// </summary>
     public override int GetHashCode()
     {
       return ((PqTattoo?.GetHashCode() ?? 0) * 397)
-        ^ ((PaxType?.GetHashCode() ?? 0) * 397)
-        ^ ((PaxTattoos?.GetHashCode() ?? 0) * 397)
-        ^ (SegmentTattoos?.GetHashCode() ?? 0);
+        ^ PqWithAllPax.GetHashCode();
     }
 
     /// <summary>
