@@ -68,6 +68,7 @@ public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
 
         int i = 0;
         FillDataResult? emdResult = null;
+        FillDataResult? earlierFilledResult = null;
         var repeatRequired = false;
 
         // The index moves forward only on explicit failure paths. After a success outside the
@@ -309,10 +310,11 @@ public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
                             allSettingsAllowed.AddRange(gdsRest.AlternativeProcessingPccs);
                         }
 
-                        // The previous read is kept in emdResult. If every restarted attempt
+                        // The previous read is kept aside. If every restarted attempt
                         // fails, that result is still returned.
                         if (allSettingsAllowed.All(s => s != workPcc))
                         {
+                            earlierFilledResult = emdResult;
                             i = 0;
                             possiblePccsToOpen = allSettingsAllowed.OfType<string>().Distinct().ToArray();
                             Logger.Debug("FillGdsTicketAsync: Return to required PCC. Choose from {@RequiredPccs}", possiblePccsToOpen);
@@ -419,6 +421,9 @@ public abstract partial class GdsBackendBase : BackendBase, IGdsBackendBase
                 }
             }
         }
+
+        if (emdResult?.FilledObject == null && earlierFilledResult != null)
+            emdResult = earlierFilledResult;
 
         if (emdResult?.FilledObject == null)
         {

@@ -44,6 +44,7 @@ namespace EVDEFEN.Travel.DataFabric
             }
 
             FillDataResult? emdResult = null;
+            FillDataResult? earlierFilledResult = null;
             var containsSplittedBooking = false;
             for (int i = 0; i < possiblePccsToOpen.Length; i++)
             {
@@ -239,6 +240,7 @@ namespace EVDEFEN.Travel.DataFabric
                         // for-increment runs. The EMD is then read again under a PCC from that
                         // list. The loop leaves only through the break below, a return, an
                         // exception, cancellation, or running past the end of the current list.
+                        earlierFilledResult = emdResult;
                         i = -1;
                         possiblePccsToOpen = pccListForReopen;
                         Logger.Debug("FillGdsEmdAsync: Return to required PCC. Choose from {@RequiredPccs}", possiblePccsToOpen);
@@ -336,6 +338,9 @@ namespace EVDEFEN.Travel.DataFabric
                     }
                 }
             }
+
+            if (emdResult?.FilledObject == null && earlierFilledResult != null)
+                emdResult = earlierFilledResult;
 
             if (emdResult?.FilledObject == null)
             {
