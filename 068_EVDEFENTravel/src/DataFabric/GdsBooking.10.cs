@@ -597,7 +597,7 @@ namespace EVDEFEN.Travel.DataFabric
                 foreach (PaxOnSegment paxOnSegment in allPaxOnSegments)
                 {
                     GdsFixedPQ pq = pqs.FirstOrDefault(x => x.HasPax(paxOnSegment.PaxIndex) && x.HasSegment(paxOnSegment.SegmentDescriptor));
-                    if (pq == null)
+                    if (pq == null || result.Contains(pq))
                         continue;
 
                     result.Add(pq);

@@ -185,10 +185,10 @@ namespace EVDEFEN.Travel.DataFabric
 				var fixedPqs = GetPQs(context).OrderByDescending(x => x.Created).ToArray();
 				foreach (var pax in paxSegments)
 				{
-					// This is searched once per remaining pair, so a PQ covering several pairs can
-					// be added more than once. Pairs no PQ covers are skipped.
+					// This is searched once per remaining pair; a PQ covering several pairs is added
+					// once. Pairs no PQ covers are skipped.
 					var pq = fixedPqs.FirstOrDefault(x => x.HasPax(pax.PaxIndex) && x.HasSegment(pax.SegmentDescriptor, false));
-					if (pq == null)
+					if (pq == null || result.Contains(pq))
 					{
 						continue;
 					}
