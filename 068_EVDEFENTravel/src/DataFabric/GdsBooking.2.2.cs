@@ -304,7 +304,7 @@ namespace EVDEFEN.Travel.DataFabric
                         ttl = UnitTestHelpers.UtcNow;
                         info += "\n(cannot be adjusted according the departure time, so the current time is set)";
                     }
-                    else if (depDate < ttl.Value)
+                    else if (depDate.Subtract(GDSCommonSettings.TTLMinimumGapToDeparture) < ttl.Value)
                     {
                         ttl = depDate.Subtract(GDSCommonSettings.TTLMinimumGapToDeparture);
                         info += $"\n(adjusted according to departure time and minimum gap {GDSCommonSettings.TTLMinimumGapToDeparture.ToHumanString(false, CultureInfo.InvariantCulture)})";
