@@ -259,9 +259,9 @@ namespace EVDEFEN.Travel.DataFabric
                     {
                         ttl = UnitTestHelpers.UtcNow;
                         info += "\n(cannot be adjusted according the departure time, so the current time is set)";
-                    } else if (departureDate < ttl.Value)
+                    } else if (departureDate.Subtract(GDSCommonSettings.TTLMinimumGapToDeparture) < ttl.Value)
                     {
-                        // Applies only when the departure is earlier than the TTL itself. Example:
+                        // Applies when the TTL is later than the departure minus the minimum gap. Example:
                         // departure 10:00 UTC, gap 3 h, TTL 12:00 gives 07:00.
                         ttl = departureDate.Subtract(GDSCommonSettings.TTLMinimumGapToDeparture);
                         info += $"\n(adjusted according to departure time and minimum gap {GDSCommonSettings.TTLMinimumGapToDeparture.ToHumanString()})";
