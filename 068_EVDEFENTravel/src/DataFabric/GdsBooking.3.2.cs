@@ -260,7 +260,7 @@ namespace EVDEFEN.Travel.DataFabric
 					if (matchingHistorySsr.Detected < ssr.Detected)
 						continue;
 					if (ssr.ExcludeFromTtlCalc is null || matchingHistorySsr.ExcludeFromTtlCalc < ssr.ExcludeFromTtlCalc)
-						ssr.ExcludeFromTtlCalc = ssr.ExcludeFromTtlCalc;
+						ssr.ExcludeFromTtlCalc = matchingHistorySsr.ExcludeFromTtlCalc;
 				}
 
 				#endregion
