@@ -21,6 +21,15 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
 	{
 		// Resolution reruns when nothing is stored, or when the stored id is empty and the booking
 		// is under 7 days old; older bookings keep an empty result without asking again.
+		if (_backofficeIdObj is null && !string.IsNullOrWhiteSpace(_backofficeId))
+			try
+			{
+				_backofficeIdObj = new BackofficeIdentificator(_backofficeId);
+			}
+			catch (Exception)
+			{
+				_backofficeIdObj = new BackofficeIdentificator(BackofficeAppConnector.Default?.ApplicationName, _backofficeId);
+			}
 		if (_backofficeId is null || ((_backofficeIdObj?.IsEmpty ?? true) && (UnitTestHelpers.UtcNow - BookDateUtc).TotalDays < 7))
 		{
 			// Remarks win over the connector: a non-empty id from a remark is saved and returned
@@ -438,13 +447,12 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
 						{
 							exchanged.Exchanged = tkt.Issued;
 							exchanged.ExchangedBy = tkt.Issuer;
-							needSave = true;
+							await exchanged.SaveAsync(context, false, ct).ConfigureAwait(false);
 						}
 					}
 				}
 
-				// Each ticket is saved at most once, even when both the split and exchange steps
-				// changed it.
+				// The current ticket is saved here once when the split step changed it.
 				if (needSave)
 					await tkt.SaveAsync(context, false, ct).ConfigureAwait(false);
 			}
