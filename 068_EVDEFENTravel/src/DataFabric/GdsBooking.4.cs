@@ -140,6 +140,18 @@ namespace EVDEFEN.Travel.DataFabric
 			// Lookup runs when nothing is stored yet, or when the stored id is empty and the
 			// booking is under 7 days old. Example: empty id, booked 3 days ago, so it retries;
 			// booked 10 days ago, so the empty id is kept.
+			if ((_backofficeIdObj == null) && !string.IsNullOrWhiteSpace(_backofficeId))
+			{
+				try
+				{
+					_backofficeIdObj = new BackofficeIdentificator(_backofficeId);
+				}
+				catch (Exception)
+				{
+					//this may happen if data was set from JSON deserializer
+					_backofficeIdObj = new BackofficeIdentificator(BackofficeAppConnector.Default?.ApplicationName, _backofficeId);
+				}
+			}
 			if ((_backofficeId == null) ||
 			    ((_backofficeIdObj?.IsEmpty ?? true) && ((UnitTestHelpers.UtcNow - BookDateUtc).TotalDays < 7)))
 			{
@@ -366,6 +378,7 @@ namespace EVDEFEN.Travel.DataFabric
 		public async Task SetItineraryHistoryAsync(DataContext context, Gds.ItineraryHistory itineraryHistory, CancellationToken ct)
 		{
 			ItineraryHistory = itineraryHistory;
+			EnsureScheduleChangesLoaded(context);
 			Gds.GdsScheduleChangeEx[] changes;
 			// Changes are rebuilt only when the last change-log entry is newer than the last
 			// cached change.
@@ -393,7 +406,10 @@ namespace EVDEFEN.Travel.DataFabric
 						prevChange.IsActive = change.IsActive;
 					}
 					else
+					{
 						await ObjectFabric.SaveObjectAsync(change, context, false, ct).ConfigureAwait(false);
+						_scheduleChangesEx = (_scheduleChangesEx ?? Array.Empty<Gds.GdsScheduleChangeEx>()).Append(change).ToArray();
+					}
 				}
 			}
 		}
