@@ -156,6 +156,7 @@ namespace EVDEFEN.Travel.DataFabric
                                 exchanged.Exchanged = tkt.Issued;
                                 exchanged.ExchangedBy = tkt.Issuer;
                                 needSave = true;
+                                await exchanged.SaveAsync(context, false, ct).ConfigureAwait(false);
                             }
                         }
                     }
