@@ -409,7 +409,7 @@ namespace EVDEFEN.Travel.DataFabric
                         [typeof(GdsTicketedValue)], TicketValues, context, keepEdit);
                 // Optional services are written only when _saveOptionalServices is set. The flag
                 // is cleared after the attempt even if the save failed.
-                if (_saveOptionalServices && _optionalServices != null)
+                if (_saveOptionalServices && _optionalServices != null && result)
                 {
                     result = result && SaveAggregated(
                         [typeof(GdsOptionalService)], _optionalServices, context, keepEdit);

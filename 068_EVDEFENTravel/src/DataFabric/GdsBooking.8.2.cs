@@ -142,7 +142,7 @@ namespace EVDEFEN.Travel.DataFabric
                 // Optional services are written only when _saveOptionalServices is set. The flag
                 // is cleared even when the save fails, so a failed write is not tried again on the
                 // next save.
-                if ((_saveOptionalServices) && (_optionalServices != null))
+                if ((_saveOptionalServices) && (_optionalServices != null) && result)
                 {
                     result = result && SaveAggregated(
                                  new[] { typeof(GdsOptionalService) },
@@ -497,14 +497,24 @@ namespace EVDEFEN.Travel.DataFabric
             if (OriginalPQs == null || OriginalPQs.Length == 0)
                 return null;
 
+            if (segmentDescriptors != null && segmentDescriptors.Length != 0)
+                return OriginalPQs
+                    .Where(
+                        pq => FlightSegmentDescriptorHelper.GetStringHash(pq.FlightSegmentValuedDescriptors) ==
+                              FlightSegmentDescriptorHelper.GetStringHash(segmentDescriptors))
+                    .SelectMany(
+                        pq => pq.FlightSegmentValuedDescriptors.Select(
+                            si => si.GetBaggageCondition(pq)))
+                    .ToArray();
+
             SegmentBaggageCondition[] copy = _originalBaggageConditions;
             if (copy != null)
                 return copy;
 
             // Double-checked cache: the unlocked read above returns a result already built, and
-            // this re-check inside the lock keeps two threads from both building it. The first
-            // call's segmentDescriptors decide what is cached, so later calls get that result
-            // whatever descriptors they pass.
+            // this re-check inside the lock keeps two threads from both building it. Only the
+            // result for calls without segmentDescriptors is cached; calls with descriptors
+            // build their own result above.
             lock (_originalBaggageConditionsLock)
             {
                 if (_originalBaggageConditions != null)
