@@ -24,6 +24,12 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
     if (OriginalPQs is null || OriginalPQs.Length == 0)
       return null;
 
+    if (segmentDescriptors != null && segmentDescriptors.Length != 0)
+      return OriginalPQs
+        .Where(pq => pq.FlightSegmentValuedDescriptors.GetStringHash() == segmentDescriptors.GetStringHash())
+        .SelectMany(pq => pq.FlightSegmentValuedDescriptors.Select(si => si.GetBaggageCondition(pq)))
+        .ToArray();
+
     // The first check skips the lock once the array is built, and the second check inside the lock
     // stops two threads from both building it.
     if (_originalBaggageConditions != null)
@@ -483,7 +489,7 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
         // A freshly loaded list has nothing to save back.
         _saveOptionalServices = false;
       }
-      return _optionalServices;
+      return showMissed ? _optionalServices : _optionalServices.Where(x => x.IsMissed == false).ToArray();
     }
     finally
     {
