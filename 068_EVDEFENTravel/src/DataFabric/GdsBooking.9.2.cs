@@ -224,7 +224,7 @@ namespace EVDEFEN.Travel.DataFabric {
 					_saveOptionalServices = false;
 				}
 
-				return _optionalServices;
+				return showMissed ? _optionalServices : _optionalServices.Where(x => !x.IsMissed).ToArray();
 			}
 			finally {
 				_propertyLock.Release();
@@ -422,7 +422,7 @@ namespace EVDEFEN.Travel.DataFabric {
 				emd.CommercialName = optionalServices.FirstOrDefault(x => x.RficCode == emd.RficCode && x.RficSubcode == emd.RficSubcode)?.CommercialName;
 				if (emd.CommercialName == null) continue;
 
-				foreach (GdsOptionalServiceCoupon cpn in emd.Coupons) {
+				foreach (GdsOptionalServiceCoupon cpn in emd.Coupons ?? Array.Empty<GdsOptionalServiceCoupon>()) {
 					// Coupon descriptions are filled only where empty.
 					cpn.Description ??= emd.CommercialName;
 				}
