@@ -133,6 +133,7 @@ namespace EVDEFEN.Travel.DataFabric
                     existValue.ProhibitUnbundledFareTypes |= tkt.ProhibitUnbundledFareTypes;
                     existValue.ProhibitNoBaggageFareTypes |= tkt.ProhibitNoBaggageFareTypes;
                     existValue.ProhibitNonRefundableFareTypes |= tkt.ProhibitNonRefundableFareTypes;
+                    existValue.ProhibitNonChangeableFareTypes |= tkt.ProhibitNonChangeableFareTypes;
                     existValue.ProhibitRestrictedFares |= tkt.ProhibitRestrictedFares;
                 
                     existValue.ProhibitFarePenalty = tkt.ProhibitFarePenalty;

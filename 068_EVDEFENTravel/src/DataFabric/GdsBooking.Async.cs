@@ -75,6 +75,7 @@ namespace EVDEFEN.Travel.DataFabric {
 					existValue.ProhibitUnbundledFareTypes |= tkt1.ProhibitUnbundledFareTypes;
 					existValue.ProhibitNoBaggageFareTypes |= tkt1.ProhibitNoBaggageFareTypes;
 					existValue.ProhibitNonRefundableFareTypes |= tkt1.ProhibitNonRefundableFareTypes;
+					existValue.ProhibitNonChangeableFareTypes |= tkt1.ProhibitNonChangeableFareTypes;
 					existValue.ProhibitRestrictedFares |= tkt1.ProhibitRestrictedFares;
 					existValue.ProhibitFarePenalty = tkt1.ProhibitFarePenalty;
 					if (tkt1.MinimalBaggage.HasValue) existValue.MinimalBaggage = tkt1.MinimalBaggage;
