@@ -132,9 +132,9 @@ namespace EVDEFEN.Travel.DataFabric
 			// kept in that case.
 			_tickets = _tickets?.Where(x => x.TicketNo != tkt.TicketNo).Concat(new[] { tkt }).ToArray() ?? [];
 
-			// Every ticket that lists exchanged numbers is stamped with the issue date and issuer
-			// of the ticket just added. The stamp is applied once per listed number that is
-			// present and not yet marked Exchanged.
+			// Every cached ticket whose number is listed as exchanged by another ticket is stamped
+			// with the issue date and issuer of the ticket that lists it, when present and not yet
+			// marked Exchanged.
 			foreach (var ticket in _tickets)
 			{
 				if (string.IsNullOrWhiteSpace(ticket.ExchangedTicketNumbers))
@@ -149,8 +149,8 @@ namespace EVDEFEN.Travel.DataFabric
 					if (t == null || t.Exchanged != null)
 						continue;
 
-					ticket.Exchanged = tkt.Issued;
-					ticket.ExchangedBy = tkt.Issuer;
+					t.Exchanged = ticket.Issued;
+					t.ExchangedBy = ticket.Issuer;
 				}
 			}
 		}
