@@ -426,6 +426,8 @@ namespace EVDEFEN.Travel.DataFabric
                     if (officeInfo != null)
                         HomePlaceCode = officeInfo.HomeCityCode;
                 }
+                else
+                    HomePlaceCode = homePlaceCode;
 
                 creationPlaceCode ??= GdsOfficeInfo.GetOfficeInfo(context, GdsType, CreationPcc, false)?.HomeCityCode;
             }
@@ -746,6 +748,8 @@ namespace EVDEFEN.Travel.DataFabric
                     if (officeInfo is not null)
                         HomePlaceCode = officeInfo.HomeCityCode;
                 }
+                else
+                    HomePlaceCode = homePlaceCode;
 
                 // A missing creation city falls back to the city of the creation office.
                 if (creationPlaceCode is null)

@@ -405,6 +405,8 @@ namespace EVDEFEN.Travel.DataFabric
 					if (officeInfo is not null)
 						HomePlaceCode = officeInfo.HomeCityCode;
 				}
+				else
+					HomePlaceCode = homePlaceCode;
 
 				// A missing creation city falls back to the city of the creation office.
 				if (creationPlaceCode is null)
