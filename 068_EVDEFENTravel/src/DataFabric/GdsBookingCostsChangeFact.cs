@@ -575,6 +575,7 @@ namespace EVDEFEN.Travel.DataFabric
             {
                 _details = this._details,
                 Increase = Increase,
+                IncreasePercent = IncreasePercent,
                 Currency = Currency
             };
 
