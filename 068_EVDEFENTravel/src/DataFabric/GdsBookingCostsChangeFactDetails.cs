@@ -201,7 +201,7 @@ namespace EVDEFEN.Travel.DataFabric
         public bool HasChanges => OldBaseFareAmount != NewBaseFareAmount || OldBaseFareCurrency != NewBaseFareCurrency ||
             OldEquivFareAmount != NewEquivFareAmount || OldEquivFareCurrency != NewEquivFareCurrency ||
             OldTaxesAmount != NewTaxesAmount || OldTaxesCurrency != NewTaxesCurrency ||
-            OldTotalAmount != NewTotalAmount || OldTotalCurrency != NewTotalCurrency || Segments.Any(s => s.FromFarebasis != s.ToFarebasis || s.FromBookingClass != s.ToBookingClass);
+            OldTotalAmount != NewTotalAmount || OldTotalCurrency != NewTotalCurrency || Segments?.Any(s => s.FromFarebasis != s.ToFarebasis || s.FromBookingClass != s.ToBookingClass) == true;
 
         public void AddPaxes(IEnumerable<string> paxTattoos)
         {
