@@ -866,7 +866,8 @@ namespace EVDEFEN.Travel.DataFabric
 
 		public static Task<GdsBookingOptimizationData?> GetAsync(DataContext context, string fullBookingId, Guid schemeId, bool editMode, CancellationToken ct)
 		{
-			return ObjectFabric.GetObjectAsync<GdsBookingOptimizationData>($"{fullBookingId}${schemeId}", context, editMode, ct);
+			// The key follows the Id format: the booking id part of the full id, '|' and the scheme id.
+			return ObjectFabric.GetObjectAsync<GdsBookingOptimizationData>($"{fullBookingId[(fullBookingId.IndexOf('|') + 1)..]}|{schemeId}", context, editMode, ct);
 		}
 
 		public override void OnProcessingEvent(object workItem, DataContext context, PersistentObjectEventTypeEnum eventType, object? arg, string? description = null)
