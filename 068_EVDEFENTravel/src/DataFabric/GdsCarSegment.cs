@@ -230,7 +230,8 @@ namespace EVDEFEN.Travel.DataFabric
         return;
 
       // The second date is the drop-off, and a single date is taken as drop-off too. Both get the
-      // pickup year and are applied only while DropoffTime is unset. The pattern is anchored at
+      // pickup year, or the next year when the date falls before pickup, and are applied only
+      // while DropoffTime is unset. The pattern is anchored at
       // the start, so cutting match.Length removes exactly the dates.
       var match = DatesRegex().Match(desc);
       if (match.Success)
@@ -248,6 +249,10 @@ namespace EVDEFEN.Travel.DataFabric
             // single date
             seg.DropoffTime = DdMmm2(match.Groups["dt1"].Value, seg.PickupTime.Year);
           }
+
+          // A drop-off date before the pickup date falls in the following year.
+          if (seg.DropoffTime != DateTime.MinValue && seg.DropoffTime < seg.PickupTime.Date)
+            seg.DropoffTime = seg.DropoffTime.AddYears(1);
         }
 
         // shift Description start
@@ -401,7 +406,7 @@ namespace EVDEFEN.Travel.DataFabric
     internal static DateTime DdMmm2(string value, int year)
     {
       // Returns DateTime.MinValue when the text does not parse.
-      if (DateTime.TryParseExact($"{value}{year}", "ddMMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dt))
+      if (DateTime.TryParseExact($"{value}{year}", "dMMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dt))
         return dt;
       else
         return DateTime.MinValue;
