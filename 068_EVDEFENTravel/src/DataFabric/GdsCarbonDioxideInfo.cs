@@ -31,13 +31,13 @@ namespace EVDEFEN.Travel.DataFabric
 
     public GdsCarbonDioxideInfo(float? amount, string? unit = default)
     {
-      Amount = Convert.ToDecimal(amount);
+      Amount = amount.HasValue ? Convert.ToDecimal(amount.Value) : null;
       Unit = GetUnit(unit);
     }
 
     public GdsCarbonDioxideInfo(long? amount, string? unit = default)
     {
-      Amount = Convert.ToDecimal(amount);
+      Amount = amount.HasValue ? Convert.ToDecimal(amount.Value) : null;
       Unit = GetUnit(unit);
     }
 
