@@ -59,10 +59,10 @@ public class GdsEvaluationResult
         }
         else
         {
-            // Only evaluations that match every entry of keep are retained as unfiltered; an empty
+            // Only evaluations that match no entry of keep are retained as unfiltered; an empty
             // keep array keeps all of Values, and a null Values gives null.
             UnfilteredValues = Values?
-            .Where(x => keep.All(evaluation => x.Same(evaluation, false))).ToArray();
+            .Where(x => !keep.Any(evaluation => x.Same(evaluation, false))).ToArray();
             Values = keep;
         }
     }
