@@ -173,9 +173,11 @@ public class GdsFareBasisBrand : GdsPersistentObject
                 if (!string.IsNullOrWhiteSpace(BrandCode) || BrandTierLevel > 0)
                 {
                     // Non-Sabre sources do not supply Sabre program fields, so existing values are
-                    // kept rather than blanked; SabreProgramCode is not carried over.
+                    // kept rather than blanked.
                     if (gds != GdsEnum.Sabre)
                     {
+                        if (string.IsNullOrWhiteSpace(SabreProgramCode))
+                            SabreProgramCode = exists.SabreProgramCode;
                         if (string.IsNullOrWhiteSpace(SabreProgramId))
                             SabreProgramId = exists.SabreProgramId;
                         if (string.IsNullOrWhiteSpace(SabreProgramName))
