@@ -743,8 +743,8 @@ namespace EVDEFEN.Travel.DataFabric
                 }
                 else if (rfs.SegmentNumber > number + shago)
                 {
-                    // The gap is added once, here, and every later position is offset by it.
-                    shago += rfs.SegmentNumber - number;
+                    // The offset becomes the total gap so far, and every later position is offset by it.
+                    shago = rfs.SegmentNumber - number;
                 }
 
                 ret.Add(number, number + shago);
