@@ -441,7 +441,10 @@ namespace EVDEFEN.Travel.DataFabric
 					return GdsOptionalServiceStatusEnum.Requested; // Запись в начале, услуга требуется
 				}
 
-				System.Diagnostics.Debugger.Break();
+				if (System.Diagnostics.Debugger.IsAttached)
+				{
+					System.Diagnostics.Debugger.Break();
+				}
 				return GdsOptionalServiceStatusEnum.Unknown; // Пустая запись, нечего вообще
 			}
 		}

@@ -359,7 +359,8 @@ public sealed class GdsOptionalService : PersistentObject
 
             _logger.Error("Unknown status for service: {Service}. ConfirmSsrs: {ConfirmSsrs}", ToString(),
                 string.Join("\n", ConfirmSsrs?.Select(x => x.ToString()) ?? Array.Empty<string>()));
-            Debugger.Break();
+            if (Debugger.IsAttached)
+                Debugger.Break();
             return GdsOptionalServiceStatusEnum.Unknown;
         }
     }
