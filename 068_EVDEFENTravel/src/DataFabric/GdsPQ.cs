@@ -509,9 +509,10 @@ namespace EVDEFEN.Travel.DataFabric
         public MoneyValue TaxGrandTotal(DataContext context = null, string currency = PreferPrimaryCurrency)
         {
             // Conversion is decided by Total's currency, not Tax's, so Tax is assumed to share
-            // Total's currency. Passing PreferAlternativeCurrency does not match here, so it
-            // reaches CurrencyRate.Convert with "***" as the target currency.
-            if (currency != PreferPrimaryCurrency && Tax?.Currency != null && Total?.Currency != currency)
+            // Total's currency. A null currency and PreferAlternativeCurrency both return the
+            // unconverted tax total.
+            if (currency == null) currency = PreferPrimaryCurrency;
+            if (currency != PreferPrimaryCurrency && currency != PreferAlternativeCurrency && Tax?.Currency != null && Total?.Currency != currency)
             {
                 if (context == null) throw new ArgumentNullException(nameof(context), "Supply DataContext to use currency parameter");
                 var office = GdsOfficeInfo.GetOfficeInfo(context, this.Gds, this.PCC)?.GetCountryCode(context);
