@@ -423,7 +423,7 @@ public partial class GdsPassenger : GdsPersistentObject
 
     private static string ClearFirstName(string firstName)
     {
-        var match = RegexClearFirstName().Match(firstName);
+        var match = RegexClearFirstName().Match(firstName ?? string.Empty);
         if (match.Success && match.Groups["firstname"].Success)
             firstName = match.Groups["firstname"].Value;
         if (!string.IsNullOrWhiteSpace(firstName))

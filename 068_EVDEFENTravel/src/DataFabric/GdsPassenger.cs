@@ -366,7 +366,7 @@ public partial class GdsPassenger : GdsPersistentObject
 
     private static string ClearFirstName([CanBeNull]string firstName)
     {
-        Match match = RegexClearFirstName().Match(firstName);
+        Match match = RegexClearFirstName().Match(firstName ?? string.Empty);
         if ( match.Success && match.Groups["firstname"].Success )
             firstName = match.Groups["firstname"].Value;
         if ( !string.IsNullOrWhiteSpace(firstName) )
