@@ -90,12 +90,9 @@ namespace EVDEFEN.Travel.DataFabric
 
 		public override int GetHashCode()
 		{
-			// Hash mixes category, condition and type but not the value, so equal objects may
-			// still fall into different buckets when their categories differ.
+			// Hash uses only the compared money value, so equal objects fall into the same bucket.
 			return
-                PenaltyCategory.GetHashCode() ^
-                (int)PenaltyCondition ^
-				(int)PenaltyType;
+                PenaltyValue(this).GetHashCode();
 		}
 
 		public int CompareTo(GdsPenalty other)
@@ -179,7 +176,7 @@ namespace EVDEFEN.Travel.DataFabric
 				}
 				else if (Compare(penalty, item) > 0)
 				{
-					items.Remove(item);
+					items.RemoveAll(x => ReferenceEquals(x, item));
 					items.Add(penalty);
 				}
 			}
