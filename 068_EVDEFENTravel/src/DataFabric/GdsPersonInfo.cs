@@ -76,7 +76,8 @@ namespace EVDEFEN.Travel.DataFabric
                 return !string.IsNullOrWhiteSpace(FamilyName) &&
                        !string.IsNullOrWhiteSpace(FirstName) &&
                        Sex != SexEnum.Unknown &&
-                       Birthday.HasValue && Birthday.Value.Date > LowBirthday.Date && Birthday.Value.Date <= DateTime.Now.Date;
+                       Birthday.HasValue && Birthday.Value.Date != MaskedBirthday.Date &&
+                       Birthday.Value.Date > LowBirthday.Date && Birthday.Value.Date <= DateTime.Now.Date;
             }
         }
 
