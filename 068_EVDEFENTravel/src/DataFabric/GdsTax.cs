@@ -51,10 +51,10 @@ namespace EVDEFEN.Travel.DataFabric
 
             string[] valueParts = value.Split(' ');
 
-            // Only the code and amount are read back; any detail text after the second space is
-            // dropped, so Parse(ToString()) loses TaxDetails and the result can differ from the
-            // source. A value without a space throws on the missing second part.
-            return new GdsTax(valueParts[0], MoneyValue.Parse(valueParts[1]), null);
+            // Only the code and amount (number and currency) are read back; any detail text after
+            // the third space is dropped, so Parse(ToString()) loses TaxDetails and the result can
+            // differ from the source. A value without a space throws on the missing second part.
+            return new GdsTax(valueParts[0], MoneyValue.Parse(valueParts.Length > 2 ? valueParts[1] + " " + valueParts[2] : valueParts[1]), null);
         }
 
         public bool Equals(GdsTax other)
@@ -65,9 +65,10 @@ namespace EVDEFEN.Travel.DataFabric
             if(ReferenceEquals(this, other))
                 return true;
 
-            // TaxDetails is compared with object.Equals, so two arrays match only when they are
-            // the same array instance; equal details in separate arrays make the taxes unequal.
-            return TaxCode == other.TaxCode && Equals(Amount, other.Amount) && Equals(TaxDetails, other.TaxDetails);
+            // TaxDetails is compared element by element, so equal details in separate arrays
+            // make the taxes equal.
+            return TaxCode == other.TaxCode && Equals(Amount, other.Amount) &&
+                   (TaxDetails == null ? other.TaxDetails == null : other.TaxDetails != null && TaxDetails.SequenceEqual(other.TaxDetails));
         }
 
         public override bool Equals(object obj)
@@ -91,9 +92,9 @@ namespace EVDEFEN.Travel.DataFabric
             // TaxCode is not null-checked here, so hashing a tax built with a null code throws.
             int hashCode = TaxCode.GetHashCode();
             hashCode = (hashCode * 397) ^ Amount.GetHashCode();
-            // The array's own hash is per instance, which keeps this consistent with the reference
-            // comparison of TaxDetails in Equals.
-            hashCode = (hashCode * 397) ^ (TaxDetails != null ? TaxDetails.GetHashCode() : 0);
+            // The details are hashed element by element, which keeps this consistent with the
+            // element comparison of TaxDetails in Equals.
+            hashCode = (hashCode * 397) ^ (TaxDetails != null ? TaxDetails.Aggregate(0, (h, d) => (h * 397) ^ (d != null ? d.GetHashCode() : 0)) : 0);
 
             return hashCode;
         }
