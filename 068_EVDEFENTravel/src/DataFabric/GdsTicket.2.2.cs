@@ -428,11 +428,11 @@ namespace EVDEFEN.Travel.DataFabric
                 {
                     if (_rate != 0)
                         return _rate;
-                    // Defaults to 1.0, but a failed TryParse writes 0 into _rate. An unparsable
-                    // rate therefore returns 0, and the next call parses it again.
+                    // Defaults to 1.0, and a failed TryParse keeps that default.
                     _rate = 1.0m;
-                    if (!string.IsNullOrWhiteSpace(BankExchangeRate))
-                        decimal.TryParse(BankExchangeRate, NumberStyles.Currency, CultureDomain.USACultureInfo, out _rate);
+                    if (!string.IsNullOrWhiteSpace(BankExchangeRate)
+                        && decimal.TryParse(BankExchangeRate, NumberStyles.Currency, CultureDomain.USACultureInfo, out var parsedRate))
+                        _rate = parsedRate;
                     return _rate;
                 }
             }

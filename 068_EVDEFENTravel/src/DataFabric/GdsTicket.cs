@@ -411,9 +411,9 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			get
 			{
-				// Zero means "not computed yet". A blank BankExchangeRate gives 1. A string that
-				// fails to parse leaves 0 and is parsed again on every read. After a non-zero rate
-				// is cached, changing BankExchangeRate has no effect on it.
+				// Zero means "not computed yet". A blank BankExchangeRate gives 1, and so does a
+				// string that fails to parse. After a non-zero rate is cached, changing
+				// BankExchangeRate has no effect on it.
 				if (_rate == decimal.Zero)
 				{
 					// Double-checked lock, so concurrent first reads parse only once.
@@ -422,9 +422,10 @@ namespace EVDEFEN.Travel.DataFabric
 						if (_rate == decimal.Zero)
 						{
 							_rate = decimal.One;
-							if (!string.IsNullOrWhiteSpace(BankExchangeRate))
+							if (!string.IsNullOrWhiteSpace(BankExchangeRate) &&
 								decimal.TryParse(BankExchangeRate, System.Globalization.NumberStyles.Currency,
-									CultureDomain.USACultureInfo, out _rate);
+									CultureDomain.USACultureInfo, out var parsedRate))
+								_rate = parsedRate;
 						}
 					}
 				}
