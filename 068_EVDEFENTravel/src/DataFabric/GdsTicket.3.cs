@@ -540,7 +540,10 @@ namespace EVDEFEN.Travel.DataFabric
 			}
 
 			if (parsedCommand.DiscountCodes is not null)
+			{
 				DiscountCodes = parsedCommand.DiscountCodes;
+				isChanged = true;
+			}
 			else if (parsedCommand.DiscountCodesOnPaxes is not null)
 				foreach (var codesOnPaxIndex in parsedCommand.DiscountCodesOnPaxes)
 				{
