@@ -519,6 +519,7 @@ namespace EVDEFEN.Travel.DataFabric
 			if (parsedCommand.DiscountCodes != null)
 			{
 				DiscountCodes = parsedCommand.DiscountCodes;
+				result = true;
 			}
 			else if (parsedCommand.DiscountCodesOnPaxes != null)
 			{
