@@ -41,6 +41,7 @@ public partial class GdsTicket :
 
         if (carrierDetails == null)
         {
+            isVoidable = false;
             nonVoidableReasonTemp = $"Cannot get carrier details for {carrierCode}";
         }
         else
