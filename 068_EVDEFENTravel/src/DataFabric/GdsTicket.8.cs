@@ -612,9 +612,9 @@ namespace EVDEFEN.Travel.DataFabric
 
             // Empty coupons never count as final. All() is true on an empty list, so the explicit
             // Count check is what keeps a ticket with no coupons from being finalized.
-            if (Coupons.Count == 0 || Coupons.All(cpn => FinalStatuses.Any(s => cpn.CouponStatus == s)) == false)
+            if (Coupons.Count == 0 || Coupons.All(cpn => cpn.IsArunk || FinalStatuses.Any(s => cpn.CouponStatus == s)) == false)
             {
-                if (Coupons.Count == 0 || Coupons.All(cpn => FinalOnNextDayStatuses.Any(s => cpn.CouponStatus == s)) == false)
+                if (Coupons.Count == 0 || Coupons.All(cpn => cpn.IsArunk || FinalOnNextDayStatuses.Any(s => cpn.CouponStatus == s)) == false)
                     return false;
 
                 // Coupons are all in a next-day final status here, so the ticket becomes final
@@ -673,8 +673,8 @@ namespace EVDEFEN.Travel.DataFabric
             if (!ignoreSyncState && SyncState == SyncStateEnum.Finalized)
                 return true;
 
-            // Unlike the synchronous version, ARUNK coupons are skipped here. The two checks can
-            // therefore disagree for tickets that contain surface segments.
+            // As in the synchronous version, ARUNK coupons are skipped here. The two checks
+            // therefore agree for tickets that contain surface segments.
             if (Coupons.Count == 0 || Coupons.All(cpn => cpn.IsArunk || FinalStatuses.Any(s => cpn.CouponStatus == s)) == false)
             {
                 if (Coupons.Count == 0 || Coupons.All(cpn => cpn.IsArunk || FinalOnNextDayStatuses.Any(s => cpn.CouponStatus == s)) == false)
