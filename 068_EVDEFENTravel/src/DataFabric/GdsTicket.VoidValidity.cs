@@ -52,6 +52,7 @@ public partial class GdsTicket
 
       if (carrierDetails is null)
       {
+        isNonVoidableCarrier = false;
         reason = $"Cannot get carrier details for {carrierCode}";
       }
       else
