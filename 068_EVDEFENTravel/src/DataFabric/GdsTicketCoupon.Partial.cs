@@ -314,10 +314,10 @@ namespace EVDEFEN.Travel.DataFabric
             // the ticket is never finalized here unless SyncState is already Finalized and
             // ignoreSyncState is false.
             if (Coupons.Count == 0 ||
-                !Coupons.All(cpn => FinalStatuses.Any(s => cpn.CouponStatus == s)))//real statuses are not final
+                !Coupons.All(cpn => cpn.IsArunk || FinalStatuses.Any(s => cpn.CouponStatus == s)))//real statuses are not final
             {
                 if (Coupons.Count == 0 ||
-                    !Coupons.All(cpn => FinalOnNextDayStatuses.Any(s => cpn.CouponStatus == s)))//FinalOnNextDayStatuses are not final
+                    !Coupons.All(cpn => cpn.IsArunk || FinalOnNextDayStatuses.Any(s => cpn.CouponStatus == s)))//FinalOnNextDayStatuses are not final
                     return false;
                 // Coupons in next-day statuses finalize 24 hours after the last sync or after the
                 // first time this check saw them. Example: LastSyncTime 10:00, now 09:59 the next
