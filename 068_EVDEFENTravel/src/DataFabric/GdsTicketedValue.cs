@@ -341,7 +341,7 @@ namespace EVDEFEN.Travel.DataFabric
             // cleared rather than kept.
             ProhibitUnbundledFareTypes = parsedCommand.ProhibitUnbundledFareTypes;
             ProhibitNoBaggageFareTypes = parsedCommand.ProhibitNoBaggageFareTypes;
-            ProhibitNonRefundableFareTypes = parsedCommand.ProhibitNoBaggageFareTypes;
+            ProhibitNonRefundableFareTypes = parsedCommand.ProhibitNonRefundableFareTypes;
 
             // The force flags can only be switched on here, never off, so a command without them
             // keeps earlier settings.
