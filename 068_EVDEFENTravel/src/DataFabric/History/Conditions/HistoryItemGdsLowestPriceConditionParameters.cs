@@ -199,19 +199,23 @@ public class HistoryItemGdsLowestPriceConditionParameters : EVDEFEN.Processor.Hi
         if (historyEvent.Data is not Data data)
             return false;
 
-        // Stops at the first snapshot that reports failure, so the event is saved only when the
-        // solution and every result were cleaned.
-        if (data.Solution != null && !await data.Solution.CleanupPersonalDataAsync(context, destroyed, ct))
-            return false;
+        // Cleans the solution and every result, and saves the event only when at least one
+        // snapshot reports a change.
+        var changed = false;
+        if (data.Solution != null && await data.Solution.CleanupPersonalDataAsync(context, destroyed, ct))
+            changed = true;
 
         if (data.Results != null)
         {
             foreach (var visualizer in data.Results)
             {
-                if (!await visualizer.CleanupPersonalDataAsync(context, destroyed, ct))
-                    return false;
+                if (await visualizer.CleanupPersonalDataAsync(context, destroyed, ct))
+                    changed = true;
             }
         }
+
+        if (!changed)
+            return false;
 
         return await historyEvent.SaveAsync(context, false, ct);
     }

@@ -115,15 +115,16 @@ public class PricingResultVisualizer
 
     public async Task<bool> CleanupPersonalDataAsync(DataContext context, List<DestroyedPaxData> destroyed, CancellationToken ct)
     {
+        var result = false;
         foreach (var visualizer in Values)
         {
-            // Stops at the first visualizer that reports failure, so later ones are not cleaned
-            // and the whole call returns false. Values must not be null here: a result built with
-            // no Prices gets an empty array, but one built through the property setter may not.
-            if (!await visualizer.CleanupPersonalDataAsync(context, destroyed, ct)) return false;
+            // Every visualizer is cleaned; the result is true if at least one reported a change.
+            // Values must not be null here: a result built with no Prices gets an empty array,
+            // but one built through the property setter may not.
+            result |= await visualizer.CleanupPersonalDataAsync(context, destroyed, ct);
         }
 
-        return true;
+        return result;
     }
 }
 
