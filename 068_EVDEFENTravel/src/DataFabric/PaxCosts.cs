@@ -450,7 +450,7 @@ namespace EVDEFEN.Travel.DataFabric
                 return null;
             if (value.StartsWith("P:"))
                 return ParseFormat3(value);
-            if (value.StartsWith("P"))
+            if (value.StartsWith("P") && (value.IndexOf('(') < 0 || value.IndexOf('(') > value.IndexOf(':')))
                 return ParseFormat2(value);
             return ParseFormat1(value);
         }
