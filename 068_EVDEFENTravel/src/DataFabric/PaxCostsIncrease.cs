@@ -58,6 +58,8 @@ namespace EVDEFEN.Travel.DataFabric
             EquivPercentIncrease = item.EquivPercentIncrease;
             TaxAbsoluteIncrease = item.TaxAbsoluteIncrease;
             TaxPercentIncrease = item.TaxPercentIncrease;
+            PaxType = item.PaxType;
+            IssuingCarrier = item.IssuingCarrier;
             FlightSegmentDescriptorsHashes = item.FlightSegmentDescriptorsHashes;
         }
 
