@@ -275,11 +275,11 @@ namespace EVDEFEN.Travel.DataFabric
                 // percentage would make its base term divide by zero.
                 if (BookingTotalAbsoluteIncrease.Amount.Value == 0 || this.Any(a => a.TotalPercentIncrease == 0))
                     return 0M;
-                // The percentage is weighted by each entry's base, recovered as absolute /
-                // percent. For example, 10 at 5% and 30 at 10% give 40 / (2 + 3) = 8. A zero
+                // The percentage is weighted by each entry's base, recovered as absolute times
+                // passenger count / percent. For example, 10 at 5% and 30 at 10% give 40 / (2 + 3) = 8. A zero
                 // percent on any entry would divide by zero, which is why the line above returns 0
                 // first.
-                return BookingTotalAbsoluteIncrease.Amount.Value / this.Sum(a => a.TotalAbsoluteIncrease.Amount.Value / a.TotalPercentIncrease);
+                return BookingTotalAbsoluteIncrease.Amount.Value / this.Sum(a => a.TotalAbsoluteIncrease.Amount.Value * a.PaxCount / a.TotalPercentIncrease);
             }
         }
 
