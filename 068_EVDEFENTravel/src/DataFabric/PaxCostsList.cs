@@ -356,7 +356,9 @@ namespace EVDEFEN.Travel.DataFabric
 		{
 			// Shallow copy: the copy shares the PaxCosts items and FeeTotal with this list; the
 			// copy constructor makes new items instead.
-			return (PaxCostsList)MemberwiseClone();
+			var clone = new PaxCostsList { PCC = PCC, Signature = Signature, Collected = Collected, FeeTotal = FeeTotal };
+			clone.AddRange(this);
+			return clone;
 		}
 
 		#region Calculated properties
