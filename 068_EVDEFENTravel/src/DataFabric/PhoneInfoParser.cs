@@ -98,11 +98,12 @@ public static partial class PhoneInfoParser
                 phoneType = GetPhoneType(match.Groups["suf_type"].Value);
             }
 
-            // paxRef is the method parameter, so the first inline ref found is reused for every
-            // later number in the same text.
-            if (paxRef == null && match.Groups["paxref"].Success)
+            // A paxRef argument applies to every number; otherwise each number takes its own
+            // inline ref, if any.
+            var itemPaxRef = paxRef;
+            if (itemPaxRef == null && match.Groups["paxref"].Success)
             {
-                paxRef = match.Groups["paxref"].Value;
+                itemPaxRef = match.Groups["paxref"].Value;
             }
 
             parsedPhones.Add(new PhoneInfo
@@ -112,7 +113,7 @@ public static partial class PhoneInfoParser
                 PhoneType = phoneType,
                 SourceType = sourceType,
                 Location = location,
-                PaxRef = string.IsNullOrWhiteSpace(paxRef) ? null : paxRef
+                PaxRef = string.IsNullOrWhiteSpace(itemPaxRef) ? null : itemPaxRef
             });
 
         }
