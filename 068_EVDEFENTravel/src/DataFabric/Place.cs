@@ -230,7 +230,8 @@ namespace EVDEFEN.Travel.DataFabric {
     #region Backend stuff
 
     private void FillFromToponym(DataContext context, Toponym item, string iata) {
-      IataCode = iata;
+      if( iata != null )
+        IataCode = iata;
 
       if( item.AlternateNames != null ) {
         // An "iata" alternate name overrides the code passed in, so the saved place can carry
@@ -658,6 +659,7 @@ namespace EVDEFEN.Travel.DataFabric {
     private void FillCityEnglishName(DataContext context) {
       if( PlaceType == PlaceType_City ) {
         CityEnglishName = EnglishName;
+        return;
       }
 
       var place = GetCity(context);
@@ -672,6 +674,7 @@ namespace EVDEFEN.Travel.DataFabric {
     private async Task FillCityEnglishNameAsync(DataContext context, CancellationToken ct) {
       if( PlaceType == PlaceType_City ) {
         CityEnglishName = EnglishName;
+        return;
       }
 
       var place = await GetCityAsync(context, ct).ConfigureAwait(false);
