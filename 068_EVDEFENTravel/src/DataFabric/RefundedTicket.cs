@@ -165,7 +165,10 @@ namespace EVDEFEN.Travel.DataFabric
             set
             {
                 if (value == null)
+                {
                     _taxDetails = null;
+                    return;
+                }
 
                 _taxDetails = value.ObjectToJson();
             }
