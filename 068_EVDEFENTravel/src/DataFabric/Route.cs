@@ -99,7 +99,10 @@ namespace EVDEFEN.Travel.DataFabric
         // arrival to the departure of the flight after the transfer, and the return point is where
         // the transfer arrives.
         if (Connections[i + 1].Segment == null)
-          landPoints.Add(new LandPoint(Connections[i].ArrivalCode, Connections[i+1].ArrivalCode, Connections[i + 2].Segment.GetDepartureDateTimeUtc(context) - Connections[i].Segment.GetArrivalDateTimeUtc(context), Connections[i+2].DepartureLocalTime));
+        {
+          if (i + 2 < Connections.Length)
+            landPoints.Add(new LandPoint(Connections[i].ArrivalCode, Connections[i+1].ArrivalCode, Connections[i + 2].Segment.GetDepartureDateTimeUtc(context) - Connections[i].Segment.GetArrivalDateTimeUtc(context), Connections[i+2].DepartureLocalTime));
+        }
         else
           landPoints.Add(new LandPoint(Connections[i].ArrivalCode, Connections[i+1].DepartureCode, Connections[i + 1].Segment.GetDepartureDateTimeUtc(context) - Connections[i].Segment.GetArrivalDateTimeUtc(context), Connections[i+1].DepartureLocalTime));
       }
@@ -113,7 +116,7 @@ namespace EVDEFEN.Travel.DataFabric
         // longest ground time as the destination.
         var maxLand = stopoversTrim.Any() ? Enumerable.MaxBy(stopoversTrim, p => p.LandTime) : Enumerable.MaxBy(landPoints, p => p.LandTime);
         var thereDistance = Connections.TakeUntil(c => c.ArrivalCode == maxLand.LandCode).Select(c => c.GetDistance(context)).Sum();
-        var backDistance = Connections.SkipUntil(c => c.DepartureCode == maxLand.TakeoffCode).Select(c => c.GetDistance(context)).Sum();
+        var backDistance = Connections.SkipWhile(c => c.DepartureCode != maxLand.TakeoffCode).Select(c => c.GetDistance(context)).Sum();
         // OneWay != false also holds while OneWay is null, so only the false set at the top of
         // this method blocks the one-way result.
         if (OneWay != false && distanceFromStartToEnd > thereDistance && distanceFromStartToEnd > backDistance)
@@ -264,7 +267,7 @@ namespace EVDEFEN.Travel.DataFabric
           // OPEN flights are skipped, so the time chain continues from the last dated flight.
           if (Connections[i].Segment.FlightNumber == "OPEN")
             continue;
-          if (weakTimeComparing && Connections[i].Segment.GetDepartureDateTimeUtc(context).AddHours(-24) > previousArrival ||
+          if (weakTimeComparing && Connections[i].Segment.GetDepartureDateTimeUtc(context).AddHours(24) > previousArrival ||
               !weakTimeComparing && Connections[i].Segment.GetDepartureDateTimeUtc(context) > previousArrival)
           {
             previousArrival = Connections[i].Segment.GetArrivalDateTimeUtc(context);
@@ -360,6 +363,7 @@ namespace EVDEFEN.Travel.DataFabric
         }
         if (previous.GetDepartureTimeUtc(context) > next.GetDepartureTimeUtc(context))
           return true;
+        previous = next;
         i++;
       }
 
