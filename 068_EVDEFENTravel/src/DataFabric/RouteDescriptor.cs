@@ -109,22 +109,22 @@ namespace EVDEFEN.Travel.DataFabric
                            x => !string.IsNullOrEmpty(DestinationCode)
                                 && x.IndexOf(DestinationCode, StringComparison.Ordinal) == 3)
                        .Count() - 1;
-                    // SkipWhile drops pairs until the first one that contains the return code
-                    // anywhere, so the back leg starts at the first pair mentioning it, not only
-                    // at a departure from it. With no return code every pair is skipped and the
-                    // count is zero.
-                    ConnectionsBack = segs
+                    // SkipWhile drops pairs until the first one that departs from the return code
+                    // (offset 0), so the back leg starts there and the count minus one is the
+                    // number of connections on the way back. With no return code every pair is
+                    // skipped and the count is zero.
+                    ConnectionsBack = Math.Max(0, segs
                        .SkipWhile(
                            x => string.IsNullOrEmpty(ReturnFromCode)
-                                || x.IndexOf(ReturnFromCode, StringComparison.Ordinal) < 0)
-                       .Count();
+                                || x.IndexOf(ReturnFromCode, StringComparison.Ordinal) != 0)
+                       .Count() - 1);
                     // Same predicate as the count above, so PathThere always holds exactly the
                     // pairs counted for ConnectionsThere plus one.
                     PathThere = string.Join(" ", segs.TakeUntil(x => !string.IsNullOrEmpty(DestinationCode) && x.IndexOf(DestinationCode, StringComparison.Ordinal) == 3));
 
                     // Same predicate as ConnectionsBack, so PathBack holds exactly the pairs
-                    // counted there.
-                    PathBack = string.Join(" ", segs.SkipWhile(x => string.IsNullOrEmpty(ReturnFromCode) || x.IndexOf(ReturnFromCode, StringComparison.Ordinal) < 0));
+                    // counted for ConnectionsBack plus one.
+                    PathBack = string.Join(" ", segs.SkipWhile(x => string.IsNullOrEmpty(ReturnFromCode) || x.IndexOf(ReturnFromCode, StringComparison.Ordinal) != 0));
                 }
             }
             else
@@ -1258,8 +1258,9 @@ namespace EVDEFEN.Travel.DataFabric
         /// <returns>TRUE if it is on the return path, FALSE otherwise.</returns>
         public bool OnReturnPath(GdsTicketCoupon cpn)
         {
-            // One-way routes and routes without a return code have no return part.
-            if (OneWay.GetValueOrDefault() || string.IsNullOrWhiteSpace(ReturnFromCode))
+            // One-way routes, routes without a return code and routes without a path have no
+            // return part.
+            if (OneWay.GetValueOrDefault() || string.IsNullOrWhiteSpace(ReturnFromCode) || string.IsNullOrWhiteSpace(Route))
             {
                 return false;
             }
@@ -1284,7 +1285,7 @@ namespace EVDEFEN.Travel.DataFabric
         {
             // Only a null return code is rejected here, unlike the coupon overload, which also
             // rejects blank codes.
-            if (OneWay.GetValueOrDefault() || baseSegment == null || (object)ReturnFromCode == null)
+            if (OneWay.GetValueOrDefault() || baseSegment == null || (object)ReturnFromCode == null || Route == null)
             {
                 return false;
             }
