@@ -47,8 +47,8 @@ namespace EVDEFEN.Travel.DataFabric
                 else if (segmentCheck == SegmentCheckEnum.Middle)
                 {
                     // Middle drops the first and last coupon. With one coupon nothing is left;
-                    // RemoveAt(0) throws when the list is empty.
-                    cpns.RemoveAt(0);
+                    // an empty list yields no places.
+                    if (cpns.Count != 0) cpns.RemoveAt(0);
                     if (cpns.Count != 0) cpns.RemoveAt(cpns.Count - 1);
                     if (cpns.Count != 0)
                         places.AddRange(
@@ -78,7 +78,7 @@ namespace EVDEFEN.Travel.DataFabric
                 }
                 else if (segmentCheck == SegmentCheckEnum.Middle)
                 {
-                    cpns.RemoveAt(0);
+                    if (cpns.Count != 0) cpns.RemoveAt(0);
                     if (cpns.Count != 0) cpns.RemoveAt(cpns.Count - 1);
                     if (cpns.Count != 0)
                         places.AddRange(
@@ -125,7 +125,7 @@ namespace EVDEFEN.Travel.DataFabric
             // For All, every collected place must match an include code. An empty include list
             // then fails unless no places were collected, since All over nothing is true.
             if (segmentCheck == SegmentCheckEnum.All)
-                return places.All(p => p != null && placeCodeList.Any(c => p.IsAssociatedWithCode(context, c)));
+                return places.Count == allPlaces.Length && places.All(p => p != null && placeCodeList.Any(c => p.IsAssociatedWithCode(context, c)));
             return places.Any(p => p != null);
         }
 
