@@ -600,9 +600,9 @@ namespace EVDEFEN.Travel.DataFabric
 
             if (!(int.TryParse(m.Groups["day"].Value, out var dayInd) && dayInd >= 1 && dayInd <= 31
                 && monthInt >= 1 && monthInt <= 12)) return null;
+            if (dayInd > DateTime.DaysInMonth(DateTime.Now.Year, monthInt)) return null;
 
-            // Uses the local current year. A day past the month's end, such as 30FEB, passes the
-            // range check, and the constructor throws ArgumentOutOfRangeException.
+            // Uses the local current year. A day past the month's end, such as 30FEB, gives null.
             var dt = new DateTime(DateTime.Now.Year, monthInt, dayInd);
             return dt;
         }
@@ -885,13 +885,18 @@ namespace EVDEFEN.Travel.DataFabric
                                         // then the local-time-at-boarding mark resolved from
                                         // originCode, then the city, then the country's capital,
                                         // else the back-office zone. A mark with a non-zero offset
-                                        // such as GMT+7 is not applied as an offset and leaves the
-                                        // choice to the later branches.
+                                        // such as GMT+7 is applied as that fixed offset.
                                         string timeZone = GlobalSettings.BackofficeTimezoneId;
 
                                         if (gmtmark == "GMT" || gmtmark == "GMT0" || gmtmark == "Z")
                                         {
                                             timeZone = "Etc/GMT";
+                                        }
+                                        else if (gmtmark != null && gmtmark.StartsWith("GMT", StringComparison.Ordinal)
+                                            && int.TryParse(gmtmark.Substring(3), out var gmtOffset) && gmtOffset >= -12 && gmtOffset <= 14)
+                                        {
+                                            // Etc/GMT zone names carry the inverted sign of the offset.
+                                            timeZone = gmtOffset == 0 ? "Etc/GMT" : $"Etc/GMT{-gmtOffset:+0;-0}";
                                         }
                                         else if (departureTZmark != null)
                                         {

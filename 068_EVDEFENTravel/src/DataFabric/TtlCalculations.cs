@@ -615,6 +615,12 @@ public static partial class TtlCalculations
                             {
                                 timeZone = "Etc/GMT";
                             }
+                            else if (gmtmark is not null && gmtmark.StartsWith("GMT", StringComparison.Ordinal)
+                                && int.TryParse(gmtmark.Substring(3), out var gmtOffset) && gmtOffset is >= -12 and <= 14)
+                            {
+                                // Etc/GMT zone names carry the inverted sign of the offset.
+                                timeZone = gmtOffset == 0 ? "Etc/GMT" : $"Etc/GMT{-gmtOffset:+0;-0}";
+                            }
                             else if (departureTZmark is not null)
                             {
                                 bool ok = false;
@@ -957,7 +963,7 @@ public static partial class TtlCalculations
 
         if (!int.TryParse(max.Groups["day"].Value, out day) || day < 1 || day > 31 || month < 1)
             return null;
-        if (month > 12)
+        if (month > 12 || day > DateTime.DaysInMonth(DateTime.Now.Year, month))
             return null;
 
         return new DateTime(DateTime.Now.Year, month, day);
