@@ -134,7 +134,7 @@ public static class GdsBookingExtensions
         email = updatedBooking.GetClientEmail(noCacheContext);
         // A critical entry is logged only when nothing was found and the stale booking shows a
         // destroyed address.
-        if (email is null && gdsBooking.Emails.Any(n => n.IsDestroyed))
+        if (email is null && gdsBooking.Emails?.Any(n => n.IsDestroyed) == true)
             logger.LogCritical("Unable to restore destroyed client e-mail of {BookingId} reservation.", gdsBooking.Id);
 
         return email;
