@@ -122,7 +122,7 @@ public static class GdsTicketExtensions
             {
                 // The booking passenger's name replaces the ticket name only when the ticket name
                 // is empty or both first and last names match after Unicode normalization.
-                if (fullName.IsEmpty() || pax.FirstName != null && pax.FirstName.Normalize() == ticket.PaxFirstname.Normalize() && pax.LastName != null && pax.LastName.Normalize() == ticket.PaxSurname.Normalize())
+                if (fullName.IsEmpty() || pax.FirstName != null && pax.FirstName.Normalize() == ticket.PaxFirstname?.Normalize() && pax.LastName != null && pax.LastName.Normalize() == ticket.PaxSurname?.Normalize())
                 {
                     fullName = pax.GetFullName();
                 }
