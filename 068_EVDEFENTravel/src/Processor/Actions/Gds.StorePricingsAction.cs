@@ -203,6 +203,8 @@ namespace EVDEFEN.Travel.Processor.Actions
             var now = NodaTime.Instant.FromDateTimeUtc(Helpers.UnitTestHelpers.UtcNow);
             var nowDt =now.InZone(tz).ToDateTimeUnspecified();
             var zoneInterval = tz.GetZoneInterval(now);
+            if (!zoneInterval.HasEnd)
+                return result;
             var dt = zoneInterval.IsoLocalEnd.ToDateTimeUnspecified();
             // Only a transition on today's local date counts. A transition early tomorrow gives
             // zero.
