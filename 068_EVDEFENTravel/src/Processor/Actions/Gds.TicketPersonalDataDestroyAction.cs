@@ -70,14 +70,14 @@ namespace EVDEFEN.Travel.Processor.Actions
             }
         }
 
-        protected override Task<ActionStateEnum> OnDoTktAsync(ActionResultAnswer resultData, GdsTicket tkt, GdsBooking book,
+        protected override async Task<ActionStateEnum> OnDoTktAsync(ActionResultAnswer resultData, GdsTicket tkt, GdsBooking book,
             GdsSession session, DataContext context, CancellationToken ct)
         {
             var cus = context.CacheUse;
             try
             {
                 context.CacheUse = CacheUseHint.TakeCached;
-                return DestroyPersonalDataAsync(context, tkt);
+                return await DestroyPersonalDataAsync(context, tkt).ConfigureAwait(false);
             }
             finally
             {
