@@ -121,6 +121,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 			foreach (var optionalService in services)
 			{
 				optionalService.IssueError = null;
+				optionalService.TicketNumber = null;
 
 				// Tickets are first narrowed to the service's passenger; the coupon match below
 				// then picks one ticket.

@@ -106,9 +106,10 @@ namespace EVDEFEN.Travel.Processor.Actions
 
             foreach (var optionalService in services)
             {
-                // Cleared first so an error from an earlier run does not stay on a service that
-                // now matches.
+                // Cleared first so an error or ticket number from an earlier run does not carry
+                // over to this run.
                 optionalService.IssueError = null;
+                optionalService.TicketNumber = null;
 
                 var tinyTickets = tickets.Where(tkt => PaxTattoosComparer.Default.Equals(tkt.PaxIndex, optionalService.PaxIndex)).ToArray();
                 if (tinyTickets.Length == 0)
@@ -154,8 +155,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 optionalService.TicketNumber = fullTickets[0].TicketNo;
             }
 
-            // A service passes if it has a non-blank ticket number, whether set by the loop above
-            // or already present.
+            // A service passes if it has a non-blank ticket number set by the loop above.
             services = services.Where(x => !string.IsNullOrWhiteSpace(x.TicketNumber)).ToArray();
             if (services.Length == 0)
             {
