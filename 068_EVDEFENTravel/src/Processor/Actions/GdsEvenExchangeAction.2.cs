@@ -357,6 +357,7 @@ ForceTourCode:{ForceTourCode}",
                         // default delays before the action fails.
                         if (pcx.IsDesignated == false) {
                             result.HistoryEvent = HistoryItemEvenExchangePrinterError.Record(context, session, pcx);
+                            if (result.WorkItem != null)
                             await result.WorkItem.ErrorAsync(context, result.HistoryEvent, new PostponeRequestData(Title,
                                 TimeSpan.FromMinutes(GDSCommonSettings.DefaultPostponeDelay), GDSCommonSettings.DefaultPostponeDelayMax, session.SessionId), null)
                                 .ConfigureAwait(false);
