@@ -234,9 +234,10 @@ namespace EVDEFEN.Travel.Processor.Actions
                 {
                     await HistoryItemNeedRestartAction.RecordAsync(context, e.Message, Title, ct).ConfigureAwait(false);
                     Logger.Warning(e, "Need restart action");
-                    // Every restart request sets the flag again, so this loop repeats for as long
-                    // as ProcessTicketsAsync keeps asking for a restart.
-                    needRepeat = true;
+                    // Only the first restart request sets the flag, so this loop repeats at most
+                    // once.
+                    if (!needRepeat.HasValue)
+                        needRepeat = true;
                 }
             } while (needRepeat == true);
             return ret;
@@ -435,7 +436,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                 // Only itinerary changes recorded after the ticket was issued are considered. They
                 // are ordered by departure, so the earliest affected flight wins within each
                 // status.
-                var changes = book.ItineraryHistory?.RealSegmentsRecords
+                var changes = book?.ItineraryHistory?.RealSegmentsRecords
                     .Where(x => x.RecordTimeUtc > forExchange.Ticket.IssuedDate)
                     .SelectMany(x => x.Changes)
                     .OrderBy(x => x.Segment.GetDepartureDateTimeUtc(context))
@@ -697,6 +698,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                                     .RecordAsync(context, session, printersContext, ct)
                                     .ConfigureAwait(false);
                                 result.ErrorInfo = result.HistoryEvent.ToString(context);
+                                if (result.WorkItem != null)
                                 await result.WorkItem.ErrorAsync(context, result.HistoryEvent, new PostponeRequestData(
                                         source: Title,
                                         postponeInterval: TimeSpan.FromMinutes(GDSCommonSettings.DefaultPostponeDelay),
