@@ -244,7 +244,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
 			if (Filter != null)
 			{
-				SummaryResult src = await Filter.IsAcceptAsync(book.GdsType, tkt, context, ct).ConfigureAwait(false);
+				SummaryResult src = await Filter.IsAcceptAsync(book?.GdsType ?? session.GDSType, tkt, context, ct).ConfigureAwait(false);
 				if (src?.Result != true)
 				{
 					result.HistoryEvent = HistoryItemRefundTicketsNoTicketsAfterFilter.Record(context, session, Filter);
