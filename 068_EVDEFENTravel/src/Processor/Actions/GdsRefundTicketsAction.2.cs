@@ -367,6 +367,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 					toRefund.WaiverCode = directWaiverCode;
 					toRefund.RoutingCode = RoutingCode;
 					toRefund.WaiverOption = AmadeusWaiverOption;
+					toRefund.NotRealRefund = NotRealRefund;
 					// The carrier lookup is needed only when the configured code was a colon key.
 					// A failure excludes only this ticket, marking it not refunded with an error.
 					if (String.IsNullOrWhiteSpace(toRefund.WaiverCode) && !string.IsNullOrWhiteSpace(subWaiverCode))

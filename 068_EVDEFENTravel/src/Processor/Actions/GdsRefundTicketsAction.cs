@@ -181,7 +181,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
             if (Filter != null)
             {
-                if ((await Filter.IsAcceptAsync(book.GdsType, tkt, context, ct).ConfigureAwait(false))?.Result != true)
+                if ((await Filter.IsAcceptAsync(book?.GdsType ?? session.GDSType, tkt, context, ct).ConfigureAwait(false))?.Result != true)
                 {
                     result.HistoryEvent = await HistoryItemRefundTicketsNoTicketsAfterFilter.RecordAsync(context, session, Filter, ct);
                     result.ErrorInfo = result.HistoryEvent.ToString(context);
@@ -313,6 +313,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                     toRefund.WaiverCode = directWaiverCode;
                     toRefund.RoutingCode = RoutingCode;
                     toRefund.WaiverOption = AmadeusWaiverOption;
+                    toRefund.NotRealRefund = NotRealRefund;
                     // The carrier lookup runs only when there is no direct code. A ticket whose
                     // carrier or carrier settings can't be loaded gets Refunded = false here, so
                     // the coupon check below skips it and the final state cannot be Success.
