@@ -37,7 +37,7 @@ public class GdsRemoveAccountingRemarkAction : GdsActionWithEndBase
             if (writeResult.OK)
             {
                 await HistoryItemRemoveAccountingRemarkActionOk.RecordAsync(context, session, [.. _remarks.Select(x => x.ToString())], ActionEnd, ct).ConfigureAwait(false);
-                return ActionStateEnum.Fail;
+                return ActionStateEnum.OK;
             }
             // The error text prefers the write result's own messages, joined one per line. It
             // falls back to the session's last command error only when the result has none.
