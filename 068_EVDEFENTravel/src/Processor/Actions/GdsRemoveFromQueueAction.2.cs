@@ -177,8 +177,6 @@ namespace EVDEFEN.Travel.Processor.Actions
                                     History.HistoryItemRemoveFromQueueError.Record(context, session, history?.ToArray());
                                     if (fatalOnError)
                                         return ActionStateEnum.FatalError;
-                                    else if (result == ActionStateEnum.Skipped)
-                                        result = ActionStateEnum.Ok;
                                 }
                             }
                         }
