@@ -38,7 +38,7 @@ public class GdsRemoveRemarkAction : GdsActionWithEndBase
             if (writeResult.OK)
             {
                 await HistoryItemRemoveRemarkActionOk.RecordAsync(context, session, [.. _remarks.Select(x => x.Text)], ActionEnd, ct).ConfigureAwait(false);
-                return ActionStateEnum.Fail;
+                return ActionStateEnum.OK;
             }
             // The error text prefers the write result's own messages, joined one per line, and
             // otherwise uses the session's last command error.
