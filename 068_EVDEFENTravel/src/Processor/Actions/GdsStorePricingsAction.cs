@@ -199,6 +199,8 @@ namespace EVDEFEN.Travel.Processor.Actions
             Instant now = Instant.FromDateTimeUtc(UnitTestHelpers.UtcNow);
             DateTime localNow = now.InZone(tz).ToDateTimeUnspecified();
             NodaTime.TimeZones.ZoneInterval zoneInterval = tz.GetZoneInterval(now);
+            if (!zoneInterval.HasEnd)
+                return delay;
 
             // IsoLocalEnd is the local wall time the current interval ends at, in the offset
             // before the change.
