@@ -41,7 +41,8 @@ namespace EVDEFEN.Travel.Processor.Actions
         
         protected override async Task<ActionStateEnum> OnDoAsync(ActionResultAnswer resultData, GdsBooking book, GdsSession session, DataContext context, CancellationToken ct)
         {
-            // Becomes Success if at least one ticket changed, and stays NotDone when none did.
+            // Becomes Success if at least one ticket changed, and stays NotDone when none did. A
+            // ticket that cannot be saved makes it Failed.
             var result = ActionStateEnum.NotDone;
             // Each method saves the caller's cache hint and restores it in finally, even when an
             // exception is thrown.
@@ -58,7 +59,10 @@ namespace EVDEFEN.Travel.Processor.Actions
                         continue;
                     }
 
-                    if (await DestroyPersonalDataAsync(context, tkt).ConfigureAwait(false) == ActionStateEnum.Success)
+                    var tktResult = await DestroyPersonalDataAsync(context, tkt).ConfigureAwait(false);
+                    if (tktResult == ActionStateEnum.Failed)
+                        result = ActionStateEnum.Failed;
+                    else if (tktResult == ActionStateEnum.Success && result != ActionStateEnum.Failed)
                         result = ActionStateEnum.Success;
                 }
 

@@ -37,9 +37,12 @@ namespace EVDEFEN.Travel.Processor.Actions
                     var tkt = await tinyTicket.GetTicketAsync(context, false, ct);
                     if (tkt == null)
                         continue;
-                    // One ticket with changes is enough to report Success for the whole booking;
-                    // tickets that cannot be loaded are skipped.
-                    if (await DestroyPersonalDataAsync(context, tkt) == ActionStateEnum.Success)
+                    // One ticket with changes is enough to report Success for the whole booking
+                    // unless a ticket fails; tickets that cannot be loaded are skipped.
+                    var tktResult = await DestroyPersonalDataAsync(context, tkt);
+                    if (tktResult == ActionStateEnum.Error)
+                        result = ActionStateEnum.Error;
+                    else if (tktResult == ActionStateEnum.Success && result != ActionStateEnum.Error)
                         result = ActionStateEnum.Success;
                 }
 
@@ -51,13 +54,13 @@ namespace EVDEFEN.Travel.Processor.Actions
             }
         }
 
-        protected override Task<ActionStateEnum> OnDoTktAsync(ActionResultAnswer resultData, GdsTicket tkt, GdsBooking book, Gds.GdsSession session, DataContext context, CancellationToken ct)
+        protected override async Task<ActionStateEnum> OnDoTktAsync(ActionResultAnswer resultData, GdsTicket tkt, GdsBooking book, Gds.GdsSession session, DataContext context, CancellationToken ct)
         {
             var cacheUse = context.CacheUse;
             try
             {
                 context.CacheUse = CacheUseHint.ByMaxAge;
-                return DestroyPersonalDataAsync(context, tkt);
+                return await DestroyPersonalDataAsync(context, tkt);
             }
             finally
             {
