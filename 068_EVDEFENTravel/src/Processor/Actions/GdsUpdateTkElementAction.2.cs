@@ -97,8 +97,13 @@ namespace EVDEFEN.Travel.Processor.Actions
             if (Time is not null)
                 ttl = ttl.Value.Date + Time;
 
-            // This needs at least one real flight segment; with none, First throws when an
-            // explicit date or another date type was used.
+            // This needs at least one real flight segment; with none, the step records a
+            // problem and fails.
+            if (!fltSegs.Any())
+            {
+                HistoryItemProblemFindDepartureDate.Record(context, fltSegs);
+                return ActionStateEnum.Error;
+            }
             var firstFlt = fltSegs.OrderBy(x => x.GetDepartureDateTimeUtc(context)).First();
             var firstFltDateTime = firstFlt.DepartureDateTime;
             // The deadline is capped at one day before the first departure, e.g. departure 8 June
