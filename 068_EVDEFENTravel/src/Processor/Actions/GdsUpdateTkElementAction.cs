@@ -108,11 +108,14 @@ namespace EVDEFEN.Travel.Processor.Actions
                 // departure's time of day. For example, a departure on 10 Jun at 14:00 and a
                 // computed 12 Jun 09:00 give 9 Jun 14:00. The cap runs after Time, so it can
                 // replace the requested time.
-                var maxDt = segments.OrderBy(x => x.GetDepartureDateTimeUtc(context)).First().DepartureDateTime;
-
-                if (date > maxDt.AddDays(-1))
+                if (segments.Any())
                 {
-                    date = maxDt.AddDays(-1);
+                    var maxDt = segments.OrderBy(x => x.GetDepartureDateTimeUtc(context)).First().DepartureDateTime;
+
+                    if (date > maxDt.AddDays(-1))
+                    {
+                        date = maxDt.AddDays(-1);
+                    }
                 }
             }
 
