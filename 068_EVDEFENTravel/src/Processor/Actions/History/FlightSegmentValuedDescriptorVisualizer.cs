@@ -131,10 +131,20 @@ public class FlightSegmentValuedDescriptorVisualizer
             arrivalCode: x.DepArr[3..],
             carrierCode: x.Flight[..2],
             flightNumber: x.Flight[2..],
-            departureDate: DateTime.ParseExact(x.Date, "ddMMM", System.Globalization.CultureInfo.InvariantCulture),
+            departureDate: ParseDayMonth(x.Date),
             0, 0,
             x.BookClass, x.FareBasis, null, x.Cabin.GetValueOrDefault(), null, null, null, null,
             null, x.Status, x.Brand, false, x.RoundTheWorld, null));
+    }
+
+    private static DateTime ParseDayMonth(string date)
+    {
+        if (DateTime.TryParseExact(date, "ddMMM", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var result))
+            return result;
+        // A leap day outside a leap year is placed in the next leap year.
+        var year = DateTime.Today.Year;
+        while (!DateTime.IsLeapYear(year)) year++;
+        return DateTime.ParseExact(date + year.ToString("0000", System.Globalization.CultureInfo.InvariantCulture), "ddMMMyyyy", System.Globalization.CultureInfo.InvariantCulture);
     }
     public class SegmentData
     {
