@@ -91,8 +91,7 @@ public class CouponVisualizer
 
     public void Print(StringBuilder sb, int indentLevel = 0, bool asHtml = false)
     {
-        // Data must not be null here, although Count tolerates null.
-        if (Data.Length == 0)
+        if (Count == 0)
             return;
 
         // Eight columns are always present; the fare basis and baggage columns are added only if

@@ -64,8 +64,7 @@ public class EmdCouponVisualizer
 
     public void Print(StringBuilder sb, int indentLevel = 0, bool asHtml = false)
     {
-        // Data must not be null here, although Count tolerates null.
-        if (Data.Length == 0)
+        if (Count == 0)
             return;
 
         var hasDescription = Data.Any(x => !string.IsNullOrWhiteSpace(x.Description));

@@ -109,7 +109,7 @@ public class FlightSegmentVisualizer
     public void Print(StringBuilder sb, int indentLevel = 0, bool asHtml = false)
     {
         // An empty table prints one indented line instead of an empty grid.
-        if (Data.Length == 0)
+        if (Count == 0)
         {
             if (indentLevel > 0) sb.Append(' ', indentLevel * 4);
             sb.AppendLine("No flight segments");
