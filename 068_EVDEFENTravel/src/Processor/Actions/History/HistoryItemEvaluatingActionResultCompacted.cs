@@ -156,8 +156,8 @@ namespace EVDEFEN.Travel.Processor.Actions.History
             if (!await data.Pricing.CleanupPersonalDataAsync(context, destroyed, ct))
                 return false;
 
-            // Result is not null-checked here, unlike in the display methods.
-            if (!await data.Result.CleanupPersonalDataAsync(context, destroyed, ct))
+            // Result may be null when the evaluation failed, as in the display methods.
+            if (data.Result != null && !await data.Result.CleanupPersonalDataAsync(context, destroyed, ct))
                 return false;
 
             return await historyEvent.SaveAsync(context, false, ct);
