@@ -103,7 +103,7 @@ public class HistoryItemGdsCancelItineraryError : HistoryItemBase
 			html.DivStart().BoldStart().Append("Error:").BoldEnd().DivEnd();
 			// The error goes inside a pre block to keep its line breaks and spacing.
 			html.Append("<pre>");
-			html.Append(data.Error);
+			html.Append(System.Net.WebUtility.HtmlEncode(data.Error));
 			html.Append("</pre>");
 		}
 
