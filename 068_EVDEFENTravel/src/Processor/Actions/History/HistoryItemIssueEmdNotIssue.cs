@@ -107,7 +107,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 				{
 					Name = x.First().CommercialName,
 					Paxes = x.Select(z => z.PaxIndex).Distinct().ToArray(),
-					Segments = x.First().Coupons.OrderBy(y => y.DepartureDate).Select(z => new SegStatus { Index = z.SegmentTattoo, Status = z.Status ?? z.SsrStatus }).ToArray()
+					Segments = x.First().Coupons?.OrderBy(y => y.DepartureDate).Select(z => new SegStatus { Index = z.SegmentTattoo, Status = z.Status ?? z.SsrStatus }).ToArray() ?? Array.Empty<SegStatus>()
 				}).ToArray()
 			});
 		}
