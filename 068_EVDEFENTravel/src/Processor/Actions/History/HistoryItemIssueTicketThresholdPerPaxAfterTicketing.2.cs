@@ -72,6 +72,12 @@ namespace EVDEFEN.Travel.Processor.Actions.History
                 return default;
             }
 
+            if (data.PqAmount == null)
+            {
+                return $"Threshold: {data.Threshold}\nExceed value: (missed stored amount)\n" +
+                       $"{data.Ticketed.Display(GdsPQ.DisplayFlags.All)}";
+            }
+
             // The increase is the ticketed total minus the stored amount. Example: 300.00 to
             // 345.00 gives 45.00 and 15.0%.
             var exceedValue = data.Ticketed.Total - data.PqAmount;
