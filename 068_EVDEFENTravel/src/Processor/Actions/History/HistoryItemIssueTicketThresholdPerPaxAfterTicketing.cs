@@ -71,6 +71,7 @@ public class HistoryItemIssueTicketThresholdPerPaxAfterTicketing: HistoryItemBas
 		if (data is null) return null;
 		// The exceed value is the ticketed total minus the stored amount, e.g. 300.00 rising to
 		// 345.00 gives 45.00. The full ticketed PQ display follows the numbers.
+		if (data.PqAmount is null) return $"Threshold: {data.Threshold}\n{data.Ticketed.Display(GdsPQ.DisplayFlags.All, 0, " ")}";
 		MoneyValue d = data.Ticketed.Total - data.PqAmount;
 		decimal percent = MoneyValue.Percent(d, data.PqAmount);
 		return $"Threshold: {data.Threshold}\nExceed value: {d.ToMoneyString()} ({percent:F1}%)\n{data.Ticketed.Display(GdsPQ.DisplayFlags.All, 0, " ")}";
