@@ -13,7 +13,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemIssueTicketWaiting : HistoryItemBase
 {
     private const int Id = 5075;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Fatal;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public HistoryItemIssueTicketWaiting()
         : base(Id, ItemClass, SpecialIndicatorEnum.None)
