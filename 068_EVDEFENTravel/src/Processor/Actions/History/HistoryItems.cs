@@ -79,6 +79,10 @@ public class HistoryItemIssueTicketExists : HistoryItemBase
 		foreach (TicketInfo ticketInfo in info)
 		{
 			string paxName = ticketInfo.PassengerPrintName;
+			if (paxName == null)
+			{
+				continue;
+			}
 			// A destroyed entry matches when both its old first and old last name occur anywhere
 			// in the print name, ignoring case, so the first such entry wins and a short name can
 			// match inside a longer one.
