@@ -60,7 +60,7 @@ public class PaxOnSegmentVisualizer
                     else if (pi.Intersect(paxIndexes).Count() != paxIndexes.Length)
                         continue;
                     descriptors.Add(g.First().SegmentDescriptor);
-                    foreach (var x in g)
+                    foreach (var x in g.Where(y => paxIndexes.Contains(y.PaxIndex)))
                         list.Remove(x);
                 }
 
