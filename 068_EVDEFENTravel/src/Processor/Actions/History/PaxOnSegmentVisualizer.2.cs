@@ -24,7 +24,7 @@ public class PaxOnSegmentVisualizer
     /// Derived from PaxGroups, so it is left out of the JSON.
     /// </summary>
     [JsonIgnore]
-    public int PaxCount => PaxGroups?.SelectMany(x => x.PonS.Select(y => y.PaxFullNames)).Distinct().Count() ?? 0;
+    public int PaxCount => PaxGroups?.SelectMany(x => x.PonS.SelectMany(y => y.PaxFullNames)).Distinct().Count() ?? 0;
     
     public static async Task<PaxOnSegmentVisualizer> CreateAsync(
         DataContext context,

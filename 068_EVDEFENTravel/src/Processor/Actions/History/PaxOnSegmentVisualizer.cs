@@ -60,7 +60,7 @@ public class PaxOnSegmentVisualizer
                     }
 
                     descriptors.Add(g.First().SegmentDescriptor);
-                    foreach (var x in g)
+                    foreach (var x in g.Where(y => paxIndexes.Contains(y.PaxIndex)))
                     {
                         // Removing entries here shrinks the pool for the next pass of the while
                         // loop.
@@ -96,7 +96,7 @@ public class PaxOnSegmentVisualizer
     }
 
     [JsonIgnore]
-    public int PaxCount => PaxGroups.SelectMany(x => x.PonS.Select(y => y.PaxFullNames)).Distinct().Count();
+    public int PaxCount => PaxGroups.SelectMany(x => x.PonS.SelectMany(y => y.PaxFullNames)).Distinct().Count();
 
     public void Print(StringBuilder sb, int indentLevel = 0)
     {
