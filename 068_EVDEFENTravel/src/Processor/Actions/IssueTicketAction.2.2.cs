@@ -290,8 +290,8 @@ namespace EVDEFEN.Travel.Processor.Actions
 									if ((wantToTicket.Any(x => x.IsAlternativeIssuingCarrier && lastPqs.Any(pq => !pq.InflictedCarrier || (pq.CarrierCode != x.IssuingCarrierCode)))))
 									{
 										needPricing = true;
-										var change = wantToTicket.FirstOrDefault(x => x.IsAlternativeIssuingCarrier && lastPqs.Any(y => y.CarrierCode != x.IssuingCarrierCode));
-										var pq = lastPqs.FirstOrDefault(x => x.CarrierCode != change?.IssuingCarrierCode);
+										var change = wantToTicket.FirstOrDefault(x => x.IsAlternativeIssuingCarrier && lastPqs.Any(y => !y.InflictedCarrier || (y.CarrierCode != x.IssuingCarrierCode)));
+										var pq = lastPqs.FirstOrDefault(x => !x.InflictedCarrier || (x.CarrierCode != change?.IssuingCarrierCode));
 
 										if (DisablePricing)
 										{
@@ -603,7 +603,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 												// all lie inside one listed country is treated as an
 												// expected missing ticket and excluded, not treated
 												// as a failure.
-												if (PaxTypesComparer.Default.Equals("INF", pq.PaxType) && pq.Total.IsZero)
+												if (pq != null && PaxTypesComparer.Default.Equals("INF", pq.PaxType) && pq.Total.IsZero)
 												{
 													var exclude = false;
 													if (session.DomesticFlightsOfInfantsWithoutTicketsCountryCodes is { Length: > 0 })
