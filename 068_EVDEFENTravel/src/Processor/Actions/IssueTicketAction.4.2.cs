@@ -390,7 +390,8 @@ namespace EVDEFEN.Travel.Processor.Actions
                 (main, others) => new
                 {
                     ActPnrs = others.Select(x => x.ActPnr).ToArray(),
-                    FirstWl = others.FirstOrDefault(x => x.WaitlistStatus == WaitlistStatus.WL),
+                    FirstWl = others.FirstOrDefault(x => x.WaitlistStatus == WaitlistStatus.HK) ??
+                              others.FirstOrDefault(x => x.WaitlistStatus == WaitlistStatus.WL),
                     FareTimeLimitMax = others.Max(x => x.FareTimeLimit),
                     Count = others.Count()
                 }
