@@ -221,7 +221,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 						foreach (var paxTattoo in paxTattoos)
 						{
 							var item = new ToTicketDescriptor(pq.Tattoo, new string[] { paxTattoo }, paxType, sortedSegmentTatoos.ToArray(), false,
-								pqCarrier, carrierCode, altIssuingCarrierIndex, commission, pq.Total.IsZero,
+								pqCarrier, carrierCode, altIssuingCarrierIndex, commission, pq.Total?.IsZero == true,
 								pq.Card != null || !string.Equals(pq.PlainFop, "CASH", StringComparison.OrdinalIgnoreCase));
 
 							// A missing key yields a default pair whose Value is null.
@@ -244,7 +244,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 						// case-insensitive "CASH", including a null one.
 						toTicketList.Add(new ToTicketDescriptor(pq.Tattoo, nonTicketedPaxTattoos, paxType,
 							sortedSegmentTatoos.ToArray(), nonTicketedPaxTattoos.Length == paxTattoos.Length,
-							pqCarrier, carrierCode, altIssuingCarrierIndex, commission, pq.Total.IsZero,
+							pqCarrier, carrierCode, altIssuingCarrierIndex, commission, pq.Total?.IsZero == true,
 							pq.Card != null || !string.Equals(pq.PlainFop, "CASH", StringComparison.OrdinalIgnoreCase)));
 					}
 				}
