@@ -64,11 +64,10 @@ namespace EVDEFEN.Travel.Processor.Actions
                 // A fare quote is used for this group only when it belongs to exactly one segment
                 // group. With a single group every quote qualifies. A quote whose tattoo sits in
                 // two or more groups is skipped in every group, so it is never ticketed twice.
-                // Note that the filter does not test the current group, so with several groups
-                // each group sees the same set of quotes.
+                // With several groups, the quote must also belong to the current group.
                 var pqs = allPqs.Where(pq =>
                     segGroups.Length == 1 ||
-                    segGroups.Count(sg => sg.Contains(pq.Tattoo)) == 1).ToArray();
+                    segGroup.Contains(pq.Tattoo) && segGroups.Count(sg => sg.Contains(pq.Tattoo)) == 1).ToArray();
 
                 foreach (var pq in pqs)
                 {
@@ -219,7 +218,7 @@ namespace EVDEFEN.Travel.Processor.Actions
                         foreach (var paxTattoo in paxTattoos)
                         {
                             var tt = new ToTicketDescriptor(pq.Tattoo, [ paxTattoo ], paxType, sortedSegmentTatoos.ToArray(), false, pqCarrier,
-                                carrierCode, altIssuingCarrierIndex, commission, pq.Total.IsZero, pq.Card != null || string.IsNullOrWhiteSpace(pq.PlainFop) || !string.Equals(pq.PlainFop, "CASH", StringComparison.OrdinalIgnoreCase));
+                                carrierCode, altIssuingCarrierIndex, commission, pq.Total?.IsZero == true, pq.Card != null || string.IsNullOrWhiteSpace(pq.PlainFop) || !string.Equals(pq.PlainFop, "CASH", StringComparison.OrdinalIgnoreCase));
 
                             var ssrIntersect = infantWithWrongSsr.FirstOrDefault(p => PaxTattoosComparer.Default.Equals(p.Key, paxTattoo));
                             if (ssrIntersect.Value?.Length > 0 && sortedSegmentTatoos.Intersect(ssrIntersect.Value.Select(x => x.Tattoo)).Any())
@@ -234,7 +233,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 
                     toTicketList.Add(new ToTicketDescriptor(pq.Tattoo, nonTicketedPaxTattoos, paxType, sortedSegmentTatoos.ToArray(),
                         nonTicketedPaxTattoos.Length == paxTattoos.Length, pqCarrier, carrierCode, altIssuingCarrierIndex, commission,
-                        pq.Total.IsZero, pq.Card != null || string.IsNullOrWhiteSpace(pq.PlainFop) || !string.Equals(pq.PlainFop, "CASH", StringComparison.OrdinalIgnoreCase)));
+                        pq.Total?.IsZero == true, pq.Card != null || string.IsNullOrWhiteSpace(pq.PlainFop) || !string.Equals(pq.PlainFop, "CASH", StringComparison.OrdinalIgnoreCase)));
                 }
             }
 
