@@ -49,7 +49,7 @@ public partial class IssueTicketAction : GdsActionBase
 			await using (DataContext dc = new(dataContext, false))
 			{
 				dc.CopyData(dataContext, b);
-				GdsTicketTiny[] tickets = await book.GetTicketsAsync(dc, ct, false).ConfigureAwait(false);
+				GdsTicketTiny[] tickets = await b.GetTicketsAsync(dc, ct, false).ConfigureAwait(false);
 
 				HasNonTicketedPaxSegCondition.NonTicketedCheckResult result = await HasNonTicketedPaxSegCondition.GetNonTicketedPaxOnSegmentsAsync(b, dc, tickets, true, true, ct).ConfigureAwait(false);
 
