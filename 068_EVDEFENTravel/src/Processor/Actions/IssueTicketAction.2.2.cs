@@ -724,6 +724,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 									else
 										History.HistoryItemIssueTicketRegisterCardPaymentError.Record(context, item.Card, item.Total, item.Tickets.Select(x => x.DisplayTicketNo).ToArray(), info);
 								}
+								_toRegisterCreditCardPayments.Clear();
 							}
 						}
 

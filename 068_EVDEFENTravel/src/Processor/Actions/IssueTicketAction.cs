@@ -212,8 +212,8 @@ namespace EVDEFEN.Travel.Processor.Actions
 									if (wantToTicket.Any(x => x.IsAlternativeIssuingCarrier && lastPqs.Any(pq => !pq.InflictedCarrier || pq.CarrierCode != x.IssuingCarrierCode)))
 									{
 										needPricing = true;
-										ToTicketDescriptor? change = wantToTicket.FirstOrDefault(x => x.IsAlternativeIssuingCarrier && lastPqs.Any(y => y.CarrierCode != x.IssuingCarrierCode));
-										GdsFixedPQ? pq = lastPqs.FirstOrDefault(x => x.CarrierCode != change?.IssuingCarrierCode);
+										ToTicketDescriptor? change = wantToTicket.FirstOrDefault(x => x.IsAlternativeIssuingCarrier && lastPqs.Any(y => !y.InflictedCarrier || y.CarrierCode != x.IssuingCarrierCode));
+										GdsFixedPQ? pq = lastPqs.FirstOrDefault(x => !x.InflictedCarrier || x.CarrierCode != change?.IssuingCarrierCode);
 
 										if (DisablePricing)
 										{
@@ -669,6 +669,7 @@ namespace EVDEFEN.Travel.Processor.Actions
 									else
 										await HistoryItemIssueTicketRegisterCardPaymentError.RecordAsync(context, item.Card, item.Total, item.Tickets.Select(x => x.DisplayTicketNo).ToArray(), info, ct).ConfigureAwait(false);
 								}
+								_toRegisterCreditCardPayments.Clear();
 							}
 						}
 
