@@ -112,7 +112,7 @@ public class StopGdsSchemeAction : StopSchemeAction
                         }
                     }
 
-                    return (actionState);
+                    continue;
                 }
                 else if (sourceInstance.MainItemType == typeof(GdsBooking) && targetItemType == typeof(GdsEmd))
                 {
@@ -149,7 +149,7 @@ public class StopGdsSchemeAction : StopSchemeAction
                         }
                     }
 
-                    return (actionState);
+                    continue;
                 }
                 else if (sourceInstance.MainItemType == typeof(GdsTicket) &&
                          targetItemType == typeof(GdsBooking))
@@ -201,7 +201,7 @@ public class StopGdsSchemeAction : StopSchemeAction
                             actionState = ActionStateEnum.Error;
                     }
 
-                    return (actionState);
+                    continue;
                 }
                 else if (sourceInstance.MainItemType == typeof(GdsEmd) &&
                          targetItemType == typeof(GdsBooking))
@@ -251,7 +251,7 @@ public class StopGdsSchemeAction : StopSchemeAction
                             actionState = ActionStateEnum.Error;
                     }
 
-                    return (actionState);
+                    continue;
                 }
             }
         }
