@@ -68,7 +68,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 {
                     EmailCheckTypeEnum.EmailExists => Task.FromResult(new ConditionResultEx(this, book.Emails.Any(x => !string.IsNullOrWhiteSpace(x?.Email)))),
                     EmailCheckTypeEnum.EmailExistsInGds => Task.FromResult(new ConditionResultEx(this, book.Emails.Any(x => x.IsActual && !string.IsNullOrWhiteSpace(x?.Email) && (x.Source & EmailInfoSourceEnum.GdsPnr) == EmailInfoSourceEnum.GdsPnr))),
-                    EmailCheckTypeEnum.SpecificEmailExists => Task.FromResult(new ConditionResultEx(this, book.Emails.Where(x => Emails.Any(e => x.Email == e || e.IsWildcardMatch(x.Email))).Any())),
+                    EmailCheckTypeEnum.SpecificEmailExists => Task.FromResult(new ConditionResultEx(this, book.Emails.Where(x => Emails?.Any(e => x.Email == e || e.IsWildcardMatch(x.Email)) == true).Any())),
                     _ => throw new ArgumentOutOfRangeException()
                 };
         }
