@@ -208,13 +208,13 @@ namespace EVDEFEN.Travel.Processor.Conditions
 		private async Task<bool> IsIntermediateLandingAsync(DataContext context, GdsBooking book, WorkItem item, CancellationToken ct)
 		{
 			// Any routing that is not direct counts as an intermediate landing; a direct one still
-			// counts when some segment has more than one stop.
+			// counts when some segment has at least one stop.
 			if (!await IsDirectNonConnectingAsync(context, book, item, ct).ConfigureAwait(false))
 			{
 				return true;
 			}
 
-			if (book.GetAllFlightSegments(context).Any(x => x.StopCount > 1))
+			if (book.GetAllFlightSegments(context).Any(x => x.StopCount > 0))
 			{
 				return true;
 			}
@@ -270,7 +270,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			// no segments the count is zero, so an empty itinerary counts as domestic.
 			return GetFlightSegments(context, book)
 				.SelectMany(seg => new[] { seg.GetDeparturePlace(context), seg.GetArrivalPlace(context) })
-				.Select(p => p.CountryCode)
+				.Select(p => p?.CountryCode)
 				.Distinct()
 				.Count() <= 1;
 		}
@@ -328,15 +328,15 @@ namespace EVDEFEN.Travel.Processor.Conditions
 					bool cond = CheckPlace(place);
 					if (SegmentCheck == SegmentCheckEnum.All)
 					{
-						if (!cond)
+						if (!cond && BookingPlaceType != BookingPlaceTypeEnum.Any)
 						{
 							Travel.Processor.Conditions.History.HistoryItemBookingPlaceConditionResult.Record(context, this, false, new Gds.IFlightSegment[] { seg }, _placeCodeList, _excludePlaceCodeList);
 							return false;
 						}
 						// Under All with place type Any, a passing departure is enough for this
-						// segment and its arrival is skipped; a failing departure already ended
-						// the loop.
-						if (BookingPlaceType == BookingPlaceTypeEnum.Any) continue; // do not check arrival if any and condition is true
+						// segment and its arrival is skipped; a failing departure leaves the
+						// arrival to decide.
+						if (cond && BookingPlaceType == BookingPlaceTypeEnum.Any) continue; // do not check arrival if any and condition is true
 					}
 					else
 					{
