@@ -183,13 +183,13 @@ namespace EVDEFEN.Travel.Processor.Conditions
 		private async Task<bool> IsIntermediateLandingAsync(DataContext context, GdsBooking book, WorkItem item, CancellationToken ct)
 		{
 			// Any itinerary that is not direct counts as having an intermediate landing. A direct
-			// one still counts when a segment has more than one stop.
+			// one still counts when a segment has at least one stop.
 			if (await this.IsDirectNonConnectingAsync(context, book, item, ct).ConfigureAwait(false) == false)
 			{
 				return true;
 			}
 
-			if (book.GetAllFlightSegments(context, false).Any(x => x.StopCount > 1))
+			if (book.GetAllFlightSegments(context, false).Any(x => x.StopCount > 0))
 			{
 				return true;
 			}
@@ -251,7 +251,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			var segments = await this.GetFlightSegmentsAsync(context, book, ct).ConfigureAwait(false);
 			// Counts distinct country codes over every departure and arrival place. No segments
 			// gives zero, so an empty itinerary counts as domestic.
-			var countries = segments.SelectMany(seg => new[] { seg.GetDeparturePlace(context), seg.GetArrivalPlace(context) }).Select(p => p.CountryCode).Distinct().Count();
+			var countries = segments.SelectMany(seg => new[] { seg.GetDeparturePlace(context), seg.GetArrivalPlace(context) }).Select(p => p?.CountryCode).Distinct().Count();
 			return countries <= 1;
 		}
 
@@ -327,14 +327,17 @@ namespace EVDEFEN.Travel.Processor.Conditions
 							if (this.SegmentCheck == SegmentCheckEnum.All)
 							{
 								// In All mode the first unacceptable place decides, and only its
-								// segment goes to the history.
-								if (ok == false)
+								// segment goes to the history. With place type Any a failing
+								// departure leaves the arrival to decide.
+								if (ok == false && this.BookingPlaceType != BookingPlaceTypeEnum.Any)
 								{
 									await HistoryItemBookingPlaceConditionResult.RecordAsync(context, this, false, new []{segment}, _placeCodeList, _excludePlaceCodeList, ct).ConfigureAwait(false);
 									return false;
 								}
 
-								if (this.BookingPlaceType == BookingPlaceTypeEnum.Any)
+								// With place type Any a passing departure is enough for this
+								// segment, so its arrival is not checked.
+								if (ok && this.BookingPlaceType == BookingPlaceTypeEnum.Any)
 								{
 									continue;
 								}
