@@ -113,7 +113,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             var segments = book.GetAllFlightSegments(context, false).ToArray();
             if (segments.Length > 0) return segments;
 
-            segments = book.Snapshot?.Segments.ToArray();
+            segments = book.Snapshot?.Segments?.ToArray();
             if (book.Snapshot?.Segments?.Length > 0) HistoryItemCodeshareConditionSnapshotSegments.Record(context, this, book.Snapshot.Segments);
             return segments ?? Array.Empty<IFlightSegment>();
         }
