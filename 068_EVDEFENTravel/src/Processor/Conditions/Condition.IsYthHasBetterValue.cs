@@ -241,7 +241,7 @@ public class IsYthHasBetterValueCondition : GdsBookingCondition
 					// A trailing percent sign compares percentage, as "5%" needing more than 5
 					// percent; otherwise "20" needs profit above 20. An unparsable threshold
 					// throws here.
-					result = Threshold.EndsWith('%') ? percent > decimal.Parse(Threshold[0..^1]) : profit.Amount > decimal.Parse(Threshold);
+					result = Threshold.EndsWith('%') ? percent > decimal.Parse(Threshold[0..^1]) : profit?.Amount > decimal.Parse(Threshold);
 				}
 			}
 			else

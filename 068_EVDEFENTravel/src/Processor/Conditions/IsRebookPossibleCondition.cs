@@ -276,7 +276,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                         else
                         {
                             var thresholdValue = decimal.Parse(Threshold);
-                            result = valueToCheck.Amount > thresholdValue;
+                            result = valueToCheck?.Amount > thresholdValue;
                         }
 
                         HistoryItemIsRebookPossiblePossibleImprovements.Record(context, session, this, book, rebookResult.Proposals?.Where(x => x != null).ToArray() ?? Array.Empty<ImprovementProposalSummary>(), result);
