@@ -100,10 +100,12 @@ namespace EVDEFEN.Travel.Processor.Conditions
 							var adults = data.LastPaxCostsIncrease.GetAdult(book.GetPassengers(context, false));
 							absolute = adults.Sum(pci => pci.TotalAbsoluteIncrease)!;
 							// The adult percent is total rise over total old price, each old price
-							// rebuilt as rise over percent; a zero percent divides by zero. With
+							// rebuilt as rise over percent; adults with a zero percent are left out,
+							// and no old price at all gives a zero percent. With
 							// rises 10 and 20 at 10 percent and 20 percent, old prices are 1 and
 							// 1, giving 30 / 2 = 15.
-							percent = (decimal)absolute.Amount!.Value / adults.Sum(a => a.TotalAbsoluteIncrease.Amount!.Value / a.TotalPercentIncrease);
+							var oldTotal = adults.Where(a => a.TotalPercentIncrease != 0).Sum(a => a.TotalAbsoluteIncrease.Amount!.Value / a.TotalPercentIncrease);
+							percent = oldTotal == 0 ? 0 : (decimal)absolute.Amount!.Value / oldTotal;
 						}
 						break;
 					default:
