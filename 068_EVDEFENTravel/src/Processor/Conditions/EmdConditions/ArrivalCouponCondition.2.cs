@@ -62,12 +62,12 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
 			if (placeCodes.Length > 0 && placeCodes.Any(x => x == arrivalCode)) return True;
 
 			var countryCodes = codes.Where(x => x.Length == 2).ToArray();
-			// With no country codes, the comparer is used as a second try, so codes that are not
-			// exactly equal can still match.
-			if (countryCodes.Length == 0) return TrueFalse(placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, arrivalCode, x)));
+			// The comparer is used as a second try, so codes that are not exactly equal can still
+			// match.
+			if (placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, arrivalCode, x))) return True;
+			if (countryCodes.Length == 0) return False;
 
-			// The arrival place is looked up only when country codes exist; when country codes are
-			// present, the comparer check above is skipped.
+			// The arrival place is looked up only when country codes exist.
 			Place arrival = await coupon.GetArrivalPlaceAsync(context, ct).ConfigureAwait(false);
 			if (arrival == null)
 			{

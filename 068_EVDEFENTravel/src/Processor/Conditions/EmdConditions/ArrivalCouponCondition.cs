@@ -66,11 +66,11 @@ public class ArrivalCouponCondition : CouponCondition
 			return True;
 		}
 		string[] countryCodes = codes.Where((string x) => x.Length == 2).ToArray();
-		// Only when no country codes are given are city codes compared through PlaceCodeComparer.
-		// Otherwise they match only by exact string.
-		if (countryCodes.Length == 0)
+		// City codes are also compared through PlaceCodeComparer.
+		bool placeMatch = placeCodes.Any((string x) => PlaceCodeComparer.Default.Equals(context, arrivalCode, x));
+		if (countryCodes.Length == 0 || placeMatch)
 		{
-			return TrueFalse(placeCodes.Any((string x) => PlaceCodeComparer.Default.Equals(context, arrivalCode, x)));
+			return TrueFalse(placeMatch);
 		}
 		// Country codes need the resolved arrival place. If it cannot be found, history is
 		// recorded and the condition fails.

@@ -88,11 +88,11 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
 			var countryCodes = codes.Where(x => x.Length == 2).ToArray();
 
+			// The comparer decides the city match for codes that are not equal as strings.
+			if (cityCodes.Any(x => PlaceCodeComparer.Default.Equals(context, arrivalCode, x))) return True;
 			if (countryCodes.Length == 0)
 			{
-				// Without country codes the comparer decides the city match, for codes that are
-				// not equal as strings.
-				return TrueFalse(cityCodes.Any(x => PlaceCodeComparer.Default.Equals(context, arrivalCode, x)));
+				return False;
 			}
 			else
 			{

@@ -85,11 +85,12 @@ public class ArrivalTicketCondition : TicketCondition
         }
 
         var countryCodes = codes.Where(x => x.Length == 2).ToArray();
-        // With no two-letter codes, the result rests only on the place comparer, and no place
-        // lookup is needed.
+        // The place comparer is tried next; with no two-letter codes the result rests on it alone,
+        // and no place lookup is needed.
+        if (placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, arrivalCode, x))) return True;
         if (countryCodes.Length == 0)
         {
-            return TrueFalse(placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, arrivalCode, x)));
+            return False;
         }
 
         // Resolves the same last coupon whose code was read above. If it cannot be resolved, the

@@ -77,10 +77,12 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 				return this.True;
 
 			string[] countryCodes = codes.Where(x => x.Length == 2).ToArray();
-			// Without country codes, only PlaceCodeComparer can still accept the ticket.
+			// PlaceCodeComparer can still accept the ticket; without country codes nothing else can.
+			if (placeCodes.Any(x => EVDEFEN.Travel.DataFabric.Comparer.PlaceCodeComparer.Default.Equals(context, destCode, x)))
+				return this.True;
 			if (countryCodes.Length == 0)
 			{
-				return this.TrueFalse(placeCodes.Any(x => EVDEFEN.Travel.DataFabric.Comparer.PlaceCodeComparer.Default.Equals(context, destCode, x)));
+				return this.False;
 			}
 
 			// Country codes need a Place; it is looked up, or created, by IATA code with kind 'A'.

@@ -123,12 +123,12 @@ public class DestinationTicketCondition : TicketCondition
             return True;
 
         var countryCodes = codes.Where(x => x.Length == 2).ToArray();
-        // With no country codes, place codes are compared through PlaceCodeComparer with the
-        // context. An empty list gives false. When country codes exist, place codes get only the
-        // exact match above.
+        // Place codes are then compared through PlaceCodeComparer with the context. With no
+        // country codes either, the result is false.
+        if (placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, destinationCode, x))) return True;
         if (countryCodes.Length == 0)
         {
-            return TrueFalse(placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, destinationCode, x)));
+            return False;
         }
             
         // Retrieve this document, because only the country code is specified.
