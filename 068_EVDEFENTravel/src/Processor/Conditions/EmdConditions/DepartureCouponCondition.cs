@@ -60,9 +60,10 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
             // A cheap exact string match is tried first, before the comparer and the place lookup.
             if (placeCodes.Length > 0 && placeCodes.Any(x => x == coupon.DepartureCode)) return True;
             var countryCodes = codes.Where(x => x.Length == 2).ToArray();
-            // With no country codes, the place comparer decides, so related codes can still match,
+            // The place comparer is tried for city codes, so related codes can still match,
             // e.g. a city against one of its airports, if the comparer allows it.
-            if (countryCodes.Length == 0) return TrueFalse(placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, coupon.DepartureCode, x)));
+            if (placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, coupon.DepartureCode, x))) return True;
+            if (countryCodes.Length == 0) return False;
 
             // The place is loaded only when country codes exist. If it cannot be resolved, the
             // coupon fails even if it might have matched a country.

@@ -60,11 +60,13 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 				return System.Threading.Tasks.Task.FromResult(this.True);
 
 			string[] countryCodes = codes.Where(x => x.Length == 2).ToArray();
-			// With no country codes, the result rests on PlaceCodeComparer alone, which takes the
-			// context.
+			// PlaceCodeComparer, which takes the context, is tried next; with no country codes the
+			// result rests on it alone.
+			if (placeCodes.Any(x => EVDEFEN.Travel.DataFabric.Comparer.PlaceCodeComparer.Default.Equals(context, depCode, x)))
+				return System.Threading.Tasks.Task.FromResult(this.True);
 			if (countryCodes.Length == 0)
 			{
-				return System.Threading.Tasks.Task.FromResult(this.TrueFalse(placeCodes.Any(x => EVDEFEN.Travel.DataFabric.Comparer.PlaceCodeComparer.Default.Equals(context, depCode, x))));
+				return System.Threading.Tasks.Task.FromResult(this.False);
 			}
 			else
 			{

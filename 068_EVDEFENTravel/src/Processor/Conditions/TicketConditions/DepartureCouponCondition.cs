@@ -96,12 +96,12 @@ public class DepartureCouponCondition : CouponCondition
             return True;
 
         var countryCodes = codes.Where(x => x.Length == 2).ToArray();
-        // With no country codes, place codes are compared again through PlaceCodeComparer with the
-        // context. If there are no place codes either, the result is false. When country codes
-        // exist, place codes get only the exact match above.
+        // Place codes are compared again through PlaceCodeComparer with the context. With no
+        // country codes either, the result is false.
+        if (placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, departureCode, x))) return True;
         if (countryCodes.Length == 0)
         {
-            return TrueFalse(placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, departureCode, x)));
+            return False;
         }
 
         // Retrieve this document, because only the country code is specified.

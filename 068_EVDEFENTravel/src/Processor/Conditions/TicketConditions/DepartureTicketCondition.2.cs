@@ -74,11 +74,12 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 				return this.True;
 
 			string[] countryCodes = codes.Where(x => x.Length == 2).ToArray();
-			// Only city codes configured: PlaceCodeComparer decides, so city codes are not checked
-			// against country.
+			// PlaceCodeComparer is tried for city codes; with only city codes configured it decides.
+			if (placeCodes.Any(x => EVDEFEN.Travel.DataFabric.Comparer.PlaceCodeComparer.Default.Equals(context, depCode, x)))
+				return this.True;
 			if (countryCodes.Length == 0)
 			{
-				return this.TrueFalse(placeCodes.Any(x => EVDEFEN.Travel.DataFabric.Comparer.PlaceCodeComparer.Default.Equals(context, depCode, x)));
+				return this.False;
 			}
 			else
 			{

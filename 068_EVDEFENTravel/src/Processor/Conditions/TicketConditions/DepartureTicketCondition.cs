@@ -123,11 +123,12 @@ public class DepartureTicketCondition : TicketCondition
             return True;
         
         var countryCodes = codes.Where(x => x.Length == 2).ToArray();
-        // Without country codes, the remaining check is the comparer over place codes. It gives
-        // false when there are none.
+        // The comparer over place codes is tried next. Without country codes nothing else
+        // remains, and the result is false.
+        if (placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, departureCode, x))) return True;
         if (countryCodes.Length == 0)
         {
-            return TrueFalse(placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, departureCode, x)));
+            return False;
         }
             
         // Retrieve this document, because only the country code is specified.
