@@ -42,9 +42,9 @@ namespace EVDEFEN.Travel.Processor.Conditions.EmdConditions
 
         protected override Task<ConditionResultEx> OnIsAcceptAsync(GdsOptionalServiceCoupon coupon, DataContext context, CancellationToken ct)
         {
-            // Statuses must be set. A null array throws here, because validation does not check
+            // Statuses must be set. A null array matches no coupon, because validation does not check
             // it.
-            return Task.FromResult(TrueFalse(Statuses.Any(s => coupon.CouponStatus == s)));
+            return Task.FromResult(TrueFalse(Statuses != null && Statuses.Any(s => coupon.CouponStatus == s)));
         }
     }
 }
