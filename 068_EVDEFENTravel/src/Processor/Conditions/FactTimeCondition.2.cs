@@ -326,7 +326,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                                     // treats it as unknown and returns False.
                                     factDateTime = fr.NewDepartureTime ?? DateTime.MaxValue;
                                     depPlace = ObjectFabric.GetObject<Place>(Place.ConstructId(fr.NewDepartureCode ?? fr.DepartureCode, 'A'), context, throwOnError: false);
-                                    now = depPlace.UtcToLocalTime(context, DateTime.UtcNow);
+                                    now = depPlace?.UtcToLocalTime(context, DateTime.UtcNow) ?? now;
                                 }
                                 else
                                 {
@@ -757,7 +757,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                                 {
                                     factDateTime = fr.NewDepartureTime ?? DateTime.MaxValue;
                                     depPlace = ObjectFabric.GetObject<Place>(Place.ConstructId(fr.NewDepartureCode ?? fr.DepartureCode, 'A'), context, throwOnError: false);
-                                    now = depPlace.UtcToLocalTime(context, DateTime.UtcNow);
+                                    now = depPlace?.UtcToLocalTime(context, DateTime.UtcNow) ?? now;
                                 }
                                 else
                                 {
@@ -1010,15 +1010,15 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 if (FromDate > ToDate)
                 {
                     //  враз-снаружи // полное-[FromDate-ToDate]-если-[departureDate-departureDate2, departureDate-departureDate2]
-                    if (fullInclude && FromDate.CompareTo(factDateTime.Date) < 0)
+                    if (fullInclude && FromDate.CompareTo(factDateTime.Date) > 0 && ToDate.CompareTo(factDateTime.Date) < 0)
                         return False;
-                    if (fullInclude && (factDateTime2 != null && FromDate.CompareTo(factDateTime2.Value.Date) < 0))
+                    if (fullInclude && (factDateTime2 != null && FromDate.CompareTo(factDateTime2.Value.Date) > 0 && ToDate.CompareTo(factDateTime2.Value.Date) < 0))
                         return False;
 
                     //  враз-снаружи // полное-[FromDate-ToDate]-если-[departureDate-departureDate2, departureDate-departureDate2]
-                    if (fullInclude && ToDate.CompareTo(factDateTime.Date) > 0)
+                    if (fullInclude && ToDate.CompareTo(factDateTime.Date) < 0 && FromDate.CompareTo(factDateTime.Date) > 0)
                         return False;
-                    if (fullInclude && (factDateTime2 != null && ToDate.CompareTo(factDateTime2.Value.Date) > 0))
+                    if (fullInclude && (factDateTime2 != null && ToDate.CompareTo(factDateTime2.Value.Date) < 0 && FromDate.CompareTo(factDateTime2.Value.Date) > 0))
                         return False;
 
                     //  враз-внутри // не-полное-[FromDate-ToDate]-если-[departureDate, departureDate2]-одной-из-границ-диапазона 
