@@ -207,7 +207,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             // shows which source was used.
             IFlightSegment[] GetRealFlightSegments()
             {
-                var arr = book.Snapshot?.Segments.ToArray();
+                var arr = book.Snapshot?.Segments?.ToArray();
                 if (arr?.Length > 0)
                     History.HistoryItemFactTimeConditionSnapshotSegments.Record(context, this, book.Snapshot.Segments);
 
@@ -509,8 +509,8 @@ namespace EVDEFEN.Travel.Processor.Conditions
                         // Tickets with no issue date from either source are ignored. Among the
                         // rest, the most recently issued is taken.
                         GdsTicketTiny tt = tickets
-                            .Where(x => x.Issued != null || x.GetTicket(context).IssuedDate != null)
-                            .OrderByDescending(x => x.Issued ?? x.GetTicket(context).IssuedDate ?? DateTime.MinValue)
+                            .Where(x => x.Issued != null || x.GetTicket(context)?.IssuedDate != null)
+                            .OrderByDescending(x => x.Issued ?? x.GetTicket(context)?.IssuedDate ?? DateTime.MinValue)
                             .FirstOrDefault();
 
                         if (tt == null)
@@ -603,7 +603,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             IFlightSegment[] GetRealFlightSegments()
             {
                 // book may be null on the ticket path, so every access is null-conditional.
-                var arr = book?.Snapshot?.Segments.ToArray();
+                var arr = book?.Snapshot?.Segments?.ToArray();
                 if (arr?.Length > 0)
                     History.HistoryItemFactTimeConditionSnapshotSegments.Record(context, this, book.Snapshot.Segments);
 
@@ -622,6 +622,19 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
             switch (FactType)
             {
+                case FactTypeEnum.CurrentTime:
+                    switch (DateTimeZoneType)
+                    {
+                        case DateTimeZoneTypeEnum.Utc:
+                            factDateTime = now;
+                            break;
+                        case DateTimeZoneTypeEnum.Local:
+                        case DateTimeZoneTypeEnum.Backoffice:
+                            factDateTime = DateTimeHelper.BackOfficeNow;
+                            now = DateTimeHelper.BackOfficeNow;
+                            break;
+                    }
+                    break;
                 case FactTypeEnum.TravelPeriod:
                 case FactTypeEnum.TravelPeriodOneSegment:
                     {

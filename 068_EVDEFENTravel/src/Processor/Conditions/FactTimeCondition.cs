@@ -147,7 +147,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 // Snapshot segments take priority, and history is recorded only when there are
                 // some. Only a missing snapshot falls back to GetAllFlightSegments. An empty
                 // snapshot list stays empty, and the caller then records NoSegments.
-                var segments = book.Snapshot?.Segments.ToArray<IFlightSegment>();
+                var segments = book.Snapshot?.Segments?.ToArray<IFlightSegment>();
 
                 if (segments?.Length > 0)
                 {
@@ -250,8 +250,8 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 // recorded and the condition fails.
                 var tt =
                     ts
-                    .Where(x => (x.Issued ?? x.GetTicket(context, false).IssuedDate).HasValue)
-                    .OrderByDescending(x => x.Issued ?? x.GetTicket(context, false).IssuedDate ?? DateTime.MinValue)
+                    .Where(x => (x.Issued ?? x.GetTicket(context, false)?.IssuedDate).HasValue)
+                    .OrderByDescending(x => x.Issued ?? x.GetTicket(context, false)?.IssuedDate ?? DateTime.MinValue)
                     .FirstOrDefault();
 
                 if (tt == null)
@@ -596,7 +596,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             async Task<IFlightSegment[]> GetBookFlightSegments()
             {
                 // Get REAL flight segments!
-                var segments = book?.Snapshot?.Segments.ToArray<IFlightSegment>();
+                var segments = book?.Snapshot?.Segments?.ToArray<IFlightSegment>();
 
                 if (segments?.Length > 0)
                 {
@@ -626,6 +626,28 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
             switch (factType)
             {
+            case FactTypeEnum.CurrentTime:
+            {
+                switch (DateTimeZoneType)
+                {
+                case DateTimeZoneTypeEnum.Local:
+                    factDateTime = DateTimeHelper.BackOfficeNow;
+                    now = DateTimeHelper.BackOfficeNow;
+                    break;
+
+                case DateTimeZoneTypeEnum.Backoffice:
+                    factDateTime = DateTimeHelper.BackOfficeNow;
+                    now = DateTimeHelper.BackOfficeNow;
+                    break;
+
+                case DateTimeZoneTypeEnum.Utc:
+                    factDateTime = DateTime.UtcNow;
+                    now = DateTime.UtcNow;
+                    break;
+                }
+                break;
+            }
+
             case FactTypeEnum.BookingDeparture:
             {
                 var firstCoupon = tkt.Coupons.First();
@@ -960,10 +982,8 @@ namespace EVDEFEN.Travel.Processor.Conditions
             {
                 if (FromDate > ToDate)
                 {
-                    if (fullInclude && FromDate.CompareTo(factDateTime.Date) < 0) return False;
-                    if (fullInclude && factDateTime2.HasValue && FromDate.CompareTo(factDateTime2.Value.Date) < 0) return False;
-                    if (fullInclude && ToDate.CompareTo(factDateTime.Date) > 0) return False;
-                    if (fullInclude && factDateTime2.HasValue && ToDate.CompareTo(factDateTime2.Value.Date) > 0) return False;
+                    if (fullInclude && FromDate.CompareTo(factDateTime.Date) > 0 && ToDate.CompareTo(factDateTime.Date) < 0) return False;
+                    if (fullInclude && factDateTime2.HasValue && FromDate.CompareTo(factDateTime2.Value.Date) > 0 && ToDate.CompareTo(factDateTime2.Value.Date) < 0) return False;
 
                     if (!fullInclude)
                     {

@@ -146,7 +146,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             var itinerary = book.GetAllFlightSegments(context).Select(x => new GdsTinyFlightSegment(x)).ToArray();
             if (itinerary.Length == 0)
             {
-                itinerary = book.Snapshot?.Segments.ToArray();
+                itinerary = book.Snapshot?.Segments?.ToArray();
                 if ((book.Snapshot?.Segments?.Length ?? 0) > 0 && condition != null)
                     HistoryItemHasRouteChangesConditionSnapshotSegments.Record(context, condition, book.Snapshot.Segments);
             }
