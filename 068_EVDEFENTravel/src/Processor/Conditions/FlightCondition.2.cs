@@ -91,7 +91,7 @@ public class FlightCondition : GdsBookingCondition
 
     // Falls back to snapshot segments only when the live booking has none; an absent snapshot
     // yields an empty array.
-    flightSegments = book.Snapshot?.Segments.ToArray();
+    flightSegments = book.Snapshot?.Segments?.ToArray();
     if (book.Snapshot?.Segments?.Length > 0)
       HistoryItemFlightConditionSnapshotSegments.Record(context, this, book.Snapshot.Segments);
 
@@ -113,11 +113,11 @@ public class FlightCondition : GdsBookingCondition
       fss = fsr.ApplyToFlightSegments(GetFlightSegments(context, book));
     }
     // A test matches if its carrier is unset or equal and the number is in the inclusive range,
-    // e.g. LH100-200 accepts LH150, or equals Flight exactly when there is no range. int.Parse
-    // throws on a non-numeric FlightNumber.
+    // e.g. LH100-200 accepts LH150, or equals Flight exactly when there is no range. A
+    // non-numeric FlightNumber never matches.
     return Task.FromResult(TrueFalse(fss is { } && fss.Any(s => _flightTestList.Any(t =>
-      (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) &&
-      (t.Range.HasValue && t.Flight <= int.Parse(s.FlightNumber) && int.Parse(s.FlightNumber) <= t.Range.Value || !t.Range.HasValue && t.Flight == int.Parse(s.FlightNumber))))));
+      (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) && int.TryParse(s.FlightNumber, out var fn) &&
+      (t.Range.HasValue && t.Flight <= fn && fn <= t.Range.Value || !t.Range.HasValue && t.Flight == fn)))));
   }
 
   protected override Task<ConditionResultEx> OnIsAcceptTktAsync(WorkItem item, GdsTicket tkt, GdsBooking book, DataFabric.Gds.GdsSession session, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
@@ -139,15 +139,15 @@ public class FlightCondition : GdsBookingCondition
       fss = fss.Where(s => tkt.Coupons.Any(c => c.SameSegment(context, s))).ToArray();
 
       return Task.FromResult(TrueFalse(fss.Any(s => _flightTestList.Any(t =>
-        (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) &&
-        (t.Range.HasValue && t.Flight <= int.Parse(s.FlightNumber) && int.Parse(s.FlightNumber) <= t.Range.Value || !t.Range.HasValue && t.Flight == int.Parse(s.FlightNumber))))));
+        (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) && int.TryParse(s.FlightNumber, out var fn) &&
+        (t.Range.HasValue && t.Flight <= fn && fn <= t.Range.Value || !t.Range.HasValue && t.Flight == fn)))));
     }
 
     // With no booking, the coupons' own carrier and flight number are matched using the same
     // rules.
     return Task.FromResult(TrueFalse(tkt.Coupons.Any(cpn => _flightTestList.Any(t =>
-      (t.Carrier == null || t.Carrier == cpn.CarrierCode) &&
-      (t.Range.HasValue && t.Flight <= int.Parse(cpn.FlightNo) && int.Parse(cpn.FlightNo) <= t.Range.Value || !t.Range.HasValue && t.Flight == int.Parse(cpn.FlightNo))))));
+      (t.Carrier == null || t.Carrier == cpn.CarrierCode) && int.TryParse(cpn.FlightNo, out var fn) &&
+      (t.Range.HasValue && t.Flight <= fn && fn <= t.Range.Value || !t.Range.HasValue && t.Flight == fn)))));
   }
 
   public override bool HasProperties => true;
