@@ -184,6 +184,11 @@ namespace EVDEFEN.Travel.Processor.Conditions
             return segments ?? [];
         }
 
+        private static int? ParseFlightNo(string value)
+        {
+            return int.TryParse(value, out var n) ? n : null;
+        }
+
         protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, GdsSession _, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             IFlightSegment[] segments;
@@ -201,12 +206,11 @@ namespace EVDEFEN.Travel.Processor.Conditions
             }
 
             // True when any segment matches any test. The carrier is compared with the marketing
-            // carrier. FlightNumber must be numeric here, because Int32.Parse throws on anything
-            // else.
+            // carrier. A non-numeric FlightNumber matches no test.
             return TrueFalse(segments
                 .Any(s => _flightTestList.Any(t => (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) &&
-                    ((!t.Range.HasValue && t.Flight == Int32.Parse(s.FlightNumber)) || 
-                        (t.Range.HasValue && t.Flight <= Int32.Parse(s.FlightNumber) && Int32.Parse(s.FlightNumber) <= t.Range.Value)))
+                    ((!t.Range.HasValue && t.Flight == ParseFlightNo(s.FlightNumber)) || 
+                        (t.Range.HasValue && t.Flight <= ParseFlightNo(s.FlightNumber) && ParseFlightNo(s.FlightNumber) <= t.Range.Value)))
             ));
         }
 
@@ -233,9 +237,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
                 return TrueFalse(segments
                     .Any(s => _flightTestList.Any(t => (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) &&
-                                                       ((!t.Range.HasValue && t.Flight == Int32.Parse(s.FlightNumber)) ||
-                                                        (t.Range.HasValue && t.Flight <= Int32.Parse(s.FlightNumber) &&
-                                                         Int32.Parse(s.FlightNumber) <= t.Range.Value)))
+                                                       ((!t.Range.HasValue && t.Flight == ParseFlightNo(s.FlightNumber)) ||
+                                                        (t.Range.HasValue && t.Flight <= ParseFlightNo(s.FlightNumber) &&
+                                                         ParseFlightNo(s.FlightNumber) <= t.Range.Value)))
                     ));
             }
             else
