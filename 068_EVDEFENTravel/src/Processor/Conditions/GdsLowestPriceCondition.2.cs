@@ -205,9 +205,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
                     break;
             }
 
-            // Without a threshold, any found lowest price counts as success even if delta is zero
-            // or negative.
-            result.Result = true;
+            // Without a threshold, a found lowest price counts as success only when delta is
+            // positive.
+            result.Result = delta.Amount > 0m;
 
             if (!string.IsNullOrWhiteSpace(this.Threshold))
             {

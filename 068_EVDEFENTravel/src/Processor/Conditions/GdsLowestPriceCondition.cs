@@ -103,7 +103,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
         /// <summary>
         /// The delta is actual minus ideal, so a positive value means the ideal fare is cheaper.
-        /// With no threshold the result is true even when the delta is zero or negative.
+        /// With no threshold the result is true only when the delta is positive.
         /// </summary>
         private void ApplyDeltaResult(GdsLowestPriceConditionResult result, GdsBooking book, DataContext context, GdsBookingOptimizationData data,
             GdsEvaluation[] idealEvaluated, string currency)
@@ -142,7 +142,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                     bestPercent = 0;
                     break;
             }
-            result.Result = true;
+            result.Result = bestDelta.Amount > 0m;
             // A threshold ending in "%" is compared with the percent, and any other threshold with
             // the amount, both strictly. For actual 500 and ideal 450 the delta is 50: "60" fails
             // and "50" fails, because 50 is not greater than 50. Decimal.Parse throws on a
