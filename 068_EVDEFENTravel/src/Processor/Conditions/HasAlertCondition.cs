@@ -291,7 +291,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 return this.SSRTypesCombineType switch
                 {
                     SSRTypesCombineTypeEnum.CombineOr => this.True,
-                    SSRTypesCombineTypeEnum.CombineAnd => this.TrueFalse(this.SSRTypes.All(t => filtered.Any(x => x.SsrTypeCode == t))),
+                    SSRTypesCombineTypeEnum.CombineAnd => this.TrueFalse(this.ExcludeTypes || this.SSRTypes.All(t => filtered.Any(x => x.SsrTypeCode == t))),
                     _ => throw new ArgumentOutOfRangeException(nameof(this.SSRTypesCombineType), $"Unsupported SSRTypesCombineType {this.SSRTypesCombineType}")
                 };
             }
@@ -335,11 +335,10 @@ namespace EVDEFEN.Travel.Processor.Conditions
         {
             var schemeInstance = item as SchemeInstance;
             // LastSeen is the latest Detected time among the new alerts, or the current UTC time
-            // when there are none; undetected alerts contribute DateTime.MinValue, so if every new
-            // alert lacks Detected, LastSeen becomes DateTime.MinValue.
+            // when none of them has a Detected time.
             var data = new Data
             {
-                LastSeen = specialServiceRequests.Length == 0 ? DateTime.UtcNow : specialServiceRequests.Max(x => x.Detected ?? DateTime.MinValue), 
+                LastSeen = !specialServiceRequests.Any(x => x.Detected != null) ? DateTime.UtcNow : specialServiceRequests.Max(x => x.Detected ?? DateTime.MinValue), 
                 SchemeVersion = schemeInstance == null ? null : (await schemeInstance.GetSchemeAsync(context, ct).ConfigureAwait(false))?.VersionNumber
             };
             var conditionData = new ConditionData(item.GuidId, this.Id, JsonHelper.ObjectToJson(data, JsonHelper.CompactSerializerSettings));
