@@ -209,7 +209,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			HistoryItemHasApElementsTextConditionResult
 				.Record(context, this, book.GdsType, foundElements, data);
 
-			if (CheckNewOnly)
+			if (CheckNewOnly && (data == null || elements.Length == 0 || elements.Any(x => x.Detected.HasValue)))
 			{
 				// Saving after matching moves the cutoff forward whether or not anything matched,
 				// so the same element never triggers this condition twice.
