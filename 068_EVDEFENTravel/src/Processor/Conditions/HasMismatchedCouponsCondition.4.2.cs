@@ -282,8 +282,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
         if (newSegs.Count > 0 && nonCpnFounded.Count > 0)
         {
-            // Caps both attach loops, which share this counter, so segments that fit no difference
-            // cannot loop forever.
+            // Caps each attach loop, so segments that fit no difference cannot loop forever.
             var maxCnt = Math.Max(coupons.Length, newSegs.Count) + 1;
             while (newSegs.Count > 0 && maxCnt-- > 0)
             {
@@ -303,6 +302,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 }
             }
 
+            maxCnt = Math.Max(coupons.Length, newSegs.Count) + 1;
             // Second pass: any segment touching a candidate at either end, without the time window
             // or the complete-route check.
             while (newSegs.Count > 0 && maxCnt-- > 0)

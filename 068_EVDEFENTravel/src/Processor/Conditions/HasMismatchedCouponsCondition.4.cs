@@ -87,8 +87,8 @@ public partial class HasMismatchedCouponsCondition : GdsBookingCondition {
 		}
 
 		if (flightSegments1.Count > 0 && diffCoupons.Count > 0) {
-			// Both loops share this pass limit. For example, 4 coupons and 2 leftover segments
-			// give 5 passes in total.
+			// Each loop gets this pass limit. For example, 4 coupons and 2 leftover segments
+			// give 5 passes.
 			int count = Math.Max(gdsTicketCoupons.Length, flightSegments1.Count) + 1;
 			while (flightSegments1.Count > 0 && count-- > 0)
 				foreach (var diff in diffCoupons) {
@@ -106,6 +106,7 @@ public partial class HasMismatchedCouponsCondition : GdsBookingCondition {
 
 			// Looser pass with no time window. It links at either end and also reaches complete
 			// routes.
+			count = Math.Max(gdsTicketCoupons.Length, flightSegments1.Count) + 1;
 			while (flightSegments1.Count > 0 && count-- > 0)
 				foreach (var diff in diffCoupons) {
 					var newSegment = flightSegments1.FirstOrDefault(x => diff.CandidateSegments?.Length > 0 &&
