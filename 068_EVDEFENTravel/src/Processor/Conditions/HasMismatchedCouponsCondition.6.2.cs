@@ -39,7 +39,7 @@ namespace EVDEFEN.Travel.Processor.Conditions {
 			if (itinerary?.Length > 0)	
 				HistoryItemUseSnapshotSegments.Record(context, title, book.Snapshot?.Segments);
 			
-			itinerary ??= book.GetRealFlightSegments(context, false).ToArray<IFlightSegment>();
+			if (itinerary is not { Length: > 0 }) itinerary = book.GetRealFlightSegments(context, false).ToArray<IFlightSegment>();
 			if (itinerary.Length == 0) itinerary = book.GetAllFlightSegments(context, false).ToArray<IFlightSegment>();
 			
 			var changes = book.GetScheduleChangesEx(context, false, true).OrderBy(x => x.ChangeTimeUtc).ToArray();
@@ -303,7 +303,7 @@ namespace EVDEFEN.Travel.Processor.Conditions {
 								if (normalStatuses is { Length: > 0 } && candidateSegments.Any(x => normalStatuses.Contains(x.Status))) {
 									candidateSegments = candidateSegments.Where(x => normalStatuses.Contains(x.Status)).ToArray();
 									if (candidateSegments.Length == 1) {
-										FindDifference(normalStatuses, difference.CandidateSegments, difference.Coupons, difference,
+										FindDifference(normalStatuses, candidateSegments, difference.Coupons, difference,
 											cRoute);
 										continue;
 									}
@@ -378,7 +378,7 @@ namespace EVDEFEN.Travel.Processor.Conditions {
 					// candidates than coupons.
 					if (g.Differences.Count(x => x.DifferenceType.HasFlag(ComparedCouponParametersEnum.ConnectionNumberDecreased)) == 1) {
 						foreach (var difference in g.Differences) {
-							if (!(difference.CandidateSegments.Count(x => normalStatuses.Contains(x.Status)) 
+							if (!((difference.CandidateSegments?.Count(x => normalStatuses.Contains(x.Status)) ?? 0) 
 									< difference.Coupons.Length)) {
 								difference.DifferenceType &= ~ComparedCouponParametersEnum.ConnectionNumberDecreased;
 							}

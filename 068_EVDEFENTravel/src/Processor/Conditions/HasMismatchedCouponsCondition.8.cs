@@ -43,13 +43,12 @@ public partial class HasMismatchedCouponsCondition : GdsBookingCondition
             retry = false;
             normalStatuses ??= DefaultNormalStatuses;
 
-            // An empty snapshot still leaves a non-null array, so the ??= below is skipped and the
-            // all-segments fallback takes over.
+            // An empty snapshot falls back to the real flight segments, then to all flight segments.
             var itinerary = snapshotAllowed ? book.Snapshot?.Segments?.ToArray<IFlightSegment>() : null;
             if (itinerary is { Length: > 0 })
                 await HistoryItemUseSnapshotSegments.RecordAsync(context, title, book.Snapshot?.Segments, ct).ConfigureAwait(false);
 
-            itinerary ??= book.GetRealFlightSegments(context, false).ToArray<IFlightSegment>();
+            if (itinerary is not { Length: > 0 }) itinerary = book.GetRealFlightSegments(context, false).ToArray<IFlightSegment>();
             // Falls back to all flight segments when no real ones are found.
             if (itinerary.Length == 0) itinerary = book.GetAllFlightSegments(context, false).ToArray<IFlightSegment>();
 
@@ -596,14 +595,14 @@ public partial class HasMismatchedCouponsCondition : GdsBookingCondition
                                 .OrderBy(s => s.GetDepartureDateTimeUtc(context))
                                 .ToArray();
 
-                            // Narrows to normal-status segments for the checks below.
-                            // FindDifference still receives all candidates.
+                            // Narrows to normal-status segments for the checks below; a single
+                            // one is compared on its own.
                             if (normalStatuses.Length != 0 && segments.Any(s => normalStatuses.Contains(s.Status)))
                             {
                                 segments = segments.Where(s => normalStatuses.Contains(s.Status)).ToArray();
                                 if (segments.Length == 1)
                                 {
-                                    FindDifference(normalStatuses, difference.CandidateSegments, difference.Coupons, difference, route);
+                                    FindDifference(normalStatuses, segments, difference.Coupons, difference, route);
                                     continue;
                                 }
                             }
