@@ -98,7 +98,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 						// number is taken, with missing numbers counting as 0.
 						GdsTicketCoupon primaryCoupon =
 							tres.Ticket?.GdsTicketCoupon?.FirstOrDefault(x => x.Status == "OK") ??
-							tres.Ticket?.GdsTicketCoupon?.OrderBy(x => x.CouponNumberAuthorized ?? 0).First();
+							tres.Ticket?.GdsTicketCoupon?.OrderBy(x => x.CouponNumberAuthorized ?? 0).FirstOrDefault();
 
 						if (primaryCoupon == null)
 						{
@@ -612,7 +612,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 for (int vxi = 0; vxi < ret?.Length; ++vxi)
 				{
 					TicketResultV2 tres = ret[vxi];
-					if (tres.Differences.Any())
+					if (tres.Differences.Any() || tres.Changes?.Changes?.Any(chx => chx.Differences?.Any() == true) == true)
 					{
                         // Differences are checked only when the experimental control did not pass.
                         if (switchResult == SwitchResult.IgnoreCompare || !isControlSwitched)
@@ -674,7 +674,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                                         return res;
                                     }))
                                     {
-                                        gotMismatchedOnSnapshots = true;
+                                        gotMismatched = true;
                                     }
                                 }
                             }
