@@ -341,7 +341,8 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			ArgumentNullException.ThrowIfNull(session, nameof(session));
 			ArgumentNullException.ThrowIfNull(book, nameof(book));
 
-			tickets.Each(async t => await t.WaitForSegmentsAsync(context, ct))();
+			foreach (var t in tickets)
+				await t.WaitForSegmentsAsync(context, ct).ConfigureAwait(false);
 
 			var bookLock = await book.EntityGarant.GetLockAsync(ct).ConfigureAwait(false);
 
