@@ -401,6 +401,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
         {
             // A missing Created becomes DateTime.MinValue, which almost never equals the checked
             // date. Such remarks then fail the normal check and pass the inverse one.
+            if (session == null)
+                return false;
+
             var localCreated = await session.GetCurrentOffice(context).ToLocalTimeAsync(context, created ?? DateTime.MinValue, ct);
             var localDateToCheck = await session.GetCurrentOffice(context).ToLocalTimeAsync(context, dateToCheck, ct);
 
@@ -424,7 +427,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             SchemeInstance si = item as SchemeInstance;
             Data data = new()
             {
-                LastSeen = checkRemarks.Length == 0 ? DateTime.UtcNow : checkRemarks.Max(x => x.Detected ?? DateTime.MinValue),
+                LastSeen = !checkRemarks.Any(x => x.Detected.HasValue) ? DateTime.UtcNow : checkRemarks.Where(x => x.Detected.HasValue).Max(x => x.Detected.Value),
                 SchemeVersion = si == null ? null : (await si.GetSchemeAsync(context, ct).ConfigureAwait(false))?.VersionNumber
             };
             await new ConditionData(item.GuidId, Id, JsonHelper.ObjectToJson(data, JsonHelper.CompactSerializerSettings)).SaveAsync(context, false, ct).ConfigureAwait(false);
