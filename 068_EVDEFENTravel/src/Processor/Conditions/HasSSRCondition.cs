@@ -315,9 +315,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
             if (this.OnlyThisMessagesAndTypes && specialServiceRequests.Length > filtered.Length)
                 return this.False;
 
-            // Filtered SSRs already match at least one type here, so OR mode needs nothing more.
+            // In include mode filtered SSRs already match at least one type here, so OR mode needs nothing more.
             // AND mode needs each listed type code to appear among the filtered SSRs.
-            if (SSRTypes.Count > 0)
+            if (SSRTypes.Count > 0 && !this.ExcludeTypes)
             {
                 return this.SSRTypesCombineType switch
                 {
@@ -375,13 +375,11 @@ namespace EVDEFEN.Travel.Processor.Conditions
         {
             var schemeInstance = item as SchemeInstance;
 
-            // LastSeen is the latest Detected among the given SSRs, with a missing time counted as
-            // DateTime.MinValue. If every SSR lacks a Detected value, LastSeen becomes MinValue,
-            // and any dated SSR on the next run counts as new. With no SSRs at all, the current
-            // UTC time is stored instead.
+            // LastSeen is the latest Detected among the given SSRs. When none of them has a
+            // Detected value, the current UTC time is stored instead.
             var data = new Data
             {
-                LastSeen = specialServiceRequests.Length == 0
+                LastSeen = !specialServiceRequests.Any(x => x.Detected.HasValue)
                     ? DateTime.UtcNow
                     : specialServiceRequests.Max(x => x.Detected ?? DateTime.MinValue),
                 SchemeVersion = schemeInstance == null ? (int?)null : (await schemeInstance.GetSchemeAsync(context, ct).ConfigureAwait(false))?.VersionNumber
