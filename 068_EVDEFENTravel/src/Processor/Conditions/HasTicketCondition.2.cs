@@ -161,7 +161,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 					// A ticket counts as unsynchronised if either its tiny record or its loaded
 					// full ticket is not Synchronized; only active tickets count, so a voided
 					// unsynced ticket never routes the pax to the tiny-descriptor path.
-					var nonSyncTickets = paxTinyTickets.Where(t => (t.SyncState != SyncStateEnum.Synchronized || t.GetTicket(context, noCache: false).SyncState != SyncStateEnum.Synchronized) && t.IsActual).ToArray();
+					var nonSyncTickets = paxTinyTickets.Where(t => t.IsActual && (t.SyncState != SyncStateEnum.Synchronized || t.GetTicket(context, noCache: false)?.SyncState != SyncStateEnum.Synchronized)).ToArray();
 					var realFlightSegments = book.GetRealFlightSegments(context, noCache: false);
 					if (nonSyncTickets.Any())
 					{
