@@ -169,7 +169,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 {
                     var paxTinyTickets = tickets.Where(tix => PaxTattoosComparer.Default.Equals(tix.PaxIndex, pax.PaxIndex)).ToArray();
                     // We have paxTinyTickets with EntityNotFound - try to work with GdsTicket having SyncState.Synchronized (don't need to download big tickets)
-                    var nonSyncTickets = paxTinyTickets.Where(t => (t.SyncState != SyncStateEnum.Synchronized || t.GetTicket(context, false).SyncState != SyncStateEnum.Synchronized) && t.IsActual).ToArray();
+                    var nonSyncTickets = paxTinyTickets.Where(t => (t.SyncState != SyncStateEnum.Synchronized || t.GetTicket(context, false)?.SyncState != SyncStateEnum.Synchronized) && t.IsActual).ToArray();
                     var realFlightSegments = book.GetRealFlightSegments(context, false);
                     if (nonSyncTickets.Any())
                     {
