@@ -427,7 +427,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
     {
       // The same three flags are passed here as in PrepareScheduleChangesForTicket, so the booking
       // check and the ticket check look at the same kind of schedule changes.
-      var changes = book.GetScheduleChangesEx(context, true, false, false);
+      var changes = book.GetScheduleChangesEx(context, true, false, false) ?? Array.Empty<GdsScheduleChangeEx>();
       return Task.FromResult(CheckScheduleChanges(context, changes));
     }
 
