@@ -151,7 +151,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
             // enough to pass.
             if (ExcludeText)
             {
-                return zenbeviaMessages.Where(x => zenbeviaRegexes.All(r => !r.IsMatch(x))).ToArray();
+                return zenbeviaMessages.Where(x => x != null && zenbeviaRegexes.All(r => !r.IsMatch(x))).ToArray();
 
             } else
             {
