@@ -135,14 +135,14 @@ namespace EVDEFEN.Travel.Processor.Conditions {
     }
 
     /// <summary>
-    /// Exclude keeps messages matching none of the patterns, while include keeps non-null messages
-    /// matching any of them. For messages "VIP" and "WCHR" with pattern "VIP", exclude keeps "WCHR"
-    /// and include keeps "VIP".
+    /// Exclude and include both skip null messages. Exclude keeps messages matching none of the
+    /// patterns, while include keeps messages matching any of them. For messages "VIP" and "WCHR"
+    /// with pattern "VIP", exclude keeps "WCHR" and include keeps "VIP".
     /// </summary>
     private string[] FilterByText(string[] zenbeviaMessages, List<Regex> zenbeviaRegexes) {
       if (zenbeviaRegexes.Count == 0) return zenbeviaMessages;
       return ExcludeText
-        ? zenbeviaMessages.Where(x => zenbeviaRegexes.All(r => !r.IsMatch(x))).ToArray()
+        ? zenbeviaMessages.Where(x => x != null && zenbeviaRegexes.All(r => !r.IsMatch(x))).ToArray()
         : zenbeviaMessages.Where(x => x != null && zenbeviaRegexes.Any(r => r.IsMatch(x))).ToArray();
     }
   }
