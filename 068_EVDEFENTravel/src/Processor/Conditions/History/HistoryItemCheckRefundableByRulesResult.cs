@@ -50,7 +50,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
-            return "Refund rules " + (data.IsFound ? "FOUND" : "NOT FOUND") + " for ticket " + data?.TicketNo;
+            return "Refund rules " + (data?.IsFound == true ? "FOUND" : "NOT FOUND") + " for ticket " + data?.TicketNo;
         }
 
         public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
