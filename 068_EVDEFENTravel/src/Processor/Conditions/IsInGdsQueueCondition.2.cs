@@ -184,10 +184,21 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
 				var c = agency.Category;
 				Category = await c.FillTemplateStringAsync(context, await item.GetAllObjectsAsync(context, ct).ConfigureAwait(false), ct).ConfigureAwait(false);
+				if (!string.IsNullOrWhiteSpace(Category) && !int.TryParse(Category.Trim(), out _))
+				{
+					HistoryEvent h = HistoryItemWrongQueue.Record(context, item as SchemeInstance, Category + " - " + agency.Category);
+					return await AgencyQueueProblemEndOfConditionAsync(context, item, "Agent queue determine problem", h, ct).ConfigureAwait(false);
+				}
 			}
 			// An empty or whitespace Category means any category matches; otherwise it must be an
-			// integer, read after trimming.
-			int? categoryNumber = !string.IsNullOrWhiteSpace(Category) ? int.Parse(Category.Trim()) : null;
+			// integer, read after trimming. Any other text makes the condition false.
+			int? categoryNumber = null;
+			if (!string.IsNullOrWhiteSpace(Category))
+			{
+				if (!int.TryParse(Category.Trim(), out int category))
+					return False;
+				categoryNumber = category;
+			}
 			if (CheckFuturePlacement)
 			{
 				bool ck = false;
@@ -248,11 +259,11 @@ namespace EVDEFEN.Travel.Processor.Conditions
 													 && (categoryNumber == null || (q.CategoryNumber == categoryNumber))));
 				}
 
-				// The time comparison runs only when every current entry is on this queue and
-				// category and has a placement date. The office is checked only in the selection
-				// below.
+				// The time comparison runs when at least one current entry is on this office, queue
+				// and category and has a placement date.
 				if (queues is { Length: > 0 }
-				&& queues.All(x => x.QueueNumber == QueueNumber
+				&& queues.Any(x => string.Equals(x.OfficeId, OfficeId, StringComparison.Ordinal)
+								   && x.QueueNumber == QueueNumber
 								   && (categoryNumber is null || (x.CategoryNumber == categoryNumber))
 								   && (x.PlacementDate != null))
 				&& Hours != null && CompareOp != null)
@@ -285,7 +296,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 								string timezoneId = GdsOfficeInfo.GetOfficeInfo(context, book.GdsType, q.OfficeId, false)?.HomeCity(context)?.TimezoneId;
 								if (string.IsNullOrWhiteSpace(timezoneId))
 									timezoneId = GlobalSettings.BackofficeTimezoneId;
-								return DateTimeHelper.BackOfficeNow.Date == q.PlacementDate.Value.UtcToTz(timezoneId).Date;
+								return DateTime.UtcNow.UtcToTz(timezoneId).Date == q.PlacementDate.Value.UtcToTz(timezoneId).Date;
 							}));
 						default:
 							return False;
