@@ -210,11 +210,22 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 }
 
                 Category = await agency.Category.FillTemplateStringAsync(context, await item.GetAllObjectsAsync(context, ct).ConfigureAwait(false), ct).ConfigureAwait(false);
+                if (!string.IsNullOrWhiteSpace(Category) && !int.TryParse(Category.Trim(), out _))
+                {
+                    var h = await HistoryItemWrongQueue.RecordAsync(context, item as SchemeInstance, Category + " - " + agency.Category, ct).ConfigureAwait(false);
+                    return await AgencyQueueProblemEndOfConditionAsync(context, item, "Agent queue determine problem", h).ConfigureAwait(false);
+                }
             }
 
-            // A non-blank Category must parse as an integer once trimmed. A blank Category means
-            // any category matches.
-            var categoryNumber = !string.IsNullOrWhiteSpace(Category) ? int.Parse(Category.Trim()) : (int?)null;
+            // A non-blank Category must parse as an integer once trimmed; any other text makes the
+            // condition false. A blank Category means any category matches.
+            int? categoryNumber = null;
+            if (!string.IsNullOrWhiteSpace(Category))
+            {
+                if (!int.TryParse(Category.Trim(), out var category))
+                    return False;
+                categoryNumber = category;
+            }
 
             // The future-placement check replays the filtered history, so the last placement or
             // removal seen decides. A placement followed by a removal leaves the PNR counted as
@@ -277,16 +288,16 @@ namespace EVDEFEN.Travel.Processor.Conditions
                     return TrueFalse(queues.Any(q => q.OfficeId == OfficeId && q.QueueNumber == QueueNumber && (categoryNumber == null || q.CategoryNumber == categoryNumber)));
                 }
 
-                // The time comparison runs only when every current entry is on this queue and
-                // category and has a placement date. It also needs both Hours and CompareOp to be
+                // The time comparison runs only when some current entry is on this office, queue
+                // and category and has a placement date. It also needs both Hours and CompareOp to be
                 // set.
-                if (queues != null && queues.Length > 0 && queues.All(x => x.QueueNumber == QueueNumber && (categoryNumber == null || x.CategoryNumber == categoryNumber) && x.PlacementDate != null) && Hours != null && CompareOp != null)
+                if (queues != null && queues.Length > 0 && queues.Any(x => x.OfficeId == OfficeId && x.QueueNumber == QueueNumber && (categoryNumber == null || x.CategoryNumber == categoryNumber) && x.PlacementDate != null) && Hours != null && CompareOp != null)
                 {
                     var selected = queues.Where(q => q.OfficeId == OfficeId && q.QueueNumber == QueueNumber && (categoryNumber == null || q.CategoryNumber == categoryNumber) && q.PlacementDate != null).ToArray();
                     switch (CompareOp.Value)
                     {
                         case TimeCompareOperationEnum.LessAndEqualThan:
-                            return True;
+                            return TrueFalse(selected.Any(q => DateTime.UtcNow.AddHours(-Hours.Value) <= q.PlacementDate));
                         case TimeCompareOperationEnum.LessThan:
                             // The cutoff is now minus Hours. For example, with Hours = 4 at 12:00
                             // UTC the cutoff is 08:00. LessThan needs a placement after 08:00,
@@ -304,7 +315,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                                 if (string.IsNullOrWhiteSpace(tz))
                                     tz = GlobalSettings.BackofficeTimezoneId;
 
-                                return DateTimeHelper.BackOfficeNow.Date == q.PlacementDate.Value.UtcToTz(tz);
+                                return DateTime.UtcNow.UtcToTz(tz).Date == q.PlacementDate.Value.UtcToTz(tz).Date;
                             }));
                         default:
                             return False;
