@@ -149,10 +149,10 @@ namespace EVDEFEN.Travel.Processor.Conditions
             if (!dateOfBirth.HasValue)
                 return null;
             int age = onDate.Year - dateOfBirth.Value.Year;
-            // The year difference is reduced by one if the birthday in the year of onDate is on or
-            // after onDate, so the age rises only the day after the birthday: born 2010-06-01, on
-            // 2022-06-01 gives 11, on 2022-06-02 gives 12.
-            if (dateOfBirth.Value.Date >= onDate.Date.AddYears(-age))
+            // The year difference is reduced by one if the birthday in the year of onDate is after
+            // onDate, so the age rises on the birthday itself: born 2010-06-01, on 2022-05-31
+            // gives 11, on 2022-06-01 gives 12.
+            if (dateOfBirth.Value.Date > onDate.Date.AddYears(-age))
                 age--;
 
             return age;

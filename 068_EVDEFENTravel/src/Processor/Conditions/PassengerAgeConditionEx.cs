@@ -130,8 +130,8 @@ public class PassengerAgeConditionEx : GdsBookingCondition
 
 
 	/// <summary>
-	/// Returns null when there is no birth date. On the 24th birthday itself the result is still
-	/// 23, because the date test uses &gt;=; it becomes 24 the following day.
+	/// Returns null when there is no birth date. On the 24th birthday itself the result is already
+	/// 24, because the date test uses &gt;.
 	/// </summary>
 	public static int? CalculateAge(DateTime? dateOfBirth, DateTime onDate)
 	{
@@ -139,7 +139,7 @@ public class PassengerAgeConditionEx : GdsBookingCondition
 
 		var age = onDate.Year - dateOfBirth.Value.Year;
 
-		if (dateOfBirth.Value.Date >= onDate.Date.AddYears(-age)) age--;
+		if (dateOfBirth.Value.Date > onDate.Date.AddYears(-age)) age--;
 		
 		return age;
 	}
