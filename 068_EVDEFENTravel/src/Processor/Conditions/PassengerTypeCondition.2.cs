@@ -96,10 +96,10 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				GdsPricingPaxType[] paxTypes = pqs.Select(x => x.PricingPaxType).ToArray();
 				GdsPricingPaxType[] selected = SelectPassengers(paxTypes);
 
-				// For all passengers, the number of matched pricing entries is compared with the
-				// number of distinct passenger indexes in all quotes. This is a count comparison
-				// only, so one entry that covers several passengers counts once.
-				if ((ForAllPassengers && selected.Length == paxTypes.SelectMany(x => x.PaxIndexes).Distinct().Count()) ||
+				// For all passengers, the number of distinct passenger indexes in the matched pricing
+				// entries is compared with the number in all quotes, so one entry that covers
+				// several passengers counts each of them.
+				if ((ForAllPassengers && selected.SelectMany(x => x.PaxIndexes).Distinct().Count() == paxTypes.SelectMany(x => x.PaxIndexes).Distinct().Count()) ||
 					(!ForAllPassengers && selected.Length > 0))
 				{
 					HistoryItemPassengerTypeConditionPricingPaxesTrue.Record(context, this, selected, passengers);

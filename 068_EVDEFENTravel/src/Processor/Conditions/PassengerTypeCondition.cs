@@ -110,7 +110,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 if (ForAllPassengers)
                 {
                     // With no priced types, both counts are zero, so ForAllPassengers succeeds.
-                    if (selected.Length == paxTypes.SelectMany(x => x.PaxIndexes).Distinct().Count())
+                    if (selected.SelectMany(x => x.PaxIndexes).Distinct().Count() == paxTypes.SelectMany(x => x.PaxIndexes).Distinct().Count())
                     {
                         await HistoryItemPassengerTypeConditionPricingPaxesTrue.RecordAsync(context, this, selected, passengers, ct).ConfigureAwait(false);
                         return True;
