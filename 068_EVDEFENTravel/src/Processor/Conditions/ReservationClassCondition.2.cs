@@ -155,9 +155,8 @@ namespace EVDEFEN.Travel.Processor.Conditions
       switch (SegmentCheck)
       {
         case SegmentCheckEnum.All:
-          // All over an empty list is true, so with no segments this case passes. With no valid
-          // pairs it passes only when there are no segments.
-          return Task.FromResult(TrueFalse(flightSegs != null &&
+          // With no segments this case fails; every segment must match a valid pair.
+          return Task.FromResult(TrueFalse(flightSegs != null && flightSegs.Length > 0 &&
             flightSegs.All(flightSeg => pairs.Any(p => p.ClassCode == (flightSeg.ReservationClassCode) && (p.Carrier == null || p.Carrier == flightSeg.MarketingCarrierCode)))));
 
         case SegmentCheckEnum.First:

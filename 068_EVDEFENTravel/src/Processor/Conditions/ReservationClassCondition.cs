@@ -140,7 +140,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 case SegmentCheckEnum.All:
                     // A carrier-bound pair is compared with the marketing carrier, not the
                     // operating one.
-                    return TrueFalse(segments != null && segments.All(flightSeg => pairs.Any(p => p.ClassCode == flightSeg.ReservationClassCode && (p.Carrier == null || p.Carrier == flightSeg.MarketingCarrierCode))));
+                    return TrueFalse(segments != null && segments.Length > 0 && segments.All(flightSeg => pairs.Any(p => p.ClassCode == flightSeg.ReservationClassCode && (p.Carrier == null || p.Carrier == flightSeg.MarketingCarrierCode))));
 
                 case SegmentCheckEnum.First:
                     var flightSegFirst = segments?.FirstOrDefault();
