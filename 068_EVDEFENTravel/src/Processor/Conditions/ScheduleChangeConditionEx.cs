@@ -139,7 +139,9 @@ public class ScheduleChangeConditionEx : GdsBookingCondition
         if (isSnapshotData && beforeTimeUtc.HasValue)
         {
             // With a cutoff set, the snapshot list is replaced by the changes before that instant.
-            allChanges = book.Snapshot.GetScheduleChangesBeforeDate(context, beforeTimeUtc.Value);
+            allChanges = book.Snapshot.GetScheduleChangesBeforeDate(context, beforeTimeUtc.Value)
+                ?.Where(sc => TakeAllScheduleChanges || sc.IsActive)
+                .ToArray();
         }
 
         // Runs only when no snapshot list was obtained. The booking-level lookup receives the
