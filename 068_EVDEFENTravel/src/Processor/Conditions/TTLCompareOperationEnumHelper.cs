@@ -43,7 +43,7 @@ public static class TTLCompareOperationEnumHelper
         var idx1 = Array.IndexOf(value, TTLCompareOperationEnum.Expired);
         var idx2 = Array.IndexOf(value, TTLCompareOperationEnum.Today);
 
-        if (idx1 < idx2)
+        if (idx1 >= 0 && idx1 < idx2)
         {
             value[idx1] = TTLCompareOperationEnum.Today;
             value[idx2] = TTLCompareOperationEnum.Expired;
