@@ -329,6 +329,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				// while the full tickets load. The finally block restores the caller's hints even
 				// when a load throws or is cancelled.
 				context.BackendHints |= BackendHintEnum.NoCache;
+				if (tinyTickets != null)
 				foreach (var tinyTicket in tinyTickets)
 				{
 					var tkt = await tinyTicket.GetTicketAsync(context, false, ct).ConfigureAwait(false);
@@ -359,8 +360,8 @@ namespace EVDEFEN.Travel.Processor.Conditions
 			// matches, because All over an empty sequence is true. Only synced or closed tickets
 			// take part here.
 			var matched = ForAllCoupons
-				? syncedTickets.Where(t => t.Coupons.Count > 0 && t.Coupons.Where(c => !c.IsArunk).All(c => Statuses.Any(s => c.CouponStatus == s))).ToArray()
-				: syncedTickets.Where(t => t.Coupons.Count > 0 && t.Coupons.Where(c => !c.IsArunk).Any(c => Statuses.Any(s => c.CouponStatus == s))).ToArray();
+				? syncedTickets.Where(t => t.Coupons.Count > 0 && t.Coupons.Where(c => !c.IsArunk).All(c => Statuses?.Any(s => c.CouponStatus == s) == true)).ToArray()
+				: syncedTickets.Where(t => t.Coupons.Count > 0 && t.Coupons.Where(c => !c.IsArunk).Any(c => Statuses?.Any(s => c.CouponStatus == s) == true)).ToArray();
 
 			if (matched.Length > 0)
 			{
@@ -503,11 +504,12 @@ namespace EVDEFEN.Travel.Processor.Conditions
 		{
 			// Only actual tickets are compared, and each is loaded in full to get its coupons.
 			// Loading happens synchronously inside the query.
-			GdsTicket[] tickets = (await book.GetTicketsAsync(context, ct).ConfigureAwait(false)).
+			GdsTicket[] tickets = (await book.GetTicketsAsync(context, ct).ConfigureAwait(false))?.
 				Where(t => t.IsActual).
 				Select(t => t.GetTicket(context, false)).
+				Where(t => t != null).
 				ToArray();
-			if (tickets.Length == 0)
+			if (tickets == null || tickets.Length == 0)
 				return False;
 
 			var itinerary = book.GetRealFlightSegments(context, false);
