@@ -81,6 +81,9 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 			}
 			else
 			{
+				if (cityCodes.Any(x => PlaceCodeComparer.Default.Equals(context, arrivalCode, x)))
+					return Task.FromResult<ConditionResultEx>(True);
+
 				// The arrival place is looked up only when country codes exist, because only they
 				// need its country.
 				var arrival = coupon.GetArrivalPlace(context);
@@ -90,8 +93,8 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 					return Task.FromResult<ConditionResultEx>(False);
 				}
 
-				// When country codes are present, the comparer-based city match is not tried; only
-				// the country is checked.
+				// The comparer-based city match has already been tried above; only the country
+				// remains to be checked.
 				return Task.FromResult<ConditionResultEx>(TrueFalse(countryCodes.Any(x => arrival.CountryCode == x)));
 			}
 		}
