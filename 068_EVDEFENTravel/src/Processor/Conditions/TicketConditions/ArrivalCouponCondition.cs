@@ -65,12 +65,13 @@ public class ArrivalCouponCondition : CouponCondition
             // A literal match needs no lookup, so it returns before the comparer or the place
             // resolution run.
             if (placeCodes.Any(x => x == arrivalCode)) return True;
+            if (placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, arrivalCode, x))) return True;
         }
 
         var countryCodes = codes.Where(x => x.Length == 2).ToArray();
         if (countryCodes.Length == 0)
         {
-            return TrueFalse(placeCodes.Any(x => PlaceCodeComparer.Default.Equals(context, arrivalCode, x)));
+            return False;
         }
 
         // Country codes need the resolved place. If it cannot be resolved, this is recorded and
