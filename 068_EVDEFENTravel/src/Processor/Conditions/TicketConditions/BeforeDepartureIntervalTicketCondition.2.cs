@@ -83,6 +83,8 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 				return False;
 			}
 			var tkt = await ticketTiny.GetTicketAsync(context, false, ct).ConfigureAwait(false);
+			if (tkt == null)
+				return False;
 
 			return await OnIsAcceptTktAsync(tkt, booking, context, ct);
 		}

@@ -83,6 +83,8 @@ public class BeforeDepartureIntervalTicketCondition : TicketCondition
         }
 
         var tkt = await ticketTiny.GetTicketAsync(context, false, ct).ConfigureAwait(false);        
+        if (tkt == null)
+            return False;
         return await OnIsAcceptTktAsync(tkt, booking, context, ct).ConfigureAwait(false);
     }
 
