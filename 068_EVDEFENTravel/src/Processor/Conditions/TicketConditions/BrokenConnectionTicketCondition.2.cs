@@ -170,7 +170,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
         {
             GdsFlightSegment[] segments = PrepareFlightSegmentsToCheck(context, book, tkt);
             // A null array skips this branch: null means every real segment is covered, and the
-            // checks below then record Ok and return True.
+            // whole booking is then checked below.
             if (segments?.Length == 0)
             {
                 if (NoWorkBehaviour == AmbiguousBehaviourEnum.Fatal)
@@ -190,7 +190,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
             }
 
             // A connection needs at least two segments, both in the booking and in the selection.
-            if (book.GetRealFlightSegments(context, false)?.Length > 1 && segments?.Length > 1)
+            if (book.GetRealFlightSegments(context, false)?.Length > 1 && (segments == null || segments.Length > 1))
             {
                 // A session is opened only when the context has none, at OpenPcc or else HomePCC.
                 if (session == null)
@@ -265,7 +265,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
             var result = tkt.Coupons.SelectMany(cpn => GetSegmentsForCoupon(cpn, readySegments, scheduleChanges)).Distinct().ToArray();
 
-            // Null when the count equals all real segments; callers then pass without a GDS check.
+            // Null when the count equals all real segments; callers then check the whole booking.
             if (book.GetRealFlightSegments(context, false).Length == result.Length)
                 result = null;
             

@@ -171,7 +171,7 @@ public class BrokenConnectionTicketCondition : TicketCondition
         }
 
         // Pure connectionless tickets should not pass this check.
-        if (book.GetRealFlightSegments(context, false)?.Length > 1 && segments?.Length > 1)
+        if (book.GetRealFlightSegments(context, false)?.Length > 1 && (segments == null || segments.Length > 1))
         {
             // The session from the context is reused when there is one. Otherwise a session is
             // opened on the booking's open PCC, falling back to the home PCC.
