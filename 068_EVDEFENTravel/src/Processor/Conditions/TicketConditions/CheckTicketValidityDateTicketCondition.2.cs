@@ -166,7 +166,7 @@ public class CheckTicketValidityDateTicketCondition : TicketCondition, IUnusedTi
 
             case TicketValidityDateCompareOperationEnum.LessThan:
                 return new SqlQueryParameters("GdsTicket", "T1",
-                    $"T1.VDateUtc < '{DateTime.UtcNow.AddDays(Days):yyyy-MM-dd HH:mm} +00' and T1.VDateUtc > CURRENT_TIMESTAMP",
+                    $"T1.VDateUtc < '{DateTime.UtcNow.AddDays(Days + 1).AddHours(14):yyyy-MM-dd HH:mm} +00' and T1.VDateUtc > CURRENT_TIMESTAMP",
                     false);
 
             case TicketValidityDateCompareOperationEnum.MoreThan:

@@ -137,7 +137,7 @@ public class CheckTicketValidityDateTicketCondition : TicketCondition, IUnusedTi
         {
             TicketValidityDateCompareOperationEnum.Expired => new SqlQueryParameters(typeof(GdsTicket).Name, "T1", "T1.VDateUtc < CURRENT_TIMESTAMP"),
             TicketValidityDateCompareOperationEnum.Today => new SqlQueryParameters(typeof(GdsTicket).Name, "T1", $@"T1.VDateUtc >= '{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd HH:mm} +00:00' and T1.VDateUtc <= '{DateTime.UtcNow.AddHours(14):yyyy-MM-dd HH:mm} +00:00'", true),
-            TicketValidityDateCompareOperationEnum.LessThan => new SqlQueryParameters(typeof(GdsTicket).Name, "T1", $@"T1.VDateUtc < '{DateTime.UtcNow.AddDays(Days):yyyy-MM-dd HH:mm} +00' and T1.VDateUtc > CURRENT_TIMESTAMP"),
+            TicketValidityDateCompareOperationEnum.LessThan => new SqlQueryParameters(typeof(GdsTicket).Name, "T1", $@"T1.VDateUtc < '{DateTime.UtcNow.AddDays(Days + 1).AddHours(14):yyyy-MM-dd HH:mm} +00' and T1.VDateUtc > CURRENT_TIMESTAMP"),
             TicketValidityDateCompareOperationEnum.MoreThan => new SqlQueryParameters(typeof(GdsTicket).Name, "T1", $@"T1.VDateUtc > '{DateTime.UtcNow.AddDays(Days):yyyy-MM-dd HH:mm} +00'"),
             _ => throw new ArgumentOutOfRangeException()
         };
