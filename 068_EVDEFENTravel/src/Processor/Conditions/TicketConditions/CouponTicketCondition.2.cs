@@ -93,10 +93,10 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 		protected override async System.Threading.Tasks.Task<EVDEFEN.Processor.ConditionResultEx> OnIsAcceptAsync(BrivoLio.GdsEnum gds, EVDEFEN.Travel.DataFabric.GdsTicketTiny ticketTiny, BrivoLio.DataContext context, System.Threading.CancellationToken ct)
 		{
 			var ticket = await ticketTiny.GetTicketAsync(context, false, ct).ConfigureAwait(false);
-			// A missing ticket, a null sync state, or a Synched or ObsoleteSynched state is
+			// A missing ticket, a null sync state, or a state other than Synched or ObsoleteSynched is
 			// recorded in history and yields false without testing coupons.
-			if (ticket?.SyncState is null or BrivoLio.SyncStateEnum.Synched
-				|| ticket.SyncState == BrivoLio.SyncStateEnum.ObsoleteSynched)
+			if (ticket?.SyncState is null
+				|| (ticket.SyncState != BrivoLio.SyncStateEnum.Synched && ticket.SyncState != BrivoLio.SyncStateEnum.ObsoleteSynched))
 			{
 				History.HistoryItemTicketConditionsNoTicket.Record(context, this, ticketTiny.TicketNo, ticket?.SyncState ?? BrivoLio.SyncStateEnum.NoData, ticket?.LastSyncError);
 				return this.False;
