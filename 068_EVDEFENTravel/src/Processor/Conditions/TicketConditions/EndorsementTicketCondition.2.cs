@@ -92,9 +92,8 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 			bool firstCondition = true;
 			foreach (string text in textsToCheck)
 			{
-				// Only 2-character texts go into the SQL filter. If none qualify, the output is
-				// "()".
-				if (string.IsNullOrWhiteSpace(text) || text.Length != 2)
+				// Blank texts are left out of the SQL filter. If none remain, no filter is applied.
+				if (string.IsNullOrWhiteSpace(text))
 					continue;
 
 				if (firstCondition)
@@ -107,6 +106,9 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 				builder.Append("T1.Endorsment ilike '").Append(text.Replace("'", "''")).Append("'");
 			}
 			builder.Append(")");
+
+			if (firstCondition)
+				return EVDEFEN.Travel.DataFabric.SqlQueryParameters.Empty;
 
 			return new EVDEFEN.Travel.DataFabric.SqlQueryParameters("GdsTicket", "T1", builder.ToString(), ownerConditionOptional: false);
 		}
