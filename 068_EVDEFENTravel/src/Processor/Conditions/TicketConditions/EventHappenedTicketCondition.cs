@@ -162,15 +162,15 @@ public class EventHappenedTicketCondition : TicketCondition,IUnusedTicketConditi
 					_ => throw new ArgumentOutOfRangeException()
 				};
 
-			// Trip-start filters only bound departure to within 14 hours of now and ignore
-			// CompareValue; the 14-hour window covers time-zone offsets of the stored departure
+			// Trip-start filters bound departure with a 14-hour margin, using CompareValue only for
+			// LessThan; the 14-hour window covers time-zone offsets of the stored departure
 			// times.
 			case TicketEventHappenedTypeEnum.TripStarted:
 				return CompareOp switch
 				{
 					TimeCompareOperationEnum.NoCheck => SqlQueryParameters.Empty,
 					TimeCompareOperationEnum.GreatThan => new SqlQueryParameters("GdsTicket", "T1",$"exists(select * from GdsTicketCoupon where CouponNo=1 and T1.TicketNo=TicketNo and DepartureDate<='{DateTime.UtcNow.AddHours(14):yyyy-MM-dd HH:mm} +00')", true),
-					TimeCompareOperationEnum.LessThan => new SqlQueryParameters("GdsTicket", "T1",$"exists(select * from GdsTicketCoupon where CouponNo=1 and T1.TicketNo=TicketNo and DepartureDate>='{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd HH:mm} +00')", true),
+					TimeCompareOperationEnum.LessThan => new SqlQueryParameters("GdsTicket", "T1",$"exists(select * from GdsTicketCoupon where CouponNo=1 and T1.TicketNo=TicketNo and DepartureDate>='{DateTime.UtcNow.Subtract(CompareValue).AddHours(-14):yyyy-MM-dd HH:mm} +00')", true),
 					TimeCompareOperationEnum.Today => new SqlQueryParameters("GdsTicket", "T1", $"exists(select * from GdsTicketCoupon where CouponNo=1 and T1.TicketNo=TicketNo and DepartureDate>= '{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd HH:mm} +00:00' and DepartureDate <= '{DateTime.UtcNow.AddHours(14):yyyy-MM-dd HH:mm} +00')", true),
 					_ => throw new ArgumentOutOfRangeException()
 				};
@@ -182,7 +182,7 @@ public class EventHappenedTicketCondition : TicketCondition,IUnusedTicketConditi
 				{
 					TimeCompareOperationEnum.NoCheck => SqlQueryParameters.Empty,
 					TimeCompareOperationEnum.GreatThan => new SqlQueryParameters("GdsTicket", "T1",$"(select max(DepartureDate) from GdsTicketCoupon where T1.TicketNo=TicketNo) <='{DateTime.UtcNow.AddHours(14):yyyy-MM-dd HH:mm} +00'", true),
-					TimeCompareOperationEnum.LessThan => new SqlQueryParameters("GdsTicket", "T1", $"(select max(DepartureDate) from GdsTicketCoupon where T1.TicketNo=TicketNo) >='{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd HH:mm} +00'", true),
+					TimeCompareOperationEnum.LessThan => new SqlQueryParameters("GdsTicket", "T1", $"(select max(DepartureDate) from GdsTicketCoupon where T1.TicketNo=TicketNo) >='{DateTime.UtcNow.Subtract(CompareValue).AddHours(-14):yyyy-MM-dd HH:mm} +00'", true),
 					TimeCompareOperationEnum.Today => new SqlQueryParameters("GdsTicket", "T1", $"(select max(DepartureDate) from GdsTicketCoupon where T1.TicketNo=TicketNo)>= '{DateTime.UtcNow.AddHours(-14):yyyy-MM-dd HH:mm} +00:00' and (select max(DepartureDate) from GdsTicketCoupon where T1.TicketNo=TicketNo) <= '{DateTime.UtcNow.AddHours(14):yyyy-MM-dd HH:mm} +00'", true),
 					_ => throw new ArgumentOutOfRangeException()
 				};
