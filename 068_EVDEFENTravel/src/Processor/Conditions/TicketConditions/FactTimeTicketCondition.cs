@@ -326,7 +326,8 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                                 .UtcToLocalTime(context, DateTime.UtcNow);
                             break;
                         case DateTimeZoneTypeEnum.Backoffice:
-                            factDateLocal = route.ReturnLocalTime.Value.ToBackOfficeTime();
+                            factDateLocal = route.ReturnLocalTime.Value.TzToUtc(route.GetDestination(context)
+                                                                   .GetTimeZone(context)).ToBackOfficeTime();
                             dateTimeNow = DateTimeHelper.BackOfficeNow;
                             break;
                         case DateTimeZoneTypeEnum.Utc:
