@@ -38,6 +38,7 @@ public class FareBasisCouponCondition : CouponCondition
 
 	public override bool HasProperties => true;
 
+	[DataMember]
 	[Similar]
 	public string? FareBasisCodes { get; set; }
 
