@@ -79,10 +79,12 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
       // A test with no carrier matches any carrier. Without a range the flight number must be
       // equal; with a range the number must lie inclusively between Flight and Range, so 100 to
       // 199 accepts 150 and 199.
-      return Task.FromResult(TrueFalse(_flightTestList.Any(t =>
+      int flightNo;
+      bool hasFlightNo = int.TryParse(coupon.FlightNo, out flightNo);
+      return Task.FromResult(TrueFalse(hasFlightNo && _flightTestList.Any(t =>
         (t.Carrier == null || t.Carrier == coupon.CarrierCode) &&
-        (!t.Range.HasValue && t.Flight == int.Parse(coupon.FlightNo) ||
-         t.Range.HasValue && t.Flight <= int.Parse(coupon.FlightNo) && int.Parse(coupon.FlightNo) <= t.Range.Value))));
+        (!t.Range.HasValue && t.Flight == flightNo ||
+         t.Range.HasValue && t.Flight <= flightNo && flightNo <= t.Range.Value))));
     }
   }
 }
