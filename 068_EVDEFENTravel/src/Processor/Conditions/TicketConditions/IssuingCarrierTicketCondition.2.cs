@@ -80,12 +80,13 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
             var codes = GetCodes();
             if(codes.Length == 0)
                 return SqlQueryParameters.Empty;
+            var inList = string.Join(",", codes.Where(x=>x.Length == 2).Select(x=>$"'{x.ToUpperInvariant().Replace("'", "''")}'"));
             // Only two-letter codes reach the SQL; codes are upper-cased and single quotes doubled
             // so each is a valid string literal. For example "ab" becomes 'AB'.
             return new SqlQueryParameters(
                 "UnusedTickets",
                 "U1",
-                $"U1.{nameof(UnusedTicket.Carrier)} in (" + string.Join(",", codes.Where(x=>x.Length == 2).Select(x=>$"'{x.ToUpperInvariant().Replace("'", "''")}'")) + ")");
+                inList.Length == 0 ? "1 = 0" : $"U1.{nameof(UnusedTicket.Carrier)} in (" + inList + ")");
         }
     }
 }
