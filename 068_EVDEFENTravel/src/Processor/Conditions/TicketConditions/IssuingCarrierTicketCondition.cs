@@ -95,8 +95,9 @@ public class IssuingCarrierTicketCondition : TicketCondition,
             return SqlQueryParameters.Empty;
         // Only two-character codes enter the IN list. They are uppercased and their quotes
         // doubled, so "af" becomes 'AF'.
+        var inList = String.Join(",", codes.Where(x => x.Length == 2).Select(x => '\'' + x.ToUpperInvariant().Replace("'", "''") + '\''));
         return new(
             "UnusedTickets", "U1",
-            $"U1.Carrier in ({String.Join(",", codes.Where(x => x.Length == 2).Select(x => '\'' + x.ToUpperInvariant().Replace("'", "''") + '\''))})");
+            inList.Length == 0 ? "1 = 0" : $"U1.Carrier in ({inList})");
     }
 }
