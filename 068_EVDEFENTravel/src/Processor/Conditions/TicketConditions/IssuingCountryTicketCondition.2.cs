@@ -132,10 +132,11 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
             var offices = ObjectFabric.SearchObjects<GdsOfficeInfo>(filter, context);
             // The unused-ticket filter is expressed by office ids, because unused tickets store
             // the office rather than the country; each id is quoted with single quotes doubled.
+            var ids = string.Join(",", offices.Select(x=>$"'{x.OfficeId?.Replace("'", "''")}'"));
             return new SqlQueryParameters(
                 "UnusedTickets",
                 "U1",
-                $"U1.{nameof(UnusedTicket.OfficeId)} in (" + string.Join(",", offices.Select(x=>$"'{x.OfficeId?.Replace("'", "''")}'")) + ")");
+                ids.Length == 0 ? "1 = 0" : $"U1.{nameof(UnusedTicket.OfficeId)} in (" + ids + ")");
         }
     }
 }
