@@ -154,6 +154,9 @@ public class IssuingCountryTicketCondition : TicketCondition,
             new((string)null, cpars, BackendParameterCompareEnum.OneOf)
         ];
         var offices = ObjectFabric.SearchObjects<GdsOfficeInfo>(pars, context);
+        // No office lies in the configured countries, so no ticket can match.
+        if (!offices.Any())
+            return new("UnusedTickets", "U1", "1 = 0");
         // Office ids are quoted with their single quotes doubled.
         return new("UnusedTickets", "U1", $"U1.OfficeId in ({string.Join(",", offices.Select(x => "'" + x.OfficeId?.Replace("'", "''") + "'"))})");
     }
