@@ -203,7 +203,10 @@ public class IssuingIataTicketCondition : TicketCondition, IUnusedTicketConditio
             sqlNumbers.AddRange(numbers);
         
         if (excludedCodes.Length != 0)
-            sqlNumbers.RemoveAll(x => excludedCodes.Any(y => string.Equals(x, y, StringComparison.OrdinalIgnoreCase)));
+            sqlNumbers.RemoveAll(x => excludedCodes.Any(y => string.Equals(x, y.Substring(1), StringComparison.OrdinalIgnoreCase)));
+        
+        if (sqlNumbers.Count == 0)
+            return new SqlQueryParameters("UnusedTickets", "U1", "1 = 0", false);
         
         // Single quotes are doubled so each code stays one SQL string literal, e.g. O'X becomes
         // 'O''X'. Duplicates are removed before joining.
