@@ -207,7 +207,9 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
             return new SqlQueryParameters(
                 "UnusedTickets", "U1",
-                $"U1.{nameof(GdsTicketTiny.Iata)} in (" + string.Join(",", codes.Distinct().Select(x => "'" + x?.Replace("'", "''") + "'")) + ")");
+                codes.Count == 0
+                    ? "1 = 0"
+                    : $"U1.{nameof(GdsTicketTiny.Iata)} in (" + string.Join(",", codes.Distinct().Select(x => "'" + x?.Replace("'", "''") + "'")) + ")");
         }
     }
 }
