@@ -38,8 +38,7 @@ public class StatusCouponCondition : CouponCondition
     DataContext dataContext,
     CancellationToken cancellationToken)
   {
-    // Statuses is enumerated without a null check, so a null array throws here; an empty array
-    // makes every coupon fail.
-    return Task.FromResult<ConditionResultEx>(this.TrueFalse(((IEnumerable<GdsTicketCouponStatusEnum>) this.Statuses).Any<GdsTicketCouponStatusEnum>((Func<GdsTicketCouponStatusEnum, bool>) (s => coupon.CouponStatus == s))));
+    // A null or empty Statuses array makes every coupon fail.
+    return Task.FromResult<ConditionResultEx>(this.TrueFalse(this.Statuses != null && ((IEnumerable<GdsTicketCouponStatusEnum>) this.Statuses).Any<GdsTicketCouponStatusEnum>((Func<GdsTicketCouponStatusEnum, bool>) (s => coupon.CouponStatus == s))));
   }
 }

@@ -24,6 +24,6 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 		/// An empty Statuses array never matches, so every coupon fails.
 		/// </summary>
 		protected override Task<ConditionResultEx> OnIsAcceptAsync(GdsTicketCoupon coupon, DataContext dataContext, CancellationToken cancellationToken)
-			=> Task.FromResult(TrueFalse(Statuses.Any(s => coupon.CouponStatus == s)));
+			=> Task.FromResult(TrueFalse(Statuses != null && Statuses.Any(s => coupon.CouponStatus == s)));
 	}
 }
