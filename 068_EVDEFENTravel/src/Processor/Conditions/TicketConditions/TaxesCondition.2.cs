@@ -103,8 +103,9 @@ public class TaxesCondition :
   }
 
   /// <summary>
-  /// Builds a SQL prefilter on the ticket's tax string. Only two-character alphanumeric codes are
-  /// included, and they are upper-cased. For example "xt, Q" yields "(T1.TaxesString like '%XT%')".
+  /// Builds a SQL prefilter on the ticket's tax string. Codes are included upper-cased only when every
+  /// code is two-character alphanumeric; otherwise no prefilter is applied. For example "xt" yields
+  /// "(T1.TaxesString like '%XT%')".
   /// </summary>
   public SqlQueryParameters GetSqlQueryParameters(DataContext context)
   {
@@ -116,8 +117,8 @@ public class TaxesCondition :
     bool flag = true;
     foreach (string str in codes)
     {
-      // The length and character check stops other text from reaching the LIKE pattern. When no
-      // code passes, the clause is only "()".
+      // The length and character check stops other text from reaching the LIKE pattern. When a
+      // code does not pass, no prefilter is applied.
       if (!string.IsNullOrWhiteSpace(str) && str.Length == 2 && str.All<char>(char.IsLetterOrDigit))
       {
         if (flag)
@@ -126,6 +127,8 @@ public class TaxesCondition :
           stringBuilder.Append(" or ");
         stringBuilder.Append("T1.TaxesString like '%").Append(str.ToUpperInvariant()).Append("%'");
       }
+      else
+        return SqlQueryParameters.Empty;
     }
     stringBuilder.Append(")");
     return new SqlQueryParameters("GdsTicket", "T1", stringBuilder.ToString(), false);
