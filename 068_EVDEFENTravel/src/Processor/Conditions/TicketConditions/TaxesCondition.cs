@@ -76,8 +76,8 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions {
 
 		/// <summary>
 		/// Builds a database prefilter ORing a LIKE on T1.TaxesString for each code, e.g. "ab"
-		/// gives T1.TaxesString like '%AB%'. Only two-character codes are used, so longer or
-		/// shorter codes still count in memory but not in this filter.
+		/// gives T1.TaxesString like '%AB%'. Longer or shorter codes still count in memory, so when
+		/// one is configured no filter is applied.
 		/// </summary>
 		public SqlQueryParameters GetSqlQueryParameters(DataContext context) {
 			var codes = GetCodes();
@@ -89,7 +89,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions {
 
 			foreach (var code in codes) {
 				if (string.IsNullOrWhiteSpace(code)) continue;
-				if (code.Length != 2) continue;
+				if (code.Length != 2) return SqlQueryParameters.Empty;
 
 				if (first) first = false;
 				else queryText.Append(" or ");
@@ -98,6 +98,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions {
 				queryText.Append($"T1.TaxesString like '%{code.ToUpperInvariant().Replace("'", "''")}%'");
 			}
 
+			if (first) return SqlQueryParameters.Empty;
 			queryText.Append(")");
 			return new SqlQueryParameters(nameof(GdsTicket), "T1", queryText.ToString(), false);
 		}
