@@ -345,7 +345,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
         public SqlQueryParameters GetSqlQueryParameters(DataContext context)
         {
-            // Children that cannot produce SQL are left out silently.
+            // Children that cannot produce SQL are left out of the sub-queries.
             var subQueries = Conditions
                     .OfType<IUnusedTicketCondition>()
                     .Select(x => x.GetSqlQueryParameters(context))
@@ -369,7 +369,8 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
 
             var @where = new StringBuilder();
-            bool coarseSelect = false;
+            // A child that cannot produce SQL is not in the clause, so under AND it only widens it.
+            bool coarseSelect = Conditions.Any(x => !(x is IUnusedTicketCondition));
             switch (Operation)
             {
                 case LogicOperationEnum.AND:
@@ -378,7 +379,10 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                         // Under AND, a child with no usable table is dropped. Dropping it only
                         // widens the filter, so the result is coarser but no match is lost.
                         if (query.UsedTables == null || query.UsedTables.Length == 0 || string.IsNullOrEmpty(query.UsedTables[0].Name))
+                        {
+                            coarseSelect = true;
                             continue;
+                        }
 
                         if (@where.Length != 0)
                             @where.AppendLine(" and ");
@@ -407,6 +411,9 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                     break;
 
                 case LogicOperationEnum.OR:
+                    if (Conditions.Any(x => !(x is IUnusedTicketCondition)))
+                        return SqlQueryParameters.Empty;
+
                     foreach (var query in subQueries)
                     {
                         // Under OR, one child without SQL means the filter can't be bounded. The
