@@ -92,6 +92,7 @@ public static class FareBaseChecker
                         continue;
                     }
 
+                    fareBasisBrand = null;
                     if (fareComponent.Direction != GdsFareComponent.DirectionEnum.Direct)
                     {
                         GdsFareComponent directComponent = fareComponents.FirstOrDefault(x => x.Direction == GdsFareComponent.DirectionEnum.Direct
@@ -151,10 +152,8 @@ public static class FareBaseChecker
                     }
                     else
                     {
-                        // A component whose answer carries no brand for this GDS resets the flag,
-                        // so the final result reflects the last component that got an answer, not
-                        // whether any did.
-                        fareFound = false;
+                        // A component whose answer carries no brand for this GDS leaves the flag
+                        // as it is, so the final result reflects whether any component got one.
                     }
                 }
             }

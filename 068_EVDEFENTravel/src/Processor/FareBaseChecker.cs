@@ -112,6 +112,8 @@ public static class FareBaseChecker
 						}
 						else
 						{
+							// A cached entry without a brand for this GDS is not an answer.
+							fareBasisBrand = null;
 							// #2810: матчим бренд по обратному направлению, если не получилось с данным.
 							if (fareComponent.Direction != GdsFareComponent.DirectionEnum.Direct)
 							{
@@ -181,7 +183,6 @@ public static class FareBaseChecker
 								else
 								{
 									// Не должно быть брендирования.
-									fareFound = false;
 								}
 							}
 						}
