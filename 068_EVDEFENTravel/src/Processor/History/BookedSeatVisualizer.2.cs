@@ -42,7 +42,7 @@ public class
 			// A seat is tied to a flight segment through EqualSegment. A seat that matches no
 			// segment gets segment number 0 and has no row in Segments, so Print never shows it.
 			var segment = allFlightSegments.FirstOrDefault(x => svc.EqualSegment(x));
-			if (segment is not null) segments.Add(segment.SegmentNumber, segment.ToHumanString(false));
+			if (segment is not null) segments[segment.SegmentNumber] = segment.ToHumanString(false);
 			data.Add(new Data(svc.PaxIndex, segment?.SegmentNumber ?? 0, svc.SeatNumber, svc.SeatTypeCode, svc.Smoking, svc.SsrCode, svc.RficCode, svc.RficSubcode, svc.Name, svc.TotalPrice));
 		}
 		return new BookedSeatVisualizer { PaxNames = paxes, Segments = segments, Seats = data.ToArray() };
