@@ -45,6 +45,36 @@ public class StepTests(TravelFixture fixture)
         Assert.Contains(remarks, r => r.StartsWith("IXNOTRA QC - COST NOT PASSED"));
     }
 
+    /// <summary>History tables stored without their rows (Data null) print as empty instead of throwing.</summary>
+    [Fact]
+    public void Segment_and_coupon_tables_without_rows_print_as_empty()
+    {
+        var sb = new System.Text.StringBuilder();
+        new EVDEFEN.Travel.Processor.Actions.History.FlightSegmentVisualizer { Data = null }.Print(sb);
+        new EVDEFEN.Travel.Processor.Actions.History.CouponVisualizer().Print(sb);
+        new EVDEFEN.Travel.Processor.Actions.History.EmdCouponVisualizer().Print(sb);
+        Assert.Equal("No flight segments", sb.ToString().Trim());
+    }
+
+    /// <summary>A stored 29FEB segment date is read back in a year that is not a leap year too.</summary>
+    [Fact]
+    public void Leap_day_segment_date_is_read_back()
+    {
+        var visualizer = new EVDEFEN.Travel.Processor.Actions.History.FlightSegmentValuedDescriptorVisualizer
+        {
+            Data = [new() { No = 1, Flight = "SK1415", BookClass = "Y", DepArr = "ARNCPH", Date = "29FEB" }]
+        };
+        var date = visualizer.ToQuasiValuedDescriptors().Single().DepartureDate;
+        Assert.Equal((2, 29), (date.Month, date.Day));
+    }
+
+    /// <summary>A zone without transitions (UTC) needs no postpone delay before storing pricings.</summary>
+    [Fact]
+    public void Zone_without_transitions_needs_no_postpone_delay()
+    {
+        Assert.Equal(TimeSpan.Zero, EVDEFEN.Travel.Processor.Actions.GdsStorePricingsAction.GetTimeTransitionPostponeDelay(null, NodaTime.DateTimeZone.Utc));
+    }
+
     /// <summary>One name, one SK flight, a ticketing arrangement, a remark and received-from, ended (ET).</summary>
     internal static string CreatePnr(PnrStore store, string office, string remark)
     {

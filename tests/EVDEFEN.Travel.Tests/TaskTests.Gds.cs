@@ -93,4 +93,52 @@ public class GdsTaskTests(TravelFixture fixture)
         static GdsRemark Remark() => GdsRemark.Basic("7", "3", "RM TEST", null, [new GdsReference(GdsReferenceTypeEnum.Pax, "2")]);
         Assert.Single(new HashSet<GdsRemark> { Remark(), Remark() });
     }
+
+    /// <summary>GdsBookingOptimizationData: the profit corrections find the stored data by the booking's full id and the scheme.</summary>
+    [Fact]
+    public async Task Optimization_data_is_found_by_the_bookings_full_id()
+    {
+        var scheme = Guid.NewGuid();
+        TaskRun.Sql("INSERT INTO gdsoptimization (gdsbookingid, bookingid, schemeid, rebooktocheapertry, rebooktocheapersuccess) VALUES ($1, $2, $3, 0, 0)",
+            "OPT001", ObjectFabric.MakeFullId(typeof(GdsBooking), "OPT001"), scheme);
+        await using var context = new DataContext();
+        var data = await GdsBookingOptimizationData.GetAsync(context, ObjectFabric.MakeFullId(typeof(GdsBooking), "OPT001"), scheme, false, CancellationToken.None);
+        Assert.Equal("OPT001", data?.GdsBookingId);
+    }
+
+    /// <summary>GdsTicket.BankRate: a bank exchange rate that does not parse gives 1, so the fare is not divided by zero.</summary>
+    [Fact]
+    public void Unparsable_bank_exchange_rate_gives_one()
+    {
+        Assert.Equal(1m, new GdsTicket { BankExchangeRate = "N/A" }.BankRate);
+    }
+
+    /// <summary>GdsTax: the amount's currency is read back, and taxes with equal details in separate arrays are equal.</summary>
+    [Fact]
+    public void Tax_keeps_its_currency_and_equal_details_make_equal_taxes()
+    {
+        Assert.Equal("USD", GdsTax.Parse("XX 10.00 USD")!.Amount.Currency);
+        static GdsTax Tax() => new("XX", "10.00", "USD", [new GdsTaxDetail("ARN", "CPH", "SE", new MoneyValue(10m, "USD"))]);
+        Assert.Equal(Tax(), Tax());
+        Assert.Single(new HashSet<GdsTax> { Tax(), Tax() });
+    }
+
+    /// <summary>GdsPersonInfo: a birthday masked when personal data was destroyed is no secure-flight data.</summary>
+    [Fact]
+    public void Masked_birthday_is_no_secure_flight_data()
+    {
+        var person = new GdsPersonInfo { FirstName = "ANNA", FamilyName = "BERG", Sex = SexEnum.Female, Birthday = GdsPersonInfo.MaskedBirthday };
+        Assert.Equal(GdsPersonInfoCompletenessEnum.Nothing, person.Completeness);
+    }
+
+    /// <summary>Void conditions: a carrier without details blocks the void and its reason is kept.</summary>
+    [Fact]
+    public async Task Unknown_carrier_blocks_the_void_with_its_reason()
+    {
+        await using var context = new DataContext();
+        var get = await GdsTicket.GetVoidConditionsAsync("1769999999999", null, null, "Q9", null, null, context, null, CancellationToken.None, null);
+        var check = await GdsTicket.CheckVoidConditionsAsync(context, null, "Q9", null, null, "1769999999999", null, null, CancellationToken.None);
+        Assert.Equal((false, "Cannot get carrier details for Q9"), (get.VoidPossible, get.Reason));
+        Assert.Equal((false, "Cannot get carrier details for Q9"), (check.VoidPossible, check.Reason));
+    }
 }
