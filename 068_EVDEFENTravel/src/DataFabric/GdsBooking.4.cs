@@ -141,17 +141,7 @@ namespace EVDEFEN.Travel.DataFabric
 			// booking is under 7 days old. Example: empty id, booked 3 days ago, so it retries;
 			// booked 10 days ago, so the empty id is kept.
 			if ((_backofficeIdObj == null) && !string.IsNullOrWhiteSpace(_backofficeId))
-			{
-				try
-				{
-					_backofficeIdObj = new BackofficeIdentificator(_backofficeId);
-				}
-				catch (Exception)
-				{
-					//this may happen if data was set from JSON deserializer
-					_backofficeIdObj = new BackofficeIdentificator(BackofficeAppConnector.Default?.ApplicationName, _backofficeId);
-				}
-			}
+				ParseStoredBackofficeId();
 			if ((_backofficeId == null) ||
 			    ((_backofficeIdObj?.IsEmpty ?? true) && ((UnitTestHelpers.UtcNow - BookDateUtc).TotalDays < 7)))
 			{
@@ -208,20 +198,27 @@ namespace EVDEFEN.Travel.DataFabric
 			}
 
 			if (((_backofficeIdObj == null) || _backofficeIdObj.IsEmpty) && !string.IsNullOrWhiteSpace(_backofficeId))
-			{
-				try
-				{
-					_backofficeIdObj = new BackofficeIdentificator(_backofficeId);
-				}
-				catch (Exception)
-				{
-					//this may happen if data was set from JSON deserializer
-					_backofficeIdObj = new BackofficeIdentificator(BackofficeAppConnector.Default?.ApplicationName, _backofficeId);
-				}
-			}
+				ParseStoredBackofficeId();
 			// An empty marker is returned instead of null when nothing was found.
 			_backofficeIdObj ??= new BackofficeIdentificator(true);
 			return _backofficeIdObj;
+		}
+
+		/// <summary>
+		/// Rebuilds the identificator from its stored form; a stored value that is not in store
+		/// format is taken as a bare id of the default connector.
+		/// </summary>
+		private void ParseStoredBackofficeId()
+		{
+			try
+			{
+				_backofficeIdObj = new BackofficeIdentificator(_backofficeId);
+			}
+			catch (Exception)
+			{
+				//this may happen if data was set from JSON deserializer
+				_backofficeIdObj = new BackofficeIdentificator(BackofficeAppConnector.Default?.ApplicationName, _backofficeId);
+			}
 		}
 
 		private BackofficeIdentificator TryGetBackofficeIdFromRemarks()

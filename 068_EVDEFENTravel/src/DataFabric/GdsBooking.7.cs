@@ -411,7 +411,7 @@ namespace EVDEFEN.Travel.DataFabric
                 // is cleared after the attempt even if the save failed.
                 if (_saveOptionalServices && _optionalServices != null && result)
                 {
-                    result = result && SaveAggregated(
+                    result = SaveAggregated(
                         [typeof(GdsOptionalService)], _optionalServices, context, keepEdit);
                     _saveOptionalServices = false;
                 }

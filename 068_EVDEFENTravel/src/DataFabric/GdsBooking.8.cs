@@ -24,11 +24,16 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
     if (OriginalPQs is null || OriginalPQs.Length == 0)
       return null;
 
+    // A price quote is kept only when the string hash of its segment descriptors equals the hash
+    // of the requested set. Such results are not cached.
     if (segmentDescriptors != null && segmentDescriptors.Length != 0)
+    {
+      var requestedHash = segmentDescriptors.GetStringHash();
       return OriginalPQs
-        .Where(pq => pq.FlightSegmentValuedDescriptors.GetStringHash() == segmentDescriptors.GetStringHash())
+        .Where(pq => pq.FlightSegmentValuedDescriptors.GetStringHash() == requestedHash)
         .SelectMany(pq => pq.FlightSegmentValuedDescriptors.Select(si => si.GetBaggageCondition(pq)))
         .ToArray();
+    }
 
     // The first check skips the lock once the array is built, and the second check inside the lock
     // stops two threads from both building it.
@@ -40,12 +45,8 @@ public sealed partial class GdsBooking : GdsPersistentObject, IDataContextToken,
       if (_originalBaggageConditions != null)
         return _originalBaggageConditions;
 
-      // A null or empty descriptor set keeps every original price quote. Otherwise a price quote
-      // is kept only when the string hash of its segment descriptors equals the hash of the
-      // requested set.
+      // A null or empty descriptor set keeps every original price quote.
       _originalBaggageConditions = OriginalPQs
-        .Where(pq => segmentDescriptors == null || segmentDescriptors.Length == 0 ||
-          pq.FlightSegmentValuedDescriptors.GetStringHash() == segmentDescriptors.GetStringHash())
         .SelectMany(pq => pq.FlightSegmentValuedDescriptors.Select(si => si.GetBaggageCondition(pq)))
         .ToArray();
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 using BrivoLio;
+using EVDEFEN.Travel.DataFabric.Comparer;
 
 namespace EVDEFEN.Travel.DataFabric
 {
@@ -68,7 +69,7 @@ namespace EVDEFEN.Travel.DataFabric
             // TaxDetails is compared element by element, so equal details in separate arrays
             // make the taxes equal.
             return TaxCode == other.TaxCode && Equals(Amount, other.Amount) &&
-                   (TaxDetails == null ? other.TaxDetails == null : other.TaxDetails != null && TaxDetails.SequenceEqual(other.TaxDetails));
+                   ArrayComparer<GdsTaxDetail>.Default.Equals(TaxDetails, other.TaxDetails);
         }
 
         public override bool Equals(object obj)
@@ -94,7 +95,7 @@ namespace EVDEFEN.Travel.DataFabric
             hashCode = (hashCode * 397) ^ Amount.GetHashCode();
             // The details are hashed element by element, which keeps this consistent with the
             // element comparison of TaxDetails in Equals.
-            hashCode = (hashCode * 397) ^ (TaxDetails != null ? TaxDetails.Aggregate(0, (h, d) => (h * 397) ^ (d != null ? d.GetHashCode() : 0)) : 0);
+            hashCode = (hashCode * 397) ^ ArrayComparer<GdsTaxDetail>.Default.GetHashCode(TaxDetails);
 
             return hashCode;
         }
