@@ -209,22 +209,22 @@ namespace EVDEFEN.Travel.Processor.Actions
 									// An alternative issuing carrier forces repricing with that
 									// carrier enforced, unless any stored price is not
 									// carrier-inflicted or belongs to another carrier.
-									if (wantToTicket.Any(x => x.IsAlternativeIssuingCarrier && lastPqs.Any(pq => !pq.InflictedCarrier || pq.CarrierCode != x.IssuingCarrierCode)))
+									ToTicketDescriptor? change = wantToTicket.FirstOrDefault(x => x.IsAlternativeIssuingCarrier && lastPqs.Any(pq => !pq.InflictedCarrier || pq.CarrierCode != x.IssuingCarrierCode));
+									if (change != null)
 									{
 										needPricing = true;
-										ToTicketDescriptor? change = wantToTicket.FirstOrDefault(x => x.IsAlternativeIssuingCarrier && lastPqs.Any(y => !y.InflictedCarrier || y.CarrierCode != x.IssuingCarrierCode));
-										GdsFixedPQ? pq = lastPqs.FirstOrDefault(x => !x.InflictedCarrier || x.CarrierCode != change?.IssuingCarrierCode);
+										GdsFixedPQ? pq = lastPqs.FirstOrDefault(x => !x.InflictedCarrier || x.CarrierCode != change.IssuingCarrierCode);
 
 										if (DisablePricing)
 										{
-											HistoryEvent historyEvent = await HistoryItemIssueTicketPricingAltCarrierStop.RecordAsync(context, session.GDSType, pq?.CarrierCode, change?.IssuingCarrierCode, ct).ConfigureAwait(false);
+											HistoryEvent historyEvent = await HistoryItemIssueTicketPricingAltCarrierStop.RecordAsync(context, session.GDSType, pq?.CarrierCode, change.IssuingCarrierCode, ct).ConfigureAwait(false);
 											await resultData.WorkItem!.ErrorAsync(context, Title, historyEvent).ConfigureAwait(false);
 											answer.ExtError = ExtIssueTicketError.UnspecifiedError;
 											return ActionStateEnum.Error;
 										}
 
-										await HistoryItemIssueTicketPricingAltCarrier.RecordAsync(context, session.GDSType, pq?.CarrierCode, change?.IssuingCarrierCode, ct).ConfigureAwait(false);
-										_pricing.EnforcedCarrier = change?.IssuingCarrierCode;
+										await HistoryItemIssueTicketPricingAltCarrier.RecordAsync(context, session.GDSType, pq?.CarrierCode, change.IssuingCarrierCode, ct).ConfigureAwait(false);
+										_pricing.EnforcedCarrier = change.IssuingCarrierCode;
 									}
 
 									string? pqPcc = lastPqs.Select(pq => pq.PCC).FirstOrDefault(s => !string.IsNullOrWhiteSpace(s));

@@ -111,8 +111,6 @@ public class StopGdsSchemeAction : StopSchemeAction
                                 actionState = ActionStateEnum.Error;
                         }
                     }
-
-                    continue;
                 }
                 else if (sourceInstance.MainItemType == typeof(GdsBooking) && targetItemType == typeof(GdsEmd))
                 {
@@ -148,8 +146,6 @@ public class StopGdsSchemeAction : StopSchemeAction
                                 actionState = ActionStateEnum.Error;
                         }
                     }
-
-                    continue;
                 }
                 else if (sourceInstance.MainItemType == typeof(GdsTicket) &&
                          targetItemType == typeof(GdsBooking))
@@ -200,8 +196,6 @@ public class StopGdsSchemeAction : StopSchemeAction
                             ActionStateEnum.Error)
                             actionState = ActionStateEnum.Error;
                     }
-
-                    continue;
                 }
                 else if (sourceInstance.MainItemType == typeof(GdsEmd) &&
                          targetItemType == typeof(GdsBooking))
@@ -250,8 +244,6 @@ public class StopGdsSchemeAction : StopSchemeAction
                             ActionStateEnum.Error)
                             actionState = ActionStateEnum.Error;
                     }
-
-                    continue;
                 }
             }
         }

@@ -102,9 +102,7 @@ public class HistoryItemGdsCancelItineraryError : HistoryItemBase
 		{
 			html.DivStart().BoldStart().Append("Error:").BoldEnd().DivEnd();
 			// The error goes inside a pre block to keep its line breaks and spacing.
-			html.Append("<pre>");
-			html.Append(System.Net.WebUtility.HtmlEncode(data.Error));
-			html.Append("</pre>");
+			html.AppendPre(data.Error);
 		}
 
 		if (data.Segments?.Length > 0)
