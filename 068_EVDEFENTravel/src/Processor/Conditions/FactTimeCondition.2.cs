@@ -1028,12 +1028,6 @@ namespace EVDEFEN.Travel.Processor.Conditions
                     if (fullInclude && (factDateTime2 != null && FromDate.CompareTo(factDateTime2.Value.Date) > 0 && ToDate.CompareTo(factDateTime2.Value.Date) < 0))
                         return False;
 
-                    //  враз-снаружи // полное-[FromDate-ToDate]-если-[departureDate-departureDate2, departureDate-departureDate2]
-                    if (fullInclude && ToDate.CompareTo(factDateTime.Date) < 0 && FromDate.CompareTo(factDateTime.Date) > 0)
-                        return False;
-                    if (fullInclude && (factDateTime2 != null && ToDate.CompareTo(factDateTime2.Value.Date) < 0 && FromDate.CompareTo(factDateTime2.Value.Date) > 0))
-                        return False;
-
                     //  враз-внутри // не-полное-[FromDate-ToDate]-если-[departureDate, departureDate2]-одной-из-границ-диапазона 
                     if (!fullInclude && (FromDate.CompareTo(factDateTime.Date) > 0)
                         && !(factDateTime2 != null && FromDate.CompareTo(factDateTime2.Value.Date) <= 0)

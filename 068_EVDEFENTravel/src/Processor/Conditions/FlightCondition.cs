@@ -184,11 +184,6 @@ namespace EVDEFEN.Travel.Processor.Conditions
             return segments ?? [];
         }
 
-        private static int? ParseFlightNo(string value)
-        {
-            return int.TryParse(value, out var n) ? n : null;
-        }
-
         protected override async Task<ConditionResultEx> OnIsAcceptAsync(WorkItem item, GdsBooking book, GdsSession _, DataContext context, List<ConditionRestriction> restrictions, CancellationToken ct)
         {
             IFlightSegment[] segments;
@@ -208,9 +203,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
             // True when any segment matches any test. The carrier is compared with the marketing
             // carrier. A non-numeric FlightNumber matches no test.
             return TrueFalse(segments
-                .Any(s => _flightTestList.Any(t => (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) &&
-                    ((!t.Range.HasValue && t.Flight == ParseFlightNo(s.FlightNumber)) || 
-                        (t.Range.HasValue && t.Flight <= ParseFlightNo(s.FlightNumber) && ParseFlightNo(s.FlightNumber) <= t.Range.Value)))
+                .Any(s => _flightTestList.Any(t => (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) && int.TryParse(s.FlightNumber, out var fNo) &&
+                    ((!t.Range.HasValue && t.Flight == fNo) || 
+                        (t.Range.HasValue && t.Flight <= fNo && fNo <= t.Range.Value)))
             ));
         }
 
@@ -236,10 +231,10 @@ namespace EVDEFEN.Travel.Processor.Conditions
                     .Where(s => tkt.Coupons.Any(c => c.SameSegment(context, s))).ToArray();
 
                 return TrueFalse(segments
-                    .Any(s => _flightTestList.Any(t => (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) &&
-                                                       ((!t.Range.HasValue && t.Flight == ParseFlightNo(s.FlightNumber)) ||
-                                                        (t.Range.HasValue && t.Flight <= ParseFlightNo(s.FlightNumber) &&
-                                                         ParseFlightNo(s.FlightNumber) <= t.Range.Value)))
+                    .Any(s => _flightTestList.Any(t => (t.Carrier == null || t.Carrier == s.MarketingCarrierCode) && int.TryParse(s.FlightNumber, out var fNo) &&
+                                                       ((!t.Range.HasValue && t.Flight == fNo) ||
+                                                        (t.Range.HasValue && t.Flight <= fNo &&
+                                                         fNo <= t.Range.Value)))
                     ));
             }
             else

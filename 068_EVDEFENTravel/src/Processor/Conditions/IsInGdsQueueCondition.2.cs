@@ -261,18 +261,14 @@ namespace EVDEFEN.Travel.Processor.Conditions
 
 				// The time comparison runs when at least one current entry is on this office, queue
 				// and category and has a placement date.
-				if (queues is { Length: > 0 }
-				&& queues.Any(x => string.Equals(x.OfficeId, OfficeId, StringComparison.Ordinal)
-								   && x.QueueNumber == QueueNumber
-								   && (categoryNumber is null || (x.CategoryNumber == categoryNumber))
-								   && (x.PlacementDate != null))
+				var selected = queues?.Where(q => string.Equals(q.OfficeId, OfficeId, StringComparison.Ordinal)
+										&& q.QueueNumber == QueueNumber
+										&& (categoryNumber is null || (q.CategoryNumber == categoryNumber))
+										&& q.PlacementDate != null)
+									.ToArray();
+				if (selected is { Length: > 0 }
 				&& Hours != null && CompareOp != null)
 				{
-					var selected = queues.Where(q => string.Equals(q.OfficeId, OfficeId, StringComparison.Ordinal)
-											&& q.QueueNumber == QueueNumber
-											&& (categoryNumber is null || (q.CategoryNumber == categoryNumber))
-											&& q.PlacementDate != null)
-										.ToArray();
 					switch (CompareOp.Value)
 					{
 						// The default value of the operation accepts without comparing any time.

@@ -291,9 +291,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 // The time comparison runs only when some current entry is on this office, queue
                 // and category and has a placement date. It also needs both Hours and CompareOp to be
                 // set.
-                if (queues != null && queues.Length > 0 && queues.Any(x => x.OfficeId == OfficeId && x.QueueNumber == QueueNumber && (categoryNumber == null || x.CategoryNumber == categoryNumber) && x.PlacementDate != null) && Hours != null && CompareOp != null)
+                var selected = queues?.Where(q => q.OfficeId == OfficeId && q.QueueNumber == QueueNumber && (categoryNumber == null || q.CategoryNumber == categoryNumber) && q.PlacementDate != null).ToArray();
+                if (selected is { Length: > 0 } && Hours != null && CompareOp != null)
                 {
-                    var selected = queues.Where(q => q.OfficeId == OfficeId && q.QueueNumber == QueueNumber && (categoryNumber == null || q.CategoryNumber == categoryNumber) && q.PlacementDate != null).ToArray();
                     switch (CompareOp.Value)
                     {
                         case TimeCompareOperationEnum.LessAndEqualThan:

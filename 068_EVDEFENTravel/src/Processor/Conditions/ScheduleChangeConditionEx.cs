@@ -132,17 +132,17 @@ public class ScheduleChangeConditionEx : GdsBookingCondition
 
         // isSnapshotData records only whether the snapshot held a schedule-change list. It is
         // decided before any cutoff is applied.
-        var allChanges = book.Snapshot?.ScheduleChanges
-            ?.Where(sc => TakeAllScheduleChanges || sc.IsActive)
-            .ToArray();
+        var allChanges = book.Snapshot?.ScheduleChanges;
         var isSnapshotData = allChanges is not null;
         if (isSnapshotData && beforeTimeUtc.HasValue)
         {
             // With a cutoff set, the snapshot list is replaced by the changes before that instant.
-            allChanges = book.Snapshot.GetScheduleChangesBeforeDate(context, beforeTimeUtc.Value)
-                ?.Where(sc => TakeAllScheduleChanges || sc.IsActive)
-                .ToArray();
+            allChanges = book.Snapshot.GetScheduleChangesBeforeDate(context, beforeTimeUtc.Value);
         }
+
+        allChanges = allChanges
+            ?.Where(sc => TakeAllScheduleChanges || sc.IsActive)
+            .ToArray();
 
         // Runs only when no snapshot list was obtained. The booking-level lookup receives the
         // inverse of TakeAllScheduleChanges and, when one is set, the cutoff.

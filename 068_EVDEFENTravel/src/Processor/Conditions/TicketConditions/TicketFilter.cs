@@ -345,10 +345,11 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
         public SqlQueryParameters GetSqlQueryParameters(DataContext context)
         {
-            // Children that cannot produce SQL are left out of the sub-queries.
+            // A child that cannot produce SQL is given Empty, which the loops below treat as a
+            // child with no usable table: under AND it leaves the clause coarse, under OR it
+            // abandons the filter.
             var subQueries = Conditions
-                    .OfType<IUnusedTicketCondition>()
-                    .Select(x => x.GetSqlQueryParameters(context))
+                    .Select(x => x is IUnusedTicketCondition u ? u.GetSqlQueryParameters(context) : SqlQueryParameters.Empty)
                     .ToArray()
                 ;
 
@@ -369,8 +370,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
 
 
             var @where = new StringBuilder();
-            // A child that cannot produce SQL is not in the clause, so under AND it only widens it.
-            bool coarseSelect = Conditions.Any(x => !(x is IUnusedTicketCondition));
+            bool coarseSelect = false;
             switch (Operation)
             {
                 case LogicOperationEnum.AND:
@@ -411,9 +411,6 @@ namespace EVDEFEN.Travel.Processor.Conditions.TicketConditions
                     break;
 
                 case LogicOperationEnum.OR:
-                    if (Conditions.Any(x => !(x is IUnusedTicketCondition)))
-                        return SqlQueryParameters.Empty;
-
                     foreach (var query in subQueries)
                     {
                         // Under OR, one child without SQL means the filter can't be bounded. The
