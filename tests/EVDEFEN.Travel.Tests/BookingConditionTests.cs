@@ -49,6 +49,11 @@ public class BookingConditionTests
         Assert.False(await Check(1, -1));
     }
 
+    /// <summary>Stores the booking's segment number n (tatoo n), a non-stop SK flight of an hour.</summary>
+    private static void Segment(GdsBooking book, int n, DateTime departure, string flight = "1415", string from = "ARN", string to = "CPH", int paxCount = 1) =>
+        TaskRun.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
+            + "VALUES ($1, $2, $3, $4, $5, $6, 0, 'SK', $7, $8, $9)", book.Id, n.ToString(), n, departure, departure.AddHours(1), paxCount, flight, from, to);
+
     [Fact]
     public async Task Flight_condition_passes_over_an_open_segment_to_the_listed_flight()
     {
@@ -56,8 +61,7 @@ public class BookingConditionTests
         var book = new GdsBooking(true, GdsBooking.EncodeId("FLT001", new DateTime(2026, 12, 1), GdsEnum.Amadeus));
         var day = DateTime.UtcNow.Date.AddDays(30);
         foreach (var (n, flight) in new[] { (1, "OPEN"), (2, "1415") })
-            TaskRun.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
-                + "VALUES ($1, $2, $3, $4, $5, 1, 0, 'SK', $6, 'ARN', 'CPH')", book.Id, n.ToString(), n, day.AddHours(n * 5), day.AddHours(n * 5 + 1), flight);
+            Segment(book, n, day.AddHours(n * 5), flight: flight);
 
         var result = await new FlightCondition { Flights = "SK1400-1500", LogResult = false }.IsAcceptAsync(new SchemeInstance(book), context, [], CancellationToken.None);
 
@@ -132,8 +136,7 @@ public class BookingConditionTests
         using var context = new DataContext();
         var book = new GdsBooking(true, GdsBooking.EncodeId("TTL001", new DateTime(2026, 12, 1), GdsEnum.Amadeus));
         var day = DateTime.UtcNow.Date.AddDays(30);
-        TaskRun.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
-            + "VALUES ($1, '1', 1, $2, $3, 1, 0, 'SK', '1415', 'ARN', 'CPH')", book.Id, day.AddHours(10), day.AddHours(11));
+        Segment(book, 1, day.AddHours(10));
         var departure = book.GetDepartureDateUtc(context);
 
         // two hours before departure: inside the minimum gap (a day by default)
@@ -175,8 +178,7 @@ public class BookingConditionTests
         var book = new GdsBooking(true, GdsBooking.EncodeId("PLC001", new DateTime(2026, 12, 1), GdsEnum.Amadeus));
         var day = DateTime.UtcNow.Date.AddDays(30);
         foreach (var (n, from, to) in new[] { (1, "ARN", "CPH"), (2, "CPH", "ARN") })
-            TaskRun.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
-                + "VALUES ($1, $2, $3, $4, $5, 1, 0, 'SK', '1415', $6, $7)", book.Id, n.ToString(), n, day.AddHours(n * 5), day.AddHours(n * 5 + 1), from, to);
+            Segment(book, n, day.AddHours(n * 5), from: from, to: to);
 
         // ARN is the departure of the first segment and the arrival of the second
         var result = await new BookingPlaceCondition { BookingRoutingType = BookingRoutingTypeEnum.Any, BookingPlaceType = BookingPlaceTypeEnum.Any, SegmentCheck = SegmentCheckEnum.All, BookingPlaceCodes = "ARN", LogResult = false }
@@ -296,8 +298,7 @@ public class BookingConditionTests
         using var context = new DataContext();
         var book = new GdsBooking(true, GdsBooking.EncodeId("SEA001", new DateTime(2026, 12, 1), GdsEnum.Amadeus));
         var day = DateTime.UtcNow.Date.AddDays(30);
-        TaskRun.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
-            + "VALUES ($1, '1', 1, $2, $3, 2, 0, 'SK', '1415', 'ARN', 'CPH')", book.Id, day.AddHours(8), day.AddHours(9));
+        Segment(book, 1, day.AddHours(8), paxCount: 2);
         EVDEFEN.Travel.Processor.OptionalService.BookedSeat Seat(string pax, string seat) => new(pax, "ARN", "CPH", "SK", "1415", day, seat, null!, false, "RQST", null!, null!, null!, null!);
 
         var visualizer = await EVDEFEN.Travel.Processor.History.BookedSeatVisualizer.CreateAsync(context, [Seat("1", "12A"), Seat("2", "12B")], book, CancellationToken.None);
