@@ -118,7 +118,7 @@ namespace EVDEFEN.Travel.Processor.History
 
             sb.Append("Ticket: ").AppendLine(data.DisplayTicketNo);
             
-            if (!data.RuleNotFound)
+            if (data.RuleNotFound)
             {
                 sb.AppendLine("Rule NOT found");
             }
