@@ -110,7 +110,7 @@ namespace EVDEFEN.Travel.Processor.History
             var sb = new StringBuilder();
             sb.Append("Ticket: ").AppendLine(data.DisplayTicketNo);
 			
-            if(!data.RuleNotFound)
+            if(data.RuleNotFound)
 			{
 				sb.AppendLine("Rule NOT found");
 			}
