@@ -111,7 +111,7 @@ namespace EVDEFEN.Travel.Processor.History
             sb.Append("Tax: ").AppendLine(data.TaxCode);
             sb.Append("For ticket: ").AppendLine(data.DisplayTicketNo);
 
-            if (!data.RuleNotFound)
+            if (data.RuleNotFound)
             {
                 sb.AppendLine("Rule NOT found");
             }
