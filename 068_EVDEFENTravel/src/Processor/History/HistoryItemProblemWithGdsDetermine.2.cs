@@ -38,7 +38,7 @@ namespace EVDEFEN.Travel.Processor.History
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
-            return "Found waiver:";
+            return "Problem with Gds type determination:";
         }
 
         public override string ShowDetails(DataContext context, HistoryEvent historyEvent)

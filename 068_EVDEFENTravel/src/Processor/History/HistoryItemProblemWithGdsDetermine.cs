@@ -45,7 +45,7 @@ namespace EVDEFEN.Travel.Processor.History
         /// <inheritdoc />
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
-            return "Found waiver:";
+            return "Problem with Gds type determination:";
         }
 
         /// <inheritdoc />
