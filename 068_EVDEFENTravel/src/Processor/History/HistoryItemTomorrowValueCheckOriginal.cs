@@ -154,15 +154,16 @@ public class HistoryItemTomorrowValueCheckOriginal: HistoryItemConditionBase
       return sb.ToString();
     }
     
-    // Older format: this assumes OriginalValues and TomorrowValues are both set, since nothing
-    // here checks them for null.
+    // Older format: a missing OriginalValues or TomorrowValues array is shown as an empty list.
+    var originalValues = data.OriginalValues ?? Array.Empty<GdsPQ>();
+    var tomorrowValues = data.TomorrowValues ?? Array.Empty<GdsPQ>();
     return  $"""
              Check if the PNR price will {data.IncreaseDecrease.ToString().ToLowerInvariant()} by at least {th}.
-             Original PNR value is {data.OriginalValues.Sum(p => p.GrandTotal(context, data.Currency)).ToMoneyString()}.
-             {data.OriginalValues.Display(GdsPQ.DisplayFlags.Pricing)}
+             Original PNR value is {originalValues.Sum(p => p.GrandTotal(context, data.Currency)).ToMoneyString()}.
+             {originalValues.Display(GdsPQ.DisplayFlags.Pricing)}
 
-             Tomorrow's PNR value is {data.TomorrowValues.Sum(p => p.GrandTotal(context, data.Currency)).ToMoneyString()}.
-             {data.TomorrowValues.Display(GdsPQ.DisplayFlags.Pricing)}
+             Tomorrow's PNR value is {tomorrowValues.Sum(p => p.GrandTotal(context, data.Currency)).ToMoneyString()}.
+             {tomorrowValues.Display(GdsPQ.DisplayFlags.Pricing)}
              """;
   }
 
