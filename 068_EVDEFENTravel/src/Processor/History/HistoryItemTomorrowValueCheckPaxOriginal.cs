@@ -108,8 +108,8 @@ public class HistoryItemTomorrowValueCheckPaxOriginal : HistoryItemConditionBase
                     Original passenger value is {data.OriginalValues?.Sum(p => p.GrandTotal(context, data.Currency)).ToMoneyString() ?? "unknown"}.
                     {(data.OriginalValues == null ? null : GdsPqHelper.Display(data.OriginalValues, GdsPQ.DisplayFlags.Pricing))}
 
-                    Tomorrow's passenger value is {data.TomorrowValues.Sum(p => p.GrandTotal(context, data.Currency)).ToMoneyString()}.
-                    {GdsPqHelper.Display(data.TomorrowValues, GdsPQ.DisplayFlags.Pricing)}
+                    Tomorrow's passenger value is {data.TomorrowValues?.Sum(p => p.GrandTotal(context, data.Currency)).ToMoneyString() ?? "unknown"}.
+                    {(data.TomorrowValues == null ? null : GdsPqHelper.Display(data.TomorrowValues, GdsPQ.DisplayFlags.Pricing))}
                     """;
         }
 
