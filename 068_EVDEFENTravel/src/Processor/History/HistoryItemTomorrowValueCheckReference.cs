@@ -81,6 +81,7 @@ public class HistoryItemTomorrowValueCheckReference : HistoryItemConditionBase
 		await FastRecordAsync(context, 5395, WorkHistoryItemClassEnum.Trace, null, new Data
 		{
 			ConditionId = condition.Id,
+			Gds = book.GdsType,
 			Currency = currency,
 			ReferenceValues = original?.ToArray(),
 			OrigType = originalType,
