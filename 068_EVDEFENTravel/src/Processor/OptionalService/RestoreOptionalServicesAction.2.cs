@@ -37,9 +37,9 @@ public class RestoreOptionalServicesAction : GdsActionBase
             return ActionStateEnum.ReportError;
         }
 
-        // The success entry is recorded but not assigned to resultAnswer.HistoryEvent.
-        await HistoryItemTakeOptionalServicesOk.RecordAsync(context, session, book, taken.Results.ToArray(), ct);
-        return ActionStateEnum.ReportError;
+        // The success entry is recorded and assigned to resultAnswer.HistoryEvent.
+        resultAnswer.HistoryEvent = await HistoryItemTakeOptionalServicesOk.RecordAsync(context, session, book, taken.Results.ToArray(), ct);
+        return ActionStateEnum.Done;
     }
 
 }
