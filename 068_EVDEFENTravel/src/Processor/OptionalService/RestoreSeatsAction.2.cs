@@ -42,9 +42,9 @@ public class RestoreSeatsAction : GdsActionBase
             return ActionStateEnum.ReportError;
         }
 
-        // The success entry is recorded but not assigned to resultAnswer.HistoryEvent.
-        await HistoryItemTakeSeatsOk.RecordAsync(context, session, book, taken.Results.ToArray(), ct);
-        return ActionStateEnum.ReportError;
+        // The success entry is recorded and assigned to resultAnswer.HistoryEvent.
+        resultAnswer.HistoryEvent = await HistoryItemTakeSeatsOk.RecordAsync(context, session, book, taken.Results.ToArray(), ct);
+        return ActionStateEnum.Success;
     }
 
 }
