@@ -288,7 +288,7 @@ namespace EVDEFEN.Travel.Processor
                 if (!IsRulesStringLoaded && _rules == null)
                     IsRulesStringLoaded = ObjectFabric.FillLazyLoadProperty(this, nameof(RulesString), null);
                 
-                var tr = _rules;
+                var tr = _rules?.ToList();
 
                 // Settings-based rules are added, and a default rule is requested only when no
                 // stored TaxRule is already the default.
@@ -298,16 +298,16 @@ namespace EVDEFEN.Travel.Processor
                 //Add refundable based on info from CarriersTaxInfo table
                 if (GDSCommonSettings.TaxRefundableFromCarrierInfo && _rules != null)
                 {
-                    var carrierInfoBased = _rules;
-                    carrierInfoBased.AddRange(await FillVirtualRulesAsync(context, !_rules.OfType<TaxRule>().Any(x => x.IsDefault), ct).ConfigureAwait(false));
+                    var carrierInfoBased = tr;
+                    carrierInfoBased.AddRange(await FillVirtualRulesAsync(context, !tr.OfType<TaxRule>().Any(x => x.IsDefault), ct).ConfigureAwait(false));
                 }
 
                 // Whatever the sources gave, a default rule is guaranteed, taking its
                 // refundability from settings.
-                if (_rules != null && !_rules.OfType<TaxRule>().Any(x => x.IsDefault))
-                    _rules.Add(new TaxRule(true) {Name = "Default rule", IsVirtual = false, SourceType = RuleSourceTypeEnum.Settings, Refundable = (TaxRefundableEnum) (GDSCommonSettings.TaxRefundableByDefault ? 1 : 0)});
+                if (tr != null && !tr.OfType<TaxRule>().Any(x => x.IsDefault))
+                    tr.Add(new TaxRule(true) {Name = "Default rule", IsVirtual = false, SourceType = RuleSourceTypeEnum.Settings, Refundable = (TaxRefundableEnum) (GDSCommonSettings.TaxRefundableByDefault ? 1 : 0)});
                 
-                return _rules;
+                return tr;
             }
             finally
             {
