@@ -220,8 +220,7 @@ namespace EVDEFEN.Travel.Processor.WF.EmdProcessing
                     .GetObjectAsync<GdsBooking>(bookId, context, true, ct)
                     .ConfigureAwait(false);
                 if (book == null
-                    || (book.SyncState != SyncStateEnum.SyncWithErrors
-                        && book.SyncState != SyncStateEnum.SyncWithWarning))
+                    || book.SyncState == SyncStateEnum.SyncWithErrors)
                 {
                     _logger.Debug("book.SyncState={SyncState}", book?.SyncState);
                     // Kept in a field so the caller can put the sync error in the history record
