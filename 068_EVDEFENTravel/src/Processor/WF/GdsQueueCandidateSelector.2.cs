@@ -186,7 +186,15 @@ namespace EVDEFEN.Travel.Processor.WF
 			var agencySession = new GdsQueueCandidateSelectorSession(this, context);
 			GdsOffice = GetQueuePcc(scheme);
 			var gds = GdsActionStepBase.GetGdsTypeFromSchemeType(scheme.SchemeType);
-			await agencySession.OpenAsync(gds, GdsOffice, ct).ConfigureAwait(false);
+			try
+			{
+				await agencySession.OpenAsync(gds, GdsOffice, ct).ConfigureAwait(false);
+			}
+			catch
+			{
+				agencySession.Dispose();
+				throw;
+			}
 			// On cancellation, the half-opened session is disposed here because the caller gets
 			// null. Gds is assigned only after a successful open.
 			if (ct.IsCancellationRequested)
@@ -347,7 +355,7 @@ namespace EVDEFEN.Travel.Processor.WF
 					DateTime baseTime = DateTime.UtcNow;
 					DateTime endTime = baseTime.AddMinutes(60);
 					DateTime[] occurrences = cron.GetNextOccurrences(baseTime, endTime).ToArray();
-					if (occurrences.Length > 60)
+					if (occurrences.Length > 1)
 						checkError.AddError("If PNR is not removed from the queue, the frequency of the queue check interval may not be less than 1 hour.");
 				}
 			}

@@ -104,8 +104,16 @@ namespace EVDEFEN.Travel.Processor.WF
 			GdsOffice = GetQueuePcc(scheme);
 
 			GdsEnum gds = GdsActionStepBase.GetGdsTypeFromSchemeType(scheme.SchemeType);
-			await selectorSession.OpenAsync(gds, GdsOffice, ct)
-				.ConfigureAwait(false);
+			try
+			{
+				await selectorSession.OpenAsync(gds, GdsOffice, ct)
+					.ConfigureAwait(false);
+			}
+			catch
+			{
+				selectorSession.Dispose();
+				throw;
+			}
 			// On cancellation the opened session is disposed here and null is returned, so Gds is
 			// left unchanged.
 			if (ct.IsCancellationRequested)
@@ -259,9 +267,9 @@ namespace EVDEFEN.Travel.Processor.WF
 					var baseTime = DateTime.UtcNow;
 					var endTime = baseTime.AddMinutes(60);
 					var occurences = cron.GetNextOccurrences(baseTime, endTime).ToArray();
-					// More than 60 runs in the next 60 minutes means the schedule fires more often
-					// than once a minute.
-					if (occurences.Length > 60)
+					// More than one run in the next 60 minutes means the schedule fires more often
+					// than once an hour.
+					if (occurences.Length > 1)
 						checkError.AddError("If PNR is not removed from the queue, the frequency of the queue check interval may not be less than 1 hour.");
 				}
 			}
