@@ -173,7 +173,15 @@ namespace EVDEFEN.Travel.Processor.WF
 
 			GdsEnum gds = GdsActionStepBase.GetGdsTypeFromSchemeType(scheme.SchemeType);
 
-			await selectorSession.OpenAsync(gds, GdsOffice, ct).ConfigureAwait(false);
+			try
+			{
+				await selectorSession.OpenAsync(gds, GdsOffice, ct).ConfigureAwait(false);
+			}
+			catch
+			{
+				selectorSession.Dispose();
+				throw;
+			}
 			// When cancelled after opening, the session is disposed here and null is returned, so
 			// the caller gets no session.
 			if (ct.IsCancellationRequested)
@@ -329,7 +337,7 @@ namespace EVDEFEN.Travel.Processor.WF
 					DateTime baseTime = DateTime.UtcNow;
 					DateTime endTime = baseTime.AddMinutes(60);
 					DateTime[] dts = cron.GetNextOccurrences(baseTime, endTime).ToArray();
-					if (dts.Length > 60)
+					if (dts.Length > 1)
 						checkError.AddError(
 							"If PNR is not removed from the queue, the frequency of the queue check interval may not be less than 1 hour.");
 				}
