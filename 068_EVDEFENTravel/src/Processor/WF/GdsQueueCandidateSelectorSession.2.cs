@@ -98,10 +98,10 @@ namespace EVDEFEN.Travel.Processor.WF
                     {
                         var c = _pnrList.Count;
                         // Same filter as the one-by-one path, but also drop repeat-request
-                        // markers. NeedToRepeat reflects only the most recent queue that returned
-                        // items, since each non-empty result overwrites it.
+                        // markers. NeedToRepeat stays set once any queue that returned items asks
+                        // for a repeat.
                         _pnrList.AddRange(nexList.Where(x => !x.IsRepeatRequest && x.Pnr?.Length == 6 && (string.IsNullOrWhiteSpace(processQueue.DateRange) || string.IsNullOrWhiteSpace(x.DateRange) || processQueue.DateRange == x.DateRange)));
-                        NeedToRepeat = nexList.Any(x => x.IsRepeatRequest);
+                        NeedToRepeat = NeedToRepeat || nexList.Any(x => x.IsRepeatRequest);
                         counter += _pnrList.Count - c;
                     }
                     Log.ForContext<GdsQueueCandidateSelectorSession>().Debug("Enqueued {Enqueued} items from {Count} received for queue {Queue}", counter, nexList?.Length ?? 0, processQueue.ToString());

@@ -106,8 +106,8 @@ namespace EVDEFEN.Travel.Processor.WF
                                 .Where(x => !x.IsRepeatRequest && x.Pnr?.Length == 6 &&
                                   (string.IsNullOrWhiteSpace(processQueue.DateRange) ||
                                     string.IsNullOrWhiteSpace(x.DateRange) || processQueue.DateRange == x.DateRange)));
-            // Set only for queues that returned entries, so it reflects the last such queue.
-            NeedToRepeat = pnrsInQueue.Any(x => x.IsRepeatRequest);
+            // Set only for queues that returned entries, and stays set once any such queue asks for a repeat.
+            NeedToRepeat = NeedToRepeat || pnrsInQueue.Any(x => x.IsRepeatRequest);
             counter += (_pnrList.Count - oldCount);
           }
           

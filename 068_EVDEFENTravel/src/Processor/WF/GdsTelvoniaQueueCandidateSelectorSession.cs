@@ -119,6 +119,7 @@ namespace EVDEFEN.Travel.Processor.WF
             // The session is opened again if it was lost while the queues were being prepared.
             if (_session == null || _session.SessionData == null)
                 await OpenGdsSessionAsync(ct).ConfigureAwait(false);
+            if (_session == null) return;
 
             UseInQueueMode = _session.SupportInQueueMode;
             _processedQueueIndex = 0;
@@ -157,9 +158,8 @@ namespace EVDEFEN.Travel.Processor.WF
                         // example, queue "X" with item "Y" is dropped, while queue "X" with a
                         // blank item is kept.
                         _pnrList.AddRange(pnrsInQueue.Where(x => !x.IsRepeatRequest && x.Pnr?.Length == 6 && (string.IsNullOrWhiteSpace(processQueue.DateRange) || string.IsNullOrWhiteSpace(x.DateRange) || processQueue.DateRange == x.DateRange)));
-                        // This is reassigned for every queue that returns entries, so the value
-                        // left is the one from the last such queue.
-                        NeedToRepeat = pnrsInQueue.Any(x =>  x.IsRepeatRequest);
+                        // This stays set once any queue that returns entries asks for a repeat.
+                        NeedToRepeat = NeedToRepeat || pnrsInQueue.Any(x =>  x.IsRepeatRequest);
                         counter += (_pnrList.Count - c);
                     }
 
