@@ -33,10 +33,10 @@ public class GdsSendInformationManagementRecordsActionStep : GdsActionStepBase
 		GdsEnum gds = checkData.GetValue<GdsEnum>(SchemeCheckVariableEnum.Gds, default);
 		switch (gds)
 		{
-			case GdsEnum.Sabre:
+			case GdsEnum.Apollo:
 				break;
 			default:
-				// Every system except Sabre only warns here, and the base check still runs.
+				// Every system except Apollo only warns here, and the base check still runs.
 				Error.AddWarning($"Sending IMR file not implemented for {gds}");
 				break;
 		}
@@ -52,7 +52,7 @@ public class GdsSendInformationManagementRecordsActionStep : GdsActionStepBase
 		};
 
 		var result = await action.DoActionAsync(instance, context, ct).ConfigureAwait(false);
-		if (result.State == ActionStateEnum.Error)
+		if (result.State == ActionStateEnum.Fatal)
 		{
 			// The fatal history event is recorded first because FatalAsync takes the event it
 			// returns.
