@@ -465,21 +465,21 @@ namespace EVDEFEN.Travel.Processor.WF {
                                 var firstSegment = lft.First().FlightSegmentValuedDescriptors;
                                 foreach (var fsd in firstSegment) {
                                     var prevAdt = prevFixed.FirstOrDefault(x => x.PassengerCount(session) == PaxTypeEnum.ADT && x.HasSignature && !x.IsTaxDeltaPq() && !x.IsRePricingDeltaPq());
-                                    // First requires each chosen quote to contain a descriptor
-                                    // with this StringId, otherwise it throws. A detail is added
+                                    // A chosen quote without a descriptor with this StringId
+                                    // yields no descriptor. A detail is added
                                     // for every segment found in the real flight segments, changed
                                     // or not.
-                                    var prevAdtDescriptor = prevAdt?.FlightSegmentValuedDescriptors?.First(p => p.StringId == fsd.StringId);
+                                    var prevAdtDescriptor = prevAdt?.FlightSegmentValuedDescriptors?.FirstOrDefault(p => p.StringId == fsd.StringId);
                                     var prevChd = prevFixed.FirstOrDefault(x => x.PassengerCount(session) == PaxTypeEnum.CHD && x.HasSignature && !x.IsTaxDeltaPq() && !x.IsRePricingDeltaPq());
-                                    var prevChdDescriptor = prevChd?.FlightSegmentValuedDescriptors?.First(p => p.StringId == fsd.StringId);
+                                    var prevChdDescriptor = prevChd?.FlightSegmentValuedDescriptors?.FirstOrDefault(p => p.StringId == fsd.StringId);
                                     var prevInf = prevFixed.FirstOrDefault(x => x.PassengerCount(session) == PaxTypeEnum.INF && x.HasSignature && !x.IsTaxDeltaPq() && !x.IsRePricingDeltaPq());
-                                    var prevInfDescriptor = prevInf?.FlightSegmentValuedDescriptors?.First(p => p.StringId == fsd.StringId);
+                                    var prevInfDescriptor = prevInf?.FlightSegmentValuedDescriptors?.FirstOrDefault(p => p.StringId == fsd.StringId);
                                     var adt = currentFixed.FirstOrDefault(x => x.PassengerCount(session) == PaxTypeEnum.ADT && x.HasSignature && !x.IsTaxDeltaPq() && !x.IsRePricingDeltaPq());
-                                    var adtValueDescriptor = adt?.FlightSegmentValuedDescriptors?.First(p => p.StringId == fsd.StringId);
+                                    var adtValueDescriptor = adt?.FlightSegmentValuedDescriptors?.FirstOrDefault(p => p.StringId == fsd.StringId);
                                     var chd = currentFixed.FirstOrDefault(x => x.PassengerCount(session) == PaxTypeEnum.CHD && x.HasSignature && !x.IsTaxDeltaPq() && !x.IsRePricingDeltaPq());
-                                    var chdValueDescriptor = chd?.FlightSegmentValuedDescriptors?.First(p => p.StringId == fsd.StringId);
+                                    var chdValueDescriptor = chd?.FlightSegmentValuedDescriptors?.FirstOrDefault(p => p.StringId == fsd.StringId);
                                     var inf = currentFixed.FirstOrDefault(x => x.PassengerCount(session) == PaxTypeEnum.INF && x.HasSignature && !x.IsTaxDeltaPq() && !x.IsRePricingDeltaPq());
-                                    var infValueDescriptor = inf?.FlightSegmentValuedDescriptors?.First(p => p.StringId == fsd.StringId);
+                                    var infValueDescriptor = inf?.FlightSegmentValuedDescriptors?.FirstOrDefault(p => p.StringId == fsd.StringId);
                                     var nonSystemSegment = realFlightSegments.FirstOrDefault(x => x.Tattoo == fsd.Tattoo);
                                     if (nonSystemSegment != null) {
                                         orRebookings.Add(new GdsRebookingDetail(nonSystemSegment.Tattoo, fsd?.GetTattoo(realFlightSegments),
