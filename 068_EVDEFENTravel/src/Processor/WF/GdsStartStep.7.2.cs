@@ -366,6 +366,7 @@ public partial class GdsStartStep : GdsStartStepBase
             // becomes an error, and a postponed answer is left as the action set it.
             if (currentBookingValueActionResult is null
                 || currentBookingValueActionResult.State == ActionStateEnum.Fatal
+                || currentBookingValueActionResult.State == ActionStateEnum.Error
                 || currentBookingValueActionResult.State == ActionStateEnum.Postponed)
             {
                 var noValueHistory = await HistoryItemStartStepNoCurrentValue.RecordAsync(context, session, this, currentBookingValueActionResult?.ErrorInfo ?? "Cannot get current costs", ct).ConfigureAwait(false);
@@ -429,6 +430,8 @@ public partial class GdsStartStep : GdsStartStepBase
                         var evaluationDescriptor =
                             evaluation.FlightSegmentValuedDescriptors.FirstOrDefault(d => d.Equals(pqFlightSegmentValuedDescriptor))
                             ?? evaluation.FlightSegmentValuedDescriptors.FirstOrDefault(d => d.SegmentNumber == pqFlightSegmentValuedDescriptor.SegmentNumber);
+                        if (evaluationDescriptor is null)
+                            continue;
 
                         // Only a real change between two non-blank fare bases counts; a blank on
                         // either side is not treated as a change.
@@ -530,8 +533,9 @@ public partial class GdsStartStep : GdsStartStepBase
                 HistoryItemStartStepCannotCalculateCurrentValue.Record(context, session, this, problem);
             }
 
-            // Max throws when the stored quote list is empty.
-            vars.Data.LastClassifyPQDate = vars.StoredLastPQs.Max(pq => pq.CreatedUtc);
+            // With no stored quotes the last classify date is left as it was.
+            if (vars.StoredLastPQs.Length > 0)
+                vars.Data.LastClassifyPQDate = vars.StoredLastPQs.Max(pq => pq.CreatedUtc);
 
             if (!hasTicketedValues)
             {
