@@ -279,7 +279,7 @@ public partial class GdsStartStep : GdsStartStepBase {
 			// A new mask is needed after HX recovery or when any stored PQ is not from today.
 			var needNewMask = vars.HxRecovered == true || !IsAllPqsAreToday(context, session.GDSType, vars.StoredLastPQs);
 
-			// The first pricing whose enforced carrier already appears on one of its actual PQs
+			// The first pricing with an actual PQ whose carrier differs from its enforced carrier
 			// also forces a new mask.
 			foreach (var pricing in vars.CurrentPricingSolution.PricingParameters) {
 				if (string.IsNullOrWhiteSpace(pricing.EnforcedCarrier))
@@ -287,7 +287,7 @@ public partial class GdsStartStep : GdsStartStepBase {
 
 				var pricingPqs = pricing.GetActuals(context, book);
 
-				var pqCarrier = pricingPqs.FirstOrDefault(x => x.CarrierCode == pricing.EnforcedCarrier)?.CarrierCode;
+				var pqCarrier = pricingPqs.FirstOrDefault(x => x.CarrierCode != pricing.EnforcedCarrier)?.CarrierCode;
 				if (string.IsNullOrWhiteSpace(pqCarrier))
 					continue;
 
@@ -488,7 +488,8 @@ public partial class GdsStartStep : GdsStartStepBase {
 			}
 			else await HistoryItemStartStepCannotCalculateCurrentValue.RecordAsync(context, session, this, errorInfo, ct).ConfigureAwait(false);
 
-			vars.Data.LastClassifyPQDate = vars.StoredLastPQs.Max(pq => pq.CreatedUtc);
+			if (vars.StoredLastPQs.Length > 0)
+				vars.Data.LastClassifyPQDate = vars.StoredLastPQs.Max(pq => pq.CreatedUtc);
 		}
 
 		if (!vars.ValuatingStopped && !isTicketed) {
