@@ -129,6 +129,7 @@ namespace EVDEFEN.Travel.Processor.WF
             // The session can be missing or unusable after reading the queue list, so it is
             // reopened before its in-queue capability is read.
             if(_session == null || _session.SessionData == null) await OpenGdsSessionAsync(ct).ConfigureAwait(false);
+            if(_session == null) return;
             UseInQueueMode = _session.SupportInQueueMode;
             _processedQueueIndex = 0;
             if(!UseInQueueMode)
@@ -171,9 +172,8 @@ namespace EVDEFEN.Travel.Processor.WF
                         // locator and, when both the queue and the record carry a date range, have
                         // the same one. A blank date range on either side lets the record through.
                         _pnrList.AddRange(pnrsInQueue.Where(x => !x.IsRepeatRequest && x.Pnr?.Length == 6 && (!string.IsNullOrWhiteSpace(processQueue.DateRange) && !string.IsNullOrWhiteSpace(x.DateRange) ? processQueue.DateRange == x.DateRange : true)));
-                        // This is overwritten on every queue that returns records, so only the
-                        // last such queue decides whether a repeat is needed.
-                        NeedToRepeat = pnrsInQueue.Any(x => x.IsRepeatRequest);
+                        // This stays set once any queue that returns records asks for a repeat.
+                        NeedToRepeat = NeedToRepeat || pnrsInQueue.Any(x => x.IsRepeatRequest);
                         counter += _pnrList.Count - c;
                     }
                     Log.ForContext<GdsTelvoniaQueueCandidateSelectorSession>().Debug("Enqueued {Enqueued} items from {Count} received for queue {Queue}", counter, pnrsInQueue?.Length ?? 0, processQueue.ToString());
