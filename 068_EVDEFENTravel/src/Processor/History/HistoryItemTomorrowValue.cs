@@ -139,8 +139,8 @@ namespace EVDEFEN.Travel.Processor.History
         }
 
         /// <summary>
-        /// Removes personal data from every visualizer and stops without saving as soon as one of
-        /// them fails; old Values data is left untouched.
+        /// Removes personal data from every visualizer and saves when any of them reports a change;
+        /// old Values data is left untouched.
         /// </summary>
         public override async Task<bool> CleanupPersonalDataAsync(DataContext context, HistoryEvent historyEvent, List<DestroyedPaxData> destroyed, CancellationToken ct)
         {
@@ -150,11 +150,13 @@ namespace EVDEFEN.Travel.Processor.History
 
             if (data.PqVisualizers != null)
             {
+                var changed = data.PqVisualizers.Length == 0;
                 foreach (var visualizer in data.PqVisualizers)
                 {
-                    if (!await visualizer.CleanupPersonalDataAsync(context, destroyed, ct))
-                        return false;
+                    changed |= await visualizer.CleanupPersonalDataAsync(context, destroyed, ct);
                 }
+                if (!changed)
+                    return false;
             }
 
             return await historyEvent.SaveAsync(context, false, ct);

@@ -130,12 +130,13 @@ public class HistoryItemActualValue : HistoryItemBase
         if (data == null) return false;
         if (data.Pqs != null)
         {
+            var changed = data.Pqs.Length == 0;
             foreach (var visualizer in data.Pqs)
             {
-                // Stops at the first visualizer that reports no change and then does not save the
-                // event.
-                if (!await visualizer.CleanupPersonalDataAsync(context, destroyed, ct)) return false;
+                // Every visualizer is cleaned; the event is saved when any of them reports a change.
+                changed |= await visualizer.CleanupPersonalDataAsync(context, destroyed, ct);
             }
+            if (!changed) return false;
         }
         return await historyEvent.SaveAsync(context, ct: ct);
     }

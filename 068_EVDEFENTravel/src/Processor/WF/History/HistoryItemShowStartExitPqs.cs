@@ -126,12 +126,13 @@ public class HistoryItemShowStartExitPqs : HistoryItemBase
         if (historyEvent.Data is not Data data) return false;
         if (data.PqVisualizers != null)
         {
+            var changed = data.PqVisualizers.Length == 0;
             foreach (var visualizer in data.PqVisualizers)
             {
-                // Stops at the first visualizer that fails and returns without saving the event.
-                // The event is saved only after every visualizer succeeds.
-                if (!await visualizer.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(false)) return false;
+                // Every visualizer is cleaned; the event is saved when any of them reports a change.
+                changed |= await visualizer.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(false);
             }
+            if (!changed) return false;
         }
         return await historyEvent.SaveAsync(context, false, ct).ConfigureAwait(false);
     }

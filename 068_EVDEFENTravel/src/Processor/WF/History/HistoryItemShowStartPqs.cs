@@ -157,7 +157,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
         }
 
         /// <summary>
-        /// Stops at the first fare whose cleanup fails and returns false without saving the event.
+        /// Every fare is cleaned; the event is saved when any of them reports a change.
         /// </summary>
         public override async Task<bool> CleanupPersonalDataAsync(BrivoLio.DataContext context, HistoryEvent historyEvent, List<DestroyedPaxData> destroyed, CancellationToken ct)
         {
@@ -165,11 +165,13 @@ namespace EVDEFEN.Travel.Processor.WF.History
                 return false;
             if (data.Fares != null)
             {
+                var changed = data.Fares.Length == 0;
                 foreach (var pqVisualizer in data.Fares)
                 {
-                    if (!await pqVisualizer.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(false))
-                        return false;
+                    changed |= await pqVisualizer.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(false);
                 }
+                if (!changed)
+                    return false;
             }
             return await historyEvent.SaveAsync(context, false, ct).ConfigureAwait(false);
         }

@@ -108,19 +108,19 @@ namespace EVDEFEN.Travel.Processor.WF.History
             {
                 return false;
             }
-            // Scrubbing stops at the first visualizer that returns false. In that case the event
-            // is not saved, and earlier scrubs stay only in memory.
+            // Every visualizer is scrubbed; the event is saved when any of them reports a change.
             if (data.Pqs != null)
             {
+                var changed = data.Pqs.Length == 0;
                 foreach (Travel.Processor.Actions.History.PqVisualizer visualizer in data.Pqs)
                 {
-                    if (!await visualizer.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(false))
-                    {
-                        return false;
-                    }
+                    changed |= await visualizer.CleanupPersonalDataAsync(context, destroyed, ct).ConfigureAwait(false);
+                }
+                if (!changed)
+                {
+                    return false;
                 }
             }
-            // When every visualizer succeeds, the event is saved even if nothing changed.
             return await historyEvent.SaveAsync(context, false, ct).ConfigureAwait(false);
         }
     }
