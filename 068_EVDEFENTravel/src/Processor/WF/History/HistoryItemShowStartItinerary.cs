@@ -122,7 +122,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 			if (!string.IsNullOrWhiteSpace(data.TtlInfo))
 			{
 				HistoryHtmlStringBuilderHelper.LineStart(retval, 1, style: s).Append("<pre>");
-				retval.Append(data.TtlInfo);
+				retval.Append(System.Net.WebUtility.HtmlEncode(data.TtlInfo));
 				HistoryHtmlStringBuilderHelper.LineEnd(retval.Append("</pre>"));
 			}
 
