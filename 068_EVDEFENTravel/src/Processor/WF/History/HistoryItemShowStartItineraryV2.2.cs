@@ -175,7 +175,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 		/// Returns false without saving when the event data is not this Data type; otherwise each
 		/// part erases its own personal data before one save.
 		/// </summary>
-		public override async Task<bool> CleanupPersonalDataAsync(DataContext context, HistoryEvent historyEvent, List<DestroyedPaxData> destroyed, CancellationToken ct)
+		public override async Task<bool> CleanupPersonalDataAsync(BrivoLio.DataContext context, HistoryEvent historyEvent, List<DestroyedPaxData> destroyed, CancellationToken ct)
 		{
 			var data = historyEvent.Data as Data;
 			if (data == null)
