@@ -95,12 +95,13 @@ namespace EVDEFEN.Travel.Processor.WF.History
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             Data data = GetData<Data>(historyEvent);
-            // Old entries sum Values; otherwise ticketed plus evaluated are added, and because a
-            // null side makes the whole sum null, the title shows no amount unless both lists are
-            // present.
+            // Old entries sum Values; otherwise ticketed plus evaluated are added, and a missing
+            // list contributes nothing, so the title shows whichever amount is present.
+            MoneyValue ticketedTotal = data?.Ticketed?.Sum(v => v.GetGrandTotal(context, data.Currency));
+            MoneyValue evaluatedTotal = data?.Evaluated?.Sum(v => v.GetGrandTotal(context, data.Currency));
             MoneyValue total = data?.Values?.Sum(p => p.GrandTotal(context, data.Currency)) ??
-                               data?.Ticketed?.Sum(v => v.GetGrandTotal(context, data.Currency)) +
-                               data?.Evaluated?.Sum(v => v.GetGrandTotal(context, data.Currency));
+                               (ticketedTotal == null ? evaluatedTotal :
+                                evaluatedTotal == null ? ticketedTotal : ticketedTotal + evaluatedTotal);
             return $"Current reservation value is {total?.ToMoneyString()}";
         }
 
