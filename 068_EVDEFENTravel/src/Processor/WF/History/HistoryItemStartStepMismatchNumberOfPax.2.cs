@@ -73,8 +73,8 @@ public class HistoryItemStartStepMismatchNumberOfPax: HistoryItemStepBase
         if (historyEvent.Data is not Data data)
             return Task.FromResult(false);
 
-        // Only booking passengers are rewritten; the quote passenger list is left as recorded.
-        foreach (var pax in data.BookPassengers)
+        // Booking passengers and quote passengers are both rewritten.
+        foreach (var pax in data.BookPassengers.Concat((data.PqsPassengers ?? Enumerable.Empty<GdsPassenger>()).Where(x => x != null)))
         {
             // Names are matched with the passenger name comparer, so a destroyed entry is found
             // even if spelling differs in ways that comparer ignores.
