@@ -103,7 +103,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
             if (data == null)
                 return Task.FromResult(false);
 
-            foreach (var pax in data.BookPassengers)
+            foreach (var pax in data.BookPassengers.Concat((data.PqsPassengers ?? new GdsPassenger[0]).Where(x => x != null)))
             {
                 // A passenger is matched to a destroyed-data record by first and last name using
                 // PaxNamesComparer. When several records match, the first one wins.
