@@ -266,7 +266,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
                     RebookProfit = rebookProfit,
                     Voided = voided.Count == 0 ? null : voided.ToArray(),
                     Tickets = tickets.Count == 0 ? null : tickets.ToArray(),
-                    PrevValue = prevFixed.Sum(x => x.GrandTotal(context, currency)),
+                    PrevValue = prevFixed?.Sum(x => x.GrandTotal(context, currency)),
                     Current = current.ToArray(),
                     TotalIncrease = totalIncrease,
                     OptimizationEmailSent = optimizationEmailSent,
@@ -842,17 +842,17 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
             if (data.Current != null)
             {
+                var changed = data.Current.Length == 0;
                 foreach (var visualizer in data.Current)
                 {
-                    // The first visualizer that fails stops the cleanup. Nothing is saved in that
-                    // case, so a partly cleaned entry is never persisted.
-                    if (!(await visualizer.CleanupPersonalDataAsync(context, destroyed, ct)))
-                        return false;
+                    // Every visualizer is cleaned; the event is saved when any of them reports a change.
+                    changed |= await visualizer.CleanupPersonalDataAsync(context, destroyed, ct);
                 }
+                if (!changed)
+                    return false;
             }
 
-            // The event is saved only after every visualizer has been cleaned, and the result of
-            // the save becomes the return value.
+            // The result of the save becomes the return value.
             return await historyEvent.SaveAsync(context, false, ct);
         }
 
