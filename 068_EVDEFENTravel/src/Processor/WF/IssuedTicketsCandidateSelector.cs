@@ -87,13 +87,14 @@ namespace EVDEFEN.Travel.Processor.WF
             // Null when otherItem is another type, which makes the result false.
             var otherUsertSelector = otherItem as IssuedTicketsCandidateSelector;
 
-            // TicketingPeriod is not compared here, so two selectors differing only in period
-            // count as similar.
+            // TicketingPeriod is compared too, so two selectors differing only in period
+            // do not count as similar.
             return base.IsSimilar(otherItem) &&
                     otherUsertSelector != null &&
                     otherUsertSelector.CarrierCodes == this.CarrierCodes &&
                     otherUsertSelector.DaysAfterLoadDate == this.DaysAfterLoadDate &&
-                    otherUsertSelector.TicketingOffices == this.TicketingOffices;
+                    otherUsertSelector.TicketingOffices == this.TicketingOffices &&
+                    otherUsertSelector.TicketingPeriod == this.TicketingPeriod;
         }
 
         protected override async Task<CandidateSelectorSession> OnOpenSessionAsync(DataContext context, Scheme scheme, CancellationToken ct)
