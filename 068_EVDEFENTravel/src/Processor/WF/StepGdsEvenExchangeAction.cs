@@ -149,13 +149,13 @@ namespace EVDEFEN.Travel.Processor.WF
 
             if(result.State == ActionStateEnum.Error)
             {
-                // When tickets exist and none is marked not exchanged (null counts as exchanged),
+                // When tickets exist and none is marked exchanged (null counts as not exchanged),
                 // the result is an error without partial work, so it goes straight to Fail.
                 var exchanged = (result.TicketsToExchange?.Length ?? 0) != 0;
-                if (exchanged && result.TicketsToExchange.All(x => x.Exchanged != false))
+                if (exchanged && result.TicketsToExchange.All(x => x.Exchanged != true))
                     return Exits[1];
 
-                // Otherwise some tickets were exchanged and some were not, or the list was empty,
+                // Otherwise at least one ticket was exchanged, or the list was empty,
                 // and PartialResultBehaviour decides the exit.
                 switch (PartialResultBehaviour)
                 {
