@@ -368,8 +368,9 @@ namespace EVDEFEN.Travel.Processor.WF
                         var localTicket = tickets.FirstOrDefault(x => x.TicketNo == issuedTicketNumber);
                         try
                         {
-                            var localTicketFull =
-                                await localTicket.GetTicketAsync(context, false, ct).ConfigureAwait(false);
+                            var localTicketFull = localTicket == null
+                                ? null
+                                : await localTicket.GetTicketAsync(context, false, ct).ConfigureAwait(false);
                             if (localTicketFull?.SyncState != SyncStateEnum.Synced)
                                 errorInfoChunks.Add((issuedTicketNumber,
                                     localTicketFull?.LastSyncError ?? "Cannot read ticket from GDS"));
