@@ -386,13 +386,13 @@ namespace EVDEFEN.Travel.Processor.WF
 
 						try
 						{
-							var t = await ticket.GetTicketAsync(poi.context, ct: ct).ConfigureAwait(false);
+							var t = ticket == null ? null : await ticket.GetTicketAsync(poi.context, ct: ct).ConfigureAwait(false);
 							if (t is not { SyncState: SyncStateEnum.Synchronized })
 								ticketsWithNoCost.Add((issuedTicketNumber, t?.LastSyncError ?? "Cannot read ticket from GDS"));
 						}
 						catch (Exception e)
 						{
-							_logger.Warning(e, "Cannot read ticket {TicketNo}", ticket.TicketNo);
+							_logger.Warning(e, "Cannot read ticket {TicketNo}", issuedTicketNumber);
 						}
 					}
 
