@@ -121,10 +121,10 @@ namespace EVDEFEN.Travel.Processor.WF
                 return null;
             }
 
-            // Error with at least one pair, and no pair explicitly marked not revalidated (null
+            // Error with at least one pair, and every pair explicitly marked not revalidated (null
             // counts as not failed), always goes to Fail, ahead of PartialResultBehaviour.
             if (result.State == ActionStateEnum.Error && result.RevalidationPairs is { Length: > 0 }
-                && result.RevalidationPairs.All(x => x.ReValidated != false))
+                && result.RevalidationPairs.All(x => x.ReValidated == false))
             {
                 return Exits[1];
             }
