@@ -235,7 +235,13 @@ namespace EVDEFEN.Travel.Processor.WF
             {
                 var ticketsForPcc = pcc == null
                     ? orderedTicketToVoid
-                    : orderedTicketToVoid.Where(t => t.PCC == pcc || string.IsNullOrEmpty(t.PCC)).ToArray();
+                    : orderedTicketToVoid.Where(t =>
+                    {
+                        var ticketPcc = t.PCC;
+                        if (string.IsNullOrWhiteSpace(ticketPcc))
+                            ticketPcc = t.GetTicket(context, false)?.PCC;
+                        return ticketPcc == pcc || string.IsNullOrWhiteSpace(ticketPcc);
+                    }).ToArray();
                 if (pcc != null)
                 {
                     if (!await session.SwitchPccAsync(context,pcc,ct).ConfigureAwait(false))

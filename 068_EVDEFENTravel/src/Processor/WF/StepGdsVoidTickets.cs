@@ -263,8 +263,13 @@ public class StepGdsVoidTickets : GdsActionStepBase
 
 		foreach (var pcc in pccs)
 		{
-			// Tickets whose own PCC is empty are included in every office pass.
-			var ticketsToVoid = pcc is null ? allTicketNumbersToVoid : allTicketNumbersToVoid.Where(t => t.PCC == pcc || string.IsNullOrEmpty(t.PCC)).ToArray();
+			// A ticket whose own PCC is empty is matched by the loaded ticket's PCC; when that is
+			// empty too, it is voided only in the first office pass.
+			var ticketsToVoid = pcc is null ? allTicketNumbersToVoid : allTicketNumbersToVoid.Where(t =>
+			{
+				var ticketPcc = string.IsNullOrWhiteSpace(t.PCC) ? t.GetTicket(context, false)?.PCC : t.PCC;
+				return ticketPcc == pcc || (string.IsNullOrWhiteSpace(ticketPcc) && pcc == pccs[0]);
+			}).ToArray();
 
 			if (pcc != null)
 			{
