@@ -240,7 +240,7 @@ namespace EVDEFEN.Travel.Processor.WF
                         var ticketPcc = t.PCC;
                         if (string.IsNullOrWhiteSpace(ticketPcc))
                             ticketPcc = t.GetTicket(context, false)?.PCC;
-                        return ticketPcc == pcc || string.IsNullOrWhiteSpace(ticketPcc);
+                        return ticketPcc == pcc || (string.IsNullOrWhiteSpace(ticketPcc) && pcc == pccList[0]);
                     }).ToArray();
                 if (pcc != null)
                 {

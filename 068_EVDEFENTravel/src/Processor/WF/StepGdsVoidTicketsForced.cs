@@ -109,10 +109,9 @@ namespace EVDEFEN.Travel.Processor.WF
           continue;
         }
 
-        // This call sits outside the null check on gdsTicket above, so it depends on
-        // GetTicketAsync returning a ticket for every actual ticket.
-        var conditions = await gdsTicket.GetVoidConditionsAsync(context, ct);
-        if (!conditions.VoidPossible)
+        // Void conditions are checked only when the full ticket could be loaded.
+        var conditions = gdsTicket == null ? null : await gdsTicket.GetVoidConditionsAsync(context, ct);
+        if (conditions != null && !conditions.VoidPossible)
         {
           voidConditions.Add(conditions);
           checkFailedTickets.Add(gdsTicket);
@@ -188,11 +187,15 @@ namespace EVDEFEN.Travel.Processor.WF
         ticketingPccList = new string[1];
       foreach (var pcc in ticketingPccList)
       {
-        // A ticket with an empty PCC matches every office pass, so it can be voided more than once
-        // when there are several offices.
+        // A ticket with an empty PCC is matched by the PCC of its full ticket; when that is empty
+        // too, it is voided only in the first office pass.
         var tiketsByPrefix = pcc == null
           ? tickets
-          : tickets.Where(t => t.PCC == pcc || string.IsNullOrEmpty(t.PCC)).ToArray();
+          : tickets.Where(t =>
+            {
+              var ticketPcc = string.IsNullOrWhiteSpace(t.PCC) ? t.GetTicket(context, false)?.PCC : t.PCC;
+              return ticketPcc == pcc || (string.IsNullOrWhiteSpace(ticketPcc) && pcc == ticketingPccList[0]);
+            }).ToArray();
 
         if (pcc != null)
         {
