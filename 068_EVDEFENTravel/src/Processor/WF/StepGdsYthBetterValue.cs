@@ -32,8 +32,8 @@ namespace EVDEFEN.Travel.Processor.WF
 		public StepGdsYthBetterValue() : base(GdsActionEndUseEnum.Fixed_ER_IR, Log.ForContext<StepGdsYthBetterValue>())
 		{
 			// These defaults apply only to a new instance. Deserialized values replace them, and
-			// the two baggage properties are always written to JSON so the defaults are not lost
-			// on a round trip.
+			// ShouldBeAdtAcc and the two baggage properties are always written to JSON so the
+			// defaults are not lost on a round trip.
 			ShouldBeAdtAcc = true;
 			UseBaggageCheck = true;
 			BaggageCheck = CheckBaggageConditionEnum.NotWorse;
@@ -143,6 +143,7 @@ namespace EVDEFEN.Travel.Processor.WF
 
 		[DataMember]
 		[Similar]
+		[JsonProperty(DefaultValueHandling = DefaultValueHandling.Include)]
 		public bool ShouldBeAdtAcc { get; set; }
 
 		/// <summary>
