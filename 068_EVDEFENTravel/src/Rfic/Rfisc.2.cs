@@ -82,7 +82,8 @@ public partial class Rfisc
             {
                 // This breaks only when a debugger is attached, but then it stops on every unknown
                 // RFIC.
-                System.Diagnostics.Debugger.Break();
+                if (System.Diagnostics.Debugger.IsAttached)
+                    System.Diagnostics.Debugger.Break();
                 ReportIncident(context, rfic, rfisc ?? "");
 
                 Log.ForContext(typeof(Rfisc)).Warning("Unknown RFIC: {Rfic} RFISC: {Rfisc}", rfic, rfisc);
