@@ -142,11 +142,13 @@ public class CouponTraceResult
 
       sb.AppendLine("  Parents chain:");
       var current = StartNode;
+      var visited = new HashSet<SegmentNode> { current };
       // Follows only the first parent at each level, so with several parents just one ancestry
       // line is shown.
       while (current.Parents.Any())
       {
         current = current.Parents.First();
+        if (!visited.Add(current)) break;
         sb.AppendLine($"    ← {FormatNodeShort(current)}");
       }
     }
