@@ -218,7 +218,7 @@ public class CouponTracer
       return new TraceResult
       {
         CurrentNodes = allCurrentNodes.Distinct().ToList(),
-        IsSplit = allCurrentNodes.Any(n => n.Children.Count(cn => cn.ChangeType == SegmentChangeEnum.Added) > 1),
+        IsSplit = children.Count(n => n.ChangeType == SegmentChangeEnum.Added) > 1,
         IsPartial = hasPartialResults
       };
     }

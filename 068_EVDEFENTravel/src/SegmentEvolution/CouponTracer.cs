@@ -251,7 +251,7 @@ namespace EVDEFEN.Travel.SegmentEvolution
                 return new TraceResult 
                 { 
                     CurrentNodes = allLeafNodes.Distinct().ToList(),
-                    IsSplit = allLeafNodes.Any(n => n.Children.Count(cn => cn.ChangeType == SegmentChangeEnum.Added) > 1),
+                    IsSplit = children.Count(n => n.ChangeType == SegmentChangeEnum.Added) > 1,
                     IsPartial = anyPartial
                 };
             }
