@@ -914,7 +914,7 @@ namespace EVDEFEN.Travel.SegmentEvolution
                             && n.AppearedAt == recordTime
                             && n.IsCancelled)
                 .Union(_allNodes
-                    .Where(n => n.IsCancelled && n.Children.Count == 0))
+                    .Where(n => n.IsCancelled && n.Children.Count == 0 && !StatusHelpers.IsPassiveSegment(n.Segment)))
                 .ToList();
 
             var allRealDeleted = _allNodes
