@@ -547,7 +547,7 @@ namespace EVDEFEN.Travel.SegmentEvolution
                     else
                     {
                         resParent = null;
-                        if (leafs.Length > 1)
+                        if (leafs.Length > 1 && System.Diagnostics.Debugger.IsAttached)
                             System.Diagnostics.Debugger.Break();
                     }
                 }
@@ -1050,12 +1050,12 @@ namespace EVDEFEN.Travel.SegmentEvolution
             if (!recordTime.HasValue)
                 return;
 
-            // Pending additions from earlier records also take part, as does any cancelled leaf
-            // from any record, passive ones included. Union drops repeats.
+            // Pending additions from earlier records also take part, as does any non-passive
+            // cancelled leaf from any record. Union drops repeats.
             var allAdded = _allNodes.Where(n => !n.Segment.IsPassiveSegment() && n.Parents.Count == 0 && n.AppearedAt==recordTime && n.ChangeType == SegmentChangeEnum.Added)
                 .Union(_unlinkedChanges.Where(u => u.IsAddition).Select(u => u.Node)).ToList();
             var allCancelled = _allNodes.Where(n => !n.Segment.IsPassiveSegment() && n.IsCancelled && n.AppearedAt == recordTime)
-                .Union(_allNodes.Where(n => n.IsCancelled && n.Children.Count == 0)).ToList();
+                .Union(_allNodes.Where(n => !n.Segment.IsPassiveSegment() && n.IsCancelled && n.Children.Count == 0)).ToList();
             var allDeleted = _allNodes.Where(n => !n.Segment.IsPassiveSegment() && n.AppearedAt == recordTime && n.ChangeType == SegmentChangeEnum.Deleted).ToList();
 
 
