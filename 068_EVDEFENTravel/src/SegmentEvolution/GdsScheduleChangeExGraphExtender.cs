@@ -382,6 +382,7 @@ public static class GdsScheduleChangeExGraphExtender
                         foreach (var node in other.NewNodes)
                             if (!primary.NewNodes.Contains(node))
                                 primary.NewNodes.Add(node);
+                        if (other.IsManual == false) primary.IsManual = false;
                         activeChanges.Remove(other);
                     }
 
@@ -391,6 +392,7 @@ public static class GdsScheduleChangeExGraphExtender
                     foreach (var node in newTracker.NewNodes)
                         if (!primary.NewNodes.Contains(node))
                             primary.NewNodes.Add(node);
+                    if (newTracker.IsManual == false) primary.IsManual = false;
                     // The merged change keeps the earliest start time.
                     if (newTracker.ChangeTime < primary.ChangeTime)
                         primary.ChangeTime = newTracker.ChangeTime;
@@ -829,6 +831,9 @@ public static class GdsScheduleChangeExGraphExtender
                         if (!a.NewNodes.Contains(node)) a.NewNodes.Add(node);
 
                     if (b.ChangeTime < a.ChangeTime) a.ChangeTime = b.ChangeTime;
+                    if (b.IsManual == false) a.IsManual = false;
+                    if (a.ResolvedTime == null || b.ResolvedTime == null) a.ResolvedTime = null;
+                    else if (b.ResolvedTime > a.ResolvedTime) a.ResolvedTime = b.ResolvedTime;
                     merged.Add(b);
                 }
             }
