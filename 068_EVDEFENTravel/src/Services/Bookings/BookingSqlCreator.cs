@@ -90,10 +90,10 @@ namespace EVDEFEN.Travel.Services.Bookings
 
 		private static string GetSqlCountTemplate()
 		{
-			// Built from the composite format; the doubled braces survive interpolation as {0},
+			// Built from the composite format; only the first part is interpolated, leaving {0},
 			// the single slot for the where clause. The second count gives distinct bookings by
 			// reading the fixed-length PNR that follows the type name and "|" in MainItem.
-			return $"select count(*), count(distinct SUBSTR(si.MainItem, {GdsBookingType.Length + 2}, {PNR_LENGTH})) " + _sqlJoin + " where {{0}}";
+			return $"select count(*), count(distinct SUBSTR(si.MainItem, {GdsBookingType.Length + 2}, {PNR_LENGTH})) " + _sqlJoin + " where {0}";
         }
 
 		private static string GetSqlGetTotalIdListTemplate()
