@@ -147,11 +147,11 @@ namespace EVDEFEN.Travel.Services.Export
             {
                 if (!IsExportedColumn(column))
                     continue;
-                // "Created" is written before the configured column, and the body writes "booked"
+                // "Booked" is written before the configured column, and the body writes "booked"
                 // at that position, so the extra column sits just left of the "created" column.
                 if (column.Code == "created")
                 {
-                    SetupHeaderCell(ws, columnIndex, "Created");
+                    SetupHeaderCell(ws, columnIndex, "Booked");
                     columnIndex++;
                 }
 
