@@ -45,11 +45,11 @@ namespace EVDEFEN.Travel.Services.Export
             // begins at A1.
             int columnCount = AddHeader(ws);
             // This is the count of data rows, not the last row index. With 3 tickets the data ends
-            // on row 4, but the range is built from 3. Keep this in mind when changing the range
+            // on row 4, so the range adds 1 for the header row. Keep this in mind when changing the range
             // below.
             int rowCount = AddBody(ws, tickets);
 
-            string dimension = ExcelHelper.GetCellAddress(columnCount, rowCount);
+            string dimension = ExcelHelper.GetCellAddress(columnCount, rowCount + 1);
             var table = ws.Cells["{0}:{1}".FormatWith("A1", dimension)];
             table.AutoFilter = true;
 
