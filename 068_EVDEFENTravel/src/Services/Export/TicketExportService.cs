@@ -232,13 +232,13 @@ public static class TicketExportService
                 break;
 
             case Columns.Started:
-                // This runs with no null check, unlike the LastError branch, so it requires
-                // LastSchemeInstance to be non-null.
-                cell.Value = ticket.LastSchemeInstance.Created.ToBackOfficeTime().ToSmartString();
+                // Left empty when LastSchemeInstance is null, like the LastError branch.
+                if (ticket.LastSchemeInstance != null)
+                    cell.Value = ticket.LastSchemeInstance.Created.ToBackOfficeTime().ToSmartString();
                 break;
 
             case Columns.LastAttempt:
-                if (ticket.LastSchemeInstance.Started.HasValue)
+                if (ticket.LastSchemeInstance != null && ticket.LastSchemeInstance.Started.HasValue)
                     cell.Value = ticket.LastSchemeInstance.Started.Value.ToBackOfficeTime().ToSmartString();
                 break;
 
@@ -260,7 +260,7 @@ public static class TicketExportService
                 break;
 
             case Columns.SchemeName:
-                if (ticket.LastSchemeInstance.SchemeName.IsNotEmpty())
+                if (ticket.LastSchemeInstance != null && ticket.LastSchemeInstance.SchemeName.IsNotEmpty())
                     cell.Value = ticket.LastSchemeInstance.SchemeName;
                 break;
 
