@@ -29,6 +29,8 @@ namespace EVDEFEN.Travel.Tasks
 
         public override bool HasProperties => true;
 
+        private string _afterTicketNo = "";
+
         public override async Task<ActionStateEnum> OnDoActionAsync(ActionResultAnswer result, DataContext context,
             CancellationToken cancellationToken)
         {
@@ -52,9 +54,10 @@ namespace EVDEFEN.Travel.Tasks
             // A ticket whose stored calculation is older than the newest rule change is
             // recalculated. This needs at least one rule, because Max throws on an empty sequence.
             var calcDateBeforeUtc = carrierDetails.TicketValidityRules.Max(x => x.ChangedUtc);
-            // The loop ends only on an empty batch or on cancellation. Each handled ticket must
-            // leave the query's filter, either through a new vcalcdate or through hasticketingds
-            // set to false.
+            // The loop ends when the query returns no more rows or on cancellation. Each batch
+            // starts after the last ticket number read, so a ticket that stays in the query's
+            // filter is not loaded again in this run.
+            _afterTicketNo = "";
             while (!ct.IsCancellationRequested)
             {
                 var calculated = 0;
@@ -62,10 +65,11 @@ namespace EVDEFEN.Travel.Tasks
                 try
                 {
                     context.Watchdog?.Alive();
+                    var afterTicketNo = _afterTicketNo;
                     var ticketInfo = await LoadTicketNumbersAsync(calcDateBeforeUtc, issuedSince, ct);
 
                     // No more work: complete
-                    if (ticketInfo.Length == 0)
+                    if (ticketInfo.Length == 0 && afterTicketNo == _afterTicketNo)
                     {
                         break;
                     }
@@ -83,6 +87,7 @@ namespace EVDEFEN.Travel.Tasks
                 catch (OperationCanceledException)
                 {
                     Logger.Debug($"Operation cancelled");
+                    cts.Cancel();
                 }
 
                 Logger.Information("Calculated {Calculated} ticket validity dates for {Carrier}. Not calculated: {NotCalculated}",
@@ -169,11 +174,14 @@ namespace EVDEFEN.Travel.Tasks
 from gdsticket t
     inner join unusedtickets u on u.ticketnumber=t.ticketno and t.carrier=u.carrier
 where t.carrier=@carrier and
+    t.ticketno > @after and
     (t.vcalcdate is null or t.vcalcdate<@before) and
     (t.issueddate is null or t.issueddate>= @issuedSince) and
      u.hasticketingds=true
+order by t.ticketno
 limit 100;")
                     .Parameter("@carrier", CarrierCode)
+                    .Parameter("@after", _afterTicketNo)
                     .Parameter("@before", calcDateBeforeUtc)
                     .Parameter("@issuedSince", issuedSince);
                 await using var reader = await cmd.ExecuteReaderAsync(ct);
@@ -181,14 +189,14 @@ limit 100;")
                 {
                     // Rows with an unknown or unsupported GDS are skipped, so a batch can hold
                     // fewer than 100 tickets.
+                    _afterTicketNo = reader.GetString(1);
                     if (Enum.TryParse<GdsEnum>(reader.GetString(0), true, out var gds) && GdsBackendBase.PossibleGdsTypes.Contains(gds))
                         ticketNumbers.Add(new(gds, reader.GetString(1)));
                 }
             }
             catch (OperationCanceledException)
             {
-                // The caller reads an empty array as no more work, so cancelling while loading
-                // ends the loop.
+                // The token is cancelled, so the caller's loop ends after this empty array.
                 return Array.Empty<TicketInfo>();
             }
             
