@@ -26,6 +26,8 @@ public class CollectGdsCurrencyRatesAction() : WatchdogActionBase(typeof(TaskAct
             // Reset on every run so an earlier run's earliest check time does not carry over.
             _nextClosestRun = null;
             await CollectFromGdsAsync(context, ct).ConfigureAwait(false);
+            if (_nextClosestRun != null && result is TaskActionResultAnswer nextAnswer)
+                nextAnswer.NextRun = _nextClosestRun;
             return ActionStateEnum.FinishSuccessfully;
         }
         catch (Exception err)
