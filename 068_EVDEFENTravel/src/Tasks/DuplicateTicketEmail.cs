@@ -50,7 +50,7 @@ public class DuplicateTicketEmail : SystemEmail
 		string[] gdses = books.Select ( x => x.GdsType.ToString() ).Distinct().ToArray();
 		if ( !gdses.Any ( x => !string.IsNullOrWhiteSpace ( x ) ) )
 		{
-			gdses = salesInfo.Select ( x => x.Gds.ToString() ).Distinct().ToArray();
+			gdses = ( salesInfo ?? Array.Empty<GdsDocSaleInfo>() ).Select ( x => x.Gds.ToString() ).Distinct().ToArray();
 		}
 
 		if ( !gdses.Any ( x => !string.IsNullOrWhiteSpace ( x ) ) )
@@ -64,7 +64,7 @@ public class DuplicateTicketEmail : SystemEmail
 		( GdsEnum GDS, string PNR )[] pnrsGds = books.Select ( x => ( x.GdsType, x.PNR ) ).ToArray();
 		// PNRs use the same fallback order as the GDS names: bookings, then sale info, then
 		// tickets.
-		if ( !pnrsGds.Any ( x => !string.IsNullOrWhiteSpace ( x.PNR ) ) ) pnrsGds = salesInfo.Select ( x => ( x.Gds, x.Pnr ) ).Distinct().ToArray();
+		if ( !pnrsGds.Any ( x => !string.IsNullOrWhiteSpace ( x.PNR ) ) ) pnrsGds = ( salesInfo ?? Array.Empty<GdsDocSaleInfo>() ).Select ( x => ( x.Gds, x.Pnr ) ).Distinct().ToArray();
 		if ( !pnrsGds.Any ( x => !string.IsNullOrWhiteSpace ( x.PNR ) ) ) pnrsGds = groupedTickets.SelectMany ( x => x ).Select ( x => ( x.Gds ?? gds.GetValueOrDefault(), x.PNR ) ).Distinct().ToArray();
 
 		// The office list goes into the subject only when all tickets share exactly one office;
@@ -163,7 +163,7 @@ public class DuplicateTicketEmail : SystemEmail
 
 		List<EmailAttachment> attachs = new();
 
-		foreach (var tktData in tktsGdsData)
+		foreach (var tktData in tktsGdsData ?? new Dictionary<string,string>())
 		{
 			attachs.Add(
 			new EmailAttachment()
