@@ -151,7 +151,7 @@ from gdsdocsalesinfo ct inner join gdsticket cht on ct.docno =cht.ticketno
                     and chp.firstname not in ('CBBG', 'EXST')
 				--and c2.couponstatus in ('OriginalIssue', 'AirportControl', 'Suspended', 'Confirmed', 'CheckedIn')
                 )
-{(checkGds ? "and t.gds=cht.gds" : "")}
+{(checkGds ? "and ticket.gds=cht.gds" : "")}
 group by ct.docno, ct.pnr
 
 ) sub
