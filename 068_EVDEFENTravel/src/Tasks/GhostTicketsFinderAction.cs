@@ -307,7 +307,8 @@ namespace EVDEFEN.Travel.Tasks
             {
                 try
                 {
-                    var notifyResult = await NotifyAboutGhostTicketIntrnlAsync(context, ghostInfo.TktDocSaleInfo, ghostInfo.Ticket, ghostInfo.Booking, ghostInfo.CheckResponse, Title, workItem, ct).ConfigureAwait(false);
+                    await using var lockedDoc = await GdsDocSaleInfo.GetLockedDocAsync(context, ghostInfo.TicketNo, ct).ConfigureAwait(false);
+                    var notifyResult = await NotifyAboutGhostTicketIntrnlAsync(context, lockedDoc, ghostInfo.Ticket, ghostInfo.Booking, ghostInfo.CheckResponse, Title, workItem, ct).ConfigureAwait(false);
 
                     if (notifyResult.Email != null && workItem != null)
                         workItem.AttachEmail(context, notifyResult.Email);
