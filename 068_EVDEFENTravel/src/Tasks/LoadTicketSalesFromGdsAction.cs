@@ -149,7 +149,7 @@ namespace EVDEFEN.Travel.Tasks
                                         var lastLoadedLocal = homeCity?.UtcToLocalTime(innercontext, lastLoaded.Loaded);
                                         startDt = lastLoadedLocal ?? lastLoaded.Loaded;
                                     }
-                                    var officeNow = await office.GetLocalTimeAsync(context, ct).ConfigureAwait(false);
+                                    var officeNow = await office.GetLocalTimeAsync(innercontext, ct).ConfigureAwait(false);
                                     Log.ForContext<LoadTicketSalesFromGdsAction>().Information("Load sales for {OfficeId} from {FromDate:d} to {ToDate:d} from {GdsLine} row; last loaded={Tkt}",
                                         office.OfficeId, startDt, officeNow ?? DateTime.UtcNow, lastLoaded?.GdsLine, lastLoaded?.DocNo);
                                     // LoadOfficeTickets returns a null exception on success, so a
