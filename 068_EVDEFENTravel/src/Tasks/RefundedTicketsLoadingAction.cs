@@ -117,9 +117,9 @@ namespace EVDEFEN.Travel.Tasks
                                 }, context, true, ct).ConfigureAwait(false);
 
                             GdsSessionCreationResult sessionResult = null;
-                            // Any failure for one office is only logged. refundList then stays
-                            // null, the office gets an empty marker, and the loop moves on to the
-                            // next office.
+                            // Any failure for one office is only logged. If no refunds were loaded,
+                            // no marker is saved, so the next run starts from the same point, and
+                            // the loop moves on to the next office.
                             try
                             {
                                 sessionResult = await GdsSession.GetOrCreateOpenedSessionAsync(gdsContext,
@@ -145,6 +145,7 @@ namespace EVDEFEN.Travel.Tasks
                             {
                                 Log.ForContext<RefundedTicketsLoadingAction>().Error(e,
                                     "Exception when refund loads. Office {OfficeId}", office.OfficeId);
+                                if (refundList == null) continue;
                             }
                             finally
                             {
@@ -158,8 +159,8 @@ namespace EVDEFEN.Travel.Tasks
                         }
 
                         // The marker's Added time becomes the next run's start point (see the
-                        // first query in the loop). It is saved when nothing was found or the
-                        // booking system call failed.
+                        // first query in the loop). It is saved when nothing was found or no
+                        // session could be opened.
                         if (refundList == null || !refundList.Any())
                         {
                             // waste record
