@@ -171,7 +171,7 @@ public class BookCouponsListField : TableVariable
 			// Airport control or Confirmed; with "all" every ticket that has at least one coupon
 			// is kept.
 			tickets = (from x in (await booking.GetTicketsAsync(context, ct, returnDeleted: false).ConfigureAwait(continueOnCapturedContext: false)).Select((GdsTicketTiny x) => x.GetTicket(context, editMode: false))
-				where x.Coupons.Any((GdsTicketCoupon y) => !(!allTickets && y.CouponStatus != GdsTicketCouponStatusEnum.OriginalIssue && y.CouponStatus != GdsTicketCouponStatusEnum.AirportControl && y.CouponStatus != GdsTicketCouponStatusEnum.Confirmed) || y.CouponStatus == GdsTicketCouponStatusEnum.CheckedIn)
+				where x != null && x.Coupons.Any((GdsTicketCoupon y) => !(!allTickets && y.CouponStatus != GdsTicketCouponStatusEnum.OriginalIssue && y.CouponStatus != GdsTicketCouponStatusEnum.AirportControl && y.CouponStatus != GdsTicketCouponStatusEnum.Confirmed) || y.CouponStatus == GdsTicketCouponStatusEnum.CheckedIn)
 				select x).ToArray();
 		}
 		if (tickets == null || !tickets.Any())

@@ -92,7 +92,7 @@ namespace EVDEFEN.Travel.TextTemplates
 					// AirportControl, Confirmed or CheckedIn status; CheckedIn sits outside the
 					// parenthesis but gives the same result.
 					tickets = (await booking.GetTicketsAsync(context, ct).ConfigureAwait(false)).Select(x=>x.GetTicket(context)).Where(x =>
-						       x.Coupons.Any(y =>
+						       x != null && x.Coupons.Any(y =>
 							       ((allTickets
 								         || y.CouponStatus == GdsTicketCouponStatusEnum.OriginalIssue
 								         || y.CouponStatus == GdsTicketCouponStatusEnum.AirportControl ||
