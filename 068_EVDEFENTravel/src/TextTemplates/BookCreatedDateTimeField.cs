@@ -46,7 +46,7 @@ namespace EVDEFEN.Travel.TextTemplates
 				            return Task.FromResult((object)booking.BookDateUtc.UtcToTz(context["VariablesTimeZone"] as string).ToString(_parametersRawStr, CultureInfo.CreateSpecificCulture(CultureDomainBase.ContextUICultureId).DateTimeFormat));
 		            }
 		            else if (!string.IsNullOrWhiteSpace(_parametersRawStr))
-	                    return Task.FromResult((object) booking.BookDateUtc.ToString(_parametersRawStr, CultureInfo.CreateSpecificCulture(CultureDomainBase.ContextUICultureId).DateTimeFormat));
+	                    return Task.FromResult((object) booking.BookDateUtc.UtcToBackOfficeTime().ToString(_parametersRawStr, CultureInfo.CreateSpecificCulture(CultureDomainBase.ContextUICultureId).DateTimeFormat));
 			        else return Task.FromResult((object) booking.BookDateUtc.UtcToBackOfficeTime().ToCCGeneralShortString());
 		            
 	            }
