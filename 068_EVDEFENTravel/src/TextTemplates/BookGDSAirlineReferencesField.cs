@@ -141,7 +141,7 @@ namespace EVDEFEN.Travel.TextTemplates
                         if (string.IsNullOrWhiteSpace(segSupRef) || (segSupRef == seg.SupplierRef && segSupRef.Contains(seg.MarketingCarrierCode)))
                             continue;
 
-                        var p = (seg.GetMarketingCarrier(context) != null ? seg.GetMarketingCarrier(context).Name : seg.MarketingCarrierCode, segSupRef);
+                        var p = (seg.MarketingCarrierCode, segSupRef);
                         // Duplicate carrier and reference pairs are added only once; pairs whose
                         // carrier is an issuing carrier are moved to the front.
                         if (!pairs.Exists(t => t.Item1 == p.Item1 && t.Item2 == p.Item2))
@@ -168,7 +168,7 @@ namespace EVDEFEN.Travel.TextTemplates
                 IEnumerable<string> result =
                     from pp in pairs
                     group pp by pp.Item2 into g
-                    select GetResult(g.Key, g.Select(x => x.Item1).ToArray());
+                    select GetResult(g.Key, g.Select(x => Carrier.GetCarrier(x.Item1, context)?.Name ?? x.Item1).ToArray());
 
                 return result;
             }
