@@ -43,9 +43,8 @@ namespace EVDEFEN.Travel.TextTemplates
 
             if (place == null)
                 return null;
-            // GetCountryAsync's result is dereferenced without a null test, so a place with no
-            // country makes this line throw rather than return null.
-            return (await place.GetCountryAsync(context, ct).ConfigureAwait(false)).Name.Translate(context, true);
+            // A place with no country yields null.
+            return (await place.GetCountryAsync(context, ct).ConfigureAwait(false))?.Name.Translate(context, true);
         }
     }
 }
