@@ -43,7 +43,7 @@ namespace EVDEFEN.Travel.TextTemplates
             // surname are used.
             if (data?.Length > 1 && (tkt = data[1] as GdsTicket) != null)
             {
-                var pax = book == null ? null : (await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false)).FirstOrDefault(x => PaxTattoosComparer.Default.Equals(x.ParentIndex, tkt.PaxTatoo));
+                var pax = book == null ? null : (await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false)).FirstOrDefault(x => PaxTattoosComparer.Default.Equals(x.PaxIndex, tkt.PaxTatoo));
                 if (outType == OutputTypeEnum.CSV)
                 {
                     if (pax != null)

@@ -33,12 +33,11 @@ namespace EVDEFEN.Travel.TextTemplates
             
             if (tkt != null)
             {
-                // The ticket is matched on the passenger's ParentIndex, not PaxIndex as in the
-                // other fields here.
+                // The ticket is matched on the passenger's PaxIndex, as in the other fields here.
                 var pax = book == null
                     ? null
                     : (await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false))
-                        .FirstOrDefault(x => PaxTattoosComparer.Default.Equals(x.ParentIndex, tkt.PaxTatoo));
+                        .FirstOrDefault(x => PaxTattoosComparer.Default.Equals(x.PaxIndex, tkt.PaxTatoo));
                 
                 if (outType == OutputTypeEnum.List)
                 {
