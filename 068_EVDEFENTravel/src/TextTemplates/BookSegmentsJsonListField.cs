@@ -48,7 +48,7 @@ public class BookSegmentsJsonListField : SpotVariable
         // An item is kept until 24 hours after flight arrival, hotel check-in or car pickup, and
         // missed items are dropped. Hotels without a name are also dropped.
         var segments = allSegments
-            .Where(x => !x.IsMissed && ((x is GdsFlightSegment fltSeg && fltSeg.GetArrivalDateTimeUtc(context).AddHours(24) > DateTime.UtcNow)
+            .Where(x => x != null && !x.IsMissed && ((x is GdsFlightSegment fltSeg && fltSeg.GetArrivalDateTimeUtc(context).AddHours(24) > DateTime.UtcNow)
                 || (x is GdsHotelSegment htlSeg && htlSeg.CheckIn.AddHours(24) > DateTime.UtcNow && !string.IsNullOrWhiteSpace(htlSeg.HotelName))
                 || (x is GdsCarSegment carSeg && carSeg.PickupTime.AddHours(24) > DateTime.UtcNow)))
             .GroupBy(x =>
