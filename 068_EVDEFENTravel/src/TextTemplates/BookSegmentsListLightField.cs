@@ -60,7 +60,7 @@ namespace EVDEFEN.Travel.TextTemplates
                             IsArunk = false,
                             CarrierCode = gdsSegment.MarketingCarrierCode,
                             OperatedBy = gdsSegment.OperatedByCarrierCodes.FirstOrDefault(),
-                            FlightNumber = int.Parse(gdsSegment.FlightNumber),
+                            FlightNumber = ParseFlightNumber(gdsSegment.FlightNumber),
                             Class = gdsSegment.ReservationClassCode,
                             Departure = gdsSegment.DepartureDateTime,
                             DepartureCode = gdsSegment.DepartureCode,
@@ -77,6 +77,12 @@ namespace EVDEFEN.Travel.TextTemplates
             var tg = new TimetableHtmlGenerator();
 
             return tg.Generate(results, culture, context);
+        }
+
+        private static int ParseFlightNumber(string flightNumber)
+        {
+            string digits = new string((flightNumber ?? string.Empty).Trim().TakeWhile(char.IsDigit).ToArray());
+            return int.TryParse(digits, NumberStyles.None, CultureInfo.InvariantCulture, out int number) ? number : 0;
         }
     }
 }
