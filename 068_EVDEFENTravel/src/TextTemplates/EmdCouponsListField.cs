@@ -103,7 +103,7 @@ namespace EVDEFEN.Travel.TextTemplates
 			var colOrder = parameters;
 			foreach (var par in colOrder)
 			{
-				var column = _columns[par];
+				if (!_columns.TryGetValue(par, out var column)) continue;
 				header[par] = (true, new List<TableCell>() { new TableCell(column.Item1, TableCell.Algin.Left, column.Item3) });
 			}
 			ret.Add(header);
