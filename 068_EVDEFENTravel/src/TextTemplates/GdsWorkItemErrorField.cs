@@ -44,7 +44,7 @@ public class GdsWorkItemErrorField : WorkItemErrorField
 			var gdsSession = GdsSession.GetSessionFromContext(context, gds.Value, false);
 
 			// get aggregated GDS errors
-			if (gdsSession?.Errors != null && gdsSession?.Errors?.Any() == true)
+			if (gdsSession?.Errors != null && gdsSession?.Errors?.Any() == true && outType == OutputTypeEnum.Html)
 			{
 				gdsErrorMsgs =
 					$"<br /><br /><table style=\"empty\"><tr><td colspan=2><big><b>{gds.ToString()} GDS aggregated error(s):</b></big></td></tr><br />";
@@ -58,6 +58,16 @@ public class GdsWorkItemErrorField : WorkItemErrorField
 				}
 				
 				gdsErrorMsgs += "</table>";
+			}
+			else if (gdsSession?.Errors != null && gdsSession?.Errors?.Any() == true)
+			{
+				gdsErrorMsgs = $"{Environment.NewLine}{Environment.NewLine}{gds.ToString()} GDS aggregated error(s):";
+
+				foreach (var error in gdsSession.Errors.GroupBy(x => (x.LastCommand, x.AnalyzedError.ErrorMsg))
+					.Select(x => x.Key))
+				{
+					gdsErrorMsgs += $"{Environment.NewLine}{error.Item1}: {error.Item2}";
+				}
 			}
 		}
 
