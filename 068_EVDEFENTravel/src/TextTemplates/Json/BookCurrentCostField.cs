@@ -94,7 +94,7 @@ namespace EVDEFEN.Travel.TextTemplates.Json
                     else
                     {
                         offInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, book.GdsType, currCode, false, ct).ConfigureAwait(false);
-                        operatingCurr = await offInfo.GetCurrencyCodeAsync(context, ct).ConfigureAwait(false);
+                        operatingCurr = offInfo != null ? await offInfo.GetCurrencyCodeAsync(context, ct).ConfigureAwait(false) : null;
                     }
                 }
             }
