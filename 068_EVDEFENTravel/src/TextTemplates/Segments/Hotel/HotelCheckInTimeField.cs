@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
             if (segment == null) return Task.FromResult<object>(null);
             // A midnight time of day is read as "no time given", so the field renders empty rather
             // than showing 00:00.
-            if (segment.CheckIn.TimeOfDay == TimeSpan.Zero) return Task.FromResult<object>("");
+            if (segment.CheckIn.TimeOfDay == TimeSpan.Zero && !segment.CheckInAnytime.GetValueOrDefault()) return Task.FromResult<object>("");
             // The anytime flag wins over the stored time; a null flag counts as false.
             return Task.FromResult((object)(segment.CheckInAnytime.GetValueOrDefault() ? "Anytime".Localize() : segment.CheckIn.ToCCShortTimeString()));
         }
