@@ -23,9 +23,9 @@ namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
         {
             var segment = ChooseOneSegment(segments);
             if (segment == null) return Task.FromResult<object>(null);
-            // Midnight means no check-out time was supplied, so an empty string is returned
-            // instead of 00:00.
-            if (segment.CheckOut.TimeOfDay == TimeSpan.Zero) return Task.FromResult<object>("");
+            // Midnight means no check-out time was supplied, so unless check-out is anytime an
+            // empty string is returned instead of 00:00.
+            if (segment.CheckOut.TimeOfDay == TimeSpan.Zero && !segment.CheckOutAnytime.GetValueOrDefault()) return Task.FromResult<object>("");
             // A true CheckOutAnytime gives the localized "Anytime"; null or false falls through to
             // the formatted time.
             return Task.FromResult((object)(segment.CheckOutAnytime.GetValueOrDefault() ? "Anytime".Localize() : segment.CheckOut.ToCCShortTimeString()));
