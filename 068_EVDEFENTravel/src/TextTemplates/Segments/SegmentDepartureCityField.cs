@@ -27,7 +27,9 @@ public class SegmentDepartureCityField : SegmentVariableBase<GdsFlightSegment>
 
       var departurePlace = await segment.GetDeparturePlaceAsync( context, ct ).ConfigureAwait( false );
 
-      // Unlike the other departure fields, the place result is used here without a null check.
+      // As with the other departure fields, a place that cannot be resolved yields null.
+      if ( departurePlace == null )
+         return null;
       var departureCity = await departurePlace.GetCityAsync( context, ct ).ConfigureAwait( false );
       // A city or name that is missing yields null.
       return departureCity?.EnglishName?.Localize();
