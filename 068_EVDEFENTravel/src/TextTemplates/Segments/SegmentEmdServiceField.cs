@@ -14,11 +14,6 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 {
 	public class SegmentEmdServiceField : SegmentVariableBase<GdsFlightSegment>
 	{
-		/// <summary>
-		/// Loaded at most once per instance, then reused by later calls.
-		/// </summary>
-		private GdsPassenger[] _paxes = null;
-
 		public SegmentEmdServiceField()
 			: base("SegmentEmds", "Emds")
 		{
@@ -80,12 +75,9 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 			if (string.IsNullOrWhiteSpace(firstname) && string.IsNullOrWhiteSpace(surname)
 			                                         && !string.IsNullOrWhiteSpace(emd.PaxIndex))
 			{
-				if (_paxes == null)
-				{
-					_paxes = await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false);
-				}
+				var paxes = await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false);
 
-				var pax = _paxes.FirstOrDefault(x => x.PaxIndex == emd.PaxIndex);
+				var pax = paxes.FirstOrDefault(x => x.PaxIndex == emd.PaxIndex);
 				if (pax != null)
 				{
 					// The full name goes in firstname and surname is cleared, so the name is not
