@@ -41,7 +41,7 @@ public class SegmentSeatsWithNamesField() : SegmentVariableBase<GdsFlightSegment
         var ret =
             from x in seats
             where flightSegs.Any(fs => SegmentTattoosComparer.Default.Equals(x.SegmentTattoo, fs.Tattoo))
-            let seatPax = pax == null ? allpaxes.FirstOrDefault(p => p.PaxIndex == x.PaxTattoo) : null
+            let seatPax = pax == null ? allpaxes.FirstOrDefault(p => PaxTattoosComparer.Default.Equals(x.PaxTattoo, p.PaxIndex)) : null
             select (Seat:WebUtility.HtmlEncode(x.SeatNumber.TrimStart('0')), Name:seatPax != null ? WebUtility.HtmlEncode(seatPax.FirstName?.Capitalize()) + "&nbsp;" + WebUtility.HtmlEncode(seatPax.LastName?.Capitalize()) : "");
         // Named entries sort before unnamed ones so DistinctBy keeps the named copy of a seat; the
         // result is then ordered by seat text, so leading zeros are trimmed first ("012B" becomes
