@@ -59,7 +59,7 @@ namespace EVDEFEN.Travel.TextTemplates.Segments
 
 						if (pax == null)
 						{
-							var s = allpaxes.FirstOrDefault(p => p.PaxIndex == seat.PaxTattoo);
+							var s = allpaxes.FirstOrDefault(p => PaxTattoosComparer.Default.Equals(seat.PaxTattoo, p.PaxIndex));
 
 							if (s != null)
 							{

@@ -49,7 +49,7 @@ public class SegmentSeatsField : SegmentVariableBase<GdsFlightSegment>
                 if (pax == null)
                 {
 
-                    var paxSeat = allpaxes.FirstOrDefault(p => p.PaxIndex == seat.PaxTattoo);
+                    var paxSeat = allpaxes.FirstOrDefault(p => Default.Equals(seat.PaxTattoo, p.PaxIndex));
                     if (paxSeat != null)
                     {
                         // First letter of first and last name; a null part adds nothing.

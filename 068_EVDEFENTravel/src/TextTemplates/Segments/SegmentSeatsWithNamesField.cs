@@ -85,7 +85,7 @@ public class SegmentSeatsWithNamesField : SegmentVariableBase<GdsFlightSegment>
         {
           // Seats whose passenger is not found keep an empty name. Names are HTML-encoded here, so
           // they must not be encoded again at the join.
-          GdsPassenger pax = allpaxes.FirstOrDefault(p => p.PaxIndex == seat.PaxTattoo);
+          GdsPassenger pax = allpaxes.FirstOrDefault(p => PaxTattoosComparer.Default.Equals(seat.PaxTattoo, p.PaxIndex));
           if (pax is not null)
             ret.Item2 = $"{WebUtility.HtmlEncode(pax.FirstName?.Capitalize())}&nbsp;{WebUtility.HtmlEncode(pax.LastName?.Capitalize())}";
         }
