@@ -67,7 +67,7 @@ public class SegmentTicketsField : SegmentVariableBase<GdsFlightSegment>
     // never loaded. Tickets without descriptors can then never match. Only actual tickets count,
     // and the result is an array of display numbers.
     if (tts.Any(x => x.FlightSegmentDescriptors?.Any() == true))
-      return tts.Where(tt => flightSegs.Any(x => tt.IsActual && tt.FlightSegmentDescriptors.Any(fsd => fsd.Equals(x)))).Select(tt => tt.DisplayTicketNo).ToArray();
+      return tts.Where(tt => flightSegs.Any(x => tt.IsActual && tt.FlightSegmentDescriptors?.Any(fsd => fsd.Equals(x)) == true)).Select(tt => tt.DisplayTicketNo).ToArray();
     // Otherwise each full ticket is loaded one at a time, and tickets that fail to load are
     // skipped.
     List<GdsTicket> tkts = new();
