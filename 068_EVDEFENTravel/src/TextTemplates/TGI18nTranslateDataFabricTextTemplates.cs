@@ -95,6 +95,7 @@ namespace EVDEFEN.Travel.TextTemplates
 				// The whole string is uppercased.
 				string outStr = (outSeg?.MarketingCarrierCode + outSeg?.FlightNumber.PadLeft(4, '0') + 
 					" " + outSeg?.DepartureDateTime.ToString("ddMMMyy", CultureInfo.InvariantCulture))?.ToUpperInvariant();
+				return Task.FromResult<object>(outSeg == null ? null : outStr);
 			}
 			return Task.FromResult<object>(null);
 		}
