@@ -71,7 +71,7 @@ namespace EVDEFEN.Travel.TextTemplates
                     if (carrier != null)
                     {
                         var cd = carrier.GetDetails(context);
-                        if (cd.OnlineCheckinStart > 0)
+                        if (cd != null && cd.OnlineCheckinStart > 0)
                             start = depTimeUtc.AddMinutes(-1 * cd.OnlineCheckinStart);
                     }
                 }
