@@ -133,7 +133,8 @@ namespace EVDEFEN.Travel.Variables
 
 		protected override string OnToHumanString(DataContext context, GdsBooking book, OutputTypeEnum outType = OutputTypeEnum.Plain)
 		{
-			return String.Join(GetLineDelimiter(outType), GetValue(context, book, false));
+			var ret = GetValue(context, book, false);
+			return ret == null ? null : String.Join(GetLineDelimiter(outType), ret);
 		}
 
 		protected override async Task<string> OnToHumanStringAsync(DataContext context, GdsBooking book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.Plain)

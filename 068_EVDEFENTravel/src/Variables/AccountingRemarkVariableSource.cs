@@ -117,7 +117,10 @@ public class AccountingRemarkVariableSource : VariableSourceBase<GdsBooking, str
 
 	protected override string OnToHumanString(DataContext context, GdsBooking book, OutputTypeEnum outType = OutputTypeEnum.PlainText)
 	{
-		return string.Join(GetLineDelimiter(outType), GetValue(context, book, false));
+		var ret = GetValue(context, book, false);
+		if (ret == null)
+			return null!;
+		return string.Join(GetLineDelimiter(outType), ret);
 	}
 
 	protected override async Task<string?> OnToHumanStringAsync(DataContext context, GdsBooking? book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.PlainText)
