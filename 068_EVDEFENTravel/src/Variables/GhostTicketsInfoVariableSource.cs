@@ -126,11 +126,11 @@ namespace EVDEFEN.Travel.Variables
 				return JsonHelper.ObjectToJson(ret, JsonHelper.ShowSettings);
 			}
 
-			// Text and HTML output substitute [Pax] whatever FillSensitivePaxData says; each
+			// Text and HTML output fill [Pax] only when FillSensitivePaxData is set; each
 			// document becomes one line, joined by "<br />" for HTML and a newline otherwise.
 			return String.Join(outputType == OutputTypeEnum.Html ? "<br />" : "\n", docs.Select((doc) => OutputFormat
 				.Replace("[Ticket]", doc.DocNo)
-				.Replace("[Pax]", doc.Passenger)
+				.Replace("[Pax]", FillSensitivePaxData ? doc.Passenger : "")
 				.Replace("[Issued]", doc.Issued.HasValue ? doc.Issued.Value.ToString("ddMMMyy") : "")
 			));
 		}
