@@ -126,7 +126,10 @@ public class RemarkVariableSource : VariableSourceBase<GdsBooking, string[]>
   {
     // The joined lines use the delimiter chosen for the output type, for example HTML or plain
     // text.
-    return string.Join(GetLineDelimiter(outType), GetValue(context, book));
+    var values = GetValue(context, book);
+    if (values is null)
+      return null;
+    return string.Join(GetLineDelimiter(outType), values);
   }
 
   /// <inheritdoc />
