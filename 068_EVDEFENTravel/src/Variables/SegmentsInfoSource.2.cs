@@ -186,6 +186,15 @@ namespace EVDEFEN.Travel.Variables
 				               })
 				               .OrderBy(x => x.GetDepartureDateTimeUtc(context)).ToArray();
 
+				if (UseTicketContext)
+				{
+					tkt = Data != null ? FindObject<GdsTicket>(Data) : null;
+					if (tkt != null)
+					{
+						segs = segs.Where(seg => tkt.Coupons.Any(c => c.SameSegment(context, seg))).ToArray();
+					}
+				}
+
 				if (segs?.Any() == true)
 					retObjects = segs.ToArray();
 
@@ -211,6 +220,15 @@ namespace EVDEFEN.Travel.Variables
 						}
 						return ret;
 					}).ToArray() ?? Array.Empty<(DateTime, SegmentChange)>();
+					if (UseTicketContext)
+					{
+						if (tkt == null)
+							tkt = Data != null ? FindObject<GdsTicket>(Data) : null;
+						if (tkt != null)
+						{
+							recs = recs.Where(histSeg => tkt.Coupons.Any(c => c.SameSegment(context, histSeg.Item2.Segment))).ToArray();
+						}
+					}
 					// With no statuses configured, every history change passes here, including
 					// ones whose Segment is null; those are skipped by the null check in
 					// GetLineFromSegment.
