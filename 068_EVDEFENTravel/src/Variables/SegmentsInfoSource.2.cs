@@ -318,7 +318,7 @@ namespace EVDEFEN.Travel.Variables
 				                               seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture)
 				                                  .ToUpper(),
 				SegmentOutFormatEnum.Gds =>
-					$"{seg.MarketingCarrierCode} {seg.FlightNumber} {seg.ReservationClassCode} {seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper()} {seg.DepartureCode}{seg.ArrivalCode} {seg.Status}{seg.DepartureDateTime:HHmm} {seg.ArrivalDateTime:HHmm}"
+					$"{seg.MarketingCarrierCode} {seg.FlightNumber} {seg.ReservationClassCode} {seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper()} {seg.DepartureCode}{seg.ArrivalCode} {seg.Status} {seg.DepartureDateTime:HHmm} {seg.ArrivalDateTime:HHmm}"
 					   .TrimEnd(),
 				SegmentOutFormatEnum.Custom => GetCustomStringFromTemplate(seg, CustomFormat).TrimEnd(),
 				var _ => throw new ArgumentOutOfRangeException()

@@ -130,6 +130,13 @@ namespace EVDEFEN.Travel.Variables {
                     // ordered by UTC departure.
                     var segments = book.GetSegments(context).OfType<GdsFlightSegment>().Where(fs => !fs.IsMissed && (this.SegmentStatusesToShow == null || !this.SegmentStatusesToShow.Any() || this.SegmentStatusesToShow.Any(status => fs.Status?.Equals(status, StringComparison.OrdinalIgnoreCase) == true))).OrderBy(x => x.GetDepartureDateTimeUtc(context)).ToArray();
 
+                    if (this.UseTicketContext) {
+                        tkt = this.Data != null ? FindObject<GdsTicket>(this.Data) : null;
+                        if (tkt != null) {
+                            segments = segments.Where(seg => tkt.Coupons.Any(c => !c.IsArunk && PlaceCodeComparer.Default.Equals(context, c.DepartureCode, seg.DepartureCode) && PlaceCodeComparer.Default.Equals(context, c.ArrivalCode, seg.ArrivalCode))).ToArray();
+                        }
+                    }
+
                     if (segments != null && segments.Any()) {
                         currSegments = segments.ToArray();
                     }
@@ -153,8 +160,14 @@ namespace EVDEFEN.Travel.Variables {
                                                                                          }
                                                                                      }).ToArray() ?? Array.Empty<(DateTime time, SegmentChange change)>();
 
-                        // The same empty-list rule as above applies to history changes. No ticket
-                        // filter is applied in this branch, so tkt stays null.
+                        if (this.UseTicketContext) {
+                            tkt ??= this.Data != null ? FindObject<GdsTicket>(this.Data) : null;
+                            if (tkt != null) {
+                                histSegments = histSegments.Where(histSeg => tkt.Coupons.Any(c => !c.IsArunk && PlaceCodeComparer.Default.Equals(context, c.DepartureCode, histSeg.change.Segment.DepartureCode) && PlaceCodeComparer.Default.Equals(context, c.ArrivalCode, histSeg.change.Segment.ArrivalCode))).ToArray();
+                            }
+                        }
+
+                        // The same empty-list rule as above applies to history changes.
                         var histMatches = histSegments.Where(x => this.SegmentStatusesToShow == null || !this.SegmentStatusesToShow.Any() || this.SegmentStatusesToShow.Any(status => x.change.Segment?.Status?.Equals(status, StringComparison.OrdinalIgnoreCase) == true) || this.SegmentStatusesToShow.Any(status => x.change.Segment?.NewStatus?.Equals(status, StringComparison.OrdinalIgnoreCase) == true)).Select(x => (x.time, x.change.Segment)).ToArray();
                         if (histMatches.Any()) currSegments = histMatches.Select(x => x.Item2 as IFlightSegment).OfType<IFlightSegment>().ToArray();
                         foreach (var histSeg in histMatches.OrderByDescending(x => x.time)) {
@@ -211,7 +224,7 @@ namespace EVDEFEN.Travel.Variables {
                 case SegmentOutFormatEnum.Gds:
                     // History segments are IFlightSegment, so this line has no passenger count or
                     // supplier reference.
-                    line = $"{seg.MarketingCarrierCode} {seg.FlightNumber} {seg.ReservationClassCode} {seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper()} {seg.DepartureCode}{seg.ArrivalCode} {seg.Status}{seg.DepartureDateTime:HHmm} {seg.ArrivalDateTime:HHmm}".TrimEnd();
+                    line = $"{seg.MarketingCarrierCode} {seg.FlightNumber} {seg.ReservationClassCode} {seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper()} {seg.DepartureCode}{seg.ArrivalCode} {seg.Status} {seg.DepartureDateTime:HHmm} {seg.ArrivalDateTime:HHmm}".TrimEnd();
                     break;
                 case SegmentOutFormatEnum.Custom:
                     line = GetCustomStringFromTemplate(seg, this.CustomFormat).TrimEnd();
