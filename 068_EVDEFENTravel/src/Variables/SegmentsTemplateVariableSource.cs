@@ -156,8 +156,13 @@ public class SegmentsTemplateVariableSource : VariableSourceBase<GdsBooking, str
                     continue;
                 }
 
-                // Unlike the ungrouped path, there is no null check on the selected part here.
+                // As in the ungrouped path, a group whose selected part is missing is skipped.
                 var part = template.SelectPart(ref curUiCulture);
+                if (part is null)
+                {
+                    _logger.Warning("TemplatePart for segment {Segments} not found", string.Join(", ", seg.Select(x => x.ToString())));
+                    continue;
+                }
                 var str = await part.SegmentTemplate.PrepareTextAsync(context, this.Data.Concat(seg.YieldItem()).Concat(pax.YieldItem()).ToArray(), ct)
                     .ConfigureAwait(false);
                 
