@@ -35,11 +35,18 @@ public class DbApiKeyStorage : IApiKeyStorage
         await using var contextDisposal = context.ConfigureAwait(false);
         var allKeys = await ObjectFabric.SearchObjectsAsync<ApiKey>(new List<BackendParameter>(), context, false,
             CancellationToken.None).ConfigureAwait(false);
+        var loadedKeys = new HashSet<string>();
         foreach (var apiKey in allKeys)
         {
-            // TryAdd keeps an entry that is already cached. Reload only adds and never removes
-            // entries.
-            _apiKeys.TryAdd(apiKey.Key, apiKey);
+            // Reload replaces cached entries with the stored values and drops entries that are
+            // no longer stored.
+            _apiKeys[apiKey.Key] = apiKey;
+            loadedKeys.Add(apiKey.Key);
+        }
+
+        foreach (var cachedKey in _apiKeys.Keys)
+        {
+            if (!loadedKeys.Contains(cachedKey)) _apiKeys.TryRemove(cachedKey, out _);
         }
 
         _nextInitTime = DateTime.UtcNow.AddMinutes(InitIntervalMinutes);
