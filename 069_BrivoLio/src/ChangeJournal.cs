@@ -211,9 +211,9 @@ public class ChangeJournal : PersistentObject
       p.Add(new BackendParameter(null, any, BackendParameterCompareEnum.CombineOR));
     }
 
-    if (objectId.Contains('%') || objectId.Contains('_'))
+    if (objectId is not null && (objectId.Contains('%') || objectId.Contains('_')))
       p.Add(new BackendParameter(nameof(ObjectId), objectId, BackendParameterCompareEnum.Like));
-    else
+    else if (objectId is not null)
       p.Add(new BackendParameter(nameof(ObjectId), objectId, BackendParameterCompareEnum.EQ));
 
     return ObjectFabric.SearchObjects<ChangeJournal>(p, context, false).FirstOrDefault();
