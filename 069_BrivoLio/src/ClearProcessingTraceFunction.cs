@@ -120,10 +120,10 @@ public class ClearProcessingTraceFunction: DbMaintenanceFunctionBase
         }
         
         var dbHelper = DbService.Helpers.DbHelperFabric.DbHelper(SqlDialectEnum.PostgreSql);
-        // Partitions are selected by start date only. The default partition holds rows of any
-        // date, so it is never dropped; phase 2 cleans it.
+        // Partitions are selected by end date, so only those lying wholly before the border are dropped.
+        // The default partition holds rows of any date, so it is never dropped; phase 2 cleans it.
         var partitions = (await dbHelper.FindTablePartitionsAsync(conn, null, "processingtrace", ct).ConfigureAwait(false))
-                         .Where(x => x.PartitioningType != DbDateRangePartitioningTypeEnum.Default && x.FromDate < dropBorderDate)
+                         .Where(x => x.PartitioningType != DbDateRangePartitioningTypeEnum.Default && x.ToDate <= dropBorderDate)
                          .ToList();
         if (partitions.Count == 0)
         {
