@@ -162,11 +162,29 @@ Shutdown!";
             attempts++;
         }
 
-        var result_funcResult = await OnFillDataAsync(obj, context, forEdit,
-                additionalParameters, ct)
-            .ConfigureAwait(false);
+        // After two create-and-retry rounds one final attempt is made, whose exceptions reach
+        // the caller.
+        FillDataResult lastResult = null;
+        await CallInternalFunctionAsync(context,
+                    async (_, _, _) =>
+                    {
+                        lastResult = new FillDataResult(FillDataResultStatusEnum.Ok);
 
-        return result_funcResult;
+                        if (typeof(PersistentObject).IsAssignableFrom(obj.GetType()))
+                        {
+                            if ((obj as PersistentObject).UpdateRandomIfNeed(context))
+                                lastResult = new FillDataResult(FillDataResultStatusEnum.OkObjectUpdated);
+                        }
+
+                        if (typeof(IPersistentObjectWithSerialVersionId).IsAssignableFrom(obj.GetType()))
+                        {
+                            if ((obj as IPersistentObjectWithSerialVersionId).UpdateSerialVersionIdIfNeed(context))
+                                lastResult = new FillDataResult(FillDataResultStatusEnum.OkObjectUpdated);
+                        }
+
+                    }, ct)
+            .ConfigureAwait(false);
+        return lastResult;
     }
 }
 
