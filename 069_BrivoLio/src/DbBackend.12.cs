@@ -279,7 +279,11 @@ namespace BrivoLio
 
             // The process-wide semaphore keeps creation attempts in this process one at a time.
             // The wait is capped at WaitLockerMs, 120000 ms, which is two minutes.
-            CreateTableSemaphore.Wait(WaitLockerMs);
+            if (!CreateTableSemaphore.Wait(WaitLockerMs))
+            {
+                Logger.Fatal("Timed out waiting to create table for '{ClassName}'", objectType.FullName);
+                return;
+            }
             try
             {
                 using (DbConnection conn = Connection)
