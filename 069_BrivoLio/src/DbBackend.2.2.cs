@@ -352,7 +352,7 @@ public partial class DbBackend : BackendBase
 
             // The failed transaction cannot be reused. Clearing it makes TryToCreateTable and
             // every later attempt run without a transaction on this connection.
-            tran?.Rollback();
+            if (tran != null) RollbackTransactionForContext(context);
             tran = null;
             TryToCreateTable(context, objectType);
         }
@@ -411,7 +411,7 @@ public partial class DbBackend : BackendBase
                 }
             }
 
-            tran?.Rollback();
+            if (tran != null) RollbackTransactionForContext(context);
             tran = null;
             TryToCreateTable(context, objectType);
         }
@@ -469,7 +469,7 @@ public partial class DbBackend : BackendBase
             // outside any transaction.
             if (tran != null)
             {
-                await tran.RollbackAsync(ct).ConfigureAwait(false);
+                await RollbackTransactionForContextAsync(context).ConfigureAwait(false);
                 tran = null;
             }
 
@@ -525,7 +525,7 @@ public partial class DbBackend : BackendBase
                 }
             }
 
-            if (tran != null) await tran.RollbackAsync(ct).ConfigureAwait(false);
+            if (tran != null) await RollbackTransactionForContextAsync(context).ConfigureAwait(false);
             tran = null;
             await TryToCreateTableAsync(context, objectType, ct).ConfigureAwait(false);
             tries++;

@@ -365,7 +365,7 @@ namespace BrivoLio
                 }
                 // After rollback the transaction is unusable, so later attempts pass null and run
                 // without it. Work done earlier in the rolled-back transaction is lost.
-                tran?.Rollback();
+                if (tran != null) RollbackTransactionForContext(context);
                 tran = null;
                 TryToCreateTable(context, objectType);
                 tryingCounter++;
@@ -425,7 +425,7 @@ namespace BrivoLio
                         throw;
                     }
                 }
-                tran?.Rollback();
+                if (tran != null) RollbackTransactionForContext(context);
                 tran = null;
                 TryToCreateTable(context, objectType);
                 tryingCounter++;
@@ -497,7 +497,7 @@ namespace BrivoLio
                 // repair ends the loop with OperationCanceledException.
                 if (tran != null)
                 {
-                    await tran.RollbackAsync(ct).ConfigureAwait(false);
+                    await RollbackTransactionForContextAsync(context).ConfigureAwait(false);
                     tran = null;
                 }
 
@@ -570,7 +570,7 @@ namespace BrivoLio
                 }
 
                 if (tran != null)
-                    await tran.RollbackAsync(ct).ConfigureAwait(false);
+                    await RollbackTransactionForContextAsync(context).ConfigureAwait(false);
                 tran = null;
 
                 await TryToCreateTableAsync(context, objectType, ct).ConfigureAwait(false);

@@ -348,9 +348,14 @@ namespace BrivoLio
         TryToCreateTable(context, obj.GetType());
         tryCount++;
       }
-      // Reached only after two rounds of table creation; the method then calls itself with no
-      // retry bound, so a table that never appears keeps it recursing.
-      return OnFillData(obj, context, forEdit, additionalParameters);
+      // Reached only after two rounds of table creation; one last attempt is made, and any
+      // exception it throws reaches the caller.
+      FillDataResult lastResult = null;
+      CallInternalFunction(context, (ctx, conn, tran) =>
+      {
+        lastResult = FillData_internal(ctx, obj, conn, tran, forEdit);
+      });
+      return lastResult;
     }
 
     /// <summary>
@@ -469,9 +474,14 @@ namespace BrivoLio
         await TryToCreateTableAsync(context, obj.GetType(), ct).ConfigureAwait(false);
         tryCount++;
       }
-      // Reached only after two rounds of table creation; the method then calls itself with no
-      // retry bound, so a table that never appears keeps it recursing.
-      return await OnFillDataAsync(obj, context, forEdit, additionalParameters, ct).ConfigureAwait(false);
+      // Reached only after two rounds of table creation; one last attempt is made, and any
+      // exception it throws reaches the caller.
+      FillDataResult lastResult = null;
+      await CallInternalFunctionAsync(context, async (ctx, conn, tran) =>
+      {
+        lastResult = await FillDataInternalAsync(ctx, obj, conn, tran, forEdit, ct).ConfigureAwait(false);
+      }, ct).ConfigureAwait(false);
+      return lastResult;
     }
 
     private void CallInternalFunction(DataContext context, InternalFunctionBase action)
@@ -715,7 +725,7 @@ namespace BrivoLio
         catch (TableMissedException ex)
         {
           Logger.Warning(ex, "Need table for '{ClassName}'", obj.GetType().FullName);
-          if (!AllowCreateTable)
+          if (!AllowCreateTable || tran != null)
             throw;
         }
         catch (Exception ex)
@@ -724,8 +734,8 @@ namespace BrivoLio
           throw;
         }
 
-        // The failed transaction is rolled back and then dropped, so the retry runs without a
-        // transaction.
+        // A missing table inside a caller's transaction is rethrown above, so the retry here runs
+        // without a transaction.
         if (tran != null)
         {
           await tran.RollbackAsync(ct).ConfigureAwait(false);
@@ -804,7 +814,7 @@ namespace BrivoLio
         catch (TableMissedException ex)
         {
           Logger.Warning(ex, "Need table for '{ClassName}'", obj.GetType().FullName);
-          if (!AllowCreateTable)
+          if (!AllowCreateTable || tran != null)
             throw;
         }
         catch (Exception ex)
@@ -813,8 +823,8 @@ namespace BrivoLio
           throw;
         }
 
-        // The transaction is rolled back and dropped, so the retry runs outside it; the context
-        // still refers to it.
+        // A missing table inside a caller's transaction is rethrown above, so the retry here runs
+        // without a transaction.
         tran?.Rollback();
         tran = null;
 
