@@ -408,10 +408,14 @@ namespace BrivoLio
                 TryToCreateTable(context, obj.GetType());
                 tries++;
             }
-            // After two create-and-retry rounds the method calls itself, which starts again with a
-            // fresh count of two. The context transaction was already rolled back in the last
-            // round.
-            return OnFillData(obj, context, forEdit, additionalParameters);
+            // After two create-and-retry rounds one final attempt is made, whose exceptions are
+            // not caught. The context transaction was already rolled back in the last round.
+            FillDataResult lastResult = null;
+            CallInternalFunction(context, (ctx, conn, tran) =>
+            {
+                lastResult = FillData_internal(ctx, obj, conn, tran, forEdit);
+            });
+            return lastResult;
         }
 
         /// <summary>
@@ -768,11 +772,11 @@ namespace BrivoLio
                     Logger.Warning(ex, "FillDataInternalAsync error: object.Id ={Id}", obj.Id);
                     throw;
                 }
-                // The failed read aborted the transaction, so it is rolled back, and later
-                // attempts and the table creation run without it.
+                // The failed read aborted the transaction, so it is rolled back and cleared from
+                // the context, and later attempts and the table creation run without it.
                 if (tran != null)
                 {
-                    await tran.RollbackAsync(ct).ConfigureAwait(false);
+                    await RollbackTransactionForContextAsync(context).ConfigureAwait(false);
                     tran = null;
                 }
                 await TryToCreateTableAsync(context, obj.GetType(), ct).ConfigureAwait(false);
@@ -857,8 +861,9 @@ namespace BrivoLio
                     throw;
                 }
                 if (tran != null)
-                    tran.Rollback();
-                // Later attempts and the table creation run without the rolled-back transaction.
+                    RollbackTransactionForContext(context);
+                // Later attempts and the table creation run without the rolled-back transaction,
+                // which is cleared from the context too.
                 tran = null;
                 TryToCreateTable(context, obj.GetType());
                 tries++;
