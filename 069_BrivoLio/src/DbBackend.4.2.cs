@@ -708,7 +708,10 @@ namespace BrivoLio
                         }
                     }
                     else
+                    {
+                        RollbackTransactionForContext(context);
                         throw new ApplicationException($"DbBackend.OnSaveObject {type.FullName}\n{ex.Message}\n{ex.Detail}\n\n{ex.Hint}\n\n{ex.SchemaName}.{ex.TableName}:{ex.ColumnName}\n\n{ex.Position}\n{ex.InternalQuery}", ex);
+                    }
                 }
                 catch (Exception ex)
                 {
