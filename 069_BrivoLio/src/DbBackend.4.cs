@@ -822,7 +822,7 @@ namespace BrivoLio
                         // returns true.
                         internalResult |= InternalSaveObjectCore(ctx, obj, conn, tran);
                     }
-                    result = !internalResult;
+                    result = internalResult;
                 });
             return result;
         }
@@ -884,7 +884,10 @@ namespace BrivoLio
                         }
                     }
                     else
+                    {
+                        RollbackTransactionForContext(context);
                         throw new ApplicationException($"DbBackend.OnSaveObject {objectsType.FullName}\n{ex.Message}\n{ex.Detail}\n\n{ex.Hint}\n\n{ex.SchemaName}.{ex.TableName}:{ex.ColumnName}\n\n{ex.Position}\n{ex.InternalQuery}", ex);
+                    }
                 }
                 catch (Exception ex)
                 {
