@@ -196,7 +196,7 @@ namespace BrivoLio
                     {
                         // RETURNING hands back the generated values in the same round trip, so no
                         // second SELECT is needed to find the row.
-                        cmd.CommandText = $"INSERT INTO {map.TableName} ({string.Join(",", membermapsWithValue.Select(i => i.ColumnName))}) VALUES ({string.Join(",", membermapsWithValue.Select(i => "@" + i.ColumnName))}) RETURNING {string.Join(",", autogenerates.Select(i => i.ColumnName))}";
+                        cmd.CommandText = $"INSERT INTO {map.TableName} ({string.Join(",", membermapsWithValue.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}) VALUES ({string.Join(",", membermapsWithValue.Select(i => "@" + i.ColumnName))}) RETURNING {string.Join(",", autogenerates.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}";
                         NpgsqlCommand command = (NpgsqlCommand)cmd.RealCommand();
                         foreach (var i in membermapsWithValue) cmd.Parameters.Add(i.CreatePostgreeParameter(command, obj));
                         Stopwatch sw = Stopwatch.StartNew();
@@ -501,13 +501,19 @@ INSERT INTO {map.TableName} ({string.Join(",", membermapsToInsert.Select(i => Db
                         if (!i.IsNullable || i.HasValueToInsert(obj)) return $"{DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)}=@{i.ColumnName}";
                         return DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect) + " IS NULL";
                     }))}";
+                    NpgsqlCommand command2 = (NpgsqlCommand)cmd2.RealCommand();
+                    foreach (ObjMember2DbColumn kv in _keys)
+                    {
+                        cmd2.Parameters.Add(kv.CreateParameter(command2, obj));
+                    }
                     Stopwatch sw2 = Stopwatch.StartNew();
                     try
                     {
                         // The UPDATE runs before the SELECT, on the same transaction, so the
                         // SELECT sees the stored value whether or not the compare matched.
                         cmd.ExecuteNonQuery();
-                        ret = (T)cmd2.ExecuteScalar();
+                        object scalar = cmd2.ExecuteScalar();
+                        ret = scalar == null || scalar is DBNull ? default(T) : (T)scalar;
                         sw2.Stop();
                     }
                     finally
