@@ -131,9 +131,9 @@ namespace BrivoLio
                         // hands them back in the same round trip instead of a second SELECT.
                         var upd_fields = insFields.Except(getupdFields).ToArray();
                         comm.CommandText = String.Format("INSERT INTO {0} ({1}) VALUES ({2}) RETURNING {3}", map.TableName
-                            , string.Join(",", upd_fields.Select(i => i.ColumnName))
+                            , string.Join(",", upd_fields.Select(i => i.ColumnName.QuoteReservedWord(SqlDialect)))
                             , string.Join(",", upd_fields.Select(i => "@" + i.ColumnName))
-                            , string.Join(",", getupdFields.Select(i => i.ColumnName)));
+                            , string.Join(",", getupdFields.Select(i => i.ColumnName.QuoteReservedWord(SqlDialect))));
                         // The connection must be an Npgsql one; this cast throws otherwise.
                         var pCommand = (NpgsqlCommand)comm.RealCommand();
                         foreach (var i in upd_fields)
@@ -401,7 +401,8 @@ INSERT INTO {map.TableName} ({string.Join(",", insFields.Select(i => i.ColumnNam
                         comm.ExecuteNonQuery();
                         // Both statements share one stopwatch, but the slow-statement log prints
                         // only the UPDATE text and its parameters.
-                        retVal = (T)commSelect.ExecuteScalar();
+                        var scalar = commSelect.ExecuteScalar();
+                        retVal = scalar == null || scalar is DBNull ? default(T) : (T)scalar;
                         sw.Stop();
                     }
                     finally
