@@ -219,7 +219,8 @@ public partial class DbBackend : BackendBase
         {
             // The caller tells success from failure by comparing this result with newValue. If no
             // row matches the keys, both SELECTs are empty and ExecuteScalar yields null.
-            result = (T)cmd.ExecuteScalar();
+            var scalar = cmd.ExecuteScalar();
+            result = scalar == null || scalar is DBNull ? default(T) : (T)scalar;
             sw.Stop();
         }
         finally
