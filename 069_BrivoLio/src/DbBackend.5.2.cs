@@ -311,14 +311,13 @@ SELECT * FROM {map.TableName} WHERE {String.Join(" AND ", membermapKeys.Select(i
                             else
                                 assignmentList.Add($"{DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)}=NULL");
                         }
-                        // With no column to assign, the UPDATE would be invalid SQL. The method
-                        // reports success without writing anything, and it does not insert either.
-                        if (assignmentList.Count == 0)
-                        {
-                            return true;
-                        }
-
-                        cmd.CommandText = $@"
+                        // With no column to assign, the UPDATE would be invalid SQL, so only the
+                        // INSERT runs, and only if no row with these keys exists.
+                        cmd.CommandText = assignmentList.Count == 0
+                            ? $@"
+INSERT INTO {map.TableName} ({string.Join(",", membermapsToInsert.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}) SELECT {string.Join(",", membermapsToInsert.Select(i => "@" + i.ColumnName))} WHERE NOT EXISTS (SELECT * FROM {map.TableName} WHERE {String.Join(" AND ", membermapKeys.Select(i => !i.IsNullable || i.HasValueToInsert(obj) ? $"{DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)}=@{i.ColumnName}" : $"{DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)} IS NULL"))});
+"
+                            : $@"
 WITH upsert AS 
 (UPDATE {map.TableName} SET {string.Join(",", assignmentList)}
 WHERE {String.Join(" AND ", membermapKeys.Select(i =>

@@ -223,10 +223,13 @@ SELECT * FROM {map.TableName} WHERE {string.Join(" AND ", key.Select(i => { if (
                             else conds.Add($"{i.ColumnName.QuoteReservedWord(SqlDialect)}=NULL");
                         }
 
-                        // When there is nothing to set, no statement runs, so a missing row is not
-                        // inserted either; the call still reports success.
-                        if (conds.Count == 0) return true;
-                        comm.CommandText = $@"
+                        // When there is nothing to set, only the INSERT runs, and only if no row
+                        // with these keys exists.
+                        comm.CommandText = conds.Count == 0
+                            ? $@"
+INSERT INTO {map.TableName} ({string.Join(",", insFields.Select(i => i.ColumnName.QuoteReservedWord(SqlDialect)))}) SELECT {string.Join(",", insFields.Select(i => "@" + i.ColumnName))} WHERE NOT EXISTS (SELECT * FROM {map.TableName} WHERE {String.Join(" AND ", key.Select(i => i.IsNullable && !i.HasValueToInsert(obj) ? $"{i.ColumnName.QuoteReservedWord(SqlDialect)} IS NULL" : $"{i.ColumnName.QuoteReservedWord(SqlDialect)}=@{i.ColumnName}"))});
+"
+                            : $@"
 WITH upsert AS 
 (UPDATE {map.TableName} SET {String.Join(",", conds)}
 WHERE {String.Join(" AND ", key.Select(i => i.IsNullable && !i.HasValueToInsert(obj) ? $"{i.ColumnName.QuoteReservedWord(SqlDialect)} IS NULL" : $"{i.ColumnName.QuoteReservedWord(SqlDialect)}=@{i.ColumnName}"))} RETURNING *)

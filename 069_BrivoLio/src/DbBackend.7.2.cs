@@ -296,15 +296,19 @@ SELECT * FROM {map.TableName} WHERE {string.Join(" AND ", keys.Select(i => {
 							else
 								updateFields.Add(DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect) + "=@" + colMap.ColumnName);
 						}
-						// When every non-key is lazy and unloaded there is nothing to write, so no
-						// statement runs and success is reported. The dispatcher still resets
-						// SaveHint.
-						if (updateFields.Count == 0)
-						{
-							return true;
-						}
-
-						cmd.CommandText = $@"
+						// When every non-key is lazy and unloaded there is nothing to update, so
+						// only the INSERT runs, and only if no row with these keys exists. The
+						// dispatcher still resets SaveHint.
+						cmd.CommandText = updateFields.Count == 0
+							? $@"
+INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}) SELECT {string.Join(",", withValue.Select(i => "@" + i.ColumnName))} WHERE NOT EXISTS (SELECT * FROM {map.TableName} WHERE {string.Join(" AND ", keys.Select(i => {
+							if (i.IsNullable && !i.HasValueToInsert(obj))
+								return DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect) + " IS NULL";
+							else
+								return DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect) + "=@" + i.ColumnName;
+						}))});
+"
+							: $@"
 WITH upsert AS 
 (UPDATE {map.TableName} SET {string.Join(",", updateFields)}
 WHERE {string.Join(" AND ", keys.Select(i => {
