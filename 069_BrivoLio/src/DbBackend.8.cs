@@ -93,8 +93,20 @@ namespace BrivoLio
                 await TryToCreateTableAsync(context, obj.GetType(), ct)
                     .ConfigureAwait(false);
             }
-            return await OnFillDataAsync(obj, context, forEdit, additionalParameters, ct)
-                .ConfigureAwait(false);
+            try
+            {
+                var lastResult = default(FillDataResult);
+                await CallInternalFunctionAsync(context,
+                    async (context, conn, tran) =>
+                    {
+                        lastResult = await FillDataInternalAsync(conn, tran, obj, context, forEdit, additionalParameters);
+                    }, ct).ConfigureAwait(false);
+                return lastResult;
+            }
+            catch (OperationCanceledException)
+            {
+                return new FillDataResult(FillDataResultStatusEnum.TemporaryError, "Cancelled.");
+            }
         }
         
         private delegate void InternalFunctionBase(
