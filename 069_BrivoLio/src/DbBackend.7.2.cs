@@ -49,7 +49,7 @@ namespace BrivoLio
                     // 11-character string throws before any SQL is sent, so nothing is written.
                     if (mi.GetValue(obj) is string objString && mi.MaxLength >= 0 && objString.Length > mi.MaxLength)
                     {
-                        Debugger.Break();
+                        if (Debugger.IsAttached) Debugger.Break();
                         throw new ArgumentException("The length of the object field data exceeds the width of the DB column", mi.ObjMember.Name);
                     }
                 }
@@ -174,8 +174,8 @@ namespace BrivoLio
 						// FillObject can set them.
 						ObjMember2DbColumn[] toInsert = withValue.Except(autoCreatedToRead).ToArray();
 						DbCommand cmd2 = cmd;
-						cmd2.CommandText = $"INSERT INTO {map.TableName}\n({string.Join(",", toInsert.Select(i => i.ColumnName))})\nVALUES ({string.Join(",", toInsert.Select(i => "@" + i.ColumnName))})\nRETURNING {string.Join(",", autoCreatedToRead
-							.Select(i => i.ColumnName))}";
+						cmd2.CommandText = $"INSERT INTO {map.TableName}\n({string.Join(",", toInsert.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))})\nVALUES ({string.Join(",", toInsert.Select(i => "@" + i.ColumnName))})\nRETURNING {string.Join(",", autoCreatedToRead
+							.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}";
                         NpgsqlCommand pgCmd = (NpgsqlCommand)cmd.RealCommand();
                         foreach (ObjMember2DbColumn dbCell in toInsert)
 						{
@@ -221,7 +221,7 @@ namespace BrivoLio
 					await using (cmd.ConfigureAwait(false))
 					{
 						DbCommand cmd2 = cmd;
-						cmd2.CommandText = $"INSERT INTO {map.TableName} \n({string.Join(",", withValue.Select(i => i.ColumnName))}) \nVALUES ({string.Join(",", withValue.Select(i => $"@{i.ColumnName}"))})";
+						cmd2.CommandText = $"INSERT INTO {map.TableName} \n({string.Join(",", withValue.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}) \nVALUES ({string.Join(",", withValue.Select(i => $"@{i.ColumnName}"))})";
 						NpgsqlCommand pgCmd = (NpgsqlCommand)cmd.RealCommand();
 						foreach (ObjMember2DbColumn dbCell in withValue)
 						{

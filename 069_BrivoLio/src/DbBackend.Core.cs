@@ -63,7 +63,7 @@ public partial class DbBackend : BackendBase
                 var val = mi.GetValue(obj);
                 if (val is string valString && mi.MaxLength >= 0 && valString.Length > mi.MaxLength)
                 {
-                    Debugger.Break();
+                    if (Debugger.IsAttached) Debugger.Break();
                     throw new ArgumentException("The length of the object field data exceeds the width of the DB column", mi.ObjMember.Name);
                 }
             }
@@ -169,7 +169,7 @@ public partial class DbBackend : BackendBase
                 await using var cmd = conn.CreateBaseCommand(tran);
                 var toInsert = withValue.Except(autoCreatedToRead).ToArray();
                 cmd.CommandText =
-                    $"INSERT INTO {map.TableName}\n({string.Join(",", toInsert.Select(i => i.ColumnName))})\nVALUES ({string.Join(",", toInsert.Select(i => "@" + i.ColumnName))})\nRETURNING {string.Join(",", autoCreatedToRead.Select(i => i.ColumnName))}";
+                    $"INSERT INTO {map.TableName}\n({string.Join(",", toInsert.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))})\nVALUES ({string.Join(",", toInsert.Select(i => "@" + i.ColumnName))})\nRETURNING {string.Join(",", autoCreatedToRead.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}";
                 var pgCmd = (NpgsqlCommand)cmd.RealCommand();
                 foreach (var mi in toInsert)
                     cmd.Parameters.Add(mi.CreatePostgreeParameter(pgCmd, obj));
@@ -204,7 +204,7 @@ public partial class DbBackend : BackendBase
             {
                 await using var cmd = conn.CreateBaseCommand(tran);
                 cmd.CommandText =
-                    $"INSERT INTO {map.TableName} \n({string.Join(",", withValue.Select(i => i.ColumnName))}) \nVALUES ({string.Join(",", withValue.Select(i => "@" + i.ColumnName))})";
+                    $"INSERT INTO {map.TableName} \n({string.Join(",", withValue.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}) \nVALUES ({string.Join(",", withValue.Select(i => "@" + i.ColumnName))})";
                 var pgCmd = (NpgsqlCommand)cmd.RealCommand();
                 foreach (var mi in withValue)
                     cmd.Parameters.Add(mi.CreatePostgreeParameter(pgCmd, obj));
@@ -260,17 +260,15 @@ SELECT * FROM {map.TableName} WHERE {string.Join(" AND ", keys.Select(i =>
                         updateFields.Add(DbReservedWord.QuoteReservedWord(colMap.ColumnName, SqlDialect)+"=NULL");
                 }
 
-                // Every non-key column was a lazy-loaded member without a value, so there is
-                // nothing to write. This return skips the hint reset below, but the async
-                // dispatcher resets it after the call.
-                if (updateFields.Count == 0)
-                {
-                    // probably not an error, because maybe needed to update only Lazy loaded field that is not given
-                    return true;
-                }
-
-                cmd.CommandText =
-                    $@"
+                // When every non-key column is a lazy-loaded member without a value there is
+                // nothing to update, so only the INSERT runs, and only if no row with these keys
+                // exists.
+                var keysWhere = string.Join(" AND ", keys.Select(i => !i.IsNullable || i.HasValueToInsert(obj) ? DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName : DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+" IS NULL"));
+                cmd.CommandText = updateFields.Count == 0
+                    ? $@"
+INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}) SELECT {string.Join(",", withValue.Select(i => "@" + i.ColumnName))} WHERE NOT EXISTS (SELECT * FROM {map.TableName} WHERE {keysWhere});
+"
+                    : $@"
 WITH upsert AS 
 (UPDATE {map.TableName} SET {string.Join(",", updateFields)}
 WHERE {string.Join(" AND ", keys.Select(i => !i.IsNullable || i.HasValueToInsert(obj) ? DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName : DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+" IS NULL"))} RETURNING *)
