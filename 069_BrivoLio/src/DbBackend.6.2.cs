@@ -283,7 +283,7 @@ public partial class DbBackend : BackendBase
             // Only columns with values are listed, so the database fills defaults and generated
             // values for the rest.
             cmd.CommandText = $"INSERT INTO {map.TableName} \n" +
-                $"({string.Join(",", withValue.Select(d => d.ColumnName))}) \n" +
+                $"({string.Join(",", withValue.Select(d => d.ColumnName.QuoteReservedWord(SqlDialect)))}) \n" +
                 $"VALUES ({string.Join(",", withValue.Select(e => "@" + e.ColumnName))})";
             var pgCmd = cmd.RealCommand();
 

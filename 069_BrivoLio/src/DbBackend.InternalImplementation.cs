@@ -188,7 +188,8 @@ namespace BrivoLio
                 var sw = Stopwatch.StartNew();
                 try
                 {
-                    T? result = (T?)cmd.ExecuteScalar();
+                    object? raw = cmd.ExecuteScalar();
+                    T? result = raw is null or DBNull ? default : (T?)raw;
                     sw.Stop();
                     return result;
                 }
@@ -246,7 +247,7 @@ namespace BrivoLio
                 await using (DbCommand cmd = conn.CreateBaseCommand(tran))
                 {
                     DbCommand op = cmd;
-                    op.CommandText = $"INSERT INTO {map.TableName} \n({string.Join(",", withValue.Select(d => d.ColumnName))}) \nVALUES ({string.Join(",", withValue.Select(e => "@" + e.ColumnName))})";
+                    op.CommandText = $"INSERT INTO {map.TableName} \n({string.Join(",", withValue.Select(d => d.ColumnName.QuoteReservedWord(SqlDialect)))}) \nVALUES ({string.Join(",", withValue.Select(e => "@" + e.ColumnName))})";
                     DbCommand pgCmd = cmd.RealCommand();
                     for (int i = 0; i < withValue.Length; ++i)
                         cmd.Parameters.Add(withValue[i].CreateParameter(pgCmd, obj));
