@@ -363,7 +363,11 @@ public partial class DbBackend : BackendBase
         // Creation is serialized twice: the semaphore orders callers in this process, the named
         // mutex below orders all holders of CreateTableMutexName.
         Logger.Warning("Creating table for '{ClassName}'. Getting mutex lock", objectType.FullName);
-        CreateTableSemaphore.Wait(WaitLockerMs);
+        if (!CreateTableSemaphore.Wait(WaitLockerMs))
+        {
+            Logger.Fatal("Timed out waiting for create table lock for '{ClassName}'", objectType.FullName);
+            return;
+        }
         try
         {
             // A separate connection is opened and the DDL runs with a null transaction, so the new
