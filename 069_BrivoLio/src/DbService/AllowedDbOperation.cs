@@ -28,9 +28,14 @@ namespace BrivoLio.DbService
         {
             new AllowedDbOperation(
                 "wslog",
-                AllowedDbOperationsEnum.ColumnCreate
+                AllowedDbOperationsEnum.TableCreate
+                    | AllowedDbOperationsEnum.ColumnCreate
                     | AllowedDbOperationsEnum.ColumnChange
+                    | AllowedDbOperationsEnum.ColumnDelete
                     | AllowedDbOperationsEnum.IndexCreate
+                    | AllowedDbOperationsEnum.IndexDelete
+                    | AllowedDbOperationsEnum.ForeignKeyCreate
+                    | AllowedDbOperationsEnum.PrimaryKeyCreate
             ),
             new AllowedDbOperation(
                 "agentworkitem",
