@@ -34,7 +34,7 @@ public class CountryXu: ControlScriptBase
         {
             // XU shares ISO3 and numeric code with RU, so lookups by those fields may find both
             // rows.
-            await using var cmd = conn.Command("insert into Country \n(ISO2,ISO3,ISONumeric,Name,Capital,Continent,CurrencyCode,CurrencyName,PhonePrefix,PostalCodeRegex,Languages,Neighbours,LastSave,SecureFlight,Apis,CapitalIataCode,IataArea, IataRegion)\nvalues('XU','RUS',643,'Russia East','Moscow','EU','RUB','Ruble','7','^(\\d{6})$',\n'ru,tt,xal,cau,ady,kv,ce,tyv,cv,udm,tut,mns,bua,myv,mdf,chm,ba,inh,tut,kbd,krc,ava,sah,nog','GE,CN,BY,UA,KZ,LV,PL,EE,LT,FI,MN,NO,AZ,KP',\n@now,true,true,NULL,3,'SEA')")
+            await using var cmd = conn.Command("insert into Country \n(ISO2,ISO3,ISONumeric,Name,Capital,Continent,CurrencyCode,CurrencyName,PhonePrefix,PostalCodeRegex,Languages,Neighbours,LastSave,SecureFlight,Apis,CapitalIataCode,IataArea, IataRegion)\nvalues('XU','RUS',643,'Russia East','Moscow','EU','RUB','Ruble','7','^(\\d{6})$',\n'ru,tt,xal,cau,ady,kv,ce,tyv,cv,udm,tut,mns,bua,myv,mdf,chm,ba,inh,tut,kbd,krc,ava,sah,nog','GE,CN,BY,UA,KZ,LV,PL,EE,LT,FI,MN,NO,AZ,KP',\n@now,1,1,NULL,3,'SEA')")
                 .Parameter("@now", DateTime.UtcNow);
             var n = await cmd.ExecuteNonQueryAsync(ct).ConfigureAwait(false);
             if (n == 1)
