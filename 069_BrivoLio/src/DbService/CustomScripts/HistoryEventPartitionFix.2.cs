@@ -109,7 +109,7 @@ AND conname = @conname"))
 
 				await using (var cmd = conn.Command($@"begin transaction ;
 alter table {quotedTableName}
-    drop constraint {quotedConstraintName};
+    drop constraint if exists {quotedConstraintName};
 
 alter table {quotedTableName}
     add constraint {quotedConstraintName}
