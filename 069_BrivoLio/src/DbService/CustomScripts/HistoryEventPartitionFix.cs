@@ -126,7 +126,7 @@ public class HistoryEventPartitionFix:ControlScriptBase
             // while the new check is validated.
             await using (var cmd = conn.Command($@"begin transaction ;
 alter table {quotedTable}
-    drop constraint {quotedConstraint};
+    drop constraint if exists {quotedConstraint};
 
 alter table {quotedTable}
     add constraint {quotedConstraint}
