@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
@@ -104,14 +105,14 @@ namespace BrivoLio.DbService
                 if (ConvertTo != null && ConvertTo != def.GetType()) def = ConvertTypeToDb(def, ConvertTo);
                 if (def == null) return null;
                 // Strings, enums and dates are quoted. Bools become true or false. Everything else
-                // uses ToString, which depends on the current culture. Quotes inside a string are
+                // is formatted with the invariant culture. Quotes inside a string are
                 // not escaped.
                 if (def is string) return $"'{def}'";
                 if (def.GetType().IsEnum) return $"'{def}'";
                 if (def is bool) return def.ToString()?.ToLowerInvariant();
                 // Seconds precision; e.g. 2024-01-02 03:04:05.678 becomes '2024-01-02 03:04:05'.
                 if (def is DateTime dtDef) return $"'{dtDef:yyyy-MM-dd HH:mm:ss}'";
-                return def.ToString();
+                return Convert.ToString(def, CultureInfo.InvariantCulture);
             }
         }
 
