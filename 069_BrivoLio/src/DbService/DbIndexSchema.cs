@@ -160,7 +160,7 @@ public sealed partial class DbIndexSchema
 			if (ReferenceEquals(x, null)) return false;
 			if (ReferenceEquals(y, null)) return false;
 			if (x.GetType() != y.GetType()) return false;
-			if (x.IndexName.Equals("idx_syssetting_id", StringComparison.OrdinalIgnoreCase))
+			if (System.Diagnostics.Debugger.IsAttached && x.IndexName.Equals("idx_syssetting_id", StringComparison.OrdinalIgnoreCase))
 				System.Diagnostics.Debugger.Break();
 			// A column may sit anywhere in y's array, but ColumnDef equality includes Order, so
 			// position still counts.
@@ -180,7 +180,7 @@ public sealed partial class DbIndexSchema
 				result = obj.Columns.Aggregate(result, (current, column) => (current * 397) ^ column.GetHashCode());
 			}
 
-			result = (result * 397) ^ (obj.IndexCondition != null ? obj.IndexCondition.GetHashCode() : 0);
+			result = (result * 397) ^ (obj.IndexCondition != null ? StringComparer.OrdinalIgnoreCase.GetHashCode(obj.IndexCondition) : 0);
 			return result;
 		}
 	}
@@ -246,7 +246,8 @@ public sealed partial class DbIndexSchema
 			unchecked
 			{
 				var hashCode = Order;
-				hashCode = (hashCode * 397) ^ (Name != null ? Name.GetHashCode() : 0);
+				// Name is left out because Equals matches names by case-insensitive containment.
+				hashCode = hashCode * 397;
 				hashCode = (hashCode * 397) ^ IsDesc.GetHashCode();
 				hashCode = (hashCode * 397) ^ (Collate != null ? Collate.GetHashCode() : 0);
 				hashCode = (hashCode * 397) ^ UseUpperCase.GetHashCode();
@@ -326,12 +327,12 @@ public sealed partial class DbIndexSchema
 	{
 		unchecked
 		{
-			var hashCode = this.IndexName.GetHashCode();
+			var hashCode = StringComparer.OrdinalIgnoreCase.GetHashCode(this.IndexName);
 			hashCode = (hashCode * 397) ^ this.IsUnique.GetHashCode();
 			hashCode = (hashCode * 397) ^ this.CompareNameInsteadOfColumns.GetHashCode();
 			if (!CompareNameInsteadOfColumns)
 				hashCode = (hashCode * 397) ^ this.Columns.Length;
-			hashCode = (hashCode * 397) ^ this.IndexCondition?.GetHashCode() ?? 0;
+			hashCode = (hashCode * 397) ^ (this.IndexCondition != null ? StringComparer.OrdinalIgnoreCase.GetHashCode(this.IndexCondition) : 0);
 			return hashCode;
 		}
 	}
