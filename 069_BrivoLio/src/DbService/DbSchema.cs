@@ -19,6 +19,7 @@ namespace BrivoLio.DbService
             if (tables == null)
             {
                 Tables = Array.Empty<DbTableSchema>();
+                Problems = problems;
             }
             else
             {
@@ -40,13 +41,17 @@ namespace BrivoLio.DbService
                         // The parent is matched by name, ignoring case. If no table in the list
                         // has that name, First throws.
                         DbEdge e = new DbEdge(foreignKey, t, tableArray.First(x => x.TableName.Equals(foreignKey.ParentTableName, StringComparison.OrdinalIgnoreCase)));
+                        if (ReferenceEquals(e.Source, e.Target))
+                        {
+                            continue;
+                        }
                         graph.AddVerticesAndEdge(e);
                     }
                 }
 
                 // Edges run from referencing table to referenced one, so reversing the sort puts
-                // parents before children. A foreign-key cycle, including a table that refers to
-                // itself, makes the sort throw.
+                // parents before children. A table that refers to itself adds no edge; any other
+                // foreign-key cycle makes the sort throw.
                 DbTableSchema[] sortedTables = graph.TopologicalSort().Reverse().ToArray();
 
                 // Tables that take part in no foreign key are never added to the graph, so they
