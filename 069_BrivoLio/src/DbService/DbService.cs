@@ -1010,7 +1010,7 @@ public static class DbService
 						await DoCommandTextAsync(dbConnection, sql, lines, dryRun, ct).ConfigureAwait(false);
 					}
 				}
-				if (fieldType.DbField.DbDataType != fieldType.ReferenceField.DbDataType)
+				if (!fieldType.DbField.EqualDbDataType(fieldType.ReferenceField.DbDataType!))
 				{
 					lines.Add(
 						$"/* {fieldType.Table.TableName}.{fieldType.DbField.ColumnName} change type from {fieldType.DbField.DbDataType} to {fieldType.ReferenceField.DbDataType} */");
