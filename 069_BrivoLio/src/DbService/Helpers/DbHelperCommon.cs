@@ -469,7 +469,7 @@ public class DbHelperCommon : IDbHelper {
 			sb.Append(missedPrimaryKey.ExistKeyName);
 			sb.AppendLine(";");
 		}
-		sb.Append("alter table ").Append(missedPrimaryKey.TableName);
+		sb.Append("alter table ").Append(DbReservedWord.QuoteReservedWord(missedPrimaryKey.TableName, Dialect));
 		sb.Append(" add constraint ").Append(missedPrimaryKey.TableName.ToLowerInvariant()).Append("_pk ");
 		sb.Append("primary key (");
 		bool comma = true;
@@ -491,7 +491,7 @@ public class DbHelperCommon : IDbHelper {
 	/// </summary>
 	public string CreatePrimaryKeySql(DbTableSchema table) {
 		var sb = new StringBuilder();
-		sb.Append("alter table ").Append(table.TableName);
+		sb.Append("alter table ").Append(DbReservedWord.QuoteReservedWord(table.TableName, Dialect));
 		sb.Append(" add constraint ");
 		if (string.IsNullOrWhiteSpace(table.PrimaryKeyName))
 			sb.Append(table.TableName.ToLowerInvariant()).Append("_pk ");
