@@ -598,9 +598,9 @@ where type='index' and sql is not NULL and tbl_name=@tableName" ).Parameter( "ta
 
         private static DbConstraintRuleEnum ParseConstraintRule( string stringConstraint )
         {
-            // Exact, case-sensitive match. An empty string (no ON clause), lower case or anything
-            // else yields NoAction.
-            return stringConstraint switch
+            // Case-insensitive match. An empty string (no ON clause) or anything else yields
+            // NoAction.
+            return stringConstraint.ToUpperInvariant( ) switch
             {
                 "NO ACTION" => DbConstraintRuleEnum.NoAction ,
                 "CASCADE" => DbConstraintRuleEnum.Cascade ,
