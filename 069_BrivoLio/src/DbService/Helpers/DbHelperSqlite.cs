@@ -292,7 +292,7 @@ namespace BrivoLio.DbService.Helpers
 					RegexOptions.IgnoreCase | RegexOptions.Singleline, TimeSpan.FromSeconds(5));
 				if (!match.Success)
 				{
-					System.Diagnostics.Debugger.Break();
+					if (System.Diagnostics.Debugger.IsAttached) System.Diagnostics.Debugger.Break();
 					return null;
 				}
 
