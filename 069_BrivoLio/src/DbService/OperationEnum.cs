@@ -7,7 +7,7 @@ namespace BrivoLio.DbService {
     CreateMissedTable     = 0x0004,
     CreateMissedColumn    = 0x0008,
     ChangeColumnType      = 0x0010,
-    CreateMissedIndex     = 0x2020,
+    CreateMissedIndex     = 0x0020,
     CreateMissedForeignKey= 0x0040,
 
     DropExtraTable        = 0x0080,
