@@ -155,7 +155,7 @@ namespace BrivoLio.DbService.Vacuum
                                 await using var superConn = ObjectFabric.DefaultDbBackend.SuperConnection;
                                 if (superConn is null)
                                     throw new InvalidOperationException("SuperConnection is not set");
-                                await superConn.OpenAsync(ct).ConfigureAwait(false);
+                                await superConn.OpenAsync(CancellationToken.None).ConfigureAwait(false);
                                 if (string.IsNullOrEmpty(candidate.PartitionExpression))
                                 {
                                     RestoreInheritance(superConn, candidate);
