@@ -192,17 +192,17 @@ public class PostgreVacuumManager
 								if (ownedConn == null)
 									throw new InvalidOperationException("SuperConnection is not set");
 
-								await ownedConn.OpenAsync(ct).ConfigureAwait(false);
+								await ownedConn.OpenAsync(CancellationToken.None).ConfigureAwait(false);
 								currentConn = ownedConn;
 							}
 
 							if (string.IsNullOrEmpty(candidate.PartitionExpression))
 							{
-								await RestoreInheritanceAsync(currentConn, candidate, ct);
+								await RestoreInheritanceAsync(currentConn, candidate, CancellationToken.None);
 							}
 							else
 							{
-								await AttachPartitionAsync(currentConn, candidate, ct);
+								await AttachPartitionAsync(currentConn, candidate, CancellationToken.None);
 							}
 						}
 						finally
