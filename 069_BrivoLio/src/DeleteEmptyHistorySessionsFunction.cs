@@ -19,12 +19,12 @@ public class DeleteEmptyHistorySessionsFunction() : DbMaintenanceFunctionBase("D
         // default(DateTime), so the walk restarts from year one.
         var dt = new DateTime(2024,3,1,0,0,0,DateTimeKind.Utc);
         if (!String.IsNullOrEmpty(dataCustomData))
-            DateTime.TryParseExact(dataCustomData, "O", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal, out dt);
+            DateTime.TryParseExact(dataCustomData, "O", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out dt);
 
-        // A session counts as empty only when none of its events fall in the same window as its
-        // start, so events logged after the window ends do not keep it.
+        // A session counts as empty only when it has no events at all, so events logged after
+        // the window ends still keep it.
         var cmd = conn.Command(
-            "delete from historysession hs\nwhere not exists(select * from historyevent he where hs.id=he.historysession and he.eventtime>=@fd and he.eventtime<@td)\nand hs.start>=@fd and hs.start<@td;")
+            "delete from historysession hs\nwhere not exists(select * from historyevent he where hs.id=he.historysession)\nand hs.start>=@fd and hs.start<@td;")
             .Parameter("@fd",dt)
             .Parameter("@td",dt);
 
