@@ -111,8 +111,8 @@ public abstract class DualPersistentObject : PersistentObject, IDualObject
 		if (!HasDbRecord) return Task.FromResult(false);
 		var fabric = ObjectFabric.GetFabricForType(context, GetType(), Id);
 		if (fabric.PersistentCacheBackend is not DbBackend backend) return Task.FromResult(false);
-		// Only these three columns are written; LastSuccessSync is not in the list.
-		return backend.UpdateObjectAsync(this, context, ["LastSynced", "SyncState", "LastSyncError"], CancellationToken.None);
+		// Only these four columns are written.
+		return backend.UpdateObjectAsync(this, context, ["LastSynced", "SyncState", "LastSyncError", "LastSuccessSync"], CancellationToken.None);
 	}
 
 	protected virtual Task OnBeforeSyncAsync(DataContext context)
