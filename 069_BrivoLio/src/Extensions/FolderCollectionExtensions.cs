@@ -80,8 +80,8 @@ namespace BrivoLio.Extensions
         }
 
         /// <summary>
-        /// Unlike the scheme version, this does not check IsChildOf, so a folder can be moved under
-        /// its own descendant and form a loop.
+        /// Like the scheme version, this checks IsChildOf, so a folder cannot be moved under itself
+        /// or its own descendant.
         /// </summary>
         public static Folder MoveFolder(this FolderCollection folderCollection, int sourceFolderId, int destinationFolderId)
         {
@@ -90,6 +90,10 @@ namespace BrivoLio.Extensions
 			if (destinationFolderId != 0)
             {
 				var destination = folderCollection.GetFolder(destinationFolderId);
+				if (destinationFolderId == sourceFolderId || folderCollection.IsChildOf(destinationFolderId, sourceFolderId))
+				{
+					throw new Exception($"Unable to move folder with Id \"{sourceFolderId}\" under itself or one of its descendants.");
+				}
 			}
 
             source.ParentId = destinationFolderId;

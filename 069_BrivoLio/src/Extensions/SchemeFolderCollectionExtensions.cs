@@ -65,10 +65,9 @@ namespace BrivoLio.Extensions
 
         public static SchemeFolder MoveFolder(this SchemeFolderCollection folderCollection, int sourceFolderId, int destinationFolderId)
         {
-			// Checked before any lookup so a folder cannot become its own descendant; moving a
-			// folder into itself is not caught here, since IsChildOf looks only at strict
-			// ancestors.
-			if (folderCollection.IsChildOf(sourceFolderId, destinationFolderId))
+			// Checked before any lookup so a folder cannot become its own descendant, nor be moved
+			// into itself, which IsChildOf, looking only at strict ancestors, does not catch.
+			if (sourceFolderId == destinationFolderId || folderCollection.IsChildOf(sourceFolderId, destinationFolderId))
             {
                 throw new Exception($"Unable to move \"{sourceFolderId}\" folder to its child \"{destinationFolderId}\" folder.");
             }
