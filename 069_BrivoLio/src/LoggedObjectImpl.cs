@@ -16,7 +16,7 @@ public sealed class LoggedObjectImpl<T>
 {
     /// <summary>
     /// Set just before the save and passed to the journal as the event time; it is reset at each
-    /// OnBeforeSave, so a delete without a preceding save passes null.
+    /// OnBeforeSave; a delete passes its own deletion time instead.
     /// </summary>
     DateTime? _eventTime = null;
 
@@ -141,7 +141,7 @@ public sealed class LoggedObjectImpl<T>
         try
         {
             // The author falls back to the application name when the context has no user.
-            var journal = new ChangeJournal(mainClass, ObjectChangeTypeEnum.Delete, null, context.UserName ?? DiagnosticHelper.AppName, _eventTime);
+            var journal = new ChangeJournal(mainClass, ObjectChangeTypeEnum.Delete, null, context.UserName ?? DiagnosticHelper.AppName, DateTime.UtcNow);
             journal.Save(context, keepOpen: false);
         }
         catch (Exception exc)
