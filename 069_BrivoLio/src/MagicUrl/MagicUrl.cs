@@ -286,8 +286,13 @@ namespace BrivoLio.MagicUrl
             var found = await ObjectFabric.SearchObjectsAsync<MagicUrl>(new List<BackendParameter>()
             {
                 new BackendParameter("magicurltype", type.ToString()),
-                new BackendParameter("data",
-                    obj.ObjectToJson(new JsonHelperSettings { TypeNameHandling = TypeNameHandling.Objects }, Formatting.None)),
+                new BackendParameter(null,
+                    new List<BackendParameter>
+                    {
+                        new BackendParameter("handlerdata", new MagicUrl(false) { Data = obj }._newdata),
+                        new BackendParameter("data",
+                            obj.ObjectToJson(new JsonHelperSettings { TypeNameHandling = TypeNameHandling.Objects }, Formatting.None))
+                    }, BackendParameterCompareEnum.CombineOR),
                 new BackendParameter("created", "DESC", BackendParameterCompareEnum.Order),
                 new BackendParameter("expiredate", DateTime.UtcNow, BackendParameterCompareEnum.GT),
                 new BackendParameter("enabled", true)
