@@ -38,9 +38,9 @@ public partial class Obj2DbMap
     string? backendName, bool createMapForTableCreation, bool allowTableCreation, string? tableName = null, 
     CancellationToken ct = default)
   {
-    // Key example: type Customer, backend "main" and no table name give
-    // "CreateObj2DbMap_Customer|main|". Only the short type name is used.
-    string mapKey = $"CreateObj2DbMap_{objType.Name}|{backendName}|{tableName}";
+    // Key example: type App.Customer, backend "main" and no table name give
+    // "CreateObj2DbMap_App.Customer|main|". The full type name is used.
+    string mapKey = $"CreateObj2DbMap_{objType.FullName}|{backendName}|{tableName}";
     // Calls with createMapForTableCreation use their own cache; in that mode missing columns may
     // be created.
     ConcurrentDictionary<string, Obj2DbMap> maps = createMapForTableCreation ? _objMapsStrong : _objMaps;
@@ -121,7 +121,7 @@ public partial class Obj2DbMap
           }
           // This key is built from the table name resolved from the attributes. If a map is
           // already cached under it, that map is reused and aliased under this request's key.
-          string mapKey2 = $"CreateObj2DbMap_{objType.Name}|{backendName}|{tableName}";
+          string mapKey2 = $"CreateObj2DbMap_{objType.FullName}|{backendName}|{tableName}";
           if (maps.TryGetValue(mapKey2, out Obj2DbMap? map2))
           {
             maps.TryAdd(mapKey, map2);
@@ -190,7 +190,7 @@ public partial class Obj2DbMap
   public static Obj2DbMap CreateObj2DbMap(DataContext? context, DbConnection? conn, Type objType,
     string? backendName, bool createMapForTableCreation, bool allowTableCreation, string? tableName = null)
   {
-    string mapKey = $"CreateObj2DbMap_{objType.Name}|{backendName}|{tableName}";
+    string mapKey = $"CreateObj2DbMap_{objType.FullName}|{backendName}|{tableName}";
     ConcurrentDictionary<string, Obj2DbMap> maps = createMapForTableCreation? _objMapsStrong : _objMaps;
     Obj2DbMap? map;
     while (!maps.TryGetValue(mapKey, out map) && conn!=null)
@@ -244,7 +244,7 @@ public partial class Obj2DbMap
               if(!GetTableDataFromSchema(dbSchema,tableName,map)) throw new TableMissedException(tableName);
             }
           }
-          string mapKey2 = $"CreateObj2DbMap_{objType.Name}|{backendName}|{tableName}";
+          string mapKey2 = $"CreateObj2DbMap_{objType.FullName}|{backendName}|{tableName}";
           if (maps.TryGetValue(mapKey2, out Obj2DbMap? map2))
           {
             maps.TryAdd(mapKey, map2);
@@ -715,18 +715,18 @@ public partial class Obj2DbMap
   private string? _selectSqlForAllFields;
 
   /// <summary>
-  /// The text is cached on the map per onlyKeyFields value. On a cache hit, key values are bound
+  /// Text built outside edit mode is cached on the map per onlyKeyFields value. On a cache hit, key values are bound
   /// through AddParameters instead of GetSelectParameters.
   /// </summary>
   public string GetObjectSelectSql(IPersistentObject obj, bool onlyKeyFields, bool forEdit, DbCommand cmd)
   {
-    if (onlyKeyFields && _selectSqlForKeyFields!=null)
+    if (!forEdit && onlyKeyFields && _selectSqlForKeyFields!=null)
     {
       AddParameters(cmd, obj);
       return _selectSqlForKeyFields;
     }
 
-    if (_selectSqlForAllFields != null)
+    if (!forEdit && !onlyKeyFields && _selectSqlForAllFields != null)
     {
       AddParameters(cmd, obj);
       return _selectSqlForAllFields;
@@ -757,7 +757,7 @@ public partial class Obj2DbMap
     ConstructWherePart(searchParams, null, sb, cmd);
     string result = sb.ToString();
     // Any DynamicParametersDisableCache parameter keeps this text from being cached.
-    if (searchParams.Count==0 || searchParams.All(p => p.CompareOp != BackendParameterCompareEnum.DynamicParametersDisableCache))
+    if (!forEdit && (searchParams.Count==0 || searchParams.All(p => p.CompareOp != BackendParameterCompareEnum.DynamicParametersDisableCache)))
     {
       if (onlyKeyFields)
         _selectSqlForKeyFields = result;
@@ -1059,13 +1059,13 @@ public partial class Obj2DbMap
   }
 
   /// <summary>
-  /// Cuts at the first underscore after position 0, e.g. "Price_1" gives "Price" and "_Id_2" gives
+  /// Cuts a trailing underscore followed only by digits, e.g. "Price_1" gives "Price" and "_Id_2" gives
   /// "_Id". This undoes the numbering added by ConstructWhereParamVarName.
   /// </summary>
   private string ClearSuffixes(string columnName)
   {
-    int idx = columnName.IndexOf('_',1);
-    if(idx>0) return columnName.Substring(0,idx);
+    int idx = columnName.LastIndexOf('_');
+    if(idx>0 && idx<columnName.Length-1 && columnName.Substring(idx+1).All(char.IsDigit)) return columnName.Substring(0,idx);
     return columnName;
   }
 
@@ -1172,7 +1172,12 @@ public partial class Obj2DbMap
               {
                 if (!
                     GetColumnDataFromSchema(dbTableSchema2, columnName, colMap))
+                {
                   colMap = await AddMissedColumnAsync(conn!, member, ct).ConfigureAwait(false);
+                  using (DataTable dbTableSchema3 =
+                         await GetColumnsSchemaAsync(conn!, [TableCatalog, TableSchema, TableName], ct).ConfigureAwait(false))
+                    GetColumnDataFromSchema(dbTableSchema3, columnName, colMap!);
+                }
               }
             }
           }
@@ -1352,7 +1357,12 @@ public partial class Obj2DbMap
               {
                 if (!
                     GetColumnDataFromSchema(dbTableSchema2, columnName, colMap))
+                {
                   colMap = AddMissedColumn(conn!, member);
+                  using (DataTable dbTableSchema3 =
+                         GetColumnsSchema(conn!, [TableCatalog, TableSchema, TableName]))
+                    GetColumnDataFromSchema(dbTableSchema3, columnName, colMap!);
+                }
               }
             }
           }
