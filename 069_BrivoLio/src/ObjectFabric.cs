@@ -74,8 +74,8 @@ public class ObjectFabric
 	static DbBackend _defaultDbBackend;
 
 	/// <summary>
-	/// Keyed by the short type name (Type.Name), so two types with the same name in different
-	/// namespaces share one entry.
+	/// Keyed by the full type name (Type.FullName), so two types with the same name in different
+	/// namespaces have separate entries.
 	/// </summary>
 	private static readonly ConcurrentDictionary<string, ObjectFabric> TypeFabrics =
 		new ConcurrentDictionary<string, ObjectFabric>();
@@ -354,7 +354,7 @@ public class ObjectFabric
 
 		SureConfigurationLoad();
 
-		if (TypeFabrics.TryGetValue(t.Name, out var objFabric))
+		if (TypeFabrics.TryGetValue(t.FullName, out var objFabric))
 		{
 			return objFabric;
 		}
@@ -379,7 +379,7 @@ public class ObjectFabric
 		if (objFabric != null)
 		{
 			if (hasInstance)
-				TypeFabrics.TryAdd(t.Name, objFabric);
+				TypeFabrics.TryAdd(t.FullName, objFabric);
 		}
 		else
 			throw new ApplicationException(
@@ -399,7 +399,7 @@ public class ObjectFabric
 
 		SureConfigurationLoad();
 
-		if (TypeFabrics.TryGetValue(t.Name, out var objFabric))
+		if (TypeFabrics.TryGetValue(t.FullName, out var objFabric))
 		{
 			return objFabric;
 		}
@@ -421,7 +421,7 @@ public class ObjectFabric
 		if (objFabric != null)
 		{
 			if (hasInstance)
-				TypeFabrics.TryAdd(t.Name, objFabric);
+				TypeFabrics.TryAdd(t.FullName, objFabric);
 		}
 		else
 			throw new ApplicationException(
