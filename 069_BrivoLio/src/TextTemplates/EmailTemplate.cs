@@ -139,9 +139,18 @@ namespace BrivoLio.TextTemplates
 			{
 				// Values without "@" (such as placeholders) are skipped, because MailAddress would
 				// throw on them.
-				if (SendFromEmail.TemplateString.Contains("@") && !CheckEmailFromForDomains(SendFromEmail.TemplateString, out var emailDomainsString))
+				try
 				{
-					this.Error.AddWarning($"From field domain have to be in {emailDomainsString}");
+					if (SendFromEmail.TemplateString.Contains("@") && !CheckEmailFromForDomains(SendFromEmail.TemplateString, out var emailDomainsString))
+					{
+						this.Error.AddWarning($"From field domain have to be in {emailDomainsString}");
+					}
+				}
+				catch (FormatException)
+				{
+					// A malformed address is reported as an address error; skip it if already reported above.
+					if (EmailChecker.CheckEmail(SendFromEmail.TemplateString))
+						this.Error.AddError("Wrong \"Send from e-mail address\"");
 				}
 			}
 
