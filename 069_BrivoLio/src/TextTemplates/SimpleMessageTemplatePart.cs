@@ -53,7 +53,7 @@ namespace BrivoLio.TextTemplates
         /// A part that holds only whitespace counts as empty.
         /// </summary>
         public override bool IsEmpty
-        	=> HtmlBody.TemplateString.IsNullOrWhiteSpace();
+        	=> HtmlBody == null || HtmlBody.TemplateString.IsNullOrWhiteSpace();
 
         public override void SetAllowedVariableGroups(string[] allowedVariableGroups)
         {
