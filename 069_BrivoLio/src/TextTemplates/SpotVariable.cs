@@ -107,7 +107,7 @@ namespace BrivoLio.TextTemplates
                 // Object output is embedded inside an existing JSON string, so the value is
                 // JSON-escaped and its surrounding quotes are removed.
                 return outType == OutputTypeEnum.Object
-                    ? JsonHelper.ObjectToJson(result)?.Trim('"')
+                    ? StripOuterQuotes(JsonHelper.ObjectToJson(result))
                     : result;
             }
 
@@ -121,9 +121,8 @@ namespace BrivoLio.TextTemplates
             {
                 if (outType == OutputTypeEnum.Object)
                 {
-                    return JsonHelper
-                        .ObjectToJson(ApplyTextModifiers(resultArr as string ?? resultArr.ToString(), modifiers))
-                        ?.Trim('"');
+                    return StripOuterQuotes(JsonHelper
+                        .ObjectToJson(ApplyTextModifiers(resultArr as string ?? resultArr.ToString(), modifiers)));
                 }
                 return ApplyTextModifiers(resultArr as string ?? resultArr.ToString(), modifiers);
             }
@@ -157,6 +156,13 @@ namespace BrivoLio.TextTemplates
         public virtual async Task<object> OnGetValueAsync(DataContext context, object[] data, OutputTypeEnum outType, CancellationToken ct)
         {
             return await Task.FromResult(OnGetValue(context, data, outType)).ConfigureAwait(continueOnCapturedContext: false);
+        }
+
+        private static string StripOuterQuotes(string json)
+        {
+            if (json != null && json.Length >= 2 && json[0] == '"' && json[json.Length - 1] == '"')
+                return json.Substring(1, json.Length - 2);
+            return json;
         }
     }
 }
