@@ -83,12 +83,12 @@ public abstract class TableVariable : SpotVariable
 				}
 				foreach (var rowData in resultdata)
 				{
-					int stages = rowData.SelectMany(x => x.Value.cells).Max(x => x.RowSpan);
+					int stages = rowData.Max(x => x.Value.cells.Sum(c => c.RowSpan));
 					var allStages = rowData.SelectMany(x => x.Value.cells).Sum(x => x.RowSpan);
 					for (int stage = 1; stage <= stages; stage++)
 					{
 						var rowEl = doc.CreateElement("tr");
-						foreach (var cellData in rowData.Select(x => (x.Value.isHeader, x.Value.cells.Count >= stage ? x.Value.cells[stage - 1] : null)).Where(x => x.Item2 != null))
+						foreach (var cellData in rowData.Select(x => (x.Value.isHeader, x.Value.cells.FirstOrDefault(c => x.Value.cells.TakeWhile(p => p != c).Sum(p => p.RowSpan) + 1 == stage))).Where(x => x.Item2 != null))
 						{
 							if (cellData.isHeader)
 							{
@@ -140,7 +140,7 @@ public abstract class TableVariable : SpotVariable
 			{
 				return string.Join("\n", result.Select(row =>
 				{
-					var r = string.Join("\t", row.Select(cell => cell));
+					var r = string.Join("\t", row.SelectMany(cell => cell.Value.cells).Select(cell => cell.Value));
 					return r;
 				}));
 			}
@@ -202,7 +202,7 @@ public abstract class TableVariable : SpotVariable
 				}
 				foreach (var rowData in resultdata)
 				{
-					int stages = rowData.SelectMany(x => x.Value.cells).Max(x => x.RowSpan);
+					int stages = rowData.Max(x => x.Value.cells.Sum(c => c.RowSpan));
 					var allStages = rowData.SelectMany(x => x.Value.cells).Sum(x => x.RowSpan);
 					for (int stage = 1; stage <= stages; stage++)
 					{
@@ -276,7 +276,7 @@ public abstract class TableVariable : SpotVariable
 			{
 				return string.Join("\n", result.Select(row =>
 				{
-					var r = string.Join("\t", row.Select(cell => cell));
+					var r = string.Join("\t", row.SelectMany(cell => cell.Value.cells).Select(cell => cell.Value));
 					return r;
 				}));
 			}
