@@ -281,7 +281,7 @@ public class TemplatePartsManager<T> : DictionaryBase
         // fails, but the loop continues.
         foreach (string key in Dictionary.Keys)
         {
-            var item = this[key];
+            var item = Dictionary[key] as T;
             if (item == null) continue;
 
             if (similars.Any(s => s == item.Id))
@@ -342,7 +342,7 @@ public class TemplatePartsManager<T> : DictionaryBase
 
         foreach (string key in Dictionary.Keys)
         {
-            var item = this[key];
+            var item = Dictionary[key] as T;
             if (item == null) continue;
 
             if (similars.Any(s => s == item.Id))
