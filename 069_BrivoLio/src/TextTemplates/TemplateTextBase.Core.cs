@@ -824,6 +824,14 @@ public abstract partial class TemplateTextBase : ISimilarity
                             case MathType.Div:
                                 _prevVal = prevMoneyObj / Convert.ToDecimal(prevVal);
                                 break;
+                            case MathType.Sub:
+                                _prevVal = prevMoneyObj - new MoneyValue(Convert.ToDecimal(Math.Round(prevVal, 2)),
+                                    prevMoneyObj.Currency);
+                                break;
+                            default:
+                                _prevVal = prevMoneyObj + new MoneyValue(Convert.ToDecimal(Math.Round(prevVal, 2)),
+                                    prevMoneyObj.Currency);
+                                break;
                         }
                     }
 
@@ -1163,6 +1171,14 @@ public abstract partial class TemplateTextBase : ISimilarity
                                 break;
                             case MathType.Div:
                                 _prevVal = prevMoneyObj / Convert.ToDecimal(prevVal);
+                                break;
+                            case MathType.Sub:
+                                _prevVal = prevMoneyObj - new MoneyValue(Convert.ToDecimal(Math.Round(prevVal, 2)),
+                                    prevMoneyObj.Currency);
+                                break;
+                            default:
+                                _prevVal = prevMoneyObj + new MoneyValue(Convert.ToDecimal(Math.Round(prevVal, 2)),
+                                    prevMoneyObj.Currency);
                                 break;
                         }
                     }
