@@ -45,7 +45,8 @@ namespace BrivoLio.TextTemplates
             {
                 // A part counts as empty only when both strings are null or whitespace. A subject
                 // alone makes it non-empty.
-                return Subject.TemplateString.IsNullOrWhiteSpace() && Body.TemplateString.IsNullOrWhiteSpace();
+                return (Subject == null || Subject.TemplateString.IsNullOrWhiteSpace())
+                    && (Body == null || Body.TemplateString.IsNullOrWhiteSpace());
             }
         }
         public override void SetAllowedVariableGroups(string[] allowedVariableGroups)
