@@ -55,8 +55,15 @@ namespace BrivoLio.TextTemplates
 
                 // Page options ignore enableLinks and ct, and the output is always A4.
                 IPage page = await browser.NewPageAsync().ConfigureAwait(false);
-                await page.SetContentAsync(html).ConfigureAwait(false);
-                return await page.PdfAsync(new PagePdfOptions { Format = "A4", PrintBackground = true }).ConfigureAwait(false);
+                try
+                {
+                    await page.SetContentAsync(html).ConfigureAwait(false);
+                    return await page.PdfAsync(new PagePdfOptions { Format = "A4", PrintBackground = true }).ConfigureAwait(false);
+                }
+                finally
+                {
+                    await page.CloseAsync().ConfigureAwait(false);
+                }
             }
             catch (Exception err)
             {
