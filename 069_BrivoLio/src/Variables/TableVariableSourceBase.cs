@@ -86,14 +86,14 @@ public abstract class TableVariableSourceBase<TSourceData> : VariableSourceBase<
                     var tr = stringBuilder.CreateElement("tr");
                         //Separate header from table rows and add it separately to table root node
 
-                    var columnsCount = tableRowCollection.Rows.OfType<TableRow>().First().CellGroups.SelectMany(x => x.Cells).Sum(x => x.RowSpan);
+                    var columnsCount = (tableRowCollection.Rows.First() as TableRow)?.CellGroups.SelectMany(x => x.Cells).Sum(x => x.RowSpan) ?? 0;
 
                     // The header is the row with the lowest OrderLine, whether or not its
                     // IsHeaderRow is set.
-                    var first = tableRowCollection.Rows.OfType<TableRow>().First();
-                    if (first != null)
+                    var first = tableRowCollection.Rows.First();
+                    if (first is TableRow firstRow)
                     {
-                        var headerRow = first;
+                        var headerRow = firstRow;
                         foreach (var td in headerRow.CellGroups.SelectMany(x => x.Cells))
                         {
                             var tableCellNode = stringBuilder.CreateElement("th");
@@ -157,7 +157,7 @@ public abstract class TableVariableSourceBase<TSourceData> : VariableSourceBase<
                     if (row is TableRow rowWithRealData)
                     {
                         // first calculate max row span for every row
-                        var rowMaxRowSpan = rowWithRealData.CellGroups.SelectMany(x => x.Cells).Max(x => x.RowSpan);
+                        var rowMaxRowSpan = rowWithRealData.CellGroups.Max(x => x.Cells.Sum(c => c.RowSpan));
                         var columnsCount = rowWithRealData.CellGroups.SelectMany(x => x.Cells).Sum(x => x.RowSpan);
 
                         //vertical iteration throught rows                    
