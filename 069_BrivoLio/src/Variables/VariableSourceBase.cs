@@ -66,19 +66,22 @@ public abstract class VariableSourceBase<TSourceData, TReturn> :IVariableSource
     var typeReturn = typeof(TReturn);
     // A cached entry of another type counts as a miss, so an entry left under the same key by a
     // source with a different return type is not returned.
-    if (ret==null|| ret.GetType()!=typeReturn)
+    if (refreshFromSource || ret==null|| ret.GetType()!=typeReturn)
     {
+      var fromDb = false;
       // With refreshFromSource the stored database value is skipped and the source is read
       // directly.
       if (!refreshFromSource)
       {
         //Try to get value from DB
-        ret = (TReturn) await VariableStoredValue.GetValueStoredValueAsync(context, ParentVariable, scopeObject, ct).ConfigureAwait(false);
+        var stored = await VariableStoredValue.GetValueStoredValueAsync(context, ParentVariable, scopeObject, ct).ConfigureAwait(false);
+        fromDb = stored is TReturn;
+        if (fromDb) ret = (TReturn) stored;
       }
       
       // A null or wrongly typed database value falls through to the source, and only a non-null
       // result is stored.
-      if (ret==null|| ret.GetType()!=typeReturn)
+      if (!fromDb || ret==null|| ret.GetType()!=typeReturn)
       { 
         //Reload value from Source
         ret = await OnGetValueAsync(context, scopeObject, ct).ConfigureAwait(false);
