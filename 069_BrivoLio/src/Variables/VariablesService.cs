@@ -19,8 +19,9 @@ public static class VariablesService
     if (progVars.Any(x => string.Equals(name, x.Name, StringComparison.InvariantCultureIgnoreCase))) return progVars.FirstOrDefault(x => string.Equals(name, x.Name, StringComparison.InvariantCultureIgnoreCase));
 
     var searchParameters = new List<BackendParameter> { new("name", name, BackendParameterCompareEnum.EQ) };
+    searchParameters.Add(new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ));
 
-    // The stored lookup applies no Deleted or Disabled filter.
+    // The stored lookup skips deleted variables but applies no Disabled filter.
     var ret = await ObjectFabric.SearchObjectsAsync<CustomVariable>(searchParameters, context, false, ct).ConfigureAwait(false);
 
     return ret.FirstOrDefault();
