@@ -96,8 +96,8 @@ namespace BrivoLio
         }
 
         /// <summary>
-        /// Splits on every ":"; only the first two parts are kept, and a value without ":" throws
-        /// on parts[1]. A blank value leaves both outputs null.
+        /// Splits at the last ":", so the object id may itself contain ":"; a value without ":"
+        /// throws. A blank value leaves both outputs null.
         /// </summary>
         public static void ParseId(string value, out string objectFullId, out string linkKey)
         {
@@ -105,9 +105,9 @@ namespace BrivoLio
             linkKey = null;
             if (!string.IsNullOrWhiteSpace(value))
             {
-                var parts = value.Split(':');
-                objectFullId = parts[0];
-                linkKey = parts[1];
+                var sep = value.LastIndexOf(':');
+                objectFullId = value.Substring(0, sep);
+                linkKey = value.Substring(sep + 1);
             }
         }
 
