@@ -58,20 +58,34 @@ public class SpecialDay : DayTemplate {
 	public override DateTime? GetClosestDate(DateTime date) {
 		var year = Year ?? date.Year;
 		var month = Month ?? date.Month;
-		// Throws when Day does not exist in the chosen month, for example day 31 in a month of 30
-		// days.
-		var closestDate = new DateTime(year, month, Day);
-		if (closestDate >= date.Date) return closestDate;
-
-		// get next date
-		if (Month is not null) {
-			closestDate = closestDate.AddYears(1);
-		} else {
-			closestDate = closestDate.AddMonths(1);
+		if (Month is null && Year is not null && Year.Value != date.Year) {
+			if (Year.Value < date.Year) return null;
+			month = 1;
 		}
 
-		// When the next occurrence lands in a later year, a one-off date has no future match.
-		if (Year is not null && Year.Value != closestDate.Year) return null;
-		return closestDate;
+		// Eight years of steps reach the next 29 February; a day that no month has, such as 30
+		// February, matches nothing.
+		for (var step = 0; step < 8 * 12; step++) {
+			// Months in which Day does not exist, for example day 31 in a month of 30 days, are skipped.
+			if (Day <= DateTime.DaysInMonth(year, month)) {
+				var closestDate = new DateTime(year, month, Day);
+				if (closestDate >= date.Date) return closestDate;
+			}
+
+			// get next date
+			if (Month is not null) {
+				year++;
+			} else {
+				month++;
+				if (month > 12) {
+					month = 1;
+					year++;
+				}
+			}
+
+			// When the next occurrence lands in a later year, a one-off date has no future match.
+			if (Year is not null && Year.Value != year) return null;
+		}
+		return null;
 	}
 }
