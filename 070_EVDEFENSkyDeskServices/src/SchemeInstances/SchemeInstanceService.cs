@@ -155,7 +155,7 @@ public class SchemeInstanceService : ISchemeInstanceService
                     // Track instance lifecycle
                     extendedData = await _schemeInstanceChangeCollection.GetChangesAsync(new[] { schemeInstanceId!.Value.ToString() }, date, TrackTimeout, ct);
                 }
-                catch (OperationCanceledException ex)
+                catch (OperationCanceledException ex) when (!ct.IsCancellationRequested)
                 {
                     _logger.LogError(ex, "SchemeInstanceService: GetChangesAsync() failed");
                     errorMessage = ex.GetOriginalExceptionMessage();
