@@ -258,7 +258,8 @@ namespace EVDEFEN.I18n
 					}
 					else
 					{
-						canRetry = true;
+						if (!canRetry) canRetry = true;
+						else throw new AggregateException("Cannot get resource '" + resource + "' from database.", ex);
 					}
 				}
 				catch (Exception ex)
@@ -317,9 +318,9 @@ namespace EVDEFEN.I18n
 				}
 				catch (PostgresException ex)
 				{
-					// A Postgres error is rethrown only when the table could neither be found nor
-					// created; otherwise the query is tried again.
-					if (!await CheckTableAsync(ct).ConfigureAwait(false))
+					// A Postgres error is rethrown when the table could neither be found nor
+					// created, or on the last attempt; otherwise the query is tried again.
+					if (tryCounter >= 5 || !await CheckTableAsync(ct).ConfigureAwait(false))
 					{
 						throw;
 					}
@@ -364,7 +365,7 @@ namespace EVDEFEN.I18n
 				{
 					_logger.Error(ex, nameof(ResourceManager) + "." + nameof(SetItemInDbAsync));
 
-					if (!CheckTable())
+					if (tryCounter >= 5 || !CheckTable())
 					{
 						throw;
 					}
@@ -400,7 +401,7 @@ namespace EVDEFEN.I18n
 				catch (PostgresException ex)
 				{
 					_logger.Error(ex, nameof(ResourceManager) + "." + nameof(SetItemInDbAsync));
-					if (!await CheckTableAsync(ct).ConfigureAwait(false))
+					if (tryCounter >= 5 || !await CheckTableAsync(ct).ConfigureAwait(false))
 					{
 						throw;
 					}
