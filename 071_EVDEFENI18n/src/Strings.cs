@@ -1,7 +1,7 @@
 using System;
 using System.Resources;
 using EVDEFEN.I18n.Resourses;
-using ResourceManager = System.Resources.ResourceManager;
+using ResourceManager = EVDEFEN.I18n.ResourceManager;
 using Pathoschild.LanguageData.PluralRules;
 
 namespace EVDEFEN.I18n
