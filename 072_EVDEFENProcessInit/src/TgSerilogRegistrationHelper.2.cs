@@ -108,7 +108,7 @@ namespace EVDEFEN.ProcessInit
             // and written to the shared logger. The listener is kept so it can be disposed on
             // process exit.
             _activityListnerHandler = new ActivityListenerConfiguration()
-                .Sample.Using(options => options.Source.Name == "" ? // Activity source 
+                .Sample.Using((ref ActivityCreationOptions<ActivityContext> options) => options.Source.Name == "" ? // Activity source 
                     ActivitySamplingResult.None: ActivitySamplingResult.AllDataAndRecorded)
                 .Instrument.WithDefaultInstrumentation(false)
                 .InitialLevel.Override("", LogEventLevel.Verbose)
