@@ -53,4 +53,13 @@ public class CalendarTests
         Assert.Empty(calendar.SpecialDays);
     }
 
+    [Fact]
+    public void TheClosestDateOfAYearlyLeapDayIsInTheNextLeapYear()
+    {
+        var calendar = new Calendar(null, Calendar.MainCalendarName);
+        var leapDay = calendar.AddYearlyHoliday(2, 29, "leap day");
+
+        Assert.Equal(new DateTime(2028, 2, 29), leapDay.GetClosestDate(new DateTime(2027, 1, 10)));
+    }
+
 }

@@ -1,6 +1,9 @@
 using BrivoLio;
+using BelbeRix;
 using BrivoLio.TextTemplates;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.TextTemplates;
+using EVDEFEN.Travel.TextTemplates.Segments.Hotel;
 using Xunit;
 
 namespace EVDEFEN.Travel.Tests;
@@ -23,5 +26,48 @@ public class MailTemplateTests
         var text = await template.PrepareTextAsync(context, [book], CancellationToken.None);
 
         Assert.Equal("Your booking ABC123 in Amadeus.", text);
+    }
+
+    [Fact]
+    public async Task Hotel_times_at_midnight_with_the_anytime_flag_read_anytime()
+    {
+        using var context = new DataContext();
+        var hotel = new GdsHotelSegment(true) { CheckIn = new DateTime(2026, 12, 1), CheckOut = new DateTime(2026, 12, 3), CheckInAnytime = true, CheckOutAnytime = true };
+
+        Assert.Equal("Anytime".Localize(), await new HotelCheckInTimeField().OnGetValueAsync(context, [hotel], OutputTypeEnum.Html, CancellationToken.None));
+        Assert.Equal("Anytime".Localize(), await new HotelCheckOutTimeField().OnGetValueAsync(context, [hotel], OutputTypeEnum.Html, CancellationToken.None));
+    }
+
+    [Fact]
+    public async Task Passenger_names_of_a_ticket_are_those_of_its_booking_passenger()
+    {
+        using var context = new DataContext();
+        var book = new GdsBooking(true, GdsBooking.EncodeId("PAX001", new DateTime(2026, 12, 1), GdsEnum.Amadeus));
+        TaskRun.Sql("INSERT INTO gdspassenger (gdsbookingid, paxindex, paxtype, lastname, firstname, middlename, printname) VALUES ($1, '2', 'ADT', 'LIND', 'ANNA', 'MARIA', 'LIND/ANNA MARIA MRS')", book.Id);
+        var ticket = new GdsTicket("1761234567890") { PaxTatoo = "2", PaxFirstname = "ANNA", PaxSurname = "LIND" };
+
+        var printName = await new BookPassengerPrintNamesField().OnGetValueAsync(context, [book, ticket], OutputTypeEnum.Html, CancellationToken.None);
+        var name = await new BookPassengerNamesField().OnGetValueAsync(context, [book, ticket], OutputTypeEnum.Html, CancellationToken.None);
+
+        Assert.Equal("LIND/ANNA MARIA MRS", printName);
+        Assert.Contains("Maria", (string)name, StringComparison.OrdinalIgnoreCase);
+    }
+
+    [Fact]
+    public async Task Segment_and_emd_tables_render_an_open_segment_and_a_column_past_six()
+    {
+        using var context = new DataContext();
+        var book = new GdsBooking(true, GdsBooking.EncodeId("LGT001", new DateTime(2026, 12, 1), GdsEnum.Amadeus));
+        var day = DateTime.UtcNow.Date.AddDays(30);
+        foreach (var (n, flight) in new[] { (1, "OPEN"), (2, "1415") })
+            TaskRun.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
+                + "VALUES ($1, $2, $3, $4, $5, 1, 0, 'SK', $6, 'ARN', 'CPH')", book.Id, n.ToString(), n, day.AddHours(n * 5), day.AddHours(n * 5 + 1), flight);
+        var emd = new GdsEmd(true) { EmdNumber = "1761234567890", Coupons = [new("1761234567890", "1", "1", null, "ARN", "CPH", "SK", "1415", day, "HK", null, null, null, null, null, EmdStatusEnum.Open)] };
+
+        var segments = await new PlainTextTemplate(["PNR"]) { TemplateString = "[BookingSegmentsTableLight]" }.PrepareTextAsync(context, [book], CancellationToken.None);
+        var emds = await new PlainTextTemplate(["PNR"]) { TemplateString = "[EmdCouponsTable(1,7)]" }.PrepareTextAsync(context, [book, emd], CancellationToken.None);
+
+        Assert.Contains("1415", segments);
+        Assert.Contains("SK", emds);
     }
 }

@@ -75,6 +75,22 @@ public class StepTests(TravelFixture fixture)
         Assert.Equal(TimeSpan.Zero, EVDEFEN.Travel.Processor.Actions.GdsStorePricingsAction.GetTimeTransitionPostponeDelay(null, NodaTime.DateTimeZone.Utc));
     }
 
+    /// <summary>Erasing a passenger's personal data from a start step's passenger-count mismatch entry erases it from the priced passengers too.</summary>
+    [Fact]
+    public async Task Passenger_count_mismatch_entry_loses_the_erased_name_in_both_lists()
+    {
+        var data = new EVDEFEN.Travel.Processor.WF.History.HistoryItemStartStepMismatchNumberOfPax.Data
+        {
+            BookPassengers = [new GdsPassenger("B1", "1") { FirstName = "ANNA", LastName = "SVENSSON" }],
+            PqsPassengers = [new GdsPassenger("B1", "1") { FirstName = "ANNA", LastName = "SVENSSON" }],
+        };
+        var historyEvent = new EVDEFEN.Processor.History.HistoryEvent(null, 3044, BrivoLio.History.WorkHistoryItemClassEnum.Info, null, Guid.Empty, null, data);
+        await using var context = new DataContext();
+        await new EVDEFEN.Travel.Processor.WF.History.HistoryItemStartStepMismatchNumberOfPax().CleanupPersonalDataAsync(context, historyEvent,
+            [new EVDEFEN.Processor.DestroyedPaxData(1, "1", "SVENSSON", "ANNA", null)], CancellationToken.None);
+        Assert.DoesNotContain(data.BookPassengers.Concat(data.PqsPassengers), p => p.LastName == "SVENSSON" || p.FirstName == "ANNA");
+    }
+
     /// <summary>One name, one SK flight, a ticketing arrangement, a remark and received-from, ended (ET).</summary>
     internal static string CreatePnr(PnrStore store, string office, string remark)
     {

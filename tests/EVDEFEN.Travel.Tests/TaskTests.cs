@@ -207,6 +207,30 @@ public class TaskTests(TravelFixture fixture)
         Assert.Equal(true, TaskRun.Sql("SELECT duplicatescheckeddate IS NOT NULL FROM gdsdocsalesinfo WHERE docno = $1", ticket));
     }
 
+    /// <summary>DuplicateTicketsFinder, set to compare tickets of one GDS only: a sold ticket without twins is checked as well.</summary>
+    [Fact]
+    public async Task Duplicate_finder_by_tickets_only_marks_a_ticket_without_twins_as_checked()
+    {
+        const string booking = "DUP002/2026-01-01@Amadeus", ticket = "1763333333334";
+        TaskRun.Sql("INSERT INTO gdsdocsalesinfo (docno, doctype, gds, officeid, pnr, loaded) VALUES ($1, 'Ticket', 'Amadeus', 'STOSE2100', 'DUP002', now() - interval '1 day')", ticket);
+        TaskRun.Sql("INSERT INTO gdsticket (ticketno, gds, pcc, carrier, issueddate, paxsurname, paxfirstname, paxtatoo, paxtype, basefarecalculated, amount, amountnd, yqamount, servicefee, commissionpayableamount) VALUES ($1, 'Amadeus', 'STOSE2100', 'SK', now() - interval '1 day', 'LINDQVIST', 'ERIK', '1', 'ADT', false, 0, 0, 0, 0, 0)", ticket);
+        TaskRun.Sql("INSERT INTO gdstickettiny (gdsbookingid, ticketno, pcc, paxindex, issystemissuer, isactual, isdeletedfrompnr, confidentdata) VALUES ($1, $2, 'STOSE2100', '1', true, true, false, 0)", booking, ticket);
+        TaskRun.Sql("INSERT INTO gdspassenger (gdsbookingid, paxindex, lastname, firstname, printname, paxtype) VALUES ($1, '1', 'LINDQVIST', 'ERIK', 'LINDQVIST/ERIK', 'ADT') ON CONFLICT DO NOTHING", booking);
+        TaskRun.Sql("INSERT INTO gdsticketcoupon (ticketno, couponno, departure, arrival, carrier, flight, departuredate, couponstatus) VALUES ($1, 1, 'ARN', 'CPH', 'SK', '1417', now() + interval '10 days', 'OriginalIssue')", ticket);
+
+        BrivoLio.Settings.TaskSchedulerSettings.CheckDuplicatesIn = BrivoLio.Settings.CheckDuplicatesInEnum.OnlyByTickets;
+        try
+        {
+            await TaskRun.RunAsync(new DuplicateTicketsFinderTask());
+        }
+        finally
+        {
+            BrivoLio.Settings.TaskSchedulerSettings.CheckDuplicatesIn = BrivoLio.Settings.CheckDuplicatesInEnum.AllGds;
+        }
+
+        Assert.Equal(true, TaskRun.Sql("SELECT duplicatescheckeddate IS NOT NULL FROM gdsdocsalesinfo WHERE docno = $1", ticket));
+    }
+
     /// <summary>GhostTicketsFinder: Amadeus tickets are not checked for ghosts; they are marked checked, not ghosts, with the reason.</summary>
     [Fact]
     public async Task Ghost_finder_marks_amadeus_tickets_checked_without_a_check()
