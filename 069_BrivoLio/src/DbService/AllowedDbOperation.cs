@@ -27,17 +27,6 @@ namespace BrivoLio.DbService
         private static readonly AllowedDbOperation[] Predefined = new AllowedDbOperation[]
         {
             new AllowedDbOperation(
-                "wslog",
-                AllowedDbOperationsEnum.TableCreate
-                    | AllowedDbOperationsEnum.ColumnCreate
-                    | AllowedDbOperationsEnum.ColumnChange
-                    | AllowedDbOperationsEnum.ColumnDelete
-                    | AllowedDbOperationsEnum.IndexCreate
-                    | AllowedDbOperationsEnum.IndexDelete
-                    | AllowedDbOperationsEnum.ForeignKeyCreate
-                    | AllowedDbOperationsEnum.PrimaryKeyCreate
-            ),
-            new AllowedDbOperation(
                 "agentworkitem",
                 AllowedDbOperationsEnum.TableCreate
                     | AllowedDbOperationsEnum.ColumnCreate
