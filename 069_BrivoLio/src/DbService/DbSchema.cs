@@ -15,11 +15,11 @@ namespace BrivoLio.DbService
             Source = source;
             Version = version;
             CustomScripts = customScripts;
+            Problems = problems;
 
             if (tables == null)
             {
                 Tables = Array.Empty<DbTableSchema>();
-                Problems = problems;
             }
             else
             {
@@ -57,7 +57,6 @@ namespace BrivoLio.DbService
                 // Tables that take part in no foreign key are never added to the graph, so they
                 // are appended here in name order. The comparison is by reference.
                 Tables = sortedTables.Concat(orderedTables.Where(x => sortedTables.All(y => y != x))).ToArray();
-                Problems = problems;
             }
 
         }
