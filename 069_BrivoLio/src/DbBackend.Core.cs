@@ -271,7 +271,7 @@ INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => DbReservedW
                     : $@"
 WITH upsert AS 
 (UPDATE {map.TableName} SET {string.Join(",", updateFields)}
-WHERE {string.Join(" AND ", keys.Select(i => !i.IsNullable || i.HasValueToInsert(obj) ? DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+"=@" + i.ColumnName : DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)+" IS NULL"))} RETURNING *)
+WHERE {keysWhere} RETURNING *)
 INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => DbReservedWord.QuoteReservedWord(i.ColumnName, SqlDialect)))}) SELECT {string.Join(",", withValue.Select(i => "@" + i.ColumnName))} WHERE NOT EXISTS (SELECT * FROM upsert);
 ";
                 cmd.Parameters.AddRange(updateParameters.ToArray());
