@@ -736,11 +736,6 @@ namespace BrivoLio
 
         // A missing table inside a caller's transaction is rethrown above, so the retry here runs
         // without a transaction.
-        if (tran != null)
-        {
-          await tran.RollbackAsync(ct).ConfigureAwait(false);
-          tran = null;
-        }
         await TryToCreateTableAsync(context, obj.GetType(), ct).ConfigureAwait(false);
 
         if (ct.IsCancellationRequested)
@@ -825,9 +820,6 @@ namespace BrivoLio
 
         // A missing table inside a caller's transaction is rethrown above, so the retry here runs
         // without a transaction.
-        tran?.Rollback();
-        tran = null;
-
         TryToCreateTable(context, obj.GetType());
 
         tryCount++;
