@@ -251,13 +251,14 @@ public class StepGdsVoidTickets : GdsActionStepBase
 		// Amadeus uses one pass with a null PCC: no office switch, and every ticket goes in that
 		// pass. Other GDSs use one pass per distinct ticket PCC, falling back to the loaded
 		// ticket's PCC. With no PCC found, a single null pass is used.
-		var pccs = session.GDSType == GdsEnum.Amadeus ? new string[1] : allTicketNumbersToVoid.Select(x =>
+		var ticketPccs = session.GDSType == GdsEnum.Amadeus ? null : allTicketNumbersToVoid.Select(x =>
 		{
 			var ticketPcc = x.PCC;
 			if (string.IsNullOrWhiteSpace(ticketPcc))
 				ticketPcc = x.GetTicket(context, false)?.PCC;
 			return ticketPcc;
-		}).Where(s => !string.IsNullOrWhiteSpace(s)).Distinct().ToArray();
+		}).ToArray();
+		var pccs = ticketPccs == null ? new string[1] : ticketPccs.Where(s => !string.IsNullOrWhiteSpace(s)).Distinct().ToArray();
 		if (pccs.Length == 0)
 			pccs = new string[1];
 
@@ -265,11 +266,7 @@ public class StepGdsVoidTickets : GdsActionStepBase
 		{
 			// A ticket whose own PCC is empty is matched by the loaded ticket's PCC; when that is
 			// empty too, it is voided only in the first office pass.
-			var ticketsToVoid = pcc is null ? allTicketNumbersToVoid : allTicketNumbersToVoid.Where(t =>
-			{
-				var ticketPcc = string.IsNullOrWhiteSpace(t.PCC) ? t.GetTicket(context, false)?.PCC : t.PCC;
-				return ticketPcc == pcc || (string.IsNullOrWhiteSpace(ticketPcc) && pcc == pccs[0]);
-			}).ToArray();
+			var ticketsToVoid = pcc is null ? allTicketNumbersToVoid : allTicketNumbersToVoid.Where((_, i) => ticketPccs[i] == pcc || (string.IsNullOrWhiteSpace(ticketPccs[i]) && pcc == pccs[0])).ToArray();
 
 			if (pcc != null)
 			{

@@ -172,15 +172,18 @@ namespace EVDEFEN.Travel.Processor.WF
       // Abacus always runs a single pass with a null office and never switches PCC. Other systems
       // get one pass per distinct non-blank PCC, for example PCCs "A", "A", "B" and "" give two
       // passes, "A" and "B".
-      var ticketingPccList = session.GDSType == GdsEnum.Abacus
-        ? new string[1]
+      var ticketPccs = session.GDSType == GdsEnum.Abacus
+        ? null
         : tickets.Select(t =>
           {
             var ticketPcc = t.PCC;
             if (string.IsNullOrWhiteSpace(ticketPcc))
               ticketPcc = t.GetTicket(context, false)?.PCC;
             return ticketPcc;
-          }).Where(s => !string.IsNullOrWhiteSpace(s)).Distinct().ToArray();
+          }).ToArray();
+      var ticketingPccList = ticketPccs == null
+        ? new string[1]
+        : ticketPccs.Where(s => !string.IsNullOrWhiteSpace(s)).Distinct().ToArray();
       // When no ticket has a PCC, fall back to one pass with a null office so the tickets are
       // still voided in the current one.
       if (ticketingPccList.Length == 0)
@@ -191,11 +194,7 @@ namespace EVDEFEN.Travel.Processor.WF
         // too, it is voided only in the first office pass.
         var tiketsByPrefix = pcc == null
           ? tickets
-          : tickets.Where(t =>
-            {
-              var ticketPcc = string.IsNullOrWhiteSpace(t.PCC) ? t.GetTicket(context, false)?.PCC : t.PCC;
-              return ticketPcc == pcc || (string.IsNullOrWhiteSpace(ticketPcc) && pcc == ticketingPccList[0]);
-            }).ToArray();
+          : tickets.Where((_, i) => ticketPccs[i] == pcc || (string.IsNullOrWhiteSpace(ticketPccs[i]) && pcc == ticketingPccList[0])).ToArray();
 
         if (pcc != null)
         {
