@@ -96,12 +96,11 @@ namespace EVDEFEN.Travel.Processor.WF.History
         {
             Data data = GetData<Data>(historyEvent);
             // Old entries sum Values; otherwise ticketed plus evaluated are added, and a missing
-            // list contributes nothing, so the title shows whichever amount is present.
-            MoneyValue ticketedTotal = data?.Ticketed?.Sum(v => v.GetGrandTotal(context, data.Currency));
-            MoneyValue evaluatedTotal = data?.Evaluated?.Sum(v => v.GetGrandTotal(context, data.Currency));
+            // list contributes nothing (MoneyValue's + counts a null side as nothing), so the
+            // title shows whichever amount is present.
             MoneyValue total = data?.Values?.Sum(p => p.GrandTotal(context, data.Currency)) ??
-                               (ticketedTotal == null ? evaluatedTotal :
-                                evaluatedTotal == null ? ticketedTotal : ticketedTotal + evaluatedTotal);
+                               data?.Ticketed?.Sum(v => v.GetGrandTotal(context, data.Currency)) +
+                               data?.Evaluated?.Sum(v => v.GetGrandTotal(context, data.Currency));
             return $"Current reservation value is {total?.ToMoneyString()}";
         }
 
