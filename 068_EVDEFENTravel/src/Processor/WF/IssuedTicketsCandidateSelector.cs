@@ -87,14 +87,13 @@ namespace EVDEFEN.Travel.Processor.WF
             // Null when otherItem is another type, which makes the result false.
             var otherUsertSelector = otherItem as IssuedTicketsCandidateSelector;
 
-            // TicketingPeriod is compared too, so two selectors differing only in period
-            // do not count as similar.
+            // TicketingPeriod is compared too, by base.IsSimilar as a [Similar] property, so two
+            // selectors differing only in period do not count as similar.
             return base.IsSimilar(otherItem) &&
                     otherUsertSelector != null &&
                     otherUsertSelector.CarrierCodes == this.CarrierCodes &&
                     otherUsertSelector.DaysAfterLoadDate == this.DaysAfterLoadDate &&
-                    otherUsertSelector.TicketingOffices == this.TicketingOffices &&
-                    otherUsertSelector.TicketingPeriod == this.TicketingPeriod;
+                    otherUsertSelector.TicketingOffices == this.TicketingOffices;
         }
 
         protected override async Task<CandidateSelectorSession> OnOpenSessionAsync(DataContext context, Scheme scheme, CancellationToken ct)
