@@ -44,29 +44,33 @@ public class GdsWorkItemErrorField : WorkItemErrorField
 			var gdsSession = GdsSession.GetSessionFromContext(context, gds.Value, false);
 
 			// get aggregated GDS errors
-			if (gdsSession?.Errors != null && gdsSession?.Errors?.Any() == true && outType == OutputTypeEnum.Html)
+			if (gdsSession?.Errors != null && gdsSession?.Errors?.Any() == true)
 			{
-				gdsErrorMsgs =
-					$"<br /><br /><table style=\"empty\"><tr><td colspan=2><big><b>{gds.ToString()} GDS aggregated error(s):</b></big></td></tr><br />";
-				
 				// Grouping on the command and message pair lists each distinct error once,
 				// whatever its repeat count.
-				foreach (var error in gdsSession.Errors.GroupBy(x => (x.LastCommand, x.AnalyzedError.ErrorMsg))
-					.Select(x => x.Key))
-				{
-					gdsErrorMsgs += $"<tr><td><b>{WebUtility.HtmlEncode(error.Item1)}:&ensp;&ensp;</b></td><td>{WebUtility.HtmlEncode(error.Item2)}</td></tr>";
-				}
-				
-				gdsErrorMsgs += "</table>";
-			}
-			else if (gdsSession?.Errors != null && gdsSession?.Errors?.Any() == true)
-			{
-				gdsErrorMsgs = $"{Environment.NewLine}{Environment.NewLine}{gds.ToString()} GDS aggregated error(s):";
+				var errors = gdsSession.Errors.GroupBy(x => (x.LastCommand, x.AnalyzedError.ErrorMsg))
+					.Select(x => x.Key);
 
-				foreach (var error in gdsSession.Errors.GroupBy(x => (x.LastCommand, x.AnalyzedError.ErrorMsg))
-					.Select(x => x.Key))
+				if (outType == OutputTypeEnum.Html)
 				{
-					gdsErrorMsgs += $"{Environment.NewLine}{error.Item1}: {error.Item2}";
+					gdsErrorMsgs =
+						$"<br /><br /><table style=\"empty\"><tr><td colspan=2><big><b>{gds.ToString()} GDS aggregated error(s):</b></big></td></tr><br />";
+					
+					foreach (var error in errors)
+					{
+						gdsErrorMsgs += $"<tr><td><b>{WebUtility.HtmlEncode(error.Item1)}:&ensp;&ensp;</b></td><td>{WebUtility.HtmlEncode(error.Item2)}</td></tr>";
+					}
+					
+					gdsErrorMsgs += "</table>";
+				}
+				else
+				{
+					gdsErrorMsgs = $"{Environment.NewLine}{Environment.NewLine}{gds.ToString()} GDS aggregated error(s):";
+
+					foreach (var error in errors)
+					{
+						gdsErrorMsgs += $"{Environment.NewLine}{error.Item1}: {error.Item2}";
+					}
 				}
 			}
 		}
