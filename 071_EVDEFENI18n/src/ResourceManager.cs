@@ -251,16 +251,9 @@ namespace EVDEFEN.I18n
 
 					// A Postgres error triggers a table check; a second failure gives up with the
 					// resource key in the message.
-					if (!CheckTable())
-					{
-						if (!canRetry) canRetry = true;
-						else throw new AggregateException("Cannot get resource '" + resource + "' from database.", ex);
-					}
-					else
-					{
-						if (!canRetry) canRetry = true;
-						else throw new AggregateException("Cannot get resource '" + resource + "' from database.", ex);
-					}
+					CheckTable();
+					if (!canRetry) canRetry = true;
+					else throw new AggregateException("Cannot get resource '" + resource + "' from database.", ex);
 				}
 				catch (Exception ex)
 				{
