@@ -86,14 +86,12 @@ public abstract class TableVariableSourceBase<TSourceData> : VariableSourceBase<
                     var tr = stringBuilder.CreateElement("tr");
                         //Separate header from table rows and add it separately to table root node
 
-                    var columnsCount = (tableRowCollection.Rows.First() as TableRow)?.CellGroups.SelectMany(x => x.Cells).Sum(x => x.RowSpan) ?? 0;
-
                     // The header is the row with the lowest OrderLine, whether or not its
                     // IsHeaderRow is set.
                     var first = tableRowCollection.Rows.First();
-                    if (first is TableRow firstRow)
+                    if (first is TableRow headerRow)
                     {
-                        var headerRow = firstRow;
+                        var columnsCount = headerRow.CellGroups.SelectMany(x => x.Cells).Sum(x => x.RowSpan);
                         foreach (var td in headerRow.CellGroups.SelectMany(x => x.Cells))
                         {
                             var tableCellNode = stringBuilder.CreateElement("th");
