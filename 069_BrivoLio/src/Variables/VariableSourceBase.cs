@@ -75,13 +75,13 @@ public abstract class VariableSourceBase<TSourceData, TReturn> :IVariableSource
       {
         //Try to get value from DB
         var stored = await VariableStoredValue.GetValueStoredValueAsync(context, ParentVariable, scopeObject, ct).ConfigureAwait(false);
-        fromDb = stored is TReturn;
+        fromDb = stored != null && stored.GetType() == typeReturn;
         if (fromDb) ret = (TReturn) stored;
       }
       
       // A null or wrongly typed database value falls through to the source, and only a non-null
       // result is stored.
-      if (!fromDb || ret==null|| ret.GetType()!=typeReturn)
+      if (!fromDb)
       { 
         //Reload value from Source
         ret = await OnGetValueAsync(context, scopeObject, ct).ConfigureAwait(false);
