@@ -298,8 +298,7 @@ namespace EVDEFEN.Travel.Processor
                 //Add refundable based on info from CarriersTaxInfo table
                 if (GDSCommonSettings.TaxRefundableFromCarrierInfo && _rules != null)
                 {
-                    var carrierInfoBased = tr;
-                    carrierInfoBased.AddRange(await FillVirtualRulesAsync(context, !tr.OfType<TaxRule>().Any(x => x.IsDefault), ct).ConfigureAwait(false));
+                    tr.AddRange(await FillVirtualRulesAsync(context, !tr.OfType<TaxRule>().Any(x => x.IsDefault), ct).ConfigureAwait(false));
                 }
 
                 // Whatever the sources gave, a default rule is guaranteed, taking its
