@@ -187,10 +187,11 @@ public class CouponTracer
     else
     {
       // Multiple children - handle splits
+      var isSplit = children.Count(n => n.ChangeType == SegmentChangeEnum.Added) > 1;
       evolutionSteps.Add(EvolutionStep.FromNodes(node, children.ToArray(), 
         children.Min(c => c.AppearedAt), 
         SegmentChangeEnum.Changed, 
-        isSplit:  children.Count(n => n.ChangeType == SegmentChangeEnum.Added) > 1));
+        isSplit:  isSplit));
 
       var allCurrentNodes = new List<SegmentNode>();
       var allSteps = new List<EvolutionStep>();
@@ -218,7 +219,7 @@ public class CouponTracer
       return new TraceResult
       {
         CurrentNodes = allCurrentNodes.Distinct().ToList(),
-        IsSplit = children.Count(n => n.ChangeType == SegmentChangeEnum.Added) > 1,
+        IsSplit = isSplit,
         IsPartial = hasPartialResults
       };
     }

@@ -219,7 +219,8 @@ namespace EVDEFEN.Travel.SegmentEvolution
                 // This is a split parent - trace ALL children
                 
                 // Record split step
-                evolutionSteps.Add(EvolutionStep.FromNodes(node, children.ToArray(), children.Min(c => c.AppearedAt), SegmentChangeEnum.Changed, children.Count(n => n.ChangeType == SegmentChangeEnum.Added) > 1));
+                var isSplit = children.Count(n => n.ChangeType == SegmentChangeEnum.Added) > 1;
+                evolutionSteps.Add(EvolutionStep.FromNodes(node, children.ToArray(), children.Min(c => c.AppearedAt), SegmentChangeEnum.Changed, isSplit));
 
                 // The split step is stamped with the earliest child time and always uses Changed,
                 // whatever the children's own types.
@@ -251,7 +252,7 @@ namespace EVDEFEN.Travel.SegmentEvolution
                 return new TraceResult 
                 { 
                     CurrentNodes = allLeafNodes.Distinct().ToList(),
-                    IsSplit = children.Count(n => n.ChangeType == SegmentChangeEnum.Added) > 1,
+                    IsSplit = isSplit,
                     IsPartial = anyPartial
                 };
             }
