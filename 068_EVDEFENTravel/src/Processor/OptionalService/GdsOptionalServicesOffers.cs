@@ -43,8 +43,8 @@ public record BookedSeat(
 
         // If neither seat number parses, both sides are null and row and letter compare equal, so
         // only passenger and segment decide.
-        return bookedSeatNo?.Item1 == seatNo?.Item1 &&
-               bookedSeatNo?.Item2 == seatNo?.Item2 &&
+        return bookedSeatNo?.Row == seatNo?.Row &&
+               bookedSeatNo?.SeatIndication == seatNo?.SeatIndication &&
                PaxTattoosComparer.Default.Equals(this.PaxIndex, seat.PaxTattoo) && EqualSegment(seat.GetSegment(context, book));
     }
 }
