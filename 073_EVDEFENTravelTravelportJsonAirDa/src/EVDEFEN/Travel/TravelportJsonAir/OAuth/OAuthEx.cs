@@ -113,6 +113,11 @@ public static class OAuthEx
                 ClientSecret = clientSecret
             }).ConfigureAwait(false);
 
+            if (authRS.IsError)
+            {
+                throw new InvalidOperationException($"OAuth token request failed: {authRS.Error}", authRS.Exception);
+            }
+
             _accessToken = authRS.AccessToken;
             _expirationTime = requestUtcNow.AddSeconds(authRS.ExpiresIn);
 
