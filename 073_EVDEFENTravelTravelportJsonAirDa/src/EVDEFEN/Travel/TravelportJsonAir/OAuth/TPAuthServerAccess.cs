@@ -131,15 +131,15 @@ public class TPAuthServerAccess
     }
 
     /// <summary>
-    /// Without a provider, all callers share one cache entry keyed by this instance's random
-    /// _clientId, so the passed credentials do not select a cache entry and the first stored token
-    /// is returned to everyone.
+    /// Without a provider, the cache entry is keyed by this instance's random _clientId together
+    /// with the auth server, client id and user name, so each set of credentials gets its own token.
     /// </summary>
     protected async Task<string?> InternalGetServerAccessToken(string authUrl, string clientId, string clientSecret, string userName, string password, TPUserTokenProvider tokenProvider = null)
     {
+        var cacheKey = $"{_clientId}|{authUrl}|{clientId}|{userName}";
         if (tokenProvider == null)
         {
-            tokenProvider = await GetUserTokenProviderAsync(_clientId).ConfigureAwait(false);
+            tokenProvider = await GetUserTokenProviderAsync(cacheKey).ConfigureAwait(false);
             if (tokenProvider != null)
                 return tokenProvider.AccessToken;
         }
@@ -160,6 +160,10 @@ public class TPAuthServerAccess
 
         _logger.LogDebug("OAuth2 (*) RequestPasswordTokenAsync called, Url={Url}", authUrl);
 
+        // A failed request stores nothing and leaves a given provider unchanged.
+        if (string.IsNullOrWhiteSpace(serverToken.AccessToken))
+            return null;
+
         if (tokenProvider == null)
         {
             tokenProvider = new TPUserTokenProvider
@@ -179,7 +183,7 @@ public class TPAuthServerAccess
                 tokenProvider.ClientId = clientId;
                 tokenProvider.ClientSecret = clientSecret;
             }
-            await _serverSideTokenStore.StoreTokensAsync(_clientId, tokenProvider).ConfigureAwait(false);
+            await _serverSideTokenStore.StoreTokensAsync(cacheKey, tokenProvider).ConfigureAwait(false);
         }
         else
         {
