@@ -43,9 +43,16 @@ public class TPTokenRefresher : IHostedService, IAsyncDisposable
 
     private async Task ExecuteTaskAsync(CancellationToken stoppingToken)
     {
-        await DoWorkAsync(stoppingToken);
-        // If DoWorkAsync throws, this line is skipped and the timer is never re-armed.
-        _timer!.Change(TimeSpan.FromSeconds(15), Timeout.InfiniteTimeSpan);
+        try
+        {
+            await DoWorkAsync(stoppingToken);
+        }
+        catch (Exception ex)
+        {
+            // A failed pass is logged and retried on the next tick.
+            Serilog.Log.Error(ex, "TPTokenRefresher pass failed");
+        }
+        _timer?.Change(TimeSpan.FromSeconds(15), Timeout.InfiniteTimeSpan);
     }
 
     private async Task DoWorkAsync(CancellationToken stoppingToken)
