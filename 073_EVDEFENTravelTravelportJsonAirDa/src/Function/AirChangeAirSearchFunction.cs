@@ -150,6 +150,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
 					CatalogOfferingsPerPage = EnableCachingAndMaxOffersPerPage,
 					SearchCriteriaFlight = searchCriteriaFlightlist,
 					PassengerCriteria = passengerCriteriaList,
+					SearchModifiersAir = searchModifiersAir,
 					BuildFromReservationWorkbench = new BuildFromReservationWorkbench
 					{
 						Type = "BuildFromReservationWorkbench",
