@@ -157,9 +157,9 @@ public class AirCreateAirSearchFunction : AirFunctionBase<CatalogProductOffering
     protected override AnalyzeErrorResult AnalyzeError(string errorText,
         FunctionResultEx<CatalogProductOfferingsResponseWrapper>? reply, DataContext context, string? errorShortMessage = null, string? errorDescription = null)
     {
-        // Only a reply with success or no status and with offerings present may have its errors
-        // downgraded; anything else goes to the base handling.
-        if (reply is not null && reply.ResultStatus is ResultStatusEnum.Success or null && reply.Answer?.CatalogProductOfferingsResponse?.CatalogProductOfferings is not null)
+        // Only a reply with success, partial success or no status and with offerings present may
+        // have its errors downgraded; anything else goes to the base handling.
+        if (reply is not null && reply.ResultStatus is ResultStatusEnum.Success or ResultStatusEnum.PartialSuccess or null && reply.Answer?.CatalogProductOfferingsResponse?.CatalogProductOfferings is not null)
         {
             // Flattens every carrier from the preferences, so errors from carriers the caller
             // asked for are never ignored.

@@ -147,14 +147,14 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
             => answer.CatalogProductOfferingsResponse;
 
         /// <summary>
-        /// Errors are downgraded only when the reply is complete (or has no status) and offerings
-        /// came back. Every error must qualify, or the base analysis decides. If all qualify, or
-        /// there are none, the result is Ok.
+        /// Errors are downgraded only when the reply is complete or incomplete (or has no status)
+        /// and offerings came back. Every error must qualify, or the base analysis decides. If all
+        /// qualify, or there are none, the result is Ok.
         /// </summary>
         protected override AnalyzeErrorResult AnalyzeError(string? errorText, FunctionResultEx<CatalogProductOfferingsResponseWrapper>? reply, DataContext context, string? errorShortMessage = null, string? errorDescription = null)
         {
             if (reply != null)
-                if (reply.ResultStatus is null or ResultStatusEnum.Complete)
+                if (reply.ResultStatus is null or ResultStatusEnum.Complete or ResultStatusEnum.Incomplete)
                     if (reply.Answer?.CatalogProductOfferingsResponse?.CatalogProductOfferings != null)
                     {
                         var supSuppliers = Csp.SearchOffersRequest?.CatalogProductOfferingsRequest?.SearchModifiersAir?.CarrierPreference?.SelectMany(cp => cp.Carriers?.Select(c => c) ?? []).ToArray();
