@@ -320,7 +320,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function {
                 // The error slot may hold either a typed ErrorResponse or its JSON text; a string
                 // cast to ErrorResponse gives null, so the next block parses the text.
                 var errorResponse = 
-                    !String.IsNullOrEmpty(baseResponse.AdditionalData[TpJsonAdditionalHackNames.ErrorResponseData] as string)
+                    String.IsNullOrEmpty(baseResponse.AdditionalData[TpJsonAdditionalHackNames.ErrorResponseData] as string)
                     ? baseResponse.AdditionalData[TpJsonAdditionalHackNames.ErrorResponseData] as ErrorResponse
                     : null;
 
