@@ -13,7 +13,7 @@ using FenvaTo.RestClient;
 
 using Air = FenvaTo.RestClient.Air;
 using Ticket = FenvaTo.RestClient.Air.Ticket;
-using FenvaTo.RestClient.Air.Ticket.Tickets.Item.WithIdentifierItemRequestBuilder; //WithIdentifierItemRequestBuilderGetQueryParameters
+using static FenvaTo.RestClient.Air.Ticket.Tickets.Item.WithIdentifierItemRequestBuilder; //WithIdentifierItemRequestBuilderGetQueryParameters
 using EVDEFEN.Travel.Model;
 using FenvaTo.RestClient.Models;
 using PaxTypeEnum = EVDEFEN.Travel.Telvonia.DataFabric.Gds.PaxTypeEnum;
