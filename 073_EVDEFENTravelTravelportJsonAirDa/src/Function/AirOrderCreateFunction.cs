@@ -64,7 +64,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
                 });
             }).ConfigureAwait(false);
 
-            return null;
+            return tempRes;
         }
 
         /// <summary>
