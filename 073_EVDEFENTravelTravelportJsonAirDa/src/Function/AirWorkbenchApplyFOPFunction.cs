@@ -258,6 +258,16 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
           }
         }
       };
+      if (passengerRef != null)
+      {
+        Csp.ApplyFOPRequest.TravelerIdentifierRef = new List<TravelerIdentifierRef>
+        {
+          new TravelerIdentifierRef
+          {
+            Value = passengerRef
+          }
+        };
+      }
 
       var answer = await CallAsync(context, ct).ConfigureAwait(false);
       // A null reply returns null, and in that case no payment Id or GUID reaches the caller.
