@@ -8,7 +8,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
     using EVDEFEN.Travel.DataFabric.Gds;
     using EVDEFEN.Travel.TravelportJsonAir.Clients;
     using FenvaTo.RestClient;
-    using FenvaTo.RestClient.Air.Book.Reservation.Reservations.Item.IdentifierItemRequestBuilder;
+    using static FenvaTo.RestClient.Air.Book.Reservation.Reservations.Item.IdentifierItemRequestBuilder;
     using FenvaTo.RestClient.Models;
     using Microsoft.Kiota.Abstractions;
     using CallServiceParams = AirWorkbenchCommitFunction.CallServiceParams;
