@@ -59,7 +59,6 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
             {
                 ScheduleChangeAcceptedInd = acceptScheduleChanges
             } : null;
-            Csp.Body = null;
 
             var answer = await CallAsync(context, ct).ConfigureAwait(false);
             return answer;
