@@ -7,7 +7,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
     using EVDEFEN.Travel.DataFabric.Gds;
     using EVDEFEN.Travel.TravelportJsonAir.Clients;
     using FenvaTo.RestClient;
-    using FenvaTo.RestClient.Air.Book.Session.Reservationworkbench.Buildfromlocator.BuildfromlocatorRequestBuilder;
+    using static FenvaTo.RestClient.Air.Book.Session.Reservationworkbench.Buildfromlocator.BuildfromlocatorRequestBuilder;
     using FenvaTo.RestClient.Models;
     using Microsoft.Kiota.Abstractions;
     using CallServiceParams = AirWorkbenchOpenFunction.CallServiceParams;
