@@ -48,14 +48,14 @@ public class FunctionResultEx<TAnswer> where TAnswer : class, IAdditionalDataHol
         GeneralizedResponse = generalizedResponse;
         // Missing error or warning lists become empty arrays, never null.
         ResultErrors = 
-            generalizedResponse.Result?.Error?.OfType<ErrorDetail>().ToArray()
+            generalizedResponse?.Result?.Error?.OfType<ErrorDetail>().ToArray()
             ?? [];
         ResultWarnings= 
-            generalizedResponse.Result?.Warning?.OfType<WarningDetail>().ToArray()
+            generalizedResponse?.Result?.Warning?.OfType<WarningDetail>().ToArray()
             ?? [];
-        ResultStatus = generalizedResponse.Result?.Status;
+        ResultStatus = generalizedResponse?.Result?.Status;
         // No Result block counts as AllGood; a Result with no Status counts as Failed.
-        ResultStatusEx = generalizedResponse.Result == null
+        ResultStatusEx = generalizedResponse?.Result == null
             ? ResultStatusEnum.AllGood
             : generalizedResponse.Result.Status ?? ResultStatusEnum.Failed;
     }

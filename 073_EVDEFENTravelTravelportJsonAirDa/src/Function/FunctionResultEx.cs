@@ -33,13 +33,13 @@ public class FunctionResultEx<TAnswer>
 
         GeneralizedResponse = generalizedResponse;
         // Entries that already are ErrorDetail or WarningDetail are taken as they are.
-        ResultErrors = generalizedResponse.Result?.Error?.OfType<ErrorDetail>().ToArray() ?? [];
-        ResultWarnings = generalizedResponse.Result?.Warning?.OfType<WarningDetail>().ToArray() ?? [];
+        ResultErrors = generalizedResponse?.Result?.Error?.OfType<ErrorDetail>().ToArray() ?? [];
+        ResultWarnings = generalizedResponse?.Result?.Warning?.OfType<WarningDetail>().ToArray() ?? [];
         {
             // Except drops entries already taken as details so none is counted twice. The
             // remaining plain Error entries are copied into ErrorDetail, and "upcasted" is
             // appended to their Type.
-            var errors = generalizedResponse.Result?.Error?.Except(ResultErrors).OfType<Error>().Select(e => new ErrorDetail()
+            var errors = generalizedResponse?.Result?.Error?.Except(ResultErrors).OfType<Error>().Select(e => new ErrorDetail()
             {
                 Type = e.Type + " upcasted to ErrorDetail",
                 Message = e.Message,
@@ -48,7 +48,7 @@ public class FunctionResultEx<TAnswer>
                 StatusCode = e.StatusCode,
             }).ToArray() ?? [];
 
-            var warnings = generalizedResponse.Result?.Warning?.Except(ResultWarnings).OfType<Warning>().Select(w => new WarningDetail()
+            var warnings = generalizedResponse?.Result?.Warning?.Except(ResultWarnings).OfType<Warning>().Select(w => new WarningDetail()
             {
                 Type = w.Type + " upcasted to WarningDetail",
                 Message = w.Message,
@@ -66,8 +66,8 @@ public class FunctionResultEx<TAnswer>
 
         // With no Result, ResultStatusEx is OK. A Result without a Status gives Error; otherwise
         // it is the status itself.
-        ResultStatus = generalizedResponse.Result?.Status;
-        ResultStatusEx = generalizedResponse.Result is not null
+        ResultStatus = generalizedResponse?.Result?.Status;
+        ResultStatusEx = generalizedResponse?.Result is not null
             ? generalizedResponse.Result.Status ?? ResultStatusEnum.Error
             : ResultStatusEnum.OK;
     }
