@@ -156,7 +156,7 @@ public partial class TravelportJsonAirSession : API.Internal.GdsSessionOptimizat
 					{
 						CabinAirEnum.PremiumEconomy => AirShoppingCabinClassOption.PremiumEconomy.ToString(),
 						CabinAirEnum.Business => AirShoppingCabinClassOption.Business.ToString(),
-						CabinAirEnum.First => AirShoppingCabinClassOption.Economy.ToString(),
+						CabinAirEnum.First => AirShoppingCabinClassOption.First.ToString(),
 						CabinAirEnum.AllClasses => AirShoppingCabinClassOption.Premium.ToString(),
 						CabinAirEnum.Economy => AirShoppingCabinClassOption.Economy.ToString(),
 						_ => "N/A",
