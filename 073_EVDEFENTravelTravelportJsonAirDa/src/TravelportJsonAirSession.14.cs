@@ -385,7 +385,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             // Null phones or e-mails leave the corresponding cache null rather than empty.
             gdsBooking.BookingPhoneCache = phones?.Select(x => new EVDEFEN.Travel.DataFabric.PhoneInfo()
             {
-                PhoneLocationInfo = new EVDEFEN.Travel.DataFabric.PhoneInfo.PhoneLocationInfoClass()
+                PhoneLocationInfo = x.PhoneLocationInfo == null ? null : new EVDEFEN.Travel.DataFabric.PhoneInfo.PhoneLocationInfoClass()
                 {
                     Code = x.PhoneLocationInfo.Code,
                     TypeCode = x.PhoneLocationInfo.TypeCode
@@ -400,7 +400,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                 AirPointCode = x.AirPointCode,
                 ContactName = x.ContactName,
                 Email = x.Email,
-                EmailLocationInfo = new EVDEFEN.Travel.DataFabric.EmailInfo.EmailLocationInfoClass()
+                EmailLocationInfo = x.EmailLocationInfo == null ? null : new EVDEFEN.Travel.DataFabric.EmailInfo.EmailLocationInfoClass()
                 {
                     Code = x.EmailLocationInfo.Code,
                     TypeCode = x.EmailLocationInfo.TypeCode
