@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
             try
             {
                 // 0. Initial Checks before
-                var officeId = pricingOfficeInfo.OfficeId;
+                var officeId = pricingOfficeInfo?.OfficeId ?? CurrentPCC;
                 // The evaluation must run on the session's current PCC. A different office throws,
                 // and the outer catch turns that into NoBetter.
                 if (officeId != CurrentPCC) throw new ApplicationException($"{nameof(OptimizationEvaluationAsync)} called with {nameof(pricingOfficeInfo)}={pricingOfficeInfo} " + 
@@ -210,7 +210,7 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                     if (conditions.OptimizationQuarantines is { Length: > 0 })
                     {
                         var segmentListExceptQuarantined = segmentRebookList.Where(conditions.IsNotQuarantined).ToArray();
-                        if (segmentListExceptQuarantined.Length != 0)
+                        if (segmentListExceptQuarantined.Length != segmentRebookList.Count())
                         {
                             await EVDEFEN.Travel.DataFabric.Gds.History.HistoryItemFindBetterValueDisabledByQuarantine.RecordAsync(context, this,
                                 conditions.OptimizationQuarantines, segmentRebookList, ct);
