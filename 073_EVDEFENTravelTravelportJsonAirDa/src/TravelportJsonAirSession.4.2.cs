@@ -119,14 +119,14 @@ public partial class TravelportJsonAirSession: GdsSessionOptimization
                 {
                     // Passengers and segments are loaded only to build a readable message. A seat
                     // whose passenger or segment is no longer found makes FirstOrDefault return
-                    // null, and calling ToString on it throws.
+                    // null, which leaves that part of the message empty.
                     var gdsPaxes = await gdsBook.GetPassengersAsync(context, false, ct);
                     var gdsSegments = gdsBook.GetRealFlightSegments(context);
                     var missingSeatNames = missingSeats.Select(s => s.before).Select(s => new
                     {
                         s.PaxTattoo,
-                        PaxString = gdsPaxes.FirstOrDefault(p => p.PaxIndex == s.PaxTattoo).ToString(),
-                        SegmentString = gdsSegments.FirstOrDefault(sg => sg.Tattoo == s.SegmentTattoo).ToString(),
+                        PaxString = gdsPaxes.FirstOrDefault(p => p.PaxIndex == s.PaxTattoo)?.ToString(),
+                        SegmentString = gdsSegments.FirstOrDefault(sg => sg.Tattoo == s.SegmentTattoo)?.ToString(),
                         s.SeatNumber
                     }).Select(s => $"{s.PaxTattoo} {s.PaxString} {s.SegmentString} SeatNumber={s.SeatNumber}").ToArray();
                     var missingSeatsMessage =
@@ -158,8 +158,8 @@ public partial class TravelportJsonAirSession: GdsSessionOptimization
                     var missingServicesNames = missingServices.Select(s => s.before).Select(s => new
                     {
                         s.Srvc.PaxIndex,
-                        PaxString = gdsPaxes.FirstOrDefault(p => p.PaxIndex == s.Srvc.PaxIndex).ToString(),
-                        SegmentString = gdsSegments.FirstOrDefault(sg => sg.Tattoo == s.Coupon.SegmentTattoo).ToString(),
+                        PaxString = gdsPaxes.FirstOrDefault(p => p.PaxIndex == s.Srvc.PaxIndex)?.ToString(),
+                        SegmentString = gdsSegments.FirstOrDefault(sg => sg.Tattoo == s.Coupon.SegmentTattoo)?.ToString(),
                         s.Srvc.RficCode,
                         s.Srvc.RficSubcode,
                         s.Srvc.CommercialName
