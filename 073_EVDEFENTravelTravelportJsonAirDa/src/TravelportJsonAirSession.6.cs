@@ -139,8 +139,8 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                         var missingSeatNames = missingSeats.Select(s => s.before)
                             .Select(s => new {
                                 s.PaxTattoo,
-                                PaxString = gdsPaxes.FirstOrDefault(p => p.PaxIndex == s.PaxTattoo).ToString(),
-                                SegmentString = gdsSegments.FirstOrDefault(sg => sg.Tattoo == s.SegmentTattoo).ToString(),
+                                PaxString = gdsPaxes.FirstOrDefault(p => p.PaxIndex == s.PaxTattoo)?.ToString(),
+                                SegmentString = gdsSegments.FirstOrDefault(sg => sg.Tattoo == s.SegmentTattoo)?.ToString(),
                                 s.SeatNumber })
                             .Select(s => $"{s.PaxTattoo} {s.PaxString} {s.SegmentString} SeatNumber={s.SeatNumber}")
                             .ToArray();
@@ -173,8 +173,8 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                             .Select(s => new
                             {
                                 s.Srvc.PaxIndex,
-                                PaxString = gdsPaxes.FirstOrDefault(p => p.PaxIndex == s.Srvc.PaxIndex).ToString(),
-                                SegmentString = gdsSegments.FirstOrDefault(sg => sg.Tattoo == s.Coupon.SegmentTattoo).ToString(),
+                                PaxString = gdsPaxes.FirstOrDefault(p => p.PaxIndex == s.Srvc.PaxIndex)?.ToString(),
+                                SegmentString = gdsSegments.FirstOrDefault(sg => sg.Tattoo == s.Coupon.SegmentTattoo)?.ToString(),
                                 s.Srvc.RficCode,
                                 s.Srvc.RficSubcode,
                                 s.Srvc.CommercialName  })
