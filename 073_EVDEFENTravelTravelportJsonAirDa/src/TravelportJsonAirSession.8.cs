@@ -91,8 +91,8 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
          MoneyValue? totalBaseFare = null, taxes = null;
          if (taxInclusiveValue?.Currency == totalAmount?.Currency )
          {
-            totalBaseFare = null;
-            taxes = offerIncLinePrice.Amount?.GetBase();
+            totalBaseFare = offerIncLinePrice.Amount?.GetBase();
+            taxes = null;
          }
          else
          {
@@ -201,7 +201,7 @@ public partial class TravelportJsonAirSession : GdsSessionOptimization
             }
          }
 
-         return (holds, void_, refunds, cashed);
+         return (holds, refunds, cashed, void_);
       }
       catch (ApplicationException)
       {
