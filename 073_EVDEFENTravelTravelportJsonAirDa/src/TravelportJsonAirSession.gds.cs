@@ -221,24 +221,25 @@ carrierCodes);
             {
                 OfferIDsFromPQ(pq, out _, out _, out _, out var offerProducts);
 
-                // This dictionary is rebuilt once per PQ, so a boundary pair is skipped only when
-                // an earlier PQ already added it. ToDictionary throws on a repeated (Origin,
-                // Destination) key.
+                // This dictionary is rebuilt once per PQ and updated as pairs are added, so a
+                // boundary pair already added is skipped. ToDictionary throws on a repeated
+                // (Origin, Destination) key.
                 var dict = flightSegmentPIdsList.ToDictionary(f => (f.originAirportOutter, f.destinationAirportOutter), f => f.flightSegments);
                 foreach (var offerProduct in offerProducts)
                 {
-                    // The appended (Length, 0) entry makes offerEnd the segment count when there
-                    // are no boundaries. Otherwise it is the smallest boundary Origin. For
-                    // example, origins 3 and 1 with 5 segments give min(3, 1, 5) = 1.
-                    var offerEnd = offerProduct.BoundaryIndexes
-                        .Concat(new[] { (Origin: offerProduct.FlightSegments.Length, Destination: 0) })
-                        .MinBy(_ => _.Origin)
-                        .Origin;
-
                     foreach (var offerBoundary in offerProduct.BoundaryIndexes)
                     {
                         if (dict.ContainsKey((offerBoundary.Origin, offerBoundary.Destination)))
                             continue;
+
+                        // The appended (Length, 0) entry makes offerEnd the segment count when no
+                        // later boundary exists. Otherwise it is the next boundary Origin after
+                        // this one. For example, origins 3 and 1 with 5 segments give 3 for 1.
+                        var offerEnd = offerProduct.BoundaryIndexes
+                            .Concat(new[] { (Origin: offerProduct.FlightSegments.Length, Destination: 0) })
+                            .Where(_ => _.Origin > offerBoundary.Origin)
+                            .MinBy(_ => _.Origin)
+                            .Origin;
 
                         // The count is offerEnd - Origin, and Take with zero or less yields an
                         // empty slice. Each slice must be non-empty, because flightSegments[0] is
@@ -246,6 +247,7 @@ carrierCodes);
                         var offerFlightSegments = offerProduct.FlightSegments.Skip(offerBoundary.Origin).Take(offerEnd - offerBoundary.Origin).ToArray();
 
                         flightSegmentPIdsList.Add((offerBoundary.Origin, offerBoundary.Destination, offerFlightSegments));
+                        dict[(offerBoundary.Origin, offerBoundary.Destination)] = offerFlightSegments;
                     }
                 }
             }
