@@ -165,9 +165,11 @@ namespace EVDEFEN.Guard.Detectors
 					// is not evaluated when the CSV is opened in a spreadsheet.
 					await using var writer = new CsvWriter(streamWriter, new CsvConfiguration(CultureInfo.InvariantCulture) {InjectionOptions = InjectionOptions.Escape});
 					writer.WriteComment("select datname, pid,usename, application_name, client_addr, client_hostname, client_port, backend_start, xact_start, query_start, wait_event_type, wait_event, state, query from pg_catalog.pg_stat_activity order by query_start");
+					await writer.NextRecordAsync();
 					// The header comes from PgConnectionInfo's property order, which must stay in
 					// step with the constructor arguments and the select's column order.
 					writer.WriteHeader(typeof(PgConnectionInfo));
+					await writer.NextRecordAsync();
 					while (await reader.ReadAsync(stoppingToken))
 					{
 						writer.WriteRecord(new PgConnectionInfo(
