@@ -235,9 +235,9 @@ sch as (
 
                         // This format replaces the one set per cell above. It controls how the
                         // dates appear on the chart axis.
-                        mainSheet.Cells[200, 1, 200, cell - 1].Style.Numberformat.Format = "d-mmm ddd";
-                        var dates = mainSheet.Cells[200, 1, 200, cell - 1].FullAddressAbsolute;
-                        var counts = mainSheet.Cells[201, 1, 201, cell - 1].FullAddressAbsolute;
+                        mainSheet.Cells[200, 1, 200, Math.Max(cell - 1, 1)].Style.Numberformat.Format = "d-mmm ddd";
+                        var dates = mainSheet.Cells[200, 1, 200, Math.Max(cell - 1, 1)].FullAddressAbsolute;
+                        var counts = mainSheet.Cells[201, 1, 201, Math.Max(cell - 1, 1)].FullAddressAbsolute;
 
                         chart.Series.Add(counts, dates);
                         chart.XAxis.Title.Text = "Processed last 30 days";
