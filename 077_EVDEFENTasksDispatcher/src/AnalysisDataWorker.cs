@@ -67,9 +67,9 @@ public class AnalysisDataWorker : BackgroundService
 
                     if (ml is not null)
                     {
-                        // The lock is released at once, so it only tests that no other exporter is
-                        // active; the export below runs without holding it.
-                        await ml.DisposeAsync();
+                        // The lock is held until the export below ends, so no other exporter runs
+                        // at the same time.
+                        await using var heldLock = ml;
 
                         await ClickhouseInitializer.InitializeAsync(ct)
                             .ConfigureAwait(false);
