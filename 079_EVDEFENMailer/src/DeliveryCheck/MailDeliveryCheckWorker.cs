@@ -99,7 +99,10 @@ public class MailDeliveryCheckWorker : BackgroundService
               // This uses the boolean returned by ReadPop3Async, which is !processed. When it is
               // false, the base delay drops to 1 second; the random additions below still apply.
               if (!processed)
+              {
                 delay = 1000; // 60_000 was too long to retry WaitMutex. So add before next step
+                hasFalse = true;
+              }
             }
             catch (Exception ex)
             {
