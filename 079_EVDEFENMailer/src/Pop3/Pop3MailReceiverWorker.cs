@@ -46,6 +46,10 @@ namespace EVDEFEN.Mailer.Pop3
                         catch (OperationCanceledException)
                         {
                         }
+                        catch (Exception ex)
+                        {
+                            logger.Error(ex, "Receiving messages for mailbox {ServerId} failed.", pop3Server.ServerId);
+                        }
                     }
                 }
 
@@ -58,7 +62,7 @@ namespace EVDEFEN.Mailer.Pop3
 
                     DateTime now = DateTimeHelper.BackOfficeNow;
                     // If nextStartBackOffice is not filled or less than now - we will have a delay of 1 minute to avoid abusing the service. If nextStartBackOffice is filled and nextStartBackOffice > now - we will have the delay that needs to specify the next startup (approximately 1 minute, no miliseconds).
-                    int delay = nextStartBackOffice < DateTime.MaxValue && nextStartBackOffice > now ? Math.Min(60000, (int)nextStartBackOffice.Subtract(now).TotalMilliseconds) : 60000;
+                    int delay = nextStartBackOffice < DateTime.MaxValue && nextStartBackOffice > now ? (int)Math.Min(60000, nextStartBackOffice.Subtract(now).TotalMilliseconds) : 60000;
 
                     try
                     {
