@@ -49,7 +49,9 @@ namespace EVDEFEN.Mailer.SendGrid
                     if (ct.IsCancellationRequested) break;
                 }
 
-                // This is reached only after the loop, and a cancelled loop reaches it too. Any
+                if (ct.IsCancellationRequested) return;
+
+                // This is reached only after the loop completes. A cancelled loop or any
                 // exception skips it, so the range stays due and is retried.
                 EmailSettings.SendGridLastUpdate = DateTime.UtcNow;
             }
@@ -94,7 +96,7 @@ namespace EVDEFEN.Mailer.SendGrid
 
                     DateTime now = DateTimeHelper.BackOfficeNow;
                     // If nextStartBackOffice is not filled or less than now - we will have a delay of 1 minute to avoid abusing the service. If nextStartBackOffice is filled and nextStartBackOffice > now - we will have the delay that needs to specify the next startup (approximately 1 minute, no miliseconds).
-                    int delay = nextStartBackOffice > now ? Math.Min(60000, (int)nextStartBackOffice.Subtract(now).TotalMilliseconds) : 60000;
+                    int delay = nextStartBackOffice > now ? (int)Math.Min(60000, nextStartBackOffice.Subtract(now).TotalMilliseconds) : 60000;
 
                     try
                     {
