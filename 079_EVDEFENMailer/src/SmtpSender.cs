@@ -160,6 +160,8 @@ namespace EVDEFEN.Mailer
 								{
 									var message = new Email();
 									email.CloneTo(message);
+									message.To = toItem.To;
+									message.SendSeparateEmails = false;
 									var serverResponse = await HttpSender.SendAsync(httpClient, context, message, ct)
 										.ConfigureAwait(false);
 									email.SendingErrorMsg = null;
@@ -175,19 +177,18 @@ namespace EVDEFEN.Mailer
 								if (ex.ErrorCode == SmtpErrorCode.RecipientNotAccepted)
 								{
 									WrongToAddressEmail.Send(context, email, $"Problem address is \"{ex.Mailbox}\".", ex.Mailbox);
-									if (candidate?.SmtpClient?.IsConnected != true)
-									{
-										break;
-									}
+									break;
 								}
 								else if (ex.Message.IndexOf("Maximum credits exceeded", StringComparison.OrdinalIgnoreCase) >= 0)
 								{
 									_freeze[clientIndex] = DateTime.UtcNow.AddMinutes(10);
+									_smtpClient.Remove(clientIndex);
 									if (candidate?.SmtpClient?.IsConnected == true)
 									{
 										await candidate.SmtpClient.DisconnectAsync(true, CancellationToken.None).ConfigureAwait(false);
 									}
 
+									candidate?.SmtpClient?.Dispose();
 									break;
 								}
 
@@ -275,16 +276,23 @@ namespace EVDEFEN.Mailer
 				else if (ex.Message.IndexOf("Maximum credits exceeded", StringComparison.OrdinalIgnoreCase) >= 0)
 				{
 					_freeze[clientIndex] = DateTime.UtcNow.AddMinutes(10);
+					_smtpClient.Remove(clientIndex);
 					if (candidate?.SmtpClient?.IsConnected == true)
 					{
 						await candidate.SmtpClient.DisconnectAsync(true, CancellationToken.None).ConfigureAwait(false);
 					}
+
+					candidate?.SmtpClient?.Dispose();
 				}
 			}
 			catch (SocketException ex)
 			{
 				email.SendingErrorMsg = ex.Message;
 				logger.Warning(ex, "SendEmailAsync SocketErrorCode:{SocketErrorCode} Message:{Message} on EmailId:{EmailId} from {FromEmail} to {AddressTo}", ex.SocketErrorCode, ex.Message, email.EmailId, email.FromEmail, email.To);
+			}
+			catch (BrivoLio.PostponeNeededException)
+			{
+				throw;
 			}
 			catch (Exception ex)
 			{
