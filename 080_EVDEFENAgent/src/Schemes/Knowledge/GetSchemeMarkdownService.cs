@@ -91,12 +91,12 @@ public static class GetSchemeMarkdownService
     /// </summary>
     private static string GetExits(StepKnowledge knowledge)
     {
-        // Start nodes and steps with no listed exits both report a single unlabeled exit; the
-        // Start check comes first, so a Start step with exits still reports one.
-        if (knowledge.Group == Flowchart.Data.FlowchartNodeShape.Start || knowledge.Exits.Count == 0)
-            return "one, no label.";
-        else if (knowledge.Group == Flowchart.Data.FlowchartNodeShape.End)
+        // End steps report no output. Start nodes and other steps with no listed exits both report
+        // a single unlabeled exit; a Start step with exits still reports one.
+        if (knowledge.Group == Flowchart.Data.FlowchartNodeShape.End)
             return "has no output.";
+        else if (knowledge.Group == Flowchart.Data.FlowchartNodeShape.Start || knowledge.Exits.Count == 0)
+            return "one, no label.";
         else
             return string.Join(", ", knowledge.Exits.Select(n => "\"" + n + "\"")) + ".";
     }
