@@ -93,9 +93,9 @@ public static class KnowledgeSchemeStepMarkdownService
         if (knowledge.Restrictions.Count == 0)
             return $"The {name} step is not available in any scheme type.";
 
-        // Listing every scheme type with identical GDS counts still prints the detailed list; the
-        // short "all types" text needs the full count and uneven GDS lists.
-        if (!IsUniqueGdsRestrictions(knowledge.Restrictions) &&
+        // The short "all types" text needs the full count of scheme types and identical GDS counts;
+        // otherwise the detailed list is printed.
+        if (IsUniqueGdsRestrictions(knowledge.Restrictions) &&
             knowledge.Restrictions.Count == _availableSchemeTypes.Length)
             return $"The {name} step is available in all types of schemes.";
 
@@ -136,9 +136,8 @@ public static class KnowledgeSchemeStepMarkdownService
         if (restrictions.Count == 0)
             return false;
 
-        // This counts the dictionary entries, so each GDS array is compared with the number of
-        // scheme types; for example, 3 types each with 3 GDS values count as uniform.
-        var gdsCount = restrictions.Values.Count;
+        // Each GDS array is compared with the length of the first one.
+        var gdsCount = restrictions.Values.First().Length;
 
         return restrictions.All(restriction => restriction.Value.Length == gdsCount);
     }
