@@ -56,8 +56,8 @@ public static class KnowledgeSchemeNodeExampleService
 				continue;
 			}
 
-			// Not awaited; any failure of this call is not observed here.
-			openSearchService.AddNodeExampleAsync(nodeExample);
+			// Awaited; any failure of this call reaches the caller.
+			await openSearchService.AddNodeExampleAsync(nodeExample).ConfigureAwait(false);
 		}
 	}
 
