@@ -36,21 +36,20 @@ namespace EVDEFEN.Agent.Schemes.Memory
         /// <param name="ct"></param>
         public async Task AddNodeExampleAsync(NodeExample example, CancellationToken ct)
         {
-            // The anonymous object serializes to a "class" field and an "example" field holding
+            // The anonymous object serializes to a "class" field and a "properties" field holding
             // the whole NodeExample; @class is needed because class is a C# keyword.
             var requestBody = new
             {
                 @class = "NodeExample",
-                example
+                properties = JObject.Parse(System.Text.Json.JsonSerializer.Serialize(example))
             };
 
             // Newtonsoft ignores the System.Text.Json JsonPropertyName attributes on NodeExample,
-            // so the nested fields are written under their C# property names.
+            // so the nested fields are first serialized with System.Text.Json to keep those names.
             var contentJson = new StringContent(JsonConvert.SerializeObject(requestBody),
                 System.Text.Encoding.UTF8, "application/json");
 
-            // The response status is not checked; a failed insert still reaches the console write
-            // below and the method returns normally.
+            // The response body is written to the console; a failed insert then throws.
             var response = await _httpClient.PostAsync($"{Endpoint}/v1/objects", contentJson, ct)
                 .ConfigureAwait(false);
 
@@ -58,6 +57,7 @@ namespace EVDEFEN.Agent.Schemes.Memory
                 .ConfigureAwait(false);
 
             Console.WriteLine(responseString);
+            response.EnsureSuccessStatusCode();
         }
 
         /// <summary>

@@ -27,8 +27,8 @@ namespace EVDEFEN.Agent.Schemes.Memory.Data
     public class NodeExample
     {
         /// <summary>
-        /// These names are the property names the class is queried by; Newtonsoft serialization in
-        /// WeaviateService does not read these attributes.
+        /// These names are the property names the class is queried by; WeaviateService serializes
+        /// with System.Text.Json, so it writes these names.
         /// </summary>
         [JsonPropertyName("client")] public string Client { get; set; }
         [JsonPropertyName("schemeType")] public string SchemeType { get; set; }
