@@ -147,7 +147,7 @@ namespace WebLog.Archived
 
             // Raw content alone counts as a request body when the message itself is empty.
             var hasRequest = request?.IsEmpty == false || !string.IsNullOrWhiteSpace(requestContent);
-            meta.RequestHeaders = LogDataHelper.MaskSensitiveHeaders(request?.Headers.ToString(), _settings.SensitiveHeaders);
+            meta.RequestHeaders = LogDataHelper.MaskSensitiveHeaders(FormatHeaders(request?.Headers), _settings.SensitiveHeaders);
             meta.HasRequest = hasRequest;
             var ext = _settings.DefaultRequestFileExtension;
             // The Message body is written below as text, so a configured protobuf extension is
@@ -211,7 +211,7 @@ namespace WebLog.Archived
             var meta = new MetaData(logItem);
             var hasResponse = response?.IsEmpty == false || !string.IsNullOrWhiteSpace(responseContent);
             meta.HasResponse = hasResponse;
-            meta.ResponseHeaders = LogDataHelper.MaskSensitiveHeaders(response?.Headers.ToString(), _settings.SensitiveHeaders);
+            meta.ResponseHeaders = LogDataHelper.MaskSensitiveHeaders(FormatHeaders(response?.Headers), _settings.SensitiveHeaders);
             meta.ResponseExt = _settings.DefaultResponseFileExtension;
             meta.SaveToLogItem(logItem);
             await UpdateMetaFileAsync(metaFilePath, meta, false).ConfigureAwait(false);
@@ -288,6 +288,20 @@ namespace WebLog.Archived
                 // has cleared the uploader.
                 _uploader?.Enqueue(filePath);
             }
+        }
+
+        private static string FormatHeaders(MessageHeaders headers)
+        {
+            if (headers == null)
+                return null;
+
+            var sb = new System.Text.StringBuilder();
+            for (int i = 0; i < headers.Count; i++)
+            {
+                using var reader = headers.GetReaderAtHeader(i);
+                sb.Append(headers[i].Name).Append(": ").AppendLine(reader.ReadInnerXml().ReplaceLineEndings(" "));
+            }
+            return sb.ToString();
         }
 
         private static bool ShouldLogResponse(IWebLoggingItem logItem)

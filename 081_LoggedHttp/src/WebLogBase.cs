@@ -155,7 +155,7 @@ public class HttpCallFileLogger : IWebLogger, IDisposable
             // The request counts as present if the message has a body or the raw content is
             // non-blank. When both are present, the message body is the one written below.
             var hasRequest = !request.IsEmpty || !string.IsNullOrWhiteSpace(requestContent);
-            meta.RequestHeaders = request.Headers.ToString().MaskSensitiveHeaders(_settings.SensitiveHeaders);
+            meta.RequestHeaders = FormatHeaders(request.Headers).MaskSensitiveHeaders(_settings.SensitiveHeaders);
             meta.HasRequest = hasRequest;
             var ext = _settings.DefaultRequestFileExtension;
             // A configured ".info.txt" extension, with or without the dot, becomes ".info.txt_",
@@ -227,7 +227,7 @@ public class HttpCallFileLogger : IWebLogger, IDisposable
         // with blank content records no response.
         var hasResponse = response?.IsEmpty == false || !string.IsNullOrWhiteSpace(responseContent);
         meta.HasResponse = hasResponse;
-        meta.ResponseHeaders = response?.Headers.ToString().MaskSensitiveHeaders(_settings.SensitiveHeaders);
+        meta.ResponseHeaders = FormatHeaders(response?.Headers)?.MaskSensitiveHeaders(_settings.SensitiveHeaders);
         meta.ResponseExt = _settings.DefaultResponseFileExtension;
         meta.SaveToLogItem(logItem);
         await UpdateMetaFileAsync(metaFilePath, meta, false).ConfigureAwait(false);
@@ -289,6 +289,20 @@ public class HttpCallFileLogger : IWebLogger, IDisposable
 
         // Always final. A call that reaches both ProcessedAsync and ErrorAsync is queued twice.
         await UpdateMetaFileAsync(metaFilePath, meta, true).ConfigureAwait(false);
+    }
+
+    private static string? FormatHeaders(MessageHeaders? headers)
+    {
+        if (headers is null)
+            return null;
+
+        var sb = new System.Text.StringBuilder();
+        for (int i = 0; i < headers.Count; i++)
+        {
+            using var reader = headers.GetReaderAtHeader(i);
+            sb.Append(headers[i].Name).Append(": ").AppendLine(reader.ReadInnerXml().ReplaceLineEndings(" "));
+        }
+        return sb.ToString();
     }
 
     /// <summary>
