@@ -607,7 +607,7 @@ public class LoggedHttpSession : IExternalSessionDescriptor, IDisposable, IAsync
             using var closeRequest = new HttpRequestMessage(HttpMethod.Head, "/");
             closeRequest.Headers.ConnectionClose = true;
 
-            BeforeNextCall();
+            Interlocked.Increment(ref _callNumber);
             var logItem = new HttpCallLogItem(SessionId, CallNumber) {
                 FunctionName = "Close HTTP session"
             };
@@ -648,7 +648,7 @@ public class LoggedHttpSession : IExternalSessionDescriptor, IDisposable, IAsync
             using var closeRequest = new HttpRequestMessage(HttpMethod.Head, "/");
             closeRequest.Headers.ConnectionClose = true;
 
-            BeforeNextCall();
+            Interlocked.Increment(ref _callNumber);
             var logItem = new HttpCallLogItem(SessionId, CallNumber) {
                 FunctionName = "Close HTTP session"
             };
