@@ -18,6 +18,7 @@ namespace LoggedHttp
 		private readonly List<IWebLogger> _loggers;
 		private readonly List<IHttpHandler> _handlers;
 		private readonly HashSet<IWebLogger> _initializedLoggers = new();
+		private readonly SemaphoreSlim _initLock = new(1, 1);
 		private readonly IExternalSessionDescriptor? _sessionDescriptor;
 		private readonly string? _sessionId;
 		private int _sequence;
@@ -46,9 +47,18 @@ namespace LoggedHttp
 			CancellationToken ct)
 		{
 			//Make sure this run before everything else for accurate duration timing
-			foreach (var logger in _loggers)
-				if (!_initializedLoggers.Contains(logger) && await logger.InitAsync().ConfigureAwait(false))
-					_initializedLoggers.Add(logger);
+			await _initLock.WaitAsync().ConfigureAwait(false);
+			try
+			{
+				foreach (var logger in _loggers)
+					if (!_initializedLoggers.Contains(logger) && await logger.InitAsync().ConfigureAwait(false))
+						lock (_initializedLoggers)
+							_initializedLoggers.Add(logger);
+			}
+			finally
+			{
+				_initLock.Release();
+			}
 
 			// The hooks are sorted on every call in ascending Order. The same order is used before
 			// and after the call.
@@ -57,7 +67,7 @@ namespace LoggedHttp
 
 			// Only loggers that finished InitAsync and are still enabled count. With none, no log
 			// item is built and no logger hook runs for this call.
-			var hasEnabledLoggers = _initializedLoggers.Any(x => x.Enabled);
+			var hasEnabledLoggers = SnapshotInitializedLoggers().Any(x => x.Enabled);
 			// Trace headers a caller put on its log item go out with the request, logged or not.
 #pragma warning disable IL2026
 			if (request.GetHttpCallLogItem()?.RequestTraceHeaders is { } traceHeaders)
@@ -125,7 +135,7 @@ namespace LoggedHttp
 				// InitAsync, which ran before the stopwatch started.
 				logItem.SerializationDuration = sw.ElapsedMilliseconds;
 				// The body is read as a string here so loggers get the text before it is sent.
-				var requestContent = request.Content == null ? null : await request.Content.ReadAsStringAsync(ct).ConfigureAwait(false);
+				var requestContent = beforeHttpRequestHandlersResult.Request.Content == null ? null : await beforeHttpRequestHandlersResult.Request.Content.ReadAsStringAsync(ct).ConfigureAwait(false);
 
 				var loggerTasks = _loggers
 					.Where(logger => logger.Enabled)
@@ -155,7 +165,7 @@ namespace LoggedHttp
 			HttpResponseMessage response;
 			try
 			{
-				response = await base.SendAsync(request, ct).ConfigureAwait(false);
+				response = await base.SendAsync(beforeHttpRequestHandlersResult.Request, ct).ConfigureAwait(false);
 				sw.Stop();
 			}
 			catch (OperationCanceledException e)
@@ -239,12 +249,18 @@ namespace LoggedHttp
 			return afterHttpRequestArguments;
 		}
 
+		private IWebLogger[] SnapshotInitializedLoggers()
+		{
+			lock (_initializedLoggers)
+				return _initializedLoggers.ToArray();
+		}
+
 		private async Task LogReceivedAsync(HttpCallLogItem? logItem, HttpResponseMessage response, string? responseContent)
 		{
 			if (logItem == null || _initializedLoggers.Count == 0)
 				return;
 
-			var loggerTasks = _initializedLoggers
+			var loggerTasks = SnapshotInitializedLoggers()
 				.Where(logger => logger.Enabled)
 				.Select(async l =>
 				{
@@ -268,7 +284,7 @@ namespace LoggedHttp
 			if (logItem == null || _initializedLoggers.Count == 0)
 				return;
 
-			var loggerTasks = _initializedLoggers
+			var loggerTasks = SnapshotInitializedLoggers()
 				.Where(logger => logger.Enabled)
 				.Select(async l =>
 				{
@@ -294,7 +310,7 @@ namespace LoggedHttp
 
 			logItem.Error = error;
 			logItem.Exception = e;
-			var loggerTasks = _initializedLoggers
+			var loggerTasks = SnapshotInitializedLoggers()
 				.Where(logger => logger.Enabled)
 				.Select(async l =>
 				{
