@@ -69,11 +69,10 @@ namespace EVDEFEN.Security.Authentication
             var user = _userStore?.FindByUsername(legacyTicket?.Name);
             ClaimsIdentity claimsIdentity;
 
-            // An unknown user still gets a ticket, with an unauthenticated-shaped identity
-            // carrying no name or role claims.
+            // An unknown user gets no ticket, so the cookie is treated as unreadable.
             if (user == null)
             {
-                claimsIdentity = new ClaimsIdentity("Cookies");
+                return null;
             }
             else
             {
