@@ -45,10 +45,9 @@ namespace EVDEFEN.Security.SystemEmail
                         destinationEmail = String.Join(";", SupportSettings.DebugModeAddresses);
                 }
 
-                // The debug addresses are also passed in the next argument in every mode, not only
-                // in debug mode.
+                // The debug addresses are also passed in the next argument, but only in debug mode.
                 return email1.Send(context, subject, propertyDictionary, creator, destinationEmail, "",
-                    String.Join(";", SupportSettings.DebugModeAddresses), 30, nameof(AuthTokenEmail), null,
+                    SupportSettings.IsDebugMode ? String.Join(";", SupportSettings.DebugModeAddresses) : "", 30, nameof(AuthTokenEmail), null,
                     EmailTypeEnum.Support);
             }
         }
@@ -82,7 +81,7 @@ namespace EVDEFEN.Security.SystemEmail
                 }
 
                 return email1.Send(context, subject, propertyDictionary, creator, destinationEmail, "",
-                    String.Join(";", SupportSettings.DebugModeAddresses), 30, "PinCodeEmail", null,
+                    SupportSettings.IsDebugMode ? String.Join(";", SupportSettings.DebugModeAddresses) : "", 30, "PinCodeEmail", null,
                     EmailTypeEnum.Support);
             }
         }

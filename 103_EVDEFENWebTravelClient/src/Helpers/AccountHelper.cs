@@ -166,7 +166,7 @@ namespace EVDEFEN.Web.TravelClient.Helpers
                 Email msg = new Email(true)
                 {
                     To = emailto,
-                    BCC = string.Join(";", Settings.SupportSettings.DebugModeAddresses),
+                    BCC = Settings.SupportSettings.IsDebugMode ? string.Join(";", Settings.SupportSettings.DebugModeAddresses) : "",
                     Priority = MimeKit.MessageImportance.Normal,
                     EmailType = EmailTypeEnum.Backoffice,
                     FromName = Settings.EmailSettings.SystemEmailSenderName,
@@ -251,7 +251,7 @@ namespace EVDEFEN.Web.TravelClient.Helpers
                 Email msg = new Email(true)
                 {
                     To = emailto,
-                    BCC = string.Join(";", Settings.SupportSettings.DebugModeAddresses),
+                    BCC = Settings.SupportSettings.IsDebugMode ? string.Join(";", Settings.SupportSettings.DebugModeAddresses) : "",
                     Priority = MimeKit.MessageImportance.Normal,
                     EmailType = EmailTypeEnum.Backoffice,
                     FromName = Settings.EmailSettings.SystemEmailSenderName,
