@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Security.Claims;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Authentication;
@@ -62,10 +63,16 @@ namespace EVDEFEN.Security
 		// Returns SignInStatus.LockedOut if the user was locked out
 		public override async Task<SignInResult> PasswordSignInAsync(ApplicationUser user, string password, bool isPersistent, bool lockoutOnFailure)
 		{
-			// Claims are added through UserManager before the password is checked, so they are
-			// stored whatever the result.
-			await UserManager.AddClaimAsync(user, new Claim("tg_pnr", "*")).ConfigureAwait(false);
-			await UserManager.AddClaimAsync(user, new Claim("tg_password_auth", true.ToString())).ConfigureAwait(false);
+			// Claims are added through UserManager before sign-in, only when the password is correct
+			// and only if they are not stored yet.
+			if (user != null && !(UserManager.SupportsUserLockout && await UserManager.IsLockedOutAsync(user).ConfigureAwait(false)) && await UserManager.CheckPasswordAsync(user, password).ConfigureAwait(false))
+			{
+				var claims = await UserManager.GetClaimsAsync(user).ConfigureAwait(false) ?? new List<Claim>();
+				if (!claims.Any(c => c.Type == "tg_pnr"))
+					await UserManager.AddClaimAsync(user, new Claim("tg_pnr", "*")).ConfigureAwait(false);
+				if (!claims.Any(c => c.Type == "tg_password_auth"))
+					await UserManager.AddClaimAsync(user, new Claim("tg_password_auth", true.ToString())).ConfigureAwait(false);
+			}
 			// On success the base class signs in through SignInAsync above, which sets the support
 			// tag.
 			var result = await base.PasswordSignInAsync(user, password, isPersistent, lockoutOnFailure).ConfigureAwait(false);
