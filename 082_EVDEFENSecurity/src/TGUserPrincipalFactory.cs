@@ -31,9 +31,12 @@ namespace EVDEFEN.Security
 				id.AddClaim(new Claim(Options.ClaimsIdentity.UserNameClaimType, userEmail));
 				id.AddClaim(new Claim("tg_email", userEmail));
 			}
-			// Added for every user; tg_email_confirmed is added as well only when IsApproved is
+			// Added only when IsApproved is not set; tg_email_confirmed is added instead when it is
 			// set.
-			id.AddClaim(new Claim("tg_email_unconfirmed", true.ToString()));
+			if (!user.IsApproved)
+			{
+				id.AddClaim(new Claim("tg_email_unconfirmed", true.ToString()));
+			}
 			// Any role with the TGAdmin flag gets the admin claim.
 			if ((user.ApplicationUserRole & ApplicationUserRoleEnum.CustomerService) == ApplicationUserRoleEnum.CustomerService)
 			{
