@@ -127,6 +127,7 @@ namespace EVDEFEN.InstanceCollector
                 while (candidateSelectors.Count > 0)
                 {
                     var hasBoosted = false;
+                    var ranInPass = new HashSet<Guid>();
                     foreach (var candidateSelector in candidateSelectors)
                     {
                         ct.ThrowIfCancellationRequested();
@@ -150,6 +151,7 @@ namespace EVDEFEN.InstanceCollector
                         var counters = await scheme.PrepareNewInstancesAsync(context, candidateSelector, boostRun|forcedCollecting, ct, dryRun, watchdog)
                             .ConfigureAwait(false);
                         selectorTime[candidateSelector.GuidId] = DateTime.UtcNow;
+                        ranInPass.Add(candidateSelector.GuidId);
                         created += counters.Created;
                         run += counters.Run;
                         skipped += counters.Skipped;
@@ -180,7 +182,9 @@ namespace EVDEFEN.InstanceCollector
                             {
                                 // The delay is measured from when this selector last finished, and
                                 // it depends on the current local minute.
-                                var dt = selectorTime[candidateSelector.GuidId].AddMilliseconds(CandidateSelector.GetBoostDelay(localNow.Minute));
+                                var dt = ranInPass.Contains(candidateSelector.GuidId)
+                                    ? selectorTime[candidateSelector.GuidId].AddMilliseconds(CandidateSelector.GetBoostDelay(localNow.Minute))
+                                    : selectorTime[candidateSelector.GuidId];
                                 selectorTime[candidateSelector.GuidId] = dt;
                                 logger.LogDebug("Scheme '{SchemeName}' v{SchemeVersion} [{SchemeId}]: Selector {SelectorName} [{SelectorGuid}] in end-of-day boost mode. Next start: {NextStart}",
                                     scheme.Name, scheme.VersionNumber, scheme.SchemeGuid, 
