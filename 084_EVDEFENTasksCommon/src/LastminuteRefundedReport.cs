@@ -71,6 +71,7 @@ from (
 		e.eventtime, 'Ticket' as type, e.historysession s
 	from historyevent e
 	where e.eventtime > :startdate
+		and e.eventtime <= :enddate
 		--and  data->>'ToRefund' is not null
 		and e.eventnumber =5236
 		--and e.historysession =551067
@@ -80,6 +81,7 @@ from (
 		e.eventtime, 'Emd' as type, e.historysession s
 	from historyevent e
 	where e.eventtime > :startdate
+		and e.eventtime <= :enddate
 		and  data->>'EmdsToRefund' is not null
 		and e.eventnumber =5236
 

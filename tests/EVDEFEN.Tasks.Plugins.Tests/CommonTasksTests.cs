@@ -50,7 +50,7 @@ public class CommonTasksTests
         var session = Report.Sql("INSERT INTO historysession (startdate, workitem, start, finish, processid, hostname, appname) VALUES (current_date, $1, now(), now(), 1, 'h', 'a') RETURNING id", instanceId);
         Report.Sql("""
             INSERT INTO historyevent (sessionstartdate, historysession, eventnumber, eventclass, eventtime, entityid, data)
-            VALUES (current_date, $1, 5236, 0, now() at time zone 'utc', $2, $3::jsonb)
+            VALUES (current_date, $1, 5236, 0, date_trunc('month', now() at time zone 'utc') - interval '15 days', $2, $3::jsonb)
             """, session, Guid.NewGuid(), """
             {"ToRefund": [
                {"Ticket": {"PNR": "LMN001", "DisplayTicketNo": "176-1111111111", "CarrierCode": "EK"}, "Refunded": true},
