@@ -47,8 +47,8 @@ namespace BelbeRix
         // the travel client site: a user who sees every support issue, not only their own
         PublicUser = CustomerService,
         NDC1FManager = 1073741824,
-        // max for int32 is 2147483647 and it & int64 is -2147483648 with -1 value 
-        TicketUser = int.MinValue,
+        // max for int32 is 2147483647, so this bit 31 value needs the long type
+        TicketUser = 2147483648,
         /// <summary>
         /// Bit 32. It fits only because the underlying type is long.
         /// </summary>
