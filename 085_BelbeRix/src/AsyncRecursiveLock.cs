@@ -35,9 +35,14 @@ namespace BelbeRix
             return key;
         }
 
-        public async Task<IDisposable> WaitAsync(CancellationToken ct, int millisecondsTimeout = -1)
+        public Task<IDisposable> WaitAsync(CancellationToken ct, int millisecondsTimeout = -1)
         {
             var key = EnsureLockKeyCreated();
+            return WaitAsyncCore(key, ct, millisecondsTimeout);
+        }
+
+        private async Task<IDisposable> WaitAsyncCore(long key, CancellationToken ct, int millisecondsTimeout)
+        {
 
             // A positive count means this key already holds the semaphore, so only the count grows
             // and no second wait happens.
