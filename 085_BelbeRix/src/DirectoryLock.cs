@@ -131,13 +131,15 @@ public class DirectoryLock : IDisposable
 			{
 				try
 				{
+					using var	watchStop = new CancellationTokenSource();
 					// Resumes when the delay ends or the file changes, is deleted or is already
 					// absent.
 					await Task.WhenAny
 					(
 						Task.Delay(restTimeout, ct),
-						WhenFileIsFree(_filePath)
+						WhenFileIsFree(_filePath, watchStop.Token)
 					).ConfigureAwait(false);
+					watchStop.Cancel();
 				}
 				catch (Exception)
 				{
@@ -173,7 +175,7 @@ public class DirectoryLock : IDisposable
 	/// Completes when the file is absent, changed or deleted, or when the watcher reports an error.
 	/// Each handler disposes the watcher.
 	/// </summary>
-	private static Task WhenFileIsFree(string path)
+	private static Task WhenFileIsFree(string path, CancellationToken stop)
 	{
 		if (!File.Exists(path))
 			return Task.FromResult(true);
@@ -203,6 +205,7 @@ public class DirectoryLock : IDisposable
 		watcher.Deleted += fsHandler;
 		watcher.Error += errHandler;
 		watcher.EnableRaisingEvents = true;
+		stop.Register(() => watcher.Dispose());
 
 		return tcs.Task;
 	}
