@@ -54,7 +54,7 @@ namespace BelbeRix.Html
 
             ["hs-segment-passed"] = "font-family:monospace;color:#64748B;",
             ["hs-segment-cancelled"] = "background:#FEE2E2;font-family:monospace;color:#334155;",
-            ["hs-bg-segment-changed"] = "background:#FEE2E2;font-family:monospace;color:#FEF3C7;",
+            ["hs-bg-segment-changed"] = "background:#FEE2E2;font-family:monospace;color:#334155;",
 
             ["hs-badge-warning"] = "background:#FEF3C7;border-radius:2px;padding:2px 8px;color:#B45309;font-weight:400;font-size:12px;line-height:140%;display:inline-block;",
             ["hs-badge-danger"] = "background:#FEE2E2;border-radius:2px;padding:2px 8px;color:#B91C1C;font-weight:400;font-size:12px;line-height:140%;display:inline-block;",
