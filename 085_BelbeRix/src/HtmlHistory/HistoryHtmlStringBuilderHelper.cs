@@ -102,7 +102,7 @@ namespace BelbeRix.HtmlHistory
 
             if (!string.IsNullOrWhiteSpace(title))
             {
-                sb.Append(" title=\"").Append(title).Append('"');
+                sb.Append(" title=\"").Append(WebUtility.HtmlEncode(title)).Append('"');
             }
 
             // With no indent and no style, a bare <div> is written.
@@ -147,7 +147,7 @@ namespace BelbeRix.HtmlHistory
 
                 if (!string.IsNullOrWhiteSpace(title))
                 {
-                    sb.Append(" title=\"").Append(title).Append('"');
+                    sb.Append(" title=\"").Append(WebUtility.HtmlEncode(title)).Append('"');
                 }
 
                 // с классами и возможностью других аттрибутов стилей
