@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security.Claims;
 using System.Security.Principal;
 using System.Threading;
 
@@ -39,7 +40,9 @@ public class PrincipalDomain
   public IPrincipal ToPrincipal()
   {
     // A null name becomes an empty identity name.
-    var identity = new GenericIdentity(UserName ?? "");
+    ClaimsIdentity identity = IsAuthenticated
+      ? new GenericIdentity(UserName ?? "")
+      : new ClaimsIdentity(new[] { new Claim(ClaimTypes.Name, UserName ?? "") });
     return new GenericPrincipal(identity, Roles);
   }
 
