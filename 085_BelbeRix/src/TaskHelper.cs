@@ -247,8 +247,14 @@ namespace BelbeRix
                 }, null
             );
             // This blocks the calling thread until the posted work finishes or throws.
-            synch.BeginMessageLoop();
-            System.Threading.SynchronizationContext.SetSynchronizationContext(oldContext);
+            try
+            {
+                synch.BeginMessageLoop();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(oldContext);
+            }
         }
 
         public static T RunSync<T>(Func<Task<T>> task)
@@ -276,9 +282,14 @@ namespace BelbeRix
                     }
                 }, null
             );
-            synch.BeginMessageLoop();
-
-            System.Threading.SynchronizationContext.SetSynchronizationContext(oldContext);
+            try
+            {
+                synch.BeginMessageLoop();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(oldContext);
+            }
             return ret;
         }
     }
