@@ -204,6 +204,9 @@ namespace BelbeRix
             sb.HtmlRowBegin();
             for (int i = 0; i < row.Length; i++)
             {
+                // A cell covered by a row span above it is not written.
+                if (rowSpans != null && rowSpans[rowIndex][i] == 0)
+                    continue;
                 string cell = row[i];
                 TextAlignEnum align = aligns[i];
                 sb.HtmlRowCell(cell, align, rowSpans != null ? rowSpans[rowIndex][i] : 1, drawUnderRowLine, CellClasses[i]);
@@ -240,9 +243,11 @@ namespace BelbeRix
                     rowSpans[i][j] = 1;
                     if (i == 0)
                         continue;
-                    if (_data[i] == _data[i - 1])
+                    if (_data[i][j] == _data[i - 1][j] && (j == 0 || rowSpans[i][j - 1] == 0))
                     {
-                        rowSpans[i - rowSpans[i][j]][j]++;
+                        int k = i - 1;
+                        while (rowSpans[k][j] == 0) k--;
+                        rowSpans[k][j]++;
                         rowSpans[i][j] = 0;
                     }
                 }
