@@ -240,6 +240,9 @@ namespace BelbeRix
             sb.HtmlRowBegin(row.HtmlClass);
             for (int i = 0; i < row.Cells.Length; i++)
             {
+                // A cell covered by a row span above it is not written.
+                if (rowSpans != null && rowSpans[rowIndex][i] == 0)
+                    continue;
                 Cell cell = row.Cells[i];
                 TextAlignEnum align = aligns[i];
                 sb.HtmlRowCell(cell.Text, cell.Align ?? align, rowSpans != null ? rowSpans[rowIndex][i] : 1, drawUnderRowLine, cell.HtmlClass ?? CellClasses[i]);
@@ -276,9 +279,11 @@ namespace BelbeRix
                     rowSpans[row][c] = 1;
                     if (row == 0)
                         continue;
-                    if (_rows[row] == _rows[row - 1])
+                    if (_rows[row].Cells[c].Equals(_rows[row - 1].Cells[c]) && (c == 0 || rowSpans[row][c - 1] == 0))
                     {
-                        rowSpans[row - rowSpans[row][c]][c]++; // add one to previous row
+                        int anchor = row - 1;
+                        while (rowSpans[anchor][c] == 0) anchor--;
+                        rowSpans[anchor][c]++; // add one to the row that starts the span
                         rowSpans[row][c] = 0;
                     }
                 }
