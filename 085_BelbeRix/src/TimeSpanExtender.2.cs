@@ -24,11 +24,11 @@ public static class TimeSpanExtender
 
     public static string ToShortestString(this TimeSpan ts)
     {
-        // Whole hours are shown as total hours rounded by N0, so 90 minutes shows "2:30" and 2
+        // Whole hours are shown as total hours truncated to whole hours, so 90 minutes shows "1:30" and 2
         // hours shows "2".
         return ts.Minutes == 0 ?
-           $"{ts.TotalHours:N0}" :
-           $"{ts.TotalHours:N0}:{ts.Minutes:D2}";
+           $"{(int)ts.TotalHours:N0}" :
+           $"{(int)ts.TotalHours:N0}:{ts.Minutes:D2}";
     }
 
     public static string ToTZ(this TimeSpan ts)
