@@ -68,8 +68,9 @@ public abstract class ActionBase
     
     public async Task<ActionResultAnswer> DoActionAsync(WorkItem item, DataContext context, CancellationToken ct)
     {
-        // Once an action has run a dry-run item, it stays in dry-run mode for later runs too,
-        // because the flag is only ever OR-ed in.
+        // The item's dry-run flag applies to this run only; the action's own value is restored
+        // when the run ends.
+        var ownDryRun = DryRun;
         DryRun |= item.DryRun;
         var result = NewActionResultData();
         result.Start(this, item);
@@ -202,6 +203,7 @@ public abstract class ActionBase
         {
             if (!hadDryRunToken && DryRun)
                 context.SetDryRun(false);
+            DryRun = ownDryRun;
         }
         
         // Each run's result is stored here, so the last run is visible whichever branch ended it.
