@@ -113,8 +113,9 @@ public abstract class ActionBase
 
     public async Task<ActionResultAnswer> DoActionAsync(WorkItem item, DataContext context, CancellationToken ct)
     {
-        // Compound OR makes dry-run sticky: once an item turns it on, this action instance stays
-        // in dry-run for later calls.
+        // Compound OR turns dry-run on for this call when the item asks for it; the previous
+        // value is restored when the call ends.
+        bool wasDryRun = DryRun;
         DryRun |= item.DryRun;
         // Created before the try block, so a missing constructor throws to the caller instead of
         // being turned into an Error result.
@@ -247,6 +248,7 @@ public abstract class ActionBase
                 // dry-run setting survives.
                 if (!hadDryRunToken && DryRun)
                     context.SetDryRun(false);
+                DryRun = wasDryRun;
             }
 
         // Kept for derived actions, which can read the latest answer through _lastResult.
