@@ -128,8 +128,8 @@ public class HttpServerNotificationAction
 
     public string Token => Template?.Token ?? _token;
     /// <summary>
-    /// Has a setter because AuthorizeAsync stores a fetched bearer token here. The getter Token
-    /// still returns a non-null template token in preference to it.
+    /// The configured token; a fetched bearer token is not stored here. The getter Token returns
+    /// a non-null template token in preference to it.
     /// </summary>
     private string _token { get; set; }
 
@@ -258,7 +258,7 @@ public class HttpServerNotificationAction
 
                 // Counts sends, starting at 1. A non-success status or an
                 // IOException/SocketException (direct, or as the inner exception of an
-                // HttpRequestException) uses up one attempt and waits 5 seconds. Once the count
+                // HttpRequestException), or a client timeout, uses up one attempt and waits 5 seconds. Once the count
                 // reaches NumbersOfAttempts, the action records the error and returns Complete,
                 // not Error. With the default of 5, that is five sends and four waits.
                 var attempts = 1;
@@ -404,6 +404,19 @@ public class HttpServerNotificationAction
                         }
                         attempts++;
                     }
+                    catch (OperationCanceledException canceledException) when (!ct.IsCancellationRequested)
+                    {
+                        // The client's 100 s timeout, not a cancellation of this run: retried
+                        // like a transport failure.
+                        Logger.Warning(canceledException, "Exception when sending request");
+                        if (attempts >= NumbersOfAttempts)
+                        {
+                            CollectInfoFromInnerException(context, Title, httpSession, result, canceledException,
+                                strUrl, objects);
+                            return ActionStateEnum.Complete;
+                        }
+                        attempts++;
+                    }
                     catch (SocketException socketException)
                     {
                         Logger.Warning(socketException, "Exception when sending request");
@@ -427,7 +440,7 @@ public class HttpServerNotificationAction
                         break;
                 }
             }
-            catch (OperationCanceledException)
+            catch (OperationCanceledException) when (ct.IsCancellationRequested)
             {
                 HistoryItemHttpServerNotificationError.Record(context, Title, "Execution was cancelled", httpSession);
                 Logger.Error("HttpNotification. HttpServerNotificationAction.OnDoActionAsync. Timeout occurred on data sending ");
@@ -669,12 +682,13 @@ public class HttpServerNotificationAction
                             Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + ":" + Password)));
                     break;
                 case HttpAuthenticationMethodEnum.BearerToken:
-                    // A token is fetched only when neither the template nor an earlier run
-                    // supplied one. After that it is kept on the instance and reused.
-                    if (String.IsNullOrWhiteSpace(Token)) _token = await GetBearerTokenAsync(context, httpSession, ct).ConfigureAwait(false);
-                    if (String.IsNullOrWhiteSpace(Token)) return false;
+                    // A token is fetched only when none is configured. The fetched token is used
+                    // for this run only, so each later run requests a fresh one.
+                    var token = Token;
+                    if (String.IsNullOrWhiteSpace(token)) token = await GetBearerTokenAsync(context, httpSession, ct).ConfigureAwait(false);
+                    if (String.IsNullOrWhiteSpace(token)) return false;
                     httpSession.HttpClient.DefaultRequestHeaders.Authorization =
-                        new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", Token);
+                        new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
                     break;
             }
 

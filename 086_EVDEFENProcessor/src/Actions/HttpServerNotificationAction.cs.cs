@@ -273,6 +273,20 @@ public class HttpServerNotificationAction : ActionBase
 
                         attempt++;
                     }
+                    catch (OperationCanceledException e) when (!ct.IsCancellationRequested)
+                    {
+                        Logger.Warning(e, "Exception when sending request");
+
+                        if (attempt >= NumbersOfAttempts)
+                        {
+                            await CollectInfoFromInnerExceptionAsync(context, Title, httpSession, result, e,
+                                endpointUrl, dataForSending, true,
+                                ct);
+                            return ActionStateEnum.Complete;
+                        }
+
+                        attempt++;
+                    }
                     catch (SocketException e)
                     {
                         Logger.Warning(e, "Exception when sending request");
@@ -295,7 +309,7 @@ public class HttpServerNotificationAction : ActionBase
                     await Task.Delay(5000, ct).ConfigureAwait(false);
                 } while (attempt <= NumbersOfAttempts && !ct.IsCancellationRequested);
             }
-            catch (OperationCanceledException)
+            catch (OperationCanceledException) when (ct.IsCancellationRequested)
             {
                 await HistoryItemHttpServerNotificationError.RecordAsync(context, Title, "Execution was cancelled", httpSession, ct);
                 Logger.Error("HttpNotification. HttpServerNotificationAction.OnDoActionAsync. Timeout occurred on data sending ");
@@ -516,15 +530,15 @@ public class HttpServerNotificationAction : ActionBase
                         Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + ":" + Password)));
                     break;
                 case HttpAuthenticationMethodEnum.BearerToken:
-                    // A token is requested only when none is configured. The fetched token is kept
-                    // in _token, so later runs of this same instance reuse it when the template
-                    // gives no token.
-                    if (string.IsNullOrWhiteSpace(Token))
-                        _token = await GetBearerTokenAsync(context, httpSession, ct).ConfigureAwait(false);
+                    // A token is requested only when none is configured. The fetched token is used
+                    // for this run only, so each later run of this instance requests a fresh one.
+                    var token = Token;
+                    if (string.IsNullOrWhiteSpace(token))
+                        token = await GetBearerTokenAsync(context, httpSession, ct).ConfigureAwait(false);
 
-                    if (string.IsNullOrWhiteSpace(Token)) return false;
+                    if (string.IsNullOrWhiteSpace(token)) return false;
                     httpSession.HttpClient.DefaultRequestHeaders.Authorization =
-                        new AuthenticationHeaderValue("Bearer", Token);
+                        new AuthenticationHeaderValue("Bearer", token);
                     break;
             }
 
