@@ -384,7 +384,7 @@ public class SenderInfo
 	{
 		// Duplicates are left out by Equals, so the same scheme version or step is listed once
 		// however often it is found.
-		if (References.Any(reference.Equals)) return;
+		if (References.Any(x => reference.Equals((object)x))) return;
 
 		// The references are kept sorted: default sender, system sender, scheme error senders,
 		// then step senders, each group by Name.
@@ -447,8 +447,8 @@ public class TestEmailsCreator:
 			{
 				ct.ThrowIfCancellationRequested();
 
-				// Steps without an inline template are skipped even when they carry a template id.
-				if (step.EmailTemplate is null)
+				// Steps with neither an inline template nor a template id are skipped.
+				if (step.EmailTemplate is null && step.EmailTemplateId is null)
 				{
 					continue;
 				}
