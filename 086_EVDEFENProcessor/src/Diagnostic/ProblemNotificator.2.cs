@@ -91,13 +91,13 @@ namespace EVDEFEN.Processor.Diagnostic
 
                     string summaryHtml = await problemData.GetProblemSummaryHtml(context, notificationType, ct);
                     string descriptionHtml = await problemData.GetProblemDescriptionHtml(context, notificationType, ct);
-                    // The failure is recorded as an Email notification, so the Email silence
-                    // interval stops this problem from being retried each hour.
+                    // The failure is recorded as a notification of this type, so its silence
+                    // interval stops this problem from being retried on every run.
                     if (string.IsNullOrWhiteSpace(summaryHtml) && string.IsNullOrWhiteSpace(descriptionHtml))
                     {
                         _logger.Debug("No problem text for problem {Id}", problem.Index);
                         result.Add($"No problem text for {problem.ProblemType} Id={problem.ProblemId}");
-                        await problem.RegisterNotificationAsync(context, new NotificationSent(NotificationTypeEnum.Email, DateTime.UtcNow, string.Empty, $"Error:No problem text generated for problem data"), ct);
+                        await problem.RegisterNotificationAsync(context, new NotificationSent(notificationType, DateTime.UtcNow, string.Empty, $"Error:No problem text generated for problem data"), ct);
                         continue;
                     }
 

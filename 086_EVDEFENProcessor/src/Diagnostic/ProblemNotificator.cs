@@ -86,12 +86,12 @@ namespace EVDEFEN.Processor.Diagnostic
 					string summaryHtml = await problemData.GetProblemSummaryHtml(context, notificationType, ct);
 					string descriptionHtml = await problemData.GetProblemDescriptionHtml(context, notificationType, ct);
 					// Empty text is still recorded as a notification, so it is reported no more
-					// often than real mail.
+					// often than a real notification of that type.
 					if (string.IsNullOrWhiteSpace(summaryHtml) && string.IsNullOrWhiteSpace(descriptionHtml))
 					{
 						_logger.Debug("No problem text for problem {Id}", problem.Index);
 						result.Add($"No problem text for {problem.ProblemType} Id={problem.ProblemId}");
-						await problem.RegisterNotificationAsync(context, new NotificationSent(NotificationTypeEnum.Email, DateTime.UtcNow, string.Empty, "Error:No problem text generated for problem data"), ct);
+						await problem.RegisterNotificationAsync(context, new NotificationSent(notificationType, DateTime.UtcNow, string.Empty, "Error:No problem text generated for problem data"), ct);
 					}
 					else
 					{
