@@ -152,7 +152,7 @@ public class HistoryItemConditionResultEx : HistoryItemConditionBase
             ICondition cond = r.Condition;
             // Null when the result has no sub-results, which the display treats the same as an
             // empty array.
-            var subXRes = r.Results?.SelectMany(x => BuildCheckResults(context, cond, x)).ToArray();
+            var subXRes = r.Results?.SelectMany(x => BuildCheckResults(context, x.Condition, x)).ToArray();
 
             string title = cond.CheckTitle(r.CheckedItemName);
             // An entry with a blank title is not kept itself. Its sub-results move up one level,

@@ -141,7 +141,7 @@ public class HistoryItemConditionResultEx : HistoryItemConditionBase
 		foreach(var r in results)
 		{
 			var innerCondition = r.Condition;
-			var extractedCheckResults = r.Results?.SelectMany(x => BuildCheckResults(context, innerCondition, x)).ToArray();
+			var extractedCheckResults = r.Results?.SelectMany(x => BuildCheckResults(context, x.Condition, x)).ToArray();
 			var checkTitle = innerCondition.CheckTitle(r.CheckedItemName);
 
 			// A result with no check title gets no node of its own; its nested results move up one
