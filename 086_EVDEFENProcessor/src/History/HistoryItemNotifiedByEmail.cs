@@ -46,9 +46,8 @@ public class HistoryItemNotifiedByEmail : HistoryItemBase
 	{
 		var data = GetData<Data>(historyEvent);
 
-		// Details are produced only when EmailId is not positive. Missing data yields the text
-		// "EmailId: " with nothing after it.
-		return data?.EmailId > 0 ? null : $"EmailId: {data?.EmailId}";
+		// Details are produced only when EmailId is positive. Missing data yields no details.
+		return data?.EmailId > 0 ? $"EmailId: {data.EmailId}" : null;
 	}
 
 	public static void Record(DataContext context, IExternalSessionDescriptor? gdsSession, string title, long emailId)
