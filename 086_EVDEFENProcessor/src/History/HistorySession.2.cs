@@ -319,6 +319,8 @@ namespace EVDEFEN.Processor.History
             if (evt.IsCostReduce) _hasCostReduce = true;
             if (evt.IsIssueTicket) _hasIssuedTicket = true;
             if (evt.IsNewTicketDetected) _isNewTicketDetected = true;
+            if (evt.HasHxRecovery) HasHxRecovery = true;
+            if (evt.HasHttpCall) HasHttpCalls = true;
             
             if (evt.EventClass <= WorkHistoryItemClassEnum.Error)
             {

@@ -581,6 +581,10 @@ namespace EVDEFEN.Processor.History
                 _hasIssuedTicket = true;
             if (evt.IsNewTicketDetected)
                 _isNewTicketDetected = true;
+            if (evt.HasHxRecovery)
+                HasHxRecovery = true;
+            if (evt.HasHttpCall)
+                HasHttpCalls = true;
             if (evt.EventClass <= WorkHistoryItemClassEnum.Error)
             {
                 LastError = evt.GetTitleAndDetails(context); //Keep error here
