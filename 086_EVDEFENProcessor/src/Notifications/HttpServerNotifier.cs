@@ -57,6 +57,10 @@ public class HttpServerNotifier : NotifierBase
 			if (result.State == ActionStateEnum.Complete) return NotifyResult.Notified();
 			return NotifyResult.NeedRetry(result.ErrorInfo ?? "Unknown");
 		}
+		catch (System.OperationCanceledException e) when (ct.IsCancellationRequested)
+		{
+			return NotifyResult.NeedRetry(e.Message);
+		}
 		catch (System.Exception e)
 		{
 			// Unlike the email notifier, a thrown exception here is a final error with no retry.
