@@ -32,9 +32,8 @@ public abstract class NotifierBase(bool editMode, NotifierTypeEnum notifierType)
 
     public sealed override string Id
     {
-        // Incident type is written as its enum name here, yet the setter parses it with
-        // long.Parse, so a string read back from this getter does not round-trip through the
-        // setter unless the enum has no name for that value.
+        // Incident type is written as its enum name here; the setter accepts either the enum
+        // name or its numeric value, so a string read back from this getter round-trips.
         get => $"{NotifierPackageId}|{IncidentType}|{Order.ToString()}";
         protected set
         {
@@ -44,7 +43,7 @@ public abstract class NotifierBase(bool editMode, NotifierTypeEnum notifierType)
             // this key.
             if (ids.Length != 3) throw new ArgumentException($"'{nameof(value)}' should be in format '<{nameof(NotifierPackageId)}>|<{nameof(IncidentType)}:long>|<{nameof(Order)}>'", nameof(value));
             NotifierPackageId = ids[0];
-            IncidentType = (IncidentTypeEnum)long.Parse(ids[1]);
+            IncidentType = Enum.Parse<IncidentTypeEnum>(ids[1]);
             Order = int.Parse(ids[2], NumberStyles.Integer);
         }
     }
@@ -90,7 +89,7 @@ public abstract class NotifierBase(bool editMode, NotifierTypeEnum notifierType)
         // first, so it wins over a pending retry.
         if (ChainMode == NotificationChainModeEnum.NoPriorNotification)
         {
-            if (previousResults.Length != 0)
+            if (previousResults is { Length: > 0 })
             {
                 if (previousResults.Any(x => x.Result == NotifyResultEnum.Notified))
                     return NotifyResult.NotifiedEarlierInChain();
