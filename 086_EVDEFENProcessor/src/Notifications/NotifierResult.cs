@@ -51,8 +51,7 @@ public class NotifierResult : PersistentObject
 
     public static string BuildId(string notifierPackageId, IncidentTypeEnum incidentType, int notifierOrder, long incidentId)
     {
-        // Incident type is written by enum name while the Id setter parses a long, so reading back
-        // a built id depends on how the enum value formats.
+        // Incident type is written by enum name; the Id setter reads it back by name or by number.
         return $"{notifierPackageId}|{incidentType}|{notifierOrder.ToString()}|{incidentId}";
     }
 
@@ -73,7 +72,7 @@ public class NotifierResult : PersistentObject
                     $"|<notifier>" +
                     $"|<{nameof(IncidentId)}>'", nameof(value));
             NotifierPackageId = ids[0];
-            IncidentType = (IncidentTypeEnum)long.Parse(ids[1]);
+            IncidentType = Enum.Parse<IncidentTypeEnum>(ids[1]);
             NotifierOrder = int.Parse(ids[2], NumberStyles.Integer);
             IncidentId = long.Parse(ids[3]);
         }
