@@ -54,16 +54,23 @@ namespace EVDEFEN.Processor.Rules
             if (Operand == null) throw new ApplicationException("Operand is null");
             // Forward the operand's pre-check notifications only for this call; the handler is
             // removed again afterwards.
-            Operand.OnBeforeConditionCheck += CallOnBeforeConditionCheck;
-            var conditionCheckRes = await Operand.IsAcceptAsync(item, context, restrictions, ct)
-                .ConfigureAwait(false);
-            // Not reached if the operand throws, so the handler then stays attached to the
-            // operand.
-            Operand.OnBeforeConditionCheck -= CallOnBeforeConditionCheck;
-            return new ConditionResultEx(this,
-                !conditionCheckRes.Result,
-                new[] { conditionCheckRes },
-                LogicOperationEnum.Not);
+            var operand = Operand;
+            operand.OnBeforeConditionCheck += CallOnBeforeConditionCheck;
+            try
+            {
+                var conditionCheckRes = await operand.IsAcceptAsync(item, context, restrictions, ct)
+                    .ConfigureAwait(false);
+                return new ConditionResultEx(this,
+                    !conditionCheckRes.Result,
+                    new[] { conditionCheckRes },
+                    LogicOperationEnum.Not);
+            }
+            finally
+            {
+                // Reached whether or not the operand throws, so the handler never stays attached
+                // to the operand.
+                operand.OnBeforeConditionCheck -= CallOnBeforeConditionCheck;
+            }
         }
 
         public override string DisplayName => "not " + Operand?.DisplayName;
