@@ -113,10 +113,11 @@ public abstract class ConditionsStep : Step
         [param: AllowNull]
         set
         {
-            // Rejects any condition whose type appears in PossibleConditionTypes; a null value is
-            // replaced by an empty filter, so Filter is never null through this setter.
+            // Rejects any condition whose type does not appear in PossibleConditionTypes, except
+            // nested groups and NotCondition wrappers, which Filter's check always allows; a null
+            // value is replaced by an empty filter, so Filter is never null through this setter.
             if (value?.Conditions != null &&
-                value.Conditions.Any(c => PossibleConditionTypes.Any(t => t == c.GetType())))
+                value.Conditions.Any(c => c is not Rules.Filter && c is not NotCondition && !PossibleConditionTypes.Any(t => t == c.GetType())))
                 throw new ArgumentException("Wrong Condition type");
             _filter = value ?? new Filter();
         }
@@ -136,12 +137,20 @@ public abstract class ConditionsStep : Step
         try
         {
             Filter.LogResult = true;
-            // The handler is attached only for this evaluation; if IsAcceptAsync throws, the
-            // detach below is skipped and the handler stays attached.
-            Filter.OnBeforeConditionCheck += CallOnBeforeConditionCheck;
-            var aggregatedResult = await Filter.IsAcceptAsync(instance, context, null, ct)
-                .ConfigureAwait(false);
-            Filter.OnBeforeConditionCheck -= CallOnBeforeConditionCheck;
+            // The handler is attached only for this evaluation; the finally detaches it even
+            // when IsAcceptAsync throws.
+            var filter = Filter;
+            filter.OnBeforeConditionCheck += CallOnBeforeConditionCheck;
+            ConditionResultEx aggregatedResult;
+            try
+            {
+                aggregatedResult = await filter.IsAcceptAsync(instance, context, null, ct)
+                    .ConfigureAwait(false);
+            }
+            finally
+            {
+                filter.OnBeforeConditionCheck -= CallOnBeforeConditionCheck;
+            }
             StepLink link = aggregatedResult.Result ? Exits[0] : Exits[1];
             HistoryItemConditionsStepResult.Record(context, this, aggregatedResult);
             return link;
