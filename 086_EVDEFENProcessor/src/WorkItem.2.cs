@@ -599,10 +599,10 @@ namespace EVDEFEN.Processor
             _workItemDataListLock.Wait();
             try
             {
-                // The first add loads the stored list. Later adds replace any entry with the same
+                // The first add loads the stored list. Every add replaces any entry with the same
                 // FullId, so each object appears once.
                 if (_workItemDataList == null) _workItemDataList = WorkItemData.GetList(GuidId, context, EditMode);
-                else _workItemDataList.RemoveAll(x => x.ItemFullId == item.FullId);
+                _workItemDataList.RemoveAll(x => x.ItemFullId == item.FullId);
 
                 var wid = new WorkItemData(this, item);
 
@@ -2220,7 +2220,7 @@ namespace EVDEFEN.Processor
                 context.CacheUse = CacheUseHint.Disabled;
                 context.BackendHints = BackendHintEnum.Direct; // #13742 With Cache&ReadsFromCacheOnly call RefreshObjectAsync will work very slowly and unsuccessfully
 
-                var searchParams = WorkItem.PrepareSearchParametersToStart(parentIdPrefixes, startTime, topCount, startTime);
+                var searchParams = WorkItem.PrepareSearchParametersToStart(parentIdPrefixes, startTime, topCount, nextRunAfter);
                 var ids = await ObjectFabric.SearchIdsAsync(objectType, searchParams, context, false, ct).ConfigureAwait(false);
 
                 // Ids come back bare and are turned into full ids of objectType.

@@ -735,10 +735,7 @@ namespace EVDEFEN.Processor
       {
         if (_workItemDataList == null)
           _workItemDataList = WorkItemData.GetList(GuidId, context, EditMode);
-        else
-        {
-          _workItemDataList.RemoveAll(x => x.ItemFullId == item.FullId);
-        }
+        _workItemDataList.RemoveAll(x => x.ItemFullId == item.FullId);
         var workItemData = new WorkItemData(this, item);
 
         _workItemDataList.Add(workItemData);
