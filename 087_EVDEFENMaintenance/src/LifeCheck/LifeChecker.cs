@@ -12,12 +12,12 @@ namespace EVDEFEN.Maintenance.LifeCheck
     {
         Trace = 0,
         Debug = 1,
-        Info = 1,
-        Warning = 1,
-        Error = 1,
-        Emergency = 1,
+        Info = 2,
+        Warning = 3,
+        Error = 4,
+        Emergency = 5,
         // used by 074 LifeCheckerDetector: the level from which a problem is reported
-        Recall = Warning
+        Recall = Debug
     }
 
     /// <summary>
