@@ -91,6 +91,10 @@ namespace EVDEFEN.Maintenance.Tasks
                 if (dictSourceValue != null)
                     dictSourceValue.DictSynced = DateTime.UtcNow;
 
+                // NotSync values of the existing local entry are kept.
+                foreach (var pr in dictType.GetProperties().Where(x => x.GetCustomAttribute<NotSyncAttribute>() != null))
+                    pr.SetValue(sourceValue, pr.GetValue(localVal));
+
                 await sourceValue.SaveAsync(localContext, false, ct).ConfigureAwait(false);
                 return true;
             }
