@@ -67,9 +67,9 @@ public class MonitorDataManager
         }
     }
 
-    public Task<string> GetValueAsync(string parameterName, int timeout, CancellationToken ct)
+    public async Task<string> GetValueAsync(string parameterName, int timeout, CancellationToken ct)
     {
-        if (!_dataClasses.ContainsKey(parameterName)) return Task.FromResult<string>(null);
+        if (!_dataClasses.ContainsKey(parameterName)) return null;
 
         var dataClass = _dataClasses[parameterName];
         
@@ -77,13 +77,12 @@ public class MonitorDataManager
         // between calls.
         using var serviceScope = _serviceProvider.CreateScope();
         var obj = Activator.CreateInstance(dataClass) as IMonitorData;
-        if (obj == null) return Task.FromResult<string>(null);
+        if (obj == null) return null;
         
         obj.Init(_configuration, serviceScope);
 
-        // The scope is disposed when this method returns, possibly before the returned task
-        // completes.
-        return obj.GetParameterValueAsync(parameterName, timeout, ct);
+        // The scope is disposed only after the module's value retrieval completes.
+        return await obj.GetParameterValueAsync(parameterName, timeout, ct);
     }
 
     public string GetAllValueNames()
