@@ -221,7 +221,7 @@ public sealed class ChatController : BaseApiController
 		}
 		finally
 		{
-			if (dataContext is not null)
+			if (needGdsSession && dataContext is not null)
 				await dataContext.DisposeAsync();
 		}
 	}
