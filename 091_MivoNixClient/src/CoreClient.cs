@@ -200,7 +200,7 @@ namespace MivoNix.Client
                 else
                 {
                     // The identity is rolled back on a refused registration so that the client can
-                    // connect again. An RpcException thrown by the call leaves ClientId set.
+                    // connect again. An RpcException thrown before a token is stored rolls it back too.
                     ClientId = null;
                     ClientAlias = null;
                     ClientType = null;
@@ -218,6 +218,12 @@ namespace MivoNix.Client
             }
             catch (RpcException ex)
             {
+                if (ClientToken == null)
+                {
+                    ClientId = null;
+                    ClientAlias = null;
+                    ClientType = null;
+                }
                 _logger.LogTrace(ex, nameof(ConnectAsync));
                 throw ex.WrapForClient();
             }
@@ -281,6 +287,12 @@ namespace MivoNix.Client
             }
             catch (RpcException ex)
             {
+                if (ClientToken == null)
+                {
+                    ClientId = null;
+                    ClientAlias = null;
+                    ClientType = null;
+                }
                 _logger.LogTrace(ex, "Connect");
                 throw ex.WrapForClient();
             }
@@ -463,6 +475,12 @@ namespace MivoNix.Client
             }
             catch (RpcException ex)
             {
+                if (ClientToken == null)
+                {
+                    ClientId = null;
+                    ClientAlias = null;
+                    ClientType = null;
+                }
                 _logger.LogTrace(ex, "ReturnOnlineAsync");
                 throw ex.WrapForClient();
             }
@@ -541,6 +559,7 @@ namespace MivoNix.Client
             }
             catch (RpcException ex)
             {
+                if (!ct.IsCancellationRequested && !_lockObjAndDisposed.Value && !_disposing) StartAliveTimer(0);
                 _logger.LogError(ex, "DisconnectAsync for {ClientToken}", clientToken);
                 throw ex.WrapForClient();
             }
@@ -690,6 +709,7 @@ namespace MivoNix.Client
             }
             catch (RpcException ex)
             {
+                if (!ct.IsCancellationRequested && !_lockObjAndDisposed.Value && !_disposing) StartAliveTimer(0);
                 _logger.LogError(ex, "Disconnect for {ClientToken}", clientToken);
                 throw ex.WrapForClient();
             }
@@ -865,6 +885,7 @@ namespace MivoNix.Client
             }
             catch (RpcException ex)
             {
+                if (!_offline && ClientToken != null) StartAliveTimer(0);
                 _logger.LogTrace(ex, "GoOfflineAsync");
                 throw ex.WrapForClient();
             }
@@ -937,6 +958,7 @@ namespace MivoNix.Client
             }
             catch (RpcException ex)
             {
+                if (!_offline && ClientToken != null) StartAliveTimer(0);
                 _logger.LogTrace(ex, "GoOffline");
                 throw ex.WrapForClient();
             }
