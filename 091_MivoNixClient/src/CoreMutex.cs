@@ -184,11 +184,13 @@ namespace MivoNix.Client
                     }
                     // The server reports this same client as the owner, for example from a session
                     // not yet expired. The wait is retried, and because the loop takes the
-                    // semaphore again, the count is held twice when re-entry is disabled.
+                    // semaphore again, the count is given back first when re-entry is disabled.
                     if (getResult.Error.Owner?.Card?.OwnerId == _coreClient.ClientId)
                     {
                         Logger.Log(_coreConnection.DebugLogLevel,
                             "Wait: trying to get {MutexName} again", Name);
+                        if (IsReEntryDisabled)
+                            _semaphoreSlim.Release();
                         continue;
                     }
 
@@ -333,6 +335,8 @@ namespace MivoNix.Client
                     {
                         Logger.Log(_coreConnection.DebugLogLevel,
                             "WaitAsync: trying to get {MutexName} again", Name);
+                        if (IsReEntryDisabled)
+                            _semaphoreSlim.Release();
                         continue;
                     }
 
