@@ -22,9 +22,9 @@ public static class MivoNixClientRegistrationHelper
             .UseTgInstanceFile()
             .ConfigureAppConfiguration((context, configurationBuilder) =>
             {
-                // The environment is read from the web host settings here, not from
-                // context.HostingEnvironment as the console overload does.
-                var env = builder.GetSetting(WebHostDefaults.EnvironmentKey);
+                // The environment is read from context.HostingEnvironment, as the console
+                // overload does.
+                var env = context.HostingEnvironment.EnvironmentName;
                 // Inserting at index 0 puts these files before every source the host already
                 // added, so any later source overrides them. The base file is inserted second and
                 // ends up first, so the environment file overrides the base file.
