@@ -132,7 +132,9 @@ using BelbeRix;
 	<div class=""form-group mb-5"">
 		<div class=""checkbox"">
 			<label class=""flex items-center"">
-				<input type=""checkbox"" id=""OnlyFuture"" name=""OnlyFuture"" value=""true"" /> Check only future segments.
+				<input type=""checkbox"" id=""OnlyFuture"" name=""OnlyFuture"" value=""true""");
+            if (Model.OnlyFuture == true) WriteLiteral(" checked");
+            WriteLiteral(@" /> Check only future segments.
 			</label>
 		</div>
 	</div>

@@ -481,17 +481,23 @@ Write(Html.Hidden("PrintRequest"));
             // unticked box sends nothing, and its property keeps its bound default. Groups wrapped
             // in ng-if are removed from the DOM when hidden, so their boxes are never posted in
             // those scheme or carrier cases.
-            WriteLiteral(@"e=""checkbox"" id=""DisableFarebasisChanges"" name=""DisableFarebasisChanges"" value=""true""> Disable change of farebasis.<i class=""icon-excl has-tooltip"" data-placement=""right"" title=""This setting disables change of farebasis at pricing if a lower fare is found within the same reservation class.""></i>
+            WriteLiteral(@"e=""checkbox"" id=""DisableFarebasisChanges"" name=""DisableFarebasisChanges"" value=""true""");
+            if (Model.DisableFarebasisChanges) WriteLiteral(" checked");
+            WriteLiteral(@"> Disable change of farebasis.<i class=""icon-excl has-tooltip"" data-placement=""right"" title=""This setting disables change of farebasis at pricing if a lower fare is found within the same reservation class.""></i>
 		</label>
 	</div>
 	<div class=""form-group checkbox mb-5"">
 		<label class=""flex items-center"">
-			<input class=""mr-10"" type=""checkbox"" id=""AllowFakeSecureFlightData"" name=""AllowFakeSecureFlightData"" value=""true""> Apply pseudo APIS when passenger information required for ticketing is missing.
+			<input class=""mr-10"" type=""checkbox"" id=""AllowFakeSecureFlightData"" name=""AllowFakeSecureFlightData"" value=""true""");
+            if (Model.AllowFakeSecureFlightData) WriteLiteral(" checked");
+            WriteLiteral(@"> Apply pseudo APIS when passenger information required for ticketing is missing.
 		</label>
 	</div>
 	<div class=""form-group checkbox mb-5"" ng-if=""viewProps.gdsType === 'Amadeus'"">
 		<label class=""flex items-center"">
-			<input class=""mr-10"" type=""checkbox"" id=""RestoreMepFop"" name=""RestoreMepFop"" value=""true""> Restore missing FOP from the Method of Payment (MEP) element.
+			<input class=""mr-10"" type=""checkbox"" id=""RestoreMepFop"" name=""RestoreMepFop"" value=""true""");
+            if (Model.RestoreMepFop) WriteLiteral(" checked");
+            WriteLiteral(@"> Restore missing FOP from the Method of Payment (MEP) element.
 		</label>
 	</div>
 	<div class=""form-group checkbox mb-5"" ng-if=""viewProps.schemeType != 'GdsOptimizationSchemeType'"">
