@@ -91,7 +91,7 @@ using BelbeRix;
     {
         #pragma warning disable 1998
         /// <summary>
-        /// The markup depends only on CabinClassEnumHelper.GetList() and never reads Model. A null,
+        /// The set of boxes depends only on CabinClassEnumHelper.GetList(); Model only decides which are ticked. A null,
         /// empty or full array therefore renders the same set of boxes.
         /// </summary>
         public async override global::System.Threading.Tasks.Task ExecuteAsync()
@@ -150,6 +150,7 @@ WriteAttributeValue("", 573, cabinClass, 573, 5, false);
 #line hidden
 #nullable disable
             EndWriteAttribute();
+            if (Model != null && global::System.Array.IndexOf(Model, cabinClass) >= 0) WriteLiteral(" checked");
             // The validator is named only by a string, so the compiler does not check it.
             WriteLiteral(" data-required-check-box-array-validator=\"requiredCheckBoxArrayValidator\"/>\n\t\t\t\t\t<span>");
             // The display text comes from ToHumanString and is separate from the posted value, so
