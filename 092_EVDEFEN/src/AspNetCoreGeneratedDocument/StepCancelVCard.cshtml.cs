@@ -92,7 +92,11 @@ WriteLiteral(@"
 	<div class=""form-group"">
 		<div class=""checkbox col-sm-offset-3 col-sm-4"">
 			<label class=""v-tx-top"">
-				<input type=""checkbox"" id=""CancelAllCards"" name=""CancelAllCards"" value=""true""/> Cancel all cards
+				<input type=""checkbox"" id=""CancelAllCards"" name=""CancelAllCards"" value=""true""");
+if (Model.CancelAllCards == true) {
+WriteLiteral(" checked=\"checked\"");
+}
+WriteLiteral(@"/> Cancel all cards
 			</label>
 		</div>
 	</div>
