@@ -280,7 +280,12 @@ else
 			<input class=""mt-0.5 mr-2"" type=""checkbox"" id=""Allow");
             // When unchecked, AllowSubstituteByIata is not posted. Angular fills in the {{...}} in
             // the title from viewProps.gdsType before the tooltip shows.
-            WriteLiteral(@"SubstituteByIata"" name=""AllowSubstituteByIata"" value=""true"" />
+            WriteLiteral(@"SubstituteByIata"" name=""AllowSubstituteByIata"" value=""true""");
+            if (Model?.AllowSubstituteByIata == true)
+            {
+                WriteLiteral(" checked");
+            }
+            WriteLiteral(@" />
 			Allow refunds in a different office of the same IATA.
 			<i class=""icon-excl has-tooltip ml-0.5"" data-container=""body"" data-placement=""right"" title=""<p>If the office {{viewProps.gdsType | officeTitle}} of the original ticket issuance is not available, refunds may be processed in a different office belonging to the same IATA that originally issued the ticket.</p>""></i>
 		</label>
