@@ -211,6 +211,10 @@ public class AgentApiController : BaseApiController
                 .ConfigureAwait(false);
             success = false;
         }
+        finally
+        {
+            if (context != null) await context.DisposeAsync();
+        }
 
         return Json(new { success });
     }
