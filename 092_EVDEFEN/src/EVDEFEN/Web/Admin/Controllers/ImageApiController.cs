@@ -23,7 +23,16 @@ namespace EVDEFEN.Web.Admin.Controllers
 
             var file = files[0];
             var fileName = file.FileName;
-            var randomFilename = Guid.NewGuid() + Path.GetExtension(fileName);
+            var extension = (Path.GetExtension(fileName) ?? string.Empty).ToLowerInvariant();
+            if (Array.IndexOf(new[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp", ".webp" }, extension) < 0)
+            {
+                return Json(new
+                {
+                    success = false,
+                    imgUrl = string.Empty
+                });
+            }
+            var randomFilename = Guid.NewGuid() + extension;
             var saveFolder = Path.GetFullPath(Path.Combine(Environment.CurrentDirectory, @"uploaded-files/img/"));
             var saveToPath = saveFolder + randomFilename;
             var saveToUrl = @"http://admin.portal.example/uploaded/img/" + randomFilename;
@@ -46,7 +55,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
             return Json(new
             {
-                success = true,
+                success = saved,
                 imgUrl = saved ? saveToUrl : string.Empty
             });
         }
