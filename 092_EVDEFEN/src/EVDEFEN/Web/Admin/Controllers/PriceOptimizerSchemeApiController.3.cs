@@ -203,7 +203,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             ViewData["EditMode"] = editMode ?? false;
 
             var sch = schemeId.IsEmpty() ? null : SchemeService.Load(schemeId, context);
-            var obj = type.GetConstructor(Type.EmptyTypes)?.Invoke(null);
+            var obj = typeof(Step).IsAssignableFrom(type) ? type.GetConstructor(Type.EmptyTypes)?.Invoke(null) : null;
 
             if (obj is not Step)
                 throw new NullReferenceException("Unable to get Step object for \"" + stepType + "\".");
@@ -335,7 +335,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                     if (!string.IsNullOrWhiteSpace(typeName))
                     {
                         var type = Type.GetType(typeName);
-                        if ((step = model.data.Deserialize(type) as Step) != null)
+                        if (type != null && typeof(Step).IsAssignableFrom(type) && (step = model.data.Deserialize(type) as Step) != null)
                         {
                             using (var context = GetDataContext("GetTitle"))
                             {
