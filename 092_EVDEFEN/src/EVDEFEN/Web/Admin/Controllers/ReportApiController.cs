@@ -573,7 +573,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             // Sorting runs before paging, so each page is cut from the fully ordered list.
             scheduledList = OrderReportScheduledItems(scheduledList, pageParams.IsDesc, pageParams.Sort);
 
-            int totalCount = folderTreeNode.Items.Count;
+            int totalCount = scheduledList.Count;
 
             // Offset and Limit come from the query string through GetPageParams.
             scheduledList = scheduledList.Skip(pageParams.Offset).Take(pageParams.Limit).ToList();
