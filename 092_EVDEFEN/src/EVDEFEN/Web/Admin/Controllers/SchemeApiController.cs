@@ -96,7 +96,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 				Offset = Offset < 0 ? 0 : Offset;
 
 				// Validate the Limit
-				Limit = Limit < 0 ? DefaultPageSize : Limit > MaxPageSize ? MaxPageSize : Limit;
+				Limit = Limit <= 0 ? DefaultPageSize : Limit > MaxPageSize ? MaxPageSize : Limit;
 			}
 		}
 
