@@ -163,7 +163,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 				throw new ArgumentNullException(nameof(type));
 
 			Type t = Type.GetType(type);
-			if (t == null)
+			if (t == null || !typeof(EVDEFEN.Processor.ICondition).IsAssignableFrom(t))
 				throw new Exception($"Unable to get type \"{type}\".");
 
 			object model = Activator.CreateInstance(t);

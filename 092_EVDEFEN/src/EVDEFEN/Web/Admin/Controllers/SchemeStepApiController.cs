@@ -142,7 +142,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
 			Type type = Type.GetType(stepFullType);
 
-			if (type == null)
+			if (type == null || !typeof(Step).IsAssignableFrom(type))
 				return new EmptyResult();
 
 			object obj = type.GetConstructor(Type.EmptyTypes)?.Invoke(null);
