@@ -329,6 +329,7 @@ namespace EVDEFEN.Web.Admin.Controllers
         }
 
         [HttpGet()]
+        [AjaxRolesAuthorize]
         public async Task<ActionResult> GetList(string sourceType, CancellationToken ct)
         {
             if (sourceType.IsEmpty()) throw new ArgumentNullException("sourceType");
