@@ -300,14 +300,14 @@ namespace EVDEFEN.Web.Admin.Models.ThreeD
         }
 
         /// <summary>
-        /// Type.GetType is given the stored short name. An unresolved name yields null, and the
-        /// calls that follow then fail.
+        /// The item type is taken from the requested collection type, since the stored short name
+        /// cannot be resolved by Type.GetType.
         /// </summary>
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue,
             JsonSerializer serializer)
         {
             var wrapper = serializer.Deserialize<Wrapper>(reader);
-            var itemType = wrapper.GetItemType();
+            var itemType = objectType.GetGenericArguments()[0];
             
             var items = new List<object>();
             foreach (var item in wrapper.Items)
@@ -319,12 +319,13 @@ namespace EVDEFEN.Web.Admin.Models.ThreeD
             // constructor exists.
             return typeof(SafeObservableCollection<>).MakeGenericType(itemType)
                 .GetConstructor(new Type[] {typeof(object[])})?
-                .Invoke(items.ToArray());
+                .Invoke(new object[] { items.ToArray() });
         }
 
         public override bool CanConvert(Type objectType)
         {
-            return objectType.IsSubclassOf(typeof(SafeObservableCollection<>));
+            return objectType.IsGenericType
+                && objectType.GetGenericTypeDefinition() == typeof(SafeObservableCollection<>);
         }
 
         private class Wrapper
