@@ -151,8 +151,10 @@ namespace EVDEFEN.Messaging
 
             if (_channel == null) return false;
 
-            lock (_modelLock)
+            using (_modelLock.Lock(ct))
             {
+                if (_channel == null) return false;
+
                 // Declares, binds and consumes only once per channel. A later call after a
                 // successful start only re-checks the channel.
                 if (_queueName == null)
@@ -208,7 +210,10 @@ namespace EVDEFEN.Messaging
         {
             if (disposing)
             {
-                Close();
+                // Under the same lock as StartReceive and Raise, so the channel is not closed while
+                // they use it. CreateChannel calls Close with this lock already held.
+                using (_modelLock.Lock())
+                    Close();
             }
         }
 
@@ -223,7 +228,14 @@ namespace EVDEFEN.Messaging
                 {
                     foreach (var tag in _consumer.ConsumerTags)
                     {
-                        _channel.BasicCancelNoWait(tag);
+                        try
+                        {
+                            _channel.BasicCancelNoWait(tag);
+                        }
+                        catch (AlreadyClosedException)
+                        {
+                            // ignore
+                        }
                     }
 
                     _consumer.Received -= ConsumerOnReceived;
@@ -269,7 +281,7 @@ namespace EVDEFEN.Messaging
                 properties.DeliveryMode = 1;
                 properties.Expiration = "5000";
    
-                lock (_modelLock)
+                using (_modelLock.Lock(ct))
                 {
                     _channel?.BasicPublish(MqExchangeName, "", properties, data.GetBody());
                 }
