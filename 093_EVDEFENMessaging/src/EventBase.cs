@@ -170,8 +170,10 @@ namespace EVDEFEN.Messaging
             CreateChannel(ct);
             if (_channel == null) return false;
 
-            lock (_modelLock)
+            using (_modelLock.Lock(ct))
             {
+                if (_channel == null) return false;
+
                 // Declares, binds and starts consuming only once. _queueName stays set until
                 // Close, so repeated calls add no extra queues or consumers.
                 if (_queueName == null)
@@ -221,7 +223,10 @@ namespace EVDEFEN.Messaging
         {
             if (disposing)
             {
-                Close();
+                // Under the same lock as StartReceive and Raise, so the channel is not closed while
+                // they use it. CreateChannel calls Close with this lock already held.
+                using (_modelLock.Lock())
+                    Close();
             }
         }
 
@@ -235,7 +240,15 @@ namespace EVDEFEN.Messaging
                 {
                     foreach (var consumerTag in _consumer.ConsumerTags)
                     {
-                        _channel.BasicCancelNoWait(consumerTag);
+                        // A closed channel throws here; the channel is dropped below all the same,
+                        // so that CreateChannel makes a new one.
+                        try
+                        {
+                            _channel.BasicCancelNoWait(consumerTag);
+                        }
+                        catch (AlreadyClosedException)
+                        {
+                        }
                     }
 
                     _consumer.Received -= ConsumerOnReceived;
@@ -307,7 +320,7 @@ namespace EVDEFEN.Messaging
 
                 // The channel is shared with StartReceive and Close, so publishing happens under
                 // the same lock.
-                lock (_modelLock)
+                using (_modelLock.Lock(ct))
                 {
                     _channel?.BasicPublish(MqExchangeName, "",
                         bp,
