@@ -69,6 +69,9 @@ namespace EVDEFEN.Messaging
                 if (factory == null) return null;
                 try
                 {
+                    var oldConnection = _mqConnection;
+                    _mqConnection = null;
+                    oldConnection?.Dispose();
                     _mqConnection = factory.CreateConnection();
                     // A watcher task is started for each new connection. It closes the connection
                     // once the shutdown token fires.

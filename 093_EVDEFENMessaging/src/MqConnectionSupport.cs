@@ -83,6 +83,9 @@ namespace EVDEFEN.Messaging
 
                 try
                 {
+                    var oldConnection = _mqConnection;
+                    _mqConnection = null;
+                    oldConnection?.Dispose();
                     _mqConnection = factory.CreateConnection();
                     // A watcher is started for every connection opened, so each one gets closed
                     // when the shutdown token is cancelled.
