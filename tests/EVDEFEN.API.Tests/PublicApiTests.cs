@@ -57,7 +57,11 @@ public class PublicApiTests(PublicApiTests.Backends backends) : IClassFixture<Pu
         Assert.Contains("New key has been created for partner2", limited);
         var keys = await admin.GetStringAsync("/Main/Keys");
         Assert.Contains("partner1", keys);
-        await admin.GetAsync("/Main/RemoveKey/" + Regex.Match(keys, @"<td>(\d+)</td><td>partner2</td>").Groups[1].Value);
+        var removeKey = "/Main/RemoveKey/" + Regex.Match(keys, @"<td>(\d+)</td><td>partner2</td>").Groups[1].Value;
+        // a plain link (as one on another site) removes no key; the Keys page's form does
+        await admin.GetAsync(removeKey);
+        Assert.Contains("partner2", await admin.GetStringAsync("/Main/Keys"));
+        await Post(removeKey, ("__RequestVerificationToken", Regex.Match(keys, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value));
         Assert.DoesNotContain("partner2", await admin.GetStringAsync("/Main/Keys"));
 
         var api = factory.CreateClient();

@@ -209,9 +209,10 @@ namespace EVDEFEN.API.Controllers
             return View(model);
         }
 
-        [HttpGet]
+        [HttpPost]
         [Route("[controller]/[action]/{id}")]
         [Authorize(AuthenticationSchemes = "Cookies", Roles = "admin,MonitorManager")]
+        [ValidateAntiForgeryToken]
         public async Task<IActionResult> RemoveKeyAsync(long id)
         {
             if(await _keyStorage.RemoveKeyAsync(id))
