@@ -127,7 +127,7 @@ public class RefundsController : RefundControllerBase
 		{
 			voidResult.VoidPossible = false;
 		}
-		else if (tkt.Coupons.Any(c => !c.IsArunk && !c.IsVoidableStatus) && voidResult != null)
+		else if (tkt.Coupons?.Any(c => !c.IsArunk && !c.IsVoidableStatus) == true && voidResult != null)
 		{
 			voidResult.VoidPossible = false;
 		}
@@ -160,6 +160,6 @@ public class RefundsController : RefundControllerBase
 		newResult?.RemoveDebugData();
 		
 		// When no void conditions exist, the void end falls back to 1900-01-01.
-		return new(new[] { new TicketInfo(tkt.TicketNo, tkt.CarrierCode, tkt.IssuedDate, tkt.Coupons.Select(x => x.GeneralizedStatus).ToArray(), tkt.LastSuccessSyncTime) }, true, voidResult?.VoidPossible ?? false, voidResult?.VoidEndUtc ?? new DateTime(1900, 1, 1), refundResult?.Result.IsFound ?? false, cancellationReason, cancellationFee, refundResult?.Rule?.Name, newResult);
+		return new(new[] { new TicketInfo(tkt.TicketNo, tkt.CarrierCode, tkt.IssuedDate, tkt.Coupons?.Select(x => x.GeneralizedStatus).ToArray(), tkt.LastSuccessSyncTime) }, true, voidResult?.VoidPossible ?? false, voidResult?.VoidEndUtc ?? new DateTime(1900, 1, 1), refundResult?.Result.IsFound ?? false, cancellationReason, cancellationFee, refundResult?.Rule?.Name, newResult);
 	}
 }

@@ -282,7 +282,7 @@ namespace EVDEFEN.API.Controllers.v1._1
             {
                 voidResult.VoidPossible = false;
             }
-            else if (tkt.Coupons.Any(c => !c.IsArunk && !c.IsVoidableStatus) && voidResult != null)
+            else if (tkt.Coupons?.Any(c => !c.IsArunk && !c.IsVoidableStatus) == true && voidResult != null)
             {
                 voidResult.VoidPossible = false;
             }
@@ -376,7 +376,7 @@ namespace EVDEFEN.API.Controllers.v1._1
                         tkt.TicketNo,
                         tkt.CarrierCode,
                         tkt.IssuedDate,
-                        tkt.Coupons.Select(x => x.GeneralizedStatus).ToArray(),
+                        tkt.Coupons?.Select(x => x.GeneralizedStatus).ToArray(),
                         tkt.LastSuccessSyncTime
                     )
                 },
