@@ -169,7 +169,7 @@ namespace EVDEFEN.API.Controllers.v2._0
                 // In this exceprional case new ticket has void indicator in ZENBEVIA, but should be void period expire
                 voidResult.VoidPossible = false;
             }
-            else if (tkt.Coupons.Any(c => !c.IsArunk && !c.IsVoidableStatus) && voidResult is not null)
+            else if (tkt.Coupons?.Any(c => !c.IsArunk && !c.IsVoidableStatus) == true && voidResult is not null)
             {
                 voidResult.VoidPossible = false;
             }
@@ -215,9 +215,9 @@ namespace EVDEFEN.API.Controllers.v2._0
             var zenbeviaText = isRefundableResult?.Rule?.ZenbeviaTemplate is not null ? await BrivoLio.TextTemplates.TemplateExtender.FillTemplateStringAsync(isRefundableResult.Rule.ZenbeviaTemplate, _dataContext, new object[] { _dataContext, booking, tkt }, ct).ConfigureAwait(false) : null;
             var remarkText = isRefundableResult?.Rule?.RemarkTemplate is not null ? await BrivoLio.TextTemplates.TemplateExtender.FillTemplateStringAsync(isRefundableResult.Rule.RemarkTemplate, _dataContext, new object[] { _dataContext, booking, tkt }, ct).ConfigureAwait(false) : null;
             
-            // Unlike the early return, the coupons are read here without a null check, so a ticket
-            // that reaches this point with ignoreTicketStatus set needs a coupon list.
-            var opos = new TicketPossibleOperationsV2(new[] { new TicketInfoV2(tkt.TicketNo, tkt.CarrierCode, tkt.IssuedDate, tkt.Coupons.Select(x => x.GeneralizedStatus).ToArray(), tkt.LastSuccessSyncTime, tkt.Total, tkt.BaseFare, tkt.EquivFare, tkt.TaxTotal) },
+            // As in the early return, a null coupon list gives null coupon statuses, so a ticket
+            // that reaches this point with ignoreTicketStatus set needs no coupon list.
+            var opos = new TicketPossibleOperationsV2(new[] { new TicketInfoV2(tkt.TicketNo, tkt.CarrierCode, tkt.IssuedDate, tkt.Coupons?.Select(x => x.GeneralizedStatus).ToArray(), tkt.LastSuccessSyncTime, tkt.Total, tkt.BaseFare, tkt.EquivFare, tkt.TaxTotal) },
                 hasVoidableCoupons, voidPeriodCondition?.VoidPossible == true, voidPeriodCondition?.VoidEndUtc, isRefundableResult?.Result.IsFound, isRefundableResult?.Rule?.Name, isRefundableResult?.Rule?.Reason, isRefundableResult?.Rule?.Indicator, isRefundableResult?.Result.WaiverCode, isRefundableResult?.Result.Endorsement, isRefundableResult?.Result.FreeText, zenbeviaText, remarkText, isRefundableResult?.Rule?.NotRealRefund, rule);
             return opos;
         }
