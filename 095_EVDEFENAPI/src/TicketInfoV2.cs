@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 using BrivoLio;
@@ -80,7 +81,7 @@ namespace EVDEFEN.API
             return TicketNumber == other.TicketNumber &&
                    Carrier == other.Carrier &&
                    IssueDate == other.IssueDate &&
-                   Equals(CouponStatuses, other.CouponStatuses) &&
+                   CouponStatuses.SequenceEqual(other.CouponStatuses) &&
                    SyncTime.Equals(other.SyncTime) &&
                    Equals(Total, other.Total) &&
                    Equals(BaseFare, other.BaseFare) &&
@@ -105,7 +106,7 @@ namespace EVDEFEN.API
             var hashCode = TicketNumber != null ? TicketNumber.GetHashCode() : 0;
             hashCode = (hashCode * 397) ^ (Carrier != null ? Carrier.GetHashCode() : 0);
             hashCode = (hashCode * 397) ^ IssueDate.GetHashCode();
-            hashCode = (hashCode * 397) ^ (CouponStatuses != null ? CouponStatuses.GetHashCode() : 0);
+            hashCode = (hashCode * 397) ^ (CouponStatuses != null ? CouponStatuses.Aggregate(0, (h, s) => (h * 397) ^ (s != null ? s.GetHashCode() : 0)) : 0);
             hashCode = (hashCode * 397) ^ SyncTime.GetHashCode();
             hashCode = (hashCode * 397) ^ (Total != null ? Total.GetHashCode() : 0);
             hashCode = (hashCode * 397) ^ (BaseFare != null ? BaseFare.GetHashCode() : 0);
