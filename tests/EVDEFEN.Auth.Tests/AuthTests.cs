@@ -204,9 +204,11 @@ public class AuthTests(AuthFactory factory) : IClassFixture<AuthFactory>
         }
 
         await AskAsync("erik@example.org");
-        Assert.DoesNotContain(factory.Smtp.Messages, m => m.To.Contains("dora@example.org"));
+        Assert.DoesNotContain(factory.Smtp.Messages, m => m.To.Contains("erik@example.org"));
         await AskAsync("dora.new@example.org");
-        var mail = Assert.Single(factory.Smtp.Messages, m => m.To.Contains("dora@example.org"));
+        // the link goes to the new address, so only whoever reads that mailbox can confirm it
+        Assert.DoesNotContain(factory.Smtp.Messages, m => m.To.Contains("dora@example.org"));
+        var mail = Assert.Single(factory.Smtp.Messages, m => m.To.Contains("dora.new@example.org"));
         var link = System.Net.WebUtility.HtmlDecode(Regex.Match(mail.Data.Replace("=\r\n", ""), "href='([^']+)'").Groups[1].Value).Replace("=3D", "=");
         var confirm = await factory.CreateClient().GetAsync(new Uri(link).PathAndQuery);
         Assert.Contains("Thank you for confirming your email change.", await confirm.Content.ReadAsStringAsync());

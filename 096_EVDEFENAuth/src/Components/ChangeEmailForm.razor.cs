@@ -104,9 +104,9 @@ public class ChangeEmailForm : ComponentBase
         code = WebEncoders.Base64UrlEncode(Encoding.UTF8.GetBytes(code));
         // BaseUri ends with a slash, so the path is appended without one.
         var callbackUrl = $"{baseUri}Identity/Account/ConfirmEmailChange?userId={user.Id}&email={Uri.EscapeDataString(newEmail ?? string.Empty)}&code={code}";
-        // The message goes to the current address, so the owner of the old mailbox approves the
+        // The message goes to the new address, so only whoever controls that mailbox can approve the
         // change.
-        await EmailService.SendEmailAsync(user.Email!, "Confirm email change",
+        await EmailService.SendEmailAsync(newEmail!, "Confirm email change",
             $"Please confirm email change and <a href='{HtmlEncoder.Default.Encode(callbackUrl)}'> click here</a>.");
     }
 
