@@ -75,9 +75,9 @@ namespace EVDEFEN.Auth.Controllers
                 // never appears without telegram.
                 if (userClaims?.FirstOrDefault(x => x.Type == "telegram") is { } telegramClaim)
                 {
-                    claims["telegram"] = telegramClaim;
+                    claims["telegram"] = telegramClaim.Value;
                     if (userClaims?.FirstOrDefault(x => x.Type == "telegram_verified") is { } telegramVerifiedClaim)
-                      claims["telegram_verified"] = telegramVerifiedClaim;
+                      claims["telegram_verified"] = telegramVerifiedClaim.Value;
                 }
             }
 
