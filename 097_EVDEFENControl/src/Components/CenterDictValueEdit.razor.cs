@@ -85,6 +85,7 @@ public partial class CenterDictValueEdit<TItem, TType> : ComponentBase, IDisposa
     
     // Добавляем ссылку для возможности отписки от события
     private EventHandler<TType>? _valueChangedHandler;
+    private CenterDictValue<TType>? _subscribedValue;
     
     // мои переменные
     private string? _validationErrorMessage;
@@ -117,6 +118,7 @@ public partial class CenterDictValueEdit<TItem, TType> : ComponentBase, IDisposa
         };
         
         Value.Changed += _valueChangedHandler;
+        _subscribedValue = Value;
         
         LoadAutoCompleteValuesAsync();
     }
@@ -125,15 +127,33 @@ public partial class CenterDictValueEdit<TItem, TType> : ComponentBase, IDisposa
     {
         base.OnParametersSet();
 
+        if (_valueChangedHandler != null && !_disposed && !ReferenceEquals(_subscribedValue, Value))
+        {
+            if (_subscribedValue != null) _subscribedValue.Changed -= _valueChangedHandler;
+            _subscribedValue = Value;
+            if (Value != null) Value.Changed += _valueChangedHandler;
+        }
+
         if (CascadedEditContext != null && Value != null && !_disposed)
         {
+            if (EditContext != null && !ReferenceEquals(EditContext, CascadedEditContext))
+            {
+                if (_isSubscribed)
+                {
+                    EditContext.OnFieldChanged -= OnFieldChanged;
+                    EditContext.OnValidationRequested -= OnValidationRequested;
+                    _isSubscribed = false;
+                }
+                _validationMessageStore?.Clear();
+                _validationMessageStore = null;
+            }
             EditContext = CascadedEditContext;
             // The field is keyed by the Value object and by Label, or by ComponentId when there is
             // no Label. OnFieldChanged compares only FieldName, so any field with the same name
             // elsewhere in the form also triggers this validation.
             FieldIdentifier = new FieldIdentifier(Value, Label ?? ComponentId);
-            // One message store per component for its whole lifetime. It stays bound to the first
-            // cascaded EditContext.
+            // One message store per cascaded EditContext. It is recreated when the EditContext
+            // changes.
             _validationMessageStore ??= new ValidationMessageStore(EditContext);
 
             // OnParametersSet runs on every parent render. Without this flag the handlers would be
@@ -533,7 +553,8 @@ public partial class CenterDictValueEdit<TItem, TType> : ComponentBase, IDisposa
         // Отписываемся от события при разрушении компонента, чтобы избежать утечек памяти
         if (_valueChangedHandler != null)
         {
-            Value.Changed -= _valueChangedHandler;
+            if (_subscribedValue != null) _subscribedValue.Changed -= _valueChangedHandler;
+            _subscribedValue = null;
             _valueChangedHandler = null;
         }
 
