@@ -41,6 +41,7 @@ namespace EVDEFEN.Control.Components
         private ClaimsPrincipal? _user;
         private string? _componentId;
         private EventHandler<TType>? _valueChangedHandler;
+        private CenterDictValue<TType>? _subscribedValue;
 
         /// <summary>
         /// The id is generated once and cached, so the display, tooltip, modal and switch ids stay
@@ -74,7 +75,12 @@ namespace EVDEFEN.Control.Components
 
             // The handler is attached only once; without this guard every parameter update would
             // add another subscription to Value.Changed. If Value is replaced by a new instance,
-            // the handler stays on the first one.
+            // the handler is moved to the new one.
+            if (_subscribedValue != null && _valueChangedHandler != null && !ReferenceEquals(_subscribedValue, Value))
+            {
+                _subscribedValue.Changed -= _valueChangedHandler;
+                _valueChangedHandler = null;
+            }
             if (_valueChangedHandler == null)
             {
                 _valueChangedHandler = (_, newValue) =>
@@ -85,6 +91,7 @@ namespace EVDEFEN.Control.Components
                     _ = ValueChanged.InvokeAsync(Value);
                 };
                 Value.Changed += _valueChangedHandler;
+                _subscribedValue = Value;
             }
 
             await base.OnParametersSetAsync();
@@ -138,8 +145,8 @@ namespace EVDEFEN.Control.Components
 
         public void Dispose()
         {
-            if (_valueChangedHandler != null)
-                Value.Changed -= _valueChangedHandler;
+            if (_valueChangedHandler != null && _subscribedValue != null)
+                _subscribedValue.Changed -= _valueChangedHandler;
         }
 	}
 }
