@@ -63,8 +63,8 @@ public class FilterStringItemEditor : ComponentBase
         builder.AddAttribute(19, "BodyTemplate", (RenderFragment)(bodyBuilder =>
         {
             bodyBuilder.OpenComponent<BootstrapInput<string>>(20);
-            // Inputs are locked both when the whole editor is disabled and while InEdit is true.
-            bodyBuilder.AddAttribute(21, "IsDisabled", IsDisabled || InEdit);
+            // Inputs are locked both when the whole editor is disabled and while InEdit is false.
+            bodyBuilder.AddAttribute(21, "IsDisabled", IsDisabled || !InEdit);
             bodyBuilder.AddAttribute(22, "Value", Value.Text);
             // Edits write straight into the shared Value object; ValueChanged is not raised here,
             // so the parent learns of changes only through the edit or remove buttons.
@@ -74,7 +74,7 @@ public class FilterStringItemEditor : ComponentBase
             bodyBuilder.AddMarkupContent(25, "\n        ");
             bodyBuilder.OpenComponent<Checkbox<bool>>(26);
             bodyBuilder.AddAttribute(27, "DisplayText", "Is regex");
-            bodyBuilder.AddAttribute(28, "IsDisabled", IsDisabled || InEdit);
+            bodyBuilder.AddAttribute(28, "IsDisabled", IsDisabled || !InEdit);
             bodyBuilder.AddAttribute(29, "ShowAfterLabel", true);
             bodyBuilder.AddAttribute(30, "Size", Size.ExtraSmall);
             bodyBuilder.AddAttribute(31, "Value", Value.IsRegex);
@@ -84,7 +84,7 @@ public class FilterStringItemEditor : ComponentBase
             bodyBuilder.AddMarkupContent(34, "\n        ");
             bodyBuilder.OpenComponent<Checkbox<bool>>(35);
             bodyBuilder.AddAttribute(36, "DisplayText", "Ignore case");
-            bodyBuilder.AddAttribute(37, "IsDisabled", IsDisabled || InEdit);
+            bodyBuilder.AddAttribute(37, "IsDisabled", IsDisabled || !InEdit);
             bodyBuilder.AddAttribute(38, "ShowAfterLabel", true);
             bodyBuilder.AddAttribute(39, "Size", Size.ExtraSmall);
             bodyBuilder.AddAttribute(40, "Value", Value.IgnoreCase);
