@@ -41,7 +41,7 @@ public partial class HostAmadeusConfig : ComponentBase
             _fabricConfigData = fabricConfiguration == null ?
                 new FabricConfigData("Amadeus", false, true, 30, "Postgresql", "Amadeus") :
                 new FabricConfigData(fabricConfiguration);
-            // Overwritten by the backend read below, so only the last call's error is kept.
+            // Kept through the backend read below, which only fills it in when it is empty.
             _getError = Api.LastError;
 
             var backendConfiguration = await Api.GetConfigAsync(Host, "Backend_Amadeus") as EVDEFEN.Travel.Amadeus.AmadeusBackendConfiguration;
@@ -50,7 +50,7 @@ public partial class HostAmadeusConfig : ComponentBase
             _amadeusConfigData = backendConfiguration != null ?
                 new AmadeusConfigData(backendConfiguration) :
                 new AmadeusConfigData(new EVDEFEN.Travel.Amadeus.AmadeusBackendConfiguration()) { IsEnabled = false };
-            _getError = Api.LastError;
+            _getError ??= Api.LastError;
         }
         else
         {
@@ -77,13 +77,13 @@ public partial class HostAmadeusConfig : ComponentBase
             new FabricConfigData(fabricConfiguration);
         _getError = Api.LastError;
 
-        // Runs even if the fabric save failed, and its LastError replaces the fabric one.
+        // Runs even if the fabric save failed; its LastError is kept only when the fabric one is empty.
         var backendConfiguration = _amadeusConfigData.GetConfiguration();
         backendConfiguration = await Api.SetConfigAsync(Host, "Backend_Amadeus", backendConfiguration) as EVDEFEN.Travel.Amadeus.AmadeusBackendConfiguration;
         _amadeusConfigData = backendConfiguration != null ?
             new AmadeusConfigData(backendConfiguration) :
             new AmadeusConfigData(new EVDEFEN.Travel.Amadeus.AmadeusBackendConfiguration()) { IsEnabled = false };
-        _getError = Api.LastError;
+        _getError ??= Api.LastError;
 
         StateHasChanged();
         if (_getError == null)
@@ -93,6 +93,7 @@ public partial class HostAmadeusConfig : ComponentBase
             await MessageService.Show(new() { Content = _getError, Icon = "fa-solid fa-circle-error", ShowDismiss = true, Color = Color.Warning, IsAutoHide = false });
             // After a failure both settings are reloaded so the form shows what the server holds.
             await LoadParametersAsync();
+            StateHasChanged();
         }
     }
 
