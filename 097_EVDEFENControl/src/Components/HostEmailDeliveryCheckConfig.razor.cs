@@ -40,6 +40,8 @@ public partial class HostEmailDeliveryCheckConfig
     {
         // A new Host or IsDisabled value forces a reload from the store on the next query.
         _dataLoaded = false;
+        if (_getError is not null) MainTable = null!;
+        _getError = null;
 
         // MainTable is not yet assigned on the first call; the table runs its own first query once
         // rendered.
@@ -93,13 +95,14 @@ public partial class HostEmailDeliveryCheckConfig
     {
         _nameValidationMsg = null;
 
-        // The duplicate check compares by Name, so an edited row is matched through the name it
-        // carries now. The check fails only when at least two rows in the list already share that
-        // name.
+        // The duplicate check compares by Name. The table edits a copy, so on update the edited
+        // row is the selected one, and the check fails when another row already has the name; on
+        // add it fails when any row already has it.
         var exists     = _editorData.FirstOrDefault(x => x.Name == data.Name);
-        var nameExists = _editorData.Any(x => ReferenceEquals(x, exists) is false && x.Name == data.Name);
+        var original   = changedType == ItemChangedType.Update ? MainTable?.SelectedRows.FirstOrDefault() : null;
+        var nameExists = _editorData.Any(x => ReferenceEquals(x, original ?? exists) is false && x.Name == data.Name);
 
-        if (exists is not null && nameExists)
+        if (exists is not null && (nameExists || changedType == ItemChangedType.Add))
         {
             _nameValidationMsg = "This value is already in use.";
         }
@@ -113,10 +116,12 @@ public partial class HostEmailDeliveryCheckConfig
                 _editorData.Add(data);
                 break;
 
-            // On update the row matched by name is replaced, which also moves it to the end of the
-            // list.
+            // On update the edited row (or, if unknown, the row matched by name) is replaced, which
+            // also moves it to the end of the list.
             case ItemChangedType.Update:
-                if (exists is not null)
+                if (original is not null)
+                    _editorData.Remove(original);
+                else if (exists is not null)
                     _editorData.Remove(exists);
 
                 _editorData.Add(data);
@@ -156,9 +161,10 @@ public partial class HostEmailDeliveryCheckConfig
             return;
 
         var edIds = await Api.GetMultiNamesAsync(Host, "EmailDelivery");
-        // If the store returns null names, nothing is written or deleted, yet the success message
-        // is still shown when no earlier error is set.
-        if (edIds is not null)
+        _getError = Api.LastError;
+        // If the store returns null names, nothing is written or deleted, and a listing error is
+        // shown instead of the success message.
+        if (edIds is not null && _getError is null)
         {
             foreach (var id in edIds.Concat(_editorData.Select(x => x.Name)).Distinct())
             {
