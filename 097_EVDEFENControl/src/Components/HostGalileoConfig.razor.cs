@@ -41,8 +41,8 @@ namespace EVDEFEN.Control.Components
         private ValidateForm? _fabricConfigValidateForm;
 
         /// <summary>
-        /// Holds only the LastError of the most recent API call, so an error from the first call in
-        /// a pair is lost when the second call succeeds.
+        /// Holds the LastError of the API calls in a pair; an error from the first call is kept
+        /// when the second call succeeds.
         /// </summary>
         private string _getError;
         private GalileoConfigData _galileoConfigData;
@@ -181,7 +181,7 @@ namespace EVDEFEN.Control.Components
                     {
                         IsEnabled = false
                     };
-                _getError = Api.LastError;
+                _getError = Api.LastError ?? _getError;
             }
             else
             {
@@ -224,7 +224,7 @@ namespace EVDEFEN.Control.Components
                     {
                         IsEnabled = false
                     };
-            _getError = Api.LastError;
+            _getError = Api.LastError ?? _getError;
 
             // Forces a render before the awaited message, so the saved values or the error alert
             // show at once.
@@ -255,6 +255,7 @@ namespace EVDEFEN.Control.Components
                 // After a failure the models may hold defaults, so reloading shows what the server
                 // really has.
                 await LoadParametersAsync();
+                StateHasChanged();
             }
         }
 
