@@ -183,8 +183,8 @@ namespace EVDEFEN.Control.Components
                 var t = await Api.GetConfigAsync(Host, "ObjectFabric_Ixtarel") as ObjectFabricConfiguration;
                 // Fallback values are used when the host returns no storage-link settings.
                 _fabricConfigData = t != null ? new FabricConfigData(t) : new FabricConfigData("Ixtarel", false, true, 30, "Postgresql", "Ixtarel", null);
-                // LastError is read right after each call; the second read overwrites the first,
-                // so only the error from the backend-settings call is kept.
+                // LastError is read right after each call; an error from the storage-link call is
+                // kept even when the backend-settings call succeeds.
                 _getError = Api.LastError;
 
                 var config = await Api.GetConfigAsync(Host, "Backend_Ixtarel") as EVDEFEN.Travel.Ixtarel.IxtarelBackendConfiguration;
@@ -194,7 +194,7 @@ namespace EVDEFEN.Control.Components
                 {
                     IsEnabled = false
                 };
-                _getError = Api.LastError;
+                _getError ??= Api.LastError;
             }
             else
             {
@@ -229,9 +229,9 @@ namespace EVDEFEN.Control.Components
             {
                 IsEnabled = false
             };
-            // As on load, only the error from the last call is kept and decides which message is
+            // As on load, the first error is kept and decides which message is
             // shown.
-            _getError = Api.LastError;
+            _getError ??= Api.LastError;
             // Re-renders so the forms show the values the host sent back.
             StateHasChanged();
 
@@ -261,6 +261,7 @@ namespace EVDEFEN.Control.Components
                 // After a failed save the settings are reloaded so the forms show what the host
                 // actually holds.
                 await LoadParametersAsync();
+                StateHasChanged();
             }
         }
 
