@@ -40,8 +40,8 @@ namespace EVDEFEN.Control.Components
         private ValidateForm? _fabricConfigValidateForm;
 
         /// <summary>
-        /// Each API call overwrites this with its own LastError, so only the last call's result
-        /// counts for the warning and save messages.
+        /// Set from each API call's LastError; the first error of a load or save is kept for the
+        /// warning and save messages.
         /// </summary>
         private string _getError;
         private SabreConfigData _sabreConfigData;
@@ -175,7 +175,7 @@ namespace EVDEFEN.Control.Components
                     {
                         IsEnabled = false
                     };
-                _getError = Api.LastError;
+                _getError = _getError ?? Api.LastError;
             }
             else
             {
@@ -217,7 +217,7 @@ namespace EVDEFEN.Control.Components
                     {
                         IsEnabled = false
                     };
-            _getError = Api.LastError;
+            _getError = _getError ?? Api.LastError;
 
             // Renders the new state before waiting on the message.
             StateHasChanged();
@@ -247,6 +247,7 @@ namespace EVDEFEN.Control.Components
                 // After an error, reloads so the forms reflect the server rather than the
                 // defaults.
                 await LoadParametersAsync();
+                StateHasChanged();
             }
         }
 
