@@ -229,6 +229,8 @@ public class HostSystemSettingsEditorConfig : ComponentBase
 		// shows that host's entries. On the first pass MainTable is still null, and the table runs
 		// its own first query once it renders.
 		_dataLoaded = false;
+		if(_getError != null) MainTable = null;
+		_getError = null;
 		if(MainTable != null) await MainTable!.QueryAsync();
 
 		_shouldRender = true;
@@ -295,7 +297,9 @@ public class HostSystemSettingsEditorConfig : ComponentBase
 
 		var ids = await Api.GetMultiNamesAsync(Host, "SystemSettingsEditor");
 
-		if(ids != null)
+		_getError = Api.LastError;
+
+		if(ids != null && _getError == null)
 		{
 			// The set to write is the stored ids plus the current names, without duplicates. Any
 			// stored id with no row left was removed in the grid, so it is deleted on the service.
