@@ -40,8 +40,8 @@ public partial class HostTelvoniaConfig : ComponentBase
             _fabricConfigData = fabricConfiguration != null ?
                 new FabricConfigData(fabricConfiguration) :
                 new FabricConfigData("Telvonia", false, true, 30, "Postgresql", "Telvonia");
-            // This value is overwritten by the backend read below, so an error from the fabric
-            // read alone does not survive this method.
+            // The backend read below keeps this value when it is set, so an error from the fabric
+            // read alone is still reported.
             _getError = Api.LastError;
 
             var backendConfiguration = await Api.GetConfigAsync(Host, "Backend_Telvonia") as EVDEFEN.Travel.Telvonia.TelvoniaBackendConfiguration;
@@ -50,7 +50,7 @@ public partial class HostTelvoniaConfig : ComponentBase
             _telvoniaConfigData = backendConfiguration != null ?
                 new TelvoniaConfigData(backendConfiguration) :
                 new TelvoniaConfigData(new EVDEFEN.Travel.Telvonia.TelvoniaBackendConfiguration()) { IsEnabled = false };
-            _getError = Api.LastError;
+            _getError ??= Api.LastError;
         }
         else
         {
@@ -77,14 +77,14 @@ public partial class HostTelvoniaConfig : ComponentBase
             new FabricConfigData(fabricConfiguration);
         _getError = Api.LastError;
 
-        // The backend save runs even when the fabric save failed, and its LastError replaces the
-        // fabric one.
+        // The backend save runs even when the fabric save failed, and its LastError is kept only
+        // when the fabric save reported none.
         var backendConfiguration = _telvoniaConfigData.GetConfiguration();
         backendConfiguration = await Api.SetConfigAsync(Host, "Backend_Telvonia", backendConfiguration) as EVDEFEN.Travel.Telvonia.TelvoniaBackendConfiguration;
         _telvoniaConfigData = backendConfiguration != null ?
             new TelvoniaConfigData(backendConfiguration) :
             new TelvoniaConfigData(new EVDEFEN.Travel.Telvonia.TelvoniaBackendConfiguration()) { IsEnabled = false };
-        _getError = Api.LastError;
+        _getError ??= Api.LastError;
 
         StateHasChanged();
         if (_getError == null)
@@ -95,6 +95,7 @@ public partial class HostTelvoniaConfig : ComponentBase
             // After a failure both settings are read again so the form shows what the server
             // actually holds.
             await LoadParametersAsync();
+            StateHasChanged();
         }
     }
 
