@@ -113,8 +113,8 @@ namespace EVDEFEN.Control.Components
 			builder.AddComponentReferenceCapture(125, table => MainTable = (Table<ConnectionStringConfiguration>)table);
 			builder.CloseComponent();
 
-			// Save is offered only when there are entries and editing is allowed.
-			if(_configurations.Count > 0 && !IsDisabled)
+			// Save is offered only when there are entries or unsaved changes and editing is allowed.
+			if((_configurations.Count > 0 || ShowNeedSave) && !IsDisabled)
 			{
 				builder.OpenElement(126, "div");
 				builder.AddAttribute(127, "class", "py-2");
@@ -364,12 +364,13 @@ namespace EVDEFEN.Control.Components
 			_nameValidationMsg = null;
 
 			// Names are the keys in the remote store, so they must be unique. An add fails if any
-			// entry has the name. An update fails only if a second entry besides the first match
+			// entry has the name. An update fails if an entry other than the row being edited
 			// has it.
 			var exists = _configurations.FirstOrDefault(x => x.Name == data.Name);
+			var original = changedType == ItemChangedType.Update ? MainTable?.SelectedRows.FirstOrDefault() : null;
 			if(exists != null)
 			{
-				if(changedType == ItemChangedType.Add || _configurations.Any(x => x != exists && x.Name == data.Name))
+				if(changedType == ItemChangedType.Add || _configurations.Any(x => x != (original ?? exists) && x.Name == data.Name))
 				{
 					_nameValidationMsg = "This value is already in use.";
 				}
@@ -383,9 +384,10 @@ namespace EVDEFEN.Control.Components
 					_configurations.Add(data);
 				break;
 				case ItemChangedType.Update:
-					// An update replaces the same-named entry with the edited object. The entry
-					// moves to the end of the list.
-					if(exists != null) _configurations.Remove(exists);
+					// An update replaces the edited row (or, if unknown, the same-named entry) with
+					// the edited object. The entry moves to the end of the list.
+					if(original != null) _configurations.Remove(original);
+					else if(exists != null) _configurations.Remove(exists);
 					_configurations.Add(data);
 				break;
 				// Only add and update are expected from the table.
@@ -420,8 +422,9 @@ namespace EVDEFEN.Control.Components
 
 			// Remote and local names are merged. Names only on the remote side are deleted there;
 			// every local entry is written under "ConnectionStrings_" plus its name.
-			var ids = await Api.GetMultiNamesAsync(Host, "ConnectionStrings");
-			if(ids != null)
+			var ids = await Api.GetMultiNamesAsync(Host, "ConnectionStrings") ?? Array.Empty<string>();
+			_getError = Api.LastError;
+			if(_getError == null)
 			{
 				foreach(var id in ids.Concat(_configurations.Select(x => x.Name)).Distinct())
 				{
@@ -497,6 +500,8 @@ namespace EVDEFEN.Control.Components
 		{
 			// Deleted locally only; `QueryAsync` refreshes the current page.
 			_configurations.Remove(context);
+
+			ShowNeedSave = true;
 
 			return MainTable.QueryAsync();
 		}
