@@ -155,7 +155,7 @@ public partial class ProblemsWidget : IAsyncDisposable
 
     private string GetExplanation(string problemHostId, long problemId)
     {
-        return Api.GetProblemExplanationAsync(problemHostId, problemId).Result;
+        return Task.Run(() => Api.GetProblemExplanationAsync(problemHostId, problemId)).Result;
     }
 
     private int ErrorCount()
