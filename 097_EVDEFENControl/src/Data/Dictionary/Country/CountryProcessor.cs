@@ -168,6 +168,9 @@ public class CountryProcessor : DictProcessorBase<EVDEFEN.DictSync.Dictionary.Co
         catch (Exception e)
         {
             _logger?.LogError(e, "CheckAsync");
+            RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "", DictProcessingTypeEnum.Check, percentComplete: 100, counter: changes,
+                message: "Check global dictionary items failed"));
+            throw;
         }
 
         RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "", DictProcessingTypeEnum.Check, percentComplete: 100, counter: changes,

@@ -199,13 +199,16 @@ public class PlaceProcessor : DictProcessorBase<DictSync.Dictionary.Place.Place>
         {
             this.RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "",
                 DictProcessingTypeEnum.Check, 100, changes, "Check global dictionary items cancelled"));
-            // Cancellation is reported and rethrown; any other failure is only logged, and the
-            // completion event below is still raised.
+            // Cancellation is reported and rethrown; any other failure is logged, reported as
+            // failed and rethrown, so the completion event below is not raised.
             throw;
         }
         catch (Exception e)
         {
             _logger.LogError(e, "CheckAsync");
+            this.RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "",
+                DictProcessingTypeEnum.Check, 100, changes, "Check global dictionary items failed"));
+            throw;
         }
         
         this.RaiseDictSyncProcessing(new DictSyncProcessingEventArgs(DictName, null, "",
