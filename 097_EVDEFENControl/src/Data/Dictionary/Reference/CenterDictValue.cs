@@ -137,7 +137,16 @@ public class CenterDictValue<T> : IEquatable<CenterDictValue<T>>
         get => Value?.ToString();
         // Convert.ChangeType throws when the string cannot be converted to T, for example "abc"
         // for double.
-        set => Value = (T)Convert.ChangeType(value, typeof(T));
+        set
+        {
+            var type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            if (value is null && type != typeof(T))
+            {
+                Value = default!;
+                return;
+            }
+            Value = type.IsEnum ? (T)Enum.Parse(type, value!) : (T)Convert.ChangeType(value, type);
+        }
     }
 
     /// <summary>
