@@ -73,7 +73,7 @@ public abstract class SysSettingsProcessor : DictProcessorBase<SysSetting>
 				// e.g. ["A","B"] becomes "A\nB".
 				result.Add(new SysSetting(item.Key, item.Value.JoinString("\n"))
 				{
-					LastChange = item.LastChange ?? DateTime.MaxValue,
+					LastChange = item.LastChange ?? DateTime.MinValue,
 					LastAuthor = item.LastAuthor
 				});
 			}
