@@ -83,10 +83,10 @@ public class GlobalIncidentSearchModel : ITableSearchModel
 		var list = new List<FilterKeyValueAction>();
 
 		// id.stringvalue
-		list.AddFilter(StepType);
+		list.AddFilter(StepType, FilterAction.Equal);
 		list.AddFilter(Error, FilterAction.Contains);
 		list.AddFilter(Pnr, FilterAction.Contains);
-		list.AddFilter(Gds);
+		list.AddFilter(Gds, FilterAction.Equal);
 
 		return list;
 	}
