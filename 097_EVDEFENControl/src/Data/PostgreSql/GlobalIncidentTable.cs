@@ -126,11 +126,13 @@ WHERE incidenttypeid = 'UnknownRfics';", conn))
 
                 if (haveSearchDataFilters)
                 {
+                    if (!haveSearchFilters)
+                        sbCmdText.AppendLine("TRUE");
                     var ctr = 1;
                     foreach (var searchDataFilter in searchDataFilters)
                     {
-                        // The first line here starts with AND, so the SQL is only valid when the
-                        // plain filters have already written a condition in front of it.
+                        // The first line here starts with AND, so a condition (the plain filters or
+                        // TRUE) is always written in front of it.
                         sbCmdText.Append(@"	AND EXISTS(
 		SELECT 1 FROM incidentdata id
 		WHERE
