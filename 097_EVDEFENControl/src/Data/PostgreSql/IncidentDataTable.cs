@@ -97,6 +97,8 @@ public class IncidentDataTable(ILogger logger) : DbTableBase(logger)
                 cmd.SetParameter("@decimalvalue", storedItem.DecimalValue);
                 cmd.SetParameter("@datetimevalue", storedItem.DateTimeValue);
                 cmd.SetParameter("@boolvalue", storedItem.BoolValue);
+                if (tran != null)
+                    await tran.SaveAsync("incidentdata_item", ct).ConfigureAwait(false);
                 try
                 {
                     // A zero row count is logged and aborts the whole insert with false; remaining
@@ -107,6 +109,8 @@ public class IncidentDataTable(ILogger logger) : DbTableBase(logger)
                             storedItem.DataKey, storedItem.Value);
                         return false;
                     }
+                    if (tran != null)
+                        await tran.ReleaseAsync("incidentdata_item", ct).ConfigureAwait(false);
                 }
                 catch (PostgresException e)
                 {
@@ -114,8 +118,15 @@ public class IncidentDataTable(ILogger logger) : DbTableBase(logger)
                     // key (host, date, incident, key) is treated as already stored and skipped, so
                     // re-inserting the same incident does not fail. Any other error, including a
                     // different unique constraint, is rethrown.
-                    if (e.SqlState == "23505" && string.Equals(e.ConstraintName, "incidentdata_pk", StringComparison.OrdinalIgnoreCase))
+                    // On a daily partition the clash is reported under the partition's own primary
+                    // key (incidentdata_yyyyMMdd_pkey), the only unique constraint there.
+                    if (e.SqlState == "23505" && (string.Equals(e.ConstraintName, "incidentdata_pk", StringComparison.OrdinalIgnoreCase)
+                        || e.TableName?.StartsWith("incidentdata_", StringComparison.OrdinalIgnoreCase) == true))
+                    {
+                        if (tran != null)
+                            await tran.RollbackAsync("incidentdata_item", ct).ConfigureAwait(false);
                         continue;
+                    }
                     throw;
                 }
             }
