@@ -193,15 +193,20 @@ public class IncidentPatternTemplateTable(ILogger logger) : DbTableBase(logger)
       await using var reader = await cmd.ExecuteReaderAsync(ct);
 
       while (await reader.ReadAsync(ct))
+      {
+        // Rows whose incident type is no longer defined are skipped instead of ending the read.
+        if (!Enum.TryParse<IncidentTypeEnum>(reader.GetString(2), out var incidentTypeId))
+          continue;
         result.Add(new IncidentPatternTemplate(
           reader.GetInt64(0),
           reader.GetBoolean(1),
-          Enum.Parse<IncidentTypeEnum>(reader.GetString(2)),
+          incidentTypeId,
           reader.GetInt32(3),
           reader.GetString(4),
           reader.GetString(5).Split(','),
           reader.IsDBNull(6) ? null : reader.GetString(6)
         ));
+      }
     }
     catch (Exception ex)
     {
