@@ -62,14 +62,11 @@ public class SettingsTable(ILogger logger) : DbTableBase(logger)
     {
         try
         {
-            // The update runs first. The insert runs only when the update matched no row, so
-            // exactly one of the two writes one row.
+            // The insert updates the existing row when the name is already present, so
+            // exactly one row is written either way.
             await using var cmd = (NpgsqlCommand)new NpgsqlCommand("""
-                WITH upsert AS 
-                (UPDATE Settings SET value=@value
-                WHERE Id=@id RETURNING *)
-                INSERT INTO Settings (Id, Value) SELECT @id, @value
-                	WHERE NOT EXISTS (SELECT * FROM upsert);
+                INSERT INTO Settings (Id, Value) VALUES (@id, @value)
+                ON CONFLICT (Id) DO UPDATE SET Value = EXCLUDED.Value;
                 """, conn)
                 .Parameter("@id", settingName)
                 .Parameter("@value", value);
