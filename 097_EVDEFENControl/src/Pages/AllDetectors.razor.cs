@@ -169,7 +169,15 @@ public class AllDetectors : ComponentBase
         allHosts = allHosts as Host[] ?? allHosts.ToArray();
         AllHosts = allHosts.Select(x => new SelectedItem(x.Id, x.Name)).ToList();
 
-        var stored = await ProtectedSessionStore.GetAsync<string>("updateHosts");
+        ProtectedBrowserStorageResult<string> stored = default;
+        try
+        {
+            stored = await ProtectedSessionStore.GetAsync<string>("updateHosts");
+        }
+        catch (InvalidOperationException)
+        {
+            // Browser interop is not available while the page is prerendered.
+        }
         // Clearing the selection deletes the key instead of storing an empty string, so a cleared
         // selection comes back as every host on the next load.
         if (stored.Success && stored.Value is not null)

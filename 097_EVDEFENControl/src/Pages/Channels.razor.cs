@@ -162,7 +162,15 @@ public class AllChannels : ComponentBase
 
         AllHosts = allHosts.Select(x => new SelectedItem(x.Id, x.Name)).ToList();
         
-        var stored = await ProtectedSessionStore.GetAsync<string>("updateHosts");
+        ProtectedBrowserStorageResult<string> stored = default;
+        try
+        {
+            stored = await ProtectedSessionStore.GetAsync<string>("updateHosts");
+        }
+        catch (InvalidOperationException)
+        {
+            // Browser interop is not available while the page is prerendered.
+        }
         // A selection stored in this browser session wins. Without one, every host is selected by
         // default as a comma-joined list of ids.
         if (stored is { Success: true, Value: not null })
