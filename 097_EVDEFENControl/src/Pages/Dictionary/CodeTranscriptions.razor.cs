@@ -51,6 +51,7 @@ public partial class CodeTranscriptions : DictPageBase<EVDEFEN.DictSync.Dictiona
     /// </summary>
     public async ValueTask DisposeAsync()
     {
+        Dispose();
         await DictTable.DisposeAsync().ConfigureAwait(false);
     }
 }

@@ -126,6 +126,7 @@ namespace EVDEFEN.Control.Pages.Dictionary
         /// </summary>
         public async ValueTask DisposeAsync()
         {
+            Dispose();
             await DictTable.DisposeAsync();
         }
 

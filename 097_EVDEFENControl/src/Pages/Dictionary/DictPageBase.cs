@@ -27,7 +27,7 @@ namespace EVDEFEN.Control.Pages.Dictionary;
 /// The base page pairs a reference dictionary item type with the wrapper type that adds client
 /// values to it. Derived pages supply DictName and bind DictTable.
 /// </summary>
-public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase where TItem : class, IDictItem, new() where TCenterItem : CenterDictItemBase<TItem>, new()
+public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase, IDisposable where TItem : class, IDictItem, new() where TCenterItem : CenterDictItemBase<TItem>, new()
 {
     #region injects
 
@@ -92,15 +92,11 @@ public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase where TIt
         // DictProcessor null rather than throwing.
         DictProcessor = DictProcessors.First(x => x.DictName == DictName) as IDictProcessor<TItem>;
 
-        // A new handler is attached on every parameter set and is never detached in this class, so
-        // repeated parameter sets stack handlers. The event may be raised off the render thread,
+        // The handler is detached before it is attached on every parameter set and is detached
+        // again on dispose, so it is attached at most once. The event may be raised off the render thread,
         // so the handler marshals through InvokeAsync before it touches state.
-        SyncService.DictSyncIsBusyChanged +=
-            (_, args) => InvokeAsync(() =>
-            {
-                SyncServiceIsBusy = args.IsBusy;
-                StateHasChanged();
-            });
+        SyncService.DictSyncIsBusyChanged -= OnDictSyncIsBusyChanged;
+        SyncService.DictSyncIsBusyChanged += OnDictSyncIsBusyChanged;
 
         Logger.LogTrace("{DictName}.{Method}: loading clients info...", DictName, nameof(OnParametersSetAsync));
         var clients = (await Storage.GetAllClientNamesAsync(true)).ToArray();
@@ -122,6 +118,20 @@ public abstract class DictPageBase<TItem, TCenterItem> : ComponentBase where TIt
         Logger.LogTrace("{DictName}.{Method}: completed clients info loading", DictName, nameof(OnParametersSetAsync));
 
         await base.OnParametersSetAsync();
+    }
+
+    private void OnDictSyncIsBusyChanged(object? sender, DictSyncIsBusyChangedArgs args)
+    {
+        _ = InvokeAsync(() =>
+        {
+            SyncServiceIsBusy = args.IsBusy;
+            StateHasChanged();
+        });
+    }
+
+    public void Dispose()
+    {
+        SyncService.DictSyncIsBusyChanged -= OnDictSyncIsBusyChanged;
     }
 
     protected static IEnumerable<int> PageItemsSource => new[] { 15, 20, 40, 80, 100 };

@@ -102,6 +102,7 @@ public class Place : DictPageBase<DictPlace, CenterPlace>, IAsyncDisposable
 
     public async ValueTask DisposeAsync()
     {
+        Dispose();
         await DictTable.DisposeAsync();
     }
 
