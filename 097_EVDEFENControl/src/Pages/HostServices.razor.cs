@@ -738,7 +738,14 @@ private static IEnumerable<int> PageItemsSource => new int[] {15,30,50,100};
         {
             tasks.Add(Api.GetServices(host.Id, false));
         }
-        await Task.WhenAll(tasks);
+        try
+        {
+            await Task.WhenAll(tasks);
+        }
+        catch (Exception)
+        {
+            // Failed host calls are skipped below through the per-task status check.
+        }
         var services = new List<HostService>();
         foreach (Task<HostService[]> task in tasks)
         {
