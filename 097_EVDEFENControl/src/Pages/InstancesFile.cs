@@ -370,6 +370,8 @@ namespace EVDEFEN.Control.Pages
         {
             if (!string.IsNullOrWhiteSpace(Host))
             {
+                try
+                {
                 _guardUseInstanceName = await Api.GetGuardUseInstanceName(Host!);
                 
                 _text = await Api.GetGlobalInstancesFile(Host!);
@@ -400,6 +402,11 @@ namespace EVDEFEN.Control.Pages
                 _readOnly = await Api.IsGlobalInstancesFileReadOnly(Host!);
                 
                 _getError = null;
+                }
+                catch (Exception e)
+                {
+                    _getError = e.Message;
+                }
             }
             else
             {
