@@ -79,7 +79,14 @@ namespace EVDEFEN.Control.Pages
             var tasks = new Task<PersonalNotification[]?>[hosts.Length];
             for (int i = 0; i < hosts.Length; i++)
                 tasks[i] = Api.GetUserNotificationsAsync(hosts[i].Id, this._userName!);
-            await Task.WhenAll(tasks);
+            try
+            {
+                await Task.WhenAll(tasks);
+            }
+            catch (Exception)
+            {
+                // Faulted tasks are skipped below via IsCompletedSuccessfully.
+            }
             var res = new List<MyNotificationModel>();
             for (int i = 0; i < hosts.Length; i++)
             {
