@@ -332,7 +332,7 @@ public class OldNews : ComponentBase
     {
         return string.IsNullOrEmpty(newsSyncData.Error)
             ? $"<div class=\"text-nowrap\">Last sync: {newsSyncData.LastSyncUtc:u}</div><div class=\"text-nowrap\">Last success:{newsSyncData.SuccessSyncUtc:u}</div>"
-            : $"<div>{newsSyncData.Error}</div><div class=\"text-nowrap\">Last sync: {newsSyncData.LastSyncUtc:u}</div><div class=\"text-nowrap\">Last success:{newsSyncData.SuccessSyncUtc:u}</div>";
+            : $"<div>{System.Net.WebUtility.HtmlEncode(newsSyncData.Error)}</div><div class=\"text-nowrap\">Last sync: {newsSyncData.LastSyncUtc:u}</div><div class=\"text-nowrap\">Last success:{newsSyncData.SuccessSyncUtc:u}</div>";
     }
 
     private string GetTagBlockClass(CentralNews news)
