@@ -101,6 +101,7 @@ public partial class PersonalNotifications : Microsoft.AspNetCore.Components.Com
             // The selection is reset whenever the list is reloaded, so no channel is selected and
             // LoadNotificationsAsync returns early until the operator picks one again.
             _channelType = null;
+            _notifications = Array.Empty<PersonalNotification>();
         }
     }
 
