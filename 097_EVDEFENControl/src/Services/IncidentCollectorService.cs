@@ -57,6 +57,8 @@ public class IncidentCollectorService : BackgroundService
 
             while (!ct.IsCancellationRequested)
             {
+                try
+                {
                 using (var scope = _serviceProvider.CreateScope())
                 {
                     var guardApiIncidents = scope.ServiceProvider.GetService<GuardApiIncidents>();
@@ -74,8 +76,15 @@ public class IncidentCollectorService : BackgroundService
                         {
                             // A failed host is skipped unless the failure came with cancellation,
                             // which ends the whole pass.
-                            if (!await CollectIncidentsAsync(host, guardApiIncidents, ct) && ct.IsCancellationRequested)
-                                break;
+                            try
+                            {
+                                if (!await CollectIncidentsAsync(host, guardApiIncidents, ct) && ct.IsCancellationRequested)
+                                    break;
+                            }
+                            catch (Exception ex) when (!ct.IsCancellationRequested)
+                            {
+                                _logger.LogError(ex, "CollectIncidentsAsync {HostId}", host.Id);
+                            }
                         }
                     }
 
@@ -84,6 +93,11 @@ public class IncidentCollectorService : BackgroundService
                         await _dbStorage.UpdateIncidentPatternAndGlobalIncidentTablesAsync();
                         _gotNewIncidents = false;
                     }
+                }
+                }
+                catch (Exception ex) when (!ct.IsCancellationRequested)
+                {
+                    _logger.LogError(ex, "ExecuteAsync iteration");
                 }
 
                 // Waits up to 30 seconds, or less if a host connects or ExternalSignal is called;
@@ -166,10 +180,10 @@ public class IncidentCollectorService : BackgroundService
                         await _dbStorage.UpdateHostAsync(host, ct);
                     }
                 }
-                // The next request starts at the newest stored moment; if none was stored it
-                // repeats fromDate and relies on HasMore.
+                // The next request starts at the newest stored moment; if none was stored the
+                // loop ends and the next pass tries again.
+                hasData = batch.HasMore && maxMoment > fromDate;
                 fromDate = maxMoment;
-                hasData = batch.HasMore;
             }
         }
         while (hasData);
