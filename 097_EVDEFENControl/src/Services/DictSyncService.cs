@@ -63,6 +63,8 @@ namespace EVDEFEN.Control.Services
                 {
 
 
+                    try
+                    {
                     // Получаем список управляемых хостов
                     var hosts = await _controlledHosts.GetEnabledHostsAsync(ct);
 
@@ -78,6 +80,11 @@ namespace EVDEFEN.Control.Services
                     DictSyncIsBusyChanged?.Invoke(this, new DictSyncIsBusyChangedArgs(true));
                     await Task.WhenAll(hostTasks);
                     DictSyncIsBusyChanged?.Invoke(this, new DictSyncIsBusyChangedArgs(false));
+                    }
+                    catch (Exception ex) when (!ct.IsCancellationRequested)
+                    {
+                        _logger.LogError(ex, "ExecuteAsync iteration");
+                    }
 
                     // Ждём следующего цикла или сигнала
                     using var ctsTime = new CancellationTokenSource(10000);

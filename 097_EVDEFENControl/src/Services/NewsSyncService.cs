@@ -49,6 +49,8 @@ public class NewsSyncService : BackgroundService
 
             while (!ct.IsCancellationRequested)
             {
+                try
+                {
                 using (var scope = _serviceProvider.CreateScope())
                 {
                     var guardApiNews = scope.ServiceProvider.GetService<GuardApiNews>();
@@ -89,6 +91,11 @@ public class NewsSyncService : BackgroundService
 
                         await SendNotifyAsync(smtpSender, newsNotifications, ct);
                     }
+                }
+                }
+                catch (Exception ex) when (!ct.IsCancellationRequested)
+                {
+                    _logger.LogError(ex, "ExecuteAsync iteration");
                 }
                 
                 // Wakes after 60 seconds or earlier on connect or ExternalSignal.
