@@ -81,6 +81,8 @@ public class OptimizationEventsService : BackgroundService
                 // queue is empty.
                 if (_externalOptimizationEvents.TryDequeue(out var eventInfo))
                 {
+                    try
+                    {
                     using var scope = _serviceProvider.CreateScope();
                     var guardApiOptimizationEvents = scope.ServiceProvider.GetService<GuardApiOptimizationEvents>();
                     if (guardApiOptimizationEvents == null)
@@ -110,6 +112,12 @@ public class OptimizationEventsService : BackgroundService
                     if (notNotifiedHostIds.Any())
                     {
                         _failingHostsCache.BanHosts(notNotifiedHostIds, _failingHostBanTimeInSeconds);
+                    }
+                    }
+                    catch (Exception ex) when (!ct.IsCancellationRequested)
+                    {
+                        _logger.LogError(ex, "Failed to relay ExternalOptimizationEvent {OptimizationEventHash}",
+                            eventInfo.OptimizationEvent.Hash);
                     }
                 }
                 else
