@@ -201,9 +201,9 @@ namespace EVDEFEN.Control.Shared.Detectors
             _dataDescriptions = detector.GetDataDescriptions().ToArray();
 
             _detectorData = detector.GetDetectorData();
-            // Any error the API reports replaces the loaded form, because the body shows the alert
-            // before the data.
-            _getError = Api.LastError;
+            // Loading makes no API call, so no API error applies here and the body shows the
+            // loaded form.
+            _getError = null;
             return Task.CompletedTask;
         }
 

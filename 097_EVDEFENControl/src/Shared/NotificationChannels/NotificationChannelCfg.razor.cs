@@ -89,9 +89,9 @@ namespace EVDEFEN.Control.Shared.NotificationChannels
             _dataDescriptions = chanConfig.GetDataDescriptions().ToArray();
             _channelData = chanConfig.GetNotificationChannelData();
 
-            // The data comes from the local channel configuration, not the API; only the API's
-            // last error is copied.
-            this._getError = Api.LastError;
+            // The data comes from the local channel configuration, not the API, so no API error
+            // applies here and the body shows the loaded form.
+            this._getError = null;
 
             return Task.CompletedTask;
         }
