@@ -59,7 +59,7 @@ namespace EVDEFEN.Control.Shared
             // These handlers can be raised from outside the render context, so re-rendering is
             // marshalled through InvokeAsync.
             var host = Hosts.FirstOrDefault(x => x.Value == hostId);
-            if (host is not null && !string.IsNullOrWhiteSpace(_hostId))
+            if (host is not null)
             {
                 host.IsDisabled = true;
                 InvokeAsync(StateHasChanged);
