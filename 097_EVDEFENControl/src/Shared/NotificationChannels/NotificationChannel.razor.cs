@@ -93,13 +93,14 @@ namespace EVDEFEN.Control.Shared.NotificationChannels
         }
 
 
-        private Task OnNotificationChannelChange(string hostId, string channelType)
+        private async Task OnNotificationChannelChange(string hostId, string channelType)
         {
             // The change event is shared by all hosts; only reloads for this component's host are
             // acted on.
-            if (_host != hostId) return Task.CompletedTask;
+            if (_host != hostId) return;
 
-            return LoadDataAsync();
+            await LoadDataAsync();
+            await InvokeAsync(StateHasChanged);
         }
 
         private async Task LoadDataAsync()
