@@ -28,6 +28,7 @@ namespace EVDEFEN.Control.Telegram
         private TelegramBotClient? _botClient;
         private volatile bool _initialized;
         private readonly CancellationTokenSource _stoppingSource;
+        private CancellationTokenSource? _receivingSource;
         /// <summary>
         /// Set by the options change handler; the main loop waits on it before tearing the client
         /// down so the next pass re-initializes with the new token.
@@ -79,7 +80,12 @@ namespace EVDEFEN.Control.Telegram
         {
             // An empty token counts as success, so the loop waits on the reinit event instead of
             // retrying every 10 s.
-            if (_initialized || string.IsNullOrEmpty(_apiToken)) return true;
+            if (_initialized) return true;
+            if (string.IsNullOrEmpty(_apiToken))
+            {
+                await _reinitRequest.WaitAsync(ct).ConfigureAwait(false);
+                return true;
+            }
 			if (_isDisabled) return false;
 			try
             {
@@ -94,8 +100,10 @@ namespace EVDEFEN.Control.Telegram
                 var receiverOptions = new ReceiverOptions { AllowedUpdates = Array.Empty<UpdateType>() /*all */ };
                 var commands = new[] { _startCommand, _helpCommand, _settingsCommand };
                 await _botClient.SetMyCommands(commands, BotCommandScope.Default(), null, ct).ConfigureAwait(false);
-                // Polling runs on the loop's token, so cancelling it also stops receiving.
-                _botClient.StartReceiving(HandleUpdateAsync, HandlePollingErrorAsync, receiverOptions, ct);
+                // Polling runs on its own token linked to the loop's, so stopping the bot or cancelling the loop stops receiving.
+                _receivingSource?.Dispose();
+                _receivingSource = CancellationTokenSource.CreateLinkedTokenSource(ct);
+                _botClient.StartReceiving(HandleUpdateAsync, HandlePollingErrorAsync, receiverOptions, _receivingSource.Token);
                 // Set only after every step above succeeded; any exception leaves it false and the
                 // loop retries.
                 _initialized = true;
@@ -117,6 +125,7 @@ namespace EVDEFEN.Control.Telegram
             try
             {
                 var bot = _botClient;
+                _receivingSource?.Cancel();
                 _botClient = null;
                 // Blocks the thread rather than awaiting.
                 if (DateTime.UtcNow.Subtract(_lastMessage).TotalMilliseconds > MessageDelayMilliseconds) Thread.Sleep(MessageDelayMilliseconds);
@@ -143,6 +152,8 @@ namespace EVDEFEN.Control.Telegram
             // first assignment.
             _botClient = null;
             _me = null;
+            _receivingSource?.Dispose();
+            _receivingSource = null;
 			_initialized = false;
 		}
 
