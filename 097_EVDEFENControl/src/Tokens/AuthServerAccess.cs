@@ -17,6 +17,7 @@ public class AuthServerAccess(ILogger<AuthServerAccess> logger, IServerSideToken
     public async Task<bool> RefreshAccessToken(UserTokenProvider tokenProvider) {
         DiscoveryDocumentResponse? disco = await discoveryCache.GetAsync().ConfigureAwait(false);
         if (disco == null) return false;
+        if (string.IsNullOrWhiteSpace(tokenProvider.RefreshToken)) return false;
 
         using var client = new HttpClient();
         var utcNow = DateTimeOffset.UtcNow;
@@ -79,8 +80,8 @@ public class AuthServerAccess(ILogger<AuthServerAccess> logger, IServerSideToken
                 Scope = $"openid offline_access {TgGuardAuthData.OpenIdScopeName}"
             }).ConfigureAwait(false);
 
-            // The response is stored without checking for an error, so a failed request stores a
-            // provider whose AccessToken may be null.
+            // A failed or empty response is not stored and reports null.
+            if (string.IsNullOrWhiteSpace(tokenResponse.AccessToken)) return null;
             tokenProvider = new UserTokenProvider {
                 AccessToken = tokenResponse.AccessToken,
                 RefreshToken = tokenResponse.RefreshToken,
