@@ -25,8 +25,12 @@ public class TokenRefresher(AuthServerAccess authServerAccess, IServerSideTokenS
     }
 
     private async Task ExecuteTaskAsync(CancellationToken stoppingToken) {
-        await DoWorkAsync(stoppingToken);
-        // Re-arming is skipped if DoWorkAsync throws, for example on cancellation, which ends
+        try {
+            await DoWorkAsync(stoppingToken);
+        } catch (Exception) when (!stoppingToken.IsCancellationRequested) {
+            // A failed pass is retried on the next tick.
+        }
+        // Re-arming is skipped if DoWorkAsync throws once stopping has been requested, which ends
         // polling.
         _timer!.Change(TimeSpan.FromSeconds(15), Timeout.InfiniteTimeSpan);
     }
