@@ -198,6 +198,7 @@ internal class DiskStorage<T> where T : class
             catch (JsonException e)
             {
                 _logger?.LogError(e, "RestoreAsync failed");
+                throw;
             }
         }
         finally
