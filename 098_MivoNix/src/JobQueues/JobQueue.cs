@@ -269,7 +269,7 @@ public class JobQueue : StoredItemsBase
 			// When the Internal queue is full, a job later than the last queued Internal job goes
 			// to index 7 instead. Its Priority stays Internal. For example, a job 30 s late beats
 			// a tail job 12 s late, so it moves up; a job 5 s late does not.
-			if (priority == JobPriorityEnum.Internal && maxQueueLength <= _queues[index].Count)
+			if (priority == JobPriorityEnum.Internal && maxQueueLength > 0 && maxQueueLength <= _queues[index].Count)
 			{
 				var newDelay = DateTimeOffset.UtcNow.Subtract(executionTime);
 				var oldDelay = _queues[index].Last().Value.CurrentDelaySeconds;
