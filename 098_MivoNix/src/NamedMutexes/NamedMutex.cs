@@ -284,21 +284,26 @@ namespace MivoNix.NamedMutexes
                     Token = null;
                 }
 
-                // Walks from the tail backwards; cancelling a node can unlink it, so a node left
-                // without Prev restarts the walk from the current tail.
+                // Walks from the tail backwards; each cancelled node is unlinked from the queue so
+                // it is never handed the mutex.
                 var node = _queueTail;              
                 while (node != null)
                 {                    
                     if(node.Owner == owner)
                     {
                         _logger?.Log(_logLevel, "Cancel waiting for mutex {MutexName} for owner {Owner}", Name, OwnerFullId);
+                        var prev = node.Prev;
                         node.Cancel();                      // TaskCanceledException is thrown here, so the owner does not have time to RemoveWaiter
 
-                        if (node.Prev == null && _queueTail != null)
+                        if (_queueHead == node || node.Prev != null)
                         {
-                            node = _queueTail;
-                            continue;
+                            if (node.Next != null) node.Next.Prev = node.Prev; else _queueTail = node.Prev;
+                            if (node.Prev != null) node.Prev.Next = node.Next; else _queueHead = node.Next;
+                            node.Next = node.Prev = null;
                         }
+
+                        node = prev;
+                        continue;
                     }
 
                     node = node.Prev;
