@@ -93,10 +93,9 @@ public class NamedMutexService : StoredItemsBase
                 if (!_mutexStorage.TryGetValue(mutexName, out var mutex))
                     continue;
                 var owner = mutex.OwnerToken is not null ? _ownerService.LookupOwner(mutex.OwnerToken) : null;
-                // Mutexes held by offline or destroyed owners are kept here; their release is
-                // driven by the owner events instead.
-                if ((owner is not null && owner.State == OwnerStateEnum.Offline) ||
-                    (owner is not null && owner.State == OwnerStateEnum.Destroyed))
+                // Mutexes held by a known owner are kept here; for offline or destroyed owners the
+                // release is driven by the owner events instead.
+                if (owner is not null)
                     continue;
                 var now = DateTimeOffset.UtcNow;
                 // Both conditions must hold: with PoolTtlSeconds = 60, a mutex registered 90 s ago
@@ -171,6 +170,7 @@ public class NamedMutexService : StoredItemsBase
             if (mutex.OwnerToken is null)
                 continue;
             mutex.SetLogger(_mutexLogger, _options.MutexLogLevel);
+            mutex.MutexChanged += OnMutexChanged;
             _mutexStorage.TryAdd(mutex.Name, mutex);
         }
 
