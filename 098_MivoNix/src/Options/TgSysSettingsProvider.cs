@@ -18,6 +18,7 @@ namespace MivoNix.Options
         private DbProviderFactory _dbFactory;
         private DbDataSource _dbDataSource;
         private readonly HashSet<string> _checkKeys = new HashSet<string>();
+        private readonly object _loadLock = new object();
 
         public TgSysSettingsProvider(TgInstanceOptions options)
         {
@@ -30,6 +31,7 @@ namespace MivoNix.Options
         /// </summary>
         public override void Load()
         {
+            lock (_loadLock)
             // Get data from db        
             using (var conn = OpenDbConnection())
             {
@@ -242,11 +244,18 @@ namespace MivoNix.Options
         
         public override bool TryGet(string key, out string? value)
         {
+            lock (_loadLock)
             if (base.TryGet(key, out value))
             {
                 return true;
             }
             else return false;
+        }
+
+        public override IEnumerable<string> GetChildKeys(IEnumerable<string> earlierKeys, string? parentPath)
+        {
+            lock (_loadLock)
+                return base.GetChildKeys(earlierKeys, parentPath);
         }
 
         private void CheckTimerCallback(object? state)
@@ -255,6 +264,8 @@ namespace MivoNix.Options
             // values are read.
             if (_checkKeys.Count == 0) return;
 
+            try
+            {
             using (var conn = OpenDbConnection())
             {
                 if (conn == null) throw new ApplicationException("Cannot create connection for provider '" + _options.Provider + "'");
@@ -278,6 +289,11 @@ namespace MivoNix.Options
 
                     conn.Close();
                 }
+            }
+            }
+            catch (Exception)
+            {
+                // The next tick checks again.
             }
         }
 
