@@ -187,7 +187,13 @@ public class OwnerService : StoredItemsBase
         await CleanupOwnerStorageAsync(_ownerStorage)
             .ConfigureAwait(false);
 
-        _checkOwnersTimer.Change(_options.CheckPeriodSeconds * 1000, _options.CheckPeriodSeconds * 1000);
+        try
+        {
+            _checkOwnersTimer.Change(_options.CheckPeriodSeconds * 1000, _options.CheckPeriodSeconds * 1000);
+        }
+        catch (ObjectDisposedException)
+        {
+        }
     }
 
     private async Task CleanupOwnerStorageAsync(ConcurrentDictionary<string, Owner> ownerStorage)
@@ -203,8 +209,12 @@ public class OwnerService : StoredItemsBase
                 switch (owner.State)
                 {
                     case OwnerStateEnum.Unregistered:
-                        await RemoveOwnerAsync(owner.Token)
-                            .ConfigureAwait(false);
+                        // OwnerRemoved was already raised by UnregisterAsync.
+                        if (_ownerStorage.TryRemove(owner.Token, out var removed))
+                        {
+                            removed.Dispose();
+                            DelayedSave();
+                        }
                         _logger?.LogTrace("The owner {Owner} has been deleted because it is already unregistered", owner.ToString());
                         break;
                     case OwnerStateEnum.Dead:
@@ -449,7 +459,7 @@ public class OwnerService : StoredItemsBase
         if (_ownerStorage.TryUpdate(owner.Token, newOwner, owner))
         {
             if (OwnerOnline != null)
-                await OwnerOnline.Invoke(owner).ConfigureAwait(false);
+                await OwnerOnline.Invoke(newOwner).ConfigureAwait(false);
 
             DelayedSave();
             _logger?.LogDebug("Owner {Owner} switched online", owner.ToString());
@@ -480,8 +490,8 @@ public class OwnerService : StoredItemsBase
         if(!_ownerStorage.TryGetValue(ownerToken, out var owner))
             throw new UnknownTokenException("Owner", $"Cannot unregister owner with token '{ownerToken}'. Owner is not found or already logged out.", ownerToken);
 
-        // Only marks the owner; the next timer pass removes it and raises OwnerRemoved a second
-        // time for the same owner.
+        // Only marks the owner; the next timer pass removes it without raising OwnerRemoved
+        // again.
         if (owner.Unregister())
         {
             _logger?.LogTrace("Owner {Owner} unregistered", owner.ToString());
