@@ -37,8 +37,20 @@ public abstract class StoredItemsBase : IAsyncDisposable, IDisposable
         {
             _disposeCancellation.Cancel();
             // Blocks until a pending delayed save finishes before its task and token are disposed.
-            if (_delayedSaveTask?.IsCompleted == false)
-                _delayedSaveTask?.Wait();
+            var pending = _delayedSaveTask;
+            if (pending?.IsCompleted == false)
+            {
+                try
+                {
+                    pending.Wait();
+                }
+                catch (AggregateException)
+                {
+                }
+
+                if (pending.IsCanceled)
+                    Store();
+            }
             _delayedSaveTask?.Dispose();
             _disposeCancellation.Dispose();
         }
@@ -52,18 +64,28 @@ public abstract class StoredItemsBase : IAsyncDisposable, IDisposable
         GC.SuppressFinalize(this);
     }
 
-    protected virtual ValueTask DisposeAsync(bool disposing)
+    protected virtual async ValueTask DisposeAsync(bool disposing)
     {
         if (disposing)
         {
             _disposeCancellation.Cancel();
-            if (_delayedSaveTask?.IsCompleted == false)
-                _delayedSaveTask?.Wait();
+            var pending = _delayedSaveTask;
+            if (pending?.IsCompleted == false)
+            {
+                try
+                {
+                    await pending.ConfigureAwait(false);
+                }
+                catch (OperationCanceledException)
+                {
+                }
+
+                if (pending.IsCanceled)
+                    await StoreAsync().ConfigureAwait(false);
+            }
             _delayedSaveTask?.Dispose();
             _disposeCancellation.Dispose();
         }
-
-        return ValueTask.CompletedTask;
     }
 
     public async ValueTask DisposeAsync()
