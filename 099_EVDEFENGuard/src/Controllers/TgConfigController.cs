@@ -107,6 +107,11 @@ namespace EVDEFEN.Guard.Controllers
         [HttpGet("global/instances/readonly")]
         public bool IsInstancesFileReadOnly()
         {
+            if (!OperatingSystem.IsLinux())
+            {
+                return System.IO.File.Exists(_instancesFilePath) && new System.IO.FileInfo(_instancesFilePath).IsReadOnly;
+            }
+
             if (!System.IO.File.Exists(_instancesFilePath))
             {
                 string path = "/etc/EVDEFEN/";
