@@ -75,6 +75,7 @@ namespace EVDEFEN.Guard.Sqlite.Data
 			var jsonDeep = 0;
 			var jsonKey = string.Empty;
 			var jsonValueBuilder = string.Empty;
+			string lastKey = null;
 			foreach (var l in lines)
 			{
 				// While inside a multi-line JSON value, lines are joined until the counts of '{'
@@ -85,7 +86,7 @@ namespace EVDEFEN.Guard.Sqlite.Data
 					jsonDeep = jsonValueBuilder.Count(x => x == '{') - jsonValueBuilder.Count(x => x == '}');
 					if (jsonDeep == 0)
 					{
-						dict.Add(jsonKey, jsonValueBuilder);
+						dict.Add(lastKey = jsonKey, jsonValueBuilder);
 						jsonKey = string.Empty;
 						jsonValueBuilder = string.Empty;
 					}
@@ -93,6 +94,13 @@ namespace EVDEFEN.Guard.Sqlite.Data
 				}
 
 				var pos = l.IndexOf('=');
+				// A line without '=' continues the value before it, as EncodeData writes a value that holds
+				// line breaks.
+				if (pos < 0)
+				{
+					if (lastKey != null) dict[lastKey] += Environment.NewLine + l;
+					continue;
+				}
 				// Key and value are trimmed, so whitespace around them is not kept.
 				var k = l.Substring(0, pos).Trim();
 				var v = l.Substring(pos + 1).Trim();
@@ -105,7 +113,7 @@ namespace EVDEFEN.Guard.Sqlite.Data
 					// directly.
 					if (jsonDeep > 0) continue;//no '}'
 				}
-				dict.Add(k, v);
+				dict.Add(lastKey = k, v);
 			}
 
 			return dict;
