@@ -213,7 +213,7 @@ order by Id desc
             // AdjustToUniversal yields Kind Utc even when the text has no offset.
             var startUtc = DateTime.ParseExact((string)reader["StartUtc"], "O", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
             var failCount = reader.GetInt32(reader.GetOrdinal("FailCount"));
-            DateTime? finishUtc = reader.IsDBNull(reader.GetOrdinal("FinishUtc")) ? default : DateTime.ParseExact((string)reader["FinishUtc"], "O", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
+            DateTime? finishUtc = reader.IsDBNull(reader.GetOrdinal("FinishUtc")) ? default(DateTime?) : DateTime.ParseExact((string)reader["FinishUtc"], "O", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
             // NotificationDelay is NULL on rows added before the version 5 upgrade, and those rows
             // read back as a zero delay. Any other stored value must use the invariant "g" format
             // that Save writes.
