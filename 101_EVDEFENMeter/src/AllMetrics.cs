@@ -232,15 +232,16 @@ public sealed class AllMetrics: IDisposable
     }
 
     /// <summary>
-    /// All four values of one event are added to separate counters that share the same labels. Each
-    /// event therefore increases the running totals, and never replaces them.
+    /// The values of one event go to separate counters that share the same labels. The added,
+    /// re-add and over-limit values increase the running totals, and never replace them. The queue
+    /// limit counter is raised to the reported limit instead of being summed.
     /// </summary>
     private void CatchInstanceCollectorQueuedCounters(object sender, InstanceCollectorQueuedCountersData data)
     {
         _dispatcherInstanceCollectorQueuedCounterAdded.WithLabels((data.HostName, data.QueueType, data.SchemeName))
             .Inc(data.Added, data.RaiseTime);
         _dispatcherInstanceCollectorQueuedCounterQueueLimit.WithLabels((data.HostName, data.QueueType, data.SchemeName))
-            .Inc(data.QueueLimit, data.RaiseTime);
+            .IncTo(data.QueueLimit, data.RaiseTime);
         _dispatcherInstanceCollectorQueuedCounterReAddAttempts.WithLabels((data.HostName, data.QueueType, data.SchemeName))
             .Inc(data.ReAddAttempts, data.RaiseTime);
         _dispatcherInstanceCollectorQueuedCounterOverLimit.WithLabels((data.HostName, data.QueueType, data.SchemeName))

@@ -5,6 +5,7 @@ public interface ICounter
 {
     double Value { get; }
     void Inc(double increment = 1, DateTimeOffset? timestamp = null);
+    void IncTo(double value, DateTimeOffset? timestamp = null);
 }
 
 public interface IGauge

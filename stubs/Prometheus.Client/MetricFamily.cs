@@ -97,6 +97,12 @@ internal sealed class MetricFamily<TMetric, TLabels> : IMetricFamily<TMetric, TL
             lock (this) { Value += increment; Timestamp = timestamp; }
         }
 
+        /// <summary>Raises the value to the given one; a lower value leaves the value as it is.</summary>
+        public void IncTo(double value, DateTimeOffset? timestamp = null)
+        {
+            lock (this) { if (value > Value) Value = value; Timestamp = timestamp; }
+        }
+
         public void Dec(double decrement = 1, DateTimeOffset? timestamp = null)
         {
             lock (this) { Value -= decrement; Timestamp = timestamp; }
