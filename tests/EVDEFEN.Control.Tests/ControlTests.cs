@@ -101,6 +101,109 @@ public class ControlTests
     }
 
     /// <summary>
+    /// A signed-in admin opens the pages that keep a host selection in the browser session; their
+    /// first, prerendered answer shows the host selection rather than an error.
+    /// </summary>
+    [Fact]
+    public async Task AdminOpensAllChannelsAndAllDetectors()
+    {
+        await using var factory = new ControlFactory();
+        factory.StartServer();
+        var ticket = factory.Services.GetRequiredService<IOptionsMonitor<CookieAuthenticationOptions>>().Get(CookieAuthenticationDefaults.AuthenticationScheme).TicketDataFormat
+            .Protect(new AuthenticationTicket(new ClaimsPrincipal(new ClaimsIdentity([new Claim("name", "anna"), new Claim("role", "admin")], "test", "name", "role")), CookieAuthenticationDefaults.AuthenticationScheme));
+        var cookies = new CookieContainer();
+        cookies.Add(new Uri("http://localhost"), new Cookie(".AspNetCore.Cookies", ticket));
+        using var client = factory.CreateDefaultClient(new CookieContainerHandler(cookies));
+
+        foreach (var page in new[] { "/allchannels", "/alldetectors" })
+            Assert.Contains("Update hosts", await client.GetStringAsync(page));
+    }
+
+    /// <summary>
+    /// A stored pattern template of an incident type that no longer exists stays beside the default
+    /// templates, which are added once and not again on the next update.
+    /// </summary>
+    [Fact]
+    public async Task DefaultTemplatesBesideARetiredIncidentTypeAreAddedOnce()
+    {
+        await using var factory = new ControlFactory();
+        factory.StartServer();
+        var db = factory.Services.GetRequiredService<IDbStorage>();
+        await using var conn = new NpgsqlConnection(factory.ConnectionString);
+        await conn.OpenAsync();
+        await new NpgsqlCommand("delete from incidentpatterntemplate; insert into incidentpatterntemplate (enabled, incidenttypeid, name, datakeyhash, datakeys) values (true, 'Retired', 'Old', 'H', 'Error')", conn).ExecuteNonQueryAsync();
+        var count = new NpgsqlCommand("select count(*) from incidentpatterntemplate", conn);
+
+        await db.UpdateDefaultIncidentPatternTemplatesAsync(CancellationToken.None);
+        var afterFirst = (long)(await count.ExecuteScalarAsync())!;
+        await db.UpdateDefaultIncidentPatternTemplatesAsync(CancellationToken.None);
+
+        Assert.True(afterFirst > 1);
+        Assert.Equal(afterFirst, (long)(await count.ExecuteScalarAsync())!);
+    }
+
+    /// <summary>
+    /// An incident search by its error text alone, with processed and hidden incidents shown (so no
+    /// incident column is filtered), finds the incident with that error.
+    /// </summary>
+    [Fact]
+    public async Task IncidentSearchByErrorTextAloneFindsTheIncident()
+    {
+        await using var factory = new ControlFactory();
+        factory.StartServer();
+        var db = factory.Services.GetRequiredService<IDbStorage>();
+        Assert.True(await db.InsertGlobalIncidentAsync("host1", "ClientA",
+            new BrivoLio.Incidents.Incident(false) { Index = 7, IncidentTypeId = EVDEFEN.Incidents.IncidentTypeEnum.TicketFatalStop, Moment = new DateTime(2026, 12, 1, 10, 0, 0, DateTimeKind.Utc) }, CancellationToken.None));
+        await using (var conn = new NpgsqlConnection(factory.ConnectionString))
+        {
+            await conn.OpenAsync();
+            await new NpgsqlCommand("insert into incidentdata (hostid, incidentdate, incidentid, datakey, stringvalue) values ('host1', '2026-12-01', 7, 'Error', 'NO FARE FOUND')", conn).ExecuteNonQueryAsync();
+        }
+        var search = new EVDEFEN.Control.Data.Incidents.GlobalIncidentSearchModel { ShowProcessed = true, ShowHidden = true };
+        search.Error.Value = "FARE";
+
+        var found = await db.GetGlobalIncidentsAsync(new BootstrapBlazor.Components.QueryPageOptions { SearchModel = search, PageIndex = 1, PageItems = 10 });
+
+        Assert.Equal(1, found.TotalCount);
+        Assert.Equal("NO FARE FOUND", Assert.Single(found.Items).Error);
+    }
+
+    /// <summary>
+    /// An incident whose stored data holds the same key twice is stored, with the key kept once.
+    /// </summary>
+    [Fact]
+    public async Task IncidentWithARepeatedDataKeyIsStored()
+    {
+        await using var factory = new ControlFactory();
+        factory.StartServer();
+        var moment = new DateTime(2026, 12, 2, 10, 0, 0, DateTimeKind.Utc);
+        var incident = new BrivoLio.Incidents.Incident(8, EVDEFEN.Incidents.IncidentTypeEnum.TicketFatalStop, moment, null, null,
+            [new BrivoLio.Incidents.IncidentDataStorage(8, moment, "Error", "A"), new BrivoLio.Incidents.IncidentDataStorage(8, moment, "Error", "A")], null);
+
+        Assert.True(await factory.Services.GetRequiredService<IDbStorage>().InsertGlobalIncidentAsync("host1", "ClientA", incident, CancellationToken.None));
+    }
+
+    /// <summary>
+    /// A capital check whose country lookup fails (the reference database is out of reach) reports
+    /// the check as failed and throws, rather than reporting it completed.
+    /// </summary>
+    [Fact]
+    public async Task CapitalCheckWithAFailedLookupReportsFailure()
+    {
+        await using var factory = new ControlFactory();
+        factory.StartServer();
+        await using var unreachable = NpgsqlDataSource.Create("Host=127.0.0.1;Port=1;Username=postgres;Timeout=2");
+        var processor = new EVDEFEN.Control.Data.Dictionary.Country.CountryProcessor(factory.Services,
+            new EVDEFEN.Control.Data.Dictionary.Reference.DbConnectionFabric(unreachable), factory.Services.GetRequiredService<IDbStorage>(),
+            factory.Services.GetRequiredService<Microsoft.Extensions.Logging.ILogger<EVDEFEN.Control.Data.Dictionary.Country.CountryProcessor>>());
+        var messages = new List<string?>();
+        processor.DictSyncProcessing += (_, e) => messages.Add(e.Message);
+
+        await Assert.ThrowsAnyAsync<NpgsqlException>(() => processor.CheckAsync());
+        Assert.Equal("Check global dictionary items failed", messages.Last());
+    }
+
+    /// <summary>
     /// A guard stand-in: its notification hub and the calls the panel's background services make,
     /// each call kept with its query and body.
     /// </summary>

@@ -53,9 +53,10 @@ public class MeterDaemonTests
         EVDEFEN.Metrics.InstanceCollector.MetricSender.SendInstanceCollectorQueuedCount("Ready", "TicketCheck", 100, 5, 1, 0, ct);
         EVDEFEN.Metrics.InstanceCollector.MetricSender.SendInstanceCollectorQueuedCount("Ready", "TicketCheck", 100, 4, 0, 0, ct);
 
-        // the counters add up what each event reports
-        Assert.Matches("ixnotra_instance_collector_added_count\\{[^}]*queuetype=\"Ready\",schemename=\"TicketCheck\"\\} 9 ",
-            await MetricsWhenAsync("schemename=\"TicketCheck\"} 9 "));
+        // the counters add up what each event reports; the queue limit shows the limit reported, not a sum
+        var metrics = await MetricsWhenAsync("schemename=\"TicketCheck\"} 9 ");
+        Assert.Matches("ixnotra_instance_collector_added_count\\{[^}]*queuetype=\"Ready\",schemename=\"TicketCheck\"\\} 9 ", metrics);
+        Assert.Matches("ixnotra_instance_collector_qlimit_count\\{[^}]*queuetype=\"Ready\",schemename=\"TicketCheck\"\\} 100 ", metrics);
         await host.StopAsync();
     }
 }

@@ -3,6 +3,8 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using BelbeRix.Authentication;
+using EVDEFEN.Security.Authentication;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace EVDEFEN.Security.Tests;
@@ -36,6 +38,20 @@ public class LegacyFormsCookieTests
         Assert.Null(encryptor.DecryptCookie(tampered));
         // Right layout, other validation key: refused too.
         Assert.Null(new LegacyFormsAuthenticationTicketEncryptor(DecryptionKey, ValidationKey.Replace('F', 'E')).DecryptCookie(cookie));
+    }
+
+    /// <summary>
+    /// A well-signed cookie naming a user the user store does not find gives no ticket, so the
+    /// request is not signed in.
+    /// </summary>
+    [Fact]
+    public void CookieOfAnUnknownUserGivesNoTicket()
+    {
+        var cookie = EncryptLikeAspNet("gone.user", DateTime.UtcNow, DateTime.UtcNow.AddHours(1), persistent: false);
+
+        var format = new LegacyFormsAuthenticationDataFormat(DecryptionKey, ValidationKey, new ServiceCollection());
+
+        Assert.Null(format.Unprotect(cookie));
     }
 
     /// <summary>

@@ -49,6 +49,23 @@ public class DemoTasksTests
     }
 
     /// <summary>
+    /// Processed bookings of scheme types that ran nothing in the last 30 days: the report still
+    /// comes, with no scheme rows, a total of 0 and its chart.
+    /// </summary>
+    [Fact]
+    public async Task Processed_report_of_types_without_runs_in_the_last_30_days_is_made()
+    {
+        Scheme("DemoTypeIdle", "Idle scheme");
+
+        var (_, book) = await Report.RunAsync(new ProcessedBookingsReport(), "DemoTypeIdle");
+
+        var sheet = book.Worksheets["Summary"];
+        Assert.Equal("Distinct bookings", sheet.Cells[8, 1].Value);
+        Assert.Equal(0, sheet.Cells[8, 2].GetValue<int>());
+        Assert.Single(sheet.Drawings);
+    }
+
+    /// <summary>
     /// Not branded: bookings offered an optimisation by mail yesterday whose stored price has no brand
     /// while a segment of a carrier other than B6, 4O or SY got no brand are listed by PNR.
     /// </summary>

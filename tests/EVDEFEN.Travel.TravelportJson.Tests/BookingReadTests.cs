@@ -1,10 +1,15 @@
 using BrivoLio;
 using BrivoLio.Configuration;
+using EVDEFEN.InstanceConfig;
 using EVDEFEN.TestDatabase;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.TravelportJsonAir;
 using EVDEFEN.Travel.TravelportJsonAir.DataFabric;
+using EVDEFEN.Travel.TravelportJsonAir.OAuth;
 using FenvaTo.RestClient.Models;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+using MivoNix.Client;
 using MivoNix.Common;
 using TravelportJsonApi;
 using Xunit;
@@ -55,5 +60,22 @@ public class BookingReadTests
         Assert.Equal(("SK", "1415", "ARN", "CPH", "HK", "Y", departure, departure.AddHours(1)),
             (segment.MarketingCarrierCode, segment.FlightNumber, segment.DepartureCode, segment.ArrivalCode, segment.Status,
              segment.ReservationClassCode, segment.DepartureDateTime, segment.ArrivalDateTime));
+    }
+
+    [Fact]
+    public async Task A_refused_token_request_fails_rather_than_giving_an_empty_token()
+    {
+        await using var travelport = (await StandIn.StartAsync(0, "WSUSER", "SECRET", "CLIENT", "CLIENTSECRET")).App;
+        await using var core = await TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor);
+        // A client of this test's own core: the process's default connection stays on the first core started.
+        var host = Host.CreateApplicationBuilder();
+        host.Services.Configure<TgInstanceOptions>(o => o.CoreUrl = core.Urls.First());
+        host.Services.UseMivoNixClient(new CoreClientOptions());
+        using var coreClient = host.Build().Services.GetRequiredService<CoreConnection>().CreateCoreClient();
+        coreClient.Connect(OwnerTypeEnum.Default);
+
+        // The stand-in answers a wrong password with 400 invalid_grant.
+        await Assert.ThrowsAsync<InvalidOperationException>(() => OAuthEx.GetAccessTokenAsync(coreClient,
+            travelport.Urls.First() + StandIn.TokenPath, "CLIENT", "CLIENTSECRET", "WSUSER", "WRONG", "test", CancellationToken.None, forceNew: true));
     }
 }

@@ -63,6 +63,24 @@ public class SchemeApiDashboardTests(WebAdminFixture app) : IClassFixture<WebAdm
         Assert.False(activation.GetProperty("success").GetBoolean());
         Assert.Contains("No steps in the scheme.", activation.GetProperty("messageAsHtml").GetString());
     }
+
+    [Fact]
+    public async Task Root_schemes_are_listed_when_the_request_gives_no_page_size()
+    {
+        await using (var db = new NpgsqlConnection(TestDatabase.TestDatabase.Use()))
+        {
+            await db.OpenAsync();
+            await using var insert = new NpgsqlCommand("INSERT INTO wfscheme (id, version, schemetype, deleted, archived, name, created, createdby, author, activated, dryrun, state, lastsave) VALUES "
+                + "(@id, 1, 'Unknown', false, false, 'Pageless refunds', now(), 'admin', 'admin', now(), false, 2, now())", db);
+            insert.Parameters.AddWithValue("id", Guid.NewGuid());
+            await insert.ExecuteNonQueryAsync();
+        }
+        var admin = await app.SignInAsync("admin");
+
+        var found = await JsonAsync(await admin.PostAsJsonAsync("/en-GB/scheme-api/v2/get-tree-schemes", new { }));
+        Assert.Contains("Pageless refunds", found.GetProperty("schemesTree").GetRawText());
+    }
+
     [Fact]
     public async Task Dashboard_widgets_are_offered_added_listed_and_removed_and_a_too_fine_grain_refused()
     {

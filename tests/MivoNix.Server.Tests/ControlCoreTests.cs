@@ -51,6 +51,26 @@ public class ControlCoreTests : IClassFixture<CoreServerFixture>
     }
 
     /// <summary>
+    /// A waiter whose client disconnects leaves the queue: the holder still releases the mutex, and
+    /// it can be taken again.
+    /// </summary>
+    [Fact]
+    public async Task MutexIsReleasedAfterAWaitingClientDisconnects()
+    {
+        await using var first = await _core.ConnectAsync(OwnerTypeEnum.Daemon, "mutex-holder");
+        var second = await _core.ConnectAsync(OwnerTypeEnum.Daemon, "mutex-waiter");
+
+        var held = await first.WaitMutexAsync("waiter-gone", 10000);
+        _ = second.WaitMutexAsync("waiter-gone", 30000);
+        await Task.Delay(300);
+        await second.DisposeAsync();
+
+        await held.DisposeAsync().AsTask().WaitAsync(TimeSpan.FromSeconds(10));
+        await using var again = await first.WaitMutexAsync("waiter-gone", 5000);
+        Assert.NotNull(again);
+    }
+
+    /// <summary>
     /// A job put on a queue is handed out once: the first worker gets it, the next finds the queue
     /// empty.
     /// </summary>
