@@ -135,7 +135,7 @@ public class WebLogger : IWebLogger
 		// A request counts as present when the message has a body or when separate content text
 		// was supplied.
 		var hasRequest = request?.IsEmpty == false || !String.IsNullOrWhiteSpace(requestContent);
-		meta.RequestHeaders = LogDataHelper.MaskSensitiveHeaders(FormatHeaders(request?.Headers), _settings.SensitiveHeaders);
+		meta.RequestHeaders = LogDataHelper.MaskSensitiveHeaders(request, _settings.SensitiveHeaders);
 		meta.HasRequest = hasRequest;
 
 		String ext = _settings.DefaultRequestFileExtension!;
@@ -214,7 +214,7 @@ public class WebLogger : IWebLogger
 
 		var hasResponse = response?.IsEmpty == false || !String.IsNullOrWhiteSpace(responseContent);
 		meta.HasResponse = hasResponse;
-		meta.ResponseHeaders = LogDataHelper.MaskSensitiveHeaders(FormatHeaders(response?.Headers), _settings.SensitiveHeaders);
+		meta.ResponseHeaders = LogDataHelper.MaskSensitiveHeaders(response, _settings.SensitiveHeaders);
 		meta.ResponseExt = _settings.DefaultResponseFileExtension;
 
 		meta.SaveToLogItem(logItem);
@@ -293,20 +293,6 @@ public class WebLogger : IWebLogger
 		// been processed or has failed.
 		if(finalUpdate)
 			_dbUploader?.Enqueue(filePath);
-	}
-
-	private static String? FormatHeaders(MessageHeaders? headers)
-	{
-		if(headers is null)
-			return null;
-
-		var sb = new System.Text.StringBuilder();
-		for(int i = 0; i < headers.Count; i++)
-		{
-			using var reader = headers.GetReaderAtHeader(i);
-			sb.Append(headers[i].Name).Append(": ").AppendLine(reader.ReadInnerXml().ReplaceLineEndings(" "));
-		}
-		return sb.ToString();
 	}
 
 	private static Boolean ShouldLogResponse(IWebLoggingItem logItem)

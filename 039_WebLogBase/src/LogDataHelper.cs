@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.ServiceModel.Channels;
+using System.Text;
 
 namespace WebLogBase
 {
@@ -19,6 +21,20 @@ namespace WebLogBase
         /// Masks sensitive headers in a <see cref="HttpRequestMessage"/> or <see cref="HttpResponseMessage"/> with the specified collection of header names.
         /// </summary>
         public static string MaskSensitiveHeaders(HttpResponseMessage message, IReadOnlyCollection<string> sensitiveHeaders) => MaskSensitiveHeaders(message?.Headers.ToString(), sensitiveHeaders);
+
+        /// <summary>
+        /// Masks sensitive headers in a SOAP <see cref="Message"/>, each header written as a "Name: value" line with its XML on one line.
+        /// </summary>
+        public static string MaskSensitiveHeaders(Message message, IReadOnlyCollection<string> sensitiveHeaders)
+        {
+            var headers = new StringBuilder();
+            for (var i = 0; i < (message?.Headers.Count ?? 0); i++)
+            {
+                using var reader = message.Headers.GetReaderAtHeader(i);
+                headers.Append(message.Headers[i].Name).Append(": ").AppendLine(reader.ReadInnerXml().ReplaceLineEndings(" "));
+            }
+            return MaskSensitiveHeaders(headers.ToString(), sensitiveHeaders);
+        }
 
         /// <summary>
         /// Masks sensitive headers in the specified headers string with the specified collection of header names. 

@@ -112,7 +112,7 @@ namespace LoggedHttp
             // A SOAP request counts as having a body if the message is not empty or the raw text
             // is not blank.
             bool hasRequest = !request.IsEmpty || !string.IsNullOrWhiteSpace(requestContent);
-            metaData.RequestHeaders = LogDataHelper.MaskSensitiveHeaders(FormatHeaders(request.Headers), _settings.SensitiveHeaders);
+            metaData.RequestHeaders = LogDataHelper.MaskSensitiveHeaders(request, _settings.SensitiveHeaders);
             metaData.HasRequest = hasRequest;
             {
                 var ext = _settings.DefaultRequestFileExtension;
@@ -200,7 +200,7 @@ namespace LoggedHttp
             // A null or empty message still counts as a response when the raw text is not blank.
             bool hasResponse = response?.IsEmpty == false || !string.IsNullOrWhiteSpace(responseContent);
             metaData.HasResponse = hasResponse;
-            metaData.ResponseHeaders = LogDataHelper.MaskSensitiveHeaders(FormatHeaders(response?.Headers), _settings.SensitiveHeaders);
+            metaData.ResponseHeaders = LogDataHelper.MaskSensitiveHeaders(response, _settings.SensitiveHeaders);
             // SOAP responses always use the configured default extension, without looking at a
             // media type.
             metaData.ResponseExt = _settings.DefaultResponseFileExtension;
@@ -275,20 +275,6 @@ namespace LoggedHttp
             }
 
             await UpdateMetaFileAsync(metaFilePath, metaData).ConfigureAwait(false);
-        }
-
-        private static string? FormatHeaders(MessageHeaders? headers)
-        {
-            if (headers is null)
-                return null;
-
-            StringBuilder sb = new();
-            for (int i = 0; i < headers.Count; i++)
-            {
-                using var reader = headers.GetReaderAtHeader(i);
-                sb.Append(headers[i].Name).Append(": ").AppendLine(reader.ReadInnerXml().ReplaceLineEndings(" "));
-            }
-            return sb.ToString();
         }
 
         private async Task UpdateMetaFileAsync(string filePath, MetaData metaData)
