@@ -45,6 +45,13 @@ namespace EVDEFEN.Processor.Rules
         [Description(@"List of conditions.")]
         public List<Condition> Conditions { get; set; }
 
+        /// <summary>
+        /// A condition that does not belong to a scheme whose condition types are <paramref name="types"/>: nested groups
+        /// and NotCondition wrappers always belong; any other condition only if its exact runtime type is listed.
+        /// </summary>
+        internal static bool IsAlienCondition(Condition c, IEnumerable<Type> types) =>
+            c is not Filter && c is not NotCondition && types.All(x => x != c.GetType());
+
         public override IEnumerable<ICondition> InnerConditions => Conditions;
 
         /// <summary>
@@ -175,7 +182,7 @@ namespace EVDEFEN.Processor.Rules
                 // Nested groups and NotCondition wrappers are always allowed, whatever the scheme
                 // type. A member is flagged only if its exact runtime type is missing from the
                 // list, so subclasses of allowed types are flagged too.
-                alienConditions = Conditions.Where(c => c is not Filter && c is not NotCondition && allConditionTypes.All(x => x != c.GetType())).ToArray();
+                alienConditions = Conditions.Where(c => IsAlienCondition(c, allConditionTypes)).ToArray();
                 if (alienConditions.Length > 0)
                 {
                     //If condition scheme types do not match, the scheme may be exported/imported with a condition that does not correspond to this condition scheme type.

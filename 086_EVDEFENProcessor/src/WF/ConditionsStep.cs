@@ -117,7 +117,7 @@ public abstract class ConditionsStep : Step
             // nested groups and NotCondition wrappers, which Filter's check always allows; a null
             // value is replaced by an empty filter, so Filter is never null through this setter.
             if (value?.Conditions != null &&
-                value.Conditions.Any(c => c is not Rules.Filter && c is not NotCondition && !PossibleConditionTypes.Any(t => t == c.GetType())))
+                value.Conditions.Any(c => Rules.Filter.IsAlienCondition(c, PossibleConditionTypes)))
                 throw new ArgumentException("Wrong Condition type");
             _filter = value ?? new Filter();
         }
