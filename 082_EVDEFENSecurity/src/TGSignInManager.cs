@@ -51,9 +51,20 @@ namespace EVDEFEN.Security
 		// Returns SignInStatus.RequiresTwoFactorAuthentication if the specified identity exists, the password is correct, and tfa is required
 		// Returns SignInStatus.Failure if the user was not found or the password was incorrect
 		// Returns SignInStatus.LockedOut if the user was locked out
-		public override Task<SignInResult> CheckPasswordSignInAsync(ApplicationUser user, string password, bool lockoutOnFailure)
+		public override async Task<SignInResult> CheckPasswordSignInAsync(ApplicationUser user, string password, bool lockoutOnFailure)
 		{
-			return base.CheckPasswordSignInAsync(user, password, lockoutOnFailure);
+			var result = await base.CheckPasswordSignInAsync(user, password, lockoutOnFailure).ConfigureAwait(false);
+			// Claims are added through UserManager before sign-in, only when the password is correct
+			// and only if they are not stored yet.
+			if (result.Succeeded)
+			{
+				var claims = await UserManager.GetClaimsAsync(user).ConfigureAwait(false) ?? new List<Claim>();
+				if (!claims.Any(c => c.Type == "tg_pnr"))
+					await UserManager.AddClaimAsync(user, new Claim("tg_pnr", "*")).ConfigureAwait(false);
+				if (!claims.Any(c => c.Type == "tg_password_auth"))
+					await UserManager.AddClaimAsync(user, new Claim("tg_password_auth", true.ToString())).ConfigureAwait(false);
+			}
+			return result;
 		}
 
 
@@ -63,16 +74,8 @@ namespace EVDEFEN.Security
 		// Returns SignInStatus.LockedOut if the user was locked out
 		public override async Task<SignInResult> PasswordSignInAsync(ApplicationUser user, string password, bool isPersistent, bool lockoutOnFailure)
 		{
-			// Claims are added through UserManager before sign-in, only when the password is correct
-			// and only if they are not stored yet.
-			if (user != null && !(UserManager.SupportsUserLockout && await UserManager.IsLockedOutAsync(user).ConfigureAwait(false)) && await UserManager.CheckPasswordAsync(user, password).ConfigureAwait(false))
-			{
-				var claims = await UserManager.GetClaimsAsync(user).ConfigureAwait(false) ?? new List<Claim>();
-				if (!claims.Any(c => c.Type == "tg_pnr"))
-					await UserManager.AddClaimAsync(user, new Claim("tg_pnr", "*")).ConfigureAwait(false);
-				if (!claims.Any(c => c.Type == "tg_password_auth"))
-					await UserManager.AddClaimAsync(user, new Claim("tg_password_auth", true.ToString())).ConfigureAwait(false);
-			}
+			// The base class checks the password through CheckPasswordSignInAsync above, which adds
+			// the claims.
 			// On success the base class signs in through SignInAsync above, which sets the support
 			// tag.
 			var result = await base.PasswordSignInAsync(user, password, isPersistent, lockoutOnFailure).ConfigureAwait(false);
