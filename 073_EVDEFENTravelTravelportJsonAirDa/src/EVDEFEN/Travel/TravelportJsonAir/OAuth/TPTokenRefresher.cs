@@ -47,6 +47,11 @@ public class TPTokenRefresher : IHostedService, IAsyncDisposable
         {
             await DoWorkAsync(stoppingToken);
         }
+        catch (OperationCanceledException) when (stoppingToken.IsCancellationRequested)
+        {
+            // Stopping: the timer stays disarmed, as StopAsync left it.
+            return;
+        }
         catch (Exception ex)
         {
             // A failed pass is logged and retried on the next tick.
