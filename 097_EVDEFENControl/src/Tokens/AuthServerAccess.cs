@@ -15,9 +15,9 @@ public class AuthServerAccess(ILogger<AuthServerAccess> logger, IServerSideToken
     private readonly string _clientSecret = TgControlAuthData.OpenIdClientSecret;
 
     public async Task<bool> RefreshAccessToken(UserTokenProvider tokenProvider) {
+        if (string.IsNullOrWhiteSpace(tokenProvider.RefreshToken)) return false;
         DiscoveryDocumentResponse? disco = await discoveryCache.GetAsync().ConfigureAwait(false);
         if (disco == null) return false;
-        if (string.IsNullOrWhiteSpace(tokenProvider.RefreshToken)) return false;
 
         using var client = new HttpClient();
         var utcNow = DateTimeOffset.UtcNow;
@@ -27,7 +27,7 @@ public class AuthServerAccess(ILogger<AuthServerAccess> logger, IServerSideToken
             Address = disco.TokenEndpoint,
             ClientId = _clientId,
             ClientSecret = _clientSecret,
-            RefreshToken = tokenProvider.RefreshToken ?? throw new InvalidOperationException("RefreshToken not set")
+            RefreshToken = tokenProvider.RefreshToken
         }).ConfigureAwait(false);
 
         // A failed or empty response leaves the provider untouched and reports false.

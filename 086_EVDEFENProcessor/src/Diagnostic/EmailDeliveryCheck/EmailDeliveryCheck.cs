@@ -447,14 +447,8 @@ public class TestEmailsCreator:
 			{
 				ct.ThrowIfCancellationRequested();
 
-				// Steps with neither an inline template nor a template id are skipped.
-				if (step.EmailTemplate is null && step.EmailTemplateId is null)
-				{
-					continue;
-				}
-				
-				// A template id wins over the inline template; if loading by id returns null, the
-				// step is skipped by the check below.
+				// A template id wins over the inline template; a step with neither, or whose id
+				// loads nothing, is skipped by the check below.
 				var template = step.EmailTemplateId != null 
 					? EmailTemplate.Get(context, step.EmailTemplateId.Value, false)
 					: step.EmailTemplate;

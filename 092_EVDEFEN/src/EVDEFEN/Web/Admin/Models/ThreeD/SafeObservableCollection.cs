@@ -333,11 +333,6 @@ namespace EVDEFEN.Web.Admin.Models.ThreeD
             public string ItemType { get; set; }
 
             public string[] Items { get; set; }
-
-            public Type GetItemType()
-            {
-                return Type.GetType(this.ItemType);
-            }
         }
     }
 
