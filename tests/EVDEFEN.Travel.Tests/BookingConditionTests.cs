@@ -50,7 +50,7 @@ public class BookingConditionTests
     }
 
     /// <summary>Stores the booking's segment number n (tatoo n), a non-stop SK flight of an hour.</summary>
-    private static void Segment(GdsBooking book, int n, DateTime departure, string flight = "1415", string from = "ARN", string to = "CPH", int paxCount = 1) =>
+    internal static void Segment(GdsBooking book, int n, DateTime departure, string flight = "1415", string from = "ARN", string to = "CPH", int paxCount = 1) =>
         TaskRun.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
             + "VALUES ($1, $2, $3, $4, $5, $6, 0, 'SK', $7, $8, $9)", book.Id, n.ToString(), n, departure, departure.AddHours(1), paxCount, flight, from, to);
 

@@ -60,8 +60,7 @@ public class MailTemplateTests
         var book = new GdsBooking(true, GdsBooking.EncodeId("LGT001", new DateTime(2026, 12, 1), GdsEnum.Amadeus));
         var day = DateTime.UtcNow.Date.AddDays(30);
         foreach (var (n, flight) in new[] { (1, "OPEN"), (2, "1415") })
-            TaskRun.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
-                + "VALUES ($1, $2, $3, $4, $5, 1, 0, 'SK', $6, 'ARN', 'CPH')", book.Id, n.ToString(), n, day.AddHours(n * 5), day.AddHours(n * 5 + 1), flight);
+            BookingConditionTests.Segment(book, n, day.AddHours(n * 5), flight: flight);
         var emd = new GdsEmd(true) { EmdNumber = "1761234567890", Coupons = [new("1761234567890", "1", "1", null, "ARN", "CPH", "SK", "1415", day, "HK", null, null, null, null, null, EmdStatusEnum.Open)] };
 
         var segments = await new PlainTextTemplate(["PNR"]) { TemplateString = "[BookingSegmentsTableLight]" }.PrepareTextAsync(context, [book], CancellationToken.None);

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using BrivoLio.History;
+using BelbeRix.Html;
 using BelbeRix.HtmlHistory;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.WF;
@@ -121,9 +122,7 @@ namespace EVDEFEN.Travel.Processor.WF.History
 
 			if (!string.IsNullOrWhiteSpace(data.TtlInfo))
 			{
-				HistoryHtmlStringBuilderHelper.LineStart(retval, 1, style: s).Append("<pre>");
-				retval.Append(System.Net.WebUtility.HtmlEncode(data.TtlInfo));
-				HistoryHtmlStringBuilderHelper.LineEnd(retval.Append("</pre>"));
+				HistoryHtmlStringBuilderHelper.LineEnd(HistoryHtmlStringBuilderHelper.LineStart(retval, 1, style: s).AppendPre(data.TtlInfo));
 			}
 
 			HistoryHtmlStringBuilderHelper.ParagraphEnd(retval);
