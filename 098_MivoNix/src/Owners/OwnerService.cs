@@ -210,11 +210,8 @@ public class OwnerService : StoredItemsBase
                 {
                     case OwnerStateEnum.Unregistered:
                         // OwnerRemoved was already raised by UnregisterAsync.
-                        if (_ownerStorage.TryRemove(owner.Token, out var removed))
-                        {
-                            removed.Dispose();
-                            DelayedSave();
-                        }
+                        await RemoveOwnerAsync(owner.Token, raiseRemoved: false)
+                            .ConfigureAwait(false);
                         _logger?.LogTrace("The owner {Owner} has been deleted because it is already unregistered", owner.ToString());
                         break;
                     case OwnerStateEnum.Dead:
@@ -677,14 +674,14 @@ public class OwnerService : StoredItemsBase
 
         return Task.CompletedTask;
     }
-    private async Task RemoveOwnerAsync(string ownerToken)
+    private async Task RemoveOwnerAsync(string ownerToken, bool raiseRemoved = true)
     {
         // Only the caller that removes the entry raises the event and disposes the owner. Handlers
         // run before Dispose; if one throws, the owner stays out of the map but is neither
         // disposed nor saved.
         if(_ownerStorage.TryRemove(ownerToken, out var owner))
         {
-            if (OwnerRemoved != null)
+            if (raiseRemoved && OwnerRemoved != null)
                 await OwnerRemoved.Invoke(owner)
                     .ConfigureAwait(false);
 
