@@ -167,15 +167,13 @@ public class SherpaDeepLinkingVariableSource : LinkVariableSourceBase<GdsBooking
             if (outTransSegs?.Any() == true)
             {
                 ret.Append("departureTransitCountries=")
-                   .Append(string.Join(",",
-                       outTransSegs.Select(x => x.GetArrivalPlace(context).CountryCode))).Append("&");
+                   .Append(await GetTransitCountriesAsync(context, outTransSegs, ct).ConfigureAwait(false)).Append("&");
                 ret.Append("departureTransitAirports=").Append(string.Join(",", outTransSegs.Select(x => x.ArrivalCode))).Append("&");
             }
             if (retTransSegs?.Any() == true)
             {
                 ret.Append("returnTransitCountries=")
-                   .Append(string.Join(",",
-                       retTransSegs.Select(x => x.GetArrivalPlace(context).CountryCode))).Append("&");
+                   .Append(await GetTransitCountriesAsync(context, retTransSegs, ct).ConfigureAwait(false)).Append("&");
                 ret.Append("returnTransitAirports=").Append(string.Join(",", retTransSegs.Select(x => x.ArrivalCode))).Append("&");
             }
         }
@@ -187,5 +185,17 @@ public class SherpaDeepLinkingVariableSource : LinkVariableSourceBase<GdsBooking
         // Every parameter is appended with a trailing '&', so only the last one needs trimming;
         // the returned link never ends in '&'.
         return ret.ToString().TrimEnd('&');
+    }
+
+    private static async Task<string> GetTransitCountriesAsync(DataContext context, GdsFlightSegment[] segs, CancellationToken ct)
+    {
+        var codes = new string[segs.Length];
+        for (var i = 0; i < segs.Length; i++)
+        {
+            var place = segs[i].GetArrivalPlace(context);
+            var country = await place.GetCountryAsync(context, ct).ConfigureAwait(false);
+            codes[i] = country?.ISO3Code ?? place.CountryCode;
+        }
+        return string.Join(",", codes);
     }
 }
