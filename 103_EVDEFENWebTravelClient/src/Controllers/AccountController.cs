@@ -541,6 +541,11 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                     LogExtension.TgWarn(_logger, "SetPassword. Failed to login. Link expired", this, null);
                     return BadRequest("Failed to login. Link expired");
                 }
+                if (mu.MagicUrlType != MagicUrlTypeEnum.EmailConfirmation)
+                {
+                    LogExtension.TgWarn(_logger, "SetPassword. Failed to login. Wrong link type", this, null);
+                    return BadRequest("Failed to login. Wrong link type");
+                }
 
                 string[] muEmails = null;
                 if (mu.Data is string strEmail)
@@ -578,7 +583,12 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                 if (applicationUser == null)
                     return NotFound("User Not found");
 
-                await _userManager.AddPasswordAsync(applicationUser, newPassword).ConfigureAwait(false);
+                var addResult = await _userManager.AddPasswordAsync(applicationUser, newPassword).ConfigureAwait(false);
+                if (!addResult.Succeeded)
+                {
+                    LogExtension.TgWarn(_logger, "SetPassword. Failed set password", this, null);
+                    return BadRequest("Failed change password");
+                }
 
                 LogExtension.TgInfo(_logger, $"SetPassword. Ok. ", this);
 
@@ -611,7 +621,12 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                     return NotFound("User Not found");
                 }
 
-                await _userManager.ChangePasswordAsync(applicationUser, oldpassword, newPassword).ConfigureAwait(false);
+                var changeResult = await _userManager.ChangePasswordAsync(applicationUser, oldpassword, newPassword).ConfigureAwait(false);
+                if (!changeResult.Succeeded)
+                {
+                    LogExtension.TgWarn(_logger, "ChangePassword. Failed change password", this, null);
+                    return BadRequest("Failed change password");
+                }
 
                 LogExtension.TgInfo(_logger, "ChangePassword. Ok", this);
 
