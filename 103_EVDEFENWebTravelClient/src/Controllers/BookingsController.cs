@@ -288,7 +288,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                     new BackendParameter("email", email, BackendParameterCompareEnum.Equal),
                     new BackendParameter("username", email, BackendParameterCompareEnum.Equal)})},
                     _context).ConfigureAwait(false);
-            ApplicationUser user = users.OrderBy(x => x.UserName == email).FirstOrDefault();
+            ApplicationUser user = users.OrderByDescending(x => x.UserName == email).FirstOrDefault();
             _logger.Debug("{UtcNow:mm:ss} GetByPnrAndEmail After ApplicationUser", DateTime.UtcNow);
             Claim claimConfirmed = User?.Claims.FirstOrDefault(x => x.Type == "tg_email_confirmed");
             bool isConfirmed = claimConfirmed?.Value == true.ToString();
@@ -364,8 +364,8 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                     HttpContext.Response.Cookies.Append("TGCookie.Lang", user.PreferredCultureId = lang);
                     await user.SaveAsync(dcLang).ConfigureAwait(false);
                 }
-                using CultureDomain applicationUserCulture = new CultureDomain(user.PreferredCulture);
-                _logger.Debug("{UtcNow:mm:ss} GetByPnrAndEmail ok with {PreferredCultureId}", DateTime.UtcNow, user.PreferredCultureId);
+                using CultureDomain applicationUserCulture = user != null ? new CultureDomain(user.PreferredCulture) : new CultureDomain(lang);
+                _logger.Debug("{UtcNow:mm:ss} GetByPnrAndEmail ok with {PreferredCultureId}", DateTime.UtcNow, user?.PreferredCultureId ?? lang);
                 BookingDetails bd = await BookingDetails.FillBookingDetails(_context, book).ConfigureAwait(false);
                 return Ok(bd);
             }
