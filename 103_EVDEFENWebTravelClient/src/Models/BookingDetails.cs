@@ -133,6 +133,8 @@ namespace EVDEFEN.Web.TravelClient.Models
                     res.ReturnDateTime = gdsfseda[destinationSegmIndex + 1].GetDepartureDateTimeUtc(context).UtcToTz(gdsbooking.GetDestination(context).GetTimezoneId(context));
             }
 
+            Place endRoutePlace = gdsbooking.GetEndRoute(context);
+            res.EndRoute = endRoutePlace?.PlaceType == 'C' ? endRoutePlace?.GetTranslatedName(context) : endRoutePlace?.GetCity(context)?.GetTranslatedName(context);
             if (gdsbooking.GetEndRoute(context) != null)
                 res.EndRouteDateTime = gdsfs.LastOrDefault()?.ArrivalDateTime.UtcToTz(gdsbooking.GetEndRoute(context).GetTimezoneId(context));
 
