@@ -407,7 +407,7 @@ namespace EVDEFEN.Web.TravelClient.Models
 					// The first operating carrier code is preferred, with the marketing carrier
 					// used when the list is empty.
 					var res = await BaggageDescriptionHelper
-							.GetBaggageDataAsync(context, baggageTemplate, gdsFlightSegment.OperatedByCarrierCodes.Length != 0 ?
+							.GetBaggageDataAsync(context, baggageTemplate, gdsFlightSegment.OperatedByCarrierCodes?.Length > 0 ?
 							gdsFlightSegment.OperatedByCarrierCodes[0] : gdsFlightSegment.MarketingCarrierCode, ct);
 					var quantity = BaggageDescriptionHelper.GetQuantity(baggageTemplate, out var type);
 					segPax.BaggageDescription = string.Format(res.title, "", "").Trim();
@@ -427,7 +427,7 @@ namespace EVDEFEN.Web.TravelClient.Models
 			if (paxTypes.Any(x => x == "ADT"))
 			{
 				var res = await BaggageDescriptionHelper
-					.GetBaggageDataAsync(context, gdsFlightSegment.BaggageADT, gdsFlightSegment.OperatedByCarrierCodes.Length != 0 ?
+					.GetBaggageDataAsync(context, gdsFlightSegment.BaggageADT, gdsFlightSegment.OperatedByCarrierCodes?.Length > 0 ?
 					gdsFlightSegment.OperatedByCarrierCodes[0] : gdsFlightSegment.MarketingCarrierCode, ct);
 				ret.BaggageFullDescription["ADT"] = new() { Description = string.Format(res.title, "", "").Trim(), Url = res.url };
 			}
@@ -435,7 +435,7 @@ namespace EVDEFEN.Web.TravelClient.Models
 			if (paxTypes.Any(x => x == "CHD"))
 			{
 				var res = await BaggageDescriptionHelper
-					.GetBaggageDataAsync(context, gdsFlightSegment.BaggageCHD, gdsFlightSegment.OperatedByCarrierCodes.Length != 0 ?
+					.GetBaggageDataAsync(context, gdsFlightSegment.BaggageCHD, gdsFlightSegment.OperatedByCarrierCodes?.Length > 0 ?
 					gdsFlightSegment.OperatedByCarrierCodes[0] : gdsFlightSegment.MarketingCarrierCode, ct);
 				ret.BaggageFullDescription["CHD"] = new() { Description = string.Format(res.title, "", "").Trim(), Url = res.url };
 			}
@@ -443,7 +443,7 @@ namespace EVDEFEN.Web.TravelClient.Models
 			if (paxTypes.Any(x => x == "INF"))
 			{
 				var res = await BaggageDescriptionHelper
-					.GetBaggageDataAsync(context, gdsFlightSegment.BaggageINF, gdsFlightSegment.OperatedByCarrierCodes.Length != 0 ?
+					.GetBaggageDataAsync(context, gdsFlightSegment.BaggageINF, gdsFlightSegment.OperatedByCarrierCodes?.Length > 0 ?
 					gdsFlightSegment.OperatedByCarrierCodes[0] : gdsFlightSegment.MarketingCarrierCode, ct);
 				ret.BaggageFullDescription["INF"] = new() { Description = string.Format(res.title, "", "").Trim(), Url = res.url };
 			}
