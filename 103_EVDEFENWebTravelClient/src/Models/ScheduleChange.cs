@@ -66,8 +66,8 @@ namespace EVDEFEN.Web.TravelClient.Models
             // as different here.
             if (oldTinySeg?.FlightNumber != currTinySeg?.FlightNumber)
             {
-                OldFlightNumber = oldTinySeg?.FlightNumber.TrimStart('0');
-                NewFlightNumber = currTinySeg?.FlightNumber.TrimStart('0');
+                OldFlightNumber = oldTinySeg?.FlightNumber?.TrimStart('0');
+                NewFlightNumber = currTinySeg?.FlightNumber?.TrimStart('0');
             }
             // The carrier pair is also filled when only the flight number changed, so the full
             // flight designator can be shown.
