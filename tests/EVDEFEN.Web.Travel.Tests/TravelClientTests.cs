@@ -57,6 +57,9 @@ public class TravelClientTests(Sites sites)
         // the set-password dialog sends the link's token as the mail holds it (the action decodes it once more)
         (await browser.PostAsync($"api/Account/setpassword?magicguid={WebUtility.UrlEncode(mailed)}&newPassword=FirstPass1", null)).EnsureSuccessStatusCode();
         (await browser.PostAsync("api/Account/changepassword?oldpassword=FirstPass1&newPassword=SecondPass2", null)).EnsureSuccessStatusCode();
+        // a second set by the link and a change with a wrong old password change nothing, and the site says so
+        Assert.Equal(HttpStatusCode.BadRequest, (await browser.PostAsync($"api/Account/setpassword?magicguid={WebUtility.UrlEncode(mailed)}&newPassword=OtherPass3", null)).StatusCode);
+        Assert.Equal(HttpStatusCode.BadRequest, (await browser.PostAsync("api/Account/changepassword?oldpassword=FirstPass1&newPassword=OtherPass3", null)).StatusCode);
 
         var other = sites.Browser();
         Assert.Equal(HttpStatusCode.BadRequest, (await other.PostAsync("api/Account/signin", Json(new { Email = "link@example.com", Password = "FirstPass1" }))).StatusCode);
