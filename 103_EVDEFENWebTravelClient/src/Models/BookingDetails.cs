@@ -135,8 +135,8 @@ namespace EVDEFEN.Web.TravelClient.Models
 
             Place endRoutePlace = gdsbooking.GetEndRoute(context);
             res.EndRoute = endRoutePlace?.PlaceType == 'C' ? endRoutePlace?.GetTranslatedName(context) : endRoutePlace?.GetCity(context)?.GetTranslatedName(context);
-            if (gdsbooking.GetEndRoute(context) != null)
-                res.EndRouteDateTime = gdsfs.LastOrDefault()?.ArrivalDateTime.UtcToTz(gdsbooking.GetEndRoute(context).GetTimezoneId(context));
+            if (endRoutePlace != null)
+                res.EndRouteDateTime = gdsfs.LastOrDefault()?.ArrivalDateTime.UtcToTz(endRoutePlace.GetTimezoneId(context));
 
 
             res.State = Booking.BookingState.Ok;
