@@ -826,8 +826,8 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 				// retried. After "T.T*" the commit is tried once more.
 				if (!(commitResult.ErrorsAndWarnings?.FirstOrDefault()?.IndexOf("NEED TICKETING INFORMATION", StringComparison.Ordinal) >= 1))
 					return false;
-				var func1 = new CrypticCustomCommand(session, "T.T*", false);
-				await func1.CustomCommandAsync(context, Token, ct).ConfigureAwait(false);
+				var ticketingCommand = new CrypticCustomCommand(session, "T.T*", false);
+				await ticketingCommand.CustomCommandAsync(context, Token, ct).ConfigureAwait(false);
 				commitResult = await CommitAsync(context, ct).ConfigureAwait(false);
 				if (commitResult.OK)
 					return true;
@@ -1001,12 +1001,12 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 			        checkMap[LoadedPnr].Any(x =>
 			                                    x.IndexOf("TICKETING RECORD NOT FOUND",
 			                                              StringComparison.OrdinalIgnoreCase) >= 0)) ||
-			       checkMap.TryGetValue(LoadedPnr, out var val) && val.Any(x => x.IndexOf(ticketNo, StringComparison.InvariantCulture) >= 0) ||
+			       checkMap.TryGetValue(LoadedPnr, out var historyLines) && historyLines.Any(x => x.IndexOf(ticketNo, StringComparison.InvariantCulture) >= 0) ||
 			       checkMap[LoadedPnr].Any(x =>
 			                                   x.IndexOf(
 			                                        $"{ticketNo.Substring(0, 3)} {ticketNo.Substring(3, 4)} {ticketNo.Substring(7)}",
 			                                        StringComparison.InvariantCulture) >= 0),
-			       string.Join("\n", checkMap.TryGetValue(LoadedPnr, out var val1) ? val1 : Array.Empty<string>()));
+			       string.Join("\n", checkMap.TryGetValue(LoadedPnr, out var reportedLines) ? reportedLines : Array.Empty<string>()));
 		}
 
 		private string _loadedTicket;

@@ -298,8 +298,8 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
       }
 
       // Call the EMD function without a PNR argument
-      var func2 = new AirGetTicketFunction(this);
-      response = await func2.GetTicketAsync(context, emdNumber, cancellationToken).ConfigureAwait(false);
+      var funcWithoutPnr = new AirGetTicketFunction(this);
+      response = await funcWithoutPnr.GetTicketAsync(context, emdNumber, cancellationToken).ConfigureAwait(false);
 
       return (response, false);
     }

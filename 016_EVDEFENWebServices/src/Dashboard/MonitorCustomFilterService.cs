@@ -22,10 +22,10 @@ public static class MonitorCustomFilterService
         using IServiceScope scope = ServiceActivator.GetScope();
         IUserService service = scope.ServiceProvider.GetService<IUserService>();
         IList<PriceOptimizerMonitorFilters> list = GetList(userName);
-        List<string> list2 = (from n in list
+        List<string> globalCreators = (from n in list
                               where n.Global
                               select n.Creator).ToList();
-        IDictionary<string, string> userNames = service.GetUserNames(list2, context);
+        IDictionary<string, string> userNames = service.GetUserNames(globalCreators, context);
         foreach (PriceOptimizerMonitorFilters item in list)
         {
             if (item.Global)

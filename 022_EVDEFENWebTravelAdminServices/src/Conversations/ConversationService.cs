@@ -472,9 +472,9 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Conversations
             var list = _issueDataSource.FindMerges(conversation.GdsBookingId, issueId, _fastReadContext);
             if (!list.Any())
                 return new List<ConversationMerge>();
-            var list2 = list.Select(n => n.ToConversation(_fastReadContext, _securityService, _userService)).ToList();
-            list2.Insert(0, conversation);
-            return list2.Select(n => new ConversationMerge
+            var conversations = list.Select(n => n.ToConversation(_fastReadContext, _securityService, _userService)).ToList();
+            conversations.Insert(0, conversation);
+            return conversations.Select(n => new ConversationMerge
             {
                 IssueId = n.Id,
                 Topic = n.Topic,

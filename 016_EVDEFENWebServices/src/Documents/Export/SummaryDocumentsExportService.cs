@@ -229,12 +229,12 @@ public static class SummaryDocumentsExportService
 		private static int CompareDocumentNumbers(string a, string b)
 		{
 			// Values of three characters or fewer are compared whole; null is treated as empty.
-			string str1 = a?.Length > 3 ? a.Substring(3).Trim() : a ?? "";
-			string str2 = b?.Length > 3 ? b.Substring(3).Trim() : b ?? "";
-			long result1;
-			long result2;
+			string numberA = a?.Length > 3 ? a.Substring(3).Trim() : a ?? "";
+			string numberB = b?.Length > 3 ? b.Substring(3).Trim() : b ?? "";
+			long valueA;
+			long valueB;
 			// Falls back to ordinal text comparison when either side is not a whole number.
-			return long.TryParse(str1.Replace(" ", ""), out result1) && long.TryParse(str2.Replace(" ", ""), out result2) ? result1.CompareTo(result2) : string.Compare(str1, str2, StringComparison.Ordinal);
+			return long.TryParse(numberA.Replace(" ", ""), out valueA) && long.TryParse(numberB.Replace(" ", ""), out valueB) ? valueA.CompareTo(valueB) : string.Compare(numberA, numberB, StringComparison.Ordinal);
 		}
 	}
 }

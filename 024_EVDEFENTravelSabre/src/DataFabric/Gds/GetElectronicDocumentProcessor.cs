@@ -106,10 +106,10 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                var coupon = t.CouponDetails;
                // An existing coupon with the same number is reused as is, so its stored fields win
                // over the reply's; only unmatched coupons are built from the reply.
-               GdsOptionalServiceCoupon couponNumber = emd2.Coupons.FirstOrDefault(x => x.Number == coupon.coupon);
-               if (couponNumber == null)
+               GdsOptionalServiceCoupon emdCoupon = emd2.Coupons.FirstOrDefault(x => x.Number == coupon.coupon);
+               if (emdCoupon == null)
                {
-                  couponNumber = new GdsOptionalServiceCoupon(
+                  emdCoupon = new GdsOptionalServiceCoupon(
                       emd2.EmdNumber,
                       coupon.coupon,
                       coupon.coupon,
@@ -128,7 +128,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                       null
                   );
                }
-               couponList.Add(couponNumber);
+               couponList.Add(emdCoupon);
                // Later entries overwrite earlier ones, so the last non-blank reason and associated
                // ticket number across all coupons win.
                if (! string.IsNullOrWhiteSpace(t.OptionalService.reason))
@@ -157,24 +157,17 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             // Holds the currency to fall back on when a later amount has none. Total is read
             // first, then Base only if Total gave none, and an Equivalent currency replaces it, so
             // Taxes without a currency take the equivalent currency when one is present.
-            string str3 = null;
+            string fallbackCurrency = null;
             if (ticketingDocumentEMDED.Amounts.New.Total?.Amount != null)
             {
-               str3 = ticketingDocumentEMDED.Amounts.New.Total.Amount.currencyCode;
+               fallbackCurrency = ticketingDocumentEMDED.Amounts.New.Total.Amount.currencyCode;
                emd2.TotalPrice = new MoneyValue(ticketingDocumentEMDED.Amounts.New.Total.Amount.Value, ticketingDocumentEMDED.Amounts.New.Total.Amount.currencyCode);
                emd2.TotalIsTrusted = true;
             }
             if (ticketingDocumentEMDED.Amounts.New.Base?.Amount != null)
             {
-               str3 ??= ticketingDocumentEMDED.Amounts.New.Base.Amount.currencyCode;
-               GdsEmd local5 = emd2;
-               decimal? nullable2 = ticketingDocumentEMDED.Amounts.New.Base.Amount.Value;
-               string local6 = ticketingDocumentEMDED.Amounts.New.Base.Amount.currencyCode;
-               if (local6 == null)
-               {
-                  local6 = str3;
-               }
-               local5.BasePrice = new MoneyValue(nullable2, local6);
+               fallbackCurrency ??= ticketingDocumentEMDED.Amounts.New.Base.Amount.currencyCode;
+               emd2.BasePrice = new MoneyValue(ticketingDocumentEMDED.Amounts.New.Base.Amount.Value, ticketingDocumentEMDED.Amounts.New.Base.Amount.currencyCode ?? fallbackCurrency);
             }
             if (ticketingDocumentEMDED.Amounts.New.Equivalent?.Amount != null)
             {
@@ -182,29 +175,22 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                // own code takes over the fallback for the tax line that follows.
                if (!string.IsNullOrWhiteSpace(ticketingDocumentEMDED.Amounts.New.Equivalent.Amount.currencyCode))
                {
-                  str3 = ticketingDocumentEMDED.Amounts.New.Equivalent.Amount.currencyCode;
+                  fallbackCurrency = ticketingDocumentEMDED.Amounts.New.Equivalent.Amount.currencyCode;
                }
-               GdsEmd local8 = emd2;
-               decimal? nullable5 = ticketingDocumentEMDED.Amounts.New.Equivalent.Amount.Value;
-               string local9 = ticketingDocumentEMDED.Amounts.New.Equivalent.Amount.currencyCode;
-               if (local9 == null)
-               {
-                  local9 = str3;
-               }
-               local8.Equiv = new MoneyValue(nullable5, local9);
+               emd2.Equiv = new MoneyValue(ticketingDocumentEMDED.Amounts.New.Equivalent.Amount.Value, ticketingDocumentEMDED.Amounts.New.Equivalent.Amount.currencyCode ?? fallbackCurrency);
             }
             if (ticketingDocumentEMDED.Amounts.New.TotalTax?.Amount != null)
             {
-               emd2.Taxes = new MoneyValue(ticketingDocumentEMDED.Amounts.New.TotalTax.Amount.Value, ticketingDocumentEMDED.Amounts.New.TotalTax.Amount.currencyCode ?? str3);
+               emd2.Taxes = new MoneyValue(ticketingDocumentEMDED.Amounts.New.TotalTax.Amount.Value, ticketingDocumentEMDED.Amounts.New.TotalTax.Amount.currencyCode ?? fallbackCurrency);
             }
          }
          if (ticketingDocumentEMDED.Remark != null)
          {
             List<string> stringList = new List<string>();
-            webservices.sabre.TicketingDocumentRemarkEMD1[] array = ticketingDocumentEMDED.Remark;
-            for (int i = 0; i < array.Length; ++i)
+            webservices.sabre.TicketingDocumentRemarkEMD1[] remarks = ticketingDocumentEMDED.Remark;
+            for (int i = 0; i < remarks.Length; ++i)
             {
-               var Remark = array[i];
+               var Remark = remarks[i];
                if (Remark.Endorsements?.Value != null)
                {
                   stringList.Add(Remark.Endorsements.Value);

@@ -878,12 +878,12 @@ public class CrypticFqFunction : CrypticFunctionBase
 				}
 				else if (match.Groups["paxfrom"].Success)
 				{
-					List<int> list2 = new List<int>();
+					List<int> paxNumbers = new List<int>();
 					for (int j = int.Parse(match.Groups["paxfrom"].Value); j <= int.Parse(match.Groups["paxto"].Value); j++)
 					{
-						list2.Add(j);
+						paxNumbers.Add(j);
 					}
-					paxIndexes = list2.Select((int x) => x + ".1").ToArray();
+					paxIndexes = paxNumbers.Select((int x) => x + ".1").ToArray();
 				}
 				else
 				{
@@ -951,8 +951,7 @@ public class CrypticFqFunction : CrypticFunctionBase
 		evaluation.FareCalculation = fareCalcPart;
 		evaluation.FareComponents = fareComponents;
 		GdsFlightSegment[] evaluationSegments = book.GetAllFlightSegments(context).Where((GdsFlightSegment x) => evaluation.HasSegment(x)).ToArray();
-		GdsFareComponent[] array = fareComponents;
-		foreach (GdsFareComponent fareComponent in array)
+		foreach (GdsFareComponent fareComponent in fareComponents)
 		{
 			foreach (FlightSegmentValuedDescriptor item in from d in evaluation.FlightSegmentValuedDescriptors
 				where GdsBooking.IsRouteIntersects(context, d.DepartureCode, d.ArrivalCode, fareComponent.FromLocation, fareComponent.ToLocation, evaluationSegments)
@@ -1005,12 +1004,12 @@ public class CrypticFqFunction : CrypticFunctionBase
 			return new GdsEvaluationResult(text, gdsErrorEnum);
 		}
 		string maskCreateError;
-		GdsEvaluation[] array = ProcessResponse(command, lines, detailsLines, context, pcc, book, segNumbers, out maskCreateError);
+		GdsEvaluation[] evaluations = ProcessResponse(command, lines, detailsLines, context, pcc, book, segNumbers, out maskCreateError);
 		if (HasPricePtcSeparatelyError(maskCreateError))
 		{
 			gdsErrorEnum = GdsErrorEnum.PriceValidatingCarriersSeparatelyEnabled;
 		}
-		return new GdsEvaluationResult(array, maskCreateError == null)
+		return new GdsEvaluationResult(evaluations, maskCreateError == null)
 		{
 			Message = maskCreateError,
 			ExtError = gdsErrorEnum

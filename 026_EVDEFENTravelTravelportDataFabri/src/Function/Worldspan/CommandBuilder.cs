@@ -26,10 +26,10 @@ public static class CommandBuilder
 
   public static string Build4PTR(DataContext context, GdsBooking book, IGdsPricing pricing)
   {
-    string str = "TR";
+    string suffix = "TR";
     if (WorldspanSettings.UseStoredFareInsteadOfTicketRecord)
-      str = (string) null;
-    return CommandBuilder.Build4PBase("4P*", false, context, book, pricing, suffix: str);
+      suffix = null;
+    return CommandBuilder.Build4PBase("4P*", false, context, book, pricing, suffix: suffix);
   }
 
   public static string Build4PLFB(
@@ -81,26 +81,26 @@ public static class CommandBuilder
     string? enforcingCarrier = null)
   {
     StringBuilder commandBuilder = new StringBuilder(command);
-    bool flag1 = pricing.FlightSegmentDescriptors.Any<FlightSegmentDescriptor>((Func<FlightSegmentDescriptor, bool>) (x => !string.IsNullOrWhiteSpace(x.EnforcedFarebasis)));
+    bool hasEnforcedFarebasis = pricing.FlightSegmentDescriptors.Any(x => !string.IsNullOrWhiteSpace(x.EnforcedFarebasis));
     // An enforced fare basis on any segment switches the plain 4P and 4P* forms to their dash
     // variant. It also suppresses the cabin and fare type options below.
-    if (flag1 && (command == "4P" || command == "4P*"))
+    if (hasEnforcedFarebasis && (command == "4P" || command == "4P*"))
       commandBuilder.Append('-');
-    if (!string.IsNullOrWhiteSpace(cabinClass) && !flag1)
+    if (!string.IsNullOrWhiteSpace(cabinClass) && !hasEnforcedFarebasis)
     {
-      commandBuilder.AppendFormat(".{0}", (object) cabinClass);
+      commandBuilder.AppendFormat(".{0}", cabinClass);
       needOptionDivider = true;
     }
     // The all-ones fare type value is checked first and writes FSR. EarnMilesOnly writes FSR.SR
     // instead.
-    if ((int) pricing.FareType == ushort.MaxValue && !flag1)
+    if (pricing.FareType == FareTypeEnum.Any && !hasEnforcedFarebasis)
     {
       if (needOptionDivider)
         commandBuilder.Append("#");
       commandBuilder.Append("FSR");
       needOptionDivider = true;
     }
-    else if (pricing.FareType == FareTypeEnum.EarnMilesOnly && !flag1)
+    else if (pricing.FareType == FareTypeEnum.EarnMilesOnly && !hasEnforcedFarebasis)
     {
       if (needOptionDivider)
         commandBuilder.Append("#");
@@ -111,7 +111,7 @@ public static class CommandBuilder
     // The passenger block is also written when every passenger is a child, even when all
     // passengers are priced. In that case only the P type list is written, because the N list
     // needs a partial selection.
-    if (!pricing.IsForAllPaxes(context, book) || book.GetPassengers(context, false).All<GdsPassenger>((Func<GdsPassenger, bool>) (x => x.IsChild)))
+    if (!pricing.IsForAllPaxes(context, book) || book.GetPassengers(context, false).All(x => x.IsChild))
     {
       if (needOptionDivider)
         commandBuilder.Append('#');
@@ -120,64 +120,64 @@ public static class CommandBuilder
       // Maps each requested pax index to the leading integer of its cryptic index, e.g. "3.1"
       // gives 3. Unknown indexes get -1 and unparsable ones get 0, and both are dropped, so the P
       // and N lists only cover passengers that resolve.
-      CommandBuilder.PaxIndexPair[] array = pricing.Paxes.SelectMany<GdsPricingPaxType, CommandBuilder.PaxIndexPair>((Func<GdsPricingPaxType, IEnumerable<CommandBuilder.PaxIndexPair>>) (ppx => ppx.PaxIndexes.Select<string, CommandBuilder.PaxIndexPair>((Func<string, CommandBuilder.PaxIndexPair>) (idx =>
+      CommandBuilder.PaxIndexPair[] paxIndexPairs = pricing.Paxes.SelectMany(ppx => ppx.PaxIndexes.Select(idx =>
       {
-        string str = ((IEnumerable<GdsPassenger>) allPaxes).FirstOrDefault<GdsPassenger>((Func<GdsPassenger, bool>) (pax => PaxTattoosComparer.Default.Equals(pax.PaxIndex, idx)))?.PaxIndexCryptic;
-        if (str == null)
+        string paxIndexCryptic = allPaxes.FirstOrDefault(pax => PaxTattoosComparer.Default.Equals(pax.PaxIndex, idx))?.PaxIndexCryptic;
+        if (paxIndexCryptic == null)
           return new CommandBuilder.PaxIndexPair(idx, -1);
         int result;
-        int.TryParse(((IEnumerable<string>) str.Split('.')).FirstOrDefault<string>() ?? string.Empty, out result);
+        int.TryParse(paxIndexCryptic.Split('.').FirstOrDefault() ?? string.Empty, out result);
         return new CommandBuilder.PaxIndexPair(idx, result);
-      })).Where<CommandBuilder.PaxIndexPair>((Func<CommandBuilder.PaxIndexPair, bool>) (x => x.Number > 0)))).OrderBy<CommandBuilder.PaxIndexPair, int>((Func<CommandBuilder.PaxIndexPair, int>) (x => x.Number)).ToArray<CommandBuilder.PaxIndexPair>();
+      }).Where(x => x.Number > 0)).OrderBy(x => x.Number).ToArray();
       // One pax type per passenger in ascending passenger number order. The type comes from the
       // first pricing pax group that lists that index, so an index in two groups takes the first
       // group's type.
-      commandBuilder.AppendFormat("P{0}", (object) string.Join<string>("/", ((IEnumerable<CommandBuilder.PaxIndexPair>) array).Select<CommandBuilder.PaxIndexPair, string>((Func<CommandBuilder.PaxIndexPair, string>) (x => ((IEnumerable<GdsPricingPaxType>) pricing.Paxes).First<GdsPricingPaxType>((Func<GdsPricingPaxType, bool>) (px => ((IEnumerable<string>) px.PaxIndexes).Any<string>((Func<string, bool>) (pix => pix == x.Index)))).PaxType))));
+      commandBuilder.AppendFormat("P{0}", string.Join<string>("/", paxIndexPairs.Select(x => pricing.Paxes.First(px => px.PaxIndexes.Any(pix => pix == x.Index)).PaxType)));
       // This counts passengers, not pax groups. The enforced fare basis writer repeats the basis
       // once per passenger, so this count must match the number of types in the P list.
-      paxTypesAdded = array.Length;
-      GroupedIndexes[] groups = GroupedIndexes.Group((IEnumerable<int>) ((IEnumerable<int>) ((IEnumerable<CommandBuilder.PaxIndexPair>) array).Select<CommandBuilder.PaxIndexPair, int>((Func<CommandBuilder.PaxIndexPair, int>) (x => x.Number)).OrderBy<int, int>((Func<int, int>) (x => x)).ToArray<int>()).ToArray<int>());
+      paxTypesAdded = paxIndexPairs.Length;
+      GroupedIndexes[] groups = GroupedIndexes.Group(paxIndexPairs.Select(x => x.Number).OrderBy(x => x).ToArray());
       // The explicit passenger name list is only written when a subset is priced. The 4P* and
       // 4PLFB commands never carry it, even then.
       if (!pricing.IsForAllPaxes(context, book) && !command.StartsWith("4P*", StringComparison.Ordinal) && !command.StartsWith("4PLFB", StringComparison.Ordinal))
       {
         commandBuilder.Append("#N");
-        bool flag2 = true;
+        bool isFirstGroup = true;
         foreach (GroupedIndexes groupedIndex in groups)
         {
-          if (flag2)
-            flag2 = false;
+          if (isFirstGroup)
+            isFirstGroup = false;
           else
             commandBuilder.Append('/');
           if (groupedIndex.IsRange)
-            commandBuilder.AppendFormat("{0}.1-{1}.1", (object) groupedIndex.FromIndex, (object) groupedIndex.ToIndex);
+            commandBuilder.AppendFormat("{0}.1-{1}.1", groupedIndex.FromIndex, groupedIndex.ToIndex);
           else
-            commandBuilder.AppendFormat("{0}.1", (object) groupedIndex.FromIndex);
+            commandBuilder.AppendFormat("{0}.1", groupedIndex.FromIndex);
         }
       }
     }
-    string[] array1 = ((IEnumerable<FlightSegmentDescriptor>) pricing.FlightSegmentDescriptors).Select<FlightSegmentDescriptor, string>((Func<FlightSegmentDescriptor, string>) (x => x.PricingBrandCode)).Distinct<string>().ToArray<string>();
+    string[] segmentBrandCodes = pricing.FlightSegmentDescriptors.Select(x => x.PricingBrandCode).Distinct().ToArray();
     // Segments are written when only some are priced, when an enforced fare basis exists, or when
     // segment brands exist without a booking level brand. The branches below use that same
     // precedence: fare basis first, then brands, then plain segments.
-    if (!pricing.IsForAllSegments(context, book) || string.IsNullOrWhiteSpace(pricing.BrandCode) && ((IEnumerable<string>) array1).Any<string>((Func<string, bool>) (x => !string.IsNullOrWhiteSpace(x))) || flag1)
+    if (!pricing.IsForAllSegments(context, book) || string.IsNullOrWhiteSpace(pricing.BrandCode) && segmentBrandCodes.Any(x => !string.IsNullOrWhiteSpace(x)) || hasEnforcedFarebasis)
     {
-      if (flag1)
+      if (hasEnforcedFarebasis)
       {
         // Segments are grouped by fare basis so that each run of equal keys shares one modifier,
         // e.g. S1-2-ABC#S3-XYZ.
-        GroupedIndexes[] groups = GroupedIndexes.Group((IEnumerable<KeyValuePair<int, string>>) ((IEnumerable<FlightSegmentDescriptor>) pricing.FlightSegmentDescriptors).ToArray<FlightSegmentDescriptor>().Select<FlightSegmentDescriptor, KeyValuePair<int, string>>((Func<FlightSegmentDescriptor, KeyValuePair<int, string>>) (d => new KeyValuePair<int, string>(d.SegmentNumber, d.EnforcedFarebasis))).ToArray<KeyValuePair<int, string>>());
+        GroupedIndexes[] groups = GroupedIndexes.Group(pricing.FlightSegmentDescriptors.ToArray().Select(d => new KeyValuePair<int, string>(d.SegmentNumber, d.EnforcedFarebasis)).ToArray());
         CommandBuilder.WriteSegmentsWithGrouping(ref needOptionDivider, groups, commandBuilder, paxTypesAdded, new CommandBuilder.WriteGroupModifier(CommandBuilder.AppendEnforecedFarebaises));
       }
-      else if (string.IsNullOrWhiteSpace(pricing.BrandCode) && ((IEnumerable<string>) array1).Any<string>((Func<string, bool>) (x => !string.IsNullOrWhiteSpace(x))))
+      else if (string.IsNullOrWhiteSpace(pricing.BrandCode) && segmentBrandCodes.Any(x => !string.IsNullOrWhiteSpace(x)))
       {
-        GroupedIndexes[] groups = GroupedIndexes.Group((IEnumerable<KeyValuePair<int, string>>) ((IEnumerable<FlightSegmentDescriptor>) pricing.FlightSegmentDescriptors).ToArray<FlightSegmentDescriptor>().Select<FlightSegmentDescriptor, KeyValuePair<int, string>>((Func<FlightSegmentDescriptor, KeyValuePair<int, string>>) (d => new KeyValuePair<int, string>(d.SegmentNumber, d.PricingBrandCode))).ToArray<KeyValuePair<int, string>>());
+        GroupedIndexes[] groups = GroupedIndexes.Group(pricing.FlightSegmentDescriptors.ToArray().Select(d => new KeyValuePair<int, string>(d.SegmentNumber, d.PricingBrandCode)).ToArray());
         CommandBuilder.WriteSegmentsWithGrouping(ref needOptionDivider, groups, commandBuilder, paxTypesAdded, new CommandBuilder.WriteGroupModifier(CommandBuilder.AppendBrands));
       }
       else
       {
-        GroupedIndexes[] groups = GroupedIndexes.Group((IEnumerable<KeyValuePair<int, string>>) ((IEnumerable<FlightSegmentDescriptor>) pricing.FlightSegmentDescriptors).ToArray<FlightSegmentDescriptor>().Select<FlightSegmentDescriptor, KeyValuePair<int, string>>((Func<FlightSegmentDescriptor, KeyValuePair<int, string>>) (d => new KeyValuePair<int, string>(d.SegmentNumber, (string) null))).ToArray<KeyValuePair<int, string>>());
-        CommandBuilder.WriteSegmentsWithGrouping(ref needOptionDivider, groups, commandBuilder, paxTypesAdded, (CommandBuilder.WriteGroupModifier) null);
+        GroupedIndexes[] groups = GroupedIndexes.Group(pricing.FlightSegmentDescriptors.ToArray().Select(d => new KeyValuePair<int, string>(d.SegmentNumber, null)).ToArray());
+        CommandBuilder.WriteSegmentsWithGrouping(ref needOptionDivider, groups, commandBuilder, paxTypesAdded, null);
       }
     }
     // An explicit enforcing carrier overrides the pricing's own enforced carrier. Both forms
@@ -185,26 +185,26 @@ public static class CommandBuilder
     if (!string.IsNullOrWhiteSpace(enforcingCarrier))
     {
       needOptionDivider = true;
-      commandBuilder.AppendFormat("#C{0}", (object) enforcingCarrier);
+      commandBuilder.AppendFormat("#C{0}", enforcingCarrier);
     }
     else if (!string.IsNullOrWhiteSpace(pricing.EnforcedCarrier))
     {
       needOptionDivider = true;
-      commandBuilder.AppendFormat("#C{0}", (object) pricing.EnforcedCarrier);
+      commandBuilder.AppendFormat("#C{0}", pricing.EnforcedCarrier);
     }
     // Account codes are skipped for published-only fares. Duplicates are removed, and the
     // remaining codes are joined with '-' after /@@.
-    if ((pricing.AccountCodes != null ? (pricing.AccountCodes.Any<string>() ? 1 : 0) : 0) != 0 && pricing.FareType != FareTypeEnum.PublishedOnly)
+    if (pricing.AccountCodes != null && pricing.AccountCodes.Any() && pricing.FareType != FareTypeEnum.PublishedOnly)
     {
-      string[] array2 = ((IEnumerable<string>) pricing.AccountCodes).Distinct<string>().ToArray<string>();
-      if (array2.Length != 0)
+      string[] accountCodes = pricing.AccountCodes.Distinct().ToArray();
+      if (accountCodes.Length != 0)
       {
         if (needOptionDivider)
           commandBuilder.Append("#");
         needOptionDivider = true;
-        commandBuilder.AppendFormat("/@@{0}", (object) array2[0]);
-        for (int index = 1; index < array2.Length; ++index)
-          commandBuilder.AppendFormat("-{0}", (object) array2[index]);
+        commandBuilder.AppendFormat("/@@{0}", accountCodes[0]);
+        for (int index = 1; index < accountCodes.Length; ++index)
+          commandBuilder.AppendFormat("-{0}", accountCodes[index]);
         if (pricing.ForceAccountCodesUse)
           commandBuilder.Append(".AC");
       }
@@ -216,7 +216,7 @@ public static class CommandBuilder
       needOptionDivider = true;
       // Brand codes that lack the BF prefix get one. The prefix check runs before upper-casing, so
       // a lower-case "bf" prefix is not recognised and gets a second prefix.
-      commandBuilder.AppendFormat(pricing.BrandCode.StartsWith("BF") ? ":{0}" : ":BF{0}", (object) pricing.BrandCode.ToUpperInvariant());
+      commandBuilder.AppendFormat(pricing.BrandCode.StartsWith("BF") ? ":{0}" : ":BF{0}", pricing.BrandCode.ToUpperInvariant());
     }
     // The currency option is only written when a home currency is given and differs from the
     // pricing currency. The comparison is case-sensitive.
@@ -225,7 +225,7 @@ public static class CommandBuilder
       if (needOptionDivider)
         commandBuilder.Append("#");
       needOptionDivider = true;
-      commandBuilder.AppendFormat("E{0}", (object) pricing.Currency.ToUpperInvariant());
+      commandBuilder.AppendFormat("E{0}", pricing.Currency.ToUpperInvariant());
     }
     if (pricing.ProhibitUnbundledFareTypes)
     {
@@ -239,7 +239,7 @@ public static class CommandBuilder
       // The purchase date option always starts with '#', whatever needOptionDivider says, and is
       // formatted like 05MAR24.
       commandBuilder.Append("#T");
-      commandBuilder.Append(buyDate.Value.ToString("ddMMMyy", (IFormatProvider) CultureInfo.InvariantCulture).ToUpperInvariant());
+      commandBuilder.Append(buyDate.Value.ToString("ddMMMyy", CultureInfo.InvariantCulture).ToUpperInvariant());
       needOptionDivider = true;
     }
     // A suffix is appended last. Build4PTR passes TR unless settings say to use the stored fare.
@@ -265,11 +265,11 @@ public static class CommandBuilder
     int paxTypesAdded,
     CommandBuilder.WriteGroupModifier? groupFunction)
   {
-    bool flag = false;
-    string? lastGroupKey = (string) null;
+    bool isBlockStarted = false;
+    string? lastGroupKey = null;
     foreach (GroupedIndexes group in groups)
     {
-      if (flag)
+      if (isBlockStarted)
       {
         // Equal keys continue the current block, so the modifier is written once after the last
         // group of the run.
@@ -284,7 +284,7 @@ public static class CommandBuilder
       }
       else
       {
-        flag = true;
+        isBlockStarted = true;
         if (needOptionDivider)
           commandBuilder.Append("#");
         needOptionDivider = true;
@@ -309,7 +309,7 @@ public static class CommandBuilder
       return;
     if (paxTypesAdded == 0)
     {
-      commandBuilder.AppendFormat("-{0}", (object) lastGroupKey);
+      commandBuilder.AppendFormat("-{0}", lastGroupKey);
     }
     else
     {
@@ -340,16 +340,16 @@ public static class CommandBuilder
 
   private static void WriteSegments(GroupedIndexes[] groups, StringBuilder commandBuilder)
   {
-    bool flag = false;
+    bool hasPreviousGroup = false;
     foreach (GroupedIndexes group in groups)
     {
-      if (flag)
+      if (hasPreviousGroup)
         commandBuilder.Append('/');
       if (group.IsRange)
-        commandBuilder.AppendFormat("{0}-{1}", (object) group.FromIndex, (object) group.ToIndex);
+        commandBuilder.AppendFormat("{0}-{1}", group.FromIndex, group.ToIndex);
       else
         commandBuilder.Append(group.FromIndex);
-      flag = true;
+      hasPreviousGroup = true;
     }
   }
 
@@ -358,7 +358,7 @@ public static class CommandBuilder
     StringBuilder commandBuilder)
   {
     if (groupedIndex.IsRange)
-      commandBuilder.AppendFormat("{0}-{1}", (object) groupedIndex.FromIndex, (object) groupedIndex.ToIndex);
+      commandBuilder.AppendFormat("{0}-{1}", groupedIndex.FromIndex, groupedIndex.ToIndex);
     else
       commandBuilder.Append(groupedIndex.FromIndex);
   }

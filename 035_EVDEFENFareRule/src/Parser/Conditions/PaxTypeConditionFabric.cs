@@ -32,14 +32,14 @@ public class PaxTypeConditionFabric : IConditionFabric
         }
         else
         {
-            var list2 = paxTypes.ToList();
+            var remainingPaxTypes = paxTypes.ToList();
 
             // Assign pax types to the discounts before them.
             foreach (var separator in discountMarkers.OrderBy(x => x.Position))
             {
                 // Strictly ending before the marker; a pax type touching the marker position is
                 // left for a later marker or the remainder.
-                var before = list2.Where(x => x.EndPosition < separator.Position).ToArray();
+                var before = remainingPaxTypes.Where(x => x.EndPosition < separator.Position).ToArray();
                 if (before.Length == 0)
                 {
                     // Skip that marker as no pax types are before that discount
@@ -55,17 +55,17 @@ public class PaxTypeConditionFabric : IConditionFabric
 
                 foreach (var token in before)
                 {
-                    list2.Remove(token);
+                    remainingPaxTypes.Remove(token);
                 }
             }
 
             // The rest pax types should be linked as regular.
-            if (list2.Count > 0)
+            if (remainingPaxTypes.Count > 0)
             {
                 list.Add(new LinkedCondition(
                     sentence.Id,
                     paxTypes,
-                    new PaxTypeCondition(list2.Select(x => x.PaxType).Distinct().ToArray())));
+                    new PaxTypeCondition(remainingPaxTypes.Select(x => x.PaxType).Distinct().ToArray())));
             }
         }
 

@@ -172,7 +172,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
     {
       VoluntaryRefundTicketResultAnswer result = new VoluntaryRefundTicketResultAnswer();
       // The input is only copied when it is not already an array, so it is never enumerated twice.
-      GdsVoluntaryRefundAction.RefundCandidates candidatesResult = await GdsVoluntaryRefundAction.CalculateCandidatesAsync(context, gdsSession, (ActionResultAnswer) result, book, filteredTickets as GdsTicket[] ?? filteredTickets.ToArray<GdsTicket>(), this.GetTesterOptions(), this.SuppressFareRefund, this.IgnoreFareRuleError, this.IgnoreFareRuleNonProcessed, ct);
+      GdsVoluntaryRefundAction.RefundCandidates candidatesResult = await GdsVoluntaryRefundAction.CalculateCandidatesAsync(context, gdsSession, (ActionResultAnswer) result, book, filteredTickets as GdsTicket[] ?? filteredTickets.ToArray(), this.GetTesterOptions(), this.SuppressFareRefund, this.IgnoreFareRuleError, this.IgnoreFareRuleNonProcessed, ct);
       result.VerifiedTickets = candidatesResult.VerifiedTickets;
       this.HasFareRuleError = candidatesResult.HasFareRuleError;
       this.FareRuleNonProcessed = candidatesResult.FareRuleNonProcessed;
@@ -292,7 +292,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       CancellationToken ct)
     {
       string defaultPcc = gdsSession.CurrentPCC;
-      TicketToRefund[] ticketsToRefund = toRefund as TicketToRefund[] ?? toRefund.ToArray<TicketToRefund>();
+      TicketToRefund[] ticketsToRefund = toRefund as TicketToRefund[] ?? toRefund.ToArray();
       List<GdsOfficeInfo> offices = new List<GdsOfficeInfo>();
       foreach (TicketToRefund ticketToRefund in ticketsToRefund)
       {
@@ -309,11 +309,11 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           }
           // Each office is looked up only once, even when several tickets share it. An office that
           // cannot be found is recorded and left out of the result.
-          if (!offices.Any<GdsOfficeInfo>((Func<GdsOfficeInfo, bool>) (x => x.OfficeId == pcc)))
+          if (!offices.Any(x => x.OfficeId == pcc))
           {
             GdsOfficeInfo office = await GdsOfficeInfo.GetOfficeInfoAsync(context, gdsSession.GDSType, pcc, false, ct).ConfigureAwait(false);
             if (office == null)
-              HistoryItemRefundTicketsOfficeError.Record(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, pcc, (GdsOfficeInfo) null, (IEnumerable<TicketToRefund>) ticketsToRefund);
+              HistoryItemRefundTicketsOfficeError.Record(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, pcc, (GdsOfficeInfo) null, ticketsToRefund);
             else
               offices.Add(office);
           }
@@ -376,11 +376,11 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       {
         // Only tickets named in this verification group are taken. Tickets passed in but not
         // verified are ignored.
-        GdsTicket[] array = tickets.Where<GdsTicket>((Func<GdsTicket, bool>) (t => ((IEnumerable<TicketProcessResult>) verifiedTicket.Tickets).Any<TicketProcessResult>((Func<TicketProcessResult, bool>) (x => x.TicketNo == t.TicketNo)))).ToArray<GdsTicket>();
+        GdsTicket[] groupTickets = tickets.Where(t => verifiedTicket.Tickets.Any(x => x.TicketNo == t.TicketNo)).ToArray();
         RefundRulesetResult refundRuleset = verifiedTicket.Refundable.RefundRuleset;
         // Every ticket in a group shares that group's taxes, penalty and ruleset fields. The
         // ruleset fields are null when the group has no ruleset.
-        allToRefund.AddRange((IEnumerable<TicketToRefund>) ((IEnumerable<GdsTicket>) array).Select<GdsTicket, TicketToRefund>((Func<GdsTicket, TicketToRefund>) (x => new TicketToRefund(x)
+        allToRefund.AddRange(groupTickets.Select(x => new TicketToRefund(x)
         {
           TaxesToRefund = verifiedTicket.Refundable.ReturnTaxes,
           Penalty = verifiedTicket.Refundable.PenaltyAmount,
@@ -392,7 +392,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           RoutingCode = refundRuleset?.RoutingCode,
           ZenbeviaMessage = refundRuleset?.Zenbevia,
           Remark = refundRuleset?.Remarks
-        })).ToArray<TicketToRefund>());
+        }).ToArray());
       }
       await using (GdsPccScope pccContext = new GdsPccScope(context, gdsSession))
       {
@@ -404,7 +404,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           string defaultPcc = gdsSession.CurrentPCC;
           // Office lists are rebuilt on every pass. Only tickets whose Refunded is not true are
           // included, so a restart pass goes back over the offices of tickets that are still open.
-          GdsOfficeInfo[] refundOffices = await GdsVoluntaryRefundAction.GetRefundOfficesAsync(context, gdsSession, allToRefund.Where<TicketToRefund>((Func<TicketToRefund, bool>) (x => !x.Refunded.GetValueOrDefault())), allowSubstituteByIata, ct);
+          GdsOfficeInfo[] refundOffices = await GdsVoluntaryRefundAction.GetRefundOfficesAsync(context, gdsSession, allToRefund.Where(x => !x.Refunded.GetValueOrDefault()), allowSubstituteByIata, ct);
           int index = 0;
           while (index < refundOffices.Length)
           {
@@ -455,7 +455,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                         await HistoryItemTicketsRefundRestart.RecordAsync(context, gdsSession, ticketToRefund, ct: ct).ConfigureAwait(false);
                         break;
                       }
-                      result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
+                      result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable(), ct: ct).ConfigureAwait(false);
                       result.State = ActionStateEnum.InDoubt;
                       result.TicketsToRefund = allToRefund.ToArray();
                       return result;
@@ -466,7 +466,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                   {
                     if (string.IsNullOrWhiteSpace(ticketToRefund.Error))
                       ticketToRefund.Error = ex.GdsError ?? ex.Reason;
-                    result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
+                    result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable(), ct: ct).ConfigureAwait(false);
                     result.State = ActionStateEnum.Postpone;
                     result.TicketsToRefund = allToRefund.ToArray();
                     return result;
@@ -475,7 +475,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                   {
                     if (string.IsNullOrWhiteSpace(ticketToRefund.Error))
                       ticketToRefund.Error = ex.Message;
-                    result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
+                    result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable(), ct: ct).ConfigureAwait(false);
                     result.State = ActionStateEnum.Fatal;
                     result.TicketsToRefund = allToRefund.ToArray();
                     return result;
@@ -484,7 +484,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                   {
                     if (string.IsNullOrWhiteSpace(ticketToRefund.Error))
                       ticketToRefund.Error = ex.Message;
-                    result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
+                    result.HistoryEvent = await HistoryItemTicketsRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable(), ct: ct).ConfigureAwait(false);
                     result.State = ActionStateEnum.Postpone;
                     result.TicketsToRefund = allToRefund.ToArray();
                     return result;
@@ -496,7 +496,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                     // refunded, so that result is kept even when an error follows.
                     if (ticketToRefund.Refunded.GetValueOrDefault())
                     {
-                      TicketProcessResult processResult = verifiedTickets.SelectMany<VerifiedTickets, TicketProcessResult>((Func<VerifiedTickets, IEnumerable<TicketProcessResult>>) (x => x.Tickets)).FirstOrDefault<TicketProcessResult>((Func<TicketProcessResult, bool>) (x => x.TicketNo == ticketToRefund.TicketNo));
+                      TicketProcessResult processResult = verifiedTickets.SelectMany(x => x.Tickets).FirstOrDefault(x => x.TicketNo == ticketToRefund.TicketNo);
                       if (processResult != null)
                       {
                         processResult.Refunded = ticketToRefund.RefundTimeUtc;
@@ -509,7 +509,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                   // While a restart is pending, the ZENBEVIA is held back, so the carrier is not told
                   // about a refund that is about to be retried.
                   if (!restartRequired)
-                    await GdsVoluntaryRefundAction.SendZenbeviaIfNeedAsync(context, gdsSession, workItem, (IEnumerable<TicketToRefund>) new TicketToRefund[1]{ ticketToRefund }, dryRun, ct).ConfigureAwait(false);
+                    await GdsVoluntaryRefundAction.SendZenbeviaIfNeedAsync(context, gdsSession, workItem, new TicketToRefund[1]{ ticketToRefund }, dryRun, ct).ConfigureAwait(false);
                 }
               }
             }
@@ -525,10 +525,10 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       // This is a second ZENBEVIA pass over all tickets. It catches carrier groups that only became
       // fully settled after their last ticket was processed. Tickets already marked ZenbeviaSent are
       // skipped, so nothing is sent twice.
-      await GdsVoluntaryRefundAction.SendZenbeviaIfNeedAsync(context, gdsSession, workItem, (IEnumerable<TicketToRefund>) allToRefund, dryRun, ct).ConfigureAwait(false);
+      await GdsVoluntaryRefundAction.SendZenbeviaIfNeedAsync(context, gdsSession, workItem, allToRefund, dryRun, ct).ConfigureAwait(false);
       if (book != null)
       {
-        bool needCommit = await GdsVoluntaryRefundAction.WriteRemarksAsync(context, gdsSession, workItem, (IEnumerable<TicketToRefund>) allToRefund, dryRun, ct).ConfigureAwait(false);
+        bool needCommit = await GdsVoluntaryRefundAction.WriteRemarksAsync(context, gdsSession, workItem, allToRefund, dryRun, ct).ConfigureAwait(false);
         BackendHintEnum backendHints = context.BackendHints;
         CacheUseHint cacheUse = context.CacheUse;
         try
@@ -539,7 +539,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           context.CacheUse = CacheUseHint.OverrideWaitTime5Sec | CacheUseHint.DebugAllowOfflineStorage | CacheUseHint.CheckObjectFabricBeforeUse | CacheUseHint.DisableSearchInObjectFabric | CacheUseHint.SkipCacheBypassHintsCheck;
           // The booking is only committed or reread when remarks were written or some ticket
           // carries an error. In all other cases it goes straight to reading the tickets below.
-          if (needCommit || allToRefund.Any<TicketToRefund>((Func<TicketToRefund, bool>) (x => x.Error != null)))
+          if (needCommit || allToRefund.Any(x => x.Error != null))
           {
             // A dry run discards pending changes and rereads. It never commits.
             if (dryRun)
@@ -569,7 +569,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           }
           GdsTicketTiny[] tinyTickets = await book.GetTicketsAsync(context, ct, false).ConfigureAwait(false);
           // Tiny tickets that do not resolve to a full GdsTicket are dropped by OfType.
-          tickets = ((IEnumerable<GdsTicketTiny>) tinyTickets).Select<GdsTicketTiny, GdsTicket>((Func<GdsTicketTiny, GdsTicket>) (t => t.GetTicket(context, true))).OfType<GdsTicket>().ToArray<GdsTicket>();
+          tickets = tinyTickets.Select(t => t.GetTicket(context, true)).OfType<GdsTicket>().ToArray();
         }
         finally
         {
@@ -593,32 +593,32 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       CancellationToken ct,
       bool force = false)
     {
-      TicketToRefund[] array = ticketsToRefund as TicketToRefund[] ?? ticketsToRefund.ToArray<TicketToRefund>();
-      if (!((IEnumerable<TicketToRefund>) array).All<TicketToRefund>((Func<TicketToRefund, bool>) (x => string.IsNullOrWhiteSpace(x.ZenbeviaMessage) || x.ZenbeviaSent)))
+      TicketToRefund[] allTickets = ticketsToRefund as TicketToRefund[] ?? ticketsToRefund.ToArray();
+      if (!allTickets.All(x => string.IsNullOrWhiteSpace(x.ZenbeviaMessage) || x.ZenbeviaSent))
       {
-        IEnumerable<IGrouping<string, TicketToRefund>> source = ((IEnumerable<TicketToRefund>) array).Where<TicketToRefund>((Func<TicketToRefund, bool>) (x =>
+        IEnumerable<IGrouping<string, TicketToRefund>> carrierGroups = allTickets.Where(x =>
         {
           if (string.IsNullOrWhiteSpace(x.ZenbeviaMessage) || x.NothingToRefund || x.ZenbeviaSent)
             return false;
           return x.TicketSyncState == SyncStateEnum.Synchronized;
-        })).GroupBy<TicketToRefund, string>((Func<TicketToRefund, string>) (x => x.TicketCarrierCode));
-        foreach (IGrouping<string, TicketToRefund> grouping in source)
+        }).GroupBy(x => x.TicketCarrierCode);
+        foreach (IGrouping<string, TicketToRefund> grouping in carrierGroups)
         {
           // A carrier group is only messaged once every ticket in it has a result and at least one
           // of them was refunded, unless force is set. Tickets that are still unattempted hold
           // back the whole group.
-          if (grouping.All<TicketToRefund>((Func<TicketToRefund, bool>) (x => x.Refunded.HasValue)) && grouping.Any<TicketToRefund>((Func<TicketToRefund, bool>) (x => x.Refunded.GetValueOrDefault())) || force)
+          if (grouping.All(x => x.Refunded.HasValue) && grouping.Any(x => x.Refunded.GetValueOrDefault()) || force)
           {
             // One ZENBEVIA is written for each distinct message text among the refunded tickets of the
             // carrier group.
-            foreach (IGrouping<string, TicketToRefund> zenbeviaGroup in grouping.Where<TicketToRefund>((Func<TicketToRefund, bool>) (x => x.Refunded.GetValueOrDefault())).GroupBy<TicketToRefund, string>((Func<TicketToRefund, string>) (x => x.ZenbeviaMessage)))
+            foreach (IGrouping<string, TicketToRefund> zenbeviaGroup in grouping.Where(x => x.Refunded.GetValueOrDefault()).GroupBy(x => x.ZenbeviaMessage))
             {
               GdsWriteZenbeviaAction action = new GdsWriteZenbeviaAction(grouping.Key, zenbeviaGroup.Key, GdsActionEndEnum.None)
               {
                 DryRun = dryRun
               };
               ActionResultAnswer answer = await action.DoActionAsync(workItem, context, ct).ConfigureAwait(false);
-              foreach (TicketToRefund ticketToRefund in grouping.Where<TicketToRefund>((Func<TicketToRefund, bool>) (x => x.ZenbeviaMessage.Equals(zenbeviaGroup.Key, StringComparison.Ordinal))))
+              foreach (TicketToRefund ticketToRefund in grouping.Where(x => x.ZenbeviaMessage.Equals(zenbeviaGroup.Key, StringComparison.Ordinal)))
               {
                 // A dry run never marks an ZENBEVIA as sent. This keeps a later real run from skipping
                 // it.
@@ -656,21 +656,21 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       bool dryRun,
       CancellationToken ct)
     {
-      TicketToRefund[] array = ticketsToRefund as TicketToRefund[] ?? ticketsToRefund.ToArray<TicketToRefund>();
+      TicketToRefund[] allTickets = ticketsToRefund as TicketToRefund[] ?? ticketsToRefund.ToArray();
       // If no ticket has an unwritten remark, nothing is written. False is returned, so no commit
       // is requested.
-      if (!((IEnumerable<TicketToRefund>) array).All<TicketToRefund>((Func<TicketToRefund, bool>) (x => string.IsNullOrWhiteSpace(x.Remark) || x.RemarkWrote)))
+      if (!allTickets.All(x => string.IsNullOrWhiteSpace(x.Remark) || x.RemarkWrote))
       {
-        IEnumerable<IGrouping<string, TicketToRefund>> source = ((IEnumerable<TicketToRefund>) array).Where<TicketToRefund>((Func<TicketToRefund, bool>) (x =>
+        IEnumerable<IGrouping<string, TicketToRefund>> remarkGroups = allTickets.Where(x =>
         {
           // Remarks are only written for tickets that were refunded, have no error and were read
           // from the source system.
           if (string.IsNullOrWhiteSpace(x.Remark) || x.RemarkWrote || !string.IsNullOrWhiteSpace(x.Error) || x.TicketSyncState != SyncStateEnum.Synchronized)
             return false;
           return x.Refunded.GetValueOrDefault();
-        })).GroupBy<TicketToRefund, string>((Func<TicketToRefund, string>) (x => x.Remark));
+        }).GroupBy(x => x.Remark);
         bool result = false;
-        foreach (IGrouping<string, TicketToRefund> grouping in source)
+        foreach (IGrouping<string, TicketToRefund> grouping in remarkGroups)
         {
           GdsWriteRemarkAction action = new GdsWriteRemarkAction(new PlainTextTemplate()
           {
@@ -714,30 +714,30 @@ namespace EVDEFEN.API.Internal.Processor.Actions
     /// </summary>
     private static GdsRemarkTypeEnum GetRemarkTypeForGds(GdsEnum gds)
     {
-      string str;
+      string remarkType;
       switch (gds)
       {
         case GdsEnum.Amadeus:
-          str = AmadeusSettings.RemarkTypeForRefundRules;
+          remarkType = AmadeusSettings.RemarkTypeForRefundRules;
           break;
         case GdsEnum.Sabre:
-          str = SabreSettings.RemarkTypeForRefundRules;
+          remarkType = SabreSettings.RemarkTypeForRefundRules;
           break;
         case GdsEnum.Galileo:
-          str = GalileoSettings.RemarkTypeForRefundRules;
+          remarkType = GalileoSettings.RemarkTypeForRefundRules;
           break;
         case GdsEnum.Apollo:
-          str = ApolloSettings.RemarkTypeForRefundRules;
+          remarkType = ApolloSettings.RemarkTypeForRefundRules;
           break;
         case GdsEnum.Worldspan:
-          str = WorldspanSettings.RemarkTypeForRefundRules;
+          remarkType = WorldspanSettings.RemarkTypeForRefundRules;
           break;
         default:
-          str = "General";
+          remarkType = "General";
           break;
       }
       GdsRemarkTypeEnum result;
-      if (Enum.TryParse<GdsRemarkTypeEnum>(str, true, out result))
+      if (Enum.TryParse(remarkType, true, out result))
         return result;
       Log.ForContext(typeof (GdsVoluntaryRefundAction)).Warning("Can't determine remark type for Full Refund {Gds}", gds);
       return GdsRemarkTypeEnum.General;
@@ -769,19 +769,18 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       }
       EVDEFEN.API.Internal.Processor.Actions.History.HistoryItemVerifyTicketsResultSummary.Record(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, verifiedTickets);
       // Fare rule problems are only looked at when ticket rule checking was requested.
-      if (options.HasFlag((Enum) Refunds.v3.TesterOptionsEnum.CheckTicketRule))
+      if (options.HasFlag(Refunds.v3.TesterOptionsEnum.CheckTicketRule))
       {
-        VerifiedTickets[] withRulesProblem = ((IEnumerable<VerifiedTickets>) verifiedTickets).Where<VerifiedTickets>((Func<VerifiedTickets, bool>) (x =>
+        VerifiedTickets[] withRulesProblem = verifiedTickets.Where(x =>
         {
           if (x.Processed)
             return false;
           RuleProcessingCaseEnum? processingError = x.Refundable?.Details?.TicketFareRule?.ProcessingError;
-          RuleProcessingCaseEnum ruleProcessingCaseEnum = RuleProcessingCaseEnum.ExceptionDuringProcessing;
           // Only an explicit ExceptionDuringProcessing counts here. A null error does not match,
           // because HasValue must also be true.
-          return processingError.GetValueOrDefault() == ruleProcessingCaseEnum & processingError.HasValue;
-        })).ToArray<VerifiedTickets>();
-        if (((IEnumerable<VerifiedTickets>) withRulesProblem).Any<VerifiedTickets>() && !ignoreFareRuleError)
+          return processingError.GetValueOrDefault() == RuleProcessingCaseEnum.ExceptionDuringProcessing & processingError.HasValue;
+        }).ToArray();
+        if (withRulesProblem.Any() && !ignoreFareRuleError)
         {
           result.HistoryEvent = (HistoryEvent) EVDEFEN.API.Internal.Processor.Actions.History.HistoryItemVerifyTicketsNoRuleError.Record(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, withRulesProblem);
           // A rule exception stops refunding unless ignoreFareRuleError is set. HasError is true
@@ -789,9 +788,9 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           return new GdsVoluntaryRefundAction.RefundCandidates(true, refundParameters, suppressFareRefund, true, false);
         }
       }
-      if (options.HasFlag((Enum) Refunds.v3.TesterOptionsEnum.CheckTicketRule))
+      if (options.HasFlag(Refunds.v3.TesterOptionsEnum.CheckTicketRule))
       {
-        VerifiedTickets[] withRulesProblem = ((IEnumerable<VerifiedTickets>) verifiedTickets).Where<VerifiedTickets>((Func<VerifiedTickets, bool>) (x =>
+        VerifiedTickets[] withRulesProblem = verifiedTickets.Where(x =>
         {
           if (x.Processed)
             return false;
@@ -802,8 +801,8 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           // value. So an unprocessed group counts as having a problem unless its fare rule reports
           // no error at all.
           return refundable.Details?.TicketFareRule?.ProcessingError.HasValue != false;
-        })).ToArray<VerifiedTickets>();
-        if (((IEnumerable<VerifiedTickets>) withRulesProblem).Any<VerifiedTickets>() && !ignoreFareRuleNonProcessed)
+        }).ToArray();
+        if (withRulesProblem.Any() && !ignoreFareRuleNonProcessed)
         {
           result.HistoryEvent = (HistoryEvent) EVDEFEN.API.Internal.Processor.Actions.History.HistoryItemVerifyTicketsRuleNotProcessed.Record(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, withRulesProblem);
           // Unprocessed rules stop refunding unless ignoreFareRuleNonProcessed is set. This is
@@ -839,51 +838,51 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       if (refundCandidates.HasError || refundCandidates.VerifiedTickets == null)
         return ActionStateEnum.InDoubt;
       VerifiedTickets[] verifiedTickets = refundCandidates.VerifiedTickets;
-      VerifiedTickets[] verifiedTicketsArray1 = refundCandidates.RefundWithFare ?? Array.Empty<VerifiedTickets>();
-      VerifiedTickets[] verifiedTicketsArray2 = refundCandidates.RefundWithPenaltyTickets ?? Array.Empty<VerifiedTickets>();
-      VerifiedTickets[] verifiedTicketsArray3 = refundCandidates.TaxRefundOnlyTickets ?? Array.Empty<VerifiedTickets>();
+      VerifiedTickets[] refundWithFare = refundCandidates.RefundWithFare ?? Array.Empty<VerifiedTickets>();
+      VerifiedTickets[] refundWithPenaltyTickets = refundCandidates.RefundWithPenaltyTickets ?? Array.Empty<VerifiedTickets>();
+      VerifiedTickets[] taxRefundOnlyTickets = refundCandidates.TaxRefundOnlyTickets ?? Array.Empty<VerifiedTickets>();
       // NDC1F sessions refund all candidates in a single call. They skip the per-office fare,
       // penalty and tax phases.
       if (gdsSession.GDSType == GdsEnum.NDC1F)
       {
-        RefundTicketResultAnswer answerAsync = await GdsVoluntaryRefundAction.RefundAllNdcAsync(context, workItem, gdsSession, book, refundCandidates, ct).ConfigureAwait(false);
-        result.HistoryEvent = answerAsync.HistoryEvent;
-        result.AddTicketRefundError(answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
+        RefundTicketResultAnswer phaseAnswer = await GdsVoluntaryRefundAction.RefundAllNdcAsync(context, workItem, gdsSession, book, refundCandidates, ct).ConfigureAwait(false);
+        result.HistoryEvent = phaseAnswer.HistoryEvent;
+        result.AddTicketRefundError(phaseAnswer.TicketsToRefund, phaseAnswer.HistoryEvent?.Index);
         // States are compared by their numeric order, and only a higher state replaces the current
         // one. This way the worst outcome across phases is kept.
-        if (answerAsync.State > result.State)
-          result.State = answerAsync.State;
+        if (phaseAnswer.State > result.State)
+          result.State = phaseAnswer.State;
       }
       else
       {
-        if (verifiedTicketsArray1.Length != 0)
+        if (refundWithFare.Length != 0)
         {
-          RefundTicketResultAnswer answerAsync = await GdsVoluntaryRefundAction.FareRefundAsync(context, workItem, (Travel.DataFabric.Gds.GdsSession) gdsSession, book, filteredTickets, verifiedTicketsArray1, dryRun, allowSubstituteByIata, ct);
-          result.HistoryEvent = answerAsync.HistoryEvent;
-          result.AddTicketRefundError(answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
-          if (answerAsync.State > result.State)
-            result.State = answerAsync.State;
+          RefundTicketResultAnswer phaseAnswer = await GdsVoluntaryRefundAction.FareRefundAsync(context, workItem, (Travel.DataFabric.Gds.GdsSession) gdsSession, book, filteredTickets, refundWithFare, dryRun, allowSubstituteByIata, ct);
+          result.HistoryEvent = phaseAnswer.HistoryEvent;
+          result.AddTicketRefundError(phaseAnswer.TicketsToRefund, phaseAnswer.HistoryEvent?.Index);
+          if (phaseAnswer.State > result.State)
+            result.State = phaseAnswer.State;
         }
         // Once any earlier phase reaches InDoubt or worse, the later penalty and tax phases are
         // skipped.
-        if (result.State < ActionStateEnum.InDoubt && verifiedTicketsArray2.Length != 0)
+        if (result.State < ActionStateEnum.InDoubt && refundWithPenaltyTickets.Length != 0)
         {
           // The penalty phase is run as a dry run when dryRun is set or when penalty refunds are
           // not allowed. For example, dryRun=false with allowRefundWithPenalty=false still gives
           // true here.
-          RefundTicketResultAnswer answerAsync = await GdsVoluntaryRefundAction.FareRefundAsync(context, workItem, (Travel.DataFabric.Gds.GdsSession) gdsSession, book, filteredTickets, verifiedTicketsArray2, dryRun || !allowRefundWithPenalty, allowSubstituteByIata, ct);
-          result.HistoryEvent = answerAsync.HistoryEvent;
-          result.AddTicketRefundError(answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
-          if (answerAsync.State > result.State)
-            result.State = answerAsync.State;
+          RefundTicketResultAnswer phaseAnswer = await GdsVoluntaryRefundAction.FareRefundAsync(context, workItem, (Travel.DataFabric.Gds.GdsSession) gdsSession, book, filteredTickets, refundWithPenaltyTickets, dryRun || !allowRefundWithPenalty, allowSubstituteByIata, ct);
+          result.HistoryEvent = phaseAnswer.HistoryEvent;
+          result.AddTicketRefundError(phaseAnswer.TicketsToRefund, phaseAnswer.HistoryEvent?.Index);
+          if (phaseAnswer.State > result.State)
+            result.State = phaseAnswer.State;
         }
-        if (result.State < ActionStateEnum.InDoubt && verifiedTicketsArray3.Length != 0)
+        if (result.State < ActionStateEnum.InDoubt && taxRefundOnlyTickets.Length != 0)
         {
-          RefundTicketResultAnswer answerAsync = await GdsVoluntaryRefundAction.TaxRefundAsync(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, filteredTickets, verifiedTicketsArray3, allowSubstituteByIata, usePnr, ct);
-          result.HistoryEvent = answerAsync.HistoryEvent;
-          result.AddTicketRefundError(answerAsync.TicketsToRefund, answerAsync.HistoryEvent?.Index);
-          if (answerAsync.State > result.State)
-            result.State = answerAsync.State;
+          RefundTicketResultAnswer phaseAnswer = await GdsVoluntaryRefundAction.TaxRefundAsync(context, (Travel.DataFabric.Gds.GdsSession) gdsSession, filteredTickets, taxRefundOnlyTickets, allowSubstituteByIata, usePnr, ct);
+          result.HistoryEvent = phaseAnswer.HistoryEvent;
+          result.AddTicketRefundError(phaseAnswer.TicketsToRefund, phaseAnswer.HistoryEvent?.Index);
+          if (phaseAnswer.State > result.State)
+            result.State = phaseAnswer.State;
         }
       }
       // The configured pause gives the source time to show the refund before the tickets are
@@ -899,7 +898,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       DateTime utcNow = DateTime.UtcNow;
       // The fabric name is needed to reread the tickets. Without it, the method throws instead of
       // silently saving no results.
-      string fabricName = GdsBackendBase.Gds2FabricName(gdsSession.GDSType) ?? throw new InvalidOperationException(string.Format("Could not get ObjectFabric for {0}.", (object) gdsSession.GDSType));
+      string fabricName = GdsBackendBase.Gds2FabricName(gdsSession.GDSType) ?? throw new InvalidOperationException(string.Format("Could not get ObjectFabric for {0}.", gdsSession.GDSType));
       CacheUseHint cacheUse = context.CacheUse;
       BackendHintEnum backendHints = context.BackendHints;
       try
@@ -918,7 +917,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
             {
               // The reread ticket is stored in the context under its lock id, so later lookups in
               // the same context see the fresh copy.
-              context[gdsTicket.LockId] = (object) gdsTicket;
+              context[gdsTicket.LockId] = gdsTicket;
               Log.ForContext(typeof (GdsVoluntaryRefundAction)).Debug("Ticket {TicketNo} re-read completed. Status:{GeneralizedStatus}", gdsTicket.DisplayTicketNo, gdsTicket.GeneralizedStatus);
             }
             // A result is only saved when the ticket was synced after utcNow and its generalized
@@ -1020,18 +1019,18 @@ namespace EVDEFEN.API.Internal.Processor.Actions
       List<TicketToRefund> allToRefund = new List<TicketToRefund>();
       foreach (VerifiedTickets verifiedTicket in verifiedTickets)
       {
-        GdsTicket[] array = tickets.Where<GdsTicket>((Func<GdsTicket, bool>) (t => ((IEnumerable<TicketProcessResult>) verifiedTicket.Tickets).Any<TicketProcessResult>((Func<TicketProcessResult, bool>) (x => x.TicketNo == t.TicketNo)))).ToArray<GdsTicket>();
-        allToRefund.AddRange(((IEnumerable<GdsTicket>) array).Select<GdsTicket, TicketToRefund>((Func<GdsTicket, TicketToRefund>) (x => new TicketToRefund(x)
+        GdsTicket[] groupTickets = tickets.Where(t => verifiedTicket.Tickets.Any(x => x.TicketNo == t.TicketNo)).ToArray();
+        allToRefund.AddRange(groupTickets.Select(x => new TicketToRefund(x)
         {
           TaxesToRefund = verifiedTicket.Refundable?.ReturnTaxes
-        })).ToArray<TicketToRefund>());
+        }).ToArray());
       }
       // The list is set before any office work starts, so every early return below still reports
       // the tickets.
       result.TicketsToRefund = allToRefund.ToArray();
       await using (GdsPccScope pccContext = new GdsPccScope(context, gdsSession))
       {
-        GdsOfficeInfo[] refundOffices = await GdsVoluntaryRefundAction.GetRefundOfficesAsync(context, gdsSession, (IEnumerable<TicketToRefund>) allToRefund, allowSubstituteByIata, ct);
+        GdsOfficeInfo[] refundOffices = await GdsVoluntaryRefundAction.GetRefundOfficesAsync(context, gdsSession, allToRefund, allowSubstituteByIata, ct);
         int index = 0;
         while (index < refundOffices.Length)
         {
@@ -1062,7 +1061,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                 bool taxResult = await gdsSession.RefundTicketTaxesAsync(context, toRefund, usePnr, ct);
                 if (!taxResult)
                 {
-                  result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
+                  result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable(), ct: ct).ConfigureAwait(false);
                   result.State = ActionStateEnum.InDoubt;
                   return result;
                 }
@@ -1072,7 +1071,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
               {
                 if (string.IsNullOrWhiteSpace(toRefund.Error))
                   toRefund.Error = ex.GdsError ?? ex.Reason;
-                result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
+                result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable(), ct: ct).ConfigureAwait(false);
                 result.State = ActionStateEnum.Postpone;
                 return result;
               }
@@ -1080,7 +1079,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
               {
                 if (string.IsNullOrWhiteSpace(toRefund.Error))
                   toRefund.Error = ex.Message;
-                result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
+                result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable(), ct: ct).ConfigureAwait(false);
                 result.State = ActionStateEnum.Fatal;
                 return result;
               }
@@ -1088,7 +1087,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
               {
                 if (string.IsNullOrWhiteSpace(toRefund.Error))
                   toRefund.Error = ex.Message;
-                result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable<TicketToRefund>(), ct: ct).ConfigureAwait(false);
+                result.HistoryEvent = await HistoryItemTicketsTaxRefundError.RecordAsync(context, gdsSession, allToRefund.AsEnumerable(), ct: ct).ConfigureAwait(false);
                 result.State = ActionStateEnum.Postpone;
                 return result;
               }
@@ -1098,7 +1097,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
                 // that ended up refunded.
                 if (toRefund.Refunded.GetValueOrDefault())
                 {
-                  TicketProcessResult ticketProcessResult = ((IEnumerable<VerifiedTickets>) verifiedTickets).SelectMany<VerifiedTickets, TicketProcessResult>((Func<VerifiedTickets, IEnumerable<TicketProcessResult>>) (x => x.Tickets)).FirstOrDefault<TicketProcessResult>((Func<TicketProcessResult, bool>) (x => x.TicketNo == toRefund.TicketNo));
+                  TicketProcessResult ticketProcessResult = verifiedTickets.SelectMany(x => x.Tickets).FirstOrDefault(x => x.TicketNo == toRefund.TicketNo);
                   if (ticketProcessResult != null)
                   {
                     ticketProcessResult.Refunded = toRefund.RefundTimeUtc;
@@ -1177,7 +1176,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
         // base fare or its equivalent fare, no penalty or a zero penalty applies, and refund is
         // FullRefund or RefundWithPenalty. When suppressFareRefund is set, this list is always
         // empty.
-        this.RefundWithFare = hasError ? (VerifiedTickets[]) null : tickets?.Where<VerifiedTickets>((Func<VerifiedTickets, bool>) (x =>
+        this.RefundWithFare = hasError ? null : tickets?.Where(x =>
         {
           if (suppressFareRefund || x.Refundable == null)
             return false;
@@ -1187,10 +1186,10 @@ namespace EVDEFEN.API.Internal.Processor.Actions
             return false;
           RefundPossibilityEnum refundPossibility = x.Refundable.RefundPossibility;
           return refundPossibility == RefundPossibilityEnum.FullRefund || refundPossibility == RefundPossibilityEnum.RefundWithPenalty;
-        })).ToArray<VerifiedTickets>();
+        }).ToArray();
         // The penalty phase needs a non-zero penalty and a RefundWithPenalty decision. These rules
         // keep this list apart from the full-fare list.
-        this.RefundWithPenaltyTickets = hasError ? (VerifiedTickets[]) null : tickets?.Where<VerifiedTickets>((Func<VerifiedTickets, bool>) (x =>
+        this.RefundWithPenaltyTickets = hasError ? null : tickets?.Where(x =>
         {
           if (suppressFareRefund || x.Refundable == null)
             return false;
@@ -1198,8 +1197,8 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           if (penaltyAmount == null || penaltyAmount.IsZero)
             return false;
           return x.Refundable.RefundPossibility == RefundPossibilityEnum.RefundWithPenalty;
-        })).ToArray<VerifiedTickets>();
-        this.TaxRefundOnlyTickets = hasError ? (VerifiedTickets[]) null : tickets?.Where<VerifiedTickets>((Func<VerifiedTickets, bool>) (x =>
+        }).ToArray();
+        this.TaxRefundOnlyTickets = hasError ? null : tickets?.Where(x =>
         {
           if (x.Refundable == null)
             return false;
@@ -1208,7 +1207,7 @@ namespace EVDEFEN.API.Internal.Processor.Actions
           if (suppressFareRefund && refundPossibility == RefundPossibilityEnum.FullRefund)
             return true;
           return refundPossibility == RefundPossibilityEnum.TaxRefund;
-        })).ToArray<VerifiedTickets>();
+        }).ToArray();
         this.HasError = hasError;
         this.HasFareRuleError = hasFareRuleError;
         this.FareRuleNonProcessed = fareRuleNonProcessed;

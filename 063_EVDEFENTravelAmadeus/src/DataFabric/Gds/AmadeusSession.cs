@@ -138,17 +138,17 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 					// A null or non-numeric SequenceNumber parses as 0, so the first increment
 					// yields "1"; for example "3" becomes "4". Every request inside a session must
 					// carry the next number.
-					int.TryParse(MySessionData.SessionHeader.SequenceNumber, out var num);
-					num++;
-					MySessionData.SessionHeader.SequenceNumber = num.ToString();
+					int.TryParse(MySessionData.SessionHeader.SequenceNumber, out var sequenceNumber);
+					sequenceNumber++;
+					MySessionData.SessionHeader.SequenceNumber = sequenceNumber.ToString();
 					amaSecurityHostedUser = null;
 				}
 				else
 				{
 					MySessionData.SessionHeader.TransactionStatusCode = "End";
-					int.TryParse(MySessionData.SessionHeader.SequenceNumber, out var num);
-					num++;
-					MySessionData.SessionHeader.SequenceNumber = num.ToString();
+					int.TryParse(MySessionData.SessionHeader.SequenceNumber, out var sequenceNumber);
+					sequenceNumber++;
+					MySessionData.SessionHeader.SequenceNumber = sequenceNumber.ToString();
 					amaSecurityHostedUser = null;
 				}
 			}
@@ -161,9 +161,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 				if (MySessionData.SessionHeader != null && !string.IsNullOrWhiteSpace(MySessionData.SessionHeader.TransactionStatusCode) && MySessionData.SessionHeader.TransactionStatusCode != "End")
 				{
 					MySessionData.SessionHeader.TransactionStatusCode = "End";
-					int.TryParse(MySessionData.SessionHeader.SequenceNumber, out var num);
-					num++;
-					MySessionData.SessionHeader.SequenceNumber = num.ToString();
+					int.TryParse(MySessionData.SessionHeader.SequenceNumber, out var sequenceNumber);
+					sequenceNumber++;
+					MySessionData.SessionHeader.SequenceNumber = sequenceNumber.ToString();
 					amaSecurityHostedUser = null;
 				}
 				else
@@ -573,8 +573,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 				// OK element is written and its success stands for the commit.
 				if (!committed && func.NeedTkElement)
 				{
-					var func1 = new PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.Ok);
-					committed = func1.WriteTkOk(context) != null;
+					var ticketElement = new PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.Ok);
+					committed = ticketElement.WriteTkOk(context) != null;
 				}
 				// AAA is reset after every commit attempt, whether or not it succeeded.
 				AaaEmpty(context);
@@ -600,8 +600,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 				committed = await func.CommitAsync(context, ct).ConfigureAwait(false);
 				if (!committed && func.NeedTkElement)
 				{
-					var func1 = new PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.Ok);
-					committed = await func1.WriteTkOkAsync(context, ct).ConfigureAwait(false) != null;
+					var ticketElement = new PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.Ok);
+					committed = await ticketElement.WriteTkOkAsync(context, ct).ConfigureAwait(false) != null;
 				}
 				await AaaEmptyAsync(context).ConfigureAwait(false);
 				return new GdsSession.GdsFunctionResult(committed, committed, committed, false, null, null);

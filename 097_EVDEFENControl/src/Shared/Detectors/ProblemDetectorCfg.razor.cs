@@ -30,11 +30,11 @@ namespace EVDEFEN.Control.Shared.Detectors
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
             __builder.OpenComponent<Card>(0);
-            __builder.AddComponentParameter(1, "IsCollapsible", (object) true);
-            __builder.AddComponentParameter(2, "HeaderText", (object) DetectorId);
-            __builder.AddComponentParameter(3, "class", (object) "mt-3");
-            __builder.AddComponentParameter(4, "Collapsed", (object) true);
-            __builder.AddComponentParameter(5, "IsShadow", (object) true);
+            __builder.AddComponentParameter(1, "IsCollapsible", true);
+            __builder.AddComponentParameter(2, "HeaderText", DetectorId);
+            __builder.AddComponentParameter(3, "class", "mt-3");
+            __builder.AddComponentParameter(4, "Collapsed", true);
+            __builder.AddComponentParameter(5, "IsShadow", true);
             __builder.AddAttribute(6, "BodyTemplate", (RenderFragment) (__builder2 =>
             {
                 // An error takes precedence over the data; the spinner shows only while neither is
@@ -42,23 +42,23 @@ namespace EVDEFEN.Control.Shared.Detectors
                 if (_getError != null)
                 {
                     __builder2.OpenComponent<Alert>(7);
-                    __builder2.AddComponentParameter(8, "Color", (object) Color.Warning);
+                    __builder2.AddComponentParameter(8, "Color", Color.Warning);
                     __builder2.AddAttribute(9, "ChildContent", (RenderFragment) (__builder3 => __builder3.AddContent(10, _getError)));
                     __builder2.CloseComponent();
                 }
                 else if (_detectorData != null)
                 {
                     __builder2.OpenComponent<Row>(11);
-                    __builder2.AddComponentParameter(12, "RowType", (object) RowType.Normal);
-                    __builder2.AddComponentParameter(13, "ItemsPerRow", (object) ItemsPerRow.One);
+                    __builder2.AddComponentParameter(12, "RowType", RowType.Normal);
+                    __builder2.AddComponentParameter(13, "ItemsPerRow", ItemsPerRow.One);
                     __builder2.AddAttribute(14, "ChildContent", (RenderFragment) (__builder3 =>
                     {
                         __builder3.OpenComponent<BootstrapInputGroup>(15);
                         __builder3.AddAttribute(16, "ChildContent", (RenderFragment) (__builder4 =>
                         {
                             __builder4.OpenComponent<Button>(17);
-                            __builder4.AddComponentParameter(18, "Icon", (object) ConfigValueDescriptionEditor.GetSelectorIcon(_enabledSelector));
-                            __builder4.AddComponentParameter(19, "IsOutline", (object) true);
+                            __builder4.AddComponentParameter(18, "Icon", ConfigValueDescriptionEditor.GetSelectorIcon(_enabledSelector));
+                            __builder4.AddComponentParameter(19, "IsOutline", true);
                             __builder4.AddComponentParameter(20, "OnClick",
                                 EventCallback.Factory.Create<MouseEventArgs>(this, () =>
                                 {
@@ -71,12 +71,12 @@ namespace EVDEFEN.Control.Shared.Detectors
                             __builder4.CloseComponent();
                             __builder4.AddMarkupContent(21, "\n                        ");
                             __builder4.OpenComponent<BootstrapInputGroupLabel>(22);
-                            __builder4.AddComponentParameter(23, "DisplayText", (object) "Enabled");
-                            __builder4.AddComponentParameter(24, "class", (object) "input-label");
+                            __builder4.AddComponentParameter(23, "DisplayText", "Enabled");
+                            __builder4.AddComponentParameter(24, "class", "input-label");
                             __builder4.CloseComponent();
                             __builder4.AddMarkupContent(25, "\n                        ");
                             __builder4.OpenComponent<Toggle>(26);
-                            __builder4.AddComponentParameter(27, "Color", (object) Color.Info);
+                            __builder4.AddComponentParameter(27, "Color", Color.Info);
                             __builder4.AddComponentParameter(28, "OnValueChanged", (System.Func<bool, Task>)((_ =>
                             {
                                 // Changing the value selects the field automatically. The parent
@@ -85,9 +85,9 @@ namespace EVDEFEN.Control.Shared.Detectors
                                 _enabledSelector = true;
                                 return OnSelectorsChanged.InvokeAsync(true);
                             })));
-                            __builder4.AddComponentParameter(29, "OnText", (object) "Enabled");
-                            __builder4.AddComponentParameter(30, "OffText", (object) "Disabled");
-                            __builder4.AddComponentParameter(31, "Value", (object) _detectorData.Enabled);
+                            __builder4.AddComponentParameter(29, "OnText", "Enabled");
+                            __builder4.AddComponentParameter(30, "OffText", "Disabled");
+                            __builder4.AddComponentParameter(31, "Value", _detectorData.Enabled);
                             __builder4.AddComponentParameter(32, "ValueChanged",
                                 EventCallback.Factory.Create<bool>(this, __value => _detectorData.Enabled = __value));
                             __builder4.AddComponentParameter(33, "ValueExpression",
@@ -100,8 +100,8 @@ namespace EVDEFEN.Control.Shared.Detectors
                         __builder3.AddAttribute(36, "ChildContent", (RenderFragment) (__builder4 =>
                         {
                             __builder4.OpenComponent<Button>(37);
-                            __builder4.AddComponentParameter(38, "Icon", (object) ConfigValueDescriptionEditor.GetSelectorIcon(_importanceSelector));
-                            __builder4.AddComponentParameter(39, "IsOutline", (object) true);
+                            __builder4.AddComponentParameter(38, "Icon", ConfigValueDescriptionEditor.GetSelectorIcon(_importanceSelector));
+                            __builder4.AddComponentParameter(39, "IsOutline", true);
                             __builder4.AddComponentParameter(40, "OnClick",
                                 EventCallback.Factory.Create<MouseEventArgs>(this, () =>
                                 {
@@ -111,8 +111,8 @@ namespace EVDEFEN.Control.Shared.Detectors
                             __builder4.CloseComponent();
                             __builder4.AddMarkupContent(41, "\n                        ");
                             __builder4.OpenComponent<BootstrapInputGroupLabel>(42);
-                            __builder4.AddComponentParameter(43, "DisplayText", (object) "Importance");
-                            __builder4.AddComponentParameter(44, "class", (object) "input-label");
+                            __builder4.AddComponentParameter(43, "DisplayText", "Importance");
+                            __builder4.AddComponentParameter(44, "class", "input-label");
                             __builder4.CloseComponent();
                             __builder4.AddMarkupContent(45, "\n                        ");
                             __builder4.OpenComponent<Select<ProblemImportanceEnum>>(46);
@@ -155,8 +155,8 @@ namespace EVDEFEN.Control.Shared.Detectors
                 else
                 {
                     __builder2.OpenComponent<Spinner>(62);
-                    __builder2.AddComponentParameter(63, "SpinnerType", (object) SpinnerType.Border);
-                    __builder2.AddComponentParameter(64, "Size", (object) Size.Small);
+                    __builder2.AddComponentParameter(63, "SpinnerType", SpinnerType.Border);
+                    __builder2.AddComponentParameter(64, "Size", Size.Small);
                     __builder2.CloseComponent();
                 }
             }));

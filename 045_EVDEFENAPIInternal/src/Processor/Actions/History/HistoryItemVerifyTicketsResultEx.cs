@@ -30,13 +30,13 @@ public class HistoryItemVerifyTicketsResultEx : HistoryItemBase
 	}
 
 	public HistoryItemVerifyTicketsResultEx()
-		: base(14005, WorkHistoryItemClassEnum.Info)
+		: base(Id, ItemClass)
 	{
 	}
 
 	public static void Record(DataContext context, GdsSession gdsSession, VerifiedTickets[] verifiedTickets)
 	{
-		FastRecord(context, 14005, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		FastRecord(context, Id, ItemClass, gdsSession, new Data
 		{
 			Tickets = verifiedTickets
 		});
@@ -56,19 +56,19 @@ public class HistoryItemVerifyTicketsResultEx : HistoryItemBase
 		}
 		// Distinct option sets across all groups; when there is exactly one, the forced-fare notes
 		// are printed once at the top, otherwise per group further down.
-		global::EVDEFEN.API.Internal.Refunds.v3.TesterOptionsEnum[] array = (from x in data.Tickets
+		global::EVDEFEN.API.Internal.Refunds.v3.TesterOptionsEnum[] optionSets = (from x in data.Tickets
 			select x.TesterOptions).Distinct().ToArray();
-		bool flag = array.Length > 1;
+		bool hasMixedOptions = optionSets.Length > 1;
 		StringBuilder stringBuilder = new StringBuilder();
 		// The shared forced-fare notes are shown only when ExternalConditions is set; with mixed
 		// option sets, the per-group notes below check only the two fare flags.
-		if (array.Length == 1 && (array[0] & global::EVDEFEN.API.Internal.Refunds.v3.TesterOptionsEnum.ExternalConditions) != 0)
+		if (optionSets.Length == 1 && (optionSets[0] & global::EVDEFEN.API.Internal.Refunds.v3.TesterOptionsEnum.ExternalConditions) != 0)
 		{
-			if (array[0].HasFlag(global::EVDEFEN.API.Internal.Refunds.v3.TesterOptionsEnum.ConsiderFareAsRefundable))
+			if (optionSets[0].HasFlag(global::EVDEFEN.API.Internal.Refunds.v3.TesterOptionsEnum.ConsiderFareAsRefundable))
 			{
 				stringBuilder.AppendLine("The fare was forcibly considered refundable.");
 			}
-			if (array[0].HasFlag(global::EVDEFEN.API.Internal.Refunds.v3.TesterOptionsEnum.ConsiderFareAsNonRefundable))
+			if (optionSets[0].HasFlag(global::EVDEFEN.API.Internal.Refunds.v3.TesterOptionsEnum.ConsiderFareAsNonRefundable))
 			{
 				stringBuilder.AppendLine("The fare was forcibly considered non-refundable.");
 			}
@@ -85,28 +85,27 @@ public class HistoryItemVerifyTicketsResultEx : HistoryItemBase
 			if (!verifiedTickets.Processed || verifiedTickets.Refundable?.RefundPossibility == global::EVDEFEN.API.Internal.Refunds.RefundPossibilityEnum.NotProcessed)
 			{
 				stringBuilder.AppendLine((verifiedTickets.Tickets.Length == 1) ? "The ticket has not been processed." : "Tickets have not been processed.");
-				TicketProcessResult[] array2 = (from x in verifiedTickets.Tickets
+				TicketProcessResult[] outOfSyncTickets = (from x in verifiedTickets.Tickets
 					where !string.IsNullOrEmpty(x.SyncError)
 					select x).ToArray();
-				TicketProcessResult[] array3;
+				TicketProcessResult[] syncedTickets;
 				// Tickets with a sync error are listed one by one with the GDS message, and the
 				// remaining tickets are grouped under a single header.
-				if (array2.Length != 0)
+				if (outOfSyncTickets.Length != 0)
 				{
-					TicketProcessResult[] array4 = array2;
-					foreach (TicketProcessResult ticketProcessResult in array4)
+					foreach (TicketProcessResult ticketProcessResult in outOfSyncTickets)
 					{
 						stringBuilder.Append("Ticket ").Append(ticketProcessResult.TicketNo)
 							.Append(" is out of sync with GDS: ")
 							.AppendLine(ticketProcessResult.SyncError);
 					}
 				}
-				array3 = (from x in verifiedTickets.Tickets
+				syncedTickets = (from x in verifiedTickets.Tickets
 					where string.IsNullOrEmpty(x.SyncError)
 					select x).ToArray();
-				if (array3.Length != 0)
+				if (syncedTickets.Length != 0)
 				{
-					AppendTickets(array3, stringBuilder);
+					AppendTickets(syncedTickets, stringBuilder);
 					// The refund error is shown only when at least one ticket had no sync error,
 					// so groups made up entirely of out-of-sync tickets show only the sync
 					// messages.
@@ -119,7 +118,7 @@ public class HistoryItemVerifyTicketsResultEx : HistoryItemBase
 			else
 			{
 				AppendTickets(verifiedTickets.Tickets, stringBuilder);
-				if (flag)
+				if (hasMixedOptions)
 				{
 					if (verifiedTickets.TesterOptions.HasFlag(global::EVDEFEN.API.Internal.Refunds.v3.TesterOptionsEnum.ConsiderFareAsRefundable))
 					{
@@ -283,10 +282,9 @@ public class HistoryItemVerifyTicketsResultEx : HistoryItemBase
 			return;
 		}
 		sb.AppendLine("Tickets:");
-		TicketProcessResult[] array = tickets;
-		foreach (TicketProcessResult ticketProcessResult2 in array)
+		foreach (TicketProcessResult ticket in tickets)
 		{
-			sb.Append('\t').AppendLine(ticketProcessResult2.TicketNo);
+			sb.Append('\t').AppendLine(ticket.TicketNo);
 		}
 	}
 
@@ -299,34 +297,33 @@ public class HistoryItemVerifyTicketsResultEx : HistoryItemBase
 		CheckRefundResult refundable = verified.Refundable;
 		TextTable textTable = new TextTable(null, 4, 2, new string[3]);
 		textTable.ColumnTextAligns[1] = TextAlignEnum.Right;
-		TextTable textTable2 = textTable;
-		textTable2.Add(new string[2]
+		textTable.Add(new string[2]
 		{
 			string.IsNullOrWhiteSpace(refundable.ReturnTotal?.Currency) ? "Grand total" : ("Grand total, " + refundable.ReturnTotal?.Currency),
 			refundable.ReturnTotal?.ToMoneyString() ?? BrivoLio.MoneyValue.Zero(refundable.ReturnTotal?.Currency).ToMoneyString()
 		});
-		textTable2.Add(new string[2]
+		textTable.Add(new string[2]
 		{
 			"Penalty",
 			refundable.PenaltyAmount?.ToMoneyString() ?? BrivoLio.MoneyValue.Zero(refundable.ReturnTotal?.Currency).ToMoneyString()
 		});
-		textTable2.Add(new string[2]
+		textTable.Add(new string[2]
 		{
 			(refundable.ReturnBaseFare == verified.EquivFare) ? "Fare (equiv)" : "Fare",
 			refundable.ReturnBaseFare?.ToMoneyString() ?? BrivoLio.MoneyValue.Zero(refundable.ReturnTotal?.Currency).ToMoneyString()
 		});
-		textTable2.Add(new string[2]
+		textTable.Add(new string[2]
 		{
 			"Tax Total",
 			refundable.ReturnTaxTotal?.ToMoneyString() ?? BrivoLio.MoneyValue.Zero(refundable.ReturnTaxTotal?.Currency).ToMoneyString()
 		});
 		if (refundable.ReturnTaxes?.Length > 0)
 		{
-			textTable2.Add(new string[3] { "Taxes", null, null });
+			textTable.Add(new string[3] { "Taxes", null, null });
 			EVDEFEN.Travel.DataFabric.GdsTax[] returnTaxes = refundable.ReturnTaxes;
 			foreach (EVDEFEN.Travel.DataFabric.GdsTax gdsTax in returnTaxes)
 			{
-				textTable2.Add(new string[3]
+				textTable.Add(new string[3]
 				{
 					null,
 					gdsTax.Amount.ToMoneyString(),
@@ -334,6 +331,6 @@ public class HistoryItemVerifyTicketsResultEx : HistoryItemBase
 				});
 			}
 		}
-		textTable2.Print(stringBuilder);
+		textTable.Print(stringBuilder);
 	}
 }

@@ -86,10 +86,9 @@ public class HistoryItemFindSplitPossibilityBadBaggage : HistoryItemBase
 		}
 		// Evaluations with the same segment hash followed by the same fare basis text are shown
 		// once; the first of each group is kept.
-		GdsEvaluation[] array = prices.DistinctBy((GdsEvaluation x) => FlightSegmentDescriptorHelper.GetStringHash(x.FlightSegmentValuedDescriptors) + x.FareBasises).ToArray();
+		GdsEvaluation[] distinctPrices = prices.DistinctBy((GdsEvaluation x) => FlightSegmentDescriptorHelper.GetStringHash(x.FlightSegmentValuedDescriptors) + x.FareBasises).ToArray();
 		StringBuilder stringBuilder = new StringBuilder();
-		GdsEvaluation[] array2 = array;
-		foreach (GdsEvaluation gdsEvaluation in array2)
+		foreach (GdsEvaluation gdsEvaluation in distinctPrices)
 		{
 			// Unlike the cabin entry, this adds the problem-baggage flag so the failing baggage is
 			// printed.

@@ -80,10 +80,9 @@ public class HistoryItemFindSplitPossibilityBadCabin : HistoryItemBase
 		}
 		// Duplicates share the segment hash and fare basis text; only the first of each is
 		// printed.
-		GdsEvaluation[] array = prices.DistinctBy((GdsEvaluation x) => FlightSegmentDescriptorHelper.GetStringHash(x.FlightSegmentValuedDescriptors) + x.FareBasises).ToArray();
+		GdsEvaluation[] distinctPrices = prices.DistinctBy((GdsEvaluation x) => FlightSegmentDescriptorHelper.GetStringHash(x.FlightSegmentValuedDescriptors) + x.FareBasises).ToArray();
 		StringBuilder stringBuilder = new StringBuilder();
-		GdsEvaluation[] array2 = array;
-		foreach (GdsEvaluation gdsEvaluation in array2)
+		foreach (GdsEvaluation gdsEvaluation in distinctPrices)
 		{
 			// No problem flag is passed here, so cabin details show only passengers, segments and
 			// total.

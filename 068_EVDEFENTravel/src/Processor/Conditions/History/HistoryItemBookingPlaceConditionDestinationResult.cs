@@ -96,12 +96,11 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
       {
         stringBuilder.DivStart().Append("Include filter: ");
         // The first-item flag puts ", " only between names, never before the first.
-        bool flag = true;
-        string[] include = data.Include;
-        foreach (string iataCode in include)
+        bool isFirst = true;
+        foreach (string iataCode in data.Include)
         {
-          if (flag)
-            flag = false;
+          if (isFirst)
+            isFirst = false;
           else
             stringBuilder.Append(", ");
           stringBuilder.Append(Place.IataCodeToHumanString(context, iataCode));
@@ -113,15 +112,14 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
       if (data.Exclude?.Length > 0)
       {
         stringBuilder.DivStart().Append("Exclude filter: ");
-        bool flag2 = true;
-        string[] include = data.Exclude;
-        foreach (string iataCode2 in include)
+        bool isFirst = true;
+        foreach (string iataCode in data.Exclude)
         {
-          if (flag2)
-            flag2 = false;
+          if (isFirst)
+            isFirst = false;
           else
             stringBuilder.Append(", ");
-          stringBuilder.Append(Place.IataCodeToHumanString(context, iataCode2));
+          stringBuilder.Append(Place.IataCodeToHumanString(context, iataCode));
         }
 
         stringBuilder.Append('.').DivEnd();

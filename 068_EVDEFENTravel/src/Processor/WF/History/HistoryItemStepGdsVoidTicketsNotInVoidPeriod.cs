@@ -130,12 +130,12 @@ public class HistoryItemStepGdsVoidTicketsNotInVoidPeriod : HistoryItemStepBase
 			stringBuilder.AppendLine((data.Tickets.Length == 1) ? "Cannot VOID ticket as the void period has expired." : "Cannot VOID tickets as the void period has expired.");
 			// Tickets are grouped by office in first-seen order. The void period and local time
 			// for each office come from the first ticket of that group only.
-			string[] array = data.Tickets.Select((TicketData x) => x.Pcc).Distinct().ToArray();
-			foreach (string officeId in array)
+			string[] officeIds = data.Tickets.Select((TicketData x) => x.Pcc).Distinct().ToArray();
+			foreach (string officeId in officeIds)
 			{
 				stringBuilder.AppendLine();
-				TicketData[] array2 = data.Tickets.Where((TicketData x) => x.Pcc == officeId).ToArray();
-				TicketData ticketData = array2[0];
+				TicketData[] officeTickets = data.Tickets.Where((TicketData x) => x.Pcc == officeId).ToArray();
+				TicketData ticketData = officeTickets[0];
 				// Any other value, including null, prints no void period line.
 				switch (ticketData.VoidPeriod)
 				{
@@ -150,22 +150,21 @@ public class HistoryItemStepGdsVoidTicketsNotInVoidPeriod : HistoryItemStepBase
 				{
 					stringBuilder.AppendFormat("{0} local time: {1:yyyy-MM-dd HH:mm}", officeId, ticketData.PccNow).AppendLine();
 				}
-				TicketData[] array3 = array2;
-				foreach (TicketData ticketData2 in array3)
+				foreach (TicketData ticket in officeTickets)
 				{
-					stringBuilder.Append(ticketData2.TicketNumber);
-					if (ticketData2.Issued.HasValue)
+					stringBuilder.Append(ticket.TicketNumber);
+					if (ticket.Issued.HasValue)
 					{
 						// A time of exactly midnight is treated as a date-only value. A 00:00
 						// value prints only the date, while 14:30 prints the date and the
 						// point-of-issue time.
-						if (ticketData2.Issued.Value.TimeOfDay == TimeSpan.Zero)
+						if (ticket.Issued.Value.TimeOfDay == TimeSpan.Zero)
 						{
-							stringBuilder.AppendFormat(" issued: {0:yyyy-MM-dd}", ticketData2.Issued);
+							stringBuilder.AppendFormat(" issued: {0:yyyy-MM-dd}", ticket.Issued);
 						}
 						else
 						{
-							stringBuilder.AppendFormat(" issued (point of issue time): {0:yyyy-MM-dd HH:mm}", ticketData2.Issued);
+							stringBuilder.AppendFormat(" issued (point of issue time): {0:yyyy-MM-dd HH:mm}", ticket.Issued);
 						}
 					}
 					stringBuilder.AppendLine();

@@ -77,7 +77,7 @@ public struct TemplateGroups
   {
     // Only scheme email groups that also exist as fields of TemplateVariableGroups come back,
     // sorted by display text.
-    return GetAllGroups().Where<ListItem>((Func<ListItem, bool>) (n => SchemeEmailTemplateGroups.Contains(n.Value))).OrderBy<ListItem, string>((Func<ListItem, string>) (n => n.Text)).ToList<ListItem>();
+    return GetAllGroups().Where(n => SchemeEmailTemplateGroups.Contains(n.Value)).OrderBy(n => n.Text).ToList();
   }
 
 
@@ -110,7 +110,7 @@ public struct TemplateGroups
       return (string) null;
     string templateVariableGroups = GetNormalizedGroupsAsString(emailTemplate.AllowedVariableGroups);
     FieldInfo[] fieldInfoArray = typeof (TemplateVariableGroups).GetFields();
-    string groupName = FindGroupName((IEnumerable<FieldInfo>) fieldInfoArray, templateVariableGroups);
+    string groupName = FindGroupName(fieldInfoArray, templateVariableGroups);
     // Null also when nothing matches, so callers see one "no group" value.
     return groupName.IsNotEmpty() ? groupName : (string) null;
   }
@@ -152,10 +152,10 @@ public struct TemplateGroups
 
   public static string[] GetGroup(string name)
   {
-    FieldInfo fieldInfo = ((IEnumerable<FieldInfo>) typeof (TemplateVariableGroups).GetFields()).FirstOrDefault<FieldInfo>((Func<FieldInfo, bool>) (n => n.Name == name));
+    FieldInfo fieldInfo = typeof (TemplateVariableGroups).GetFields().FirstOrDefault(n => n.Name == name);
     // An unknown name throws instead of returning null; a non-array field returns null.
     if (fieldInfo == (FieldInfo) null)
-      throw new Exception("Unable to get EmailTemplateGroup value \"{0}\".".FormatWith((object) name));
+      throw new Exception("Unable to get EmailTemplateGroup value \"{0}\".".FormatWith(name));
     return fieldInfo.GetValue(null) as string[];
   }
 
@@ -172,13 +172,13 @@ public struct TemplateGroups
     // stay distinct.
     static bool Filter(string n)
     {
-      string str = n.SafeTrim().ToSafeUpper();
-      return str.IsNotEmpty() && !(str == "Custom".ToUpper()) && !(str == "Support".ToUpper()) && !(str == "Brand".ToUpper());
+      string normalized = n.SafeTrim().ToSafeUpper();
+      return normalized.IsNotEmpty() && !(normalized == "Custom".ToUpper()) && !(normalized == "Support".ToUpper()) && !(normalized == "Brand".ToUpper());
     }
 
     // The sort gives a stable order, so two sets with the same members produce the same joined
     // string.
-    return allowedVariableGroups.Where<string>(Filter).OrderBy<string, string>((Func<string, string>) (n => n)).ToArray<string>();
+    return allowedVariableGroups.Where(Filter).OrderBy(n => n).ToArray();
   }
 
   public static string GetNormalizedGroupsAsString(string[] allowedVariableGroups)

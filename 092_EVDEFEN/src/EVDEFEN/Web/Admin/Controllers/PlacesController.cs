@@ -33,7 +33,7 @@ namespace EVDEFEN.Web.Admin.Controllers
             if (placeCode.IsEmpty()) throw new ArgumentNullException("placeCode");
 
             // The message passed to the data context names the requested code for logging.
-            using (var dataContext = GetDataContext("\"{0}\" place is requesting.".FormatWith((object) placeCode)))
+            using (var dataContext = GetDataContext("\"{0}\" place is requesting.".FormatWith(placeCode)))
             {
                 PlaceDto data = PlaceService.GetDetails(dataContext, placeCode);
                 return View(data);
