@@ -31,12 +31,12 @@ public abstract class HistoryItemBase
     public const WorkHistoryItemClassEnum DefaultItemClass = WorkHistoryItemClassEnum.Info;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private SpecialIndicatorEnum st;
+    private SpecialIndicatorEnum _specialIndicator;
 
     protected HistoryItemBase(int number, WorkHistoryItemClassEnum eventClass,
         SpecialIndicatorEnum specialIndicator = SpecialIndicatorEnum.None)
     {
-        st = specialIndicator;
+        _specialIndicator = specialIndicator;
         Number = number;
         EventClass = eventClass;
     }
@@ -49,7 +49,7 @@ public abstract class HistoryItemBase
     {
         // An override may decide per event; returning null falls back to the indicator fixed in
         // the constructor.
-        return OnGetSpecialIndicator(historyEvent) ?? st;
+        return OnGetSpecialIndicator(historyEvent) ?? _specialIndicator;
     }
 
     protected virtual SpecialIndicatorEnum? OnGetSpecialIndicator(HistoryEvent historyEvent)

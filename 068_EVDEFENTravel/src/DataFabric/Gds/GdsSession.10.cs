@@ -50,7 +50,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 {
     public abstract partial class GdsSession : IDataContextToken, IExternalSessionDescriptor, IDataContextAsyncDisposable
     {
-        private sealed partial class fyt<T> where T : GdsPQ
+        private sealed partial class SegmentCheckClosure<T> where T : GdsPQ
         {
             internal bool CheckSegment(FlightSegmentValuedDescriptor si)
             {
@@ -59,14 +59,14 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                 // date, then route only. For example, a priced segment booked in class Y on a
                 // different date is still paired by route on the last try. With several same-route
                 // segments, the first one in list order wins.
-                GdsFlightSegment seg = bjgh.segs.FirstOrDefault(s => s.Equals(si.DepartureCode, si.ArrivalCode, si.DepartureDate) && s.ReservationClassCode == si.ReservationClassCode)
-                    ?? bjgh.segs.FirstOrDefault(s => s.Equals(si.DepartureCode, si.ArrivalCode, si.DepartureDate))
-                    ?? bjgh.segs.FirstOrDefault(s => s.Equals(si.DepartureCode, si.ArrivalCode));
+                GdsFlightSegment seg = classFilterClosure.segs.FirstOrDefault(s => s.Equals(si.DepartureCode, si.ArrivalCode, si.DepartureDate) && s.ReservationClassCode == si.ReservationClassCode)
+                    ?? classFilterClosure.segs.FirstOrDefault(s => s.Equals(si.DepartureCode, si.ArrivalCode, si.DepartureDate))
+                    ?? classFilterClosure.segs.FirstOrDefault(s => s.Equals(si.DepartureCode, si.ArrivalCode));
                 if (seg == null)
                 {
                     // Failures are appended to lostInfo, one tab-indented line each, so that every
                     // rejected segment is reported and not just the first.
-                    bjgh.lostInfo += $"\tNo segment in pricing for {si.DepartureCode}{si.ArrivalCode} {si.DepartureDate.Date.ToString("ddMMMyy").ToUpperInvariant()}\r\n";
+                    classFilterClosure.lostInfo += $"\tNo segment in pricing for {si.DepartureCode}{si.ArrivalCode} {si.DepartureDate.Date.ToString("ddMMMyy").ToUpperInvariant()}\r\n";
                     return false;
                 }
 
@@ -75,19 +75,19 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                 if (si.ReservationClassCode == null && seg.AirEquipType == "TRN") return true;
                 // Any one of these flags turns on the comparison against the stored quote.
                 // Non-short-circuit | evaluates all four flags, which only read fields.
-                if (bjgh.bjfh.keepFarebasises | bjgh.bjfh.keepBrands | bjgh.bjfh.keepCabins | bjgh.bjfh.checkFlightNumbers)
+                if (classFilterClosure.filterClosure.keepFarebasises | classFilterClosure.filterClosure.keepBrands | classFilterClosure.filterClosure.keepCabins | classFilterClosure.filterClosure.checkFlightNumbers)
                 {
                     // Uses the last stored quotes first. A quote must hold the segment and share a
                     // passenger with the priced quote. When paxIndexes is non-empty, it must also
                     // share one of those passengers. A null or empty paxIndexes adds no
                     // restriction.
-                    GdsFixedPQ bookedPq = bjgh.bjfh.book.GetLastPQs(bjgh.bjfh.context, false)?.FirstOrDefault(x => x.HasSegment(seg) && x.HasOneOfPaxes(pq.PaxIndexes) && (!(bjgh.bjfh.paxIndexes != null && bjgh.bjfh.paxIndexes.Length != 0) || x.HasOneOfPaxes(bjgh.bjfh.paxIndexes)));
+                    GdsFixedPQ bookedPq = classFilterClosure.filterClosure.book.GetLastPQs(classFilterClosure.filterClosure.context, false)?.FirstOrDefault(x => x.HasSegment(seg) && x.HasOneOfPaxes(pq.PaxIndexes) && (!(classFilterClosure.filterClosure.paxIndexes != null && classFilterClosure.filterClosure.paxIndexes.Length != 0) || x.HasOneOfPaxes(classFilterClosure.filterClosure.paxIndexes)));
 
                     if (bookedPq == null)
                     {
                         // Falls back to all stored quotes, newest Created first, so the latest
                         // quote that matches is used.
-                        bookedPq = bjgh.bjfh.book.GetPQs(bjgh.bjfh.context, false)?.OrderByDescending(x => x.Created).FirstOrDefault(x => x.HasSegment(seg) && x.HasOneOfPaxes(pq.PaxIndexes) && (!(bjgh.bjfh.paxIndexes != null && bjgh.bjfh.paxIndexes.Length != 0) || x.HasOneOfPaxes(bjgh.bjfh.paxIndexes)));
+                        bookedPq = classFilterClosure.filterClosure.book.GetPQs(classFilterClosure.filterClosure.context, false)?.OrderByDescending(x => x.Created).FirstOrDefault(x => x.HasSegment(seg) && x.HasOneOfPaxes(pq.PaxIndexes) && (!(classFilterClosure.filterClosure.paxIndexes != null && classFilterClosure.filterClosure.paxIndexes.Length != 0) || x.HasOneOfPaxes(classFilterClosure.filterClosure.paxIndexes)));
                         Serilog.Log.ForContext<GdsSession>().Debug("Restored PQ for comparing: {Pq}", bookedPq?.Display(GdsPQ.DisplayFlags.All, 0, " "));
                     }
 
@@ -95,61 +95,61 @@ namespace EVDEFEN.Travel.DataFabric.Gds
                     // flight number was asked to be checked.
                     if (bookedPq == null)
                     {
-                        bjgh.lostInfo = string.Concat(bjgh.lostInfo, $"\tFarebasis '{si.FareBasis}' from pricing of {si.DepartureCode}{si.ArrivalCode} cannot be verified as system cannot get farebasis for booked segment. No {GdsSession.PqName(bjgh.bjfh.book.GdsType)}.\r\n");
+                        classFilterClosure.lostInfo = string.Concat(classFilterClosure.lostInfo, $"\tFarebasis '{si.FareBasis}' from pricing of {si.DepartureCode}{si.ArrivalCode} cannot be verified as system cannot get farebasis for booked segment. No {GdsSession.PqName(classFilterClosure.filterClosure.book.GdsType)}.\r\n");
                         return false;
                     }
 
                     // bookedSegment can be null when the quote doesn't contain this segment. Each
                     // comparison below then passes only if the priced value is null as well.
                     FlightSegmentValuedDescriptor bookedSegment = bookedPq?.FlightSegmentValuedDescriptors?.FirstOrDefault(x => x.Equals(seg));
-                    if (bjgh.bjfh.keepFarebasises)
+                    if (classFilterClosure.filterClosure.keepFarebasises)
                     {
                         if (bookedSegment?.FareBasis != si.FareBasis)
                         {
-                            bjgh.lostInfo += $"\tFarebasis '{si.FareBasis}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to farebasis '{bookedSegment?.FareBasis}' from booked segment.\r\n";
+                            classFilterClosure.lostInfo += $"\tFarebasis '{si.FareBasis}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to farebasis '{bookedSegment?.FareBasis}' from booked segment.\r\n";
                             return false;
                         }
                     }
 
-                    if (bjgh.bjfh.keepBrands)
+                    if (classFilterClosure.filterClosure.keepBrands)
                     {
                         if (bookedSegment?.BrandCode != si.BrandCode)
                         {
-                            bjgh.lostInfo += $"{GdsSession.BrandName(bjgh.bjfh.book.GdsType)} '{si.BrandCode ?? "-empty-"}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to {GdsSession.BrandName(bjgh.bjfh.book.GdsType)} '{bookedSegment?.BrandCode ?? "-empty-"}' from booked segment.\r\n";
+                            classFilterClosure.lostInfo += $"{GdsSession.BrandName(classFilterClosure.filterClosure.book.GdsType)} '{si.BrandCode ?? "-empty-"}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to {GdsSession.BrandName(classFilterClosure.filterClosure.book.GdsType)} '{bookedSegment?.BrandCode ?? "-empty-"}' from booked segment.\r\n";
                             return false;
                         }
                     }
 
-                    if (bjgh.bjfh.keepCabins && bookedSegment?.Cabin != si.Cabin)
+                    if (classFilterClosure.filterClosure.keepCabins && bookedSegment?.Cabin != si.Cabin)
                     {
-                        bjgh.lostInfo += $"Cabin '{si.Cabin.ToString() ?? "-empty-"}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to Cabin '{bookedSegment?.Cabin.ToString() ?? "-empty-"}' from booked segment.\r\n";
+                        classFilterClosure.lostInfo += $"Cabin '{si.Cabin.ToString() ?? "-empty-"}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to Cabin '{bookedSegment?.Cabin.ToString() ?? "-empty-"}' from booked segment.\r\n";
                         return false;
                     }
 
-                    if (bjgh.bjfh.checkFlightNumbers && bookedSegment?.FlightNumber != si.FlightNumber)
+                    if (classFilterClosure.filterClosure.checkFlightNumbers && bookedSegment?.FlightNumber != si.FlightNumber)
                     {
-                        bjgh.lostInfo += $"FlightNumber '{si.FlightNumber.ToString() ?? "-empty-"}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to FlightNumber '{bookedSegment?.FlightNumber.ToString() ?? "-empty-"}' from booked segment.\r\n";
+                        classFilterClosure.lostInfo += $"FlightNumber '{si.FlightNumber.ToString() ?? "-empty-"}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to FlightNumber '{bookedSegment?.FlightNumber.ToString() ?? "-empty-"}' from booked segment.\r\n";
                         return false;
                     }
                     
                     // Reached only when at least one of the four flags above is set. Without
                     // keepCabins the booking class is never checked in that case. With keepCabins,
                     // the code falls through to the booking class check below.
-                    if (!bjgh.bjfh.keepCabins) return true;
+                    if (!classFilterClosure.filterClosure.keepCabins) return true;
                 }
 
-                if (!bjgh.bjfh.checkBookingClass) return true;
+                if (!classFilterClosure.filterClosure.checkBookingClass) return true;
                 if (seg.ReservationClassCode == si.ReservationClassCode) return true;
 
                 // A changed booking class is still accepted if the last stored quote prices this
                 // segment with the same fare basis. Only the last quotes are searched here, not
                 // the older ones. If no quote or segment is found, the check passes only when the
                 // priced fare basis is null too.
-                GdsFixedPQ lastPq = bjgh.bjfh.book.GetLastPQs(bjgh.bjfh.context, false)?.FirstOrDefault(x => x.HasSegment(seg) && x.HasOneOfPaxes(pq.PaxIndexes) && (!(bjgh.bjfh.paxIndexes != null && bjgh.bjfh.paxIndexes.Length != 0) || x.HasOneOfPaxes(bjgh.bjfh.paxIndexes)));
+                GdsFixedPQ lastPq = classFilterClosure.filterClosure.book.GetLastPQs(classFilterClosure.filterClosure.context, false)?.FirstOrDefault(x => x.HasSegment(seg) && x.HasOneOfPaxes(pq.PaxIndexes) && (!(classFilterClosure.filterClosure.paxIndexes != null && classFilterClosure.filterClosure.paxIndexes.Length != 0) || x.HasOneOfPaxes(classFilterClosure.filterClosure.paxIndexes)));
                 FlightSegmentValuedDescriptor lastSegment = lastPq?.FlightSegmentValuedDescriptors?.FirstOrDefault(x => x.Equals(seg));
                 if (lastSegment?.FareBasis == si.FareBasis) return true;
 
-                bjgh.lostInfo = string.Concat(bjgh.lostInfo, $"\tClass '{si.ReservationClassCode}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to class '{seg.ReservationClassCode}' from booked segment.\r\n");
+                classFilterClosure.lostInfo = string.Concat(classFilterClosure.lostInfo, $"\tClass '{si.ReservationClassCode}' from pricing of {si.DepartureCode}{si.ArrivalCode} is not equals to class '{seg.ReservationClassCode}' from booked segment.\r\n");
                 return false;
             }
         }
@@ -157,7 +157,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         private sealed class NotFoundPaxClosure<T, T1> where T : GdsPQ where T1 : GdsPQ
         {
             public string[] notFound;
-            public GdsSession.fyk<T, T1> parent;
+            public GdsSession.AuthenticateFarebasisesClosure<T, T1> parent;
 
             public NotFoundPaxClosure()
             {
@@ -214,7 +214,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
         {
             public FlightSegmentValuedDescriptor si;
             public GdsFlightSegment seg;
-            public fyt<T> owner;
+            public SegmentCheckClosure<T> owner;
 
             public SegmentClosure()
             {
@@ -243,15 +243,15 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             internal bool IsLastPqForSegment(GdsFixedPQ x)
             {
                 return x.HasSegment(seg) && x.HasOneOfPaxes(owner.pq.PaxIndexes) &&
-                       (!(owner.bjgh.bjfh.paxIndexes != null && owner.bjgh.bjfh.paxIndexes.Length != 0) ||
-                        x.HasOneOfPaxes(owner.bjgh.bjfh.paxIndexes));
+                       (!(owner.classFilterClosure.filterClosure.paxIndexes != null && owner.classFilterClosure.filterClosure.paxIndexes.Length != 0) ||
+                        x.HasOneOfPaxes(owner.classFilterClosure.filterClosure.paxIndexes));
             }
 
             internal bool IsPqForSegment(GdsFixedPQ x)
             {
                 return x.HasSegment(seg) && x.HasOneOfPaxes(owner.pq.PaxIndexes) &&
-                       (!(owner.bjgh.bjfh.paxIndexes != null && owner.bjgh.bjfh.paxIndexes.Length != 0) ||
-                        x.HasOneOfPaxes(owner.bjgh.bjfh.paxIndexes));
+                       (!(owner.classFilterClosure.filterClosure.paxIndexes != null && owner.classFilterClosure.filterClosure.paxIndexes.Length != 0) ||
+                        x.HasOneOfPaxes(owner.classFilterClosure.filterClosure.paxIndexes));
             }
 
             internal bool IsSegment(FlightSegmentValuedDescriptor x)
@@ -262,8 +262,8 @@ namespace EVDEFEN.Travel.DataFabric.Gds
             internal bool IsLastPqForClassCheck(GdsFixedPQ x)
             {
                 return x.HasSegment(seg) && x.HasOneOfPaxes(owner.pq.PaxIndexes) &&
-                       (!(owner.bjgh.bjfh.paxIndexes != null && owner.bjgh.bjfh.paxIndexes.Length != 0) ||
-                        x.HasOneOfPaxes(owner.bjgh.bjfh.paxIndexes));
+                       (!(owner.classFilterClosure.filterClosure.paxIndexes != null && owner.classFilterClosure.filterClosure.paxIndexes.Length != 0) ||
+                        x.HasOneOfPaxes(owner.classFilterClosure.filterClosure.paxIndexes));
             }
 
             internal bool IsSegmentForClassCheck(FlightSegmentValuedDescriptor x)
@@ -274,7 +274,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
         private sealed class MoneyValueClosure<T> where T : GdsPQ
         {
-            public MoneyValue w;
+            public MoneyValue value;
 
             public MoneyValueClosure()
             {
@@ -282,7 +282,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds
 
             internal bool IsSameValue(aa<string, T[], MoneyValue> v)
             {
-                return v.Value == w;
+                return v.Value == value;
             }
         }
 

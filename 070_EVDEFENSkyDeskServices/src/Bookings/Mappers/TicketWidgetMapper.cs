@@ -26,11 +26,11 @@ namespace EVDEFEN.SkyDesk.Services.Bookings.Mappers;
 public sealed class TicketWidgetMapper : ITicketWidgetMapper
 {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private ILogger<TicketWidgetMapper> eg;
+    private ILogger<TicketWidgetMapper> _logger;
 
     public TicketWidgetMapper(ILogger<TicketWidgetMapper> logger)
     {
-        eg = logger;
+        _logger = logger;
     }
 
     public async Task<IReadOnlyList<TicketWidgetDto>> MapAsync(
@@ -41,7 +41,7 @@ public sealed class TicketWidgetMapper : ITicketWidgetMapper
         ArgumentNullException.ThrowIfNull(booking);
         ArgumentNullException.ThrowIfNull(context);
 
-        eg.LogDebug("Mapping tickets for booking {BookingId}", booking.Id);
+        _logger.LogDebug("Mapping tickets for booking {BookingId}", booking.Id);
 
         var tinyTickets = await booking.GetTicketsAsync(context, ct).ConfigureAwait(false);
         // A null ticket array and an empty one both yield an empty list.
@@ -50,7 +50,7 @@ public sealed class TicketWidgetMapper : ITicketWidgetMapper
             return Array.Empty<TicketWidgetDto>();
         }
 
-        eg.LogDebug("Found {TicketCount} tickets for booking {BookingId}", tinyTickets.Length, booking.Id);
+        _logger.LogDebug("Found {TicketCount} tickets for booking {BookingId}", tinyTickets.Length, booking.Id);
 
         var results = new List<TicketWidgetDto>(tinyTickets.Length);
 
@@ -66,7 +66,7 @@ public sealed class TicketWidgetMapper : ITicketWidgetMapper
                 // whole booking.
                 if (ticket == null)
                 {
-                    eg.LogWarning("Could not load full ticket for {TicketNo}", ticketTiny.TicketNo);
+                    _logger.LogWarning("Could not load full ticket for {TicketNo}", ticketTiny.TicketNo);
                     continue;
                 }
 
@@ -100,7 +100,7 @@ public sealed class TicketWidgetMapper : ITicketWidgetMapper
             }
             catch (Exception ex)
             {
-                eg.LogError(ex, "Error mapping ticket {TicketNo}", ticketTiny.TicketNo);
+                _logger.LogError(ex, "Error mapping ticket {TicketNo}", ticketTiny.TicketNo);
             }
         }
 
@@ -411,7 +411,7 @@ public sealed class TicketWidgetMapper : ITicketWidgetMapper
         var (gdsCode, officeCode) = GdsAgentNameResolver.ParseSignature(issuerCode);
         // The GDS code parsed from the issuer signature takes precedence. The PCC is used when the
         // signature yields none.
-        return GdsAgentNameResolver.ResolveNameAsync(gdsCode ?? pcc, officeCode, context, eg, ct);
+        return GdsAgentNameResolver.ResolveNameAsync(gdsCode ?? pcc, officeCode, context, _logger, ct);
     }
 
     private static DateTime? AsDate(DateTime? value)

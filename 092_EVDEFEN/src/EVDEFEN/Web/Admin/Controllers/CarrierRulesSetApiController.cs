@@ -46,7 +46,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 				var indicators
 					= DashboardSettings.RefundRulesetTags.Tags.Select(n => n.Name).OrderBy(n => n).ToList();
 
-				return Json(new ds<List<string>>(indicators));
+				return Json(new IndicatorsResult<List<string>>(indicators));
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
 				// The response carries the current page, the first and last items, and the total
 				// count used for paging at 25 per page.
-				return Json(new dt<List<CarrierRulesSetListItem>, List<CarrierRulesSetListItem>, int>(normalItems, firstLastItems, totalCount));
+				return Json(new CarrierRulesSetListResult<List<CarrierRulesSetListItem>, List<CarrierRulesSetListItem>, int>(normalItems, firstLastItems, totalCount));
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 			var conditionGroups = ProcessorService.GetTicketConditionGroups(conditions);
 			var rulesInvertClass = CarrierRulesSetService.GetInvertConditionClass(rulesSet.RuleType.GetFullName());
 
-			return Json(new du<string, IList<IATASuggestion>, CarrierSuggestion, ConditionGroup[], string, bool>(json, cril.IATASuggestions, cril.CarrierSuggestion, conditionGroups, rulesInvertClass, isClone));
+			return Json(new CarrierRulesSetEditorResult<string, IList<IATASuggestion>, CarrierSuggestion, ConditionGroup[], string, bool>(json, cril.IATASuggestions, cril.CarrierSuggestion, conditionGroups, rulesInvertClass, isClone));
 		}
 
 		#endregion
@@ -187,7 +187,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 				// otherwise the first returned rule set decides where the page goes next.
 				var redirectUrl = rules.Any() ? Url.RulesSet(rules[0].Id, type) : string.Empty;
 
-				return Json(new dv<string, string>(redirectUrl, message));
+				return Json(new RedirectWithMessageResult<string, string>(redirectUrl, message));
 			}
 		}
 
@@ -209,7 +209,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
 				var redirectUrl = rules.Any() ? Url.RulesSet(rules[0].Id, type) : string.Empty;
 
-				return Json(new dw<string>(redirectUrl));
+				return Json(new RedirectUrlResult<string>(redirectUrl));
 			}
 		}
 
@@ -225,7 +225,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
 				var redirectUrl = rules.Any() ? Url.RulesSet(rules[0].Id, type) : string.Empty;
 
-				return Json(new dw<string>(redirectUrl));
+				return Json(new RedirectUrlResult<string>(redirectUrl));
 			}
 		}
 
@@ -240,7 +240,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 				// Disable and Delete return an empty body, since the page stays where it is and
 				// needs no redirect.
 				CarrierRulesSetService.Disable(id, context);
-				return Json(new b());
+				return Json(new EmptyJsonResult());
 			}
 		}
 
@@ -253,7 +253,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 			using (var context = GetDataContext("Carrier rules set \"" + id + "\" is deleting."))
 			{
 				CarrierRulesSetService.Delete(id, context);
-				return Json(new b());
+				return Json(new EmptyJsonResult());
 			}
 		}
 
@@ -307,7 +307,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 					break;
 			}
 
-			return Json(new aq<Object>(entity));
+			return Json(new NewEntityResult<Object>(entity));
 		}
 
 		/// <summary>

@@ -3,7 +3,7 @@ namespace EVDEFEN.Web.Admin.Controllers;
 /// <summary>
 /// The carrier rules set indicators' answer.
 /// </summary>
-public class ds<T>(T indicators)
+public class IndicatorsResult<T>(T indicators)
 {
 	public T Indicators { get; } = indicators;
 }

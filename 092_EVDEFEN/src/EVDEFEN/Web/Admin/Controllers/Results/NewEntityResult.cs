@@ -3,7 +3,7 @@ namespace EVDEFEN.Web.Admin.Controllers;
 /// <summary>
 /// A new entity for the carrier rules set editor.
 /// </summary>
-public class aq<T>(T entity)
+public class NewEntityResult<T>(T entity)
 {
 	public T Entity { get; } = entity;
 }

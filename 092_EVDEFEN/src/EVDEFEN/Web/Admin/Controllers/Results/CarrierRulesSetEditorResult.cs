@@ -4,7 +4,7 @@ namespace EVDEFEN.Web.Admin.Controllers;
 /// A carrier rules set for the editor: its JSON, suggestions, allowed condition groups, invert class and
 /// whether it is an unsaved copy.
 /// </summary>
-public class du<TJson, TIataSuggestions, TCarrierSuggestion, TConditionGroups, TInvertClass, TIsClone>(
+public class CarrierRulesSetEditorResult<TJson, TIataSuggestions, TCarrierSuggestion, TConditionGroups, TInvertClass, TIsClone>(
 	TJson rulesSetJson, TIataSuggestions iataSuggestions, TCarrierSuggestion carrierSuggestion,
 	TConditionGroups conditionGroups, TInvertClass rulesInvertClass, TIsClone isClone)
 {
