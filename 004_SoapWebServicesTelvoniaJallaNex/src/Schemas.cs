@@ -68,7 +68,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         TR,
     }
     
-#if false // repeats: these enums stand again in Models.4.cs and Enum.e380405a.cs, same members, in the namespaces their users carry
+#if false // repeats: these enums stand again in Models.PayerAuthenticationExemptionCodes.cs and Enum.e380405a.cs, same members, in the namespaces their users carry
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
@@ -380,7 +380,7 @@ namespace SoapWebServices.Telvonia.JallaNex
         TR,
     }
     
-#if false // repeats: these enums stand again in Models.4.cs and Enum.e380405a.cs, same members, in the namespaces their users carry
+#if false // repeats: these enums stand again in Models.PayerAuthenticationExemptionCodes.cs and Enum.e380405a.cs, same members, in the namespaces their users carry
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]
