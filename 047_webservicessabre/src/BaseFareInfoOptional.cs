@@ -25,7 +25,7 @@ namespace webservices.sabre
         public AmountCurrency Total;
     }
 
-#if false // BaseFareInfoTaxes stands again in ExchangeEmdRS.2.cs (another copy of the schema type under the same name); built once, from there
+#if false // BaseFareInfoTaxes stands again in ExchangeEmdRS.ExchangeRefund.cs (another copy of the schema type under the same name); built once, from there
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [System.SerializableAttribute()]

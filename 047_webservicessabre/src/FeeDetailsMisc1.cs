@@ -1,36 +1,52 @@
-namespace webservices.sabre;
+using System.Diagnostics;
+using System.Xml.Serialization;
 
-[System.Serializable]
-[System.CodeDom.Compiler.GeneratedCode("wsdl4core", "1.0.0.0")]
-[System.Diagnostics.DebuggerStepThrough]
-[System.ComponentModel.DesignerCategory("code")]
-[System.Xml.Serialization.XmlType(TypeName="FeeDetails.Misc", Namespace="http://services.sabre.com/STL/v01")]
-[System.Xml.Serialization.XmlRoot("FeeDetails.Misc", Namespace="http://services.sabre.com/STL/v01", IsNullable=true)]
-public partial class FeeDetailsMisc1 {
-    
-    public Amount5 Base;
-    
-    public Amount5 Equiv;
-    
-    public Amount5 TotalTax;
-    
-    public Amount5 Total;
-    
-    [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
-    public System.DateTime EffectiveDate;
-    
-    [System.Xml.Serialization.XmlIgnoreAttribute()]
-    public bool EffectiveDateSpecified;
-    
-    [System.Xml.Serialization.XmlAttributeAttribute()]
-    public string code;
-    
-    [System.Xml.Serialization.XmlAttributeAttribute()]
-    public string description;
-    
-    [System.Xml.Serialization.XmlAttributeAttribute()]
-    public int quantity;
-    
-    [System.Xml.Serialization.XmlIgnoreAttribute()]
-    public bool quantitySpecified;
+namespace webservices.sabre
+{
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="FeeDetails.Misc", Namespace="http://services.sabre.com/STL/v01")]
+    [XmlRootAttribute("FeeDetails.Misc", Namespace="http://services.sabre.com/STL/v01", IsNullable=true)]
+    public class FeeDetailsMisc1
+    {
+
+        /// <remarks/>
+        public Amount4 Base;
+
+        /// <remarks/>
+        public Amount4 Equiv;
+
+        /// <remarks/>
+        public Amount4 TotalTax;
+
+        /// <remarks/>
+        public Amount4 Total;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "date")]
+        public System.DateTime EffectiveDate;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool EffectiveDateSpecified;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string code;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string description;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int quantity;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool quantitySpecified;
+    }
 }

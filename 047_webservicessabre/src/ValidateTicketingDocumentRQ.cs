@@ -4,7 +4,7 @@ namespace webservices.sabre {
     using System.Diagnostics;
     using System.Xml.Serialization;
 
-#if false // repeats: ValidateTicketingDocumentRQ stands again in ValidateTicketingDocumentRQ.2.cs, where it is built
+#if false // repeats: ValidateTicketingDocumentRQ stands again in ValidateTicketingDocumentRQ.Message.cs, where it is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl4core", "1.0.0.0")]
     [Serializable()]
