@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
     /// Galileo (1G) session: the members every UAPI session declares, as ApolloSession and
     /// TravelportSession give them for their hosts. Galileo works through a stateful UAPI session and
     /// prices through its cryptic session (FQ commands); its better-fare search is the cryptic one of
-    /// GalileoSession.4.cs (single pricing) and GalileoSession.5.cs (combined pricing).
+    /// GalileoSession.FindBetterValue.cs (single pricing) and GalileoSession.FindBetterValueCombined.cs (combined pricing).
     /// </summary>
     public partial class GalileoSession
     {

@@ -8,7 +8,7 @@ using EVDEFEN.Travel.DataFabric.Gds;
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 {
     // The optimisation entry points for a single pricing (CanFindBetterValueIn...ForGdsPricing are true):
-    // both run the cryptic better-fare search of TravelportSession.4.cs; the office to store the
+    // both run the cryptic better-fare search of TravelportSession.BetterFareSearch.cs; the office to store the
     // fare in is taken there from the conditions.
     public partial class TravelportSession
     {

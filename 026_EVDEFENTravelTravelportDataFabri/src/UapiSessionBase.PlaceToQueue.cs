@@ -7,7 +7,7 @@ using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
 {
-    // OnPlaceToQueueAsync as in UapiSessionBase.8.2.cs / UapiSessionBase.8.cs, whose other members
+    // OnPlaceToQueueAsync as in UapiSessionBase.PnrUpdates.Repeat.cs / UapiSessionBase.QueuesAndExchange.QueuesAndSsr.Repeat.cs, whose other members
     // repeat the built copies (those two files are left out of the build).
     public abstract partial class UapiSessionBase
     {

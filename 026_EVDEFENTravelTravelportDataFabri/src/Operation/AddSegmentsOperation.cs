@@ -1,78 +1,83 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Travelport.DataFabric.Gds.OperationResult;
-using EVDEFEN.Travel.Travelport.DataFabric.Gds.TravelSearch;
+using webservices.travelport;
+using DataContext = BrivoLio.DataContext;
 
-namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation {
+namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Operation
+{
+    /// <summary>
+    /// Adds flight segments to the booking's air reservation, sent in phase 0 only.
+    /// </summary>
+    public class AddSegmentsOperation : TravelportOperationBase
+    {
+        private readonly GdsFlightSegment[] _segments;
 
-	public class AddSegmentsOperation : TravelportOperationBase {
+        public AddSegmentsOperation(GdsFlightSegment[] segments)
+        {
+            _segments = segments;
+        }
 
-		private readonly GdsFlightSegment[] _segments;
+        public override bool HasItems(int phaseNumber)
+        {
+            return phaseNumber == 0;
+        }
 
-		public AddSegmentsOperation(GdsFlightSegment[] segments) {
-			_segments = segments;
-		}
+        public override object[] GetUniversalModifyItems(DataContext context, GdsSession session, UniversalRecord record,
+            int phaseNumber, bool isLastOp)
+        {
+            if (phaseNumber != 0) return null;
 
-		/// <summary>
-		/// Segments are added only in phase 0. Every other phase yields null.
-		/// </summary>
-		public override bool HasItems(int phaseNumber){
-			return (phaseNumber == 0);
-		}
+            var providerInfo = record.ProviderReservationInfo.First(pri =>
+                pri.ProviderCode == session.GDSType.ToCode());
 
-		public override object[] GetUniversalModifyItems(DataContext context, GdsSession session, webservices.travelport.UniversalRecord record, int phaseNumber, bool isLastOp) {
-			if (phaseNumber != 0) return null;
-			var providerInfo = record.ProviderReservationInfo.First(pri => pri.ProviderCode == session.GDSType.ToCode());
-			var airReservation =
-				record.Items.First(i =>
-					i is webservices.travelport.typeBaseAirReservation &&
-					((webservices.travelport.typeBaseAirReservation)i).ProviderReservationInfoRef.Any(r => r.Key == providerInfo.Key)
-				) as webservices.travelport.AirReservation;
-			var airItems = new List<webservices.travelport.AirAdd>();
-			// Each segment gets its own AirAdd holding one AirSegment, all against the same
-			// locator code.
-			foreach (var segment in _segments) {
-				var add = new webservices.travelport.AirAdd {
-					ReservationLocatorCode = airReservation.LocatorCode,
-					Items = new object[1]
-				};
-				// A marriage group is flagged as specified only when above zero, so null or zero
-				// is not sent. OptionalServicesIndicatorSpecified is forced so its false value is
-				// sent.
-				var item = new webservices.travelport.AirSegment {
-					Group = segment.SegmentGroup ?? 0,
-					MarriageGroup = segment.MarriageGroup ?? 0,
-					MarriageGroupSpecified = segment.MarriageGroup != null && (segment.MarriageGroup.Value > 0),
-					Carrier = segment.MarketingCarrierCode,
-					ClassOfService = segment.ReservationClassCode,
-					FlightNumber = segment.FlightNumber,
-					ProviderCode = "1P",
-					Origin = segment.DepartureCode,
-					Destination = segment.ArrivalCode,
-					ChangeOfPlane = false,
-					OptionalServicesIndicator = false,
-					OptionalServicesIndicatorSpecified = true,
-				};
+            // First throws unless some air reservation references the session provider's
+            // reservation key.
+            var airReservation = record.Items.OfType<AirReservation>().First(i =>
+                i.ProviderReservationInfoRef.Any(r => r.Key == providerInfo.Key));
 
-				// The offset is local minus UTC: local 14:30 with UTC 12:30 gives +02:00, written
-				// as "T14:30:00.000+02:00". The time stays unset when either value is MinValue.
-				// DateTimeOffset throws if the offset is not whole minutes or exceeds 14 hours.
-				if ((segment.DepartureDateTime != DateTime.MinValue) && (segment.GetDepartureDateTimeUtc(context) != DateTime.MinValue)){
-					item.DepartureTime = new DateTimeOffset(segment.DepartureDateTime, segment.DepartureDateTime.Subtract(segment.GetDepartureDateTimeUtc(context))).ToString(@"yyyy-MM-ddTHH:mm:ss.fffzzz");
-				}
-				if (segment.ArrivalDateTime != DateTime.MinValue &&
-				    segment.GetArrivalDateTimeUtc(context) != DateTime.MinValue){
-					item.ArrivalTime = new DateTimeOffset(segment.ArrivalDateTime, segment.ArrivalDateTime.Subtract(segment.GetArrivalDateTimeUtc(context))).ToString(@"yyyy-MM-ddTHH:mm:ss.fffzzz");
-				}
+            var originalSegments = new List<AirAdd>();
+            AirAdd address;
 
-				add.Items[0] = item;
-				airItems.Add(add);
-			}
-			object[] res = airItems.ToArray();
-			return res;
-		}
-	}
+            // Each segment goes in its own AirAdd with one item, so three segments return three
+            // AirAdds against the same locator.
+            foreach (var segment in _segments)
+            {
+                address = new AirAdd
+                {
+                    ReservationLocatorCode = airReservation.LocatorCode,
+                    Items = new object[1]
+                };
+
+                // A null group or marriage group becomes 0, and a marriage group is flagged as
+                // specified only when it is above zero.
+                var asegment = new AirSegment
+                {
+                    Group = segment.SegmentGroup ?? 0,
+                    MarriageGroup = segment.MarriageGroup ?? 0,
+                    MarriageGroupSpecified = segment.MarriageGroup is > 0,
+                    Carrier = segment.MarketingCarrierCode,
+                    ClassOfService = segment.ReservationClassCode,
+                    FlightNumber = segment.FlightNumber,
+                    ProviderCode = "1P",
+                    Origin = segment.DepartureCode,
+                    Destination = segment.ArrivalCode,
+                    ChangeOfPlane = false,
+                    OptionalServicesIndicator = false,
+                    OptionalServicesIndicatorSpecified = true
+                };
+
+                // The offset is local minus UTC, e.g. 10:00 local and 08:00 UTC give "+02:00". The
+                // time is left unset when either value is DateTime.MinValue.
+                if (segment.DepartureDateTime != DateTime.MinValue && segment.GetDepartureDateTimeUtc(context) != DateTime.MinValue)
+                    asegment.DepartureTime = new DateTimeOffset(segment.DepartureDateTime, segment.DepartureDateTime.Subtract(segment.GetDepartureDateTimeUtc(context))).ToString("yyyy-MM-ddTHH:mm:ss.fffzzz");
+
+                if (segment.ArrivalDateTime != DateTime.MinValue && segment.GetArrivalDateTimeUtc(context) != DateTime.MinValue)
+                    asegment.ArrivalTime = new DateTimeOffset(segment.ArrivalDateTime, segment.ArrivalDateTime.Subtract(segment.GetArrivalDateTimeUtc(context))).ToString("yyyy-MM-ddTHH:mm:ss.fffzzz");
+
+                address.Items[0] = asegment;
+                originalSegments.Add(address);
+            }
+
+            return originalSegments.ToArray();
+        }
+    }
 }

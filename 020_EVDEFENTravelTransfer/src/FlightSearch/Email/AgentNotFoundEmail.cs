@@ -2,43 +2,55 @@ using System.Collections.Generic;
 using BrivoLio;
 using BrivoLio.Settings;
 using BelbeRix;
-using BelbeRix.Diagnostics;
 using EVDEFEN.Mail;
 using EVDEFEN.Mail.Notifications;
 using EVDEFEN.Mail.System;
 
 namespace EVDEFEN.Travel.Transfer.FlightSearch.Email;
 
+/// <summary>
+/// Email отправляется в случае когда в системе отсутствуют агенты, 
+/// которым выписываются счета по приходам из внешней системы. 
+/// Т.к. отсутсвие таких записей нарушает регламент выставления счетов,
+/// необходимо уведомить об этом ответственного сотрудника. 
+/// </summary>
 public class AgentNotFoundEmail : SystemEmail
 {
-    public AgentNotFoundEmail() : base(Serilog.Log.ForContext<AgentNotFoundEmail>())
+    public AgentNotFoundEmail() 
+        : base(Serilog.Log.ForContext<AgentNotFoundEmail>())
     {
     }
-
     public static void Send(DataContext context, string pnr, string bookHomePcc)
     {
-        // The using declaration keeps the back-office culture active for the rest of Send and ends
-        // it when the method exits.
-        using var d = new CultureDomain(GlobalSettings.BackofficeCulture);
+        // The culture scope lasts for the whole method, so the subject and the placeholder values
+        // are formatted in the back-office culture.
+        using var cd = new CultureDomain(GlobalSettings.BackofficeCulture);
+        // The PNR is formatted for the GDS the context last used; the same form goes into the
+        // subject and the [Pnr] placeholder.
         var subject = "Agent not found for booking " + GdsPnrHelper.DisplayPnr(context.LastGdsName, pnr);
         var creator = DiagnosticHelper.AppName;
-        // Template values. The PNR is formatted with the GDS last used on the context, the same
-        // way as in the subject.
-        var ed = new Dictionary<string, string>
+        // The keys must match the placeholders in the AgentNotFoundEmail template exactly,
+        // brackets included.
+        var list = new Dictionary<string, string>
         {
-            { "[Pnr]", GdsPnrHelper.DisplayPnr(context.LastGdsName, pnr) },
-            { "[HomePCC]", bookHomePcc }
+            { "[Pnr]", GdsPnrHelper.DisplayPnr(context.LastGdsName, pnr)},
+            { "[HomePCC]", bookHomePcc},
         };
-        var to = EmailSettings.SystemEmailAddressTo;
-        var cc = EmailSettings.SystemEmailAddressCc;
-        var bcc = EmailSettings.SystemEmailAddressBcc;
-        // The mail goes out through the Error notification event, not through an instance of this
-        // class.
-        var notification = NotificationEvent.GetNotificationEvent(NotificationsEnum.Error);
-        notification.Notify(context, ed, new NotificationData
+        var mailTo = EmailSettings.SystemEmailAddressTo;
+        var mailCc = EmailSettings.SystemEmailAddressCc;
+        var mailBcc = EmailSettings.SystemEmailAddressBcc;
+        // Delivery goes through the notification event for this enum value rather than straight
+        // through the base SystemEmail send.
+        var notification = NotificationEvent.GetNotificationEvent(NotificationsEnum.AutoEmailAgentNotFound); 
+        notification.Notify(context, list, new NotificationData
         {
-            Subject = subject, Creator = creator, To = to, Cc = cc, Bcc = bcc, SafeInterval = 1,
-            TemplateName = "AgentNotFoundEmail"
+            Subject = subject,
+            Creator = creator,
+            To = mailTo,
+            Cc = mailCc,
+            Bcc = mailBcc,
+            SafeInterval = 1,
+            TemplateName = "AgentNotFoundEmail",
         }, false);
     }
 }

@@ -1,47 +1,57 @@
+using System;
 using System.Threading.Tasks;
+using JetBrains.Annotations;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Tasks;
 using EVDEFEN.Tasks.History;
 
-namespace EVDEFEN.Travel.Transfer.FlightSearch.History
+namespace EVDEFEN.Travel.Transfer.FlightSearch.History;
+
+[UsedImplicitly(ImplicitUseTargetFlags.WithMembers)]
+public class HistoryItemMakeInvoiceError : HistoryItemWriteToParentInstanceBase
 {
-    /// <summary>History Item #16016: Make invoice: Error</summary>
-    /// <seealso cref="HistoryItemWriteToParentInstanceBase" />
-    public class HistoryItemMakeInvoiceError : HistoryItemWriteToParentInstanceBase
+    private const Int32 Id = 16016;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+
+    public HistoryItemMakeInvoiceError()
+        : base(Id, ItemClass)
     {
-        private const int Id = 16016;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+    }
+    public static Task<HistoryEvent> RecordAsync(
+        DataContext context,
+        TaskInstance instance,
+        string text)
+    {
+        // Writes to the parent task instance through the base class, not to a GDS session.
+        return RecordAsync(context, 
+            Id, 
+            ItemClass,
+            instance,
+            new Data
+            {
+                Text = text
+            });
+    }
 
-        public HistoryItemMakeInvoiceError()
-            : base(Id, ItemClass)
-        {
-        }
+    /// <inheritdoc />
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "Make invoice error";
+    }
+    /// <inheritdoc />
+    public override string? ShowHtmlDetails(DataContext context, HistoryEvent historyEvent)
+    {
+        // This reads through HistoryItemMakeInvoiceSuccessful.Data. Both payload classes hold only
+        // Text, so renaming or retyping Text in either class would stop this from reading the
+        // stored value.
+        var data = GetData<HistoryItemMakeInvoiceSuccessful.Data>(historyEvent);
+        return data?.Text;
+    }
 
-        /// <summary>
-        /// Writes through the parent-instance base for the given task instance and returns the
-        /// created event. The text is later returned unchanged as HTML details.
-        /// </summary>
-        public static Task<HistoryEvent> RecordAsync(DataContext context, TaskInstance instance, string text)
-        {
-            return RecordAsync(context, Id, ItemClass, instance, new Data {Text = text});
-        }
-
-        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
-        {
-            return "Make invoice error";
-        }
-
-        public override string ShowHtmlDetails(DataContext context, HistoryEvent historyEvent)
-        {
-            var data = GetData<HistoryItemMakeInvoiceSuccessful.Data>(historyEvent);
-            return data?.Text;
-        }
-
-        public class Data
-        {
-            public string Text { get; set; }
-        }
+    public class Data
+    {
+        public String Text { get; set; }
     }
 }

@@ -1,47 +1,56 @@
+using System;
 using System.Threading.Tasks;
+using JetBrains.Annotations;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Tasks;
 using EVDEFEN.Tasks.History;
 
-namespace EVDEFEN.Travel.Transfer.FlightSearch.History
+namespace EVDEFEN.Travel.Transfer.FlightSearch.History;
+
+[UsedImplicitly(ImplicitUseTargetFlags.WithMembers)]
+public class HistoryItemMakeInvoiceSuccessful : HistoryItemWriteToParentInstanceBase
 {
-    /// <summary>History Item #16015: Make invoice successful</summary>
-    /// <seealso cref="HistoryItemWriteToParentInstanceBase" />
-    public class HistoryItemMakeInvoiceSuccessful : HistoryItemWriteToParentInstanceBase
+    private const Int32 Id = 16015;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Invoice;
+
+    public HistoryItemMakeInvoiceSuccessful()
+        : base(Id, ItemClass)
     {
-        private const int Id = 16015;
-        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.System;
+    }
 
-        public HistoryItemMakeInvoiceSuccessful()
-            : base(Id, ItemClass)
-        {
-        }
+    public static Task<HistoryEvent> RecordAsync(
+        DataContext context,
+        TaskInstance taskInstance,
+        string text)
+    {
+        return RecordAsync(context, 
+            Id, 
+            ItemClass,
+            taskInstance,
+            new Data
+            {
+                Text = text
+            });
+    }
 
-        /// <summary>
-        /// Writes through the parent-instance base for the given task instance and returns the
-        /// created event. The text is returned unchanged as HTML details.
-        /// </summary>
-        public static Task<HistoryEvent> RecordAsync(DataContext context, TaskInstance taskInstance, string text)
-        {
-            return RecordAsync(context, Id, ItemClass, taskInstance, new Data() {Text = text});
-        }
+    /// <inheritdoc />
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "Make invoice successful";
+    }
 
-        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
-        {
-            return "Make invoice successful";
-        }
+    /// <inheritdoc />
+    public override string? ShowHtmlDetails(DataContext context, HistoryEvent historyEvent)
+    {
+        // Text is shown as HTML details as stored, with no encoding done here.
+        var data = GetData<Data>(historyEvent);
+        return data?.Text;
+    }
 
-        public override string ShowHtmlDetails(DataContext context, HistoryEvent historyEvent)
-        {
-            var data = GetData<Data>(historyEvent);
-            return data?.Text;
-        }
-
-        public class Data
-        {
-            public string Text { get; set; }
-        }
+    public class Data
+    {
+        public String Text { get; set; }
     }
 }

@@ -6,112 +6,129 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.DataFabric.Gds.Function;
-using webservices.travelport;
+using EVDEFEN.Travel.GdsCommon.DataFabric.Gds.Function.UAPI;
 
 namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
 {
-	/// <summary>
-	/// Класс для разбора команды *SD
-	/// </summary>
-	public class CrypticGetSeatDetailsFunction : CrypticFunctionBase
-	{
-		private static Regex _regex;
-		public CrypticGetSeatDetailsFunction(UapiSessionBase session) : base("*SD", GdsFunctionTypeEnum.Info, session, true)
-		{
-		}
+    /// <summary>
+    /// Get PNR seats. Use *SD command.
+    /// </summary>
+    public class CrypticGetSeatDetailsFunction : CrypticFunctionBase
+    {
+        static private Regex _regex;
 
-		protected override string OnGetErrorText(TerminalRsp response)
-		{
-			return null;
-		}
+        #region base elements
 
-		private CrypticSeatDetails[] AnalizeResponse(string[] lines)
-		{
-			if (lines == null) return null;
-			// The lines are joined with CRLF so the pattern's line break can span the header and
-			// the passenger line.
-			var text = string.Join("\r\n", lines);
-			var result = new List<CrypticSeatDetails>();
-			// Null input gives null, while an empty answer or the no-data message gives an empty
-			// array.
-			if (lines.Length == 0 || lines.Any(x => x.IndexOf("NO SEAT DATA TO DISPLAY", StringComparison.Ordinal) >= 0)) return result.ToArray();
-			// Each passenger line is matched together with the nearest flight header above it,
-			// with only passenger lines in between, so every passenger produces a record. The
-			// pattern is built once and shared by all instances.
-			if (_regex == null) _regex = new Regex(@"(?<=(?:[ \d]\d)\. (?<carrier>\w\w) (?<flight>\d{4}) (?<class>[A-Z])  (?<date>\d\d[A-Z]{3}) (?<orig>[A-Z]{3})(?<dest>[A-Z]{3})[\r\n]+(?: +\d{1,2}\. [A-Z]+/[^\r\n]*[\r\n]+)*?) +\d{1,2}\. (?<lastname>[A-Z]+)/(?<firstname>[A-Z]+)\| +(?<status>[A-Z]{2}) +(?<seat>\d+[A-Z]) +(?<seattype>[A-Z]+)?", RegexOptions.Compiled, TimeSpan.FromSeconds(10));
-			var matches = _regex.Matches(text);
-			foreach (Match match in matches)
-			{
-				if (!match.Success) continue;
-				result.Add(new CrypticSeatDetails(match.Groups["orig"].Value, match.Groups["dest"].Value, match.Groups["carrier"].Value, match.Groups["date"].Value, match.Groups["flight"].Value, match.Groups["class"].Value, match.Groups["seat"].Value, match.Groups["lastname"].Value, match.Groups["firstname"].Value, null, null, match.Groups["status"].Value, match.Groups["seattype"].Value, match.Groups["seattype"].Value.FirstOrDefault().ToString()));
-			}
-			if (result.Count == 0)
-			{
-				_logger.Warning("Cannot parse seats from {Text}", text);
-			}
-			return result.ToArray();
-		}
+        public CrypticGetSeatDetailsFunction(UapiSessionBase session) : base("*SD", GdsFunctionTypeEnum.Other,
+            session)
+        {
+        }
 
-		protected override AnalyzeErrorResult OnTimeout(DataContext context, Exception ex)
-		{
-			var result = base.OnTimeout(context, ex);
-			// The *SD ban is set only when the base handler reports a broken connection and
-			// TryCount is above zero; any other result passes through unchanged.
-			if (result.ErrorResult == AnalyzeErrorResultEnum.BrokenConnection && TryCount > 0)
-			{
-				var banEndUtc = GdsFunctionBanHelper.Ban(context, GdsEnum.Galileo, "*SD", GetBanScope(), TimeSpan.FromMinutes(30));
-				return AnalyzeErrorResult.BrokenConnection($"Terminal session call *SD caused a timeout while processing.\nUse of this call on PNR {_session.CurrentPNR} in the PCC {_session.CurrentPCC} is prohibited until {banEndUtc:u}.");
-			}
-			return result;
-		}
+        protected override string OnGetErrorText(webservices.travelport.TerminalRsp response)
+        {
+            return null;
+        }
 
-		protected override async Task<AnalyzeErrorResult> OnTimeoutAsync(
-			DataContext context,
-			Exception ex,
-			CancellationToken ct)
-		{
-			var baseResult = await base.OnTimeoutAsync(context, ex, ct).ConfigureAwait(false);
+        /// <summary>
+        /// Returns null for null input, and an empty array for an empty response or "NO SEAT DATA".
+        /// Each passenger seat line is matched with the nearest segment line above it, with only
+        /// passenger lines in between.
+        /// </summary>
+        private CrypticSeatDetails[] AnalizeResponse(string[] lines)
+        {
+            if (lines == null) return null;
+            var cResp = string.Join("\r\n", lines);
+            var ret = new List<CrypticSeatDetails>();
+            if (lines.Length == 0 || lines.Any(x => x.IndexOf("NO SEAT DATA TO DISPLAY", StringComparison.Ordinal) >= 0)) return ret.ToArray();
 
-			if (baseResult.ErrorResult == AnalyzeErrorResultEnum.BrokenConnection && TryCount > 0)
-			{
-				var banEndUtc = await GdsFunctionBanHelper.BanAsync(
-					context,
-					GdsEnum.Galileo,
-					"*SD",
-					GetBanScope(),
-					ct,
-					TimeSpan.FromMinutes(30)
-				).ConfigureAwait(false);
+            // Lazy init without a lock, so concurrent first calls may each build a regex, and the
+            // last assignment wins.
+            if (_regex == null)
+                _regex = new Regex(
+                    @"(?<=(?:[ \d]\d)\. (?<carrier>\w\w) (?<flight>\d{4}) (?<class>[A-Z])  (?<date>\d\d[A-Z]{3}) (?<orig>[A-Z]{3})(?<dest>[A-Z]{3})[\r\n]+(?: +\d{1,2}\. [A-Z]+/[^\r\n]*[\r\n]+)*?) +\d{1,2}\. (?<lastname>[A-Z]+)/(?<firstname>[A-Z]+)\| +(?<status>[A-Z]{2}) +(?<seat>\d+[A-Z]) +(?<seattype>[A-Z]+)?",
+                    RegexOptions.Compiled, TimeSpan.FromSeconds(10));
+            var matches = _regex.Matches(cResp);
+            foreach (Match match in matches)
+            {
+                if (!match.Success) continue;
 
-				return AnalyzeErrorResult.BrokenConnection(
-					"The terminal session timed out while processing the '*SD' command.",
-					"Timeout.",
-					$"Use of '*SD' command on PNR {_session.CurrentPNR} in the PCC {_session.CurrentPCC} is prohibited until {banEndUtc:u}."
-				);
-			}
-			return baseResult;
-		}
+                ret.Add(new CrypticSeatDetails(match.Groups["orig"].Value, match.Groups["dest"].Value,
+                    match.Groups["carrier"].Value, match.Groups["date"].Value,
+                    match.Groups["flight"].Value, match.Groups["class"].Value, match.Groups["seat"].Value,
+                    match.Groups["lastname"].Value, match.Groups["firstname"].Value, null, null, match.Groups["status"].Value,
+                    match.Groups["seattype"].Value,
+                    match.Groups["seattype"].Value.Substring(0, Math.Min(1, match.Groups["seattype"].Value.Length))));
+            }
 
-		private string GetBanScope()
-		{
-			// The scope is PCC and PNR joined by a bar, so a ban on one booking leaves other
-			// bookings in the same PCC free to call *SD.
-			return $"{_session.CurrentPCC}|{_session.CurrentPNR}";
-		}
+            if (ret.Count == 0)
+            {
+                _logger.Warning("Cannot parse seats from {Text}", cResp);
+            }
 
-		public CrypticSeatDetails[] GetDetails(DataContext context, string sessionToken)
-		{
-			// While banned, no terminal call is made and null is returned, unlike the empty array
-			// for a seatless answer.
-			if (GdsFunctionBanHelper.IsBanned(context, GdsEnum.Galileo, "*SD", GetBanScope())) return null;
-			var lines = CallTerminalCommand(context, sessionToken, "*SD"); return AnalizeResponse(lines);
-		}
+            return ret.ToArray();
+        }
 
-		public async Task<CrypticSeatDetails[]> GetDetailsAsync(DataContext context, string sessionToken, CancellationToken ct)
-		{
-			if (await GdsFunctionBanHelper.IsBannedAsync(context, GdsEnum.Galileo, "*SD", GetBanScope(), ct).ConfigureAwait(false)) return null;
-			var lines = await CallTerminalCommandAsync(context, sessionToken, "*SD", ct).ConfigureAwait(false); return AnalizeResponse(lines);
-		}
-	}
+        protected override AnalyzeErrorResult OnTimeout(BrivoLio.DataContext context, Exception ex)
+        {
+            var res = base.OnTimeout(context, ex);
+            // The ban is set only when a timeout stays an error after at least one retry. It lasts
+            // 30 minutes for this PCC and PNR pair.
+            if (res.ErrorResult == AnalyzeErrorResultEnum.Error && TryCount > 0)
+            {
+                // banned because it often causes timeout on BAS server.
+
+                var banEndUtc = GdsFunctionBanHelper.Ban(context, GdsEnum.Galileo, "*SD",
+                    GetBanScope(), TimeSpan.FromMinutes(30), null);
+
+                return AnalyzeErrorResult.BrokenConnection(
+                    $"Terminal session call *SD caused a timeout while processing.\nUse of this call on PNR {_session.CurrentPNR} in the PCC {_session.CurrentPCC} is prohibited until {banEndUtc:u}.");
+            }
+
+            return res;
+        }
+
+        protected override async Task<AnalyzeErrorResult> OnTimeoutAsync(BrivoLio.DataContext context, Exception ex, CancellationToken ct)
+        {
+            var res = await base.OnTimeoutAsync(context, ex, ct).ConfigureAwait(false);
+            if (res.ErrorResult == AnalyzeErrorResultEnum.Error && TryCount > 0)
+            {
+                // banned because it often causes timeout on BAS server.
+
+                var banEndUtc = await GdsFunctionBanHelper.BanAsync(context, GdsEnum.Galileo, "*SD",
+                    GetBanScope(), ct, TimeSpan.FromMinutes(30), null).ConfigureAwait(false);
+
+                return AnalyzeErrorResult.BrokenConnection(
+                    "The terminal session timed out while processing the '*SD' command.", "Timeout.",
+                    $"Use of '*SD' command on PNR {_session.CurrentPNR} in the PCC {_session.CurrentPCC} is prohibited until {banEndUtc:u}.");
+            }
+
+            return res;
+        }
+
+        private string GetBanScope()
+        {
+            // The scope is PCC and PNR, so a ban on one booking does not block *SD for other PNRs.
+            return _session.CurrentPCC + "|" + _session.CurrentPNR;
+        }
+
+        #endregion
+
+        public CrypticSeatDetails[] GetDetails(BrivoLio.DataContext context, string sessionToken)
+        {
+            // While banned, null is returned without sending the command. Callers must tell this
+            // apart from an empty array, which means no seats.
+            if (GdsFunctionBanHelper.IsBanned(context, GdsEnum.Galileo, "*SD", GetBanScope())) return null;
+
+            var resp = CallTerminalCommand(context, sessionToken, "*SD");
+            return AnalizeResponse(resp);
+        }
+
+        public async Task<CrypticSeatDetails[]> GetDetailsAsync(BrivoLio.DataContext context, string sessionToken, CancellationToken ct)
+        {
+            if (await GdsFunctionBanHelper.IsBannedAsync(context, GdsEnum.Galileo, "*SD", GetBanScope(), ct).ConfigureAwait(false)) return null;
+
+            var resp = await CallTerminalCommandAsync(context, sessionToken, "*SD", ct).ConfigureAwait(false);
+            return AnalizeResponse(resp);
+        }
+    }
 }

@@ -1,94 +1,74 @@
-using System;
+namespace EVDEFEN.Travel.Transfer.Processor.Conditions;
+
 using System.Linq;
-using System.Threading;
-using System.Threading.Tasks;
+using EVDEFEN.Travel.Transfer.Processor.Actions;
 using BrivoLio;
+using EVDEFEN.Travel.DataFabric.Backoffice;
+using EVDEFEN.Mail;
+using EVDEFEN.Mail.System;
 using EVDEFEN.Processor;
-using EVDEFEN.Processor.Attributes;
-using EVDEFEN.Processor.Conditions;
 using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Backoffice;
 using EVDEFEN.Travel.Processor.Conditions;
-using EVDEFEN.Travel.Processor.WF;
-using EVDEFEN.Travel.Transfer.Processor.Actions;
-using EVDEFEN.Travel.WF;
-
-namespace EVDEFEN.Travel.Transfer.Processor.Conditions;
+using EVDEFEN.Processor.Attributes;
 
 [ConditionGroup(Group = "MidOffice", Order = 3)]
 public class CheckDataInTransferCondition : MidOfficeCondition
 {
-    public CheckDataInTransferCondition() : base("MidOffice")
-    {
-        // By default the condition matches patterns rather than emptiness; the flag is passed
-        // unchanged with every pattern.
-        IsEmpty = false;
-    }
-
-    public override bool HasProperties => true;
-
-    public override string DisplayName
-    {
-        get
-        {
-            if (String.IsNullOrWhiteSpace(FieldWildcard))
-                return $"Mid-office field contains value";
-
-            return $"Mid-office field {TransferObjectFiledNameEnumHelper.ToHumanString(TransferField)} contains '{FieldWildcard}'";
-        }
-    }
-
-    public override string Description => "Allows to check if the mid-office order contains a field with the specified value.";
-    
     public TransferObjectFiledNameEnum TransferField { get; set; }
     public string FieldWildcard { get; set; }
     public bool IsEmpty { get; set; }
 
-    protected override async Task<ConditionResultEx> OnMidOfficeIsAccept(WorkItem item, DataContext context, CancellationToken ct)
+    public CheckDataInTransferCondition() : base("MidOffice")
+        => IsEmpty = false;
+
+    public override bool HasProperties => true;
+
+    public override string DisplayName
+        => string.IsNullOrWhiteSpace(FieldWildcard) ? "Mid-office field contains value" : $"Mid-office field {TransferField.ToHumanString()} contains '{FieldWildcard}'";
+
+    public override string Description => "Allows to check if the mid-office order contains a field with the specified value.";
+
+    protected override ConditionResultEx OnMidOfficeIsAccept(WorkItem item,
+                                    DataContext context)
     {
         BackofficeIdentificator bookingId = null;
-
-        GdsBooking book = item.GetMainItem(context) as GdsBooking;
-
-        if (book != null)
+        var b = item.GetMainItem(context) as GdsBooking;
+        if (b is null)
         {
-            bookingId = book.GetBackofficeId(context);
+            // A back-office booking builds its id from its own fabric name and booking id.
+            if (item.GetMainItem(context) is BackofficeBooking i) bookingId = new BackofficeIdentificator(i.GetFabricName(context), i.BookingId);
         }
         else
+            bookingId = b.GetBackofficeId(context);
+
+        if (bookingId is null)
         {
-            // A back-office booking carries its own id, built from its fabric name and booking id.
-            if (item.GetMainItem(context) is BackofficeBooking backofficeBook)
-                bookingId = new BackofficeIdentificator(backofficeBook.GetFabricName(context), backofficeBook.BookingId);
+            // Only a booking that is not a GdsBooking can reach here with b null, and then no PNR
+            // is passed.
+            Email mail = NoBackofficeIdEmail.Send(context, b?.PNR, BackofficeAppConnector.Default.ApplicationName);
+            if (mail is not null) item.AttachEmail(context, mail);
+
+            return False;
         }
 
-        if (bookingId == null)
-        {
-            // book is null here unless the main item was a GdsBooking, so the PNR may be null; the
-            // e-mail is attached only if one was produced.
-            var email = Mail.System.NoBackofficeIdEmail.Send(context, book?.PNR, BackofficeAppConnector.Default.ApplicationName);
-            
-            if (email != null)
-                item.AttachEmail(context, email);
-            
-            return False;
-        }
-        
-        // Only a TransferConnector can query the fields; any other connector rejects without
-        // sending mail.
+        // Field lookup is only possible through a TransferConnector; any other back-office
+        // connector makes the condition false.
         if (BackofficeAppConnector.Default is not TransferConnector)
             return False;
-        
-        // One pattern per line, and any match accepts: "A\nB" checks "A", then "B", stopping at
-        // the first hit.
-        string[] wildcards = FieldWildcard.Split('\n');
-        
-        return TrueFalse(wildcards.Any(wc => ((TransferConnector) BackofficeAppConnector.Default).IsBookingContainData(context, bookingId.Id, TransferField, wc, IsEmpty)));
+
+        // Each line of the wildcard is tried on its own, and the condition is true if any one
+        // matches, so "A\nB" accepts either A or B.
+        var fieldWildcardArray = FieldWildcard.Split('\n');
+
+        return TrueFalse(fieldWildcardArray.Any(wc =>
+            ((TransferConnector)BackofficeAppConnector.Default).IsBookingContainData(context, bookingId.Id, TransferField, wc, IsEmpty)));
     }
-    
-    protected override Task OnCheckAsync(DataContext context, CheckData checkData, CancellationToken ct)
+
+    protected override System.Threading.Tasks.Task OnCheckAsync(DataContext context, CheckData checkData, System.Threading.CancellationToken ct)
     {
-        if (String.IsNullOrWhiteSpace(FieldWildcard))
+        // An empty wildcard would leave nothing to match, so it is rejected at check time.
+        if (string.IsNullOrWhiteSpace(FieldWildcard))
             Error.AddError("Wildcard can't be empty");
 
         return base.OnCheckAsync(context, checkData, ct);

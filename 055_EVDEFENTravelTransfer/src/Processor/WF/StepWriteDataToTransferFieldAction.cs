@@ -1,53 +1,48 @@
-using Newtonsoft.Json;
-using Serilog;
-using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
-using System.Linq;
 using System.Runtime.Serialization;
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Processor.Actions;
-using EVDEFEN.Processor.Attributes;
 using EVDEFEN.Processor.WF;
-using EVDEFEN.Travel.Processor.WF;
 using EVDEFEN.Travel.Transfer.Processor.Actions;
-using EVDEFEN.Travel.WF;
+using Serilog;
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Collections.Generic;
 
 namespace EVDEFEN.Travel.Transfer.Processor.WF;
 
 public class StepWriteDataToTransferFieldAction : ActionStep
 {
-    [DataMember]
-    public List<TransferWriteDataPortion> TransferDataPortions;
-    
     public StepWriteDataToTransferFieldAction() : base(Log.ForContext<StepWriteDataToTransferFieldAction>())
     {
+        // Starts empty so BuildTitle and OnCheckAsync never see a null list; a step saved with no
+        // portions still fails the check.
         TransferDataPortions = new List<TransferWriteDataPortion>();
     }
-    
+
     public override bool HasProperties => true;
 
-    public override void BuildTitle(DataContext context, string schemeTypeName = null)
-    {
-        // Aggregate without a seed throws on an empty sequence, so a null or empty list gets the
-        // generic title. Two portions give: Write "a" into "X", "b" into "Y".
-        Title = TransferDataPortions == null || TransferDataPortions.Count == 0
-            ? $"Write data to Mid-office" 
-            : $"Write {TransferDataPortions.Select(x => $"\"{x.DataToWrite}\" into \"{TransferObjectFiledNameEnumHelper.ToHumanString(x.TransferObjectFiledName)}\"").Aggregate((current, next) => $"{current}, {next}")}";
-    }
+    [DataMember]
+    public List<TransferWriteDataPortion> TransferDataPortions;
 
-    protected override ActionBase GetAction(SchemeInstance instance, DataContext context)
-    {
-        return new WriteDataToTransferFieldAction(TransferDataPortions);
-    }
+    /// <summary>
+    /// With no portions the title falls back to a fixed text, so Aggregate never runs on an empty
+    /// sequence. Two portions give: Write "a" into "X", "b" into "Y".
+    /// </summary>
+    public override void BuildTitle(DataContext context, string schemeTypeName = null) =>
+        Title = TransferDataPortions is not { Count: > 0 } ? "Write data to Mid-office"
+                  : "Write " + TransferDataPortions.Select(x => $@"""{x.DataToWrite}"" into ""{x.TransferObjectFiledName.ToHumanString()}""").Aggregate((current, next) => $"{current}, {next}");
+
+    protected override ActionBase GetAction(SchemeInstance instance, DataContext context) => new WriteDataToTransferFieldAction(TransferDataPortions);
 
     protected override Task OnCheckAsync(DataContext context, CheckData checkData, CancellationToken ct)
     {
-        // An empty list is reported at check time, because the step would then write nothing.
-        if (TransferDataPortions.Count < 1)
+        // A step that writes nothing is reported as a configuration error before the base checks
+        // run.
+        if(TransferDataPortions.Count < 1)
             Error.AddError("Zero update portions");
-        
+
         return base.OnCheckAsync(context, checkData, ct);
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics.CodeAnalysis;
 using System.Text;
 using Newtonsoft.Json;
 using BelbeRix.Html;
@@ -7,182 +6,198 @@ using BelbeRix.Html;
 namespace EVDEFEN.Guard.Base.Data;
 
 /// <summary>
-/// Представление исключения для передачи
+/// Serializable snapshot of an exception chain, so a problem can keep and show failure details
+/// without holding the live exception object.
 /// </summary>
 public class ExceptionDescription
 {
-  /// <summary>
-  /// Констурктор
-  /// </summary>
-  /// <param name="exceptionType"></param>
-  /// <param name="message"></param>
-  /// <param name="stack"></param>
-  /// <param name="inner"></param>
-  [JsonConstructorAttribute]
-  public ExceptionDescription(string exceptionType, string? message, string? stack, ExceptionDescription? inner)
-  {
-    ExceptionType = exceptionType;
-    Message = message;
-    Stack = stack;
-    Inner = inner;
-  }
-
-  /// <summary>
-  /// Тип исключения для отображения
-  /// </summary>
-  public string ExceptionType { get; }
-  /// <summary>
-  /// Сообщение
-  /// </summary>
-  public string? Message { get; }
-  /// <summary>
-  /// Стэк
-  /// </summary>
-  public string? Stack { get; }
-  /// <summary>
-  /// Внутреннее исключение
-  /// </summary>
-  public ExceptionDescription? Inner { get; }
-
-  public static ExceptionDescription Create(Exception exception)
-  {
-    ExceptionDescription? inner = null;
-    if (exception.InnerException != null)
-      inner = Create(exception.InnerException);
-    return new ExceptionDescription(exception.GetType().Name, exception.Message, exception.StackTrace, inner);
-
-  }
-
-  /// <summary>
-  /// Представление исключения в кодировке для передачи по определенным каналам
-  /// </summary>
-  /// <param name="notificationType"></param>
-  /// <returns></returns>
-  public string Display(NotificationTypeEnum notificationType)
-  {
-    var sb = new StringBuilder();
-    switch (notificationType)
+    /// <summary>
+    /// Newtonsoft uses this constructor on deserialization because the properties are get-only.
+    /// </summary>
+    [JsonConstructor]
+    public ExceptionDescription(string exceptionType, string message, string stack, ExceptionDescription inner)
     {
-      case NotificationTypeEnum.Email:
-      case NotificationTypeEnum.Web: DisplayHtml(sb, this, 0); break;
-      case NotificationTypeEnum.Telegram: DisplayTelegram(sb, this, 0); break;
-      default: DisplayPlain(sb, this, 0); break;
+        ExceptionType = exceptionType;
+        Message = message;
+        Stack = stack;
+        Inner = inner;
     }
 
-    return sb.ToString();
-  }
-  private static void DisplayPlain(StringBuilder sb, ExceptionDescription exceptionDescription, int indentLevel)
-  {
-    while (true)
+    public string ExceptionType { get; }
+    public string Message { get; }
+    public string Stack { get; }
+    public ExceptionDescription Inner { get; }
+
+    /// <summary>
+    /// Recurses once per InnerException, so a chain three deep yields three nested descriptions. A
+    /// null exception throws.
+    /// </summary>
+    public static ExceptionDescription Create(Exception exception)
     {
-      if (indentLevel > 0)
-        sb.Append('\t', indentLevel);
-      sb.AppendLine(exceptionDescription.Message);
-      if (!string.IsNullOrWhiteSpace(exceptionDescription.Stack))
-      {
-        var lines = exceptionDescription.Stack.Split(['\n', '\r'], StringSplitOptions.RemoveEmptyEntries);
-        if (indentLevel > 0)
-          sb.Append('\t', indentLevel);
-        sb.AppendLine("Stack:");
+        ExceptionDescription innerExceptionDescription = null;
 
-        foreach (var line in lines)
-        {
-          sb.Append('\t', indentLevel + 1);
-          sb.AppendLine(line);
-        }
-      }
+        if (exception.InnerException != null)
+            innerExceptionDescription = Create(exception.InnerException);
 
-      if (exceptionDescription.Inner != null)
-      {
-        if (indentLevel > 0)
-          sb.Append('\t', indentLevel);
-        sb.AppendLine("Inner exception:");
-
-        exceptionDescription = exceptionDescription.Inner;
-        indentLevel++;
-      }
-      else
-      {
-        return;
-      }
+        return new ExceptionDescription(
+            exception.GetType().Name,
+            exception.Message,
+            exception.StackTrace,
+            innerExceptionDescription
+        );
     }
-  }
-  private static void DisplayHtml(StringBuilder sb, ExceptionDescription exceptionDescription, int indentLevel)
-  {
 
-    while (true)
+    /// <summary>
+    /// Email and Web both get the HTML form, Telegram gets tabs plus pre blocks, and any other
+    /// value falls back to plain text.
+    /// </summary>
+    public string Display(NotificationTypeEnum notificationType)
     {
-      sb.DivIndentStart(indentLevel).Append(exceptionDescription.Message).DivEnd();
-      if (!string.IsNullOrWhiteSpace(exceptionDescription.Stack))
-      {
-        var lines = exceptionDescription.Stack.Split(['\n', '\r'], StringSplitOptions.RemoveEmptyEntries);
-        sb.DivIndentStart(indentLevel).Append("Stack:").DivEnd();
+        var sb = new StringBuilder();
 
-        foreach (var line in lines)
+        switch (notificationType)
         {
-          sb.DivIndentStart(indentLevel + 1, style: "font-family:Monospace;white-space: pre;").Append(line).DivEnd();
-        }
-      }
-
-      if (exceptionDescription.Inner != null)
-      {
-        sb.DivIndentStart(indentLevel).Append("Inner exception:").DivEnd();
-
-        exceptionDescription = exceptionDescription.Inner;
-        indentLevel++;
-      }
-      else
-      {
-        return;
-      }
-    }
-  }
-  private static void DisplayTelegram(StringBuilder sb, ExceptionDescription exceptionDescription, int indentLevel)
-  {
-    while (true)
-    {
-      if (indentLevel > 0)
-        sb.Append('\t', indentLevel);
-      sb.AppendLine(exceptionDescription.Message);
-      if (!string.IsNullOrWhiteSpace(exceptionDescription.Stack))
-      {
-        var lines = exceptionDescription.Stack.Split(['\n', '\r'], StringSplitOptions.RemoveEmptyEntries);
-        if (indentLevel > 0)
-          sb.Append('\t', indentLevel);
-        sb.AppendLine("Stack:");
-        sb.Append("<pre>");
-
-        foreach (var line in lines)
-        {
-          sb.Append('\t', indentLevel + 1);
-          sb.AppendLine(line);
+            case NotificationTypeEnum.Email:
+                DisplayHtml(sb, this, 0);
+                break;
+            case NotificationTypeEnum.Web:
+                DisplayHtml(sb, this, 0);
+                break;
+            case NotificationTypeEnum.Telegram:
+                DisplayTelegram(sb, this, 0);
+                break;
+            default:
+                DisplayPlain(sb, this, 0);
+                break;
         }
 
-        sb.Append("</pre>");
-      }
-
-      if (exceptionDescription.Inner != null)
-      {
-        if (indentLevel > 0)
-          sb.Append('\t', indentLevel);
-        sb.AppendLine("Inner exception:");
-
-        exceptionDescription = exceptionDescription.Inner;
-        indentLevel++;
-      }
-      else
-      {
-        return;
-      }
+        return sb.ToString();
     }
-  }
-}
 
-[Flags]
-public enum NotificationTypeEnum
-{
-  Web = 1,
-  Email = 2,
-  All = Web|Email,
-  Telegram = 65536
+    /// <summary>
+    /// Walks the Inner chain in a loop instead of recursing, so deep chains add no stack frames.
+    /// Each level is indented one more tab.
+    /// </summary>
+    private static void DisplayPlain(StringBuilder sb, ExceptionDescription exceptionDescription, int indentLevel)
+    {
+        while (true)
+        {
+            if (indentLevel > 0)
+                sb.Append('\t', indentLevel);
+
+            sb.AppendLine(exceptionDescription.Message);
+
+            if (!string.IsNullOrWhiteSpace(exceptionDescription.Stack))
+            {
+                // Splitting on both CR and LF with empty entries removed turns CRLF into one break
+                // rather than a blank line.
+                var stackLines = exceptionDescription.Stack
+                    .Split(['\n', '\r'], StringSplitOptions.RemoveEmptyEntries);
+
+                if (indentLevel > 0)
+                    sb.Append('\t', indentLevel);
+
+                sb.AppendLine("Stack:");
+
+                foreach (var stackLine in stackLines)
+                {
+                    // Stack lines sit one tab deeper than their header, so level 0 frames get one
+                    // tab and level 1 frames get two.
+                    sb.Append('\t', indentLevel + 1);
+                    sb.AppendLine(stackLine);
+                }
+            }
+
+            if (exceptionDescription.Inner != null)
+            {
+                if (indentLevel > 0)
+                    sb.Append('\t', indentLevel);
+
+                sb.AppendLine("Inner exception:");
+                exceptionDescription = exceptionDescription.Inner;
+                indentLevel++;
+                continue;
+            }
+
+            break;
+        }
+    }
+
+    private static void DisplayHtml(StringBuilder sb, ExceptionDescription exceptionDescription, int indentLevel)
+    {
+        while (true)
+        {
+            // Message and stack text are appended as they are, so HTML characters in them reach
+            // the output unescaped.
+            sb.DivIndentStart(indentLevel).Append(exceptionDescription.Message).DivEnd();
+
+            if (!string.IsNullOrWhiteSpace(exceptionDescription.Stack))
+            {
+                var stackLines = exceptionDescription.Stack.Split(['\n', '\r'], StringSplitOptions.RemoveEmptyEntries);
+                sb.DivIndentStart(indentLevel).Append("Stack:").DivEnd();
+
+                foreach (var stackLine in stackLines)
+                {
+                    // white-space: pre keeps the leading spaces of each frame line, which HTML
+                    // would otherwise collapse.
+                    sb.DivIndentStart(indentLevel+1, 0, "font-family:Monospace;white-space: pre;").Append(stackLine).DivEnd();
+                }
+            }
+
+            if (exceptionDescription.Inner != null)
+            {
+                sb.DivIndentStart(indentLevel).Append("Inner exception:").DivEnd();
+                exceptionDescription = exceptionDescription.Inner;
+                indentLevel++;
+                continue;
+            }
+
+            break;
+        }
+    }
+
+    private static void DisplayTelegram(StringBuilder sb, ExceptionDescription exceptionDescription, int indentLevel)
+    {
+        while (true)
+        {
+            if (indentLevel > 0)
+                sb.Append('\t', indentLevel);
+
+            sb.AppendLine(exceptionDescription.Message);
+
+            if (!string.IsNullOrWhiteSpace(exceptionDescription.Stack))
+            {
+                var stackLines = exceptionDescription.Stack.Split(['\n', '\r'], StringSplitOptions.RemoveEmptyEntries);
+
+                if (indentLevel > 0)
+                    sb.Append('\t', indentLevel);
+
+                sb.AppendLine("Stack:");
+
+                // The pre block wraps only the frame lines. The Stack: header stays outside it.
+                sb.Append("<pre>");
+
+                foreach (var stackLine in stackLines)
+                {
+                    sb.Append('\t', indentLevel + 1);
+                    sb.AppendLine(stackLine);
+                }
+                
+                sb.Append("</pre>");
+            }
+
+            if (exceptionDescription.Inner != null)
+            {
+                if (indentLevel > 0)
+                    sb.Append('\t', indentLevel);
+
+                sb.AppendLine("Inner exception:");
+                exceptionDescription = exceptionDescription.Inner;
+                indentLevel++;
+                continue;
+            }
+
+            break;
+        }
+    }
 }

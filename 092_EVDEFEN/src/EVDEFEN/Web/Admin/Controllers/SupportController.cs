@@ -1,94 +1,161 @@
-namespace EVDEFEN.Web.Admin.Controllers
+using System;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc;
+using BrivoLio;
+using BrivoLio.Services.EmailTemplates;
+using BelbeRix;
+using EVDEFEN.Support.Services.Issues;
+using EVDEFEN.Support.Services.SupportTopics;
+using EVDEFEN.Travel.Services.TopicTemplates;
+using EVDEFEN.Web.Admin.Attributes;
+
+namespace EVDEFEN.Web.Admin.Controllers;
+
+[RolesAuthorize(ApplicationUserRoleEnum.Admin)]
+public class SupportController : BaseController
 {
-	using System;
-	using Microsoft.AspNetCore.Mvc;
-	using BrivoLio.AccountGroups;
-	using BrivoLio.AccountTypes;
-	using BelbeRix;
-	using EVDEFEN.Processor.WF;
-	using EVDEFEN.Travel.Services.TopicTemplates;
-	using EVDEFEN.Web.Admin.Attributes;
-	using EVDEFEN.Web.Admin.Extensions;
-	using EVDEFEN.Web.Services.Helpers;
+    private readonly IWebHostEnvironment _webHostEnvironment;
 
-	/// <summary>
-	/// Old addresses answer with 301 permanent redirects to the new pages. Browsers may cache
-	/// these, so changed targets may not reach clients that already followed them.
-	/// </summary>
-	[RolesAuthorize(ApplicationUserRoleEnum.TgAdmin)]
-	public class SupportController : BaseController
-	{
-		#region Action methods
+    #region Constructors
 
-		public ActionResult Settings()
-		{
-			return RedirectPermanent(Url.SupportSettings());
-		}
+    public SupportController(IWebHostEnvironment webHostEnvironment)
+    {
+        _webHostEnvironment = webHostEnvironment;
+    }
 
-		#endregion
+    #endregion
 
-		#region Action methods (Templates)
+    #region Base
 
-		public ActionResult CommonReplyTemplates()
-		{
-			return RedirectPermanent(Url.SupportCommonReplyTemplates());
-		}
+    public ActionResult Settings()
+    {
+        return View();
+    }
 
-		public ActionResult BookingReplyTemplates()
-		{
-			return RedirectPermanent(Url.SupportBookingReplyTemplates());
-		}
+    #endregion
 
-		public ActionResult Templates_New(bool bookingRelated)
-		{
-			return RedirectPermanent(Url.SupportTemplatesNew(bookingRelated));
-		}
+    #region Templates
 
-		public ActionResult Templates_Reply_Details([FromRoute] string id)
-		{
-			// Checked before the query because the target list depends on the stored template's
-			// BookingRelated flag.
-			if (id.IsEmpty())
-				throw new ArgumentNullException("id");
+    #region Reply
 
-			using (var dataContext = GetDataContext($"\"Reply\" template \"{id}\" is requesting."))
-			{
-				var template = TopicTemplateService.GetDetails(dataContext, id);
-				var conrollerUrl = template.BookingRelated ? Url.SupportBookingReplyTemplates() : Url.SupportCommonReplyTemplates();
+    public ActionResult CommonReplyTemplates()
+    {
+        // The view model is the string "false" or "true", so the page script can read it as a
+        // JavaScript literal.
+        var bookingRelated = "false";
+        return View("~/Views/Support/SettingsReplyTemplates.cshtml", bookingRelated);
+    }
+    public ActionResult BookingReplyTemplates()
+    {
+        var bookingRelated = "true";
+        return View("~/Views/Support/SettingsReplyTemplates.cshtml", bookingRelated);
+    }
 
-				return RedirectPermanent(conrollerUrl + "/" + id);
-			}
-		}
+    public ActionResult Templates_New(bool bookingRelated, int categoryId = 0)
+    {
+        // An empty TemplateId tells the shared editor view that it is creating a template, not
+        // editing one.
+        ViewData["TemplateId"] = string.Empty;
+        ViewData["CategoryId"] = categoryId.ToString();
+        // The value is lower-cased so that the view emits true/false instead of .NET's
+        // "True"/"False".
+        ViewData["BookingRelated"] = bookingRelated.ToString().ToLower();
+        return View("~/Views/Support/SettingsReplyTemplate.cshtml");
+    }
 
-		public ActionResult SystemTemplates()
-		{
-			return RedirectPermanent(Url.SupportSystemTemplates());
-		}
+    public ActionResult Templates_Reply_Details([FromRoute] string id)
+    {
+        if (id.IsEmpty())
+            throw new ArgumentNullException(nameof(id));
 
-		public ActionResult Templates_System_Details([FromRoute] string id)
-		{
-			// The id is not checked, so an empty id yields a URL ending in a slash.
-			return RedirectPermanent(Url.SupportSystemTemplates() + "/" + id);
-		}
+        using (var context = GetDataContext($"\"Reply\" template \"{id}\" is requesting."))
+        {
+            var template = TopicTemplateService.GetDetails(context, id);
 
-		#endregion
+            ViewData["TemplateId"] = id;
+            // The editor view needs the stored category and kind before its own data request, so
+            // they are read here first.
+            ViewData["CategoryId"] = template.CategoryId.ToString();
+            ViewData["BookingRelated"] = template.BookingRelated.ToString().ToLower();
+            return View("~/Views/Support/SettingsReplyTemplate.cshtml");
+        }
+    }
 
-		#region Action methods (Topics)
+    #endregion
 
-		public ActionResult Topics()
-		{
-			return RedirectPermanent(Url.SupportTopics());
-		}
+    #region System
 
-		public ActionResult Topics_New()
-		{
-			return RedirectPermanent(Url.SupportTopicsNew());
-		}
+    public ActionResult SystemTemplates()
+    {
+        return View("~/Views/Support/SettingsSystemTemplates.cshtml");
+    }
 
-		public ActionResult Topics_Details([FromRoute]string id)
-		{
-			return RedirectPermanent(Url.SupportTopics() + '/' + id);
-		}
-		#endregion
-	}
+    /// <summary>
+    /// This uses the same GetDetails lookup as reply templates; only the view chosen differs.
+    /// </summary>
+    public ActionResult Templates_System_Details([FromRoute] string id)
+    {
+        if (id.IsEmpty())
+            throw new ArgumentNullException(nameof(id));
+
+        using (var context = GetDataContext($"\"System\" template \"{id}\" is requesting."))
+        {
+            var template = TopicTemplateService.GetDetails(context, id);
+
+            ViewData["TemplateId"] = id;
+            ViewData["CategoryId"] = template.CategoryId.ToString();
+            ViewData["BookingRelated"] = template.BookingRelated.ToString().ToLower();
+            return View("~/Views/Support/SettingsSystemTemplate.cshtml");
+        }
+    }
+
+    #endregion
+
+    #endregion
+
+    #region Topics
+
+    #region Base
+
+    public ActionResult Topics()
+    {
+        return View("~/Views/Support/SettingsTopics.cshtml");
+    }
+
+    #endregion
+
+    #region New
+
+    public ActionResult Topics_New()
+    {
+        // An empty TopicId marks the editor as being in create mode.
+        ViewData["TopicId"] = string.Empty;
+        var topic = SupportTopicService.GetNew();
+
+        return View("~/Views/Support/SettingsTopic.cshtml", topic);
+    }
+
+    #endregion
+
+    #region Details
+
+    public ActionResult Topics_Details([FromRoute] string id)
+    {
+        if (id.IsEmpty())
+            throw new ArgumentNullException(nameof(id));
+
+        // TopicId is set before loading, so the view gets the id exactly as it came from the
+        // route.
+        ViewData["TopicId"] = id;
+        using (var context = GetDataContext($"Support topic \"{id}\" is requesting."))
+        {
+            var topic = SupportTopicService.GetDetails(context, id);
+
+            return View("~/Views/Support/SettingsTopic.cshtml", topic);
+        }
+    }
+
+    #endregion
+
+    #endregion
 }

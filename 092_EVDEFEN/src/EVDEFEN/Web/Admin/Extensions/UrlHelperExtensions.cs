@@ -3,766 +3,811 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
-using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
-using BrivoLio.History;
-using BelbeRix;
-using BelbeRix.Web;
-using EVDEFEN.Travel.Processor.Commissions;
-using EVDEFEN.Web.Admin.Code;
-using EVDEFEN.Web.Services.Extensions;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Routing;
+using Newtonsoft.Json;
+using NodaTime;
+using BrivoLio.History;
 using BrivoLio.Settings;
-using EVDEFEN.Travel.Processor;
-using EVDEFEN.Web.Services.User;
+using BrivoLio.Workflows.Conditions.Dates;
+using BelbeRix;
+using BelbeRix.Security;
+using EVDEFEN.Travel.BSP;
+using EVDEFEN.Travel.BSP.DataAccessObjects;
+using EVDEFEN.Travel.Extensions;
+using EVDEFEN.Travel.Language;
+using EVDEFEN.Web.Admin.Code;
+using EVDEFEN.Web.Services.Extensions;
 
+// ReSharper disable once CheckNamespace
 namespace EVDEFEN.Web.Admin.Extensions
 {
-    /// <summary>
-    /// Static class that contains extensions for the UrlHelper class
-    /// </summary>
     public static partial class UrlHelperExtensions
     {
-        public static string Default(this IUrlHelper helper, string cultureId)
-        {
-            // Roles are checked in this order and the first match wins. A user with both Monitor
-            // and Administrator roles lands on the monitor page, not on settings. Reordering these
-            // checks changes every user's start page.
-            if (UserContext.Current.IsInRoles(ApplicationUserRoleEnum.Monitor, ApplicationUserRoleEnum.Processor))
-                return Monitor(helper, cultureId);
-            if (UserContext.Current.IsInRoles(ApplicationUserRoleEnum.SchemeEditor))
-                return Schemes(helper, cultureId);
-            if (UserContext.Current.IsInRoles(ApplicationUserRoleEnum.DocumentSearch))
-                return DocumentsMain(helper);
-            if (UserContext.Current.IsInRoles(ApplicationUserRoleEnum.DocumentViewer))
-                return DocsMain(helper);
-            if (UserContext.Current.IsInRoles(ApplicationUserRoleEnum.UnusedTicketsManager))
-                return UnusedTickets(helper, cultureId);
-            if (UserContext.Current.IsInRoles(ApplicationUserRoleEnum.StatisticsManager))
-                return Statistics(helper, cultureId);
-            if (UserContext.Current.IsInRoles(ApplicationUserRoleEnum.UserManager))
-                return Users(helper, cultureId);
-            if (UserContext.Current.IsInRoles(ApplicationUserRoleEnum.Administrator))
-                return Settings(helper, cultureId);
-
-            // Reached only when none of the roles above match.
-            return MySettings(helper);
-        }
-
-        public static string Logo(this IUrlHelper helper)
-        {
-            var appName = BelbeRix.Web.Utils.GetAppName();
-            var customerInfo = CustomerInfo.Get(appName);
-
-            // The logo file name comes from the customer info for the current application name and
-            // is resolved under the logo folder.
-            var url = $"~/content/img/logo/" + customerInfo.Logo;
-            return helper.Content(url);
-        }
-
-        public static string IxtarelLogo(this IUrlHelper helper)
-        {
-            return helper.Content("~/content/img/logo/ixtarel-gray.png");
-        }
-
-        public static string IxtarelEmailLogo(this IUrlHelper helper)
-        {
-            return helper.Content("~/content/img/ixtarel-email-header.png");
-        }
-
-        public static string NotFound(this IUrlHelper helper, object routeValues = null)
-        {
-            return $"/" + GetCultureId(helper) + "/error/not-found";
-        }
-
-        [GeneratedRegex(@"(bookings\/[A-Za-z0-9]{6})\/", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline, "en-US")]
-        private static partial Regex UrlSlashRegex();
+        /// <summary>
+        /// Matches "bookings/" followed by six letters or digits and a trailing slash,
+        /// case-insensitively; Login uses it to rewrite that slash as "%2f".
+        /// </summary>
         private static readonly Regex _fixSlash = UrlSlashRegex();
 
-        public static string Login(this IUrlHelper helper, string returnUrl = null)
+        private const string SeqBaseUrl = "https://seq.logs.example/#/events?";
+
+        /// <summary>
+        /// Picks the start page by the first role that matches, in this order: Administrator or
+        /// Manager, Accountant, Documents, Docs, SupportManager, StatisticsViewer, UserManager,
+        /// SettingsViewer. A user holding several roles gets the earliest page, so reordering these
+        /// checks changes where such users land. A user with none of them always falls back to
+        /// their own settings page.
+        /// </summary>
+        public static string Default( this IUrlHelper helper, string cultureId )
         {
-            if (!string.IsNullOrEmpty(returnUrl))
+            if ( EVDEFEN.Web.Services.User.UserContext.Current.IsInRoles( BelbeRix.ApplicationUserRoleEnum.Administrator, BelbeRix.ApplicationUserRoleEnum.Manager ) )
+                return helper.Monitor( cultureId );
+
+            if ( EVDEFEN.Web.Services.User.UserContext.Current.IsInRoles( BelbeRix.ApplicationUserRoleEnum.Accountant ) )
+                return helper.Schemes( cultureId );
+
+            if ( EVDEFEN.Web.Services.User.UserContext.Current.IsInRoles( BelbeRix.ApplicationUserRoleEnum.Documents ) )
+                return helper.DocumentsMain();
+
+            if ( EVDEFEN.Web.Services.User.UserContext.Current.IsInRoles( BelbeRix.ApplicationUserRoleEnum.Docs ) )
+                return helper.DocsMain();
+
+            if ( EVDEFEN.Web.Services.User.UserContext.Current.IsInRoles( BelbeRix.ApplicationUserRoleEnum.SupportManager ) )
+                return helper.UnusedTickets( cultureId );
+
+            if ( EVDEFEN.Web.Services.User.UserContext.Current.IsInRoles( BelbeRix.ApplicationUserRoleEnum.StatisticsViewer ) )
+                return helper.Statistics( cultureId );
+
+            return EVDEFEN.Web.Services.User.UserContext.Current.IsInRoles( BelbeRix.ApplicationUserRoleEnum.UserManager )
+                ? helper.Users( cultureId )
+                : EVDEFEN.Web.Services.User.UserContext.Current.IsInRoles( BelbeRix.ApplicationUserRoleEnum.SettingsViewer )
+                    ? helper.Settings( cultureId )
+                    : helper.MySettings();
+        }
+
+        public static string Logo( this IUrlHelper helper )
+        {
+            var appName = BelbeRix.Web.Utils.GetAppName();
+            // The logo file name comes from the customer info for the running application, so each
+            // deployment can show its own logo.
+            var logoFile = "~/content/img/logo/" + BelbeRix.Web.CustomerInfo.Get(appName).Logo;
+            return helper.Content( logoFile );
+        }
+
+        public static string IxtarelLogo( this IUrlHelper helper )
+        {
+            return helper.Content( "~/content/img/logo/ixtarel-gray.png" );
+        }
+        
+        public static string IxtarelEmailLogo( this IUrlHelper helper )
+        {
+            return helper.Content( "~/content/img/ixtarel-email-header.png" );
+        }
+
+        public static string NotFound( this IUrlHelper helper, object routeValues = null )
+        {
+            return $"/{helper.GetCultureId()}/error/not-found";
+        }
+
+        public static string Login( this IUrlHelper helper, string returnUrl = null )
+        {
+            if ( !string.IsNullOrEmpty( returnUrl ) )
             {
-                // Every "bookings/" followed by exactly six letters or digits and then a slash has
-                // that slash replaced with "%2f". For example, "/en-GB/bookings/AB12CD/details"
-                // becomes "/en-GB/bookings/AB12CD%2fdetails". A seven-character code, or one
-                // without a following slash, is left as is.
-                returnUrl = _fixSlash.Replace(returnUrl, "$1%2f");
-            }
-            // With no return URL the route gets no values, so the login link carries no empty
-            // returnUrl query parameter.
-            var routeValues = string.IsNullOrEmpty(returnUrl) ? null : new { returnUrl };
-            return helper.RouteUrl("Account_Login", routeValues);
-        }
-
-        public static string Logout(this IUrlHelper helper)
-        {
-            return $"/" + GetCultureId(helper) + "/logout";
-        }
-
-        public static string MySettings(this IUrlHelper helper)
-        {
-            return $"/" + GetCultureId(helper) + "/account/my-settings";
-        }
-
-        public static string ResetPassword(this IUrlHelper helper)
-        {
-            var relativeUrl = $"/"+GetCultureId(helper) + $"/reset-password";
-            // Made absolute from the current request's scheme and host so the link works outside
-            // this site.
-            return helper.GetAbsoluteUrl(relativeUrl);
-        }
-
-        public static string DownloadWebServiceHistoryTemplate(this IUrlHelper helper,
-                                                                string schemeInstanceId,
-                                                                string sessionIndex,
-                                                                string contextId,
-                                                                string itemName,
-                                                                string callCounterStart,
-                                                                string callCounterEnd,
-                                                                string gdsSessionId,
-                                                                string search)
-        {
-            // In an interpolated string "{{" is a literal "{", so each argument comes out wrapped
-            // in double braces. For example, schemeInstanceId "siid" gives
-            // "schemeInstanceId={{siid}}". The arguments are inserted without URL encoding.
-            return $"/{GetCultureId(helper)}/monitor/history-ws-calls/all?schemeInstanceId={{{{{schemeInstanceId}}}}}&sessionIndex={{{{{sessionIndex}}}}}&contextId={{{{{contextId}}}}}&itemName={{{{{itemName}}}}}&callCounterStart={{{{{callCounterStart}}}}}&callCounterEnd={{{{{callCounterEnd}}}}}&gdsSessionId={{{{{gdsSessionId}}}}}&search={{{{{search}}}}}";
-        }
-
-        public static string PnrProcessingHistoryDialog(this IUrlHelper helper, string pnr, string schemeInstanceId, string schemeId, string sessionIndex, long eventId, WorkHistoryItemClassEnum itemClass)
-        {
-            var url = $"/{GetCultureId(helper)}/monitor?pnr={pnr}&sid={schemeId}&siid={schemeInstanceId}&ssd={sessionIndex}&eid={eventId}";
-            // "eic" is added only for non-default item classes and carries the enum member name. A
-            // default class leaves the link without it.
-            if (itemClass != WorkHistoryItemClassEnum.Default)
-            {
-                url += $"&eic={itemClass}";
-            }
-
-            return url;
-        }
-
-        public static string DocumentProcessingHistoryDialog(this IUrlHelper helper, string documentNumber, string schemeInstanceId, string schemeId, string sessionIndex, long eventId, WorkHistoryItemClassEnum itemClass)
-        {
-            var url = $"/{GetCultureId(helper)}/documents?num={documentNumber}&sid={schemeId}&siid={schemeInstanceId}&ssd={sessionIndex}&eid={eventId}";
-            // Same rule as the PNR dialog: "eic" appears only for non-default item classes.
-            if (itemClass != WorkHistoryItemClassEnum.Default)
-            {
-                url += $"&eic={itemClass}";
+                // Fix % charecter in url ( bug in MVC behavior )
+                returnUrl = _fixSlash.Replace( returnUrl, "$1%2f" );
             }
 
-            return url;
+            // An empty return address sends no route values at all, so the login link carries no
+            // empty returnUrl parameter.
+            return helper.RouteUrl( "Account_Login", string.IsNullOrEmpty( returnUrl ) ? null : new { returnUrl } );
         }
 
-        public static string EventNotShown(this IUrlHelper helper, long eventId, string reason)
+        public static string Logout( this IUrlHelper helper )
         {
-            return $"/{GetCultureId(helper)}/monitor?evtmsg={reason}&evtid={eventId}";
+            return $"/{helper.GetCultureId()}/logout";
         }
 
-        public static string Dashboard(this IUrlHelper helper)
+        public static string MySettings( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/dashboard";
+            return $"/{helper.GetCultureId()}/account/my-settings";
         }
 
-        public static string Monitor(this IUrlHelper helper, string cultureId = null, object state = null)
+        public static string ResetPassword( this IUrlHelper helper )
         {
-            // An explicit culture takes precedence over the route culture, so Default can pass the
-            // culture it was given.
-            cultureId ??= GetCultureId(helper);
+            var relativeUrl = $"/{helper.GetCultureId()}/reset-password";
+            var absoluteUrl = helper.GetAbsoluteUrl( relativeUrl );
+            return absoluteUrl;
+        }
 
+        public static string DownloadWebServiceHistoryTemplate( this IUrlHelper helper, string schemeInstanceId, string sessionIndex, string contextId,
+            string itemName, string callCounterStart, string callCounterEnd, string gdsSessionId, string search )
+        {
+            // Each {{{{{x}}}}} in an interpolated string emits the value wrapped in literal double
+            // braces, e.g. schemeInstanceId "siid" gives "schemeInstanceId={{siid}}", so the
+            // caller passes placeholder names that a client-side template fills in later, not real
+            // values.
+            return $"/{helper.GetCultureId()}/monitor/history-ws-calls/all?schemeInstanceId={{{{{schemeInstanceId}}}}}&sessionIndex={{{{{sessionIndex}}}}}&contextId={{{{{contextId}}}}}&itemName={{{{{itemName}}}}}&callCounterStart={{{{{callCounterStart}}}}}&callCounterEnd={{{{{callCounterEnd}}}}}&gdsSessionId={{{{{gdsSessionId}}}}}&search={{{{{search}}}}}";
+        }
+
+        public static string PnrProcessingHistoryDialog( this IUrlHelper helper, string pnr, string schemeInstanceId, string schemeId, long sessionIndex, long eventId, WorkHistoryItemClassEnum itemClass )
+        {
+            var result = $"/{helper.GetCultureId()}/monitor?pnr={pnr}&sid={schemeId}&siid={schemeInstanceId}&ssd={sessionIndex}&eid={eventId}";
+            // The item class is added only when it differs from Default, so the page must treat a
+            // missing "eic" as Default.
+            if ( itemClass != WorkHistoryItemClassEnum.Default ) result += $"&eic={itemClass}";
+            return result;
+        }
+
+        public static string DocumentProcessingHistoryDialog( this IUrlHelper helper, string documentNumber, string schemeInstanceId, string schemeId, long sessionIndex, long eventId,
+            WorkHistoryItemClassEnum itemClass )
+        {
+            var result = $"/{helper.GetCultureId()}/documents?num={documentNumber}&sid={schemeId}&siid={schemeInstanceId}&ssd={sessionIndex}&eid={eventId}";
+            if ( itemClass != WorkHistoryItemClassEnum.Default ) result += $"&eic={itemClass}";
+            return result;
+        }
+
+        public static string EventNotShown( this IUrlHelper helper, long eventId, string reason )
+        {
+            return $"/{helper.GetCultureId()}/monitor?evtmsg={reason}&evtid={eventId}";
+        }
+
+        public static string Dashboard( this IUrlHelper helper )
+        {
+            return $"/{helper.GetCultureId()}/dashboard";
+        }
+
+        public static string Monitor( this IUrlHelper helper, string cultureId = null, object state = null )
+        {
+            cultureId ??= helper.GetCultureId();
             var url = $"/{cultureId}/monitor";
-            if (state != null)
-            {
-                // State is packed into a single parameter through ObjectToParam. Without state the
-                // link has no query string.
-                url += "?state=" + ObjectToParam(state);
-            }
+            // The state query is written only when a state object is given; a Monitor call with no
+            // state gives a plain path.
+            if ( state != null )
+                url += $"?state={ObjectToParam( state )}";
             return url;
         }
 
-        public static string MonitorTemplate(this IUrlHelper helper, string schemeId)
+        public static string MonitorTemplate( this IUrlHelper helper, string schemeId )
         {
-            var url = helper.Monitor();
-            // Monitor() without state has no query string, so "?" correctly starts it. This is
-            // plain concatenation, so the braces stay doubled: "x" gives
-            // "/en-GB/monitor?svid={{x}}".
-            return url + "?svid={{" + schemeId + "}}";
+            // Monitor is called with no state, so the address has no query yet and "?svid=" can
+            // safely start the query.
+            var url = Monitor( helper );
+
+            // Add scheme filter to client side parameters
+            //
+            url += "?svid={{" + schemeId + "}}";
+
+            return url;
         }
 
-        public static string Tickets(this IUrlHelper helper)
+        public static string Tickets( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/monitor/tickets";
+            return $"/{helper.GetCultureId()}/monitor/tickets";
         }
 
-        public static string BookingTickets(this IUrlHelper helper)
+        public static string BookingTickets( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/monitor/booking-tickets";
+            return $"/{helper.GetCultureId()}/monitor/booking-tickets";
         }
 
-        public static string Emails(this IUrlHelper helper)
+        public static string Emails( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/monitor/emails";
+            return $"/{helper.GetCultureId()}/monitor/emails";
         }
 
-        public static string ServiceProfit(this IUrlHelper helper)
+        public static string ServiceProfit( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/monitor/service-profit";
+            return $"/{helper.GetCultureId()}/monitor/service-profit";
         }
 
-        public static string NonServiceProfit(this IUrlHelper helper)
+        public static string NonServiceProfit( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/monitor/non-service-profit";
+            return $"/{helper.GetCultureId()}/monitor/non-service-profit";
         }
 
-        public static string HistoryGroup(this IUrlHelper helper)
+        public static string HistoryGroup( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/monitor/history-group";
+            return $"/{helper.GetCultureId()}/monitor/history-group";
         }
 
-        public static string HistoryItem(this IUrlHelper helper)
+        public static string HistoryItem( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/monitor/history-item";
-        }
-        public static string Segments(this IUrlHelper helper)
-        {
-            return $"/" + GetCultureId(helper) + $"/monitor/segments";
+            return $"/{helper.GetCultureId()}/monitor/history-item";
         }
 
-        public static string HistoryWebServiceCalls(this IUrlHelper helper)
+        public static string Segments( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/monitor/history-ws-calls";
+            return $"/{helper.GetCultureId()}/monitor/segments";
         }
 
-        public static string Schemes(this IUrlHelper helper, string cultureId = null)
+        public static string HistoryWebServiceCalls( this IUrlHelper helper )
         {
-            cultureId ??= GetCultureId(helper);
+            return $"/{helper.GetCultureId()}/monitor/history-ws-calls";
+        }
+
+        public static string Schemes( this IUrlHelper helper, string cultureId = null )
+        {
+            cultureId ??= helper.GetCultureId();
             return $"/{cultureId}/scheme";
         }
 
-        public static string SchemeDetails(this IUrlHelper helper, string schemeId)
+        public static string SchemeDetails( this IUrlHelper helper, string schemeId )
         {
-            return $"/" + GetCultureId(helper) + $"/scheme/" + schemeId;
+            return $"/{helper.GetCultureId()}/scheme/{schemeId}";
         }
 
-        public static string SchemeDetailsTemplate(this IUrlHelper helper, string schemeId)
+        public static string SchemeDetailsTemplate( this IUrlHelper helper, string schemeId )
         {
-            // Gives the id wrapped in double braces. For example, "id" gives
-            // "/en-GB/scheme/{{id}}". The other *Template methods build their paths the same way.
-            return $"/{GetCultureId(helper)}/scheme/{{{{{schemeId}}}}}";
+            // The five-brace form writes schemeId inside literal double braces, so the result is a
+            // client-side template path such as "/en-GB/scheme/{{id}}" rather than a concrete
+            // scheme address.
+            return $"/{helper.GetCultureId()}/scheme/{{{{{schemeId}}}}}";
         }
 
-        public static string SchemeEdit(this IUrlHelper helper, string schemeId)
+        public static string SchemeEdit( this IUrlHelper helper, string schemeId )
         {
-            return $"/{GetCultureId(helper)}/scheme/{schemeId}/edit";
+            return $"/{helper.GetCultureId()}/scheme/{schemeId}/edit";
         }
 
-        public static string SchemeEdit(this IUrlHelper helper, string schemeGuid, string versionNumber)
+        /// <summary>
+        /// Joins guid and version with an underscore into the single id the other overload expects,
+        /// e.g. "abc" and "3" give "abc_3".
+        /// </summary>
+        public static string SchemeEdit( this IUrlHelper helper, string schemeGuid, string versionNumber )
         {
-            // Joins GUID and version with an underscore. For example, "abc" and "3" give
-            // "/en-GB/scheme/abc_3/edit".
-            var id = string.Format("{0}_{1}", schemeGuid, versionNumber);
-            return SchemeEdit(helper, id);
+            var schemeId = "{0}_{1}".FormatWith( schemeGuid, versionNumber );
+            return helper.SchemeEdit( schemeId );
         }
 
-        public static string SchemeEditTemplate(this IUrlHelper helper, string placeholder)
+        public static string SchemeEditTemplate( this IUrlHelper helper, string placeholder )
         {
-            return $"/{GetCultureId(helper)}/scheme/{{{{{placeholder}}}}}/edit";
+            return $"/{helper.GetCultureId()}/scheme/{{{{{placeholder}}}}}/edit";
         }
 
-        public static string Variables(this IUrlHelper helper)
+        public static string Variables( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/variables";
+            return $"/{helper.GetCultureId()}/variables";
         }
 
-        public static string User(this IUrlHelper helper, Guid userId)
+        public static string User( this IUrlHelper helper, Guid userId )
         {
-            return $"/{GetCultureId(helper)}/users/{userId}";
+            return $"/{helper.GetCultureId()}/users/{userId}";
         }
 
-        public static string UserTemplate(this IUrlHelper helper, string placeholder)
+        public static string UserTemplate( this IUrlHelper helper, string placeholder  )
         {
-            return $"/{GetCultureId(helper)}/users/{{{{{placeholder}}}}}";
+            return $"/{helper.GetCultureId()}/users/{{{{{placeholder}}}}}";
         }
 
-        public static string Carrier(this IUrlHelper helper, string carrierId)
+        public static string Carrier( this IUrlHelper helper, string carrierId )
         {
-            // The carrier code is upper-cased in the path. For example, "su" gives
-            // "/en-GB/carriers/SU".
-            return $"/" + GetCultureId(helper) + $"/carriers/" + carrierId.ToSafeUpper();
+            // Carrier ids are upper-cased so links use one canonical form.
+            return $"/{helper.GetCultureId()}/carriers/{carrierId.ToSafeUpper()}";
         }
 
-        public static string CarrierTemplate(this IUrlHelper helper, string placeholder)
+        public static string CarrierTemplate( this IUrlHelper helper, string placeholder )
         {
-            return $"/{GetCultureId(helper)}/carriers/{{{{{placeholder}}}}}";
+            return $"/{helper.GetCultureId()}/carriers/{{{{{placeholder}}}}}";
         }
 
-        public static string CommissionRulesSetList(this IUrlHelper helper)
+        public static string CommissionRulesSetList(  this IUrlHelper helper )
         {
-            return $"/{GetCultureId(helper)}/carriers/rules/commissions";
-        }
-        public static string CommissionRulesSetDetails(this IUrlHelper helper, string rulesSetId)
-        {
-            return $"/{GetCultureId(helper)}/carriers/rules/commissions/{rulesSetId}";
+            return $"/{helper.GetCultureId()}/carriers/rules/commissions";
         }
 
-        public static string CreateCommissionRulesSet(this IUrlHelper helper)
+        public static string CommissionRulesSetDetails( this IUrlHelper helper, string rulesSetId )
         {
-            return $"/{GetCultureId(helper)}/carriers/rules/commissions/new";
+            return $"/{helper.GetCultureId()}/carriers/rules/commissions/{rulesSetId}";
         }
 
-        public static string CommissionRulesSetTemplate(this IUrlHelper helper, string placeholder)
+        public static string CreateCommissionRulesSet( this IUrlHelper helper )
         {
-            return $"/{GetCultureId(helper)}/carriers/rules/commissions/{{{{{placeholder}}}}}";
+            return $"/{helper.GetCultureId()}/carriers/rules/commissions/new";
         }
 
-        public static string RefundRulesSetList(this IUrlHelper helper)
+        public static string CommissionRulesSetTemplate( this IUrlHelper helper, string placeholder )
         {
-            return $"/{GetCultureId(helper)}/carriers/rules/refunds";
+            return $"/{helper.GetCultureId()}/carriers/rules/commissions/{{{{{placeholder}}}}}";
         }
 
-        public static string RefundRulesSetDetails(this IUrlHelper helper, string rulesSetId)
+        public static string RefundRulesSetList( this IUrlHelper helper )
         {
-            return $"/{GetCultureId(helper)}/carriers/rules/refunds/{rulesSetId}";
+            return $"/{helper.GetCultureId()}/carriers/rules/refunds";
         }
 
-        public static string RulesSet(this IUrlHelper helper, string rulesSetId, Type ruleType)
+        public static string RefundRulesSetDetails( this IUrlHelper helper, string rulesSetId )
         {
-            // Only these two rule types are mapped. Any other type throws. rulesSetId does not
-            // appear in the result, which is always the list page for the type.
-            if (ruleType == typeof(CommissionAgreement))
+            return $"/{helper.GetCultureId()}/carriers/rules/refunds/{rulesSetId}";
+        }
+
+        /// <summary>
+        /// Maps a rule type to its list page; any type other than the two handled here throws, and
+        /// rulesSetId is not used in the address.
+        /// </summary>
+        public static string RulesSet( this IUrlHelper helper, string rulesSetId, Type ruleType  )
+        {
+            if ( ruleType == typeof( EVDEFEN.Travel.Processor.Commissions.CommissionAgreement ) )
             {
                 return helper.CommissionRulesSetList();
             }
 
-            if (ruleType == typeof(GdsTicketRefundableCarrierRules))
+            if ( ruleType == typeof( EVDEFEN.Travel.Processor.GdsTicketRefundableCarrierRules ) )
             {
                 return helper.RefundRulesSetList();
             }
 
-            throw new Exception("Unknown rulesets type: \"" + ruleType.GetFullName() + "\".");
+            // The message is built from ruleType, so a null type fails while the message is being
+            // built rather than with this exception.
+            throw new Exception( $"Unknown rulesets type: \"{ruleType.GetFullName()}\"." );
         }
 
-        public static string TaxRulesSetList(this IUrlHelper helper)
+        public static string TaxRulesSetList( this IUrlHelper helper )
         {
-            return $"/{GetCultureId(helper)}/taxes/rules";
+            return $"/{helper.GetCultureId()}/taxes/rules";
         }
 
-        public static string TaxRulesSetDetails(this IUrlHelper helper, string rulesSetId)
+        public static string TaxRulesSetDetails( this IUrlHelper helper, string rulesSetId )
         {
-            return $"/{GetCultureId(helper)}/taxes/rules/{rulesSetId}";
+            return $"/{helper.GetCultureId()}/taxes/rules/{rulesSetId}";
         }
 
-        public static string Place(this IUrlHelper helper, string placeId)
+        public static string Place( this IUrlHelper helper, string placeId  )
         {
-            return $"/{GetCultureId(helper)}/places/{placeId}";
+            return $"/{helper.GetCultureId()}/places/{placeId}";
         }
 
-        public static string PlaceTemplate(this IUrlHelper helper, string placeholder)
+        public static string PlaceTemplate( this IUrlHelper helper, string placeholder  )
         {
-            return $"/{GetCultureId(helper)}/places/{{{{{placeholder}}}}}";
+            return $"/{helper.GetCultureId()}/places/{{{{{placeholder}}}}}";
         }
 
-        public static string EmailTemplate(this IUrlHelper helper, string emailTemplateId)
+        public static string CorporateCard( this IUrlHelper helper, string corporateCardId  )
         {
-            return $"/{GetCultureId(helper)}/templates/{emailTemplateId}";
+            return $"/{helper.GetCultureId()}/cards/{corporateCardId}";
         }
 
-        public static string EmailTemplateTemplate(this IUrlHelper helper, string placeholder)
+        public static string CorporateCardTemplate( this IUrlHelper helper, string placeholder  )
         {
-            return $"/{GetCultureId(helper)}/templates/{{{{{placeholder}}}}}";
+            return $"/{helper.GetCultureId()}/cards/{{{{{placeholder}}}}}";
         }
 
-        public static string OfficeTemplate(this IUrlHelper helper, string officeId)
+        public static string EmailTemplate( this IUrlHelper helper, string emailTemplateId )
         {
-            return $"/{GetCultureId(helper)}/offices/{{{{{officeId}}}}}";
+            return $"/{helper.GetCultureId()}/templates/{emailTemplateId}";
         }
 
-        public static string Users(this IUrlHelper helper, string cultureId = null)
+        public static string EmailTemplateTemplate( this IUrlHelper helper, string placeholder )
         {
-            cultureId ??= GetCultureId(helper);
+            return $"/{helper.GetCultureId()}/templates/{{{{{placeholder}}}}}";
+        }
+
+        public static string OfficeTemplate( this IUrlHelper helper, string officeId )
+        {
+            return $"/{helper.GetCultureId()}/offices/{{{{{officeId}}}}}";
+        }
+
+        public static string Users( this IUrlHelper helper, string cultureId = null )
+        {
+            cultureId ??= helper.GetCultureId();
             return $"/{cultureId}/users";
         }
 
-        public static string CreateUser(this IUrlHelper helper)
+        public static string CreateUser( this IUrlHelper helper )
         {
-            return $"/{GetCultureId(helper)}/users/create";
+            return $"/{helper.GetCultureId()}/users/create";
         }
 
-        public static string Settings(this IUrlHelper helper, string cultureId = null)
+        public static string Settings( this IUrlHelper helper, string cultureId = null )
         {
-            cultureId ??= GetCultureId(helper);
+            cultureId ??= helper.GetCultureId();
             return $"/{cultureId}/settings";
         }
 
-        public static string SettingsGroup(this IUrlHelper helper, string categoryKey, string groupKey)
+        public static string SettingsGroup( this IUrlHelper helper, string categoryKey, string groupKey )
         {
-            var routeValues = new RouteValueDictionary(
-                                 new
-                                 {
-                                     categoryKey = categoryKey,
-                                     groupKey = groupKey
-                                 });
+            var items = new RouteValueDictionary(new {categoryKey, groupKey});
 
-            // Uses conventional routing through the Administration controller's Settings action,
-            // unlike the fixed paths above. Category and group keys become route values or query
-            // parameters.
-            return helper.Action("Settings", "Administration", routeValues);
+            return helper.Action("Settings", "Administration", items);
         }
 
-        public static string ReportSettings(this IUrlHelper helper)
+        public static string ReportSettings( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/report-settings";
+            return $"/{helper.GetCultureId()}/report-settings";
         }
 
-        public static string SystemChanges(this IUrlHelper helper, string cultureId = null)
+        public static string SystemChanges( this IUrlHelper helper, string cultureId = null )
         {
-            cultureId ??= GetCultureId(helper);
+            cultureId ??= helper.GetCultureId();
             return $"/{cultureId}/system-changes";
         }
 
-        public static string Carriers(this IUrlHelper helper)
+        public static string Carriers( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/carriers";
+            return $"/{helper.GetCultureId()}/carriers";
         }
 
-        public static string CreateCarrier(this IUrlHelper helper)
+        public static string CreateCarrier( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/carriers/new";
+            return $"/{helper.GetCultureId()}/carriers/new";
         }
 
-        public static string Places(this IUrlHelper helper)
+        public static string Places( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/places";
+            return $"/{helper.GetCultureId()}/places";
         }
 
-        public static string CreatePlace(this IUrlHelper helper)
+        public static string CreatePlace( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/places/new";
+            return $"/{helper.GetCultureId()}/places/new";
         }
 
-        public static string CorporateCards(this IUrlHelper helper)
+        public static string CorporateCards( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/cards";
+            return $"/{helper.GetCultureId()}/cards";
         }
 
-        public static string CreateCorporateCard(this IUrlHelper helper)
+        public static string CreateCorporateCard( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/cards/new";
+            return $"/{helper.GetCultureId()}/cards/new";
         }
 
-        public static string CreateOffice(this IUrlHelper helper)
+        public static string Offices( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/offices/create";
+            return $"/{helper.GetCultureId()}/offices";
         }
 
-        const string SeqBaseUrl = "https://seq.logs.example/#/events?";
+        /// <summary>
+        /// The offices page, with the GDS of the offices to show when one is given.
+        /// </summary>
+        public static string Offices( this IUrlHelper helper, BrivoLio.GdsEnum gdsType )
+        {
+            return gdsType == BrivoLio.GdsEnum.Unknown ? helper.Offices() : $"{helper.Offices()}?gds={gdsType}";
+        }
+
+        public static string CreateOffice( this IUrlHelper helper )
+        {
+            return $"/{helper.GetCultureId()}/offices/create";
+        }
+
+        public static string Log( this IUrlHelper helper )
+        {
+            return $"/{helper.GetCultureId()}/log";
+        }
+
+        public static string Log( this IUrlHelper helper, DateTime startDate, DateTime endDate, string contextId )
+        {
+            var log = helper.Log();
+            // The dates are written with ToFullTimeString and contextId is put in as it is,
+            // without encoding.
+            return $"{log}?startDate={startDate.ToFullTimeString()}&endDate={endDate.ToFullTimeString()}&context={contextId}";
+        }
+
+        /// <summary>
+        /// The filter matches any context id that starts with contextId and compares the client
+        /// case-insensitively ("ci"). The whole filter is URL-encoded because it contains spaces,
+        /// quotes and '%'. The dates use round-trip "o" format, e.g. 2024-01-02T03:04:05.0000000.
+        /// </summary>
         public static string SeqLog(this IUrlHelper helper, DateTime startDate, DateTime endDate, string contextId, string ixtarelClient)
         {
-            // The trailing % makes this a prefix match on DataContextId. The "ci" suffix makes the
-            // comparison case-insensitive.
             var filter = $"DataContextId like '{contextId}%' and IxtarelClient='{ixtarelClient}' ci";
-            // Only the filter is URL encoded. The dates use the round-trip "o" format, which is
-            // ISO 8601 with fractional seconds and any offset.
-            return SeqBaseUrl + $"filter={HttpUtility.UrlEncode(filter)}&from={startDate:o}&to={endDate:o}";
+            return SeqBaseUrl + $"filter={System.Web.HttpUtility.UrlEncode(filter)}&from={startDate:o}&to={endDate:o}";
         }
 
-        public static string Statistics(this IUrlHelper helper, string cultureId = null)
+        public static string Statistics( this IUrlHelper helper, string cultureId = null )
         {
-            cultureId ??= GetCultureId(helper);
+            cultureId ??= helper.GetCultureId();
             return $"/{cultureId}/statistics";
         }
 
-        public static string CreateEmailTemplate(this IUrlHelper helper)
+        public static string CreateEmailTemplate( this IUrlHelper helper )
         {
-            // Also resolved through routing rather than a fixed path.
             return helper.Action("Templates_Create", "Administration");
         }
 
-        public static string Countries(this IUrlHelper helper)
+        public static string Countries( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/countries";
+            return $"/{helper.GetCultureId()}/countries";
         }
 
-        public static string UnusedTickets(this IUrlHelper helper, string cultureId = null)
+        public static string UnusedTickets( this IUrlHelper helper, string cultureId = null )
         {
-            cultureId ??= GetCultureId(helper);
+            cultureId ??= helper.GetCultureId();
             return $"/{cultureId}/unused-tickets";
         }
 
-        public static string UnusedTicketsSegments(this IUrlHelper helper)
+        public static string UnusedTicketsSegments( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/unused-tickets/segments";
+            return $"/{helper.GetCultureId()}/unused-tickets/segments";
         }
 
-        public static string UnusedTicketsComments(this IUrlHelper helper)
+        public static string UnusedTicketsComments( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/unused-tickets/comments";
+            return $"/{helper.GetCultureId()}/unused-tickets/comments";
         }
 
-        public static string SupportSettings(this IUrlHelper helper)
+        public static string SupportSettings( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/support-settings/general";
+            return $"/{helper.GetCultureId()}/support-settings/general";
         }
 
-
-        public static string SupportCommonReplyTemplates(this IUrlHelper helper)
+        public static string SupportTemplatesReplyTemplate( this IUrlHelper helper, string placeholder )
         {
-            return $"/" + GetCultureId(helper) + $"/support-settings/common-reply-templates";
+            return $"/{helper.GetCultureId()}/support/templates/reply/{{{{{placeholder}}}}}";
         }
 
-        public static string SupportBookingReplyTemplates(this IUrlHelper helper)
+        public static string SupportTemplatesSystemTemplate( this IUrlHelper helper, string placeholder )
         {
-            return $"/" + GetCultureId(helper) + $"/support-settings/booking-reply-templates";
+            return $"/{helper.GetCultureId()}/support/templates/system/{{{{{placeholder}}}}}";
         }
 
-        public static string SupportTemplatesNew(this IUrlHelper helper, bool bookingRelated)
+        public static string SupportCommonReplyTemplates( this IUrlHelper helper )
         {
-            // Booking-related templates and common templates each have their own "new" page.
-            return bookingRelated ? $"/" + GetCultureId(helper) + $"/support-settings/booking-reply-templates/new" :
-                                    $"/" + GetCultureId(helper) + $"/support-settings/common-reply-templates/new";
+            return $"/{helper.GetCultureId()}/support/common-reply-templates";
         }
 
-        public static string SupportSystemTemplates(this IUrlHelper helper)
+        public static string SupportBookingReplyTemplates( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/support-settings/system-templates";
+            return $"/{helper.GetCultureId()}/support/booking-reply-templates";
         }
 
-        public static string SupportTopics(this IUrlHelper helper)
+        public static string SupportTemplatesNew( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/support-settings/topics";
+            return $"/{helper.GetCultureId()}/support/templates/new";
         }
 
-        public static string SupportTopicsNew(this IUrlHelper helper)
+        public static string SupportSystemTemplates( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/support-settings/topics/new";
+            return $"/{helper.GetCultureId()}/support/system-templates";
         }
 
-        public static string SupportRoot(this IUrlHelper helper)
+        public static string SupportTopicsTemplate( this IUrlHelper helper, string placeholder )
         {
-            return $"/" + GetCultureId(helper) + $"/support";
+            return $"/{helper.GetCultureId()}/support/topics/{{{{{placeholder}}}}}";
         }
 
-        public static string SupportIssue(this IUrlHelper helper, int issueId)
+        public static string SupportTopics( this IUrlHelper helper )
         {
-            return $"/{GetCultureId(helper)}/support/{issueId}";
+            return $"/{helper.GetCultureId()}/support/topics";
         }
 
-        public static string SupportRootAbsolute(this IUrlHelper helper)
+        public static string SupportTopicsNew( this IUrlHelper helper )
         {
-            // Absolute form of SupportRoot, built from the current request's scheme and host.
-            return helper.GetAbsoluteUrl($"/" + GetCultureId(helper) + $"/support");
+            return $"/{helper.GetCultureId()}/support/topics/new";
         }
 
-        public static string RedmineSupport(this IUrlHelper helper)
+        public static string SupportRoot( this IUrlHelper helper )
         {
-            // This does not use the request culture. ":culture" is encoded to "%3A" and then
-            // lower-cased, so the result is always "/%3aculture/support".
-            return $"/" + WebUtility.UrlEncode(":culture").ToLower() + $"/support";
+            return $"/{helper.GetCultureId()}/support";
         }
 
-        public static string RedmineSupportAbsolute(this IUrlHelper helper)
+        public static string SupportIssue( this IUrlHelper helper, int issueId )
         {
-            return helper.GetAbsoluteUrl($"/" + GetCultureId(helper) + $"/support");
+            return $"/{helper.GetCultureId()}/support/{issueId}";
         }
 
-        public static string RedmineIssue(this IUrlHelper helper, int issueId)
+        public static string SupportRootAbsolute( this IUrlHelper helper )
         {
-            // EnsureEndsWith lets the configured domain be set with or without a trailing slash.
-            // Issue 42 always gives ".../issues/42".
+            return helper.GetAbsoluteUrl($"/{helper.GetCultureId()}/support");
+        }
+
+        public static string RedmineSupport( this IUrlHelper helper )
+        {
+            // Emits the literal route token ":culture" (URL-encoded, then lower-cased) instead of
+            // a real culture, so the client must substitute it.
+            return $"/{WebUtility.UrlEncode(":culture").ToLower()}/support";
+        }
+
+        public static string RedmineSupportAbsolute( this IUrlHelper helper )
+        {
+            return helper.GetAbsoluteUrl($"/{helper.GetCultureId()}/support");
+        }
+
+        public static string RedmineIssue( this IUrlHelper helper, int issueId )
+        {
+            // The domain is forced to end with one slash so "issues/{id}" joins cleanly.
             return $"{AppSettings.GetRedMineDomain().EnsureEndsWith("/")}issues/{issueId}";
         }
 
-        public static string SupportAdminHost(this IUrlHelper helper)
+        public static string SupportAdminHost( this IUrlHelper helper )
         {
+            // Unlike GetCultureId, this falls back to GlobalSettings.DefaultPreferredCultureId
+            // instead of "en-GB" when the route has no culture.
             var culture = helper.ActionContext.RouteData.Values["culture"] ?? GlobalSettings.DefaultPreferredCultureId;
             var request = helper.ActionContext.HttpContext.Request;
-            return "{0}://support.{1}/{2}".FormatWith(request.Scheme, request.Host,culture);
+            return "{0}://support.{1}/{2}".FormatWith( request.Scheme, request.Host, culture );
         }
 
-        public static string Reports(this IUrlHelper helper)
+        public static string Reports( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/reports/report-instance";
+            return $"/{helper.GetCultureId()}/reports/report-instance";
         }
 
-        public static string Calendar(this IUrlHelper helper)
+        public static string Calendar( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/calendar";
+            return $"/{helper.GetCultureId()}/calendar";
         }
 
-        public static string Translations(this IUrlHelper helper)
+        public static string Translations( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/translations";
+            return $"/{helper.GetCultureId()}/translations";
         }
 
-        public static string AllTranslations(this IUrlHelper helper)
+        public static string AllTranslations( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/all-translations";
+            return $"/{helper.GetCultureId()}/all-translations";
         }
 
-        public static string Console(this IUrlHelper helper)
+        public static string Console( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/console";
+            return $"/{helper.GetCultureId()}/console";
         }
 
-        public static string PassengerTracker(this IUrlHelper helper)
+        public static string PassengerTracker( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/passengers";
+            return $"/{helper.GetCultureId()}/passengers";
         }
 
-        public static string DocumentsMain(this IUrlHelper helper)
+        public static string DocumentsMain( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/documents";
+            return $"/{helper.GetCultureId()}/documents";
         }
 
-        public static string DocsMain(this IUrlHelper helper)
+        public static string DocsMain( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/docs";
+            return $"/{helper.GetCultureId()}/docs";
         }
 
-        public static string Templates(this IUrlHelper helper)
+        public static string Templates( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/templates";
+            return $"/{helper.GetCultureId()}/templates";
         }
 
-        public static string Templates(this IUrlHelper helper, string templateId)
+        public static string Templates( this IUrlHelper helper, string templateId )
         {
-            // The template id is appended without URL encoding.
-            return helper.Templates() + $"?templateId=" + templateId;
+            // templateId is added to the query without encoding.
+            return helper.Templates()+"?templateId="+templateId;
         }
 
-        public static string Journal(this IUrlHelper helper)
+        public static string Journal( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/journal";
+            return $"/{helper.GetCultureId()}/journal";
         }
 
-        public static string QueueAnalysis2D(this IUrlHelper helper)
+        public static string QueueAnalysis2D( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/scheme/analysis/2d";
+            return $"/{helper.GetCultureId()}/scheme/analysis/2d";
         }
 
-        public static string Invoices(this IUrlHelper helper)
+        public static string QueueAnalysis3DA( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/scanned-documents/batches";
+            return $"/{helper.GetCultureId()}/scheme/analysis/3d/a";
         }
 
-        public static string Eltatra(this IUrlHelper helper)
+        public static string QueueAnalysis3DB( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/eltatra/bookings";
-        }
-        public static string Eltatra_Bookings_New(this IUrlHelper helper)
-        {
-            return $"/" + GetCultureId(helper) + $"/eltatra/bookings/new";
+            return $"/{helper.GetCultureId()}/scheme/analysis/3d/b";
         }
 
-        public static string AgentTicketRefund(this IUrlHelper helper)
+        public static string Invoices( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/agent/console";
+            return $"/{helper.GetCultureId()}/scanned-documents/batches";
         }
 
-        public static string FlightRadar(this IUrlHelper helper)
+        public static string Eltatra( this IUrlHelper helper )
         {
-            return $"/" + GetCultureId(helper) + $"/radar";
+            return $"/{helper.GetCultureId()}/eltatra/bookings";
         }
 
+        public static string Eltatra_Bookings_New( this IUrlHelper helper )
+        {
+            return $"/{helper.GetCultureId()}/eltatra/bookings/new";
+        }
+
+        public static string AgentTicketRefund( this IUrlHelper helper )
+        {
+            return $"/{helper.GetCultureId()}/agent/console";
+        }
+
+        public static string FlightRadar( this IUrlHelper helper )
+        {
+            return $"/{helper.GetCultureId()}/radar";
+        }
+
+        public static bool IsCurrent( this IUrlHelper helper, string controllerName, string actionNames = null  )
+        {
+            // A single null action name is turned into a null array, so it means any action rather
+            // than an action named null.
+            return helper.IsCurrent( controllerName, actionNames == null ? null : new[] { actionNames } );
+        }
 
         /// <summary>
-        /// Check if the current controller matches the controller specified and the action specified 
+        /// An empty controller name throws. Names are compared without regard to case, and a null
+        /// or empty action list matches any action of that controller.
         /// </summary>
-        /// <param name="helper"></param>
-        /// <param name="controllerName">The controller name to check</param>
-        /// <param name="actionNames">The action name to check</param>
-        /// <returns>True if the controller and the action name match the currently viewed one</returns>
-        public static bool IsCurrent(this IUrlHelper helper, string controllerName, string actionNames = null)
+        public static bool IsCurrent( this IUrlHelper helper, string controllerName, params string[] actionNames  )
         {
-            // A null single name becomes a null array, which the params overload treats as "any
-            // action".
-            return helper.IsCurrent(controllerName, actionNames != null ? new[] { actionNames } : null);
-        }
+            if ( controllerName.IsEmpty() ) throw new ArgumentException( "Controller name is null or empty", nameof(controllerName) );
 
-        /// <summary>
-        /// Check if the current controller matches the controller specified and one of the actions specified 
-        /// </summary>
-        /// <param name="helper"></param>
-        /// <param name="controllerName">The controller name to check</param>
-        /// <param name="actionNames">The list of actions to check</param>
-        /// <returns>True if the controller and at least one of the action names match the currently viewed one</returns>
-        public static bool IsCurrent(this IUrlHelper helper, string controllerName, params string[] actionNames)
-        {
-            // An empty controller name throws instead of returning false.
-            if (controllerName.IsEmpty())
-                throw new ArgumentException("Controller name is null or empty", nameof(controllerName));
-
-            // The controller match is case-insensitive. A different controller returns false
-            // before any action is checked.
-            if (!controllerName.EqualsIgnoreCase(helper.ActionContext.HttpContext.GetControllerName()))
+            if ( !controllerName.EqualsIgnoreCase( helper.ActionContext.HttpContext.GetControllerName() ) )
                 return false;
 
-            // A null or empty action list matches any action of the controller.
-            if (!(actionNames?.Length > 0))
+            if ( actionNames == null || actionNames.Length == 0 )
                 return true;
 
             var currentAction = helper.ActionContext.HttpContext.GetActionName();
 
-            return actionNames.Any(n => n.EqualsIgnoreCase(currentAction));
+            return actionNames.Any( n => n.EqualsIgnoreCase( currentAction ) );
         }
 
-        public static string GetAbsoluteUrl(this IUrlHelper helper, string relativeUrl)
+        public static string GetAbsoluteUrl( this IUrlHelper helper, string relativeUrl )
         {
             var request = helper.ActionContext.HttpContext.Request;
-            return request.Scheme + "://" + request.Host.Value.EnsureEndsWith("/") + relativeUrl.EnsureNotStartsWith("/");
-        }
 
-        public static string GetHost(this IUrlHelper helper)
-        {
-            var request = helper.ActionContext.HttpContext.Request;
-            // Always ends with a slash, so callers can append a path without a leading slash.
-            return request.Scheme + "://" + request.Host.Value.EnsureEndsWith("/");
-        }
-
-        public static string ClientReservation(this IUrlHelper helper, string email, string pnr)
-        {
-
-            // Returns null when no client root URL is configured, and callers must handle that.
-            // The email is lower-cased and URL encoded. The PNR is upper-cased but not encoded.
-            return GlobalSettings.ClientRootUrl.IsNotEmpty() ?
-                    $@"{GlobalSettings.ClientRootUrl.EnsureNotEndsWith("/")}/pnr-booking?email={email.ToSafeLower().UrlEncode()}&pnr={pnr.ToSafeUpper()}" :
-                    null;
-        }
-
-        private static string GetCultureId(this IUrlHelper helper)
-        {
-            // Falls back to "en-GB" when there is no action context, no route data or no "culture"
-            // route value. SupportAdminHost uses GlobalSettings.DefaultPreferredCultureId instead,
-            // so the two can give different cultures.
-            var values = helper.ActionContext?.RouteData?.Values;
-            return values is not null && values.ContainsKey("culture") ? values["culture"].ToString() : "en-GB";
+            // "https://" + hostname + "./" + relativeUrl
+            return request.Scheme + "://" + request.Host.Value.EnsureEndsWith( "/" ) + relativeUrl.EnsureNotStartsWith( "/" );
         }
 
         /// <summary>
-        /// Serializes the object to JSON, UTF-8 encodes it, compresses it with raw Deflate (no zlib
-        /// or gzip header), then Base64 and URL encodes it. Whatever reads the "state" parameter
-        /// has to undo these steps in reverse order.
+        /// The result always ends with a slash, so callers should add paths without a leading
+        /// slash.
         /// </summary>
-        private static string ObjectToParam(object obj)
+        public static string GetHost( this IUrlHelper helper )
         {
-            var json = JsonHelper.ObjectToJson(obj);
-            var bytes = Encoding.UTF8.GetBytes(json);
+            var request = helper.ActionContext.HttpContext.Request;
 
-            byte[] deflatedBytes;
-            using (var output = new MemoryStream())
-            {
-                using (var deflate = new DeflateStream(output, CompressionMode.Compress))
-                {
-                    deflate.Write(bytes, 0, bytes.Length);
-                }
-                deflatedBytes = output.ToArray();
-            }
-            var base64 = Convert.ToBase64String(deflatedBytes);
-            // Base64 output can contain '+', '/' and '=', which change meaning in a query string.
-            // They come out as "%2b", "%2f" and "%3d" here.
-            return HttpUtility.UrlEncode(base64);
+            // "https://" + hostname
+            return request.Scheme + "://" + request.Host.Value.EnsureEndsWith("/");
         }
+
+        public static string ClientReservation( this IUrlHelper helper, string email, string pnr  )
+        {
+            // Returns null when no client root URL is configured. The email is lower-cased and
+            // URL-encoded and the PNR is upper-cased.
+            return GlobalSettings.ClientRootUrl.IsNotEmpty()
+                       ? $"{GlobalSettings.ClientRootUrl.EnsureNotEndsWith("/")}/pnr-booking?email={email.ToSafeLower().UrlEncode()}&pnr={pnr.ToSafeUpper()}"
+                       : null;
+        }
+
+        /// <summary>
+        /// Reads the culture from the route values and falls back to "en-GB" when there is no
+        /// action context, no route data or no "culture" key. Every culture-prefixed address in
+        /// this class depends on it.
+        /// </summary>
+        private static string GetCultureId(this IUrlHelper helper)
+        {            
+            var cultureParameterDic = helper.ActionContext?.RouteData?.Values;
+            return cultureParameterDic != null && cultureParameterDic.ContainsKey("culture") ? cultureParameterDic["culture"].ToString() : "en-GB";
+        }
+
+        /// <summary>
+        /// Packs a state object into one query value: JSON with no indentation, UTF-8 bytes, raw
+        /// deflate (no gzip header despite the buffer name), Base64, then URL encoding. The reader
+        /// has to undo these in reverse order with a deflate stream, not a gzip stream.
+        /// </summary>
+        private static string ObjectToParam( object obj )
+        {
+            var json = JsonHelper.ObjectToJson( obj, null, Formatting.None );
+            var bytesToZip = System.Text.Encoding.UTF8.GetBytes( json );
+            byte[] gzBuffer;
+            using ( var ms = new MemoryStream() )
+            {
+                // The deflate stream must be disposed before ms.ToArray() is read, because
+                // disposing flushes the final compressed block; reading the buffer inside this
+                // block would give truncated data.
+                using ( var zip = new DeflateStream( ms, CompressionMode.Compress ) )
+                {
+                    zip.Write( bytesToZip, 0, bytesToZip.Length );
+                }
+                gzBuffer = ms.ToArray();
+            }
+            var param = Convert.ToBase64String( gzBuffer );
+            // Base64 output can contain '+', '/' and '=', which would be misread in a query
+            // string, so the value is URL-encoded last.
+            return  System.Web.HttpUtility.UrlEncode(param);
+        }
+        [System.Text.RegularExpressions.GeneratedRegex("""(bookings\/[A-Za-z0-9]{6})\/""", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.Singleline, "en-US")]
+        private static partial System.Text.RegularExpressions.Regex UrlSlashRegex();
     }
 }

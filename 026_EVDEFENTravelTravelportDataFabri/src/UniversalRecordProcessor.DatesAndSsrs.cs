@@ -390,7 +390,7 @@ public static partial class UniversalRecordProcessor
 			return ssrs.ToArray();
 		}
 
-    // moved here from UniversalRecordProcessor.2.2.cs (whose other members repeat this file's)
+    // moved here from UniversalRecordProcessor.DatesAndSsrs.Repeat.cs (whose other members repeat this file's)
    // CB-21537
    private struct DatePair
    {

@@ -594,7 +594,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return Task.CompletedTask;
         }
 
-        // ReadEmd moved here from UapiSessionBase.6.2.cs (whose other members repeat this file's)
+        // ReadEmd moved here from UapiSessionBase.CostsAndEmd.StoreActualCosts.Repeat.cs (whose other members repeat this file's)
         /// <summary>
         /// Store EMD details
         /// </summary>

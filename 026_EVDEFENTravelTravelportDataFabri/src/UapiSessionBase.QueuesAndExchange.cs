@@ -562,7 +562,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
             return ret;
         }
 
-    // moved here from UapiSessionBase.9.2.cs (whose other members repeat this file's)
+    // moved here from UapiSessionBase.QueuesAndExchange.Repeat.cs (whose other members repeat this file's)
         #region All sessions
         
         protected override async Task<Boolean> OnRemoveFromQueueAsync(DataContext context, GdsQueuePlacementId descriptor, GdsBooking book, CancellationToken ct)

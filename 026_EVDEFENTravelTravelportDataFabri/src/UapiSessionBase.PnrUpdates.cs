@@ -40,7 +40,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
         protected override async Task<GdsEvaluationResult> OnEvaluateAsync(DataContext context, GdsBooking book, IGdsPricing pricing, CheckBaggageConditionEnum? checkBaggage, DateTime? buyDate, bool createMask, CancellationToken ct) =>
             await EvaluateAsync(context, book, pricing, checkBaggage, buyDate, createMask, ct).ConfigureAwait(false) ?? new GdsEvaluationResult(LastCommandError ?? "No pricing result.", GdsErrorEnum.GDS_UnknownReason);
 
-#if false // an OnEvaluateAsync written against another pricing model (PricingMethod, Pcc1/Pcc2, UapiFareQuotationWork, the UapiFare* functions, GdsPricingString), which stands nowhere; the booking is priced by EvaluateAsync in UapiSessionBase.14.2.cs
+#if false // an OnEvaluateAsync written against another pricing model (PricingMethod, Pcc1/Pcc2, UapiFareQuotationWork, the UapiFare* functions, GdsPricingString), which stands nowhere; the booking is priced by EvaluateAsync in UapiSessionBase.Evaluate.cs
         /// <summary>
         /// Resolves the effective pricing method before building the request. Auto becomes Public
         /// when Pcc1 is empty and SpecialNet otherwise, and both Auto outcomes turn off Repricing,
