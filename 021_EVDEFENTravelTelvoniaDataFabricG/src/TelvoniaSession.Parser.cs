@@ -259,7 +259,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
             return rsItems;
         }
 
-#if false // called nowhere; reads another PNR reply format (PricingCurrency with rec_loc_targ/fare_target/opt_for_whole_route, as in an EDIFACT pricing reply) that the JallaNex PNRViewRS has not, through members that exist nowhere (GdsBooking.GDSCode/Modified, GetCurrentSegmentList, CheckIfWholeTravellungRoute, AddFixedPQ, Processor); the Flx stored-fare reading stands in TelvoniaSession.23.cs
+#if false // called nowhere; reads another PNR reply format (PricingCurrency with rec_loc_targ/fare_target/opt_for_whole_route, as in an EDIFACT pricing reply) that the JallaNex PNRViewRS has not, through members that exist nowhere (GdsBooking.GDSCode/Modified, GetCurrentSegmentList, CheckIfWholeTravellungRoute, AddFixedPQ, Processor); the Flx stored-fare reading stands in TelvoniaSession.FlxFillPQs.cs
         private async Task<EVDEFEN.Travel.DataFabric.GdsFixedPQ[]> FlxFillPQsFromPricingCurrency(DataContext context, EVDEFEN.Travel.DataFabric.GdsBooking book,
             DateTime? utcPqCreationDateWorkAround, SoapWebServices.Telvonia.JallaNex.PNRViewRS response,
             CancellationToken ct)

@@ -87,7 +87,7 @@ namespace EVDEFEN.API.Internal
             FindBetterValueConditions conditions,
             CancellationToken ct);
 
-#if false // repeat of FindBetterValueAsync in GdsSessionOptimization.4.cs (written for another generation: overrides nothing, calls OnFindBetterValueAsync that exists nowhere); callers use the .4.cs form
+#if false // repeat of FindBetterValueAsync in GdsSessionOptimization.FindBetterValue.cs (written for another generation: overrides nothing, calls OnFindBetterValueAsync that exists nowhere); callers use the FindBetterValue.cs form
         public override async Task<FindBetterValueResult> FindBetterValueAsync(
             DataContext context, GdsBooking book, SchemeInstance instance, GdsBookingOptimizationData data,
             GdsPricingSolution pricingSolution,

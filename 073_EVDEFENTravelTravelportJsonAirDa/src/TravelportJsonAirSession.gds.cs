@@ -170,7 +170,7 @@ carrierCodes);
             }
         }       
 
-#if TPJSON_RESHOP_GDS_MODEL // older generation of NdcOrderReshopFlightSpecificAsync (TravelportJsonAirSession.16.cs), called nowhere; its GDS model (IDPair, GdsTypeEnum.Apollo/Worldspan, GDSSplitCriteriaLeg, SearchCondition, FlightDescriptor(Location, Location), Vendor) exists nowhere
+#if TPJSON_RESHOP_GDS_MODEL // older generation of NdcOrderReshopFlightSpecificAsync (TravelportJsonAirSession.OrderReshop.cs), called nowhere; its GDS model (IDPair, GdsTypeEnum.Apollo/Worldspan, GDSSplitCriteriaLeg, SearchCondition, FlightDescriptor(Location, Location), Vendor) exists nowhere
         public async Task<NdcReShopOrderResult> NdcAirShoppingForReshoppingAsync(
             DataContext context,
             string workbenchId,

@@ -1,85 +1,86 @@
-using Microsoft.Extensions.DependencyInjection;
-using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.Json.Nodes;
+
+using Microsoft.Extensions.DependencyInjection;
+
+using Newtonsoft.Json.Linq;
+
 using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Security;
 using EVDEFEN.Security.Extensions;
 using EVDEFEN.Web.TravelAdmin.Services.Users;
 
+
 namespace EVDEFEN.Web.Services.Journal
 {
-    public static class JournalEntityService
+  public static class JournalEntityService
+  {
+    /// <summary>
+    /// Removes all properties from the <paramref name="sourceObject"/> matching <paramref name="propertiesToRemove"/>.
+    /// </summary>
+    public static JToken RemoveProperties(JToken sourceObject, String[] propertiesToRemove)
     {
-        /// <summary>
-        /// Removes an array of properties.
-        /// Nested properties are allowed, but others that match nested names still can't be removed.
-        /// </summary>
-        public static JToken RemoveProperties(JToken sourceObject, string[] propertiesToRemove)
-        {
-            // Only a JObject root is accepted, and the exception text includes the whole token.
-            if (sourceObject is not JObject jobj)
-                throw new Exception("JObject is expected: " + sourceObject.ToString());
+      // Only objects are accepted; a bare array or value at the root throws.
+      if (!(sourceObject is JObject))
+        throw new Exception($"JObject is expected: {sourceObject}");
 
-            var remList = new List<JToken>();
-            foreach (var child in sourceObject.Children())
+      var propertiesToRemoveSource = new List<JToken> ();
+      // The children are copied to a list before the loop so the walk does not run over the live
+      // collection.
+      var childrenList = sourceObject.Children (). ToList (); 
+
+      // Every child of a JObject is a JProperty, so this cast holds.
+      foreach (JProperty childObject in childrenList)
+      {
+        switch (childObject.Value)
+        {
+          case JArray:
+            // Arrays are walked one level deep for objects; scalars and nested arrays inside the
+            // array are skipped.
+            foreach (JToken childToken in (JArray) childObject.Value)
             {
-                if (child is not JProperty prop) continue;
+              if (!(childToken is JObject))
+                continue;
 
-                var propValue = prop.Value;
-                // Recursion reaches objects nested in properties and objects inside arrays. Array
-                // items that are not objects, including nested arrays, are skipped.
-                if (propValue is JArray jArr)
-                {
-                    // array
-                    foreach (var item in jArr)
-                    {
-                        if (item is not JObject ji) continue;
-
-                        _ = RemoveProperties(ji, propertiesToRemove);
-                    }
-                }
-                else switch (propValue)
-                    {
-                        case JObject jo:
-                            _ = RemoveProperties(jo, propertiesToRemove);
-                            break;
-                    default:
-                        break;
-                }
-
-                // The name is lowercased before lookup, so entries in propertiesToRemove must be
-                // lowercase. A JSON property "Password" matches the entry "password" but never the
-                // entry "Password". A matching property whose value is an object has already been
-                // cleaned and is then removed as a whole.
-                if (propertiesToRemove.Contains(prop.Name.ToLowerInvariant()))
-                    remList.Add(child);
+              RemoveProperties (childToken, propertiesToRemove);
             }
+            break;
 
-            // Removal waits until the loop ends so the child sequence does not change while it is
-            // being enumerated. The object is modified in place, and the same instance is
-            // returned.
-            remList.ForEach(x => x.Remove());
-
-            var result = sourceObject;
-            return result;
+          case JObject:
+            RemoveProperties (childObject.Value, propertiesToRemove);
+            break;
         }
 
-        /// <summary>
-        /// Returns a human-readable user name
-        /// </summary>
-        public static string GetUserFullName(string userName, DataContext context)
-        {
-            // Each call creates its own scope and disposes it on return.
-            using var scope = ServiceActivator.GetScope();
-            var userSvc = scope.ServiceProvider.GetService<IUserService>();
-            var userFound = userSvc.FindUserByLogin(userName, context);
+        // Names are lower-cased before the lookup, so entries in propertiesToRemove must be lower
+        // case to match.
+        if (propertiesToRemove.Contains(childObject.Name.ToLowerInvariant()))
+          propertiesToRemoveSource.Add (childObject);
+      }
 
-            // Falls back to the login name when no user is found or the full name is null.
-            return userFound?.GetFullName() ?? userName;
-        }
+      // Removal is deferred until after the loop, because removing inside the foreach would change
+      // the tree while it is being walked.
+      propertiesToRemoveSource.ForEach(n => n.Remove());
+
+      return sourceObject;
     }
+
+
+    /// <summary>
+    /// Gets the full name of the user with the specified login, or the login itself when no such user is found.
+    /// </summary>
+    public static String GetUserFullName(String userName, DataContext context)
+    {
+      // The scope is disposed on return, so the user service must not be kept beyond this call.
+      using (var scope = ServiceActivator.GetScope())
+      {
+        var userService = scope.ServiceProvider.GetService<IUserService>();
+
+        var user = userService.FindUserByLogin(userName, context);
+        // Falls back to the login when no user is found or the full name is null.
+        return user?.GetFullName() ?? userName;
+      }
+    }
+  }
 }

@@ -1,8 +1,12 @@
 using System.Security.Claims;
+
 using BelbeRix;
 
 namespace EVDEFEN.Web.TravelAdmin.Services.Extensions
 {
+    /// <summary>
+    /// Claim lookups return null for a null principal or missing claim.
+    /// </summary>
     public static class ClaimsPrincipalExtensions
     {
         public static string GetName(this ClaimsPrincipal claimsPrincipal)
@@ -15,35 +19,33 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Extensions
             return GetClaim(claimsPrincipal, ClaimTypes.Email);
         }
 
-        /// <summary>
-        /// Null parts concatenate as empty strings, so the result is trimmed of the separator space
-        /// when one part is missing.
-        /// </summary>
         public static string GetFullName(this ClaimsPrincipal claimsPrincipal)
         {
-            var givenName = GetClaim(claimsPrincipal, ClaimTypes.GivenName);
-            var surname = GetClaim(claimsPrincipal, ClaimTypes.Surname);
-            var result = (givenName + " " + surname).SafeTrim();
-            return result;
+            string firstName = GetClaim(claimsPrincipal, ClaimTypes.GivenName);
+            string lastName = GetClaim(claimsPrincipal, ClaimTypes.Surname);
+
+            // With one name missing, trimming removes the stray space; with both missing, the
+            // result is whatever SafeTrim makes of " ".
+            return (firstName + " " + lastName).SafeTrim();
         }
 
         /// <summary>
-        /// Returns the first claim of that type across all identities in order. Null for a null
-        /// principal or a missing claim.
+        /// Returns the first matching claim across all identities; later duplicates are ignored.
         /// </summary>
         private static string GetClaim(ClaimsPrincipal claimsPrincipal, string claimType)
         {
             if (claimsPrincipal == null)
                 return null;
 
-            foreach (var identity in claimsPrincipal.Identities)
+            foreach (var claimsIdentity in claimsPrincipal.Identities)
             {
-                foreach (var claim in identity.Claims)
+                foreach (Claim claim in claimsIdentity.Claims)
                 {
                     if (claim.Type == claimType)
                         return claim.Value;
                 }
             }
+
             return null;
         }
     }

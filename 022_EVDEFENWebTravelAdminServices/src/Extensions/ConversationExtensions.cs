@@ -7,16 +7,23 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Extensions
     public static class ConversationExtensions
     {
         /// <summary>
-        /// Editable only when there is no lock by another user, no other responsible user, and no
-        /// closed or cancelled status. Names compare ignoring case; empty lock or responsible names
-        /// impose no limit.
+        /// Editable only when the conversation is neither locked nor assigned to someone else
+        /// (names compared case-insensitively) and is not Done or Deleted.
         /// </summary>
         public static bool IsMessagesEditableByUser(this Conversation conversation, string userName)
         {
-            if (conversation == null) return false;
-            if (conversation.LockUserName.IsNotEmpty() && !conversation.LockUserName.EqualsIgnoreCase(userName)) return false;
-            if (conversation.ResponsibleUserName.IsNotEmpty() && !conversation.ResponsibleUserName.EqualsIgnoreCase(userName)) return false;
-            if (conversation.HasStatus(IssueStatusEnum.Close) || conversation.HasStatus(IssueStatusEnum.Cansel)) return false;
+            if (conversation == null)
+                return false;
+
+            if (StringExtender.IsNotEmpty(conversation.LockUserName) && !StringExtender.EqualsIgnoreCase(conversation.LockUserName, userName))
+                return false;
+
+            if (StringExtender.IsNotEmpty(conversation.ResponsibleUserName) && !StringExtender.EqualsIgnoreCase(conversation.ResponsibleUserName, userName))
+                return false;
+
+            if (HasStatus(conversation, IssueStatusEnum.Done) || HasStatus(conversation, IssueStatusEnum.Deleted))
+                return false;
+
             return true;
         }
 
@@ -24,7 +31,9 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Extensions
         {
             if (conversation == null)
                 return false;
-            // Status is a flags value. HasFlag is true when every bit of the given status is set.
+
+            // HasFlag treats Status as a flags value, so a combined status matches each flag it
+            // contains.
             return conversation.Status.HasFlag(status);
         }
     }

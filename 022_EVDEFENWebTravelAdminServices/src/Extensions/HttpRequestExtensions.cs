@@ -1,4 +1,7 @@
+using System.Linq;
+
 using Microsoft.AspNetCore.Http;
+
 using BelbeRix;
 using BelbeRix.Web;
 
@@ -8,18 +11,21 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Extensions
     {
         private const string RequestedWithHeader = "X-Requested-With";
         private const string XmlHttpRequest = "XMLHttpRequest";
-        readonly static string[] _localConfigurations = ["admin", "my"];
 
+        /// <summary>
+        /// Returns true if the request is an ajax request. Throws if the request object is null.
+        /// </summary>
+        /// <param name="request">The request</param>
         public static bool IsAjaxRequest(this HttpRequest request)
         {
-            if (request is null)
+            // Throws on a null request rather than returning false.
+            if (request == null)
             {
-                throw new ArgumentNullException(nameof(request));
+                throw new ArgumentNullException("request");
             }
 
-            if (request.Headers is not null)
+            if (request.Headers != null)
             {
-                // True only when the header equals "XMLHttpRequest" exactly.
                 return request.Headers[RequestedWithHeader] == XmlHttpRequest;
             }
 
@@ -29,32 +35,30 @@ namespace EVDEFEN.Web.TravelAdmin.Services.Extensions
         public static string GetSiteUrl(this HttpRequest request)
         {
             string scheme = GetScheme();
-
             string appName = Utils.GetAppName();
+            string domainName = GetBaseDomain(request);
 
-            string baseDomain = request.GetBaseDomain();
-
-            return $"{scheme}://{appName}.{baseDomain.EnsureNotStartsWith(".").EnsureNotEndsWith("/")}";
+            return $"{scheme}://{appName}.{domainName.EnsureNotStartsWith(".").EnsureNotEndsWith("/")}";
         }
 
         private static string GetScheme()
         {
-            string instance = Environment.GetEnvironmentVariable("TG_INSTANCE");
-
-            // Only instances "admin" and "my" (any case) get http. Every other value gets https.
-            return _localConfigurations.Contains(instance.ToSafeLower()) ? "http" : "https";
+            // Local instances "admin" and "my" use http; every other value, including an unset
+            // variable, uses https.
+            string instanceName = Environment.GetEnvironmentVariable("TG_INSTANCE");
+            return _localConfigurations.Contains(instanceName.ToSafeLower()) ? "http" : "https";
         }
 
         private static string GetBaseDomain(this HttpRequest request)
         {
-            // Host.Value includes the port when present. "a.b.example.com" keeps "example.com",
-            // and hosts with two or fewer labels are kept whole.
-            string[] hostSegments = request.Host.Value.Split(".");
-
-            if (hostSegments.Length > 2)
-                hostSegments = hostSegments.Skip(hostSegments.Length - 2).ToArray();
-
-            return hostSegments.JoinString(".");
+            // Keeps only the last two host labels, e.g. "a.b.example.com" becomes "example.com";
+            // any port stays attached to the last label.
+            string[] urlParts = request.Host.Value.Split(".");
+            if (urlParts.Length > 2)
+                urlParts = urlParts.Skip(urlParts.Length - 2).ToArray();
+            return urlParts.JoinString(".");
         }
+
+        private static readonly string[] _localConfigurations = new string[] { "admin", "my" };
     }
 }

@@ -1,83 +1,71 @@
-namespace EVDEFEN.Travel.Sabre.History {
+using System.Linq;
+using System.Text;
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric.Gds;
 
-    using DataFabric;
-    using BrivoLio;
-    using System.Threading.Tasks;
-    using System.Threading;
-
+namespace EVDEFEN.Travel.Sabre.History
+{
     /// <summary>
-    /// WC command on Sabre session
+    /// History entry for an error on the WC command; it stores the raw reply and the error text.
     /// </summary>
-    public class HistoryEventWcError : EVDEFEN.Processor.History.HistoryItemBase
+    public class HistoryEventWcError : HistoryItemBase
     {
-
-        /// <summary>
-        /// Shared by the constructor and RecordAsync. The WC no-success (11011) and result (11012)
-        /// events use different Ids.
-        /// </summary>
         private const int Id = 11010;
-        private const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.CommandTransaction;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BookingAction;
 
-        public class Data
+        public HistoryEventWcError() : base(Id, ItemClass,SpecialIndicatorEnum.None)
         {
-            /// <summary>
-            /// HE sent to Sabre
-            /// </summary>
-            public string Answer { get; set; }
-
-            /// <summary>
-            /// Error (if any)
-            /// </summary>
-            public string Error { get; set; }
         }
 
-        public HistoryEventWcError()
-            : base(Id, ItemClass, DataFabric.History.SpecialIndicatorEnum.None)
-        { }
-
         /// <summary>
-        /// Record this history event.
+        /// Unlike the FastRecord entries, this uses Record and returns the created HistoryEvent to
+        /// the caller.
         /// </summary>
-        /// <param name="context">Database context.</param>
-        /// <param name="gdsSession">GDS session.</param>
-        /// <param name="answer">HE sent to Sabre</param>
-        /// <param name="error">Error (if any)</param>
-        public static Task<EVDEFEN.Processor.History.HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string answer, string error, CancellationToken ct = default)
+        public static HistoryEvent Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string answer,
+            string error)
         {
-            // There is only an async path. It goes through RecordAsync rather than FastRecordAsync
-            // and returns the created HistoryEvent. ct defaults when omitted.
-            return RecordAsync(
+            return Record(
                 context,
                 Id,
                 ItemClass,
                 gdsSession,
-                new Data()
+                new Data
                 {
                     Answer = answer,
                     Error = error
-                }, ct);
+                });
         }
 
-        public override string ShowTitle(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
-            // Fixed title that does not depend on the payload.
             return "Error on WC command";
         }
 
-        public override string ShowDetails(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
-
             if (data == null) return null;
+            var sb = new StringBuilder();
 
-            System.Text.StringBuilder details = new System.Text.StringBuilder();
-            // These checks test for null only. An empty Error still writes an "Error: " line, and
-            // the error always comes before the reply.
-            if (data.Error != null) details.Append("Error: ").AppendLine(data.Error);
-            if (data.Answer != null) details.AppendLine("WC command reply:").AppendLine(data.Answer);
+            // Only null is tested here, so an empty or whitespace error still prints an "Error: "
+            // line.
+            if (data.Error != null) sb.Append("Error: ").AppendLine(data.Error);
 
-            // When both fields are null this is an empty string, not null.
-            return details.ToString();
+            if (data.Answer != null) sb.AppendLine("WC command reply:").AppendLine(data.Answer);
+                
+            // Returns an empty string, not null, when both fields are null.
+            return sb.ToString();
+        }
+
+        public class Data
+        {
+            public string Answer { get; set; }
+            public string Error { get; set; }
         }
     }
 }

@@ -1,94 +1,82 @@
-namespace EVDEFEN.Travel.Sabre.History {
+using System.Linq;
+using System.Text;
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.DataFabric;
 
-    using DataFabric;
-    using BrivoLio;
-    using System.Linq;
-    using System.Threading.Tasks;
-    using System.Threading;
-
+namespace EVDEFEN.Travel.Sabre.History
+{
     /// <summary>
-    /// WC command on Sabre session
+    /// History entry for a WC command that did not succeed; segments are stored as readable text,
+    /// not as segment objects.
     /// </summary>
-    public class HistoryEventWcNoSuccess : EVDEFEN.Processor.History.HistoryItemBase
+    public class HistoryEventWcNoSuccess : HistoryItemBase
     {
-
-        /// <summary>
-        /// Filed under CommandTransaction like the WC error event. The WC result event uses
-        /// ConversationInfo instead.
-        /// </summary>
         private const int Id = 11011;
-        private const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.CommandTransaction;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.BookingAction;
 
-        public class Data
+        public HistoryEventWcNoSuccess() : base(Id, ItemClass,SpecialIndicatorEnum.None)
         {
-            /// <summary>
-            /// HE sent to Sabre.
-            /// </summary>
-            public string Answer { get; set; }
-
-            /// <summary>
-            /// Segments which were recognized.
-            /// </summary>
-            public string[] Segments { get; set; }
         }
 
-        public HistoryEventWcNoSuccess()
-            : base(Id, ItemClass, DataFabric.History.SpecialIndicatorEnum.None)
-        { }
-
         /// <summary>
-        /// Record this history event.
+        /// Returns the created HistoryEvent, unlike the FastRecord entries.
         /// </summary>
-        /// <param name="context">Database context.</param>
-        /// <param name="gdsSession">GDS session.</param>
-        /// <param name="answer">HE sent to Sabre answer.</param>
-        /// <param name="segments">Segments which were recognized.</param>
-        public static Task<EVDEFEN.Processor.History.HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string answer, GdsFlightSegment[] segments, CancellationToken ct = default)
+        public static HistoryEvent Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string answer,
+            GdsFlightSegment[] segments)
         {
-            // Segments become text at record time via ToHumanString(false), so showing them never
-            // needs the segment type. Null entries are dropped, and a null array stays null.
-            return RecordAsync(
+            return Record(
                 context,
                 Id,
                 ItemClass,
                 gdsSession,
-                new Data()
+                new Data
                 {
                     Answer = answer,
-                    Segments = segments?.Where(x => x != null).Select(x => x.ToHumanString(false)).ToArray()
-                }, ct);
+                    Segments = segments?
+                        .Where(x => x != null)
+                        .Select(x => x.ToHumanString(false))
+                        .ToArray()
+                });
         }
 
-        public override string ShowTitle(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             return "No success on WC command";
         }
 
-        public override string ShowDetails(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
-
             if (data == null) return null;
+            var sb = new StringBuilder();
 
-            System.Text.StringBuilder details = new System.Text.StringBuilder();
-            // A non-null but empty array still prints the heading followed by a blank line.
+            // An empty array still prints the heading and a blank line; only null skips the block.
             if (data.Segments != null)
             {
-                details.AppendLine("Result segments:");
-                foreach (var segment in data.Segments)
+                sb.AppendLine("Result segments:");
+                foreach (var seg in data.Segments)
                 {
-                    details.AppendLine(segment);
+                    sb.AppendLine(seg);
                 }
-
-                // The blank line separates the segment list from the reply that follows.
-                details.AppendLine();
+                sb.AppendLine();
             }
 
-            // The reply is always written last and only when it is non-null. An event with neither
-            // field shows an empty string.
-            if (data.Answer != null) details.AppendLine("WC command reply:").AppendLine(data.Answer);
+            if (data.Answer != null) sb.AppendLine("WC command reply:").AppendLine(data.Answer);
+                
+            // Returns an empty string, not null, when both the segments and the reply are null.
+            return sb.ToString();
+        }
 
-            return details.ToString();
+        public class Data
+        {
+            public string Answer { get; set; }
+            public string[] Segments { get; set; }
         }
     }
 }

@@ -1,93 +1,81 @@
-namespace EVDEFEN.Travel.Sabre.History {
+using System.Linq;
+using System.Text;
+using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.DataFabric;
 
-    using DataFabric;
-    using BrivoLio;
-    using System.Linq;
-    using System.Threading.Tasks;
-    using System.Threading;
-
+namespace EVDEFEN.Travel.Sabre.History
+{
     /// <summary>
-    /// WC command on Sabre session
+    /// Raw-class history entry holding the WC command reply and the resulting segments as readable
+    /// text.
     /// </summary>
-    public class HistoryEventWcResult : EVDEFEN.Processor.History.HistoryItemBase
+    public class HistoryEventWcResult : HistoryItemBase
     {
-
         private const int Id = 11012;
-        /// <summary>
-        /// Filed under ConversationInfo, while the WC error and no-success events use
-        /// CommandTransaction.
-        /// </summary>
-        private const DataFabric.History.WorkHistoryItemClassEnum ItemClass = DataFabric.History.WorkHistoryItemClassEnum.ConversationInfo;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Raw;
 
-        public class Data
+        public HistoryEventWcResult() : base(Id, ItemClass,SpecialIndicatorEnum.None)
         {
-            /// <summary>
-            /// HE sent to Sabre
-            /// </summary>
-            public string Answer { get; set; }
-
-            /// <summary>
-            /// Segments which are recognized.
-            /// </summary>
-            public string[] Segments { get; set; }
         }
 
-        public HistoryEventWcResult()
-            : base(Id, ItemClass, DataFabric.History.SpecialIndicatorEnum.None)
-        { }
-
         /// <summary>
-        /// Record this history event.
+        /// Uses FastRecord, so nothing is returned, unlike the WC error and no-success entries.
         /// </summary>
-        /// <param name="context">Database context.</param>
-        /// <param name="gdsSession">GDS session.</param>
-        /// <param name="answer">HE sent to Sabre answer.</param>
-        /// <param name="segments">Segments which are recognized.</param>
-        public static Task RecordAsync(DataContext context, GdsSession gdsSession, string answer, GdsFlightSegment[] segments, CancellationToken ct)
+        public static void Record(
+            DataContext context,
+            GdsSession gdsSession,
+            string answer,
+            GdsFlightSegment[] segments)
         {
-            // Uses FastRecordAsync and returns a plain Task, unlike the no-success event, which
-            // returns the recorded HistoryEvent. Here ct has no default.
-            return FastRecordAsync(
+            FastRecord(
                 context,
                 Id,
                 ItemClass,
                 gdsSession,
-                new Data()
+                new Data
                 {
                     Answer = answer,
-                    Segments = segments?.Where(x => x != null).Select(x => x.ToHumanString(false)).ToArray()
-                }, ct);
+                    Segments = segments?
+                        .Where(x => x != null)
+                        .Select(x => x.ToHumanString(false))
+                        .ToArray()
+                });
         }
 
-        public override string ShowTitle(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
         {
             return "WC command result";
         }
 
-        public override string ShowDetails(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
         {
             var data = GetData<Data>(historyEvent);
-
             if (data == null) return null;
+            var sb = new StringBuilder();
 
-            System.Text.StringBuilder details = new System.Text.StringBuilder();
-            // An empty but non-null array still prints the heading and a blank line. A null array
-            // prints neither.
+            // An empty array still prints the heading followed by a blank line.
             if (data.Segments != null)
             {
-                details.AppendLine("Result segments:");
-                foreach (var segment in data.Segments)
+                sb.AppendLine("Result segments:");
+                foreach (var seg in data.Segments)
                 {
-                    details.AppendLine(segment);
+                    sb.AppendLine(seg);
                 }
-
-                details.AppendLine();
+                sb.AppendLine();
             }
 
-            if (data.Answer != null) details.AppendLine("WC command reply:").AppendLine(data.Answer);
+            if (data.Answer != null) sb.AppendLine("WC command reply:").AppendLine(data.Answer);
+                
+            return sb.ToString();
+        }
 
-            // When both fields are null this is an empty string rather than null.
-            return details.ToString();
+        public class Data
+        {
+            public string Answer { get; set; }
+            public string[] Segments { get; set; }
         }
     }
 }

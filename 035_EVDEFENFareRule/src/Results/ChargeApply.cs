@@ -1,20 +1,25 @@
-using System.Runtime.CompilerServices;
+using EVDEFEN.FareRule.Parser;
+using BelbeRix;
 
-[assembly: InternalsVisibleTo("FareRuleDevelop")]
-namespace EVDEFEN.FareRule.Results;
-
-/// <summary>
-/// Result without a penalty. Only the rule context, applies-to mode and selection logic reach the
-/// base.
-/// </summary>
-public class ChargeApply : Result
+namespace EVDEFEN.FareRule.Results
 {
-	public ChargeApply(ActionTypeEnum actionType, RuleContextEnum ruleContext, PenaltyAppliesToEnum? appliesMode, PenaltySelectionLogicEnum? selectionLogic) : base(ruleContext, null, appliesMode, selectionLogic)
-	{
-	}
+    /// <summary>
+    /// Carries only how a charge applies and how penalties are selected; no penalty is attached.
+    /// </summary>
+    public class ChargeApply : Result
+    {
+        public ChargeApply(
+            ActionTypeEnum actionType,
+            RuleContextEnum ruleContext,
+            PenaltyAppliesToEnum? appliesMode,
+            PenaltySelectionLogicEnum? selectionLogic)
+            : base(ruleContext, null, appliesMode, selectionLogic)
+        {
+        }
 
-	/// <summary>
-	/// A fixed 2000 is added to the base weight.
-	/// </summary>
-	public override int GetWeight() { return base.GetWeight() + 2000; }
+        /// <summary>
+        /// Adds 2000 to the base weight; actionType is accepted but not stored.
+        /// </summary>
+        public override int GetWeight() => base.GetWeight() + 2000;
+    }
 }

@@ -1,24 +1,26 @@
-using System.Runtime.CompilerServices;
 using System.Text;
 using Newtonsoft.Json;
-using EVDEFEN.Travel.DataFabric;
+using BrivoLio;
+using BelbeRix;
+using BelbeRix.Similar;
 
-[assembly: InternalsVisibleTo("FareRuleDevelop")]
-namespace EVDEFEN.FareRule.Results;
-
-[JsonObject("not_allowed")]
-public class NotAllowed : Penalty
+namespace EVDEFEN.FareRule.Results
 {
-    public override string ToString()
-    {
-        return "not allowed";
-    }
-
     /// <summary>
-    /// Ends with its own full stop and newline, unlike the other penalties.
+    /// JSON object id "not_allowed".
     /// </summary>
-    public override void BuildText(StringBuilder sb)
+    [JsonObject("not_allowed")]
+    public class NotAllowed : Penalty
     {
-        sb.AppendLine(" NOT ALLOWED.");
+        public override string ToString()
+        {
+            return "not allowed";
+        }
+
+        /// <summary>
+        /// Unlike other penalties this ends the line itself.
+        /// </summary>
+        public override void BuildText(StringBuilder sb)
+            => sb.AppendLine(" NOT ALLOWED.");
     }
 }

@@ -1,23 +1,26 @@
-using System.Runtime.CompilerServices;
 using System.Text;
 using Newtonsoft.Json;
+using BrivoLio;
+using BelbeRix;
+using BelbeRix.Similar;
 
-[assembly: InternalsVisibleTo("FareRuleDevelop")]
-namespace EVDEFEN.FareRule.Results;
-
-/// <summary>
-/// Fixed wording only. The penalty carries no data beyond the inherited FeeCollection.
-/// </summary>
-[JsonObject("oneway")]
-public class OneWayPenalty : Penalty
+namespace EVDEFEN.FareRule.Results
 {
-    public override string ToString()
+    /// <summary>
+    /// JSON object id "oneway"; the refund keeps the amount paid less the one-way fare.
+    /// </summary>
+    [JsonObject("oneway")]
+    public class OneWayPenalty : Penalty
     {
-        return "permitted less oneway applicable fare";
-    }
+        public override string ToString()
+        {
+            return "permitted less oneway applicable fare";
+        }
 
-    public override void BuildText(StringBuilder sb)
-    {
-        sb.Append(" permitted less oneway applicable fare");
+        /// <summary>
+        /// Text starts with a space so it follows the outcome header directly.
+        /// </summary>
+        public override void BuildText(StringBuilder sb)
+            => sb.Append(" permitted less oneway applicable fare");
     }
 }

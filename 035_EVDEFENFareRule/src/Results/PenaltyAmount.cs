@@ -1,82 +1,77 @@
+using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using Newtonsoft.Json;
 using BrivoLio;
+using BelbeRix;
 using BelbeRix.Similar;
-using EVDEFEN.Travel.DataFabric;
 
-[assembly: InternalsVisibleTo("FareRuleDevelop")]
-namespace EVDEFEN.FareRule.Results;
-
-/// <summary>
-/// Fixed penalty given as one or more money values. OneWayDeduction adds deduction of the one-way
-/// fare to the wording.
-/// </summary>
-public class PenaltyAmount : EffectivePenalty
+namespace EVDEFEN.FareRule.Results
 {
-    [JsonConstructor]
-    [System.Text.Json.Serialization.JsonConstructor]
-    public PenaltyAmount(MoneyValue[] values, bool oneWayDeduction)
+    /// <summary>
+    /// Fixed penalty in one or more currencies, optionally on top of the one-way fare deduction.
+    /// </summary>
+    public class PenaltyAmount : Penalty
     {
-        Values = values;
-        OneWayDeduction = oneWayDeduction;
-    }
+        [SimilarAttribute]
+        public MoneyValue[] Values { get; }
 
-    [Similar] public MoneyValue[] Values { get; }
+        [SimilarAttribute]
+        [Newtonsoft.Json.JsonProperty(DefaultValueHandling = DefaultValueHandling.Ignore)]
+        public bool OneWayDeduction { get; }
 
-    [Similar] 
-    [JsonProperty(DefaultValueHandling =  DefaultValueHandling.Ignore)]
-    public bool OneWayDeduction { get; }
-
-    public override string ToString()
-    {
-        // No values reads "unknown". A single value prints alone, without the one-way wording.
-        if (Values.Length == 0) return "unknown";
-
-        if (Values.Length == 1) return Values[0].ToString();
-
-        var array = Values.Select(x => x.ToString());
-        return OneWayDeduction
-            ? "permitted, deducting the one-way fare and a penalty of " + string.Join(", ", array)
-            : "permitted with penalty " + string.Join(", ", array);
-    }
-
-    public override int GetWeight()
-    {
-        // 15 plus all amounts summed as ints across currencies, with fractions dropped. Example:
-        // 50.9 and 30 give 10 + 5 + 50 + 30 = 95.
-        return base.GetWeight()
-               + 5 + Values.Sum(x => (int?)x.Amount ?? 0);
-    }
-
-    public override void BuildText(StringBuilder sb)
-    {
-        if (this.EffectiveAmount == null)
+        public PenaltyAmount(MoneyValue[] values, bool oneWayDeduction)
         {
-            // No trailing space here. The single-value branch adds one, and the list branch adds
-            // ": ".
-            sb.Append(OneWayDeduction ? " deducting the one-way fare and penalty of" : " with penalty of");
+            this.Values = values;
+            this.OneWayDeduction = oneWayDeduction;
         }
-        else
+
+        public override string ToString()
         {
-            sb.Append(OneWayDeduction ? " deducting the one-way fare and effective penalty of " : " with an effective penalty of ");
-            sb.Append(this.EffectiveAmount.ToMoneyString(MoneyStyles.Symbol)).Append(", derived from");
-        }
-        // Several values print as a comma-separated list after a colon.
-        if (this.Values.Length == 1)
-            sb.Append(' ').Append(this.Values[0].ToMoneyString(MoneyStyles.Symbol));
-        else
-        {
-            sb.Append(": ");
-            var first = true;
-            foreach (var value in this.Values)
+            // A single value returns just the amount and drops the one-way wording; no values
+            // gives "unknown".
+            if (this.Values.Length != 0)
             {
-                if (first)
-                    first = false;
+                if (this.Values.Length == 1)
+                    return this.Values[0].ToString();
+
+                IEnumerable<string> values = this.Values.Select(x => x.ToString());
+                if (this.OneWayDeduction)
+                    return "permitted, deducting the one-way fare and a penalty of " + string.Join(", ", values);
                 else
-                    sb.Append(", ");
-                sb.Append(value.ToMoneyString(MoneyStyles.Symbol));
+                    return "permitted with penalty " + string.Join(", ", values);
+            }
+            else return "unknown";
+        }
+
+        /// <summary>
+        /// Amounts are summed as int regardless of currency: 50 EUR and 60 USD give 10+5+110 = 125.
+        /// </summary>
+        public override int GetWeight() => base.GetWeight() + 5 + this.Values.Sum(x => ((int?)x.Amount) ?? 0);
+
+        public override void BuildText(StringBuilder sb)
+        {
+            if (this.OneWayDeduction)
+                sb.Append(" deducting the one-way fare and penalty of");
+            else
+            {
+                sb.Append(" with penalty");
+            }
+
+            // A single value goes inline; several are listed after a colon, separated by commas.
+            if (this.Values.Length == 1)
+                sb.Append(' ').Append(this.Values[0].ToMoneyString());
+            else
+            {
+                sb.Append(": ");
+                bool first = true;
+                foreach (MoneyValue value in this.Values)
+                {
+                    if (first) first = false;
+                    else sb.Append(", ");
+
+                    sb.Append(value.ToMoneyString());
+                }
             }
         }
     }

@@ -1,75 +1,75 @@
+using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using BrivoLio;
 using BelbeRix.Similar;
-using EVDEFEN.Travel.DataFabric;
 
-[assembly: InternalsVisibleTo("FareRuleDevelop")]
-namespace EVDEFEN.FareRule.Results;
-
-/// <summary>
-/// Penalty that is either a fixed amount or a percent, with Choose saying which applies.
-/// Refund.GetPenaltyAmount throws for this kind.
-/// </summary>
-public class PenaltyAmountAndPercent : Penalty
+namespace EVDEFEN.FareRule.Results
 {
-    [Similar]
-    public MoneyValue[] Values { get; }
-
-    [Similar]
-    public decimal Percent { get; }
-
-    [Similar]
-    public PenaltySelectionLogicEnum Choose { get; }
-
-    public PenaltyAmountAndPercent(MoneyValue[] values, decimal percent, PenaltySelectionLogicEnum choose)
+    /// <summary>
+    /// Penalty as an amount or a percent, with Choose saying which one to take.
+    /// </summary>
+    public class PenaltyAmountAndPercent : Penalty
     {
-        Values = values;
-        Percent = percent;
-        Choose = choose;
-    }
+        [SimilarAttribute]
+        public MoneyValue[] Values { get; }
 
-    public override string ToString()
-    {
-        // Null or empty Values reads "unknown".
-        if (Values is { Length: > 0 })
+        [SimilarAttribute]
+        public decimal Percent { get; }
+
+        [SimilarAttribute]
+        public PenaltySelectionLogicEnum Choose { get; }
+
+        public PenaltyAmountAndPercent(MoneyValue[] values, decimal percent, PenaltySelectionLogicEnum choose)
         {
-            if (Values.Length == 1) return $"permitted with penalty {Values[0]} or {Percent}%. Get {Choose}";
-            var array = Values.Select(x => x.ToString());
-            return "permitted with penalty " + string.Join(", ", array) + $" or {Percent}%. Get {Choose}";
+            this.Values = values;
+            this.Percent = percent;
+            this.Choose = choose;
         }
 
-        return "unknown";
-    }
-
-    public override int GetWeight()
-    {
-        // Null Values makes the whole sum null, so the weight becomes 0 rather than 15. Example:
-        // amounts 40 and 60 give 10 + 5 + 100 = 115.
-        return (base.GetWeight()
-               + 5 + Values?.Sum(x => (int?)x.Amount ?? 0)) ?? 0;
-    }
-
-    public override void BuildText(StringBuilder sb)
-    {
-        if (this.Values.Length == 1)
-            sb.Append(" with penalty ").Append(this.Values[0].ToMoneyString(MoneyStyles.Symbol));
-        else
+        public override string ToString()
         {
-            sb.Append(" with penalty: ");
-            var first = true;
-            foreach (var value in this.Values)
+
+            // A null or empty Values gives "unknown".
+            if (this.Values?.Length > 0)
             {
-                if (first)
-                    first = false;
-                else
-                    sb.Append(", ");
-                sb.Append(value.ToMoneyString(MoneyStyles.Symbol));
+                if (this.Values.Length == 1)
+                    return $"permitted with penalty {this.Values[0]} or {this.Percent}%. Get {this.Choose}";
+
+                IEnumerable<string> values = this.Values.Select(x => x.ToString());
+                return $"permitted with penalty {string.Join(", ", values)} or {this.Percent}%. Get {this.Choose}";
             }
+            else return "unknown";
         }
-        // Choose prints as its enum name, e.g. "... or 10%. Get Lowest".
-        sb.Append(" or ").Append(this.Percent).Append("%. Get ");
-        sb.Append(this.Choose);
+
+        /// <summary>
+        /// Null Values yields 0 overall, not 15, because ?? applies to the whole sum.
+        /// </summary>
+        public override int GetWeight()
+            => base.GetWeight() + 5 + this.Values?.Sum(x => ((int?)x.Amount) ?? 0) ?? 0;
+
+        public override void BuildText(StringBuilder sb)
+        {
+
+            // Values must be non-null here, unlike in ToString.
+            if (this.Values.Length == 1)
+                sb.Append(" with penalty ").Append(this.Values[0].ToMoneyString());
+            else
+            {
+                sb.Append(" with penalty: ");
+                bool first = true;
+                foreach (MoneyValue value in this.Values)
+                {
+                    if (first) first = false;
+                    else sb.Append(", ");
+
+                    sb.Append(value.ToMoneyString());
+                }
+            }
+
+            // For example " with penalty 100 EUR or 10%. Get Lowest".
+            sb.Append(" or ").Append(this.Percent).Append("%. Get ");
+            sb.Append(this.Choose);
+        }
     }
 }

@@ -1,39 +1,33 @@
-using System.Runtime.CompilerServices;
 using System.Text;
-using Newtonsoft.Json;
-using BrivoLio;
 using BelbeRix.Similar;
-using EVDEFEN.Travel.DataFabric;
 
-[assembly: InternalsVisibleTo("FareRuleDevelop")]
-namespace EVDEFEN.FareRule.Results;
-
-public class PenaltyPercent : EffectivePenalty
+namespace EVDEFEN.FareRule.Results
 {
-    [JsonConstructor]
-    [System.Text.Json.Serialization.JsonConstructor]
-    public PenaltyPercent(decimal percent) => Percent = percent;
-
-    [Similar] public decimal Percent { get; }
-
-    public override int GetWeight()
+    /// <summary>
+    /// Penalty as a percentage of the fare.
+    /// </summary>
+    public class PenaltyPercent : Penalty
     {
-        // The 5000 puts any percent penalty above amount penalties whose summed amounts stay below
-        // about 5000. Example: 25% weighs 10 + 5000 + 25 = 5035.
-        return base.GetWeight() + 5000 + (int)this.Percent;
-    }
+        [SimilarAttribute]
+        public decimal Percent { get; }
 
-    public override string ToString()
-    {
-        return $"permitted with penalty {Percent}%";
-    }
+        public PenaltyPercent(decimal percent)
+        {
+            this.Percent = percent;
+        }
 
-    public override void BuildText(StringBuilder sb)
-    {
-        // Once an effective amount is set, it is shown first, with the percent as its source.
-        if (this.EffectiveAmount == null)
-            sb.Append(" with penalty ").Append(this.Percent).Append('%');
-        else
-            sb.Append(" with an effective penalty of ").Append(this.EffectiveAmount.ToMoneyString(MoneyStyles.Symbol)).Append(", derived from ").Append(this.Percent).Append('%');
+        /// <summary>
+        /// The 5000 offset puts every percent above typical amount weights; 25.9% adds 25, as the
+        /// cast truncates.
+        /// </summary>
+        public override int GetWeight() => base.GetWeight() + 5000 + (int)(this.Percent);
+
+        public override string ToString()
+        {
+            return $"permitted with penalty {this.Percent}%";
+        }
+
+        public override void BuildText(StringBuilder sb)
+            => sb.Append(" with penalty ").Append(this.Percent).Append("%");
     }
 }

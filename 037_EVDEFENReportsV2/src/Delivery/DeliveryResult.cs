@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+
 namespace EVDEFEN.Reports.V2.Delivery
 {
     public class DeliveryResult
@@ -12,28 +13,30 @@ namespace EVDEFEN.Reports.V2.Delivery
         public DeliveryResult(string errorDescription)
         {
             IsOk = false;
-            ErrorDescriptions = [errorDescription];
+            ErrorDescriptions = new List<string>() { errorDescription };
         }
 
         /// <summary>
-        /// The message is kept even when isOk is true.
+        /// Unlike the one-argument form, this can carry a description while still reporting
+        /// success.
         /// </summary>
         public DeliveryResult(bool isOk, string errorDescription)
         {
             IsOk = isOk;
-            ErrorDescriptions = [errorDescription];
+            ErrorDescriptions = new List<string>() { errorDescription };
         }
 
         /// <summary>
-        /// Any failed parent makes this result failed. Messages are copied only when at least one
-        /// is non-blank, and then all of them are copied, blanks included.
+        /// Failure is sticky: once either side is not OK the combined result stays not OK.
         /// </summary>
         public void Attach(DeliveryResult parent)
         {
-            IsOk &= parent.IsOk;
-            if (parent.ErrorDescriptions?.Any(x => !string.IsNullOrWhiteSpace(x)) is true)
-            {
-                ErrorDescriptions ??= new List<string>();
+            IsOk = IsOk && parent.IsOk;
+            // Descriptions are copied only when at least one is non-blank, keeping the list null
+            // for results that carry nothing useful.
+            if (parent.ErrorDescriptions?.Any(x => !string.IsNullOrWhiteSpace(x)) == true) {
+                if (ErrorDescriptions == null)
+                    ErrorDescriptions = new List<string>();
                 ErrorDescriptions.AddRange(parent.ErrorDescriptions);
             }
         }

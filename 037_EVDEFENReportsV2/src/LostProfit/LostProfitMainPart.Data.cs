@@ -17,8 +17,8 @@ namespace EVDEFEN.Reports.V2.LostProfit
     /// <summary>
     /// The lost-profit report's data: per scheme, currency, GDS and office the profit that was
     /// possible in another office and not taken, the summary over all of them, and the sheets'
-    /// shared helpers. The fetch is in LostProfitMainPart.4.2.cs, the sheets in
-    /// LostProfitMainPart.3.2.cs.
+    /// shared helpers. The fetch is in LostProfitMainPart.FetchData.cs, the sheets in
+    /// LostProfitMainPart.GdsPages.cs.
     /// </summary>
     public partial class LostProfitMainPart : ReportPartBase
     {

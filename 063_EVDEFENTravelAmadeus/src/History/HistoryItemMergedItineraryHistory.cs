@@ -1,59 +1,40 @@
-using System.Threading;
-using System.Threading.Tasks;
-using BrivoLio;
-using BrivoLio.History;
-using EVDEFEN.Processor.History;
-using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
-using WebLogBase;
-
-namespace EVDEFEN.Travel.Amadeus.History;
-
-public class HistoryItemMergedItineraryHistory : HistoryItemBase
+namespace EVDEFEN.Travel.Amadeus.History
 {
     /// <summary>
-    /// The same constant goes to the base constructor and to FastRecordAsync, which keeps the two
-    /// in step.
+    /// Another entry type also uses item class 255, so only Id tells the two apart.
     /// </summary>
-    private const int Id = 13000;
-
-    private const WorkHistoryItemClassEnum ItemClass =
-        // ReSharper disable once StringLiteralTypo
-        WorkHistoryItemClassEnum.BFFIGF;
-
-    public HistoryItemMergedItineraryHistory() : base(Id, ItemClass, SpecialIndicatorEnum.None)
+    public class HistoryItemMergedItineraryHistory : EVDEFEN.Processor.History.HistoryItemBase
     {
-    }
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = (BrivoLio.History.WorkHistoryItemClassEnum)255;
+        /// <summary>
+        /// The constructor and Record share Id and ItemClass, so recorded events and this display
+        /// type stay paired.
+        /// </summary>
+        private const int Id = 13000;
 
-    public static Task RecordAsync(
-        DataContext context,
-        AmadeusSession session,
-        string parentPnr,
-        CancellationToken ct
-    )
-    {
-        return FastRecordAsync(
-            context,
-            Id,
-            ItemClass,
-            // ReSharper disable once PossiblyMistakenUseOfParamsMethod
-            combDescriptors: session,
-            // ReSharper disable once PossiblyMistakenUseOfParamsMethod
-            attrs: new Data { ParentPnr = parentPnr },
-            ct
-        );
-    }
+        public HistoryItemMergedItineraryHistory() : base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)
+        {
+        }
 
-    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
-    {
-        // If the stored data can't be read, data is null and the title becomes "Itinerary history
-        // merged with parent PNR ." with nothing before the period.
-        var data = GetData<Data>(historyEvent);
+        public static void Record(BrivoLio.DataContext context, EVDEFEN.Travel.Amadeus.DataFabric.Gds.AmadeusSession session, string parentPnr)
+        {
+            EVDEFEN.Processor.History.HistoryItemBase.FastRecord(context, Id, ItemClass, session, new Data
+            {
+                ParentPnr = parentPnr
+            });
+        }
 
-        return "Itinerary history merged with parent PNR " + data?.ParentPnr + ".";
-    }
+        public override string ShowTitle(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        {
+            var data = EVDEFEN.Processor.History.HistoryItemBase.GetData<Data>(historyEvent);
+            // If the event has no data, the null-conditional gives null and the title ends with an
+            // empty PNR instead of throwing.
+            return $"Itinerary history merged with parent PNR {data?.ParentPnr}.";
+        }
 
-    public class Data
-    {
-        public string ParentPnr { get; set; }
+        public class Data
+        {
+            public string ParentPnr { get; set; }
+        }
     }
 }

@@ -1,66 +1,44 @@
-using System.Threading;
-using System.Threading.Tasks;
-using BrivoLio;
-using BrivoLio.History;
-using EVDEFEN.Processor.History;
-using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
-using WebLogBase;
-
-namespace EVDEFEN.Travel.Amadeus.History;
-
-public class HistoryItemRestoreFopFromMepError : HistoryItemBase
+namespace EVDEFEN.Travel.Amadeus.History
 {
-    private const int Id = 13004;
-
-    /// <summary>
-    /// Unlike the merge and restore entries, this entry is classed ErrorNonFatal.
-    /// </summary>
-    private const WorkHistoryItemClassEnum ItemClass =
-        // ReSharper disable once StringLiteralTypo
-        WorkHistoryItemClassEnum.ErrorNonFatal;
-
-    public HistoryItemRestoreFopFromMepError() : base(Id, ItemClass, SpecialIndicatorEnum.None)
+    public class HistoryItemRestoreFopFromMepError : EVDEFEN.Processor.History.HistoryItemBase
     {
-    }
+        /// <summary>
+        /// This entry uses item class 10, unlike the other two, which use 255.
+        /// </summary>
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = (BrivoLio.History.WorkHistoryItemClassEnum)10;
+        private const int Id = 13004;
 
-    public static Task RecordAsync(
-        DataContext context,
-        AmadeusSession session,
-        string error,
-        CancellationToken ct
-    )
-    {
-        return FastRecordAsync(
-            context,
-            Id,
-            ItemClass,
-            // ReSharper disable once PossiblyMistakenUseOfParamsMethod
-            combDescriptors: session,
-            // ReSharper disable once PossiblyMistakenUseOfParamsMethod
-            attrs: new Data { Error = error },
-            ct
-        );
-    }
+        public HistoryItemRestoreFopFromMepError() : base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)
+        {
+        }
 
-    /// <summary>
-    /// The title is fixed, and the error text itself appears only in ShowDetails.
-    /// </summary>
-    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
-    {
-        return "Error while restoring FOP from MEP.";
-    }
+        /// <summary>
+        /// The error text is stored as given, with no trimming or checks.
+        /// </summary>
+        public static void Record(BrivoLio.DataContext context, EVDEFEN.Travel.Amadeus.DataFabric.Gds.AmadeusSession session, string error)
+        {
+            EVDEFEN.Processor.History.HistoryItemBase.FastRecord(context, Id, ItemClass, session, new Data
+            {
+                Error = error
+            });
+        }
 
-    public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
-    {
-        // Returns the stored error unchanged, or null when the data can't be read or no error was
-        // given.
-        var data = GetData<Data>(historyEvent);
+        public override string ShowTitle(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        {
+            return "Error while restoring FOP from MEP.";
+        }
 
-        return data?.Error;
-    }
+        public override string ShowDetails(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        {
+            var data = EVDEFEN.Processor.History.HistoryItemBase.GetData<Data>(historyEvent);
+            // The details are the raw error text. They are null when the event has no data or no
+            // error was recorded.
+            return data?.Error;
+        }
 
-    public class Data
-    {
-        public string Error { get; set; }
+        public class Data
+        {
+            public string Error { get; set; }
+        }
     }
 }

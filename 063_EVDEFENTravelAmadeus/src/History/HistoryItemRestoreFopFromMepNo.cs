@@ -1,5 +1,3 @@
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -8,24 +6,50 @@ using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
 namespace EVDEFEN.Travel.Amadeus.History;
 
 /// <summary>
-/// Recorded when there is no MEP to restore FOP from. The title is fixed, so the payload has no
-/// fields.
+/// History entry for when there is no MEP to restore the form of payment from. It stores an empty
+/// payload, so the fixed title is the whole message.
 /// </summary>
 public class HistoryItemRestoreFopFromMepNo : HistoryItemBase
 {
-	private const int Id = 13005;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Travel;
+	/// <summary>
+	/// This group of items uses Ids 13001 to 13013. Keep this one distinct from the others.
+	/// </summary>
+	private const Int32 Id = 13005;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
+
+	#region [Construction]
 
 	public HistoryItemRestoreFopFromMepNo() : base(Id, ItemClass)
 	{
 	}
 
-	public static Task RecordAsync(DataContext context, AmadeusSession session, CancellationToken ct)
-		=> FastRecordAsync(context, Id, ItemClass, session, new Data(), ct);
+	#endregion
 
-	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) => "No MEP to restore FOP.";
+	#region [Static]
+
+	public static void Record(DataContext context,
+		AmadeusSession                          session)
+	{
+		// FastRecord returns nothing, so callers cannot get the event back.
+		FastRecord(context, Id, ItemClass, session, new Data());
+	}
+
+	#endregion
+
+	#region [Overrides]
+
+	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+	{
+		return "No MEP to restore FOP.";
+	}
+
+	#endregion
+
+	#region [Data]
 
 	public class Data
 	{
 	}
+
+	#endregion
 }

@@ -1,5 +1,3 @@
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -8,24 +6,50 @@ using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
 namespace EVDEFEN.Travel.Amadeus.History;
 
 /// <summary>
-/// Success counterpart of HistoryItemRestoreFopFromMepNo, with its own Id. The title is fixed and
-/// the payload is empty.
+/// History entry for when the form of payment was restored from MEP. It has no payload and no
+/// details.
 /// </summary>
 public class HistoryItemRestoreFopFromMepOk : HistoryItemBase
 {
-	private const int Id = 13003;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Travel;
+	/// <summary>
+	/// Keep this Id distinct from the other 130xx history items.
+	/// </summary>
+	private const Int32 Id = 13003;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
+
+	#region [Construction]
 
 	public HistoryItemRestoreFopFromMepOk() : base(Id, ItemClass)
 	{
 	}
 
-	public static Task RecordAsync(DataContext context, AmadeusSession session, CancellationToken ct)
-		=> FastRecordAsync(context, Id, ItemClass, session, new Data(), ct);
+	#endregion
 
-	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) => "FOP restored from MEP";
+	#region [Static]
+
+	public static void Record(DataContext context,
+		AmadeusSession                          session)
+	{
+		// FastRecord returns nothing; use Record where a caller needs the event.
+		FastRecord(context, Id, ItemClass, session, new Data());
+	}
+
+	#endregion
+
+	#region [Overrides]
+
+	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+	{
+		return "FOP restored from MEP";
+	}
+
+	#endregion
+
+	#region [Data]
 
 	public class Data
 	{
 	}
+
+	#endregion
 }

@@ -1,44 +1,68 @@
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Amadeus.History;
 
+/// <summary>
+/// Error entry for HX segment status recovery. The session's last command error is stored as the
+/// details.
+/// </summary>
 public class HistoryItemRestoreHxSegmentNoAnswer : HistoryItemBase
 {
-	private const int Id = 13007;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+	private const Int32 Id = 13007;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
+
+	#region [Construction]
 
 	public HistoryItemRestoreHxSegmentNoAnswer() : base(Id, ItemClass)
 	{
 	}
 
-	/// <summary>
-	/// The error text is copied from LastCommandError when the event is recorded, so later commands
-	/// on the session do not change what is shown.
-	/// </summary>
-	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
-		=> RecordAsync(context, Id, ItemClass, gdsSession, new Data
+	#endregion
+
+	#region [Static]
+
+	public static HistoryEvent Record(DataContext context,
+		GdsSession                                 gdsSession)
+	{
+		// The error is read from the session when Record is called. It reflects whatever command
+		// ran last on that session at that moment.
+		var h = Record(context, Id, ItemClass, gdsSession, new Data
 		{
 			Error = gdsSession.LastCommandError
-		}, ct);
+		});
 
-	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) => "Error on HX segment status recover";
+		return h;
+	}
 
-	/// <summary>
-	/// Null when the payload is missing or no error was captured.
-	/// </summary>
+	#endregion
+
+	#region [Overrides]
+
+	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+	{
+		return "Error on HX segment status recover";
+	}
+
 	public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);
+
+		// This is null when the payload is absent, and then no details are shown.
 		return data?.Error;
 	}
 
+	#endregion
+
+	#region [Data]
+
 	public class Data
 	{
-		public string Error { get; set; }
+		public String Error { get; set; }
 	}
+
+	#endregion
 }

@@ -1,6 +1,4 @@
 using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using BelbeRix;
@@ -10,54 +8,83 @@ using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Amadeus.History;
 
+/// <summary>
+/// Entry for when the reply segment has no substitute for the requested booking class. It keeps the
+/// requested class and the reply segment.
+/// </summary>
 public class HistoryItemRestoreHxSegmentNoClassChange : HistoryItemBase
 {
-	private const int Id = 13008;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+	private const Int32 Id = 13008;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
+
+	#region [Construction]
 
 	public HistoryItemRestoreHxSegmentNoClassChange() : base(Id, ItemClass)
 	{
 	}
 
-	/// <summary>
-	/// Stores the segment as returned in the reply, together with the class that was asked for.
-	/// </summary>
-	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession,
-		CrypticAirSegmentReply segment, string requestedClass, CancellationToken ct = default)
-		=> RecordAsync(context, Id, ItemClass, gdsSession, new Data
-		{
-			RClass = requestedClass,
-			Segment = segment
-		}, ct);
+	#endregion
 
-	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) => "The segment does not have a class replacement for the requested one.";
+	#region [Static]
+
+	public static HistoryEvent Record(DataContext context,
+		GdsSession                                 gdsSession,
+		CrypticAirSegmentReply                     segment,
+		String                                     requestedClass)
+	{
+		var h = Record(context, Id, ItemClass, gdsSession, new Data
+		{
+			RClass  = requestedClass,
+			Segment = segment
+		});
+
+		return h;
+	}
+
+	#endregion
+
+	#region [Overrides]
+
+	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+	{
+		return "The segment does not have a class replacement for the requested one.";
+	}
 
 	public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);
 
-		// Without a segment nothing is shown, not even the requested class.
-		if(data?.Segment == null) return null;
+		// Without a segment there is no row to print, so details are omitted even if a requested
+		// class was stored.
+		if (data?.Segment == null) return null;
 
-		var strBuilder = new StringBuilder();
+		var b = new StringBuilder();
 
-		strBuilder.Append("Requested class: ").AppendLine(data.RClass);
+		b.Append("Requested class: ").AppendLine(data.RClass);
 
-		var table = new TextTable("Response segment", ["", "", "", "", ""]);
+		// The five untitled columns are segment number, booking class, route, departure date and
+		// departure time.
+		var tt = new TextTable("Response segment", new[] { "", "", "", "", "" });
 
-		// The route joins the two codes with no separator, so "ABC" and "DEF" print as "ABCDEF".
-		// The headers are blank, so column order is the only label.
-		table.Add(data.Segment.SegNumber.ToString(), data.Segment.BookingClass,
-			data.Segment.DepartureCode + data.Segment.ArrivalCode, data.Segment.DepartureDate, data.Segment.DepartureTime);
+		// The route joins the two codes with no separator. For example, "AAA" and "BBB" print as
+		// "AAABBB".
+		tt.Add(data.Segment.SegNumber.ToString(), data.Segment.BookingClass, data.Segment.DepartureCode + data.Segment.ArrivalCode,
+			data.Segment.DepartureDate, data.Segment.DepartureTime);
 
-		table.Print(strBuilder);
+		tt.Print(b);
 
-		return strBuilder.ToString();
+		return b.ToString();
 	}
+
+	#endregion
+
+	#region [Data]
 
 	public class Data
 	{
-		public string RClass { get; set; }
+		public String               RClass  { get; set; }
 		public CrypticAirSegmentReply Segment { get; set; }
 	}
+
+	#endregion
 }

@@ -1,59 +1,82 @@
 using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using BelbeRix;
 using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Amadeus.History;
 
 /// <summary>
-/// Stores the source segment itself so its details can still be printed when its class is missing.
+/// Entry for when the source segment carries no reservation class to recover with.
 /// </summary>
 public class HistoryItemRestoreHxSegmentNoClassInSource : HistoryItemBase
 {
-	private const int Id = 13013;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+	private const Int32 Id = 13013;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
+
+	#region [Construction]
 
 	public HistoryItemRestoreHxSegmentNoClassInSource() : base(Id, ItemClass)
 	{
 	}
 
-	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession,
-		GdsFlightSegment segment, CancellationToken ct = default)
-		=> RecordAsync(context, Id, ItemClass, gdsSession, new Data
+	#endregion
+
+	#region [Static]
+
+	public static HistoryEvent Record(DataContext context,
+		GdsSession                                 gdsSession,
+		GdsFlightSegment                           segment)
+	{
+		var h = Record(context, Id, ItemClass, gdsSession, new Data
 		{
 			Segment = segment
-		}, ct);
+		});
 
-	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) => "The initial segment does not have a class.";
+		return h;
+	}
+
+	#endregion
+
+	#region [Overrides]
+
+	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+	{
+		return "The initial segment does not have a class.";
+	}
 
 	public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);
 
-		// A missing payload or segment shows no details.
-		if(data?.Segment == null) return null;
+		// Details are shown only when a segment was stored.
+		if (data?.Segment == null) return null;
 
-		var strBuilder = new StringBuilder();
+		var b = new StringBuilder();
 
-		var table = new TextTable("The segment", ["", "", "", "", ""]);
+		var tt = new TextTable("The segment", new[] { "", "", "", "", "" });
 
-		// The class column is printed even though the title reports it missing. The route joins
-		// the two codes with no separator, as in the other segment entries.
-		table.Add(data.Segment.SegmentNumber.ToString(),
-			data.Segment.ReservationClassCode, data.Segment.DepartureCode + data.Segment.ArrivalCode, data.Segment.FlightNumber);
+		// The row holds segment number, reservation class, joined departure and arrival codes, and
+		// flight number.
+		tt.Add(data.Segment.SegmentNumber.ToString(), data.Segment.ReservationClassCode, data.Segment.DepartureCode + data.Segment.ArrivalCode,
+			data.Segment.FlightNumber);
 
-		table.Print(strBuilder);
+		tt.Print(b);
 
-		return strBuilder.ToString();
+		return b.ToString();
 	}
+
+	#endregion
+
+	#region [Data]
 
 	public class Data
 	{
 		public GdsFlightSegment Segment { get; set; }
 	}
+
+	#endregion
 }

@@ -1,50 +1,80 @@
 using System.Text;
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
+using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions.History;
 
 namespace EVDEFEN.Travel.Amadeus.History;
 
+/// <summary>
+/// Entry for when the new segment after HX recovery has the wrong reservation class. Both segments
+/// are kept for comparison.
+/// </summary>
 public class HistoryItemRestoreHxSegmentWrongClass : HistoryItemBase
 {
-	private const int Id = 13010;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+	private const Int32 Id = 13010;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
+
+	#region [Construction]
 
 	public HistoryItemRestoreHxSegmentWrongClass() : base(Id, ItemClass)
 	{
 	}
 
-	/// <summary>
-	/// The array order matters: the old segment comes first and the new one second, matching the
-	/// "Original and result segments" heading printed in ShowDetails.
-	/// </summary>
-	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession,
-		GdsFlightSegment oldSegment, GdsFlightSegment newSegment, CancellationToken ct = default)
-		=> RecordAsync(context, Id, ItemClass, gdsSession, new Data
+	#endregion
+
+	#region [Static]
+
+	public static HistoryEvent Record(DataContext context,
+		GdsSession                                 gdsSession,
+		GdsFlightSegment                           oldSegment,
+		GdsFlightSegment                           newSegment)
+	{
+		// The old segment comes first and the new one second, matching the "Original and result"
+		// heading printed in ShowDetails.
+		var h = Record(context, Id, ItemClass, gdsSession, new Data
 		{
 			Seg = FlightSegmentVisualizer.Create(new[] { oldSegment, newSegment }, false, false)
-		}, ct);
+		});
 
-	public override string ShowTitle(DataContext context, HistoryEvent historyEvent) => "Incorrect reservation class on new segment after HX segment status recover.";
+		return h;
+	}
+
+	#endregion
+
+	#region [Overrides]
+
+	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+	{
+		return "Incorrect reservation class on new segment after HX segment status recover.";
+	}
 
 	public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);
-		// Returns null rather than a bare heading when nothing was stored.
-		if(data?.Seg == null) return null;
-		var str = new StringBuilder();
-		str.AppendLine("Original and result segments:");
-		data.Seg.Print(str);
-		return str.ToString();
+
+		// If the payload or visualizer is missing, details are omitted.
+		if (data?.Seg == null) return null;
+
+		var b = new StringBuilder();
+
+		b.AppendLine("Original and result segments:");
+		data.Seg.Print(b);
+
+		return b.ToString();
 	}
+
+	#endregion
+
+	#region [Data]
 
 	public class Data
 	{
 		public FlightSegmentVisualizer Seg { get; set; }
 	}
+
+	#endregion
 }

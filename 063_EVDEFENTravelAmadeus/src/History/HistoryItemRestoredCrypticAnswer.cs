@@ -1,72 +1,62 @@
-using System.Threading;
-using System.Threading.Tasks;
-using BrivoLio;
-using BrivoLio.History;
-using EVDEFEN.Processor.History;
-using EVDEFEN.Travel.DataFabric.Gds;
-using WebLogBase;
+using System;
 
-namespace EVDEFEN.Travel.Amadeus.History;
-
-public class HistoryItemRestoredCrypticAnswer : HistoryItemBase
+namespace EVDEFEN.Travel.Amadeus.History
 {
-    private const int Id = 13006;
-
-    private const WorkHistoryItemClassEnum ItemClass =
-        // ReSharper disable once StringLiteralTypo
-        WorkHistoryItemClassEnum.BFFIGF;
-
-    public HistoryItemRestoredCrypticAnswer() : base(Id, ItemClass, SpecialIndicatorEnum.None)
+    public class HistoryItemRestoredCrypticAnswer : EVDEFEN.Processor.History.HistoryItemBase
     {
-    }
-
-    public static Task RecordAsync(
-        DataContext context,
-        GdsSession gdsSession,
-        string command,
-        string[] answer,
-        string[] restored,
-        CancellationToken ct
-    )
-    {
-        // gdsSession is dereferenced for GDSType, so a null session throws before anything is
-        // recorded.
-        return FastRecordAsync(
-            context,
-            Id,
-            ItemClass,
-            // ReSharper disable once PossiblyMistakenUseOfParamsMethod
-            combDescriptors: gdsSession,
-            // ReSharper disable once PossiblyMistakenUseOfParamsMethod
-            attrs: new Data { Gds = gdsSession.GDSType, Command = command, Answer = answer, Restored = restored },
-            ct
-        );
-    }
-
-    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
-    {
-        return "Restore cryptic answer from uAPI.";
-    }
-
-    public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
-    {
-        var data = GetData<Data>(historyEvent);
-
-        // Null means no details. Each array is joined with CRLF, so an Answer of ["A", "B"] shows
-        // as A, CRLF, B under "Received lines:".
-        return data == null
-            ? null
-            : $"Command: {data.Command}\nReceived lines:\n{string.Join("\r\n", data.Answer)}\n\nRestored lines:\n{string.Join("\r\n", data.Restored)}";
-    }
-
-    public class Data
-    {
-        public GdsEnum Gds { get; set; }
-        public string Command { get; set; }
         /// <summary>
-        /// Empty defaults keep string.Join from getting null when these properties are never set.
+        /// This is the same item class as the merged-itinerary entry; only Id distinguishes them.
         /// </summary>
-        public string[] Answer { get; set; } = [];
-        public string[] Restored { get; set; } = [];
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = (BrivoLio.History.WorkHistoryItemClassEnum)255;
+        private const int Id = 13006;
+
+        public HistoryItemRestoredCrypticAnswer() : base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)
+        {
+        }
+
+        public static void Record(BrivoLio.DataContext context, EVDEFEN.Travel.DataFabric.Gds.GdsSession gdsSession,
+            string command, string[] answer, string[] restored)
+        {
+            EVDEFEN.Processor.History.HistoryItemBase.FastRecord(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession.GDSType,
+                Command = command,
+                Answer = answer,
+                Restored = restored
+            });
+        }
+
+        public override string ShowTitle(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        {
+            return "Restore cryptic answer from uAPI.";
+        }
+
+        public override string ShowDetails(BrivoLio.DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
+        {
+            var data = EVDEFEN.Processor.History.HistoryItemBase.GetData<Data>(historyEvent);
+            // Missing data gives no details, while the title stays fixed.
+            if (data == null)
+            {
+                return null;
+            }
+
+            // CRLF joins lines within each section, while bare \n separates the headings. Empty
+            // arrays show as empty sections.
+            return $"Command: {data.Command}\nReceived lines:\n{string.Join("\r\n", data.Answer)}\n\nRestored lines:\n{string.Join("\r\n", data.Restored)}";
+        }
+
+        public class Data
+        {
+            public BrivoLio.GdsEnum Gds { get; set; }
+
+            public string Command { get; set; }
+
+            /// <summary>
+            /// The defaults let a newly created Data be joined without null checks.
+            /// </summary>
+            public string[] Answer { get; set; } = Array.Empty<string>();
+
+            public string[] Restored { get; set; } = Array.Empty<string>();
+        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -7,39 +5,69 @@ using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Amadeus.History;
 
+/// <summary>
+/// Error entry for reading the booking through an office to get restricted remarks. It keeps the
+/// office and the exception message.
+/// </summary>
 public class HistoryItemRestrictedRemarkLoadError : HistoryItemBase
 {
-	private const int Id = 13002;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Technology;
+	private const Int32 Id = 13002;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
+
+	#region [Construction]
 
 	public HistoryItemRestrictedRemarkLoadError() : base(Id, ItemClass)
 	{
 	}
 
-	public static Task RecordAsync(DataContext context, AmadeusSession session, string pcc, string exceptionMessage,
-		CancellationToken ct)
-		=> FastRecordAsync(context, Id, ItemClass, session, new Data{Pcc = pcc, Error = exceptionMessage}, ct);
+	#endregion
+
+	#region [Static]
+
+	public static void Record(DataContext context,
+		AmadeusSession                          session,
+		String                                  pcc,
+		String                                  exceptionMessage)
+	{
+		FastRecord(context, Id, ItemClass, session, new Data
+		{
+			Pcc   = pcc,
+			Error = exceptionMessage
+		});
+	}
+
+	#endregion
+
+	#region [Overrides]
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);
 
-		// The office is named only when the payload exists and Pcc is non-null. Otherwise the
-		// title leaves it out rather than printing an empty office.
-		return data != null && data.Pcc != null ? $"Error reading PNR using office {data.Pcc} when trying to read restricted remarks." : $"Error reading PNR when trying to read restricted remarks.";
+		// The office is named only when both the payload and Pcc are present. Otherwise the title
+		// omits it.
+		return data is { Pcc: not null }
+			? "Error reading PNR using office " + data.Pcc + " when trying to read restricted remarks."
+			: "Error reading PNR when trying to read restricted remarks.";
 	}
 
 	public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);
 
-		// Details are the stored exception message, or null when it is absent.
+		// The details show the stored exception message, or nothing when the payload is absent.
 		return data?.Error;
 	}
 
+	#endregion
+
+	#region [Data]
+
 	public class Data
 	{
-		public string Pcc { get; set; }
-		public string Error { get; set; }
+		public String Pcc   { get; set; }
+		public String Error { get; set; }
 	}
+
+	#endregion
 }

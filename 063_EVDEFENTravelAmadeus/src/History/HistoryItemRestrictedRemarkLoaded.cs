@@ -1,5 +1,3 @@
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
@@ -7,33 +5,66 @@ using EVDEFEN.Travel.Amadeus.DataFabric.Gds;
 
 namespace EVDEFEN.Travel.Amadeus.History;
 
+/// <summary>
+/// Outcome of loading restricted remarks through an office. It stores the office code and how many
+/// remarks were updated.
+/// </summary>
 public class HistoryItemRestrictedRemarkLoaded : HistoryItemBase
 {
-	private const int Id = 13001;
-	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Technology;
+	private const Int32 Id = 13001;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
+
+	#region [Construction]
 
 	public HistoryItemRestrictedRemarkLoaded() : base(Id, ItemClass)
 	{
 	}
 
-	public static Task RecordAsync(DataContext context, AmadeusSession session, string pcc, int updatedRemarksCount,
-		CancellationToken ct)
-		=> FastRecordAsync(context, Id, ItemClass, session, new Data{Pcc = pcc, Count = updatedRemarksCount}, ct);
+	#endregion
+
+	#region [Static]
+
+	public static void Record(DataContext context,
+		AmadeusSession                          session,
+		String                                  pcc,
+		Int32                                   updatedRemarksCount)
+	{
+		FastRecord(context, Id, ItemClass, session, new Data
+		{
+			Pcc   = pcc,
+			Count = updatedRemarksCount
+		});
+	}
+
+	#endregion
+
+	#region [Overrides]
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
 	{
 		var data = GetData<Data>(historyEvent);
 
-		if(data == null) return "Restricted remarks load result";
+		// Without a payload, a generic title is used because there is neither a count nor an
+		// office.
+		if (data == null)
+			return "Restricted remarks load result";
 
-		// A count of zero or below gives the "not loaded" title, which still reports that the PNR
-		// was read. A missing payload gets a generic title with no office.
-		return data.Count > 0 ? $"{data.Count} restricted remarks loaded via OfficeId {data.Pcc}." : $"Restricted remarks not loaded via OfficeId {data.Pcc}. PNR has been read.";
+		// Any count of zero or less gives the "not loaded" text. For example, 3 gives "3
+		// restricted remarks loaded via OfficeId ...". A null office prints as empty text.
+		return data.Count > 0
+			? $"{data.Count} restricted remarks loaded via OfficeId {data.Pcc}."
+			: "Restricted remarks not loaded via OfficeId " + data.Pcc + ". PNR has been read.";
 	}
+
+	#endregion
+
+	#region [Data]
 
 	public class Data
 	{
-		public string Pcc { get; set; }
-		public int Count { get; set; }
+		public String Pcc   { get; set; }
+		public Int32  Count { get; set; }
 	}
+
+	#endregion
 }

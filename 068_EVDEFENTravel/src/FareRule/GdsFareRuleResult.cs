@@ -1,45 +1,42 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Serialization;
+using System.Threading;
+using System.Threading.Tasks;
+
 using Newtonsoft.Json;
-using BrivoLio;
+
 using BelbeRix;
-using EVDEFEN.Travel.DataFabric;
+using BrivoLio;
 
 namespace EVDEFEN.Travel.FareRule
 {
     /// <summary>
-    /// One result row of a fare rule, keyed by the rule index and its own index. Categories stay in
-    /// memory until saved with the row or loaded on request.
+    /// Persisted fare rule result, keyed by the parent rule index plus its own index. Categories
+    /// are held in memory until saved or loaded on demand.
     /// </summary>
     [DbBackendTable("GdsFareRuleResult")]
     [DataContract]
     public class GdsFareRuleResult : PersistentObject
     {
-        GdsFareRuleCategory[]? _categories;
-        string? _parsedRuleJson;
+        private GdsFareRuleCategory[] _categories;
+        private string _parsedRuleJson;
 
-        public GdsFareRuleResult(bool editMode) :
-            base(editMode)
-        { }
+        public GdsFareRuleResult(bool editMode) : base(editMode) { }
 
-        public GdsFareRuleResult(
-            int index,
-            string? tktDesignator,
-            MoneyValue baseFare,
+        public GdsFareRuleResult(int index, string tktDesignator, MoneyValue baseFare,
             IEnumerable<GdsFareRuleCategory> categories,
-            string? alternativeMark,
-            DateTime? effectiveDate,
-            DateTime? expirationDate,
-            DateTime? lastTicketDate,
-            string? minStay,
-            string? maxStay) : base(true)
+            string alternativeMark,
+            DateTime? effectiveDate, DateTime? expirationDate, DateTime? lastTicketDate, string minStay, string maxStay) : base(true)
         {
             Index = index;
             TktDesignator = tktDesignator;
             BaseFare = baseFare;
-            // An array argument is kept as the same instance, not copied, so later changes to that
-            // array show here. A null argument becomes an empty array.
-            _categories = categories as GdsFareRuleCategory[] ?? categories?.ToArray() ?? Array.Empty<GdsFareRuleCategory>();
+            // An array is kept as is, so later changes to it are seen here. Null becomes an empty
+            // array, which makes the save step write no categories but still treats them as
+            // loaded.
+            _categories = categories is GdsFareRuleCategory[] ? (GdsFareRuleCategory[])categories : categories?.ToArray() ?? Array.Empty<GdsFareRuleCategory>();
             AlternativeMark = alternativeMark;
             EffectiveDate = effectiveDate;
             ExpirationDate = expirationDate;
@@ -48,68 +45,74 @@ namespace EVDEFEN.Travel.FareRule
             MaxStay = maxStay;
         }
 
-        /// <summary>
-        /// Example: rule 42, result 3 gives "42:3". The Id setter parses this form back.
-        /// </summary>
-        public static string? MakeId(
-            long gdsFareRuleIndex,
-            int index) => $"{gdsFareRuleIndex}:{index}";
 
-        public override string? Id
+        /// <summary>
+        /// Composite id, e.g. rule 1200 and result 3 give "1200:3". The setter parses this same
+        /// format back.
+        /// </summary>
+        public static string MakeId(long gdsFareRuleIndex, int index)
+            => $"{gdsFareRuleIndex}:{index}";
+
+        public override string Id
         {
             get => MakeId(GdsFareRuleIndex, Index);
+            // Expects exactly "long:int". A value without a colon or with non-numeric parts
+            // throws.
             protected set
             {
-                // Expects the "rule:index" form from MakeId. Parts after the second are ignored. A
-                // value without ':' or with non-numeric parts throws.
-                var keyParts = value.Split(':');
-
-                GdsFareRuleIndex = long.Parse(keyParts[0]);
-                Index = int.Parse(keyParts[1]);
+                var split = value.Split(':');
+                GdsFareRuleIndex = long.Parse(split[0]);
+                Index = int.Parse(split[1]);
             }
         }
 
-        public override List<BackendParameter> GetSelectParameters(string tableName)
-        {
-            return new List<BackendParameter>
+        /// <summary>
+        /// Row lookup uses both key columns, matching the two IsKey columns below.
+        /// </summary>
+        public override List<BackendParameter> GetSelectParameters(string tableName) 
+            => new ()
             {
-                new BackendParameter("RuleId", GdsFareRuleIndex, BackendParameterCompareEnum.Equal),
-                new BackendParameter("Id", Index, BackendParameterCompareEnum.Equal)
+                new ("RuleId", GdsFareRuleIndex),
+                new ("Id", Index)
             };
-        }
 
-        [DbBackendColumn("RuleId", IsKey = true, Order = 1, AggregateToParentProperty = "Index")]
-        [DbForeignKey("_1", typeof(GdsFareRule), "Index", DbConstraintRuleEnum.NoAction, DbConstraintRuleEnum.Cascade)]
+        #region Columns
+
+        [DbBackendColumn("RuleId", AggregateToParentProperty = nameof(Index), IsKey = true, Order = 1)]
+        [DbForeignKey("_1", typeof(GdsFareRule), nameof(GdsFareRule.Index), DbConstraintRuleEnum.NoAction, DbConstraintRuleEnum.Cascade)]
         [DataMember]
-        public long GdsFareRuleIndex { get; set; }
+        public long GdsFareRuleIndex{ get; set; }
 
+        #region (Int) [ Key ] - FareResultIndex
+        /// <summary>[ Key : required : 关键 ]: </summary>
+        /// <remarks>(Int) : This is a KEY member. : 这是一个 KEY 成员!!.</remarks>
         [DbBackendColumn("Id", IsKey = true, Order = 2)]
         [DataMember]
         public int Index { get; set; }
+        #endregion
 
         [DbBackendColumn("TktDesignator", Order = 3)]
         [DataMember]
-        public string? TktDesignator { get; set; }
+        public string TktDesignator{ get; set; }
 
-        [DbBackendColumn("BaseFare", ConvertTo = typeof(string), MaxLength = 39, Order = 10)]
+        [DbBackendColumn("BaseFare", Order = 10, MaxLength = 39, ConvertTo = typeof(string))]
         [DataMember]
-        public MoneyValue BaseFare { get; set; }
+        public MoneyValue BaseFare{ get; set; }
 
-        [DbBackendColumn("Mark", MaxLength = 1, Order = 21)]
+        [DbBackendColumn("Mark", Order = 21, MaxLength = 1)]
         [DataMember]
-        public string? AlternativeMark { get; set; }
+        public string AlternativeMark { get; set; }
 
         /// <summary>
-        /// Lazy column. The first read fetches it from the store unless a value was already
-        /// assigned.
+        /// Lazy column: reading it before it is set or loaded triggers a backend fetch through
+        /// ObjectFabric.
         /// </summary>
         [DbBackendColumn("ParsedRule", Order = 20, LazyLoadImplemented = true)]
         [DataMember]
-        public string? ParsedRuleJson
+        public string ParsedRuleJson
         {
             get
             {
-                // Tests the flag rather than null, so a stored null is fetched only once.
                 if (!IsParsedRuleJsonLoaded)
                     ObjectFabric.FillLazyLoadProperty(this, nameof(ParsedRuleJson));
 
@@ -118,115 +121,144 @@ namespace EVDEFEN.Travel.FareRule
             set
             {
                 _parsedRuleJson = value;
-                // Setting marks the value as loaded, so a later read does not overwrite the
-                // assigned value with the stored one.
+                // Marks the value as loaded even when it is null, so the getter does not fetch it
+                // again.
                 IsParsedRuleJsonLoaded = true;
             }
         }
-
         public bool IsParsedRuleJsonLoaded { get; private set; }
 
-        [DbBackendColumn("EffectiveDate", Order = 22, DateTimeKindProcessing = DateTimeKindProcessingEnum.None)]
+        [DbBackendColumn("EffectiveDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.DateOnly, Order = 22)]
         [DataMember]
-        public DateTime? EffectiveDate { get; set; }
+        public DateTime? EffectiveDate{ get; set; }
 
-        [DbBackendColumn("ExpirationDate", Order = 23, DateTimeKindProcessing = DateTimeKindProcessingEnum.None)]
+        [DbBackendColumn("ExpirationDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.DateOnly, Order = 23)]
         [DataMember]
-        public DateTime? ExpirationDate { get; set; }
+        public DateTime? ExpirationDate{ get; set; }
 
-        [DbBackendColumn("LastTicketDate", Order = 24, DateTimeKindProcessing = DateTimeKindProcessingEnum.None)]
+
+        [DbBackendColumn("LastTicketDate", DateTimeKindProcessing = DateTimeKindProcessingEnum.DateOnly, Order = 24)]
         [DataMember]
-        public DateTime? LastTicketDate { get; set; }
+        public DateTime? LastTicketDate{ get; set; }
 
         [DbBackendColumn("MinStay", Order = 25)]
         [DataMember]
-        public string? MinStay { get; set; }
+        public string MinStay{ get; set; }
 
         [DbBackendColumn("MaxStay", Order = 26)]
         [DataMember]
-        public string? MaxStay { get; set; }
+        public string MaxStay{ get; set; }
 
         [DbBackendColumn("Differences", Order = 30)]
         [JsonIgnore]
-        public string? DifferencesString
+        public string DifferencesString
         {
-            // Null and empty lists are both stored as null. Reading back a null or empty column
-            // gives an empty list, so a loaded row never has null Differences.
-            get => (Differences is null || Differences.Count == 0) ? null : JsonHelper.ObjectToJson(Differences, JsonHelperSettings.NoConverters);
-            set => Differences = string.IsNullOrEmpty(value) ? new List<GdsFareRuleSectionDifference>() : value.Deserialize<List<GdsFareRuleSectionDifference>>(JsonHelperSettings.NoConverters)!;
+            // An empty list is stored as null, and the setter turns null or empty back into an
+            // empty list, so the two forms round-trip to the same thing.
+            get =>
+                Differences == null || Differences.Count == 0 ? null :
+                    JsonHelper.ObjectToJson(Differences, JsonHelperSettings.NoConverters, Formatting.None);
+            set =>
+                Differences = String.IsNullOrEmpty(value) ? new List<DataFabric.GdsFareRuleSectionDifference>() :
+                    value.Deserialize<List<DataFabric.GdsFareRuleSectionDifference>>(JsonHelperSettings.NoConverters);
         }
 
         [DataMember]
-        public List<GdsFareRuleSectionDifference> Differences { get; set; }
+        public List<DataFabric.GdsFareRuleSectionDifference> Differences { get; set; }
 
+        #endregion
+
+
+        #region Methods
+
+
+        #region OnAfterSave
 
         /// <summary>
-        /// Children are written only when some category still lacks a rule or result index (zero or
-        /// below). If every category already has both indexes, none are rewritten, even if edited.
+        /// Invoked after saving data, separately for each backend.
         /// </summary>
-        public override bool OnAfterSave(BackendBase backend, DataContext? context, bool keepEdit, bool saveWithoutChildren)
+        /// <param name="backend">Backend which the data was saved to.</param>
+        /// <param name="context">Current data context.</param>
+        /// <param name="keepEdit">If set to false, the object is converted to read-only mode.</param>
+        /// <param name="saveWithoutChildren">Gets whether this object should be saved without child objects.</param>
+        /// <returns>true if children (PersistentObject[] array) should be saved as well; otherwise false.</returns>
+        public override bool OnAfterSave(BackendBase backend, DataContext context, bool keepEdit, bool saveWithoutChildren)
         {
-            var doSaveChildren = _categories is not null && _categories.Any(x => x.GdsFareRuleIndex <= 0 || x.ResultIndex <= 0);
+            #region Save Categories
 
-            if (doSaveChildren)
+            // Categories are rewritten only when at least one of them still lacks its parent keys.
+            // This means they are new or were built in memory. Categories that were loaded already
+            // carry keys and are not saved again.
+            if (_categories != null &&
+                _categories.Any(x => x.GdsFareRuleIndex <= 0 || x.ResultIndex <= 0))
             {
-                var parameters = new List<BackendParameter>
+                var searchParameters = new List<BackendParameter>
                 {
-                    new BackendParameter("RuleId", GdsFareRuleIndex, BackendParameterCompareEnum.Equal),
-                           new BackendParameter("ResultId", Index, BackendParameterCompareEnum.Equal)
+                    new ("RuleId", GdsFareRuleIndex),
+                    new ("ResultId", Index)
                 };
-                // Removes the stored categories of this result first, so saving replaces the set
-                // instead of adding duplicates.
-                ObjectFabric.DeleteObjects(typeof(GdsFareRuleCategory), parameters, context);
 
-                foreach (var e in _categories!)
+                // Existing categories of this result are deleted first, so the saved set replaces
+                // the old one instead of adding to it. Keys are assigned only after this result's
+                // own keys exist, which is why this runs after the save.
+                ObjectFabric.DeleteObjects(typeof(GdsFareRuleCategory), searchParameters, context);
+
+                foreach (var category in _categories)
                 {
-                    // Copies the parent's keys, which are set by the time the parent has been
-                    // saved.
-                    e.GdsFareRuleIndex = GdsFareRuleIndex;
-                    e.ResultIndex = Index;
-                    e.Save(context, false);
+                    category.GdsFareRuleIndex = GdsFareRuleIndex;
+                    category.ResultIndex = Index;
+
+                    category.Save(context);
                 }
             }
+
+            #endregion
 
             return base.OnAfterSave(backend, context, keepEdit, saveWithoutChildren);
         }
 
-        /// <summary>
-        /// Async counterpart of OnAfterSave. Both follow the same delete-then-insert order.
-        /// </summary>
-        public override async ValueTask<bool> OnAfterSaveAsync(BackendBase backend, DataContext? context, bool keepEdit, bool saveWithoutChildren, CancellationToken ct)
-        {
-            var doSaveChildren = _categories is not null && _categories.Any(x => x.GdsFareRuleIndex <= 0 || x.ResultIndex <= 0);
 
-            if (doSaveChildren)
+        public override async ValueTask<bool> OnAfterSaveAsync(BackendBase backend, DataContext context, bool keepEdit, bool saveWithoutChildren, CancellationToken ct)
+        {
+            #region Save Categories
+
+            // Same rule as the synchronous save: replace all categories only when some lack parent
+            // keys.
+            if (_categories != null &&
+                _categories.Any(x => x.GdsFareRuleIndex <= 0 || x.ResultIndex <= 0))
             {
                 var searchParameters = new List<BackendParameter>
                 {
-                    new BackendParameter("RuleId", GdsFareRuleIndex, BackendParameterCompareEnum.Equal),
-                    new BackendParameter("ResultId", Index, BackendParameterCompareEnum.Equal)
+                    new ("RuleId", GdsFareRuleIndex),
+                    new ("ResultId", Index)
                 };
+
                 await ObjectFabric.DeleteObjectsAsync(typeof(GdsFareRuleCategory), searchParameters, context, ct).ConfigureAwait(false);
 
-                foreach (var category in _categories!)
+                foreach (var category in _categories)
                 {
                     category.GdsFareRuleIndex = GdsFareRuleIndex;
                     category.ResultIndex = Index;
+
                     await category.SaveAsync(context, false, ct).ConfigureAwait(false);
                 }
             }
 
+            #endregion
+
+            // Unlike the calls above, this await does not use ConfigureAwait(false).
             return await base.OnAfterSaveAsync(backend, context, keepEdit, saveWithoutChildren, ct);
         }
 
+        #endregion
+
         /// <summary>
-        /// Returns the in-memory set when present, even if it is empty. Returns null when there is
-        /// none and the row is not stored under positive keys. Otherwise loads the categories
-        /// sorted by code and caches them, so later calls skip the store.
+        /// Returns the cached categories, ordered by code when loaded. Returns null, not an empty
+        /// array, when this result has no keys yet. The loaded array is cached for later calls.
         /// </summary>
-        public async Task<GdsFareRuleCategory[]?> GetCategoriesAsync(DataContext context, CancellationToken ct)
+        public async Task<GdsFareRuleCategory[]> GetCategoriesAsync(DataContext context, CancellationToken ct)
         {
-            if (_categories is not null)
+            if (_categories != null)
                 return _categories;
 
             if (GdsFareRuleIndex <= 0 || Index <= 0)
@@ -234,9 +266,9 @@ namespace EVDEFEN.Travel.FareRule
 
             var searchParameters = new List<BackendParameter>
             {
-                new BackendParameter("RuleId", GdsFareRuleIndex, BackendParameterCompareEnum.Equal),
-                new BackendParameter("ResultId", Index, BackendParameterCompareEnum.Equal),
-                new BackendParameter("Code", "ASC", BackendParameterCompareEnum.SortOrder)
+                new ("RuleId", GdsFareRuleIndex),
+                new ("ResultId", Index),
+                new ("Code", "ASC", BackendParameterCompareEnum.ORDER_ASC)
             };
 
             _categories = (await ObjectFabric.SearchObjectsAsync<GdsFareRuleCategory>(searchParameters, context, false, ct).ConfigureAwait(false)).ToArray();
@@ -245,12 +277,13 @@ namespace EVDEFEN.Travel.FareRule
         }
 
         /// <summary>
-        /// Searches the in-memory set by exact code when it exists. Otherwise it queries a single
-        /// row without caching it. Returns null when no category matches.
+        /// With categories in memory, the cached array is searched. Otherwise a single row is
+        /// queried and nothing is cached. Returns null when not found or when this result has no
+        /// keys yet.
         /// </summary>
         public GdsFareRuleCategory GetCategory(DataContext context, string categoryCode, CancellationToken ct)
         {
-            if (_categories is not null)
+            if (_categories != null)
                 return _categories.FirstOrDefault(x => x.CategoryCode == categoryCode);
 
             if (GdsFareRuleIndex <= 0 || Index <= 0)
@@ -258,21 +291,21 @@ namespace EVDEFEN.Travel.FareRule
 
             var searchParameters = new List<BackendParameter>
             {
-                new BackendParameter("RuleId", GdsFareRuleIndex, BackendParameterCompareEnum.Equal),
-                new BackendParameter("ResultId", Index, BackendParameterCompareEnum.Equal),
-                new BackendParameter("Code", categoryCode, BackendParameterCompareEnum.Equal),
-                new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
+                new ("RuleId", GdsFareRuleIndex),
+                new ("ResultId", Index),
+                new ("Code", categoryCode),
+                new (null, 1, BackendParameterCompareEnum.Top)
             };
 
             return ObjectFabric.SearchObjects<GdsFareRuleCategory>(searchParameters, context).FirstOrDefault();
         }
 
         /// <summary>
-        /// Async counterpart of GetCategory, with the same lookup order and null results.
+        /// Async counterpart of GetCategory with the same caching and null rules.
         /// </summary>
         public async Task<GdsFareRuleCategory> GetCategoryAsync(DataContext context, string categoryCode, CancellationToken ct)
         {
-            if (_categories is not null)
+            if (_categories != null)
                 return _categories.FirstOrDefault(x => x.CategoryCode == categoryCode);
 
             if (GdsFareRuleIndex <= 0 || Index <= 0)
@@ -280,13 +313,16 @@ namespace EVDEFEN.Travel.FareRule
 
             var searchParameters = new List<BackendParameter>
             {
-                new BackendParameter("RuleId", GdsFareRuleIndex, BackendParameterCompareEnum.Equal),
-                new BackendParameter("ResultId", Index, BackendParameterCompareEnum.Equal),
-                new BackendParameter("Code", categoryCode, BackendParameterCompareEnum.Equal),
-                new BackendParameter(null, 1, BackendParameterCompareEnum.Top)
+                new ("RuleId", GdsFareRuleIndex),
+                new ("ResultId", Index),
+                new ("Code", categoryCode),
+                new (null, 1, BackendParameterCompareEnum.Top)
             };
 
-            return (await ObjectFabric.SearchObjectsAsync<GdsFareRuleCategory>(searchParameters, context, false, ct)).FirstOrDefault();
+            return (await ObjectFabric.SearchObjectsAsync<GdsFareRuleCategory>(searchParameters, context, false, ct).ConfigureAwait(false)).FirstOrDefault();
         }
+
+        #endregion       
     }
+
 }

@@ -1,13 +1,21 @@
+using System.ComponentModel;
+
 namespace EVDEFEN.Travel.Helpers;
 
 /// <summary>
-/// Unknown = 0 is the default, so an unset payment type is never Cash or Card.
+/// Unknown is zero and so the default.
 /// </summary>
 public enum PaymentType
 {
-    Unknown = 0,
+    [Description("???")]
+    Unknown,
 
-    Cash = 1,
+    [Description("Cash")]
+    Cash,
 
-    Card = 2
+    [Description("Card")]
+    Card,
+    // the names below are used by callers in this tree
+    CA = 3,
+    XP = 4,
 }

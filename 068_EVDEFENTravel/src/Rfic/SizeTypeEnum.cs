@@ -1,14 +1,20 @@
 namespace EVDEFEN.Travel.Rfic
 {
 	/// <summary>
-	/// SumOfMeasurements is 0, so it is the default size type.
+	/// Implicit values; None is 0, so an unset size type means no size rule.
 	/// </summary>
-	public enum SizeTypeEnum
+	public enum SizeTypeEnum : int
 	{
-		SumOfMeasurements,
+        None,
 
-		Linear,
+        /// <summary>
+        /// Size type "Sum of all measurements"
+        /// </summary>
+        SumOfMeasurements,
 
-		Diameter
+        /// <summary>
+        /// Size type "Linear dimension"
+        /// </summary>
+        Linear,
 	}
 }

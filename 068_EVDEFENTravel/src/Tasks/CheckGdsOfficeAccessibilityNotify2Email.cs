@@ -1,46 +1,48 @@
-using System.Text;
-using BrivoLio;
+using EVDEFEN.Mail;
 using BrivoLio.Settings;
-
-namespace EVDEFEN.Travel.Tasks;
-
+using EVDEFEN.I18n;
+using EVDEFEN.Mail.System;
+using BrivoLio;
+using System.Text;
 using System.Collections.Generic;
-using Mail;
-using Mail.System;
-using I18n;
-using Serilog;
 
-/// <summary>
-/// This is the final-stage mail, sent when the office is marked non-operational after the grace
-/// period. It differs from the warning mail by having no error text.
-/// </summary>
-public class CheckGdsOfficeAccessibilityNotify2Email : SystemEmail
+namespace EVDEFEN.Travel.Tasks
 {
-    private CheckGdsOfficeAccessibilityNotify2Email() : base(Log.ForContext<CheckGdsOfficeAccessibilityNotify2Email>())
-    {
-    }
+	/// <summary>
+	/// We have lost access to the pcc. Everything works, but with a delay. The administrator should receive a warning about this
+	/// </summary>
+	public class CheckGdsOfficeAccessibilityNotify2Email : SystemEmail
+	{
+		private CheckGdsOfficeAccessibilityNotify2Email()
+			: base(Serilog.Log.ForContext<CheckGdsOfficeAccessibilityNotify2Email>())
+		{
+		}
 
-    public static Email? Send(DataContext context, string pcc, string officeId)
-    {
-        var me = new CheckGdsOfficeAccessibilityNotify2Email();
-        var subject = "Notify TKT that GDS connection with " + pcc + " office not available";
-        var link = new StringBuilder(GlobalSettings.AdminWebSiteAddress);
-        // A slash is added only when the base address does not end with one. An empty address
-        // setting would throw at the index check.
-        if (link[^1] != '/')
-            link.Append('/');
-        link.Append(CultureDomainBase.ContextCultureId).Append("/offices/").Append(officeId);
+		public static Email Send(DataContext context, string pcc, string officeId)
+		{
+			var email = new CheckGdsOfficeAccessibilityNotify2Email();
 
-        var tokens = new Dictionary<string, string>
-        {
-            { "[Subject]", subject },
-            { "[PCC]", pcc },
-            { "[CheckInterval]", DiagnosticSettings.CheckOfficeAccessibilityEveryMinutes.ToString() },
-            { "[CheckMilestone]", DiagnosticSettings.NotifyOfficeUnavailabilityAfterHours.ToString() },
-            { "[Url]", link.ToString() }
-        };
+			var emailSubject = $"Warning: No GDS connection with {pcc}. Office declared non-operational.";
 
-        return me.Send(context, subject, tokens, 15);
-    }
+			var urlBuilder = new StringBuilder(GlobalSettings.AdminWebSiteAddress);
 
+			if (urlBuilder[urlBuilder.Length - 1] != '/')
+				urlBuilder.Append('/');
+
+			// The link points at the office page under the current context culture, so it depends
+			// on the culture active when Send is called.
+			urlBuilder.Append(CultureDomainBase.ContextCultureId).Append("/offices/").Append(officeId);
+
+			// Keys are literal placeholders in the system email template; renaming one leaves that
+			// placeholder unreplaced in the message.
+			var properties = new Dictionary<string, string>
+			{
+				{ "[Subject]", emailSubject },
+				{ "[PCC]", pcc },
+				{ "[Url]", urlBuilder.ToString() }
+			};
+
+			return email.Send(context, emailSubject, properties, 15);
+		}
+	}
 }

@@ -1,296 +1,389 @@
-namespace EVDEFEN.Travel.Variables {
-    using Newtonsoft.Json;
-    using System;
-    using System.Collections.Generic;
-    using System.Globalization;
-    using System.Linq;
-    using System.Threading;
-    using System.Threading.Tasks;
-    using BrivoLio;
-    using BrivoLio.TextTemplates;
-    using BrivoLio.Variables;
-    using EVDEFEN.Travel.DataFabric;
-    using EVDEFEN.Travel.DataFabric.Comparer;
-    using EVDEFEN.Travel.Processor.Actions.History;
-    using Helpers;
-    using Travel.DataFabric.Gds;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.TextTemplates;
+using BrivoLio.Variables;
+using BelbeRix;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Processor.Actions.History;
+using Newtonsoft.Json;
 
-    public class SegmentsInfoSource: VariableSourceBase<GdsBooking, string[]> {
-        /// <summary>
-        /// By default the variable shows only the first segment with status "UN", in the simple
-        /// format, without history or ticket filtering.
-        /// </summary>
-        public SegmentsInfoSource(): base("Booking segments", true) {
-            this.SegmentStatusesToShow = new [] {"UN"};
-            this.OnlyFirst = true;
-            this.SegmentOutFormat = SegmentOutFormatEnum.Simple;
-            this.UseHistoryData = false;
-            this.UseTicketContext = false;
-        }
+namespace EVDEFEN.Travel.Variables
+{
+	/// <summary>
+	/// Lists a booking's flight segments as one text line each, filtered by status, optionally
+	/// narrowed to the ticket found in Data, with itinerary history as a fallback when live
+	/// segments give no line.
+	/// </summary>
+	public class SegmentsInfoSource : VariableSourceBase<GdsBooking, string[]>
+	{
+		/// <summary>
+		/// The default shows only the first live segment with status UN, in Simple format.
+		/// </summary>
+		public SegmentsInfoSource() : base("Booking segments", true)
+		{
+			SegmentStatusesToShow = new[]
+			{
+				"UN",
+			};
 
-        public string[] SegmentStatusesToShow { get; set; }
-        public bool OnlyFirst { get; set; }
-        public SegmentOutFormatEnum SegmentOutFormat { get; set; }
-        public string CustomFormat { get; set; }
-        public bool UseHistoryData { get; set; }
-        public bool UseTicketContext { get; set; }
+			// OnlyFirst also picks which branch OnGetValueAsync runs: the per-status loop is used
+			// only when it is true and at least one status is set.
+			OnlyFirst = true;
+			SegmentOutFormat = SegmentOutFormatEnum.Simple;
+			UseHistoryData = false;
+			UseTicketContext = false;
+		}
 
-        public override VariableScope AllowedVariableScope => VariableScope.Booking;
+		public string[] SegmentStatusesToShow { set; get; }
+		public bool OnlyFirst { get; set; }
+		public SegmentOutFormatEnum SegmentOutFormat { set; get; }
+		public string CustomFormat { set; get; }
+		public bool UseHistoryData { set; get; }
+		public bool UseTicketContext { set; get; }
 
-        protected override async Task<string[]> OnGetValueAsync(DataContext context, GdsBooking book, CancellationToken ct) {
-            if (book != null) {
-                var ret = new List<string>();
-                IFlightSegment[] currSegments = null;
-                GdsTicket tkt = null;
-                // With OnlyFirst and a non-empty status list, statuses are tried in the order
-                // given. The first status that yields a line wins, so the order of
-                // SegmentStatusesToShow sets the priority.
-                if (this.OnlyFirst && this.SegmentStatusesToShow?.Any() == true) {
-                    foreach (var status in this.SegmentStatusesToShow) {
-                        var allSegments = await book.GetSegmentsAsync(context, ct).ConfigureAwait(false);
-                        var segments = allSegments.OfType<GdsFlightSegment>().Where(fs => {
-                                                                                        {
-                                                                                            return !fs.IsMissed && fs.Status?.Equals(status, StringComparison.OrdinalIgnoreCase) == true;
-                                                                                        }
-                                                                                    }).OrderBy(x => x.GetDepartureDateTimeUtc(context)).ToArray();
+#region Overrides of VariableSourceBase
 
-                        if (this.UseTicketContext) {
-                            // The ticket is looked up at most once and reused for later statuses
-                            // and for the history pass. It stays null when Data is null or holds
-                            // no ticket.
-                            tkt ??= this.Data != null ? FindObject<GdsTicket>(this.Data) : null;
-                            if (tkt != null) {
-                                // A segment is kept when any non-ARUNK coupon of the ticket has
-                                // the same departure and arrival codes. Dates are not compared.
-                                segments = segments.Where(seg => tkt.Coupons.Any(c => !c.IsArunk && PlaceCodeComparer.Default.Equals(context, c.DepartureCode, seg.DepartureCode) && PlaceCodeComparer.Default.Equals(context, c.ArrivalCode, seg.ArrivalCode))).ToArray();
-                            }
-                        }
+		public override VariableScope AllowedVariableScope => VariableScope.Bundle;
 
-                        if (segments.Any()) {
-                            // Only overwritten by a non-empty match, so it ends up holding the
-                            // segments of the status that produced output.
-                            currSegments = segments.ToArray();
-                        }
+		protected override Task<string[]> OnGetValueAsync(DataContext context, GdsBooking book, CancellationToken ct)
+		{
+			if (book == null)
+				return Task.FromResult(default(string[]));
 
-                        foreach (var fs in segments) {
-                            var line = this.GetLineFromFlightSegment(fs);
-                            if (line == null) continue;
-                            ret.Add(line);
-                            if (this.OnlyFirst) break;
-                        }
+			var ret = new List<string>();
 
-                        if (this.OnlyFirst && ret.Any()) {
-                            break;
-                        }
-                    }
+			IFlightSegment[] retObjects = null;
 
-                    if (!ret.Any() && this.UseHistoryData) {
-                        var histSegments = book.ItineraryHistory?.Records.SelectMany(x => {
-                                                                                         {
-                                                                                             // Each change is paired with its record's time so
-                                                                                             // that matches can be ordered by recency.
-                                                                                             var ret = new List<(DateTime time, SegmentChange change)>();
-                                                                                             foreach (var c in x.Changes) {
-                                                                                                 ret.Add((x.RecordTimeUtc, c));
-                                                                                             }
+			GdsTicket tkt = null;
 
-                                                                                             return ret;
-                                                                                         }
-                                                                                     }).ToArray() ?? Array.Empty<(DateTime time, SegmentChange change)>();
+			// With OnlyFirst, statuses are tried in list order, so the first status with a
+			// matching segment wins even if a later status has an earlier departure.
+			if (OnlyFirst && SegmentStatusesToShow?.Any() == true)
+			{
+				foreach (string status in SegmentStatusesToShow)
+				{
+					var segs = book.GetSegments(context)
+					               .OfType<GdsFlightSegment>()
+					               .Where(fs => !fs.IsMissed && fs.Status?.Equals(status,
+						                      StringComparison.OrdinalIgnoreCase) == true)
+					               .OrderBy(x => x.GetDepartureDateTimeUtc(context)).ToArray();
+					if (UseTicketContext)
+					{
+						if (tkt == null)
+							tkt = Data != null ? FindObject<GdsTicket>(Data) : null;
+						if (tkt != null)
+						{
+							segs = segs.Where(seg => tkt.Coupons.Any(c => c.SameSegment(context, seg))).ToArray();
+						}
+					}
 
-                        if (this.UseTicketContext) {
-                            tkt ??= this.Data != null ? FindObject<GdsTicket>(this.Data) : null;
-                            if (tkt != null) {
-                                histSegments = histSegments.Where(histSeg => tkt.Coupons.Any(c => !c.IsArunk && PlaceCodeComparer.Default.Equals(context, c.DepartureCode, histSeg.change.Segment.DepartureCode) && PlaceCodeComparer.Default.Equals(context, c.ArrivalCode, histSeg.change.Segment.ArrivalCode))).ToArray();
-                            }
-                        }
+					if (segs.Any())
+						retObjects = segs.ToArray();
 
-                        // This builds one array per status, in the order of SegmentStatusesToShow.
-                        // A history change matches on either its old Status or its NewStatus. The
-                        // list is non-null here because this branch checked it.
-                        var segments = this.SegmentStatusesToShow.Select(status => histSegments.Where(x => (x.change.Segment?.Status?.Equals(status, StringComparison.OrdinalIgnoreCase) == true) || (x.change.Segment?.NewStatus?.Equals(status, StringComparison.OrdinalIgnoreCase) == true)).Select(x => (x.time, x.change.Segment)).ToArray()).ToArray();
-                        foreach (var firstSegArr in segments) {
-                            if (firstSegArr.Any()) currSegments = firstSegArr.Select(x => x.Item2 as IFlightSegment).OfType<IFlightSegment>().ToArray();
-                            // Newest history record first, so OnlyFirst picks the most recent
-                            // matching change.
-                            foreach (var histSeg in firstSegArr.OrderByDescending(x => x.time)) {
-                                var line = this.GetLineFromSegment(histSeg.Segment);
-                                if (line == null) continue;
-                                ret.Add(line);
-                                if (this.OnlyFirst) break;
-                            }
+					foreach (var seg in segs)
+					{
+						string line = GetLineFromFlightSegment(seg);
+						if (line == null)
+							continue;
 
-                            if (this.OnlyFirst && ret.Any()) {
-                                break;
-                            }
-                        }
-                    }
-                } else {
-                    // A null or empty status list means every non-missed segment qualifies,
-                    // ordered by UTC departure.
-                    var segments = book.GetSegments(context).OfType<GdsFlightSegment>().Where(fs => !fs.IsMissed && (this.SegmentStatusesToShow == null || !this.SegmentStatusesToShow.Any() || this.SegmentStatusesToShow.Any(status => fs.Status?.Equals(status, StringComparison.OrdinalIgnoreCase) == true))).OrderBy(x => x.GetDepartureDateTimeUtc(context)).ToArray();
+						ret.Add(line);
+						if (OnlyFirst)
+							break;
+					}
+					if (OnlyFirst && ret.Any())
+						break;
+				}
 
-                    if (this.UseTicketContext) {
-                        tkt = this.Data != null ? FindObject<GdsTicket>(this.Data) : null;
-                        if (tkt != null) {
-                            segments = segments.Where(seg => tkt.Coupons.Any(c => !c.IsArunk && PlaceCodeComparer.Default.Equals(context, c.DepartureCode, seg.DepartureCode) && PlaceCodeComparer.Default.Equals(context, c.ArrivalCode, seg.ArrivalCode))).ToArray();
-                        }
-                    }
+				// History is consulted only when the live segments produced no line at all.
+				if (!ret.Any() && UseHistoryData)
+				{
+					// Each history record is flattened into one (record time, change) pair per
+					// change, so every change keeps its record's timestamp for the newest-first
+					// ordering below.
+					var recs = book.ItineraryHistory?.Records.SelectMany(x =>
+					{
+						var ret = new List<(DateTime, SegmentChange)>();
+						foreach (var ch in x.Changes)
+						{
+							ret.Add((x.RecordTimeUtc, ch));
+						}
+						return ret;
+					}).ToArray() ?? Array.Empty<(DateTime, SegmentChange)>();
 
-                    if (segments != null && segments.Any()) {
-                        currSegments = segments.ToArray();
-                    }
+					if (UseTicketContext)
+					{
+						if (tkt == null)
+							tkt = Data != null ? FindObject<GdsTicket>(Data) : null;
+						if (tkt != null)
+						{
+							// Unlike the live path, this filter is applied once to all records
+							// before the status loop, and tkt is reused if the live path already
+							// looked it up.
+							recs = recs.Where(histSeg => tkt.Coupons.Any(c => c.SameSegment(context, histSeg.Item2.Segment))).ToArray();
+						}
+					}
 
-                    foreach (var fs in segments) {
-                        var line = this.GetLineFromFlightSegment(fs);
-                        if (line == null) continue;
-                        ret.Add(line);
-                        if (this.OnlyFirst) break;
-                    }
+					foreach (string status in SegmentStatusesToShow)
+					{
+						// A history change matches on either its old or its new status, so a
+						// segment that moved away from a listed status still qualifies.
+						var histSegs = recs.Where(x =>
+						                         {
+							                         var ret = x.Item2.Segment
+							                                    ?.Status
+							                                    ?.Equals(status, StringComparison.OrdinalIgnoreCase) ==
+							                                   true ||
+							                                   x.Item2.Segment
+							                                    ?.NewStatus
+							                                    ?.Equals(status, StringComparison.OrdinalIgnoreCase) ==
+							                                   true;
+							                         return ret;
+						                         })
+						                   .Select(x => (x.Item1, x.Item2.Segment))
+						                   .ToArray();
 
-                    if (!ret.Any() && this.UseHistoryData) {
-                        var histSegments = book.ItineraryHistory?.Records.SelectMany(x => {
-                                                                                         {
-                                                                                             var list = new List<(DateTime time, SegmentChange change)>();
-                                                                                             foreach (var c in x.Changes) {
-                                                                                                 list.Add((x.RecordTimeUtc, c));
-                                                                                             }
+						if (histSegs.Any())
+							retObjects = histSegs.Select(x => x.Item2).OfType<IFlightSegment>().ToArray();
 
-                                                                                             return list;
-                                                                                         }
-                                                                                     }).ToArray() ?? Array.Empty<(DateTime time, SegmentChange change)>();
+						// Newest records first, so with OnlyFirst the most recent matching change
+						// is the one rendered.
+						foreach (var s in histSegs.OrderByDescending(x => x.Item1))
+						{
+							string line = GetLineFromSegment(s.Item2);
+							if (line == null)
+								continue;
 
-                        if (this.UseTicketContext) {
-                            tkt ??= this.Data != null ? FindObject<GdsTicket>(this.Data) : null;
-                            if (tkt != null) {
-                                histSegments = histSegments.Where(histSeg => tkt.Coupons.Any(c => !c.IsArunk && PlaceCodeComparer.Default.Equals(context, c.DepartureCode, histSeg.change.Segment.DepartureCode) && PlaceCodeComparer.Default.Equals(context, c.ArrivalCode, histSeg.change.Segment.ArrivalCode))).ToArray();
-                            }
-                        }
+							ret.Add(line);
+							if (OnlyFirst)
+								break;
+						}
+						if (OnlyFirst && ret.Any())
+							break;
+					}
+				}
+			}
+			else
+			{
+				// A missed segment still passes when its status is in the list; IsMissed is only
+				// checked when the status list is null or empty.
+				var segs = book.GetSegments(context)
+				               .OfType<GdsFlightSegment>()
+				               .Where(fs =>
+				               {
+					               var ret = (fs.IsMissed == false &&
+					                          (SegmentStatusesToShow == null ||
+					                           SegmentStatusesToShow.Any() == false)) ||
+					                         SegmentStatusesToShow?.Any(
+						                         status => fs.Status?.Equals(status,
+							                         StringComparison.OrdinalIgnoreCase) == true) == true;
+					               return ret;
+				               })
+				               .OrderBy(x => x.GetDepartureDateTimeUtc(context)).ToArray();
 
-                        // The same empty-list rule as above applies to history changes.
-                        var histMatches = histSegments.Where(x => this.SegmentStatusesToShow == null || !this.SegmentStatusesToShow.Any() || this.SegmentStatusesToShow.Any(status => x.change.Segment?.Status?.Equals(status, StringComparison.OrdinalIgnoreCase) == true) || this.SegmentStatusesToShow.Any(status => x.change.Segment?.NewStatus?.Equals(status, StringComparison.OrdinalIgnoreCase) == true)).Select(x => (x.time, x.change.Segment)).ToArray();
-                        if (histMatches.Any()) currSegments = histMatches.Select(x => x.Item2 as IFlightSegment).OfType<IFlightSegment>().ToArray();
-                        foreach (var histSeg in histMatches.OrderByDescending(x => x.time)) {
-                            var line = this.GetLineFromSegment(histSeg.Segment);
-                            if (line == null) continue;
-                            ret.Add(line);
-                            if (this.OnlyFirst) break;
-                        }
-                    }
-                }
+				if (UseTicketContext)
+				{
+					tkt = Data != null ? FindObject<GdsTicket>(Data) : null;
+					if (tkt != null)
+					{
+						segs = segs.Where(seg => tkt.Coupons.Any(c => c.SameSegment(context, seg))).ToArray();
+					}
+				}
 
-                // This runs even when nothing matched, so currSegments and tkt may be null. The
-                // entry is keyed by the parent variable's name.
-                await HistoryItemSegmentsVariableTicketContextApplied.RecordAsync(context, this.ParentVariable.Name, tkt, currSegments, ct).ConfigureAwait(false);
+				if (segs?.Any() == true)
+					retObjects = segs.ToArray();
 
-                return ret.ToArray();
-            }
+				foreach (var seg in segs)
+				{
+					string line = GetLineFromFlightSegment(seg);
+					if (line == null)
+						continue;
 
-            // A null booking yields null rather than an empty array.
-            return null;
-        }
+					ret.Add(line);
+					if (OnlyFirst)
+						break;
+				}
 
-        private string GetLineFromFlightSegment(GdsFlightSegment seg) {
-            if (seg == null) return null;
-            string line;
-            switch (this.SegmentOutFormat) {
-                case SegmentOutFormatEnum.Simple:
-                    // Leading zeros are dropped from the flight number. For example, carrier AB,
-                    // flight 0123, departing 5 March gives "AB123 05MAR".
-                    line = seg.MarketingCarrierCode + seg.FlightNumber.TrimStart('0') + " " + seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper();
-                    break;
-                case SegmentOutFormatEnum.Gds:
-                    // Status and passenger count are joined, as in "HK2". TrimEnd removes the
-                    // trailing space when SupplierRef is empty.
-                    line = $"{seg.MarketingCarrierCode} {seg.FlightNumber} {seg.ReservationClassCode} {seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper()} {seg.DepartureCode}{seg.ArrivalCode} {seg.Status}{seg.PaxCount} {seg.DepartureDateTime:HHmm} {seg.ArrivalDateTime:HHmm} {seg.SupplierRef}".TrimEnd();
-                    break;
-                case SegmentOutFormatEnum.Custom:
-                    line = GetCustomStringFromTemplate(seg, this.CustomFormat).TrimEnd();
-                    break;
-                default:
-                    // Any SegmentOutFormatEnum value without a case here throws.
-                    throw new ArgumentOutOfRangeException();
-            }
-            return line;
-        }
+				if (!ret.Any() && UseHistoryData)
+				{
+					var recs = book.ItineraryHistory?.Records.SelectMany(x =>
+					{
+						var ret = new List<(DateTime, SegmentChange)>();
+						foreach (var ch in x.Changes)
+						{
+							ret.Add((x.RecordTimeUtc, ch));
+						}
+						return ret;
+					}).ToArray() ?? Array.Empty<(DateTime, SegmentChange)>();
+					if (UseTicketContext)
+					{
+						if (tkt == null)
+							tkt = Data != null ? FindObject<GdsTicket>(Data) : null;
+						if (tkt != null)
+						{
+							recs = recs.Where(histSeg => tkt.Coupons.Any(c => c.SameSegment(context, histSeg.Item2.Segment))).ToArray();
+						}
+					}
+					// With no statuses configured, every history change passes here, including
+					// ones whose Segment is null; those are skipped by the null check in
+					// GetLineFromSegment.
+					var histSegs = recs.Where(x =>
+						                   {
+							                   var ret = SegmentStatusesToShow?.Any() != true ||
+							                             SegmentStatusesToShow?.Any(status =>
+								                             x.Item2.Segment
+								                              ?.Status
+								                              ?.Equals(status, StringComparison.OrdinalIgnoreCase) ==
+								                             true) ==
+							                             true ||
+							                             SegmentStatusesToShow?.Any(status =>
+								                             x.Item2.Segment
+								                              ?.NewStatus
+								                              ?.Equals(status, StringComparison.OrdinalIgnoreCase) ==
+								                             true) == true;
+							                   return ret;
+						                   })
+					                   .Select(x => (x.Item1, x.Item2.Segment))
+					                   .ToArray();
 
-        private string GetLineFromSegment(IFlightSegment seg) {
-            if (seg == null) return null;
-            string line;
-            switch (this.SegmentOutFormat) {
-                case SegmentOutFormatEnum.Simple:
-                    line = seg.MarketingCarrierCode + seg.FlightNumber.TrimStart('0') + " " + seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper();
-                    break;
-                case SegmentOutFormatEnum.Gds:
-                    // History segments are IFlightSegment, so this line has no passenger count or
-                    // supplier reference.
-                    line = $"{seg.MarketingCarrierCode} {seg.FlightNumber} {seg.ReservationClassCode} {seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper()} {seg.DepartureCode}{seg.ArrivalCode} {seg.Status} {seg.DepartureDateTime:HHmm} {seg.ArrivalDateTime:HHmm}".TrimEnd();
-                    break;
-                case SegmentOutFormatEnum.Custom:
-                    line = GetCustomStringFromTemplate(seg, this.CustomFormat).TrimEnd();
-                    break;
-                default:
-                    throw new ArgumentOutOfRangeException();
-            }
-            return line;
-        }
+					if (histSegs.Any())
+						retObjects = histSegs.Select(x => x.Item2).OfType<IFlightSegment>().ToArray();
 
-        protected override string OnToHumanString(DataContext context, GdsBooking book, OutputTypeEnum outType = OutputTypeEnum.Html) {
-            // Blocks the calling thread until the async version completes.
-            return Helpers.AsyncHelpers.RunSync(() => this.OnToHumanStringAsync(context, book, CancellationToken.None, outType));
-        }
+					foreach (var s in histSegs.OrderByDescending(x => x.Item1))
+					{
+						string line = GetLineFromSegment(s.Item2);
+						if (line == null)
+							continue;
 
-        protected override async Task<string> OnToHumanStringAsync(DataContext context, GdsBooking book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.Html) {
-            var ret = await this.GetValueAsync(context, book, ct).ConfigureAwait(false);
-            // Plain text joins lines with "\n", HTML with "<br />", and JSON serialises the array.
-            // Any other output type, or a null value, returns null.
-            if (ret != null && outType == OutputTypeEnum.PlainText) {
-                return string.Join("\n", ret);
-            }
+						ret.Add(line);
+						if (OnlyFirst)
+							break;
+					}
+				}
+			}
 
-            if (ret != null && outType == OutputTypeEnum.Html) {
-                return string.Join("<br />", ret);
-            }
+			// retObjects holds every matched segment of the last status that had matches, not just
+			// the rendered ones, so with OnlyFirst it can list more segments than lines returned.
+			// It stays null when nothing matched.
+			HistoryItemSegmentsVariableTicketContextApplied.Record(context, ParentVariable.Name, tkt, retObjects);
 
-            if (ret != null && outType == OutputTypeEnum.Json) {
-                return JsonHelper.ObjectToJson(ret, JsonHelper.ShowSettings);
-            }
+			return Task.FromResult(ret.ToArray());
+		}
 
-            return null;
-        }
+		/// <summary>
+		/// Renders one live segment. Simple gives carrier, flight number without leading zeros and
+		/// day/month, e.g. "LH" + "0400" + 5 Mar → "LH400 05MAR".
+		/// </summary>
+		private string GetLineFromFlightSegment(GdsFlightSegment seg)
+		{
+			if (seg == null)
+				return null;
 
-        [JsonIgnore]
-        public override VariableUpdateStyleEnum UpdateStyle => VariableUpdateStyleEnum.Dynamic;
+			// Invariant culture keeps month abbreviations in English whatever the thread culture
+			// is; TrimEnd drops the trailing space when SupplierRef is empty.
+			string line = SegmentOutFormat switch
+			{
+				SegmentOutFormatEnum.Simple => seg.MarketingCarrierCode +
+				                               seg.FlightNumber.TrimStart('0') + " " +
+				                               seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture)
+				                                  .ToUpper(),
+				SegmentOutFormatEnum.Gds =>
+					$"{seg.MarketingCarrierCode} {seg.FlightNumber} {seg.ReservationClassCode} {seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper()} {seg.DepartureCode}{seg.ArrivalCode} {seg.Status}{seg.PaxCount} {seg.DepartureDateTime:HHmm} {seg.ArrivalDateTime:HHmm} {seg.SupplierRef}"
+					   .TrimEnd(),
+				SegmentOutFormatEnum.Custom => GetCustomStringFromTemplate(seg, CustomFormat).TrimEnd(),
+				var _ => throw new ArgumentOutOfRangeException()
+			};
 
-        public override Task OnCheckAsync(DataContext context, CancellationToken ct) {
-            return Task.CompletedTask;
-        }
+			return line;
+		}
 
-        /// <summary>
-        /// Placeholders are plain text replacements. A null template throws, and a null field
-        /// removes its placeholder. For flight "012" departing 7 March, [Flight] gives "12",
-        /// [Flight(4)] gives "0012", [DepDay] gives "7" and [DepDay(2)] gives "07".
-        /// </summary>
-        public static string GetCustomStringFromTemplate(IFlightSegment seg, string template) {
-            return template
-                   .Replace("[Carrier]", seg.MarketingCarrierCode)
-                   .Replace("[Flight]", seg.FlightNumber.TrimStart(' ', '0'))
-                   .Replace("[Flight(4)]", seg.FlightNumber.Trim().PadLeft(4, '0'))
-                   .Replace("[DepDay]", seg.DepartureDateTime.ToString("dd").TrimStart('0'))
-                   .Replace("[DepDay(2)]", seg.DepartureDateTime.ToString("dd"))
-                   .Replace("[DepMonth]", seg.DepartureDateTime.ToString("MM").TrimStart(' ', '0'))
-                   .Replace("[DepMonth(2)]", seg.DepartureDateTime.ToString("MM"))
-                   .Replace("[DepMonthAbbr]", seg.DepartureDateTime.ToString("MMM", CultureInfo.InvariantCulture).ToUpper())
-                   .Replace("[DepYear(2)]", seg.DepartureDateTime.ToString("yy"))
-                   .Replace("[DepYear(4)]", seg.DepartureDateTime.ToString("yyyy"))
-                   .Replace("[SegStatus]", seg.Status)
-                   .Replace("[DepAirportCode]", seg.DepartureCode)
-                   .Replace("[ArrAirportCode]", seg.ArrivalCode);
-        }
+		/// <summary>
+		/// Same as GetLineFromFlightSegment, but for the IFlightSegment interface used by history,
+		/// so the Gds layout has no pax count and no supplier reference.
+		/// </summary>
+		private string GetLineFromSegment(IFlightSegment seg)
+		{
+			if (seg == null)
+				return null;
 
-        /// <summary>
-        /// Always reported as non-empty, even when the value has no lines.
-        /// </summary>
-        public override bool IsEmpty => false;
-    }
+			string line = SegmentOutFormat switch
+			{
+				SegmentOutFormatEnum.Simple => seg.MarketingCarrierCode +
+				                               seg.FlightNumber.TrimStart('0') + " " +
+				                               seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture)
+				                                  .ToUpper(),
+				SegmentOutFormatEnum.Gds =>
+					$"{seg.MarketingCarrierCode} {seg.FlightNumber} {seg.ReservationClassCode} {seg.DepartureDateTime.ToString("ddMMM", CultureInfo.InvariantCulture).ToUpper()} {seg.DepartureCode}{seg.ArrivalCode} {seg.Status} {seg.DepartureDateTime:HHmm} {seg.ArrivalDateTime:HHmm}"
+					   .TrimEnd(),
+				SegmentOutFormatEnum.Custom => GetCustomStringFromTemplate(seg, CustomFormat).TrimEnd(),
+				var _ => throw new ArgumentOutOfRangeException()
+			};
+
+			return line;
+		}
+
+		protected override string OnToHumanString(DataContext context, GdsBooking book, OutputTypeEnum outType = OutputTypeEnum.Html)
+		{
+			return AsyncHelpers.RunSync(() => OnToHumanStringAsync(context, book, CancellationToken.None, outType));
+		}
+
+		protected override async Task<string> OnToHumanStringAsync(DataContext context, GdsBooking book, CancellationToken ct, OutputTypeEnum outType = OutputTypeEnum.Html)
+		{
+			string[] ret = await GetValueAsync(context, book, ct, false).ConfigureAwait(false);
+			// Any other output type, or a null value, yields null.
+			if (ret != null && outType == OutputTypeEnum.Plain)
+			{
+				return string.Join("\n", ret);
+			}
+			if (ret != null && outType == OutputTypeEnum.Html)
+			{
+				return string.Join("<br />", ret);
+			}
+			if (ret != null && outType == OutputTypeEnum.Json)
+			{
+				return JsonHelper.ObjectToJson(ret, JsonHelper.ShowSettings, Formatting.None);
+			}
+
+			return null;
+		}
+
+		[JsonIgnore]
+		public override VariableUpdateStyleEnum UpdateStyle => VariableUpdateStyleEnum.Independent;
+
+		public override Task OnCheckAsync(DataContext context, CancellationToken ct)
+		{
+			return Task.CompletedTask;
+		}
+		/// <summary>
+		/// Replace runs in order, and "[Flight]" is not a prefix of "[Flight(4)]" because of the
+		/// closing bracket, so each token is replaced only by its own value. The unpadded forms
+		/// strip leading zeros: for 07 March, [DepDay] gives "7" and [DepDay(2)] gives "07", and
+		/// flight "0045" becomes "45" or "0045".
+		/// </summary>
+		public static string GetCustomStringFromTemplate(IFlightSegment seg, string template)
+		{
+			return template.Replace("[Carrier]", seg.MarketingCarrierCode)
+			               .Replace("[Flight]", seg.FlightNumber.TrimStart(' ', '0'))
+			               .Replace("[Flight(4)]", seg.FlightNumber.Trim().PadLeft(4, '0'))
+			               .Replace("[DepDay]", seg.DepartureDateTime.ToString("dd").TrimStart('0'))
+			               .Replace("[DepDay(2)]", seg.DepartureDateTime.ToString("dd"))
+			               .Replace("[DepMonth]", seg.DepartureDateTime.ToString("MM").TrimStart(' ', '0'))
+			               .Replace("[DepMonth(2)]", seg.DepartureDateTime.ToString("MM"))
+			               .Replace("[DepMonthAbbr]",
+				               seg.DepartureDateTime.ToString("MMM", CultureInfo.InvariantCulture).ToUpper())
+			               .Replace("[DepYear(2)]", seg.DepartureDateTime.ToString("yy"))
+			               .Replace("[DepYear(4)]", seg.DepartureDateTime.ToString("yyyy"))
+			               .Replace("[SegStatus]", seg.Status)
+			               .Replace("[DepAirportCode]", seg.DepartureCode)
+			               .Replace("[ArrAirportCode]", seg.ArrivalCode);
+		}
+
+		public override bool IsEmpty => false;
+		#endregion
+	}
 }

@@ -1,72 +1,85 @@
-using Microsoft.Kiota.Abstractions;
-
-using EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Common;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using EVDEFEN.Travel.DataFabric.Gds;
 using FenvaTo.RestClient;
-using FenvaTo.RestClient.Air.Queue;
-using FenvaTo.RestClient.Air.Receipt;
 using FenvaTo.RestClient.Models;
 
-namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function;
-
-/// <summary>
-/// Puts one booking, identified by its record locator, onto a queue in the given office. The
-/// request body matches AirQueueRemoveFunction field for field.
-/// </summary>
-public class AirQueuePlacementFunction : AirFunctionBase<BaseResponseWrapper, DefaultQueryParameters, AirQueuePlacementFunction.CallServiceParams>
+namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
 {
-    public class CallServiceParams
-    {
-        public string? Pcc { get; set; }
-        public int? QueueNumber { get; set; }
-        public string? Pnr { get; set; }
-
-    }
-    public AirQueuePlacementFunction(TravelportJsonAirSession session)
-        : base("QueuePlacement", session: session)
-        { }
-
     /// <summary>
-    /// Csp is instance state, so each call overwrites the previous parameters before CallAsync
-    /// reads them.
+    /// Places a booking, identified by its record locator, on an agency queue. Parameters reach
+    /// CallServiceAsync through Csp.
     /// </summary>
-    public async Task<FunctionResultEx<BaseResponseWrapper>> DoQueuePlaceAsync(DataContext context, string officeId, int queueNumber, string pnr, CancellationToken ct)
+    public class AirQueuePlacementFunction : AirFunctionBase<BaseResponseWrapper, Microsoft.Kiota.Abstractions.DefaultQueryParameters, AirQueuePlacementFunction.CallServiceParams>
     {
-        Csp.Pcc = officeId;
-        Csp.QueueNumber = queueNumber;
-        Csp.Pnr = pnr;
-        FunctionName += $"(PCC={Csp.Pcc}, QN={Csp.QueueNumber}, PNR={Csp.Pnr})";
-        
-        var answer = await CallAsync(context, ct).ConfigureAwait(false);
-        return answer;
-    }
-
-    protected override async Task<BaseResponseWrapper> CallServiceAsync(DataContext context, ApiClient apiClient, Action<RequestConfiguration<DefaultQueryParameters>> requestConfiguration)
-    {
-        var request = new AgencyQueueSummary
+        public AirQueuePlacementFunction(TravelportJsonAirSession session)
+            : base("QueuePlacement", GdsFunctionTypeEnum.ReadOnly, session)
         {
-            Type = "AgencyQueueSummary",
-            Queue = new List<Queue>
+        }
+
+        public async Task<FunctionResultEx<BaseResponseWrapper>> DoQueuePlaceAsync(DataContext context, string officeId, int queueNumber, string pnr, CancellationToken ct)
+        {
+            Csp.Pcc = officeId;
+            Csp.QueueNumber = queueNumber;
+            Csp.Pnr = pnr;
+            // Appends to FunctionName, so reusing the instance for a second placement accumulates
+            // suffixes.
+            FunctionName += $"(PCC={Csp.Pcc}, QN={Csp.QueueNumber}, PNR={Csp.Pnr})";
+
+            var answer = await CallAsync(context, ct).ConfigureAwait(false);
+            return answer;
+        }
+
+        /// <summary>
+        /// Builds the same summary shape as the listing call, with no category, and adds the
+        /// booking identifier. Placement is told apart from removal only by the endpoint it posts
+        /// to.
+        /// </summary>
+        protected override async Task<BaseResponseWrapper> CallServiceAsync(DataContext context, ApiClient apiClient, Action<Microsoft.Kiota.Abstractions.RequestConfiguration<Microsoft.Kiota.Abstractions.DefaultQueryParameters>> requestConfiguration)
+        {
+            AgencyQueueSummary body = new AgencyQueueSummary()
             {
-                new Queue
+                Type = "AgencyQueueSummary",
+                Queue =
+                [
+                    new Queue()
+                    {
+                        PccOverride = Csp.Pcc,
+                        Value = Csp.QueueNumber
+                    }
+                ],
+                ReservationIdentifier = new Identifier()
                 {
-                    PccOverride = Csp.Pcc,
-                    Value = Csp.QueueNumber,
+                    Value = Csp.Pnr,
+                    Authority = "TVPT"
                 }
-            },
-            ReservationIdentifier = new Identifier{
-                Value = Csp.Pnr,
-                Authority = "TVPT",
+            };
+
+            var answer = await apiClient.Air.Queue.Queue.PostAsync(body, requestConfiguration).ConfigureAwait(false);
+            return answer;
+        }
+
+        protected override BaseResponse? GetBaseResponse(BaseResponseWrapper answer) => answer.BaseResponse;
+
+        public class CallServiceParams
+        {
+            public string? Pcc
+            {
+                get;
+                set;
             }
-        };
-        // Posts to the queue resource itself; removal and listing use its Remove and List children
-        // with a body of the same shape.
-        var answer = await apiClient.Air.Queue.Queue.PostAsync(request, requestConfiguration).ConfigureAwait(false);
-        return answer;
+            public int? QueueNumber
+            {
+                get;
+                set;
+            }
+            public string? Pnr
+            {
+                get;
+                set;
+            }
+        }
     }
-
-    protected override BaseResponse? GetBaseResponse(BaseResponseWrapper answer)
-    {
-        return answer.BaseResponse;
-    }
-
 }

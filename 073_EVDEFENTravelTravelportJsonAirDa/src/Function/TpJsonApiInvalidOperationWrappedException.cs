@@ -1,14 +1,21 @@
-using SimpleSOAPClient.Exceptions;
-
 namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds.Function
 {
-	/// <summary>
-	/// Derives from SoapClientException, so existing handlers for SOAP client failures also catch
-	/// it.
-	/// </summary>
-	public class TpJsonApiInvalidOperationWrappedException : SoapClientException
-	{
-        public TpJsonApiInvalidOperationWrappedException( string message ) : base(message){}
-        public TpJsonApiInvalidOperationWrappedException( string message, Exception innerException ) : base( message, innerException ){}
-	}
+    using System;
+    using SimpleSOAPClient.Exceptions;
+
+    /// <summary>
+    /// Derives from SoapClientException, so handlers that catch that type also catch this one.
+    /// </summary>
+    public class TpJsonApiInvalidOperationWrappedException : SoapClientException
+    {
+        public TpJsonApiInvalidOperationWrappedException(string message)
+            : base(message)
+        {
+        }
+
+        public TpJsonApiInvalidOperationWrappedException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+    }
 }

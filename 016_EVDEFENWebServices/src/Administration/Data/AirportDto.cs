@@ -1,13 +1,22 @@
-using BrivoLio.Periods;
-using EVDEFEN.Travel.DataFabric;
+namespace EVDEFEN.Web.Services.Administration.Data;
 
-namespace EVDEFEN.Web.Services.Administration.Data {
-	/// <summary>
-	/// Flat holder; any of the strings may be null.
-	/// </summary>
-	public class AirportDto {
-		public string Id { get; set; }
-		public string Code { get; set; }
-		public string Name { get; set; }
-	}
+/// <summary>
+/// A representation of an airport used in transferred data.
+/// </summary>
+public class AirportDto
+{
+    /// <summary>
+    /// Gets or sets the object's unique identifier.
+    /// </summary>
+    public string Id { get; set; }
+
+    /// <summary>
+    /// Gets or sets an airport code.
+    /// </summary>
+    public string Code { get; set; }
+
+    /// <summary>
+    /// Gets or sets an airport name.
+    /// </summary>
+    public string Name { get; set; }
 }

@@ -1,34 +1,52 @@
 using System;
-using BrivoLio;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric.Gds;
 
-namespace EVDEFEN.Web.Services.Administration.Data {
-	[Serializable]
-	public class GdsPausePolicyDto {
-		/// <summary>
-		/// The parameterless constructor lets a serializer create an empty instance.
-		/// </summary>
-		public GdsPausePolicyDto() {
-		}
+namespace EVDEFEN.Web.Services.Administration.Data;
 
-		public GdsPausePolicyDto(GdsPausePolicy gdsPausePolicy) {
-			Operation = gdsPausePolicy.Operation;
-			// An Unspecified carrier type with a non-empty carrier list is shown as OneFrom.
-			// Otherwise the stored type name is used unchanged.
-			CarrierType = (gdsPausePolicy.CarrierType == Travel.Processor.Conditions.CarrierCodeTypeEnum.Unspecified && gdsPausePolicy.CarriersString.IsNotEmpty())
-				? Travel.Processor.Conditions.CarrierCodeTypeEnum.OneFrom.ToString()
-				: gdsPausePolicy.CarrierType.ToString();
-			CarriersString = gdsPausePolicy.CarriersString;
-			DelaySeconds = gdsPausePolicy.DelaySeconds;
-		}
+/// <summary>
+/// Represents a Data Transfer Object (DTO) for operations execution policy in a Gds.
+/// </summary>
+[Serializable]
+public class GdsPausePolicyDto
+{
+    #region CONSTRUCTORS
 
-		public GdsOperationType Operation { get; set; }
+    public GdsPausePolicyDto()
+    {
+    }
 
-		public string CarrierType { get; set; }
+    public GdsPausePolicyDto(GdsPausePolicy gdsPausePolicy)
+    {
+        Operation = gdsPausePolicy.Operation;
+        // A carrier type of zero that has a carrier list is shown as "OneFrom"; every other value,
+        // including zero with no carriers, uses the enum name.
+        CarrierType = gdsPausePolicy.CarrierType == 0 && gdsPausePolicy.CarriersString.IsNotEmpty()
+            ? "OneFrom"
+            : gdsPausePolicy.CarrierType.ToString();
+        CarriersString = gdsPausePolicy.CarriersString;
+        DelaySeconds = gdsPausePolicy.DelaySeconds;
+    }
 
-		public string CarriersString { get; set; }
+    #endregion
 
-		public int DelaySeconds { get; set; }
-	}
+    /// <summary>
+    /// GDS operation to execute.
+    /// </summary>
+    public GdsOperationType Operation { get; set; }
+
+    /// <summary>
+    /// Carrier type.
+    /// </summary>
+    public string CarrierType { get; set; }
+
+    /// <summary>
+    /// Carriers.
+    /// </summary>
+    public string CarriersString { get; set; }
+
+    /// <summary>
+    /// GDS opration delay in seconds.
+    /// </summary>
+    public int DelaySeconds { get; set; }
 }

@@ -1,70 +1,100 @@
+using System;
 using Newtonsoft.Json;
 using BelbeRix;
 using EVDEFEN.Processor.WF;
 
 namespace EVDEFEN.Web.Services.Agent.Data;
 
-/// <summary>
-/// Result sent to an agent while an execute request runs; IsFinal marks the last message.
-/// </summary>
-public class ExecuteRequestResult : AgentRequestResult {
-	[JsonProperty("isFinal")]
-	public bool IsFinal { get; set; }
+public class ExecuteRequestResult(
+    AgentRequestResultCategory category,
+    string message,
+    string title,
+    ProcessingNotificationMoodEnum mood
+) : AgentRequestResult(category, message, title, mood)
+{
+    [JsonProperty("created")]
+    public DateTime Created { get; set; } = DateTime.UtcNow;
 
-	[JsonProperty("created")]
-	public DateTime Created { get; set; } = DateTime.UtcNow;
+    [JsonProperty("isFinal")]
+    public bool IsFinal { get; set; }
 
-	public ExecuteRequestResult(AgentRequestResultCategory category, string message, string title, ProcessingNotificationMoodEnum mood) :
-		base(category, message, title, mood) { }
+    public static ExecuteRequestResult WithInfo(
+        string message,
+        ProcessingNotificationMoodEnum mood
+    )
+    {
+        return new ExecuteRequestResult(AgentRequestResultCategory.Info, message, null, mood);
+    }
 
-	public static ExecuteRequestResult WithInfo(string message, ProcessingNotificationMoodEnum mood) {
-		return new ExecuteRequestResult(AgentRequestResultCategory.Info, message, null, mood);
-	}
+    public static ExecuteRequestResult WithInfo(string message)
+    {
+        return new ExecuteRequestResult(AgentRequestResultCategory.Info, message, null,
+            ProcessingNotificationMoodEnum.Standard);
+    }
 
-	public static ExecuteRequestResult WithInfo(string message) {
-		return WithInfo(message, ProcessingNotificationMoodEnum.Standard);
-	}
+    public static ExecuteRequestResult WithFinalInfo(string message)
+    {
+        return new ExecuteRequestResult(
+            AgentRequestResultCategory.Info,
+            message,
+            null,
+            ProcessingNotificationMoodEnum.Standard
+        )
+        { IsFinal = true };
+    }
 
-	public static ExecuteRequestResult WithFinalInfo(string message) {
-		return new ExecuteRequestResult(AgentRequestResultCategory.Info, message, null, ProcessingNotificationMoodEnum.Standard) { 
-			IsFinal = true 
-		};
-	}
+    public static ExecuteRequestResult WithService(string message)
+    {
+        return new ExecuteRequestResult(AgentRequestResultCategory.Service, message, null,
+            ProcessingNotificationMoodEnum.Standard);
+    }
 
-	public static ExecuteRequestResult WithService(string message) {
-		return new ExecuteRequestResult(AgentRequestResultCategory.Service, message, null, ProcessingNotificationMoodEnum.Standard);
-	}
+    public static ExecuteRequestResult WithFinalService(string message)
+    {
+        return new ExecuteRequestResult(
+            AgentRequestResultCategory.Service,
+            message,
+            null,
+            ProcessingNotificationMoodEnum.Standard
+        )
+        { IsFinal = true };
+    }
 
-	public static ExecuteRequestResult WithFinalService(string message) {
-		return new ExecuteRequestResult(AgentRequestResultCategory.Service, message, null, ProcessingNotificationMoodEnum.Standard) { 
-			IsFinal = true 
-		};
-	}
+    public static ExecuteRequestResult WithError(string error)
+    {
+        return new ExecuteRequestResult(AgentRequestResultCategory.Error, error, null,
+            ProcessingNotificationMoodEnum.Bad);
+    }
 
-	/// <summary>
-	/// A non-final error uses the Sad mood, while the final error variants keep Standard.
-	/// </summary>
-	public static ExecuteRequestResult WithError(string error) {
-		return new ExecuteRequestResult(AgentRequestResultCategory.Error, error, null, ProcessingNotificationMoodEnum.Sad);
-	}
+    /// <summary>
+    /// Unlike WithError, the final error variants keep the Standard mood instead of Bad.
+    /// </summary>
+    public static ExecuteRequestResult WithFinalError(string message)
+    {
+        return new ExecuteRequestResult(
+            AgentRequestResultCategory.Error,
+            message,
+            null,
+            ProcessingNotificationMoodEnum.Standard
+        )
+        { IsFinal = true };
+    }
 
-	public static ExecuteRequestResult WithFinalError(string message) {
-		return new ExecuteRequestResult(AgentRequestResultCategory.Error, message, null, ProcessingNotificationMoodEnum.Standard) { 
-			IsFinal = true 
-		};
-	}
+    public static ExecuteRequestResult WithFinalError(string title, string message)
+    {
+        return new ExecuteRequestResult(
+            AgentRequestResultCategory.Error,
+            message,
+            title,
+            ProcessingNotificationMoodEnum.Standard
+        )
+        { IsFinal = true };
+    }
 
-	public static ExecuteRequestResult WithFinalError(string title, string message) {
-		return new ExecuteRequestResult(AgentRequestResultCategory.Error, message, title, ProcessingNotificationMoodEnum.Standard) { 
-			IsFinal = true 
-		};
-	}
-
-	/// <summary>
-	/// Renders the object as JSON, and an empty string when serialization returns null.
-	/// </summary>
-	public override string ToString() {
-		return this.ObjectToJson() ?? string.Empty;
-	}
-
+    public override string ToString()
+    {
+        // Compact single-line JSON; an empty string comes back when serialization gives null, so
+        // ToString never returns null.
+        return JsonHelper.ObjectToJson(this, null, Formatting.None) ?? string.Empty;
+    }
 }

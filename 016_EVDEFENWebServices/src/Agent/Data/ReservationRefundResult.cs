@@ -3,27 +3,42 @@ using EVDEFEN.Web.Services.Tickets.Data;
 
 namespace EVDEFEN.Web.Services.Agent.Data;
 
-/// <summary>
-/// Error results leave Refunds null; only the array constructor fills it.
-/// </summary>
-public class ReservationRefundResult : AgentRequestResult {
-	public ReservationRefundResult(AgentRequestResultCategory category, string message = null, string title = null) : base(category, message, title, ProcessingNotificationMoodEnum.Standard) { }
+public class ReservationRefundResult : AgentRequestResult
+{
+    public ReservationRefundResult(
+        AgentRequestResultCategory category,
+        string message = null,
+        string title = null
+    ) : base(
+        category,
+        message,
+        title,
+        ProcessingNotificationMoodEnum.Standard
+    )
+    {
+    }
 
-	/// <summary>
-	/// The refunds array is stored as given, so it may be null or empty.
-	/// </summary>
-	public ReservationRefundResult(TicketRefund[] refunds) : this(AgentRequestResultCategory.Info, null, null) {
-		Refunds = refunds;
-	}
+    /// <summary>
+    /// A successful refund reply is always Info with no message or title.
+    /// </summary>
+    public ReservationRefundResult(TicketRefund[] refunds) : this(
+        AgentRequestResultCategory.Info,
+        null,
+        null
+    )
+    {
+        Refunds = refunds;
+    }
 
-	public TicketRefund[] Refunds { get; set; }
+    public TicketRefund[] Refunds { get; set; }
 
-	public static ReservationRefundResult WithError(string message) {
-		return new ReservationRefundResult(AgentRequestResultCategory.Error, message);
-	}
+    public static ReservationRefundResult WithError(string message)
+    {
+        return new ReservationRefundResult(AgentRequestResultCategory.Error, message);
+    }
 
-	public static ReservationRefundResult WithError(string title, string message) {
-		return new ReservationRefundResult(AgentRequestResultCategory.Error, message, title);
-	}
-
+    public static ReservationRefundResult WithError(string title, string message)
+    {
+        return new ReservationRefundResult(AgentRequestResultCategory.Error, message, title);
+    }
 }

@@ -4,27 +4,43 @@ using EVDEFEN.Travel.Services.Bookings.Data;
 
 namespace EVDEFEN.Web.Services.Agent.Data;
 
-/// <summary>
-/// Reservation can be set only through the booking constructor. Error results keep it null and
-/// leave Gds at its default.
-/// </summary>
-public class ReservationRequestResult : AgentRequestResult {
-	public ReservationRequestResult(AgentRequestResultCategory category, string message = null, string title = null) : base(category, message, title, ProcessingNotificationMoodEnum.Standard) { }
+public class ReservationRequestResult : AgentRequestResult
+{
+    public ReservationRequestResult(
+        AgentRequestResultCategory category,
+        string message = null,
+        string title = null
+    ) : base(
+        category,
+        message,
+        title,
+        ProcessingNotificationMoodEnum.Standard
+    )
+    {
+    }
 
-	public ReservationRequestResult(BookingDto reservation, GdsEnum gds) : base(AgentRequestResultCategory.Info, null, null, ProcessingNotificationMoodEnum.Standard) {
-		Reservation = reservation;
-		Gds = gds;
-	}
-	public GdsEnum Gds { get; set; }
+    public ReservationRequestResult(BookingDto reservation, GdsEnum gds)
+        : base(AgentRequestResultCategory.Info, null, null,
+            ProcessingNotificationMoodEnum.Standard)
+    {
+        Reservation = reservation;
+        Gds = gds;
+    }
 
-	public BookingDto Reservation { get; private set; }
+    public GdsEnum Gds { get; set; }
 
-	public static ReservationRequestResult WithError(string message) {
-		return new ReservationRequestResult(AgentRequestResultCategory.Error, message);
-	}
+    public BookingDto Reservation { get; private set; }
 
-	public static ReservationRequestResult WithError(string title, string message) {
-		return new ReservationRequestResult(AgentRequestResultCategory.Error, message, title);
-	}
+    /// <summary>
+    /// Error replies carry no reservation, and Gds stays at its enum default.
+    /// </summary>
+    public static ReservationRequestResult WithError(string message)
+    {
+        return new ReservationRequestResult(AgentRequestResultCategory.Error, message);
+    }
 
+    public static ReservationRequestResult WithError(string title, string message)
+    {
+        return new ReservationRequestResult(AgentRequestResultCategory.Error, message, title);
+    }
 }

@@ -3,16 +3,17 @@ using System;
 namespace EVDEFEN.Web.Services.Agent.Data;
 
 /// <summary>
-/// Only TicketNo is set by the constructor; the other fields may stay null, IssuedDate included.
+/// Ticket number is the only required value; IssuedDate stays null when unknown.
 /// </summary>
-public class TicketSearchInfo {
-	public TicketSearchInfo(string ticketNo) {
-		TicketNo = ticketNo;
-	}
+public class TicketSearchInfo(string ticketNo)
+{
+    public string TicketNo { get; set; } = ticketNo;
 
-	public string TicketNo { get; set; }
-	public string GdsBookingId { get; set; }
-	public string PCC { get; set; }
-	public string CarrierCode { get; set; }
-	public DateTime? IssuedDate { get; set; }
+    public string GdsBookingId { get; set; }
+
+    public string PCC { get; set; }
+
+    public string CarrierCode { get; set; }
+
+    public DateTime? IssuedDate { get; set; }
 }

@@ -3,13 +3,16 @@ using EVDEFEN.Processor.Actions;
 namespace EVDEFEN.Web.Services.Agent.Processor;
 
 /// <summary>
-/// ActionResult starts as a fresh TAnswer, which the new() constraint allows, so it is non-null
-/// unless set to null.
+/// Wraps the action result with the GDS session state the caller needs once the action has
+/// finished.
 /// </summary>
-public class AgentActionResultAnswer<TAnswer> where TAnswer : ActionResultAnswer, new() {
-	public string CurrentPcc { get; set; }
-
-	public TAnswer ActionResult { get; set; } = new TAnswer();
-
-	public bool GdsSessionIsDirty { get; set; }
+public class AgentActionResultAnswer<TAnswer> where TAnswer : ActionResultAnswer, new()
+{
+    public string? CurrentPcc { get; set; }
+    public bool GdsSessionIsDirty { get; set; }
+    
+    /// <summary>
+    /// Created here so a result exists even if the action never runs.
+    /// </summary>
+    public TAnswer ActionResult { get; set; } = new();
 }

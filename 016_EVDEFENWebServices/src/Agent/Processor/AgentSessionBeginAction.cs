@@ -1,3 +1,4 @@
+using System;
 using BrivoLio;
 using BrivoLio.Settings;
 using EVDEFEN.Processor.Actions;
@@ -5,23 +6,33 @@ using EVDEFEN.Processor.Actions;
 namespace EVDEFEN.Web.Services.Agent.Processor;
 
 /// <summary>
-/// Opening a session gives it an offline window of the configured maximum, which
-/// AgentSessionEndAction clears again.
+/// The action to set up a GDS session when starting to process a reservation. The action does not
+/// change any booking.
 /// </summary>
-public class AgentSessionBeginAction : AgentActionInvokerBase<ActionResultAnswer> {
-	public AgentSessionBeginAction() : base(true) { }
+public class AgentSessionBeginAction : AgentActionInvokerBase<ActionResultAnswer>
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="AgentSessionBeginAction"/> class.
+    /// </summary>
+    public AgentSessionBeginAction() : base(true)
+    {
+    }
 
-	public override string Title => "Start PNR processing";
+    /// <inheritdoc />
+    public override string Title => "Start PNR processing";
 
-	/// <summary>
-	/// The action carries only the title; the session set-up lives in the base invoker and
-	/// OnBeforeStart.
-	/// </summary>
-	protected override ActionBase GetAction() {
-		return new DummyAction(Title);
-	}
+    /// <inheritdoc />
+    protected override ActionBase GetAction()
+    {
+        // DummyAction changes nothing in the booking, so this action exists only to run the base
+        // start-up with the extended offline duration set below.
+        return new DummyAction(Title);
+    }
 
-	protected override void OnBeforeStart(DataContext context) {
-		OfflineDuration = TimeSpan.FromMinutes(GDSCommonSettings.MaxOfflineMinutes);
-	}
+    /// <inheritdoc />
+    protected override void OnBeforeStart(DataContext context)
+    {
+        // Make sure the GDS session will not expire during a long-lasting operation.
+        OfflineDuration = TimeSpan.FromMinutes(GDSCommonSettings.MaxOfflineMinutes);
+    }
 }

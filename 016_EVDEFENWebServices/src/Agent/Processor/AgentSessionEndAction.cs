@@ -5,24 +5,39 @@ using EVDEFEN.Travel.Processor.Actions;
 namespace EVDEFEN.Web.Services.Agent.Processor;
 
 /// <summary>
-/// Closing a session either commits or ignores the PNR changes and clears the offline window.
+/// The action to commit or ignore changes and then close a GDS session when finishing to process a
+/// reservation.
 /// </summary>
-public class AgentSessionEndAction : AgentActionInvokerBase<ActionResultAnswer> {
-	public AgentSessionEndAction() : base(false) { }
-	public bool CommitChanges { get; set; }
+public class AgentSessionEndAction : AgentActionInvokerBase<ActionResultAnswer>
+{
+    /// <summary>
+    /// Initializes a new instance of the <see cref="AgentSessionEndAction"/> class.
+    /// </summary>
+    public AgentSessionEndAction() : base(false)
+    {
+    }
 
-	public override string Title => "Stop PNR processing";
+    /// <summary>
+    /// Gets or sets a value indicating whether to save changes to a PNR before closing the GDS
+    /// session.
+    /// </summary>
+    public bool CommitChanges { get; set; }
 
-	protected override ActionBase GetAction() {
-		// With the default false the changes are ignored, so a caller must set CommitChanges to
-		// keep them.
-		return CommitChanges ? new GdsCommitAction() : new GdsIgnoreAction();
-	}
+    /// <inheritdoc />
+    public override string Title => "Stop PNR processing";
 
-	/// <summary>
-	/// Null removes the window set by AgentSessionBeginAction.
-	/// </summary>
-	protected override void OnBeforeStart(DataContext context) {
-		OfflineDuration = null;
-	}
+    /// <inheritdoc />
+    protected override ActionBase GetAction()
+    {
+        // Every session end either saves or discards pending PNR changes; there is no path that
+        // closes the session while leaving edits undecided.
+        return CommitChanges ? new GdsCommitAction() : new GdsIgnoreAction();
+    }
+
+    /// <inheritdoc />
+    protected override void OnBeforeStart(DataContext context)
+    {
+        // This action should not extend GDS Session's lifetime, but shorten it instead.
+        OfflineDuration = null;
+    }
 }

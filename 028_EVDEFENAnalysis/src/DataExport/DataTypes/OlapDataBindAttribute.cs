@@ -4,15 +4,11 @@ using System;
 namespace EVDEFEN.Analysis.DataExport.DataTypes
 {
     /// <summary>
-    /// Marks a row property as an export column: OrderNo fixes its position and SyncDbType its
-    /// database type. Name, Unsigned, ArrayType and DataDateRetentionMonths are set only through
-    /// named arguments.
+    /// Describes how one row property maps to an exported column: its position, database type,
+    /// optional length and whether it belongs to the key.
     /// </summary>
     public class OlapDataBindAttribute : Attribute
     {
-        /// <summary>
-        /// Type defaults to Varchar, with no length.
-        /// </summary>
         public OlapDataBindAttribute(int orderNo, NpgsqlDbType syncDbType = NpgsqlDbType.Varchar)
         {
             OrderNo = orderNo;
@@ -21,6 +17,10 @@ namespace EVDEFEN.Analysis.DataExport.DataTypes
             IsKey = false;
         }
 
+        /// <summary>
+        /// Passing only a length keeps the column Varchar; a type and length together need the
+        /// three-argument overload.
+        /// </summary>
         public OlapDataBindAttribute(int orderNo, int length)
         {
             OrderNo = orderNo;
@@ -44,6 +44,7 @@ namespace EVDEFEN.Analysis.DataExport.DataTypes
         public bool IsKey { get; set; }
         public bool Unsigned { get; set; }
         public string ArrayType { get; set; }
+
         public int DataDateRetentionMonths { get; set; }
     }
 }

@@ -1,217 +1,16 @@
-using NpgsqlTypes;
 using System;
-using System.Linq;
-using BrivoLio.Settings;
-using EVDEFEN.Reports.V2.QueryBuilders;
 
 namespace EVDEFEN.Analysis.DataExport.DataTypes
 {
-    /// <summary>
-    /// One row per booking, scheme instance, change fact and local session day. ReplacingMergeTree
-    /// collapses rows with the same sorting key only when parts merge, so duplicates can be visible
-    /// until then.
-    /// </summary>
     [ClickhouseObjectBind("ReplacingMergeTree()", DataName = "Optimization")]
     public class OlapOptimizationRow : OlapDataBase
     {
-        public OlapOptimizationRow() { }
-        public OlapOptimizationRow(string clientName) : base(clientName) { }
-
         /// <summary>
-        /// Start and end are formatted to the minute and lose their seconds, so 10:15:42 becomes
-        /// "10:15". Both bounds are exclusive in the query, so a session starting exactly at either
-        /// bound is left out. Placeholder {2} receives the backoffice time zone id.
+        /// Placeholders: {0} and {1} are the exclusive start and end timestamps, {2} is the time
+        /// zone that decides the reported date. Any literal brace added to this text would break
+        /// string.Format.
         /// </summary>
-        public override string GetExportSql(DateTime start, DateTime end)
-        {
-            return string.Format(_sql
-                , start.ToString("yyyy-MM-dd HH:mm")
-                , end.ToString("yyyy-MM-dd HH:mm")
-                , GlobalSettings.BackofficeTimezoneId
-            );
-        }
-
-        /// <summary>
-        /// Calendar day of the session start in the backoffice time zone, which can differ from the
-        /// UTC day near midnight.
-        /// </summary>
-        [OlapDataBind(5, NpgsqlDbType.Date, IsKey = true)]
-        public DateTime? date { get; set; }
-
-        [OlapDataBind(6, NpgsqlDbType.Char, 6, IsKey = true)]
-        public string pnr { get; set; }
-
-        [OlapDataBind(7, NpgsqlDbType.Varchar)]
-        public string gds { get; set; }
-
-        [OlapDataBind(8, NpgsqlDbType.TimestampTz)]
-        public DateTime? bookdatetime { get; set; }
-
-        [OlapDataBind(9, NpgsqlDbType.TimestampTz)]
-        public DateTime? ticketed { get; set; }
-
-        [OlapDataBind(10, NpgsqlDbType.Varchar)]
-        public string homepcc { get; set; }
-
-        /// <summary>
-        /// Issuing carriers are split on commas, and a null list stays null.
-        /// </summary>
-        [OlapDataBind(11, NpgsqlDbType.Array, ArrayType = "String")]
-        public string[] bookingcarriercodes { get; set; }
-
-        /// <summary>
-        /// Same country is local, same continent is international, and anything else is
-        /// intercontinental. Bookings whose departure or destination code is missing from place are
-        /// dropped by the inner joins.
-        /// </summary>
-        [OlapDataBind(12, NpgsqlDbType.Varchar)]
-        public string route_type { get; set; }
-
-        [OlapDataBind(13, NpgsqlDbType.Uuid)]
-        public Guid? schemeId { get; set; }
-
-        [OlapDataBind(14, NpgsqlDbType.Integer)]
-        public int? schemeVersion { get; set; }
-
-        [OlapDataBind(15, NpgsqlDbType.Varchar)]
-        public string name { get; set; }
-
-        [OlapDataBind(16, NpgsqlDbType.Integer)]
-        public int? sessionsCount { get; set; }
-
-        [OlapDataBind(17, NpgsqlDbType.Uuid, IsKey = true)]
-        public Guid? instanceId { get; set; }
-
-        /// <summary>
-        /// This is -1 when no change fact was joined, so this key column is never null.
-        /// </summary>
-        [OlapDataBind(18, NpgsqlDbType.Bigint, IsKey = true)]
-        public long? fact_id { get; set; }
-
-        [OlapDataBind(19, NpgsqlDbType.TimestampTz)]
-        public DateTime? fact_changed { get; set; }
-
-        [OlapDataBind(20, NpgsqlDbType.Varchar)]
-        public string fact_changetype { get; set; }
-
-        [OlapDataBind(21, NpgsqlDbType.Numeric)]
-        public decimal? fact_increase { get; set; }
-
-        [OlapDataBind(22, NpgsqlDbType.Char, 3)]
-        public string fact_currency { get; set; }
-
-        [OlapDataBind(23, NpgsqlDbType.Char, 2)]
-        public string fact_issuingcarrier { get; set; }
-
-        /// <summary>
-        /// A null or empty source string exports as amount 0 with currency ''. The later increase
-        /// columns test only &lt;&gt;'', but a null fails that test too and also yields 0.
-        /// </summary>
-        [OlapDataBind(24, NpgsqlDbType.Double)]
-        public decimal? idealProfit { get; set; }
-
-        [OlapDataBind(25, NpgsqlDbType.Char, 3)]
-        public string  idealProfitCurrency { get; set; }
-
-        [OlapDataBind(26, NpgsqlDbType.Double)]
-        public decimal? idealCosts { get; set; }
-
-        [OlapDataBind(27, NpgsqlDbType.Char, 3)]
-        public string  idealCostsCurrency { get; set; }
-
-        [OlapDataBind(28, NpgsqlDbType.Double)]
-        public decimal? original { get; set; }
-
-        [OlapDataBind(29, NpgsqlDbType.Char, 3)]
-        public string originalCurrency { get; set; }
-
-        [OlapDataBind(30, NpgsqlDbType.Double)]
-        public decimal? serviceincrease { get; set; }
-
-        [OlapDataBind(31, NpgsqlDbType.Char, 3)]
-        public string servicecurrency { get; set; }
-
-        [OlapDataBind(32, NpgsqlDbType.Double)]
-        public decimal? rebookincrease { get; set; }
-
-        [OlapDataBind(33, NpgsqlDbType.Char, 3)]
-        public string rebookcurrency { get; set; }
-
-        [OlapDataBind(34, NpgsqlDbType.Double)]
-        public decimal? pricingbeforevoid_increase { get; set; }
-
-        [OlapDataBind(35, NpgsqlDbType.Char, 3)]
-        public string pricingbeforevoid_currency { get; set; }
-
-        [OlapDataBind(36, NpgsqlDbType.Double)]
-        public decimal? changeofficeincrease { get; set; }
-
-        [OlapDataBind(37, NpgsqlDbType.Char, 3)]
-        public string changeofficecurrency { get; set; }
-
-        [OlapDataBind(38, NpgsqlDbType.Double)]
-        public decimal? farechangeprofit { get; set; }
-
-        [OlapDataBind(39, NpgsqlDbType.Char, 3)]
-        public string farechangeprofitcurrency { get; set; }
-
-        [OlapDataBind(40, NpgsqlDbType.Double)]
-        public decimal? totalincrease { get; set; }
-
-        [OlapDataBind(41, NpgsqlDbType.Char, 3)]
-        public string totalcurrency { get; set; }
-
-        [OlapDataBind(42, NpgsqlDbType.TimestampTz)]
-        public DateTime? rebooktocheaperlastsuccess { get; set; }
-
-        [OlapDataBind(43, NpgsqlDbType.Double)]
-        public decimal? emailincrease { get; set; }
-
-        [OlapDataBind(44, NpgsqlDbType.Char, 3)]
-        public string emailcurrency { get; set; }
-
-        [OlapDataBind(45, NpgsqlDbType.Double)]
-        public decimal? currencyincrease { get; set; }
-
-        [OlapDataBind(46, NpgsqlDbType.Char, 3)]
-        public string currency_currency { get; set; }
-
-        [OlapDataBind(47, NpgsqlDbType.TimestampTz)]
-        public DateTime? emailincreasedate { get; set; }
-
-        [OlapDataBind(48, NpgsqlDbType.Double)]
-        public decimal? currentbookingvalue { get; set; }
-
-        [OlapDataBind(49, NpgsqlDbType.Char, 3)]
-        public string currentbookingvalueCurrency { get; set; }
-
-        public override bool ParseLine(string line)
-        {
-            return true;
-        }
-
-        /// <summary>
-        /// The client name is concatenated into a table identifier, so every character except
-        /// letters, digits and underscores is stripped. For example, "acme-eu" gives
-        /// acmeeu_CostChangeFacts, and a null name yields _CostChangeFacts.
-        /// </summary>
-        public override string GetLastDataDateSql(string clientName)
-        {
-            var safeClientName = new string((clientName ?? string.Empty).Where(c => char.IsLetterOrDigit(c) || c == '_').ToArray());
-            return "select max(hccf.changed) from " + safeClientName + "_CostChangeFacts hccf ";
-        }
-
-        /// <summary>
-        /// Interpolated verbatim string: {{n}} becomes {n} here and is filled later by
-        /// string.Format in GetExportSql, while the MoneyValue fragments are inlined when the field
-        /// is initialised. Any literal brace added to this SQL would be read by string.Format as a
-        /// placeholder. Event sessions are excluded and only GdsOptimizationSchemeType schemes are
-        /// kept. Schemes match instances through id, underscore and version, and facts match
-        /// bookings by prefixing the booking type name to fact.bookingid. Joined facts must fall
-        /// inside the same exclusive window, so a booking whose joined facts all lie outside it
-        /// yields no row. sessionsCount counts distinct sessions for each grouped row.
-        /// </summary>
-        private string _sql = @$"
+        string _sql = @"
 with 
 places as 
 (
@@ -219,7 +18,7 @@ places as
 	from place p inner join country c on p.countrycode =c.iso2 
 )
 select 
-	(s.start at time zone '{{2}}')::date as date,
+	(s.start at time zone '{2}')::date as date,
 	b.pnr,
 	b.gds,
 	b.bookdatetime,
@@ -244,48 +43,48 @@ select
 	fact.issuingcarrier fact_issuingcarrier,
 	CASE 
 		WHEN o.idealprofit is null THEN 0 WHEN o.idealprofit='' THEN 0 
-		ELSE {MoneyValue.SqlAmount("o.idealprofit")}
+		ELSE cast(substring(o.idealprofit from '\]([-0123456789]*\.\d*)') as float8)
 	END as idealProfit, 
 	CASE 
 		WHEN o.idealprofit is null THEN '' WHEN o.idealprofit='' THEN ''
-		ELSE {MoneyValue.SqlCurrency("o.idealprofit")} 
+		ELSE substring(o.idealprofit from '\[(\w\w\w)\]') 
     END as idealProfitCurrency,
-	{MoneyValue.SqlAmount("o.idealcoststotal")} as idealCosts,
-	{MoneyValue.SqlCurrency("o.idealcoststotal")} as idealCostsCurrency,						
+	cast(substring(o.idealcoststotal from '\]([-0123456789]*\.\d*)') as float8) as idealCosts,
+	substring(o.idealcoststotal from '\[(\w\w\w)\]') as idealCostsCurrency,						
 	CASE 
 		WHEN o.originalcoststotal is null THEN 0 WHEN o.originalcoststotal='' THEN 0 
-		ELSE {MoneyValue.SqlAmount("o.originalcoststotal")}
+		ELSE cast(substring(o.originalcoststotal from '\]([-0123456789]*\.\d*)') as float8)
     END as original,
     CASE 
 		WHEN o.originalcoststotal is null THEN '' WHEN o.originalcoststotal='' THEN ''
-		ELSE {MoneyValue.SqlCurrency("o.originalcoststotal")}
+		ELSE substring(o.originalcoststotal from '\[(\w\w\w)\]')
     END as originalCurrency,
     
-    CASE WHEN o.serviceincrease<>'' THEN {MoneyValue.SqlAmount("o.serviceincrease")} ELSE 0 END as serviceincrease,
-    {MoneyValue.SqlCurrency("o.serviceincrease")} as servicecurrency,
-	CASE WHEN o.rebookincrease<>'' THEN {MoneyValue.SqlAmount("o.rebookincrease")} ELSE 0 END as rebookincrease,
-    {MoneyValue.SqlCurrency("o.rebookincrease")} as rebookcurrency,
-	CASE WHEN o.pricingbeforevoidincrease<>'' THEN {MoneyValue.SqlAmount("o.pricingbeforevoidincrease")} ELSE 0 END as pricingbeforevoid_increase,
-    {MoneyValue.SqlCurrency("o.pricingbeforevoidincrease")} as pricingbeforevoid_currency,
-	CASE WHEN o.changeofficeincrease<>'' THEN {MoneyValue.SqlAmount("o.changeofficeincrease")} ELSE 0 END as changeofficeincrease,
-    {MoneyValue.SqlCurrency("o.changeofficeincrease")} as changeofficecurrency,
-	case when o.farechangeprofit <>'' then {MoneyValue.SqlAmount("o.farechangeprofit")} else 0 end AS farechangeprofit,
-    {MoneyValue.SqlCurrency("o.farechangeprofit")} as farechangeprofitcurrency,
-    CASE WHEN o.totalincrease<>'' THEN {MoneyValue.SqlAmount("o.totalincrease")} ELSE 0 END as totalincrease,
-    {MoneyValue.SqlCurrency("o.totalincrease")} as totalcurrency,
+    CASE WHEN o.serviceincrease<>'' THEN cast(substring(o.serviceincrease from '\]([-0123456789]*\.\d*)') as float8) ELSE 0 END as serviceincrease,
+    substring(o.serviceincrease from '\[(\w*)\]') as servicecurrency,
+	CASE WHEN o.rebookincrease<>'' THEN cast(substring(o.rebookincrease from '\]([-0123456789]*\.\d*)') as float8) ELSE 0 END as rebookincrease,
+    substring(o.rebookincrease from '\[(\w*)\]') as rebookcurrency,
+	CASE WHEN o.pricingbeforevoidincrease<>'' THEN cast(substring(o.pricingbeforevoidincrease from '\]([-0123456789]*\.\d*)') as float8) ELSE 0 END as pricingbeforevoid_increase,
+    substring(o.pricingbeforevoidincrease from '\[(\w*)\]') as pricingbeforevoid_currency,
+	CASE WHEN o.changeofficeincrease<>'' THEN cast(substring(o.changeofficeincrease from '\]([-0123456789]*\.\d*)') as float8) ELSE 0 END as changeofficeincrease,
+    substring(o.changeofficeincrease from '\[(\w*)\]') as changeofficecurrency,
+	case when o.farechangeprofit <>'' then CAST(SUBSTRING(o.farechangeprofit FROM '\]([-0123456789]*\.\d*)') AS FLOAT8) else 0 end AS farechangeprofit,
+    substring(o.farechangeprofit from '\[(\w*)\]') as farechangeprofitcurrency,
+    CASE WHEN o.totalincrease<>'' THEN cast(substring(o.totalincrease from '\]([-0123456789]*\.\d*)') as float8) ELSE 0 END as totalincrease,
+    substring(o.totalincrease from '\[(\w*)\]') as totalcurrency,
     o.rebooktocheaperlastsuccess,
-    CASE WHEN o.emailincrease<>'' THEN {MoneyValue.SqlAmount("o.emailincrease")} ELSE 0 END as emailincrease,
-    {MoneyValue.SqlCurrency("o.emailincrease")} as emailcurrency,
-    CASE WHEN o.currencyincrease<>'' THEN {MoneyValue.SqlAmount("o.currencyincrease")} ELSE 0 END as currencyincrease,
-    {MoneyValue.SqlCurrency("o.currencyincrease")} as currency_currency,
+    CASE WHEN o.emailincrease<>'' THEN cast(substring(o.emailincrease from '\]([-0123456789]*\.\d*)') as float8) ELSE 0 END as emailincrease,
+    substring(o.emailincrease from '\[(\w*)\]') as emailcurrency,
+    CASE WHEN o.currencyincrease<>'' THEN cast(substring(o.currencyincrease from '\]([-0123456789]*\.\d*)') as float8) ELSE 0 END as currencyincrease,
+    substring(o.currencyincrease from '\[(\w*)\]') as currency_currency,
     o.emailincreasedate,
 	CASE 
 		WHEN b.currentbookingvalue is null THEN 0 WHEN b.currentbookingvalue='' THEN 0 
-		ELSE {MoneyValue.SqlAmount("b.currentbookingvalue")} 
+		ELSE cast(substring(b.currentbookingvalue from '\]([-0123456789]*\.\d*)') as float8) 
 	END as currentbookingvalue,
 	 CASE 
 		WHEN b.currentbookingvalue is null THEN '' WHEN b.currentbookingvalue='' THEN '' 
-		ELSE {MoneyValue.SqlCurrency("b.currentbookingvalue")}
+		ELSE substring(b.currentbookingvalue from '\[(\w\w\w)\]')
 	END as currentbookingvalueCurrency
    		
 	--json_agg(distinct jsonb_build_object('factId', fact.id, 'changeType',fact.changetype)) filter (where fact.changetype is not null) as changes
@@ -299,12 +98,12 @@ from
 	inner join gdsoptimization o on o.bookingid =b.fullid and o.schemeid = ws.id	
 	left join gdsbookingcostschangefact fact on 'EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel|'||fact.bookingid = b.fullid and fact.instanceid=si.id
 where 
-	s.""start"" > timestamp '{{0}}' and s.""start"" < timestamp '{{1}}'
+	s.""start"" > timestamp '{0}' and s.""start"" < timestamp '{1}'
 	and coalesce(s.eventsession, false) = false 
-	and (fact.changed is null or (fact.changed > timestamp '{{0}}' and fact.changed < timestamp '{{1}}'))
+	and (fact.changed is null or (fact.changed > timestamp '{0}' and fact.changed < timestamp '{1}'))
 	and ws.schemetype = 'GdsOptimizationSchemeType'
 group by 
-	(s.start at time zone '{{2}}')::date,
+	(s.start at time zone '{2}')::date,
 	b.pnr,
 	b.gds,
 	b.bookdatetime,
@@ -341,5 +140,182 @@ group by
 	b.currentbookingvalue
 order by b.pnr
 ";
+
+        public OlapOptimizationRow()
+        {
+        }
+
+        public OlapOptimizationRow(string clientName) : base(clientName)
+        {
+        }
+
+        /// <summary>
+        /// Both bounds are cut to minutes, so seconds in start or end are dropped; a session
+        /// exactly on either bound is excluded because the query compares with strict &gt; and
+        /// &lt;.
+        /// </summary>
+        public override string GetExportSql(DateTime start, DateTime end)
+        {
+            // The bounds and zone id are pasted into the SQL text rather than bound as parameters,
+            // so their formatting must stay valid PostgreSQL literal syntax.
+            return string.Format(_sql,
+                start.ToString("yyyy-MM-dd HH:mm"),
+                end.ToString("yyyy-MM-dd HH:mm"),
+                BrivoLio.Settings.GlobalSettings.BackofficeTimezoneId);
+        }
+
+        /// <summary>
+        /// Date, pnr, instanceId and fact_id are marked as keys, so rows sharing these four values
+        /// are treated as one row in the ReplacingMergeTree table.
+        /// </summary>
+        [OlapDataBind(5, NpgsqlTypes.NpgsqlDbType.Date, IsKey = true)]
+        public DateTime? date { get; set; }
+        /// <summary>
+        /// PNR is a fixed six-character column; a longer value will not fit this declared length.
+        /// </summary>
+        [OlapDataBind(6, NpgsqlTypes.NpgsqlDbType.Char, 6, IsKey = true)]
+        public string pnr { get; set; }
+        [OlapDataBind(7)]
+        public string gds { get; set; }
+        [OlapDataBind(8, NpgsqlTypes.NpgsqlDbType.TimestampTz)]
+        public DateTime? bookdatetime { get; set; }
+        [OlapDataBind(9, NpgsqlTypes.NpgsqlDbType.TimestampTz)]
+        public DateTime? ticketed { get; set; }
+        [OlapDataBind(10)]
+        public string homepcc { get; set; }
+        /// <summary>
+        /// Built by string_to_array on the comma-separated carrier list, so "LH,OS" becomes
+        /// ["LH","OS"].
+        /// </summary>
+        [OlapDataBind(11, NpgsqlTypes.NpgsqlDbType.Array, ArrayType = "String")]
+        public string[] bookingcarriercodes { get; set; }
+        /// <summary>
+        /// 'local' when both airports share a country, 'international' when they share only a
+        /// continent, otherwise 'intercontinental'.
+        /// </summary>
+        [OlapDataBind(12)]
+        public string route_type { get; set; }
+        [OlapDataBind(13, NpgsqlTypes.NpgsqlDbType.Uuid)]
+        public Guid? schemeId { get; set; }
+        [OlapDataBind(14, NpgsqlTypes.NpgsqlDbType.Integer)]
+        public int? schemeVersion { get; set; }
+        [OlapDataBind(15)]
+        public string name { get; set; }
+        /// <summary>
+        /// Counts distinct sessions within the grouped key, so one booking scanned three times in a
+        /// day gives 3.
+        /// </summary>
+        [OlapDataBind(16, NpgsqlTypes.NpgsqlDbType.Integer)]
+        public int? sessionsCount { get; set; }
+        [OlapDataBind(17, NpgsqlTypes.NpgsqlDbType.Uuid, IsKey = true)]
+        public Guid? instanceId { get; set; }
+        /// <summary>
+        /// The query turns a missing cost-change fact into -1, so this key is never null even after
+        /// the left join finds nothing.
+        /// </summary>
+        [OlapDataBind(18, NpgsqlTypes.NpgsqlDbType.Bigint, IsKey = true)]
+        public long? fact_id { get; set; }
+        [OlapDataBind(19, NpgsqlTypes.NpgsqlDbType.TimestampTz)]
+        public DateTime? fact_changed { get; set; }
+        [OlapDataBind(20)]
+        public string fact_changetype { get; set; }
+        [OlapDataBind(21, NpgsqlTypes.NpgsqlDbType.Numeric)]
+        public decimal? fact_increase { get; set; }
+        [OlapDataBind(22, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string fact_currency { get; set; }
+        [OlapDataBind(23, NpgsqlTypes.NpgsqlDbType.Char, 2)]
+        public string fact_issuingcarrier { get; set; }
+        /// <summary>
+        /// Amounts come from text shaped like "[EUR]12.50": the currency is the three letters in
+        /// brackets and the number follows the closing bracket. A number with no decimal point does
+        /// not match the pattern and yields null.
+        /// </summary>
+        [OlapDataBind(24, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? idealProfit { get; set; }
+        /// <summary>
+        /// Null or empty source text gives 0 for the amount and an empty string for the currency
+        /// instead of null.
+        /// </summary>
+        [OlapDataBind(25, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string idealProfitCurrency { get; set; }
+        /// <summary>
+        /// Unlike the other amounts, idealCosts has no empty-text guard, so empty or unmatched
+        /// source text yields null here.
+        /// </summary>
+        [OlapDataBind(26, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? idealCosts { get; set; }
+        [OlapDataBind(27, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string idealCostsCurrency { get; set; }
+        [OlapDataBind(28, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? original { get; set; }
+        [OlapDataBind(29, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string originalCurrency { get; set; }
+        /// <summary>
+        /// The increase columns fall back to 0 only for empty text; a null source still yields
+        /// null, because null &lt;&gt; '' is not true.
+        /// </summary>
+        [OlapDataBind(30, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? serviceincrease { get; set; }
+        /// <summary>
+        /// The increase currencies use \w*, which accepts any length, while the column allows three
+        /// characters.
+        /// </summary>
+        [OlapDataBind(31, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string servicecurrency { get; set; }
+        [OlapDataBind(32, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? rebookincrease { get; set; }
+        [OlapDataBind(33, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string rebookcurrency { get; set; }
+        [OlapDataBind(34, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? pricingbeforevoid_increase { get; set; }
+        [OlapDataBind(35, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string pricingbeforevoid_currency { get; set; }
+        [OlapDataBind(36, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? changeofficeincrease { get; set; }
+        [OlapDataBind(37, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string changeofficecurrency { get; set; }
+        [OlapDataBind(38, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? farechangeprofit { get; set; }
+        [OlapDataBind(39, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string farechangeprofitcurrency { get; set; }
+        [OlapDataBind(40, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? totalincrease { get; set; }
+        [OlapDataBind(41, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string totalcurrency { get; set; }
+        [OlapDataBind(42, NpgsqlTypes.NpgsqlDbType.TimestampTz)]
+        public DateTime? rebooktocheaperlastsuccess { get; set; }
+        [OlapDataBind(43, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? emailincrease { get; set; }
+        [OlapDataBind(44, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string emailcurrency { get; set; }
+        [OlapDataBind(45, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? currencyincrease { get; set; }
+        [OlapDataBind(46, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string currency_currency { get; set; }
+        [OlapDataBind(47, NpgsqlTypes.NpgsqlDbType.TimestampTz)]
+        public DateTime? emailincreasedate { get; set; }
+        [OlapDataBind(48, NpgsqlTypes.NpgsqlDbType.Double)]
+        public decimal? currentbookingvalue { get; set; }
+        [OlapDataBind(49, NpgsqlTypes.NpgsqlDbType.Char, 3)]
+        public string currentbookingvalueCurrency { get; set; }
+
+
+        /// <summary>
+        /// Rows are filled from the export query, so there is no line format to parse; every line
+        /// is accepted.
+        /// </summary>
+        public override bool ParseLine(string line)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// The latest exported date is read from the client's cost-change-fact table, not from this
+        /// row's own data. The client name is joined directly into the table name.
+        /// </summary>
+        public override string GetLastDataDateSql(string clientName)
+        {
+            return "select max(hccf.changed) from " + clientName + "_CostChangeFacts hccf ";
+        }
     }
 }

@@ -140,7 +140,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             }
         }
 
-#if false // repeat of SetPnrReply in ReplyProcessor.9.cs (the PNR reply read that ProcessBookReplyAsync calls); written against another generation: its ten helpers exist nowhere, and it always returns false
+#if false // repeat of SetPnrReply in ReplyProcessor.PnrReply.cs (the PNR reply read that ProcessBookReplyAsync calls); written against another generation: its ten helpers exist nowhere, and it always returns false
         /// <summary>
         /// Only the parts selected in readParts are applied. Commissions from TC2/TC3 elements are
         /// appended to the caller's list. The method always returns false.

@@ -1,11 +1,18 @@
+using System.ComponentModel;
+
 namespace EVDEFEN.Travel.DataFabric.Gds;
 
 /// <summary>
-/// NoHousekeeping is 0, so a field of this type that is never set means no housekeeping.
+/// What happens to the session once work ends; NoHousekeeping is zero.
 /// </summary>
 public enum HousekeepingPolicyEnum
 {
+    [Description("Без обработки по окончании")]
     NoHousekeeping,
+
+    [Description("Завершить сессию")]
     Shutdown,
-    ReopenSession
+
+    [Description("Перезапустить сессию")]
+    ReopenSession,
 }

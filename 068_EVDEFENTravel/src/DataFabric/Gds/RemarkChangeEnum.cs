@@ -1,12 +1,23 @@
+using System.ComponentModel;
+
 namespace EVDEFEN.Travel.DataFabric.Gds;
 
 /// <summary>
-/// Original is 0, so a remark with no change recorded reads as Original.
+/// State of a remark after changes; Original is zero.
 /// </summary>
 public enum RemarkChangeEnum
 {
+    [Description("Оставлен")]
     Original,
+
+    [Description("Добавлен")]
     Added,
+
+    [Description("Удален")]
     Deleted,
-    Updated
+
+    [Description("Измен╦н")]
+    Updated,
+    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
+    Unknown = 4,
 }

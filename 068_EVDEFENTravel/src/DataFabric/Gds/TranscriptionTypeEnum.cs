@@ -1,10 +1,12 @@
-namespace EVDEFEN.Travel.DataFabric.Gds
+using System.Runtime.Serialization;
+
+namespace EVDEFEN.Travel.DataFabric.Gds;
+
+/// <summary>
+/// The only member serializes as RT.
+/// </summary>
+public enum TranscriptionTypeEnum
 {
-    /// <summary>
-    /// AirStatus is the only member, so it is also the default value 0.
-    /// </summary>
-    public enum TranscriptionTypeEnum
-    {
-        AirStatus
-    }
+    [EnumMember(Value = @"RT")]
+    AirStatus,
 }

@@ -1,17 +1,18 @@
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
 namespace EVDEFEN.Travel.DataFabric.OptimizationStatistic;
 
 /// <summary>
-/// Группировка статистики по выбранному полю.
+/// Values and EnumMember names are explicit, so reordering does not change the stored forms.
 /// </summary>
 public enum GroupingFieldEnum
 {
-    /// <summary>
-    /// Операционная валюта.
-    /// </summary>
-    OperationalCurrency,
+    [EnumMember(Value = @"OperationalCurrency")]
+    [Description(@"Validating currency")]
+    OperationalCurrency = 0,
 
-    /// <summary>
-    /// Код авиакомпании, выписавшей билет.
-    /// </summary>
-    IssuingCarrier,
+    [EnumMember(Value = @"IssuingCarrier")]
+    [Description(@"Issuing carrier")]
+    IssuingCarrier = 1
 }

@@ -1,179 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using BrivoLio;
-using EVDEFEN.Travel.DataFabric.Comparer;
 using BelbeRix;
 using BelbeRix.HtmlHistory;
+using EVDEFEN.Processor;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.Processor.Actions.History;
+using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.Processor.OptionalService;
 
 namespace EVDEFEN.Travel.Processor.History;
 
-/// <summary>
-/// Lists booked seats per passenger and flight segment. Paxes and Segments come from the base class
-/// after CreateAsync has run.
-/// </summary>
-public class BookedSeatVisualizer : PaxesAndSegmentsVisualizerBase
+public class
+	BookedSeatVisualizer
 {
-    
-    public record Data(string PaxIndex, int SegmentNumber, string SeatNumber, string SeatTypeCode, bool Smoking, string SsrCode, 
-        string RficCode, string RficSubcode, string Name, MoneyValue TotalPrice);
+	public required Dictionary<string, string> PaxNames { get; set; }
+	public required Dictionary<int, string> Segments { get; set; }
 
-    public required Data[] Seats { get; set; }
-    
-    public static async Task<BookedSeatVisualizer> CreateAsync(DataContext context, IEnumerable<BookedSeat> bookedSeats, 
-        GdsBooking book, CancellationToken ct) 
-    {
-        // Returns null for null or empty input, so callers must check for null before calling
-        // Print.
-        if(bookedSeats == null) return null;
-            
-        var seats = bookedSeats as BookedSeat[] ?? bookedSeats.ToArray();
-            
-        if(seats.Length == 0) return null;
-            
-        // Passengers come only from the seats themselves, so a passenger with no booked seat gets
-        // no column.
-        var paxTattoos = seats.Select(x => x.PaxIndex).Distinct().ToArray();
-            
-        var allFlightSegments = book.GetAllFlightSegments(context);
-            
-        var segmentDates = new Dictionary<GdsFlightSegment, DateTime>();
-            
-        var data = new List<Data>();
-        foreach (var svc in seats)
-        {
-            var segment = allFlightSegments.FirstOrDefault(x => svc.EqualSegment(x));
-            // A seat whose segment is not found in the booking is still kept, with segment number
-            // 0. Such a seat only appears if a segment row has number 0.
-            if(segment != null)
-            {
-                var date = await segment.GetDepartureDateTimeUtcAsync(context, ct).ConfigureAwait(false);
+	public required Data[] Seats { get; set; }
 
-                // Several seats (one per passenger) can share a segment. TryAdd keeps the first
-                // date and skips the duplicate key.
-                segmentDates.TryAdd(segment, date);
-            }
-            data.Add(new Data(svc.PaxIndex, segment?.SegmentNumber ?? 0, svc.SeatNumber, svc.SeatTypeCode, svc.Smoking, svc.SsrCode, 
-                svc.RficCode, svc.RficSubcode, svc.Name, svc.TotalPrice));
-        }
-            
-        var visualizer = new BookedSeatVisualizer {Seats = data.ToArray()};
-            
-        // Segments are passed in order of UTC departure, so table rows follow travel order. Only
-        // segments matched by at least one seat are included.
-        await visualizer.CollectSegmentsAndPaxesAsync(context, book, paxTattoos, 
-            segmentDates.Keys.OrderBy(x => segmentDates[x]).ToArray(), 
-            ct).ConfigureAwait(false);
-            
-        return visualizer;
-    }
+	public record Data(string PaxIndex, int SegmentNumber, string SeatNumber, string SeatTypeCode, bool Smoking, string SsrCode, string RficCode, string RficSubcode, string Name, MoneyValue TotalPrice);
 
-    public void Print(StringBuilder sb, bool asHtml)
-    {
-        // With a single passenger the name is printed once. The table then has four unheaded
-        // columns: segment, seat, RFIC code/subcode and service name.
-        if(Paxes.Length == 1)
-        {
-            var p = Paxes[0];
-            if(asHtml)
-            {
-                sb.ParagraphStart();
-                AppendPaxName(sb, p);
-                sb.ParagraphEnd();
-            }
-            else
-            {
-                AppendPaxName(sb, p);
-                sb.AppendLine();
-            }
+	public static async Task<BookedSeatVisualizer> CreateAsync(BrivoLio.DataContext context, IEnumerable<BookedSeat> bookedSeats, GdsBooking book, CancellationToken ct)
+	{
+		if (bookedSeats is null) return null;
+		var seats = bookedSeats as BookedSeat[] ?? bookedSeats.ToArray();
+		if (seats.Length == 0) return null;
+		string[] paxTattoos = seats.Select(x => x.PaxIndex).Distinct().ToArray();
+		// Only passengers that hold one of the seats are kept, matched through PaxTattoosComparer
+		// rather than plain string equality. They are ordered by cryptic index, so the P1, P2
+		// labels in Print follow that order.
+		Dictionary<string, string> paxes = (await book.GetPassengersAsync(context, false, ct)).Where(x => paxTattoos.Any(t => PaxTattoosComparer.Default.Equals(t, x.PaxIndex))).OrderBy(x => x.PaxIndexCryptic).ToDictionary(x => x.PaxIndex, x => x.FullName);
+		GdsFlightSegment[] allFlightSegments = book.GetAllFlightSegments(context, false);
+		Dictionary<int, string> segments = new();
+		var data = new List<Data>();
+		foreach (BookedSeat svc in seats)
+		{
+			// A seat is tied to a flight segment through EqualSegment. A seat that matches no
+			// segment gets segment number 0 and has no row in Segments, so Print never shows it.
+			var segment = allFlightSegments.FirstOrDefault(x => svc.EqualSegment(x));
+			if (segment is not null) segments[segment.SegmentNumber] = segment.ToHumanString(false);
+			data.Add(new Data(svc.PaxIndex, segment?.SegmentNumber ?? 0, svc.SeatNumber, svc.SeatTypeCode, svc.Smoking, svc.SsrCode, svc.RficCode, svc.RficSubcode, svc.Name, svc.TotalPrice));
+		}
+		return new BookedSeatVisualizer { PaxNames = paxes, Segments = segments, Seats = data.ToArray() };
+	}
 
-            var tt = new TextTable(null, new string[4]);
-            for (var i = 0; i < tt.CellClasses.Length; ++i)
-            {
-                tt.CellClasses[i] = "hs-monotype";
-            }
-            foreach (var seg in Segments.Data)
-            {
-                // Matches on segment only, because there is one passenger. If a segment has
-                // several seats, only the first is shown.
-                var s = Seats.FirstOrDefault(s => s.SegmentNumber == seg.Num);
-                // RFIC is shown when the code is present, even if the subcode is empty (for
-                // example "A/").
-                tt.Add(new[] { SegmentDataToString(seg), s?.SeatNumber ?? null, 
-                    string.IsNullOrEmpty(s?.RficCode) ? null : s.RficCode + '/' + s.RficSubcode, s?.Name ?? null });
-            }
+	public Task<bool> CleanupPersonalDataAsync(BrivoLio.DataContext context, List<DestroyedPaxData> destroyed, CancellationToken cancellationToken)
+	{
+		bool cleared = false;
+		foreach (KeyValuePair<string, string> pair in PaxNames)
+		{
+			var pax = destroyed.FirstOrDefault(x => PaxTattoosComparer.Default.Equals(x.PaxIndex, pair.Key));
+			// Every listed passenger gets a name here. A passenger found in the destroyed list
+			// takes its print name, and any other passenger gets the fixed placeholder text.
+			string newName = pax?.PrintName ?? "Passenger data removed";
+			// The result is true only if at least one stored name actually changed, so a repeated
+			// cleanup returns false.
+			if(pair.Value != newName)
+			{
+				PaxNames[pair.Key] = newName;
+				cleared = true;
+			}
+		}
+		return Task.FromResult(cleared);
+	}
 
-            if (asHtml)
-                tt.PrintHtml(sb, false, false, true, 0, "hs-table");
-            else
-                tt.Print(sb, false, false, true, 0);
-        }
-        else
-        {
-            // The first, null header is the segment column. Passengers are labelled P1..Pn in
-            // Paxes order, and the same labels are listed above the table.
-            var header = new List<string> { null };
-            for (var i = 0; i < Paxes.Length; ++i)
-            {
-                header.Add($"P{i + 1}");
-                if (asHtml)
-                {
-                    sb.LineStart().Text(HistoryHtmlStyleEnum.Monotype, $"P{i + 1}").Append(": ");
-                    AppendPaxName(sb, Paxes[i]);
-                    sb.LineEnd();
-                }
-                else
-                {
-                    sb.Append($"P{i + 1}: ");
-                    AppendPaxName(sb, Paxes[i]);
-                    sb.AppendLine();
-                }
-            }
+	#region Print
 
-            var tt = new TextTable(null, header.ToArray());
-            for (var i = 0; i < tt.CellClasses.Length; ++i)
-            {
-                tt.CellClasses[i] = "hs-monotype";
-            }
+	public void Print(StringBuilder sb, bool asHtml)
+	{
+		// With one passenger the name is printed once as a heading. The table has no passenger
+		// columns, just segment, seat, RFIC and service name.
+		if (PaxNames.Count == 1)
+		{
+			if (asHtml) sb.Paragraph(PaxNames.First().Value);
+			else sb.AppendLine(PaxNames.First().Value);
+			TextTable t = new(null, new string[4]);
+			foreach (KeyValuePair<int, string> pair in Segments)
+			{
+				var svc = Seats.FirstOrDefault(s => s.SegmentNumber == pair.Key);
+				// RFIC is shown as code/subcode, such as "A/0B5", and only when a code is present.
+				// Otherwise the cell stays empty.
+				t.Add(new[] { pair.Value, svc?.SeatNumber, string.IsNullOrEmpty(svc?.RficCode) ? null : $"{svc.RficCode}/{svc.RficSubcode}", svc?.Name });
+			}
+			if (asHtml) t.PrintHtml(sb, false, false, true, 0, "hs-table");
+			else t.Print(sb, false, false, true, 0, true);
+		}
+		else
+		{
+			string[] paxIndexes = PaxNames.Keys.ToArray();
+			// The first header cell is empty because the first column holds the segment text.
+			List<string> cols = new() { null };
+			for (int i = 0; i < paxIndexes.Length; i++)
+			{
+				cols.Add($"P{i + 1}");
+				if (asHtml) sb.LineStart(0).Text(HistoryHtmlStyleEnum.Property, $"P{i + 1}").Append(": ").Append(PaxNames[paxIndexes[i]]).LineEnd();
+				else sb.Append($"P{i + 1}: ").AppendLine(PaxNames[paxIndexes[i]]);
+			}
+			TextTable t = new(null, cols.ToArray());
+			foreach (KeyValuePair<int, string> pair in Segments)
+			{
+				List<string> row = new() { pair.Value };
+				foreach (string paxTattoo in paxIndexes)
+				{
+					var svc = Seats.FirstOrDefault(s => s.SegmentNumber == pair.Key && PaxTattoosComparer.Default.Equals(s.PaxIndex, paxTattoo));
+					// One cell per passenger and segment, such as "12A A/0B5 Seat". A passenger
+					// with no seat on that segment gets an empty cell.
+					row.Add(svc is null ? null : $"{svc.SeatNumber} {svc.RficCode}/{svc.RficSubcode} {svc.Name}");
+				}
+				t.Add(row.ToArray());
+			}
+			if (asHtml) t.PrintHtml(sb, false, false, true, 0, "hs-table");
+			else t.Print(sb, false, false, true, 0, true);
+		}
+	}
 
-            // One builder is reused for every cell and cleared before each use.
-            var cell = new StringBuilder();
-            foreach (var seg in Segments.Data)
-            {
-                var row = new List<string> { SegmentDataToString(seg) };
-                foreach (var p in Paxes)
-                {
-                    // Passenger indexes are compared with PaxTattoosComparer, not plain string
-                    // equality.
-                    var bs = Seats.FirstOrDefault(s => s.SegmentNumber == seg.Num && PaxTattoosComparer.Default.Equals(s.PaxIndex, p.PaxIndex));
-                        
-                    // A null entry leaves the cell for this passenger and segment empty.
-                    if (bs == null) 
-                        row.Add(null);
-                    else
-                    {
-                        cell.Clear();
-                        if (asHtml)
-                            cell.Text(HistoryHtmlStyleEnum.Monotype, bs.SeatNumber);
-                        else
-                            cell.Append(bs.SeatNumber);
-                        // Unlike the single-passenger table, RFIC is added here only when both
-                        // code and subcode are present.
-                        if(!string.IsNullOrEmpty(bs.RficCode) && !string.IsNullOrEmpty(bs.RficSubcode)) 
-                            cell.Append(' ').Append(bs.RficCode).Append('/').Append(bs.RficSubcode);
-                        if (!string.IsNullOrWhiteSpace(bs.Name))
-                            cell.Append(' ').Append(bs.Name);
-                        row.Add(cell.ToString());
-                    }
-                }
-                tt.Add(row.ToArray());
-            }
+	#endregion
 
-            if (asHtml)
-                tt.PrintHtml(sb, false, false, true, 0, "hs-table");
-            else
-                tt.Print(sb, false, false, true, 0);
-        }
-    }
 }

@@ -1,195 +1,163 @@
+using Microsoft.Extensions.Caching.Memory;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
 using BelbeRix;
 using BelbeRix.HtmlHistory;
-using BrivoLio;
+using EVDEFEN.Processor;
+using EVDEFEN.Security;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Processor.Actions.History;
-using EVDEFEN.DictSync.Dictionary.RFIC;
+using DestroyedPaxes = System.Collections.Generic.List<EVDEFEN.Processor.DestroyedPaxData>;
 
-namespace EVDEFEN.Travel.Processor.History;
-
-public class TakeOptionalServiceResultVisualizer : PaxesAndSegmentsVisualizerBase
+namespace EVDEFEN.Travel.Processor.History
 {
-	/// <summary>
-	/// Each result becomes one Data entry; only passengers and segments named by the results are
-	/// collected.
-	/// </summary>
-	public static async Task<TakeOptionalServiceResultVisualizer> CreateAsync(DataContext context, GdsBooking book, TakeOptionalServiceResult[] takenOptionalServices,
-		CancellationToken ct)
-	{
-		var paxTattoos = takenOptionalServices.Select(x => x.PaxTattoo).Distinct().ToArray();
-		var paxes = (await book.GetPassengersAsync(context, false, ct)).Where(x => paxTattoos.Any(t => PaxTattoosComparer.Default.Equals(t, x.PaxIndex)))
-		                                                                                    .OrderBy(x => x.PaxIndexCryptic)
-		                                                                                    .ToDictionary(x => x.PaxIndex, x => x.FullName);
-		var segTattoos = takenOptionalServices.Select(x => x.SegmentTattoo).Distinct().ToArray();
-		var seats = takenOptionalServices.Select(x => new Data
-		{
-			PaxTattoo = x.PaxTattoo,
-			SegTattoo = x.SegmentTattoo,
-			ServiceType = x.ServiceType,
-			Quantity = x.Quantity,
-			SupplierCode = x.SupplierCode,
-			SsrCode = x.SsrCode,
-			RficCode = x.RficCode,
-			RficSubcode = x.RficSubcode,
-			Name = x.Name,
-			Error = x.Error
-		}).ToArray();
+    public class TakeOptionalServiceResultVisualizer
+    {
+        public required Dictionary<string, string> PaxNames { get; set; }
+        public required Dictionary<string, string> Segments { get; set; }
+        public required Data[] Services { get; set; }
 
-		var visualizer = new TakeOptionalServiceResultVisualizer
-		{
-			Services = seats
-		};
-		// Print reads Paxes and Segments, so they are collected before the instance is returned.
-		await visualizer.CollectSegmentsAndPaxesAsync(context, book, paxTattoos, segTattoos, ct).ConfigureAwait(false);
-		return visualizer;
-	}
+        public static async Task<TakeOptionalServiceResultVisualizer> CreateAsync(DataContext context, GdsBooking book, TakeOptionalServiceResult[] takenOptionalServices, CancellationToken ct)
+        {
+            var paxTattoos = takenOptionalServices.Select(x => x.PaxTattoo).Distinct().ToArray();
+            var paxes = (await book.GetPassengersAsync(context, false, ct))
+                .Where(x => paxTattoos.Any(t => PaxTattoosComparer.Default.Equals(t, x.PaxIndex)))
+                .OrderBy(x => x.PaxIndexCryptic)
+                .ToDictionary(x => x.PaxIndex, x => x.FullName);
 
-	public required Data[] Services { get; set; }
+            var segTattoos = takenOptionalServices.Select(x => x.SegmentTattoo).Distinct().ToArray();
+            var segments = book.GetSegments(context)
+                .Where(x => segTattoos.Any(t => SegmentTattoosComparer.Default.Equals(x.Tattoo, t)))
+                .OrderBy(x => x.SegmentNumber)
+                .ToDictionary(x => x.Tattoo, x => x.ToHumanString(false));
 
-	/// <summary>
-	/// One passenger gives one row per service. Several passengers give one column each (P1, P2,
-	/// ...) and one row per round of services on a segment.
-	/// </summary>
-	public void Print(StringBuilder sb, bool asHtml)
-	{
-		// The error column exists only if some service failed, so an error-free result prints four
-		// columns instead of five.
-		var anyError = Services.Any(x => !string.IsNullOrEmpty(x.Error));
-		if (Paxes.Length == 1)
-		{
-			var pax = Paxes[0];
-			if (asHtml)
-			{
-				sb.ParagraphStart()
-				  .AppendPaxName(pax)
-				  .ParagraphEnd();
-			}
-			else
-			{
-				sb.AppendPaxName(pax).AppendLine();
-			}
+            var seats = takenOptionalServices.Select(x => new Data
+            {
+                PaxTattoo = x.PaxTattoo,
+                SegTattoo = x.SegmentTattoo,
+                ServiceType = x.ServiceType,
+                Quantity = x.Quantity,
+                SupplierCode = x.SupplierCode,
+                SsrCode = x.SsrCode,
+                RficCode = x.RficCode,
+                RficSubcode = x.RficSubcode,
+                Name = x.Name,
+                Error = x.Error
+            }).ToArray();
 
-			TextTable table;
-			if (anyError)
-			{
-				// Columns are segment, type and quantity, RFIC code/subcode, name and error. Only
-				// the type column is not monotype.
-				table = new TextTable(null, new string?[5]) {CellClasses = {[0] = "hs-monotype", [2] = "hs-monotype", [3] = "hs-monotype", [4] = "hs-monotype-error"}};
-			}
-			else
-			{
-				table = new TextTable(null, new string?[4]) {CellClasses = {[0] = "hs-monotype", [2] = "hs-monotype", [3] = "hs-monotype"}};
-			}
+            return new TakeOptionalServiceResultVisualizer
+            {
+                PaxNames = paxes,
+                Segments = segments,
+                Services = seats
+            };
+        }
 
-			foreach (var segmentData in Segments.Data)
-			{
-				// Only the first row of a segment carries its label.
-				var first = true;
-				foreach (var seat in Services.Where(s => SegmentTattoosComparer.Default.Equals(s.SegTattoo, segmentData.Tattoo)))
-				{
-					var arr = new List<string?> {first ? PaxesAndSegmentsVisualizerBase.SegmentDataToString(segmentData) : null};
-					
-					if (asHtml)
-						arr.Add($"<span style=\"font-weight:lighter;\">{seat.ServiceType}</span> {seat.Quantity}");
-					else
-						arr.Add($"{seat.ServiceType} {seat.Quantity}");
-					
-					// Shown only when both parts are present, e.g. code "A" and subcode "123" give
-					// "A/123".
-					arr.Add(!string.IsNullOrEmpty(seat.RficCode) && !string.IsNullOrEmpty(seat.RficSubcode) ? $"{seat.RficCode}/{seat.RficSubcode}" : null);
-					arr.Add(seat.Name);
-					if (anyError)
-					{
-						arr.Add(seat.Error);
-					}
-					table.Add(arr.ToArray());
-					first = false;
-				}
-			}
+        /// <summary>
+        /// Completes synchronously. The Task return type matches the async cleanup contract used by
+        /// callers.
+        /// </summary>
+        public Task<bool> CleanupPersonalDataAsync(DataContext context, DestroyedPaxes destroyed, CancellationToken cancellationToken)
+        {
+            var removed = false;
+            foreach (var pair in PaxNames)
+            {
+                // Passengers missing from the destroyed list get the generic placeholder too. Once
+                // this has run, no stored FullName is left. A matched entry with a null PrintName
+                // also falls back to the placeholder.
+                var paxData = destroyed.FirstOrDefault(x => PaxTattoosComparer.Default.Equals(x.PaxIndex, pair.Key));
+                var displayName = paxData?.PrintName ?? "Passenger data removed";
+                // Only values that differ are rewritten, so the result is true only when at least
+                // one name actually changed. A repeated call returns false.
+                if (pair.Value != displayName)
+                {
+                    PaxNames[pair.Key] = displayName;
+                    removed = true;
+                }
+            }
+            return Task.FromResult(removed);
+        }
 
-			if (asHtml) table.PrintHtml(sb);
-			else table.Print(sb);
-		}
-		else
-		{
-			var titles = new List<string?> {null};
-			for (var i = 0; i < Paxes.Length; ++i)
-			{
-				titles.Add($"P{i + 1}");
-				if (asHtml)
-				{
-					sb.LineStart().Text(HistoryHtmlStyleEnum.Bold, $"P{i + 1}").Append(": ").AppendPaxName(Paxes[i]).LineEnd();
-				}
-				else
-				{
-					sb.Append($"P{i + 1}: ").AppendPaxName(Paxes[i]).AppendLine();
-				}
-			}
+        public void Print(StringBuilder sb, bool asHtml)
+        {
+            var withError = Services.Any(x => !String.IsNullOrEmpty(x.Error));
+            if (PaxNames.Count == 1)
+            {
+                // Single passenger
+                if (asHtml) sb.Paragraph(PaxNames.First().Value); else sb.AppendLine(PaxNames.First().Value);
 
-			var table = new TextTable(null, titles.ToArray());
-			var text = new StringBuilder();
-			foreach (var segmentData in Segments.Data)
-			{
-				var anyHere = true;
-				var arr = Services.Where(s => SegmentTattoosComparer.Default.Equals(s.SegTattoo, segmentData.Tattoo)).ToList();
-				// Each pass takes at most one service per passenger. Two services for P1 and one
-				// for P2 yield two rows, with P2's cell empty on the second.
-				while (arr.Count > 0)
-				{
-					var l = new List<string?> {anyHere ? PaxesAndSegmentsVisualizerBase.SegmentDataToString(segmentData) : null};
-					anyHere = false;
-					foreach (var pax in Paxes)
-					{
-						var seat = arr.FirstOrDefault(s => PaxTattoosComparer.Default.Equals(s.PaxTattoo, pax.PaxIndex));
-						if (seat == null) l.Add(null);
-						else
-						{
-							// Removing it lets the next pass pick this passenger's next service.
-							arr.Remove(seat);
-							// One buffer is reused for every cell. ToString copies its content out
-							// before the next clear.
-							text.Clear();
-							if (asHtml)
-							{
-								text.LineStart().Text(HistoryHtmlStyleEnum.Lighter, seat.ServiceType.ToString()).Append(' ').Append(seat.Quantity);
-								if (!string.IsNullOrEmpty(seat.RficCode) && !string.IsNullOrEmpty(seat.RficSubcode)) text.Append(' ').Append(seat.RficCode).Append('/').Append(seat.RficSubcode);
-								if (!string.IsNullOrWhiteSpace(seat.Name)) text.Append(' ').Append(seat.Name);
-								if (!string.IsNullOrWhiteSpace(seat.Error)) text.LineEnd().LineStart(0, HistoryHtmlStyleEnum.Error).Append(seat.Error);
-								text.LineEnd();
-							}
-							else
-							{
-								text.Append(seat.ServiceType).Append(' ').Append(seat.Quantity).Append(' ');
-								if (!string.IsNullOrEmpty(seat.RficCode) && !string.IsNullOrEmpty(seat.RficSubcode)) text.Append(' ').Append(seat.RficCode).Append('/').Append(seat.RficSubcode);
-								if (!string.IsNullOrWhiteSpace(seat.Name)) text.Append(' ').Append(seat.Name);
-								if (!string.IsNullOrWhiteSpace(seat.Error)) text.AppendLine().AppendLine(seat.Error);
-							}
-							l.Add(text.ToString());
-						}
-					}
-					table.Add(l.ToArray());
-				}
-			}
+                // The third column is created only when some service failed, so tables without
+                // errors don't carry an empty error column.
+                var tbl = withError ? new TextTable(null, new string[3]) : new TextTable(null, new string[2]);
+                foreach (var pair in Segments)
+                {
+                    // With a single passenger, matching on segment alone is enough. Only the first
+                    // service for each segment is printed, even if several were requested.
+                    var seat = Services.FirstOrDefault(s => SegmentTattoosComparer.Default.Equals(s.SegTattoo, pair.Key));
+                    // Only ServiceType is shown. Quantity, codes and Name are kept in Data but are
+                    // not printed here.
+                    if (withError) tbl.Add(pair.Value, seat?.ServiceType.ToString(), seat?.Error); else tbl.Add(pair.Value, seat?.ServiceType.ToString());
+                }
+                if (asHtml) tbl.PrintHtml(sb, false, false, true, 0, "hs-table"); else tbl.Print(sb, false, false, true, 0, true);
+            }
+            else
+            {
+                // Multiple passengers
+                var paxTattoos = PaxNames.Keys.ToArray();
+                // The null header labels the segment column. Two passengers give null, "P1", "P2",
+                // the same labels as the legend lines written just before the table.
+                var colLbl = new List<string>(paxTattoos.Length + 1) { null };
+                for (var i = 0; i < paxTattoos.Length; i++)
+                {
+                    colLbl.Add($"P{i + 1}");
+                    if (asHtml) sb.LineStart(0, HistoryHtmlStyleEnum.None).Text(HistoryHtmlStyleEnum.Bold, $"P{i + 1}").Append(": ").Append(PaxNames[paxTattoos[i]]).LineEnd(); 
+                    else sb.Append($"P{i + 1}: ").AppendLine(PaxNames[paxTattoos[i]]);
+                }
 
-			if (asHtml) table.PrintHtml(sb);
-			else table.Print(sb);
-		}
-	}
+                var tbl = new TextTable(null, colLbl.ToArray());
+                foreach (var pair in Segments)
+                {
+                    var row = new List<string> { pair.Value };
+                    foreach (var paxTattoo in paxTattoos)
+                    {
+                        // Both the segment and the passenger must match. The first matching
+                        // service is shown, so further services for the same pair do not appear in
+                        // the cell.
+                        var seat = Services.FirstOrDefault(s => SegmentTattoosComparer.Default.Equals(s.SegTattoo, pair.Key) && PaxTattoosComparer.Default.Equals(s.PaxTattoo, paxTattoo));
+                        // A cell shows the service type, or the type and the error on two lines.
+                        // When nothing matches, the service is null, its Error is null, and the
+                        // cell is left empty.
+                        row.Add(String.IsNullOrEmpty(seat?.Error) ? seat?.ServiceType.ToString() : $"{seat.ServiceType}\n{seat.Error}");
+                    }
+                    tbl.Add(row.ToArray());
+                }
+                if (asHtml) tbl.PrintHtml(sb, false, false, true, 0, "hs-table"); else tbl.Print(sb, false, false, true, 0, true);
+            }
+        }
 
-	public class Data
-	{
-		public required string PaxTattoo { get; set; }
-		public required string SegTattoo { get; set; }
-		public required OptionalServiceTypeEnum ServiceType { get; set; }
-		public required string Quantity { get; set; }
-		public required string SupplierCode { get; set; }
-		public required string SsrCode { get; set; }
-		public required string RficCode { get; set; }
-		public required string RficSubcode { get; set; }
-		public required string Name { get; set; }
-		public required string Error { get; set; }
-	}
+        /// <summary>
+        /// Holds a copy of each requested service, so the history entry can be printed later
+        /// without the booking.
+        /// </summary>
+        public class Data
+        {
+            public required String PaxTattoo { get; set; }
+            public required String SegTattoo { get; set; }
+            public required OptionalServiceTypeEnum ServiceType { get; set; }
+            public required String Quantity { get; set; }
+            public required String SupplierCode { get; set; }
+            public required String SsrCode { get; set; }
+            public required String RficCode { get; set; }
+            public required String RficSubcode { get; set; }
+            public required String Name { get; set; }
+            public required String Error { get; set; }
+        }
+    }
 }

@@ -15,7 +15,7 @@ using EVDEFEN.Travel.Processor.WF.History;
 namespace EVDEFEN.Travel.Processor.WF
 {
 	/// <summary>
-	/// Start-step guards called by <c>ProcessAsync</c> (GdsStartStep.7.2.cs) that no other copy of
+	/// Start-step guards called by <c>ProcessAsync</c> (GdsStartStep.Process.cs) that no other copy of
 	/// the step holds. Each records why it stops and returns true when the processing must end.
 	/// </summary>
 	public partial class GdsStartStep

@@ -92,7 +92,7 @@ namespace EVDEFEN.Travel.Processor.WF
             }
         }
 
-#if false // older inline form of the start flow (ThresholdResult, StatusEnum, StepLink.Successor exist nowhere); the built flow is ProcessAsync in GdsStartStep.7.2.cs, which OnGdsStartAsync there calls
+#if false // older inline form of the start flow (ThresholdResult, StatusEnum, StepLink.Successor exist nowhere); the built flow is ProcessAsync in GdsStartStep.Process.cs, which OnGdsStartAsync there calls
         protected override async Task<StepLink> OnGdsStartAsync(
             SchemeInstance instance, DataContext context, Travel.DataFabric.Gds.GdsSession session, GdsBooking book,
             GdsSchemeType schemeType, CancellationToken ct)
@@ -355,7 +355,7 @@ namespace EVDEFEN.Travel.Processor.WF
             return fareFound;
         }
 
-#if false // another generation's form of the offline-change classification (a Rave command log GdsSession.ExecutedCommands/RaveCommandTypeEnum, a history table with workItemId/title/moment columns via DataContext.QueryEvent, HistoryItemRemarkUnmatch: none exists; the state it sets is read by no built code); its callers need the classification that sets Data.HasOfflineChanges and HasNewFareBaseCodes, which is UpdateCurrentPQAsync in GdsStartStep.5.2.cs (whose logs name it ClassifyOfflineChanges)
+#if false // another generation's form of the offline-change classification (a Rave command log GdsSession.ExecutedCommands/RaveCommandTypeEnum, a history table with workItemId/title/moment columns via DataContext.QueryEvent, HistoryItemRemarkUnmatch: none exists; the state it sets is read by no built code); its callers need the classification that sets Data.HasOfflineChanges and HasNewFareBaseCodes, which is UpdateCurrentPQAsync in GdsStartStep.UpdateCurrentPq.cs (whose logs name it ClassifyOfflineChanges)
         public static async Task ClassifyOfflineChangesAsync(ProcessingVariables vars, string historyTitle, CancellationToken ct, Serilog.ILogger logger)
         {
             var context = vars.Context;

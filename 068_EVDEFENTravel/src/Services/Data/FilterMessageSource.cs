@@ -1,13 +1,14 @@
-namespace EVDEFEN.Travel.Services.Data;
-
-/// <summary>
-/// The values start at 1, so the default 0 matches no named source.
-/// </summary>
-public enum FilterMessageSource
+namespace EVDEFEN.Travel.Services.Data
 {
-    Remarks = 1,
+    public enum FilterMessageSource : int
+    {
+        /// <summary>
+        /// There is no 0 member, so default(FilterMessageSource) is not a named value.
+        /// </summary>
+        Remarks = 1,
 
-    SSR = 2,
+        SSR = 2,
 
-    ZENBEVIA = 3
+        ZENBEVIA = 3,
+    }
 }

@@ -1,17 +1,23 @@
 namespace EVDEFEN.Travel.Services.Data
 {
-	/// <summary>
-	/// None = 0 is the default, and each period keeps a fixed explicit number.
-	/// </summary>
-	public enum FilterPeriodType
-	{
-        None = 0,
-		Started = 1,
-		LastAttempt = 2,
-		NextAttempt = 3,
-		LastTicketing = 4,
-		Ticketed = 5,
-		Optimized = 6,
-        Departure = 7
-	}
+    public enum FilterPeriodType : int
+    {
+        /// <summary>
+        /// Implicit values; None is 0 and means no period filter.
+        /// </summary>
+        None,
+
+        Started,
+        LastAttempt,
+        NextAttempt,
+
+        LastTicketing,
+        Ticketed,
+        Optimized,
+
+        Departure,
+        // the names below are used by callers in this tree
+        RelativeDate = 8,
+        Unknown = 9,
+    }
 }

@@ -1,13 +1,18 @@
-namespace EVDEFEN.Travel.Services.Data;
-
-/// <summary>
-/// This shares 0 to 2 with Logical3State, and Partial and EMD add 3 and 4.
-/// </summary>
-public enum FilterTicketedState
+namespace EVDEFEN.Travel.Services.Data
 {
-    NoMatter = 0,
-    Yes = 1,
-    No = 2,
-    Partial = 3,
-    EMD = 4
+    public enum FilterTicketedState : int
+    {
+        /// <summary>
+        /// NoMatter is 0 and the default, leaving ticketed state unfiltered.
+        /// </summary>
+        NoMatter = 0,
+
+        Yes = 1,
+
+        No = 2,
+
+        Partial = 3,
+
+        EMD = 4
+    }
 }

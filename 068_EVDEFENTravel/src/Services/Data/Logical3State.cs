@@ -1,11 +1,14 @@
-namespace EVDEFEN.Travel.Services.Data;
-
-/// <summary>
-/// NoMatter = 0 is the default; the numbers match the first three values of FilterTicketedState.
-/// </summary>
-public enum Logical3State
+namespace EVDEFEN.Travel.Services.Data
 {
-    NoMatter = 0,
-    Yes = 1,
-    No = 2
+    public enum Logical3State : int
+    {
+        /// <summary>
+        /// Three-state flag where the default 0 means the filter is ignored.
+        /// </summary>
+        NoMatter = 0,
+
+        Yes = 1,
+
+        No = 2,
+    }
 }

@@ -5,65 +5,79 @@ using BrivoLio;
 using BrivoLio.TextTemplates;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Comparer;
-using static EVDEFEN.Travel.DataFabric.Comparer.PaxTattoosComparer;
 
-namespace EVDEFEN.Travel.TextTemplates.Segments;
-
-public class SegmentSeatsField : SegmentVariableBase<GdsFlightSegment>
+namespace EVDEFEN.Travel.TextTemplates.Segments
 {
+	public class SegmentSeatsField : SegmentVariableBase<GdsFlightSegment>
+	{
+		public SegmentSeatsField() : base("SegmentSeats", "Seats")
+		{
+		}
 
-    public SegmentSeatsField() : base("SegmentSeats", "Seats", true, null)
-    {
-    }
-    public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Flight, SegmentTypeEnum.Bus, SegmentTypeEnum.Rail];
-    public override VariableScope Scope => VariableScope.Segment;
-    public override string Example { get => "12B (JJ)"; }
-    public override async Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsFlightSegment[]? segments, object[]? data, OutputTypeEnum outType, CancellationToken ct)
-    {
-        GdsFlightSegment[]? flightSegs = segments?.OrderBy(x => x.GetDepartureDateTimeUtc(context))?.ToArray();
+		public override SegmentTypeEnum[] SegmentTypes => new[] {
+				SegmentTypeEnum.Flight, 
+				SegmentTypeEnum.Bus,
+				SegmentTypeEnum.Rail
+				}; 
 
-        // No segments yields null, not empty text.
-        if (flightSegs == null || !flightSegs.Any()) return null;
+		public override VariableScope Scope => VariableScope.Segments | VariableScope.SegmentListSeats;
 
-        var pax = Variable.FindObject<GdsPassenger>(data);
+		public override string Example => "12B";
 
-        var allpaxes = await book.GetPassengersAsync(context, false, ct).ConfigureAwait(false);
+		public override async Task<object> OnGetValueForSegmentsAsync(
+			DataContext context, 
+			GdsBooking book, 
+			GdsFlightSegment[] segments, 
+			object[] data, 
+			OutputTypeEnum outType,
+			CancellationToken ct)
+		{
+			var flightSegs = segments?.OrderBy(x => x.GetDepartureDateTimeUtc(context)).ToArray();
+			// Null or empty segment input yields null rather than an empty string.
+			if (flightSegs.IsNullOrEmpty())
+				return null;
 
-        var seats = await book.GetSeatsAsync(context, false, ct).ConfigureAwait(false);
+			var pax = Variable.FindObject<GdsPassenger>(data);
 
-        if (pax != null)
-        {
-            // With a traveller given, initials stay empty, since every seat is theirs.
-            seats = seats.Where(x => Default.Equals(x.PaxTattoo, pax.PaxIndex)).ToArray();
-        }
+			var allpaxes = await book.GetPassengersAsync(context, ct: ct).ConfigureAwait(false);
 
-        // Only seats on the given segments count; leading zeros are dropped, so "012B" and "12B"
-        // merge.
-        var ret = seats
-            .Where(x => flightSegs.Any(fs => SegmentTattoosComparer.Default.Equals(x.SegmentTattoo, fs.Tattoo)))
-            .Select(seat =>
-            {
+			var seats = await book.GetSeatsAsync(context, false, ct: ct).ConfigureAwait(false);
 
-                (string, string) st = new(seat.SeatNumber.TrimStart('0'), "");
+			if (pax != null)
+			{
+				// Only the given passenger's seats remain, so no initials are added later.
+				seats = seats.Where(x => PaxTattoosComparer.Default.Equals(x.PaxTattoo, pax.PaxIndex)).ToArray();
+			}
 
-                if (pax == null)
-                {
+			var ret = seats
+					.Where(x => flightSegs.Any(fs => SegmentTattoosComparer.Default.Equals(x.SegmentTattoo, fs.Tattoo)))
+					.Select(seat =>
+					{
+						// Leading zeros are dropped, so "012B" becomes "12B". The second item
+						// holds initials and stays empty when a passenger is given.
+						var p = (seat.SeatNumber.TrimStart('0'), "");
 
-                    var paxSeat = allpaxes.FirstOrDefault(p => Default.Equals(seat.PaxTattoo, p.PaxIndex));
-                    if (paxSeat != null)
-                    {
-                        // First letter of first and last name; a null part adds nothing.
-                        st.Item2 = $"{paxSeat?.FirstName?[0]}{paxSeat?.LastName?[0]}";
-                    }
-                }
-                return st;
-            });
-        // Initialed entries sort first so DistinctBy keeps them when a seat number repeats; the
-        // final sort is by seat text, then initials. Empty initials still print "()".
-        return string.Join("<br />", ret
-            .OrderBy(x => x.Item2 == "")//Seats without initials trailing
-            .DistinctBy(x => x.Item1)
-            .OrderBy(x => x)
-            .Select(x => x.Item1 + "&nbsp;(" + x.Item2 + ")"));
-    }
+						if (pax == null)
+						{
+							var s = allpaxes.FirstOrDefault(p => PaxTattoosComparer.Default.Equals(seat.PaxTattoo, p.PaxIndex));
+
+							if (s != null)
+							{
+								p.Item2 = $"{s?.FirstName?[0]}{s?.LastName?[0]}";
+							}
+						}
+
+						return p;
+					});
+
+			// Tagged entries are ordered ahead of untagged ones, so DistinctBy keeps the tagged
+			// copy of a repeated seat number. The final sort compares seat numbers as strings, so
+			// "12B" precedes "9A".
+			return string.Join("<br />",
+				ret.OrderBy(x => x.Item2 == "")
+				.DistinctBy(x => x.Item1)
+				.OrderBy(x => x)
+				.Select(x => $"{x.Item1}&nbsp;({x.Item2})"));
+		}
+	}
 }

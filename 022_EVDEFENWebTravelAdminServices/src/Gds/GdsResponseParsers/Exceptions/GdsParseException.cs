@@ -1,15 +1,17 @@
 namespace EVDEFEN.Web.TravelAdmin.Services.Gds.GdsResponseParsers.Exceptions
 {
     /// <summary>
-    /// Signals unrecognized input. UniversalGdsResponseParser treats it as "try the next format".
+    /// The only exception the universal parser catches to move on to the next format.
     /// </summary>
     public class GdsParseException : ApplicationException
     {
         public GdsParseException()
+            : base()
         {
         }
 
-        public GdsParseException(string message) : base(message)
+        public GdsParseException(string message)
+            : base(message)
         {
         }
     }

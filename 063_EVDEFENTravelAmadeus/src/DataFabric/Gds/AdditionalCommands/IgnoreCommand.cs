@@ -1,56 +1,67 @@
-using System;
-using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
+using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 
-namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.AdditionalCommands
+namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.AdditionalCommands;
+
+/// <summary>
+/// Ignores data in GDS session, re-reads PNR data.
+/// </summary>
+public class IgnoreCommand : IAdditionalGdsCommand
 {
-    /// <summary>
-    /// IGNORE recovery command. It always returns Ok, whatever path it takes.
-    /// </summary>
-    public class IgnoreCommand : IAdditionalGdsCommand
+    public string Name 
+    { 
+        get { return "IGNORE"; } 
+    }
+
+    public AnalyzeErrorResult ExecuteCommand(DataContext context, GdsSession session,
+        string errorText)
     {
-        public string Name => "IGNORE";
-
-        public AnalyzeErrorResult ExecuteCommand(DataContext context, GdsSession session, string errorText)
+        // The session is marked dirty before either branch runs, so the flag is set even when
+        // nothing is reread or cleared.
+        session.MarkAsDirty();
+        GdsBooking book = context.GetObjects<GdsBooking>()?.FirstOrDefault();
+        // A reread needs both a non-blank current PNR and a GdsBooking in the context. Only the
+        // first booking found is used.
+        if (!String.IsNullOrWhiteSpace(session.CurrentPNR) && book != null)
         {
-            // Marked dirty before any branch, so the session is dirty even when nothing is reread
-            // or cleared.
-            session.MarkAsDirty();
-
-            // Only the first GdsBooking in the context is used.
-            var book = context.GetObjects<GdsBooking>(false)?.FirstOrDefault();
-
-            if (!string.IsNullOrWhiteSpace(session.CurrentPNR) && book != null)
-            {
-                // A closed session with a PNR and a booking is neither reread nor cleared.
-                if (!session.IsClosed)
-                    session.IgnoreAndReread(context, book);
-            }
-            else
-                session.ClearData(context);
-
-            return AnalyzeErrorResult.Ok();
+            // A closed session with a PNR gets only the dirty mark.
+            if (!session.IsClosed)
+                session.IgnoreAndReread(context, book);
         }
-
-        public async Task<AnalyzeErrorResult> ExecuteCommandAsync(DataContext context, GdsSession session, string errorText, CancellationToken ct)
+        else
         {
-            session.MarkAsDirty();
-
-            var book = context.GetObjects<GdsBooking>(false)?.FirstOrDefault();
-
-            if (!string.IsNullOrWhiteSpace(session.CurrentPNR) && book != null)
-            {
-                if (!session.IsClosed)
-                    await session.IgnoreAndRereadAsync(context, book, CancellationToken.None).ConfigureAwait(false);
-            }
-            else
-                await session.ClearDataAsync(context).ConfigureAwait(false);
-
-            return AnalyzeErrorResult.Ok();
+            session.ClearData(context); //workaround for IGN on unrisen session
         }
+        // Always reports success.
+        return AnalyzeErrorResult.Ok();
+    }
+
+    /// <summary>
+    /// Follows the same branches as ExecuteCommand, so the two must be kept in step.
+    /// </summary>
+    public async Task<AnalyzeErrorResult> ExecuteCommandAsync(
+        DataContext context, 
+        GdsSession session,
+        string errorText,
+        CancellationToken ct)
+    {
+        session.MarkAsDirty();
+        GdsBooking book = context.GetObjects<GdsBooking>()?.FirstOrDefault();
+        if (!String.IsNullOrWhiteSpace(session.CurrentPNR) && book != null)
+        {
+            if (!session.IsClosed)
+                await session.IgnoreAndRereadAsync(context, book, ct)
+                    .ConfigureAwait(false);
+        }
+        else
+        {
+            await session.ClearDataAsync(context)
+                .ConfigureAwait(false);
+        }
+        return AnalyzeErrorResult.Ok();
     }
 }

@@ -1,190 +1,215 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading;
-using System.Threading.Tasks;
-using Serilog;
-using webservices.amadeus;
 using BrivoLio;
-using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 
-namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
+using webservices.amadeus;
+
+namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
+
+public partial class Command_CrypticSegmentInfo : AmadeusFunctionBase<Command_CrypticReply>
 {
-    /// <summary>
-    /// Command Cryptic DO<segment number> to read carrier codes information.
-    /// </summary>
-    public partial class Command_CrypticSegmentInfo : AmadeusFunctionBase<Command_CrypticReply>
+    public record AmadeusSegmentInfo(string[] OperationalFlights, string CheckInCarrierCode);
+
+    private string _organizationId;
+
+    public Command_CrypticSegmentInfo(AmadeusSession session)
+        : base("Command_Cryptic_DO", GdsFunctionTypeEnum.Read, session)
     {
-        string _organizationId;
+    }
 
-        /// <summary>
-        /// Create class and set properties different from default. 
-        /// </summary>
-        public Command_CrypticSegmentInfo(AmadeusSession session) : base("Command_Cryptic_DO", GdsFunctionTypeEnum.Read, session, GdsBookingPartEnum.None)
+    protected override string GetErrorText(DataContext context, Command_CrypticReply reply)
+    {
+        if (reply?.longTextString?.textStringDetails is { } test)
         {
-        }
-
-        protected override string GetErrorText(DataContext context, Command_CrypticReply reply)
-        {
-            string rv = reply?.longTextString?.textStringDetails;
-            // The reply echoes the sent command after "/$" on success, so a match means no error
-            // and null is returned. Any other text is the error itself, and a missing text is
-            // reported as "unknown error".
-            return rv == null ? "unknown error" : (rv.IndexOf("/$" + FunctionName, StringComparison.OrdinalIgnoreCase) < 0 ? rv : null);
-        }
-
-        protected override AnalyzeErrorResult AnalyzeError(string errorText, Command_CrypticReply reply, DataContext context, string errorShortMessage = null, string errorDescription = null)
-        {
-            AnalyzeErrorResult rv = base.AnalyzeError(errorText, reply, context, errorShortMessage, errorDescription);
-            // A partial-recovery result with no delay is turned into no-repeat, so the same
-            // command is not resent at once.
-            return (rv.Delay == TimeSpan.Zero && rv.ErrorResult == AnalyzeErrorResultEnum.RecoverPartial) ? AnalyzeErrorResult.NoRepeat(rv.ErrorMsg, rv.ErrorShortMsg) : rv;
-        }
-
-        protected override Task<Command_CrypticReply> CallServiceAsync(DataContext context)
-        {
-            Command_Cryptic command = new()
-            {
-                messageAction = new() { messageFunctionDetails = new() { messageFunction = "F" } },
-                longTextString = new() { textStringDetails = FunctionName }
-            };
-
-            if (ASession is not AmadeusSession session)
-                throw new ApplicationException("_session is not AmadeusSession");
-            AmadeusWebServicesBinding service = new() { Url = session.Backend.BaseUrl + session.Backend.WSAP };
-            session.PrepareHeaders(context, out Session sessionHeader, out TransactionFlowLink transactionHeader, out AMA_SecurityHostedUser securityHeader);
-            if (!string.IsNullOrWhiteSpace(_organizationId))
-            {
-                if (securityHeader != null)
-                    securityHeader.UserID.RequestorID.CompanyName.Value = _organizationId;
-            }
-
-            return service.Command_CrypticAsync(session.SessionSoapClient, command, sessionHeader, transactionHeader, securityHeader, GetLogItem(context));
-        }
-
-        /// <summary>
-        /// Get operational carriers and check-in carriers for DO command.
-        /// </summary>
-        /// <returns>Segment info or null if the response has no text</returns>
-        public async Task<AmadeusSegmentInfo> ReadSegmentInfoAsync(DataContext context, int segmentNumber, CancellationToken ct, string organizationId = null)
-        {
-            // CallServiceAsync reads FunctionName and _organizationId, so both must be set before
-            // CallAsync. Example: segment 3 sends "DO3".
-            FunctionName = $"DO{segmentNumber}";
-            _organizationId = organizationId;
-            Command_CrypticReply answer = await CallAsync(context, ct).ConfigureAwait(false);
-            return await ParseAsync(context, answer?.longTextString.textStringDetails, ASession, _logger, ct).ConfigureAwait(false);
-        }
-
-        /// <summary>
-        /// Parse text with detail segment info.
-        /// </summary>
-        /// <param name="session">Session is needed to translate operated carier names into codes</param>
-        /// <returns>Segment info with 0 or more operated flights or carrier codes and the check-in carrier code, or null if there is no text.</returns>
-        public static async Task<AmadeusSegmentInfo> ParseAsync(DataContext context, string text, AmadeusSession session, ILogger logger, CancellationToken ct)
-        {
-            if (string.IsNullOrWhiteSpace(text))
+            // The reply echoes the command after "/$" (e.g. "/$DO2" for segment 2). Such a reply
+            // counts as success, and any other text is returned as the error.
+            if (test.IndexOf("/$" + FunctionName, StringComparison.OrdinalIgnoreCase) >= 0)
                 return null;
-            // Splitting on both characters and dropping empty entries keeps CRLF line ends from
-            // producing blank lines.
-            string[] lines = text.Split(new[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
-            List<string> opFlights = new();
-            string checkInCarrierCode = null;
 
-            async Task ProcessLineAsync(string l)
+            return test;
+        }
+
+        // Without reply text there is nothing to inspect, so the call is reported as failed.
+        return "unknown error";
+    }
+
+    protected override AnalyzeErrorResult AnalyzeError(string errorText, Command_CrypticReply reply, DataContext context,
+        string errorShortMessage = null, string errorDescription = null)
+    {
+        var result = base.AnalyzeError(errorText, reply, context, errorShortMessage, errorDescription);
+
+        // Errors with no retry delay are marked not to repeat, so the command is not sent again.
+        if (result.Delay == TimeSpan.Zero && result.ErrorResult == AnalyzeErrorResultEnum.Error)
+            return AnalyzeErrorResult.NoRepeat(result.ErrorMsg, result.ErrorShortMsg);
+
+        return result;
+    }
+
+    protected override Task<Command_CrypticReply> CallServiceAsync(DataContext context)
+    {
+        Command_Cryptic parameters = new()
+        {
+            messageAction = new Command_CrypticMessageAction
             {
-                // Only the first pattern that matches is used for a line, and OPERATIONAL LEG is
-                // tried first. Example: "1. OPERATIONAL LEG AB 123" adds "AB123".
-                Match m = OpLegRegex().Match(l);
-                if (m.Success) // If we have flight number in the line, build flight designator from carrier and flight number.
+                messageFunctionDetails = new Command_CrypticMessageActionMessageFunctionDetails
                 {
-                    opFlights.Add(m.Groups["carrier"].Value + m.Groups["flight"].Value);
-                    return;
+                    messageFunction = "F"
                 }
-                m = OperationalRegex().Match(l);
-                if (m.Success) // Operational carrier does not have flight number some times.
-                {
-                    string name = m.Groups["name"].Value.Trim();
-                    // A failed name lookup is logged and skipped, so one bad comment does not stop
-                    // the parse. A null carrier adds nothing.
-                    try
-                    {
-                        Carrier carrier = await session.FindCarrierByNameAsync(context, name, ct).ConfigureAwait(false);
-                        if (carrier != null)
-                            opFlights.Add(carrier.Code);
-                    } catch (Exception ex)
-                    {
-                        logger?.Error(ex, "Get operational carrier {CarrierName} from {Line}", name, l);
-                    }
-                    return;
-                }
-                m = ChkinRegex().Match(l);
-                if (m.Success)
-                {
-                    // If several comments name a check-in carrier, the last one wins.
-                    checkInCarrierCode = m.Groups["carrier"].Value;
-                    return;
-                }
+            },
+
+            longTextString = new Command_CrypticLongTextString
+            {
+                textStringDetails = FunctionName
+            }
+        };
+
+        if (ASession is not AmadeusSession session)
+            throw new ApplicationException("_session is not AmadeusSession");
+
+        var binding = new AmadeusWebServicesBinding
+        {
+            Url = AmadeusSession.Backend.BaseUrl + AmadeusSession.Backend.WSAP
+        };
+
+        session.PrepareHeaders(context, out Session amadeusSession, out TransactionFlowLink transactionId, out AMA_SecurityHostedUser user);
+
+        // A given organization id replaces the company name in the hosted-user header.
+        if (!String.IsNullOrWhiteSpace(_organizationId) && user != null)
+            user.UserID.RequestorID.CompanyName.Value = _organizationId;
+
+        return binding.Command_CrypticAsync(session.SessionSoapClient, parameters, amadeusSession, transactionId, user,
+            base.GetLogItem(context));
+    }
+
+    public async Task<AmadeusSegmentInfo> ReadSegmentInfoAsync(DataContext context, int segmentNumber, CancellationToken ct,
+        string? organizationId = null)
+    {
+        // The command text is built from the segment number, e.g. segment 3 gives "DO3".
+        // GetErrorText matches against it too.
+        this.FunctionName = $"DO{segmentNumber}";
+        _organizationId = organizationId;
+
+        var answer = await this.CallAsync(context, ct)
+                               .ConfigureAwait(false);
+
+        return await ParseAsync(context, answer?.longTextString.textStringDetails, ASession, _logger, ct)
+            .ConfigureAwait(false);
+    }
+
+    public static async Task<AmadeusSegmentInfo> ParseAsync(DataContext context, string? text, AmadeusSession session, Serilog.ILogger logger, CancellationToken ct)
+    {
+        // Empty or whitespace text gives null, not an empty result.
+        if (string.IsNullOrWhiteSpace(text))
+            return null;
+
+        var lines = text.Split(['\n', '\r'], StringSplitOptions.RemoveEmptyEntries);
+
+        List<string> opFlights = [];
+        string? checkInCarrierCode = null;
+        var commentsBlock = false;
+        string? commentLine = null;
+
+        foreach (var line in lines)
+        {
+            if (!commentsBlock)
+            {
+                // Every line up to and including the first "COMMENTS-" header is skipped.
+                if (CommentsBlockRegex()
+                    .IsMatch(line))
+                    commentsBlock = true;
+
+                continue;
             }
 
-            // Lines before the COMMENTS- header are ignored. After it, a line starting with a
-            // number and a dot opens a new comment, and any other line is appended to the open
-            // comment without a separator. A comment is parsed only when the next one opens, or
-            // after the loop.
-            bool commentsBlock = false;
-            string commentLine = null;
-            foreach (string line in lines)
+            // A numbered line starts a new comment. Other lines are appended to the current one
+            // with no separator. Before any numbered line, the continuation becomes the comment
+            // itself, because concatenating with null yields the line.
+            if (CommentsLineRegex()
+                .IsMatch(line))
             {
-                if (!commentsBlock)
-                {
-                    if (CommentsBlockRegex().IsMatch(line))
-                        commentsBlock = true;
-                }
+                if (commentLine == null)
+                    commentLine = line;
                 else
                 {
-                    if (CommentsLineRegex().IsMatch(line))
-                    {
-                        if (commentLine == null)
-                            commentLine = line;
-                        else
-                        {
-                            await ProcessLineAsync(commentLine).ConfigureAwait(false);
-                            commentLine = line;
-                        }
-                    }
-                    else
-                        commentLine += line;
+                    await ProcessLine(commentLine)
+                        .ConfigureAwait(false);
+
+                    commentLine = line;
                 }
             }
-            // The last comment has no following numbered line to trigger it.
-            if (commentLine != null)
-                await ProcessLineAsync(commentLine).ConfigureAwait(false);
-
-            // The same flight or carrier can appear in several comments, so duplicates are
-            // removed.
-            return new AmadeusSegmentInfo(opFlights.Distinct().ToArray(), checkInCarrierCode);
+            else
+                commentLine += line;
         }
 
-        [GeneratedRegex(@"^\s*COMMENTS-\S*$",RegexOptions.Compiled, 10000)]
-        private static partial Regex CommentsBlockRegex();
+        if (commentLine != null)
+            await ProcessLine(commentLine)
+                .ConfigureAwait(false);
 
-        [GeneratedRegex(@"^\s*\d+\.",RegexOptions.Compiled, 10000)]
-        private static partial Regex CommentsLineRegex(); // Each comment begins with number(s) and next to them a dot.
+        // Duplicates are removed. Entries mix flight numbers from leg lines with bare carrier
+        // codes from "OPERATED BY" lines.
+        return new AmadeusSegmentInfo(opFlights.Distinct()
+                                               .ToArray(), checkInCarrierCode);
 
-        [GeneratedRegex(@"OPERATED BY\s+(?<name>.+)",RegexOptions.Compiled, 10000)]
-        private static partial Regex OperationalRegex(); // operational carrier reterived without association to flight
+        async Task ProcessLine(string l) // Covers e.g. ">COMMENTS-1/ 2.AL869V15DECAH-HEL/17:00 OPERATED BY  FINNAIR OYJ HELSINKI 0.8KM OTHER FLIGHTS IN ITINERARY....THE FOLL LINK SRV ARE ALSO SGNED - 1.1H    AV OPERATIONAL LEG   AY  6467 15/12/2016 97   COMMENTS-2/ HELSINKI   - CIT   AY - CHECKIN COUNTERS   300-399   COMMENTS-3/ GATES DIRECTIONS ..."
+        {
+            // The checks run in order, and the first match ends processing. A comment with both
+            // "OPERATIONAL LEG" and "OPERATED BY" yields only the leg, e.g. "AY6467".
+            Match m = OpLegRegex()
+                .Match(l);
 
-        [GeneratedRegex(@"OPERATIONAL LEG\s+(?<carrier>\w\w)\s+(?<flight>\d+)",RegexOptions.Compiled | RegexOptions.Multiline, 10000)] // operational carrier and flight number.
-        private static partial Regex OpLegRegex();
+            if (m.Success)
+            {
+                opFlights.Add(m.Groups["carrier"].Value + m.Groups["flight"].Value);
+                return;
+            }
 
-        [GeneratedRegex(@"-\s+(?<carrier>\w\w)\s+CHECKIN COUNTERS",RegexOptions.Compiled | RegexOptions.Multiline, 10000)] // check-in carrier code
-        private static partial Regex ChkinRegex();
+            m = OperationalRegex()
+                .Match(l);
 
-        /// <summary>
-        /// Result of parsing Command_Cryptic DO output
-        /// </summary>
-        public record AmadeusSegmentInfo(string[] OperationalFlights, string CheckInCarrierCode);
+            if (m.Success)
+            {
+                string name = m.Groups["name"].Value.Trim();
+
+                try
+                {
+                    var carrier = await session.FindCarrierByNameAsync(context, name, ct)
+                        .ConfigureAwait(false);
+
+                    if (carrier != null)
+                        opFlights.Add(carrier.Code);
+                }
+                catch (Exception ex)
+                {
+                    logger?.Error(ex, "Get operational carrier {CarrierName} from {Line}", name, l);
+                    // ignore
+                }
+
+                return;
+            }
+
+            m = ChkinRegex()
+                .Match(l);
+
+            if (m.Success)
+            {
+                // When several comments name check-in counters, the last one wins.
+                checkInCarrierCode = m.Groups["carrier"].Value;
+            }
+        }
     }
+
+    [GeneratedRegex(@"^\s*COMMENTS-\S*$", RegexOptions.Compiled)]
+    private static partial Regex CommentsBlockRegex();
+
+    [GeneratedRegex(@"^\s*\d+\.", RegexOptions.Compiled)]
+    private static partial Regex CommentsLineRegex();
+
+    [GeneratedRegex(@"OPERATED BY\s+(?<name>.+)", RegexOptions.Compiled)]
+    private static partial Regex OperationalRegex();
+
+    [GeneratedRegex(@"OPERATIONAL LEG\s+(?<carrier>\w\w)\s+(?<flight>\d+)", RegexOptions.Compiled | RegexOptions.Multiline)]
+    private static partial Regex OpLegRegex();
+
+    [GeneratedRegex(@"-\s+(?<carrier>\w\w)\s+CHECKIN COUNTERS", RegexOptions.Compiled | RegexOptions.Multiline)]
+    private static partial Regex ChkinRegex();
 }

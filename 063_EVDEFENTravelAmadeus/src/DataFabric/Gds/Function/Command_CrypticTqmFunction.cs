@@ -1,276 +1,254 @@
 using System;
-using System.Text.RegularExpressions;
-using System.Linq;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using EVDEFEN.Travel.Rfic;
 using webservices.amadeus;
-using Session = webservices.amadeus.Session;
 
-namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
-
-public partial class Command_CrypticTqmFunction : AmadeusFunctionBase<Command_CrypticReply>
+namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
 {
-	private string _tstNumber;
+    public partial class Command_CrypticTqmFunction : AmadeusFunctionBase<Command_CrypticReply>
+    {
+        /// <summary>
+        /// Feeds the command text: null or blank sends plain "TQM", otherwise "TQM/M" plus this
+        /// value. Every call reads this field, so calls on one instance must not overlap.
+        /// </summary>
+        private string _tstNumber;
 
-	public Command_CrypticTqmFunction(AmadeusSession session) : base("Command_CrypticTqmFunction", GdsFunctionTypeEnum.None, session)
-	{
-	}
+        public Command_CrypticTqmFunction(AmadeusSession session) : base(nameof(Command_CrypticTqmFunction),GdsFunctionTypeEnum.READ, session) { }
 
-	protected override Task<Command_CrypticReply> CallServiceAsync(DataContext context)
-	{
-			// An empty record number sends plain TQM, which lists every service. Otherwise TQM/M
-			// plus the number asks for one record. The number comes from the shared _tstNumber
-			// field, so calls on one instance must not overlap.
-			FunctionName = string.IsNullOrWhiteSpace(_tstNumber) ? "TQM" : "TQM/M" + _tstNumber;
+        protected override Task<Command_CrypticReply> CallServiceAsync(DataContext context)
+        {
+            FunctionName = string.IsNullOrWhiteSpace(_tstNumber) ? "TQM" : "TQM/M" + _tstNumber;
 
-			// Request body
-			var requestBody = new Command_Cryptic()
-			{
-				messageAction = new Command_CrypticMessageAction()
-				{
-					messageFunctionDetails = new Command_CrypticMessageActionMessageFunctionDetails()
-					{
-						messageFunction = "F"
-					}
-				},
-				longTextString = new Command_CrypticLongTextString()
-				{
-					textStringDetails = FunctionName
-				}
-			};
+            var rq = new Command_Cryptic
+            {
+                messageAction = new Command_CrypticMessageAction
+                {
+                    messageFunctionDetails = new Command_CrypticMessageActionMessageFunctionDetails
+                    {
+                        messageFunction = "F"
+                    }
+                },
+                longTextString = new Command_CrypticLongTextString
+                {
+                    textStringDetails = FunctionName
+                }
+            };
+            if (ASession == null)
+                throw new ApplicationException("_session is not AmadeusSession");
 
-			if (this.ASession == null)
-				throw new System.ApplicationException("_session is not AmadeusSession");
+            var binding = new AmadeusWebServicesBinding
+            {
+                Url = AmadeusSession.Backend.BaseUrl + AmadeusSession.Backend.WSAP
+            };
+            ASession.PrepareHeaders(context,out var sessionH, out var transaction, out var security);
 
-			var serviceClient = new AmadeusWebServicesBinding
-			{
-				Url = AmadeusSession.Backend.BaseUrl + AmadeusSession.Backend.WSAP
-			};
-			ASession.PrepareHeaders(context, out var sessionHeaders, out var tflHeader, out var securityHeader);
-			return serviceClient.Command_CrypticAsync(ASession.SessionSoapClient, requestBody, sessionHeaders, tflHeader, securityHeader, GetLogItem(context));
-	}
 
-	protected override string GetErrorText(DataContext context, Command_CrypticReply reply)
-	{
-			const string cMSG = "/$M ";
-			const string cTMSG = "/$TSM ";
-			var text = reply?.longTextString?.textStringDetails;
-			// A reply with no text is reported as a generic error rather than as success.
-			if (text == null)
-				return "unknown error";
-			// A reply with the index or record marker is a normal listing, so there is no error.
-			// Any other reply text is itself the error message.
-			if ((text.IndexOf(cTMSG, StringComparison.OrdinalIgnoreCase) >= 0)
-				|| (text.IndexOf(cMSG, StringComparison.OrdinalIgnoreCase) >= 0))
-			{
-				return null;
-			}
 
-			return text;
-	}
+            return binding.Command_CrypticAsync(ASession.SessionSoapClient, rq,sessionH,transaction,security,GetLogItem(context));
+        }
+        protected override string GetErrorText(DataContext context, Command_CrypticReply reply)
+        {
+            var answer = reply?.longTextString?.textStringDetails;
+            if (answer == null)
+                return "unknown error";
 
-	public async Task<GdsOptionalService[]> ReadOptionalServicesAsync(DataContext context, GdsBooking book, CancellationToken ct)
-	{
-			_tstNumber = null;
-			var answer = await CallAsync(context, ct).ConfigureAwait(false);
-			if (answer == null)
-				return null;
+            // Replies carrying the TSM header or the index header are normal output, so no error
+            // is reported. Any other text is returned whole as the error. Both markers include the
+            // trailing space.
+            if (answer.IndexOf("/$TSM ", StringComparison.OrdinalIgnoreCase) >= 0 || answer.IndexOf("/$M ", StringComparison.OrdinalIgnoreCase) >= 0)
+                return null;
 
-			var optionalServices = Parse(answer.longTextString.textStringDetails, book);
+            return answer;
+        }
 
-			// Commercial name loading only avalible from ASTs.
-			// If no names loaded, load them from TSMs.
-			if ((optionalServices?.Length) is null or 0)
-				return optionalServices;
+        public async Task<GdsOptionalService[]> ReadOptionalServicesAsync(DataContext context, GdsBooking book, CancellationToken ct)
+        {
+            // Reset so that this call requests the index and not the element left by an earlier
+            // LoadTsmAsync.
+            _tstNumber = null;
+            var answer = await CallAsync(context,ct).ConfigureAwait(false);
+            if (answer == null) return null;
 
-			// Records are only loaded when no service has a name yet. If even one service has a
-			// name, none are loaded. The calls run one at a time because each one overwrites
-			// _tstNumber.
-			if (optionalServices.All(x => x.CommercialName == null))
-			{
-				foreach (var service in optionalServices)
-				{
-					await LoadTsmAsync(context, service, book, ct).ConfigureAwait(false);
-				}
-			}
-			
-			return optionalServices;
-	}
+            var services = Parse(answer.longTextString.textStringDetails, book);
+            if (services?.Length > 0)
+            {
+                // Per-element details are fetched only when no parsed service already has a
+                // commercial name.
+                if (services.All(x => x.CommercialName == null))
+                {
+                    foreach (var service in services)
+                    {
+                        // Awaited one at a time because each call sets _tstNumber before sending.
+                        await LoadTsmAsync(context, service, book, ct).ConfigureAwait(false);
+                    }
+                }
+            }
 
-	private async Task LoadTsmAsync(DataContext context, GdsOptionalService service, GdsBooking book, CancellationToken ct)
-	{
-			// This points the next call at the service's own record.
-			_tstNumber = service.Tattoo;
-			var answer = await CallAsync(context, ct).ConfigureAwait(false);
-			if (string.IsNullOrWhiteSpace(answer?.longTextString?.textStringDetails))
-				return;
+            return services;
+        }
 
-			var lines = answer.longTextString.textStringDetails.Split('\n');
-			if (lines.Length == 0)
-				return;
+        private async Task LoadTsmAsync(DataContext context, GdsOptionalService service, GdsBooking book, CancellationToken ct)
+        {
+            // The service tattoo selects the element, giving "TQM/M" plus the tattoo.
+            _tstNumber = service.Tattoo;
+            var answer = await CallAsync(context, ct).ConfigureAwait(false);
+            if (String.IsNullOrWhiteSpace(answer?.longTextString?.textStringDetails)) return;
+            var lines = answer.longTextString.textStringDetails.Split('\n');
+            if (lines.Length == 0) return;
+            // Only the first line decides, and the match is case-sensitive, unlike the check in
+            // GetErrorText.
+            if (lines[0].IndexOf("/$TSM ", StringComparison.Ordinal) >= 0)
+                ParseTsm(lines, book, service, context);
+        }
 
-			const string cTMSG = "/$TSM ";
-			if (lines[0].IndexOf(cTMSG, StringComparison.Ordinal) >= 0)
-				await ParseTsmAsync(lines, book, service, context, ct);
-	}
+        private static Regex IndexRegex() => IndexRegexInstance();
 
-	[GeneratedRegex("(?<idx>\\d+) +\\.?(?<pax>\\d+) +(?<issued>T)? +(?<reason>[^ ]+) (?<paxname>[^ ]+) +(?<currency>[^ ]+) +(?<amount>[\\d\\.]+) +(?<fop>[^ ]+) +(?<lines>[^ ]+) +(?<type>M|X|S|F|P)", RegexOptions.Compiled, 10000)]
-	private static partial Regex IndexRegex();
+        /// <summary>
+        /// The issued flag "T" is optional. The type is limited to the same five letters that
+        /// ParseTsm handles.
+        /// </summary>
+        [GeneratedRegex(@"(?<idx>\d+) +\.?(?<pax>\d+) +(?<issued>T)? +(?<reason>[^ ]+) (?<paxname>[^ ]+) +(?<currency>[^ ]+) +(?<amount>[\d\.]+) +(?<fop>[^ ]+) +(?<lines>[^ ]+) +(?<type>M|X|S|F|P)", RegexOptions.Compiled)]
+        private static partial Regex IndexRegexInstance();
 
-	[GeneratedRegex("(?<idx>\\d+) +TYPE ?(?<type>M|X|S|F|P) +(?<pcc>[^ ]+) +(?<sign>[^ ]+)/(?<date>\\d+[A-Z]{3}) +", RegexOptions.Compiled, 10000)]
-	private static partial Regex TsmLineRegex();
+        private static Regex TsmLineRegex() => TsmLineRegexInstance();
+        /// <summary>
+        /// Head line: element tattoo, type letter, office, then sign and date joined by a slash.
+        /// The date is day digits plus a three-letter month, with no year.
+        /// </summary>
+        [GeneratedRegex(@"(?<idx>\d+) +TYPE ?(?<type>M|X|S|F|P) +(?<pcc>[^ ]+) +(?<sign>[^ ]+)/(?<date>\d+[A-Z]{3}) +", RegexOptions.Compiled)]
+        private static partial Regex TsmLineRegexInstance();
 
-	[GeneratedRegex("^ *(?<idx>\\d+)\\.(?<name>.+)$", RegexOptions.Compiled, 10000)]
-	private static partial Regex PaxLineRegex();
+        private static Regex PaxLineRegex() => PaxLineRegexInstance();
+        [GeneratedRegex(@"^ *(?<idx>\d+)\.(?<name>.+)$", RegexOptions.Compiled)]
+        private static partial Regex PaxLineRegexInstance();
 
-	[GeneratedRegex("RFIC-(?<code>[^ ]+) +(?<name>.+)$", RegexOptions.Compiled, 10000)]
-	private static partial Regex RficLineRegex();
+        //RFIC-L NON SPECIFIED RFIC
+        private static Regex RficLineRegex() => RficLineRegexInstance();
+        [GeneratedRegex(@"RFIC-(?<code>[^ ]+) +(?<name>.+)$", RegexOptions.Compiled)]
+        private static partial Regex RficLineRegexInstance();
 
-	/// <summary>
-	/// The RFISC code is exactly three characters and the name fills a fixed 56-character column.
-	/// That column is trimmed when it is read.
-	/// </summary>
-	[GeneratedRegex("^   +(?<idx>\\d+)\\. RFISC-(?<code>.{3}) (?<name>.{56}) +L +(?<line>\\d+)$",
-		RegexOptions.Compiled, 10000)]
-	private static partial Regex CouponStartLineRegex();
+        //   0. RFISC-ZZZZZ COMMERCIAL NAME IS MISSING                                L   1
+        private static Regex CouponStartLineRegex() => CouponStartLineRegexInstance();
+        /// <summary>
+        /// Fixed-width layout: at least three leading spaces, a subcode of exactly 3 characters and
+        /// a name field of exactly 56 characters. The name is padded with spaces and trimmed later.
+        /// The line ends with "L" and the SSR line number.
+        /// </summary>
+        [GeneratedRegex(@"^   +(?<idx>\d+)\. RFISC-(?<code>.{3}) (?<name>.{56}) +L +(?<line>\d+)$", RegexOptions.Compiled)]
+        private static partial Regex CouponStartLineRegexInstance();
 
-	private GdsOptionalService[] Parse(string text, GdsBooking book)
-	{
-			if (string.IsNullOrWhiteSpace(text))
-				return null;
+        private GdsOptionalService[] Parse(string text, GdsBooking book)
+        {
 
-			var lines = text.Split('\n');
-			if (lines.Length == 0)
-				return null;
+            if (String.IsNullOrWhiteSpace(text)) return null;
+            var lines = text.Split('\n');
+            if (lines.Length == 0) return null;
+            if (lines[0].IndexOf("/$M ", StringComparison.Ordinal) >= 0)
+                return ParseIndex(lines, book.Id);
 
-			const string cMSG = "/$M ";
-			if (lines[0].IndexOf(cMSG, StringComparison.Ordinal) >= 0)
-				return ParseIndex(lines, book.Id);
+            return null;
+        }
 
-			return null;
-	}
+        private GdsOptionalService[] ParseIndex(string[] lines, string bookingId)
+        {
+            List<GdsOptionalService> services = new();
+            //take the lines starting with nnnn word
+            foreach (var line in lines)
+            {
+                var match = IndexRegex().Match(line);
+                if (!match.Success)
+                {
+                    continue;
+                }
+            }
+            return services.ToArray();
+        }
 
-	private GdsOptionalService[] ParseIndex(string[] lines, string bookingId)
-	{
-			var list = new List<GdsOptionalService>();
-			foreach (var lineStr in lines)
-			{
-				var line = IndexRegex().Match(lineStr);
-			}
-			return list.ToArray();
+        private bool ParseTsm(string[] lines, GdsBooking book, GdsOptionalService service, DataContext context)
+        {
+            int idx = 0;
+            // Skips ahead to the TSM header. If there is none, the method returns false and the
+            // service is left unchanged.
+            while (idx < (lines?.Length ?? 0) && lines[idx].IndexOf("/$TSM", StringComparison.Ordinal) == -1)
+                idx++;
+            if (idx >= (lines?.Length ?? 0))
+                return false;
+            var match = TsmLineRegex().Match(lines[idx]);
+            if (!match.Success)
+            {
+                _logger.Warning("Cannot parse TSM head line: {Line}", lines[idx]);
+                return false;
+            }
+            // The captured date has no year. A result later than now is taken to belong to the
+            // previous year.
+            service.Created = AmadeusDateHelper.GetDate(match.Groups["date"].Value);
+            if (service.Created > DateTime.Now)
+                service.Created = service.Created.Value.AddYears(-1);
+            service.Pcc = match.Groups["pcc"].Value;
+            service.Creator = match.Groups["sign"].Value;
+            // Overwrites the tattoo with the one printed on the head line.
+            service.Tattoo = match.Groups["idx"].Value;
+            idx++; //go to the next line
+            switch (match.Groups["type"].Value)
+            {
+                case "M": //SSR
+                case "X":
+                case "S":
+                case "F":
+                case "P":
+                    return ParseTsmSsrs(lines, idx, service, book, context);
+                default:
+                    _logger.Warning("Unsupported TSM type {Type}",match.Groups["type"].Value);
+                    return false; //others are not handled
+            }
+        }
 
-	}
+        private bool ParseTsmSsrs(string[] lines, int idx, GdsOptionalService service, GdsBooking book, DataContext context)
+        {
+            // The passenger, RFIC and RFISC lines must follow the head line directly and in this
+            // order. A mismatch logs a warning and returns false, and fields set before it are
+            // kept.
+            var match = PaxLineRegex().Match(lines[idx]);
+            if (!match.Success)
+            {
+                _logger.Warning("ParseTsmSsrs: Cannot parse PAX name line: {Line}", lines[idx]);
+                return false;
+            }
+            service.PaxIndex = match.Groups["idx"].Value;
+            idx++; //go to next line
+            match = RficLineRegex().Match(lines[idx]);
+            if (!match.Success)
+            {
+                _logger.Warning("ParseTsmSsrs: Cannot parse RFIC line: {Line}", lines[idx]);
+                return false;
+            }
+            service.RficCode = match.Groups["code"].Value;
+            idx++; //go to next line
+            match = CouponStartLineRegex().Match(lines[idx]);
+            if (!match.Success)
+            {
+                _logger.Warning("ParseTsmSsrs: Cannot parse RFISC line: {Line}", lines[idx]);
+                return false;
+            }
+            List<GdsOptionalServiceCoupon> coupons = new();
+            var couponIndex = match.Groups["idx"].Value;
+            service.RficSubcode = match.Groups["code"].Value;
+            service.CommercialName = match.Groups["name"].Value.Trim();
+            var lineNoIndex = match.Groups["line"].Value.Trim();
+            // A name field that is only padding falls back to the catalogue lookup by RFIC code
+            // and subcode. The name can remain null.
+            if (string.IsNullOrWhiteSpace(service.CommercialName))
+                service.CommercialName = EVDEFEN.Travel.Rfic.Rfisc.Default.GetRfisc(service.RficCode,service.RficSubcode,context)?.CommercialName ;
 
-	private async Task<bool> ParseTsmAsync(string[] lines, GdsBooking book, GdsOptionalService service, DataContext context, CancellationToken ct)
-	{
-			const string tsmSign = "/$TSM";
-			int idx = 0;
-			
-			// Skips lines until one carries the record marker. If no line has it, the result is
-			// false.
-			while (idx < (lines?.Length ?? 0) 
-				&& lines[idx].IndexOf(tsmSign, StringComparison.Ordinal) == -1)
-			{
-				idx++;
-			}
-
-			if (idx >= (lines?.Length ?? 0))
-				return false;
-
-			// Parse first line
-			var m = TsmLineRegex().Match(lines[idx]);
-			if (!m.Success)
-			{
-				_logger.Warning("Cannot parse TSM head line: {Line}", lines[idx]);
-				return false;
-			}
-			service.Created = AmadeusDateHelper.GetDate(m.Groups["date"].Value);
-			// The date group holds only a day and a month, for example 15MAR, with no year. A date
-			// later than now is therefore moved back one year.
-			if (service.Created > DateTime.Now)
-				service.Created = service.Created.Value.AddYears(-1);
-			service.Pcc = m.Groups["pcc"].Value;
-			service.Creator = m.Groups["sign"].Value;
-			// The record number read from the head line replaces the service's Tattoo.
-			service.Tattoo = m.Groups["idx"].Value;
-
-			// Parse type line
-			idx++;
-			// The regex only admits these five types, so the default branch is not reached from a
-			// matched line.
-			switch (m.Groups["type"].Value)
-			{
-				case "M":
-				case "X":
-				case "S":
-				case "F":
-				case "P":
-					return await ParseTsmSsrsAsync(lines, idx, service, book, context, ct);
-
-				default:
-					_logger.Warning("Unsupported TSM type {Type}", m.Groups["type"].Value);
-					return false;
-			}
-
-	}
-
-	/// <summary>
-	/// Expects the passenger, RFIC and RFISC lines in this order, each directly after the one
-	/// before. The first line that does not match is logged and ends parsing with false. Fields
-	/// already set on the service stay set.
-	/// </summary>
-	private async Task<bool> ParseTsmSsrsAsync(string[] lines, int idx, GdsOptionalService service, GdsBooking book, DataContext context, CancellationToken ct)
-	{
-			// Parse pax line
-			var m = PaxLineRegex().Match(lines[idx]);
-			if (!m.Success)
-			{
-				_logger.Warning("ParseTsmSsrs: Cannot parse PAX name line: {Line}", lines[idx]);
-				return false;
-			}
-
-			service.PaxIndex = m.Groups["idx"].Value;
-
-			// RFIC line
-
-			idx++;
-			m = RficLineRegex().Match(lines[idx]);
-			if (!m.Success)
-			{
-				_logger.Warning("ParseTsmSsrs: Cannot parse RFIC line: {Line}", lines[idx]);
-				return false;
-			}
-			service.RficCode = m.Groups["code"].Value;
-
-			// RFISC lines
-			idx++;
-			m = CouponStartLineRegex().Match(lines[idx]);
-			if (!m.Success)
-			{
-				_logger.Warning("ParseTsmSsrs: Cannot parse RFISC line: {Line}", lines[idx]);
-				return false;
-			}
-			var coupons = new List<GdsOptionalServiceCoupon>();
-			var cpnNumber = m.Groups["idx"].Value;
-			service.RficSubcode = m.Groups["code"].Value;
-			// Если название не загрузилось из AST, то пробуем получить его из справочника.
-			service.CommercialName = m.Groups["name"].Value.Trim();
-			if (string.IsNullOrWhiteSpace(service.CommercialName))
-			{
-				service.CommercialName = (await RfiscHelper.Default
-					.GetRfiscAsync(context, service.RficCode, service.RficSubcode, service.SupplierCode, ct))
-						?.CommercialName;
-			}
-
-			var ssrLine = m.Groups["line"].Value.Trim();
-			_ = int.TryParse(ssrLine, out var ssrLineNumber);
-
-			var ssr = book.SpecialServiceRequests?.FirstOrDefault(x => x.Line == ssrLineNumber);
-			return true;
-	}
+            int.TryParse(lineNoIndex, out var ssrLineNumber);
+            var ssr = book.SpecialServiceRequests?.FirstOrDefault(x => x.Line == ssrLineNumber);
+            return true;
+        }
+    }
 }

@@ -1,340 +1,324 @@
 using System.Globalization;
 using System.Text.RegularExpressions;
-
 using BrivoLio;
-using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Processor.Actions;
-
 using webservices.amadeus;
-
-using AmadeusWebServicesBinding = webservices.amadeus.AmadeusWebServicesBinding;
 
 namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function;
 
-public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBase<Command_CrypticReply>
+public partial class Command_CrypticVoluntaryRefundFunction(AmadeusSession session, TicketToRefund toRefund, bool onlyTaxes, bool allTaxes) 
+    : AmadeusFunctionBase<Command_CrypticReply>(nameof(Command_CrypticVoluntaryRefundFunction), Travel.DataFabric.Gds.GdsFunctionTypeEnum.TicketRefund, session, Travel.DataFabric.Gds.GdsBookingPartEnum.VoluntaryRefundInformation)
 {
     /// <summary>
-    /// One tax entry parsed from the tax screen; Line holds the label, such as T2, that addresses
-    /// it.
+    /// One instance runs one refund. _tryTaxOnlyMode is never reset to null, and CommandText and
+    /// _lastResponse are overwritten by every call, so the instance must not be reused or called
+    /// concurrently.
     /// </summary>
-    class GdsRspTax
-    {
-        public string? TaxCode { get; set; }
-        public decimal? Amount { get; set; }
-        public required string Line { get; set; }
-        public string? ClarificationCode { get; set; }
-        public decimal? ClarificationAmount { get; set; }
-    }
-
-    private readonly TicketToRefund _toRefund;
-    private readonly bool _onlyTaxes;
-    private readonly bool _allTaxes;
+    private readonly TicketToRefund _toRefund = toRefund;
+    private readonly bool _onlyTaxes = onlyTaxes;
+    private readonly bool _allTaxes = allTaxes;
     private string[]? _lastResponse;
+    /// <summary>
+    /// null means "not decided yet". CheckTaxScreen sets it to true at most once, and StartAsync
+    /// uses it and sets it to false, so the tax-only retry happens at most once.
+    /// </summary>
     private bool? _tryTaxOnlyMode = null;
-    private bool _fopExist = false;
-    /// <summary>
-    /// Codes in this list stay on the refund whether or not they are requested.
-    /// </summary>
-    private string[] notATax = new[] { "XT" };
-
-    public Command_CrypticVoluntaryRefundFunction(AmadeusSession session, TicketToRefund toRefund, bool onlyTaxes, bool allTaxes) : base(nameof(Command_CrypticVoluntaryRefundFunction), GdsFunctionTypeEnum.Sale, session, GdsBookingPartEnum.VoluntaryRefund)
-    {
-        _toRefund = toRefund;
-        _onlyTaxes = onlyTaxes;
-        _allTaxes = allTaxes;
-    }
+    
 
     /// <summary>
-    /// Every step sets CommandText right before CallAsync, which reads it. One instance therefore
-    /// drives one sequential conversation, and its steps must not overlap.
+    /// Taxes with these codes are never deleted, even when no refundable tax matches them.
     /// </summary>
+    private string[] notATax = ["XT"];
+
     private string CommandText { get; set; }
 
+    /// <summary>
+    /// FunctionName changes on every call, so each request is identified by the command text it
+    /// sends.
+    /// </summary>
     protected override Task<Command_CrypticReply> CallServiceAsync(DataContext context)
     {
-        // The command text doubles as the function name, so each call is reported under the
-        // command it sent.
         FunctionName = CommandText;
-
-        var request = new Command_Cryptic
+        
+        var command = new Command_Cryptic
         {
             messageAction = new Command_CrypticMessageAction
             {
                 messageFunctionDetails = new Command_CrypticMessageActionMessageFunctionDetails()
-                {
-                    messageFunction = "F"
-                }
+                    { messageFunction = "F" }
             },
-            longTextString = new Command_CrypticLongTextString()
+            longTextString = new Command_CrypticLongTextString
             {
                 textStringDetails = CommandText
             }
         };
 
-        if (ASession is not AmadeusSession)
+        if (ASession == null)
+            throw new ApplicationException("_session is not AmadeusSession");
+
+        var binding = new AmadeusWebServicesBinding()
         {
-            throw new ApplicationException($"{nameof(_session)} is not {nameof(AmadeusSession)}");
-        }
+            Url = AmadeusSession.Backend.BaseUrl + AmadeusSession.Backend.WSAP
+        };
 
-        var wsapService = new AmadeusWebServicesBinding()
-            { Url = AmadeusSession.Backend.BaseUrl + AmadeusSession.Backend.WSAP };
-        ASession.PrepareHeaders(context, out var session, out var transactionFlow, out var securityAmadeus);
+        ASession.PrepareHeaders(context, out var header, out var transaction, out var security);
 
-        return wsapService.Command_CrypticAsync
-        (
-            ASession.SessionSoapClient, request,
-            session, transactionFlow, securityAmadeus,
-            GetLogItem(context), null, default
-        );
+        return binding.Command_CrypticAsync(ASession.SessionSoapClient, command, header, transaction,
+            security, GetLogItem(context), null, CancellationToken.None);
     }
 
     /// <summary>
-    /// Failure is judged from the screen text by the Check methods, so this override gives no error
-    /// text and AnalyzeError accepts every reply.
+    /// Errors are not read from the reply here. Each step decides success by looking for marker
+    /// text on the returned screen.
     /// </summary>
-    protected override string? GetErrorText(DataContext context, Command_CrypticReply reply) => null;
+    protected override string? GetErrorText(DataContext context, Command_CrypticReply reply)
+    {
+        return null;
+    }
 
-    protected override AnalyzeErrorResult AnalyzeError
-    (string errorText, Command_CrypticReply reply, DataContext context, string? errorShortMessage = null, string? errorDescription = null)
-    => AnalyzeErrorResult.Ok();
+    protected override Travel.DataFabric.Gds.AnalyzeErrorResult AnalyzeError(string errorText,
+        Command_CrypticReply reply,
+        DataContext context, string? errorShortMessage = null, string? errorDescription = null)
+    {
+        return Travel.DataFabric.Gds.AnalyzeErrorResult.Ok();
+    }
 
     public string? ProblemDescription { get; private set; }
-
     public async Task<bool> RefundTicketAsync(DataContext context, CancellationToken ct)
     {
-        bool r = false;
-
-        // Runs at most twice. A check that sees a refund-total discrepancy or a refused tax
-        // update, with _onlyTaxes set and an FOP line already seen, sets _tryTaxOnlyMode to true.
-        // A failing start, tax, fare-used or commit step then ignores the record and continues,
-        // and StartAsync reopens it as a tax-only refund. Penalty, remark, tour code, waiver and
-        // commission failures return without a retry.
+        bool taxesCleared;
+        // The first pass opens the record without /TAX. If clearing fails after the tax screen
+        // armed tax-only mode, the record is reopened once with /TAX. A second failure leaves the
+        // loop.
         do
         {
             if (!await StartAsync(context, _toRefund, ct).ConfigureAwait(false))
             {
-                await IgnoreAsync(context, ct).ConfigureAwait(false);
-                if (_tryTaxOnlyMode == true)
-                {
-                    continue;
-                }
-
+                // Nothing is open yet, so no TRFIG is sent. Every later failure abandons the
+                // record with IgnoreAsync.
                 return false;
             }
 
-            r = await CheckAndClearTaxesAsync(context, ct).ConfigureAwait(false);
+            taxesCleared = await CheckAndClearTaxesAsync(context, ct).ConfigureAwait(false);
+            if (!taxesCleared && _tryTaxOnlyMode == true)
+                await IgnoreAsync(context, ct).ConfigureAwait(false);
+        } while (!taxesCleared && _tryTaxOnlyMode == true);
 
-            if (!r)
+        if (!taxesCleared)
+        {
+            await IgnoreAsync(context, ct).ConfigureAwait(false);
+            return false;
+        }
+
+        if (_toRefund.Penalty != null && _toRefund.Penalty.Amount > 0)
+        {
+            if (!await SetPenaltyAmountAsync(context, _toRefund.Penalty.Amount.Value, ct).ConfigureAwait(false))
             {
                 await IgnoreAsync(context, ct).ConfigureAwait(false);
-                if (_tryTaxOnlyMode == true)
-                {
-                    continue;
-                }
-
-                return false;
-            }
-
-            // The penalty is sent with an A suffix: 30 becomes TRFU/CP30A.
-            if (_toRefund.Penalty != null && _toRefund.Penalty.Amount > 0)
-                if (!await SetPenaltyAmountAsync(context, _toRefund, _toRefund.Penalty.Amount!.Value, ct).ConfigureAwait(false))
-                {
-                    await IgnoreAsync(context, ct).ConfigureAwait(false);
-                    return false;
-                }
-
-            // In tax-only mode the whole fare is entered as used, with the equivalent fare
-            // preferred over the base fare; otherwise fare used is 0. An equivalent fare of 250.00
-            // sends TRFU/U250.00.
-            r = await SetFareUsedAsync(context, _toRefund, _onlyTaxes ? (_toRefund.Ticket.EquivFare ?? _toRefund.Ticket.BaseFare)?.Amount ?? 0 : 0, ct).ConfigureAwait(false);
-
-            if (!r)
-            {
-                await IgnoreAsync(context, ct).ConfigureAwait(false);
-                if (_tryTaxOnlyMode == true)
-                {
-                    continue;
-                }
-
-                return false;
-            }
-
-            if (!string.IsNullOrWhiteSpace(_toRefund.FreeText))
-                if (!await ChangeRefundRemarkAsync(context, _toRefund, _toRefund.FreeText, ct).ConfigureAwait(false))
-                {
-                    await IgnoreAsync(context, ct).ConfigureAwait(false);
-                    return false;
-                }
-
-            if (!string.IsNullOrWhiteSpace(_toRefund.TourCode))
-                if (!await ChangeTourcodeAsync(context, _toRefund, _toRefund.TourCode, ct).ConfigureAwait(false))
-                {
-                    await IgnoreAsync(context, ct).ConfigureAwait(false);
-                    return false;
-                }
-
-            if (!string.IsNullOrWhiteSpace(_toRefund.WaiverCode))
-                if (!await ChangeWaiverAsync(context, _toRefund, _toRefund.WaiverCode, ct).ConfigureAwait(false))
-                {
-                    await IgnoreAsync(context, ct).ConfigureAwait(false);
-                    return false;
-                }
-
-            decimal commissionAmount = _toRefund.TicketCommissionAmount?.Amount ?? 0;
-
-            string? commissionPercent = _toRefund.TicketCommissionPercent;
-
-            // A positive amount wins over the percentage, and a blank percentage counts as none,
-            // so at most one commission command is sent.
-            if (commissionAmount > 0 || string.IsNullOrWhiteSpace(commissionPercent))
-                commissionPercent = null;
-
-            if (commissionAmount > 0)
-            {
-                if (!await SetCommissionAmountAsync(context, _toRefund, commissionAmount, ct).ConfigureAwait(false))
-                {
-                    await IgnoreAsync(context, ct).ConfigureAwait(false);
-                    return false;
-                }
-            }
-            else if (commissionPercent != null)
-            {
-                if (!await SetCommissionPercentAsync(context, _toRefund, commissionPercent, ct).ConfigureAwait(false))
-                {
-                    await IgnoreAsync(context, ct).ConfigureAwait(false);
-                    return false;
-                }
-            }
-
-            r = await EndAndCommitAsync(context, ct).ConfigureAwait(false);
-
-            if (!r)
-            {
-                await IgnoreAsync(context, ct).ConfigureAwait(false); // Potentially there was an error. Okay let's get back unchanged.
-                if (_tryTaxOnlyMode == true)
-                {
-                    continue;
-                }
-
                 return false;
             }
         }
-        while (!r && _tryTaxOnlyMode == true);
 
-        return r;
+        // With onlyTaxes the whole fare is reported as used, so only taxes are refunded.
+        // Equivalent fare is preferred over base fare. For example, base 200 with equivalent 180
+        // gives "TRFU/U180". Otherwise fare used is 0.
+        var value = _onlyTaxes
+            ? (_toRefund.Ticket.EquivFare ?? _toRefund.Ticket.BaseFare)?.Amount ?? 0
+            : 0;
+        
+        if (!await SetFareUsedAsync(context, value, ct).ConfigureAwait(false))
+        {
+            await IgnoreAsync(context, ct).ConfigureAwait(false);
+            return false;
+        }
+
+        if (!string.IsNullOrWhiteSpace(_toRefund.FreeText))
+        {
+            if (!await ChangeRefundRemarkAsync(context, _toRefund.FreeText!, ct).ConfigureAwait(false))
+            {
+                await IgnoreAsync(context, ct).ConfigureAwait(false);
+                return false;
+            }
+        }
+        
+        if (!string.IsNullOrWhiteSpace(_toRefund.TourCode))
+        {
+            if (!await ChangeTourcodeAsync(context, _toRefund.TourCode!, ct).ConfigureAwait(false))
+            {
+                await IgnoreAsync(context, ct).ConfigureAwait(false);
+                return false;
+            }
+        }
+        
+        if (!string.IsNullOrWhiteSpace(_toRefund.WaiverCode))
+        {
+            if (!await ChangeWaiverAsync(context, _toRefund.WaiverCode!, ct).ConfigureAwait(false))
+            {
+                await IgnoreAsync(context, ct).ConfigureAwait(false);
+                return false;
+            }
+        }
+
+        var tcAmount = _toRefund.TicketCommissionAmount?.Amount ?? 0;
+        var tcPercent = _toRefund.TicketCommissionPercent;
+
+        // An amount above 0 takes priority over a percent, and a blank percent counts as none. If
+        // neither applies, no commission command is sent.
+        if (tcAmount > 0 || string.IsNullOrWhiteSpace(tcPercent))
+            tcPercent = null;
+        
+        if (tcAmount > 0) {
+            if (!await SetCommissionAmountAsync(context, tcAmount, ct).ConfigureAwait(false))
+            {
+                await IgnoreAsync(context, ct).ConfigureAwait(false);
+                return false;
+            }
+        } else if(tcPercent != null) {
+            if (!await SetCommissionPercentAsync(context, tcPercent, ct).ConfigureAwait(false))
+            {
+                await IgnoreAsync(context, ct).ConfigureAwait(false);
+                return false;
+            }
+        }
+        
+        return await EndAndCommitAsync(context, ct).ConfigureAwait(false);
     }
 
     private async Task<bool> CheckAndClearTaxesAsync(DataContext context, CancellationToken ct)
     {
         if (!await GoToTaxScreenAsync(context, ct).ConfigureAwait(false))
         {
-            // CheckTaxScreen leaves a specific reason, the reply text or "No reply" here. This
-            // text only fills in when nothing was left.
-            ProblemDescription ??= "Can't go to tax screen";
+            ProblemDescription = "Can't go to tax screen";
             return false;
         }
 
-        int iter = 1;
+        // A pass only ends as done when it finds nothing left to delete. Any deletion forces
+        // another pass over the refreshed screen. Four passes are allowed (iter 1 to 4), so a
+        // deletion on the fourth pass still fails.
+        var iter = 1;
         bool done;
-
-        // Each pass re-reads the screen that the last removal left in _lastResponse. A pass that
-        // deletes anything counts as not done, so success needs a later pass that finds nothing to
-        // delete. With iter starting at 1 and the loop stopping at 5, there are at most four
-        // passes, and a deletion in the fourth still ends in failure.
-        do
-        {
+        do {
             done = true;
-
+            
+            // _lastResponse holds the reply to the most recent removal, so each pass reads the
+            // current tax screen.
             var gdsTaxes = CollectAllTaxesFromResponse(_lastResponse);
+            
             var taxListForDelete = new List<GdsRspTax>();
 
             foreach (var gdstax in gdsTaxes)
             {
-                // A screen tax is kept when its code is in TaxesToRefund. If the screen entry also
-                // shows a clarification code, a tax detail with the same country code and amount
-                // must match too. Without a clarification the code alone decides.
-                if
-                (_toRefund.TaxesToRefund.Any
-                 (tax => tax.TaxCode == gdstax.TaxCode &&
-                         (!string.IsNullOrWhiteSpace(gdstax.ClarificationCode) ?
-                          tax.TaxDetails?.Any(taxDetail => gdstax.ClarificationCode == taxDetail.CountryCode && gdstax.ClarificationAmount == taxDetail.Amount.Amount) == true :
-                          true)))
+                // A screen tax is kept if a tax to refund has the same code and either the screen
+                // line has no clarification code, or one of its details matches both the country
+                // code and the amount. Missing groups come through as "", which counts as no
+                // clarification code.
+                if (!_toRefund.TaxesToRefund.Any(tax =>
+                        tax.TaxCode == gdstax.TaxCode && (string.IsNullOrWhiteSpace(gdstax.ClarificationCode)
+                            ? true
+                            : tax.TaxDetails?.Any(taxDetail =>
+                                gdstax.ClarificationCode == taxDetail.CountryCode &&
+                                taxDetail.Amount.Amount == gdstax.ClarificationAmount) == true)))
                 {
-                    continue;
+                    if (notATax.Contains(gdstax.TaxCode))
+                    {
+                        continue;
+                    }
+                    done = false;
+                    taxListForDelete.Add(gdstax);
                 }
-
-                if (notATax.Contains(gdstax.TaxCode))
-                {
-                    continue;
-                }
-
-                done = false;
-                taxListForDelete.Add(gdstax);
             }
 
             if (taxListForDelete.Count > 0)
             {
-                if (!await RemoveTaxesAsync(context, taxListForDelete.ToArray(), ct).ConfigureAwait(false))
+                if (await RemoveTaxesAsync(context, taxListForDelete.ToArray(), ct).ConfigureAwait(false) == false)
                 {
                     return false;
                 }
             }
 
-            iter++;
-        }
-        while (iter < 5 && !done);
+            iter++;  
+        } while (iter < 5 && !done);
 
         if (!done)
         {
             ProblemDescription = "Tax clearing not done";
             return false;
         }
-
+    
         return true;
     }
 
-    /// <summary>
-    /// Stops at the first removal the terminal rejects. Earlier removals from the same call stay on
-    /// the record until the caller ignores it.
-    /// </summary>
     private async Task<bool> RemoveTaxesAsync(DataContext context, GdsRspTax[] toRemove, CancellationToken ct)
     {
         foreach (var tax in toRemove)
         {
-            // The label is looked up again in the screen left by the previous removal, since each
-            // removal replaces _lastResponse. A tax not found is only logged, and the next pass of
-            // CheckAndClearTaxesAsync collects again.
             var line = GetTaxLine(_lastResponse, tax.TaxCode, tax.ClarificationCode, tax.ClarificationAmount);
+
+            // A tax that cannot be located is only logged. It will reappear in the next pass and
+            // keep that pass from finishing as done.
             if (line == null)
             {
                 _logger.Warning("Tax {TaxCode} not found for deletion", tax.TaxCode);
             }
-            else if (!await RemoveTaxAsync(context, line, ct).ConfigureAwait(false))
+            else
             {
-                ProblemDescription = $"Can't remove tax {tax.TaxCode}; {tax.Line}";
-                return false;
+                if (await RemoveTaxAsync(context, line, ct).ConfigureAwait(false) == false)
+                {
+                    ProblemDescription = "Can't remove tax " + tax.TaxCode + "; " + tax.Line;
+                    return false;
+                }
             }
         }
 
         return true;
     }
 
-    private string? GetTaxLine(string[]? lines, string? taxCode, string? clarificationCode, decimal? clarificationAmount)
+    
+    /// <summary>
+    /// Returns the "T&lt;digits&gt;" token of the first match. A null clarificationCode or
+    /// clarificationAmount means that field is not compared. An amount that cannot be parsed never
+    /// equals a requested amount.
+    /// </summary>
+    private string? GetTaxLine(string[]? lines, string? taxCode, string? clarificationCode,
+        decimal? clarificationAmount)
     {
-        if (taxCode == null) return null;
+        if (taxCode == null)
+            return null;
+        
         foreach (var line in lines ?? [])
         {
-            var stackCollec = TaxRegex().Matches(line);
+            var matches = TaxRegex().Matches(line);
 
-            foreach (var stack in stackCollec.Cast<Match>())
+            foreach (Match match in matches)
             {
-                // A null clarification code or amount matches anything. Amounts are compared after
-                // invariant parsing, so 12.5 equals 12.50.
-                if (stack.Success && stack.Groups["code"].Value == taxCode && (clarificationCode == null || clarificationCode == stack.Groups["clrfCode"].Value) &&
-                    (!clarificationAmount.HasValue || clarificationAmount == (decimal.TryParse(stack.Groups["clrfAmt"].Value, NumberStyles.Any, CultureInfo.InvariantCulture, out var amt) ? amt : (decimal?)null)))
+                if (match.Success)
                 {
-                    return stack.Groups["line"].Value;
+                    var mTaxCode = match.Groups["code"].Value;
+                    if (mTaxCode == taxCode)
+                    {
+                        var mCode = match.Groups["clrfCode"].Value;
+                        if ((clarificationCode == null || clarificationCode == mCode))
+                        {
+                            var equal = true;
+                            
+                            if (clarificationAmount != null)
+                            {
+                                var mAmount = decimal.TryParse(match.Groups["clrfAmt"].Value,
+                                    NumberStyles.Any,
+                                    CultureInfo.InvariantCulture,
+                                    out decimal d)
+                                    ? d
+                                    : (decimal?)null;
+
+                                equal = clarificationAmount == mAmount;
+                            }
+
+                            if (equal)
+                            {
+                                return match.Groups["line"].Value;
+                            }
+                        }
+                    }
                 }
             }
         }
@@ -342,86 +326,97 @@ public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBas
         return null;
     }
 
+    
     private GdsRspTax[] CollectAllTaxesFromResponse(string[]? lines)
     {
-        var result = new List<GdsRspTax>();
-
-        foreach (var line in lines ?? [])
+        var taxList = new List<GdsRspTax>();
+        foreach (var origLine in lines ?? [])
         {
-            var stackCollec = TaxRegex().Matches(line);
+            var matches = TaxRegex().Matches(origLine);
 
-            foreach (var stack in stackCollec.Cast<Match>())
+            foreach (Match match in matches)
             {
-                if (!stack.Success)
+                if (match.Success)
                 {
-                    continue;
+                    taxList.Add(new GdsRspTax
+                    {
+                        Line = match.Groups["line"].Value,
+                        TaxCode = match.Groups["code"].Value,
+                        Amount = decimal.TryParse(match.Groups["amount"].Value, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal d) ? d : null,
+                        ClarificationCode = match.Groups["clrfCode"].Value,
+                        ClarificationAmount = decimal.TryParse(match.Groups["clrfAmt"].Value, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal c) ? c : null,
+                    });
                 }
-
-                result.Add(new GdsRspTax
-                {
-                    Line = stack.Groups["line"].Value,
-
-                    TaxCode = stack.Groups["code"].Value,
-                    Amount = decimal.TryParse(stack.Groups["amount"].Value, NumberStyles.Any, CultureInfo.InvariantCulture, out var amt) ? amt : null,
-
-                    ClarificationCode = stack.Groups["clrfCode"].Value,
-                    ClarificationAmount = decimal.TryParse(stack.Groups["clrfAmt"].Value, NumberStyles.Any, CultureInfo.InvariantCulture, out var clrfAmt) ? clrfAmt : null
-                });
             }
         }
 
-        return result.ToArray();
+        return taxList.ToArray();
     }
 
+    /// <summary>
+    /// Line is the "T&lt;digits&gt;" token used to address the tax in removal commands.
+    /// </summary>
+    private class GdsRspTax
+    {
+        public required string Line { get; set; }
+        public string? TaxCode { get; set; }
+        public decimal? Amount { get; set; }
+        public string? ClarificationCode { get; set; }
+        public decimal? ClarificationAmount { get; set; }
+    }
+    
+    
     private async Task<bool> StartAsync(DataContext context, TicketToRefund toRefund, CancellationToken ct)
     {
-        // The first three characters of the ticket number are split off with a dash: 1234567890123
-        // becomes TRF123-4567890123. A ticket number shorter than three characters throws.
-        CommandText = $"TRF{toRefund.Ticket.TicketNo.Substring(0, 3)}-{toRefund.Ticket.TicketNo.Substring(3)}";
-        // Appending /TAX and setting the flag to false in one place makes the retry one-shot. The
-        // checks only set the flag while it has no value, so it is never set again.
-        if (_tryTaxOnlyMode == true && _onlyTaxes)
+        // TicketNo needs at least 3 characters. For example, "1251234567890" becomes
+        // "TRF125-1234567890".
+        CommandText = "TRF" + toRefund.Ticket.TicketNo.Substring(0, 3) + "-" +
+                      toRefund.Ticket.TicketNo.Substring(3);
+        if (_tryTaxOnlyMode == true)
         {
-            CommandText = CommandText + "/TAX";
+            CommandText += "/TAX";
             _tryTaxOnlyMode = false;
         }
-
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        return await CheckMainScreenAsync(context, answer, toRefund.Ticket, ct).ConfigureAwait(false);
+        
+        return CheckMainScreen(answer); 
     }
-
+    
     private async Task<bool> EndAndCommitAsync(DataContext context, CancellationToken ct)
     {
         CommandText = "TRFP";
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
+        // Only "OK - REFUND PROCESSED" counts as committed. Any other reply is kept as the problem
+        // text.
         return CheckFinalScreen(answer);
     }
-
+    
     private async Task IgnoreAsync(DataContext context, CancellationToken ct)
     {
         CommandText = "TRFIG";
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
     }
-
-    private async Task<bool> SetFareUsedAsync(DataContext context, TicketToRefund toRefund, decimal fareUsed, CancellationToken ct)
+    
+    private async Task<bool> SetFareUsedAsync(DataContext context, decimal fareUsed, CancellationToken ct)
     {
-        CommandText = $"TRFU/U{fareUsed.ToString(CultureInfo.InvariantCulture)}";
+        CommandText = "TRFU/U" + fareUsed.ToString(CultureInfo.InvariantCulture);
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        return await CheckMainScreenAsync(context, answer, toRefund.Ticket, ct).ConfigureAwait(false);
+        return CheckMainScreen(answer);
     }
-
-    private async Task<bool> SetPenaltyAmountAsync(DataContext context, TicketToRefund toRefund, decimal penalty, CancellationToken ct)
+    
+    private async Task<bool> SetPenaltyAmountAsync(DataContext context, decimal penalty, CancellationToken ct)
     {
-        CommandText = $"TRFU/CP{penalty.ToString(CultureInfo.InvariantCulture)}A";
+        // Only called for a penalty above 0. For example, 50.5 gives "TRFU/CP50.5A".
+        CommandText = "TRFU/CP" + penalty.ToString(CultureInfo.InvariantCulture) + "A";
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        return await CheckMainScreenAsync(context, answer, toRefund.Ticket, ct).ConfigureAwait(false);
+        return CheckMainScreen(answer);
     }
-
+    
     private async Task<bool> GoToTaxScreenAsync(DataContext context, CancellationToken ct)
     {
         CommandText = "TRFT";
@@ -434,23 +429,22 @@ public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBas
     private async Task<bool> CallTaxScreenAsync(DataContext context, CancellationToken ct)
     {
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
-
-        // A reply ending in ")" is treated as paged and passed to Command_CrypticMdFunction so the
-        // tax search sees every line. CheckTaxScreen still reads only this first reply.
-        if (answer?.longTextString.textStringDetails.EndsWith(")") == true)
+        
+        // A reply ending in ')' is treated as continued. The full answer is loaded so that tax
+        // lines on later pages are parsed too.
+        if(answer?.longTextString.textStringDetails.EndsWith(')') == true)
         {
             var mdFunc = new Command_CrypticMdFunction((AmadeusSession)_session);
             _lastResponse = answer.longTextString.textStringDetails.Split('\n');
             _lastResponse = await mdFunc.LoadFullAnswerAsync(_lastResponse, context, ct).ConfigureAwait(false);
         }
         else
-        {
             _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        }
 
         return CheckTaxScreen(answer);
     }
-
+    
+    
     private async Task<bool> ExitFromTaxScreenAsync(DataContext context, CancellationToken ct)
     {
         CommandText = "TRF";
@@ -459,205 +453,146 @@ public partial class Command_CrypticVoluntaryRefundFunction : AmadeusFunctionBas
         return CheckTaxScreen(answer);
     }
 
-    private async Task<bool> SetCommissionAmountAsync(DataContext context, TicketToRefund toRefund, decimal commissionAmount, CancellationToken ct)
+    private async Task<bool> SetCommissionAmountAsync(
+        DataContext context,
+        decimal commissionAmount,
+        CancellationToken ct)
     {
-        CommandText = $"TRFU/FM{commissionAmount.ToString(CultureInfo.InvariantCulture)}A";
+        // For example, 12.5 gives "TRFU/FM12.5A". The percent variant appends its text without the
+        // A suffix.
+        CommandText = "TRFU/FM" + commissionAmount.ToString(CultureInfo.InvariantCulture) + "A";
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        return await CheckMainScreenAsync(context, answer, toRefund.Ticket, ct).ConfigureAwait(false);
+        return CheckMainScreen(answer);
     }
-
-    private async Task<bool> SetCommissionPercentAsync(DataContext context, TicketToRefund toRefund, string commissionPercent, CancellationToken ct)
+    
+    private async Task<bool> SetCommissionPercentAsync(
+        DataContext context,
+        string commissionPercent,
+        CancellationToken ct)
     {
-        CommandText = $"TRFU/FM{commissionPercent}";
+        CommandText = "TRFU/FM" + commissionPercent;
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        return await CheckMainScreenAsync(context, answer, toRefund.Ticket, ct).ConfigureAwait(false);
+        return CheckMainScreen(answer);
     }
-
-    private async Task<bool> ChangeRefundRemarkAsync(DataContext context, TicketToRefund toRefund, string remark, CancellationToken ct)
+    
+    private async Task<bool> ChangeRefundRemarkAsync(
+        DataContext context,
+        string remark,
+        CancellationToken ct)
     {
-        CommandText = $"TRFU/RM{remark}";
+        CommandText = "TRFU/RM" + remark;
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        return await CheckMainScreenAsync(context, answer, toRefund.Ticket, ct).ConfigureAwait(false);
+        return CheckMainScreen(answer);
     }
-
-    private async Task<bool> ChangeTourcodeAsync(DataContext context, TicketToRefund toRefund, string tourcode, CancellationToken ct)
+    
+    private async Task<bool> ChangeTourcodeAsync(
+        DataContext context,
+        string tourcode,
+        CancellationToken ct)
     {
-        CommandText = $"TRFU/TC{tourcode}";
+        CommandText = "TRFU/TC" + tourcode;
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        return await CheckMainScreenAsync(context, answer, toRefund.Ticket, ct).ConfigureAwait(false);
+        return CheckMainScreen(answer);
     }
-
-    private async Task<bool> ChangeWaiverAsync(DataContext context, TicketToRefund toRefund, string waiver, CancellationToken ct)
+    
+    private async Task<bool> ChangeWaiverAsync(
+        DataContext context,
+        string waiver,
+        CancellationToken ct)
     {
-        CommandText = $"TRFU/WA{waiver}";
+        CommandText = "TRFU/WA" + waiver;
         var answer = await CallAsync(context, ct).ConfigureAwait(false);
         _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-        return await CheckMainScreenAsync(context, answer, toRefund.Ticket, ct).ConfigureAwait(false);
+        return CheckMainScreen(answer);
     }
-
+    
+    
     private async Task<bool> RemoveTaxAsync(DataContext context, string taxLine, CancellationToken ct)
     {
-        // The leading T of the label is dropped: T2 is sent as TRFU/TX2.
-        CommandText = $"TRFU/TX{(taxLine.StartsWith("T") ? taxLine.Substring(1) : taxLine)}";
+        // The leading T is dropped from the token, so "T01" becomes "TRFU/TX01".
+        CommandText = "TRFU/TX" + (taxLine.StartsWith("T") ? taxLine.Substring(1) : taxLine);
         // A paged reply is loaded in full, as in GoToTaxScreenAsync, so later lookups see every tax.
         return await CallTaxScreenAsync(context, ct).ConfigureAwait(false);
     }
 
-    public async Task<bool> CheckMainScreenAsync(DataContext context, Command_CrypticReply? answer, GdsTicket? ticket, CancellationToken ct)
+    
+    public bool CheckMainScreen(Command_CrypticReply? answer)
     {
-        // The FOP is looked for until it has been found once. A line starting with FP, an optional
-        // digit, whitespace and a word counts. Otherwise an FOP built from the ticket is sent as
-        // FP1, and from then on the reply to that command is the one checked.
-        if (!_fopExist)
-        {
-            if (answer?.longTextString?.textStringDetails.Split("\n").Any(x => Regex.IsMatch(x, @"^FP\d?\s\w+")) == true)
-            {
-                _fopExist = true;
-            }
-            else
-            {
-                var preparedFop = PrepareFop(ticket, out var fopProblem);
+        // When the marker is missing, ProblemDescription holds the whole reply text for diagnosis.
+        ProblemDescription =
+            answer?.longTextString?.textStringDetails.IndexOf("REFUND RECORD",
+                StringComparison.OrdinalIgnoreCase) < 0
+            ? answer?.longTextString?.textStringDetails :
+            null;
 
-                if (string.IsNullOrWhiteSpace(preparedFop) || fopProblem != null)
-                {
-                    ProblemDescription = fopProblem ?? "FOP build problem";
-                    return false;
-                }
-
-                CommandText = $"TRFU/FP1{preparedFop}";
-                answer = await CallAsync(context, ct).ConfigureAwait(false);
-                _lastResponse = answer?.longTextString.textStringDetails.Split('\n');
-
-                if (answer?.longTextString?.textStringDetails.Split("\n").Any(x => Regex.IsMatch(x, @"^FP\d?\s\w+")) == true)
-                {
-                    _fopExist = true;
-                }
-                else
-                {
-                    ProblemDescription = "FOP problem" + (answer?.longTextString?.textStringDetails.IndexOf("REFUND RECORD", StringComparison.OrdinalIgnoreCase) >= 0 ? null : ": " + answer?.longTextString?.textStringDetails);
-                    return false;
-                }
-            }
-        }
-
-        // Any reply without REFUND RECORD fails, and its whole text becomes ProblemDescription.
-        ProblemDescription = answer?.longTextString?.textStringDetails.IndexOf("REFUND RECORD", StringComparison.OrdinalIgnoreCase) >= 0 ? null : answer?.longTextString?.textStringDetails;
-
-        var discrepancyBetweenFpAmountSAndRefundTotal = answer?.longTextString?.textStringDetails.IndexOf("DISCREPANCY BETWEEN FP AMOUNT(S) AND REFUND TOTAL", StringComparison.OrdinalIgnoreCase) >= 0 ? "DISCREPANCY BETWEEN FP AMOUNT(S) AND REFUND TOTAL" : null;
-
-        if (!string.IsNullOrWhiteSpace(discrepancyBetweenFpAmountSAndRefundTotal))
-        {
-            ProblemDescription = discrepancyBetweenFpAmountSAndRefundTotal;
-
-            // The tax-only retry is armed only when an FOP line was already seen. _fopExist is
-            // reset so that the reopened record gets its FOP checked or set again.
-            if (_onlyTaxes && !_tryTaxOnlyMode.HasValue)
-            {
-                if (_fopExist)
-                {
-                    _fopExist = false;
-                    _tryTaxOnlyMode = true;
-                }
-            }
-
-            return false;
-        }
-
-        return answer?.longTextString?.textStringDetails.IndexOf("REFUND RECORD", StringComparison.OrdinalIgnoreCase) >= 0;
+        return answer?.longTextString?.textStringDetails
+            .IndexOf("REFUND RECORD", StringComparison.OrdinalIgnoreCase) >= 0;
     }
-
-    string? PrepareFop(GdsTicket? ticket, out string? problem)
-    {
-        // FOP is preferred over OriginalFop. Blank values, and values containing '*' or starting
-        // with CC, are refused with a problem text. Otherwise only the text after the last space
-        // or slash is sent, so "PAID/CASH" becomes CASH, and a value with neither is sent whole.
-        var fop = string.IsNullOrWhiteSpace(ticket?.FOP) ? ticket?.OriginalFop : ticket.FOP; // for refund
-
-        fop = problem = fop?.Trim();
-
-        (string?, string?) preparedFop =
-
-            string.IsNullOrWhiteSpace(fop) ? (null, "No FOP") :
-
-            fop.Contains('*') || fop.StartsWith("CC", StringComparison.OrdinalIgnoreCase) ? (null, "Credit Card in FOP") :
-
-            fop.LastIndexOfAny([' ', '/']) is > -1 and { } i ? (fop[(i + 1)..].Trim(), null) :
-
-            (fop, null);
-
-        problem = preparedFop.Item2;
-
-        return preparedFop.Item1;
-    }
-
+    
     public bool CheckTaxScreen(Command_CrypticReply? answer)
     {
-        // TAX UPDATE NOT PERMITTED takes precedence over the discrepancy text. Either one fails
-        // the check and may arm the tax-only retry. With neither, the reply must show REFUNDABLE
-        // TAXES.
-        ProblemDescription = answer?.longTextString?.textStringDetails.IndexOf("TAX UPDATE NOT PERMITTED", StringComparison.OrdinalIgnoreCase) >= 0 ? "TAX UPDATE NOT PERMITTED" : null;
-
-        if (string.IsNullOrWhiteSpace(ProblemDescription))
+        ProblemDescription =
+            (answer?.longTextString?.textStringDetails?.IndexOf("REFUNDABLE TAXES",
+                StringComparison.OrdinalIgnoreCase) ?? -1) < 0
+            ? (string.IsNullOrWhiteSpace(answer?.longTextString?.textStringDetails)
+                ? "No reply"
+                : answer!.longTextString!.textStringDetails)
+            : null;
+        
+        // Reaching the tax screen is what arms the single tax-only retry when onlyTaxes is set.
+        // The screen still fails if it reports that tax updates are not permitted.
+        if (String.IsNullOrWhiteSpace(ProblemDescription))
         {
-            ProblemDescription = answer?.longTextString?.textStringDetails.IndexOf("DISCREPANCY BETWEEN FP AMOUNT(S) AND REFUND TOTAL", StringComparison.OrdinalIgnoreCase) >= 0 ? "DISCREPANCY BETWEEN FP AMOUNT(S) AND REFUND TOTAL" : null;
-        }
-
-        if (!string.IsNullOrWhiteSpace(ProblemDescription))
-        {
-            if (_onlyTaxes && !_tryTaxOnlyMode.HasValue)
+            if (_onlyTaxes && _tryTaxOnlyMode == null)
             {
-                if (_fopExist)
-                {
-                    _fopExist = false;
-                    _tryTaxOnlyMode = true;
-                }
+                _tryTaxOnlyMode = true; 
             }
-        }
-        else
-        {
-            ProblemDescription = answer?.longTextString?.textStringDetails?.IndexOf("REFUNDABLE TAXES", StringComparison.OrdinalIgnoreCase) >= 0 ? null
-                : string.IsNullOrWhiteSpace(answer?.longTextString?.textStringDetails) ? "No reply" : answer.longTextString.textStringDetails;
+            
+            ProblemDescription =
+                answer?.longTextString?.textStringDetails.IndexOf("TAX UPDATE NOT PERMITTED",
+                    StringComparison.OrdinalIgnoreCase) >= 0
+                ? "TAX UPDATE NOT PERMITTED" :
+                null;
         }
 
-        return string.IsNullOrWhiteSpace(ProblemDescription);
+        return String.IsNullOrWhiteSpace(ProblemDescription);
     }
-
+    
     public bool CheckFinalScreen(Command_CrypticReply? answer)
     {
-        // Only a reply containing OK - REFUND PROCESSED counts as committed. A discrepancy
-        // replaces the full reply as the problem and may arm the tax-only retry.
-        ProblemDescription = answer?.longTextString?.textStringDetails.IndexOf("OK - REFUND PROCESSED", StringComparison.OrdinalIgnoreCase) >= 0 ? null : answer?.longTextString?.textStringDetails;
+        ProblemDescription =
+            answer?.longTextString?.textStringDetails.IndexOf("OK - REFUND PROCESSED",
+                StringComparison.OrdinalIgnoreCase) < 0
+            ? answer?.longTextString?.textStringDetails :
+            null;
 
-        var discrepancyBetweenFpAmountSAndRefundTotal = answer?.longTextString?.textStringDetails.IndexOf("DISCREPANCY BETWEEN FP AMOUNT(S) AND REFUND TOTAL", StringComparison.OrdinalIgnoreCase) >= 0 ? "DISCREPANCY BETWEEN FP AMOUNT(S) AND REFUND TOTAL" : null;
-
-        if (!string.IsNullOrWhiteSpace(discrepancyBetweenFpAmountSAndRefundTotal))
-        {
-            ProblemDescription = discrepancyBetweenFpAmountSAndRefundTotal;
-
-            if (_onlyTaxes && !_tryTaxOnlyMode.HasValue)
-            {
-                if (_fopExist)
-                {
-                    _fopExist = false;
-                    _tryTaxOnlyMode = true;
-                }
-            }
-
-            return false;
-        }
-
-        return answer?.longTextString?.textStringDetails.IndexOf("OK - REFUND PROCESSED", StringComparison.OrdinalIgnoreCase) >= 0;
+        return answer?.longTextString?.textStringDetails
+            .IndexOf("OK - REFUND PROCESSED", StringComparison.OrdinalIgnoreCase) >= 0;
     }
 
     /// <summary>
-    /// One screen line can hold several entries, hence Matches. An entry needs leading whitespace,
-    /// a label T plus digits, an amount of digits and dots, and a two-character code. It may also
-    /// carry a three-character clarification code with its amount. For example, "  T2  12.50 AB"
-    /// gives line T2, amount 12.50 and code AB.
+    /// .
+    /// T01184   155.00 G6 DTE04DEC
+    /// T51900.96YQFR12G6 
+    /// T01316179.65FD FRANCE DTE                          
+    /// T02010.83GB  
+    /// T          
+    /// T  1057 0XR   
+    /// T  1189 0YQ    
+    /// T  5042 BG   
+    /// T220978.81FR DE DTE                                
+    /// T           5053 FR     
+    /// TF06387.23US US DTE                                
+    /// TN               61.12 <-- any amount but less than 1.000 or A
+    /// T                3280.93 <-- any amount but less than 1.000 or A
+    /// T                2451.57 <-- any amount but less than 1.000 or A
+    /// T                9018.63 <-- any amount but less than 1.000 or A
+    /// 
+    /// https://service.travelport.com/web/uapi-help/taxlist
     /// </summary>
     [GeneratedRegex(@"\s+(?<line>T\d+)\s+(?<amount>[\d\.]+)\s+(?<code>\w\w)(\s+((?<clrfCode>\w\w\w)\s?(?<clrfAmt>[\d\.]+)))?", RegexOptions.Compiled)]
     private static partial Regex TaxRegex();

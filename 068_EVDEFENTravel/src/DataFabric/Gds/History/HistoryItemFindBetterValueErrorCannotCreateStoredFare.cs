@@ -1,54 +1,63 @@
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.History;
 using EVDEFEN.Processor.History;
+using WebLogBase;
 
-namespace EVDEFEN.Travel.DataFabric.Gds.History;
-
-/// <summary>
-/// Background error for a stored quote that could not be created. It holds only the office and the
-/// error text.
-/// </summary>
-public class HistoryItemFindBetterValueErrorCannotCreateStoredFare : HistoryItemBase
+namespace EVDEFEN.Travel.DataFabric.Gds.History
 {
-    private const int Id = 4051;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.RealTimeErrorBackground;
-
-    public HistoryItemFindBetterValueErrorCannotCreateStoredFare()
-        : base(Id, ItemClass)
+    /// <summary>
+    /// History entry for a failure to create a new stored fare in an office.
+    /// </summary>
+    public class HistoryItemFindBetterValueErrorCannotCreateStoredFare : HistoryItemBase
     {
-    }
+        private const int Id = 4051;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+        public HistoryItemFindBetterValueErrorCannotCreateStoredFare() : base(Id, ItemClass) { }
 
-    public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string error, CancellationToken ct = default)
-    {
-        // The class is always background here, unlike the entries that switch class by keepTry.
-        return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+        public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string pcc, string error)
         {
-            Gds = gdsSession.GDSType,
-            Pcc = pcc,
-            Error = error
-        }, ct);
-    }
+            // Record returns the stored event so the caller can keep a reference to it.
+            return Record(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                Error = error
+            });
+        }
 
-    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
-    {
-        var data = GetData<Data>(historyEvent);
-        var country = data != null ? context.GetOfficeInfo(data.Gds, data.Pcc)?.GetCountryCode(context) ?? string.Empty : null; ;
-        return $"{GdsSession.PccName(data?.Gds ?? 0)} '{data?.Pcc}' ({country}): Cannot create new {GdsSession.PqName(data?.Gds ?? 0)}.";
-    }
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            // Null data leaves countryCode null, so the title shows empty parentheses and Unknown
+            // for the office and fare names.
+            var countryCode = data == null ? null : GdsOfficeInfo.GetOfficeInfo(context, data.Gds, data.Pcc)?.GetCountryCode(context) ?? string.Empty;
+            return $"{GdsSession.PccName(data?.Gds ?? GdsEnum.Unknown)} '{data?.Pcc}' ({countryCode}): Cannot create new {GdsSession.PqName(data?.Gds ?? GdsEnum.Unknown)}.";
+        }
 
-    public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
-    {
-        var data = GetData<Data>(historyEvent);
-        // Details are the raw error text, or null when there is no data.
-        return data?.Error;
-    }
+        public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            // Null data or a null Error gives no details text.
+            return data?.Error;
+        }
 
-    public class Data
-    {
-        public GdsEnum Gds { get; set; }
-        public string Pcc { get; set; }
-        public string Error { get; set; }
+        public class Data
+        {
+            public GdsEnum Gds { get; set; }
+            public string Pcc { get; set; }
+            public string Error { get; set; }
+            public Data() : base() { }
+        }
+
+        public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string error, CancellationToken ct = default)
+        {
+            // The class is always background here, unlike the entries that switch class by keepTry.
+            return RecordAsync(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                Error = error
+            }, ct);
+        }
     }
 }

@@ -1,31 +1,80 @@
 using System;
-using System.Threading.Tasks;
 using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
 using WebLogBase;
 
 namespace EVDEFEN.Travel.DataFabric.Gds.History
 {
     /// <summary>
-    /// 0x0FAB
+    /// History entry for an unexpected exception thrown during the search for a better price.
     /// </summary>
-    public class HistoryItemFindBetterValueException : EVDEFEN.Processor.History.HistoryItemBase
+    public class HistoryItemFindBetterValueException : HistoryItemBase
     {
-        private const int Id = 0x0FAB;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.ApplicationDetails;
+        private const int Id = 4011;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+        public HistoryItemFindBetterValueException() : base(Id, ItemClass) { }
+
+        public static void Record(DataContext context, GdsSession gdsSession, string pcc, Exception ex)
+        {
+            // Only the top level carries Gds and Pcc; inner levels hold exception fields alone.
+            var data = new Data { Gds = gdsSession.GDSType, Pcc = pcc, ExceptionType = ex.GetType().Name, Source = ex.Source, Message = ex.Message, Stack = ex.StackTrace };
+            var exception = ex.InnerException;
+            var innerEx = data;
+            // Walks InnerException into a linked chain of Data so the whole cause chain survives
+            // serialization; an AggregateException keeps only its first inner here.
+            while (exception != null)
+            {
+                innerEx.InnerExceptionData = new Data { ExceptionType = exception.GetType().Name, Source = exception.Source, Message = exception.Message, Stack = exception.StackTrace };
+                innerEx = innerEx.InnerExceptionData;
+                exception = exception.InnerException;
+            }
+            FastRecord(context, Id, ItemClass, gdsSession, data);
+        }
+
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            // Null data still yields a generic title rather than null.
+            if (data == null) return "Exception while trying to get better price";
+            return "Exception while trying to get better price in " + GdsSession.PccName(data.Gds) + " " + data.Pcc;
+        }
+
+        public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            if (data == null) return null;
+            var details = data.ExceptionType + ": " + data.Message;
+            // Source and Stack are stored but never shown; the details list type and message per
+            // level.
+            data = data.InnerExceptionData;
+            var indentLevel = 0;
+            while (data != null)
+            {
+                indentLevel++;
+                // PadRight counts the two characters of "\r\n", so level 1 adds one tab, level 2
+                // two tabs, and so on.
+                details += "\r\n".PadRight(2 + indentLevel, '\t');
+                details += data.ExceptionType + ": " + data.Message;
+                data = data.InnerExceptionData;
+            }
+            return "Exception:\n" + details;
+        }
 
         public class Data
         {
-            public BrivoLio.GdsEnum Gds { get; set; }
+            public GdsEnum Gds { get; set; }
             public string Pcc { get; set; }
             public string ExceptionType { get; set; }
             public string Source { get; set; }
             public string Message { get; set; }
             public string Stack { get; set; }
+            /// <summary>
+            /// Self-referencing, so the chain depth is limited only by the exception nesting.
+            /// </summary>
             public Data InnerExceptionData { get; set; }
+            public Data() : base() { }
         }
-
-        public HistoryItemFindBetterValueException() : base(Id, ItemClass)
-        { }
 
         /// <summary>
         /// Copies the type name, source, message and stack of the exception and of every inner
@@ -60,39 +109,6 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
                 inner = inner.InnerException;
             }
             return FastRecordAsync(context, Id, ItemClass, gdsSession, d, ct);
-        }
-
-        public override string ShowTitle(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
-        {
-            var d = GetData<Data>(historyEvent);
-            // With no stored data the title drops the system and office.
-            if (d == null)
-                return "Exception while trying to get better price";
-            return "Exception while trying to get better price in " + GdsSession.PccName(d.Gds) +
-                " " + d.Pcc;
-        }
-
-        public override string ShowDetails(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
-        {
-            var d = GetData<Data>(historyEvent);
-            if (d == null)
-                return null;
-            // Source and Stack are stored but not shown. Only type and message appear, one line
-            // per level.
-            string msg = d.ExceptionType + ": " + d.Message;
-            d = d.InnerExceptionData;
-            int indent = 0;
-            while (d != null)
-            {
-                indent++;
-                // Each nested level starts on a new line with one more tab. PadRight on the
-                // two-character "\r\n" adds indent tabs, so the first inner exception gets one tab
-                // and the second gets two.
-                msg += "\r\n".PadRight(indent + 2, '\t');
-                msg += d.ExceptionType + ": " + d.Message;
-                d = d.InnerExceptionData;
-            }
-            return "Exception:\n" + msg;
         }
     }
 }

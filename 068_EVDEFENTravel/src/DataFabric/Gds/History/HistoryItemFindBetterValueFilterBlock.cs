@@ -1,30 +1,60 @@
-using System.Threading.Tasks;
 using BrivoLio;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
 using WebLogBase;
 
 namespace EVDEFEN.Travel.DataFabric.Gds.History
 {
     /// <summary>
-    /// 0x0FF7
+    /// Informative entry written when the filter rejected every fare evaluation for an office.
     /// </summary>
-    public class HistoryItemFindBetterValueFilterBlock : EVDEFEN.Processor.History.HistoryItemBase
+    public class HistoryItemFindBetterValueFilterBlock : HistoryItemBase
     {
-        private const int Id = 0x0FF7;
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.MinorSuccess;
+        private const int Id = 4087;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
+        public HistoryItemFindBetterValueFilterBlock() : base(Id, ItemClass) { }
+
+        /// <summary>
+        /// errorMessage is optional; without it the details are null.
+        /// </summary>
+        public static HistoryEvent Record(DataContext context, GdsSession gdsSession, string pcc, string errorMessage = null)
+        {
+            return Record(context, Id, ItemClass, gdsSession, new Data
+            {
+                Gds = gdsSession.GDSType,
+                Pcc = pcc,
+                Error = errorMessage
+            });
+        }
+
+        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            // Title still renders without data, just without the office part.
+            if (data == null)
+                return "All fare evaluations were rejected by the filter.";
+            var office = GdsOfficeInfo.GetOfficeInfo(context, data.Gds, data.Pcc);
+            var countryCode = office?.GetCountryCode(context);
+            // An empty or missing country omits the parentheses entirely, unlike the other titles
+            // that show "()".
+            var countryCodeText = string.IsNullOrWhiteSpace(countryCode) ? "" : " (" + countryCode + ")";
+            return $"{GdsSession.PccName(data.Gds)} '{data.Pcc}'{countryCodeText}: All fare evaluations were rejected by the filter.";
+        }
+
+        public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+        {
+            var data = GetData<Data>(historyEvent);
+            // Details show only the optional message.
+            return data?.Error;
+        }
 
         public class Data
         {
-            public BrivoLio.GdsEnum Gds { get; set; }
-            /// <summary>
-            /// required forces every object initializer to set Pcc. RecordAsync does so, even when
-            /// pcc is null.
-            /// </summary>
-            public required string Pcc { get; set; }
+            public GdsEnum Gds { get; set; }
+            public string Pcc { get; set; }
             public string Error { get; set; }
+            public Data() : base() { }
         }
-
-        public HistoryItemFindBetterValueFilterBlock() : base(Id, ItemClass)
-        { }
 
         public static Task<EVDEFEN.Processor.History.HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, string pcc, string errorMessage, 
             System.Threading.CancellationToken ct)
@@ -33,24 +63,6 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
             // RecordAsync is used instead of FastRecordAsync so the caller gets the created
             // HistoryEvent back.
             return RecordAsync(context, Id, ItemClass, gdsSession, d, ct);
-        }
-
-        public override string ShowTitle(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
-        {
-            var d = GetData<Data>(historyEvent);
-            if (d == null)
-                return "All fare evaluations were rejected by the filter.";
-            string country = GdsOfficeInfo.GetOfficeInfo(context, d.Gds, d.Pcc)?.GetCountryCode(context);
-            // A blank country drops the parentheses entirely instead of printing empty ones.
-            string countryPart = string.IsNullOrWhiteSpace(country) ? "" : " (" + country + ")";
-            return $"{GdsSession.PccName(d.Gds)} '{d.Pcc}'{countryPart}: All fare evaluations were rejected by the filter.";
-        }
-
-        public override string ShowDetails(DataContext context, EVDEFEN.Processor.History.HistoryEvent historyEvent)
-        {
-            var d = GetData<Data>(historyEvent);
-            // Returns null when no data is stored.
-            return d?.Error;
         }
     }
 }

@@ -1,79 +1,86 @@
-using System;
-using System.Text;
 using BrivoLio;
 using BrivoLio.History;
-using EVDEFEN.Processor;
 using EVDEFEN.Processor.History;
 using EVDEFEN.Processor.History.Conditions;
-using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
-using WebLogBase;
+using System.Text;
 
-namespace EVDEFEN.Travel.Processor.Conditions.History;
+namespace EVDEFEN.Travel.Processor.Conditions.History
+{
+	public class HistoryItemHasRouteMismatchCouponsConditionFalse : HistoryItemConditionBase
+	{
+		private const int Id = 7076;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
-/// <summary>
-/// Has no RecordAsync, so this class only renders entries already stored under its id. The V2 class
-/// records entries with the same title.
-/// </summary>
-[Obsolete("Obsolete")]
-public class HistoryItemHasRouteMismatchCouponsConditionFalse : HistoryItemConditionBase
-  {
-    private const int Id = 7076;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
+		public HistoryItemHasRouteMismatchCouponsConditionFalse()
+			: base(Id, ItemClass)
+		{
+		}
 
-    public class Data : DataBase
-    {
-      public ComparedCouponParametersEnum ComparedParameters { get; set; }
-      public HasMismatchedCouponsCondition.TicketResult[] Results { get; set; }
-    }
+		public static void Record(
+			DataContext context,
+			GdsSession gdsSession,
+			HasRouteMismatchCouponsCondition condition,
+			HasMismatchedCouponsCondition.TicketResult[] results)
+		{
+			// The ticket results are stored as given; AppendTicketResults handles their layout.
+			FastRecord(context, Id, ItemClass, gdsSession, new Data
+			{
+				ConditionId = condition.Id,
+				ComparedParameters = condition.ComparedParameters,
+				Results = results
+			});
+		}
 
-    public HistoryItemHasRouteMismatchCouponsConditionFalse() : base(Id, ItemClass)
-    {
-      
-    }
+		public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+		{
+			return "Coupons that do not correspond to segments could not be detected by specified parameters.";
+		}
 
-    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
-    {
-      return $"Coupons that do not correspond to segments could not be detected by specified parameters.";
-    }
+		public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+		{
+			var item = GetData<Data>(historyEvent);
+			if (item == null)
+				return null;
 
-    public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
-    {
-      var data = GetData<Data>(historyEvent);
+			var sb = new StringBuilder();
+			sb.AppendLine("Checked parameters:");
+			// An Undefined parameter set has no flags to list, so it is printed as "undefined.".
+			if (item.ComparedParameters == ComparedCouponParametersEnum.Undefined)
+				sb.AppendLine("\tundefined.");
+			else
+			{
+				foreach (ComparedCouponParametersEnum val in Enum.GetValues(typeof(ComparedCouponParametersEnum)))
+				{
+					// All would repeat every flag and Undefined matches everything, so both are
+					// skipped.
+					if (val == ComparedCouponParametersEnum.All || val == ComparedCouponParametersEnum.Undefined)
+						continue;
 
-      if (data == null)
-        return null;
+					// A flag is shown only when all of its bits are present in ComparedParameters.
+					if ((val & item.ComparedParameters) != val)
+						continue;
 
-      var sb = new StringBuilder();
+					sb.Append("\t- ");
+					sb.AppendLine(val.DifferencesToHumanString());
+				}
+			}
 
-      sb.AppendLine("Checked parameters:");
-      if (data.ComparedParameters == ComparedCouponParametersEnum.Undefined)
-      {
-        sb.AppendLine("\tundefined.");
-      }
-      else
-      {
-        foreach (ComparedCouponParametersEnum value in Enum.GetValues(typeof(ComparedCouponParametersEnum)))
-        {
-          if (value == ComparedCouponParametersEnum.All ||
-            value == ComparedCouponParametersEnum.Undefined)
-          {
-            continue;
-          }
-          if ((value & data.ComparedParameters) != value)
-          {
-            continue;
-          }
-          sb.Append("\t- ");
-          sb.AppendLine(
-            ComparedCouponParametersEnumHelper.DifferencesToHumanString(value, ", "));
-        }
-      }
+			// The ticket results layout is shared with the mismatched-coupons result entry.
+			HistoryItemHasMismatchedCouponsConditionResult.AppendTicketResults(item.Results, sb);
 
-      // Results use the older TicketResult type and are rendered by the mismatched-coupons result
-      // entry.
-      HistoryItemHasMismatchedCouponsConditionResult.AppendTicketResults(data.Results, sb);
+			return sb.ToString();
+		}
 
-      return sb.ToString();
-    }
-  }
+
+		#region Nested items
+
+		public class Data : DataBase
+		{
+			public ComparedCouponParametersEnum ComparedParameters { get; set; }
+			public HasMismatchedCouponsCondition.TicketResult[] Results { get; set; }
+		}
+
+		#endregion
+	}
+}

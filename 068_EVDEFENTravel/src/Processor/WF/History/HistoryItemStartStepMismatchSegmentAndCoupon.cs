@@ -1,72 +1,58 @@
-using System;
+namespace EVDEFEN.Travel.Processor.WF.History;
+
 using System.Text;
-using BrivoLio;
-using BrivoLio.Gds;
-using BrivoLio.History;
-using BrivoLio.Tickets;
-using EVDEFEN.Processor;
-using EVDEFEN.Processor.History;
+using DataFabric;
+using DataFabric.History;
+using Processor.WF;
+using Travel.DataFabric.Gds;
+using Processor;
 using EVDEFEN.Processor.History.WF;
-using EVDEFEN.Processor.WF;
-using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.Processor.Conditions;
-using EVDEFEN.Travel.Processor.Conditions.History;
-using WebLogBase;
+using BrivoLio.History;
+using EVDEFEN.Processor.History;
+using Processor.Conditions;
+using Travel.Processor.Conditions.History;
 
-namespace EVDEFEN.Travel.Processor.WF.History
+/// <summary>
+/// Schedule-class event for coupons that do not match segments, storing the raw per-ticket results.
+/// </summary>
+public class HistoryItemStartStepMismatchSegmentAndCoupon: HistoryItemStepBase
 {
-    /// <summary>
-    /// This class has no RecordAsync, so it only displays entries already stored under Id 3098.
-    /// HistoryItemStartStepMismatchSegmentAndCouponV2 shows the same title under Id 3172.
-    /// </summary>
-    [Obsolete("Obsolete")]
-    public class HistoryItemStartStepMismatchSegmentAndCoupon : HistoryItemStepBase
+    private const int Id = 3098;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
+
+    public HistoryItemStartStepMismatchSegmentAndCoupon(): base(Id, ItemClass)
+    {}
+
+    public static void Record(DataContext context, GdsSession gdsSession, GdsStartStep step, HasMismatchedCouponsCondition.TicketResult[] results)
     {
-        #region Boilerplate
-
-        // ReSharper disable InconsistentNaming
-        private const int Id = 3098;
-
-        const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
-
-        public HistoryItemStartStepMismatchSegmentAndCoupon()
-            : base(Id, ItemClass)
+        // Recorded without returning the event, so callers cannot reference it afterwards.
+        FastRecord(context, Id, ItemClass, gdsSession, new Data
         {
-            
-        }
-        // ReSharper restore InconsistentNaming
-        #endregion Boilerplate
+            StepId = step.Id,
+            Results = results,
+        });
+    }
 
-        #region Methods
+    public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
+    {
+        return "Reservation has ticket coupons that do not correspond to segments.";
+    }
 
-        public override string ShowTitle(DataContext context, HistoryEvent historyEvent)
-        {
-            return "Reservation has ticket coupons that do not correspond to segments.";
-        }
+    public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
+    {
+        var data = GetData<Data>(historyEvent);
+        if (data == null)
+            return null;
 
-        public override string ShowDetails(DataContext context, HistoryEvent historyEvent)
-        {
-            var data = GetData<Data>(historyEvent);
+        var sb = new StringBuilder();
+        // Formatting is shared with the mismatched-coupons condition history, keeping both
+        // displays identical.
+        HistoryItemHasMismatchedCouponsConditionResult.AppendTicketResults(data.Results, sb);
+        return sb.ToString();
+    }
 
-            if (data == null)
-                return null;
-
-            var sb = new StringBuilder();
-            // The whole text layout comes from AppendTicketResults in
-            // HistoryItemHasMismatchedCouponsConditionResult. This method adds nothing before or
-            // after it.
-            HistoryItemHasMismatchedCouponsConditionResult.AppendTicketResults(data.Results, sb);
-            return sb.ToString();
-        }
-
-        #endregion
-
-        #region Data
-
-        public class Data : DataBase
-        {
-            public HasMismatchedCouponsCondition.TicketResult[] Results { get; set; }
-        }
-        #endregion
+    public class Data: DataBase
+    {
+        public HasMismatchedCouponsCondition.TicketResult[] Results { get; set; }
     }
 }

@@ -4,41 +4,38 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.TextTemplates;
-using BelbeRix;
-using EVDEFEN.Isotope;
 using EVDEFEN.Travel.DataFabric;
 
-namespace EVDEFEN.Travel.TextTemplates.Segments.Car;
-
-/// <summary>
-/// Drop-off place name for one car segment, built from a place lookup on the drop-off code plus the
-/// GDS drop-off text.
-/// </summary>
-public class CarDropoffLocationPlaceField : SegmentVariableBase<GdsCarSegment>
+namespace EVDEFEN.Travel.TextTemplates.Segments.Car
 {
-	public CarDropoffLocationPlaceField() : base("CarDropoffLocationPlace", "Car drop off location place") { }
+    /// <summary>
+    /// Template variable that inserts a place object resolved from the drop-off location code,
+    /// rather than a plain string.
+    /// </summary>
+    public class CarDropoffLocationPlaceField : SegmentVariableBase<GdsCarSegment>
+    {
+        public CarDropoffLocationPlaceField() : 
+            base("CarDropoffLocationPlace", "Car drop off location place")
+        {
+        }
 
-	public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Car };
+        public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
+        public override VariableScope Scope => VariableScope.Segments;
+        public override string Example => "Madrid–Barajas Airport";
 
-	public override VariableScope Scope => VariableScope.PerSegment;
-
-	public override string Example => "Madrid–Barajas Airport";
-
-	public override async Task<object?> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsCarSegment[] segments, object?[] data, OutputTypeEnum outType, CancellationToken ct)
-	{
-		// Get the car segment for all...
-		var segment = ChooseOneSegment(segments);
-		if (segment == null) return null;
-		// Without a code there is nothing to look up, so the GDS text alone is never returned.
-		if (segment.DropoffLocationCode == null) return null;
-		var place = await Place.FindOrCreatePlacesByIataCodeAsync(segment.DropoffLocationCode, context, false, ct).ConfigureAwait(false);
-		// Sorting on a bool puts false first, so places not of type 'C' win and a 'C' place is
-		// used only when nothing else matched.
-		var name = place?.OrderBy(x => x.PlaceType == 'C').FirstOrDefault()?.EnglishName.Localize();
-		// The GDS text is appended after a comma unless it equals the looked-up name, so the same
-		// text is not shown twice.
-		if (!string.IsNullOrWhiteSpace(segment.DropoffLocation) && name != segment.DropoffLocation)
-			name += ", " + segment.DropoffLocation;
-		return name;
-	}
+        /// <inheritdoc />
+        public override async Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
+            GdsCarSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct)
+        {
+            // Without a chosen segment the lookup is skipped and null is returned.
+            var segment = ChooseOneSegment(segments);
+            if (segment == null)
+                return null;
+            var places = await Place.FindOrCreatePlacesByIataCodeAsync(segment.DropoffLocationCode, context,
+                ct: ct).ConfigureAwait(false);
+            // OrderBy on a boolean puts false first and is stable, so places whose PlaceType is
+            // 'C' come last; one is only picked when no other place was found.
+            return places?.OrderBy(x => x.PlaceType == 'C')?.FirstOrDefault();
+        }
+    }
 }

@@ -1,39 +1,42 @@
 using System;
-using System.Threading;
-using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.TextTemplates;
-using BelbeRix;
-using EVDEFEN.Isotope;
 using EVDEFEN.Travel.DataFabric;
-using Math = System.Math;
+using System.Threading;
+using System.Threading.Tasks;
+using BelbeRix;
 
-namespace EVDEFEN.Travel.TextTemplates.Segments.Car;
-
-/// <summary>
-/// Drop-off time of the chosen car segment as short time text.
-/// </summary>
-public class CarDropoffTimeField : SegmentVariableBase<GdsCarSegment>
+namespace EVDEFEN.Travel.TextTemplates.Segments.Car
 {
-	public CarDropoffTimeField() : base("CarDropoffTime", "Car drop off time") { }
+    /// <summary>
+    /// Template variable that inserts the drop-off time of the chosen car segment as a short time
+    /// string.
+    /// </summary>
+    public class CarDropoffTimeField : SegmentVariableBase<GdsCarSegment>
+    {
+        public CarDropoffTimeField() : 
+            base("CarDropoffTime", "Car drop off time")
+        {
+        }
 
-	public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Car };
+        public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
+        public override VariableScope Scope => VariableScope.Segments;
+        /// <summary>
+        /// The example is built with the same formatter as the real value, so template authors see
+        /// the same output format.
+        /// </summary>
+        public override string Example => new DateTime(2023, 11, 12, 13, 45, 00).ToCCShortTimeString();
 
-	public override VariableScope Scope => VariableScope.PerSegment;
+        /// <inheritdoc />
+        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
+            GdsCarSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct)
+        {
+            var segment = ChooseOneSegment(segments);
+            // Null is returned when no segment is chosen, before DropoffTime is read.
+            if (segment == null)
+                return Task.FromResult<object>(null);
 
-	/// <summary>
-	/// The example uses the same formatter as the real value, so the sample shows the output
-	/// format.
-	/// </summary>
-	public override string Example => new DateTime(2023, 11, 12, 13, 45, 0).ToCCShortTimeString();
-
-	public override Task<object?> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsCarSegment[] segments, object?[] data, OutputTypeEnum outType, CancellationToken ct)
-	{
-		// Get the car segment for all...
-		var segment = ChooseOneSegment(segments);
-		if (segment == null) return Task.FromResult<object?>(null);
-		// A formatted string is returned, not the DateTime, so the date part of the drop-off never
-		// reaches the template.
-		return Task.FromResult<object?>(segment.DropoffTime.ToCCShortTimeString());
-	}
+            return Task.FromResult<object>(segment.DropoffTime.ToCCShortTimeString());
+        }
+    }
 }

@@ -1,38 +1,41 @@
-using System;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.TextTemplates;
-using BelbeRix;
-using EVDEFEN.Isotope;
 using EVDEFEN.Travel.DataFabric;
-using Math = System.Math;
+using BelbeRix;
 
-namespace EVDEFEN.Travel.TextTemplates.Segments.Car;
-
-/// <summary>
-/// Free-text pickup location as sent by the GDS.
-/// </summary>
-public class CarPickupGdsInfoLocationField : SegmentVariableBase<GdsCarSegment>
+namespace EVDEFEN.Travel.TextTemplates.Segments.Car
 {
-	public CarPickupGdsInfoLocationField() : base("CarPickupGdsInfoLocation", "Car pickup location description from GDS") { }
+    /// <summary>
+    /// Template variable that inserts the pickup location text held on the segment, not a looked-up
+    /// place name.
+    /// </summary>
+    public class CarPickupGdsInfoLocationField : SegmentVariableBase<GdsCarSegment>
+    {
+        public CarPickupGdsInfoLocationField() : 
+            base("CarPickupGdsInfoLocation", "Car pickup location description from GDS")
+        {
+        }
 
-	public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Car };
+        public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
+        public override VariableScope Scope => VariableScope.Segments;
+        /// <summary>
+        /// The example is put through Proper so template authors see the expected letter case.
+        /// </summary>
+        public override string Example => "NO IBERIA FLIGHTS".Proper();
 
-	public override VariableScope Scope => VariableScope.PerSegment;
+        /// <inheritdoc />
+        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
+            GdsCarSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct)
+        {
+            var segment = ChooseOneSegment(segments);
+            // Without a chosen segment the variable yields null.
+            if (segment == null)
+                return Task.FromResult<object>(null);
 
-	/// <summary>
-	/// Only the example goes through Proper; the real value below is returned as stored, so its
-	/// casing can differ from the sample.
-	/// </summary>
-	public override string Example => "NO IBERIA FLIGHTS".Proper();
-
-	public override Task<object?> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsCarSegment[] segments, object?[] data, OutputTypeEnum outType, CancellationToken ct)
-	{
-		// Get the car segment for all...
-		var segment = ChooseOneSegment(segments);
-		if (segment == null) return Task.FromResult<object?>(null);
-		// May be null when the GDS sent no location text.
-		return Task.FromResult<object?>(segment.PickupLocation);
-	}
+            // The text is returned as stored on the segment, without Proper applied.
+            return Task.FromResult<object>(segment.PickupLocation);
+        }
+    }
 }

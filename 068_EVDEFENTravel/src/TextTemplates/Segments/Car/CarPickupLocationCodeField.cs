@@ -1,34 +1,39 @@
-using System;
 using System.Threading;
 using System.Threading.Tasks;
 using BrivoLio;
 using BrivoLio.TextTemplates;
-using BelbeRix;
-using EVDEFEN.Isotope;
 using EVDEFEN.Travel.DataFabric;
-using Math = System.Math;
+using BelbeRix;
 
-namespace EVDEFEN.Travel.TextTemplates.Segments.Car;
-
-/// <summary>
-/// Raw pickup location code of the chosen car segment, with no place lookup.
-/// </summary>
-public class CarPickupLocationCodeField : SegmentVariableBase<GdsCarSegment>
+namespace EVDEFEN.Travel.TextTemplates.Segments.Car
 {
-	public CarPickupLocationCodeField() : base("CarPickupLocationCode", "Car pickup location code") { }
+    /// <summary>
+    /// Template variable that inserts the raw pickup location code of the chosen car segment, with
+    /// no place lookup.
+    /// </summary>
+    public class CarPickupLocationCodeField : SegmentVariableBase<GdsCarSegment>
+    {
+        public CarPickupLocationCodeField() : 
+            base("CarPickupLocationCode", "Car pickup location code")
+        {
+        }
 
-	public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Car };
+        public override SegmentTypeEnum[] SegmentTypes => [SegmentTypeEnum.Car];
+        public override VariableScope Scope => VariableScope.Segments;
+        public override string Example => "MAD";
 
-	public override VariableScope Scope => VariableScope.PerSegment;
+        /// <inheritdoc />
+        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
+            GdsCarSegment[] segments, object[] data, OutputTypeEnum outType, CancellationToken ct)
+        {
+            // When no car segment is chosen, a completed task holding null is returned, so callers
+            // always get a task.
+            var segment = ChooseOneSegment(segments);
+            if (segment == null)
+                return Task.FromResult<object>(null);
 
-	public override string Example => "MAD";
-
-	public override Task<object?> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsCarSegment[] segments, object?[] data, OutputTypeEnum outType, CancellationToken ct)
-	{
-		// Get the car segment for all...
-		var segment = ChooseOneSegment(segments);
-		if (segment == null) return Task.FromResult<object?>(null);
-		// Returned as stored; may be null when the segment has no code.
-		return Task.FromResult<object?>(segment.PickupLocationCode);
-	}
+            // The code is returned as stored on the segment, without validation.
+            return Task.FromResult<object>(segment.PickupLocationCode);
+        }
+    }
 }

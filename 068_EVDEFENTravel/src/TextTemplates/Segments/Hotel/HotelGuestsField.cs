@@ -1,73 +1,54 @@
-using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading;
-using System.Threading.Tasks;
-using BrivoLio;
 using BrivoLio.TextTemplates;
+using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.TextTemplates;
 
 namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
 {
     /// <summary>
-    /// Template field that turns the segment's guest string into readable counts per guest type.
+    /// Template field that expands a compact guest code into readable counts, for example "2A1C"
+    /// into "2 Adults, 1 Child".
     /// </summary>
     public class HotelGuestsField : SegmentVariableBase<GdsHotelSegment>
     {
-        public HotelGuestsField() : base("HotelGuests", "Hotel Guests")
+        public HotelGuestsField() : base("HotelGuests", "Hotel Guests", true)
         {
         }
 
-        public override SegmentTypeEnum[] SegmentTypes
-        {
-            get { return new SegmentTypeEnum[] { SegmentTypeEnum.Hotel }; }
-        }
+        public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Hotel };
 
-        public override VariableScope Scope => VariableScope.StructForDateOrder;
+        public override VariableScope Scope => VariableScope.AllMailingAndPages;
 
-        public override string Example
+        public override string Example => "2";
+
+        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsHotelSegment[] segments, object[] data, OutputTypeEnum outType,
+                                                                CancellationToken ct)
         {
-            get
+            var segment = ChooseOneSegment(segments);
+            if (segment == null) return Task.FromResult<object>(null);
+            // Each match is digits followed by one uppercase letter; other characters are skipped,
+            // so a string with no matches gives an empty result.
+            var matches = Regex.Matches(segment.Guests, @"(?<count>\d+)(?<type>[A-Z])");
+            var amounts = new List<string>();
+            foreach (Match m in matches)
             {
-                return "2";
-            }
-        }
+                bool? plural = null;
+                // Plural is set only when the count parses. A count of 1 or 0 keeps the singular
+                // form.
+                if (int.TryParse(m.Groups["count"].Value, NumberStyles.Any, CultureInfo.InvariantCulture, out var count)) plural = count > 1;
 
-        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
-            GdsHotelSegment[] segments, object[] data,
-            OutputTypeEnum outType, CancellationToken ct)
-        {
-            // If no segment is chosen, the field yields null rather than an empty string.
-            var seg = ChooseOneSegment(segments);
-            if (seg == null)
-                return Task.FromResult<object>(null);
-            // Each match is a run of digits followed by one uppercase letter, so "2A1C" gives "2
-            // Adults, 1 Child". Text outside any match is dropped, and a string with no matches
-            // yields an empty string.
-            var guestsPattern = @"(?<count>\d+)(?<type>[A-Z])";
-            var matches = Regex.Matches(seg.Guests, guestsPattern);
-            var ls = new List<string>();
-            foreach (Match match in matches)
-            {
-                bool? isNumberOfGuestMoreThanOne = null;
-                // Only counts above 1 get a plural "s", so "0A" and "1A" both stay "Adult". A
-                // count too large for int fails to parse and is also treated as singular.
-                var isParsingSucceeded = int.TryParse(match.Groups["count"].Value, NumberStyles.Any, CultureInfo.InvariantCulture, out int guestCount);
-                if(isParsingSucceeded)
-                    isNumberOfGuestMoreThanOne = guestCount > 1;
-                ls.Add($"{match.Groups["count"].Value} {(match.Groups["type"].Value switch
-                {
-                    "A" => "Adult" + (isNumberOfGuestMoreThanOne ?? false ? "s" : ""),
-                    "C" => "Child" + (isNumberOfGuestMoreThanOne ?? false ? "s" : ""),
-                    "I" => "Infant" + (isNumberOfGuestMoreThanOne ?? false ? "s" : ""),
-                    _ => match.Groups["type"].Value
-                })}");
+                amounts.Add($"{m.Groups["count"].Value} {
+                    m.Groups["type"].Value switch
+                    {
+                        "A" => $"Adult{(plural == true ? "s" : "")}",
+                        "C" => $"Child{(plural == true ? "s" : "")}",
+                        "I" => $"Infant{(plural == true ? "s" : "")}",
+                        _ => m.Groups["type"].Value
+                    }}");
             }
 
-            return Task.FromResult<object>(string.Join(", ", ls));
+            return Task.FromResult((object)string.Join(", ", amounts));
         }
     }
-
 }

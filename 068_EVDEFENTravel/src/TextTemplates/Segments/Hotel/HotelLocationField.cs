@@ -1,54 +1,35 @@
-using System.Linq;
-using System.Threading;
-using System.Threading.Tasks;
-using BrivoLio;
 using BrivoLio.TextTemplates;
 using BelbeRix;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.TextTemplates;
 
 namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
 {
     /// <summary>
-    /// Template field that looks up the hotel segment's location code and outputs the name of the
-    /// matching place.
+    /// Template field that resolves the segment's location code into a localized place name.
     /// </summary>
     public class HotelLocationField : SegmentVariableBase<GdsHotelSegment>
     {
-        public HotelLocationField() : base("HotelLocation", "Hotel Location")
+        public HotelLocationField() : base("HotelLocation", "Hotel Location", true)
         {
         }
 
-        public override SegmentTypeEnum[] SegmentTypes
-        {
-            get { return new SegmentTypeEnum[] { SegmentTypeEnum.Hotel }; }
-        }
+        public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Hotel };
 
-        public override VariableScope Scope => VariableScope.StructForDateOrder;
+        public override VariableScope Scope => VariableScope.AllMailingAndPages;
 
-        public override string Example
-        {
-            get
-            {
-                return "Madrid";
-            }
-        }
+        public override string Example => "Madrid";
 
-        public override async Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
-            GdsHotelSegment[] segments, object[] data,
-            OutputTypeEnum outType, CancellationToken ct)
+        public override async Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsHotelSegment[] segments, object[] data, OutputTypeEnum outType,
+                                                                      CancellationToken ct)
         {
-            var seg = ChooseOneSegment(segments);
-            if(seg == null)
-                return null;
-            // Places with PlaceType 'C' come first, because false orders before true. OrderBy is
-            // stable, so ties keep the lookup order. A null lookup result or an empty list yields
-            // null.
-            var place = (await Place.FindOrCreatePlacesByIataCodeAsync(seg.LocationCode, context, false, ct: ct).ConfigureAwait(false))
-                ?.OrderBy(x => x.PlaceType != 'C')
-                .FirstOrDefault();
-            return place?.EnglishName.Localize();
+            var segment = ChooseOneSegment(segments);
+            if (segment == null) return null;
+            // Looks up places for the code through Place.FindOrCreatePlacesByIataCodeAsync, which
+            // may create them; the cancellation token is passed through.
+            var places = await Place.FindOrCreatePlacesByIataCodeAsync(segment.LocationCode, context, ct: ct).ConfigureAwait(false);
+            // Places with type 'C' sort first because false orders before true. With no places the
+            // result is null.
+            return places?.OrderBy(x => x.PlaceType != 'C')?.FirstOrDefault()?.EnglishName.Localize();
         }
     }
-
 }

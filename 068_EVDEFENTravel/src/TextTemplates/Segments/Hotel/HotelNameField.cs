@@ -1,50 +1,27 @@
-using System.Threading;
-using System.Threading.Tasks;
-using BrivoLio;
 using BrivoLio.TextTemplates;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.TextTemplates;
 
 namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
 {
     /// <summary>
-    /// Template field that outputs the hotel name of one hotel segment exactly as stored.
+    /// Template field that outputs the hotel name of the chosen segment as stored.
     /// </summary>
     public class HotelNameField : SegmentVariableBase<GdsHotelSegment>
     {
-        public HotelNameField() : base("HotelName", "Hotel name")
+        public HotelNameField() : base("HotelName", "Hotel name", true)
         {
         }
 
-        public override SegmentTypeEnum[] SegmentTypes
-        {
-            get { return new SegmentTypeEnum[] { SegmentTypeEnum.Hotel }; }
-        }
+        public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Hotel };
+        public override VariableScope Scope => VariableScope.AllMailingAndPages;
+        public override string Example => "Marriott";
 
-        public override VariableScope Scope => VariableScope.StructForDateOrder;
-
-        /// <summary>
-        /// Sample text only; the value method below never reads it.
-        /// </summary>
-        public override string Example
+        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsHotelSegment[] segments, object[] data, OutputTypeEnum outType,
+                                                                CancellationToken ct)
         {
-            get
-            {
-                return "Marriott";
-            }
-        }
-
-        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
-            GdsHotelSegment[] segments, object[] data,
-            OutputTypeEnum outType, CancellationToken ct)
-        {
-            // If no segment is chosen, the field yields null rather than an empty string. The
-            // output type is ignored.
-            var seg = ChooseOneSegment(segments);
-            if (seg == null)
-                return Task.FromResult<object>(null);
-            return Task.FromResult<object>(seg.HotelName);
+            var segment = ChooseOneSegment(segments);
+            // Null when no segment is chosen; HotelName is not localized or escaped for HTML.
+            return segment == null ? Task.FromResult<object>(null) : Task.FromResult((object)segment.HotelName);
         }
     }
-
 }

@@ -1,49 +1,30 @@
-using System.Threading;
-using System.Threading.Tasks;
-using BrivoLio;
 using BrivoLio.TextTemplates;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.TextTemplates;
 
 namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
 {
     /// <summary>
-    /// Template field that outputs the number of nights of one hotel segment.
+    /// Template field for the number of nights on the chosen hotel segment.
     /// </summary>
     public class HotelNightsField : SegmentVariableBase<GdsHotelSegment>
     {
-        public HotelNightsField() : base("HotelNights", "Hotel nights")
+        public HotelNightsField() : base("HotelNights", "Hotel nights", true)
         {
         }
 
-        public override SegmentTypeEnum[] SegmentTypes
-        {
-            get { return new SegmentTypeEnum[] { SegmentTypeEnum.Hotel }; }
-        }
+        public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Hotel };
 
-        public override VariableScope Scope => VariableScope.StructForDateOrder;
+        public override VariableScope Scope => VariableScope.AllMailingAndPages;
 
-        /// <summary>
-        /// Sample text only; the value method below never reads it.
-        /// </summary>
-        public override string Example
-        {
-            get
-            {
-                return "3";
-            }
-        }
+        public override string Example => "3";
 
-        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
-            GdsHotelSegment[] segments, object[] data,
-            OutputTypeEnum outType, CancellationToken ct)
+        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsHotelSegment[] segments, object[] data, OutputTypeEnum outType,
+                                                                CancellationToken ct)
         {
-            // If no segment is chosen, the field yields null. Otherwise Nights is returned as is,
-            // with no conversion or formatting.
-            var seg = ChooseOneSegment(segments);
-            if(seg == null)
-                return Task.FromResult<object>(null);
-            return Task.FromResult<object>(seg.Nights);
+            var segment = ChooseOneSegment(segments);
+            // Nights is returned as its own value, not a string, so formatting is left to the
+            // template engine.
+            return segment == null ? Task.FromResult<object>(null) : Task.FromResult((object)segment.Nights);
         }
     }
 }

@@ -1,50 +1,28 @@
-using System.Threading;
-using System.Threading.Tasks;
-using BrivoLio;
 using BrivoLio.TextTemplates;
 using EVDEFEN.Travel.DataFabric;
-using EVDEFEN.Travel.DataFabric.TextTemplates;
 
 namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
 {
     /// <summary>
-    /// Template field that outputs the phone value of one hotel segment exactly as stored.
+    /// Template field that outputs the phone number of the chosen hotel segment as stored.
     /// </summary>
     public class HotelPhoneField : SegmentVariableBase<GdsHotelSegment>
     {
-        public HotelPhoneField() : base("HotelPhone", "Hotel Phone")
+        public HotelPhoneField() : base("HotelPhone", "Hotel Phone", true)
         {
         }
 
-        public override SegmentTypeEnum[] SegmentTypes
-        {
-            get { return new SegmentTypeEnum[] { SegmentTypeEnum.Hotel }; }
-        }
+        public override SegmentTypeEnum[] SegmentTypes => new[] { SegmentTypeEnum.Hotel };
 
-        public override VariableScope Scope => VariableScope.StructForDateOrder;
+        public override VariableScope Scope => VariableScope.AllMailingAndPages;
+        public override string Example => "+1234567890";
 
-        /// <summary>
-        /// Sample text only; the value method below never reads it.
-        /// </summary>
-        public override string Example
+        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book, GdsHotelSegment[] segments, object[] data, OutputTypeEnum outType,
+                                                                CancellationToken ct)
         {
-            get
-            {
-                return "+1234567890";
-            }
-        }
-
-        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
-            GdsHotelSegment[] segments, object[] data,
-            OutputTypeEnum outType, CancellationToken ct)
-        {
-            // If no segment is chosen, the field yields null rather than an empty string. The
-            // output type is ignored.
-            var seg = ChooseOneSegment(segments);
-            if (seg == null)
-                return Task.FromResult<object>(null);
-            return Task.FromResult<object>(seg.Phone);
+            var segment = ChooseOneSegment(segments);
+            // Null when no segment is chosen; Phone is not normalized or reformatted.
+            return segment == null ? Task.FromResult<object>(null) : Task.FromResult((object)segment.Phone);
         }
     }
-
 }

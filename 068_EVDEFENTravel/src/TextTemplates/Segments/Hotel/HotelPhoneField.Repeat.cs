@@ -1,0 +1,50 @@
+using System.Threading;
+using System.Threading.Tasks;
+using BrivoLio;
+using BrivoLio.TextTemplates;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.TextTemplates;
+
+namespace EVDEFEN.Travel.TextTemplates.Segments.Hotel
+{
+    /// <summary>
+    /// Template field that outputs the phone value of one hotel segment exactly as stored.
+    /// </summary>
+    public class HotelPhoneField : SegmentVariableBase<GdsHotelSegment>
+    {
+        public HotelPhoneField() : base("HotelPhone", "Hotel Phone")
+        {
+        }
+
+        public override SegmentTypeEnum[] SegmentTypes
+        {
+            get { return new SegmentTypeEnum[] { SegmentTypeEnum.Hotel }; }
+        }
+
+        public override VariableScope Scope => VariableScope.StructForDateOrder;
+
+        /// <summary>
+        /// Sample text only; the value method below never reads it.
+        /// </summary>
+        public override string Example
+        {
+            get
+            {
+                return "+1234567890";
+            }
+        }
+
+        public override Task<object> OnGetValueForSegmentsAsync(DataContext context, GdsBooking book,
+            GdsHotelSegment[] segments, object[] data,
+            OutputTypeEnum outType, CancellationToken ct)
+        {
+            // If no segment is chosen, the field yields null rather than an empty string. The
+            // output type is ignored.
+            var seg = ChooseOneSegment(segments);
+            if (seg == null)
+                return Task.FromResult<object>(null);
+            return Task.FromResult<object>(seg.Phone);
+        }
+    }
+
+}
