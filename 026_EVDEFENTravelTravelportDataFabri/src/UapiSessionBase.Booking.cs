@@ -91,11 +91,11 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds
                 return null;
             }
 
-            var func2 = new UniversalRecordImportFunction(this);
-            var response2 = await func2.ImportAsync(context, parts[0], ct).ConfigureAwait(false);
-            BookReadResponse = response2;
-            SetCachedBookResponse(context, parts[0], response2?.UniversalRecord);
-            Record = response2?.UniversalRecord;
+            var importFunc = new UniversalRecordImportFunction(this);
+            var importResponse = await importFunc.ImportAsync(context, parts[0], ct).ConfigureAwait(false);
+            BookReadResponse = importResponse;
+            SetCachedBookResponse(context, parts[0], importResponse?.UniversalRecord);
+            Record = importResponse?.UniversalRecord;
             return Record;
         }
 

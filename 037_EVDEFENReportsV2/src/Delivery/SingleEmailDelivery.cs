@@ -92,7 +92,7 @@ public class SingleEmailDelivery : DeliveryBase
 		// The limit is in megabytes; a setting of 5 allows bodies under 5242880 bytes, and larger
 		// reports go out as a link only.
 		if (body != null && ReportSettings.MaximumReportAttachmentSizeWithoutZipping * 1024L * 1024L >
-		    ((IEnumerable<byte>)body).LongCount())
+		    body.LongCount())
 		{
 			string? fileName = renderedReport.FileName;
 			// Names over 140 characters are replaced by the report name cut to 135 characters plus

@@ -276,12 +276,12 @@ public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<T
 					var sr = await GetOrCreateOpenedSessionAsync(ctx, GDSType, officeId, ct,1500).ConfigureAwait(false);
 					if (sr.Ok)
 					{
-						var session1 = (SabreSession)sr.Session!;
-						var func1 = new ContextChangeFunction(session1);
+						var officeSession = (SabreSession)sr.Session!;
+						var contextChange = new ContextChangeFunction(officeSession);
 						// The switch is counted before it is attempted, so failed switches are
 						// counted too.
-						session1.MySessionData.SwitchPccCount++;
-						if (!await func1.SwitchPccAsync(ctx,officeId, ct).ConfigureAwait(false))
+						officeSession.MySessionData.SwitchPccCount++;
+						if (!await contextChange.SwitchPccAsync(ctx,officeId, ct).ConfigureAwait(false))
 						{
 							Log.ForContext<SabreSession>().Error(
 								"Cannot get Office Info from Sabre.\nCannot switch to {Pcc}\nErrors with time zone is very possible.\n{Error}",

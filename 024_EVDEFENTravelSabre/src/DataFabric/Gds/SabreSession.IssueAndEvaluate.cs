@@ -320,8 +320,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             var func = new AcceptScheduleChangesFunction(this);
             var ok = await func.AcceptAsync(context, book.PNR, ct).ConfigureAwait(false);
             if (ok) {
-                var func1 = new TravelItineraryReadFunction(this);
-                var answer = await func1.ReReadAsync(context, ct).ConfigureAwait(false);
+                var readFunction = new TravelItineraryReadFunction(this);
+                var answer = await readFunction.ReReadAsync(context, ct).ConfigureAwait(false);
                 // Success requires both the accept and a re-read that fills the booking.
                 if ((await ProcessItineraryReadAsync(context, answer, book, ct).ConfigureAwait(false)).FilledObject != null)
                     return true;

@@ -53,19 +53,19 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             // This throw and the one below land in the per-day catch, which also skips that day's
             // EMD report.
             if (dailySalesSummaryRs?.Header?.Results?.Error != null)
-              throw new ApplicationException("DailySalesSummary Error: Type:" + dailySalesSummaryRs.Header.Results.Error.type + "; " + string.Join<string>(", ", dailySalesSummaryRs.Header.Results.Error.SystemSpecificResults.Select<SystemSpecificResults, string>((Func<SystemSpecificResults, string>) (x => x.ShortText))));
+              throw new ApplicationException("DailySalesSummary Error: Type:" + dailySalesSummaryRs.Header.Results.Error.type + "; " + string.Join<string>(", ", dailySalesSummaryRs.Header.Results.Error.SystemSpecificResults.Select(x => x.ShortText)));
             if (dailySalesSummaryRs?.isQueryStillRunning ?? false)
               throw new ApplicationException("DailySalesSummaryFunction still running");
             if (dailySalesSummaryRs?.DailySalesReport != null)
             {
               // Only transactions whose document number is exactly 13 characters are processed.
-              foreach (_DSTransaction transaction in dailySalesSummaryRs.DailySalesReport.Where<_DSReport>((Func<_DSReport, bool>) (x => x.Transaction != null)).SelectMany<_DSReport, _DSTransaction>((Func<_DSReport, IEnumerable<_DSTransaction>>) (x => (IEnumerable<_DSTransaction>) x.Transaction)).Where<_DSTransaction>((Func<_DSTransaction, bool>) (x =>
+              foreach (_DSTransaction transaction in dailySalesSummaryRs.DailySalesReport.Where(x => x.Transaction != null).SelectMany(x => x.Transaction).Where(x =>
               {
                 if (x == null)
                   return false;
                 _DSDocumentDetails documentDetails = x.DocumentDetails;
                 return documentDetails != null && documentDetails.DocumentNumber?.Length == 13;
-              })))
+              }))
               {
                 // A record is fetched or created per document number. Most fields below are filled
                 // only while still null, so values from the first report that supplied them are
@@ -87,32 +87,32 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                   if (!docSale.Amount.HasValue)
                   {
                     _DSFop[] payments = transaction.Payments;
-                    decimal? nullable;
+                    decimal? amount;
                     if (payments == null)
                     {
-                      nullable = new decimal?();
+                      amount = new decimal?();
                     }
                     else
                     {
-                      _DSFop firstOrDefault = ((IEnumerable<_DSFop>) payments).FirstOrDefault<_DSFop>();
-                      nullable = firstOrDefault == null ? new decimal?() : firstOrDefault.DocumentPayment?.PaymentTotal;
+                      _DSFop firstPayment = payments.FirstOrDefault();
+                      amount = firstPayment == null ? new decimal?() : firstPayment.DocumentPayment?.PaymentTotal;
                     }
-                    docSale.Amount = nullable;
+                    docSale.Amount = amount;
                   }
                   if (docSale.Currency == null)
                   {
                     _DSFop[] payments = transaction.Payments;
-                    string str;
+                    string currency;
                     if (payments == null)
                     {
-                      str = (string) null;
+                      currency = null;
                     }
                     else
                     {
-                      _DSFop firstOrDefault = ((IEnumerable<_DSFop>) payments).FirstOrDefault<_DSFop>();
-                      str = firstOrDefault == null ? (string) null : firstOrDefault.CurrencyCode.Value;
+                      _DSFop firstPayment = payments.FirstOrDefault();
+                      currency = firstPayment == null ? null : firstPayment.CurrencyCode.Value;
                     }
-                    docSale.Currency = str;
+                    docSale.Currency = currency;
                   }
                   if (docSale.Passenger == null)
                     docSale.Passenger = transaction.PassengerName;
@@ -129,33 +129,33 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                   if (docSale.Fop == null)
                   {
                     _DSFop[] payments = transaction.Payments;
-                    string str;
+                    string fop;
                     if (payments == null)
                     {
-                      str = (string) null;
+                      fop = null;
                     }
                     else
                     {
-                      _DSFop firstOrDefault1 = ((IEnumerable<_DSFop>) payments).FirstOrDefault<_DSFop>();
-                      if (firstOrDefault1 == null)
+                      _DSFop firstPayment = payments.FirstOrDefault();
+                      if (firstPayment == null)
                       {
-                        str = (string) null;
+                        fop = null;
                       }
                       else
                       {
-                        _DSPayment documentPayment = firstOrDefault1.DocumentPayment;
+                        _DSPayment documentPayment = firstPayment.DocumentPayment;
                         if (documentPayment == null)
                         {
-                          str = (string) null;
+                          fop = null;
                         }
                         else
                         {
                           _DSPaymentPaymentDetail[] paymentDetail = documentPayment.PaymentDetail;
-                          str = paymentDetail == null ? (string) null : ((IEnumerable<_DSPaymentPaymentDetail>) paymentDetail).FirstOrDefault<_DSPaymentPaymentDetail>()?.fop;
+                          fop = paymentDetail == null ? null : paymentDetail.FirstOrDefault()?.fop;
                         }
                       }
                     }
-                    docSale.Fop = str;
+                    docSale.Fop = fop;
                   }
                   await docSale.SaveAsync(context, true, ct).ConfigureAwait(false);
                   // The same document number can appear on several days and is then added more
@@ -177,7 +177,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
             {
               // Errors in the EMD response are logged at Information level, not Error, and the
               // rest of the day is skipped.
-              this._logger.Information<string>("Emd Sales Message: {Text}", string.Join("; ", dailySalesDocumentsAsync.ApplicationResults.Error.SelectMany<ProblemInformation, SystemSpecificResults>((Func<ProblemInformation, IEnumerable<SystemSpecificResults>>) (x => (IEnumerable<SystemSpecificResults>) x.SystemSpecificResults)).Select<SystemSpecificResults, string>((Func<SystemSpecificResults, string>) (x => x.ShortText))));
+              this._logger.Information("Emd Sales Message: {Text}", string.Join("; ", dailySalesDocumentsAsync.ApplicationResults.Error.SelectMany(x => x.SystemSpecificResults).Select(x => x.ShortText)));
               continue;
             }
             if (dailySalesDocumentsAsync.EMD_Report?.IssuanceData?.Length > 0)
@@ -194,7 +194,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                     // Unlike the ticket path, Fop, Issued and Amount are overwritten on every
                     // pass. Forms of payment are joined with "; ", and an absent payment list
                     // gives an empty string.
-                    emdDocSale.Fop = string.Join("; ", issuance.Payment?.Where<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment>((Func<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, bool>) (x => x.Form != null)).Select<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, string>((Func<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, string>) (x => x.Form.Value)) ?? Enumerable.Empty<string>());
+                    emdDocSale.Fop = string.Join("; ", issuance.Payment?.Where(x => x.Form != null).Select(x => x.Form.Value) ?? Enumerable.Empty<string>());
                     // When a time is present, it is combined with the report day and converted
                     // from office time to UTC. Without a time, the bare report date is stored
                     // without conversion.
@@ -209,13 +209,13 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                     }
                     // Amounts that fail to parse count as 0 in the sum. For example, "10.00" and
                     // "abc" give 10.00.
-                    emdDocSale.Amount = issuance.Payment == null ? new decimal?() : new decimal?(((IEnumerable<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment>) issuance.Payment).Where<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment>((Func<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, bool>) (x => x.Form?.Amount != null)).Select<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, decimal>((Func<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, decimal>) (x =>
+                    emdDocSale.Amount = issuance.Payment == null ? new decimal?() : new decimal?(issuance.Payment.Where(x => x.Form?.Amount != null).Select(x =>
                     {
-                      decimal result4;
-                      return !decimal.TryParse(x.Form.Amount, NumberStyles.Number, CultureInfo.InvariantCulture, out result4) ? 0M : result4;
-                    })).Sum<decimal>((Func<decimal, decimal>) (x => x)));
+                      decimal amount;
+                      return !decimal.TryParse(x.Form.Amount, NumberStyles.Number, CultureInfo.InvariantCulture, out amount) ? 0M : amount;
+                    }).Sum(x => x));
                     if (emdDocSale.Currency == null)
-                      emdDocSale.Currency = issuance.Payment?.FirstOrDefault<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment>((Func<DailyEMD_ReportRSEMD_ReportIssuanceDataPayment, bool>) (x => x.Form != null))?.Form.CurrencyCode;
+                      emdDocSale.Currency = issuance.Payment?.FirstOrDefault(x => x.Form != null)?.Form.CurrencyCode;
                     if (emdDocSale.Passenger == null)
                       emdDocSale.Passenger = issuance.PersonName?.Surname;
                     // A missing or unparsable commission leaves the stored value unchanged.

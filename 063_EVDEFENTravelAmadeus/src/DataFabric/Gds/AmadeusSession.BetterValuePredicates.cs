@@ -17,13 +17,13 @@ public partial class AmadeusSession : GdsSessionOptimization, IGdsSessionCaching
 		/// Totals are always computed in the booking's currency, so quotes priced in different
 		/// currencies compare on one scale; an infinite total marks a quote that cannot be priced.
 		/// </summary>
-		internal bool IsGrandTotalInfinity(GdsEvaluation v) => ((GdsPQ) v).CleanGrandTotal(context, pricing.Currency, null).IsInfinity;
+		internal bool IsGrandTotalInfinity(GdsEvaluation v) => v.CleanGrandTotal(context, pricing.Currency, null).IsInfinity;
 
-		internal MoneyValue GetCleanGrandTotal(GdsEvaluation v) => ((GdsPQ) v).CleanGrandTotal(context, pricing.Currency, null);
+		internal MoneyValue GetCleanGrandTotal(GdsEvaluation v) => v.CleanGrandTotal(context, pricing.Currency, null);
 
-		internal MoneyValue GetCleanGrandTotalForPq(GdsEvaluation pq) => ((GdsPQ) pq).CleanGrandTotal(context, pricing.Currency, null);
+		internal MoneyValue GetCleanGrandTotalForPq(GdsEvaluation pq) => pq.CleanGrandTotal(context, pricing.Currency, null);
 
-		internal MoneyValue GetCleanGrandTotalForEvaluation(GdsEvaluation pq) => ((GdsPQ) pq).CleanGrandTotal(context, pricing.Currency, null);
+		internal MoneyValue GetCleanGrandTotalForEvaluation(GdsEvaluation pq) => pq.CleanGrandTotal(context, pricing.Currency, null);
 	}
 
 	private sealed class PccOfficeLookup
@@ -54,9 +54,9 @@ public partial class AmadeusSession : GdsSessionOptimization, IGdsSessionCaching
 		/// type never matches.
 		/// </summary>
 		internal bool MatchesPaxAndSegments(GdsEvaluation x) =>
-			((GdsPQ) x).PaxType == ((GdsPQ) FixedPricing).PaxType &&
-			FlightSegmentDescriptorHelper.GetStringHash((IEnumerable<FlightSegmentValuedDescriptor>) ((GdsPQ) x).FlightSegmentValuedDescriptors) ==
-			FlightSegmentDescriptorHelper.GetStringHash((IEnumerable<FlightSegmentValuedDescriptor>) ((GdsPQ) FixedPricing).FlightSegmentValuedDescriptors);
+			x.PaxType == FixedPricing.PaxType &&
+			FlightSegmentDescriptorHelper.GetStringHash(x.FlightSegmentValuedDescriptors) ==
+			FlightSegmentDescriptorHelper.GetStringHash(FixedPricing.FlightSegmentValuedDescriptors);
 	}
 
 	private sealed class BetterValueClosure
@@ -66,7 +66,7 @@ public partial class AmadeusSession : GdsSessionOptimization, IGdsSessionCaching
 		public FindBetterValueConditions conditions;
 		public Func<GdsEvaluation, MoneyValue> GrandTotalSelector;
 
-		internal MoneyValue GetCleanGrandTotalOfCandidate(GdsEvaluation pq) => ((GdsPQ) pq).CleanGrandTotal(context, pricing.Currency, null);
+		internal MoneyValue GetCleanGrandTotalOfCandidate(GdsEvaluation pq) => pq.CleanGrandTotal(context, pricing.Currency, null);
 
 		/// <summary>
 		/// Counts only as a quarantined rebook when the booking class actually changes to a
@@ -78,7 +78,7 @@ public partial class AmadeusSession : GdsSessionOptimization, IGdsSessionCaching
 			!string.IsNullOrWhiteSpace(sr.BookingClassNew) &&
 			conditions.OptimizationQuarantines.Any((x) => string.Equals(sr.MarketingCarrierCode, x.CarrierCode, StringComparison.OrdinalIgnoreCase));
 
-		internal MoneyValue GetCleanGrandTotalOfStored(GdsStoredPqBase x) => ((GdsPQ) x).CleanGrandTotal(context, pricing.Currency, null);
+		internal MoneyValue GetCleanGrandTotalOfStored(GdsStoredPqBase x) => x.CleanGrandTotal(context, pricing.Currency, null);
 	}
 
 	private sealed class EvaluationHolder

@@ -453,14 +453,14 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             // instead; the remark itself is not retried.
             if (!result && func.NeedTkElement && actionEnd != GdsActionEndEnum.None)
             {
-                PNR_AddMultiElements_TicketElement func1 = new PNR_AddMultiElements_TicketElement(this, actionEnd);
+                PNR_AddMultiElements_TicketElement ticketElementFunc = new PNR_AddMultiElements_TicketElement(this, actionEnd);
 
-                result = await func1.WriteTkOkAsync(context, ct).ConfigureAwait(false) != null;
+                result = await ticketElementFunc.WriteTkOkAsync(context, ct).ConfigureAwait(false) != null;
                 if (result && actionEnd == GdsActionEndEnum.PNR)
                 {
 
-                    await ReplyProcessor.ProcessBookReplyAsync(book, this, IsStatefull, func1.Reply, context, BookingChangedParts, ct).ConfigureAwait(false);
-                    SetCachedBookResponse(context, book.PNR, func1.Reply);
+                    await ReplyProcessor.ProcessBookReplyAsync(book, this, IsStatefull, ticketElementFunc.Reply, context, BookingChangedParts, ct).ConfigureAwait(false);
+                    SetCachedBookResponse(context, book.PNR, ticketElementFunc.Reply);
                 }
             }
 

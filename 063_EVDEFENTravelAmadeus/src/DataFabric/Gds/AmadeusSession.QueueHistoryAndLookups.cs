@@ -281,13 +281,13 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             // is tried.
             if (reply == null && func.NeedTkElement)
             {
-                Function.PNR_AddMultiElements_TicketElement func2 = new Function.PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.DoNothing);
-                reply = await func2.WriteTkOkAsync(context, ct).ConfigureAwait(false);
+                Function.PNR_AddMultiElements_TicketElement ticketElementFunc = new Function.PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.DoNothing);
+                reply = await ticketElementFunc.WriteTkOkAsync(context, ct).ConfigureAwait(false);
             }
             else if (reply == null && func.NeedToCommitAgain)
             {
-                Function.PNR_AddMultiElements_CommitAndRetrieve func2 = new Function.PNR_AddMultiElements_CommitAndRetrieve(this);
-                reply = await func2.CommitAndRetrieveAsync(context, ct).ConfigureAwait(false);
+                Function.PNR_AddMultiElements_CommitAndRetrieve commitFunc = new Function.PNR_AddMultiElements_CommitAndRetrieve(this);
+                reply = await commitFunc.CommitAndRetrieveAsync(context, ct).ConfigureAwait(false);
             }
             if (reply != null)
             {
@@ -308,13 +308,13 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             // commit.
             if (reply == null && func.NeedTkElement)
             {
-                Function.PNR_AddMultiElements_TicketElement func2 = new Function.PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.DoNothing);
-                reply = await func2.WriteTkOkAsync(context, ct).ConfigureAwait(false);
+                Function.PNR_AddMultiElements_TicketElement ticketElementFunc = new Function.PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.DoNothing);
+                reply = await ticketElementFunc.WriteTkOkAsync(context, ct).ConfigureAwait(false);
             }
             else if (reply == null && func.NeedToCommitAgain)
             {
-                Function.PNR_AddMultiElements_CommitAndRetrieve func2 = new Function.PNR_AddMultiElements_CommitAndRetrieve(this);
-                reply = await func2.CommitAndRetrieveAsync(context, ct).ConfigureAwait(false);
+                Function.PNR_AddMultiElements_CommitAndRetrieve commitFunc = new Function.PNR_AddMultiElements_CommitAndRetrieve(this);
+                reply = await commitFunc.CommitAndRetrieveAsync(context, ct).ConfigureAwait(false);
             }
             if (reply != null)
             {

@@ -456,8 +456,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 // element is written instead, and its reply decides success.
                 if (reply == null && func.NeedTkElement)
                 {
-                    var func1 = new PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.Ignore);
-                    reply = await func1.WriteTkOkAsync(context, ct).ConfigureAwait(false);
+                    var ticketElementFunc = new PNR_AddMultiElements_TicketElement(this, GdsActionEndEnum.Ignore);
+                    reply = await ticketElementFunc.WriteTkOkAsync(context, ct).ConfigureAwait(false);
                 }
 
                 if (reply != null)

@@ -54,14 +54,13 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
       IDictionary<string, string> tstCreationCommands = null,
       Ticket_DisplayTSMPReply[] tsmReplies = null)
     {
-      ILogger logger3 = Log.ForContext("SourceContext", "1A:ProcessBookReply", false);
-      logger3.Verbose("Start for booking {Pnr}", book.PNR);
+      ILogger logger = Log.ForContext("SourceContext", "1A:ProcessBookReply", false);
+      logger.Verbose("Start for booking {Pnr}", book.PNR);
       if (reply != null)
       {
-        string firstPnr = (reply.pnrHeader ?? Array.Empty<PNR_ReplyPnrHeader6>()).SelectMany<
-          PNR_ReplyPnrHeader6, ReservationControlInformationDetailsType6>(
-          (Func<PNR_ReplyPnrHeader6, IEnumerable<ReservationControlInformationDetailsType6>>)(h => h.reservationInfo)).FirstOrDefault<ReservationControlInformationDetailsType6>(
-          (Func<ReservationControlInformationDetailsType6, bool>)(ri => ri.companyId == "1A"))?.controlNumber;
+        string firstPnr = (reply.pnrHeader ?? Array.Empty<PNR_ReplyPnrHeader6>()).SelectMany(
+          h => h.reservationInfo).FirstOrDefault(
+          ri => ri.companyId == "1A")?.controlNumber;
         // A mismatch is checked only when the reply carries a "1A" control number. A reply without
         // one goes through unchecked.
         if (firstPnr != null && firstPnr != book.PNR)
@@ -72,12 +71,11 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                              "This should not happen and appears to be an Amadeus glitch. \n" +
                              "This issue is likely temporary and should resolve after some time.";
           await book.SetSyncResultAsync(context, SyncStateEnum.BookNotFoundInGds, replyText, ct).ConfigureAwait(false);
-          session.SetLastCommandError((string)null,
-            AnalyzeErrorResult.Terminate(replyText, (string)null, (string)null));
+          session.SetLastCommandError(null,
+            AnalyzeErrorResult.Terminate(replyText, null, null));
           // The status is Success, but the sync state and the Terminate error set on the session
           // carry the failure. Callers must check those, not the status.
-          FillDataResult fillDataResult = new FillDataResult(FillDataResultStatusEnum.Success, replyText);
-          return fillDataResult;
+          return new FillDataResult(FillDataResultStatusEnum.Success, replyText);
         }
       }
 
@@ -96,14 +94,13 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             (session.LastCommandError.IndexOf("INVALID RECORD LOCATOR", StringComparison.Ordinal) >= 0 ||
              session.LastCommandError.IndexOf("NO MATCH FOR RECORD LOCATOR", StringComparison.Ordinal) >= 0))
         {
-          logger3.Debug("Purge booking. LastCommandError={LastCommandError}", session.LastCommandError);
+          logger.Debug("Purge booking. LastCommandError={LastCommandError}", session.LastCommandError);
           book.SetPurgeDate(UnitTestHelpers.UtcNow, true);
           await book.SaveAsync(context, book.EditMode, ct).ConfigureAwait(false);
           await book.SetSyncResultAsync(context, SyncStateEnum.BookNotFound,
             session.LastAnalyzedError?.ErrorMsg, ct).ConfigureAwait(false);
-          FillDataResult fillDataResult = new FillDataResult(FillDataResultStatusEnum.AccessDenied,
+          return new FillDataResult(FillDataResultStatusEnum.AccessDenied,
             session.LastCommandError ?? "Cannot load reservation");
-          return fillDataResult;
         }
 
         if (!string.IsNullOrWhiteSpace(session.LastAnalyzedError?.ErrorMsg))
@@ -112,20 +109,19 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             session.LastAnalyzedError?.ErrorMsg, ct).ConfigureAwait(false);
         }
 
-        FillDataResult fillDataResult1 = new FillDataResult(FillDataResultStatusEnum.InternalError,
+        return new FillDataResult(FillDataResultStatusEnum.InternalError,
           session.LastAnalyzedError?.ErrorMsg ?? "Cannot load reservation");
-        return fillDataResult1;
       }
 
       // The TST read below runs only when the PassengerNameRecord flag is set. So a TTL request,
       // or a booking with no TTL yet, widens readParts to include it.
-      if (!readParts.HasFlag((Enum)GdsBookingPartEnum.PassengerNameRecord) &&
-          (readParts.HasFlag((Enum)GdsBookingPartEnum.TktTimeLimit) ||
+      if (!readParts.HasFlag(GdsBookingPartEnum.PassengerNameRecord) &&
+          (readParts.HasFlag(GdsBookingPartEnum.TktTimeLimit) ||
            !book.TicketingTimeLimit.HasValue))
       {
         readParts |= GdsBookingPartEnum.PassengerNameRecord;
-        logger3.Debug("Request TST read due {ExtendReason}. ReadParts flags:{ReadParts}",
-          readParts.HasFlag((Enum)GdsBookingPartEnum.TktTimeLimit) ? "TTL read request" : "no TTL data",
+        logger.Debug("Request TST read due {ExtendReason}. ReadParts flags:{ReadParts}",
+          readParts.HasFlag(GdsBookingPartEnum.TktTimeLimit) ? "TTL read request" : "no TTL data",
           readParts);
       }
 
@@ -138,42 +134,42 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
 
       if (!session.IsStatefull)
       {
-        logger3.Debug("session.IsStatefull == false. readParts={ReadParts}", readParts);
+        logger.Debug("session.IsStatefull == false. readParts={ReadParts}", readParts);
       }
 
       // The version number is cleared when the sequence number is missing or not numeric. A
       // cleared value forces the history reread below, since it never equals a stored PnrVersion.
-      string pnrText = reply.technicalData?.enveloppeNumberData?.sequenceDetails?.number;
-      long elapsedTicks;
-      if (!string.IsNullOrEmpty(pnrText) && long.TryParse(pnrText, CultureInfo.InvariantCulture, out elapsedTicks))
-        book.VersionNumber = new long?(elapsedTicks);
+      string sequenceNumber = reply.technicalData?.enveloppeNumberData?.sequenceDetails?.number;
+      long versionNumber;
+      if (!string.IsNullOrEmpty(sequenceNumber) && long.TryParse(sequenceNumber, CultureInfo.InvariantCulture, out versionNumber))
+        book.VersionNumber = new long?(versionNumber);
       else
         book.VersionNumber = new long?();
 
-      if (reply.pnrHeaderTag != null && reply.pnrHeaderTag.Any<StatusDetailsType_311686C1>(
-            (Func<StatusDetailsType_311686C1, bool>)(x => x?.indicator == "NDC")))
+      if (reply.pnrHeaderTag != null && reply.pnrHeaderTag.Any(
+            x => x?.indicator == "NDC"))
       {
         book.UseNdc = true;
         // The context key is always overwritten, so an order view left over from an earlier call
         // is never reused. One is fetched only when the caller passed none.
-        context["GdsNdcOrderResponse"] = (object)orderReply;
+        context["GdsNdcOrderResponse"] = orderReply;
         if (!(context["GdsNdcOrderResponse"] is AMA_TravelOrderViewRS))
           context["GdsNdcOrderResponse"] =
-            (object)(await session.NdcRetrieveOrderAsync(context, book.PNR, null, ct).ConfigureAwait(false));
+            await session.NdcRetrieveOrderAsync(context, book.PNR, null, ct).ConfigureAwait(false);
         AMA_TravelOrderViewRS orderView =
           context["GdsNdcOrderResponse"] as AMA_TravelOrderViewRS;
         ResponseType3 orderResponse = orderView?.Items != null
-          ? ((IEnumerable<object>)orderView.Items).OfType<ResponseType3>()
-            .FirstOrDefault<ResponseType3>()
-          : (ResponseType3)null;
+          ? orderView.Items.OfType<ResponseType3>()
+            .FirstOrDefault()
+          : null;
         if (orderResponse != null)
         {
-          OrderType6 orderType = orderResponse.Order?.FirstOrDefault<OrderType6>(
-            (Func<OrderType6, bool>)(o => o.OwnerCode == "1A"));
+          OrderType6 orderType = orderResponse.Order?.FirstOrDefault(
+            o => o.OwnerCode == "1A");
           // When no "1A" order is present, NdcOrderId and NdcOrderOwner are reset to null rather
           // than kept.
           if (orderType == null)
-            Serilog.Log.ForContext<AmadeusSession>().Warning<string>(
+            Serilog.Log.ForContext<AmadeusSession>().Warning(
               "NDC order not found in OrderView response for PNR {PNR}.", book.PNR);
           book.NdcOrderId = orderType?.OrderID;
           book.NdcOrderOwner = orderType?.OwnerCode;
@@ -189,17 +185,17 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
       if (book.BookDate != DateTime.MinValue && book.BookDateUtc.Date != bookingDate.Date &&
           book.BookDateUtc > new DateTime(2, 1, 1))
       {
-        string orderId = $"Purge booking as Amadeus returns another new one. Requested book date:{book.BookDateUtc:yyyy-MM-dd}. GDS returns: {bookingDate:yyyy-MM-dd}.";
-        session.SetLastCommandError((string)null,
-          AnalyzeErrorResult.ReportNoObjectInGds(orderId, (string)null, (string)null));
+        string purgeMessage = $"Purge booking as Amadeus returns another new one. Requested book date:{book.BookDateUtc:yyyy-MM-dd}. GDS returns: {bookingDate:yyyy-MM-dd}.";
+        session.SetLastCommandError(null,
+          AnalyzeErrorResult.ReportNoObjectInGds(purgeMessage, null, null));
         // Purge and save only once. A second read of an already purged booking just re-reports the
         // conflict.
         if (!((PersistentObject)book).IsPurged(context))
         {
-          logger3.Debug("{Msg}", orderId);
+          logger.Debug("{Msg}", purgeMessage);
           book.SetPurgeDate(UnitTestHelpers.UtcNow, true);
           await book.SetSyncResultAsync(context,
-            SyncStateEnum.BookFirstConflictError2, orderId, ct).ConfigureAwait(false);
+            SyncStateEnum.BookFirstConflictError2, purgeMessage, ct).ConfigureAwait(false);
           await book.SaveAsync(context, book.EditMode, ct).ConfigureAwait(false);
         }
 
@@ -207,27 +203,26 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         // on and fills a new booking.
         if (!context.BackendHints.HasFlag(BackendHintEnum.IgnoreDateErrors))
         {
-          FillDataResult fillDataResult = new FillDataResult(FillDataResultStatusEnum.AccessDenied, orderId);
-          return fillDataResult;
+          return new FillDataResult(FillDataResultStatusEnum.AccessDenied, purgeMessage);
         }
 
         // Covers the already-purged case, where the block above was skipped and the state may
         // still read as refreshed.
         if (book.SyncState == SyncStateEnum.BookRefreshOk)
         {
-          await book.SetSyncResultAsync(context, SyncStateEnum.BookFirstConflictError2, (string)null, ct)
+          await book.SetSyncResultAsync(context, SyncStateEnum.BookFirstConflictError2, null, ct)
             .ConfigureAwait(false);
           await book.SaveAsync(context, book.EditMode, ct).ConfigureAwait(false);
         }
 
-        logger3.Warning(
+        logger.Warning(
           "It is search request so fill and return new GdsBooking");
         // From here on `book` is a fresh object for the new reservation. The stale booking has
         // already been purged and saved above, and the caller receives the new one through
         // fillResult.
         book = new GdsBooking(true,
-          GdsBooking.EncodeId(book.PNR, new DateTime?(), GdsEnum.Amadeus, (string)null));
-        await book.SetSyncResultAsync(context, SyncStateEnum.BookRefreshOk, (string)null, ct).ConfigureAwait(false);
+          GdsBooking.EncodeId(book.PNR, new DateTime?(), GdsEnum.Amadeus, null));
+        await book.SetSyncResultAsync(context, SyncStateEnum.BookRefreshOk, null, ct).ConfigureAwait(false);
       }
 
       // With no parts requested, only the access and date checks run. Initial data is seeded only
@@ -239,37 +234,36 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             AmadeusDateHelper.GetDateTime(reply.securityInformation.secondRpInformation.creationDate,
               reply.securityInformation.secondRpInformation.creationTime), book.CreationPcc, book.HomePCC,
             reply.sbrCreationPosDetails.sbrSystemDetails.deliveringSystem.locationId, bookDate: null);
-        logger3.Debug("CheckAccessAndDateOnly");
-        return new FillDataResult((IPersistentObject)book);
+        logger.Debug("CheckAccessAndDateOnly");
+        return new FillDataResult(book);
       }
 
       // Hash of the flight segments before the reply is applied. It is compared after
       // SetPnrReplyAsync to tell whether the itinerary changed.
-      string passengerName = EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptorHelper.GetStringHash(
-        (IEnumerable<GdsFlightSegment>)book.GetAllFlightSegments(context, false));
+      string segmentHashBefore = EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptorHelper.GetStringHash(
+        book.GetAllFlightSegments(context, false));
       if (!await ReplyProcessor.SetPnrReply(context, book, reply, session, readParts,
             bookCommissions, ct).ConfigureAwait(false))
       {
-        logger3.Debug("Finish for booking {Pnr}:  SetPnrReplyAsync failed", book.PNR);
-        FillDataResult fillDataResult = new FillDataResult(true,
+        logger.Debug("Finish for booking {Pnr}:  SetPnrReplyAsync failed", book.PNR);
+        return new FillDataResult(true,
           session.LastCommandError ?? "Cannot load reservation.");
-        return fillDataResult;
       }
 
       // True when the segment hash changed. Supplier refs are then reread even if some are already
       // stored.
-      bool hasTickets = passengerName !=
+      bool segmentsChanged = segmentHashBefore !=
                                 EVDEFEN.Travel.DataFabric.Gds.FlightSegmentDescriptorHelper.GetStringHash(
-                                  (IEnumerable<GdsFlightSegment>)book.GetAllFlightSegments(context, false));
-      if (!disableRealGdsAccess && (book.SupplierRefs.Length == 0 || hasTickets))
+                                  book.GetAllFlightSegments(context, false));
+      if (!disableRealGdsAccess && (book.SupplierRefs.Length == 0 || segmentsChanged))
       {
         book.SupplierRefs = await session.GetSupplierRefsAsync(context, book, ct).ConfigureAwait(false);
       }
 
-      FillDataResult fillResult = new FillDataResult((IPersistentObject)book);
-      if (readParts.HasFlag((Enum)GdsBookingPartEnum.PassengerNameRecord) && reply.pnrHeaderTag != null &&
-          reply.pnrHeaderTag.Any<StatusDetailsType_311686C1>(
-            (Func<StatusDetailsType_311686C1, bool>)(x => x.indicator == "TST")))
+      FillDataResult fillResult = new FillDataResult(book);
+      if (readParts.HasFlag(GdsBookingPartEnum.PassengerNameRecord) && reply.pnrHeaderTag != null &&
+          reply.pnrHeaderTag.Any(
+            x => x.indicator == "TST"))
       {
         if (!disableRealGdsAccess && tstReply == null)
           tstReply = await session.DisplayTstAsync(context, ct).ConfigureAwait(false);
@@ -279,43 +273,43 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         }
         else
         {
-          context["GdsBookResponseExt"] = (object)tstReply;
+          context["GdsBookResponseExt"] = tstReply;
           // For error 2090, every stored quote except "--" tattoos is marked SegmentCollapse and
           // no TST data is applied.
           if (tstReply.errorGroup?.errorOrWarningCodeDetails?.errorDetails?.errorCode == "2090")
           {
             session.IsStatefull = oldUseStateful;
             GdsFixedPQ[] fixedPricingQuotes = book.GetPQs(context, false);
-            if (((IEnumerable<GdsFixedPQ>)fixedPricingQuotes).Any<GdsFixedPQ>())
+            if (fixedPricingQuotes.Any())
             {
-              foreach (GdsFixedPQ pricingQuote in ((IEnumerable<GdsFixedPQ>)fixedPricingQuotes).Where<GdsFixedPQ>(
-                         (Func<GdsFixedPQ, bool>)(p => ((EVDEFEN.Travel.DataFabric.GdsPQ)p).Tattoo != "--")))
+              foreach (GdsFixedPQ pricingQuote in fixedPricingQuotes.Where(
+                         p => p.Tattoo != "--"))
               {
                 pricingQuote.Status = GdsPQStatusEnum.SegmentCollapse;
               }
 
-              book.SetPQs(context, (IEnumerable<GdsFixedPQ>)fixedPricingQuotes, false);
+              book.SetPQs(context, fixedPricingQuotes, false);
             }
 
-            fillResult = new FillDataResult((IPersistentObject)book);
+            fillResult = new FillDataResult(book);
           }
           else
           {
             if (ReplyProcessor.SetPqsFromTst(context, book, reply, tstReply,
                   bookCommissions,
                   await session.GetCurrentPlaceAsync(context, ct)))
-              fillResult = new FillDataResult((IPersistentObject)book);
+              fillResult = new FillDataResult(book);
             // A null result counts as no matched quotes. Stored quotes with the "--" tattoo are
             // then dropped, so only matched ones persist.
             GdsFixedPQ[] matchedQuotes =
               await ReplyProcessor.FillFareBaggageAsync(context, book, ct).ConfigureAwait(false) ??
               Array.Empty<GdsFixedPQ>();
             GdsFixedPQ[] unmatchedQuotes = book.GetPQs(context, false);
-            if (((IEnumerable<GdsFixedPQ>)unmatchedQuotes).Any<GdsFixedPQ>(
-                  (Func<GdsFixedPQ, bool>)(p => p.Tattoo == "--")))
+            if (unmatchedQuotes.Any(
+                  p => p.Tattoo == "--"))
               book.SetPQs(context,
-                ((IEnumerable<GdsFixedPQ>)unmatchedQuotes).Where<GdsFixedPQ>(
-                  (Func<GdsFixedPQ, bool>)(p => p.Tattoo != "--")), false);
+                unmatchedQuotes.Where(
+                  p => p.Tattoo != "--"), false);
             Command_CrypticTqtFunction tqtCommand = new Command_CrypticTqtFunction(session);
             // Only quotes without a creation command are filled. The caller's map keyed by tattoo
             // is tried first, then a cryptic TQT read, and the read only runs while the session is
@@ -325,7 +319,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
               GdsFixedPQ currentQuote = matchedQuotes[quoteIndex];
               if (!string.IsNullOrWhiteSpace(currentQuote.CreationCommand))
                 continue;
-              string commandText = (string)null;
+              string commandText = null;
               string parsedText;
               if (tstCreationCommands != null && currentQuote.Tattoo != null &&
                   tstCreationCommands.TryGetValue(currentQuote.Tattoo, out parsedText))
@@ -334,7 +328,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
               {
                 Command_CrypticTqtFunction.ParseResult parseResult = currentQuote.Tattoo != null
                   ? await tqtCommand.ReadTstCreationCommandAsync(context, currentQuote.Tattoo, ct).ConfigureAwait(false)
-                  : (Command_CrypticTqtFunction.ParseResult)null;
+                  : null;
                 commandText = parseResult?.CreationCommand;
                 // The creation time is replaced only when the calendar day differs, so a more
                 // precise stored time on the same day is kept.
@@ -354,15 +348,15 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     // unset.
                     if (string.IsNullOrWhiteSpace(pax.PaxIndexCryptic))
                     {
-                      string ticketNumber = pax.PrintName == null
-                        ? (string)null
-                        : ((IEnumerable<string>)parseResult.Paxes).FirstOrDefault<string>(
-                          (Func<string, bool>)(s => s.StartsWith(pax.PrintName)));
-                      if (ticketNumber != null)
+                      string paxEntry = pax.PrintName == null
+                        ? null
+                        : parseResult.Paxes.FirstOrDefault(
+                          s => s.StartsWith(pax.PrintName));
+                      if (paxEntry != null)
                       {
-                        int ticketIndex = ticketNumber.IndexOf('.');
-                        if (ticketIndex > 0)
-                          pax.PaxIndexCryptic = ticketNumber.Substring(0, ticketIndex);
+                        int dotIndex = paxEntry.IndexOf('.');
+                        if (dotIndex > 0)
+                          pax.PaxIndexCryptic = paxEntry.Substring(0, dotIndex);
                       }
                     }
                   }
@@ -382,9 +376,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
             // Mini rules are fetched once for all TSTs, and only when the caller supplied none and
             // some matched quote still lacks penalties.
             if (miniRulesReply == null && !disableRealGdsAccess &&
-                ((IEnumerable<GdsFixedPQ>)matchedQuotes).Any<GdsFixedPQ>(
-                  (Func<GdsFixedPQ, bool>)(x =>
-                    x.Penalties == null || x.Penalties.Length == 0)))
+                matchedQuotes.Any(
+                  x =>
+                    x.Penalties == null || x.Penalties.Length == 0))
               miniRulesReply =
                 await session.GetMiniRulesForAllTstAsync(context, ct).ConfigureAwait(false);
             if (miniRulesReply != null)
@@ -397,10 +391,10 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
       {
         // History is reread only for SSR or frequent-flyer reads, and only when forced or when the
         // stored history version differs from the current PNR version.
-        if ((readParts.HasFlag((Enum)GdsBookingPartEnum.Ssr) ||
-             readParts.HasFlag((Enum)GdsBookingPartEnum.FrequentFlyer)) &&
+        if ((readParts.HasFlag(GdsBookingPartEnum.Ssr) ||
+             readParts.HasFlag(GdsBookingPartEnum.FrequentFlyer)) &&
             itineraryHistoryReply == null && !disableRealGdsAccess &&
-            (readParts.HasFlag((Enum)GdsBookingPartEnum.ForceReadItineraryHistory) ||
+            (readParts.HasFlag(GdsBookingPartEnum.ForceReadItineraryHistory) ||
              book.ItineraryHistory?.PnrVersion == null ||
              book.VersionNumber != book.ItineraryHistory.PnrVersion))
         {
@@ -431,27 +425,27 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         }
         catch (Exception caughtException)
         {
-          logger3.Warning(caughtException, "SearchTicketsInHistoryAsync");
+          logger.Warning(caughtException, "SearchTicketsInHistoryAsync");
         }
       }
       catch (NoBookingException noBookingException)
       {
-        logger3.Warning((Exception)noBookingException, "Amadeus history NoBookingException exception");
+        logger.Warning(noBookingException, "Amadeus history NoBookingException exception");
       }
 
       try
       {
-        if (readParts.HasFlag((Enum)GdsBookingPartEnum.Ssr))
+        if (readParts.HasFlag(GdsBookingPartEnum.Ssr))
         {
           // Only tickets whose issue time is unknown are kept: no issue date, or an issue date at
           // exactly midnight. Refunded ("RFND") tickets with no refund date are also kept.
           GdsTicketTiny[] ticketsSnapshot = (await book.GetTicketsAsync(context, ct, false).ConfigureAwait(false))
-            .Where<GdsTicketTiny>((Func<GdsTicketTiny, bool>)(t =>
+            .Where(t =>
             {
               if (t.Issued.HasValue && !(t.Issued.Value.TimeOfDay == TimeSpan.Zero))
                 return t.StatusString == "RFND" && !t.Refunded.HasValue;
               return true;
-            })).ToArray<GdsTicketTiny>();
+            }).ToArray();
           if (ticketsSnapshot.Length != 0)
           {
             try
@@ -461,31 +455,31 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 faInfo = await session.GetFaHistoryAsync(context, book, ct).ConfigureAwait(false);
               if (faInfo != null)
                 ReplyProcessor.UpdateTicketsDates(
-                  (IList<GdsTicketTiny>)ticketsSnapshot, faInfo);
+                  ticketsSnapshot, faInfo);
             }
             catch (OperationCanceledException)
             {
             }
             catch (Exception pendingError)
             {
-              logger3.Warning(pendingError, "Ticket issue time detection");
+              logger.Warning(pendingError, "Ticket issue time detection");
             }
           }
         }
       }
       catch (NoBookingException pendingNoBookingError)
       {
-        logger3.Warning((Exception)pendingNoBookingError, "Amadeus history NoBookingException exception");
+        logger.Warning(pendingNoBookingError, "Amadeus history NoBookingException exception");
       }
 
       // Split history is read only while some split source still lacks SplitBy, either the parent
       // PNR or any split fact.
       if (!disableRealGdsAccess &&
-          (readParts.HasFlag((Enum)GdsBookingPartEnum.PassengerNameRecord) ||
-           readParts.HasFlag((Enum)GdsBookingPartEnum.Ssr)) &&
+          (readParts.HasFlag(GdsBookingPartEnum.PassengerNameRecord) ||
+           readParts.HasFlag(GdsBookingPartEnum.Ssr)) &&
           ((!string.IsNullOrWhiteSpace(book.SplitFromPnr) && string.IsNullOrWhiteSpace(book.SplitBy)) ||
-           book.SplitFacts.Any<SplitFact>(
-             (Func<SplitFact, bool>)(x => string.IsNullOrWhiteSpace(x.SplitBy)))))
+           book.SplitFacts.Any(
+             x => string.IsNullOrWhiteSpace(x.SplitBy))))
       {
         try
         {
@@ -516,9 +510,9 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     // at exactly midnight is replaced from the history.
                     if (!book.SplitDate.HasValue || book.SplitDate.Value.TimeOfDay == TimeSpan.Zero)
                     {
-                      string matchedPnr = pnrMatch.Groups["date"].Value;
-                      string remainder = pnrMatch.Groups["time"].Value;
-                      book.SplitDate = new DateTime?(AmadeusDateHelper.GetDateTime(matchedPnr, remainder,
+                      string dateText = pnrMatch.Groups["date"].Value;
+                      string timeText = pnrMatch.Groups["time"].Value;
+                      book.SplitDate = new DateTime?(AmadeusDateHelper.GetDateTime(dateText, timeText,
                         book.BookDateUtc));
                     }
 
@@ -527,13 +521,13 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                   }
                   else
                     Log.ForContext<ReplyProcessor>()
-                      .Error<string>("Cannot parse action Z text \"{Text}\"", pnrSearchText);
+                      .Error("Cannot parse action Z text \"{Text}\"", pnrSearchText);
                 }
               }
             }
 
-            foreach (SplitFact splitFact in book.SplitFacts.Where<SplitFact>(
-                       (Func<SplitFact, bool>)(x => string.IsNullOrWhiteSpace(x.SplitBy))))
+            foreach (SplitFact splitFact in book.SplitFacts.Where(
+                       x => string.IsNullOrWhiteSpace(x.SplitBy)))
             {
               decimal? recordNumber = displayHistoryReply.pnrHistory
                 .Select(x => x.pnrHistoryData).FirstOrDefault<PNR_DisplayHistoryReplyPnrHistoryPnrHistoryData>
@@ -561,23 +555,23 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                 }
                 else
                   Log.ForContext<ReplyProcessor>()
-                    .Error<string>("Cannot parse action Z text \"{Text}\"", splitPnr);
+                    .Error("Cannot parse action Z text \"{Text}\"", splitPnr);
               }
             }
           }
         }
         catch (Exception splitException)
         {
-          logger3.Warning(splitException, "Amadeus split history exception");
+          logger.Warning(splitException, "Amadeus split history exception");
         }
       }
       // Restored before the TSM read, which therefore runs with the caller's original mode.
       session.IsStatefull = oldUseStateful;
       // Fetched replies replace any the caller passed, and the fetch only happens when the header
       // shows a TSM tag.
-      if (readParts.HasFlag((Enum)GdsBookingPartEnum.Ticketable) && reply.pnrHeaderTag != null &&
-          reply.pnrHeaderTag.Any<StatusDetailsType_311686C1>(
-            (Func<StatusDetailsType_311686C1, bool>)(x => x.indicator == "TSM")) && !disableRealGdsAccess)
+      if (readParts.HasFlag(GdsBookingPartEnum.Ticketable) && reply.pnrHeaderTag != null &&
+          reply.pnrHeaderTag.Any(
+            x => x.indicator == "TSM") && !disableRealGdsAccess)
       {
         tsmReplies =
           await session.GetTsmRepliesAsync(context, book, ct).ConfigureAwait(false);
@@ -586,7 +580,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
       if (tsmReplies != null && tsmReplies.Length != 0)
         await ReplyProcessor.ProcessTsmRepliesAsync(context, book, tsmReplies, ct).ConfigureAwait(false);
       session.AfterBookingRead(context, book);
-      logger3.Debug("Finish for booking {Pnr}: {Result}", book.PNR, fillResult);
+      logger.Debug("Finish for booking {Pnr}: {Result}", book.PNR, fillResult);
       // Reports readParts as widened above, not the caller's original flags.
       session.ProcessedBookingParts(readParts);
       return fillResult;

@@ -359,8 +359,8 @@ public class FlightSegmentGroup
       return Equals(valuesObj);
     }
 
-    if (obj is FlightSegmentDescriptor[] obj2) {
-      return Equals(obj2);
+    if (obj is FlightSegmentDescriptor[] descriptorsObj) {
+      return Equals(descriptorsObj);
     }
 
     return false;

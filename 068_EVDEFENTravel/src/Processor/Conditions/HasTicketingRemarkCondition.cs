@@ -53,7 +53,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
           char[] splitters = StringExtender.MultiLineSplitters;
           // RemoveEmptyEntries drops blank lines, so "A\r\n\r\nB" becomes two patterns, "A" and
           // "B". Lines that hold only spaces are kept as patterns.
-          List<string> list = ((IEnumerable<string>)value.Split(splitters, StringSplitOptions.RemoveEmptyEntries)).ToList<string>();
+          List<string> list = value.Split(splitters, StringSplitOptions.RemoveEmptyEntries).ToList();
           TextList = list;
         }
       }
@@ -294,7 +294,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
 				else
 				{
 					char[] multiLineSplitters = StringExtender.MultiLineSplitters;
-					List<string> list = ((IEnumerable<string>)value.Split(multiLineSplitters, StringSplitOptions.RemoveEmptyEntries)).ToList<string>();
+					List<string> list = value.Split(multiLineSplitters, StringSplitOptions.RemoveEmptyEntries).ToList();
 					TextList = list;
 				}
 			}

@@ -228,14 +228,14 @@ public partial class DbHelperPostgree : IDbHelper
 
     public Type GetClrType(string dataType, bool nullable)
     {
-        var darr = nullable ? ClrTypesMapNullable : ClrTypesMap;
+        var typesMap = nullable ? ClrTypesMapNullable : ClrTypesMap;
         // The first key that is a prefix of dataType wins. "timestamp with time zone" therefore
         // matches "timestamp", and "double precision" matches its own key. A name with no matching
         // key returns object, which PostgresqlDbTypeName then writes as jsonb.
-        foreach (var key in darr.Keys)
+        foreach (var key in typesMap.Keys)
         {
             if (dataType.StartsWith(key))
-                return darr[key];
+                return typesMap[key];
         }
 
         return typeof(object);
@@ -275,7 +275,7 @@ public partial class DbHelperPostgree : IDbHelper
 
         // Tables are sorted by ordinal name, so the order of the result does not depend on what
         // GetSchemaAsync returns.
-        tableNames.Sort((tuple1, tulple2) => String.CompareOrdinal(tuple1.TableName, tulple2.TableName));
+        tableNames.Sort((tuple1, tuple2) => String.CompareOrdinal(tuple1.TableName, tuple2.TableName));
 
         var tables = new List<DbTableSchema>();
         foreach (var tableInfo in tableNames)

@@ -54,9 +54,9 @@ public class VerifiedTicketsVisualizer
 		{
 			cat16RefundPossibility = RefundPossibilityEnum.FullRefund;
 		}
-		else if (result.Refundable?.Details?.TicketFareRule?.Refund is Refund result2)
+		else if (result.Refundable?.Details?.TicketFareRule?.Refund is Refund refundRule)
 		{
-			if (result2.Penalty is PenaltyAmount fixpt)
+			if (refundRule.Penalty is PenaltyAmount fixpt)
 			{
 				cat16RefundPossibility = RefundPossibilityEnum.RefundWithPenalty;
 				// Several penalty amounts are listed comma-separated, for example two currencies
@@ -64,19 +64,19 @@ public class VerifiedTicketsVisualizer
 				cat16Penalty = string.Join(", ", fixpt.Values.Select(x => x.ToMoneyString(MoneyStyles.Coma)));
 				if (fixpt.OneWayDeduction) cat16Penalty += " and one-way fare deduction";
 			}
-			else if (result2.Penalty is PenaltyPercent penalty)
+			else if (refundRule.Penalty is PenaltyPercent penalty)
 			{
 				cat16RefundPossibility = RefundPossibilityEnum.RefundWithPenalty;
 				// One decimal with an invariant culture, so a 25 percent penalty prints as "25.0%"
 				// regardless of server locale.
 				cat16Penalty = penalty.Percent.ToString("F1", CultureInfo.InvariantCulture) + @"%";
 			}
-			else if (result2.Penalty is PenaltyAmountAndPercent penaltyComplex)
+			else if (refundRule.Penalty is PenaltyAmountAndPercent penaltyComplex)
 			{
 				cat16RefundPossibility = RefundPossibilityEnum.RefundWithPenalty;
 				cat16Penalty = $"{string.Join(", ", penaltyComplex.Values.Select(x => x.ToMoneyString(MoneyStyles.Coma)))} or {penaltyComplex.Percent.ToString("F1", CultureInfo.InvariantCulture)}% [{penaltyComplex.Choose.ToHumanString()}]";
 			}
-			else if ((result2.ReturnBaseFare == null || result2.ReturnBaseFare.IsZero) && (!result.TaxTotal?.IsZero) == true)
+			else if ((refundRule.ReturnBaseFare == null || refundRule.ReturnBaseFare.IsZero) && (!result.TaxTotal?.IsZero) == true)
 				cat16RefundPossibility = RefundPossibilityEnum.TaxRefund;
 			else cat16RefundPossibility = RefundPossibilityEnum.UnreliableResult;
 		}
