@@ -191,7 +191,7 @@ public partial class DbBackend : BackendBase
                     if (sw.IsRunning) sw.Stop();
                     // 10000 ms is the ten-second threshold. Slow statements are logged with their
                     // SQL and parameter values whether they finished or threw.
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                     {
                         Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText,
@@ -310,7 +310,7 @@ INSERT INTO {map.TableName} ({string.Join(",", withValue.Select(i => DbReservedW
             finally
             {
                 if (sw.IsRunning) sw.Stop();
-                if (sw.ElapsedMilliseconds > 10000)
+                if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                 {
                     Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}", sw.ElapsedMilliseconds, cmd.CommandText, string.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
                 }

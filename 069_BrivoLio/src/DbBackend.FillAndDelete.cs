@@ -88,7 +88,7 @@ namespace BrivoLio
                         sw.Stop();
                     // Statements slower than 10000 ms are logged as Fatal with their SQL text and
                     // parameter values. For example, 12000 ms is logged and 9000 ms is not.
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                     {
                         Logger.Fatal("Long async execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, fillCmd.CommandText, string.Join("\r\n", fillCmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
@@ -302,7 +302,7 @@ namespace BrivoLio
                 // the count query returns.
                 if (count != null && !object.ReferenceEquals(count, DBNull.Value))
                     result = Convert.ToInt64(count);
-                if (sw.ElapsedMilliseconds > 10000)
+                if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                     Logger.Fatal("Long async execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                         sw.ElapsedMilliseconds, cmd.CommandText, string.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
 
@@ -605,7 +605,7 @@ namespace BrivoLio
                     var sw = Stopwatch.StartNew();
                     var count = cmd.ExecuteNonQuery();
                     sw.Stop();
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                         Logger.Fatal("Long async execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText, string.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
                     // For example, 0 affected rows gives false and 1 gives true.
@@ -644,7 +644,7 @@ namespace BrivoLio
                     var sw = Stopwatch.StartNew();
                     var count = await cmd.ExecuteNonQueryAsync(ct).ConfigureAwait(false);
                     sw.Stop();
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                         Logger.Fatal("Long async execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText, string.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
                     return count != 0;
@@ -682,7 +682,7 @@ namespace BrivoLio
                     var sw = Stopwatch.StartNew();
                     var count = cmd.ExecuteNonQuery();
                     sw.Stop();
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                         Logger.Fatal("Long async execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText, string.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
                     return count != 0;
@@ -715,7 +715,7 @@ namespace BrivoLio
                     var sw = Stopwatch.StartNew();
                     var count =await cmd.ExecuteNonQueryAsync(ct).ConfigureAwait(false);
                     sw.Stop();
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                         Logger.Fatal("Long async execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText, string.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
                     return count != 0;
@@ -822,7 +822,7 @@ namespace BrivoLio
                     // reading throws.
                     if(sw.IsRunning)
                         sw.Stop();
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                         Logger.Fatal("Long async execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText, string.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
                 }

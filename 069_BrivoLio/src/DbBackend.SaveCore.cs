@@ -142,7 +142,7 @@ namespace BrivoLio
                             // than 10000 ms is still logged with its SQL and parameter values.
                             if (sw2.IsRunning)
                                 sw2.Stop();
-                            if (sw2.ElapsedMilliseconds > 10000)
+                            if (sw2.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                             {
                                 Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}", sw2.ElapsedMilliseconds, cmd.CommandText,
                                     String.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
@@ -216,7 +216,7 @@ namespace BrivoLio
                         {
                             if (sw.IsRunning)
                                 sw.Stop();
-                            if (sw.ElapsedMilliseconds > 10000)
+                            if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                             {
                                 Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}", sw.ElapsedMilliseconds, cmd.CommandText,
                                     String.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
@@ -367,7 +367,7 @@ INSERT INTO {map.TableName} ({string.Join(",", membermapsToInsert.Select(i => Db
                     {
                         if (sw.IsRunning)
                             sw.Stop();
-                        if (sw.ElapsedMilliseconds > 10000)
+                        if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                         {
                             Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}", sw.ElapsedMilliseconds, cmd.CommandText,
                                 String.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
@@ -435,7 +435,7 @@ INSERT INTO {map.TableName} ({string.Join(",", membermapsToInsert.Select(i => Db
                 {
                     if (sw2.IsRunning)
                         sw2.Stop();
-                    if (sw2.ElapsedMilliseconds > 10000)
+                    if (sw2.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                     {
                         Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}", sw2.ElapsedMilliseconds, cmd.CommandText,
                             String.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
@@ -519,7 +519,7 @@ INSERT INTO {map.TableName} ({string.Join(",", membermapsToInsert.Select(i => Db
                     {
                         if (sw2.IsRunning)
                             sw2.Stop();
-                        if (sw2.ElapsedMilliseconds > 10000)
+                        if (sw2.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                         {
                             // Only the UPDATE text and its parameters are logged, although the
                             // timed span also covers the SELECT.

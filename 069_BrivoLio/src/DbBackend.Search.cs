@@ -194,7 +194,7 @@ namespace BrivoLio
 
                     // A statement that takes more than 10000 ms to return its first row is logged
                     // at Fatal with its SQL and parameter values, so it can be reproduced.
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                     {
                         Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText,
@@ -258,7 +258,7 @@ namespace BrivoLio
 
                     if (sw.IsRunning) sw.Stop();
 
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                     {
                         Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText,
@@ -632,7 +632,7 @@ namespace BrivoLio
                     }
 
                     if (sw.IsRunning) sw.Stop();
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                     {
                         Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText,
@@ -694,7 +694,7 @@ namespace BrivoLio
                     }
 
                     if (sw.IsRunning) sw.Stop();
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                     {
                         Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}",
                             sw.ElapsedMilliseconds, cmd.CommandText, 

@@ -52,7 +52,7 @@ namespace BrivoLio
                     if (sw.IsRunning) sw.Stop();
                     // Any read slower than 10 s, such as 12000 ms, is logged as Fatal with its SQL
                     // text and every parameter value, even when it found no row or threw.
-                    if (sw.ElapsedMilliseconds > 10000)
+                    if (sw.ElapsedMilliseconds > SqlLongExecutionThresholdMilliseconds)
                         Logger.Fatal("Long execution ({ElapsedMs}ms) of SQL statement:\r\n{Sql}\r\nParameters:\r\n{Parameters}", sw.ElapsedMilliseconds, cmd.CommandText, string.Join("\r\n", cmd.Parameters.OfType<DbParameter>().Select(p => $"{p.ParameterName}={p.Value}")));
                 }
             }

@@ -361,7 +361,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric
                                 // are present the final value is PUBLISHED, not the combined
                                 // value. Across several matches, the last match that has a group
                                 // wins.
-                                if (ft.Groups["private"].Success && ft.Groups["published"].Success) gdsTicket.FareType = (FareTypeEnum)0xFFFF;
+                                if (ft.Groups["private"].Success && ft.Groups["published"].Success) gdsTicket.FareType = FareTypeEnum.Any;
                                 if (ft.Groups["private"].Success) gdsTicket.FareType = FareTypeEnum.PRIVATE;
                                 if (ft.Groups["published"].Success) gdsTicket.FareType = FareTypeEnum.PUBLISHED;
                             }

@@ -5,7 +5,7 @@ namespace EVDEFEN.Travel.Amadeus.History
     /// </summary>
     public class HistoryItemMergedItineraryHistory : EVDEFEN.Processor.History.HistoryItemBase
     {
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = (BrivoLio.History.WorkHistoryItemClassEnum)255;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
         /// <summary>
         /// The constructor and Record share Id and ItemClass, so recorded events and this display
         /// type stay paired.

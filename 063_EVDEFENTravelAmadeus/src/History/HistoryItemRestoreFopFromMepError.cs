@@ -5,7 +5,7 @@ namespace EVDEFEN.Travel.Amadeus.History
         /// <summary>
         /// This entry uses item class 10, unlike the other two, which use 255.
         /// </summary>
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = (BrivoLio.History.WorkHistoryItemClassEnum)10;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Warning;
         private const int Id = 13004;
 
         public HistoryItemRestoreFopFromMepError() : base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)

@@ -7,7 +7,7 @@ namespace EVDEFEN.Travel.Amadeus.History
         /// <summary>
         /// This is the same item class as the merged-itinerary entry; only Id distinguishes them.
         /// </summary>
-        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = (BrivoLio.History.WorkHistoryItemClassEnum)255;
+        private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
         private const int Id = 13006;
 
         public HistoryItemRestoredCrypticAnswer() : base(Id, ItemClass, BrivoLio.History.SpecialIndicatorEnum.None)

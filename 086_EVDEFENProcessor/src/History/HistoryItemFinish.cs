@@ -16,7 +16,7 @@ public class HistoryItemFinish : HistoryItemBase
     #region Static
 
     private const int Id = 1042;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public static void Record(DataContext context, string source)
     {

@@ -23,7 +23,7 @@ public class HistoryItemFirstRun : HistoryItemBase
     #region Static
 
     private const int Id = 1068;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public static void Record(DataContext context, string pnr, string backofficeId)
     {

@@ -106,7 +106,7 @@ public sealed class ChatController : BaseApiController
         var (responseChatEntry, chatId, workSessionId) = await _chatService
 			.StartAsync(chatEntry, CurrentUserName, ct).ConfigureAwait(false);
         
-        var response = new ChatResponse(responseChatEntry, 0, chatId, workSessionId);
+        var response = new ChatResponse(responseChatEntry, UndefinedMessageId, chatId, workSessionId);
 		return Ok(response);
 	}
 
@@ -342,7 +342,7 @@ public sealed class ChatController : BaseApiController
 			Gds = gds
 		}, FormResult.Pending);
 
-        return new ChatResponse(chatEntry, 0, Guid.Empty, Guid.Empty);
+        return new ChatResponse(chatEntry, UndefinedMessageId, Guid.Empty, Guid.Empty);
 	}
 
 	/// <summary>

@@ -53,7 +53,7 @@ namespace EVDEFEN.SkyDesk.Chat.Commands.Processors
         {
             // Both Error and Rejected end the command with an error entry. ErrorInfo is appended
             // only when it has non-whitespace text.
-            RC check=new RC((TesterOptionsEnum)13,null,null,false,false,false);
+            RC check=new RC(TesterOptionsEnum.BaseCheck,null,null,false,false,false);
 
             var checkAnswer=await check.DoAsync(dataContext,workContext,null,ct).ConfigureAwait(continueOnCapturedContext: false);
             if(checkAnswer.ActionResult.State==ActionStateEnum.Error || checkAnswer.ActionResult.State==ActionStateEnum.Rejected)

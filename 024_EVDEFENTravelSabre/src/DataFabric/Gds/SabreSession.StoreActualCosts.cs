@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds;
 
 public partial class SabreSession : GdsSessionOptimization, IGdsSessionCaching<TravelItineraryReadRS>
 {
-    private const GdsPQ.DisplayFlags EvaluationDisplayFlags = (GdsPQ.DisplayFlags)268451839;
+    private const GdsPQ.DisplayFlags EvaluationDisplayFlags = GdsPQ.DisplayFlags.All;
 
     /// <summary>
     /// Returns null on success, otherwise all collected error texts joined by CRLF.

@@ -772,7 +772,7 @@ public partial class AmadeusSession
                                                                          pq.FareBasises[0] == p.FareBasises?[0]);
                     pq.AlternativeTotal = updatedEval?.Total;
                     await pq.SaveAsync(context, pq.EditMode, ct).ConfigureAwait(false);
-                    Log.ForContext<AmadeusSession>().Debug("Update TST with alternative total:\n{Tst}", pq.Display((EVDEFEN.Travel.DataFabric.GdsPQ.DisplayFlags)268447139));
+                    Log.ForContext<AmadeusSession>().Debug("Update TST with alternative total:\n{Tst}", pq.Display(EVDEFEN.Travel.DataFabric.GdsPQ.DisplayFlags.Brief));
                 }
 
             // The new total is passed for both amounts. The time comes from the last real commit.

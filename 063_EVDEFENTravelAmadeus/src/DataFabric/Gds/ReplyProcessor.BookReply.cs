@@ -130,7 +130,7 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
       session.IsStatefull = oldUseStateful ||
                                 (readParts &
                                  (GdsBookingPartEnum.PassengerNameRecord | GdsBookingPartEnum.Ssr |
-                                  GdsBookingPartEnum.FrequentFlyer | GdsBookingPartEnum.Ticketable)) != (GdsBookingPartEnum)0;
+                                  GdsBookingPartEnum.FrequentFlyer | GdsBookingPartEnum.Ticketable)) != GdsBookingPartEnum.None;
 
       if (!session.IsStatefull)
       {

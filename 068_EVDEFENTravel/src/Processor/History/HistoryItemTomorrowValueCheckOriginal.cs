@@ -25,7 +25,7 @@ public class HistoryItemTomorrowValueCheckOriginal: HistoryItemConditionBase
 
   private const int Id = 5337;
   
-  private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
   /// <summary>
   /// Entries written before Orig/Tmr existed carry only the obsolete GdsPQ arrays, so readers must

@@ -23,7 +23,7 @@ public class HistoryItemTomorrowValueCheckPax: HistoryItemConditionBase
   }
 
   private const int Id = 5380;
-  private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+  private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
   public new class Data: DataBase
   {

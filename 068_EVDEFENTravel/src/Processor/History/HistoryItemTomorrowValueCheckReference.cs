@@ -46,7 +46,7 @@ public class HistoryItemTomorrowValueCheckReference : HistoryItemConditionBase
 	}
 
 	public HistoryItemTomorrowValueCheckReference()
-		: base(5395, WorkHistoryItemClassEnum.Trace)
+		: base(Id, WorkHistoryItemClassEnum.Trace)
 	{
 	}
 
@@ -78,7 +78,7 @@ public class HistoryItemTomorrowValueCheckReference : HistoryItemConditionBase
 			}
 		}
 
-		await FastRecordAsync(context, 5395, WorkHistoryItemClassEnum.Trace, null, new Data
+		await FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Trace, null, new Data
 		{
 			ConditionId = condition.Id,
 			Gds = book.GdsType,

@@ -21,7 +21,7 @@ public class HistoryItemTomorrowValueError : HistoryItemBase
 	}
 
 	public HistoryItemTomorrowValueError()
-		: base(5094, WorkHistoryItemClassEnum.Trace)
+		: base(Id, WorkHistoryItemClassEnum.Trace)
 	{
 	}
 
@@ -31,7 +31,7 @@ public class HistoryItemTomorrowValueError : HistoryItemBase
 		{
 			Error = error
 		};
-		FastRecord(context, 5094, WorkHistoryItemClassEnum.Trace, gdsSession, data);
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Trace, gdsSession, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -21,7 +21,7 @@ public class HistoryItemTomorrowValueNoData : HistoryItemConditionBase
 	}
 
 	public HistoryItemTomorrowValueNoData()
-		: base(5059, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -31,7 +31,7 @@ public class HistoryItemTomorrowValueNoData : HistoryItemConditionBase
 		{
 			ConditionId = condition.Id
 		};
-		FastRecord(context, 5059, WorkHistoryItemClassEnum.Info, null, data);
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Info, null, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

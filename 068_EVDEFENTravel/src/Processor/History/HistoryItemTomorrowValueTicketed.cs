@@ -21,7 +21,7 @@ public class HistoryItemTomorrowValueTicketed : HistoryItemConditionBase
 	}
 
 	public HistoryItemTomorrowValueTicketed()
-		: base(5056, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -31,7 +31,7 @@ public class HistoryItemTomorrowValueTicketed : HistoryItemConditionBase
 		{
 			ConditionId = condition.Id
 		};
-		FastRecord(context, 5056, WorkHistoryItemClassEnum.Info, null, data);
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Info, null, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

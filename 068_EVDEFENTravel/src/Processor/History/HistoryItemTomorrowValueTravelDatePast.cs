@@ -21,7 +21,7 @@ public class HistoryItemTomorrowValueTravelDatePast : HistoryItemConditionBase
 	}
 
 	public HistoryItemTomorrowValueTravelDatePast()
-		: base(5057, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -32,7 +32,7 @@ public class HistoryItemTomorrowValueTravelDatePast : HistoryItemConditionBase
 			ConditionId = condition.Id,
 			TravelDate = travelDate
 		};
-		FastRecord(context, 5057, WorkHistoryItemClassEnum.Info, null, data);
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Info, null, data);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -23,7 +23,7 @@ public class HistoryItemVariableSourceWarning : HistoryItemConditionBase
 	}
 
 	public HistoryItemVariableSourceWarning()
-		: base(5507, WorkHistoryItemClassEnum.Warning)
+		: base(Id, WorkHistoryItemClassEnum.Warning)
 	{
 	}
 
@@ -34,7 +34,7 @@ public class HistoryItemVariableSourceWarning : HistoryItemConditionBase
 			Name = variableSource?.ParentVariableName,
 			Description = description
 		};
-		FastRecord(context, 5507, WorkHistoryItemClassEnum.Warning, null, data);
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Warning, null, data);
 	}
 
 	public static Task RecordAsync(DataContext context, IVariableSource variableSource, string description, CancellationToken ct)
@@ -44,7 +44,7 @@ public class HistoryItemVariableSourceWarning : HistoryItemConditionBase
 			Name = variableSource?.ParentVariableName,
 			Description = description
 		};
-		return FastRecordAsync(context, 5507, WorkHistoryItemClassEnum.Warning, (WebLogBase.IExternalSessionDescriptor)null, data, ct);
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Warning, (WebLogBase.IExternalSessionDescriptor)null, data, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -31,7 +31,7 @@ public class HistoryItemWrongQueue : HistoryItemBase
 	}
 
 	public HistoryItemWrongQueue()
-		: base(1058, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -51,7 +51,7 @@ public class HistoryItemWrongQueue : HistoryItemBase
 		};
 		// Unlike the other items, this uses Record rather than FastRecord and returns the created
 		// event to the caller.
-		return Record(context, 1058, WorkHistoryItemClassEnum.Info, null, data);
+		return Record(context, Id, WorkHistoryItemClassEnum.Info, null, data);
 	}
 
 	public static async Task<HistoryEvent> RecordAsync(DataContext context, SchemeInstance instance, string queueNumber, CancellationToken ct)
@@ -70,7 +70,7 @@ public class HistoryItemWrongQueue : HistoryItemBase
 		};
 		// Unlike the other items, this uses Record rather than FastRecord and returns the created
 		// event to the caller.
-		return await RecordAsync(context, 1058, WorkHistoryItemClassEnum.Info, null, data, ct);
+		return await RecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, data, ct);
 	}
 
 	public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -172,7 +172,7 @@ namespace EVDEFEN.Travel.Services.TicketSchemeInstances
 			if (filter.IATA.IsNotEmpty())
 			{
 				var iataLowCased = filter.IATA.Trim().ToLower().Replace("'", "''");
-				if (iataLowCased.Length == 8)
+				if (iataLowCased.Length == TICKET_IATA_NUMBER_LENGTH)
 					conditionList.Add("lower(doc.Iata) = '{0}'".InvariantFormatWith(iataLowCased));
 				else
 					conditionList.Add("lower(doc.Iata) like '%{0}%'".InvariantFormatWith(iataLowCased));

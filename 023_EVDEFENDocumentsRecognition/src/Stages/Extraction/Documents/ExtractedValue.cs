@@ -57,7 +57,7 @@ namespace EVDEFEN.Documents.Recognition.Stages.Extraction.Documents
             Weight = weight;
         }
 
-        public static implicit operator ExtractedValue(string value) => string.IsNullOrWhiteSpace(value) ? new ExtractedValue() : new ExtractedValue(value, 0.5M);
+        public static implicit operator ExtractedValue(string value) => string.IsNullOrWhiteSpace(value) ? new ExtractedValue() : new ExtractedValue(value, DefaultWeight);
 
         public virtual void Normalize()
         {

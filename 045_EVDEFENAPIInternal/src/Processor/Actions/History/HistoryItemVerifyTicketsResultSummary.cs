@@ -23,13 +23,13 @@ public class HistoryItemVerifyTicketsResultSummary : HistoryItemBase
     }
 
     public HistoryItemVerifyTicketsResultSummary()
-        : base(14010, WorkHistoryItemClassEnum.Info)
+        : base(Id, WorkHistoryItemClassEnum.Info)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, VerifiedTickets[] verifiedTickets)
     {
-        FastRecord(context, 14010, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
         {
             TicketsSummary = VerifiedTicketsSummaryVisualizer.Create(verifiedTickets)
         });

@@ -34,13 +34,13 @@ public class HistoryItemVerifyTicketsRuleNotProcessed : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemVerifyTicketsRuleNotProcessed()
-        : base(14008, WorkHistoryItemClassEnum.Debug)
+        : base(Id, WorkHistoryItemClassEnum.Debug)
     {
     }
 
     public static HistoryEvent Record(DataContext context, GdsSession gdsSession, VerifiedTickets[] withRulesProblem)
     {
-        return Record(context, 14008, WorkHistoryItemClassEnum.Debug, gdsSession, new Data
+        return Record(context, Id, WorkHistoryItemClassEnum.Debug, gdsSession, new Data
         {
             Problems = (from x in withRulesProblem
                        select new TicketBlock

@@ -30,13 +30,13 @@ public class HistoryItemVoluntaryTicketRefundResult : HistoryItemBase
     }
 
     public HistoryItemVoluntaryTicketRefundResult()
-        : base(14006, WorkHistoryItemClassEnum.Info)
+        : base(Id, WorkHistoryItemClassEnum.Info)
     {
     }
 
     public static void Record(DataContext context, IExternalSessionDescriptor gdsSession, GdsTicket[] refundedTickets)
     {
-        FastRecord(context, 14006, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
         {
             Tickets = refundedTickets?.Where((GdsTicket x) => x != null).Select((GdsTicket t) => TicketVisualizer.Create(t, true, true)).ToArray()
         });
@@ -44,7 +44,7 @@ public class HistoryItemVoluntaryTicketRefundResult : HistoryItemBase
 
     public static Task RecordAsync(DataContext context, IExternalSessionDescriptor gdsSession, GdsTicket[] refundedTickets, CancellationToken ct = default)
     {
-        return FastRecordAsync(context, 14006, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
         {
             Tickets = refundedTickets?.Where((GdsTicket x) => x != null).Select((GdsTicket t) => TicketVisualizer.Create(t, true, true)).ToArray()
         }, ct);

@@ -19,10 +19,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		const int Id = 4207;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
 		/// <summary>
-		/// The literals passed to base must stay equal to Id and ItemClass above, because
+		/// The class passed to base must stay equal to ItemClass above, because
 		/// RecordAsync records with the constants.
 		/// </summary>
-		public HistoryItemBookSegmentsChanged() : base(4207, BrivoLio.History.WorkHistoryItemClassEnum.Info) { }
+		public HistoryItemBookSegmentsChanged() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Info) { }
 
 		public class Data
 		{
@@ -65,7 +65,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 4208;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
-		public HistoryItemBookTicketsChanged() : base(4208, BrivoLio.History.WorkHistoryItemClassEnum.Info) { }
+		public HistoryItemBookTicketsChanged() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Info) { }
 
 		public class Data
 		{
@@ -137,7 +137,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 4241;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
-		public HistoryItemDryRunCommit() : base(4241, BrivoLio.History.WorkHistoryItemClassEnum.Debug) { }
+		public HistoryItemDryRunCommit() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Debug) { }
 
 		public class Data
 		{
@@ -179,7 +179,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 4240;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
-		public HistoryItemDryRunCommitReread() : base(4240, BrivoLio.History.WorkHistoryItemClassEnum.Debug) { }
+		public HistoryItemDryRunCommitReread() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Debug) { }
 
 		public class Data
 		{
@@ -215,7 +215,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 4245;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
-		public HistoryItemDryRunRestoreOptionalServices() : base(4245, BrivoLio.History.WorkHistoryItemClassEnum.Debug) { }
+		public HistoryItemDryRunRestoreOptionalServices() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Debug) { }
 
 		/// <summary>
 		/// This entry carries no payload, and with no ShowDetails override the title is all it
@@ -240,7 +240,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 4244;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Debug;
-		public HistoryItemDryRunRestoreSeats() : base(4244, BrivoLio.History.WorkHistoryItemClassEnum.Debug) { }
+		public HistoryItemDryRunRestoreSeats() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Debug) { }
 
 		public class Data
 		{
@@ -261,7 +261,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 9008;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Info;
-		public HistoryItemEmdFlxXmlParsingWarningUnexpectedException() : base(9008, BrivoLio.History.WorkHistoryItemClassEnum.Info) { }
+		public HistoryItemEmdFlxXmlParsingWarningUnexpectedException() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Info) { }
 
 		public class Data : DataBase
 		{
@@ -407,7 +407,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 4083;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
-		public HistoryItemEmdIssuanceStoppedOnOptionalServicesDuplicates() : base(4083, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
+		public HistoryItemEmdIssuanceStoppedOnOptionalServicesDuplicates() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
 
 		public class Data
 		{
@@ -533,7 +533,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 4211;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
-		public HistoryItemErrorCommitReread() : base(4211, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
+		public HistoryItemErrorCommitReread() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
 
 		public class Data
 		{
@@ -585,7 +585,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 4106;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
-		public HistoryItemErrorCrypticSessionCommit() : base(4106, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
+		public HistoryItemErrorCrypticSessionCommit() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
 
 		public class Data
 		{
@@ -633,7 +633,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 	{
 		const int Id = 4105;
 		const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
-		public HistoryItemErrorCrypticSessionLoadPnr() : base(4105, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
+		public HistoryItemErrorCrypticSessionLoadPnr() : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Error) { }
 
 		public class Data
 		{

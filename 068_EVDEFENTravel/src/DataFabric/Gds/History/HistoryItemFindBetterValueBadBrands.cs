@@ -21,7 +21,7 @@ public class HistoryItemFindBetterValueBadBrands : HistoryItemBase {
 	}
 
 	private const int Id = 4086;
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	[UsedImplicitly]
 	public HistoryItemFindBetterValueBadBrands() : base(

@@ -16,7 +16,7 @@ public class HistoryItemFindBetterValueBadSegmentStatus : HistoryItemBase {
 	}
 
 	private const int Id = 4016;
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	[UsedImplicitly]
 	public HistoryItemFindBetterValueBadSegmentStatus() : base(

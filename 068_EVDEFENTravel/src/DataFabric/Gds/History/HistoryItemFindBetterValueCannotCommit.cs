@@ -20,7 +20,7 @@ public class HistoryItemFindBetterValueCannotCommit : HistoryItemBase {
 	}
 
 	private const int Id = 4028;
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	[UsedImplicitly]
 	public HistoryItemFindBetterValueCannotCommit() : base(

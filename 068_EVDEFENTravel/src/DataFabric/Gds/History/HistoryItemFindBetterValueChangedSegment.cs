@@ -24,7 +24,7 @@ public class HistoryItemFindBetterValueChangedSegment : HistoryItemBase {
 	}
 
 	private const int Id = 4234;
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	[UsedImplicitly]
 	public HistoryItemFindBetterValueChangedSegment() : base(

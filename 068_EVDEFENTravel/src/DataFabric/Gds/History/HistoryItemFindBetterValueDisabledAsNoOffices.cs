@@ -25,7 +25,7 @@ public class HistoryItemFindBetterValueDisabledAsNoOffices : HistoryItemBase {
 	}
 
 	private const int Id = 4056;
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)10;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	[UsedImplicitly]
 	public HistoryItemFindBetterValueDisabledAsNoOffices() : base(

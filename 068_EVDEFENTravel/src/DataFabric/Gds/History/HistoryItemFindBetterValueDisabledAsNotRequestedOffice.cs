@@ -17,7 +17,7 @@ public class HistoryItemFindBetterValueDisabledAsNotRequestedOffice : HistoryIte
 	}
 
 	private const int Id = 4046;
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	[UsedImplicitly]
 	public HistoryItemFindBetterValueDisabledAsNotRequestedOffice() : base(

@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledAsNotSupported()
-      : base(4048, ItemClass)
+      : base(Id, ItemClass)
     {
     }
 
@@ -28,7 +28,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     #pragma warning disable CS0612 // Type or member is obsolete
       // Only the PricingVisualizer snapshot is stored now; the obsolete Pnr, BookDate and Pricing
       // fields stay readable so older entries still display.
-      FastRecord(context, 4048, ItemClass, gdsSession, new Data()
+      FastRecord(context, Id, ItemClass, gdsSession, new Data()
       {
         Gds = book.GdsType,
         P = await PricingVisualizer.CreateAsync(context, book, pricing, ct)

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByBlacklistedCarrier()
-      : base(4004, ItemClass)
+      : base(Id, ItemClass)
     {
     }
 
@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
       // A ban ending at DateTime.MaxValue is permanent and stores only the carrier code; a
       // time-limited ban stores the full ban details instead, so exactly one of Code and Ban is
       // set.
-      FastRecord(context, 4004, ItemClass, gdsSession, new Data()
+      FastRecord(context, Id, ItemClass, gdsSession, new Data()
       {
         Gds = gdsSession.GDSType,
         Code = ban.BanEndUtc == DateTime.MaxValue ? ban.CarrierCode : null,

@@ -22,7 +22,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByExtraBaggage()
-      : base(4073, ItemClass)
+      : base(Id, ItemClass)
     {
     }
 

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByFarebasises()
-      : base(4002, ItemClass)
+      : base(Id, ItemClass)
     {
     }
 

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByLinkedService()
-      : base(4081, ItemClass)
+      : base(Id, ItemClass)
     {
     }
 

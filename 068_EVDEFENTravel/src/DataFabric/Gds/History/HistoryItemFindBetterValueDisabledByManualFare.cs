@@ -15,7 +15,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByManualFare()
-      : base(4059, ItemClass)
+      : base(Id, ItemClass)
     {
     }
 

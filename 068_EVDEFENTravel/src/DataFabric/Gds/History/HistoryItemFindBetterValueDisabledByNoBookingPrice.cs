@@ -14,13 +14,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemFindBetterValueDisabledByNoBookingPrice()
-      : base(4006, ItemClass)
+      : base(Id, ItemClass)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession)
     {
-      FastRecord(context, 4006, ItemClass, gdsSession, null);
+      FastRecord(context, Id, ItemClass, gdsSession, null);
     }
 
     public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

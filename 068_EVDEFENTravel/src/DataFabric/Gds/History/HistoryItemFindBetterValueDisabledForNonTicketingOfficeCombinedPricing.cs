@@ -36,7 +36,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		/// stay identical or recorded events will not match this display class.
 		/// </summary>
 		private const int Id = 4074;
-		private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemFindBetterValueDisabledForNonTicketingOfficeCombinedPricing() : base(Id, ItemClass, default(SpecialIndicatorEnum)) { }
 

@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		/// them.
 		/// </summary>
 		private const int Id = 4069;
-		private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemFindBetterValueDisabledSplitCheckForNonTicketing() : base(Id, ItemClass, default(SpecialIndicatorEnum)) { }
 

@@ -38,7 +38,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		/// <summary>
 		/// Dry-run entries use ItemClass 50, unlike the 100 used by the enter and disabled entries.
 		/// </summary>
-		private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemFindBetterValueDryRunAlienRebook() : base(Id, ItemClass, default(SpecialIndicatorEnum)) { }
 

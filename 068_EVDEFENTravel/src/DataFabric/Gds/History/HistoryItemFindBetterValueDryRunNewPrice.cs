@@ -38,7 +38,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		}
 
 		private const int Id = 4027;
-		private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemFindBetterValueDryRunNewPrice() : base(Id, ItemClass, default(SpecialIndicatorEnum)) { }
 

@@ -34,7 +34,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		}
 
 		private const int Id = 4026;
-		private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		public HistoryItemFindBetterValueDryRunRebook() : base(Id, ItemClass, default(SpecialIndicatorEnum)) { }
 

@@ -24,7 +24,7 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History
 		}
 
 		private const int Id = 4000;
-		private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 		public HistoryItemFindBetterValueEnter() : base(Id, ItemClass, default(SpecialIndicatorEnum)) { }
 

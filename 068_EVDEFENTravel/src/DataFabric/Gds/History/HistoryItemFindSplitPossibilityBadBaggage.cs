@@ -19,7 +19,7 @@ public class HistoryItemFindSplitPossibilityBadBaggage : HistoryItemBase
 	/// </summary>
 	private const int Id = 4202;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	public class Data
 	{

@@ -19,7 +19,7 @@ public class HistoryItemFindSplitPossibilityBadCabin : HistoryItemBase
 	/// </summary>
 	private const int Id = 4209;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
 	public class Data
 	{

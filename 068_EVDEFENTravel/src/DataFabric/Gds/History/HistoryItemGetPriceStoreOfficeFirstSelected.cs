@@ -10,14 +10,13 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 public class HistoryItemGetPriceStoreOfficeFirstSelected : HistoryItemBase
 {
 	/// <summary>
-	/// Keep equal to the id passed to the base constructor. RecordAsync writes events under this
-	/// constant.
+	/// The id of the base constructor and of the events RecordAsync writes.
 	/// </summary>
 	private const int Id = 4066;
 
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-	public HistoryItemGetPriceStoreOfficeFirstSelected() : base(4066, 
+	public HistoryItemGetPriceStoreOfficeFirstSelected() : base(Id, 
 		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

@@ -10,13 +10,10 @@ namespace EVDEFEN.Travel.DataFabric.Gds.History;
 /// </summary>
 public class HistoryItemGetPriceStoreOfficePricingSelected : HistoryItemBase
 {
-	/// <summary>
-	/// Must stay equal to the 4063 passed to the base constructor.
-	/// </summary>
 	private const int Id = 4063;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-	public HistoryItemGetPriceStoreOfficePricingSelected() : base(4063, 
+	public HistoryItemGetPriceStoreOfficePricingSelected() : base(Id, 
 		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

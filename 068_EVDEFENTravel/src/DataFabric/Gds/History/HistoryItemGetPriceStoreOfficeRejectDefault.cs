@@ -13,7 +13,7 @@ public class HistoryItemGetPriceStoreOfficeRejectDefault : HistoryItemBase
 	private const int Id = 4064;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
-	public HistoryItemGetPriceStoreOfficeRejectDefault() : base(4064,
+	public HistoryItemGetPriceStoreOfficeRejectDefault() : base(Id,
 		WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

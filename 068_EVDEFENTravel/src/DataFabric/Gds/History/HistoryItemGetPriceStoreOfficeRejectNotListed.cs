@@ -13,7 +13,7 @@ public class HistoryItemGetPriceStoreOfficeRejectNotListed : HistoryItemBase
 	private const int Id = 4075;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-	public HistoryItemGetPriceStoreOfficeRejectNotListed() : base(4075,
+	public HistoryItemGetPriceStoreOfficeRejectNotListed() : base(Id,
 		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

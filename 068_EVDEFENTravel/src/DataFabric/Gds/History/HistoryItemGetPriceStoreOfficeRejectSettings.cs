@@ -13,7 +13,7 @@ public class HistoryItemGetPriceStoreOfficeRejectSettings : HistoryItemBase
 	private const int Id = 4061;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
-	public HistoryItemGetPriceStoreOfficeRejectSettings() : base(4061,
+	public HistoryItemGetPriceStoreOfficeRejectSettings() : base(Id,
 		WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

@@ -13,7 +13,7 @@ public class HistoryItemGetPriceStoreOfficeRequested : HistoryItemBase
 	private const int Id = 4060;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-	public HistoryItemGetPriceStoreOfficeRequested() : base(4060,
+	public HistoryItemGetPriceStoreOfficeRequested() : base(Id,
 		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

@@ -13,7 +13,7 @@ public class HistoryItemGetPriceStoreOfficeUseTicketing : HistoryItemBase
 	private const int Id = 4062;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-	public HistoryItemGetPriceStoreOfficeUseTicketing() : base(4062,
+	public HistoryItemGetPriceStoreOfficeUseTicketing() : base(Id,
 		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

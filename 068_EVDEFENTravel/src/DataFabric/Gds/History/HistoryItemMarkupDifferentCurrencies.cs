@@ -12,7 +12,7 @@ public class HistoryItemMarkupDifferentCurrencies : HistoryItemBase
 	private const int Id = 4115;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
-	public HistoryItemMarkupDifferentCurrencies() : base(4115,
+	public HistoryItemMarkupDifferentCurrencies() : base(Id,
 		WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

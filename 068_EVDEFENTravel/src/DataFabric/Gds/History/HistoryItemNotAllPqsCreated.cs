@@ -16,7 +16,7 @@ public class HistoryItemNotAllPqsCreated : HistoryItemBase
 	private const int Id = 4214;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
-	public HistoryItemNotAllPqsCreated() : base(4214,
+	public HistoryItemNotAllPqsCreated() : base(Id,
 		WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

@@ -12,7 +12,7 @@ public class HistoryItemOptimizationQuarantine : HistoryItemBase
 	private const int Id = 4071;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-	public HistoryItemOptimizationQuarantine() : base(4071,
+	public HistoryItemOptimizationQuarantine() : base(Id,
 		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

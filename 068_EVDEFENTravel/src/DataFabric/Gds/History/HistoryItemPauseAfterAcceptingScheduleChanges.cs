@@ -9,7 +9,7 @@ public class HistoryItemPauseAfterAcceptingScheduleChanges : HistoryItemBase
 	private const int Id = 4119;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-	public HistoryItemPauseAfterAcceptingScheduleChanges() : base(4119,
+	public HistoryItemPauseAfterAcceptingScheduleChanges() : base(Id,
 		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

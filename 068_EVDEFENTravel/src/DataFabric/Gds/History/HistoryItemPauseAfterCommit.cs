@@ -9,7 +9,7 @@ public class HistoryItemPauseAfterCommit : HistoryItemBase
 	private const int Id = 4101;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-	public HistoryItemPauseAfterCommit() : base(4101,
+	public HistoryItemPauseAfterCommit() : base(Id,
 		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

@@ -9,7 +9,7 @@ public class HistoryItemPauseAfterIgnore : HistoryItemBase
 	private const int Id = 4114;
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-	public HistoryItemPauseAfterIgnore() : base(4114,
+	public HistoryItemPauseAfterIgnore() : base(Id,
 		WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.NotSpecified)
 	{
 	}

@@ -22,21 +22,21 @@ public class HistoryItemHasTicketConditionTicketless : HistoryItemConditionBase
 
     private const int Id = 5032;
 
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     /// <summary>
     /// Record writes items with the same id and item class that this constructor registers, so
     /// change both together.
     /// </summary>
     public HistoryItemHasTicketConditionTicketless()
-        : base(5032, (WorkHistoryItemClassEnum)100)
+        : base(Id, WorkHistoryItemClassEnum.Trace)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession,
       Travel.Processor.Conditions.HasTicketCondition condition, Travel.Processor.Conditions.HasTicketCondition.Ticketless[] ticketless)
     {
-        HistoryItemBase.FastRecord(context, 5032, (WorkHistoryItemClassEnum)100, (IExternalSessionDescriptor)gdsSession, (object)new Data
+        HistoryItemBase.FastRecord(context, Id, WorkHistoryItemClassEnum.Trace, (IExternalSessionDescriptor)gdsSession, (object)new Data
         {
             ConditionId = condition.Id,
             Ticketless = ticketless
@@ -46,7 +46,7 @@ public class HistoryItemHasTicketConditionTicketless : HistoryItemConditionBase
     public static async Task RecordAsync(DataContext context, GdsSession gdsSession,
       Travel.Processor.Conditions.HasTicketCondition condition, Travel.Processor.Conditions.HasTicketCondition.Ticketless[] ticketless, CancellationToken ct)
     {
-        await HistoryItemBase.FastRecordAsync(context, 5032, (WorkHistoryItemClassEnum)100, (IExternalSessionDescriptor)gdsSession, (object)new Data
+        await HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Trace, (IExternalSessionDescriptor)gdsSession, (object)new Data
         {
             ConditionId = condition.Id,
             Ticketless = ticketless

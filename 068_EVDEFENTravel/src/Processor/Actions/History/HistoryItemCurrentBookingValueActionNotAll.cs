@@ -42,7 +42,7 @@ public class HistoryItemCurrentBookingValueActionNotAll : HistoryItemBase
 
 
 	public HistoryItemCurrentBookingValueActionNotAll()
-		: base(5053, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.Standard)
+		: base(Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.Standard)
 	{
 	}
 
@@ -51,7 +51,7 @@ public class HistoryItemCurrentBookingValueActionNotAll : HistoryItemBase
 		PaxOnSegment[] paxOnSegments = withoutPrice.ToArray();
 		// The row class follows suppressError, not the ItemClass constant, so a suppressed failure
 		// still leaves a trace without raising a warning.
-		HistoryItemBase.FastRecord(context, 5053, suppressError ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Warning, gdsSession, new Data
+		HistoryItemBase.FastRecord(context, Id, suppressError ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Warning, gdsSession, new Data
 		{
 			WithoutPrice = paxOnSegments,
 			Gds = gdsSession.GDSType,

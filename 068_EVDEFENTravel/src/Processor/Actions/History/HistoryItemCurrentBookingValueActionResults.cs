@@ -46,7 +46,7 @@ public class HistoryItemCurrentBookingValueActionResults : HistoryItemBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemCurrentBookingValueActionResults()
-		: base(5054, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.Standard)
+		: base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.Standard)
 	{
 	}
 
@@ -68,7 +68,7 @@ public class HistoryItemCurrentBookingValueActionResults : HistoryItemBase
 			// entries; readers still guard for null because of older data.
 			pqs = null;
 		}
-		HistoryItemBase.FastRecord(context, 5054, historyAsInfo ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		HistoryItemBase.FastRecord(context, Id, historyAsInfo ? WorkHistoryItemClassEnum.Info : WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			Gds = gdsSession.GDSType,
 			SolutionType = solutionType,

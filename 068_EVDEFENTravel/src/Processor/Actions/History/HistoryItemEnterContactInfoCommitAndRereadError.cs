@@ -21,7 +21,7 @@ public class HistoryItemEnterContactInfoCommitAndRereadError : HistoryItemBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemEnterContactInfoCommitAndRereadError()
-		: base(5166, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.Standard)
+		: base(Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.Standard)
 	{
 	}
 
@@ -29,7 +29,7 @@ public class HistoryItemEnterContactInfoCommitAndRereadError : HistoryItemBase
 	{
 		// Uses Record rather than FastRecord so the caller gets the event back. The error text is
 		// captured from the session's last command at that moment.
-		return HistoryItemBase.Record(context, 5166, WorkHistoryItemClassEnum.Warning, gdsSession, new Data
+		return HistoryItemBase.Record(context, Id, WorkHistoryItemClassEnum.Warning, gdsSession, new Data
 		{
 			Error = gdsSession.LastCommandError
 		});

@@ -10,7 +10,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         private const BrivoLio.History.WorkHistoryItemClassEnum ItemClass = BrivoLio.History.WorkHistoryItemClassEnum.Error;
 
         public HistoryItemEvaluatingActionRestoreNoBrandCodes()
-            : base(5006, BrivoLio.History.WorkHistoryItemClassEnum.Error, BrivoLio.History.SpecialIndicatorEnum.None)
+            : base(Id, BrivoLio.History.WorkHistoryItemClassEnum.Error, BrivoLio.History.SpecialIndicatorEnum.None)
         {
         }
 
@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
         {
             EVDEFEN.Processor.History.HistoryItemBase.FastRecord(
                 context,
-                5006,
+                Id,
                 BrivoLio.History.WorkHistoryItemClassEnum.Error,
                 (WebLogBase.IExternalSessionDescriptor)null,
                 new HistoryItemEvaluatingActionRestoreNoBrandCodes.Data()

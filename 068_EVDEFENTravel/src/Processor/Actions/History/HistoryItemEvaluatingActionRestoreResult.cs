@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		/// constant pair keeps stored events and their reader matched.
 		/// </summary>
 		private const int Id = 5007;
-		private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public class Data
 		{

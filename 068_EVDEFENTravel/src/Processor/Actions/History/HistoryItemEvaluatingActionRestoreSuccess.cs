@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvaluatingActionRestoreSuccess : HistoryItemBase
     {
         private const int Id = 5008;
-        private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public class Data
         {

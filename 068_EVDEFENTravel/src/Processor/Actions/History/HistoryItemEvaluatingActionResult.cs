@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 	public class HistoryItemEvaluatingActionResult : HistoryItemBase
 	{
 		private const int Id = 5003;
-		private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 		public class Data
 		{

@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
     public class HistoryItemEvaluatingActionResultCompacted : HistoryItemBase
     {
         private const int Id = 5500;
-        private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemEvaluatingActionResultCompacted()
             : base (Id, ItemClass)

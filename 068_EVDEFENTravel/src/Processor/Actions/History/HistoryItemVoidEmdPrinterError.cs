@@ -21,7 +21,7 @@ public class HistoryItemVoidEmdPrinterError : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemVoidEmdPrinterError()
-        : base(5144, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
@@ -31,7 +31,7 @@ public class HistoryItemVoidEmdPrinterError : HistoryItemBase
     /// </summary>
     public static HistoryEvent Record(DataContext context, GdsSession session, PrintersContext printers)
     {
-        return Record(context, 5144, WorkHistoryItemClassEnum.Error, null, new Data
+        return Record(context, Id, WorkHistoryItemClassEnum.Error, null, new Data
         {
             Gds = session.GDSType,
             TicketPrinterCountryCode = printers.TicketPrinterCountryCode,
@@ -47,7 +47,7 @@ public class HistoryItemVoidEmdPrinterError : HistoryItemBase
 
     public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession session, PrintersContext printers, CancellationToken ct = default)
     {
-        return RecordAsync(context, 5144, WorkHistoryItemClassEnum.Error, null, new Data
+        return RecordAsync(context, Id, WorkHistoryItemClassEnum.Error, null, new Data
         {
             Gds = session.GDSType,
             TicketPrinterCountryCode = printers.TicketPrinterCountryCode,

@@ -21,7 +21,7 @@ public class HistoryItemVoidTicketActionError : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemVoidTicketActionError()
-        : base(5037, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
@@ -29,7 +29,7 @@ public class HistoryItemVoidTicketActionError : HistoryItemBase
         string[] voided, string error)
     {
         // Null arrays are stored as empty arrays.
-        FastRecord(context, 5037, WorkHistoryItemClassEnum.Error, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 ToVoid = toVoid ?? Array.Empty<string>(),
@@ -43,7 +43,7 @@ public class HistoryItemVoidTicketActionError : HistoryItemBase
         string[] voided, string error, CancellationToken ct = default)
     {
         // Null arrays are stored as empty arrays.
-        return FastRecordAsync(context, 5037, WorkHistoryItemClassEnum.Error, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 ToVoid = toVoid ?? Array.Empty<string>(),

@@ -17,13 +17,13 @@ public class HistoryItemVoidTicketActionNothingToVoid : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemVoidTicketActionNothingToVoid()
-        : base(5047, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession)
     {
-        FastRecord(context, 5047, WorkHistoryItemClassEnum.Info, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
             }
@@ -32,7 +32,7 @@ public class HistoryItemVoidTicketActionNothingToVoid : HistoryItemBase
 
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, CancellationToken ct = default)
     {
-        return FastRecordAsync(context, 5047, WorkHistoryItemClassEnum.Info, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
             }

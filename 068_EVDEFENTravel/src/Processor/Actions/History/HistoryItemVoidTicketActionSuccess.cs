@@ -19,14 +19,14 @@ public class HistoryItemVoidTicketActionSuccess : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemVoidTicketActionSuccess()
-        : base(5038, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.RoundShadow)
+        : base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.RoundShadow)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string[] voided)
     {
         // A null list is stored as an empty array.
-        FastRecord(context, 5038, WorkHistoryItemClassEnum.Info, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 Voided = voided ?? Array.Empty<string>()
@@ -37,7 +37,7 @@ public class HistoryItemVoidTicketActionSuccess : HistoryItemBase
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] voided, CancellationToken ct = default)
     {
         // A null list is stored as an empty array.
-        return FastRecordAsync(context, 5038, WorkHistoryItemClassEnum.Info, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 Voided = voided ?? Array.Empty<string>()

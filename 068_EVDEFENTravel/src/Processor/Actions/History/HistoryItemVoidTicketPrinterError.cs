@@ -20,7 +20,7 @@ public class HistoryItemVoidTicketPrinterError : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemVoidTicketPrinterError()
-        : base(5113, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
@@ -30,7 +30,7 @@ public class HistoryItemVoidTicketPrinterError : HistoryItemBase
     /// </summary>
     public static HistoryEvent Record(DataContext context, GdsSession session, PrintersContext printers)
     {
-        return Record(context, 5113, WorkHistoryItemClassEnum.Error, null, new Data
+        return Record(context, Id, WorkHistoryItemClassEnum.Error, null, new Data
         {
             Gds = session.GDSType,
             TicketPrinterCountryCode = printers.TicketPrinterCountryCode,
@@ -46,7 +46,7 @@ public class HistoryItemVoidTicketPrinterError : HistoryItemBase
 
     public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession session, PrintersContext printers, CancellationToken ct = default)
     {
-        return RecordAsync(context, 5113, WorkHistoryItemClassEnum.Error, null, new Data
+        return RecordAsync(context, Id, WorkHistoryItemClassEnum.Error, null, new Data
         {
             Gds = session.GDSType,
             TicketPrinterCountryCode = printers.TicketPrinterCountryCode,

@@ -18,13 +18,13 @@ public class HistoryItemWriteDocumentItineraryRemarkActionEmpty : HistoryItemBas
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemWriteDocumentItineraryRemarkActionEmpty()
-        : base(5440, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string text)
     {
-        FastRecord(context, 5440, WorkHistoryItemClassEnum.Error, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 Text = text,
@@ -34,7 +34,7 @@ public class HistoryItemWriteDocumentItineraryRemarkActionEmpty : HistoryItemBas
 
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, string text, CancellationToken ct = default)
     {
-        return FastRecordAsync(context, 5440, WorkHistoryItemClassEnum.Error, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 Text = text,

@@ -20,13 +20,13 @@ public class HistoryItemWriteDocumentItineraryRemarkActionError : HistoryItemBas
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemWriteDocumentItineraryRemarkActionError()
-        : base(5441, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string text, string error)
     {
-        FastRecord(context, 5441, WorkHistoryItemClassEnum.Error, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 Text = text,
@@ -37,7 +37,7 @@ public class HistoryItemWriteDocumentItineraryRemarkActionError : HistoryItemBas
 
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, string text, string error, CancellationToken ct = default)
     {
-        return FastRecordAsync(context, 5441, WorkHistoryItemClassEnum.Error, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 Text = text,

@@ -18,13 +18,13 @@ public class HistoryItemWriteDocumentItineraryRemarkActionNoBook : HistoryItemBa
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemWriteDocumentItineraryRemarkActionNoBook()
-        : base(5443, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string pnr)
     {
-        FastRecord(context, 5443, WorkHistoryItemClassEnum.Error, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 Pnr = pnr
@@ -34,7 +34,7 @@ public class HistoryItemWriteDocumentItineraryRemarkActionNoBook : HistoryItemBa
 
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, string pnr, CancellationToken ct = default)
     {
-        return FastRecordAsync(context, 5443, WorkHistoryItemClassEnum.Error, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 Pnr = pnr

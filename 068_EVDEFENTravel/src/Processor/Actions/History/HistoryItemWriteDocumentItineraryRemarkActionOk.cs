@@ -19,14 +19,14 @@ public class HistoryItemWriteDocumentItineraryRemarkActionOk : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemWriteDocumentItineraryRemarkActionOk()
-        : base(5442, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string text,
         GdsActionEndEnum actionEnd)
     {
-        FastRecord(context, 5442, WorkHistoryItemClassEnum.Info, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 Text = text,
@@ -38,7 +38,7 @@ public class HistoryItemWriteDocumentItineraryRemarkActionOk : HistoryItemBase
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, string text,
         GdsActionEndEnum actionEnd, CancellationToken ct = default)
     {
-        return FastRecordAsync(context, 5442, WorkHistoryItemClassEnum.Info, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 Text = text,

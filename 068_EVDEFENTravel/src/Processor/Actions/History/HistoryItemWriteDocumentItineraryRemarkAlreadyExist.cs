@@ -18,13 +18,13 @@ public class HistoryItemWriteDocumentItineraryRemarkAlreadyExist : HistoryItemBa
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemWriteDocumentItineraryRemarkAlreadyExist()
-        : base(5444, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
     {
     }
 
     public static void Record(DataContext context, GdsSession gdsSession, string remarkType, string remark)
     {
-        FastRecord(context, 5444, WorkHistoryItemClassEnum.Error, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 RemarkType = remarkType,
@@ -35,7 +35,7 @@ public class HistoryItemWriteDocumentItineraryRemarkAlreadyExist : HistoryItemBa
 
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, string remarkType, string remark, CancellationToken ct = default)
     {
-        return FastRecordAsync(context, 5444, WorkHistoryItemClassEnum.Error, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Error, gdsSession,
             new Data
             {
                 RemarkType = remarkType,

@@ -18,7 +18,7 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
     public HistoryItemWriteZenbeviaActionDryRun()
-        : base(5392, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
+        : base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
     {
     }
 
@@ -28,7 +28,7 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
     public static void Record(DataContext context, GdsSession gdsSession, string carrierCode, string text,
         GdsActionEndEnum actionEnd)
     {
-        FastRecord(context, 5392, WorkHistoryItemClassEnum.Info, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 CarrierCode = carrierCode,
@@ -41,7 +41,7 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, string carrierCode, string text,
         GdsActionEndEnum actionEnd, CancellationToken ct = default)
     {
-        return FastRecordAsync(context, 5392, WorkHistoryItemClassEnum.Info, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 CarrierCode = carrierCode,
@@ -58,7 +58,7 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
     public static void Record(DataContext context, GdsSession gdsSession, string[] carrierCodes, string text,
         GdsActionEndEnum actionEnd)
     {
-        FastRecord(context, 5392, WorkHistoryItemClassEnum.Info, gdsSession,
+        FastRecord(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 CarrierCodes = carrierCodes,
@@ -71,7 +71,7 @@ public class HistoryItemWriteZenbeviaActionDryRun : HistoryItemBase
     public static Task RecordAsync(DataContext context, GdsSession gdsSession, string[] carrierCodes, string text,
         GdsActionEndEnum actionEnd, CancellationToken ct = default)
     {
-        return FastRecordAsync(context, 5392, WorkHistoryItemClassEnum.Info, gdsSession,
+        return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession,
             new Data
             {
                 CarrierCodes = carrierCodes,

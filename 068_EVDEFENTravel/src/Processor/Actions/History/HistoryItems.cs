@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History;
 public class HistoryItemIssueTicketExists : HistoryItemBase
 {
 	/// <summary>
-	/// The Id and class are repeated as literals in the constructor and Record, so change all three
+	/// The class is repeated in the constructor and Record, so change all three
 	/// together.
 	/// </summary>
 	private const int Id = 5062;
@@ -25,13 +25,13 @@ public class HistoryItemIssueTicketExists : HistoryItemBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemIssueTicketExists()
-		: base(5062, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
+		: base(Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static void Record(DataContext context, GdsTicketTiny[] tickets)
 	{
-		FastRecord(context, 5062, WorkHistoryItemClassEnum.Warning, null, new Data
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			Info = tickets.Select((GdsTicketTiny x) => new TicketInfo(x.DisplayTicketNo, x.GetStatusString(context), x.GetPassenger(context)?.PrintName)).ToArray()
 		});
@@ -39,7 +39,7 @@ public class HistoryItemIssueTicketExists : HistoryItemBase
 
 	public static Task RecordAsync(DataContext context, GdsTicketTiny[] tickets, CancellationToken ct = default)
 	{
-		return FastRecordAsync(context, 5062, WorkHistoryItemClassEnum.Warning, null, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			Info = tickets.Select((GdsTicketTiny x) => new TicketInfo(x.DisplayTicketNo, x.GetStatusString(context), x.GetPassenger(context)?.PrintName)).ToArray()
 		}, ct);
@@ -136,13 +136,13 @@ public class HistoryItemIssueTicketFinalizeError : HistoryItemBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
 	public HistoryItemIssueTicketFinalizeError()
-		: base(5076, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+		: base(Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static void Record(DataContext context, GdsSession session, ToTicketDescriptor[] target)
 	{
-		FastRecord(context, 5076, WorkHistoryItemClassEnum.Error, session, new Data
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Error, session, new Data
 		{
 			Gds = session.GDSType,
 			Target = target,
@@ -152,7 +152,7 @@ public class HistoryItemIssueTicketFinalizeError : HistoryItemBase
 
 	public static Task RecordAsync(DataContext context, GdsSession session, ToTicketDescriptor[] target, CancellationToken ct = default)
 	{
-		return FastRecordAsync(context, 5076, WorkHistoryItemClassEnum.Error, session, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Error, session, new Data
 		{
 			Gds = session.GDSType,
 			Target = target,
@@ -218,13 +218,13 @@ public class HistoryItemIssueTicketForceCarrier : HistoryItemBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemIssueTicketForceCarrier()
-		: base(5085, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
+		: base(Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static void Record(DataContext context, string carrier)
 	{
-		FastRecord(context, 5085, WorkHistoryItemClassEnum.Warning, null, new Data
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			Carrier = carrier
 		});
@@ -254,7 +254,7 @@ public class HistoryItemIssueTicketIgnoredNonToday : HistoryItemBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Error;
 
 	public HistoryItemIssueTicketIgnoredNonToday()
-		: base(5155, WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+		: base(Id, WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
 	{
 	}
 
@@ -266,7 +266,7 @@ public class HistoryItemIssueTicketIgnoredNonToday : HistoryItemBase
 			// Quotes are shown one by one in order, so Pqs keeps the order of the input array.
 			list.Add(await PqVisualizer.CreateAsync(context, book, pq, ct, false, false, false));
 		}
-		FastRecord(context, 5155, WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Error, null, new Data
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Error | WorkHistoryItemClassEnum.Error, null, new Data
 		{
 			Gds = gds,
 			Pqs = list.ToArray()
@@ -369,13 +369,13 @@ public class HistoryItemIssueTicketInfo : HistoryItemBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemIssueTicketInfo()
-		: base(5061, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
+		: base(Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static void Record(DataContext context, GdsEnum gds, string defaultPcc, GdsOfficeInfo defaultOffice, string pqPcc, GdsOfficeInfo pqOffice, string pqCurrency, string opPcc, GdsOfficeInfo opOffice, string ticketPcc, GdsOfficeInfo ticketOffice, string ticketCurrency, bool needPricing)
 	{
-		FastRecord(context, 5061, WorkHistoryItemClassEnum.Warning, null, new Data
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			Gds = gds,
 			DefaultPcc = defaultPcc,
@@ -515,14 +515,14 @@ public class HistoryItemIssueTicketInfoStop : HistoryItemBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemIssueTicketInfoStop()
-		: base(5091, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
+		: base(Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static HistoryEvent Record(DataContext context, GdsEnum gds, string defaultPcc, GdsOfficeInfo defaultOffice, string pqPcc, GdsOfficeInfo pqOffice, string pqCurrency, string opPcc, GdsOfficeInfo opOffice, string ticketPcc, GdsOfficeInfo ticketOffice, string ticketCurrency)
 	{
 		// Uses Record rather than FastRecord so the caller gets the created event back.
-		return Record(context, 5091, WorkHistoryItemClassEnum.Warning, null, new Data
+		return Record(context, Id, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			Gds = gds,
 			DefaultPcc = defaultPcc,
@@ -541,7 +541,7 @@ public class HistoryItemIssueTicketInfoStop : HistoryItemBase
 	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsEnum gds, string defaultPcc, GdsOfficeInfo defaultOffice, string pqPcc, GdsOfficeInfo pqOffice, string pqCurrency, string opPcc, GdsOfficeInfo opOffice, string ticketPcc, GdsOfficeInfo ticketOffice, string ticketCurrency, CancellationToken ct = default)
 	{
 		// Uses Record rather than FastRecord so the caller gets the created event back.
-		return RecordAsync(context, 5091, WorkHistoryItemClassEnum.Warning, null, new Data
+		return RecordAsync(context, Id, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			Gds = gds,
 			DefaultPcc = defaultPcc,
@@ -662,13 +662,13 @@ public class HistoryItemIssueTicketIssued : HistoryItemBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemIssueTicketIssued()
-		: base(5074, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.TicketIssued)
+		: base(Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.TicketIssued)
 	{
 	}
 
 	public static void Record(DataContext context, GdsTicketTiny[] tickets)
 	{
-		FastRecord(context, 5074, WorkHistoryItemClassEnum.Warning, null, new Data
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			TicketNumbers = tickets.Select((GdsTicketTiny x) => x.DisplayTicketNo).ToArray(),
 			PaxNames = tickets.Select((GdsTicketTiny x) => string.IsNullOrWhiteSpace(x.PaxLastName) ? null : (x.PaxLastName + "/" + x.PaxFirstName)).ToArray()
@@ -677,7 +677,7 @@ public class HistoryItemIssueTicketIssued : HistoryItemBase
 
 	public static Task RecordAsync(DataContext context, GdsTicketTiny[] tickets, CancellationToken ct = default)
 	{
-		return FastRecordAsync(context, 5074, WorkHistoryItemClassEnum.Warning, null, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Warning, null, new Data
 		{
 			TicketNumbers = tickets.Select((GdsTicketTiny x) => x.DisplayTicketNo).ToArray(),
 			PaxNames = tickets.Select((GdsTicketTiny x) => string.IsNullOrWhiteSpace(x.PaxLastName) ? null : (x.PaxLastName + "/" + x.PaxFirstName)).ToArray()

@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     private const int Id = 7067;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
-    public HistoryItemBeforeDepartureIntervalConditionScheduleChanges() : base(7067, ItemClass)
+    public HistoryItemBeforeDepartureIntervalConditionScheduleChanges() : base(Id, ItemClass)
     {
     }
 
@@ -27,7 +27,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     /// </summary>
     public static Task RecordAsync(DataContext context, BeforeDepartureIntervalCondition condition, GdsScheduleChangeEx[] scheduleChanges, CancellationToken ct)
     {
-      return FastRecordAsync(context, 7067, ItemClass, null, new Data()
+      return FastRecordAsync(context, Id, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         ScheduleChanges = scheduleChanges

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     private const int Id = 7105;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
-    public HistoryItemBeforeDepartureIntervalTicketConditionResult() : base(7105, ItemClass)
+    public HistoryItemBeforeDepartureIntervalTicketConditionResult() : base(Id, ItemClass)
     {
     }
 
@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
       // Unlike most entries here, this one carries the context's last GDS session descriptor.
       // IsTicket is always false from this method.
-      return FastRecordAsync(context, 7105, ItemClass, context.LastGdsSessionDescriptor, new Data()
+      return FastRecordAsync(context, Id, ItemClass, context.LastGdsSessionDescriptor, new Data()
       {
         ConditionId = condition.Id,
         Result = result,

@@ -16,13 +16,13 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     private const int Id = 5296;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
-    public HistoryItemBookingContainsProductConditionNoInBackOffice() : base(5296, ItemClass)
+    public HistoryItemBookingContainsProductConditionNoInBackOffice() : base(Id, ItemClass)
     {
     }
 
     public static Task RecordAsync(DataContext context, BookingContainsProductCondition condition, string provider, string pnr, CancellationToken ct)
     {
-      return FastRecordAsync(context, 5296, ItemClass, null, new Data()
+      return FastRecordAsync(context, Id, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         Provider = provider,

@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     private const int Id = 7081;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
-    public HistoryItemBookingForTicketNotFound() : base(7081, ItemClass)
+    public HistoryItemBookingForTicketNotFound() : base(Id, ItemClass)
     {
     }
 
@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     /// </summary>
     public static Task RecordAsync(DataContext context, Guid conditionId, string ticketNo, bool noPnrInTicket = false, string error = null, CancellationToken ct = default(CancellationToken))
     {
-      return FastRecordAsync(context, 7081, ItemClass, null, new Data()
+      return FastRecordAsync(context, Id, ItemClass, null, new Data()
       {
         ConditionId = conditionId,
         TicketNo = ticketNo,

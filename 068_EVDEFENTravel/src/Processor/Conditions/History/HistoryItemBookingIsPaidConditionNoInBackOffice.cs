@@ -16,13 +16,13 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     private const int Id = 5297;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
-    public HistoryItemBookingIsPaidConditionNoInBackOffice() : base(5297, ItemClass)
+    public HistoryItemBookingIsPaidConditionNoInBackOffice() : base(Id, ItemClass)
     {
     }
 
     public static Task RecordAsync(DataContext context, BookingIsPaidCondition condition, string provider, string pnr, CancellationToken ct)
     {
-      return FastRecordAsync(context, 5297, ItemClass, null, new Data()
+      return FastRecordAsync(context, Id, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         Provider = provider,

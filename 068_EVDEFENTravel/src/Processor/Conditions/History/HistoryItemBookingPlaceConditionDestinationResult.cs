@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     private const int Id = 5288;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-    public HistoryItemBookingPlaceConditionDestinationResult() : base(5288, ItemClass)
+    public HistoryItemBookingPlaceConditionDestinationResult() : base(Id, ItemClass)
     {
     }
 
@@ -30,7 +30,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
       // Filters are de-duplicated and sorted with the default string comparer. For example, LHR,
       // CDG, LHR is stored as CDG, LHR. Null sequences stay null, and a null destination stores a
       // null code.
-      return FastRecordAsync(context, 5288, ItemClass, null, new Data()
+      return FastRecordAsync(context, Id, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         Ok = result,

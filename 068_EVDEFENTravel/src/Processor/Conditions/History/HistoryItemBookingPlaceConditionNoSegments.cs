@@ -17,7 +17,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     private const int Id = 5289;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-    public HistoryItemBookingPlaceConditionNoSegments() : base(5289, ItemClass)
+    public HistoryItemBookingPlaceConditionNoSegments() : base(Id, ItemClass)
     {
     }
 
@@ -26,7 +26,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     /// </summary>
     public static Task RecordAsync(DataContext context, ICondition condition, CancellationToken ct)
     {
-      return FastRecordAsync(context, 5289, ItemClass, null, new Data()
+      return FastRecordAsync(context, Id, ItemClass, null, new Data()
       {
         ConditionId = condition.Id
       }, ct);

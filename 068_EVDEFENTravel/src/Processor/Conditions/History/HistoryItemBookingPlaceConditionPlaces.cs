@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     private const int Id = 5286;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
-    public HistoryItemBookingPlaceConditionPlaces() : base(5286, ItemClass)
+    public HistoryItemBookingPlaceConditionPlaces() : base(Id, ItemClass)
     {
     }
 
@@ -32,7 +32,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
         return Task.CompletedTask;
       // Null places and null codes are dropped, then codes are de-duplicated and sorted. For
       // example, LHR, null, CDG, LHR becomes CDG, LHR. Null inputs stay null.
-      return FastRecordAsync(context, 5286, ItemClass, null, new Data()
+      return FastRecordAsync(context, Id, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         Collected = collected?.Where((Place x) => x?.IataCode != null).Select((Place x) => x.IataCode).Distinct().OrderBy((string x) => x).ToArray(),
@@ -47,7 +47,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
       // Synchronous form of RecordAsync, same data; a null condition records nothing.
       if (condition == null)
         return;
-      FastRecord(context, 5286, ItemClass, null, new Data()
+      FastRecord(context, Id, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         Collected = collected?.Where((Place x) => x?.IataCode != null).Select((Place x) => x.IataCode).Distinct().OrderBy((string x) => x).ToArray(),

@@ -21,7 +21,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     private const int Id = 5462;
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
-    public HistoryItemBookingPlaceConditionResult() : base(5462, ItemClass)
+    public HistoryItemBookingPlaceConditionResult() : base(Id, ItemClass)
     {
     }
 
@@ -29,7 +29,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     {
       // CheckAll is fixed at record time from SegmentCheck. Any value other than All is shown in
       // any-segment wording. Segments are stored as readable text.
-      return FastRecordAsync(context, 5462, ItemClass, null, new Data()
+      return FastRecordAsync(context, Id, ItemClass, null, new Data()
       {
         ConditionId = condition.Id,
         Ok = result,

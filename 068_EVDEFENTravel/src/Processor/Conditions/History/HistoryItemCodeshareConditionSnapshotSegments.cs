@@ -23,7 +23,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemCodeshareConditionSnapshotSegments : HistoryItemConditionBase
     {
         private const int Id = 7133;
-        private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
         public HistoryItemCodeshareConditionSnapshotSegments() : base(Id,ItemClass)
         {

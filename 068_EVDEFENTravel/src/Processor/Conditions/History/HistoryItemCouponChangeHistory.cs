@@ -18,7 +18,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemCouponChangeHistory : HistoryItemBase
 {
     private const int Id = 7163;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemCouponChangeHistory() : base(Id, ItemClass)
     {

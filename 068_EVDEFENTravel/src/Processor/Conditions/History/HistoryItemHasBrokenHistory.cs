@@ -22,11 +22,11 @@ public class HistoryItemHasBrokenHistory : HistoryItemBase
     private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
     /// <summary>
-    /// These literals must match the Id and ItemClass constants, which RecordAsync uses when
+    /// The class passed here must match the ItemClass constant, which RecordAsync uses when
     /// recording.
     /// </summary>
     public HistoryItemHasBrokenHistory()
-        : base(7108, WorkHistoryItemClassEnum.Warning)
+        : base(Id, WorkHistoryItemClassEnum.Warning)
     {
     }
 

@@ -18,10 +18,10 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemRecoveredCheckResult : HistoryItemConditionBase
 {
     private const int Id = 7156;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemRecoveredCheckResult()
-        : base(7156, (WorkHistoryItemClassEnum)255)
+        : base(Id, WorkHistoryItemClassEnum.Debug)
     {
     }
 
@@ -29,7 +29,7 @@ public class HistoryItemRecoveredCheckResult : HistoryItemConditionBase
     {
         // The settings are copied into the entry when it is recorded, so the details show the
         // values in force then, not the condition's later ones.
-        return HistoryItemBase.FastRecordAsync(context, 7156, (WorkHistoryItemClassEnum)255, null, new Data()
+        return HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Debug, null, new Data()
         {
             CurrentExecutionOnly = condition.CurrentExecutionOnly,
             LastXHours = condition.LastXHours,

@@ -19,16 +19,16 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemReservationClassConditionSnapshotSegments : HistoryItemConditionBase
 {
     private const int Id = 7044;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemReservationClassConditionSnapshotSegments()
-        : base(7044, (WorkHistoryItemClassEnum)255)
+        : base(Id, WorkHistoryItemClassEnum.Debug)
     {
     }
 
     public static Task RecordAsync(DataContext context, ReservationClassCondition condition, SnapshotFlightSegment[] segments, CancellationToken ct)
     {
-        return HistoryItemBase.FastRecordAsync(context, 7044, (WorkHistoryItemClassEnum)255, null, new Data()
+        return HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Debug, null, new Data()
         {
             ConditionId = condition.Id,
             Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),

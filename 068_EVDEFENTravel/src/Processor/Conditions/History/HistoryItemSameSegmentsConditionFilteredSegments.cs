@@ -20,16 +20,16 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemSameSegmentsConditionFilteredSegments : HistoryItemConditionBase
 {
     private const int Id = 7130;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemSameSegmentsConditionFilteredSegments()
-        : base(7130, (WorkHistoryItemClassEnum)255)
+        : base(Id, WorkHistoryItemClassEnum.Debug)
     {
     }
 
     public static Task RecordAsync(DataContext context, SameSegmentsCondition condition, IFlightSegment[] segments, CancellationToken ct)
     {
-        return HistoryItemBase.FastRecordAsync(context, 7130, (WorkHistoryItemClassEnum)255, null, new Data()
+        return HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Debug, null, new Data()
         {
             ConditionId = condition.Id,
             Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),

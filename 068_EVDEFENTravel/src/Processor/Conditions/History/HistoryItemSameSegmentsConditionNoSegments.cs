@@ -17,16 +17,16 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemSameSegmentsConditionNoSegments : HistoryItemConditionBase
 {
     private const int Id = 7131;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemSameSegmentsConditionNoSegments()
-        : base(7131, (WorkHistoryItemClassEnum)255)
+        : base(Id, WorkHistoryItemClassEnum.Debug)
     {
     }
 
     public static Task RecordAsync(DataContext context, SameSegmentsCondition condition, CancellationToken ct)
     {
-        return HistoryItemBase.FastRecordAsync(context, 7131, (WorkHistoryItemClassEnum)255, null, new Data()
+        return HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Debug, null, new Data()
         {
             ConditionId = condition.Id,
             Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75)

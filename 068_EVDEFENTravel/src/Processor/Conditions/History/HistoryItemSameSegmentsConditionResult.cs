@@ -22,16 +22,16 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemSameSegmentsConditionResult : HistoryItemConditionBase
 {
     private const int Id = 7132;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemSameSegmentsConditionResult()
-        : base(7132, (WorkHistoryItemClassEnum)255)
+        : base(Id, WorkHistoryItemClassEnum.Debug)
     {
     }
 
     public static Task RecordAsync(DataContext context, SameSegmentsCondition condition, List<SameSegmentsCondition.SimilarPair> similarPairs, CancellationToken ct)
     {
-        return HistoryItemBase.FastRecordAsync(context, 7132, (WorkHistoryItemClassEnum)255, null, new Data()
+        return HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Debug, null, new Data()
         {
             ConditionId = condition.Id,
             Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),

@@ -19,16 +19,16 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemSameSegmentsConditionSnapshotSegments : HistoryItemConditionBase
 {
     private const int Id = 7047;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemSameSegmentsConditionSnapshotSegments()
-        : base(7047, (WorkHistoryItemClassEnum)255)
+        : base(Id, WorkHistoryItemClassEnum.Debug)
     {
     }
 
     public static Task RecordAsync(DataContext context, SameSegmentsCondition condition, SnapshotFlightSegment[] segments, CancellationToken ct)
     {
-        return HistoryItemBase.FastRecordAsync(context, 7047, (WorkHistoryItemClassEnum)255, null, new Data()
+        return HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Debug, null, new Data()
         {
             ConditionId = condition.Id,
             Title = CanFindConditionInScheme(context, condition.Id) ? null : condition.DisplayName.Truncate(75),

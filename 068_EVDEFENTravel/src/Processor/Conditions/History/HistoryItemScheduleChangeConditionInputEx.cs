@@ -21,10 +21,10 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemScheduleChangeConditionInputEx : HistoryItemConditionBase
 {
     private const int Id = 7030;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     public HistoryItemScheduleChangeConditionInputEx()
-        : base(7030, (WorkHistoryItemClassEnum)255)
+        : base(Id, WorkHistoryItemClassEnum.Debug)
     {
     }
 
@@ -34,7 +34,7 @@ public class HistoryItemScheduleChangeConditionInputEx : HistoryItemConditionBas
     /// </summary>
     public static Task RecordAsync(DataContext context, ScheduleChangeConditionEx condition, GdsScheduleChangeEx[] scheduleChanges, bool fromSnapshot, DateTime? beforeTimeUtc, CancellationToken ct)
     {
-        return HistoryItemBase.FastRecordAsync(context, 7030, (WorkHistoryItemClassEnum)255, null, new Data()
+        return HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Debug, null, new Data()
         {
             ConditionId = condition.Id,
             ScheduleChanges = scheduleChanges,
@@ -49,7 +49,7 @@ public class HistoryItemScheduleChangeConditionInputEx : HistoryItemConditionBas
     /// </summary>
     public static Task RecordAsync(DataContext context, ScheduleChangeTicketCondition condition, GdsScheduleChangeEx[] scheduleChanges, bool fromSnapshot, DateTime? beforeTimeUtc, CancellationToken ct)
     {
-        return HistoryItemBase.FastRecordAsync(context, 7030, (WorkHistoryItemClassEnum)255, null, new Data()
+        return HistoryItemBase.FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Debug, null, new Data()
         {
             ConditionId = condition.Id,
             ScheduleChanges = scheduleChanges,

@@ -16,7 +16,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemScheduleChangeConditionResult : HistoryItemConditionBase
     {
         private const int Id = 7021;
-        private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
         public HistoryItemScheduleChangeConditionResult() : base(Id, ItemClass) { }
 

@@ -21,10 +21,10 @@ namespace EVDEFEN.Travel.Processor.Conditions.History;
 public class HistoryItemScheduleChangeConditionResultEx : HistoryItemConditionBase
 {
     private const int Id = 7031;
-    private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum) 100;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
     public HistoryItemScheduleChangeConditionResultEx()
-        : base(7031, (WorkHistoryItemClassEnum) 100)
+        : base(Id, WorkHistoryItemClassEnum.Trace)
     {
     }
 
@@ -34,7 +34,7 @@ public class HistoryItemScheduleChangeConditionResultEx : HistoryItemConditionBa
     /// </summary>
     public static Task<HistoryEvent> RecordAsync(DataContext context, ScheduleChangeConditionEx condition, GdsScheduleChangeEx[] scheduleChanges, bool result, bool dateChange, AmbiguousBehaviourEnum? ambiguousBehaviour, CancellationToken ct = default)
     {
-        return HistoryItemBase.RecordAsync(context, 7031, (WorkHistoryItemClassEnum) 100, null, new Data()
+        return HistoryItemBase.RecordAsync(context, Id, WorkHistoryItemClassEnum.Trace, null, new Data()
         {
             ConditionId = condition.Id,
             DateDifferenceIsSignificant = condition.DateDifferenceIsSignificant,
@@ -47,7 +47,7 @@ public class HistoryItemScheduleChangeConditionResultEx : HistoryItemConditionBa
 
     public static Task<HistoryEvent> RecordAsync(DataContext context, ScheduleChangeTicketCondition condition, GdsScheduleChangeEx[] scheduleChanges, bool result, bool dateChange, AmbiguousBehaviourEnum? ambiguousBehaviour, CancellationToken ct = default)
     {
-        return HistoryItemBase.RecordAsync(context, 7031, (WorkHistoryItemClassEnum) 100, null, new Data()
+        return HistoryItemBase.RecordAsync(context, Id, WorkHistoryItemClassEnum.Trace, null, new Data()
         {
             ConditionId = condition.Id,
             DateDifferenceIsSignificant = condition.DateDifferenceIsSignificant,

@@ -14,7 +14,7 @@ namespace EVDEFEN.Travel.Processor.Conditions.History
     public class HistoryItemScheduleChangeConditionToCheck : HistoryItemConditionBase
     {        
         private const int Id = 7022;
-        private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)100;
+        private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Trace;
 
         public HistoryItemScheduleChangeConditionToCheck() : base(Id, ItemClass) { }
 

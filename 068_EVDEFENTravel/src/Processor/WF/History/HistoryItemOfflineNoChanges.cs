@@ -13,10 +13,10 @@ namespace EVDEFEN.Travel.Processor.WF.History;
 public class HistoryItemOfflineNoChanges : HistoryItemBase
 {
 	private const int Id = 3024;
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)255;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
 	public HistoryItemOfflineNoChanges()
-		: base(3024, (WorkHistoryItemClassEnum)255, (SpecialIndicatorEnum)0)
+		: base(Id, WorkHistoryItemClassEnum.Debug, SpecialIndicatorEnum.None)
 	{
 	}
 
@@ -25,7 +25,7 @@ public class HistoryItemOfflineNoChanges : HistoryItemBase
 	/// </summary>
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, string? historyTitle, bool newMasks = false, CancellationToken ct = default(CancellationToken))
 	{
-		return FastRecordAsync(context, 3024, (historyTitle == null) ? ((WorkHistoryItemClassEnum)255) : ((WorkHistoryItemClassEnum)50), gdsSession, new Data
+		return FastRecordAsync(context, Id, (historyTitle == null) ? (WorkHistoryItemClassEnum.Debug) : (WorkHistoryItemClassEnum.Info), gdsSession, new Data
 		{
 			HistoryTitle = historyTitle,
 			Gds = gdsSession.GDSType,

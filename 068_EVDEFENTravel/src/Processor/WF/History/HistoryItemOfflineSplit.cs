@@ -18,16 +18,16 @@ public class HistoryItemOfflineSplit : HistoryItemStepBase
 {
 	private const int Id = 3025;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemOfflineSplit()
-		: base(3025, (WorkHistoryItemClassEnum)50)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, string? historyTitle, SplitFact[]? splitFacts, MoneyValue totalIncrease, CancellationToken ct = default(CancellationToken))
 	{
-		return FastRecordAsync(context, 3025, (WorkHistoryItemClassEnum)50, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			HistoryTitle = historyTitle,
 			SplitFacts = splitFacts,

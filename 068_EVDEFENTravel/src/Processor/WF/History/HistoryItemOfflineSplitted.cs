@@ -16,16 +16,16 @@ public class HistoryItemOfflineSplitted : HistoryItemStepBase
 {
 	private const int Id = 3082;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemOfflineSplitted()
-		: base(3082, (WorkHistoryItemClassEnum)50)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, string? historyTitle, string? splitFromPnr, MoneyValue totalIncrease, GdsPQ[] values, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3082, (WorkHistoryItemClassEnum)50, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			HistoryTitle = historyTitle,
 			SplitFromPnr = splitFromPnr,

@@ -12,10 +12,10 @@ public class HistoryItemOperatorIncrease : HistoryItemBase
 {
 	private const int Id = 3054;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemOperatorIncrease()
-		: base(3054, (WorkHistoryItemClassEnum)50, (SpecialIndicatorEnum)0)
+		: base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
 	{
 	}
 
@@ -24,7 +24,7 @@ public class HistoryItemOperatorIncrease : HistoryItemBase
 	/// </summary>
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, string? historyTitle, MoneyValue operatorIncrease, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3054, (WorkHistoryItemClassEnum)50, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			Gds = gdsSession.GDSType,
 			HistoryTitle = historyTitle,

@@ -14,16 +14,16 @@ public class HistoryItemOperatorNewPqIncrease : HistoryItemBase
 {
 	private const int Id = 3056;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemOperatorNewPqIncrease()
-		: base(3056, (WorkHistoryItemClassEnum)50, (SpecialIndicatorEnum)0)
+		: base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, string? historyTitle, MoneyValue operatorIncrease, GdsFixedPQ[] pqs, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3056, (WorkHistoryItemClassEnum)50, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			Gds = gdsSession.GDSType,
 			HistoryTitle = historyTitle,

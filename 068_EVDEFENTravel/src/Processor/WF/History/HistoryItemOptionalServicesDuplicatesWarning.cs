@@ -19,10 +19,10 @@ public class HistoryItemOptionalServicesDuplicatesWarning : HistoryItemBase
 {
 	private const int Id = 3174;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)10;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemOptionalServicesDuplicatesWarning()
-		: base(3174, (WorkHistoryItemClassEnum)10, (SpecialIndicatorEnum)0)
+		: base(Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
 	{
 	}
 
@@ -30,7 +30,7 @@ public class HistoryItemOptionalServicesDuplicatesWarning : HistoryItemBase
 	{
 		// ToArray enumerates duplicates once, so the stored array is fixed when the entry is
 		// recorded.
-		return FastRecordAsync(context, 3174, (WorkHistoryItemClassEnum)10, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Warning, gdsSession, new Data
 		{
 			Duplicates = duplicates.Select((GdsOptionalService x) => OptionalServiceVisualizer.Create(context, x, book)).ToArray()
 		}, ct);

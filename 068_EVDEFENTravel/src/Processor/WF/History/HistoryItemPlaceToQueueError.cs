@@ -12,10 +12,10 @@ public class HistoryItemPlaceToQueueError : HistoryItemBase
 {
 	private const int Id = 3137;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)10;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
 
 	public HistoryItemPlaceToQueueError()
-		: base(3137, (WorkHistoryItemClassEnum)10, (SpecialIndicatorEnum)0)
+		: base(Id, WorkHistoryItemClassEnum.Warning, SpecialIndicatorEnum.None)
 	{
 	}
 
@@ -24,7 +24,7 @@ public class HistoryItemPlaceToQueueError : HistoryItemBase
 	/// </summary>
 	public static Task RecordAsync(DataContext context, IExternalSessionDescriptor gdsSession, string title, string pcc, int queueNo, string category, string error, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3137, (WorkHistoryItemClassEnum)10, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Warning, gdsSession, new Data
 		{
 			Title = title,
 			Pcc = pcc,

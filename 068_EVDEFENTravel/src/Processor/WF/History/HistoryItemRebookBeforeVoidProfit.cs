@@ -13,16 +13,16 @@ public class HistoryItemRebookBeforeVoidProfit : HistoryItemBase
 {
 	private const int Id = 3152;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemRebookBeforeVoidProfit()
-		: base(3152, (WorkHistoryItemClassEnum)50, (SpecialIndicatorEnum)0)
+		: base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
 	{
 	}
 
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, MoneyValue profit, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3152, (WorkHistoryItemClassEnum)50, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			Profit = profit
 		}, ct);

@@ -16,10 +16,10 @@ public class HistoryItemRequiredBaggageSet : HistoryItemBase
 {
 	private const int Id = 3156;
 
-	private const WorkHistoryItemClassEnum ItemClass = (WorkHistoryItemClassEnum)50;
+	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemRequiredBaggageSet()
-		: base(3156, (WorkHistoryItemClassEnum)50, (SpecialIndicatorEnum)0)
+		: base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
 	{
 	}
 
@@ -29,7 +29,7 @@ public class HistoryItemRequiredBaggageSet : HistoryItemBase
 	/// </summary>
 	public static async Task RecordAsync(DataContext context, GdsBooking book)
 	{
-		FastRecord(context, 3156, (WorkHistoryItemClassEnum)50, null, new Data
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Info, null, new Data
 		{
 			PaxBag = await PaxBaggageVisualizer.RequiredAsync(context, book, CancellationToken.None).ConfigureAwait(continueOnCapturedContext: false)
 		});

@@ -47,21 +47,20 @@ public class HistoryItemStepGdsVoidTicketsNotInVoidPeriod : HistoryItemStepBase
 	}
 
 	/// <summary>
-	/// The constructor and RecordAsync pass 3151 and Info as literals; keep them equal to these
-	/// constants.
+	/// The constructor and RecordAsync pass WorkHistoryItemClassEnum.Info; keep it equal to ItemClass.
 	/// </summary>
 	private const int Id = 3151;
 
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepGdsVoidTicketsNotInVoidPeriod()
-		: base(3151, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
 	public static async Task RecordAsync(DataContext context, GdsSession gdsSession, GdsActionStepBase step, IEnumerable<VoidConditions> nonVoidConditions, IEnumerable<GdsTicket> notToVoidFilter, IEnumerable<GdsTicket> notToVoidStatus, CancellationToken ct)
 	{
-		FastRecord(context, 3151, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		FastRecord(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id,
 			NonVoidConditions = nonVoidConditions?.ToArray(),

@@ -25,13 +25,13 @@ public class HistoryItemStepGdsVoidTicketsSuccess : HistoryItemStepBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepGdsVoidTicketsSuccess()
-		: base(3065, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, GdsActionStepBase step, string[] voided, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3065, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id,
 			Voided = voided

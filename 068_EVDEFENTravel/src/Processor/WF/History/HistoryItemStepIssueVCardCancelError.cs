@@ -34,7 +34,7 @@ public class HistoryItemStepIssueVCardCancelError : HistoryItemStepBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepIssueVCardCancelError()
-		: base(3121, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -44,7 +44,7 @@ public class HistoryItemStepIssueVCardCancelError : HistoryItemStepBase
 	/// </summary>
 	public static Task<HistoryEvent> RecordAsync(DataContext context, GdsSession gdsSession, Step step, VirtualCard card, string error, CancellationToken ct = default(CancellationToken))
 	{
-		return HistoryItemBase.RecordAsync(context, 3121, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		return HistoryItemBase.RecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id,
 			MaskedNumber = card.MaskedCardNumber,

@@ -34,7 +34,7 @@ public class HistoryItemStepIssueVCardCancelImpossible : HistoryItemStepBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepIssueVCardCancelImpossible()
-		: base(3120, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -44,7 +44,7 @@ public class HistoryItemStepIssueVCardCancelImpossible : HistoryItemStepBase
 	/// </summary>
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, Step step, VirtualCard card, string error, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3120, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id,
 			MaskedNumber = card.MaskedCardNumber,

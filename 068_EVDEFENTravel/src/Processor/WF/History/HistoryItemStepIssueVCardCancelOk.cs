@@ -34,7 +34,7 @@ public class HistoryItemStepIssueVCardCancelOk : HistoryItemStepBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepIssueVCardCancelOk()
-		: base(3119, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -44,7 +44,7 @@ public class HistoryItemStepIssueVCardCancelOk : HistoryItemStepBase
 	/// </summary>
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, Step step, VirtualCard card, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3119, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id,
 			MaskedNumber = card.MaskedCardNumber,

@@ -24,13 +24,13 @@ public class HistoryItemStepIssueVCardDryRun : HistoryItemStepBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepIssueVCardDryRun()
-		: base(3110, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, Step step, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3110, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id
 		}, ct);

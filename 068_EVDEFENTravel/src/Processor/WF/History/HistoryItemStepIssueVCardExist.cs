@@ -24,7 +24,7 @@ public class HistoryItemStepIssueVCardExist : HistoryItemStepBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepIssueVCardExist()
-		: base(3114, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -32,7 +32,7 @@ public class HistoryItemStepIssueVCardExist : HistoryItemStepBase
 	{
 		// Stores the card's ToString text rather than its fields. The title shows that text
 		// exactly as it was at record time.
-		return FastRecordAsync(context, 3114, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id,
 			Card = card.ToString()

@@ -24,7 +24,7 @@ public class HistoryItemStepIssueVCardFopError : HistoryItemStepBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepIssueVCardFopError()
-		: base(3118, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
@@ -32,7 +32,7 @@ public class HistoryItemStepIssueVCardFopError : HistoryItemStepBase
 	{
 		// When no error is passed, the session's last command error is stored instead. Both may be
 		// null, which leaves the details empty.
-		return HistoryItemBase.RecordAsync(context, 3118, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		return HistoryItemBase.RecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id,
 			Error = (error ?? gdsSession.LastCommandError)

@@ -24,13 +24,13 @@ public class HistoryItemStepIssueVCardFopOk : HistoryItemStepBase
 	private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 	public HistoryItemStepIssueVCardFopOk()
-		: base(3117, WorkHistoryItemClassEnum.Info)
+		: base(Id, WorkHistoryItemClassEnum.Info)
 	{
 	}
 
 	public static Task RecordAsync(DataContext context, GdsSession gdsSession, Step step, CancellationToken ct)
 	{
-		return FastRecordAsync(context, 3117, WorkHistoryItemClassEnum.Info, gdsSession, new Data
+		return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, new Data
 		{
 			StepId = step.Id
 		}, ct);

@@ -21,8 +21,8 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
 {
     /// <summary>
     /// Logs the ticket's state at the start of processing under id 8001 in the ControlCore class.
-    /// Id and ItemClass repeat the literals passed to the base constructor and to FastRecordAsync,
-    /// so change them together.
+    /// ItemClass repeats the class passed to the base constructor and to FastRecordAsync, so change
+    /// them together.
     /// </summary>
     public class HistoryItemShowStartTicket : HistoryItemStepBase
     {
@@ -30,7 +30,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemShowStartTicket()
-          : base(8001, WorkHistoryItemClassEnum.Info)
+          : base(Id, WorkHistoryItemClassEnum.Info)
         {
         }
 
@@ -64,7 +64,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 Gds = gdsSession.GDSType,
                 OpPcc = operationalPcc
             };
-            return FastRecordAsync(context, 8001, WorkHistoryItemClassEnum.Info, gdsSession, data, ct);
+            return FastRecordAsync(context, Id, WorkHistoryItemClassEnum.Info, gdsSession, data, ct);
         }
 
         public override string? ShowTitle(DataContext context, HistoryEvent historyEvent)

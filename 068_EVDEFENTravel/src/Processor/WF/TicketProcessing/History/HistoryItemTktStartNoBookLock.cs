@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemTktStartNoBookLock()
-          : base(8007, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
+          : base(Id, WorkHistoryItemClassEnum.Error, SpecialIndicatorEnum.None)
         {
         }
 
@@ -54,7 +54,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 BookLockId = bookLockId,
                 Error = error
             };
-            return RecordAsync(context, 8007, WorkHistoryItemClassEnum.Error, null, data, ct);
+            return RecordAsync(context, Id, WorkHistoryItemClassEnum.Error, null, data, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent) => "Failed to lock the reservation within the allotted time.";

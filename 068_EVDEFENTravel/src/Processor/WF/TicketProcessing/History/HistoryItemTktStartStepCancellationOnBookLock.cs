@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepCancellationOnBookLock()
-          : base(8006, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
+          : base(Id, WorkHistoryItemClassEnum.Info, SpecialIndicatorEnum.None)
         {
         }
 
@@ -52,7 +52,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 MainItemId = instance.MainItemId,
                 BookLockId = bookLockId
             };
-            return RecordAsync(context, 8006, WorkHistoryItemClassEnum.Info, null, data, ct);
+            return RecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, data, ct);
         }
 
         public override string? ShowTitle(DataContext context, HistoryEvent historyEvent) => "Cancellation request received while getting a booking lock.";

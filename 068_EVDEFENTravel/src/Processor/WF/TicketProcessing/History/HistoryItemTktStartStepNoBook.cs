@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepNoBook()
-          : base(8003, WorkHistoryItemClassEnum.Info)
+          : base(Id, WorkHistoryItemClassEnum.Info)
         {
         }
 
@@ -41,7 +41,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 Pnr = ticket.PNR,
                 SyncError = syncError
             };
-            return RecordAsync(context, 8003, WorkHistoryItemClassEnum.Info, null, data, ct);
+            return RecordAsync(context, Id, WorkHistoryItemClassEnum.Info, null, data, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent)

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
         public HistoryItemTktStartStepNoMainItem()
-          : base(8000, WorkHistoryItemClassEnum.Error)
+          : base(Id, WorkHistoryItemClassEnum.Error)
         {
         }
 
@@ -36,7 +36,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
                 StepId = step.Id,
                 MainItemId = instance.MainItemId
             };
-            return RecordAsync(context, 8000, WorkHistoryItemClassEnum.Error, null, data, ct);
+            return RecordAsync(context, Id, WorkHistoryItemClassEnum.Error, null, data, ct);
         }
 
         public override string ShowTitle(DataContext context, HistoryEvent historyEvent) => "Cannot get main item of type GdsTicket for scheme instance.";

@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepNoPnr()
-          : base(8002, WorkHistoryItemClassEnum.Info)
+          : base(Id, WorkHistoryItemClassEnum.Info)
         {
         }
 

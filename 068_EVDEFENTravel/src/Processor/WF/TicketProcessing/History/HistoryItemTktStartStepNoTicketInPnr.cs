@@ -19,7 +19,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepNoTicketInPnr()
-          : base(8008, WorkHistoryItemClassEnum.Info)
+          : base(Id, WorkHistoryItemClassEnum.Info)
         {
         }
 

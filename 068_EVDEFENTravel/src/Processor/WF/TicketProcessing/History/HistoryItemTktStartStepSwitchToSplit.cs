@@ -20,7 +20,7 @@ namespace EVDEFEN.Travel.Processor.WF.TicketProcessing.History
         private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
         public HistoryItemTktStartStepSwitchToSplit()
-          : base(8010, WorkHistoryItemClassEnum.Info)
+          : base(Id, WorkHistoryItemClassEnum.Info)
         {
         }
 

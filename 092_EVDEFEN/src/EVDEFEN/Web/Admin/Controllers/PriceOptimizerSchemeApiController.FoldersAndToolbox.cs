@@ -293,7 +293,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
             var order = variable.Order.IsNotEmpty() ? variable.Order.Split('.')[0] : string.Empty;
 
-            return groupName.PadRight(MAX_VARIABLE_GROUP_LENGTH) + order.PadLeft(3, '0');
+            return groupName.PadRight(MAX_VARIABLE_GROUP_LENGTH) + order.PadLeft(MAX_VARIABLE_GROUP_NUMBER_LENGTH, '0');
         }
 
         [HttpPost]
