@@ -31,11 +31,10 @@ namespace EVDEFEN.News.Client
 
         [System.Text.Json.Serialization.JsonConstructor]
         [JsonConstructor]
-        public NewsUserChoice(string newsId, string userName, bool hide) : base(true)
+        public NewsUserChoice(string newsId, string userId, bool hide) : base(true)
         {
             NewsId = newsId;
-            // The userName argument is stored as UserId.
-            UserId = userName;
+            UserId = userId;
             Hide = hide;
         }
 

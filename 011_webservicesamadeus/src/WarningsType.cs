@@ -9,6 +9,6 @@ namespace webservices.amadeus {
     public class WarningsType {
         
         [System.Xml.Serialization.XmlElementAttribute("Warning")]
-        public ErrorType[] Warning;
+        public WarningType[] Warning;
     }
 }

@@ -124,9 +124,10 @@ NdcAirShoppingResult.Offer.Segment[][] segments = segmentFlights.Select(a.ToOffe
     a.shoppingFlightRefs = flightRefs.Select(sfr => sfr.Value).ToArray();
     offer.ShoppingFlightRefs = a.shoppingFlightRefs;
 
-    // This reads the whole origin-destination list, not just this offer's, keeping only IsOnline
-    // values listed in FILTER_OnOffs.
-    var od_filtered = iOriginDestinationList.Where(od => FILTER_OnOffs.Contains(od.IsOnline)).ToArray();
+    // This reads only the origin-destinations that reference one of this offer's flights, keeping
+    // only IsOnline values listed in FILTER_OnOffs.
+    var od_filtered = iOriginDestinationList.Where(od => FILTER_OnOffs.Contains(od.IsOnline)
+        && od.FlightReferences.Value.Split(' ').Any(fr => a.shoppingFlightRefs.Contains(fr))).ToArray();
     offer._OnOff = string.Join(", ", od_filtered.Select(od => StringifyOnOff(od.IsOnline)));
          return offer;
              }

@@ -198,7 +198,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 									// The order item is resolved once per EMD and reused for all
 									// its coupons.
 									if (orderItem == null)
-										orderItem = _iaOrderItems.FirstOrDefault(oi => couponInfo.ServiceReferences.Record.Any(r => sr.Service.Id == r.Service.Id && sr.PaxRef == r.PaxRef));
+										orderItem = _iaOrderItems.FirstOrDefault(oi => oi.Service?.Any(s => s.ServiceID == sr) == true);
 									// When the booklet carries associator info, the service is
 									// matched on the associated order item ID; otherwise on the
 									// coupon reference.
@@ -302,7 +302,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 						{
 							context.CacheUse = CacheUseHint.NoLocking;
 							context.BackendHints = BackendHintEnum.NoTransactionCache;
-							gdsHostTicket = await ObjectFabric.GetObjectAsync<GdsTicket>(rsTicketNumberTrimed, context, ct: _ct);
+							gdsHostTicket = await ObjectFabric.GetObjectAsync<GdsTicket>(rsTicketNumberTrimed, context, ct: _ct) ?? new GdsTicket(rsTicketNumberTrimed);
 							// The ticket is already held by another GDS. With sharing enabled it
 							// is detached from that GDS and its PQ is reset; otherwise processing
 							// stops.

@@ -78,10 +78,10 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds {
                             // Single throws unless exactly one OriginDestination key equals the
                             // segment's reference.
                             var od = iOriginDestinationList.Single(od => od.OriginDestinationKey == seg.OriginDestinationReferences.Value);
-                            // Exactly one flattened fare row may carry a ref of this flight. No
-                            // match or several matches make Single throw, and the catch below
-                            // reports it.
-                            var cabinType = segmentFlattenFCs.Single(sf => x_sfs.jfr.Flight.SegmentReferences.Value.Split(' ').Contains(sf.segRef)).cabinType;
+                            // The fare rows of this segment (one per passenger type) must agree on
+                            // one cabin type. No match or differing cabins make Single throw, and
+                            // the catch below reports it.
+                            var cabinType = segmentFlattenFCs.Where(sf => sf.segRef == seg.SegmentKey).Select(sf => sf.cabinType).Distinct().Single();
                             var result = new NdcAirShoppingResult.Offer.Segment(){
                                 FlightRefs = x_sfs.jfr.Flight.SegmentReferences.Value.Split(' '),
                                 OriginDestinationRefs = seg.OriginDestinationReferences.Value,

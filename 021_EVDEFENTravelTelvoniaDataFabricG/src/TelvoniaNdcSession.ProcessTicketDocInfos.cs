@@ -360,9 +360,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
                                         dataContext.BackendHints = BackendHintEnum.TransactionalTicket;
                                         // The stored ticket is read past the cache so that it
                                         // reflects the current persisted state before it is
-                                        // overwritten.
+                                        // overwritten; a ticket not stored yet stays new.
                                         ticket = await ObjectFabric.GetObjectAsync<GdsTicket>(
-                                            rsTicketNumberTrimed, dataContext, ct: _ct);
+                                            rsTicketNumberTrimed, dataContext, ct: _ct) ?? ticket;
                                         // A ticket already owned by another GDS is either reset to
                                         // a neutral state so it can be shared, or rejected,
                                         // depending on the setting.
@@ -582,7 +582,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 
                                                 if (baggageDescriptionString is not null)
                                                     ticketCoupon.SetBaggage(baggageDescriptionString,
-                                                        operatingCarrierAirlineId ?? c
+                                                        operatingCarrierAirlineId ?? c?
                                                             .MarketingCarrier.AirlineID
                                                             .Value, bagDescriptions: null);
                                             }

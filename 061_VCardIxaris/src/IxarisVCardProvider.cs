@@ -378,7 +378,9 @@ namespace VCard.Ixaris
 
                     var res = client.Execute(request);
 
-                    Log.ForContext<IxarisVCardProvider>().Debug("Ixaris Response: {Response}", res.Content);
+                    // The card details call (getCvv=true) answers with the card number and CVV, so
+                    // its response body is masked in the log like the authorization value.
+                    Log.ForContext<IxarisVCardProvider>().Debug("Ixaris Response: {Response}", client.Options.BaseUrl?.Query.Contains("getCvv=true") == true ? "***" : res.Content);
 
                     if (!string.IsNullOrWhiteSpace(res.Content))
                     {

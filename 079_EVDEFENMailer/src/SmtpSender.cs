@@ -754,8 +754,10 @@ namespace EVDEFEN.Mailer
 				{
 					try
 					{
+						// When SSL is asked for, STARTTLS is required: a server without it fails
+						// instead of connecting in plain text.
 						await client.ConnectAsync(candidate.Host, candidate.Port,
-							SecureSocketOptions.Auto, ct).ConfigureAwait(false);
+							candidate.UseSsl ? SecureSocketOptions.StartTls : SecureSocketOptions.Auto, ct).ConfigureAwait(false);
 
 					}
 					catch (Exception ex)
@@ -769,8 +771,10 @@ namespace EVDEFEN.Mailer
 
 				if (handshake == 3)
 				{
+					// The last try keeps the first try's encryption and lets its error reach the
+					// caller: a TLS or certificate failure never ends in a plain-text connection.
 					await client.ConnectAsync(candidate.Host, candidate.Port,
-						SecureSocketOptions.None, ct).ConfigureAwait(false);
+						candidate.UseSsl ? SecureSocketOptions.SslOnConnect : SecureSocketOptions.StartTlsWhenAvailable, ct).ConfigureAwait(false);
 				}
 
 				if (client.IsConnected)

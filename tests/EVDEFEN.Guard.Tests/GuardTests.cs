@@ -77,6 +77,24 @@ public class GuardTests(GuardFactory factory) : IClassFixture<GuardFactory>
     }
 
     [Fact]
+    public async Task AnAttachmentFileInTheTemporaryFolderIsServed_OneElsewhereGivesTheStoredBody()
+    {
+        var temporary = Path.GetTempFileName();
+        await File.WriteAllTextAsync(temporary, "temporary report");
+        var elsewhere = Path.Combine(AppContext.BaseDirectory, "attachment-report.txt");
+        await File.WriteAllTextAsync(elsewhere, "report beside the tests");
+        async Task<string> AttachmentAsync(string context, string path, byte[]? body)
+        {
+            var problem = Problem("ExceptionDetector", "with attachment");
+            (problem.ExecutionContext, problem.AttachmentName, problem.AttachmentMimeType, problem.AttachmentBodyPath, problem.AttachmentBody) = (context, "report.txt", "text/plain", path, body);
+            return await _client.GetStringAsync($"api/problems/{await RegisterAsync(problem)}/attachment");
+        }
+
+        Assert.Equal("temporary report", await AttachmentAsync("TemporaryAttachment", temporary, null));
+        Assert.Equal("stored report", await AttachmentAsync("OtherAttachment", elsewhere, "stored report"u8.ToArray()));
+    }
+
+    [Fact]
     public async Task ADetectorIsConfiguredDisabledAndEnabled_AnUnknownOneIsNotFound()
     {
         var config = await _client.GetFromJsonAsync<ProblemDetectorData>("api/detectors/Test/config");

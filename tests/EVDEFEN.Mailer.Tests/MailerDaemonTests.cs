@@ -119,6 +119,23 @@ public class MailerDaemonTests
     }
 
     [Fact]
+    public async Task Email_for_an_ssl_server_is_not_sent_in_plain_text_when_tls_fails()
+    {
+        UseDatabase();
+        using var smtp = new SmtpStandIn();
+        ServerInfoBase[] servers = [new SmtpServerInfo { Index = 1, Host = "127.0.0.1", Port = smtp.Port, UseSsl = true }];
+        CachedEmailSettings.Put(nameof(EmailSettings.SmtpServers), JsonHelper.ObjectToJson(servers, JsonHelperSettings.DbSaveSettings));
+        CachedEmailSettings.Put(nameof(EmailSettings.CheckFromDomains), "false");
+        using var context = new DataContext();
+        var email = Queued("traveller@example.test", "Your ticket");
+        await email.SaveAsync(context);
+
+        await RunMailerUntilAsync(() => Rows($"SELECT Id FROM Email WHERE (IsSent OR SendingErrorMsg IS NOT NULL) AND Id = {email.EmailId}").Length == 1);
+
+        Assert.Empty(smtp.Messages);
+    }
+
+    [Fact]
     public void Delivery_report_with_an_unquoted_boundary_is_recognised()
     {
         Assert.True(EVDEFEN.Mail.Dsn.DeliveryStatusNotification.IsDsn(

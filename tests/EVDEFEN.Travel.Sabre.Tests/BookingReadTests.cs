@@ -5,6 +5,9 @@ using EVDEFEN.TestDatabase;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Sabre.DataFabric;
 using MivoNix.Common;
+using System.Reflection;
+using EVDEFEN.Travel.Sabre.DataFabric.Gds;
+using webservices.sabre;
 using SabreWebServices;
 using Xunit;
 
@@ -54,5 +57,26 @@ public class BookingReadTests
         var segment = Assert.Single(read.GetAllFlightSegments(context));
         Assert.Equal(("SK", "1415", "ARN", "CPH", "HK", departure, departure.AddHours(1)),
             (segment.MarketingCarrierCode, segment.FlightNumber, segment.DepartureCode, segment.ArrivalCode, segment.Status, segment.DepartureDateTime, segment.ArrivalDateTime));
+    }
+
+    [Fact]
+    public void Hotel_segment_takes_its_phone_from_the_contact_numbers()
+    {
+        var hotel = new TravelItineraryReadRSTravelItineraryItineraryInfoItemHotel
+        {
+            SegmentNumber = "2", Type = "HHL", Status = "HK",
+            BasicPropertyInfo = new TravelItineraryReadRSTravelItineraryItineraryInfoItemHotelBasicPropertyInfo
+            {
+                HotelName = "GRAND", ConfirmationNumber = ["CF123456"],
+                ContactNumbers = [new TravelItineraryReadRSTravelItineraryItineraryInfoItemHotelBasicPropertyInfoContactNumber { Phone = "46-8-123456" }],
+            },
+        };
+        var segments = new List<GdsSegment>();
+
+        typeof(SabreSession).GetMethod("AddHotelSegment", BindingFlags.NonPublic | BindingFlags.Static)!
+            .Invoke(null, [new GdsBooking(true, GdsBooking.EncodeId("ABC123", null, GdsEnum.Sabre, null)), segments, "2", hotel, null]);
+
+        var segment = Assert.IsType<GdsHotelSegment>(Assert.Single(segments));
+        Assert.Equal(("CF123456", "46-8-123456"), (segment.ControlNumber, segment.Phone));
     }
 }

@@ -4,9 +4,12 @@ using BrivoLio.Settings;
 using BrivoLio.Settings.Data;
 using EVDEFEN.TestDatabase;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Telvonia.DataFabric;
+using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
 using MivoNix.Common;
 using Npgsql;
+using SoapWebServices.Telvonia.Ndc;
 using TelvoniaWebServices;
 using Xunit;
 
@@ -75,5 +78,59 @@ public class BookingReadTests(TelvoniaFixture fixture)
         Assert.True(result.FilledObject != null, result.ErrorMessage);
         var phone = Assert.Single(((GdsBooking)result.FilledObject).Phones);
         Assert.Equal("+46 8 81234567", phone.Text);
+    }
+
+    /// <summary>An NDC order's ticket, not stored yet, whose coupon is already flown (no current airline info) and carries its baggage in the RFIC C remark is read.</summary>
+    [Fact]
+    public async Task Ndc_order_reads_a_flown_coupon_with_its_baggage_remark()
+    {
+        var departure = DateTime.Today.AddDays(-3).AddHours(7);
+        var rs = new OrderViewRS
+        {
+            Items =
+            [
+                new OrderViewRSResponse
+                {
+                    Order = [new OrderViewRSResponseOrder { OrderID = "TV_ORDER_FLOWN", Owner = "TV", BookingReferences = [new BookingReferenceType9 { ID = "FLOWNA" }] }],
+                    DataLists = new OrderViewRSResponseDataLists
+                    {
+                        PassengerList = [new PassengerType6 { PassengerID = "PAX1", PTC = "ADT", Individual = new IndividualType6 { GivenName = ["ANNA"], Surname = "SVENSSON" } }],
+                        FlightSegmentList =
+                        [
+                            new ListOfFlightSegmentType9
+                            {
+                                SegmentKey = "SEG1",
+                                Departure = new Departure10 { AirportCode = new FlightDepartureTypeAirportCode10 { Value = "ARN" }, Date = departure.Date, Time = "07:00" },
+                                Arrival = new Arrival10 { AirportCode = new FlightArrivalTypeAirportCode10 { Value = "CPH" }, Date = departure.Date, Time = "08:00" },
+                                MarketingCarrier = new MarketingCarrierFlightType9 { AirlineID = new AirlineID9 { Value = "TV" }, FlightNumber = new FlightNumber10 { Value = "1415" } },
+                                ClassOfService = new ClassOfService10 { Code = new FlightCOS_CoreTypeCode9 { Value = "Y" } },
+                            },
+                        ],
+                    },
+                    TicketDocInfos =
+                    [
+                        new OrderViewRSResponseTicketDocInfo
+                        {
+                            PassengerReference = "PAX1",
+                            TicketDocument =
+                            [
+                                new TicketDocument8
+                                {
+                                    TicketDocNbr = "2201234567890", Type = "T", DateOfIssue = departure.Date.AddDays(-10), TimeOfIssue = "10:00",
+                                    CouponInfo = [new CouponInfoType9 { CouponNumber = "1", Status = "F", Item = new FlownAirlineInfo9(), ReasonForIssuance = new CouponInfoTypeReasonForIssuance9 { RFIC = "C" }, Remark = "1PC" }],
+                                },
+                            ],
+                        },
+                    ],
+                },
+            ],
+        };
+
+        await using var context = new DataContext();
+        var opened = await GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.NDCTelvonia, null, CancellationToken.None);
+        await using var session = Assert.IsType<TelvoniaNdcSession>(opened.Session);
+        var result = await session.NdcProcessItineraryReadAsync(context, rs, new GdsBooking(false, GdsBooking.EncodeId("", null, session.GDSType)), CancellationToken.None);
+
+        Assert.True(result.FilledObject != null, result.ErrorMessage);
     }
 }

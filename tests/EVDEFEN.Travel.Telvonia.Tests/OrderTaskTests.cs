@@ -3,8 +3,12 @@ using BrivoLio;
 using BrivoLio.Settings;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.DataFabric.Ndc;
+using EVDEFEN.Travel.Telvonia.DataFabric.Gds;
+using EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental;
 using EVDEFEN.Travel.Telvonia.Tasks;
 using EVDEFEN.Travel.Tests;
+using SoapWebServices.Telvonia.Ndc;
 using TelvoniaWebServices;
 using Xunit;
 
@@ -82,5 +86,46 @@ public class OrderTaskTests(TelvoniaFixture fixture)
         Assert.Equal((short)GdsNdcOrderInfo.StateEnum.Parsed, TaskRun.Sql(State, orderId));
         Assert.Equal(order.Locator, TaskRun.Sql("SELECT pnr FROM gdsndcordersinfo WHERE orderid = $1", orderId));
         Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM gdsbooking WHERE pnr = $1", order.Locator));
+    }
+
+    /// <summary>NdcExpOrderReshopFunction: a flight-specific reshop of an order describes a segment that lands the next day with its own arrival date.</summary>
+    [Fact]
+    public async Task Flight_specific_reshop_sends_the_arrival_date_of_an_overnight_segment()
+    {
+        var departure = DateTime.Today.AddDays(20);
+        await using var context = new DataContext();
+        var opened = await GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.NDCTelvonia, null, CancellationToken.None);
+        await using var session = Assert.IsType<TelvoniaNdcSession>(opened.Session);
+        var reshop = new SentReshop(session);
+
+        await reshop.NdcOrderReshopFlightSpecificAsync(context, "ORDER1", [], null, AirShoppingBestPricingOption.N, AirShoppingCabinClassOption.Any,
+            AirShoppingBaggageOption.N, AirShoppingPriceType.Any, null,
+            [new NdcAirShoppingResult.Offer { ShoppingFlightRefs = ["FL1"], Segments = [new NdcAirShoppingResult.Offer.Segment { ShoppingSegmentRef = "SEG1", BoardingClass = "Y" }] }],
+            null,
+            new NdcAirShoppingResult.NdcDataLists
+            {
+                OriginDestinations = [new NdcAirShoppingResult.NdcDataListsOriginDestination { DepartureCode = "ARN", ArrivalCode = "CPH", FlightReferences = "FL1" }],
+                Flights = [new NdcAirShoppingResult.NdcDataListsFlight { FlightKey = "FL1", SegmentReferences = "SEG1" }],
+                FlightSegments = [new NdcAirShoppingResult.NdcDataListsFlightSegment
+                {
+                    SegmentKey = "SEG1", DepartureCode = "ARN", DepartureDate = departure, DepartureTime = "23:30",
+                    ArrivalCode = "CPH", ArrivalDate = departure.AddDays(1), ArrivalTime = "00:40", MarketingCarrier = "TV", FlightNumber = "1415", Equipment = "320",
+                }],
+            },
+            CancellationToken.None);
+
+        Assert.Equal(departure.AddDays(1), Assert.Single(reshop.Sent.OrderReshopRQ.DataLists.FlightSegmentList).Arrival.Date);
+    }
+
+    /// <summary>The reshop function with the request it would send kept instead of sent.</summary>
+    private sealed class SentReshop(TelvoniaSession session) : NdcExpOrderReshopFunction(session)
+    {
+        public FlxTransaction7 Sent { get; private set; }
+
+        protected override Task<OrderReshopRS> CallServiceAsync(DataContext context)
+        {
+            Sent = _request;
+            return Task.FromResult(new OrderReshopRS());
+        }
     }
 }

@@ -271,4 +271,13 @@ public class TaskTests(TravelFixture fixture)
         var (higher, lower) = (Array.FindIndex(descending, t => t.Contains("7777777777")), Array.FindIndex(descending, t => t.Contains("5555555555")));
         Assert.True(higher >= 0 && higher < lower, string.Join(" | ", descending));
     }
+
+    /// <summary>TicketDocumentsExport: when the total count cannot be read (no filter given) the requester still gets the failure mail.</summary>
+    [Fact]
+    public async Task Ticket_documents_export_mails_the_failure_when_the_count_fails()
+    {
+        await TaskRun.RunAsync(new EVDEFEN.Web.Services.Tasks.TicketDocumentsExportTask(null, "DOC2", GdsEnum.Amadeus, null, "", "TicketNo", false, "anna", "docs-fail@example.se", "en-GB"));
+
+        Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM email WHERE addressto = 'docs-fail@example.se' AND subject LIKE '%failed'"));
+    }
 }

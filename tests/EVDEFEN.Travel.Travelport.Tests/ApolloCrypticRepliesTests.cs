@@ -1,5 +1,8 @@
 using BrivoLio;
+using System.Reflection;
 using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.Processor.Queues;
+using EVDEFEN.Travel.Travelport.DataFabric.Gds;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo;
 using Xunit;
 
@@ -35,5 +38,16 @@ public class ApolloCrypticRepliesTests
         var match = CrypticGetAllQueuesFunction.QdqtRegex.Match("55  TICKETING                 ");
 
         Assert.Equal(("55", "TICKETING"), (match.Groups["queue1"].Value, match.Groups["name1"].Value.Trim()));
+    }
+
+    [Fact]
+    public void Queue_of_another_pcc_is_entered_with_the_pcc_ahead_of_the_queue_number()
+    {
+        var function = new CrypticQueueAccessFunction(new ApolloSession());
+
+        var command = typeof(CrypticQueueAccessFunction).GetMethod("BuildEnterCommand", BindingFlags.NonPublic | BindingFlags.Instance)!
+            .Invoke(function, [new GdsQueueDescriptor(GdsEnum.Apollo, "ABCD", 12, 1)]);
+
+        Assert.Equal("Q/ABCD/12*C1", command);
     }
 }

@@ -3,6 +3,18 @@ using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo;
 using WorldspanQueues = EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan.CrypticGetAllQueuesFunction;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using EVDEFEN.Travel.Travelport;
+using EVDEFEN.Travel.Travelport.DataFabric;
+using EVDEFEN.Travel.Travelport.DataFabric.Gds;
+using EVDEFEN.Travel.DataFabric.Gds;
+using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Configuration;
+using webservices.travelport;
 using Xunit;
 
 namespace EVDEFEN.Travel.Travelport.Tests;
@@ -77,5 +89,56 @@ public class CrypticRepliesTests
         var queues = WorldspanQueues.ProcessQueueLines("1AB", [" 1 5 10 2 0 0 7 12 3"]);
 
         Assert.Equal([1, 2, 7], queues.Select(q => q.Number));
+    }
+
+    /// <summary>A Galileo session on a backend of its own, open without the licence server.</summary>
+    private sealed class StandInSession : GalileoSession
+    {
+        private readonly GalileoBackend _backend = new();
+
+        public StandInSession(string baseUrl)
+        {
+            _backend.InitSettings(new GalileoBackendConfiguration { Name = "Galileo", BaseUrl = baseUrl, User = "WSUSER", Password = "SECRET", PCC = "7J8J", TargetBranch = "P7004000" });
+            SessionData = CreateSessionData("C1", null, null);
+        }
+
+        public override UapiBackendBase Backend => _backend;
+
+        protected override string GetUserName() => "WSUSER";
+    }
+
+    /// <summary>One terminal command sent through the base's synchronous service call.</summary>
+    private sealed class TerminalCall(UapiSessionBase session) : CrypticFunctionBase("*R", GdsFunctionTypeEnum.Read, session)
+    {
+        protected override string OnGetErrorText(TerminalRsp response) => null!;
+
+        public TerminalRsp Send(DataContext context) => CallService(context);
+    }
+
+    [Fact]
+    public async Task Terminal_error_reply_without_a_screen_is_returned_for_error_analysis()
+    {
+        // The terminal service answers with an error message and no terminal response.
+        var builder = WebApplication.CreateSlimBuilder();
+        builder.Configuration.Sources.Clear();
+        builder.Configuration.AddInMemoryCollection();
+        builder.WebHost.UseUrls("http://127.0.0.1:0");
+        await using var app = builder.Build();
+        app.MapPost("/{**service}", async (HttpContext http) =>
+        {
+            var reply = new TerminalRsp { ResponseMessage = [new ResponseMessage2 { Type = ResponseMessageType2.Error, TypeSpecified = true, Value = "INVALID ENTRY" }] };
+            var xml = new XDocument();
+            using (var writer = xml.CreateWriter())
+                new XmlSerializer(typeof(TerminalRsp)).Serialize(writer, reply);
+            XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
+            http.Response.ContentType = "text/xml; charset=utf-8";
+            await http.Response.WriteAsync(new XElement(soap + "Envelope", new XElement(soap + "Body", xml.Root)).ToString());
+        });
+        await app.StartAsync();
+        await using var context = new DataContext();
+
+        var answer = new TerminalCall(new StandInSession(app.Urls.First() + "/")).Send(context);
+
+        Assert.Equal("INVALID ENTRY", Assert.Single(answer.ResponseMessage).Value);
     }
 }

@@ -57,4 +57,16 @@ public class ClientReadWriteTests
             new UpdatetelephoneRequestBuilder(url, adapter).ToPutRequestInformation(new TravelAgencyQueryTravelAgencyTelephoneWrapper()),
         }, request => Assert.Equal(Method.PUT, request.HttpMethod));
     }
+
+    [Fact]
+    public async Task Air_status_written_without_a_set_tag_is_read_back_as_an_air_status()
+    {
+        using var writer = new JsonSerializationWriter();
+        writer.WriteObjectValue(null, new ShoppingCartProductStatusAir { StatusAir = [new StatusAir()] });
+        var node = await KiotaFixJsonParseNodeFactory.Instance.GetRootParseNodeAsync("application/json", writer.GetSerializedContent());
+
+        var status = node.GetObjectValue(ShoppingCartProductStatus.CreateFromDiscriminatorValue)!;
+
+        Assert.Single(Assert.IsType<ShoppingCartProductStatusAir>(status).StatusAir!);
+    }
 }

@@ -53,4 +53,15 @@ public class PriceOptimizerSchemeTests(WebAdminFixture app) : IClassFixture<WebA
         Assert.Equal(new[] { "Po refunds" }, await ListAsync("refund flows"));
         Assert.NotEqual(HttpStatusCode.OK, (await editor.PostAsync(Api + "save?compressed=false", new StringContent(opened.ToJsonString(), Encoding.UTF8, "application/json"))).StatusCode);
     }
+
+    [Fact]
+    public async Task An_entity_of_the_editor_is_read_back_and_one_of_another_type_refused()
+    {
+        var admin = await app.SignInAsync("admin");
+        const string Api = "/en-GB/scheme-api/get-entity";
+        var filter = BelbeRix.DiagnosticHelper.AssemblyQualifiedShortName(typeof(EVDEFEN.Processor.Rules.Filter));
+
+        Assert.True((await JsonAsync(await admin.PostAsJsonAsync(Api, new { type = filter, entityJson = "{}" }))).TryGetProperty("entity", out _));
+        Assert.NotEqual(HttpStatusCode.OK, (await admin.PostAsJsonAsync(Api, new { type = typeof(List<string>).AssemblyQualifiedName, entityJson = "[\"refunds\"]" })).StatusCode);
+    }
 }

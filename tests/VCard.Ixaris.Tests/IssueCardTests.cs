@@ -1,6 +1,9 @@
 using System.Net;
 using System.Text;
 using BrivoLio;
+using Serilog;
+using Serilog.Core;
+using Serilog.Events;
 using VCard.Ixaris;
 using Xunit;
 
@@ -51,5 +54,33 @@ public class IssueCardTests
         Assert.Contains(seen, s => s.Contains("/virtualcards/C1/delete"));
         Assert.Null(result.Card);
         Assert.Equal(CardIssuanceResultEnum.Error, result.Result);
+    }
+
+    // With debug logging on, the card details reply (card number and CVV) is not written to the log.
+    [Fact]
+    public async Task CardNumberIsNotWrittenToTheDebugLog()
+    {
+        var sink = new LogSink();
+        Log.Logger = new LoggerConfiguration().MinimumLevel.Debug().WriteTo.Sink(sink).CreateLogger();
+        try
+        {
+            await IssueRequestIsBuiltAndUnsavedCardIsDeleted();
+        }
+        finally
+        {
+            Log.Logger = Logger.None;
+        }
+
+        Assert.Contains(sink.Messages, m => m.StartsWith("Ixaris Response:"));
+        Assert.DoesNotContain(sink.Messages, m => m.Contains("5500000000000004"));
+    }
+
+    sealed class LogSink : ILogEventSink
+    {
+        public List<string> Messages { get; } = new();
+        public void Emit(LogEvent logEvent)
+        {
+            lock (Messages) Messages.Add(logEvent.RenderMessage());
+        }
     }
 }

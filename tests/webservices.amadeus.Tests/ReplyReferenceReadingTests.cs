@@ -25,4 +25,18 @@ public class ReplyReferenceReadingTests
         Assert.Equal("PA", refDetails.refQualifier);
         Assert.Equal("2", refDetails.refNumber);
     }
+
+    // A Types_v1 warnings block holds Warning elements of the warning type (with its own
+    // attributes), not of the error type.
+    [Fact]
+    public void Types_v1_Warnings_AreReadAsWarnings()
+    {
+        const string ns = "http://xml.amadeus.com/2010/06/Types_v1";
+        var xml = "<WarningsType xmlns=\"" + ns + "\"><Warning Type=\"3\" Code=\"100\">Seat not confirmed</Warning></WarningsType>";
+        var serializer = new XmlSerializer(typeof(WarningsType), new XmlRootAttribute("WarningsType") { Namespace = ns });
+        var reply = (WarningsType)serializer.Deserialize(new StringReader(xml))!;
+
+        var warning = Assert.IsType<WarningType>(Assert.Single(reply.Warning));
+        Assert.Equal(("3", "100", "Seat not confirmed"), (warning.Type, warning.Code, warning.Value));
+    }
 }

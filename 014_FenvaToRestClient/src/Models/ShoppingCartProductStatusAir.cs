@@ -11,6 +11,12 @@ namespace FenvaTo.RestClient.Models {
         /// <summary>A list of air statuses.</summary>
         public List<StatusAir>? StatusAir { get; set; }
         /// <summary>
+        /// Instantiates a new <see cref="ShoppingCartProductStatusAir"/> and sets the default values.
+        /// </summary>
+        public ShoppingCartProductStatusAir() : base() {
+            Type = "ShoppingCartProductStatusAir";
+        }
+        /// <summary>
         /// Creates a new instance of the appropriate class based on discriminator value
         /// </summary>
         /// <returns>A <see cref="ShoppingCartProductStatusAir"/></returns>

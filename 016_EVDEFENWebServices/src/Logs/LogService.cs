@@ -37,9 +37,9 @@ namespace EVDEFEN.Web.Services.Logs
                 totalItems = ObjectFabric.SearchIds(typeof(LogRecord), backendSearchCriteria, context, false).Count();
 
                 backendSearchCriteria.Add(new BackendParameter(null, pageSize, BackendParameterCompareEnum.Top));
-                // Id is added before Date, so it is the first sort key given to the back end.
-                backendSearchCriteria.Add(new BackendParameter("Id", isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order)); // ensure result records ordered by id.
+                // Date is added before Id, so it is the first sort key given to the back end.
                 backendSearchCriteria.Add(new BackendParameter("Date", isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order));
+                backendSearchCriteria.Add(new BackendParameter("Id", isDescending ? "DESC" : "ASC", BackendParameterCompareEnum.Order)); // ensure result records ordered by id.
                 backendSearchCriteria.Add(new BackendParameter(null, (page - 1) * pageSize, BackendParameterCompareEnum.Offset));
 
                 var list = ObjectFabric.SearchObjects(typeof(LogRecord), backendSearchCriteria, context, false).OfType<LogRecord>().ToList();

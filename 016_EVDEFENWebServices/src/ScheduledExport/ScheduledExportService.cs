@@ -34,7 +34,7 @@ public class ScheduledExportService : IScheduledExportService
     public async Task<ScheduledExportDetailsDto?> GetByIdAsync(DataContext context, long id, CancellationToken ct)
     {
         var entity = await BrivoLio.ScheduledExport.GetAsync(context, id, true, ct).ConfigureAwait(false);
-        return entity is null ? null : ToDetails(entity);
+        return entity is null || entity.Deleted.HasValue ? null : ToDetails(entity);
     }
 
     /// <summary>

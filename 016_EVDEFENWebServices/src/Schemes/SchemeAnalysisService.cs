@@ -506,7 +506,7 @@ public static partial class SchemeAnalysisService
         List<BackendParameter> searchParams = new List<BackendParameter>
         {
             new BackendParameter("Deleted", false, BackendParameterCompareEnum.EQ),
-            new BackendParameter("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.NEQ),
+            new BackendParameter("State", SchemeStateEnum.Activated, BackendParameterCompareEnum.EQ),
             new BackendParameter("Archived", true, BackendParameterCompareEnum.NEQ),
             new BackendParameter("Name", "ASC", BackendParameterCompareEnum.Sort)
         };

@@ -85,7 +85,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
             // Repair only runs when it is enabled in the constructor. The raw lines are recorded
             // in history next to the repaired ones so the original reply is not lost. An empty
             // array stands in for a null result.
-            if (_tryToRestoreBrokenAnswer && IsResponseBroken(response.TerminalCommandResponse.Text))
+            if (_tryToRestoreBrokenAnswer && IsResponseBroken(response.TerminalCommandResponse?.Text))
             {
                 var newArr = RestoreBrokenResponse(response.TerminalCommandResponse.Text);
                 HistoryItemRestoredCrypticAnswer.Record(context, _session, _command, response.TerminalCommandResponse.Text, newArr ?? Array.Empty<string>());
@@ -112,7 +112,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function
 
             // This must stay in step with CallService; only the transport call differs.
             var response = await service.ServiceAsync(UapiSession.SessionSoapClient, request, GetLogItem(context), null, CancellationToken.None).ConfigureAwait(false);
-            if (_tryToRestoreBrokenAnswer && IsResponseBroken(response.TerminalCommandResponse.Text))
+            if (_tryToRestoreBrokenAnswer && IsResponseBroken(response.TerminalCommandResponse?.Text))
             {
                 var newArr = RestoreBrokenResponse(response.TerminalCommandResponse.Text);
                 HistoryItemRestoredCrypticAnswer.Record(context, _session, _command, response.TerminalCommandResponse.Text, newArr ?? Array.Empty<string>());

@@ -364,8 +364,10 @@ namespace EVDEFEN.Guard.Notifiers.Email
             // If problem has saved file then use it.
             var added = false;
             // The saved file is tried first. If it is absent, too large or unreadable, the stored
-            // Base64 body is tried next.
-            if (!string.IsNullOrWhiteSpace(problem.AttachmentBodyPath) && File.Exists(problem.AttachmentBodyPath))
+            // Base64 body is tried next. Only a file in the temporary folder, where the host's
+            // programs leave their attachments, is read.
+            if (!string.IsNullOrWhiteSpace(problem.AttachmentBodyPath) && Path.GetFullPath(problem.AttachmentBodyPath).StartsWith(Path.GetFullPath(Path.GetTempPath()), StringComparison.Ordinal)
+                && File.Exists(problem.AttachmentBodyPath))
             {
                 try
                 {

@@ -199,7 +199,7 @@ namespace EVDEFEN.Guard.Notifiers.Email
 
 			smtp.ServerCertificateValidationCallback = ServerCertificateValidationCallback;
 
-			bool tryNoneOption = false;
+			bool retryConnect = false;
 			try
 			{
 				await smtp.ConnectAsync(_config.Host, _config.Port, _config.ConnectOptions, ct);
@@ -213,8 +213,8 @@ namespace EVDEFEN.Guard.Notifiers.Email
 					return SendResult.TempError(she.Message, she);
 				}
 
-				_logger.LogDebug(she, "SSL handshake failed, retrying with SecureSocketOptions.None for {Config}", _config.Display());
-				tryNoneOption = true;
+				_logger.LogDebug(she, "SSL handshake failed, retrying with ConnectOptions={Options} for {Config}", _config.ConnectOptions, _config.Display());
+				retryConnect = true;
 			}
 			catch (OperationCanceledException)
 			{
@@ -228,11 +228,11 @@ namespace EVDEFEN.Guard.Notifiers.Email
 				return SendResult.TempError(ex.Message, ex);
 			}
 
-			if (tryNoneOption)
+			if (retryConnect)
 			{
 				try
 				{
-					await smtp.ConnectAsync(_config.Host, _config.Port, SecureSocketOptions.None, ct);
+					await smtp.ConnectAsync(_config.Host, _config.Port, _config.ConnectOptions, ct);
 				}
 				catch (OperationCanceledException)
 				{
@@ -241,7 +241,7 @@ namespace EVDEFEN.Guard.Notifiers.Email
 				}
 				catch (Exception ex)
 				{
-					_logger.LogError(ex, "Connect failed with SecureSocketOptions.None for {Config}", _config.Display());
+					_logger.LogError(ex, "Connect failed with ConnectOptions={Options} for {Config}", _config.ConnectOptions, _config.Display());
 					smtp.Dispose();
 					return SendResult.TempError(ex.Message, ex);
 				}

@@ -63,7 +63,9 @@ namespace EVDEFEN.Guard.Controllers
             if (p?.AttachmentName is null)
                 return NotFound(problemId);
 
-            if (!string.IsNullOrWhiteSpace(p.AttachmentBodyPath) && System.IO.File.Exists(p.AttachmentBodyPath))
+            // only a file in the temporary folder, where the host's programs leave their attachments, is served
+            if (!string.IsNullOrWhiteSpace(p.AttachmentBodyPath) && Path.GetFullPath(p.AttachmentBodyPath).StartsWith(Path.GetFullPath(Path.GetTempPath()), StringComparison.Ordinal)
+                && System.IO.File.Exists(p.AttachmentBodyPath))
                 try
                 {
                     var stream = System.IO.File.OpenRead(p.AttachmentBodyPath);

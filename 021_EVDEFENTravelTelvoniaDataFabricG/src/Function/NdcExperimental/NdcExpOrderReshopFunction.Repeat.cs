@@ -584,7 +584,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
                 ci.Arrival = new Arrival14
                 {
                     AirportCode = new FlightArrivalTypeAirportCode13 { Value = s.ArrivalCode },
-                    Date = s.DepartureDate,
+                    Date = s.ArrivalDate,
                     Time = s.ArrivalTime,
                 };
 

@@ -561,7 +561,7 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds.Function.NdcExperimental
 						AirportCode = new FlightArrivalTypeAirportCode13 {
 							Value = s.ArrivalCode
 						},
-						Date = s.DepartureDate,
+						Date = s.ArrivalDate,
 						Time = s.ArrivalTime,
 					},
 					MarketingCarrier = new MarketingCarrierFlightType13 {

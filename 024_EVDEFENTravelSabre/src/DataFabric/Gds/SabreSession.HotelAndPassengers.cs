@@ -207,8 +207,8 @@ namespace EVDEFEN.Travel.Sabre.DataFabric.Gds
                 Address = hotel.BasicPropertyInfo.Address?.AddressLine?.Length > 0
                     ? string.Join("\n", hotel.BasicPropertyInfo.Address.AddressLine)
                     : null,
-                Phone = hotel.BasicPropertyInfo.ConfirmationNumber is { Length: > 0 }
-                    ? string.Join("\n", hotel.BasicPropertyInfo.ConfirmationNumber)
+                Phone = hotel.BasicPropertyInfo.ContactNumbers is { Length: > 0 }
+                    ? string.Join("\n", hotel.BasicPropertyInfo.ContactNumbers.Select(x => x.Phone))
                     : null,
                 Remarks = hotel.Text is { Length: > 0 }
                     ? string.Join("\n", hotel.Text)

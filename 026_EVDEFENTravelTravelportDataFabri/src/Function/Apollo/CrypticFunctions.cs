@@ -238,12 +238,13 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Apollo
 		{
 			var command = new System.Text.StringBuilder("Q/");
 
-			command.Append(queue.QueueNumber);
-			// The PCC is added only when it differs from the session's current one.
+			// The PCC is added only when it differs from the session's current one, ahead of the
+			// queue number: "Q/ABCD/12".
 			if (!string.IsNullOrWhiteSpace(queue.PCC) && _session.CurrentPCC != queue.PCC)
 			{
 			    command.AppendFormat("{0}/", queue.PCC);
 			}
+			command.Append(queue.QueueNumber);
 
 			// Category 0 is treated the same as no category.
 			if (queue.CategoryNumber.HasValue && queue.CategoryNumber.Value != 0)

@@ -116,23 +116,23 @@ public class TicketDocumentsExportAction : WatchdogActionBase
         // so they all show the same minute.
         var exportTime = DateTime.UtcNow.ToBackOfficeTime();
         
-        // The total is read before the cache and backend hints below are changed, so this query
-        // runs with the caller's context settings. An exception here is not caught by the catch
-        // below, so no failure email is sent for it.
-        var totalCount = await GetTotalCountAsync(context, ct);
-        // N0 and the date pattern are formatted with the thread culture in effect here, which is
-        // outside the CultureDomain used below.
-        var subject = $"Office documents export - {exportTime:dd MMMM yyyy HH:mm} ({totalCount:N0} documents)";
-
         // The current cache and backend hints are saved here and restored in the finally block.
         // This way the overrides only last for this export.
         var oldCacheUse = context.CacheUse;
         var oldBackendHints = context.BackendHints;
-        context.CacheUse = CacheUseHint.UseCurrentThenAlways;
-        context.BackendHints = BackendHintEnum.ReturnLastVersionIfNotFound | BackendHintEnum.AllowMissingClasses | BackendHintEnum.UseFlashMemory | BackendHintEnum.AlsoAddToFlashMemory;
 
         try
         {
+            // The total is read before the cache and backend hints below are changed, so this query
+            // runs with the caller's context settings. An exception here leads to the failure email.
+            var totalCount = await GetTotalCountAsync(context, ct);
+            // N0 and the date pattern are formatted with the thread culture in effect here, which is
+            // outside the CultureDomain used below.
+            var subject = $"Office documents export - {exportTime:dd MMMM yyyy HH:mm} ({totalCount:N0} documents)";
+
+            context.CacheUse = CacheUseHint.UseCurrentThenAlways;
+            context.BackendHints = BackendHintEnum.ReturnLastVersionIfNotFound | BackendHintEnum.AllowMissingClasses | BackendHintEnum.UseFlashMemory | BackendHintEnum.AlsoAddToFlashMemory;
+
             // The user culture is applied for the whole load, Excel and email step. An unknown or
             // null culture name makes GetCultureInfo throw, which leads to the failure email.
             using (new CultureDomain(CultureDomain.UnitedKingdomCultureInfo, CultureInfo.GetCultureInfo(this.UserCulture)))

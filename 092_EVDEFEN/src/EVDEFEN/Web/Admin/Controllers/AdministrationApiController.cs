@@ -742,8 +742,8 @@ namespace EVDEFEN.Web.Admin.Controllers
 			if (model.type.IsEmpty()) throw new ArgumentNullException(nameof(model.type));
 
 			object entity;
-			// The type names are compared in lower case. Any type other than the two built-in
-			// names is created by the processor service from its name.
+			// The type names are compared in lower case. Any condition or rule type other than the
+			// two built-in names is created by the processor service from its name.
 			switch (model.type.ToLower())
 			{
 				case "commissionrule":
@@ -753,7 +753,10 @@ namespace EVDEFEN.Web.Admin.Controllers
 					entity = new EVDEFEN.Processor.Rules.Filter();
 					break;
 				default:
-					entity = ProcessorService.CreateModel(model.type);
+					var modelType = Type.GetType(model.type);
+					if (!typeof(EVDEFEN.Processor.ICondition).IsAssignableFrom(modelType) && !typeof(EVDEFEN.Processor.Rules.Rule).IsAssignableFrom(modelType))
+						throw new Exception($"Unable to get type \"{model.type}\".");
+					entity = ProcessorService.CreateModel(modelType);
 					break;
 			}
 

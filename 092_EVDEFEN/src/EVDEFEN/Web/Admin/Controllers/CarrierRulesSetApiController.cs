@@ -272,8 +272,8 @@ namespace EVDEFEN.Web.Admin.Controllers
 
 			object entity;
 
-			// Type names are matched case-insensitively; any name not listed here is handed to
-			// ProcessorService.CreateModel.
+			// Type names are matched case-insensitively; any name not listed here, of a condition or
+			// rule type, is handed to ProcessorService.CreateModel.
 			switch (model.type.ToLower())
 			{
 				case "commissionrule":
@@ -303,7 +303,10 @@ namespace EVDEFEN.Web.Admin.Controllers
 					entity = new Filter();
 					break;
 				default:
-					entity = ProcessorService.CreateModel(model.type);
+					var modelType = Type.GetType(model.type);
+					if (!typeof(ICondition).IsAssignableFrom(modelType) && !typeof(Rule).IsAssignableFrom(modelType))
+						throw new Exception($"Unable to get type \"{model.type}\".");
+					entity = ProcessorService.CreateModel(modelType);
 					break;
 			}
 

@@ -25,6 +25,11 @@ namespace EVDEFEN.Web.Admin.Controllers
     {
 		#region CreateEntity
 
+		/// <summary>
+		/// The scheme editor's entities: only these are built or read from a type name that the client sends.
+		/// </summary>
+		private static readonly Type[] EntityTypes = { typeof(ICondition), typeof(ActionBase), typeof(Rule), typeof(Step), typeof(BrivoLio.TextTemplates.EmailPdfAttachTemplate), typeof(BrivoLio.TextTemplates.TemplatePartBase) };
+
 	    private object CreateEntity(string type)
 	    {
 		    switch (type.ToLower())
@@ -47,6 +52,8 @@ namespace EVDEFEN.Web.Admin.Controllers
 				    return new EmdFilter();
 
 				default:
+				    if (!EntityTypes.Any(n => n.IsAssignableFrom(Type.GetType(type))))
+					    throw new Exception($"Unable to get type \"{type}\".");
 				    return ProcessorService.CreateModel(type);
 			}
 		}
@@ -254,6 +261,8 @@ namespace EVDEFEN.Web.Admin.Controllers
 			if (model.type.IsEmpty()) throw new ArgumentNullException("type");
 
 			var type = Type.GetType(model.type);
+			if (type == null || !EntityTypes.Any(n => n.IsAssignableFrom(type)))
+				throw new Exception($"Unable to get type \"{model.type}\".");
 			var entity = model.entityJson.Deserialize(type);
 
 			if ((entity as ActionBase) != null)

@@ -124,8 +124,8 @@ namespace EVDEFEN.Web.Admin.Controllers
             if (model.type.IsEmpty()) throw new ArgumentNullException(nameof(model.type));
 
             object result;
-            // Type names match without regard to case; names other than these two go to the
-            // processor, which builds the model.
+            // Type names match without regard to case; names other than these two, of a condition
+            // or rule type, go to the processor, which builds the model.
             switch (model.type.ToLower())
             {
                 case "taxrule":
@@ -135,7 +135,10 @@ namespace EVDEFEN.Web.Admin.Controllers
                     result = new Filter();
                     break;
                 default:
-                    result = ProcessorService.CreateModel(model.type);
+                    var modelType = Type.GetType(model.type);
+                    if (!typeof(EVDEFEN.Processor.ICondition).IsAssignableFrom(modelType) && !typeof(Rule).IsAssignableFrom(modelType))
+                        throw new Exception($"Unable to get type \"{model.type}\".");
+                    result = ProcessorService.CreateModel(modelType);
                     break;
             }
 
