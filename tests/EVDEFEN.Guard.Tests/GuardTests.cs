@@ -79,6 +79,9 @@ public class GuardTests(GuardFactory factory) : IClassFixture<GuardFactory>
     [Fact]
     public async Task AnAttachmentFileInTheTemporaryFolderIsServed_OneElsewhereGivesTheStoredBody()
     {
+        // the temporary folder is one beside the tests, so the file elsewhere lies outside it wherever the tests run
+        var previousTemporaryFolder = Environment.GetEnvironmentVariable("TMPDIR");
+        Environment.SetEnvironmentVariable("TMPDIR", Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "temporary")).FullName + "/");
         var temporary = Path.GetTempFileName();
         await File.WriteAllTextAsync(temporary, "temporary report");
         var elsewhere = Path.Combine(AppContext.BaseDirectory, "attachment-report.txt");
@@ -90,8 +93,15 @@ public class GuardTests(GuardFactory factory) : IClassFixture<GuardFactory>
             return await _client.GetStringAsync($"api/problems/{await RegisterAsync(problem)}/attachment");
         }
 
-        Assert.Equal("temporary report", await AttachmentAsync("TemporaryAttachment", temporary, null));
-        Assert.Equal("stored report", await AttachmentAsync("OtherAttachment", elsewhere, "stored report"u8.ToArray()));
+        try
+        {
+            Assert.Equal("temporary report", await AttachmentAsync("TemporaryAttachment", temporary, null));
+            Assert.Equal("stored report", await AttachmentAsync("OtherAttachment", elsewhere, "stored report"u8.ToArray()));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TMPDIR", previousTemporaryFolder);
+        }
     }
 
     [Fact]
