@@ -6,9 +6,8 @@ namespace NodaTimeHelper;
 
 public static class DataPathHelper {
 	/// <summary>
-	/// Resolved once on first access and cached. Lazy's default mode also caches a thrown
-	/// exception, so if no folder is found every later access rethrows the same
-	/// FileNotFoundException.
+	/// Resolved once on first access and cached. If no folder with a .nzd file is found, the
+	/// "data" folder beside the program is used, so TZ can create it and download the data there.
 	/// </summary>
 	private static readonly Lazy<string> _dataDirectory = new(GetDataDirectory);
 	
@@ -56,7 +55,7 @@ public static class DataPathHelper {
 		}
 
 
-		throw new FileNotFoundException("Cannot locate data directory.");
+		return Path.Combine(AppContext.BaseDirectory, "data");
 	}
 
 	/// <summary>

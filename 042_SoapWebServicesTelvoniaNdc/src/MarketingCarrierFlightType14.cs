@@ -302,7 +302,7 @@ namespace SoapWebServices.Telvonia.Ndc {
     [GeneratedCode("wsdl4core", "1.0.0.0")]
     [XmlType(TypeName="AircraftCodeType", Namespace="http://eltatra.com/flx/OrderReshopRS")]
     [XmlRoot("AircraftCodeType", Namespace="http://eltatra.com/flx/OrderReshopRS", IsNullable=true)]
-    public class AircraftCodeType14 {
+    public class AircraftCodeType14 : IAircraftCodeType {
         
         private string refsField;
         

@@ -365,11 +365,13 @@ namespace EVDEFEN.ReportBuilder
             finally
             {
                 // The job is handed back only while processOk is still true, which holds when
-                // cancellation or a failed mutex wait ends the method before the lock is held.
+                // cancellation or a failed mutex wait ends the method before the lock is held. It
+                // uses its own 30-second token, because ct may already be cancelled by then.
+                using var handBackCts = new CancellationTokenSource(30000);
                 if (processOk)
-                    await job.RefuseToProcessAsync(ct);
+                    await job.RefuseToProcessAsync(handBackCts.Token);
                 else 
-                    await job.CompletedAsync(ct);
+                    await job.CompletedAsync(handBackCts.Token);
             }
         }
     }

@@ -165,8 +165,7 @@ namespace EVDEFEN.API.Internal
 				// The preferred-PCC override is applied only when a default PCC is given, and the
 				// finally block restores it under the same condition.
 				if (!string.IsNullOrWhiteSpace(defaultPcc)) EVDEFEN.Settings.Override("FareQuote/Telvonia/ShouldUseThisPcc", context, defaultPcc);
-				// The Cat31 flag is forced to "1" for every run, but the finally block restores it
-				// only when a default PCC was given; without one the override stays in place.
+				// The Cat31 flag is forced to "1" for every run, and the finally block always restores it.
 				EVDEFEN.Settings.Override("FareQuote/Telvonia/FlightPricingEntry/TSTEntries/TSTEntry/Cat31/@NoCat31", context, "1");
 
                 try
@@ -208,9 +207,8 @@ namespace EVDEFEN.API.Internal
 				finally
 				{
 					if (!string.IsNullOrWhiteSpace(defaultPcc)) EVDEFEN.Settings.Override("FareQuote/Telvonia/ShouldUseThisPcc", context, oldShouldUseThisPcc);
-					if (!string.IsNullOrWhiteSpace(defaultPcc))
-						EVDEFEN.Settings.Override("FareQuote/Telvonia/FlightPricingEntry/TSTEntries/TSTEntry/Cat31/@NoCat31",
-							context, oldFqNoCat31);
+					EVDEFEN.Settings.Override("FareQuote/Telvonia/FlightPricingEntry/TSTEntries/TSTEntry/Cat31/@NoCat31",
+						context, oldFqNoCat31);
 				}
             }
             else

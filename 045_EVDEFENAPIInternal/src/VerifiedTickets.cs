@@ -120,7 +120,7 @@ public class VerifiedTickets
 		if (newTickets == null || newTickets.Length == 0)
 			return;
 
-		// Union keeps the existing tickets first and skips entries that are already present.
-		Tickets = Tickets.Union(newTickets).ToArray();
+		// Union keeps the existing tickets first and skips ticket numbers that are already present.
+		Tickets = Tickets.UnionBy(newTickets, x => x.TicketNo).ToArray();
 	}
 }

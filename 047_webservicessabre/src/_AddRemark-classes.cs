@@ -182,7 +182,7 @@ namespace webservices.sabre
         [XmlArrayAttribute(Form=XmlSchemaForm.Unqualified)]
         [XmlArrayItemAttribute("PADIS_CodeTableInfo", Form=XmlSchemaForm.Unqualified, IsNullable=false)]
         [XmlArrayItemAttribute("Characteristic", Form=XmlSchemaForm.Unqualified, IsNullable=false, NestingLevel=1)]
-        public SeatCharacteristicsCharacteristic[] PADIS_SeatProcessing;
+        public SeatCharacteristicsCharacteristic[][] PADIS_SeatProcessing;
         
         [XmlElementAttribute(Form=XmlSchemaForm.Unqualified)]
         public bool FirstDisclosureOccurrence;

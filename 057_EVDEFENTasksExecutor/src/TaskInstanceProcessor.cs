@@ -23,10 +23,12 @@ public static class TaskInstanceProcessor
     {
         var logger = Serilog.Log.ForContext(typeof(TaskInstanceProcessor));
 
-        // The job is handed back without being loaded, so another worker can take it later.
+        // The job is handed back without being loaded, so another worker can take it later. As in
+        // the finally below, the hand-back gets its own 30-second token, because ct is cancelled.
         if (ct.IsCancellationRequested)
         {
-            await job.RefuseToProcessAsync(ct);
+            using var refuseCts = new CancellationTokenSource(30000);
+            await job.RefuseToProcessAsync(refuseCts.Token);
             return;
         }
 

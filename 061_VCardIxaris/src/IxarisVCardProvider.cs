@@ -104,12 +104,14 @@ namespace VCard.Ixaris
             CardIssuanceResultEnum ret = CardIssuanceResultEnum.Error;
             VirtualCard card = null;
             string errorInfo = null;
+            bool locked = false;
 
             try
             {
-                // Waiting here sits inside the try, so the finally below releases the semaphore
-                // even if this wait was cancelled and never acquired it.
+                // The finally below releases the semaphore only when this wait acquired it; a
+                // cancelled wait leaves it to the caller that holds it.
                 await _lock.WaitAsync(ct).ConfigureAwait(false);
+                locked = true;
 
                 // References shorter than 37 characters get the currency code and account id put
                 // in front, e.g. "EUR" + "42" + "ABC" gives "EUR42ABC".
@@ -223,7 +225,7 @@ namespace VCard.Ixaris
             }
             finally
             {
-                _lock.Release();
+                if (locked) _lock.Release();
             }
 
             // Reached only through one of the catch blocks, so the result here is always
@@ -235,11 +237,13 @@ namespace VCard.Ixaris
         {
             CardCancelResultEnum ret = CardCancelResultEnum.Error;
             string errorInfo = null;
+            bool locked = false;
             try
             {
-                // Waiting here sits inside the try, so the finally below releases the semaphore
-                // even if this wait was cancelled and never acquired it.
+                // The finally below releases the semaphore only when this wait acquired it; a
+                // cancelled wait leaves it to the caller that holds it.
                 await _lock.WaitAsync(ct).ConfigureAwait(false);
+                locked = true;
 
                 var resp = DeleteCard(card.ProviderCardReference);
 
@@ -272,7 +276,7 @@ namespace VCard.Ixaris
             }
             finally
             {
-                _lock.Release();
+                if (locked) _lock.Release();
             }
 
             return new CardCancelResult(ret, errorInfo);

@@ -43,10 +43,13 @@ namespace EVDEFEN.InstanceProcessor
         /// </summary>
         public async Task<bool> ProcessAsync(DataContext context, CoreJob job, bool forcedStart, int waitTimeoutMilliseconds, Watchdog watchdog, CancellationToken ct)
         {
-            // Cancellation before any work refuses the job without touching the instance.
+            // Cancellation before any work refuses the job without touching the instance. The
+            // refusal gets its own 30-second token, as at the end of the method, because ct is
+            // cancelled.
             if (ct.IsCancellationRequested)
             {
-                await job.RefuseToProcessAsync(ct).ConfigureAwait(false);
+                using var refuseCts = new CancellationTokenSource(30_000);
+                await job.RefuseToProcessAsync(refuseCts.Token).ConfigureAwait(false);
                 return true;
             }
 

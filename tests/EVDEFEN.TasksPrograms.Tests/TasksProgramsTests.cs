@@ -96,6 +96,26 @@ public class TasksProgramsTests : IAsyncLifetime
         Assert.Equal(WorkItemStateEnum.Finished, await StateAsync(instance.Id));
     }
 
+    /// <summary>A job given to the executor after cancellation is handed back to the core's queue, not left reserved.</summary>
+    [Fact]
+    public async Task Executor_hands_back_a_job_given_with_a_cancelled_token()
+    {
+        var instance = await DueInstanceAsync(new NotificationProcessorTask());
+        var builder = Host.CreateApplicationBuilder();
+        builder.Services.Configure<TgInstanceOptions>(o => o.CoreUrl = _core.Urls.First());
+        builder.Services.UseMivoNixClient(new CoreClientOptions());
+        using var host = builder.Build();
+        await using var context = new DataContext((string?)null);
+        context.CoreClient = host.Services.GetRequiredService<CoreConnection>().CreateCoreClient();
+        await context.CoreClient.ConnectAsync(OwnerTypeEnum.Task, context.ContextStrongId, "cancelled executor", CancellationToken.None);
+        await using var queue = context.CoreClient.CreateJobQueue();
+        var job = await queue.ReserveJobAsync(JobTypeEnum.TaskInstance, instance.Id, TimeSpan.FromMinutes(1), CancellationToken.None);
+
+        await TaskInstanceProcessor.ProcessAsync(context, job, false, 60000, null!, new CancellationToken(true));
+
+        Assert.True(job.IsCompleted);
+    }
+
     /// <summary>
     /// A common service task of the settings gets its instance from the common service worker, queued for the
     /// executor, which runs the report (084's Melvaria losts, over the currency rates) and mails it to the delivery list:

@@ -20,11 +20,14 @@ namespace EVDEFEN.Travel.Amadeus.Tests;
 /// </summary>
 public class BookingReadTests
 {
-    [Fact]
-    public async Task Backend_reads_the_pnr_into_the_booking()
+    /// <summary>
+    /// The stand-in and the control core, started once for the tests that talk to the host: the
+    /// Amadeus backend (and its URL) is read once per process.
+    /// </summary>
+    private static readonly Lazy<Task<StandIn>> Host = new(async () =>
     {
-        await using var amadeus = await StandIn.StartAsync(0, "WSUSER", "SECRET");
-        await using var core = await TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.AmadeusConnection);
+        var amadeus = await StandIn.StartAsync(0, "WSUSER", "SECRET");
+        await TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor, LicenseTypeEnum.AmadeusConnection);
         TestReferenceData.AddPlaces(("STO", 'C', "STO", "Europe/Stockholm"), ("ARN", 'A', "STO", "Europe/Stockholm"), ("CPH", 'C', "CPH", "Europe/Copenhagen"), ("CPH", 'A', "CPH", "Europe/Copenhagen"));
         TestDatabase.TestDatabase.SetConfiguration(new AmadeusBackendConfiguration
         {
@@ -33,6 +36,13 @@ public class BookingReadTests
         });
         TestDatabase.TestDatabase.SetConfiguration(new ObjectFabricConfiguration { Name = "Amadeus", BackendName = "Amadeus" });
         TestReferenceData.InstallTimeZoneData();
+        return amadeus;
+    });
+
+    [Fact]
+    public async Task Backend_reads_the_pnr_into_the_booking()
+    {
+        var amadeus = await Host.Value;
         var locator = CreatePnr(amadeus.Store, "STOSE2100", DateTime.UtcNow.AddDays(30));
 
         using var context = new DataContext();
@@ -47,6 +57,33 @@ public class BookingReadTests
         Assert.Equal(["SVENSSON/ANNA", "SVENSSON/ERIK"], read.GetPassengers(context).Select(p => p.LastName + "/" + p.FirstName).Order());
         var segment = Assert.Single(read.GetAllFlightSegments(context));
         Assert.Equal(("SK", "1415", "ARN", "CPH", "HK"), (segment.MarketingCarrierCode, segment.FlightNumber, segment.DepartureCode, segment.ArrivalCode, segment.Status));
+    }
+
+    [Fact]
+    public async Task Infant_ssr_rejected_by_the_host_is_not_reported_as_added()
+    {
+        var amadeus = await Host.Value;
+        var locator = CreatePnr(amadeus.Store, "STOSE2100", DateTime.UtcNow.AddDays(30));
+        using var context = new DataContext();
+        var opened = await EVDEFEN.Travel.DataFabric.Gds.GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.Amadeus, "STOSE2100");
+        Assert.True(opened.Ok, opened.ToString());
+        var book = new GdsBooking(true, GdsBooking.EncodeId(locator, null, GdsEnum.Amadeus, null));
+        var infant = new GdsPassenger(book.Id, "3") { LastName = "SVENSSON", FirstName = "LISA", DateOfBirth = new DateTime(2025, 3, 5), ParentIndex = "1" };
+
+        // the stand-in answers the SR entry with "INVALID FORMAT"
+        Assert.False(await opened.Session.AddInfantSsrAsync(context, book, infant, null, CancellationToken.None));
+    }
+
+    [Fact]
+    public async Task Approval_code_rejected_by_the_host_is_not_reported_as_set()
+    {
+        await Host.Value;
+        using var context = new DataContext();
+        var opened = await EVDEFEN.Travel.DataFabric.Gds.GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.Amadeus, "STOSE2100");
+        Assert.True(opened.Ok, opened.ToString());
+
+        // the stand-in answers the entry with "INVALID FORMAT"
+        Assert.False(await new Command_CrypticSetApprovalCodeFunction((AmadeusSession)opened.Session).SetAsync(context, "5", "123456", CancellationToken.None));
     }
 
     [Fact]

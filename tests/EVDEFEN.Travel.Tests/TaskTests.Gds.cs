@@ -1,6 +1,12 @@
+using System.Reflection;
 using AmadeusWebServices;
 using BrivoLio;
 using BrivoLio.Diagnostic;
+using EVDEFEN.API.Internal;
+using EVDEFEN.API.Internal.Processor.Actions;
+using EVDEFEN.API.Internal.Refunds;
+using EVDEFEN.Processor;
+using EVDEFEN.Processor.WF;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.DataFabric.Gds;
 using EVDEFEN.Travel.Diagnostic;
@@ -140,5 +146,43 @@ public class GdsTaskTests(TravelFixture fixture)
         var check = await GdsTicket.CheckVoidConditionsAsync(context, null, "Q9", null, null, "1769999999999", null, null, CancellationToken.None);
         Assert.Equal((false, "Cannot get carrier details for Q9"), (get.VoidPossible, get.Reason));
         Assert.Equal((false, "Cannot get carrier details for Q9"), (check.VoidPossible, check.Reason));
+    }
+
+    /// <summary>VerifiedTickets: a separately read result for a ticket already in the group is not added again.</summary>
+    [Fact]
+    public void Verified_group_skips_a_ticket_number_it_already_holds()
+    {
+        var group = new VerifiedTickets([new TicketProcessResult("1761234567890", null, null, null)], true, "ABC123", "SK", null, null, null, null, null, null, null, 0);
+        group.AddTickets([new TicketProcessResult("1761234567890", null, null, null), new TicketProcessResult("1761234567891", null, null, null)]);
+        Assert.Equal(["1761234567890", "1761234567891"], group.Tickets.Select(t => t.TicketNo));
+    }
+
+    /// <summary>Smart refund, tax refund: an office the session may not switch to postpones the work item.</summary>
+    [Fact]
+    public async Task Tax_refund_in_a_refused_office_postpones_the_work_item()
+    {
+        TaskRun.Sql("INSERT INTO gdsofficeinfo (gds, pcc, homecity, autocreated) VALUES ('Amadeus', 'STOSE2100', 'STO', false) ON CONFLICT DO NOTHING");
+        TaskRun.Sql("INSERT INTO gdsofficeinfo (gds, pcc, homecity, autocreated, canticketing) VALUES ('Amadeus', 'STOSE2105', 'STO', false, true)");
+        TaskRun.Sql("INSERT INTO gdsfunctionban (gds, callname, scope, banstart, banend) VALUES ('Amadeus', 'SwitchPcc', 'STOSE2105', now() AT TIME ZONE 'utc', now() AT TIME ZONE 'utc' + interval '1 hour')");
+        await using var context = new DataContext();
+        var opened = await GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.Amadeus, "STOSE2100");
+        Assert.True(opened.Ok, opened.ToString());
+        var schemeId = Guid.NewGuid();
+        TaskRun.Sql("INSERT INTO wfscheme (id, version, name, deleted, created, dryrun, state, activated, enabled) VALUES ($1, 1, 'Refund', false, now(), false, 2, now(), now())", schemeId);
+        var scheme = (await Scheme.GetEnabledOrLastActivatedAsync(schemeId, context, CancellationToken.None))!;
+        var instance = new SchemeInstance(scheme, typeof(GdsBooking), GdsBooking.EncodeId("TAXRF1", null, GdsEnum.Amadeus, null), TimeSpan.Zero, false);
+        await instance.SaveAsync(context, true, CancellationToken.None);
+        var ticket = new GdsTicket { TicketNo = "1761234567892", PCC = "STOSE2105" };
+        var verified = new VerifiedTickets([new TicketProcessResult(ticket.TicketNo, null, null, null)], true, "TAXRF1", "SK", null, null, null, null, null, null, new CheckRefundResult("taxes only"), 0);
+
+        var taxRefund = typeof(GdsSmartRefundTicketsAction).GetMethod("TaxRefundAsync", BindingFlags.NonPublic | BindingFlags.Instance)!;
+        var args = new Dictionary<Type, object>
+        {
+            [typeof(DataContext)] = context, [typeof(WorkItem)] = instance, [typeof(GdsSession)] = opened.Session,
+            [typeof(GdsTicket[])] = new[] { ticket }, [typeof(VerifiedTickets[])] = new[] { verified }, [typeof(CancellationToken)] = CancellationToken.None,
+        };
+        await (Task)taxRefund.Invoke(new GdsSmartRefundTicketsAction(null!), taxRefund.GetParameters().Select(p => args[p.ParameterType]).ToArray())!;
+
+        Assert.Equal(WorkItemStateEnum.Exception, instance.State);
     }
 }

@@ -3,6 +3,10 @@ using BrivoLio;
 using EVDEFEN.Travel.DataFabric;
 using EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo;
 using WorldspanQueues = EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan.CrypticGetAllQueuesFunction;
+using WorldspanEmdIssue = EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Worldspan.CrypticEmdIssueFunction;
+using System.Reflection;
+using EVDEFEN.TestDatabase;
+using MivoNix.Common;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using EVDEFEN.Travel.Travelport;
@@ -81,6 +85,46 @@ public class CrypticRepliesTests
         {
             CultureInfo.CurrentCulture = culture;
         }
+    }
+
+    [Fact]
+    public void Queue_history_gives_the_placement_date_of_a_listed_queue()
+    {
+        TestReferenceData.InstallTimeZoneData();
+        var stamp = DateTime.UtcNow.Date.AddDays(-2).ToString("ddMMM", CultureInfo.InvariantCulture).ToUpperInvariant();
+        var queue = new GdsQueuePlacementId("ABC123", "7J8J", 70, 5);
+
+        CrypticReadQueueHistoryFunction.ParseResponse(["AQ 7J8J/70*C05  ", $"CRDT- STO/7J8J/1G  AG JS 1430Z/{stamp}"], [queue], "UTC");
+
+        Assert.Equal(DateTime.UtcNow.Date.AddDays(-2).AddHours(14).AddMinutes(30), queue.PlacementDate);
+    }
+
+    [Fact]
+    public async Task Sales_report_stores_a_sold_document_as_a_ticket()
+    {
+        TestDatabase.TestDatabase.Use();
+        await using var core = await TestControlCore.StartAsync(LicenseTypeEnum.SchemeProcessor);
+        await using var context = new DataContext();
+        // The function is internal: it is reached through its type.
+        var type = typeof(GalileoSession).Assembly.GetType(typeof(CrypticReadQueueHistoryFunction).Namespace + ".CrypticSalesReportLoadingFunction")!;
+        var function = Activator.CreateInstance(type, new GalileoSession());
+
+        var parse = (Task<List<string>>)type.GetMethod("ParseAnswerAndGetTicketNumbers", BindingFlags.NonPublic | BindingFlags.Instance)!
+            .Invoke(function, [context, new[] { "CURRENCY CODE EUR", "125E1234567890 SVENSSON/ANNA     100.00   20.50 0.00 CASH" }, DateTime.UtcNow, CancellationToken.None])!;
+        var docNo = Assert.Single(await parse);
+
+        Assert.Equal(GdsDocType.Ticket, (await GdsDocSaleInfo.GetAsync(context, docNo, CancellationToken.None, false))?.DocType);
+    }
+
+    [Fact]
+    public void Worldspan_emd_issue_reply_gives_the_emd_numbers_without_the_ticket_number()
+    {
+        var function = new WorldspanEmdIssue(new GalileoSession());
+
+        var numbers = (string[])typeof(WorldspanEmdIssue).GetMethod("ParseResult", BindingFlags.NonPublic | BindingFlags.Instance)!
+            .Invoke(function, [new[] { "TKT 1251234567890 EMD GENERATED", "EMD 1254000000001" }, "1251234567890"])!;
+
+        Assert.Equal(["1254000000001"], numbers);
     }
 
     [Fact]

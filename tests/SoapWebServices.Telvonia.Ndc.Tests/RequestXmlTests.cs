@@ -63,5 +63,14 @@ public class RequestXmlTests
         Assert.Null(sd.SsrCode);
         Assert.Null(sd.Method);
     }
-}
 
+    [Fact]
+    public void EquipmentAircraftCodeIsReadThroughCoreTypeInterface()
+    {
+        const string xml = "<Equipment xmlns=\"http://eltatra.com/flx/OrderReshopRS\"><AircraftCode>320</AircraftCode><Name>Airbus A320</Name></Equipment>";
+
+        var equipment = (IAircraftCoreType)new XmlSerializer(typeof(Equipment15)).Deserialize(new StringReader(xml))!;
+
+        Assert.Equal("320", equipment.AircraftCode?.Value);
+    }
+}

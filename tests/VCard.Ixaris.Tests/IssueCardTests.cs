@@ -56,6 +56,23 @@ public class IssueCardTests
         Assert.Equal(CardIssuanceResultEnum.Error, result.Result);
     }
 
+    // An issue request whose token is already cancelled ends in an error result, not in an
+    // exception from releasing the issuer lock that the cancelled wait never took.
+    [Fact]
+    public async Task CancelledIssueGivesErrorResult()
+    {
+        var provider = new IxarisVCardProvider("ix", "Ixaris", new IxarisVCardProviderConfiguration
+        {
+            Url = "http://127.0.0.1:1", ApiKey = "K", Password = "P", CardFactoryName = "mcfactory",
+            FundingAccountReference = "F1", CurrencyCode = "EUR"
+        });
+        var result = await provider.IssueCardAsync(new DataContext(), "ABC", "B1", "PNR1", 12.5m,
+            DateTime.UtcNow, DateTime.UtcNow.AddDays(5), false, "42", null, new CancellationToken(true));
+
+        Assert.Null(result.Card);
+        Assert.Equal(CardIssuanceResultEnum.Error, result.Result);
+    }
+
     // With debug logging on, the card details reply (card number and CVV) is not written to the log.
     [Fact]
     public async Task CardNumberIsNotWrittenToTheDebugLog()

@@ -119,9 +119,9 @@ namespace EVDEFEN.Travel.Transfer.DataAccess
           }
           _schemas.Add(key, schema);
         }
+        // Read inside the lock, so it never meets another thread's Add on the same dictionary.
+        return _schemas[key];
       }
-      // Read outside the lock; the entry is present because it is only added, never removed.
-      return _schemas[key];
     }
     #endregion
 

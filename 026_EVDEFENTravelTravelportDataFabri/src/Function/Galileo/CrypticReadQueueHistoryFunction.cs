@@ -73,9 +73,10 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
                 {
                     if (_operationRegex != null)
                         return _operationRegex;
+                    // "AQ 7J8J/70*C05 ..." gives queue 70 and category 5; the PCC is optional.
                     _operationRegex =
                         new Regex(
-                            @"(?<cmdType>AQ|XQ|AQT|AQP)\s(?<cmd>[^\s]+)\s+",
+                            @"(?<cmdType>AQ|XQ|AQT|AQP)\s(?<cmd>(?:[^\s/]+/)?0*(?<queue>\d+)(?:\*C0*(?<category>\d+))?[^\s]*)\s+",
                             RegexOptions.Compiled);
                 }
                 return _operationRegex;

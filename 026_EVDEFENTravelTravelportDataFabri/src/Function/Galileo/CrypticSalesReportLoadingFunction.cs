@@ -269,7 +269,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
           var voidMatchToUse = voidMatch.Success ? voidMatch : voidMatch2;
 
           var item = await GdsDocSaleInfo.GetOrCreateAsync(context, $"{voidMatchToUse.Groups["ac"].Value}{voidMatchToUse.Groups["doc"].Value}", GdsEnum.Galileo, _session.CurrentPCC, ct,
-                         voidMatchToUse.Groups["type"].Success && voidMatchToUse.Groups["type"].Value == "D" ? GdsDocType.Voided : GdsDocType.VoidExchange, true,
+                         voidMatchToUse.Groups["type"].Success && voidMatchToUse.Groups["type"].Value == "D" ? GdsDocType.Emd : GdsDocType.Ticket, true,
                          voidMatchToUse.Groups["type"].Success && voidMatchToUse.Groups["type"].Value == "N").ConfigureAwait(false);
           await using (item.ConfigureAwait(false))
           {
@@ -292,7 +292,7 @@ namespace EVDEFEN.Travel.Travelport.DataFabric.Gds.Function.Galileo
         if (m1.Success)
         {
           var item = await GdsDocSaleInfo.GetOrCreateAsync(context, $"{m1.Groups["ac"].Value}{m1.Groups["doc"].Value}", GdsEnum.Galileo, _session.CurrentPCC, ct,
-                         m1.Groups["type"].Success && m1.Groups["type"].Value == "D" ? GdsDocType.Voided : GdsDocType.VoidExchange, true,
+                         m1.Groups["type"].Success && m1.Groups["type"].Value == "D" ? GdsDocType.Emd : GdsDocType.Ticket, true,
                          m1.Groups["type"].Success && m1.Groups["type"].Value == "N").ConfigureAwait(false);
           await using (item.ConfigureAwait(false))
           {

@@ -56,21 +56,21 @@ public class CrypticEmdIssueFunction : CrypticFunctionBase
     {
         FunctionName = BuildCommand(ticketNumber, paxCrypticIndex, segments, rficCode);
         var resp = await CallTerminalCommandAsync(context, sessionToken, FunctionName, ct).ConfigureAwait(false);
-        return ParseResult(resp);
+        return ParseResult(resp, ticketNumber);
     }
 
-    private string[] ParseResult(string[] lines)
+    private string[] ParseResult(string[] lines, string ticketNumber)
     {
         if (lines == null)
             return null;
         var list = new List<string>();
         foreach (var line in lines)
         {
-            // Only the first 13-digit run on each line is taken, so other long numbers in the
-            // reply are also collected.
-            var match = NumberRegex.Match(line);
-            if (match.Success)
-                list.Add(match.Groups["number"].Value);
+            // The first 13-digit run on each line that is not the ticket number echoed in the
+            // reply is taken as an EMD number.
+            var number = NumberRegex.Matches(line).Select(m => m.Groups["number"].Value).FirstOrDefault(n => n != ticketNumber);
+            if (number != null)
+                list.Add(number);
         }
 
         return list.ToArray();

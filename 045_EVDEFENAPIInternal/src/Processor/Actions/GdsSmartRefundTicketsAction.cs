@@ -270,7 +270,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
             .ToArray();
         if (taxRefundTickets.Length > 0)
         {
-            var taxRefundResult = await TaxRefundAsync(context, gdsSession, filteredTickets, taxRefundTickets, ct);
+            var taxRefundResult = await TaxRefundAsync(context, workItem, gdsSession, filteredTickets, taxRefundTickets, ct);
             
             if (taxRefundResult.State > result.State)
                 result.State = taxRefundResult.State;
@@ -361,6 +361,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
     }
 
     private async Task<RefundTicketResultAnswer> TaxRefundAsync(DataContext   context,
+                                                                WorkItem      workItem,
                                                                 Travel.DataFabric.Gds.GdsSession            gdsSession,
                                                                 GdsTicket[]   tickets,
                                                                 VerifiedTickets[] verifiedTickets,
@@ -391,7 +392,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
             {
                 result.HistoryEvent = HistoryItemRefundTicketsSwitchOfficeError.Record(context, gdsSession, prevPcc, office.OfficeId);
 
-                await result.WorkItem.ErrorAsync(context, result.HistoryEvent,
+                await workItem.ErrorAsync(context, result.HistoryEvent,
                     new PostponeRequestData(Title,
                         TimeSpan.FromMinutes(GDSCommonSettings.DefaultPostponeDelay),
                         GDSCommonSettings.DefaultPostponeDelayMax,
@@ -411,7 +412,7 @@ public class GdsSmartRefundTicketsAction : GdsActionBase
             if (!printers.IsDesignated)
             {
                 result.HistoryEvent = await HistoryItemRefundTicketPrinterError.RecordAsync(context, gdsSession, printers, ct: ct).ConfigureAwait(false);
-                await result.WorkItem.ErrorAsync(context, result.HistoryEvent,
+                await workItem.ErrorAsync(context, result.HistoryEvent,
                     new PostponeRequestData(Title,
                         TimeSpan.FromMinutes(GDSCommonSettings.DefaultPostponeDelay),
                         GDSCommonSettings.DefaultPostponeDelayMax,

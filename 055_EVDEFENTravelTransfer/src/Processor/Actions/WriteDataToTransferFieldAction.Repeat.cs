@@ -236,7 +236,7 @@ public class WriteDataToTransferFieldAction : TaskActionBase {
 						var sss = await cmdUpdate.ExecuteScalarAsync(ct).ConfigureAwait(false);
 						Log.ForContext<WriteDataToTransferFieldAction>().Debug(
 							"WriteDataToTransferFieldAction.OnDoActionAsync. Check fields values/ Booking={BackofficeBookingId}; Fields={Fields}",
-							backofficeId, (string)sss);
+							backofficeId, sss as string);
 					}
 					transaction.Commit();
 

@@ -174,10 +174,11 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
                     this, FormattableString.Invariant($"SR INFT-{infant.LastName}/{infant.FirstName} {infant.DateOfBirth:ddMMMyy}/{(forSegments?.Length>0?$"S{string.Join(",", forSegments.Select(x=>x.Tattoo))}/":"")}P{infant.ParentIndex}"),
                     GdsFunctionTypeEnum.ModifyBook);
 
-            await crFunc.CallAsync(context, ct).ConfigureAwait(false);
+            var reply = await crFunc.CallAsync(context, ct).ConfigureAwait(false);
 
-            // This always returns true. The command reply is not checked.
-            return true;
+            // Only a redisplayed PNR (its "RP/" header line) shows the SSR was added; an error
+            // text or no reply at all is a failure.
+            return reply?.Contains("RP/", StringComparison.Ordinal) ?? false;
         }
 
         protected override async Task<bool> OnEmdIssueAsync(DataContext context, GdsBooking book, GdsOptionalService[] services, bool useTicketPcc, 

@@ -469,10 +469,6 @@ public partial class ReplyProcessor
                 }
             }
 
-            // The caller's stateful mode is restored before the TSM reads, whichever branch ran
-            // above.
-            session.IsStatefull = oldUseStateful;
-
             if (readParts.HasFlag(GdsBookingPartEnum.Etc) && reply.pnrHeaderTag != null && reply.pnrHeaderTag.Any(x => x.indicator == "TSM") && !disableRealGdsAccess)
             {
                 // Fresh TSM data replaces any passed-in replies only when Etc is requested, the
@@ -480,6 +476,10 @@ public partial class ReplyProcessor
                 // by the caller are processed.
                 tsmReplies = await session.GetTsmRepliesAsync(context, book, ct).ConfigureAwait(false);
             }
+
+            // The caller's stateful mode is restored after the TSM reads, which need the stateful
+            // mode kept for Etc, whichever branch ran above.
+            session.IsStatefull = oldUseStateful;
 
             if (tsmReplies?.Length > 0)
             {

@@ -565,8 +565,6 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
           logger.Warning(splitException, "Amadeus split history exception");
         }
       }
-      // Restored before the TSM read, which therefore runs with the caller's original mode.
-      session.IsStatefull = oldUseStateful;
       // Fetched replies replace any the caller passed, and the fetch only happens when the header
       // shows a TSM tag.
       if (readParts.HasFlag(GdsBookingPartEnum.Ticketable) && reply.pnrHeaderTag != null &&
@@ -576,6 +574,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds
         tsmReplies =
           await session.GetTsmRepliesAsync(context, book, ct).ConfigureAwait(false);
       }
+      // Restored after the TSM read, which needs the stateful mode kept for Ticketable.
+      session.IsStatefull = oldUseStateful;
 
       if (tsmReplies != null && tsmReplies.Length != 0)
         await ReplyProcessor.ProcessTsmRepliesAsync(context, book, tsmReplies, ct).ConfigureAwait(false);

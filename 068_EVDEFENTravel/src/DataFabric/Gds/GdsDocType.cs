@@ -12,10 +12,9 @@ public enum GdsDocType
 
     [Description("Ancillary Revenue Document")]
     Emd,
-    // the names below are used by callers in this tree
+    // EMD and Sales are names used by callers in this tree
     EMD = Emd,
     Sales = 2,
-    // used by 026 EVDEFEN.Travel.Travelport (the Galileo, Apollo and Worldspan cryptic functions)
     Voided = 3,
     VoidExchange = 4,
 }

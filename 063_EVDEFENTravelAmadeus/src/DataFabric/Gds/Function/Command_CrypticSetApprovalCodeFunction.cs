@@ -60,16 +60,16 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
         protected override string? GetErrorText(DataContext context, Command_CrypticReply reply)
         {
             var response = reply?.longTextString?.textStringDetails;
-            // Any reply text at all, including an error message from the system, counts as
-            // success.
+            // Only a redisplayed PNR (its "RP/" header line) counts as success; any other text,
+            // such as an error message from the system, is returned as the error.
             if (response != null)
-                return null;  // success
+                return response.IndexOf("RP/", StringComparison.Ordinal) >= 0 ? null : response;
             return "unknown error";
         }
 
         /// <summary>
         /// Sends {fpLine}//N{approvalCode} to set the approval code on the live Amadeus PNR.
-        /// Returns true if Amadeus acknowledged the command (non-null response).
+        /// Returns true if Amadeus accepted the command (redisplayed the PNR).
         /// </summary>
         public async Task<bool> SetAsync(DataContext context, string fpLine, string approvalCode, CancellationToken ct)
         {
@@ -78,8 +78,8 @@ namespace EVDEFEN.Travel.Amadeus.DataFabric.Gds.Function
             _command = fpLine + "//N" + approvalCode;
             var answer = await base.CallAsync(context, ct).ConfigureAwait(false);
             var response = answer?.longTextString?.textStringDetails;
-            // The same rule as GetErrorText: true means the system replied with text, not that it
-            // accepted the code.
+            // A reply GetErrorText rejected is not returned, so text here means the code was
+            // accepted.
             return response != null;
         }
     }

@@ -24,8 +24,8 @@ public class OrphanGdsBookingCostsChangeFact : OrphanDeleteScriptBase
         return sqlDialect switch
         {
             SqlDialectEnum.PostgreSql => $"select bookingid from gdsbookingcostschangefact\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsbookingcostschangefact.bookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsBookingCostsChangeFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsBookingCostsChangeFact.BookingId)\nand LastSave < @till",
-            _ => "select GdsBookingId from GdsBookingCostsChangeFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsBookingCostsChangeFact.BookingId)\nand LastSave < @till",
+            SqlDialectEnum.MSSql => $"select top {Limit} BookingId from GdsBookingCostsChangeFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsBookingCostsChangeFact.BookingId)\nand LastSave < @till",
+            _ => "select BookingId from GdsBookingCostsChangeFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsBookingCostsChangeFact.BookingId)\nand LastSave < @till",
         };
     }
 }

@@ -21,8 +21,8 @@ public class OrphanGdsRebookingFact : OrphanDeleteScriptBase
         return sqlDialect switch
         {
             SqlDialectEnum.PostgreSql => $"select bookingid from gdsrebookingfact\nwhere not exists(select * from gdsbooking where gdsbooking.gdsbookingid=gdsrebookingfact.bookingid)\nand lastsave < @till\nlimit {Limit};",
-            SqlDialectEnum.MSSql => $"select top {Limit} GdsBookingId from GdsRebookingFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsRebookingFact.BookingId)\nand LastSave < @till",
-            _ => "select GdsBookingId from GdsRebookingFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsRebookingFact.BookingId)\nand lastsave < @till",
+            SqlDialectEnum.MSSql => $"select top {Limit} BookingId from GdsRebookingFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsRebookingFact.BookingId)\nand LastSave < @till",
+            _ => "select BookingId from GdsRebookingFact\nwhere not exists(select * from GdsBooking where GdsBooking.GdsBookingId=GdsRebookingFact.BookingId)\nand lastsave < @till",
         };
     }
 }
