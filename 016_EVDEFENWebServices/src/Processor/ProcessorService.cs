@@ -89,6 +89,19 @@ public static class ProcessorService
     }
 
     /// <summary>
+    /// Creates the model of a type name that a client sends, only of one of the given families (a
+    /// base class or interface); any other name is refused as unknown.
+    /// </summary>
+    public static object CreateModel(string type, params Type[] families)
+    {
+        var modelType = Type.GetType(type);
+        if (!families.Any(f => f.IsAssignableFrom(modelType)))
+            throw new Exception("Unable to get type \"" + type + "\".");
+
+        return CreateModel(modelType);
+    }
+
+    /// <summary>
     ///     Creates the model.
     /// </summary>
     /// <param name="modelType">Type of the model.</param>

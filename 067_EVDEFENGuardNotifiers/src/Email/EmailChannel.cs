@@ -366,8 +366,7 @@ namespace EVDEFEN.Guard.Notifiers.Email
             // The saved file is tried first. If it is absent, too large or unreadable, the stored
             // Base64 body is tried next. Only a file in the temporary folder, where the host's
             // programs leave their attachments, is read.
-            if (!string.IsNullOrWhiteSpace(problem.AttachmentBodyPath) && Path.GetFullPath(problem.AttachmentBodyPath).StartsWith(Path.GetFullPath(Path.GetTempPath()), StringComparison.Ordinal)
-                && File.Exists(problem.AttachmentBodyPath))
+            if (problem.HasAttachmentFile)
             {
                 try
                 {

@@ -64,8 +64,7 @@ namespace EVDEFEN.Guard.Controllers
                 return NotFound(problemId);
 
             // only a file in the temporary folder, where the host's programs leave their attachments, is served
-            if (!string.IsNullOrWhiteSpace(p.AttachmentBodyPath) && Path.GetFullPath(p.AttachmentBodyPath).StartsWith(Path.GetFullPath(Path.GetTempPath()), StringComparison.Ordinal)
-                && System.IO.File.Exists(p.AttachmentBodyPath))
+            if (p.HasAttachmentFile)
                 try
                 {
                     var stream = System.IO.File.OpenRead(p.AttachmentBodyPath);

@@ -27,6 +27,13 @@ public interface IProblem
     TimeSpan Duration { get; }
     bool IsTestProblem { get; }
     string AttachmentBodyPath { get; }
+    /// <summary>
+    /// True when the attachment's saved file exists in the temporary folder, where the host's
+    /// programs leave their attachments; a file elsewhere is not read.
+    /// </summary>
+    bool HasAttachmentFile => !string.IsNullOrWhiteSpace(AttachmentBodyPath)
+        && System.IO.Path.GetFullPath(AttachmentBodyPath).StartsWith(System.IO.Path.GetFullPath(System.IO.Path.GetTempPath()), StringComparison.Ordinal)
+        && System.IO.File.Exists(AttachmentBodyPath);
     void AddObservation(string data);
     void MarkClosed();
 }

@@ -753,10 +753,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 					entity = new EVDEFEN.Processor.Rules.Filter();
 					break;
 				default:
-					var modelType = Type.GetType(model.type);
-					if (!typeof(EVDEFEN.Processor.ICondition).IsAssignableFrom(modelType) && !typeof(EVDEFEN.Processor.Rules.Rule).IsAssignableFrom(modelType))
-						throw new Exception($"Unable to get type \"{model.type}\".");
-					entity = ProcessorService.CreateModel(modelType);
+					entity = ProcessorService.CreateModel(model.type, typeof(EVDEFEN.Processor.ICondition), typeof(EVDEFEN.Processor.Rules.Rule));
 					break;
 			}
 

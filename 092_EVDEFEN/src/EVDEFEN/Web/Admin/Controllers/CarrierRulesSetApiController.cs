@@ -303,10 +303,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 					entity = new Filter();
 					break;
 				default:
-					var modelType = Type.GetType(model.type);
-					if (!typeof(ICondition).IsAssignableFrom(modelType) && !typeof(Rule).IsAssignableFrom(modelType))
-						throw new Exception($"Unable to get type \"{model.type}\".");
-					entity = ProcessorService.CreateModel(modelType);
+					entity = ProcessorService.CreateModel(model.type, typeof(ICondition), typeof(Rule));
 					break;
 			}
 

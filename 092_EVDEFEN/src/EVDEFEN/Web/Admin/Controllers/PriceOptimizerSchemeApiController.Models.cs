@@ -52,9 +52,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 				    return new EmdFilter();
 
 				default:
-				    if (!EntityTypes.Any(n => n.IsAssignableFrom(Type.GetType(type))))
-					    throw new Exception($"Unable to get type \"{type}\".");
-				    return ProcessorService.CreateModel(type);
+				    return ProcessorService.CreateModel(type, EntityTypes);
 			}
 		}
 

@@ -135,10 +135,7 @@ namespace EVDEFEN.Web.Admin.Controllers
                     result = new Filter();
                     break;
                 default:
-                    var modelType = Type.GetType(model.type);
-                    if (!typeof(EVDEFEN.Processor.ICondition).IsAssignableFrom(modelType) && !typeof(Rule).IsAssignableFrom(modelType))
-                        throw new Exception($"Unable to get type \"{model.type}\".");
-                    result = ProcessorService.CreateModel(modelType);
+                    result = ProcessorService.CreateModel(model.type, typeof(EVDEFEN.Processor.ICondition), typeof(Rule));
                     break;
             }
 
