@@ -312,14 +312,15 @@ namespace BrivoLio
             {
                 if (propertyInfo.CanWrite)
                 {
-                    value = ConvertTypeFromDb(value, propertyInfo.PropertyType);
+                    // The flag is always bool; the column's cached converter belongs to the member value.
+                    value = Convert.ToBoolean(value);
                     propertyInfo.SetValue(obj, value, null);
                 }
             }
             else
             if (LazyLoadHasDbValueMember is FieldInfo fieldInfo)
             {
-                value = ConvertTypeFromDb(value, fieldInfo.FieldType);
+                value = Convert.ToBoolean(value);
                 fieldInfo.SetValue(obj, value);
             }
         }

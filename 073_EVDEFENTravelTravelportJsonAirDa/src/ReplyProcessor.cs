@@ -209,6 +209,7 @@ public static partial class ReplyProcessor
         var couponList = new List<GdsOptionalServiceCoupon>();
         foreach(var tvTicket in tpTicketArray)
         {
+            var tpEmdNo = (tvTicket as TicketID)!.Identifier!.Value!;
             // A document without segments adds no coupons and does not advance the numbering.
             var tpCouponArray = tvTicket.TicketSegment?.OrderBy(s => s.Sequence).ToArray() ?? [];
             foreach(var tpCoupon in tpCouponArray)
@@ -219,9 +220,21 @@ public static partial class ReplyProcessor
                 if(tpCoupon.Sequence != couponNum)
                     throw new ApplicationException($"EMDSegment.Sequence {tpCoupon.Sequence} doesn't match " +
                         $"item number {couponNum} in JSON array");
+                var coupon = new GdsOptionalServiceCoupon(tpEmdNo, couponNum.ToString(), couponNum.ToString(), null,
+                    tpCoupon.Departure?.Location, tpCoupon.Arrival?.Location, tpCoupon.Carrier, tpCoupon.Number, DateTime.MinValue,
+                    tpCoupon.Status?.ToString(), null, null, null, null, [], null);
+                if(tpCoupon.Departure?.Date != null && tpCoupon.Departure.Time != null)
+                    coupon.DepartureDateTime = tpCoupon.Departure.Date.Value.WithTime(tpCoupon.Departure.Time);
+                // OpenForUse is the open coupon; other statuses are matched by name, as the uAPI EMD
+                // coupons are, and an unmatched one is Unknown.
+                if(tpCoupon.Status != null)
+                    coupon.CouponStatus = tpCoupon.Status == TicketStatusEnum.OpenForUse ? EmdStatusEnum.Open :
+                        Enum.TryParse(tpCoupon.Status.Value.ToString(), out EmdStatusEnum emdStatus) ? emdStatus : EmdStatusEnum.Unknown;
+                couponList.Add(coupon);
                 ++couponNum;
             }
         }
+        emd.Coupons = couponList.ToArray();
 
         return new FillDataResult(emd);
     }

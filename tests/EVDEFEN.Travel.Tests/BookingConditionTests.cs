@@ -293,6 +293,22 @@ public class BookingConditionTests
     }
 
     [Fact]
+    public async Task Non_ticketed_check_counts_a_ticket_that_fails_to_load_as_not_synchronized()
+    {
+        using var context = new DataContext();
+        var book = new GdsBooking(true, GdsBooking.EncodeId("NTK001", new DateTime(2026, 12, 1), GdsEnum.Amadeus));
+        Segment(book, 1, DateTime.UtcNow.Date.AddDays(30).AddHours(8));
+        TaskRun.Sql("INSERT INTO gdspassenger (gdsbookingid, paxindex, paxtype, lastname, firstname) VALUES ($1, '1', 'ADT', 'SVENSSON', 'ANNA')", book.Id);
+        // the booking lists a ticket whose image is not stored
+        TaskRun.Sql("INSERT INTO gdstickettiny (gdsbookingid, ticketno, paxindex, issystemissuer, isactual, isdeletedfrompnr, confidentdata) VALUES ($1, '1179900000001', '1', true, true, false, 0)", book.Id);
+
+        // an unsynchronized ticket may cover the open segment: the condition answers false as configured
+        var result = await new HasNonTicketedPaxSegCondition { NonSyncIsTrue = false, LogResult = false }.IsAcceptAsync(new SchemeInstance(book), context, [], CancellationToken.None);
+
+        Assert.False(result.Result);
+    }
+
+    [Fact]
     public async Task Seat_history_lists_two_passengers_seated_on_one_segment()
     {
         using var context = new DataContext();

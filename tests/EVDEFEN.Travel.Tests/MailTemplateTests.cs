@@ -69,4 +69,16 @@ public class MailTemplateTests
         Assert.Contains("1415", segments);
         Assert.Contains("SK", emds);
     }
+
+    [Fact]
+    public async Task Emd_table_with_the_N_parameter_shows_the_passenger_name()
+    {
+        using var context = new DataContext();
+        var book = new GdsBooking(true, GdsBooking.EncodeId("EMD001", new DateTime(2026, 12, 1), GdsEnum.Amadeus));
+        var emd = new GdsEmd(true) { EmdNumber = "1761234567891", PaxFirstname = "ANNA", PaxSurname = "LIND" };
+
+        var text = await new PlainTextTemplate(["PNR"]) { TemplateString = "[EmdsTable(T,N)]" }.PrepareTextAsync(context, [book, emd], CancellationToken.None);
+
+        Assert.Contains("Anna Lind", text);
+    }
 }

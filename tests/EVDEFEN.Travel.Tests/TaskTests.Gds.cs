@@ -185,4 +185,20 @@ public class GdsTaskTests(TravelFixture fixture)
 
         Assert.Equal(WorkItemStateEnum.Exception, instance.State);
     }
+
+    /// <summary>GdsRemoveFromQueueAction: a removal the GDS does not carry out ends the action in error even when errors are not fatal.</summary>
+    [Fact]
+    public async Task Failed_queue_removal_is_no_success_when_errors_are_not_fatal()
+    {
+        TaskRun.Sql("INSERT INTO gdsofficeinfo (gds, pcc, homecity, autocreated) VALUES ('Amadeus', 'STOSE2100', 'STO', false) ON CONFLICT DO NOTHING");
+        await using var context = new DataContext();
+        var opened = await GdsSession.GetOrCreateOpenedSessionAsync(context, GdsEnum.Amadeus, "STOSE2100");
+        Assert.True(opened.Ok, opened.ToString());
+        var book = new GdsBooking(true, GdsBooking.EncodeId("QRM001", null, GdsEnum.Amadeus, null)) { PNR = "QRM001" };
+
+        var result = await EVDEFEN.Travel.Processor.Actions.GdsRemoveFromQueueAction.RemoveFromQueuesAsync(context, opened.Session, book, "STOSE2100", "5", null, null,
+            useOptimization: false, removeFutureQPlacements: false, fatalOnError: false, dryRun: false, EVDEFEN.Travel.Processor.Actions.OfficeIdSourceEnum.Manual, CancellationToken.None);
+
+        Assert.Equal(EVDEFEN.Processor.Actions.ActionStateEnum.Error, result);
+    }
 }

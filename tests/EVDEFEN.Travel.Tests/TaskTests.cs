@@ -280,4 +280,13 @@ public class TaskTests(TravelFixture fixture)
 
         Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM email WHERE addressto = 'docs-fail@example.se' AND subject LIKE '%failed'"));
     }
+
+    /// <summary>ExportMissingDocuments: a start date that cannot be read ends in the failure mail to the requester.</summary>
+    [Fact]
+    public async Task Missing_documents_export_mails_the_failure_for_a_bad_date()
+    {
+        await TaskRun.RunAsync(new ExportMissingDocumentsTask("anna", "missing-fail@example.se", "sv-SE", "not a date", $"{DateTime.UtcNow:yyyy-MM-dd}"));
+
+        Assert.Equal(1L, TaskRun.Sql("SELECT count(*) FROM email WHERE addressto = 'missing-fail@example.se' AND subject = 'Export of missing documents failed'"));
+    }
 }

@@ -45,31 +45,31 @@ namespace EVDEFEN.Travel.Tasks
         {
             context.PushBusinessContext("Export of missing documents.");
 
-            // Both dates arrive as database-format strings and are only relabelled as UTC, not
-            // converted, so they must already hold UTC values.
-            var missedTicketStartDate = DateTime.SpecifyKind(
-                DateTimeHelper.FromDbString(StartDate),
-                DateTimeKind.Utc
-            );
-
-            var missedTicketEndDate = DateTime.SpecifyKind(
-                DateTimeHelper.FromDbString(EndDate),
-                DateTimeKind.Utc
-            );
-            
-            _logger.Debug("Missing documents from {StartDateUtc} to {EndDateUtc} is requested",
-                missedTicketStartDate, missedTicketEndDate);
-
-            // Taken once before the query so the attachment name reflects when the export started,
-            // in back-office time.
-            var exportTime = DateTimeExtender.ToBackOfficeTime(DateTime.UtcNow);
-
             // The caller's cache and backend settings are saved here and put back in finally, so
             // this action's overrides never leak into the shared context.
             var cacheUse = context.CacheUse;
             var backendHints = context.BackendHints;
             try
             {
+                // Both dates arrive as database-format strings and are only relabelled as UTC, not
+                // converted, so they must already hold UTC values.
+                var missedTicketStartDate = DateTime.SpecifyKind(
+                    DateTimeHelper.FromDbString(StartDate),
+                    DateTimeKind.Utc
+                );
+
+                var missedTicketEndDate = DateTime.SpecifyKind(
+                    DateTimeHelper.FromDbString(EndDate),
+                    DateTimeKind.Utc
+                );
+            
+                _logger.Debug("Missing documents from {StartDateUtc} to {EndDateUtc} is requested",
+                    missedTicketStartDate, missedTicketEndDate);
+
+                // Taken once before the query so the attachment name reflects when the export started,
+                // in back-office time.
+                var exportTime = DateTimeExtender.ToBackOfficeTime(DateTime.UtcNow);
+
                 // Employ static caches only.
                 context.CacheUse = CacheUseHint.StaticCachesOnly;
                 // Turn on TranslationSingleDb

@@ -17,8 +17,7 @@ namespace EVDEFEN.Travel.TextTemplates
    public class BookEmdTableField : SpotVariable
    {
       /// <summary>
-      /// Recognised parameter codes. Other parameters are ignored when building text. N is accepted
-      /// but produces no output.
+      /// Recognised parameter codes. Other parameters are ignored when building text.
       /// </summary>
       private static readonly string[] FiledTypes = new[] {"T", "TS", "N", "D", "C"};
 
@@ -149,6 +148,9 @@ Example - [EmdsTable(TS,N,C)] ", true, "3.42")
                   break;
                case "TS":
                   ret.Add(await GetEmdNumberWithSegmentsAsync(context, emd, ct).ConfigureAwait(false));
+                  break;
+               case "N":
+                  ret.Add(emd.PaxFirstname?.Capitalize() + " " + emd.PaxSurname?.Capitalize());
                   break;
                case "D":
                   ret.Add(emd.IssueDate?.ToShortDateString());

@@ -147,13 +147,13 @@ public abstract class IncidentTypeBase<T, TData>(IncidentTypeEnum incidentTypeId
                 break;
 
 
-            // Floating-point values are stored as invariant "E" strings, for example 1.5 becomes
-            // "1.500000E+000". "E" keeps only 6 decimals, so extra precision is lost.
+            // Floating-point values are stored as invariant round-trip ("R") strings, for example
+            // 1.5 becomes "1.5", so the value parsed back is the one saved.
             case System.Data.DbType.Double:
-                returnValue.Add(new IncidentDataStorage(0, DateTime.UtcNow, key, ((double)value).ToString("E", System.Globalization.CultureInfo.InvariantCulture)));
+                returnValue.Add(new IncidentDataStorage(0, DateTime.UtcNow, key, ((double)value).ToString("R", System.Globalization.CultureInfo.InvariantCulture)));
                 break;
             case System.Data.DbType.Single:
-                returnValue.Add(new IncidentDataStorage(0, DateTime.UtcNow, key, ((float)value).ToString("E", System.Globalization.CultureInfo.InvariantCulture)));
+                returnValue.Add(new IncidentDataStorage(0, DateTime.UtcNow, key, ((float)value).ToString("R", System.Globalization.CultureInfo.InvariantCulture)));
                 break;
             // Byte, short and int values are widened to long so they can use the integer column.
             case System.Data.DbType.Guid:

@@ -504,9 +504,8 @@ public abstract partial class TemplateTextBase : ISimilarity
         string result = templateText;
         var matches = VarsRegex.Matches(templateText);
         // The running value and operator of an expression never carry over from an earlier text
-        // part.
-        _prevVal = null;
-        _mathType = null;
+        // part, nor from a render of this same template running at the same time.
+        RenderState.Value = new RunningExpression();
 
         VarType vartype;
 
@@ -605,9 +604,19 @@ public abstract partial class TemplateTextBase : ISimilarity
 
     /// <summary>
     /// _prevVal holds the running value of an arithmetic expression. Once an expression starts it
-    /// is a MoneyValue or a double, and it is null between expressions.
+    /// is a MoneyValue or a double, and it is null between expressions. It and _mathType live in
+    /// the running expression of the current text part's async flow, so concurrent renders of one
+    /// shared template keep their own.
     /// </summary>
-    private Object _prevVal = null;
+    private Object _prevVal { get => RenderState.Value.PrevVal; set => RenderState.Value.PrevVal = value; }
+
+    private sealed class RunningExpression
+    {
+        public Object PrevVal;
+        public MathType? MathType;
+    }
+
+    private static readonly AsyncLocal<RunningExpression> RenderState = new();
 
     private enum MathType
     {
@@ -621,7 +630,7 @@ public abstract partial class TemplateTextBase : ISimilarity
     /// Operator from the last marker, reset after each variable. A null operator falls to the
     /// default case where there is one, and that case adds.
     /// </summary>
-    private MathType? _mathType;
+    private MathType? _mathType { get => RenderState.Value.MathType; set => RenderState.Value.MathType = value; }
 
     #region Remove redactor wrapper without some variables
 

@@ -41,11 +41,11 @@ public class ProfitCorrection8929Void3 : ControlScriptBase
             {
                 new BackendParameter("Changed", new DateTime(2023, 10, 10, 0, 0, 0, DateTimeKind.Utc), BackendParameterCompareEnum.GreaterThan),
                 new BackendParameter("ChangeType", BookingCostsChangeTypeEnum.RebookBeforeVoid.ToString()),
-                new BackendParameter("Increase", 0)
+                new BackendParameter("Increase", 0, BackendParameterCompareEnum.NEQ)
             };
-            // The same search as in ProfitCorrection8929Void2 with Increase 0. Because this script
-            // never writes Increase, a fact corrected here still matches and is processed again on
-            // the next run.
+            // The facts ProfitCorrection8929Void2 corrected carry the nonzero Increase it wrote, so
+            // those are searched. A fact handled here keeps a nonzero Increase, so it still matches
+            // and is processed again on the next run.
             factsToCheck = await SearchObjectsAsync<GdsBookingCostsChangeFact>(searchParameters, dataContext, true, ct);
         }
 

@@ -68,7 +68,8 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
 
         var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, GDSType, CurrentPCC, false, ct)
             .ConfigureAwait(false);
-        var homeCity = await office.HomeCityAsync(context, ct).ConfigureAwait(false);
+        // Without an office or city, dates stay in UTC, as for a place with no time zone.
+        var homeCity = office == null ? null : await office.HomeCityAsync(context, ct).ConfigureAwait(false);
         var segs = book.GetSegments(context)
             .OfType<GdsFlightSegment>()
             .Where(x => !x.IsMissed)
@@ -79,23 +80,23 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
         // and the travel-end correction are skipped.
         var lastSeg = segs
             .LastOrDefault(x => x.GetDepartureDateTimeUtc(context) > DateTime.UtcNow);
-        var now = homeCity.UtcToLocalTime(context, DateTime.UtcNow);
+        var now = homeCity?.UtcToLocalTime(context, DateTime.UtcNow) ?? DateTime.UtcNow;
         DateTime retentionDate;
         if (requestDays is null)
         {
             // With no requested day count, the base is 360 days past today in the home city. This
             // matches the default MaxRetentionDays, so with the default limit the later cap does
             // not shorten it.
-            retentionDate = homeCity.UtcToLocalTime(context, UnitTestHelpers.UtcNow).Date.AddDays(360);
+            retentionDate = (homeCity?.UtcToLocalTime(context, UnitTestHelpers.UtcNow) ?? UnitTestHelpers.UtcNow).Date.AddDays(360);
         }
         else if (fromLastSegment && lastSeg is not null)
         {
             // The requested days are added to the UTC departure before converting to home-city
             // time. Only then is the time of day dropped, so the calendar date follows the
             // office's zone.
-            retentionDate = homeCity.UtcToLocalTime(context,
-                (await lastSeg.GetDepartureDateTimeUtcAsync(context, ct).ConfigureAwait(false)).AddDays(
-                    requestDays.Value)).Date;
+            var departure = (await lastSeg.GetDepartureDateTimeUtcAsync(context, ct).ConfigureAwait(false)).AddDays(
+                requestDays.Value);
+            retentionDate = (homeCity?.UtcToLocalTime(context, departure) ?? departure).Date;
         }
         else
         {

@@ -95,22 +95,21 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
     /// <summary>
     /// Same check as the overload below, with the error detail thrown away.
     /// </summary>
-    protected void AuthenticateExtendedPqs<T>(T[] pqs, bool keepFarebasises, bool keepBrands, bool keepCabins,
+    protected bool AuthenticateExtendedPqs<T>(T[] pqs, bool keepFarebasises, bool keepBrands, bool keepCabins,
         bool checkBookingClass, GdsBooking book, DataContext context, string[]? paxIndexes,
         Func<T, bool>? additionalCheck = null)
         where T : GdsPQ
     {
-        AuthenticateExtendedPqs(out _, pqs, keepFarebasises, keepBrands, keepCabins, checkBookingClass, book, context,
+        return AuthenticateExtendedPqs(out _, pqs, keepFarebasises, keepBrands, keepCabins, checkBookingClass, book, context,
             paxIndexes, additionalCheck);
     }
 
     /// <summary>
     /// Decides whether any of the fresh quotes in pqs still matches the booking. Baggage, passenger
     /// count, segments, fare bases, brands, cabins, classes, the optional extra check and passenger
-    /// coverage are each required to pass. The computed result is never returned; only errorDetail
-    /// reaches the caller.
+    /// coverage are each required to pass. Returns whether they all passed; errorDetail tells why not.
     /// </summary>
-    protected void AuthenticateExtendedPqs<T>(out string errorDetail, T[] pqs, bool keepFarebasises, bool keepBrands,
+    protected bool AuthenticateExtendedPqs<T>(out string errorDetail, T[] pqs, bool keepFarebasises, bool keepBrands,
         bool keepCabins, bool checkBookingClass, GdsBooking book, DataContext context, string[]? paxIndexes,
         Func<T, bool>? additionalCheck = null, FlightSegmentDescriptor[]? segmentDescriptors = null,
         CheckBaggageConditionEnum? checkBaggage = null)
@@ -326,6 +325,7 @@ public abstract partial class GdsSession : IDataContextToken, IExternalSessionDe
             (errorDetailStringBuilder.Length > 0
                 ? errorDetailStringBuilder.ToString()
                 : "");
+        return result;
     }
 
     /// <summary>

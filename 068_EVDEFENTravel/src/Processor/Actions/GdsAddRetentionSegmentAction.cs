@@ -50,7 +50,8 @@ namespace EVDEFEN.Travel.Processor.Actions
             // checks, and the second item is a note kept in history.
             var retentionDate = await session.CalculateRetentionSegmentDateAsync(context, book, CountDaysFrom == CountDaysFromEnum.LastTravelDate, MaximumPossibleDate ? (int?)null : Days, MinimumDaysAfterTravelEnd, ct).ConfigureAwait(false);
             var office = await GdsOfficeInfo.GetOfficeInfoAsync(context, session.GDSType, session.CurrentPCC, false, ct).ConfigureAwait(false);
-            // Segment dates are turned into this city's local time for the later-date comparison.
+            // Segment dates are turned into this city's local time for the later-date comparison;
+            // without an office or city they are compared as UTC dates.
             var homeCity = office == null ? null : await office.HomeCityAsync(context, ct).ConfigureAwait(false);
             var officeInfo = await GdsOfficeInfo.GetOfficeInfoAsync(context, session.GDSType, session.CurrentPCC, false, ct).ConfigureAwait(false);
             string cityCode = officeInfo?.HomeCityCode;
@@ -80,7 +81,7 @@ namespace EVDEFEN.Travel.Processor.Actions
             // With DoNotAddIfExistsWithLaterDate, a local date on or after the target also
             // matches.
             var retentionSegs = allRetentionSegs.Where(seg => !seg.IsMissed && (!seg.Date.HasValue || seg.Date.Value > UnitTestHelpers.UtcNow) &&
-                (DoNotAddIfExistsWithLaterDate && seg.Date.HasValue && homeCity.UtcToLocalTime(context, seg.Date.Value).Date >= retentionDate.RetentionDate ||
+                (DoNotAddIfExistsWithLaterDate && seg.Date.HasValue && (homeCity?.UtcToLocalTime(context, seg.Date.Value) ?? seg.Date.Value).Date >= retentionDate.RetentionDate ||
                       (!string.IsNullOrWhiteSpace(seg.Text) && !string.IsNullOrWhiteSpace(FreeText) && (seg.Text.Equals(FreeText, StringComparison.OrdinalIgnoreCase) || (session.GDSType == GdsEnum.Amadeus && seg.Text.Trim(new[] { '*', ' ' }).Equals(FreeText, StringComparison.OrdinalIgnoreCase)))) ||
                       (string.IsNullOrWhiteSpace(FreeText) && string.IsNullOrWhiteSpace(seg.Text))));
             if (retentionSegs.Any())

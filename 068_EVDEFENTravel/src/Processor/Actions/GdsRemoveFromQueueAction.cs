@@ -183,6 +183,7 @@ public class GdsRemoveFromQueueAction : GdsActionBase
                                 {
                                     await HistoryItemRemoveFromQueueError.RecordAsync(context, session, descriptor, ct).ConfigureAwait(false);
                                     if (fatalOnError) { return ActionStateEnum.Fatal; }
+                                    if (result == ActionStateEnum.OK) result = ActionStateEnum.Error;
                                 }
                             }
                         }

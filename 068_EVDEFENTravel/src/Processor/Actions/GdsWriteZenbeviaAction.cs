@@ -115,9 +115,11 @@ namespace EVDEFEN.Travel.Processor.Actions
                             break;
                     }
                 }
+                else
+                    return ActionStateEnum.Error; // every carrier failed, and each failure is recorded above
 
-                // A null result covers both ActionEnd None and no successful write. Either way the
-                // carriers in ok, possibly none, are recorded as OK and the action returns Complete.
+                // A null result here means no commit was asked for (ActionEnd None). The carriers in
+                // ok are recorded as OK and the action returns Complete.
                 if (gdsCommitResult == null || gdsCommitResult.OK)
                 {
                     await HistoryItemWriteZenbeviaActionOk.RecordAsync(context, session, ok.ToArray(), Text, ActionEnd, ct).ConfigureAwait(false);

@@ -119,8 +119,7 @@ public class HasNonTicketedPaxSegCondition : GdsBookingCondition
             context.BackendHints = hint;
         }
 
-        // Null tickets land in nonSync here, while the async variant drops nulls before this
-        // filter and so never reports them.
+        // Null tickets land in nonSync here, as in the async variant.
         nonSync = tickets.Where(x => x is null || (x.SyncState is not (SyncStateEnum.Success or SyncStateEnum.WaitAction))).ToArray();
         // Only synchronized tickets may remove combinations; unsynchronized ones are reported
         // instead of trusted for coverage.
@@ -181,8 +180,8 @@ public class HasNonTicketedPaxSegCondition : GdsBookingCondition
             foreach (var tiny in tinyTickets)
             {
                 var tkt = await tiny.GetTicketAsync(context, false, ct);
-                if (tkt is not null) 
-                    tickets.Add(tkt);
+                // A ticket that fails to load stays as null and is reported as non-synchronized.
+                tickets.Add(tkt);
             }
         }
         finally
@@ -192,7 +191,7 @@ public class HasNonTicketedPaxSegCondition : GdsBookingCondition
 
         var nonSync = tickets.Where(x => x is null || (x.SyncState is not (SyncStateEnum.Success or SyncStateEnum.WaitAction))).ToArray();
         // Mirrors the synchronous filter so only synchronized tickets can cover pairs.
-        tickets.RemoveAll(x => x.SyncState is not (SyncStateEnum.Success or SyncStateEnum.WaitAction));
+        tickets.RemoveAll(x => x is null || x.SyncState is not (SyncStateEnum.Success or SyncStateEnum.WaitAction));
 
         var voidedExists = Array.Empty<string>();
         if (notReissueVoided && exceptSystemVoid)

@@ -279,10 +279,9 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 foreach (var tiny in tinyTickets)
                 {
                     var tkt = await tiny.GetTicketAsync(context, false, ct).ConfigureAwait(false);
-                    // Tickets that fail to load are dropped here. Unlike the synchronous version,
-                    // they then appear neither in the non-synchronized list nor in coverage.
-                    if (tkt != null)
-                        tickets.Add(tkt);
+                    // Tickets that fail to load stay in the list as null and, as in the synchronous
+                    // version, are reported below as non-synchronized.
+                    tickets.Add(tkt);
                 }
             }
             finally
@@ -295,7 +294,7 @@ namespace EVDEFEN.Travel.Processor.Conditions
                 .ToArray();     // !!! only null or not synced
 
             // nonSync was materialized above, so this in-place removal does not change it.
-            tickets.RemoveAll(x => x.SyncState != SyncStateEnum.Synchronized); // !!! only synced tickets
+            tickets.RemoveAll(x => x == null || x.SyncState != SyncStateEnum.Synchronized); // !!! only synced tickets
 
             var voidedExists = Array.Empty<string>();
 

@@ -182,9 +182,8 @@ namespace EVDEFEN.Travel.Processor.WF
 
 			var schemePcc = GetQueuePcc(scheme);
 
-			// UseOperationalPcc is also rejected here, so a selector only passes this check with
-			// an explicit PCC.
-			if (UseOperationalPcc || string.IsNullOrWhiteSpace(PCC))
+			// A PCC is needed unless the scheme's operational PCC is used.
+			if (!UseOperationalPcc && string.IsNullOrWhiteSpace(PCC))
 			{
 				checkError.AddError($"It is necessary to specify the PCC");
 			}

@@ -204,11 +204,11 @@ namespace EVDEFEN.Travel.Processor.WF
 
             AddWithinNDaysParameter(backendParameters, nameof(GdsDocSaleInfo.Loaded), sel.DaysAfterLoadDate);
 
-            // Matches any record whose marks text contains this scheme id as a substring.
+            // Records this scheme already handled carry its id in their marks; new records have none.
             backendParameters.Add(new BackendParameter(
                 nameof(GdsDocSaleInfo.SchemeProcessedMarks),
                 "%" + schemeGuid.ToString() + "%",
-                BackendParameterCompareEnum.Like));
+                BackendParameterCompareEnum.NotLikeOrNull));
 
 
             return backendParameters;

@@ -16,7 +16,7 @@ public class HistoryItemFindBetterValueErrorAlienReopen : HistoryItemBase
     /// 4038 to 4044.
     /// </summary>
     private const int Id = 4038;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Warning;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
 
     public HistoryItemFindBetterValueErrorAlienReopen()
         : base(Id, ItemClass) { }
@@ -30,11 +30,11 @@ public class HistoryItemFindBetterValueErrorAlienReopen : HistoryItemBase
         GdsSegmentRebookList rebooked,
         string lastError)
     {
-        // keepTry raises the class from Warning to Error.
+        // keepTry lowers the class from Error to Warning, as another office will be tried.
         return Record(
             context,
             Id,
-            keepTry ? WorkHistoryItemClassEnum.Error : ItemClass,
+            keepTry ? WorkHistoryItemClassEnum.Warning : ItemClass,
             gdsSession,
             new Data
             {

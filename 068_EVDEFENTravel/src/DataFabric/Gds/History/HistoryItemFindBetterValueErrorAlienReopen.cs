@@ -124,11 +124,11 @@ Rebook:
         GdsSegmentRebookList rebooked,
         string lastError)
     {
-        // keepTry raises the class from Warning to Error.
+        // keepTry lowers the class from Error to Warning, as another office will be tried.
         return Record(
             context,
             Id,
-            keepTry ? WorkHistoryItemClassEnum.Error : ItemClass,
+            keepTry ? WorkHistoryItemClassEnum.Warning : ItemClass,
             gdsSession,
             new Data
             {

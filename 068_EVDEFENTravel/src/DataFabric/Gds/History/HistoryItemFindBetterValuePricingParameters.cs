@@ -427,6 +427,7 @@ public class HistoryItemFindBetterValuePricingParameters : HistoryItemBase
                     );
                 }
             }
+            table.PrintHtml(sb, tableIndent: 1);
         }
         else
         if (data.Baggage != null)

@@ -48,7 +48,7 @@ namespace EVDEFEN.Travel.Processor.Actions.History
 		#region Private data
 
 		private const int Id = 5137;
-		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Error;
+		private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Info;
 
 		#endregion Private data
 	}
