@@ -27,7 +27,9 @@ public static class TestControlCore
         var client = Host.CreateApplicationBuilder();
         client.Services.Configure<TgInstanceOptions>(o => o.CoreUrl = server.Urls.First());
         client.Services.UseMivoNixClient(new CoreClientOptions { ProcessLicenseType = licences[0] });
-        client.Build().Services.GetRequiredService<CoreConnection>();
+        var connection = client.Build().Services.GetRequiredService<CoreConnection>();
+        // Only the first connection of a process becomes Default by itself; a later core takes its place here.
+        typeof(CoreConnection).GetProperty(nameof(CoreConnection.Default))!.SetValue(null, connection);
         return server;
     }
 }

@@ -63,6 +63,9 @@ public static class TestDatabase
     {
         var json = JsonConvert.SerializeObject(configuration, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Objects });
         Manager.Default.SetConfigurationJson(configuration.InternalName, json);
+        // The object fabric reads its backends once; one stored after that is read at the next access.
+        if (BrivoLio.ObjectFabric.IsConfigurationLoaded)
+            typeof(BrivoLio.ObjectFabric).GetField("_nextConfigurationLoad", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)!.SetValue(null, DateTime.MinValue);
     }
 
     private static void Execute(NpgsqlConnection conn, string sql)
