@@ -115,9 +115,9 @@ namespace EVDEFEN.Travel.Telvonia.DataFabric.Gds
 					// we treat is as PM
 					t = "1200P";
 
-				// The trailing letter is matched by the literal "Z" specifier, so the digits are
-				// read as a 24-hour value; A or P suffixes fail this parse and stop processing.
-				if (!DateTime.TryParseExact(t, "HHmmZ", CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault, out DateTime groupTime))
+				// Times suffixed A or P are parsed as 12-hour times; other times use the 24-hour
+				// format ending with a literal Z.
+				if (!DateTime.TryParseExact(t, t.EndsWith("A") || t.EndsWith("P") ? "hhmmt" : "HHmmZ", CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault, out DateTime groupTime))
 				{
 					Log.ForContext<TelvoniaSession>().Debug("Cannot parse history record time from line {Line}", rsHistoryRecords[curr].Value);
 					break;

@@ -48,10 +48,9 @@ namespace EVDEFEN.Travel.TravelportJsonAir.DataFabric.Gds
                         context.CacheUse = CacheUseHint.DoNotRefreshCache; // force using cache
                         context.BackendHints = BackendHintEnum.NoPoolMaintenance | BackendHintEnum.AdjustDateTolerance;
                         var gdsBookBefore = await GdsBooking.GetBookingAsync(context, GdsEnum.AmadeusMyTimatic, pnr, null, false, ct, pcc);
-                        // The approved-status requirement applies to the stored copy too, so a
-                        // stale cached state can stop the call before the fresh read.
-                        if (gdsBookBefore == null || gdsBookBefore.SyncState == SyncStateEnum.Failed ||
-                            (checkForApprovedStatus && gdsBookBefore.SyncState != SyncStateEnum.Approved))
+                        // The approved status is checked on the fresh read below, not on the
+                        // stored copy, whose state may be older.
+                        if (gdsBookBefore == null || gdsBookBefore.SyncState == SyncStateEnum.Failed)
                             throw new ApplicationException("Cannot retrieve PNR " + pnr + " from GDS, Error: " + LastCommandError);
 
                         gdsServicesBefore = gdsBookBefore.GetOptionalServices(context, doAfterParse: false, changeAfterCustomerChange: true);

@@ -40,8 +40,7 @@ public partial class TravelportJsonAirSession: GdsSessionOptimization
                 context.CacheUse = CacheUseHint.DontUse;
                 context.BackendHints = BackendHintEnum.CreateOnly | BackendHintEnum.SuppressDeferred;
                 var gdsBookBefore = await GdsBooking.GetBookingAsync(context, GdsEnum.Unknown, pnr, default, false, ct, pcc);
-                if (gdsBookBefore == null || gdsBookBefore.SyncState == SyncStateEnum.Error ||
-                    (checkForApprovedStatus && gdsBookBefore.SyncState != SyncStateEnum.Synchronized))
+                if (gdsBookBefore == null || gdsBookBefore.SyncState == SyncStateEnum.Error)
                     throw new ApplicationException($"Cannot retrieve PNR {pnr} from GDS, Error: {LastCommandError}");
                 gdsServicesBefore = gdsBookBefore.GetOptionalServices(context, false);
                 gdsSeatsBefore = gdsBookBefore.GetSeats(context);

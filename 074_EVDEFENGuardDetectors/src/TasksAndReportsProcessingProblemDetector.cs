@@ -14,11 +14,11 @@ public class TasksAndReportsProcessingProblemDetector(IProblemRegistrar problemR
     {
         // A new context is created on every run and disposed at the end.
         await using var context = new DataContext();
-        // Matches instances whose state is Processing or Problem, filtered also on Created against
+        // Matches instances whose state is Processing or Problem, filtered also on Created before
         // a time one day back.
         var searchParams = new List<BackendParameter>
         {
-            new("Created", DateTime.UtcNow.AddDays(-1), BackendParameterCompareEnum.Equal),
+            new("Created", DateTime.UtcNow.AddDays(-1), BackendParameterCompareEnum.Less),
             new(null,
                 new List<BackendParameter>
                 {

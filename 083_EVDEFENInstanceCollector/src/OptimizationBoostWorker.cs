@@ -85,7 +85,7 @@ public class OptimizationBoostWorker : BackgroundService
                                     new BackendParameter(null, new List<BackendParameter>
                                     {
                                         new BackendParameter(nameof(GdsFlightSegment.FlightNumber), oFlightNumber),
-                                        new BackendParameter(nameof(GdsFlightSegment.FlightNumber), oFlightNumber.PadLeft(48), BackendParameterCompareEnum.Equal),
+                                        new BackendParameter(nameof(GdsFlightSegment.FlightNumber), oFlightNumber.PadLeft(4, '0'), BackendParameterCompareEnum.Equal),
                                     }, BackendParameterCompareEnum.Or),
                                     new BackendParameter(nameof(GdsFlightSegment.DepartureDateTime), oDate, BackendParameterCompareEnum.GE),
                                     new BackendParameter(nameof(GdsFlightSegment.DepartureDateTime), oDate.AddDays(1), BackendParameterCompareEnum.Less),

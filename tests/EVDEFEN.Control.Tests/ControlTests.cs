@@ -204,6 +204,34 @@ public class ControlTests
     }
 
     /// <summary>
+    /// A changes upload since a time sends no removal of a center record that was not changed since
+    /// then, though the client holds an unlocked difference for it.
+    /// </summary>
+    [Fact]
+    public async Task SyncUploadKeepsAnUnchangedCenterRecordWithAClientDifference()
+    {
+        var cs = TestDatabase.TestDatabase.Use();
+        await using (var conn = new NpgsqlConnection(cs))
+        {
+            await conn.OpenAsync();
+            await new NpgsqlCommand("insert into country (iso2, isonumeric, name, lastsave) values ('QZ', 998, 'Qzland', now() - interval '2 days')", conn).ExecuteNonQueryAsync();
+        }
+        await using var factory = new ControlFactory();
+        factory.StartServer();
+        await using var source = NpgsqlDataSource.Create(cs);
+        var storage = factory.Services.GetRequiredService<IDbStorage>();
+        var processor = new EVDEFEN.Control.Data.Dictionary.Country.CountryProcessor(factory.Services,
+            new EVDEFEN.Control.Data.Dictionary.Reference.DbConnectionFabric(source), storage,
+            factory.Services.GetRequiredService<Microsoft.Extensions.Logging.ILogger<EVDEFEN.Control.Data.Dictionary.Country.CountryProcessor>>());
+        await storage.SaveDictClientValueAsync(new EVDEFEN.Control.Data.Dictionary.Clients.ClientValue
+            { DictName = "Country", ClientName = "ClientQ", RecordId = "QZ", PropertyName = "Name", DbValue = "Qz land", Changed = DateTime.UtcNow }, CancellationToken.None);
+
+        var changes = await processor.PrepareSyncUpload("ClientQ", DateTime.UtcNow.AddDays(-1), null, CancellationToken.None);
+
+        Assert.DoesNotContain(changes, c => c.ObjectId == "QZ");
+    }
+
+    /// <summary>
     /// A guard stand-in: its notification hub and the calls the panel's background services make,
     /// each call kept with its query and body.
     /// </summary>

@@ -251,6 +251,21 @@ public class GuardTests(GuardFactory factory) : IClassFixture<GuardFactory>
     }
 
     [Fact]
+    public async Task ATaskInstanceStillRunningSinceTwoDaysIsReportedByTheTasksDetector()
+    {
+        var id = Guid.NewGuid();
+        await SqlAsync($"insert into taskinstance (id, created, parentid, state, runcounter, failcounter) values ('{id}', now() at time zone 'utc' - interval '2 days', 'StuckTask', 1, 1, 0)");
+        var storage = new EVDEFEN.Guard.Sqlite.StorageSqlite(Path.Combine(Path.GetTempPath(), $"guard-{Guid.NewGuid():N}.db"));
+        var detector = new EVDEFEN.Guard.Detectors.TasksAndReportsProcessingProblemDetector(
+            new EVDEFEN.Guard.Core.ProblemRegistrar(storage, Microsoft.Extensions.Logging.Abstractions.NullLogger<EVDEFEN.Guard.Core.ProblemRegistrar>.Instance));
+        ((IProblemDetector)detector).Config.Enable(storage);
+
+        await detector.CheckProblemAsync(CancellationToken.None);
+
+        Assert.Contains(id.ToString(), Assert.Single(storage.FindOpenProblems(detector)).Data);
+    }
+
+    [Fact]
     public async Task AnExternalOptimizationEventGoesOnTheBus_ABusEventReachesTheHub_ARepeatIsDropped()
     {
         using var bus = new OptimizationEvent();

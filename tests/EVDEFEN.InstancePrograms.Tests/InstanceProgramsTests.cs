@@ -125,6 +125,32 @@ public class InstanceProgramsTests(ProgramsFixture fixture)
         Assert.Null(RunInfo(ids[3]));
     }
 
+    [Fact]
+    public async Task Booster_finds_a_booking_whose_flight_number_is_stored_zero_padded()
+    {
+        var schemeId = fixture.CreateScheme("Boost padded QC");
+        var flight = DateTime.UtcNow.Date.AddDays(31);
+        // the other booking's segment holds "0415", the optimized one's key the number "415"
+        var bookId = GdsBooking.EncodeId("PAD002", DateTime.UtcNow.Date, GdsEnum.Amadeus, null);
+        ProgramsFixture.Sql("INSERT INTO gdsbooking (gdsbookingid, gds, pnr, bookdate, bookdatetime, wsanswerdate) VALUES ($1, 'Amadeus', 'PAD002', now(), now(), now())", bookId);
+        ProgramsFixture.Sql("INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departuredatetime, arrivaldatetime, paxcount, stopcount, marketingcarriercode, flightnumber, departurecode, arrivalcode) "
+            + "VALUES ($1, '1', 1, $2, $3, 1, 0, 'SK', '0415', 'ARN', 'CPH')", bookId, flight.AddHours(7), flight.AddHours(8));
+        var id = (await ProgramsFixture.CreateInstanceAsync(schemeId, "PAD002", bookId)).GuidId;
+        ProgramsFixture.Sql("UPDATE schemeinstance SET state = 3, started = now() - interval '1 hour', finished = now() - interval '1 hour', nextrun = now() + interval '1 day' WHERE id = $1", id);
+        string? RunInfo() => ProgramsFixture.Sql("SELECT runinfo FROM schemeinstance WHERE id = $1", id) as string;
+
+        var optimization = Guid.NewGuid();
+        var host = fixture.Host(new ReadyToGoOptions { MaxIdleTimeSeconds = -1, MaxWorkTimeSeconds = 30, TerminateGapSeconds = 1 },
+            s => s.AddHostedService<ReadyToGoCollectorWorker>().AddHostedService<OptimizationBoostWorker>());
+        var run = ProgramsFixture.RunAsync(host);
+        for (var i = 0; i < 20 && RunInfo() == null; i++, await Task.Delay(1000))
+            OptimizationEvent.Send(["SK|415|" + flight.ToString("yyyy-MM-dd") + "|STO|CPH"], "PAD001", optimization);
+        await host.StopAsync();
+        await run;
+
+        Assert.Contains(optimization.ToString(), RunInfo());
+    }
+
     /// <summary>A value as MonitorData (089) gives it, with its module list and the control core.</summary>
     private async Task<string> QueueValueAsync(string name)
     {

@@ -133,4 +133,30 @@ public class BookingReadTests(TelvoniaFixture fixture)
 
         Assert.True(result.FilledObject != null, result.ErrorMessage);
     }
+
+    /// <summary>
+    /// A history group signed with a 12-hour time (6:27 PM as 0627P) is read with that time, and the
+    /// groups after it are read too.
+    /// </summary>
+    [Fact]
+    public async Task History_reads_groups_signed_with_a_12_hour_time()
+    {
+        var history = new SoapWebServices.Telvonia.JallaNex.History1
+        {
+            Text =
+            [
+                new() { Category = "REM", Value = "AR REM FIRST" },
+                new() { Value = "R- WSUSER AGT-AB AGY-TV PCC-STOTV0100 RecFrom-P 0627P/15MAR" },
+                new() { Category = "REM", Value = "AR REM SECOND" },
+                new() { Value = "R- WSUSER AGT-AB AGY-TV PCC-STOTV0100 RecFrom-P 0700Z/16MAR" },
+            ],
+        };
+
+        await using var context = new DataContext();
+        var read = await new TelvoniaSession().On_TEST_GetItineraryHistoryAsync(context,
+            new GdsBooking(true, GdsBooking.EncodeId("ABCDEF", null, GdsEnum.Telvonia, null)), CancellationToken.None,
+            new SoapWebServices.Telvonia.JallaNex.PNRViewRS { History = [history] });
+
+        Assert.Equal([new TimeSpan(18, 27, 0), new TimeSpan(7, 0, 0)], read.Records.Select(r => r.RecordTimeUtc.TimeOfDay));
+    }
 }

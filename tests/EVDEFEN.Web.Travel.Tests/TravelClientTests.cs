@@ -2,7 +2,10 @@ using System.Net;
 using System.Security.Claims;
 using System.Text.RegularExpressions;
 using BelbeRix;
+using BrivoLio;
 using EVDEFEN.Security;
+using EVDEFEN.Travel.DataFabric;
+using EVDEFEN.Travel.DataFabric.Gds;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.Extensions.DependencyInjection;
@@ -94,6 +97,73 @@ public class TravelClientTests(Sites sites)
     }
 
     [Fact]
+    public async Task A_record_locator_is_found_in_the_gds_that_holds_its_booking()
+    {
+        // the site looks a record locator up in each GDS that has a backend
+        var amadeus = new AmadeusBackend();
+        ObjectFabric.Backends.Add(amadeus);
+        try
+        {
+            using var context = new DataContext();
+            Assert.Equal("DEF456/2026-12-02@Amadeus", (await EVDEFEN.Web.TravelClient.Helpers.BookingsHelper.GetGdsBookingAsync(context, null, "DEF456"))?.Id);
+        }
+        finally
+        {
+            ObjectFabric.Backends.Remove(amadeus);
+        }
+    }
+
+    [Fact]
+    public async Task A_traveller_opens_a_booking_by_its_record_locator_and_one_of_its_emails()
+    {
+        var amadeus = new AmadeusBackend();
+        ObjectFabric.Backends.Add(amadeus);
+        try
+        {
+            var opened = await sites.Browser().GetAsync("api/Bookings/bypnrandemail?pnr=DEF456&email=office%40example.com");
+            Assert.Equal(HttpStatusCode.OK, opened.StatusCode);
+            Assert.Contains("DEF456", await opened.Content.ReadAsStringAsync());
+        }
+        finally
+        {
+            ObjectFabric.Backends.Remove(amadeus);
+        }
+    }
+
+    [Fact]
+    public async Task A_one_way_booking_is_listed_as_one_way_as_its_details_show_it()
+    {
+        sites.Sql("""
+            INSERT INTO gdsbooking (gdsbookingid, gds, pnr, bookdate, bookdatetime, wsanswerdate, emails, fullid, departure, destination, endroute) VALUES
+            ('ONE111/2026-12-05@Amadeus', 'Amadeus', 'ONE111', '2026-12-05', '2026-12-05 10:00', now(), '[{"Email":"oneway@example.com"}]', 'EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel|ONE111/2026-12-05@Amadeus', 'ARN', 'OSL', 'OSL');
+            INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departurecode, arrivalcode, departuredatetime, arrivaldatetime, departuredatetimeutc, arrivaldatetimeutc, status, marketingcarriercode, checkincarriercode, flightnumber, reservationclasscode, paxcount, stopcount) VALUES
+            ('ONE111/2026-12-05@Amadeus', '1', 1, 'ARN', 'OSL', '2027-04-01 09:00', '2027-04-01 10:00', '2027-04-01 08:00', '2027-04-01 09:00', 'HK', 'SK', 'SK', '862', 'M', 1, 0);
+            """);
+        var traveller = await sites.SignedInByPin("oneway@example.com");
+        Assert.Contains("\"routeType\":0", await traveller.GetStringAsync("api/Bookings?bookingid=ONE111%2F2026-12-05%40Amadeus"));
+        Assert.Contains("\"routeType\":0", await traveller.GetStringAsync("api/Bookings"));
+    }
+
+    [Fact]
+    public async Task A_schedule_change_to_a_flight_the_booking_does_not_hold_is_still_listed()
+    {
+        sites.Sql("""
+            INSERT INTO gdsbooking (gdsbookingid, gds, pnr, bookdate, bookdatetime, wsanswerdate, emails, fullid) VALUES
+            ('SCH222/2026-12-06@Amadeus', 'Amadeus', 'SCH222', '2026-12-06', '2026-12-06 10:00', now(), '[{"Email":"changed@example.com"}]', 'EVDEFEN.Travel.DataFabric.GdsBooking, EVDEFEN.Travel|SCH222/2026-12-06@Amadeus');
+            INSERT INTO gdsflightsegment (gdsbookingid, tatoo, segmentnumber, departurecode, arrivalcode, departuredatetime, arrivaldatetime, departuredatetimeutc, arrivaldatetimeutc, status, marketingcarriercode, checkincarriercode, flightnumber, reservationclasscode, paxcount, stopcount) VALUES
+            ('SCH222/2026-12-06@Amadeus', '1', 1, 'ARN', 'OSL', '2027-04-01 09:00', '2027-04-01 10:00', '2027-04-01 08:00', '2027-04-01 09:00', 'HK', 'SK', 'SK', '862', 'M', 1, 0);
+            INSERT INTO gdsschedulechangeex (gdsbookingid, changetimeutc, oldsegments, newsegments) VALUES
+            ('SCH222/2026-12-06@Amadeus', '2026-12-10 12:00',
+             '[{"DepartureCode":"ARN","ArrivalCode":"OSL","DepartureDateTime":"2027-04-01T09:00:00","ArrivalDateTime":"2027-04-01T10:00:00","MarketingCarrierCode":"SK","FlightNumber":"862","ReservationClassCode":"M","Status":"HK"}]',
+             '[{"DepartureCode":"ARN","ArrivalCode":"OSL","DepartureDateTime":"2027-04-01T11:00:00","ArrivalDateTime":"2027-04-01T12:00:00","MarketingCarrierCode":"SK","FlightNumber":"864","ReservationClassCode":"M","Status":"TKHK"}]');
+            """);
+        var traveller = await sites.SignedInByPin("changed@example.com");
+        var changes = await traveller.GetAsync("api/ScheduleChanges?bookingid=SCH222%2F2026-12-06%40Amadeus");
+        Assert.Equal(HttpStatusCode.OK, changes.StatusCode);
+        Assert.Contains("_ARN_OSL_864\"", await changes.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
     public async Task Traveller_writes_to_support_on_a_booking_and_reads_the_issues()
     {
         var anna = await sites.SignedInByPin("anna@example.com");
@@ -154,6 +224,20 @@ public class TravelClientTests(Sites sites)
     {
         var swagger = await sites.Browser().GetStringAsync("swagger/v1/swagger.json");
         Assert.Contains("/api/Support/Attachment", swagger);
+    }
+
+    /// <summary>An Amadeus backend that reads nothing from the host: the bookings are those of the database.</summary>
+    private class AmadeusBackend() : GdsBackendBase(GdsEnum.Amadeus)
+    {
+        protected override GdsConfiguration OnGetConfiguration() => null;
+        protected override Task<FillDataResult> OnFillBookingAsync(DataContext context, GdsBooking book, GdsSession session, CancellationToken ct, GdsBookingPartEnum requestRead) =>
+            throw new NotSupportedException();
+        protected override bool OnSaveObject(IPersistentObject obj, DataContext context) => throw new NotSupportedException();
+        protected override Task<bool> OnSaveObjectAsync(IPersistentObject obj, DataContext context, CancellationToken ct) => throw new NotSupportedException();
+        protected override bool OnSaveObjects<T>(IEnumerable<T> persistentObjects, DataContext context) => throw new NotSupportedException();
+        protected override string[] OnSearchIds(Type objectType, List<BackendParameter> searchParameters, DataContext context, bool editMode) => throw new NotSupportedException();
+        protected override Task<string[]> OnSearchIdsAsync(Type objectType, List<BackendParameter> searchParameters, DataContext context, bool editMode, CancellationToken ct) =>
+            throw new NotSupportedException();
     }
 
     /// <summary>The token of the link the site mails on asking access by link, as the mail holds it.</summary>

@@ -93,4 +93,20 @@ public class ControlCoreTests : IClassFixture<CoreServerFixture>
 
         await Assert.ThrowsAsync<TimeoutException>(() => queue2.GetJobAsync(JobTypeEnum.TaskInstance, 500));
     }
+
+    /// <summary>
+    /// An owner that went offline and confirms online again gets its control messages once more.
+    /// </summary>
+    [Fact]
+    public void OwnerBackOnlineFromOfflineGetsControlMessages()
+    {
+        var owner = new MivoNix.Owners.Owner(Environment.MachineName, Environment.ProcessId, "tests", "back-online", OwnerTypeEnum.Daemon,
+            "back-online", 30, Microsoft.Extensions.Logging.Abstractions.NullLogger<MivoNix.Owners.Owner>.Instance);
+        Assert.True(owner.Offline(DateTimeOffset.UtcNow.AddMinutes(1)));
+        owner.ConfirmOnline();
+
+        owner.SendControlMessage(MivoNix.Grpc.Proto.CORE_REQUEST.RequestAliveConfirm, "ping");
+
+        Assert.True(owner.MessageChannel.Reader.TryRead(out _));
+    }
 }

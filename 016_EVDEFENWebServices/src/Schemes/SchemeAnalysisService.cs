@@ -338,17 +338,17 @@ public static partial class SchemeAnalysisService
             // whole report.
             foreach ((string SchemeId, string OfficeId, string QueueNumber, string CategoryNumber, long Count) schemeQueueUsage in schemeQueueUsageItems)
             {
-                // Usage rows are matched by queue number and category only; the office from the
-                // statistics row is used just for the warning below, so the first dependency in
-                // list order with that queue and category receives the count.
-                SchemeDependency usageDependency = scheme.Dependencies.FirstOrDefault(n => n.QueueNumber == schemeQueueUsage.QueueNumber && n.Category == schemeQueueUsage.CategoryNumber);
+                // Usage rows are matched by office (case-insensitively, as in the signature), queue
+                // number and category, so the first dependency in list order with that office,
+                // queue and category receives the count.
+                SchemeDependency usageDependency = scheme.Dependencies.FirstOrDefault(n => string.Equals(n.PCC, schemeQueueUsage.OfficeId, StringComparison.OrdinalIgnoreCase) && n.QueueNumber == schemeQueueUsage.QueueNumber && n.Category == schemeQueueUsage.CategoryNumber);
 
                 if (usageDependency == null)
                 {
                     // Falls back to the "0" category because dependencies store "0" whenever the
                     // scheme left the category empty, so counts for any category of such a queue
                     // land on it.
-                    usageDependency = scheme.Dependencies.FirstOrDefault(n => n.QueueNumber == schemeQueueUsage.QueueNumber && n.Category == ZeroCategory);
+                    usageDependency = scheme.Dependencies.FirstOrDefault(n => string.Equals(n.PCC, schemeQueueUsage.OfficeId, StringComparison.OrdinalIgnoreCase) && n.QueueNumber == schemeQueueUsage.QueueNumber && n.Category == ZeroCategory);
                 }
 
                 if (usageDependency != null)

@@ -336,11 +336,13 @@ public partial class SabreBackend : GdsBackendBase
                 countryName = countryName.Trim();
                 string state = "";
                 string countryCode = "";
-                // A two-letter trailing group is taken as a US state, as in "HOU HOUSTON, TX": the
-                // name becomes "Houston, TX" (after Capitalize) and the country is forced to
-                // USA/US. Any other text is looked up by name, and the country code stays empty
-                // when no country matches.
-                if (countryName.Length == 2)
+                // A two-letter trailing group that is no US state is a country code when a country
+                // has it, as in "LON LONDON, GB"; any other is taken as a US state, as in "HOU
+                // HOUSTON, TX": the name becomes "Houston, TX" (after Capitalize) and the country is
+                // forced to USA/US. Any other text is looked up by name, and the country code stays
+                // empty when no country matches.
+                var country = countryName.Length == 2 && !Enum.IsDefined(typeof(USStateCodeList), countryName) ? Country.GetByCode(context, countryName) : null;
+                if (countryName.Length == 2 && country == null)
                 {
                     state = countryName;
                     countryName = "USA";
@@ -350,7 +352,7 @@ public partial class SabreBackend : GdsBackendBase
                 else
                 {
                     countryName = countryName.Capitalize()!;
-                    var country = Country.FindByName(context, countryName);
+                    country ??= Country.FindByName(context, countryName);
                     if(country!=null)
                         countryCode = country.ISOCode;
                 }

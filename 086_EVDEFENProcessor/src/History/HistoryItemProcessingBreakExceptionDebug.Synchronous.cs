@@ -12,10 +12,10 @@ namespace EVDEFEN.Processor.History;
 public class HistoryItemProcessingBreakExceptionDebug : HistoryItemBase
 {
     /// <summary>
-    /// The MaxLevel class separates these technical details from the user-facing break entry.
+    /// The Debug class separates these technical details from the user-facing break entry.
     /// </summary>
     private const int Id = 1086;
-    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.MaxLevel;
+    private const WorkHistoryItemClassEnum ItemClass = WorkHistoryItemClassEnum.Debug;
 
     /// <summary>
     /// Constructor

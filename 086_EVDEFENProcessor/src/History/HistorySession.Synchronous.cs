@@ -958,7 +958,7 @@ END;
 LANGUAGE plpgsql;"))
                     command.ExecuteNonQuery();
                 using (var command = conn.Command(
-                                                  "CREATE TABLE historysession\n(\n\tid bigserial NOT NULL,\n\tworkitem uuid NOT NULL,\n\tstartdate date NULL,\n\tstart timestamp with time zone NOT NULL,\n\tfinish timestamp with time zone NOT NULL,\n\tdatacontext character varying(250),\n\tprocessid integer NOT NULL,\n\tlastsave timestamp with time zone,\n\tworkitemtype character varying(500),\n\tprocessortype character varying(500),\n\tprocessorid character varying(120),\n\tprocessorname character varying(120),\n\thostname text NOT NULL,\n\tappname text NOT NULL,\n\tminitemclass character varying(20),\n\thascostreduce boolean,\n\thasissuedticket boolean,\n\thasvoid boolean,\n\thasemail boolean,\n\tprocessingid uuid,\n\tprocessingresult integer,\n\tlasterror text,\n\teventsession boolean,\n\tisnewticketdetected boolean,\n\tCONSTRAINT historysession_pkey PRIMARY KEY (id)\n);\nCREATE TRIGGER insert_historysession_trigger\n  BEFORE INSERT\n  ON historysession\n  FOR EACH ROW\n  EXECUTE PROCEDURE historysession_insert_trigger();"))
+                                                  "CREATE TABLE historysession\n(\n\tid bigserial NOT NULL,\n\tworkitem uuid NOT NULL,\n\tstartdate date NULL,\n\tstart timestamp with time zone NOT NULL,\n\tfinish timestamp with time zone NOT NULL,\n\tdatacontext character varying(250),\n\tprocessid integer NOT NULL,\n\tlastsave timestamp with time zone,\n\tworkitemtype character varying(500),\n\tprocessortype character varying(500),\n\tprocessorid character varying(120),\n\tprocessorname character varying(120),\n\thostname text NOT NULL,\n\tappname text NOT NULL,\n\tminitemclass character varying(20),\n\thascostreduce boolean,\n\thasissuedticket boolean,\n\thasvoid boolean,\n\thasemail boolean,\n\thashxrecovery boolean,\n\thashttpcalls boolean,\n\tprocessingid uuid,\n\tprocessingresult integer,\n\tlasterror text,\n\teventsession boolean,\n\tisnewticketdetected boolean,\n\tCONSTRAINT historysession_pkey PRIMARY KEY (id)\n);\nCREATE TRIGGER insert_historysession_trigger\n  BEFORE INSERT\n  ON historysession\n  FOR EACH ROW\n  EXECUTE PROCEDURE historysession_insert_trigger();"))
                     command.ExecuteNonQuery();
             }
             catch (Exception e)
@@ -1044,6 +1044,8 @@ CREATE TABLE historysession
 	hasissuedticket boolean,
 	hasvoid boolean,
 	hasemail boolean,
+	hashxrecovery boolean,
+	hashttpcalls boolean,
 	processingid uuid,
 	processingresult integer,
 	lasterror text,

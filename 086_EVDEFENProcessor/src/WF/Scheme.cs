@@ -1880,6 +1880,7 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 				{
 					watchdog?.Alive();
 					needToRepeat = false;
+					int createdOrRunBefore = counters.Created + counters.Run;
 					using (CandidateSelectorSession? session = await candidateSelector.OpenSessionAsync(processingContext, this, counters, ct).ConfigureAwait(false))
 					{
 						// A null session skips the body; with needToRepeat already false, continue
@@ -1938,10 +1939,9 @@ public sealed class Scheme : VersionableObject, IDataContextToken
 							}
 						}
 
-						// Counters accumulate across passes, so a second pass is repeated whenever
-						// any earlier pass created or ran an item, not only when the latest pass
-						// did.
-						needToRepeat = session.NeedToRepeat && (counters.Created > 0 || counters.Run > 0);
+						// Counters accumulate across passes, so they are compared with their
+						// values before this pass: only a pass that created or ran an item repeats.
+						needToRepeat = session.NeedToRepeat && counters.Created + counters.Run > createdOrRunBefore;
 					}
 				} while (!ct.IsCancellationRequested & needToRepeat);
 

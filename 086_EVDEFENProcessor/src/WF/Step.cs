@@ -220,18 +220,18 @@ namespace EVDEFEN.Processor.WF
             // Every push here is matched by the PopEntityId in the finally block, on every path
             // out of the method.
             context.PushEntityId(Id);
-            context.ClearSystemErrors();
-            HistoryItemStepStart.Record(context, context.LastGdsSessionDescriptor, this);
-
-            // Only steps with UseBreakProcessing receive the real token; the others run to
-            // completion even after cancellation.
-            Scheme = await instance.GetSchemeAsync(context, UseBreakProcessing ? ct : CancellationToken.None).ConfigureAwait(false);
-            if (Scheme == null)
-                Debugger.Break();
-
             StepLink link = null;
             try
             {
+                context.ClearSystemErrors();
+                HistoryItemStepStart.Record(context, context.LastGdsSessionDescriptor, this);
+
+                // Only steps with UseBreakProcessing receive the real token; the others run to
+                // completion even after cancellation.
+                Scheme = await instance.GetSchemeAsync(context, UseBreakProcessing ? ct : CancellationToken.None).ConfigureAwait(false);
+                if (Scheme == null)
+                    Debugger.Break();
+
                 try
                 {
                     link = await OnMakeStepAsync(instance, context, UseBreakProcessing ? ct : CancellationToken.None)

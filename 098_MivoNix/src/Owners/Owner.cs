@@ -24,7 +24,9 @@ public sealed class Owner: OwnerCard,
   /// Holds at most 5 messages. When full, the oldest is dropped so the newest control request is
   /// always queued.
   /// </summary>
-  private readonly Channel<ControlMessage> _messageChannel = Channel.CreateBounded<ControlMessage>(
+  private Channel<ControlMessage> _messageChannel = NewMessageChannel();
+
+  private static Channel<ControlMessage> NewMessageChannel() => Channel.CreateBounded<ControlMessage>(
     new BoundedChannelOptions(5)
     {
       AllowSynchronousContinuations = true,
@@ -150,6 +152,8 @@ public sealed class Owner: OwnerCard,
       switch (_state)
       {
         case OwnerStateEnum.Alive:
+          // Back from Offline: the completed channel is replaced, so control messages flow again.
+          _messageChannel = NewMessageChannel();
           break;
         case OwnerStateEnum.Dead:
           // Dead completes the channel with an error so readers get OwnerRemovedException. Stopped

@@ -286,7 +286,7 @@ namespace EVDEFEN.Web.TravelClient.Controllers
                     new BackendParameter(null, new List<BackendParameter>
                     {
                     new BackendParameter("email", email, BackendParameterCompareEnum.Equal),
-                    new BackendParameter("username", email, BackendParameterCompareEnum.Equal)})},
+                    new BackendParameter("username", email, BackendParameterCompareEnum.Equal)}, BackendParameterCompareEnum.CombineOR)},
                     _context).ConfigureAwait(false);
             ApplicationUser user = users.OrderByDescending(x => x.UserName == email).FirstOrDefault();
             _logger.Debug("{UtcNow:mm:ss} GetByPnrAndEmail After ApplicationUser", DateTime.UtcNow);

@@ -72,7 +72,7 @@ public static class BookingsHelper
                         new BackendParameter("BookDate", DateTime.MinValue,
                             BackendParameterCompareEnum.GE),
                         new BackendParameter("BookDate", DateTime.MaxValue,
-                            BackendParameterCompareEnum.GE),
+                            BackendParameterCompareEnum.LE),
                         new BackendParameter("BookDate", "ASC",
                             BackendParameterCompareEnum.Order)
                     }, context).ConfigureAwait(false)).FirstOrDefault();

@@ -38,7 +38,7 @@ namespace EVDEFEN.Web.TravelClient.Models
             this.EndRoute = booking.GetEndRoute(context)?.GetTranslatedName(context);
             // Any booking whose destination code differs from the end-of-route code counts as
             // MultiCity, including one-way trips where the two codes differ.
-            this.RouteType = booking.DestinationCode == booking.EndRouteCode ? RouteTypeEnum.Return : RouteTypeEnum.MultiCity;
+            this.RouteType = booking.DestinationCode == booking.EndRouteCode ? RouteTypeEnum.Single : RouteTypeEnum.MultiCity;
             var departureDateTime = booking?.GetDepartureDateUtc(context);
             var flightSegments = booking.GetSegments(context).OfType<GdsFlightSegment>().Where(fs => !fs.IsMissed).ToArray();
             var departureFlightSegment = flightSegments.OrderBy(x => x.GetDepartureDateTimeUtc(context)).FirstOrDefault();

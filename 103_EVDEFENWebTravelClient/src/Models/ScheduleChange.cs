@@ -31,8 +31,8 @@ namespace EVDEFEN.Web.TravelClient.Models
                                                                             && x.ArrivalCode?.Trim() == oldTinySeg?.ArrivalCode?.Trim()
                                                                             && x.FlightNumber?.Trim() == oldTinySeg?.FlightNumber?.Trim()
                                                                             && !_currStatuses.Any(s => s == x.Status));
-            // currSeg is read below without a null check, so a current segment matching
-            // currTinySeg has to be among the booking's segments.
+            // currSeg is null when no segment of the booking matches currTinySeg; the time pairs
+            // are then left unset.
             GdsFlightSegment? currSeg = gdsFlightSegments.FirstOrDefault(x => x.EqualsToOther(currTinySeg));
             OldSegmentTattoo = oldSeg?.Tattoo;
             NewSegmentTattoo = currSeg?.Tattoo;
@@ -42,7 +42,7 @@ namespace EVDEFEN.Web.TravelClient.Models
             // When the time changed, MinValue and MaxValue count as "no time" and give null; the
             // kind is set to Unspecified so the value is sent as local flight time with no zone
             // shift.
-            if (oldTinySeg?.DepartureDateTime != currSeg.DepartureDateTime)
+            if (currSeg != null && oldTinySeg?.DepartureDateTime != currSeg.DepartureDateTime)
             {
                 OldDepartureTime = oldTinySeg != null && oldTinySeg?.DepartureDateTime != DateTime.MaxValue && oldTinySeg?.DepartureDateTime != DateTime.MinValue
                     ? DateTime.SpecifyKind(oldTinySeg.DepartureDateTime, DateTimeKind.Unspecified)
@@ -52,7 +52,7 @@ namespace EVDEFEN.Web.TravelClient.Models
                     ? DateTime.SpecifyKind(currSeg.DepartureDateTime, DateTimeKind.Unspecified)
                     : null;
             }
-            if (oldTinySeg?.ArrivalDateTime != currSeg.ArrivalDateTime)
+            if (currSeg != null && oldTinySeg?.ArrivalDateTime != currSeg.ArrivalDateTime)
             {
                 OldArrivalTime = oldTinySeg != null && oldTinySeg?.ArrivalDateTime != DateTime.MaxValue && oldTinySeg?.ArrivalDateTime != DateTime.MinValue
                     ? DateTime.SpecifyKind(oldTinySeg.ArrivalDateTime, DateTimeKind.Unspecified)

@@ -100,7 +100,7 @@ public sealed class RefundCommandProcessor(
     }
 
     /// <summary>
-    /// Runs the voluntary automatic ticket refund in dry-run mode.
+    /// Runs the voluntary automatic ticket refund.
     /// </summary>
     private static async Task<AgentActionResultAnswer<VoluntaryRefundTicketResultAnswer>> RefundAsync(
         RefundPossibilityCheckResult checkResult,
@@ -113,10 +113,6 @@ public sealed class RefundCommandProcessor(
             checkResult,
             GDSCommonSettings.EnableRefundWithPenalty,
             allowSubstituteByIata: false);
-
-        // Dry-run is set on the shared request context, so it also applies to anything that uses
-        // this context after the refund.
-        context.SetDryRun(true);
 
         return await refund.DoAsync(context, workContext, pcc: null, ct)
             .ConfigureAwait(false);

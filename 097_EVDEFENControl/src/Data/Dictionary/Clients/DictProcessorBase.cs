@@ -705,6 +705,7 @@ namespace EVDEFEN.Control.Data.Dictionary.Clients
             }
 
             // Deletions
+            var centerIds = (await dictDataStorage.GetAllIdsAsync(ct)).ToHashSet();
             var grouped = allClientValues.GroupBy(x => x.RecordId);
             foreach (var group in grouped)
             {
@@ -712,9 +713,9 @@ namespace EVDEFEN.Control.Data.Dictionary.Clients
                 {
                     continue;
                 }
-                if (changes.Any(x => x.ObjectId == group.Key))
+                if (changes.Any(x => x.ObjectId == group.Key) || centerIds.Contains(group.Key))
                 {
-                    // Already change exist, skip
+                    // Already change exist, or the record still exists in the center, skip
                     continue;
                 }
 

@@ -966,7 +966,7 @@ namespace EVDEFEN.Web.Admin.Controllers
 
             if (offers?.Offers != null)
             {
-               var sortedOffers = offers.Offers.OrderBy(offer => offer.TotalPrice.Amount).ToArray();
+               var sortedOffers = offers.Offers.OrderBy(offer => offer.TotalPrice?.Amount ?? 0).ToArray();
                offers.Offers = sortedOffers;
             }
 
